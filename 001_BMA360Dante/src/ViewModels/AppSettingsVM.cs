@@ -1,0 +1,19 @@
+using System.Windows;
+using Common;
+using CommonUI.Helpers;
+
+using C1Log = C1Logger.C1Logger;
+using Properties = CommonUI.Properties;
+using Settings = CommonUI.Properties.Settings;
+
+namespace BMA360Dante.ViewModels
+{
+    /// <summary>
+    /// Holds no state; it only gives the settings view something to bind to.
+    /// </summary>
+    public class AppSettingsVM
+    {
+        public AppSettingsVM()
+        { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace CommonUI.Controls
+{
+    /// <summary>
+    /// Standard handler shape: the raising object, then event args.
+    /// </summary>
+    public delegate void RangeMouseChangeDelegate(object sender, RangeIsMouseChangeEventArgs e);
+}

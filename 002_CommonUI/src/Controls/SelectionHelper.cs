@@ -1,0 +1,111 @@
+using System;
+using System.Linq;
+using System.Windows;
+using ViewModelSupport;
+
+namespace CommonUI.Controls
+{
+    /// <summary>
+    /// Drag rectangle kept as two corner points. Size and top-left corner are derived from them, so
+    /// the drag can go in any direction.
+    /// </summary>
+    public class SelectionHelper : ViewModelBase
+    {
+        bool isActive;
+        Point previousPoint;
+        Point currentPoint;
+
+        public SelectionHelper()
+        {
+            isActive = false;            
+        }
+
+        // 返回当前选择框的宽度
+        public double Width
+        {
+            get
+            {
+                // Example: PreviousPoint (10,40) and CurrentPoint (30,20) give OriginX 10, OriginY
+                // 20, Width 20 and Height 20.
+                return Math.Abs(CurrentPoint.X - PreviousPoint.X);                               
+            }
+        }
+
+        // 返回当前选择框的高度
+        public double Height
+        {
+            get
+            {
+                return Math.Abs(CurrentPoint.Y - PreviousPoint.Y);
+            }
+        }
+
+        // 选择框左上角 X 坐标
+        public double OriginX
+        {
+            get
+            {
+                return Math.Min(CurrentPoint.X, PreviousPoint.X);
+            }
+        }
+
+        // 选择框左上角 Y 坐标
+        public double OriginY
+        {
+            get
+            {
+                return Math.Min(CurrentPoint.Y, PreviousPoint.Y);
+            }
+        }
+
+        // 指示选择框是否可用状态
+        public bool IsActive
+        {
+            get
+            {
+                return isActive;
+            }
+            set
+            {
+                isActive = value;
+                RaisePropertyChanged("IsActive");
+            }
+        }       
+
+        // 记录上一个点的位置
+        public Point PreviousPoint
+        {
+            get
+            {
+                return previousPoint;
+            }
+            // Raises no change notification. Set this before CurrentPoint, whose setter refreshes
+            // all four derived values.
+            set
+            {
+                previousPoint = value;               
+            }
+        }
+        // 记录当前的点位置   
+        public Point CurrentPoint
+        {
+            get
+            {
+                return currentPoint;
+            }
+            set
+            {
+                currentPoint = value;               
+                NotifyUI();
+            }
+        }      
+
+        private void NotifyUI()
+        {            
+            RaisePropertyChanged("Width");// 选择框的宽度
+            RaisePropertyChanged("Height");// 选择框的高度
+            RaisePropertyChanged("OriginX");// 选择框左上角的X坐标
+            RaisePropertyChanged("OriginY");// 选择框左上角的Y坐标
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+
+namespace CommonUI.Helpers
+{
+    public static class Converters
+    {
+        #region Unit Converters
+
+        public static double ConvertFeetToMeters(double feet)
+        {
+            double convertedUnit = Math.Round(feet / 3.2808, 2);
+            return convertedUnit;
+        }
+
+        public static double ConvertMeterToFeet(double meter)
+        {
+            double convertedUnit = (meter) * 3.2808;
+            return convertedUnit;
+        }
+
+        #endregion  
+    }
+}

@@ -1,0 +1,12 @@
+using Enumerations;
+
+namespace CommonUI.Interfaces
+{
+    public interface INavigator
+    {
+        /// <summary>
+        /// The payload is untyped, so its shape depends on the target view type.
+        /// </summary>
+        bool NavigateTo(EViewType viewType, params object[] payload);
+    }
+}

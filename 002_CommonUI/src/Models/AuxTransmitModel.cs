@@ -1,0 +1,85 @@
+namespace CommonUI.Models
+{
+    using System;
+    using System.ComponentModel;
+
+    using DmsProtocol_V1;
+
+    public class AuxTransmitModel : ChannelModel
+    {
+        public AuxTransmitModel() : base()
+        {}
+
+        /// <summary>
+        /// SelectedChannel must be set when disposing, since it is cast and dereferenced to detach
+        /// the meter handler before deactivating.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+           ((CAuxTransmit)this.SelectedChannel).LevelOutMeter.PropertyChanged -= this.LevelOutMeter_PropertyChanged;
+            this.Deactivate();
+
+            base.Dispose(disposing);
+        }
+
+        private void LevelOutMeter_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "Level")
+            {
+                this.RaisePropertyChanged("LevelOutMeterLevel");
+            }
+        }
+
+        /// <summary>
+        /// The meter handler and meter enabling move only when the channel differs. Commands go out
+        /// only while meters are available and the model is active.
+        /// </summary>
+        protected override void SelectedChannelChanged(IChannel oldChannel, IChannel newChannel)
+        {
+            if (oldChannel != null && !oldChannel.Equals(newChannel))
+            {
+               ((CAuxTransmit)oldChannel).LevelOutMeter.PropertyChanged -= this.LevelOutMeter_PropertyChanged;
+
+                if (this.AreMetersAvailable && this.IsActive)
+                {
+                    this.EnableMeters(false, oldChannel);
+                }
+            }
+
+            if (newChannel != null)
+            {
+               ((CAuxTransmit)newChannel).LevelOutMeter.PropertyChanged += this.LevelOutMeter_PropertyChanged;
+
+                if (this.AreMetersAvailable && this.IsActive)
+                {
+                    this.EnableMeters(true, newChannel);
+                }
+            }
+
+            base.SelectedChannelChanged(oldChannel, newChannel);
+        }
+
+        /// <summary>
+        /// Sends a single command for the output meter; Enable is 1 or 0.
+        /// </summary>
+        protected override void EnableMeters(bool enable, IChannel channel)
+        {
+            if (channel == null)
+            {
+                throw new ArgumentNullException(nameof(channel));
+            }
+
+            CMeter[] meters =
+            {
+                new CMeter(((CAuxTransmit)channel).LevelOutMeter),
+            };
+            var cmd = new CMeterCmd() { Enable = (byte)(enable ? 1 : 0), Meter = meters };
+            this.CommandConsumer.SendCommand(cmd);
+        }
+
+        /// <summary>
+        /// Raised as LevelOutMeterLevel whenever the meter's Level changes.
+        /// </summary>
+        public decimal LevelOutMeterLevel => ((CAuxTransmit)this.SelectedChannel).LevelOutMeter.Level;
+    }
+}

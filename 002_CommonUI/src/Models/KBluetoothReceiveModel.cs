@@ -1,0 +1,179 @@
+namespace CommonUI.Models
+{
+    using DmsProtocol_V1;
+
+    /// <summary>
+    ///   Interface between CKBluetoothReceive and the KBluetoothUserControl.
+    /// </summary>
+    public class KBluetoothReceiveModel : ChannelBaseModel
+    {
+	#region Constructors
+	/// <summary>
+	///   Initializes a new instance of the &lt;see cref="KBluetoothReceiveModel"/&gt; class.
+	/// </summary>
+	public KBluetoothReceiveModel()
+	{
+	}
+        #endregion
+	#region Methods
+
+	/// <summary>
+	///   Releases the unmanaged resources used by CBaseObject and optionally releases the managed resources.
+	/// </summary>
+	/// <param name="disposing">
+	///   true to release both managed and unmanaged resources; false to release only unmanaged resources.
+	/// </param>
+	protected override void Dispose(bool disposing)
+	{
+	    // unsubscribe from meter events
+	    ((CKBluetoothReceive)this.SelectedChannel).PreGainMeter.PropertyChanged -= this.PreGainMeter_PropertyChanged;
+	    ((CKBluetoothReceive)this.SelectedChannel).PostGainMeter.PropertyChanged -= this.PostGainMeter_PropertyChanged;
+
+	    // ensure meters are disabled
+	    this.Deactivate();
+
+	    // The base runs last, after the meter handlers are removed and Deactivate has run.
+	    base.Dispose(disposing);
+	}
+
+	/// <summary>
+	///   Handles the PropertyChanged event of the CMeter objects.
+	/// </summary>
+	/// <param name="sender">the CMeter object.</param>
+	/// <param name="e">the parameter data.</param>
+	private void PreGainMeter_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+	{
+	    // This handler is attached only to the selected channel's meter, so the level it signals
+	    // is the selected channel's.
+	    if (e.PropertyName == "Level")
+	    {
+	        this.RaisePropertyChanged("PreGainMeterLevel");
+	    }
+	}
+
+	/// <summary>
+	///   Handles the PropertyChanged event of the CMeter objects.
+	/// </summary>
+	/// <param name="sender">the CMeter object.</param>
+	/// <param name="e">the parameter data.</param>
+	private void PostGainMeter_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+	{
+	    if (e.PropertyName == "Level")
+	    {
+	        this.RaisePropertyChanged("PostGainMeterLevel");
+	    }
+	}
+
+	/// <summary>
+	///   This method is called when SelectedChannel changes, allowing you to do your own housekeeping.
+	/// </summary>
+	/// <param name="oldChannel">the existing value of the property.</param>
+	/// <param name="newChannel">the new value of the property.</param>
+	protected override void SelectedChannelChanged(IChannel oldChannel, IChannel newChannel)
+	{
+	    // make sure to disable metering on the old channel
+	    if (oldChannel != null)
+	    {
+	        // The old channel's handlers are removed and its meters disabled only when the
+	        // selection moves to a different channel.
+	        if (!oldChannel.Equals(newChannel))
+	        {
+	            ((CKBluetoothReceive)oldChannel).PreGainMeter.PropertyChanged -= this.PreGainMeter_PropertyChanged;
+	            ((CKBluetoothReceive)oldChannel).PostGainMeter.PropertyChanged -= this.PostGainMeter_PropertyChanged;
+
+	            // Meter commands are sent only when meters exist and the model is active.
+	            // Otherwise only the handlers move.
+	            if (this.AreMetersAvailable && this.IsActive)
+	            {
+	                this.EnableMeters(false, oldChannel);
+	            }
+	        }
+	    }
+
+	    // make sure to enable metering on the new channel
+	    if (newChannel != null)
+	    {
+	        ((CKBluetoothReceive)newChannel).PreGainMeter.PropertyChanged += this.PreGainMeter_PropertyChanged;
+	        ((CKBluetoothReceive)newChannel).PostGainMeter.PropertyChanged += this.PostGainMeter_PropertyChanged;
+
+	        if (this.AreMetersAvailable && this.IsActive)
+	        {
+	            this.EnableMeters(true, newChannel);
+	        }
+	    }
+
+	    base.SelectedChannelChanged(oldChannel, newChannel);
+	}
+
+	/// <summary>
+	///   Enables (or disables) the meter for the specified channel.
+	/// </summary>
+	/// <param name="enable">if set to true the meter should be enabled.</param>
+	/// <param name="channel">the channel.</param>
+	protected override void EnableMeters(bool enable, IChannel channel)
+	{
+	    // Checked before the casts. A non-null channel of another type throws InvalidCastException
+	    // below instead.
+	    if (channel == null)
+	    {
+	        throw new System.ArgumentNullException(nameof(channel));
+	    }
+
+	    // build a list of available meters on the specified channel
+	    var list = new[]
+		       {
+		           new CMeter(((CKBluetoothReceive)channel).PreGainMeter),
+		           new CMeter(((CKBluetoothReceive)channel).PostGainMeter)
+		       };
+
+	    // create the command to send
+	    var command = new CMeterCmd
+	                  {
+	                      Enable = enable ? (byte)1 : (byte)0,
+	                      Meter = list
+	                  };
+
+	    // send the command
+	    this.CommandConsumer.SendCommand(command);
+	}
+        #endregion
+
+	#region Properties
+	/// <summary>
+	///   Gets the PreGainMeter level.
+	/// </summary>
+	/// <value>
+	///   The PreGainMeterLevel.
+	/// </value>
+	public decimal PreGainMeterLevel => ((CKBluetoothReceive)this.SelectedChannel).PreGainMeter.Level;
+
+	/// <summary>
+	///   Gets the PostGainMeter level.
+	/// </summary>
+	/// <value>
+	///   The PostGainMeterLevel.
+	/// </value>
+	public decimal PostGainMeterLevel => ((CKBluetoothReceive)this.SelectedChannel).PostGainMeter.Level;
+
+        /// <summary>
+	///   Gets the device properties of the peer device.
+	/// </summary>
+	/// <value>
+	///   The device properties.
+	/// </value>
+	public CKBluetoothDeviceProps DeviceProps
+	{
+	    get
+	    {
+	        // Returns null when GetParent reports anything but ERR_OK or the parent is not a
+	        // CKBluetoothDeviceProps. The lookup runs again on every read.
+	        return KernelMgr.GetParent(this.SelectedChannel.LocationID, out var item, 1) != Common.EErrorCode.ERR_OK ||
+	               !(item is CKBluetoothDeviceProps)
+	            ? null
+	            : item as CKBluetoothDeviceProps;
+	    }
+	}
+        #endregion
+
+    }
+}

@@ -1,0 +1,24 @@
+using System.Windows;
+using BusinessModels;
+using BusinessModels.Interfaces;
+using Common;
+using Common.Models.ValidationModel;
+using DmsProtocol_V1;
+using DmsProtocol_V1.Constants;
+using DmsProtocol_V1.ICmdImpl;
+using UndoFramework;
+using ViewModelSupport;
+using static Common.Enumerations;
+
+namespace CommonUI.Models
+{
+	/// <summary>
+	/// Carries one push result: its message type, whether the push may continue, and arguments.
+	/// </summary>
+	public class ProjectPushResultsModel
+	{
+		public EMessageType Type { get; set; }
+		public bool CanPushContinue { get; set; }
+		public object[] Arguments { get; set; }
+	}
+}

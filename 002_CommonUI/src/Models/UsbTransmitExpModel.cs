@@ -1,0 +1,132 @@
+using System;
+using System.ComponentModel;
+using Common;
+using DmsProtocol_V1;
+using Microsoft.Win32;
+using BusinessModels;
+using BusinessModels.Interfaces;
+using ViewModelSupport;
+
+namespace CommonUI.Models
+{
+    /// <summary>
+    /// View model for a USB transmit expander channel. It exposes the selected channel's output
+    /// level meter and its expander device. Every channel it is handed is cast to CUsbTransmitExp,
+    /// so any other channel type throws InvalidCastException.
+    /// </summary>
+    public class UsbTransmitExpModel : ChannelModel
+    {
+        #region Constructors
+
+        public UsbTransmitExpModel()
+            : base()
+        {
+        }
+
+        #endregion Constructors 
+
+        #region Protected Methods
+
+		/// <summary>
+		/// Assumes a channel is selected. The meter handler is removed before Deactivate and base
+		/// disposal, so late level updates no longer raise LevelOutMeterLevel.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+        {
+            ((CUsbTransmitExp)SelectedChannel).LevelOutMeter.PropertyChanged -= LevelOutMeter_PropertyChanged;
+
+            Deactivate();
+            base.Dispose(disposing);
+        }
+
+        #endregion Message Handlers
+
+        #region Helper Methods
+        void LevelOutMeter_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "Level")
+            {
+                RaisePropertyChanged("LevelOutMeterLevel");
+            }
+        }
+
+        protected override void SelectedChannelChanged(IChannel oldChannel, IChannel newChannel)
+        {
+            // Only a real change of channel detaches the old meter handler and switches its meter
+            // off.
+            if (oldChannel != null && !oldChannel.Equals(newChannel))
+            {
+                ((CUsbTransmitExp)oldChannel).LevelOutMeter.PropertyChanged -= LevelOutMeter_PropertyChanged;
+
+                // Meter commands go to the device only while meters are available and the view is
+                // active. Otherwise only the change notification is rewired.
+                if (AreMetersAvailable && IsActive)
+                {
+                    EnableMeters(false, oldChannel);
+                }
+            }
+
+            if (newChannel != null)
+            {
+                ((CUsbTransmitExp)newChannel).LevelOutMeter.PropertyChanged += LevelOutMeter_PropertyChanged;
+
+                if (AreMetersAvailable && IsActive)
+                {
+                    EnableMeters(true, newChannel);
+                }
+            }
+            base.SelectedChannelChanged(oldChannel, newChannel);
+        }
+        protected override void EnableMeters(bool enable, IChannel channel)
+        {
+			if (channel == null)
+            {
+                throw new ArgumentNullException("channel");
+            }
+
+            // Each command carries just this one channel's output meter. Enable is sent as 1 or 0.
+            CMeterCmd command = new CMeterCmd
+            {
+                Enable = (byte)(enable ? 1 : 0),
+                Meter = new CMeter[] { new CMeter(((CUsbTransmitExp)channel).LevelOutMeter) }
+            };
+
+            CommandConsumer.SendCommand(command);
+        }
+
+        #endregion Helper Methods 
+
+        #region Properties
+        public decimal LevelOutMeterLevel
+        {
+            get
+            {
+                return ((CUsbTransmitExp)SelectedChannel).LevelOutMeter.Level;
+            }
+        }
+
+        /// <summary>
+        /// Null when the parent lookup fails or the parent is not a USB expander, so bindings get
+        /// no device rather than an exception.
+        /// </summary>
+        public CUSBExpanderDeviceProps DeviceProps
+        {
+            get
+            {
+                object parent;
+
+                if (KernelMgr.GetParent(SelectedChannel.LocationID, out parent) != EErrorCode.ENoError ||
+                    (!(parent is CUSBExpanderDeviceProps)))
+                {
+                    return null;
+                }
+
+                return parent as CUSBExpanderDeviceProps;
+            }
+        }
+
+
+
+        #endregion Properties 
+    }
+}

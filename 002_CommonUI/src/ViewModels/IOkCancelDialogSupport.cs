@@ -1,0 +1,10 @@
+namespace CommonUI.ViewModels
+{
+    /// <summary>
+    /// A read-only validity flag that a dialog can query.
+    /// </summary>
+    public interface IOkCancelDialogSupport
+    {
+        bool IsValid { get;}
+    }
+}

@@ -1,0 +1,13 @@
+namespace CommonUI.ViewModels
+{
+    /// <summary>
+    /// Troubleshooting actions. Each value names one operation.
+    /// </summary>
+    public enum TroubleshootingMode
+    {
+        UnMuteOutputs,
+        UnmuteInputs,
+        ActivateBeam,
+        DownloadConsoleAILite
+    }
+}

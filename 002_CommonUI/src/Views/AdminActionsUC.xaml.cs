@@ -1,0 +1,27 @@
+using C1Logger;
+using CommonUI.Helpers;
+using CommonUI.Properties;
+using DmsProtocol_V1.Constants;
+using System.Windows;
+using System.Windows.Controls;
+using System.Runtime.CompilerServices;
+using CommonUI.Controls;
+
+namespace CommonUI.Views
+{
+    /// <summary>
+    /// Interaction logic for AdminActionsUC.xaml
+    /// </summary>
+    public partial class AdminActionsUC : UserControl
+    {
+        /// <summary>
+        /// InitializeComponent loads the XAML, which declares no child elements, so the control
+        /// starts empty.
+        /// </summary>
+        public AdminActionsUC()
+        {
+            InitializeComponent();
+        }
+
+    }
+}//ns CommonUI.Views

@@ -1,0 +1,31 @@
+using BasicContainerLib;
+using System.Windows;
+using System.Windows.Controls;
+using CommonUI.ViewModels;
+using Implab;
+using CommonUI.Dialogs;
+using C1Common;
+using System.Xml.Serialization;
+using BusinessModels.BdmFigure;
+using System.Windows.Interop;
+using Common;
+using CommonUI.Effects;
+using System.Runtime.CompilerServices;
+using ChannelCompManager;
+using CommonModels;
+using UndoFramework;
+using CommonUI.Controls;
+
+namespace CommonUI.Views {
+    public partial class DelayUC : UserControl {
+
+		/// <summary>
+		/// Code-behind only loads the XAML, which declares the two delay indeterminate-state
+		/// borders.
+		/// </summary>
+		public DelayUC() {
+			InitializeComponent();
+		}
+
+	}
+}

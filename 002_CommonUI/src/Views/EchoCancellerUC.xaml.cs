@@ -1,0 +1,35 @@
+using System.Windows;
+using System.Windows.Controls;
+using CommonUI.ViewModels;
+using Implab;
+using CommonUI.Dialogs;
+using C1Common;
+using CommonUI.Controls;
+using System.Xml.Serialization;
+using BusinessModels.BdmFigure;
+using System.Windows.Interop;
+using Common;
+using CommonUI.Effects;
+using System.Runtime.CompilerServices;
+using ChannelCompManager;
+using CommonModels;
+using UndoFramework;
+using CommonUI.ViewModels.Channels;
+
+namespace CommonUI.Views
+{
+    /// <summary>
+    /// Interaction logic for EchoCancellerUC.xaml
+    /// </summary>
+    public partial class EchoCancellerUC 
+    {
+        /// <summary>
+        /// The base type comes from the root of the XAML, so this part names none; the constructor
+        /// only loads that XAML.
+        /// </summary>
+        public EchoCancellerUC()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Windows;
+using System.Windows.Controls;
+using CommonUI.Languages;
+
+namespace CommonUI.Views
+{
+	/// <summary>
+	/// Interaction logic for TruthTableLegendUC1.xaml
+	/// </summary>
+	public partial class TruthTableLegendUC : UserControl
+	{
+		public TruthTableLegendUC()
+		{
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System.Xml.Serialization;
+using Aurora.Common.Controls;
+using BusinessModels;
+using BusinessModels.Preferences;
+using Aurora.Common.Data;
+using BusinessModels.Helpers;
+using DataModels.Preferences;
+
+namespace Aurora.Views
+{
+    /// <summary>
+    /// Interaction logic for GeneralSettingsUC.xaml
+    /// </summary>
+    public partial class GeneralSettingsUC : System.Windows.Controls.UserControl
+    {
+        /// <summary>
+        /// Code-behind only builds the XAML tree; settings are handled through bindings.
+        /// </summary>
+        public GeneralSettingsUC()
+        {
+            InitializeComponent();
+        }
+    }
+}

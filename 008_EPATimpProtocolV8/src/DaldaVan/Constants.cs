@@ -1,0 +1,9 @@
+namespace DaldaVan
+{
+    /// <summary>
+    /// Constant values used by the protocol library.
+    /// </summary>
+    public partial class Constants
+    {
+    }
+}

@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.Linq;
+using System.Resources;
+using C1Logger;
+
+namespace EPATimpProtocol_V8
+{
+	public class CMTXCmd
+	{
+		#region Constructors and Destructor
+		/// <summary>
+		/// MTX is already created by its field initializer before this body runs, so
+		/// SetDefaultValues can reset it here.
+		/// </summary>
+		public CMTXCmd ()
+		{
+			SetDefaultValues ();
+		}
+		
+		/// <summary>
+		/// Runs the default constructor first, then swaps in a copy of the source's MTX, so the two
+		/// commands never share one instance.
+		/// </summary>
+		public CMTXCmd (CMTXCmd mtxcmd):
+			this ()
+		{
+			SetValues (mtxcmd);
+		}
+		
+		~CMTXCmd ()
+		{
+		}
+		#endregion
+		
+		public CMTX MTX {
+			get
+			{
+				return this._MTX;
+			}
+			set
+			{
+				this._MTX = value;
+			}
+		}
+		
+		/// <summary>
+		/// Resets the embedded MTX and then forces its ID to 1, so a fresh command starts with ID 1
+		/// rather than the MTX default.
+		/// </summary>
+		public virtual void SetDefaultValues ()
+		{
+			MTX.SetDefaultValues ();
+			MTX.ID = 1;
+		}
+		
+		public void SetValues (CMTXCmd mtxcmd)
+		{
+			// Copies the MTX rather than sharing the reference, so later edits to either command
+			// stay separate.
+			this.MTX = new CMTX (mtxcmd.MTX);
+		}
+		
+		public override bool Equals (object other)
+		{
+			return (other is CMTXCmd && this._MTX.Equals (((CMTXCmd)other)._MTX));
+		}
+		
+		public override int GetHashCode()
+		{
+			return base.GetHashCode ();
+		}
+		
+		public virtual bool IsValid ()
+		{
+			return true;
+		}
+		
+		public virtual void GetEPACommandTypeString (ref string commandType)
+		{
+			commandType = CommandType.TIMPMTX.ToString ();
+		}
+		
+		public virtual void GetEPACommandPayloadLength (ref string payloadLength)
+		{
+			MTX.GetEPAPayloadLength (ref payloadLength);
+		}
+		
+		/// <summary>
+		/// Clears the ref argument first, so the payload holds only this MTX's fields and never
+		/// text passed in by the caller.
+		/// </summary>
+		public virtual void GetEPACommandPayload (ref string payload)
+		{
+			payload = string.Empty;
+			MTX.GetEPACommandPayload (ref payload);
+		}
+		
+		public virtual void SetEPACommandPayload (string payload)
+		{
+			MTX.SetEPACommandPayload (payload);
+		}
+		
+		public bool MTXEquals (CMTX other)
+		{
+			return this._MTX.Equals (other);
+		}
+		
+		protected List<XElement> _UnknownNodes = new List<XElement> ();
+		protected List<XAttribute> _UnknownAttributes = new List<XAttribute> ();
+		
+		private CMTX _MTX = new CMTX ();
+	}
+}

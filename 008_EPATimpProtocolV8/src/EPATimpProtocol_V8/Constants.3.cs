@@ -1,0 +1,116 @@
+namespace EPATimpProtocol_V8
+{
+public partial class  Constants
+{
+	/// <summary>
+	/// Numeric code identifying each kind of command in the control protocol. Values run
+	/// contiguously from 1 to 95 with no zero member, so a default-initialized field holds no named
+	/// command.
+	/// </summary>
+	public enum EPayloadType
+	{
+		/// <summary>
+		/// Codes are explicit because each number is what identifies the command. Renumbering or
+		/// reordering breaks agreement with anything already exchanging these values, so new kinds
+		/// belong at the end.
+		/// </summary>
+		EPCmd=1,
+		EPRCmd=2,
+		EPCFCmd=3,
+		RAMPCmd=4,
+		FILTERCmd=5,
+		MTXCmd=6,
+		MTCFCmd=7,
+		CLRMATRIXCmd=8,
+		EBUSSATUCmd=9,
+		MCCFCmd=10,
+		WAITCmd=11,
+		BOXCmd=12,
+		BXCFCmd=13,
+		UPLOADCmd=14,
+		DNLOADCmd=15,
+		LOADSTATCmd=16,
+		VERSIONCmd=17,
+		DELFILECmd=18,
+		RESETCmd=19,
+		FACTORYDEFAULTCmd=20,
+		DEFAULTCMDCmd=21,
+		SHUTDOWNCmd=22,
+		MFGCmd=23,
+		STACKCmd=24,
+		HEARTBEATCmd=25,
+		GPCmd=26,
+		GPIOATUCmd=27,
+		GPIOATU_INCmd=28,
+		GPIOATU_OUTCmd=29,
+		TIMEDEVENTSCmd=30,
+		METERCmd=31,
+		LEVELCmd=32,
+		METERTABLECmd=33,
+		LEVELTABLECmd=34,
+		METERPRESENTCmd=35,
+		LEVELPRESENTCmd=36,
+		GATECmd=37,
+		GATEREPORTCmd=38,
+		VOIPUPDATECmd=39,
+		SYSTEMCHECKCmd=40,
+		SYSTEMCHECKSTATSCmd=41,
+		DISCCmd=42,
+		AUTHCmd=43,
+		GGMUCmd=44,
+		ROOMATUCmd=45,
+		NAME_UPDATECmd=46,
+		NAME_CREATECmd=47,
+		MEMBER_UPDATECmd=48,
+		SWDCmd=49,
+		ROOMCmd=50,
+		GGMICCmd=51,
+		GGCFCmd=52,
+		PLNCmd=53,
+		EPOCmd=54,
+		TIMEDEVENTSCHECKCmd=55,
+		FBECmd=56,
+		EPCFNOTCmd=57,
+		MTCFNOTCmd=58,
+		GGCFNOTCmd=59,
+		GPIONOTCmd=60,
+		CLOCKCmd=61,
+		SFBUPDATECmd=62,
+		RFSCANCmd=63,
+		RFSCANLEVELCmd=64,
+		ENGCmd=65,
+		INFOCmd=66,
+		EPSYNCCmd=67,
+		RAMPSYNCCmd=68,
+		VOIPTACCmd=69,
+		SFBTASCmd=70,
+		VOIPCERTCmd=71,
+		LOGCmd=72,
+		WAITSECCmd=73,
+		BTCmd=74,
+		BOXMSGCmd=75,
+		FILETXCmd=76,
+		FILERXCmd=77,
+		VOIPCFGCmd=78,
+		CANCELCmd=79,
+		TLS_CERT_CHECKCmd=80,
+		COMTESTCmd=81,
+		BEAMCmd=82,
+		BEAMREPORTCmd=83,
+		EPCCmd=84,
+		FCCmd=85,
+		EPSCmd=86,
+		VISCACmd=87,
+		EPSRCmd=88,
+		GLOBCmd=89,
+		XMLCmd=90,
+		SHUTDOWNPREPCmd=91,
+		CTCFCmd=92,
+		VPCFCmd=93,
+		TRACKCmd=94,
+		TRACKREPORTCmd=95
+	};
+
+}	
+
+}

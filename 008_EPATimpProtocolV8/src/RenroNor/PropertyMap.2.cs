@@ -1,0 +1,291 @@
+using System;
+using System.Collections.Generic;
+
+using DmsProtocol_V1;
+using DmsProtocol_V1.Constants;
+using DmsProtocol_V1.Control;
+using DmsProtocol_V1.IO;
+using DmsProtocol_V1.Feedback;
+using DmsProtocol_V1.Sync;
+using DmsProtocol_V1.DMPSecurity;
+
+using C1Logger;
+
+namespace RenroNor
+{
+    public partial class PropertyMap
+    {
+        /// <summary>
+        /// Keyed by the five-slot channel-type tuple from GetTypeListFromLocationID plus two
+        /// indices, and maps to a triple of property identifiers. Tuple keys compare by value, so
+        /// an equal type list and equal indices find the same entry.
+        /// </summary>
+        internal Dictionary<Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint>, Tuple<uint, uint, uint>> PropMap { get; private set; } = new Dictionary<Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint>, Tuple<uint, uint, uint>>();
+
+
+        /// <summary>
+        /// Reduces a location path to a fixed five-slot type list. Hardware and container levels
+        /// are dropped so that paths differing only in those levels yield the same key.
+        /// </summary>
+        internal Tuple<EDataType, EDataType, EDataType, EDataType, EDataType> GetTypeListFromLocationID(CLocationID locid)
+        {
+            List<EDataType> Types = new List<EDataType>();
+            // Starts at index 1, so the first node of the path never contributes a type, whatever
+            // it is.
+            for (int ctr = 1; ctr < locid.IDNode.Length; ctr++)
+            {
+                // Skipped nodes leave no gap. The remaining types shift forward, keeping the list
+                // dense from slot 0.
+                if (SkipNode((EDataType)locid.IDNode[ctr].Type))
+                    continue;
+                Types.Add((EDataType)locid.IDNode[ctr].Type);
+            }
+            // Pads short lists with Invalid so the five indexed reads below never run past the
+            // end. A path with only skippable nodes after the root gives five Invalid entries.
+            while (Types.Count < 5)
+                Types.Add(EDataType.Invalid);
+
+            // Only the first five kept types are used. Any beyond the fifth are silently dropped,
+            // so two paths that differ only past that point produce the same key.
+            return new Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>(Types[0], Types[1], Types[2], Types[3], Types[4]);
+        }
+
+        /// <summary>
+        /// True for types treated as structural levels rather than channels. Adding a type here
+        /// changes the keys GetTypeListFromLocationID produces, so existing PropMap entries built
+        /// on the old keys would stop matching.
+        /// </summary>
+        private static bool SkipNode(EDataType type)
+        {
+            switch (type)
+            {
+                case EDataType.eChannelCP2Hardware:
+                case EDataType.eChannelCP2IOSlotMaster:
+                case EDataType.eChannelCP2IOSlotNessie:
+                case EDataType.eChannelFrontPanel:
+                case EDataType.eChannelHuddleDeviceProps:
+                case EDataType.eChannelIOSlot:
+                case EDataType.eChannelIOSlotPort:
+                case EDataType.eChannelIOSlotPortPwrStat:
+                case EDataType.eChannelIOSlotPortSet:
+                case EDataType.eChannelIOSlotPortStat:
+                case EDataType.eChannelLED:
+                case EDataType.eChannelMaster:
+                case EDataType.eChannelModWestEthernet:
+                case EDataType.eChannelMultiport:
+                case EDataType.eChannelMultiportPort:
+                case EDataType.eChannelMultiportPortSet:
+                case EDataType.eChannelMultiportPortStat:
+                case EDataType.eChannelMXEthernet:
+                case EDataType.eChannelMXEthernetPort:
+                case EDataType.eChannelMXEthernetPortSet:
+                case EDataType.eChannelMXEthernetPortStat:
+                case EDataType.eChannelP6Slot:
+                case EDataType.eChannelP6SlotPort:
+                case EDataType.eChannelP6SlotPortPwrStat:
+                case EDataType.eChannelP6SlotPortSet:
+                case EDataType.eChannelP6SlotPortStat:
+                case EDataType.eChannelP6Slots:
+                case EDataType.eChannelP6WestPort:
+                case EDataType.eChannelP6WestPortPwrStat:
+                case EDataType.eChannelP6WestPortSet:
+                case EDataType.eChannelP6WestPortStat:
+                case EDataType.eChannelSetup:
+                case EDataType.eChannelSWPortStat:
+                case EDataType.eChannelVoipServer:
+                case EDataType.eChannelWestEthernetPort:
+                case EDataType.eChannelWestEthernetPortSet:
+                case EDataType.eChannelWestEthernetPortStat:
+                    return true;
+                default:
+                    break;
+            }
+            return false;
+        }
+        /// <summary>
+        /// Builds a sample channel object of the given type, backed by freshly constructed device
+        /// settings. ArgumentException is thrown for any type not handled below. parentType only
+        /// matters for channel types that exist under more than one parent.
+        /// </summary>
+        private CBaseObject GetChannelFromDataType(EDataType channelType, EDataType parentType = EDataType.Invalid)
+        {
+            CTimp128VTD settings = new CTimp128VTD();
+            // The expander and accessory arrays are each given a single element so the cases below
+            // can index [0] on them.
+            settings.Timp128VTDDeviceProps.BluetoothDeviceProps = new CBluetoothDeviceProps[] { new CBluetoothDeviceProps() };
+            settings.Timp128VTDDeviceProps.BMA2DeviceProps = new CBMA2DeviceProps[] { new CBMA2DeviceProps() };
+            settings.Timp128VTDDeviceProps.BMA360DeviceProps = new CBMA360DeviceProps[] { new CBMA360DeviceProps() };
+            settings.Timp128VTDDeviceProps.BMACTDeviceProps = new CBMACTDeviceProps[] { new CBMACTDeviceProps() };
+            settings.Timp128VTDDeviceProps.D20DeviceProps = new CD20DeviceProps[] { new CD20DeviceProps() };
+            settings.Timp128VTDDeviceProps.GPIOExpanderDeviceProps = new CGPIOExpanderDeviceProps[] { new CGPIOExpanderDeviceProps() };
+            settings.Timp128VTDDeviceProps.USBExpanderDeviceProps = new CUSBExpanderDeviceProps[] { new CUSBExpanderDeviceProps() };
+
+            // SetLocationID takes its argument by ref as object, so the props are passed through a
+            // local of that type.
+            object temp = settings.Timp128VTDDeviceProps;
+            // Location IDs are assigned after the arrays above are filled, which lets the added
+            // elements be covered too.
+            settings.SetLocationID(ref temp);
+
+            // Huddle channels live in a separate device model, so it gets its own settings and
+            // location IDs.
+            CHuddle huddle = new CHuddle();
+            huddle.HuddleDeviceProps.BMACTHDeviceProps = new CBMACTHDeviceProps[] { new CBMACTHDeviceProps() };
+            huddle.HuddleDeviceProps.BluetoothDeviceProps = new CBluetoothDeviceProps[] { new CBluetoothDeviceProps() };
+            temp = huddle.HuddleDeviceProps;
+            huddle.SetLocationID(ref temp);
+
+            // Speaker outputs come from this model, and standard microphones come from the one
+            // after it, since the main settings object does not supply them.
+            CTimp48T timp = new CTimp48T();
+            temp = timp.Timp48TDeviceProps;
+            timp.SetLocationID(ref temp);
+
+            CTimp128SR sr = new CTimp128SR();
+            temp = sr.Timp128SRDeviceProps;
+            sr.SetLocationID(ref temp);
+
+            CKernel kernel = new CKernel();
+            // With an empty node array, the stack settings used by the StackSettings and
+            // VoipSettings cases get their location from an empty base path.
+            kernel.SetStackLocationNodes(Array.Empty<CIDNode>(), true);
+
+
+            // Every case wraps the first element, or the single instance, of the matching
+            // collection. The object stands for its channel type, not for any particular index.
+            switch (channelType)
+            {
+                case EDataType.eChannelMicrophone:
+                    return new CMicrophone(settings.Timp128VTDDeviceProps.Microphones[0]);
+                case EDataType.eChannelHuddleLineInput:
+                    return new CHuddleLineInput(huddle.HuddleDeviceProps.HuddleLineInput);
+                case EDataType.eChannelTelcoReceive:
+                    return new CTelcoReceive(settings.Timp128VTDDeviceProps.TelcoProps.TelcoReceive);
+                case EDataType.eChannelTelcoTransmit:
+                    return new CTelcoTransmit(settings.Timp128VTDDeviceProps.TelcoProps.TelcoTransmit);
+                case EDataType.eChannelTelcoProps:
+                    return new CTelcoProps(settings.Timp128VTDDeviceProps.TelcoProps);
+                case EDataType.eChannelVoipReceive:
+                    return new CVoipReceive(settings.Timp128VTDDeviceProps.VoipProps.VoipReceives[0]);
+                case EDataType.eChannelVoipTransmit:
+                    return new CVoipTransmit(settings.Timp128VTDDeviceProps.VoipProps.VoipTransmits[0]);
+                case EDataType.eChannelOutput:
+                    return new COutput(settings.Timp128VTDDeviceProps.Outputs[0]);
+                case EDataType.eChannelSpeakerOutput:
+                    return new CSpeakerOutput(timp.Timp48TDeviceProps.SpeakerOutputs[0]);
+                case EDataType.eChannelProcBlock:
+                    return new CProcBlock(settings.Timp128VTDDeviceProps.ProcBlocks[0]);
+                case EDataType.eChannelFader:
+                    return new CFader(settings.Timp128VTDDeviceProps.Faders[0]);
+                case EDataType.eChannelBMA2Microphone:
+                    return new CBMA2Microphone(settings.Timp128VTDDeviceProps.BMA2DeviceProps[0].BMA2Microphone);
+                case EDataType.eChannelBMA2Device:
+                    return new CBMA2DeviceProps(settings.Timp128VTDDeviceProps.BMA2DeviceProps[0]);
+                case EDataType.eChannelUsbReceive:
+                    return new CUsbReceive(settings.Timp128VTDDeviceProps.UsbReceives[0]);
+                case EDataType.eChannelUsbTransmit:
+                    return new CUsbTransmit(settings.Timp128VTDDeviceProps.UsbTransmits[0]);
+                case EDataType.eChannelVirtualReference:
+                    return new CVirtualReference(settings.Timp128VTDDeviceProps.VirtualReferences[0]);
+                case EDataType.eChannelVoipPhone:
+                    return new CVoipPhone(settings.Timp128VTDDeviceProps.VoipProps.VoipPhones[0]);
+                case EDataType.eChannelGPIOPin:
+                    // GPIO pins exist both on the device itself and on a GPIO expander. The parent
+                    // type picks which one, and any other parent falls back to the device's own
+                    // pin.
+                    if (parentType == EDataType.eChannelGPIOExpanderDevice)
+                        return new CGPIOPin(settings.Timp128VTDDeviceProps.GPIOExpanderDeviceProps[0].GPIOPin[0]);
+                    return new CGPIOPin(settings.Timp128VTDDeviceProps.GPIOPin[0]);
+                case EDataType.eChannelStandardMicrophone:
+                    return new CStandardMicrophone(sr.Timp128SRDeviceProps.StandardMicrophones[0]);
+                case EDataType.eChannelDanteInput:
+                    return new CDanteInput(settings.Timp128VTDDeviceProps.DanteProps.DanteInputs[0]);
+                case EDataType.eChannelDanteOutput:
+                    return new CDanteOutput(settings.Timp128VTDDeviceProps.DanteProps.DanteOutputs[0]);
+                case EDataType.eChannelD20Microphone:
+                    return new CD20Microphone(settings.Timp128VTDDeviceProps.D20DeviceProps[0].D20Microphone[0]);
+                case EDataType.eChannelD20Device:
+                    return new CD20DeviceProps(settings.Timp128VTDDeviceProps.D20DeviceProps[0]);
+                case EDataType.eChannelD20Receiver:
+                    return new CD20Receiver(settings.Timp128VTDDeviceProps.D20DeviceProps[0].D20Receiver);
+                case EDataType.eChannelUsbReceiveExp:
+                    return new CUsbReceiveExp(settings.Timp128VTDDeviceProps.USBExpanderDeviceProps[0].UsbReceiveExp[0]);
+                case EDataType.eChannelUsbTransmitExp:
+                    return new CUsbTransmitExp(settings.Timp128VTDDeviceProps.USBExpanderDeviceProps[0].UsbTransmitExp[0]);
+                case EDataType.eChannelD20Slot:
+                    return new CD20Slot(settings.Timp128VTDDeviceProps.D20DeviceProps[0].D20Slot[0]);
+                case EDataType.eChannelD20Transmitter:
+                    return new CD20Transmitter(settings.Timp128VTDDeviceProps.D20DeviceProps[0].D20Transmitter[0]);
+                case EDataType.eChannelUSBExpanderDevice:
+                    return new CUSBExpanderDeviceProps(settings.Timp128VTDDeviceProps.USBExpanderDeviceProps[0]);
+                case EDataType.eChannelGPIOExpanderDevice:
+                    return new CGPIOExpanderDeviceProps(settings.Timp128VTDDeviceProps.GPIOExpanderDeviceProps[0]);
+                case EDataType.eChannelSerialPort:
+                    // Serial ports exist only under an expander. There is no default here, so a
+                    // missing or other parent type throws rather than guessing.
+                    if (parentType == EDataType.eChannelGPIOExpanderDevice)
+                        return new CSerialPort(settings.Timp128VTDDeviceProps.GPIOExpanderDeviceProps[0].SerialPort);
+                    else if (parentType == EDataType.eChannelUSBExpanderDevice)
+                        return new CSerialPort(settings.Timp128VTDDeviceProps.USBExpanderDeviceProps[0].SerialPort);
+                    throw new ArgumentException($"{channelType} from {parentType} missing");
+                case EDataType.eChannelAuxReceive:
+                    return new CAuxReceive(huddle.HuddleDeviceProps.AuxReceive[0]);
+                case EDataType.eChannelAuxTransmit:
+                    return new CAuxTransmit(huddle.HuddleDeviceProps.AuxTransmit);
+                case EDataType.eChannelHuddleMicrophone:
+                    return new CHuddleMicrophone(huddle.HuddleDeviceProps.HuddleMicrophone[0]);
+                case EDataType.eChannelHuddleCompressor:
+                    return new CHuddleCompressor(huddle.HuddleDeviceProps.HuddleProcBlock[0].HuddleCompressor);
+                case EDataType.eChannelHuddleOutput:
+                    return new CHuddleOutput(huddle.HuddleDeviceProps.HuddleOutput[0]);
+                case EDataType.eChannelHuddleProcBlock:
+                    return new CHuddleProcBlock(huddle.HuddleDeviceProps.HuddleProcBlock[0]);
+                case EDataType.eChannelHuddleSpeakerOutput:
+                    return new CHuddleSpeakerOutput(huddle.HuddleDeviceProps.HuddleSpeakerOutput[0]);
+                case EDataType.eChannelBluetoothReceive:
+                    return new CBluetoothReceive(settings.Timp128VTDDeviceProps.BluetoothDeviceProps[0].BluetoothReceive[0]);
+                case EDataType.eChannelBluetoothTransmit:
+                    return new CBluetoothTransmit(settings.Timp128VTDDeviceProps.BluetoothDeviceProps[0].BluetoothTransmit);
+                case EDataType.eChannelBluetoothDevice:
+                    return new CBluetoothDeviceProps(settings.Timp128VTDDeviceProps.BluetoothDeviceProps[0]);
+                case EDataType.eChannelBMA360Device:
+                    return new CBMA360DeviceProps(settings.Timp128VTDDeviceProps.BMA360DeviceProps[0]);
+                case EDataType.eChannelBMA360Microphone:
+                    return new CBMA360Microphone(settings.Timp128VTDDeviceProps.BMA360DeviceProps[0].BMA360Microphone);
+                case EDataType.eChannelBMA360SpeakerOutput:
+                    return new CBMA360SpeakerOutput(settings.Timp128VTDDeviceProps.BMA360DeviceProps[0].BMA360SpeakerOutput[0]);
+                case EDataType.eChannelVoiceLift:
+                    return new CVoiceLift(settings.Timp128VTDDeviceProps.BMA360DeviceProps[0].VoiceLift[0]);
+                case EDataType.eChannelBMACTDevice:
+                    return new CBMACTDeviceProps(settings.Timp128VTDDeviceProps.BMACTDeviceProps[0]);
+                case EDataType.eChannelBMACTHDevice:
+                    return new CBMACTHDeviceProps(huddle.HuddleDeviceProps.BMACTHDeviceProps[0]);
+                case EDataType.eChannelBMACTHMicrophone:
+                    return new CBMACTHMicrophone(huddle.HuddleDeviceProps.BMACTHDeviceProps[0].BMACTHMicrophone);
+                case EDataType.eChannelBMACTHSpeakerOutput:
+                    return new CBMACTHSpeakerOutput(huddle.HuddleDeviceProps.BMACTHDeviceProps[0].BMACTHSpeakerOutput[0]);
+                case EDataType.eChannelBMACTMicrophone:
+                    return new CBMACTMicrophone(settings.Timp128VTDDeviceProps.BMACTDeviceProps[0].BMACTMicrophone);
+                case EDataType.eChannelBMACTSpeakerOutput:
+                    return new CBMACTSpeakerOutput(settings.Timp128VTDDeviceProps.BMACTDeviceProps[0].BMACTSpeakerOutput[0]);
+
+
+                // These device-level types wrap the whole props object rather than a child
+                // channel. eChannelHuddleDeviceProps is also in SkipNode, so it never reaches a
+                // type list, but it can still be built here when requested directly.
+                case EDataType.eChannelBaseDeviceProps:
+                    return new CBaseDeviceProps(settings.Timp128VTDDeviceProps);
+                case EDataType.eChannelCP2DeviceProps:
+                    return new CCP2DeviceProps(settings.Timp128VTDDeviceProps);
+                case EDataType.eChannelHuddleDeviceProps:
+                    return new CHuddleDeviceProps(huddle.HuddleDeviceProps);
+                case EDataType.eChannelStackSettings:
+                    return new CStackSettings(kernel.StackSettings);
+                case EDataType.eChannelVoipSettings:
+                    return new CVoipSettings(kernel.StackSettings.VoipSettings);
+                default:
+                    throw new ArgumentException($"{channelType} missing");
+            }
+        }
+    }
+}

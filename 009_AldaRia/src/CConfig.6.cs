@@ -1,0 +1,411 @@
+using System;
+
+namespace AldaRia
+{
+    public partial class CConfig
+    {
+        public string Name { get; set; }
+        public uint ID { get; set; }
+        public bool IsActive { get; set; }
+        public CLocationID LocationID { get; set; }
+
+        /// <summary>
+        /// Gives this configuration its address and passes it down to every owned object. With
+        /// addNode true, the address is the caller's path plus one config node; with false, the
+        /// current LocationID.IDNode is kept and only handed on again.
+        /// </summary>
+        public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
+        {
+            if (addNode)
+            {
+                // The config node carries this object's ID, so ID must be set before this call. A
+                // later change of ID does not change an address already built.
+                CIDNode obj = new CIDNode();
+                obj.ObjectID = ID;
+                obj.Type = (ushort)ENodeType.TYPE_CONFIG;
+
+                // This copies into a new array one longer, so the caller's array is never changed.
+                // Example: a parent path of 2 nodes gives this config 3 nodes, with the config
+                // node last. A null nodes throws here.
+                CIDNode[] newNodes = new CIDNode[nodes.Length + 1];
+                for (int i = 0; i < nodes.Length; i++)
+                {
+                    newNodes[i] = nodes[i];
+                }
+                newNodes[newNodes.Length - 1] = obj;
+
+                // IDNode must be assigned before GetPayloadData, because TotalSize is read from
+                // that payload's header length and would not match the nodes otherwise.
+                LocationID.VersionNumber = 1;
+                LocationID.IDNode = newNodes;
+                C1Packet.SPayload payload;
+                LocationID.GetPayloadData(out payload);
+
+                LocationID.TotalSize = payload.Header.PayloadLength;
+            }
+
+            // Every collection receives the same array, this config's full path. Any new child
+            // collection needs its own loop here, or its members keep an old or empty address.
+            foreach (CInput o in _Inputs)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CMicrophone o in _Microphones)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (COutput o in _Outputs)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CTelcoReceive o in _TelcoReceives)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CTelcoTransmit o in _TelcoTransmits)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CVoipTransmit o in _SkypeTransmits)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CVoipTransmit o in _VoipTransmits)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CUsbTransmit o in _UsbTransmits)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CProcBlock o in _ProcBlocks)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CFader o in _Faders)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CUsbReceive o in _UsbReceives)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CVoipReceive o in _SkypeReceives)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CVoipReceive o in _VoipReceives)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CSpeakerOutput o in _SpeakerOutput)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CBeamFormingMicrophone o in _BeamFormingMicrophones)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CGatingGroupProps o in _GatingGroupPropsObjs)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CCrosspoint o in _Crosspoints)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CBasicMicrophone o in _BasicMicrophones)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CDanteInput o in _DanteInput)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (COutputRef o in _AECRefs)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CEventAction o in _EventActions)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (COutputGR o in _OutputGRs)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach(CDanteOutput o in _DanteOutput)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CStandardMicrophone o in _StandardMicrophone)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (COutputRefCustomProps o in _OutputRefCustomPropsArray)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (COutputRefProps o in _OutputRefPropsArray)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CDialogMicrophone o in _DialogMicrophones)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CUsbReceiveExp o in _UsbReceiveExps)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CUsbTransmitExp o in _UsbTransmitExps)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CHuddleAuxReceive o in _HuddleAuxReceives)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CHuddleAuxTransmit o in _HuddleAuxTransmits)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CHuddleMicrophone o in _HuddleMicrophones)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CHuddleOutput o in _HuddleOutputs)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CHuddleLineInput o in _HuddleLineInputs)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CHuddleSpeakerOutput o in _HuddleSpeakerOutputs)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CBluetoothReceive o in _BluetoothReceives)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CBluetoothTransmit o in _BluetoothTransmits)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CHuddleProcBlock o in _HuddleProcBlocks)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CCTBeamFormingMicrophone o in _CTBeamformingMicrophones)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CMixerBlock o in _MixerBlock)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CCTSpeakerOutput o in _CTSpeakerOutput)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CMixerBlockGroup o in _MixerBlockGroup)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CCTHBeamFormingMicrophone o in _CTHBeamformingMicrophones)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CCTHSpeakerOutput o in _CTHSpeakerOutput)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach(CCT2BeamFormingMicrophone o in _CT2BeamFormingMicrophone)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach(CCT2SpeakerOutput o in _CT2SpeakerOutput)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CVoiceLift o in _VoiceLifts)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CDialog360Microphone o in _Dialog360Microphone)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CDialog360SpeakerOutput o in _Dialog360SpeakerOutput)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+            foreach (CCameraPreset o in _CameraPreset)
+            {
+                o.SetLocationNodes(LocationID.IDNode);
+            }
+        }
+
+        /// <summary>
+        /// Resolves an address against this configuration's path, matched as a prefix. A shorter
+        /// address returns null, an equal one returns this, and a longer one goes to
+        /// GetLocalObjectFromChild. A mismatch in any shared node returns null.
+        /// </summary>
+        public virtual object GetLocalObject(CLocationID locationid)
+        {
+            object obj = null;
+
+            CLocationID temp = LocationID;
+            if (temp.IDNode.Length <= locationid.IDNode.Length)
+            {
+                bool bRet = true;
+                // Only the first temp.IDNode.Length nodes are compared; the length check above
+                // keeps locationid.IDNode[i] in range.
+                for (UInt16 i = 0; i < temp.IDNode.Length; ++i)
+                {
+                    if (!temp.IDNode[i].Equals(locationid.IDNode[i]))
+                    {
+                        bRet = false;
+                        break;
+                    }
+                }
+                if (bRet)
+                {
+                    if (locationid.IDNode.Length > temp.IDNode.Length)
+                    {
+                        obj = GetLocalObjectFromChild(locationid);
+                    }
+                    else
+                    {
+                        obj = this;
+                    }
+                }
+            }
+
+            return obj;
+        }
+
+        /// <summary>
+        /// Same prefix rule as GetLocalObject. An exact match is only accepted when obj is a
+        /// CConfig, whose values are copied into this object; any other obj returns false.
+        /// </summary>
+        public virtual bool SetLocalObject(CLocationID locationid, object obj)
+        {
+            bool bRet = false;
+
+            CLocationID temp = LocationID;
+            if (temp.IDNode.Length <= locationid.IDNode.Length)
+            {
+                bool ret = true;
+                for (UInt16 i = 0; i < temp.IDNode.Length; ++i)
+                {
+                    // This uses != where GetLocalObject uses Equals, so the two only agree if
+                    // CIDNode gives both the same meaning.
+                    if (temp.IDNode[i] != locationid.IDNode[i])
+                    {
+                        ret = false;
+                        break;
+                    }
+                }
+                if (ret)
+                {
+                    if (locationid.IDNode.Length > temp.IDNode.Length)
+                    {
+                        bRet = SetLocalObjectToChild(locationid, obj);
+                    }
+                    else if (obj is CConfig config)
+                    {
+                        SetValues(config);
+                        bRet = true;
+                    }
+                }
+            }
+
+            return bRet;
+        }
+
+        /// <summary>
+        /// Returns one of this configuration's properties, or forwards the request to the object
+        /// found at the address. An unknown address, or an unknown propertyid on this config,
+        /// returns null.
+        /// </summary>
+        public virtual object GetValue(CLocationID locationid, uint propertyid)
+        {
+            object obj = null;
+
+            // dynamic lets any child that has a GetValue(CLocationID, uint) take the call without
+            // a shared interface. A child without that method fails at run time.
+            dynamic target = GetLocalObject(locationid);
+            if (target != null)
+            {
+                // Only GetLocalObject's exact-match branch returns this, so this branch serves
+                // this config's own properties.
+                if (target is CConfig)
+                {
+                    switch (propertyid)
+                    {
+                        case (int)EConfigPropertyID.PROP_NAME:
+                            obj = Name;
+                            break;
+                        case (int)EConfigPropertyID.PROP_ORIGIN_ID:
+                            obj = ID;
+                            break;
+                        case (int)EConfigPropertyID.PROP_ACTIVE:
+                            obj = IsActive;
+                            break;
+                    }
+                }
+                else
+                {
+                    obj = target.GetValue(locationid, propertyid);
+                }
+            }
+
+            return obj;
+        }
+
+        /// <summary>
+        /// Writes one property here or forwards it to the object at the address. It returns false
+        /// only when the address resolves to nothing, or when the child returns false.
+        /// </summary>
+        public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
+        {
+            bool bRet = false;
+
+            dynamic target = GetLocalObject(locationid);
+            if (target != null)
+            {
+                if (target is CConfig)
+                {
+                    switch (propertyid)
+                    {
+                        case (int)EConfigPropertyID.PROP_NAME:
+                            // The Convert calls throw on values that cannot be converted, such as
+                            // "abc" for the ID. A null value gives an empty name, 0 or false.
+                            Name = Convert.ToString(value);
+                            break;
+                        case (int)EConfigPropertyID.PROP_ORIGIN_ID:
+                            // Changing ID here leaves LocationID unchanged until SetLocationNodes
+                            // is run again.
+                            ID = Convert.ToUInt32(value);
+                            break;
+                        case (int)EConfigPropertyID.PROP_ACTIVE:
+                            IsActive = Convert.ToBoolean(value);
+                            break;
+                    }
+                    // Set for any propertyid, including ones no case handles, so true does not
+                    // prove a value was written.
+                    bRet = true;
+                }
+                else
+                {
+                    bRet = target.SetValue(locationid, propertyid, value);
+                }
+            }
+
+            return bRet;
+        }
+    }
+}

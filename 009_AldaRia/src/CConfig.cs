@@ -1,0 +1,1259 @@
+using System.Net.Sockets;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+using System.Collections.Generic;
+using System.ComponentModel;
+
+
+namespace AldaRia
+{	
+	#region CConfig
+
+	public partial class CConfig : IRRoomRObj, INotifyPropertyChanged	
+	{
+
+	#region		Template Parameter Variables
+		/// <summary>
+		/// Name, ID and IsActive live in this struct, and the properties below read and write it
+		/// directly.
+		/// </summary>
+		private CConfig.SConfig			_Config;
+		private CInput[]				_Inputs;
+		private uint					_InputsCount;
+		private CMicrophone[]				_Microphones;
+		private uint					_MicrophonesCount;
+		private COutput[]				_Outputs;
+		private uint					_OutputsCount;
+		private CTelcoReceive[]			_TelcoReceives;
+		private uint					_TelcoReceivesCount;
+		private CTelcoTransmit[]			_TelcoTransmits;
+		private uint					_TelcoTransmitsCount;
+		private CVoipTransmit[]			_SkypeTransmits;
+		private uint					_SkypeTransmitsCount;
+		private CVoipTransmit[]			_VoipTransmits;
+		private uint					_VoipTransmitsCount;
+		private CUsbTransmit[]			_UsbTransmits;
+		private uint					_UsbTransmitsCount;
+		private CProcBlock[]			_ProcBlocks;
+		private uint					_ProcBlocksCount;
+		private CFader[]			_Faders;
+		private uint				_FadersCount;
+		private CUsbReceive[]			_UsbReceives;
+		private uint					_UsbReceivesCount;
+		private CVoipReceive[]			_SkypeReceives;
+		private uint					_SkypeReceivesCount;
+		private CVoipReceive[]			_VoipReceives;
+		private uint					_VoipReceivesCount;
+		private CSpeakerOutput[]		_SpeakerOutput;
+		private uint					_SpeakerOutputCount;
+		private CBeamFormingMicrophone[]	_BeamFormingMicrophones;
+		private uint					_BeamFormingMicrophonesCount;
+		private CGatingGroupProps[] 	_GatingGroupPropsObjs;
+		private uint					_GatingGroupPropsObjsCount;
+		private CCrosspoint[]			_Crosspoints;
+		private uint					_CrosspointsCount;
+		private CBasicMicrophone[]		_BasicMicrophones;
+		private uint					_BasicMicrophonesCount;
+		private CLocationID				_LocationID = new CLocationID();
+		private CDanteInput[]			_DanteInput;
+		private uint					_DanteInputCount;
+		private COutputRef[]			_AECRefs;
+		private uint					_AECRefsCount;
+		private CEventAction[]			_EventActions;
+		private uint					_EventActionsCount;
+		private COutputGR[]				_OutputGRs;
+		private uint					_OutputGRsCount;
+		private CConvergeMatrixEvent[]	_ConvergeMatrixEvents;
+		private uint					_ConvergeMatrixEventsCount;
+		private CDanteOutput[]			_DanteOutput;
+		private uint					_DanteOutputCount;
+		private CStandardMicrophone[]		_StandardMicrophone;
+		private uint					_StandardMicrophoneCount;
+		private COutputRefCustomProps[] _OutputRefCustomPropsArray;
+		private uint 					_OutputRefCustomPropsArrayCount;
+		private COutputRefProps[] 		_OutputRefPropsArray;
+		private uint 					_OutputRefPropsArrayCount;
+		private CDialogMicrophone[]		_DialogMicrophones;
+		private uint					_DialogMicrophonesCount;
+		private CUsbReceiveExp[]			_UsbReceiveExps;
+		private uint					_UsbReceiveExpsCount;
+		private CUsbTransmitExp[]			_UsbTransmitExps;
+		private uint					_UsbTransmitExpsCount;
+		private CHuddleAuxReceive[]		_HuddleAuxReceives;
+		private uint					_HuddleAuxReceivesCount;
+		private CHuddleAuxTransmit[]		_HuddleAuxTransmits;
+		private uint					_HuddleAuxTransmitsCount;
+		private CHuddleMicrophone[]		_HuddleMicrophones;
+		private uint					_HuddleMicrophonesCount;
+		private CHuddleOutput[]			_HuddleOutputs;
+		private uint					_HuddleOutputsCount;
+		private CHuddleLineInput[]		_HuddleLineInputs;
+		private uint					_HuddleLineInputsCount;
+		private CHuddleSpeakerOutput[] 	_HuddleSpeakerOutputs;
+		private uint					_HuddleSpeakerOutputsCount;
+		private CBluetoothReceive[]		_BluetoothReceives;
+		private uint					_BluetoothReceivesCount;
+		private CBluetoothTransmit[]		_BluetoothTransmits;
+		private uint					_BluetoothTransmitsCount;
+		private CHuddleProcBlock[]		_HuddleProcBlocks;
+		private uint					_HuddleProcBlocksCount;
+		private CCTBeamFormingMicrophone[]	_CTBeamformingMicrophones;
+		private uint					_CTBeamformingMicrophonesCount;
+		private CMixerBlock[]				_MixerBlock;
+		private uint					_MixerBlockCount;
+		private CCTSpeakerOutput[]		_CTSpeakerOutput;
+		private uint					_CTSpeakerOutputCount;
+		private CMixerBlockGroup[]		_MixerBlockGroup;
+		private uint					_MixerBlockGroupCount;
+		private CCTHBeamFormingMicrophone[]	_CTHBeamformingMicrophones;
+		private uint					_CTHBeamformingMicrophonesCount;
+		private CCTHSpeakerOutput[]		_CTHSpeakerOutput;
+		private uint					_CTHSpeakerOutputCount;
+		private CCT2BeamFormingMicrophone[]	_CT2BeamFormingMicrophone;
+		private uint					_CT2BeamFormingMicrophoneCount;
+		private CCT2SpeakerOutput[]			_CT2SpeakerOutput;
+		private uint					_CT2SpeakerOutputCount;
+		private CVoiceLift[]				_VoiceLifts;
+		private uint						_VoiceLiftsCount;
+		private CTruthConfig[]			_TruthConfig;
+		private uint					_TruthConfigCount;
+		private CDialog360Microphone[]		_Dialog360Microphone;
+		private uint						_Dialog360MicrophoneCount;
+		private CDialog360SpeakerOutput[]		_Dialog360SpeakerOutput;
+		private uint						_Dialog360SpeakerOutputCount;
+		private CCameraPreset[]			_CameraPreset;
+		private uint					_CameraPresetCount;
+		/// <summary>
+		/// Starts as an empty list, so it is never null even if nothing is ever added.
+		/// </summary>
+		protected List<XElement>		_UnknownNodes = new List<XElement>();
+		protected List<XAttribute>		_UnknownAttributes = new List<XAttribute>();
+
+	#endregion
+
+		
+		/// <summary>
+		/// Defaults to true, so every Name, ID or IsActive assignment raises PropertyChanged unless
+		/// a caller turns this off first.
+		/// </summary>
+		protected  bool		_SendNotification = true;
+
+	#region		Constructors
+		/// <summary>
+		/// Every array starts as a zero-length array rather than null, and each count field matches
+		/// its array's length. Getters can therefore be enumerated straight after construction.
+		/// </summary>
+		public		CConfig() : base()
+		{
+			_Config.Name = string.Empty;
+			_InputsCount = 0;
+			_Inputs = new CInput[_InputsCount];
+			_MicrophonesCount = 0;
+			_Microphones = new CMicrophone[_MicrophonesCount];
+			_OutputsCount = 0;
+			_Outputs = new COutput[_OutputsCount];
+			_TelcoReceivesCount = 0;
+			_TelcoReceives = new CTelcoReceive[_TelcoReceivesCount];
+			_TelcoTransmitsCount = 0;
+			_TelcoTransmits = new CTelcoTransmit[_TelcoTransmitsCount];
+			_SkypeTransmitsCount = 0;
+			_SkypeTransmits = new CVoipTransmit[_SkypeTransmitsCount];
+			_VoipTransmitsCount = 0;
+			_VoipTransmits = new CVoipTransmit[_VoipTransmitsCount];
+			_UsbTransmitsCount = 0;
+			_UsbTransmits = new CUsbTransmit[_UsbTransmitsCount];
+			_ProcBlocksCount = 0;
+			_ProcBlocks = new CProcBlock[_ProcBlocksCount];
+			_FadersCount = 0;
+			_Faders = new CFader[_FadersCount];
+			_UsbReceivesCount = 0;
+			_UsbReceives = new CUsbReceive[_UsbReceivesCount];
+			_SkypeReceivesCount = 0;
+			_SkypeReceives = new CVoipReceive[_SkypeReceivesCount];
+			_VoipReceivesCount = 0;
+			_VoipReceives = new CVoipReceive[_VoipReceivesCount];
+			_SpeakerOutputCount = 0;
+			_SpeakerOutput = new CSpeakerOutput[_SpeakerOutputCount];
+			_BeamFormingMicrophonesCount = 0;
+			_BeamFormingMicrophones = new CBeamFormingMicrophone [_BeamFormingMicrophonesCount];
+			_GatingGroupPropsObjsCount = 0;
+			_GatingGroupPropsObjs = new CGatingGroupProps [_GatingGroupPropsObjsCount];
+			_CrosspointsCount = 0;
+			_Crosspoints = new CCrosspoint[_CrosspointsCount];
+			_BasicMicrophonesCount = 0;
+			_BasicMicrophones = new CBasicMicrophone[_BasicMicrophonesCount];
+			_DanteInputCount = 0;
+			_DanteInput = new CDanteInput[_DanteInputCount];
+			_AECRefsCount = 0;
+			_AECRefs = new COutputRef[_AECRefsCount];
+			_EventActionsCount = 0;
+			_EventActions = new CEventAction[_EventActionsCount];
+			_OutputGRsCount = 0;
+			_OutputGRs = new COutputGR[_OutputGRsCount];
+			_ConvergeMatrixEventsCount = 0;
+			_ConvergeMatrixEvents = new CConvergeMatrixEvent[_ConvergeMatrixEventsCount];
+			_DanteOutputCount = 0;
+			_DanteOutput = new CDanteOutput[_DanteOutputCount];
+			_StandardMicrophoneCount = 0;
+			_StandardMicrophone = new CStandardMicrophone [_StandardMicrophoneCount];
+			_OutputRefCustomPropsArrayCount = 0;
+			_OutputRefCustomPropsArray = new COutputRefCustomProps[_OutputRefCustomPropsArrayCount];
+			_OutputRefPropsArrayCount = 0;
+			_OutputRefPropsArray = new COutputRefProps[_OutputRefPropsArrayCount];
+			_DialogMicrophonesCount = 0;
+			_DialogMicrophones = new CDialogMicrophone [_DialogMicrophonesCount];
+			_UsbReceiveExpsCount = 0;
+			_UsbReceiveExps = new CUsbReceiveExp [_UsbReceiveExpsCount];
+			_UsbTransmitExpsCount = 0;
+			_UsbTransmitExps = new CUsbTransmitExp [_UsbTransmitExpsCount];
+			_HuddleAuxReceivesCount = 0;
+			_HuddleAuxReceives = new CHuddleAuxReceive [_HuddleAuxReceivesCount];
+			_HuddleAuxTransmitsCount = 0;
+			_HuddleAuxTransmits = new CHuddleAuxTransmit [_HuddleAuxTransmitsCount];
+			_HuddleMicrophonesCount = 0;
+			_HuddleMicrophones = new CHuddleMicrophone [_HuddleMicrophonesCount];
+			_HuddleOutputsCount = 0;
+			_HuddleOutputs = new CHuddleOutput [_HuddleOutputsCount];
+			_HuddleLineInputsCount = 0;
+			_HuddleLineInputs = new CHuddleLineInput [_HuddleLineInputsCount];
+			_HuddleSpeakerOutputsCount = 0;
+			_HuddleSpeakerOutputs = new CHuddleSpeakerOutput [_HuddleSpeakerOutputsCount];
+			_BluetoothReceivesCount = 0;
+			_BluetoothReceives = new CBluetoothReceive [_BluetoothReceivesCount];
+			_BluetoothTransmitsCount = 0;
+			_BluetoothTransmits = new CBluetoothTransmit [_BluetoothTransmitsCount];
+			_HuddleProcBlocksCount = 0;
+			_HuddleProcBlocks = new CHuddleProcBlock[_HuddleProcBlocksCount];
+			_CTBeamformingMicrophonesCount = 0;
+			_CTBeamformingMicrophones = new CCTBeamFormingMicrophone[_CTBeamformingMicrophonesCount];
+			_MixerBlockCount = 0;
+			_MixerBlock = new CMixerBlock[_MixerBlockCount];
+			_CTSpeakerOutputCount = 0;
+			_CTSpeakerOutput = new CCTSpeakerOutput[_CTSpeakerOutputCount];
+			_MixerBlockGroupCount = 0;
+			_MixerBlockGroup = new CMixerBlockGroup[_MixerBlockGroupCount];
+			_CTHBeamformingMicrophonesCount = 0;
+			_CTHBeamformingMicrophones = new CCTHBeamFormingMicrophone[_CTHBeamformingMicrophonesCount];
+			_CTHSpeakerOutputCount = 0;
+			_CTHSpeakerOutput = new CCTHSpeakerOutput[_CTHSpeakerOutputCount];
+			_CT2BeamFormingMicrophoneCount = 0;
+			_CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone[_CT2BeamFormingMicrophoneCount];
+			_CT2SpeakerOutputCount = 0;
+			_CT2SpeakerOutput = new CCT2SpeakerOutput[_CT2SpeakerOutputCount];
+			_VoiceLiftsCount = 0;
+			_VoiceLifts = new CVoiceLift[_VoiceLiftsCount];
+			_TruthConfigCount = 0;
+			_TruthConfig = new CTruthConfig[_TruthConfigCount];
+			_Dialog360MicrophoneCount = 0;
+			_Dialog360Microphone = new CDialog360Microphone [_Dialog360MicrophoneCount];
+			_Dialog360SpeakerOutputCount = 0;
+			_Dialog360SpeakerOutput = new CDialog360SpeakerOutput[_Dialog360SpeakerOutputCount];
+			_CameraPresetCount = 0;
+			_CameraPreset = new CCameraPreset[_CameraPresetCount];
+
+			// Runs last so that defaults are applied on top of fully built, empty collections.
+			SetDefaultValues();
+		}
+
+		/// <summary>
+		/// Chains to the parameterless constructor first, so every array exists before SetValues
+		/// copies from the source.
+		/// </summary>
+		public		CConfig(CConfig config) : this()
+		{
+			SetValues(config);
+		}
+
+
+		/// <summary>
+		/// The parameterless constructor runs first, so anything the payload leaves out keeps its
+		/// default value.
+		/// </summary>
+		public		CConfig(C1Packet.SPayload payload) : this()
+		{
+			SetPayloadData(payload, false, true);
+		}
+
+		public		CConfig(byte[] data) : this()
+		{
+			// Parsing starts at the first byte of the buffer. The index moves forward as
+			// ByteArrayToPayload reads, but its final value is not used here.
+			uint index = 0;
+
+			C1Packet.SPayload	payload = C1Packet.ByteArrayToPayload(data, ref index);
+			SetPayloadData(payload, false, true);
+		}
+		
+		~CConfig()
+		{			
+		}
+
+
+	#endregion
+
+
+	#region		Template Parameters
+		public string		Name
+		{
+			get
+			{
+				return(_Config.Name);
+			}
+			// PropertyChanged fires whenever notifications are on. It fires even when the value is
+			// unchanged or IsValidName rejects it, so listeners must not assume the name changed.
+			set
+			{
+				// Skips validation when the value is the same as the stored one, but the
+				// notification below still runs.
+				if(value != _Config.Name)
+				{						
+					string maxName = value;									
+
+					// A name that fails validation is dropped silently, and the old name stays in
+					// place.
+					if(IsValidName(maxName))
+					{
+						_Config.Name = maxName;
+					}
+				}
+		
+				if(_SendNotification)
+				{
+					OnPropertyChanged("Name");
+				}
+			}
+		}
+		public uint		ID
+		{
+			get
+			{
+				return(_Config.ID);
+			}
+			// As with Name, the notification below fires whether or not the stored ID actually
+			// changed.
+			set
+			{
+				if(value != _Config.ID)
+				{						
+					uint maxID = value;																						
+					if (maxID > uint.MaxValue)
+					{
+						maxID = uint.MaxValue;
+					}
+					if(maxID < 0)
+					{
+						maxID = 0;
+					}
+					// An ID that fails validation is ignored, and the previous ID is kept.
+					if(IsValidID(maxID ))
+					{
+						_Config.ID = maxID ;
+					}
+				}
+		
+				if(_SendNotification)
+				{
+					OnPropertyChanged("ID");
+				}
+			}
+		}
+		public bool		IsActive
+		{
+			get
+			{
+				return(_Config.IsActive);
+			}
+			// The notification fires on every assignment, including when the value is unchanged or
+			// rejected.
+			set
+			{
+				if(value != _Config.IsActive)
+				{						
+					bool maxIsActive = value;									
+
+					// A rejected value leaves IsActive as it was, with no error raised.
+					if(IsValidIsActive(maxIsActive))
+					{
+						_Config.IsActive = maxIsActive ;
+					}
+				}
+		
+				if(_SendNotification)
+				{
+					OnPropertyChanged("IsActive");
+				}
+			}
+		}
+		/// <summary>
+		/// The collection setters store the caller's array reference as given and raise no
+		/// PropertyChanged. Later changes to that array's elements are seen by this object.
+		/// </summary>
+		public CInput[]		Inputs
+		{
+			get
+			{
+				return(_Inputs);
+			}
+
+			// Assigning null throws on value.Length before the count is updated, but the field has
+			// already been set to null. The field and its count then disagree.
+			set
+			{
+				_Inputs = value;
+				// Each count is always taken from the array assigned here, so Length and the count
+				// never differ after a successful set.
+				_InputsCount = (uint)value.Length;
+			}
+		}
+		public CMicrophone[]		Microphones
+		{
+			get
+			{
+				return(_Microphones);
+			}
+
+			set
+			{
+				_Microphones = value;
+				_MicrophonesCount = (uint)value.Length;
+			}
+		}
+		public COutput[]		Outputs
+		{
+			get
+			{
+				return(_Outputs);
+			}
+
+			set
+			{
+				_Outputs = value;
+				_OutputsCount = (uint)value.Length;
+			}
+		}
+		public CTelcoReceive[]		TelcoReceives
+		{
+			get
+			{
+				return(_TelcoReceives);
+			}
+
+			set
+			{
+				_TelcoReceives = value;
+				_TelcoReceivesCount = (uint)value.Length;
+			}
+		}
+		public CTelcoTransmit[]		TelcoTransmits
+		{
+			get
+			{
+				return(_TelcoTransmits);
+			}
+
+			set
+			{
+				_TelcoTransmits = value;
+				_TelcoTransmitsCount = (uint)value.Length;
+			}
+		}
+		/// <summary>
+		/// SkypeTransmits and VoipTransmits share the element type CVoipTransmit, but they are held
+		/// in separate arrays with separate counts.
+		/// </summary>
+		public CVoipTransmit[]		SkypeTransmits
+		{
+			get
+			{
+				return(_SkypeTransmits);
+			}
+
+			set
+			{
+				_SkypeTransmits = value;
+				_SkypeTransmitsCount = (uint)value.Length;
+			}
+		}
+		public CVoipTransmit[]		VoipTransmits
+		{
+			get
+			{
+				return(_VoipTransmits);
+			}
+
+			set
+			{
+				_VoipTransmits = value;
+				_VoipTransmitsCount = (uint)value.Length;
+			}
+		}
+		public CUsbTransmit[]		UsbTransmits
+		{
+			get
+			{
+				return(_UsbTransmits);
+			}
+
+			set
+			{
+				_UsbTransmits = value;
+				_UsbTransmitsCount = (uint)value.Length;
+			}
+		}
+		public CProcBlock[]		ProcBlocks
+		{
+			get
+			{
+				return(_ProcBlocks);
+			}
+
+			set
+			{
+				_ProcBlocks = value;
+				_ProcBlocksCount = (uint)value.Length;
+			}
+		}
+		public CFader[]		Faders
+		{
+			get
+			{
+				return(_Faders);
+			}
+
+			set
+			{
+				_Faders = value;
+				_FadersCount = (uint)value.Length;
+			}
+		}
+		public CUsbReceive[]		UsbReceives
+		{
+			get
+			{
+				return(_UsbReceives);
+			}
+
+			set
+			{
+				_UsbReceives = value;
+				_UsbReceivesCount = (uint)value.Length;
+			}
+		}
+		/// <summary>
+		/// SkypeReceives and VoipReceives share the element type CVoipReceive, but they are stored
+		/// separately.
+		/// </summary>
+		public CVoipReceive[]		SkypeReceives
+		{
+			get
+			{
+				return(_SkypeReceives);
+			}
+
+			set
+			{
+				_SkypeReceives = value;
+				_SkypeReceivesCount = (uint)value.Length;
+			}
+		}
+		public CVoipReceive[]		VoipReceives
+		{
+			get
+			{
+				return(_VoipReceives);
+			}
+
+			set
+			{
+				_VoipReceives = value;
+				_VoipReceivesCount = (uint)value.Length;
+			}
+		}
+		public CSpeakerOutput[]		SpeakerOutput
+		{
+			get
+			{
+				return(_SpeakerOutput);
+			}
+
+			set
+			{
+				_SpeakerOutput = value;
+				_SpeakerOutputCount = (uint)value.Length;
+			}
+		}
+		public CBeamFormingMicrophone[]		BeamFormingMicrophones
+		{
+			get
+			{
+				return(_BeamFormingMicrophones);
+			}
+
+			set
+			{
+				_BeamFormingMicrophones = value;
+				_BeamFormingMicrophonesCount = (uint)value.Length;
+			}
+		}
+		public CGatingGroupProps[]		GatingGroupPropsObjs
+		{
+			get
+			{
+				return(_GatingGroupPropsObjs);
+			}
+
+			set
+			{
+				_GatingGroupPropsObjs = value;
+				_GatingGroupPropsObjsCount = (uint)value.Length;
+			}
+		}
+		public CCrosspoint[]		Crosspoints
+		{
+			get
+			{
+				return(_Crosspoints);
+			}
+
+			set
+			{
+				_Crosspoints = value;
+				_CrosspointsCount = (uint)value.Length;
+			}
+		}
+		public CBasicMicrophone[]		BasicMicrophones
+		{
+			get
+			{
+				return(_BasicMicrophones);
+			}
+
+			set
+			{
+				_BasicMicrophones = value;
+				_BasicMicrophonesCount = (uint)value.Length;
+			}
+		}
+		/// <summary>
+		/// Unlike the arrays, LocationID has no count to keep in step. It starts as a fresh
+		/// instance, and the setter accepts any value, including null, without a check.
+		/// </summary>
+		public CLocationID	LocationID
+		{
+			get
+			{
+				return(_LocationID);
+			}
+			set
+			{
+				_LocationID = value;
+			}
+		}
+		public CDanteInput[]		DanteInput
+		{
+			get
+			{
+				return(_DanteInput);
+			}
+
+			set
+			{
+				_DanteInput = value;
+				_DanteInputCount = (uint)value.Length;
+			}
+		}
+		public COutputRef[]		AECRefs
+		{
+			get
+			{
+				return(_AECRefs);
+			}
+
+			set
+			{
+				_AECRefs = value;
+				_AECRefsCount = (uint)value.Length;
+			}
+		}
+		public CEventAction[]	EventActions
+		{
+			get
+			{
+				return(_EventActions);
+			}
+
+			set
+			{
+				_EventActions = value;
+				_EventActionsCount = (uint)value.Length;
+			}
+		}
+		public COutputGR[]		OutputGRs
+		{
+			get
+			{
+				return(_OutputGRs);
+			}
+
+			set
+			{
+				_OutputGRs = value;
+				_OutputGRsCount = (uint)value.Length;
+			}
+		}
+		public CConvergeMatrixEvent[]	ConvergeMatrixEvents
+		{
+			get
+			{
+				return(_ConvergeMatrixEvents);
+			}
+
+			set
+			{
+				_ConvergeMatrixEvents = value;
+				_ConvergeMatrixEventsCount = (uint)value.Length;
+			}
+		}
+		public CDanteOutput[]		DanteOutput
+		{
+			get
+			{
+				return(_DanteOutput);
+			}
+
+			set
+			{
+				_DanteOutput = value;
+				_DanteOutputCount = (uint)value.Length;
+			}
+		}
+		public CStandardMicrophone[]		StandardMicrophone
+		{
+			get
+			{
+				return(_StandardMicrophone);
+			}
+
+			set
+			{
+				_StandardMicrophone = value;
+				_StandardMicrophoneCount = (uint)value.Length;
+			}
+		}
+		public COutputRefCustomProps[]	OutputRefCustomPropsArray
+		{
+			get
+			{
+				return(_OutputRefCustomPropsArray);
+			}
+
+			set
+			{
+				_OutputRefCustomPropsArray = value;
+				_OutputRefCustomPropsArrayCount = (uint)value.Length;
+			}
+		}
+		public COutputRefProps[] 	OutputRefPropsArray
+		{
+			get
+			{
+				return(_OutputRefPropsArray);
+			}
+
+			set
+			{
+				_OutputRefPropsArray = value;
+				_OutputRefPropsArrayCount = (uint)value.Length;
+			}
+		}
+		public CDialogMicrophone[]		DialogMicrophones
+		{
+			get
+			{
+				return(_DialogMicrophones);
+			}
+
+			set
+			{
+				_DialogMicrophones = value;
+				_DialogMicrophonesCount = (uint)value.Length;
+			}
+		}
+		public CUsbReceiveExp[]		UsbReceiveExps
+		{
+			get
+			{
+				return(_UsbReceiveExps);
+			}
+
+			set
+			{
+				_UsbReceiveExps = value;
+				_UsbReceiveExpsCount = (uint)value.Length;
+			}
+		}
+		public CUsbTransmitExp[]		UsbTransmitExps
+		{
+			get
+			{
+				return(_UsbTransmitExps);
+			}
+
+			set
+			{
+				_UsbTransmitExps = value;
+				_UsbTransmitExpsCount = (uint)value.Length;
+			}
+		}
+		public CHuddleAuxReceive[]		HuddleAuxReceives
+		{
+			get
+			{
+				return(_HuddleAuxReceives);
+			}
+
+			set
+			{
+				_HuddleAuxReceives = value;
+				_HuddleAuxReceivesCount = (uint)value.Length;
+			}
+		}
+		public CHuddleAuxTransmit[]		HuddleAuxTransmits
+		{
+			get
+			{
+				return(_HuddleAuxTransmits);
+			}
+
+			set
+			{
+				_HuddleAuxTransmits = value;
+				_HuddleAuxTransmitsCount = (uint)value.Length;
+			}
+		}
+		public CHuddleMicrophone[]		HuddleMicrophones
+		{
+			get
+			{
+				return(_HuddleMicrophones);
+			}
+
+			set
+			{
+				_HuddleMicrophones = value;
+				_HuddleMicrophonesCount = (uint)value.Length;
+			}
+		}
+		public CHuddleOutput[]		HuddleOutputs
+		{
+			get
+			{
+				return(_HuddleOutputs);
+			}
+
+			set
+			{
+				_HuddleOutputs = value;
+				_HuddleOutputsCount = (uint)value.Length;
+			}
+		}
+		public CHuddleLineInput[]		HuddleLineInputs
+		{
+			get
+			{
+				return(_HuddleLineInputs);
+			}
+
+			set
+			{
+				_HuddleLineInputs = value;
+				_HuddleLineInputsCount = (uint)value.Length;
+			}
+		}
+		public CHuddleSpeakerOutput[]	HuddleSpeakerOutputs
+		{
+			get
+			{
+				return(_HuddleSpeakerOutputs);
+			}
+
+			set
+			{
+				_HuddleSpeakerOutputs = value;
+				_HuddleSpeakerOutputsCount = (uint)value.Length;
+			}
+		}
+		public CBluetoothReceive[]		BluetoothReceives
+		{
+			get
+			{
+				return(_BluetoothReceives);
+			}
+
+			set
+			{
+				_BluetoothReceives = value;
+				_BluetoothReceivesCount = (uint)value.Length;
+			}
+		}
+		public CBluetoothTransmit[]		BluetoothTransmits
+		{
+			get
+			{
+				return(_BluetoothTransmits);
+			}
+
+			set
+			{
+				_BluetoothTransmits = value;
+				_BluetoothTransmitsCount = (uint)value.Length;
+			}
+		}
+		public CHuddleProcBlock[]		HuddleProcBlocks
+		{
+			get
+			{
+				return(_HuddleProcBlocks);
+			}
+
+			set
+			{
+				_HuddleProcBlocks = value;
+				_HuddleProcBlocksCount = (uint)value.Length;
+			}
+		}
+		public CCTBeamFormingMicrophone[]		CTBeamformingMicrophones
+		{
+			get
+			{
+				return(_CTBeamformingMicrophones);
+			}
+
+			set
+			{
+				_CTBeamformingMicrophones = value;
+				_CTBeamformingMicrophonesCount = (uint)value.Length;
+			}
+		}
+		public CMixerBlock[]	MixerBlock
+		{
+			get
+			{
+				return(_MixerBlock);
+			}
+
+			set
+			{
+				_MixerBlock = value;
+				_MixerBlockCount = (uint)value.Length;
+			}
+		}
+		public CCTSpeakerOutput[]		CTSpeakerOutput
+		{
+			get
+			{
+				return(_CTSpeakerOutput);
+			}
+
+			set
+			{
+				_CTSpeakerOutput = value;
+				_CTSpeakerOutputCount = (uint)value.Length;
+			}
+		}
+		public CMixerBlockGroup[]	MixerBlockGroup
+		{
+			get
+			{
+				return(_MixerBlockGroup);
+			}
+
+			set
+			{
+				_MixerBlockGroup = value;
+				_MixerBlockGroupCount = (uint)value.Length;
+			}
+		}
+		public CCTHBeamFormingMicrophone[]	CTHBeamformingMicrophones
+		{
+			get
+			{
+				return(_CTHBeamformingMicrophones);
+			}
+
+			set
+			{
+				_CTHBeamformingMicrophones = value;
+				_CTHBeamformingMicrophonesCount = (uint)value.Length;
+			}
+		}
+		public CCTHSpeakerOutput[]		CTHSpeakerOutput
+		{
+			get
+			{
+				return(_CTHSpeakerOutput);
+			}
+
+			set
+			{
+				_CTHSpeakerOutput = value;
+				_CTHSpeakerOutputCount = (uint)value.Length;
+			}
+		}
+		public CCT2BeamFormingMicrophone[] CT2BeamFormingMicrophone
+		{
+			get
+			{
+				return(_CT2BeamFormingMicrophone);
+			}
+
+			set
+			{
+				_CT2BeamFormingMicrophone = value;
+				_CT2BeamFormingMicrophoneCount = (uint)value.Length;
+			}
+		}
+		public CCT2SpeakerOutput[]		CT2SpeakerOutput
+		{
+			get
+			{
+				return(_CT2SpeakerOutput);
+			}
+
+			set
+			{
+				_CT2SpeakerOutput = value;
+				_CT2SpeakerOutputCount = (uint)value.Length;
+			}
+		}
+		public CVoiceLift[]		VoiceLifts
+		{
+			get
+			{
+				return(_VoiceLifts);
+			}
+
+			set
+			{
+				_VoiceLifts = value;
+				_VoiceLiftsCount = (uint)value.Length;
+			}
+		}
+		public CTruthConfig[]		TruthConfig
+		{
+			get
+			{
+				return(_TruthConfig);
+			}
+
+			set
+			{
+				_TruthConfig = value;
+				_TruthConfigCount = (uint)value.Length;
+			}
+		}
+		public CDialog360Microphone[]		Dialog360Microphone
+		{
+			get
+			{
+				return(_Dialog360Microphone);
+			}
+
+			set
+			{
+				_Dialog360Microphone = value;
+				_Dialog360MicrophoneCount = (uint)value.Length;
+			}
+		}
+		public CDialog360SpeakerOutput[]		Dialog360SpeakerOutput
+		{
+			get
+			{
+				return(_Dialog360SpeakerOutput);
+			}
+
+			set
+			{
+				_Dialog360SpeakerOutput = value;
+				_Dialog360SpeakerOutputCount = (uint)value.Length;
+			}
+		}
+		public CCameraPreset[]		CameraPreset
+		{
+			get
+			{
+				return(_CameraPreset);
+			}
+
+			set
+			{
+				_CameraPreset = value;
+				_CameraPresetCount = (uint)value.Length;
+			}
+		}
+		
+	#endregion
+
+		
+	#region		Template Parameter Information
+
+		// Name
+		public	static uint						Name_Max
+		{ 
+			// Upper bound for Name, paired with Name_Min = 0. These limits are descriptive
+			// metadata only; the Name setter shown here does not check length against them.
+			get {return (256);} 
+		}				
+				
+		public	static uint						Name_Min
+		{
+			get {return (0);} 
+		}
+						
+		/// <summary>
+		/// The advertised default differs from the empty string the constructor assigns first.
+		/// Which one ends up in place depends on SetDefaultValues.
+		/// </summary>
+		public	static string					Name_Default
+		{
+			get {return ("1");}
+		}
+						
+		public	static uint						Name_Increment
+		{ 
+			get {return (1);} 
+		}
+						
+		public	static byte						Name_Precision
+		{
+			get {return (1);}
+		}
+						
+		public	static bool						Name_ReadOnly
+		{ 
+			get {return (false);} 
+		}
+						
+		/// <summary>
+		/// Zero marks Name as a single value rather than an array.
+		/// </summary>
+		public	static uint						Name_ArrayCount
+		{
+			get {return (0) ;}
+		}
+						
+		public	static string					Name_Description
+		{
+			get {return ("Name is the user defined name that will be given to an object.");}
+		}
+						
+		public	static uint						Name_PropertyID
+		{
+			// Property IDs are fixed per property: Name is 0, ID is 154 and IsActive is 255. They
+			// should stay unique and unchanged, because they are the identifiers published for
+			// each property.
+			get {return (0);}
+		}
+						
+
+		// ID
+		public	static uint						ID_Max
+		{ 
+			// ID_Min and ID_Max span the whole uint range, from 0 to 4294967295. Any uint is
+			// therefore within range, and only IsValidID can reject a value.
+			get {return (uint.MaxValue);} 
+		}				
+				
+		public	static uint						ID_Min
+		{
+			get {return (0);} 
+		}
+						
+		public	static uint						ID_Default
+		{
+			get {return (0);}
+		}
+						
+		public	static uint						ID_Increment
+		{ 
+			get {return (1);} 
+		}
+						
+		public	static byte						ID_Precision
+		{
+			get {return (1);}
+		}
+						
+		public	static bool						ID_ReadOnly
+		{ 
+			get {return (false);} 
+		}
+						
+		public	static uint						ID_ArrayCount
+		{
+			get {return (0) ;}
+		}
+						
+		public	static string					ID_Description
+		{
+			get {return ("ID is a value that will uniquely identify an object.");}
+		}
+						
+		public	static uint						ID_PropertyID
+		{
+			get {return (154);}
+		}
+						
+
+		// IsActive
+		public	static bool 					IsActive_Max
+		{ 
+			// For a bool, Max and Min simply mean true and false.
+			get {return (true);} 
+		}				
+				
+		public	static bool 					IsActive_Min
+		{
+			get {return (false);} 
+		}
+						
+		public	static bool 					IsActive_Default
+		{
+			get {return (false);}
+		}
+						
+		public	static bool						IsActive_Increment
+		{ 
+			// A bool increment of true means the value toggles between its two states.
+			get {return (true);} 
+		}
+						
+		public	static byte						IsActive_Precision
+		{
+			get {return (1);}
+		}
+						
+		public	static bool						IsActive_ReadOnly
+		{ 
+			get {return (false);} 
+		}
+						
+		public	static uint						IsActive_ArrayCount
+		{
+			get {return (0) ;}
+		}
+						
+		public	static string					IsActive_Description
+		{
+			get {return ("IsActive will state whether or not the item is in an active state");}
+		}
+						
+		public	static uint						IsActive_PropertyID
+		{
+			get {return (255);}
+		}
+		
+		#endregion
+	}
+	#endregion	
+}

@@ -1,0 +1,9 @@
+namespace CommonResources
+{
+    class Properties
+    {
+        internal class Resources
+        {
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using Common.DI;
+using Dialer.Views;
+using Common;
+using Common.Manager;
+using CommonUI.Interfaces;
+using Dialer.Managers;
+using ViewModelSupport.Logging;
+using Ninject.Parameters;
+using Timer = System.Timers.Timer;
+
+namespace Dialer
+{
+    public class Activator : ModuleBase
+    {
+        public override void Load()
+        {
+            // Ninject hands out a MainDialer for each IDialerView request, in its default
+            // transient scope.
+            Bind<IDialerView>().To<MainDialer>();
+        }
+    }
+}

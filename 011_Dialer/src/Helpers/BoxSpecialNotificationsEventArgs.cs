@@ -1,0 +1,15 @@
+using CommonUI.Enumerations;
+using Dialer.Models;
+using System;
+
+namespace Dialer.Helpers
+{
+    /// <summary>
+    /// Carries a special device notification together with its message text.
+    /// </summary>
+    public class BoxSpecialNotificationsEventArgs : EventArgs
+    {
+        public EBoxSpecialNotifications BoxSpecialNotifications { get; set; }
+        public String Message { get; set; }
+    }
+}

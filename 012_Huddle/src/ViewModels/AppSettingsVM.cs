@@ -1,0 +1,11 @@
+namespace Huddle.ViewModels
+{
+    /// <summary>
+    /// Holds no state; exists to serve as the settings panel's data context.
+    /// </summary>
+    public class AppSettingsVM
+    {
+        public AppSettingsVM() { }
+
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace BusinessModels
+{
+    public abstract partial class KernelManager : IDisposable
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace Common
+{
+    /// <summary>
+    /// Devices Connnected Args.
+    /// </summary>
+    public class DeviceConnectedEventArgs : EventArgs
+    {
+        /// <summary>
+        /// Carries no data. The event itself is the signal.
+        /// </summary>
+        public DeviceConnectedEventArgs()
+        {
+        }
+    }
+}

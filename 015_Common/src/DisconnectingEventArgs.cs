@@ -1,0 +1,25 @@
+using System;
+
+namespace Common
+{
+    /// <summary>
+    /// Disconnecting Event Args.
+    /// </summary>
+    public class DisconnectingEventArgs : EventArgs
+    {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="reason"></param>
+        public DisconnectingEventArgs(EDisconnectReason reason)
+        {
+            // Fixed at construction; the setter is private.
+            Reason = reason;
+        }
+
+        /// <summary>
+        /// Gets or sets the disconnect reason.
+        /// </summary>
+        public EDisconnectReason Reason { get; private set; }
+    }
+}
