@@ -1,5 +1,5 @@
 using System;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1;
 using CommonUI.Properties;
 using System.Windows;

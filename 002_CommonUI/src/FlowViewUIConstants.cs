@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Media;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using CommonUI.Controls;
 using System.Windows.Controls;
 

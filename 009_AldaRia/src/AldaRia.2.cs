@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Collections.Generic;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// Holds an expanded flag and an object ID. It converts to and from a 5-byte packet payload of

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 using System.Collections.Generic;
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 /// <summary>
 /// This is the disconnect message. It holds a success flag and a text message of up to 256

@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-namespace AldaRia {
+namespace DmsProtocol_V1 {
     public class CAdaptiveVolume : IRRoomRObj, INotifyPropertyChanged {
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack = 1)]
         private struct SAdaptiveVolume {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Xml.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	public class CAudioConfiguration : CConfig, IRRoomRObj
 	{

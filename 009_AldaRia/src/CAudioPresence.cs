@@ -5,7 +5,7 @@ using System.Text;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Holds one audio presence point: ID, PresenceValue (0 none, 1 present, 2 clipping) and its

@@ -6,7 +6,7 @@ using System.Xml.Linq;
 using System.Linq;
 using System.Text;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Provides an interface to set audio presence.

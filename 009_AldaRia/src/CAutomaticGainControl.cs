@@ -9,7 +9,7 @@ using static C1Packet;
 using Constants;
 using CommonResources;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
    /// <summary>
    /// These are all the AGC properties that will be available to the User

@@ -2,7 +2,7 @@ using System.ComponentModel;using System.Reflection;using System.Runtime.Interop
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System;
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	[DisplayName("Zone")]
 	[RmrTypeMap(typeof(CBFZone))]

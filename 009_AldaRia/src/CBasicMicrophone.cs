@@ -7,7 +7,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Globalization;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [RmrTypeMap(typeof(CBasicMicrophone))]
 	[DisplayName("Microphone")]
@@ -3368,7 +3368,7 @@ namespace AldaRia
         {
             XElement returnElement = new XElement("RmrObj",
                 new XAttribute("RoomRType", "CBasicMicrophone"),
-                new XAttribute("ObjectType", "AldaRia.CBasicMicrophone"));
+                new XAttribute("ObjectType", "DmsProtocol_V1.CBasicMicrophone"));
             returnElement.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return returnElement;
         }

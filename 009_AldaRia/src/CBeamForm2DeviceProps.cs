@@ -6,7 +6,7 @@ using System.Text;
 using System.Runtime.InteropServices;
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	public class CBeamForm2DeviceProps : IRRoomRObj, INotifyPropertyChanged, IPLinkDeviceProps
 	          , IDisposable

@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.Linq;
 using CommonResources;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     // *******************************************************************************************************************
     [DisplayName("BeamFormingMic")]
@@ -3947,7 +3947,7 @@ namespace AldaRia
                 // object.
                 XElement rootNode = new XElement("RmRObj",
                                     new XAttribute("RmRType", "CBeamFormingMicrophone"),
-                                    new XAttribute("ObjectType", "AldaRia.CBeamFormingMicrophone"));
+                                    new XAttribute("ObjectType", "DmsProtocol_V1.CBeamFormingMicrophone"));
 
                 rootNode.Add(SerializeHelper.ClrObjToXElementHelper(this));
 

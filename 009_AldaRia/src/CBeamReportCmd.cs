@@ -6,10 +6,10 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using ICSharpCode.SharpZLib.Zip;
-using AldaRia;
+using DmsProtocol_V1;
 using CommonResources;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CBeamReportCmd : IRCommand, IRRoomRObj, INotifyPropertyChanged
     {

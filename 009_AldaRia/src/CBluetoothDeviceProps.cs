@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
   #region CBluetoothDeviceProps
 

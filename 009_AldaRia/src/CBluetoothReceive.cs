@@ -8,7 +8,7 @@ using System.Xml.Linq;
 using System.Globalization;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [DisplayName("Bluetooth Receive")]
     [RmrTypeMap(typeof(CBluetoothReceive))]
@@ -2297,7 +2297,7 @@ namespace AldaRia
             // Establish root node
             XElement root = new XElement("RmRObj");
             root.Add(new XAttribute("RmRType", "CBluetoothReceive"));
-            root.Add(new XAttribute("ObjectType", "AldaRia.CBluetoothReceive"));
+            root.Add(new XAttribute("ObjectType", "DmsProtocol_V1.CBluetoothReceive"));
 
             // Serialize Class
             root.Add(SerializeHelper.ClrObjToXElementHelper(this));

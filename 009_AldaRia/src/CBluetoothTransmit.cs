@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Text;
 using System.Globalization;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [DisplayName("Bluetooth Transmit")]
     [RmrTypeMap(typeof(CBluetoothTransmit))]
@@ -1452,7 +1452,7 @@ namespace AldaRia
         {
             XElement bluetoothtransmitNode = new XElement("RmRObj");
             bluetoothtransmitNode.Add(new XAttribute("RmRType", "CBluetoothTransmit"));
-            bluetoothtransmitNode.Add(new XAttribute("ObjectType", "AldaRia.CBluetoothTransmit"));
+            bluetoothtransmitNode.Add(new XAttribute("ObjectType", "DmsProtocol_V1.CBluetoothTransmit"));
             bluetoothtransmitNode.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return bluetoothtransmitNode;
         }

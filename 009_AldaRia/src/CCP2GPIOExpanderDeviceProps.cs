@@ -8,7 +8,7 @@ using System.Text;
 using System.Xml.Linq;
 using System.Runtime.CompilerServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// This class holds the information for all device's general properties.

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Linq;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CCP2USBExpanderDeviceProps : IRRoomRObj, INotifyPropertyChanged, IPLinkDeviceProps
     {

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Collections.ObjectModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	[DisplayName("CT2BeamFormingMic")]
 	[RmrTypeMap(typeof(CCT2BeamFormingMicrophone))]
@@ -3503,7 +3503,7 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 		{
 			XElement rmrObj = new XElement("RmRObj",
 			new XAttribute("RmRType", "CCTBeamFormingMicrophone"),
-			new XAttribute("ObjectType", $"AldaRia.CCTBeamFormingMicrophone"));
+			new XAttribute("ObjectType", $"DmsProtocol_V1.CCTBeamFormingMicrophone"));
 			rmrObj.Add(SerializeHelper.ClrObjToXElementHelper(this));
 			return rmrObj;
 		}

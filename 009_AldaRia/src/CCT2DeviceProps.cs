@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Settings holder for one ceiling beamforming microphone unit. It owns one microphone, a

@@ -8,7 +8,7 @@ using Constants = RoomrV10.Constants;
 using SerializeHelper = RoomrV10.SerializeHelper;
 using System.Text;
 using System.Runtime.InteropServices;
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	[DisplayName("CT2SpeakerOutput")]
 	[RmrTypeMap(typeof(CCT2SpeakerOutput))]

@@ -5,7 +5,7 @@ using System.Resources;
 using System.Xml.Linq;
 using Constants = RoomrV10.Constants;
 using SerializeHelper = RoomrV10.SerializeHelper;
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CCT2SpeakerOutput : IRRoomRObj, IRChannel, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRFilters
     {
@@ -364,7 +364,7 @@ namespace AldaRia
         {
             // The ObjectType attribute is what the XElement constructor reads to rebuild the
             // object.
-            XElement rootElement = new XElement("RoomRObj", new XAttribute("RmrType", "CCT2SpeakerOutput"), new XAttribute("ObjectType", "AldaRia.CCT2SpeakerOutput"));
+            XElement rootElement = new XElement("RoomRObj", new XAttribute("RmrType", "CCT2SpeakerOutput"), new XAttribute("ObjectType", "DmsProtocol_V1.CCT2SpeakerOutput"));
             rootElement.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return rootElement;
         }

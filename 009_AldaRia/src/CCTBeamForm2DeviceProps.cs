@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     using System;
     using System.Collections.Generic;

@@ -8,7 +8,7 @@ using System.Xml.Linq;
 using SharedResources;
 using Constants = CommonResources.Constants;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [DisplayName("CTBeamFormingMic")]
     [RmrTypeMap(typeof(CCTBeamFormingMicrophone))]
@@ -6353,7 +6353,7 @@ namespace AldaRia
         public XElement Serialize()
         {
             var seralizedObj = new XElement("RmRObj", new XAttribute("RmRType", "CCTBeamFormingMicrophone"),
-                                   new XAttribute("ObjectType", "AldaRia.CCTBeamFormingMicrophone"));
+                                   new XAttribute("ObjectType", "DmsProtocol_V1.CCTBeamFormingMicrophone"));
 
             seralizedObj.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return seralizedObj;

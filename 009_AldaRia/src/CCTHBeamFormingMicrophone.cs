@@ -1,4 +1,4 @@
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     using System;
     using System.Collections.Generic;
@@ -6190,7 +6190,7 @@ namespace AldaRia
         {
             XElement rmrObj = new XElement("RmRObj",
                 new XAttribute("RmRType", "CCTHBeamFormingMicrophone"),
-                new XAttribute("ObjectType", "AldaRia.CCTHBeamFormingMicrophone"));
+                new XAttribute("ObjectType", "DmsProtocol_V1.CCTHBeamFormingMicrophone"));
             rmrObj.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return rmrObj;
         }

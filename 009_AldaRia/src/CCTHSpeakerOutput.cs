@@ -9,7 +9,7 @@ using System.Xml.Linq;
 using CommonResources;
 using Constants;
  
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [DisplayName("CTHSpeakerOutput")]
     [RmrTypeMap(typeof (CCTHSpeakerOutput))]

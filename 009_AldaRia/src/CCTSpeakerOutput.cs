@@ -6,10 +6,10 @@ using System.Globalization;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Runtime.InteropServices;
-using AldaRia;
+using DmsProtocol_V1;
 using CommonResources;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	[RmrTypeMap(typeof(CCTSpeakerOutput))]
 	[DisplayName("CTSpeakerOutput")]

@@ -1,4 +1,4 @@
-using AldaRia.util;
+using DmsProtocol_V1.util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     using static C1Packet;
 

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using CommonResources;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 /// <summary>
 /// Summary description for CAMERA_PRESETCMD.
@@ -352,14 +352,14 @@ namespace AldaRia
 			
             return isValid;
         }
-		public   AldaRia.Constants.EPayloadType PayloadType
+		public   DmsProtocol_V1.Constants.EPayloadType PayloadType
         {
-            get { return AldaRia.Constants.EPayloadType.CameraPresetCmd; }
+            get { return DmsProtocol_V1.Constants.EPayloadType.CameraPresetCmd; }
         }
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet = new C1Packet.SPacket();
-            C1Packet.InitPacket(out packet, (UInt32)AldaRia.Constants.EPayloadType.CameraPresetCmd,10);
+            C1Packet.InitPacket(out packet, (UInt32)DmsProtocol_V1.Constants.EPayloadType.CameraPresetCmd,10);
             
             // Create Payloads for strings as we need to know the size for our overall packet
             C1Packet.SPayload nameP = C1Packet.CreateStringPayload(_CameraPresetCmd.Name, 0);
@@ -417,7 +417,7 @@ namespace AldaRia
 			bool success = true;
             // Only a CameraPresetCmd payload type is accepted. Any other type returns false with
             // no field changed.
-            if (packet.Payload.Header.PayloadType == (UInt32)AldaRia.Constants.EPayloadType.CameraPresetCmd)
+            if (packet.Payload.Header.PayloadType == (UInt32)DmsProtocol_V1.Constants.EPayloadType.CameraPresetCmd)
 			{
 				try
 				{

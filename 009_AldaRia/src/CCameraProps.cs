@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 using ProtocolLib_All;
 using Constants;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// This holds one camera's settings together with its location, a Camera child and thirteen

@@ -1,4 +1,4 @@
-using AldaRia;
+using DmsProtocol_V1;
 
 using System;
 using System.Collections.Generic;
@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     using static C1Packet;
 

@@ -4,7 +4,7 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Collections.Generic;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CCertificate : IRRoomRObj, INotifyPropertyChanged, IDisposable
     {

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Globalization;
 using CommonResources;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
   public class CChannel : IRRoomRObj, INotifyPropertyChanged
   {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// One channel connector. It holds nine numeric fields plus a location. It moves between a

@@ -1,7 +1,7 @@
-using AldaRia;
+using DmsProtocol_V1;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// CChannelTemplate Class

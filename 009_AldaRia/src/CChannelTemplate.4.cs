@@ -1,9 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Text;
-using AldaRia;
+using DmsProtocol_V1;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	public partial class CChannelTemplate : IRRoomRObj, INotifyPropertyChanged
 	{

@@ -1,9 +1,9 @@
-namespace AldaRia {
+namespace DmsProtocol_V1 {
     using System;
     using System.ComponentModel;
     using System.Xml.Linq;
 
-    using AldaRia;
+    using DmsProtocol_V1;
 
     //-------------------------------------------------------------------------
     // CChannelTemplate

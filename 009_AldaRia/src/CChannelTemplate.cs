@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CChannelTemplate : IRRoomRObj, INotifyPropertyChanged
     {

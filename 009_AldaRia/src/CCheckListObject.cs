@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// One node of a checklist tree, holding a name, an item id, a state byte and an array of child

@@ -5,7 +5,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Command object that clears a group's filter. It holds a result flag, an id, a message, a

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// A command record holding a binary blob, an optional XML command, numeric IDs and its

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Text;
 using System.Xml.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// This holds one command string with its numeric ID and location path. It converts between

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Text;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Message object for a commit-changes command. It holds a success flag, a message of at most

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Text;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Message object for a project file commit. It holds a name, a binary filename and a message,

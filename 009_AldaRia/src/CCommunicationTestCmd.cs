@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CCommunicationTestCmd : IRCommand, IROblaLixObj, INotifyPropertyChanged
     {

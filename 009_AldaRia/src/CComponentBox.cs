@@ -5,7 +5,7 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	public class CComponentBox : IRRoomRObj, INotifyPropertyChanged
 	{

@@ -7,7 +7,7 @@ using System.Text;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 [DisplayName( "Compressor" )]
 [VelridexTypeMap( typeof( CCompressor ) )]

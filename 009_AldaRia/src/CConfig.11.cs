@@ -6,7 +6,7 @@ using RmrComm.Packets;
 using RmrComm.AppProtocol;
 using Constants = RmrComm.AppProtocol.Constants;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	public partial class CConfig : IRRoomRObj, INotifyPropertyChanged
 	{

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
   public partial class CConfig : IRRoomRObj
     , INotifyPropertyChanged

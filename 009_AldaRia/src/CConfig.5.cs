@@ -1,9 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Text;
-using static AldaRia.C1Packet;
+using static PelreTix.C1Packet;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CConfig : IRRoomRObj, INotifyPropertyChanged
     {

@@ -1,4 +1,4 @@
-namespace AldaRia {
+namespace DmsProtocol_V1 {
     #region Namespaces.
 
 using System;
@@ -6,7 +6,7 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using AldaRia.Enumerations;
+using DmsProtocol_V1.Enumerations;
 
 #endregion
 

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {	
 	#region CConfig
 

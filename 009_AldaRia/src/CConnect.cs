@@ -9,7 +9,7 @@ using RmrComm.Packets;
 using RmrComm.AppProtocol;
 using Constants = RmrComm.AppProtocol.Constants;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	public class CConnect : IRCommand, IRRoomRObj, INotifyPropertyChanged
 	{

@@ -6,7 +6,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Holds the connection settings for one device link and keeps them in step with the binary

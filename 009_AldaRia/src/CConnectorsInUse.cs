@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// This object references the ID of the device connector (not the object ID of the connector itself) on the given device and whether

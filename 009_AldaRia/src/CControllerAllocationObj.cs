@@ -6,11 +6,11 @@ using System.Text;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 
-using AldaRia;
+using DmsProtocol_V1;
 
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CControllerAllocationObj : IRRoomRObj, INotifyPropertyChanged
     {

@@ -7,7 +7,7 @@ using Constants;
 using CommonResources;
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Command object for a crossover filter. Every property setter clamps and then validates, so

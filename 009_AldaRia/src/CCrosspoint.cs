@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using CommonResources;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CCrosspoint : IRRoomRObj, INotifyPropertyChanged
     {

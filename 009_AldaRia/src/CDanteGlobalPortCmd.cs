@@ -5,7 +5,7 @@ using System.Text;
 using System.Xml.Linq;
 using TDesign;
 
-namespace AldaRia { 
+namespace DmsProtocol_V1 { 
 public class CDanteGlobalPortCmd : IRCommand, IRRoomRObj, System.ComponentModel.INotifyPropertyChanged
 {
 
@@ -397,4 +397,4 @@ public class CDanteGlobalPortCmd : IRCommand, IRRoomRObj, System.ComponentModel.
 
 #endregion INotifyPropertyChanged Implementation
 } //~ class CDanteGlobalPortCmd
-} //~ namespace AldaRia
+} //~ namespace DmsProtocol_V1

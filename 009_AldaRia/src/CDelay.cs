@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using C1Packet = AldaRia.CPacket;
-using Constants = AldaRia.CConstants;
+using C1Packet = DmsProtocol_V1.CPacket;
+using Constants = DmsProtocol_V1.CConstants;
 using CommonResources;
 
-namespace AldaRia {
+namespace DmsProtocol_V1 {
 	[RmrTypeMap(typeof(CDelay))]
 	[DisplayName("Delay")]
 	public class CDelay : IRRoomRObj, INotifyPropertyChanged, IDisposable, IRBaseObj {

@@ -6,7 +6,7 @@ using System.Xml.Linq;
 
 using System.Xml.XPath;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// Delete-files command message. It carries the outcome flag, an ID, a command type, a

@@ -6,7 +6,7 @@ using System.Xml.Linq;
 
 using System.Xml.XPath;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// Record for an expansion card in a device slot. It carries the card ID, the host device ID,

@@ -6,7 +6,7 @@ using System.Text;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Pairs a device ID with a card type ID and converts the pair to and from a 6-byte binary

@@ -5,9 +5,9 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
-using static AldaRia.C1Packet;
+using static PelreTix.C1Packet;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Holds a device serial number and its per-port CEthernetValues entries, and converts them to

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using RoomrV10;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 
 	/// <summary>Object Definition: DevicePoolResource</summary>

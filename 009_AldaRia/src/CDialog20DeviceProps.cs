@@ -5,7 +5,7 @@ using System.Linq;
 using System.Xml.Linq;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Settings object for one two-slot receiver. It keeps scalar fields in a flat struct, owns two

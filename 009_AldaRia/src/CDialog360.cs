@@ -1,4 +1,4 @@
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Hub device that holds a count for each kind of attached sub-device and builds indexed,

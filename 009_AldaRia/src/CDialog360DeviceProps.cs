@@ -12,7 +12,7 @@ using System.Text;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CDialog360DeviceProps : IRRoomRObj, INotifyPropertyChanged, IDeviceProps, IHaveCommunicationTestProps, IDisposable
     {

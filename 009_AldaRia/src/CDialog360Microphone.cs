@@ -6,7 +6,7 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [DisplayName("Dialog360Microphone")]
     [RmrTypeMap(typeof(CDialog360Microphone))]

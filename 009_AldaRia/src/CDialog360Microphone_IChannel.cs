@@ -3,7 +3,7 @@ using System.Collections.ObjectModel;
 using System.Xml.Linq;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CDialog360Microphone : IHaveRFilters, IHaveRBFCT2Config, IHaveRBFZones
     {
@@ -792,7 +792,7 @@ namespace AldaRia
         {
             XElement root = new XElement("RmRObj",
                 new XAttribute("RmRType", "CCTBeamFormingMicrophone"),
-                new XAttribute("ObjectType", "AldaRia.CCTBeamFormingMicrophone")
+                new XAttribute("ObjectType", "DmsProtocol_V1.CCTBeamFormingMicrophone")
                 );
 
             root.Add(SerializeHelper.ClrObjToXElementHelper(this));

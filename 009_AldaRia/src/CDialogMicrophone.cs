@@ -8,8 +8,8 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
 
-using AldaRia;
-using AldaRia.Constants;
+using DmsProtocol_V1;
+using static DmsProtocol_V1.Constants;
 using RmrEnums;
 using RoomR;
 using RoomR.Enums;
@@ -17,7 +17,7 @@ using RoomR.Interfaces;
 using RoomR.Translators;
 
 #endregion
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// This object provides audio control and monitoring for the microphone source. Each microphone source will be given an object that contains a gain input to
@@ -1748,7 +1748,7 @@ namespace AldaRia
         {
             XElement dialogMicElement = new XElement("RmrObj",
                                                      new XAttribute("RoomRType", "CDialogMicrophone"),
-                                                     new XAttribute("ObjectType", "AldaRia.CDialogMicrophone"));
+                                                     new XAttribute("ObjectType", "DmsProtocol_V1.CDialogMicrophone"));
             dialogMicElement.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return dialogMicElement;
         }

@@ -1,4 +1,4 @@
-namespace AldaRia;
+namespace DmsProtocol_V1;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;

@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// CDivider defines a divider on a roomr

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using RmrProtocolRelated;
 using CommTools;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	public partial class CDivider : IRRoomRObj, INotifyPropertyChanged
 	{

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CDivider : IRRoomRObj, System.ComponentModel.INotifyPropertyChanged
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CDivider
     {

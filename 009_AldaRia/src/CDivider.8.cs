@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Xml.Linq;
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
-    public partial class CDivider : AldaRia.IRRoomRObj, INotifyPropertyChanged
+    public partial class CDivider : DmsProtocol_V1.IRRoomRObj, INotifyPropertyChanged
     {
         /// <summary>
         /// Serializes this divider as one child element of rootNode and returns true on success.

@@ -6,7 +6,7 @@ using System.Globalization;
 
 using BigInteger = System.Numerics.BigInteger;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CDivider : IRRoomRObj, INotifyPropertyChanged
     {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CDivider : IRRoomRObj, INotifyPropertyChanged
     {

@@ -8,7 +8,7 @@ using static Constants.CConstant;
 using C1Packet;
 using static C1Packet.C1Packet;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CDotOneX : IRRoomRObj, INotifyPropertyChanged
     {

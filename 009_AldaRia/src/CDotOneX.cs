@@ -8,9 +8,9 @@ using C1Packet;
 using static CommonResources.EnumExtensions;
 using static C1Packet.C1Packet;
 using static Constants.CConstant;
-using static AldaRia.CCommand;
+using static DmsProtocol_V1.CCommand;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CDotOneX 
     {

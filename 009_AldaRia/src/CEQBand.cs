@@ -5,9 +5,9 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using Constants = AldaRia.C1Packet.Constants;
+using Constants = PelreTix.C1Packet.Constants;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	[DisplayName("Band")]
     [RmrTypeMap(typeof(CEQBand))]

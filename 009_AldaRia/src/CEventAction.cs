@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CEventAction : IRRoomRObj, System.ComponentModel.INotifyPropertyChanged
     {

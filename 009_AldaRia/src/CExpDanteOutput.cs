@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Text;   
 using System.ComponentModel;
-namespace AldaRia
+namespace DmsProtocol_V1
 {      
    /// <summary>
    /// This class defines the ExpDanteOutput object type.

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Text;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	// This is an annotation tied to a related object
 	public class CFVAnnotation : IROblaLixObj, INotifyPropertyChanged

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Holds one object's position: X and Y as decimals plus the id of the linked object. Setters
@@ -46,13 +46,13 @@ namespace AldaRia
             this.SetDefaultValues();
         }
         
-        public CFVPosition(AldaRia.CFVPosition fvposition) : 
+        public CFVPosition(DmsProtocol_V1.CFVPosition fvposition) : 
                 this()
         {
             this.SetValues(fvposition);
         }
         
-        public CFVPosition(AldaRia.C1Packet.SPayload payload) : 
+        public CFVPosition(PelreTix.C1Packet.SPayload payload) : 
                 this()
         {
             this.SetPayloadData(payload, false, true);
@@ -66,7 +66,7 @@ namespace AldaRia
                 this()
         {
             uint i = 0;
-            AldaRia.C1Packet.SPayload curPayload = AldaRia.C1Packet.ByteArrayToPayload(data, ref i );
+            PelreTix.C1Packet.SPayload curPayload = PelreTix.C1Packet.ByteArrayToPayload(data, ref i );
             this.SetPayloadData(curPayload, false, true);
         }
         
@@ -391,7 +391,7 @@ namespace AldaRia
             this.PositionObjectID = 0;
         }
         
-        public void SetValues(AldaRia.CFVPosition fvposition)
+        public void SetValues(DmsProtocol_V1.CFVPosition fvposition)
         {
             this.X = fvposition.X;
             this.Y = fvposition.Y;
@@ -408,15 +408,15 @@ namespace AldaRia
             {
                 return false;
             }
-            if ((this._FVPosition.X != ((AldaRia.CFVPosition)(other))._FVPosition.X))
+            if ((this._FVPosition.X != ((DmsProtocol_V1.CFVPosition)(other))._FVPosition.X))
             {
                 return false;
             }
-            if ((this._FVPosition.Y != ((AldaRia.CFVPosition)(other))._FVPosition.Y))
+            if ((this._FVPosition.Y != ((DmsProtocol_V1.CFVPosition)(other))._FVPosition.Y))
             {
                 return false;
             }
-            if ((this._FVPosition.PositionObjectID != ((AldaRia.CFVPosition)(other))._FVPosition.PositionObjectID))
+            if ((this._FVPosition.PositionObjectID != ((DmsProtocol_V1.CFVPosition)(other))._FVPosition.PositionObjectID))
             {
                 return false;
             }
@@ -452,10 +452,10 @@ namespace AldaRia
         /// Payload type 1120 must match the check in SetPayloadData. The buffer is 36 bytes: 4*8 +
         /// 4.
         /// </summary>
-        public virtual bool GetPayloadData(out AldaRia.C1Packet.SPayload payload)
+        public virtual bool GetPayloadData(out PelreTix.C1Packet.SPayload payload)
         {
             bool success = true;
-            AldaRia.C1Packet.InitPayload(out payload, 1120, 10);
+            PelreTix.C1Packet.InitPayload(out payload, 1120, 10);
             try
             {
                 uint tempIndex = 0;
@@ -471,7 +471,7 @@ namespace AldaRia
                 tempIndex = (tempIndex + 4 * 4);
                 BitConverter.GetBytes(this._FVPosition.PositionObjectID).CopyTo(payload.Payload, tempIndex);
                 tempIndex = (tempIndex + 4);
-                AldaRia.C1Packet.CalculatePayloadLength(ref(payload));
+                PelreTix.C1Packet.CalculatePayloadLength(ref(payload));
             }
             catch
             {
@@ -485,7 +485,7 @@ namespace AldaRia
         /// BitConverter throw; the catch turns that into false, and fields already set stay
         /// changed.
         /// </summary>
-        public virtual bool SetPayloadData(AldaRia.C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
+        public virtual bool SetPayloadData(PelreTix.C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool success = true;
             if ((payload.Header.PayloadType == 1120))

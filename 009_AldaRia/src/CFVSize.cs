@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Holds a room's Height, Width and ID. Setters clamp and validate, then raise change notices;
@@ -43,13 +43,13 @@ namespace AldaRia
             this.SetDefaultValues();
         }
         
-        public CFVSize(AldaRia.CFVSize fvsize) : 
+        public CFVSize(DmsProtocol_V1.CFVSize fvsize) : 
                 this()
         {
             this.SetValues(fvsize);
         }
         
-        public CFVSize(AldaRia.C1Packet.SPayload payload) : 
+        public CFVSize(PelreTix.C1Packet.SPayload payload) : 
                 this()
         {
             this.SetPayloadData(payload, false, true);
@@ -61,7 +61,7 @@ namespace AldaRia
             uint i = 0;
             // Only the first payload in the array is decoded, and the read position is thrown
             // away.
-            AldaRia.C1Packet.SPayload curPayload = AldaRia.C1Packet.ByteArrayToPayload(data, ref i );
+            PelreTix.C1Packet.SPayload curPayload = PelreTix.C1Packet.ByteArrayToPayload(data, ref i );
             this.SetPayloadData(curPayload, false, true);
         }
         
@@ -385,7 +385,7 @@ namespace AldaRia
             this.ID = 0;
         }
         
-        public void SetValues(AldaRia.CFVSize fvsize)
+        public void SetValues(DmsProtocol_V1.CFVSize fvsize)
         {
             this.Height = fvsize.Height;
             this.Width = fvsize.Width;
@@ -402,15 +402,15 @@ namespace AldaRia
             {
                 return false;
             }
-            if ((this._FVSize.Height != ((AldaRia.CFVSize)(other))._FVSize.Height))
+            if ((this._FVSize.Height != ((DmsProtocol_V1.CFVSize)(other))._FVSize.Height))
             {
                 return false;
             }
-            if ((this._FVSize.Width != ((AldaRia.CFVSize)(other))._FVSize.Width))
+            if ((this._FVSize.Width != ((DmsProtocol_V1.CFVSize)(other))._FVSize.Width))
             {
                 return false;
             }
-            if ((this._FVSize.ID != ((AldaRia.CFVSize)(other))._FVSize.ID))
+            if ((this._FVSize.ID != ((DmsProtocol_V1.CFVSize)(other))._FVSize.ID))
             {
                 return false;
             }
@@ -446,10 +446,10 @@ namespace AldaRia
         /// Payload type 1175. Height takes bytes 0-1, Width bytes 2-3 and ID bytes 4-7, for 8 bytes
         /// in total.
         /// </summary>
-        public virtual bool GetPayloadData(out AldaRia.C1Packet.SPayload payload)
+        public virtual bool GetPayloadData(out PelreTix.C1Packet.SPayload payload)
         {
             bool success = true;
-            AldaRia.C1Packet.InitPayload(out payload, 1175, 10);
+            PelreTix.C1Packet.InitPayload(out payload, 1175, 10);
             try
             {
                 uint tempIndex = 0;
@@ -461,7 +461,7 @@ namespace AldaRia
                 tempIndex = (tempIndex + 2);
                 BitConverter.GetBytes(this._FVSize.ID).CopyTo(payload.Payload, tempIndex);
                 tempIndex = (tempIndex + 4);
-                AldaRia.C1Packet.CalculatePayloadLength(ref(payload));
+                PelreTix.C1Packet.CalculatePayloadLength(ref(payload));
             }
             catch
             {
@@ -474,7 +474,7 @@ namespace AldaRia
         /// Only type 1175 is accepted. A payload shorter than 8 bytes throws, which returns false
         /// with some fields already changed.
         /// </summary>
-        public virtual bool SetPayloadData(AldaRia.C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
+        public virtual bool SetPayloadData(PelreTix.C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool success = true;
             if ((payload.Header.PayloadType == 1175))

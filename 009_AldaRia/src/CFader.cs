@@ -7,7 +7,7 @@ using System.Globalization;
 using System.Collections.Generic;
 using RmrTypeMappingAttribute;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [DisplayName("Fader")]
     [RmrTypeMap(typeof(CFader))]
@@ -1771,7 +1771,7 @@ namespace AldaRia
         {
             var rmrObj = new XElement("RmRObj",
                 new XAttribute("RmRType", "CFader"),
-                new XAttribute("ObjectType", "AldaRia.CFader"));
+                new XAttribute("ObjectType", "DmsProtocol_V1.CFader"));
             rmrObj.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return rmrObj;
         }

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Xml;
 using System.Xml.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	[DisplayName("FeedbackElimination")]
 	[RmrTypeMap(typeof(CFeedbackElimination))]

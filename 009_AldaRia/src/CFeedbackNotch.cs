@@ -5,7 +5,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 	{
 	/// <summary>
 	/// Feedback-suppression notch: a byte position, a fixed-or-dynamic flag and one attached

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 	{
 	/// <summary>
 	/// File transfer result: a success flag, an application number up to 500000, plus nested

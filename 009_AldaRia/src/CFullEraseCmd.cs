@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Text;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	// This command is used to perform a full erase
 	public class CFullEraseCmd : IRCommand, IROblaLixObj, INotifyPropertyChanged

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;
-using AldaRia;
+using DmsProtocol_V1;
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 public class CGLink : IRRoomRObj, INotifyPropertyChanged
 {

@@ -9,9 +9,9 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using Tesira_DSP_IO;
 using static Tesira_DSP_IO.DeviceInfo;
-using static AldaRia.CUtilities;
+using static DmsProtocol_V1.CUtilities;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Holds one device's settings. Scalar values live in _GRDevice. Ethernet, location, serial

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [DisplayName("Gate")] 
     [RmrTypeMap(typeof(CGate))] 

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
 
-namespace AldaRia{
+namespace DmsProtocol_V1{
 	/// <summary>
 	///An interface to GatePresenceCmd that allows you to create commands of the GatePresenceCmd properties and send them with Roomr.
 	/// </summary>

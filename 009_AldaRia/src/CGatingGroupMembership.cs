@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CGatingGroupMembership : IRCommand, IRRoomRObj, System.ComponentModel.INotifyPropertyChanged
     {

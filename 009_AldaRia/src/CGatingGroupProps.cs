@@ -5,14 +5,14 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using static AldaRia.C1Packet;
+using static PelreTix.C1Packet;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Summary description for GatingGroupProperties
     /// </summary>
-    [RmrTypeMap(typeof(AldaRia.CGatingGroupProps))]
+    [RmrTypeMap(typeof(DmsProtocol_V1.CGatingGroupProps))]
     public class CGatingGroupProps : IRRoomRObj, INotifyPropertyChanged
     {
 

@@ -11,7 +11,7 @@ using C1PacketNs;
 using ConstantsNs;
 using RMRIRLib;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	//Definition of the GetLog
 	public class CGetLog : IRCommand, IRRoomRObj, INotifyPropertyChanged

@@ -6,7 +6,7 @@ using System.Text;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// CGetSystemFileCmd

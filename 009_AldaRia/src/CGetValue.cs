@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.ComponentModel;
 using System.Xml.Linq;
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     //SGetValue
     public class CGetValue : IRCommand, IRRoomRObj, INotifyPropertyChanged

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 #pragma warning disable CS8618
     public partial class CGlobalSystem : IRRoomRObj, INotifyPropertyChanged

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CGlobalSystem : IRRoomRObj, INotifyPropertyChanged
     {

@@ -1,8 +1,8 @@
-using AldaRia.mRmrPacketCreator;
+using DmsProtocol_V1.mRmrPacketCreator;
 using System;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CGlobalSystem : IRRoomRObj, INotifyPropertyChanged
     {

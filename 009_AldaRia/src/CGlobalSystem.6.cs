@@ -1,9 +1,9 @@
-using AldaRia.Utils;
+using DmsProtocol_V1.Utils;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CGlobalSystem : IRRoomRObj, INotifyPropertyChanged
     {

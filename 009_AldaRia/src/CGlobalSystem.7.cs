@@ -5,9 +5,9 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-using static AldaRia.Constants;
+using static DmsProtocol_V1.Constants;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// GlobalSystem - Class that defines the common envelope for every RmrMessage that will be sent and received in all RoomR product line. 

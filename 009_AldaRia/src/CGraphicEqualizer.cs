@@ -9,7 +9,7 @@ using System.Xml.Serialization;
 using System.Xml.Linq;
 using System.Xml.XPath;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Summary description for GraphicEqualizer.

@@ -9,7 +9,7 @@ using System.Runtime.Serialization.Json;
 
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// Builds the unit's device object and its input and output objects, stamping each with a

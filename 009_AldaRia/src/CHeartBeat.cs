@@ -12,7 +12,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Json;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// Heartbeat message carrying a status flag, a numeric ID and a text message of up to 256

@@ -14,7 +14,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Json;
 using StandardDataTypes;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// Horn filter command: frequency, enable state, group targeting and a location path, converted

@@ -1,4 +1,4 @@
-namespace AldaRia
+namespace DmsProtocol_V1
 {
   using System.ComponentModel;
   using System;
@@ -2284,7 +2284,7 @@ namespace AldaRia
         {
           XElement rmrObjElement = new XElement("RmRObj",
               new XAttribute("RmRType", "CHuddleAuxReceive"),
-              new XAttribute("ObjectType", "AldaRia.CHuddleAuxReceive")
+              new XAttribute("ObjectType", "DmsProtocol_V1.CHuddleAuxReceive")
               );
           // The wrapper attributes carry the type name that the XElement constructor reads back
           // through ObjectType.

@@ -1,4 +1,4 @@
-namespace AldaRia;
+namespace DmsProtocol_V1;
 
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -1769,7 +1769,7 @@ public class CHuddleAuxTransmit :
         XElement rootNode = new XElement("RmrObj",
             new XAttribute("RmrType", "CHuddleAuxTransmit"),
             new XAttribute("ObjectType",
-                "AldaRia.CHuddleAuxTransmit"));
+                "DmsProtocol_V1.CHuddleAuxTransmit"));
         XElement node = SerializeHelper.ClrObjToXElementHelper(this);
         rootNode.Add(node);
         return rootNode;

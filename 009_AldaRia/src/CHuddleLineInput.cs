@@ -11,9 +11,9 @@ using ICSharpCode.SharpZipLib.GZip;
 using ICSharpCode.SharpZipLib.Tar;
 using ICSharpCode.SharpZipLib.Checksum;
 using CommonResources;
-using AldaRia;
+using DmsProtocol_V1;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	public class CHuddleLineInput : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRSignalGenerator
 	{
@@ -1771,7 +1771,7 @@ namespace AldaRia
 		#region IProjectItem Members
 		public virtual XElement Serialize()
 		{
-			XElement returnValue = new XElement("RmRObj", new XAttribute("RmRType", "CHuddleLineInput"), new XAttribute("ObjectType", "AldaRia.CHuddleLineInput"));
+			XElement returnValue = new XElement("RmRObj", new XAttribute("RmRType", "CHuddleLineInput"), new XAttribute("ObjectType", "DmsProtocol_V1.CHuddleLineInput"));
 			returnValue.Add(SerializeHelper.ClrObjToXElementHelper(this));
 			return returnValue;
 		}

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Globalization;
 
-namespace AldaRia;    
+namespace DmsProtocol_V1;    
     
     
 	[DisplayName("Output")]
@@ -2058,7 +2058,7 @@ AudioPresence.MeterConsumer = _commandConsumer.MeterMgr;
 		}
 		public System.Xml.Linq.XElement Serialize() 
 		{ 
-			var ret = new System.Xml.Linq.XElement("RmrObj", new XAttribute("RmrType", "CHuddleOutput"), new XAttribute("ObjectType", "AldaRia.CHuddleOutput")); 
+			var ret = new System.Xml.Linq.XElement("RmrObj", new XAttribute("RmrType", "CHuddleOutput"), new XAttribute("ObjectType", "DmsProtocol_V1.CHuddleOutput")); 
 			ret.Add(SerializeHelper.ClrObjToXElementHelper(this)); 
 			return ret; 
 		}

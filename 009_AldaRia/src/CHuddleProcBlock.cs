@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using Constants;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [DisplayName("ProcBlock")]
     [RmrTypeMap(typeof(CProcBlock))]
@@ -2625,7 +2625,7 @@ namespace AldaRia
 			// SerializeHelper when rebuilding this block.
 			XElement root = new XElement("RmrObj",
 				new XAttribute("RmrType", "CHuddleProcBlock"),
-				new XAttribute("ObjectType", "AldaRia.CHuddleProcBlock")
+				new XAttribute("ObjectType", "DmsProtocol_V1.CHuddleProcBlock")
 				);
 			root.Add(SerializeHelper.ClrObjToXElementHelper(this));
 			return root;

@@ -1,7 +1,7 @@
-using AldaRia.Interfaces;
-using AldaRia.ExtClasses;
-using AldaRia.Metering;
-using AldaRia.Presence;
+using DmsProtocol_V1.Interfaces;
+using DmsProtocol_V1.ExtClasses;
+using DmsProtocol_V1.Metering;
+using DmsProtocol_V1.Presence;
 using static GaldaRix;
 using CommonResources;
 using static ExtPacketHelpers;
@@ -13,7 +13,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [RmrTypeMap(typeof(CHuddleSpeakerOutput))]
     [DisplayName("SpeakerOutput")]

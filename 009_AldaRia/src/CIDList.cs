@@ -5,11 +5,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using AldaRia.Interfaces;
+using DmsProtocol_V1.Interfaces;
 
 #endregion
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Identifies an object by a uint ID plus the location path that reaches it. Serialized as

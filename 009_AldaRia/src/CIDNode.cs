@@ -5,11 +5,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using AldaRia.Interfaces;
+using DmsProtocol_V1.Interfaces;
 
 #endregion
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// One step in a location path: an object number together with its type. Serialized as payload

@@ -7,7 +7,7 @@ using System.Text;
 using System.Xml.Linq;
 using System.ComponentModel.Design;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     //===========================================
     public class CIPAddressChanged : IRCommand, IRRoomRObj, INotifyPropertyChanged

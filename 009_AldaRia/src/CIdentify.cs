@@ -1,7 +1,7 @@
 using CommonResources;
 using ICSharpCode.SharpZipLib.Zip;
 using QuickValidate;
-using AldaRia;
+using DmsProtocol_V1;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,12 +10,12 @@ using System.Net.Http.Headers;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
-using static AldaRia.CConferenceSummaryData;
-using static AldaRia.CTlsConfigCapabilities;
-using static AldaRia.CVideo;
+using static DmsProtocol_V1.CConferenceSummaryData;
+using static DmsProtocol_V1.CTlsConfigCapabilities;
+using static DmsProtocol_V1.CVideo;
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// Identify command data. Setters validate and clamp, changes are announced through

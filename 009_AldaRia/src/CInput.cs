@@ -9,7 +9,7 @@ using C1RoomrPacket;
 using CommonResources;
 using RoomrPacket_V10;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// This class is for the Line Input object.
     [DisplayName("Line Input"), RmrTypeMap(typeof(CInput))]
@@ -2325,7 +2325,7 @@ namespace AldaRia
         }
         public XElement Serialize()
         {
-            XElement xml = new XElement("RmRObj", new XAttribute("RmRType", "CInput"), new XAttribute("ObjectType", "AldaRia.CInput"));
+            XElement xml = new XElement("RmRObj", new XAttribute("RmRType", "CInput"), new XAttribute("ObjectType", "DmsProtocol_V1.CInput"));
             xml.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return xml;
         }

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CKernel : IRRoomRObj, INotifyPropertyChanged
     {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	public partial class CKernel : IRRoomRObj, INotifyPropertyChanged
 	{

@@ -7,7 +7,7 @@ using System.Security.Cryptography;
 using System.Security.Principal;
 using System.Net.NetworkInformation;
 using System.Text;
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CKernel : IRRoomRObj
     {

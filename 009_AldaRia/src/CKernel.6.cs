@@ -4,7 +4,7 @@ using System.Linq.Expressions;
 using System.Dynamic;
 using System.Runtime.CompilerServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CKernel : IRRoomRObj, INotifyPropertyChanged
     {

@@ -1,7 +1,7 @@
 using System.Xml.Linq;
 using ICSharpCode.SharpZipLib.Zip;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	public partial class CKernel : IRRoomRObj
 	{

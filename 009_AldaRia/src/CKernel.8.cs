@@ -9,7 +9,7 @@ using System.Linq;
 #nullable disable
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
    {
      public partial class CKernel : IRRoomRObj, INotifyPropertyChanged
        {

@@ -1,9 +1,9 @@
-using AldaRia;
+using DmsProtocol_V1;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CKernel : IRRoomRObj, INotifyPropertyChanged
     {

@@ -9,7 +9,7 @@ using System.Xml.Linq;
 using System.Xml.Serialization;
 using System.Diagnostics.CodeAnalysis;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     #region Definitions
 

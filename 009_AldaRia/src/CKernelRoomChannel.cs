@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using AldaRia;
+using DmsProtocol_V1;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// A protocol object for one room channel. It holds a name, three identifiers and a location

@@ -10,7 +10,7 @@ using INotifyPropertyChanged = System.ComponentModel.INotifyPropertyChanged;
 using PropertyChangedEventArgs = System.ComponentModel.PropertyChangedEventArgs;
 using PropertyChangedEventHandler = System.ComponentModel.PropertyChangedEventHandler;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [DisplayName("Limiter")]
     [RmrTypeMap(typeof(CLimiter))]

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CLocationID : IROblaLixObj, INotifyPropertyChanged, IEqualityComparer<CLocationID>, IEqualityComparer<Tuple<CLocationID, CLocationID>>
     {

@@ -7,7 +7,7 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// One logical audio channel. Its settings live in a private struct, each kept to the limits

@@ -6,7 +6,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     //Macro Declaration
     public class CMacro : IROblaLixObj, INotifyPropertyChanged

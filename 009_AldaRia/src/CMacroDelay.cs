@@ -8,12 +8,12 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Runtime.InteropServices;
-using AldaRia;
+using DmsProtocol_V1;
 using Microsoft.Win32.SafeHandles;
-using AldaRia.C1Packet_NameSpace;
-using AldaRia.Constants_NameSpace;
+using DmsProtocol_V1.C1Packet_NameSpace;
+using DmsProtocol_V1.Constants_NameSpace;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Macro step that waits for DelayTime. It converts to and from a packet of payload type 0x11

@@ -7,12 +7,12 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using AldaRia;
+using DmsProtocol_V1;
 using Microsoft.Win32.SafeHandles;
-using AldaRia.C1Packet_NameSpace;
-using AldaRia.Constants_NameSpace;
+using DmsProtocol_V1.C1Packet_NameSpace;
+using DmsProtocol_V1.Constants_NameSpace;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Macro step whose wait is given by Delay, 0 to 500. It converts to and from a packet of

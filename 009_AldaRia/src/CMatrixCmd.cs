@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
-using AldaRia;
+using DmsProtocol_V1;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CMatrixCmd : IRCommand, IRRoomRObj, INotifyPropertyChanged
     {

@@ -9,7 +9,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Linq.Expressions;
 using Microsoft.CSharp.RuntimeBinder;
-namespace AldaRia {
+namespace DmsProtocol_V1 {
     /// <summary>
     /// Holds one microphone's delay setting. Values are clamped and checked in the property
     /// setters, and changes can be forwarded as control commands once ExtInitializer has hooked the
@@ -825,7 +825,7 @@ namespace AldaRia {
                 SetPayloadData(value);
             }
         }
-        public AldaRia.Constants.EDataType DataType
+        public DmsProtocol_V1.Constants.EDataType DataType
         {
             get { return Constants.EDataType.MicDelay; }
         }

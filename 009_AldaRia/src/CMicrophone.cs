@@ -9,9 +9,9 @@ using System.Linq;
 using System.Globalization;
 using System.Xml.Serialization;
 using Utah_CS_Lib;
-using AldaRia.CommonResources;
+using DmsProtocol_V1.CommonResources;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// One microphone input channel: the scalar settings live in _Microphone, and eleven processing
@@ -4882,7 +4882,7 @@ namespace AldaRia
         {
             XElement obj = new XElement("RmRObj",
                 new XAttribute("RmRType", "CMicrophone"),
-                new XAttribute("ObjectType", "AldaRia.CMicrophone"));
+                new XAttribute("ObjectType", "DmsProtocol_V1.CMicrophone"));
 
             obj.Add(SerializeHelper.ClrObjToXElementHelper(this));
 

@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
-using static AldaRia.C1Packet;
+using static PelreTix.C1Packet;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Mixer block object that is addressed by a location path. It serializes to a binary payload
@@ -782,7 +782,7 @@ namespace AldaRia
             // back.
             var root = new XElement("RmrObj",
                                     new XAttribute("RmrType", "CMixerBlock"),
-                                    new XAttribute("ObjectType", "AldaRia.CMixerBlock"));
+                                    new XAttribute("ObjectType", "DmsProtocol_V1.CMixerBlock"));
             // Serialize common properties
             root.Add(SerializeHelper.ClrObjToXElementHelper((IRChannel)this));
             return root;
@@ -810,4 +810,4 @@ namespace AldaRia
         }
 
     } // End class CMixerBlock
-} // End namespace AldaRia
+} // End namespace DmsProtocol_V1

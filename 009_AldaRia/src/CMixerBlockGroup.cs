@@ -8,7 +8,7 @@ using System.Xml.XPath;
 using System.Runtime.InteropServices;
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CMixerBlockGroup : IRRoomRObj, INotifyPropertyChanged
     {
@@ -56,7 +56,7 @@ namespace AldaRia
             SetValues(mixerblockgroup);
         }
 
-        public CMixerBlockGroup(AldaRia.C1Packet.SPayload payload) : this()
+        public CMixerBlockGroup(PelreTix.C1Packet.SPayload payload) : this()
         {
             // isCopy is false here, so ID, ModelID and LocationID are taken from the payload.
             SetPayloadData(payload, false);
@@ -66,7 +66,7 @@ namespace AldaRia
         {
             UInt32 lengthFound = 0;
             // lengthFound is not used afterwards; the parsed payload alone drives SetPayloadData.
-            AldaRia.C1Packet.SPayload payload = AldaRia.C1Packet.ByteArrayToPayload(data, ref lengthFound);
+            PelreTix.C1Packet.SPayload payload = PelreTix.C1Packet.ByteArrayToPayload(data, ref lengthFound);
             SetPayloadData(payload);
         }
 
@@ -433,40 +433,40 @@ namespace AldaRia
             );
         }
 
-        public virtual bool GetPayloadData(out AldaRia.C1Packet.SPayload payload)
+        public virtual bool GetPayloadData(out PelreTix.C1Packet.SPayload payload)
         {
             bool success = true;
             // The payload type 1171 must match the value checked in SetPayloadData and the node
             // type used in SetLocationNodes.
-            AldaRia.C1Packet.InitPayload(out payload, 1171, 10);
+            PelreTix.C1Packet.InitPayload(out payload, 1171, 10);
             try
             {
-                AldaRia.C1Packet.SPayload tempPayloadLocationID;
+                PelreTix.C1Packet.SPayload tempPayloadLocationID;
                 _LocationID.GetPayloadData(out tempPayloadLocationID);
 
                 UInt32 tempLength = 0;
                 // Each element is serialized once up front so its length is known before the
                 // buffer is allocated; the same payloads are copied in the second pass, so the
                 // sizes and the copied bytes always agree.
-                AldaRia.C1Packet.SPayload[] tempPayloadInputChannelsArray = new AldaRia.C1Packet.SPayload[_InputChannels.Length];
+                PelreTix.C1Packet.SPayload[] tempPayloadInputChannelsArray = new PelreTix.C1Packet.SPayload[_InputChannels.Length];
                 for (int i = 0; i < _InputChannels.Length; ++i)
                 {
                     _InputChannels[i].GetPayloadData(out tempPayloadInputChannelsArray[i]);
                     tempLength += tempPayloadInputChannelsArray[i].Header.PayloadLength;
                 }
-                AldaRia.C1Packet.SPayload[] tempPayloadOutputChannelsArray = new AldaRia.C1Packet.SPayload[_OutputChannels.Length];
+                PelreTix.C1Packet.SPayload[] tempPayloadOutputChannelsArray = new PelreTix.C1Packet.SPayload[_OutputChannels.Length];
                 for (int i = 0; i < _OutputChannels.Length; ++i)
                 {
                     _OutputChannels[i].GetPayloadData(out tempPayloadOutputChannelsArray[i]);
                     tempLength += tempPayloadOutputChannelsArray[i].Header.PayloadLength;
                 }
-                AldaRia.C1Packet.SPayload[] tempPayloadInputGroupsArray = new AldaRia.C1Packet.SPayload[_InputGroups.Length];
+                PelreTix.C1Packet.SPayload[] tempPayloadInputGroupsArray = new PelreTix.C1Packet.SPayload[_InputGroups.Length];
                 for (int i = 0; i < _InputGroups.Length; ++i)
                 {
                     _InputGroups[i].GetPayloadData(out tempPayloadInputGroupsArray[i]);
                     tempLength += tempPayloadInputGroupsArray[i].Header.PayloadLength;
                 }
-                AldaRia.C1Packet.SPayload[] tempPayloadOutputGroupsArray = new AldaRia.C1Packet.SPayload[_OutputGroups.Length];
+                PelreTix.C1Packet.SPayload[] tempPayloadOutputGroupsArray = new PelreTix.C1Packet.SPayload[_OutputGroups.Length];
                 for (int i = 0; i < _OutputGroups.Length; ++i)
                 {
                     _OutputGroups[i].GetPayloadData(out tempPayloadOutputGroupsArray[i]);
@@ -484,7 +484,7 @@ namespace AldaRia
                 dataOffset += 4;
                 BitConverter.GetBytes(_MixerBlockGroup.ModelID).CopyTo(payload.Payload, dataOffset);
                 dataOffset += 4;
-                AldaRia.C1Packet.PayloadToByteArray(tempPayloadLocationID).CopyTo(payload.Payload, dataOffset);
+                PelreTix.C1Packet.PayloadToByteArray(tempPayloadLocationID).CopyTo(payload.Payload, dataOffset);
                 dataOffset += tempPayloadLocationID.Header.PayloadLength;
                 // The counts written are the stored count fields, while the loops below use the
                 // array lengths. The array property setters keep the two in step; writing a count
@@ -493,33 +493,33 @@ namespace AldaRia
                 dataOffset += 4;
                 for (int i = 0; i < tempPayloadInputChannelsArray.Length; ++i)
                 {
-                    AldaRia.C1Packet.PayloadToByteArray(tempPayloadInputChannelsArray[i]).CopyTo(payload.Payload, dataOffset);
+                    PelreTix.C1Packet.PayloadToByteArray(tempPayloadInputChannelsArray[i]).CopyTo(payload.Payload, dataOffset);
                     dataOffset += tempPayloadInputChannelsArray[i].Header.PayloadLength;
                 }
                 BitConverter.GetBytes(_OutputChannelsCount).CopyTo(payload.Payload, dataOffset);
                 dataOffset += 4;
                 for (int i = 0; i < tempPayloadOutputChannelsArray.Length; ++i)
                 {
-                    AldaRia.C1Packet.PayloadToByteArray(tempPayloadOutputChannelsArray[i]).CopyTo(payload.Payload, dataOffset);
+                    PelreTix.C1Packet.PayloadToByteArray(tempPayloadOutputChannelsArray[i]).CopyTo(payload.Payload, dataOffset);
                     dataOffset += tempPayloadOutputChannelsArray[i].Header.PayloadLength;
                 }
                 BitConverter.GetBytes(_InputGroupsCount).CopyTo(payload.Payload, dataOffset);
                 dataOffset += 4;
                 for (int i = 0; i < tempPayloadInputGroupsArray.Length; ++i)
                 {
-                    AldaRia.C1Packet.PayloadToByteArray(tempPayloadInputGroupsArray[i]).CopyTo(payload.Payload, dataOffset);
+                    PelreTix.C1Packet.PayloadToByteArray(tempPayloadInputGroupsArray[i]).CopyTo(payload.Payload, dataOffset);
                     dataOffset += tempPayloadInputGroupsArray[i].Header.PayloadLength;
                 }
                 BitConverter.GetBytes(_OutputGroupsCount).CopyTo(payload.Payload, dataOffset);
                 dataOffset += 4;
                 for (int i = 0; i < tempPayloadOutputGroupsArray.Length; ++i)
                 {
-                    AldaRia.C1Packet.PayloadToByteArray(tempPayloadOutputGroupsArray[i]).CopyTo(payload.Payload, dataOffset);
+                    PelreTix.C1Packet.PayloadToByteArray(tempPayloadOutputGroupsArray[i]).CopyTo(payload.Payload, dataOffset);
                     dataOffset += tempPayloadOutputGroupsArray[i].Header.PayloadLength;
                 }
                 // Runs after the byte buffer is filled, so the header length reflects the final
                 // payload.
-                AldaRia.C1Packet.CalculatePayloadLength(ref payload);
+                PelreTix.C1Packet.CalculatePayloadLength(ref payload);
             }
             catch
             {
@@ -529,7 +529,7 @@ namespace AldaRia
             return success;
         }
 
-        public virtual bool SetPayloadData(AldaRia.C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
+        public virtual bool SetPayloadData(PelreTix.C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool success = true;
             // Only payloads of type 1171 are parsed; any other type returns false and leaves the
@@ -554,7 +554,7 @@ namespace AldaRia
                     dataOffset += 4;
                     // Advances dataOffset by the full nested payload, including its header, so the
                     // next field is read at the right position.
-                    AldaRia.C1Packet.SPayload tempPayload = AldaRia.C1Packet.ByteArrayToPayload(payload.Payload, ref dataOffset);
+                    PelreTix.C1Packet.SPayload tempPayload = PelreTix.C1Packet.ByteArrayToPayload(payload.Payload, ref dataOffset);
                     if (!isCopy) LocationID.SetPayloadData(tempPayload, isCopy, sendNotifications);
                     _InputChannelsCount = ReadCount(payload.Payload, ref dataOffset);
                     // The array is replaced before its elements are parsed. If an element fails,
@@ -563,7 +563,7 @@ namespace AldaRia
                     _InputChannels = new CIDList[_InputChannelsCount];
                     for (int i = 0; i < _InputChannelsCount; ++i)
                     {
-                        AldaRia.C1Packet.SPayload tempPayloadInputChannelsArray = AldaRia.C1Packet.ByteArrayToPayload(payload.Payload, ref dataOffset);
+                        PelreTix.C1Packet.SPayload tempPayloadInputChannelsArray = PelreTix.C1Packet.ByteArrayToPayload(payload.Payload, ref dataOffset);
                         InputChannels[i] = new CIDList();
                         if (!InputChannels[i].SetPayloadData(tempPayloadInputChannelsArray, isCopy, sendNotifications))
                         {
@@ -575,7 +575,7 @@ namespace AldaRia
                     _OutputChannels = new CIDList[_OutputChannelsCount];
                     for (int i = 0; i < _OutputChannelsCount; ++i)
                     {
-                        AldaRia.C1Packet.SPayload tempPayloadOutputChannelsArray = AldaRia.C1Packet.ByteArrayToPayload(payload.Payload, ref dataOffset);
+                        PelreTix.C1Packet.SPayload tempPayloadOutputChannelsArray = PelreTix.C1Packet.ByteArrayToPayload(payload.Payload, ref dataOffset);
                         OutputChannels[i] = new CIDList();
                         if (!OutputChannels[i].SetPayloadData(tempPayloadOutputChannelsArray, isCopy, sendNotifications))
                         {
@@ -587,7 +587,7 @@ namespace AldaRia
                     _InputGroups = new CIDList[_InputGroupsCount];
                     for (int i = 0; i < _InputGroupsCount; ++i)
                     {
-                        AldaRia.C1Packet.SPayload tempPayloadInputGroupsArray = AldaRia.C1Packet.ByteArrayToPayload(payload.Payload, ref dataOffset);
+                        PelreTix.C1Packet.SPayload tempPayloadInputGroupsArray = PelreTix.C1Packet.ByteArrayToPayload(payload.Payload, ref dataOffset);
                         InputGroups[i] = new CIDList();
                         if (!InputGroups[i].SetPayloadData(tempPayloadInputGroupsArray, isCopy, sendNotifications))
                         {
@@ -599,7 +599,7 @@ namespace AldaRia
                     _OutputGroups = new CIDList[_OutputGroupsCount];
                     for (int i = 0; i < _OutputGroupsCount; ++i)
                     {
-                        AldaRia.C1Packet.SPayload tempPayloadOutputGroupsArray = AldaRia.C1Packet.ByteArrayToPayload(payload.Payload, ref dataOffset);
+                        PelreTix.C1Packet.SPayload tempPayloadOutputGroupsArray = PelreTix.C1Packet.ByteArrayToPayload(payload.Payload, ref dataOffset);
                         OutputGroups[i] = new CIDList();
                         if (!OutputGroups[i].SetPayloadData(tempPayloadOutputGroupsArray, isCopy, sendNotifications))
                         {
@@ -643,7 +643,7 @@ namespace AldaRia
                 // node list.
                 LocationID.VersionNumber = (byte)1;
                 LocationID.IDNode = nodesArray;
-                AldaRia.C1Packet.SPayload tempPayload;
+                PelreTix.C1Packet.SPayload tempPayload;
                 LocationID.GetPayloadData(out tempPayload);
                 LocationID.TotalSize = tempPayload.Header.PayloadLength;
             }

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Collections.Generic;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
   public class CNetworkUpdate : IRCommand, IRRoomRObj, INotifyPropertyChanged
   {

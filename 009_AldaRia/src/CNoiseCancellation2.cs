@@ -7,7 +7,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using CommonResources;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CNoiseCancellation2 : IRRoomRObj, INotifyPropertyChanged
     {

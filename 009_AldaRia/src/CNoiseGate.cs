@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Globalization;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CNoiseGate : IRRoomRObj, INotifyPropertyChanged
     {

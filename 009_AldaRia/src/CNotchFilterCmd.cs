@@ -9,7 +9,7 @@ using System.Xml.Linq;
 
 using System.Net.Sockets;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	public class CNotchFilterCmd : ISingleOperandGroupCommand, IRCommand, IRRoomRObj, INotifyPropertyChanged
 	{

@@ -2,17 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using AldaRia;
+using DmsProtocol_V1;
 using System.Text;
 using System.Runtime.InteropServices;
-using static AldaRia.GaldaRix;
+using static DmsProtocol_V1.GaldaRix;
 using System.Windows;
 using System.Xml.Linq;
 using System.Linq;
 using System.Xml;
 using System.Globalization;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [DisplayName("Output")]
     [RmrTypeMap(typeof(COutput))]

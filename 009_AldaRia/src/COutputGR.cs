@@ -9,7 +9,7 @@ using System.Text;
 using System.Xml.Linq;
 using CommonResources;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     #region User Class
     [DisplayName("Output")]

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class COutputRef : IRRoomRObj, INotifyPropertyChanged
     {

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Xml;
 using System.Xml.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// To establish a route of an output (most often MicRef) to use it with some other input (such as a mic).

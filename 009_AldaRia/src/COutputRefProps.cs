@@ -7,7 +7,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	public class COutputRefProps : IRRoomRObj, INotifyPropertyChanged
 	{

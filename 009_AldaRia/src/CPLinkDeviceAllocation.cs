@@ -6,13 +6,13 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-namespace AldaRia{
+namespace DmsProtocol_V1{
 	/// <summary>
 	/// Record placing one chained link device at a position in a physical room. The five scalar
 	/// fields live in a packed struct and the location path is a separate object. Packet type 1078
 	/// identifies this record both in packets and in location nodes.
 	/// </summary>
-	public class CPLinkDeviceAllocation: AldaRia.IRRoomRObj, System.ComponentModel.INotifyPropertyChanged{
+	public class CPLinkDeviceAllocation: DmsProtocol_V1.IRRoomRObj, System.ComponentModel.INotifyPropertyChanged{
 		public        CPLinkDeviceAllocation(){
 			this.SetDefaultValues();
 		}
@@ -20,7 +20,7 @@ namespace AldaRia{
 			this(){
 			this.SetValues(plinkdeviceallocation);
 		}
-		public        CPLinkDeviceAllocation(AldaRia.C1Packet.SPayload payload):
+		public        CPLinkDeviceAllocation(PelreTix.C1Packet.SPayload payload):
 			this(){
 			this.SetPayloadData(payload);
 		}
@@ -31,7 +31,7 @@ namespace AldaRia{
 		public        CPLinkDeviceAllocation(byte[] data):
 			this(){
 			uint _offset = 0;
-			AldaRia.C1Packet.SPayload payload = AldaRia.C1Packet.ByteArrayToPayload(data, ref _offset);
+			PelreTix.C1Packet.SPayload payload = PelreTix.C1Packet.ByteArrayToPayload(data, ref _offset);
 			this.SetPayloadData(payload);
 		}
 		~CPLinkDeviceAllocation(){
@@ -158,8 +158,8 @@ namespace AldaRia{
 					}
 			}
 		}
-		private AldaRia.CLocationID _LocationID = new AldaRia.CLocationID();
-		public  AldaRia.CLocationID       LocationID{
+		private DmsProtocol_V1.CLocationID _LocationID = new DmsProtocol_V1.CLocationID();
+		public  DmsProtocol_V1.CLocationID       LocationID{
 			get{
 				return this._LocationID;
 			}
@@ -462,7 +462,7 @@ namespace AldaRia{
 				||  IsValidPhysRoomID(_PLinkDeviceAllocation.PhysRoomID)
 				||  IsValidPLinkDeviceID(_PLinkDeviceAllocation.PLinkDeviceID);
 		}
-		public        virtual bool              GetPayloadData(out AldaRia.C1Packet.SPayload payload){
+		public        virtual bool              GetPayloadData(out PelreTix.C1Packet.SPayload payload){
 			bool _success = true;
 			C1Packet.InitPayload(out payload, 1078, 10);
 			try{
@@ -487,18 +487,18 @@ namespace AldaRia{
 				_offset += (sizeof(uint)*1);
 				System.BitConverter.GetBytes(this._PLinkDeviceAllocation.PLinkDeviceID).CopyTo(payload.Payload, _offset);
 				_offset += (sizeof(uint)*1);
-				AldaRia.C1Packet.PayloadToByteArray(_LocationID_Payload).CopyTo( payload.Payload, _offset);
+				PelreTix.C1Packet.PayloadToByteArray(_LocationID_Payload).CopyTo( payload.Payload, _offset);
 				_offset += _LocationID_Payload.Header.PayloadLength;
 				// The header length is recomputed only after the body is filled, so it matches the
 				// final buffer.
-				AldaRia.C1Packet.CalculatePayloadLength(ref payload);
+				PelreTix.C1Packet.CalculatePayloadLength(ref payload);
 			}
 			catch{
 				_success = false;
 			}
 			return _success;
 		}
-		public        virtual bool              SetPayloadData(AldaRia.C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true){
+		public        virtual bool              SetPayloadData(PelreTix.C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true){
 			var _success = true;
 			// Only payload type 1078 is accepted. Any other type returns false and leaves the
 			// fields untouched.
@@ -525,7 +525,7 @@ namespace AldaRia{
 					_offset += (sizeof(uint)*1);
 					// The nested location is always parsed, even with isCopy. The call advances
 					// _offset past the whole nested payload.
-					AldaRia.C1Packet.SPayload localLocationIDPayload = AldaRia.C1Packet.ByteArrayToPayload(payload.Payload, ref _offset);
+					PelreTix.C1Packet.SPayload localLocationIDPayload = PelreTix.C1Packet.ByteArrayToPayload(payload.Payload, ref _offset);
 					if(!isCopy){
 						this.LocationID.SetPayloadData(localLocationIDPayload, isCopy, sendNotifications);
 					}
@@ -861,7 +861,7 @@ namespace AldaRia{
 			}
 			return retValue;
 		}
-		public bool LocationIDEquals(AldaRia.CLocationID other){
+		public bool LocationIDEquals(DmsProtocol_V1.CLocationID other){
 			return this._LocationID.Equals(other);
 		}
 
@@ -869,10 +869,10 @@ namespace AldaRia{
 		/// The base record has no children, so deeper paths find nothing. Derived types override
 		/// these to reach child objects.
 		/// </summary>
-		protected     virtual object            GetLocalObjectFromChild(AldaRia.CLocationID locationid){
+		protected     virtual object            GetLocalObjectFromChild(DmsProtocol_V1.CLocationID locationid){
 			return null;
 		}
-		protected     virtual bool              SetLocalObjectToChild(AldaRia.CLocationID locationid, object obj){
+		protected     virtual bool              SetLocalObjectToChild(DmsProtocol_V1.CLocationID locationid, object obj){
 			return false;
 		}
 	};

@@ -4,21 +4,21 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using static AldaRia.Constants;
-using static AldaRia.CPingRepeated;
-using static AldaRia.CPartitionPresetChangeRequest;
-using static AldaRia.CPartitionPresetChange;
-using static AldaRia.CClearPartition;
-using static AldaRia.CClearPartitionRequest;
-using static AldaRia.CGetPartitionPresetRequest;
-using static AldaRia.CTakeSnapshotResponseRequest;
-using static AldaRia.CSetRecallSnapshotRequest;
-using static AldaRia.CSegmentChangeRequest;
-using static AldaRia.CRoomNamesChange;
-using static AldaRia.CRoomDstSrcChange;
-using static AldaRia.CPreArmPartitionRequest;
+using static DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.CPingRepeated;
+using static DmsProtocol_V1.CPartitionPresetChangeRequest;
+using static DmsProtocol_V1.CPartitionPresetChange;
+using static DmsProtocol_V1.CClearPartition;
+using static DmsProtocol_V1.CClearPartitionRequest;
+using static DmsProtocol_V1.CGetPartitionPresetRequest;
+using static DmsProtocol_V1.CTakeSnapshotResponseRequest;
+using static DmsProtocol_V1.CSetRecallSnapshotRequest;
+using static DmsProtocol_V1.CSegmentChangeRequest;
+using static DmsProtocol_V1.CRoomNamesChange;
+using static DmsProtocol_V1.CRoomDstSrcChange;
+using static DmsProtocol_V1.CPreArmPartitionRequest;
 
-namespace AldaRia{
+namespace DmsProtocol_V1{
     public class CPartitionPresetChange : IRCommand, IRRoomRObj, INotifyPropertyChanged
     {
         /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace AldaRia;
+namespace DmsProtocol_V1;
 
 public partial class CPassFilterCmd
 {

@@ -8,7 +8,7 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// One physical audio component, such as a networked audio channel or connector. Its fields are

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 
     public class CPreset:CConfig,IROblaLixObj

@@ -10,10 +10,10 @@ using System.Xml.Linq;
 using System.Xml.Serialization;
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [DisplayName("ProcBlock")]
-    [RmrTypeMap(typeof(AldaRia.CProcBlock))]
+    [RmrTypeMap(typeof(DmsProtocol_V1.CProcBlock))]
     public class CProcBlock : IRRoomRObj, IRChannel, IRInput, IROutput, INotifyPropertyChanged,
                               IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRFilters,
                               IHaveRCompressor, IHaveRDelay, IHaveRFeedbackElimination
@@ -3917,7 +3917,7 @@ namespace AldaRia
             // back to rebuild the object, so the two must stay the same.
             XElement result = new XElement("RmRObj",
                 new XAttribute("RmRType", "CProcBlock"),
-                new XAttribute("ObjectType", "AldaRia.CProcBlock"));
+                new XAttribute("ObjectType", "DmsProtocol_V1.CProcBlock"));
             result.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return result;
         }

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
 
-namespace AldaRia;
+namespace DmsProtocol_V1;
 
 // ProjectNote (Id: 4900) - Object representing a project note in Designer.  
 public class CProjectNote : IRRoomRObj, INotifyPropertyChanged

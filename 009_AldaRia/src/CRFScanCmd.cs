@@ -7,7 +7,7 @@ using System.Linq;
 using System.Text;
 
 // This file defines the RFScanCmd IRRoomRObj for payload type: RFScanCmd (47).
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// A scan command holding a success flag, an enable value, a message, 83 signal-strength
@@ -128,7 +128,7 @@ namespace AldaRia
         /// <summary>
         /// Property:Enable <br/>
         /// Type: Byte
-        /// <br /> Represented as an Enumeration <seealso cref="AldaRia.EBoolean"/>
+        /// <br /> Represented as an Enumeration <seealso cref="DmsProtocol_V1.EBoolean"/>
         /// </summary>
         public byte Enable
         {
@@ -264,7 +264,7 @@ namespace AldaRia
 
         /// <summary>
         /// Property: LocationID <br/>
-        /// Type: <see cref="AldaRia.CLocationID"/>
+        /// Type: <see cref="DmsProtocol_V1.CLocationID"/>
         /// </summary>
         public CLocationID LocationID
         {
@@ -396,7 +396,7 @@ namespace AldaRia
         }
 
         /// <summary>
-        /// Copies all values from another <see cref="AldaRia.CRFScanCmd"/>
+        /// Copies all values from another <see cref="DmsProtocol_V1.CRFScanCmd"/>
         /// </summary>
         public void SetValues(CRFScanCmd rfscancmd)
         {
@@ -1003,7 +1003,7 @@ namespace AldaRia
         }
 
         /// <summary>
-        /// Serializes this <see cref="AldaRia.CRFScanCmd"/> into an XML object.
+        /// Serializes this <see cref="DmsProtocol_V1.CRFScanCmd"/> into an XML object.
         /// <para>
         /// Member Function: ToXml <br/>
         /// </para>
@@ -1013,8 +1013,8 @@ namespace AldaRia
         /// </para>
         /// </summary>
         /// <param name = "rootNode"> Root Xml node</param>
-        /// <param name = "name"> Name of this <see cref="AldaRia.IRCommand"/>, used to generate unique xml node</param>
-        /// <param name = "index"> the index if this <see cref="AldaRia.CRFScanCmd"/> is apart of an array</param>
+        /// <param name = "name"> Name of this <see cref="DmsProtocol_V1.IRCommand"/>, used to generate unique xml node</param>
+        /// <param name = "index"> the index if this <see cref="DmsProtocol_V1.CRFScanCmd"/> is apart of an array</param>
         /// <returns><c>true</c>, if successfully, <c>false</c> otherwise.</returns>
         public virtual bool ToXml(ref XElement rootNode, string name = "", UInt32 index = 0)
         {
@@ -1152,7 +1152,7 @@ namespace AldaRia
         }
 
         /// <summary>
-        /// Deserialize an XML element into this <see cref="AldaRia.CRFScanCmd"/>
+        /// Deserialize an XML element into this <see cref="DmsProtocol_V1.CRFScanCmd"/>
         /// <para>
         /// Member Function: FromXml <br/>
         /// </para>
@@ -1162,7 +1162,7 @@ namespace AldaRia
         /// </para>
         /// </summary>
         /// <param name="rootNode">Root XML node</param>
-        /// <param name = "name"> Name of this <see cref="AldaRia.IRCommand"/>, used to generate unique xml node</param>
+        /// <param name = "name"> Name of this <see cref="DmsProtocol_V1.IRCommand"/>, used to generate unique xml node</param>
         /// <param name="isCopy">if set to <c>true</c> [is copy].</param>
         /// <param name="sendNotifications">if set to <c>false</c> [send notifications].</param>
         /// <returns><c>true</c>, if successfully, <c>false</c> otherwise.</returns>

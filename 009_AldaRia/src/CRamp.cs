@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
 
-namespace AldaRia;
+namespace DmsProtocol_V1;
 
 // Ramp (Id: 45) - Ramp on a group with optional target mute or unmute. SuccessStatus is true on a Response when the command is successful.  
 public class CRamp : IRCommand, IRRoomRObj, INotifyPropertyChanged

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Linq;
 using System.Xml.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// Wraps a packed record of five channel fields plus a location path. Every write goes through

@@ -6,7 +6,7 @@ using System.Xml.Linq;
 
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Holds one room's name, ID, current state, a fixed block of fifty resource types and a

@@ -9,7 +9,7 @@
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Holds a room state table: a name, a status word and a count, plus an array of child

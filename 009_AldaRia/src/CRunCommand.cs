@@ -9,7 +9,7 @@
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// A run-command message carrying a success flag, an ID, a command type byte, a message and a

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Settings object for network monitoring. It holds the monitoring user id, two keys, the

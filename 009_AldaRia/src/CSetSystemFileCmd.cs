@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Text;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Protocol command that carries a system file, its name, a status message, reset and FTP flags

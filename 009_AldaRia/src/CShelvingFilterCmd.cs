@@ -10,7 +10,7 @@ using System.Xml.Serialization;
 
 using CommonResources;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     //******************************************************************************
     //ShelvingFilterCmd

@@ -6,7 +6,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Data;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     //These commands are used to set parameters of the the Signal Generator in a Utah Matrix, 
     //including Signal Generator type and frequency.

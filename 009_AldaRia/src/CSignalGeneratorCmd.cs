@@ -6,7 +6,7 @@ using System.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Command carrying a status flag, a property id, a query flag and a text message, plus the

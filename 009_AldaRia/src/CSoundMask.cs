@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Globalization;
 
-namespace AldaRia;
+namespace DmsProtocol_V1;
 
 /// <summary>
 /// Sound-mask settings object. Each setter clamps its value into range, and the object serialises

@@ -7,7 +7,7 @@ using System.Xml.Linq;
 using System.Linq;
 using CommonResources;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	[System.ComponentModel.DisplayName("SpeakerOutput")]
 	[RmrTypeMap(typeof(CSpeakerOutput))]

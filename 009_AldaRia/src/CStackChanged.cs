@@ -1,4 +1,4 @@
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Message for a change to a device stack. It carries a success flag, an ID, a device type, a

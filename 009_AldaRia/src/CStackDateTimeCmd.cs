@@ -1,4 +1,4 @@
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Command to set or read a stack's date and time. It also carries a success flag, a direction

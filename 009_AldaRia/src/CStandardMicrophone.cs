@@ -16,7 +16,7 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Collections.Concurrent;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// StandardMicrophone
@@ -3432,7 +3432,7 @@ namespace AldaRia
          // The ObjectType attribute is what the XElement constructor reads to rebuild the object.
          XElement root = new XElement("RmRObj",
                             new XAttribute("RmRType", "CStandardMicrophone"),
-                            new XAttribute("ObjectType", "AldaRia.CStandardMicrophone"));
+                            new XAttribute("ObjectType", "DmsProtocol_V1.CStandardMicrophone"));
          root.Add(SerializeHelper.ClrObjToXElementHelper(this));
          return root;
       }

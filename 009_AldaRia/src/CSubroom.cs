@@ -9,7 +9,7 @@ using System.Xml.Schema;
 using System.ComponentModel;
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CSubroom : IRRoomRObj, INotifyPropertyChanged
     {
@@ -1355,7 +1355,7 @@ namespace AldaRia
             return retVal;
         }
 
-        new public virtual void SetLocationNodes(AldaRia.CIDNode[] nodes, bool addNode = true)
+        new public virtual void SetLocationNodes(DmsProtocol_V1.CIDNode[] nodes, bool addNode = true)
         {
             if (addNode == true)
             {

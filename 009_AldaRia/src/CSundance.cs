@@ -1,4 +1,4 @@
-namespace AldaRia { 
+namespace DmsProtocol_V1 { 
 public class CSundance
 {
     public CSundance()

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     using System.Collections.Generic;
     using System.Linq;

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Text;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Summary description for SystemPoolResource.

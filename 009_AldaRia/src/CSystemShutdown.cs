@@ -6,7 +6,7 @@ using RoomrCommon;
 using System.Xml;
 using System.Xml.Linq;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	using static C1Packet;
 

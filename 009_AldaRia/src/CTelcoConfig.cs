@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Text;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CTelcoConfig : IRRoomRObj, INotifyPropertyChanged, IDisposable
     {

@@ -7,11 +7,11 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Xml.Linq;
-using AldaRia;
+using DmsProtocol_V1;
 using Constants;
 using CommonResources;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [RmrTypeMap(typeof(CTelcoReceive))]
     [DisplayName("TelcoReceive")]
@@ -2013,7 +2013,7 @@ namespace AldaRia
 
         public XElement Serialize()
         {
-            XElement rootNode = new XElement("RmRObj", new XAttribute("RmRType", "CTelcoReceive"), new XAttribute("ObjectType", "AldaRia.CTelcoReceive"));
+            XElement rootNode = new XElement("RmRObj", new XAttribute("RmRType", "CTelcoReceive"), new XAttribute("ObjectType", "DmsProtocol_V1.CTelcoReceive"));
             rootNode.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return rootNode;
         }

@@ -9,7 +9,7 @@ using PacketLibrary;
 using System.Runtime.InteropServices;
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	[RmrTypeMap(typeof(CTelcoTransmit))]
 	[DisplayName("TelcoTransmit")]
@@ -1341,7 +1341,7 @@ namespace AldaRia
 	    {
 	        var channelElement = new XElement("RmRObj",
 	            new XAttribute("RmRType", "CTelcoTransmit"),
-	            new XAttribute("ObjectType", "AldaRia.CTelcoTransmit"));
+	            new XAttribute("ObjectType", "DmsProtocol_V1.CTelcoTransmit"));
 
 	        channelElement.Add(SerializeHelper.ClrObjToXElementHelper(this));
 	        return channelElement;

@@ -6,7 +6,7 @@ using System.Xml.Linq;
 using System.Linq;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Holds a fixed set of twenty CTimedEvent slots plus the LocationID path that places this

@@ -1,4 +1,4 @@
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Object model of one 128-channel processor. Counts start at 0, so every Get method returns

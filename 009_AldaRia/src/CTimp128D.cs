@@ -1,4 +1,4 @@
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Object model of the Dante-equipped variant. It has the same members as CTimp128, adds

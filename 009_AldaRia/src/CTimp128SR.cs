@@ -1,4 +1,4 @@
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 /// <summary>
 /// Device model exposing per-type element counts and getters that hand out location-stamped

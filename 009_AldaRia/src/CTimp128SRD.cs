@@ -1,5 +1,5 @@
 using System;
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 /// <summary>
 /// Networked variant of the device model: same elements as the other model plus Dante inputs and

@@ -2,7 +2,7 @@ using System;
 using System.Net.Sockets;
 using System.Xml.Serialization;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Device object for one processor model: it holds per-kind channel counts and hands out fresh
@@ -739,7 +739,7 @@ namespace AldaRia
             // GetPayloadData runs.
             _TimpDeviceProps.LocationID.VersionNumber = 1;
             _TimpDeviceProps.LocationID.IDNode = nodeArray;
-            AldaRia.C1Packet.SPayload location;
+            PelreTix.C1Packet.SPayload location;
             _TimpDeviceProps.LocationID.GetPayloadData(out location);
             // Records the encoded size of the location just built.
             _TimpDeviceProps.LocationID.TotalSize = location.Header.PayloadLength;

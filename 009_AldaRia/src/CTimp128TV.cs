@@ -1,6 +1,6 @@
 using System;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// @addtogroup cs_net_api
 	/// @{
@@ -732,7 +732,7 @@ namespace AldaRia
 		protected void SetLocationID( ref object obj)
 		{
 			//Populate ID information.
-			AldaRia.CIDNode parentNode = new CIDNode();
+			DmsProtocol_V1.CIDNode parentNode = new CIDNode();
 			// The parent node is rebuilt from the current _TimpDeviceProps on every call, so
 			// objects handed out after TimpDeviceProps is replaced or its ObjectID changes carry
 			// the new ID, while objects handed out earlier keep the old one. With null stored in
@@ -745,7 +745,7 @@ namespace AldaRia
 			// The path has exactly one node, the unit itself. A new array is made on each call, so
 			// objects tagged by different calls never share an array, while the unit's LocationID
 			// and the object tagged in the same call both receive this one.
-			AldaRia.CIDNode[] IDNode = new CIDNode[1];
+			DmsProtocol_V1.CIDNode[] IDNode = new CIDNode[1];
 			IDNode[0] = parentNode;
 
 			// This writes into the unit's own LocationID on every call, even when a child object

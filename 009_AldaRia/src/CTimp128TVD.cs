@@ -1,6 +1,6 @@
 using System;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Describes one model of the device. Settable counts fix how many of each channel or accessory

@@ -1,5 +1,5 @@
 using System;
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// Device model whose counts are plain settable values, all zero at construction, so every

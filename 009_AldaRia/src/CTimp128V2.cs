@@ -1,5 +1,5 @@
 using System;
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// Same layout and behavior as CTimp128V; only the node Type written in SetLocationID differs,

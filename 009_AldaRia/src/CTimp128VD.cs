@@ -1,6 +1,6 @@
 using System;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Describes one processor model. The counts are plain settable numbers that start at 0 and are

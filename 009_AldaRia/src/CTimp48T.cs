@@ -1,6 +1,6 @@
 using System;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// Device model that reports per-kind element counts and builds each element on request. Each

@@ -1,6 +1,6 @@
-using static AldaRia.C1Packet;
+using static PelreTix.C1Packet;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Describes one audio processor model. Each part count starts at zero and is set by the

@@ -1,6 +1,6 @@
 using System;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Addresses the channels and property blocks of one unit: every object handed out carries a

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
 
-using static AldaRia.C1Packet;
+using static PelreTix.C1Packet;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CTransferFile : IRCommand, IRRoomRObj, INotifyPropertyChanged
     {
@@ -586,4 +586,4 @@ namespace AldaRia
 
         #endregion //Functions
     } // CTransferFile
-} // namespace AldaRia
+} // namespace DmsProtocol_V1

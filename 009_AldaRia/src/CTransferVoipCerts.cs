@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Text;
 using System.Collections.Generic;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// Command object for payload type 51. It holds a SIP private and a SIP public certificate,

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Text;
 using System.Collections.Generic;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// Configuration value carried as a nested payload of type 1193. It holds a state from 0 to 2

@@ -9,7 +9,7 @@ using CommonResources;
 using RmrInterface;
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Defines a C# version of a SUsbReceive.
@@ -2670,7 +2670,7 @@ namespace AldaRia
         {
             XElement rmrObj = new XElement("RmRObj",
                 new XAttribute("RmRType", "CUsbReceive"),
-                new XAttribute("ObjectType", "AldaRia.CUsbReceive"));
+                new XAttribute("ObjectType", "DmsProtocol_V1.CUsbReceive"));
 
             rmrObj.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return rmrObj;

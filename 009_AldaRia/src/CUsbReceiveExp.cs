@@ -4,9 +4,9 @@ using System.Linq;
 using System.Dynamic;
 using System.Xml.Linq;
 using System.ComponentModel;
-using AldaRia.Constants;
+using static DmsProtocol_V1.Constants;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [DisplayName("Usb Receive")]
     [RmrTypeMap(typeof(CUsbReceiveExp))]
@@ -485,7 +485,7 @@ namespace AldaRia
         {
             // The ObjectType attribute written here is the one the XElement constructor reads to
             // choose the concrete type.
-            var arObjectElement = new XElement("RmRObj", new XAttribute("RmRType", "CUsbReceiveExp"), new XAttribute("ObjectType", "AldaRia.CUsbReceiveExp"));
+            var arObjectElement = new XElement("RmRObj", new XAttribute("RmRType", "CUsbReceiveExp"), new XAttribute("ObjectType", "DmsProtocol_V1.CUsbReceiveExp"));
             arObjectElement.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return arObjectElement;
         }

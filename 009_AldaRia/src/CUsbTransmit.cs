@@ -6,7 +6,7 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using Constants;
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [DisplayName("UsbTransmit"), RmrTypeMap(typeof(CUsbTransmit))]
     public class CUsbTransmit : IRRoomRObj, IRChannel, IROutput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable
@@ -1891,7 +1891,7 @@ namespace AldaRia
 
         public virtual XElement Serialize()
         {
-            XElement outerElem = new XElement("RmRObj", new XAttribute("RmRType", "CUsbTransmit"), new XAttribute("ObjectType", "AldaRia.CUsbTransmit"));
+            XElement outerElem = new XElement("RmRObj", new XAttribute("RmRType", "CUsbTransmit"), new XAttribute("ObjectType", "DmsProtocol_V1.CUsbTransmit"));
 
             outerElem.Add(SerializeHelper.ClrObjToXElementHelper(this));
 

@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 
-using Constants = AldaRia.Constants;
+using Constants = DmsProtocol_V1.Constants;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Transmit channel that wraps the base USB transmit object in its own payload type and
@@ -483,7 +483,7 @@ namespace AldaRia
 
         public override XElement Serialize()
         {
-            var element = new XElement("RmRObj",new XAttribute("RmRType", "CUsbTransmitExp"), new XAttribute("ObjectType", "AldaRia.CUsbTransmitExp"));
+            var element = new XElement("RmRObj",new XAttribute("RmRType", "CUsbTransmitExp"), new XAttribute("ObjectType", "DmsProtocol_V1.CUsbTransmitExp"));
             element.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return element;
         }

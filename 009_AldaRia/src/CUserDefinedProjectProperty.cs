@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Text;
-using Constants = AldaRia.Constants;
+using Constants = DmsProtocol_V1.Constants;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// User-defined project property: a numeric ID and index plus a name and value string, sent as

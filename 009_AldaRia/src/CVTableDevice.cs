@@ -5,9 +5,9 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
-using static AldaRia.C1Packet;
+using static PelreTix.C1Packet;
 
-namespace AldaRia {
+namespace DmsProtocol_V1 {
 	///<summary>
 	/// The CVTableDevice object will hold all information related to a 'virtual table device'.
 	///<para>Inherits from: IRRoomRObj</para>

@@ -10,7 +10,7 @@ using System.Runtime.CompilerServices;
 using System.Linq.Expressions;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 #region Type definition
 	#region CVersion

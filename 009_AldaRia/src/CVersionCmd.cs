@@ -8,7 +8,7 @@ using Util;
 using Util.Log;
 using static RoomRProtocol.C1Packet;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CVersionCmd : IRCommand, IRRoomRObj, INotifyPropertyChanged
     {

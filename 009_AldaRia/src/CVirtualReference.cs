@@ -5,7 +5,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	/// <summary>
 	/// Data object for a virtual reference (payload type 0x0412). It holds a name, an output number

@@ -12,7 +12,7 @@ using Constants;
 using RmrCommunication;
 using CSerializer;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// One voice-lift channel: scalar settings, a gate, a location path and twelve zones,
@@ -2404,7 +2404,7 @@ namespace AldaRia
         {
             XElement root = new XElement("RmRObj",
                                         new XAttribute("RmRType", "CSoundReinforcement"),
-                                        new XAttribute("ObjectType", "AldaRia.CSoundReinforcement")
+                                        new XAttribute("ObjectType", "DmsProtocol_V1.CSoundReinforcement")
                                         );
             root.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return root;

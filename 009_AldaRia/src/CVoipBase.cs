@@ -5,7 +5,7 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Holds one device's VoIP base settings, plus five phones, two connections, two SIP

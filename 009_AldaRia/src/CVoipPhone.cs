@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq.Expressions;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CVoipPhone : IROblaLixObj, INotifyPropertyChanged, IDisposable
     {

@@ -9,10 +9,10 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using System.Text;
-using AldaRia;
+using DmsProtocol_V1;
 
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// One incoming network-voice audio channel. Property setters clamp and validate before
@@ -20,7 +20,7 @@ namespace AldaRia
     /// event is turned into device commands for Gain, GainMin, GainMax and Mute.
     /// </summary>
     [DisplayName("VoipReceive")]
-    [RmrTypeMap(typeof(AldaRia.CVoipReceive))]
+    [RmrTypeMap(typeof(DmsProtocol_V1.CVoipReceive))]
     public class CVoipReceive : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable
     {
         #region Structures
@@ -1458,7 +1458,7 @@ namespace AldaRia
 
         public XElement Serialize()
         {
-            XElement node = new XElement("RmRObj", new XAttribute("RmRType", "CVoipReceive"), new XAttribute("ObjectType", "AldaRia.CVoipReceive"));
+            XElement node = new XElement("RmRObj", new XAttribute("RmRType", "CVoipReceive"), new XAttribute("ObjectType", "DmsProtocol_V1.CVoipReceive"));
 
             node.Add(SerializeHelper.ClrObjToXElementHelper(this));
 

@@ -11,9 +11,9 @@ using System.ComponentModel;
 using System.Linq;
 using System.Dynamic;
 
-using AldaRia;
+using DmsProtocol_V1;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 	public class CVoipSkypeBase : IROblaLixObj, INotifyPropertyChanged, IDisposable
 	{
@@ -1675,4 +1675,4 @@ namespace AldaRia
 		}
 #endregion
 	} // class CVoipSkypeBase : IROblaLixObj
-} // namespace AldaRia
+} // namespace DmsProtocol_V1

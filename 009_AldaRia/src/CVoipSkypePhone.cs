@@ -5,7 +5,7 @@ using System.Text;
 using System.Xml.Linq;
 using System.ComponentModel;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CVoipSkypePhone : IRRoomRObj, INotifyPropertyChanged
     {

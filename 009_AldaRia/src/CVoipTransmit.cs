@@ -1,4 +1,4 @@
-namespace AldaRia
+namespace DmsProtocol_V1
 {
 #pragma warning disable CS0618 // Obsolete Warning - CS0618
 	using System;
@@ -475,15 +475,15 @@ namespace AldaRia
 
 			if (other is CVoipTransmit)
 			{
-				bIsEqual = (_VoipTransmit.Gain == ((AldaRia.CVoipTransmit)other)._VoipTransmit.Gain)		
-                        && (_VoipTransmit.ID == ((AldaRia.CVoipTransmit)other)._VoipTransmit.ID)		
-                        && (_VoipTransmit.ChannelName == ((AldaRia.CVoipTransmit)other)._VoipTransmit.ChannelName)		
-                        && (_VoipTransmit.ChannelSecondaryName == ((AldaRia.CVoipTransmit)other)._VoipTransmit.ChannelSecondaryName)		
-                        && (_VoipTransmit.Mute == ((AldaRia.CVoipTransmit)other)._VoipTransmit.Mute)		
-                        && (_VoipTransmit.GainMin == ((AldaRia.CVoipTransmit)other)._VoipTransmit.GainMin)		
-                        && (_VoipTransmit.GainMax == ((AldaRia.CVoipTransmit)other)._VoipTransmit.GainMax)		
-                        && (_VoipTransmit.ModelID == ((AldaRia.CVoipTransmit)other)._VoipTransmit.ModelID)		
-                        && (_LocationID.Equals(((AldaRia.CVoipTransmit)other)._LocationID))		
+				bIsEqual = (_VoipTransmit.Gain == ((DmsProtocol_V1.CVoipTransmit)other)._VoipTransmit.Gain)		
+                        && (_VoipTransmit.ID == ((DmsProtocol_V1.CVoipTransmit)other)._VoipTransmit.ID)		
+                        && (_VoipTransmit.ChannelName == ((DmsProtocol_V1.CVoipTransmit)other)._VoipTransmit.ChannelName)		
+                        && (_VoipTransmit.ChannelSecondaryName == ((DmsProtocol_V1.CVoipTransmit)other)._VoipTransmit.ChannelSecondaryName)		
+                        && (_VoipTransmit.Mute == ((DmsProtocol_V1.CVoipTransmit)other)._VoipTransmit.Mute)		
+                        && (_VoipTransmit.GainMin == ((DmsProtocol_V1.CVoipTransmit)other)._VoipTransmit.GainMin)		
+                        && (_VoipTransmit.GainMax == ((DmsProtocol_V1.CVoipTransmit)other)._VoipTransmit.GainMax)		
+                        && (_VoipTransmit.ModelID == ((DmsProtocol_V1.CVoipTransmit)other)._VoipTransmit.ModelID)		
+                        && (_LocationID.Equals(((DmsProtocol_V1.CVoipTransmit)other)._LocationID))		
                         ;
 			}
 
@@ -676,7 +676,7 @@ namespace AldaRia
 			{
 				CIDNode node = new CIDNode();
 				node.ObjectID = ID;
-				node.Type = ((UInt32)AldaRia.EDataType.VoipTransmit);
+				node.Type = ((UInt32)DmsProtocol_V1.EDataType.VoipTransmit);
 				// A new array is built because the parent's array must not be modified.
 				CIDNode[] tempnodes = new CIDNode[nodes.Length + 1];
 				for (int i = 0; i < nodes.Length; i++)
@@ -1401,7 +1401,7 @@ namespace AldaRia
 
         public XElement Serialize()
         {
-	        XElement xelement = new XElement("RmRObj", new XAttribute("RmRType", "CVoipTransmit"), new XAttribute("ObjectType", "AldaRia.CVoipTransmit"));
+	        XElement xelement = new XElement("RmRObj", new XAttribute("RmRType", "CVoipTransmit"), new XAttribute("ObjectType", "DmsProtocol_V1.CVoipTransmit"));
 	        xelement.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return xelement;
         }

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using CommonResources;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     [DisplayName("Zone")]
     [RmrTypeMap(typeof(CZone))]

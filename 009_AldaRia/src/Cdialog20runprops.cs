@@ -6,7 +6,7 @@ using System.Text;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class CDialog20RunProps : IRRoomRObj, INotifyPropertyChanged
     {
@@ -2059,4 +2059,4 @@ namespace AldaRia
         }
         #endregion EVENTS
     } // end CDialog20RunProps
-} // end AldaRia
+} // end DmsProtocol_V1

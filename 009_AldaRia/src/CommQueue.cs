@@ -1,4 +1,4 @@
-namespace AldaRia;
+namespace DmsProtocol_V1;
 
 /// <summary>
 /// Kinds of command a listener can subscribe to.

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 
 // Holds info on a device type.
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class DeviceInfo
     {

@@ -4,9 +4,9 @@ using System.Linq;
 
 using System.Xml.Serialization;
 
-using AldaRia.CommonConstants;
+using DmsProtocol_V1.CommonConstants;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class DeviceInfo
     {

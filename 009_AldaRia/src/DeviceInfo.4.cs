@@ -3,7 +3,7 @@
 
 using System.Collections.Generic;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     //
     // Class containing the pin,  object channel info for each device.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public partial class DeviceInfo
     {

@@ -1,6 +1,6 @@
 using System;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Attribute that carries a Type, given once in the constructor and read-only afterwards.

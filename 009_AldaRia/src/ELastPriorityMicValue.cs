@@ -1,4 +1,4 @@
-namespace AldaRia;
+namespace DmsProtocol_V1;
 
 /// <summary>
 /// Sentinels sit at the top of the uint range so they cannot collide with real channel indexes.

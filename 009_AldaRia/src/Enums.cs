@@ -3,7 +3,7 @@ using System.ComponentModel;
 
 #pragma warning disable 1591
 
-namespace AldaRia;
+namespace DmsProtocol_V1;
 
 public enum EAGC_ALCMode : byte
 {

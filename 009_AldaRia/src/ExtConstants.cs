@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// This class contains the constants used in the ConvergePro2 client solution.

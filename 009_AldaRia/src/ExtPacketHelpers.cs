@@ -1,8 +1,8 @@
 using System;
-using static AldaRia.C1Packet;
-using static AldaRia.Constants;
+using static PelreTix.C1Packet;
+using static DmsProtocol_V1.Constants;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public static class ExtPacketHelpers
     {

@@ -3,7 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public static class FileHashUtils
     {

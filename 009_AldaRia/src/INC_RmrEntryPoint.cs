@@ -10,7 +10,7 @@ using System.Xml.Linq;
 
 #endregion //Using Directives
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     #region CFilter
 
@@ -1718,7 +1718,7 @@ namespace AldaRia
 
 #region RMR Extentions
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     #region CFilter
 

@@ -9,7 +9,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using CommonResources;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     #pragma warning disable //Disable CS warnings
     [DisplayName("Microphone")]
@@ -3148,7 +3148,7 @@ namespace AldaRia
     {
         // These attributes tell the deserialising side which type to rebuild, and the XElement
         // constructor reads ObjectType back.
-        XElement rmrElement = new XElement("RmrObj", new XAttribute("RmrType", "CHuddleMicrophone"), new XAttribute("ObjectType", "AldaRia.CHuddleMicrophone"));
+        XElement rmrElement = new XElement("RmrObj", new XAttribute("RmrType", "CHuddleMicrophone"), new XAttribute("ObjectType", "DmsProtocol_V1.CHuddleMicrophone"));
         rmrElement.Add(SerializeHelper.ClrObjToXElementHelper(this));
         return rmrElement;
     }

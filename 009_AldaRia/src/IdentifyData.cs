@@ -1,6 +1,6 @@
 using System;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Identify state of a device. The string properties start empty rather than null, so ToString

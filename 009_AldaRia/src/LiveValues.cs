@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace AldaRia;
+namespace DmsProtocol_V1;
 
 /// <summary>
 /// Delivers a batch of live values; liveValuesType tells how to read the batch.

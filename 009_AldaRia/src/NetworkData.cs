@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Network settings reported by a device. Each address setter stores "0" as an empty string, so

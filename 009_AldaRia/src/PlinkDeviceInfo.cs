@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Describes each device type that can join the audio link: display names, default names, and

@@ -8,7 +8,7 @@ using System.Text;
 
 using Protocol_Properties;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// One command in a custom event: an index in 0..5000, a target device (up to 256 characters),

@@ -8,7 +8,7 @@ using System.Text;
 
 using Protocol_Properties;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// A custom event: a description, an event number in 1..255 and an ordered list of commands. It

@@ -1,6 +1,6 @@
 using System;
 
-namespace AldaRia;
+namespace DmsProtocol_V1;
 
 /// <summary>
 /// Carries a progress stage and its percentage to progress event handlers.

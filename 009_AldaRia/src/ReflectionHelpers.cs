@@ -6,7 +6,7 @@ using System.Text;
 using System.ComponentModel;
 using System.Reflection;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Reflection helpers that read display names, aliases, display types and constant names from

@@ -1,6 +1,6 @@
 using System;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
   [AttributeUsage(AttributeTargets.All)]
   public class RmrConstantNameAttribute : System.Attribute

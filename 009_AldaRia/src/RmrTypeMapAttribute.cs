@@ -1,6 +1,6 @@
 using System;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
   [AttributeUsage(AttributeTargets.Class | AttributeTargets.Property)]
   public class RmrTypeMapAttribute : System.Attribute

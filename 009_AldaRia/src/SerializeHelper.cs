@@ -1,6 +1,6 @@
 using System.Xml.Linq;
 
-namespace AldaRia;
+namespace DmsProtocol_V1;
 
 /// <summary>
 /// Converts channel objects to and from XML by going through the binary device payload, so saved
@@ -19,37 +19,37 @@ public class SerializeHelper
         // silently sends it to the null path. Subclasses do not match their base class name.
         switch (inCh.GetType().ToString())
         {
-            case "AldaRia.CMicrophone":
+            case "DmsProtocol_V1.CMicrophone":
                 (inCh as CMicrophone).GetPayloadData(out sPayload);
                 break;
-            case "AldaRia.CBasicMicrophone":
+            case "DmsProtocol_V1.CBasicMicrophone":
                 (inCh as CBasicMicrophone).GetPayloadData(out sPayload);
                 break;
-            case "AldaRia.CBeamFormingMicrophone":
+            case "DmsProtocol_V1.CBeamFormingMicrophone":
                 (inCh as CBeamFormingMicrophone).GetPayloadData(out sPayload);
                 break;
-            case "AldaRia.CInput":
+            case "DmsProtocol_V1.CInput":
                 (inCh as CInput).GetPayloadData(out sPayload);
                 break;
-            case "AldaRia.COutput":
+            case "DmsProtocol_V1.COutput":
                 (inCh as COutput).GetPayloadData(out sPayload);
                 break;
-            case "AldaRia.COutputGR":
+            case "DmsProtocol_V1.COutputGR":
                 (inCh as COutputGR).GetPayloadData(out sPayload);
                 break;
-            case "AldaRia.CFader":
+            case "DmsProtocol_V1.CFader":
                 (inCh as CFader).GetPayloadData(out sPayload);
                 break;
-            case "AldaRia.CProcBlock":
+            case "DmsProtocol_V1.CProcBlock":
                 (inCh as CProcBlock).GetPayloadData(out sPayload);
                 break;
-            case "AldaRia.CTelcoTransmit":
+            case "DmsProtocol_V1.CTelcoTransmit":
                 (inCh as CTelcoTransmit).GetPayloadData(out sPayload);
                 break;
-            case "AldaRia.CTelcoReceive":
+            case "DmsProtocol_V1.CTelcoReceive":
                 (inCh as CTelcoReceive).GetPayloadData(out sPayload);
                 break;
-            case "AldaRia.CMixerBlock":
+            case "DmsProtocol_V1.CMixerBlock":
                 (inCh as CMixerBlock).GetPayloadData(out sPayload);
                 break;
         }
@@ -75,44 +75,44 @@ public class SerializeHelper
         // CMixerBlock is saved by the method above but has no case here, so it loads as null.
         switch (objectType)
         {
-            case "AldaRia.CMicrophone":
+            case "DmsProtocol_V1.CMicrophone":
                 CMicrophone microphone = new CMicrophone();
                 // Every type is restored with the same flag pair, false then true.
                 microphone.SetPayloadData(sPayload, false, true);
                 return microphone;
-            case "AldaRia.CBasicMicrophone":
+            case "DmsProtocol_V1.CBasicMicrophone":
                 CBasicMicrophone basicMicrophone = new CBasicMicrophone();
                 basicMicrophone.SetPayloadData(sPayload, false, true);
                 return basicMicrophone;
-            case "AldaRia.CBeamFormingMicrophone":
+            case "DmsProtocol_V1.CBeamFormingMicrophone":
                 CBeamFormingMicrophone beamFormingMicrophone = new CBeamFormingMicrophone();
                 beamFormingMicrophone.SetPayloadData(sPayload, false, true);
                 return beamFormingMicrophone;
-            case "AldaRia.CInput":
+            case "DmsProtocol_V1.CInput":
                 CInput input = new CInput();
                 input.SetPayloadData(sPayload, false, true);
                 return input;
-            case "AldaRia.COutput":
+            case "DmsProtocol_V1.COutput":
                 COutput output = new COutput();
                 output.SetPayloadData(sPayload, false, true);
                 return output;
-            case "AldaRia.COutputGR":
+            case "DmsProtocol_V1.COutputGR":
                 COutputGR outputGR = new COutputGR();
                 outputGR.SetPayloadData(sPayload, false, true);
                 return outputGR;
-            case "AldaRia.CFader":
+            case "DmsProtocol_V1.CFader":
                 CFader fader = new CFader();
                 fader.SetPayloadData(sPayload, false, true);
                 return fader;
-            case "AldaRia.CProcBlock":
+            case "DmsProtocol_V1.CProcBlock":
                 CProcBlock procBlock = new CProcBlock();
                 procBlock.SetPayloadData(sPayload, false, true);
                 return procBlock;
-            case "AldaRia.CTelcoTransmit":
+            case "DmsProtocol_V1.CTelcoTransmit":
                 CTelcoTransmit telcoTransmit = new CTelcoTransmit();
                 telcoTransmit.SetPayloadData(sPayload, false, true);
                 return telcoTransmit;
-            case "AldaRia.CTelcoReceive":
+            case "DmsProtocol_V1.CTelcoReceive":
                 CTelcoReceive telcoReceive = new CTelcoReceive();
                 telcoReceive.SetPayloadData(sPayload, false, true);
                 return telcoReceive;

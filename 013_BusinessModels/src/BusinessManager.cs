@@ -2,7 +2,7 @@ using C1Logger;
 using Common;
 using Common.Helpers;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using ProjectFileConverter;
 using System;
 using System.Collections.Generic;

@@ -10,7 +10,7 @@ using BusinessModels.Interfaces;
 using C1Logger;
 using DmsProtocol_V1;
 using DmsProtocol_V1.Extensions;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using UndoFramework;
 using BusinessModels.Helpers;
 using BusinessModels.History;

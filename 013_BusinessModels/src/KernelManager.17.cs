@@ -2,7 +2,7 @@ using BusinessModels.Helpers;
 using Common;
 using static Common.Constants;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1.Interfaces;
 using System;
 using System.Collections.Generic;

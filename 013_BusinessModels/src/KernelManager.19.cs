@@ -1,4 +1,3 @@
-using DataModels;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
@@ -6,7 +5,7 @@ using DmsProtocol_V1;
 using DmsProtocol_V1.Interfaces;
 using Common;
 using BusinessModels.Helpers;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System;
 
 namespace BusinessModels

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BusinessModels.Helpers;
 using Common.Helper;
-using DataModels;
 using DmsProtocol_V1;
 
 #endregion

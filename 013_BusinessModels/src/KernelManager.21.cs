@@ -6,7 +6,7 @@ using DmsProtocol_V1;
 using DmsProtocol_V1.Common;
 using DmsProtocol_V1.Configuration.Devices.General;
 using DmsProtocol_V1.Configuration.System;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1.DeviceProperties.Tests;
 using DmsProtocol_V1.DeviceStatuses.General;
 using DmsProtocol_V1.DeviceStatuses.Tests;

@@ -18,7 +18,7 @@ using Common.Helpers;
 using DataModel;
 
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 using UndoFramework;
 

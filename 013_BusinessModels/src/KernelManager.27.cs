@@ -5,7 +5,7 @@ using Common;
 using Common.Helpers;
 using C1Logger;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using ProjectFileConverter;
 using BusinessModels.Interfaces;
 using System.Xml.Linq;

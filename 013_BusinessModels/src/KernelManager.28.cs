@@ -17,7 +17,7 @@ using AmpAndBeamControllerManager;
 using Common.Helpers;
 using System.Runtime.CompilerServices;
 using BusinessModels.NotificationsDatastructures;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using BusinessModels.Utils;
 using ComparisonResult = DeviceEQSofTool.Helpers.ComparisonResult;
 using static System.Net.Mime.MediaTypeNames;

@@ -2,7 +2,7 @@ using BusinessModels.Interfaces;
 using Common;
 using Common.Interfaces;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1.RemoteProps;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using C1Logger;
 
 namespace BusinessModels

@@ -7,7 +7,7 @@ namespace BusinessModels
   using C1Logger;
   using Common;
   using DmsProtocol_V1;
-  using DmsProtocol_V1.Constants;
+  using static DmsProtocol_V1.Constants;
 
   public abstract partial class KernelManager : IDisposable
   {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BusinessModels.Interfaces;
 using Common;
-using DataModels;
 using DmsProtocol_V1;
 using System.Linq;
 using BusinessModels.History;

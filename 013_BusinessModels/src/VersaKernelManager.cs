@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using BusinessModels.Interfaces;
 using Common;
-using DataModels;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 

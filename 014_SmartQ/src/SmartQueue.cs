@@ -1,4 +1,3 @@
-using DataModels;
 using DmsProtocol_V1;
 using System;
 using System.Collections;

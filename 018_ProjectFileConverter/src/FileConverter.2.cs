@@ -1,5 +1,5 @@
 using C1Logger;
-using DataModels;
+using DmsProtocol_V1;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -72,7 +72,7 @@ namespace ProjectFileConverter
         /// Returns the location IDs for all members and, through rmlocids, the second list filled
         /// by ConvertModelIDToLocationID. An empty memberIDs gives two empty arrays.
         /// </summary>
-        private static DmsProtocol_V1.CLocationID[] ConvertMemberIDs(DmsProtocol_V1.Constants.EDataType dataType, AldaRia.CIDList[] memberIDs, DmsProtocol_V1.CConfig config, AldaRia.CAudioConfiguration aconfig, ref DmsProtocol_V1.CLocationID[] rmlocids)
+        private static DmsProtocol_V1.CLocationID[] ConvertMemberIDs(DmsProtocol_V1.Constants.EDataType dataType, DmsProtocol_V1.CIDList[] memberIDs, DmsProtocol_V1.CConfig config, DmsProtocol_V1.CAudioConfiguration aconfig, ref DmsProtocol_V1.CLocationID[] rmlocids)
         {
             var ids = new List<DmsProtocol_V1.CLocationID>();
             var mids = new List<DmsProtocol_V1.CLocationID>();

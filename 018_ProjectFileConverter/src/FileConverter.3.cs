@@ -1,8 +1,7 @@
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System;
 using System.Collections.Generic;
 using DmsProtocol_V1;
-using AldaRia;
 using System.Linq;
 using static C1Logger.CLogger;
 
@@ -23,7 +22,7 @@ namespace ProjectFileConverter
         /// in length. Returns false when id is zero, the type is eNone, no channel matches, or the
         /// converted location does not resolve to an object of the expected type.
         /// </summary>
-        private static bool ConvertModelIDToLocationID(EDataType dataType, CConfig config, AldaRia.CAudioConfiguration aconfig, List<CLocationID> locid, List<CLocationID> rmlocid, uint id)
+        private static bool ConvertModelIDToLocationID(EDataType dataType, CConfig config, DmsProtocol_V1.CAudioConfiguration aconfig, List<CLocationID> locid, List<CLocationID> rmlocid, uint id)
         {
             var retVal = true;
             // id is a uint, so this only rejects zero. Zero is never looked up as a model ID.

@@ -1,5 +1,5 @@
 using System;
-using AldaRia.Constants;
+using static DmsProtocol_V1.Constants;
 
 namespace ProjectFileConverter
 {

@@ -6,7 +6,7 @@ using CommonUI.Properties;
 using CommonUI.Undoable;
 using CommonUI.ViewModels;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using BusinessModels;
 using BusinessModels.Helpers;
 using DXFBridge.Exporters;

@@ -10,7 +10,7 @@ using CommonUI.Models;
 using CommonUI.ViewModels;
 using CommonUI.Views;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1.ResourceDetailsClasses;
 using Microsoft.Win32;
 using UndoFramework;

@@ -22,7 +22,7 @@ using CommonUI.Models;
 using CommonUI.Repositories;
 using CommonUI.Views;
 using CommonUI.Controls;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using BusinessModels;
 using CommonUI.ViewModels;
 

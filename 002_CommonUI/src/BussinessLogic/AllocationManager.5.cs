@@ -15,7 +15,7 @@ using CommonUI.ViewModels;
 using CommonUI.Views;
 using CommonUI.Views.Controls;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using Enumerations;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,7 @@ using CommonUI.Models;
 using CommonUI.ViewModels;
 using CommonUI.Views;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using Enumerations;
 using System;
 using System.Collections.Generic;

@@ -9,7 +9,7 @@ using CommonUI.Controls;
 using CommonUI.Interfaces;
 using CommonUI.ViewModels;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using Documents;
 using BusinessModels;
 using BusinessModels.Helpers;

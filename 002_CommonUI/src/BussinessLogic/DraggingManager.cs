@@ -17,7 +17,7 @@ using DmsProtocol_V1;
 using Common;
 using UndoFramework;
 using BusinessModels.Helpers;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System.Windows.Input;
 
 namespace CommonUI.BussinessLogic

@@ -3,7 +3,7 @@ using CommonUI.Controls;
 using CommonUI.Interfaces;
 using CommonUI.Models;
 using CommonUI.ViewModels;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System.Collections.Generic;
 using System.Windows;
 

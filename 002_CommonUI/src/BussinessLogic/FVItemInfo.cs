@@ -2,7 +2,7 @@ using BusinessModels;
 using Common;
 using CommonUI.BussinessLogic;
 using CommonUI.ViewModels;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using MathNet.Numerics;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,7 @@ using CommonUI.Interfaces;
 using CommonUI.Models;
 using CommonUI.Properties;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,7 @@ using CommonUI.Models;
 using CommonUI.Utils;
 using CommonUI.ViewModels;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;

@@ -5,7 +5,7 @@ using CommonUI.Interfaces;
 using CommonUI.Models;
 using CommonUI.ViewModels;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using ZalviroDeviceManager;
 using System.Collections.Concurrent;
 using System.Collections.ObjectModel;

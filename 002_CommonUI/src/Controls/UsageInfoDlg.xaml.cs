@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using Common.Collections;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 namespace CommonUI.Controls
 {

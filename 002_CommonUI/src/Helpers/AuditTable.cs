@@ -1,6 +1,6 @@
 namespace CommonUI.Helpers {
 
-    using DataModels;
+    using DmsProtocol_V1;
     using System.Collections.Generic;
     using System.Linq;
 

@@ -1,6 +1,6 @@
 using Common;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System;
 using System.IO;
 using System.Windows;

@@ -1,7 +1,7 @@
 using CommonUI.Controls;
 using CommonUI.ViewModels;
 using CommonUI.Views;
-using DataModels;
+using DmsProtocol_V1;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;

@@ -4,7 +4,7 @@ namespace CommonUI.Helpers {
     using CommonUI.Interfaces;
     using CommonUI.ViewModels;
     using DmsProtocol_V1;
-    using DmsProtocol_V1.Constants;
+    using static DmsProtocol_V1.Constants;
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;

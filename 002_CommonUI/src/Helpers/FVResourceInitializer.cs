@@ -2,7 +2,7 @@ using BusinessModels;
 using CommonUI.Models;
 using CommonUI.ViewModels;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
-using DataModels;
+using DmsProtocol_V1;
 using BusinessModels;
 using Common;
 

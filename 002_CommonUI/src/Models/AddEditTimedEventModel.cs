@@ -1,6 +1,5 @@
 using CommonUI.Helpers;
 using Common.Helpers;
-using DataModels;
 using DmsProtocol_V1;
 using System.Windows.Input;
 using System.Text.RegularExpressions;

@@ -8,7 +8,7 @@ namespace CommonUI.Models
 
     using UndoFramework;
     using DmsProtocol_V1;
-    using DmsProtocol_V1.Constants;
+    using static DmsProtocol_V1.Constants;
 
     using CommonUI.Interfaces;
 

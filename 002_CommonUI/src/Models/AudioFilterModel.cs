@@ -4,7 +4,7 @@ namespace CommonUI.Models
     using System.Linq;
 
     using DmsProtocol_V1;
-    using DmsProtocol_V1.Constants;
+    using static DmsProtocol_V1.Constants;
 
     using CommonUI.Helpers;
 

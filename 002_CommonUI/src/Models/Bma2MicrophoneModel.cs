@@ -6,7 +6,6 @@ using System.Windows.Threading;
 using System.Xml.Linq;
 
 using DmsProtocol_V1;
-using DataModels;
 using BusinessModels;
 using System.Collections.Specialized;
 using Common;

@@ -1,7 +1,7 @@
 using Common;
 using BusinessModels.Helpers;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,7 +6,7 @@ using BusinessModels;
 using BusinessModels.Interfaces;
 
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 using Common;
 using Common.CmdBuilding;

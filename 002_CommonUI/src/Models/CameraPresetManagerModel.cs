@@ -7,7 +7,7 @@ using Common.CmdBuilding;
 using ViewModelSupport;
 
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 using BusinessModels;
 using BusinessModels.Interfaces;

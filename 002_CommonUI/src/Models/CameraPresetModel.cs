@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using BusinessModels;
 using BusinessModels.Interfaces;
 using Common;

@@ -4,7 +4,6 @@ using CommonUI.FileExport;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Skiavalidations;
-using DataModels;
 using DmsProtocol_V1;
 using Enumerations;
 using Microsoft.Win32;

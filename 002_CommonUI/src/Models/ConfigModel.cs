@@ -6,7 +6,7 @@ using Common.Collections;
 using Common.Helpers;
 using CommonUI.Helpers;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -6,7 +6,7 @@ using System.Linq;
 using Common;
 using CommonUI.Interfaces;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using BusinessModels;
 using BusinessModels.Helpers;
 using UndoFramework;

@@ -1,6 +1,6 @@
 using BusinessModels;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;

@@ -13,7 +13,7 @@ using BusinessModels;
 using ViewModelSupport;
 
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 using Common.IO;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using CommonUI.Interfaces;
 using Common;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1;
 using ViewModelSupport;
 

@@ -12,7 +12,7 @@ using Common.Helpers;
 using Common.Resx;
 using Commands;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using UndoFramework;
 using ViewModelSupport;
 using static Common.Enumerations;

@@ -10,7 +10,7 @@ using Common.Collections;
 using Common.Resx;
 using Commands;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using UndoFramework;
 using ViewModelSupport;
 

@@ -2,7 +2,7 @@ using BusinessModels;
 using CommonUI.Helpers;
 using Common.Helpers;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;

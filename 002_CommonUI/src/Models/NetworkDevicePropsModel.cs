@@ -4,7 +4,7 @@ using System.ComponentModel;
 using BusinessModels;
 using CommonUI.Interfaces;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1.Interfaces;
 
 using ViewModelSupport;

@@ -5,7 +5,7 @@ using BusinessModels;
 using Common;
 using Common.Interfaces;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using ViewModelSupport;
 
 namespace CommonUI.Models

@@ -4,7 +4,7 @@ using BusinessModels.Interfaces;
 using Common;
 using Common.Models.ValidationModel;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1.ICmdImpl;
 using UndoFramework;
 using ViewModelSupport;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using CommonUI.Helpers;
-using DataModels;
 using DmsProtocol_V1;
 
 namespace CommonUI.Templates

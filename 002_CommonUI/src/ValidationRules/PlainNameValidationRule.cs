@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Text.RegularExpressions;
 using System;
 using System.Windows.Markup;
-using DataModels;
+using DmsProtocol_V1;
 using DataModels.ConfigurationLevels;
 
 namespace CommonUI.ValidationRules

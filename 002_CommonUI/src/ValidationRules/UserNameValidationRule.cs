@@ -1,4 +1,4 @@
-using DataModels;
+using DmsProtocol_V1;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

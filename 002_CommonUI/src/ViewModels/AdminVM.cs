@@ -10,7 +10,7 @@ using System.ComponentModel;
 using BusinessModels;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using Xceed.Wpf.Toolkit.Primitives;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1;
 using DmsProtocol_V1.Sensor;
 using Zalviro.ProtocolNames;

@@ -10,7 +10,7 @@ using CommonUI.Helpers;
 using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.ValidationRules;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using ViewModelSupport;
 
 namespace CommonUI.ViewModels

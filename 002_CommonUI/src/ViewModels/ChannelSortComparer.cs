@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using CommonUI.Helpers;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 namespace CommonUI.ViewModels;
 

@@ -6,7 +6,7 @@ using CommonUI.Properties;
 using Common;
 using Common.Interfaces;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using ViewModelSupport;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,7 @@ using CommonUI.Interfaces;
 using CommonUI.Models;
 using CommonUI.Views;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1.MessageProcessors;
 using System;
 using System.ComponentModel;

@@ -6,7 +6,7 @@ using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.Views;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1.MessageProcessors;
 using System;
 using System.Collections.ObjectModel;

@@ -5,7 +5,7 @@ using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.Views;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

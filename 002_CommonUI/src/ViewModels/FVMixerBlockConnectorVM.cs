@@ -4,7 +4,6 @@ using CommonUI.Models;
 using CommonUI.Models.ConfigConverter;
 using CommonUI.Models.ConfigConverter.V1ToV2;
 using CommonUI.Views;
-using DataModels;
 using DmsProtocol_V1;
 using System.Collections.Generic;
 using System.Windows;

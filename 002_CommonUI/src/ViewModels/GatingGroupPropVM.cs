@@ -1,6 +1,6 @@
 using CommonUI.Models;
 
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1;
 using System.Collections.ObjectModel;
 using ViewModelSupport;

@@ -2,7 +2,6 @@ using CommonUI.Helpers;
 using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.Views;
-using DataModels;
 using DmsProtocol_V1;
 using System;
 using System.Collections.Generic;

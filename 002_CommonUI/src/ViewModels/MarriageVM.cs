@@ -13,7 +13,6 @@ using Common.Constants;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
-using DataModels;
 using DmsProtocol_V1;
 using Enumerations = Common.Constants.Enumerations;
 using Res = CommonUI.Properties.Resources;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 namespace CommonUI.ViewModels
 {

@@ -12,7 +12,7 @@ using CommonUI.Properties;
 using CommonUI.Views;
 
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 namespace CommonUI.ViewModels
 {

@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using CommonUI.Helpers;
 using System.Windows.Controls;
 using CommonUI.Interfaces;

@@ -14,7 +14,7 @@ using System.Windows;
 using System.Windows.Input;
 
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 using UndoFramework;
 

@@ -6,7 +6,6 @@ using CommonUI.Properties;
 using Enumerations;
 using System;
 using DmsProtocol_V1;
-using DataModels;
 
 namespace CommonUI.ViewModels
 {

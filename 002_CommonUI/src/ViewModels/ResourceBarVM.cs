@@ -6,7 +6,7 @@ using CommonUI.Models;
 using CommonUI.Properties;
 
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 using Enumerations;
 

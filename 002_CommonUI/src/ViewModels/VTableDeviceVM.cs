@@ -8,7 +8,7 @@ using Common;
 using CommonUI.Collections;
 using CommonUI.Helpers;
 using CommonUI.Models;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 namespace CommonUI.ViewModels
 {

@@ -1,7 +1,7 @@
 using C1Logger;
 using CommonUI.Helpers;
 using CommonUI.Properties;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System.Windows;
 using System.Windows.Controls;
 using System.Runtime.CompilerServices;

@@ -11,7 +11,7 @@ using CommonUI.Properties;
 using System.Timers;
 using CommonUI.Message;
 using System.Windows.Threading;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using Timer = System.Timers.Timer;
 
 namespace Aurora.Helpers

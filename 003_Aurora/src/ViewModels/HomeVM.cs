@@ -16,7 +16,6 @@ using Common;
 using Aurora.Models;
 using Aurora.ViewModels;
 using Aurora.Views;
-using DataModels;
 using CommonUI;
 using System.Threading;
 using DmsProtocol_V1;

@@ -1,7 +1,7 @@
 using BusinessModels;
 using BusinessModels.Interfaces;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System;
 using System.Linq;
 

@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 using C1Logger;
 
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using global::Common;
 
 using nsoftware.async.IPWorks;

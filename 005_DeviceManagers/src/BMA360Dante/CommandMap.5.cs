@@ -2,7 +2,6 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using DmsProtocol_V1;
-using DataModels;
 
 namespace DeviceManagers.BMA360Dante
 {

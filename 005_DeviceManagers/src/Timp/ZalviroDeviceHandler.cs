@@ -9,7 +9,7 @@ using Common.Interfaces;
 using DmsProtocol_V1;
 using C1Logger;
 using Common;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using EPATimp2RoomR_V9;
 using ICSharpCode.SharpZipLib.GZip;
 using ICSharpCode.SharpZipLib.Tar;

@@ -1,6 +1,6 @@
 using System;
 
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 namespace RenroNor
 {

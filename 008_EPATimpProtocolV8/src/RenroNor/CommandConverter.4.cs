@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using C1Logger;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using EPATimpProtocol_V8;
 using Common;
 

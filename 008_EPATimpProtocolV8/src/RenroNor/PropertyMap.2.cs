@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1.Control;
 using DmsProtocol_V1.IO;
 using DmsProtocol_V1.Feedback;

@@ -1,7 +1,7 @@
 using System;
 using Utils;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1.LocationIDParameters;
 using EpaTimp2Common;
 using C1Logger;

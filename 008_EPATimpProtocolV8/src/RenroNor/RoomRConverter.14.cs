@@ -1,7 +1,7 @@
 using System;
 using C1Logger;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using RenroNor;
 
 namespace RenroNor

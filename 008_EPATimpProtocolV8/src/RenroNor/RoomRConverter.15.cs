@@ -11,7 +11,7 @@ using Constants.AudioW;
 using Database.Dms.Upload;
 using DataModels.DmsProtocol;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using NetworkConnections;
 using Protocols;
 using System.Net.Sockets;

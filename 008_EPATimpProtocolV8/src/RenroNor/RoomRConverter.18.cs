@@ -6,7 +6,7 @@ using System.Linq.Expressions;
 using Common;
 using DataModels;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using EPATimpProtocol_V8;
 using EPATimpProtocol_V8.Constants;
 using Ext;

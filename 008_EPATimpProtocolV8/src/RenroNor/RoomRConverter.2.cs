@@ -1,5 +1,5 @@
 using System;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 namespace RenroNor
 {

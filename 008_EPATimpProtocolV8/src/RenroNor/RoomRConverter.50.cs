@@ -4,7 +4,7 @@ using C1Logger;
 using Common;
 using DataModels;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using RenroNor;
 
 namespace RenroNor

@@ -1,6 +1,6 @@
 using C1Logger;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System;
 
 namespace RenroNor

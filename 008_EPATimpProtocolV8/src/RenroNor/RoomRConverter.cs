@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Common;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using EPATimpProtocol_V8;
 
 namespace RenroNor

@@ -4,7 +4,7 @@ using Common;
 using RenroNor;
 using DmsProtocol_V1;
 using C1Logger;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 namespace RenroNor
 {

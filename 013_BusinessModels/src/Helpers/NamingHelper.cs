@@ -5,7 +5,6 @@ using System.Linq;
 
 using Common;
 
-using DataModels;
 
 using DmsProtocol_V1;
 

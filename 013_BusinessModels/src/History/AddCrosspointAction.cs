@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UndoFramework;
 using UndoFramework.Interfaces;
 using BusinessModels.Interfaces;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1;
 using System;
 

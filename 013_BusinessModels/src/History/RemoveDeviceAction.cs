@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using Common;
 using UndoFramework;
 using UndoFramework.Interfaces;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 namespace BusinessModels.History
 {

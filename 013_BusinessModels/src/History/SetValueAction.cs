@@ -4,7 +4,7 @@ using System.Globalization;
 using BusinessModels.Interfaces;
 using Common.Helpers;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using UndoFramework;
 using UndoFramework.Interfaces;
 using EOnOff = DmsProtocol_V1.EOnOff;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using BusinessModels.Interfaces;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using UndoFramework;
 using UndoFramework.Interfaces;
 

@@ -7,7 +7,7 @@ using System.Windows.Controls;
 using System.Collections;
 using CommonUI.Views;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using CommonUI.ViewModels;
 using CommonUI.Models;
 using CommonUI.Properties;

@@ -1,6 +1,6 @@
 using CommonUI.Helpers;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -278,7 +278,7 @@ namespace ProductUpdate.LocalModel
 
             if (!string.IsNullOrWhiteSpace(this.MD5))
             {      
-                if (AldaRia.FileHashUtils.ValidateFileHash(this.LocalFileName, this.MD5) == false)
+                if (DmsProtocol_V1.FileHashUtils.ValidateFileHash(this.LocalFileName, this.MD5) == false)
                 {
                     if (System.IO.File.Exists(this.LocalFileName))
                     {

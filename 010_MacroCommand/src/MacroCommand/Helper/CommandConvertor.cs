@@ -8,7 +8,6 @@ using Common;
 using static DmsProtocol_V1.Constants;
 using MacroCommand.CommandComponents;
 using System.Xml.Linq;
-using DataModels;
 
 namespace MacroCommand.Helper
 {

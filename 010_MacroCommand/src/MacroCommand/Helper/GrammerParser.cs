@@ -12,7 +12,7 @@ using Common.Constants;
 using RVClientCore2022;
 
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 using MacroCommand.Tokens;
 using MacroCommand.CommandComponents;

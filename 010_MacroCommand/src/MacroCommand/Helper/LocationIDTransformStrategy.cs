@@ -3,7 +3,7 @@ using System.Text;
 using System.Collections.Generic;
 
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using Common;
 
 namespace MacroCommand.Helper

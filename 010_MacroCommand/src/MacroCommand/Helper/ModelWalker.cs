@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using DmsProtocol_V1;
 using MacroCommandCompiler.Helper;
-using AldaRia;
 using Processor = MacroCommand.Processor;
 
 namespace MacroCommand.Helper
@@ -688,7 +687,7 @@ namespace MacroCommand.Helper
 
             RoomrPropertyConst<T> retVal = new RoomrPropertyConst<T>();
 
-            AldaRia.Constants constants = new AldaRia.Constants();
+            DmsProtocol_V1.Constants constants = new DmsProtocol_V1.Constants();
             // Lookup order per modifier: "{name}_{mod}", then "{PropertyName}{mod}" when
             // propertyInfo is given, then "{TypeName}{name}_{mod}", then any property containing
             // "{name}_{mod}", and finally fields of DmsProtocol_V1.Constants.

@@ -1,8 +1,7 @@
 using Antlr4.Runtime;
 using Common;
-using DataModels;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using MacroCommand.Base;
 using MacroCommand.CommandComponents;
 using MacroCommand.CommandLabel;

@@ -4,7 +4,6 @@ using System.Linq;
 using MacroCommand.Helper;
 using MacroCommandCompiler.Helper;
 using Common;
-using DataModels;
 using MacroCommand.Interfaces;
 using MacroCommand.CommandComponents;
 using System.Reflection;
