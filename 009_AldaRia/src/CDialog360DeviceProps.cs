@@ -3851,7 +3851,7 @@ namespace DmsProtocol_V1
             
             // InitPayload sets the type before anything can fail, so the out parameter always
             // carries the Dialog360DeviceProps type even when building the body fails below.
-            C1Packet.InitPayload(out payload, (uint)Constants.ETypes.Dialog360DeviceProps, 10);
+            C1Packet.InitPayload(out payload, (uint)Constants.EDataType.Dialog360DeviceProps, 10);
 
             try
             {
@@ -4095,7 +4095,7 @@ namespace DmsProtocol_V1
 
             // A payload of any other type is rejected before any field is touched, so a mismatched
             // packet leaves this object unchanged and returns false.
-            if (payload.Header.PayloadType == (uint)Constants.ETypes.Dialog360DeviceProps)
+            if (payload.Header.PayloadType == (uint)Constants.EDataType.Dialog360DeviceProps)
             {
                 try
                 {
@@ -4245,7 +4245,7 @@ namespace DmsProtocol_V1
                 CIDNode tempNode = new CIDNode();
                 // The node carries ID, not ObjectID, as its object id.
                 tempNode.ObjectID = ID;
-                tempNode.Type = (uint)Constants.ETypes.Dialog360DeviceProps;
+                tempNode.Type = (uint)Constants.EDataType.Dialog360DeviceProps;
                 // The new path is the parent path plus this node, so a parent path of two nodes
                 // gives three here. The caller's array is not modified.
                 CIDNode[] tempNodes = new CIDNode[nodes.Length + 1];
