@@ -31,7 +31,7 @@ namespace Aurora
         private void App_DispatcherUnhandledException(object sender, System.Windows.Threading.DispatcherUnhandledExceptionEventArgs e)
         {
 			// Logged before the message box blocks on user input.
-			Logger.Log.LogIt(ELogLevels.CRITICAL, $"Exception: {e.Exception}");
+			Logger.Log.LogIt(ELogLevels.Critical, $"Exception: {e.Exception}");
 
 			// Marking it handled stops WPF's default crash, so the message and the orderly
 			// shutdown below can run.

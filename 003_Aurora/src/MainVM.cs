@@ -1017,23 +1017,23 @@ namespace Aurora
                 }
                 catch (UnauthorizedAccessException ex)
                 {
-                    Logger.Log.LogIt(ELogLevels.Debugging, "Failed creating log file: " + ex.Message);
+                    Logger.Log.LogIt(ELogLevels.Debug, "Failed creating log file: " + ex.Message);
                 }
                 catch (ArgumentException ex)
                 {
-                    Logger.Log.LogIt(ELogLevels.Debugging, "Failed creating log file: " + ex.Message);
+                    Logger.Log.LogIt(ELogLevels.Debug, "Failed creating log file: " + ex.Message);
                 }
                 catch (PathTooLongException ex)
                 {
-                    Logger.Log.LogIt(ELogLevels.Debugging, "Failed creating log file: " + ex.Message);
+                    Logger.Log.LogIt(ELogLevels.Debug, "Failed creating log file: " + ex.Message);
                 }
                 catch (DirectoryNotFoundException ex)
                 {
-                    Logger.Log.LogIt(ELogLevels.Debugging, "Failed creating log file: " + ex.Message);
+                    Logger.Log.LogIt(ELogLevels.Debug, "Failed creating log file: " + ex.Message);
                 }
                 catch (NotSupportedException ex)
                 {
-                    Logger.Log.LogIt(ELogLevels.Debugging, "Failed creating log file: " + ex.Message);
+                    Logger.Log.LogIt(ELogLevels.Debug, "Failed creating log file: " + ex.Message);
                 }
             }
 

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using RoomRProtocol;
 using Util;
-using Util.Log;
 using static RoomRProtocol.C1Packet;
 
 namespace AldaRia

@@ -5,7 +5,6 @@ using Common;
 using Common.Manager;
 using CommonUI.Interfaces;
 using Dialer.Managers;
-using ViewModelSupport.Logging;
 using Ninject.Parameters;
 using Timer = System.Timers.Timer;
 

@@ -7,7 +7,6 @@ using Common.Managers;
 using CommonUI.Interfaces;
 using Dialer.Models;
 using Dialer.Views;
-using ViewModelSupport.Logging;
 using System.Windows;
 using Dialer.Managers;
 using CommonUI.Models;

@@ -243,7 +243,7 @@ namespace BusinessModels
 
             if (null != device)
             {
-                _Logger.LogIt(ELogLevels.eDebug, $"Connecting to device {device}");
+                _Logger.LogIt(ELogLevels.Debug, $"Connecting to device {device}");
                 // Setup kernel manager first so it can respond to connect announcements
                 if (GetDeviceTypeFromDataType(device.IDNode.Type) == EDeviceTypes.eMaui)
                 {
@@ -263,7 +263,7 @@ namespace BusinessModels
                 if (rc == EErrorCode.OK
                     && device.IDNode.Type == (byte)EDeviceTypes.eVersaTouch)
                 {
-                    _Logger.LogIt(ELogLevels.eDebug, "Creating kernel manager and live project for " + EDeviceTypes.eVersaTouch.GetDescriptionFromEnumValue());
+                    _Logger.LogIt(ELogLevels.Debug, "Creating kernel manager and live project for " + EDeviceTypes.eVersaTouch.GetDescriptionFromEnumValue());
                     OriginalKrnlManager = new VersaKernelManager(this, HistoryManager);
                     // The live project is stamped with the running program's version; a failure
                     // here keeps the connection but returns the error and skips progress tracking.
@@ -272,26 +272,26 @@ namespace BusinessModels
                 else if (rc == EErrorCode.OK
                     && GetDeviceTypeFromDataType(device.IDNode.Type) == EDeviceTypes.eCP2)
                 {
-                    _Logger.LogIt(ELogLevels.eDebug, "Creating kernel manager for " + EDeviceTypes.eCP2.GetDescriptionFromEnumValue());
+                    _Logger.LogIt(ELogLevels.Debug, "Creating kernel manager for " + EDeviceTypes.eCP2.GetDescriptionFromEnumValue());
                     OriginalKrnlManager = new CP2KernelManager(this, HistoryManager);
                 }
                 else if (rc == EErrorCode.OK
                     && GetDeviceTypeFromDataType(device.IDNode.Type) == EDeviceTypes.eHuddle)
                 {
-                    _Logger.LogIt(ELogLevels.eDebug, "Creating kernel manager for " + EDeviceTypes.eHuddle.GetDescriptionFromEnumValue());
+                    _Logger.LogIt(ELogLevels.Debug, "Creating kernel manager for " + EDeviceTypes.eHuddle.GetDescriptionFromEnumValue());
                     OriginalKrnlManager = new CP2KernelManager(this, HistoryManager);
                 }
                 else if (rc == EErrorCode.OK
                     && GetDeviceTypeFromDataType(device.IDNode.Type) == EDeviceTypes.eZalviro)
                 {
-                    _Logger.LogIt(ELogLevels.eDebug, "Creating kernel manager for " + EDeviceTypes.eZalviro.GetDescriptionFromEnumValue());
+                    _Logger.LogIt(ELogLevels.Debug, "Creating kernel manager for " + EDeviceTypes.eZalviro.GetDescriptionFromEnumValue());
                     OriginalKrnlManager = new ZalviroKernelManager(this, HistoryManager);
                 }
 
                 if (rc == EErrorCode.OK)
                 {
                     // Connection successful so open project for devices
-                    _Logger.LogIt(ELogLevels.eDebug, $"Announcing project change status as {EProjectStatus.eCreate}");
+                    _Logger.LogIt(ELogLevels.Debug, $"Announcing project change status as {EProjectStatus.eCreate}");
 
                     // The create event is raised only if a project is already open; the CP2,
                     // Huddle and Zalviro families get their project later, from the live file in
@@ -303,7 +303,7 @@ namespace BusinessModels
 
                     if (device.IDNode.Type == (byte)EDeviceTypes.eVersaTouch)
                     {
-                        _Logger.LogIt(ELogLevels.eDebug, "Sending get live values to " + device.DevicePath);
+                        _Logger.LogIt(ELogLevels.Debug, "Sending get live values to " + device.DevicePath);
                         // A live-file event with no data is raised before live values are
                         // requested, so listeners can clear their view first.
                         LiveFileReady?.Invoke(this, new LiveFileReadyEventArgs(null));
@@ -613,18 +613,18 @@ namespace BusinessModels
             // E_ALREADYINITIALIZED.
             if (OriginalKrnlManager != null)
             {
-                Logger.Log.LogIt(ELogLevels.eError, "Project of type " + OriginalKrnlManager.CurrentDeviceType.GetDescriptionFromEnumValue() + " already open");
+                Logger.Log.LogIt(ELogLevels.Error, "Project of type " + OriginalKrnlManager.CurrentDeviceType.GetDescriptionFromEnumValue() + " already open");
                 return EErrorCode.E_ALREADYINITIALIZED;
             }
             if (version == null)
             {
-                Logger.Log.LogIt(ELogLevels.eError, $"version is {version}. Aborting.");
+                Logger.Log.LogIt(ELogLevels.Error, $"version is {version}. Aborting.");
                 return EErrorCode.E_INVALID_POINTER;
             }
             // A version equal to a default CVersion is refused.
             if (version.Equals(new CVersion()))
             {
-                Logger.Log.LogIt(ELogLevels.eError, $"Version number must not be all {version.Major}");
+                Logger.Log.LogIt(ELogLevels.Error, $"Version number must not be all {version.Major}");
                 return EErrorCode.E_INVALID_VERSION;
             }
 
@@ -648,7 +648,7 @@ namespace BusinessModels
                     OriginalKrnlManager = new KernelManagers.BMA360DanteKernelManager(this, HistoryManager);
                     break;
                 default:
-                    Logger.Log.LogIt(ELogLevels.eError, $"{deviceType} not implemented");
+                    Logger.Log.LogIt(ELogLevels.Error, $"{deviceType} not implemented");
                     return EErrorCode.E_UNSUPPORTED;
             }
 
@@ -869,7 +869,7 @@ namespace BusinessModels
             // is written.
             if (!dstFile.StartsWith(tempRoot + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
             {
-                Logger.Log.LogIt(ELogLevels.eError, "Failed to write log file. Invalid file name: " + c.BinaryFilename);
+                Logger.Log.LogIt(ELogLevels.Error, "Failed to write log file. Invalid file name: " + c.BinaryFilename);
                 return EErrorCode.E_SEND_FAILED;
             }
 
@@ -879,7 +879,7 @@ namespace BusinessModels
             }
             catch(Exception ex)
             {
-                Logger.Log.LogIt(ELogLevels.eError, "Failed to write log file. Exception " + ex.Message);
+                Logger.Log.LogIt(ELogLevels.Error, "Failed to write log file. Exception " + ex.Message);
                 return EErrorCode.E_SEND_FAILED;
             }
 
@@ -887,7 +887,7 @@ namespace BusinessModels
             // are in the temp directory.
             if (!HandlerUtils.DecompressTranslatedFiles(tempDirectory, c.BinaryFilename))
             {
-                Logger.Log.LogIt(ELogLevels.eError, "DecompressTranslatedFiles Failed: " + c.BinaryFilename);
+                Logger.Log.LogIt(ELogLevels.Error, "DecompressTranslatedFiles Failed: " + c.BinaryFilename);
             }
 
             int messagesCount = 1,
@@ -926,7 +926,7 @@ namespace BusinessModels
                 catch(Exception ex)
                 {
                     GetLogFailedEvent?.Invoke(this, new GetLogFailedEventArgs(file, ex.Message));
-                    Logger.Log.LogIt(ELogLevels.eError, ex.Message);
+                    Logger.Log.LogIt(ELogLevels.Error, ex.Message);
                     // The first failing file stops the loop and returns before the temp directory
                     // is deleted, so its files stay until the next successful fetch removes the
                     // directory.
@@ -943,7 +943,7 @@ namespace BusinessModels
             }
             catch(Exception e)
             {
-                Logger.Log.LogIt(ELogLevels.eError, e.Message);
+                Logger.Log.LogIt(ELogLevels.Error, e.Message);
             }
 
             return EErrorCode.OK;
@@ -1056,7 +1056,7 @@ namespace BusinessModels
                             break;
 
                         default:
-                            _Logger.LogIt(ELogLevels.eWarning, $"Command {e.Cmd.PayloadType} not handled by KernelManager");
+                            _Logger.LogIt(ELogLevels.Warning, $"Command {e.Cmd.PayloadType} not handled by KernelManager");
                             break;
                     }
                 }

@@ -50,7 +50,7 @@ namespace BusinessModels
             break;
         }
         if (retCode != EErrorCode.Ok)
-          _Logger.LogIt(C1Logger.ELogLevels.Logging, $"Command {e.Cmd.PayloadType}, sent from {sender}, processed with code = {retCode}");
+          _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Command {e.Cmd.PayloadType}, sent from {sender}, processed with code = {retCode}");
         return retCode;
       }
       else

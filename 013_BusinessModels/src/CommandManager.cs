@@ -174,7 +174,7 @@ namespace BusinessModels
     public EErrorCode ConnectToDevice(CVTableDevice? device, bool manualConnect)
     {
       if (device != null)
-        _Logger.LogIt(ELogLevels.Logging, $"Connecting to {device}");
+        _Logger.LogIt(ELogLevels.Debug, $"Connecting to {device}");
       return _CommunicationManager.ConnectToDevice(device, manualConnect);
     }
 
@@ -185,7 +185,7 @@ namespace BusinessModels
     /// </summary>
     public void DisconnectFromDevice(EDisconnectReason reason = EDisconnectReason.Disconnected)
     {
-      _Logger.LogIt(ELogLevels.Logging, $"Disconnecting from device when IsConnected = {_CommunicationManager.IsConnected}");
+      _Logger.LogIt(ELogLevels.Debug, $"Disconnecting from device when IsConnected = {_CommunicationManager.IsConnected}");
       _CommunicationManager.DisconnectFromDevice(reason);
       DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.Disconnected));
     }

@@ -54,7 +54,7 @@ namespace BusinessModels
 
                         if (returnCode != EErrorCode.NoError)
                         {
-                            _Logger.LogIt(ELogLevels.Sev9_ERR, $"Command {e.Cmd.PayloadType}, sent from {sender}, processed with code = {returnCode}");
+                            _Logger.LogIt(ELogLevels.Error, $"Command {e.Cmd.PayloadType}, sent from {sender}, processed with code = {returnCode}");
                         }
 
                         break;

@@ -326,7 +326,7 @@ namespace BusinessModels
 						}
 						else
 						{
-							Logger.Log.LogIt(ELogLevels.ERROR, $"Unable to get location id for {asset}");
+							Logger.Log.LogIt(ELogLevels.Error, $"Unable to get location id for {asset}");
 						}
 
 						// A newly created orphan can never already be in the room, so it always

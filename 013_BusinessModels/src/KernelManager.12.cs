@@ -12,7 +12,6 @@ using CommunicationManager;
 using CommunicationManager.EventArguments;
 using DataModels.Helpers;
 using DmsProtocol_V1;
-using C1.Logger;
 using ProjectFileConverter;
 
 namespace BusinessModels

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using LogManager;
 
 using Common;
 

@@ -1,4 +1,3 @@
-using C1.Logger;
 using BusinessModels.Constants.Devices.EliteTimp;
 using BusinessModels.Constants.Systems;
 using BusinessModels.Log;

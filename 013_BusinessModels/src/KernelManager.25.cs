@@ -6,7 +6,6 @@ using DmsProtocol_V1;
 using DmsProtocol_V1.Constants;
 using System.Timers;
 using Common;
-using C1.Logger;
 using static Common.Misc;
 
 using Timer = System.Timers.Timer;

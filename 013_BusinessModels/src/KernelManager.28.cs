@@ -11,7 +11,6 @@ using GateControllerManager;
 using NetworkManager;
 using USBErrorCode = NetworkManager.NetworkManager.Fail232.EFail;
 using USBDownloadFailReason = FirmwareLibrary_1.FirmwareLibrary.EFail;
-using FileLoggerWriter;
 using EErrorCode = Common.EErrorCode;
 using AmpAndBeamControllerManager;
 using Common.Helpers;

@@ -254,7 +254,7 @@ namespace BusinessModels
             {
                 // The exception is logged and false is returned, so a failed lookup looks to the
                 // caller the same as a refusal.
-                Logger.Log.LogIt(ELogLevels.LL_ERROR, E.ToString());
+                Logger.Log.LogIt(ELogLevels.Error, E.ToString());
             }
 
 

@@ -206,8 +206,8 @@ namespace BusinessModels
             }
             catch (Exception ex)
             {
-                Logger.Log.LogIt(ELogLevels.WARNING, "Parent device not found");
-                Logger.Log.LogIt(ELogLevels.WARNING, ex.ToString());
+                Logger.Log.LogIt(ELogLevels.Warning, "Parent device not found");
+                Logger.Log.LogIt(ELogLevels.Warning, ex.ToString());
             }
 
 
@@ -255,8 +255,8 @@ namespace BusinessModels
             }
             catch (Exception ex)
             {
-                Logger.Log.LogIt(ELogLevels.WARNING, "Device not found");
-                Logger.Log.LogIt(ELogLevels.WARNING, ex.ToString());
+                Logger.Log.LogIt(ELogLevels.Warning, "Device not found");
+                Logger.Log.LogIt(ELogLevels.Warning, ex.ToString());
             }
 
             return id;
@@ -491,8 +491,8 @@ namespace BusinessModels
             }
             catch (Exception ex)
             {
-                Logger.Log.LogIt(ELogLevels.WARNING, "Device not found");
-                Logger.Log.LogIt(ELogLevels.WARNING, ex.ToString());
+                Logger.Log.LogIt(ELogLevels.Warning, "Device not found");
+                Logger.Log.LogIt(ELogLevels.Warning, ex.ToString());
             }
 
             return id;

@@ -325,7 +325,7 @@ namespace BusinessModels
                         }
                         catch (Exception ex)
                         {
-                            Logger.Log.LogIt(ELogLevels.Fatal, $"Invalid setup file version: {ex.Message}");
+                            Logger.Log.LogIt(ELogLevels.Critical, $"Invalid setup file version: {ex.Message}");
                         }
                     }
                 }
@@ -397,7 +397,7 @@ namespace BusinessModels
                             }
                             catch (Exception ex)
                             {
-                                Logger.Log.LogIt(ELogLevels.Fatal, $"Invalid setup file version: {ex.Message}");
+                                Logger.Log.LogIt(ELogLevels.Critical, $"Invalid setup file version: {ex.Message}");
                             }
                         }
                     }

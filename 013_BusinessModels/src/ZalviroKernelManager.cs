@@ -507,7 +507,7 @@ namespace BusinessModels
             }
             catch (NullReferenceException ex)
             {
-                Logger.Log.LogIt(ELogLevels.EError, ex.ToString());
+                Logger.Log.LogIt(ELogLevels.Error, ex.ToString());
             }
 
             return canAllocate;
@@ -1386,7 +1386,7 @@ namespace BusinessModels
 
                 if (err != EErrorCode.Success)
                 {
-                    _Logger.LogIt(ELogLevels.EWarning, $"Command {e.Cmd.PayloadType}, sent from {sender}, processed with code = {(EErrorCode)err}");
+                    _Logger.LogIt(ELogLevels.Warning, $"Command {e.Cmd.PayloadType}, sent from {sender}, processed with code = {(EErrorCode)err}");
                 }
             }
             else

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using DmsProtocol_V1;
 using AldaRia;
 using System.Linq;
-using static C1Logger.CLogger;
 
 namespace ProjectFileConverter
 {

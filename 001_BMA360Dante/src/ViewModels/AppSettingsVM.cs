@@ -2,7 +2,6 @@ using System.Windows;
 using Common;
 using CommonUI.Helpers;
 
-using C1Log = C1Logger.C1Logger;
 using Properties = CommonUI.Properties;
 using Settings = CommonUI.Properties.Settings;
 

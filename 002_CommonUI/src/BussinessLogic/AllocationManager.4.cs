@@ -12,7 +12,6 @@ using System.Windows;
 using BusinessModels.Enumerations;
 
 using DmsProtocol_V1;
-using DuplexLogger;
 
 using Helpers;
 

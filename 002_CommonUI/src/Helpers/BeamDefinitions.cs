@@ -316,7 +316,7 @@ namespace CommonUI.Helpers
                             }
                         }
                     }
-                    Logger.Log.LogIt(ELogLevels.Success, $"Reading BMA360 file successfully.");
+                    Logger.Log.LogIt(ELogLevels.Info, $"Reading BMA360 file successfully.");
                     Console.WriteLine($"Generate Defined Resources Completed!");
                     reader.Close();
                 }

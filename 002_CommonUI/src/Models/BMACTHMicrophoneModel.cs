@@ -1,7 +1,6 @@
 using BeamLibrary;
 using Common;
 using DmsProtocol_V1;
-using Logger;
 using System;
 using System.Collections.Specialized;
 using System.ComponentModel;

@@ -106,10 +106,10 @@ namespace CommonUI.Models
         /// </summary>
         internal void InitHardware()
         {
-            logger.LogIt(ELogLevels.DEBUG, "Initializing hardware info..");
+            logger.LogIt(ELogLevels.Debug, "Initializing hardware info..");
             if (!Stack.DeviceProps.Any())
             {
-                logger.LogIt(ELogLevels.ERROR, "No Devices available!");
+                logger.LogIt(ELogLevels.Error, "No Devices available!");
                 return;
             }
             HardwareDevices = Stack.DeviceProps.Select(x => new MarriageHardwareModel(this, x)).ToList();
@@ -141,7 +141,7 @@ namespace CommonUI.Models
 
         internal void InitConfig(EDeviceTypes eDevice = EDeviceTypes.DEV_UNKNOWN)
         {
-            logger.LogIt(ELogLevels.DEBUG, "Initializing device info from file..");
+            logger.LogIt(ELogLevels.Debug, "Initializing device info from file..");
             // DEV_UNKNOWN and DEV_ALL_TYPE both fall back to the kernel's current device type.
             FileKernel = eDevice switch
             {
@@ -152,13 +152,13 @@ namespace CommonUI.Models
             // On failure FileKernel is left null, and ConfigDevices keeps its previous list.
             if (FileKernel == null)
             {
-                logger.LogIt(ELogLevels.ERROR, "Failed to load the supplied project!");
+                logger.LogIt(ELogLevels.Error, "Failed to load the supplied project!");
                 return;
             }
             var devs = FileKernel.GetAllGeneralDeviceProps();
             if (!devs.Any())
             {
-                logger.LogIt(ELogLevels.ERROR, "No Devices available in the supplied project!");
+                logger.LogIt(ELogLevels.Error, "No Devices available in the supplied project!");
                 return;
             }
             ConfigDevices = devs.Select(x => new MarriageConfigModel(this, x, FileKernel.GetDeviceStatckOrder(x.LocationID), FileKernel.GetDeviceID(x.LocationID))).ToList();
@@ -168,7 +168,7 @@ namespace CommonUI.Models
 
         internal void InitMarriage()
         {
-            logger.LogIt(ELogLevels.DEBUG, "");
+            logger.LogIt(ELogLevels.Debug, "");
             #region: doMarriage
             // Matching needs devices on both sides and does nothing otherwise.
             if (ConfigDevices == null || ConfigDevices.Count() <= 0 || HardwareDevices == null || HardwareDevices.Count() <= 0)
@@ -290,7 +290,7 @@ namespace CommonUI.Models
         /// </summary>
         internal void NameMatchChanged(MarriageHardwareModel hardwareModel)
         {
-            logger.LogIt(ELogLevels.DEBUG, "");
+            logger.LogIt(ELogLevels.Debug, "");
             if (!string.IsNullOrWhiteSpace(hardwareModel.Name))
             {
                 MarriageConfigModel configModel = ConfigDevices.Where(r => r.Name == hardwareModel.Name).FirstOrDefault();
@@ -520,7 +520,7 @@ namespace CommonUI.Models
                 }
                 #endregion
             }
-            logger.LogIt(ELogLevels.DEBUG, $"{rdyToPush}");
+            logger.LogIt(ELogLevels.Debug, $"{rdyToPush}");
             return rdyToPush;
         }
 
@@ -631,7 +631,7 @@ namespace CommonUI.Models
             // ignored.
             if (plinkModel is MarriagePLinkInfoModel plink)
             {
-                logger.LogIt(ELogLevels.DEBUG, "");
+                logger.LogIt(ELogLevels.Debug, "");
                 // The config is found by comparing its ID with the sub-device's HardwareId. The
                 // hardware is the device owning a sub-device whose hardware serial equals this
                 // one's config serial.
@@ -663,7 +663,7 @@ namespace CommonUI.Models
         {
             if (plinkModel is MarriagePLinkInfoModel plink)
             {
-                logger.LogIt(ELogLevels.DEBUG, "");
+                logger.LogIt(ELogLevels.Debug, "");
                 if (ConfigDevices != null)
                 {
                     // This uses the first config that has a sub-device with this name. The

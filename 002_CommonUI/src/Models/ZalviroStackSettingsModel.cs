@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using static Common.LoggerManager;
 
 namespace CommonUI.Models
 {

@@ -6,7 +6,6 @@ using CommonUI.Helpers;
 using Common;
 using CommonUI.Properties;
 using System.Globalization;
-using CommonUI.Logging;
 using System.ComponentModel;
 using System.Threading.Tasks;
 using DmsProtocol_V1;

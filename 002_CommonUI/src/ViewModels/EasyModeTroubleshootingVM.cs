@@ -3,7 +3,6 @@ using CommonUI.Models.EasyMode;
 using CommonUI.Properties;
 using System.Windows.Input;
 using CommonUI.Helpers;
-using CommonUI.Logging;
 using DmsProtocol_V1;
 using System.Windows;
 using ViewModelSupport;

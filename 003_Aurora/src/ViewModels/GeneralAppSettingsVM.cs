@@ -135,7 +135,7 @@ namespace Aurora.ViewModels
                     new LogLevelHelper(ELogLevels.Error),
                     new LogLevelHelper(ELogLevels.Warning),
                     new LogLevelHelper(ELogLevels.Architecture),
-                    new LogLevelHelper(ELogLevels.Information),
+                    new LogLevelHelper(ELogLevels.Info),
                     new LogLevelHelper(ELogLevels.Command)
                 };
             // The levels are sorted by the numeric value of their enum, so the list order in the
@@ -708,7 +708,7 @@ namespace Aurora.ViewModels
         private void HandleLogFileNumberChange(byte value)
         {
             Logger.Log.NumberOfLogFiles = value;
-            Logger.Log.LogIt(ELogLevels.Information, $"NumberOfLogFiles changed to {value}");
+            Logger.Log.LogIt(ELogLevels.Info, $"NumberOfLogFiles changed to {value}");
             Settings.Default.LogFileNumber = value;
             Settings.Default.Save();
         }

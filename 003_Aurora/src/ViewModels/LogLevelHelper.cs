@@ -23,12 +23,12 @@ namespace Aurora.ViewModels
         {
             switch (LogLevel)
             {
-                case ELogLevels.ELLC1: return ELogLevels.ELLC1.ToString();
-                case ELogLevels.ELLC2: return ELogLevels.ELLC2.ToString();
-                case ELogLevels.ELLC3: return ELogLevels.ELLC3.ToString();
-                case ELogLevels.ELLC4: return ELogLevels.ELLC4.ToString();
-                case ELogLevels.ELLC5: return ELogLevels.ELLC5.ToString();
-                case ELogLevels.ELLC6: return ELogLevels.ELLC6.ToString();
+                case ELogLevels.Error: return ELogLevels.Error.ToString();
+                case ELogLevels.Warning: return ELogLevels.Warning.ToString();
+                case ELogLevels.Info: return ELogLevels.Info.ToString();
+                case ELogLevels.Debug: return ELogLevels.Debug.ToString();
+                case ELogLevels.Architecture: return ELogLevels.Architecture.ToString();
+                case ELogLevels.Command: return ELogLevels.Command.ToString();
             }
 
             // Any value outside the six listed cases shows as an empty entry.

@@ -478,7 +478,7 @@ namespace DeviceManagers.BMA360Dante
                             {
                                 try
                                 {
-                                    _Logger.LogIt(ELogLevels.DEBUG, $"Sending command {command} {command.Message}");
+                                    _Logger.LogIt(ELogLevels.Debug, $"Sending command {command} {command.Message}");
                                     foreach (byte[] data in rawData)
                                     {
                                         _TcpConnection.SendCommand(data);
@@ -486,7 +486,7 @@ namespace DeviceManagers.BMA360Dante
                                 }
                                 catch (IOException ex)
                                 {
-                                    _Logger.LogIt(ELogLevels.ERROR, "Sending command threw exception " + ex.Message);
+                                    _Logger.LogIt(ELogLevels.Error, "Sending command threw exception " + ex.Message);
                                     ret = EErrorCode.CommandFailedToExecute;
                                 }
                             }
@@ -511,7 +511,7 @@ namespace DeviceManagers.BMA360Dante
                                 {
                                     try
                                     {
-                                        _Logger.LogIt(ELogLevels.DEBUG, $"Sending command {command} {command.Message}");
+                                        _Logger.LogIt(ELogLevels.Debug, $"Sending command {command} {command.Message}");
                                         foreach (byte[] data in rawData)
                                         {
                                             _TcpConnection.SendCommand(data);
@@ -519,7 +519,7 @@ namespace DeviceManagers.BMA360Dante
                                     }
                                     catch (IOException ex)
                                     {
-                                        _Logger.LogIt(ELogLevels.ERROR, "Sending command threw exception " + ex.Message);
+                                        _Logger.LogIt(ELogLevels.Error, "Sending command threw exception " + ex.Message);
                                         ret = EErrorCode.CommandFailedToExecute;
                                     }
                                 }
@@ -577,7 +577,7 @@ namespace DeviceManagers.BMA360Dante
             {
                 try
                 {
-                    _Logger.LogIt(ELogLevels.DEBUG, $"Sending command {command} {command.Message}");
+                    _Logger.LogIt(ELogLevels.Debug, $"Sending command {command} {command.Message}");
                     foreach (byte[] data in rawData)
                     {
                         _TcpConnection.SendCommand(data);
@@ -585,7 +585,7 @@ namespace DeviceManagers.BMA360Dante
                 }
                 catch (IOException ex)
                 {
-                    _Logger.LogIt(ELogLevels.ERROR, "Sending command threw exception " + ex.Message);
+                    _Logger.LogIt(ELogLevels.Error, "Sending command threw exception " + ex.Message);
                     ret = EErrorCode.CommandFailedToExecute;
                 }
             }
@@ -857,12 +857,12 @@ namespace DeviceManagers.BMA360Dante
                     }
                     else
                     {
-                        _Logger.LogIt(ELogLevels.WARN, $"Command {key.Item3} not implemented for file push");
+                        _Logger.LogIt(ELogLevels.Warning, $"Command {key.Item3} not implemented for file push");
                     }
                 }
                 else if (key.Item2 != uint.MaxValue)
                 {
-                    _Logger.LogIt(ELogLevels.WARN, $"Could not find value for {DumpLocationID(key.Item1)}");
+                    _Logger.LogIt(ELogLevels.Warning, $"Could not find value for {DumpLocationID(key.Item1)}");
                 }
             }
 
@@ -996,7 +996,7 @@ namespace DeviceManagers.BMA360Dante
                 }
                 else
                 {
-                    _Logger.LogIt(ELogLevels.WARN, $"Could not find object for {DumpLocationID(key.Item1)}");
+                    _Logger.LogIt(ELogLevels.Warning, $"Could not find object for {DumpLocationID(key.Item1)}");
                 }
             }
 
@@ -1090,7 +1090,7 @@ namespace DeviceManagers.BMA360Dante
             else
             {
                 ret = EErrorCode.CannotOpenFile;
-                _Logger.LogIt(ELogLevels.ERROR, $"Could not open file ({cmd.BinaryFilename})");
+                _Logger.LogIt(ELogLevels.Error, $"Could not open file ({cmd.BinaryFilename})");
                 Progress?.Invoke(this, new ProgressEventArgs(ret, _ProjectPushStep, _ProjectPushMaxSteps, 100, EPayloadType.SystemFile));
             }
 
@@ -1217,7 +1217,7 @@ namespace DeviceManagers.BMA360Dante
             {
                 try
                 {
-                    _Logger.LogIt(ELogLevels.DEBUG, $"Sending command {command} {command.Message}");
+                    _Logger.LogIt(ELogLevels.Debug, $"Sending command {command} {command.Message}");
                     foreach (byte[] data in rawData)
                     {
                         _TcpConnection.SendCommand(data);
@@ -1227,7 +1227,7 @@ namespace DeviceManagers.BMA360Dante
                 }
                 catch (IOException ex)
                 {
-                    _Logger.LogIt(ELogLevels.ERROR, "Sending command threw exception " + ex.Message);
+                    _Logger.LogIt(ELogLevels.Error, "Sending command threw exception " + ex.Message);
                     ret = EErrorCode.CommandFailedToExecute;
                 }
             }
@@ -1246,7 +1246,7 @@ namespace DeviceManagers.BMA360Dante
 
                 try
                 {
-                    _Logger.LogIt(ELogLevels.DEBUG, $"Sending command {command} {command.Message}");
+                    _Logger.LogIt(ELogLevels.Debug, $"Sending command {command} {command.Message}");
                     foreach (byte[] data in rawData)
                     {
                         _TcpConnection.SendCommand(data);
@@ -1254,7 +1254,7 @@ namespace DeviceManagers.BMA360Dante
                 }
                 catch (IOException ex)
                 {
-                    _Logger.LogIt(ELogLevels.ERROR, "Sending command threw exception " + ex.Message);
+                    _Logger.LogIt(ELogLevels.Error, "Sending command threw exception " + ex.Message);
                     ret = EErrorCode.CommandFailedToExecute;
                 }
             }
@@ -1380,7 +1380,7 @@ namespace DeviceManagers.BMA360Dante
                             {
                                 try
                                 {
-                                    _Logger.LogIt(ELogLevels.DEBUG, $"Sending command {cmd} {cmd.Message}");
+                                    _Logger.LogIt(ELogLevels.Debug, $"Sending command {cmd} {cmd.Message}");
                                     foreach (byte[] data in rawData)
                                     {
                                         _TcpConnection.SendCommand(data);
@@ -1388,18 +1388,18 @@ namespace DeviceManagers.BMA360Dante
                                 }
                                 catch (IOException ex)
                                 {
-                                    _Logger.LogIt(ELogLevels.ERROR, "Sending command threw exception " + ex.Message);
+                                    _Logger.LogIt(ELogLevels.Error, "Sending command threw exception " + ex.Message);
                                     ret = EErrorCode.CommandFailedToExecute;
                                 }
                             }
                             else if (ret != EErrorCode.CommandNotSupported)
                             {//This happens with CSetValueObjectCmd which is fine so no error message is needed
-                                _Logger.LogIt(ELogLevels.ERROR, $"Failed to translate command {cmd} {id}");
+                                _Logger.LogIt(ELogLevels.Error, $"Failed to translate command {cmd} {id}");
                             }
                         }
                         else
                         {
-                            _Logger.LogIt(ELogLevels.ERROR, $"Type {type} is not a supported EDataType");
+                            _Logger.LogIt(ELogLevels.Error, $"Type {type} is not a supported EDataType");
                         }
                     }
                 }
@@ -1589,7 +1589,7 @@ namespace DeviceManagers.BMA360Dante
                         {
                             try
                             {
-                                _Logger.LogIt(ELogLevels.DEBUG, $"Sending command {command} {command.Message}");
+                                _Logger.LogIt(ELogLevels.Debug, $"Sending command {command} {command.Message}");
                                 foreach (byte[] data in rawData)
                                 {
                                     _TcpConnection.SendCommand(data);
@@ -1597,7 +1597,7 @@ namespace DeviceManagers.BMA360Dante
                             }
                             catch (IOException ex)
                             {
-                                _Logger.LogIt(ELogLevels.ERROR, "Sending command threw exception " + ex.Message);
+                                _Logger.LogIt(ELogLevels.Error, "Sending command threw exception " + ex.Message);
                                 ret = EErrorCode.CommandFailedToExecute;
                             }
                         }
@@ -1605,12 +1605,12 @@ namespace DeviceManagers.BMA360Dante
                 }
                 else
                 {
-                    _Logger.LogIt(ELogLevels.ERROR, $"Expected ObjectData to contain CFilter, but was {objType}");
+                    _Logger.LogIt(ELogLevels.Error, $"Expected ObjectData to contain CFilter, but was {objType}");
                 }
             }
             else
             {
-                _Logger.LogIt(ELogLevels.ERROR, $"Expecting command to be CSetValueObjectCmd, but was {command}");
+                _Logger.LogIt(ELogLevels.Error, $"Expecting command to be CSetValueObjectCmd, but was {command}");
             }
 
             return ret;

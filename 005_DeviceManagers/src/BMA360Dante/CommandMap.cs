@@ -448,7 +448,7 @@ namespace DeviceManagers.BMA360Dante
                     break;
                 case Constants.EDataType.CUSTOM:            // Custom not Implemented
                 default:
-                    Message.Log.LogIt(LogType.DebugCritical, $"PropertyTypeID not implemented: {(Constants.EDataType)propertyTypeId}", "CommandMap.cs", "GetStringFromValue");
+                    Message.Log.LogIt(LogType.Critical, $"PropertyTypeID not implemented: {(Constants.EDataType)propertyTypeId}", "CommandMap.cs", "GetStringFromValue");
                     break;
             }
             // Unsupported types are logged and give an empty string.

@@ -576,7 +576,7 @@ namespace DeviceManagers.BMA360Dante
                         }
                         else
                         {
-                            _Log.LogIt(ELogLevels.Warn, "Failed to Convert Discovery:");
+                            _Log.LogIt(ELogLevels.Warning, "Failed to Convert Discovery:");
                         }
                         // Cleared so a pass that finds the queue empty does not handle the
                         // previous item a second time.

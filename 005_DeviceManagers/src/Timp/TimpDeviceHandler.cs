@@ -294,7 +294,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             }
             else
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Setting transition states for V9 connection");
+                _Logger.LogIt(C1Logger.ELogLevels.Debug, "Setting transition states for V9 connection");
                 SetTransitionStates(EOnlineStateMachine.Connecting, manualConnect);
                 _ConnectedVersion = 9;
             }
@@ -387,7 +387,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                     else
                     {
                         retVal = Common.EErrorCode.CommandTranslationFailure;
-                        _Logger.LogIt(C1Logger.ELogLevels.llFatal, $"Command translation failed for {command.PayloadType}");
+                        _Logger.LogIt(C1Logger.ELogLevels.Critical, $"Command translation failed for {command.PayloadType}");
                     }
                 }
             }
@@ -465,14 +465,14 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         {
             _ReceiveQueue.Enqueue(e.Data);
         }
-        _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"Received {e.Data.Length} bytes");
+        _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Received {e.Data.Length} bytes");
         _LastTimeCommandReceived = DateTime.Now.Ticks;
         StartReceiveQueue();
     }
 
     private void Connection_DeviceConnected(object sender, Common.DeviceConnectedEventArgs e)
     {
-        _Logger.LogIt(C1Logger.ELogLevels.llInfo, $"Received Device connected when in state {_CurrentState}");
+        _Logger.LogIt(C1Logger.ELogLevels.Info, $"Received Device connected when in state {_CurrentState}");
         // The socket-connected signal moves the handshake on only from a connecting state. A late
         // signal in any other state is ignored, so it cannot skip steps.
         if (_CurrentState == EOnlineStateMachine.Connecting || _CurrentState == EOnlineStateMachine.ConnectingV8)
@@ -534,7 +534,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
     /// </summary>
     private void DoWorkInCurrentState(object state)
     {
-        _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"Working in state {_CurrentState}");
+        _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Working in state {_CurrentState}");
         switch (_CurrentState)
         {
             case EOnlineStateMachine.Connecting:
@@ -661,7 +661,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 break;
 
             default:
-                _Logger.LogIt(C1Logger.ELogLevels.llFatal, $"Unhandled state {_CurrentState}");
+                _Logger.LogIt(C1Logger.ELogLevels.Critical, $"Unhandled state {_CurrentState}");
                 break;
         }
     }
@@ -672,11 +672,11 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
     /// </summary>
     private void EstablishConnection()
     {
-        _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Connecting to " + _ConnectedDev.IPAddress);
+        _Logger.LogIt(C1Logger.ELogLevels.Debug, "Connecting to " + _ConnectedDev.IPAddress);
         _Connection.Address = _ConnectedDev.IPAddress;
         if (!_Connection.Connect())
         {
-            _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Connection refused on " + _ConnectedDev.IPAddress);
+            _Logger.LogIt(C1Logger.ELogLevels.Debug, "Connection refused on " + _ConnectedDev.IPAddress);
             DisconnectFromDevice(Common.EDisconnectReason.FailedToConnect);
         }
     }
@@ -764,7 +764,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 }
             }
         }
-        _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Sending live values request to " + cmd.Name);
+        _Logger.LogIt(C1Logger.ELogLevels.Debug, "Sending live values request to " + cmd.Name);
         // The request is only put on the wire in a version 8 session. Other versions build and log
         // it here but send nothing.
         if (_ConnectedVersion == 8)
@@ -775,7 +775,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             }
             else
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llFatal, "Failed to translate get live values command");
+                _Logger.LogIt(C1Logger.ELogLevels.Critical, "Failed to translate get live values command");
                 DisconnectFromDevice(Common.EDisconnectReason.CommunicationsError);
             }
         }
@@ -823,7 +823,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 _MultipleResponseList.Add(new Tuple<string, string>(dev.Name, $"[{dev.Name}]{_NetworkInfoFileName}"));
             }
         }
-        _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Sending network info request to " + cmd.Name);
+        _Logger.LogIt(C1Logger.ELogLevels.Debug, "Sending network info request to " + cmd.Name);
         if (_ConnectedVersion == 8)
         {
             if (_V8Translator.ConvertToEPA(cmd, out List<byte[]> epaCommands, _ConnectedVTable, out bool queueIt) == true)
@@ -832,7 +832,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             }
             else
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llFatal, "Failed to translate get network info command");
+                _Logger.LogIt(C1Logger.ELogLevels.Critical, "Failed to translate get network info command");
                 DisconnectFromDevice(Common.EDisconnectReason.CommunicationsError);
             }
         }
@@ -849,7 +849,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         {
             cmd = new DmsProtocol_V1.CGetSystemFileCmd { Name = "*", BinaryFilename = "*" };
         }
-        _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Sending project file request to " + cmd.Name + " for file " + cmd.BinaryFilename);
+        _Logger.LogIt(C1Logger.ELogLevels.Debug, "Sending project file request to " + cmd.Name + " for file " + cmd.BinaryFilename);
         if (_ConnectedVersion == 8)
         {
             if (_V8Translator.ConvertToEPA(cmd, out List<byte[]> epaCommands, _ConnectedVTable, out bool queueIt) == true)
@@ -858,7 +858,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             }
             else
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llFatal, "Failed to translate get project file command");
+                _Logger.LogIt(C1Logger.ELogLevels.Critical, "Failed to translate get project file command");
                 DisconnectFromDevice(Common.EDisconnectReason.CommunicationsError);
             }
         }
@@ -881,7 +881,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 _MultipleResponseList.Add(new Tuple<string, string>(dev.Name, $"[{dev.Name}]{_PlinkFileName}"));
             }
         }
-        _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Sending plink info request to " + cmd.Name);
+        _Logger.LogIt(C1Logger.ELogLevels.Debug, "Sending plink info request to " + cmd.Name);
         if (_ConnectedVersion == 8)
         {
             if (_V8Translator.ConvertToEPA(cmd, out List<byte[]> epaCommands, _ConnectedVTable, out bool queueIt) == true)
@@ -890,7 +890,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             }
             else
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llFatal, "Failed to translate get plink info command");
+                _Logger.LogIt(C1Logger.ELogLevels.Critical, "Failed to translate get plink info command");
                 DisconnectFromDevice(Common.EDisconnectReason.CommunicationsError);
             }
         }
@@ -905,7 +905,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             BinaryFilename = _VBoxFileName,
             ToDevice = false
         };
-        _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Sending VBox request to " + cmd.Name);
+        _Logger.LogIt(C1Logger.ELogLevels.Debug, "Sending VBox request to " + cmd.Name);
         if (_ConnectedVersion == 8)
         {
             if (_V8Translator.ConvertToEPA(cmd, out List<byte[]> epaCommands, _ConnectedVTable, out bool queueIt) == true)
@@ -914,7 +914,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             }
             else
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llFatal, "Failed to translate get vbox command");
+                _Logger.LogIt(C1Logger.ELogLevels.Critical, "Failed to translate get vbox command");
                 DisconnectFromDevice(Common.EDisconnectReason.CommunicationsError);
             }
         }
@@ -953,7 +953,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         {
             return;
         }
-        _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"Received command {irobj.PayloadType} when in state {_CurrentState}");
+        _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Received command {irobj.PayloadType} when in state {_CurrentState}");
         switch (_CurrentState)
         {
             case EOnlineStateMachine.Connected:
@@ -1031,7 +1031,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             case EOnlineStateMachine.ConnectingV8:
                 break;
             default:
-                _Logger.LogIt(C1Logger.ELogLevels.llFatal, $"Command {irobj.PayloadType} not implemented for translation");
+                _Logger.LogIt(C1Logger.ELogLevels.Critical, $"Command {irobj.PayloadType} not implemented for translation");
                 break;
         }
     }
@@ -1053,7 +1053,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 // from the list.
                 if (_MultipleResponseList.Contains(foundVal))
                 {
-                    _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"got data for {foundVal}");
+                    _Logger.LogIt(C1Logger.ELogLevels.Debug, $"got data for {foundVal}");
                     _MultipleResponseList.Remove(foundVal);
                 }
             }
@@ -1066,7 +1066,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             bool insideFolder = IsPathInsideFolder(fileFolder, fileName);
             if (!insideFolder)
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llError, $"File name {robj.BinaryFilename} does not resolve inside {fileFolder}");
+                _Logger.LogIt(C1Logger.ELogLevels.Error, $"File name {robj.BinaryFilename} does not resolve inside {fileFolder}");
             }
             FileStream stream = null;
             // The write is tried up to 3 times, with 100 ms between failed tries, for files that
@@ -1085,7 +1085,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 }
                 catch
                 {
-                    _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"Failed to write {robj.BinaryFilename} to file. Number of attempts: {i + 1}");
+                    _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Failed to write {robj.BinaryFilename} to file. Number of attempts: {i + 1}");
                     Thread.Sleep(100);
                 }
                 finally
@@ -1101,7 +1101,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             // pending-list check below then runs after the state has already reached Connected.
             if (!written)
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llFatal, "Could not process live values for " + robj.Name);
+                _Logger.LogIt(C1Logger.ELogLevels.Critical, "Could not process live values for " + robj.Name);
                 JumpToEndOfStateMachine();
                 LimitedConnection?.Invoke(this, new Common.LimitedConnectionEventArgs(Common.ELimitedConnection.NoLiveValues));
             }
@@ -1111,7 +1111,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 // answer leave this step to the watchdog.
                 if (_MultipleResponseList.Count == 0)
                 {
-                    _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "done fetching live values");
+                    _Logger.LogIt(C1Logger.ELogLevels.Debug, "done fetching live values");
                     _CurrentState = GetNextTransitionState();
                     ThreadPool.QueueUserWorkItem(DoWorkInCurrentState);
                 }
@@ -1149,7 +1149,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 }
                 catch (Exception e)
                 {
-                    _Logger.LogIt(C1Logger.ELogLevels.llFatal, "Error processing live values " + e.Message);
+                    _Logger.LogIt(C1Logger.ELogLevels.Critical, "Error processing live values " + e.Message);
                     isWorking = false;
                 }
             }
@@ -1186,7 +1186,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         {
             if (_MultipleResponseList.Contains(foundVal))
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"got data for {foundVal}");
+                _Logger.LogIt(C1Logger.ELogLevels.Debug, $"got data for {foundVal}");
                 _MultipleResponseList.Remove(foundVal);
             }
         }
@@ -1194,13 +1194,13 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         // connect goes on.
         if (_V8Translator.TranslateNetworkInfoData(robj.Name, robj.FileContents) == false)
         {
-            _Logger.LogIt(C1Logger.ELogLevels.llError, "Failed to translate the network info for " + robj.Name);
+            _Logger.LogIt(C1Logger.ELogLevels.Error, "Failed to translate the network info for " + robj.Name);
         }
         lock (_MultipleResponseLockObject)
         {
             if (_MultipleResponseList.Count == 0)
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Done getting network info");
+                _Logger.LogIt(C1Logger.ELogLevels.Debug, "Done getting network info");
                 _CurrentState = GetNextTransitionState();
                 ThreadPool.QueueUserWorkItem(DoWorkInCurrentState);
             }
@@ -1214,7 +1214,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         {
             if (_MultipleResponseList.Contains(foundVal))
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"got data for {foundVal}");
+                _Logger.LogIt(C1Logger.ELogLevels.Debug, $"got data for {foundVal}");
                 _MultipleResponseList.Remove(foundVal);
             }
         }
@@ -1229,7 +1229,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                     // The table is adopted only after all devices have answered. Later
                     // translations that use it therefore see the complete table.
                     _ConnectedVTable = _V8Translator.VTable;
-                    _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Done getting plink info");
+                    _Logger.LogIt(C1Logger.ELogLevels.Debug, "Done getting plink info");
                     _CurrentState = GetNextTransitionState();
                     ThreadPool.QueueUserWorkItem(DoWorkInCurrentState);
                 }
@@ -1237,7 +1237,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         }
         else
         {
-            _Logger.LogIt(C1Logger.ELogLevels.llFatal, "Failed to translate PLink device info for " + robj.Name);
+            _Logger.LogIt(C1Logger.ELogLevels.Critical, "Failed to translate PLink device info for " + robj.Name);
             DisconnectFromDevice(Common.EDisconnectReason.CommunicationsError);
         }
     }
@@ -1260,7 +1260,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             }
             else
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llFatal, "Failed to process the project file");
+                _Logger.LogIt(C1Logger.ELogLevels.Critical, "Failed to process the project file");
                 JumpToEndOfStateMachine();
                 LimitedConnection?.Invoke(this, new Common.LimitedConnectionEventArgs(Common.ELimitedConnection.ErrorParsingStackXml));
             }
@@ -1324,7 +1324,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
 
     private void ProcessLiveValuesFromStack()
     {
-        _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Processing Live values...");
+        _Logger.LogIt(C1Logger.ELogLevels.Debug, "Processing Live values...");
         //decompress the data
         bool working = true;
         // Every subfolder of the current temp folder is processed. Leftovers from an earlier
@@ -1338,7 +1338,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             {
                 if (!DecompressTranslatedFiles(Path.GetDirectoryName(file), Path.GetFileName(file)))
                 {
-                    _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Failed to unzip live values from " + file);
+                    _Logger.LogIt(C1Logger.ELogLevels.Debug, "Failed to unzip live values from " + file);
                     working = false;
                     break;
                 }
@@ -1349,11 +1349,11 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             if (Directory.GetFiles(dir).Length > count)
             {
                 working = true;
-                _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Unzip live values actually worked. moving on");
+                _Logger.LogIt(C1Logger.ELogLevels.Debug, "Unzip live values actually worked. moving on");
             }
             else
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Unzip live values really did fail");
+                _Logger.LogIt(C1Logger.ELogLevels.Debug, "Unzip live values really did fail");
             }
         }
         if (working)
@@ -1371,7 +1371,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 // moment.
                 lock (_MultipleResponseLockObject)
                 {
-                    _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Done getting live values");
+                    _Logger.LogIt(C1Logger.ELogLevels.Debug, "Done getting live values");
                     LiveValuesUpdate?.Invoke(this, new Common.LiveFileReadyEventArgs(_V8Translator.Kernel));
                     _CurrentState = GetNextTransitionState();
                     ThreadPool.QueueUserWorkItem(DoWorkInCurrentState);
@@ -1379,7 +1379,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             }
             else
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Failed to translate live values from " + _CurrentTempFolder);
+                _Logger.LogIt(C1Logger.ELogLevels.Debug, "Failed to translate live values from " + _CurrentTempFolder);
             }
         }
         // Any failure, whether in unpacking, renaming or translating, ends the connect in a
@@ -1456,7 +1456,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             QueueCommand(this, cmd);
             _V8Translator.Kernel = cmd.Kernel;
         }
-        _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Received project file, " + (cmd != null ? cmd.Kernel.Name : "Failed"));
+        _Logger.LogIt(C1Logger.ELogLevels.Debug, "Received project file, " + (cmd != null ? cmd.Kernel.Name : "Failed"));
         return isWorking;
     }
 
@@ -1475,11 +1475,11 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 byte[] data = GetRawDataFromQueue();
                 if (data == null)
                 {
-                    _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"Got nothing from raw queue");
+                    _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Got nothing from raw queue");
                 }
                 else
                 {
-                    _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"Got {data.Length} bytes from raw queue");
+                    _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Got {data.Length} bytes from raw queue");
                 }
                 if (data != null)
                 {
@@ -1496,7 +1496,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                         var newData = GetRawDataFromQueue();
                         if (newData != null && newData.Length > 0)
                         {
-                            _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"adding {newData.Length} bytes to the main packet");
+                            _Logger.LogIt(C1Logger.ELogLevels.Debug, $"adding {newData.Length} bytes to the main packet");
                             //It's quicker for some reason to put the new data on the back, even though it changes index of start of packet.
                             if (data != null)
                             {
@@ -1526,7 +1526,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                     // after an aborted reassembly are dropped here.
                     if (data != null && data.Length > 0)
                     {
-                        _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"enquing packet of size {data.Length}");
+                        _Logger.LogIt(C1Logger.ELogLevels.Debug, $"enquing packet of size {data.Length}");
                         lock (_V8PacketReceiveLockObject)
                         {
                             _V8PacketReceiveQueue.Enqueue(data);
@@ -1592,10 +1592,10 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
     {
         if (leftOverData == null || leftOverData.Length <= 0)
         {
-            _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"Nothing to prepend");
+            _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Nothing to prepend");
             return;
         }
-        _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"Prepending {leftOverData.Length} bytes to raw packet data");
+        _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Prepending {leftOverData.Length} bytes to raw packet data");
         List<byte> everything = new List<byte>();
         everything.AddRange(leftOverData.ToList());
         everything.AddRange(data.ToList());
@@ -1636,7 +1636,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                     }
                     else if (!loadMore)
                     {
-                        _Logger.LogIt(C1Logger.ELogLevels.llError, $"Command {cmd.PayloadType} received and failed to translate");
+                        _Logger.LogIt(C1Logger.ELogLevels.Error, $"Command {cmd.PayloadType} received and failed to translate");
                         // A failed translation during authentication ends the session, because the
                         // state machine would otherwise wait forever for a connect reply.
                         if (_CurrentState == EOnlineStateMachine.Authenticating)
@@ -1665,21 +1665,21 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         //sometimes it is not the first byte. 
         if (data[0] == 0x1)
         {
-            _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"The start of the packet is the first byte.");
+            _Logger.LogIt(C1Logger.ELogLevels.Debug, $"The start of the packet is the first byte.");
         }
         else
         {
             var index = data.ToList().IndexOf(0x1);
             if (index >= 0)
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"Found the first byte of the packet at index {index}");
+                _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Found the first byte of the packet at index {index}");
                 var newData = new byte[data.Length - index];
                 Array.Copy(data, index, newData, 0, newData.Length);
                 data = newData;
             }
             else
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"Could not find start of packet in {data.Length} bytes of data. clearing out buffer");
+                _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Could not find start of packet in {data.Length} bytes of data. clearing out buffer");
                 data = Array.Empty<byte>();
             }
         }
@@ -1700,7 +1700,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         // rather than null.
         if (data == null || data.Length <= 0)
         {
-            _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"Data was empty, copying over left over data and continuing");
+            _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Data was empty, copying over left over data and continuing");
             leftOverData ??= Array.Empty<byte>();
             data = new byte[leftOverData.Length];
             Array.Copy(leftOverData, data, leftOverData.Length);
@@ -1728,7 +1728,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             // If no header can be read, the buffer is emptied so the caller's loop can stop. The
             // caller breaks out once both data and leftOverData are empty.
             System.Threading.Thread.Sleep(10);
-            _Logger.LogIt(C1Logger.ELogLevels.llCritical, $"Get top of packet failed");
+            _Logger.LogIt(C1Logger.ELogLevels.Critical, $"Get top of packet failed");
             //this is getting stuck and can't find the top of the packet.  abort and continue
             data = Array.Empty<byte>();
         }
@@ -1746,12 +1746,12 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         {
             if (_V8Translator.ConvertToEPA(cmd, out List<byte[]> epaCommands, _ConnectedVTable, out bool queueIt) == true)
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llDebug8, "Connecting to " + cmd.Connection.IPAddress);
+                _Logger.LogIt(C1Logger.ELogLevels.Debug, "Connecting to " + cmd.Connection.IPAddress);
                 _Connection.SendCommand(epaCommands[0]);
             }
             else
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llFatal, "Failed to translate authentication command");
+                _Logger.LogIt(C1Logger.ELogLevels.Critical, "Failed to translate authentication command");
                 DisconnectFromDevice(Common.EDisconnectReason.CommunicationsError);
             }
         }
@@ -1799,7 +1799,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 }
                 else
                 {
-                    _Logger.LogIt(C1Logger.ELogLevels.llError, "Failed to translate locate command for " + cmd.Name);
+                    _Logger.LogIt(C1Logger.ELogLevels.Error, "Failed to translate locate command for " + cmd.Name);
                 }
             }
         }
@@ -1823,7 +1823,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         {
             if (!_V8Translator.ConvertToEPA(cmd, out List<byte[]> epaCommands, _ConnectedVTable, out bool queueIt))
             {
-                _Logger.LogIt(C1Logger.ELogLevels.llFatal, "Failed to translate locate command for safety mute");
+                _Logger.LogIt(C1Logger.ELogLevels.Critical, "Failed to translate locate command for safety mute");
             }
             else
             {
@@ -1962,7 +1962,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 };
                 break;
             default:
-                _Logger.LogIt(C1Logger.ELogLevels.llFatal, $"Setting unknown transition state {state}");
+                _Logger.LogIt(C1Logger.ELogLevels.Critical, $"Setting unknown transition state {state}");
                 break;
         }
     }
@@ -2032,7 +2032,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             }
             catch (Exception e)
             {
-                C1Logger.Logger.Log.LogIt(C1Logger.ELogLevels.llFatal, e.Message);
+                C1Logger.Logger.Log.LogIt(C1Logger.ELogLevels.Critical, e.Message);
                 retVal = false;
             }
             finally
@@ -2090,7 +2090,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 long ticksDiff = (((DateTime.Now.Ticks - _LastTimeCommandReceived) / TimeSpan.TicksPerMillisecond) / 1000);
                 if (ticksDiff > _TimeToResendCommands)
                 {
-                    _Logger.LogIt(C1Logger.ELogLevels.llDebug8, $"Re-running state{_CurrentState}");
+                    _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Re-running state{_CurrentState}");
                     // This asks the receive loop to drop any partial packet it is holding the next
                     // time the raw queue is empty. The re-run request then starts reassembly from
                     // a clean buffer instead of joining new bytes onto stale ones.

@@ -365,7 +365,7 @@ namespace DeviceManagers.Torvito
                             {
                                 try
                                 {
-                                    Logger.Log.LogIt(C1Logger.ELogLevels.TTLog, $"Sending command {command} {command.Message}");
+                                    Logger.Log.LogIt(C1Logger.ELogLevels.Debug, $"Sending command {command} {command.Message}");
                                     errorCode = SendHidCommand(outputReport, _TimeToWaitForSendingCommands);
                                 }
                                 catch (IOException e)
@@ -1499,7 +1499,7 @@ namespace DeviceManagers.Torvito
                 {
                     try
                     {
-                        Logger.Log.LogIt(C1Logger.ELogLevels.TTLog, $"Sending command {command} {command.Message}");
+                        Logger.Log.LogIt(C1Logger.ELogLevels.Debug, $"Sending command {command} {command.Message}");
                         ec = SendHidCommand(outputReport, _TimeToWaitForSendingCommands);
                     }
                     catch (IOException e)
@@ -1520,7 +1520,7 @@ namespace DeviceManagers.Torvito
                 {
                     try
                     {
-                        Logger.Log.LogIt(C1Logger.ELogLevels.TTLog, $"Sending command {setValueCommand} {setValueCommand.Message}");
+                        Logger.Log.LogIt(C1Logger.ELogLevels.Debug, $"Sending command {setValueCommand} {setValueCommand.Message}");
                         ec = SendHidCommand(outputReport, _TimeToWaitForSendingCommands);
                     }
                     catch (IOException e)
@@ -1540,7 +1540,7 @@ namespace DeviceManagers.Torvito
                     {
                         try
                         {
-                            Logger.Log.LogIt(C1Logger.ELogLevels.TTLog, $"Sending command {setValueCommand} {setValueCommand.Message}");
+                            Logger.Log.LogIt(C1Logger.ELogLevels.Debug, $"Sending command {setValueCommand} {setValueCommand.Message}");
                             ec = SendHidCommand(outputReport, _TimeToWaitForSendingCommands);
                         }
                         catch (IOException e)
@@ -1603,7 +1603,7 @@ namespace DeviceManagers.Torvito
                                 {
                                     try
                                     {
-                                        Logger.Log.LogIt(C1Logger.ELogLevels.TTLog, $"Sending command {scmd} {scmd.Message}");
+                                        Logger.Log.LogIt(C1Logger.ELogLevels.Debug, $"Sending command {scmd} {scmd.Message}");
                                         errorCode = SendHidCommand(outputReport, _TimeToWaitForSendingCommands);
                                     }
                                     catch (IOException e)
@@ -1749,7 +1749,7 @@ namespace DeviceManagers.Torvito
                         {
                             try
                             {
-                                Logger.Log.LogIt(C1Logger.ELogLevels.TTLog, $"Sending command {command} {command.Message}");
+                                Logger.Log.LogIt(C1Logger.ELogLevels.Debug, $"Sending command {command} {command.Message}");
                                 errorCode = SendHidCommand(outputReport, _TimeToWaitForSendingCommands);
                             }
                             catch (IOException e)

@@ -9,7 +9,6 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Core;
-using C1Tools.C1Logger;
 using System.Globalization;
 
 namespace PelreTix

@@ -1,4 +1,3 @@
-using C1Logger.C1Logger;
 using Common.Database;
 using Common.Managers;
 using Common.Networks.V8;

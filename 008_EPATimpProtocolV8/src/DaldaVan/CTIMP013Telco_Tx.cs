@@ -2,7 +2,6 @@ using System;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using C1.Logger;
 
 namespace DaldaVan
 {

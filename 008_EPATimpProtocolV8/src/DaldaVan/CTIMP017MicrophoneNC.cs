@@ -7,7 +7,6 @@ namespace DaldaVan
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
     using System.Collections.Generic;
-    using static Common.C1PacketLogger;
 
     /// <summary>
     /// Holds one microphone noise-cancellation setting. Every public setter clamps, then validates,

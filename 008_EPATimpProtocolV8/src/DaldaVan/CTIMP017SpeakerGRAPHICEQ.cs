@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Common.Logger;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Xml.Linq;

@@ -1,5 +1,3 @@
-using AdvancedCoreLibrary.Utilities.LoggerClasses;
-using Logger;
 using System.ComponentModel;
 
 namespace DaldaVan

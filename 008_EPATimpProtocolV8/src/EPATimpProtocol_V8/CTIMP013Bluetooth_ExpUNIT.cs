@@ -9,7 +9,6 @@ using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Checksum;
 using System.ComponentModel;
-using C1Logging;
 using DataModels;
 
 namespace EPATimpProtocol_V8

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-using NsCenterLog;
 using NsDataModel;
 
 namespace EPATimpProtocol_V8

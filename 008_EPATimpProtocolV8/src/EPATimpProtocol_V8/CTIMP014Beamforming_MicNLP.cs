@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using PCLogger;
 using DataModels;
 
 namespace EPATimpProtocol_V8

@@ -3,7 +3,6 @@ using System.Xml.Linq;
 using System.Collections.Generic;
 using EPA;
 using EPACrestron;
-using C1ComponentLogger;
 using C1ExceptionComponent;
 using System.Runtime.InteropServices;
 using System.ComponentModel;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.ComponentModel.DataAnnotations;
-using Logger;
 using System.CodeDom;
 using System.Security.Cryptography;
 using DataModel_V8;

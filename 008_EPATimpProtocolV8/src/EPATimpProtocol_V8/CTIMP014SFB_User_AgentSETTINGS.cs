@@ -5,7 +5,6 @@ namespace EPATimpProtocol_V8
     using System.Xml.Linq;
     using System;
 	using System.IO;
-	using Common.Logger;
     using DataModels;
 	using System.ComponentModel;
 	using Common;

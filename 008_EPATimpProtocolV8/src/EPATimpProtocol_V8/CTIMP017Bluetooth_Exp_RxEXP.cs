@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using DataModels;
-using C1.Logger;
 namespace EPATimpProtocol_V8
 {
     /// <summary>

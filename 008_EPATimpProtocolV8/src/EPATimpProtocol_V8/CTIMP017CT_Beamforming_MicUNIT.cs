@@ -32,7 +32,6 @@ using C2.NetCore.ActiveNetwork;
 using C2.NetCore.MixerAttenuator;
 using C2.NetCore.HazardControl;
 using C2.NetCore.SiteManagement;
-using C2.NetCore.LogFileRecorderControl;
 using C2.NetCore.AnalogControl;
 using C2.NetCore.PowerControl;
 

@@ -1,4 +1,3 @@
-using C1Logging;
 using System;
 using System.Xml.Linq;
 using System.ComponentModel;

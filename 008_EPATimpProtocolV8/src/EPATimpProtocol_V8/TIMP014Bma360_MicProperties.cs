@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using C1EpaFramework;
-using C1Logging;
 
 /// Warning: This is an auto generated file, do not edit
 

@@ -146,7 +146,7 @@ namespace RenroNor
                     result = GetEPAForClearFilter(irobj, ref epaPacket, vtable);
                     break;
                 default:
-                    E2RCommon.LogAndThrow(ELogLevels.ERROR, $"EPayloadType {irobj.PayloadType} not implemented. {nameof(fromMacro)} = {fromMacro}", true);
+                    E2RCommon.LogAndThrow(ELogLevels.Error, $"EPayloadType {irobj.PayloadType} not implemented. {nameof(fromMacro)} = {fromMacro}", true);
                     result = false;
                     break;
             }
@@ -171,7 +171,7 @@ namespace RenroNor
             // read is reported here, but the parse result still decides whether decoding goes on.
             if ((ulong)epaPacket.LongLength != commPacket.FrameLength)
             {
-                E2RCommon.LogAndThrow(ELogLevels.COMM_ERROR, $"packet buffer length {epaPacket.Length} != frame length {commPacket.FrameLength} in packet {(EpaPayloadType)commPacket.CommandType}", false);
+                E2RCommon.LogAndThrow(ELogLevels.Error, $"packet buffer length {epaPacket.Length} != frame length {commPacket.FrameLength} in packet {(EpaPayloadType)commPacket.CommandType}", false);
             }
 
             if (result)
@@ -227,7 +227,7 @@ namespace RenroNor
                         commandNotSupported = true;
                         break;
                     default:
-                        E2RCommon.LogAndThrow(ELogLevels.COMM_WARNING, $"Unknown EPA command {(EpaPayloadType)commPacket.CommandType}", true);
+                        E2RCommon.LogAndThrow(ELogLevels.Warning, $"Unknown EPA command {(EpaPayloadType)commPacket.CommandType}", true);
                         break;
                 }
             }
@@ -269,7 +269,7 @@ namespace RenroNor
 
             if (Kernel is not null)
             {
-                E2RCommon.LogAndThrow(ELogLevels.COMM_ERROR, $"implement code that uses {vtable}", false);
+                E2RCommon.LogAndThrow(ELogLevels.Error, $"implement code that uses {vtable}", false);
             }
 
             if (robj.LocationID == null)
@@ -322,7 +322,7 @@ namespace RenroNor
                     // fields is rejected so that indexing cannot go out of range.
                     if (discoveryPayloadStr.Length < 7)
                     {
-                        E2RCommon.LogAndThrow(ELogLevels.COMM_ERROR, $"Discovery payload has {discoveryPayloadStr.Length} fields, expected at least 7.", false);
+                        E2RCommon.LogAndThrow(ELogLevels.Error, $"Discovery payload has {discoveryPayloadStr.Length} fields, expected at least 7.", false);
                         return false;
                     }
                     _to_add_VTableDevice.SerialNumber = discoveryPayloadStr[0];
@@ -377,7 +377,7 @@ namespace RenroNor
                 // An EPT of 0 after the lookup means the group name was not found.
                 if (eobj.EP.EP_EPT == 0)
                 {
-                    E2RCommon.LogAndThrow(ELogLevels.WARNING, $"Group name {eobj.EP.EP_GN} not found.", false);
+                    E2RCommon.LogAndThrow(ELogLevels.Warning, $"Group name {eobj.EP.EP_GN} not found.", false);
                 }
             }
 
@@ -396,7 +396,7 @@ namespace RenroNor
 
             if (IsEmptyLocId(robj.LocationID))
             {
-                E2RCommon.LogAndThrow(ELogLevels.COMM_ERROR, $"Could not find LocationID for the following: {eobj.EP.EP_EPT} {eobj.EP.EP_EPN} {eobj.EP.EP_BN} {eobj.EP.EP_PN} {eobj.EP.EP_GN}", false);
+                E2RCommon.LogAndThrow(ELogLevels.Error, $"Could not find LocationID for the following: {eobj.EP.EP_EPT} {eobj.EP.EP_EPN} {eobj.EP.EP_BN} {eobj.EP.EP_PN} {eobj.EP.EP_GN}", false);
                 return false;
             }
 
@@ -699,7 +699,7 @@ namespace RenroNor
 
                 if (eobj.EPR.EPR_EPT == 0)
                 {
-                    E2RCommon.LogAndThrow(ELogLevels.WARNING, $"Group name {eobj.EPR.EPR_GN} not found.", false);
+                    E2RCommon.LogAndThrow(ELogLevels.Warning, $"Group name {eobj.EPR.EPR_GN} not found.", false);
                 }
             }
 
@@ -724,7 +724,7 @@ namespace RenroNor
             {
                 if (!foundInGroupName)
                 {
-                    E2RCommon.LogAndThrow(ELogLevels.COMM_ERROR, $"Could not find LocationID for the following: {eobj.EPR.EPR_EPT} {eobj.EPR.EPR_EPN} {eobj.EPR.EPR_BN} {eobj.EPR.EPR_PN} {eobj.EPR.EPR_GN}", false);
+                    E2RCommon.LogAndThrow(ELogLevels.Error, $"Could not find LocationID for the following: {eobj.EPR.EPR_EPT} {eobj.EPR.EPR_EPN} {eobj.EPR.EPR_BN} {eobj.EPR.EPR_PN} {eobj.EPR.EPR_GN}", false);
                     return false;
                 }
                 else
@@ -785,7 +785,7 @@ namespace RenroNor
             }
             catch (Exception ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.ERROR, ex.Message, false);
+                E2RCommon.LogAndThrow(ELogLevels.Error, ex.Message, false);
                 retVal = false;
             }
 
@@ -822,7 +822,7 @@ namespace RenroNor
             catch (Exception ex)
             {
                 retVal = false;
-                E2RCommon.LogAndThrow(ELogLevels.ERROR, ex.Message, false);
+                E2RCommon.LogAndThrow(ELogLevels.Error, ex.Message, false);
             }
 
             return retVal;
@@ -873,7 +873,7 @@ namespace RenroNor
             }
             catch (Exception ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.ERROR, $"threw exception {ex.Message}", false);
+                E2RCommon.LogAndThrow(ELogLevels.Error, $"threw exception {ex.Message}", false);
                 retVal = false;
             }
 

@@ -72,7 +72,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                _ex.Message,
                false);
                 _bCondition = false;
@@ -111,7 +111,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                 _ex.Message,
                 false);
                 _bCondition = false;
@@ -151,7 +151,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                 _ex.Message,
                 false);
                 _bCondition = false;
@@ -195,7 +195,7 @@ namespace RenroNor
                     }
                     else
                     {
-                        E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                        E2RCommon.LogAndThrow(ELogLevels.Critical,
                         "Set value payload is empty",
                         false);
                         _bCondition = false;
@@ -205,7 +205,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                 _ex.Message,
                 false);
                 _bCondition = false;
@@ -245,7 +245,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                 _ex.Message,
                 false);
                 _bCondition = false;
@@ -284,7 +284,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                 _ex.Message,
                 false);
                 _bCondition = false;
@@ -331,7 +331,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                 _ex.Message,
                 false);
                 _bCondition = false;
@@ -363,7 +363,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                _ex.Message,
                false);
                 _bCondition = false;
@@ -423,7 +423,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                _ex.Message,
                false);
                 _bCondition = false;
@@ -461,7 +461,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                 _ex.Message,
                 false);
                 _bCondition = false;
@@ -499,7 +499,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                 _ex.Message,
                 false);
                 _bCondition = false;
@@ -520,7 +520,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                 _ex.Message,
                 false);
                 _bCondition = false;
@@ -566,7 +566,7 @@ namespace RenroNor
                 }
                 else
                 {
-                    E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                    E2RCommon.LogAndThrow(ELogLevels.Critical,
                         "Set value payload is empty",
                         false);
                     _bCondition = false;
@@ -575,7 +575,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                 _ex.Message,
                 false);
                 _bCondition = false;
@@ -668,7 +668,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                 _ex.Message,
                 false);
                 _bCondition = false;
@@ -750,7 +750,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                 _ex.Message,
                 false);
                 _bCondition = false;
@@ -824,7 +824,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                 _ex.Message,
                 false);
                 _bCondition = false;
@@ -901,7 +901,7 @@ namespace RenroNor
             }
             catch (Exception _ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.L_FATAL,
+                E2RCommon.LogAndThrow(ELogLevels.Critical,
                 _ex.Message,
                 false);
                 _bCondition = false;

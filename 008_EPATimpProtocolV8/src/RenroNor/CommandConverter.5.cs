@@ -643,13 +643,13 @@ namespace RenroNor
                 }
                 else
                 {
-                    E2RCommon.LogAndThrow(ELogLevels.Fatal, "Cannot translate command because Kernel is null and the command is not a locate");
+                    E2RCommon.LogAndThrow(ELogLevels.Critical, "Cannot translate command because Kernel is null and the command is not a locate");
                 }
                 #endregion
             }
             else
             {
-                E2RCommon.LogAndThrow(ELogLevels.Fatal, "Cannot translate command because Kernel and VTable are null.");
+                E2RCommon.LogAndThrow(ELogLevels.Critical, "Cannot translate command because Kernel and VTable are null.");
             }
             return success;
         }

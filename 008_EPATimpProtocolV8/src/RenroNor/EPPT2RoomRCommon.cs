@@ -727,7 +727,7 @@ namespace RenroNor
                     }
                 }
             }
-            LogAndThrow(ELogLevels.Fatal, "Meter Table = " + eobj.METERTABLE.METERTABLE_PV, false);
+            LogAndThrow(ELogLevels.Critical, "Meter Table = " + eobj.METERTABLE.METERTABLE_PV, false);
 
             eobj.METERTABLE.METERTABLE_MSG = robj.Message;
             eobj.METERTABLE.METERTABLE_MSGL = eobj.METERTABLE.METERTABLE_MSG.Length;
@@ -1114,7 +1114,7 @@ namespace RenroNor
             }
             if (!found)
             {
-                LogAndThrow(ELogLevels.Warn, "Could not find name " + groupname + " anywhere", false);
+                LogAndThrow(ELogLevels.Warning, "Could not find name " + groupname + " anywhere", false);
             }
             if (locId != null)
             {
@@ -1355,7 +1355,7 @@ namespace RenroNor
                 var danteOut = con.DanteOutputs.FirstOrDefault(x => x.Name == val);
                 if (danteOut == null)
                 {
-                    LogAndThrow(ELogLevels.Fatal, "Digital output assignment not implemented", true);
+                    LogAndThrow(ELogLevels.Critical, "Digital output assignment not implemented", true);
                 }
                 CopyName = danteOut.RoomLocationID;
 
@@ -1383,7 +1383,7 @@ namespace RenroNor
                 }
                 if (miczz == null)
                 {
-                    LogAndThrow(ELogLevels.Fatal, "Digital input assignment not implemented", true);
+                    LogAndThrow(ELogLevels.Critical, "Digital input assignment not implemented", true);
                 }
                 CopyName = miczz.RoomLocationID;
             }

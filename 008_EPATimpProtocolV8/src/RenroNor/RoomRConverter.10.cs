@@ -63,7 +63,7 @@ internal class RoomRConverter
                     // Unsupported block types log an error and throw, so no null location is
                     // handed back for them.
                     E2RCommon.LogAndThrow(
-                        C1Logger.ELogLevels.LEVEL_ERROR,
+                        C1Logger.ELogLevels.Error,
                         $"{ExpandKey(key)} not implemented"
                     );
                     break;

@@ -49,7 +49,7 @@ namespace RenroNor
                     ret = dynDev.Outputs [devIndex].Limiter.LocationID;
                     break;
                 default:
-                    E2RCommon.LogAndThrow (ELogLevels.eError, $"{ExpandKey (key)} not implemented");
+                    E2RCommon.LogAndThrow (ELogLevels.Error, $"{ExpandKey (key)} not implemented");
                     break;
             }
             // Null only if the looked-up member itself holds null.

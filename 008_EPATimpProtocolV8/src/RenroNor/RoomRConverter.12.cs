@@ -7,7 +7,6 @@ using DmsProtocol_V1;
 using CProtocol;
 using static DmsProtocol_V1.Constants;
 using C1Logger;
-using static C1Logger.CLogger;
 
 namespace RenroNor{
     //-----------------------------------------------------------------------------
@@ -34,7 +33,7 @@ namespace RenroNor{
                 result = (CLocationID)dynDev.Outputs[devIndex]
                     .GraphicEqualizer.EQBand[key.Item2].LocationID;
             }else
-                E2RCommon.LogAndThrow(ELogLevels.ERROR, ExpandKey(key) + " not implemented");
+                E2RCommon.LogAndThrow(ELogLevels.Error, ExpandKey(key) + " not implemented");
             return result;
         }
     }

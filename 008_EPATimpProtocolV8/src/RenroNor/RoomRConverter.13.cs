@@ -4,7 +4,6 @@ using SolrifenProtocol_V1.Constants;
 using RenroNor;
 using System;
 using System.Security.Cryptography;
-using static C1Logger.CLogger;
 using static RenroNor.RoomrCommon;
 
 namespace RenroNor

@@ -73,7 +73,7 @@ namespace RenroNor
                     default:
                         // If LogAndThrow returns instead of throwing, the method continues and
                         // returns null.
-                        E2RCommon.LogAndThrow(ELogLevels.Exception, ExpandKey(key) + " not implemented", true);
+                        E2RCommon.LogAndThrow(ELogLevels.Error, ExpandKey(key) + " not implemented", true);
                         break;
                 }
             }
@@ -131,7 +131,7 @@ namespace RenroNor
                         retVal = GetUSBExpanderLocationID(key, dcDev, devIndex);
                         break;
                     default:
-                        E2RCommon.LogAndThrow(ELogLevels.Exception, ExpandKey(key) + " not implemented", true);
+                        E2RCommon.LogAndThrow(ELogLevels.Error, ExpandKey(key) + " not implemented", true);
                         break;
                 }
             }
@@ -174,7 +174,7 @@ namespace RenroNor
                         retVal = dcDev.SpeakerOutputs[(int)devIndex].Limiter.LocationID;
                         break;
                     default:
-                        E2RCommon.LogAndThrow(ELogLevels.Exception, ExpandKey(key) + " not implemented", true);
+                        E2RCommon.LogAndThrow(ELogLevels.Error, ExpandKey(key) + " not implemented", true);
                         break;
                 }
             }
@@ -234,7 +234,7 @@ namespace RenroNor
                         retVal = GetUSBExpanderLocationID(key, dcDev, devIndex);
                         break;
                     default:
-                        E2RCommon.LogAndThrow(ELogLevels.Exception, ExpandKey(key) + " not implemented", true);
+                        E2RCommon.LogAndThrow(ELogLevels.Error, ExpandKey(key) + " not implemented", true);
                         break;
                 }
             }
@@ -291,7 +291,7 @@ namespace RenroNor
                         retVal = GetUSBExpanderLocationID(key, dcDev, devIndex);
                         break;
                     default:
-                        E2RCommon.LogAndThrow(ELogLevels.Exception, ExpandKey(key) + " not implemented", true);
+                        E2RCommon.LogAndThrow(ELogLevels.Error, ExpandKey(key) + " not implemented", true);
                         break;
                 }
             }
@@ -344,7 +344,7 @@ namespace RenroNor
                         retVal = GetUSBExpanderLocationID(key, dcDev, devIndex);
                         break;
                     default:
-                        E2RCommon.LogAndThrow(ELogLevels.Exception, ExpandKey(key) + " not implemented", true);
+                        E2RCommon.LogAndThrow(ELogLevels.Error, ExpandKey(key) + " not implemented", true);
                         break;
                 }
             }
@@ -403,7 +403,7 @@ namespace RenroNor
                         retVal = GetVoipLocationID(key, dev, devIndex);
                         break;
                     default:
-                        E2RCommon.LogAndThrow(ELogLevels.Exception, ExpandKey(key) + " not implemented", true);
+                        E2RCommon.LogAndThrow(ELogLevels.Error, ExpandKey(key) + " not implemented", true);
                         break;
                 }
             }

@@ -61,7 +61,7 @@ namespace RenroNor
                         break;
 
                     default:
-                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.eLogLevel_LogError, ExpandKey(key) + " not implemented", Trace: true);
+                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", Trace: true);
                         break;
                 }
             }
@@ -101,7 +101,7 @@ namespace RenroNor
                         break;
 
                     default:
-                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.eLogLevel_LogError, ExpandKey(key) + " not implemented", Trace: true);
+                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", Trace: true);
                         break;
                 }
             }
@@ -131,7 +131,7 @@ namespace RenroNor
                         break;
 
                     default:
-                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.eLogLevel_LogError, ExpandKey(key) + " not implemented", Trace: true);
+                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", Trace: true);
                         break;
                 }
             }
@@ -186,7 +186,7 @@ namespace RenroNor
                     break;
 
                 default:
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.eLogLevel_LogError, ExpandKey(key) + " not implemented", Trace: true);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", Trace: true);
                     break;
             }
 

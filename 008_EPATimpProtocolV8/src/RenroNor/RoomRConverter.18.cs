@@ -578,14 +578,14 @@ namespace RenroNor
                     // The last argument is false here, unlike the unknown-type error, so the
                     // failure is reported and the method returns false instead of stopping the
                     // conversion.
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Trace, "Creating directory threw exception " + ex.Message, false);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, "Creating directory threw exception " + ex.Message, false);
                     returnValue = false;
                 }
             }
             else
             {
                 SendConvertToCsvProgress(EErrorCode.DirectoryCreationFailed);
-                E2RCommon.LogAndThrow(C1Logger.ELogLevels.Trace, "Could not copy beam definition file", false);
+                E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, "Could not copy beam definition file", false);
                 returnValue = false;
             }
 

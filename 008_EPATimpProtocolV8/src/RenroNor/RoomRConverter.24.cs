@@ -154,7 +154,7 @@ namespace RenroNor
           {
             // A failure on any file is logged and thrown again, so the remaining certificates are
             // not written.
-            E2RCommon.LogAndThrow(ELogLevels.error, "Create file " + cert.Name + " threw exception: " + ex.Message);
+            E2RCommon.LogAndThrow(ELogLevels.Error, "Create file " + cert.Name + " threw exception: " + ex.Message);
           }
         }
       }
@@ -171,7 +171,7 @@ namespace RenroNor
           }
           catch (Exception ex)
           {
-            E2RCommon.LogAndThrow(ELogLevels.error, "Create file " + cert.Name + " threw exception: " + ex.Message);
+            E2RCommon.LogAndThrow(ELogLevels.Error, "Create file " + cert.Name + " threw exception: " + ex.Message);
           }
         }
       }

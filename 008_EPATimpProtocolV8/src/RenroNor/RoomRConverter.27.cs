@@ -53,7 +53,7 @@ namespace RenroNor
                         // the channel actually assigned. _PlinkUpIndex must already hold an entry
                         // for this DID, or the lookup throws and the mic is skipped through the
                         // catch.
-                        E2RCommon.LogAndThrow(ELogLevels.Trace, $"adding plink up {pLinkUp} with value {_PlinkUpIndex[bfmMicDev.DID]} for {bfmMicrophone.Name}");
+                        E2RCommon.LogAndThrow(ELogLevels.Debug, $"adding plink up {pLinkUp} with value {_PlinkUpIndex[bfmMicDev.DID]} for {bfmMicrophone.Name}");
                         // Post-increment: the mic gets the current value and the next new pair on
                         // the same DID gets one more. For example, if the index is 3, the mic gets
                         // 3 and the index becomes 4.
@@ -61,7 +61,7 @@ namespace RenroNor
                     }
                     if (!_PLinkDownMapping.ContainsKey(pLinkDown))
                     {
-                        E2RCommon.LogAndThrow(ELogLevels.Trace, $"adding plink down {pLinkDown} with value {_PlinkDownIndex[bfmMicDev.DID]} for {bfmMicrophone.Name}");
+                        E2RCommon.LogAndThrow(ELogLevels.Debug, $"adding plink down {pLinkDown} with value {_PlinkDownIndex[bfmMicDev.DID]} for {bfmMicrophone.Name}");
                         _PLinkDownMapping.Add(pLinkDown, _PlinkDownIndex[bfmMicDev.DID]++);
                     }
 
@@ -145,7 +145,7 @@ namespace RenroNor
                     var glinkTuple = new Tuple<ushort, UInt32>((ushort)EDeviceType.EPpm, Convert.ToUInt32(Converter.GetSystemNumbering(bfmMicDev.DID, _PLinkDownMapping[pLinkDown])));
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkTuple))
                     {
-                        E2RCommon.LogAndThrow(ELogLevels.Trace, $"adding glink {_GLinkIndex} for {bfmMicrophone.Name}");
+                        E2RCommon.LogAndThrow(ELogLevels.Debug, $"adding glink {_GLinkIndex} for {bfmMicrophone.Name}");
                         // _GLinkIndex is a single counter shared by all DIDs, unlike the per-DID
                         // plink indexes.
                         _GLinkAssignmentMapping.Add(glinkTuple, _GLinkIndex++);

@@ -50,7 +50,7 @@ namespace RenroNor
                             bmaframe.ID);
                     if (!_PLinkUpMapping.ContainsKey(plinkUpMapping))
                     {
-                        E2RCommon.LogAndThrow(ELogLevels.eINF4, $"adding plink up {plinkUpMapping} with value {_PlinkUpIndex[matchingDevice.DID]} for {bfmMic.Name}");
+                        E2RCommon.LogAndThrow(ELogLevels.Info, $"adding plink up {plinkUpMapping} with value {_PlinkUpIndex[matchingDevice.DID]} for {bfmMic.Name}");
                         // Indices are handed out per device DID and incremented after use. If
                         // _PlinkUpIndex[DID] is 3, this mic gets 3 and the next new key on that
                         // device gets 4. A DID that is missing from the index table throws, and
@@ -60,7 +60,7 @@ namespace RenroNor
 
                     if (!_PLinkDownMapping.ContainsKey(plinkDownMapping))
                     {
-                        E2RCommon.LogAndThrow(ELogLevels.eINF4, $"adding plink down {plinkDownMapping} with value {_PlinkDownIndex[matchingDevice.DID]} for {bfmMic.Name}");
+                        E2RCommon.LogAndThrow(ELogLevels.Info, $"adding plink down {plinkDownMapping} with value {_PlinkDownIndex[matchingDevice.DID]} for {bfmMic.Name}");
                         _PLinkDownMapping.Add(plinkDownMapping, _PlinkDownIndex[matchingDevice.DID]++);
                     }
 
@@ -146,7 +146,7 @@ namespace RenroNor
                             Convert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(matchingDevice.DID, _PLinkDownMapping[plinkDownMapping])));
                     if (!_GLinkAssignmentMapping.ContainsKey(GLinkAssignmentMapping))
                     {
-                        E2RCommon.LogAndThrow(ELogLevels.eINF4, $"adding glink {_GLinkIndex} for {bfmMic.Name}");
+                        E2RCommon.LogAndThrow(ELogLevels.Info, $"adding glink {_GLinkIndex} for {bfmMic.Name}");
                         _GLinkAssignmentMapping.Add(GLinkAssignmentMapping, _GLinkIndex++);
                     }
 
@@ -167,7 +167,7 @@ namespace RenroNor
                     // A failure on one mic is logged and the loop moves on to the next mic. Any
                     // link index already taken for the failed mic stays consumed, and its record
                     // is not added, because ctbfms.Add comes later.
-                    E2RCommon.LogAndThrow(ELogLevels.eERR, "Threw exception " + ex.Message);
+                    E2RCommon.LogAndThrow(ELogLevels.Error, "Threw exception " + ex.Message);
                     bRet = false;
                 }
             }

@@ -135,7 +135,7 @@ namespace RenroNor
       if (this.Kernel == null || this.VTable == null)
       {
         this.SendConvertToCsvProgress(Common.EErrorCode.ERRCODE_INVALID_NULL_PARAMETER);
-        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logERROR, "Kernel or VTable is null. Cannot translate", false);
+        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Kernel or VTable is null. Cannot translate", false);
         flag = false;
       }
       if (flag)
@@ -152,7 +152,7 @@ namespace RenroNor
         catch (Exception ex)
         {
           this.SendConvertToCsvProgress(Common.EErrorCode.ERRCODE_CREATING_DIRECTORY_ON_ASSETMANAGER);
-          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logERROR, "Creating directory threw exception " + ex.Message, false);
+          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Creating directory threw exception " + ex.Message, false);
           flag = false;
         }
       }
@@ -187,7 +187,7 @@ namespace RenroNor
         }
         catch (Exception ex)
         {
-          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logDEBUG, "Threw exception " + ex.Message, false);
+          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, "Threw exception " + ex.Message, false);
           networkInfoData = false;
         }
       }
@@ -375,7 +375,7 @@ namespace RenroNor
           case "Type":
             break;
           default:
-            this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logERROR, "header " + str1 + " not implemented", false);
+            this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "header " + str1 + " not implemented", false);
             break;
         }
       }
@@ -550,7 +550,7 @@ namespace RenroNor
               // An unknown model is logged, the type is left unset, and the line still counts as
               // converted.
               default:
-                this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logERROR, "Box model " + str3 + " not implemented", false);
+                this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Box model " + str3 + " not implemented", false);
                 continue;
             }
           case "BOX SERIAL No":
@@ -575,7 +575,7 @@ namespace RenroNor
             }
             break;
           default:
-            this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logERROR, "Header " + str1 + " not implemented", false);
+            this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Header " + str1 + " not implemented", false);
             break;
         }
       }
@@ -593,34 +593,34 @@ namespace RenroNor
       bool liveValues = true;
       if (this.Kernel == null || this.VTable == null)
       {
-        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logDEBUG, "Trying to parse live values when we don't have the necessary information.", false);
+        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, "Trying to parse live values when we don't have the necessary information.", false);
         return false;
       }
       List<Tuple<string, string>> stringStringPairs = new List<Tuple<string, string>>();
       this.GetTables(directoryToFileSet, stringStringPairs);
-      this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logDEBUG, "Retrieved all the tables we need.", false);
+      this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, "Retrieved all the tables we need.", false);
       Tuple<string, string> tuple1 = stringStringPairs.FirstOrDefault<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("STACK CONFIGURATION TABLE")));
       if (tuple1 == null || string.IsNullOrEmpty(tuple1.Item1) || string.IsNullOrEmpty(tuple1.Item2))
         return false;
       liveValues = this.GetStackCommands(tuple1);
-      this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logDEBUG, string.Format("Translated Stack values with result {0}.", (object) liveValues), false);
+      this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated Stack values with result {0}.", (object) liveValues), false);
       if (liveValues)
       {
         foreach (Tuple<string, string> tuple2 in stringStringPairs.Where<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("BOX CONFIGURATION TABLE"))).ToList<Tuple<string, string>>())
         {
           liveValues = this.GetBoxCommands(tuple2);
-          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logDEBUG, string.Format("Translated box from {0} with result {1}.", (object) tuple2.Item1, (object) liveValues), false);
+          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated box from {0} with result {1}.", (object) tuple2.Item1, (object) liveValues), false);
           if (!liveValues)
             break;
         }
       }
-      this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logDEBUG, string.Format("Translated device values with result {0}.", (object) liveValues), false);
+      this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated device values with result {0}.", (object) liveValues), false);
       if (liveValues)
       {
         Tuple<string, string> tuple3 = stringStringPairs.FirstOrDefault<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("VOIP SETTINGS CONFIGURATION TABLE")));
         if (tuple3 != null && !string.IsNullOrEmpty(tuple3.Item1) && !string.IsNullOrEmpty(tuple3.Item2))
           liveValues = this.GetVoipCommands(tuple3);
-        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logDEBUG, string.Format("Translated VoIP values with result {0}.", (object) liveValues), false);
+        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated VoIP values with result {0}.", (object) liveValues), false);
       }
       if (liveValues)
       {
@@ -629,17 +629,17 @@ namespace RenroNor
           return false;
         liveValues = this.GetRoomCommands(tuple4);
       }
-      this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logDEBUG, string.Format("Translated Room values with result {0}.", (object) liveValues), false);
+      this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated Room values with result {0}.", (object) liveValues), false);
       if (liveValues)
       {
         foreach (Tuple<string, string> tuple5 in stringStringPairs.Where<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("END POINT CONFIGURATION TABLE"))).ToList<Tuple<string, string>>())
         {
           liveValues = this.GetEndPointCommands(tuple5);
-          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logDEBUG, string.Format("Translated channel values from {0} with result {1}.", (object) tuple5.Item1, (object) liveValues), false);
+          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated channel values from {0} with result {1}.", (object) tuple5.Item1, (object) liveValues), false);
           if (!liveValues)
             break;
         }
-        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logDEBUG, string.Format("Translated channel values with result {0}.", (object) liveValues), false);
+        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated channel values with result {0}.", (object) liveValues), false);
       }
       // Runs after the end-point tables and before the matrix tables, whatever the result so far.
       // Virtual references in the active configurations therefore reach the matrix step with empty
@@ -653,7 +653,7 @@ namespace RenroNor
           if (!liveValues)
             break;
         }
-        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logDEBUG, string.Format("Translated crosspoint values with result {0}.", (object) liveValues), false);
+        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated crosspoint values with result {0}.", (object) liveValues), false);
       }
       return liveValues;
     }
@@ -738,7 +738,7 @@ namespace RenroNor
       }
       catch (Exception ex)
       {
-        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.logERROR, ex.Message, false);
+        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ex.Message, false);
       }
     }
 

@@ -49,7 +49,7 @@ namespace RenroNor
                     // again reuses the number and does not consume a new one.
                     if (!_PLinkUpMapping.ContainsKey(pLinkUp))
                     {
-                        E2RCommon.LogAndThrow(ELogLevels.LOG_MODULE_TESTDEBUG1, $"adding plink up {pLinkUp} with value {_PlinkUpIndex[device.DID]} for {bfmMic.Name}");
+                        E2RCommon.LogAndThrow(ELogLevels.Debug, $"adding plink up {pLinkUp} with value {_PlinkUpIndex[device.DID]} for {bfmMic.Name}");
                         // The post-increment stores the counter's current value and then advances
                         // it. For example, if the counter for this DID is 3, this mic maps to 3
                         // and the next new key gets 4. A DID missing from the counter dictionary
@@ -58,7 +58,7 @@ namespace RenroNor
                     }
                     if (!_PLinkDownMapping.ContainsKey(pLinkDown))
                     {
-                        E2RCommon.LogAndThrow(ELogLevels.LOG_MODULE_TESTDEBUG1, $"adding plink down {pLinkDown} with value {_PlinkDownIndex[device.DID]} for {bfmMic.Name}");
+                        E2RCommon.LogAndThrow(ELogLevels.Debug, $"adding plink down {pLinkDown} with value {_PlinkDownIndex[device.DID]} for {bfmMic.Name}");
                         _PLinkDownMapping.Add(pLinkDown, _PlinkDownIndex[device.DID]++);
                     }
                     cth_mic.RmrLabel = bfmMic.Name;
@@ -145,7 +145,7 @@ namespace RenroNor
                     var glinkMic = new Tuple<ushort, uint>((ushort)Type_Of_Link.Plink, Convert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(device.DID, _PLinkDownMapping[pLinkDown])));
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkMic))
                     {
-                        E2RCommon.LogAndThrow(ELogLevels.LOG_MODULE_TESTDEBUG1, $"adding glink {_GLinkIndex} for {bfmMic.Name}");
+                        E2RCommon.LogAndThrow(ELogLevels.Debug, $"adding glink {_GLinkIndex} for {bfmMic.Name}");
                         _GLinkAssignmentMapping.Add(glinkMic, _GLinkIndex++);
                     }
 
@@ -159,7 +159,7 @@ namespace RenroNor
                 }
                 catch (Exception e)
                 {
-                    E2RCommon.LogAndThrow(ELogLevels.LOG_MODULE_ERROR, "Threw exception " + e.Message);
+                    E2RCommon.LogAndThrow(ELogLevels.Error, "Threw exception " + e.Message);
                     retValue = false;
                 }
             }
@@ -202,7 +202,7 @@ namespace RenroNor
 
                     if (!_PLinkDownMapping.ContainsKey(pLinkDown))
                     {
-                        E2RCommon.LogAndThrow(ELogLevels.LOG_MODULE_TESTDEBUG1, $"adding plink down {pLinkDown} with value {_PlinkDownIndex[device.DID]} for {ben.Name}");
+                        E2RCommon.LogAndThrow(ELogLevels.Debug, $"adding plink down {pLinkDown} with value {_PlinkDownIndex[device.DID]} for {ben.Name}");
                         _PLinkDownMapping.Add(pLinkDown, _PlinkDownIndex[device.DID]++);
                     }
                     cth_ben.TIMP013CT_Beamforming_SpeakerEXP.TIMP013CT_Beamforming_SpeakerEXP_EXP_SN = sn;
@@ -259,7 +259,7 @@ namespace RenroNor
                     var glinkMic = new Tuple<ushort, uint>((ushort)Type_Of_Link.Plink, Convert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(device.DID, _PLinkDownMapping[pLinkDown])));
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkMic))
                     {
-                        E2RCommon.LogAndThrow(ELogLevels.LOG_MODULE_TESTDEBUG1, $"adding glink {_GLinkIndex} for {ben.Name}");
+                        E2RCommon.LogAndThrow(ELogLevels.Debug, $"adding glink {_GLinkIndex} for {ben.Name}");
                         _GLinkAssignmentMapping.Add(glinkMic, _GLinkIndex++);
                     }
 
@@ -273,7 +273,7 @@ namespace RenroNor
                 }
                 catch (Exception e)
                 {
-                    E2RCommon.LogAndThrow(ELogLevels.LOG_MODULE_ERROR, "Threw exception " + e.Message);
+                    E2RCommon.LogAndThrow(ELogLevels.Error, "Threw exception " + e.Message);
                     retValue = false;
                 }
             }

@@ -134,7 +134,7 @@ namespace RenroNor
                 {
                     // One bad speaker fails only its own entry. The loop continues, so the
                     // remaining speakers are still converted.
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Exception, $"Threw exception " + e.Message);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, $"Threw exception " + e.Message);
                     success = false;
                 }
             }
@@ -242,7 +242,7 @@ namespace RenroNor
                 }
                 catch (Exception e)
                 {
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Exception, $"Threw exception " + e.Message);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, $"Threw exception " + e.Message);
                     success = false;
                 }
             }
@@ -311,7 +311,7 @@ namespace RenroNor
                 }
                 catch (Exception e)
                 {
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Exception, "Threw exception " + e.Message);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Threw exception " + e.Message);
                     success = false;
                 }
             }
@@ -354,7 +354,7 @@ namespace RenroNor
                 }
                 catch (Exception e)
                 {
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Exception, "Threw exception " + e.Message);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Threw exception " + e.Message);
                     success = false;
                 }
             }

@@ -169,7 +169,7 @@ namespace RenroNor
                     // _GLinkIndex is 5, two new blocks get 5 and 6, and the counter is left at 7.
                     if (!_GLinkAssignmentMapping.ContainsKey(huddleProcs))
                     {
-                        E2RCommon.LogAndThrow(ELogLevels.Trace, $"adding glink {_GLinkIndex} for {robj.Name}");
+                        E2RCommon.LogAndThrow(ELogLevels.Debug, $"adding glink {_GLinkIndex} for {robj.Name}");
                         _GLinkAssignmentMapping.Add(huddleProcs, _GLinkIndex++);
                     }
 
@@ -277,7 +277,7 @@ namespace RenroNor
                     // the same counter as other kinds.
                     if (!_GLinkAssignmentMapping.ContainsKey(huddlespeaker))
                     {
-                        E2RCommon.LogAndThrow(ELogLevels.Trace, $"adding glink {_GLinkIndex} for {robj.Name}");
+                        E2RCommon.LogAndThrow(ELogLevels.Debug, $"adding glink {_GLinkIndex} for {robj.Name}");
                         _GLinkAssignmentMapping.Add(huddlespeaker, _GLinkIndex++);
                     }
 

@@ -156,7 +156,7 @@ internal partial class RoomRConverter
             {
                 // The record is added to the list and groups only as the last step of the try, so
                 // a microphone that fails partway through appears in neither.
-                E2RCommon.LogAndThrow(ELogLevels.Exception, $"Threw exception {ex.Message}", false);
+                E2RCommon.LogAndThrow(ELogLevels.Error, $"Threw exception {ex.Message}", false);
                 returnResult = false;
             }
         }
@@ -299,7 +299,7 @@ internal partial class RoomRConverter
             }
             catch (Exception ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.Exception, $"Threw exception {ex.Message}", false);
+                E2RCommon.LogAndThrow(ELogLevels.Error, $"Threw exception {ex.Message}", false);
                 returnResult = false;
             }
 

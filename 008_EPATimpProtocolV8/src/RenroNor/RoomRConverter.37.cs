@@ -124,7 +124,7 @@ namespace RenroNor
                     var key = new Tuple<ushort, uint>((ushort)FixedLogicalEndpoint.Line, timpOutput.ID);
                     if (!_GLinkAssignmentMapping.ContainsKey(key))
                     {
-                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.LEVEL_DEBUG, $"adding glink {_GLinkIndex} for {channel.Name}");
+                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, $"adding glink {_GLinkIndex} for {channel.Name}");
                         // _GLinkIndex is advanced only when a new key is assigned, keeping link
                         // numbers consecutive across all configurations parsed with this instance.
                         _GLinkAssignmentMapping.Add(key, _GLinkIndex++);
@@ -142,7 +142,7 @@ namespace RenroNor
                     // One failing channel is logged and skipped so the loop continues with the
                     // next channel. Its line is not added only if the throw happened before the
                     // Add below.
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.LEVEL_ERROR, $"Threw exception " + ex.Message);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, $"Threw exception " + ex.Message);
                     success = false;
                 }
             }

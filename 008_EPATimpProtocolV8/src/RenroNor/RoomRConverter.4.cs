@@ -53,7 +53,7 @@ namespace RenroNor
             }
 
             if (!res)
-                E2RCommon.LogAndThrow(ELogLevels.Sys_Error, $"Set Stack Value Failed for {searchKey}", false);
+                E2RCommon.LogAndThrow(ELogLevels.Error, $"Set Stack Value Failed for {searchKey}", false);
 
             return res;
         }
@@ -130,7 +130,7 @@ namespace RenroNor
                         break;
                     default:
                         {
-                            E2RCommon.LogAndThrow(ELogLevels.Sys_Info, $"Property Type {(Constants.EDataType)propertyType} not implemented.", true);
+                            E2RCommon.LogAndThrow(ELogLevels.Info, $"Property Type {(Constants.EDataType)propertyType} not implemented.", true);
                         }
                         break;
                 }
@@ -352,19 +352,19 @@ namespace RenroNor
                                                         case Constants.EDataType.Type_Device_Network_Value:
                                                             return dev.VoipProps.VoipDevice.VoipVlan.EthernetValues[(Int32)key.Item2].LocationID;
                                                         default:
-                                                            E2RCommon.LogAndThrow(ELogLevels.Sys_Error, $"key {ExpandKey(key)} not implemented", true);
+                                                            E2RCommon.LogAndThrow(ELogLevels.Error, $"key {ExpandKey(key)} not implemented", true);
                                                             break;
                                                     }
                                                 }
                                                 return dev.VoipProps.VoipDevice.VoipVlan.LocationID;
                                             default:
-                                                E2RCommon.LogAndThrow(ELogLevels.Sys_Error, $"key {ExpandKey(key)} not implemented", true);
+                                                E2RCommon.LogAndThrow(ELogLevels.Error, $"key {ExpandKey(key)} not implemented", true);
                                                 break;
                                         }
                                     }
                                     return dev.VoipProps.VoipDevice.LocationID;
                                 default:
-                                    E2RCommon.LogAndThrow(ELogLevels.Sys_Error, $"key {ExpandKey(key)} not implemented", true);
+                                    E2RCommon.LogAndThrow(ELogLevels.Error, $"key {ExpandKey(key)} not implemented", true);
                                     break;
                             }
                         }
@@ -375,17 +375,17 @@ namespace RenroNor
                             switch (key.Item1.Item2)
                             {
                                 case Constants.EDataType.Type_Device_VoIP_Subtype:
-                                    E2RCommon.LogAndThrow(ELogLevels.Sys_Error, $"key {ExpandKey(key)} not implemented", true);
+                                    E2RCommon.LogAndThrow(ELogLevels.Error, $"key {ExpandKey(key)} not implemented", true);
                                     break;
                                 default:
-                                    E2RCommon.LogAndThrow(ELogLevels.Sys_Error, $"key {ExpandKey(key)} not implemented", true);
+                                    E2RCommon.LogAndThrow(ELogLevels.Error, $"key {ExpandKey(key)} not implemented", true);
                                     break;
                             }
                         }
                         // The cast assumes the device supports a camera whenever the key names a
                         // camera property.
                         return (dev as ISupportCamera).CameraProps.LocationID;
-                    default: E2RCommon.LogAndThrow(ELogLevels.Sys_Error, $"key {ExpandKey(key)} not implemented", true); break;
+                    default: E2RCommon.LogAndThrow(ELogLevels.Error, $"key {ExpandKey(key)} not implemented", true); break;
                 }
             }
 
@@ -532,7 +532,7 @@ namespace RenroNor
                 {
                     res = ConvertEPLine(endpointLiveValues.Item1, rows[i]);
                 }
-                catch { E2RCommon.LogAndThrow(ELogLevels.Sys_Warning, $"Invalid/Unallocated EP Command - Line({i}): {rows[i]}", false); }
+                catch { E2RCommon.LogAndThrow(ELogLevels.Warning, $"Invalid/Unallocated EP Command - Line({i}): {rows[i]}", false); }
             }
 
             // Only the outcome of the last converted line is returned.

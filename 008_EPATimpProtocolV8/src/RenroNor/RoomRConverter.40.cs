@@ -37,7 +37,7 @@ namespace RenroNor {
                     // later duplicates, even from other configs, keep the first number, and
                     // _GLinkIndex only grows.
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkAssignmentKey)) {
-                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.logINFO, $"adding glink {_GLinkIndex} for {usbTx.Name}");
+                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Info, $"adding glink {_GLinkIndex} for {usbTx.Name}");
                         _GLinkAssignmentMapping.Add(glinkAssignmentKey, _GLinkIndex++);
                     }
 
@@ -49,7 +49,7 @@ namespace RenroNor {
                 } catch (Exception e) {
                     // A failed item is logged and skipped, and the rest keep converting; the
                     // method then returns false and sends no progress.
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.logERROR, "Threw exception " + e.Message);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Threw exception " + e.Message);
                     ok = false;
                 }
             }
@@ -95,7 +95,7 @@ namespace RenroNor {
                     // must already hold an entry for device.DID, or the lookup throws and this
                     // item is skipped.
                     if (!_PLinkDownMapping.ContainsKey(plinkDownMappingKey)) {
-                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.logINFO, $"adding plink down {plinkDownMappingKey} with value {_PlinkDownIndex[device.DID]} for {usbTx.Name}");
+                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Info, $"adding plink down {plinkDownMappingKey} with value {_PlinkDownIndex[device.DID]} for {usbTx.Name}");
                         _PLinkDownMapping.Add(plinkDownMappingKey, _PlinkDownIndex[device.DID]++);
                     }
 
@@ -114,7 +114,7 @@ namespace RenroNor {
                     // add to the glink assignment dictionary if it doesn't already exist
                     Tuple<ushort, uint> glinkAssignmentKey = new Tuple<ushort, uint>((ushort)19, Convert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(device.DID, _PLinkDownMapping[plinkDownMappingKey])));
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkAssignmentKey)) {
-                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.logINFO, $"adding glink {_GLinkIndex} for {usbTx.Name}");
+                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Info, $"adding glink {_GLinkIndex} for {usbTx.Name}");
                         _GLinkAssignmentMapping.Add(glinkAssignmentKey, _GLinkIndex++);
                     }
 
@@ -124,7 +124,7 @@ namespace RenroNor {
                         _Groups.Add(usbTx.Name, newGroup);
                     }
                 } catch (Exception e) {
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.logERROR, "Threw exception " + e.Message);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Threw exception " + e.Message);
                     ok = false;
                 }
             }
@@ -171,7 +171,7 @@ namespace RenroNor {
                         _Groups.Add(usbTx.Name, newGroup);
                     }
                 } catch (Exception e) {
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.logERROR, "Threw exception " + e.Message);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Threw exception " + e.Message);
                     ok = false;
                 }
             }
@@ -219,7 +219,7 @@ namespace RenroNor {
                     // add to the glink assignment dictionary if it doesn't already exist
                     Tuple<ushort, uint> glinkAssignmentKey = new Tuple<ushort, uint>((ushort)6, timp014VoipTx.ID);
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkAssignmentKey)) {
-                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.logINFO, $"adding glink {_GLinkIndex} for {usbTx.Name}");
+                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Info, $"adding glink {_GLinkIndex} for {usbTx.Name}");
                         _GLinkAssignmentMapping.Add(glinkAssignmentKey, _GLinkIndex++);
                     }
 
@@ -229,7 +229,7 @@ namespace RenroNor {
                         _Groups.Add(usbTx.Name, newGroup);
                     }
                 } catch (Exception e) {
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.logERROR, "Threw exception " + e.Message);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Threw exception " + e.Message);
                     ok = false;
                 }
             }
@@ -330,7 +330,7 @@ namespace RenroNor {
                 // Uses the same (16, ID) key that GetGLinkForReference is passed, so the
                 // dictionary entry and the number from that call refer to the same reference.
                 if (!_GLinkAssignmentMapping.ContainsKey(glinkAssignmentKey)) {
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.logINFO, $"adding glink {_GLinkIndex} for {virtualRef.Name}");
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Info, $"adding glink {_GLinkIndex} for {virtualRef.Name}");
                     _GLinkAssignmentMapping.Add(glinkAssignmentKey, _GLinkIndex++);
                 }
 

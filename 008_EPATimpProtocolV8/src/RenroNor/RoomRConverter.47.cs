@@ -183,7 +183,7 @@ namespace RenroNor
                 case nameof(CROOMCmd): ret = GetRoomMacroString((CROOMCmd)cmd, ref macrostring); break;
                 // An unknown command class is logged and thrown. The ret assignment only satisfies
                 // definite assignment.
-                default: ret = false; E2RCommon.LogAndThrow(C1Logger.ELogLevels.ERROR, $"Command {cmd.GetType().Name} not implemented."); break;
+                default: ret = false; E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, $"Command {cmd.GetType().Name} not implemented."); break;
             }
             return ret;
         }
@@ -219,7 +219,7 @@ namespace RenroNor
                 case Constants.EPayloadType.SYSTEM_RESET: var cmd18 = irobj as CSystemResetCmd; ret = GetResetMacroString(cmd18, ref macrostring); break;
                 // Payload types without a case here, such as those of the version and shutdown
                 // commands, are logged and thrown.
-                default: ret = false; E2RCommon.LogAndThrow(C1Logger.ELogLevels.ERROR, $"EPayloadType {irobj.PayloadType} not implemented."); break;
+                default: ret = false; E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, $"EPayloadType {irobj.PayloadType} not implemented."); break;
             }
             return ret;
         }

@@ -115,7 +115,7 @@ namespace RenroNor
                         {
                             // Payload kinds other than BOX, EP and STACK are logged and thrown, so
                             // the Dispose below is reached only for the handled kinds.
-                            E2RCommon.LogAndThrow(ELogLevels.LogAlways, $"EPayloadType {(EPATimpProtocol_V8.Constants.EPayloadType)cmdpacketstruct.CommandType} not implemented for GetValue");
+                            E2RCommon.LogAndThrow(ELogLevels.Critical, $"EPayloadType {(EPATimpProtocol_V8.Constants.EPayloadType)cmdpacketstruct.CommandType} not implemented for GetValue");
                             break;
                         }
                 }

@@ -74,7 +74,7 @@ namespace RenroNor
                                     default:
                                        // LogAndThrow ends the lookup for unsupported keys, so the
                                        // break after it is only reached if it returns.
-                                       E2RCommon.LogAndThrow(ELogLevels.LOG_FATAL, $"{ExpandKey(key)} not implemented");
+                                       E2RCommon.LogAndThrow(ELogLevels.Critical, $"{ExpandKey(key)} not implemented");
 
                                        break;
                               }
@@ -82,7 +82,7 @@ namespace RenroNor
                         }
                         else
                         {
-                           E2RCommon.LogAndThrow(ELogLevels.LOG_FATAL, $"{ExpandKey(key)} not implemented");
+                           E2RCommon.LogAndThrow(ELogLevels.Critical, $"{ExpandKey(key)} not implemented");
                         }
                      }
                      else
@@ -95,7 +95,7 @@ namespace RenroNor
                      break;
 
                   default:
-                     E2RCommon.LogAndThrow(ELogLevels.LOG_FATAL, $"{ExpandKey(key)} not implemented");
+                     E2RCommon.LogAndThrow(ELogLevels.Critical, $"{ExpandKey(key)} not implemented");
 
                      break;
             }

@@ -38,7 +38,7 @@ namespace RenroNor
                 default:
                     // Unsupported sub-block types are logged and thrown rather than returning
                     // null.
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.eLogLevel_error, ExpandKey(key) + " not implemented");
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented");
                     break;
             }
             return id;

@@ -68,7 +68,7 @@ namespace RenroNor
 				default:
 					// The break is reached only if LogAndThrow returns; the method then returns
 					// null.
-					E2RCommon.LogAndThrow(ELogLevels.ERROR, $"{ExpandKey(key)} not implemented");
+					E2RCommon.LogAndThrow(ELogLevels.Error, $"{ExpandKey(key)} not implemented");
 					break;
 			}
 
@@ -138,7 +138,7 @@ namespace RenroNor
 					break;
 
 				default:
-					E2RCommon.LogAndThrow(ELogLevels.ERROR, $"{ExpandKey(key)} not implemented");
+					E2RCommon.LogAndThrow(ELogLevels.Error, $"{ExpandKey(key)} not implemented");
 					break;
 			}
 

@@ -82,7 +82,7 @@ namespace RenroNor
                                         }
                                         else
                                         {
-                                            this.E2RCommon.LogAndThrow(ELogLevels.Fatal, $"Could not find object for {eplKey}, {level}", false);
+                                            this.E2RCommon.LogAndThrow(ELogLevels.Critical, $"Could not find object for {eplKey}, {level}", false);
                                         }
                                     }
                                     else
@@ -287,7 +287,7 @@ namespace RenroNor
                             break;
 
                         default:
-                            this.E2RCommon.LogAndThrow(ELogLevels.Fatal, $"{ExpandKey(key)} not implemented", true);
+                            this.E2RCommon.LogAndThrow(ELogLevels.Critical, $"{ExpandKey(key)} not implemented", true);
                             break;
                     }
                 }
@@ -378,7 +378,7 @@ namespace RenroNor
                     // Categories not handled above are logged and thrown as not implemented rather
                     // than ignored.
                     default:
-                        this.E2RCommon.LogAndThrow(ELogLevels.Fatal, $"{ExpandKey(key)} not implemented", true);
+                        this.E2RCommon.LogAndThrow(ELogLevels.Critical, $"{ExpandKey(key)} not implemented", true);
                         break;
                 }
             }

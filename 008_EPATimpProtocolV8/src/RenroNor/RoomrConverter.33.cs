@@ -321,7 +321,7 @@ namespace RenroNor
                     // at 8.
                     if (!_GLinkAssignmentMapping.ContainsKey(key))
                     {
-                        E2RCommon.LogAndThrow(ELogLevels.Notice,
+                        E2RCommon.LogAndThrow(ELogLevels.Info,
                             $"adding glink {_GLinkIndex} for {anObj.Name}");
                         _GLinkAssignmentMapping.Add(key, _GLinkIndex++);
                     }

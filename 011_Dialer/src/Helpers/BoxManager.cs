@@ -187,9 +187,9 @@ namespace Dialer.Helpers
             }
             catch (Exception e)
             {
-                _logger.LogIt(ELogLevels.LOG_ERROR, e.ToString());
+                _logger.LogIt(ELogLevels.Error, e.ToString());
             }
-            _logger.LogIt(ELogLevels.LOG_INFO, "LorneDex Socket event handlers initialized.");
+            _logger.LogIt(ELogLevels.Info, "LorneDex Socket event handlers initialized.");
         }
 
         /// <summary>
@@ -337,7 +337,7 @@ namespace Dialer.Helpers
             }
             catch (Exception exp)
             {
-                _logger.LogIt(ELogLevels.LOG_ERROR, exp.ToString());
+                _logger.LogIt(ELogLevels.Error, exp.ToString());
             }
         }
 
@@ -405,7 +405,7 @@ namespace Dialer.Helpers
 
                     if (item.ConnectionIP == string.Empty || item.DeviceUserName == string.Empty || item.DevicePassword == string.Empty)
                     {
-                        _logger.LogIt(ELogLevels.LOG_ERROR, "Cannot connect. Connection credentials are invalid.");
+                        _logger.LogIt(ELogLevels.Error, "Cannot connect. Connection credentials are invalid.");
                         return false;
                     }
 
@@ -419,7 +419,7 @@ namespace Dialer.Helpers
                         }
                         catch (Exception e)
                         {
-                            _logger.LogIt(ELogLevels.LOG_ERROR, "Cannot stop listening on Serial Port before connecting by using Ethernet");
+                            _logger.LogIt(ELogLevels.Error, "Cannot stop listening on Serial Port before connecting by using Ethernet");
                         }
                     }
 
@@ -439,7 +439,7 @@ namespace Dialer.Helpers
                     if (_Socket.Connected == true)
                         _Socket.Disconnect(this, false);
 
-                    _logger.LogIt(ELogLevels.LOG_INFO, "Connecting to COM port: " + item.ConnectionIP);
+                    _logger.LogIt(ELogLevels.Info, "Connecting to COM port: " + item.ConnectionIP);
                     _SerialPort.CurrentSerialSettings.PortName = item.ConnectionIP;
                     _SerialPort.StartListening();
                     BoxEventArgs e = new BoxEventArgs();
@@ -452,7 +452,7 @@ namespace Dialer.Helpers
             }
             catch (Exception exp)
             {
-                _logger.LogIt(ELogLevels.LOG_ERROR, exp.ToString());
+                _logger.LogIt(ELogLevels.Error, exp.ToString());
                 return false;
             }
             return true;
@@ -471,7 +471,7 @@ namespace Dialer.Helpers
             }
             catch (Exception exp)
             {
-                _logger.LogIt(ELogLevels.LOG_ERROR, exp.ToString());
+                _logger.LogIt(ELogLevels.Error, exp.ToString());
                 return false;
             }
             return true;
@@ -508,15 +508,15 @@ namespace Dialer.Helpers
                         {
                             if (!_Socket.SendMessage(Encoding.ASCII.GetBytes(sMsg + Environment.NewLine)))
                             {
-                                _logger.LogIt(ELogLevels.LOG_ERROR, $"Could not send message: {sMsg}");
+                                _logger.LogIt(ELogLevels.Error, $"Could not send message: {sMsg}");
                                 return false;
                             }
-                            _logger.LogIt(ELogLevels.LOG_INFO, "MESSAGE SENT: " + sMsg);
+                            _logger.LogIt(ELogLevels.Info, "MESSAGE SENT: " + sMsg);
                             return true;
                         }
                         else
                         {
-                            _logger.LogIt(ELogLevels.LOG_WARN, "Socket is not connected. Could not send message: " + sMsg);
+                            _logger.LogIt(ELogLevels.Warning, "Socket is not connected. Could not send message: " + sMsg);
                         }
                     }
                     else
@@ -524,18 +524,18 @@ namespace Dialer.Helpers
                         // The serial path reports success without checking any result, and it
                         // passes the message without an added NewLine.
                         _SerialPort.SendMessage(sMsg);
-                        _logger.LogIt(ELogLevels.LOG_INFO, "MESSAGE SENT (RS-232): " + sMsg);
+                        _logger.LogIt(ELogLevels.Info, "MESSAGE SENT (RS-232): " + sMsg);
                         return true;
                     }
                 }
                 else
                 {
-                    _logger.LogIt(ELogLevels.LOG_ERROR, "Connection object is empty. Failed to send data");
+                    _logger.LogIt(ELogLevels.Error, "Connection object is empty. Failed to send data");
                 }
             }
             catch (Exception exp)
             {
-                _logger.LogIt(ELogLevels.LOG_ERROR, exp.ToString());
+                _logger.LogIt(ELogLevels.Error, exp.ToString());
                 return false;
             }
             return false;
@@ -556,7 +556,7 @@ namespace Dialer.Helpers
             }
             catch (Exception exp)
             {
-                _logger.LogIt(ELogLevels.LOG_ERROR, exp.ToString());
+                _logger.LogIt(ELogLevels.Error, exp.ToString());
             }
         }
 
@@ -584,7 +584,7 @@ namespace Dialer.Helpers
             }
             catch (Exception exp)
             {
-                _logger.LogIt(ELogLevels.LOG_ERROR, exp.ToString());
+                _logger.LogIt(ELogLevels.Error, exp.ToString());
                 return -1;
             }
         }
@@ -607,7 +607,7 @@ namespace Dialer.Helpers
             }
             catch (Exception exp)
             {
-                _logger.LogIt(ELogLevels.LOG_ERROR, exp.ToString());
+                _logger.LogIt(ELogLevels.Error, exp.ToString());
             }
         }
 
@@ -637,7 +637,7 @@ namespace Dialer.Helpers
                 {
                     if (string.IsNullOrWhiteSpace(message?.Trim(' ')))
                         continue;
-                    _logger.LogIt(ELogLevels.LOG_INFO, "Receive message: " + message);
+                    _logger.LogIt(ELogLevels.Info, "Receive message: " + message);
                     if (_ConnectionObj != null)
                     {
                         BoxSpecialNotificationsEventArgs argBoxSpecialNotifications = new BoxSpecialNotificationsEventArgs();
@@ -697,7 +697,7 @@ namespace Dialer.Helpers
                                 if (double.TryParse(sArgs.Last(), out volumeValue) == false)
                                     continue;
                                 _dVolumeMinValue = volumeValue;
-                                _logger.LogIt(ELogLevels.LOG_INFO, $"Volume MIN value parsed: {_dVolumeMinValue}");
+                                _logger.LogIt(ELogLevels.Info, $"Volume MIN value parsed: {_dVolumeMinValue}");
                                 continue; // go next message
                             }
                         }
@@ -713,7 +713,7 @@ namespace Dialer.Helpers
                                 if (double.TryParse(sArgs.Last(), out volumeValue) == false)
                                     continue;
                                 _dVolumeMaxValue = volumeValue;
-                                _logger.LogIt(ELogLevels.LOG_INFO, $"Volume MAX value parsed: {_dVolumeMaxValue}");
+                                _logger.LogIt(ELogLevels.Info, $"Volume MAX value parsed: {_dVolumeMaxValue}");
                                 continue; // go next message
                             }
                         }
@@ -727,7 +727,7 @@ namespace Dialer.Helpers
                             if (double.TryParse(args.Last(), out volumeValue) == false)
                                 continue;
                             _dVolumeMaxValue = volumeValue;
-                            _logger.LogIt(ELogLevels.LOG_INFO, $"Volume MAX value parsed: {_dVolumeMaxValue}");
+                            _logger.LogIt(ELogLevels.Info, $"Volume MAX value parsed: {_dVolumeMaxValue}");
                             continue; // go next message
                         }
                         //Query Volume notification MIN_GAIN
@@ -737,7 +737,7 @@ namespace Dialer.Helpers
                             if (double.TryParse(args.Last(), out volumeValue) == false)
                                 continue;
                             _dVolumeMinValue = volumeValue;
-                            _logger.LogIt(ELogLevels.LOG_INFO, $"Volume Min value parsed: {_dVolumeMinValue}");
+                            _logger.LogIt(ELogLevels.Info, $"Volume Min value parsed: {_dVolumeMinValue}");
                             continue; // go next message
                         }
 
@@ -781,8 +781,8 @@ namespace Dialer.Helpers
                                 }
                                 catch (Exception exp)
                                 {
-                                    _logger.LogIt(ELogLevels.LOG_ERROR, "Receive the Query Volume Command but we cannot parse value: " + sGainValue);
-                                    _logger.LogIt(ELogLevels.LOG_ERROR, exp.ToString());
+                                    _logger.LogIt(ELogLevels.Error, "Receive the Query Volume Command but we cannot parse value: " + sGainValue);
+                                    _logger.LogIt(ELogLevels.Error, exp.ToString());
                                 }
                             }
                         }//In order to be able to go forwards with the volume up or down control Message Instancition;
@@ -815,8 +815,8 @@ namespace Dialer.Helpers
                                         }
                                         catch (Exception exp)
                                         {
-                                            _logger.LogIt(ELogLevels.LOG_ERROR, "Receive the Query Volume Command but we cannot parse value: " + sGainValue);
-                                            _logger.LogIt(ELogLevels.LOG_ERROR, exp.ToString());
+                                            _logger.LogIt(ELogLevels.Error, "Receive the Query Volume Command but we cannot parse value: " + sGainValue);
+                                            _logger.LogIt(ELogLevels.Error, exp.ToString());
                                         }
                                     }
                                     //Telco case 
@@ -856,8 +856,8 @@ namespace Dialer.Helpers
                                 }
                                 catch (Exception exp)
                                 {
-                                    _logger.LogIt(ELogLevels.LOG_ERROR, "Receive the Query Volume Command but we cannot parse value: " + sGainValue);
-                                    _logger.LogIt(ELogLevels.LOG_ERROR, exp.ToString());
+                                    _logger.LogIt(ELogLevels.Error, "Receive the Query Volume Command but we cannot parse value: " + sGainValue);
+                                    _logger.LogIt(ELogLevels.Error, exp.ToString());
                                 }
                             }
                         }
@@ -950,7 +950,7 @@ namespace Dialer.Helpers
                                         }
                                     }
                                 }
-                                _logger.LogIt(ELogLevels.LOG_INFO, "Decided state: " + EnumDescription.GetDescription(_enAppState));
+                                _logger.LogIt(ELogLevels.Info, "Decided state: " + EnumDescription.GetDescription(_enAppState));
                             }
                         }
 						//если сообщение от телефона (TELCO)
@@ -973,7 +973,7 @@ namespace Dialer.Helpers
                                 {
                                     _enAppState = EAppDialerState.TELCO_RINGING;
                                 }
-                                _logger.LogIt(ELogLevels.LOG_INFO, "Telco Decided state: " + EnumDescription.GetDescription(_enAppState));
+                                _logger.LogIt(ELogLevels.Info, "Telco Decided state: " + EnumDescription.GetDescription(_enAppState));
                             }
                         }
                     }
@@ -996,8 +996,8 @@ namespace Dialer.Helpers
             }
             catch (Exception exp)
             {
-                _logger.LogIt(ELogLevels.LOG_ERROR, "Exception happened in AnalyzeTelvevanBoxMessage method.");
-                _logger.LogIt(ELogLevels.LOG_ERROR, exp.ToString());
+                _logger.LogIt(ELogLevels.Error, "Exception happened in AnalyzeTelvevanBoxMessage method.");
+                _logger.LogIt(ELogLevels.Error, exp.ToString());
             }
         }
         #endregion
@@ -1013,7 +1013,7 @@ namespace Dialer.Helpers
             }
             catch (Exception exp)
             {
-                _logger.LogIt(ELogLevels.LOG_ERROR, exp.ToString());
+                _logger.LogIt(ELogLevels.Error, exp.ToString());
             }
 
         }
@@ -1061,7 +1061,7 @@ namespace Dialer.Helpers
         /// <param name="online"></param>
         private void Socket_OnlineChanged(bool online)
         {
-            _logger.LogIt(ELogLevels.LOG_INFO, $"ONLINE STATUS CHANGED to: {(online ? "ONLINE" : "OFFLINE")}");
+            _logger.LogIt(ELogLevels.Info, $"ONLINE STATUS CHANGED to: {(online ? "ONLINE" : "OFFLINE")}");
             // Going offline sets the app state to DISCONNECTED and the UI action to CallForwarding
             // before subscribers are notified.
             if (!online)
@@ -1088,7 +1088,7 @@ namespace Dialer.Helpers
                 sError = Encoding.ASCII.GetString(packet);
 
             }
-            _logger.LogIt(ELogLevels.LOG_ERROR, $"ERROR: {message}. DATA: {sError}");
+            _logger.LogIt(ELogLevels.Error, $"ERROR: {message}. DATA: {sError}");
             BoxEventArgs e = new BoxEventArgs();
             e.Message = message;
             OnErrorMessageReceived(e);//delegate the event to all subscribers
@@ -1104,21 +1104,21 @@ namespace Dialer.Helpers
             //"Receive message:EP tfspk01 Mute=1" should be parsed sucessfully  from "EP tfspk01 Mute=<1>"  message and "Receive message:EP tfspk01 Mute=0" from  "EP tfspk01 Mute=<0>" message
  
             string sResponse = Encoding.ASCII.GetString(message);
-            _logger.LogIt(ELogLevels.LOG_INFO, "MESSAGE RECEIVED: " + sResponse);
+            _logger.LogIt(ELogLevels.Info, "MESSAGE RECEIVED: " + sResponse);
             string sMsgToParse = string.Empty;
             try
             {
                 _CommandsQueue.Enqueue(sResponse);
                 if (IsMsgReadyToParsing(out sMsgToParse)) //We got answer as Ready, parse all single commands now
                 {
-                    _logger.LogIt(ELogLevels.LOG_INFO, "Prompt received. Msg to proceed: '" + sMsgToParse + "'");
+                    _logger.LogIt(ELogLevels.Info, "Prompt received. Msg to proceed: '" + sMsgToParse + "'");
                 }
                 else
                     return;
             }
             catch (Exception exp)
             {
-                _logger.LogIt(ELogLevels.LOG_ERROR, exp.ToString());
+                _logger.LogIt(ELogLevels.Error, exp.ToString());
                 return;
             }
             AnalyzeTelvevanBoxMessage(sMsgToParse);
@@ -1131,21 +1131,21 @@ namespace Dialer.Helpers
             //"Receive message:EP tfspk01 Mute=1" should be parsed sucessfully  from "EP tfspk01 Mute=<1>"  message and "Receive message:EP tfspk01 Mute=0" from  "EP tfspk01 Mute=<0>" message
 
             string sResponse = Encoding.ASCII.GetString(e.Data);
-            _logger.LogIt(ELogLevels.LOG_INFO, "MESSAGE RECEIVED (RS-232): " + sResponse);
+            _logger.LogIt(ELogLevels.Info, "MESSAGE RECEIVED (RS-232): " + sResponse);
             string sMsgToParse = string.Empty;
             try
             {
                 _CommandsQueue.Enqueue(sResponse);
                 if (IsMsgReadyToParsing(out sMsgToParse)) //We got answer as Ready, parse all single commands now
                 {
-                    _logger.LogIt(ELogLevels.LOG_INFO, "Prompt received. Msg to proceed: '" + sMsgToParse + "'");
+                    _logger.LogIt(ELogLevels.Info, "Prompt received. Msg to proceed: '" + sMsgToParse + "'");
                 }
                 else
                     return;
             }
             catch (Exception exp)
             {
-                _logger.LogIt(ELogLevels.LOG_ERROR, exp.ToString());
+                _logger.LogIt(ELogLevels.Error, exp.ToString());
                 return;
             }
             AnalyzeTelvevanBoxMessage(sMsgToParse);
@@ -1182,7 +1182,7 @@ namespace Dialer.Helpers
             }
             catch (Exception exp)
             {
-                _logger.LogIt(ELogLevels.LOG_ERROR, exp.ToString());
+                _logger.LogIt(ELogLevels.Error, exp.ToString());
                 return string.Empty;
             }
             return sConnectionKey;

@@ -179,7 +179,7 @@ namespace Dialer.Helpers
                 // so we clamp to screen size to make sure the window fits within a screen
                 if (WindowHeight > screen.WorkingArea.Height)
                 {
-                    Logger.Log.LogIt(ELogLevels.ELL_WARNING,
+                    Logger.Log.LogIt(ELogLevels.Warning,
                         $"WindowHeight changed from: {WindowHeight} to: {screen.WorkingArea.Height}");
                     // The property setter still applies MinHeight, so on a working area shorter
                     // than 600 the height stays at 600.
@@ -190,7 +190,7 @@ namespace Dialer.Helpers
                 // WorkingArea.
                 if (WindowWidth > screen.Bounds.Width)
                 {
-                    Logger.Log.LogIt(ELogLevels.ELL_WARNING,
+                    Logger.Log.LogIt(ELogLevels.Warning,
                         $"WindowWidth changed from: {WindowWidth} to: {screen.Bounds.Width}");
                     WindowWidth = screen.Bounds.Width;
                 }
@@ -209,7 +209,7 @@ namespace Dialer.Helpers
             System.Windows.Forms.Screen screen =
                 System.Windows.Forms.Screen.FromRectangle(appRect);
 
-            Logger.Log.LogIt(ELogLevels.ELL_WARNING, $"App Rect: {appRect} Screen Rect: {screen}");
+            Logger.Log.LogIt(ELogLevels.Warning, $"App Rect: {appRect} Screen Rect: {screen}");
 
             // Just to be safe
             if (screen != null)
@@ -217,7 +217,7 @@ namespace Dialer.Helpers
                 // Sanity check the starting point to be sure it's on screen
                 if (WindowTop < screen.Bounds.Top)
                 {
-                    Logger.Log.LogIt(ELogLevels.ELL_WARNING,
+                    Logger.Log.LogIt(ELogLevels.Warning,
                         $"WindowTop changed from: {WindowTop} to: {screen.Bounds.Top}");
                     WindowTop = screen.Bounds.Top;
                 }
@@ -226,21 +226,21 @@ namespace Dialer.Helpers
                 // Bottom or Right is then pulled back by the two checks below.
                 if (WindowTop > screen.Bounds.Bottom)
                 {
-                    Logger.Log.LogIt(ELogLevels.ELL_WARNING,
+                    Logger.Log.LogIt(ELogLevels.Warning,
                         $"WindowTop changed from: {WindowTop} to: {screen.Bounds.Bottom}");
                     WindowTop = screen.Bounds.Bottom;
                 }
 
                 if (WindowLeft < screen.Bounds.Left)
                 {
-                    Logger.Log.LogIt(ELogLevels.ELL_WARNING,
+                    Logger.Log.LogIt(ELogLevels.Warning,
                         $"WindowLeft changed from: {WindowLeft} to: {screen.Bounds.Left}");
                     WindowLeft = screen.Bounds.Left;
                 }
 
                 if (WindowLeft > screen.Bounds.Right)
                 {
-                    Logger.Log.LogIt(ELogLevels.ELL_WARNING,
+                    Logger.Log.LogIt(ELogLevels.Warning,
                         $"WindowLeft changed from: {WindowLeft} to: {screen.Bounds.Right}");
                     WindowLeft = screen.Bounds.Right;
                 }
@@ -248,7 +248,7 @@ namespace Dialer.Helpers
                 // Now sanity check for lower right and move into screen if needed
                 if ((WindowTop - screen.WorkingArea.Top) + WindowHeight > screen.WorkingArea.Height)
                 {
-                    Logger.Log.LogIt(ELogLevels.ELL_WARNING,
+                    Logger.Log.LogIt(ELogLevels.Warning,
                         $"Moving window to fit screen. WindowTop was: {WindowTop} Changed to: {(screen.WorkingArea.Height + screen.Bounds.Top) - WindowHeight}");
                     // Example: working area height 1040, bounds top 0, window height 700, top 500.
                     // Since 500 + 700 > 1040, top becomes 1040 + 0 - 700 = 340.
@@ -257,7 +257,7 @@ namespace Dialer.Helpers
 
                 if ((WindowLeft - screen.Bounds.Left) + WindowWidth > screen.Bounds.Width)
                 {
-                    Logger.Log.LogIt(ELogLevels.ELL_WARNING,
+                    Logger.Log.LogIt(ELogLevels.Warning,
                         $"Moving window to fit screen. WindowLeft was: {WindowLeft} Changed to: {(screen.Bounds.Width + screen.Bounds.Left) - WindowWidth}");
                     // Example: bounds left 1920, bounds width 1920, window width 1000, left 3000.
                     // Since 1080 + 1000 > 1920, left becomes 3840 - 1000 = 2840.

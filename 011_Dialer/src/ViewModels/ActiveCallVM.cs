@@ -1055,14 +1055,14 @@ namespace Dialer.ViewModels
                             break;
                         default:
                             // Unhandled states are logged only. No command is sent.
-                            _logger.LogIt(ELogLevels.LOG_ERROR, "btnHold click. Don't know how to handle for this state: " + _selectingActiveCall.LinePartyState.GetDescription());
+                            _logger.LogIt(ELogLevels.Error, "btnHold click. Don't know how to handle for this state: " + _selectingActiveCall.LinePartyState.GetDescription());
                             break;
                     }
                 }
             }
             catch (Exception ex)
             {
-                _logger.LogIt(ELogLevels.LOG_INFO, ex.ToString());
+                _logger.LogIt(ELogLevels.Info, ex.ToString());
             }
 
         }
@@ -1282,7 +1282,7 @@ namespace Dialer.ViewModels
 
                         break;
                     default:
-                        _logger.LogIt(ELogLevels.LOG_ERROR, "btnConference_Click. Don't know how to handle for this state: " + _selectingActiveCall.LinePartyState.GetDescription());
+                        _logger.LogIt(ELogLevels.Error, "btnConference_Click. Don't know how to handle for this state: " + _selectingActiveCall.LinePartyState.GetDescription());
                         break;
                 }
             }

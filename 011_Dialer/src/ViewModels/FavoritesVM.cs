@@ -662,7 +662,7 @@ namespace Dialer.ViewModels
 				{
 					// Failures are only logged; by this point the contact may already be marked as
 					// not favorite while still listed.
-					_logger.LogIt(C1Logger.ELogLevels.Exception, ex.ToString());
+					_logger.LogIt(C1Logger.ELogLevels.Error, ex.ToString());
 				}
 			}
 		}

@@ -1,6 +1,5 @@
 using Dialer.ViewModels;
 using Dialer.Models;
-using ViewModelSupport.Logging;
 using System.Windows;
 using System.Windows.Controls;
 using CommonUI.Helpers;

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Dialer.Models;
 using Dialer.ViewModels;
-using ViewModelSupport.Logging;
 using Dialer.Helpers.ComPorts;
 using Dialer.Helpers;
 

@@ -8,7 +8,6 @@ using System.Windows.Input;
 using Common.Managers;
 using System.Timers;
 using Dialer.Helpers;
-using ViewModelSupport.Logging;
 using Dialer.Managers;
 using CommonUI.Helpers;
 using System.Windows.Media.Animation;

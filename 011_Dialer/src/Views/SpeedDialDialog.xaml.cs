@@ -5,7 +5,6 @@ using Dialer.Localization;
 using Dialer.Managers;
 using Dialer.Managers.Language;
 using Dialer.ViewModels;
-using Logger;
 using System;
 using System.Linq;
 using System.Windows;

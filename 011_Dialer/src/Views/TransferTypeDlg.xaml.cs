@@ -7,7 +7,6 @@ using Application = System.Windows.Application;
 using Dialer.Managers;
 using Common;
 using CommonUI.Enumerations;
-using Logger;
 using Dialer.ViewModels;
 using Dialer.Managers.Language;
 using Dialer.Localization;

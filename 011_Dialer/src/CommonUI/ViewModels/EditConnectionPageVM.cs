@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Windows.Input;
 using Dialer.Models;
 using Dialer.Helpers;
-using ViewModelSupport.Logging;
 
 namespace CommonUI.ViewModels
 {
