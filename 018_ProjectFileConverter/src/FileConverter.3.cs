@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using DmsProtocol_V1;
 using System.Linq;
-using static C1Logger.CLogger;
 
 namespace ProjectFileConverter
 {
