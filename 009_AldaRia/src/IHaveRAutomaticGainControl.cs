@@ -1,0 +1,13 @@
+using System.ComponentModel;
+using System.Xml.Linq;
+
+namespace DmsProtocol_V1
+{
+    /// <summary>
+    /// A channel with automatic gain control.
+    /// </summary>
+    public interface IHaveRAutomaticGainControl
+    {
+        CAutomaticGainControl AGC { get; }
+    }
+}

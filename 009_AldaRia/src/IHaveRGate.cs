@@ -1,0 +1,14 @@
+using System.ComponentModel;
+using System.Xml.Linq;
+
+namespace DmsProtocol_V1
+{
+    /// <summary>
+    /// A channel with a gate.
+    /// </summary>
+    public interface IHaveRGate
+    {
+        CGate Gate { get; }
+        CGatePresence GatePresence { get; }
+    }
+}

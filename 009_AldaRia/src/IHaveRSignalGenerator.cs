@@ -1,0 +1,13 @@
+using System.ComponentModel;
+using System.Xml.Linq;
+
+namespace DmsProtocol_V1
+{
+    /// <summary>
+    /// A channel with a signal generator.
+    /// </summary>
+    public interface IHaveRSignalGenerator
+    {
+        CSignalGenerator SignalGenerator { get; }
+    }
+}
