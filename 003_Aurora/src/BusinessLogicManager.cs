@@ -67,10 +67,10 @@ namespace Aurora
                         case EDeviceTypes.TypeInterfaceBox: { return EProduct.AVOIP; }
                         case EDeviceTypes.TypeDSP: { return EProduct.Dante_DSP; }
                         case EDeviceTypes.TypeGCC: { return EProduct.GCC; }
-                        default: { return EProduct.Unknown; }
+                        default: { return EProduct.None; }
                     }
                 }
-                return EProduct.Unknown;
+                return EProduct.None;
             }
         }
         #endregion

@@ -648,7 +648,7 @@ namespace Aurora
 
         public Aurora.Models.ProjectModel ActiveProject => MainModel.ProjectModel;
 
-        public Common.EProduct CurrentProductType => ActiveProject != null ? ActiveProject.ProductType : Common.EProduct.NotApplicable;
+        public Common.EProduct CurrentProductType => ActiveProject != null ? ActiveProject.ProductType : Common.EProduct.None;
 
         public bool IsProjectOpen => ActiveProject != null;
 
@@ -656,7 +656,7 @@ namespace Aurora
         /// The devices dialog is available only for these five products and only while a project is
         /// open.
         /// </summary>
-        public bool IsDeviceDialogAvailable => (BusinessLogicManager.BLManager.ActiveProduct == Common.EProduct.Cp2 || BusinessLogicManager.BLManager.ActiveProduct == Common.EProduct.Huddle
+        public bool IsDeviceDialogAvailable => (BusinessLogicManager.BLManager.ActiveProduct == Common.EProduct.CP2 || BusinessLogicManager.BLManager.ActiveProduct == Common.EProduct.Huddle
                                     || BusinessLogicManager.BLManager.ActiveProduct == Common.EProduct.Kanab || BusinessLogicManager.BLManager.ActiveProduct == Common.EProduct.Zalviro
                                     || BusinessLogicManager.BLManager.ActiveProduct == Common.EProduct.BMA360Dante) && IsProjectOpen;
 
@@ -749,7 +749,7 @@ namespace Aurora
         {
             switch (e.ProjectStatus)
             {
-                case Common.EProjectStatus.Opened:
+                case Common.EProjectStatus.eCreate:
 
                     _KernelManager = BusinessModels.BusinessManager.Manager.KrnlManager;
                     this._KernelManager.SetValueEvent += _KernelManager_SetValueEvent;
@@ -827,7 +827,7 @@ namespace Aurora
             {
                 case Common.EProduct.Kanab:
                     return Common.Constants.KanabFileFilter;
-                case Common.EProduct.Cp2:
+                case Common.EProduct.CP2:
                     return Common.Constants.CP2FileFilters;
                 case Common.EProduct.Huddle:
                     return Common.Constants.HuddleFileFilters;
@@ -1275,7 +1275,7 @@ namespace Aurora
             MainModel.CloseProject();
             base.RaisePropertyChanged(nameof(IsProjectOpen));
             //remove any provider
-            UIProvider.LoadProvider(Common.EProduct.NotApplicable);
+            UIProvider.LoadProvider(Common.EProduct.None);
             return true;
         }
         internal Common.EErrorCode OpenProject(string fileName)
@@ -1301,8 +1301,8 @@ namespace Aurora
                     case Common.EProduct.Kanab:
                         UIProvider.LoadProvider(Common.EProduct.Kanab);
                         break;
-                    case Common.EProduct.Cp2:
-                        UIProvider.LoadProvider(Common.EProduct.Cp2);
+                    case Common.EProduct.CP2:
+                        UIProvider.LoadProvider(Common.EProduct.CP2);
                         break;
                     case Common.EProduct.Huddle:
                         UIProvider.LoadProvider(Common.EProduct.Huddle);
@@ -1314,7 +1314,7 @@ namespace Aurora
                         UIProvider.LoadProvider(Common.EProduct.BMA360Dante);
                         break;
                     default:
-                        UIProvider.LoadProvider(Common.EProduct.NotApplicable);
+                        UIProvider.LoadProvider(Common.EProduct.None);
                         break;
                 }
             }
@@ -1452,7 +1452,7 @@ namespace Aurora
         protected override void Dispose(bool disposing)
         {
             BusinessLogicManager.BLManager.SuspendWebUpdates();
-            BusinessLogicManager.BLManager.StopDeviceDiscovery(EDeviceTypes.EndOfGroup);
+            BusinessLogicManager.BLManager.StopDeviceDiscovery(EDeviceTypes.All);
             AppSettingsVM.GeneralAppSettingsVM.HistoryRecordingToggledEvent -= GeneralSettingsVM_HistoryRecordingToggledEvent;
             AppSettingsVM.Dispose();
             ConnectionVM.ConnectionModel.PropertyChanged -= this.ConnectionModel_PropertyChanged;

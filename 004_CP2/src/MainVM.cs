@@ -191,7 +191,7 @@ namespace CP2
 			var kernel = BusinessManager.Manager.KrnlManager.GetKernel();
 			if (kernel != null)
 			{
-				if (BusinessManager.Manager.KrnlManager.CurrentDeviceType == EDeviceTypes.LBB4125B)
+				if (BusinessManager.Manager.KrnlManager.CurrentDeviceType == EDeviceTypes.Timp)
 				{
 					return kernel.ZalviroStackSettings;
 				}

@@ -163,25 +163,25 @@ public class CommandSchedulerBase : IDisposable
         switch ((Constants.EPayloadType)irobj.PayloadType)
         {
             case Constants.EPayloadType.StatusPayload:
-                retval = EPriority.VeryHigh;
+                retval = EPriority.Lowest;
                 break;
 
             case Constants.EPayloadType.BcStatusPayload:
-                retval = EPriority.VeryHigh;
+                retval = EPriority.Lowest;
                 break;
 
             case Constants.EPayloadType.PointStatusPayload:
-                retval = EPriority.VeryHigh;
+                retval = EPriority.Lowest;
                 break;
 
             case Constants.EPayloadType.DeviceStatusPayload:
 
-                retval = EPriority.VeryHigh;
+                retval = EPriority.Lowest;
                 break;
 
             default:
 
-                retval = EPriority.Normal;
+                retval = EPriority.Medium;
                 break;
         }
 
@@ -190,11 +190,11 @@ public class CommandSchedulerBase : IDisposable
 
     private void SetQPriority()
     {
-        _DispatchQueue.SetPriorityDelay(EPriority.Emergency, 10);
+        _DispatchQueue.SetPriorityDelay(EPriority.Highest, 10);
         _DispatchQueue.SetPriorityDelay(EPriority.High, 20);
-        _DispatchQueue.SetPriorityDelay(EPriority.Normal, 30);
+        _DispatchQueue.SetPriorityDelay(EPriority.Medium, 30);
         _DispatchQueue.SetPriorityDelay(EPriority.Low, 40);
-        _DispatchQueue.SetPriorityDelay(EPriority.VeryHigh, 50);
+        _DispatchQueue.SetPriorityDelay(EPriority.Lowest, 50);
     }
 
     #endregion

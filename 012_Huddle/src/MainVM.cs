@@ -149,7 +149,7 @@ namespace Huddle
             DmsProtocol_V1.CKernel kernel = BusinessModels.BusinessManager.Manager.KrnlManager.GetKernel();
             if (kernel != null)
             {
-                if (BusinessModels.BusinessManager.Manager.KrnlManager.CurrentDeviceType == DmsProtocol_V1.EDeviceTypes.HEBERSTACK)
+                if (BusinessModels.BusinessManager.Manager.KrnlManager.CurrentDeviceType == Common.EDeviceTypes.Huddle)
                 {
                     return kernel.ZalviroStackSettings;
                 }

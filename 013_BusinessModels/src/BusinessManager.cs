@@ -202,10 +202,10 @@ namespace BusinessModels
         {
             // Only the CP2, Huddle, Zalviro and Maui flags are tested; when none of them is set the
             // command is dropped without any sign to the caller.
-            if ((EDeviceTypes.eCP2 == (EDeviceTypes.eCP2 & devs))
-            || (EDeviceTypes.eHuddle == (EDeviceTypes.eHuddle & devs))
-            || (EDeviceTypes.eZalviro == (EDeviceTypes.eZalviro & devs))
-            || (EDeviceTypes.eMaui == (EDeviceTypes.eMaui & devs)))
+            if ((EDeviceTypes.Timp == (EDeviceTypes.Timp & devs))
+            || (EDeviceTypes.Huddle == (EDeviceTypes.Huddle & devs))
+            || (EDeviceTypes.Zalviro == (EDeviceTypes.Zalviro & devs))
+            || (EDeviceTypes.BMA360Dante == (EDeviceTypes.BMA360Dante & devs)))
             {
                 CmdManager.SendCommandThroughDiscovery(devs, cmd);
             }
@@ -239,20 +239,20 @@ namespace BusinessModels
 
         public EErrorCode ConnectToDevice(CVTableDevice device, bool manualConnect)
         {
-            EErrorCode rc = EErrorCode.OK;
+            EErrorCode rc = EErrorCode.NoError;
 
             if (null != device)
             {
                 _Logger.LogIt(ELogLevels.Debug, $"Connecting to device {device}");
                 // Setup kernel manager first so it can respond to connect announcements
-                if (GetDeviceTypeFromDataType(device.IDNode.Type) == EDeviceTypes.eMaui)
+                if (GetDeviceTypeFromDataType(device.IDNode.Type) == EDeviceTypes.BMA360Dante)
                 {
-                    _Logger.Debug("Creating kernel manager for " + EDeviceTypes.eMaui.GetDescriptionFromEnumValue());
+                    _Logger.Debug("Creating kernel manager for " + EDeviceTypes.BMA360Dante.GetDescriptionFromEnumValue());
                     OriginalKrnlManager = new KernelManagers.BMA360DanteKernelManager(this, HistoryManager);
                 }
 
                 // Connect to the device
-                if (rc == EErrorCode.OK)
+                if (rc == EErrorCode.NoError)
                 {
                     rc = CmdManager.ConnectToDevice(device, manualConnect);
                 }
@@ -260,35 +260,35 @@ namespace BusinessModels
                 // VersaTouch is compared with the raw IDNode type, while the other families go
                 // through GetDeviceTypeFromDataType; the VersaTouch branch is also the only one
                 // that builds a live project here.
-                if (rc == EErrorCode.OK
-                    && device.IDNode.Type == (byte)EDeviceTypes.eVersaTouch)
+                if (rc == EErrorCode.NoError
+                    && device.IDNode.Type == (byte)EDeviceTypes.Kanab)
                 {
-                    _Logger.LogIt(ELogLevels.Debug, "Creating kernel manager and live project for " + EDeviceTypes.eVersaTouch.GetDescriptionFromEnumValue());
+                    _Logger.LogIt(ELogLevels.Debug, "Creating kernel manager and live project for " + EDeviceTypes.Kanab.GetDescriptionFromEnumValue());
                     OriginalKrnlManager = new VersaKernelManager(this, HistoryManager);
                     // The live project is stamped with the running program's version; a failure
                     // here keeps the connection but returns the error and skips progress tracking.
-                    rc = OriginalKrnlManager.CreateNewProject(EDeviceTypes.eVersaTouch, AdminUtils.GetMainExecutableVersion());
+                    rc = OriginalKrnlManager.CreateNewProject(EDeviceTypes.Kanab, AdminUtils.GetMainExecutableVersion());
                 }
-                else if (rc == EErrorCode.OK
-                    && GetDeviceTypeFromDataType(device.IDNode.Type) == EDeviceTypes.eCP2)
+                else if (rc == EErrorCode.NoError
+                    && GetDeviceTypeFromDataType(device.IDNode.Type) == EDeviceTypes.Timp)
                 {
-                    _Logger.LogIt(ELogLevels.Debug, "Creating kernel manager for " + EDeviceTypes.eCP2.GetDescriptionFromEnumValue());
+                    _Logger.LogIt(ELogLevels.Debug, "Creating kernel manager for " + EDeviceTypes.Timp.GetDescriptionFromEnumValue());
                     OriginalKrnlManager = new CP2KernelManager(this, HistoryManager);
                 }
-                else if (rc == EErrorCode.OK
-                    && GetDeviceTypeFromDataType(device.IDNode.Type) == EDeviceTypes.eHuddle)
+                else if (rc == EErrorCode.NoError
+                    && GetDeviceTypeFromDataType(device.IDNode.Type) == EDeviceTypes.Huddle)
                 {
-                    _Logger.LogIt(ELogLevels.Debug, "Creating kernel manager for " + EDeviceTypes.eHuddle.GetDescriptionFromEnumValue());
+                    _Logger.LogIt(ELogLevels.Debug, "Creating kernel manager for " + EDeviceTypes.Huddle.GetDescriptionFromEnumValue());
                     OriginalKrnlManager = new CP2KernelManager(this, HistoryManager);
                 }
-                else if (rc == EErrorCode.OK
-                    && GetDeviceTypeFromDataType(device.IDNode.Type) == EDeviceTypes.eZalviro)
+                else if (rc == EErrorCode.NoError
+                    && GetDeviceTypeFromDataType(device.IDNode.Type) == EDeviceTypes.Zalviro)
                 {
-                    _Logger.LogIt(ELogLevels.Debug, "Creating kernel manager for " + EDeviceTypes.eZalviro.GetDescriptionFromEnumValue());
+                    _Logger.LogIt(ELogLevels.Debug, "Creating kernel manager for " + EDeviceTypes.Zalviro.GetDescriptionFromEnumValue());
                     OriginalKrnlManager = new ZalviroKernelManager(this, HistoryManager);
                 }
 
-                if (rc == EErrorCode.OK)
+                if (rc == EErrorCode.NoError)
                 {
                     // Connection successful so open project for devices
                     _Logger.LogIt(ELogLevels.Debug, $"Announcing project change status as {EProjectStatus.eCreate}");
@@ -301,7 +301,7 @@ namespace BusinessModels
                         ProjectChangedEvent?.Invoke(this, new ProjectChangedArgs(this, EProjectStatus.eCreate));
                     }
 
-                    if (device.IDNode.Type == (byte)EDeviceTypes.eVersaTouch)
+                    if (device.IDNode.Type == (byte)EDeviceTypes.Kanab)
                     {
                         _Logger.LogIt(ELogLevels.Debug, "Sending get live values to " + device.DevicePath);
                         // A live-file event with no data is raised before live values are
@@ -311,7 +311,7 @@ namespace BusinessModels
                     }
                 }
 
-                if (EErrorCode.OK == rc)
+                if (EErrorCode.NoError == rc)
                 {
                     // start tracking progress
                     _CurrentStep = 1;
@@ -351,7 +351,7 @@ namespace BusinessModels
             // Let anyone listen to reset their project.
             LiveValuesReceived = false;
             _TrackingProgress = false;
-            ProjectChangedEvent?.Invoke(this, new ProjectChangedArgs(this, EProjectStatus.eClose));
+            ProjectChangedEvent?.Invoke(this, new ProjectChangedArgs(this, EProjectStatus.Closed));
         }
 
 
@@ -431,7 +431,7 @@ namespace BusinessModels
         {
             if (CmdManager.IsConnected()
                 && OriginalKrnlManager != null
-                && OriginalKrnlManager.CurrentDeviceType == EDeviceTypes.eVersaTouch)
+                && OriginalKrnlManager.CurrentDeviceType == EDeviceTypes.Kanab)
             {
                 // A group command whose group is not active falls through and is sent once as an
                 // ordinary command.
@@ -551,23 +551,23 @@ namespace BusinessModels
                                     }
                                 }
 
-                                return EErrorCode.OK;
+                                return EErrorCode.NoError;
                             }
                         }
                     }
 
                     KrnlManager.HandleCommand(this, new CommandReceivedEventArgs(command));
-                    return EErrorCode.OK;
+                    return EErrorCode.NoError;
                 }
 
-                return EErrorCode.E_FAIL;
+                return EErrorCode.Failed;
             }
             catch (Exception ex)
             {
                 _Logger.Error(ex.ToString());
             }
 
-            return EErrorCode.E_FAIL;
+            return EErrorCode.Failed;
         }
 
         /// <summary>
@@ -578,7 +578,7 @@ namespace BusinessModels
         {
             // Without a kernel manager there is no stack location, so E_NO_PROJECT is returned and
             // nothing is sent.
-            EErrorCode operationStatus = EErrorCode.E_NO_PROJECT;
+            EErrorCode operationStatus = EErrorCode.NoProjectOpen;
 
             if (KrnlManager != null)
             {
@@ -603,7 +603,7 @@ namespace BusinessModels
                 // OpenProject run again.
                 OriginalKrnlManager.CloseProject();
                 OriginalKrnlManager = null;
-                ProjectChangedEvent?.Invoke(this, new ProjectChangedArgs(this, EProjectStatus.eClose));
+                ProjectChangedEvent?.Invoke(this, new ProjectChangedArgs(this, EProjectStatus.Closed));
             }
         }
          
@@ -625,31 +625,31 @@ namespace BusinessModels
             if (version.Equals(new CVersion()))
             {
                 Logger.Log.LogIt(ELogLevels.Error, $"Version number must not be all {version.Major}");
-                return EErrorCode.E_INVALID_VERSION;
+                return EErrorCode.VersionNumberInvalid;
             }
 
             switch (deviceType)
             {
-                case EDeviceTypes.eVersaTouch:
+                case EDeviceTypes.Kanab:
                     OriginalKrnlManager = new VersaKernelManager(this, HistoryManager);
                     break;
-                case EDeviceTypes.eCP2:
+                case EDeviceTypes.Timp:
                     OriginalKrnlManager = new CP2KernelManager(this, HistoryManager);
                     break;
-                case EDeviceTypes.eZalviro:
+                case EDeviceTypes.Zalviro:
                     OriginalKrnlManager = new ZalviroKernelManager(this, HistoryManager);
                     break;
                 // CreateNewProject and OpenProject build a Huddle kernel manager for Huddle, while
                 // ConnectToDevice builds a CP2 one for a connected Huddle device.
-                case EDeviceTypes.eHuddle:
+                case EDeviceTypes.Huddle:
                     OriginalKrnlManager = new HuddleKernelManager(this, HistoryManager);
                     break;
-                case EDeviceTypes.eMaui:
+                case EDeviceTypes.BMA360Dante:
                     OriginalKrnlManager = new KernelManagers.BMA360DanteKernelManager(this, HistoryManager);
                     break;
                 default:
                     Logger.Log.LogIt(ELogLevels.Error, $"{deviceType} not implemented");
-                    return EErrorCode.E_UNSUPPORTED;
+                    return EErrorCode.Fail_CommandNotSupported;
             }
 
             // Template editor mode must be set before the project is created so the new kernel
@@ -661,7 +661,7 @@ namespace BusinessModels
             // If creation fails the new kernel manager is left assigned, so IsProjectOpen decides
             // whether a project counts as open.
             EErrorCode operationStatus = OriginalKrnlManager.CreateNewProject(deviceType, version, projectName);
-            if (operationStatus == EErrorCode.OK)
+            if (operationStatus == EErrorCode.NoError)
             {
                 ProjectChangedEvent?.Invoke(this, new ProjectChangedArgs(this, EProjectStatus.eCreate));
             }
@@ -686,32 +686,32 @@ namespace BusinessModels
             }
             if (string.IsNullOrEmpty(fullFileName))
             {
-                return EErrorCode.E_INVALID_ARG;
+                return EErrorCode.InvalidParameter;
             }
 
             switch (type)
             {
-                case EDeviceTypes.eVersaTouch:
+                case EDeviceTypes.Kanab:
                     OriginalKrnlManager = new VersaKernelManager(this, HistoryManager);
                     break;
-                case EDeviceTypes.eCP2:
+                case EDeviceTypes.Timp:
                     OriginalKrnlManager = new CP2KernelManager(this, HistoryManager);
                     break;
-                case EDeviceTypes.eHuddle:
+                case EDeviceTypes.Huddle:
                     OriginalKrnlManager = new HuddleKernelManager(this, HistoryManager);
                     break;
-                case EDeviceTypes.eZalviro:
+                case EDeviceTypes.Zalviro:
                     OriginalKrnlManager = new ZalviroKernelManager(this, HistoryManager);
                     break;
-                case EDeviceTypes.eMaui:
+                case EDeviceTypes.BMA360Dante:
                     OriginalKrnlManager = new KernelManagers.BMA360DanteKernelManager(this, HistoryManager);
                     break;
                 default:
-                    return EErrorCode.E_UNSUPPORTED;
+                    return EErrorCode.Fail_CommandNotSupported;
             }
 
             EErrorCode operationStatus = OriginalKrnlManager.OpenProject(fullFileName, type);
-            if (operationStatus == EErrorCode.OK)
+            if (operationStatus == EErrorCode.NoError)
             {
                 ProjectChangedEvent?.Invoke(this, new ProjectChangedArgs(this, EProjectStatus.eCreate));
             }
@@ -744,19 +744,19 @@ namespace BusinessModels
 
                 switch (type)
                 {
-                    case EDeviceTypes.eVersaTouch:
+                    case EDeviceTypes.Kanab:
                         forMacroRecorder = new VersaKernelManager(this, null);
                         break;
-                    case EDeviceTypes.eCP2:
+                    case EDeviceTypes.Timp:
                         forMacroRecorder = new CP2KernelManager(this, null);
                         break;
-                    case EDeviceTypes.eHuddle:
+                    case EDeviceTypes.Huddle:
                         forMacroRecorder = new HuddleKernelManager(this, null);
                         break;
-                    case EDeviceTypes.eZalviro:
+                    case EDeviceTypes.Zalviro:
                         forMacroRecorder = new ZalviroKernelManager(this, null);
                         break;
-                    case EDeviceTypes.eMaui:
+                    case EDeviceTypes.BMA360Dante:
                         forMacroRecorder = new KernelManagers.BMA360DanteKernelManager(this, null);
                         break;
                     default:
@@ -766,7 +766,7 @@ namespace BusinessModels
 
                 topOfTree = forMacroRecorder;
 
-                if (topOfTree?.OpenProject(fullFileName, type) != EErrorCode.OK)
+                if (topOfTree?.OpenProject(fullFileName, type) != EErrorCode.NoError)
                 {
                     topOfTree = null;
                 }
@@ -779,7 +779,7 @@ namespace BusinessModels
         {
             if (null == OriginalKrnlManager)
             {
-                return EErrorCode.E_NO_PROJECT;
+                return EErrorCode.NoProjectOpen;
             }
 
             return OriginalKrnlManager.SaveProject(fullFileName, version);
@@ -839,7 +839,7 @@ namespace BusinessModels
             // and a send failure is reported.
             if(c.Boomeranged)
             {
-                return EErrorCode.E_SEND_FAILED;
+                return EErrorCode.Fail_CommandNotSent;
             }
 
             // Unzip to temp directory then move to default directory
@@ -870,7 +870,7 @@ namespace BusinessModels
             if (!dstFile.StartsWith(tempRoot + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
             {
                 Logger.Log.LogIt(ELogLevels.Error, "Failed to write log file. Invalid file name: " + c.BinaryFilename);
-                return EErrorCode.E_SEND_FAILED;
+                return EErrorCode.Fail_CommandNotSent;
             }
 
             try
@@ -880,7 +880,7 @@ namespace BusinessModels
             catch(Exception ex)
             {
                 Logger.Log.LogIt(ELogLevels.Error, "Failed to write log file. Exception " + ex.Message);
-                return EErrorCode.E_SEND_FAILED;
+                return EErrorCode.Fail_CommandNotSent;
             }
 
             // A failed decompression is only logged; the loop below still hands on whatever files
@@ -930,7 +930,7 @@ namespace BusinessModels
                     // The first failing file stops the loop and returns before the temp directory
                     // is deleted, so its files stay until the next successful fetch removes the
                     // directory.
-                    return EErrorCode.E_SEND_FAILED;
+                    return EErrorCode.Fail_CommandNotSent;
                 }
 
             }
@@ -946,7 +946,7 @@ namespace BusinessModels
                 Logger.Log.LogIt(ELogLevels.Error, e.Message);
             }
 
-            return EErrorCode.OK;
+            return EErrorCode.NoError;
         }
 
         /// <summary>
@@ -993,7 +993,7 @@ namespace BusinessModels
             if (null != OriginalKrnlManager)
             {
                 // Handle specific commands that need setting for Kernel Manager
-                if (EErrorCode.OK == OriginalKrnlManager.HandleCommand(sender, e) && null != e.Cmd)
+                if (EErrorCode.NoError == OriginalKrnlManager.HandleCommand(sender, e) && null != e.Cmd)
                 {
                     switch (e.Cmd.PayloadType)
                     {
@@ -1117,10 +1117,10 @@ namespace BusinessModels
         {
             // This runs on every connect, but only a Dante project is created here; it needs
             // OriginalKrnlManager to have been set in ConnectToDevice.
-            if (OriginalKrnlManager.CurrentDeviceType == EDeviceTypes.eMaui)
+            if (OriginalKrnlManager.CurrentDeviceType == EDeviceTypes.BMA360Dante)
             {
-                var rc = OriginalKrnlManager.CreateNewProject(EDeviceTypes.eMaui, AdminUtils.GetMainExecutableVersion());
-                if (rc == EErrorCode.OK)
+                var rc = OriginalKrnlManager.CreateNewProject(EDeviceTypes.BMA360Dante, AdminUtils.GetMainExecutableVersion());
+                if (rc == EErrorCode.NoError)
                 {
                     // Tracking is turned on without resetting the step counts, so progress
                     // continues from the last values the command manager reported.
@@ -1168,7 +1168,7 @@ namespace BusinessModels
             LiveFileReady?.Invoke(sender, e);
 
             // Set the project from the live values so the project change can happen
-            if (KrnlManager.CurrentDeviceType == EDeviceTypes.eCP2 || KrnlManager.CurrentDeviceType == EDeviceTypes.eZalviro)
+            if (KrnlManager.CurrentDeviceType == EDeviceTypes.Timp || KrnlManager.CurrentDeviceType == EDeviceTypes.Zalviro)
             {
                 KrnlManager._CurrentProject = new CFileContainerCmd()
                 {
@@ -1223,24 +1223,24 @@ namespace BusinessModels
                 case EDataType.eCP2Large_W_USBC:
                 case EDataType.eHuddle353Gen3:
                 case EDataType.eHuddle353Gen3WMic:
-                    return EDeviceTypes.eCP2;
+                    return EDeviceTypes.Timp;
 
                 // Only the Flip Gen3 maps to the Huddle family; the other Huddle data types listed
                 // above map to CP2.
                 case EDataType.eHuddleFlipGen3:
-                    return EDeviceTypes.eHuddle;
+                    return EDeviceTypes.Huddle;
 
                 case EDataType.eZalviroGen3:
-                    return EDeviceTypes.eZalviro;
+                    return EDeviceTypes.Zalviro;
 
                 case EDataType.eVersaTouchUnited:
-                    return EDeviceTypes.eVersaTouch;
+                    return EDeviceTypes.Kanab;
 
                 case EDataType.eDante:
-                    return EDeviceTypes.eMaui;
+                    return EDeviceTypes.BMA360Dante;
 
                 default:
-                    return EDeviceTypes.eUnknown;
+                    return EDeviceTypes.None;
             }
         }
     }

@@ -49,7 +49,7 @@ namespace BusinessModels
             retCode = base.HandleCommand(sender, e);
             break;
         }
-        if (retCode != EErrorCode.Ok)
+        if (retCode != EErrorCode.NoError)
           _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Command {e.Cmd.PayloadType}, sent from {sender}, processed with code = {retCode}");
         return retCode;
       }
@@ -60,7 +60,7 @@ namespace BusinessModels
         // change the stored one.
         if (e.Cmd.PayloadType == EPayloadType.NewProjectAck)
         {
-          var retCode = EErrorCode.Ok;
+          var retCode = EErrorCode.NoError;
           _CurrentProject = new CFileContainerCmd((CFileContainerCmd)e.Cmd);
           _StoredProject = new CFileContainerCmd((CFileContainerCmd)e.Cmd);
 
@@ -68,7 +68,7 @@ namespace BusinessModels
         }
         else
         {
-          return EErrorCode.ProjectNotOpen;
+          return EErrorCode.NoProjectOpen;
         }
       }
 
@@ -79,10 +79,10 @@ namespace BusinessModels
       if (RepositionDevice(cmd.LocationID, cmd.Offset, cmd.IsIncrement))
       {
         DeviceAllocationOrderChanged?.Invoke(this, new EventArgs());
-        return EErrorCode.Ok;
+        return EErrorCode.NoError;
 
       }
-      return EErrorCode.NoValidRoom;
+      return EErrorCode.RoomDoesNotExist;
     }
 
     /// <summary>
@@ -139,7 +139,7 @@ namespace BusinessModels
     /// </summary>
     private EErrorCode SetupNewTimpProject(CVersion version)
     {
-      var E = EErrorCode.Ok;
+      var E = EErrorCode.NoError;
 
       _CurrentProject.DeviceType = (ushort)EDeviceTypes.Timp;
       _CurrentProject.Version = new CVersion(version);

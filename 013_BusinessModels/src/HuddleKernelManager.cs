@@ -15,7 +15,7 @@ namespace BusinessModels
     {
         public HuddleKernelManager(BusinessModels.Interfaces.ICommandConsumer commandConsumer = null, HistoryManager historyManager = null) : base(commandConsumer, historyManager)
         {
-            CurrentDeviceType = DmsProtocol_V1.EDeviceTypes.Huddle;
+            CurrentDeviceType = Common.EDeviceTypes.Huddle;
         }
 
 
@@ -32,10 +32,10 @@ namespace BusinessModels
              * Check validity of commands and reflect on Kernel state
              ********************************************************/
 
-            if (e is null || e.Cmd is null) return EErrorCode.InvalidArguments;
+            if (e is null || e.Cmd is null) return EErrorCode.InvalidParameter;
 
             // FailedGeneral is returned only when none of the branches below assigns a code.
-            EErrorCode returnCode = EErrorCode.FailedGeneral;
+            EErrorCode returnCode = EErrorCode.Failed;
 
             /**************************************************
              * Apply the command to the data store based on type
@@ -108,7 +108,7 @@ namespace BusinessModels
         {
             EErrorCode retCode = EErrorCode.NoError;
 
-            _CurrentProject.DeviceType = (ushort)DmsProtocol_V1.EDeviceTypes.Huddle;
+            _CurrentProject.DeviceType = (ushort)Common.EDeviceTypes.Huddle;
             _CurrentProject.Version = new CVersion(version);
             _CurrentProject.Kernel.CurrentVersion = new CVersion(version);
             _CurrentProject.Kernel.OriginalVersion = new CVersion(version);

@@ -350,13 +350,13 @@ namespace BusinessModels
         {
             // Ok is the only value ever returned through this variable; the failure case returns
             // directly from the guard below.
-            EErrorCode result = EErrorCode.Ok;
+            EErrorCode result = EErrorCode.NoError;
 
             // The no-project check runs before the event is raised, so subscribers are never told
             // of a scan while _CurrentProject is null; they get no call at all and the caller
             // receives NoProjectLoadedFail instead.
             if (_CurrentProject == null)
-                return EErrorCode.NoProjectLoadedFail;
+                return EErrorCode.NoProjectOpen;
             // The event is raised with the command as sender and null as the event argument, so
             // handlers must take the request from the sender and must not read anything from the
             // second argument. With no subscribers the command is dropped silently and the method

@@ -25,7 +25,7 @@ namespace BusinessModels
         /// </summary>
         private EErrorCode HandleBeamReportCmd(CBeamReportCmd cmd)
         {
-            EErrorCode result = EErrorCode.Success;
+            EErrorCode result = EErrorCode.NoError;
 
             bool bBeamFound = false;
             if (IsProjectOpen)
@@ -101,7 +101,7 @@ namespace BusinessModels
 
             // Success with nothing found is turned into NotExisting, so the caller can tell an
             // unknown location from a missing project.
-            if (result == EErrorCode.Success && !bBeamFound)
+            if (result == EErrorCode.NoError && !bBeamFound)
             {
                 result = EErrorCode.NotExisting;
             }
@@ -115,7 +115,7 @@ namespace BusinessModels
         /// </summary>
         private EErrorCode HandleGatePresenceCmd(CGatePresenceCmd cmd)
         {
-            EErrorCode result = EErrorCode.Success;
+            EErrorCode result = EErrorCode.NoError;
 
             bool bGateFound = false;
             if (IsProjectOpen)
@@ -188,7 +188,7 @@ namespace BusinessModels
                 result = EErrorCode.NoFileLoaded;
             }
 
-            if (result == EErrorCode.Success && !bGateFound)
+            if (result == EErrorCode.NoError && !bGateFound)
             {
                 result = EErrorCode.NotExisting;
             }
@@ -203,7 +203,7 @@ namespace BusinessModels
         {
             // Resets a filter, or every filter of a named group's members, to default values while
             // keeping its identity.
-            EErrorCode result = EErrorCode.Success;
+            EErrorCode result = EErrorCode.NoError;
             bool bFilterFound = false;
 
             if (IsProjectOpen)
@@ -344,7 +344,7 @@ namespace BusinessModels
                 result = EErrorCode.NoFileLoaded;
             }
 
-            if (result == EErrorCode.Success && !bFilterFound)
+            if (result == EErrorCode.NoError && !bFilterFound)
             {
                 result = EErrorCode.NotExisting;
             }
@@ -359,7 +359,7 @@ namespace BusinessModels
         /// </summary>
         private EErrorCode HandleCrossoverFilterCmd(CCrossoverFilterCmd c)
         {
-            EErrorCode result = EErrorCode.Success;
+            EErrorCode result = EErrorCode.NoError;
             bool bFilterFound = false;
 
             if (IsProjectOpen)
@@ -480,7 +480,7 @@ namespace BusinessModels
                 result = EErrorCode.NoFileLoaded;
             }
 
-            if (result == EErrorCode.Success && !bFilterFound)
+            if (result == EErrorCode.NoError && !bFilterFound)
             {
                 result = EErrorCode.NotExisting;
             }
@@ -494,7 +494,7 @@ namespace BusinessModels
         /// </summary>
         private EErrorCode HandleCustomBeamCoordCmd(CCustomBeamCoordCmd c)
         {
-            EErrorCode result = EErrorCode.Success;
+            EErrorCode result = EErrorCode.NoError;
             bool bBeamFound = false;
             if (IsProjectOpen)
             {
@@ -539,7 +539,7 @@ namespace BusinessModels
                 result = EErrorCode.NoFileLoaded;
             }
 
-            if (result == EErrorCode.Success && !bBeamFound)
+            if (result == EErrorCode.NoError && !bBeamFound)
             {
                 result = EErrorCode.NotExisting;
             }
@@ -554,7 +554,7 @@ namespace BusinessModels
         /// </summary>
         private EErrorCode HandleDeallocateAssetCmd(CDeallocateAssetCmd c)
         {
-            EErrorCode result = EErrorCode.Success;
+            EErrorCode result = EErrorCode.NoError;
             CBaseObject resultObject = null;
 
             if (IsProjectOpen)
@@ -589,7 +589,7 @@ namespace BusinessModels
                 result = EErrorCode.NoFileLoaded;
             }
 
-            if (result == EErrorCode.Success)
+            if (result == EErrorCode.NoError)
             {
                 // The crosspoints are taken into a list before removal, so the undo bundle still
                 // holds them after they are removed from the config.
@@ -614,7 +614,7 @@ namespace BusinessModels
                             }
                             else
                             {
-                                CrosspointChangedEvent?.Invoke(this, new CrosspointChangedEventArgs(crosspoint, ECrosspointChangeType.Removed, true));
+                                CrosspointChangedEvent?.Invoke(this, new CrosspointChangedEventArgs(crosspoint, ECrosspointChangeType.Remove, true));
                             }
                         }
                     }
@@ -645,7 +645,7 @@ namespace BusinessModels
         /// </summary>
         private EErrorCode HandleDeallocateBoundaryBoxCmd(CDeallocateBoundaryBoxCmd c)
         {
-            EErrorCode result = EErrorCode.Success;
+            EErrorCode result = EErrorCode.NoError;
 
             if (IsProjectOpen)
             {
@@ -672,7 +672,7 @@ namespace BusinessModels
                 result = EErrorCode.NoFileLoaded;
             }
 
-            if (result == EErrorCode.Success)
+            if (result == EErrorCode.NoError)
             {
                 RecordAction(new ActionBundle(typeof(RemoveBoundaryBoxAction), CommandConsumer, c), c.Boomeranged);
                 BoundaryBoxChangedEvent?.Invoke(this, new NoLocIDAssetChangedEventArgs(c.ComponentBox.RoomLocationID, EChangeType.Removed));
@@ -687,7 +687,7 @@ namespace BusinessModels
         /// </summary>
         private EErrorCode HandleDeallocateFVLineCmd(CDeallocateFVLineCmd c)
         {
-            EErrorCode result = EErrorCode.Success;
+            EErrorCode result = EErrorCode.NoError;
 
             if (IsProjectOpen)
             {
@@ -714,7 +714,7 @@ namespace BusinessModels
                 result = EErrorCode.NoFileLoaded;
             }
 
-            if (result == EErrorCode.Success)
+            if (result == EErrorCode.NoError)
             {
                 FVLineChangedEvent?.Invoke(this, new NoLocIDAssetChangedEventArgs(c.FVLine.RoomLocationID, EChangeType.Removed));
             }
@@ -727,7 +727,7 @@ namespace BusinessModels
         /// </summary>
         private EErrorCode HandleDeallocateMixerBlockCmd(CDeallocateMixerBlockCmd c)
         {
-            EErrorCode result = EErrorCode.Success;
+            EErrorCode result = EErrorCode.NoError;
 
             if (IsProjectOpen)
             {
@@ -754,7 +754,7 @@ namespace BusinessModels
                 result = EErrorCode.NoFileLoaded;
             }
 
-            if (result == EErrorCode.Success)
+            if (result == EErrorCode.NoError)
             {
                 RecordAction(new ActionBundle(typeof(RemoveMixerBlockAction), CommandConsumer, c), c.Boomeranged);
                 MixerBlockChangedEvent?.Invoke(this, new NoLocIDAssetChangedEventArgs(c.MixerBlock.RoomLocationID, EChangeType.Removed));
@@ -770,7 +770,7 @@ namespace BusinessModels
         /// </summary>
         private EErrorCode HandleDeallocateRoomAssetCmd(CDeallocateRoomAssetCmd c)
         {
-            EErrorCode result = EErrorCode.Success;
+            EErrorCode result = EErrorCode.NoError;
             if (IsProjectOpen)
             {
                 foreach (var room in _CurrentProject.Kernel.PhysicalRooms)
@@ -792,7 +792,7 @@ namespace BusinessModels
                 result = EErrorCode.NoFileLoaded;
             }
 
-            if (result == EErrorCode.Success)
+            if (result == EErrorCode.NoError)
             {
                 RoomAssetChangedEvent?.Invoke(this, new RoomAssetChangedEventArgs(c.AssetLocationID, EAssetChangeType.Removed));
             }
@@ -806,7 +806,7 @@ namespace BusinessModels
         /// </summary>
         private EErrorCode HandleDeallocateVirtualReferenceCmd(CDeallocateVirtualReferenceCmd c)
         {
-            EErrorCode result = EErrorCode.Success;
+            EErrorCode result = EErrorCode.NoError;
 
             if (IsProjectOpen)
             {
@@ -833,7 +833,7 @@ namespace BusinessModels
                 result = EErrorCode.NoFileLoaded;
             }
 
-            if (result == EErrorCode.Success)
+            if (result == EErrorCode.NoError)
             {
                 RecordAction(new ActionBundle(typeof(RemoveVirtualRefAction), CommandConsumer, c, c.VirtualReference), c.Boomeranged);
                 AssetChangedEvent?.Invoke(this, new AssetChangedEventArgs(c.VirtualReference.RoomLocationID, EAssetChangeType.Removed));
@@ -848,7 +848,7 @@ namespace BusinessModels
         /// </summary>
         private EErrorCode HandleDeleteGroupCmd(CDeleteGroupCmd c)
         {
-            EErrorCode result = EErrorCode.Success;
+            EErrorCode result = EErrorCode.NoError;
 
             if (_CurrentProject == null)
                 return EErrorCode.NoFileLoaded;
@@ -864,7 +864,7 @@ namespace BusinessModels
                     result = EErrorCode.RoomObjectNotRemoved;
                 }
 
-                if (result == EErrorCode.Success && resultObject != null)
+                if (result == EErrorCode.NoError && resultObject != null)
                 {
                     // The mixer-block connectors are updated before undo is recorded. An empty
                     // member array is passed, as every member leaves along with the group.
@@ -892,7 +892,7 @@ namespace BusinessModels
         /// </summary>
         private EErrorCode HandleDeleteGroupMembersCmd(CDeleteGroupMembersCmd c)
         {
-            EErrorCode result = EErrorCode.Success;
+            EErrorCode result = EErrorCode.NoError;
 
             if (_CurrentProject == null)
                 return EErrorCode.NoFileLoaded;
@@ -921,7 +921,7 @@ namespace BusinessModels
                 // updates run, so all of them see the reduced membership.
                 resultGroup.MemberRoomLocationIDs = newMembers.ToArray();
 
-                if (result == EErrorCode.Success)
+                if (result == EErrorCode.NoError)
                 {
                     RecordAction(new ActionBundle(typeof(RemoveGroupMembersAction), CommandConsumer, c, resultGroup.Name), c.Boomeranged);
                     GroupMembersChangedEvent?.Invoke(this, new NoLocIDAssetChangedEventArgs(resultGroup.RoomLocationID, EChangeType.Removed));

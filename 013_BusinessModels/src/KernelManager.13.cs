@@ -29,7 +29,7 @@ public abstract partial class KernelManager : IDisposable
     /// <returns>ErrorCode is returned</returns>
     private Common.EErrorCode HandleDeleteMacroCmd(DmsProtocol_V1.CDeleteMacroCmd c)
     {
-        Common.EErrorCode errorCode = Common.EErrorCode.Success;
+        Common.EErrorCode errorCode = Common.EErrorCode.NoError;
 
         if (_CurrentProject == null)
             return Common.EErrorCode.NoProjectOpen;
@@ -55,8 +55,8 @@ public abstract partial class KernelManager : IDisposable
 
         // Listeners are told about the delete only when the room exists and no removal failure
         // occurred.
-        if (errorCode == EErrorCode.Success)
-            MacroChangedEvent?.Invoke(this, new MacroChangedEventArgs(c.Message, EChangeType.Delete));
+        if (errorCode == EErrorCode.NoError)
+            MacroChangedEvent?.Invoke(this, new MacroChangedEventArgs(c.Message, EChangeType.Removed));
 
         return errorCode;
     }
@@ -68,7 +68,7 @@ public abstract partial class KernelManager : IDisposable
     /// <returns>ErrorCode is returned</returns>
     private Common.EErrorCode HandleDeleteTimedEventCmd(DmsProtocol_V1.CDeleteTimedEventCmd c)
     {
-        Common.EErrorCode errorCode = Common.EErrorCode.Success;
+        Common.EErrorCode errorCode = Common.EErrorCode.NoError;
 
         if (_CurrentProject == null)
             return Common.EErrorCode.NoProjectOpen;
@@ -97,8 +97,8 @@ public abstract partial class KernelManager : IDisposable
             _CurrentProject.Kernel.StackSettings.TimedEvents = temp.ToArray();
         }
 
-        if (errorCode == Common.EErrorCode.Success)
-            SetTimedEvent?.Invoke(this, new TimerChangedEventArgs(c.StackLocationID, Common.EChangeType.Delete));
+        if (errorCode == Common.EErrorCode.NoError)
+            SetTimedEvent?.Invoke(this, new TimerChangedEventArgs(c.StackLocationID, Common.EChangeType.Removed));
 
         return errorCode;
     }
@@ -110,7 +110,7 @@ public abstract partial class KernelManager : IDisposable
     /// <returns>ErrorCode is returned</returns>
     private Common.EErrorCode HandleGatingGroupMembershipCmd(DmsProtocol_V1.CGatingGroupMembershipCmd c)
     {
-        Common.EErrorCode errorCode = Common.EErrorCode.Success;
+        Common.EErrorCode errorCode = Common.EErrorCode.NoError;
 
         if (_CurrentProject == null)
             return Common.EErrorCode.NoProjectOpen;
@@ -172,7 +172,7 @@ public abstract partial class KernelManager : IDisposable
     /// <param name="c">CHornFilterCmd to process</param>
     private Common.EErrorCode HandleHornFilterCmd(DmsProtocol_V1.CHornFilterCmd c)
     {
-        Common.EErrorCode errorCode = Common.EErrorCode.Success;
+        Common.EErrorCode errorCode = Common.EErrorCode.NoError;
         Boolean result = false;
 
         if (IsProjectOpen)
@@ -312,7 +312,7 @@ public abstract partial class KernelManager : IDisposable
 
         // Success is turned into DataNotFound when no write reported true. That includes the case
         // where no active config held the filter or group.
-        if (errorCode == Common.EErrorCode.Success && !result)
+        if (errorCode == Common.EErrorCode.NoError && !result)
             errorCode = Common.EErrorCode.DataNotFound;
 
         return errorCode;
@@ -325,7 +325,7 @@ public abstract partial class KernelManager : IDisposable
     /// <returns>ErrorCode returned</returns>
     private Common.EErrorCode HandleMatrixCmd(DmsProtocol_V1.CMatrixCmd c)
     {
-        Common.EErrorCode errorCode = Common.EErrorCode.Success;
+        Common.EErrorCode errorCode = Common.EErrorCode.NoError;
         // The lookup runs over all configs, but the command is silently ignored when the config is
         // missing or inactive. Both cases still return Success.
         DmsProtocol_V1.CConfig config = GetAllConfig().FirstOrDefault(x => x.RoomLocationID.Equals(c.RoomLocationID));
@@ -345,7 +345,7 @@ public abstract partial class KernelManager : IDisposable
                 // Any other type is reported as an add.
                 if (xp.CrosspointType == -1)
                 {
-                    CrosspointChangedEvent?.Invoke(this, new CrosspointChangedEventArgs(xp, ECrosspointChangeType.Delete, false));
+                    CrosspointChangedEvent?.Invoke(this, new CrosspointChangedEventArgs(xp, ECrosspointChangeType.Remove, false));
                 }
                 else
                 {
@@ -381,7 +381,7 @@ public abstract partial class KernelManager : IDisposable
     /// <returns>ErrorCode returned</returns>
     private Common.EErrorCode HandleMeterCmd(DmsProtocol_V1.CMeterCmd c)
     {
-        Common.EErrorCode errorCode = Common.EErrorCode.Success;
+        Common.EErrorCode errorCode = Common.EErrorCode.NoError;
         Boolean result = false;
 
         if (IsProjectOpen)
@@ -426,7 +426,7 @@ public abstract partial class KernelManager : IDisposable
             errorCode = EErrorCode.NoProjectOpen;
         }
 
-        if (errorCode == Common.EErrorCode.Success && !result)
+        if (errorCode == Common.EErrorCode.NoError && !result)
             errorCode = Common.EErrorCode.DataNotFound;
 
         return errorCode;
@@ -439,7 +439,7 @@ public abstract partial class KernelManager : IDisposable
     /// <returns>ErrorCode returned</returns>
     private Common.EErrorCode HandleMorphDeviceCmd(DmsProtocol_V1.CMorphDeviceCmd c)
     {
-        Common.EErrorCode errorCode = Common.EErrorCode.Success;
+        Common.EErrorCode errorCode = Common.EErrorCode.NoError;
         // Unlike the other handlers, this one does not check for an open project. The lookup
         // assumes _CurrentProject is set.
         Object toRemove = _CurrentProject.Kernel.GetObject(c.LocationID);
@@ -451,10 +451,10 @@ public abstract partial class KernelManager : IDisposable
             // the old device is removed last.
             errorCode = AddChangedDeviceToDevProps((Devices)c.Type, toRemove);
 
-            if (errorCode == Common.EErrorCode.Success)
+            if (errorCode == Common.EErrorCode.NoError)
                 errorCode = UpdateAllocatedChannelsWithNewDeviceType(c);
 
-            if (errorCode == Common.EErrorCode.Success)
+            if (errorCode == Common.EErrorCode.NoError)
             {
                 DmsProtocol_V1.CRemoveDeviceCmd remove = new DmsProtocol_V1.CRemoveDeviceCmd
                 {
@@ -472,7 +472,7 @@ public abstract partial class KernelManager : IDisposable
 
         // The Morphed event is raised only when all three steps succeeded. If a later step fails,
         // the earlier ones are not rolled back here.
-        if (errorCode == Common.EErrorCode.Success)
+        if (errorCode == Common.EErrorCode.NoError)
             DevicesChangedEvent?.Invoke(this, new DevicesChangedEventArgs(Common.EDeviceLevel.MCHW, c.LocationID, Common.EDevicesChangeType.Morphed));
 
         return errorCode;
@@ -485,7 +485,7 @@ public abstract partial class KernelManager : IDisposable
     /// <returns>ErrorCode is returned</returns>
     private Common.EErrorCode HandleMoveAssetCmd(DmsProtocol_V1.CMoveAssetCmd c)
     {
-        Common.EErrorCode errorCode = Common.EErrorCode.Success;
+        Common.EErrorCode errorCode = Common.EErrorCode.NoError;
 
         if (IsProjectOpen)
         {
@@ -513,7 +513,7 @@ public abstract partial class KernelManager : IDisposable
                 // one. If allocation then fails, the asset stays deallocated.
                 errorCode = HandleDeallocateAssetCmd(deal);
 
-                if (errorCode == Common.EErrorCode.Success)
+                if (errorCode == Common.EErrorCode.NoError)
                 {
                     // Only one of these ids gets a value, depending on whether the asset is a
                     // channel or a gating group. The other is sent as a new empty LocationID. For
@@ -564,7 +564,7 @@ public abstract partial class KernelManager : IDisposable
     /// <returns>ErrorCode is returned</returns>
     private Common.EErrorCode HandleNotchFilterCmd(DmsProtocol_V1.CNotchFilterCmd c)
     {
-        Common.EErrorCode errorCode = Common.EErrorCode.Success;
+        Common.EErrorCode errorCode = Common.EErrorCode.NoError;
         Boolean result = false;
 
         if (IsProjectOpen)
@@ -695,7 +695,7 @@ public abstract partial class KernelManager : IDisposable
         }
 
         // Only the outcome of the last write decides whether DataNotFound replaces Success.
-        if (errorCode == Common.EErrorCode.Success && !result)
+        if (errorCode == Common.EErrorCode.NoError && !result)
             errorCode = Common.EErrorCode.DataNotFound;
 
         return errorCode;
@@ -708,7 +708,7 @@ public abstract partial class KernelManager : IDisposable
     /// <returns>ErrorCode returned</returns>
     private Common.EErrorCode HandlePassFilterCmd(DmsProtocol_V1.CPassFilterCmd c)
     {
-        Common.EErrorCode errorCode = Common.EErrorCode.Success;
+        Common.EErrorCode errorCode = Common.EErrorCode.NoError;
         Boolean result = false;
 
         if (IsProjectOpen)
@@ -829,7 +829,7 @@ public abstract partial class KernelManager : IDisposable
 
         // If no write reported true, the result is DataNotFound. That includes the case where no
         // project objects matched.
-        if (errorCode == Common.EErrorCode.Success && !result)
+        if (errorCode == Common.EErrorCode.NoError && !result)
             errorCode = Common.EErrorCode.DataNotFound;
 
         return errorCode;

@@ -176,7 +176,7 @@ namespace BusinessModels
 					// DataType, so the sub-device can be recreated; the event is raised only after
 					// removal.
 					RecordAction(new ActionBundle(typeof(RemoveSubDeviceAction), CommandConsumer, c, GetParentLocationID(c.LocationID, 1), (removeObject as CBaseObject).DataType), c.Boomeranged);
-					DevicesChangedEvent?.Invoke(this, new DevicesChangedEventArgs(EDeviceLevel.Subdevice, c.LocationID, EDevicesChangeType.SubdeviceDeleted));
+					DevicesChangedEvent?.Invoke(this, new DevicesChangedEventArgs(EDeviceLevel.ECHILD, c.LocationID, EDevicesChangeType.DELETE));
 				}
 			}
 			else

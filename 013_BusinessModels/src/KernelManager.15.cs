@@ -399,7 +399,7 @@ namespace BusinessModels
                     // marking it as unallocated.
                     device.CameraProps = new CCameraProps();
                     device.CameraProps.SetLocationNodes(device.LocationID.IDNode, true);
-                    CameraChangedEvent?.Invoke(this, new CameraChangedEventArgs(cameraProps.LocationID, EAssetChangeType.Remove));
+                    CameraChangedEvent?.Invoke(this, new CameraChangedEventArgs(cameraProps.LocationID, EAssetChangeType.Removed));
                     // The undo entry carries the saved copies rather than the live properties that
                     // were just cleared.
                     deletedCamera = addAction;

@@ -23,7 +23,7 @@ namespace BusinessModels
             if (plinkDeviceProps != null)
             {
                
-                if (CurrentDeviceType == EDeviceTypes.CUCP2 || CurrentDeviceType == EDeviceTypes.CUZalviro)
+                if (CurrentDeviceType == EDeviceTypes.Timp || CurrentDeviceType == EDeviceTypes.Zalviro)
                 {
                     // Declared dynamic because its type differs by controller: a Timp props entry
                     // under CUCP2, a Zalviro props entry under CUZalviro. Only .Name is read from it
@@ -33,13 +33,13 @@ namespace BusinessModels
                     switch (CurrentDeviceType)
                     {
                         //check if a link device is on cups2 or on zalviro
-                        case EDeviceTypes.CUCP2:
+                        case EDeviceTypes.Timp:
                             // The owner is the device whose LocationID equals the one-level parent
                             // of this link device's location. Without a match, nothing is listed
                             // for this device.
                             owner = GetAllTimpDeviceProps().FirstOrDefault(cp2 => cp2.LocationID.Equals(GetParentLocationID(plinkDeviceProps.LocationID, 1)));
                             break;
-                        case EDeviceTypes.CUZalviro:
+                        case EDeviceTypes.Zalviro:
                             owner = GetZalviroDeviceProps().FirstOrDefault(Zalviro => Zalviro.LocationID.Equals(GetParentLocationID(plinkDeviceProps.LocationID, 1)));
                             break;
                     }

@@ -96,7 +96,7 @@ namespace BusinessModels
         {
             if (_CurrentProject == null)
             {
-                return EErrorCode.NoProjectLoaded;
+                return EErrorCode.NoProjectOpen;
             }
 
             // A command already applied returns before anything is changed, so a repeat cannot add
@@ -106,14 +106,14 @@ namespace BusinessModels
                 return EErrorCode.CommandAlreadyExecuted;
             }
 
-            EErrorCode result = EErrorCode.Ok;
+            EErrorCode result = EErrorCode.NoError;
             // Stays empty unless a case succeeds; it is only read when the result is Ok.
             CLocationID neLocationID = new CLocationID();
             CAddSubDeviceCmd addSubDeviceCmd = cmd as CAddSubDeviceCmd;
 
             if (addSubDeviceCmd == null)
             {
-                return EErrorCode.WrongParameters;
+                return EErrorCode.InvalidParameter;
             }
 
             switch ((EDataType)addSubDeviceCmd.Type)
@@ -423,7 +423,7 @@ namespace BusinessModels
                     break;
             }
 
-            if (result == EErrorCode.Ok)
+            if (result == EErrorCode.NoError)
             {
                 //send to undo frame
                 RecordAction(new ActionBundle(typeof(History.AddSubDeviceAction),
@@ -431,7 +431,7 @@ namespace BusinessModels
                     neLocationID), addSubDeviceCmd.Boomeranged);
                 // Listeners are told only after the undo record exists, with the new location and
                 // the parent it was added under.
-                DevicesChangedEvent?.Invoke(this, new DevicesChangedEventArgs(EDeviceLevel.SubDevice, neLocationID, EDevicesChangeType.Add, addSubDeviceCmd.ParentLocationID));
+                DevicesChangedEvent?.Invoke(this, new DevicesChangedEventArgs(EDeviceLevel.ECHILD, neLocationID, EDevicesChangeType.Add, addSubDeviceCmd.ParentLocationID));
             }
             return result;
         }

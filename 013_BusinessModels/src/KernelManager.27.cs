@@ -230,7 +230,7 @@ namespace BusinessModels
             if (_CurrentProject == null)
             {
                 Logger.Log.LogIt(ELogLevels.Warning, "No project to save to "+fullFileName);
-                return EErrorCode.NoPorjectOpen;
+                return EErrorCode.NoProjectOpen;
             }
 
             if (version == null)
@@ -266,7 +266,7 @@ namespace BusinessModels
             EErrorCode res = EErrorCode.NoError;
             if (_CurrentProject == null)
             {
-                return EErrorCode.NoPorjectOpen;
+                return EErrorCode.NoProjectOpen;
             }
 
             var cfg = GetAllConfig().FirstOrDefault(x => x.RoomLocationID.Equals(c.RoomLocationID));
@@ -312,7 +312,7 @@ namespace BusinessModels
                         }
                         else
                         {
-                            CrosspointChangedEvent?.Invoke(this, new CrosspointChangedEventArgs(crosspoint, ECrosspointChangeType.Change, false));
+                            CrosspointChangedEvent?.Invoke(this, new CrosspointChangedEventArgs(crosspoint, ECrosspointChangeType.Update, false));
                         }
 
                         res = EErrorCode.DuplicateCrosspoint;
@@ -332,7 +332,7 @@ namespace BusinessModels
                 }
             }
             else
-                res = EErrorCode.ConnectFailure;
+                res = EErrorCode.CannotConnectToDevice;
             return res;
         }
         internal static uint GetNextUniqueId(IEnumerable<uint> existingIDs)

@@ -36,7 +36,7 @@ namespace BusinessModels
             // result alone.
             if (e is null || e.Cmd is null || !IsProjectOpen)
             {
-                return EErrorCode.Fail_ProjectNotOpen;
+                return EErrorCode.NoProjectOpen;
             }
             // to filter out condition that current is still loading and App is in READ Only mode
             EErrorCode error;
@@ -165,7 +165,7 @@ namespace BusinessModels
             // Only results other than ok are logged, so each failure produces a single log line
             // that records the payload type, the sender and the code. The same error code is then
             // returned unchanged.
-            if (error != EErrorCode.ok)
+            if (error != EErrorCode.NoError)
             {
                 _Logger.LogIt(ELogLevels.Error, $"Command {e.Cmd.PayloadType}, sent from {sender}, processed with code = {error}");
             }

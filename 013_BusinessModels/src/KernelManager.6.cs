@@ -88,7 +88,7 @@ namespace BusinessModels
             // The limit is one camera per device of the stack type. Other device types allow none.
             switch (CurrentDeviceType)
             {
-                case EDeviceTypes.CP2:
+                case EDeviceTypes.Timp:
                     return GetAllTimpDeviceProps().Count();
 
                 case EDeviceTypes.ThornCeilingSpeaker:
@@ -114,7 +114,7 @@ namespace BusinessModels
         {
             switch (CurrentDeviceType)
             {
-                case EDeviceTypes.CP2:
+                case EDeviceTypes.Timp:
                     return ExConstants.MaxCamerasAllowedPerCP2Stack;
 
                 case EDeviceTypes.ThornCeilingSpeaker:
@@ -266,7 +266,7 @@ namespace BusinessModels
                 // Other device types have no safety mute here and always report false.
                 if (CurrentDeviceType == EDeviceTypes.Zalviro ||
                     CurrentDeviceType == EDeviceTypes.ThornCeilingSpeaker ||
-                    CurrentDeviceType == EDeviceTypes.CP2)
+                    CurrentDeviceType == EDeviceTypes.Timp)
                 {
                     // The device properties are read first. The kernel's stack value is the
                     // fallback when they hold nothing.
@@ -343,21 +343,21 @@ namespace BusinessModels
         {
             switch(CurrentDeviceType)
             {
-                case DmsProtocol_V1.EDeviceTypes.CP2:
+                case Common.EDeviceTypes.Timp:
                     foreach (var dev in GetAllTimpDeviceProps())
                         yield return dev.HostName;
 
                     break;
-                case DmsProtocol_V1.EDeviceTypes.ThornCeilingSpeaker:
+                case Common.EDeviceTypes.ThornCeilingSpeaker:
                     foreach (var dev in GetHuddleDeviceProps())
                         yield return dev.HostName;
                     break;
 
-                case DmsProtocol_V1.EDeviceTypes.Zalviro:
+                case Common.EDeviceTypes.Zalviro:
                     foreach(var dev in GetZalviroDeviceProps())
                         yield return dev.HostName;
                     break;
-                case DmsProtocol_V1.EDeviceTypes.Maine:
+                case Common.EDeviceTypes.Maine:
                     yield return GetBMA360DanteDeviceProps().HostName;
                     break;
 

@@ -401,7 +401,7 @@ namespace BusinessModels
                     // Any model without a case above ends here. The project is left untouched, and
                     // the caller sees BadArgument along with a warning in the log.
                     _Logger.LogIt(ELogLevels.Warning, $"Device type {device} not implemented");
-                    result = EErrorCode.BadArgument;
+                    result = EErrorCode.InvalidParameter;
                     break;
 
             }

@@ -30,10 +30,10 @@ namespace BusinessModels
             if (id.IDNode.Length - 1 < generation)
             {
                 parent = null;
-                return Common.EErrorCode.locationIdInvalid;
+                return Common.EErrorCode.InvalidRoomLocationID;
             }
 
-            Common.EErrorCode retVal = Common.EErrorCode.allGood;
+            Common.EErrorCode retVal = Common.EErrorCode.NoError;
             parent = null;
 
             if (this.IsProjectOpen)
@@ -56,12 +56,12 @@ namespace BusinessModels
 
                 if (parent == null)
                 {
-                    retVal = Common.EErrorCode.deviceNotFound;
+                    retVal = Common.EErrorCode.kEHNoDeviceFound;
                 }
             }
             else
             {
-                retVal = Common.EErrorCode.thereIsNoOpenProject;
+                retVal = Common.EErrorCode.NoProjectOpen;
             }
 
             return retVal;

@@ -25,7 +25,7 @@ namespace BusinessModels
             // resources".
             if (
                 zalviroDevProps != null
-                && CurrentDeviceType == EDeviceTypes.eZalviroDevice
+                && CurrentDeviceType == EDeviceTypes.Zalviro
             )
             {
                 // The microphone is a single resource at local index 0. It is the only one given a

@@ -86,12 +86,12 @@ namespace BusinessModels
                     EPayloadType.FW_SET_K_PROP => base.HandleCommand(sender, e),    // CSetKProperty
                     EPayloadType.K_POLL_PROPERTY => base.HandleCommand(sender, e), // CPollProperty
                     EPayloadType.SET_SAWTOOTH => base.HandleCommand(sender, e),     // CSetSawtoothProperty
-                    _ => EErrorCode.NOT_IMPLEMENTED                                     // Not recorded
+                    _ => EErrorCode.NotImplemented                                     // Not recorded
                 };
 
                 // Only non-OK results are logged, and that includes payload types that are not
                 // recorded and come back NOT_IMPLEMENTED.
-                if (returnCode != EErrorCode.OK)
+                if (returnCode != EErrorCode.NoError)
                 {
                     _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Command {e.Cmd.PayloadType}, sent from {sender}, processed with code = {returnCode}");
                 }

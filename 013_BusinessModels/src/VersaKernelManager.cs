@@ -26,7 +26,7 @@ namespace BusinessModels
         /// <inheritdoc cref="KernelManager.HandleCommand(object, CommandReceivedEventArgs)"/>
         internal override EErrorCode HandleCommand(object sender, CommandReceivedEventArgs e)
         {
-            EErrorCode returnCode = EErrorCode.OK;
+            EErrorCode returnCode = EErrorCode.NoError;
 
             if (e != null && e.Cmd != null && IsProjectOpen)
             {
@@ -39,7 +39,7 @@ namespace BusinessModels
                     _ => base.HandleCommand(sender, e)
                 };
 
-                if (returnCode != EErrorCode.OK)
+                if (returnCode != EErrorCode.NoError)
                 {
                     _Logger.Debug($"Command {e.Cmd.PayloadType}, sent from {sender}, processed with code = {returnCode}");
                 }
@@ -63,7 +63,7 @@ namespace BusinessModels
         /// </remarks>
         private EErrorCode HandleAudioPresenceCmd(CAudioPresenceCmd c)
         {
-            EErrorCode returnCode = EErrorCode.OK;
+            EErrorCode returnCode = EErrorCode.NoError;
             bool setIt = false;
 
             // This repeats the caller's check so that the method returns NoProjectOpen on its own
@@ -114,7 +114,7 @@ namespace BusinessModels
 
             // If the project is open but nothing was set, including when the command has no
             // entries, the result is LocationNotFound.
-            if (returnCode == EErrorCode.OK && setIt == false)
+            if (returnCode == EErrorCode.NoError && setIt == false)
             {
                 returnCode = EErrorCode.LocationNotFound;
             }
@@ -129,7 +129,7 @@ namespace BusinessModels
         /// </summary>
         private EErrorCode SetupNewKanabProject(CVersion version)
         {
-            EErrorCode returnCode = EErrorCode.OK;
+            EErrorCode returnCode = EErrorCode.NoError;
 
             _CurrentProject.DeviceType = (ushort)EDeviceTypes.Kanab;
             _CurrentProject.Version = new CVersion(version);

@@ -32,7 +32,7 @@ namespace BusinessModels
         {
 
 
-            CurrentDeviceType = EDeviceTypes.EThruster;
+            CurrentDeviceType = EDeviceTypes.Zalviro;
         }
 
         /// <summary>
@@ -42,9 +42,9 @@ namespace BusinessModels
         /// <returns></returns>
         private EErrorCode SetupNewZalviroProject(CVersion version)
         {
-            var err = EErrorCode.Success;
+            var err = EErrorCode.NoError;
 
-            _CurrentProject.DeviceType = (ushort)EDeviceTypes.EThruster;
+            _CurrentProject.DeviceType = (ushort)EDeviceTypes.Zalviro;
             _CurrentProject.Version = new CVersion(version);
             _CurrentProject.Kernel.CurrentVersion = new CVersion(version);
             _CurrentProject.Kernel.OriginalVersion = new CVersion(version);
@@ -1384,7 +1384,7 @@ namespace BusinessModels
 
                 err = (EErrorCode)base.HandleCommand(sender, e);
 
-                if (err != EErrorCode.Success)
+                if (err != EErrorCode.NoError)
                 {
                     _Logger.LogIt(ELogLevels.Warning, $"Command {e.Cmd.PayloadType}, sent from {sender}, processed with code = {(EErrorCode)err}");
                 }
@@ -1394,13 +1394,13 @@ namespace BusinessModels
                 // Special case, we're creating a new project
                 if (e.Cmd.PayloadType == DmsProtocol_V1.Constants.EPayloadType.EFileContainerCmd)
                 {
-                    err = EErrorCode.Success;
+                    err = EErrorCode.NoError;
                     _CurrentProject = new CFileContainerCmd(e.Cmd as CFileContainerCmd);
                     _StoredProject = new CFileContainerCmd(e.Cmd as CFileContainerCmd);
                 }
                 else
                 {
-                    err = EErrorCode.NoProject;
+                    err = EErrorCode.NoProjectOpen;
                 }
 
             }
@@ -1417,14 +1417,14 @@ namespace BusinessModels
         {
             if (_CurrentProject == null)
             {
-                return EErrorCode.NoProject;
+                return EErrorCode.NoProjectOpen;
             }
             else if (IsCommandAlreadyExecuted(cmd))
             {
                 return EErrorCode.RedundantCommand;
             }
 
-            var err = EErrorCode.Success;
+            var err = EErrorCode.NoError;
             CLocationID newID = new CLocationID();
             if (cmd is not CAddSubDeviceCmd addSubDeviceCmd)
             {
@@ -1578,19 +1578,19 @@ namespace BusinessModels
 
                     break;
                 default:
-                    return EErrorCode.InvalidKernelCommand;
+                    return EErrorCode.InvalidCommand;
             }
 
 
             // Undo history and the device-changed event happen only after a sub-device is actually
             // added.
-            if (err == EErrorCode.Success)
+            if (err == EErrorCode.NoError)
             {
                 RecordAction(new ActionBundle(typeof(AddSubDeviceAction), [CommandConsumer, addSubDeviceCmd, newID]), addSubDeviceCmd.Boomeranged);
 
-                OnDevicesChanged(new DevicesChangedEventArgs(Constants.EDeviceLevel.Device,
+                OnDevicesChanged(new DevicesChangedEventArgs(Common.EDeviceLevel.EPARENT,
                                                              newID,
-                                                             Constants.EDevicesChangeType.E_ADD,
+                                                             Common.EDevicesChangeType.Add,
                                                              addSubDeviceCmd.ParentLocationID));
             }
             return err;

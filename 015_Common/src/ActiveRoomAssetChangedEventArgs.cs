@@ -31,4 +31,6 @@ namespace Common
         public EActiveRoomAssetType RoomAssetType { get; set; }
 
     }
+
+    public delegate void ActiveRoomAssetChangedEventHandler(object sender, ActiveRoomAssetChangedEventArgs e);
 }

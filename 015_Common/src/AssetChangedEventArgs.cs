@@ -30,4 +30,6 @@ namespace Common
         /// </summary>
         public EAssetChangeType ChangeType { get; private set; }
     }
+
+    public delegate void AssetChangedEventHandler(object sender, AssetChangedEventArgs e);
 }

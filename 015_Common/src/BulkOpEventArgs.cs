@@ -17,4 +17,6 @@ namespace Common
         }
         public CBulkOperationCmd CBulkOperationCmd { get; }
     }
+
+    public delegate void BulkOperationEventHandler(object sender, BulkOpEventArgs e);
 }

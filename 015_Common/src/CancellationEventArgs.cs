@@ -32,4 +32,6 @@ namespace Common
         /// </summary>
         public CancelEventArgs CancelEventArgs { get; private set; }
     }
+
+    public delegate void CancellationEventHandler(object sender, CancellationEventArgs e);
 }

@@ -24,4 +24,6 @@ namespace Common
             return $"Cmd:{Cmd.PayloadType} Success:{Cmd.SuccessStatus}";
         }
     }
+
+    public delegate void CommandReceivedEventHandler(object sender, CommandReceivedEventArgs e);
 }

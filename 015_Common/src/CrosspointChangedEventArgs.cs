@@ -37,4 +37,6 @@ namespace Common
         /// </summary>
         public bool IsAssetRemoved { get; }
     }
+
+    public delegate void CrosspointChangedEventHandler(object sender, CrosspointChangedEventArgs e);
 }

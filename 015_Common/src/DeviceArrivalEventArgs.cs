@@ -58,4 +58,6 @@ namespace Common
             return $"{DeviceType} {Device.Name} {TimeSinceLastSeen} Arrival = {Arrival}";
         }
     }
+
+    public delegate void DeviceChangeEventHandler(object sender, DeviceArrivalEventArgs e);
 }

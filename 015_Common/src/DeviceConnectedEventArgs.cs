@@ -14,4 +14,6 @@ namespace Common
         {
         }
     }
+
+    public delegate void DeviceConnectedEventHandler(object sender, DeviceConnectedEventArgs e);
 }

@@ -54,4 +54,6 @@ namespace Common
         /// </summary>
         public CLocationID ParentDeviceLocation { get; }
     }
+
+    public delegate void DevicesChangedEventHandler(object sender, DevicesChangedEventArgs e);
 }

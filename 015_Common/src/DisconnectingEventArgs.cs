@@ -22,4 +22,6 @@ namespace Common
         /// </summary>
         public EDisconnectReason Reason { get; private set; }
     }
+
+    public delegate void DisconnectingEventHandler(object sender, DisconnectingEventArgs e);
 }

@@ -37,4 +37,6 @@ namespace Common
             return $"{EDevice} : {Message}";
         }
     }
+
+    public delegate void DiscoverErrorEventHandler(object sender, DiscoverEventArgs e);
 }

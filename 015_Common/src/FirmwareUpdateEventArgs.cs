@@ -22,4 +22,6 @@ namespace Common
         /// </summary>
         public EErrorCode EErrorCode { get; }
     }
+
+    public delegate void FirmwareUpdateEventHandler(object sender, FirmwareUpdateEventArgs e);
 }

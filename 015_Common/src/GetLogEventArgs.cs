@@ -31,4 +31,6 @@ namespace Common
         public string Filename { get; private set; }
 
     }
+
+    public delegate void GetLogEventHandler(object sender, GetLogEventArgs e);
 }

@@ -31,4 +31,6 @@ namespace Common
         public string Exception { get; private set; }
 
     }
+
+    public delegate void GetLogFailedEventHandler(object sender, GetLogFailedEventArgs e);
 }

@@ -17,4 +17,6 @@ namespace Common
         }
         public CGetValueCmd GetValueCmd { get; private set; }
     }
+
+    public delegate void GetValueEventHandler(object sender, GetValueEventArgs e);
 }

@@ -16,4 +16,6 @@ namespace Common
 
         public CIdentifyCmd IdentifyCmd { get; private set; }
     }
+
+    public delegate void IdentifyEventHandler(object sender, IdentifyEventArgs e);
 }

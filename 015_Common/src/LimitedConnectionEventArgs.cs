@@ -22,4 +22,6 @@ namespace Common
         /// </summary>
         public ELimitedConnection Reason { get; }
     }
+
+    public delegate void LimitedConnectionEventHandler(object sender, LimitedConnectionEventArgs e);
 }

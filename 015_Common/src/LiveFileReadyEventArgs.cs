@@ -15,4 +15,6 @@ namespace Common
             this.Kernel = kernel;
         }
     }
+
+    public delegate void LiveFileReadyEventHandler(object sender, LiveFileReadyEventArgs e);
 }

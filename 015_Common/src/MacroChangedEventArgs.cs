@@ -31,4 +31,6 @@ namespace Common
         public EChangeType ChangeType { get; private set; }
 
     }
+
+    public delegate void MacroChangedEventHandler(object sender, MacroChangedEventArgs e);
 }

@@ -31,4 +31,6 @@ namespace Common
         /// </summary>
         public EChangeType ChangeType { get; private set; }
     }
+
+    public delegate void NoLocIDAssetChangedEventHandler(object sender, NoLocIDAssetChangedEventArgs e);
 }

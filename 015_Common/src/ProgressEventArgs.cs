@@ -78,4 +78,6 @@ namespace Common
             return $"{ErrorCode}; {Step}/{MaxSteps}; {PercentComplete}; {ProgressReason}; Cancelable = {Cancelable}";
         }
     }
+
+    public delegate void ProgressEventHandler(object sender, ProgressEventArgs e);
 }

@@ -27,4 +27,6 @@ namespace Common
         /// </summary>
         public EProjectStatus ProjectStatus { get; }
     }
+
+    public delegate void ProjectChangedEventHandler(object sender, ProjectChangedArgs e);
 }

@@ -16,4 +16,6 @@ namespace Common
 
         public byte[] Data { get; private set; }
     }
+
+    public delegate void RawCommandReceivedEventHandler(object sender, RawCommandReceivedEventArgs e);
 }

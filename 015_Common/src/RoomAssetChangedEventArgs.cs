@@ -32,4 +32,6 @@ namespace Common
         public EAssetChangeType ChangeType { get; set; }
 
     }
+
+    public delegate void RoomAssetChangedEventHandler(object sender, RoomAssetChangedEventArgs e);
 }

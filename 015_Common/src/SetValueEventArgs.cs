@@ -16,4 +16,6 @@ namespace Common
 
         public CSetValueCmd SetValueCmd { get; private set; }
     }
+
+    public delegate void SetValueEventHandler(object sender, SetValueEventArgs e);
 }

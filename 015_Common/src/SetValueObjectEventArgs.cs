@@ -16,4 +16,6 @@ namespace Common
 
         public CSetValueObjectCmd SetValueObjectCmd { get; private set; }
     }
+
+    public delegate void SetValueObjectEventHandler(object sender, SetValueObjectEventArgs e);
 }

@@ -16,4 +16,6 @@ namespace Common
 
         public CSetValueObjectPropertyCmd SetValueObjectPropertyCmd { get; private set; }
     }
+
+    public delegate void SetValueObjectPropertyEventHandler(object sender, SetValueObjectPropertyEventArgs e);
 }

@@ -13,4 +13,6 @@ namespace Common
         }
         public DateTime Time { get; private set; }
     }
+
+    public delegate void StackDateTimeEventHandler(object sender, StackDateTimeEventArgs e);
 }

@@ -20,4 +20,6 @@ namespace Common
         public CLocationID ObjectRoomLocationID { get; private set; }
         public EChangeType ChangeType { get; private set; }
     }
+
+    public delegate void TimerChangedEventHandler(object sender, TimerChangedEventArgs e);
 }

@@ -23,4 +23,6 @@ namespace Common
         public ETruthConfigChangeType ChangeType { get; }
         public CLocationID CameraRoomLocationID { get; }
     }
+
+    public delegate void TruthConfigChangedEventHandler(object sender, TruthConfigChangedEventArgs e);
 }

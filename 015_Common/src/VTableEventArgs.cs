@@ -14,4 +14,6 @@ namespace Common
         }
         public CVTable VTable { get; private set; }
     }
+
+    public delegate void VTableEventHandler(object sender, VTableEventArgs e);
 }

@@ -178,7 +178,7 @@ namespace Zalviro
             var kernel = BusinessManager.Manager.KrnlManager.GetKernel();
             if (kernel != null)
             {
-                if (BusinessManager.Manager.KrnlManager.CurrentDeviceType == EDeviceTypes.zalviro)
+                if (BusinessManager.Manager.KrnlManager.CurrentDeviceType == EDeviceTypes.Zalviro)
                     return kernel.ZalviroStackSettings;
                 else
                     return kernel.StackSettings;

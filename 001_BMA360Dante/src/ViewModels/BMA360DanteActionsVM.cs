@@ -83,7 +83,7 @@ namespace BMA360Dante.ViewModels
             openFileDialog.FileName = string.Format(CultureInfo.InvariantCulture, "{0}_L{1}", Constants.BMA360DanteBaseFileName, DateTime.Now.ToString("MMddyyHmmss", CultureInfo.InvariantCulture));
             if (openFileDialog.ShowDialog() == true)
             {
-                if (BMA360DanteModel.SaveDocument(openFileDialog.FileName) != EErrorCode.NONE)
+                if (BMA360DanteModel.SaveDocument(openFileDialog.FileName) != EErrorCode.NoError)
                 {
                     _ = C1MessageBox.Show(Properties.Resources.FileNotSavedToDiskEllipsis, Properties.Resources.Error);
                 }

@@ -87,13 +87,13 @@ namespace CommonUI.BussinessLogic
                 string targetDevName = string.Empty;
                 // For Timp the device name comes from the added Timp device whose LocationID
                 // equals item.IDofDevice. The name stays empty when none matches.
-                if (CanvasVM.CurrentActiveDevice == DmsProtocol_V1.EDeviceTypes.Timp)
+                if (CanvasVM.CurrentActiveDevice == Common.EDeviceTypes.Timp)
                 {
                     DmsProtocol_V1.CCP2DeviceProps targetDevProps = addedTimpDevProps.FirstOrDefault(cp2 => cp2.LocationID.Equals(item.IDofDevice));
                     if (targetDevProps != null)
                         targetDevName = targetDevProps.Name;
                 }
-                else if (CanvasVM.CurrentActiveDevice == DmsProtocol_V1.EDeviceTypes.Zalviro)
+                else if (CanvasVM.CurrentActiveDevice == Common.EDeviceTypes.Zalviro)
                 {
                     DmsProtocol_V1.CZalviroDeviceProps targetDevProps = zalviroDevProps.FirstOrDefault(Zalviro => Zalviro.LocationID.Equals(item.IDofDevice));
                     if (targetDevProps != null)

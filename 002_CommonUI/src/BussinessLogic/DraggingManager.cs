@@ -590,7 +590,7 @@ namespace CommonUI.BussinessLogic
 
             // When the add fails, the selection and its routes go back to where they started and
             // the state shows the drop as invalid.
-            if (BusinessManager.Manager.SendCommand(groupMember) != EErrorCode.eNoError)
+            if (BusinessManager.Manager.SendCommand(groupMember) != EErrorCode.NoError)
             {
                 MoveAllItemBackToOriginalPosition();
                 MoveAllRouteBackToOriginalPoints();

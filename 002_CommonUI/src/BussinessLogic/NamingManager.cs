@@ -113,7 +113,7 @@ namespace CommonUI.BussinessLogic
             
             // Only an edit with no error code is sent. Otherwise the edit text reverts to the
             // current name.
-            if (_sourceItem.EditingNameErrorCode == Common.EErrorCode.NONE)
+            if (_sourceItem.EditingNameErrorCode == Common.EErrorCode.NoError)
             {
                 Rename(_sourceItem.EditingName);
             }
@@ -257,7 +257,7 @@ namespace CommonUI.BussinessLogic
                 // Macros are updated only when the device reports NONE. On any other result the
                 // name stays as it was.
                 var result = BusinessManager.Manager.SendCommand(cmd);
-                if (result == Common.EErrorCode.NONE)
+                if (result == Common.EErrorCode.NoError)
                 {
                     UpdateMacroCommandsGroupName(_sourceItem.Name, tempName);
                 }

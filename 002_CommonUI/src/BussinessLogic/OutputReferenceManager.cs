@@ -358,7 +358,7 @@ namespace CommonUI.BussinessLogic
                     list = CanvasVM.KernelManager.GetAttachedPLinkProps(zalviro.LocationID).ToList();
                 }
             }
-            else if (CanvasVM.CurrentActiveDevice == EDeviceTypes.Cp2)
+            else if (CanvasVM.CurrentActiveDevice == EDeviceTypes.Timp)
             {
                 // For CP2 the device is the one whose location is the channel's parent one level
                 // up.
@@ -453,7 +453,7 @@ namespace CommonUI.BussinessLogic
                 startIndex = 0;
                 endIndex = 3;
             }
-            else if (CanvasVM.CurrentActiveDevice == EDeviceTypes.Cp2)
+            else if (CanvasVM.CurrentActiveDevice == EDeviceTypes.Timp)
             {
                 startIndex = 0;
                 endIndex = 3;

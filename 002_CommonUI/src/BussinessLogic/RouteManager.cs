@@ -1818,7 +1818,7 @@ namespace CommonUI.BussinessLogic
                 case ECrosspointChangeType.UpdateSourceID:
                     UpdateRouteOnCrosspointChanged(e);
                     break;
-                case ECrosspointChangeType.Delete:
+                case ECrosspointChangeType.Remove:
                     DeleteRouteOnCrosspointChanged(e);
                     break;
                 default:

@@ -872,19 +872,19 @@ namespace CommonUI.Helpers
         {
             switch (error)
             {
-                case Common.EErrorCode.NON_UNIQUE_NAME:
+                case Common.EErrorCode.NAME_NOT_UNIQUE:
                     return Properties.Resources.NonUniqueName;
 
-                case Common.EErrorCode.NAME_OVER_LENGTH:
+                case Common.EErrorCode.NAME_TOO_LONG:
                     return Properties.Resources.NameLengthExceeded;
 
                 case Common.EErrorCode.NAME_EMPTY:
                     return Properties.Resources.NameCannotBeEmpty;
 
-                case Common.EErrorCode.INVALID_CHARACTERS:
+                case Common.EErrorCode.NAME_INVALID_CHARACTERS:
                     return Properties.Resources.NameValInvalidChars;
 
-                case Common.EErrorCode.SPACES_IN_NAME:
+                case Common.EErrorCode.NAME_CONTAINS_SPACES:
                     return Properties.Resources.NameCannotContainSpaces;
             }
             return string.Empty;

@@ -921,7 +921,7 @@ namespace CommonUI.Models
             object tmpObj;
             // If the parent lookup fails, or the parent is neither of the two device types below,
             // the result is empty. In that case only the None entry survives in AllocatedSpeakers.
-            if (KernelMgr.GetParent(aecChannel.LocationID, out tmpObj, 1) == EErrorCode.Success)
+            if (KernelMgr.GetParent(aecChannel.LocationID, out tmpObj, 1) == EErrorCode.NoError)
             {
                 if (tmpObj is CBMA360DanteDeviceProps bmaProps)
                 {

@@ -32,7 +32,7 @@ namespace CommonUI.Models
                 var transaction = KernelMgr.GetNewTransaction();
 
                 var handleAnalogTypeChanged = this.AnalogTypeChangeHandler?.HandleAnalogIOType(
-                    this.Channels.Select(x => x as CAnalogIO)) == Common.EErrorCode.NO_ERROR;
+                    this.Channels.Select(x => x as CAnalogIO)) == Common.EErrorCode.NoError;
 
                 if (handleAnalogTypeChanged)
                 {

@@ -175,7 +175,7 @@ namespace CommonUI.Models
             {
                 // Only the selected channel's device is used, even when several channels are
                 // selected.
-                if (KernelMgr.GetParent(SelectedChannel.LocationID, out object dev) == EErrorCode.None)
+                if (KernelMgr.GetParent(SelectedChannel.LocationID, out object dev) == EErrorCode.NoError)
                 {
                     if (dev is CBMA2DeviceProps devProps)
                     {
@@ -579,7 +579,7 @@ namespace CommonUI.Models
                 List<string> macroNames = new List<string>();
                 // Macro names come from the subroom that owns Config.RoomLocationID. If the lookup
                 // fails, or the parent is not a subroom, the list holds only the empty entry.
-                if (KernelMgr.GetParent(Config.RoomLocationID, out object sub) == EErrorCode.None)
+                if (KernelMgr.GetParent(Config.RoomLocationID, out object sub) == EErrorCode.NoError)
                 {
                     if (sub is CSubroom subroom)
                     {

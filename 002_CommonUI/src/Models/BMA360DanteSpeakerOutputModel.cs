@@ -165,7 +165,7 @@ namespace CommonUI.Models
             {
                 switch (e.ChangeType)
                 {
-                    case ECrosspointChangeType.Deleted:
+                    case ECrosspointChangeType.Remove:
                         // IsSignalGeneratorRouted counts a route to any output. A generator still
                         // feeding another channel stays enabled.
                         if (!IsSignalGeneratorRouted(signalGenerator))
@@ -173,8 +173,8 @@ namespace CommonUI.Models
                             SetSignalGeneratorEnable(false);
                         }
                         break;
-                    case ECrosspointChangeType.Added:
-                    case ECrosspointChangeType.Modified:
+                    case ECrosspointChangeType.Add:
+                    case ECrosspointChangeType.Update:
                     case ECrosspointChangeType.CrosspointSplit:
                     default:
                         break;

@@ -164,7 +164,7 @@ namespace CommonUI.Models
                 {
                     switch (e.ChangeType)
                     {
-                        case ECrosspointChangeType.CrosspointPropertyChanged:
+                        case ECrosspointChangeType.Update:
                             // The generator is switched off only when it has no routed crosspoint
                             // left to any output. Turning locate off just unroutes it, so this is
                             // where the tone stops.
@@ -175,7 +175,7 @@ namespace CommonUI.Models
                             break;
 
                         // These change types only refresh the LED.
-                        case ECrosspointChangeType.NewCrosspoint:
+                        case ECrosspointChangeType.Add:
                         case ECrosspointChangeType.CrosspointDoesNotExist:
                             break;
                     }

@@ -429,7 +429,7 @@ namespace CommonUI.Models
             {
                 // Only a parent that is an IBMACTDeviceProps is used. Any other parent, or a
                 // failed lookup, leaves DevProps unchanged.
-                if (KernelMgr.GetParent(this.SelectedChannel.LocationID, out var parent, 1) == EErrorCode.Success)
+                if (KernelMgr.GetParent(this.SelectedChannel.LocationID, out var parent, 1) == EErrorCode.NoError)
                 {
                     if (parent is IBMACTDeviceProps bma2Dev)
                     {

@@ -24,7 +24,7 @@ namespace CommonUI.Models
 
                 // Returns null when the parent lookup fails or the parent is not a
                 // CBluetoothDeviceProps.
-                return (KernelMgr.GetParent(SelectedChannel.LocationID, out deviceProps) != EErrorCode.Success || (deviceProps as CBluetoothDeviceProps) == null) ? null : deviceProps as CBluetoothDeviceProps;
+                return (KernelMgr.GetParent(SelectedChannel.LocationID, out deviceProps) != EErrorCode.NoError || (deviceProps as CBluetoothDeviceProps) == null) ? null : deviceProps as CBluetoothDeviceProps;
             }
         }
 

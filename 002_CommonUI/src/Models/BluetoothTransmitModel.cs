@@ -24,7 +24,7 @@ namespace CommonUI.Models
 
                 // Yields null if GetParent fails or the parent is some other type than
                 // CBluetoothDeviceProps.
-                return (KernelMgr.GetParent(SelectedChannel.LocationID, out deviceProps) != EErrorCode.Success || (deviceProps as CBluetoothDeviceProps) == null) ? null : deviceProps as CBluetoothDeviceProps;
+                return (KernelMgr.GetParent(SelectedChannel.LocationID, out deviceProps) != EErrorCode.NoError || (deviceProps as CBluetoothDeviceProps) == null) ? null : deviceProps as CBluetoothDeviceProps;
             }
         }
 

@@ -147,7 +147,7 @@ namespace CommonUI.Models
         /// </summary>
         internal EErrorCode IsInvalidOrDuplicationPossible(ref string duplicateName)
         {
-            EErrorCode eErrorCode = EErrorCode.eEC_NO_ERROR;
+            EErrorCode eErrorCode = EErrorCode.NoError;
             var selectedList = NamingModel.NameableObjects.Where(x => x.DataType == SelectedType &&
                 x.IsSelected && x.IsGroup == false);
             if (UseDeviceStackOrder == true)
@@ -174,14 +174,14 @@ namespace CommonUI.Models
                         string newName = BaseName + (currentNumber++).ToString("D2");
                         eErrorCode = NameValidation.ValidateChannelName(existingNames.Select(x => x.Name),
                             item.Name, newName, AllowSpaces);
-                        if (eErrorCode != EErrorCode.eEC_NO_ERROR)
+                        if (eErrorCode != EErrorCode.NoError)
                         {
                             duplicateName = newName;
                             break;
                         }
                     }
                 }
-                if (eErrorCode != EErrorCode.eEC_NO_ERROR)
+                if (eErrorCode != EErrorCode.NoError)
                 {
                     break;
                 }

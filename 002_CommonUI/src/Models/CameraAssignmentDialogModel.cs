@@ -25,7 +25,7 @@ namespace CommonUI.Models
                 // GetAllTimpDeviceProps. The result is re-queried on every read.
                 return KernelMgr.CurrentDeviceType switch
                 {
-                    EDeviceTypes.Calligraphy100 => KernelMgr.GetAllTimpDeviceProps(),
+                    EDeviceTypes.Timp => KernelMgr.GetAllTimpDeviceProps(),
                     EDeviceTypes.Zalviro => KernelMgr.GetZalviroDeviceProps(),
                     _ => KernelMgr.GetAllTimpDeviceProps(),
                 };

@@ -50,7 +50,7 @@ namespace CommonUI.Models
 		{
 			switch (e.ChangeType)
 			{
-				case EAssetChangeType.ADD:
+				case EAssetChangeType.Add:
 					{
 						// The list is built on first read. If that first read happens here, the
 						// new camera is already in it, and this check stops it being added twice.
@@ -58,7 +58,7 @@ namespace CommonUI.Models
 							CameraCollection.Add(new CameraModel(KernelManager.GetAllAllocatedCameras().First(x => x.LocationID.Equals(e.CameraLocationID)), ActiveConfig));
 					}
 					break;
-				case EAssetChangeType.REMOVE:
+				case EAssetChangeType.Removed:
 					{
 						CameraModel camToRemove = CameraCollection.FirstOrDefault(c => c.LocationID.Equals(e.CameraLocationID));
 

@@ -30,7 +30,7 @@ namespace CommonUI.Models
         public IList<CheckListItemModel> Children { get; } = new List<CheckListItemModel>();
 
         // By default this item supports both device types.
-        public EDeviceTypes SupportedDeviceType { get; private set; } = EDeviceTypes.Any;
+        public EDeviceTypes SupportedDeviceType { get; private set; } = EDeviceTypes.All;
 
         public CheckListItemModel(CheckListModel checkListModel)
         {

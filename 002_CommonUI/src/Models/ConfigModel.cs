@@ -656,7 +656,7 @@ namespace CommonUI.Models
                 businessManager.SendCommand(cmd);
             }
 
-            return EErrorCode.eOK;
+            return EErrorCode.NoError;
         }
 
         /// <summary>
@@ -677,7 +677,7 @@ namespace CommonUI.Models
                 return BusinessManager.Manager.SendCommand(cmd);
             }
 
-            return EErrorCode.eOK;
+            return EErrorCode.NoError;
         }
 
         /// <summary>
@@ -697,7 +697,7 @@ namespace CommonUI.Models
                 return businessManager.SendCommand(cmd);
             }
 
-            return EErrorCode.eOK;
+            return EErrorCode.NoError;
         }
 
         /// <summary>
@@ -719,7 +719,7 @@ namespace CommonUI.Models
                 return businessManager.SendCommand(cmd);
             }
 
-            return EErrorCode.eOK;
+            return EErrorCode.NoError;
         }
 
         public static void RemoveGatingGroupAssociation(IEnumerable<IChannel> channels, BusinessManager businessManager)
@@ -1302,7 +1302,7 @@ namespace CommonUI.Models
 
                     break;
 
-                case EAssetChangeType.eDeallocated:
+                case EAssetChangeType.Removed:
                     // Clears the cached status so a later allocation under the same ID is queried
                     // again.
                     _AssetStatusList.TryRemove(e.ObjectLocationID, out bool status);

@@ -199,7 +199,7 @@ namespace CommonUI.Models{
             }
           } 
         }
-        return EErrorCode.SUCCESS;
+        return EErrorCode.NoError;
       }
       return EErrorCode.INVALID_OBJECT_TYPE;
     }

@@ -242,7 +242,7 @@ namespace CommonUI.Models
 				// Template channels skip the parent lookup. Either device props type forwards its
 				// property changes under the same names.
 				if (this.KernelMgr.GetParent(this.SelectedChannel.LocationID, out object paramParent, 1) ==
-					Common.EErrorCode.NO_ERROR)
+					Common.EErrorCode.NoError)
 				{
 					if (paramParent is CZalviroDeviceProps props)
 					{

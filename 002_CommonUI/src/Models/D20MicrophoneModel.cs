@@ -235,7 +235,7 @@ namespace CommonUI.Models
             {
                 // Looks one level up from the selected channel's location. Returns null when the
                 // lookup fails or the parent is not CD20DeviceProps.
-                if (KernelMgr.GetParent(this.SelectedChannel.LocationID, out object node, 1) == EErrorCode.Success &&
+                if (KernelMgr.GetParent(this.SelectedChannel.LocationID, out object node, 1) == EErrorCode.NoError &&
                     node is CD20DeviceProps)
                 {
                     return node as CD20DeviceProps;

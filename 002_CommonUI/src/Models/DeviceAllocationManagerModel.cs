@@ -214,7 +214,7 @@ namespace CommonUI.Models
             // instead sets the status property on the first allocated device to 1, and any other
             // sub device returns E_INVALID_RESULT with nothing sent. This relies on Init adding
             // exactly one Kanab device, at index 0.
-            if (CurrentDeviceType == EDeviceTypes.EDEVTYPE_KANAB)
+            if (CurrentDeviceType == EDeviceTypes.Kanab)
             {
                 if (deviceOnSubDev is CKBluetoothDeviceProps)
                 {
@@ -233,7 +233,7 @@ namespace CommonUI.Models
                 ConfigModel.CleanupPlinkResources(plinkProps, BusinessMgr);
             }
 
-            if (CurrentDeviceType != EDeviceTypes.EDEVTYPE_KANAB)
+            if (CurrentDeviceType != EDeviceTypes.Kanab)
             {
                 //delete the whole plink device from the railboard
                 var cmdToKernel = new CRemoveSubDeviceCmd { LocationID = subDevLocation };
@@ -284,7 +284,7 @@ namespace CommonUI.Models
         {
             // Each product family gets its own filter over the full plink list. TIMP takes every
             // type except the five listed, which belong to Kanab, Hybeam and 360 families.
-            if (KernelMgr.CurrentDeviceType == EDeviceTypes.EDEVTYPE_TIMP)
+            if (KernelMgr.CurrentDeviceType == EDeviceTypes.Timp)
             {
                 return GetAllPLinkModels().Where(x => x.DataType != EDataType.DATATYPE_SPG48_K
                                                         && x.DataType != EDataType.DATATYPE_K_BLUETOOTH
@@ -292,7 +292,7 @@ namespace CommonUI.Models
                                                         && x.DataType != EDataType.DATATYPE_BMA_CT_HDMI
                                                         && x.DataType != EDataType.DATATYPE_BMA_T_ANA);
             }
-            if (KernelMgr.CurrentDeviceType == EDeviceTypes.EDEVTYPE_KANAB)
+            if (KernelMgr.CurrentDeviceType == EDeviceTypes.Kanab)
             {
                 return GetAllPLinkModels().Where(x => x.DataType == EDataType.DATATYPE_K_BLUETOOTH);
             }
@@ -491,7 +491,7 @@ namespace CommonUI.Models
             // still raised at the end.
             switch (args.ChangeType)
             {
-                case EDevicesChangeType.EADD:
+                case EDevicesChangeType.Add:
                     {
                         switch (args.DeviceLevel)
                         {
@@ -511,7 +511,7 @@ namespace CommonUI.Models
                         break;
                     }
 
-                case EDevicesChangeType.EDELETE:
+                case EDevicesChangeType.DELETE:
                     {
                         switch (args.DeviceLevel)
                         {
@@ -527,7 +527,7 @@ namespace CommonUI.Models
                         break;
                     }
 
-                case EDevicesChangeType.EMORPH:
+                case EDevicesChangeType.Morphed:
                     // This calls the private overload, which rebuilds the local model. It does not
                     // call the public one that sends CMorphDeviceCmd.
                     MorphDevice(args.DeviceLocation);
@@ -704,7 +704,7 @@ namespace CommonUI.Models
         private void Init()
         {
             // handle all in one and hub
-            if (CurrentDeviceType == EDeviceTypes.EDEVTYPE_TIMP)
+            if (CurrentDeviceType == EDeviceTypes.Timp)
             {
                 // For TIMP, list order follows the kernel stack order.
                 foreach (var timpDevice in KernelMgr.GetTimpDevicePropsByStackOrder())
@@ -720,7 +720,7 @@ namespace CommonUI.Models
                     AppendDevice(huddleProps.LocationID);
                 }
             }
-            else if (CurrentDeviceType == EDeviceTypes.EDEVTYPE_KANAB)
+            else if (CurrentDeviceType == EDeviceTypes.Kanab)
             {
                 var kanabProp = KernelMgr.GetKanabDeviceProps();
                 AppendDevice(kanabProp.LocationID);
@@ -747,7 +747,7 @@ namespace CommonUI.Models
             // AppendSubDevice needs the parent model to be present.
             foreach (var plinkProps in KernelMgr.GetAllPlinkDeviceProps())
             {
-                if (CurrentDeviceType == EDeviceTypes.EDEVTYPE_KANAB)
+                if (CurrentDeviceType == EDeviceTypes.Kanab)
                 {
                     // Handles only one kanab device is allocated
                     AppendSubDevice(AllocatedDeviceModels.First().DeviceLocation, plinkProps.LocationID);

@@ -299,7 +299,7 @@ namespace CommonUI.Models
             {
                 switch (KernelMgr.CurrentDeviceType)
                 {
-                    case EDeviceTypes.eTimp:
+                    case EDeviceTypes.Timp:
 
                         var tempDevice = KernelMgr.GetAllTimpDeviceProps().FirstOrDefault(x => x.SerialNumber == this.Details.DeviceProps.SerialNumber);
                         if (tempDevice != null)
@@ -308,7 +308,7 @@ namespace CommonUI.Models
                         }
                         break;
 
-                    case EDeviceTypes.eHuddle:
+                    case EDeviceTypes.Huddle:
                         var Huddle = KernelMgr.GetHuddleDeviceProps().FirstOrDefault(x => x.SerialNumber == Details.DeviceProps.SerialNumber);
                         if (Huddle != null)
                         {
@@ -316,7 +316,7 @@ namespace CommonUI.Models
                         }
                         break;
 
-                    case EDeviceTypes.eZalviro:
+                    case EDeviceTypes.Zalviro:
                         var tempZalviroDevice =
                             KernelMgr.GetZalviroDeviceProps()
                                 .FirstOrDefault(x => x.SerialNumber == this.Details.DeviceProps.SerialNumber);

@@ -167,7 +167,7 @@ namespace CommonUI.Models
 	    {
 	        // Returns null when GetParent reports anything but ERR_OK or the parent is not a
 	        // CKBluetoothDeviceProps. The lookup runs again on every read.
-	        return KernelMgr.GetParent(this.SelectedChannel.LocationID, out var item, 1) != Common.EErrorCode.ERR_OK ||
+	        return KernelMgr.GetParent(this.SelectedChannel.LocationID, out var item, 1) != Common.EErrorCode.NoError ||
 	               !(item is CKBluetoothDeviceProps)
 	            ? null
 	            : item as CKBluetoothDeviceProps;

@@ -139,14 +139,14 @@ namespace CommonUI.Models
             return EErrorCode.SERDS_GEN_INVALID_DATA_LENGTH;
         }
 
-        internal void InitConfig(EDeviceTypes eDevice = EDeviceTypes.DEV_UNKNOWN)
+        internal void InitConfig(EDeviceTypes eDevice = EDeviceTypes.None)
         {
             logger.LogIt(ELogLevels.Debug, "Initializing device info from file..");
             // DEV_UNKNOWN and DEV_ALL_TYPE both fall back to the kernel's current device type.
             FileKernel = eDevice switch
             {
-                EDeviceTypes.DEV_UNKNOWN => BusinessManager.Manager.GetKernelManager(FileName, KernelManager.CurrentDeviceType),
-                EDeviceTypes.DEV_ALL_TYPE => BusinessManager.Manager.GetKernelManager(FileName, KernelManager.CurrentDeviceType),
+                EDeviceTypes.None => BusinessManager.Manager.GetKernelManager(FileName, KernelManager.CurrentDeviceType),
+                EDeviceTypes.All => BusinessManager.Manager.GetKernelManager(FileName, KernelManager.CurrentDeviceType),
                 _ => BusinessManager.Manager.GetKernelManager(FileName, eDevice),
             };
             // On failure FileKernel is left null, and ConfigDevices keeps its previous list.

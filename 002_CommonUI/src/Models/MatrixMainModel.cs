@@ -366,12 +366,12 @@ namespace CommonUI.Models
         {
             switch (e.ChangeType)
             {
-                case ECrosspointChangeType.eEdit:
+                case ECrosspointChangeType.Update:
                     var editKVP = VirtualCrosspoints.FirstOrDefault(x => x.IsMatching(e.Crosspoint));
                     if (editKVP != null)
                         editKVP.SetDataModelObject(e.Crosspoint);
                     break;
-                case ECrosspointChangeType.eRemove:
+                case ECrosspointChangeType.Remove:
                     var removeKVP = Crosspoints.FirstOrDefault(x => x.Key.IsMatching(e.Crosspoint));
                     if (removeKVP.Key != null)
                     {

@@ -260,7 +260,7 @@ namespace CommonUI.Models
                 var mgr = KernelMgr;
                 if (mgr != null)
                 {
-                    if (mgr.CurrentDeviceType != EDeviceTypes.eNone)
+                    if (mgr.CurrentDeviceType != EDeviceTypes.None)
                     {
                         var props = mgr?.GetAllPlinkDeviceProps().FirstOrDefault(x => x.SerialNumber == HardwareSerialNumber);
                         if (props != null)

@@ -159,7 +159,7 @@ namespace CommonUI.Models
                     _sendCommand = true;
                 }
             }
-            else if(e.RoomAssetType == EActiveRoomAssetType.Config)
+            else if(e.RoomAssetType == EActiveRoomAssetType.Configuration)
             {
                 CConfig cfg = KernelManager.GetConfig(e.RoomLocationID);
                 if(cfg != null)

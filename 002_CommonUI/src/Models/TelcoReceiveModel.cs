@@ -221,7 +221,7 @@ public class TelcoReceiveModel : ChannelModel {
 	/// <summary>
 	/// Null when the parent lookup fails or the parent is not a CTelcoProps.
 	/// </summary>
-	public DmsProtocol_V1.CTelcoProps? DeviceProps => KernelMgr.GetParent(SelectedChannel!.LocationID, out var aOutObject, 1) == Common.EErrorCode.None && aOutObject is DmsProtocol_V1.CTelcoProps ? aOutObject as DmsProtocol_V1.CTelcoProps : null;
+	public DmsProtocol_V1.CTelcoProps? DeviceProps => KernelMgr.GetParent(SelectedChannel!.LocationID, out var aOutObject, 1) == Common.EErrorCode.NoError && aOutObject is DmsProtocol_V1.CTelcoProps ? aOutObject as DmsProtocol_V1.CTelcoProps : null;
 
 	public void SyncReceiveBoostLevel() => SetValue(DmsProtocol_V1.CTelcoReceive.ReceiveBoostLevelPropertyID, ReceiveBoostLevel, true);
 

@@ -49,7 +49,7 @@ namespace CommonUI.Models
         {
             switch (e.ProjectStatus)
             {
-                case EProjectStatus.Open:
+                case EProjectStatus.eCreate:
                     CheckListVM = new CheckListVM(UIProvider);
                     CheckListVM.LoadDefaults();
                     RaisePropertyChanged(nameof(CheckListVM));

@@ -65,7 +65,7 @@ namespace CommonUI.Models
 				{
 					// Entries are matched by the truth config's RoomLocationID. An ADD for an
 					// entry already listed swaps its data model instead of adding a duplicate.
-					case ETruthConfigChangeType.ADD:
+					case ETruthConfigChangeType.Added:
 						{
 							TruthConfigModel truthModel = TruthConfigCollection.FirstOrDefault(x => x.RoomLocationID.Equals(e.TruthConfig.RoomLocationID));
 
@@ -79,7 +79,7 @@ namespace CommonUI.Models
 							}
 						}
 						break;
-					case ETruthConfigChangeType.REMOVE:
+					case ETruthConfigChangeType.Removed:
 						{
 							TruthConfigModel truthModel = TruthConfigCollection.FirstOrDefault(x => x.RoomLocationID.Equals(e.TruthConfig.RoomLocationID));
 
@@ -88,7 +88,7 @@ namespace CommonUI.Models
 						}
 						break;
 					// A CHANGED event for an entry not in the list is ignored.
-					case ETruthConfigChangeType.CHANGED:
+					case ETruthConfigChangeType.Updated:
 						{
 							TruthConfigModel truthModel = TruthConfigCollection.FirstOrDefault(x => x.RoomLocationID.Equals(e.TruthConfig.RoomLocationID));
 

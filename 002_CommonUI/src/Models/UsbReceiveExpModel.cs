@@ -114,7 +114,7 @@ namespace CommonUI.Models
             {
                 object parent;
 
-                if (KernelMgr.GetParent(SelectedChannel.LocationID, out parent) != EErrorCode.ENoError ||
+                if (KernelMgr.GetParent(SelectedChannel.LocationID, out parent) != EErrorCode.NoError ||
                     (!(parent is CUSBExpanderDeviceProps)))
                 {
                     return null;

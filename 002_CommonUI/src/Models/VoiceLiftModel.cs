@@ -303,7 +303,7 @@ namespace CommonUI.Models
             {
                 object parent;
 
-                if (KernelMgr.GetParent(channel.LocationID, out parent) == EErrorCode.ENoError)
+                if (KernelMgr.GetParent(channel.LocationID, out parent) == EErrorCode.NoError)
                 {
                     CBMA360DeviceProps parentProps = parent as CBMA360DeviceProps;
                     if (parentProps != null)
@@ -337,7 +337,7 @@ namespace CommonUI.Models
         public IChannel GetSelectedAssociatedMic()
         {
             object parent;
-            if (KernelMgr.GetParent(SelectedChannel.LocationID, out parent) == EErrorCode.ENoError)
+            if (KernelMgr.GetParent(SelectedChannel.LocationID, out parent) == EErrorCode.NoError)
             {
                 CBMA360DeviceProps parentProps = parent as CBMA360DeviceProps;
                 if (parentProps != null)

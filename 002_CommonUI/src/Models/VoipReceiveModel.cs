@@ -102,7 +102,7 @@ namespace CommonUI.Models
         {
             get
             {
-                if (KernelMgr.GetParent(SelectedChannel.LocationID, out object obj) == Common.EErrorCode.ENone)
+                if (KernelMgr.GetParent(SelectedChannel.LocationID, out object obj) == Common.EErrorCode.NoError)
                 {
                     CVoipProps voipProps = obj as CVoipProps;
                     if (voipProps != null)
@@ -135,7 +135,7 @@ namespace CommonUI.Models
         {
             get
             {
-                if (KernelMgr.GetParent(SelectedChannel.LocationID, out object obj) == Common.EErrorCode.ENone)
+                if (KernelMgr.GetParent(SelectedChannel.LocationID, out object obj) == Common.EErrorCode.NoError)
                 {
                     CVoipProps voipProps = obj as CVoipProps;
                     if (voipProps != null)

@@ -1293,7 +1293,7 @@ public class VoipSettingsModel: ViewModelBase
   {
     get
     {
-      if (CurrentDeviceType == EDeviceTypes.ZalviroDevice)
+      if (CurrentDeviceType == EDeviceTypes.Zalviro)
       {
         var devProps = KernelMgr.GetZalviroDeviceProps().FirstOrDefault();
         if (devProps != null)

@@ -334,7 +334,7 @@ namespace CommonUI.Models
                     };
                     Manager.SendCommand(transmitCmd);
 
-                    err = EErrorCode.Ok;
+                    err = EErrorCode.NoError;
                     break;
                 #endregion
 
@@ -364,7 +364,7 @@ namespace CommonUI.Models
                         };
                         Manager.SendCommand(spkOutCmd);
                     }
-                    err = EErrorCode.Ok;
+                    err = EErrorCode.NoError;
                     break;
                 #endregion
 
@@ -384,7 +384,7 @@ namespace CommonUI.Models
                         };
                         Manager.SendCommand(cmd);
                     }
-                    err = EErrorCode.Ok;
+                    err = EErrorCode.NoError;
                     break;
                 #endregion
 
@@ -418,7 +418,7 @@ namespace CommonUI.Models
                         Manager.SendCommand(cmd);
                     }
 
-                    err = EErrorCode.Ok;
+                    err = EErrorCode.NoError;
                     break;
                 #endregion
 
@@ -453,7 +453,7 @@ namespace CommonUI.Models
                         Manager.SendCommand(cmd);
                     }
 
-                    err = EErrorCode.Ok;
+                    err = EErrorCode.NoError;
                     break;
                 #endregion
 
@@ -515,7 +515,7 @@ namespace CommonUI.Models
 
                         Manager.SendCommand(cmd);
                     }
-                    err = EErrorCode.Ok;
+                    err = EErrorCode.NoError;
 
                     break;
                     #endregion

@@ -228,7 +228,7 @@ namespace CommonUI.ViewModels
             EErrorCode result = NameValidation.ValidateGenericName(BusinessModels.BusinessManager.Manager.KrnlManager.GetKernel(), OriginalName, value);
             switch (result)
             {
-                case EErrorCode.SUCCESS:
+                case EErrorCode.NoError:
                     // Any success clears all five messages, because each check returns one code
                     // and a message from an earlier failure may still be stored.
                     RemoveError("ItemName", Resources.NonUniqueName);

@@ -62,7 +62,7 @@ namespace CommonUI.ViewModels
             //
             switch (ValidatePropertyName())
             {
-                case EErrorCode.None:
+                case EErrorCode.NoError:
                     //
                     // The name is OK, so remove errors in each condition
                     //
@@ -70,14 +70,14 @@ namespace CommonUI.ViewModels
                     RemoveError(nameof(PropertyName), CommonUI.Properties.Resources.NameCannotBeEmpty);
                     return true; // OK
 
-                case EErrorCode.NonUniqueName:
+                case EErrorCode.NAME_NOT_UNIQUE:
                     //
                     // Uniqueness has an error, so add an error on this item
                     //
                     AddError(nameof(PropertyName), CommonUI.Properties.Resources.NonUniqueName, true);
                     return false; // NOT OK
 
-                case EErrorCode.NameCannotBeEmpty:
+                case EErrorCode.NAME_EMPTY:
                     //
                     // The name was empty, so add an error on this item
                     //
@@ -100,15 +100,15 @@ namespace CommonUI.ViewModels
             // Emptiness is checked first, so an empty name reports NameCannotBeEmpty even if
             // UsedNames holds an empty entry. Duplicates compare ordinally and ignore case: with
             // "Speed" used, "speed" and "SPEED" are rejected.
-            EErrorCode retErrorCode = EErrorCode.None;
+            EErrorCode retErrorCode = EErrorCode.NoError;
 
             // Check to see if the name is empty
             if (string.IsNullOrEmpty(PropertyName))
-                return EErrorCode.NameCannotBeEmpty;
+                return EErrorCode.NAME_EMPTY;
 
             // Check to see if the name is unique
             if (UsedNames.Any(x => x.Equals(PropertyName, StringComparison.OrdinalIgnoreCase)))
-                return EErrorCode.NonUniqueName;
+                return EErrorCode.NAME_NOT_UNIQUE;
 
             return retErrorCode;
         }

@@ -538,21 +538,21 @@ namespace CommonUI.ViewModels
                     RemoveError("EditName", Resources.NameValInvalidChars);
                     RemoveError("EditName", Resources.NameCannotContainSpaces);
                     return true;
-                case Common.EErrorCode.MX500_RESULT_ERROR_DUPLICATE_DEVICE_NAME:
+                case Common.EErrorCode.NAME_NOT_UNIQUE:
                     // Passing true appends the message after any already stored for EditName. It
                     // does not move it ahead of existing ones.
                     AddError("EditName", Resources.NonUniqueName, true);
                     return false;
-                case Common.EErrorCode.MX500_RESULT_ERROR_NAME_TOO_LONG:
+                case Common.EErrorCode.NAME_TOO_LONG:
                     AddError("EditName", Resources.NameLengthExceeded, true);
                     return false;
-                case Common.EErrorCode.MX500_RESULT_ERROR_NAME_EMPTY:
+                case Common.EErrorCode.NAME_EMPTY:
                     AddError("EditName", Resources.NameCannotBeEmpty, true);
                     return false;
-                case Common.EErrorCode.MX500_RESULT_ERROR_NAME_INVALID:
+                case Common.EErrorCode.NAME_INVALID_CHARACTERS:
                     AddError("EditName", Resources.NameValInvalidChars, true);
                     return false;
-                case Common.EErrorCode.MX500_RESULT_ERROR_NAME_CONTAINS_BLANK:
+                case Common.EErrorCode.NAME_CONTAINS_SPACES:
                     AddError("EditName", Resources.NameCannotContainSpaces, true);
                     return false;
             }

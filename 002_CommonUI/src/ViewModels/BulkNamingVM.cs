@@ -72,7 +72,7 @@ namespace CommonUI.ViewModels
             // to the message.
             switch (IsInvalidOrDuplicationPossible(ref duplicateName))
             {
-                case EErrorCode.SUCCESS:
+                case EErrorCode.NoError:
                     ApplyChanges();
                     break;
                 case EErrorCode.NAME_EMPTY:
@@ -151,7 +151,7 @@ namespace CommonUI.ViewModels
 
             switch (IsInvalidOrDuplicationPossible(ref duplicateName))
             {
-                case EErrorCode.SUCCESS:
+                case EErrorCode.NoError:
                     ApplyChanges();
                     break;
                 case EErrorCode.NAME_EMPTY:

@@ -397,11 +397,11 @@ namespace CommonUI.ViewModels
         {
             switch (e.ChangeType)
             {
-                case ECrosspointChangeType.ADD:
+                case ECrosspointChangeType.Add:
                     ConfigModel.CrosspointManagerModel.CrossPoints.FirstOrDefault(x => x.Key.IsMatching(e.Crosspoint));
                     break;
 
-                case ECrosspointChangeType.DELETE:
+                case ECrosspointChangeType.Remove:
                     KeyValuePair<CrosspointModel, bool> crosspointDeleted = ConfigModel.CrosspointManagerModel.CrossPoints.FirstOrDefault(x => x.Key.IsMatching(e.Crosspoint));
                     if (crosspointDeleted.Key != null)
                     {
@@ -410,7 +410,7 @@ namespace CommonUI.ViewModels
 
                     break;
 
-                case ECrosspointChangeType.UPDATE:
+                case ECrosspointChangeType.Update:
                     {
                         KeyValuePair<CrosspointModel, bool> updatedModel = ConfigModel.CrosspointManagerModel.CrossPoints.FirstOrDefault(x => x.Key.IsMatching(e.Crosspoint));
                         if (updatedModel.Key != null)
@@ -512,7 +512,7 @@ namespace CommonUI.ViewModels
             {
                 switch (e.ChangeType)
                 {
-                    case EAssetChangeType.ADD:
+                    case EAssetChangeType.Add:
                         // The object is looked up in the config first, then in the stack. If both
                         // lookups miss, null is passed on.
                         object assetAllocated = ConfigModel.Config.GetObject(e.ObjectLocationID);
@@ -523,7 +523,7 @@ namespace CommonUI.ViewModels
                         AllocationManager.AssetAllocatedHandler(assetAllocated);
                         break;
 
-                    case EAssetChangeType.DELETE:
+                    case EAssetChangeType.Removed:
                         // This may be null when no canvas node has this room location ID.
                         IFVLazyObject assetDeallocated = Model.Nodes.GetObjectByRoomLocationID(e.ObjectLocationID);
                         DeallocationManager.AssetDeallocatedHandler(assetDeallocated);
@@ -538,12 +538,12 @@ namespace CommonUI.ViewModels
             {
                 switch (e.ChangeType)
                 {
-                    case EChangeType.ADD:
+                    case EChangeType.Add:
                         object assetAllocated = ConfigModel.Config.GetRoomObject(e.ObjectRoomLocationID);
                         AllocationManager.AssetAllocatedHandler(assetAllocated);
                         break;
 
-                    case EChangeType.DELETE:
+                    case EChangeType.Removed:
                         IFVLazyObject assetDeallocated = Model.Nodes.GetObjectByRoomLocationID(e.ObjectRoomLocationID);
                         DeallocationManager.AssetDeallocatedHandler(assetDeallocated);
                         break;
@@ -565,7 +565,7 @@ namespace CommonUI.ViewModels
             {
                 switch (e.ChangeType)
                 {
-                    case EChangeType.ADD:
+                    case EChangeType.Add:
                         object assetAllocated = ConfigModel.Config.GetRoomObject(e.ObjectRoomLocationID);
                         CFVLine fvLine = assetAllocated as CFVLine;
                         if (fvLine != null)
@@ -594,14 +594,14 @@ namespace CommonUI.ViewModels
             {
                 switch (e.ChangeType)
                 {
-                    case EAssetChangeType.ADD:
+                    case EAssetChangeType.Add:
                         // The camera is found in the kernel's list of allocated cameras. If it is
                         // not there, null is passed on to AssetAllocatedHandler.
                         CCameraProps assetAllocated = this.KernelManager.GetAllAllocatedCameras().FirstOrDefault(c => c.LocationID.Equals(e.CameraLocationID));
                         AllocationManager.AssetAllocatedHandler(assetAllocated);
                         break;
 
-                    case EAssetChangeType.DELETE:
+                    case EAssetChangeType.Removed:
                         // Cameras are looked up by LocationID. The other asset handlers use the
                         // room location ID instead.
                         IFVLazyObject assetDeallocated = Model.Nodes.GetObjectByLocationID(e.CameraLocationID);
@@ -620,7 +620,7 @@ namespace CommonUI.ViewModels
         {
             switch (args.ChangeType)
             {
-                case EDevicesChangeType.ADD:
+                case EDevicesChangeType.Add:
                     break;
 
                 case EDevicesChangeType.DELETE:

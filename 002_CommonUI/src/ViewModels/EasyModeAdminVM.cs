@@ -258,10 +258,10 @@ namespace CommonUI.ViewModels
             {
                 switch (e.EErrorCode)
                 {
-                    case EErrorCode.FwUpdateCancelled:
+                    case EErrorCode.FirmwareUpdateCanceled:
                         C1MessageBox.Show(Resources.FirmwareInstallCancelled, Resources.Information, MessageBoxButton.OK, MessageBoxImage.Information);
                         break;
-                    case EErrorCode.FwUpdateFailed:
+                    case EErrorCode.FirmwareUpdateFailed:
                         C1MessageBox.Show(Resources.FirmwareInstallFailed, Resources.Error, MessageBoxButton.OK, MessageBoxImage.Error);
                         break;
                     default:

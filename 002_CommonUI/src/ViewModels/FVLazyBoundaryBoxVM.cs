@@ -404,8 +404,8 @@ namespace CommonUI.ViewModels
                 base.EditingName = value;
 
                 // Any name is accepted for a boundary box, so Error is always cleared.
-                this.EditingNameErrorCode = EErrorCode.Ok;
-                Error = (EditingNameErrorCode == EErrorCode.Ok) ? null : EditingNameErrorCode.ToString();
+                this.EditingNameErrorCode = EErrorCode.NoError;
+                Error = (EditingNameErrorCode == EErrorCode.NoError) ? null : EditingNameErrorCode.ToString();
                 RaisePropertyChanged("EditingName");
             }
         }

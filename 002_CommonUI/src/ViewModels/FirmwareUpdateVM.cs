@@ -55,12 +55,12 @@ namespace CommonUI.ViewModels
 			{
 				switch (e.EErrorCode)
 				{
-					case EErrorCode.Success:
+					case EErrorCode.NoError:
 						break;
 					case EErrorCode.FirmwareUpdateFailed:
 						C1MessageBox.Show(CommonUI.Properties.Resources.FirmwareInstallFailed, CommonUI.Properties.Resources.Error, MessageBoxButton.OK, MessageBoxImage.Error);
 						break;
-					case EErrorCode.FirmwareUpdateCancelled:
+					case EErrorCode.FirmwareUpdateCanceled:
 						C1MessageBox.Show(CommonUI.Properties.Resources.FirmwareInstallCancelled, CommonUI.Properties.Resources.Information, MessageBoxButton.OK, MessageBoxImage.Information);
 						break;
 				}

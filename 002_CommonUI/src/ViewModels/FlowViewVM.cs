@@ -185,7 +185,7 @@ namespace CommonUI.ViewModels
             // Only a newly opened project rebuilds the canvas. BeginInvoke queues the work on the
             // UI thread, where controls must be created, without blocking the thread that raised
             // the event.
-            if (e.ProjectStatus == EProjectStatus.OpenNew)
+            if (e.ProjectStatus == EProjectStatus.eCreate)
             {
                 Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                 {

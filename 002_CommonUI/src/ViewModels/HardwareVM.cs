@@ -149,14 +149,14 @@ namespace CommonUI.ViewModels
 
                 switch (Model.KernelMgr.CurrentDeviceType)
                 {
-                    case DmsProtocol_V1.EDeviceTypes.BASE:
+                    case Common.EDeviceTypes.BASE:
                         devModel = new BaseTimpDeviceModel(props as DmsProtocol_V1.CCP2DeviceProps);
                         break;
 
-                    case DmsProtocol_V1.EDeviceTypes.HUDDLE:
+                    case Common.EDeviceTypes.Huddle:
                         devModel = new HuddleDeviceModel(props as DmsProtocol_V1.CHuddleDeviceProps);
                         break;
-                    case DmsProtocol_V1.EDeviceTypes.HEBERPLUSPLUS:
+                    case Common.EDeviceTypes.HEBERPLUSPLUS:
                         devModel = new ZalviroDeviceModel(props as DmsProtocol_V1.CZalviroDeviceProps);
                         break;
                     default:

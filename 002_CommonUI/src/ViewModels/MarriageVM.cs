@@ -164,7 +164,7 @@ namespace CommonUI.ViewModels
             {
                 // The configuration is loaded before InitMarriage runs, and hardware was read just
                 // before both.
-                Model.InitConfig(EDeviceTypes.DeviceTypeUnknown);
+                Model.InitConfig(EDeviceTypes.None);
                 Model.InitMarriage();
             }
             // Reassigned directly, with no PropertyChanged raised here.
@@ -263,7 +263,7 @@ namespace CommonUI.ViewModels
                     {
                         UIServices.SetBusyState();
                         // Any code other than ErrorNone is reported and counts as failure.
-                        if (Model.TryPush() != EErrorCode.ErrorNone)
+                        if (Model.TryPush() != EErrorCode.NoError)
                         {
                             C1MessageBox.Show(Properties.Resources.MarriageErrorPushFail,
                                 Properties.Resources.Error, MessageBoxButton.OK,

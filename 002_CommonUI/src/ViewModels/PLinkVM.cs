@@ -492,7 +492,7 @@ namespace CommonUI.ViewModels
             var res = NameValidation.ValidateDeviceName(BusinessManager.Manager.KrnlManager.GetKernel(), this.Name, value, false);
             switch (res)
             {
-                case EErrorCode.ErrNoError:
+                case EErrorCode.NoError:
                     // Success clears all five messages. Failures only add one and never clear the
                     // others, so failing in two different ways in a row leaves both messages until
                     // a name passes.
@@ -502,19 +502,19 @@ namespace CommonUI.ViewModels
                     RemoveError("EditName", CommonUI.Properties.Resources.NameValInvalidChars);
                     RemoveError("EditName", CommonUI.Properties.Resources.NameCannotContainSpaces);
                     return true;
-                case EErrorCode.ErrDupDeviceName:
+                case EErrorCode.NAME_NOT_UNIQUE:
                     this.AddError("EditName", CommonUI.Properties.Resources.NonUniqueName, true);
                     return false;
-                case EErrorCode.ErrNameExceedsMaxLength:
+                case EErrorCode.NAME_TOO_LONG:
                     this.AddError("EditName", CommonUI.Properties.Resources.NameLengthExceeded, true);
                     return false;
-                case EErrorCode.ErrInvalidStringLength:
+                case EErrorCode.NAME_EMPTY:
                     this.AddError("EditName", CommonUI.Properties.Resources.NameCannotBeEmpty, true);
                     return false;
-                case EErrorCode.ErrInvalidCharsInString:
+                case EErrorCode.NAME_INVALID_CHARACTERS:
                     this.AddError("EditName", CommonUI.Properties.Resources.NameValInvalidChars, true);
                     return false;
-                case EErrorCode.ErrNameContainsSpaces:
+                case EErrorCode.NAME_CONTAINS_SPACES:
                     this.AddError("EditName", CommonUI.Properties.Resources.NameCannotContainSpaces, true);
                     return false;
                 default:

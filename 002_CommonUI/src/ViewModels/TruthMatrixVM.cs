@@ -333,7 +333,7 @@ namespace CommonUI.ViewModels
             var t = this.VirtualTruthModelsMaintainer[new Tuple<CLocationID, CLocationID>(e.TruthConfig.CameraPresetRoomLocationID, e.TruthConfig.ControllerRoomLocationID)];
             if (t != null)
             {
-                if (e.ChangeType == ETruthConfigChangeType.Delete)
+                if (e.ChangeType == ETruthConfigChangeType.Removed)
                 {
                     var dummyTruthConfig = e.TruthConfig.Clone() as CTruthConfig;
                     dummyTruthConfig.TruthConfigState = ETruthConfigState.Undefined;

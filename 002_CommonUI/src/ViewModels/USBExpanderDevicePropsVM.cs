@@ -124,7 +124,7 @@ namespace CommonUI.ViewModels
 
             switch (BusinessModels.Helpers.NameValidation.ValidateChannelName(_ConfigModel.Config, Model.Name, value, false))
             {
-                case Common.EErrorCode.OK:
+                case Common.EErrorCode.NoError:
                     RemoveError("EditName", Properties.Resources.NonUniqueName);
                     RemoveError("EditName", Properties.Resources.NameLengthExceeded);
                     RemoveError("EditName", Properties.Resources.NameCannotBeEmpty);
@@ -132,23 +132,23 @@ namespace CommonUI.ViewModels
                     RemoveError("EditName", Properties.Resources.NameCannotContainSpaces);
                     return true;
 
-                case Common.EErrorCode.NonUniqueName:
+                case Common.EErrorCode.NAME_NOT_UNIQUE:
                     AddError("EditName", Properties.Resources.NonUniqueName, true);
                     return false;
 
-                case Common.EErrorCode.NameLengthExceeded:
+                case Common.EErrorCode.NAME_TOO_LONG:
                     AddError("EditName", Properties.Resources.NameLengthExceeded, true);
                     return false;
 
-                case Common.EErrorCode.NameCannotBeEmpty:
+                case Common.EErrorCode.NAME_EMPTY:
                     AddError("EditName", Properties.Resources.NameCannotBeEmpty, true);
                     return false;
 
-                case Common.EErrorCode.NameValInvalidChars:
+                case Common.EErrorCode.NAME_INVALID_CHARACTERS:
                     AddError("EditName", Properties.Resources.NameValInvalidChars, true);
                     return false;
 
-                case Common.EErrorCode.NameCannotContainSpaces:
+                case Common.EErrorCode.NAME_CONTAINS_SPACES:
                     AddError("EditName", Properties.Resources.NameCannotContainSpaces, true);
                     return false;
 

@@ -144,7 +144,7 @@ namespace CommonUI.ViewModels
 
             switch(ValidatePropertyName(UserDefinedProjectProperty.Name, _NameCache))
             {
-                case EErrorCode.Success:
+                case EErrorCode.NoError:
                     // Both messages are cleared, because the name may have been failing either
                     // check.
                     RemoveError(nameof(Name), Resources.NonUniqueName);
@@ -167,7 +167,7 @@ namespace CommonUI.ViewModels
 
         private EErrorCode ValidatePropertyName(string originalName, string newName)
         {
-            EErrorCode res = EErrorCode.Success;
+            EErrorCode res = EErrorCode.NoError;
             if (string.IsNullOrEmpty(newName))
             {
                 return EErrorCode.BadNameForAProperty;

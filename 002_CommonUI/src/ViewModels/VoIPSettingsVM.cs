@@ -1670,7 +1670,7 @@ namespace CommonUI.ViewModels
         {
             get
             {
-                return Model.CurrentDeviceType == DmsProtocol_V1.EDeviceTypes.VDXIPSwitch && Model.IsZalviroPhoneAllocated;
+                return Model.CurrentDeviceType == Common.EDeviceTypes.VDXIPSwitch && Model.IsZalviroPhoneAllocated;
             }
         }
 

@@ -114,7 +114,7 @@ namespace Aurora.Helpers
         {
             switch (args.ErrorCode)
             {
-                case EErrorCode.None:
+                case EErrorCode.NoError:
                 case EErrorCode.InProgress:
                     ShowProgress(args);
                     // Reaching this line needs dialogContext to be non-null. ShowProgress
@@ -156,7 +156,7 @@ namespace Aurora.Helpers
         {
             switch (args.ErrorCode)
             {
-                case EErrorCode.None:
+                case EErrorCode.NoError:
                 case EErrorCode.DemoModeActive:
                 case EErrorCode.DemoModePINOnly:
                     break;

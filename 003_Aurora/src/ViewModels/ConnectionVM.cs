@@ -26,7 +26,7 @@ namespace Aurora.ViewModels
   {
     #region Member Variables
 
-    Common.ObservableConcurrentDictionary<DmsProtocol_V1.EDeviceTypes, string> DiscoveryErrors = new Common.ObservableConcurrentDictionary<DmsProtocol_V1.EDeviceTypes, string>();
+    Common.ObservableConcurrentDictionary<Common.EDeviceTypes, string> DiscoveryErrors = new Common.ObservableConcurrentDictionary<Common.EDeviceTypes, string>();
 
     private DeviceProductFamilyCollectionVM foundDeviceList;
 
@@ -379,12 +379,12 @@ namespace Aurora.ViewModels
       // removing and adding use different keys for such products.
       var productType = this.ConnectionModel.SelectedProduct switch
       {
-        EProduct.Zalviro => EDeviceTypes.DEVTYPE_LINEAVRV_TOUCHPANEL,
-        EProduct.Huddle => EDeviceTypes.DEVTYPE_DMS300,
-        EProduct.Kanab => EDeviceTypes.DEVTYPE_KANAB,
-        EProduct.Timp => EDeviceTypes.DEVTYPE_DMTCP200,
-        EProduct.Bma360Dante => EDeviceTypes.DEVTYPE_BMA360DANTE,
-        _ => EDeviceTypes.DEVTYPE_NONE
+        EProduct.Zalviro => EDeviceTypes.Zalviro,
+        EProduct.Huddle => EDeviceTypes.Huddle,
+        EProduct.Kanab => EDeviceTypes.Kanab,
+        EProduct.Timp => EDeviceTypes.Timp,
+        EProduct.BMA360Dante => EDeviceTypes.BMA360Dante,
+        _ => EDeviceTypes.None
       };
       BusinessManager.Manager.RemoveDirectDiscovery(productType, this.ManualDiscoverIPAddress);
       // Clearing the address also raises CanDeleteManualIP and CanAddManualIP through the setter.
@@ -728,7 +728,7 @@ namespace Aurora.ViewModels
     {
       // Only Bma360Dante errors update the map. Error 10048 stores a warning, and any other code
       // stores an empty string, which clears the earlier warning.
-      if (e.EDevice == DmsProtocol_V1.EDeviceTypes.DEVTYPE_BMA360DANTE)
+      if (e.EDevice == Common.EDeviceTypes.BMA360Dante)
       {
         if (e.ErrorCode == 10048)
         {
@@ -851,7 +851,7 @@ namespace Aurora.ViewModels
               // Kanab and Bma360Dante devices skip the credential dialog in ConnectToDevice, so
               // the user confirms the auto-connect in a message box instead. Any result other than
               // OK cancels it.
-              if (deviceVM.ProductType == EProduct.Kanab || deviceVM.ProductType == EProduct.Bma360Dante)
+              if (deviceVM.ProductType == EProduct.Kanab || deviceVM.ProductType == EProduct.BMA360Dante)
               {
                 // Dispatcher.Invoke blocks this thread while the message box is open, and the lock
                 // stays held the whole time. Other device events wait on the lock until the user
@@ -961,7 +961,7 @@ namespace Aurora.ViewModels
         case EProduct.Zalviro:
           retValue = this.ActivateZalviro;
           break;
-        case EProduct.Bma360Dante:
+        case EProduct.BMA360Dante:
           retValue = this.ActivateBMA360Dante;
           break;
         default:
@@ -1037,12 +1037,12 @@ namespace Aurora.ViewModels
       // Maps the selected product to its device type. Unknown products watch for any device type.
       var productType = this.ConnectionModel.SelectedProduct switch
       {
-        EProduct.Zalviro => EDeviceTypes.DEVTYPE_LINEAVRV_TOUCHPANEL,
-        EProduct.Huddle => EDeviceTypes.DEVTYPE_DMS300,
-        EProduct.Kanab => EDeviceTypes.DEVTYPE_KANAB,
-        EProduct.Timp => EDeviceTypes.DEVTYPE_DMTCP200,
-        EProduct.Bma360Dante => EDeviceTypes.DEVTYPE_BMA360DANTE,
-        _ => EDeviceTypes.DEVTYPE_ANY
+        EProduct.Zalviro => EDeviceTypes.Zalviro,
+        EProduct.Huddle => EDeviceTypes.Huddle,
+        EProduct.Kanab => EDeviceTypes.Kanab,
+        EProduct.Timp => EDeviceTypes.Timp,
+        EProduct.BMA360Dante => EDeviceTypes.BMA360Dante,
+        _ => EDeviceTypes.All
       };
       BusinessManager.Manager.AddDirectDiscovery(productType, ipAddr);
     }
@@ -1065,14 +1065,14 @@ namespace Aurora.ViewModels
     internal EErrorCode ConnectToDevice(VTableDeviceVM deviceToConnect, bool manualConnect)
     {
       // Inject the user authentication info.
-      if (deviceToConnect.ProductType != EProduct.Kanab && deviceToConnect.ProductType != EProduct.Bma360Dante)
+      if (deviceToConnect.ProductType != EProduct.Kanab && deviceToConnect.ProductType != EProduct.BMA360Dante)
       {
         var dlgVM = Authenticate(deviceToConnect, manualConnect);
         if (dlgVM.OkClicked == false)
         {
           // Returning before ConnectionModel.ConnectToDevice means a cancelled login never starts
           // a connection.
-          return EErrorCode.CancelledOpperation;
+          return EErrorCode.ProgressCanceled;
         }
 
         // Update Username and Password
@@ -1101,12 +1101,12 @@ namespace Aurora.ViewModels
       // view.
       var productType = BusinessLogicManager.BLManager.ActiveProduct switch
       {
-        EProduct.Zalviro => EDeviceTypes.DEVTYPE_LINEAVRV_TOUCHPANEL,
-        EProduct.Huddle => EDeviceTypes.DEVTYPE_DMS300,
-        EProduct.Kanab => EDeviceTypes.DEVTYPE_KANAB,
-        EProduct.Timp => EDeviceTypes.DEVTYPE_DMTCP200,
-        EProduct.Bma360Dante => EDeviceTypes.DEVTYPE_BMA360DANTE,
-        _ => EDeviceTypes.DEVTYPE_NONE
+        EProduct.Zalviro => EDeviceTypes.Zalviro,
+        EProduct.Huddle => EDeviceTypes.Huddle,
+        EProduct.Kanab => EDeviceTypes.Kanab,
+        EProduct.Timp => EDeviceTypes.Timp,
+        EProduct.BMA360Dante => EDeviceTypes.BMA360Dante,
+        _ => EDeviceTypes.None
       };
       return this.ConnectionModel.CancelOperation(productType, progressEventArgs);
     }

@@ -114,7 +114,7 @@ namespace Aurora.ViewModels
                 Window diagWindow = tup.Item2 as Window;
                 if(device != null)
                 {
-                    if (MainVM.ConnectToDevice(device, false) == EErrorCode.ErrorNone)
+                    if (MainVM.ConnectToDevice(device, false) == EErrorCode.NoError)
                         {
                             // close the device selection dialog
                             if (diagWindow != null)

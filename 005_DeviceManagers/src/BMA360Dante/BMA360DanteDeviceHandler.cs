@@ -281,7 +281,7 @@ namespace DeviceManagers.BMA360Dante
             else
             {//Connected device is NOT NULL
                 _Logger.Debug("Trying to connect when we think we are already connected");
-                ret = EErrorCode.CannotConnectDeviceIsAlreadyConnected;
+                ret = EErrorCode.AlreadyConnected;
             }
 
             return ret;
@@ -1057,7 +1057,7 @@ namespace DeviceManagers.BMA360Dante
 
                             // A CommandNotSupported result still counts as progress; any other
                             // error stops the rest of the push through the cancel flag.
-                            if (ret == EErrorCode.NoError || ret == EErrorCode.CommandNotSupported)
+                            if (ret == EErrorCode.NoError || ret == EErrorCode.Fail_CommandNotSupported)
                             {
                                 Progress?.Invoke(this, new ProgressEventArgs(ret, _ProjectPushStep++, _ProjectPushMaxSteps, _ProjectPushStep / _ProjectPushMaxSteps * 100, EPayloadType.SystemFile));
                             }
@@ -1089,7 +1089,7 @@ namespace DeviceManagers.BMA360Dante
             }
             else
             {
-                ret = EErrorCode.CannotOpenFile;
+                ret = EErrorCode.OpenFailure;
                 _Logger.LogIt(ELogLevels.Error, $"Could not open file ({cmd.BinaryFilename})");
                 Progress?.Invoke(this, new ProgressEventArgs(ret, _ProjectPushStep, _ProjectPushMaxSteps, 100, EPayloadType.SystemFile));
             }
@@ -1392,7 +1392,7 @@ namespace DeviceManagers.BMA360Dante
                                     ret = EErrorCode.CommandFailedToExecute;
                                 }
                             }
-                            else if (ret != EErrorCode.CommandNotSupported)
+                            else if (ret != EErrorCode.Fail_CommandNotSupported)
                             {//This happens with CSetValueObjectCmd which is fine so no error message is needed
                                 _Logger.LogIt(ELogLevels.Error, $"Failed to translate command {cmd} {id}");
                             }

@@ -70,7 +70,7 @@ internal partial class CommandMap
 		,KeyValuePair<Tuple<CLocationID, uint, Constants.EPayloadType, bool>, List<string>> kvp
 	)
 	{
-		EErrorCode code = EErrorCode.ECMD_MAP_OK;
+		EErrorCode code = EErrorCode.NoError;
 		CDiscoveryCmd propertyValue = new()
 		{
 			Boomeranged = false,
@@ -144,7 +144,7 @@ internal partial class CommandMap
 		,KeyValuePair<Tuple<CLocationID, uint, Constants.EPayloadType, bool>, List<string>> kvp
 	)
 	{
-		EErrorCode code = EErrorCode.ECMD_MAP_OK;
+		EErrorCode code = EErrorCode.NoError;
 		// Every filter starts with type and enable tokens, followed by type-specific tokens.
 		// valueIndex is left just past the tokens consumed, and the caller continues from there.
 		uint filterType = Convert.ToUInt32(vals[valueIndex++], _Culture);
@@ -308,7 +308,7 @@ internal partial class CommandMap
 		,KeyValuePair<Tuple<CLocationID, uint, Constants.EPayloadType, bool>,List<string>> kvp
 	)
 	{
-		EErrorCode code = EErrorCode.ECMD_MAP_OK;
+		EErrorCode code = EErrorCode.NoError;
 
 		// A NUMSETTINGS reply stores the page count, which the outgoing GetLiveValues builder
 		// later reads. A count of 0 adds no command and reports not ready. Any other count asks
@@ -418,7 +418,7 @@ internal partial class CommandMap
 		,int commandCount
 	)
 	{
-		EErrorCode code = EErrorCode.ECMD_MAP_OK;
+		EErrorCode code = EErrorCode.NoError;
 
 		uint propertyID = kvp.Key.Item2;
 		// Unknown and SmartPilotSlot3 return OK without adding a command and without advancing
@@ -503,7 +503,7 @@ internal partial class CommandMap
 		,KeyValuePair<Tuple<CLocationID, uint, Constants.EPayloadType, bool>, List<string>> kvp
 	)
 	{
-		EErrorCode code = EErrorCode.ECMD_MAP_OK;
+		EErrorCode code = EErrorCode.NoError;
 
 		CSetSystemFileCmd propertyValue = new();
 
@@ -688,7 +688,7 @@ internal partial class CommandMap
 		// The heartbeat is a STATUS poll and always reports OK.
 		cmd.Message = $"{_StatusCommand}{Environment.NewLine}";
 		command.Add(Encoding.ASCII.GetBytes($"{_StatusCommand}{Environment.NewLine}"));
-		code = EErrorCode.ECMD_MAP_OK;
+		code = EErrorCode.NoError;
 	}
 
 	#endregion Device Command Processors

@@ -132,7 +132,7 @@ namespace DeviceManagers.BMA360Dante
                 _Logger.DebugCritical($"'{str.Trim()}' threw exception {ex.Message}");
                 // Any exception, including a null ary, is reported as CannotTranslateCommand and
                 // not rethrown.
-                rslt = EErrorCode.CannotTranslateCommand;
+                rslt = EErrorCode.HandlerCommandsNotTranslated;
             }
 
             return rslt;

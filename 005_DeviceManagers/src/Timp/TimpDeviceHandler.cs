@@ -235,7 +235,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
 
     public void SendCommandThroughDiscovery(DmsProtocol_V1.ICmd cmd)
     {
-        _DiscoveryAgent.SendCommandThroughDiscovery(DmsProtocol_V1.EDeviceTypes.Timp, cmd);
+        _DiscoveryAgent.SendCommandThroughDiscovery(Common.EDeviceTypes.Timp, cmd);
     }
 
     #endregion
@@ -361,7 +361,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
     /// </summary>
     public Common.EErrorCode SendCommand(DmsProtocol_V1.ICmd command, bool sentInternally = false)
     {
-        var retVal = Common.EErrorCode.GeneralError;
+        var retVal = Common.EErrorCode.Failed;
         if (_Connection.Connected)
         {
             if (command.PayloadType == DmsProtocol_V1.Constants.EPayloadType.Meter && !sentInternally)
@@ -386,7 +386,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                     }
                     else
                     {
-                        retVal = Common.EErrorCode.CommandTranslationFailure;
+                        retVal = Common.EErrorCode.HandlerCommandsNotTranslated;
                         _Logger.LogIt(C1Logger.ELogLevels.Critical, $"Command translation failed for {command.PayloadType}");
                     }
                 }

@@ -495,7 +495,7 @@ namespace DeviceManagers.Timp
         /// </summary>
         public void SendCommandThroughDiscovery(ICmd cmd)
         {
-            _DiscoveryAgent.SendCommandThroughDiscovery(EDeviceTypes.ZALVIRO_V9, cmd);
+            _DiscoveryAgent.SendCommandThroughDiscovery(EDeviceTypes.Zalviro, cmd);
         }
 
         /// <summary>
@@ -505,7 +505,7 @@ namespace DeviceManagers.Timp
         {
             _CancelSetSystemFile = true;
             _Connection.ClearSendQueue();
-            return EErrorCode.None;
+            return EErrorCode.NoError;
         }
 
         /// <summary>
@@ -515,7 +515,7 @@ namespace DeviceManagers.Timp
         {
             _Connection.ClearSendQueue();
             DisconnectFromDevice();
-            return EErrorCode.None;
+            return EErrorCode.NoError;
         }
 
         /// <summary>
@@ -533,8 +533,8 @@ namespace DeviceManagers.Timp
                     DisconnectFromDevice();
                     // A 100 of 100 progress report with the Disconnect payload tells the caller
                     // the cancel finished.
-                    Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.None, 100, 100, 100, Constants.EPayloadType.Disconnect, false));
-                    return EErrorCode.None;
+                    Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.NoError, 100, 100, 100, Constants.EPayloadType.Disconnect, false));
+                    return EErrorCode.NoError;
                 }
                 // A disconnect is already running, so the cancel is refused.
                 return EErrorCode.DeviceCommunicationFailure;
@@ -548,7 +548,7 @@ namespace DeviceManagers.Timp
         /// <param name="manualConnect">A flag to tell us if we are manually connecting.</param>
         public EErrorCode ConnectToDevice(CVTableDevice dev, bool manualConnect)
         {
-            var rc = EErrorCode.None;
+            var rc = EErrorCode.NoError;
             // A second connect while already connected is refused with ConcertoVersionMissmatch.
             // The existing connection is left untouched.
             if (_ConnectedDev == null) //we can't connect to a device that we are already connected to. try to recover from a dirty shutdown
@@ -682,14 +682,14 @@ namespace DeviceManagers.Timp
                         {
                             //These are used to trigger the simulated meter(s)
                             _MeterManager.HandleCommand(command);
-                            rc = EErrorCode.None;
+                            rc = EErrorCode.NoError;
                             break;
                         }
                         if (_V9Translator.CreateXmlCommand(command, out List<byte[]> commands))
                         {
                             foreach (var commandMain in commands)
                                 _Connection.SendCommand(commandMain);
-                            rc = EErrorCode.None;
+                            rc = EErrorCode.NoError;
                         }
                         else
                         {
@@ -713,7 +713,7 @@ namespace DeviceManagers.Timp
                                 if (_CancelSetSystemFile) break;
                                 _Connection.SendCommand(file);
                             }
-                            rc = EErrorCode.None;
+                            rc = EErrorCode.NoError;
                         }
                         else
                         {
@@ -735,7 +735,7 @@ namespace DeviceManagers.Timp
                         // The cancel flag is cleared here, so a cancel from an earlier update does
                         // not stop this one.
                         _CancelFirmwareUpdate = false;
-                        rc = EErrorCode.None;
+                        rc = EErrorCode.NoError;
                         // The first report is indeterminate and uses the old max steps, before the
                         // chunk count is known.
                         Progress?.Invoke(this, new ProgressEventArgs(rc, _FirmwareUpdateStep,
@@ -795,7 +795,7 @@ namespace DeviceManagers.Timp
                         {
                             foreach (var aCommand in otherThings)
                                 _Connection.SendCommand(aCommand);
-                            rc = EErrorCode.None;
+                            rc = EErrorCode.NoError;
                         }
                         else
                         {
@@ -846,7 +846,7 @@ namespace DeviceManagers.Timp
             _Connection.ClearSendQueue();
             //Tell the device to cancel
             SendFwUpdateCancelCommand(new CFirmwareUpdateCmd());
-            return EErrorCode.DeviceFirmwareCancelUpdate;
+            return EErrorCode.FirmwareUpdateCanceled;
         }
 
         /// <summary>
@@ -997,7 +997,7 @@ namespace DeviceManagers.Timp
                 _CurrentState = GetNextTransitionState();
                 ThreadPool.QueueUserWorkItem(DoWorkInCurrentState);
 
-                Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.None, 100, 100, 100,
+                Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.NoError, 100, 100, 100,
                     Constants.EPayloadType.SystemReset, false) { IsIndeterminate = true });
                 // The reset progress report is given a second before the reboot callback runs.
                 Thread.Sleep(1000);
@@ -1027,13 +1027,13 @@ namespace DeviceManagers.Timp
                     else
                     {
                         EstablishConnection();
-                        Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.None,
+                        Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.NoError,
                             _ConnectionStep, _ConnectionMaxSteps, _ConnectionStep++ / _ConnectionMaxSteps * 100, Constants.EPayloadType.Connect, true));
                     }
                     break;
                 case EOnlineStateMachine.Authenticating:
                     SendAuthentication();
-                    Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.None,
+                    Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.NoError,
                             _ConnectionStep, _ConnectionMaxSteps, _ConnectionStep++ / _ConnectionMaxSteps * 100, Constants.EPayloadType.Connect, true));
                     break;
                 case EOnlineStateMachine.GettingVBoxTable:
@@ -1041,27 +1041,27 @@ namespace DeviceManagers.Timp
                     break;
                 case EOnlineStateMachine.GettingProjectFile:
                     GetProjectFileFromStack();
-                    Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.None,
+                    Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.NoError,
                          _ConnectionStep, _ConnectionMaxSteps, _ConnectionStep++ / _ConnectionMaxSteps * 100, Constants.EPayloadType.SystemProject, true));
                     break;
                 case EOnlineStateMachine.GettingLiveValues:
                     GetLiveValuesFromStack();
-                    Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.None, _ConnectionStep, 
+                    Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.NoError, _ConnectionStep, 
                         _ConnectionMaxSteps, _ConnectionStep++ / _ConnectionMaxSteps * 100, Constants.EPayloadType.GetLiveValue, true));
                     break;
                 case EOnlineStateMachine.GetLocateStatus:
                     SendGetLocateToAllDevices();
-                    Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.None, 
+                    Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.NoError, 
                         _ConnectionStep, _ConnectionMaxSteps, _ConnectionStep++ / _ConnectionMaxSteps * 100, Constants.EPayloadType.Connect, true));
                     break;
                 case EOnlineStateMachine.GetSafetyMute:
                     SendSafetyMute();
-                    Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.None,
+                    Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.NoError,
                         _ConnectionStep, _ConnectionMaxSteps, _ConnectionStep++ / _ConnectionMaxSteps * 100, Constants.EPayloadType.Connect, true));
                     break;
                 case EOnlineStateMachine.Connected:
                     ProcessConnectedState();
-                    Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.None, _ConnectionStep, _ConnectionMaxSteps, 
+                    Progress?.Invoke(this, new ProgressEventArgs(EErrorCode.NoError, _ConnectionStep, _ConnectionMaxSteps, 
                         (_ConnectionStep++ / _ConnectionMaxSteps) * 100, Constants.EPayloadType.Connect, false));
                     break;
                 case EOnlineStateMachine.SendPushedProjectUp:
@@ -1322,7 +1322,7 @@ namespace DeviceManagers.Timp
                 // During a firmware update, a reset is expected. The handler waits for discovery
                 // to see the device again instead of disconnecting.
                 _ReconnectWait = true;
-                args = new ProgressEventArgs(EErrorCode.None, 1, 100, 10, irobj.PayloadType, true) { IsIndeterminate = true };
+                args = new ProgressEventArgs(EErrorCode.NoError, 1, 100, 10, irobj.PayloadType, true) { IsIndeterminate = true };
                 Progress?.Invoke(this, args);
                 Thread.Sleep(1000);
                 // Discovery was paused during the update. Resuming it lets the device's return
@@ -1345,7 +1345,7 @@ namespace DeviceManagers.Timp
                 {
                     _InFirmwareUpdate = false;
                     _FirmwareUpdateStep = 0;
-                    FirmwareFinishedUpdate?.Invoke(this, new FirmwareUpdateEventArgs(EErrorCode.DeviceFirmwareUpdateCancelled));
+                    FirmwareFinishedUpdate?.Invoke(this, new FirmwareUpdateEventArgs(EErrorCode.FirmwareUpdateCanceled));
                     //Handle cancel firmware update
                     JumpToEndOfStateMachine();
                 }
@@ -1366,7 +1366,7 @@ namespace DeviceManagers.Timp
             // whatever percent the device sends.
             if (_CancelFirmwareUpdate)
             {
-                errorStatus = EErrorCode.DeviceFirmwareCancelUpdate;
+                errorStatus = EErrorCode.FirmwareUpdateCanceled;
                 args = new ProgressEventArgs(errorStatus, 1, 100, 10, EPayloadType.FirmwareUpdate, false) { IsIndeterminate = true };
             }
             else
@@ -1411,7 +1411,7 @@ namespace DeviceManagers.Timp
                 // The finished bar stays up for a second before the reboot bar replaces it.
                 Thread.Sleep(1000);
                 // Start the reboot progress bar.
-                args = new ProgressEventArgs(EErrorCode.None, 1, 100, 10, EPayloadType.SystemReset, true) { IsIndeterminate = true };
+                args = new ProgressEventArgs(EErrorCode.NoError, 1, 100, 10, EPayloadType.SystemReset, true) { IsIndeterminate = true };
                 Progress?.Invoke(this, args);
             }
         }
@@ -2405,7 +2405,7 @@ namespace DeviceManagers.Timp
         {
             lock (_StackLock)
             {
-                _CurrentStack?.ParseStack(e.Kernel, GetConnectedStackVTable(), EDeviceTypes.ZALVIRO_V9);
+                _CurrentStack?.ParseStack(e.Kernel, GetConnectedStackVTable(), EDeviceTypes.Zalviro);
             }
         }
 

@@ -117,7 +117,7 @@ namespace DeviceManagers.Torvito
         /// </summary>
         public EErrorCode CommandForCommand(ICmd cmd, out byte[] command)
         {
-            var code = EErrorCode.Success;
+            var code = EErrorCode.NoError;
             command = null;
 
             // The as-casts return null when PayloadType does not match the object's real type.
@@ -181,7 +181,7 @@ namespace DeviceManagers.Torvito
         /// </summary>
         public EErrorCode CommandForCommand(string cmd, out List<ICmd> command)
         {
-            var code = EErrorCode.Success;
+            var code = EErrorCode.NoError;
             command = new List<ICmd>();
 
             // Empty lines are dropped. A reply that uses only "\n" on a platform whose NewLine is
@@ -430,7 +430,7 @@ namespace DeviceManagers.Torvito
     List<KeyValuePair<Tuple<CLocationID, uint, Constants.EPayloadType>, List<string>>> cmdList,
     List<string> vals, int valueIndex, out EErrorCode code)
         {
-            code = EErrorCode.Success;
+            code = EErrorCode.NoError;
 
             var returnList = new List<ICmd>();
             var filterMsg = false;

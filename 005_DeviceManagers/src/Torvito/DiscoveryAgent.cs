@@ -117,7 +117,7 @@ namespace DeviceManagers.Torvito
                             IsAvailable = true,
                             USBDevice = true,
                         };
-                        newDevice.IDNode.Type = (uint)EDeviceTypes.Master;
+                        newDevice.IDNode.Type = (uint)EDeviceTypes.Kanab;
                         // Identity is Name plus DevicePath; a match is updated in place so the
                         // same object keeps being reported.
                         var device = _FoundDevices
@@ -158,7 +158,7 @@ namespace DeviceManagers.Torvito
                 // whether or not anything changed. _SendDeviceEvents is not checked here.
                 foreach (var device in _FoundDevices)
                 {
-                    DeviceChanged?.Invoke(this, new DeviceArrivalEventArgs(EDeviceTypes.Master, device.Key, new() { VTableDevice = new CVTableDevice[] { device.Key } }, device.Key.Date, device.Key.IsAvailable));
+                    DeviceChanged?.Invoke(this, new DeviceArrivalEventArgs(EDeviceTypes.Kanab, device.Key, new() { VTableDevice = new CVTableDevice[] { device.Key } }, device.Key.Date, device.Key.IsAvailable));
                 }
                 _FindingDevices = false;
             }

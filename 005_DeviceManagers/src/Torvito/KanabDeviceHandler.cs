@@ -132,7 +132,7 @@ namespace DeviceManagers.Torvito
         public EErrorCode CancelSystemResetWait()
         {
             DisconnectFromDevice();
-            return EErrorCode.kEHSuccess;
+            return EErrorCode.NoError;
         }
 
         /// <summary>
@@ -145,13 +145,13 @@ namespace DeviceManagers.Torvito
             // start-command delay, still finish first.
             _CancelFirmwareUpdate = true;
             _InFirmwareUpdate = false;
-            return EErrorCode.kEHSuccess;
+            return EErrorCode.NoError;
         }
 
         public EErrorCode CancelSetSystemFile()
         {
             _CancelSetSystemFile = true;
-            return EErrorCode.kEHSuccess;
+            return EErrorCode.NoError;
         }
 
         /// <summary>
@@ -167,15 +167,15 @@ namespace DeviceManagers.Torvito
                 if (!_Disconnecting)
                 {
                     DisconnectFromDevice();
-                    ProgressEventArgs progress = new ProgressEventArgs(EErrorCode.kEHSuccess, 100, 100, 100, Constants.EPayloadType.KabGetSystemInformationCmd);
+                    ProgressEventArgs progress = new ProgressEventArgs(EErrorCode.NoError, 100, 100, 100, Constants.EPayloadType.KabGetSystemInformationCmd);
                     _Logger.Debug($"Progress: {progress}");
                     Progress?.Invoke(this, progress);
 
-                    return EErrorCode.kEHSuccess;
+                    return EErrorCode.NoError;
                 }
                 else
                 {
-                    return EErrorCode.kEHFailedToSend;
+                    return EErrorCode.Fail_CommandNotSent;
                 }
             }
         }
@@ -187,7 +187,7 @@ namespace DeviceManagers.Torvito
         /// <returns>An EErrorCode</returns>
         public EErrorCode ConnectToDevice(CVTableDevice? dev, bool manualConnect)
         {
-            EErrorCode errorCode = EErrorCode.kEHSuccess;
+            EErrorCode errorCode = EErrorCode.NoError;
 
             // A full connect needs no current device and a given dev. Passing null reconnects to
             // the stored _ConnectedDev path and skips disabling meters; it is used only while a
@@ -212,7 +212,7 @@ namespace DeviceManagers.Torvito
                     }
                     else
                     {
-                        errorCode = EErrorCode.kEHFailedToConnect;
+                        errorCode = EErrorCode.CannotConnectToDevice;
                     }
                 }
                 else
@@ -234,7 +234,7 @@ namespace DeviceManagers.Torvito
                     }
                     else
                     {
-                        errorCode = EErrorCode.kEHFailedToConnect;
+                        errorCode = EErrorCode.CannotConnectToDevice;
                     }
                 }
                 else
@@ -245,7 +245,7 @@ namespace DeviceManagers.Torvito
             else
             {
                 _Logger.Debug("Trying to connect when we think we are already connected");
-                errorCode = EErrorCode.kEHAlreadyConnected;
+                errorCode = EErrorCode.AlreadyConnected;
             }
             return errorCode;
         }
@@ -322,7 +322,7 @@ namespace DeviceManagers.Torvito
         /// </summary>
         public EErrorCode SendCommand(ICmd command, bool sentInternally = false)
         {
-            EErrorCode errorCode = EErrorCode.kEHSuccess;
+            EErrorCode errorCode = EErrorCode.NoError;
             if (_ConnectedDevice != null)
             {
                 switch (command.PayloadType)
@@ -361,7 +361,7 @@ namespace DeviceManagers.Torvito
                         {
                             byte[] outputReport;
                             errorCode = _Translator.TranslateCommand(command, out outputReport);
-                            if (errorCode == EErrorCode.kEHSuccess)
+                            if (errorCode == EErrorCode.NoError)
                             {
                                 try
                                 {
@@ -371,7 +371,7 @@ namespace DeviceManagers.Torvito
                                 catch (IOException e)
                                 {
                                     Logger.Log.LogIt(C1Logger.ELogLevels.Critical, "Sending command threw exception " + e.Message);
-                                    errorCode = EErrorCode.kEHFailedToSend;
+                                    errorCode = EErrorCode.Fail_CommandNotSent;
                                 }
                             }
                         }
@@ -380,7 +380,7 @@ namespace DeviceManagers.Torvito
             }
             else
             {
-                errorCode = EErrorCode.kEHDeviceNotConnected;
+                errorCode = EErrorCode.NotConnected;
             }
             return errorCode;
         }
@@ -637,7 +637,7 @@ namespace DeviceManagers.Torvito
 
         private void HandleFilePush(object? command)
         {
-            EErrorCode errorCode = EErrorCode.kEHSuccess;
+            EErrorCode errorCode = EErrorCode.NoError;
             CSetSystemFileCmd setSystemFileCommand = command as CSetSystemFileCmd;
             _CancelSetSystemFile = false;
             decimal progress = 1;
@@ -669,7 +669,7 @@ namespace DeviceManagers.Torvito
                         if (!_CancelSetSystemFile)
                         {
                             errorCode = SendCommand(setCommand);
-                            if (errorCode != EErrorCode.kEHSuccess)
+                            if (errorCode != EErrorCode.NoError)
                             {
                                 args = new ProgressEventArgs(errorCode, progress, maxProgress, 100, EPayloadType.SystemFile);
                                 _Logger.Debug($"Progress: {args}");
@@ -721,7 +721,7 @@ namespace DeviceManagers.Torvito
 
         private void HandleFirmwareUpdate(object? command)
         {
-            EErrorCode errorCode = EErrorCode.kEHSuccess;
+            EErrorCode errorCode = EErrorCode.NoError;
             CFirmwareUpdateCmd firmwareUpdateCommand = command as CFirmwareUpdateCmd;
             switch ((EDataType)firmwareUpdateCommand.Type)
             {
@@ -767,7 +767,7 @@ namespace DeviceManagers.Torvito
                 // branch overwrites the error code and raises a second finished event.
                 if (_CancelFirmwareUpdate)
                 {
-                    errorCode = EErrorCode.kEHFirmwareUpdateCanceled;
+                    errorCode = EErrorCode.FirmwareUpdateCanceled;
                     _InFirmwareUpdate = false;
                     args = new ProgressEventArgs(errorCode, _FirmwareUpdateStep, _FirmwareUpdateMaxSteps, 100, firmwareUpdateCommand.PayloadType);
                     _Logger.Debug($"Progress: {args}");
@@ -779,7 +779,7 @@ namespace DeviceManagers.Torvito
 
                 //totalPackets is just a calculation and should not be modified or divided here to make it
                 //less confusing
-                if (packets.Count >= totalPackets && errorCode == EErrorCode.kEHSuccess)
+                if (packets.Count >= totalPackets && errorCode == EErrorCode.NoError)
                 {
                     List<KeyValuePair<byte[], int>> startCommands = _Translator.GetFirmwareCommands((EDataType)firmwareUpdateCommand.Type);
                     // Each start command is paired with a delay in milliseconds. The delay is
@@ -789,7 +789,7 @@ namespace DeviceManagers.Torvito
                     {
                         byte[] firmwareCommand = pair.Key;
                         errorCode = SendHidCommand(firmwareCommand, _TimeToWaitForSendingCommands);
-                        if (errorCode != EErrorCode.kEHSuccess)
+                        if (errorCode != EErrorCode.NoError)
                         {
                             args = new ProgressEventArgs(errorCode, _FirmwareUpdateStep, _FirmwareUpdateMaxSteps, 100, firmwareUpdateCommand.PayloadType);
                             _Logger.Debug($"Progress: {args}");
@@ -808,7 +808,7 @@ namespace DeviceManagers.Torvito
 
                         if (_CancelFirmwareUpdate)
                         {
-                            errorCode = EErrorCode.kEHFirmwareUpdateCanceled;
+                            errorCode = EErrorCode.FirmwareUpdateCanceled;
                             args = new ProgressEventArgs(errorCode, _FirmwareUpdateStep, _FirmwareUpdateMaxSteps, 100, firmwareUpdateCommand.PayloadType);
                             _Logger.Debug($"Progress: {args}");
                             Progress?.Invoke(this, args);
@@ -833,7 +833,7 @@ namespace DeviceManagers.Torvito
                         // Data packets use a 1 ms pace instead of the usual 50 ms to keep the
                         // transfer of a large image short.
                         errorCode = SendHidCommand(packet, 1);
-                        if (errorCode == EErrorCode.kEHSuccess)
+                        if (errorCode == EErrorCode.NoError)
                         {
                             args = new ProgressEventArgs(errorCode, _FirmwareUpdateStep++, _FirmwareUpdateMaxSteps, (_FirmwareUpdateStep / _FirmwareUpdateMaxSteps) * 100, firmwareUpdateCommand.PayloadType);
                             Progress?.Invoke(this, args);
@@ -860,7 +860,7 @@ namespace DeviceManagers.Torvito
 
                         if (_CancelFirmwareUpdate)
                         {
-                            errorCode = EErrorCode.kEHFirmwareUpdateCanceled;
+                            errorCode = EErrorCode.FirmwareUpdateCanceled;
                             args = new ProgressEventArgs(errorCode, _FirmwareUpdateStep, _FirmwareUpdateMaxSteps, 100, firmwareUpdateCommand.PayloadType);
                             _Logger.Debug($"Progress: {args}");
                             Progress?.Invoke(this, args);
@@ -902,7 +902,7 @@ namespace DeviceManagers.Torvito
             // Success here only means the file was sent. The update finishes when the device
             // reports UpdateStatus at 100 percent, which is handled on the inbound processing
             // thread.
-            if (errorCode == EErrorCode.kEHSuccess)
+            if (errorCode == EErrorCode.NoError)
             {
                 ProgressEventArgs args = new ProgressEventArgs(errorCode, _FirmwareUpdateStep, _FirmwareUpdateMaxSteps, (_FirmwareUpdateStep / _FirmwareUpdateMaxSteps) * 100, firmwareUpdateCommand.PayloadType);
                 _Logger.Debug($"Progress: {args}");
@@ -939,19 +939,19 @@ namespace DeviceManagers.Torvito
             try
             {
                 byte[] outputReport;
-                if (_Translator.TranslateCommand(meterCommand, out outputReport) == EErrorCode.kEHSuccess)
+                if (_Translator.TranslateCommand(meterCommand, out outputReport) == EErrorCode.NoError)
                 {
                     var errorCode = SendHidCommand(outputReport, _TimeToWaitForSendingCommands);
-                    if (errorCode != EErrorCode.kEHSuccess)
+                    if (errorCode != EErrorCode.NoError)
                     {
                         _Logger.DebugCritical($"Sending meter command failed. {errorCode}");
                     }
                 }
 
-                if (type == EDataType.KCTKBeamFormingMicrophone && _Translator.TranslateCommand(speakerMeterCommand, out outputReport) == EErrorCode.kEHSuccess)
+                if (type == EDataType.KCTKBeamFormingMicrophone && _Translator.TranslateCommand(speakerMeterCommand, out outputReport) == EErrorCode.NoError)
                 {
                     var errorCode = SendHidCommand(outputReport, _TimeToWaitForSendingCommands);
-                    if (errorCode != EErrorCode.kEHSuccess)
+                    if (errorCode != EErrorCode.NoError)
                     {
                         _Logger.DebugCritical($"Sending meter command failed. {errorCode}");
                     }
@@ -983,7 +983,7 @@ namespace DeviceManagers.Torvito
                         EErrorCode errorCode;
                         List<ICmd> cmdsList;
                         errorCode = _Translator.TranslateCommand(report, out cmdsList);
-                        if (errorCode == EErrorCode.kEHSuccess)
+                        if (errorCode == EErrorCode.NoError)
                         {
                             foreach (var cmd in cmdsList)
                             {
@@ -1010,7 +1010,7 @@ namespace DeviceManagers.Torvito
                                                 _ReconnectWait = true;
 
                                                 //send progress in case of timeout
-                                                ProgressEventArgs args = new ProgressEventArgs(EErrorCode.kEHSuccess, 1, 1, 1, cmd.PayloadType, true)
+                                                ProgressEventArgs args = new ProgressEventArgs(EErrorCode.NoError, 1, 1, 1, cmd.PayloadType, true)
                                                 {
                                                     IsIndeterminate = true
 
@@ -1044,7 +1044,7 @@ namespace DeviceManagers.Torvito
                         }
                         else
                         {
-                            if (errorCode != EErrorCode.kEHFunctionNotSupported)
+                            if (errorCode != EErrorCode.Fail_CommandNotSupported)
                             {
                                 string reportDump = DumpArray(report);
                                 // Reports whose text contains "REFSEL" are not logged as
@@ -1063,7 +1063,7 @@ namespace DeviceManagers.Torvito
 
         private EErrorCode HandleIncomingFirmwareUpdateStatus(ICmd cmd)
         {
-            EErrorCode errorCode = (cmd.SuccessStatus ? EErrorCode.kEHSuccess : EErrorCode.kEHFirmwareUpdateFailed);
+            EErrorCode errorCode = (cmd.SuccessStatus ? EErrorCode.NoError : EErrorCode.FirmwareUpdateFailed);
 
             //change the local percentage to match the firmware.  We get 1 to 1000 and we only want 0 to 100 to adjust progress by 50 points.
             //i.e. for a Kanab:  FWU_Steps = 4 + (totalPackets / 2) + (1000 / 2) + (totalPackets / 2) = finally 4 + (totalPackets * 2) + 500
@@ -1117,7 +1117,7 @@ namespace DeviceManagers.Torvito
             }
             else
             {
-                errorCode = EErrorCode.kEHFirmwareUpdateFailed;
+                errorCode = EErrorCode.FirmwareUpdateFailed;
                 ProgressEventArgs args = new ProgressEventArgs(errorCode,
                                                                ++_FirmwareUpdateStep,
                                                                _FirmwareUpdateMaxSteps,
@@ -1225,10 +1225,10 @@ namespace DeviceManagers.Torvito
 
         private EErrorCode SendHidCommand(byte[] ary, int waitTime = _TimeToWaitForSendingCommands)
         {
-            EErrorCode errorCode = EErrorCode.kEHSuccess;
+            EErrorCode errorCode = EErrorCode.NoError;
             if (_HidStream == null)
             {
-                return EErrorCode.kEHDeviceNotConnected;
+                return EErrorCode.NotConnected;
             }
             try
             {
@@ -1248,13 +1248,13 @@ namespace DeviceManagers.Torvito
                 }
                 else
                 {
-                    errorCode = EErrorCode.kEHFailedToSend;
+                    errorCode = EErrorCode.Fail_CommandNotSent;
                 }
             }
             catch (IOException e)
             {
                 _Logger.Error($"Sending command threw exception " + e.Message);
-                errorCode = EErrorCode.kEHFailedToSend;
+                errorCode = EErrorCode.Fail_CommandNotSent;
 
                 // An IOException whose message contains "1167" is taken to mean the device went
                 // away. The handler disconnects and raises DeviceChanged with Arrival false so the
@@ -1263,7 +1263,7 @@ namespace DeviceManagers.Torvito
                 {
                     DisconnectFromDevice(EDisconnectReason.kEHUnexpectedDisconnect);
 
-                    EDeviceTypes deviceType = EDeviceTypes.KDeviceTypeKabHD;
+                    EDeviceTypes deviceType = EDeviceTypes.Kanab;
                     // Both the device and the table are taken from the first entry the discovery
                     // agent still knows about. This can be null if nothing else is found.
                     CVTableDevice errTableDevice = _DiscoveryAgent.GetFoundDevices().FirstOrDefault();
@@ -1272,7 +1272,7 @@ namespace DeviceManagers.Torvito
                     DeviceArrivalEventArgs args = new DeviceArrivalEventArgs(deviceType, errTableDevice, vTableCollection, DateTime.Now.ToString(new CultureInfo("en-US")), false);
                     _Logger.Debug($"Device changed. Data: {args}");
                     DeviceChanged?.Invoke(this, args);
-                    errorCode = EErrorCode.kEHDeviceNotConnected;
+                    errorCode = EErrorCode.NotConnected;
                 }
             }
             catch (NullReferenceException e)
@@ -1280,14 +1280,14 @@ namespace DeviceManagers.Torvito
                 Logger.Log.LogIt(C1Logger.ELogLevels.Critical, "Sending command threw exception " + e.Message);
                 DisconnectFromDevice(EDisconnectReason.kEHUnexpectedDisconnect);
 
-                EDeviceTypes deviceType = EDeviceTypes.KDeviceTypeKabHD;
+                EDeviceTypes deviceType = EDeviceTypes.Kanab;
                 CVTableDevice errTableDevice = _DiscoveryAgent.GetFoundDevices().FirstOrDefault();
                 CVTable vTableCollection = new CVTable() { VTableDevice = new CVTableDevice[] { _DiscoveryAgent.GetFoundDevices().FirstOrDefault() } };
 
                 DeviceArrivalEventArgs args = new DeviceArrivalEventArgs(deviceType, errTableDevice, vTableCollection, DateTime.Now.ToString(new CultureInfo("en-US")), false);
                 _Logger.Debug($"Device changed. Data: {args}");
                 DeviceChanged?.Invoke(this, args);
-                errorCode = EErrorCode.kEHDeviceNotConnected;
+                errorCode = EErrorCode.NotConnected;
             }
             return errorCode;
         }
@@ -1406,13 +1406,13 @@ namespace DeviceManagers.Torvito
                 // The update is over after the reconnect, whatever the connect result, so later
                 // device changes go through the normal path again.
                 _InFirmwareUpdate = false;
-                if (errorCode != EErrorCode.kEHSuccess)
+                if (errorCode != EErrorCode.NoError)
                 {
                     DisconnectFromDevice(EDisconnectReason.kEHUnexpectedDisconnect);
                 }
                 else
                 {
-                    ProgressEventArgs progress = new ProgressEventArgs(EErrorCode.kEHSuccess, 100, 100, 100, EPayloadType.Reset);
+                    ProgressEventArgs progress = new ProgressEventArgs(EErrorCode.NoError, 100, 100, 100, EPayloadType.Reset);
                     _Logger.Debug($"Progress: {progress}");
                     Progress?.Invoke(this, progress);
 
@@ -1428,7 +1428,7 @@ namespace DeviceManagers.Torvito
             {
                 _Logger.Debug("arrival and connected device and not connected");
                 DisconnectFromDevice(EDisconnectReason.kEHDisconnectDuringFirmwareUpdate);
-                if (ConnectToDevice(null, false) != EErrorCode.kEHSuccess)
+                if (ConnectToDevice(null, false) != EErrorCode.NoError)
                 {
                     DisconnectFromDevice(EDisconnectReason.kEHUnexpectedDisconnect);
                 }
@@ -1495,7 +1495,7 @@ namespace DeviceManagers.Torvito
             {
                 byte[] outputReport;
                 ec = _Translator.TranslateCommand(command, out outputReport);
-                if (ec == EErrorCode.kEHSuccess)
+                if (ec == EErrorCode.NoError)
                 {
                     try
                     {
@@ -1505,7 +1505,7 @@ namespace DeviceManagers.Torvito
                     catch (IOException e)
                     {
                         Logger.Log.LogIt(C1Logger.ELogLevels.Critical, "Sending command threw exception " + e.Message);
-                        ec = EErrorCode.kEHFailedToSend;
+                        ec = EErrorCode.Fail_CommandNotSent;
                     }
                 }
             }
@@ -1516,7 +1516,7 @@ namespace DeviceManagers.Torvito
                 setValueCommand.LocationID.IDNode[setValueCommand.LocationID.IDNode.Length - 1].ObjectID = 0;
                 byte[] outputReport;
                 ec = _Translator.TranslateCommand(setValueCommand, out outputReport);
-                if (ec == EErrorCode.kEHSuccess)
+                if (ec == EErrorCode.NoError)
                 {
                     try
                     {
@@ -1526,17 +1526,17 @@ namespace DeviceManagers.Torvito
                     catch (IOException e)
                     {
                         Logger.Log.LogIt(C1Logger.ELogLevels.Critical, "Sending command threw exception " + e.Message);
-                        ec = EErrorCode.kEHFailedToSend;
+                        ec = EErrorCode.Fail_CommandNotSent;
                     }
                 }
 
 
                 //Create and send the next command to the device if the first one was successful (I.E. Higher Channel.)
-                if (ec == EErrorCode.kEHSuccess)
+                if (ec == EErrorCode.NoError)
                 {
                     setValueCommand.LocationID.IDNode[setValueCommand.LocationID.IDNode.Length - 1].ObjectID++;
                     ec = _Translator.TranslateCommand(setValueCommand, out outputReport);
-                    if (ec == EErrorCode.kEHSuccess)
+                    if (ec == EErrorCode.NoError)
                     {
                         try
                         {
@@ -1546,7 +1546,7 @@ namespace DeviceManagers.Torvito
                         catch (IOException e)
                         {
                             Logger.Log.LogIt(C1Logger.ELogLevels.Critical, "Sending command threw exception " + e.Message);
-                            ec = EErrorCode.kEHFailedToSend;
+                            ec = EErrorCode.Fail_CommandNotSent;
                         }
                     }
                 }
@@ -1556,7 +1556,7 @@ namespace DeviceManagers.Torvito
 
         EErrorCode HandleSetValueObjectCommand(ICmd command)
         {
-            EErrorCode errorCode = EErrorCode.kEHSuccess;
+            EErrorCode errorCode = EErrorCode.NoError;
             CSetValueObjectCmd svoCmd = command as CSetValueObjectCmd;
             if (svoCmd != null)
             {
@@ -1599,7 +1599,7 @@ namespace DeviceManagers.Torvito
                                 //Translate and send the command to the device
                                 byte[] outputReport;
                                 errorCode = _Translator.TranslateCommand(scmd, out outputReport);
-                                if (errorCode == EErrorCode.kEHSuccess)
+                                if (errorCode == EErrorCode.NoError)
                                 {
                                     try
                                     {
@@ -1609,7 +1609,7 @@ namespace DeviceManagers.Torvito
                                     catch (IOException e)
                                     {
                                         Logger.Log.LogIt(C1Logger.ELogLevels.Critical, "Sending command threw exception " + e.Message);
-                                        errorCode = EErrorCode.kEHFailedToSend;
+                                        errorCode = EErrorCode.Fail_CommandNotSent;
                                     }
                                 }
                                 else
@@ -1697,7 +1697,7 @@ namespace DeviceManagers.Torvito
 
         EErrorCode HandleSetValueObjectFilterCommand(ICmd command)
         {
-            EErrorCode errorCode = EErrorCode.kEHSuccess;
+            EErrorCode errorCode = EErrorCode.NoError;
             CSetValueObjectCmd svoCmd = command as CSetValueObjectCmd;
             if (svoCmd != null)
             {
@@ -1745,7 +1745,7 @@ namespace DeviceManagers.Torvito
                         //Translate and send the command to the device
                         byte[] outputReport;
                         errorCode = _Translator.TranslateCommand(filterCommand, out outputReport);
-                        if (errorCode == EErrorCode.kEHSuccess)
+                        if (errorCode == EErrorCode.NoError)
                         {
                             try
                             {
@@ -1755,7 +1755,7 @@ namespace DeviceManagers.Torvito
                             catch (IOException e)
                             {
                                 Logger.Log.LogIt(C1Logger.ELogLevels.Critical, "Sending command threw exception " + e.Message);
-                                errorCode = EErrorCode.kEHFailedToSend;
+                                errorCode = EErrorCode.Fail_CommandNotSent;
                             }
                         }
                     }

@@ -591,7 +591,7 @@ namespace RenroNor
 
             if (returnValue)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return returnValue;
@@ -619,7 +619,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return result;
@@ -714,7 +714,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return result;
@@ -788,7 +788,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return result;
@@ -843,7 +843,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return result;
@@ -880,7 +880,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return result;

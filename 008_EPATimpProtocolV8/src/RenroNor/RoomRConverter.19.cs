@@ -125,7 +125,7 @@ internal partial class RoomRConverter
         // Progress is reported here only when the result is true. Each sub-parser also reports its
         // own OK, so one successful box produces several progress calls.
         if (ok)
-            SendConvertToCsvProgress(EErrorCode.OK);
+            SendConvertToCsvProgress(EErrorCode.NoError);
 
         return ok;
     }
@@ -165,7 +165,7 @@ internal partial class RoomRConverter
         }
 
         if (ok)
-            SendConvertToCsvProgress(EErrorCode.OK);
+            SendConvertToCsvProgress(EErrorCode.NoError);
 
         return ok;
     }
@@ -202,7 +202,7 @@ internal partial class RoomRConverter
         }
 
         if (ok)
-            SendConvertToCsvProgress(EErrorCode.OK);
+            SendConvertToCsvProgress(EErrorCode.NoError);
 
         return ok;
     }
@@ -238,7 +238,7 @@ internal partial class RoomRConverter
         }
 
         if (ok)
-            SendConvertToCsvProgress(EErrorCode.OK);
+            SendConvertToCsvProgress(EErrorCode.NoError);
 
         return ok;
     }
@@ -337,7 +337,7 @@ internal partial class RoomRConverter
         }
 
         if (ok)
-            SendConvertToCsvProgress(EErrorCode.OK);
+            SendConvertToCsvProgress(EErrorCode.NoError);
 
         return ok;
     }
@@ -396,7 +396,7 @@ internal partial class RoomRConverter
         }
 
         if (ok)
-            SendConvertToCsvProgress(EErrorCode.OK);
+            SendConvertToCsvProgress(EErrorCode.NoError);
 
         return ok;
     }
@@ -451,7 +451,7 @@ internal partial class RoomRConverter
         }
 
         if (ok)
-            SendConvertToCsvProgress(EErrorCode.OK);
+            SendConvertToCsvProgress(EErrorCode.NoError);
 
         return ok;
     }

@@ -99,7 +99,7 @@ namespace RenroNor
             {
                 // Progress is reported once per model after the loop, not per item, and only when
                 // the final isOk is true.
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             // The caller uses this flag to decide whether conversion continues.
@@ -273,7 +273,7 @@ namespace RenroNor
             if (isOk)
             {
                 // Reported only when the final isOk is true. An empty list also reports.
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return isOk;
@@ -379,7 +379,7 @@ namespace RenroNor
             if (isOk)
             {
                 // Sent once after the loop, only on success.
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return isOk;
@@ -471,7 +471,7 @@ namespace RenroNor
             if (isOk)
             {
                 // Sent once after the loop, only on success.
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return isOk;

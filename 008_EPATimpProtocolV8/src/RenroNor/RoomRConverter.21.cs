@@ -109,7 +109,7 @@ namespace RenroNor
             {
                 // Progress is reported once per model after all of its boxes are processed, not
                 // once per box.
-                SendConvertToCsvProgress(EErrorCode.NO_ERROR);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return result;
@@ -224,7 +224,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.NO_ERROR);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return result;
@@ -317,7 +317,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.NO_ERROR);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return result;

@@ -37,7 +37,7 @@ namespace RenroNor
                     // path is the catch below.
                     if (bmaD == null)
                     {
-                        SendConvertToCsvProgress(EErrorCode.EInternalErrorDevCommsFailure);
+                        SendConvertToCsvProgress(EErrorCode.DeviceCommunicationFailure);
                         return false;
                     }
                     // pLinkUp and pLinkDown hold the same key values. They differ only in which
@@ -179,7 +179,7 @@ namespace RenroNor
                 
             // EOkay progress is reported only when every mic converted without an exception.
             if (success)
-                SendConvertToCsvProgress(EErrorCode.EOkay);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             return success;
         }
     }

@@ -215,7 +215,7 @@ namespace RenroNor
             // Progress is reported as Ok only when no microphone failed.
             if (returnCommand)
             {
-                SendConvertToCsvProgress(EErrorCode.Ok, "D:\\a\\8\\s\\Code\\Aurora\\RenroNor\\RoomRConverter.cs", "ParseBma360Microphones");
+                SendConvertToCsvProgress(EErrorCode.NoError, "D:\\a\\8\\s\\Code\\Aurora\\RenroNor\\RoomRConverter.cs", "ParseBma360Microphones");
             }
             return returnCommand;
         }

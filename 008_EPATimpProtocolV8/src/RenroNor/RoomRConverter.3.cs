@@ -66,7 +66,7 @@ namespace RenroNor
 
     public bool TranslateVboxData(string fileContents)
     {
-      Common.EErrorCode errorCode = Common.EErrorCode.ERRCODE_NOERROR;
+      Common.EErrorCode errorCode = Common.EErrorCode.NoError;
       DmsProtocol_V1.CVTable table;
       // The table replaces VTable only when parsing succeeds. On failure, the previous VTable is
       // kept.
@@ -86,7 +86,7 @@ namespace RenroNor
 
     public bool TranslateNetworkInfoData(string devName, string fileContents)
     {
-      Common.EErrorCode errorCode = Common.EErrorCode.ERRCODE_NOERROR;
+      Common.EErrorCode errorCode = Common.EErrorCode.NoError;
       bool networkInfoData = this.GetNetworkInfoData(devName, fileContents);
       if (!networkInfoData)
         errorCode = Common.EErrorCode.ERRCODE_FAIL_RETURNED_BY_OPERATION;
@@ -99,7 +99,7 @@ namespace RenroNor
 
     public bool TranslatePlinkInfoData(string devName, string fileContents)
     {
-      Common.EErrorCode errorCode = Common.EErrorCode.ERRCODE_NOERROR;
+      Common.EErrorCode errorCode = Common.EErrorCode.NoError;
       bool plinkEntries = this.GetPlinkEntries(devName, fileContents);
       if (!plinkEntries)
         errorCode = Common.EErrorCode.ERRCODE_FAIL_RETURNED_BY_OPERATION;
@@ -112,7 +112,7 @@ namespace RenroNor
 
     public bool TranslateLiveValues(string folder)
     {
-      Common.EErrorCode errorCode = Common.EErrorCode.ERRCODE_NOERROR;
+      Common.EErrorCode errorCode = Common.EErrorCode.NoError;
       bool liveValues = this.GetLiveValues(folder);
       if (!liveValues)
         errorCode = Common.EErrorCode.ERRCODE_FAIL_RETURNED_BY_OPERATION;
@@ -151,7 +151,7 @@ namespace RenroNor
         }
         catch (Exception ex)
         {
-          this.SendConvertToCsvProgress(Common.EErrorCode.ERRCODE_CREATING_DIRECTORY_ON_ASSETMANAGER);
+          this.SendConvertToCsvProgress(Common.EErrorCode.DirectoryCreationFailed);
           this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Creating directory threw exception " + ex.Message, false);
           flag = false;
         }
@@ -159,7 +159,7 @@ namespace RenroNor
       if (flag)
       {
         this.InitMemberData();
-        this.SendConvertToCsvProgress(Common.EErrorCode.ERRCODE_NOERROR);
+        this.SendConvertToCsvProgress(Common.EErrorCode.NoError);
         flag = this.ParseKernel();
       }
       if (flag)
@@ -167,7 +167,7 @@ namespace RenroNor
       if (flag)
         flag = this.CopyBeamFileToCSVFolder();
       if (flag)
-        this.SendConvertToCsvProgress(Common.EErrorCode.ERRCODE_NOERROR);
+        this.SendConvertToCsvProgress(Common.EErrorCode.NoError);
       return flag;
     }
 

@@ -174,7 +174,7 @@ namespace RenroNor
             // No_Error is sent only when every element converted. On any failure the caller gets
             // false and no progress message from here.
             if (retValue)
-                SendConvertToCsvProgress(EErrorCode.No_Error);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             return retValue;
         }
         /// <summary>
@@ -285,7 +285,7 @@ namespace RenroNor
                 _BmaCTSpeakers.Add(configName, temp);
             }
             if (retValue)
-                SendConvertToCsvProgress(EErrorCode.No_Error);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             return retValue;
         }
     }

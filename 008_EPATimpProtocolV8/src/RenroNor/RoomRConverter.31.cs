@@ -148,7 +148,7 @@ namespace RenroNor
             }
             // Progress is reported only when every speaker converted. With an empty input array,
             // success stays true and progress is still sent.
-            if (success) SendConvertToCsvProgress(EErrorCode.OK);
+            if (success) SendConvertToCsvProgress(EErrorCode.NoError);
             return success;
         }
         /// <summary>
@@ -253,7 +253,7 @@ namespace RenroNor
                 _BmaCTHSpeakers.Remove(configName);
                 _BmaCTHSpeakers.Add(configName, bmaCTHSpeakers);
             }
-            if (success) SendConvertToCsvProgress(EErrorCode.OK);
+            if (success) SendConvertToCsvProgress(EErrorCode.NoError);
             return success;
         }
         /// <summary>
@@ -322,7 +322,7 @@ namespace RenroNor
                 _Crosspoints.Remove(configName);
                 _Crosspoints.Add(configName, timpCrosspoints);
             }
-            if (success) SendConvertToCsvProgress(EErrorCode.OK);
+            if (success) SendConvertToCsvProgress(EErrorCode.NoError);
             return success;
         }
         /// <summary>
@@ -376,7 +376,7 @@ namespace RenroNor
             }
             // Progress is sent only if every input converted, including the case where the array
             // is empty.
-            if (success) SendConvertToCsvProgress(EErrorCode.OK);
+            if (success) SendConvertToCsvProgress(EErrorCode.NoError);
             return success;
         }
     }

@@ -93,7 +93,7 @@ namespace RenroNor
 
             if (rv)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return rv;
@@ -193,7 +193,7 @@ namespace RenroNor
 
             if (rv)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return rv;
@@ -261,7 +261,7 @@ namespace RenroNor
 
             if (rv)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return rv;
@@ -318,7 +318,7 @@ namespace RenroNor
 
             if (rv)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return rv;
@@ -381,7 +381,7 @@ namespace RenroNor
 
             if (rv)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return rv;
@@ -493,7 +493,7 @@ namespace RenroNor
 
             if (rv)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return rv;
@@ -587,7 +587,7 @@ namespace RenroNor
 
             if (rv)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return rv;

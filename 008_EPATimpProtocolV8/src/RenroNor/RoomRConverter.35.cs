@@ -175,7 +175,7 @@ internal partial class RoomRConverter
         // Success progress is reported only when every microphone converted; any single failure
         // suppresses it and the caller gets false.
         if (returnResult)
-            SendConvertToCsvProgress(EErrorCode.Success);
+            SendConvertToCsvProgress(EErrorCode.NoError);
         return returnResult;
     }
 
@@ -318,7 +318,7 @@ internal partial class RoomRConverter
 
         // Progress is sent only when no microphone failed.
         if (returnResult)
-            SendConvertToCsvProgress(EErrorCode.Success);
+            SendConvertToCsvProgress(EErrorCode.NoError);
         return returnResult;
     }
 }

@@ -239,7 +239,7 @@ namespace RenroNor
             // Progress is reported as NO_ERROR even when the input array is empty.
             if (bRet)
             {
-                SendConvertToCsvProgress(EErrorCode.NO_ERROR);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return bRet;

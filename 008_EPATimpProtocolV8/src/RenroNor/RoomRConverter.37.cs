@@ -160,7 +160,7 @@ namespace RenroNor
             // sending a progress code.
             if (success)
             {
-                SendConvertToCsvProgress(EErrorCode.Ok);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
             return success;
         }

@@ -402,7 +402,7 @@ internal partial class RoomRConverter
         // progress report is sent from here.
         if (success)
         {
-            SendConvertToCsvProgress(EErrorCode.Success);
+            SendConvertToCsvProgress(EErrorCode.NoError);
         }
 
         return success;

@@ -229,7 +229,7 @@ namespace RenroNor
 
 			if (status)
 			{
-				SendConvertToCsvProgress(EErrorCode.Success);
+				SendConvertToCsvProgress(EErrorCode.NoError);
 			}
 			return status;
 		}
@@ -524,7 +524,7 @@ namespace RenroNor
 
 			if (status)
 			{
-				SendConvertToCsvProgress(EErrorCode.Success);
+				SendConvertToCsvProgress(EErrorCode.NoError);
 			}
 
 			return status;

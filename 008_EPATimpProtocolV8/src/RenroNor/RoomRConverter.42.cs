@@ -391,7 +391,7 @@ namespace RenroNor
 
 				if (isSuccess)
 				{
-					SendConvertToCsvProgress(EErrorCode.OK);
+					SendConvertToCsvProgress(EErrorCode.NoError);
 				}
 			}
 
@@ -575,7 +575,7 @@ namespace RenroNor
 
 			if (isSuccess)
 			{
-				SendConvertToCsvProgress(EErrorCode.OK);
+				SendConvertToCsvProgress(EErrorCode.NoError);
 			}
 
 			return isSuccess;
@@ -675,7 +675,7 @@ namespace RenroNor
 
 			if (isSucccess)
 			{
-				SendConvertToCsvProgress(EErrorCode.OK);
+				SendConvertToCsvProgress(EErrorCode.NoError);
 			}
 
 			return isSucccess;
@@ -712,7 +712,7 @@ namespace RenroNor
 
 			if (isSucccess)
 			{
-				SendConvertToCsvProgress(EErrorCode.OK);
+				SendConvertToCsvProgress(EErrorCode.NoError);
 			}
 
 			return isSucccess;
@@ -740,7 +740,7 @@ namespace RenroNor
 
 			if (isSuccess)
 			{
-				SendConvertToCsvProgress(EErrorCode.OK);
+				SendConvertToCsvProgress(EErrorCode.NoError);
 			}
 
 			return isSuccess;

@@ -268,7 +268,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(Common.EErrorCode.EC_NoError);
+                SendConvertToCsvProgress(Common.EErrorCode.NoError);
             }
 
             return result;
@@ -310,7 +310,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(Common.EErrorCode.EC_NoError);
+                SendConvertToCsvProgress(Common.EErrorCode.NoError);
             }
 
             return result;
@@ -339,7 +339,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(Common.EErrorCode.EC_NoError);
+                SendConvertToCsvProgress(Common.EErrorCode.NoError);
             }
 
             return result;
@@ -560,7 +560,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(Common.EErrorCode.EC_NoError);
+                SendConvertToCsvProgress(Common.EErrorCode.NoError);
             }
 
             return result;
@@ -614,7 +614,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(Common.EErrorCode.EC_NoError);
+                SendConvertToCsvProgress(Common.EErrorCode.NoError);
             }
 
             return result;
@@ -980,7 +980,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(Common.EErrorCode.EC_NoError);
+                SendConvertToCsvProgress(Common.EErrorCode.NoError);
             }
 
             return result;

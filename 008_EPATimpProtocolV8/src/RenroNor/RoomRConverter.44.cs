@@ -42,7 +42,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
             return result;
         }
@@ -97,7 +97,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
             return result;
         }
@@ -130,7 +130,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return result;
@@ -164,7 +164,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
             return result;
         }
@@ -192,7 +192,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
             return result;
         }
@@ -216,7 +216,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
             return result;
         }
@@ -247,7 +247,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
             return result;
         }
@@ -308,7 +308,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
             return result;
         }
@@ -337,7 +337,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
             return result;
         }
@@ -397,7 +397,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
             return result;
         }
@@ -442,7 +442,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
             return result;
         }

@@ -790,7 +790,7 @@ namespace RenroNor
             {
                 // Progress is reported only after the file is finished. A failed create reports
                 // nothing here, and the caller sees only the false return.
-                SendConvertToCsvProgress(EErrorCode.EC_NOERROR);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
             return bIsSuccess;
         } //WriteBaselinePropertiesToFile

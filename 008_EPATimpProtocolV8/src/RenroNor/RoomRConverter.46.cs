@@ -675,7 +675,7 @@ namespace RenroNor
             // sent from here on failure.
             if (retVal)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
             return retVal;
         }

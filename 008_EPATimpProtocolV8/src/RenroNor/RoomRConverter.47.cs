@@ -115,7 +115,7 @@ namespace RenroNor
             // Progress is reported only on success; a failed write sends no progress code.
             if (successful)
             {
-                SendConvertToCsvProgress(EErrorCode.E_NO_ERROR);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return successful;

@@ -81,7 +81,7 @@ namespace RenroNor
             // not reported.
             if (retVal)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return retVal;
@@ -245,7 +245,7 @@ namespace RenroNor
 
             if (retVal)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return retVal;
@@ -352,7 +352,7 @@ namespace RenroNor
 
             if (retVal)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return retVal;

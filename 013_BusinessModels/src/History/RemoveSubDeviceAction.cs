@@ -58,7 +58,7 @@ namespace BusinessModels.History
             KernelManager krnlManager = (this.CommandConsumer as BusinessManager).KrnlManager;
             // The name is picked at undo time so it fits the names in use then; First() throws if
             // the parent device is no longer listed.
-            this.AddSubDeviceCmd.Name = NamingHelper.GetNextPLinkName((DmsProtocol_V1.Constants.EDataType)this.AddSubDeviceCmd.Type, krnlManager.GetAllGeneralDeviceProps().Where(x => x.LocationID.Equals(this.AddSubDeviceCmd.ParentLocationID)).First().Name, krnlManager, krnlManager.CurrentDeviceType != DmsProtocol_V1.EDeviceTypes.C3);
+            this.AddSubDeviceCmd.Name = NamingHelper.GetNextPLinkName((DmsProtocol_V1.Constants.EDataType)this.AddSubDeviceCmd.Type, krnlManager.GetAllGeneralDeviceProps().Where(x => x.LocationID.Equals(this.AddSubDeviceCmd.ParentLocationID)).First().Name, krnlManager, krnlManager.CurrentDeviceType != Common.EDeviceTypes.C3);
             this.CommandConsumer.SendCommand(this.AddSubDeviceCmd);
         }
 

@@ -17,7 +17,7 @@ namespace BusinessModels.KernelManagers
         public BMA360DanteKernelManager(ICommandConsumer commandConsumer = null, HistoryManager historyManager = null)
             : base(commandConsumer, historyManager)
         {
-            CurrentDeviceType = EDeviceTypes.BMA360DANTE;
+            CurrentDeviceType = EDeviceTypes.BMA360Dante;
         }
 
         #endregion Constructor
@@ -26,8 +26,8 @@ namespace BusinessModels.KernelManagers
 
         private EErrorCode SetupNewBMA360DanteProject(CVersion version)
         {
-            var cmdStatus = EErrorCode.Okay;
-            _CurrentProject.DeviceType = (ushort)EDeviceTypes.BMA360DANTE;
+            var cmdStatus = EErrorCode.NoError;
+            _CurrentProject.DeviceType = (ushort)EDeviceTypes.BMA360Dante;
             _CurrentProject.Version = new CVersion(version);
             _CurrentProject.Kernel.CurrentVersion = new CVersion(version);
             _CurrentProject.Kernel.OriginalVersion = new CVersion(version);

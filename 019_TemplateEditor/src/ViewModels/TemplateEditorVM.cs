@@ -327,7 +327,7 @@ namespace TemplateEditor.ViewModels
         /// </summary>
         private void RebuildTemplates()
         {
-            DmsProtocol_V1.EDeviceTypes activeDevices = ActiveDevices();
+            Common.EDeviceTypes activeDevices = ActiveDevices();
 
             _Templates.Clear();
 
@@ -341,7 +341,7 @@ namespace TemplateEditor.ViewModels
 
             foreach (DmsProtocol_V1.CC1Template template in _TemplateManager.GetAllTemplates())
             {
-                if ((activeDevices & ((DmsProtocol_V1.EDeviceTypes)template.DeviceTypes)) > 0)
+                if ((activeDevices & ((Common.EDeviceTypes)template.DeviceTypes)) > 0)
                 {
                     _Templates.Add(new TemplateItemVM(template));
                 }
@@ -352,15 +352,15 @@ namespace TemplateEditor.ViewModels
         /// Builds a flag mask from the enabled families. For example, Versa and Zalviro both enabled
         /// gives Versa | Zalviro.
         /// </summary>
-        private DmsProtocol_V1.EDeviceTypes ActiveDevices()
+        private Common.EDeviceTypes ActiveDevices()
         {
-            DmsProtocol_V1.EDeviceTypes result = 0;
+            Common.EDeviceTypes result = 0;
 
-            if (IsTimpProductActive) { result |= DmsProtocol_V1.EDeviceTypes.BMP200; }
-            if (IsHuddleProductActive) { result |= DmsProtocol_V1.EDeviceTypes.Huddle; }
-            if (IsZalviroProductActive) { result |= DmsProtocol_V1.EDeviceTypes.Zalviro; }
-            if (IsVersaProductActive) { result |= DmsProtocol_V1.EDeviceTypes.Versa; }
-            if (IsBMA360DanteProductActive) { result |= DmsProtocol_V1.EDeviceTypes.BMA360Dante; }
+            if (IsTimpProductActive) { result |= Common.EDeviceTypes.Timp; }
+            if (IsHuddleProductActive) { result |= Common.EDeviceTypes.Huddle; }
+            if (IsZalviroProductActive) { result |= Common.EDeviceTypes.Zalviro; }
+            if (IsVersaProductActive) { result |= Common.EDeviceTypes.Kanab; }
+            if (IsBMA360DanteProductActive) { result |= Common.EDeviceTypes.BMA360Dante; }
 
             return result;
         }

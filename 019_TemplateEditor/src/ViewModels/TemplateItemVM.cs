@@ -49,7 +49,7 @@ namespace TemplateEditor.ViewModels
                 // For stored templates the identifier is built each time from the template's data
                 // type and device flags, with the flags cut down to a byte.
                 return TemplateItemType == ETemplateItemType.Item ?
-                    new TemplateIdentifier(Template.BaseObject.DataType, (DmsProtocol_V1.EDeviceTypes)(byte)Template.DeviceTypes)
+                    new TemplateIdentifier(Template.BaseObject.DataType, (Common.EDeviceTypes)(byte)Template.DeviceTypes)
                     : _NewTemplateIdentifier;
             }
         }

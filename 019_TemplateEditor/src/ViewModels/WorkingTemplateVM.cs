@@ -166,9 +166,9 @@ namespace TemplateEditor.ViewModels
             _BusinessManager.CloseProject();
 
             EDeviceTypes foundDevice;
-            if (deviceTypes.HasFlag(EDeviceTypes.BMP200)) { foundDevice = EDeviceTypes.BMP200; }
+            if (deviceTypes.HasFlag(EDeviceTypes.Timp)) { foundDevice = EDeviceTypes.Timp; }
             else if (deviceTypes.HasFlag(EDeviceTypes.Huddle)) { foundDevice = EDeviceTypes.Huddle; }
-            else if (deviceTypes.HasFlag(EDeviceTypes.Versa)) { foundDevice = EDeviceTypes.Versa; }
+            else if (deviceTypes.HasFlag(EDeviceTypes.Kanab)) { foundDevice = EDeviceTypes.Kanab; }
             else if (deviceTypes.HasFlag(EDeviceTypes.Zalviro)) { foundDevice = EDeviceTypes.Zalviro; }
             else if (deviceTypes.HasFlag(EDeviceTypes.BMA360Dante)) { foundDevice = EDeviceTypes.BMA360Dante; }
             else { throw new Exception("DeviceType unknown"); }

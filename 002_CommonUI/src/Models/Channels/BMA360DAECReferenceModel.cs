@@ -218,7 +218,7 @@ namespace CommonUI.Models.Channels
             var listOfAssociations = new List<IChannel>();
             object obj;
             // A failed parent lookup, or a parent of another type, yields an empty list.
-            if (this.KernelMgr.GetParent(aecChannel.LocationID, out obj, 1) == Common.EErrorCode.Success)
+            if (this.KernelMgr.GetParent(aecChannel.LocationID, out obj, 1) == Common.EErrorCode.NoError)
             {
                 if (obj is CBMA360DanteDeviceProps dante360)
                 {
