@@ -1,3 +1,6 @@
+using static DmsProtocol_V1.Constants;
+using PelreTix;
+using static PelreTix.C1Packet;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -5,8 +8,6 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;
-using static C1Packet;
-using Constants;
 using CommonResources;
 
 namespace DmsProtocol_V1

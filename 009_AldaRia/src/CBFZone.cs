@@ -1,3 +1,4 @@
+using PelreTix;
 using System.ComponentModel;using System.Reflection;using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Xml.Linq;

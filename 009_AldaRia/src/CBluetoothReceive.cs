@@ -1,9 +1,10 @@
+using static DmsProtocol_V1.Constants;
+using PelreTix;
 using System;
 using System.ComponentModel;
 using System.Text;
 using System.Collections.Generic;
 using CommonResources;
-using Constants;
 using System.Xml.Linq;
 using System.Globalization;
 using System.Runtime.InteropServices;

@@ -1,3 +1,4 @@
+using PelreTix;
 using Microsoft.CSharp.RuntimeBinder;
 using System;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Linq;
 using System.Xml.Linq;

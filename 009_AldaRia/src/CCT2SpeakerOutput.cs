@@ -1,11 +1,10 @@
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
-using Constants = RoomrV10.Constants;
-using SerializeHelper = RoomrV10.SerializeHelper;
 using System.Text;
 using System.Runtime.InteropServices;
 namespace DmsProtocol_V1

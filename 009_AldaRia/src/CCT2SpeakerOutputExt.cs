@@ -1,10 +1,9 @@
+using PelreTix;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Resources;
 using System.Xml.Linq;
-using Constants = RoomrV10.Constants;
-using SerializeHelper = RoomrV10.SerializeHelper;
 namespace DmsProtocol_V1
 {
     public partial class CCT2SpeakerOutput : IRRoomRObj, IRChannel, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRFilters

@@ -1,3 +1,5 @@
+using static DmsProtocol_V1.Constants;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -7,7 +9,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
 using CommonResources;
-using Constants;
  
 namespace DmsProtocol_V1
 {

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
@@ -61,7 +62,7 @@ namespace DmsProtocol_V1
 			}
 		}
 		[DisplayName("Polarity")]
-		[DisplayType(typeof(CommonResources.EOnOff))]
+		[DisplayType(typeof(EOnOff))]
 		[UtahCmdLang(CommonResources.UtahCmdLangControl.Toggleable)]
 		public byte Polarity
 		{
@@ -170,7 +171,7 @@ namespace DmsProtocol_V1
 			}
 		}
 		[DisplayName("Mute")]
-		[DisplayType(typeof(CommonResources.EOnOff))]
+		[DisplayType(typeof(EOnOff))]
 		[UtahCmdLang(CommonResources.UtahCmdLangControl.Toggleable)]
 		public byte Mute
 		{

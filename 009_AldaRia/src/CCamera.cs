@@ -1,4 +1,5 @@
-using DmsProtocol_V1.util;
+using PelreTix;
+using static PelreTix.C1Packet;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

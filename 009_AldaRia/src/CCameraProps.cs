@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -5,8 +6,6 @@ using System.Text;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using ProtocolLib_All;
-using Constants;
 
 namespace DmsProtocol_V1
 {

@@ -1,3 +1,5 @@
+using PelreTix;
+using static PelreTix.C1Packet;
 using DmsProtocol_V1;
 
 using System;

@@ -521,21 +521,4 @@ public partial class CChannelTemplate : IRRoomRObj, INotifyPropertyChanged
         return result;
     }
 
-    /// <summary>
-    /// Fixed record layout: fields in declaration order with no padding. CharSet.Auto lets the
-    /// runtime choose how the two strings are marshalled.
-    /// </summary>
-    [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
-    private struct SChannelTemplate
-    {
-        public string Name;
-
-        public string Description;
-
-        /// <summary>
-        /// Holds the same numeric code that UpdateRoomRObject writes, for example 1 for Microphone
-        /// or 23 for SkypeReceive.
-        /// </summary>
-        public ushort RoutableType;
-    }
 }

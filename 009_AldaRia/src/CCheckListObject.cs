@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Linq;

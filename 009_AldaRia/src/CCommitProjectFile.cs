@@ -1,3 +1,4 @@
+using PelreTix;
 #pragma warning disable CA1069 // Enums values should not be duplicated
 #pragma warning disable 1591 // Ignore "Missing XML Comment" warning
 

@@ -1,3 +1,4 @@
+using PelreTix;
 #pragma warning disable 1591
 
 namespace DmsProtocol_V1

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,7 +11,7 @@ using System.Xml.Serialization;
 namespace DmsProtocol_V1
 {
 [DisplayName( "Compressor" )]
-[VelridexTypeMap( typeof( CCompressor ) )]
+[RmrTypeMap( typeof( CCompressor ) )]
 public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IRBaseObj
 {
 	#region Constants

@@ -1,10 +1,5 @@
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using RRoomR.Interfaces;
-using RRoomR.Base;
-using RmrComm.Packets;
-using RmrComm.AppProtocol;
-using Constants = RmrComm.AppProtocol.Constants;
 
 namespace DmsProtocol_V1
 {

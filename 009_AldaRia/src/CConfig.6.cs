@@ -1,13 +1,10 @@
+using PelreTix;
 using System;
 
 namespace DmsProtocol_V1
 {
     public partial class CConfig
     {
-        public string Name { get; set; }
-        public uint ID { get; set; }
-        public bool IsActive { get; set; }
-        public CLocationID LocationID { get; set; }
 
         /// <summary>
         /// Gives this configuration its address and passes it down to every owned object. With

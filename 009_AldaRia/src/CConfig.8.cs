@@ -6,7 +6,6 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using DmsProtocol_V1.Enumerations;
 
 #endregion
 

@@ -1,3 +1,4 @@
+using PelreTix;
 using System.Net.Sockets;
 using System.Xml.Linq;
 using System.Xml.Serialization;

@@ -1,13 +1,10 @@
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using RRoomR.Interfaces;
-using RmrComm.Packets;
-using RmrComm.AppProtocol;
-using Constants = RmrComm.AppProtocol.Constants;
 
 namespace DmsProtocol_V1
 {

@@ -1,9 +1,9 @@
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using Constants;
 using CommonResources;
 
 

@@ -1,9 +1,9 @@
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
-using TDesign;
 
 namespace DmsProtocol_V1 { 
 public class CDanteGlobalPortCmd : IRCommand, IRRoomRObj, System.ComponentModel.INotifyPropertyChanged

@@ -1,10 +1,9 @@
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using C1Packet = DmsProtocol_V1.CPacket;
-using Constants = DmsProtocol_V1.CConstants;
 using CommonResources;
 
 namespace DmsProtocol_V1 {

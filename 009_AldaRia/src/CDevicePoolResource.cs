@@ -1,9 +1,9 @@
+using PelreTix;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using RoomrV10;
 
 namespace DmsProtocol_V1
 {

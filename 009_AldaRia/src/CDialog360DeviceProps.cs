@@ -1,8 +1,4 @@
-using RmrCommunication;
-using RmrCommunication.Helpers.PacketHelpers;
-using RmrCommunication.PacketStructureHelpers;
-using RmrSupport;
-using RmrSupport.Data;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Collections.ObjectModel;
 using System.Xml.Linq;

@@ -1,3 +1,4 @@
+using PelreTix;
 #region Usings
 
 using System;
@@ -10,11 +11,6 @@ using System.Xml.Linq;
 
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using RmrEnums;
-using RoomR;
-using RoomR.Enums;
-using RoomR.Interfaces;
-using RoomR.Translators;
 
 #endregion
 namespace DmsProtocol_V1

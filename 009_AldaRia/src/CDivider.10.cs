@@ -5,25 +5,6 @@ using System.Runtime.InteropServices;
 
 public partial class CDivider : IRRoomRObj, INotifyPropertyChanged
 {
-    /// <summary>
-    /// Sequential layout with Pack = 1 keeps fields in declared order with no padding between them.
-    /// </summary>
-    [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
-    private struct SDivider
-    {
-        public string Name;
-        public UInt32 ID;
-        public bool FixedState;
-        public bool DefaultClosed;
-        public decimal Left;
-        public decimal Right;
-        public decimal Top;
-        public decimal Bottom;
-        public UInt32 GPIOPinID;
-        public bool DividerOpenOnHigh;
-        public UInt32[] SubroomsToLeft;
-        public UInt32[] SubroomsToRight;
-    }
 
     protected bool IsValidSubroomsToRight(uint subroomstoright)
     {

@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using RmrProtocolRelated;
-using CommTools;
 
 namespace DmsProtocol_V1
 {

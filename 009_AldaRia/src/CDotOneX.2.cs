@@ -1,12 +1,10 @@
+using PelreTix;
+using static PelreTix.C1Packet;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
-using static CommonResources.EnumExtensions;
 using CommonResources;
-using static Constants.CConstant;
-using C1Packet;
-using static C1Packet.C1Packet;
 
 namespace DmsProtocol_V1
 {

@@ -1,13 +1,11 @@
+using PelreTix;
+using static PelreTix.C1Packet;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
-using C1Packet;
-using static CommonResources.EnumExtensions;
-using static C1Packet.C1Packet;
-using static Constants.CConstant;
 using static DmsProtocol_V1.CCommand;
 
 namespace DmsProtocol_V1

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -5,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using Constants = PelreTix.C1Packet.Constants;
 
 namespace DmsProtocol_V1
 {

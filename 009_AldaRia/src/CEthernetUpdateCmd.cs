@@ -1,3 +1,4 @@
+using PelreTix;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;

@@ -1,3 +1,5 @@
+using PelreTix;
+using static PelreTix.C1Packet;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Text;
 using System.Runtime.InteropServices;
@@ -5,7 +6,6 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Globalization;
 using System.Collections.Generic;
-using RmrTypeMappingAttribute;
 
 namespace DmsProtocol_V1
 {

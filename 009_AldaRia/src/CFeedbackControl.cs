@@ -1,3 +1,4 @@
+using PelreTix;
 namespace DmsProtocol_V1
 {
   using System;

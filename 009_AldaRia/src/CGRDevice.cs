@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Text;
 using System.Collections.Generic;
@@ -7,9 +8,6 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
-using Tesira_DSP_IO;
-using static Tesira_DSP_IO.DeviceInfo;
-using static DmsProtocol_V1.CUtilities;
 
 namespace DmsProtocol_V1
 {
@@ -2548,7 +2546,7 @@ namespace DmsProtocol_V1
         #endregion
 
         #region Properties
-        public CGRDevice(uint id, ProductID productID, CGRDevice grDevice)
+        public CGRDevice(uint id, DeviceInfo.ProductID productID, CGRDevice grDevice)
             : this()
         {
             // The backing field is set directly, so the card-replacement logic in the ProductID
@@ -2804,7 +2802,7 @@ namespace DmsProtocol_V1
         /// Recalculates the same four counts as the constructor, from the product table in
         /// DeviceInfo.
         /// </summary>
-        void SetDeviceChannelCount(ProductID productID)
+        void SetDeviceChannelCount(DeviceInfo.ProductID productID)
         {
             DeviceInfo di = new DeviceInfo();
             _GreenRiver.DanteInputCount = (uint)di.GetDanteChannelCount(productID) +
@@ -2817,7 +2815,7 @@ namespace DmsProtocol_V1
         #endregion  Methods
 
         #region Data
-        private ProductID _productID;
+        private DeviceInfo.ProductID _productID;
         #endregion Data
     }
 }

@@ -1,3 +1,4 @@
+using PelreTix;
 using CommonResources;
 using System;
 using System.Collections.Generic;

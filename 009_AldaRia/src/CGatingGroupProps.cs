@@ -1,3 +1,4 @@
+using PelreTix;
 using CommonResources;
 using System;
 using System.Collections.Generic;
@@ -251,7 +252,7 @@ namespace DmsProtocol_V1
         ///<para>Description:  Property ID: 126</para>
         /// </summary>
         [DisplayName("GatingGroupMode")]
-        [DisplayType(typeof(global::CommonResources.EGatingGroupMode))]
+        [DisplayType(typeof(EGatingGroupMode))]
         [UtahCmdLang(CommonResources.UtahCmdLangControl.Hidden)]
         public byte GatingGroupMode
         {
@@ -410,7 +411,7 @@ namespace DmsProtocol_V1
         ///<para>Description:  Property ID: 65690</para>
         /// </summary>
         [DisplayName("FirstMicPriorityEnable")]
-        [DisplayType(typeof(global::CommonResources.EBoolean))]
+        [DisplayType(typeof(EBoolean))]
         [UtahCmdLang(CommonResources.UtahCmdLangControl.Toggleable)]
         public byte FirstMicPriorityEnable
         {
@@ -497,7 +498,7 @@ namespace DmsProtocol_V1
         ///<para>Description:  Property ID: 66026</para>
         /// </summary>
         [DisplayName("NOM")]
-        [DisplayType(typeof(global::CommonResources.EBoolean))]
+        [DisplayType(typeof(EBoolean))]
         public bool NOM
         {
             get

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -7,9 +8,6 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Security;
 using System.ComponentModel;
-using C1PacketNs;
-using ConstantsNs;
-using RMRIRLib;
 
 namespace DmsProtocol_V1
 {

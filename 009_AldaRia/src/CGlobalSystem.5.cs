@@ -1,4 +1,4 @@
-using DmsProtocol_V1.mRmrPacketCreator;
+using PelreTix;
 using System;
 using System.ComponentModel;
 

@@ -1,4 +1,3 @@
-using DmsProtocol_V1.Utils;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Xml.Serialization;

@@ -464,6 +464,13 @@ namespace DmsProtocol_V1
         /////////////////////////////////////////////////////////////////////////////
         // Validation Functions
         /////////////////////////////////////////////////////////////////////////////
+        public virtual bool IsValid()
+        {
+            return (IsValidID(_GlobalSystem.ID) || IsValidCountryString(_GlobalSystem.CountryString) || IsValidStateString(_GlobalSystem.StateString)
+                || IsValidCityString(_GlobalSystem.CityString) || IsValidCompanyString(_GlobalSystem.CompanyString)
+                || IsValidBuildingString(_GlobalSystem.BuildingString) || IsValidRegionString(_GlobalSystem.RegionString));
+        }
+
         protected bool IsValidID(UInt32 id)
         {
             // Every UInt32 value passes here: an unsigned value is never below 0 or above

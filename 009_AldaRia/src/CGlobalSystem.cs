@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Xml.Linq;
 using System.Net.Sockets;
@@ -5,8 +6,6 @@ using System.IO.Ports;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Collections.Generic;
-using DDP_V10;
-using QUATANOConnections_V10;
 using System.Xml.Serialization;
 
 namespace DmsProtocol_V1

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Text;
 
@@ -12,7 +13,6 @@ using System.Xml.Linq;
 
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Json;
-using StandardDataTypes;
 
 namespace DmsProtocol_V1
 {

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Text;
 using System.Globalization;
@@ -6,10 +7,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.GZip;
-using ICSharpCode.SharpZipLib.Tar;
-using ICSharpCode.SharpZipLib.Checksum;
 using CommonResources;
 using DmsProtocol_V1;
 

@@ -1,10 +1,11 @@
+using static DmsProtocol_V1.Constants;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using Constants;
 
 namespace DmsProtocol_V1
 {

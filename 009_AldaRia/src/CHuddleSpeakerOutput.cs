@@ -1,10 +1,5 @@
-using DmsProtocol_V1.Interfaces;
-using DmsProtocol_V1.ExtClasses;
-using DmsProtocol_V1.Metering;
-using DmsProtocol_V1.Presence;
-using static GaldaRix;
+using static PelreTix.C1Packet;
 using CommonResources;
-using static ExtPacketHelpers;
 
 using System;
 using System.Xml.Linq;

@@ -1,3 +1,4 @@
+using PelreTix;
 #region
 
 using System;
@@ -5,7 +6,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using DmsProtocol_V1.Interfaces;
 
 #endregion
 

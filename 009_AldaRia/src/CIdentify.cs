@@ -1,6 +1,5 @@
+using PelreTix;
 using CommonResources;
-using ICSharpCode.SharpZipLib.Zip;
-using QuickValidate;
 using DmsProtocol_V1;
 using System;
 using System.Collections.Generic;
@@ -10,9 +9,6 @@ using System.Net.Http.Headers;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
-using static DmsProtocol_V1.CConferenceSummaryData;
-using static DmsProtocol_V1.CTlsConfigCapabilities;
-using static DmsProtocol_V1.CVideo;
 
 
 namespace DmsProtocol_V1

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Text;
 using System.Xml.Linq;
@@ -5,9 +6,7 @@ using System.Linq;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using C1RoomrPacket;
 using CommonResources;
-using RoomrPacket_V10;
 
 namespace DmsProtocol_V1
 {

@@ -1,4 +1,4 @@
-using ICSharpCode.SharpZipLib.Zip;
+using PelreTix;
 using System;
 using System.ComponentModel;
 using System.Data;

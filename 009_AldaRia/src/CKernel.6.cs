@@ -9,40 +9,6 @@ namespace DmsProtocol_V1
     public partial class CKernel : IRRoomRObj, INotifyPropertyChanged
     {
         #region Property Members
-        public string Name { get; set; }
-        public uint ID { get; set; }
-        /// <summary>
-        /// Stored as ulong; property code 280 reads and writes it through Convert.ToUInt64.
-        /// </summary>
-        public ulong OperationMode { get; set; }
-        public byte AuditRan { get; set; }
-        public string Date { get; set; }
-        public string StackName { get; set; }
-        public string SolutionName { get; set; }
-        public string Description { get; set; }
-        public string Author { get; set; }
-        public string MajorVersion { get; set; }
-        public string MinorVersion { get; set; }
-        public uint NextPhysRoomID { get; set; }
-        public uint NextNewDeviceID { get; set; }
-        public uint NextKernelRoomChannelID { get; set; }
-        public uint NextBeamForm2DevicePropsID { get; set; }
-        public uint NextGPIOPinID { get; set; }
-        public uint NextDevicePoolResourceID { get; set; }
-        public uint NextSystemPoolResourceID { get; set; }
-        public uint NextUserDefinedProjectPropID { get; set; }
-        public uint NextProjectNoteID { get; set; }
-        public uint NextCardID { get; set; }
-        public uint NextOutputRefCustomTrackerID { get; set; }
-        /// <summary>
-        /// Unlike its neighbours, this is a timeout and not an ID counter, though it shares their
-        /// uint conversion under code 66289.
-        /// </summary>
-        public uint LocateTimeout { get; set; }
-        public uint NextCTBeamForm2DevicePropsID { get; set; }
-        public uint NextCTDanteBeamForm2DevicePropsID { get; set; }
-        public uint NextBluetoothDevicePropsID { get; set; }
-        public uint NextCameraID { get; set; }
         #endregion
         /// <summary>
         /// Reads one setting chosen by a numeric property code, or passes the request to the object

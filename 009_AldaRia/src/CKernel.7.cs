@@ -1,5 +1,4 @@
 using System.Xml.Linq;
-using ICSharpCode.SharpZipLib.Zip;
 
 namespace DmsProtocol_V1
 {

@@ -1,3 +1,5 @@
+using static DmsProtocol_V1.Constants;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -5,7 +7,6 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using CommonResources;
-using Constants;
 using INotifyPropertyChanged = System.ComponentModel.INotifyPropertyChanged;
 using PropertyChangedEventArgs = System.ComponentModel.PropertyChangedEventArgs;
 using PropertyChangedEventHandler = System.ComponentModel.PropertyChangedEventHandler;

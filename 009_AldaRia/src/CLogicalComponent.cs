@@ -1,3 +1,4 @@
+using PelreTix;
 #pragma warning disable CS0108
 
 using System;

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Linq;
 using System.Xml;
@@ -9,8 +10,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using DmsProtocol_V1;
 using Microsoft.Win32.SafeHandles;
-using DmsProtocol_V1.C1Packet_NameSpace;
-using DmsProtocol_V1.Constants_NameSpace;
 
 namespace DmsProtocol_V1
 {

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -319,15 +320,15 @@ namespace DmsProtocol_V1
                 C1Packet.SPayload tempPayload;
                 _LocationID.GetPayloadData(out tempPayload);
 		        uint tempIndex = 0;
-		        // Payload layout: 4 bytes of ID, 16 bytes of Level, 1 byte of MeterType, then the
+		        // Payload layout: 4 bytes of ID, 4 bytes of Level (as a float), 1 byte of MeterType, then the
 		        // whole serialized LocationID packet.
-		        uint totalSize = tempPayload.Header.PayloadLength + 4 + 16 + 1;
+		        uint totalSize = tempPayload.Header.PayloadLength + 4 + 4 + 1;
 		        payload.Payload = new byte[totalSize];
 
 		        BitConverter.GetBytes(_Meter.ID).CopyTo(payload.Payload, tempIndex);
 		        tempIndex += 4;
-		        C1Packet.ObjectToBytes(Constants.EDataType.Decimal, _Meter.Level).CopyTo(payload.Payload, tempIndex);
-		        tempIndex += 16;
+		        C1Packet.ObjectToBytes((uint)Constants.EDataType.Decimal, _Meter.Level).CopyTo(payload.Payload, tempIndex);
+		        tempIndex += 4;
 		        payload.Payload[tempIndex++] = (byte)_Meter.MeterType;
 		        // Copies the full LocationID packet, header included, because SetPayloadData reads
 		        // it back with ByteArrayToPayload from this offset.
@@ -379,8 +380,8 @@ namespace DmsProtocol_V1
 
                     // Level and MeterType are applied even when isCopy is true; only ID and
                     // LocationID are held back.
-                    Level = (decimal)C1Packet.BytesToObject(Constants.EDataType.Decimal, payload.Payload.Skip((int)tempIndex).Take(16).ToArray());
-                    tempIndex += 16;
+                    Level = (decimal)BitConverter.ToSingle(payload.Payload, (int)tempIndex);
+                    tempIndex += 4;
                     MeterType = (EMeterType)payload.Payload[tempIndex++];
                     C1Packet.SPayload tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref tempIndex);
                     if (!isCopy)

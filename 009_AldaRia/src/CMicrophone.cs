@@ -1,3 +1,5 @@
+using CommonResources;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -8,8 +10,6 @@ using System.Xml.Linq;
 using System.Linq;
 using System.Globalization;
 using System.Xml.Serialization;
-using Utah_CS_Lib;
-using DmsProtocol_V1.CommonResources;
 
 namespace DmsProtocol_V1
 {

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Xml.Linq;
 using System.ComponentModel;

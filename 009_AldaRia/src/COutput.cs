@@ -1,3 +1,4 @@
+using static PelreTix.C1Packet;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -5,7 +6,6 @@ using System.ComponentModel;
 using DmsProtocol_V1;
 using System.Text;
 using System.Runtime.InteropServices;
-using static DmsProtocol_V1.GaldaRix;
 using System.Windows;
 using System.Xml.Linq;
 using System.Linq;

@@ -1,5 +1,5 @@
+using PelreTix;
 #pragma warning disable 0219, 0414
-using RmrProtocol_V1;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

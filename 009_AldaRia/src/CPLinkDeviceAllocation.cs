@@ -1,3 +1,4 @@
+using PelreTix;
 #pragma warning disable 169
 
 using System;

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Text;
 using System.Collections.Generic;
@@ -5,18 +6,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using static DmsProtocol_V1.Constants;
-using static DmsProtocol_V1.CPingRepeated;
-using static DmsProtocol_V1.CPartitionPresetChangeRequest;
 using static DmsProtocol_V1.CPartitionPresetChange;
-using static DmsProtocol_V1.CClearPartition;
-using static DmsProtocol_V1.CClearPartitionRequest;
-using static DmsProtocol_V1.CGetPartitionPresetRequest;
-using static DmsProtocol_V1.CTakeSnapshotResponseRequest;
-using static DmsProtocol_V1.CSetRecallSnapshotRequest;
-using static DmsProtocol_V1.CSegmentChangeRequest;
-using static DmsProtocol_V1.CRoomNamesChange;
-using static DmsProtocol_V1.CRoomDstSrcChange;
-using static DmsProtocol_V1.CPreArmPartitionRequest;
 
 namespace DmsProtocol_V1{
     public class CPartitionPresetChange : IRCommand, IRRoomRObj, INotifyPropertyChanged

@@ -1,6 +1,6 @@
+using PelreTix;
 #pragma warning disable IDE1006
 #pragma warning disable IDE0090
-using RmrCommon;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

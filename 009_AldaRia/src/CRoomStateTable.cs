@@ -1,3 +1,4 @@
+using PelreTix;
 #pragma warning disable CS0168
 #pragma warning disable CS8600
 #pragma warning disable CS8602

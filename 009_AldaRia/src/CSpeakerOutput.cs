@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.ComponentModel;
 using System.Globalization;
@@ -112,7 +113,7 @@ namespace DmsProtocol_V1
 
 		[DisplayName("Polarity")]
 		[DisplayType(typeof(EOnOff))]
-		[RalrorelCmdLang(CommonResources.RalrorelCmdLangControl.Toggleable)]
+		[UtahCmdLang(CommonResources.UtahCmdLangControl.Toggleable)]
 		public byte Polarity
 		{
 			// Constraints include Max, Min, Default, Increment.
@@ -219,7 +220,7 @@ namespace DmsProtocol_V1
 
 		[DisplayName("Mute")]
 		[DisplayType(typeof(EOnOff))]
-		[RalrorelCmdLang(CommonResources.RalrorelCmdLangControl.Toggleable)]
+		[UtahCmdLang(CommonResources.UtahCmdLangControl.Toggleable)]
 		public byte Mute
 		{
 			// Constraints include Max, Min, Default, Increment.

@@ -1,11 +1,7 @@
+using PelreTix;
 #pragma warning disable 0169
 using System;
 using System.Xml.Linq;
-using RmrFramework_V06;
-using RmrFramework_V06.RmrTypes;
-using RmrFramework_V06.RmrInterfaces;
-using RmrFramework_V06.Interfaces;
-using RmrFramework_V06.Commands;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -3402,7 +3398,7 @@ namespace DmsProtocol_V1
 
       #region IRBaseData Members
 
-      public RmrFramework_V06.Constants.EDataType DataType
+      public Constants.EDataType DataType
       {
          get { return RmrFramework_V06.Constants.EDataType.StandardMicrophone; }
       }

@@ -1,8 +1,9 @@
+using PelreTix;
+using static PelreTix.C1Packet;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Text;
-using RoomrCommon;
 using System.Xml;
 using System.Xml.Linq;
 

@@ -1,3 +1,5 @@
+using static DmsProtocol_V1.Constants;
+using PelreTix;
 using System;
 using System.Linq;
 using System.Text;
@@ -8,7 +10,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Xml.Linq;
 using DmsProtocol_V1;
-using Constants;
 using CommonResources;
 
 namespace DmsProtocol_V1

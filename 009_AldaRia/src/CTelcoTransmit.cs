@@ -1,11 +1,10 @@
+using PelreTix;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml.Linq;
 using CommonResources;
-using Constants = CommonResources.Constants;
-using PacketLibrary;
 using System.Runtime.InteropServices;
 
 

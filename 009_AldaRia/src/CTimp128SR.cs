@@ -1,3 +1,4 @@
+using PelreTix;
 namespace DmsProtocol_V1
 {
 /// <summary>
@@ -5,7 +6,7 @@ namespace DmsProtocol_V1
 /// elements. All counts start at 0 until set, so every getter except the GPIO one returns null on a
 /// fresh instance.
 /// </summary>
-public class CTimp128SR : Rmr.WorkbenchLibrary.IRTimpDevice
+public class CTimp128SR : IRTimpDevice
 {
     private uint _OutputCount;
     private uint _UsbTransmitCount;

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 namespace DmsProtocol_V1
 {
@@ -6,7 +7,7 @@ namespace DmsProtocol_V1
 /// outputs. All counts start at 0, so the getters return null until the counts are set, except
 /// GPIO.
 /// </summary>
-public class CTimp128SRD : Rmr.WorkbenchLibrary.IRTimpDevice
+public class CTimp128SRD : IRTimpDevice
 {
     private uint _OutputCount;
     private uint _UsbTransmitCount;

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Net.Sockets;
 using System.Xml.Serialization;

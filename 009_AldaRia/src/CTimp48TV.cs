@@ -1,3 +1,4 @@
+using PelreTix;
 using static PelreTix.C1Packet;
 
 namespace DmsProtocol_V1

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 
 namespace DmsProtocol_V1

@@ -1,3 +1,4 @@
+using PelreTix;
 using System; /*Common Language Runtime Alias*/
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -6,7 +7,6 @@ using System.Xml.Linq;
 using System.ComponentModel;
 
 using CommonResources;
-using RmrInterface;
 
 
 namespace DmsProtocol_V1

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -5,7 +6,6 @@ using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using Constants;
 namespace DmsProtocol_V1
 {
     [DisplayName("UsbTransmit"), RmrTypeMap(typeof(CUsbTransmit))]

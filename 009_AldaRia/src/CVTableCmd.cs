@@ -1,3 +1,4 @@
+using PelreTix;
 using DmsProtocol_V1;
 using System;
 using System.Collections.Generic;

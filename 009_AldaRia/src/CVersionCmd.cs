@@ -1,11 +1,10 @@
+using PelreTix;
+using static PelreTix.C1Packet;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using RoomRProtocol;
-using Util;
-using static RoomRProtocol.C1Packet;
 
 namespace DmsProtocol_V1
 {

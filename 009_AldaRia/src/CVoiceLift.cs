@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -8,9 +9,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Linq;
 using CommonResources;
-using Constants;
-using RmrCommunication;
-using CSerializer;
 
 namespace DmsProtocol_V1
 {

@@ -1,3 +1,4 @@
+using PelreTix;
 using System.Text.Json.Nodes;
 using System;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using PelreTix;
 #pragma warning disable
 
 using System;

@@ -1,3 +1,4 @@
+using PelreTix;
 namespace DmsProtocol_V1
 {
 #pragma warning disable CS0618 // Obsolete Warning - CS0618
@@ -12,7 +13,6 @@ namespace DmsProtocol_V1
 	using System.Runtime.InteropServices;
     using CommonResources;
 
-	using Constants;
 
     [DisplayName("VoipTransmit")]
     [RmrTypeMap(typeof(CVoipTransmit))]

@@ -4,7 +4,6 @@ using System.Linq;
 
 using System.Xml.Serialization;
 
-using DmsProtocol_V1.CommonConstants;
 
 namespace DmsProtocol_V1
 {

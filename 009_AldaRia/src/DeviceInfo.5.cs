@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace DmsProtocol_V1
 {
-    public class DeviceInfo 
+    public partial class DeviceInfo 
     {
         /// <summary>
         /// Product IDs that belong to the TimpNR family. Code that checks family membership by list

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using static PelreTix.C1Packet;
 using static DmsProtocol_V1.Constants;
@@ -24,7 +25,7 @@ namespace DmsProtocol_V1
 
             // ValueArrayLength must equal the encoded byte count, so both are set from the same
             // array.
-            byte[] xValue = C1Packet.ObjectToBytes(dataType, value);
+            byte[] xValue = C1Packet.ObjectToBytes((uint)dataType, value);
             setValueCmd.ValueArrayLength = (uint)xValue.Length;
             setValueCmd.ValueArray = xValue;
 
@@ -50,7 +51,7 @@ namespace DmsProtocol_V1
                 PropertyTypeID = (byte)dataType,
             };
 
-            byte[] xValue = C1Packet.ObjectToBytes(dataType, value);
+            byte[] xValue = C1Packet.ObjectToBytes((uint)dataType, value);
             setValueCmd.ValueArrayLength = (uint)xValue.Length;
             setValueCmd.ValueArray = xValue;
 

@@ -16,8 +16,10 @@ namespace DmsProtocol_V1
             Byte[] hash = null;
             using (FileStream input = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
-                StringBuilder sb = new StringBuilder();
-
+                using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+                {
+                    hash = md5.ComputeHash(input);
+                }
             }
             return hash;
         }

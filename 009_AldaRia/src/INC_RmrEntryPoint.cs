@@ -1,3 +1,4 @@
+using PelreTix;
 #region Using Directives
 
 using System;

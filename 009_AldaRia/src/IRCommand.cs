@@ -1,3 +1,4 @@
+using PelreTix;
 using System.ComponentModel;
 using System.Xml.Linq;
 
@@ -6,7 +7,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A device command of the data model: it turns itself into a packet and back.
     /// </summary>
-    public interface IRCommand
+    public interface IRCommand : ICmd
     {
         Constants.EPayloadType PayloadType { get; }
         bool SuccessStatus { get; }

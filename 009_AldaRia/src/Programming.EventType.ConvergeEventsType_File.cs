@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -6,7 +7,6 @@ using System.Xml.Linq;
 using System.Linq;
 using System.Text;
 
-using Protocol_Properties;
 
 namespace DmsProtocol_V1
 {

@@ -1,3 +1,4 @@
+using PelreTix;
 using System.Xml.Linq;
 
 namespace DmsProtocol_V1;

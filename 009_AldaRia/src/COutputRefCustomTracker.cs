@@ -1,0 +1,373 @@
+using PelreTix;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.Runtime.InteropServices;
+using System.Xml.Linq;
+
+namespace DmsProtocol_V1
+{
+    /// <summary>
+    /// TODO
+    /// Written in the pattern of the other model objects (CAudioPresence, CZone): a struct holds the
+    /// values, each property has its _PropertyID, and the object writes itself as XML (keeping
+    /// unknown attributes and nodes) and as a binary payload.
+    /// </summary>
+    public partial class COutputRefCustomTracker : IRRoomRObj, IRBaseObj, INotifyPropertyChanged, IDisposable
+    {
+        [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
+        struct SOutputRefCustomTracker
+        {
+            public uint ID;
+        };
+
+        private SOutputRefCustomTracker _OutputRefCustomTracker;
+        private CLocationID _LocationID = new CLocationID();
+        protected List<XElement> _UnknownNodes = new List<XElement>();
+        protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
+        protected bool _SendNotification = true;
+
+        public COutputRefCustomTracker()
+        {
+            SetDefaultValues();
+        }
+
+        public COutputRefCustomTracker(COutputRefCustomTracker other) : this()
+        {
+            SetValues(other);
+        }
+
+        public COutputRefCustomTracker(C1Packet.SPayload payload) : this()
+        {
+            SetPayloadData(payload);
+        }
+
+        public COutputRefCustomTracker(byte[] data) : this()
+        {
+            uint index = 0;
+            SetPayloadData(C1Packet.ByteArrayToPayload(data, ref index));
+        }
+
+        public uint ID
+        {
+            get { return _OutputRefCustomTracker.ID; }
+            set
+            {
+                if (value != _OutputRefCustomTracker.ID)
+                {
+                    _OutputRefCustomTracker.ID = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("ID");
+                }
+            }
+        }
+
+        public static uint ID_Default { get { return 0; } }
+        public static uint ID_PropertyID { get { return 154; } }
+
+        public CLocationID LocationID
+        {
+            get { return _LocationID; }
+            set { _LocationID = value; }
+        }
+
+        public Constants.EDataType DataType
+        {
+            get { return Constants.EDataType.OutputRefCustomTracker; }
+        }
+
+        public string ChannelName
+        {
+            get { return GetType().Name; }
+        }
+
+        public virtual void SetDefaultValues()
+        {
+            ID = ID_Default;
+            LocationID.SetDefaultValues();
+        }
+
+        public void SetValues(COutputRefCustomTracker other)
+        {
+            ID = other.ID;
+            LocationID = new CLocationID(other.LocationID);
+        }
+
+        public override bool Equals(object other)
+        {
+            return ((other is COutputRefCustomTracker) &&
+                (_OutputRefCustomTracker.ID == ((COutputRefCustomTracker)other)._OutputRefCustomTracker.ID) &&
+                (_LocationID.Equals(((COutputRefCustomTracker)other)._LocationID)));
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+
+        public virtual bool IsValid()
+        {
+            return true;
+        }
+
+        public virtual bool GetPayloadData(out C1Packet.SPayload payload)
+        {
+            bool retVal = true;
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.OutputRefCustomTracker, 10);
+            try
+            {
+                // Each value is written as a two-byte length and its bytes, then the whole
+                // LocationID payload.
+                List<byte> data = new List<byte>();
+                byte[] bID = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_32, _OutputRefCustomTracker.ID);
+                data.AddRange(BitConverter.GetBytes((ushort)bID.Length));
+                data.AddRange(bID);
+                C1Packet.SPayload tempPayload;
+                _LocationID.GetPayloadData(out tempPayload);
+                data.AddRange(C1Packet.PayloadToByteArray(tempPayload));
+                payload.Payload = data.ToArray();
+                C1Packet.CalculatePayloadLength(ref payload);
+            }
+            catch
+            {
+                retVal = false;
+            }
+            return retVal;
+        }
+
+        public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
+        {
+            if (payload.Header.PayloadType != (ushort)Constants.EDataType.OutputRefCustomTracker)
+            {
+                return false;
+            }
+            bool retVal = true;
+            try
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = false;
+                }
+                int index = 0;
+                ushort length;
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bID = new byte[length];
+                Array.Copy(payload.Payload, index, bID, 0, length);
+                index += length;
+                if (!isCopy) ID = (uint)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_32, bID);
+                uint tempIndex = (uint)index;
+                C1Packet.SPayload tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref tempIndex);
+                if (!isCopy)
+                {
+                    LocationID.SetPayloadData(tempPayload, isCopy, sendNotifications);
+                }
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                    OnPropertyChanged("OutputRefCustomTracker");
+                }
+            }
+            catch
+            {
+                retVal = false;
+            }
+            return retVal;
+        }
+
+        public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
+        {
+            if (addNode)
+            {
+                CIDNode currNode = new CIDNode();
+                currNode.ObjectID = ID;
+                currNode.Type = (uint)Constants.EDataType.OutputRefCustomTracker;
+                CIDNode[] tempList = new CIDNode[nodes.Length + 1];
+                for (int i = 0; i < nodes.Length; i++)
+                {
+                    tempList[i] = nodes[i];
+                }
+                tempList[tempList.Length - 1] = currNode;
+                LocationID.VersionNumber = 1;
+                LocationID.IDNode = tempList;
+                C1Packet.SPayload payload;
+                LocationID.GetPayloadData(out payload);
+                LocationID.TotalSize = payload.Header.PayloadLength;
+            }
+        }
+
+        public virtual object GetLocalObject(CLocationID locationid)
+        {
+            CLocationID myLocationID = LocationID;
+            if (myLocationID.IDNode.Length > locationid.IDNode.Length)
+            {
+                return null;
+            }
+            for (ushort i = 0; i < myLocationID.IDNode.Length; i++)
+            {
+                if (!myLocationID.IDNode[i].Equals(locationid.IDNode[i]))
+                {
+                    return null;
+                }
+            }
+            return (locationid.IDNode.Length > myLocationID.IDNode.Length) ? null : this;
+        }
+
+        public virtual bool SetLocalObject(CLocationID locationid, object obj)
+        {
+            if (GetLocalObject(locationid) == this && obj is COutputRefCustomTracker)
+            {
+                SetValues((COutputRefCustomTracker)obj);
+                return true;
+            }
+            return false;
+        }
+
+        public virtual object GetValue(CLocationID locationid, uint propertyid)
+        {
+            object retVal = null;
+            if (GetLocalObject(locationid) == this)
+            {
+                switch (propertyid)
+                {
+                    case 154:
+                        retVal = this.ID;
+                        break;
+                    default:
+                        break;
+                }
+            }
+            return retVal;
+        }
+
+        public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
+        {
+            if (GetLocalObject(locationid) != this)
+            {
+                return false;
+            }
+            switch (propertyid)
+            {
+                case 154:
+                    ID = System.Convert.ToUInt32(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                default:
+                    break;
+            }
+            return true;
+        }
+
+        public virtual bool ToXml(ref XElement rootNode, string name = "", uint index = 0)
+        {
+            bool retVal = true;
+            try
+            {
+                XElement currNode = new XElement((name == "" ? "OutputRefCustomTracker" : name + "_OutputRefCustomTracker"));
+                currNode.SetAttributeValue("XmlArrayIndex", index);
+                currNode.SetAttributeValue("ID", _OutputRefCustomTracker.ID.ToString(CultureInfo.InvariantCulture));
+                foreach (XAttribute attrib in this._UnknownAttributes)
+                {
+                    currNode.SetAttributeValue(attrib.Name, attrib.Value);
+                }
+                retVal = LocationID.ToXml(ref currNode, "LocationID");
+                if (!retVal)
+                {
+                    return retVal;
+                }
+                foreach (XElement node in this._UnknownNodes)
+                {
+                    currNode.Add(node);
+                }
+                rootNode.Add(currNode);
+            }
+            catch
+            {
+                retVal = false;
+            }
+            return retVal;
+        }
+
+        public virtual bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
+        {
+            bool retVal = true;
+            this._UnknownAttributes.Clear();
+            this._UnknownNodes.Clear();
+            if (!sendNotifications)
+            {
+                _SendNotification = false;
+            }
+            foreach (XAttribute attrib in rootNode.Attributes())
+            {
+                switch (attrib.Name.LocalName)
+                {
+                    case "ID":
+                        if (!isCopy) ID = System.Convert.ToUInt32(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "XmlArrayIndex":
+                        break;
+                    default:
+                        this._UnknownAttributes.Add(attrib);
+                        break;
+                }
+            }
+            foreach (XElement node in rootNode.Elements())
+            {
+                switch (node.Name.LocalName)
+                {
+                    case "LocationID_LocationID":
+                    case "LocationID":
+                        retVal = LocationID.FromXml(node, "", false);
+                        if (!retVal)
+                        {
+                            return retVal;
+                        }
+                        break;
+                    default:
+                        this._UnknownNodes.Add(node);
+                        break;
+                }
+            }
+            if (!sendNotifications)
+            {
+                _SendNotification = true;
+                OnPropertyChanged("OutputRefCustomTracker");
+            }
+            return retVal;
+        }
+
+        public virtual void ClearExtraNodes()
+        {
+            this._UnknownNodes.Clear();
+            this._UnknownAttributes.Clear();
+            this.LocationID.ClearExtraNodes();
+        }
+
+        public virtual void SetSendNotification(bool send = true)
+        {
+            _SendNotification = send;
+            _LocationID.SetSendNotification(send);
+        }
+
+        public bool LocationIDEquals(CLocationID other)
+        {
+            return _LocationID.Equals(other);
+        }
+
+        public void Dispose()
+        {
+        }
+
+        public virtual event PropertyChangedEventHandler PropertyChanged;
+        protected virtual void OnPropertyChanged(string name)
+        {
+            if (PropertyChanged != null && _SendNotification)
+            {
+                PropertyChanged.Invoke(this, new PropertyChangedEventArgs(name));
+            }
+        }
+
+    }
+}
