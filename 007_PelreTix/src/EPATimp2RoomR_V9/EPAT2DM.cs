@@ -125,7 +125,7 @@ namespace EPATimp2RoomR_V9
                 //obtain the message payload
                 var pv = a.ToString(SaveOptions.DisableFormatting);
                 //generate the command payload
-                CXMLCmd xc = new CXMLCmd();
+                EpaXmlCommand xc = new EpaXmlCommand();
                 xc.XML.XML_MSG = cmd.Message;
                 xc.XML.XML_MSGL = xc.XML.XML_MSG.Length;
                 xc.XML.XML_XCI = (int)cmd.PayloadType;
@@ -135,7 +135,7 @@ namespace EPATimp2RoomR_V9
                 xc.XML.XML_CUR = 1;
                 xc.XML.XML_MAX = 1;
                 xc.XML.XML_PV = pv;
-                xc.XML.XML_PVL = xc.XML.XML_PV.Length;
+                xc.XML.PvLength = xc.XML.XML_PV.Length;
 
                 string epaPayload = string.Empty;
 
@@ -143,7 +143,7 @@ namespace EPATimp2RoomR_V9
 
                 //setup the packet
                 CommPacketStruct comPacket = new CommPacketStruct(Kernel);
-                comPacket.CommandType = (uint)PelreTix.Constants.EPayloadType.XMLCommandMessage;
+                comPacket.CommandType = (uint)PelreTix.Constants.EPayloadType.XMLCmd;
                 comPacket.PacketType = (uint)PelreTix.Constants.EPacketType.Command;
                 comPacket.PayloadData = epaPayload;
                 comPacket.Revision = 9;
@@ -203,7 +203,7 @@ namespace EPATimp2RoomR_V9
 			    var payloads = this.SplitArray(binaryBlobData);
 
 			    //generate the command payload
-			    CXMLCmd xc = new CXMLCmd();
+			    EpaXmlCommand xc = new EpaXmlCommand();
 			    xc.XML.XML_MSG = cmd.Message;
 			    xc.XML.XML_MSGL = xc.XML.XML_MSG.Length;
 			    xc.XML.XML_XCI = (int)cmd.PayloadType;
@@ -211,7 +211,7 @@ namespace EPATimp2RoomR_V9
 
 			    //setup the packet
 			    var comPacket = new CommPacketStruct(Kernel);
-			    comPacket.CommandType = (uint)PelreTix.Constants.EPayloadType.XMLCommandMessage;
+			    comPacket.CommandType = (uint)PelreTix.Constants.EPayloadType.XMLCmd;
 			    comPacket.PacketType = (uint)PelreTix.Constants.EPacketType.Command;
 			    comPacket.Revision = 9;
 			    comPacket.Status = (uint)PelreTix.Constants.ECommandStatus.NoStatus;
@@ -265,7 +265,7 @@ namespace EPATimp2RoomR_V9
 				    // give 3 chunks numbered 1, 2 and 3.
 				    xc.XML.XML_MAX = payloads.Count;
 				    xc.XML.XML_PV = pv;
-				    xc.XML.XML_PVL = xc.XML.XML_PV.Length;
+				    xc.XML.PvLength = xc.XML.XML_PV.Length;
 
 				    string epaPayload = string.Empty;
 
@@ -345,13 +345,13 @@ namespace EPATimp2RoomR_V9
                 return rv;
             }
 
-            if (comPacket.CommandType != (uint)PelreTix.Constants.EPayloadType.XMLCommandMessage)
+            if (comPacket.CommandType != (uint)PelreTix.Constants.EPayloadType.XMLCmd)
             {
                 _Logger.Error($"Received command of type {(PelreTix.Constants.EPayloadType)comPacket.CommandType}. Failing the command.");
                 return false;
             }
 
-            CXMLCmd pct = new CXMLCmd();
+            EpaXmlCommand pct = new EpaXmlCommand();
             pct.SetEPACommandPayload(comPacket.PayloadData);
 
             _Logger.Debug($"Processing command packet {(EPayloadType)pct.XML.XML_XCI}, {pct.XML.XML_CUR} of {pct.XML.XML_MAX}");
@@ -424,7 +424,7 @@ namespace EPATimp2RoomR_V9
         }
 
 
-        private bool PerformStitch(PelreTix.CXML xML, ref string pv, ref string reason)
+        private bool PerformStitch(PelreTix.EpaXmlParameters xML, ref string pv, ref string reason)
         {
             // On success the full payload is handed out only once every chunk has arrived, and the
             // aggregator is then cleared for the next command.

@@ -29,7 +29,7 @@ namespace EPATimp2RoomR_V9
             return (CurrentPayloadType == xci);
         }
 
-        internal bool CanStich(CXML xML)
+        internal bool CanStich(EpaXmlParameters xML)
         {
             if (xML == null)
             {
@@ -50,7 +50,7 @@ namespace EPATimp2RoomR_V9
             return (curLenth < xML.XML_MAX);
         }
         
-        internal bool Stitch(CXML xML)
+        internal bool Stitch(EpaXmlParameters xML)
         {
             bool rv = false;
             if (CanStich(xML))

@@ -7,7 +7,7 @@ namespace PelreTix
     /// Holds only the nested enumeration. Each member's numeric value is its code, so the order of
     /// the members fixes every code in this file.
     /// </summary>
-    public class Constants
+    public partial class Constants
     {
         #region //***** ENUMERATIONS *****//
         /// <summary>

@@ -4,7 +4,7 @@ namespace PelreTix
 	/// Holds the EObjects enum, so callers write Constants.EObjects.EP and the like. It has no
 	/// other members.
 	/// </summary>
-	public class Constants
+	public partial class Constants
 	{
 		/// <summary>
 		/// One numbering covers every part, every setting of a part and every command word. Only

@@ -29,5 +29,40 @@ namespace PelreTix
                     { 27, 0x1B },
                     { 33, 0x21 }
                 };
+
+        /// <summary>
+        /// Packet type field of an EPA frame (CommPacketStruct.PacketType).
+        /// </summary>
+        public enum EPacketType : uint
+        {
+            PtWrite = 1,
+            PtRead = 2,
+            PtRequest = 3,
+            PtResponse = 4,
+            PtNotification = 5,
+            PtEnable = 6,
+            PtVerboseLevel = 7,
+            PtInternal = 8,
+            PtRelative = 9,
+            PtPercent = 10,
+            Command = 11
+        }
+
+        /// <summary>
+        /// Status field of an EPA frame as the device returns it; 1 is success.
+        /// </summary>
+        public enum EStatus : uint
+        {
+            StatusFailure = 0,
+            StatusSuccess = 1
+        }
+
+        /// <summary>
+        /// Status field of an EPA frame that the program sends.
+        /// </summary>
+        public enum ECommandStatus : uint
+        {
+            NoStatus = 0
+        }
             }
         }

@@ -627,13 +627,13 @@ namespace PelreTix
         /// </summary>
         public virtual void GetEPACommandPayload( ref string payload )
         {
-            payload = payload + C1.C1Packet.ConvertNumberToString( XML_XCI , XML_XCI_MaxParameterSize , XML_XCI.ToString(  ).Length);
-            payload = payload + C1.C1Packet.ConvertNumberToString( XML_CUR , XML_CUR_MaxParameterSize , XML_CUR.ToString(  ).Length);
-            payload = payload + C1.C1Packet.ConvertNumberToString( XML_MAX , XML_MAX_MaxParameterSize , XML_MAX.ToString(  ).Length);
-            payload = payload + C1.C1Packet.ConvertNumberToString( XML_ZIP , XML_ZIP_MaxParameterSize , XML_ZIP.ToString(  ).Length);
-            payload = payload + C1.C1Packet.ConvertNumberToString( PvLength , XML_PVL_MaxParameterSize , PvLength.ToString(  ).Length);
+            payload = payload + C1Packet.ConvertNumberToString( XML_XCI , XML_XCI_MaxParameterSize , XML_XCI.ToString(  ).Length);
+            payload = payload + C1Packet.ConvertNumberToString( XML_CUR , XML_CUR_MaxParameterSize , XML_CUR.ToString(  ).Length);
+            payload = payload + C1Packet.ConvertNumberToString( XML_MAX , XML_MAX_MaxParameterSize , XML_MAX.ToString(  ).Length);
+            payload = payload + C1Packet.ConvertNumberToString( XML_ZIP , XML_ZIP_MaxParameterSize , XML_ZIP.ToString(  ).Length);
+            payload = payload + C1Packet.ConvertNumberToString( PvLength , XML_PVL_MaxParameterSize , PvLength.ToString(  ).Length);
             payload = payload + XML_PV;
-            payload = payload + C1.C1Packet.ConvertNumberToString( XML_MSGL , XML_MSGL_MaxParameterSize , XML_MSGL.ToString(  ).Length);
+            payload = payload + C1Packet.ConvertNumberToString( XML_MSGL , XML_MSGL_MaxParameterSize , XML_MSGL.ToString(  ).Length);
             payload = payload + XML_MSG;
         }
         public virtual void SetEPACommandPayload( string payload )
@@ -641,11 +641,11 @@ namespace PelreTix
             // Each read relies on startPosition being moved past the field just read.
             int startPosition = 0;
             
-            XML_XCI = C1.C1Packet.ConvertStringToNumber( payload , ref startPosition , XML_XCI_MaxParameterSize );
-            XML_CUR = C1.C1Packet.ConvertStringToNumber( payload , ref startPosition , XML_CUR_MaxParameterSize );
-            XML_MAX = C1.C1Packet.ConvertStringToNumber( payload , ref startPosition , XML_MAX_MaxParameterSize );
-            XML_ZIP = C1.C1Packet.ConvertStringToNumber( payload , ref startPosition , XML_ZIP_MaxParameterSize );
-            PvLength = C1.C1Packet.ConvertStringToNumber( payload , ref startPosition , XML_PVL_MaxParameterSize );
+            XML_XCI = C1Packet.ConvertStringToNumber( payload , ref startPosition , XML_XCI_MaxParameterSize );
+            XML_CUR = C1Packet.ConvertStringToNumber( payload , ref startPosition , XML_CUR_MaxParameterSize );
+            XML_MAX = C1Packet.ConvertStringToNumber( payload , ref startPosition , XML_MAX_MaxParameterSize );
+            XML_ZIP = C1Packet.ConvertStringToNumber( payload , ref startPosition , XML_ZIP_MaxParameterSize );
+            PvLength = C1Packet.ConvertStringToNumber( payload , ref startPosition , XML_PVL_MaxParameterSize );
             Int32 length91 = 0;
             // The length comes from PvLength after its setter ran, so clamping applies.
             // Convert.ToInt32 rounds. A negative length, or one past the end of payload, makes
@@ -654,7 +654,7 @@ namespace PelreTix
             // Leading and trailing '\0' padding is stripped before the text reaches the setter.
             XML_PV = payload.Substring(startPosition, length91).Trim(new char[] { '\0' });
             startPosition += length91;
-            XML_MSGL = C1.C1Packet.ConvertStringToNumber( payload , ref startPosition , XML_MSGL_MaxParameterSize );
+            XML_MSGL = C1Packet.ConvertStringToNumber( payload , ref startPosition , XML_MSGL_MaxParameterSize );
             // XML_MSG is read the same way, with its length taken from XML_MSGL.
             length91 = Convert.ToInt32(XML_MSGL);
             XML_MSG = payload.Substring(startPosition, length91).Trim(new char[] { '\0' });
