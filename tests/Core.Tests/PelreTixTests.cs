@@ -1,0 +1,58 @@
+using System.Text;
+using PelreTix;
+using Xunit;
+
+namespace Core.Tests
+{
+    public class PelreTixTests
+    {
+        [Fact]
+        public void FramesAndReadsBackBinaryPacket()
+        {
+            C1Packet.InitPacket(out C1Packet.SPacket packet, 42, 3);
+            packet.Payload.Payload = Encoding.UTF8.GetBytes("hello");
+            C1Packet.CalculatePacketLength(ref packet);
+
+            byte[] bytes = C1Packet.PacketToByteArray(packet);
+            uint index = 0;
+            C1Packet.SPacket back = C1Packet.ByteArrayToPacket(bytes, ref index);
+
+            Assert.Equal(C1Packet.PacketSignature, back.Header.PacketSignature);
+            Assert.Equal(C1Packet.PacketVersion, back.Header.PacketVersion);
+            Assert.Equal((uint)bytes.Length, back.Header.PacketLength);
+            Assert.Equal((uint)bytes.Length, index);
+            Assert.Equal(42, back.Payload.Header.PayloadType);
+            Assert.Equal(3, back.Payload.Header.PayloadVersion);
+            Assert.Equal("hello", Encoding.UTF8.GetString(back.Payload.Payload));
+
+            C1Packet.InitPayload(out C1Packet.SPayload payload, 7, 1);
+            payload.Payload = new byte[] { 1, 2, 3 };
+            C1Packet.CalculatePayloadLength(ref payload);
+            uint payloadIndex = 0;
+            C1Packet.SPayload payloadBack = C1Packet.ByteArrayToPayload(C1Packet.PayloadToByteArray(payload), ref payloadIndex);
+            Assert.Equal(7, payloadBack.Header.PayloadType);
+            Assert.Equal(new byte[] { 1, 2, 3 }, payloadBack.Payload);
+        }
+
+        [Fact]
+        public void WritesAndReadsFixedWidthNumbersAndTypedValues()
+        {
+            string text = C1Packet.ConvertNumberToString(123, 5, 3)
+                + C1Packet.ConvertNumberToString(-42, 5, 3)
+                + C1Packet.ConvertNumberToString(1.5m, 5, 3);
+            Assert.Equal("00123-0042001.5", text);
+
+            int index = 0;
+            Assert.Equal(123m, C1Packet.ConvertStringToNumber(text, ref index, 5));
+            Assert.Equal(-42m, C1Packet.ConvertStringToNumber(text, ref index, 5));
+            Assert.Equal(1.5m, C1Packet.ConvertStringToNumber(text, ref index, 5));
+            Assert.Equal(15, index);
+
+            Assert.Equal(-70000, C1Packet.BytesToObject(Constants.EDataType.Int_32, C1Packet.ObjectToBytes(Constants.EDataType.Int_32, -70000)));
+            Assert.Equal((ushort)65000, C1Packet.BytesToObject(Constants.EDataType.UInt_16, C1Packet.ObjectToBytes(Constants.EDataType.UInt_16, (ushort)65000)));
+            Assert.Equal(true, C1Packet.BytesToObject(Constants.EDataType.Boolean, C1Packet.ObjectToBytes(Constants.EDataType.Boolean, true)));
+            Assert.Equal(-2.25m, C1Packet.BytesToObject(Constants.EDataType.Decimal, C1Packet.ObjectToBytes(Constants.EDataType.Decimal, -2.25m)));
+            Assert.Equal("Zone ä", C1Packet.BytesToObject(Constants.EDataType.UTF8_String, C1Packet.ObjectToBytes(Constants.EDataType.UTF8_String, "Zone ä")));
+        }
+    }
+}
