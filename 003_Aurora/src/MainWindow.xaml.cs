@@ -1,16 +1,4 @@
-using System.Runtime;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Threading;
-using Aurora.Common.Events;
-using Aurora.Common.Streams;
-using Aurora.Events.Controls;
-using Aurora.Resources;
-using Aurora.Resources.Images;
-using BusinessModels.Helpers;
-using CommonUI.Commands;
-using CommonUI.Controls;
-using Microsoft.Win32;
 
 namespace Aurora
 {
