@@ -3,7 +3,6 @@ using ClipperLib;
 using netDxf;
 using netDxf.Entities;
 using netDxf.Tables;
-using netDxf.Units;
 using System;
 using System.Collections.Generic;
 using System.Linq;

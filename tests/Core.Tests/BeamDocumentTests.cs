@@ -28,7 +28,7 @@ namespace Core.Tests
             Assert.Equal(ECoverageSize.Small_6, doc.CoverageSize);
             Assert.Equal(2.7, doc.ReferenceHeight);
             var zones = ((BeamConfigTable)doc.Blocks[2].Table).BeamZones;
-            Assert.Equal(3, zones.Length);
+            Assert.Equal(4, zones.Length);
             Assert.True(zones[0].InUse);
             Assert.False(zones[1].InUse);
             Assert.True(zones[2].HaveRect);
