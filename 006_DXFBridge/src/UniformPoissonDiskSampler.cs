@@ -13,7 +13,7 @@ namespace DXFBridge
     public static class UniformPoissonDiskSampler
     {
         private const int CandidatesPerPoint = 30;
-        private static readonly Random random = new Random();
+        private static readonly Random random = Random.Shared;
 
         public static IEnumerable<Vector2> SampleCircle(Vector2 center, float radius, float minimumDistance)
         {

@@ -83,13 +83,16 @@ namespace netDxf
         }
 
         /// <summary>
-        /// A point as codes code, code+10, code+20 (X, Y, Z).
+        /// A point as codes code, code+10, code+20 (X, Y, Z); counted in the extents unless it
+        /// is only a placeholder.
         /// </summary>
-        public void Point(int code, Vector3 p)
+        public void Point(int code, Vector3 p, bool drawn = true)
         {
             Pair(code, p.X);
             Pair(code + 10, p.Y);
             Pair(code + 20, p.Z);
+            if (!drawn)
+                return;
             Min = any ? new Vector3(Math.Min(Min.X, p.X), Math.Min(Min.Y, p.Y), Math.Min(Min.Z, p.Z)) : p;
             Max = any ? new Vector3(Math.Max(Max.X, p.X), Math.Max(Max.Y, p.Y), Math.Max(Max.Z, p.Z)) : p;
             any = true;

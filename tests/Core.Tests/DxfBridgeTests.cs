@@ -23,7 +23,7 @@ namespace Core.Tests
             var lines = File.ReadAllLines(file);
             var pairs = Enumerable.Range(0, lines.Length / 2).Select(i => (Code: int.Parse(lines[2 * i]), Value: lines[2 * i + 1].Trim())).ToList();
             Assert.Equal(new[] { "SECTION", "HEADER" }, new[] { pairs[0].Value, pairs[1].Value });
-            Assert.Contains(("ENTITIES"), pairs.Where(x => x.Code == 2).Select(x => x.Value));
+            Assert.Contains("ENTITIES", pairs.Where(x => x.Code == 2).Select(x => x.Value));
             Assert.Equal("EOF", pairs.Last().Value);
             var entities = new List<List<(int Code, string Value)>>();
             foreach (var pair in pairs)

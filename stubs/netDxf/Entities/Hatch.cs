@@ -69,7 +69,7 @@ namespace netDxf.Entities
                     double r = (ellipse.MajorAxis + ellipse.MinorAxis) / 4;
                     WriteStart(writer, "POLYLINE");
                     writer.Pair(66, 1);
-                    writer.Point(10, new Vector3(0, 0, ellipse.Center.Z));
+                    writer.Point(10, new Vector3(0, 0, ellipse.Center.Z), false);
                     writer.Pair(70, 1);
                     writer.Pair(40, r);
                     writer.Pair(41, r);

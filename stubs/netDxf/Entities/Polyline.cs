@@ -36,7 +36,7 @@ namespace netDxf.Entities
         {
             WriteStart(writer, "POLYLINE");
             writer.Pair(66, 1);
-            writer.Point(10, Vector3.Zero);
+            writer.Point(10, Vector3.Zero, false);
             // 8: 3D polyline, 1: closed.
             writer.Pair(70, IsClosed ? 9 : 8);
             foreach (var vertex in Vertexes)
