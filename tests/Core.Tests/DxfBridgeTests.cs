@@ -32,6 +32,7 @@ namespace Core.Tests
                 entities.Last().Add(pair);
             }
             string Get(List<(int Code, string Value)> e, int code) => e.First(x => x.Code == code).Value;
+            // Rounded to 6 places; + 0.0 turns -0 into 0.
             (double, double) Point(List<(int Code, string Value)> e, int code) =>
                 (Math.Round(double.Parse(Get(e, code), CultureInfo.InvariantCulture), 6) + 0.0,
                  Math.Round(double.Parse(Get(e, code + 10), CultureInfo.InvariantCulture), 6) + 0.0);
