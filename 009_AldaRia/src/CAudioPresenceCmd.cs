@@ -254,7 +254,7 @@ namespace DmsProtocol_V1
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, Constants.EPayloadType.AudioPresence, 10);
+            C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.AudioPresence, 10);
             C1Packet.SPayload tmpMessageValue;
             UInt32 i = 0;
             C1Packet.SPayload[] tmpAudioPresenceValue = new C1Packet.SPayload[_AudioPresence.Length];

@@ -2007,7 +2007,7 @@ namespace DmsProtocol_V1
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool valid = true;
-            C1Packet.InitPayload(out payload, (UInt32)Constants.EDataType.BeamFormingMicrophone, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.BeamFormingMicrophone, 10);
             try
             {
                 C1Packet.SPayload ChannelNamePayload = C1Packet.CreateStringPayload(this._BeamFormingMicrophone.ChannelName);

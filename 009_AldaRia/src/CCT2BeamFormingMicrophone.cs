@@ -988,9 +988,9 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 						// IsValidHDEchoCancelEnable and are dropped. A value of 2 is a toggle
 						// request and is never stored. From 0 it becomes 1, and from any other
 						// stored value it steps down by one, so 1 becomes 0.
-						if( value == (byte)EBoolean.Toggle )
+						if( value == (byte)EBooleanToggle.Toggle )
 						{
-							if( _CT2BeamFormingMicrophone.HDEchoCancelEnable == (byte)EBoolean.FALSE )
+							if( _CT2BeamFormingMicrophone.HDEchoCancelEnable == (byte)EBoolean.False )
 							{
 								_CT2BeamFormingMicrophone.HDEchoCancelEnable++;
 							}

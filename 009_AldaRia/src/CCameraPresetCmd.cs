@@ -360,7 +360,7 @@ namespace DmsProtocol_V1
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet = new C1Packet.SPacket();
-            C1Packet.InitPacket(out packet, (UInt32)DmsProtocol_V1.Constants.EPayloadType.CameraPresetCmd,10);
+            C1Packet.InitPacket(out packet, (ushort)DmsProtocol_V1.Constants.EPayloadType.CameraPresetCmd,10);
             
             // Create Payloads for strings as we need to know the size for our overall packet
             C1Packet.SPayload nameP = C1Packet.CreateStringPayload(_CameraPresetCmd.Name, 0);

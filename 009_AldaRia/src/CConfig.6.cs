@@ -19,7 +19,7 @@ namespace DmsProtocol_V1
                 // later change of ID does not change an address already built.
                 CIDNode obj = new CIDNode();
                 obj.ObjectID = ID;
-                obj.Type = (ushort)ENodeType.TYPE_CONFIG;
+                obj.Type = (ushort)Constants.ENodeType.TYPE_CONFIG;
 
                 // This copies into a new array one longer, so the caller's array is never changed.
                 // Example: a parent path of 2 nodes gives this config 3 nodes, with the config
@@ -343,13 +343,13 @@ namespace DmsProtocol_V1
                 {
                     switch (propertyid)
                     {
-                        case (int)EConfigPropertyID.PROP_NAME:
+                        case 0:
                             obj = Name;
                             break;
-                        case (int)EConfigPropertyID.PROP_ORIGIN_ID:
+                        case 154:
                             obj = ID;
                             break;
-                        case (int)EConfigPropertyID.PROP_ACTIVE:
+                        case 255:
                             obj = IsActive;
                             break;
                     }
@@ -378,17 +378,17 @@ namespace DmsProtocol_V1
                 {
                     switch (propertyid)
                     {
-                        case (int)EConfigPropertyID.PROP_NAME:
+                        case 0:
                             // The Convert calls throw on values that cannot be converted, such as
                             // "abc" for the ID. A null value gives an empty name, 0 or false.
                             Name = Convert.ToString(value);
                             break;
-                        case (int)EConfigPropertyID.PROP_ORIGIN_ID:
+                        case 154:
                             // Changing ID here leaves LocationID unchanged until SetLocationNodes
                             // is run again.
                             ID = Convert.ToUInt32(value);
                             break;
-                        case (int)EConfigPropertyID.PROP_ACTIVE:
+                        case 255:
                             IsActive = Convert.ToBoolean(value);
                             break;
                     }

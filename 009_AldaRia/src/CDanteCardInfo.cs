@@ -9,7 +9,7 @@ using System.Xml.Linq;
 namespace DmsProtocol_V1
 {
     /// <summary>
-    /// TODO
+    /// Information about one Dante card of a device.
     /// Written in the pattern of the other model objects (CAudioPresence, CZone): a struct holds the
     /// values, each property has its _PropertyID, and the object writes itself as XML (keeping
     /// unknown attributes and nodes) and as a binary payload.
@@ -20,6 +20,8 @@ namespace DmsProtocol_V1
         struct SDanteCardInfo
         {
             public uint ID;
+            public string Name;
+            public uint ChannelCount;
         };
 
         private SDanteCardInfo _DanteCardInfo;
@@ -67,6 +69,54 @@ namespace DmsProtocol_V1
 
         public static uint ID_Default { get { return 0; } }
         public static uint ID_PropertyID { get { return 154; } }
+        public static uint IDPropertyID { get { return ID_PropertyID; } }
+
+        public string Name
+        {
+            get { return _DanteCardInfo.Name; }
+            set
+            {
+                if (value != _DanteCardInfo.Name)
+                {
+                    _DanteCardInfo.Name = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("Name");
+                }
+            }
+        }
+
+        public static string Name_Default { get { return ""; } }
+        public static uint Name_PropertyID { get { return 0; } }
+        public static uint NamePropertyID { get { return Name_PropertyID; } }
+
+        public uint ChannelCount
+        {
+            get { return _DanteCardInfo.ChannelCount; }
+            set
+            {
+                if (value != _DanteCardInfo.ChannelCount)
+                {
+                    _DanteCardInfo.ChannelCount = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("ChannelCount");
+                }
+            }
+        }
+
+        public static uint ChannelCount_Default { get { return 0; } }
+        public static uint ChannelCount_PropertyID { get { return 201; } }
+        public static uint ChannelCountPropertyID { get { return ChannelCount_PropertyID; } }
+
+        public EEditMode EditMode { get; set; }
+        public bool CanEditRuntime { get; set; }
+        public bool AllowSendingCommands { get; set; }
+        public string GroupName { get; set; }
+        public uint GroupID { get; set; }
+        public ICommandConsumer CommandConsumer { get; set; }
 
         public CLocationID LocationID
         {
@@ -81,18 +131,22 @@ namespace DmsProtocol_V1
 
         public string ChannelName
         {
-            get { return GetType().Name; }
+            get { return Name; }
         }
 
         public virtual void SetDefaultValues()
         {
             ID = ID_Default;
+            Name = Name_Default;
+            ChannelCount = ChannelCount_Default;
             LocationID.SetDefaultValues();
         }
 
         public void SetValues(CDanteCardInfo other)
         {
             ID = other.ID;
+            Name = other.Name;
+            ChannelCount = other.ChannelCount;
             LocationID = new CLocationID(other.LocationID);
         }
 
@@ -100,6 +154,8 @@ namespace DmsProtocol_V1
         {
             return ((other is CDanteCardInfo) &&
                 (_DanteCardInfo.ID == ((CDanteCardInfo)other)._DanteCardInfo.ID) &&
+                (_DanteCardInfo.Name == ((CDanteCardInfo)other)._DanteCardInfo.Name) &&
+                (_DanteCardInfo.ChannelCount == ((CDanteCardInfo)other)._DanteCardInfo.ChannelCount) &&
                 (_LocationID.Equals(((CDanteCardInfo)other)._LocationID)));
         }
 
@@ -125,6 +181,12 @@ namespace DmsProtocol_V1
                 byte[] bID = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_32, _DanteCardInfo.ID);
                 data.AddRange(BitConverter.GetBytes((ushort)bID.Length));
                 data.AddRange(bID);
+                byte[] bName = C1Packet.ObjectToBytes((uint)Constants.EDataType.UTF8_String, _DanteCardInfo.Name ?? "");
+                data.AddRange(BitConverter.GetBytes((ushort)bName.Length));
+                data.AddRange(bName);
+                byte[] bChannelCount = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_32, _DanteCardInfo.ChannelCount);
+                data.AddRange(BitConverter.GetBytes((ushort)bChannelCount.Length));
+                data.AddRange(bChannelCount);
                 C1Packet.SPayload tempPayload;
                 _LocationID.GetPayloadData(out tempPayload);
                 data.AddRange(C1Packet.PayloadToByteArray(tempPayload));
@@ -159,6 +221,18 @@ namespace DmsProtocol_V1
                 Array.Copy(payload.Payload, index, bID, 0, length);
                 index += length;
                 if (!isCopy) ID = (uint)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_32, bID);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bName = new byte[length];
+                Array.Copy(payload.Payload, index, bName, 0, length);
+                index += length;
+                Name = System.Text.Encoding.UTF8.GetString(bName);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bChannelCount = new byte[length];
+                Array.Copy(payload.Payload, index, bChannelCount, 0, length);
+                index += length;
+                ChannelCount = (uint)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_32, bChannelCount);
                 uint tempIndex = (uint)index;
                 C1Packet.SPayload tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref tempIndex);
                 if (!isCopy)
@@ -236,6 +310,12 @@ namespace DmsProtocol_V1
                     case 154:
                         retVal = this.ID;
                         break;
+                    case 0:
+                        retVal = this.Name;
+                        break;
+                    case 201:
+                        retVal = this.ChannelCount;
+                        break;
                     default:
                         break;
                 }
@@ -254,6 +334,12 @@ namespace DmsProtocol_V1
                 case 154:
                     ID = System.Convert.ToUInt32(value, System.Globalization.CultureInfo.InvariantCulture);
                     break;
+                case 0:
+                    Name = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 201:
+                    ChannelCount = System.Convert.ToUInt32(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
                 default:
                     break;
             }
@@ -268,6 +354,8 @@ namespace DmsProtocol_V1
                 XElement currNode = new XElement((name == "" ? "DanteCardInfo" : name + "_DanteCardInfo"));
                 currNode.SetAttributeValue("XmlArrayIndex", index);
                 currNode.SetAttributeValue("ID", _DanteCardInfo.ID.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("Name", _DanteCardInfo.Name);
+                currNode.SetAttributeValue("ChannelCount", _DanteCardInfo.ChannelCount.ToString(CultureInfo.InvariantCulture));
                 foreach (XAttribute attrib in this._UnknownAttributes)
                 {
                     currNode.SetAttributeValue(attrib.Name, attrib.Value);
@@ -305,6 +393,12 @@ namespace DmsProtocol_V1
                 {
                     case "ID":
                         if (!isCopy) ID = System.Convert.ToUInt32(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "Name":
+                        Name = System.Convert.ToString(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "ChannelCount":
+                        ChannelCount = System.Convert.ToUInt32(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case "XmlArrayIndex":
                         break;

@@ -3847,7 +3847,7 @@ namespace DmsProtocol_V1
             
             // InitPayload sets the type before anything can fail, so the out parameter always
             // carries the Dialog360DeviceProps type even when building the body fails below.
-            C1Packet.InitPayload(out payload, (uint)Constants.EDataType.Dialog360DeviceProps, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Dialog360DeviceProps, 10);
 
             try
             {

@@ -9,7 +9,7 @@ using System.Xml.Linq;
 namespace DmsProtocol_V1
 {
     /// <summary>
-    /// TODO
+    /// Device properties of a Dialog 360 microphone.
     /// Written in the pattern of the other model objects (CAudioPresence, CZone): a struct holds the
     /// values, each property has its _PropertyID, and the object writes itself as XML (keeping
     /// unknown attributes and nodes) and as a binary payload.
@@ -20,6 +20,7 @@ namespace DmsProtocol_V1
         struct SDialog360MicDeviceProps
         {
             public uint ID;
+            public string Name;
         };
 
         private SDialog360MicDeviceProps _Dialog360MicDeviceProps;
@@ -67,6 +68,34 @@ namespace DmsProtocol_V1
 
         public static uint ID_Default { get { return 0; } }
         public static uint ID_PropertyID { get { return 154; } }
+        public static uint IDPropertyID { get { return ID_PropertyID; } }
+
+        public string Name
+        {
+            get { return _Dialog360MicDeviceProps.Name; }
+            set
+            {
+                if (value != _Dialog360MicDeviceProps.Name)
+                {
+                    _Dialog360MicDeviceProps.Name = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("Name");
+                }
+            }
+        }
+
+        public static string Name_Default { get { return ""; } }
+        public static uint Name_PropertyID { get { return 0; } }
+        public static uint NamePropertyID { get { return Name_PropertyID; } }
+
+        public EEditMode EditMode { get; set; }
+        public bool CanEditRuntime { get; set; }
+        public bool AllowSendingCommands { get; set; }
+        public string GroupName { get; set; }
+        public uint GroupID { get; set; }
+        public ICommandConsumer CommandConsumer { get; set; }
 
         public CLocationID LocationID
         {
@@ -81,18 +110,20 @@ namespace DmsProtocol_V1
 
         public string ChannelName
         {
-            get { return GetType().Name; }
+            get { return Name; }
         }
 
         public virtual void SetDefaultValues()
         {
             ID = ID_Default;
+            Name = Name_Default;
             LocationID.SetDefaultValues();
         }
 
         public void SetValues(CDialog360MicDeviceProps other)
         {
             ID = other.ID;
+            Name = other.Name;
             LocationID = new CLocationID(other.LocationID);
         }
 
@@ -100,6 +131,7 @@ namespace DmsProtocol_V1
         {
             return ((other is CDialog360MicDeviceProps) &&
                 (_Dialog360MicDeviceProps.ID == ((CDialog360MicDeviceProps)other)._Dialog360MicDeviceProps.ID) &&
+                (_Dialog360MicDeviceProps.Name == ((CDialog360MicDeviceProps)other)._Dialog360MicDeviceProps.Name) &&
                 (_LocationID.Equals(((CDialog360MicDeviceProps)other)._LocationID)));
         }
 
@@ -125,6 +157,9 @@ namespace DmsProtocol_V1
                 byte[] bID = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_32, _Dialog360MicDeviceProps.ID);
                 data.AddRange(BitConverter.GetBytes((ushort)bID.Length));
                 data.AddRange(bID);
+                byte[] bName = C1Packet.ObjectToBytes((uint)Constants.EDataType.UTF8_String, _Dialog360MicDeviceProps.Name ?? "");
+                data.AddRange(BitConverter.GetBytes((ushort)bName.Length));
+                data.AddRange(bName);
                 C1Packet.SPayload tempPayload;
                 _LocationID.GetPayloadData(out tempPayload);
                 data.AddRange(C1Packet.PayloadToByteArray(tempPayload));
@@ -159,6 +194,12 @@ namespace DmsProtocol_V1
                 Array.Copy(payload.Payload, index, bID, 0, length);
                 index += length;
                 if (!isCopy) ID = (uint)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_32, bID);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bName = new byte[length];
+                Array.Copy(payload.Payload, index, bName, 0, length);
+                index += length;
+                Name = System.Text.Encoding.UTF8.GetString(bName);
                 uint tempIndex = (uint)index;
                 C1Packet.SPayload tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref tempIndex);
                 if (!isCopy)
@@ -236,6 +277,9 @@ namespace DmsProtocol_V1
                     case 154:
                         retVal = this.ID;
                         break;
+                    case 0:
+                        retVal = this.Name;
+                        break;
                     default:
                         break;
                 }
@@ -254,6 +298,9 @@ namespace DmsProtocol_V1
                 case 154:
                     ID = System.Convert.ToUInt32(value, System.Globalization.CultureInfo.InvariantCulture);
                     break;
+                case 0:
+                    Name = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
                 default:
                     break;
             }
@@ -268,6 +315,7 @@ namespace DmsProtocol_V1
                 XElement currNode = new XElement((name == "" ? "Dialog360MicDeviceProps" : name + "_Dialog360MicDeviceProps"));
                 currNode.SetAttributeValue("XmlArrayIndex", index);
                 currNode.SetAttributeValue("ID", _Dialog360MicDeviceProps.ID.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("Name", _Dialog360MicDeviceProps.Name);
                 foreach (XAttribute attrib in this._UnknownAttributes)
                 {
                     currNode.SetAttributeValue(attrib.Name, attrib.Value);
@@ -305,6 +353,9 @@ namespace DmsProtocol_V1
                 {
                     case "ID":
                         if (!isCopy) ID = System.Convert.ToUInt32(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "Name":
+                        Name = System.Convert.ToString(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case "XmlArrayIndex":
                         break;

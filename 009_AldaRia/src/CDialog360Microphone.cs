@@ -2420,187 +2420,187 @@ namespace DmsProtocol_V1
                     {
                         // Cases read the public getters, which return the stored struct values
                         // unchanged.
-                        case (UInt32)EPropertyID.Gain:
+                        case 2:
                             {
                                 ret = Gain;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.ID:
+                        case 154:
                             {
                                 ret = ID;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.ChannelName:
+                        case 195:
                             {
                                 ret = ChannelName;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.ChannelSecondaryName:
+                        case 196:
                             {
                                 ret = ChannelSecondaryName;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.Mute:
+                        case 197:
                             {
                                 ret = Mute;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.GainMin:
+                        case 198:
                             {
                                 ret = GainMin;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.GainMax:
+                        case 199:
                             {
                                 ret = GainMax;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.ModelID:
+                        case 232:
                             {
                                 ret = ModelID;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.MuteColor:
+                        case 266:
                             {
                                 ret = MuteColor;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.UnmuteColor:
+                        case 267:
                             {
                                 ret = UnmuteColor;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.PoeSwitchPosition:
+                        case 268:
                             {
                                 ret = PoeSwitchPosition;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.MuteBrightness:
+                        case 270:
                             {
                                 ret = MuteBrightness;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.UnMuteBrightness:
+                        case 271:
                             {
                                 ret = UnMuteBrightness;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.MuteLedBlinkMode:
+                        case 272:
                             {
                                 ret = MuteLedBlinkMode;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.BeamPattern:
+                        case 323:
                             {
                                 ret = BeamPattern;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.CoveragePattern:
+                        case 315:
                             {
                                 ret = CoveragePattern;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.CoverageSize:
+                        case 316:
                             {
                                 ret = CoverageSize;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.CeilingHeight:
+                        case 317:
                             {
                                 ret = CeilingHeight;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.BeamRotation:
+                        case 318:
                             {
                                 ret = BeamRotation;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.MeasurementUnits:
+                        case 319:
                             {
                                 ret = MeasurementUnits;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.RefGain:
+                        case 324:
                             {
                                 ret = RefGain;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.Sensitivity:
+                        case 328:
                             {
                                 ret = Sensitivity;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.HoldTime:
+                        case 329:
                             {
                                 ret = HoldTime;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.SetHighPass:
+                        case 330:
                             {
                                 ret = SetHighPass;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.SetLowPass:
+                        case 331:
                             {
                                 ret = SetLowPass;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.SetHumFilter:
+                        case 332:
                             {
                                 ret = SetHumFilter;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.MaxActiveBeams:
+                        case 337:
                             {
                                 ret = MaxActiveBeams;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.LastBeamOn:
+                        case 338:
                             {
                                 ret = LastBeamOn;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.DeviceID:
+                        case 66304:
                             {
                                 ret = DeviceID;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.UnMuteLedBlinkMode:
+                        case 66305:
                             {
                                 ret = UnMuteLedBlinkMode;
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.OffAttenuation:
+                        case 66311:
                             {
                                 ret = OffAttenuation;
 
@@ -2637,7 +2637,7 @@ namespace DmsProtocol_V1
                 {
                     switch (propertyid)
                     {
-                        case (UInt32)EPropertyID.Gain:
+                        case 2:
                             {
                                 // Accepts any IConvertible, such as a double or a numeric string.
                                 // A non-numeric string throws FormatException.
@@ -2645,181 +2645,181 @@ namespace DmsProtocol_V1
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.ID:
+                        case 154:
                             {
                                 ID = Convert.ToUInt32(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.ChannelName:
+                        case 195:
                             {
                                 ChannelName = Convert.ToString(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.ChannelSecondaryName:
+                        case 196:
                             {
                                 ChannelSecondaryName = Convert.ToString(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.Mute:
+                        case 197:
                             {
                                 Mute = Convert.ToByte(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.GainMin:
+                        case 198:
                             {
                                 GainMin = Convert.ToDecimal(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.GainMax:
+                        case 199:
                             {
                                 GainMax = Convert.ToDecimal(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.ModelID:
+                        case 232:
                             {
                                 ModelID = Convert.ToUInt32(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.MuteColor:
+                        case 266:
                             {
                                 MuteColor = Convert.ToByte(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.UnmuteColor:
+                        case 267:
                             {
                                 UnmuteColor = Convert.ToByte(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.PoeSwitchPosition:
+                        case 268:
                             {
                                 PoeSwitchPosition = Convert.ToByte(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.MuteBrightness:
+                        case 270:
                             {
                                 MuteBrightness = Convert.ToByte(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.UnMuteBrightness:
+                        case 271:
                             {
                                 UnMuteBrightness = Convert.ToByte(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.MuteLedBlinkMode:
+                        case 272:
                             {
                                 MuteLedBlinkMode = Convert.ToByte(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.BeamPattern:
+                        case 323:
                             {
                                 BeamPattern = Convert.ToUInt16(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.CoveragePattern:
+                        case 315:
                             {
                                 CoveragePattern = Convert.ToUInt16(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.CoverageSize:
+                        case 316:
                             {
                                 CoverageSize = Convert.ToByte(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.CeilingHeight:
+                        case 317:
                             {
                                 CeilingHeight = Convert.ToDecimal(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.BeamRotation:
+                        case 318:
                             {
                                 BeamRotation = Convert.ToInt16(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.MeasurementUnits:
+                        case 319:
                             {
                                 MeasurementUnits = Convert.ToByte(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.RefGain:
+                        case 324:
                             {
                                 RefGain = Convert.ToInt16(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.Sensitivity:
+                        case 328:
                             {
                                 Sensitivity = Convert.ToByte(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.HoldTime:
+                        case 329:
                             {
                                 HoldTime = Convert.ToUInt16(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.SetHighPass:
+                        case 330:
                             {
                                 SetHighPass = Convert.ToByte(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.SetLowPass:
+                        case 331:
                             {
                                 SetLowPass = Convert.ToByte(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.SetHumFilter:
+                        case 332:
                             {
                                 SetHumFilter = Convert.ToByte(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.MaxActiveBeams:
+                        case 337:
                             {
                                 MaxActiveBeams = Convert.ToByte(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.LastBeamOn:
+                        case 338:
                             {
                                 LastBeamOn = Convert.ToBoolean(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.DeviceID:
+                        case 66304:
                             {
                                 DeviceID = Convert.ToUInt32(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.UnMuteLedBlinkMode:
+                        case 66305:
                             {
                                 UnMuteLedBlinkMode = Convert.ToByte(value);
 
                                 break;
                             }
-                        case (UInt32)EPropertyID.OffAttenuation:
+                        case 66311:
                             {
                                 OffAttenuation = Convert.ToDecimal(value);
 

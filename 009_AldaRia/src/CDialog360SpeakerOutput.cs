@@ -9,7 +9,7 @@ using System.Xml.Linq;
 namespace DmsProtocol_V1
 {
     /// <summary>
-    /// TODO
+    /// The speaker output of a Dialog 360 device.
     /// Written in the pattern of the other model objects (CAudioPresence, CZone): a struct holds the
     /// values, each property has its _PropertyID, and the object writes itself as XML (keeping
     /// unknown attributes and nodes) and as a binary payload.
@@ -20,6 +20,9 @@ namespace DmsProtocol_V1
         struct SDialog360SpeakerOutput
         {
             public uint ID;
+            public string Name;
+            public decimal Gain;
+            public byte Mute;
         };
 
         private SDialog360SpeakerOutput _Dialog360SpeakerOutput;
@@ -67,6 +70,74 @@ namespace DmsProtocol_V1
 
         public static uint ID_Default { get { return 0; } }
         public static uint ID_PropertyID { get { return 154; } }
+        public static uint IDPropertyID { get { return ID_PropertyID; } }
+
+        public string Name
+        {
+            get { return _Dialog360SpeakerOutput.Name; }
+            set
+            {
+                if (value != _Dialog360SpeakerOutput.Name)
+                {
+                    _Dialog360SpeakerOutput.Name = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("Name");
+                }
+            }
+        }
+
+        public static string Name_Default { get { return ""; } }
+        public static uint Name_PropertyID { get { return 0; } }
+        public static uint NamePropertyID { get { return Name_PropertyID; } }
+
+        public decimal Gain
+        {
+            get { return _Dialog360SpeakerOutput.Gain; }
+            set
+            {
+                if (value != _Dialog360SpeakerOutput.Gain)
+                {
+                    _Dialog360SpeakerOutput.Gain = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("Gain");
+                }
+            }
+        }
+
+        public static decimal Gain_Default { get { return 0; } }
+        public static uint Gain_PropertyID { get { return 2; } }
+        public static uint GainPropertyID { get { return Gain_PropertyID; } }
+
+        public byte Mute
+        {
+            get { return _Dialog360SpeakerOutput.Mute; }
+            set
+            {
+                if (value != _Dialog360SpeakerOutput.Mute)
+                {
+                    _Dialog360SpeakerOutput.Mute = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("Mute");
+                }
+            }
+        }
+
+        public static byte Mute_Default { get { return 0; } }
+        public static uint Mute_PropertyID { get { return 3; } }
+        public static uint MutePropertyID { get { return Mute_PropertyID; } }
+
+        public EEditMode EditMode { get; set; }
+        public bool CanEditRuntime { get; set; }
+        public bool AllowSendingCommands { get; set; }
+        public string GroupName { get; set; }
+        public uint GroupID { get; set; }
+        public ICommandConsumer CommandConsumer { get; set; }
 
         public CLocationID LocationID
         {
@@ -81,18 +152,24 @@ namespace DmsProtocol_V1
 
         public string ChannelName
         {
-            get { return GetType().Name; }
+            get { return Name; }
         }
 
         public virtual void SetDefaultValues()
         {
             ID = ID_Default;
+            Name = Name_Default;
+            Gain = Gain_Default;
+            Mute = Mute_Default;
             LocationID.SetDefaultValues();
         }
 
         public void SetValues(CDialog360SpeakerOutput other)
         {
             ID = other.ID;
+            Name = other.Name;
+            Gain = other.Gain;
+            Mute = other.Mute;
             LocationID = new CLocationID(other.LocationID);
         }
 
@@ -100,6 +177,9 @@ namespace DmsProtocol_V1
         {
             return ((other is CDialog360SpeakerOutput) &&
                 (_Dialog360SpeakerOutput.ID == ((CDialog360SpeakerOutput)other)._Dialog360SpeakerOutput.ID) &&
+                (_Dialog360SpeakerOutput.Name == ((CDialog360SpeakerOutput)other)._Dialog360SpeakerOutput.Name) &&
+                (_Dialog360SpeakerOutput.Gain == ((CDialog360SpeakerOutput)other)._Dialog360SpeakerOutput.Gain) &&
+                (_Dialog360SpeakerOutput.Mute == ((CDialog360SpeakerOutput)other)._Dialog360SpeakerOutput.Mute) &&
                 (_LocationID.Equals(((CDialog360SpeakerOutput)other)._LocationID)));
         }
 
@@ -125,6 +205,15 @@ namespace DmsProtocol_V1
                 byte[] bID = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_32, _Dialog360SpeakerOutput.ID);
                 data.AddRange(BitConverter.GetBytes((ushort)bID.Length));
                 data.AddRange(bID);
+                byte[] bName = C1Packet.ObjectToBytes((uint)Constants.EDataType.UTF8_String, _Dialog360SpeakerOutput.Name ?? "");
+                data.AddRange(BitConverter.GetBytes((ushort)bName.Length));
+                data.AddRange(bName);
+                byte[] bGain = C1Packet.ObjectToBytes((uint)Constants.EDataType.Decimal, _Dialog360SpeakerOutput.Gain);
+                data.AddRange(BitConverter.GetBytes((ushort)bGain.Length));
+                data.AddRange(bGain);
+                byte[] bMute = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_8, _Dialog360SpeakerOutput.Mute);
+                data.AddRange(BitConverter.GetBytes((ushort)bMute.Length));
+                data.AddRange(bMute);
                 C1Packet.SPayload tempPayload;
                 _LocationID.GetPayloadData(out tempPayload);
                 data.AddRange(C1Packet.PayloadToByteArray(tempPayload));
@@ -159,6 +248,24 @@ namespace DmsProtocol_V1
                 Array.Copy(payload.Payload, index, bID, 0, length);
                 index += length;
                 if (!isCopy) ID = (uint)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_32, bID);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bName = new byte[length];
+                Array.Copy(payload.Payload, index, bName, 0, length);
+                index += length;
+                Name = System.Text.Encoding.UTF8.GetString(bName);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bGain = new byte[length];
+                Array.Copy(payload.Payload, index, bGain, 0, length);
+                index += length;
+                Gain = (decimal)BitConverter.ToSingle(bGain, 0);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bMute = new byte[length];
+                Array.Copy(payload.Payload, index, bMute, 0, length);
+                index += length;
+                Mute = (byte)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_8, bMute);
                 uint tempIndex = (uint)index;
                 C1Packet.SPayload tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref tempIndex);
                 if (!isCopy)
@@ -236,6 +343,15 @@ namespace DmsProtocol_V1
                     case 154:
                         retVal = this.ID;
                         break;
+                    case 0:
+                        retVal = this.Name;
+                        break;
+                    case 2:
+                        retVal = this.Gain;
+                        break;
+                    case 3:
+                        retVal = this.Mute;
+                        break;
                     default:
                         break;
                 }
@@ -254,6 +370,15 @@ namespace DmsProtocol_V1
                 case 154:
                     ID = System.Convert.ToUInt32(value, System.Globalization.CultureInfo.InvariantCulture);
                     break;
+                case 0:
+                    Name = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 2:
+                    Gain = System.Convert.ToDecimal(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 3:
+                    Mute = System.Convert.ToByte(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
                 default:
                     break;
             }
@@ -268,6 +393,9 @@ namespace DmsProtocol_V1
                 XElement currNode = new XElement((name == "" ? "Dialog360SpeakerOutput" : name + "_Dialog360SpeakerOutput"));
                 currNode.SetAttributeValue("XmlArrayIndex", index);
                 currNode.SetAttributeValue("ID", _Dialog360SpeakerOutput.ID.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("Name", _Dialog360SpeakerOutput.Name);
+                currNode.SetAttributeValue("Gain", _Dialog360SpeakerOutput.Gain.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("Mute", _Dialog360SpeakerOutput.Mute.ToString(CultureInfo.InvariantCulture));
                 foreach (XAttribute attrib in this._UnknownAttributes)
                 {
                     currNode.SetAttributeValue(attrib.Name, attrib.Value);
@@ -305,6 +433,15 @@ namespace DmsProtocol_V1
                 {
                     case "ID":
                         if (!isCopy) ID = System.Convert.ToUInt32(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "Name":
+                        Name = System.Convert.ToString(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "Gain":
+                        Gain = System.Convert.ToDecimal(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "Mute":
+                        Mute = System.Convert.ToByte(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case "XmlArrayIndex":
                         break;

@@ -1519,7 +1519,7 @@ namespace DmsProtocol_V1
             GroupName = String.Empty;
 
             // The starting level of -99.0 applies until the first SetMeter call arrives.
-            PostGateMeter = new CMeter(LocationID, EMeterType.DialogMicrophonePostGainMeter, MeterManager) { Level = -99.0m };
+            PostGateMeter = new CMeter(LocationID, EMeterType.PostGain, MeterManager) { Level = -99.0m };
             PostGateMeter.PropertyChanged += PostGateMeter_PropertyChanged;
             AudioPresence = new CAudioPresence(LocationID, MeterManager) { PresenceValue = 0 };
             AudioPresence.PropertyChanged += AudioPresence_PropertyChanged;
@@ -1665,7 +1665,7 @@ namespace DmsProtocol_V1
         public void SetMeter(CMeter meter)
         {
             // Only post-gain meter updates are taken. Meters of any other type are ignored.
-            if (meter.MeterType == (Byte)EMeterType.DialogMicrophonePostGainMeter)
+            if (meter.MeterType == (Byte)EMeterType.PostGain)
             {
                 PostGateMeter.Level = meter.Level;
             }

@@ -305,7 +305,7 @@ namespace DmsProtocol_V1
 		public virtual bool GetPayloadData( out C1Packet.SPayload payload )
 		{
 			bool success = true;
-			C1Packet.InitPayload( out payload, (uint)(Constants.EDataType.EQBand), 10 );
+			C1Packet.InitPayload( out payload, (ushort)(Constants.EDataType.EQBand), 10 );
 
 			try
 			{

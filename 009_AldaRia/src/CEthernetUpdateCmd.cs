@@ -167,7 +167,7 @@ namespace DmsProtocol_V1
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, (uint)Constants.EPayloadType.EthernetUpdateCmd, 10);
+            C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.EthernetUpdateCmd, 10);
 
             C1Packet.SPayload Message = C1Packet.CreateStringPayload(_EthernetUpdateCmd.Message, 0);
             C1Packet.SPayload LocationIDData;

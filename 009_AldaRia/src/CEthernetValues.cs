@@ -9,7 +9,7 @@ using System.Xml.Linq;
 namespace DmsProtocol_V1
 {
     /// <summary>
-    /// TODO
+    /// Network settings of one Ethernet port: addresses, DHCP and DNS.
     /// Written in the pattern of the other model objects (CAudioPresence, CZone): a struct holds the
     /// values, each property has its _PropertyID, and the object writes itself as XML (keeping
     /// unknown attributes and nodes) and as a binary payload.
@@ -20,6 +20,15 @@ namespace DmsProtocol_V1
         struct SEthernetValues
         {
             public uint ID;
+            public string IPAddress;
+            public string SubnetMask;
+            public string Gateway;
+            public string DNSAddress1;
+            public string DNSAddress2;
+            public bool DHCPEnable;
+            public bool DNSEnable;
+            public string MacAddress;
+            public string CurrentIP;
         };
 
         private SEthernetValues _EthernetValues;
@@ -67,6 +76,194 @@ namespace DmsProtocol_V1
 
         public static uint ID_Default { get { return 0; } }
         public static uint ID_PropertyID { get { return 154; } }
+        public static uint IDPropertyID { get { return ID_PropertyID; } }
+
+        public string IPAddress
+        {
+            get { return _EthernetValues.IPAddress; }
+            set
+            {
+                if (value != _EthernetValues.IPAddress)
+                {
+                    _EthernetValues.IPAddress = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("IPAddress");
+                }
+            }
+        }
+
+        public static string IPAddress_Default { get { return ""; } }
+        public static uint IPAddress_PropertyID { get { return 201; } }
+        public static uint IPAddressPropertyID { get { return IPAddress_PropertyID; } }
+
+        public string SubnetMask
+        {
+            get { return _EthernetValues.SubnetMask; }
+            set
+            {
+                if (value != _EthernetValues.SubnetMask)
+                {
+                    _EthernetValues.SubnetMask = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("SubnetMask");
+                }
+            }
+        }
+
+        public static string SubnetMask_Default { get { return ""; } }
+        public static uint SubnetMask_PropertyID { get { return 202; } }
+        public static uint SubnetMaskPropertyID { get { return SubnetMask_PropertyID; } }
+
+        public string Gateway
+        {
+            get { return _EthernetValues.Gateway; }
+            set
+            {
+                if (value != _EthernetValues.Gateway)
+                {
+                    _EthernetValues.Gateway = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("Gateway");
+                }
+            }
+        }
+
+        public static string Gateway_Default { get { return ""; } }
+        public static uint Gateway_PropertyID { get { return 203; } }
+        public static uint GatewayPropertyID { get { return Gateway_PropertyID; } }
+
+        public string DNSAddress1
+        {
+            get { return _EthernetValues.DNSAddress1; }
+            set
+            {
+                if (value != _EthernetValues.DNSAddress1)
+                {
+                    _EthernetValues.DNSAddress1 = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("DNSAddress1");
+                }
+            }
+        }
+
+        public static string DNSAddress1_Default { get { return ""; } }
+        public static uint DNSAddress1_PropertyID { get { return 204; } }
+        public static uint DNSAddress1PropertyID { get { return DNSAddress1_PropertyID; } }
+
+        public string DNSAddress2
+        {
+            get { return _EthernetValues.DNSAddress2; }
+            set
+            {
+                if (value != _EthernetValues.DNSAddress2)
+                {
+                    _EthernetValues.DNSAddress2 = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("DNSAddress2");
+                }
+            }
+        }
+
+        public static string DNSAddress2_Default { get { return ""; } }
+        public static uint DNSAddress2_PropertyID { get { return 205; } }
+        public static uint DNSAddress2PropertyID { get { return DNSAddress2_PropertyID; } }
+
+        public bool DHCPEnable
+        {
+            get { return _EthernetValues.DHCPEnable; }
+            set
+            {
+                if (value != _EthernetValues.DHCPEnable)
+                {
+                    _EthernetValues.DHCPEnable = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("DHCPEnable");
+                }
+            }
+        }
+
+        public static bool DHCPEnable_Default { get { return false; } }
+        public static uint DHCPEnable_PropertyID { get { return 206; } }
+        public static uint DHCPEnablePropertyID { get { return DHCPEnable_PropertyID; } }
+
+        public bool DNSEnable
+        {
+            get { return _EthernetValues.DNSEnable; }
+            set
+            {
+                if (value != _EthernetValues.DNSEnable)
+                {
+                    _EthernetValues.DNSEnable = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("DNSEnable");
+                }
+            }
+        }
+
+        public static bool DNSEnable_Default { get { return false; } }
+        public static uint DNSEnable_PropertyID { get { return 207; } }
+        public static uint DNSEnablePropertyID { get { return DNSEnable_PropertyID; } }
+
+        public string MacAddress
+        {
+            get { return _EthernetValues.MacAddress; }
+            set
+            {
+                if (value != _EthernetValues.MacAddress)
+                {
+                    _EthernetValues.MacAddress = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("MacAddress");
+                }
+            }
+        }
+
+        public static string MacAddress_Default { get { return ""; } }
+        public static uint MacAddress_PropertyID { get { return 208; } }
+        public static uint MacAddressPropertyID { get { return MacAddress_PropertyID; } }
+
+        public string CurrentIP
+        {
+            get { return _EthernetValues.CurrentIP; }
+            set
+            {
+                if (value != _EthernetValues.CurrentIP)
+                {
+                    _EthernetValues.CurrentIP = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("CurrentIP");
+                }
+            }
+        }
+
+        public static string CurrentIP_Default { get { return ""; } }
+        public static uint CurrentIP_PropertyID { get { return 209; } }
+        public static uint CurrentIPPropertyID { get { return CurrentIP_PropertyID; } }
+
+        public EEditMode EditMode { get; set; }
+        public bool CanEditRuntime { get; set; }
+        public bool AllowSendingCommands { get; set; }
+        public string GroupName { get; set; }
+        public uint GroupID { get; set; }
+        public ICommandConsumer CommandConsumer { get; set; }
 
         public CLocationID LocationID
         {
@@ -87,12 +284,30 @@ namespace DmsProtocol_V1
         public virtual void SetDefaultValues()
         {
             ID = ID_Default;
+            IPAddress = IPAddress_Default;
+            SubnetMask = SubnetMask_Default;
+            Gateway = Gateway_Default;
+            DNSAddress1 = DNSAddress1_Default;
+            DNSAddress2 = DNSAddress2_Default;
+            DHCPEnable = DHCPEnable_Default;
+            DNSEnable = DNSEnable_Default;
+            MacAddress = MacAddress_Default;
+            CurrentIP = CurrentIP_Default;
             LocationID.SetDefaultValues();
         }
 
         public void SetValues(CEthernetValues other)
         {
             ID = other.ID;
+            IPAddress = other.IPAddress;
+            SubnetMask = other.SubnetMask;
+            Gateway = other.Gateway;
+            DNSAddress1 = other.DNSAddress1;
+            DNSAddress2 = other.DNSAddress2;
+            DHCPEnable = other.DHCPEnable;
+            DNSEnable = other.DNSEnable;
+            MacAddress = other.MacAddress;
+            CurrentIP = other.CurrentIP;
             LocationID = new CLocationID(other.LocationID);
         }
 
@@ -100,6 +315,15 @@ namespace DmsProtocol_V1
         {
             return ((other is CEthernetValues) &&
                 (_EthernetValues.ID == ((CEthernetValues)other)._EthernetValues.ID) &&
+                (_EthernetValues.IPAddress == ((CEthernetValues)other)._EthernetValues.IPAddress) &&
+                (_EthernetValues.SubnetMask == ((CEthernetValues)other)._EthernetValues.SubnetMask) &&
+                (_EthernetValues.Gateway == ((CEthernetValues)other)._EthernetValues.Gateway) &&
+                (_EthernetValues.DNSAddress1 == ((CEthernetValues)other)._EthernetValues.DNSAddress1) &&
+                (_EthernetValues.DNSAddress2 == ((CEthernetValues)other)._EthernetValues.DNSAddress2) &&
+                (_EthernetValues.DHCPEnable == ((CEthernetValues)other)._EthernetValues.DHCPEnable) &&
+                (_EthernetValues.DNSEnable == ((CEthernetValues)other)._EthernetValues.DNSEnable) &&
+                (_EthernetValues.MacAddress == ((CEthernetValues)other)._EthernetValues.MacAddress) &&
+                (_EthernetValues.CurrentIP == ((CEthernetValues)other)._EthernetValues.CurrentIP) &&
                 (_LocationID.Equals(((CEthernetValues)other)._LocationID)));
         }
 
@@ -125,6 +349,33 @@ namespace DmsProtocol_V1
                 byte[] bID = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_32, _EthernetValues.ID);
                 data.AddRange(BitConverter.GetBytes((ushort)bID.Length));
                 data.AddRange(bID);
+                byte[] bIPAddress = C1Packet.ObjectToBytes((uint)Constants.EDataType.UTF8_String, _EthernetValues.IPAddress ?? "");
+                data.AddRange(BitConverter.GetBytes((ushort)bIPAddress.Length));
+                data.AddRange(bIPAddress);
+                byte[] bSubnetMask = C1Packet.ObjectToBytes((uint)Constants.EDataType.UTF8_String, _EthernetValues.SubnetMask ?? "");
+                data.AddRange(BitConverter.GetBytes((ushort)bSubnetMask.Length));
+                data.AddRange(bSubnetMask);
+                byte[] bGateway = C1Packet.ObjectToBytes((uint)Constants.EDataType.UTF8_String, _EthernetValues.Gateway ?? "");
+                data.AddRange(BitConverter.GetBytes((ushort)bGateway.Length));
+                data.AddRange(bGateway);
+                byte[] bDNSAddress1 = C1Packet.ObjectToBytes((uint)Constants.EDataType.UTF8_String, _EthernetValues.DNSAddress1 ?? "");
+                data.AddRange(BitConverter.GetBytes((ushort)bDNSAddress1.Length));
+                data.AddRange(bDNSAddress1);
+                byte[] bDNSAddress2 = C1Packet.ObjectToBytes((uint)Constants.EDataType.UTF8_String, _EthernetValues.DNSAddress2 ?? "");
+                data.AddRange(BitConverter.GetBytes((ushort)bDNSAddress2.Length));
+                data.AddRange(bDNSAddress2);
+                byte[] bDHCPEnable = C1Packet.ObjectToBytes((uint)Constants.EDataType.Boolean, _EthernetValues.DHCPEnable);
+                data.AddRange(BitConverter.GetBytes((ushort)bDHCPEnable.Length));
+                data.AddRange(bDHCPEnable);
+                byte[] bDNSEnable = C1Packet.ObjectToBytes((uint)Constants.EDataType.Boolean, _EthernetValues.DNSEnable);
+                data.AddRange(BitConverter.GetBytes((ushort)bDNSEnable.Length));
+                data.AddRange(bDNSEnable);
+                byte[] bMacAddress = C1Packet.ObjectToBytes((uint)Constants.EDataType.UTF8_String, _EthernetValues.MacAddress ?? "");
+                data.AddRange(BitConverter.GetBytes((ushort)bMacAddress.Length));
+                data.AddRange(bMacAddress);
+                byte[] bCurrentIP = C1Packet.ObjectToBytes((uint)Constants.EDataType.UTF8_String, _EthernetValues.CurrentIP ?? "");
+                data.AddRange(BitConverter.GetBytes((ushort)bCurrentIP.Length));
+                data.AddRange(bCurrentIP);
                 C1Packet.SPayload tempPayload;
                 _LocationID.GetPayloadData(out tempPayload);
                 data.AddRange(C1Packet.PayloadToByteArray(tempPayload));
@@ -159,6 +410,60 @@ namespace DmsProtocol_V1
                 Array.Copy(payload.Payload, index, bID, 0, length);
                 index += length;
                 if (!isCopy) ID = (uint)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_32, bID);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bIPAddress = new byte[length];
+                Array.Copy(payload.Payload, index, bIPAddress, 0, length);
+                index += length;
+                IPAddress = System.Text.Encoding.UTF8.GetString(bIPAddress);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bSubnetMask = new byte[length];
+                Array.Copy(payload.Payload, index, bSubnetMask, 0, length);
+                index += length;
+                SubnetMask = System.Text.Encoding.UTF8.GetString(bSubnetMask);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bGateway = new byte[length];
+                Array.Copy(payload.Payload, index, bGateway, 0, length);
+                index += length;
+                Gateway = System.Text.Encoding.UTF8.GetString(bGateway);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bDNSAddress1 = new byte[length];
+                Array.Copy(payload.Payload, index, bDNSAddress1, 0, length);
+                index += length;
+                DNSAddress1 = System.Text.Encoding.UTF8.GetString(bDNSAddress1);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bDNSAddress2 = new byte[length];
+                Array.Copy(payload.Payload, index, bDNSAddress2, 0, length);
+                index += length;
+                DNSAddress2 = System.Text.Encoding.UTF8.GetString(bDNSAddress2);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bDHCPEnable = new byte[length];
+                Array.Copy(payload.Payload, index, bDHCPEnable, 0, length);
+                index += length;
+                DHCPEnable = (bool)C1Packet.BytesToObject((uint)Constants.EDataType.Boolean, bDHCPEnable);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bDNSEnable = new byte[length];
+                Array.Copy(payload.Payload, index, bDNSEnable, 0, length);
+                index += length;
+                DNSEnable = (bool)C1Packet.BytesToObject((uint)Constants.EDataType.Boolean, bDNSEnable);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bMacAddress = new byte[length];
+                Array.Copy(payload.Payload, index, bMacAddress, 0, length);
+                index += length;
+                MacAddress = System.Text.Encoding.UTF8.GetString(bMacAddress);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bCurrentIP = new byte[length];
+                Array.Copy(payload.Payload, index, bCurrentIP, 0, length);
+                index += length;
+                CurrentIP = System.Text.Encoding.UTF8.GetString(bCurrentIP);
                 uint tempIndex = (uint)index;
                 C1Packet.SPayload tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref tempIndex);
                 if (!isCopy)
@@ -236,6 +541,33 @@ namespace DmsProtocol_V1
                     case 154:
                         retVal = this.ID;
                         break;
+                    case 201:
+                        retVal = this.IPAddress;
+                        break;
+                    case 202:
+                        retVal = this.SubnetMask;
+                        break;
+                    case 203:
+                        retVal = this.Gateway;
+                        break;
+                    case 204:
+                        retVal = this.DNSAddress1;
+                        break;
+                    case 205:
+                        retVal = this.DNSAddress2;
+                        break;
+                    case 206:
+                        retVal = this.DHCPEnable;
+                        break;
+                    case 207:
+                        retVal = this.DNSEnable;
+                        break;
+                    case 208:
+                        retVal = this.MacAddress;
+                        break;
+                    case 209:
+                        retVal = this.CurrentIP;
+                        break;
                     default:
                         break;
                 }
@@ -254,6 +586,33 @@ namespace DmsProtocol_V1
                 case 154:
                     ID = System.Convert.ToUInt32(value, System.Globalization.CultureInfo.InvariantCulture);
                     break;
+                case 201:
+                    IPAddress = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 202:
+                    SubnetMask = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 203:
+                    Gateway = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 204:
+                    DNSAddress1 = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 205:
+                    DNSAddress2 = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 206:
+                    DHCPEnable = System.Convert.ToBoolean(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 207:
+                    DNSEnable = System.Convert.ToBoolean(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 208:
+                    MacAddress = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 209:
+                    CurrentIP = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
                 default:
                     break;
             }
@@ -268,6 +627,15 @@ namespace DmsProtocol_V1
                 XElement currNode = new XElement((name == "" ? "EthernetValues" : name + "_EthernetValues"));
                 currNode.SetAttributeValue("XmlArrayIndex", index);
                 currNode.SetAttributeValue("ID", _EthernetValues.ID.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("IPAddress", _EthernetValues.IPAddress);
+                currNode.SetAttributeValue("SubnetMask", _EthernetValues.SubnetMask);
+                currNode.SetAttributeValue("Gateway", _EthernetValues.Gateway);
+                currNode.SetAttributeValue("DNSAddress1", _EthernetValues.DNSAddress1);
+                currNode.SetAttributeValue("DNSAddress2", _EthernetValues.DNSAddress2);
+                currNode.SetAttributeValue("DHCPEnable", _EthernetValues.DHCPEnable.ToString());
+                currNode.SetAttributeValue("DNSEnable", _EthernetValues.DNSEnable.ToString());
+                currNode.SetAttributeValue("MacAddress", _EthernetValues.MacAddress);
+                currNode.SetAttributeValue("CurrentIP", _EthernetValues.CurrentIP);
                 foreach (XAttribute attrib in this._UnknownAttributes)
                 {
                     currNode.SetAttributeValue(attrib.Name, attrib.Value);
@@ -305,6 +673,33 @@ namespace DmsProtocol_V1
                 {
                     case "ID":
                         if (!isCopy) ID = System.Convert.ToUInt32(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "IPAddress":
+                        IPAddress = System.Convert.ToString(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "SubnetMask":
+                        SubnetMask = System.Convert.ToString(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "Gateway":
+                        Gateway = System.Convert.ToString(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "DNSAddress1":
+                        DNSAddress1 = System.Convert.ToString(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "DNSAddress2":
+                        DNSAddress2 = System.Convert.ToString(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "DHCPEnable":
+                        DHCPEnable = System.Convert.ToBoolean(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "DNSEnable":
+                        DNSEnable = System.Convert.ToBoolean(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "MacAddress":
+                        MacAddress = System.Convert.ToString(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "CurrentIP":
+                        CurrentIP = System.Convert.ToString(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case "XmlArrayIndex":
                         break;

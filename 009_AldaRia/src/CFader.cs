@@ -870,8 +870,8 @@ namespace DmsProtocol_V1
             C1Packet.InitPayload(out payload, 1013, 10);
             try
             {
-                C1Packet.SPayload   payload_ChannelName = C1Packet.CreateStringPayload(this._Fader.ChannelName, (uint)0);
-                C1Packet.SPayload   payload_ChannelSecondaryName = C1Packet.CreateStringPayload(this._Fader.ChannelSecondaryName, (uint)0);
+                C1Packet.SPayload   payload_ChannelName = C1Packet.CreateStringPayload(this._Fader.ChannelName, (ushort)0);
+                C1Packet.SPayload   payload_ChannelSecondaryName = C1Packet.CreateStringPayload(this._Fader.ChannelSecondaryName, (ushort)0);
                 C1Packet.SPayload   payload_LocationID;
                 
                 this._LocationID.GetPayloadData(out payload_LocationID);

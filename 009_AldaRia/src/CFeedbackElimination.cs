@@ -350,9 +350,9 @@ namespace DmsProtocol_V1
 					{
 						// Toggle (2) is never stored: it flips between Off and On. The flip uses
 						// ++/--, so it relies on the stored value being only 0 or 1.
-						if (value == (byte)EBoolean.Toggle)
+						if (value == (byte)EBooleanToggle.Toggle)
 						{
-							if (_FeedbackElimination.FeedbackEnable == (byte)EBoolean.Off)
+							if (_FeedbackElimination.FeedbackEnable == (byte)EBoolean.False)
 							{
 								_FeedbackElimination.FeedbackEnable++;
 							}
@@ -397,9 +397,9 @@ namespace DmsProtocol_V1
 					{
 						// Same toggle rule as FeedbackEnable: 2 flips the stored 0/1 rather than
 						// being stored.
-						if (value == (byte)EBoolean.Toggle)
+						if (value == (byte)EBooleanToggle.Toggle)
 						{
-							if (_FeedbackElimination.FeedbackRingEnable == (byte)EBoolean.Off)
+							if (_FeedbackElimination.FeedbackRingEnable == (byte)EBoolean.False)
 							{
 								_FeedbackElimination.FeedbackRingEnable++;
 							}
@@ -678,7 +678,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackMode_ReadOnly { get { return false; } }
 		public static uint FeedbackMode_ArrayCount { get { return 0; } }
 		public static string FeedbackMode_Description { get { return "FeedbackMode will set the feedback mode. 0 = Voice, 1 = Music."; } }
-		public static uint FeedbackMode_PropertyID { get { return (uint)EPropertyID.FeedbackMode_PID__85; } }
+		public static uint FeedbackMode_PropertyID { get { return 85; } }
 
 		public static byte NumberFixedFeedbackNodes_Max { get { return 24; } }
 		public static byte NumberFixedFeedbackNodes_Min { get { return 0; } }
@@ -688,7 +688,7 @@ namespace DmsProtocol_V1
 		public static bool NumberFixedFeedbackNodes_ReadOnly { get { return false; } }
 		public static uint NumberFixedFeedbackNodes_ArrayCount { get { return 0; } }
 		public static string NumberFixedFeedbackNodes_Description { get { return "NumberFixedFeedbackNodes will set the number of fixed nodes for feedback elimination."; } }
-		public static uint NumberFixedFeedbackNodes_PropertyID { get { return (uint)EPropertyID.NumberFixedFeedbackNodes_PID__86; } }
+		public static uint NumberFixedFeedbackNodes_PropertyID { get { return 86; } }
 
 		public static byte FeedbackBandwidth_Max { get { return 10; } }
 		public static byte FeedbackBandwidth_Min { get { return 5; } }
@@ -698,7 +698,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackBandwidth_ReadOnly { get { return false; } }
 		public static uint FeedbackBandwidth_ArrayCount { get { return 0; } }
 		public static string FeedbackBandwidth_Description { get { return "FeedbackBandwidth sets the filter bandwidth of the notch filter (Q). 0 = five, 1 = ten."; } }
-		public static uint FeedbackBandwidth_PropertyID { get { return (uint)EPropertyID.FeedbackBandwidth_PID__87; } }
+		public static uint FeedbackBandwidth_PropertyID { get { return 87; } }
 
 		public static byte FeedbackDepth_Max { get { return 1; } }
 		public static byte FeedbackDepth_Min { get { return 0; } }
@@ -708,7 +708,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackDepth_ReadOnly { get { return false; } }
 		public static uint FeedbackDepth_ArrayCount { get { return 0; } }
 		public static string FeedbackDepth_Description { get { return "FeedbackDepth sets the operation of a fixed filter node to be either locked or unlocked. In locked mode, the fixed filter?s depth will remain the same after all the fixed filters are placed. In unlocked mode, the fixed filter?s depth can be modified anytime until the maximum depth is achieved. 0 = unlocked, 1 = locked"; } }
-		public static uint FeedbackDepth_PropertyID { get { return (uint)EPropertyID.FeedbackDepth_PID__88; } }
+		public static uint FeedbackDepth_PropertyID { get { return 88; } }
 
 		public static uint ID_Max { get { return uint.MaxValue; } }
 		public static uint ID_Min { get { return 0; } }
@@ -718,7 +718,7 @@ namespace DmsProtocol_V1
 		public static bool ID_ReadOnly { get { return false; } }
 		public static uint ID_ArrayCount { get { return 0; } }
 		public static string ID_Description { get { return "ID is a value that will uniquely identify an object."; } }
-		public static uint ID_PropertyID { get { return (uint)EPropertyID.ID_PID__154; } }
+		public static uint ID_PropertyID { get { return 154; } }
 
 		public static byte FeedbackSetupComplete_Max { get { return 2; } }
 		public static byte FeedbackSetupComplete_Min { get { return 0; } }
@@ -728,7 +728,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackSetupComplete_ReadOnly { get { return false; } }
 		public static uint FeedbackSetupComplete_ArrayCount { get { return 0; } }
 		public static string FeedbackSetupComplete_Description { get { return "FeedbackSetupComplete will show the state of the feedback setup. 0=off/not running, 1=running, 2=complete."; } }
-		public static uint FeedbackSetupComplete_PropertyID { get { return (uint)EPropertyID.FeedbackSetupComplete_PID__225; } }
+		public static uint FeedbackSetupComplete_PropertyID { get { return 225; } }
 
 		public static byte FeedbackEnable_Max { get { return 2; } }
 		public static byte FeedbackEnable_Min { get { return 0; } }
@@ -738,7 +738,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackEnable_ReadOnly { get { return false; } }
 		public static uint FeedbackEnable_ArrayCount { get { return 0; } }
 		public static string FeedbackEnable_Description { get { return "FeedbackEnable will enable the feedback elimination process."; } }
-		public static uint FeedbackEnable_PropertyID { get { return (uint)EPropertyID.FeedbackEnable_PID__65615; } }
+		public static uint FeedbackEnable_PropertyID { get { return 65615; } }
 
 		public static byte FeedbackRingEnable_Max { get { return 2; } }
 		public static byte FeedbackRingEnable_Min { get { return 0; } }
@@ -748,7 +748,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackRingEnable_ReadOnly { get { return false; } }
 		public static uint FeedbackRingEnable_ArrayCount { get { return 0; } }
 		public static string FeedbackRingEnable_Description { get { return "This command enables the Ring Elimination Mode on the feedback eliminator. 0 = off, 1 = on, 2 = toggle (used in commands only)."; } }
-		public static uint FeedbackRingEnable_PropertyID { get { return (uint)EPropertyID.FeedbackRingEnable_PID__65616; } }
+		public static uint FeedbackRingEnable_PropertyID { get { return 65616; } }
 
 		public static decimal FeedbackGain_Max { get { return 8.000m; } }
 		public static decimal FeedbackGain_Min { get { return 0.000m; } }
@@ -758,7 +758,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackGain_ReadOnly { get { return false; } }
 		public static uint FeedbackGain_ArrayCount { get { return 0; } }
 		public static string FeedbackGain_Description { get { return "FeedbackGain sets the target gain for auto setup in feedback cancellation"; } }
-		public static uint FeedbackGain_PropertyID { get { return (uint)EPropertyID.FeedbackGain_PID__65617; } }
+		public static uint FeedbackGain_PropertyID { get { return 65617; } }
 
 		public static decimal FeedbackElimGainLevel_Max { get { return 20.000m; } }
 		public static decimal FeedbackElimGainLevel_Min { get { return -90.000m; } }
@@ -768,7 +768,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackElimGainLevel_ReadOnly { get { return false; } }
 		public static uint FeedbackElimGainLevel_ArrayCount { get { return 0; } }
 		public static string FeedbackElimGainLevel_Description { get { return "Feedback Gain Level"; } }
-		public static uint FeedbackElimGainLevel_PropertyID { get { return (uint)EPropertyID.FeedbackElimGainLevel_PID__65949; } }
+		public static uint FeedbackElimGainLevel_PropertyID { get { return 65949; } }
 
 		public static short FeedbackElimNodes_Max { get { return 24; } }
 		public static short FeedbackElimNodes_Min { get { return 0; } }
@@ -778,7 +778,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackElimNodes_ReadOnly { get { return false; } }
 		public static uint FeedbackElimNodes_ArrayCount { get { return 0; } }
 		public static string FeedbackElimNodes_Description { get { return "Feedback Elimination Nodes"; } }
-		public static uint FeedbackElimNodes_PropertyID { get { return (uint)EPropertyID.FeedbackElimNodes_PID__65950; } }
+		public static uint FeedbackElimNodes_PropertyID { get { return 65950; } }
 
 		public static short FixedNodeCount_Max { get { return 24; } }
 		public static short FixedNodeCount_Min { get { return 0; } }
@@ -788,7 +788,7 @@ namespace DmsProtocol_V1
 		public static bool FixedNodeCount_ReadOnly { get { return false; } }
 		public static uint FixedNodeCount_ArrayCount { get { return 0; } }
 		public static string FixedNodeCount_Description { get { return "Fixed Node Count"; } }
-		public static uint FixedNodeCount_PropertyID { get { return (uint)EPropertyID.FixedNodeCount_PID__65951; } }
+		public static uint FixedNodeCount_PropertyID { get { return 65951; } }
 
 		public static short DynamicNodeCount_Max { get { return 24; } }
 		public static short DynamicNodeCount_Min { get { return 0; } }
@@ -798,7 +798,7 @@ namespace DmsProtocol_V1
 		public static bool DynamicNodeCount_ReadOnly { get { return false; } }
 		public static uint DynamicNodeCount_ArrayCount { get { return 0; } }
 		public static string DynamicNodeCount_Description { get { return "Dynamic Node Count"; } }
-		public static uint DynamicNodeCount_PropertyID { get { return (uint)EPropertyID.DynamicNodeCount_PID__65952; } }
+		public static uint DynamicNodeCount_PropertyID { get { return 65952; } }
 
 		#endregion
 
@@ -817,8 +817,8 @@ namespace DmsProtocol_V1
 			FeedbackDepth = (byte)EFeedbackDepth.Unlocked;
 			ID = 0;
 			FeedbackSetupComplete = 0;
-			FeedbackEnable = (byte)EBoolean.Off;
-			FeedbackRingEnable = (byte)EBoolean.Off;
+			FeedbackEnable = (byte)EBoolean.False;
+			FeedbackRingEnable = (byte)EBoolean.False;
 			FeedbackGain = 3.000m;
 			FeedbackElimGainLevel = 0.000m;
 			FeedbackElimNodes = 0;
@@ -1504,46 +1504,46 @@ namespace DmsProtocol_V1
 				{
 					switch (propertyid)
 					{
-						case (uint)EPropertyID.FeedbackMode_PID__85:
+						case 85:
 							// Values come from this instance even though localObj was tested; the
 							// two are the same here because GetLocalObject returns this on an
 							// exact path match.
 							propertyvalue = FeedbackMode;
 							break;
-						case (uint)EPropertyID.NumberFixedFeedbackNodes_PID__86:
+						case 86:
 							propertyvalue = NumberFixedFeedbackNodes;
 							break;
-						case (uint)EPropertyID.FeedbackBandwidth_PID__87:
+						case 87:
 							propertyvalue = FeedbackBandwidth;
 							break;
-						case (uint)EPropertyID.FeedbackDepth_PID__88:
+						case 88:
 							propertyvalue = FeedbackDepth;
 							break;
-						case (uint)EPropertyID.ID_PID__154:
+						case 154:
 							propertyvalue = ID;
 							break;
-						case (uint)EPropertyID.FeedbackSetupComplete_PID__225:
+						case 225:
 							propertyvalue = FeedbackSetupComplete;
 							break;
-						case (uint)EPropertyID.FeedbackEnable_PID__65615:
+						case 65615:
 							propertyvalue = FeedbackEnable;
 							break;
-						case (uint)EPropertyID.FeedbackRingEnable_PID__65616:
+						case 65616:
 							propertyvalue = FeedbackRingEnable;
 							break;
-						case (uint)EPropertyID.FeedbackGain_PID__65617:
+						case 65617:
 							propertyvalue = FeedbackGain;
 							break;
-						case (uint)EPropertyID.FeedbackElimGainLevel_PID__65949:
+						case 65949:
 							propertyvalue = FeedbackElimGainLevel;
 							break;
-						case (uint)EPropertyID.FeedbackElimNodes_PID__65950:
+						case 65950:
 							propertyvalue = FeedbackElimNodes;
 							break;
-						case (uint)EPropertyID.FixedNodeCount_PID__65951:
+						case 65951:
 							propertyvalue = FixedNodeCount;
 							break;
-						case (uint)EPropertyID.DynamicNodeCount_PID__65952:
+						case 65952:
 							propertyvalue = DynamicNodeCount;
 							break;
 					}
@@ -1573,45 +1573,45 @@ namespace DmsProtocol_V1
 				{
 					switch (propertyid)
 					{
-						case (uint)EPropertyID.FeedbackMode_PID__85:
+						case 85:
 							// Convert.ToByte throws for values over 255 or unconvertible objects;
 							// the exception is not caught here.
 							FeedbackMode = Convert.ToByte(value);
 							break;
-						case (uint)EPropertyID.NumberFixedFeedbackNodes_PID__86:
+						case 86:
 							NumberFixedFeedbackNodes = Convert.ToByte(value);
 							break;
-						case (uint)EPropertyID.FeedbackBandwidth_PID__87:
+						case 87:
 							FeedbackBandwidth = Convert.ToByte(value);
 							break;
-						case (uint)EPropertyID.FeedbackDepth_PID__88:
+						case 88:
 							FeedbackDepth = Convert.ToByte(value);
 							break;
-						case (uint)EPropertyID.ID_PID__154:
+						case 154:
 							ID = Convert.ToUInt32(value);
 							break;
-						case (uint)EPropertyID.FeedbackSetupComplete_PID__225:
+						case 225:
 							FeedbackSetupComplete = Convert.ToByte(value);
 							break;
-						case (uint)EPropertyID.FeedbackEnable_PID__65615:
+						case 65615:
 							FeedbackEnable = Convert.ToByte(value);
 							break;
-						case (uint)EPropertyID.FeedbackRingEnable_PID__65616:
+						case 65616:
 							FeedbackRingEnable = Convert.ToByte(value);
 							break;
-						case (uint)EPropertyID.FeedbackGain_PID__65617:
+						case 65617:
 							FeedbackGain = Convert.ToDecimal(value);
 							break;
-						case (uint)EPropertyID.FeedbackElimGainLevel_PID__65949:
+						case 65949:
 							FeedbackElimGainLevel = Convert.ToDecimal(value);
 							break;
-						case (uint)EPropertyID.FeedbackElimNodes_PID__65950:
+						case 65950:
 							FeedbackElimNodes = Convert.ToInt16(value);
 							break;
-						case (uint)EPropertyID.FixedNodeCount_PID__65951:
+						case 65951:
 							FixedNodeCount = Convert.ToInt16(value);
 							break;
-						case (uint)EPropertyID.DynamicNodeCount_PID__65952:
+						case 65952:
 							DynamicNodeCount = Convert.ToInt16(value);
 							break;
 					}

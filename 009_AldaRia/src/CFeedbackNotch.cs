@@ -222,7 +222,7 @@ namespace DmsProtocol_V1
 			{
 			bool retval = true;
 			// The final length is filled in by CalculatePayloadLength once the body is written.
-			C1Packet.InitPayload( out payload, (uint)Constants.EPayloadType.FeedbackNotch, 10 );
+			C1Packet.InitPayload( out payload, (ushort)Constants.EPayloadType.FeedbackNotch, 10 );
 			byte tmpByte;
 			C1Packet.SPayload subpayload;
 

@@ -193,7 +193,7 @@ namespace DmsProtocol_V1
 			{
 			// Unlike GetPayloadData, this has no try and no result flag, so encoding errors
 			// propagate to the caller.
-			C1Packet.InitPacket( out C1Packet.SPacket packet, (uint)Constants.EPayloadType.FileContainer, 10 );
+			C1Packet.InitPacket( out C1Packet.SPacket packet, (ushort)Constants.EPayloadType.FileContainer, 10 );
 			byte tmpByte;
 			C1Packet.SPayload payloadVersion;
 			_Version.GetPayloadData( out payloadVersion );

@@ -390,7 +390,7 @@ namespace DmsProtocol_V1
 			C1Packet.SPayload systemlogPayload;
 			// The log is wrapped in its own sub-payload so its length travels in that payload's
 			// header; the receiver sizes the log from it.
-			C1Packet.InitPayload(out systemlogPayload, (UInt32)(Constants.EPayloadType.GetLog), 1);
+			C1Packet.InitPayload(out systemlogPayload, (ushort)(Constants.EPayloadType.GetLog), 1);
 			systemlogPayload.Payload = _GetLog.SystemLog;
 			// The sub-payload header must hold the log length before PayloadLength is read into
 			// the total below.

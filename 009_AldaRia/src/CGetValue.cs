@@ -525,14 +525,14 @@ namespace DmsProtocol_V1
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, Constants.EPacketType.Payload, Constants.EPayloadType.GetValue);
+            C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.GetValue, 10);
                 
                 // The message goes out as its own nested payload with its own header, so its
                 // PayloadLength counts that header as well as the text.
                 C1Packet.SPayload MessagePayload = C1Packet.CreateStringPayload(_GetValue.Message, 0);//see function header for description of the unknown
 
                 C1Packet.SPayload ValueArrayPayload;//nested struct w/ contents of marschal info, to be marshalled into the packet
-                C1Packet.InitPayload(out ValueArrayPayload, Constants.EPayloadType.Data, 1);
+                C1Packet.InitPayload(out ValueArrayPayload, (ushort)Constants.EPayloadType.Data, 1);
                 // The array is sent as it is; ValueArrayLength is written separately just before
                 // it.
                 ValueArrayPayload.Payload = _GetValue.ValueArray;
@@ -584,7 +584,7 @@ namespace DmsProtocol_V1
         {
             bool valid = true;
             // Any packet of another payload type is refused before anything is changed.
-            if (packet.Payload.Header.PayloadType != Constants.EPayloadType.GetValue) { return false; } 
+            if (packet.Payload.Header.PayloadType != (ushort)Constants.EPayloadType.GetValue) { return false; } 
             try
             {
                 uint startIndex = 0;

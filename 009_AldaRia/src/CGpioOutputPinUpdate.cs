@@ -260,7 +260,7 @@ namespace DmsProtocol_V1
             C1Packet.SPacket packet;
 
             // Creates a packet header tagged with this message's payload type.
-            C1Packet.InitPacket(out packet, (UInt32)EPayloadType.GpioOutputPinUpdate, 0x0A);
+            C1Packet.InitPacket(out packet, (ushort)EPayloadType.GpioOutputPinUpdate, 0x0A);
 
             C1Packet.SPayload popayload_message = C1Packet.CreateStringPayload(this._GpioOutputPinUpdate.Message, 0);
 

@@ -9,7 +9,7 @@ using System.Xml.Linq;
 namespace DmsProtocol_V1
 {
     /// <summary>
-    /// TODO
+    /// The compressor of a huddle processing block.
     /// Written in the pattern of the other model objects (CAudioPresence, CZone): a struct holds the
     /// values, each property has its _PropertyID, and the object writes itself as XML (keeping
     /// unknown attributes and nodes) and as a binary payload.
@@ -20,6 +20,9 @@ namespace DmsProtocol_V1
         struct SHuddleCompressor
         {
             public uint ID;
+            public byte Enable;
+            public decimal Threshold;
+            public decimal Ratio;
         };
 
         private SHuddleCompressor _HuddleCompressor;
@@ -67,6 +70,74 @@ namespace DmsProtocol_V1
 
         public static uint ID_Default { get { return 0; } }
         public static uint ID_PropertyID { get { return 154; } }
+        public static uint IDPropertyID { get { return ID_PropertyID; } }
+
+        public byte Enable
+        {
+            get { return _HuddleCompressor.Enable; }
+            set
+            {
+                if (value != _HuddleCompressor.Enable)
+                {
+                    _HuddleCompressor.Enable = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("Enable");
+                }
+            }
+        }
+
+        public static byte Enable_Default { get { return 0; } }
+        public static uint Enable_PropertyID { get { return 201; } }
+        public static uint EnablePropertyID { get { return Enable_PropertyID; } }
+
+        public decimal Threshold
+        {
+            get { return _HuddleCompressor.Threshold; }
+            set
+            {
+                if (value != _HuddleCompressor.Threshold)
+                {
+                    _HuddleCompressor.Threshold = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("Threshold");
+                }
+            }
+        }
+
+        public static decimal Threshold_Default { get { return 0; } }
+        public static uint Threshold_PropertyID { get { return 202; } }
+        public static uint ThresholdPropertyID { get { return Threshold_PropertyID; } }
+
+        public decimal Ratio
+        {
+            get { return _HuddleCompressor.Ratio; }
+            set
+            {
+                if (value != _HuddleCompressor.Ratio)
+                {
+                    _HuddleCompressor.Ratio = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("Ratio");
+                }
+            }
+        }
+
+        public static decimal Ratio_Default { get { return 1; } }
+        public static uint Ratio_PropertyID { get { return 203; } }
+        public static uint RatioPropertyID { get { return Ratio_PropertyID; } }
+
+        public EEditMode EditMode { get; set; }
+        public bool CanEditRuntime { get; set; }
+        public bool AllowSendingCommands { get; set; }
+        public string GroupName { get; set; }
+        public uint GroupID { get; set; }
+        public ICommandConsumer CommandConsumer { get; set; }
 
         public CLocationID LocationID
         {
@@ -87,12 +158,18 @@ namespace DmsProtocol_V1
         public virtual void SetDefaultValues()
         {
             ID = ID_Default;
+            Enable = Enable_Default;
+            Threshold = Threshold_Default;
+            Ratio = Ratio_Default;
             LocationID.SetDefaultValues();
         }
 
         public void SetValues(CHuddleCompressor other)
         {
             ID = other.ID;
+            Enable = other.Enable;
+            Threshold = other.Threshold;
+            Ratio = other.Ratio;
             LocationID = new CLocationID(other.LocationID);
         }
 
@@ -100,6 +177,9 @@ namespace DmsProtocol_V1
         {
             return ((other is CHuddleCompressor) &&
                 (_HuddleCompressor.ID == ((CHuddleCompressor)other)._HuddleCompressor.ID) &&
+                (_HuddleCompressor.Enable == ((CHuddleCompressor)other)._HuddleCompressor.Enable) &&
+                (_HuddleCompressor.Threshold == ((CHuddleCompressor)other)._HuddleCompressor.Threshold) &&
+                (_HuddleCompressor.Ratio == ((CHuddleCompressor)other)._HuddleCompressor.Ratio) &&
                 (_LocationID.Equals(((CHuddleCompressor)other)._LocationID)));
         }
 
@@ -125,6 +205,15 @@ namespace DmsProtocol_V1
                 byte[] bID = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_32, _HuddleCompressor.ID);
                 data.AddRange(BitConverter.GetBytes((ushort)bID.Length));
                 data.AddRange(bID);
+                byte[] bEnable = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_8, _HuddleCompressor.Enable);
+                data.AddRange(BitConverter.GetBytes((ushort)bEnable.Length));
+                data.AddRange(bEnable);
+                byte[] bThreshold = C1Packet.ObjectToBytes((uint)Constants.EDataType.Decimal, _HuddleCompressor.Threshold);
+                data.AddRange(BitConverter.GetBytes((ushort)bThreshold.Length));
+                data.AddRange(bThreshold);
+                byte[] bRatio = C1Packet.ObjectToBytes((uint)Constants.EDataType.Decimal, _HuddleCompressor.Ratio);
+                data.AddRange(BitConverter.GetBytes((ushort)bRatio.Length));
+                data.AddRange(bRatio);
                 C1Packet.SPayload tempPayload;
                 _LocationID.GetPayloadData(out tempPayload);
                 data.AddRange(C1Packet.PayloadToByteArray(tempPayload));
@@ -159,6 +248,24 @@ namespace DmsProtocol_V1
                 Array.Copy(payload.Payload, index, bID, 0, length);
                 index += length;
                 if (!isCopy) ID = (uint)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_32, bID);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bEnable = new byte[length];
+                Array.Copy(payload.Payload, index, bEnable, 0, length);
+                index += length;
+                Enable = (byte)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_8, bEnable);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bThreshold = new byte[length];
+                Array.Copy(payload.Payload, index, bThreshold, 0, length);
+                index += length;
+                Threshold = (decimal)BitConverter.ToSingle(bThreshold, 0);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bRatio = new byte[length];
+                Array.Copy(payload.Payload, index, bRatio, 0, length);
+                index += length;
+                Ratio = (decimal)BitConverter.ToSingle(bRatio, 0);
                 uint tempIndex = (uint)index;
                 C1Packet.SPayload tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref tempIndex);
                 if (!isCopy)
@@ -236,6 +343,15 @@ namespace DmsProtocol_V1
                     case 154:
                         retVal = this.ID;
                         break;
+                    case 201:
+                        retVal = this.Enable;
+                        break;
+                    case 202:
+                        retVal = this.Threshold;
+                        break;
+                    case 203:
+                        retVal = this.Ratio;
+                        break;
                     default:
                         break;
                 }
@@ -254,6 +370,15 @@ namespace DmsProtocol_V1
                 case 154:
                     ID = System.Convert.ToUInt32(value, System.Globalization.CultureInfo.InvariantCulture);
                     break;
+                case 201:
+                    Enable = System.Convert.ToByte(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 202:
+                    Threshold = System.Convert.ToDecimal(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 203:
+                    Ratio = System.Convert.ToDecimal(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
                 default:
                     break;
             }
@@ -268,6 +393,9 @@ namespace DmsProtocol_V1
                 XElement currNode = new XElement((name == "" ? "HuddleCompressor" : name + "_HuddleCompressor"));
                 currNode.SetAttributeValue("XmlArrayIndex", index);
                 currNode.SetAttributeValue("ID", _HuddleCompressor.ID.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("Enable", _HuddleCompressor.Enable.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("Threshold", _HuddleCompressor.Threshold.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("Ratio", _HuddleCompressor.Ratio.ToString(CultureInfo.InvariantCulture));
                 foreach (XAttribute attrib in this._UnknownAttributes)
                 {
                     currNode.SetAttributeValue(attrib.Name, attrib.Value);
@@ -305,6 +433,15 @@ namespace DmsProtocol_V1
                 {
                     case "ID":
                         if (!isCopy) ID = System.Convert.ToUInt32(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "Enable":
+                        Enable = System.Convert.ToByte(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "Threshold":
+                        Threshold = System.Convert.ToDecimal(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "Ratio":
+                        Ratio = System.Convert.ToDecimal(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case "XmlArrayIndex":
                         break;

@@ -881,7 +881,7 @@ namespace DmsProtocol_V1
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
 		{
 			bool result = true;
-			C1Packet.InitPayload(out payload, (Int16)C1Packet.EPayloadType.HuddleLineInput);
+			C1Packet.InitPayload(out payload, (Int16)Constants.EPayloadType.HuddleLineInput);
 			try
 			{
 				C1Packet.SPayload payloadChannelName = C1Packet.CreateStringPayload(_HuddleLineInput.ChannelName, 0);
@@ -934,7 +934,7 @@ namespace DmsProtocol_V1
 		public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
 		{
 			bool result = true;
-			if(payload.Header.PayloadType == (Int16)C1Packet.EPayloadType.HuddleLineInput)
+			if(payload.Header.PayloadType == (Int16)Constants.EPayloadType.HuddleLineInput)
 			{
 				try
 				{
@@ -1005,7 +1005,7 @@ namespace DmsProtocol_V1
 				// create our node
 				CIDNode thisNode = new CIDNode();
 				thisNode.ObjectID = ID;
-				thisNode.Type = (UInt16)C1Packet.EPayloadType.HuddleLineInput;
+				thisNode.Type = (UInt16)Constants.EPayloadType.HuddleLineInput;
 				// create enlarged array
 				CIDNode[] idnodes = new CIDNode[nodes.Length + 1];
 				// The parent's nodes are copied into a new array, so the caller's array is never
@@ -1448,7 +1448,7 @@ namespace DmsProtocol_V1
 			// The meter and the presence tracker are built from LocationID as it stands at this
 			// moment. MeterManager is null until a CommandConsumer is set, and CommandConsumer
 			// then attaches the meter manager to them.
-			PostGainMeter = new CMeter(LocationID, EMeterType.Channel_Post_Gain_Meter, MeterManager)
+			PostGainMeter = new CMeter(LocationID, EMeterType.PostGain, MeterManager)
 			{
 				Level = -99,
 			};
@@ -1715,7 +1715,7 @@ namespace DmsProtocol_V1
 		{
 			switch (meter.MeterType)
 			{
-				case (byte)EMeterType.Channel_Post_Gain_Meter:
+				case (byte)EMeterType.PostGain:
 					PostGainMeter.Level = meter.Level;
 					break;
 			}

@@ -1713,23 +1713,23 @@ namespace DmsProtocol_V1
                                 // Only gain, limits, mute and polarity produce commands. Names, ID
                                 // and ModelID changes send nothing.
                                 case "Gain":
-                                    cmd = PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, Gain_PropertyID, Constants.EDataType.Decimal, hudSpkOut.Gain);
+                                    cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, Gain_PropertyID, Constants.EDataType.Decimal, hudSpkOut.Gain);
                                     CommandConsumer.SendCommand(cmd);
                                     break;
                                 case "GainMin":
-                                    cmd = PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, GainMin_PropertyID, Constants.EDataType.Decimal, hudSpkOut.GainMin);
+                                    cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, GainMin_PropertyID, Constants.EDataType.Decimal, hudSpkOut.GainMin);
                                     CommandConsumer.SendCommand(cmd);
                                     break;
                                 case "GainMax":
-                                    cmd = PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, GainMax_PropertyID, Constants.EDataType.Decimal, hudSpkOut.GainMax);
+                                    cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, GainMax_PropertyID, Constants.EDataType.Decimal, hudSpkOut.GainMax);
                                     CommandConsumer.SendCommand(cmd);
                                     break;
                                 case "Mute":
-                                    cmd = PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, Mute_PropertyID, Constants.EDataType.UInt_8, hudSpkOut.Mute);
+                                    cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, Mute_PropertyID, Constants.EDataType.UInt_8, hudSpkOut.Mute);
                                     CommandConsumer.SendCommand(cmd);
                                     break;
                                 case "Polarity":
-                                    cmd = PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, Polarity_PropertyID, Constants.EDataType.UInt_8, hudSpkOut.Polarity);
+                                    cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, Polarity_PropertyID, Constants.EDataType.UInt_8, hudSpkOut.Polarity);
                                     CommandConsumer.SendCommand(cmd);
                                     break;
 
@@ -1737,13 +1737,13 @@ namespace DmsProtocol_V1
                                 // After a bulk load all gain, limit and mute values are sent, but
                                 // Polarity is not.
                                 case "HuddleSpeakerOutput":
-                                    cmd = PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, Gain_PropertyID, Constants.EDataType.Decimal, hudSpkOut.Gain);
+                                    cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, Gain_PropertyID, Constants.EDataType.Decimal, hudSpkOut.Gain);
                                     CommandConsumer.SendCommand(cmd);
-                                    cmd = PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, GainMin_PropertyID, Constants.EDataType.Decimal, hudSpkOut.GainMin);
+                                    cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, GainMin_PropertyID, Constants.EDataType.Decimal, hudSpkOut.GainMin);
                                     CommandConsumer.SendCommand(cmd);
-                                    cmd = PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, GainMax_PropertyID, Constants.EDataType.Decimal, hudSpkOut.GainMax);
+                                    cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, GainMax_PropertyID, Constants.EDataType.Decimal, hudSpkOut.GainMax);
                                     CommandConsumer.SendCommand(cmd);
-                                    cmd = PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, Mute_PropertyID, Constants.EDataType.UInt_8, hudSpkOut.Mute);
+                                    cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, hudSpkOut.LocationID, Mute_PropertyID, Constants.EDataType.UInt_8, hudSpkOut.Mute);
                                     CommandConsumer.SendCommand(cmd);
                                     break;
                                     #endregion // if For Loop

@@ -887,6 +887,154 @@ namespace DmsProtocol_V1
         }
         #endregion
 
+        #region Counts
+        public uint AllocatedConnectorsCount
+        {
+            get { return _AllocatedConnectorsCount; }
+        }
+
+        public uint BeamForm2DevicePropsCount
+        {
+            get { return _BeamForm2DevicePropsCount; }
+        }
+
+        public uint BeamFormingMicrophonesCount
+        {
+            get { return _BeamFormingMicrophonesCount; }
+        }
+
+        public uint BluetoothDevicePropsCount
+        {
+            get { return _BluetoothDevicePropsCount; }
+        }
+
+        public uint CP2GPIOExpanderDevicePropsArrayCount
+        {
+            get { return _CP2GPIOExpanderDevicePropsArrayCount; }
+        }
+
+        public uint CP2USBExpanderDevicePropsArrayCount
+        {
+            get { return _CP2USBExpanderDevicePropsArrayCount; }
+        }
+
+        public uint CT2DevicePropsCount
+        {
+            get { return _CT2DevicePropsCount; }
+        }
+
+        public uint CTBeamForm2DevicePropsCount
+        {
+            get { return _CTBeamForm2DevicePropsCount; }
+        }
+
+        public uint CTHBeamForm2DevicePropsCount
+        {
+            get { return _CTHBeamForm2DevicePropsCount; }
+        }
+
+        public uint ConnectorsInUseArrayCount
+        {
+            get { return _ConnectorsInUseArrayCount; }
+        }
+
+        public uint ControllerAllocationObjArrayCount
+        {
+            get { return _ControllerAllocationObjArrayCount; }
+        }
+
+        public uint DanteBoxesCount
+        {
+            get { return _DanteBoxesCount; }
+        }
+
+        public uint DevCardArrayCount
+        {
+            get { return _DevCardArrayCount; }
+        }
+
+        public uint DeviceCardPairArrayCount
+        {
+            get { return _DeviceCardPairArrayCount; }
+        }
+
+        public uint DevicePoolResourcesCount
+        {
+            get { return _DevicePoolResourcesCount; }
+        }
+
+        public uint DevicesCount
+        {
+            get { return _DevicesCount; }
+        }
+
+        public uint Dialog20DevicePropsArrayCount
+        {
+            get { return _Dialog20DevicePropsArrayCount; }
+        }
+
+        public uint Dialog360DevicePropsCount
+        {
+            get { return _Dialog360DevicePropsCount; }
+        }
+
+        public uint Dialog360MicDevicePropsCount
+        {
+            get { return _Dialog360MicDevicePropsCount; }
+        }
+
+        public uint GPIOPinsCount
+        {
+            get { return _GPIOPinsCount; }
+        }
+
+        public uint HuddleDevicePropsCount
+        {
+            get { return _HuddleDevicePropsCount; }
+        }
+
+        public uint KernelRoomChannelsCount
+        {
+            get { return _KernelRoomChannelsCount; }
+        }
+
+        public uint OutputRefCustomTrackersCount
+        {
+            get { return _OutputRefCustomTrackersCount; }
+        }
+
+        public uint PLinkDeviceAllocationsCount
+        {
+            get { return _PLinkDeviceAllocationsCount; }
+        }
+
+        public uint PhysicalRoomsCount
+        {
+            get { return _PhysicalRoomsCount; }
+        }
+
+        public uint ProjectNotesCount
+        {
+            get { return _ProjectNotesCount; }
+        }
+
+        public uint SystemPoolResourcesCount
+        {
+            get { return _SystemPoolResourcesCount; }
+        }
+
+        public uint TimpDevicePropObjsCount
+        {
+            get { return _TimpDevicePropObjsCount; }
+        }
+
+        public uint UserDefinedProjectPropertiesCount
+        {
+            get { return _UserDefinedProjectPropertiesCount; }
+        }
+
+        #endregion
+
         #region BeamFormingMicrophones
         /// <summary>
         /// Array setters store the caller's array by reference, with no copy and no check. Changes

@@ -2692,7 +2692,7 @@ namespace DmsProtocol_V1
             bool success = true;
             // The header type is set to Microphone, which SetPayloadData checks before it reads
             // anything.
-            C1Packet.InitPayload(out payload, (uint)Constants.EDataType.Microphone, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Microphone, 10);
 
             try
             {

@@ -663,12 +663,12 @@ namespace DmsProtocol_V1
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             Boolean ret_val = true;
-            C1Packet.InitPayload(out payload, (UInt32)0x457, (UInt32)0xa);
+            C1Packet.InitPayload(out payload, (ushort)0x457, (ushort)0xa);
 
             try
             {
-                C1Packet.SPayload Name_Prop = C1Packet.CreateStringPayload(_PartitionState.Name, (UInt32)0);
-                C1Packet.SPayload LastAudioConfigName_Prop = C1Packet.CreateStringPayload(_PartitionState.LastAudioConfigName, (UInt32)0);
+                C1Packet.SPayload Name_Prop = C1Packet.CreateStringPayload(_PartitionState.Name, (ushort)0);
+                C1Packet.SPayload LastAudioConfigName_Prop = C1Packet.CreateStringPayload(_PartitionState.LastAudioConfigName, (ushort)0);
                 UInt32 buff_index = 0;
                 // The buffer is sized from the two string payload lengths plus 4 bytes each for
                 // ID, CurrentState and LastAudioConfigID. For example, with lengths 5 and 3 this

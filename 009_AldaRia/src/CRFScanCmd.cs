@@ -881,7 +881,7 @@ namespace DmsProtocol_V1
             bool bRtn = true;
             // Only packets whose payload type is RFScanCmd are parsed. Any other type returns
             // false and leaves every field untouched.
-            if (packet.Payload.Header.PayloadType == Constants.EPayloadType.RFScanCmd)
+            if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.RFScanCmd)
             {
                 try 
                 {

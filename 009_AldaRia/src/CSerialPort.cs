@@ -9,7 +9,7 @@ using System.Xml.Linq;
 namespace DmsProtocol_V1
 {
     /// <summary>
-    /// TODO
+    /// Settings of a device's serial port.
     /// Written in the pattern of the other model objects (CAudioPresence, CZone): a struct holds the
     /// values, each property has its _PropertyID, and the object writes itself as XML (keeping
     /// unknown attributes and nodes) and as a binary payload.
@@ -20,6 +20,10 @@ namespace DmsProtocol_V1
         struct SSerialPort
         {
             public uint ID;
+            public byte Enable;
+            public byte BaudRate;
+            public byte Echo;
+            public byte FlowControl;
         };
 
         private SSerialPort _SerialPort;
@@ -67,6 +71,94 @@ namespace DmsProtocol_V1
 
         public static uint ID_Default { get { return 0; } }
         public static uint ID_PropertyID { get { return 154; } }
+        public static uint IDPropertyID { get { return ID_PropertyID; } }
+
+        public byte Enable
+        {
+            get { return _SerialPort.Enable; }
+            set
+            {
+                if (value != _SerialPort.Enable)
+                {
+                    _SerialPort.Enable = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("Enable");
+                }
+            }
+        }
+
+        public static byte Enable_Default { get { return 0; } }
+        public static uint Enable_PropertyID { get { return 201; } }
+        public static uint EnablePropertyID { get { return Enable_PropertyID; } }
+
+        public byte BaudRate
+        {
+            get { return _SerialPort.BaudRate; }
+            set
+            {
+                if (value != _SerialPort.BaudRate)
+                {
+                    _SerialPort.BaudRate = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("BaudRate");
+                }
+            }
+        }
+
+        public static byte BaudRate_Default { get { return 0; } }
+        public static uint BaudRate_PropertyID { get { return 202; } }
+        public static uint BaudRatePropertyID { get { return BaudRate_PropertyID; } }
+
+        public byte Echo
+        {
+            get { return _SerialPort.Echo; }
+            set
+            {
+                if (value != _SerialPort.Echo)
+                {
+                    _SerialPort.Echo = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("Echo");
+                }
+            }
+        }
+
+        public static byte Echo_Default { get { return 0; } }
+        public static uint Echo_PropertyID { get { return 203; } }
+        public static uint EchoPropertyID { get { return Echo_PropertyID; } }
+
+        public byte FlowControl
+        {
+            get { return _SerialPort.FlowControl; }
+            set
+            {
+                if (value != _SerialPort.FlowControl)
+                {
+                    _SerialPort.FlowControl = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("FlowControl");
+                }
+            }
+        }
+
+        public static byte FlowControl_Default { get { return 0; } }
+        public static uint FlowControl_PropertyID { get { return 204; } }
+        public static uint FlowControlPropertyID { get { return FlowControl_PropertyID; } }
+
+        public EEditMode EditMode { get; set; }
+        public bool CanEditRuntime { get; set; }
+        public bool AllowSendingCommands { get; set; }
+        public string GroupName { get; set; }
+        public uint GroupID { get; set; }
+        public ICommandConsumer CommandConsumer { get; set; }
 
         public CLocationID LocationID
         {
@@ -87,12 +179,20 @@ namespace DmsProtocol_V1
         public virtual void SetDefaultValues()
         {
             ID = ID_Default;
+            Enable = Enable_Default;
+            BaudRate = BaudRate_Default;
+            Echo = Echo_Default;
+            FlowControl = FlowControl_Default;
             LocationID.SetDefaultValues();
         }
 
         public void SetValues(CSerialPort other)
         {
             ID = other.ID;
+            Enable = other.Enable;
+            BaudRate = other.BaudRate;
+            Echo = other.Echo;
+            FlowControl = other.FlowControl;
             LocationID = new CLocationID(other.LocationID);
         }
 
@@ -100,6 +200,10 @@ namespace DmsProtocol_V1
         {
             return ((other is CSerialPort) &&
                 (_SerialPort.ID == ((CSerialPort)other)._SerialPort.ID) &&
+                (_SerialPort.Enable == ((CSerialPort)other)._SerialPort.Enable) &&
+                (_SerialPort.BaudRate == ((CSerialPort)other)._SerialPort.BaudRate) &&
+                (_SerialPort.Echo == ((CSerialPort)other)._SerialPort.Echo) &&
+                (_SerialPort.FlowControl == ((CSerialPort)other)._SerialPort.FlowControl) &&
                 (_LocationID.Equals(((CSerialPort)other)._LocationID)));
         }
 
@@ -125,6 +229,18 @@ namespace DmsProtocol_V1
                 byte[] bID = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_32, _SerialPort.ID);
                 data.AddRange(BitConverter.GetBytes((ushort)bID.Length));
                 data.AddRange(bID);
+                byte[] bEnable = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_8, _SerialPort.Enable);
+                data.AddRange(BitConverter.GetBytes((ushort)bEnable.Length));
+                data.AddRange(bEnable);
+                byte[] bBaudRate = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_8, _SerialPort.BaudRate);
+                data.AddRange(BitConverter.GetBytes((ushort)bBaudRate.Length));
+                data.AddRange(bBaudRate);
+                byte[] bEcho = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_8, _SerialPort.Echo);
+                data.AddRange(BitConverter.GetBytes((ushort)bEcho.Length));
+                data.AddRange(bEcho);
+                byte[] bFlowControl = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_8, _SerialPort.FlowControl);
+                data.AddRange(BitConverter.GetBytes((ushort)bFlowControl.Length));
+                data.AddRange(bFlowControl);
                 C1Packet.SPayload tempPayload;
                 _LocationID.GetPayloadData(out tempPayload);
                 data.AddRange(C1Packet.PayloadToByteArray(tempPayload));
@@ -159,6 +275,30 @@ namespace DmsProtocol_V1
                 Array.Copy(payload.Payload, index, bID, 0, length);
                 index += length;
                 if (!isCopy) ID = (uint)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_32, bID);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bEnable = new byte[length];
+                Array.Copy(payload.Payload, index, bEnable, 0, length);
+                index += length;
+                Enable = (byte)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_8, bEnable);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bBaudRate = new byte[length];
+                Array.Copy(payload.Payload, index, bBaudRate, 0, length);
+                index += length;
+                BaudRate = (byte)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_8, bBaudRate);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bEcho = new byte[length];
+                Array.Copy(payload.Payload, index, bEcho, 0, length);
+                index += length;
+                Echo = (byte)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_8, bEcho);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bFlowControl = new byte[length];
+                Array.Copy(payload.Payload, index, bFlowControl, 0, length);
+                index += length;
+                FlowControl = (byte)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_8, bFlowControl);
                 uint tempIndex = (uint)index;
                 C1Packet.SPayload tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref tempIndex);
                 if (!isCopy)
@@ -236,6 +376,18 @@ namespace DmsProtocol_V1
                     case 154:
                         retVal = this.ID;
                         break;
+                    case 201:
+                        retVal = this.Enable;
+                        break;
+                    case 202:
+                        retVal = this.BaudRate;
+                        break;
+                    case 203:
+                        retVal = this.Echo;
+                        break;
+                    case 204:
+                        retVal = this.FlowControl;
+                        break;
                     default:
                         break;
                 }
@@ -254,6 +406,18 @@ namespace DmsProtocol_V1
                 case 154:
                     ID = System.Convert.ToUInt32(value, System.Globalization.CultureInfo.InvariantCulture);
                     break;
+                case 201:
+                    Enable = System.Convert.ToByte(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 202:
+                    BaudRate = System.Convert.ToByte(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 203:
+                    Echo = System.Convert.ToByte(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 204:
+                    FlowControl = System.Convert.ToByte(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
                 default:
                     break;
             }
@@ -268,6 +432,10 @@ namespace DmsProtocol_V1
                 XElement currNode = new XElement((name == "" ? "SerialPort" : name + "_SerialPort"));
                 currNode.SetAttributeValue("XmlArrayIndex", index);
                 currNode.SetAttributeValue("ID", _SerialPort.ID.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("Enable", _SerialPort.Enable.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("BaudRate", _SerialPort.BaudRate.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("Echo", _SerialPort.Echo.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("FlowControl", _SerialPort.FlowControl.ToString(CultureInfo.InvariantCulture));
                 foreach (XAttribute attrib in this._UnknownAttributes)
                 {
                     currNode.SetAttributeValue(attrib.Name, attrib.Value);
@@ -305,6 +473,18 @@ namespace DmsProtocol_V1
                 {
                     case "ID":
                         if (!isCopy) ID = System.Convert.ToUInt32(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "Enable":
+                        Enable = System.Convert.ToByte(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "BaudRate":
+                        BaudRate = System.Convert.ToByte(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "Echo":
+                        Echo = System.Convert.ToByte(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "FlowControl":
+                        FlowControl = System.Convert.ToByte(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case "XmlArrayIndex":
                         break;

@@ -272,7 +272,7 @@ namespace DmsProtocol_V1
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, Constants.EPayloadType.StackChanged, 10);
+            C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.StackChanged, 10);
 
             // The message is framed as its own nested payload, so its length on the wire is that
             // payload's full length as reported by the header.
@@ -309,7 +309,7 @@ namespace DmsProtocol_V1
         public virtual bool SetPacketData(C1Packet.SPacket packet)
         {
             bool success = true;
-            if (packet.Payload.Header.PayloadType == Constants.EPayloadType.StackChanged)
+            if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.StackChanged)
             {
                 try
                 {

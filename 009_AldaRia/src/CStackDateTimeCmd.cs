@@ -202,7 +202,7 @@ namespace DmsProtocol_V1
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, Constants.EPayloadType.StackDateTime, 10);
+            C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.StackDateTime, 10);
 
             C1Packet.SPayload Message_TYPEMessage = C1Packet.CreateStringPayload(_StackDateTimeCmd.Message, 0);
 
@@ -229,7 +229,7 @@ namespace DmsProtocol_V1
         public virtual bool SetPacketData(C1Packet.SPacket packet)
         {
             bool success = true;
-            if (packet.Payload.Header.PayloadType == Constants.EPayloadType.StackDateTime)
+            if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.StackDateTime)
             {
                 try
                 {

@@ -9,7 +9,7 @@ using System.Xml.Linq;
 namespace DmsProtocol_V1
 {
     /// <summary>
-    /// TODO
+    /// Device properties of a Timp unit: its object ID and locate time-out.
     /// Written in the pattern of the other model objects (CAudioPresence, CZone): a struct holds the
     /// values, each property has its _PropertyID, and the object writes itself as XML (keeping
     /// unknown attributes and nodes) and as a binary payload.
@@ -20,6 +20,8 @@ namespace DmsProtocol_V1
         struct STimpDeviceProps
         {
             public uint ID;
+            public uint ObjectID;
+            public uint LocateTimeout;
         };
 
         private STimpDeviceProps _TimpDeviceProps;
@@ -67,6 +69,54 @@ namespace DmsProtocol_V1
 
         public static uint ID_Default { get { return 0; } }
         public static uint ID_PropertyID { get { return 154; } }
+        public static uint IDPropertyID { get { return ID_PropertyID; } }
+
+        public uint ObjectID
+        {
+            get { return _TimpDeviceProps.ObjectID; }
+            set
+            {
+                if (value != _TimpDeviceProps.ObjectID)
+                {
+                    _TimpDeviceProps.ObjectID = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("ObjectID");
+                }
+            }
+        }
+
+        public static uint ObjectID_Default { get { return 0; } }
+        public static uint ObjectID_PropertyID { get { return 65765; } }
+        public static uint ObjectIDPropertyID { get { return ObjectID_PropertyID; } }
+
+        public uint LocateTimeout
+        {
+            get { return _TimpDeviceProps.LocateTimeout; }
+            set
+            {
+                if (value != _TimpDeviceProps.LocateTimeout)
+                {
+                    _TimpDeviceProps.LocateTimeout = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("LocateTimeout");
+                }
+            }
+        }
+
+        public static uint LocateTimeout_Default { get { return 10; } }
+        public static uint LocateTimeout_PropertyID { get { return 258; } }
+        public static uint LocateTimeoutPropertyID { get { return LocateTimeout_PropertyID; } }
+
+        public EEditMode EditMode { get; set; }
+        public bool CanEditRuntime { get; set; }
+        public bool AllowSendingCommands { get; set; }
+        public string GroupName { get; set; }
+        public uint GroupID { get; set; }
+        public ICommandConsumer CommandConsumer { get; set; }
 
         public CLocationID LocationID
         {
@@ -87,12 +137,16 @@ namespace DmsProtocol_V1
         public virtual void SetDefaultValues()
         {
             ID = ID_Default;
+            ObjectID = ObjectID_Default;
+            LocateTimeout = LocateTimeout_Default;
             LocationID.SetDefaultValues();
         }
 
         public void SetValues(CTimpDeviceProps other)
         {
             ID = other.ID;
+            ObjectID = other.ObjectID;
+            LocateTimeout = other.LocateTimeout;
             LocationID = new CLocationID(other.LocationID);
         }
 
@@ -100,6 +154,8 @@ namespace DmsProtocol_V1
         {
             return ((other is CTimpDeviceProps) &&
                 (_TimpDeviceProps.ID == ((CTimpDeviceProps)other)._TimpDeviceProps.ID) &&
+                (_TimpDeviceProps.ObjectID == ((CTimpDeviceProps)other)._TimpDeviceProps.ObjectID) &&
+                (_TimpDeviceProps.LocateTimeout == ((CTimpDeviceProps)other)._TimpDeviceProps.LocateTimeout) &&
                 (_LocationID.Equals(((CTimpDeviceProps)other)._LocationID)));
         }
 
@@ -125,6 +181,12 @@ namespace DmsProtocol_V1
                 byte[] bID = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_32, _TimpDeviceProps.ID);
                 data.AddRange(BitConverter.GetBytes((ushort)bID.Length));
                 data.AddRange(bID);
+                byte[] bObjectID = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_32, _TimpDeviceProps.ObjectID);
+                data.AddRange(BitConverter.GetBytes((ushort)bObjectID.Length));
+                data.AddRange(bObjectID);
+                byte[] bLocateTimeout = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_32, _TimpDeviceProps.LocateTimeout);
+                data.AddRange(BitConverter.GetBytes((ushort)bLocateTimeout.Length));
+                data.AddRange(bLocateTimeout);
                 C1Packet.SPayload tempPayload;
                 _LocationID.GetPayloadData(out tempPayload);
                 data.AddRange(C1Packet.PayloadToByteArray(tempPayload));
@@ -159,6 +221,18 @@ namespace DmsProtocol_V1
                 Array.Copy(payload.Payload, index, bID, 0, length);
                 index += length;
                 if (!isCopy) ID = (uint)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_32, bID);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bObjectID = new byte[length];
+                Array.Copy(payload.Payload, index, bObjectID, 0, length);
+                index += length;
+                ObjectID = (uint)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_32, bObjectID);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bLocateTimeout = new byte[length];
+                Array.Copy(payload.Payload, index, bLocateTimeout, 0, length);
+                index += length;
+                LocateTimeout = (uint)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_32, bLocateTimeout);
                 uint tempIndex = (uint)index;
                 C1Packet.SPayload tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref tempIndex);
                 if (!isCopy)
@@ -236,6 +310,12 @@ namespace DmsProtocol_V1
                     case 154:
                         retVal = this.ID;
                         break;
+                    case 65765:
+                        retVal = this.ObjectID;
+                        break;
+                    case 258:
+                        retVal = this.LocateTimeout;
+                        break;
                     default:
                         break;
                 }
@@ -254,6 +334,12 @@ namespace DmsProtocol_V1
                 case 154:
                     ID = System.Convert.ToUInt32(value, System.Globalization.CultureInfo.InvariantCulture);
                     break;
+                case 65765:
+                    ObjectID = System.Convert.ToUInt32(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 258:
+                    LocateTimeout = System.Convert.ToUInt32(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
                 default:
                     break;
             }
@@ -268,6 +354,8 @@ namespace DmsProtocol_V1
                 XElement currNode = new XElement((name == "" ? "TimpDeviceProps" : name + "_TimpDeviceProps"));
                 currNode.SetAttributeValue("XmlArrayIndex", index);
                 currNode.SetAttributeValue("ID", _TimpDeviceProps.ID.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("ObjectID", _TimpDeviceProps.ObjectID.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("LocateTimeout", _TimpDeviceProps.LocateTimeout.ToString(CultureInfo.InvariantCulture));
                 foreach (XAttribute attrib in this._UnknownAttributes)
                 {
                     currNode.SetAttributeValue(attrib.Name, attrib.Value);
@@ -305,6 +393,12 @@ namespace DmsProtocol_V1
                 {
                     case "ID":
                         if (!isCopy) ID = System.Convert.ToUInt32(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "ObjectID":
+                        ObjectID = System.Convert.ToUInt32(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "LocateTimeout":
+                        LocateTimeout = System.Convert.ToUInt32(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case "XmlArrayIndex":
                         break;

@@ -300,7 +300,7 @@ namespace DmsProtocol_V1
         public virtual SPacket GetPacketData()
         {
             SPacket packet;
-            InitPacket(out packet, (UInt32)Constants.EPayloadType.TransferFile, 10);
+            InitPacket(out packet, (ushort)Constants.EPayloadType.TransferFile, 10);
 
             // Payload Data
             SPayload tempPayload0 = CreateStringPayload(this._TransferFile.Name, 0);

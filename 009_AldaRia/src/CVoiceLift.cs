@@ -2010,7 +2010,7 @@ namespace DmsProtocol_V1
 
             // CommandConsumer is normally still null here, so MeterManager passes null. The
             // CommandConsumer setter attaches the meters to a meter manager later.
-            _postGateMeter = new CMeter(this.LocationID, EMeterType.MeterPostGain, MeterManager);
+            _postGateMeter = new CMeter(this.LocationID, EMeterType.PostGain, MeterManager);
             // Initial values are set before the handlers are attached, so they raise no relayed
             // events.
             _postGateMeter.Level = -99M;
@@ -2353,7 +2353,7 @@ namespace DmsProtocol_V1
         public void SetMeter(CMeter meter)
         {
             // Only post-gain meters update this channel; other meter types are ignored.
-            if (meter.MeterType == EMeterType.MeterPostGain)
+            if (meter.MeterType == EMeterType.PostGain)
             {
                 _postGateMeter.Level = meter.Level;
             }

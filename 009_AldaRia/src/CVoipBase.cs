@@ -7293,7 +7293,7 @@ namespace DmsProtocol_V1
 		#region Extended Class Items
 
         private ICommandConsumer _commandConsumer = null;
-        private EEditMode _editMode = EEditMode.Configuration;
+        private EEditMode _editMode = EEditMode.Normal;
         private bool _allowSendingCommands = true;
 
         /// <summary>

@@ -113,7 +113,7 @@ namespace DmsProtocol_V1
             // The offset starts at 0 because the array is expected to begin with one complete
             // payload.
             UInt32 i = 0;
-            SPayload payload = C1Packet.C1Packet.ByteArrayToPayload(data, ref i);
+            SPayload payload = C1Packet.ByteArrayToPayload(data, ref i);
             SetPayloadData(payload, false, true);
         } // End CDialog20RunProps
 
@@ -1030,40 +1030,40 @@ namespace DmsProtocol_V1
             Boolean success = true;
             // The type 1143 set here is the type that SetPayloadData checks for, and the type
             // SetLocationNodes gives this object's node.
-            C1Packet.C1Packet.InitPayload(out payload, 1143, 10);
+            C1Packet.InitPayload(out payload, 1143, 10);
 
             try
             {
-                SPayload serialnumberPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.SerialNumber, 0);
-                SPayload masterfwversionPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.MasterFWVersion, 0);
-                SPayload slavefwversionPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.SlaveFWVersion, 0);
-                SPayload muxversionPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.MUXVersion, 0);
-                SPayload pcbPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.PCB, 0);
-                SPayload temperaturePayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Temperature, 0);
-                SPayload receiverstatusPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.ReceiverStatus, 0);
-                SPayload receiveralertPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.ReceiverAlert, 0);
-                SPayload slot1modelPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1Model, 0);
-                SPayload slot2modelPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2Model, 0);
-                SPayload slot1fwversionPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1FWVersion, 0);
-                SPayload slot2fwversionPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2FWVersion, 0);
-                SPayload slot1pcbversionPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1PCBVersion, 0);
-                SPayload slot2pcbversionPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2PCBVersion, 0);
-                SPayload slot1serialnumberPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1SerialNumber, 0);
-                SPayload slot2serialnumberPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2SerialNumber, 0);
-                SPayload slot1syncstatusPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1SyncStatus, 0);
-                SPayload slot2syncstatusPayload = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2SyncStatus, 0);
-                SPayload slot1alertsPayload0 = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1Alerts[0], 0);
-                SPayload slot1alertsPayload1 = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1Alerts[1], 0);
-                SPayload slot1alertsPayload2 = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1Alerts[2], 0);
-                SPayload slot1alertsPayload3 = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1Alerts[3], 0);
-                SPayload slot1alertsPayload4 = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1Alerts[4], 0);
-                SPayload slot1alertsPayload5 = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1Alerts[5], 0);
-                SPayload slot2alertsPayload0 = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2Alerts[0], 0);
-                SPayload slot2alertsPayload1 = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2Alerts[1], 0);
-                SPayload slot2alertsPayload2 = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2Alerts[2], 0);
-                SPayload slot2alertsPayload3 = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2Alerts[3], 0);
-                SPayload slot2alertsPayload4 = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2Alerts[4], 0);
-                SPayload slot2alertsPayload5 = C1Packet.C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2Alerts[5], 0);
+                SPayload serialnumberPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.SerialNumber, 0);
+                SPayload masterfwversionPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.MasterFWVersion, 0);
+                SPayload slavefwversionPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.SlaveFWVersion, 0);
+                SPayload muxversionPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.MUXVersion, 0);
+                SPayload pcbPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.PCB, 0);
+                SPayload temperaturePayload = C1Packet.CreateStringPayload(_Dialog20RunProps.Temperature, 0);
+                SPayload receiverstatusPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.ReceiverStatus, 0);
+                SPayload receiveralertPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.ReceiverAlert, 0);
+                SPayload slot1modelPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1Model, 0);
+                SPayload slot2modelPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2Model, 0);
+                SPayload slot1fwversionPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1FWVersion, 0);
+                SPayload slot2fwversionPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2FWVersion, 0);
+                SPayload slot1pcbversionPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1PCBVersion, 0);
+                SPayload slot2pcbversionPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2PCBVersion, 0);
+                SPayload slot1serialnumberPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1SerialNumber, 0);
+                SPayload slot2serialnumberPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2SerialNumber, 0);
+                SPayload slot1syncstatusPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1SyncStatus, 0);
+                SPayload slot2syncstatusPayload = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2SyncStatus, 0);
+                SPayload slot1alertsPayload0 = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1Alerts[0], 0);
+                SPayload slot1alertsPayload1 = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1Alerts[1], 0);
+                SPayload slot1alertsPayload2 = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1Alerts[2], 0);
+                SPayload slot1alertsPayload3 = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1Alerts[3], 0);
+                SPayload slot1alertsPayload4 = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1Alerts[4], 0);
+                SPayload slot1alertsPayload5 = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot1Alerts[5], 0);
+                SPayload slot2alertsPayload0 = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2Alerts[0], 0);
+                SPayload slot2alertsPayload1 = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2Alerts[1], 0);
+                SPayload slot2alertsPayload2 = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2Alerts[2], 0);
+                SPayload slot2alertsPayload3 = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2Alerts[3], 0);
+                SPayload slot2alertsPayload4 = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2Alerts[4], 0);
+                SPayload slot2alertsPayload5 = C1Packet.CreateStringPayload(_Dialog20RunProps.Slot2Alerts[5], 0);
                 SPayload locationidPayload;
                 _LocationID.GetPayloadData(out locationidPayload);
 
@@ -1076,72 +1076,72 @@ namespace DmsProtocol_V1
 
                 // Each child is copied at the running offset, and the offset then moves on by that
                 // child's length. This order is the wire order that SetPayloadData reads back.
-                C1Packet.C1Packet.PayloadToByteArray(serialnumberPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(serialnumberPayload).CopyTo(payload.Payload, position);
                 position += serialnumberPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(masterfwversionPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(masterfwversionPayload).CopyTo(payload.Payload, position);
                 position += masterfwversionPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slavefwversionPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slavefwversionPayload).CopyTo(payload.Payload, position);
                 position += slavefwversionPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(muxversionPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(muxversionPayload).CopyTo(payload.Payload, position);
                 position += muxversionPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(pcbPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(pcbPayload).CopyTo(payload.Payload, position);
                 position += pcbPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(temperaturePayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(temperaturePayload).CopyTo(payload.Payload, position);
                 position += temperaturePayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(receiverstatusPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(receiverstatusPayload).CopyTo(payload.Payload, position);
                 position += receiverstatusPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(receiveralertPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(receiveralertPayload).CopyTo(payload.Payload, position);
                 position += receiveralertPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot1modelPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot1modelPayload).CopyTo(payload.Payload, position);
                 position += slot1modelPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot2modelPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot2modelPayload).CopyTo(payload.Payload, position);
                 position += slot2modelPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot1fwversionPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot1fwversionPayload).CopyTo(payload.Payload, position);
                 position += slot1fwversionPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot2fwversionPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot2fwversionPayload).CopyTo(payload.Payload, position);
                 position += slot2fwversionPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot1pcbversionPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot1pcbversionPayload).CopyTo(payload.Payload, position);
                 position += slot1pcbversionPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot2pcbversionPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot2pcbversionPayload).CopyTo(payload.Payload, position);
                 position += slot2pcbversionPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot1serialnumberPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot1serialnumberPayload).CopyTo(payload.Payload, position);
                 position += slot1serialnumberPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot2serialnumberPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot2serialnumberPayload).CopyTo(payload.Payload, position);
                 position += slot2serialnumberPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot1syncstatusPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot1syncstatusPayload).CopyTo(payload.Payload, position);
                 position += slot1syncstatusPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot2syncstatusPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot2syncstatusPayload).CopyTo(payload.Payload, position);
                 position += slot2syncstatusPayload.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot1alertsPayload0).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot1alertsPayload0).CopyTo(payload.Payload, position);
                 position += slot1alertsPayload0.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot1alertsPayload1).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot1alertsPayload1).CopyTo(payload.Payload, position);
                 position += slot1alertsPayload1.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot1alertsPayload2).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot1alertsPayload2).CopyTo(payload.Payload, position);
                 position += slot1alertsPayload2.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot1alertsPayload3).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot1alertsPayload3).CopyTo(payload.Payload, position);
                 position += slot1alertsPayload3.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot1alertsPayload4).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot1alertsPayload4).CopyTo(payload.Payload, position);
                 position += slot1alertsPayload4.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot1alertsPayload5).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot1alertsPayload5).CopyTo(payload.Payload, position);
                 position += slot1alertsPayload5.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot2alertsPayload0).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot2alertsPayload0).CopyTo(payload.Payload, position);
                 position += slot2alertsPayload0.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot2alertsPayload1).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot2alertsPayload1).CopyTo(payload.Payload, position);
                 position += slot2alertsPayload1.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot2alertsPayload2).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot2alertsPayload2).CopyTo(payload.Payload, position);
                 position += slot2alertsPayload2.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot2alertsPayload3).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot2alertsPayload3).CopyTo(payload.Payload, position);
                 position += slot2alertsPayload3.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot2alertsPayload4).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot2alertsPayload4).CopyTo(payload.Payload, position);
                 position += slot2alertsPayload4.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(slot2alertsPayload5).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(slot2alertsPayload5).CopyTo(payload.Payload, position);
                 position += slot2alertsPayload5.Header.PayloadLength;
-                C1Packet.C1Packet.PayloadToByteArray(locationidPayload).CopyTo(payload.Payload, position);
+                C1Packet.PayloadToByteArray(locationidPayload).CopyTo(payload.Payload, position);
                 position += locationidPayload.Header.PayloadLength;
 
                 // Runs after all children are in place, so the header describes the finished
                 // buffer.
-                C1Packet.C1Packet.CalculatePayloadLength(ref payload);
+                C1Packet.CalculatePayloadLength(ref payload);
 
             }
             catch
@@ -1177,75 +1177,75 @@ namespace DmsProtocol_V1
                     // if the first child takes 12 bytes, position is 12 when the master firmware
                     // version is read.
                     UInt32 position = 0;
-                    SPayload serialnumberPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload serialnumberPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     // The bytes are decoded as UTF-8 and passed through the property setter. A
                     // decoded string longer than the field limit (50 here) fails validation, so
                     // the old value is kept and no exception is thrown.
                     SerialNumber = System.Text.Encoding.UTF8.GetString(serialnumberPayload.Payload);
-                    SPayload masterfwversionPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload masterfwversionPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     MasterFWVersion = System.Text.Encoding.UTF8.GetString(masterfwversionPayload.Payload);
-                    SPayload slavefwversionPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slavefwversionPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     SlaveFWVersion = System.Text.Encoding.UTF8.GetString(slavefwversionPayload.Payload);
-                    SPayload muxversionPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload muxversionPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     MUXVersion = System.Text.Encoding.UTF8.GetString(muxversionPayload.Payload);
-                    SPayload pcbPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload pcbPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     PCB = System.Text.Encoding.UTF8.GetString(pcbPayload.Payload);
-                    SPayload temperaturePayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload temperaturePayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Temperature = System.Text.Encoding.UTF8.GetString(temperaturePayload.Payload);
-                    SPayload receiverstatusPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload receiverstatusPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     ReceiverStatus = System.Text.Encoding.UTF8.GetString(receiverstatusPayload.Payload);
-                    SPayload receiveralertPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload receiveralertPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     ReceiverAlert = System.Text.Encoding.UTF8.GetString(receiveralertPayload.Payload);
-                    SPayload slot1modelPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot1modelPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot1Model = System.Text.Encoding.UTF8.GetString(slot1modelPayload.Payload);
-                    SPayload slot2modelPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot2modelPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot2Model = System.Text.Encoding.UTF8.GetString(slot2modelPayload.Payload);
-                    SPayload slot1fwversionPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot1fwversionPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot1FWVersion = System.Text.Encoding.UTF8.GetString(slot1fwversionPayload.Payload);
-                    SPayload slot2fwversionPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot2fwversionPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot2FWVersion = System.Text.Encoding.UTF8.GetString(slot2fwversionPayload.Payload);
-                    SPayload slot1pcbversionPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot1pcbversionPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot1PCBVersion = System.Text.Encoding.UTF8.GetString(slot1pcbversionPayload.Payload);
-                    SPayload slot2pcbversionPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot2pcbversionPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot2PCBVersion = System.Text.Encoding.UTF8.GetString(slot2pcbversionPayload.Payload);
-                    SPayload slot1serialnumberPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot1serialnumberPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot1SerialNumber = System.Text.Encoding.UTF8.GetString(slot1serialnumberPayload.Payload);
-                    SPayload slot2serialnumberPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot2serialnumberPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot2SerialNumber = System.Text.Encoding.UTF8.GetString(slot2serialnumberPayload.Payload);
-                    SPayload slot1syncstatusPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot1syncstatusPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot1SyncStatus = System.Text.Encoding.UTF8.GetString(slot1syncstatusPayload.Payload);
-                    SPayload slot2syncstatusPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot2syncstatusPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot2SyncStatus = System.Text.Encoding.UTF8.GetString(slot2syncstatusPayload.Payload);
-                    SPayload slot1alertsPayload0 = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot1alertsPayload0 = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     // Alert entries are written straight into the existing array, so the setter's
                     // length check is bypassed and there is no per-entry notification.
                     Slot1Alerts[0] = System.Text.Encoding.UTF8.GetString(slot1alertsPayload0.Payload);
-                    SPayload slot1alertsPayload1 = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot1alertsPayload1 = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot1Alerts[1] = System.Text.Encoding.UTF8.GetString(slot1alertsPayload1.Payload);
-                    SPayload slot1alertsPayload2 = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot1alertsPayload2 = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot1Alerts[2] = System.Text.Encoding.UTF8.GetString(slot1alertsPayload2.Payload);
-                    SPayload slot1alertsPayload3 = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot1alertsPayload3 = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot1Alerts[3] = System.Text.Encoding.UTF8.GetString(slot1alertsPayload3.Payload);
-                    SPayload slot1alertsPayload4 = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot1alertsPayload4 = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot1Alerts[4] = System.Text.Encoding.UTF8.GetString(slot1alertsPayload4.Payload);
-                    SPayload slot1alertsPayload5 = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot1alertsPayload5 = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot1Alerts[5] = System.Text.Encoding.UTF8.GetString(slot1alertsPayload5.Payload);
-                    SPayload slot2alertsPayload0 = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot2alertsPayload0 = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot2Alerts[0] = System.Text.Encoding.UTF8.GetString(slot2alertsPayload0.Payload);
-                    SPayload slot2alertsPayload1 = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot2alertsPayload1 = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot2Alerts[1] = System.Text.Encoding.UTF8.GetString(slot2alertsPayload1.Payload);
-                    SPayload slot2alertsPayload2 = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot2alertsPayload2 = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot2Alerts[2] = System.Text.Encoding.UTF8.GetString(slot2alertsPayload2.Payload);
-                    SPayload slot2alertsPayload3 = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot2alertsPayload3 = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot2Alerts[3] = System.Text.Encoding.UTF8.GetString(slot2alertsPayload3.Payload);
-                    SPayload slot2alertsPayload4 = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot2alertsPayload4 = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot2Alerts[4] = System.Text.Encoding.UTF8.GetString(slot2alertsPayload4.Payload);
-                    SPayload slot2alertsPayload5 = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload slot2alertsPayload5 = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     Slot2Alerts[5] = System.Text.Encoding.UTF8.GetString(slot2alertsPayload5.Payload);
                     // The location payload is always read so that the position stays consistent.
                     // It is only applied when isCopy is false, which lets a copy keep its own
                     // location.
-                    SPayload locationidPayload = C1Packet.C1Packet.ByteArrayToPayload(payload.Payload, ref position);
+                    SPayload locationidPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
                     if (!isCopy)
                     {
                         LocationID.SetPayloadData(locationidPayload, isCopy, sendNotifications);

@@ -801,6 +801,18 @@ public enum EMeterType : byte
 
     /// <summary>   The post limiter. </summary>
     PostLimiter = 13,
+
+    /// <summary>   Meters that callers name by the channel kind they sit on. </summary>
+    None = 0,
+    Output = 14,
+    Audio = 15,
+    HuddleAuxTransmit = 16,
+    ProcBlock = 17,
+    TelcoTxOut = 18,
+    eUsbRx = 19,
+    Usb = 20,
+    Production = 21,
+    ChannelVoipTransmitGain = 22,
 }
 
 public enum EMicFilterType : byte

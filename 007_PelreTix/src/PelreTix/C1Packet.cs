@@ -296,7 +296,7 @@ namespace PelreTix
             payload.Header.PayloadLength = (uint)(Marshal.SizeOf(payload.Header) + payload.Payload.Length);
         }
 
-        public static SPayload CreateStringPayload(string str, ushort dataType)
+        public static SPayload CreateStringPayload(string str, ushort dataType = 0)
         {
             SPayload result = new SPayload();
             

@@ -1,0 +1,23 @@
+namespace DmsProtocol_V1
+{
+    /// <summary>
+    /// Carries a set of changes (ObjectData) made as one operation.
+    /// </summary>
+    public class CBulkOperationCmd : CCmdBase
+    {
+        public enum EBulkOpMode
+        {
+            Event,
+            Forward
+        }
+
+        public object ObjectData { get; set; }
+        public CLocationID LocationID { get; set; } = new CLocationID();
+        public EBulkOpMode BulkOpMode { get; set; }
+
+        public override Constants.EPayloadType PayloadType
+        {
+            get { return Constants.EPayloadType.BulkOperationCmd; }
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System.ComponentModel;
+using System.Xml.Linq;
+
+namespace DmsProtocol_V1
+{
+    /// <summary>
+    /// The user name and password a CConnectCmd opens its session with.
+    /// </summary>
+    public class CConnectionInfo : IROblaLixObj
+    {
+        public string UserName { get; set; } = "";
+        public string Password { get; set; } = "";
+
+        public bool ToXml(ref XElement rootNode, string name = "", uint index = 0)
+        {
+            XElement node = new XElement(name == "" ? "ConnectionInfo" : name + "_ConnectionInfo");
+            node.SetAttributeValue("UserName", UserName);
+            node.SetAttributeValue("Password", Password);
+            rootNode.Add(node);
+            return true;
+        }
+
+        public bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
+        {
+            UserName = (string)rootNode.Attribute("UserName") ?? "";
+            Password = (string)rootNode.Attribute("Password") ?? "";
+            return true;
+        }
+
+        public void SetDefaultValues()
+        {
+            UserName = "";
+            Password = "";
+        }
+
+        public bool IsValid()
+        {
+            return true;
+        }
+    }
+}
