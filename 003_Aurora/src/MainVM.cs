@@ -932,7 +932,7 @@ namespace Aurora
             // For the maximum-clients reason, the dialogs are closed, the project is closed and
             // the message is shown only when this runs off the UI thread. On the UI thread, this
             // branch does nothing beyond the disconnect above.
-            if (e.Reason == Common.EDisconnectReason.MaximumClientsConnectedError)
+            if (e.Reason == DmsProtocol_V1.EDisconnectReason.MaximumClientsConnectedError)
             {
                 if (!CommonUI.Helpers.UIServices.IsCurrentThreadLegalForUI())
                 {

@@ -522,7 +522,7 @@ public enum EDisconnectReason : int
     Unknown = 0,
 
     /// <summary>   There was an explicit disconnection requested by the user on this OS instance. </summary>
-    UserExplicit = 1,
+    Normal = 1,
 
     /// <summary>   The device was asked or told to restart or put in a restart / booting state. </summary>
     RestartDevice = 2,
@@ -534,13 +534,40 @@ public enum EDisconnectReason : int
     IncompatibleDeviceType = 4,
 
     /// <summary>   The connection process succeeded, but connection was lost before we got a chance to disconnect. </summary>
-    LostConnection = 5,
+    CommunicationsError = 5,
 
     /// <summary>   Login failed. This may have been by the user not entering the right credentials, or the credentials were wrong.</summary>
-    AuthenticationFailed = 6,
+    FailedAuthentication = 6,
 
     /// <summary>   Connection failure.</summary>
-    ConnectionFailure = 7,
+    InitialConnectFailed = 7,
+
+    /// <summary>   The device finished a firmware update and restarts. </summary>
+    FirmwareUpdateCompleted = 8,
+
+    /// <summary>   Reading from the connection failed. </summary>
+    DataReceiveFailed = 9,
+
+    /// <summary>   Writing to the connection failed. </summary>
+    DataSendFailed = 10,
+
+    /// <summary>   A send was tried with no connection open. </summary>
+    NotConnected = 11,
+
+    /// <summary>   An unexpected exception ended the connection. </summary>
+    UnhandledException = 12,
+
+    /// <summary>   The device refused the port. </summary>
+    PortDenied = 13,
+
+    /// <summary>   The device was deleted from the project. </summary>
+    Deleted = 14,
+
+    /// <summary>   The user asked to change the device's IP address. </summary>
+    IPAddressChangeRequested = 15,
+
+    /// <summary>   The device already serves its maximum number of clients. </summary>
+    MaximumClientsConnectedError = 16,
 }
 
 /// <summary>

@@ -329,7 +329,7 @@ namespace BusinessModels
                 {
                     _ProgressReason = EPayloadType.eDeviceTypeNotUpdateableWindows;
                     Progress?.Invoke(this, new ProgressEventArgs(rc, 0, 0, 0, _ProgressReason, false, 0));
-                    DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.eIncompatible));
+                    DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.IncompatibleDeviceType));
                 }
             }
             else
@@ -340,7 +340,7 @@ namespace BusinessModels
             return rc;
         }
 
-        public void DisconnectFromDevice(EDisconnectReason reason = EDisconnectReason.eNormal)
+        public void DisconnectFromDevice(EDisconnectReason reason = EDisconnectReason.Normal)
         {
             // Pass event to close indications
             DeviceDisconnectingEvent?.Invoke(this, new DisconnectingEventArgs(reason));
@@ -1051,7 +1051,7 @@ namespace BusinessModels
                             // connection-lost disconnect is raised; boomeranged copies do not.
                             if (!e.Cmd.Boomeranged)
                             {
-                                DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.eConnectionLost));
+                                DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.CommunicationsError));
                             }
                             break;
 

@@ -183,11 +183,11 @@ namespace BusinessModels
     /// and even if nothing was connected. If the CommManager raises its own disconnect event,
     /// listeners may get two notifications.
     /// </summary>
-    public void DisconnectFromDevice(EDisconnectReason reason = EDisconnectReason.Disconnected)
+    public void DisconnectFromDevice(EDisconnectReason reason = EDisconnectReason.Normal)
     {
       _Logger.LogIt(ELogLevels.Debug, $"Disconnecting from device when IsConnected = {_CommunicationManager.IsConnected}");
       _CommunicationManager.DisconnectFromDevice(reason);
-      DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.Disconnected));
+      DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.Normal));
     }
 
     /// <summary>

@@ -1087,7 +1087,7 @@ namespace Aurora.ViewModels
     /// </summary>
     internal void DisconnectFromActiveDevice()
     {
-      this.ConnectionModel.DisconnectFromActiveDevice(EDisconnectReason.DisconnectCommand);
+      this.ConnectionModel.DisconnectFromActiveDevice(EDisconnectReason.Normal);
     }
 
     /// <summary>

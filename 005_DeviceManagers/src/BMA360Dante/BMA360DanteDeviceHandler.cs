@@ -287,7 +287,7 @@ namespace DeviceManagers.BMA360Dante
             return ret;
         }
 
-        public void DisconnectFromDevice(EDisconnectReason reason = EDisconnectReason.UserRequestedDisconnect)
+        public void DisconnectFromDevice(EDisconnectReason reason = EDisconnectReason.Normal)
         {
             // After a firmware update the device object and the firmware flag are kept, and the
             // state moves to WaitForFirmwareToFinish so the reboot arrival can reconnect to the
@@ -631,7 +631,7 @@ namespace DeviceManagers.BMA360Dante
             {
                 if (e.Device?.IPAddress == _ConnectedDev?.IPAddress && IsConnected == true)
                 {
-                    DisconnectFromDevice(EDisconnectReason.DeviceRemoved);
+                    DisconnectFromDevice(EDisconnectReason.CommunicationsError);
                 }
             }
         }
@@ -677,7 +677,7 @@ namespace DeviceManagers.BMA360Dante
                         _InFirmwareUpdate = false;
                         if (err != EErrorCode.NoError)
                         {
-                            DisconnectFromDevice(EDisconnectReason.DeviceRemoved);
+                            DisconnectFromDevice(EDisconnectReason.CommunicationsError);
                         }
                         else
                         {
@@ -1687,7 +1687,7 @@ namespace DeviceManagers.BMA360Dante
                                     }
                                     else
                                     {
-                                        DisconnectFromDevice(EDisconnectReason.DeviceReset);
+                                        DisconnectFromDevice(EDisconnectReason.RestartDevice);
                                     }
                                 }
                                 else if (cmd.PayloadType == EPayloadType.FirmwareBlock)

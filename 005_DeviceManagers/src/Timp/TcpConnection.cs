@@ -70,7 +70,7 @@ namespace DeviceManagers.Timp
 
         public void Dispose()
         {
-            Disconnect(EDisconnectReason.Disposing);
+            Disconnect(EDisconnectReason.CommManagerShutdown);
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace DeviceManagers.Timp
             }
             else
             {
-                Disconnect(EDisconnectReason.ConnectionFailed);
+                Disconnect(EDisconnectReason.InitialConnectFailed);
             }
 
             return flag;
@@ -330,7 +330,7 @@ namespace DeviceManagers.Timp
             {
                 if (client.Client == null)
                 {
-                    DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.ConnectionFailed)); return;
+                    DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.InitialConnectFailed)); return;
                 }
 
                 try
@@ -344,7 +344,7 @@ namespace DeviceManagers.Timp
                 }
                 catch
                 {
-                    DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.ConnectionFailed));
+                    DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.InitialConnectFailed));
                 }
             }
         }

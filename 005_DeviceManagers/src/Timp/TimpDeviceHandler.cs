@@ -167,7 +167,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 CancelFirmwareUpdate();
                 // This disconnect raises DeviceDisconnected to outside listeners with
                 // ApplicationClosing as the reason.
-                DisconnectFromDevice(Common.EDisconnectReason.ApplicationClosing);
+                DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.CommManagerShutdown);
                 StopDiscoveringDevices();
                 _MeterManager.Dispose();
                 _DiscoveryAgent.Dispose();
@@ -244,7 +244,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
 
     public Common.EErrorCode CancelSystemResetWait()
     {
-        DisconnectFromDevice(Common.EDisconnectReason.UserDisconnect);
+        DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.Normal);
         return Common.EErrorCode.NoError;
     }
 
@@ -262,7 +262,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         {
             if (_Disconnecting == false)
             {
-                DisconnectFromDevice(Common.EDisconnectReason.UserDisconnect);
+                DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.Normal);
                 Progress?.Invoke(this, new Common.ProgressEventArgs(
                                                         Common.EErrorCode.NoError,
                                                         100,
@@ -317,7 +317,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
     /// Pass fromBelow as true when the link itself reported the drop. The socket close is then
     /// skipped, because the link has already ended.
     /// </summary>
-    public void DisconnectFromDevice(Common.EDisconnectReason reason = Common.EDisconnectReason.UserDisconnect, bool fromBelow = false)
+    public void DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason reason = DmsProtocol_V1.EDisconnectReason.Normal, bool fromBelow = false)
     {
         //set this true so we don't try to disconnect over and over
         _Disconnecting = true;
@@ -507,7 +507,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             DeviceChanged?.Invoke(sender, e);
             if (!e.Arrival)
             {
-                DisconnectFromDevice(Common.EDisconnectReason.CommunicationsError);
+                DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.CommunicationsError);
             }
         }
         else
@@ -518,7 +518,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             }
             else
             {
-                DisconnectFromDevice(Common.EDisconnectReason.FirmWareDone);
+                DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.FirmwareUpdateCompleted);
             }
         }
     }
@@ -677,7 +677,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         if (!_Connection.Connect())
         {
             _Logger.LogIt(C1Logger.ELogLevels.Debug, "Connection refused on " + _ConnectedDev.IPAddress);
-            DisconnectFromDevice(Common.EDisconnectReason.FailedToConnect);
+            DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.InitialConnectFailed);
         }
     }
 
@@ -776,7 +776,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             else
             {
                 _Logger.LogIt(C1Logger.ELogLevels.Critical, "Failed to translate get live values command");
-                DisconnectFromDevice(Common.EDisconnectReason.CommunicationsError);
+                DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.CommunicationsError);
             }
         }
     }
@@ -833,7 +833,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             else
             {
                 _Logger.LogIt(C1Logger.ELogLevels.Critical, "Failed to translate get network info command");
-                DisconnectFromDevice(Common.EDisconnectReason.CommunicationsError);
+                DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.CommunicationsError);
             }
         }
     }
@@ -859,7 +859,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             else
             {
                 _Logger.LogIt(C1Logger.ELogLevels.Critical, "Failed to translate get project file command");
-                DisconnectFromDevice(Common.EDisconnectReason.CommunicationsError);
+                DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.CommunicationsError);
             }
         }
     }
@@ -891,7 +891,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             else
             {
                 _Logger.LogIt(C1Logger.ELogLevels.Critical, "Failed to translate get plink info command");
-                DisconnectFromDevice(Common.EDisconnectReason.CommunicationsError);
+                DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.CommunicationsError);
             }
         }
     }
@@ -915,7 +915,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             else
             {
                 _Logger.LogIt(C1Logger.ELogLevels.Critical, "Failed to translate get vbox command");
-                DisconnectFromDevice(Common.EDisconnectReason.CommunicationsError);
+                DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.CommunicationsError);
             }
         }
     }
@@ -943,7 +943,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         }
         else //...or disconnect
         {
-            DisconnectFromDevice(Common.EDisconnectReason.FailedAuthentication);
+            DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.FailedAuthentication);
         }
     }
 
@@ -1238,7 +1238,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         else
         {
             _Logger.LogIt(C1Logger.ELogLevels.Critical, "Failed to translate PLink device info for " + robj.Name);
-            DisconnectFromDevice(Common.EDisconnectReason.CommunicationsError);
+            DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.CommunicationsError);
         }
     }
 
@@ -1304,7 +1304,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         }
         else
         {
-            DisconnectFromDevice(Common.EDisconnectReason.CommunicationsError);
+            DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.CommunicationsError);
         }
     }
 
@@ -1641,7 +1641,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                         // state machine would otherwise wait forever for a connect reply.
                         if (_CurrentState == EOnlineStateMachine.Authenticating)
                         {
-                            DisconnectFromDevice(Common.EDisconnectReason.FailedAuthentication);
+                            DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.FailedAuthentication);
                         }
                     }
                 }
@@ -1752,7 +1752,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             else
             {
                 _Logger.LogIt(C1Logger.ELogLevels.Critical, "Failed to translate authentication command");
-                DisconnectFromDevice(Common.EDisconnectReason.CommunicationsError);
+                DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.CommunicationsError);
             }
         }
     }

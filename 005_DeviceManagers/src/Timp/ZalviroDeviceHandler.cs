@@ -1229,7 +1229,7 @@ namespace DeviceManagers.Timp
             }
             else
             {
-                DisconnectFromDevice(EDisconnectReason.VBoxDisconnected);
+                DisconnectFromDevice(EDisconnectReason.CommunicationsError);
             }
         }
 
@@ -1332,7 +1332,7 @@ namespace DeviceManagers.Timp
             else
             {
                 // A reset outside a firmware update ends the connection.
-                EDisconnectReason reason = EDisconnectReason.ConcertoReset;
+                EDisconnectReason reason = EDisconnectReason.RestartDevice;
                 DisconnectFromDevice(reason);
             }
         }
@@ -1713,7 +1713,7 @@ namespace DeviceManagers.Timp
                                     // A packet that cannot be translated during authentication
                                     // counts as a refused login.
                                     if (_CurrentState == EOnlineStateMachine.Authenticating)
-                                        DisconnectFromDevice(EDisconnectReason.VBoxDisconnected);
+                                        DisconnectFromDevice(EDisconnectReason.CommunicationsError);
                                 }
                                 data = null;
                                 // Bytes left over after a whole packet become the next buffer, so

@@ -279,9 +279,9 @@ namespace DeviceManagers.Torvito
         /// and the flags so a later ConnectToDevice(null) can find the same device again. Every
         /// other reason does a full teardown once and raises DeviceDisconnected.
         /// </summary>
-        public void DisconnectFromDevice(EDisconnectReason reason = EDisconnectReason.kEHUserInvoked, bool fromBelow = false)
+        public void DisconnectFromDevice(EDisconnectReason reason = EDisconnectReason.Normal, bool fromBelow = false)
         {
-            if (reason == EDisconnectReason.kEHDisconnectDuringFirmwareUpdate)
+            if (reason == EDisconnectReason.FirmwareUpdateCompleted)
             {
                 _Logger.Debug($"Disconnecting during firmware update");
                 StopReceiverThreads();
@@ -1006,7 +1006,7 @@ namespace DeviceManagers.Torvito
                                                 // while the module is shutting down. It is resumed
                                                 // after a one-second delay.
                                                 _DiscoveryAgent.Pause();
-                                                DisconnectFromDevice(EDisconnectReason.kEHDisconnectDuringFirmwareUpdate);
+                                                DisconnectFromDevice(EDisconnectReason.FirmwareUpdateCompleted);
                                                 _ReconnectWait = true;
 
                                                 //send progress in case of timeout
@@ -1029,7 +1029,7 @@ namespace DeviceManagers.Torvito
                                                 // Outside an update, a Reset is treated as the
                                                 // device ending the session and is reported to the
                                                 // application as a disconnect.
-                                                DisconnectFromDevice(EDisconnectReason.kEHDeviceInitiated);
+                                                DisconnectFromDevice(EDisconnectReason.RestartDevice);
 
                                             }
 
@@ -1261,7 +1261,7 @@ namespace DeviceManagers.Torvito
                 // application drops the device, rather than just reporting a failed send.
                 if (e.Message.Contains("1167", StringComparison.OrdinalIgnoreCase))
                 {
-                    DisconnectFromDevice(EDisconnectReason.kEHUnexpectedDisconnect);
+                    DisconnectFromDevice(EDisconnectReason.CommunicationsError);
 
                     EDeviceTypes deviceType = EDeviceTypes.Kanab;
                     // Both the device and the table are taken from the first entry the discovery
@@ -1278,7 +1278,7 @@ namespace DeviceManagers.Torvito
             catch (NullReferenceException e)
             {
                 Logger.Log.LogIt(C1Logger.ELogLevels.Critical, "Sending command threw exception " + e.Message);
-                DisconnectFromDevice(EDisconnectReason.kEHUnexpectedDisconnect);
+                DisconnectFromDevice(EDisconnectReason.CommunicationsError);
 
                 EDeviceTypes deviceType = EDeviceTypes.Kanab;
                 CVTableDevice errTableDevice = _DiscoveryAgent.GetFoundDevices().FirstOrDefault();
@@ -1316,7 +1316,7 @@ namespace DeviceManagers.Torvito
                 {
                     if (e.Device?.DevicePath == _ConnectedDev?.DevicePath)
                     {
-                        DisconnectFromDevice(EDisconnectReason.kEHUnexpectedDisconnect);
+                        DisconnectFromDevice(EDisconnectReason.CommunicationsError);
                     }
                 }
             }
@@ -1408,7 +1408,7 @@ namespace DeviceManagers.Torvito
                 _InFirmwareUpdate = false;
                 if (errorCode != EErrorCode.NoError)
                 {
-                    DisconnectFromDevice(EDisconnectReason.kEHUnexpectedDisconnect);
+                    DisconnectFromDevice(EDisconnectReason.CommunicationsError);
                 }
                 else
                 {
@@ -1427,15 +1427,15 @@ namespace DeviceManagers.Torvito
             else if ((e.Arrival && result) && !IsConnected)
             {
                 _Logger.Debug("arrival and connected device and not connected");
-                DisconnectFromDevice(EDisconnectReason.kEHDisconnectDuringFirmwareUpdate);
+                DisconnectFromDevice(EDisconnectReason.FirmwareUpdateCompleted);
                 if (ConnectToDevice(null, false) != EErrorCode.NoError)
                 {
-                    DisconnectFromDevice(EDisconnectReason.kEHUnexpectedDisconnect);
+                    DisconnectFromDevice(EDisconnectReason.CommunicationsError);
                 }
             }
             else if ((!e.Arrival && result))
             {
-                DisconnectFromDevice(EDisconnectReason.kEHDisconnectDuringFirmwareUpdate);
+                DisconnectFromDevice(EDisconnectReason.FirmwareUpdateCompleted);
             }
         }
 
