@@ -584,8 +584,8 @@ namespace PelreTix
         {
             bool result = true;
 
-            string path = string.Format("{0}\\{1}.xml", directoryPath, fileName);
-            string zipPath = string.Format("{0}\\{1}", directoryPath, fileName);
+            string path = Path.Combine(directoryPath, fileName + ".xml");
+            string zipPath = Path.Combine(directoryPath, fileName);
 
             XDocument xdoc = new XDocument(new XDeclaration("1.0", "UTF-8", "yes") );
             XElement root = new XElement("Root");
@@ -627,7 +627,7 @@ namespace PelreTix
         {
             bool result = true;
             obj = null;
-            string path = string.Format(Path.GetTempPath() + "\\Temp.xml");
+            string path = Path.Combine(Path.GetTempPath(), "Temp.xml");
 
             ZipFile zf = new ZipFile(File.OpenRead(pathToZippedFile));
 
@@ -680,7 +680,7 @@ namespace PelreTix
             bool result = true;
             version = 0;
             obj = null;
-            string path = string.Format(Path.GetTempPath() + "\\Temp.xml");
+            string path = Path.Combine(Path.GetTempPath(), "Temp.xml");
 
             ZipFile zf = new ZipFile(new MemoryStream(array));
 
