@@ -174,7 +174,7 @@ namespace BusinessModels
     public EErrorCode ConnectToDevice(CVTableDevice? device, bool manualConnect)
     {
       if (device != null)
-        _Logger.LogIt(ELogLevels.Logging, $"Connecting to {device}");
+        _Logger.LogIt(ELogLevels.Debug, $"Connecting to {device}");
       return _CommunicationManager.ConnectToDevice(device, manualConnect);
     }
 
@@ -183,11 +183,11 @@ namespace BusinessModels
     /// and even if nothing was connected. If the CommManager raises its own disconnect event,
     /// listeners may get two notifications.
     /// </summary>
-    public void DisconnectFromDevice(EDisconnectReason reason = EDisconnectReason.Disconnected)
+    public void DisconnectFromDevice(EDisconnectReason reason = EDisconnectReason.Normal)
     {
-      _Logger.LogIt(ELogLevels.Logging, $"Disconnecting from device when IsConnected = {_CommunicationManager.IsConnected}");
+      _Logger.LogIt(ELogLevels.Debug, $"Disconnecting from device when IsConnected = {_CommunicationManager.IsConnected}");
       _CommunicationManager.DisconnectFromDevice(reason);
-      DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.Disconnected));
+      DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.Normal));
     }
 
     /// <summary>

@@ -17,7 +17,7 @@ using DmsProtocol_V1;
 using Common;
 using UndoFramework;
 using BusinessModels.Helpers;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using System.Windows.Input;
 
 namespace CommonUI.BussinessLogic
@@ -590,7 +590,7 @@ namespace CommonUI.BussinessLogic
 
             // When the add fails, the selection and its routes go back to where they started and
             // the state shows the drop as invalid.
-            if (BusinessManager.Manager.SendCommand(groupMember) != EErrorCode.eNoError)
+            if (BusinessManager.Manager.SendCommand(groupMember) != EErrorCode.NoError)
             {
                 MoveAllItemBackToOriginalPosition();
                 MoveAllRouteBackToOriginalPoints();

@@ -8,7 +8,7 @@ namespace CommonUI.Models
 
     using UndoFramework;
     using DmsProtocol_V1;
-    using DmsProtocol_V1.Constants;
+    using static DmsProtocol_V1.Constants;
 
     using CommonUI.Interfaces;
 
@@ -32,7 +32,7 @@ namespace CommonUI.Models
                 var transaction = KernelMgr.GetNewTransaction();
 
                 var handleAnalogTypeChanged = this.AnalogTypeChangeHandler?.HandleAnalogIOType(
-                    this.Channels.Select(x => x as CAnalogIO)) == Common.EErrorCode.NO_ERROR;
+                    this.Channels.Select(x => x as CAnalogIO)) == Common.EErrorCode.NoError;
 
                 if (handleAnalogTypeChanged)
                 {

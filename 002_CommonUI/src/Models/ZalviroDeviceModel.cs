@@ -2,7 +2,7 @@ using BusinessModels.Helpers;
 using Common;
 using CommonUI.Interfaces;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1.Interfaces;
 using System;
 using System.Collections.Generic;
@@ -334,7 +334,7 @@ namespace CommonUI.Models
                     };
                     Manager.SendCommand(transmitCmd);
 
-                    err = EErrorCode.Ok;
+                    err = EErrorCode.NoError;
                     break;
                 #endregion
 
@@ -364,7 +364,7 @@ namespace CommonUI.Models
                         };
                         Manager.SendCommand(spkOutCmd);
                     }
-                    err = EErrorCode.Ok;
+                    err = EErrorCode.NoError;
                     break;
                 #endregion
 
@@ -384,7 +384,7 @@ namespace CommonUI.Models
                         };
                         Manager.SendCommand(cmd);
                     }
-                    err = EErrorCode.Ok;
+                    err = EErrorCode.NoError;
                     break;
                 #endregion
 
@@ -418,7 +418,7 @@ namespace CommonUI.Models
                         Manager.SendCommand(cmd);
                     }
 
-                    err = EErrorCode.Ok;
+                    err = EErrorCode.NoError;
                     break;
                 #endregion
 
@@ -453,7 +453,7 @@ namespace CommonUI.Models
                         Manager.SendCommand(cmd);
                     }
 
-                    err = EErrorCode.Ok;
+                    err = EErrorCode.NoError;
                     break;
                 #endregion
 
@@ -515,7 +515,7 @@ namespace CommonUI.Models
 
                         Manager.SendCommand(cmd);
                     }
-                    err = EErrorCode.Ok;
+                    err = EErrorCode.NoError;
 
                     break;
                     #endregion

@@ -10,7 +10,7 @@ using CommonUI.Helpers;
 using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.ValidationRules;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using ViewModelSupport;
 
 namespace CommonUI.ViewModels
@@ -72,7 +72,7 @@ namespace CommonUI.ViewModels
             // to the message.
             switch (IsInvalidOrDuplicationPossible(ref duplicateName))
             {
-                case EErrorCode.SUCCESS:
+                case EErrorCode.NoError:
                     ApplyChanges();
                     break;
                 case EErrorCode.NAME_EMPTY:
@@ -151,7 +151,7 @@ namespace CommonUI.ViewModels
 
             switch (IsInvalidOrDuplicationPossible(ref duplicateName))
             {
-                case EErrorCode.SUCCESS:
+                case EErrorCode.NoError:
                     ApplyChanges();
                     break;
                 case EErrorCode.NAME_EMPTY:

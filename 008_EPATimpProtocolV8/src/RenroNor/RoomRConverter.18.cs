@@ -6,7 +6,7 @@ using System.Linq.Expressions;
 using Common;
 using DataModels;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using EPATimpProtocol_V8;
 using EPATimpProtocol_V8.Constants;
 using Ext;
@@ -578,20 +578,20 @@ namespace RenroNor
                     // The last argument is false here, unlike the unknown-type error, so the
                     // failure is reported and the method returns false instead of stopping the
                     // conversion.
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Trace, "Creating directory threw exception " + ex.Message, false);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, "Creating directory threw exception " + ex.Message, false);
                     returnValue = false;
                 }
             }
             else
             {
                 SendConvertToCsvProgress(EErrorCode.DirectoryCreationFailed);
-                E2RCommon.LogAndThrow(C1Logger.ELogLevels.Trace, "Could not copy beam definition file", false);
+                E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, "Could not copy beam definition file", false);
                 returnValue = false;
             }
 
             if (returnValue)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return returnValue;
@@ -619,7 +619,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return result;
@@ -714,7 +714,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return result;
@@ -788,7 +788,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return result;
@@ -843,7 +843,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return result;
@@ -880,7 +880,7 @@ namespace RenroNor
 
             if (result)
             {
-                SendConvertToCsvProgress(EErrorCode.Success);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return result;

@@ -156,7 +156,7 @@ internal partial class RoomRConverter
             {
                 // The record is added to the list and groups only as the last step of the try, so
                 // a microphone that fails partway through appears in neither.
-                E2RCommon.LogAndThrow(ELogLevels.Exception, $"Threw exception {ex.Message}", false);
+                E2RCommon.LogAndThrow(ELogLevels.Error, $"Threw exception {ex.Message}", false);
                 returnResult = false;
             }
         }
@@ -175,7 +175,7 @@ internal partial class RoomRConverter
         // Success progress is reported only when every microphone converted; any single failure
         // suppresses it and the caller gets false.
         if (returnResult)
-            SendConvertToCsvProgress(EErrorCode.Success);
+            SendConvertToCsvProgress(EErrorCode.NoError);
         return returnResult;
     }
 
@@ -299,7 +299,7 @@ internal partial class RoomRConverter
             }
             catch (Exception ex)
             {
-                E2RCommon.LogAndThrow(ELogLevels.Exception, $"Threw exception {ex.Message}", false);
+                E2RCommon.LogAndThrow(ELogLevels.Error, $"Threw exception {ex.Message}", false);
                 returnResult = false;
             }
 
@@ -318,7 +318,7 @@ internal partial class RoomRConverter
 
         // Progress is sent only when no microphone failed.
         if (returnResult)
-            SendConvertToCsvProgress(EErrorCode.Success);
+            SendConvertToCsvProgress(EErrorCode.NoError);
         return returnResult;
     }
 }
