@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;
+using PelreTix;
 using System.Runtime.InteropServices; namespace EPATimpProtocol_V8 { public class CTIMP013Beamforming_MicNC : INotifyPropertyChanged{
 #region Constructor
 /// <summary>

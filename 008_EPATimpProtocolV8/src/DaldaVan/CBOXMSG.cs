@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using Timp.Common;
+using PelreTix;
 
 
 namespace DaldaVan
@@ -903,11 +903,11 @@ namespace DaldaVan
             // Each length is encoded in up to 4 bytes and then followed by the string's raw
             // characters. The field order here must match the order SetIXDEZOCommandPayload
             // reads them.
-            payload = payload + Timp.Common.C1Packet.ConvertNumberToString(this.BOXMSG_BXNL, BOXMSG_BXNL_MaxParameterSize, this.BOXMSG_BXNL.ToString().Length );
+            payload = payload + C1Packet.ConvertNumberToString(this.BOXMSG_BXNL, BOXMSG_BXNL_MaxParameterSize, this.BOXMSG_BXNL.ToString().Length );
             payload = payload + this.BOXMSG_BXN;
-            payload = payload + Timp.Common.C1Packet.ConvertNumberToString(this.BOXMSG_PVL, BOXMSG_PVL_MaxParameterSize, this.BOXMSG_PVL.ToString().Length );
+            payload = payload + C1Packet.ConvertNumberToString(this.BOXMSG_PVL, BOXMSG_PVL_MaxParameterSize, this.BOXMSG_PVL.ToString().Length );
             payload = payload + this.BOXMSG_PV;
-            payload = payload + Timp.Common.C1Packet.ConvertNumberToString(this.BOXMSG_MSGL, BOXMSG_MSGL_MaxParameterSize, this.BOXMSG_MSGL.ToString().Length );
+            payload = payload + C1Packet.ConvertNumberToString(this.BOXMSG_MSGL, BOXMSG_MSGL_MaxParameterSize, this.BOXMSG_MSGL.ToString().Length );
             payload = payload + this.BOXMSG_MSG;
         }
         
@@ -922,7 +922,7 @@ namespace DaldaVan
             // index advances past the length field, and the parsed value then goes through the
             // setter. An out-of-range length is clamped to [-999, 9999]. A length with more than
             // two decimals is dropped, and the previous BOXMSG_BXNL is used instead.
-            this.BOXMSG_BXNL = Timp.Common.C1Packet.ConvertStringToNumber(payload, ref index, BOXMSG_BXNL_MaxParameterSize); // BOXMSG_BXNL
+            this.BOXMSG_BXNL = C1Packet.ConvertStringToNumber(payload, ref index, BOXMSG_BXNL_MaxParameterSize); // BOXMSG_BXNL
             int bytesBOXMSG_BXN = 0;
             // Convert.ToInt32 rounds the decimal to the nearest integer, with ties to even. If the
             // length is negative, Substring throws.
@@ -933,14 +933,14 @@ namespace DaldaVan
             // index moves by the declared length, not the trimmed one, so padded strings keep the
             // following fields aligned.
             index = index + bytesBOXMSG_BXN;
-            this.BOXMSG_PVL = Timp.Common.C1Packet.ConvertStringToNumber(payload, ref index, BOXMSG_PVL_MaxParameterSize); // BOXMSG_PVL
+            this.BOXMSG_PVL = C1Packet.ConvertStringToNumber(payload, ref index, BOXMSG_PVL_MaxParameterSize); // BOXMSG_PVL
             int bytesBOXMSG_PV = 0;
             bytesBOXMSG_PV = System.Convert.ToInt32(this.BOXMSG_PVL);
             this.BOXMSG_PV =  payload.Substring(index, bytesBOXMSG_PV).Trim('\0');// BOXMSG_PV
             index = index + bytesBOXMSG_PV;
             // The MSG length must be read before the MSG text, because the text is sliced using
             // the length just stored.
-            this.BOXMSG_MSGL = Timp.Common.C1Packet.ConvertStringToNumber(payload, ref index, BOXMSG_MSGL_MaxParameterSize); // BOXMSG_MSGL
+            this.BOXMSG_MSGL = C1Packet.ConvertStringToNumber(payload, ref index, BOXMSG_MSGL_MaxParameterSize); // BOXMSG_MSGL
             int bytesBOXMSG_MSG = 0;
             bytesBOXMSG_MSG = System.Convert.ToInt32(this.BOXMSG_MSGL);
             this.BOXMSG_MSG =  payload.Substring(index, bytesBOXMSG_MSG).Trim('\0');// BOXMSG_MSG

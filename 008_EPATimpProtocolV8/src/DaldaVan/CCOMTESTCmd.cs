@@ -1,3 +1,4 @@
+using EPADravetroProtocol_V8;
 namespace DaldaVan
 {
 	using System;

@@ -5,6 +5,7 @@ using System.Xml.Schema;
 using System.Runtime.InteropServices;
 using System;
 using System.Collections.Generic;
+using PelreTix;
 namespace DaldaVan
 {
 public class CFILTER : System.ComponentModel.INotifyPropertyChanged 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;
+using PelreTix;
 
 namespace DaldaVan
 {
@@ -496,7 +497,7 @@ namespace DaldaVan
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += V8_Implementation.C1Packet.ConvertNumberToString(HEARTBEAT_MSGL, HEARTBEAT_MSGL_MaxParameterSize, HEARTBEAT_MSGL.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(HEARTBEAT_MSGL, HEARTBEAT_MSGL_MaxParameterSize, HEARTBEAT_MSGL.ToString().Length);
             payload += HEARTBEAT_MSG;
         }
 
@@ -506,7 +507,7 @@ namespace DaldaVan
             int ptr = 0;
             // Decoded through the setter. A length above 9999 is clamped, and one off the 0.01
             // step is dropped, which leaves the previous length in use below.
-            HEARTBEAT_MSGL = V8_Implementation.C1Packet.ConvertStringToNumber(payload, ref ptr, HEARTBEAT_MSGL_MaxParameterSize);
+            HEARTBEAT_MSGL = C1Packet.ConvertStringToNumber(payload, ref ptr, HEARTBEAT_MSGL_MaxParameterSize);
             int msg_size = 0;
             // Convert.ToInt32 rounds to the nearest integer, ties to even. If fewer than msg_size
             // characters remain after ptr, or msg_size is negative, Substring throws

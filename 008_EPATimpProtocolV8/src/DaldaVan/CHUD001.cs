@@ -1,6 +1,7 @@
 using System;
 using DaldaVan;
-using V8_Implementation;
+using EPADravetroProtocol_V8;
+using EPATimpProtocol_V8;
 
 namespace DaldaVan
 {

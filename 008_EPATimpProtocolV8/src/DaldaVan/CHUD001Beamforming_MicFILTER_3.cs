@@ -1,10 +1,9 @@
-using IxdezoCommon_V8.Encoding;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using IxdezoDataModels;
 
 namespace DaldaVan
 {

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using DaldaVan;
-using EPARXTX;
+using PelreTix;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 

@@ -4,6 +4,7 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using System.Collections.Generic;
 using System.ComponentModel;
+using PelreTix;
 
 
 namespace DaldaVan

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Xml.Linq;
-using C1CTP;
+using PelreTix;
 
 namespace DaldaVan
 {

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Xml.XPath;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 namespace DaldaVan
 {

@@ -1,7 +1,7 @@
+using EPATimpProtocol_V8;
 namespace DaldaVan;
 
 using System;
-using C1Logger;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;

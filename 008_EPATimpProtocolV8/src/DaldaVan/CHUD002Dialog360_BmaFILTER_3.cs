@@ -6,6 +6,7 @@ using System.Linq;
 
 using System.Xml.XPath;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 namespace DaldaVan
 {

@@ -1,3 +1,4 @@
+using EPATimpProtocol_V8;
 namespace DaldaVan
 {
     /// <summary>

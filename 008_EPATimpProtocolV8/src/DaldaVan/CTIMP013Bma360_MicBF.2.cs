@@ -1,16 +1,8 @@
-using C1Logger.C1Logger;
-using Common.Database;
-using Common.Managers;
-using Common.Networks.V8;
-using Common.Utils;
-using DataModels.Managers;
-using DataModels.TIMOP;
-using DataModels.TIMOP.TIMP013Bma360_MicBF;
 using Microsoft.CSharp.RuntimeBinder;
 using System.ComponentModel;
 using System.Linq.Expressions;
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
 	public partial class CTIMP013Bma360_MicBF : INotifyPropertyChanged
 	{

@@ -1,7 +1,8 @@
 using System;
 using System.ComponentModel;
+using PelreTix;
 
-namespace DaldaVan {
+namespace EPATimpProtocol_V8 {
 	public partial class CTIMP013Bma360_MicBF: INotifyPropertyChanged {
 		/// <summary>
 		/// Reads every field from one fixed-layout string in a set order. The order of the

@@ -3,7 +3,7 @@
 ///          any changes will be lost on next code generation.
 /////////////////////////////////////////////////////////////////////////////
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
     public partial class CTIMP013Bma360_MicBF
     {

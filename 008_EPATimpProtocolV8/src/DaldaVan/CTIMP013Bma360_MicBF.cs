@@ -2,17 +2,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
     public partial class CTIMP013Bma360_MicBF : INotifyPropertyChanged
     {          
-        /// <summary>
-        /// This is an auto-property with its own storage. It has no validation and raises no change
-        /// notification, unlike the fields held in _TIMP013Bma360_MicBF.
-        /// </summary>
-        public string RmrLabel { get; set; }
-        public string RmrType { get; set; }        
-
         /// <summary>
         /// These start as empty lists, never null, so code that adds to or iterates over them needs
         /// no null check.

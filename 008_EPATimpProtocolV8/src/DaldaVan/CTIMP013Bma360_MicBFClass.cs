@@ -9,10 +9,8 @@ using System.Linq.Expressions;               // Needed for LAMBDAs
 using System.Collections.ObjectModel;        // Needed for ObservableCollections
 using System.ComponentModel;                 // Needed for IDataErrorInfo, INotifyPropertyChanged
 using System.Runtime.InteropServices;        // Needed for attributes like "StructLayout"
-using Common;                                // Needed for util class
-using DataModels;                            // Needed for CBaseClass
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
     public partial class CTIMP013Bma360_MicBF : System.ComponentModel.INotifyPropertyChanged
     {

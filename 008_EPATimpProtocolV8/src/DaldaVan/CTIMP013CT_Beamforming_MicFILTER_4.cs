@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using DataModels;
+using PelreTix;
 
 namespace DaldaVan
 {

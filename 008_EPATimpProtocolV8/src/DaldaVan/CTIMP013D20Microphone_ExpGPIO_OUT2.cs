@@ -4,6 +4,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System;
 using System.Xml.Linq;
+using PelreTix;
 
 namespace DaldaVan
 {

@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 
 using System.Xml.Linq;
 
-using DataModels;
 
 namespace DaldaVan
 {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using EPATimpProtocol_V8;
 
 namespace DaldaVan
 {

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using EPA;
+using PelreTix;
 
 namespace DaldaVan
 {

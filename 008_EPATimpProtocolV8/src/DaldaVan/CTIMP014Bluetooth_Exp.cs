@@ -2,10 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using C1Logger;
 using System.Collections.Generic;
+using EPATimpProtocol_V8;
 
-using Common;
 
 namespace DaldaVan
 {

@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
     public partial class CTIMP014Bma360_MicBF : INotifyPropertyChanged
     {

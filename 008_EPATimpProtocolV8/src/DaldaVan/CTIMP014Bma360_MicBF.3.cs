@@ -1,11 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
-using DataModels;
 
-using Common;
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
     public partial class CTIMP014Bma360_MicBF
          : INotifyPropertyChanged

@@ -1,6 +1,5 @@
 using System.ComponentModel;
-using HelperClasses;
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
     public partial class CTIMP014Bma360_MicBF : INotifyPropertyChanged
     {

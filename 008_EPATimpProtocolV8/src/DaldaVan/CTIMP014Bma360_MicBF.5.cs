@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
 	public partial class CTIMP014Bma360_MicBF : INotifyPropertyChanged
 	{

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
 	public partial class CTIMP014Bma360_MicBF : INotifyPropertyChanged
 	{

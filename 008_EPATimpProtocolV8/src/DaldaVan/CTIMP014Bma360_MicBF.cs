@@ -1,4 +1,4 @@
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
     using System.ComponentModel;
 

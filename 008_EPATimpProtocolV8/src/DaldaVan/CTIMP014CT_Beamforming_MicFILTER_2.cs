@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using DataModels;
+using PelreTix;
 
 namespace DaldaVan
 {

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using EPATimpProtocol_V8;
 
 namespace DaldaVan
 {

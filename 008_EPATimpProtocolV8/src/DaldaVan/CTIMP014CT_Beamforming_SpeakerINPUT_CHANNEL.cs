@@ -5,6 +5,7 @@ namespace DaldaVan
     using System.ComponentModel;
     using System.Collections.Generic;
     using System.Xml.Linq;
+    using PelreTix;
 
     public class CTIMP014CT_Beamforming_SpeakerINPUT_CHANNEL : INotifyPropertyChanged
     {

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-using C1Packet = IXDEZOPackets_V8.CPacket;
+using C1Packet = PelreTix.C1Packet;
 
 namespace DaldaVan
 {

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using DaldaVan;
-using DataModels;
-using Common;
 
 namespace DaldaVan
 {

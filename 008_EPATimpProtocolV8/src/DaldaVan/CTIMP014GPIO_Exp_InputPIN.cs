@@ -4,8 +4,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using DaldaVan;
-using DataModels;
-using Common;
+using PelreTix;
 
 namespace DaldaVan
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using C1Logger;
+using PelreTix;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Xml.Linq;
+using PelreTix;
 
 namespace DaldaVan
 {

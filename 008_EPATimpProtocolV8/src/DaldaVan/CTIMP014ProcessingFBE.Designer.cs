@@ -8,9 +8,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Xml.XPath;
 
-using C1Lib;
-using DataModels;
-using Common;
+using PelreTix;
 
 namespace DaldaVan
 {

@@ -5,6 +5,7 @@ namespace DaldaVan
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
+    using PelreTix;
 
     /// <summary>
     /// This class holds one filter band's settings. Every write goes through a property setter, so

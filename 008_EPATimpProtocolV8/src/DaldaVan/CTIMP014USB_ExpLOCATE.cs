@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Linq.Expressions;
+using PelreTix;
 
 namespace DaldaVan
 {

@@ -4,10 +4,6 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Json;
-using DataModels;
-using IXDEZOProtocolCommand;
-using IXDEZOProtocolSubBlock;
-using EPAXMLProtocol;
 
 namespace DaldaVan
 {

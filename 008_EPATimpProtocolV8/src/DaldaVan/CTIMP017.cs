@@ -1,5 +1,4 @@
-using CommonBoxDev;
-using TeldeFen.Utility;
+using EPATimpProtocol_V8;
 
 namespace DaldaVan
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CommonBoxDev;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;

@@ -4,7 +4,7 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Collections.Generic;
 
-using DataModels;
+using PelreTix;
 
 namespace DaldaVan
 {

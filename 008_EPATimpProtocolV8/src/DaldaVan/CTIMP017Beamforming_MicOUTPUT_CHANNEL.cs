@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
+using PelreTix;
 
 /// <summary>
 /// Holds one output-channel setting for a beamforming mic: a channel number kept within 0..16, an

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
+using PelreTix;
 
 /// <summary>
 /// Holds one reference-gain setting for a beamforming mic: a gain kept within −12..12, an ID, and

@@ -3,6 +3,7 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using PelreTix;
 namespace DaldaVan {
 	public class CTIMP017Bluetooth_ExpLEVEL : INotifyPropertyChanged {
 		#region Definitions

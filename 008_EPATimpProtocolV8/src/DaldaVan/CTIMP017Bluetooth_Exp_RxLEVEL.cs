@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Collections.Generic;
+using PelreTix;
 
 /// <summary>
 /// This class contains TIMP 2.0 Digital Communication Protocol TIMP017Bluetooth_Exp_RxLEVEL information.

@@ -1,10 +1,8 @@
 using System.ComponentModel;
 using System.Net.Mime;
-using C1CryptoMethods;
-using GlobalTypes;
 using System.Runtime.CompilerServices;
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
     public partial class CTIMP017Bma360_MicBF  : INotifyPropertyChanged
     {

@@ -1,9 +1,6 @@
-using Common;
-using DataModels;
-using ICSharpCode.SharpZipLib.Zip;
 using System.ComponentModel;
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
     public partial class CTIMP017Bma360_MicBF : INotifyPropertyChanged
     {

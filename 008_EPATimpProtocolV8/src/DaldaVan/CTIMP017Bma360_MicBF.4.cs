@@ -1,10 +1,9 @@
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
     using System;
     using System.Security.Cryptography;
     using System.Xml.Serialization;
     using System.ComponentModel;
-    using C1Logger;
 
     public partial class CTIMP017Bma360_MicBF: INotifyPropertyChanged
 	{

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
  public partial class CTIMP017Bma360_MicBF : INotifyPropertyChanged
  {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using C1Logger;
+using PelreTix;
 using DaldaVan;
 using System.Runtime.InteropServices;
 using System.ComponentModel;

@@ -4,10 +4,9 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Linq;
 
-using C1;
+using PelreTix;
 using System.ComponentModel;
 using System.Xml.Linq;
-using C1;
 using System.ComponentModel;
 
 

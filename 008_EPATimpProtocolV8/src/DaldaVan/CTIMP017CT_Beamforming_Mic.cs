@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data.SqlTypes;
 using System.Net.Http.Headers;
 using System.Xml.Linq;
+using EPATimpProtocol_V8;
 
 namespace DaldaVan
 {

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 namespace DaldaVan
 {

@@ -5,6 +5,7 @@ using DaldaVan;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 namespace DaldaVan
 {

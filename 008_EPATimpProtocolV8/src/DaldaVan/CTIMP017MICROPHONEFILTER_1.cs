@@ -5,7 +5,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Xml.Linq;
-using EPAWriteRead;
+using PelreTix;
 
 
 namespace DaldaVan

@@ -1,13 +1,11 @@
 namespace DaldaVan
 {
-    using Common;
-    using DataModels;
+using PelreTix;
     using System;
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
     using System.Collections.Generic;
-    using static Common.C1PacketLogger;
 
     /// <summary>
     /// Holds one microphone noise-cancellation setting. Every public setter clamps, then validates,

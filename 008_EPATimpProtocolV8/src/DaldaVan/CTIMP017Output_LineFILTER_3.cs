@@ -1,5 +1,4 @@
-using IXDEZOComm.Framework;
-using IXDEZONetworkConfig;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using RenroNor;
+using PelreTix;
 
 namespace DaldaVan
 {

@@ -1,7 +1,5 @@
 using DaldaVan;
-using DaldaVan.Converter;
-using DaldaVan.Protocol;
-using DaldaVan.ProtocolTimp;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

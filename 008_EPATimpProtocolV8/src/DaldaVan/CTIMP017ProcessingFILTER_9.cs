@@ -5,8 +5,7 @@ namespace DaldaVan {
   using System.ComponentModel;
   using System.Runtime.InteropServices;
 
-  using C1ProgrammerAPI;
-  using Common;
+using PelreTix;
 
   public class CTIMP017ProcessingFILTER_9 : INotifyPropertyChanged {
     [StructLayout(LayoutKind.Sequential, Pack=1, CharSet=CharSet.Auto)]
@@ -511,7 +510,7 @@ namespace DaldaVan {
           // The type is written as a number field of width 3, matching
           // TIMP017ProcessingFILTER_9_FILTER_9_TYPE_MaxParameterSize, so the reader can take a
           // fixed slice.
-          payload += C1ProgrammerAPI.C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_9_FILTER_9_TYPE, TIMP017ProcessingFILTER_9_FILTER_9_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_9_FILTER_9_TYPE.ToString().Length);
+          payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_9_FILTER_9_TYPE, TIMP017ProcessingFILTER_9_FILTER_9_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_9_FILTER_9_TYPE.ToString().Length);
     // String fields are appended as they are, with no padding. A value shorter than its maximum
     // width makes the payload shorter than GetIXDEZOPayloadLength reports. It also shifts every
     // later field when SetIXDEZOCommandPayload reads the payload back with fixed offsets.
@@ -520,7 +519,7 @@ namespace DaldaVan {
     payload += TIMP017ProcessingFILTER_9_FILTER_9_SLOPE;
     payload += TIMP017ProcessingFILTER_9_FILTER_9_SFT;
     payload += TIMP017ProcessingFILTER_9_FILTER_9_BW;
-    payload += C1ProgrammerAPI.C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_9_FILTER_9_ENABLE, TIMP017ProcessingFILTER_9_FILTER_9_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_9_FILTER_9_ENABLE.ToString().Length);
+    payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_9_FILTER_9_ENABLE, TIMP017ProcessingFILTER_9_FILTER_9_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_9_FILTER_9_ENABLE.ToString().Length);
     }
 
     public virtual void SetIXDEZOCommandPayload(string payload) {
@@ -528,7 +527,7 @@ namespace DaldaVan {
       // ConvertStringToNumber advances startAt past the field it reads, so the manual offsets that
       // follow begin after the type field. The type is passed through the property setter, so an
       // out-of-range value is clamped to 11, not rejected.
-      TIMP017ProcessingFILTER_9_FILTER_9_TYPE = Convert.ToByte(C1ProgrammerAPI.C1Packet.ConvertStringToNumber(payload, ref startAt, TIMP017ProcessingFILTER_9_FILTER_9_TYPE_MaxParameterSize));
+      TIMP017ProcessingFILTER_9_FILTER_9_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startAt, TIMP017ProcessingFILTER_9_FILTER_9_TYPE_MaxParameterSize));
       // The string fields are read as fixed-width slices at the widths given by their
       // MaxParameterSize values: 10, 7, 7, 3 and 7. Trailing NUL padding is trimmed from each
       // slice. Substring throws if the payload is shorter than the running offset plus the width.
@@ -545,7 +544,7 @@ namespace DaldaVan {
       // startAt must already point past the bandwidth slice when this runs. The enable field is
       // the last one read, so fields are read in the same order GetIXDEZOCommandPayload writes
       // them.
-      TIMP017ProcessingFILTER_9_FILTER_9_ENABLE = Convert.ToByte(C1ProgrammerAPI.C1Packet.ConvertStringToNumber(payload, ref startAt, TIMP017ProcessingFILTER_9_FILTER_9_ENABLE_MaxParameterSize));
+      TIMP017ProcessingFILTER_9_FILTER_9_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startAt, TIMP017ProcessingFILTER_9_FILTER_9_ENABLE_MaxParameterSize));
     }
 
     /// <summary>

@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using Common.Logger;
+using PelreTix;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Xml.Linq;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 namespace DaldaVan
 {

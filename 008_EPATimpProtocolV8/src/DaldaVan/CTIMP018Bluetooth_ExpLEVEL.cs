@@ -4,8 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using C1Logger;
-using Common;
+using PelreTix;
 
 namespace DaldaVan
 {

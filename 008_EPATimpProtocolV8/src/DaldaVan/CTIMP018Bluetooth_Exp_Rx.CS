@@ -4,6 +4,7 @@ using System.Xml.Linq;
 using System.Reflection;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using EPATimpProtocol_V8;
 
 namespace DaldaVan
 {

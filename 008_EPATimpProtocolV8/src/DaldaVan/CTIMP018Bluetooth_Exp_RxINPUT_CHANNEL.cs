@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
+using PelreTix;
 
 namespace DaldaVan
 {

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.IO.Compression;
+using PelreTix;
 
 
 namespace DaldaVan

@@ -4,6 +4,7 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 namespace DaldaVan
 {

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using IXDEZO.DataModels;
 using System.Xml.Linq;
+using EPATimpProtocol_V8;
 #pragma warning disable 1591
 
 namespace DaldaVan

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using IXDEZO.DataModels;
+using PelreTix;
 using System.Xml.Linq;
 #pragma warning disable 1591
 

@@ -1,8 +1,6 @@
 using System.ComponentModel;
-using DataModels;
-using Common;
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
     public partial class CVoipSettingsSYSTEM : INotifyPropertyChanged
     {

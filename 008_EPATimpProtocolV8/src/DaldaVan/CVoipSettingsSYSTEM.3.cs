@@ -1,10 +1,7 @@
 using System;
-using Common;
-using DataModels;
 using System.ComponentModel;
-using C1Logger;
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
     public partial class CVoipSettingsSYSTEM : INotifyPropertyChanged
     {

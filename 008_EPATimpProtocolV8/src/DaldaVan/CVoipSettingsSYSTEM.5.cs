@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using IXDEZOData;
+using PelreTix;
 using System.Security.Cryptography;
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
     public partial class CVoipSettingsSYSTEM : INotifyPropertyChanged
     {

@@ -1,8 +1,6 @@
-using AdvancedCoreLibrary.Utilities.LoggerClasses;
-using Logger;
 using System.ComponentModel;
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
     public partial class CVoipSettingsSYSTEM : INotifyPropertyChanged
     {

@@ -5,7 +5,7 @@ using System.Xml.Linq;
 #pragma warning disable 0067
 #pragma warning disable 0169
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
     public partial class CVoipSettingsSYSTEM : System.ComponentModel.INotifyPropertyChanged
     {

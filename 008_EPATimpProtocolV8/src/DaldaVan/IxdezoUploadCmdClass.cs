@@ -1,8 +1,7 @@
-using Common.XmlSerializationFramework;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Dynamic;
-using C1Logger;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using PelreTix;
+using EPATimpProtocol_V8;
 namespace DaldaVan {
 public class CTIMEDEVENTSCHECK: INotifyPropertyChanged
 {

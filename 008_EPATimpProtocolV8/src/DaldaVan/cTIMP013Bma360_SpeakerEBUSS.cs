@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-using IXDEZODataModels;
+using PelreTix;
 
 namespace DaldaVan
 {

@@ -1,5 +1,5 @@
 using System;
-using DataModels;
+using PelreTix;
 using System.Xml.Linq;
 using System.ComponentModel;
 

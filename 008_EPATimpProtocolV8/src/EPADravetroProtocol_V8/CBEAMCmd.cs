@@ -1,5 +1,4 @@
 using System;
-using DataModels;
 using System.Xml.Linq;
 
 namespace EPADravetroProtocol_V8

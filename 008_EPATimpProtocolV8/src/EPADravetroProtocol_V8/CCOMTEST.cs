@@ -4,8 +4,7 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Windows;
 
-using DataModels;
-using C1Logger;
+using PelreTix;
 using System.Runtime.InteropServices;
 
 namespace EPADravetroProtocol_V8

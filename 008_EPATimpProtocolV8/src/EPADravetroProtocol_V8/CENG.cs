@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Xml.XPath;
+using PelreTix;
 
 namespace EPADravetroProtocol_V8 {
 /// <summary>

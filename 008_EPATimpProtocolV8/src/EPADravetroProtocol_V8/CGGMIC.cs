@@ -4,6 +4,7 @@ namespace EPADravetroProtocol_V8
     using System.Xml.Linq;
     using System.ComponentModel;
     using System.Collections.Generic;
+    using PelreTix;
 
     /// <summary>
     /// Holds one command's three coefficients, two length values, two variable-length text fields

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using C1Common;
+using PelreTix;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Text.RegularExpressions;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
-using DataModels;
+using PelreTix;
 
 namespace EPADravetroProtocol_V8
 {

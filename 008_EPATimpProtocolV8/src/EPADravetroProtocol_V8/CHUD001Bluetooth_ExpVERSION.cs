@@ -5,7 +5,6 @@ namespace EPADravetroProtocol_V8 {
 	using System.Runtime.InteropServices;
 	using System.ComponentModel;
 
-	using C1Logger;
 
     public class CHUD001Bluetooth_ExpVERSION : INotifyPropertyChanged {
 		/// <summary>

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using DaldaVan;
+using EPATimpProtocol_V8;
 
 namespace EPADravetroProtocol_V8
 {

@@ -5,9 +5,7 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 
-using C1ProtocolParser;
-using C1ProtocolManager;
-using Xcite.Connectivity.Component.Definition.DataModel;
+using PelreTix;
 
 
 namespace EPADravetroProtocol_V8

@@ -6,6 +6,7 @@ namespace EPADravetroProtocol_V8
     using System.Collections.Generic;
     using System.Xml.Linq;
     using System.Text.RegularExpressions;
+    using PelreTix;
     
     
     

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using C1Logger;
+using PelreTix;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;

@@ -3,6 +3,7 @@ using System.Xml.Linq;
 using System.Collections.Generic;
 using System;
 using System.Runtime.InteropServices;
+using EPATimpProtocol_V8;
 
 namespace EPADravetroProtocol_V8
 {

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Linq;
+using PelreTix;
 
 namespace EPADravetroProtocol_V8
 {

@@ -2,6 +2,7 @@ using System;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Linq;
+using PelreTix;
 
 namespace EPADravetroProtocol_V8
 {

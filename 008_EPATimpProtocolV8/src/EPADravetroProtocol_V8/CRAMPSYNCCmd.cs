@@ -1,8 +1,7 @@
-using C1PacketParsing;
-using C1SocketManaging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using EPATimpProtocol_V8;
 
 namespace EPADravetroProtocol_V8
 {

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
-using C1PacketParsing;
-using C1SocketManaging;
+using PelreTix;
 namespace EPADravetroProtocol_V8
 {
 	/// <summary>

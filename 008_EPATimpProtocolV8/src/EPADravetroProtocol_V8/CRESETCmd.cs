@@ -1,5 +1,3 @@
-using C1PacketParsing;
-using C1SocketManaging;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
-using Common;
-using DataModels;
-using ICSharpCode.SharpZipLib.Zip;
-using C1Logger;
+using PelreTix;
 
 
 namespace EPADravetroProtocol_V8

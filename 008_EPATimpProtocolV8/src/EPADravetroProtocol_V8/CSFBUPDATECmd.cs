@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using Common;
-using DataModels;
-using ICSharpCode.SharpZipLib.Zip;
-using C1Logger;
 
 
 namespace EPADravetroProtocol_V8

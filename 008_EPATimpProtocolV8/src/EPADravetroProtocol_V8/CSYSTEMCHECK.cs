@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Xml.Serialization;
+using PelreTix;
 
 namespace EPADravetroProtocol_V8
 {

@@ -9,6 +9,7 @@ namespace EPADravetroProtocol_V8
     using System.ComponentModel;
     using System.Text.Json.Serialization;
     using System.Text.Json;
+    using PelreTix;
             
     /// <summary>
     /// Wraps one filter stage's settings in a private struct and raises PropertyChanged through the

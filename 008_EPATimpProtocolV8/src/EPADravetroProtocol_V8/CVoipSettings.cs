@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using Protocol2RoomrV1;
+using EPATimpProtocol_V8;
 
 namespace EPADravetroProtocol_V8
 {

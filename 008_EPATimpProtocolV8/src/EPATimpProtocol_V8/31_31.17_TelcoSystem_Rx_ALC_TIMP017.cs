@@ -3,7 +3,7 @@ using System.ComponentModel;  // Required for 'INotifyPropertyChanged' & 'INotif
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System;
-using C1Logger;
+using PelreTix;
 
 
 namespace EPATimpProtocol_V8

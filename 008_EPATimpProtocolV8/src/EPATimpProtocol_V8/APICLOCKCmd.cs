@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;
+using PelreTix;
 
 /// <summary>Description for CCLOCKCmd.</summary>
 public class CCLOCKCmd

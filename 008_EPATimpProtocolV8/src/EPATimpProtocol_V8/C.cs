@@ -4,8 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using Common;
-using DataModels;
+using PelreTix;
 using System.ComponentModel;
 
 namespace EPATimpProtocol_V8

@@ -6,6 +6,7 @@ namespace EPATimpProtocol_V8
     using System.Xml.Linq;
     using System.ComponentModel;
     using System.Runtime.InteropServices;
+    using PelreTix;
 
 
     /// <summary>

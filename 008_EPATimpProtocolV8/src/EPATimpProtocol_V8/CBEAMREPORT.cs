@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml;
 using System.Xml.Linq;
-using DataModels;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

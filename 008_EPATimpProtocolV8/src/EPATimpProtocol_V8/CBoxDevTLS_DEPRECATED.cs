@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using EPATimpProtocol_V8;
+using PelreTix;
 
 
  namespace EPATimpProtocol_V8

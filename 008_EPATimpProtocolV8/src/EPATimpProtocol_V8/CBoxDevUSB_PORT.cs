@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Xml.Linq;
-using C1Logger;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 

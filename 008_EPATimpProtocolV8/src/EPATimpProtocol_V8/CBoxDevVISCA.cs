@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Xml.Linq;
-using C1Logger;
+using PelreTix;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 

@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
     using System.Xml.Linq;
     using System.Collections.Generic;
     using System.ComponentModel;
+    using PelreTix;
 
     /// <summary>
     /// Wraps the struct below and exposes each field through a property that clamps or validates

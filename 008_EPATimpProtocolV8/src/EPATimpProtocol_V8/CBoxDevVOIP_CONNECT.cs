@@ -1,11 +1,10 @@
 namespace EPATimpProtocol_V8
 {
-    using DataModels;
+using PelreTix;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Xml.Linq;
-    using Common;
     using EPATimpProtocol_V8;
 
     /// <summary>

@@ -4,8 +4,7 @@ using System;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using C1Logger;
-using DataModels;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
     //----------------------------------------------------------------------------

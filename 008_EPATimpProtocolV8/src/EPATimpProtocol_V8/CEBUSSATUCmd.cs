@@ -1,5 +1,3 @@
-using DataModels;
-using C1Logger;using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SqlTypes;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using DataModels;
 
 namespace EPATimpProtocol_V8
 {

@@ -5,7 +5,7 @@ using System.Data.SqlTypes;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using DataModels;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -6,7 +6,7 @@ using System.Xml;
 using System.Runtime.InteropServices;
 using System.Linq.Expressions;
 
-using Common; // For C1Packet usage
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

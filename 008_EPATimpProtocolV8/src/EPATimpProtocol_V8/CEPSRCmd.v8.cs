@@ -4,7 +4,6 @@ using System.Xml.Linq;
 using System.Xml;
 using System.Linq.Expressions;
 
-using Common; // For C1Packet usage
 
 namespace EPATimpProtocol_V8
 {

@@ -6,6 +6,7 @@ using System.Xml.Schema;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Windows;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

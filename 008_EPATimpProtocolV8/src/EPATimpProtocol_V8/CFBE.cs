@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using PelreTix;
 #endregion Namespaces
 namespace EPATimpProtocol_V8
 {

@@ -1,13 +1,11 @@
-using C1Logger;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using EPATimpProtocol_V8;
 using System.Runtime.InteropServices;
-using Common;
 using System.Security.Permissions;
-using DataModels;
 using System.ComponentModel;
 
 

@@ -1,5 +1,3 @@
-using DataModelsEPATimp.DataTypes;
-using EPATimp.Protocol.Commands;
 using System.Xml.Linq;
 
 namespace EPATimpProtocol_V8;

@@ -2,8 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using DataModels;
-using Common;
+using PelreTix;
 #endregion
 namespace EPATimpProtocol_V8
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,5 +1,4 @@
-using C1Logger;
-using Common;
+using PelreTix;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 

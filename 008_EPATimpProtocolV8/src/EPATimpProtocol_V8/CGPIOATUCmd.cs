@@ -1,4 +1,3 @@
-using C1Logger;
 using System.Xml.Linq;
 
 //Filename: CGPIOATUCmd.cs

@@ -1,5 +1,4 @@
-using C1Logger;
-using Common;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,6 +4,8 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 
 namespace EPATimpProtocol_V8
 {

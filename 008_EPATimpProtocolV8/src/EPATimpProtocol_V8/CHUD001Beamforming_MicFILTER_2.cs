@@ -1,3 +1,4 @@
+using PelreTix;
 #pragma warning disable 219
 
 namespace EPATimpProtocol_V8

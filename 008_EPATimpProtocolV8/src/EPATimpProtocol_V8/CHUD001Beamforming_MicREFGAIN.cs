@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
+    using PelreTix;
 
     /// <summary>
     /// Sequential layout with Pack = 1 keeps the fields in declaration order with no padding; the

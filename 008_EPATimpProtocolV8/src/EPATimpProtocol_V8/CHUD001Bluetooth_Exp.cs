@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
+using EPADravetroProtocol_V8;
 
 namespace EPATimpProtocol_V8
 {

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Linq;
-using DataModels;
-using Common;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {    
 public class CHUD001Bluetooth_ExpLOCATE : INotifyPropertyChanged

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Xml.Linq;
 using System.Collections.Generic;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
     /// <summary>

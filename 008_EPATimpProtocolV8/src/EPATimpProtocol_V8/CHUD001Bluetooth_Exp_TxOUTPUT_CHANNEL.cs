@@ -10,7 +10,7 @@ namespace EPATimpProtocol_V8
 	using System.Xml.Linq;
 	using System.ComponentModel;
 	using System.Collections.Generic;
-	using C1Logger;
+using PelreTix;
 
 	/// <summary>
 	/// class CHUD001Bluetooth_Exp_TxOUTPUT_CHANNEL

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Common;
+using PelreTix;
 using System.Xml.Linq;
 namespace EPATimpProtocol_V8
 {

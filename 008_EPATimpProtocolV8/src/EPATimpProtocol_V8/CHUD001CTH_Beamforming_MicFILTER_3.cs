@@ -5,7 +5,7 @@ namespace EPATimpProtocol_V8
     using System.ComponentModel;
     using System.Collections.Generic;
     using System.Runtime.InteropServices;
-    using rfDataTypes;
+using PelreTix;
     
     /// <summary>
     /// HUD001CTH_Beamforming_MicFILTER_3 class.

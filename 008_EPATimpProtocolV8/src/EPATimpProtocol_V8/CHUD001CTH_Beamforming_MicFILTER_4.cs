@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
 	using System.Xml.Linq;
+	using PelreTix;
 
 	#region Class CHUD001CTH_Beamforming_MicFILTER_4
 

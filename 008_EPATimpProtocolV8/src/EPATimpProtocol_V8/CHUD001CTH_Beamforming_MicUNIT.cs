@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using C1CoreLibrary;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -6,7 +6,6 @@ namespace EPATimpProtocol_V8
     using System.Xml.Linq;
     using System.Collections.Generic;
 
-    using Common;
 
     /// <summary>
     /// 

@@ -4,6 +4,7 @@ namespace EPATimpProtocol_V8 {
     using System.Xml.Linq;
     using System.Runtime.InteropServices;
     using System.ComponentModel;
+    using PelreTix;
     
     /// Class created from the EPA XML file HUD001CTH_Beamforming_SpeakerFILTER_2
     /// on Fri Feb 02 16:44:12 UTC 2024

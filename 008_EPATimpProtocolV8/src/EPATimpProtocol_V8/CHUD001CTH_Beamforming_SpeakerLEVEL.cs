@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
   using System.Xml.Linq;
   using System.Collections.Generic;
   using System.ComponentModel;
+  using PelreTix;
 
   /// <summary>
   /// Data block for one speaker level: gain, mute, polarity, gain limits and label, stored in one

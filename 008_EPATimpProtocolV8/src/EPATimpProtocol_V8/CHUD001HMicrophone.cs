@@ -2,6 +2,7 @@ using System;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using EPADravetroProtocol_V8;
 
 namespace EPATimpProtocol_V8
 {

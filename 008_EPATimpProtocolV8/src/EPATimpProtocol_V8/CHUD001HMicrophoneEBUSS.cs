@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using DataModels;
-using ICSharpCode.SharpZipLib.Zip;
+using PelreTix;
 using System.Security.Cryptography;
 using System.ComponentModel;
 using System.Timers;
-using Common;
 using System.Security.Cryptography;
 using System.ComponentModel;
 

@@ -6,8 +6,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Xsl;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using C1CommonNs;
-using C1PacketNs;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
     /// <summary>

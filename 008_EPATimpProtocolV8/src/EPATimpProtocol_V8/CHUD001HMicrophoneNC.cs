@@ -1,4 +1,4 @@
-using Common;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
@@ -300,8 +300,8 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += Common.C1Packet.ConvertNumberToString(HUD001HMicrophoneNC_NC_ENABLE, HUD001HMicrophoneNC_NC_ENABLE_MaxParameterSize, HUD001HMicrophoneNC_NC_ENABLE.ToString().Length);
-			payload += Common.C1Packet.ConvertNumberToString(HUD001HMicrophoneNC_NC_DEPTH, HUD001HMicrophoneNC_NC_DEPTH_MaxParameterSize, HUD001HMicrophoneNC_NC_DEPTH.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(HUD001HMicrophoneNC_NC_ENABLE, HUD001HMicrophoneNC_NC_ENABLE_MaxParameterSize, HUD001HMicrophoneNC_NC_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(HUD001HMicrophoneNC_NC_DEPTH, HUD001HMicrophoneNC_NC_DEPTH_MaxParameterSize, HUD001HMicrophoneNC_NC_DEPTH.ToString().Length);
 		}
 
 		/// <summary>
@@ -315,8 +315,8 @@ namespace EPATimpProtocol_V8
 
 			// Convert.ToByte throws OverflowException for values outside 0..255. Values within
 			// that range are then clamped by the property setters.
-			HUD001HMicrophoneNC_NC_ENABLE = Convert.ToByte(Common.C1Packet.ConvertStringToNumber(payload, ref index, HUD001HMicrophoneNC_NC_ENABLE_MaxParameterSize));
-			HUD001HMicrophoneNC_NC_DEPTH = Convert.ToByte(Common.C1Packet.ConvertStringToNumber(payload, ref index, HUD001HMicrophoneNC_NC_DEPTH_MaxParameterSize));
+			HUD001HMicrophoneNC_NC_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, HUD001HMicrophoneNC_NC_ENABLE_MaxParameterSize));
+			HUD001HMicrophoneNC_NC_DEPTH = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, HUD001HMicrophoneNC_NC_DEPTH_MaxParameterSize));
 		}
 
 		/// <summary>

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using EPATimpProtocol_V8;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

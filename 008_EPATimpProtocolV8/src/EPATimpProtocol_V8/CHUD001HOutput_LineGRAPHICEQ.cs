@@ -2,6 +2,7 @@ using System.Linq.Expressions;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using EPATimpProtocol_V8;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

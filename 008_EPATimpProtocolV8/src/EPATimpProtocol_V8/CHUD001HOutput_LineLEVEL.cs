@@ -5,34 +5,7 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Common;
-using Common.Device.ProtocolTranslators;
-using Common.ProtocolTranslators;
-using Common.ProtocolTranslators.SocketProtocol;
-using Common.ProtocolTranslators.SocketProtocol.MV1Http;
-using Common.ProtocolTranslators.SocketProtocol.MVProtocol;
-using Common.ProtocolTranslators.SocketProtocol.Tunneling;
-using Common.ProtocolTranslators.SocketProtocol.EPATunneling;
-using Common.ProtocolTranslators.SocketProtocol.MP6SOCKProtocol;
-using Common.ProtocolTranslators.UartProtocolTranslator.MsqProtocol;
-using Common.ProtocolTranslators.UartProtocolTranslator.MspProtocol;
-using Common.ProtocolTranslators.UartProtocolTranslator.MvpProtocol;
-using Common.ProtocolTranslators.UartProtocolTranslator.HIDProtocol;
-using Common.ProtocolTranslators.UartProtocolTranslator.TDmpProtocol;
-using Common.ProtocolTranslators.UartProtocolTranslator.TDmpProtocol.TdmpProtocolDevices.DX;
-using Common.ProtocolTranslators.UartProtocolTranslator.TDmpProtocol.TdmpProtocolDevices.M10;
-using Common.ProtocolTranslators.UartProtocolTranslator.TDmpProtocol.TdmpProtocolDevices.MP6;
-using Common.ProtocolTranslators.UartProtocolTranslator.TDmpProtocol.TdmpProtocolDevices.C3;
-using Common.ProtocolTranslators.DmpDataRouterProtocol;
-using Common.ProtocolTranslators.SshProtocol;
-using Common.ProtocolTranslators.SshProtocol.SshCommands;
-using Common.DmpEvents;
-using Common.Device.IoDevices;
-using Common.Device.SubDevices;
-using Common.Device.SubDevices.Audio;
-using Common.Device.SubDevices.Dialing;
-using Common.Device.SubDevices.Diagnostic;
-using Common.Device.SubDevices.Video;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -8,9 +8,8 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 
 
-using DataModels.RecordObjects;
+using PelreTix;
 using System.Runtime.InteropServices;
-using static Common.CommonMacroFunctions;
 
 using System.Security.Cryptography;
 

@@ -5,6 +5,7 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Xml.Schema;
 using System.Runtime.InteropServices;
+using DaldaVan;
 
 
 

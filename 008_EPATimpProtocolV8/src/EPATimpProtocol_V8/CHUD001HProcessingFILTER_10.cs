@@ -6,7 +6,7 @@ namespace EPATimpProtocol_V8
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
 
-    using Common;
+using PelreTix;
 
     /// <summary>
     /// One filter stage's settings. Every public setter clamps, then validates, and only then

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
 using System.ComponentModel;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

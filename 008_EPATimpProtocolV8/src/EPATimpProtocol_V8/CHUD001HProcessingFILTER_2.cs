@@ -4,6 +4,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System;
 using System.Xml.Serialization;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -4,9 +4,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-using C1Packet = C1Messages.C1Packet;
-using C1PacketLog = C1Messages.C1PacketLog;
-using C1PacketLogDB = C1Messages.C1PacketLogDB;
+using C1Packet = PelreTix.C1Packet;
 using DateTime = System.DateTime;
 using TimeSpan = System.TimeSpan;
 

@@ -3,6 +3,7 @@ using System.ComponentModel;  // for INotifyPropertyChanged
 using System.Xml.Linq;        // for XElement, XAttribute
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 
 namespace EPATimpProtocol_V8

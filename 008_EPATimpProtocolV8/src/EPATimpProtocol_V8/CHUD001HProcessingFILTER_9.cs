@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
   using System.Collections.Generic;
   using System.Runtime.InteropServices;
   using System.Xml.Linq;
+  using PelreTix;
 
   public class CHUD001HProcessingFILTER_9 : INotifyPropertyChanged
   {

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using C1Events;
-using C1Utils;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

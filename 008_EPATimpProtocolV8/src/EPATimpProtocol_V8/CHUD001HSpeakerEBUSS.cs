@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
   using System.ComponentModel;
   using System.Runtime.InteropServices;
   using System.Xml.Linq;
+  using PelreTix;
 
   /// <summary>
   /// Bus-reference sub-block: a reference channel of 0 to 999 plus id, label and type. Parameter

@@ -5,8 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Security.AccessControl;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using DataModels;
-using Common;
 
 namespace EPATimpProtocol_V8
 {

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using DataModels;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -7,10 +7,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-using C1;
-using C1.C1Preferences;
-using Common;
-using DataModels;
 
 
 namespace EPATimpProtocol_V8

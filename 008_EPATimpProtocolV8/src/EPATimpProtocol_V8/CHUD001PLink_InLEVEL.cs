@@ -7,10 +7,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-using C1;
-using C1.C1Preferences;
-using Common;
-using DataModels;
+using PelreTix;
 
 
 namespace EPATimpProtocol_V8

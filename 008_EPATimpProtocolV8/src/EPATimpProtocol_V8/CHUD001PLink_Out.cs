@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
-using DataModels;
-using C1;
-using Common;
 using System.Runtime.InteropServices;
 
 namespace EPATimpProtocol_V8

@@ -4,6 +4,7 @@ using System;
 #pragma warning disable 1591
 
 using System;
+using DaldaVan;
 
 namespace EPATimpProtocol_V8
 {

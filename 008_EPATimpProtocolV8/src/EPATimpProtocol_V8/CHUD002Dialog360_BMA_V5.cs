@@ -3,8 +3,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.XPath;
 using System.Xml.Linq;
-using C1Logger;
-using DataModels;
+using PelreTix;
 using System.Runtime.InteropServices;
 
 namespace EPATimpProtocol_V8

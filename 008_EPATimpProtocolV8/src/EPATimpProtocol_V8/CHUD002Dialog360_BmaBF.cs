@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using DataModels.DONOTModify;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -3,6 +3,7 @@ namespace EPATimpProtocol_V8 {
   using System.ComponentModel;
   using System.Collections.Generic;
   using System.Runtime.InteropServices;
+  using PelreTix;
 
   public class CHUD002Dialog360_BmaFILTER_1 : INotifyPropertyChanged {
     protected List<System.Xml.Linq.XElement> _UnknownNodes; // For forward compatibility

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Linq.Expressions;
 using System.Collections.Generic;
+using PelreTix;
 
 #pragma warning disable 1591
 

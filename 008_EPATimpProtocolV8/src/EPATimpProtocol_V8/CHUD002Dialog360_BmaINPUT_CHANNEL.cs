@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using C1.Common.ThreadSafeObservableObjects;
-using DataModels.Common;
-using Common.Common.Device;
-using Common.Common;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {
@@ -449,7 +446,7 @@ namespace EPATimpProtocol_V8
         {
             // Appends to the existing payload, so callers must pass a string already holding any
             // earlier fields.
-            payload = payload + C1.Common.Device.C1Packet.ConvertNumberToString(HUD002Dialog360_BmaINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, HUD002Dialog360_BmaINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, HUD002Dialog360_BmaINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(HUD002Dialog360_BmaINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, HUD002Dialog360_BmaINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, HUD002Dialog360_BmaINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
         }
         public virtual void SetEPACommandPayload(string payload)
         {
@@ -459,7 +456,7 @@ namespace EPATimpProtocol_V8
 
             // Convert.ToByte throws if the parsed number does not fit a byte. A value that fits
             // still goes through the setter, so anything above 16 is stored as 16.
-            HUD002Dialog360_BmaINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = Convert.ToByte(C1.Common.Device.C1Packet.ConvertStringToNumber(payload, ref index, HUD002Dialog360_BmaINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize));
+            HUD002Dialog360_BmaINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, HUD002Dialog360_BmaINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize));
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
     using System.ComponentModel;
     using System.Xml.Linq;
     using System.Collections.Generic;
+    using PelreTix;
 
     /// <summary>
     /// Holds the mute and unmute LED colour, brightness and blink, plus ID, RmrLabel and RmrType.

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 
 

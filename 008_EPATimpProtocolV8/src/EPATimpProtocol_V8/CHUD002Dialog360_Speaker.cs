@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using DaldaVan;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System;
-using C1Logger;
+using PelreTix;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
     /// <summary>
@@ -274,7 +275,7 @@ namespace EPATimpProtocol_V8
 		{
 			// The channel number is appended to whatever the payload already holds, using a field
 			// size of 6.
-			payload = payload + EPATimpProtocol_V8.C1Packet.ConvertNumberToString( this.HUD002Dialog360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, HUD002Dialog360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, this.HUD002Dialog360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length );
+			payload = payload + C1Packet.ConvertNumberToString( this.HUD002Dialog360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, HUD002Dialog360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, this.HUD002Dialog360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length );
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
@@ -282,7 +283,7 @@ namespace EPATimpProtocol_V8
 			int payloadLength = 0;
 			// Convert.ToByte throws OverflowException for a parsed value outside 0–255; values
 			// from 17 to 255 are then clamped to 16 by the setter.
-			this.HUD002Dialog360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = Convert.ToByte( EPATimpProtocol_V8.C1Packet.ConvertStringToNumber( payload, ref payloadLength, HUD002Dialog360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize ) );
+			this.HUD002Dialog360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = Convert.ToByte( C1Packet.ConvertStringToNumber( payload, ref payloadLength, HUD002Dialog360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize ) );
 		}
 		
         /// <summary>

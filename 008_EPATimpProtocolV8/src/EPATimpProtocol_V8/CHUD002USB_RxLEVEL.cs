@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
     using System.Xml.Linq;
     using System.Runtime.InteropServices;
     using System.ComponentModel;
+    using PelreTix;
     
     /// <summary>
     /// Settings for one USB receive-level block. Every setter clamps, checks against the allowed

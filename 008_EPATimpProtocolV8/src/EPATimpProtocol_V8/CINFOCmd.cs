@@ -1,4 +1,3 @@
-using C1Logger;
 using System.Collections.Generic;
 using System.Xml.Linq;
 namespace EPATimpProtocol_V8

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using EpaTimp2C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {    

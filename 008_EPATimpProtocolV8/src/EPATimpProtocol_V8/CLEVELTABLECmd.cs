@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using EpaTimp2C1Logger;
 
 namespace EPATimpProtocol_V8
 {

@@ -7,13 +7,8 @@ using System.ComponentModel;
 using System.IO.Compression;
 using System.Xml.Schema;
 using System.Security.Cryptography;
-using ICSharpCode.SharpZipLib.Checksum;
-using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.GZip;
-using EPASceneConfig;
-using DataModels.Device;
+using PelreTix;
 
-using DataModels.Network;
 
 using EPATimpProtocol_V8;
 

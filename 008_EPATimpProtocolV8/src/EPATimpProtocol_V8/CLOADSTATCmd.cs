@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using EPASceneConfig;
-using DataModels.Device;
 
-using DataModels.Network;
 
 using EPATimpProtocol_V8;
 using System.Xml.Linq;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
+using DaldaVan;
 
 namespace EPATimpProtocol_V8   // Note: actual namespace depends on the project name.
 {

@@ -1,10 +1,9 @@
-using C1Logger;
+using PelreTix;
 using System;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Collections.Generic;
-using Common1;
 
 namespace EPATimpProtocol_V8
 {

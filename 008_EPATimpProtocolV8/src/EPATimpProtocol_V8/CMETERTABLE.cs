@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 
 using System.Xml.Linq;
+using PelreTix;
 
 
 

@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Collections.Generic;
+using PelreTix;
 
 /// <summary>
 /// Holds one configuration notice: three length/text pairs (box name, value, message), a block ID

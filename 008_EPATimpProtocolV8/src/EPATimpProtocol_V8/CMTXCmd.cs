@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Resources;
-using C1Logger;
 
 namespace EPATimpProtocol_V8
 {

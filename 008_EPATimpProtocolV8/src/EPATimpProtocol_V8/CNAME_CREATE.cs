@@ -4,7 +4,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Resources;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

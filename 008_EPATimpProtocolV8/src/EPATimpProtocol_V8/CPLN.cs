@@ -6,6 +6,7 @@ namespace EPATimpProtocol_V8
   using System.Runtime.InteropServices;
   using System.Xml.Linq;
   using System.Xml.Serialization;
+  using PelreTix;
 
   /// <summary>
   /// Holds parameter values for a single instance of the PLN properties.

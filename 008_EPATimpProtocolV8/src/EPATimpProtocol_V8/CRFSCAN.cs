@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using System.ComponentModel;
-using EpaDataModels;
+using PelreTix;
 
 		namespace EPATimpProtocol_V8
 		{

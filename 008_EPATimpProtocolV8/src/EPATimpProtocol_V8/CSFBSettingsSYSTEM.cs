@@ -13,8 +13,7 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Linq;
 
-using EPABase;
-using C1Logger;
+using PelreTix;
 
 
 

@@ -5,9 +5,8 @@ using System.Runtime.InteropServices;
 using System.Xml.XPath;
 using System.Xml.Linq;
 
-using C1Logger;
+using PelreTix;
 
-using Common;
 
 namespace EPATimpProtocol_V8
 {

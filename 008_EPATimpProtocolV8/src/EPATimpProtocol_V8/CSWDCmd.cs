@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Xml.XPath;
 using System.Xml.Linq;
 
-using C1Logger;
 
-using Common;
 
 
 namespace EPATimpProtocol_V8

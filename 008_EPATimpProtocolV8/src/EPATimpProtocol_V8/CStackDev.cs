@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-using EpaTimpDLL;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using QUAROVIO.UTL;
-using QUAROVIO.UTL.UIC;
+using PelreTix;
 using System.Xml.Linq;
-using QUAROVIO.UTL.XML;
-using QUAROVIO.PDM.EPA.TIMP2;
 
 namespace EPATimpProtocol_V8
 {

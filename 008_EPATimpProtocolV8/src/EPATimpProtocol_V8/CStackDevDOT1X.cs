@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using ICSharpCode.SharpZLib.Zip;
+using PelreTix;
 using System.IO;
 using System.ComponentModel;
-using EclipseExceptions;
-using EpaTimpProtocol_V8;
-using EpaTimpProtocol_Common;
 
 namespace EPATimpProtocol_V8
 {

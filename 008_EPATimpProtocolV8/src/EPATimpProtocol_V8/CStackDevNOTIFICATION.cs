@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using C1Logger;
+using PelreTix;
 using System.Linq.Expressions;
 using System.Runtime.InteropServices;
 using System.Xml;
 using System.Xml.Linq;
-using Common;
 
 namespace EPATimpProtocol_V8
 {
@@ -390,8 +389,8 @@ namespace EPATimpProtocol_V8
 		{
 			// Appends the SW flag before the HW flag. SetEPACommandPayload reads them back in the
 			// same order, so the two methods must change together.
-			payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString((decimal)NOTIFICATION_SW_RESYNC, NOTIFICATION_SW_RESYNC_MaxParameterSize, NOTIFICATION_SW_RESYNC.ToString().Length);
-			payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString((decimal)NOTIFICATION_HW_RESYNC, NOTIFICATION_HW_RESYNC_MaxParameterSize, NOTIFICATION_HW_RESYNC.ToString().Length);
+			payload += C1Packet.ConvertNumberToString((decimal)NOTIFICATION_SW_RESYNC, NOTIFICATION_SW_RESYNC_MaxParameterSize, NOTIFICATION_SW_RESYNC.ToString().Length);
+			payload += C1Packet.ConvertNumberToString((decimal)NOTIFICATION_HW_RESYNC, NOTIFICATION_HW_RESYNC_MaxParameterSize, NOTIFICATION_HW_RESYNC.ToString().Length);
 		}
 		public virtual void SetEPACommandPayload(String payload)
 		{
@@ -400,8 +399,8 @@ namespace EPATimpProtocol_V8
 			int payloadIndex = 0;
 			// Convert.ToByte throws OverflowException when the parsed number is below 0 or above
 			// 255. Values from 2 to 255 are then clamped to 1 by the setter.
-			NOTIFICATION_SW_RESYNC = System.Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref payloadIndex, NOTIFICATION_SW_RESYNC_MaxParameterSize));
-			NOTIFICATION_HW_RESYNC = System.Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref payloadIndex, NOTIFICATION_HW_RESYNC_MaxParameterSize));
+			NOTIFICATION_SW_RESYNC = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref payloadIndex, NOTIFICATION_SW_RESYNC_MaxParameterSize));
+			NOTIFICATION_HW_RESYNC = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref payloadIndex, NOTIFICATION_HW_RESYNC_MaxParameterSize));
 		}
 		
 		/// <summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using C1Logger;
+using PelreTix;
 
 // This file contains protocol default values, ranges, and constraints. It
 // contains methods that are used to generate configuration strings, macros

@@ -3,14 +3,8 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;
-using EPA2VPCCommon;
+using PelreTix;
 using Microsoft.VisualBasic;
-using MWC;
-using EPAGeneratedByXml;
-using Helper;
-using DataModels;
-using MOST_JSON_Runtime;
-using C1Logger;
 
 
 namespace EPATimpProtocol_V8

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

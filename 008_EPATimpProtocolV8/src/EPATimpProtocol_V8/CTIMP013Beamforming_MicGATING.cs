@@ -3,7 +3,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.ComponentModel;
-using DataModels.PropertyUtility;
+using PelreTix;
 
 
 

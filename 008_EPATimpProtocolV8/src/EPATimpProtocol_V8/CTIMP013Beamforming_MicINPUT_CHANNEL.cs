@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,4 +1,3 @@
-using DataModels;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -4,8 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using EPA_Common;
-using DataModels;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using Common.ConfigFileParser;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

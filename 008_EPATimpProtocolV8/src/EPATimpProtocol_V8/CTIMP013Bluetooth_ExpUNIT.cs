@@ -1,16 +1,10 @@
 using System.Xml.Linq;
 using System.Xml.XPath;
 using System;
-using Common;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Collections.Generic; 
-using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Core;
-using ICSharpCode.SharpZipLib.Checksum;
 using System.ComponentModel;
-using C1Logging;
-using DataModels;
 
 namespace EPATimpProtocol_V8
 {

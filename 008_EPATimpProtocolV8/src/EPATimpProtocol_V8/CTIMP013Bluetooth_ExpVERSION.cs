@@ -4,7 +4,6 @@ namespace EPATimpProtocol_V8
 	using System.Collections.Generic;
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
-	using EPAProtocol_V8;
 	using System.Xml.Linq;
 
 	public class CTIMP013Bluetooth_ExpVERSION : INotifyPropertyChanged

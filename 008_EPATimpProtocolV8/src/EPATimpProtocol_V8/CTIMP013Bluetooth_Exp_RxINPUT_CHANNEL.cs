@@ -1,9 +1,8 @@
 using System;
-using Common;
+using PelreTix;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
-using C1Logger;
 
 
 namespace EPATimpProtocol_V8

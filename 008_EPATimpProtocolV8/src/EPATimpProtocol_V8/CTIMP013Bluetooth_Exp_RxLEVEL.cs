@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using System.Xml.Linq;
 using System.Security.Cryptography;
+using PelreTix;
 
 
 namespace EPATimpProtocol_V8

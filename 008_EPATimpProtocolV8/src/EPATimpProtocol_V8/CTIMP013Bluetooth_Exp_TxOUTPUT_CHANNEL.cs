@@ -1,6 +1,7 @@
 using System;
 using System.Xml.Linq;
 using System.Collections.Generic;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

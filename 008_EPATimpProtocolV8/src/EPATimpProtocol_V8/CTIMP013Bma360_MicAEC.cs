@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 //
 // CTIMP013Bma360_MicAEC

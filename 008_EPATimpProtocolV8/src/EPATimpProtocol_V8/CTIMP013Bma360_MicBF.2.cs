@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using DataModels;
 using System.Security.Policy;
 namespace EPATimpProtocol_V8
 {
@@ -9,117 +8,36 @@ namespace EPATimpProtocol_V8
         /// Backing struct read only by IsValid; the config writers below use the public properties
         /// instead, so the two can disagree.
         /// </summary>
-        private STIMP013Bma360_MicBF _TIMP013Bma360_MicBF;
         /// <summary>
         /// Written as item 1. It is byte-valued, so the output is always between 0 and 255.
         /// </summary>
-        public byte TIMP013Bma360_MicBF_BF_BF_MODE { get; set; }
-        public byte TIMP013Bma360_MicBF_BF_ZONE_1 { get; set; }
-        public byte TIMP013Bma360_MicBF_BF_ZONE_2 { get; set; }
-        public byte TIMP013Bma360_MicBF_BF_ZONE_3 { get; set; }
-        public byte TIMP013Bma360_MicBF_BF_ZONE_4 { get; set; }
-        public byte TIMP013Bma360_MicBF_BF_ZONE_5 { get; set; }
-        public byte TIMP013Bma360_MicBF_BF_ZONE_6 { get; set; }
         /// <summary>
         /// Zones 7 to 12 are named without the type prefix that zones 1 to 6 carry, but they are
         /// written the same way.
         /// </summary>
-        public byte BF_ZONE_7 { get; set; }
-        public byte BF_ZONE_8 { get; set; }
-        public byte BF_ZONE_9 { get; set; }
-        public byte BF_ZONE_10 { get; set; }
-        public byte BF_ZONE_11 { get; set; }
-        public byte BF_ZONE_12 { get; set; }
         /// <summary>
         /// Mutes are bytes and are written as their raw number, not as a flag word.
         /// </summary>
-        public byte BF_ZONE_1_MUTE { get; set; }
-        public byte BF_ZONE_2_MUTE { get; set; }
-        public byte BF_ZONE_3_MUTE { get; set; }
-        public byte BF_ZONE_4_MUTE { get; set; }
-        public byte BF_ZONE_5_MUTE { get; set; }
-        public byte BF_ZONE_6_MUTE { get; set; }
-        public byte BF_ZONE_7_MUTE { get; set; }
-        public byte BF_ZONE_8_MUTE { get; set; }
-        public byte BF_ZONE_9_MUTE { get; set; }
-        public byte BF_ZONE_10_MUTE { get; set; }
-        public byte BF_ZONE_11_MUTE { get; set; }
-        public byte BF_ZONE_12_MUTE { get; set; }
         /// <summary>
         /// The mute on and off labels are written as items 26 and 27.
         /// </summary>
-        public string TIMP013Bma360_MicBF_BF_MUTE_ON { get; set; }
-        public string TIMP013Bma360_MicBF_BF_MUTE_OFF { get; set; }
         /// <summary>
         /// Serial and board numbers are checked by IsValid but are not written by
         /// GetEPAConfigString.
         /// </summary>
-        public string TIMP013Bma360_MicBF_BF_SER_NUMBER { get; set; }
-        public string TIMP013Bma360_MicBF_BF_PCB_NUMBER { get; set; }
         /// <summary>
         /// Beam widths 1 to 12 are written as items 30 to 41.
         /// </summary>
-        public byte BF_BEAM_WIDTH_1 { get; set; }
-        public byte BF_BEAM_WIDTH_2 { get; set; }
-        public byte BF_BEAM_WIDTH_3 { get; set; }
-        public byte BF_BEAM_WIDTH_4 { get; set; }
-        public byte BF_BEAM_WIDTH_5 { get; set; }
-        public byte BF_BEAM_WIDTH_6 { get; set; }
-        public byte BF_BEAM_WIDTH_7 { get; set; }
-        public byte BF_BEAM_WIDTH_8 { get; set; }
-        public byte BF_BEAM_WIDTH_9 { get; set; }
-        public byte BF_BEAM_WIDTH_10 { get; set; }
-        public byte BF_BEAM_WIDTH_11 { get; set; }
-        public byte BF_BEAM_WIDTH_12 { get; set; }
-        public byte BF_TALKER_HEIGHT_1 { get; set; }
-        public byte BF_TALKER_HEIGHT_2 { get; set; }
-        public byte BF_TALKER_HEIGHT_3 { get; set; }
-        public byte BF_TALKER_HEIGHT_4 { get; set; }
-        public byte BF_TALKER_HEIGHT_5 { get; set; }
-        public byte BF_TALKER_HEIGHT_6 { get; set; }
-        public byte BF_TALKER_HEIGHT_7 { get; set; }
-        public byte BF_TALKER_HEIGHT_8 { get; set; }
-        public byte BF_TALKER_HEIGHT_9 { get; set; }
-        public byte BF_TALKER_HEIGHT_10 { get; set; }
-        public byte BF_TALKER_HEIGHT_11 { get; set; }
-        public byte BF_TALKER_HEIGHT_12 { get; set; }
         /// <summary>
         /// X positions 1 to 12 are written as items 54 to 65.
         /// </summary>
-        public decimal BF_X_1 { get; set; }
-        public decimal BF_X_2 { get; set; }
-        public decimal BF_X_3 { get; set; }
-        public decimal BF_X_4 { get; set; }
-        public decimal BF_X_5 { get; set; }
-        public decimal BF_X_6 { get; set; }
-        public decimal BF_X_7 { get; set; }
-        public decimal BF_X_8 { get; set; }
-        public decimal BF_X_9 { get; set; }
-        public decimal BF_X_10 { get; set; }
-        public decimal BF_X_11 { get; set; }
-        public decimal BF_X_12 { get; set; }
-        public decimal BF_Y_1 { get; set; }
-        public decimal BF_Y_2 { get; set; }
-        public decimal BF_Y_3 { get; set; }
-        public decimal BF_Y_4 { get; set; }
-        public decimal BF_Y_5 { get; set; }
-        public decimal BF_Y_6 { get; set; }
-        public decimal BF_Y_7 { get; set; }
-        public decimal BF_Y_8 { get; set; }
-        public decimal BF_Y_9 { get; set; }
-        public decimal BF_Y_10 { get; set; }
-        public decimal BF_Y_11 { get; set; }
-        public decimal BF_Y_12 { get; set; }
         /// <summary>
         /// ID is the second field of every default prefix and of the group line. Being UInt32, it
         /// is written as plain unsigned digits.
         /// </summary>
-        public UInt32 ID { get; set; }
         /// <summary>
         /// RmrLabel and RmrType take part only in IsValid. Neither config writer emits them.
         /// </summary>
-        public string RmrLabel { get; set; }
-        public string RmrType { get; set; }
         /// <summary>
         /// Returns true as soon as any one per-field check passes, so a single accepted field makes
         /// the whole record count as valid, and later checks are then skipped. Every value is read

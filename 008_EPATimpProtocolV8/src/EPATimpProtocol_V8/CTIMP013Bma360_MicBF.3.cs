@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Xml.Serialization;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

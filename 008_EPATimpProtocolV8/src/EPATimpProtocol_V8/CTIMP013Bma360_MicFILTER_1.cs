@@ -1,6 +1,4 @@
-using C1Logger;
-using Common;
-using DataModels;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

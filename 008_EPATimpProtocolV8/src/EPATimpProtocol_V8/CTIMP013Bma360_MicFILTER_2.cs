@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime;
 using System.Xml.Linq;
-using C1Logger;
+using PelreTix;
 using System.Xml;
 using System.Runtime.InteropServices;
 using System.ComponentModel;

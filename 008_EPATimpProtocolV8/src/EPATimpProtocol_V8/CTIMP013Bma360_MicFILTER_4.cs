@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
-using C1Logger;
-using C1;
+using PelreTix;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 

@@ -1,6 +1,4 @@
-using C1Logger;
-using Common;
-using DataModels;
+using PelreTix;
 using EPATimpProtocol_V8;
 using System;
 using System.Collections.Generic;

@@ -6,6 +6,7 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 using System.Xml.Linq;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,5 +1,5 @@
 using System;
-using DataModels;
+using PelreTix;
 using static System.Convert;
 using System.ComponentModel;
 using System.Runtime.InteropServices;

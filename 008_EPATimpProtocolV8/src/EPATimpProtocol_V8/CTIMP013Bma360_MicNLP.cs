@@ -5,6 +5,7 @@ using System.Xml.Linq;
 using System.ComponentModel;
 
 using EPATimpProtocol_V8;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

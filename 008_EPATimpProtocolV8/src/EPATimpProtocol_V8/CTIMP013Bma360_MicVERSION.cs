@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using C1.Logger;
 
 namespace EPATimpProtocol_V8
 {

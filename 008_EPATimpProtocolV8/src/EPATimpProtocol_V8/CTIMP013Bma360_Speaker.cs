@@ -1,8 +1,8 @@
-using GeneratedDataType;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
+using DaldaVan;
 
 namespace EPATimpProtocol_V8
 {

@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {
@@ -601,13 +602,13 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerFILTER_1_FILTER_1_TYPE, TIMP013Bma360_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP013Bma360_SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerFILTER_1_FILTER_1_TYPE, TIMP013Bma360_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP013Bma360_SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length);
 			payload += TIMP013Bma360_SpeakerFILTER_1_FILTER_1_FCY;
 			payload += TIMP013Bma360_SpeakerFILTER_1_FILTER_1_GAIN;
 			payload += TIMP013Bma360_SpeakerFILTER_1_FILTER_1_SLOPE;
 			payload += TIMP013Bma360_SpeakerFILTER_1_FILTER_1_SFT;
 			payload += TIMP013Bma360_SpeakerFILTER_1_FILTER_1_BW;
-			payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerFILTER_1_FILTER_1_ENABLE, TIMP013Bma360_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP013Bma360_SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerFILTER_1_FILTER_1_ENABLE, TIMP013Bma360_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP013Bma360_SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length);
 		}
 		/// <summary>
 		/// Reads back the layout written by GetEPACommandPayload, so the field order and widths
@@ -621,7 +622,7 @@ namespace EPATimpProtocol_V8
 			// The ConvertStringToNumber calls take position by ref, and each string field starts
 			// wherever position was left by the step before it.
 			int position = 0;
-			TIMP013Bma360_SpeakerFILTER_1_FILTER_1_TYPE = Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref position, TIMP013Bma360_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize));
+			TIMP013Bma360_SpeakerFILTER_1_FILTER_1_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, TIMP013Bma360_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize));
 			// Trim('\0') removes NUL padding at either end, so a padded field reads back as its
 			// text. Every value goes through the property setter, so a value that is too long is
 			// ignored and the old one is kept.
@@ -636,7 +637,7 @@ namespace EPATimpProtocol_V8
 			TIMP013Bma360_SpeakerFILTER_1_FILTER_1_BW = payload.Substring(position, 7).Trim('\0');
 			position += 7;
 			// ENABLE is read last, after the 34 characters of string fields.
-			TIMP013Bma360_SpeakerFILTER_1_FILTER_1_ENABLE = Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref position, TIMP013Bma360_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize));
+			TIMP013Bma360_SpeakerFILTER_1_FILTER_1_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, TIMP013Bma360_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize));
 		}
 		/// <summary>
 		/// While send is false, the setters raise no PropertyChanged. OnPropertyChanged checks the

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Timers;
-using Common;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

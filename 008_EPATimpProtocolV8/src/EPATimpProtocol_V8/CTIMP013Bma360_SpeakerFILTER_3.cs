@@ -4,6 +4,7 @@ namespace EPATimpProtocol_V8
   using System.Collections.Generic;
   using System.Runtime.InteropServices;
   using System.Xml.Linq;
+  using PelreTix;
 
   /// <summary>
   /// Holds one filter's seven protocol parameters plus ID, RmrLabel and RmrType. Every property

@@ -1,6 +1,6 @@
 #region 
 
-using C1Logger;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

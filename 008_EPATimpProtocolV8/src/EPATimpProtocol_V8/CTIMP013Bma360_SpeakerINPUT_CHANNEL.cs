@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Xml.Serialization;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

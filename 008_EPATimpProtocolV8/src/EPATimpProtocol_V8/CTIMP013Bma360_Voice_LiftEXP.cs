@@ -1,11 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using EPADataDefs;
-using DataDefsEventArgs;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using PropertyChanged;
 
 namespace EPATimpProtocol_V8
 {

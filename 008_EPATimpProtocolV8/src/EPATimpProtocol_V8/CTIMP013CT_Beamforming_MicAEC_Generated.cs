@@ -1,6 +1,7 @@
 namespace EPATimpProtocol_V8 {
 using System;
 using System.ComponentModel;
+using PelreTix;
 
 public partial class CTIMP013CT_Beamforming_MicAEC : INotifyPropertyChanged
 {

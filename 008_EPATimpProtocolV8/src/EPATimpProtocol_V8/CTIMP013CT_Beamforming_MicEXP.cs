@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
+using PelreTix;
 namespace EPATimpProtocol_V8 {
     /// <summary>
     /// Settings record for an expansion unit: a serial number of up to 32 characters and a 0/1

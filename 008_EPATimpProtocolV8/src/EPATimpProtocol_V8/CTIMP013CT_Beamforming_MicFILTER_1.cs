@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using C1Logger;
+using PelreTix;
 using System.Collections.Generic;
 using System.ComponentModel;
 
@@ -614,13 +614,13 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
             payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY;
             payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_GAIN;
             payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE;
             payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SFT;
             payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW;
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
 
         /// <summary>
@@ -636,7 +636,7 @@ namespace EPATimpProtocol_V8
             // The text fields that follow step currentPosition forward themselves, but the numeric
             // fields leave that to ConvertStringToNumber through the ref argument. The string
             // offsets above therefore rely on this call moving past the 3 TYPE characters.
-            TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE = System.Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref currentPosition, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize));
+            TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref currentPosition, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize));
             // Trimming '\0' strips the padding that fills a short value out to its field width. A
             // value that is all padding comes back as an empty string.
             TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY = payload.Substring(currentPosition, (int)CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY_MaxParameterSize).Trim(new char[1] { '\0' });
@@ -651,7 +651,7 @@ namespace EPATimpProtocol_V8
             currentPosition += (int)CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW_MaxParameterSize;
             // Convert.ToByte throws OverflowException for a number above 255. A number from 3 to
             // 255 is clamped to 2 by the ENABLE setter.
-            TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE = System.Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref currentPosition, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize));
+            TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref currentPosition, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize));
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

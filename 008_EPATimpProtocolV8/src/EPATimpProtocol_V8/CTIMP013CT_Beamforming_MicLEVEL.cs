@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
-using EPIDatastructures;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,5 +1,5 @@
 using System;
-using C1Logger;
+using PelreTix;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Xml.Serialization;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {
@@ -603,13 +604,13 @@ namespace EPATimpProtocol_V8
 
 			// Each byte is written through C1Packet.ConvertNumberToString with a width of 6. The
 			// digit count of the value is passed as the third argument.
-			payload += C1.C1Packet.ConvertNumberToString( UNIT_SWITCH, UNIT_SWITCH_MaxParameterSize, UNIT_SWITCH.ToString().Length);
+			payload += C1Packet.ConvertNumberToString( UNIT_SWITCH, UNIT_SWITCH_MaxParameterSize, UNIT_SWITCH.ToString().Length);
 
-			payload += C1.C1Packet.ConvertNumberToString( UNIT_POE_SWITCH_ERROR, UNIT_POE_SWITCH_ERROR_MaxParameterSize, UNIT_POE_SWITCH_ERROR.ToString().Length);
+			payload += C1Packet.ConvertNumberToString( UNIT_POE_SWITCH_ERROR, UNIT_POE_SWITCH_ERROR_MaxParameterSize, UNIT_POE_SWITCH_ERROR.ToString().Length);
 
-			payload += C1.C1Packet.ConvertNumberToString( UNIT_POE_INJECTOR_ERROR, UNIT_POE_INJECTOR_ERROR_MaxParameterSize, UNIT_POE_INJECTOR_ERROR.ToString().Length);
+			payload += C1Packet.ConvertNumberToString( UNIT_POE_INJECTOR_ERROR, UNIT_POE_INJECTOR_ERROR_MaxParameterSize, UNIT_POE_INJECTOR_ERROR.ToString().Length);
 
-			payload += C1.C1Packet.ConvertNumberToString( UNIT_POE_INJECTOR_POWER, UNIT_POE_INJECTOR_POWER_MaxParameterSize, UNIT_POE_INJECTOR_POWER.ToString().Length);
+			payload += C1Packet.ConvertNumberToString( UNIT_POE_INJECTOR_POWER, UNIT_POE_INJECTOR_POWER_MaxParameterSize, UNIT_POE_INJECTOR_POWER.ToString().Length);
 		}
 
 		/// <summary>
@@ -635,13 +636,13 @@ namespace EPATimpProtocol_V8
 			// ConvertStringToNumber advances startIndex through the ref parameter, so the four
 			// numeric reads must stay in this order. Convert.ToByte throws OverflowException for
 			// values above 255.
-			UNIT_SWITCH = Convert.ToByte(C1.C1Packet.ConvertStringToNumber( payload, ref startIndex, UNIT_SWITCH_MaxParameterSize ));
+			UNIT_SWITCH = Convert.ToByte(C1Packet.ConvertStringToNumber( payload, ref startIndex, UNIT_SWITCH_MaxParameterSize ));
 
-			UNIT_POE_SWITCH_ERROR = Convert.ToByte(C1.C1Packet.ConvertStringToNumber( payload, ref startIndex, UNIT_POE_SWITCH_ERROR_MaxParameterSize ));
+			UNIT_POE_SWITCH_ERROR = Convert.ToByte(C1Packet.ConvertStringToNumber( payload, ref startIndex, UNIT_POE_SWITCH_ERROR_MaxParameterSize ));
 
-			UNIT_POE_INJECTOR_ERROR = Convert.ToByte(C1.C1Packet.ConvertStringToNumber( payload, ref startIndex, UNIT_POE_INJECTOR_ERROR_MaxParameterSize ));
+			UNIT_POE_INJECTOR_ERROR = Convert.ToByte(C1Packet.ConvertStringToNumber( payload, ref startIndex, UNIT_POE_INJECTOR_ERROR_MaxParameterSize ));
 
-			UNIT_POE_INJECTOR_POWER = Convert.ToByte(C1.C1Packet.ConvertStringToNumber( payload, ref startIndex, UNIT_POE_INJECTOR_POWER_MaxParameterSize ));
+			UNIT_POE_INJECTOR_POWER = Convert.ToByte(C1Packet.ConvertStringToNumber( payload, ref startIndex, UNIT_POE_INJECTOR_POWER_MaxParameterSize ));
 		}
 
 		public virtual void SetSendNotification( bool send = true )

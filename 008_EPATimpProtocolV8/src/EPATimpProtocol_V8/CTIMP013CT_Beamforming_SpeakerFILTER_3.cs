@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
-using C1.Control.Logging;
+using PelreTix;
 using System.ComponentModel;
 namespace EPATimpProtocol_V8
 {

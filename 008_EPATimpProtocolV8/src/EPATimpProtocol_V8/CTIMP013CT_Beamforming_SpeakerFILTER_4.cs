@@ -4,6 +4,7 @@ namespace EPATimpProtocol_V8 {
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
+    using PelreTix;
     
     /// <summary>
     /// One filter band's settings. Every write goes through the clamp and validation in its setter,

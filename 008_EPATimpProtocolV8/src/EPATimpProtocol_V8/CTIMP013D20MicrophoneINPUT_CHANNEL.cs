@@ -5,8 +5,7 @@ using System.Xml.Xsl;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using C1Logger;
-using DataModels;
+using PelreTix;
 using EPATimpProtocol_V8;
 
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using System.ComponentModel;
-using Common.ModuleResource;
-using C1Logger;
-using Common;
+using DaldaVan;
 
 namespace EPATimpProtocol_V8
 {

@@ -6,6 +6,7 @@ using System.Runtime.Serialization.Json;
 using System.Xml.Serialization;
 using System.Xml.Linq;
 using System.ComponentModel;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

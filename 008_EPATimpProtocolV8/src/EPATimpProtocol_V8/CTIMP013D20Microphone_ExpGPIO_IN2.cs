@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
     /// <summary>

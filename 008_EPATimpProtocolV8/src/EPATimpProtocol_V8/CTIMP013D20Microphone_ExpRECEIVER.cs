@@ -7,6 +7,7 @@ namespace EPATimpProtocol_V8
     using System.Security.Cryptography;
 
     using System.Runtime.InteropServices;
+    using PelreTix;
 
     /// <summary>
     /// Holds one receiver's settings in a private struct. Every write goes through a property that

@@ -4,9 +4,7 @@ using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-using Common;
-using C1Logger;
-using DataModels;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

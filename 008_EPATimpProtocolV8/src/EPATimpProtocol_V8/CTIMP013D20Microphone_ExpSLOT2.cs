@@ -4,6 +4,7 @@ namespace EPATimpProtocol_V8
     using System.Collections.Generic;
     using System.Xml.Linq;
     using System.ComponentModel;
+    using PelreTix;
 
     public class CTIMP013D20Microphone_ExpSLOT2 : INotifyPropertyChanged
     {

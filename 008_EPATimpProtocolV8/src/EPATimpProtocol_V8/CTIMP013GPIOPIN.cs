@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

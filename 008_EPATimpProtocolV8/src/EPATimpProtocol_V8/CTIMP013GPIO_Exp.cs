@@ -1,3 +1,4 @@
+using DaldaVan;
 namespace EPATimpProtocol_V8
 {
     using System;
@@ -5,8 +6,6 @@ namespace EPATimpProtocol_V8
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
 
-    using C1CommLib;
-    using Common;
 
     /// <summary>
     /// This class holds the settings of the remote measuring instrument or device block.

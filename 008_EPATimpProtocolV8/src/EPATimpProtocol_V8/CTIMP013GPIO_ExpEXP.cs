@@ -5,8 +5,7 @@ namespace EPATimpProtocol_V8
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
 
-    using C1CommLib;
-    using Common;
+using PelreTix;
 
     /// <summary>
     /// This class holds the settings of the remote measuring instrument or device block.

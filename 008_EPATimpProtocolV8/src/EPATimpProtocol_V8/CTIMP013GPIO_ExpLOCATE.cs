@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;
 
-using EPATimpProtocolLibrary.EPADataModel.Base;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -5,7 +5,6 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Schema;
-using C1Logger;
 
 namespace EPATimpProtocol_V8
 {

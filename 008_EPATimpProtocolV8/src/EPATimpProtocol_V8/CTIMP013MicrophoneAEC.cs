@@ -6,6 +6,7 @@ namespace EPATimpProtocol_V8
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Xml.Linq;
+    using PelreTix;
 
     /// <summary>
     /// CTIMP013MicrophoneAEC: MicrophoneAEC; AEC PARAMETERS

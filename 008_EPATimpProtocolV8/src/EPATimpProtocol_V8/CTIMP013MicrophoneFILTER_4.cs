@@ -1,10 +1,9 @@
-using C1Logger;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using C1Packet=RenroNor.C1Packet;
+using C1Packet = PelreTix.C1Packet;
 
 namespace EPATimpProtocol_V8
 {

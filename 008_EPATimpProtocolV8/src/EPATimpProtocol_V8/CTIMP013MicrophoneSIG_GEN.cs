@@ -1,4 +1,4 @@
-using Common;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

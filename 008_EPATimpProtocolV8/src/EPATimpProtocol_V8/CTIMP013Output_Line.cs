@@ -1,3 +1,4 @@
+using DaldaVan;
 namespace EPATimpProtocol_V8;
 
 using System;
@@ -5,10 +6,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Xml.Linq;
 using System.ComponentModel;
-using Common;
 using System.Runtime.InteropServices;
-using DataModels;
-using C1Logger;
 
 public class CTIMP013Output_Line : INotifyPropertyChanged
 {

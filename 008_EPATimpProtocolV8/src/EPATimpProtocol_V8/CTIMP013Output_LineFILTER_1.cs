@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System;
 using System.Xml.Linq;
+using PelreTix;
 #pragma warning disable 1591
 
 namespace EPATimpProtocol_V8

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Xml.Schema; 
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

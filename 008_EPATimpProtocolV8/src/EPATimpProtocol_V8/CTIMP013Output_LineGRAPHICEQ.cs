@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Xml.XPath;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -6,8 +6,6 @@ using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using System.Collections.Generic;
-using DataModels;
-using Common;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,6 +1,6 @@
+using DaldaVan;
 namespace EPATimpProtocol_V8
 {
-    using OneControl.Common;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using PelreTix;
 //
 // PURPOSE:  This file defines a Group's parameters, methods and properties for use by other modules.
 //

@@ -4,8 +4,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-using NsCenterLog;
-using NsDataModel;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
+using PelreTix;
 
 #nullable disable
 namespace EPATimpProtocol_V8

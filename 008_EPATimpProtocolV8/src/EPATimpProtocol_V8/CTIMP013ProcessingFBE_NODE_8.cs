@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
 	using System.Collections.Generic;
+	using PelreTix;
 
 	/// <summary>
 	/// Class describing the [[GROUP,TIMP_013_PROCESSING_FBE_NODE]] group.

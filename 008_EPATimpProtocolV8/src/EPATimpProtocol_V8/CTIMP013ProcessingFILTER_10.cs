@@ -7,6 +7,7 @@ using System.Xml.XPath;
 using System.Text.RegularExpressions;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

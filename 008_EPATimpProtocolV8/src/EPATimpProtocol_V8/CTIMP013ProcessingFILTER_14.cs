@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Linq.Expressions;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

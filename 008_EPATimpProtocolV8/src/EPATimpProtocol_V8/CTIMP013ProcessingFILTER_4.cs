@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
 	using System.Runtime.InteropServices;
 	using System.Xml.Linq;
 	using System.Collections.Generic;
+	using PelreTix;
 
 	/// <summary>
 	/// Holds the settings of one equalizer filter. Every setter clamps or validates its value

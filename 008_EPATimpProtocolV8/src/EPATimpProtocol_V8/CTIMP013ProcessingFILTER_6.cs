@@ -2,8 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using DataModels;
-using DataModels.EPADataModel;
+using PelreTix;
 using System.Runtime.InteropServices;
 
 namespace EPATimpProtocol_V8

@@ -1,4 +1,4 @@
-using Common_V8;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

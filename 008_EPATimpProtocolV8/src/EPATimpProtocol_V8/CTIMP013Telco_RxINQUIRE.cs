@@ -3,6 +3,7 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 namespace EPATimpProtocol_V8 
 {
@@ -478,9 +479,9 @@ namespace EPATimpProtocol_V8
             payload += INQUIRE_CALLER_ID;
             // Each number is converted with its maximum slot width and the length of its own
             // decimal text. For example, direction 1 has text length 1 and slot width 3.
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(INQUIRE_DIRECTION, INQUIRE_DIRECTION_MaxParameterSize, INQUIRE_DIRECTION.ToString().Length);
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(INQUIRE_OFF_HOOK_DURATION, INQUIRE_OFF_HOOK_DURATION_MaxParameterSize, INQUIRE_OFF_HOOK_DURATION.ToString().Length);
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(INQUIRE_HOOK, INQUIRE_HOOK_MaxParameterSize, INQUIRE_HOOK.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(INQUIRE_DIRECTION, INQUIRE_DIRECTION_MaxParameterSize, INQUIRE_DIRECTION.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(INQUIRE_OFF_HOOK_DURATION, INQUIRE_OFF_HOOK_DURATION_MaxParameterSize, INQUIRE_OFF_HOOK_DURATION.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(INQUIRE_HOOK, INQUIRE_HOOK_MaxParameterSize, INQUIRE_HOOK.ToString().Length);
         }
         
         /// <summary>
@@ -500,11 +501,11 @@ namespace EPATimpProtocol_V8
             index += (int)CTIMP013Telco_RxINQUIRE.INQUIRE_CALLER_ID_MaxParameterSize;
             // The index is passed by reference so the reader can move it past each numeric slot.
             // These three reads depend on following one another in this order.
-            INQUIRE_DIRECTION = Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref index, CTIMP013Telco_RxINQUIRE.INQUIRE_DIRECTION_MaxParameterSize));
+            INQUIRE_DIRECTION = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, CTIMP013Telco_RxINQUIRE.INQUIRE_DIRECTION_MaxParameterSize));
             // The parsed number goes through the setter, so anything above 99999999 is capped
             // there.
-            INQUIRE_OFF_HOOK_DURATION = Convert.ToUInt32(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref index, CTIMP013Telco_RxINQUIRE.INQUIRE_OFF_HOOK_DURATION_MaxParameterSize));
-            INQUIRE_HOOK = Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref index, CTIMP013Telco_RxINQUIRE.INQUIRE_HOOK_MaxParameterSize));
+            INQUIRE_OFF_HOOK_DURATION = Convert.ToUInt32(C1Packet.ConvertStringToNumber(payload, ref index, CTIMP013Telco_RxINQUIRE.INQUIRE_OFF_HOOK_DURATION_MaxParameterSize));
+            INQUIRE_HOOK = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, CTIMP013Telco_RxINQUIRE.INQUIRE_HOOK_MaxParameterSize));
         }
         /// <summary>
         /// Passing false turns off notifications from the setters and from OnPropertyChanged until

@@ -1,8 +1,7 @@
 using System;
 using System.IO.Compression;
 using System.Xml.Linq;
-using Common;
-using DataModels;
+using PelreTix;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Linq.Expressions;

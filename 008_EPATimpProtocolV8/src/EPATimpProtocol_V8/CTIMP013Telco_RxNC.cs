@@ -7,6 +7,7 @@ namespace EPATimpProtocol_V8
   using System.ComponentModel;
   using System.Xml.Linq;
   using System.Runtime.InteropServices;
+  using PelreTix;
 
   public partial class CTIMP013Telco_RxNC : System.ComponentModel.INotifyPropertyChanged
   {

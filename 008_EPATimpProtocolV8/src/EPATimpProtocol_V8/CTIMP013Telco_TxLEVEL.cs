@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Security;
 using System.Linq;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
+    using PelreTix;
     
     /// <summary>
     /// Settings for the indicator light of sub-block 1: an on/off byte and a text label of up to

@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
+    using PelreTix;
     
     /// <summary>
     /// Settings for the locate feature of sub-block 4: mode (0 or 1), timeout (1 to 60) and enable

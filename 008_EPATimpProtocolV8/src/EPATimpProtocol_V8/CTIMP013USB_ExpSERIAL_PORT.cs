@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.XPath;
-using Common;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {
@@ -525,15 +525,15 @@ namespace EPATimpProtocol_V8
         {
             // The last argument is the digit count of the value's text; for example, 57600 passes
             // 5 for its 8-wide field.
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(this.SERIAL_PORT_BAUD_RATE, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_BAUD_RATE_MaxParameterSize, this.SERIAL_PORT_BAUD_RATE.ToString().Length);
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(this.SERIAL_PORT_DATA_BITS, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_DATA_BITS_MaxParameterSize, this.SERIAL_PORT_DATA_BITS.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.SERIAL_PORT_BAUD_RATE, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_BAUD_RATE_MaxParameterSize, this.SERIAL_PORT_BAUD_RATE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.SERIAL_PORT_DATA_BITS, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_DATA_BITS_MaxParameterSize, this.SERIAL_PORT_DATA_BITS.ToString().Length);
             // Stop bits are a decimal, so the text of 1.0 is "1.0", which passes a length of 3 for
             // the 4-wide field.
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(this.SERIAL_PORT_STOP_BITS, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_STOP_BITS_MaxParameterSize, this.SERIAL_PORT_STOP_BITS.ToString().Length);
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(this.SERIAL_PORT_PARITY, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_PARITY_MaxParameterSize, this.SERIAL_PORT_PARITY.ToString().Length);
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(this.SERIAL_PORT_FLOW_CONTROL, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_FLOW_CONTROL_MaxParameterSize, this.SERIAL_PORT_FLOW_CONTROL.ToString().Length);
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(this.SERIAL_PORT_ECHO, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_ECHO_MaxParameterSize, this.SERIAL_PORT_ECHO.ToString().Length);
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(this.SERIAL_PORT_ENABLE, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_ENABLE_MaxParameterSize, this.SERIAL_PORT_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.SERIAL_PORT_STOP_BITS, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_STOP_BITS_MaxParameterSize, this.SERIAL_PORT_STOP_BITS.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.SERIAL_PORT_PARITY, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_PARITY_MaxParameterSize, this.SERIAL_PORT_PARITY.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.SERIAL_PORT_FLOW_CONTROL, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_FLOW_CONTROL_MaxParameterSize, this.SERIAL_PORT_FLOW_CONTROL.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.SERIAL_PORT_ECHO, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_ECHO_MaxParameterSize, this.SERIAL_PORT_ECHO.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.SERIAL_PORT_ENABLE, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_ENABLE_MaxParameterSize, this.SERIAL_PORT_ENABLE.ToString().Length);
         }
         /// <summary>
         /// The fields are read back in the same order and widths as written, with position moving
@@ -544,13 +544,13 @@ namespace EPATimpProtocol_V8
             int position = 0;
             // Parsed values go through the setters, so they are clamped and validated, and
             // Convert.ToByte throws OverflowException for any field above 255.
-            this.SERIAL_PORT_BAUD_RATE = System.Convert.ToUInt32(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref position, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_BAUD_RATE_MaxParameterSize));
-            this.SERIAL_PORT_DATA_BITS = System.Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref position, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_DATA_BITS_MaxParameterSize));
-            this.SERIAL_PORT_STOP_BITS = EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref position, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_STOP_BITS_MaxParameterSize);
-            this.SERIAL_PORT_PARITY = System.Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref position, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_PARITY_MaxParameterSize));
-            this.SERIAL_PORT_FLOW_CONTROL = System.Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref position, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_FLOW_CONTROL_MaxParameterSize));
-            this.SERIAL_PORT_ECHO = System.Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref position, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_ECHO_MaxParameterSize));
-            this.SERIAL_PORT_ENABLE = System.Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref position, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_ENABLE_MaxParameterSize));
+            this.SERIAL_PORT_BAUD_RATE = System.Convert.ToUInt32(C1Packet.ConvertStringToNumber(payload, ref position, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_BAUD_RATE_MaxParameterSize));
+            this.SERIAL_PORT_DATA_BITS = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_DATA_BITS_MaxParameterSize));
+            this.SERIAL_PORT_STOP_BITS = C1Packet.ConvertStringToNumber(payload, ref position, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_STOP_BITS_MaxParameterSize);
+            this.SERIAL_PORT_PARITY = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_PARITY_MaxParameterSize));
+            this.SERIAL_PORT_FLOW_CONTROL = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_FLOW_CONTROL_MaxParameterSize));
+            this.SERIAL_PORT_ECHO = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_ECHO_MaxParameterSize));
+            this.SERIAL_PORT_ENABLE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_ENABLE_MaxParameterSize));
         }
         /// <summary>
         /// Passing false stops change notices, for example during bulk loads. Properties set while

@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows;
 using EPATimpProtocol_V8;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

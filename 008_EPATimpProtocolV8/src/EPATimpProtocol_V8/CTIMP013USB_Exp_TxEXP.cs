@@ -7,8 +7,6 @@ using System.Runtime.InteropServices;
 using System.Reflection;          // Required to enumerate resources stored in the assembly.
 using System.IO;                  // Required for the Stream class.
 using System.Resources;           // Required for the ResourceManager class.
-using Common;
-using DataModels;
 
 namespace EPATimpProtocol_V8
 {

@@ -7,8 +7,7 @@ using System.Runtime.InteropServices;
 using System.Reflection;          // Required to enumerate resources stored in the assembly.
 using System.IO;                  // Required for the Stream class.
 using System.Resources;           // Required for the ResourceManager class.
-using Common;
-using DataModels;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

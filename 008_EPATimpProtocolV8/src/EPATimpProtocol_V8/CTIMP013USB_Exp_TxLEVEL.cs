@@ -1,3 +1,4 @@
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
 
@@ -718,10 +719,10 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1.Types.C1Packet.ConvertNumberToString(TIMP013USB_Exp_TxLEVEL_LEVEL_GAIN, TIMP013USB_Exp_TxLEVEL_LEVEL_GAIN_MaxParameterSize, this.TIMP013USB_Exp_TxLEVEL_LEVEL_GAIN.ToString().Length);
-            payload += C1.Types.C1Packet.ConvertNumberToString(TIMP013USB_Exp_TxLEVEL_LEVEL_MUTE, TIMP013USB_Exp_TxLEVEL_LEVEL_MUTE_MaxParameterSize, this.TIMP013USB_Exp_TxLEVEL_LEVEL_MUTE.ToString().Length);
-            payload += C1.Types.C1Packet.ConvertNumberToString(TIMP013USB_Exp_TxLEVEL_LEVEL_MAX_GAIN, TIMP013USB_Exp_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP013USB_Exp_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
-            payload += C1.Types.C1Packet.ConvertNumberToString(TIMP013USB_Exp_TxLEVEL_LEVEL_MIN_GAIN, TIMP013USB_Exp_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP013USB_Exp_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013USB_Exp_TxLEVEL_LEVEL_GAIN, TIMP013USB_Exp_TxLEVEL_LEVEL_GAIN_MaxParameterSize, this.TIMP013USB_Exp_TxLEVEL_LEVEL_GAIN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013USB_Exp_TxLEVEL_LEVEL_MUTE, TIMP013USB_Exp_TxLEVEL_LEVEL_MUTE_MaxParameterSize, this.TIMP013USB_Exp_TxLEVEL_LEVEL_MUTE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013USB_Exp_TxLEVEL_LEVEL_MAX_GAIN, TIMP013USB_Exp_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP013USB_Exp_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013USB_Exp_TxLEVEL_LEVEL_MIN_GAIN, TIMP013USB_Exp_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP013USB_Exp_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
             payload += this.TIMP013USB_Exp_TxLEVEL_LEVEL_LABEL;
         }
 
@@ -735,10 +736,10 @@ namespace EPATimpProtocol_V8
             // Fields are read strictly in payload order with the same widths GetEPACommandPayload
             // writes: gain 7, mute 3, max gain 6, min gain 6. The shared index advances past each
             // field, so reordering these lines shifts every later field.
-            this.TIMP013USB_Exp_TxLEVEL_LEVEL_GAIN = C1.Types.C1Packet.ConvertStringToNumber(payload, ref index, TIMP013USB_Exp_TxLEVEL_LEVEL_GAIN_MaxParameterSize);
-            this.TIMP013USB_Exp_TxLEVEL_LEVEL_MUTE = System.Convert.ToByte(C1.Types.C1Packet.ConvertStringToNumber(payload, ref index, TIMP013USB_Exp_TxLEVEL_LEVEL_MUTE_MaxParameterSize));
-            this.TIMP013USB_Exp_TxLEVEL_LEVEL_MAX_GAIN = C1.Types.C1Packet.ConvertStringToNumber(payload, ref index, TIMP013USB_Exp_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize);
-            this.TIMP013USB_Exp_TxLEVEL_LEVEL_MIN_GAIN = C1.Types.C1Packet.ConvertStringToNumber(payload, ref index, TIMP013USB_Exp_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize);
+            this.TIMP013USB_Exp_TxLEVEL_LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, TIMP013USB_Exp_TxLEVEL_LEVEL_GAIN_MaxParameterSize);
+            this.TIMP013USB_Exp_TxLEVEL_LEVEL_MUTE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP013USB_Exp_TxLEVEL_LEVEL_MUTE_MaxParameterSize));
+            this.TIMP013USB_Exp_TxLEVEL_LEVEL_MAX_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, TIMP013USB_Exp_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize);
+            this.TIMP013USB_Exp_TxLEVEL_LEVEL_MIN_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, TIMP013USB_Exp_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize);
             // The label is the last field and takes a fixed 129 characters after the four numbers
             // (7+3+6+6 = 22), so the whole payload must be at least 151 characters or Substring
             // throws. Trailing NUL padding is trimmed before the value is validated.

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using EtherNETLinxConfig.C1Packet;
 using System.ComponentModel;
 
 #endregion

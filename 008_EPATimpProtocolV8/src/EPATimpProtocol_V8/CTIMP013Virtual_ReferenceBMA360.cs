@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using EtherNETLinxConfig.C1Packet;
+using PelreTix;
 using System.ComponentModel;
 
 #endregion

@@ -4,6 +4,7 @@ namespace EPATimpProtocol_V8 {
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
+    using PelreTix;
     
 /// <summary>
 /// Holds one mirror's output and speaker numbers plus its ID, label and type, and renders them as

@@ -1,3 +1,4 @@
+using DaldaVan;
 namespace EPATimpProtocol_V8 {
     using System;
     

@@ -3,7 +3,7 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
-using Timp;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
-using C1Logger;
-using C1LibCS;
-using C1Net;
-using EPA;
+using PelreTix;
 using System.Runtime.InteropServices;
 
 namespace EPATimpProtocol_V8

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DataModels;
+using PelreTix;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;

@@ -1,4 +1,4 @@
-using C1Logger;
+using PelreTix;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;

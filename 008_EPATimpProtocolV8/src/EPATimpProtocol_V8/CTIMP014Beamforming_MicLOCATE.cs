@@ -5,6 +5,7 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Reflection.Emit;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -5,8 +5,7 @@ namespace EPATimpProtocol_V8
     using System;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
-    using C1Logger;
-    using DataModels;
+using PelreTix;
 
     /// <summary>
     /// TIMP014Bluetooth_ExpEXP is where the pairing information of the expansion is stored.

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-using DataModels;
 
 namespace EPATimpProtocol_V8
 {

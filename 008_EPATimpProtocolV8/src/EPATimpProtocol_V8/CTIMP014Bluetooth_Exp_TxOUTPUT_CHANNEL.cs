@@ -1,4 +1,4 @@
-using C1Logger;
+using PelreTix;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;

@@ -4,8 +4,7 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
-using DataModels;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

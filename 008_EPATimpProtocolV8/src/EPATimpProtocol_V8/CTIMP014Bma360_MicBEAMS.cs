@@ -1,11 +1,9 @@
-using C1Logger;
+using PelreTix;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using Common.DataModel;
-using DataModels.ProtocolObjects.Helpers;
 
 namespace EPATimpProtocol_V8
 {

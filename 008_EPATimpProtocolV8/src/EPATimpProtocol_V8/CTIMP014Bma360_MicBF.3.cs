@@ -1,10 +1,7 @@
 using System;
-using EPAProtocol_DataTransferObjects;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Xml.XPath;
-using Common;
-using C1Logger;
 
 namespace EPATimpProtocol_V8
 {

@@ -2,7 +2,7 @@ namespace EPATimpProtocol_V8
 {
     using System.Runtime.CompilerServices;
     using System.ComponentModel;
-    using DataModels;
+using PelreTix;
 
         // **************************************************************************************************
         //

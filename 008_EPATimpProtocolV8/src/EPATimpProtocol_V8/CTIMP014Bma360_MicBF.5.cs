@@ -8,6 +8,7 @@
 //------------------------------------------------------------------------------
 using System;
 using System.ComponentModel;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
   public partial class CTIMP014Bma360_MicBF: INotifyPropertyChanged

@@ -1,15 +1,8 @@
-using EarosICIBaseLocalization;
-using EarosSecurityInfrastructure;
 using EPATimpProtocol_V8;
-using FittingSoftware.Protocol_V8.EPA;
-using Evrotix.C1Logger;
-using Evrotix.C1Logger.Logger;
-using Evrotix.C1Logger.Utilities;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Xml.Linq;
-using static FittingSoftware.Protocol_V8.EPA.CEPAUtilities;
 
 namespace EPATimpProtocol_V8
 {

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using TDK.Models.Packet;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,9 +1,8 @@
 using System.Xml.XPath;
 using System.Xml.Linq;
 using System;
-using C1Logger;
+using PelreTix;
 using System.Xml.Serialization;
-using DataModels;
 using System.Collections.Generic;
 using System.Reflection.PortableExecutable;
 using System.Transactions;
@@ -13,7 +12,6 @@ using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Net.NetworkInformation;
 using System.Reflection.Emit;
-using EPA.Timp;
 namespace EPATimpProtocol_V8
 {
     /// <summary>

@@ -1,4 +1,4 @@
-using C1Logger;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
     using System.ComponentModel;
     using System.Collections.Generic;
     using System.Xml.Linq;
+    using PelreTix;
 
     /// <summary>
     /// Settings for one speaker output channel: a channel number from 0 to 16, plus an ID and two

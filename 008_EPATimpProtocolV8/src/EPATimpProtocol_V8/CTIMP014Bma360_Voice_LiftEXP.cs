@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;
-using DataModels;
 
 namespace EPATimpProtocol_V8
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using EpaTimp2RoomrPlugin;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

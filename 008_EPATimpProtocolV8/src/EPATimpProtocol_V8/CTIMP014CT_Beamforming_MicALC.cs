@@ -4,8 +4,7 @@ using System.Xml.Schema;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using DataModels;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

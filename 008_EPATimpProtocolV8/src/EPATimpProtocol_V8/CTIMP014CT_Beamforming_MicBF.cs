@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
-using C1Logger;
+using PelreTix;
 using System.Runtime.InteropServices;
 
 namespace EPATimpProtocol_V8

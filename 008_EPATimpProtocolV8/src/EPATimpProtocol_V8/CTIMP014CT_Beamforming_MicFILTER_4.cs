@@ -5,8 +5,7 @@ using System.Xml.Schema;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Linq;
-using Utilities;
-using DataModels;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

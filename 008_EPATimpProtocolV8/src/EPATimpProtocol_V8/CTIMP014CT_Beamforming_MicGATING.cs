@@ -1,5 +1,4 @@
-using C1Logger;
-using C1RingControlDataModel;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using System.Linq;
 using System.ComponentModel;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Xml.Linq;
 using System.Collections.Generic;
-using EPA;
-using EPACrestron;
-using C1ComponentLogger;
-using C1ExceptionComponent;
+using PelreTix;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 

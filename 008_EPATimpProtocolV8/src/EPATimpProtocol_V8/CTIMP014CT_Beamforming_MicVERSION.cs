@@ -5,9 +5,6 @@ namespace EPATimpProtocol_V8
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
-    using PackageBundle;
-    using Common.Protocols.Epa; 
-    using C1Logger;
 
 
     public class CTIMP014CT_Beamforming_MicVERSION: INotifyPropertyChanged

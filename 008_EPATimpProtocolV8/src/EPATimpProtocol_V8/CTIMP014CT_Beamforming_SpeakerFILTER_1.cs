@@ -5,7 +5,7 @@ namespace EPATimpProtocol_V8
 	using System.Xml.Linq;
 	using System.Runtime.InteropServices;
 	using System.ComponentModel;
-    using C1Logger;
+using PelreTix;
 
 	/// <summary>
 	/// Implement BeamFormingPA Filter settings Filter1 class.

@@ -1,4 +1,4 @@
-using EPATimpProtocol;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Linq.Expressions;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

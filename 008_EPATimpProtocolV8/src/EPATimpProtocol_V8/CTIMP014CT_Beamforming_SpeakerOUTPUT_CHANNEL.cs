@@ -6,7 +6,7 @@ namespace EPATimpProtocol_V8
     using System.ComponentModel;
     using System.Xml.Serialization;
     using System.Runtime.InteropServices;
-    using C1XmlHelper;
+using PelreTix;
 
 
     public class CTIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL : INotifyPropertyChanged
@@ -255,7 +255,7 @@ namespace EPATimpProtocol_V8
         /// of the current value is passed as well, for example 1 for 3 and 2 for 16.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
-        {              payload = payload + C1XmlHelper.C1Packet.ConvertNumberToString(this.TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, (uint)CTIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL.TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, this.TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length); 
+        {              payload = payload + C1Packet.ConvertNumberToString(this.TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, (uint)CTIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL.TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, this.TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length); 
         }
 
         /// <summary>

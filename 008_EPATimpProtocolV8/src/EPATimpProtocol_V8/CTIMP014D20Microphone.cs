@@ -4,9 +4,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Linq;
-using Common;
 using System.Security;
-using DataModels;
 using System.Xml.XPath;
 namespace EPATimpProtocol_V8
 {

@@ -5,9 +5,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 
-using DataModels;
-using Common;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

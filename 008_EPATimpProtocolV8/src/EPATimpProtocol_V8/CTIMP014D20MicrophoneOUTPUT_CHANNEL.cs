@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
+using PelreTix;
 
 namespace EPATimpProtocol_V8{
 /// <summary>

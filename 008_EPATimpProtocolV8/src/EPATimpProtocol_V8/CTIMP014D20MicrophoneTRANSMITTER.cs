@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.IO.Compression;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Xml.Linq;
-using C1.Logger;
 
 namespace EPATimpProtocol_V8
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using C1Util;
+using PelreTix;
 using System.Xml.Linq;
 
 namespace EPATimpProtocol_V8

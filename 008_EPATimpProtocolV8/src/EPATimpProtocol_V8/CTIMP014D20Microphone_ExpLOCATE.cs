@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Linq.Expressions;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -4,6 +4,7 @@ using System.Security.Cryptography;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using PelreTix;
 //Begin Custom Usings	
 //End Custom Usings	
 namespace EPATimpProtocol_V8
@@ -578,12 +579,12 @@ namespace EPATimpProtocol_V8
 			// Each number is handed to the helper with its field width from MaxParameterSize and
 			// the length of its decimal text. For example, a timer of 5 has text length 1 and
 			// field width 4.
-			payload += C1.SharedHelpers.C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE_MaxParameterSize, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE.ToString().Length);
-			payload += C1.SharedHelpers.C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER_MaxParameterSize, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER.ToString().Length);
-			payload += C1.SharedHelpers.C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT_MaxParameterSize, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT.ToString().Length);
-			payload += C1.SharedHelpers.C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE_MaxParameterSize, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE.ToString().Length);
-			payload += C1.SharedHelpers.C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL_MaxParameterSize, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL.ToString().Length);
-			payload += C1.SharedHelpers.C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE_MaxParameterSize, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE_MaxParameterSize, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER_MaxParameterSize, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT_MaxParameterSize, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE_MaxParameterSize, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL_MaxParameterSize, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE_MaxParameterSize, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE.ToString().Length);
 			//End Payload
         }
                         
@@ -598,14 +599,14 @@ namespace EPATimpProtocol_V8
 			index += (Int32)TIMP014D20Microphone_ExpRECEIVER_RECEIVER_NAME_MaxParameterSize;
 			// Fields are read in the same order GetEPACommandPayload writes them, and index moves
 			// forward past each one. Reordering either method alone shifts every later field.
-			TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE = Convert.ToByte(C1.SharedHelpers.C1Packet.ConvertStringToNumber(payload, ref index, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE_MaxParameterSize));
-			TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER = Convert.ToByte(C1.SharedHelpers.C1Packet.ConvertStringToNumber(payload, ref index, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER_MaxParameterSize));
-			TIMP014D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT = Convert.ToByte(C1.SharedHelpers.C1Packet.ConvertStringToNumber(payload, ref index, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT_MaxParameterSize));
-			TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE = Convert.ToByte(C1.SharedHelpers.C1Packet.ConvertStringToNumber(payload, ref index, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE_MaxParameterSize));
+			TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE_MaxParameterSize));
+			TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER_MaxParameterSize));
+			TIMP014D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT_MaxParameterSize));
+			TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE_MaxParameterSize));
 			// The level is read as Int16 because it can be negative, down to -100. The setter then
 			// clamps whatever is parsed into -100..0.
-			TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL = Convert.ToInt16(C1.SharedHelpers.C1Packet.ConvertStringToNumber(payload, ref index, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL_MaxParameterSize));
-			TIMP014D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE = Convert.ToByte(C1.SharedHelpers.C1Packet.ConvertStringToNumber(payload, ref index, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE_MaxParameterSize));
+			TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL = Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL_MaxParameterSize));
+			TIMP014D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP014D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE_MaxParameterSize));
 			//End Payload
 		}
 

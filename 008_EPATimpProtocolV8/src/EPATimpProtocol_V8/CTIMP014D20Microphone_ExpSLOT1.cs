@@ -5,10 +5,9 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.ComponentModel.DataAnnotations;
-using Logger;
+using PelreTix;
 using System.CodeDom;
 using System.Security.Cryptography;
-using DataModel_V8;
 
 namespace EPATimpProtocol_V8
 {

@@ -13,6 +13,7 @@ using System.Xml.Linq;
 using System.Text.RegularExpressions; //Used for regular expression
 using System.Globalization; //Used for CultureInfo
 using System.Runtime.InteropServices;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

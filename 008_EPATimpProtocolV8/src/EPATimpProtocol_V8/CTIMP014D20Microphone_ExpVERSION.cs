@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using DataModels;
-using Common;
 
 namespace EPATimpProtocol_V8
 {

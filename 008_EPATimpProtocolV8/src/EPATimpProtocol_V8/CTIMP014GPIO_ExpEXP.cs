@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Xml.Schema;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,11 +1,9 @@
-using Common;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using EPAToC1Shared;
 using System.ComponentModel;
-using ProtocolCommonLib;
 
 namespace EPATimpProtocol_V8
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
+using DaldaVan;
 
 namespace EPATimpProtocol_V8
 {

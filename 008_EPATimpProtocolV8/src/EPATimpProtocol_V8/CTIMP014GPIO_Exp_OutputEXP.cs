@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using C1Logger;
 
 // This class was auto-generated.
 // Changes to the class may be lost if it is regenerated.

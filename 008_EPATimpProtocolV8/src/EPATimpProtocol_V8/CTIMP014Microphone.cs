@@ -1,12 +1,8 @@
-using Common;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using DataModels;
-using C1Logger;
-using static Common.CErrorCode;
-using static DataModels.CEnumeration;
 using System.Collections.Generic;
+using DaldaVan;
 
 namespace EPATimpProtocol_V8
 {

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.XPath;
 using System.Xml.Serialization;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

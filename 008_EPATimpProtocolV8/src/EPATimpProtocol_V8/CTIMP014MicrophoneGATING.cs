@@ -3,10 +3,8 @@ using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
-using EPAEmulator;
-using CrestronDataStore;
+using PelreTix;
 
-using Crestron.Logos.WinsockComm;
 
 namespace EPATimpProtocol_V8
 {

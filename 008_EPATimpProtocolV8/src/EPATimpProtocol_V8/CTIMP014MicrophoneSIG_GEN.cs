@@ -6,7 +6,7 @@ namespace EPATimpProtocol_V8
     using System.Runtime.InteropServices;
     using System.ComponentModel;
 
-    using C1Logger;
+using PelreTix;
 
     /// <summary>
     /// Settings for one microphone test-signal generator: signal type, frequency, enable state and

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
+using PelreTix;
 
 namespace EPATimpProtocol_V8;
 

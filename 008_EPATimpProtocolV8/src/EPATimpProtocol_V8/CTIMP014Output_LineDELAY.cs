@@ -1,3 +1,4 @@
+using PelreTix;
 namespace EPATimpProtocol_V8 {
     /// <summary>
     /// Holds one output line's delay settings: a switch clamped to 0..2 and a delay time clamped to

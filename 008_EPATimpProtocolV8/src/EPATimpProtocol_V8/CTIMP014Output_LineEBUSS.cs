@@ -1,3 +1,4 @@
+using PelreTix;
 namespace EPATimpProtocol_V8 {
     /// <summary>
     /// Holds one output line's bus reference channel, clamped to 0..999, along with the ID and

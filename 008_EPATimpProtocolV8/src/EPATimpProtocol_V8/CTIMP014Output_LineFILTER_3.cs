@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
     public class CTIMP014Output_LineFILTER_3 : System.ComponentModel.INotifyPropertyChanged

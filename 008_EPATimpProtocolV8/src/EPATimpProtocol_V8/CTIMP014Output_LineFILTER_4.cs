@@ -4,7 +4,7 @@ namespace EPATimpProtocol_V8 {
     using System.Collections.Generic;
     using System.Xml.Linq;
     using System.Runtime.InteropServices;
-    using C1Type;
+using PelreTix;
 
 
     public class CTIMP014Output_LineFILTER_4 : INotifyPropertyChanged {

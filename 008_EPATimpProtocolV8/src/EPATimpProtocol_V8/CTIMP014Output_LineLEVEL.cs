@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using PelreTix;
 
 
 namespace EPATimpProtocol_V8
@@ -817,12 +818,12 @@ namespace EPATimpProtocol_V8
         {
             // Each number is written with its fixed maximum width and with the length of its text
             // form.
-            payload += Common.C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_GAIN, TIMP014Output_LineLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_GAIN.ToString().Length);
-            payload += Common.C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_MUTE, TIMP014Output_LineLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_MUTE.ToString().Length);
-            payload += Common.C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_POLARITY, TIMP014Output_LineLEVEL_LEVEL_POLARITY_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_POLARITY.ToString().Length);
-            payload += Common.C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_MICLINE, TIMP014Output_LineLEVEL_LEVEL_MICLINE_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_MICLINE.ToString().Length);
-            payload += Common.C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN.ToString().Length);
-            payload += Common.C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_GAIN, TIMP014Output_LineLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_GAIN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_MUTE, TIMP014Output_LineLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_MUTE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_POLARITY, TIMP014Output_LineLEVEL_LEVEL_POLARITY_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_POLARITY.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_MICLINE, TIMP014Output_LineLEVEL_LEVEL_MICLINE_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_MICLINE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN.ToString().Length);
             payload += TIMP014Output_LineLEVEL_LEVEL_DIG_CPY;
             payload += TIMP014Output_LineLEVEL_LEVEL_LABEL;
         }
@@ -838,13 +839,13 @@ namespace EPATimpProtocol_V8
             )
         {
             int position = 0;
-            TIMP014Output_LineLEVEL_LEVEL_GAIN = Common.C1Packet.ConvertStringToNumber(payload, ref position, TIMP014Output_LineLEVEL_LEVEL_GAIN_MaxParameterSize);
+            TIMP014Output_LineLEVEL_LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload, ref position, TIMP014Output_LineLEVEL_LEVEL_GAIN_MaxParameterSize);
             // Convert.ToByte throws if the parsed number does not fit in a byte.
-            TIMP014Output_LineLEVEL_LEVEL_MUTE = System.Convert.ToByte(Common.C1Packet.ConvertStringToNumber(payload, ref position, TIMP014Output_LineLEVEL_LEVEL_MUTE_MaxParameterSize));
-            TIMP014Output_LineLEVEL_LEVEL_POLARITY = System.Convert.ToByte(Common.C1Packet.ConvertStringToNumber(payload, ref position, TIMP014Output_LineLEVEL_LEVEL_POLARITY_MaxParameterSize));
-            TIMP014Output_LineLEVEL_LEVEL_MICLINE = System.Convert.ToByte(Common.C1Packet.ConvertStringToNumber(payload, ref position, TIMP014Output_LineLEVEL_LEVEL_MICLINE_MaxParameterSize));
-            TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN = Common.C1Packet.ConvertStringToNumber(payload, ref position, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize);
-            TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN = Common.C1Packet.ConvertStringToNumber(payload, ref position, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize);
+            TIMP014Output_LineLEVEL_LEVEL_MUTE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, TIMP014Output_LineLEVEL_LEVEL_MUTE_MaxParameterSize));
+            TIMP014Output_LineLEVEL_LEVEL_POLARITY = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, TIMP014Output_LineLEVEL_LEVEL_POLARITY_MaxParameterSize));
+            TIMP014Output_LineLEVEL_LEVEL_MICLINE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, TIMP014Output_LineLEVEL_LEVEL_MICLINE_MaxParameterSize));
+            TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN = C1Packet.ConvertStringToNumber(payload, ref position, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize);
+            TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN = C1Packet.ConvertStringToNumber(payload, ref position, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize);
             // Each string is a fixed 129-character slot with NUL padding stripped from both ends.
             // Substring throws ArgumentOutOfRangeException if the payload ends before the slot
             // does.

@@ -1,3 +1,4 @@
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
     public class CTIMP014PLink_InLEVEL : System.ComponentModel.INotifyPropertyChanged

@@ -1,6 +1,6 @@
-using C1Logger;
 using System;
 using System.Xml.Linq;
+using DaldaVan;
 
 namespace EPATimpProtocol_V8
 {

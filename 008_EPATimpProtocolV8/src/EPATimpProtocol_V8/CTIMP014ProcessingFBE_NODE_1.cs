@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
     using System.ComponentModel;
     using System.Xml.Linq;
     using System.Runtime.InteropServices;
+    using PelreTix;
 
     public class CTIMP014ProcessingFBE_NODE_1 : INotifyPropertyChanged
     {

@@ -1,5 +1,4 @@
-using C1Common;
-using DataModels;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Net.NetworkInformation;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using EPATimpProtocol_V8;
+using PelreTix;
 
 
 namespace EPATimpProtocol_V8

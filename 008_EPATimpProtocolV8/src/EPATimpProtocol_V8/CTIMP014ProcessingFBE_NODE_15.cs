@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

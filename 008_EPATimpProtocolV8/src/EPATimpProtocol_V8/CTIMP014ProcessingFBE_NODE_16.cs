@@ -1,10 +1,9 @@
-using C1Logger;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using DataModels;
 
 namespace EPATimpProtocol_V8
 {

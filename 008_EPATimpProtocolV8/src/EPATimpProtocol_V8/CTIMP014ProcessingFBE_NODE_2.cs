@@ -1,20 +1,8 @@
 using System;
 using System.Collections.Generic;
-using EPA_Interface.Interface;
+using PelreTix;
 using System.ComponentModel;
-using EPA_Interface.Enums;
-using complex_8_barcode;
-using EPA_Interface.SubProcess;
-using UR_GUI;
-using EPA_Common.Litteral;
-using EPA_Common.Com;
-using EPA_Common.Enums;
-using EPA_Common.Error;
-using EPA_Common.Ping;
-using EPA_Common.SW;
-using static EPA_Common.Com.HexToString;
 using EPATimpProtocol_V8;
-using Common.Xml;
 
 namespace EPATimpProtocol_V8
 {	

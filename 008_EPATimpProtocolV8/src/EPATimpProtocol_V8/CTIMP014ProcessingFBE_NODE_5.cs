@@ -1,6 +1,5 @@
-using C1Logger;
+using PelreTix;
 
-using DataModels;
 
 using System;
 using System.Collections.Generic;

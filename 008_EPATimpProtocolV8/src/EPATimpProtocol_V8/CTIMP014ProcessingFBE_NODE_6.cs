@@ -5,8 +5,7 @@ namespace EPATimpProtocol_V8
    using System.Xml.Linq;
    using System.ComponentModel;
    using System.Runtime.InteropServices;
-   using C1Logger;
-   using Common;
+using PelreTix;
 
    // This class represents the logic that was found in the corresponding .Net property
    public class CTIMP014ProcessingFBE_NODE_6 :  INotifyPropertyChanged

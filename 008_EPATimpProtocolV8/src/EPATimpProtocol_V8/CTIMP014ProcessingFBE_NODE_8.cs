@@ -1,10 +1,9 @@
-using C1ModBusProtocol;
+using PelreTix;
 using System;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
-using C1Manifold;
 
 
 namespace EPATimpProtocol_V8

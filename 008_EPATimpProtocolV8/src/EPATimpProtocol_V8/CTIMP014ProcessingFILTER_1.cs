@@ -4,8 +4,7 @@ using System.Xml.Linq;
 using System.ComponentModel;
 
 using System.Runtime.InteropServices;
-using C1Library;
-using DataModels.ExtensionMethods;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

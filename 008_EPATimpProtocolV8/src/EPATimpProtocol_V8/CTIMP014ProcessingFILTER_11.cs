@@ -6,6 +6,7 @@ namespace EPATimpProtocol_V8
 	using System.Runtime.InteropServices;
 	using System.ComponentModel;
 	using System.Text.RegularExpressions;
+	using PelreTix;
 
 	/// <summary>
 	/// One numbered filter stage. Every write goes through the property setters, which clamp or

@@ -10,7 +10,7 @@ namespace EPATimpProtocol_V8
     using System.Text.RegularExpressions;
     using System.Threading;
     using System.Xml.Linq;
-    using DataModels;
+using PelreTix;
     using EPATimpProtocol_V8;
     using System.Runtime.InteropServices;
 

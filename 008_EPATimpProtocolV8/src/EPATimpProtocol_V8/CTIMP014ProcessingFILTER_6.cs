@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Linq;
 using System.Collections.Generic;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

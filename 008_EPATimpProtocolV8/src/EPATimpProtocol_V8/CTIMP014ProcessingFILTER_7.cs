@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
+using PelreTix;
 
 public class CTIMP014ProcessingFILTER_7 : INotifyPropertyChanged
 {

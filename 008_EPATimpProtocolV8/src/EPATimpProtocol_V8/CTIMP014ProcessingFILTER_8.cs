@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using System.Xml.Linq;
-using C1;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {
@@ -1087,7 +1087,7 @@ namespace EPATimpProtocol_V8
             // for ENABLE. The five text fields are appended exactly as stored, with no padding.
             // SetEPACommandPayload always reads them at 10, 7, 7, 3 and 7 characters, so a round
             // trip lines up only when each string already fills its full width.
-            payload += C1.C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_8_FILTER_8_TYPE, TIMP014ProcessingFILTER_8_FILTER_8_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_8_FILTER_8_TYPE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_8_FILTER_8_TYPE, TIMP014ProcessingFILTER_8_FILTER_8_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_8_FILTER_8_TYPE.ToString().Length);
 
             payload += TIMP014ProcessingFILTER_8_FILTER_8_FCY;
 
@@ -1099,7 +1099,7 @@ namespace EPATimpProtocol_V8
 
             payload += TIMP014ProcessingFILTER_8_FILTER_8_BW;
 
-            payload += C1.C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_8_FILTER_8_ENABLE, TIMP014ProcessingFILTER_8_FILTER_8_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_8_FILTER_8_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_8_FILTER_8_ENABLE, TIMP014ProcessingFILTER_8_FILTER_8_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_8_FILTER_8_ENABLE.ToString().Length);
         }
 
         /// <summary>
@@ -1116,7 +1116,7 @@ namespace EPATimpProtocol_V8
             // Convert.ToByte throws OverflowException if the decoded number is above 255. Values
             // from 12 to 255 pass the conversion and are then clamped to 11 by the property
             // setter.
-            TIMP014ProcessingFILTER_8_FILTER_8_TYPE = Convert.ToByte(C1.C1Packet.ConvertStringToNumber(payload, ref Position, TIMP014ProcessingFILTER_8_FILTER_8_TYPE_MaxParameterSize));
+            TIMP014ProcessingFILTER_8_FILTER_8_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref Position, TIMP014ProcessingFILTER_8_FILTER_8_TYPE_MaxParameterSize));
 
             // Text fields are taken at their full width and trailing or leading NUL characters are
             // trimmed, so a short value padded with '\0' comes back at its real length. A payload
@@ -1139,7 +1139,7 @@ namespace EPATimpProtocol_V8
 
             // Decoded ENABLE values from 3 to 255 are clamped to 2 by the setter. Values above 255
             // throw in Convert.ToByte.
-            TIMP014ProcessingFILTER_8_FILTER_8_ENABLE = Convert.ToByte(C1.C1Packet.ConvertStringToNumber(payload, ref Position, TIMP014ProcessingFILTER_8_FILTER_8_ENABLE_MaxParameterSize));
+            TIMP014ProcessingFILTER_8_FILTER_8_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref Position, TIMP014ProcessingFILTER_8_FILTER_8_ENABLE_MaxParameterSize));
         }
 
         /// <summary>

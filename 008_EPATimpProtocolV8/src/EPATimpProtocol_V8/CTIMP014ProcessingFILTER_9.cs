@@ -4,8 +4,7 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using Common;
-using DataModels;
+using PelreTix;
 namespace EPATimpProtocol_V8 {
 	/// <summary>
 	/// One filter stage for sub-block 12. Every setter clamps and validates its value before

@@ -5,6 +5,7 @@
 /// 		V81_timper.xsd version 1.0
 /// </summary>
 using System;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

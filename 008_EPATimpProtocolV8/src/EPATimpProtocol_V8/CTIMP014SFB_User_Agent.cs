@@ -5,6 +5,7 @@ using System.Xml.Linq;
 using System.Xml;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using DaldaVan;
 
 namespace EPATimpProtocol_V8
 {

@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Xml;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using DataModels;
-using Common;
-using ElneNorUtilityFunctions;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,10 +1,8 @@
-using C1Logger;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using _Timp = DataModels.EPA_Connect;
 namespace EPATimpProtocol_V8 {
     /// <summary>
     /// Model of one user-agent notification block. Its values sit in a private struct and are

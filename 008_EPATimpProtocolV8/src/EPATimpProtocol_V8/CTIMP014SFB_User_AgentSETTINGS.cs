@@ -5,13 +5,7 @@ namespace EPATimpProtocol_V8
     using System.Xml.Linq;
     using System;
 	using System.IO;
-	using Common.Logger;
-    using DataModels;
 	using System.ComponentModel;
-	using Common;
-	using Common.EPA_Channel.ConverterServices;
-	using Common.EPA_Channel;
-	using Common.EPA_Channel.Subscription;
 
 	#region Core File "EPA_CTIMP014SFB_User_AgentSETTINGS.cs"
 	/// <summary>

@@ -5,6 +5,7 @@ using System.Xml.Serialization;
 using System.Xml.Linq;
 using System.ComponentModel;
 using EPATimpProtocol_V8;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
 	/// Begin Class CTIMP014USB_ExpSERIAL_PORT to inherit from INotifyPropertyChanged

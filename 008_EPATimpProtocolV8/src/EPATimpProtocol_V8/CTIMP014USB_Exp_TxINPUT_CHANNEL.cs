@@ -1,8 +1,7 @@
-using C1Logger;
+using PelreTix;
 using System;
 using System.ComponentModel;
 using System.Xml.Linq;
-using EnumSpace;
 using System.Runtime.InteropServices;
 using global::System.Collections.Generic;
 

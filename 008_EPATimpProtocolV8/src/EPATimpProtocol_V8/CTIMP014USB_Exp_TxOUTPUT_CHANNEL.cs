@@ -7,6 +7,7 @@ namespace EPATimpProtocol_V8
     using System.Xml.Linq;
     using System.Runtime.InteropServices;
     using System.ComponentModel;
+    using PelreTix;
     
     /// <summary>
     /// Data object for one USB expansion transmit output channel; every property setter clamps,

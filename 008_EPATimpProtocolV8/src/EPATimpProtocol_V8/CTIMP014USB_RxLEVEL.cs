@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
     using System.Collections.Generic;
+    using PelreTix;
 
 
     public class CTIMP014USB_RxLEVEL : INotifyPropertyChanged

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using DataModels;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,8 +1,6 @@
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Linq;
-using C1.Logger;
-using DataModel;
 using System;
 using System.Collections.Generic;
 

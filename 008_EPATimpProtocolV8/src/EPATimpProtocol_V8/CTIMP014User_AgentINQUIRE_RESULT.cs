@@ -2,9 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using C1Endpoint.Common;
-using C1Endpoint.Common.Xml;
-using EPATimpProtocol.Dictionary;
 
 namespace EPATimpProtocol_V8
 {

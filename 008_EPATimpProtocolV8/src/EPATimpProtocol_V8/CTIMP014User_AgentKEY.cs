@@ -1,12 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using EpaTimpComponent;
+using PelreTix;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using Common;
 using System.Linq;
-using DataModels;
 
 namespace EPATimpProtocol_V8
 {

@@ -4,10 +4,7 @@ using System.Xml.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using EPAParameter;
-using SharedLib;
-using DeviceBaseLib;
-using DeviceCommonDefinitions;
+using PelreTix;
 
 namespace EPATimpProtocol_V8{
 

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using EPATimpProtocol_V8;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
+using DaldaVan;
 
-using C1Logger;
-using Common;
 namespace EPATimpProtocol_V8
 {
     /// <summary>

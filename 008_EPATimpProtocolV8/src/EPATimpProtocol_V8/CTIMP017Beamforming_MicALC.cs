@@ -3,7 +3,7 @@ namespace EPATimpProtocol_V8
 	using System;
 	using System.Xml.Linq;
 	using System.Collections.Generic;
-	using C1;
+using PelreTix;
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
 

@@ -5,6 +5,7 @@ using System.Linq.Expressions;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Diagnostics.CodeAnalysis;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

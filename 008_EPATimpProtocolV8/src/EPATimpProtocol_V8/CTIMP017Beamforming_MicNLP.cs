@@ -5,7 +5,7 @@ using System.Xml;
 using System.Xml.Serialization;             // For serialize and deserialize
 using System.ComponentModel;                // To use INotifyPropertyChanged
 using System.Runtime.InteropServices;       // Needed for Struct keywords
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,9 +1,9 @@
-using DataModels;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
+using DaldaVan;
 
 namespace EPATimpProtocol_V8
 {

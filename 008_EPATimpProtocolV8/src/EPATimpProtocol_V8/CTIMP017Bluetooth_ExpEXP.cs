@@ -6,6 +6,7 @@ using System.Xml.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Security.Cryptography;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

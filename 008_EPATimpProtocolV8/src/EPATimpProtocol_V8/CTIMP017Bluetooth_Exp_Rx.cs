@@ -4,8 +4,7 @@ using System.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using DataModels;
-using C1.Logger;
+using DaldaVan;
 namespace EPATimpProtocol_V8
 {
     /// <summary>

@@ -4,8 +4,6 @@ using System.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using DataModels;
-using C1.Logger;
 namespace EPATimpProtocol_V8
 {
     /// <summary>

@@ -6,8 +6,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Security.AccessControl;
 using System.Security.Policy;
-using C1;
-using CX5;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

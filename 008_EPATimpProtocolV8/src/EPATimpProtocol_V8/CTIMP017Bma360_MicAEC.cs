@@ -6,10 +6,8 @@ using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
 using System.Xml.Linq;
-using DataModels;
+using PelreTix;
 using System.Collections.Generic;
-using Common;
-using C1Logger;
 using System.CodeDom.Compiler;
 
 namespace EPATimpProtocol_V8

@@ -1,14 +1,9 @@
-using ProtocolLayer.EPAEntities;
 using System.ComponentModel;
-using Common.ProtocolLayer.Entities;
-using Common;
 using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
-using DataModels;
 using System.Xml.XPath;
 using System.ComponentModel.Design;
-using Common.ProtocolLayer.Entities.EPAEntities;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,6 +1,7 @@
 namespace EPATimpProtocol_V8
 {
     using System.ComponentModel;
+    using PelreTix;
 
     public partial class CTIMP017Bma360_MicBF : INotifyPropertyChanged
     {

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

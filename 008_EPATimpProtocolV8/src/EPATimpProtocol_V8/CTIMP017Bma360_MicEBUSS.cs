@@ -7,6 +7,7 @@ namespace EPATimpProtocol_V8 {
   using System.Xml.Serialization;
   using System.Runtime.Serialization.Formatters.Binary;
   using System.ComponentModel;
+  using PelreTix;
 
   /// <summary>
   /// This class holds one channel number, an ID, a label and a type. It produces the block 17

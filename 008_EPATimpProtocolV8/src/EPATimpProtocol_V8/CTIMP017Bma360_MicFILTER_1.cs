@@ -1,7 +1,7 @@
 namespace EPATimpProtocol_V8;
 
 using System;
-using C1Logger;
+using PelreTix;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-using C1Logger;
+using PelreTix;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 namespace EPATimpProtocol_V8
 {
-    using Common;
-    using DataModels;
+using PelreTix;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 // This class was automatically generated from TIMP017Bma360_MicLEVEL.xml 
 namespace EPATimpProtocol_V8

@@ -6,8 +6,7 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Xml.Linq;
 
-using C1Logger;
-using DataModels;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

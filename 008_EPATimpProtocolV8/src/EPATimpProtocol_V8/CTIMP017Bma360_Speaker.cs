@@ -4,6 +4,7 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using DaldaVan;
 
 namespace EPATimpProtocol_V8
 {

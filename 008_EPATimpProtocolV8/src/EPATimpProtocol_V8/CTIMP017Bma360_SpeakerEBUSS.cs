@@ -1,4 +1,4 @@
-using C1Shared;
+using PelreTix;
 using EPATimpProtocol_V8;
 using System;
 using System.Xml.Linq;

@@ -1,4 +1,3 @@
-using C1Shared;
 using EPATimpProtocol_V8;
 using System;
 using System.Xml.Linq;

@@ -5,9 +5,7 @@ using System.Xml;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using DataModels.PropertyAccessors;
-using Common.Primitives;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

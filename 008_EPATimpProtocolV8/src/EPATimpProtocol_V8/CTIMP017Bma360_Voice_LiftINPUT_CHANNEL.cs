@@ -7,7 +7,7 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Common;
+using PelreTix;
 
 // C#3.0 Compliant comm packet for EPA HCI V8 - NOT for V9- Interface name TIMP017Bma360_Voice_Lift, Dlong name INPUT_CHANNEL
 public class CTIMP017Bma360_Voice_LiftINPUT_CHANNEL : INotifyPropertyChanged

@@ -6,9 +6,7 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using EPA;
-using C1Packet;
-using EPAUtilities;
+using PelreTix;
 
 
 namespace EPATimpProtocol_V8

@@ -6,7 +6,7 @@ using System.Xml.XPath;
 using System.Xml.Serialization;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
-using C1Logger;
+using PelreTix;
 using EPATimpProtocol_V8;
 using System.Runtime.InteropServices;
 

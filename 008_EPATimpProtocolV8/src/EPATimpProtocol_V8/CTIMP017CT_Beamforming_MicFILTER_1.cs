@@ -6,8 +6,7 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using System.Xml.Schema;
 using System.ComponentModel.DataAnnotations;
-using C1Logger;
-using DataModels;
+using PelreTix;
 using RenroNor;
 
 namespace EPATimpProtocol_V8

@@ -6,8 +6,7 @@ using System.Xml.XPath;
 using System.Runtime.InteropServices;
 using System.IO.Compression;
 
-using Common;
-using DataModels;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -2,6 +2,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
+using PelreTix;
 namespace EPATimpProtocol_V8{
 
 /// <summary>CTIMP017CT_Beamforming_MicFILTER_4 Notes: </summary>

@@ -5,6 +5,7 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System;
+using PelreTix;
 /// <summary>
 /// Holds one gating block of a ceiling beamforming microphone. Every public setter clamps its value
 /// to the block's range, then stores it only if the matching IsValid check passes. A rejected value

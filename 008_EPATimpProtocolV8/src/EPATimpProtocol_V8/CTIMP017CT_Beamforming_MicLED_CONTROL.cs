@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using DataModels;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

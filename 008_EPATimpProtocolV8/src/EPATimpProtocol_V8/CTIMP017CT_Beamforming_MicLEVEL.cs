@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
     using System.Runtime.InteropServices;
     using System.ComponentModel;
     using System.Xml.Linq;
+    using PelreTix;
 
     public class CTIMP017CT_Beamforming_MicLEVEL : INotifyPropertyChanged
     {

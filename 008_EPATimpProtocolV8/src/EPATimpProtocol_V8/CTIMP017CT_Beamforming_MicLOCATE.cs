@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
+    using PelreTix;
 
     public class CTIMP017CT_Beamforming_MicLOCATE : INotifyPropertyChanged
     {

@@ -5,6 +5,7 @@ using System.ComponentModel;
 
 
 using System.Xml.Linq;
+using PelreTix;
 
 namespace EPATimpProtocol_V8 {
     /// <summary>

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
+using DaldaVan;
 
 #pragma warning disable CS1591
 

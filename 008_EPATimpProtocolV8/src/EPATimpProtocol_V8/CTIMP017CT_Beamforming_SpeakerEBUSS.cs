@@ -7,7 +7,7 @@ using System.ComponentModel;
 
 namespace EPATimpProtocol_V8
 {
-    using C1Logger;
+using PelreTix;
     /// <summary>
     /// Data model for the bus channel and reference channel of a beamforming speaker, with ID,
     /// label and type; each setter validates, and every set raises PropertyChanged while

@@ -7,7 +7,6 @@ using System.ComponentModel;
 
 namespace EPATimpProtocol_V8
 {
-    using C1Logger;
     /// <summary>
     /// Data model for the expansion serial number of a beamforming speaker, with ID, label and
     /// type; this sub-block writes no config lines and no macro text.

@@ -4,6 +4,7 @@ namespace EPATimpProtocol_V8
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
+    using PelreTix;
 
     /// <summary>
     /// This class holds one filter band's parameters in a private struct. Each value passes through

@@ -12,6 +12,7 @@ namespace EPATimpProtocol_V8
     using System.ComponentModel;
     using System.Xml.Linq;
     using System.Collections.Generic;
+    using PelreTix;
     
     
     public class CTIMP017CT_Beamforming_SpeakerFILTER_3 : INotifyPropertyChanged

@@ -1,5 +1,4 @@
-using C1Logger;
-using Common;
+using PelreTix;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;

@@ -7,9 +7,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 
 using System.Xml.Linq;
-using DataModels;
-using Common;
-using ExtensionMethods;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using C1Logger;
+using PelreTix;
 using System.Xml.Linq;
 using System.ComponentModel;
 

@@ -4,10 +4,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 
-using Crestron.Timp;
-using Common;
-using Chameleon;
-using ICSharpCode.SharpZLib;
+using PelreTix;
 
 
 namespace EPATimpProtocol_V8

@@ -1,6 +1,6 @@
 namespace EPATimpProtocol_V8
 {
-using DataModels;
+using PelreTix;
 using System;
 using System.ComponentModel;
 using System.Linq;

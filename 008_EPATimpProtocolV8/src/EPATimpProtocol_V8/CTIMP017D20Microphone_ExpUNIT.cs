@@ -5,8 +5,6 @@ namespace EPATimpProtocol_V8
 	using System.Xml.Linq;
 	using System.Xml.XPath;
 	using System.ComponentModel;
-	using Common;
-	using C1Logger;
 	using System.Runtime.InteropServices;
 	
 	/// <summary>

@@ -11,6 +11,7 @@ using System.Security.Cryptography;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using System.Xml.XPath;
+using PelreTix;
 
 
 namespace EPATimpProtocol_V8

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System;
+using PelreTix;
 
 /// <summary>
 /// Pin sub-block settings: mode 1..4, state 0..7, label of up to 129 characters, plus id and

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Collections.Generic;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {
@@ -512,25 +513,25 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE.ToString().Length);
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS.ToString().Length);
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_MaxParameterSize, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS.ToString().Length);
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY_MaxParameterSize, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY.ToString().Length);
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_MaxParameterSize, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL.ToString().Length);
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO_MaxParameterSize, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO.ToString().Length);
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_MaxParameterSize, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_MaxParameterSize, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY_MaxParameterSize, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_MaxParameterSize, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO_MaxParameterSize, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_MaxParameterSize, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE.ToString().Length);
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
 		{
 			int offsetIn32bitWords = 0;
-			TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE = Convert.ToUInt32(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref offsetIn32bitWords, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize));
-			TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS = Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref offsetIn32bitWords, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize));
-			TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS = EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref offsetIn32bitWords, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_MaxParameterSize);
-			TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY = Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref offsetIn32bitWords, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY_MaxParameterSize));
-			TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL = Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref offsetIn32bitWords, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_MaxParameterSize));
-			TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO = Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref offsetIn32bitWords, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO_MaxParameterSize));
-			TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE = Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref offsetIn32bitWords, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_MaxParameterSize));
+			TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE = Convert.ToUInt32(C1Packet.ConvertStringToNumber(payload, ref offsetIn32bitWords, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize));
+			TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref offsetIn32bitWords, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize));
+			TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS = C1Packet.ConvertStringToNumber(payload, ref offsetIn32bitWords, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_MaxParameterSize);
+			TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref offsetIn32bitWords, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY_MaxParameterSize));
+			TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref offsetIn32bitWords, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_MaxParameterSize));
+			TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref offsetIn32bitWords, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO_MaxParameterSize));
+			TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref offsetIn32bitWords, TIMP017GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_MaxParameterSize));
 		}
 
         /// <summary>

@@ -73,11 +73,6 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using DataModels.References;
-using DataModels.Utils;
-using DataModels.References.Records;
-using DataModels.References.Data;
-using DataModels.Messages;
 
 using System.Runtime.InteropServices;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using Common;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -8,6 +8,7 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using System.Xml.Schema;
 using System.Text.RegularExpressions;
+using PelreTix;
 
 #pragma warning disable 234
 

@@ -5,6 +5,7 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
 /// <summary>
@@ -540,7 +541,7 @@ RmrType = timp017microphonefilter_3.RmrType;
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// TIMP017MicrophoneFILTER_3_FILTER_3_TYPE
-			payload += Common.C1Packet.ConvertNumberToString(this.TIMP017MicrophoneFILTER_3_FILTER_3_TYPE, CTIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_TYPE_MaxParameterSize, this.TIMP017MicrophoneFILTER_3_FILTER_3_TYPE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP017MicrophoneFILTER_3_FILTER_3_TYPE, CTIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_TYPE_MaxParameterSize, this.TIMP017MicrophoneFILTER_3_FILTER_3_TYPE.ToString().Length);
 			// TIMP017MicrophoneFILTER_3_FILTER_3_FCY
 			payload += this.TIMP017MicrophoneFILTER_3_FILTER_3_FCY;
 			// TIMP017MicrophoneFILTER_3_FILTER_3_GAIN
@@ -552,7 +553,7 @@ RmrType = timp017microphonefilter_3.RmrType;
 			// TIMP017MicrophoneFILTER_3_FILTER_3_BW
 			payload += this.TIMP017MicrophoneFILTER_3_FILTER_3_BW;
 			// TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE
-			payload += Common.C1Packet.ConvertNumberToString(this.TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE, CTIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE_MaxParameterSize, this.TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(this.TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE, CTIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE_MaxParameterSize, this.TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE.ToString().Length);
 		}
 
 		/// <summary>
@@ -567,7 +568,7 @@ RmrType = timp017microphonefilter_3.RmrType;
 			int startOffset = 0;	// Offset from the beginning of the payload for each parameter
 			int endOffset = 0;
 			// TIMP017MicrophoneFILTER_3_FILTER_3_TYPE
-			this.TIMP017MicrophoneFILTER_3_FILTER_3_TYPE = Convert.ToByte(Common.C1Packet.ConvertStringToNumber(payload, ref startOffset, CTIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_TYPE_MaxParameterSize));
+			this.TIMP017MicrophoneFILTER_3_FILTER_3_TYPE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startOffset, CTIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_TYPE_MaxParameterSize));
 			// TIMP017MicrophoneFILTER_3_FILTER_3_FCY
 			endOffset = (int)CTIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_FCY_MaxParameterSize;
 			// Trim('\0') removes the NUL padding that fills a string shorter than its width. The
@@ -591,7 +592,7 @@ RmrType = timp017microphonefilter_3.RmrType;
 			this.TIMP017MicrophoneFILTER_3_FILTER_3_BW = payload.Substring(startOffset, endOffset).Trim('\0');
 			startOffset += endOffset;
 			// TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE
-			this.TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE = Convert.ToByte(Common.C1Packet.ConvertStringToNumber(payload, ref startOffset, CTIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE_MaxParameterSize));
+			this.TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startOffset, CTIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE_MaxParameterSize));
 		}
 
 		/// <summary>

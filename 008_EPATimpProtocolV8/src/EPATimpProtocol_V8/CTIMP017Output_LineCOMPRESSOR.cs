@@ -3,9 +3,8 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-using C1Logger;
+using PelreTix;
 
-using DataModels;
 
 namespace EPATimpProtocol_V8
 {

@@ -6,6 +6,7 @@ namespace EPATimpProtocol_V8
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
+    using PelreTix;
 
     public class CTIMP017Output_LineFILTER_1 : INotifyPropertyChanged
     {

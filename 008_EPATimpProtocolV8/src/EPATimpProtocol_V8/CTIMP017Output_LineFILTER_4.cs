@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using C1Logger;
+using PelreTix;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Xml.Linq;

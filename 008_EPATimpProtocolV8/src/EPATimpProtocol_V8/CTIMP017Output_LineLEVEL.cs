@@ -4,6 +4,7 @@ namespace EPATimpProtocol_V8 {
     using System.Xml.Linq;
     using System.Collections.Generic;
     using System.ComponentModel;
+    using PelreTix;
 
     public class CTIMP017Output_LineLEVEL : INotifyPropertyChanged {
 		

@@ -2,7 +2,7 @@ using System;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Collections.Generic;
-using C1DevicePacket;
+using PelreTix;
 //-----------------------------------------------------------------------------------------
 // File Name : TIMP017Output_LineLIMITER.cs
 //

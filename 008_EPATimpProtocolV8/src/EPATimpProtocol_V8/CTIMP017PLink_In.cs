@@ -2,7 +2,6 @@ using System;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Collections.Generic;
-using C1DevicePacket;
 //-----------------------------------------------------------------------------------------
 // File Name : TIMP017PLink_In.cs
 //

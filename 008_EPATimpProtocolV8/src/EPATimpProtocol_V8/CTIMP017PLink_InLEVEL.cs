@@ -1,4 +1,5 @@
 using System;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

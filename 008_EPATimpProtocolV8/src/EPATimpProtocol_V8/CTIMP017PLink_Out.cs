@@ -1,4 +1,3 @@
-using C1Logger;
 using System;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 
 namespace EPATimpProtocol_V8
 {

@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

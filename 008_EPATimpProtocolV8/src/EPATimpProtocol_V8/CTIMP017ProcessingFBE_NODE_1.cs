@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
-using C1Logger;
+using PelreTix;
 using System.Xml.Linq;
 
 namespace EPATimpProtocol_V8

@@ -4,7 +4,7 @@ namespace EPATimpProtocol_V8
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
-    using EpaConfigUtil;
+using PelreTix;
 
     /// <summary>
     /// Holds one processing block's settings. Every property setter clamps and then validates, so a
@@ -394,9 +394,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload = payload + EpaConfigUtil.C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY_MaxParameterSize, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY.ToString().Length);
-            payload = payload + EpaConfigUtil.C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q_MaxParameterSize, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q.ToString().Length);
-            payload = payload + EpaConfigUtil.C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH_MaxParameterSize, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY_MaxParameterSize, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q_MaxParameterSize, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH_MaxParameterSize, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH.ToString().Length);
         }
 
         /// <summary>
@@ -409,9 +409,9 @@ namespace EPATimpProtocol_V8
 
             // Decoded values go through the setters, so out-of-range numbers are clamped and
             // off-step numbers leave the previous value in place.
-            TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY = (System.Decimal)(EpaConfigUtil.C1Packet.ConvertStringToNumber(payload, ref stringPos, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY_MaxParameterSize));
-            TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q = System.Convert.ToByte(EpaConfigUtil.C1Packet.ConvertStringToNumber(payload, ref stringPos, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q_MaxParameterSize));
-            TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH = System.Convert.ToInt16(EpaConfigUtil.C1Packet.ConvertStringToNumber(payload, ref stringPos, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH_MaxParameterSize));
+            TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY = (System.Decimal)(C1Packet.ConvertStringToNumber(payload, ref stringPos, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY_MaxParameterSize));
+            TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref stringPos, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q_MaxParameterSize));
+            TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH = System.Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref stringPos, TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH_MaxParameterSize));
         }
 
         /// <summary>

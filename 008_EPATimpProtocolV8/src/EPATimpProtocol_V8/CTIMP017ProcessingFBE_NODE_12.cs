@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using C1Library;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {
@@ -412,9 +412,9 @@ _TIMP017ProcessingFBE_NODE_12.RmrType = string.Empty;
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload)
     {
-      payload += C1.C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY_MaxParameterSize, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY.ToString().Length);
-      payload += C1.C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_Q, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_Q_MaxParameterSize, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_Q.ToString().Length);
-      payload += C1.C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH_MaxParameterSize, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY_MaxParameterSize, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_Q, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_Q_MaxParameterSize, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_Q.ToString().Length);
+      payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH_MaxParameterSize, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH.ToString().Length);
 
     }
 
@@ -426,9 +426,9 @@ _TIMP017ProcessingFBE_NODE_12.RmrType = string.Empty;
     public virtual void SetEPACommandPayload(string payload)
     {
       int position = 0;
-      TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY = C1.C1Packet.ConvertStringToNumber(payload, ref position, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY_MaxParameterSize);
-      TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_Q = Convert.ToByte(C1.C1Packet.ConvertStringToNumber(payload, ref position, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_Q_MaxParameterSize));
-      TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH = Convert.ToInt16(C1.C1Packet.ConvertStringToNumber(payload, ref position, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH_MaxParameterSize));
+      TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY = C1Packet.ConvertStringToNumber(payload, ref position, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_FCY_MaxParameterSize);
+      TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_Q = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref position, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_Q_MaxParameterSize));
+      TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH = Convert.ToInt16(C1Packet.ConvertStringToNumber(payload, ref position, TIMP017ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH_MaxParameterSize));
     }
 		
 		/// <summary>

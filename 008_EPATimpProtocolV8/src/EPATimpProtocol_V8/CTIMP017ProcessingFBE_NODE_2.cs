@@ -1,6 +1,7 @@
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Xml.Linq;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

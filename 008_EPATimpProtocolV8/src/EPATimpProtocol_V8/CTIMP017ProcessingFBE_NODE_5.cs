@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Linq;
-using C1Logger;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
     /// <summary>

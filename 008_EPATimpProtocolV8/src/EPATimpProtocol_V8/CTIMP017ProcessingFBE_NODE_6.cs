@@ -3,8 +3,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Collections.Generic;
-using DataModels;
-using Common;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -4,8 +4,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Linq;
-using Dorleria.Plugins.RoomrLibrary.DataModels.EPA;
-using Common.Packets;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

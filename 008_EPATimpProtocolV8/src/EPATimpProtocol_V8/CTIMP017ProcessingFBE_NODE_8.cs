@@ -3,11 +3,10 @@ namespace EPATimpProtocol_V8
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Common;
+using PelreTix;
     using System.ComponentModel;
     using System.Xml.Linq;
     using System.Runtime.InteropServices;
-    using DataModels;
     using System.ComponentModel.DataAnnotations;   
 
     /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;
-using C1Packet = DataModels.C1Packet;
+using C1Packet = PelreTix.C1Packet;
 using System.Collections.Generic;
 
 namespace EPATimpProtocol_V8 {

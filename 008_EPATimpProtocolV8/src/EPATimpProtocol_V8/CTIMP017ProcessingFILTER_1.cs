@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
-using DataModels;
-using Common;
+using PelreTix;
 using EPATimpProtocol_V8;
 
 

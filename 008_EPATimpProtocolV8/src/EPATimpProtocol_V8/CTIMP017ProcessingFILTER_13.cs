@@ -2,7 +2,7 @@ using System;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using C1Logger;
+using PelreTix;
 using EPATimpProtocol_V8;
 
 namespace EPATimpProtocol_V8

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Linq;
-using DataModels;
-using Common;
-using Zennetia.C1.Common;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
     /// <summary>

@@ -3,6 +3,7 @@ using System.Xml.Linq;
 using System.ComponentModel;
 using System;
 using System.Collections.Generic;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,4 +1,4 @@
-using C1Logger;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,7 +9,6 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 #endif
 
-using EPAProtocol_V8;
 
 namespace EPATimpProtocol_V8
 {

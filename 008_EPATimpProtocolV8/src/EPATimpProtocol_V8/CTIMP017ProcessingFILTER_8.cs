@@ -1,5 +1,5 @@
 #region Using directives
-using CTA.FDA.ECG.EPA.PCRecorderCommunication;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

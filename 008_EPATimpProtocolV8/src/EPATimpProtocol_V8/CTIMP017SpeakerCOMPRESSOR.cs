@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;
-using C1Logger;
-using Timp4Packet;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

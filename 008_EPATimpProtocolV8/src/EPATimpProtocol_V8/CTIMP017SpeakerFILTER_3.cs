@@ -5,7 +5,7 @@ using System.Net.Sockets;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,5 +1,4 @@
-using EpaPackets;
-using C1Logger;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -5,7 +5,7 @@ using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

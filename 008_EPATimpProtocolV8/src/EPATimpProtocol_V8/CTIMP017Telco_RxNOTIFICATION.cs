@@ -6,6 +6,7 @@ namespace EPATimpProtocol_V8
     using System.Runtime.InteropServices;
 
     using System.ComponentModel;
+    using PelreTix;
 
     //Runtime类
     public class CTIMP017Telco_RxNOTIFICATION : INotifyPropertyChanged

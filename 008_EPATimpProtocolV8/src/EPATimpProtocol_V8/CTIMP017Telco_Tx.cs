@@ -1,9 +1,7 @@
-using EPA93XXBase;
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Linq;
-using EPA93XXBase;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;

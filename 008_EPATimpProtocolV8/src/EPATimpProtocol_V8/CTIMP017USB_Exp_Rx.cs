@@ -4,9 +4,8 @@ using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Security;
 using System.Xml.Linq;
+using DaldaVan;
 
-using C1Logger;
-using DataModels;
 
 namespace EPATimpProtocol_V8
 {

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Security;
 using System.Xml.Linq;
 
-using C1Logger;
-using DataModels;
 
 namespace EPATimpProtocol_V8
 {

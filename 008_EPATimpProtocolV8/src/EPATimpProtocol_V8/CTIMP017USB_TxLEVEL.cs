@@ -4,6 +4,7 @@ namespace EPATimpProtocol_V8 {
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
     using System.Collections.Generic;
+    using PelreTix;
     
     
     /// <summary>

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 	{

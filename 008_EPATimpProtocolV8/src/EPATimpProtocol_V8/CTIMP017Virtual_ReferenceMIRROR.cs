@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using EPAInterface;
+using PelreTix;
 using System.Runtime.InteropServices;
 using System.Net.Sockets;
 using System.Xml.Linq;

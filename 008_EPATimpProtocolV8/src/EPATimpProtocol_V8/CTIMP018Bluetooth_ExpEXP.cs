@@ -12,7 +12,7 @@ using static System.Net.Mime.MediaTypeNames;
 
 namespace EPATimpProtocol_V8
 {
-	using C1;
+using PelreTix;
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel;

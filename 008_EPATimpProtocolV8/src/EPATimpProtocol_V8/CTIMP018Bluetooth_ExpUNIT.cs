@@ -1,8 +1,4 @@
-using C1ReaderWriterLocking;
-using DataModels;
 using System;
-using EPAUtilityClasses;
-using C1Logger;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;

@@ -5,9 +5,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 
 
-using Common;
-using Common.Extensions;
-using Common.ComponentModel;
+using PelreTix;
 
 
 

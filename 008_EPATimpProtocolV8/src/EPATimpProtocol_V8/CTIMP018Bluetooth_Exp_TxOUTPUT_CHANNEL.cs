@@ -6,6 +6,7 @@ namespace EPATimpProtocol_V8
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
     using System.Dynamic;
+    using PelreTix;
 
     public class CTIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL : INotifyPropertyChanged
     {

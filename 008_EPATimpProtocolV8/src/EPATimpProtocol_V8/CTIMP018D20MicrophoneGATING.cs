@@ -1,13 +1,11 @@
 namespace EPATimpProtocol_V8
 {
-    using Common;
-    using DataModels;
+using PelreTix;
     using System;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
     using System.Collections.Generic;
     using System.Xml.Serialization;
-    using EPAFramework;
     using System.ComponentModel;
 
     /// <summary>

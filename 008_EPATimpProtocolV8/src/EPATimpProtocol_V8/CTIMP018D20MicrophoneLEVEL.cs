@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using DataModels;
-using C1Logger;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
     /// <summary>

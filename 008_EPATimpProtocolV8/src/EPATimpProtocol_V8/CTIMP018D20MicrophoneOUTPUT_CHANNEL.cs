@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
+    using PelreTix;
 
     /// <summary>
     /// Holds the output channel number plus ID, RmrLabel and RmrType for sub-block 3, with the same

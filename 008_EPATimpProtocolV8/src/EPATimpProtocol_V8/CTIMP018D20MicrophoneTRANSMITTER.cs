@@ -6,10 +6,8 @@ namespace EPATimpProtocol_V8
     using System.Collections.Generic;
     using System.Linq;
     using System.Xml.Linq;
-    using DataModels;
-    using C1Logger;
+using PelreTix;
     using EPATimpProtocol_V8;
-    using EPATimpProtocol_V8.EPATimpProtocol_V7;
 
     /// <summary>
     /// Class definition for CTIMP018D20MicrophoneTRANSMITTER

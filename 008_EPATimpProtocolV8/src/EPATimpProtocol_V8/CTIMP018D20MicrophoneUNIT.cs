@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DataModels.Base;
-using Common;
 using System.Xml.Linq;
-using EPADataModelClassExtention.DataModels.General;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 

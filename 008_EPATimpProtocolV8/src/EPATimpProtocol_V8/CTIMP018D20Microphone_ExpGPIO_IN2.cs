@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using EPAProtocols;
+using PelreTix;
 using System.Xml.Linq;
 
 namespace EPATimpProtocol_V8 

@@ -1,6 +1,5 @@
 using System;
-using CyreTo.RCS.Packet;
-using CyreTo.RCS.Parsing;
+using PelreTix;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;

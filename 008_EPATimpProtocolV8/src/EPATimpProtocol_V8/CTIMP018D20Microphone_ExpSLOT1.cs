@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using C1EPA;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
 	/// <summary>

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using Common;
-using DataModels;
 
 namespace EPATimpProtocol_V8
 {

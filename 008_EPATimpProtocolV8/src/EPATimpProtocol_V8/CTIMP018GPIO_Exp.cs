@@ -1,4 +1,3 @@
-using C1;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-using C1;
+using PelreTix;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using EPATimpProtocol_V8;
-using C1;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,4 +1,3 @@
-using C1Logger;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

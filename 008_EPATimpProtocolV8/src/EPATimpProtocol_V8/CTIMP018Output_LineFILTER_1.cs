@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;
-using EPA434Protocol_V8;
-using EPA900Protocol_V8;
-using C1Logger;
-using Common;
-using GenericStatusWords;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -4,8 +4,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Collections.Generic;
-using DataModels;
-using Common;
+using PelreTix;
 
 
 namespace EPATimpProtocol_V8

@@ -4,9 +4,7 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Linq;
 
-using Common;
-using Common.Configuration;
-using Common.Security;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

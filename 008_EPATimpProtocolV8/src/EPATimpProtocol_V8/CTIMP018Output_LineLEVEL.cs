@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using EPATimpProtocol_V8;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
 /// <summary>

@@ -7,9 +7,7 @@ using System.Security.Cryptography;
 using System.Linq;
 using System.Linq.Expressions;
 using EPATimpProtocol_V8;
-using DataModels;
-using C1Logger;
-using Common;
+using PelreTix;
 
 // ReSharper disable InconsistentNaming
 // ReSharper disable CheckNamespace

@@ -7,9 +7,6 @@ using System.Security.Cryptography;
 using System.Linq;
 using System.Linq.Expressions;
 using EPATimpProtocol_V8;
-using DataModels;
-using C1Logger;
-using Common;
 
 // ReSharper disable InconsistentNaming
 // ReSharper disable CheckNamespace

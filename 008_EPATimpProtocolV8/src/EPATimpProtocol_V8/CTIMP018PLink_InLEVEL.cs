@@ -1,4 +1,4 @@
-using C1CXLib;
+using PelreTix;
 using System;
 using System.Xml.Linq;
 using System.Collections.Generic;

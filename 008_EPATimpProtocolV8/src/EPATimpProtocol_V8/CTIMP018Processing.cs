@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using DataModels;
-using Common;
+using DaldaVan;
 
 
 namespace EPATimpProtocol_V8

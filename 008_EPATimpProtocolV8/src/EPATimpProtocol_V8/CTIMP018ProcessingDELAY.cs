@@ -1,10 +1,9 @@
 namespace EPATimpProtocol_V8
 {
-    using RoomRecognitionMessage;
+using PelreTix;
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
-    using TimpLookup;
     using System.Collections.Generic;
     using System;
 

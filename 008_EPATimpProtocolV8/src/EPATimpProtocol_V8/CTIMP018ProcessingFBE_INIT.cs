@@ -1,6 +1,6 @@
 using System.Xml.Linq;
 using System.Collections.Generic;
-using Common;
+using PelreTix;
 using System.ComponentModel;
 using System;
 using System.Runtime.InteropServices;

@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
     using System.Diagnostics.CodeAnalysis;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
+    using PelreTix;
 
     /// <summary>
     /// Holds one processing block whose frequency, quality and depth settings are clamped and

@@ -1,4 +1,4 @@
-using C1Logging;
+using PelreTix;
 using System;
 using System.Xml.Linq;
 using System.ComponentModel;

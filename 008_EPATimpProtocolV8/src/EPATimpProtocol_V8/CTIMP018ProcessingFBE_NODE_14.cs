@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
 	using System.Xml.Linq;
+	using PelreTix;
 
 	/// <summary>
 	/// One feedback-suppression notch node of sub block 34. Every value goes through its property

@@ -5,6 +5,7 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using System.Xml.Linq;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

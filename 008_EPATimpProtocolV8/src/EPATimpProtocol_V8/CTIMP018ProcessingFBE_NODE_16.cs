@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
+    using PelreTix;
 
 	/// <summary>
 	/// represents TIMP018ProcessingFBE_NODE_16 is the processing tube on fbe_node_16.

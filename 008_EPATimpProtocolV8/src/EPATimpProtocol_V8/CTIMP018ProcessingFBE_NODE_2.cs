@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Common;
-using DataModels;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

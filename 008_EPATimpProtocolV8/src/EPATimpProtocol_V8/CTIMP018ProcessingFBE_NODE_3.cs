@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Linq;
-using EPAProtocols;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,4 +1,4 @@
-using Common;
+using PelreTix;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using DataModels;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -3,7 +3,7 @@ namespace EPATimpProtocol_V8
 	using System.ComponentModel;
 	using System;
 	using System.Runtime.InteropServices;
-	using C1Logger;
+using PelreTix;
 	using System.Xml.Linq;
 	using System.Collections.Generic;
 

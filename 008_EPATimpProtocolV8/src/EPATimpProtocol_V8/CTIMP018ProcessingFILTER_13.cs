@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 
 using System.Runtime.InteropServices;
-using DataModels;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,3 +1,4 @@
+using PelreTix;
 #pragma warning disable SYSLIB0011
 namespace EPATimpProtocol_V8
 {

@@ -7,10 +7,7 @@ namespace EPATimpProtocol_V8
 	using System.Xml.Linq;
 
 
-	using C1Logger;
-	using Configuration;
-	using ConfigurationStructure;
-	using _Packet;
+using PelreTix;
 
 	// CLASS: CTIMP018ProcessingFILTER_3
 	public class CTIMP018ProcessingFILTER_3: INotifyPropertyChanged

@@ -5,8 +5,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 namespace EPATimpProtocol_V8
 {
-    using Common;
-    using C1Logger;
+using PelreTix;
 
     public class CTIMP018ProcessingFILTER_7 : INotifyPropertyChanged
     {

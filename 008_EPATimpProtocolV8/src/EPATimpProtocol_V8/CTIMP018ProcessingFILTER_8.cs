@@ -4,20 +4,8 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;
 
-using DataModels.Mdc.C1;
-using DataModels.Mdc.C1.AuxControl;
-using DataModels.Mdc.C1.C1Model;
-using DataModels.Mdc.C1.RoomResponse;
-using EPAProtocol.Helper;
-using C1Logger;
-using Common.Enums;
-using DataModels.Mdc.C1.Enums;
-using DataModels.Mdc.C1.HesLink;
+using PelreTix;
 using EPATimpProtocol_V8;
-using EPAProtocol;
-using DataModels.Mdc.C1.MdcProtocol;
-using Common;
-using Common.Utils;
 using System.Security.Cryptography;
 
 namespace EPATimpProtocol_V8

@@ -2,8 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using DataModels;
-using Common;
+using PelreTix;
 using System.ComponentModel;
 
 namespace EPATimpProtocol_V8

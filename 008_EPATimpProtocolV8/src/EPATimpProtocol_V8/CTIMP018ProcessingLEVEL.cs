@@ -3,9 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using C1Logger;
+using PelreTix;
 using System.CodeDom.Compiler;
-using DataModels;
 namespace EPATimpProtocol_V8
 {
     public class CTIMP018ProcessingLEVEL : INotifyPropertyChanged

@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using DaldaVan;
 
 namespace EPATimpProtocol_V8
 {

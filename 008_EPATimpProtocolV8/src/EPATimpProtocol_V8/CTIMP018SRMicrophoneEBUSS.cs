@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 
 

@@ -4,8 +4,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.XPath;
-using C1Logger;
-using Resources;
+using PelreTix;
 using System.Windows;
 using static EPATimpProtocol_V8.EPACommon;
 
@@ -940,17 +939,17 @@ namespace EPATimpProtocol_V8
         {
             // Each number is padded to its MaxParameterSize: 5 for the byte fields and 7 for the
             // decimal fields.
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_GROUP), TIMP018SRMicrophoneGATING_GATING_GROUP_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_GROUP.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_NONE), TIMP018SRMicrophoneGATING_GATING_NONE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_NONE.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_MODE), TIMP018SRMicrophoneGATING_GATING_MODE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_MODE.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_CHAIRMAN), TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_PA_ADAPT), TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB), TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL), TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN), TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_GATE_RATIO), TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_HOLD_TIME), TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_DECAY_RATE), TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_GROUP), TIMP018SRMicrophoneGATING_GATING_GROUP_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_GROUP.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_NONE), TIMP018SRMicrophoneGATING_GATING_NONE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_NONE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_MODE), TIMP018SRMicrophoneGATING_GATING_MODE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_MODE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_CHAIRMAN), TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_PA_ADAPT), TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB), TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL), TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN), TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_GATE_RATIO), TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_HOLD_TIME), TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_DECAY_RATE), TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE.ToString().Length);
             // The status is appended raw, with no padding. Since its MaxParameterSize is 0 and the
             // setter only accepts an empty string, it adds nothing to a payload built from stored
             // state.
@@ -969,19 +968,19 @@ namespace EPATimpProtocol_V8
             // Convert.ToByte rounds the decimal to the nearest integer and throws
             // OverflowException below 0 or above 255. Values inside that range still pass through
             // the setter, which clamps and validates them.
-            TIMP018SRMicrophoneGATING_GATING_GROUP = System.Convert.ToByte(EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_GROUP_MaxParameterSize));
-            TIMP018SRMicrophoneGATING_GATING_NONE = System.Convert.ToByte(EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_NONE_MaxParameterSize));
-            TIMP018SRMicrophoneGATING_GATING_MODE = System.Convert.ToByte(EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_MODE_MaxParameterSize));
-            TIMP018SRMicrophoneGATING_GATING_CHAIRMAN = System.Convert.ToByte(EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize));
-            TIMP018SRMicrophoneGATING_GATING_PA_ADAPT = System.Convert.ToByte(EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize));
-            TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB = System.Convert.ToByte(EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize));
+            TIMP018SRMicrophoneGATING_GATING_GROUP = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_GROUP_MaxParameterSize));
+            TIMP018SRMicrophoneGATING_GATING_NONE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_NONE_MaxParameterSize));
+            TIMP018SRMicrophoneGATING_GATING_MODE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_MODE_MaxParameterSize));
+            TIMP018SRMicrophoneGATING_GATING_CHAIRMAN = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize));
+            TIMP018SRMicrophoneGATING_GATING_PA_ADAPT = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize));
+            TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize));
             // Decimal fields go straight to their setters, so an off-grid value (for example
             // -30.2) is dropped and the previous level stays.
-            TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL = EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize);
-            TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN = EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize);
-            TIMP018SRMicrophoneGATING_GATING_GATE_RATIO = EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize);
-            TIMP018SRMicrophoneGATING_GATING_HOLD_TIME = EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize);
-            TIMP018SRMicrophoneGATING_GATING_DECAY_RATE = System.Convert.ToByte(EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize));
+            TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL = C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize);
+            TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN = C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize);
+            TIMP018SRMicrophoneGATING_GATING_GATE_RATIO = C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize);
+            TIMP018SRMicrophoneGATING_GATING_HOLD_TIME = C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize);
+            TIMP018SRMicrophoneGATING_GATING_DECAY_RATE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize));
         }
 
         /// <summary>

@@ -1,10 +1,8 @@
-using DataModels;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Linq;
-using C1Logger;
 using EPATimpProtocol_V8;
 using System.Runtime.InteropServices;
 

@@ -4,6 +4,7 @@ namespace EPATimpProtocol_V8 {
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
+    using PelreTix;
     
     /// <summary>
     /// RxInput 1 [191336]

@@ -1,6 +1,4 @@
-using Common;
-using DataModels;
-using ICSharpCode.SharpZipLib.Zip;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using C1Logger;
 namespace EPATimpProtocol_V8
 {
   #region CTIMP018USB_Exp_RxLEVEL class - used to represent a RMR block.

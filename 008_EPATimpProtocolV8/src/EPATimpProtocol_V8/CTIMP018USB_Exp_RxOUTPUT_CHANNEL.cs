@@ -1,4 +1,4 @@
-using MiscUtils.IO;
+using PelreTix;
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;

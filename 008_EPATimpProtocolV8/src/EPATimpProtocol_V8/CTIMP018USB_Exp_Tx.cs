@@ -1,4 +1,3 @@
-using MiscUtils.IO;
 using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;

@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
     using System.Collections.Generic;
     using System.Xml.Linq;
     using System;
+    using PelreTix;
     
 
     /// <summary>

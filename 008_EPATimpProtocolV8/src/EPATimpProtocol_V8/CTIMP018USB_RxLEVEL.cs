@@ -1,6 +1,4 @@
-using AVNetworkEPA.DataModels;
-using EPA.Common.Common;
-using EPA.Common.Converters;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

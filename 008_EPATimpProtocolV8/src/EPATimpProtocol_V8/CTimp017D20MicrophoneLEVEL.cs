@@ -4,8 +4,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using System.Xml.Linq;
 using System.Collections.Generic;
-using c1logger;
-using Replacement;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -4,7 +4,7 @@ namespace EPATimpProtocol_V8
 	using System.Collections.Generic;
 	using System.Xml.Linq;
 	using System.ComponentModel;
-	using C1Logger;
+using PelreTix;
 	/// <summary>
 	/// Holds one compressor block's settings in a private struct. Every write goes through a
 	/// property setter, so values are always clamped and validated before they are stored.

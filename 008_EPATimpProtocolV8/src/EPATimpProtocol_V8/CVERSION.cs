@@ -4,6 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using PelreTix;
 
 namespace EPATimpProtocol_V8  
 {

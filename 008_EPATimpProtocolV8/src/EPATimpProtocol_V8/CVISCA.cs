@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;
 
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -7,10 +7,8 @@ using System.Security;
 using System.Xml.Linq;
 using System.Xml.XPath;
 
-using Common;
-using DataModels;
+using PelreTix;
 
-using Utility = Common.Utility;
 
 namespace EPATimpProtocol_V8
 {

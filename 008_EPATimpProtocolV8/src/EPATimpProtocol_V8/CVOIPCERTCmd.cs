@@ -5,10 +5,7 @@ using System.Security;
 using System.Xml.Linq;
 using System.Xml.XPath;
 
-using Common;
-using DataModels;
 
-using Utility = Common.Utility;
 
 namespace EPATimpProtocol_V8
 {

@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using EBC7000Defines_v4_0;
-using EPADM_Data;
-using EpaEnum_V8;
+using PelreTix;
 
-using EPADM_ErrorCodes;
-using C1CoreElements;
-using DMDataBlockConverter;
 
 namespace EPATimpProtocol_V8
 {

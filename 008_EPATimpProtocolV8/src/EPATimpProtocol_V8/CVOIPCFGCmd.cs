@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Xml.Linq;
-using EBC7000Defines_v4_0;
 
 namespace EPATimpProtocol_V8
 {

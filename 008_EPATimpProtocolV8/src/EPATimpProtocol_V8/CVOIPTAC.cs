@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using ICSharpCode.SharpZLib.Zip;
-using DataModels;
-using C1Common;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -3,11 +3,9 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System;
-using C1Logger;
-using EPATimpProtocol;
+using PelreTix;
 using System.Xml.XPath;
 using System.Linq.Expressions;
-using C1Config;
 
 namespace EPATimpProtocol_V8
 {

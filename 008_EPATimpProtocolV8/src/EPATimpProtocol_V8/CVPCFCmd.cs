@@ -1,11 +1,8 @@
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System;
-using C1Logger;
-using EPATimpProtocol;
 using System.Xml.XPath;
 using System.Linq.Expressions;
-using C1Config;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using DataModels;
 namespace EPATimpProtocol_V8
 {
     public partial class CVoipSettingsSYSTEM : INotifyPropertyChanged

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using EPATimpProtocol_V8;
-using DataModels;
 
 
 namespace EPATimpProtocol_V8

@@ -10,137 +10,21 @@ namespace EPATimpProtocol_V8
         /// string.Format writes them as plain decimal digits with no sign and no group separators.
         /// For example, a TCP port of 5060 prints as "5060".
         /// </summary>
-        public ushort SYSTEM_STACK_TCP_PORT { get; set; }
-        public ushort SYSTEM_STACK_UDP_PORT { get; set; }
-        public ushort SYSTEM_STACK_TLS_PORT { get; set; }
         /// <summary>
         /// String settings may be null. In the output they become an empty value, not a missing
         /// line.
         /// </summary>
-        public string SYSTEM_USER_DOMAIN { get; set; }
-        public ushort SYSTEM_SECONDARY_STACK_TCP_PORT { get; set; }
-        public ushort SYSTEM_SECONDARY_STACK_UDP_PORT { get; set; }
-        public ushort SYSTEM_SECONDARY_STACK_TLS_PORT { get; set; }
-        public string SYSTEM_SECONDARY_USER_DOMAIN { get; set; }
-        public string SYSTEM_REGISTRAR_ADDRESS { get; set; }
-        public ushort SYSTEM_REGISTRAR_PORT { get; set; }
-        public string SYSTEM_OUTBOUND_PROXY_ADDRESS { get; set; }
-        public ushort SYSTEM_OUTBOUND_PROXY_PORT { get; set; }
-        public byte SYSTEM_TRANSPORT_TYPE { get; set; }
-        public byte SYSTEM_SECONDARY_TRANSPORT_TYPE { get; set; }
-        public ushort SYSTEM_REGISTRATION_EXPIRE_INSEC { get; set; }
-        public ushort SYSTEM_REFER_TIMEOUT_INMSEC { get; set; }
-        public uint SYSTEM_DIALTONE_DURATION_INMSEC { get; set; }
-        public byte SYSTEM_DTMF_RELAY { get; set; }
-        public byte SYSTEM_SESSION_TIMER_REFRESH_BYUPDATE { get; set; }
-        public uint SYSTEM_SESSION_TIMER_MINIMUM_ALLOWED { get; set; }
-        public uint SYSTEM_SESSION_TIMER_SESSION_EXPIRES { get; set; }
-        public byte SYSTEM_SEND_OLD_HOLD_FORMAT { get; set; }
-        public byte SYSTEM_ADD_UPDATE_SUPPORT { get; set; }
-        public string SYSTEM_SDP_FILENAME { get; set; }
-        public string SYSTEM_DIGIT_MAP_FILENAME { get; set; }
-        public byte SYSTEM_DEBUG_LEVEL { get; set; }
-        public byte SYSTEM_LOG_SOCKET { get; set; }
-        public byte SYSTEM_LOG_THREAD { get; set; }
-        public byte SYSTEM_LOG_MUTEX { get; set; }
-        public byte SYSTEM_LOG_SEMA4 { get; set; }
-        public byte SYSTEM_LOG_LOCK { get; set; }
-        public byte SYSTEM_LOG_MEMORY { get; set; }
-        public byte SYSTEM_LOG_TIMER { get; set; }
-        public byte SYSTEM_LOG_QUEUE { get; set; }
-        public byte SYSTEM_LOG_SELECT { get; set; }
-        public byte SYSTEM_LOG_CLOCK { get; set; }
-        public byte SYSTEM_LOG_TIMESTAMP { get; set; }
-        public byte SYSTEM_LOG_IPP_UTIL { get; set; }
-        public byte SYSTEM_LOG_IPP_USERAPP { get; set; }
-        public byte SYSTEM_LOG_IPP_CALLCON { get; set; }
-        public byte SYSTEM_LOG_IPP_MDM { get; set; }
-        public byte SYSTEM_LOG_IPP_MDMCONT { get; set; }
-        public byte SYSTEM_LOG_IPP_SIPCONT { get; set; }
-        public byte SYSTEM_LOG_RPOOL { get; set; }
-        public byte SYSTEM_LOG_RA { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CALL { get; set; }
-        public byte SYSTEM_LOG_RVSIP_TRANSACTION { get; set; }
-        public byte SYSTEM_LOG_RVSIP_MESSAGE { get; set; }
-        public byte SYSTEM_LOG_RVSIP_TRANSPORT { get; set; }
-        public byte SYSTEM_LOG_RVSIP_PARSER { get; set; }
-        public byte SYSTEM_LOG_RVSIP_STACK { get; set; }
-        public byte SYSTEM_LOG_RVSIP_MSGBUILDER { get; set; }
-        public byte SYSTEM_LOG_RVSIP_AUTHENTICATOR { get; set; }
-        public byte SYSTEM_LOG_RVSIP_REGCLIENT { get; set; }
-        public byte SYSTEM_LOG_RVSIP_SUBSCRIPTION { get; set; }
-        public byte SYSTEM_LOG_RVSIP_COMPARTMENT { get; set; }
-        public byte SYSTEM_LOG_RVSIP_TRANSMITTER { get; set; }
-        public byte SYSTEM_LOG_RVSIP_ADS_RLIST { get; set; }
-        public byte SYSTEM_LOG_RVSIP_ADS_RA { get; set; }
-        public byte SYSTEM_LOG_RVSIP_ADS_RPOOL { get; set; }
-        public byte SYSTEM_LOG_RVSIP_ADS_HASH { get; set; }
-        public byte SYSTEM_LOG_RVSIP_ADS_PQUEUE { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE_SEMAPHONE { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE_MUTEX { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE_LOCK { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE_MEMORY { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE_THREAD { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE_QUEUE { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE_TIMER { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE_TIMESTAMP { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE_CLOCK { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE_TM { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE_SOCKET { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE_PORTRANGE { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE_SELECT { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE_HOST { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE_TLS { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE_ARES { get; set; }
-        public byte SYSTEM_LOG_RVSIP_CORE { get; set; }
-        public byte SYSTEM_LOG_RVSIP_ADS { get; set; }
-        public string SYSTEM_SECONDARY_REGISTRAR_ADDRESS { get; set; }
-        public ushort SYSTEM_SECONDARY_REGISTRAR_PORT { get; set; }
-        public string SYSTEM_SECONDARY_OUTBOUND_PROXY_ADDRESS { get; set; }
-        public ushort SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT { get; set; }
-        public byte SYSTEM_DIGIT_MAP_SHORT_TIMER { get; set; }
-        public byte SYSTEM_DIGIT_MAP_LONGTIMER { get; set; }
-        public ushort SYSTEM_DIGIT_MAP_START_TIMEOUT { get; set; }
         /// <summary>
         /// The secondary enable flag is written as its own line. Secondary ports, domain, registrar
         /// and proxy are still written whatever this flag holds.
         /// </summary>
-        public byte SYSTEM_SECONDARY_ENABLE { get; set; }
-        public byte SYSTEM_SIP_DSCP_PACKET_TAGGING { get; set; }
-        public byte SYSTEM_RTP_DSCP_PACKET_TAGGING { get; set; }
-        public ushort SYSTEM_RTP_START_PORT { get; set; }
-        public ushort SYSTEM_RTP_RANGE { get; set; }
         /// <summary>
         /// The primary outbound proxy enable flag is independent of SYSTEM_OUTBOUND_PROXY_ADDRESS
         /// and SYSTEM_OUTBOUND_PROXY_PORT. All three are always written.
         /// </summary>
-        public byte SYSTEM_OBP_ENABLE { get; set; }
-        public byte SYSTEM_SECONDARY_OBPENABLE { get; set; }
-        public byte SYSTEM_ENABLE_SRTP { get; set; }
-        public byte SYSTEM_PRINT_SIP_MESSAGES { get; set; }
-        public string SYSTEM_DNSSERVER1 { get; set; }
-        public string SYSTEM_DNSSERVER2 { get; set; }
-        public string SYSTEM_DNSSERVER3 { get; set; }
-        public string SYSTEM_DNSSERVER4 { get; set; }
-        public byte VoipSettingsSYSTEM_SYSTEM_IPADDRTYPE { get; set; }
-        public byte SYSTEM_DNS_TRANSPORT_TYPE { get; set; }
-        public byte SYSTEM_TLS_ENABLE { get; set; }
-        public string SYSTEM_TLS_PRIVATE_KEY { get; set; }
-        public string SYSTEM_TLS_CACERT1 { get; set; }
-        public string SYSTEM_TLS_CACERT2 { get; set; }
-        public string SYSTEM_TLS_CACERT3 { get; set; }
-        public string SYSTEM_TLS_CACERT4 { get; set; }
-        public string SYSTEM_TLS_CACERT5 { get; set; }
-        public string SYSTEM_TLS_LOCAL_CERT { get; set; }
-        public byte SYSTEM_VOIP_CFG_ENABLE { get; set; }
-        public string SYSTEM_VOIP_CFG_URL { get; set; }
-        public string SYSTEM_VOIP_CFG_USERNAME { get; set; }
-        public string SYSTEM_VOIP_CFG_PASSWORD { get; set; }
-        public byte SYSTEM_VOIP_CFG_AUTO { get; set; }
         /// <summary>
         /// Used only by GetEPAGroupConfigString, as the second field of the group header.
         /// </summary>
-        public uint ID { get; set; }
 
         /// <summary>
         /// Appends one line per setting to configString and never clears it, so the caller decides

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

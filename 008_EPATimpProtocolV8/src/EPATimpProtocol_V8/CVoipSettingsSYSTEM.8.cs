@@ -1,10 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using ICSharpCode.SharpZLib.Zip;
-using DataModels;
-using C1Common;
-using C1Logger;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,12 +1,4 @@
 using System.ComponentModel;
-using CommonDBLib;
-using CDBConstants;
-using DBtableSYSTEM;
-using t_SYSTEM;
-using DataModels;
-using Commonfun;
-using DEFINES;
-using Common;
 namespace EPATimpProtocol_V8
 {
     public partial class CVoipSettingsSYSTEM : INotifyPropertyChanged

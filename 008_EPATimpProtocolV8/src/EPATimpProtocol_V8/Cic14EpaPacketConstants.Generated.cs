@@ -2,6 +2,7 @@ using System.Security.Cryptography;
 using System.Runtime.InteropServices;
 using System;
 using System.Collections.Generic;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -4,7 +4,7 @@ using System.Xml;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;    // required for the structure layout at
 using System.ComponentModel;  // required for events used to indicate a property was changed
 using System.Xml.Linq;
 using System.Security.Cryptography;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
-using Common.Handlers;
 using System.Xml.Linq;
 using System.Collections.Generic;
-using DataModels;
-using C1Pkt = EPATimpProtocol_V8.C1Packet;
+using C1Pkt = PelreTix.C1Packet;
 using System.CodeDom;
 using System.Xml.Serialization;
 using System.ComponentModel;

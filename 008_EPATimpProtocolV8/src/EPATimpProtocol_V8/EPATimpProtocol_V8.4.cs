@@ -1,3 +1,4 @@
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
     /// <summary>

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
-using ICSharpCode.SharpZipLib.Zip;
-using C1Logger;
 
 namespace EPATimpProtocol_V8 {
 /// <summary>

@@ -1,3 +1,5 @@
+using PelreTix;
+using DaldaVan;
 #pragma warning disable 1591
 
 namespace EPATimpProtocol_V8
@@ -553,11 +555,11 @@ namespace EPATimpProtocol_V8
 			// Numbers go out as fixed 4-character fields, while the two strings are appended at
 			// their natural length with no padding, so the reader depends on the length fields to
 			// find them.
-			payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(GATE_BXNL,GATE_BXNL_MaxParameterSize,GATE_BXNL.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(GATE_BXNL,GATE_BXNL_MaxParameterSize,GATE_BXNL.ToString().Length);
 			payload += GATE_BXN;
-			payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(GATE_TOV,GATE_TOV_MaxParameterSize,GATE_TOV.ToString().Length);
-			payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(GATE_RN,GATE_RN_MaxParameterSize,GATE_RN.ToString().Length);
-			payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(GATE_MSGL,GATE_MSGL_MaxParameterSize,GATE_MSGL.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(GATE_TOV,GATE_TOV_MaxParameterSize,GATE_TOV.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(GATE_RN,GATE_RN_MaxParameterSize,GATE_RN.ToString().Length);
+			payload += C1Packet.ConvertNumberToString(GATE_MSGL,GATE_MSGL_MaxParameterSize,GATE_MSGL.ToString().Length);
 			payload += GATE_MSG;
 		}
 		public virtual void SetEPACommandPayload(string payload)
@@ -566,7 +568,7 @@ namespace EPATimpProtocol_V8
 			// The payload is read in the same order GetEPACommandPayload writes it: 4-byte BXN
 			// length, BXN text, TOV, RN, 4-byte MSG length, MSG text. Reordering either method
 			// breaks the round trip.
-			GATE_BXNL = EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload,ref startIndex,GATE_BXNL_MaxParameterSize);
+			GATE_BXNL = C1Packet.ConvertStringToNumber(payload,ref startIndex,GATE_BXNL_MaxParameterSize);
 			int pstrSize = 0;
 			// The length just read sets how many characters of BXN follow. A payload shorter than
 			// startIndex plus this count makes Substring throw ArgumentOutOfRangeException.
@@ -575,9 +577,9 @@ namespace EPATimpProtocol_V8
 			// stored text can be shorter than the byte count consumed.
 			GATE_BXN = payload.Substring(startIndex,pstrSize).Trim('\0');
 			startIndex += pstrSize;
-			GATE_TOV = EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload,ref startIndex,GATE_TOV_MaxParameterSize);
-			GATE_RN = EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload,ref startIndex,GATE_RN_MaxParameterSize);
-			GATE_MSGL = EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload,ref startIndex,GATE_MSGL_MaxParameterSize);
+			GATE_TOV = C1Packet.ConvertStringToNumber(payload,ref startIndex,GATE_TOV_MaxParameterSize);
+			GATE_RN = C1Packet.ConvertStringToNumber(payload,ref startIndex,GATE_RN_MaxParameterSize);
+			GATE_MSGL = C1Packet.ConvertStringToNumber(payload,ref startIndex,GATE_MSGL_MaxParameterSize);
 			// MSG is sized the same way, from the length field read just before it.
 			pstrSize = System.Convert.ToInt32(GATE_MSGL);
 			GATE_MSG = payload.Substring(startIndex,pstrSize).Trim('\0');

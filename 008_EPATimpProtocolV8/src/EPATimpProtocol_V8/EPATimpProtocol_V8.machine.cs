@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
+using PelreTix;
 #nullable disable
 public class CDEFAULTCMD : INotifyPropertyChanged
 {

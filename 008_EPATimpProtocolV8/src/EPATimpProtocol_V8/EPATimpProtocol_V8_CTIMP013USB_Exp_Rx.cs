@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using TIMP_Datamodels;
-using TIMP_Common;
-using C1Log;
 
 /// <summary>
 /// This file contains the unit to access all  the properties of the Exp_Rx related with the Exp

@@ -9,6 +9,7 @@ namespace EPATimpProtocol_V8
 	using System.Runtime.InteropServices;
 	using System.ComponentModel;
 	using System.Linq.Expressions;
+	using PelreTix;
 	
 	public class CTIMP013Bluetooth_Exp_TxEXP : INotifyPropertyChanged {
 	    #region Internal structure

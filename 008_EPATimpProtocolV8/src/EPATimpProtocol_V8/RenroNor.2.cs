@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using Common;
+using PelreTix;
  
 namespace EPATimpProtocol_V8
 {

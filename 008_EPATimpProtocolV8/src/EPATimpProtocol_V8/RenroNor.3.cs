@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Xml.Schema;
 using System.Xml.Serialization;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

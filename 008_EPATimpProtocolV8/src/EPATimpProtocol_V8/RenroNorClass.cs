@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using EPAClassLibrary;
-using ProtocolEpi;
-using Common;
-using DataModels;
+using DaldaVan;
 
 namespace EPATimpProtocol_V8
 {

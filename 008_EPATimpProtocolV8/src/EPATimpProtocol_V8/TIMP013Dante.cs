@@ -4,7 +4,7 @@ using System.Linq;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
-using Common;
+using PelreTix;
 using System.Xml.XPath;
 
 namespace EPATimpProtocol_V8

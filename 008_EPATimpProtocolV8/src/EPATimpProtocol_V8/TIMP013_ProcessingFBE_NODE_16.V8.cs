@@ -9,8 +9,7 @@ using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Xml.Linq;
-using EPA;
-using C1Parser;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
 

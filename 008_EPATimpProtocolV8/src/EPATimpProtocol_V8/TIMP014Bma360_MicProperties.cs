@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using C1EpaFramework;
-using C1Logging;
+using PelreTix;
 
 /// Warning: This is an auto generated file, do not edit
 

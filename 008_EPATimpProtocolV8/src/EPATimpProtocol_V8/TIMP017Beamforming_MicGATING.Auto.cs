@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

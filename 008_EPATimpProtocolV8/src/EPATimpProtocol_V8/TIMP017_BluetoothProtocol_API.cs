@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using DataModels;
-using C1Logger;
+using PelreTix;
 using System.Security.Cryptography;
+using DaldaVan;
 namespace EPATimpProtocol_V8
 {
     public class CTIMP017Bluetooth_Exp_RxOUTPUT_CHANNEL : INotifyPropertyChanged

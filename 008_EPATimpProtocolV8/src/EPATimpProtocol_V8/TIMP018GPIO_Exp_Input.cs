@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using Common;
-using EPADatabaseInterface;
 using System.ComponentModel;
 using EPATimpProtocol_V8;
 

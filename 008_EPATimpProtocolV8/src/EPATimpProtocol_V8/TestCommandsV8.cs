@@ -1,4 +1,4 @@
-using DataModels;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

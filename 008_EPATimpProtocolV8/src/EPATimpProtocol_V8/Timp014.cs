@@ -7,6 +7,7 @@ using System.Linq; // For Where, Select Namespace
 using System.ComponentModel; // For INotifyPropertyChanged Namespace
 using System.Runtime.InteropServices; // For LayoutKind, StructLayout, CharSet Namespace
 using System.Text.RegularExpressions; // For Regex Namespace
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -4,11 +4,9 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-using C1Logger;
-using DataModels;
+using PelreTix;
 
 
-using Common;
 
 namespace EPATimpProtocol_V8
 {
