@@ -387,7 +387,7 @@ namespace DaldaVan
             get
             {
                 // The parameter numbers 0 to 5 match the second index written per line by
-                // GetIXDEZOConfigString and the cases in GetIXDEZOMacroString.
+                // GetEPAConfigString and the cases in GetEPAMacroString.
                 return 0x0000;
             }
         }
@@ -783,7 +783,7 @@ namespace DaldaVan
         /// 
         /// Configuration in string format to be appended to
         /// 
-        public virtual void GetIXDEZOConfigString(ref string configString )
+        public virtual void GetEPAConfigString(ref string configString )
         {
             // prepare beginning part of config string
             string configBeginning = String.Format("{0},{1},", (UInt16)0, ID);
@@ -791,7 +791,7 @@ namespace DaldaVan
             string strTemp = string.Empty;
 	
             // ParameterNumber
-            this.GetIXDEZOConfigString(configBeginning, ref strTemp );
+            this.GetEPAConfigString(configBeginning, ref strTemp );
             // store to outside
             configString = configString + strTemp;
         }
@@ -802,7 +802,7 @@ namespace DaldaVan
         /// Partial Configuration in string format to be appended to
         /// Full Configuration in string format
         /// 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString )
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString )
         {
             // Each line is "<beginning>0,<param>,<value>" followed by CRLF. With ID 1 and default
             // values, the first line is "0,1,0,0,0.000". Decimals are formatted in the current
@@ -822,7 +822,7 @@ namespace DaldaVan
         /// 
         /// Configuration in string format to be use
         /// 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString )
+        public virtual void GetEPAGroupConfigString(ref string configString )
         {
             // This overwrites configString rather than appending to it. For example, it gives
             // "0,1" for ID 1.
@@ -837,7 +837,7 @@ namespace DaldaVan
         /// index of the parameter (zero-based)
         /// Macrostring in string format to be appended to
         /// 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring )
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring )
         {
             // The output is cleared first, so an unknown sub-block or parameter number returns an
             // empty string rather than the old value.
@@ -879,7 +879,7 @@ namespace DaldaVan
         /// 
         /// length in format ready to be appended to command
         /// 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength )
+        public virtual void GetEPAPayloadLength(ref string payloadLength )
         {
             // With the sizes defined above, the sum is 4+0+4+0+4+0+0 = 12: only the three length
             // fields count, and the strings add nothing.
@@ -898,10 +898,10 @@ namespace DaldaVan
         /// 
         /// payload in string format to be appended to
         /// 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Each length is encoded in up to 4 bytes and then followed by the string's raw
-            // characters. The field order here must match the order SetIXDEZOCommandPayload
+            // characters. The field order here must match the order SetEPACommandPayload
             // reads them.
             payload = payload + C1Packet.ConvertNumberToString(this.BOXMSG_BXNL, BOXMSG_BXNL_MaxParameterSize, this.BOXMSG_BXNL.ToString().Length );
             payload = payload + this.BOXMSG_BXN;
@@ -916,7 +916,7 @@ namespace DaldaVan
         /// 
         /// payload to get values from
         /// 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;// current parsing index
             // index advances past the length field, and the parsed value then goes through the

@@ -130,7 +130,7 @@ namespace DaldaVan
         /// 
         /// Command Type in string format to be appended to
         /// 
-        public virtual void GetIXDEZOCommandTypeString(ref string commandType)
+        public virtual void GetEPACommandTypeString(ref string commandType)
         {
             // The command type is the fixed value 75 and replaces the passed string rather than
             // appending to it.
@@ -142,9 +142,9 @@ namespace DaldaVan
         /// 
         /// Header information in string format
         /// 
-        public virtual void GetIXDEZOCommandPayloadLength(ref string payloadLength)
+        public virtual void GetEPACommandPayloadLength(ref string payloadLength)
         {
-            BOXMSG.GetIXDEZOPayloadLength(ref payloadLength );
+            BOXMSG.GetEPAPayloadLength(ref payloadLength );
         }
 
         ///
@@ -152,12 +152,12 @@ namespace DaldaVan
         /// 
         /// payload in string format to be appended to
         /// 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The payload is cleared first, so this returns only this message's payload. CBOXMSG's
             // own method appends to its input.
             payload = string.Empty;
-            BOXMSG.GetIXDEZOCommandPayload(ref payload);
+            BOXMSG.GetEPACommandPayload(ref payload);
         }
 
         ///
@@ -165,11 +165,11 @@ namespace DaldaVan
         /// 
         /// payload to use
         /// 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // Parsing exceptions from CBOXMSG propagate unchanged. Fields set before the failure
             // keep their new values.
-            BOXMSG.SetIXDEZOCommandPayload(payload);
+            BOXMSG.SetEPACommandPayload(payload);
         }
 
         ///

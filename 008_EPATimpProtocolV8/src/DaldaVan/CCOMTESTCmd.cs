@@ -86,25 +86,25 @@ namespace DaldaVan
 			return valid;
 		}
 
-		public virtual void GetIXDEZOCommandTypeString(ref string commandType)
+		public virtual void GetEPACommandTypeString(ref string commandType)
 		{
 			commandType = ((int)IXDEZO_COMMAND_TYPE.IXDEZO_CMD_COMTEST).ToString();
 		}
 
-		public virtual void GetIXDEZOCommandPayloadLength(ref string payloadLength)
+		public virtual void GetEPACommandPayloadLength(ref string payloadLength)
 		{
-			_COMTEST.GetIXDEZOPayloadLength(ref payloadLength);
+			_COMTEST.GetEPAPayloadLength(ref payloadLength);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Clears the caller's string first, so the result holds only what COMTEST writes.
 			payload = string.Empty;
-			_COMTEST.GetIXDEZOCommandPayload(ref payload);
+			_COMTEST.GetEPACommandPayload(ref payload);
 		}
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
-			_COMTEST.SetIXDEZOCommandPayload(payload);
+			_COMTEST.SetEPACommandPayload(payload);
 		}
 
 		#region IXDEZO Equals

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System;
 using System.Collections.Generic;
 using PelreTix;
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
 public class CFILTER : System.ComponentModel.INotifyPropertyChanged 
 {
@@ -1141,17 +1141,17 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 	/// The prefix is "0,&lt;ID&gt;,", giving lines of the form
 	/// "0,&lt;ID&gt;,0,&lt;parameterNumber&gt;,&lt;value&gt;" followed by CRLF.
 	/// </summary>
-	public virtual void GetIXDEZOConfigString(ref string configString)
+	public virtual void GetEPAConfigString(ref string configString)
 	{
 		string configBeginning = string.Format("{0},{1},", 0, ID);
-	    GetIXDEZOConfigString(configBeginning, ref configString);
+	    GetEPAConfigString(configBeginning, ref configString);
 	}
 
 	/// <summary>
 	/// Appends one line per parameter, 0 through 26, in ParameterNumber order. The sub-block is
 	/// always 0. ID and the Rmr fields are not emitted.
 	/// </summary>
-	public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+	public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 	{
 		// Decimals are formatted with the current culture, so the decimal separator in the output
 		// depends on the thread culture.
@@ -1184,7 +1184,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 26, FILTER_MSG);
 	}
 
-	public virtual void GetIXDEZOGroupConfigString(ref string configString)
+	public virtual void GetEPAGroupConfigString(ref string configString)
 	{
 		configString = string.Format("{0},{1}", 0, ID);
 	}
@@ -1194,7 +1194,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 	/// leaves macrostring empty. The result is "prefix,value"; currentMacroString is built but not
 	/// used.
 	/// </summary>
-	public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+	public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 	{
 		macrostring = string.Empty;
 		string currentMacroString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -1292,7 +1292,7 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 	/// adds 0, and the variable strings count as 0. The result is the fixed part of the payload,
 	/// not its total size.
 	/// </summary>
-	public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+	public virtual void GetEPAPayloadLength(ref string payloadLength)
 	{
 	    uint val = FILTER_EPT_MaxParameterSize + FILTER_EPN_MaxParameterSize + FILTER_GNL_MaxParameterSize + FILTER_GN_MaxParameterSize + FILTER_FN_MaxParameterSize + FILTER_FEL_MaxParameterSize + FILTER_FE_MaxParameterSize + FILTER_FTL_MaxParameterSize + FILTER_FT_MaxParameterSize + FILTER_FCYL_MaxParameterSize + FILTER_FCY_MaxParameterSize + FILTER_GAINL_MaxParameterSize + FILTER_GAIN_MaxParameterSize + FILTER_SLOPEL_MaxParameterSize + FILTER_SLOPE_MaxParameterSize + FILTER_SFTL_MaxParameterSize + FILTER_SFT_MaxParameterSize + FILTER_BWL_MaxParameterSize + FILTER_BW_MaxParameterSize + FILTER_P1L_MaxParameterSize + FILTER_P1_MaxParameterSize + FILTER_P2L_MaxParameterSize + FILTER_P2_MaxParameterSize + FILTER_P3L_MaxParameterSize + FILTER_P3_MaxParameterSize + FILTER_MSGL_MaxParameterSize + FILTER_MSG_MaxParameterSize + ID_MaxParameterSize;
 	    payloadLength = string.Format("{0}", val);
@@ -1302,9 +1302,9 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 	/// Appends to payload rather than replacing it, so the caller must pass an empty string, or a
 	/// prefix it wants kept. Each numeric field is packed to its MaxParameterSize width, and each
 	/// string follows its length field with no separator. The layout has to stay in step with
-	/// SetIXDEZOCommandPayload.
+	/// SetEPACommandPayload.
 	/// </summary>
-	public virtual void GetIXDEZOCommandPayload(ref string payload)
+	public virtual void GetEPACommandPayload(ref string payload)
 	{
 		payload += C1Packet.ConvertNumberToString(FILTER_EPT, FILTER_EPT_MaxParameterSize, FILTER_EPT.ToString().Length);
 		payload += C1Packet.ConvertNumberToString(FILTER_EPN, FILTER_EPN_MaxParameterSize, FILTER_EPN.ToString().Length);
@@ -1339,12 +1339,12 @@ public class CFILTER : System.ComponentModel.INotifyPropertyChanged
 	}
 	
 	/// <summary>
-	/// Reads the payload in the same order GetIXDEZOCommandPayload writes it: each string field
+	/// Reads the payload in the same order GetEPACommandPayload writes it: each string field
 	/// is preceded by its length field, which is read first and then used as the character count of
 	/// the string that follows. The length must be read before the string, or the cursor drifts and
 	/// every later field is misread.
 	/// </summary>
-	public virtual void SetIXDEZOCommandPayload(string payload)
+	public virtual void SetEPACommandPayload(string payload)
 	{
 		int index = 0;
 		 // index starts at 0 and is moved forward by ConvertStringToNumber by the width it

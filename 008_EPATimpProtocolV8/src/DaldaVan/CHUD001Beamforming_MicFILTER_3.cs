@@ -426,19 +426,19 @@ namespace DaldaVan
                 IsValidRmrType(_HUD001Beamforming_MicFILTER_3.RmrType);        
         }
     
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The default prefix is the sub-block number 12 followed by this instance's ID, for
             // example "12,5," for ID 5.
             string configBeginning = string.Format("{0},{1},", (ushort)12, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
     
         /// <summary>
         /// Appends to configString instead of replacing it, so callers can gather several blocks
         /// into one string. A null configString is treated as empty by string concatenation.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12, (ushort)1, HUD001Beamforming_MicFILTER_3_FILTER_3_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12, (ushort)2, HUD001Beamforming_MicFILTER_3_FILTER_3_FCY);
@@ -449,7 +449,7 @@ namespace DaldaVan
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12, (ushort)7, HUD001Beamforming_MicFILTER_3_FILTER_3_ENABLE);
         }
     
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config string, this overwrites configString with just "12,<ID>" and no
             // line break.
@@ -461,7 +461,7 @@ namespace DaldaVan
         /// for any sub-block other than 12 or any parameter number outside 1 to 7, so callers can
         /// test for empty to tell that nothing matched.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
     
@@ -494,7 +494,7 @@ namespace DaldaVan
             }
         }
     
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Sum of the field widths: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 (ID) = 43. RmrLabel and
             // RmrType are not part of the payload.
@@ -506,9 +506,9 @@ namespace DaldaVan
         /// Builds the payload in parameter order: type, FCY, GAIN, SLOPE, SFT, BW, ENABLE. The two
         /// numbers are formatted to their MaxParameterSize widths. The strings are appended as they
         /// stand, so the payload reaches the full 43 characters only when each string fills its
-        /// width. SetIXDEZOCommandPayload reads at fixed offsets.
+        /// width. SetEPACommandPayload reads at fixed offsets.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString((decimal) HUD001Beamforming_MicFILTER_3_FILTER_3_TYPE, HUD001Beamforming_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, HUD001Beamforming_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
             payload += HUD001Beamforming_MicFILTER_3_FILTER_3_FCY;
@@ -520,13 +520,13 @@ namespace DaldaVan
         }
         
         /// <summary>
-        /// Reads a payload in the same field order that GetIXDEZOCommandPayload writes. The
+        /// Reads a payload in the same field order that GetEPACommandPayload writes. The
         /// fields are applied one at a time through the public setters, so each is clamped and
         /// validated on its own, and an exception partway leaves the earlier fields changed. The
         /// start offset must advance by exactly each field width, or every later field is
         /// misaligned.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int start = 0;
             // C1Packet.ConvertStringToNumber takes start by ref and reads a field of
@@ -556,7 +556,7 @@ namespace DaldaVan
         
         /// <summary>
         /// Pass false to silence PropertyChanged during bulk updates such as
-        /// SetIXDEZOCommandPayload. OnPropertyChanged checks the flag again, so both paths
+        /// SetEPACommandPayload. OnPropertyChanged checks the flag again, so both paths
         /// respect it.
         /// </summary>
         public virtual void SetSendNotification(bool send=true)

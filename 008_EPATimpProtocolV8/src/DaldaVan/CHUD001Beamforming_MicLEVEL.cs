@@ -472,20 +472,20 @@ namespace DaldaVan
 		}
 
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// The prefix is block type 1 followed by this instance's ID, for example "1,7,".
 			string configBeginning = string.Format("{0},{1},", (ushort)1, this.ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
             // Each line is configBeginning followed by sub-block 1, the parameter number and the
             // value. With ID 7 and gain -3.5, the first line is "1,7,1,1,-3.5". The parameter
             // numbers 1, 2, 5, 6 and 7 must match the *_ParameterNumber properties.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, HUD001Beamforming_MicLEVEL_LEVEL_GAIN);			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, HUD001Beamforming_MicLEVEL_LEVEL_MUTE);			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, HUD001Beamforming_MicLEVEL_LEVEL_MAX_GAIN);			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, HUD001Beamforming_MicLEVEL_LEVEL_MIN_GAIN);			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, HUD001Beamforming_MicLEVEL_LEVEL_LABEL);		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This overwrites configString rather than appending to it, unlike the config string
 			// methods.
@@ -496,7 +496,7 @@ namespace DaldaVan
 		/// Only sub-block 1 with parameters 1, 2, 5, 6 or 7 produces output. Any other combination
 		/// leaves macrostring empty.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 			string ret = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -528,7 +528,7 @@ namespace DaldaVan
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// The sum is the fixed payload size: 8 + 3 + 6 + 6 + 129 + 0 = 152, returned as "152".
 			uint payloadLenght = 0;
@@ -541,10 +541,10 @@ namespace DaldaVan
 			payloadLength = string.Format("{0}", payloadLenght);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The order here (gain, mute, max gain, min gain, label) is the wire order that
-			// SetIXDEZOCommandPayload expects. The third argument is the length of the value's
+			// SetEPACommandPayload expects. The third argument is the length of the value's
 			// default string form.
 			payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicLEVEL_LEVEL_GAIN, HUD001Beamforming_MicLEVEL_LEVEL_GAIN_MaxParameterSize, HUD001Beamforming_MicLEVEL_LEVEL_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicLEVEL_LEVEL_MUTE, HUD001Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize, HUD001Beamforming_MicLEVEL_LEVEL_MUTE.ToString().Length);
@@ -555,11 +555,11 @@ namespace DaldaVan
 			payload += HUD001Beamforming_MicLEVEL_LEVEL_LABEL;
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int index = 0;
 			// Fields must be read in the same order and with the same sizes that
-			// GetIXDEZOCommandPayload writes them. ConvertStringToNumber advances index through
+			// GetEPACommandPayload writes them. ConvertStringToNumber advances index through
 			// the ref argument, so reordering these lines shifts every later field.
 			this.HUD001Beamforming_MicLEVEL_LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, HUD001Beamforming_MicLEVEL_LEVEL_GAIN_MaxParameterSize);
 			// Convert.ToByte rounds the decimal and throws if it is outside 0 to 255. The setter

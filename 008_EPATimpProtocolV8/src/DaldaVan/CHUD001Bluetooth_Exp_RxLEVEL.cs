@@ -340,10 +340,10 @@ namespace DaldaVan
         /// This builds the line prefix "type,ID," and appends one line per parameter. For example,
         /// ID 7 gives the prefix "&lt;ConfigData&gt;,7,".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (ushort)TimpMessageType.ConfigData, this.ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -351,7 +351,7 @@ namespace DaldaVan
         /// ending in CRLF. Gain -6.5 gives "&lt;prefix&gt;1,1,-6.5". This appends to configString
         /// and does not replace it.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, this.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, this.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MUTE);
@@ -364,7 +364,7 @@ namespace DaldaVan
         /// Unlike the per-parameter lines, this overwrites configString and has no trailing comma
         /// or line end.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (ushort)TimpMessageType.ConfigData, this.ID);
         }
@@ -373,7 +373,7 @@ namespace DaldaVan
         /// Only sub-block 1 with parameters 1, 2, 5, 6 or 7 produces text. Any other combination
         /// leaves macrostring empty.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
 
@@ -394,7 +394,7 @@ namespace DaldaVan
         /// The total is 7 + 3 + 6 + 6 + 129 + 0 = 151. This must stay in step with the field widths
         /// used in the command payload.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint mpsTotal = HUD001Bluetooth_Exp_RxLEVEL_LEVEL_GAIN_MaxParameterSize + HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MUTE_MaxParameterSize + HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize +
                             HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize + HUD001Bluetooth_Exp_RxLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize;
@@ -403,10 +403,10 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// Field order here is gain, mute, max gain, min gain, label. SetIXDEZOCommandPayload
+        /// Field order here is gain, mute, max gain, min gain, label. SetEPACommandPayload
         /// reads fields back in the same order, so the two must change together.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(this.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_GAIN, HUD001Bluetooth_Exp_RxLEVEL_LEVEL_GAIN_MaxParameterSize, this.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MUTE, HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MUTE_MaxParameterSize, this.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MUTE.ToString().Length);
@@ -420,7 +420,7 @@ namespace DaldaVan
         /// index advances past each fixed-width field in turn. Assigning through the setters means
         /// parsed values are clamped and step-checked like any other input.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
             int index = 0;
 

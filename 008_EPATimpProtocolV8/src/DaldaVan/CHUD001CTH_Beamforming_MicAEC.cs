@@ -223,7 +223,7 @@ namespace DaldaVan
         /// </summary>
         public static uint HUD001CTH_Beamforming_MicAEC_AEC_ENABLE_ParameterNumber
         {
-            // Parameter number 1 is the value that GetIXDEZOMacroString tests for and that the
+            // Parameter number 1 is the value that GetEPAMacroString tests for and that the
             // config line writes after the item id.
             get { return 1; }
         }
@@ -402,13 +402,13 @@ namespace DaldaVan
         /// function documentation
         /// </summary>        
         /// <param name="configString">Converted IXDEZO config string </param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             
             // The prefix is the item id and then the block id. For example, with ID 7 the prefix
             // is "<item>,7," and the full line becomes "<item>,7,<item>,1,<mode>".
             string configBeginning = string.Format(@"{0},{1},", (ushort)IXDEZOItemID.EPAITEMID_5, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -417,7 +417,7 @@ namespace DaldaVan
         /// function documentation
         /// </summary>        
         /// <param name="configString">Converted IXDEZO config string </param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 	            // This appends to configString instead of replacing it, so a caller can gather
 	            // lines from several blocks into one string. Each line ends with CRLF.
@@ -432,7 +432,7 @@ namespace DaldaVan
         /// function documentation
         /// </summary>        
         /// <param name="configString">Converted IXDEZO config string </param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             
             // Unlike the config string, this overwrites configString with only the item id and the
@@ -446,7 +446,7 @@ namespace DaldaVan
         /// function documentation
         /// </summary>        
         /// <param name="macrostring">string for name macro</param>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // The result is cleared first, so any call that does not match the parameter and
             // sub-block returns an empty string.
@@ -466,7 +466,7 @@ namespace DaldaVan
         /// function documentation
         /// </summary>        
         /// <param name="payloadLength">string to contain new payload length</param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
 	            // The result is the total of the field widths as a decimal string, which is "3"
 	            // here.
@@ -480,7 +480,7 @@ namespace DaldaVan
         /// function documentation
         /// </summary>        
         /// <param name="payload">string that will contains the return command payload</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
 	            // This appends to payload. The value is passed with the 3-character width and with
 	            // its own digit count, which is 1 for every mode from 0 to 2.
@@ -493,7 +493,7 @@ namespace DaldaVan
         /// function documentation
         /// <param name="payload">string that contains the command payload with the values</param>
         /// </summary>        
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
 	            // Reading always starts at the beginning of payload and takes one 3-wide field.
 	            int index = 0;

@@ -665,35 +665,35 @@ namespace DaldaVan
         }
         //IXDEZO Formatted Packets
 
-        //Single Parameter GetIXDEZOConfigString Function
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        //Single Parameter GetEPAConfigString Function
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The config prefix is "1,<ID>,". Each line then adds the sub-block type, the
             // parameter number and the value, ending with CRLF, for example "1,7,<type>,1,-12.5".
             string configBeginning = String.Format("{0},{1},", (ushort)1, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 		
-        //Individual Component GetIXDEZOConfigString Function
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        //Individual Component GetEPAConfigString Function
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.CONTROLLED, (ushort)HUD001CTH_Beamforming_MicLEVEL_LEVEL_GAIN_ParameterNumber, HUD001CTH_Beamforming_MicLEVEL_LEVEL_GAIN);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.CONTROLLED, (ushort)HUD001CTH_Beamforming_MicLEVEL_LEVEL_MUTE_ParameterNumber, HUD001CTH_Beamforming_MicLEVEL_LEVEL_MUTE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.CONTROLLED, (ushort)HUD001CTH_Beamforming_MicLEVEL_LEVEL_MAX_GAIN_ParameterNumber, HUD001CTH_Beamforming_MicLEVEL_LEVEL_MAX_GAIN);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.CONTROLLED, (ushort)HUD001CTH_Beamforming_MicLEVEL_LEVEL_MIN_GAIN_ParameterNumber, HUD001CTH_Beamforming_MicLEVEL_LEVEL_MIN_GAIN);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.CONTROLLED, (ushort)HUD001CTH_Beamforming_MicLEVEL_LEVEL_LABEL_ParameterNumber, HUD001CTH_Beamforming_MicLEVEL_LEVEL_LABEL);
-        }//GetIXDEZOConfigString
+        }//GetEPAConfigString
 		
-        //GetIXDEZOGroupConfigString Function
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        //GetEPAGroupConfigString Function
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString rather than appending to it, unlike the per-parameter
             // config builder.
             configString = String.Format("{0},{1}", (ushort)1, ID);
         }
         
-        //GetIXDEZOMacroString Function
-        public virtual void GetIXDEZOMacroString(string prefix,uint subBlockNumber,uint parameterNumber, ref string macrostring)
+        //GetEPAMacroString Function
+        public virtual void GetEPAMacroString(string prefix,uint subBlockNumber,uint parameterNumber, ref string macrostring)
         {
             // An unknown sub-block or parameter number yields an empty string rather than an
             // error.
@@ -722,10 +722,10 @@ namespace DaldaVan
                         break;
                 }//End switch
             }
-        }//GetIXDEZOMacroString
+        }//GetEPAMacroString
 
-        //GetIXDEZOPayloadLength Function
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        //GetEPAPayloadLength Function
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Sum of the max sizes: 8 + 3 + 6 + 6 + 129 + 0 = 152. ID adds 0 and the Rmr fields
             // are not counted, because they never go into the command payload.
@@ -733,8 +733,8 @@ namespace DaldaVan
             payloadLength = String.Format("{0}", payload_length);
         }//End GetPayloadLength
         
-        //GetIXDEZOCommandPayload Function
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        //GetEPACommandPayload Function
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Each numeric field is written into its fixed max size, with the value's current text
             // length passed as the used width. For example gain -64.5 is 5 characters placed into
@@ -748,11 +748,11 @@ namespace DaldaVan
             payload += HUD001CTH_Beamforming_MicLEVEL_LEVEL_LABEL;
         }//End GetCommandPayload
         
-        //SetIXDEZOCommandPayload Function
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        //SetEPACommandPayload Function
+        public virtual void SetEPACommandPayload(string payload)
         {
             int location = 0;
-            // Fields are read in the same order GetIXDEZOCommandPayload writes them, and
+            // Fields are read in the same order GetEPACommandPayload writes them, and
             // location advances by each field's max size: gain 8, mute 3, max gain 6, min gain 6,
             // so the label starts at offset 23. Reordering either method alone shifts every later
             // field.
@@ -772,7 +772,7 @@ namespace DaldaVan
         
         /// <summary>
         /// When set to false, the setters and OnPropertyChanged both stay quiet until it is turned
-        /// back on. Callers can use this for bulk updates such as SetIXDEZOCommandPayload.
+        /// back on. Callers can use this for bulk updates such as SetEPACommandPayload.
         /// </summary>
         public virtual void SetSendNotification(bool send = true)
         {

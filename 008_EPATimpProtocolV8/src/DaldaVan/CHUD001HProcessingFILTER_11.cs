@@ -323,7 +323,7 @@ namespace DaldaVan
 
         /// <summary>
         /// ParameterNumber is the field's position within sub-block 14; it must match the case
-        /// labels in GetIXDEZOMacroString and the numbers written by GetIXDEZOConfigString.
+        /// labels in GetEPAMacroString and the numbers written by GetEPAConfigString.
         /// </summary>
         public static UInt32 HUD001HProcessingFILTER_11_FILTER_11_TYPE_ParameterNumber
         {
@@ -616,16 +616,16 @@ namespace DaldaVan
         /// Every line is prefixed "14,&lt;ID&gt;,". For example, with ID 5 and TYPE 3 the first
         /// line is "14,5,14,1,3\r\n".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
             string configBeginning = string.Format("{0},{1},", (UInt16)14, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
         /// Writes seven lines, one per parameter numbered 1..7, each ending in CRLF. The output is
         /// appended to configString, not assigned, so the caller controls clearing it.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref String configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref String configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, (UInt16)1, HUD001HProcessingFILTER_11_FILTER_11_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, (UInt16)2, HUD001HProcessingFILTER_11_FILTER_11_FCY);
@@ -639,7 +639,7 @@ namespace DaldaVan
         /// Unlike the other config method this overwrites configString, producing only
         /// "14,&lt;ID&gt;".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref String configString)
+        public virtual void GetEPAGroupConfigString(ref String configString)
         {
             configString = string.Format("{0},{1}", (UInt16)14, ID);
         }
@@ -647,7 +647,7 @@ namespace DaldaVan
         /// Returns an empty string for any sub-block other than 14 or any parameter number outside
         /// 1..7. For example, prefix "P" with parameter 2 and FCY "1000" gives "P,1000".
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
         {
             macrostring = string.Empty;
 
@@ -685,7 +685,7 @@ namespace DaldaVan
         /// Sums the field widths: 3+10+7+7+3+7+6+0 = 43. This assumes each string field is written
         /// at exactly its width.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
             UInt32 commandPayloadLength =
                 HUD001HProcessingFILTER_11_FILTER_11_TYPE_MaxParameterSize +
@@ -703,9 +703,9 @@ namespace DaldaVan
         /// <summary>
         /// TYPE and ENABLE are written as numbers at fixed widths of 3 and 6. The five string
         /// fields are appended as-is without padding, so a shorter value shortens the payload and
-        /// shifts every later field compared with what SetIXDEZOCommandPayload reads.
+        /// shifts every later field compared with what SetEPACommandPayload reads.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref String payload)
+        public virtual void GetEPACommandPayload(ref String payload)
         {
             // Appends to payload rather than replacing it, so the caller must pass an empty string
             // or an intended prefix.
@@ -718,11 +718,11 @@ namespace DaldaVan
             payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_11_FILTER_11_ENABLE, HUD001HProcessingFILTER_11_FILTER_11_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_11_FILTER_11_ENABLE.ToString().Length);
         }
         /// <summary>
-        /// Reads the fields in the same order GetIXDEZOCommandPayload writes them.
+        /// Reads the fields in the same order GetEPACommandPayload writes them.
         /// ConvertStringToNumber advances payloadIndex for the numeric fields, while the string
         /// fields are advanced by hand using their widths.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int payloadIndex = 0;
             // Convert.ToByte throws if the parsed number is above 255; values from 12 to 255 pass

@@ -323,10 +323,10 @@ namespace DaldaVan
         /// Each line starts with the sub-block number 16 and the ID. With ID 5, every line begins
         /// with "16,5,".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (ushort)16, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -334,7 +334,7 @@ namespace DaldaVan
         /// With a beginning of "16,5," and a TYPE of 3, the first line is "16,5,16,1,3" followed by
         /// CR LF. Lines are appended, so configString must be initialised before the call.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)16, 1, HUD001HProcessingFILTER_13_FILTER_13_TYPE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)16, 2, HUD001HProcessingFILTER_13_FILTER_13_FCY);
@@ -349,7 +349,7 @@ namespace DaldaVan
         /// Unlike the other config builders, this one replaces configString instead of appending to
         /// it. It produces only "16," followed by the ID, for example "16,5".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (ushort)16, ID);
         }
@@ -359,7 +359,7 @@ namespace DaldaVan
         /// 1 to 7 returns an empty string. For parameter 2 with prefix "P", the result is "P,"
         /// followed by the FCY text.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             string fullprefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -409,7 +409,7 @@ namespace DaldaVan
         /// Sums the MaxParameterSize values: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID adds 0 because
         /// it is not part of the command payload.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length = HUD001HProcessingFILTER_13_FILTER_13_TYPE_MaxParameterSize 
                 + HUD001HProcessingFILTER_13_FILTER_13_FCY_MaxParameterSize 
@@ -429,7 +429,7 @@ namespace DaldaVan
         /// by ConvertNumberToString. The string fields are appended as they are, with no padding
         /// added here.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_13_FILTER_13_TYPE, HUD001HProcessingFILTER_13_FILTER_13_TYPE_MaxParameterSize, HUD001HProcessingFILTER_13_FILTER_13_TYPE.ToString().Length);
             // The reader expects these string fields at full width: 10, 7, 7, 3 and 7 characters.
@@ -444,13 +444,13 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// Reads the fields in the same order GetIXDEZOCommandPayload writes them: TYPE, FCY,
+        /// Reads the fields in the same order GetEPACommandPayload writes them: TYPE, FCY,
         /// GAIN, SLOPE, SFT, BW, ENABLE. Changing the order or a width on one side without the
         /// other shifts every later field. The string fields sit at fixed widths of 10, 7, 7, 3 and
         /// 7 characters, which match their MaxParameterSize values. Substring throws
         /// ArgumentOutOfRangeException if the payload ends before a field's full width.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // The cursor starts at 0. It is moved by ConvertStringToNumber for the numeric fields
             // and by hand for the string fields, so it always points at the start of the next
@@ -478,7 +478,7 @@ namespace DaldaVan
 
         /// <summary>
         /// While this is false, no PropertyChanged events are raised. This lets bulk loads, such as
-        /// SetIXDEZOCommandPayload, run without a notification per field.
+        /// SetEPACommandPayload, run without a notification per field.
         /// </summary>
         public virtual void SetSendNotification(bool send = true)
         {

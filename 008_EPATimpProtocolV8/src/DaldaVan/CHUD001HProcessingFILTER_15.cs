@@ -661,20 +661,20 @@ namespace DaldaVan
           (IsValidRmrLabel(_HUD001HProcessingFILTER_15.RmrLabel)) ||
           (IsValidRmrType(_HUD001HProcessingFILTER_15.RmrType));
     }// End of IsValid() method.
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
       // The leading text is the sub-block number 18 followed by ID, for example "18,5," when ID is
       // 5.
       string leadingStr = string.Format("{0},{1},", (ushort)18, ID);
 
-      GetIXDEZOConfigString(leadingStr, ref configString);
-    }// End of GetIXDEZOConfigString() method.
+      GetEPAConfigString(leadingStr, ref configString);
+    }// End of GetEPAConfigString() method.
     /// <summary>
     /// This appends one CRLF-terminated line per filter parameter, with parameter numbers 1 to 7,
     /// in the form prefix, 18, number, value. For example, with the default prefix and ID 5, the
     /// type line is "18,5,18,1,0". ID, RmrLabel and RmrType are not emitted.
     /// </summary>
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)18,
                                     (ushort)HUD001HProcessingFILTER_15_FILTER_15_TYPE_ParameterNumber,
@@ -697,22 +697,22 @@ namespace DaldaVan
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)18,
                                     (ushort)HUD001HProcessingFILTER_15_FILTER_15_ENABLE_ParameterNumber,
                                     HUD001HProcessingFILTER_15_FILTER_15_ENABLE);
-    }// End of GetIXDEZOConfigString() method.
+    }// End of GetEPAConfigString() method.
 
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
       // This replaces configString instead of appending to it, which differs from the
       // per-parameter overload.
       configString = string.Format("{0},{1}",
                                 (ushort)18,
                                 ID);
-    }// End of GetIXDEZOGroupConfigString() method.
+    }// End of GetEPAGroupConfigString() method.
 
     /// <summary>
     /// The result is empty unless the sub-block is 18 and the parameter number is 1 to 7, so
     /// callers can test for an empty string to detect a parameter this class does not handle.
     /// </summary>
-    public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
     {
       macrostring = string.Empty;
       if (18 == subBlockNumber)
@@ -758,8 +758,8 @@ namespace DaldaVan
             break;
         }// End of switch
       }
-    }// End of GetIXDEZOMacroString() method.
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    }// End of GetEPAMacroString() method.
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
       // This sums the declared field widths: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID has width 0,
       // so it never adds to the payload length.
@@ -773,8 +773,8 @@ namespace DaldaVan
                                + ID_MaxParameterSize;
 
       payloadLength = string.Format("{0}", messageLength);
-    }// End of GetIXDEZOPayloadLength() method.
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    }// End of GetEPAPayloadLength() method.
+    public virtual void GetEPACommandPayload(ref string payload)
     {
       // The numeric fields are formatted to their MaxParameterSize width by C1Packet, passing the
       // length of the decimal text of the value; for example, type 7 has text length 1 inside a
@@ -782,15 +782,15 @@ namespace DaldaVan
       payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_15_FILTER_15_TYPE, HUD001HProcessingFILTER_15_FILTER_15_TYPE_MaxParameterSize, HUD001HProcessingFILTER_15_FILTER_15_TYPE.ToString().Length);
       // String fields are appended as stored, without padding. A value shorter than its
       // MaxParameterSize gives a shorter payload than the fixed widths that
-      // SetIXDEZOCommandPayload expects to read back.
+      // SetEPACommandPayload expects to read back.
       payload += HUD001HProcessingFILTER_15_FILTER_15_FCY;
       payload += HUD001HProcessingFILTER_15_FILTER_15_GAIN;
       payload += HUD001HProcessingFILTER_15_FILTER_15_SLOPE;
       payload += HUD001HProcessingFILTER_15_FILTER_15_SFT;
       payload += HUD001HProcessingFILTER_15_FILTER_15_BW;
       payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_15_FILTER_15_ENABLE, HUD001HProcessingFILTER_15_FILTER_15_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_15_FILTER_15_ENABLE.ToString().Length);
-    }// End of GetIXDEZOCommandPayload() method.
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    }// End of GetEPACommandPayload() method.
+    public virtual void SetEPACommandPayload(string payload)
     {
       int payloadIndex = 0;
       // The type is read at the current index and C1Packet.ConvertStringToNumber advances
@@ -798,7 +798,7 @@ namespace DaldaVan
       // throws if the payload is shorter than the widths it asks for.
       HUD001HProcessingFILTER_15_FILTER_15_TYPE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref payloadIndex, HUD001HProcessingFILTER_15_FILTER_15_TYPE_MaxParameterSize));
       // The wire layout is fixed-width: type 3, frequency 10, gain 7, slope 7, shift 3, bandwidth
-      // 7, enable 6 characters, 43 in all, matching the sum reported by GetIXDEZOPayloadLength.
+      // 7, enable 6 characters, 43 in all, matching the sum reported by GetEPAPayloadLength.
       // Each string field is cut at its width and trailing NUL padding is trimmed before it goes
       // through the setter.
       HUD001HProcessingFILTER_15_FILTER_15_FCY = payload.Substring(payloadIndex, 10).Trim('\0');
@@ -812,9 +812,9 @@ namespace DaldaVan
       HUD001HProcessingFILTER_15_FILTER_15_BW = payload.Substring(payloadIndex, 7).Trim('\0');
       payloadIndex += 7;
       // The enable field is read last, at the index left after the bandwidth, so the order of
-      // these reads must match the order the fields are written in GetIXDEZOCommandPayload.
+      // these reads must match the order the fields are written in GetEPACommandPayload.
       HUD001HProcessingFILTER_15_FILTER_15_ENABLE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref payloadIndex, HUD001HProcessingFILTER_15_FILTER_15_ENABLE_MaxParameterSize));
-    }// End of SetIXDEZOCommandPayload() method.
+    }// End of SetEPACommandPayload() method.
 
     public virtual void SetSendNotification(bool send = true)
     {

@@ -268,16 +268,16 @@ namespace DaldaVan
 			return (IsValidHUD001HSpeakerLEVEL_LEVEL_GAIN(_HUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_GAIN)||IsValidHUD001HSpeakerLEVEL_LEVEL_MUTE(_HUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_MUTE)||IsValidHUD001HSpeakerLEVEL_LEVEL_POLARITY(_HUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_POLARITY)||IsValidHUD001HSpeakerLEVEL_LEVEL_MAX_GAIN(_HUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_MAX_GAIN)||IsValidHUD001HSpeakerLEVEL_LEVEL_MIN_GAIN(_HUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_MIN_GAIN)||IsValidHUD001HSpeakerLEVEL_LEVEL_LABEL(_HUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_LABEL)||IsValidID(_HUD001HSpeakerLEVEL.ID)||IsValidRmrLabel(_HUD001HSpeakerLEVEL.RmrLabel)||IsValidRmrType(_HUD001HSpeakerLEVEL.RmrType));
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// The group number is 1, followed by the ID. Each line then adds sub-block 1, the
 			// parameter number and the value, ending in CRLF. For example, with ID 5 and a gain of
 			// 0 the line is "1,5,1,1,0".
 			string configBeginning = string.Format("{0},{1},", (ushort)1, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 				// The decimal values are formatted with the current culture, so the decimal
 				// separator depends on the locale.
@@ -288,12 +288,12 @@ namespace DaldaVan
 				configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, HUD001HSpeakerLEVEL_LEVEL_MIN_GAIN);
 				configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)9, HUD001HSpeakerLEVEL_LEVEL_LABEL);
 		}
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
         {
 			configString = string.Format("{0},{1}", (ushort)1, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 			// configBeginning is built here but only prefix goes into the macro string.
@@ -328,14 +328,14 @@ namespace DaldaVan
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // This is the sum of the fixed field widths: 7 + 3 + 3 + 6 + 6 + 129 + 0 = 154.
             // Changing any MaxParameterSize changes this length and the payload offsets.
             uint payloadLengthTemp = HUD001HSpeakerLEVEL_LEVEL_GAIN_MaxParameterSize+HUD001HSpeakerLEVEL_LEVEL_MUTE_MaxParameterSize+HUD001HSpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize+HUD001HSpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize+HUD001HSpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize+HUD001HSpeakerLEVEL_LEVEL_LABEL_MaxParameterSize+ID_MaxParameterSize;
             payloadLength = string.Format("{0}", payloadLengthTemp);
         }
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
 			// Each number is written at the width given by its MaxParameterSize, together with the
 			// length of its current text form.
@@ -346,16 +346,16 @@ namespace DaldaVan
 			payload += C1Packet.ConvertNumberToString(HUD001HSpeakerLEVEL_LEVEL_MIN_GAIN, (CHUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize), HUD001HSpeakerLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 			// The label is appended at its natural length, not padded to 129 characters. If it is
 			// shorter than that, a payload built here will not be long enough for
-			// SetIXDEZOCommandPayload to read back without padding.
+			// SetEPACommandPayload to read back without padding.
 			payload += HUD001HSpeakerLEVEL_LEVEL_LABEL;
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int index = 0;
 			// The fields are read in a fixed order from one running index, and each read consumes
 			// its MaxParameterSize characters: 7, 3, 3, 6, then 6. The label starts at offset 25
-			// and must be in the same order that GetIXDEZOCommandPayload writes.
+			// and must be in the same order that GetEPACommandPayload writes.
 			HUD001HSpeakerLEVEL_LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload, ref index, (CHUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_GAIN_MaxParameterSize));
 			HUD001HSpeakerLEVEL_LEVEL_MUTE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, (CHUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_MUTE_MaxParameterSize)));
 			HUD001HSpeakerLEVEL_LEVEL_POLARITY = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, (CHUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize)));

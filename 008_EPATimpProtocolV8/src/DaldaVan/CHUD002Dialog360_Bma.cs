@@ -317,40 +317,40 @@ public class CHUD002Dialog360_Bma : INotifyPropertyChanged
  	/// receives the type number followed by ",7,". Groups are visited in a fixed order, and that
  	/// order is the order their output reaches configString. configString is not reset here.
  	/// </summary>
- 	public virtual void GetIXDEZOConfigString( ref string configString )
+ 	public virtual void GetEPAConfigString( ref string configString )
 	{
 		string configBeginning = String.Format("{0},{1},", (ushort)eMessageTypes.ConfigMessage, ID);
  		// In this class the overload does nothing, so only the groups contribute.
- 		GetIXDEZOConfigString(configBeginning, ref configString );
- 		_HUD002Dialog360_BmaLEVEL.GetIXDEZOConfigString(configBeginning, ref configString );
- 		_HUD002Dialog360_BmaBEAMS.GetIXDEZOConfigString(configBeginning, ref configString );
- 		_HUD002Dialog360_BmaBF.GetIXDEZOConfigString(configBeginning, ref configString );
- 		_HUD002Dialog360_BmaLED_CONTROL.GetIXDEZOConfigString(configBeginning, ref configString );
- 		_HUD002Dialog360_BmaINPUT_CHANNEL.GetIXDEZOConfigString(configBeginning, ref configString );
- 		_HUD002Dialog360_BmaOUTPUT_CHANNEL.GetIXDEZOConfigString(configBeginning, ref configString );
- 		_HUD002Dialog360_BmaFILTER_1.GetIXDEZOConfigString(configBeginning, ref configString );
- 		_HUD002Dialog360_BmaFILTER_2.GetIXDEZOConfigString(configBeginning, ref configString );
- 		_HUD002Dialog360_BmaFILTER_3.GetIXDEZOConfigString(configBeginning, ref configString );
- 		_HUD002Dialog360_BmaFILTER_4.GetIXDEZOConfigString(configBeginning, ref configString );
- 		_HUD002Dialog360_BmaEBUSS.GetIXDEZOConfigString(configBeginning, ref configString );
- 		_HUD002Dialog360_BmaUNIT.GetIXDEZOConfigString(configBeginning, ref configString );
- 		_HUD002Dialog360_BmaVERSION.GetIXDEZOConfigString(configBeginning, ref configString );
- 		_HUD002Dialog360_BmaLOCATE.GetIXDEZOConfigString(configBeginning, ref configString );
- 		_HUD002Dialog360_BmaEXP.GetIXDEZOConfigString(configBeginning, ref configString );
+ 		GetEPAConfigString(configBeginning, ref configString );
+ 		_HUD002Dialog360_BmaLEVEL.GetEPAConfigString(configBeginning, ref configString );
+ 		_HUD002Dialog360_BmaBEAMS.GetEPAConfigString(configBeginning, ref configString );
+ 		_HUD002Dialog360_BmaBF.GetEPAConfigString(configBeginning, ref configString );
+ 		_HUD002Dialog360_BmaLED_CONTROL.GetEPAConfigString(configBeginning, ref configString );
+ 		_HUD002Dialog360_BmaINPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString );
+ 		_HUD002Dialog360_BmaOUTPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString );
+ 		_HUD002Dialog360_BmaFILTER_1.GetEPAConfigString(configBeginning, ref configString );
+ 		_HUD002Dialog360_BmaFILTER_2.GetEPAConfigString(configBeginning, ref configString );
+ 		_HUD002Dialog360_BmaFILTER_3.GetEPAConfigString(configBeginning, ref configString );
+ 		_HUD002Dialog360_BmaFILTER_4.GetEPAConfigString(configBeginning, ref configString );
+ 		_HUD002Dialog360_BmaEBUSS.GetEPAConfigString(configBeginning, ref configString );
+ 		_HUD002Dialog360_BmaUNIT.GetEPAConfigString(configBeginning, ref configString );
+ 		_HUD002Dialog360_BmaVERSION.GetEPAConfigString(configBeginning, ref configString );
+ 		_HUD002Dialog360_BmaLOCATE.GetEPAConfigString(configBeginning, ref configString );
+ 		_HUD002Dialog360_BmaEXP.GetEPAConfigString(configBeginning, ref configString );
 	}
  
-	public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString )
+	public virtual void GetEPAConfigString(string configBeginning, ref string configString )
 	{
 	}
  
-	public virtual void GetIXDEZOGroupConfigString( ref string configString )
+	public virtual void GetEPAGroupConfigString( ref string configString )
 	{
 		// This replaces configString instead of adding to it, and it has no trailing comma. With
 		// an ID of 7 the result is "<ConfigMessage value>,7".
 		configString = String.Format("{0},{1}", (ushort)eMessageTypes.ConfigMessage, ID);
 	}
  
-	public virtual void GetIXDEZOMacroString( string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring )
+	public virtual void GetEPAMacroString( string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring )
 	{
 		// The string is cleared first, so a subBlockNumber outside 1–15 returns an empty string
 		// rather than stale content.
@@ -362,67 +362,67 @@ public class CHUD002Dialog360_Bma : INotifyPropertyChanged
 		switch (subBlockNumber)
 		{
  			case (uint)1:
- 				_HUD002Dialog360_BmaLEVEL.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+ 				_HUD002Dialog360_BmaLEVEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
  			case (uint)2:
- 				_HUD002Dialog360_BmaBEAMS.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+ 				_HUD002Dialog360_BmaBEAMS.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
  			case (uint)3:
- 				_HUD002Dialog360_BmaBF.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+ 				_HUD002Dialog360_BmaBF.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
  			case (uint)4:
- 				_HUD002Dialog360_BmaLED_CONTROL.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+ 				_HUD002Dialog360_BmaLED_CONTROL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
  			case (uint)5:
- 				_HUD002Dialog360_BmaINPUT_CHANNEL.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+ 				_HUD002Dialog360_BmaINPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
  			case (uint)6:
- 				_HUD002Dialog360_BmaOUTPUT_CHANNEL.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+ 				_HUD002Dialog360_BmaOUTPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
  			case (uint)7:
- 				_HUD002Dialog360_BmaFILTER_1.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+ 				_HUD002Dialog360_BmaFILTER_1.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
  			case (uint)8:
- 				_HUD002Dialog360_BmaFILTER_2.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+ 				_HUD002Dialog360_BmaFILTER_2.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
  			case (uint)9:
- 				_HUD002Dialog360_BmaFILTER_3.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+ 				_HUD002Dialog360_BmaFILTER_3.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
  			case (uint)10:
- 				_HUD002Dialog360_BmaFILTER_4.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+ 				_HUD002Dialog360_BmaFILTER_4.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
  			case (uint)11:
- 				_HUD002Dialog360_BmaEBUSS.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+ 				_HUD002Dialog360_BmaEBUSS.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
  			case (uint)12:
- 				_HUD002Dialog360_BmaUNIT.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+ 				_HUD002Dialog360_BmaUNIT.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
  			case (uint)13:
- 				_HUD002Dialog360_BmaVERSION.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+ 				_HUD002Dialog360_BmaVERSION.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
  			case (uint)14:
- 				_HUD002Dialog360_BmaLOCATE.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+ 				_HUD002Dialog360_BmaLOCATE.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
  			case (uint)15:
- 				_HUD002Dialog360_BmaEXP.GetIXDEZOMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
+ 				_HUD002Dialog360_BmaEXP.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
  				break;
  			default:
  				break;
 		}
 	}
  
-	public virtual void GetIXDEZOPayloadLength( ref string payloadLength )
+	public virtual void GetEPAPayloadLength( ref string payloadLength )
 	{
 		// ID_MaxParameterSize is always 0, so the length is always "0".
 		var tmpParameterValSelector = ID_MaxParameterSize;
 		payloadLength = String.Format("{0}", tmpParameterValSelector);
 	}
  
-	public virtual void GetIXDEZOCommandPayload( ref string payload )
+	public virtual void GetEPACommandPayload( ref string payload )
 	{
 	}
  
-	public virtual void SetIXDEZOCommandPayload( string payload )
+	public virtual void SetEPACommandPayload( string payload )
 	{
 	}
  

@@ -329,15 +329,15 @@ namespace DaldaVan
 		/// The line begins with block code 0x00B (written as 11) and the ID. For ID 7 and channel
 		/// 12 the result is "11,7,11,1,12\r\n".
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning = string.Format("{0},{1},", (ushort)0x00B, ID );
 		  	
-			GetIXDEZOConfigString( configBeginning, ref configString );
+			GetEPAConfigString( configBeginning, ref configString );
 			
 		}
 		
-		public virtual void GetIXDEZOConfigString( string configBeginning, ref string configString )
+		public virtual void GetEPAConfigString( string configBeginning, ref string configString )
 		{
 			// Appends rather than replaces, so lines from several blocks can collect in one
 			// string.
@@ -346,13 +346,13 @@ namespace DaldaVan
 		
 		}
 	
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Replaces the string. ID 7 gives "11,7".
 			configString = string.Format("{0},{1}", (ushort)0x00B, ID );
 		}
 	
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			// The result is empty for any sub-block and parameter other than 11 and 1. For those,
 			// prefix "P" and channel 12 give "P,12".
@@ -365,14 +365,14 @@ namespace DaldaVan
 			
 		}
 		
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// 5 + 0, so the length is always "5".
 			uint val = (HUD002Dialog360_BmaEBUSS_EBUSS_CHAN_MaxParameterSize + ID_MaxParameterSize );
 			payloadLength = string.Format("{0}", val);
 		}
 		
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			
 			// Appended to any text already in payload. The last two arguments are the field width
@@ -380,7 +380,7 @@ namespace DaldaVan
 			payload += C1Packet.ConvertNumberToString( (decimal)HUD002Dialog360_BmaEBUSS_EBUSS_CHAN, HUD002Dialog360_BmaEBUSS_EBUSS_CHAN_MaxParameterSize, HUD002Dialog360_BmaEBUSS_EBUSS_CHAN.ToString().Length);
 		}
 		
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int index = 0;
 			// Reads from the start of payload. A number above 65535 makes Convert.ToUInt16 throw;

@@ -378,26 +378,26 @@ namespace DaldaVan
 				IsValidRmrType(_HUD002Dialog360_BmaEXP.RmrType);
 		}
 		
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Block code 0x00F is written as 15. ID 7 gives the prefix "15,7,".
 			string configBeginning = string.Format("{0},{1},", (ushort)0x00F, ID );
 		  	
-			GetIXDEZOConfigString( configBeginning, ref configString );
+			GetEPAConfigString( configBeginning, ref configString );
 			
 		}
 		
-		public virtual void GetIXDEZOConfigString( string configBeginning, ref string configString )
+		public virtual void GetEPAConfigString( string configBeginning, ref string configString )
 		{
 		}
 	
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Replaces the string. ID 7 gives "15,7".
 			configString = string.Format("{0},{1}", (ushort)0x00F, ID );
 		}
 	
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			// For every input the result stays empty.
 			macrostring = string.Empty;
@@ -408,14 +408,14 @@ namespace DaldaVan
 			
 		}
 		
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// 32 + 3 + 0 gives "35".
 			uint val = (HUD002Dialog360_BmaEXP_EXP_SN_MaxParameterSize + HUD002Dialog360_BmaEXP_EXP_DISABLE_MaxParameterSize + ID_MaxParameterSize );
 			payloadLength = string.Format("{0}", val);
 		}
 		
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			
 			// The serial is appended as stored, without padding to 32 characters. The flag's
@@ -425,7 +425,7 @@ namespace DaldaVan
 			payload += C1Packet.ConvertNumberToString( (decimal)HUD002Dialog360_BmaEXP_EXP_DISABLE, HUD002Dialog360_BmaEXP_EXP_DISABLE_MaxParameterSize, HUD002Dialog360_BmaEXP_EXP_DISABLE.ToString().Length);
 		}
 		
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int index = 0;
 			// Expects at least 32 characters; a shorter payload makes Substring throw

@@ -556,17 +556,17 @@ namespace DaldaVan
         //
         // Return IXDEZOConfiguration standard string.
         //
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Builds the line prefix from block type 9 and the ID. With ID 5 the prefix is "9,5,".
             string tmpStr = String.Format("{0},{1},", (ushort)9, ID);
-            GetIXDEZOConfigString(tmpStr, ref configString);
+            GetEPAConfigString(tmpStr, ref configString);
         }
 
         //
         // Return IXDEZOConfiguration standard string.
         //
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends to configString and never clears it, so the caller decides what comes
             // before. There is one CRLF line per parameter, 1 to 7. With prefix "9,5," and type 3
@@ -584,7 +584,7 @@ namespace DaldaVan
         //
         // Return IXDEZOConfiguration standard group string.
         //
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString rather than appending. For ID 5 the result is "9,5", with no
             // trailing comma or line break.
@@ -594,7 +594,7 @@ namespace DaldaVan
         //
         // Return IXDEZOConfiguration standard macros to be used in the indexed algorithms.
         //
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Cleared first, so a sub-block other than 9 or a parameter number outside 1 to 7
             // returns an empty string.
@@ -632,7 +632,7 @@ namespace DaldaVan
         //
         // Return the payload length.
         //
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. RmrLabel and RmrType take no part in the
             // payload.
@@ -653,7 +653,7 @@ namespace DaldaVan
         //
         // Sync the HUD002Dialog360_BmaFILTER_3 to the platform. Copy all properties to the IXDEZO configuration payload.
         //
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Passes the type, its field width of 3 and its digit count. For type 11 the digit
             // count is 2.
@@ -673,7 +673,7 @@ namespace DaldaVan
         //
         // Sync the HUD002Dialog360_BmaFILTER_3 from the platform. Copy all properties from the IXDEZO configuration payload.
         //
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // The reader assumes fixed widths in this order: type 3, FCY 10, GAIN 7, SLOPE 7, SFT
             // 3, BW 7, enable 6. That is 43 characters in total.

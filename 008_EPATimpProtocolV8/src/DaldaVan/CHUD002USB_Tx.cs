@@ -143,23 +143,23 @@ namespace DaldaVan {
              IsValidRmrType(_HUD002USB_Tx.RmrType));
     }
 
-    public virtual void GetIXDEZOConfigString(ref string configString) {
+    public virtual void GetEPAConfigString(ref string configString) {
       // Every line begins with 15 and the ID, so ID 7 gives "15,7,". This object's overload adds
       // nothing, and then the sub-block appends its lines.
       String configBeginning = String.Format("{0},{1},", (UInt16)15, ID);
-      GetIXDEZOConfigString(configBeginning, ref configString);
-      _HUD002USB_TxLEVEL.GetIXDEZOConfigString(configBeginning, ref configString);
+      GetEPAConfigString(configBeginning, ref configString);
+      _HUD002USB_TxLEVEL.GetEPAConfigString(configBeginning, ref configString);
     }
 
-    public virtual void GetIXDEZOConfigString(String configBeginning, ref string configString) {
+    public virtual void GetEPAConfigString(String configBeginning, ref string configString) {
     }
 
-    public virtual void GetIXDEZOGroupConfigString(ref string configString) {
+    public virtual void GetEPAGroupConfigString(ref string configString) {
       // This overwrites configString instead of appending to it; ID 7 gives "15,7".
       configString = String.Format("{0},{1}", (UInt16)15, ID);
     }
 
-    public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring) {
+    public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring) {
       // The string is cleared first, so any sub-block other than 1 returns an empty string.
       macrostring = String.Empty;
       // Prefix "P", sub-block 1 and parameter 3 give "P,1,3,", which is handed to the sub-block.
@@ -167,7 +167,7 @@ namespace DaldaVan {
 
       switch(subBlockNumber) {
         case 1:
-        _HUD002USB_TxLEVEL.GetIXDEZOMacroString(paramBeginning, subBlockNumber, parameterNumber, ref macrostring);
+        _HUD002USB_TxLEVEL.GetEPAMacroString(paramBeginning, subBlockNumber, parameterNumber, ref macrostring);
         break;
 
         case 15:
@@ -176,16 +176,16 @@ namespace DaldaVan {
       } // end switch
     }
 
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength) {
+    public virtual void GetEPAPayloadLength(ref string payloadLength) {
       // ID_MaxParameterSize is 0, so this always yields "0".
       UInt32 length = ID_MaxParameterSize;
       payloadLength = String.Format("{0}", length);
     }
 
-    public virtual void GetIXDEZOCommandPayload(ref string payload) {
+    public virtual void GetEPACommandPayload(ref string payload) {
     }
 
-    public virtual void SetIXDEZOCommandPayload(string payload) {
+    public virtual void SetEPACommandPayload(string payload) {
     }
 
     public virtual void SetSendNotification(bool send = true) {

@@ -497,10 +497,10 @@ namespace DaldaVan
         /// Writes one line per parameter, each starting with "0,&lt;ID&gt;,". For example, with ID
         /// 3 and TOV 1.5 the first line reads "0,3,0,0,1.5".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             String configBeginning = String.Format("{0},{1},", 0, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         
         /// <summary>
@@ -508,7 +508,7 @@ namespace DaldaVan
         /// only in the prefix or not at all. Each line ends with CRLF and is appended to whatever
         /// configString already holds.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, RFSCANLEVEL_TOV);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, RFSCANLEVEL_EPT);
@@ -519,7 +519,7 @@ namespace DaldaVan
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 6, RFSCANLEVEL_MSG);
         }
         
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             //Group Command
             configString = String.Format("{0},{1}", 0, ID);
@@ -529,7 +529,7 @@ namespace DaldaVan
         /// An empty string comes back for any sub-block other than 0, and for any parameter number
         /// outside 0 to 6.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             
@@ -565,18 +565,18 @@ namespace DaldaVan
         /// Adds up the fixed sizes: 4+2+4+4+0+4+0+0 gives "22". The two strings have size 0, so
         /// their text is not counted in this total.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             UInt32 calculatedLength = RFSCANLEVEL_TOV_MaxParameterSize + RFSCANLEVEL_EPT_MaxParameterSize + RFSCANLEVEL_EPN_MaxParameterSize + RFSCANLEVEL_PVL_MaxParameterSize + RFSCANLEVEL_PV_MaxParameterSize + RFSCANLEVEL_MSGL_MaxParameterSize + RFSCANLEVEL_MSG_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = String.Format("{0}", calculatedLength);
         }
         
         /// <summary>
-        /// The field order here must match SetIXDEZOCommandPayload: four numbers, then the PV
+        /// The field order here must match SetEPACommandPayload: four numbers, then the PV
         /// text, then the MSGL number, then the MSG text. The strings are added raw, with no length
         /// prefix of their own.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(RFSCANLEVEL_TOV, RFSCANLEVEL_TOV_MaxParameterSize, RFSCANLEVEL_TOV.ToString().Length);
             payload += C1Packet.ConvertNumberToString(RFSCANLEVEL_EPT, RFSCANLEVEL_EPT_MaxParameterSize, RFSCANLEVEL_EPT.ToString().Length);
@@ -591,7 +591,7 @@ namespace DaldaVan
         /// Reads the fields back in the same order they are written. The offset moves forward after
         /// each field.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int offset = 0;
         	RFSCANLEVEL_TOV = C1Packet.ConvertStringToNumber(payload, ref offset, RFSCANLEVEL_TOV_MaxParameterSize);

@@ -70,29 +70,29 @@ namespace DaldaVan
             return true;
 		}
 
-        public virtual void GetIXDEZOCommandTypeString(ref string commandType)
+        public virtual void GetEPACommandTypeString(ref string commandType)
         {
             const uint m_e_SLORestRes = 0x40u;
             commandType = m_e_SLORestRes.ToString();
         }
 
-		public virtual void GetIXDEZOCommandPayloadLength(ref string payloadLength)
+		public virtual void GetEPACommandPayloadLength(ref string payloadLength)
 		{
-			_RFSCANLEVEL.GetIXDEZOPayloadLength(ref payloadLength);
+			_RFSCANLEVEL.GetEPAPayloadLength(ref payloadLength);
 		}
 		
 		/// <summary>
 		/// The payload is cleared before building, so the output holds only this command's fields.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload = string.Empty;
-			_RFSCANLEVEL.GetIXDEZOCommandPayload(ref payload);
+			_RFSCANLEVEL.GetEPACommandPayload(ref payload);
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
-			_RFSCANLEVEL.SetIXDEZOCommandPayload(payload);
+			_RFSCANLEVEL.SetEPACommandPayload(payload);
 		}
 
         public Boolean RFSCANLEVELEquals(CRFSCANLEVEL other)

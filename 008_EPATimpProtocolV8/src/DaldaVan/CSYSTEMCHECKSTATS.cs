@@ -439,10 +439,10 @@ namespace DaldaVan
         /// Prefixes each line with "0,&lt;ID&gt;,". For example, with ID 1 an EPT line reads
         /// "0,1,0,0,&lt;EPT&gt;".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (ushort)0x0000, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -450,7 +450,7 @@ namespace DaldaVan
         /// rather than replacing it. ID, RmrLabel and RmrType are not written. The third number in
         /// each line matches that field's ParameterNumber.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0x0000, (ushort)0x0000, SYSTEMCHECKSTATS_EPT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0x0000, (ushort)0x0001, SYSTEMCHECKSTATS_EPN);
@@ -463,7 +463,7 @@ namespace DaldaVan
         /// <summary>
         /// Replaces configString rather than appending to it.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (ushort)0x0000, ID);
         }
@@ -472,7 +472,7 @@ namespace DaldaVan
         /// Only sub-block 0 is known. Any other sub-block or parameter number leaves macrostring
         /// empty. SubBlockBegin is built but the output uses only the prefix and the value.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             string SubBlockBegin = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -512,7 +512,7 @@ namespace DaldaVan
         /// Sums the fixed numeric widths only: 2+4+4+0+4+0+0 = 14. The variable SV and MSG text is
         /// not counted, so the real payload is 14 plus the two string lengths.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length = SYSTEMCHECKSTATS_EPT_MaxParameterSize +
                 SYSTEMCHECKSTATS_EPN_MaxParameterSize +
@@ -525,11 +525,11 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// The field order must match SetIXDEZOCommandPayload: EPT, EPN, SVL, SV, MSGL, MSG. Each
+        /// The field order must match SetEPACommandPayload: EPT, EPN, SVL, SV, MSGL, MSG. Each
         /// text is written raw right after its length field. The length fields are not recomputed
         /// from the strings, so SVL and MSGL must already hold the text lengths.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload = payload + C1Packet.ConvertNumberToString(SYSTEMCHECKSTATS_EPT, SYSTEMCHECKSTATS_EPT_MaxParameterSize, SYSTEMCHECKSTATS_EPT.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(SYSTEMCHECKSTATS_EPN, SYSTEMCHECKSTATS_EPN_MaxParameterSize, SYSTEMCHECKSTATS_EPN.ToString().Length);
@@ -545,7 +545,7 @@ namespace DaldaVan
         /// out-of-range or off-step value is clamped or ignored. The size used for Substring is the
         /// stored value, not the raw one read.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
             SYSTEMCHECKSTATS_EPT = C1Packet.ConvertStringToNumber(payload, ref index, SYSTEMCHECKSTATS_EPT_MaxParameterSize);

@@ -75,26 +75,26 @@ namespace DaldaVan
            return true;
         }
 
-        public virtual void GetIXDEZOCommandTypeString(ref string commandType)
+        public virtual void GetEPACommandTypeString(ref string commandType)
         {
             commandType = ((ushort)ECommands.SystemCheckStats).ToString();
         }
 
-        public virtual void GetIXDEZOCommandPayloadLength(ref string payloadLength)
+        public virtual void GetEPACommandPayloadLength(ref string payloadLength)
         {
-            _SYSTEMCHECKSTATS.GetIXDEZOPayloadLength(ref payloadLength);
+            _SYSTEMCHECKSTATS.GetEPAPayloadLength(ref payloadLength);
         }
         
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Clears the payload first, because the wrapped method appends to it.
             payload = string.Empty;
-            _SYSTEMCHECKSTATS.GetIXDEZOCommandPayload(ref payload);
+            _SYSTEMCHECKSTATS.GetEPACommandPayload(ref payload);
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
-            _SYSTEMCHECKSTATS.SetIXDEZOCommandPayload(payload);
+            _SYSTEMCHECKSTATS.SetEPACommandPayload(payload);
         }
         
         public bool SYSTEMCHECKSTATSEquals(CSYSTEMCHECKSTATS other)

@@ -202,33 +202,33 @@ namespace DaldaVan
             return ret;
         }
 
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
             // The config line starts with the fixed block code 17 followed by the ID, for example
             // "17,3," for ID 3.
             String strConfigBeginning = String.Format("{0},{1},", (UInt16)17, ID);
-            GetIXDEZOConfigString(strConfigBeginning, ref configString);
+            GetEPAConfigString(strConfigBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+        public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref String configString)
+        public virtual void GetEPAGroupConfigString(ref String configString)
         {
             // Produces the same code and ID as the config line, without the trailing comma:
             // "17,3".
             configString = String.Format("{0},{1}", (UInt16)17, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+        public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
         {
             macrostring = String.Empty;
             String strMacroBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
             // Returns the length of the command payload for non-string ("0" length), 
             // and the maxParameterSize for strings
@@ -237,11 +237,11 @@ namespace DaldaVan
             payloadLength = String.Format("{0}", ps);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref String payload)
+        public virtual void GetEPACommandPayload(ref String payload)
         {
         }
 
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
         }
 

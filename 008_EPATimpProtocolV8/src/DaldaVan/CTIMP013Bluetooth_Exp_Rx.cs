@@ -158,7 +158,7 @@ namespace DaldaVan
         }
         /// <summary>
         /// The ID, label and type fields take no payload space, which is why
-        /// GetIXDEZOPayloadLength reports 0 here.
+        /// GetEPAPayloadLength reports 0 here.
         /// </summary>
         public static UInt32 ID_ParameterNumber
         {
@@ -265,21 +265,21 @@ namespace DaldaVan
         /// The "42,&lt;ID&gt;," prefix is passed to every child, so their entries come after this
         /// block's own. For example, ID 3 gives the prefix "42,3,".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             var prefix = string.Format("{0},{1},", "42", ID);
-            GetIXDEZOConfigString(prefix, ref configString);
+            GetEPAConfigString(prefix, ref configString);
 
-            _TIMP013Bluetooth_Exp_RxLEVEL.GetIXDEZOConfigString(prefix, ref configString);
-            _TIMP013Bluetooth_Exp_RxINPUT_CHANNEL.GetIXDEZOConfigString(prefix, ref configString);
-            _TIMP013Bluetooth_Exp_RxOUTPUT_CHANNEL.GetIXDEZOConfigString(prefix, ref configString);
-            _TIMP013Bluetooth_Exp_RxEXP.GetIXDEZOConfigString(prefix, ref configString);
+            _TIMP013Bluetooth_Exp_RxLEVEL.GetEPAConfigString(prefix, ref configString);
+            _TIMP013Bluetooth_Exp_RxINPUT_CHANNEL.GetEPAConfigString(prefix, ref configString);
+            _TIMP013Bluetooth_Exp_RxOUTPUT_CHANNEL.GetEPAConfigString(prefix, ref configString);
+            _TIMP013Bluetooth_Exp_RxEXP.GetEPAConfigString(prefix, ref configString);
         }
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 
         }
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString rather than appending to it. ID 3 gives "42,3".
             configString = string.Format("{0},{1}", "42", ID);
@@ -289,7 +289,7 @@ namespace DaldaVan
         /// macrostring is cleared first, so a sub-block number outside 1 to 4 returns an empty
         /// string.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
 
@@ -301,40 +301,40 @@ namespace DaldaVan
             {
                 case 1:
                     {
-                        TIMP013Bluetooth_Exp_RxLEVEL.GetIXDEZOMacroString(localPrefix, subBlockNumber, parameterNumber, ref macrostring);
+                        TIMP013Bluetooth_Exp_RxLEVEL.GetEPAMacroString(localPrefix, subBlockNumber, parameterNumber, ref macrostring);
                     }
                     break;
 
                 case 2:
                     {
-                        TIMP013Bluetooth_Exp_RxINPUT_CHANNEL.GetIXDEZOMacroString(localPrefix, subBlockNumber, parameterNumber, ref macrostring);
+                        TIMP013Bluetooth_Exp_RxINPUT_CHANNEL.GetEPAMacroString(localPrefix, subBlockNumber, parameterNumber, ref macrostring);
                     }
                     break;
 
                 case 3:
                     {
-                        TIMP013Bluetooth_Exp_RxOUTPUT_CHANNEL.GetIXDEZOMacroString(localPrefix, subBlockNumber, parameterNumber, ref macrostring);
+                        TIMP013Bluetooth_Exp_RxOUTPUT_CHANNEL.GetEPAMacroString(localPrefix, subBlockNumber, parameterNumber, ref macrostring);
                     }
                     break;
 
                 case 4:
                     {
-                        TIMP013Bluetooth_Exp_RxEXP.GetIXDEZOMacroString(localPrefix, subBlockNumber, parameterNumber, ref macrostring);
+                        TIMP013Bluetooth_Exp_RxEXP.GetEPAMacroString(localPrefix, subBlockNumber, parameterNumber, ref macrostring);
                     }
                     break;
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             var length = ID_MaxParameterSize;
             payloadLength = string.Format("{0}", length);
         }
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
 
         }
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
 
         }

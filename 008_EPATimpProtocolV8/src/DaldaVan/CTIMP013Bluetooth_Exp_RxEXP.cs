@@ -128,7 +128,7 @@ namespace DaldaVan
         }
         /// <summary>
         /// The serial number is parameter 1 with a 32-character slot. This is the size that
-        /// GetIXDEZOPayloadLength adds up.
+        /// GetEPAPayloadLength adds up.
         /// </summary>
         public static UInt32 TIMP013Bluetooth_Exp_RxEXP_EXP_SN_ParameterNumber
         {
@@ -220,17 +220,17 @@ namespace DaldaVan
                 || IsValidRmrLabel(_TIMP013Bluetooth_Exp_RxEXP.RmrLabel)
             || IsValidRmrType(_TIMP013Bluetooth_Exp_RxEXP.RmrType);
         }
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // This block uses block code "4". ID 1 gives the prefix "4,1,".
             var prefix = string.Format("{0},{1},", "4", ID);
-            GetIXDEZOConfigString(prefix, ref configString);
+            GetEPAConfigString(prefix, ref configString);
         }
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 
         }
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", "4", ID);
         }
@@ -238,7 +238,7 @@ namespace DaldaVan
         /// <summary>
         /// No sub-block produces output, so macrostring always comes back empty.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
 
@@ -256,7 +256,7 @@ namespace DaldaVan
         /// <summary>
         /// 32 plus 0, so this reports "32".
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             var length = TIMP013Bluetooth_Exp_RxEXP_EXP_SN_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", length);
@@ -265,7 +265,7 @@ namespace DaldaVan
         /// Appends the serial number exactly as stored, with no padding. A value shorter than 32
         /// characters produces a shorter payload than the reported length.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += TIMP013Bluetooth_Exp_RxEXP_EXP_SN;
         }
@@ -274,7 +274,7 @@ namespace DaldaVan
         /// than 32 characters throws ArgumentOutOfRangeException, and a null payload throws as
         /// well.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
             // After trimming, the value is at most 32 characters, so the setter always accepts it.

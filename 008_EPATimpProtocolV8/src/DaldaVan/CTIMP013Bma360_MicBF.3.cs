@@ -11,7 +11,7 @@ namespace EPATimpProtocol_V8 {
 		/// any read throws, the fields assigned before it already hold their new values and the
 		/// rest keep their old ones.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload( string payload ) {
+		public virtual void SetEPACommandPayload( string payload ) {
 			// pos starts at zero, so the mode field is read from the very first character of the
 			// payload.
 			int pos = 0;

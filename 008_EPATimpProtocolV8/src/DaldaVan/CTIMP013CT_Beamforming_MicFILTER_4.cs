@@ -392,10 +392,10 @@ namespace DaldaVan
 		/// Builds the default line prefix from the sub-block id and the instance ID. For example,
 		/// with ID 5 the prefix is "14,5,".
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning = string.Format("{0},{1},", (ushort)DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
 		/// <summary>
@@ -403,7 +403,7 @@ namespace DaldaVan
 		/// it, so several blocks can build one text. With the prefix "14,5," and type 3, the first
 		/// line is "14,5,14,1,3".
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, (ushort)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_TYPE_ParameterNumber, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_TYPE);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, (ushort)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY_ParameterNumber, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY);
@@ -419,7 +419,7 @@ namespace DaldaVan
 		/// Unlike the config string, this overwrites configString with just "Csid,ID", for example
 		/// "14,5", and adds no line ending.
 		/// </summary>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = string.Format("{0},{1}", (ushort)DaldaVan.CTIMP013CT_Beamforming_MicFILTER_4.Csid, ID);
 		}
@@ -428,7 +428,7 @@ namespace DaldaVan
 		/// Produces "prefix,value" for one parameter. macrostring is cleared first, so it stays
 		/// empty when the sub-block is not 14 or the parameter number is not 1 to 7.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 			// Only requests addressed to this block's Csid of 14 are answered.
@@ -473,7 +473,7 @@ namespace DaldaVan
 		/// 0 for ID, which gives "43". ID adds nothing, and RmrLabel and RmrType are not part of
 		/// the payload.
 		/// </summary>
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint payload_length = TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize + TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY_MaxParameterSize + TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN_MaxParameterSize + TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE_MaxParameterSize + TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT_MaxParameterSize + TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW_MaxParameterSize + TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize + ID_MaxParameterSize;
 			payloadLength = string.Format("{0}", payload_length);
@@ -482,10 +482,10 @@ namespace DaldaVan
 		
 		/// <summary>
 		/// Builds the command payload in parameter order: type, frequency, gain, slope, shift,
-		/// bandwidth, enable. SetIXDEZOCommandPayload reads the fields back in this same order
+		/// bandwidth, enable. SetEPACommandPayload reads the fields back in this same order
 		/// and at the same widths.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The numeric type is converted to text within its 3-character maximum size. The
 			// current digit count is passed alongside that size.
@@ -503,11 +503,11 @@ namespace DaldaVan
 		}
 		
 		/// <summary>
-		/// Parses a payload laid out exactly as GetIXDEZOCommandPayload writes it. The offset
+		/// Parses a payload laid out exactly as GetEPACommandPayload writes it. The offset
 		/// advances through fixed-width fields in parameter order, so a field's width or position
 		/// cannot change in one method without the other.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int offset = 0;
 			// C1Packet.ConvertStringToNumber takes offset by ref and moves it past the type field

@@ -307,10 +307,10 @@ namespace DaldaVan
     /// Gets the configuration string.
     /// </summary>
     /// <param name="configString">The configuration string.</param>
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
       string configBeginning = string.Format("{0},{1},", (ushort)SubBlock.GPIO_OUT2, this.ID);
-      GetIXDEZOConfigString(configBeginning, ref configString);
+      GetEPAConfigString(configBeginning, ref configString);
     }
 
     /// <summary>
@@ -318,7 +318,7 @@ namespace DaldaVan
     /// </summary>
     /// <param name="configBeginning">The configuration beginning.</param>
     /// <param name="configString">The configuration string.</param>
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
       // This produces one line, "block,id,block,1,mode" followed by CRLF. For example, with ID 5,
       // mode 1 and the block value B, it gives "B,5,B,1,1". Only mode is written here; state is
@@ -329,12 +329,12 @@ namespace DaldaVan
     /// Gets the group configuration string.
     /// </summary>
     /// <param name="configString">The configuration string.</param>
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
       // This overwrites the passed string instead of appending to it, unlike the config methods.
       configString = String.Format("{0},{1}", (ushort)SubBlock.GPIO_OUT2, ID);
     }
-    public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
     {
         macrostring = string.Empty;
         string macro = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -357,10 +357,10 @@ namespace DaldaVan
         /// Gets the payload length to be used in the command header
         /// </summary>
         /// <param name="payloadLength">The payload length.</param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
       // The total is 3+3+0 = 6, which matches the two fixed-width fields written by
-      // GetIXDEZOCommandPayload.
+      // GetEPACommandPayload.
       UInt32 length = GPIO_OUT2_MODE_MaxParameterSize
         + GPIO_OUT2_STATE_MaxParameterSize
         + ID_MaxParameterSize;
@@ -372,10 +372,10 @@ namespace DaldaVan
     /// Build the command payload to be passed to the dsp.
     /// </summary>
     /// <param name="payload"></param>
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
       // Each value is widened to MaxParameterSize characters, with its own digit count passed
-      // along. The order, mode first and then state, must match SetIXDEZOCommandPayload.
+      // along. The order, mode first and then state, must match SetEPACommandPayload.
       payload = payload + C1Packet.ConvertNumberToString(GPIO_OUT2_MODE, CTIMP013D20Microphone_ExpGPIO_OUT2.GPIO_OUT2_MODE_MaxParameterSize, this.GPIO_OUT2_MODE.ToString().Length);
       payload = payload + C1Packet.ConvertNumberToString(GPIO_OUT2_STATE, CTIMP013D20Microphone_ExpGPIO_OUT2.GPIO_OUT2_STATE_MaxParameterSize, this.GPIO_OUT2_STATE.ToString().Length);
     }
@@ -384,7 +384,7 @@ namespace DaldaVan
     /// Fills in value from the dsp comman payload.
     /// </summary>
     /// <param name="payload"></param>
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
       int payloadOffset = 0; //tracks position in payload
 

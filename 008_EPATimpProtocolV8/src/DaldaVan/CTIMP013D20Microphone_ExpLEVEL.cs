@@ -169,7 +169,7 @@ namespace DaldaVan
         public static UInt32 TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL_MaxParameterSize
         {
             // This width is used both by the payload length and by the fixed Substring in
-            // SetIXDEZOCommandPayload, so the three must stay equal.
+            // SetEPACommandPayload, so the three must stay equal.
             get { return (UInt32)129; }
         }
         public static UInt32 TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL_PropertyID
@@ -292,10 +292,10 @@ namespace DaldaVan
     /// Gets the configuration string.
     /// </summary>
     /// <param name="configString">The configuration string.</param>
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
       string configBeginning = string.Format("{0},{1},", (ushort)SubBlock.LEVEL, this.ID);
-      GetIXDEZOConfigString(configBeginning, ref configString);
+      GetEPAConfigString(configBeginning, ref configString);
     }
 
     /// <summary>
@@ -303,7 +303,7 @@ namespace DaldaVan
     /// </summary>
     /// <param name="configBeginning">The configuration beginning.</param>
     /// <param name="configString">The configuration string.</param>
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
       // This emits two CRLF lines, parameter 1 for the LED and parameter 2 for the label. For
       // example, with ID 3 it gives "B,3,B,1,2" and then "B,3,B,2,Mic". The label is written as it
@@ -315,12 +315,12 @@ namespace DaldaVan
     /// Gets the group configuration string.
     /// </summary>
     /// <param name="configString">The configuration string.</param>
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
       // This replaces the string rather than appending to it.
       configString = String.Format("{0},{1}", (ushort)SubBlock.LEVEL, ID);
     }
-    public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
     {
         macrostring = string.Empty;
         string macro = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -346,7 +346,7 @@ namespace DaldaVan
         /// Gets the payload length to be used in the command header
         /// </summary>
         /// <param name="payloadLength">The payload length.</param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
       // The total is 3 + 129 + 0 = 132 characters.
       UInt32 length = LEVEL_LED_MaxParameterSize
@@ -360,11 +360,11 @@ namespace DaldaVan
     /// Build the command payload to be passed to the dsp.
     /// </summary>
     /// <param name="payload"></param>
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
       payload = payload + C1Packet.ConvertNumberToString(LEVEL_LED, CTIMP013D20Microphone_ExpLEVEL.LEVEL_LED_MaxParameterSize, this.LEVEL_LED.ToString().Length);
       // The label is appended without padding, so a short label makes the payload shorter than the
-      // 132 characters reported by GetIXDEZOPayloadLength.
+      // 132 characters reported by GetEPAPayloadLength.
       payload = payload + TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL;
        }
 
@@ -372,7 +372,7 @@ namespace DaldaVan
     /// Fills in value from the dsp comman payload.
     /// </summary>
     /// <param name="payload"></param>
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
       int payloadOffset = 0; //tracks position in payload
 

@@ -233,7 +233,7 @@ namespace DaldaVan
     
     	/// <summary>
     	/// This is both the validation limit and the fixed slice width that
-    	/// SetIXDEZOCommandPayload reads.
+    	/// SetEPACommandPayload reads.
     	/// </summary>
     	public static uint TIMP013GPIO_ExpUNIT_UNIT_MODEL_MaxParameterSize
     	{
@@ -393,7 +393,7 @@ IsValidID(_TIMP013GPIO_ExpUNIT.ID) || IsValidRmrLabel(_TIMP013GPIO_ExpUNIT.RmrLa
         }
 
         // Modification to this method should be avoided for not empty partial classes
-	    public virtual void GetIXDEZOConfigString(ref string configString)
+	    public virtual void GetEPAConfigString(ref string configString)
         {  
 	        // The config string starts with the block number 3 and then the ID. For example, ID 7
 	        // gives "3,7,".
@@ -401,14 +401,14 @@ IsValidID(_TIMP013GPIO_ExpUNIT.ID) || IsValidRmrLabel(_TIMP013GPIO_ExpUNIT.RmrLa
 				3, ID);
 
 			// The two-argument overload is empty here, so configString is left as it was.
-			GetIXDEZOConfigString(ConfigBeginning, ref configString);
+			GetEPAConfigString(ConfigBeginning, ref configString);
 		}
         // Modification to this method implementation is allowed in non empty partial classes
-	    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+	    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 	    {
 		}
         // Modification to this method should be avoided for not empty partial classes
-	    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+	    public virtual void GetEPAGroupConfigString(ref string configString)
         {  
 	        // Same prefix as the config string but without the trailing comma. For example, ID 7
 	        // gives "3,7".
@@ -417,7 +417,7 @@ IsValidID(_TIMP013GPIO_ExpUNIT.ID) || IsValidRmrLabel(_TIMP013GPIO_ExpUNIT.RmrLa
 		}
 
         // Modification to this method should be avoided for not empty partial classes
-        public virtual void GetIXDEZOMacroString(
+        public virtual void GetEPAMacroString(
             string prefix,
 	        uint subBlockNumber,
 	        uint parameterNumber,
@@ -455,7 +455,7 @@ IsValidID(_TIMP013GPIO_ExpUNIT.ID) || IsValidRmrLabel(_TIMP013GPIO_ExpUNIT.RmrLa
             }
         }
         
-    	public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    	public virtual void GetEPAPayloadLength(ref string payloadLength)
     	{
         	// Sum of the fixed field widths: 32 + 32 + 32 + 0 = 96.
         	uint payloadlength = TIMP013GPIO_ExpUNIT_UNIT_MODEL_MaxParameterSize + 
@@ -466,7 +466,7 @@ IsValidID(_TIMP013GPIO_ExpUNIT.ID) || IsValidRmrLabel(_TIMP013GPIO_ExpUNIT.RmrLa
              payloadLength = string.Format("{0}", payloadlength);
 		}
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
         	// Fields are appended as they are, with no padding to 32 characters. Use this output
         	// with the fixed-offset reader below only if each field is exactly 32 characters long.
@@ -480,7 +480,7 @@ IsValidID(_TIMP013GPIO_ExpUNIT.ID) || IsValidRmrLabel(_TIMP013GPIO_ExpUNIT.RmrLa
         /// payload shorter than 96 characters makes Substring throw ArgumentOutOfRangeException.
         /// Trim removes NUL padding from both ends of each slice.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int payloadIndex = 0;
 

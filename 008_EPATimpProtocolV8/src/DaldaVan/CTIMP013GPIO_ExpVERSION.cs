@@ -390,7 +390,7 @@ IsValidID(_TIMP013GPIO_ExpVERSION.ID) || IsValidRmrLabel(_TIMP013GPIO_ExpVERSION
         }
 
         // Modification to this method should be avoided for not empty partial classes
-	    public virtual void GetIXDEZOConfigString(ref string configString)
+	    public virtual void GetEPAConfigString(ref string configString)
         {  
 	        // The config prefix uses block number 5 and then the ID. For example, ID 12 gives
 	        // "5,12,".
@@ -398,14 +398,14 @@ IsValidID(_TIMP013GPIO_ExpVERSION.ID) || IsValidRmrLabel(_TIMP013GPIO_ExpVERSION
 				5, ID);
 
 			// The overload called here has an empty body, so configString is returned unchanged.
-			GetIXDEZOConfigString(ConfigBeginning, ref configString);
+			GetEPAConfigString(ConfigBeginning, ref configString);
 		}
         // Modification to this method implementation is allowed in non empty partial classes
-	    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+	    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 	    {
 		}
         // Modification to this method should be avoided for not empty partial classes
-	    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+	    public virtual void GetEPAGroupConfigString(ref string configString)
         {  
 	        // Block number and ID with no trailing comma. For example, ID 12 gives "5,12".
 	        configString = string.Format("{0},{1}",
@@ -413,7 +413,7 @@ IsValidID(_TIMP013GPIO_ExpVERSION.ID) || IsValidRmrLabel(_TIMP013GPIO_ExpVERSION
 		}
 
         // Modification to this method should be avoided for not empty partial classes
-        public virtual void GetIXDEZOMacroString(
+        public virtual void GetEPAMacroString(
             string prefix,
 	        uint subBlockNumber,
 	        uint parameterNumber,
@@ -450,7 +450,7 @@ IsValidID(_TIMP013GPIO_ExpVERSION.ID) || IsValidRmrLabel(_TIMP013GPIO_ExpVERSION
             }
         }
         
-    	public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    	public virtual void GetEPAPayloadLength(ref string payloadLength)
     	{
         	// Sum of the fixed widths: 128 + 128 + 128 + 0 = 384.
         	uint payloadlength = TIMP013GPIO_ExpVERSION_VERSION_MDO_MaxParameterSize + 
@@ -461,7 +461,7 @@ IsValidID(_TIMP013GPIO_ExpVERSION.ID) || IsValidRmrLabel(_TIMP013GPIO_ExpVERSION
              payloadLength = string.Format("{0}", payloadlength);
 		}
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
         	// Strings are appended without padding. Only fields of exactly 128 characters line up
         	// with the offsets the reader expects.
@@ -475,7 +475,7 @@ IsValidID(_TIMP013GPIO_ExpVERSION.ID) || IsValidRmrLabel(_TIMP013GPIO_ExpVERSION
         /// shorter than 384 characters throws ArgumentOutOfRangeException. NUL padding is trimmed
         /// from both ends of each slice.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int payloadIndex = 0;
 

@@ -614,37 +614,37 @@ namespace DaldaVan
         /// "1,7,". This object writes first, then the sub-blocks in a fixed order, each adding to
         /// configString by reference.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},",Node, ID);
             
-            this.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.GetEPAConfigString(configBeginning, ref configString);
 
-            this.TIMP013MicrophoneLEVEL.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.TIMP013MicrophoneLEVEL.GetEPAConfigString(configBeginning, ref configString);
 
-            this.TIMP013MicrophoneAEC.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.TIMP013MicrophoneAEC.GetEPAConfigString(configBeginning, ref configString);
 
-            this.TIMP013MicrophoneNC.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.TIMP013MicrophoneNC.GetEPAConfigString(configBeginning, ref configString);
 
-            this.TIMP013MicrophoneAGC.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.TIMP013MicrophoneAGC.GetEPAConfigString(configBeginning, ref configString);
 
-            this.TIMP013MicrophoneAGC_ALC.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.TIMP013MicrophoneAGC_ALC.GetEPAConfigString(configBeginning, ref configString);
 
-            this.TIMP013MicrophoneGATING.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.TIMP013MicrophoneGATING.GetEPAConfigString(configBeginning, ref configString);
 
-            this.TIMP013MicrophoneFILTER_1.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.TIMP013MicrophoneFILTER_1.GetEPAConfigString(configBeginning, ref configString);
 
-            this.TIMP013MicrophoneFILTER_2.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.TIMP013MicrophoneFILTER_2.GetEPAConfigString(configBeginning, ref configString);
 
-            this.TIMP013MicrophoneFILTER_3.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.TIMP013MicrophoneFILTER_3.GetEPAConfigString(configBeginning, ref configString);
 
-            this.TIMP013MicrophoneFILTER_4.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.TIMP013MicrophoneFILTER_4.GetEPAConfigString(configBeginning, ref configString);
 
-            this.TIMP013MicrophoneEBUSS.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.TIMP013MicrophoneEBUSS.GetEPAConfigString(configBeginning, ref configString);
 
-            this.TIMP013MicrophoneSIG_GEN.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.TIMP013MicrophoneSIG_GEN.GetEPAConfigString(configBeginning, ref configString);
 
-            this.TIMP013MicrophoneDELAY.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.TIMP013MicrophoneDELAY.GetEPAConfigString(configBeginning, ref configString);
 
            
 
@@ -655,7 +655,7 @@ namespace DaldaVan
         /// This overload adds nothing for the microphone itself. It exists so the call in the
         /// method above has a target that derived classes can override.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 
         }
@@ -664,7 +664,7 @@ namespace DaldaVan
         /// Replaces configString instead of appending to it. For example, Node 1 with ID 7 gives
         /// "1,7" with no trailing comma.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}",Node, ID);
         }
@@ -673,7 +673,7 @@ namespace DaldaVan
         /// The base is "prefix,subBlock,parameter,". For example, prefix "M", sub-block 4 and
         /// parameter 2 give "M,4,2,", and that request goes to the AGC block.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Cleared first so that sub-block 1, unknown numbers, or a sub-block that writes
             // nothing all return an empty string.
@@ -688,40 +688,40 @@ namespace DaldaVan
                 case 1:
                     break;
                 case 2:
-                    this.TIMP013MicrophoneAEC.GetIXDEZOMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
+                    this.TIMP013MicrophoneAEC.GetEPAMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 3:
-                    this.TIMP013MicrophoneNC.GetIXDEZOMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
+                    this.TIMP013MicrophoneNC.GetEPAMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 4:
-                    this.TIMP013MicrophoneAGC.GetIXDEZOMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
+                    this.TIMP013MicrophoneAGC.GetEPAMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 5:
-                    this.TIMP013MicrophoneAGC_ALC.GetIXDEZOMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
+                    this.TIMP013MicrophoneAGC_ALC.GetEPAMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 6:
-                    this.TIMP013MicrophoneGATING.GetIXDEZOMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
+                    this.TIMP013MicrophoneGATING.GetEPAMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 7:
-                    this.TIMP013MicrophoneFILTER_1.GetIXDEZOMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
+                    this.TIMP013MicrophoneFILTER_1.GetEPAMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 8:
-                    this.TIMP013MicrophoneFILTER_2.GetIXDEZOMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
+                    this.TIMP013MicrophoneFILTER_2.GetEPAMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 9:
-                    this.TIMP013MicrophoneFILTER_3.GetIXDEZOMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
+                    this.TIMP013MicrophoneFILTER_3.GetEPAMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 10:
-                    this.TIMP013MicrophoneFILTER_4.GetIXDEZOMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
+                    this.TIMP013MicrophoneFILTER_4.GetEPAMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 11:
-                    this.TIMP013MicrophoneEBUSS.GetIXDEZOMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
+                    this.TIMP013MicrophoneEBUSS.GetEPAMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 12:
-                    this.TIMP013MicrophoneSIG_GEN.GetIXDEZOMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
+                    this.TIMP013MicrophoneSIG_GEN.GetEPAMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 13:
-                    this.TIMP013MicrophoneDELAY.GetIXDEZOMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
+                    this.TIMP013MicrophoneDELAY.GetEPAMacroString(macrostringbase, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 default:
                     break;    
@@ -733,19 +733,19 @@ namespace DaldaVan
         /// <summary>
         /// ID_MaxParameterSize is always 0, so the payload length is always "0".
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length = CTIMP013Microphone.ID_MaxParameterSize;
 
             payloadLength = string.Format("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
            
         }

@@ -441,7 +441,7 @@ namespace DaldaVan
 
         /// <summary>
         /// These sizes drive both the payload length sum and the numeric field widths in the
-        /// payload. The string widths hard-coded in SetIXDEZOCommandPayload (10, 7, 7, 3, 7) must
+        /// payload. The string widths hard-coded in SetEPACommandPayload (10, 7, 7, 3, 7) must
         /// be kept equal to the matching sizes here.
         /// </summary>
         public static uint FILTER_3_TYPE_ParameterNumber { get { return 1; } }
@@ -589,19 +589,19 @@ namespace DaldaVan
         /// <summary>
         /// Create a configuration string describing this instance of this class.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The default prefix is the sub-block number 9 and the ID, each followed by a comma.
             // With ID 4 and FILTER_3_TYPE 3, the first line becomes "9,4,9,1,3".
             string configBeginning = string.Format("{0},{1},", (ushort)9, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
         /// Create a configuration string describing this instance of this class.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is prefix, sub-block 9, parameter number, value, ending in CRLF. Parameter
             // numbers 1 to 7 match the *_ParameterNumber properties. Output is appended, so the
@@ -618,7 +618,7 @@ namespace DaldaVan
         /// <summary>
         /// Create a group configuration string describing this instance of this class.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString rather than appending to it. The result carries only
             // the sub-block 9 and the ID, with no trailing comma, e.g. "9,4".
@@ -628,7 +628,7 @@ namespace DaldaVan
         /// <summary>
         /// Create a macro string to set instance of this class.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // The string is cleared first, so any sub-block other than 9 or any parameter number
             // outside 1 to 7 yields an empty string rather than the caller's old value.
@@ -667,7 +667,7 @@ namespace DaldaVan
         /// <summary>
         /// Create an IXDEZO command payload string describing the length of this instance of class CTIMP013MicrophoneFILTER_3.
         ///<summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The sum of the per-field maximum sizes: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID has
             // size 0, so it adds nothing. RmrLabel and RmrType are not part of the payload.
@@ -687,12 +687,12 @@ namespace DaldaVan
         /// <summary>
         /// Create an IXDEZO command payload string describing this instance of class CTIMP013MicrophoneFILTER_3.
         ///<summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The numeric fields go through C1Packet with their maximum width, 3 for the type and
             // 6 for enable. The current digit count is passed alongside.
             payload += C1Packet.ConvertNumberToString(FILTER_3_TYPE, FILTER_3_TYPE_MaxParameterSize, FILTER_3_TYPE.ToString().Length);
-            // The string fields are appended as stored. SetIXDEZOCommandPayload reads them back
+            // The string fields are appended as stored. SetEPACommandPayload reads them back
             // at fixed widths of 10, 7, 7, 3 and 7, so the fields only line up when each string
             // fills its width.
             payload += FILTER_3_FCY;
@@ -706,7 +706,7 @@ namespace DaldaVan
         /// <summary>
         /// Parse an IXDEZO command payload string to set this instance of class CTIMP013MicrophoneFILTER_3.
         ///<summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // iIndex is the read cursor. C1Packet advances it for the numeric fields through ref,
             // and it is advanced by hand after each fixed-width string.
@@ -736,7 +736,7 @@ namespace DaldaVan
 
         /// <summary>
         /// Passing false suppresses all PropertyChanged events until this is called again with
-        /// true. It is useful around bulk loads such as SetIXDEZOCommandPayload.
+        /// true. It is useful around bulk loads such as SetEPACommandPayload.
         /// </summary>
         public virtual void SetSendNotification(bool send = true)
         {

@@ -305,13 +305,13 @@ namespace DaldaVan
       return false;
     }
 
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
       // Each line begins with block type 7, then the ID. For example, ID 12 gives "7,12,".
       string configBeginning = string.Format("{0},{1}," , (ushort)7 , ID);
-      GetIXDEZOConfigString(configBeginning, ref configString);
+      GetEPAConfigString(configBeginning, ref configString);
     }
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
       // Each line is the prefix, then sub-block 7, the parameter number, and the value. With ID 12
       // and the limiter enabled, this gives "7,12,7,1,1" followed by CRLF.
@@ -319,7 +319,7 @@ namespace DaldaVan
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning , (ushort)7 , (ushort)2 , LIMITER_THRESHOLD);
     }
 
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
       configString = string.Format("{0},{1}" , (ushort)7, ID );
     }
@@ -327,7 +327,7 @@ namespace DaldaVan
     /// <summary>
     /// The result is empty unless the sub-block is 7 and the parameter number is 1 or 2.
     /// </summary>
-    public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
     {
       macrostring = string.Empty;
       string configBeginning = string.Format("{0},{1},{2}," , prefix , subBlockNumber, parameterNumber);
@@ -347,22 +347,22 @@ namespace DaldaVan
       }
     }
 
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
       // The ID adds 0 to the length, so the total is 3 + 6 = 9.
       uint length = LIMITER_ENABLE_MaxParameterSize + LIMITER_THRESHOLD_MaxParameterSize + ID_MaxParameterSize;
       payloadLength = string.Format("{0}", length);
     }
 
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
       // The fields are written in parameter order: enable first, then threshold.
-      // SetIXDEZOCommandPayload must read them back in this same order.
+      // SetEPACommandPayload must read them back in this same order.
       payload += C1Packet.ConvertNumberToString((decimal)LIMITER_ENABLE , LIMITER_ENABLE_MaxParameterSize , LIMITER_ENABLE.ToString().Length );
       payload += C1Packet.ConvertNumberToString(LIMITER_THRESHOLD , LIMITER_THRESHOLD_MaxParameterSize , LIMITER_THRESHOLD.ToString().Length );
     }
 
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
       // startIndex moves forward past each field, so the order of the reads matters.
       int startIndex = 0;

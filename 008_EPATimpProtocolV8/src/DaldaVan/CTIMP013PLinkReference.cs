@@ -210,41 +210,41 @@ namespace DaldaVan
       return false;
     }
 
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
       // The prefix is block type 23 and then the ID. For example, ID 4 gives "23,4,". The overload
       // called next appends nothing.
       string configBeginning = string.Format("{0},{1}," , (ushort)23 , ID);
-      GetIXDEZOConfigString(configBeginning, ref configString);
+      GetEPAConfigString(configBeginning, ref configString);
     }
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
     }
 
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
       configString = string.Format("{0},{1}" , (ushort)23, ID );
     }
 
-    public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
     {
       // The result is always empty for this type.
       macrostring = string.Empty;
       string configBeginning = string.Format("{0},{1},{2}," , prefix , subBlockNumber, parameterNumber);
     }
 
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
       // The ID has size 0, so the payload length is always "0".
       uint length = ID_MaxParameterSize;
       payloadLength = string.Format("{0}", length);
     }
 
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
     }
 
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
     }
 

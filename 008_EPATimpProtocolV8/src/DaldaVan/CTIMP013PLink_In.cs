@@ -226,24 +226,24 @@ namespace DaldaVan
       return false;
     }
 
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
       // The level child's lines are appended after this block's own lines, using the same "18,ID,"
       // prefix.
       string configBeginning = string.Format("{0},{1}," , (ushort)18 , ID);
-      GetIXDEZOConfigString(configBeginning, ref configString);
-      _TIMP013PLink_InLEVEL.GetIXDEZOConfigString(configBeginning, ref configString);
+      GetEPAConfigString(configBeginning, ref configString);
+      _TIMP013PLink_InLEVEL.GetEPAConfigString(configBeginning, ref configString);
     }
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
     }
 
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
       configString = string.Format("{0},{1}" , (ushort)18, ID );
     }
 
-    public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
     {
       macrostring = string.Empty;
       string configBeginning = string.Format("{0},{1},{2}," , prefix , subBlockNumber, parameterNumber);
@@ -254,22 +254,22 @@ namespace DaldaVan
       }
       else if (subBlockNumber == 1u)
       {
-        _TIMP013PLink_InLEVEL.GetIXDEZOMacroString(configBeginning, subBlockNumber, parameterNumber , ref macrostring);
+        _TIMP013PLink_InLEVEL.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber , ref macrostring);
       }
     }
 
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
       // Only the ID's size of 0 counts here. The level child does not add to this length.
       uint length = ID_MaxParameterSize;
       payloadLength = string.Format("{0}", length);
     }
 
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
     }
 
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
     }
 

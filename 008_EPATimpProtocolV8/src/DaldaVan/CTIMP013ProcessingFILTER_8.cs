@@ -546,14 +546,14 @@ namespace DaldaVan
         /// Prefixes each line with the block number and this instance's ID, then appends one line
         /// per parameter.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning;
 
             // ID is written in decimal. An ID of 7 with block B gives a prefix of "B,7,".
             configBeginning = string.Format("{0},{1},", (ushort)uIXDEZOMsg.IXDEZO_BLOCK_TIMPPROCESSING, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -561,7 +561,7 @@ namespace DaldaVan
         /// one string. Seven lines are added in parameter order, each ending in CRLF, in the form
         /// prefix + "msgid,param,value". ID, RmrLabel and RmrType are not written as parameters.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // The byte is written as its decimal text. For example, a type of 3 gives "...,3".
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)uIXDEZOMsgID.IXDEZO_UUMSGID_TIMPPROCESSING_FILTER_8, (ushort)uIXDEZOParameter.IXDEZO_PARAMETER_TIMPPROCESSING_FILTER_8_TYPE, FILTER_8_TYPE);
@@ -574,13 +574,13 @@ namespace DaldaVan
         
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the method above, this overwrites configString instead of appending to it.
             configString = string.Format("{0},{1}", (ushort)uIXDEZOMsg.IXDEZO_BLOCK_TIMPPROCESSING, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string pat;
 
@@ -627,9 +627,9 @@ namespace DaldaVan
 
         /// <summary>
         /// The sum of all field widths: 3+10+7+7+3+7+6+0 = 43. This must agree with the number of
-        /// characters that GetIXDEZOCommandPayload and SetIXDEZOCommandPayload use.
+        /// characters that GetEPACommandPayload and SetEPACommandPayload use.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
 			uint payload = FILTER_8_TYPE_MaxParameterSize 
 			+ FILTER_8_FCY_MaxParameterSize 
@@ -645,10 +645,10 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// Appends the fields in the order of their parameter numbers. SetIXDEZOCommandPayload
+        /// Appends the fields in the order of their parameter numbers. SetEPACommandPayload
         /// reads them back in exactly this order, so the two methods must change together.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             string paramString;
 
@@ -679,7 +679,7 @@ namespace DaldaVan
         /// Parses a fixed-width payload. The fields start at 0, 3, 13, 20, 27, 30 and 37, which is
         /// 43 characters in all.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // The number reader takes index by reference. Each later Substring starts wherever
             // index was left.

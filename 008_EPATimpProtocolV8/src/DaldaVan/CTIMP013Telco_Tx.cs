@@ -202,28 +202,28 @@ namespace DaldaVan
                 ;                
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // This prefix is the subblock code and the ID, with a trailing comma. With ID 5 it is
             // "<TxSub code>,5,". The level appends its own config after this block.
             String BlockString = String.Format("{0},{1},", (UInt16)timpParam.enumTIMP013Telco.TIMP013TelcoTxSub, ID);
-            GetIXDEZOConfigString(BlockString, ref configString);
+            GetEPAConfigString(BlockString, ref configString);
 
-            _TIMP013Telco_TxLEVEL.GetIXDEZOConfigString(BlockString, ref configString);
+            _TIMP013Telco_TxLEVEL.GetEPAConfigString(BlockString, ref configString);
         }                
 
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(String configBeginning, ref string configString)
         {       
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString rather than appending to it. Unlike the config prefix,
             // it has no trailing comma.
             configString = String.Format("{0},{1}", (UInt16)timpParam.enumTIMP013Telco.TIMP013TelcoTxSub, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // The string is cleared first, so any subblock number other than the level one yields
             // an empty macro.
@@ -239,25 +239,25 @@ namespace DaldaVan
                 case (UInt32)timpParam.enumTIMP013Telco.TIMP013TelcoTxSub:
                     break;
                 case (UInt32)timpParam.enumTIMP013Telco.TIMP013TelcoTxLEVEL:
-                    _TIMP013Telco_TxLEVEL.GetIXDEZOMacroString(BlockString, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP013Telco_TxLEVEL.GetEPAMacroString(BlockString, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 default:
                     break;
             }
         }
                 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // ID_MaxParameterSize is 0, so this always reports "0".
             UInt32 payLength = ID_MaxParameterSize;
             payloadLength = String.Format("{0}", payLength);
         }
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
            
         }                
 
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
 
         }

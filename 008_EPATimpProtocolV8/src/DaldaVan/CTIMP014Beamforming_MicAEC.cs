@@ -137,7 +137,7 @@ if (newID < 0) newID = 0;
 
         /// <summary>
         /// Parameter 1 is the number written into config strings and matched in
-        /// GetIXDEZOMacroString. MaxParameterSize 3 is the digit width used for the payload.
+        /// GetEPAMacroString. MaxParameterSize 3 is the digit width used for the payload.
         /// </summary>
         public static UInt32 TIMP014Beamforming_MicAEC_AEC_ENABLE_ParameterNumber
         {
@@ -247,16 +247,16 @@ if (newID < 0) newID = 0;
         /// Builds the prefix "5,&lt;ID&gt;," with sub-block 5 and the group ID. For example, ID 12
         /// gives "5,12,".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // append Sub-Block ID and Group ID to command string
             string configBeginning = String.Format("{0},{1},",
             (UInt16)5,
             ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 
             // Appends one CRLF-terminated line. With prefix "5,12," and AEC 1 the line is
@@ -268,7 +268,7 @@ if (newID < 0) newID = 0;
                 TIMP014Beamforming_MicAEC_AEC_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = String.Format("{0},{1}",
                (UInt16)5,
@@ -279,7 +279,7 @@ if (newID < 0) newID = 0;
         /// Returns "&lt;prefix&gt;,&lt;value&gt;" only for sub-block 5, parameter 1. Any other pair
         /// leaves macrostring empty. macrostr is built but never read.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = String.Empty;
             string macrostr = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -290,7 +290,7 @@ if (newID < 0) newID = 0;
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The sum is 3 + 0 = 3, since the ID has no payload width. Label and type are not
             // counted.
@@ -300,7 +300,7 @@ if (newID < 0) newID = 0;
             payloadLength = String.Format("{0}", n32PayloadLength);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
                 // Appends the enable value with the declared width 3 and its digit count. For
                 // value 1 the digit count is 1.
@@ -314,7 +314,7 @@ if (newID < 0) newID = 0;
         /// Reads the enable value from the start of the payload. Convert.ToByte throws if the
         /// parsed number exceeds 255, and the setter then clamps anything above 2.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int currentIndex = 0;
             TIMP014Beamforming_MicAEC_AEC_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref currentIndex, TIMP014Beamforming_MicAEC_AEC_ENABLE_MaxParameterSize));

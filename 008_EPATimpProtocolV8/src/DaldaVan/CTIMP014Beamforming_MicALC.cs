@@ -241,16 +241,16 @@ if (newID < 0) newID = 0;
         /// <summary>
         /// The prefix is "3,&lt;ID&gt;,". For example, ID 12 gives "3,12,".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // append Sub-Block ID and Group ID to command string
             string configBeginning = String.Format("{0},{1},",
             (UInt16)3,
             ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 
             // For prefix "3,12," and ALC 1 this produces "3,12,3,1,1" followed by CRLF.
@@ -261,7 +261,7 @@ if (newID < 0) newID = 0;
                 TIMP014Beamforming_MicALC_ALC_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = String.Format("{0},{1}",
                (UInt16)3,
@@ -272,7 +272,7 @@ if (newID < 0) newID = 0;
         /// Only sub-block 3, parameter 1 yields "&lt;prefix&gt;,&lt;value&gt;". Everything else
         /// returns an empty string.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = String.Empty;
             string macrostr = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -283,7 +283,7 @@ if (newID < 0) newID = 0;
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The length is 3 for the enable value plus 0 for the ID, giving 3.
             UInt32 n32PayloadLength = TIMP014Beamforming_MicALC_ALC_ENABLE_MaxParameterSize
@@ -292,7 +292,7 @@ if (newID < 0) newID = 0;
             payloadLength = String.Format("{0}", n32PayloadLength);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
                 payload = payload +
                 C1Packet.ConvertNumberToString(TIMP014Beamforming_MicALC_ALC_ENABLE, TIMP014Beamforming_MicALC_ALC_ENABLE_MaxParameterSize, TIMP014Beamforming_MicALC_ALC_ENABLE.ToString().Length)
@@ -304,7 +304,7 @@ if (newID < 0) newID = 0;
         /// Parses from index 0 using width 3. Parsed values over 255 throw in Convert.ToByte, and
         /// values from 3 to 255 are clamped to 2 by the setter.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int currentIndex = 0;
             TIMP014Beamforming_MicALC_ALC_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref currentIndex, TIMP014Beamforming_MicALC_ALC_ENABLE_MaxParameterSize));

@@ -435,14 +435,14 @@ namespace DaldaVan
 			return false;
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// The default prefix is "1,ID,". Callers that need another prefix use the overload.
 			string configBeginning = String.Format("{0},{1},", 1, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Each line has the form prefix, sub-block 1, parameter number, value. With ID 7 and
 			// gain -3.5 the first line is "1,7,1,1,-3.5". The parameter numbers match the
@@ -454,7 +454,7 @@ namespace DaldaVan
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 7, TIMP014Beamforming_MicLEVEL_LEVEL_LABEL);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = String.Format("{0},{1}", 1, ID);
 		}
@@ -463,7 +463,7 @@ namespace DaldaVan
 		/// The result is left empty unless the sub-block is 1 and the parameter number is one of 1,
 		/// 2, 5, 6 or 7.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = String.Empty;
 			string macroStart = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -492,7 +492,7 @@ namespace DaldaVan
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// The payload length is the sum of the fixed field sizes: 8 + 3 + 6 + 6 + 129 + 0 =
 			// 152. It must stay in step with the field order and sizes used by the command payload
@@ -505,7 +505,7 @@ namespace DaldaVan
 		/// The numeric fields are padded to their maximum sizes so the receiver can split the
 		/// payload by position.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicLEVEL_LEVEL_GAIN, TIMP014Beamforming_MicLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP014Beamforming_MicLEVEL_LEVEL_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicLEVEL_LEVEL_MUTE, TIMP014Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014Beamforming_MicLEVEL_LEVEL_MUTE.ToString().Length);
@@ -518,7 +518,7 @@ namespace DaldaVan
 		/// Fields are read back in the exact order and sizes the writer uses: gain 8, mute 3, max
 		/// 6, min 6, label 129. Reordering either side shifts every later field.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int position = 0;
 			// Each decoded value goes through the property setter, so it is clamped, validated and

@@ -238,7 +238,7 @@ namespace DaldaVan
 			return retVal;
 		}
 
-		public virtual void GetIXDEZOConfigString(ref String configString)
+		public virtual void GetEPAConfigString(ref String configString)
 		{
 			// Every sub-block line starts with this shared prefix, for example "44,7," when ID is
 			// 7.
@@ -248,19 +248,19 @@ namespace DaldaVan
 
 			// This element writes its own part first, and then the sub-blocks are added in the
 			// fixed order LEVEL, UNIT, LOCATE, VERSION, EXP.
-			GetIXDEZOConfigString(subBlockString, ref configString);
-			_TIMP014Bluetooth_ExpLEVEL.GetIXDEZOConfigString(subBlockString, ref configString);
-			_TIMP014Bluetooth_ExpUNIT.GetIXDEZOConfigString(subBlockString, ref configString);
-			_TIMP014Bluetooth_ExpLOCATE.GetIXDEZOConfigString(subBlockString, ref configString);
-			_TIMP014Bluetooth_ExpVERSION.GetIXDEZOConfigString(subBlockString, ref configString);
-			_TIMP014Bluetooth_ExpEXP.GetIXDEZOConfigString(subBlockString, ref configString);
+			GetEPAConfigString(subBlockString, ref configString);
+			_TIMP014Bluetooth_ExpLEVEL.GetEPAConfigString(subBlockString, ref configString);
+			_TIMP014Bluetooth_ExpUNIT.GetEPAConfigString(subBlockString, ref configString);
+			_TIMP014Bluetooth_ExpLOCATE.GetEPAConfigString(subBlockString, ref configString);
+			_TIMP014Bluetooth_ExpVERSION.GetEPAConfigString(subBlockString, ref configString);
+			_TIMP014Bluetooth_ExpEXP.GetEPAConfigString(subBlockString, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref String configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref String configString)
 		{
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref String configString)
+		public virtual void GetEPAGroupConfigString(ref String configString)
 		{
 			// The group string has no trailing comma, unlike the config prefix; for ID 7 it is
 			// "44,7".
@@ -269,7 +269,7 @@ namespace DaldaVan
 				ID);
 		}
 
-        public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+        public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
         {
             // The result is cleared first, so a sub-block number outside 1 to 5 leaves an empty
             // string.
@@ -279,30 +279,30 @@ namespace DaldaVan
             // parameter 3 it is "P,2,3,".
             string subblockheader = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            // The sub-block numbers 1 to 5 follow the same order used in GetIXDEZOConfigString.
+            // The sub-block numbers 1 to 5 follow the same order used in GetEPAConfigString.
             switch (subBlockNumber)
             {
                 case 1:
-                    _TIMP014Bluetooth_ExpLEVEL.GetIXDEZOMacroString(subblockheader, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP014Bluetooth_ExpLEVEL.GetEPAMacroString(subblockheader, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 2:
-                    _TIMP014Bluetooth_ExpUNIT.GetIXDEZOMacroString(subblockheader, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP014Bluetooth_ExpUNIT.GetEPAMacroString(subblockheader, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 3:
-                    _TIMP014Bluetooth_ExpLOCATE.GetIXDEZOMacroString(subblockheader, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP014Bluetooth_ExpLOCATE.GetEPAMacroString(subblockheader, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 4:
-                    _TIMP014Bluetooth_ExpVERSION.GetIXDEZOMacroString(subblockheader, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP014Bluetooth_ExpVERSION.GetEPAMacroString(subblockheader, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 5:
-                    _TIMP014Bluetooth_ExpEXP.GetIXDEZOMacroString(subblockheader, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP014Bluetooth_ExpEXP.GetEPAMacroString(subblockheader, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 default:
                     break;
             }
         }
 
-		public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+		public virtual void GetEPAPayloadLength(ref String payloadLength)
 		{
 			// ID_MaxParameterSize is always 0, so the payload length is always "0".
 			UInt32 maxArrayBufferLength = ID_MaxParameterSize;
@@ -311,11 +311,11 @@ namespace DaldaVan
 				maxArrayBufferLength);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref String payload)
+		public virtual void GetEPACommandPayload(ref String payload)
 		{
 		}
 
-		public virtual void SetIXDEZOCommandPayload(String payload)
+		public virtual void SetEPACommandPayload(String payload)
 		{
 		}
 

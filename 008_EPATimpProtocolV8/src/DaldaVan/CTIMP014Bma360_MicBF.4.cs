@@ -96,14 +96,14 @@ namespace EPATimpProtocol_V8
         /// one parameter line per setting to configString. Existing content in configString is kept
         /// and the new lines go after it, so callers can gather several blocks into one string.
         /// </summary>
-        virtual public void GetIXDEZOConfigString(ref string configString)
+        virtual public void GetEPAConfigString(ref string configString)
         {
             // The prefix ends with a comma so each parameter line can put its fields straight
             // after it. For example, with ID 5 the prefix is "8,5,".
             string configBeginning = string.Format("{0}{1}{2}", (ushort)8, ',', ID) + ',';
             // Delegates to the overload so that a caller holding a different prefix, such as a
             // group or parent block, can produce the same parameter lines under that prefix.
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
         /// Appends one CRLF-terminated line per setting, in a fixed order, to configString. Each
@@ -115,7 +115,7 @@ namespace EPATimpProtocol_V8
         /// identifies a setting by its number, so changing a number or the index-to-field pairing
         /// changes which device setting gets the value.
         /// </summary>
-        virtual public void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        virtual public void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Format indices: {0} is the prefix, {1} is the literal 8, {2} is the comma used twice
             // as a separator, {3} is the parameter number, {4} is the value, and {5}{6} are the CR
@@ -217,7 +217,7 @@ namespace EPATimpProtocol_V8
         /// It produces only the block type and ID, such as "8,5" for ID 5, with no trailing comma
         /// and no line ending.
         /// </summary>
-        virtual public void GetIXDEZOGroupConfigString(ref string configString)
+        virtual public void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0}{1}{2}", (ushort)8, ',', ID);
         }

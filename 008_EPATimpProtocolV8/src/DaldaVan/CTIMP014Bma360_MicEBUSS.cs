@@ -230,29 +230,29 @@ public static uint TIMP014Bma360_MicEBUSS_EBUSS_CHAN_ParameterNumber => 1;
 
 		}
 
-		public virtual void GetIXDEZOConfigString( ref string configString  )
+		public virtual void GetEPAConfigString( ref string configString  )
 		{
 			// The prefix is "17,<ID>,". With ID 5 and channel 12, the overload below appends
 			// "17,5,17,1,12\r\n".
 			var configBeginning = $"{(ushort)17},{ID},";
 	
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString( string configBeginning, ref string configString  )
+		public virtual void GetEPAConfigString( string configBeginning, ref string configString  )
 		{
 			// Appends instead of replacing, so the caller can gather lines from several blocks
 			// into one string.
 			configString = configString + $"{configBeginning}{(ushort)17},{(ushort)1},{TIMP014Bma360_MicEBUSS_EBUSS_CHAN}\r\n";
 		}
 
-		public virtual void GetIXDEZOGroupConfigString( ref string configString  )
+		public virtual void GetEPAGroupConfigString( ref string configString  )
 		{
 			// Replaces the string rather than appending to it.
 			configString = $"{(ushort)17},{ID}";
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			// Cleared first, so any sub-block or parameter other than 17/1 yields an empty string.
 			macrostring = string.Empty;
@@ -268,7 +268,7 @@ public static uint TIMP014Bma360_MicEBUSS_EBUSS_CHAN_ParameterNumber => 1;
 		/// <summary>
 		/// The length covers the payload fields: 5 for the channel plus 0 for ID, giving "5".
 		/// </summary>
-		public virtual void GetIXDEZOPayloadLength( ref string payloadLength  )
+		public virtual void GetEPAPayloadLength( ref string payloadLength  )
 		{
 			uint dataLength = 0;
 	
@@ -278,14 +278,14 @@ public static uint TIMP014Bma360_MicEBUSS_EBUSS_CHAN_ParameterNumber => 1;
 			payloadLength = $"{dataLength}";
 		}
 
-		public virtual void GetIXDEZOCommandPayload( ref string payload  )
+		public virtual void GetEPACommandPayload( ref string payload  )
 		{
 			// Passes the field width of 5 and the digit count of the current value, for example 2
 			// for channel 12.
 			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP014Bma360_MicEBUSS_EBUSS_CHAN, TIMP014Bma360_MicEBUSS_EBUSS_CHAN_MaxParameterSize, TIMP014Bma360_MicEBUSS_EBUSS_CHAN.ToString().Length);
 		}
 
-		public virtual void SetIXDEZOCommandPayload( string payload  )
+		public virtual void SetEPACommandPayload( string payload  )
 		{
 	
 			// The channel is the only field and is read from the start of the payload, taking at

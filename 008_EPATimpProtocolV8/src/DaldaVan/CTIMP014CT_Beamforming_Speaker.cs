@@ -348,36 +348,36 @@ namespace DaldaVan
 		/// 3 the prefix is "47,3,". The block writes its own part first, then the sub-blocks follow
 		/// in a fixed order. That order sets the order of the lines in configString.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning = string.Format("{0},{1},",(ushort)47,ID);
 
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 
-			_TIMP014CT_Beamforming_SpeakerLEVEL.GetIXDEZOConfigString(configBeginning, ref configString);
+			_TIMP014CT_Beamforming_SpeakerLEVEL.GetEPAConfigString(configBeginning, ref configString);
 
-			_TIMP014CT_Beamforming_SpeakerFILTER_1.GetIXDEZOConfigString(configBeginning, ref configString);
+			_TIMP014CT_Beamforming_SpeakerFILTER_1.GetEPAConfigString(configBeginning, ref configString);
 
-			_TIMP014CT_Beamforming_SpeakerFILTER_2.GetIXDEZOConfigString(configBeginning, ref configString);
+			_TIMP014CT_Beamforming_SpeakerFILTER_2.GetEPAConfigString(configBeginning, ref configString);
 
-			_TIMP014CT_Beamforming_SpeakerFILTER_3.GetIXDEZOConfigString(configBeginning, ref configString);
+			_TIMP014CT_Beamforming_SpeakerFILTER_3.GetEPAConfigString(configBeginning, ref configString);
 
-			_TIMP014CT_Beamforming_SpeakerFILTER_4.GetIXDEZOConfigString(configBeginning, ref configString);
+			_TIMP014CT_Beamforming_SpeakerFILTER_4.GetEPAConfigString(configBeginning, ref configString);
 
-			_TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL.GetIXDEZOConfigString(configBeginning, ref configString);
+			_TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
 
-			_TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL.GetIXDEZOConfigString(configBeginning, ref configString);
+			_TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
 
-			_TIMP014CT_Beamforming_SpeakerEBUSS.GetIXDEZOConfigString(configBeginning, ref configString);
+			_TIMP014CT_Beamforming_SpeakerEBUSS.GetEPAConfigString(configBeginning, ref configString);
 
-			_TIMP014CT_Beamforming_SpeakerEXP.GetIXDEZOConfigString(configBeginning, ref configString);
+			_TIMP014CT_Beamforming_SpeakerEXP.GetEPAConfigString(configBeginning, ref configString);
 		}
 
 		/// <summary>
 		/// This block adds nothing of its own to the configuration string. Only the sub-blocks
 		/// contribute.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 		}
 
@@ -385,7 +385,7 @@ namespace DaldaVan
 		/// This overwrites configString rather than appending to it. With ID 3 the result is
 		/// "47,3".
 		/// </summary>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 				configString = string.Format("{0},{1}", (ushort)47, ID);
 		}
@@ -395,7 +395,7 @@ namespace DaldaVan
 		/// result is an empty string. Sub-blocks receive a prefix of the form "prefix,sub,param,".
 		/// For example, prefix "P" with sub-block 2 and parameter 5 gives "P,2,5,".
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 			string subBlockPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -411,31 +411,31 @@ namespace DaldaVan
 					switch (subBlockNumber)
 					{
 						case 1:	// Subblock Structure
-							_TIMP014CT_Beamforming_SpeakerLEVEL.GetIXDEZOMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
+							_TIMP014CT_Beamforming_SpeakerLEVEL.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
 							break;
 						case 2:	// Subblock Structure
-							_TIMP014CT_Beamforming_SpeakerFILTER_1.GetIXDEZOMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
+							_TIMP014CT_Beamforming_SpeakerFILTER_1.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
 							break;
 						case 3:	// Subblock Structure
-							_TIMP014CT_Beamforming_SpeakerFILTER_2.GetIXDEZOMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
+							_TIMP014CT_Beamforming_SpeakerFILTER_2.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
 							break;
 						case 4:	// Subblock Structure
-							_TIMP014CT_Beamforming_SpeakerFILTER_3.GetIXDEZOMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
+							_TIMP014CT_Beamforming_SpeakerFILTER_3.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
 							break;
 						case 5:	// Subblock Structure
-							_TIMP014CT_Beamforming_SpeakerFILTER_4.GetIXDEZOMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
+							_TIMP014CT_Beamforming_SpeakerFILTER_4.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
 							break;
 						case 6:	// Subblock Structure
-							_TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL.GetIXDEZOMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
+							_TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
 							break;
 						case 7:	// Subblock Structure
-							_TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL.GetIXDEZOMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
+							_TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
 							break;
 						case 8:	// Subblock Structure
-							_TIMP014CT_Beamforming_SpeakerEBUSS.GetIXDEZOMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
+							_TIMP014CT_Beamforming_SpeakerEBUSS.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
 							break;
 						case 9:	// Subblock Structure
-							_TIMP014CT_Beamforming_SpeakerEXP.GetIXDEZOMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
+							_TIMP014CT_Beamforming_SpeakerEXP.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
 							break;
 					}
 				}
@@ -444,16 +444,16 @@ namespace DaldaVan
 		/// <summary>
 		/// ID_MaxParameterSize is always 0, so this always produces "0".
 		/// </summary>
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint payloadData = ID_MaxParameterSize;
 			payloadLength = string.Format("{0}", payloadData);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 		}
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 		}
 

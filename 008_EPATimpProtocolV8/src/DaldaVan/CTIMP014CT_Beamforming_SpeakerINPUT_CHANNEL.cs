@@ -165,28 +165,28 @@ namespace DaldaVan
             return (IsValidTIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER(_TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL.TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER) || IsValidID(_TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL.ID) || IsValidRmrLabel(_TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL.RmrLabel) || IsValidRmrType(_TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL.RmrType));
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The line begins with sub-block 6 and the ID; the overload below adds the channel
             // number fields after it.
             string configBeginning = string.Format("{0},{1},", (UInt16)6, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends one CRLF-terminated line: the beginning, then sub-block 6, parameter 1 and
             // the channel number, e.g. "6,42,6,1,3\r\n" for ID 42 and channel 3.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, (UInt16)1, TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
            // Replaces rather than appends, unlike the config string methods.
            configString = string.Format("{0},{1}", (UInt16)6, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             string firstpart = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -199,7 +199,7 @@ namespace DaldaVan
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint calc_payload_length = (uint)0;
             // ID_MaxParameterSize is 0, so the length is always 6, the size of the channel number
@@ -208,14 +208,14 @@ namespace DaldaVan
             payloadLength = string.Format("{0}", calc_payload_length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The value is written into a field MaxParameterSize wide (6); the third argument
             // passes how many characters the decimal form of the number takes, e.g. 12 gives 2.
             payload += C1Packet.ConvertNumberToString((decimal)TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, (Int32)TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int byteCounter = 0;
             // Parsing starts at offset zero and reads at most MaxParameterSize characters; the

@@ -352,21 +352,21 @@ namespace DaldaVan
 			return IsValidTIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE(_TIMP014D20Microphone_ExpGPIO_OUT2.TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE) || IsValidTIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE(_TIMP014D20Microphone_ExpGPIO_OUT2.TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE) || IsValidID(_TIMP014D20Microphone_ExpGPIO_OUT2.ID) || IsValidRmrLabel(_TIMP014D20Microphone_ExpGPIO_OUT2.RmrLabel) || IsValidRmrType(_TIMP014D20Microphone_ExpGPIO_OUT2.RmrType);
 		}
 		
-		public virtual void GetIXDEZOConfigString(ref String configString)
+		public virtual void GetEPAConfigString(ref String configString)
 		{
 			// Prefix is "blockId,ID,", for example "<block>,7," when ID is 7.
 			String ConfigBeginning = String.Format("{0},{1},", (ushort)IXDEZO_TIMP_BlockID.Microphone_ExpGPIO_OUT2, ID);
-			GetIXDEZOConfigString(ConfigBeginning, ref configString);
+			GetEPAConfigString(ConfigBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+		public virtual void GetEPAConfigString(String configBeginning, ref String configString)
 		{			
 			// Writes only parameter 1, the mode, as one CRLF-terminated line: prefix, block id, 1,
 			// value. The state is not written.
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZO_TIMP_BlockID.Microphone_ExpGPIO_OUT2, 1, TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE);
 		}
 		
-		public virtual void GetIXDEZOGroupConfigString(ref String configString)
+		public virtual void GetEPAGroupConfigString(ref String configString)
 		{
 			configString = String.Format("{0},{1}", (ushort)IXDEZO_TIMP_BlockID.Microphone_ExpGPIO_OUT2, ID);
 		}
@@ -375,7 +375,7 @@ namespace DaldaVan
 		/// The result is empty unless the block id matches and the parameter number is 1, the mode.
 		/// The separator string is built but not used.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+		public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
 		{
 			macrostring = String.Empty;
 			String separator = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -388,26 +388,26 @@ namespace DaldaVan
 			}
 		}
 		
-		public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+		public virtual void GetEPAPayloadLength(ref String payloadLength)
 		{
 			// 3 + 3 + 0 = 6 characters for mode and state. ID contributes nothing.
 			UInt32 PayloadLength = TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE_MaxParameterSize + TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE_MaxParameterSize + ID_MaxParameterSize ;
 			payloadLength = String.Format("{0}", PayloadLength);
 		}
 		
-		public virtual void GetIXDEZOCommandPayload(ref String payload)
+		public virtual void GetEPACommandPayload(ref String payload)
 		{
-			// Mode then state, each padded to 3 characters. SetIXDEZOCommandPayload reads them
+			// Mode then state, each padded to 3 characters. SetEPACommandPayload reads them
 			// back in this same order.
 			payload += C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE, TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE_MaxParameterSize, TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE, TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE_MaxParameterSize, TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE.ToString().Length);
 		}
 		
-		public virtual void SetIXDEZOCommandPayload(String payload)
+		public virtual void SetEPACommandPayload(String payload)
 		{
 			int StringIndex = 0;
 			// StringIndex advances past each field, so the read order must match the order written
-			// in GetIXDEZOCommandPayload. Convert.ToByte throws if the number exceeds 255.
+			// in GetEPACommandPayload. Convert.ToByte throws if the number exceeds 255.
 			TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref StringIndex, TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE_MaxParameterSize));
 			TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref StringIndex, TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE_MaxParameterSize));
 		}

@@ -320,13 +320,13 @@ namespace DaldaVan
 			return IsValidTIMP014D20Microphone_ExpLEVEL_LEVEL_LED(_TIMP014D20Microphone_ExpLEVEL.TIMP014D20Microphone_ExpLEVEL_LEVEL_LED) || IsValidTIMP014D20Microphone_ExpLEVEL_LEVEL_LABEL(_TIMP014D20Microphone_ExpLEVEL.TIMP014D20Microphone_ExpLEVEL_LEVEL_LABEL) || IsValidID(_TIMP014D20Microphone_ExpLEVEL.ID) || IsValidRmrLabel(_TIMP014D20Microphone_ExpLEVEL.RmrLabel) || IsValidRmrType(_TIMP014D20Microphone_ExpLEVEL.RmrType);
 		}
 		
-		public virtual void GetIXDEZOConfigString(ref String configString)
+		public virtual void GetEPAConfigString(ref String configString)
 		{
 			String ConfigBeginning = String.Format("{0},{1},", (ushort)IXDEZO_TIMP_BlockID.Microphone_ExpLEVEL, ID);
-			GetIXDEZOConfigString(ConfigBeginning, ref configString);
+			GetEPAConfigString(ConfigBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+		public virtual void GetEPAConfigString(String configBeginning, ref String configString)
 		{			
 			// Emits two CRLF lines, parameter 1 (LED) and parameter 2 (label). The label is
 			// written raw, with no quoting or escaping of commas.
@@ -334,7 +334,7 @@ namespace DaldaVan
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZO_TIMP_BlockID.Microphone_ExpLEVEL, 2, TIMP014D20Microphone_ExpLEVEL_LEVEL_LABEL);
 		}
 		
-		public virtual void GetIXDEZOGroupConfigString(ref String configString)
+		public virtual void GetEPAGroupConfigString(ref String configString)
 		{
 			configString = String.Format("{0},{1}", (ushort)IXDEZO_TIMP_BlockID.Microphone_ExpLEVEL, ID);
 		}
@@ -343,7 +343,7 @@ namespace DaldaVan
 		/// Parameter 1 gives the LED and parameter 2 the label. Any other combination leaves the
 		/// result empty.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+		public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
 		{
 			macrostring = String.Empty;
 			String separator = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -360,22 +360,22 @@ namespace DaldaVan
 			}
 		}
 		
-		public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+		public virtual void GetEPAPayloadLength(ref String payloadLength)
 		{
 			// 3 + 129 + 0 = 132 characters.
 			UInt32 PayloadLength = TIMP014D20Microphone_ExpLEVEL_LEVEL_LED_MaxParameterSize + TIMP014D20Microphone_ExpLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize ;
 			payloadLength = String.Format("{0}", PayloadLength);
 		}
 		
-		public virtual void GetIXDEZOCommandPayload(ref String payload)
+		public virtual void GetEPACommandPayload(ref String payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpLEVEL_LEVEL_LED, TIMP014D20Microphone_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP014D20Microphone_ExpLEVEL_LEVEL_LED.ToString().Length);
 			// The label is appended without padding to 129 characters. A payload built here is
-			// therefore shorter than the one SetIXDEZOCommandPayload expects.
+			// therefore shorter than the one SetEPACommandPayload expects.
 			payload += TIMP014D20Microphone_ExpLEVEL_LEVEL_LABEL;
 		}
 		
-		public virtual void SetIXDEZOCommandPayload(String payload)
+		public virtual void SetEPACommandPayload(String payload)
 		{
 			int StringIndex = 0;
 			TIMP014D20Microphone_ExpLEVEL_LEVEL_LED = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref StringIndex, TIMP014D20Microphone_ExpLEVEL_LEVEL_LED_MaxParameterSize));

@@ -272,34 +272,34 @@ namespace DaldaVan
       return bValid;
     }
 
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
       // The prefix is block code 21, then the ID, then a comma, for example "21,5,". Every pin
       // line is appended after it.
       string configBeginning = string.Format("{0},{1},", (UInt16)21, ID);
-      GetIXDEZOConfigString(configBeginning, ref configString);
+      GetEPAConfigString(configBeginning, ref configString);
 			#region SubBlockGetIXDEZOConfigString
-      TIMP014GPIOPIN.GetIXDEZOConfigString(configBeginning, ref configString);
+      TIMP014GPIOPIN.GetEPAConfigString(configBeginning, ref configString);
 			#endregion SubBlockGetIXDEZOConfigString
     }
 
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
 			#region BlockGetIXDEZOConfigString
 			#endregion BlockGetIXDEZOConfigString
     }
 
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
-			#region GetIXDEZOConfigGroupString
+			#region GetEPAConfigGroupString
       // Assigns rather than appends, so configString is replaced, for example with "21,5".
       configString = string.Format("{0},{1}", (UInt16)21, ID);
-			#endregion GetIXDEZOConfigGroupString
+			#endregion GetEPAConfigGroupString
     }
 
-    public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
     {
-			#region GetIXDEZOMacroString
+			#region GetEPAMacroString
       macrostring = string.Empty;
 
       string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -311,32 +311,32 @@ namespace DaldaVan
       }
       else if (subBlockNumber == (UInt32)CBlockIndex.e_TIMP014GPIOPIN)
       {
-        TIMP014GPIOPIN.GetIXDEZOMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
+        TIMP014GPIOPIN.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
       }
 
-			#endregion GetIXDEZOMacroString
+			#endregion GetEPAMacroString
     }
 
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
-			#region GetIXDEZOPayloadLength
+			#region GetEPAPayloadLength
       // Only the ID size is counted here, and it is 0, so this always yields "0".
       UInt32 maxParameterSize = CTIMP014GPIO.ID_MaxParameterSize;
 
       payloadLength = string.Format("{0}", maxParameterSize);
-			#endregion GetIXDEZOPayloadLength
+			#endregion GetEPAPayloadLength
     }
 
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
-			#region GetIXDEZOCommandPayload
-			#endregion GetIXDEZOCommandPayload
+			#region GetEPACommandPayload
+			#endregion GetEPACommandPayload
     }
 
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
-			#region SetIXDEZOCommandPayload
-			#endregion SetIXDEZOCommandPayload
+			#region SetEPACommandPayload
+			#endregion SetEPACommandPayload
     }
 
     /// <summary>

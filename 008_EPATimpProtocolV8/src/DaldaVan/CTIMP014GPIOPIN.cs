@@ -206,7 +206,7 @@ namespace DaldaVan
 		#endregion //!Nested Blocks/SubBlocks
 
     /// <summary>
-    /// Parameter numbers 1, 2 and 3 are the switch cases in GetIXDEZOMacroString and the second
+    /// Parameter numbers 1, 2 and 3 are the switch cases in GetEPAMacroString and the second
     /// field of each config line.
     /// </summary>
     static public UInt32 TIMP014GPIOPIN_PIN_MODE_ParameterNumber
@@ -371,17 +371,17 @@ namespace DaldaVan
       return bValid;
     }
 
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
       string configBeginning = string.Format("{0},{1},", (UInt16)1, ID);
-      GetIXDEZOConfigString(configBeginning, ref configString);
+      GetEPAConfigString(configBeginning, ref configString);
     }
 
     /// <summary>
     /// Appends one CRLF-terminated line per parameter. With prefix "21,1," and mode 2, the first
     /// line is "21,1,1,1,2".
     /// </summary>
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, TIMP014GPIOPIN_PIN_MODE);
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, TIMP014GPIOPIN_PIN_STATE);
@@ -390,18 +390,18 @@ namespace DaldaVan
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)3, TIMP014GPIOPIN_PIN_LABEL);
     }
 
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
-			#region GetIXDEZOConfigGroupString
+			#region GetEPAConfigGroupString
       configString = string.Format("{0},{1}", (UInt16)1, ID);
-			#endregion GetIXDEZOConfigGroupString
+			#endregion GetEPAConfigGroupString
     }
 
     /// <summary>
     /// Only the prefix and the value are used, for example "P,3". configBeginning is built but not
     /// used in the output.
     /// </summary>
-    public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
     {
       macrostring = string.Empty;
 
@@ -432,7 +432,7 @@ namespace DaldaVan
       }
     }
 
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
       // The fixed payload size is 3 + 7 + 129 + 0 = 139 characters.
       UInt32 maxParameterSize = CTIMP014GPIOPIN.TIMP014GPIOPIN_PIN_MODE_MaxParameterSize + CTIMP014GPIOPIN.TIMP014GPIOPIN_PIN_STATE_MaxParameterSize + CTIMP014GPIOPIN.TIMP014GPIOPIN_PIN_LABEL_MaxParameterSize;
@@ -444,14 +444,14 @@ namespace DaldaVan
 
     /// <summary>
     /// Field order here is mode, state, then label, and it must match the parse order in
-    /// SetIXDEZOCommandPayload.
+    /// SetEPACommandPayload.
     /// </summary>
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
       payload += C1Packet.ConvertNumberToString(TIMP014GPIOPIN_PIN_MODE, TIMP014GPIOPIN_PIN_MODE_MaxParameterSize, TIMP014GPIOPIN_PIN_MODE.ToString().Length);
       payload += C1Packet.ConvertNumberToString(TIMP014GPIOPIN_PIN_STATE, TIMP014GPIOPIN_PIN_STATE_MaxParameterSize, TIMP014GPIOPIN_PIN_STATE.ToString().Length);
       // The label is appended without padding, so the payload can be shorter than the 139
-      // characters that SetIXDEZOCommandPayload reads.
+      // characters that SetEPACommandPayload reads.
       payload += TIMP014GPIOPIN_PIN_LABEL;
     }
 
@@ -459,7 +459,7 @@ namespace DaldaVan
     /// Parses the fixed-width fields in the order they were written, and startPosition moves
     /// forward past each one.
     /// </summary>
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
       int startPosition = 0;
       TIMP014GPIOPIN_PIN_MODE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startPosition, TIMP014GPIOPIN_PIN_MODE_MaxParameterSize));

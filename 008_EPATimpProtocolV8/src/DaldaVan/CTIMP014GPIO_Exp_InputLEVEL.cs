@@ -262,16 +262,16 @@ namespace DaldaVan
                 || IsValidRmrType(_TIMP014GPIO_Exp_InputLEVEL.RmrType);
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The leading 1 here and the 2 in the pin class set the two types apart in config
             // text. The pair is followed by the ID and a trailing comma.
             string configBeginning = $"{(ushort)1},{ID},";
 
-            this.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Produces one line in the form "beginning,1,1,label", ended by CRLF. With ID 7 and
             // label "Door" the overload above yields "1,7,1,1,Door\r\n". Commas in the label are
@@ -279,14 +279,14 @@ namespace DaldaVan
             configString += $"{configBeginning}{(ushort)1},{(ushort)1},{TIMP014GPIO_Exp_InputLEVEL_LEVEL_LABEL}\r\n";
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This assigns rather than appends, so any earlier content of configString is
             // replaced.
             configString = $"{(ushort)1},{ID}";
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             
@@ -300,7 +300,7 @@ namespace DaldaVan
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The ID adds nothing because its MaxParameterSize is 0, so the length reported is
             // always "129".
@@ -309,15 +309,15 @@ namespace DaldaVan
             payloadLength = $"{size}";
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Appends the label unpadded, so the text written here is only as long as the label.
-            // SetIXDEZOCommandPayload expects a full 129-character field, so the two are not
+            // SetEPACommandPayload expects a full 129-character field, so the two are not
             // symmetric.
             payload += TIMP014GPIO_Exp_InputLEVEL_LEVEL_LABEL;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int address = 0;
             
@@ -361,7 +361,7 @@ namespace DaldaVan
             bool valid = true;
 
             // Null or anything longer than 129 characters is rejected. The 129 matches the payload
-            // field width in SetIXDEZOCommandPayload.
+            // field width in SetEPACommandPayload.
             if (timp014gpio_exp_inputlevel_level_label == null || (UInt64)timp014gpio_exp_inputlevel_level_label.Length < 0 || (UInt64)timp014gpio_exp_inputlevel_level_label.Length > 129)
                 valid = false;
 

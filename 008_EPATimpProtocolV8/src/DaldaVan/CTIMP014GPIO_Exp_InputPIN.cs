@@ -264,25 +264,25 @@ namespace DaldaVan
                 || IsValidRmrType(_TIMP014GPIO_Exp_InputPIN.RmrType);
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The 2 marks pin entries in config text. The overload called here adds nothing, so
             // configString is left unchanged.
             string configBeginning = $"{(ushort)2},{ID},";
 
-            this.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = $"{(ushort)2},{ID}";
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             
@@ -294,7 +294,7 @@ namespace DaldaVan
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The ID contributes 0, so the reported length is always "3".
             uint size = TIMP014GPIO_Exp_InputPIN_PIN_STATE_MaxParameterSize + ID_MaxParameterSize;
@@ -302,14 +302,14 @@ namespace DaldaVan
             payloadLength = $"{size}";
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Writes the state through C1Packet into a field 3 characters wide. The current digit
             // count is passed along with the value.
             payload += C1Packet.ConvertNumberToString(TIMP014GPIO_Exp_InputPIN_PIN_STATE, TIMP014GPIO_Exp_InputPIN_PIN_STATE_MaxParameterSize, TIMP014GPIO_Exp_InputPIN_PIN_STATE.ToString().Length);
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int address = 0;
             

@@ -672,18 +672,18 @@ namespace DaldaVan
 		/// <summary>
 		/// Gets the IXDEZO Configuration String form of the class.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// The prefix is "1," followed by the ID and a comma, e.g. "1,42,". The overload below
 			// appends the subblock and parameter numbers to it.
 			string configBeginning = string.Format("{0},{1},", (ushort)1, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
 		/// <summary>
 		/// Gets the IXDEZO Configuration String form of the class, using the given string for the beginning of the string.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// One CRLF-terminated line per parameter, shaped as prefix, subblock 1, parameter
 			// number, value. For example, with ID 42 and a fine gain of -6.5 the line is
@@ -701,14 +701,14 @@ namespace DaldaVan
 		/// <summary>
 		/// Gets the IXDEZO Configuration String form of the class.
 		/// </summary>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This replaces configString rather than appending to it, unlike
-			// GetIXDEZOConfigString.
+			// GetEPAConfigString.
 			configString = string.Format("{0},{1}", (ushort)1, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			// The string is left empty for any subblock other than 1, or any parameter number not
 			// listed, such as 5 or 6.
@@ -751,7 +751,7 @@ namespace DaldaVan
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Sum of the fixed field widths: 8+3+6+6+6+6+129+129+0 = 293. ID adds 0, since it is
 			// not part of the payload.
@@ -773,7 +773,7 @@ namespace DaldaVan
 		/// <summary>
 		/// Gets the IXDEZO Command Payload in string form.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Each number is written into a field of its MaxParameterSize width (8 for fine gain,
 			// 3 for mute, 6 for the others). The last argument passes the length of the value's
@@ -791,10 +791,10 @@ namespace DaldaVan
 			payload += TIMP014MicrophoneLEVEL_LEVEL_LABEL;
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int index = 0;
-			// Fields are read in the same order they are written by GetIXDEZOCommandPayload, and
+			// Fields are read in the same order they are written by GetEPACommandPayload, and
 			// index advances past each one. Reordering either method breaks the round trip.
 			TIMP014MicrophoneLEVEL_LEVEL_GAIN_FINE = C1Packet.ConvertStringToNumber(payload, ref index, TIMP014MicrophoneLEVEL_LEVEL_GAIN_FINE_MaxParameterSize);
 			// Convert.ToByte throws OverflowException if the parsed number is outside 0..255 or

@@ -742,13 +742,13 @@ namespace DaldaVan
 ;
 		}
 
-		virtual public void GetIXDEZOConfigString(ref String configString)
+		virtual public void GetEPAConfigString(ref String configString)
 		{
 			// The default prefix is the group number 6 and this block's ID, each followed by a
 			// comma, so with ID 7 every emitted line starts "6,7,". Callers that nest this block
 			// under another group pass their own prefix to the overload below.
 			String configBeginning = String.Format("{0},{1},", (ushort)6, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 		/// <summary>
 		/// Appends one line per parameter to configString, in parameter-number order 1 to 11, and
@@ -757,10 +757,10 @@ namespace DaldaVan
 		/// RmrType are not emitted. Values are formatted with the current culture, so a fractional
 		/// gain takes that culture's decimal separator.
 		/// </summary>
-		virtual public void GetIXDEZOConfigString(String configBeginning, ref String configString)
+		virtual public void GetEPAConfigString(String configBeginning, ref String configString)
 		{
 			// Parameter numbers written here must match the *_ParameterNumber constants and the
-			// cases in GetIXDEZOMacroString. Otherwise a parser keyed on those numbers will
+			// cases in GetEPAMacroString. Otherwise a parser keyed on those numbers will
 			// assign values to the wrong band.
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)1, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)2, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1);
@@ -774,9 +774,9 @@ namespace DaldaVan
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)10, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)11, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10);
 		}
-		virtual public void GetIXDEZOGroupConfigString(ref String configString)
+		virtual public void GetEPAGroupConfigString(ref String configString)
 		{
-			// Unlike GetIXDEZOConfigString, this overwrites configString rather than appending
+			// Unlike GetEPAConfigString, this overwrites configString rather than appending
 			// to it. The result for ID 7 is "6,7", with no trailing comma.
 			configString = String.Format("{0},{1}", (ushort)6, ID);
 		}
@@ -786,7 +786,7 @@ namespace DaldaVan
 		/// sub-block or parameter leaves an empty string, so callers should treat empty as "not
 		/// handled here".
 		/// </summary>
-		virtual public void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+		virtual public void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
 		{
 			macrostring = String.Empty;
 			String pre = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -832,7 +832,7 @@ namespace DaldaVan
 				}
 			}
 		}
-		virtual public void GetIXDEZOPayloadLength(ref String payloadLength)
+		virtual public void GetEPAPayloadLength(ref String payloadLength)
 		{
 			payloadLength = "";
 			// The wire length is the sum of the fixed field widths: 3 for the enable flag plus 10
@@ -843,11 +843,11 @@ namespace DaldaVan
 		}
 		/// <summary>
 		/// Appends to payload without clearing it. Fields go in the same order
-		/// SetIXDEZOCommandPayload reads them: the enable flag first, then gains 1 to 10. ID,
+		/// SetEPACommandPayload reads them: the enable flag first, then gains 1 to 10. ID,
 		/// RmrLabel and RmrType are not part of the payload. Each field is padded or sized to its
 		/// MaxParameterSize, and the current text length of the value is passed alongside it.
 		/// </summary>
-		virtual public void GetIXDEZOCommandPayload(ref String payload)
+		virtual public void GetEPACommandPayload(ref String payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE_MaxParameterSize, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1_MaxParameterSize, TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1.ToString().Length);
@@ -867,7 +867,7 @@ namespace DaldaVan
 		/// go through the property setters, so out-of-range input is clamped (for example 20
 		/// becomes 12.000 for a gain) and a change event is raised per field.
 		/// </summary>
-		virtual public void SetIXDEZOCommandPayload(String payload)
+		virtual public void SetEPACommandPayload(String payload)
 		{
 			int indx = 0;
 			// The enable field is converted to Byte before the setter clamps it to at most 2.

@@ -550,21 +550,21 @@ namespace DaldaVan
 			IsValidRmrType(_TIMP014ProcessingFBE.RmrType);
 		}
 
-		public virtual void GetIXDEZOConfigString(ref String configString)
+		public virtual void GetEPAConfigString(ref String configString)
 		{
 			// All in one line
 			String configBeginning = String.Format("{0},{1},", (UInt16)37, ID);
 
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		
 		}
 
 		/// <summary>
 		/// Builds a configuration string which has to be sent to device.
-		/// Shall not be called directly. Use GetIXDEZOConfigString with one
+		/// Shall not be called directly. Use GetEPAConfigString with one
 		/// parameter.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+		public virtual void GetEPAConfigString(String configBeginning, ref String configString)
 		{
 			configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, 37, 1, TIMP014ProcessingFBE_FBE_TARGET_GAIN_BF);
 			configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, 37, 2, TIMP014ProcessingFBE_FBE_MAX_REQ_FIXED_NODES);
@@ -576,13 +576,13 @@ namespace DaldaVan
 
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref String configString)
+		public virtual void GetEPAGroupConfigString(ref String configString)
 		{
 			// All in one line
 			configString = String.Format("{0},{1}", (UInt16)37, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+		public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
 		{
 
 			macrostring = String.Empty;
@@ -619,7 +619,7 @@ namespace DaldaVan
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+		public virtual void GetEPAPayloadLength(ref String payloadLength)
 		{
 			UInt32 payloadSize = TIMP014ProcessingFBE_FBE_TARGET_GAIN_BF_MaxParameterSize + 
 			TIMP014ProcessingFBE_FBE_MAX_REQ_FIXED_NODES_MaxParameterSize + 
@@ -633,7 +633,7 @@ namespace DaldaVan
 			payloadLength = String.Format("{0}", payloadSize);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref String payload)
+		public virtual void GetEPACommandPayload(ref String payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFBE_FBE_TARGET_GAIN_BF, TIMP014ProcessingFBE_FBE_TARGET_GAIN_BF_MaxParameterSize, TIMP014ProcessingFBE_FBE_TARGET_GAIN_BF.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFBE_FBE_MAX_REQ_FIXED_NODES, TIMP014ProcessingFBE_FBE_MAX_REQ_FIXED_NODES_MaxParameterSize, TIMP014ProcessingFBE_FBE_MAX_REQ_FIXED_NODES.ToString().Length);
@@ -645,7 +645,7 @@ namespace DaldaVan
 
 		}
 
-		public virtual void SetIXDEZOCommandPayload(String payload)
+		public virtual void SetEPACommandPayload(String payload)
 		{
 			Int32 index = 0;
 

@@ -687,19 +687,19 @@ namespace DaldaVan
         /// Gets the IXDEZO Configuration String.
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The default line prefix is "15,ID,". For example, with ID 7, the type line reads
             // "15,7,15,1,3" for a type value of 3.
             string configBeginning = string.Format("{0},{1},", (ushort)15, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
         /// Gets the IXDEZO Configuration String.
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)15, (CTIMP014ProcessingFILTER_12.TIMP014ProcessingFILTER_12_FILTER_12_TYPE_ParameterNumber), TIMP014ProcessingFILTER_12_FILTER_12_TYPE); 
             configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)15, (CTIMP014ProcessingFILTER_12.TIMP014ProcessingFILTER_12_FILTER_12_FCY_ParameterNumber), TIMP014ProcessingFILTER_12_FILTER_12_FCY); 
@@ -713,7 +713,7 @@ namespace DaldaVan
         /// <summary>
         /// Builds the GROUPCONFIG string for this class
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString rather than appending to it. For ID 7 the result is
             // "15,7".
@@ -727,7 +727,7 @@ namespace DaldaVan
         /// <param name="subBlockNumber"></param>
         /// <param name="parameterNumber"></param>
         /// <param name="macrostring"></param>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // The macro string is cleared first, so any sub-block other than 15, or any parameter
             // outside 1..7, returns an empty string.
@@ -770,11 +770,11 @@ namespace DaldaVan
         /// Gets the IXDEZO Command Payload Length.
         /// </summary>
         /// <param name="payloadLength"></param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The payload length is the sum of the fixed field widths: 3 + 10 + 7 + 7 + 3 + 7 + 6
             // + 0 = 43. Changing any MaxParameterSize changes this total and every later offset in
-            // SetIXDEZOCommandPayload.
+            // SetEPACommandPayload.
             uint length = TIMP014ProcessingFILTER_12_FILTER_12_TYPE_MaxParameterSize + 
                 TIMP014ProcessingFILTER_12_FILTER_12_FCY_MaxParameterSize + 
                 TIMP014ProcessingFILTER_12_FILTER_12_GAIN_MaxParameterSize + 
@@ -790,11 +790,11 @@ namespace DaldaVan
         /// Gets the IXDEZO Command Payload.
         /// </summary>
         /// <param name="payload"></param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The type is written through C1Packet.ConvertNumberToString at its 3-character field
             // width (TYPE_MaxParameterSize). The string fields that follow are appended exactly as
-            // stored, with no padding. SetIXDEZOCommandPayload reads every field back at a fixed
+            // stored, with no padding. SetEPACommandPayload reads every field back at a fixed
             // width, so each string must already fill its full width (10, 7, 7, 3, 7) for later
             // offsets to line up.
             payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_12_FILTER_12_TYPE, TIMP014ProcessingFILTER_12_FILTER_12_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_12_FILTER_12_TYPE.ToString().Length);
@@ -805,7 +805,7 @@ namespace DaldaVan
             payload += TIMP014ProcessingFILTER_12_FILTER_12_BW;
             // The enable value closes the payload in a 6-character field
             // (ENABLE_MaxParameterSize). ID is not written, which matches its size of 0 in
-            // GetIXDEZOPayloadLength.
+            // GetEPAPayloadLength.
             payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_12_FILTER_12_ENABLE, TIMP014ProcessingFILTER_12_FILTER_12_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_12_FILTER_12_ENABLE.ToString().Length);
         }
 
@@ -813,10 +813,10 @@ namespace DaldaVan
         /// Sets the IXDEZO Command Payload.
         /// </summary>
         /// <param name="payload"></param>
-        virtual public void SetIXDEZOCommandPayload(string payload)
+        virtual public void SetEPACommandPayload(string payload)
         {
             // pos is the running read offset into the payload. Fields must be read in exactly the
-            // order GetIXDEZOCommandPayload writes them: type, FCY, GAIN, SLOPE, SFT, BW,
+            // order GetEPACommandPayload writes them: type, FCY, GAIN, SLOPE, SFT, BW,
             // enable.
             int pos = 0;
 

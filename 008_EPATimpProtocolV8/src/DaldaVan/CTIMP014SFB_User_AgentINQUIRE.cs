@@ -1125,7 +1125,7 @@ namespace DaldaVan
 
       /// <summary>
       /// The ParameterNumber getters give each INQUIRE field its position, 1 to 36, matching the
-      /// case labels in GetIXDEZOMacroString and the concatenation order in the command payload.
+      /// case labels in GetEPAMacroString and the concatenation order in the command payload.
       /// </summary>
       public static UInt32 INQUIRE_CONTACT_SEARCH_ParameterNumber
       {
@@ -2421,15 +2421,15 @@ namespace DaldaVan
       }
 
         /// <summary>
-      /// GetIXDEZOConfigString method gets the configuration string to write the IXDEZO config file.
+      /// GetEPAConfigString method gets the configuration string to write the IXDEZO config file.
       /// </summary>
-      public virtual void GetIXDEZOConfigString(ref string configString)
+      public virtual void GetEPAConfigString(ref string configString)
       {
          // Builds the prefix "2,<ID>,". For example, ID 7 gives "2,7,". It is handed to the
          // overload below, which leaves configString unchanged here so that derived classes can
          // append their own parts.
          string commonPart = ((UInt16)2) + "," + this.ID + ",";
-         GetIXDEZOConfigString(commonPart, ref configString);
+         GetEPAConfigString(commonPart, ref configString);
       }
       
       /// <summary>
@@ -2437,23 +2437,23 @@ namespace DaldaVan
       /// </summary>
       /// <param name="configBeginning"></param>
       /// <param name="configString"></param>
-      public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+      public virtual void GetEPAConfigString(string configBeginning, ref string configString)
       {
       }
 
       /// <summary>
-      /// GetIXDEZOGroupConfigString method sets the group configuration string of this subBlock.
+      /// GetEPAGroupConfigString method sets the group configuration string of this subBlock.
       /// </summary>
-      public virtual void GetIXDEZOGroupConfigString(ref string configString)
+      public virtual void GetEPAGroupConfigString(ref string configString)
       {
          // Replaces configString entirely rather than appending. For example, ID 7 gives "2,7".
          configString = string.Format("{0},{1}", (UInt16)2, ID);
       }
 
 		/// <summary>
-		/// GetIXDEZOMacroString method clears the macro string; no parameter of this subBlock has a macro.
+		/// GetEPAMacroString method clears the macro string; no parameter of this subBlock has a macro.
 		/// </summary>
-      public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+      public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
       {
          // The output is cleared first, and no case below assigns it, so macrostring always comes
          // back empty for every sub-block and parameter number.
@@ -2543,9 +2543,9 @@ namespace DaldaVan
       }
 
       /// <summary>
-		/// GetIXDEZOPayloadLength method gets the max payload length for this subBlock.
+		/// GetEPAPayloadLength method gets the max payload length for this subBlock.
 		/// </summary>
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
          // Every MaxParameterSize getter returns 0, so this sum is 0 and payloadLength becomes
          // "0". If any size getter changes, this total follows it. RmrLabel and RmrType sizes are
@@ -2593,9 +2593,9 @@ namespace DaldaVan
       }
       
       /// <summary>
-      /// GetIXDEZOCommandPayload method gets the payload for this command subBlockNumber.
+      /// GetEPACommandPayload method gets the payload for this command subBlockNumber.
       /// </summary>
-      public virtual void GetIXDEZOCommandPayload(ref string payload)
+      public virtual void GetEPACommandPayload(ref string payload)
       {
          // Appends to the caller's string instead of replacing it, so the caller must pass an
          // initialised string. The fields are concatenated in parameter-number order, 1 to 36,
@@ -2642,9 +2642,9 @@ namespace DaldaVan
       }
 
       /// <summary>
-      /// SetIXDEZOCommandPayload method does nothing here; derived classes may store the payload.
+      /// SetEPACommandPayload method does nothing here; derived classes may store the payload.
       /// </summary>
-      public virtual void SetIXDEZOCommandPayload(string payload)
+      public virtual void SetEPACommandPayload(string payload)
       {
 
       }

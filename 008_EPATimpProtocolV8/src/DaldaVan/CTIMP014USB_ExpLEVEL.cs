@@ -241,8 +241,8 @@ namespace DaldaVan
         {
             get
             {
-                // Fixed width of the LED field in the command payload; GetIXDEZOCommandPayload
-                // pads to it and SetIXDEZOCommandPayload reads exactly this many characters.
+                // Fixed width of the LED field in the command payload; GetEPACommandPayload
+                // pads to it and SetEPACommandPayload reads exactly this many characters.
                 return 3;
             }
         }
@@ -464,24 +464,24 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// GetIXDEZOConfigString
+        /// GetEPAConfigString
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Builds the "block,ID," prefix that starts every line written by the overload below.
             string configBeginning = String.Format("{0},{1},",
                 (UInt16)TIMP014USB_ExpLEVEL.TIMP014USB_ExpLEVEL_BlockNumber, ID);
 
-            this.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
-        /// GetIXDEZOConfigString
+        /// GetEPAConfigString
         /// </summary>
         /// <param name="configBeginning"></param>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends, not replaces, one CRLF-terminated line "block,ID,subblock,parameter,label";
             // only the label is written, not the LED state.
@@ -492,10 +492,10 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// GetIXDEZOGroupConfigString
+        /// GetEPAGroupConfigString
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString with "block,ID" and adds no line terminator.
             configString = String.Format("{0},{1}",
@@ -504,12 +504,12 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// GetIXDEZOMacroString
+        /// GetEPAMacroString
         /// </summary>
         /// <param name="prefix"></param>
         /// <param name="subBlockNumber"></param>
         /// <param name="parameterNumber"></param>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // The result stays empty unless a matching sub-block and parameter produce a value.
             macrostring = string.Empty;
@@ -544,10 +544,10 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// GetIXDEZOPayloadLength
+        /// GetEPAPayloadLength
         /// </summary>
         /// <param name="payloadLength"></param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         { 
             // 3 + 129 + 0 = 132 characters for the LED field plus the label.
             UInt32 length = TIMP014USB_ExpLEVEL_LEVEL_LED_MaxParameterSize + TIMP014USB_ExpLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize;
@@ -556,10 +556,10 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// GetIXDEZOCommandPayload
+        /// GetEPACommandPayload
         /// </summary>
         /// <param name="payload"></param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             string valueString = "";
 
@@ -569,15 +569,15 @@ namespace DaldaVan
             payload += valueString;
             
             // The label is appended as it is, without padding to 129 characters, so the payload
-            // can be shorter than the length GetIXDEZOPayloadLength reports.
+            // can be shorter than the length GetEPAPayloadLength reports.
             payload += TIMP014USB_ExpLEVEL_LEVEL_LABEL;
         }
 
         /// <summary>
-        /// SetIXDEZOCommandPayload
+        /// SetEPACommandPayload
         /// </summary>
         /// <param name="payload"></param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int payloadLength = 0;
             // payloadLength is advanced by the read, so the label's substring starts right after

@@ -540,23 +540,23 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// GetIXDEZOConfigString
+        /// GetEPAConfigString
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = String.Format("{0},{1},",
                (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_BlockNumber, ID);
 
-            this.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
-        /// GetIXDEZOConfigString
+        /// GetEPAConfigString
         /// </summary>
         /// <param name="configBeginning"></param>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends three CRLF-terminated lines, one per parameter, in the order mode, timeout,
             // enable; configString must be non-null or hold prior text to extend.
@@ -575,10 +575,10 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// GetIXDEZOGroupConfigString
+        /// GetEPAGroupConfigString
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString with "block,ID" and adds no line ending.
             configString = String.Format("{0},{1}",
@@ -587,12 +587,12 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// GetIXDEZOMacroString
+        /// GetEPAMacroString
         /// </summary>
         /// <param name="prefix"></param>
         /// <param name="subBlockNumber"></param>
         /// <param name="parameterNumber"></param>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
 
@@ -630,10 +630,10 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// GetIXDEZOPayloadLength
+        /// GetEPAPayloadLength
         /// </summary>
         /// <param name="payloadLength"></param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 3 + 5 + 3 + 0 = 11 characters; the ID adds nothing.
             UInt32 length = TIMP014USB_ExpLOCATE_LOCATE_MODE_MaxParameterSize + TIMP014USB_ExpLOCATE_LOCATE_TIMEOUT_MaxParameterSize + TIMP014USB_ExpLOCATE_LOCATE_ENABLE_MaxParameterSize + ID_MaxParameterSize;
@@ -642,10 +642,10 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// GetIXDEZOCommandPayload
+        /// GetEPACommandPayload
         /// </summary>
         /// <param name="payload"></param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             string valueString = "";
 
@@ -661,13 +661,13 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// SetIXDEZOCommandPayload
+        /// SetEPACommandPayload
         /// </summary>
         /// <param name="payload"></param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int payloadLength = 0;
-            // The reads must follow the same order and widths as GetIXDEZOCommandPayload;
+            // The reads must follow the same order and widths as GetEPACommandPayload;
             // payloadLength carries the running offset from one field to the next.
             this.TIMP014USB_ExpLOCATE_LOCATE_MODE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref payloadLength, TIMP014USB_ExpLOCATE_LOCATE_MODE_MaxParameterSize));
             // A decoded timeout outside 1..60 is clamped by the setter, not rejected;

@@ -383,26 +383,26 @@ namespace DaldaVan
 
 
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The config prefix is the class number 3 followed by ID, for example "3,7," when ID
             // is 7.
             string configBeginning = string.Format("{0},{1},", (ushort)3, ID); // PropertyClassId, GroupNumber
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // The group string is the same pair without a trailing comma, for example "3,7".
             configString = string.Format("{0},{1}", (ushort)3, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
 
@@ -425,7 +425,7 @@ namespace DaldaVan
             } // End of if (subBlockNumber == 3) 
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Adds the three 32-character field widths plus the ID width of 0, giving "96"; ID
             // contributes no bytes to the payload.
@@ -437,17 +437,17 @@ namespace DaldaVan
             payloadLength = string.Format("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
 			// Appends the three strings unpadded, so this output matches the fixed 32-character
-			// layout read back by SetIXDEZOCommandPayload only when the caller pads each field;
+			// layout read back by SetEPACommandPayload only when the caller pads each field;
 			// a 5-character model shifts the serial to offset 5.
 			payload += TIMP014USB_ExpUNIT_UNIT_MODEL;
 			payload += TIMP014USB_ExpUNIT_UNIT_SN;
 			payload += TIMP014USB_ExpUNIT_UNIT_PCB_NUMBER;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int byteOffset = 0;
 
@@ -465,7 +465,7 @@ namespace DaldaVan
 
         /// <summary>
         /// While this is false, both the setters and OnPropertyChanged suppress events, so bulk
-        /// loads such as SetIXDEZOCommandPayload can run without a notification per field.
+        /// loads such as SetEPACommandPayload can run without a notification per field.
         /// </summary>
         public virtual void SetSendNotification(bool send = true)
         {

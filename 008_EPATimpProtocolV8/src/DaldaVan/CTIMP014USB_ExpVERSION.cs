@@ -382,26 +382,26 @@ namespace DaldaVan
 
 
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The config prefix is the class number 5 followed by ID, for example "5,7," when ID
             // is 7.
             string configBeginning = string.Format("{0},{1},", (ushort)5, ID); // PropertyClassId, GroupNumber
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // The group string is the same pair without a trailing comma, for example "5,7".
             configString = string.Format("{0},{1}", (ushort)5, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
 
@@ -423,7 +423,7 @@ namespace DaldaVan
             } // End of if (subBlockNumber == 5) 
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Adds the three 128-character field widths plus the ID width of 0, giving "384".
             uint length = TIMP014USB_ExpVERSION_VERSION_MDO_MaxParameterSize
@@ -434,16 +434,16 @@ namespace DaldaVan
             payloadLength = string.Format("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
 			// Appends the three strings unpadded, so this output matches the fixed 128-character
-			// layout read back by SetIXDEZOCommandPayload only when the caller pads each field.
+			// layout read back by SetEPACommandPayload only when the caller pads each field.
 			payload += TIMP014USB_ExpVERSION_VERSION_MDO;
 			payload += TIMP014USB_ExpVERSION_VERSION_APP;
 			payload += TIMP014USB_ExpVERSION_VERSION_FPGA;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int byteOffset = 0;
 

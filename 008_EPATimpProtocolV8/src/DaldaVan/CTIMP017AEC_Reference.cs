@@ -214,26 +214,26 @@ namespace DaldaVan
 
 
 		// configString will not contain the "|" character at string start and end
-		public virtual void GetIXDEZOConfigString( ref String configString )
+		public virtual void GetEPAConfigString( ref String configString )
 		{
 				// Builds the prefix in the form "17,<ID>,", e.g. "17,3," for ID 3.
 				String configBeginning = String.Format( "{0},{1},", ( UInt16 ) 17, ID );
-						GetIXDEZOConfigString( configBeginning, ref configString );
+						GetEPAConfigString( configBeginning, ref configString );
 		}
 		
-		public virtual void GetIXDEZOConfigString( String configBeginning, ref String configString )
+		public virtual void GetEPAConfigString( String configBeginning, ref String configString )
 		{
 		}
 		
 		// configString will not contain the "|" character at string start and end
-		public virtual void GetIXDEZOGroupConfigString( ref String configString )
+		public virtual void GetEPAGroupConfigString( ref String configString )
 		{
 				// For ID 3 this gives "17,3", with no trailing comma.
 				configString = String.Format( "{0},{1}", ( UInt16 ) 17, ID );
 		}
 		
 		
-		public virtual void GetIXDEZOMacroString( String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring )
+		public virtual void GetEPAMacroString( String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring )
 		{
 			macrostring = String.Empty;
 			String configBeginning = String.Format( "{0},{1},{2},", prefix, subBlockNumber, parameterNumber );
@@ -242,18 +242,18 @@ namespace DaldaVan
 		/// <summary>
 		/// ID_MaxParameterSize is 0, so this always yields "0".
 		/// </summary>
-		public virtual void GetIXDEZOPayloadLength( ref String payloadLength )
+		public virtual void GetEPAPayloadLength( ref String payloadLength )
 		{
 			UInt32 maxParameterSize = ID_MaxParameterSize;
 			
 			payloadLength = String.Format( "{0}", maxParameterSize );
 		}
 		
-		public virtual void GetIXDEZOCommandPayload( ref String payload )
+		public virtual void GetEPACommandPayload( ref String payload )
 		{
 		}
 		
-		public virtual void SetIXDEZOCommandPayload( String payload )
+		public virtual void SetEPACommandPayload( String payload )
 		{
 		}
 		

@@ -551,10 +551,10 @@ namespace DaldaVan
         /// number 1 to 7, and the value. For ID 3 and TYPE 2, the first line is "10,3,10,1,2". Each
         /// line ends with CRLF.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format ("{0},{1},", 10, ID);
-            GetIXDEZOConfigString (configBeginning, ref configString);
+            GetEPAConfigString (configBeginning, ref configString);
         }
 
         /// <summary>
@@ -562,7 +562,7 @@ namespace DaldaVan
         /// collect several blocks into one string. The parameter numbers here match the
         /// *_ParameterNumber properties.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString = configString + string.Format ("{0}{1},{2},{3}\r\n", configBeginning, 10, 1, TIMP017Beamforming_MicFILTER_1_FILTER_1_TYPE);
             configString = configString + string.Format ("{0}{1},{2},{3}\r\n", configBeginning, 10, 2, TIMP017Beamforming_MicFILTER_1_FILTER_1_FCY);
@@ -575,7 +575,7 @@ namespace DaldaVan
         /// <summary>
         /// Unlike the other builders, this replaces configString rather than appending to it.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format ("{0},{1}", 10, ID);
         }
@@ -584,7 +584,7 @@ namespace DaldaVan
         /// An empty string is the result for any sub-block other than 10, or for any parameter
         /// number outside 1 to 7.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             if (subBlockNumber == 10)
@@ -613,7 +613,7 @@ namespace DaldaVan
                         break;
                 }
         }
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The payload length counts only the MaxParameterSize values: 3+10+7+7+3+7+6+0 = 43.
             // ID adds 0 because it is never written into the payload. RmrLabel and RmrType are
@@ -630,13 +630,13 @@ namespace DaldaVan
             payloadLength = string.Format ("{0}", configSize);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The numeric fields are padded to their MaxParameterSize by
             // C1Packet.ConvertNumberToString. The string fields are appended exactly as stored,
             // with no padding. A string shorter than its slot therefore shifts every later field,
             // and the result will not line up with the fixed offsets that
-            // SetIXDEZOCommandPayload reads.
+            // SetEPACommandPayload reads.
             payload = payload + C1Packet.ConvertNumberToString (TIMP017Beamforming_MicFILTER_1_FILTER_1_TYPE, TIMP017Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
             payload = payload + TIMP017Beamforming_MicFILTER_1_FILTER_1_FCY;
             payload = payload + TIMP017Beamforming_MicFILTER_1_FILTER_1_GAIN;
@@ -645,10 +645,10 @@ namespace DaldaVan
             payload = payload + TIMP017Beamforming_MicFILTER_1_FILTER_1_BW;
             payload = payload + C1Packet.ConvertNumberToString (TIMP017Beamforming_MicFILTER_1_FILTER_1_ENABLE, TIMP017Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int pos = 0;
-            // The fields are read in exactly the order GetIXDEZOCommandPayload writes them,
+            // The fields are read in exactly the order GetEPACommandPayload writes them,
             // starting at offset 0. C1Packet.ConvertStringToNumber moves pos past the numeric
             // field itself, so only the string fields advance pos here. A payload shorter than the
             // summed widths makes Substring throw part way through, leaving the fields before it

@@ -230,29 +230,29 @@ public class CTIMP017Beamforming_MicOUTPUT_CHANNEL: INotifyPropertyChanged
     }
 
     // ConfigString methods - return a command string that can be sent to the device
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
         // Builds the "subblock,ID," prefix. Its line then reads "subblock,ID,subblock,1,channel".
         // For sub-block S, ID 7 and channel 3, that is "S,7,S,1,3" followed by CRLF.
         var configBeginning = string.Format("{0},{1},", (ushort)ESubBlockNumber.TIMP017Beamforming_MicOUTPUT_CHANNEL, ID);
-        GetIXDEZOConfigString(configBeginning, ref configString);
+        GetEPAConfigString(configBeginning, ref configString);
     }
 
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
         // Appends rather than replaces, so one string can gather lines for several settings.
         configString +=
             string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ESubBlockNumber.TIMP017Beamforming_MicOUTPUT_CHANNEL, 1, _TIMP017Beamforming_MicOUTPUT_CHANNEL.TIMP017Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);
     }
     
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
         // Overwrites configString instead of appending to it.
         configString = string.Format("{0},{1}", (ushort)ESubBlockNumber.TIMP017Beamforming_MicOUTPUT_CHANNEL, ID);
     }
 
     // Macro/Custom IXDEZO Protocol string methods - return (PROPERTY VALUE, SOB, PN) tuples that can be sent to the device via string substitution
-    public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
     {
         macrostring = String.Empty;
         // This value is built but never read.
@@ -267,21 +267,21 @@ public class CTIMP017Beamforming_MicOUTPUT_CHANNEL: INotifyPropertyChanged
     }
 
     // IXDEZO Command methods
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
         // The length is 6 + 0 = 6, since ID adds nothing.
         var payloadLengthNumber = (UInt32)(TIMP017Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize + ID_MaxParameterSize);
         payloadLength = String.Format("{0}", payloadLengthNumber);
     }
     
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
         // The third argument is the width of the value's decimal text, for example 2 for channel
         // 16.
         payload += C1Packet.ConvertNumberToString(_TIMP017Beamforming_MicOUTPUT_CHANNEL.TIMP017Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, TIMP017Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, this.TIMP017Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length);
     }
 
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
         int index = 0;
         // Reads from the start of the payload. Convert.ToByte throws OverflowException if the

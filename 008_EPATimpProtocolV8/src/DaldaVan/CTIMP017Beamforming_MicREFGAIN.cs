@@ -216,13 +216,13 @@ public class CTIMP017Beamforming_MicREFGAIN: INotifyPropertyChanged
     }
 
     // ConfigString methods - return a command string that can be sent to the device
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
         var configBeginning = string.Format("{0},{1},", (ushort)ESubBlockNumber.TIMP017Beamforming_MicREFGAIN, ID);
-        GetIXDEZOConfigString(configBeginning, ref configString);
+        GetEPAConfigString(configBeginning, ref configString);
     }
 
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
         // For sub-block S, ID 7 and gain −6, the appended line is "S,7,S,1,-6" followed by CRLF. A
         // negative value prints with its sign.
@@ -230,14 +230,14 @@ public class CTIMP017Beamforming_MicREFGAIN: INotifyPropertyChanged
             string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ESubBlockNumber.TIMP017Beamforming_MicREFGAIN, 1, _TIMP017Beamforming_MicREFGAIN.TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN);
     }
     
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
         // Overwrites configString instead of appending to it.
         configString = string.Format("{0},{1}", (ushort)ESubBlockNumber.TIMP017Beamforming_MicREFGAIN, ID);
     }
 
     // Macro/Custom IXDEZO Protocol string methods - return (PROPERTY VALUE, SOB, PN) tuples that can be sent to the device via string substitution
-    public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
     {
         macrostring = String.Empty;
         // This value is built but never read.
@@ -250,21 +250,21 @@ public class CTIMP017Beamforming_MicREFGAIN: INotifyPropertyChanged
     }
 
     // IXDEZO Command methods
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
         // The length is 8 + 0 = 8, since ID contributes no characters.
         var payloadLengthNumber = (UInt32)(TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN_MaxParameterSize + ID_MaxParameterSize);
         payloadLength = String.Format("{0}", payloadLengthNumber);
     }
     
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
         // The third argument is the width of the value's text including any sign, for example 3
         // for −12.
         payload += C1Packet.ConvertNumberToString(_TIMP017Beamforming_MicREFGAIN.TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN, TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN_MaxParameterSize, this.TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN.ToString().Length);
     }
 
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
         int index = 0;
         // Convert.ToInt16 throws OverflowException if the number is outside the Int16 range. A

@@ -297,24 +297,24 @@ namespace DaldaVan {
 				IsValidRmrType(_TIMP017Bluetooth_ExpLEVEL.RmrType));
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString) {
+		public virtual void GetEPAConfigString(ref string configString) {
 			// With ID 7 and label "Mic" the appended line is "1,7,1,2,Mic\r\n".
 			string configBeginning = String.Format("{0},{1},", ((ushort)1), ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 		/// <summary>
 		/// Appends to configString, so callers can build several lines into one string.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(String configBeginning,ref String configString) {
+		public virtual void GetEPAConfigString(String configBeginning,ref String configString) {
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)1), ((ushort)2), TIMP017Bluetooth_ExpLEVEL_LEVEL_LABEL);
 		}
 		/// <summary>
 		/// Overwrites configString instead of appending.
 		/// </summary>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString) {
+		public virtual void GetEPAGroupConfigString(ref string configString) {
 			configString = String.Format("{0},{1}", ((ushort)1), ID);
 		}
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring ) {
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring ) {
 			// Cleared first, so any sub-block or parameter other than 1/2 leaves the macro empty;
 			// for 1/2 the result is "prefix,label".
 			macrostring = String.Empty;
@@ -329,19 +329,19 @@ namespace DaldaVan {
 			}
 
 		}
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength) {
+		public virtual void GetEPAPayloadLength(ref string payloadLength) {
 
 			// Add the length of each parameter
 			UInt32 payloadLen = TIMP017Bluetooth_ExpLEVEL_LEVEL_LED_MaxParameterSize + TIMP017Bluetooth_ExpLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize;
 			payloadLength = String.Format("{0}",payloadLen);
 		}
-		public virtual void GetIXDEZOCommandPayload(ref string payload) {
+		public virtual void GetEPACommandPayload(ref string payload) {
 
 			// Add each parameter, converting numbers to strings along the way
 			payload += C1Packet.ConvertNumberToString(TIMP017Bluetooth_ExpLEVEL_LEVEL_LED, TIMP017Bluetooth_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP017Bluetooth_ExpLEVEL_LEVEL_LED.ToString().Length);
 			payload += TIMP017Bluetooth_ExpLEVEL_LEVEL_LABEL;
 		}
-		public virtual void SetIXDEZOCommandPayload(String payload) {
+		public virtual void SetEPACommandPayload(String payload) {
 
 			int position = 0;
 			// Get each parameter, converting strings to numbers along the way

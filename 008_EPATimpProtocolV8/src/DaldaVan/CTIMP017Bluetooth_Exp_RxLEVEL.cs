@@ -476,12 +476,12 @@ namespace DaldaVan
         /// Method gets the IXDEZO Config Parameter(s) to send to the COMPACT(s).
         /// </summary>
         /// <param name="configString">Reference to the IXDEZO Config Parameters.</param>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
             // The config prefix is "1,<ID>,". For example, with ID 42 each line starts with
             // "1,42,".
             string configBeginning = String.Format("{0},{1},", 1, this.ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -489,7 +489,7 @@ namespace DaldaVan
         /// </summary>
         /// <param name="configBeginning">The first part of the config string with Block Number, Instance Number and first comma.</param>
         /// <param name="configString">Reference to the IXDEZO Config Parameters.</param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is the prefix, then subblock 1, the parameter number, the value, and CRLF.
             // For example, with prefix "1,42," and gain -10.5 the line is "1,42,1,1,-10.5". The
@@ -507,7 +507,7 @@ namespace DaldaVan
 		/// Method gets the IXDEZO Group Config Parameter(s) to send to the COMPACT(s).
 		/// </summary>
 		/// <param name="configString">Reference to the IXDEZO Config Parameters.</param>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This replaces configString instead of appending to it, and gives "1,<ID>" with no
 			// trailing comma.
@@ -521,7 +521,7 @@ namespace DaldaVan
         /// <param name="subBlockNumber">Number of subblock in the datablock.</param>
         /// <param name="parameterNumber">Number of the parameter in the subblock</param>
         /// <param name="macrostring">Reference to the IXDEZO Macro Parameters.</param>
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			macrostring = String.Empty;
 			// The result of this String.Format is discarded, so it has no effect on macrostring.
@@ -554,7 +554,7 @@ namespace DaldaVan
 		}
 		
 		
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
             // The length is the sum of the fixed field sizes: 7 + 3 + 6 + 6 + 129 + 0 for the ID
             // gives 151. It is returned as the string "151".
@@ -567,11 +567,11 @@ namespace DaldaVan
             payloadLength = String.Format("{0}", payloadLen);
 		}
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Each number is written through C1Packet with its maximum field size and the length
             // of its own text form. The fields go in the order gain, mute, max gain, min gain, and
-            // SetIXDEZOCommandPayload reads them back in that same order.
+            // SetEPACommandPayload reads them back in that same order.
             payload += C1Packet.ConvertNumberToString(TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_GAIN, TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MUTE, TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN, TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
@@ -582,9 +582,9 @@ namespace DaldaVan
 
         /// <summary>
         /// The payload is read left to right, with offset advanced by each C1Packet call. The field
-        /// order and sizes must match GetIXDEZOCommandPayload.
+        /// order and sizes must match GetEPACommandPayload.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int offset = 0;
             TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_GAIN = C1Packet.ConvertStringToNumber(payload, ref offset, TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_GAIN_MaxParameterSize);

@@ -164,7 +164,7 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// Parameter number 1 is the value GetIXDEZOMacroString checks for when it selects the
+        /// Parameter number 1 is the value GetEPAMacroString checks for when it selects the
         /// channel number.
         /// </summary>
         public static UInt32 TIMP017Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_ParameterNumber
@@ -268,15 +268,15 @@ namespace DaldaVan
                  || IsValidRmrType(_TIMP017Bluetooth_Exp_TxOUTPUT_CHANNEL.RmrType));
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Builds the line prefix "block,ID,". For example, with ID 7 and channel 3 the line
             // becomes "<block>,7,<subblock>,1,3" followed by CRLF.
             string configBeginning = String.Format("{0},{1},", (UInt16)CTIMP017Bluetooth_Exp_TxOUTPUT.TIMP017Bluetooth_Exp_TxOUTPUT_BLOCK_NUMBER, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(String configBeginning, ref string configString)
         {
             // Appends to configString so a caller can collect lines for many channels. Each line
             // ends in CRLF.
@@ -286,13 +286,13 @@ namespace DaldaVan
                 (UInt16)1,
                 TIMP017Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);
         }
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config method, this replaces configString with "block,ID" instead of
             // appending.
             configString = String.Format("{0},{1}", (UInt16)CTIMP017Bluetooth_Exp_TxOUTPUT.TIMP017Bluetooth_Exp_TxOUTPUT_BLOCK_NUMBER, ID);
        }
-        public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
        {
             String fullPrefix = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // The result stays empty unless the subblock is the output channel and the parameter
@@ -305,7 +305,7 @@ namespace DaldaVan
             macrostring = String.Format("{0},{1}", prefix, TIMP017Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);
             }
    }
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
             UInt32 totalLength;
             // With the sizes above this is 6 + 0 = 6, because ID has no payload width.
@@ -313,12 +313,12 @@ namespace DaldaVan
                           + ID_MaxParameterSize;
             payloadLength = String.Format("{0}", totalLength);
         }
-        public virtual void GetIXDEZOCommandPayload(ref String payload)
+        public virtual void GetEPACommandPayload(ref String payload)
         {
             // Appends only the channel number, formatted by C1Packet to the six-character width.
             payload = payload + C1Packet.ConvertNumberToString(TIMP017Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, TIMP017Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP017Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length);
     }
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
             // The channel number is read from the start of the payload over six characters.
             int offset = 0;

@@ -805,7 +805,7 @@ namespace DaldaVan
         /// this function convert data into IXDEZO config string format
         /// </summary>
         /// <param name="configString">config string to complete</param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The default line prefix is the sub-block number 14 followed by the ID. For ID 5 this
             // gives "14,5,".
@@ -815,9 +815,9 @@ namespace DaldaVan
 			);
 			// The prefix is passed through unchanged, so the caller can supply a different
 			// beginning through the overload.
-			GetIXDEZOConfigString(l_configBeginning, ref configString);
+			GetEPAConfigString(l_configBeginning, ref configString);
         }
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 			// Each parameter is appended as its own line: prefix, 14, parameter number, value,
 			// then CRLF. With the prefix "14,5," and TYPE 3, the line is "14,5,14,1,3\r\n". The
@@ -867,9 +867,9 @@ namespace DaldaVan
         /// this function convert data into IXDEZO config string format
         /// </summary>
         /// <param name="configString">config string to complete</param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            // Unlike GetIXDEZOConfigString, this replaces configString instead of appending to
+            // Unlike GetEPAConfigString, this replaces configString instead of appending to
             // it. For ID 5 the result is "14,5".
             configString = string.Format("{0},{1}",
                             (ushort)14,
@@ -881,7 +881,7 @@ namespace DaldaVan
         /// this function convert data into IXDEZO macro string format
         /// </summary>
         /// <param name="macrostring">macro string to complete</param>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // The result starts empty, so any sub-block other than 14, or any parameter number
             // outside 1 to 7, returns an empty string.
@@ -923,7 +923,7 @@ namespace DaldaVan
         /// this function convert data into IXDEZO payload length string
         /// </summary>
         /// <param name="payloadLength">returning payload string</param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The expected payload length is the sum of the field widths: 3 + 10 + 7 + 7 + 3 + 7 +
             // 6 + 0 (ID) = 43. If a MaxParameterSize changes, this sum and the parsing offsets
@@ -938,13 +938,13 @@ namespace DaldaVan
         /// this function convert data into IXDEZO command string
         /// </summary>
         /// <param name="payload">IXDEZO command string to complete</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // TYPE and ENABLE go through ConvertNumberToString with their maximum width and their
             // current digit count. For example, TYPE 3 is written with width 3 and one digit.
             payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP017Bma360_MicFILTER_3_FILTER_3_TYPE, TIMP017Bma360_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP017Bma360_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
             // The string fields are appended at their current length with no padding added here.
-            // SetIXDEZOCommandPayload reads fixed widths of 10, 7, 7, 3 and 7, so it only
+            // SetEPACommandPayload reads fixed widths of 10, 7, 7, 3 and 7, so it only
             // recovers the same values when each string fills its width.
             payload = payload + TIMP017Bma360_MicFILTER_3_FILTER_3_FCY;
             payload = payload + TIMP017Bma360_MicFILTER_3_FILTER_3_GAIN;
@@ -957,12 +957,12 @@ namespace DaldaVan
         /// this function sets data from IXDEZO command
         /// </summary>
         /// <param name="payload">IXDEZO paylaod string to get data from</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
-            // Fields are read at fixed offsets in the same order that GetIXDEZOCommandPayload
+            // Fields are read at fixed offsets in the same order that GetEPACommandPayload
             // writes them. Each string field is cut to its MaxParameterSize width, and l_index
             // then moves past it. The widths are TYPE 3, FCY 10, GAIN 7, SLOPE 7, SFT 3, BW 7 and
-            // ENABLE 6, which add up to the 43 reported by GetIXDEZOPayloadLength. Reordering
+            // ENABLE 6, which add up to the 43 reported by GetEPAPayloadLength. Reordering
             // these lines or changing a width shifts every later field.
             int l_index = 0;
             // l_index is passed by reference so the numeric reader can move the cursor before FCY

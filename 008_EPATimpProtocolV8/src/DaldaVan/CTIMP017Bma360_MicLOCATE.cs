@@ -258,15 +258,15 @@ public class CTIMP017Bma360_MicLOCATE : INotifyPropertyChanged
 			|| IsValidRmrType(_TIMP017Bma360_MicLOCATE.RmrType);
 	}
 	
-	public virtual void GetIXDEZOConfigString(ref string configString)
+	public virtual void GetEPAConfigString(ref string configString)
 	{
 		const UInt16 SUBBLOCK_NUMBER = 20;
 		// The prefix is the sub-block number and the ID. With ID 7 it is "20,7,".
 		string configBeginning = String.Format("{0},{1},", SUBBLOCK_NUMBER, ID);
-		GetIXDEZOConfigString(configBeginning, ref configString);
+		GetEPAConfigString(configBeginning, ref configString);
 	}	
 
-	public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+	public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 	{
 		const UInt16 SUBBLOCK_NUMBER = 20;
 		// Appends one CRLF-terminated line per parameter. With ID 7 and timeout 30, the timeout
@@ -277,7 +277,7 @@ public class CTIMP017Bma360_MicLOCATE : INotifyPropertyChanged
 		
 	}
 	
-	public virtual void GetIXDEZOGroupConfigString(ref string configString)
+	public virtual void GetEPAGroupConfigString(ref string configString)
 	{
 		const UInt16 SUBBLOCK_NUMBER = 20;
 		// This assigns rather than appends, so any earlier text in configString is replaced by
@@ -285,7 +285,7 @@ public class CTIMP017Bma360_MicLOCATE : INotifyPropertyChanged
 		configString = String.Format("{0},{1}", SUBBLOCK_NUMBER, ID);
 	}	
 
-	public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+	public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 	{
 		// The result stays empty unless the sub-block is 20 and the parameter number is 1, 2 or 3.
 		macrostring = string.Empty;
@@ -313,7 +313,7 @@ public class CTIMP017Bma360_MicLOCATE : INotifyPropertyChanged
 	}	
 	
 
-	public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+	public virtual void GetEPAPayloadLength(ref string payloadLength)
 	{
 		// The length is the sum of the field widths: 3 + 5 + 3 + 0 = 11.
 		uint requiredPayloadSize = 0;
@@ -324,7 +324,7 @@ public class CTIMP017Bma360_MicLOCATE : INotifyPropertyChanged
 		payloadLength = String.Format("{0}", requiredPayloadSize);		
 	}
 	
-	public virtual void GetIXDEZOCommandPayload(ref string payload)
+	public virtual void GetEPACommandPayload(ref string payload)
 	{
 		// Each value is written as a fixed-width field using its MaxParameterSize. The fields go
 		// in the order mode, timeout, enable, and the reader must use that same order.
@@ -333,7 +333,7 @@ public class CTIMP017Bma360_MicLOCATE : INotifyPropertyChanged
 		payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_MicLOCATE_LOCATE_ENABLE, TIMP017Bma360_MicLOCATE_LOCATE_ENABLE_MaxParameterSize, TIMP017Bma360_MicLOCATE_LOCATE_ENABLE.ToString().Length);
 	}
 	
-	public virtual void SetIXDEZOCommandPayload(string payload)
+	public virtual void SetEPACommandPayload(string payload)
 	{
 		// A single index runs through the payload, so each read starts where the previous field
 		// ended. The read order must match the write order.

@@ -213,15 +213,15 @@ public class CTIMP017Bma360_MicNC : INotifyPropertyChanged
 			|| IsValidRmrType(_TIMP017Bma360_MicNC.RmrType);
 	}
 	
-	public virtual void GetIXDEZOConfigString(ref string configString)
+	public virtual void GetEPAConfigString(ref string configString)
 	{
 		const UInt16 SUBBLOCK_NUMBER = 3;
 		// The prefix is "3,<ID>,". With ID 7, the depth line for depth 10 reads "3,7,3,2,10".
 		string configBeginning = String.Format("{0},{1},", SUBBLOCK_NUMBER, ID);
-		GetIXDEZOConfigString(configBeginning, ref configString);
+		GetEPAConfigString(configBeginning, ref configString);
 	}	
 
-	public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+	public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 	{
 		const UInt16 SUBBLOCK_NUMBER = 3;
 		configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, SUBBLOCK_NUMBER, 1, TIMP017Bma360_MicNC_NC_ENABLE);
@@ -229,14 +229,14 @@ public class CTIMP017Bma360_MicNC : INotifyPropertyChanged
 		
 	}
 	
-	public virtual void GetIXDEZOGroupConfigString(ref string configString)
+	public virtual void GetEPAGroupConfigString(ref string configString)
 	{
 		const UInt16 SUBBLOCK_NUMBER = 3;
 		// This replaces configString instead of appending to it.
 		configString = String.Format("{0},{1}", SUBBLOCK_NUMBER, ID);
 	}	
 
-	public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+	public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 	{
 		// The result stays empty unless the sub-block is 3 and the parameter number is 1 or 2.
 		macrostring = string.Empty;
@@ -259,7 +259,7 @@ public class CTIMP017Bma360_MicNC : INotifyPropertyChanged
 	}	
 	
 
-	public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+	public virtual void GetEPAPayloadLength(ref string payloadLength)
 	{
 		// The length is the sum of the field widths: 3 + 6 + 0 = 9.
 		uint requiredPayloadSize = 0;
@@ -269,15 +269,15 @@ public class CTIMP017Bma360_MicNC : INotifyPropertyChanged
 		payloadLength = String.Format("{0}", requiredPayloadSize);		
 	}
 	
-	public virtual void GetIXDEZOCommandPayload(ref string payload)
+	public virtual void GetEPACommandPayload(ref string payload)
 	{
-		// The fields are written in the order enable, depth. SetIXDEZOCommandPayload reads them
+		// The fields are written in the order enable, depth. SetEPACommandPayload reads them
 		// in that same order.
 		payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_MicNC_NC_ENABLE, TIMP017Bma360_MicNC_NC_ENABLE_MaxParameterSize, TIMP017Bma360_MicNC_NC_ENABLE.ToString().Length);
 		payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_MicNC_NC_DEPTH, TIMP017Bma360_MicNC_NC_DEPTH_MaxParameterSize, TIMP017Bma360_MicNC_NC_DEPTH.ToString().Length);
 	}
 	
-	public virtual void SetIXDEZOCommandPayload(string payload)
+	public virtual void SetEPACommandPayload(string payload)
 	{
 		// A shared index advances past each fixed-width field in turn.
 		int index = 0;

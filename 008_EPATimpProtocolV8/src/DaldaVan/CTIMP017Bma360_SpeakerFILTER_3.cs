@@ -328,7 +328,7 @@ namespace DaldaVan
 
 
         /// <summary>
-        /// The ParameterNumber values 1 to 7 are used as the case labels in GetIXDEZOMacroString
+        /// The ParameterNumber values 1 to 7 are used as the case labels in GetEPAMacroString
         /// and as the numbers in the configuration lines. Changing one here means changing those
         /// places too.
         /// </summary>
@@ -340,7 +340,7 @@ namespace DaldaVan
             }
         }
         /// <summary>
-        /// The MaxParameterSize values set the fixed field widths used by GetIXDEZOPayloadLength
+        /// The MaxParameterSize values set the fixed field widths used by GetEPAPayloadLength
         /// and by both payload methods.
         /// </summary>
         public static uint TIMP017Bma360_SpeakerFILTER_3_FILTER_3_TYPE_MaxParameterSize
@@ -642,18 +642,18 @@ namespace DaldaVan
         /// current ID. With ID 5 the prefix is "4,5,", and the TYPE line then reads
         /// "4,5,4,1,&lt;type&gt;" followed by CRLF.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (ushort)4, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
         /// Appends one CRLF-terminated line per parameter, in the form prefix, sub block 4,
         /// parameter number, value. The parameter numbers 1 to 7 are the same as the
         /// *_ParameterNumber properties. ID, RmrLabel and RmrType get no line of their own.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)1, TIMP017Bma360_SpeakerFILTER_3_FILTER_3_TYPE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)2, TIMP017Bma360_SpeakerFILTER_3_FILTER_3_FCY);
@@ -668,7 +668,7 @@ namespace DaldaVan
         /// This assigns configString rather than appending to it, so whatever the caller passed in
         /// is replaced by "4,&lt;ID&gt;".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (ushort)4, ID);
         }
@@ -678,7 +678,7 @@ namespace DaldaVan
         /// outside 1 to 7 leave it empty. The case numbers must stay the same as the
         /// *_ParameterNumber values.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = String.Empty;
 
@@ -718,7 +718,7 @@ namespace DaldaVan
         /// adds 0 because it is never written into the payload. The total is returned as decimal
         /// text.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint size = TIMP017Bma360_SpeakerFILTER_3_FILTER_3_TYPE_MaxParameterSize
                 + TIMP017Bma360_SpeakerFILTER_3_FILTER_3_FCY_MaxParameterSize
@@ -732,13 +732,13 @@ namespace DaldaVan
             payloadLength = string.Format("{0}", size);
         }
         /// <summary>
-        /// Appends the parameters to payload in the order SetIXDEZOCommandPayload reads them
+        /// Appends the parameters to payload in the order SetEPACommandPayload reads them
         /// back. The two byte fields are written through C1Packet.ConvertNumberToString with their
         /// MaxParameterSize widths, 3 and 6. The string fields are appended as they are stored, so
         /// the reader only finds the later fields at the right offsets if each string fills its
         /// full width.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_SpeakerFILTER_3_FILTER_3_TYPE, TIMP017Bma360_SpeakerFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP017Bma360_SpeakerFILTER_3_FILTER_3_TYPE.ToString().Length);
             payload = payload + TIMP017Bma360_SpeakerFILTER_3_FILTER_3_FCY;
@@ -750,7 +750,7 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// Reads the fixed-width layout that GetIXDEZOCommandPayload writes, in the same field
+        /// Reads the fixed-width layout that GetEPACommandPayload writes, in the same field
         /// order: TYPE, FCY, GAIN, SLOPE, SFT, BW, ENABLE. The offsets add up from the
         /// MaxParameterSize values. TYPE takes 3 characters, FCY 10, GAIN 7, SLOPE 7, SFT 3, BW 7
         /// and ENABLE 6, so a full payload is 43 characters. FCY starts at offset 3 and ENABLE at
@@ -758,7 +758,7 @@ namespace DaldaVan
         /// change notification all apply to decoded data. Substring throws
         /// ArgumentOutOfRangeException when the payload is shorter than the field being read.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int startingPos = 0;
 

@@ -330,35 +330,35 @@ namespace DaldaVan
         /// "45,7,". Every sub-block gets the same prefix and the same string by reference, so the
         /// order of these calls fixes the order of their output.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
             String configBeginning = String.Format("{0},{1},", (UInt16)45, ID);
             // This class's own overload is empty. A derived override puts its part ahead of all
             // sub-blocks.
-            GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicLEVEL.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicNC.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicALC.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicNLP.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicAEC.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicREFGAIN.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicBF.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicLED_CONTROL.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicINPUT_CHANNEL.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicOUTPUT_CHANNEL.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicFILTER_1.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicFILTER_2.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicFILTER_3.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicFILTER_4.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicGATING.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicEBUSS.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicUNIT.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicVERSION.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicLOCATE.GetIXDEZOConfigString(configBeginning, ref configString);
-            _TIMP017CT_Beamforming_MicEXP.GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicLEVEL.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicNC.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicALC.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicNLP.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicAEC.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicREFGAIN.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicBF.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicLED_CONTROL.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicINPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicOUTPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicFILTER_1.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicFILTER_2.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicFILTER_3.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicFILTER_4.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicGATING.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicEBUSS.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicUNIT.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicVERSION.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicLOCATE.GetEPAConfigString(configBeginning, ref configString);
+            _TIMP017CT_Beamforming_MicEXP.GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+        public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
         }
 
@@ -366,7 +366,7 @@ namespace DaldaVan
         /// Unlike the config string, this replaces configString instead of passing it on, and has
         /// no trailing comma: ID 7 gives "45,7".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref String configString)
+        public virtual void GetEPAGroupConfigString(ref String configString)
         {
             configString = String.Format("{0},{1}", (UInt16)45, ID);
         }
@@ -376,7 +376,7 @@ namespace DaldaVan
         /// is cleared first, so 45, 0 or any number above 20 leaves it empty. The working prefix
         /// joins the inputs with commas: prefix "P", sub-block 3 and parameter 2 give "P,3,2,".
         /// </summary>
-        public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+        public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
         {
             macrostring = String.Empty;
             String prefixWork = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -386,64 +386,64 @@ namespace DaldaVan
                 case 45:
                     break;
                 case 1:
-                    _TIMP017CT_Beamforming_MicLEVEL.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicLEVEL.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 2:
-                    _TIMP017CT_Beamforming_MicNC.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicNC.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 3:
-                    _TIMP017CT_Beamforming_MicALC.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicALC.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 4:
-                    _TIMP017CT_Beamforming_MicNLP.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicNLP.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 5:
-                    _TIMP017CT_Beamforming_MicAEC.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicAEC.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 6:
-                    _TIMP017CT_Beamforming_MicREFGAIN.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicREFGAIN.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 7:
-                    _TIMP017CT_Beamforming_MicBF.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicBF.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 8:
-                    _TIMP017CT_Beamforming_MicLED_CONTROL.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicLED_CONTROL.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 9:
-                    _TIMP017CT_Beamforming_MicINPUT_CHANNEL.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicINPUT_CHANNEL.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 10:
-                    _TIMP017CT_Beamforming_MicOUTPUT_CHANNEL.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicOUTPUT_CHANNEL.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 11:
-                    _TIMP017CT_Beamforming_MicFILTER_1.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicFILTER_1.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 12:
-                    _TIMP017CT_Beamforming_MicFILTER_2.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicFILTER_2.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 13:
-                    _TIMP017CT_Beamforming_MicFILTER_3.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicFILTER_3.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 14:
-                    _TIMP017CT_Beamforming_MicFILTER_4.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicFILTER_4.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 15:
-                    _TIMP017CT_Beamforming_MicGATING.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicGATING.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 16:
-                    _TIMP017CT_Beamforming_MicEBUSS.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicEBUSS.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 17:
-                    _TIMP017CT_Beamforming_MicUNIT.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicUNIT.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 18:
-                    _TIMP017CT_Beamforming_MicVERSION.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicVERSION.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 19:
-                    _TIMP017CT_Beamforming_MicLOCATE.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicLOCATE.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 20:
-                    _TIMP017CT_Beamforming_MicEXP.GetIXDEZOMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017CT_Beamforming_MicEXP.GetEPAMacroString(prefixWork, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 default:
                     break;
@@ -454,7 +454,7 @@ namespace DaldaVan
         /// <summary>
         /// ID_MaxParameterSize is always 0, so this always writes "0".
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
             UInt32 maxPayloadLength;
             maxPayloadLength = ID_MaxParameterSize;
@@ -463,10 +463,10 @@ namespace DaldaVan
         /// <summary>
         /// Empty in this class. The ref argument is left as the caller passed it.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref String payload)
+        public virtual void GetEPACommandPayload(ref String payload)
         {
         }
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
         }
 

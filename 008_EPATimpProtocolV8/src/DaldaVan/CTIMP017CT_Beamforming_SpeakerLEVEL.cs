@@ -277,7 +277,7 @@ namespace DaldaVan
 
     	/// <summary>
     	/// Each field has a parameter number, a maximum size and a property ID. The sizes drive
-    	/// GetIXDEZOPayloadLength and the payload reads and writes, so changing one shifts every
+    	/// GetEPAPayloadLength and the payload reads and writes, so changing one shifts every
     	/// later field in the payload.
     	/// </summary>
     	public static uint TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN_ParameterNumber
@@ -473,19 +473,19 @@ namespace DaldaVan
                 this.IsValidRmrType(_TIMP017CT_Beamforming_SpeakerLEVEL.RmrType);
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
     				// The prefix is 1, then ID, then a trailing comma. With ID 7 it becomes
     				// "1,7,".
     				string configBeginning = String.Format("{0},{1},", 1, ID); 
-            this.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.GetEPAConfigString(configBeginning, ref configString);
         }
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is the prefix, sub-block 1, the parameter number and the value, ending in
             // CR LF. With ID 7 and mute 1 the second line is "1,7,1,2,1". Parameter numbers 1..6
             // must stay in step with the ParameterNumber properties and the switch in
-            // GetIXDEZOMacroString. Output is appended, so the caller's string keeps its earlier
+            // GetEPAMacroString. Output is appended, so the caller's string keeps its earlier
             // content.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN);
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE);
@@ -495,13 +495,13 @@ namespace DaldaVan
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 6, this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            // Replaces configString instead of appending to it, unlike GetIXDEZOConfigString.
+            // Replaces configString instead of appending to it, unlike GetEPAConfigString.
             configString = string.Format("{0},{1}", 1, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             string fullPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -534,7 +534,7 @@ namespace DaldaVan
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Sums the fixed sizes: 7 + 3 + 3 + 6 + 6 + 129 + 0 = 154. ID adds 0, and RmrLabel and
             // RmrType are not counted.
@@ -549,10 +549,10 @@ namespace DaldaVan
             payloadLength = string.Format("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Order here is gain, mute, polarity, max gain, min gain, label, and must match
-            // SetIXDEZOCommandPayload. ID, RmrLabel and RmrType are not written.
+            // SetEPACommandPayload. ID, RmrLabel and RmrType are not written.
             payload += C1Packet.ConvertNumberToString(this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN, TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN_MaxParameterSize, this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE, TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE_MaxParameterSize, this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY, TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
@@ -562,11 +562,11 @@ namespace DaldaVan
             payload += this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
             // Fields are read in the same order and with the same sizes that
-            // GetIXDEZOCommandPayload writes them, sharing one index by ref. Reordering either
+            // GetEPACommandPayload writes them, sharing one index by ref. Reordering either
             // method alone misaligns every later field. Each value goes through its setter, so it
             // is clamped and validated again, and a rejected value leaves the previous one in
             // place.

@@ -252,7 +252,7 @@ namespace DaldaVan
 
 		/// <summary>
 		/// The ParameterNumber values 1, 2 and 3 match the parameter field written in each config
-		/// line and the cases in GetIXDEZOMacroString. Change them together.
+		/// line and the cases in GetEPAMacroString. Change them together.
 		/// </summary>
 		public static UInt32 TIMP017D20MicrophoneNOTIFICATION_NOTIFICATION_BATT_LOW_ParameterNumber
 		{
@@ -461,16 +461,16 @@ namespace DaldaVan
 		/// Builds the prefix "7,&lt;ID&gt;,". With ID = 5, the lines read "7,5,7,1,&lt;batt&gt;",
 		/// "7,5,7,2,&lt;signal&gt;" and "7,5,7,3,&lt;tx&gt;", each ending in CRLF.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			UInt16 i = 7; string configBeginning = i.ToString() + "," + ID + ",";
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 		/// <summary>
 		/// Appends to configString and does not replace it. Callers that collect several blocks
 		/// pass their own prefix and the running string.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, System.Convert.ToInt16(7), System.Convert.ToInt16(1), TIMP017D20MicrophoneNOTIFICATION_NOTIFICATION_BATT_LOW);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, System.Convert.ToInt16(7), System.Convert.ToInt16(2), TIMP017D20MicrophoneNOTIFICATION_NOTIFICATION_SIGNAL_LOW);
@@ -481,7 +481,7 @@ namespace DaldaVan
 		/// <summary>
 		/// Overwrites configString with "7,&lt;ID&gt;". For example, ID = 5 gives "7,5".
 		/// </summary>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			UInt16 i = 7; configString = String.Format("{0},{1}", i, ID);
 		}
@@ -489,7 +489,7 @@ namespace DaldaVan
 		/// The string always starts out empty, so an unknown sub-block or parameter number returns
 		/// Empty, not the caller's previous value.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 
@@ -515,7 +515,7 @@ namespace DaldaVan
 		/// Sums the fixed MaxParameterSize values, which are all 0 here, so the result is always
 		/// "0".
 		/// </summary>
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			UInt32 length = TIMP017D20MicrophoneNOTIFICATION_NOTIFICATION_BATT_LOW_MaxParameterSize +TIMP017D20MicrophoneNOTIFICATION_NOTIFICATION_SIGNAL_LOW_MaxParameterSize +TIMP017D20MicrophoneNOTIFICATION_NOTIFICATION_TX_OFF_MaxParameterSize +ID_MaxParameterSize;
 			payloadLength = String.Format("{0}", length);
@@ -523,13 +523,13 @@ namespace DaldaVan
 		/// <summary>
 		/// Appends the three values with no separators or padding, in parameter order.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += TIMP017D20MicrophoneNOTIFICATION_NOTIFICATION_BATT_LOW;
 			payload += TIMP017D20MicrophoneNOTIFICATION_NOTIFICATION_SIGNAL_LOW;
 			payload += TIMP017D20MicrophoneNOTIFICATION_NOTIFICATION_TX_OFF;
 		}
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 		}
 

@@ -338,26 +338,26 @@ namespace DaldaVan
 		/// Builds the prefix "3,&lt;ID&gt;,". With ID = 5 and channel 0, the line is "3,5,3,1,0"
 		/// followed by CRLF.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			UInt16 i = 3; string configBeginning = i.ToString() + "," + ID + ",";
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 		/// <summary>
 		/// Appends one line to the caller's string and does not replace it.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, System.Convert.ToInt16(3), System.Convert.ToInt16(1), TIMP017D20MicrophoneOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);
 		}
 
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Overwrites the string with "3,<ID>". For example, ID = 5 gives "3,5".
 			UInt16 i = 3; configString = String.Format("{0},{1}", i, ID);
 		}
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			// Reset first, so any sub-block other than 3 or any parameter other than 1 gives
 			// Empty.
@@ -375,19 +375,19 @@ namespace DaldaVan
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Adds 6 for the channel and 0 for the ID, so the result is always "6".
 			UInt32 length = TIMP017D20MicrophoneOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize +ID_MaxParameterSize;
 			payloadLength = String.Format("{0}", length);
 		}
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Converts the byte into a field sized by MaxParameterSize (6). The third argument is
 			// the digit count of the current value, for example 1 for 0.
 			payload += C1Packet.ConvertNumberToString(TIMP017D20MicrophoneOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, TIMP017D20MicrophoneOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP017D20MicrophoneOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length);
 		}
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			Int32 temppacket = 0;
 			// Reads up to 6 characters from the start of the payload. Convert.ToByte throws if the

@@ -267,18 +267,18 @@ namespace DaldaVan
 		/// Every sub-block line starts with the same prefix, type code 0x001F followed by this ID.
 		/// For example, ID 5 gives "31,5,", because {0} formats the code in decimal.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string beginningString = string.Format("{0},{1},", 0x001F, ID);
-			GetIXDEZOConfigString(beginningString, ref configString);
-			_TIMP017GPIO_Exp_InputLEVEL.GetIXDEZOConfigString(beginningString, ref configString);
-			_TIMP017GPIO_Exp_InputPIN.GetIXDEZOConfigString(beginningString, ref configString);
-			_TIMP017GPIO_Exp_InputEXP.GetIXDEZOConfigString(beginningString, ref configString);
+			GetEPAConfigString(beginningString, ref configString);
+			_TIMP017GPIO_Exp_InputLEVEL.GetEPAConfigString(beginningString, ref configString);
+			_TIMP017GPIO_Exp_InputPIN.GetEPAConfigString(beginningString, ref configString);
+			_TIMP017GPIO_Exp_InputEXP.GetEPAConfigString(beginningString, ref configString);
 		}
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 		}
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = string.Format("{0},{1}", 0x001F, ID);
 		}
@@ -286,7 +286,7 @@ namespace DaldaVan
 		/// The sub-block number picks the child that writes the macro: 1 is LEVEL, 2 is PIN, 3 is
 		/// EXP. Any other number leaves the macro empty.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 			string beginningString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -294,17 +294,17 @@ namespace DaldaVan
 			{
 				case 1: 
 				{
-					_TIMP017GPIO_Exp_InputLEVEL.GetIXDEZOMacroString(beginningString, subBlockNumber, parameterNumber, ref macrostring);
+					_TIMP017GPIO_Exp_InputLEVEL.GetEPAMacroString(beginningString, subBlockNumber, parameterNumber, ref macrostring);
 				}
 				break;
 				case 2: 
 				{
-					_TIMP017GPIO_Exp_InputPIN.GetIXDEZOMacroString(beginningString, subBlockNumber, parameterNumber, ref macrostring);
+					_TIMP017GPIO_Exp_InputPIN.GetEPAMacroString(beginningString, subBlockNumber, parameterNumber, ref macrostring);
 				}
 				break;
 				case 3: 
 				{
-					_TIMP017GPIO_Exp_InputEXP.GetIXDEZOMacroString(beginningString, subBlockNumber, parameterNumber, ref macrostring);
+					_TIMP017GPIO_Exp_InputEXP.GetEPAMacroString(beginningString, subBlockNumber, parameterNumber, ref macrostring);
 				}
 				break;
 			}
@@ -312,15 +312,15 @@ namespace DaldaVan
 		/// <summary>
 		/// ID_MaxParameterSize is 0, so the length string here is always "0".
 		/// </summary>
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint length = ID_MaxParameterSize;
 			payloadLength = string.Format("{0}", length);
 		}
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 		}
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 		}
 		public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;

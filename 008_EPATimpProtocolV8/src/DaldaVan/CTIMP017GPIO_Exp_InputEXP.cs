@@ -260,17 +260,17 @@ namespace DaldaVan
 				   IsValidRmrType(_TIMP017GPIO_Exp_InputEXP.RmrType)
 			;
 		}
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// For example, ID 7 gives the prefix "3,7,". The overload it calls writes nothing, so
 			// configString is left unchanged.
 			string beginningString = string.Format("{0},{1},", 0x0003, ID);
-			GetIXDEZOConfigString(beginningString, ref configString);
+			GetEPAConfigString(beginningString, ref configString);
 		}
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 		}
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = string.Format("{0},{1}", 0x0003, ID);
 		}
@@ -278,7 +278,7 @@ namespace DaldaVan
 		/// Only sub-block 3 is matched, and that case is empty, so macrostring always ends up
 		/// empty.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 			string beginningString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -293,7 +293,7 @@ namespace DaldaVan
 		/// <summary>
 		/// The length is 32 for the serial plus 0 for the ID, so this is "32".
 		/// </summary>
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint length = TIMP017GPIO_Exp_InputEXP_EXP_SN_MaxParameterSize +
 						  ID_MaxParameterSize
@@ -304,7 +304,7 @@ namespace DaldaVan
 		/// The serial is appended as it stands, with no padding, so the added length matches the
 		/// serial's length rather than the 32 characters reported.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload = payload + TIMP017GPIO_Exp_InputEXP_EXP_SN;
 		}
@@ -312,7 +312,7 @@ namespace DaldaVan
 		/// The payload must have at least 32 characters or Substring throws. Trailing NUL padding
 		/// is trimmed, so a 32-character field holding "AB" and thirty NULs becomes "AB".
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int index = 0;
 			TIMP017GPIO_Exp_InputEXP_EXP_SN = payload.Substring(index, 32).Trim('\0');     index = index + 32;
@@ -331,7 +331,7 @@ namespace DaldaVan
 		}
 		/// <summary>
 		/// The limit of 32 characters matches the 32-character raw field read by
-		/// SetIXDEZOCommandPayload.
+		/// SetEPACommandPayload.
 		/// </summary>
 		protected bool IsValidTIMP017GPIO_Exp_InputEXP_EXP_SN(string timp017gpio_exp_inputexp_exp_sn)
 		{

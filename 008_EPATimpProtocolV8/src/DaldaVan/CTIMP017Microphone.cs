@@ -311,35 +311,35 @@ namespace DaldaVan {
         /// configString is passed by reference to each step, so each block decides whether to
         /// replace or extend it.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString) {
+        public virtual void GetEPAConfigString(ref string configString) {
             string configprefix = string.Format("{0},{1},", (UInt16)1, ID);
-            GetIXDEZOConfigString(configprefix, ref configString);
-            _TIMP017MicrophoneLEVEL.GetIXDEZOConfigString(configprefix, ref configString);
-            _TIMP017MicrophoneAEC.GetIXDEZOConfigString(configprefix, ref configString);
-            _TIMP017MicrophoneNC.GetIXDEZOConfigString(configprefix, ref configString);
-            _TIMP017MicrophoneAGC.GetIXDEZOConfigString(configprefix, ref configString);
-            _TIMP017MicrophoneAGC_ALC.GetIXDEZOConfigString(configprefix, ref configString);
-            _TIMP017MicrophoneGATING.GetIXDEZOConfigString(configprefix, ref configString);
-            _TIMP017MicrophoneFILTER_1.GetIXDEZOConfigString(configprefix, ref configString);
-            _TIMP017MicrophoneFILTER_2.GetIXDEZOConfigString(configprefix, ref configString);
-            _TIMP017MicrophoneFILTER_3.GetIXDEZOConfigString(configprefix, ref configString);
-            _TIMP017MicrophoneFILTER_4.GetIXDEZOConfigString(configprefix, ref configString);
-            _TIMP017MicrophoneEBUSS.GetIXDEZOConfigString(configprefix, ref configString);
-            _TIMP017MicrophoneSIG_GEN.GetIXDEZOConfigString(configprefix, ref configString);
-            _TIMP017MicrophoneDELAY.GetIXDEZOConfigString(configprefix, ref configString);
+            GetEPAConfigString(configprefix, ref configString);
+            _TIMP017MicrophoneLEVEL.GetEPAConfigString(configprefix, ref configString);
+            _TIMP017MicrophoneAEC.GetEPAConfigString(configprefix, ref configString);
+            _TIMP017MicrophoneNC.GetEPAConfigString(configprefix, ref configString);
+            _TIMP017MicrophoneAGC.GetEPAConfigString(configprefix, ref configString);
+            _TIMP017MicrophoneAGC_ALC.GetEPAConfigString(configprefix, ref configString);
+            _TIMP017MicrophoneGATING.GetEPAConfigString(configprefix, ref configString);
+            _TIMP017MicrophoneFILTER_1.GetEPAConfigString(configprefix, ref configString);
+            _TIMP017MicrophoneFILTER_2.GetEPAConfigString(configprefix, ref configString);
+            _TIMP017MicrophoneFILTER_3.GetEPAConfigString(configprefix, ref configString);
+            _TIMP017MicrophoneFILTER_4.GetEPAConfigString(configprefix, ref configString);
+            _TIMP017MicrophoneEBUSS.GetEPAConfigString(configprefix, ref configString);
+            _TIMP017MicrophoneSIG_GEN.GetEPAConfigString(configprefix, ref configString);
+            _TIMP017MicrophoneDELAY.GetEPAConfigString(configprefix, ref configString);
         }
         /// <summary>
         /// This level contributes nothing of its own to the config string. Only the sub-blocks do.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString) { }
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString) { }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString) {
+        public virtual void GetEPAGroupConfigString(ref string configString) {
             // Unlike the full config string, this form has no trailing comma. With ID 3 it gives
             // "1,3".
             configString = string.Format("{0},{1}", (UInt16)1, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring) {
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring) {
             // The string is cleared first, so a sub-block number of 0 or an unknown number returns
             // an empty string, not whatever the caller passed in.
             macrostring = string.Empty;
@@ -351,56 +351,56 @@ namespace DaldaVan {
                 case 0:
                     break;
                 case 1:
-                    _TIMP017MicrophoneLEVEL.GetIXDEZOMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017MicrophoneLEVEL.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 2:
-                    _TIMP017MicrophoneAEC.GetIXDEZOMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017MicrophoneAEC.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 3:
-                    _TIMP017MicrophoneNC.GetIXDEZOMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017MicrophoneNC.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 4:
-                    _TIMP017MicrophoneAGC.GetIXDEZOMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017MicrophoneAGC.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 5:
-                    _TIMP017MicrophoneAGC_ALC.GetIXDEZOMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017MicrophoneAGC_ALC.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 6:
-                    _TIMP017MicrophoneGATING.GetIXDEZOMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017MicrophoneGATING.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 7:
-                    _TIMP017MicrophoneFILTER_1.GetIXDEZOMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017MicrophoneFILTER_1.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 8:
-                    _TIMP017MicrophoneFILTER_2.GetIXDEZOMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017MicrophoneFILTER_2.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 9:
-                    _TIMP017MicrophoneFILTER_3.GetIXDEZOMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017MicrophoneFILTER_3.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 10:
-                    _TIMP017MicrophoneFILTER_4.GetIXDEZOMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017MicrophoneFILTER_4.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 11:
-                    _TIMP017MicrophoneEBUSS.GetIXDEZOMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017MicrophoneEBUSS.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 12:
-                    _TIMP017MicrophoneSIG_GEN.GetIXDEZOMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017MicrophoneSIG_GEN.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 13:
-                    _TIMP017MicrophoneDELAY.GetIXDEZOMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP017MicrophoneDELAY.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 default:
                     break;
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength) {
+        public virtual void GetEPAPayloadLength(ref string payloadLength) {
             // ID_MaxParameterSize is always 0, so this always yields "0".
             UInt32 length = ID_MaxParameterSize;
             payloadLength = string.Format("{0}", length);
         }
-        public virtual void GetIXDEZOCommandPayload(ref string payload) {}
-        public virtual void SetIXDEZOCommandPayload(string payload) {}
+        public virtual void GetEPACommandPayload(ref string payload) {}
+        public virtual void SetEPACommandPayload(string payload) {}
 
 
         /// <summary>

@@ -244,16 +244,16 @@ namespace DaldaVan
 		// Returns the IXDEZO string corresponding to this property and its current
 		// values. This is the string usually sent by TouchOSC based remotes.
 		// The first call only takes the current object as parameter.
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// For ID 3 this builds the prefix "5,3,", and with mode 2 the finished line is
 			// "5,3,5,1,2\r\n".
 			string parameterPrefix = string.Format("{0},{1},", (ushort) 5, this.ID);
-			GetIXDEZOConfigString(parameterPrefix, ref configString);
+			GetEPAConfigString(parameterPrefix, ref configString);
 		}
 
 		// The following call adds subblock parameters
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// The line is appended to configString, so several blocks can accumulate into one
 			// text, one line each.
@@ -261,7 +261,7 @@ namespace DaldaVan
 		}
 
 		// This call adds the subblock number only, used to return an offline value to 0 for example.
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This replaces configString rather than appending to it, for example "5,3" for ID 3.
 			configString = string.Format("{0},{1}", (ushort) 5, this.ID);
@@ -270,7 +270,7 @@ namespace DaldaVan
 		// Returns the IXDEZO string corresponding to this property and its current
 		// values. This is the string usually sent by TouchOSC based remotes.
 		// The argument passed as reference is the concatenated string to add to.
-		public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			// The result is empty unless both the subblock (5) and the parameter number (1) match
 			// this block.
@@ -284,7 +284,7 @@ namespace DaldaVan
 		}
 
 		// Returns payload length possible.
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Mode width 3 plus ID width 0 gives "3".
 			uint length = (UInt32) CTIMP017MicrophoneAGC_ALC.TIMP017MicrophoneAGC_ALC_AGC_ALC_MODE_MaxParameterSize
@@ -294,15 +294,15 @@ namespace DaldaVan
 
 
 		// Returns the formatted command payload string of the existing values
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The mode is written as a fixed-width field of 3, for example 2 is written into 3
-			// characters. The order here must match the read order in SetIXDEZOCommandPayload.
+			// characters. The order here must match the read order in SetEPACommandPayload.
 			payload += C1Packet.ConvertNumberToString((Decimal) TIMP017MicrophoneAGC_ALC_AGC_ALC_MODE, CTIMP017MicrophoneAGC_ALC.TIMP017MicrophoneAGC_ALC_AGC_ALC_MODE_MaxParameterSize, TIMP017MicrophoneAGC_ALC_AGC_ALC_MODE.ToString().Length);
 		}
 
 		// Set the values from a formatted IXDEZO read string payload
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int position = 0;
 			// Fields are read from the start of the payload, 3 characters for the mode. The value

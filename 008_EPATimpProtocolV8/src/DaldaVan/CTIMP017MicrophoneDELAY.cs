@@ -265,16 +265,16 @@ namespace DaldaVan
 		// Returns the IXDEZO string corresponding to this property and its current
 		// values. This is the string usually sent by TouchOSC based remotes.
 		// The first call only takes the current object as parameter.
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// For ID 4 this builds the prefix "13,4,", which produces two lines: "13,4,13,1,…" and
 			// "13,4,13,2,…".
 			string parameterPrefix = string.Format("{0},{1},", (ushort) 13, this.ID);
-			GetIXDEZOConfigString(parameterPrefix, ref configString);
+			GetEPAConfigString(parameterPrefix, ref configString);
 		}
 
 		// The following call adds subblock parameters
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 13, ((ushort) (CTIMP017MicrophoneDELAY.TIMP017MicrophoneDELAY_DELAY_ENABLE_ParameterNumber)), TIMP017MicrophoneDELAY_DELAY_ENABLE);
 			// The delay uses decimal formatting under the current culture, so a value of 2.5
@@ -283,7 +283,7 @@ namespace DaldaVan
 		}
 
 		// This call adds the subblock number only, used to return an offline value to 0 for example.
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This overwrites configString rather than appending, for example "13,4".
 			configString = string.Format("{0},{1}", (ushort) 13, this.ID);
@@ -292,7 +292,7 @@ namespace DaldaVan
 		// Returns the IXDEZO string corresponding to this property and its current
 		// values. This is the string usually sent by TouchOSC based remotes.
 		// The argument passed as reference is the concatenated string to add to.
-		public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			// Any other subblock or parameter number leaves the result empty.
 			macrostring = string.Empty;
@@ -307,7 +307,7 @@ namespace DaldaVan
 		}
 
 		// Returns payload length possible.
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Widths 3 + 6 + 0 give a payload length of "9".
 			uint length = (UInt32) CTIMP017MicrophoneDELAY.TIMP017MicrophoneDELAY_DELAY_ENABLE_MaxParameterSize
@@ -318,17 +318,17 @@ namespace DaldaVan
 
 
 		// Returns the formatted command payload string of the existing values
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Enable is written first in 3 characters, then the delay in 6.
-			// SetIXDEZOCommandPayload reads them back in the same order, so this order must not
+			// SetEPACommandPayload reads them back in the same order, so this order must not
 			// change.
 			payload += C1Packet.ConvertNumberToString((Decimal) TIMP017MicrophoneDELAY_DELAY_ENABLE, CTIMP017MicrophoneDELAY.TIMP017MicrophoneDELAY_DELAY_ENABLE_MaxParameterSize, TIMP017MicrophoneDELAY_DELAY_ENABLE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((Decimal) TIMP017MicrophoneDELAY_DELAY_VALUE, CTIMP017MicrophoneDELAY.TIMP017MicrophoneDELAY_DELAY_VALUE_MaxParameterSize, TIMP017MicrophoneDELAY_DELAY_VALUE.ToString().Length);
 		}
 
 		// Set the values from a formatted IXDEZO read string payload
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int position = 0;
 			// position advances past each field, so the delay field starts right after the

@@ -541,7 +541,7 @@ namespace DaldaVan {
         /// This function returns the IXDEZO configuration string.
         /// </summary>
         /// <returns>The IXDEZO Config String in human readable form.</returns>
-        public virtual void GetIXDEZOConfigString(ref string configString) {
+        public virtual void GetEPAConfigString(ref string configString) {
 
             // The prefix is the group type number followed by the ID. With an ID of 7, for
             // example, each line starts with "<group type>,7,".
@@ -549,11 +549,11 @@ namespace DaldaVan {
 		
             // Lines are appended to configString and never replace it, so a caller can collect
             // several groups into one string.
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
 
         }
 
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref string configString) {
+        public virtual void GetEPAConfigString(String configBeginning, ref string configString) {
 
 			// Each line has the form prefix, block type, parameter number, value, CRLF. There is
 			// one line per filter parameter, in parameter-number order 1 to 7. The ID, label and
@@ -572,14 +572,14 @@ namespace DaldaVan {
         /// This function returns the IXDEZO configuration string.
         /// </summary>
         /// <returns>The IXDEZO Config String in human readable form.</returns>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString) {
+        public virtual void GetEPAGroupConfigString(ref string configString) {
 
             // Unlike the config string method, this overwrites configString with just the group
             // type and ID, with no trailing comma.
             configString = String.Format("{0},{1}", (UInt16)GroupTypes.MultiParameterRMRModule_V1, this.ID);
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring) {
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring) {
             // The result starts empty, so a block type or parameter number outside 1..7 of
             // Word8Elements returns an empty string.
             macrostring = String.Empty;
@@ -630,7 +630,7 @@ namespace DaldaVan {
         /// <summary>
         /// The length is written as a decimal string with no padding, for example "43".
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength) {
+        public virtual void GetEPAPayloadLength(ref string payloadLength) {
 
 			// The sum of the per-field widths is 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. The ID adds
 			// 0, and the label and type are not counted.
@@ -647,13 +647,13 @@ namespace DaldaVan {
 
         }
 
-        public virtual  void GetIXDEZOCommandPayload(ref string payload) {
+        public virtual  void GetEPACommandPayload(ref string payload) {
 
 			// The type is written as a number in a field of TYPE_MaxParameterSize (3) characters.
 			// The current digit count is passed so the converter can fill the rest of the field.
 			payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneFILTER_4_FILTER_4_TYPE, TIMP017MicrophoneFILTER_4_FILTER_4_TYPE_MaxParameterSize, this.TIMP017MicrophoneFILTER_4_FILTER_4_TYPE.ToString().Length);
 			// String fields are appended as stored, with no padding to their widths.
-			// SetIXDEZOCommandPayload reads fixed widths, so it lines up only when each string
+			// SetEPACommandPayload reads fixed widths, so it lines up only when each string
 			// already has its full width.
 			payload += this.TIMP017MicrophoneFILTER_4_FILTER_4_FCY;
 			payload += this.TIMP017MicrophoneFILTER_4_FILTER_4_GAIN;
@@ -667,7 +667,7 @@ namespace DaldaVan {
         /// The type and enable fields are converted with Convert.ToByte, which throws
         /// OverflowException for a number above 255 before the setters can clamp it.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload) {
+        public virtual void SetEPACommandPayload(string payload) {
             int currentIndex = 0;
 			// ConvertStringToNumber advances currentIndex by ref, so the type field must be read
 			// first. The string slices below then start where that read stopped.

@@ -224,7 +224,7 @@ using PelreTix;
 
         /// <summary>
         /// Parameter numbers 1 and 2 are the ones written into the config lines and matched in
-        /// GetIXDEZOMacroString.
+        /// GetEPAMacroString.
         /// </summary>
         public  static uint TIMP017MicrophoneNC_NC_ENABLE_ParameterNumber
         {
@@ -404,11 +404,11 @@ using PelreTix;
                     IsValidRmrType(this._TIMP017MicrophoneNC.RmrType));
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The default prefix is "3,<ID>,". For example, with ID 7 the lines start "3,7,".
             string str = string.Format("{0},{1},", 3, ID);
-            GetIXDEZOConfigString(str, ref configString);
+            GetEPAConfigString(str, ref configString);
             return;
         }
 
@@ -417,14 +417,14 @@ using PelreTix;
         /// 1 (enable) and one for parameter 2 (depth). For example, with the prefix "3,7,", enable
         /// 1 and depth 10 this gives "3,7,3,1,1\r\n3,7,3,2,10\r\n".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", new object[] { configBeginning, 3, 1, TIMP017MicrophoneNC_NC_ENABLE });
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", new object[] { configBeginning, 3, 2, TIMP017MicrophoneNC_NC_DEPTH });
             return;
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config string, this replaces configString instead of appending to it. For
             // example, ID 7 gives "3,7".
@@ -432,7 +432,7 @@ using PelreTix;
             return;
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // The output is cleared first, so any sub-block other than 3, or parameter other than
             // 1 or 2, yields an empty string.
@@ -454,25 +454,25 @@ using PelreTix;
             return;
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The total width is 3 + 6 + 0 = 9, which matches the two fields written by
-            // GetIXDEZOCommandPayload.
+            // GetEPACommandPayload.
             uint num = TIMP017MicrophoneNC_NC_ENABLE_MaxParameterSize + TIMP017MicrophoneNC_NC_DEPTH_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", (num));
             return;
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The order is enable and then depth, each padded to its MaxParameterSize.
-            // SetIXDEZOCommandPayload reads them back in the same order.
+            // SetEPACommandPayload reads them back in the same order.
             payload = payload + C1Packet.ConvertNumberToString((TIMP017MicrophoneNC_NC_ENABLE), TIMP017MicrophoneNC_NC_ENABLE_MaxParameterSize, TIMP017MicrophoneNC_NC_ENABLE.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString((TIMP017MicrophoneNC_NC_DEPTH), TIMP017MicrophoneNC_NC_DEPTH_MaxParameterSize, TIMP017MicrophoneNC_NC_DEPTH.ToString().Length);
             return;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // idx is shared across both reads, so depth is parsed from where enable ended.
             // Reordering these lines would swap the fields.

@@ -778,18 +778,18 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
 	/// <summary>
 	/// Generates config string for given instance member variables
 	/// </summary>
-	public virtual void GetIXDEZOConfigString(ref string configString)
+	public virtual void GetEPAConfigString(ref string configString)
 	{
-        // The leading 4 is the same sub-block number that GetIXDEZOMacroString accepts. The line
+        // The leading 4 is the same sub-block number that GetEPAMacroString accepts. The line
         // prefix has the form "4,<ID>,".
         string configBeginning = string.Format("{0},{1},", (ushort)4, this.ID);
-        GetIXDEZOConfigString(configBeginning, ref configString);
+        GetEPAConfigString(configBeginning, ref configString);
 	}
 
 	/// <summary>
 	/// Generates config string for given instance member variables
 	/// </summary>
-	public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+	public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 	{
         // Each line has the form prefix, then 4, then the parameter number, then the value, ending
         // in CRLF. For example, with ID 12 and TYPE 3 the line is "4,12,4,1,3". ID, RmrLabel and
@@ -806,16 +806,16 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
 	/// <summary>
 	/// Generates Config Message class instance string for given instance member variables
 	/// </summary>
-	public virtual void GetIXDEZOGroupConfigString(ref string configString)
+	public virtual void GetEPAGroupConfigString(ref string configString)
 	{
-        // Replaces configString rather than appending to it, unlike GetIXDEZOConfigString.
+        // Replaces configString rather than appending to it, unlike GetEPAConfigString.
         configString = string.Format("{0},{1}", (ushort)4, this.ID);	
 	}
 
 	/// <summary>
 	/// Generates macro string
 	/// </summary>
-	public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+	public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 	{
         // Cleared first, so an unsupported sub-block or parameter number leaves an empty string.
         macrostring = string.Empty;
@@ -858,7 +858,7 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
 	/// <summary>
 	/// Calculate payload length for command message class
 	/// </summary>
-	public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+	public virtual void GetEPAPayloadLength(ref string payloadLength)
 	{
 		// Adds up the maximum field widths: 3+10+7+7+3+7+6, plus 0 for ID, gives 43. The fixed
 		// command payload is taken to be this long. RmrLabel and RmrType are left out and never
@@ -879,13 +879,13 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
 	/// <summary>
 	/// Generates command message payload
 	/// </summary>
-	public virtual void GetIXDEZOCommandPayload(ref string payload)
+	public virtual void GetEPACommandPayload(ref string payload)
 	{
         // Writes TYPE as a number padded to 3 characters so the fixed-width layout parsed by
-        // SetIXDEZOCommandPayload lines up. The last argument passes the current digit count, so
+        // SetEPACommandPayload lines up. The last argument passes the current digit count, so
         // a TYPE of 7 passes length 1.
         payload += C1Packet.ConvertNumberToString((decimal)TIMP017Output_LineFILTER_3_FILTER_3_TYPE, TIMP017Output_LineFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP017Output_LineFILTER_3_FILTER_3_TYPE.ToString().Length);
-        // The string fields are appended as they stand, with no padding. SetIXDEZOCommandPayload
+        // The string fields are appended as they stand, with no padding. SetEPACommandPayload
         // reads them back as fixed blocks of 10, 7, 7, 3 and 7 characters, so the two only line up
         // when each string already fills its full width.
         payload += TIMP017Output_LineFILTER_3_FILTER_3_FCY;
@@ -899,7 +899,7 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
 	/// <summary>
 	/// Parse command message payload
 	/// </summary>
-	public virtual void SetIXDEZOCommandPayload(string payload)
+	public virtual void SetEPACommandPayload(string payload)
 	{
         int startPosition = 0;
         // Reads the fields strictly in ParameterNumber order, each from its own width. Reordering

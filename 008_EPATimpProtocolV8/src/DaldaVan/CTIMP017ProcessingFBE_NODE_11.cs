@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using RenroNor;
 using PelreTix;
 
 namespace DaldaVan
@@ -254,7 +253,7 @@ namespace DaldaVan
         
         /// <summary>
         /// The parameter numbers 1 to 3 match the parameter field written in the config lines and
-        /// the cases in GetIXDEZOMacroString. MaxParameterSize is the field width used in the
+        /// the cases in GetEPAMacroString. MaxParameterSize is the field width used in the
         /// command payload.
         /// </summary>
         public static uint TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_FCY_ParameterNumber
@@ -412,18 +411,18 @@ namespace DaldaVan
         /// The prefix is sub-block 31 followed by the ID. With ID 7 and a flow ratio of 1000.00,
         /// the first line is "31,7,31,1,1000.00\r\n".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning =
                 string.Format("{0},{1},", (ushort)31, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
         /// Appends one CRLF-terminated line for each numbered parameter, in the order 1, 2, 3. ID,
         /// label and type are not written as parameters.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
              //---- write parameters ----
             configString += string.Format("{0}{1},{2},{3}\r\n",
@@ -439,9 +438,9 @@ namespace DaldaVan
 
         /// <summary>
         /// Replaces the string rather than appending to it, which is unlike
-        /// GetIXDEZOConfigString.
+        /// GetEPAConfigString.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}",
                     (ushort)31, ID
@@ -452,7 +451,7 @@ namespace DaldaVan
         /// Produces text only for sub-block 31 and parameters 1 to 3. Any other block or parameter
         /// number leaves the result empty.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             if(subBlockNumber == 31)
@@ -479,7 +478,7 @@ namespace DaldaVan
         /// <summary>
         /// The length is the sum of the fixed field widths: 10 + 3 + 4 + 0 = 17.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             UInt32 PayloadLength = (UInt32)( TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_FCY_MaxParameterSize
                 + TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_Q_MaxParameterSize
@@ -490,10 +489,10 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// The fields are appended in the order flow ratio, rate, depth. SetIXDEZOCommandPayload
+        /// The fields are appended in the order flow ratio, rate, depth. SetEPACommandPayload
         /// reads them back in the same order, so the two methods must change together.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_FCY, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_FCY_MaxParameterSize, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_Q, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_Q_MaxParameterSize, TIMP017ProcessingFBE_NODE_11_FBE_NODE_11_Q.ToString().Length);
@@ -506,7 +505,7 @@ namespace DaldaVan
         /// does not fit the target type. Values that do fit are still clamped and checked by the
         /// setters.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index=0;
 

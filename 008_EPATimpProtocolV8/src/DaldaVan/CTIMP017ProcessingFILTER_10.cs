@@ -456,14 +456,14 @@ namespace DaldaVan {
             return IsValidTIMP017ProcessingFILTER_10_FILTER_10_TYPE(_TIMP017ProcessingFILTER_10.TIMP017ProcessingFILTER_10_FILTER_10_TYPE) || IsValidTIMP017ProcessingFILTER_10_FILTER_10_FCY(_TIMP017ProcessingFILTER_10.TIMP017ProcessingFILTER_10_FILTER_10_FCY) || IsValidTIMP017ProcessingFILTER_10_FILTER_10_GAIN(_TIMP017ProcessingFILTER_10.TIMP017ProcessingFILTER_10_FILTER_10_GAIN) || IsValidTIMP017ProcessingFILTER_10_FILTER_10_SLOPE(_TIMP017ProcessingFILTER_10.TIMP017ProcessingFILTER_10_FILTER_10_SLOPE) || IsValidTIMP017ProcessingFILTER_10_FILTER_10_SFT(_TIMP017ProcessingFILTER_10.TIMP017ProcessingFILTER_10_FILTER_10_SFT) || IsValidTIMP017ProcessingFILTER_10_FILTER_10_BW(_TIMP017ProcessingFILTER_10.TIMP017ProcessingFILTER_10_FILTER_10_BW) || IsValidTIMP017ProcessingFILTER_10_FILTER_10_ENABLE(_TIMP017ProcessingFILTER_10.TIMP017ProcessingFILTER_10_FILTER_10_ENABLE) || IsValidID(_TIMP017ProcessingFILTER_10.ID) || IsValidRmrLabel(_TIMP017ProcessingFILTER_10.RmrLabel) || IsValidRmrType(_TIMP017ProcessingFILTER_10.RmrType);
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString) {
+        public virtual void GetEPAConfigString(ref string configString) {
             // The default beginning is "13,<ID>,", so each line starts with the block number, then
             // the ID, then the block number again.
             string configBeginning = String.Format("{0},{1},", (UInt16)13, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString) {
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
         configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, (UInt16)1, TIMP017ProcessingFILTER_10_FILTER_10_TYPE);
         configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, (UInt16)2, TIMP017ProcessingFILTER_10_FILTER_10_FCY);
         configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, (UInt16)3, TIMP017ProcessingFILTER_10_FILTER_10_GAIN);
@@ -473,7 +473,7 @@ namespace DaldaVan {
         configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, (UInt16)7, TIMP017ProcessingFILTER_10_FILTER_10_ENABLE);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString) {
+        public virtual void GetEPAGroupConfigString(ref string configString) {
             configString = String.Format("{0},{1}", (UInt16)13, ID);
         }
 
@@ -481,7 +481,7 @@ namespace DaldaVan {
         /// Produces "prefix,value" only when subBlockNumber is 13 and parameterNumber is between 1
         /// and 7. Any other combination leaves macrostring empty.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring) {
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring) {
             macrostring = String.Empty;
             // The result of this Format call is discarded, so it has no effect on macrostring.
             String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -512,7 +512,7 @@ namespace DaldaVan {
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength) {
+        public virtual void GetEPAPayloadLength(ref string payloadLength) {
             // The length is the sum of the fixed maximum sizes, not the lengths of the current
             // values: 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID contributes 0 because it is never
             // packed into the payload.
@@ -533,14 +533,14 @@ namespace DaldaVan {
         /// several blocks into one string. Fields are written in parameter-number order, 1 through
         /// 7.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload) {
+        public virtual void GetEPACommandPayload(ref string payload) {
             // The numeric fields are formatted to their maximum width using the length of their
             // decimal text. For example a TYPE of 7 has a text length of 1 and a maximum size of
             // 3.
             payload = payload + C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_10_FILTER_10_TYPE, TIMP017ProcessingFILTER_10_FILTER_10_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_10_FILTER_10_TYPE.ToString().Length);
         // Text fields are appended as they are, with no padding to their slot width. A value
         // shorter than its maximum produces a payload shorter than the length reported by
-        // GetIXDEZOPayloadLength, and the read side's fixed offsets would no longer line up.
+        // GetEPAPayloadLength, and the read side's fixed offsets would no longer line up.
         payload = payload + TIMP017ProcessingFILTER_10_FILTER_10_FCY;
         payload = payload + TIMP017ProcessingFILTER_10_FILTER_10_GAIN;
         payload = payload + TIMP017ProcessingFILTER_10_FILTER_10_SLOPE;
@@ -550,11 +550,11 @@ namespace DaldaVan {
         }
 
         /// <summary>
-        /// Reads fields back in the same order that GetIXDEZOCommandPayload writes them. Each
+        /// Reads fields back in the same order that GetEPACommandPayload writes them. Each
         /// value is assigned through its property setter, so clamping, validation and change
         /// notifications apply to values decoded from the payload.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload) {
+        public virtual void SetEPACommandPayload(string payload) {
             int offset = 0;
             // ConvertStringToNumber reads the numeric field and moves offset past it by reference.
             // The text slots below depend on offset already pointing past the TYPE field, so this

@@ -239,7 +239,7 @@ using PelreTix;
 
     /// <summary>
     /// The parameter numbers 1 to 7 here are the same numbers written into config lines and matched
-    /// in GetIXDEZOMacroString. Changing one means changing all three places.
+    /// in GetEPAMacroString. Changing one means changing all three places.
     /// </summary>
     public static uint TIMP017ProcessingFILTER_9_FILTER_9_TYPE_ParameterNumber {
       get { return 1;}
@@ -440,13 +440,13 @@ using PelreTix;
       ;
     }
 
-    public virtual void GetIXDEZOConfigString(ref string configString) {
+    public virtual void GetEPAConfigString(ref string configString) {
       // With ID 5 the prefix is "12,5," and the first emitted line becomes "12,5,12,1,<type>".
       string configBeginning = string.Format("{0},{1},", (UInt16) 12, ID);
-      this.GetIXDEZOConfigString(configBeginning, ref configString);
+      this.GetEPAConfigString(configBeginning, ref configString);
     }
 
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString) {
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)1, TIMP017ProcessingFILTER_9_FILTER_9_TYPE);
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)2, TIMP017ProcessingFILTER_9_FILTER_9_FCY);
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)3, TIMP017ProcessingFILTER_9_FILTER_9_GAIN);
@@ -456,7 +456,7 @@ using PelreTix;
       configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)12, (UInt16)7, TIMP017ProcessingFILTER_9_FILTER_9_ENABLE);
     }
 
-    public virtual void GetIXDEZOGroupConfigString(ref string configString) {
+    public virtual void GetEPAGroupConfigString(ref string configString) {
       // This assigns rather than appends, so any text already in configString is replaced.
       configString = string.Format("{0},{1}", (UInt16) 12, ID);
     }
@@ -466,7 +466,7 @@ using PelreTix;
     /// and parameter numbers 1 to 7 produce output. The output is the prefix and the value.
     /// configBeginning is built but not included in the result.
     /// </summary>
-    public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring) {
+    public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring) {
       macrostring = string.Empty;
       string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
       if (subBlockNumber != 12) {
@@ -499,21 +499,21 @@ using PelreTix;
       }
     }
 
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength) {
+    public virtual void GetEPAPayloadLength(ref string payloadLength) {
       // The declared length is the sum of the per-field maximum widths: 3 + 10 + 7 + 7 + 3 + 7 + 6
       // + 0 = 43. ID contributes 0 because it is not part of the command payload.
       uint value = TIMP017ProcessingFILTER_9_FILTER_9_TYPE_MaxParameterSize + TIMP017ProcessingFILTER_9_FILTER_9_FCY_MaxParameterSize + TIMP017ProcessingFILTER_9_FILTER_9_GAIN_MaxParameterSize + TIMP017ProcessingFILTER_9_FILTER_9_SLOPE_MaxParameterSize + TIMP017ProcessingFILTER_9_FILTER_9_SFT_MaxParameterSize + TIMP017ProcessingFILTER_9_FILTER_9_BW_MaxParameterSize + TIMP017ProcessingFILTER_9_FILTER_9_ENABLE_MaxParameterSize + ID_MaxParameterSize;
       payloadLength = string.Format("{0}", value);
     }
 
-    public virtual void GetIXDEZOCommandPayload(ref string payload) {
+    public virtual void GetEPACommandPayload(ref string payload) {
           // The type is written as a number field of width 3, matching
           // TIMP017ProcessingFILTER_9_FILTER_9_TYPE_MaxParameterSize, so the reader can take a
           // fixed slice.
           payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_9_FILTER_9_TYPE, TIMP017ProcessingFILTER_9_FILTER_9_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_9_FILTER_9_TYPE.ToString().Length);
     // String fields are appended as they are, with no padding. A value shorter than its maximum
-    // width makes the payload shorter than GetIXDEZOPayloadLength reports. It also shifts every
-    // later field when SetIXDEZOCommandPayload reads the payload back with fixed offsets.
+    // width makes the payload shorter than GetEPAPayloadLength reports. It also shifts every
+    // later field when SetEPACommandPayload reads the payload back with fixed offsets.
     payload += TIMP017ProcessingFILTER_9_FILTER_9_FCY;
     payload += TIMP017ProcessingFILTER_9_FILTER_9_GAIN;
     payload += TIMP017ProcessingFILTER_9_FILTER_9_SLOPE;
@@ -522,7 +522,7 @@ using PelreTix;
     payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_9_FILTER_9_ENABLE, TIMP017ProcessingFILTER_9_FILTER_9_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_9_FILTER_9_ENABLE.ToString().Length);
     }
 
-    public virtual void SetIXDEZOCommandPayload(string payload) {
+    public virtual void SetEPACommandPayload(string payload) {
       int startAt = 0;
       // ConvertStringToNumber advances startAt past the field it reads, so the manual offsets that
       // follow begin after the type field. The type is passed through the property setter, so an
@@ -542,14 +542,14 @@ using PelreTix;
       TIMP017ProcessingFILTER_9_FILTER_9_BW = payload.Substring(startAt, 7).Trim('\0');
       startAt += 7;
       // startAt must already point past the bandwidth slice when this runs. The enable field is
-      // the last one read, so fields are read in the same order GetIXDEZOCommandPayload writes
+      // the last one read, so fields are read in the same order GetEPACommandPayload writes
       // them.
       TIMP017ProcessingFILTER_9_FILTER_9_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startAt, TIMP017ProcessingFILTER_9_FILTER_9_ENABLE_MaxParameterSize));
     }
 
     /// <summary>
     /// Turning this off suppresses events both in the setters and in OnPropertyChanged, which is
-    /// useful during bulk loads such as SetIXDEZOCommandPayload.
+    /// useful during bulk loads such as SetEPACommandPayload.
     /// </summary>
     public virtual void SetSendNotification(bool send = true) {
       _SendNotification = send;

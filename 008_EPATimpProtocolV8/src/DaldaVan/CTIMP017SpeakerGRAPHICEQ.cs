@@ -739,10 +739,10 @@ namespace DaldaVan
         /// Builds the line prefix from the speaker element identifier and the ID, then appends one
         /// line per parameter.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (ushort)IXDEZOTimpCommandElementIdentifier.SPEAKER, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -750,7 +750,7 @@ namespace DaldaVan
         /// content in configString is kept. The values use the current culture's decimal format, so
         /// a gain of 1.5 can appear as "1,5" under some cultures and add a comma inside the field.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_ENABLE, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_ENABLE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_1, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
@@ -766,9 +766,9 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// Replaces configString instead of appending to it, unlike GetIXDEZOConfigString.
+        /// Replaces configString instead of appending to it, unlike GetEPAConfigString.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (ushort)IXDEZOTimpCommandElementIdentifier.SPEAKER, ID);
         }
@@ -777,7 +777,7 @@ namespace DaldaVan
         /// macrostring is reset to empty first. It stays empty for any other subblock or any
         /// parameter number not listed.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
 
@@ -855,9 +855,9 @@ namespace DaldaVan
 
         /// <summary>
         /// Sums the fixed widths: 3 + 10 × 6 + 0 = 63. This must match what
-        /// GetIXDEZOCommandPayload writes. Changing any MaxParameterSize changes both.
+        /// GetEPACommandPayload writes. Changing any MaxParameterSize changes both.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length = 0;
 
@@ -881,7 +881,7 @@ namespace DaldaVan
         /// Appends to payload without clearing it. Enable comes first, then gains 1 to 10, each
         /// padded to its MaxParameterSize. ID and the strings are not written.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The third argument is the length of the value's text, so a clamped 12.000m passes 6
             // while an input of 12 passes 2.
@@ -900,10 +900,10 @@ namespace DaldaVan
 
         /// <summary>
         /// Reads the fields in the same order and with the same widths that
-        /// GetIXDEZOCommandPayload writes. startIndex moves forward through each call. Reordering
+        /// GetEPACommandPayload writes. startIndex moves forward through each call. Reordering
         /// either method breaks round-tripping.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int startIndex = 0;
 

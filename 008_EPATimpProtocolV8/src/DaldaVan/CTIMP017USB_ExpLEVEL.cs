@@ -340,19 +340,19 @@ namespace DaldaVan
 		/// <summary>
 		/// Builds the prefix from block number 1 and ID. With ID 7 the prefix is "1,7,".
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning = string.Format("{0},{1},", (UInt16)1, this.ID);
 
 			//call the overloaded method
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
 		/// <summary>
 		/// Appends one CRLF-terminated line: prefix, sub-block 1, parameter 2, label. With ID 7 and
 		/// label "Hall" this gives "1,7,1,2,Hall\r\n". The LED has no config line.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning , (UInt16)1, (UInt16)2, TIMP017USB_ExpLEVEL_LEVEL_LABEL); 
 		}
@@ -360,7 +360,7 @@ namespace DaldaVan
 		/// <summary>
 		/// Overwrites the string rather than appending; with ID 7 it becomes "1,7".
 		/// </summary>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = string.Format("{0},{1}", (UInt16)1, this.ID);
 		}
@@ -371,7 +371,7 @@ namespace DaldaVan
 		/// Only sub-block 1, parameter 2 (the label) yields text, e.g. "pre,Hall". Any other pair
 		/// sets macrostring to empty.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string tempMacroString = string.Empty;
 			string currentNodePrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -393,7 +393,7 @@ namespace DaldaVan
 		/// <summary>
 		/// Sum of the fixed field widths: 3 for the LED + 129 for the label + 0 for ID = "132".
 		/// </summary>
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 
 			uint length = 0;
@@ -410,7 +410,7 @@ namespace DaldaVan
 		/// The LED is written in its 3-wide slot, and its decimal digit count is passed too. The
 		/// label text is appended after it.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP017USB_ExpLEVEL_LEVEL_LED, TIMP017USB_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP017USB_ExpLEVEL_LEVEL_LED.ToString().Length); // TIMP017USB_ExpLEVEL_LEVEL_LED
 			payload += TIMP017USB_ExpLEVEL_LEVEL_LABEL; // TIMP017USB_ExpLEVEL_LEVEL_LABEL
@@ -420,7 +420,7 @@ namespace DaldaVan
 		/// Reads from position 0: the LED from its 3-wide field, which advances Pos, then exactly
 		/// 129 characters of label.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int Pos = 0;
 			

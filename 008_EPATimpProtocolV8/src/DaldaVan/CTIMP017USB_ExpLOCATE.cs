@@ -391,19 +391,19 @@ namespace DaldaVan
 		/// <summary>
 		/// Builds the prefix from block number 4 and ID. With ID 7 the prefix is "4,7,".
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			string configBeginning = string.Format("{0},{1},", (UInt16)4, this.ID);
 
 			//call the overloaded method
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
 		/// <summary>
 		/// Appends three CRLF lines, one per parameter 1–3. With ID 7 and the defaults:
 		/// "4,7,4,1,0", "4,7,4,2,30", "4,7,4,3,0".
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning , (UInt16)4, (UInt16)1, TIMP017USB_ExpLOCATE_LOCATE_MODE); 
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning , (UInt16)4, (UInt16)2, TIMP017USB_ExpLOCATE_LOCATE_TIMEOUT); 
@@ -413,7 +413,7 @@ namespace DaldaVan
 		/// <summary>
 		/// Replaces the string rather than appending; with ID 7 it becomes "4,7".
 		/// </summary>
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = string.Format("{0},{1}", (UInt16)4, this.ID);
 		}
@@ -424,7 +424,7 @@ namespace DaldaVan
 		/// Returns "prefix,value" only for sub-block 4 with parameter 1, 2 or 3. Anything else
 		/// yields an empty string.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			string tempMacroString = string.Empty;
 			string currentNodePrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -454,7 +454,7 @@ namespace DaldaVan
 		/// <summary>
 		/// Sum of the fixed widths: 3 + 5 + 3 + 0 for ID = "11".
 		/// </summary>
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 
 			uint length = 0;
@@ -470,9 +470,9 @@ namespace DaldaVan
 
 		/// <summary>
 		/// Writes mode, timeout, then enable, each into its slot width with its decimal digit
-		/// count. The order must match SetIXDEZOCommandPayload.
+		/// count. The order must match SetEPACommandPayload.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP017USB_ExpLOCATE_LOCATE_MODE, TIMP017USB_ExpLOCATE_LOCATE_MODE_MaxParameterSize, TIMP017USB_ExpLOCATE_LOCATE_MODE.ToString().Length); // TIMP017USB_ExpLOCATE_LOCATE_MODE
 			payload += C1Packet.ConvertNumberToString(TIMP017USB_ExpLOCATE_LOCATE_TIMEOUT, TIMP017USB_ExpLOCATE_LOCATE_TIMEOUT_MaxParameterSize, TIMP017USB_ExpLOCATE_LOCATE_TIMEOUT.ToString().Length); // TIMP017USB_ExpLOCATE_LOCATE_TIMEOUT
@@ -483,7 +483,7 @@ namespace DaldaVan
 		/// Reads the three fields in the same order and widths (3, 5, 3), with Pos advancing after
 		/// each. Each result then goes through the clamping setter.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int Pos = 0;
 			

@@ -274,23 +274,23 @@ namespace DaldaVan
                 IsValidRmrLabel(_TIMP017USB_Exp_RxOUTPUT_CHANNEL.RmrLabel) ||
                 IsValidRmrType(_TIMP017USB_Exp_RxOUTPUT_CHANNEL.RmrType);
         }
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
 			// The config prefix is block type 3 followed by the ID. For example, ID 7 gives
 			// "3,7,".
 			string configBeginning = string.Format("{0},{1},", 3, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+        public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
 	        // Appends one CRLF-terminated line of the form prefix, sub-block 3, parameter 1,
 	        // value. For example, with prefix "3,7," and channel 0, the line is "3,7,3,1,0".
 	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 3, 1, TIMP017USB_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref String configString)
+        public virtual void GetEPAGroupConfigString(ref String configString)
         {
 	        configString = string.Format("{0},{1}", 3, ID);
         }
@@ -299,7 +299,7 @@ namespace DaldaVan
         /// Output is empty unless the request is sub-block 3, parameter 1. For that pair it yields
         /// prefix,value, for example "P,0". tmpString is built but not used in the output.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring )
+        public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring )
         {
 	        macrostring = System.String.Empty;
 	        string tmpString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -310,7 +310,7 @@ namespace DaldaVan
 	        }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
 	        // The length is 6 + 0 = 6, since ID contributes no payload bytes.
 	        uint length = TIMP017USB_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize + ID_MaxParameterSize;
@@ -318,14 +318,14 @@ namespace DaldaVan
 	        payloadLength = string.Format("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref String payload)
+        public virtual void GetEPACommandPayload(ref String payload)
         {
 			// The channel number is encoded into a field of MaxParameterSize (6). The third
 			// argument is the length of its decimal text, for example 1 for the value 0.
 			payload += C1Packet.ConvertNumberToString(TIMP017USB_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, TIMP017USB_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP017USB_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.ToString().Length);
         }
 
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
 			int start = 0;
 			// Parsing starts at offset 0 and reads one field of size 6. The result passes through

@@ -272,35 +272,35 @@ namespace DaldaVan
                 IsValidRmrLabel(_TIMP017USB_Exp_Tx.RmrLabel) ||
                 IsValidRmrType(_TIMP017USB_Exp_Tx.RmrType);
         }
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
 			// Block type 30 plus the ID forms the prefix, for example "30,2,". The same prefix is
 			// passed to every sub-block, so each one writes lines under the transmitter's address.
 			string configBeginning = string.Format("{0},{1},", 30, ID);
 
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
 
-			_TIMP017USB_Exp_TxLEVEL.GetIXDEZOConfigString(configBeginning, ref configString);
-			_TIMP017USB_Exp_TxINPUT_CHANNEL.GetIXDEZOConfigString(configBeginning, ref configString);
-			_TIMP017USB_Exp_TxOUTPUT_CHANNEL.GetIXDEZOConfigString(configBeginning, ref configString);
-			_TIMP017USB_Exp_TxEXP.GetIXDEZOConfigString(configBeginning, ref configString);
+			_TIMP017USB_Exp_TxLEVEL.GetEPAConfigString(configBeginning, ref configString);
+			_TIMP017USB_Exp_TxINPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
+			_TIMP017USB_Exp_TxOUTPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
+			_TIMP017USB_Exp_TxEXP.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
         /// This overload writes nothing because the transmitter has no parameters of its own. Its
         /// lines come only from the sub-blocks.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+        public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
 	        // nothing to do since TIMP017USB_Exp_Tx has no parameters
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref String configString)
+        public virtual void GetEPAGroupConfigString(ref String configString)
         {
 	        configString = string.Format("{0},{1}", 30, ID);
         }
 
-        public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring )
+        public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring )
         {
 	        macrostring = System.String.Empty;
 	        String tmpPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -315,16 +315,16 @@ namespace DaldaVan
 		        case 1:
 			        // The sub-block receives the prefix already extended with sub-block and
 			        // parameter numbers. For example, "P" with 1 and 2 becomes "P,1,2,".
-			        _TIMP017USB_Exp_TxLEVEL.GetIXDEZOMacroString(tmpPrefix, subBlockNumber, parameterNumber, ref macrostring);
+			        _TIMP017USB_Exp_TxLEVEL.GetEPAMacroString(tmpPrefix, subBlockNumber, parameterNumber, ref macrostring);
 			        break;
 		        case 2:
-			        _TIMP017USB_Exp_TxINPUT_CHANNEL.GetIXDEZOMacroString(tmpPrefix, subBlockNumber, parameterNumber, ref macrostring);
+			        _TIMP017USB_Exp_TxINPUT_CHANNEL.GetEPAMacroString(tmpPrefix, subBlockNumber, parameterNumber, ref macrostring);
 			        break;
 		        case 3:
-			        _TIMP017USB_Exp_TxOUTPUT_CHANNEL.GetIXDEZOMacroString(tmpPrefix, subBlockNumber, parameterNumber, ref macrostring);
+			        _TIMP017USB_Exp_TxOUTPUT_CHANNEL.GetEPAMacroString(tmpPrefix, subBlockNumber, parameterNumber, ref macrostring);
 			        break;
 		        case 4:
-			        _TIMP017USB_Exp_TxEXP.GetIXDEZOMacroString(tmpPrefix, subBlockNumber, parameterNumber, ref macrostring);
+			        _TIMP017USB_Exp_TxEXP.GetEPAMacroString(tmpPrefix, subBlockNumber, parameterNumber, ref macrostring);
 			        break;
 		        default:
 			        break;
@@ -332,7 +332,7 @@ namespace DaldaVan
 	        }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
 	        // The length is ID's size of 0, so the transmitter's own payload length is always "0".
 	        uint length = ID_MaxParameterSize;
@@ -343,11 +343,11 @@ namespace DaldaVan
         /// <summary>
         /// The transmitter has no payload fields, so nothing is appended or parsed here.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref String payload)
+        public virtual void GetEPACommandPayload(ref String payload)
         {
         }
 
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
         }
 

@@ -368,18 +368,18 @@ namespace DaldaVan
         /// <summary>
         /// Returns the IXDEZO Strings of the values that are valid
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The line begins with parameter number 1 and the ID, for example "1,42,". The
             // overload below then adds "1,2,<label>" and CRLF.
             string configBeginning = string.Format("{0},{1},", (ushort)CTIMP018Bluetooth_ExpLEVEL.TIMP018Bluetooth_ExpLEVEL_LEVEL_LED_ParameterNumber, this.ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
         /// Returns the IXDEZO Strings of the values that are valid
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends to configString rather than replacing it, so one string can build up lines
             // from several blocks. Every call adds one line ending in CRLF.
@@ -393,7 +393,7 @@ namespace DaldaVan
         /// <summary>
         /// Returns the IXDEZO Strings of the values that are valid
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config overloads, this replaces configString with "1,<ID>" and does not
             // append.
@@ -403,7 +403,7 @@ namespace DaldaVan
         /// <summary>
         /// Returns the IXDEZO Macro Strings of the values that are valid
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             // Cleared first so that a sub-block or parameter number with no macro gives an empty
             // string. Parameter 1, the LED, deliberately produces nothing.
@@ -426,7 +426,7 @@ namespace DaldaVan
         /// <summary>
         /// Returns the IXDEZO string of the MaxPayloadLength
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The maximum payload length is the sum of the field sizes: 3 + 129 + 0 = 132. ID has
             // size 0 because it never travels in the payload.
@@ -437,12 +437,12 @@ namespace DaldaVan
         /// <summary>
         /// Returns the IXDEZO packet string of the current values
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The LED value is written as a number field at most 3 wide, given its own digit
             // count. For the clamped values 0 and 1 that count is 1.
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP018Bluetooth_ExpLEVEL_LEVEL_LED, CTIMP018Bluetooth_ExpLEVEL.TIMP018Bluetooth_ExpLEVEL_LEVEL_LED_MaxParameterSize, this.TIMP018Bluetooth_ExpLEVEL_LEVEL_LED.ToString().Length);
-            // The label is appended as it stands, unpadded. SetIXDEZOCommandPayload reads a
+            // The label is appended as it stands, unpadded. SetEPACommandPayload reads a
             // fixed 129 characters, so a packet built here only parses back if the label is padded
             // to that width somewhere else.
             payload = payload + this.TIMP018Bluetooth_ExpLEVEL_LEVEL_LABEL;
@@ -451,12 +451,12 @@ namespace DaldaVan
         /// <summary>
         /// Sets the current values to the IXDEZO packet string
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int startIndex = 0;
             // Reads the LED field first: it takes up to 3 characters from the start and moves
             // startIndex past them, so the label is read from where that leaves off. The order
-            // here must match GetIXDEZOCommandPayload.
+            // here must match GetEPACommandPayload.
             this.TIMP018Bluetooth_ExpLEVEL_LEVEL_LED = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref startIndex, CTIMP018Bluetooth_ExpLEVEL.TIMP018Bluetooth_ExpLEVEL_LEVEL_LED_MaxParameterSize));
             // The label field is a fixed 129 characters, and null padding is trimmed from both
             // ends. Substring throws if the payload is shorter than startIndex plus 129, so a

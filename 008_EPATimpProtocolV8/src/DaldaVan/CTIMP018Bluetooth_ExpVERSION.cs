@@ -217,23 +217,23 @@ namespace DaldaVan
                 ;
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Config lines start with the info_command sub block type as a number, then the ID,
             // each followed by a comma; the overload below adds nothing further here.
             string configBeginning = string.Format("{0},{1},", (UInt16)(SubBlockType.info_command), ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
         /// Leaves configString unchanged in this class; subclasses may override it to append
         /// parameters after configBeginning.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Group form has no trailing comma, unlike the prefix passed to the overload above.
             configString = string.Format("{0},{1}", (UInt16)(SubBlockType.info_command), ID);
@@ -243,7 +243,7 @@ namespace DaldaVan
         /// Always returns an empty macro string; parameters 1 to 5 are matched but produce no text,
         /// and any other sub block is ignored.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             string baseMacroLine = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -270,7 +270,7 @@ namespace DaldaVan
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             UInt32 payloadLen=new UInt32();
             // Sums the slot sizes: 5 x 128 + ID's 0 = 640. RmrLabel and RmrType are not counted.
@@ -283,7 +283,7 @@ namespace DaldaVan
             payloadLength = string.Format("{0}", payloadLen);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Appends the five version texts with no padding or separators, so the output is only
             // 640 chars wide when every text fills its 128-char slot; shorter texts shift the
@@ -295,7 +295,7 @@ namespace DaldaVan
             payload = payload + this.TIMP018Bluetooth_ExpVERSION_VERSION_WRAP;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int startPos = 0;
             // Reads five fixed 128-char slots back to back: MDO at 0, BASE at 128, APP1 at 256,

@@ -246,20 +246,20 @@ namespace DaldaVan
             }
         }
 
-        virtual public void GetIXDEZOConfigString(ref string configString)
+        virtual public void GetEPAConfigString(ref string configString)
         {
             // Config lines for this channel start with block 2 and the ID.
             string configbeg = string.Format("{0},{1},", (ushort)2, ID);
-            GetIXDEZOConfigString(configbeg, ref configString);
+            GetEPAConfigString(configbeg, ref configString);
         }
 
-        virtual public void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        virtual public void GetEPAConfigString(string configBeginning, ref string configString)
         {
             //subBlockNumber
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)1, TIMP018Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
         }
 
-        virtual public void GetIXDEZOGroupConfigString(ref string configString)
+        virtual public void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString instead of appending. With ID 7 this gives "2,7".
             configString = string.Format("{0},{1}", (ushort)2, ID);
@@ -269,7 +269,7 @@ namespace DaldaVan
         /// Only sub-block 2, parameter 1 yields text, for example "P,3" for prefix "P" and channel
         /// 3. Any other pair leaves macrostring empty.
         /// </summary>
-        virtual public void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        virtual public void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             string macropre = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -284,7 +284,7 @@ namespace DaldaVan
             }
         }
 
-        virtual public void GetIXDEZOPayloadLength(ref string payloadLength)
+        virtual public void GetEPAPayloadLength(ref string payloadLength)
         {
             // 6 for the channel number plus 0 for the ID, so the result is "6".
             UInt32 length = TIMP018Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize +
@@ -292,13 +292,13 @@ namespace DaldaVan
             payloadLength = string.Format("{0}", length);
         }
 
-        virtual public void GetIXDEZOCommandPayload(ref string payload)
+        virtual public void GetEPACommandPayload(ref string payload)
         {
             //Get Payload
             payload = payload + C1Packet.ConvertNumberToString(TIMP018Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, TIMP018Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP018Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
         }
 
-        virtual public void SetIXDEZOCommandPayload(string payload)
+        virtual public void SetEPACommandPayload(string payload)
         {
             Int32 index = 0;
 

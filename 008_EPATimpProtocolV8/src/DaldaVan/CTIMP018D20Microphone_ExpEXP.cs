@@ -240,28 +240,28 @@ namespace DaldaVan
                 ;
         }
 
- 		public virtual void GetIXDEZOConfigString(ref string configString)
+ 		public virtual void GetEPAConfigString(ref string configString)
  		{
  			// The line prefix is the sub-block number 12, then the ID, then a trailing comma, for
  			// example "12,7," when ID is 7.
  			string configBeginning = String.Format("{0},{1},", (ushort)(12), ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
         }
 		/// <summary>
 		/// This overload adds nothing for this block, so configString comes back unchanged.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			return;
 		}
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
  		{
 			configString = String.Format("{0},{1}", (ushort)(12), ID);
  		}
  		/// <summary>
  		/// macrostring is always reset to empty. No parameter of sub-block 12 produces any text.
  		/// </summary>
- 		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+ 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
 			macrostring = string.Empty;
  			switch (subBlockNumber)
@@ -281,20 +281,20 @@ namespace DaldaVan
 				default: break;
 			}
 		}
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The result is 32 + 3 + 0 = 35, the width of the payload built below.
             uint end_offset = TIMP018D20Microphone_ExpEXP_EXP_SN_MaxParameterSize + TIMP018D20Microphone_ExpEXP_EXP_DISABLE_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", end_offset);
         }
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The serial is appended without padding, so a serial shorter than 32 characters moves
-            // the flag field and the width differs from GetIXDEZOPayloadLength.
+            // the flag field and the width differs from GetEPAPayloadLength.
             payload += TIMP018D20Microphone_ExpEXP_EXP_SN;
             payload += C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpEXP_EXP_DISABLE, TIMP018D20Microphone_ExpEXP_EXP_DISABLE_MaxParameterSize, TIMP018D20Microphone_ExpEXP_EXP_DISABLE.ToString().Length);
         }
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int startOffset = 0;
 

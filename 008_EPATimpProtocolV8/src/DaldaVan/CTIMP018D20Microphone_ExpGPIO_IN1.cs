@@ -235,23 +235,23 @@ namespace DaldaVan
                 ;
         }
 
- 		public virtual void GetIXDEZOConfigString(ref string configString)
+ 		public virtual void GetEPAConfigString(ref string configString)
  		{
  			// The prefix is the sub-block number 8 and the ID, for example "8,7," when ID is 7.
  			string configBeginning = String.Format("{0},{1},", (ushort)(8), ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
         }
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends one CRLF-terminated line with sub-block 8, parameter 1 and the mode, for
 			// example "8,7,8,1,0\r\n". The state is never written here.
 			configString = configString+ String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)(8),(ushort)(1),TIMP018D20Microphone_ExpGPIO_IN1_GPIO_IN1_MODE);
 		}
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
  		{
 			configString = String.Format("{0},{1}", (ushort)(8), ID);
  		}
- 		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+ 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
 			// The macro is empty unless sub-block 8 with parameter 1 is requested. In that case it
 			// is the prefix and the mode, for example "P,1".
@@ -274,20 +274,20 @@ namespace DaldaVan
 				default: break;
 			}
 		}
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The result is 3 + 3 + 0 = 6 characters.
             uint end_offset = TIMP018D20Microphone_ExpGPIO_IN1_GPIO_IN1_MODE_MaxParameterSize + TIMP018D20Microphone_ExpGPIO_IN1_GPIO_IN1_STATE_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", end_offset);
         }
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Mode comes first and state second. SetIXDEZOCommandPayload reads them back in the
+            // Mode comes first and state second. SetEPACommandPayload reads them back in the
             // same order, so the two methods must stay in step.
             payload += C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpGPIO_IN1_GPIO_IN1_MODE, TIMP018D20Microphone_ExpGPIO_IN1_GPIO_IN1_MODE_MaxParameterSize, TIMP018D20Microphone_ExpGPIO_IN1_GPIO_IN1_MODE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpGPIO_IN1_GPIO_IN1_STATE, TIMP018D20Microphone_ExpGPIO_IN1_GPIO_IN1_STATE_MaxParameterSize, TIMP018D20Microphone_ExpGPIO_IN1_GPIO_IN1_STATE.ToString().Length);
         }
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int startOffset = 0;
 

@@ -190,7 +190,7 @@ namespace DaldaVan
 
         /// <summary>
         /// ParameterNumber 0 and MaxParameterSize 0 mean ID adds nothing to the payload length
-        /// computed in GetIXDEZOPayloadLength.
+        /// computed in GetEPAPayloadLength.
         /// </summary>
         public static UInt32 ID_ParameterNumber
         {
@@ -334,27 +334,27 @@ namespace DaldaVan
                 IsValidRmrType(_TIMP018GPIO_Exp_Output.RmrType);
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // Every config line starts with block number 0x20 and this ID; for example, ID 5 gives
             // the prefix "32,5,". The same prefix is handed to each child.
             string currentConfigBeginning = string.Format("{0},{1},", (ushort)0x20, ID); 
             // This object's own overload writes nothing, so configString only changes if an
             // override or a child's config method appends to it.
-            GetIXDEZOConfigString(currentConfigBeginning, ref configString);
-            _TIMP018GPIO_Exp_OutputLEVEL.GetIXDEZOConfigString(currentConfigBeginning, ref configString);
-            _TIMP018GPIO_Exp_OutputPIN.GetIXDEZOConfigString(currentConfigBeginning, ref configString);
-            _TIMP018GPIO_Exp_OutputEXP.GetIXDEZOConfigString(currentConfigBeginning, ref configString);
+            GetEPAConfigString(currentConfigBeginning, ref configString);
+            _TIMP018GPIO_Exp_OutputLEVEL.GetEPAConfigString(currentConfigBeginning, ref configString);
+            _TIMP018GPIO_Exp_OutputPIN.GetEPAConfigString(currentConfigBeginning, ref configString);
+            _TIMP018GPIO_Exp_OutputEXP.GetEPAConfigString(currentConfigBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }   
 
         /// <summary>
         /// Overwrites configString instead of appending to it; for example, ID 5 gives "32,5".
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (ushort)0x20, ID); 
         }
@@ -363,7 +363,7 @@ namespace DaldaVan
         /// Clears macrostring first, then sends sub-block 1, 2 or 3 to the LEVEL, PIN or EXP child.
         /// 0x20, this block's own number, and any other number leave it empty.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             // For example, prefix "P" with sub-block 2 and parameter 4 gives "P,2,4,", which is
@@ -374,30 +374,30 @@ namespace DaldaVan
             }
             else if (subBlockNumber == 0x1)
             {
-                _TIMP018GPIO_Exp_OutputLEVEL.GetIXDEZOMacroString(currentPrefix, subBlockNumber, parameterNumber, ref macrostring);
+                _TIMP018GPIO_Exp_OutputLEVEL.GetEPAMacroString(currentPrefix, subBlockNumber, parameterNumber, ref macrostring);
             }
             else if (subBlockNumber == 0x2)
             {
-                _TIMP018GPIO_Exp_OutputPIN.GetIXDEZOMacroString(currentPrefix, subBlockNumber, parameterNumber, ref macrostring);
+                _TIMP018GPIO_Exp_OutputPIN.GetEPAMacroString(currentPrefix, subBlockNumber, parameterNumber, ref macrostring);
             }
             else if (subBlockNumber == 0x3)
             {
-                _TIMP018GPIO_Exp_OutputEXP.GetIXDEZOMacroString(currentPrefix, subBlockNumber, parameterNumber, ref macrostring);
+                _TIMP018GPIO_Exp_OutputEXP.GetEPAMacroString(currentPrefix, subBlockNumber, parameterNumber, ref macrostring);
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // Only ID is counted, and its size is 0, so the length written is "0".
             UInt32 payloadSize = ID_MaxParameterSize;
             payloadLength = string.Format("{0}", payloadSize);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
         }
 

@@ -171,7 +171,7 @@ namespace DaldaVan
 
         /// <summary>
         /// 0x20 is the fixed width of the serial field in the payload, used both for the length sum
-        /// and for slicing in SetIXDEZOCommandPayload.
+        /// and for slicing in SetEPACommandPayload.
         /// </summary>
         public static UInt32 TIMP018GPIO_Exp_OutputEXP_EXP_SN_MaxParameterSize
         {
@@ -304,24 +304,24 @@ namespace DaldaVan
                 IsValidRmrType(_TIMP018GPIO_Exp_OutputEXP.RmrType);
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is block number 3 and this ID; for example, ID 1 gives "3,1,". The
             // overload below adds nothing to it.
             string currentConfigBeginning = string.Format("{0},{1},", (ushort)0x3, ID); 
-            GetIXDEZOConfigString(currentConfigBeginning, ref configString);
+            GetEPAConfigString(currentConfigBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }   
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (ushort)0x3, ID); 
         }
 
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             string currentPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -332,7 +332,7 @@ namespace DaldaVan
             }
         }
 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 32 + 0 gives "32", the serial slot width, whatever the serial's actual length.
             UInt32 payloadSize = TIMP018GPIO_Exp_OutputEXP_EXP_SN_MaxParameterSize + 
@@ -340,14 +340,14 @@ namespace DaldaVan
             payloadLength = string.Format("{0}", payloadSize);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Appends the serial as it stands, with no padding to 32 characters, so the appended
-            // text can be shorter than the length GetIXDEZOPayloadLength reports.
+            // text can be shorter than the length GetEPAPayloadLength reports.
             payload += TIMP018GPIO_Exp_OutputEXP_EXP_SN;
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int payloadOffset = 0;
             {

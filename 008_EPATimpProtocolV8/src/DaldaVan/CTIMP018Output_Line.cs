@@ -303,42 +303,42 @@ namespace DaldaVan
 		}
 
 		#region IXDEZO Protocol Communication
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Every entry shares the prefix "marker,ID,". For example, with ID 3 it is the ENT
 			// marker number, then ",3,". The line's own entries are written first, then the
 			// children in the order LEVEL, FILTER_1 to FILTER_4, GRAPHICEQ, LIMITER, DELAY,
 			// COMPRESSOR, EBUSS.
 			string configBeginning = String.Format("{0},{1},", (ushort)MTPMarker.ENT_Marker, ID );
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 
-			_TIMP018Output_LineLEVEL.GetIXDEZOConfigString(configBeginning, ref configString);
-			_TIMP018Output_LineFILTER_1.GetIXDEZOConfigString(configBeginning, ref configString);
-			_TIMP018Output_LineFILTER_2.GetIXDEZOConfigString(configBeginning, ref configString);
-			_TIMP018Output_LineFILTER_3.GetIXDEZOConfigString(configBeginning, ref configString);
-			_TIMP018Output_LineFILTER_4.GetIXDEZOConfigString(configBeginning, ref configString);
-			_TIMP018Output_LineGRAPHICEQ.GetIXDEZOConfigString(configBeginning, ref configString);
-			_TIMP018Output_LineLIMITER.GetIXDEZOConfigString(configBeginning, ref configString);
-			_TIMP018Output_LineDELAY.GetIXDEZOConfigString(configBeginning, ref configString);
-			_TIMP018Output_LineCOMPRESSOR.GetIXDEZOConfigString(configBeginning, ref configString);
-			_TIMP018Output_LineEBUSS.GetIXDEZOConfigString(configBeginning, ref configString);
+			_TIMP018Output_LineLEVEL.GetEPAConfigString(configBeginning, ref configString);
+			_TIMP018Output_LineFILTER_1.GetEPAConfigString(configBeginning, ref configString);
+			_TIMP018Output_LineFILTER_2.GetEPAConfigString(configBeginning, ref configString);
+			_TIMP018Output_LineFILTER_3.GetEPAConfigString(configBeginning, ref configString);
+			_TIMP018Output_LineFILTER_4.GetEPAConfigString(configBeginning, ref configString);
+			_TIMP018Output_LineGRAPHICEQ.GetEPAConfigString(configBeginning, ref configString);
+			_TIMP018Output_LineLIMITER.GetEPAConfigString(configBeginning, ref configString);
+			_TIMP018Output_LineDELAY.GetEPAConfigString(configBeginning, ref configString);
+			_TIMP018Output_LineCOMPRESSOR.GetEPAConfigString(configBeginning, ref configString);
+			_TIMP018Output_LineEBUSS.GetEPAConfigString(configBeginning, ref configString);
 		}
 	
 		/// <summary>
 		/// Adds nothing for this level. Derived classes may append the line's own parameters here.
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString) 
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString) 
 		{
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Overwrites configString rather than appending to it, and has no trailing comma,
 			// unlike the prefix used in the full config string.
 			configString = String.Format("{0},{1}", (ushort)MTPMarker.ENT_Marker, ID );
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			// Cleared first, so a sub-block number with no matching case, such as 0, 7 or 11 and
 			// above, returns an empty string.
@@ -353,44 +353,44 @@ namespace DaldaVan
 				break;
 			case 1:
 				//Processing for LEVEL marker
-				_TIMP018Output_LineLEVEL.GetIXDEZOMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
+				_TIMP018Output_LineLEVEL.GetEPAMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
 				break;
 			case 2:
 				//Processing for FILTER_1 marker
-				_TIMP018Output_LineFILTER_1.GetIXDEZOMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
+				_TIMP018Output_LineFILTER_1.GetEPAMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
 				break;
 			case 3:
 				//Processing for FILTER_2 marker
-				_TIMP018Output_LineFILTER_2.GetIXDEZOMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
+				_TIMP018Output_LineFILTER_2.GetEPAMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
 				break;
 			case 4:
 				//Processing for FILTER_3 marker
-				_TIMP018Output_LineFILTER_3.GetIXDEZOMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
+				_TIMP018Output_LineFILTER_3.GetEPAMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
 				break;
 			case 5:
 				//Processing for FILTER_4 marker
-				_TIMP018Output_LineFILTER_4.GetIXDEZOMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
+				_TIMP018Output_LineFILTER_4.GetEPAMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
 				break;
 			case 6:
 				//Processing for GRAPHICEQ marker
-				_TIMP018Output_LineGRAPHICEQ.GetIXDEZOMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
+				_TIMP018Output_LineGRAPHICEQ.GetEPAMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
 				break;
 			case 8:
 				//Processing for DELAY marker
-				_TIMP018Output_LineDELAY.GetIXDEZOMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
+				_TIMP018Output_LineDELAY.GetEPAMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
 				break;
 			case 9:
 				//Processing for COMPRESSOR marker
-				_TIMP018Output_LineCOMPRESSOR.GetIXDEZOMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
+				_TIMP018Output_LineCOMPRESSOR.GetEPAMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
 				break;
 			case 10:
 				//Processing for EBUSS marker
-				_TIMP018Output_LineEBUSS.GetIXDEZOMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
+				_TIMP018Output_LineEBUSS.GetEPAMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
 				break;
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint payloadLengthValue = 0;
 			// ID_MaxParameterSize is 0, so the reported length is always "0".
@@ -398,11 +398,11 @@ namespace DaldaVan
 			payloadLength = String.Format("{0}",payloadLengthValue);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 		}
 

@@ -402,25 +402,25 @@ namespace DaldaVan
 			return true;
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// The prefix is sub-block 8 followed by the ID. For example, ID 5 gives "8,5,".
 			string configBeginning = string.Format("{0},{1},", (ushort)(8), ID);
 
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
 		/// <summary>
 		/// Emits one line per parameter, in the form prefix, sub-block 8, parameter number, value.
 		/// For example, with the prefix "8,5," and the value 1, the enable line reads "8,5,8,1,1".
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(8), (ushort)(1), TIMP018Output_LineDELAY_DELAY_ENABLE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(8), (ushort)(2), TIMP018Output_LineDELAY_DELAY_VALUE);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = string.Format("{0},{1}", (ushort)(8), ID);
 		}
@@ -429,7 +429,7 @@ namespace DaldaVan
 		/// The output is cleared first, so a sub-block or parameter pair with no match returns an
 		/// empty string. Only 8/1 and 8/2 produce text.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 
@@ -459,7 +459,7 @@ namespace DaldaVan
 		/// <summary>
 		/// The length is the sum of the maximum sizes: 3 + 6 + 0 = 9.
 		/// </summary>
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint val = TIMP018Output_LineDELAY_DELAY_ENABLE_MaxParameterSize +
 					TIMP018Output_LineDELAY_DELAY_VALUE_MaxParameterSize +
@@ -470,9 +470,9 @@ namespace DaldaVan
 
 		/// <summary>
 		/// The order here, enable first and then the value, must match the order in which
-		/// SetIXDEZOCommandPayload reads them.
+		/// SetEPACommandPayload reads them.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP018Output_LineDELAY_DELAY_ENABLE, TIMP018Output_LineDELAY_DELAY_ENABLE_MaxParameterSize, TIMP018Output_LineDELAY_DELAY_ENABLE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP018Output_LineDELAY_DELAY_VALUE, TIMP018Output_LineDELAY_DELAY_VALUE_MaxParameterSize, TIMP018Output_LineDELAY_DELAY_VALUE.ToString().Length);
@@ -481,7 +481,7 @@ namespace DaldaVan
 		/// Reads the fields in sequence from one shared index. The index advances by each field's
 		/// maximum size, so the field order and the field sizes must match the sender.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int stringIndex = 0;
 			// The parsed value goes through the property setter, so an out-of-range value is

@@ -332,21 +332,21 @@ namespace DaldaVan
 			return true;
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// The prefix is sub-block 10 followed by the ID. For example, ID 7 with channel 3
 			// gives the line "10,7,10,2,3".
 			string configBeginning = string.Format("{0},{1},", (ushort)(10), ID);
 
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(10), (ushort)(2), TIMP018Output_LineEBUSS_EBUSS_REF_CHAN);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = string.Format("{0},{1}", (ushort)(10), ID);
 		}
@@ -355,7 +355,7 @@ namespace DaldaVan
 		/// The output is cleared first, so anything other than sub-block 10 with parameter 2
 		/// returns an empty string.
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 
@@ -372,7 +372,7 @@ namespace DaldaVan
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			uint val = TIMP018Output_LineEBUSS_EBUSS_REF_CHAN_MaxParameterSize +
 					ID_MaxParameterSize;
@@ -380,7 +380,7 @@ namespace DaldaVan
 			payloadLength = string.Format("{0}", val);
 		}
 
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP018Output_LineEBUSS_EBUSS_REF_CHAN, TIMP018Output_LineEBUSS_EBUSS_REF_CHAN_MaxParameterSize, TIMP018Output_LineEBUSS_EBUSS_REF_CHAN.ToString().Length);
 		}
@@ -388,7 +388,7 @@ namespace DaldaVan
 		/// Reads one field of width 5 from the start of the payload. The parsed value goes through
 		/// the setter, so it is clamped to at most 999.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int stringIndex = 0;
 			TIMP018Output_LineEBUSS_EBUSS_REF_CHAN = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref stringIndex, TIMP018Output_LineEBUSS_EBUSS_REF_CHAN_MaxParameterSize));

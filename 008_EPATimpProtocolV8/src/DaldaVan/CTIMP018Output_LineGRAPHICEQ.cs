@@ -481,8 +481,8 @@ namespace DaldaVan
 		    /// <summary>
 		    /// ParameterNumber is the index written after sub-block 6 in config lines and matched
 		    /// by the macro switch. The enable is 1 and gains 1..10 are 2..11. These indices must
-		    /// stay in step with the literals in GetIXDEZOConfigString and
-		    /// GetIXDEZOMacroString.
+		    /// stay in step with the literals in GetEPAConfigString and
+		    /// GetEPAMacroString.
 		    /// </summary>
 		    public static uint TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE_ParameterNumber
 		    {
@@ -774,10 +774,10 @@ namespace DaldaVan
             /// <summary>
             /// Builds the line prefix "6,&lt;ID&gt;,". For example, ID 5 gives "6,5,".
             /// </summary>
-            public virtual void GetIXDEZOConfigString (ref string configString)
+            public virtual void GetEPAConfigString (ref string configString)
             {
 			    string configBeginning = string.Format ("{0:d},{1:d},", (ushort)6, ID);
-			    GetIXDEZOConfigString(configBeginning, ref configString);
+			    GetEPAConfigString(configBeginning, ref configString);
 		    }
 
             /// <summary>
@@ -786,7 +786,7 @@ namespace DaldaVan
             /// CRLF. For example, ID 5 with gain 2 set to 3.5 produces "6,5,6,3,3.5". Gains are
             /// written with the current culture's decimal format.
             /// </summary>
-            public virtual void GetIXDEZOConfigString (String configBeginning, ref string configString)
+            public virtual void GetEPAConfigString (String configBeginning, ref string configString)
             {
 				configString += String.Format ("{0}{1:d},{2:d},{3}\r\n", configBeginning, 6, 1, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE);
 				configString += String.Format ("{0}{1:d},{2:d},{3}\r\n", configBeginning, 6, 2, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1);
@@ -805,7 +805,7 @@ namespace DaldaVan
             /// Unlike the config string, this overwrites configString. The result is "6,&lt;ID&gt;"
             /// with no trailing comma or newline.
             /// </summary>
-            public virtual void GetIXDEZOGroupConfigString (ref string configString)
+            public virtual void GetEPAGroupConfigString (ref string configString)
             {
 				configString = String.Format ("{0:d},{1:d}", (ushort)6, ID);
             }
@@ -814,7 +814,7 @@ namespace DaldaVan
             /// Returns "prefix,value" for one parameter. Any sub-block other than 6, or any
             /// parameter outside 1..11, leaves an empty string.
             /// </summary>
-            public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+            public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
             {
                 macrostring = string.Empty;
 
@@ -880,7 +880,7 @@ namespace DaldaVan
 		    /// Sums the field widths: 3 + 10 × 6 + 0 = 63. The result is returned as the decimal
 		    /// text "63".
 		    /// </summary>
-		    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		    public virtual void GetEPAPayloadLength(ref string payloadLength)
 		    {
 			    uint totalPayloadLength = TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE_MaxParameterSize + TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1_MaxParameterSize + TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2_MaxParameterSize + TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3_MaxParameterSize + TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4_MaxParameterSize + TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5_MaxParameterSize + TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6_MaxParameterSize + TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7_MaxParameterSize + TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8_MaxParameterSize + TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9_MaxParameterSize + TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10_MaxParameterSize + ID_MaxParameterSize;
                 payloadLength = string.Format("{0}", totalPayloadLength);
@@ -888,10 +888,10 @@ namespace DaldaVan
 
             /// <summary>
             /// Appends fields in a fixed order: enable, then gains 1..10. ID and the strings are
-            /// not written. SetIXDEZOCommandPayload reads the same order and widths, so both
+            /// not written. SetEPACommandPayload reads the same order and widths, so both
             /// methods must change together.
             /// </summary>
-            public virtual void GetIXDEZOCommandPayload(ref string payload)
+            public virtual void GetEPACommandPayload(ref string payload)
             {
 				payload += C1Packet.ConvertNumberToString (TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE_MaxParameterSize, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE.ToString().Length);
 				payload	+= C1Packet.ConvertNumberToString (TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1_MaxParameterSize, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1.ToString().Length);
@@ -907,12 +907,12 @@ namespace DaldaVan
             }
 		    
 		    /// <summary>
-		    /// Reads the fields in the same order and widths as GetIXDEZOCommandPayload.
+		    /// Reads the fields in the same order and widths as GetEPACommandPayload.
 		    /// conversionOffset is advanced by each read through ref. The values go through the
 		    /// setters, so they are clamped again. Convert.ToByte throws OverflowException for an
 		    /// enable value outside 0..255.
 		    /// </summary>
-		    public virtual void SetIXDEZOCommandPayload(string payload)
+		    public virtual void SetEPACommandPayload(string payload)
 		    {
 			    int conversionOffset = 0;
 				TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref conversionOffset, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE_MaxParameterSize));

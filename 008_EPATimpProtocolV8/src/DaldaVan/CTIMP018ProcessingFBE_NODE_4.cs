@@ -469,36 +469,36 @@ namespace DaldaVan
             || IsValidRmrType(_TIMP018ProcessingFBE_NODE_4.RmrType);
         }
 
-        // GetIXDEZOConfigString
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        // GetEPAConfigString
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is "24,<ID>,", so with ID 0 the full FCY line reads
             // "24,0,24,1,1000.00\r\n". The 24 repeats because each line carries both the group
             // prefix and its own sub-block number.
             string ConfigBeginning = string.Format("{0},{1},", (ushort)24, ID);
-            GetIXDEZOConfigString(ConfigBeginning, ref configString);
+            GetEPAConfigString(ConfigBeginning, ref configString);
         }
 
-        // GetIXDEZOConfigString
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        // GetEPAConfigString
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Parameter numbers 1, 2 and 3 here must match the *_ParameterNumber properties and
-            // the cases in GetIXDEZOMacroString. Each line ends with CRLF.
+            // the cases in GetEPAMacroString. Each line ends with CRLF.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)24, (ushort)1, TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_FCY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)24, (ushort)2, TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_Q);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)24, (ushort)3, TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH);
         }
 
-        // GetIXDEZOGroupConfigString
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        // GetEPAGroupConfigString
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString with "24,<ID>" and carries no trailing comma or line
             // break, unlike the per-parameter strings.
             configString = string.Format("{0},{1}", (ushort)24, ID);
         }
 
-        // GetIXDEZOMacroString
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        // GetEPAMacroString
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             // The macro string is cleared first, so any sub-block other than 24 or any parameter
             // number outside 1..3 returns an empty string.
@@ -531,10 +531,10 @@ namespace DaldaVan
         }
 
         // Payload length
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The total is 10 + 3 + 4 + 0 = 17 characters. It must stay equal to the sum of the
-            // field widths used by GetIXDEZOCommandPayload and SetIXDEZOCommandPayload.
+            // field widths used by GetEPACommandPayload and SetEPACommandPayload.
             UInt32 length = TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_FCY_MaxParameterSize
                 + TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_Q_MaxParameterSize
                 + TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH_MaxParameterSize
@@ -542,22 +542,22 @@ namespace DaldaVan
             payloadLength = string.Format("{0}", length);
         }
 
-        // GetIXDEZOCommandPayload
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        // GetEPACommandPayload
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are appended in the order FCY, Q, DEPTH, each at its fixed maximum width.
-            // SetIXDEZOCommandPayload reads them back in the same order, so the two methods must
+            // SetEPACommandPayload reads them back in the same order, so the two methods must
             // change together.
             payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_FCY, TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_FCY_MaxParameterSize, TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_FCY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_Q, TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_Q_MaxParameterSize, TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_Q.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH, TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH_MaxParameterSize, TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH.ToString().Length);
         }
 
-        // SetIXDEZOCommandPayload
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        // SetEPACommandPayload
+        public virtual void SetEPACommandPayload(string payload)
         {
             // position advances by reference through each field read, so the read order must match
-            // the write order in GetIXDEZOCommandPayload.
+            // the write order in GetEPACommandPayload.
             int position = 0;
             TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_FCY = C1Packet.ConvertStringToNumber(payload, ref position, TIMP018ProcessingFBE_NODE_4_FBE_NODE_4_FCY_MaxParameterSize);
             // Convert.ToByte and Convert.ToInt16 throw OverflowException when the parsed number

@@ -710,17 +710,17 @@ namespace DaldaVan
 			);
 		}
 	
-        /// GetIXDEZOConfigString
+        /// GetEPAConfigString
         /// return filled message string
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			 string configBeginning = string.Format("{0},{1},",(UInt16)7,ID);
-			 GetIXDEZOConfigString(configBeginning, ref configString);
+			 GetEPAConfigString(configBeginning, ref configString);
 		}
 	
-        /// GetIXDEZOConfigString
+        /// GetEPAConfigString
         /// return filled message string
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// TIMP018ProcessingFILTER_4_FILTER_4_TYPE
 			 configString += string.Format(@"{0}{1},{2},{3}",configBeginning ,(UInt16)7, (UInt16)1, TIMP018ProcessingFILTER_4_FILTER_4_TYPE);
@@ -745,16 +745,16 @@ namespace DaldaVan
 			 configString += "\r\n";
 		}
 	
-        /// GetIXDEZOGroupConfigString
+        /// GetEPAGroupConfigString
         /// return filled group message string
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			 configString = string.Format("{0},{1}",(UInt16)7,ID);
 		}
 	
-        /// GetIXDEZOMacroString
+        /// GetEPAMacroString
         /// return filled macro string
-		public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 			string parameterBegin = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -805,9 +805,9 @@ namespace DaldaVan
 			}
 		}
 	
-        /// GetIXDEZOPayloadLength
+        /// GetEPAPayloadLength
         /// return filled payload length
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			UInt32 payloadLengthValue = TIMP018ProcessingFILTER_4_FILTER_4_TYPE_MaxParameterSize
 			+TIMP018ProcessingFILTER_4_FILTER_4_FCY_MaxParameterSize 
@@ -820,9 +820,9 @@ namespace DaldaVan
 			payloadLength = string.Format("{0}", payloadLengthValue);
 		}
 	
-        /// GetIXDEZOCommandPayload
+        /// GetEPACommandPayload
         /// return filled command payload
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// TIMP018ProcessingFILTER_4_FILTER_4_TYPE
 			payload += C1Packet.ConvertNumberToString( TIMP018ProcessingFILTER_4_FILTER_4_TYPE, TIMP018ProcessingFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_4_FILTER_4_TYPE.ToString().Length);
@@ -840,9 +840,9 @@ namespace DaldaVan
 			payload += C1Packet.ConvertNumberToString( TIMP018ProcessingFILTER_4_FILTER_4_ENABLE, TIMP018ProcessingFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_4_FILTER_4_ENABLE.ToString().Length);
 		}
 	
-        /// SetIXDEZOCommandPayload
+        /// SetEPACommandPayload
         /// return filled command payload
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 		    // TIMP018ProcessingFILTER_4
 			int parameterPosition = 0;

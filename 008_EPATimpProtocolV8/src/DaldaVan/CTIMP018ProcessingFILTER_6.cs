@@ -765,12 +765,12 @@ IsValidRmrType(_TIMP018ProcessingFILTER_6.RmrType));
         /// Get the IXDEZO configuration string for this object.
         /// </summary>
         /// <param name="configString">The configuration string to add to.</param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The line prefix is sub block number 9 followed by the instance ID, for example
             // "9,3," when ID is 3.
             string configBeginning = string.Format("{0},{1},", 9, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         
 
@@ -779,7 +779,7 @@ IsValidRmrType(_TIMP018ProcessingFILTER_6.RmrType));
         /// </summary>
         /// <param name="configBeginning">The beginning of the command line containing the Block number and the instance number</param>
         /// <param name="configString">The configuration string to add to.</param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line is the prefix, sub block 9, the parameter number 1..7 and the value, ended
             // by CRLF. With prefix "9,3," and TYPE 5 the first line is "9,3,9,1,5\r\n". Lines are
@@ -796,11 +796,11 @@ IsValidRmrType(_TIMP018ProcessingFILTER_6.RmrType));
         
         /// <summary>
         /// Get the IXDEZO configuration string that defines the group instance.
-        /// This string is similar to the one define in GetIXDEZOConfigString except that
+        /// This string is similar to the one define in GetEPAConfigString except that
         /// it does not contain the configuration for the VARs in the group.
         /// </summary>
         /// <param name="configString">The configuration string to add to.</param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Define Group
             configString = string.Format("{0},{1}", 9, ID);
@@ -814,7 +814,7 @@ IsValidRmrType(_TIMP018ProcessingFILTER_6.RmrType));
         /// <param name="subBlockNumber">The instance number of this sub block.</param>
         /// <param name="parameterNumber">The parameter mumber of the parameter we want to a IXDEZO macro string</param>
         /// <param name="macrostring">The resulting macrostring created.</param>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, 
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, 
             ref string macrostring)
         {
             // The result is cleared first so that a different sub block or an unknown parameter
@@ -861,7 +861,7 @@ IsValidRmrType(_TIMP018ProcessingFILTER_6.RmrType));
         /// Get the IXDEZO payload length for the command
         /// </summary>
         /// <param name="payloadLength"></param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
              // Parameter 1 TIMP018ProcessingFILTER_6_FILTER_6_TYPE
             uint value = TIMP018ProcessingFILTER_6_FILTER_6_TYPE_MaxParameterSize +
@@ -884,7 +884,7 @@ IsValidRmrType(_TIMP018ProcessingFILTER_6.RmrType));
         /// Creates a command payload for the object data.
         /// </summary>
         /// <param name="payload">The command payload.</param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // TIMP018ProcessingFILTER_6_FILTER_6_TYPE
             payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_6_FILTER_6_TYPE, TIMP018ProcessingFILTER_6_FILTER_6_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_6_FILTER_6_TYPE.ToString().Length);
@@ -907,11 +907,11 @@ IsValidRmrType(_TIMP018ProcessingFILTER_6.RmrType));
         /// Sets the object data from a payload.
         /// </summary>
         /// <param name="payload">The command payload.</param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int position = 0;
              
-            // Reads the fields back in the order GetIXDEZOCommandPayload writes them: TYPE, FCY,
+            // Reads the fields back in the order GetEPACommandPayload writes them: TYPE, FCY,
             // GAIN, SLOPE, SFT, BW, ENABLE. Only TYPE and ENABLE go through C1Packet, which moves
             // position forward itself; the string fields use fixed widths of 10, 7, 7, 3 and 7
             // characters, equal to their MaxParameterSize values. Changing one width means

@@ -410,7 +410,7 @@ namespace DaldaVan
         /// Get a string to send to the meter to configure it.
         /// </summary>
         /// <returns>The serialized string.</returns>
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
             // Every line this block and its children produce starts with the block number 34 and
             // this ID. For example, ID 7 gives "34,7,". The same prefix goes to each child
@@ -419,14 +419,14 @@ namespace DaldaVan
             // This block's own overload writes nothing. Only the children append text, always in
             // the order LEVEL, SERIAL_PORT, UNIT, LOCATE, VERSION, EXP. Reordering these calls
             // reorders the output.
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
 			
-              _TIMP018USB_ExpLEVEL.GetIXDEZOConfigString(configBeginning, ref configString);
-              _TIMP018USB_ExpSERIAL_PORT.GetIXDEZOConfigString(configBeginning, ref configString);
-              _TIMP018USB_ExpUNIT.GetIXDEZOConfigString(configBeginning, ref configString);
-              _TIMP018USB_ExpLOCATE.GetIXDEZOConfigString(configBeginning, ref configString);
-              _TIMP018USB_ExpVERSION.GetIXDEZOConfigString(configBeginning, ref configString);
-              _TIMP018USB_ExpEXP.GetIXDEZOConfigString(configBeginning, ref configString);
+              _TIMP018USB_ExpLEVEL.GetEPAConfigString(configBeginning, ref configString);
+              _TIMP018USB_ExpSERIAL_PORT.GetEPAConfigString(configBeginning, ref configString);
+              _TIMP018USB_ExpUNIT.GetEPAConfigString(configBeginning, ref configString);
+              _TIMP018USB_ExpLOCATE.GetEPAConfigString(configBeginning, ref configString);
+              _TIMP018USB_ExpVERSION.GetEPAConfigString(configBeginning, ref configString);
+              _TIMP018USB_ExpEXP.GetEPAConfigString(configBeginning, ref configString);
 		
         }
         
@@ -434,7 +434,7 @@ namespace DaldaVan
         /// Create a string to send to configure the meter
         /// </summary>
         /// <param name="configString">The serialized string.</returns>
-        public virtual void GetIXDEZOConfigString(String configBeginning,  ref String configString)
+        public virtual void GetEPAConfigString(String configBeginning,  ref String configString)
         {
         }
         
@@ -442,7 +442,7 @@ namespace DaldaVan
         /// Serializes the class properties needed to address this sub block group in the config file.
         /// </summary>
         /// <returns>The serialized string.</returns>
-        public virtual void GetIXDEZOGroupConfigString(ref String configString)
+        public virtual void GetEPAGroupConfigString(ref String configString)
         {
             // The group address is the block number and ID with no trailing comma. For example, ID
             // 7 gives "34,7".
@@ -452,7 +452,7 @@ namespace DaldaVan
         /// Create a string to send to calling the macro for this propery.
         /// </summary>
         /// <param name="configString">The serialized string.</returns>
-        public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+        public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
         {
             // Cleared first so that an unmatched sub-block number returns an empty string rather
             // than the caller's previous text.
@@ -469,22 +469,22 @@ namespace DaldaVan
                 case 34: //TIMP018USB_Exp - TIMP018USB_Exp
                     break;
                 case 1: //TIMP018USB_ExpLEVEL - TIMP018USB_ExpLEVEL 
-                    _TIMP018USB_ExpLEVEL.GetIXDEZOMacroString(macrobeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP018USB_ExpLEVEL.GetEPAMacroString(macrobeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 2: //TIMP018USB_ExpSERIAL_PORT - TIMP018USB_ExpSERIAL_PORT 
-                    _TIMP018USB_ExpSERIAL_PORT.GetIXDEZOMacroString(macrobeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP018USB_ExpSERIAL_PORT.GetEPAMacroString(macrobeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 3: //TIMP018USB_ExpUNIT - TIMP018USB_ExpUNIT 
-                    _TIMP018USB_ExpUNIT.GetIXDEZOMacroString(macrobeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP018USB_ExpUNIT.GetEPAMacroString(macrobeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 4: //TIMP018USB_ExpLOCATE - TIMP018USB_ExpLOCATE 
-                    _TIMP018USB_ExpLOCATE.GetIXDEZOMacroString(macrobeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP018USB_ExpLOCATE.GetEPAMacroString(macrobeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 5: //TIMP018USB_ExpVERSION - TIMP018USB_ExpVERSION 
-                    _TIMP018USB_ExpVERSION.GetIXDEZOMacroString(macrobeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP018USB_ExpVERSION.GetEPAMacroString(macrobeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 6: //TIMP018USB_ExpEXP - TIMP018USB_ExpEXP 
-                    _TIMP018USB_ExpEXP.GetIXDEZOMacroString(macrobeginning, subBlockNumber, parameterNumber, ref macrostring);
+                    _TIMP018USB_ExpEXP.GetEPAMacroString(macrobeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
             }
         }
@@ -493,7 +493,7 @@ namespace DaldaVan
         /// Get the payload size.
         /// </summary>
         /// <returns>The payload size.</returns>
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
             // The block's own parameter size is 0, so the result is always "0".
             UInt32 paramsize =  ID_MaxParameterSize;
@@ -504,7 +504,7 @@ namespace DaldaVan
         /// Serializes the property values
         /// </summary>
         /// <returns>The serialized string.</returns>
-        public virtual void GetIXDEZOCommandPayload( ref String payload)
+        public virtual void GetEPACommandPayload( ref String payload)
         {
         }
 
@@ -512,7 +512,7 @@ namespace DaldaVan
         /// Deserializes the values in the string to the property values
         /// </summary>
         /// <param name="payload">The serialized string.</returns>
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
         }
 

@@ -418,19 +418,19 @@ namespace DaldaVan
         /// Get a string to send to the meter to configure it.
         /// </summary>
         /// <returns>The serialized string.</returns>
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
             // The prefix is the sub-block number 6 and this ID. For example, ID 1 gives "6,1,".
             // The overload it calls writes nothing in this class.
             String configBeginning = string.Format("{0},{1},", 6, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);			
+            GetEPAConfigString(configBeginning, ref configString);			
         }
         
         /// <summary>
         /// Create a string to send to configure the meter
         /// </summary>
         /// <param name="configString">The serialized string.</returns>
-        public virtual void GetIXDEZOConfigString(String configBeginning,  ref String configString)
+        public virtual void GetEPAConfigString(String configBeginning,  ref String configString)
         {
         }
         
@@ -438,7 +438,7 @@ namespace DaldaVan
         /// Serializes the class properties needed to address this sub block group in the config file.
         /// </summary>
         /// <returns>The serialized string.</returns>
-        public virtual void GetIXDEZOGroupConfigString(ref String configString)
+        public virtual void GetEPAGroupConfigString(ref String configString)
         {
             // The group address has no trailing comma. For example, ID 1 gives "6,1".
             configString = string.Format("{0},{1}", 6, ID);
@@ -447,7 +447,7 @@ namespace DaldaVan
         /// Create a string to send to calling the macro for this propery.
         /// </summary>
         /// <param name="configString">The serialized string.</returns>
-        public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+        public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
         {
             // Cleared first so the caller never gets back earlier text from this call.
             macrostring = string.Empty;
@@ -475,7 +475,7 @@ namespace DaldaVan
         /// Get the payload size.
         /// </summary>
         /// <returns>The payload size.</returns>
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
             // 32 for the serial number, plus 3 for the disable field, plus 0 for ID, gives "35".
             UInt32 paramsize =  TIMP018USB_ExpEXP_EXP_SN_MaxParameterSize + TIMP018USB_ExpEXP_EXP_DISABLE_MaxParameterSize + ID_MaxParameterSize;
@@ -486,7 +486,7 @@ namespace DaldaVan
         /// Serializes the property values
         /// </summary>
         /// <returns>The serialized string.</returns>
-        public virtual void GetIXDEZOCommandPayload( ref String payload)
+        public virtual void GetEPACommandPayload( ref String payload)
         {
                // The serial number is appended exactly as stored, followed by the disable value in
                // its numeric field.
@@ -500,13 +500,13 @@ namespace DaldaVan
         /// Deserializes the values in the string to the property values
         /// </summary>
         /// <param name="payload">The serialized string.</returns>
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
             int parseIndex = 0;
             // The command payload is read as 32 characters of serial number followed by the
             // disable field. NUL padding is trimmed from the serial number. A payload shorter than
             // 32 characters makes Substring throw. The read order must match the order in which
-            // GetIXDEZOCommandPayload appends the fields.
+            // GetEPACommandPayload appends the fields.
             TIMP018USB_ExpEXP_EXP_SN = payload.Substring(parseIndex, 32).Trim('\0');
             // Moves past the fixed-width serial-number field so the disable field is read from
             // character 32.

@@ -235,21 +235,21 @@ namespace DaldaVan
         /// Every block's config line starts with the block code 29 and this ID, for example
         /// "29,7,". Each child then adds its part with that same prefix.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", ((ushort)(29)), this.ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
-            this._TIMP018USB_Exp_RxLEVEL.GetIXDEZOConfigString(configBeginning, ref configString);
-            this._TIMP018USB_Exp_RxINPUT_CHANNEL.GetIXDEZOConfigString(configBeginning, ref configString);
-            this._TIMP018USB_Exp_RxOUTPUT_CHANNEL.GetIXDEZOConfigString(configBeginning, ref configString);
-            this._TIMP018USB_Exp_RxEXP.GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
+            this._TIMP018USB_Exp_RxLEVEL.GetEPAConfigString(configBeginning, ref configString);
+            this._TIMP018USB_Exp_RxINPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
+            this._TIMP018USB_Exp_RxOUTPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
+            this._TIMP018USB_Exp_RxEXP.GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", ((ushort)(29)), this.ID);
         }
@@ -259,23 +259,23 @@ namespace DaldaVan
         /// string. The child gets a prefix such as "P,2,5," for prefix P, sub-block 2 and parameter
         /// 5.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             string beginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
                 case ((uint)(1))           :
-                    this._TIMP018USB_Exp_RxLEVEL.GetIXDEZOMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    this._TIMP018USB_Exp_RxLEVEL.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case ((uint)(2))           :
-                    this._TIMP018USB_Exp_RxINPUT_CHANNEL.GetIXDEZOMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    this._TIMP018USB_Exp_RxINPUT_CHANNEL.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case ((uint)(3))           :
-                    this._TIMP018USB_Exp_RxOUTPUT_CHANNEL.GetIXDEZOMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    this._TIMP018USB_Exp_RxOUTPUT_CHANNEL.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case ((uint)(4))           :
-                    this._TIMP018USB_Exp_RxEXP.GetIXDEZOMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    this._TIMP018USB_Exp_RxEXP.GetEPAMacroString(beginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
             }
         }
@@ -283,17 +283,17 @@ namespace DaldaVan
         /// <summary>
         /// ID_MaxParameterSize is 0, so this always reports "0".
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length = CTIMP018USB_Exp_Rx.ID_MaxParameterSize;
             payloadLength = string.Format("{0}", length);
         }
 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
         }
 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
         }
 

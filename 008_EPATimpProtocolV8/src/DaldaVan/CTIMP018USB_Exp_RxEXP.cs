@@ -183,18 +183,18 @@ namespace DaldaVan
             return IsValidTIMP018USB_Exp_RxEXP_EXP_SN(this._TIMP018USB_Exp_RxEXP.TIMP018USB_Exp_RxEXP_EXP_SN) || IsValidID(this._TIMP018USB_Exp_RxEXP.ID) || IsValidRmrLabel(this._TIMP018USB_Exp_RxEXP.RmrLabel) || IsValidRmrType(this._TIMP018USB_Exp_RxEXP.RmrType);
         }
 
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The config prefix here uses block code 4, for example "4,1,".
             string configBeginning = string.Format("{0},{1},", ((ushort)(4)), this.ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", ((ushort)(4)), this.ID);
         }
@@ -203,7 +203,7 @@ namespace DaldaVan
         /// No parameter produces output here, so the result is always empty. Case 4 is a
         /// placeholder that does nothing.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             string beginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -216,9 +216,9 @@ namespace DaldaVan
 
         /// <summary>
         /// The total is 32 + 0 = 32, which matches the fixed serial field that
-        /// SetIXDEZOCommandPayload reads.
+        /// SetEPACommandPayload reads.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length = CTIMP018USB_Exp_RxEXP.TIMP018USB_Exp_RxEXP_EXP_SN_MaxParameterSize + CTIMP018USB_Exp_RxEXP.ID_MaxParameterSize;
             payloadLength = string.Format("{0}", length);
@@ -228,7 +228,7 @@ namespace DaldaVan
         /// The serial number is added as it is stored, without padding to 32 characters, so the
         /// length can differ from the reported payload length.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload = payload + this.TIMP018USB_Exp_RxEXP_EXP_SN;
         }
@@ -237,7 +237,7 @@ namespace DaldaVan
         /// The serial number is read from a fixed 32-character field at the start of the payload. A
         /// payload shorter than 32 characters makes Substring throw ArgumentOutOfRangeException.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
             // Trim removes NUL padding from both ends, so a field padded with zeros becomes a

@@ -374,12 +374,12 @@ namespace DaldaVan
 				);
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// The prefix is "sub-block,ID,". The sub-block number then appears again in every line
 			// the overload writes.
 			string configBeginning = string.Format("{0},{1},", (ushort)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceBMA360, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
 		/// <summary>
@@ -387,14 +387,14 @@ namespace DaldaVan
 		/// caller must pass an initialised string. With ID 7 and input 12, the first line reads
 		/// "&lt;sub&gt;,7,&lt;sub&gt;,&lt;param&gt;,12".
 		/// </summary>
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceBMA360, (ushort)CTIMP018.ParameterNumber.TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL, TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceBMA360, (ushort)CTIMP018.ParameterNumber.TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL, TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceBMA360, (ushort)CTIMP018.ParameterNumber.TIMP018Virtual_ReferenceBMA360_BMA360_SPEAKER, TIMP018Virtual_ReferenceBMA360_BMA360_SPEAKER);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike the config string, this overwrites configString instead of appending to it.
 			configString = string.Format("{0},{1}", (ushort)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceBMA360, ID);
@@ -404,7 +404,7 @@ namespace DaldaVan
 		/// The result stays empty unless both the sub-block and the parameter number match this
 		/// block. On a match it is "prefix,value", e.g. "P,12".
 		/// </summary>
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
 			string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -427,7 +427,7 @@ namespace DaldaVan
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// 5 + 5 + 5 + 0 = 15.
 			uint length = TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL_MaxParameterSize + TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL_MaxParameterSize + TIMP018Virtual_ReferenceBMA360_BMA360_SPEAKER_MaxParameterSize + ID_MaxParameterSize;
@@ -435,10 +435,10 @@ namespace DaldaVan
 		}
 		
 		/// <summary>
-		/// Fields are appended in the same order SetIXDEZOCommandPayload reads them. The last
+		/// Fields are appended in the same order SetEPACommandPayload reads them. The last
 		/// argument is the value's digit count, e.g. 42 gives 2.
 		/// </summary>
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL, TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL_MaxParameterSize, TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL, TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL_MaxParameterSize, TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL.ToString().Length);
@@ -450,7 +450,7 @@ namespace DaldaVan
 		/// order. Convert.ToUInt16 throws OverflowException for numbers outside 0 to 65535.
 		/// In-range numbers above the limits are then clamped by the setters.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int payloadUsed = 0;
 			TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref payloadUsed, TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL_MaxParameterSize));

@@ -257,27 +257,27 @@ namespace DaldaVan
 				);
 		}
 
-		public virtual void GetIXDEZOConfigString(ref string configString)
+		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// The prefix is "sub-block,ID,". The overload repeats the sub-block number in its
 			// line.
 			string configBeginning = string.Format("{0},{1},", (ushort)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceEBUSS, ID);
-			GetIXDEZOConfigString(configBeginning, ref configString);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
-		public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends a single CRLF-terminated line, so configString must already be initialised.
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceEBUSS, (ushort)CTIMP018.ParameterNumber.TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN, TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN);
 		}
 
-		public virtual void GetIXDEZOGroupConfigString(ref string configString)
+		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Overwrites rather than appends.
 			configString = string.Format("{0},{1}", (ushort)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceEBUSS, ID);
 		}
 
-		public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			// Stays empty unless both the sub-block and the parameter match. On a match it is
 			// "prefix,value".
@@ -294,20 +294,20 @@ namespace DaldaVan
 			}
 		}
 
-		public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// 5 + 0 = 5.
 			uint length = TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN_MaxParameterSize + ID_MaxParameterSize;
 			payloadLength = string.Format("{0}",  length);
 		}
 		
-		public virtual void GetIXDEZOCommandPayload(ref string payload)
+		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The last argument is the value's digit count, e.g. 42 gives 2.
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN, TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN_MaxParameterSize, TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN.ToString().Length);
 		}
 
-		public virtual void SetIXDEZOCommandPayload(string payload)
+		public virtual void SetEPACommandPayload(string payload)
 		{
 			int payloadUsed = 0;
 			// Convert.ToUInt16 throws OverflowException outside 0 to 65535. Larger in-range

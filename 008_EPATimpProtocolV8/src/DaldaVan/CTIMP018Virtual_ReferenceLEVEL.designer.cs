@@ -265,13 +265,13 @@ public class CTIMP018Virtual_ReferenceLEVEL : INotifyPropertyChanged
 		return this.IsValidTIMP018Virtual_ReferenceLEVEL_LEVEL_LABEL(this._TIMP018Virtual_ReferenceLEVEL.TIMP018Virtual_ReferenceLEVEL_LEVEL_LABEL) || this.IsValidID(this._TIMP018Virtual_ReferenceLEVEL.ID) || this.IsValidRmrLabel(this._TIMP018Virtual_ReferenceLEVEL.RmrLabel) || this.IsValidRmrType(this._TIMP018Virtual_ReferenceLEVEL.RmrType);
 	}
 
-	public virtual void GetIXDEZOConfigString(ref string configString)
+	public virtual void GetEPAConfigString(ref string configString)
 	{
 		string configBeginning = string.Format("{0},{1},", 1, this.ID);
-		this.GetIXDEZOConfigString(configBeginning, ref configString);
+		this.GetEPAConfigString(configBeginning, ref configString);
 	}
 
-	public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+	public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 	{
 		configString += string.Format("{0}{1},{2},{3}\r\n", new object[]
 		{
@@ -282,12 +282,12 @@ public class CTIMP018Virtual_ReferenceLEVEL : INotifyPropertyChanged
 		});
 	}
 
-	public virtual void GetIXDEZOGroupConfigString(ref string configString)
+	public virtual void GetEPAGroupConfigString(ref string configString)
 	{
 		configString = string.Format("{0},{1}", 1, this.ID);
 	}
 
-	public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+	public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 	{
 		macrostring = string.Empty;
 		if (subBlockNumber == 1U && parameterNumber == 7U)
@@ -296,18 +296,18 @@ public class CTIMP018Virtual_ReferenceLEVEL : INotifyPropertyChanged
 		}
 	}
 
-	public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+	public virtual void GetEPAPayloadLength(ref string payloadLength)
 	{
 		uint num = CTIMP018Virtual_ReferenceLEVEL.TIMP018Virtual_ReferenceLEVEL_LEVEL_LABEL_MaxParameterSize + CTIMP018Virtual_ReferenceLEVEL.ID_MaxParameterSize;
 		payloadLength = string.Format("{0}", num);
 	}
 
-	public virtual void GetIXDEZOCommandPayload(ref string payload)
+	public virtual void GetEPACommandPayload(ref string payload)
 	{
 		payload += this.TIMP018Virtual_ReferenceLEVEL_LEVEL_LABEL;
 	}
 
-	public virtual void SetIXDEZOCommandPayload(string payload)
+	public virtual void SetEPACommandPayload(string payload)
 	{
 		int num = 0;
 		this.TIMP018Virtual_ReferenceLEVEL_LEVEL_LABEL = payload.Substring(num, 129).Trim(new char[1]);

@@ -332,13 +332,13 @@ public class CTIMP018Virtual_ReferenceMIRROR : INotifyPropertyChanged
 		return this.IsValidTIMP018Virtual_ReferenceMIRROR_MIRROR_OUTPUT(this._TIMP018Virtual_ReferenceMIRROR.TIMP018Virtual_ReferenceMIRROR_MIRROR_OUTPUT) || this.IsValidTIMP018Virtual_ReferenceMIRROR_MIRROR_SPEAKER(this._TIMP018Virtual_ReferenceMIRROR.TIMP018Virtual_ReferenceMIRROR_MIRROR_SPEAKER) || this.IsValidID(this._TIMP018Virtual_ReferenceMIRROR.ID) || this.IsValidRmrLabel(this._TIMP018Virtual_ReferenceMIRROR.RmrLabel) || this.IsValidRmrType(this._TIMP018Virtual_ReferenceMIRROR.RmrType);
 	}
 
-	public virtual void GetIXDEZOConfigString(ref string configString)
+	public virtual void GetEPAConfigString(ref string configString)
 	{
 		string configBeginning = string.Format("{0},{1},", 2, this.ID);
-		this.GetIXDEZOConfigString(configBeginning, ref configString);
+		this.GetEPAConfigString(configBeginning, ref configString);
 	}
 
-	public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+	public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 	{
 		configString += string.Format("{0}{1},{2},{3}\r\n", new object[]
 		{
@@ -356,12 +356,12 @@ public class CTIMP018Virtual_ReferenceMIRROR : INotifyPropertyChanged
 		});
 	}
 
-	public virtual void GetIXDEZOGroupConfigString(ref string configString)
+	public virtual void GetEPAGroupConfigString(ref string configString)
 	{
 		configString = string.Format("{0},{1}", 2, this.ID);
 	}
 
-	public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+	public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 	{
 		macrostring = string.Empty;
 		if (subBlockNumber == 2U)
@@ -380,19 +380,19 @@ public class CTIMP018Virtual_ReferenceMIRROR : INotifyPropertyChanged
 		}
 	}
 
-	public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+	public virtual void GetEPAPayloadLength(ref string payloadLength)
 	{
 		uint num = CTIMP018Virtual_ReferenceMIRROR.TIMP018Virtual_ReferenceMIRROR_MIRROR_OUTPUT_MaxParameterSize + CTIMP018Virtual_ReferenceMIRROR.TIMP018Virtual_ReferenceMIRROR_MIRROR_SPEAKER_MaxParameterSize + CTIMP018Virtual_ReferenceMIRROR.ID_MaxParameterSize;
 		payloadLength = string.Format("{0}", num);
 	}
 
-	public virtual void GetIXDEZOCommandPayload(ref string payload)
+	public virtual void GetEPACommandPayload(ref string payload)
 	{
 		payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018Virtual_ReferenceMIRROR_MIRROR_OUTPUT, CTIMP018Virtual_ReferenceMIRROR.TIMP018Virtual_ReferenceMIRROR_MIRROR_OUTPUT_MaxParameterSize, this.TIMP018Virtual_ReferenceMIRROR_MIRROR_OUTPUT.ToString().Length);
 		payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018Virtual_ReferenceMIRROR_MIRROR_SPEAKER, CTIMP018Virtual_ReferenceMIRROR.TIMP018Virtual_ReferenceMIRROR_MIRROR_SPEAKER_MaxParameterSize, this.TIMP018Virtual_ReferenceMIRROR_MIRROR_SPEAKER.ToString().Length);
 	}
 
-	public virtual void SetIXDEZOCommandPayload(string payload)
+	public virtual void SetEPACommandPayload(string payload)
 	{
 		int num = 0;
 		this.TIMP018Virtual_ReferenceMIRROR_MIRROR_OUTPUT = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref num, CTIMP018Virtual_ReferenceMIRROR.TIMP018Virtual_ReferenceMIRROR_MIRROR_OUTPUT_MaxParameterSize));

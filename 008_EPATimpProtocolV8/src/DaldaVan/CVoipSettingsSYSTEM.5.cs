@@ -14,7 +14,7 @@ namespace EPATimpProtocol_V8
         /// or removing a line shifts every later field. Nothing here is range-checked; the IsValid
         /// methods are separate and are not called from this method.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // The read position within payload. Each numeric read receives it by ref, and the next
             // read starts wherever the helper leaves it. Each text read advances it by its fixed

@@ -566,19 +566,19 @@ public class CUPLOAD : INotifyPropertyChanged
 	/// <summary>
 	/// Builds the line prefix as "messageID,ID,". With the default ID of 1 this gives "0,1,".
 	/// </summary>
-	public virtual void GetIXDEZOConfigString(ref string configString)
+	public virtual void GetEPAConfigString(ref string configString)
 	{
 		ushort messageID = 0x0000;
 		string configBeginning = 
 		String.Format("{0},{1},", messageID, ID);
-		GetIXDEZOConfigString(configBeginning, ref configString); 
+		GetEPAConfigString(configBeginning, ref configString); 
 	}
 	/// <summary>
 	/// Writes one CRLF-terminated line per parameter in the form prefix, 0, parameterNumber, value.
 	/// For example, "0,1,0,0,0.000". Decimals are formatted with the current culture, so the
 	/// decimal separator depends on the locale.
 	/// </summary>
-	public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+	public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 	{
 		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)0x0000), ((ushort)0), UPLOAD_BXNL);
 		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)0x0000), ((ushort)1), UPLOAD_BXN);
@@ -589,7 +589,7 @@ public class CUPLOAD : INotifyPropertyChanged
 		configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)0x0000), ((ushort)6), UPLOAD_MSG);
 
 	}
-	public virtual void GetIXDEZOGroupConfigString(ref string configString)
+	public virtual void GetEPAGroupConfigString(ref string configString)
 	{
 		ushort messageID = 0x0000;
 		configString = String.Format("{0},{1}", messageID, ID);
@@ -598,7 +598,7 @@ public class CUPLOAD : INotifyPropertyChanged
 	/// Only sub-block 0 with parameters 0 to 6 produces output. Any other combination leaves
 	/// macrostring empty.
 	/// </summary>
-	public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+	public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 	{
 		macrostring = string.Empty;
 		string macro = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -640,7 +640,7 @@ public class CUPLOAD : INotifyPropertyChanged
 	/// Sums only the fixed-width numeric fields: 4 + 0 + 2 + 4 + 0 + 4 + 0 + 0 = 14. The text
 	/// fields have size 0, so their characters are not included in this figure.
 	/// </summary>
-	public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+	public virtual void GetEPAPayloadLength(ref string payloadLength)
 	{
 		UInt32 payloadLengthValue = 0;
 
@@ -659,7 +659,7 @@ public class CUPLOAD : INotifyPropertyChanged
 	/// raw, with no terminator, so the preceding length field is the only way to find where each
 	/// one ends.
 	/// </summary>
-	public virtual void GetIXDEZOCommandPayload(ref string payload)
+	public virtual void GetEPACommandPayload(ref string payload)
 	{
 		payload += C1Packet.ConvertNumberToString(UPLOAD_BXNL, UPLOAD_BXNL_MaxParameterSize, UPLOAD_BXNL.ToString().Length);
 		payload += UPLOAD_BXN;
@@ -670,12 +670,12 @@ public class CUPLOAD : INotifyPropertyChanged
 		payload += UPLOAD_MSG;
 	}
 	/// <summary>
-	/// Reads fields in exactly the order GetIXDEZOCommandPayload writes them. Each number is read
+	/// Reads fields in exactly the order GetEPACommandPayload writes them. Each number is read
 	/// first and then used as the character count of the text that follows it, so the two methods
 	/// must stay in step. A length that runs past the end of the payload makes Substring throw, and
 	/// the fields read up to that point stay updated.
 	/// </summary>
-	public virtual void SetIXDEZOCommandPayload(string payload)
+	public virtual void SetEPACommandPayload(string payload)
 	{
 		int payloadIndex = 0;
 		// The length passes through the UPLOAD_BXNL setter before it is used. A value the setter
@@ -881,26 +881,26 @@ public class CUPLOADCmd
 		bool retval = true;
 		return retval;
 	}
-	public virtual void GetIXDEZOCommandTypeString(ref string commandType)
+	public virtual void GetEPACommandTypeString(ref string commandType)
 	{
 		commandType = ((uint)(14)).ToString();
 	}
-	public virtual void GetIXDEZOCommandPayloadLength(ref string payloadLength)
+	public virtual void GetEPACommandPayloadLength(ref string payloadLength)
 	{
-		_UPLOAD.GetIXDEZOPayloadLength(ref payloadLength);
+		_UPLOAD.GetEPAPayloadLength(ref payloadLength);
 	}
 	/// <summary>
-	/// The payload is cleared first. CUPLOAD.GetIXDEZOCommandPayload appends to whatever string
+	/// The payload is cleared first. CUPLOAD.GetEPACommandPayload appends to whatever string
 	/// it is given.
 	/// </summary>
-	public virtual void GetIXDEZOCommandPayload(ref string payload)
+	public virtual void GetEPACommandPayload(ref string payload)
 	{
 		payload = string.Empty;
-		_UPLOAD.GetIXDEZOCommandPayload(ref payload);
+		_UPLOAD.GetEPACommandPayload(ref payload);
 	}
-	public virtual void SetIXDEZOCommandPayload(string payload)
+	public virtual void SetEPACommandPayload(string payload)
 	{
-		_UPLOAD.SetIXDEZOCommandPayload(payload);
+		_UPLOAD.SetEPACommandPayload(payload);
 	}
 
 	public bool UPLOADEquals(CUPLOAD other)

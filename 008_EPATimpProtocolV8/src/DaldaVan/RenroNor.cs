@@ -468,18 +468,18 @@ public class CTIMEDEVENTSCHECK: INotifyPropertyChanged
          || IsValidRmrType(this._TIMEDEVENTSCHECK.RmrType)
          ;
     }
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
         // The default prefix is "0,<ID>," and is prepended to every line.
         string configBeginning = string.Format("{0},{1},", (ushort)0, this.ID);
-        GetIXDEZOConfigString(configBeginning, ref configString);
+        GetEPAConfigString(configBeginning, ref configString);
     }
     /// <summary>
     /// Emits one line per parameter as prefix, sub-block 0, parameter number, value, each line
     /// ending in CRLF. For example, with ID 5 and BXNL 3.000 the first line is "0,5,0,0,3.000". The
     /// parameter numbers match the *_ParameterNumber properties.
     /// </summary>
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, this.TIMEDEVENTSCHECK_BXNL);
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, this.TIMEDEVENTSCHECK_BXN);
@@ -488,9 +488,9 @@ public class CTIMEDEVENTSCHECK: INotifyPropertyChanged
     }
 
     /// <summary>
-    /// Overwrites configString instead of appending, unlike GetIXDEZOConfigString.
+    /// Overwrites configString instead of appending, unlike GetEPAConfigString.
     /// </summary>
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
         configString = string.Format("{0},{1}", (ushort)0, this.ID);
     }
@@ -498,7 +498,7 @@ public class CTIMEDEVENTSCHECK: INotifyPropertyChanged
     /// Only sub-block 0 with parameters 0 to 3 yields text. Any other combination leaves
     /// macrostring empty.
     /// </summary>
-    public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
     {
         macrostring = string.Empty;
         string beginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -532,7 +532,7 @@ public class CTIMEDEVENTSCHECK: INotifyPropertyChanged
     /// The sum is 4 + 0 + 4 + 0 + 0 = 8. The text fields have a MaxParameterSize of 0, so their
     /// variable length is not counted here.
     /// </summary>
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
         uint totalMaxParameterSize = 0;
 
@@ -547,10 +547,10 @@ public class CTIMEDEVENTSCHECK: INotifyPropertyChanged
 
     /// <summary>
     /// Each number is encoded into its MaxParameterSize (4) slot and followed directly by its text,
-    /// with no separator. SetIXDEZOCommandPayload relies on this to split the text. Appends to
+    /// with no separator. SetEPACommandPayload relies on this to split the text. Appends to
     /// the caller's payload rather than replacing it.
     /// </summary>
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
         payload += C1Packet.ConvertNumberToString(TIMEDEVENTSCHECK_BXNL, (uint)TIMEDEVENTSCHECK_BXNL_MaxParameterSize, TIMEDEVENTSCHECK_BXNL.ToString().Length);
         payload += TIMEDEVENTSCHECK_BXN;
@@ -559,12 +559,12 @@ public class CTIMEDEVENTSCHECK: INotifyPropertyChanged
     }
 
     /// <summary>
-    /// Reads fields in the same order GetIXDEZOCommandPayload writes them: length, text, length,
+    /// Reads fields in the same order GetEPACommandPayload writes them: length, text, length,
     /// text. The index is passed by ref so each read starts where the previous one stopped.
     /// Assigning through the setters means clamping, validation and change notifications all apply
     /// to parsed values.
     /// </summary>
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
         int index = 0;
 
@@ -774,28 +774,28 @@ public class CTIMEDEVENTSCHECKCmd
         return true;
     }
 
-    public virtual void GetIXDEZOCommandTypeString(ref string commandType)
+    public virtual void GetEPACommandTypeString(ref string commandType)
     {
         commandType = ((ushort)OblalixApi.CommandType.TIMED_EVENTS_CHECK).ToString();
     }
 
-    public virtual void GetIXDEZOCommandPayloadLength(ref string payloadLength)
+    public virtual void GetEPACommandPayloadLength(ref string payloadLength)
     {
-        this._TIMEDEVENTSCHECK.GetIXDEZOPayloadLength(ref payloadLength);
+        this._TIMEDEVENTSCHECK.GetEPAPayloadLength(ref payloadLength);
     }
 
     /// <summary>
     /// Clears the payload before filling it, because the inner method appends.
     /// </summary>
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
         payload = string.Empty;
-        this._TIMEDEVENTSCHECK.GetIXDEZOCommandPayload(ref payload);
+        this._TIMEDEVENTSCHECK.GetEPACommandPayload(ref payload);
     }
 
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
-        this._TIMEDEVENTSCHECK.SetIXDEZOCommandPayload(payload);
+        this._TIMEDEVENTSCHECK.SetEPACommandPayload(payload);
     }
     public Boolean TIMEDEVENTSCHECKEquals(CTIMEDEVENTSCHECK other)
     {
@@ -867,28 +867,28 @@ public class CTIMEDEVENTSCmd
         return true;
     }
 
-    public virtual void GetIXDEZOCommandTypeString(ref string commandType)
+    public virtual void GetEPACommandTypeString(ref string commandType)
     {
         commandType = ((ushort)OblalixApi.CommandType.TIMED_EVENTS).ToString();
     }
 
-    public virtual void GetIXDEZOCommandPayloadLength(ref string payloadLength)
+    public virtual void GetEPACommandPayloadLength(ref string payloadLength)
     {
-        this._TIMEDEVENTS.GetIXDEZOPayloadLength(ref payloadLength);
+        this._TIMEDEVENTS.GetEPAPayloadLength(ref payloadLength);
     }
 
     /// <summary>
     /// Clears the payload before filling it, so earlier content is never carried over.
     /// </summary>
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
         payload = string.Empty;
-        this._TIMEDEVENTS.GetIXDEZOCommandPayload(ref payload);
+        this._TIMEDEVENTS.GetEPACommandPayload(ref payload);
     }
 
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
-        this._TIMEDEVENTS.SetIXDEZOCommandPayload(payload);
+        this._TIMEDEVENTS.SetEPACommandPayload(payload);
     }
     public Boolean TIMEDEVENTSEquals(CTIMEDEVENTS other)
     {

@@ -205,7 +205,7 @@ namespace DaldaVan
         /// <summary>
         /// The 128 here matches the length limit in
         /// IsValidTIMP013CT_Beamforming_MicVERSION_VERSION_MDO and the slice width in
-        /// SetIXDEZOCommandPayload. Changing one without the others shifts the payload layout.
+        /// SetEPACommandPayload. Changing one without the others shifts the payload layout.
         /// </summary>
         public static UInt32 TIMP013CT_Beamforming_MicVERSION_VERSION_MDO_MaxParameterSize { get { return 128; } }
         public static UInt32 TIMP013CT_Beamforming_MicVERSION_VERSION_MDO_PropertyID { get { return 3129; } }
@@ -286,28 +286,28 @@ namespace DaldaVan
                 (IsValidRmrType(_TIMP013CT_Beamforming_MicVERSION.RmrType))
                 );
         }
-        public virtual void GetIXDEZOConfigString(ref String configString)
+        public virtual void GetEPAConfigString(ref String configString)
         {
             // The prefix is the sub-block number 18, the ID and a trailing comma; for example, ID
             // 7 gives "18,7,".
             String configBeginning = $"18,{ID},";
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
         /// Does nothing in this class and leaves configString as passed. Derived classes override
         /// this to append their parameters after configBeginning.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(String configBeginning, ref String configString)
+        public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
         }
-        public virtual void GetIXDEZOGroupConfigString (ref String configString)
+        public virtual void GetEPAGroupConfigString (ref String configString)
         {
             // Same form as the config prefix but without the trailing comma, for example "18,7".
             // It replaces configString rather than appending to it.
             configString = $"18,{ID}";
         }
 
-        public virtual void GetIXDEZOMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
+        public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref String macrostring)
         {
             // The result is always empty in this class, whatever the sub-block or parameter
             // number.
@@ -328,23 +328,23 @@ namespace DaldaVan
             }
         }
         
-        public virtual void GetIXDEZOPayloadLength(ref String payloadLength)
+        public virtual void GetEPAPayloadLength(ref String payloadLength)
         {
             // Sums the fixed field widths of the payload: 128 + 128 + 128 + 0 = 384 characters. ID
             // has a size of 0 here, so it adds nothing.
             UInt32 length = TIMP013CT_Beamforming_MicVERSION_VERSION_MDO_MaxParameterSize + TIMP013CT_Beamforming_MicVERSION_VERSION_APP_MaxParameterSize + TIMP013CT_Beamforming_MicVERSION_VERSION_FPGA_MaxParameterSize + ID_MaxParameterSize ;
             payloadLength = $"{length}";
         }
-        public virtual void GetIXDEZOCommandPayload(ref String payload)
+        public virtual void GetEPACommandPayload(ref String payload)
         {
             // Appends to whatever the caller already put in payload. The texts go in the same MDO,
-            // APP, FPGA order that SetIXDEZOCommandPayload reads, and no padding or separator is
+            // APP, FPGA order that SetEPACommandPayload reads, and no padding or separator is
             // added here.
             payload = payload + TIMP013CT_Beamforming_MicVERSION_VERSION_MDO;
             payload = payload + TIMP013CT_Beamforming_MicVERSION_VERSION_APP;
             payload = payload + TIMP013CT_Beamforming_MicVERSION_VERSION_FPGA;
         }
-        public virtual void SetIXDEZOCommandPayload(String payload)
+        public virtual void SetEPACommandPayload(String payload)
         {
             Int32 start = 0;
 						// Fields are fixed-width slices read in MDO, APP, FPGA order at offsets 0,
@@ -362,7 +362,7 @@ namespace DaldaVan
 
         /// <summary>
         /// Turning notifications off lets a caller set several properties, as SetValues or
-        /// SetIXDEZOCommandPayload do, without a notice for each one.
+        /// SetEPACommandPayload do, without a notice for each one.
         /// </summary>
         public virtual void SetSendNotification(bool send = true)
         {

@@ -230,17 +230,17 @@ namespace DaldaVan {
         /// The beginning holds the config type and ID, each followed by a comma, so the overload
         /// below can put the group number straight after it.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (UInt16)IXDEZOConfigType.C1_Config, this.ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
         /// Appends one CRLF-terminated line per parameter, each as beginning, group, parameter
         /// number, value. With enable 1 and depth 7 the lines end in ",1,1" and ",2,7".
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1RcmCommandGroup.TIMP017Telco_RxNC, (UInt16)TIMP017Telco_RxNC_NC_ENABLE_ParameterNumber, this.TIMP017Telco_RxNC_NC_ENABLE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1RcmCommandGroup.TIMP017Telco_RxNC, (UInt16)TIMP017Telco_RxNC_NC_DEPTH_ParameterNumber, this.TIMP017Telco_RxNC_NC_DEPTH);
@@ -249,7 +249,7 @@ namespace DaldaVan {
         /// <summary>
         /// Unlike the config string methods, this overwrites configString instead of appending.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (UInt16)C1RcmCommandGroup.TIMP017Telco_RxNC, this.ID);
         }
@@ -258,7 +258,7 @@ namespace DaldaVan {
         /// Cases 1 and 2 match the ParameterNumber values of enable and depth. Any other sub-block
         /// or parameter leaves the result empty.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
 
@@ -279,9 +279,9 @@ namespace DaldaVan {
         }
         /// <summary>
         /// ID contributes 0, so the length is 3 + 6 + 0 = 9, matching the characters
-        /// GetIXDEZOCommandPayload writes.
+        /// GetEPACommandPayload writes.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length = TIMP017Telco_RxNC_NC_ENABLE_MaxParameterSize + TIMP017Telco_RxNC_NC_DEPTH_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", length);
@@ -292,18 +292,18 @@ namespace DaldaVan {
         /// field is padded to its MaxParameterSize, e.g. enable 1 takes 3 characters and depth 7
         /// takes 6.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString((decimal)TIMP017Telco_RxNC_NC_ENABLE, TIMP017Telco_RxNC_NC_ENABLE_MaxParameterSize, TIMP017Telco_RxNC_NC_ENABLE.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)TIMP017Telco_RxNC_NC_DEPTH, TIMP017Telco_RxNC_NC_DEPTH_MaxParameterSize, TIMP017Telco_RxNC_NC_DEPTH.ToString().Length);
         }
 
         /// <summary>
-        /// Fields are read in the same order and widths that GetIXDEZOCommandPayload writes them
+        /// Fields are read in the same order and widths that GetEPACommandPayload writes them
         /// (3 then 6 characters), sharing one advancing index. Reordering either method shifts
         /// every later field.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
             // If the parsed number lies outside 0 to 255, Convert.ToByte throws before the

@@ -201,7 +201,7 @@ namespace DaldaVan
         }
 				
         /// <summary>
-        /// Parameter numbers 1 and 2 match the cases in GetIXDEZOMacroString and the subblock
+        /// Parameter numbers 1 and 2 match the cases in GetEPAMacroString and the subblock
         /// lines in the config string.
         /// </summary>
         public static uint TIMP013Bma360_SpeakerEBUSS_EBUSS_CHAN_ParameterNumber
@@ -351,10 +351,10 @@ namespace DaldaVan
         /// <summary>
         /// The line prefix is block type 8 followed by the ID, for example "8,12," when ID is 12.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (ushort)8, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 		
         /// <summary>
@@ -362,7 +362,7 @@ namespace DaldaVan
         /// output is "8,12,8,1,5" and "8,12,8,2,7". Output is appended, so the caller must clear
         /// the string first.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Subblock: 1
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)1, TIMP013Bma360_SpeakerEBUSS_EBUSS_CHAN);
@@ -370,7 +370,7 @@ namespace DaldaVan
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)2, TIMP013Bma360_SpeakerEBUSS_EBUSS_REF_CHAN);
         }
 		
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (ushort)8, ID);
         }
@@ -379,7 +379,7 @@ namespace DaldaVan
         /// Only subblock 8 with parameter 1 or 2 gives a result; anything else leaves macrostring
         /// empty.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             string startString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -405,7 +405,7 @@ namespace DaldaVan
         /// The total is 5 + 5 + 0 = 10, which matches the two five-character fields of the command
         /// payload.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint payloadSize = TIMP013Bma360_SpeakerEBUSS_EBUSS_CHAN_MaxParameterSize +
                TIMP013Bma360_SpeakerEBUSS_EBUSS_REF_CHAN_MaxParameterSize +
@@ -418,7 +418,7 @@ namespace DaldaVan
         /// Order matters: the bus channel comes first, then the reference channel, each padded to
         /// five characters, because the parser reads them back in that order.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerEBUSS_EBUSS_CHAN, TIMP013Bma360_SpeakerEBUSS_EBUSS_CHAN_MaxParameterSize, TIMP013Bma360_SpeakerEBUSS_EBUSS_CHAN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerEBUSS_EBUSS_REF_CHAN, TIMP013Bma360_SpeakerEBUSS_EBUSS_REF_CHAN_MaxParameterSize, TIMP013Bma360_SpeakerEBUSS_EBUSS_REF_CHAN.ToString().Length);
@@ -429,7 +429,7 @@ namespace DaldaVan
         /// must hold at least ten characters, and Convert.ToUInt16 throws on any number above
         /// 65535.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
         	TIMP013Bma360_SpeakerEBUSS_EBUSS_CHAN = Convert.ToUInt16(C1Packet.ConvertStringToNumber(payload, ref index, TIMP013Bma360_SpeakerEBUSS_EBUSS_CHAN_MaxParameterSize));

@@ -254,19 +254,19 @@ namespace DaldaVan
         	;
         }
         
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is block type 9 followed by the ID, but the overload it calls adds
             // nothing, so configString stays as it was.
             string configBeginning = string.Format("{0},{1},", (ushort)9, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 		
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 		
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (ushort)9, ID);
         }
@@ -274,7 +274,7 @@ namespace DaldaVan
         /// <summary>
         /// No parameter cases exist for block 9, so macrostring is always empty after this call.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             string startString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
@@ -289,10 +289,10 @@ namespace DaldaVan
         }
       
         /// <summary>
-        /// The total is 32 + 0 = 32, which matches the fixed slice that SetIXDEZOCommandPayload
+        /// The total is 32 + 0 = 32, which matches the fixed slice that SetEPACommandPayload
         /// reads.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint payloadSize = TIMP013Bma360_SpeakerEXP_EXP_SN_MaxParameterSize +
                ID_MaxParameterSize;
@@ -304,7 +304,7 @@ namespace DaldaVan
         /// The serial is appended without padding, so the output is shorter than 32 characters
         /// whenever the serial is shorter.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += TIMP013Bma360_SpeakerEXP_EXP_SN;
         }
@@ -313,7 +313,7 @@ namespace DaldaVan
         /// Needs at least 32 characters or Substring throws. Trailing and leading NUL padding is
         /// removed, so a serial padded with '\0' to 32 characters comes back at its real length.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;
         	TIMP013Bma360_SpeakerEXP_EXP_SN = payload.Substring(index, 32).Trim('\0'); index += 32;

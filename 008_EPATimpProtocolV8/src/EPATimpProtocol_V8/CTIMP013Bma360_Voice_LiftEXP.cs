@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;
+using PropertyChanged;
 
 namespace EPATimpProtocol_V8
 {

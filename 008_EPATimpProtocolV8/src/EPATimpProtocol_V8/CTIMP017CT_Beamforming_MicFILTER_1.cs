@@ -7,7 +7,6 @@ using System.Xml.XPath;
 using System.Xml.Schema;
 using System.ComponentModel.DataAnnotations;
 using PelreTix;
-using RenroNor;
 
 namespace EPATimpProtocol_V8
 {

@@ -55,7 +55,6 @@ namespace EPATimpProtocol_V8
         //
         //  Default constructor
         //
-        [ObfuscationAttribute(Exclude = false, Feature = "renaming", ApplyToMembers = false)]
         public CTIMP017ProcessingFBE_NODE_14()
         {
             // Set the default values inside the STIMP017ProcessingFBE_NODE_14 structure
@@ -72,7 +71,6 @@ namespace EPATimpProtocol_V8
         //
         //  Copy constructor
         //
-        [ObfuscationAttribute(Exclude = false, Feature = "renaming", ApplyToMembers = false)]
         public CTIMP017ProcessingFBE_NODE_14(CTIMP017ProcessingFBE_NODE_14 timp017processingfbe_node_14)
             : this()
         {

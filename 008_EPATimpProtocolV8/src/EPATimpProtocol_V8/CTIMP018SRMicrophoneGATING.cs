@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Xml.XPath;
 using PelreTix;
 using System.Windows;
-using static EPATimpProtocol_V8.EPACommon;
 
 namespace EPATimpProtocol_V8
 {
