@@ -10,7 +10,7 @@ using BusinessModels.Interfaces;
 using C1Logger;
 using DmsProtocol_V1;
 using DmsProtocol_V1.Extensions;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using UndoFramework;
 using BusinessModels.Helpers;
 using BusinessModels.History;
@@ -326,7 +326,7 @@ namespace BusinessModels
 						}
 						else
 						{
-							Logger.Log.LogIt(ELogLevels.ERROR, $"Unable to get location id for {asset}");
+							Logger.Log.LogIt(ELogLevels.Error, $"Unable to get location id for {asset}");
 						}
 
 						// A newly created orphan can never already be in the room, so it always

@@ -1,7 +1,7 @@
 using C1Logger;
 
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using ProjectFileConverter.FromV1;
 
 using System;
@@ -254,7 +254,7 @@ namespace BusinessModels
             {
                 // The exception is logged and false is returned, so a failed lookup looks to the
                 // caller the same as a refusal.
-                Logger.Log.LogIt(ELogLevels.LL_ERROR, E.ToString());
+                Logger.Log.LogIt(ELogLevels.Error, E.ToString());
             }
 
 

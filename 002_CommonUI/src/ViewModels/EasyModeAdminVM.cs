@@ -6,7 +6,6 @@ using CommonUI.Helpers;
 using Common;
 using CommonUI.Properties;
 using System.Globalization;
-using CommonUI.Logging;
 using System.ComponentModel;
 using System.Threading.Tasks;
 using DmsProtocol_V1;
@@ -259,10 +258,10 @@ namespace CommonUI.ViewModels
             {
                 switch (e.EErrorCode)
                 {
-                    case EErrorCode.FwUpdateCancelled:
+                    case EErrorCode.FirmwareUpdateCanceled:
                         C1MessageBox.Show(Resources.FirmwareInstallCancelled, Resources.Information, MessageBoxButton.OK, MessageBoxImage.Information);
                         break;
-                    case EErrorCode.FwUpdateFailed:
+                    case EErrorCode.FirmwareUpdateFailed:
                         C1MessageBox.Show(Resources.FirmwareInstallFailed, Resources.Error, MessageBoxButton.OK, MessageBoxImage.Error);
                         break;
                     default:

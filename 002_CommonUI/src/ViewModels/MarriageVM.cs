@@ -13,7 +13,6 @@ using Common.Constants;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
-using DataModels;
 using DmsProtocol_V1;
 using Enumerations = Common.Constants.Enumerations;
 using Res = CommonUI.Properties.Resources;
@@ -164,7 +163,7 @@ namespace CommonUI.ViewModels
             {
                 // The configuration is loaded before InitMarriage runs, and hardware was read just
                 // before both.
-                Model.InitConfig(EDeviceTypes.DeviceTypeUnknown);
+                Model.InitConfig(EDeviceTypes.None);
                 Model.InitMarriage();
             }
             // Reassigned directly, with no PropertyChanged raised here.
@@ -263,7 +262,7 @@ namespace CommonUI.ViewModels
                     {
                         UIServices.SetBusyState();
                         // Any code other than ErrorNone is reported and counts as failure.
-                        if (Model.TryPush() != EErrorCode.ErrorNone)
+                        if (Model.TryPush() != EErrorCode.NoError)
                         {
                             C1MessageBox.Show(Properties.Resources.MarriageErrorPushFail,
                                 Properties.Resources.Error, MessageBoxButton.OK,

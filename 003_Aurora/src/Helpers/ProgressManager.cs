@@ -11,7 +11,7 @@ using CommonUI.Properties;
 using System.Timers;
 using CommonUI.Message;
 using System.Windows.Threading;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using Timer = System.Timers.Timer;
 
 namespace Aurora.Helpers
@@ -114,7 +114,7 @@ namespace Aurora.Helpers
         {
             switch (args.ErrorCode)
             {
-                case EErrorCode.None:
+                case EErrorCode.NoError:
                 case EErrorCode.InProgress:
                     ShowProgress(args);
                     // Reaching this line needs dialogContext to be non-null. ShowProgress
@@ -156,7 +156,7 @@ namespace Aurora.Helpers
         {
             switch (args.ErrorCode)
             {
-                case EErrorCode.None:
+                case EErrorCode.NoError:
                 case EErrorCode.DemoModeActive:
                 case EErrorCode.DemoModePINOnly:
                     break;

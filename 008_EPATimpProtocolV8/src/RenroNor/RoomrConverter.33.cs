@@ -81,7 +81,7 @@ namespace RenroNor
             // not reported.
             if (retVal)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return retVal;
@@ -245,7 +245,7 @@ namespace RenroNor
 
             if (retVal)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return retVal;
@@ -321,7 +321,7 @@ namespace RenroNor
                     // at 8.
                     if (!_GLinkAssignmentMapping.ContainsKey(key))
                     {
-                        E2RCommon.LogAndThrow(ELogLevels.Notice,
+                        E2RCommon.LogAndThrow(ELogLevels.Info,
                             $"adding glink {_GLinkIndex} for {anObj.Name}");
                         _GLinkAssignmentMapping.Add(key, _GLinkIndex++);
                     }
@@ -352,7 +352,7 @@ namespace RenroNor
 
             if (retVal)
             {
-                SendConvertToCsvProgress(EErrorCode.None);
+                SendConvertToCsvProgress(EErrorCode.NoError);
             }
 
             return retVal;
