@@ -412,7 +412,7 @@ namespace DaldaVan
         {
             string configBeginning = string.Format(
                     "{0},{1},",
-                    (UInt16)eBlockID.HEARTBEAT,
+                    (UInt16)0,
                     ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -424,13 +424,13 @@ namespace DaldaVan
                     "{0}{1},{2},{3}\r\n",
                     configBeginning,
                     (UInt16)0,
-                    (UInt16)eParameterNumber.HEARTBEAT_MSGL,
+                    (UInt16)0,
                     HEARTBEAT_MSGL);
             configString += string.Format(
                     "{0}{1},{2},{3}\r\n",
                     configBeginning,
                     (UInt16)0,
-                    (UInt16)eParameterNumber.HEARTBEAT_MSG,
+                    (UInt16)1,
                     HEARTBEAT_MSG);
         }
 
@@ -442,7 +442,7 @@ namespace DaldaVan
         {
             configString = string.Format(
                 "{0},{1}",
-                (UInt16)eBlockID.HEARTBEAT,
+                (UInt16)0,
                 ID);
         }
 
@@ -461,13 +461,13 @@ namespace DaldaVan
             {
                 switch (parameterNumber)
                 {
-                    case (uint)eParameterNumber.HEARTBEAT_MSGL:
+                    case (uint)0:
                         macrostring = string.Format(
                             "{0},{1}",
                             prefix,
                             HEARTBEAT_MSGL);
                     break;
-                    case (uint)eParameterNumber.HEARTBEAT_MSG:
+                    case (uint)1:
                         macrostring = string.Format(
                             "{0},{1}",
                             prefix,

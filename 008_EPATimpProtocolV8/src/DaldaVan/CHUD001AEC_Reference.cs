@@ -276,7 +276,7 @@ namespace DaldaVan
         {
             string configBeginning = string.Format(
                     "{0},{1},",
-                    (UInt16)eBlockID.AEC_Reference,
+                    (UInt16)17,
                     ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -294,7 +294,7 @@ namespace DaldaVan
         {
             configString = string.Format(
                 "{0},{1}",
-                (UInt16)eBlockID.AEC_Reference,
+                (UInt16)17,
                 ID);
         }
 

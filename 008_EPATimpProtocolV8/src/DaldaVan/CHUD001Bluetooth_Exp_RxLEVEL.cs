@@ -342,7 +342,7 @@ namespace DaldaVan
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)TimpMessageType.ConfigData, this.ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)1, this.ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -366,7 +366,7 @@ namespace DaldaVan
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)TimpMessageType.ConfigData, this.ID);
+            configString = string.Format("{0},{1}", (ushort)1, this.ID);
         }
 
         /// <summary>

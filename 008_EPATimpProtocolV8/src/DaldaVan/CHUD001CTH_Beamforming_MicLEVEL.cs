@@ -677,11 +677,11 @@ namespace DaldaVan
         //Individual Component GetEPAConfigString Function
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.CONTROLLED, (ushort)HUD001CTH_Beamforming_MicLEVEL_LEVEL_GAIN_ParameterNumber, HUD001CTH_Beamforming_MicLEVEL_LEVEL_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.CONTROLLED, (ushort)HUD001CTH_Beamforming_MicLEVEL_LEVEL_MUTE_ParameterNumber, HUD001CTH_Beamforming_MicLEVEL_LEVEL_MUTE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.CONTROLLED, (ushort)HUD001CTH_Beamforming_MicLEVEL_LEVEL_MAX_GAIN_ParameterNumber, HUD001CTH_Beamforming_MicLEVEL_LEVEL_MAX_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.CONTROLLED, (ushort)HUD001CTH_Beamforming_MicLEVEL_LEVEL_MIN_GAIN_ParameterNumber, HUD001CTH_Beamforming_MicLEVEL_LEVEL_MIN_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.CONTROLLED, (ushort)HUD001CTH_Beamforming_MicLEVEL_LEVEL_LABEL_ParameterNumber, HUD001CTH_Beamforming_MicLEVEL_LEVEL_LABEL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)HUD001CTH_Beamforming_MicLEVEL_LEVEL_GAIN_ParameterNumber, HUD001CTH_Beamforming_MicLEVEL_LEVEL_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)HUD001CTH_Beamforming_MicLEVEL_LEVEL_MUTE_ParameterNumber, HUD001CTH_Beamforming_MicLEVEL_LEVEL_MUTE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)HUD001CTH_Beamforming_MicLEVEL_LEVEL_MAX_GAIN_ParameterNumber, HUD001CTH_Beamforming_MicLEVEL_LEVEL_MAX_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)HUD001CTH_Beamforming_MicLEVEL_LEVEL_MIN_GAIN_ParameterNumber, HUD001CTH_Beamforming_MicLEVEL_LEVEL_MIN_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)HUD001CTH_Beamforming_MicLEVEL_LEVEL_LABEL_ParameterNumber, HUD001CTH_Beamforming_MicLEVEL_LEVEL_LABEL);
         }//GetEPAConfigString
 		
         //GetEPAGroupConfigString Function
@@ -701,7 +701,7 @@ namespace DaldaVan
         
             // The case values must match the ParameterNumber properties: gain 1, mute 2, max gain
             // 5, min gain 6 and label 7.
-            if (subBlockNumber == (ushort)SubBlockType.CONTROLLED)
+            if (subBlockNumber == (ushort)1)
             {
                 switch(parameterNumber)
                 {

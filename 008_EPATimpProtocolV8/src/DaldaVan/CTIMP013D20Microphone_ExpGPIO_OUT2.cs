@@ -309,7 +309,7 @@ namespace DaldaVan
     /// <param name="configString">The configuration string.</param>
     public virtual void GetEPAConfigString(ref string configString)
     {
-      string configBeginning = string.Format("{0},{1},", (ushort)SubBlock.GPIO_OUT2, this.ID);
+      string configBeginning = string.Format("{0},{1},", (ushort)11, this.ID);
       GetEPAConfigString(configBeginning, ref configString);
     }
 
@@ -323,7 +323,7 @@ namespace DaldaVan
       // This produces one line, "block,id,block,1,mode" followed by CRLF. For example, with ID 5,
       // mode 1 and the block value B, it gives "B,5,B,1,1". Only mode is written here; state is
       // not.
-      configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlock.GPIO_OUT2, (ushort)(CTIMP013D20Microphone_ExpGPIO_OUT2.GPIO_OUT2_MODE_ParameterNumber), GPIO_OUT2_MODE);
+      configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)(CTIMP013D20Microphone_ExpGPIO_OUT2.GPIO_OUT2_MODE_ParameterNumber), GPIO_OUT2_MODE);
     }
     /// <summary>
     /// Gets the group configuration string.
@@ -332,7 +332,7 @@ namespace DaldaVan
     public virtual void GetEPAGroupConfigString(ref string configString)
     {
       // This overwrites the passed string instead of appending to it, unlike the config methods.
-      configString = String.Format("{0},{1}", (ushort)SubBlock.GPIO_OUT2, ID);
+      configString = String.Format("{0},{1}", (ushort)11, ID);
     }
     public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
     {
@@ -340,7 +340,7 @@ namespace DaldaVan
         string macro = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
         // Any other block or parameter leaves macrostring empty; only parameter 1, the mode,
         // returns "prefix,mode".
-        if (subBlockNumber == (UInt32)SubBlock.GPIO_OUT2)
+        if (subBlockNumber == (UInt32)11)
         {
             switch (parameterNumber)
             {

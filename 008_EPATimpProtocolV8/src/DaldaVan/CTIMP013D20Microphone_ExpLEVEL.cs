@@ -294,7 +294,7 @@ namespace DaldaVan
     /// <param name="configString">The configuration string.</param>
     public virtual void GetEPAConfigString(ref string configString)
     {
-      string configBeginning = string.Format("{0},{1},", (ushort)SubBlock.LEVEL, this.ID);
+      string configBeginning = string.Format("{0},{1},", (ushort)1, this.ID);
       GetEPAConfigString(configBeginning, ref configString);
     }
 
@@ -308,8 +308,8 @@ namespace DaldaVan
       // This emits two CRLF lines, parameter 1 for the LED and parameter 2 for the label. For
       // example, with ID 3 it gives "B,3,B,1,2" and then "B,3,B,2,Mic". The label is written as it
       // stands, so a comma inside it shifts the field count.
-      configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlock.LEVEL, (ushort)(CTIMP013D20Microphone_ExpLEVEL.LEVEL_LED_ParameterNumber), LEVEL_LED);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlock.LEVEL, (ushort)(CTIMP013D20Microphone_ExpLEVEL.TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL_ParameterNumber), TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL);
+      configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)(CTIMP013D20Microphone_ExpLEVEL.LEVEL_LED_ParameterNumber), LEVEL_LED);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)(CTIMP013D20Microphone_ExpLEVEL.TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL_ParameterNumber), TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL);
         }
     /// <summary>
     /// Gets the group configuration string.
@@ -318,7 +318,7 @@ namespace DaldaVan
     public virtual void GetEPAGroupConfigString(ref string configString)
     {
       // This replaces the string rather than appending to it.
-      configString = String.Format("{0},{1}", (ushort)SubBlock.LEVEL, ID);
+      configString = String.Format("{0},{1}", (ushort)1, ID);
     }
     public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
     {
@@ -326,7 +326,7 @@ namespace DaldaVan
         string macro = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
         // Parameter 1 returns the LED and parameter 2 returns the label; anything else, or another
         // block, leaves the result empty.
-        if (subBlockNumber == (UInt32)SubBlock.LEVEL)
+        if (subBlockNumber == (UInt32)1)
         {
             switch (parameterNumber)
             {

@@ -551,7 +551,7 @@ namespace DaldaVan
             string configBeginning;
 
             // ID is written in decimal. An ID of 7 with block B gives a prefix of "B,7,".
-            configBeginning = string.Format("{0},{1},", (ushort)uIXDEZOMsg.IXDEZO_BLOCK_TIMPPROCESSING, ID);
+            configBeginning = string.Format("{0},{1},", (ushort)11, ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -564,20 +564,20 @@ namespace DaldaVan
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // The byte is written as its decimal text. For example, a type of 3 gives "...,3".
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)uIXDEZOMsgID.IXDEZO_UUMSGID_TIMPPROCESSING_FILTER_8, (ushort)uIXDEZOParameter.IXDEZO_PARAMETER_TIMPPROCESSING_FILTER_8_TYPE, FILTER_8_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)uIXDEZOMsgID.IXDEZO_UUMSGID_TIMPPROCESSING_FILTER_8, (ushort)uIXDEZOParameter.IXDEZO_PARAMETER_TIMPPROCESSING_FILTER_8_FCY, FILTER_8_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)uIXDEZOMsgID.IXDEZO_UUMSGID_TIMPPROCESSING_FILTER_8, (ushort)uIXDEZOParameter.IXDEZO_PARAMETER_TIMPPROCESSING_FILTER_8_GAIN, FILTER_8_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)uIXDEZOMsgID.IXDEZO_UUMSGID_TIMPPROCESSING_FILTER_8, (ushort)uIXDEZOParameter.IXDEZO_PARAMETER_TIMPPROCESSING_FILTER_8_SLOPE, FILTER_8_SLOPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)uIXDEZOMsgID.IXDEZO_UUMSGID_TIMPPROCESSING_FILTER_8, (ushort)uIXDEZOParameter.IXDEZO_PARAMETER_TIMPPROCESSING_FILTER_8_SFT, FILTER_8_SFT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)uIXDEZOMsgID.IXDEZO_UUMSGID_TIMPPROCESSING_FILTER_8, (ushort)uIXDEZOParameter.IXDEZO_PARAMETER_TIMPPROCESSING_FILTER_8_BW, FILTER_8_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)uIXDEZOMsgID.IXDEZO_UUMSGID_TIMPPROCESSING_FILTER_8, (ushort)uIXDEZOParameter.IXDEZO_PARAMETER_TIMPPROCESSING_FILTER_8_ENABLE, FILTER_8_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)1, FILTER_8_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)2, FILTER_8_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)3, FILTER_8_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)4, FILTER_8_SLOPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)5, FILTER_8_SFT);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)6, FILTER_8_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)7, FILTER_8_ENABLE);
         
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the method above, this overwrites configString instead of appending to it.
-            configString = string.Format("{0},{1}", (ushort)uIXDEZOMsg.IXDEZO_BLOCK_TIMPPROCESSING, ID);
+            configString = string.Format("{0},{1}", (ushort)11, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -592,32 +592,32 @@ namespace DaldaVan
 
             // Only this processing block is answered. For any other block number the result stays
             // empty.
-            if (subBlockNumber == (ushort)uIXDEZOMsg.IXDEZO_BLOCK_TIMPPROCESSING)
+            if (subBlockNumber == (ushort)11)
             {
                 switch (parameterNumber)
                 {
 
-                    case (ushort)uIXDEZOParameter.IXDEZO_PARAMETER_TIMPPROCESSING_FILTER_8_TYPE:
+                    case (ushort)1:
                         // The result is the prefix and the current value only; the block and
                         // parameter numbers are not repeated.
                         macrostring = string.Format("{0},{1}", prefix, FILTER_8_TYPE);
                         break;
-                    case (ushort)uIXDEZOParameter.IXDEZO_PARAMETER_TIMPPROCESSING_FILTER_8_FCY:
+                    case (ushort)2:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_8_FCY);
                         break;
-                    case (ushort)uIXDEZOParameter.IXDEZO_PARAMETER_TIMPPROCESSING_FILTER_8_GAIN:
+                    case (ushort)3:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_8_GAIN);
                         break;
-                    case (ushort)uIXDEZOParameter.IXDEZO_PARAMETER_TIMPPROCESSING_FILTER_8_SLOPE:
+                    case (ushort)4:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_8_SLOPE);
                         break;
-                    case (ushort)uIXDEZOParameter.IXDEZO_PARAMETER_TIMPPROCESSING_FILTER_8_SFT:
+                    case (ushort)5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_8_SFT);
                         break;
-                    case (ushort)uIXDEZOParameter.IXDEZO_PARAMETER_TIMPPROCESSING_FILTER_8_BW:
+                    case (ushort)6:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_8_BW);
                         break;
-                    case (ushort)uIXDEZOParameter.IXDEZO_PARAMETER_TIMPPROCESSING_FILTER_8_ENABLE:
+                    case (ushort)7:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_8_ENABLE);
                         break;
                 }

@@ -639,7 +639,7 @@ newValue = 0;
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = String.Format("{0},{1},", (ushort) SubBlockPacket.SubBlockType.TIMP014CT_Beamforming_MicFILTER_2, ID);
+            string configBeginning = String.Format("{0},{1},", (ushort) 12, ID);
             GetEPAConfigString(configBeginning, ref configString);
             return;
         }
@@ -649,13 +649,13 @@ newValue = 0;
             // Appends to configString rather than replacing it. One CRLF-terminated line is
             // written per parameter, numbered 1..7 in the same order as the ParameterNumber
             // properties.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) SubBlockPacket.SubBlockType.TIMP014CT_Beamforming_MicFILTER_2, 1, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) SubBlockPacket.SubBlockType.TIMP014CT_Beamforming_MicFILTER_2, 2, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) SubBlockPacket.SubBlockType.TIMP014CT_Beamforming_MicFILTER_2, 3, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) SubBlockPacket.SubBlockType.TIMP014CT_Beamforming_MicFILTER_2, 4, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) SubBlockPacket.SubBlockType.TIMP014CT_Beamforming_MicFILTER_2, 5, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_SFT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) SubBlockPacket.SubBlockType.TIMP014CT_Beamforming_MicFILTER_2, 6, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_BW);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) SubBlockPacket.SubBlockType.TIMP014CT_Beamforming_MicFILTER_2, 7, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 12, 1, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_TYPE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 12, 2, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_FCY);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 12, 3, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 12, 4, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 12, 5, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_SFT);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 12, 6, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_BW);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 12, 7, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE);
             return;
         }
 
@@ -664,7 +664,7 @@ newValue = 0;
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = String.Format("{0},{1}", (ushort) SubBlockPacket.SubBlockType.TIMP014CT_Beamforming_MicFILTER_2, ID);
+            configString = String.Format("{0},{1}", (ushort) 12, ID);
             return;
         }
 
@@ -676,7 +676,7 @@ newValue = 0;
         {
             macrostring = string.Empty;
             string fullPrefix = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if(subBlockNumber == (uint) SubBlockPacket.SubBlockType.TIMP014CT_Beamforming_MicFILTER_2)
+            if(subBlockNumber == (uint) 12)
             { 
                 switch(parameterNumber)
                 {

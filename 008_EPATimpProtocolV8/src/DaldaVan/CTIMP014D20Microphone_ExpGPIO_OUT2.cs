@@ -355,7 +355,7 @@ namespace DaldaVan
 		public virtual void GetEPAConfigString(ref String configString)
 		{
 			// Prefix is "blockId,ID,", for example "<block>,7," when ID is 7.
-			String ConfigBeginning = String.Format("{0},{1},", (ushort)IXDEZO_TIMP_BlockID.Microphone_ExpGPIO_OUT2, ID);
+			String ConfigBeginning = String.Format("{0},{1},", (ushort)11, ID);
 			GetEPAConfigString(ConfigBeginning, ref configString);
 		}
 
@@ -363,12 +363,12 @@ namespace DaldaVan
 		{			
 			// Writes only parameter 1, the mode, as one CRLF-terminated line: prefix, block id, 1,
 			// value. The state is not written.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZO_TIMP_BlockID.Microphone_ExpGPIO_OUT2, 1, TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, 1, TIMP014D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE);
 		}
 		
 		public virtual void GetEPAGroupConfigString(ref String configString)
 		{
-			configString = String.Format("{0},{1}", (ushort)IXDEZO_TIMP_BlockID.Microphone_ExpGPIO_OUT2, ID);
+			configString = String.Format("{0},{1}", (ushort)11, ID);
 		}
 		
 		/// <summary>
@@ -379,7 +379,7 @@ namespace DaldaVan
 		{
 			macrostring = String.Empty;
 			String separator = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (ushort)IXDEZO_TIMP_BlockID.Microphone_ExpGPIO_OUT2)
+			if (subBlockNumber == (ushort)11)
 			{
 				if (parameterNumber == 1)
 				{

@@ -322,7 +322,7 @@ namespace DaldaVan
 		
 		public virtual void GetEPAConfigString(ref String configString)
 		{
-			String ConfigBeginning = String.Format("{0},{1},", (ushort)IXDEZO_TIMP_BlockID.Microphone_ExpLEVEL, ID);
+			String ConfigBeginning = String.Format("{0},{1},", (ushort)1, ID);
 			GetEPAConfigString(ConfigBeginning, ref configString);
 		}
 
@@ -330,13 +330,13 @@ namespace DaldaVan
 		{			
 			// Emits two CRLF lines, parameter 1 (LED) and parameter 2 (label). The label is
 			// written raw, with no quoting or escaping of commas.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZO_TIMP_BlockID.Microphone_ExpLEVEL, 1, TIMP014D20Microphone_ExpLEVEL_LEVEL_LED);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZO_TIMP_BlockID.Microphone_ExpLEVEL, 2, TIMP014D20Microphone_ExpLEVEL_LEVEL_LABEL);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, 1, TIMP014D20Microphone_ExpLEVEL_LEVEL_LED);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, 2, TIMP014D20Microphone_ExpLEVEL_LEVEL_LABEL);
 		}
 		
 		public virtual void GetEPAGroupConfigString(ref String configString)
 		{
-			configString = String.Format("{0},{1}", (ushort)IXDEZO_TIMP_BlockID.Microphone_ExpLEVEL, ID);
+			configString = String.Format("{0},{1}", (ushort)1, ID);
 		}
 		
 		/// <summary>
@@ -347,7 +347,7 @@ namespace DaldaVan
 		{
 			macrostring = String.Empty;
 			String separator = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (ushort)IXDEZO_TIMP_BlockID.Microphone_ExpLEVEL)
+			if (subBlockNumber == (ushort)1)
 			{
 				if (parameterNumber == 1)
 				{

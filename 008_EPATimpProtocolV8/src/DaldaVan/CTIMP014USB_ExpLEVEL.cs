@@ -471,7 +471,7 @@ namespace DaldaVan
         {
             // Builds the "block,ID," prefix that starts every line written by the overload below.
             string configBeginning = String.Format("{0},{1},",
-                (UInt16)TIMP014USB_ExpLEVEL.TIMP014USB_ExpLEVEL_BlockNumber, ID);
+                (UInt16)1, ID);
 
             this.GetEPAConfigString(configBeginning, ref configString);
         }
@@ -486,8 +486,8 @@ namespace DaldaVan
             // Appends, not replaces, one CRLF-terminated line "block,ID,subblock,parameter,label";
             // only the label is written, not the LED state.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
-                (UInt16)TIMP014USB_ExpLEVEL.TIMP014USB_ExpLEVEL_LEVEL_SubBlockNumber,
-                (UInt16)TIMP014USB_ExpLEVEL.TIMP014USB_ExpLEVEL_LEVEL_LABEL,
+                (UInt16)1,
+                (UInt16)2,
                 this.TIMP014USB_ExpLEVEL_LEVEL_LABEL);
         }
 
@@ -499,7 +499,7 @@ namespace DaldaVan
         {
             // Overwrites configString with "block,ID" and adds no line terminator.
             configString = String.Format("{0},{1}",
-                (UInt16)TIMP014USB_ExpLEVEL.TIMP014USB_ExpLEVEL_BlockNumber,
+                (UInt16)1,
                 ID);
         }
 
@@ -518,7 +518,7 @@ namespace DaldaVan
             string subBlockBeginning = String.Format("{0},{1},{2},",
                 prefix, subBlockNumber, parameterNumber);
 
-            if (subBlockNumber == (UInt16)TIMP014USB_ExpLEVEL.TIMP014USB_ExpLEVEL_LEVEL_SubBlockNumber)
+            if (subBlockNumber == (UInt16)1)
             {
                 switch (parameterNumber)
                 {

@@ -546,7 +546,7 @@ namespace DaldaVan
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = String.Format("{0},{1},",
-               (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_BlockNumber, ID);
+               (UInt16)4, ID);
 
             this.GetEPAConfigString(configBeginning, ref configString);
         }
@@ -561,16 +561,16 @@ namespace DaldaVan
             // Appends three CRLF-terminated lines, one per parameter, in the order mode, timeout,
             // enable; configString must be non-null or hold prior text to extend.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
-                (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_SubBlockNumber,
-                (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_MODE,
+                (UInt16)4,
+                (UInt16)1,
                 this.TIMP014USB_ExpLOCATE_LOCATE_MODE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
-                (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_SubBlockNumber,
-                (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_TIMEOUT,
+                (UInt16)4,
+                (UInt16)2,
                 this.TIMP014USB_ExpLOCATE_LOCATE_TIMEOUT);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
-                (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_SubBlockNumber,
-                (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_ENABLE,
+                (UInt16)4,
+                (UInt16)3,
                 this.TIMP014USB_ExpLOCATE_LOCATE_ENABLE);
         }
 
@@ -582,7 +582,7 @@ namespace DaldaVan
         {
             // Replaces configString with "block,ID" and adds no line ending.
             configString = String.Format("{0},{1}",
-                (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_BlockNumber,
+                (UInt16)4,
                 ID);
         }
 
@@ -602,21 +602,21 @@ namespace DaldaVan
 
             // Any other sub-block leaves the macro string empty, as does an unknown parameter
             // number.
-            if (subBlockNumber == (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_SubBlockNumber)
+            if (subBlockNumber == (UInt16)4)
             {
                 switch (parameterNumber)
                 {
-                    case (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_MODE:
+                    case (UInt16)1:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.TIMP014USB_ExpLOCATE_LOCATE_MODE);
                             break;
                         }
-                    case (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_TIMEOUT:
+                    case (UInt16)2:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.TIMP014USB_ExpLOCATE_LOCATE_TIMEOUT);
                             break;
                         }
-                    case (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_ENABLE:
+                    case (UInt16)3:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.TIMP014USB_ExpLOCATE_LOCATE_ENABLE);
                             break;

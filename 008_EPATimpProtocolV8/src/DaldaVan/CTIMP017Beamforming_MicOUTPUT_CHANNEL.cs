@@ -234,7 +234,7 @@ public class CTIMP017Beamforming_MicOUTPUT_CHANNEL: INotifyPropertyChanged
     {
         // Builds the "subblock,ID," prefix. Its line then reads "subblock,ID,subblock,1,channel".
         // For sub-block S, ID 7 and channel 3, that is "S,7,S,1,3" followed by CRLF.
-        var configBeginning = string.Format("{0},{1},", (ushort)ESubBlockNumber.TIMP017Beamforming_MicOUTPUT_CHANNEL, ID);
+        var configBeginning = string.Format("{0},{1},", (ushort)9, ID);
         GetEPAConfigString(configBeginning, ref configString);
     }
 
@@ -242,13 +242,13 @@ public class CTIMP017Beamforming_MicOUTPUT_CHANNEL: INotifyPropertyChanged
     {
         // Appends rather than replaces, so one string can gather lines for several settings.
         configString +=
-            string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ESubBlockNumber.TIMP017Beamforming_MicOUTPUT_CHANNEL, 1, _TIMP017Beamforming_MicOUTPUT_CHANNEL.TIMP017Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);
+            string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, 1, _TIMP017Beamforming_MicOUTPUT_CHANNEL.TIMP017Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);
     }
     
     public virtual void GetEPAGroupConfigString(ref string configString)
     {
         // Overwrites configString instead of appending to it.
-        configString = string.Format("{0},{1}", (ushort)ESubBlockNumber.TIMP017Beamforming_MicOUTPUT_CHANNEL, ID);
+        configString = string.Format("{0},{1}", (ushort)9, ID);
     }
 
     // Macro/Custom IXDEZO Protocol string methods - return (PROPERTY VALUE, SOB, PN) tuples that can be sent to the device via string substitution
@@ -260,7 +260,7 @@ public class CTIMP017Beamforming_MicOUTPUT_CHANNEL: INotifyPropertyChanged
         
         // Only the matching sub-block with parameter 1 gives a result. Any other pair leaves
         // macrostring empty.
-        if (subBlockNumber == (ushort)ESubBlockNumber.TIMP017Beamforming_MicOUTPUT_CHANNEL && parameterNumber == 1) // OUTPUT_CHANNEL_NUMBER
+        if (subBlockNumber == (ushort)9 && parameterNumber == 1) // OUTPUT_CHANNEL_NUMBER
         {
             macrostring = string.Format("{0},{1}", prefix, _TIMP017Beamforming_MicOUTPUT_CHANNEL.TIMP017Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);
         }

@@ -218,7 +218,7 @@ public class CTIMP017Beamforming_MicREFGAIN: INotifyPropertyChanged
     // ConfigString methods - return a command string that can be sent to the device
     public virtual void GetEPAConfigString(ref string configString)
     {
-        var configBeginning = string.Format("{0},{1},", (ushort)ESubBlockNumber.TIMP017Beamforming_MicREFGAIN, ID);
+        var configBeginning = string.Format("{0},{1},", (ushort)6, ID);
         GetEPAConfigString(configBeginning, ref configString);
     }
 
@@ -227,13 +227,13 @@ public class CTIMP017Beamforming_MicREFGAIN: INotifyPropertyChanged
         // For sub-block S, ID 7 and gain −6, the appended line is "S,7,S,1,-6" followed by CRLF. A
         // negative value prints with its sign.
         configString +=
-            string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ESubBlockNumber.TIMP017Beamforming_MicREFGAIN, 1, _TIMP017Beamforming_MicREFGAIN.TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN);
+            string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, 1, _TIMP017Beamforming_MicREFGAIN.TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN);
     }
     
     public virtual void GetEPAGroupConfigString(ref string configString)
     {
         // Overwrites configString instead of appending to it.
-        configString = string.Format("{0},{1}", (ushort)ESubBlockNumber.TIMP017Beamforming_MicREFGAIN, ID);
+        configString = string.Format("{0},{1}", (ushort)6, ID);
     }
 
     // Macro/Custom IXDEZO Protocol string methods - return (PROPERTY VALUE, SOB, PN) tuples that can be sent to the device via string substitution
@@ -243,7 +243,7 @@ public class CTIMP017Beamforming_MicREFGAIN: INotifyPropertyChanged
         // This value is built but never read.
         var closure = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
         
-        if (subBlockNumber == (ushort)ESubBlockNumber.TIMP017Beamforming_MicREFGAIN && parameterNumber == 1) // REFGAIN_GAIN
+        if (subBlockNumber == (ushort)6 && parameterNumber == 1) // REFGAIN_GAIN
         {
             macrostring = string.Format("{0},{1}", prefix, _TIMP017Beamforming_MicREFGAIN.TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN);
         }

@@ -272,7 +272,7 @@ namespace DaldaVan
         {
             // Builds the line prefix "block,ID,". For example, with ID 7 and channel 3 the line
             // becomes "<block>,7,<subblock>,1,3" followed by CRLF.
-            string configBeginning = String.Format("{0},{1},", (UInt16)CTIMP017Bluetooth_Exp_TxOUTPUT.TIMP017Bluetooth_Exp_TxOUTPUT_BLOCK_NUMBER, ID);
+            string configBeginning = String.Format("{0},{1},", (UInt16)3, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -282,7 +282,7 @@ namespace DaldaVan
             // ends in CRLF.
             configString += String.Format("{0}{1},{2},{3}\r\n",
                 configBeginning,
-                (UInt16)SUBBLOCK_NUMBER.SUBBLOCK_OUTPUT_CHANNEL,
+                (UInt16)3,
                 (UInt16)1,
                 TIMP017Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);
         }
@@ -290,7 +290,7 @@ namespace DaldaVan
         {
             // Unlike the config method, this replaces configString with "block,ID" instead of
             // appending.
-            configString = String.Format("{0},{1}", (UInt16)CTIMP017Bluetooth_Exp_TxOUTPUT.TIMP017Bluetooth_Exp_TxOUTPUT_BLOCK_NUMBER, ID);
+            configString = String.Format("{0},{1}", (UInt16)3, ID);
        }
         public virtual void GetEPAMacroString(String prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
        {
@@ -299,7 +299,7 @@ namespace DaldaVan
             // is 1. In that case it is the prefix, a comma and the channel number.
             macrostring = String.Empty;
 
-            if ((subBlockNumber == (UInt16)SUBBLOCK_NUMBER.SUBBLOCK_OUTPUT_CHANNEL)
+            if ((subBlockNumber == (UInt16)3)
                  && (parameterNumber == 1))
             {
             macrostring = String.Format("{0},{1}", prefix, TIMP017Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);

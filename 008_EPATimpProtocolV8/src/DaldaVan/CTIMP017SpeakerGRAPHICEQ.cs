@@ -752,17 +752,17 @@ namespace DaldaVan
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_ENABLE, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_1, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_2, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_3, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_4, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_5, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_6, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_7, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_8, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_9, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_10, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)1, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)2, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)3, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)4, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)5, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)6, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)7, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)8, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)9, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)10, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)11, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
         }
 
         /// <summary>
@@ -787,59 +787,59 @@ namespace DaldaVan
             {
                 switch (parameterNumber)
                 {
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_ENABLE:
+                    case (uint)1:
                         {
                             // The macro carries only the prefix and the value. The subblock and
                             // parameter numbers are not included.
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_ENABLE);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_1:
+                    case (uint)2:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_2:
+                    case (uint)3:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_3:
+                    case (uint)4:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_4:
+                    case (uint)5:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_5:
+                    case (uint)6:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_6:
+                    case (uint)7:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_7:
+                    case (uint)8:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_8:
+                    case (uint)9:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_9:
+                    case (uint)10:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_10:
+                    case (uint)11:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
                         }

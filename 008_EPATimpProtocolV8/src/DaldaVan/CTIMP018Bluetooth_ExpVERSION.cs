@@ -221,7 +221,7 @@ namespace DaldaVan
         {
             // Config lines start with the info_command sub block type as a number, then the ID,
             // each followed by a comma; the overload below adds nothing further here.
-            string configBeginning = string.Format("{0},{1},", (UInt16)(SubBlockType.info_command), ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)(4), ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -236,7 +236,7 @@ namespace DaldaVan
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Group form has no trailing comma, unlike the prefix passed to the overload above.
-            configString = string.Format("{0},{1}", (UInt16)(SubBlockType.info_command), ID);
+            configString = string.Format("{0},{1}", (UInt16)(4), ID);
         }
 
         /// <summary>
@@ -247,7 +247,7 @@ namespace DaldaVan
         {
             macrostring = string.Empty;
             string baseMacroLine = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if ( subBlockNumber == (uint)SubBlockType.info_command)
+            if ( subBlockNumber == (uint)4)
             {
                 switch (parameterNumber)
                 {

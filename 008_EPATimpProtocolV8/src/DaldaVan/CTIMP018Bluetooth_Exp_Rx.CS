@@ -209,30 +209,30 @@ namespace DaldaVan
         }
 
         //
-        // Function: GetIXDEZOConfigString
+        // Function: GetEPAConfigString
         //
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             ushort subBlocknumber = (ushort)0x2a;
             string Beginning = string.Format("{0},{1},", subBlocknumber, ID);
-            GetIXDEZOConfigString (Beginning, ref configString);
+            GetEPAConfigString (Beginning, ref configString);
 
-            TIMP018Bluetooth_Exp_RxLEVEL.GetIXDEZOConfigString (Beginning, ref configString);
-            TIMP018Bluetooth_Exp_RxINPUT_CHANNEL.GetIXDEZOConfigString (Beginning, ref configString);
-            TIMP018Bluetooth_Exp_RxOUTPUT_CHANNEL.GetIXDEZOConfigString (Beginning, ref configString);
-            TIMP018Bluetooth_Exp_RxEXP.GetIXDEZOConfigString (Beginning, ref configString);
+            TIMP018Bluetooth_Exp_RxLEVEL.GetEPAConfigString (Beginning, ref configString);
+            TIMP018Bluetooth_Exp_RxINPUT_CHANNEL.GetEPAConfigString (Beginning, ref configString);
+            TIMP018Bluetooth_Exp_RxOUTPUT_CHANNEL.GetEPAConfigString (Beginning, ref configString);
+            TIMP018Bluetooth_Exp_RxEXP.GetEPAConfigString (Beginning, ref configString);
         }
 
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
 
         //
-        // Function: GetIXDEZOGroupConfigString
+        // Function: GetEPAGroupConfigString
         //
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             ushort subBlockNumber = (ushort)0x2a;
 
@@ -240,9 +240,9 @@ namespace DaldaVan
         }
 
         //
-        // Function: GetIXDEZOMacroString
+        // Function: GetEPAMacroString
         //
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string Beginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -252,16 +252,16 @@ namespace DaldaVan
                 case 0x2a:
                     break;
                 case 0x01:
-                    TIMP018Bluetooth_Exp_RxLEVEL.GetIXDEZOMacroString (Beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    TIMP018Bluetooth_Exp_RxLEVEL.GetEPAMacroString (Beginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 0x02:
-                    TIMP018Bluetooth_Exp_RxINPUT_CHANNEL.GetIXDEZOMacroString (Beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    TIMP018Bluetooth_Exp_RxINPUT_CHANNEL.GetEPAMacroString (Beginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 0x03:
-                    TIMP018Bluetooth_Exp_RxOUTPUT_CHANNEL.GetIXDEZOMacroString (Beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    TIMP018Bluetooth_Exp_RxOUTPUT_CHANNEL.GetEPAMacroString (Beginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case 0x04:
-                    TIMP018Bluetooth_Exp_RxEXP.GetIXDEZOMacroString (Beginning, subBlockNumber, parameterNumber, ref macrostring);
+                    TIMP018Bluetooth_Exp_RxEXP.GetEPAMacroString (Beginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 default:
                     break;
@@ -269,25 +269,25 @@ namespace DaldaVan
         }
 
         //
-        // Function: GetIXDEZOPayloadLength
+        // Function: GetEPAPayloadLength
         //
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint l_PayloadLenth = ID_MaxParameterSize;
             payloadLength = string.Format("{0}", l_PayloadLenth);
         }
 
         //
-        // Function: GetIXDEZOCommandPayload
+        // Function: GetEPACommandPayload
         //
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
         }
 
         //
-        // Function: SetIXDEZOCommandPayload
+        // Function: SetEPACommandPayload
         //
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
         }
 

@@ -190,27 +190,27 @@ namespace DaldaVan
         }
 
         //
-        // Function: GetIXDEZOConfigString
+        // Function: GetEPAConfigString
         //
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             ushort subBlocknumber = (ushort)0x04;
             string Beginning = string.Format("{0},{1},", subBlocknumber, ID);
-            GetIXDEZOConfigString (Beginning, ref configString);
+            GetEPAConfigString (Beginning, ref configString);
 
 
         }
 
 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
         }
 
 
         //
-        // Function: GetIXDEZOGroupConfigString
+        // Function: GetEPAGroupConfigString
         //
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             ushort subBlockNumber = (ushort)0x04;
             
@@ -218,9 +218,9 @@ namespace DaldaVan
         }
 
         //
-        // Function: GetIXDEZOMacroString
+        // Function: GetEPAMacroString
         //
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             string Beginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
@@ -235,26 +235,26 @@ namespace DaldaVan
         }
 
         //
-        // Function: GetIXDEZOPayloadLength
+        // Function: GetEPAPayloadLength
         //
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint l_PayloadLenth = TIMP018Bluetooth_Exp_RxEXP_EXP_SN_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = string.Format("{0}", l_PayloadLenth);
         }
 
         //
-        // Function: GetIXDEZOCommandPayload
+        // Function: GetEPACommandPayload
         //
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += TIMP018Bluetooth_Exp_RxEXP_EXP_SN;
         }
 
         //
-        // Function: SetIXDEZOCommandPayload
+        // Function: SetEPACommandPayload
         //
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {             int l_TIMP018Bluetooth_Exp_RxEXP_EXP_SNStart = 0;
 
             TIMP018Bluetooth_Exp_RxEXP_EXP_SN = payload.Substring(l_TIMP018Bluetooth_Exp_RxEXP_EXP_SNStart, 32).Trim('\0');

@@ -309,7 +309,7 @@ namespace DaldaVan
 			// marker number, then ",3,". The line's own entries are written first, then the
 			// children in the order LEVEL, FILTER_1 to FILTER_4, GRAPHICEQ, LIMITER, DELAY,
 			// COMPRESSOR, EBUSS.
-			string configBeginning = String.Format("{0},{1},", (ushort)MTPMarker.ENT_Marker, ID );
+			string configBeginning = String.Format("{0},{1},", (ushort)7, ID );
 			GetEPAConfigString(configBeginning, ref configString);
 
 			_TIMP018Output_LineLEVEL.GetEPAConfigString(configBeginning, ref configString);
@@ -335,7 +335,7 @@ namespace DaldaVan
 		{
 			// Overwrites configString rather than appending to it, and has no trailing comma,
 			// unlike the prefix used in the full config string.
-			configString = String.Format("{0},{1}", (ushort)MTPMarker.ENT_Marker, ID );
+			configString = String.Format("{0},{1}", (ushort)7, ID );
 		}
 
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)

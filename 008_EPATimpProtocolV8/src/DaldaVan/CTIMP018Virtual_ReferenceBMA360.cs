@@ -378,7 +378,7 @@ namespace DaldaVan
 		{
 			// The prefix is "sub-block,ID,". The sub-block number then appears again in every line
 			// the overload writes.
-			string configBeginning = string.Format("{0},{1},", (ushort)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceBMA360, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)4, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 
@@ -389,15 +389,15 @@ namespace DaldaVan
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceBMA360, (ushort)CTIMP018.ParameterNumber.TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL, TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceBMA360, (ushort)CTIMP018.ParameterNumber.TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL, TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceBMA360, (ushort)CTIMP018.ParameterNumber.TIMP018Virtual_ReferenceBMA360_BMA360_SPEAKER, TIMP018Virtual_ReferenceBMA360_BMA360_SPEAKER);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)1, TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)2, TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)3, TIMP018Virtual_ReferenceBMA360_BMA360_SPEAKER);
 		}
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike the config string, this overwrites configString instead of appending to it.
-			configString = string.Format("{0},{1}", (ushort)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceBMA360, ID);
+			configString = string.Format("{0},{1}", (ushort)4, ID);
 		}
 
 		/// <summary>
@@ -408,19 +408,19 @@ namespace DaldaVan
 		{
 			macrostring = string.Empty;
 			string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (uint)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceBMA360)
+			if (subBlockNumber == (uint)4)
 			{
 				switch (parameterNumber)
 				{
-					case (uint)CTIMP018.ParameterNumber.TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL:
+					case (uint)1:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Virtual_ReferenceBMA360_BMA360_INPUT_CHANNEL);
 					break;
 
-					case (uint)CTIMP018.ParameterNumber.TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL:
+					case (uint)2:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Virtual_ReferenceBMA360_BMA360_OUTPUT_CHANNEL);
 					break;
 
-					case (uint)CTIMP018.ParameterNumber.TIMP018Virtual_ReferenceBMA360_BMA360_SPEAKER:
+					case (uint)3:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Virtual_ReferenceBMA360_BMA360_SPEAKER);
 					break;
 				}

@@ -261,20 +261,20 @@ namespace DaldaVan
 		{
 			// The prefix is "sub-block,ID,". The overload repeats the sub-block number in its
 			// line.
-			string configBeginning = string.Format("{0},{1},", (ushort)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceEBUSS, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)3, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Appends a single CRLF-terminated line, so configString must already be initialised.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceEBUSS, (ushort)CTIMP018.ParameterNumber.TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN, TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)2, TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN);
 		}
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Overwrites rather than appends.
-			configString = string.Format("{0},{1}", (ushort)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceEBUSS, ID);
+			configString = string.Format("{0},{1}", (ushort)3, ID);
 		}
 
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -283,11 +283,11 @@ namespace DaldaVan
 			// "prefix,value".
 			macrostring = string.Empty;
 			string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (uint)CTIMP018.SubBlockNumber.TIMP018Virtual_ReferenceEBUSS)
+			if (subBlockNumber == (uint)3)
 			{
 				switch (parameterNumber)
 				{
-					case (uint)CTIMP018.ParameterNumber.TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN:
+					case (uint)2:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Virtual_ReferenceEBUSS_EBUSS_REF_CHAN);
 					break;
 				}

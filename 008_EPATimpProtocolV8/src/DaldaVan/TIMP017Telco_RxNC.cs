@@ -232,7 +232,7 @@ namespace DaldaVan {
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (UInt16)IXDEZOConfigType.C1_Config, this.ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)5, this.ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -242,8 +242,8 @@ namespace DaldaVan {
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1RcmCommandGroup.TIMP017Telco_RxNC, (UInt16)TIMP017Telco_RxNC_NC_ENABLE_ParameterNumber, this.TIMP017Telco_RxNC_NC_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1RcmCommandGroup.TIMP017Telco_RxNC, (UInt16)TIMP017Telco_RxNC_NC_DEPTH_ParameterNumber, this.TIMP017Telco_RxNC_NC_DEPTH);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)TIMP017Telco_RxNC_NC_ENABLE_ParameterNumber, this.TIMP017Telco_RxNC_NC_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)TIMP017Telco_RxNC_NC_DEPTH_ParameterNumber, this.TIMP017Telco_RxNC_NC_DEPTH);
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace DaldaVan {
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (UInt16)C1RcmCommandGroup.TIMP017Telco_RxNC, this.ID);
+            configString = string.Format("{0},{1}", (UInt16)5, this.ID);
         }
 
         /// <summary>
@@ -264,7 +264,7 @@ namespace DaldaVan {
 
             switch (subBlockNumber)
             {
-                case (uint)C1RcmCommandGroup.TIMP017Telco_RxNC:
+                case (uint)5:
                     switch (parameterNumber)
                     {
                         case 1:

@@ -472,12 +472,12 @@ namespace EPADravetroProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)DataModels.EPABeamSubBlockTypes.E_BEAM_BXNL, BEAM_BXNL);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)DataModels.EPABeamSubBlockTypes.E_BEAM_BXN, BEAM_BXN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)DataModels.EPABeamSubBlockTypes.E_BEAM_TOV, BEAM_TOV);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)DataModels.EPABeamSubBlockTypes.E_BEAM_RN, BEAM_RN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)DataModels.EPABeamSubBlockTypes.E_BEAM_MSGL, BEAM_MSGL);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)DataModels.EPABeamSubBlockTypes.E_BEAM_MSG, BEAM_MSG);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)0, BEAM_BXNL);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, BEAM_BXN);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, BEAM_TOV);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, BEAM_RN);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, BEAM_MSGL);
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)5, BEAM_MSG);
 		}
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
@@ -496,7 +496,7 @@ namespace EPADravetroProtocol_V8
 			macrostring = String.Empty;
 
 			#region BEAM
-			if (subBlockNumber == (ushort)DataModels.EPABeamSubBlockTypes.E_BEAM_BXNL)
+			if (subBlockNumber == (ushort)0)
 			{
 				switch (parameterNumber)
 				{

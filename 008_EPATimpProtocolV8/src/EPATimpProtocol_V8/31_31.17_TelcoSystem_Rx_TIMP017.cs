@@ -326,7 +326,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (UInt32)C1PacketDataElementType.TIMP017Telco_Rx, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt32)47, ID);
 
             GetEPAConfigString(configBeginning, ref configString);
             
@@ -350,7 +350,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (UInt32)C1PacketDataElementType.TIMP017Telco_Rx, ID);
+            configString = string.Format("{0},{1}", (UInt32)47, ID);
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace EPATimpProtocol_V8
             // appended.
             string subBlockPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if ((uint)C1PacketDataElementType.TIMP017Telco_Rx != subBlockNumber)
+            if ((uint)47 != subBlockNumber)
             {
                 switch ((uint)subBlockNumber)
                 {

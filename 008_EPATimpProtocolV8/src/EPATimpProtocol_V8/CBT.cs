@@ -760,16 +760,16 @@ namespace EPATimpProtocol_V8
         {
             // Appends one CRLF-terminated line per field in payload order; configString is added
             // to, not replaced.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(EBlocks_BT.PPT), BT_EPT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(EBlocks_BT.PPN), BT_EPN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(EBlocks_BT.GNL), BT_GNL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(EBlocks_BT.GN), BT_GN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(EBlocks_BT.V1L), BT_V1L);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(EBlocks_BT.V1), BT_V1);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(EBlocks_BT.PVL), BT_PVL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(EBlocks_BT.PV), BT_PV);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(EBlocks_BT.MSGL), BT_MSGL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(EBlocks_BT.MSG), BT_MSG);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(0), BT_EPT);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(1), BT_EPN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(2), BT_GNL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(3), BT_GN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(4), BT_V1L);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(5), BT_V1);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(6), BT_PVL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(7), BT_PV);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(8), BT_MSGL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(9), BT_MSG);
         }
 
         /// <summary>

@@ -310,9 +310,9 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Example with ID 5, mode 0 and block B: "B,5,B,VALUE_1,0\r\n".
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)Timp2EPARMRProtocolService.BLOCK.ADD_BOX_DEV, (ushort)Timp2EPARMRProtocolService.SUBBLOCK.VALUE_1, this.BoxDevLOCATE_LOCATE_MODE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)Timp2EPARMRProtocolService.BLOCK.ADD_BOX_DEV, (ushort)1, this.BoxDevLOCATE_LOCATE_MODE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)Timp2EPARMRProtocolService.BLOCK.ADD_BOX_DEV, (ushort)Timp2EPARMRProtocolService.SUBBLOCK.VALUE_2, this.BoxDevLOCATE_LOCATE_TIMEOUT);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)Timp2EPARMRProtocolService.BLOCK.ADD_BOX_DEV, (ushort)Timp2EPARMRProtocolService.SUBBLOCK.VALUE_3, this.BoxDevLOCATE_LOCATE_ENABLE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)Timp2EPARMRProtocolService.BLOCK.ADD_BOX_DEV, (ushort)3, this.BoxDevLOCATE_LOCATE_ENABLE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -333,7 +333,7 @@ namespace EPATimpProtocol_V8
             {
                 switch (parameterNumber)
                 {
-                    case (uint)Timp2EPARMRProtocolService.SUBBLOCK.VALUE_1:
+                    case (uint)1:
                     {
                         // The result is prefix plus value. The macroPrefix built above is not used
                         // here.
@@ -345,7 +345,7 @@ namespace EPATimpProtocol_V8
                         macrostring = string.Format("{0},{1}", prefix, this.BoxDevLOCATE_LOCATE_TIMEOUT);
                         break;
                     }
-                    case (uint)Timp2EPARMRProtocolService.SUBBLOCK.VALUE_3:
+                    case (uint)3:
                     {
                         macrostring = string.Format("{0},{1}", prefix, this.BoxDevLOCATE_LOCATE_ENABLE);
                         break;

@@ -920,7 +920,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", ((ushort)EPAComponent.COMP_ID_UNIT), ID);
+            string configBeginning = string.Format("{0},{1},", ((ushort)1), ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
@@ -945,7 +945,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", ((ushort)EPAComponent.COMP_ID_UNIT), ID);
+            configString = string.Format("{0},{1}", ((ushort)1), ID);
         }
         /// <summary>
         /// The output is always reset to empty first. It stays empty for any sub-block other than

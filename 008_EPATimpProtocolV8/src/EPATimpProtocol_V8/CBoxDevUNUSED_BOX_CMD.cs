@@ -370,19 +370,19 @@ namespace EPATimpProtocol_V8
 			{
 				switch (parameterNumber)
 				{
-					case (uint)EPAEnumerations.EUNUSED_BOX_CMDProperty.eUNUSED_BOX_CMD_DUMMY1Parameter:
+					case (uint)1:
 						macrostring = string.Format("{0},{1}", prefix, UNUSED_BOX_CMD_DUMMY1);
 						break;
-					case (uint)EPAEnumerations.EUNUSED_BOX_CMDProperty.eUNUSED_BOX_CMD_DUMMY2Parameter:
+					case (uint)2:
 						macrostring = string.Format("{0},{1}", prefix, UNUSED_BOX_CMD_DUMMY2);
 						break;
-					case (uint)EPAEnumerations.EUNUSED_BOX_CMDProperty.eUNUSED_BOX_CMD_DUMMY3Parameter:
+					case (uint)3:
 						macrostring = string.Format("{0},{1}", prefix, UNUSED_BOX_CMD_DUMMY3);
 						break;
-					case (uint)EPAEnumerations.EUNUSED_BOX_CMDProperty.eUNUSED_BOX_CMD_DUMMY4Parameter:
+					case (uint)4:
 						macrostring = string.Format("{0},{1}", prefix, UNUSED_BOX_CMD_DUMMY4);
 						break;
-					case (uint)EPAEnumerations.EUNUSED_BOX_CMDProperty.eUNUSED_BOX_CMD_DUMMY5Parameter:
+					case (uint)5:
 						macrostring = string.Format("{0},{1}", prefix, UNUSED_BOX_CMD_DUMMY5);
 						break;
 				}

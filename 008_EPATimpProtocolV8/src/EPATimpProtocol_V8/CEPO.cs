@@ -1147,7 +1147,7 @@ namespace EPATimpProtocol_V8
             //
             // Prepend config string with EPA metadata
             //
-            String configBeginning = String.Format("{0},{1},", (UInt16)ePermanentProperty.ePropertyOrigin, ID);
+            String configBeginning = String.Format("{0},{1},", (UInt16)0, ID);
             // The record prefix is "<origin property>,<ID>,". Each line below then adds
             // "0,<property number>,<value>" and ends with CRLF.
             GetEPAConfigString(configBeginning, ref configString );
@@ -1165,62 +1165,62 @@ namespace EPATimpProtocol_V8
             // into these comma-separated lines.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
                                 (UInt16)0,
-                                (UInt16)ePropertyNumber.EPO_EPT,
+                                (UInt16)0,
                                 EPO_EPT);
             
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
                                 (UInt16)0,
-                                (UInt16)ePropertyNumber.EPO_EPN,
+                                (UInt16)1,
                                 EPO_EPN);
             
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
                                 (UInt16)0,
-                                (UInt16)ePropertyNumber.EPO_GNL,
+                                (UInt16)2,
                                 EPO_GNL);
             
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
                                 (UInt16)0,
-                                (UInt16)ePropertyNumber.EPO_GN,
+                                (UInt16)3,
                                 EPO_GN);
             
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
                                 (UInt16)0,
-                                (UInt16)ePropertyNumber.EPO_BN,
+                                (UInt16)4,
                                 EPO_BN);
             
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
                                 (UInt16)0,
-                                (UInt16)ePropertyNumber.EPO_PN,
+                                (UInt16)5,
                                 EPO_PN);
             
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
                                 (UInt16)0,
-                                (UInt16)ePropertyNumber.EPO_PVL,
+                                (UInt16)6,
                                 EPO_PVL);
             
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
                                 (UInt16)0,
-                                (UInt16)ePropertyNumber.EPO_PV,
+                                (UInt16)7,
                                 EPO_PV);
             
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
                                 (UInt16)0,
-                                (UInt16)ePropertyNumber.EPO_OPVL,
+                                (UInt16)8,
                                 EPO_OPVL);
             
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
                                 (UInt16)0,
-                                (UInt16)ePropertyNumber.EPO_OPV,
+                                (UInt16)9,
                                 EPO_OPV);
             
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
                                 (UInt16)0,
-                                (UInt16)ePropertyNumber.EPO_MSGL,
+                                (UInt16)10,
                                 EPO_MSGL);
             
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
                                 (UInt16)0,
-                                (UInt16)ePropertyNumber.EPO_MSG,
+                                (UInt16)11,
                                 EPO_MSG);
             
         }
@@ -1234,7 +1234,7 @@ namespace EPATimpProtocol_V8
             //
             // Build this command set from EPA metadata
             //
-            configString = String.Format("{0},{1}", (ushort)ePermanentProperty.ePropertyOrigin,
+            configString = String.Format("{0},{1}", (ushort)0,
                         ID);
         }
 
@@ -1257,40 +1257,40 @@ namespace EPATimpProtocol_V8
             {
                 switch (parameterNumber)
                 {
-                    case (uint)ePropertyNumber.EPO_EPT:
+                    case (uint)0:
                         macrostring = String.Format("{0},{1}", prefix, EPO_EPT);
                         break;
-                    case (uint)ePropertyNumber.EPO_EPN:
+                    case (uint)1:
                         macrostring = String.Format("{0},{1}", prefix, EPO_EPN);
                         break;
-                    case (uint)ePropertyNumber.EPO_GNL:
+                    case (uint)2:
                         macrostring = String.Format("{0},{1}", prefix, EPO_GNL);
                         break;
-                    case (uint)ePropertyNumber.EPO_GN:
+                    case (uint)3:
                         macrostring = String.Format("{0},{1}", prefix, EPO_GN);
                         break;
-                    case (uint)ePropertyNumber.EPO_BN:
+                    case (uint)4:
                         macrostring = String.Format("{0},{1}", prefix, EPO_BN);
                         break;
-                    case (uint)ePropertyNumber.EPO_PN:
+                    case (uint)5:
                         macrostring = String.Format("{0},{1}", prefix, EPO_PN);
                         break;
-                    case (uint)ePropertyNumber.EPO_PVL:
+                    case (uint)6:
                         macrostring = String.Format("{0},{1}", prefix, EPO_PVL);
                         break;
-                    case (uint)ePropertyNumber.EPO_PV:
+                    case (uint)7:
                         macrostring = String.Format("{0},{1}", prefix, EPO_PV);
                         break;
-                    case (uint)ePropertyNumber.EPO_OPVL:
+                    case (uint)8:
                         macrostring = String.Format("{0},{1}", prefix, EPO_OPVL);
                         break;
-                    case (uint)ePropertyNumber.EPO_OPV:
+                    case (uint)9:
                         macrostring = String.Format("{0},{1}", prefix, EPO_OPV);
                         break;
-                    case (uint)ePropertyNumber.EPO_MSGL:
+                    case (uint)10:
                         macrostring = String.Format("{0},{1}", prefix, EPO_MSGL);
                         break;
-                    case (uint)ePropertyNumber.EPO_MSG:
+                    case (uint)11:
                         macrostring = String.Format("{0},{1}", prefix, EPO_MSG);
                         break;
                 }

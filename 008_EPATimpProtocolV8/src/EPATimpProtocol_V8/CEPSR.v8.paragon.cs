@@ -358,7 +358,7 @@ namespace EPATimpProtocol_V8
         {
             // The prefix is "<block class>,<ID>,", so with ID 5 every line starts with the block
             // code followed by ",5,".
-            string configBeginning = string.Format("{0},{1},", (ushort)TimpConfigClass.Block, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)0, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
@@ -380,7 +380,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)TimpConfigClass.Block, ID);
+            configString = string.Format("{0},{1}", (ushort)0, ID);
         }
 
         /// <summary>

@@ -384,10 +384,10 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(string configBeginning, ref String configString)
         {
             #region tag GetEPAConfigStringX-Code
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Commands.CmdInterface.ConfigBitEnum.VALUE_BIT, (UInt16)C1Commands.CmdInterface.ConfigSubIDEnum.FACTORYDEFAULT_BXNL_SUB_ID, FACTORYDEFAULT_BXNL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Commands.CmdInterface.ConfigBitEnum.VALUE_BIT, (UInt16)C1Commands.CmdInterface.ConfigSubIDEnum.FACTORYDEFAULT_BXN_SUB_ID, FACTORYDEFAULT_BXN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Commands.CmdInterface.ConfigBitEnum.VALUE_BIT, (UInt16)C1Commands.CmdInterface.ConfigSubIDEnum.FACTORYDEFAULT_MSGL_SUB_ID, FACTORYDEFAULT_MSGL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Commands.CmdInterface.ConfigBitEnum.VALUE_BIT, (UInt16)C1Commands.CmdInterface.ConfigSubIDEnum.FACTORYDEFAULT_MSG_SUB_ID, FACTORYDEFAULT_MSG);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Commands.CmdInterface.ConfigBitEnum.VALUE_BIT, (UInt16)0, FACTORYDEFAULT_BXNL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Commands.CmdInterface.ConfigBitEnum.VALUE_BIT, (UInt16)1, FACTORYDEFAULT_BXN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Commands.CmdInterface.ConfigBitEnum.VALUE_BIT, (UInt16)2, FACTORYDEFAULT_MSGL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Commands.CmdInterface.ConfigBitEnum.VALUE_BIT, (UInt16)3, FACTORYDEFAULT_MSG);
             #endregion // tag GetEPAConfigStringX-Code
         }
 

@@ -328,7 +328,7 @@ namespace EPATimpProtocol_V8
             // The config prefix is "<block id>,<ID>,". The overload below appends the block id,
             // the sub-block id and the gain. For example, if ID is 7, the line reads
             // "<pid>,7,<pid>,<sub>,<gain>\r\n".
-            String configBeginning = String.Format("{0},{1},", (ushort)EPAPrivateEnum.E_PID.E_PID_Beamforming_HUD_001, ID);
+            String configBeginning = String.Format("{0},{1},", (ushort)6, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -337,12 +337,12 @@ namespace EPATimpProtocol_V8
                 // The text is appended with +=, so several blocks can build up one multi-line
                 // config string. The caller must start it as empty, not null, or the first append
                 // has nothing to add to.
-                configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAPrivateEnum.E_PID.E_PID_Beamforming_HUD_001, (ushort)EPAPrivateEnum.E_SubBlockID.E_Str_1, _HUD001Beamforming_MicREFGAIN.HUD001Beamforming_MicREFGAIN_REFGAIN_GAIN);
+                configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)1, _HUD001Beamforming_MicREFGAIN.HUD001Beamforming_MicREFGAIN_REFGAIN_GAIN);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = String.Format("{0},{1}", (ushort)EPAPrivateEnum.E_PID.E_PID_Beamforming_HUD_001, ID);
+            configString = String.Format("{0},{1}", (ushort)6, ID);
         }
 
         /// <summary>
@@ -356,7 +356,7 @@ namespace EPATimpProtocol_V8
             {
                 // This case compares subBlockNumber against the block's PID value, not against a
                 // sub-block enum.
-                case (ushort)EPAPrivateEnum.E_PID.E_PID_Beamforming_HUD_001:
+                case (ushort)6:
                 switch (parameterNumber)
                 {
                     case 1: macrostring = String.Format("{0},{1}", prefix, _HUD001Beamforming_MicREFGAIN.HUD001Beamforming_MicREFGAIN_REFGAIN_GAIN); break;

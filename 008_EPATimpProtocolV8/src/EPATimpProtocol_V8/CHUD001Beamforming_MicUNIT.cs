@@ -420,7 +420,7 @@ namespace EPATimpProtocol_V8
         {
             // Unlike the REFGAIN block, this prefix uses the MicUNIT PID. Because the overload
             // below appends nothing, calling this leaves configString unchanged.
-            String configBeginning = String.Format("{0},{1},", (ushort)EPAPrivateEnum.E_PID.E_PID_Beamforming_MicUNIT, ID);
+            String configBeginning = String.Format("{0},{1},", (ushort)16, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -430,7 +430,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = String.Format("{0},{1}", (ushort)EPAPrivateEnum.E_PID.E_PID_Beamforming_MicUNIT, ID);
+            configString = String.Format("{0},{1}", (ushort)16, ID);
         }
 
         /// <summary>
@@ -442,7 +442,7 @@ namespace EPATimpProtocol_V8
             macrostring = String.Empty;
             switch (subBlockNumber)
             {
-                case (ushort)EPAPrivateEnum.E_PID.E_PID_Beamforming_MicUNIT:
+                case (ushort)16:
                 switch (parameterNumber)
                 {
                     case 1: break;

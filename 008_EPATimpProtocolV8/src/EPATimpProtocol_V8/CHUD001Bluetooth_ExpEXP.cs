@@ -670,7 +670,7 @@ using PelreTix;
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string config_beginning = string.Format("{0},{1},", (UInt16)DataModelGroup.DataModelGroup_Interface, ID);
+			string config_beginning = string.Format("{0},{1},", (UInt16)5, ID);
 			GetEPAConfigString(config_beginning, ref configString);
 		}
 
@@ -682,12 +682,12 @@ using PelreTix;
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAGroup.HUD001Bluetooth_ExpEXP, (UInt16)HUD001Bluetooth_ExpEXP.HUD001Bluetooth_ExpEXP_EXP_BT_PAIR_NAME, HUD001Bluetooth_ExpEXP_EXP_BT_PAIR_NAME);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAGroup.HUD001Bluetooth_ExpEXP, (UInt16)HUD001Bluetooth_ExpEXP.HUD001Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT, HUD001Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAGroup.HUD001Bluetooth_ExpEXP, (UInt16)HUD001Bluetooth_ExpEXP.HUD001Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT, HUD001Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAGroup.HUD001Bluetooth_ExpEXP, (UInt16)HUD001Bluetooth_ExpEXP.HUD001Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE, HUD001Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAGroup.HUD001Bluetooth_ExpEXP, (UInt16)HUD001Bluetooth_ExpEXP.HUD001Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE, HUD001Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAGroup.HUD001Bluetooth_ExpEXP, (UInt16)HUD001Bluetooth_ExpEXP.HUD001Bluetooth_ExpEXP_EXP_DISABLE, HUD001Bluetooth_ExpEXP_EXP_DISABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)3, HUD001Bluetooth_ExpEXP_EXP_BT_PAIR_NAME);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)5, HUD001Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)6, HUD001Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)7, HUD001Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)8, HUD001Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)9, HUD001Bluetooth_ExpEXP_EXP_DISABLE);
 		}
 
 		/// <summary>
@@ -695,7 +695,7 @@ using PelreTix;
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (UInt16)DataModelGroup.DataModelGroup_Interface, ID);
+			configString = string.Format("{0},{1}", (UInt16)5, ID);
 		}
 
 		/// <summary>
@@ -706,28 +706,28 @@ using PelreTix;
 		{
 			macrostring = String.Empty;
 			string macroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (UInt16)EPAGroup.HUD001Bluetooth_ExpEXP)
+			if (subBlockNumber == (UInt16)5)
 			{
 				switch (parameterNumber)
 				{
-				case (UInt16)HUD001Bluetooth_ExpEXP.HUD001Bluetooth_ExpEXP_EXP_BT_PAIR_NAME:
+				case (UInt16)3:
 					// The output is the prefix and the value only, with no block or parameter
 					// number.
 					macrostring = string.Format("{0},{1}", prefix, HUD001Bluetooth_ExpEXP_EXP_BT_PAIR_NAME);
 					break;
-				case (UInt16)HUD001Bluetooth_ExpEXP.HUD001Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT:
+				case (UInt16)5:
 					macrostring = string.Format("{0},{1}", prefix, HUD001Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT);
 					break;
-				case (UInt16)HUD001Bluetooth_ExpEXP.HUD001Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT:
+				case (UInt16)6:
 					macrostring = string.Format("{0},{1}", prefix, HUD001Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT);
 					break;
-				case (UInt16)HUD001Bluetooth_ExpEXP.HUD001Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE:
+				case (UInt16)7:
 					macrostring = string.Format("{0},{1}", prefix, HUD001Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE);
 					break;
-				case (UInt16)HUD001Bluetooth_ExpEXP.HUD001Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE:
+				case (UInt16)8:
 					macrostring = string.Format("{0},{1}", prefix, HUD001Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE);
 					break;
-				case (UInt16)HUD001Bluetooth_ExpEXP.HUD001Bluetooth_ExpEXP_EXP_DISABLE:
+				case (UInt16)9:
 					macrostring = string.Format("{0},{1}", prefix, HUD001Bluetooth_ExpEXP_EXP_DISABLE);
 					break;
 				}

@@ -356,7 +356,7 @@ public class CHUD001Bluetooth_ExpUNIT : INotifyPropertyChanged
     /// </returns>
     public virtual void GetEPAConfigString(ref string configString)
     {
-        string configBeginning = $"{(ushort)eEPACfgBlockNumbers.Rmr},{this.ID},";
+        string configBeginning = $"{(ushort)2},{this.ID},";
         this.GetEPAConfigString(configBeginning, ref configString);
     }
 
@@ -384,7 +384,7 @@ public class CHUD001Bluetooth_ExpUNIT : INotifyPropertyChanged
     {
         // Consists only of the Rmr block number and the ID, with no trailing comma, for example
         // "<Rmr number>,7".
-        configString = $"{(ushort)eEPACfgBlockNumbers.Rmr},{ID}";
+        configString = $"{(ushort)2},{ID}";
     }
 
     /// <summary >

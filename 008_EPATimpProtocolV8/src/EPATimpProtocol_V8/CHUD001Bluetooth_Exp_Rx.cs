@@ -300,13 +300,13 @@ namespace EPATimpProtocol_V8
             // sub-block.
             string macroprefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber); 
 
-            if(subBlockNumber == (uint)EPA_Component_HUD001Bluetooth_Exp_Rx.LEVEL)
+            if(subBlockNumber == (uint)42)
                 HUD001Bluetooth_Exp_RxLEVEL.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
-            else if(subBlockNumber == (uint)EPA_Component_HUD001Bluetooth_Exp_Rx.INPUT_CHANNEL)
+            else if(subBlockNumber == (uint)42)
                 HUD001Bluetooth_Exp_RxINPUT_CHANNEL.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
-            else if(subBlockNumber == (uint)EPA_Component_HUD001Bluetooth_Exp_Rx.OUTPUT_CHANNEL)
+            else if(subBlockNumber == (uint)42)
                 HUD001Bluetooth_Exp_RxOUTPUT_CHANNEL.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
-            else if(subBlockNumber == (uint)EPA_Component_HUD001Bluetooth_Exp_Rx.EXP)
+            else if(subBlockNumber == (uint)42)
                 HUD001Bluetooth_Exp_RxEXP.GetEPAMacroString(macroprefix, subBlockNumber, parameterNumber, ref macrostring);
 
         }

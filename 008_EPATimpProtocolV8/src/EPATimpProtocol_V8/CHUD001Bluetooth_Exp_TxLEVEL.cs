@@ -604,7 +604,7 @@ public class CHUD001Bluetooth_Exp_TxLEVEL : INotifyPropertyChanged
 	public virtual void GetEPAConfigString(ref string configString)
 	{
 		string configBeginning = string.Format("{0},{1},",
-			(ushort)SubBlockID.HUD001BLUETOOTH_EXP_TXLEVEL,
+			(ushort)1,
 			this.ID
 			);
 
@@ -620,32 +620,32 @@ public class CHUD001Bluetooth_Exp_TxLEVEL : INotifyPropertyChanged
 	{
 		configString += string.Format("{0}{1},{2},{3}\r\n",
 								configBeginning,
-								(ushort)SubBlockID.HUD001BLUETOOTH_EXP_TXLEVEL,
-								(ushort)ParameterID.HUD001BLUETOOTH_EXP_TXLEVEL_LEVEL_GAIN,
+								(ushort)1,
+								(ushort)1,
 								HUD001Bluetooth_Exp_TxLEVEL_LEVEL_GAIN);
 
 		configString += string.Format("{0}{1},{2},{3}\r\n",
 								configBeginning,
-								(ushort)SubBlockID.HUD001BLUETOOTH_EXP_TXLEVEL,
-								(ushort)ParameterID.HUD001BLUETOOTH_EXP_TXLEVEL_LEVEL_MUTE,
+								(ushort)1,
+								(ushort)2,
 								HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MUTE);
 
 		configString += string.Format("{0}{1},{2},{3}\r\n",
 								configBeginning,
-								(ushort)SubBlockID.HUD001BLUETOOTH_EXP_TXLEVEL,
-								(ushort)ParameterID.HUD001BLUETOOTH_EXP_TXLEVEL_LEVEL_MAX_GAIN,
+								(ushort)1,
+								(ushort)5,
 								HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN);
 
 		configString += string.Format("{0}{1},{2},{3}\r\n",
 								configBeginning,
-								(ushort)SubBlockID.HUD001BLUETOOTH_EXP_TXLEVEL,
-								(ushort)ParameterID.HUD001BLUETOOTH_EXP_TXLEVEL_LEVEL_MIN_GAIN,
+								(ushort)1,
+								(ushort)6,
 								HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN);
 
 		configString += string.Format("{0}{1},{2},{3}\r\n",
 								configBeginning,
-								(ushort)SubBlockID.HUD001BLUETOOTH_EXP_TXLEVEL,
-								(ushort)ParameterID.HUD001BLUETOOTH_EXP_TXLEVEL_LEVEL_LABEL,
+								(ushort)1,
+								(ushort)7,
 								HUD001Bluetooth_Exp_TxLEVEL_LEVEL_LABEL);
 
 	}
@@ -657,7 +657,7 @@ public class CHUD001Bluetooth_Exp_TxLEVEL : INotifyPropertyChanged
 	public virtual void GetEPAGroupConfigString(ref string configString)
 	{
 		configString = string.Format("{0},{1}",
-			(ushort)SubBlockID.HUD001BLUETOOTH_EXP_TXLEVEL,
+			(ushort)1,
 			this.ID);
 	}
 
@@ -682,31 +682,31 @@ public class CHUD001Bluetooth_Exp_TxLEVEL : INotifyPropertyChanged
 		{
 			switch(parameterNumber)
 			{
-				case (ushort)ParameterID.HUD001BLUETOOTH_EXP_TXLEVEL_LEVEL_GAIN:
+				case (ushort)1:
 				{
 					macrostring = string.Format("{0},{1}",
 						prefix, HUD001Bluetooth_Exp_TxLEVEL_LEVEL_GAIN);
 					break;
 				}
-				case (ushort)ParameterID.HUD001BLUETOOTH_EXP_TXLEVEL_LEVEL_MUTE:
+				case (ushort)2:
 				{
 					macrostring = string.Format("{0},{1}",
 						prefix, HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MUTE);
 					break;
 				}
-				case (ushort)ParameterID.HUD001BLUETOOTH_EXP_TXLEVEL_LEVEL_MAX_GAIN:
+				case (ushort)5:
 				{
 					macrostring = string.Format("{0},{1}",
 						prefix, HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN);
 					break;
 				}
-				case (ushort)ParameterID.HUD001BLUETOOTH_EXP_TXLEVEL_LEVEL_MIN_GAIN:
+				case (ushort)6:
 				{
 					macrostring = string.Format("{0},{1}",
 						prefix, HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN);
 					break;
 				}
-				case (ushort)ParameterID.HUD001BLUETOOTH_EXP_TXLEVEL_LEVEL_LABEL:
+				case (ushort)7:
 				{
 					macrostring = string.Format("{0},{1}",
 						prefix, HUD001Bluetooth_Exp_TxLEVEL_LEVEL_LABEL);

@@ -409,7 +409,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public virtual void GetEPAConfigString(ref String configString)
     {
-      string epaConfigString = String.Format("{0},{1},", (UInt16)eC1PacketType.ptConfiguration, ID);
+      string epaConfigString = String.Format("{0},{1},", (UInt16)1, ID);
       GetEPAConfigString(epaConfigString, ref configString);
     }
 
@@ -433,7 +433,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public virtual void GetEPAGroupConfigString(ref String configString)
     {
-      configString = String.Format("{0},{1}", (UInt16)eC1PacketType.ptConfiguration, ID);
+      configString = String.Format("{0},{1}", (UInt16)1, ID);
     }
 
     /// <summary>

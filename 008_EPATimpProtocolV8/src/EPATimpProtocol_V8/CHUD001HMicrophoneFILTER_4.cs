@@ -696,7 +696,7 @@ this.RmrType = hud001hmicrophonefilter_4.RmrType;
         public virtual void GetEPAConfigString(ref string configString) {
             // Prefix for every line is "<ConfigResponse as a number>,<ID>,". For example, with ID
             // 5, each line starts with the packet number, then ",5,".
-            string configBeginning = String.Format("{0},{1},", (ushort)EPAPacketParameter.PacketType.ConfigResponse, this.ID);
+            string configBeginning = String.Format("{0},{1},", (ushort)10, this.ID);
             this.GetEPAConfigString(configBeginning, ref configString);            
         }
 
@@ -718,7 +718,7 @@ configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)10,
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString) {
             // Assigns rather than appends, so any earlier content of configString is replaced.
-            configString = string.Format("{0},{1}", (ushort)EPAPacketParameter.PacketType.ConfigResponse, this.ID);           
+            configString = string.Format("{0},{1}", (ushort)10, this.ID);           
         }
                 
         /// <summary>

@@ -357,12 +357,12 @@ namespace EPATimpProtocol_V8
             configString += String.Format("{0}{1},{2},{3}\r\n",
                 configBeginning,
                 (UInt16)2,
-                (UInt16)EPAConstants.HUD001HProcessingDELAY_Parameters.HUD001HProcessingDELAY_DELAY_ENABLE,
+                (UInt16)1,
                 HUD001HProcessingDELAY_DELAY_ENABLE);
             configString += String.Format("{0}{1},{2},{3}\r\n",
                 configBeginning,
                 (UInt16)2,
-                (UInt16)EPAConstants.HUD001HProcessingDELAY_Parameters.HUD001HProcessingDELAY_DELAY_VALUE,
+                (UInt16)2,
                 HUD001HProcessingDELAY_DELAY_VALUE);
         }
 
@@ -387,13 +387,13 @@ namespace EPATimpProtocol_V8
             {
                 switch (parameterNumber)
                 {
-                    case ((uint)EPAConstants.HUD001HProcessingDELAY_Parameters.HUD001HProcessingDELAY_DELAY_ENABLE):
+                    case ((uint)1):
                         macrostring = string.Format("{0},{1}",
                             prefix,
                             HUD001HProcessingDELAY_DELAY_ENABLE);
                         break;
 
-                    case ((uint)EPAConstants.HUD001HProcessingDELAY_Parameters.HUD001HProcessingDELAY_DELAY_VALUE):
+                    case ((uint)2):
                         macrostring = string.Format("{0},{1}",
                             prefix,
                             HUD001HProcessingDELAY_DELAY_VALUE);

@@ -358,17 +358,17 @@ namespace EPATimpProtocol_V8
         {   
            switch (subBlockNumber)
            {   
-              case (UInt32)SUBBLOCK_NUMBER.HUD001HSpeakerLEVEL:
+              case (UInt32)1:
               {
                  HUD001HSpeakerLEVEL.GetEPAMacroString(parameterMacroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                  break;
               }
-              case (UInt32)SUBBLOCK_NUMBER.HUD001HSpeakerGRAPHICEQ:
+              case (UInt32)6:
               {
                  HUD001HSpeakerGRAPHICEQ.GetEPAMacroString(parameterMacroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                  break;
               }
-              case (UInt32)SUBBLOCK_NUMBER.HUD001HSpeakerLIMITER:
+              case (UInt32)7:
               {
                  HUD001HSpeakerLIMITER.GetEPAMacroString(parameterMacroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                  break;

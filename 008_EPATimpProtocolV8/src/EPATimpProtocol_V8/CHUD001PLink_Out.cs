@@ -221,7 +221,7 @@ namespace EPATimpProtocol_V8
         {
             // Example: with ID 3, the splitter is "<HUD001PLink_Out class id>,3," and every line
             // the level appends starts with it.
-            string splitter = string.Format("{0},{1},", (ushort)C1ConfigurationGlobals.CLASSID.HUD001PLink_Out, ID);
+            string splitter = string.Format("{0},{1},", (ushort)0, ID);
             // The overload for this class appends nothing, so the whole config string comes from
             // the level.
             GetEPAConfigString(splitter, ref configString);
@@ -236,7 +236,7 @@ namespace EPATimpProtocol_V8
         {
             // This replaces configString rather than appending to it, and gives "<class id>,<ID>"
             // with no trailing comma or line break.
-            configString = string.Format("{0},{1}", (ushort)C1ConfigurationGlobals.CLASSID.HUD001PLink_Out, ID);
+            configString = string.Format("{0},{1}", (ushort)0, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -253,7 +253,7 @@ namespace EPATimpProtocol_V8
             {
                 #region Show ClassAttributes
 
-                case (uint)C1ConfigurationGlobals.CLASSID.HUD001PLink_Out:  //block
+                case (uint)0:  //block
                     {
                         // This block has no attributes of its own, so its macro string stays
                         // empty.

@@ -413,14 +413,14 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual  void GetEPAConfigString(String configBeginning, ref String configString)
         {
-			configString += String.Format("{0}{1},{2},{3}\r\n",     configBeginning,0,(UInt16)LEVEL_PARSUBDEF.TOV,     LEVEL_TOV);
-			configString += String.Format("{0}{1},{2},{3}\r\n",     configBeginning,0,(UInt16)LEVEL_PARSUBDEF.EPT,     LEVEL_EPT);
-			configString += String.Format("{0}{1},{2},{3}\r\n",     configBeginning,0,(UInt16)LEVEL_PARSUBDEF.EPN,     LEVEL_EPN);
-			configString += String.Format("{0}{1},{2},{3}\r\n",     configBeginning,0,(UInt16)LEVEL_PARSUBDEF.MT,     LEVEL_MT);
-			configString += String.Format("{0}{1},{2},{3}\r\n",     configBeginning,0,(UInt16)LEVEL_PARSUBDEF.PVL,     LEVEL_PVL);
-			configString += String.Format("{0}{1},{2},{3}\r\n",     configBeginning,0,(UInt16)LEVEL_PARSUBDEF.PV,     LEVEL_PV);
-			configString += String.Format("{0}{1},{2},{3}\r\n",     configBeginning,0,(UInt16)LEVEL_PARSUBDEF.MSGL,     LEVEL_MSGL);
-			configString += String.Format("{0}{1},{2},{3}\r\n",     configBeginning,0,(UInt16)LEVEL_PARSUBDEF.MSG,     LEVEL_MSG);
+			configString += String.Format("{0}{1},{2},{3}\r\n",     configBeginning,0,(UInt16)0,     LEVEL_TOV);
+			configString += String.Format("{0}{1},{2},{3}\r\n",     configBeginning,0,(UInt16)1,     LEVEL_EPT);
+			configString += String.Format("{0}{1},{2},{3}\r\n",     configBeginning,0,(UInt16)2,     LEVEL_EPN);
+			configString += String.Format("{0}{1},{2},{3}\r\n",     configBeginning,0,(UInt16)3,     LEVEL_MT);
+			configString += String.Format("{0}{1},{2},{3}\r\n",     configBeginning,0,(UInt16)4,     LEVEL_PVL);
+			configString += String.Format("{0}{1},{2},{3}\r\n",     configBeginning,0,(UInt16)5,     LEVEL_PV);
+			configString += String.Format("{0}{1},{2},{3}\r\n",     configBeginning,0,(UInt16)6,     LEVEL_MSGL);
+			configString += String.Format("{0}{1},{2},{3}\r\n",     configBeginning,0,(UInt16)7,     LEVEL_MSG);
         }
 
         /// <summary>

@@ -630,7 +630,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAMacroString (string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
-			if (subBlockNumber == (uint)SubBlockNumber.C1EPA_CFG0)
+			if (subBlockNumber == (uint)0)
 			{
 				switch (parameterNumber)
 				{

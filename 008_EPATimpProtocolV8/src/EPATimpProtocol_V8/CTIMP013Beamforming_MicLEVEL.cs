@@ -532,7 +532,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},", (ushort)EPA.EPAConfigProperties.Beamforming_MicLEVEL, this.ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)1, this.ID);
 
 			GetEPAConfigString(configBeginning, ref configString);
 		}
@@ -544,11 +544,11 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// rest of parameters
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPA.EPASubBlockNumber.Beamforming_MicLEVEL_LEVEL, (ushort)TIMP013Beamforming_MicLEVEL_LEVEL_GAIN_ParameterNumber, this.TIMP013Beamforming_MicLEVEL_LEVEL_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPA.EPASubBlockNumber.Beamforming_MicLEVEL_LEVEL, (ushort)TIMP013Beamforming_MicLEVEL_LEVEL_MUTE_ParameterNumber, this.TIMP013Beamforming_MicLEVEL_LEVEL_MUTE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPA.EPASubBlockNumber.Beamforming_MicLEVEL_LEVEL, (ushort)TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN_ParameterNumber, this.TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPA.EPASubBlockNumber.Beamforming_MicLEVEL_LEVEL, (ushort)TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN_ParameterNumber, this.TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPA.EPASubBlockNumber.Beamforming_MicLEVEL_LEVEL, (ushort)TIMP013Beamforming_MicLEVEL_LEVEL_LABEL_ParameterNumber, this.TIMP013Beamforming_MicLEVEL_LEVEL_LABEL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013Beamforming_MicLEVEL_LEVEL_GAIN_ParameterNumber, this.TIMP013Beamforming_MicLEVEL_LEVEL_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013Beamforming_MicLEVEL_LEVEL_MUTE_ParameterNumber, this.TIMP013Beamforming_MicLEVEL_LEVEL_MUTE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN_ParameterNumber, this.TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN_ParameterNumber, this.TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013Beamforming_MicLEVEL_LEVEL_LABEL_ParameterNumber, this.TIMP013Beamforming_MicLEVEL_LEVEL_LABEL);
 		}
 
 		/// <summary>
@@ -557,7 +557,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (ushort)EPA.EPAConfigProperties.Beamforming_MicLEVEL, this.ID);
+			configString = string.Format("{0},{1}", (ushort)1, this.ID);
 		}
 
 		/// <summary>
@@ -570,7 +570,7 @@ namespace EPATimpProtocol_V8
 			string macro = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			switch(subBlockNumber)
 			{
-				case (uint)EPA.EPASubBlockNumber.Beamforming_MicLEVEL_LEVEL:
+				case (uint)1:
 					switch(parameterNumber)
 					{
 						case 1:

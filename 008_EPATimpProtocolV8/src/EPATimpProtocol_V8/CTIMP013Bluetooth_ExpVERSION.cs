@@ -601,7 +601,7 @@ namespace EPATimpProtocol_V8
 			// The block prefix is the numeric block code followed by ID, with a trailing comma for
 			// the parameters that follow. The two-argument overload shown here appends nothing, so
 			// configString stays unchanged unless a derived class overrides it.
-			string configBeginning = string.Format("{0},{1},", (ushort)EConfigBlockList.T_BLUETOOTH_EXP_VERSION, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)4, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
@@ -617,7 +617,7 @@ namespace EPATimpProtocol_V8
 		{
 			// Overwrites configString with the block code and ID only, with no trailing comma,
 			// unlike the config prefix.
-			configString = string.Format("{0},{1}", (ushort)EConfigBlockList.T_BLUETOOTH_EXP_VERSION, ID);
+			configString = string.Format("{0},{1}", (ushort)4, ID);
 		}
 		
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -626,7 +626,7 @@ namespace EPATimpProtocol_V8
 			// numbers 1 to 5 are matched, but nothing is assigned to macrostring.
 			macrostring = string.Empty;
 			string subBlockNumberMacro = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (uint)EConfigBlockList.T_BLUETOOTH_EXP_VERSION)
+			if (subBlockNumber == (uint)4)
 			{
 				switch (parameterNumber)
 				{

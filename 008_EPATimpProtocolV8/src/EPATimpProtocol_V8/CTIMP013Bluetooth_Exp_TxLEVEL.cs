@@ -584,7 +584,7 @@ namespace EPATimpProtocol_V8
 
             // With this beginning, every line repeats the sub-block type:
             // "type,ID,type,param,value".
-            string configBeginning = string.Format("{0},{1},", (ushort)Timp013SubBlockType.Exp_TxLevel, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)1, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -597,23 +597,23 @@ namespace EPATimpProtocol_V8
 		   // The decimal values are formatted with the current culture, so the decimal separator
 		   // follows the culture in which this runs.
 		   configString += (configBeginning + string.Format("{0},{1},{2}\r\n",
-                (ushort)Timp013SubBlockType.Exp_TxLevel,
+                (ushort)1,
                 (ushort)Timp013ParameterNumberType.Exp_TxLEVEL_LEVEL_GAIN,
                 TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_GAIN));
 		   configString += (configBeginning + string.Format("{0},{1},{2}\r\n",
-                (ushort)Timp013SubBlockType.Exp_TxLevel,
+                (ushort)1,
                 (ushort)Timp013ParameterNumberType.Exp_TxLEVEL_LEVEL_MUTE,
                 TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MUTE));
 		   configString += (configBeginning + string.Format("{0},{1},{2}\r\n",
-                (ushort)Timp013SubBlockType.Exp_TxLevel,
+                (ushort)1,
                 (ushort)Timp013ParameterNumberType.Exp_TxLEVEL_LEVEL_MAX_GAIN,
                 TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN));
 		   configString += (configBeginning + string.Format("{0},{1},{2}\r\n",
-                (ushort)Timp013SubBlockType.Exp_TxLevel,
+                (ushort)1,
                 (ushort)Timp013ParameterNumberType.Exp_TxLEVEL_LEVEL_MIN_GAIN,
                 TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN));
 		   configString += (configBeginning + string.Format("{0},{1},{2}\r\n",
-                (ushort)Timp013SubBlockType.Exp_TxLevel,
+                (ushort)1,
                 (ushort)Timp013ParameterNumberType.Exp_TxLEVEL_LEVEL_LABEL,
                 TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_LABEL));
 	}
@@ -625,7 +625,7 @@ namespace EPATimpProtocol_V8
     {
 
         // This replaces configString, unlike GetEPAConfigString, which appends to it.
-        configString = string.Format("{0},{1}", (ushort)Timp013SubBlockType.Exp_TxLevel, ID);
+        configString = string.Format("{0},{1}", (ushort)1, ID);
     }
 
     //
@@ -638,33 +638,33 @@ namespace EPATimpProtocol_V8
         macrostring = string.Empty;
         switch (subBlockNumber)
         {
-            case (uint)Timp013SubBlockType.Exp_TxLevel:
+            case (uint)1:
                 {
                     switch (parameterNumber)
                     {
-                        case (uint)Timp013ParameterNumberType.Exp_TxLEVEL_LEVEL_GAIN:
+                        case (uint)1:
                             {
                                 // The value is formatted the same way as in the config lines, so
                                 // 20.0 stays "20.0".
                                 macrostring = string.Format("{0},{1}", prefix, TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_GAIN);
                                 break;
                             }
-                        case (uint)Timp013ParameterNumberType.Exp_TxLEVEL_LEVEL_MUTE:
+                        case (uint)2:
                             {
                                 macrostring = string.Format("{0},{1}", prefix, TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MUTE);
                                 break;
                             }
-                        case (uint)Timp013ParameterNumberType.Exp_TxLEVEL_LEVEL_MAX_GAIN:
+                        case (uint)5:
                             {
                                 macrostring = string.Format("{0},{1}", prefix, TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN);
                                 break;
                             }
-                        case (uint)Timp013ParameterNumberType.Exp_TxLEVEL_LEVEL_MIN_GAIN:
+                        case (uint)6:
                             {
                                 macrostring = string.Format("{0},{1}", prefix, TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN);
                                 break;
                             }
-                        case (uint)Timp013ParameterNumberType.Exp_TxLEVEL_LEVEL_LABEL:
+                        case (uint)7:
                             {
                                 macrostring = string.Format("{0},{1}", prefix, TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_LABEL);
                                 break;

@@ -981,7 +981,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning=string.Format("{0},{1},",(ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL, ID);
+            string configBeginning=string.Format("{0},{1},",(ushort)7, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
@@ -994,21 +994,21 @@ namespace EPATimpProtocol_V8
         {
             // Parameter numbers 1 to 15 come from the *_ParameterNumber properties and must match
             // the case labels in GetEPAMacroString.
-            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL,BEAMS_PATTERN_ParameterNumber,BEAMS_PATTERN);
-            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL,BEAMS_SIZE_ParameterNumber,BEAMS_SIZE);
-            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL,BEAMS_HEIGHT_ParameterNumber,BEAMS_HEIGHT);
-            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL,BEAMS_ROTATION_ParameterNumber,BEAMS_ROTATION);
-            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL,BEAMS_HIGH_PASS_ParameterNumber,BEAMS_HIGH_PASS);
-            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL,BEAMS_LOW_PASS_ParameterNumber,BEAMS_LOW_PASS);
-            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL,BEAMS_HUM_FILTER_ParameterNumber,BEAMS_HUM_FILTER);
-            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL,BEAMS_OFF_ATTEN_ParameterNumber,BEAMS_OFF_ATTEN);
-            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL,BEAMS_SENSITIVITY_ParameterNumber,BEAMS_SENSITIVITY);
-            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL,BEAMS_HOLD_TIME_ParameterNumber,BEAMS_HOLD_TIME);
-            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL,BEAMS_MAX_ACTIVE_ParameterNumber,BEAMS_MAX_ACTIVE);
-            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL,BEAMS_LAST_ON_ParameterNumber,BEAMS_LAST_ON);
-            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL,BEAMS_CUSTOM_ENABLED_ParameterNumber,BEAMS_CUSTOM_ENABLED);
-            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL,BEAMS_CUSTOM_ALLOCATED_ParameterNumber,BEAMS_CUSTOM_ALLOCATED);
-            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL,BEAMS_CUSTOM_BEAMS_ParameterNumber,BEAMS_CUSTOM_BEAMS);
+            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7,BEAMS_PATTERN_ParameterNumber,BEAMS_PATTERN);
+            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7,BEAMS_SIZE_ParameterNumber,BEAMS_SIZE);
+            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7,BEAMS_HEIGHT_ParameterNumber,BEAMS_HEIGHT);
+            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7,BEAMS_ROTATION_ParameterNumber,BEAMS_ROTATION);
+            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7,BEAMS_HIGH_PASS_ParameterNumber,BEAMS_HIGH_PASS);
+            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7,BEAMS_LOW_PASS_ParameterNumber,BEAMS_LOW_PASS);
+            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7,BEAMS_HUM_FILTER_ParameterNumber,BEAMS_HUM_FILTER);
+            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7,BEAMS_OFF_ATTEN_ParameterNumber,BEAMS_OFF_ATTEN);
+            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7,BEAMS_SENSITIVITY_ParameterNumber,BEAMS_SENSITIVITY);
+            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7,BEAMS_HOLD_TIME_ParameterNumber,BEAMS_HOLD_TIME);
+            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7,BEAMS_MAX_ACTIVE_ParameterNumber,BEAMS_MAX_ACTIVE);
+            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7,BEAMS_LAST_ON_ParameterNumber,BEAMS_LAST_ON);
+            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7,BEAMS_CUSTOM_ENABLED_ParameterNumber,BEAMS_CUSTOM_ENABLED);
+            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7,BEAMS_CUSTOM_ALLOCATED_ParameterNumber,BEAMS_CUSTOM_ALLOCATED);
+            configString+=string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7,BEAMS_CUSTOM_BEAMS_ParameterNumber,BEAMS_CUSTOM_BEAMS);
         }
         /// <summary>
         /// Overwrites configString instead of appending, unlike GetEPAConfigString. The result is
@@ -1016,7 +1016,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString=string.Format("{0},{1}",(ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL,ID);
+            configString=string.Format("{0},{1}",(ushort)7,ID);
         }
         /// <summary>
         /// Always clears macrostring first. It stays empty when the sub-block is not TIMP_CONTROL
@@ -1027,7 +1027,7 @@ namespace EPATimpProtocol_V8
         {
 
             macrostring=string.Empty;
-            if (subBlockNumber==(ushort)C1Packet.SCI_Block_Number.TIMP_CONTROL)
+            if (subBlockNumber==(ushort)7)
             {
                 switch (parameterNumber)
                 {

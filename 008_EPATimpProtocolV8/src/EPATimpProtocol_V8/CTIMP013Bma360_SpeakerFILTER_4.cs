@@ -597,7 +597,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = String.Format("{0},{1},", (ushort)BlockNumbers.eFILTER4, ID);
+            string configBeginning = String.Format("{0},{1},", (ushort)5, ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -624,7 +624,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = String.Format("{0},{1}", (ushort)BlockNumbers.eFILTER4, ID);
+            configString = String.Format("{0},{1}", (ushort)5, ID);
         }
 
         /// <summary>
@@ -638,7 +638,7 @@ namespace EPATimpProtocol_V8
             string paramString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case (uint)BlockNumbers.eFILTER4:
+                case (uint)5:
                     switch (parameterNumber)
                     {
                         case ((uint)eSubBlock_FILTER4Parameters.parameterTYPE):
@@ -646,22 +646,22 @@ namespace EPATimpProtocol_V8
                             // are not repeated in it.
                             macrostring = string.Format("{0},{1}", prefix, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_TYPE);
                             break;
-                        case ((uint)eSubBlock_FILTER4Parameters.parameterFCY):
+                        case ((uint)2):
                             macrostring = string.Format("{0},{1}", prefix, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_FCY);
                             break;
-                        case ((uint)eSubBlock_FILTER4Parameters.parameterGAIN):
+                        case ((uint)3):
                             macrostring = string.Format("{0},{1}", prefix, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_GAIN);
                             break;
-                        case ((uint)eSubBlock_FILTER4Parameters.parameterSLOPE):
+                        case ((uint)4):
                             macrostring = string.Format("{0},{1}", prefix, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SLOPE);
                             break;
-                        case ((uint)eSubBlock_FILTER4Parameters.parameterSFT):
+                        case ((uint)5):
                             macrostring = string.Format("{0},{1}", prefix, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SFT);
                             break;
-                        case ((uint)eSubBlock_FILTER4Parameters.parameterBW):
+                        case ((uint)6):
                             macrostring = string.Format("{0},{1}", prefix, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_BW);
                             break;
-                        case ((uint)eSubBlock_FILTER4Parameters.parameterENABLE):
+                        case ((uint)7):
                             macrostring = string.Format("{0},{1}", prefix, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_ENABLE);
                             break;
                     }

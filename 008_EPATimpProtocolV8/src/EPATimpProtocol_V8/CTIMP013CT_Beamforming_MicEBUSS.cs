@@ -239,18 +239,18 @@ namespace EPATimpProtocol_V8 {
         /// line.
         /// </summary>
         public virtual void GetEPAConfigString( ref string configString ) {
-            string configBeginning = string.Format( "{0},{1},", ((UInt16)EPAConstants.ESE_CT_BLOCK_16_BEAMFORMING_MICEBUSS), ID );
+            string configBeginning = string.Format( "{0},{1},", ((UInt16)16), ID );
             GetEPAConfigString( configBeginning, ref configString );
         }
 
         public virtual void GetEPAConfigString( string configBeginning, ref string configString ) {
             // This appends to configString rather than replacing it. With ID 7 and channel 12 it
             // adds "<block>,7,<block>,<subblock>,12" followed by CRLF.
-            configString = configString + string.Format( "{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)EPAConstants.ESE_CT_BLOCK_16_BEAMFORMING_MICEBUSS), ((UInt16)EPAConstants.ESE_CT_SUBBLOCK_16_BEAMFORMING_MICEBUSS_EBUSS_CHAN), this.TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN );
+            configString = configString + string.Format( "{0}{1},{2},{3}\r\n", configBeginning, ((UInt16)16), ((UInt16)1), this.TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN );
         }
         public virtual void GetEPAGroupConfigString( ref string configString ) {
             // Unlike GetEPAConfigString, this overwrites configString with only "block,ID".
-            configString = string.Format( "{0},{1}", ((UInt16)EPAConstants.ESE_CT_BLOCK_16_BEAMFORMING_MICEBUSS), ID );
+            configString = string.Format( "{0},{1}", ((UInt16)16), ID );
         }
 
         /// <summary>

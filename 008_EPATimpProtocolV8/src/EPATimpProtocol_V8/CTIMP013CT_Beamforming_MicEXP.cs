@@ -270,7 +270,7 @@ namespace EPATimpProtocol_V8 {
         /// Builds the "block,ID," prefix for the overload below.
         /// </summary>
         public virtual void GetEPAConfigString( ref string configString ) {
-            string configBeginning = string.Format( "{0},{1},", ((UInt16)EPAConstants.ESE_CT_BLOCK_20_BEAMFORMING_MICEXP), ID );
+            string configBeginning = string.Format( "{0},{1},", ((UInt16)20), ID );
             GetEPAConfigString( configBeginning, ref configString );
         }
 
@@ -278,7 +278,7 @@ namespace EPATimpProtocol_V8 {
         }
         public virtual void GetEPAGroupConfigString( ref string configString ) {
             // Overwrites configString with "block,ID" instead of appending.
-            configString = string.Format( "{0},{1}", ((UInt16)EPAConstants.ESE_CT_BLOCK_20_BEAMFORMING_MICEXP), ID );
+            configString = string.Format( "{0},{1}", ((UInt16)20), ID );
         }
 
         public virtual void GetEPAMacroString( string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring ) {

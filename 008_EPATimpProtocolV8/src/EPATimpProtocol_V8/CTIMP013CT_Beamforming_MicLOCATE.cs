@@ -541,13 +541,13 @@ namespace EPATimpProtocol_V8
 
 
 
-   configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(int)SubBlockNumber.TIMP013, (int)TIMP013ParameterNumber.TIMP013CT_Beamforming_MicLOCATE_LOCATE_MODE,TIMP013CT_Beamforming_MicLOCATE_LOCATE_MODE );
+   configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(int)SubBlockNumber.TIMP013, (int)1,TIMP013CT_Beamforming_MicLOCATE_LOCATE_MODE );
 
 
-   configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(int)SubBlockNumber.TIMP013, (int)TIMP013ParameterNumber.TIMP013CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT,TIMP013CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT );
+   configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(int)SubBlockNumber.TIMP013, (int)2,TIMP013CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT );
 
 
-   configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(int)SubBlockNumber.TIMP013, (int)TIMP013ParameterNumber.TIMP013CT_Beamforming_MicLOCATE_LOCATE_ENABLE,TIMP013CT_Beamforming_MicLOCATE_LOCATE_ENABLE );
+   configString = configString + string.Format("{0}{1},{2},{3}\r\n",configBeginning,(int)SubBlockNumber.TIMP013, (int)3,TIMP013CT_Beamforming_MicLOCATE_LOCATE_ENABLE );
 
 
 
@@ -584,13 +584,13 @@ namespace EPATimpProtocol_V8
 
 
 
-                    case (int)TIMP013ParameterNumber.TIMP013CT_Beamforming_MicLOCATE_LOCATE_MODE:
+                    case (int)1:
                         macrostring = string.Format( "{0},{1}", prefix, TIMP013CT_Beamforming_MicLOCATE_LOCATE_MODE ); break; 
 
-                    case (int)TIMP013ParameterNumber.TIMP013CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT:
+                    case (int)2:
                         macrostring = string.Format( "{0},{1}", prefix, TIMP013CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT ); break; 
 
-                    case (int)TIMP013ParameterNumber.TIMP013CT_Beamforming_MicLOCATE_LOCATE_ENABLE:
+                    case (int)3:
                         macrostring = string.Format( "{0},{1}", prefix, TIMP013CT_Beamforming_MicLOCATE_LOCATE_ENABLE ); break; 
 
                     default:

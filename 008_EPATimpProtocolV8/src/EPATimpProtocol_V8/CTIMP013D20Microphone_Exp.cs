@@ -604,7 +604,7 @@ namespace EPATimpProtocol_V8
 		{ 
 			// The shared prefix is "subblock,ID,". For example, with an enum value of 33 and an ID
 			// of 5 it becomes "33,5,".
-			string configBeginning = string.Format("{0},{1},", (ushort)TIMP013D20Microphone.SubBlockNumbers.TIMP013D20Microphone_Exp, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)33, ID);
 			// This object's own overload adds nothing, so all configuration text comes from the
 			// sub-blocks.
 			GetEPAConfigString(configBeginning, ref configString);
@@ -642,7 +642,7 @@ namespace EPATimpProtocol_V8
 		{ 
 			// This overwrites configString instead of appending to it, and unlike the config
 			// prefix it has no trailing comma.
-			configString = string.Format("{0},{1}", (ushort)TIMP013D20Microphone.SubBlockNumbers.TIMP013D20Microphone_Exp, ID);
+			configString = string.Format("{0},{1}", (ushort)33, ID);
 		}
 
 		/// <summary>
@@ -673,64 +673,64 @@ namespace EPATimpProtocol_V8
 			break;
 			//////////////////////////
 			// subBlockNumber=1: TIMP013D20Microphone_ExpLEVEL 
-			case (uint)TIMP013D20Microphone.SubBlockNumbers.TIMP013D20Microphone_ExpLEVEL:
+			case (uint)1:
 				// Only the parameter number is checked by the sub-block. This method only picks
 				// the target by sub-block number.
 				_TIMP013D20Microphone_ExpLEVEL.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=2: TIMP013D20Microphone_ExpLOCATE 
-			case (uint)TIMP013D20Microphone.SubBlockNumbers.TIMP013D20Microphone_ExpLOCATE:
+			case (uint)2:
 				_TIMP013D20Microphone_ExpLOCATE.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=3: TIMP013D20Microphone_ExpVERSION 
-			case (uint)TIMP013D20Microphone.SubBlockNumbers.TIMP013D20Microphone_ExpVERSION:
+			case (uint)3:
 				_TIMP013D20Microphone_ExpVERSION.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=4: TIMP013D20Microphone_ExpUNIT 
-			case (uint)TIMP013D20Microphone.SubBlockNumbers.TIMP013D20Microphone_ExpUNIT:
+			case (uint)4:
 				_TIMP013D20Microphone_ExpUNIT.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=5: TIMP013D20Microphone_ExpRECEIVER 
-			case (uint)TIMP013D20Microphone.SubBlockNumbers.TIMP013D20Microphone_ExpRECEIVER:
+			case (uint)5:
 				_TIMP013D20Microphone_ExpRECEIVER.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=6: TIMP013D20Microphone_ExpSLOT1 
-			case (uint)TIMP013D20Microphone.SubBlockNumbers.TIMP013D20Microphone_ExpSLOT1:
+			case (uint)6:
 				_TIMP013D20Microphone_ExpSLOT1.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=7: TIMP013D20Microphone_ExpSLOT2 
-			case (uint)TIMP013D20Microphone.SubBlockNumbers.TIMP013D20Microphone_ExpSLOT2:
+			case (uint)7:
 				_TIMP013D20Microphone_ExpSLOT2.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=8: TIMP013D20Microphone_ExpGPIO_IN1 
-			case (uint)TIMP013D20Microphone.SubBlockNumbers.TIMP013D20Microphone_ExpGPIO_IN1:
+			case (uint)8:
 				_TIMP013D20Microphone_ExpGPIO_IN1.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=9: TIMP013D20Microphone_ExpGPIO_IN2 
-			case (uint)TIMP013D20Microphone.SubBlockNumbers.TIMP013D20Microphone_ExpGPIO_IN2:
+			case (uint)9:
 				_TIMP013D20Microphone_ExpGPIO_IN2.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=10: TIMP013D20Microphone_ExpGPIO_OUT1 
-			case (uint)TIMP013D20Microphone.SubBlockNumbers.TIMP013D20Microphone_ExpGPIO_OUT1:
+			case (uint)10:
 				_TIMP013D20Microphone_ExpGPIO_OUT1.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=11: TIMP013D20Microphone_ExpGPIO_OUT2 
-			case (uint)TIMP013D20Microphone.SubBlockNumbers.TIMP013D20Microphone_ExpGPIO_OUT2:
+			case (uint)11:
 				_TIMP013D20Microphone_ExpGPIO_OUT2.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			//////////////////////////
 			// subBlockNumber=12: TIMP013D20Microphone_ExpEXP 
-			case (uint)TIMP013D20Microphone.SubBlockNumbers.TIMP013D20Microphone_ExpEXP:
+			case (uint)12:
 				_TIMP013D20Microphone_ExpEXP.GetEPAMacroString(prefixMacrostring, subBlockNumber, parameterNumber, ref macrostring); 
 				break;
 			}

@@ -549,7 +549,7 @@ namespace EPATimpProtocol_V8
         { 
             // Builds the "<msgType>,<ID>," prefix that starts every line written by the overload
             // below.
-            string configBeginning = String.Format("{0},{1},", (UInt16)EPA_MSG_TYPE.E_EPA_ASI_PARAM_CONFIG, this.ID);
+            string configBeginning = String.Format("{0},{1},", (UInt16)6, this.ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
         
@@ -560,19 +560,19 @@ namespace EPATimpProtocol_V8
             // begin is "<msgType>,<ID>," from the overload above. With ID 7, a channel of 3 gives
             // "<msgType>,7,<SLOT1 block>,<channel param>,3". ID, RmrLabel and RmrType are never
             // written here.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)BLOCKS.SLOT1, (UInt16) PARAMS.SLOT1_NAME, SLOT1_NAME);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)BLOCKS.SLOT1, (UInt16) PARAMS.SLOT1_RF_CHAN_NUM, SLOT1_RF_CHAN_NUM);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)BLOCKS.SLOT1, (UInt16) PARAMS.SLOT1_TOUR_MODE, SLOT1_TOUR_MODE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)BLOCKS.SLOT1, (UInt16) PARAMS.SLOT1_KEY, SLOT1_KEY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)BLOCKS.SLOT1, (UInt16) PARAMS.SLOT1_OUTPUT_MUTE, SLOT1_OUTPUT_MUTE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)BLOCKS.SLOT1, (UInt16) PARAMS.SLOT1_OUTPUT_LEVEL, SLOT1_OUTPUT_LEVEL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, (UInt16) 1, SLOT1_NAME);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, (UInt16) 2, SLOT1_RF_CHAN_NUM);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, (UInt16) 3, SLOT1_TOUR_MODE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, (UInt16) 4, SLOT1_KEY);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, (UInt16) 5, SLOT1_OUTPUT_MUTE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, (UInt16) 6, SLOT1_OUTPUT_LEVEL);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         { 
             // Overwrites configString instead of appending. The result has no trailing comma,
             // unlike the prefix built above.
-            configString = String.Format("{0},{1}", (UInt16)EPA_MSG_TYPE.E_EPA_ASI_PARAM_CONFIG, this.ID);
+            configString = String.Format("{0},{1}", (UInt16)6, this.ID);
         }
 
         /// <summary>
@@ -586,46 +586,46 @@ namespace EPATimpProtocol_V8
             string macroName = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)    
             {
-                case (UInt16)BLOCKS.SLOT1:
+                case (UInt16)6:
                 {
                     switch (parameterNumber)
                     {
-                        case (UInt16) PARAMS.SLOT1_NAME:
+                        case (UInt16) 1:
                         {
                             macrostring = String.Format("{0},{1}", prefix, SLOT1_NAME);
 
                         }
                         break;
 
-                        case (UInt16) PARAMS.SLOT1_RF_CHAN_NUM:
+                        case (UInt16) 2:
                         {
                             macrostring = String.Format("{0},{1}", prefix, SLOT1_RF_CHAN_NUM);
 
                         }
                         break;
 
-                        case (UInt16) PARAMS.SLOT1_TOUR_MODE:
+                        case (UInt16) 3:
                         {
                             macrostring = String.Format("{0},{1}", prefix, SLOT1_TOUR_MODE);
 
                         }
                         break;
 
-                        case (UInt16) PARAMS.SLOT1_KEY:
+                        case (UInt16) 4:
                         {
                             macrostring = String.Format("{0},{1}", prefix, SLOT1_KEY);
 
                         }
                         break;
 
-                        case (UInt16) PARAMS.SLOT1_OUTPUT_MUTE:
+                        case (UInt16) 5:
                         {
                             macrostring = String.Format("{0},{1}", prefix, SLOT1_OUTPUT_MUTE);
 
                         }
                         break;
 
-                        case (UInt16) PARAMS.SLOT1_OUTPUT_LEVEL:
+                        case (UInt16) 6:
                         {
                             macrostring = String.Format("{0},{1}", prefix, SLOT1_OUTPUT_LEVEL);
 

@@ -384,7 +384,7 @@ namespace EPATimpProtocol_V8
             // and parameter id again, so each line reads prefix + "sub-block,param,value" and ends
             // with CRLF.
             String configStringBeginning = String.Format("{0},{1},",
-                    (ushort)CEPASubBlocks.MICROPHONEFILTER_1,
+                    (ushort)7,
                     ID);
             GetEPAConfigString(configStringBeginning,
                     ref configString);
@@ -397,38 +397,38 @@ namespace EPATimpProtocol_V8
         {
             configString += String.Format("{0}{1},{2},{3}\r\n",
                     configBeginning,
-                    (ushort)CEPASubBlocks.MICROPHONEFILTER_1,
-                    (ushort)CSubBlockMICROPHONEFILTER_1ParameterIds.FILTER_1_TYPE,
+                    (ushort)7,
+                    (ushort)1,
                     FILTER_1_TYPE);
             configString += String.Format("{0}{1},{2},{3}\r\n",
                     configBeginning,
-                    (ushort)CEPASubBlocks.MICROPHONEFILTER_1,
-                    (ushort)CSubBlockMICROPHONEFILTER_1ParameterIds.FILTER_1_FCY,
+                    (ushort)7,
+                    (ushort)2,
                     FILTER_1_FCY);
             configString += String.Format("{0}{1},{2},{3}\r\n",
                     configBeginning,
-                    (ushort)CEPASubBlocks.MICROPHONEFILTER_1,
-                    (ushort)CSubBlockMICROPHONEFILTER_1ParameterIds.FILTER_1_GAIN,
+                    (ushort)7,
+                    (ushort)3,
                     FILTER_1_GAIN);
             configString += String.Format("{0}{1},{2},{3}\r\n",
                     configBeginning,
-                    (ushort)CEPASubBlocks.MICROPHONEFILTER_1,
-                    (ushort)CSubBlockMICROPHONEFILTER_1ParameterIds.FILTER_1_SLOPE,
+                    (ushort)7,
+                    (ushort)4,
                     FILTER_1_SLOPE);
             configString += String.Format("{0}{1},{2},{3}\r\n",
                     configBeginning,
-                    (ushort)CEPASubBlocks.MICROPHONEFILTER_1,
-                    (ushort)CSubBlockMICROPHONEFILTER_1ParameterIds.FILTER_1_SFT,
+                    (ushort)7,
+                    (ushort)5,
                     FILTER_1_SFT);
             configString += String.Format("{0}{1},{2},{3}\r\n",
                     configBeginning,
-                    (ushort)CEPASubBlocks.MICROPHONEFILTER_1,
-                    (ushort)CSubBlockMICROPHONEFILTER_1ParameterIds.FILTER_1_BW,
+                    (ushort)7,
+                    (ushort)6,
                     FILTER_1_BW);
             configString += String.Format("{0}{1},{2},{3}\r\n",
                     configBeginning,
-                    (ushort)CEPASubBlocks.MICROPHONEFILTER_1,
-                    (ushort)CSubBlockMICROPHONEFILTER_1ParameterIds.FILTER_1_ENABLE,
+                    (ushort)7,
+                    (ushort)7,
                     FILTER_1_ENABLE);
         }
         
@@ -436,7 +436,7 @@ namespace EPATimpProtocol_V8
         {
             // Unlike the other builders, this overwrites configString instead of appending to it.
             configString = String.Format("{0},{1}",
-                    (ushort)CEPASubBlocks.MICROPHONEFILTER_1,
+                    (ushort)7,
                     ID);
         }
         
@@ -446,7 +446,7 @@ namespace EPATimpProtocol_V8
         	// The method returns early for any other sub-block, and the default case covers an
         	// unknown parameter number. Both leave macrostring empty.
         	macrostring = string.Empty; //assume failure, so the macro looks for an empty string to see that calculation failed
-            if (subBlockNumber != (ushort)CEPASubBlocks.MICROPHONEFILTER_1) {
+            if (subBlockNumber != (ushort)7) {
     		    return;
     	    }
     	    // The case numbers 1 to 7 match the *_ParameterNumber values. ID, RmrLabel and RmrType

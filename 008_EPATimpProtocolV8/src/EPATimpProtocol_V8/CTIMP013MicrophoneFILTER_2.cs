@@ -511,7 +511,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void  GetEPAConfigString(ref String configString)
 		{
-			String configBeginning = String.Format("{0},{1},", ((ushort)C1Packet.EPABlock.MicrophoneFILTER_2).ToString(), ID.ToString());
+			String configBeginning = String.Format("{0},{1},", ((ushort)8).ToString(), ID.ToString());
 
 			GetEPAConfigString(configBeginning, ref configString);
 		}
@@ -522,20 +522,20 @@ namespace EPATimpProtocol_V8
 			// followed by CRLF. For example, with ID 7 and FILTER_2_TYPE 3 the first line is
 			// "<block>,7,<block>,1,3\r\n". Lines are appended, so the caller controls whether the
 			// string starts empty.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)C1Packet.EPABlock.MicrophoneFILTER_2).ToString(), 1, FILTER_2_TYPE.ToString());
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)C1Packet.EPABlock.MicrophoneFILTER_2).ToString(), 2, FILTER_2_FCY.ToString());
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)C1Packet.EPABlock.MicrophoneFILTER_2).ToString(), 3, FILTER_2_GAIN.ToString());
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)C1Packet.EPABlock.MicrophoneFILTER_2).ToString(), 4, FILTER_2_SLOPE.ToString());
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)C1Packet.EPABlock.MicrophoneFILTER_2).ToString(), 5, FILTER_2_SFT.ToString());
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)C1Packet.EPABlock.MicrophoneFILTER_2).ToString(), 6, FILTER_2_BW.ToString());
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)C1Packet.EPABlock.MicrophoneFILTER_2).ToString(), 7, FILTER_2_ENABLE.ToString());
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)8).ToString(), 1, FILTER_2_TYPE.ToString());
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)8).ToString(), 2, FILTER_2_FCY.ToString());
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)8).ToString(), 3, FILTER_2_GAIN.ToString());
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)8).ToString(), 4, FILTER_2_SLOPE.ToString());
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)8).ToString(), 5, FILTER_2_SFT.ToString());
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)8).ToString(), 6, FILTER_2_BW.ToString());
+			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)8).ToString(), 7, FILTER_2_ENABLE.ToString());
 		}
 
 		public virtual void GetEPAGroupConfigString(ref String configString)
 		{
 			// Unlike the config string methods, this replaces configString instead of appending to
 			// it.
-			configString = String.Format("{0},{1}", ((ushort)C1Packet.EPABlock.MicrophoneFILTER_2).ToString(), _TIMP013MicrophoneFILTER_2.ID.ToString());
+			configString = String.Format("{0},{1}", ((ushort)8).ToString(), _TIMP013MicrophoneFILTER_2.ID.ToString());
 		}
 
 		public virtual void GetEPAMacroString(String prefix, uint subBlockNumber, uint parameterNumber, ref String macrostring)
@@ -546,7 +546,7 @@ namespace EPATimpProtocol_V8
 
 			String logString = String.Format("{0},{1},{2},", prefix, subBlockNumber.ToString(), parameterNumber.ToString());
 
-			if(subBlockNumber == ((ushort)C1Packet.EPABlock.MicrophoneFILTER_2))
+			if(subBlockNumber == ((ushort)8))
 			{
 				switch(parameterNumber)
 				{

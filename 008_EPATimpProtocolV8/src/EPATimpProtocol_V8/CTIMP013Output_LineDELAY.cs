@@ -176,7 +176,7 @@ namespace EPATimpProtocol_V8
 			return retval;
 		}
 		public virtual void GetEPAConfigString(ref string configString) {
-			string configBeginning = string.Format("{0},{1},", (ushort) TimpDefines.EBlockType.TIMP013OUTPUT_LINEDELAY, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort) 8, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		/// <summary>
@@ -186,11 +186,11 @@ namespace EPATimpProtocol_V8
 		/// decimal is formatted with the current culture.
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) TimpDefines.EBlockType.TIMP013OUTPUT_LINEDELAY, (ushort) TIMP013Output_LineDELAY_DELAY_ENABLE_ParameterNumber, TIMP013Output_LineDELAY_DELAY_ENABLE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) TimpDefines.EBlockType.TIMP013OUTPUT_LINEDELAY, (ushort) TIMP013Output_LineDELAY_DELAY_VALUE_ParameterNumber, TIMP013Output_LineDELAY_DELAY_VALUE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 8, (ushort) TIMP013Output_LineDELAY_DELAY_ENABLE_ParameterNumber, TIMP013Output_LineDELAY_DELAY_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 8, (ushort) TIMP013Output_LineDELAY_DELAY_VALUE_ParameterNumber, TIMP013Output_LineDELAY_DELAY_VALUE);
 		}
 		public virtual void GetEPAGroupConfigString(ref string configString) {
-			configString = string.Format("{0},{1}", (ushort) TimpDefines.EBlockType.TIMP013OUTPUT_LINEDELAY, ID);
+			configString = string.Format("{0},{1}", (ushort) 8, ID);
 		}
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring) {
 			macrostring = string.Empty;

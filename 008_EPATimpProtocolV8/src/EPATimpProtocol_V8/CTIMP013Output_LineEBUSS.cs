@@ -134,7 +134,7 @@ namespace EPATimpProtocol_V8
 			return retval;
 		}
 		public virtual void GetEPAConfigString(ref string configString) {
-			string configBeginning = string.Format("{0},{1},", (ushort) TimpDefines.EBlockType.TIMP013OUTPUT_LINEEBUSS, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort) 10, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		/// <summary>
@@ -142,10 +142,10 @@ namespace EPATimpProtocol_V8
 		/// and channel 12 the result is "T,5,T,2,12\r\n".
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) TimpDefines.EBlockType.TIMP013OUTPUT_LINEEBUSS, (ushort) EBUSS_REF_CHAN_ParameterNumber, EBUSS_REF_CHAN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 10, (ushort) EBUSS_REF_CHAN_ParameterNumber, EBUSS_REF_CHAN);
 		}
 		public virtual void GetEPAGroupConfigString(ref string configString) {
-			configString = string.Format("{0},{1}", (ushort) TimpDefines.EBlockType.TIMP013OUTPUT_LINEEBUSS, ID);
+			configString = string.Format("{0},{1}", (ushort) 10, ID);
 		}
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring) {
 			macrostring = string.Empty;

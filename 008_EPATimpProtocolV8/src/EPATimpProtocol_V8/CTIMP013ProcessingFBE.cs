@@ -464,7 +464,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string commandBeginning = string.Format("{0},{1},", (UInt16)TIMPCommand.MC_PROC_PLUGIN_FBE_PARAM, ID);
+			string commandBeginning = string.Format("{0},{1},", (UInt16)37, ID);
 			GetEPAConfigString(commandBeginning, ref configString);
 		}
 
@@ -475,13 +475,13 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMPCommand.MC_PROC_PLUGIN_FBE_PARAM, (UInt16)1, FBE_TARGET_GAIN_BF);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMPCommand.MC_PROC_PLUGIN_FBE_PARAM, (UInt16)2, FBE_MAX_REQ_FIXED_NODES);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMPCommand.MC_PROC_PLUGIN_FBE_PARAM, (UInt16)3, FBE_DEPTH_MODE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMPCommand.MC_PROC_PLUGIN_FBE_PARAM, (UInt16)4, FBE_MODE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMPCommand.MC_PROC_PLUGIN_FBE_PARAM, (UInt16)5, FBE_RING_ELIMINATION);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMPCommand.MC_PROC_PLUGIN_FBE_PARAM, (UInt16)6, FBE_Q);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMPCommand.MC_PROC_PLUGIN_FBE_PARAM, (UInt16)7, FBE_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)37, (UInt16)1, FBE_TARGET_GAIN_BF);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)37, (UInt16)2, FBE_MAX_REQ_FIXED_NODES);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)37, (UInt16)3, FBE_DEPTH_MODE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)37, (UInt16)4, FBE_MODE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)37, (UInt16)5, FBE_RING_ELIMINATION);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)37, (UInt16)6, FBE_Q);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)37, (UInt16)7, FBE_ENABLE);
 		}
 
 		/// <summary>
@@ -490,7 +490,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (UInt16)TIMPCommand.MC_PROC_PLUGIN_FBE_PARAM, ID);
+			configString = string.Format("{0},{1}", (UInt16)37, ID);
 		}
 
 		/// <summary>

@@ -411,23 +411,23 @@ namespace EPATimpProtocol_V8
         /// parameter to the existing text. The overload below can be given any other prefix.
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString) {
-            string configBeginning = string.Format("{0},{1},", (UInt16)CGlobalItems.EPASubBlockType.subtypeTIMP013Processing, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)14, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CGlobalItems.EPASubBlockType.subtypeTIMP013Processing,(UInt16)CGlobalItems.TIMPSubBlockTIMP013ProcessingParameters.ParameterFILTER_11_TYPE,FILTER_11_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CGlobalItems.EPASubBlockType.subtypeTIMP013Processing,(UInt16)CGlobalItems.TIMPSubBlockTIMP013ProcessingParameters.ParameterFILTER_11_FCY,FILTER_11_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CGlobalItems.EPASubBlockType.subtypeTIMP013Processing,(UInt16)CGlobalItems.TIMPSubBlockTIMP013ProcessingParameters.ParameterFILTER_11_GAIN,FILTER_11_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CGlobalItems.EPASubBlockType.subtypeTIMP013Processing,(UInt16)CGlobalItems.TIMPSubBlockTIMP013ProcessingParameters.ParameterFILTER_11_SLOPE,FILTER_11_SLOPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CGlobalItems.EPASubBlockType.subtypeTIMP013Processing,(UInt16)CGlobalItems.TIMPSubBlockTIMP013ProcessingParameters.ParameterFILTER_11_SFT,FILTER_11_SFT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CGlobalItems.EPASubBlockType.subtypeTIMP013Processing,(UInt16)CGlobalItems.TIMPSubBlockTIMP013ProcessingParameters.ParameterFILTER_11_BW,FILTER_11_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CGlobalItems.EPASubBlockType.subtypeTIMP013Processing,(UInt16)CGlobalItems.TIMPSubBlockTIMP013ProcessingParameters.ParameterFILTER_11_ENABLE,FILTER_11_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14,(UInt16)1,FILTER_11_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14,(UInt16)2,FILTER_11_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14,(UInt16)3,FILTER_11_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14,(UInt16)4,FILTER_11_SLOPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14,(UInt16)5,FILTER_11_SFT);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14,(UInt16)6,FILTER_11_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14,(UInt16)7,FILTER_11_ENABLE);
         }
         public virtual void GetEPAGroupConfigString(ref string configString) {
             // Overwrites configString rather than appending to it, and leaves out the trailing
             // comma used in the per-parameter prefix.
-            configString = string.Format("{0},{1}", (UInt16)CGlobalItems.EPASubBlockType.subtypeTIMP013Processing, ID);
+            configString = string.Format("{0},{1}", (UInt16)14, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -436,7 +436,7 @@ namespace EPATimpProtocol_V8
             // when the parameter number matches none of the cases below.
             macrostring = string.Empty;
             string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (UInt16)CGlobalItems.EPASubBlockType.subtypeTIMP013Processing)
+            if (subBlockNumber == (UInt16)14)
             {
                 // The parameter number is cast straight to the enum, so a number with no matching
                 // case falls through and leaves the result empty.

@@ -743,7 +743,7 @@ namespace EPATimpProtocol_V8
       {
          // The leading part of each line is the sub-block id and ID. It is passed on as a prefix
          // to the overload below, which repeats the sub-block id after it.
-         String configBeginning = String.Format("{0},{1},", SubBlock_Id.TIMP013ProcessingFILTER_3, ID);
+         String configBeginning = String.Format("{0},{1},", 6, ID);
          GetEPAConfigString(configBeginning, ref configString);
       }
 
@@ -755,19 +755,19 @@ namespace EPATimpProtocol_V8
          // Writes one CRLF-terminated line per filter parameter in the form prefix, sub-block id,
          // parameter number, value. The result is appended to configString rather than replacing
          // it. ID, RmrLabel and RmrType are not written.
-         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Id.TIMP013ProcessingFILTER_3, TIMP013ProcessingFILTER_3_FILTER_3_TYPE_ParameterNumber, TIMP013ProcessingFILTER_3_FILTER_3_TYPE);
-         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Id.TIMP013ProcessingFILTER_3, TIMP013ProcessingFILTER_3_FILTER_3_FCY_ParameterNumber, TIMP013ProcessingFILTER_3_FILTER_3_FCY);
-         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Id.TIMP013ProcessingFILTER_3, TIMP013ProcessingFILTER_3_FILTER_3_GAIN_ParameterNumber, TIMP013ProcessingFILTER_3_FILTER_3_GAIN);
-         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Id.TIMP013ProcessingFILTER_3, TIMP013ProcessingFILTER_3_FILTER_3_SLOPE_ParameterNumber, TIMP013ProcessingFILTER_3_FILTER_3_SLOPE);
-         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Id.TIMP013ProcessingFILTER_3, TIMP013ProcessingFILTER_3_FILTER_3_SFT_ParameterNumber, TIMP013ProcessingFILTER_3_FILTER_3_SFT);
-         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Id.TIMP013ProcessingFILTER_3, TIMP013ProcessingFILTER_3_FILTER_3_BW_ParameterNumber, TIMP013ProcessingFILTER_3_FILTER_3_BW);
-         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlock_Id.TIMP013ProcessingFILTER_3, TIMP013ProcessingFILTER_3_FILTER_3_ENABLE_ParameterNumber, TIMP013ProcessingFILTER_3_FILTER_3_ENABLE);
+         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP013ProcessingFILTER_3_FILTER_3_TYPE_ParameterNumber, TIMP013ProcessingFILTER_3_FILTER_3_TYPE);
+         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP013ProcessingFILTER_3_FILTER_3_FCY_ParameterNumber, TIMP013ProcessingFILTER_3_FILTER_3_FCY);
+         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP013ProcessingFILTER_3_FILTER_3_GAIN_ParameterNumber, TIMP013ProcessingFILTER_3_FILTER_3_GAIN);
+         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP013ProcessingFILTER_3_FILTER_3_SLOPE_ParameterNumber, TIMP013ProcessingFILTER_3_FILTER_3_SLOPE);
+         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP013ProcessingFILTER_3_FILTER_3_SFT_ParameterNumber, TIMP013ProcessingFILTER_3_FILTER_3_SFT);
+         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP013ProcessingFILTER_3_FILTER_3_BW_ParameterNumber, TIMP013ProcessingFILTER_3_FILTER_3_BW);
+         configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP013ProcessingFILTER_3_FILTER_3_ENABLE_ParameterNumber, TIMP013ProcessingFILTER_3_FILTER_3_ENABLE);
       }
 
       public virtual void GetEPAGroupConfigString(ref string configString)
       {
           // Replaces configString rather than appending to it, unlike GetEPAConfigString.
-          configString = String.Format("{0},{1}", SubBlock_Id.TIMP013ProcessingFILTER_3, ID);
+          configString = String.Format("{0},{1}", 6, ID);
       }
 
 
@@ -783,7 +783,7 @@ namespace EPATimpProtocol_V8
          String configBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
 
-         if (subBlockNumber == SubBlock_Id.TIMP013ProcessingFILTER_3)
+         if (subBlockNumber == 6)
          {
             // The case labels must match the *_ParameterNumber values: TYPE 1 through ENABLE 7.
             switch (parameterNumber)

@@ -291,7 +291,7 @@ namespace EPATimpProtocol_V8
         {
             // First the element SubBlock Type and Element SubBlock ID are added to the string
             string stringData = String.Format("{0},{1},",
-                (UInt16)EPA.SUBBLOCK_TYPE.EPA_ALC, ID);
+                (UInt16)29, ID);
 
             // Used when this child is formatted on its own. The prefix is this child's own
             // "type,ID,", not the parent's.
@@ -307,7 +307,7 @@ namespace EPATimpProtocol_V8
         {
             // This section is used to configure a element level.
             configString += String.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (UInt16)EPA.SUBBLOCK_TYPE.EPA_ALC, (UInt16)EPA.PARAMETER_SUBBLOCKS.EPA_ALC_ENABLE_NUMBER, ALC_ENABLE);
+                configBeginning, (UInt16)29, (UInt16)1, ALC_ENABLE);
 
         }
 
@@ -318,7 +318,7 @@ namespace EPATimpProtocol_V8
         {
             // This section is used to format the TIMP013Telco_RxALC group into a Configuration string that can be used to save group to a file.                
             configString = String.Format("{0},{1}",
-                (UInt16)EPA.SUBBLOCK_TYPE.EPA_ALC, ID);
+                (UInt16)29, ID);
 
         }
 
@@ -335,7 +335,7 @@ namespace EPATimpProtocol_V8
 
             // Answers only when both the sub-block type and the parameter number match ALC enable;
             // any other pair leaves macrostring empty.
-            if(subBlockNumber == (UInt32)EPA.SUBBLOCK_TYPE.EPA_ALC && parameterNumber == (UInt32)EPA.PARAMETER_SUBBLOCKS.EPA_ALC_ENABLE_NUMBER)
+            if(subBlockNumber == (UInt32)29 && parameterNumber == (UInt32)EPA.PARAMETER_SUBBLOCKS.EPA_ALC_ENABLE_NUMBER)
             {
                 // Built from the passed-in prefix and the value only; subBlockNumber and
                 // parameterNumber are not repeated here.

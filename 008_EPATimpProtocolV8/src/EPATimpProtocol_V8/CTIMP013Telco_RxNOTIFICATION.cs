@@ -717,7 +717,7 @@ namespace EPATimpProtocol_V8
         /// <param name="configString"> configurateion string.</param>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string temp = string.Format("{0},{1},", (ushort)EnumBlock.TIMP013_Telco_RxNOTIFICATION_parameterset, this.ID);
+            string temp = string.Format("{0},{1},", (ushort)4, this.ID);
             GetEPAConfigString(temp, ref configString);
         }
 
@@ -731,11 +731,11 @@ namespace EPATimpProtocol_V8
             // This appends rather than replaces, so the caller must clear configString to start
             // fresh. A null configString is treated as empty by string concatenation. Only the
             // five notification fields are written, one per line, each ending in CR LF.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EnumBlock.TIMP013_Telco_RxNOTIFICATION_parameterset, (ushort)EnumTIMP013_Telco_RxNOTIFICATION.NOTIFICATION_INCOMING_CALL, this.NOTIFICATION_INCOMING_CALL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EnumBlock.TIMP013_Telco_RxNOTIFICATION_parameterset, (ushort)EnumTIMP013_Telco_RxNOTIFICATION.NOTIFICATION_CALLER_ID, this.NOTIFICATION_CALLER_ID);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EnumBlock.TIMP013_Telco_RxNOTIFICATION_parameterset, (ushort)EnumTIMP013_Telco_RxNOTIFICATION.NOTIFICATION_CALL_DURATION, this.NOTIFICATION_CALL_DURATION);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EnumBlock.TIMP013_Telco_RxNOTIFICATION_parameterset, (ushort)EnumTIMP013_Telco_RxNOTIFICATION.NOTIFICATION_HOOK, this.NOTIFICATION_HOOK);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EnumBlock.TIMP013_Telco_RxNOTIFICATION_parameterset, (ushort)EnumTIMP013_Telco_RxNOTIFICATION.NOTIFICATION_RING, this.NOTIFICATION_RING);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)EnumTIMP013_Telco_RxNOTIFICATION.NOTIFICATION_INCOMING_CALL, this.NOTIFICATION_INCOMING_CALL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)2, this.NOTIFICATION_CALLER_ID);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)3, this.NOTIFICATION_CALL_DURATION);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)4, this.NOTIFICATION_HOOK);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)5, this.NOTIFICATION_RING);
         }
 
         /// <summary>
@@ -746,7 +746,7 @@ namespace EPATimpProtocol_V8
         {
             // Unlike the header above, this overwrites configString and has no trailing comma or
             // line break, so ID 7 gives "<block>,7".
-            configString = string.Format("{0},{1}", (ushort)EnumBlock.TIMP013_Telco_RxNOTIFICATION_parameterset, this.ID);
+            configString = string.Format("{0},{1}", (ushort)4, this.ID);
         }
 
         /// <summary>
@@ -762,7 +762,7 @@ namespace EPATimpProtocol_V8
             // number, leaves an empty string rather than the caller's earlier text.
             macrostring = string.Empty;
             string temp = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (uint)EnumBlock.TIMP013_Telco_RxNOTIFICATION_parameterset)
+            if (subBlockNumber == (uint)4)
             {
                 switch (parameterNumber)
                 {
@@ -771,16 +771,16 @@ namespace EPATimpProtocol_V8
                         // parameter numbers. Prefix "S" with value 1 gives "S,1".
                         macrostring = string.Format("{0},{1}", prefix, this.NOTIFICATION_INCOMING_CALL);
                         break;
-                    case (uint)EnumTIMP013_Telco_RxNOTIFICATION.NOTIFICATION_CALLER_ID:
+                    case (uint)2:
                         macrostring = string.Format("{0},{1}", prefix, this.NOTIFICATION_CALLER_ID);
                         break;
-                    case (uint)EnumTIMP013_Telco_RxNOTIFICATION.NOTIFICATION_CALL_DURATION:
+                    case (uint)3:
                         macrostring = string.Format("{0},{1}", prefix, this.NOTIFICATION_CALL_DURATION);
                         break;
-                    case (uint)EnumTIMP013_Telco_RxNOTIFICATION.NOTIFICATION_HOOK:
+                    case (uint)4:
                         macrostring = string.Format("{0},{1}", prefix, this.NOTIFICATION_HOOK);
                         break;
-                    case (uint)EnumTIMP013_Telco_RxNOTIFICATION.NOTIFICATION_RING:
+                    case (uint)5:
                         macrostring = string.Format("{0},{1}", prefix, this.NOTIFICATION_RING);
                         break;
                     default:

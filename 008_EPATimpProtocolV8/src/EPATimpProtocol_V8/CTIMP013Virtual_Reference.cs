@@ -283,15 +283,15 @@ namespace EPATimpProtocol_V8
             switch (subBlockNumber)
             {
                 
-                case CTIMP013Virtual_ReferenceLEVEL.sBlockId.ConstantValue:
+                case 1:
                     _TIMP013Virtual_ReferenceLEVEL.GetEPAMacroString(macroPrefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case CTIMP013Virtual_ReferenceMIRROR.sBlockId.ConstantValue:
+                case 2:
                     _TIMP013Virtual_ReferenceMIRROR.GetEPAMacroString(macroPrefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case CTIMP013Virtual_ReferenceEBUSS.sBlockId.ConstantValue:
+                case 3:
                     _TIMP013Virtual_ReferenceEBUSS.GetEPAMacroString(macroPrefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     

@@ -287,7 +287,7 @@ namespace EPATimpProtocol_V8
         {
             // The default beginning is the packet type followed by this channel's ID, and it ends
             // with a comma so the next fields can follow directly.
-            string configBeginning = $"{(ushort)C1Packet.PacketType.eConfigMacroDevice},{ID},";
+            string configBeginning = $"{(ushort)8},{ID},";
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -297,15 +297,15 @@ namespace EPATimpProtocol_V8
             // This appends to configString and never replaces it, so several channels can be
             // collected into one text. Each entry is the given beginning, the packet type, the
             // command code and the channel number, followed by CRLF.
-            configString = configString + $"{configBeginning}{(ushort)C1Packet.PacketType.eConfigMacroDevice}," +
-                                                             $"{(ushort)C1PacketCommands.EPATimpCommands.eTIMP014Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER},{TIMP014Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER}\r\n";
+            configString = configString + $"{configBeginning}{(ushort)8}," +
+                                                             $"{(ushort)8},{TIMP014Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER}\r\n";
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config string, this overwrites configString and adds no trailing comma or
             // line break.
-            configString = $"{(ushort)C1Packet.PacketType.eConfigMacroDevice},{ID}";
+            configString = $"{(ushort)8},{ID}";
         }
 
         public virtual void GetEPAMacroString(string? prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -316,7 +316,7 @@ namespace EPATimpProtocol_V8
 
             string macroBeginning = $"{prefix},{subBlockNumber},{parameterNumber},";
 
-            if (subBlockNumber == (ushort)C1Packet.PacketType.eConfigMacroDevice &&
+            if (subBlockNumber == (ushort)8 &&
                 parameterNumber == (ushort)C1PacketCommands.EPATimpCommands.eTIMP014Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER)
             {
                 // Only the prefix and the channel number are returned here, not the sub-block or

@@ -370,7 +370,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = String.Format("{0},{1},", (ushort)EPAPacket.ESubsystemIDCode.TIMP014Beamforming_MicNC, this.ID);
+			string configBeginning = String.Format("{0},{1},", (ushort)2, this.ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 
@@ -379,14 +379,14 @@ namespace EPATimpProtocol_V8
 			// This emits one CRLF-terminated line per parameter. Parameter 1 is enable and
 			// parameter 2 is depth, matching the ParameterNumber values.
 			configString =
-				configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAPacket.ESubBlockNumber.TIMP014Beamforming_MicNC, (ushort)0x01, this.TIMP014Beamforming_MicNC_NC_ENABLE);
+				configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)0x01, this.TIMP014Beamforming_MicNC_NC_ENABLE);
 			configString =
-				configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAPacket.ESubBlockNumber.TIMP014Beamforming_MicNC, (ushort)0x02, this.TIMP014Beamforming_MicNC_NC_DEPTH);
+				configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)0x02, this.TIMP014Beamforming_MicNC_NC_DEPTH);
 		}
 		
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (ushort)EPAPacket.ESubsystemIDCode.TIMP014Beamforming_MicNC, this.ID);
+			configString = string.Format("{0},{1}", (ushort)2, this.ID);
 		}
 		
 		/// <summary>

@@ -290,7 +290,7 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = String.Format("{0},{1},", (ushort)EPAPacket.ESubsystemIDCode.TIMP014Beamforming_MicNLP, this.ID);
+			string configBeginning = String.Format("{0},{1},", (ushort)4, this.ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 
@@ -300,12 +300,12 @@ namespace EPATimpProtocol_V8
 			// ESubBlockNumber.TIMP014Beamforming_MicNLP_NLP_SETTING. The macro switch below must
 			// use the same member.
 			configString =
-				configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAPacket.ESubBlockNumber.TIMP014Beamforming_MicNLP_NLP_SETTING, (ushort)0x01, this.TIMP014Beamforming_MicNLP_NLP_SETTING);
+				configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)0x01, this.TIMP014Beamforming_MicNLP_NLP_SETTING);
 		}
 		
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (ushort)EPAPacket.ESubsystemIDCode.TIMP014Beamforming_MicNLP, this.ID);
+			configString = string.Format("{0},{1}", (ushort)4, this.ID);
 		}
 		
 		/// <summary>

@@ -330,7 +330,7 @@ namespace EPATimpProtocol_V8
 		{
 			// The line prefix is the category number followed by ID, for example "{category},7,"
 			// when ID is 7. The per-parameter overload appends this prefix to each line it writes.
-			string configBeginning	= string.Format("{0},{1},", (ushort)(EPATypes.EPAStatusCategories.STANDARD_LOCATION_EXPERIMENTAL_CONFIGURATION), ID);
+			string configBeginning	= string.Format("{0},{1},", (ushort)(3), ID);
 
 			GetEPAConfigString(configBeginning, ref configString);
 		}
@@ -342,14 +342,14 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString( string configBeginning, ref string configString )
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(EPATypes.EPAStatusCategories.STANDARD_LOCATION_EXPERIMENTAL_CONFIGURATION), TIMP014Bluetooth_ExpLOCATE_LOCATE_MODE_ParameterNumber, this.TIMP014Bluetooth_ExpLOCATE_LOCATE_MODE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(EPATypes.EPAStatusCategories.STANDARD_LOCATION_EXPERIMENTAL_CONFIGURATION), TIMP014Bluetooth_ExpLOCATE_LOCATE_TIMEOUT_ParameterNumber, this.TIMP014Bluetooth_ExpLOCATE_LOCATE_TIMEOUT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(EPATypes.EPAStatusCategories.STANDARD_LOCATION_EXPERIMENTAL_CONFIGURATION), TIMP014Bluetooth_ExpLOCATE_LOCATE_ENABLE_ParameterNumber, this.TIMP014Bluetooth_ExpLOCATE_LOCATE_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(3), TIMP014Bluetooth_ExpLOCATE_LOCATE_MODE_ParameterNumber, this.TIMP014Bluetooth_ExpLOCATE_LOCATE_MODE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(3), TIMP014Bluetooth_ExpLOCATE_LOCATE_TIMEOUT_ParameterNumber, this.TIMP014Bluetooth_ExpLOCATE_LOCATE_TIMEOUT);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(3), TIMP014Bluetooth_ExpLOCATE_LOCATE_ENABLE_ParameterNumber, this.TIMP014Bluetooth_ExpLOCATE_LOCATE_ENABLE);
 		}
 		public virtual void GetEPAGroupConfigString( ref string configString )
 		{
 			// Unlike GetEPAConfigString, this overwrites configString rather than appending to it.
-			configString = string.Format("{0},{1}", (ushort)(EPATypes.EPAStatusCategories.STANDARD_LOCATION_EXPERIMENTAL_CONFIGURATION), ID);
+			configString = string.Format("{0},{1}", (ushort)(3), ID);
 		}
 		/// <summary>
 		/// macrostring is always reset to empty and stays empty unless both the sub-block and the

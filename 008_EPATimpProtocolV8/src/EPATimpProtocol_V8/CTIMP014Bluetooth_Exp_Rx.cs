@@ -403,13 +403,13 @@ namespace EPATimpProtocol_V8
       // must be unique compile-time constants.
       switch (subBlockNumber)
       {
-        case CTIMP014Bluetooth_Exp_RxLEVEL.BLOCK_NUMBER:
+        case 1:
           _TIMP014Bluetooth_Exp_RxLEVEL.GetEPAMacroString(_prefix, subBlockNumber, parameterNumber, ref macrostring);
           break;
-        case CTIMP014Bluetooth_Exp_RxINPUT_CHANNEL.BLOCK_NUMBER:
+        case 2:
           _TIMP014Bluetooth_Exp_RxINPUT_CHANNEL.GetEPAMacroString(_prefix, subBlockNumber, parameterNumber, ref macrostring);
           break;
-        case CTIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.BLOCK_NUMBER:
+        case 3:
           _TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.GetEPAMacroString(_prefix, subBlockNumber, parameterNumber, ref macrostring);
           break;
         case CTIMP014Bluetooth_Exp_RxEXP.BLOCK_NUMBER:

@@ -408,8 +408,8 @@ namespace EPATimpProtocol_V8
             // Writes one CRLF-terminated line per parameter in the form prefix, subblock 2,
             // parameter number, value. Each call appends to configString rather than replacing it,
             // so callers can build up several blocks in one string.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)PCDenum.TIMP014Bma360_MicAECenum.TIMP014Bma360_MicAEC_AEC_ENABLE, TIMP014Bma360_MicAEC_AEC_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)PCDenum.TIMP014Bma360_MicAECenum.TIMP014Bma360_MicAEC_AEC_REFGAIN, TIMP014Bma360_MicAEC_AEC_REFGAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)1, TIMP014Bma360_MicAEC_AEC_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)2, TIMP014Bma360_MicAEC_AEC_REFGAIN);
         }
 
         public virtual void GetEPAGroupConfigString(ref String configString)
@@ -428,12 +428,12 @@ namespace EPATimpProtocol_V8
                 case 2u:
                     switch (parameterNumber)
                     {
-                        case (UInt32)PCDenum.TIMP014Bma360_MicAECenum.TIMP014Bma360_MicAEC_AEC_ENABLE: 
+                        case (UInt32)1: 
                             {
                                 macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicAEC_AEC_ENABLE);
                                 break;
                             }
-                        case (UInt32)PCDenum.TIMP014Bma360_MicAECenum.TIMP014Bma360_MicAEC_AEC_REFGAIN: 
+                        case (UInt32)2: 
                             {
                                 macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicAEC_AEC_REFGAIN);
                                 break;

@@ -858,7 +858,7 @@ namespace EPATimpProtocol_V8
         {
             // The prefix is "<command>,<ID>," and every line built by the overload below starts
             // with it.
-            string strConfigBeginning = string.Format("{0},{1},", (UInt16)(EPATimpProtocol_V8.C1PacketCommand.CMD_CONFIG), this.ID );
+            string strConfigBeginning = string.Format("{0},{1},", (UInt16)(7), this.ID );
             // The overload appends to configString and does not replace it, so the caller's
             // existing text is kept.
             GetEPAConfigString(strConfigBeginning, ref configString);
@@ -898,7 +898,7 @@ namespace EPATimpProtocol_V8
         {
             // This replaces configString instead of appending to it, and the result has no
             // trailing comma or line break.
-            configString = string.Format("{0},{1}", (UInt16)(EPATimpProtocol_V8.C1PacketCommand.CMD_CONFIG), this.ID );
+            configString = string.Format("{0},{1}", (UInt16)(7), this.ID );
         }
         /// <summary>
         /// Provides the C1 Packet String for macroslot

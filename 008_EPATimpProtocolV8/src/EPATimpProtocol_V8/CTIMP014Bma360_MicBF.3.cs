@@ -27,7 +27,7 @@ namespace EPATimpProtocol_V8
             String macroString = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only the settings sub-block is mapped. Any other sub-block number falls through and
             // leaves macrostring empty.
-            if(subBlockNumber==(UInt32)TIMP014Bma360_MicBF_SUBBLOCKS.MICBF_SETTINGS )
+            if(subBlockNumber==(UInt32)8 )
             {
                 // Each case compares against a constant, so every BF_ parameter number must be
                 // unique. C# rejects duplicate case labels at compile time, so a clash shows up as
@@ -41,197 +41,197 @@ namespace EPATimpProtocol_V8
                     // entries each for beam width, talker height, X and Y. Each group is indexed 1
                     // to 12. If the number of zones changes, all six per-zone groups here and the
                     // matching terms in GetEPAPayloadLength must change together.
-                    case BF_BF_MODE:
+                    case 1:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_BF_MODE);
                         break;
-                    case BF_ZONE_1:
+                    case 2:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_1);
                         break;
-                    case BF_ZONE_2:
+                    case 3:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_2);
                         break;
-                    case BF_ZONE_3:
+                    case 4:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_3);
                         break;
-                    case BF_ZONE_4:
+                    case 5:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_4);
                         break;
-                    case BF_ZONE_5:
+                    case 6:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_5);
                         break;
-                    case BF_ZONE_6:
+                    case 7:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_6);
                         break;
-                    case BF_ZONE_7:
+                    case 8:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_7);
                         break;
-                    case BF_ZONE_8:
+                    case 9:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_8);
                         break;
-                    case BF_ZONE_9:
+                    case 10:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_9);
                         break;
-                    case BF_ZONE_10:
+                    case 11:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_10);
                         break;
-                    case BF_ZONE_11:
+                    case 12:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_11);
                         break;
-                    case BF_ZONE_12:
+                    case 13:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_12);
                         break;
-                    case BF_ZONE_1_MUTE:
+                    case 14:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_1_MUTE);
                         break;
-                    case BF_ZONE_2_MUTE:
+                    case 15:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_2_MUTE);
                         break;
-                    case BF_ZONE_3_MUTE:
+                    case 16:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_3_MUTE);
                         break;
-                    case BF_ZONE_4_MUTE:
+                    case 17:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_4_MUTE);
                         break;
-                    case BF_ZONE_5_MUTE:
+                    case 18:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_5_MUTE);
                         break;
-                    case BF_ZONE_6_MUTE:
+                    case 19:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_6_MUTE);
                         break;
-                    case BF_ZONE_7_MUTE:
+                    case 20:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_7_MUTE);
                         break;
-                    case BF_ZONE_8_MUTE:
+                    case 21:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_8_MUTE);
                         break;
-                    case BF_ZONE_9_MUTE:
+                    case 22:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_9_MUTE);
                         break;
-                    case BF_ZONE_10_MUTE:
+                    case 23:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_10_MUTE);
                         break;
-                    case BF_ZONE_11_MUTE:
+                    case 24:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_11_MUTE);
                         break;
-                    case BF_ZONE_12_MUTE:
+                    case 25:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_ZONE_12_MUTE);
                         break;
                     // Mute on and mute off are separate parameters with separate names, not one
                     // value that takes two states.
-                    case BF_MUTE_ON:
+                    case 26:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_MUTE_ON);
                         break;
-                    case BF_MUTE_OFF:
+                    case 27:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_MUTE_OFF);
                         break;
-                    case BF_BEAM_WIDTH_1:
+                    case 30:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_BEAM_WIDTH_1);
                         break;
-                    case BF_BEAM_WIDTH_2:
+                    case 31:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_BEAM_WIDTH_2);
                         break;
-                    case BF_BEAM_WIDTH_3:
+                    case 32:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_BEAM_WIDTH_3);
                         break;
-                    case BF_BEAM_WIDTH_4:
+                    case 33:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_BEAM_WIDTH_4);
                         break;
-                    case BF_BEAM_WIDTH_5:
+                    case 34:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_BEAM_WIDTH_5);
                         break;
-                    case BF_BEAM_WIDTH_6:
+                    case 35:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_BEAM_WIDTH_6);
                         break;
-                    case BF_BEAM_WIDTH_7:
+                    case 36:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_BEAM_WIDTH_7);
                         break;
-                    case BF_BEAM_WIDTH_8:
+                    case 37:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_BEAM_WIDTH_8);
                         break;
-                    case BF_BEAM_WIDTH_9:
+                    case 38:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_BEAM_WIDTH_9);
                         break;
-                    case BF_BEAM_WIDTH_10:
+                    case 39:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_BEAM_WIDTH_10);
                         break;
-                    case BF_BEAM_WIDTH_11:
+                    case 40:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_BEAM_WIDTH_11);
                         break;
-                    case BF_BEAM_WIDTH_12:
+                    case 41:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_BEAM_WIDTH_12);
                         break;
-                    case BF_TALKER_HEIGHT_1:
+                    case 42:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_TALKER_HEIGHT_1);
                         break;
-                    case BF_TALKER_HEIGHT_2:
+                    case 43:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_TALKER_HEIGHT_2);
                         break;
-                    case BF_TALKER_HEIGHT_3:
+                    case 44:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_TALKER_HEIGHT_3);
                         break;
-                    case BF_TALKER_HEIGHT_4:
+                    case 45:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_TALKER_HEIGHT_4);
                         break;
-                    case BF_TALKER_HEIGHT_5:
+                    case 46:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_TALKER_HEIGHT_5);
                         break;
-                    case BF_TALKER_HEIGHT_6:
+                    case 47:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_TALKER_HEIGHT_6);
                         break;
-                    case BF_TALKER_HEIGHT_7:
+                    case 48:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_TALKER_HEIGHT_7);
                         break;
-                    case BF_TALKER_HEIGHT_8:
+                    case 49:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_TALKER_HEIGHT_8);
                         break;
-                    case BF_TALKER_HEIGHT_9:
+                    case 50:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_TALKER_HEIGHT_9);
                         break;
-                    case BF_TALKER_HEIGHT_10:
+                    case 51:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_TALKER_HEIGHT_10);
                         break;
-                    case BF_TALKER_HEIGHT_11:
+                    case 52:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_TALKER_HEIGHT_11);
                         break;
-                    case BF_TALKER_HEIGHT_12:
+                    case 53:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_TALKER_HEIGHT_12);
                         break;
                     // X and Y are separate parameters for each zone. A position for zone n needs
                     // both BF_X_n and BF_Y_n to be sent.
-                    case BF_X_1:
+                    case 54:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_X_1);
                         break;
-                    case BF_X_2:
+                    case 55:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_X_2);
                         break;
-                    case BF_X_3:
+                    case 56:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_X_3);
                         break;
-                    case BF_X_4:
+                    case 57:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_X_4);
                         break;
-                    case BF_X_5:
+                    case 58:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_X_5);
                         break;
-                    case BF_X_6:
+                    case 59:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_X_6);
                         break;
-                    case BF_X_7:
+                    case 60:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_X_7);
                         break;
-                    case BF_X_8:
+                    case 61:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_X_8);
                         break;
-                    case BF_X_9:
+                    case 62:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_X_9);
                         break;
-                    case BF_X_10:
+                    case 63:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_X_10);
                         break;
-                    case BF_X_11:
+                    case 64:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_X_11);
                         break;
-                    case BF_X_12:
+                    case 65:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_X_12);
                         break;
                     case BF_Y_1:

@@ -649,7 +649,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Create initial string
-            string headerString = string.Format("{0},{1},",(ushort)CompassSubBlockNumbers.TIMP014Bma360_MicUNIT_SUBBLOCK_NUMBER, ID);
+            string headerString = string.Format("{0},{1},",(ushort)18, ID);
 
 			// Create configString
             GetEPAConfigString(headerString, ref configString);
@@ -661,8 +661,8 @@ namespace EPATimpProtocol_V8
 			// Create configString
             configString += string.Format("{0}{1},{2},{3}\r\n",
 				configBeginning,
-				((ushort)CompassSubBlockNumbers.TIMP014Bma360_MicUNIT_SUBBLOCK_NUMBER),
-				((ushort)TIMP014Bma360_MicUNIT_PropertyNumbers.TIMP014Bma360_MicUNIT_UNIT_BRIDGE_ENABLE),
+				((ushort)18),
+				((ushort)8),
                 TIMP014Bma360_MicUNIT_UNIT_BRIDGE_ENABLE);
 		}
 
@@ -671,7 +671,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Create configString
-            configString = string.Format("{0},{1}",(ushort)CompassSubBlockNumbers.TIMP014Bma360_MicUNIT_SUBBLOCK_NUMBER, ID);
+            configString = string.Format("{0},{1}",(ushort)18, ID);
 		}
 
 		// **********************
@@ -683,7 +683,7 @@ namespace EPATimpProtocol_V8
 		
 			// Only this sub block yields output. For any other sub block number, macrostring stays
 			// empty.
-			if (subBlockNumber == (ushort)CompassSubBlockNumbers.TIMP014Bma360_MicUNIT_SUBBLOCK_NUMBER)
+			if (subBlockNumber == (ushort)18)
 			{
 				switch(parameterNumber)
 				{
@@ -695,7 +695,7 @@ namespace EPATimpProtocol_V8
                     case (ushort)TIMP014Bma360_MicUNIT_PropertyNumbers.TIMP014Bma360_MicUNIT_UNIT_POE_INJECTOR_ERROR:
                     case (ushort)TIMP014Bma360_MicUNIT_PropertyNumbers.TIMP014Bma360_MicUNIT_UNIT_POE_INJECTOR_POWER:
                         break;
-                    case (ushort)TIMP014Bma360_MicUNIT_PropertyNumbers.TIMP014Bma360_MicUNIT_UNIT_BRIDGE_ENABLE:
+                    case (ushort)8:
                         // Only the bridge enable parameter produces a macro. The other known
                         // parameters and unknown numbers leave macrostring empty. The header built
                         // above is not used in the result.

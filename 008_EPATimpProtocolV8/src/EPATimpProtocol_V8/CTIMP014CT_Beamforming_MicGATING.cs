@@ -693,30 +693,30 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string prefix = $"{(UInt16)Timp2RoomrConstants.CtTimp014ctBeamformingMicgating},{ID},"; 
+            string prefix = $"{(UInt16)15},{ID},"; 
             GetEPAConfigString(prefix, ref configString);
         }
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString = configString + $"{configBeginning}{(UInt16)Timp2RoomrConstants.CtTimp014ctBeamformingMicgating},{(UInt16)TimpParameterNumber.ParamGatingGroup},{TIMP014CT_Beamforming_MicGATING_GATING_GROUP}\r\n";
-            configString = configString + $"{configBeginning}{(UInt16)Timp2RoomrConstants.CtTimp014ctBeamformingMicgating},{(UInt16)TimpParameterNumber.ParamGatingNone},{TIMP014CT_Beamforming_MicGATING_GATING_NONE}\r\n";
-            configString = configString + $"{configBeginning}{(UInt16)Timp2RoomrConstants.CtTimp014ctBeamformingMicgating},{(UInt16)TimpParameterNumber.ParamGatingMode},{TIMP014CT_Beamforming_MicGATING_GATING_MODE}\r\n";
-            configString = configString + $"{configBeginning}{(UInt16)Timp2RoomrConstants.CtTimp014ctBeamformingMicgating},{(UInt16)TimpParameterNumber.ParamGatingChairman},{TIMP014CT_Beamforming_MicGATING_GATING_CHAIRMAN}\r\n";
-            configString = configString + $"{configBeginning}{(UInt16)Timp2RoomrConstants.CtTimp014ctBeamformingMicgating},{(UInt16)TimpParameterNumber.ParamGatingPaAdapt},{TIMP014CT_Beamforming_MicGATING_GATING_PA_ADAPT}\r\n";
-            configString = configString + $"{configBeginning}{(UInt16)Timp2RoomrConstants.CtTimp014ctBeamformingMicgating},{(UInt16)TimpParameterNumber.ParamGatingAdaptAmb},{TIMP014CT_Beamforming_MicGATING_GATING_ADAPT_AMB}\r\n";
-            configString = configString + $"{configBeginning}{(UInt16)Timp2RoomrConstants.CtTimp014ctBeamformingMicgating},{(UInt16)TimpParameterNumber.ParamGatingAmbLevel},{TIMP014CT_Beamforming_MicGATING_GATING_AMB_LEVEL}\r\n";
-            configString = configString + $"{configBeginning}{(UInt16)Timp2RoomrConstants.CtTimp014ctBeamformingMicgating},{(UInt16)TimpParameterNumber.ParamGatingOffAtten},{TIMP014CT_Beamforming_MicGATING_GATING_OFF_ATTEN}\r\n";
-            configString = configString + $"{configBeginning}{(UInt16)Timp2RoomrConstants.CtTimp014ctBeamformingMicgating},{(UInt16)TimpParameterNumber.ParamGatingGateRatio},{TIMP014CT_Beamforming_MicGATING_GATING_GATE_RATIO}\r\n";
-            configString = configString + $"{configBeginning}{(UInt16)Timp2RoomrConstants.CtTimp014ctBeamformingMicgating},{(UInt16)TimpParameterNumber.ParamGatingHoldTime},{TIMP014CT_Beamforming_MicGATING_GATING_HOLD_TIME}\r\n";
-            configString = configString + $"{configBeginning}{(UInt16)Timp2RoomrConstants.CtTimp014ctBeamformingMicgating},{(UInt16)TimpParameterNumber.ParamGatingDecayRate},{TIMP014CT_Beamforming_MicGATING_GATING_DECAY_RATE}\r\n";
-            configString = configString + $"{configBeginning}{(UInt16)Timp2RoomrConstants.CtTimp014ctBeamformingMicgating},{(UInt16)TimpParameterNumber.ParamGatingStatus},{TIMP014CT_Beamforming_MicGATING_GATING_STATUS}\r\n";
+            configString = configString + $"{configBeginning}{(UInt16)15},{(UInt16)1},{TIMP014CT_Beamforming_MicGATING_GATING_GROUP}\r\n";
+            configString = configString + $"{configBeginning}{(UInt16)15},{(UInt16)2},{TIMP014CT_Beamforming_MicGATING_GATING_NONE}\r\n";
+            configString = configString + $"{configBeginning}{(UInt16)15},{(UInt16)3},{TIMP014CT_Beamforming_MicGATING_GATING_MODE}\r\n";
+            configString = configString + $"{configBeginning}{(UInt16)15},{(UInt16)4},{TIMP014CT_Beamforming_MicGATING_GATING_CHAIRMAN}\r\n";
+            configString = configString + $"{configBeginning}{(UInt16)15},{(UInt16)5},{TIMP014CT_Beamforming_MicGATING_GATING_PA_ADAPT}\r\n";
+            configString = configString + $"{configBeginning}{(UInt16)15},{(UInt16)6},{TIMP014CT_Beamforming_MicGATING_GATING_ADAPT_AMB}\r\n";
+            configString = configString + $"{configBeginning}{(UInt16)15},{(UInt16)7},{TIMP014CT_Beamforming_MicGATING_GATING_AMB_LEVEL}\r\n";
+            configString = configString + $"{configBeginning}{(UInt16)15},{(UInt16)8},{TIMP014CT_Beamforming_MicGATING_GATING_OFF_ATTEN}\r\n";
+            configString = configString + $"{configBeginning}{(UInt16)15},{(UInt16)9},{TIMP014CT_Beamforming_MicGATING_GATING_GATE_RATIO}\r\n";
+            configString = configString + $"{configBeginning}{(UInt16)15},{(UInt16)10},{TIMP014CT_Beamforming_MicGATING_GATING_HOLD_TIME}\r\n";
+            configString = configString + $"{configBeginning}{(UInt16)15},{(UInt16)11},{TIMP014CT_Beamforming_MicGATING_GATING_DECAY_RATE}\r\n";
+            configString = configString + $"{configBeginning}{(UInt16)15},{(UInt16)12},{TIMP014CT_Beamforming_MicGATING_GATING_STATUS}\r\n";
         }
         /// <summary>
         /// Replaces configString instead of appending to it, unlike the other builders.
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = $"{(UInt16)Timp2RoomrConstants.CtTimp014ctBeamformingMicgating},{ID}";
+            configString = $"{(UInt16)15},{ID}";
         }
         /// <summary>
         /// Returns an empty string when either the sub-block or the parameter does not match. The

@@ -724,7 +724,7 @@ using PelreTix;
 		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// check BeamFormingPA 
-			string configBeginning = string.Format("{0},{1},", (ushort)TIMP014ItemDefinitions.BeamFormingPAStart, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)2, ID);
 			// Each line of output starts with "<BeamFormingPAStart>,<ID>,". For an ID of 5, every
 			// line begins with the start code, a comma, "5" and a comma.
 			GetEPAConfigString(configBeginning, ref configString);
@@ -736,16 +736,16 @@ using PelreTix;
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Filter1
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TIMP014ItemDefinitions.Filter, (ushort)TIMP014FilterIndices.TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)1, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE);
 			// Lines are appended, not replaced. Each one has the form beginning, Filter code,
 			// comma, field index, comma, value, followed by CRLF. A null configString concatenates
 			// as empty.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TIMP014ItemDefinitions.Filter, (ushort)TIMP014FilterIndices.TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TIMP014ItemDefinitions.Filter, (ushort)TIMP014FilterIndices.TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TIMP014ItemDefinitions.Filter, (ushort)TIMP014FilterIndices.TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TIMP014ItemDefinitions.Filter, (ushort)TIMP014FilterIndices.TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TIMP014ItemDefinitions.Filter, (ushort)TIMP014FilterIndices.TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TIMP014ItemDefinitions.Filter, (ushort)TIMP014FilterIndices.TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)2, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)3, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)4, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)5, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)6, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)7, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE);
 		}
 
         /// <summary>
@@ -754,7 +754,7 @@ using PelreTix;
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// check BeamFormingPA 
-			configString = string.Format("{0},{1}", (ushort)TIMP014ItemDefinitions.BeamFormingPAStart, ID);
+			configString = string.Format("{0},{1}", (ushort)2, ID);
 		}
 
 		/// <summary>
@@ -767,37 +767,37 @@ using PelreTix;
    			macrostring = string.Empty;
    			string macroBuilder = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             
-			if (subBlockNumber == (ushort)TIMP014ItemDefinitions.Filter) 
+			if (subBlockNumber == (ushort)2) 
 			{
 				switch (parameterNumber)
 				{
 					 // The output is "prefix,value" only. The sub-block and parameter numbers are
 					 // not part of it.
-					 case (ushort)TIMP014FilterIndices.TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE : 
+					 case (ushort)1 : 
 					 // Filter 1 
 						macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE);
 						break;
-					 case (ushort)TIMP014FilterIndices.TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY : 
+					 case (ushort)2 : 
 					 // Filter 1 
 						macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY);
 						break;
-					 case (ushort)TIMP014FilterIndices.TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN : 
+					 case (ushort)3 : 
 					 // Filter 1 
 						macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN);
 						break;
-					 case (ushort)TIMP014FilterIndices.TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE : 
+					 case (ushort)4 : 
 					 // Filter 1 
 						macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE);
 						break;
-					 case (ushort)TIMP014FilterIndices.TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT : 
+					 case (ushort)5 : 
 					 // Filter 1 
 						macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT);
 						break;
-					 case (ushort)TIMP014FilterIndices.TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW : 
+					 case (ushort)6 : 
 					 // Filter 1 
 						macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW);
 						break;
-					 case (ushort)TIMP014FilterIndices.TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE : 
+					 case (ushort)7 : 
 					 // Filter 1 
 						macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE);
 						break;

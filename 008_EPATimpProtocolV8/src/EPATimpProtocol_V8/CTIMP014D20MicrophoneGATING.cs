@@ -1102,7 +1102,7 @@ namespace EPATimpProtocol_V8
             /// </summary>
             public virtual void GetEPAConfigString(ref string configString)
             {
-                string configBeginning = string.Format("{0},{1},",(UInt16) ClassType.TIMP014D20MicrophoneGATING, ID); //"4,gatingid,";
+                string configBeginning = string.Format("{0},{1},",(UInt16) 4, ID); //"4,gatingid,";
                 
                 GetEPAConfigString(configBeginning, ref configString);
             }
@@ -1116,24 +1116,24 @@ namespace EPATimpProtocol_V8
 	        /// </summary>
 	        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
             { 
-               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) ClassType.TIMP014D20MicrophoneGATING, TIMP014D20MicrophoneGATING_GATING_GROUP_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_GROUP);
-               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) ClassType.TIMP014D20MicrophoneGATING, TIMP014D20MicrophoneGATING_GATING_NONE_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_NONE);
-               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) ClassType.TIMP014D20MicrophoneGATING, TIMP014D20MicrophoneGATING_GATING_MODE_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_MODE);
-               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) ClassType.TIMP014D20MicrophoneGATING, TIMP014D20MicrophoneGATING_GATING_CHAIRMAN_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_CHAIRMAN);
-               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) ClassType.TIMP014D20MicrophoneGATING, TIMP014D20MicrophoneGATING_GATING_PA_ADAPT_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_PA_ADAPT);
-               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) ClassType.TIMP014D20MicrophoneGATING, TIMP014D20MicrophoneGATING_GATING_ADAPT_AMB_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_ADAPT_AMB);
-               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) ClassType.TIMP014D20MicrophoneGATING, TIMP014D20MicrophoneGATING_GATING_AMB_LEVEL_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_AMB_LEVEL);
-               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) ClassType.TIMP014D20MicrophoneGATING, TIMP014D20MicrophoneGATING_GATING_OFF_ATTEN_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_OFF_ATTEN);
-               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) ClassType.TIMP014D20MicrophoneGATING, TIMP014D20MicrophoneGATING_GATING_GATE_RATIO_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_GATE_RATIO);
-               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) ClassType.TIMP014D20MicrophoneGATING, TIMP014D20MicrophoneGATING_GATING_HOLD_TIME_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_HOLD_TIME);
-               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) ClassType.TIMP014D20MicrophoneGATING, TIMP014D20MicrophoneGATING_GATING_DECAY_RATE_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_DECAY_RATE);
-               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) ClassType.TIMP014D20MicrophoneGATING, TIMP014D20MicrophoneGATING_GATING_STATUS_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_STATUS);
+               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 4, TIMP014D20MicrophoneGATING_GATING_GROUP_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_GROUP);
+               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 4, TIMP014D20MicrophoneGATING_GATING_NONE_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_NONE);
+               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 4, TIMP014D20MicrophoneGATING_GATING_MODE_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_MODE);
+               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 4, TIMP014D20MicrophoneGATING_GATING_CHAIRMAN_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_CHAIRMAN);
+               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 4, TIMP014D20MicrophoneGATING_GATING_PA_ADAPT_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_PA_ADAPT);
+               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 4, TIMP014D20MicrophoneGATING_GATING_ADAPT_AMB_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_ADAPT_AMB);
+               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 4, TIMP014D20MicrophoneGATING_GATING_AMB_LEVEL_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_AMB_LEVEL);
+               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 4, TIMP014D20MicrophoneGATING_GATING_OFF_ATTEN_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_OFF_ATTEN);
+               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 4, TIMP014D20MicrophoneGATING_GATING_GATE_RATIO_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_GATE_RATIO);
+               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 4, TIMP014D20MicrophoneGATING_GATING_HOLD_TIME_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_HOLD_TIME);
+               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 4, TIMP014D20MicrophoneGATING_GATING_DECAY_RATE_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_DECAY_RATE);
+               configString+= string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 4, TIMP014D20MicrophoneGATING_GATING_STATUS_ParameterNumber, TIMP014D20MicrophoneGATING_GATING_STATUS);
             }            
 
             public virtual void GetEPAGroupConfigString(ref string configString)
             {
                 // This replaces configString outright, unlike GetEPAConfigString, which appends.
-                configString = string.Format("{0},{1}", (UInt16) ClassType.TIMP014D20MicrophoneGATING, ID); //"4,gatingid";
+                configString = string.Format("{0},{1}", (UInt16) 4, ID); //"4,gatingid";
             }
 
 	        /// <summary>

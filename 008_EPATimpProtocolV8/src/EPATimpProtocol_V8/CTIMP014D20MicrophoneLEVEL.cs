@@ -629,7 +629,7 @@ namespace EPATimpProtocol_V8
             // This builds the prefix "block,ID,". For example, with ID 3 each line starts
             // "{block},3,", and the overload below then adds the block number again.
             string configStringBeginning = string.Format("{0},{1},",
-                (ushort)EPAConfigBlocks.eTIMP014D20MicrophoneLEVEL, 
+                (ushort)1, 
                 this.ID);
 
             // configString is appended to, not replaced. The caller must clear it first to get
@@ -648,13 +648,13 @@ namespace EPATimpProtocol_V8
         {
             // Each line has the form configBeginning + "block,property,value\r\n". Only the six
             // level properties are written; ID, RmrLabel and RmrType are not.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigBlocks.eTIMP014D20MicrophoneLEVEL, (ushort)EPAPropertyNumbers.eTIMP014D20MicrophoneLEVEL_LEVEL_GAIN, this.TIMP014D20MicrophoneLEVEL_LEVEL_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigBlocks.eTIMP014D20MicrophoneLEVEL, (ushort)EPAPropertyNumbers.eTIMP014D20MicrophoneLEVEL_LEVEL_MUTE, this.TIMP014D20MicrophoneLEVEL_LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigBlocks.eTIMP014D20MicrophoneLEVEL, (ushort)EPAPropertyNumbers.eTIMP014D20MicrophoneLEVEL_LEVEL_MAX_GAIN, this.TIMP014D20MicrophoneLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigBlocks.eTIMP014D20MicrophoneLEVEL, (ushort)EPAPropertyNumbers.eTIMP014D20MicrophoneLEVEL_LEVEL_MIN_GAIN, this.TIMP014D20MicrophoneLEVEL_LEVEL_MIN_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigBlocks.eTIMP014D20MicrophoneLEVEL, (ushort)EPAPropertyNumbers.eTIMP014D20MicrophoneLEVEL_LEVEL_MODE, this.TIMP014D20MicrophoneLEVEL_LEVEL_MODE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, this.TIMP014D20MicrophoneLEVEL_LEVEL_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, this.TIMP014D20MicrophoneLEVEL_LEVEL_MUTE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, this.TIMP014D20MicrophoneLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, this.TIMP014D20MicrophoneLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, this.TIMP014D20MicrophoneLEVEL_LEVEL_MODE);
             // The label is written as-is. The formatting adds no quoting or escaping.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigBlocks.eTIMP014D20MicrophoneLEVEL, (ushort)EPAPropertyNumbers.eTIMP014D20MicrophoneLEVEL_LEVEL_LABEL, this.TIMP014D20MicrophoneLEVEL_LEVEL_LABEL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, this.TIMP014D20MicrophoneLEVEL_LEVEL_LABEL);
         }
 
         /// <summary>
@@ -669,7 +669,7 @@ namespace EPATimpProtocol_V8
         {
             // Unlike GetEPAConfigString, this overwrites configString instead of appending to it.
             configString = string.Format("{0},{1}",
-                (ushort)EPAConfigBlocks.eTIMP014D20MicrophoneLEVEL, this.ID);
+                (ushort)1, this.ID);
         }
 
         /// <summary>
@@ -693,7 +693,7 @@ namespace EPATimpProtocol_V8
             partialPath = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
             // The value is only produced when subBlockNumber is this block's config number.
-            if(subBlockNumber == (uint)EPAConfigBlocks.eTIMP014D20MicrophoneLEVEL)
+            if(subBlockNumber == (uint)1)
             {
                 switch(parameterNumber)
                 {
@@ -701,19 +701,19 @@ namespace EPATimpProtocol_V8
                         // The output is "prefix,value". partialPath is not part of it.
                         macrostring = string.Format("{0},{1}", prefix, TIMP014D20MicrophoneLEVEL_LEVEL_GAIN);
                         break;
-                    case (uint)EPAPropertyNumbers.eTIMP014D20MicrophoneLEVEL_LEVEL_MUTE:
+                    case (uint)2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014D20MicrophoneLEVEL_LEVEL_MUTE);
                         break;
-                    case (uint)EPAPropertyNumbers.eTIMP014D20MicrophoneLEVEL_LEVEL_MAX_GAIN:
+                    case (uint)5:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014D20MicrophoneLEVEL_LEVEL_MAX_GAIN);
                         break;
-                    case (uint)EPAPropertyNumbers.eTIMP014D20MicrophoneLEVEL_LEVEL_MIN_GAIN:
+                    case (uint)6:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014D20MicrophoneLEVEL_LEVEL_MIN_GAIN);
                         break;
-                    case (uint)EPAPropertyNumbers.eTIMP014D20MicrophoneLEVEL_LEVEL_MODE:
+                    case (uint)7:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014D20MicrophoneLEVEL_LEVEL_MODE);
                         break;
-                    case (uint)EPAPropertyNumbers.eTIMP014D20MicrophoneLEVEL_LEVEL_LABEL:
+                    case (uint)8:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014D20MicrophoneLEVEL_LEVEL_LABEL);
                         break;
                 }

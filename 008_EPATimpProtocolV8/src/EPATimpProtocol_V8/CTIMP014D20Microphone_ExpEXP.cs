@@ -232,7 +232,7 @@ namespace EPATimpProtocol_V8
         {
             // The prefix is the sub-block number and the ID, each followed by a comma. The
             // overload below appends nothing, so configString comes back unchanged.
-            var configBeginning = $"{(ushort)C1Packet.SUPPORTED_SUB_BLOCK.TIMP014D20Microphone_ExpEXP},{ID},";
+            var configBeginning = $"{(ushort)12},{ID},";
             GetEPAConfigString(configBeginning, ref configString);      
         }
 
@@ -242,7 +242,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = $"{(ushort)C1Packet.SUPPORTED_SUB_BLOCK.TIMP014D20Microphone_ExpEXP},{ID}";
+            configString = $"{(ushort)12},{ID}";
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -250,7 +250,7 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
             string newPrefix = $"{prefix},{subBlockNumber},{parameterNumber},";
 
-            if (subBlockNumber == (ushort)C1Packet.SUPPORTED_SUB_BLOCK.TIMP014D20Microphone_ExpEXP)
+            if (subBlockNumber == (ushort)12)
             {
             }
         }

@@ -228,7 +228,7 @@ namespace EPATimpProtocol_V8
         {
             // This builds the beginning of the line as "subblock,ID," and then adds the entry for
             // mode.
-            var configBeginning = $"{(ushort)C1Packet.SUPPORTED_SUB_BLOCK.TIMP014D20Microphone_ExpGPIO_IN1},{ID},";
+            var configBeginning = $"{(ushort)8},{ID},";
             GetEPAConfigString(configBeginning, ref configString);      
         }
 
@@ -236,12 +236,12 @@ namespace EPATimpProtocol_V8
         {
             // Each call appends one line ending in CRLF: the beginning, the sub-block again,
             // parameter 1 and the mode. State is never written here.
-            configString = configString + ($"{configBeginning}{(ushort)C1Packet.SUPPORTED_SUB_BLOCK.TIMP014D20Microphone_ExpGPIO_IN1},{(ushort)1},{TIMP014D20Microphone_ExpGPIO_IN1_GPIO_IN1_MODE}\r\n");
+            configString = configString + ($"{configBeginning}{(ushort)8},{(ushort)1},{TIMP014D20Microphone_ExpGPIO_IN1_GPIO_IN1_MODE}\r\n");
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = $"{(ushort)C1Packet.SUPPORTED_SUB_BLOCK.TIMP014D20Microphone_ExpGPIO_IN1},{ID}";
+            configString = $"{(ushort)8},{ID}";
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -250,7 +250,7 @@ namespace EPATimpProtocol_V8
             // newPrefix is built here but the macro is formed from prefix alone.
             string newPrefix = $"{prefix},{subBlockNumber},{parameterNumber},";
 
-            if (subBlockNumber == (ushort)C1Packet.SUPPORTED_SUB_BLOCK.TIMP014D20Microphone_ExpGPIO_IN1)
+            if (subBlockNumber == (ushort)8)
             {
                 // Only parameter 1, the mode, produces a macro. Any other parameter leaves
                 // macrostring empty.

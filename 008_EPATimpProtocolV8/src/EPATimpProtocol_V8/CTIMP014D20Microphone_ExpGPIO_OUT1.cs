@@ -418,14 +418,14 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString( ref string configString )
         {
-            string configBeginning = string.Format( "{0},{1}," , ( UInt16 )C1Packet.USubBlockTypes.USAGE_INPUT , ID );
+            string configBeginning = string.Format( "{0},{1}," , ( UInt16 )10 , ID );
 
             GetEPAConfigString( configBeginning, ref configString );
         }
 
         public virtual void GetEPAConfigString( string configBeginning, ref string configString )
         {
-	        configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, ( UInt16 )C1Packet.USubBlockTypes.USAGE_INPUT, ( UInt16 )USAGE_INPUT.UpdateGPIO_ExpOUT1Mode, TIMP014D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_MODE);
+	        configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, ( UInt16 )10, ( UInt16 )1, TIMP014D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_MODE);
         }
 
         /// <summary>
@@ -433,7 +433,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString( ref string configString )
         {
-            configString =  string.Format( "{0},{1}" , ( UInt16 )C1Packet.USubBlockTypes.USAGE_INPUT , ID );
+            configString =  string.Format( "{0},{1}" , ( UInt16 )10 , ID );
 
         }
         
@@ -452,7 +452,7 @@ namespace EPATimpProtocol_V8
 	        {
 	        switch( parameterNumber )
 	        {
-	        case (uint)USAGE_INPUT.UpdateGPIO_ExpOUT1Mode:
+	        case (uint)1:
 			        macrostring = string.Format( "{0},{1}" , prefix, TIMP014D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_MODE );
 
 	        break;

@@ -597,7 +597,7 @@ namespace EPATimpProtocol_V8
         {
             // Produces "<SB3 as number>,<ID>," with a trailing comma, which the two-argument
             // overload expects as its prefix.
-            string configBeginning = string.Format("{0},{1},", (ushort)Definitions.SubBlockNumber.SB3,ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)3,ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -615,7 +615,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Same prefix as the config string but without the trailing comma.
-            configString = string.Format("{0},{1}", (ushort)Definitions.SubBlockNumber.SB3,ID);
+            configString = string.Format("{0},{1}", (ushort)3,ID);
         }
 
 
@@ -629,7 +629,7 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
             string commandString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if ((Definitions.SubBlockNumber)subBlockNumber == Definitions.SubBlockNumber.SB3)
+            if ((Definitions.SubBlockNumber)subBlockNumber == 3)
             {
                 switch (parameterNumber)
                 {

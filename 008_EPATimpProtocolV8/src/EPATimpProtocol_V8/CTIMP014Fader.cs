@@ -308,7 +308,7 @@ namespace EPATimpProtocol_V8
         {
             //The end of the configBeginning has to contain a ',' (char44)!!!
 
-            string configBeginning = string.Format("{0},{1},", (ushort)Definitions.GeneralBlockNumber.FADER, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)10, ID);
             GetEPAConfigString(configBeginning, ref configString);
             // The child gets the same "<FADER>,<ID>," prefix, so its entries are placed under this
             // fader's block and ID.
@@ -327,7 +327,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString( ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)Definitions.GeneralBlockNumber.FADER, ID);
+            configString = string.Format("{0},{1}", (ushort)10, ID);
         }
 
 
@@ -341,9 +341,9 @@ namespace EPATimpProtocol_V8
 
             // Macro requests that carry FADER itself give an empty result. Only SB1 numbers are
             // passed on to the LEVEL child, with the already formatted prefix.
-            if ((Definitions.GeneralBlockNumber)subBlockNumber != Definitions.GeneralBlockNumber.FADER)
+            if ((Definitions.GeneralBlockNumber)subBlockNumber != 10)
             {
-                if ((Definitions.SubBlockNumber)subBlockNumber == Definitions.SubBlockNumber.SB1)
+                if ((Definitions.SubBlockNumber)subBlockNumber == 10)
                 {
                     _TIMP014FaderLEVEL.GetEPAMacroString(commandString, subBlockNumber, parameterNumber, ref macrostring);
                 }

@@ -664,7 +664,7 @@ namespace EPATimpProtocol_V8
         {
             // This prefixes every line with the add-to-tag record tag and this block's ID. The
             // other overload then writes one line per parameter.
-            string linePrefix = string.Format("{0},{1},", (ushort) eEPAConfigRecordTag.eEPAAddSubblockToTag, ID);
+            string linePrefix = string.Format("{0},{1},", (ushort) 1, ID);
 
             GetEPAConfigString(linePrefix, ref configString);
         }
@@ -682,27 +682,27 @@ namespace EPATimpProtocol_V8
             // ID, RmrLabel and RmrType are never written here.
             configString += string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning,
-                (UInt16) CTimp.TIMP014FaderLEVEL_SUBBLOCK_NUMBER,
+                (UInt16) 1,
                 (UInt16) CTIMP014FaderLEVEL.TIMP014FaderLEVEL_LEVEL_GAIN_ParameterNumber,
                 this.TIMP014FaderLEVEL_LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning,
-                (UInt16) CTimp.TIMP014FaderLEVEL_SUBBLOCK_NUMBER,
+                (UInt16) 1,
                 (UInt16) CTIMP014FaderLEVEL.TIMP014FaderLEVEL_LEVEL_MUTE_ParameterNumber,
                 this.TIMP014FaderLEVEL_LEVEL_MUTE);
             configString += string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning,
-                (UInt16) CTimp.TIMP014FaderLEVEL_SUBBLOCK_NUMBER,
+                (UInt16) 1,
                 (UInt16) CTIMP014FaderLEVEL.TIMP014FaderLEVEL_LEVEL_MAX_GAIN_ParameterNumber,
                 this.TIMP014FaderLEVEL_LEVEL_MAX_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning,
-                (UInt16) CTimp.TIMP014FaderLEVEL_SUBBLOCK_NUMBER,
+                (UInt16) 1,
                 (UInt16) CTIMP014FaderLEVEL.TIMP014FaderLEVEL_LEVEL_MIN_GAIN_ParameterNumber,
                 this.TIMP014FaderLEVEL_LEVEL_MIN_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning,
-                (UInt16) CTimp.TIMP014FaderLEVEL_SUBBLOCK_NUMBER,
+                (UInt16) 1,
                 (UInt16) CTIMP014FaderLEVEL.TIMP014FaderLEVEL_LEVEL_LABEL_ParameterNumber,
                 this.TIMP014FaderLEVEL_LEVEL_LABEL);
         }
@@ -715,7 +715,7 @@ namespace EPATimpProtocol_V8
         {
             // Unlike the config overloads, this replaces the caller's string, and it adds no line
             // terminator.
-            configString = string.Format("{0},{1}", (ushort) eEPAConfigRecordTag.eEPAAddSubblockToTag, this.ID);
+            configString = string.Format("{0},{1}", (ushort) 1, this.ID);
         }
 
 
@@ -732,7 +732,7 @@ namespace EPATimpProtocol_V8
             // number has no case below.
             macrostring = string.Empty;
             string linePrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (uint) CTimp.TIMP014FaderLEVEL_SUBBLOCK_NUMBER)
+            if (subBlockNumber == (uint) 1)
             {
                 switch(parameterNumber)
                 {

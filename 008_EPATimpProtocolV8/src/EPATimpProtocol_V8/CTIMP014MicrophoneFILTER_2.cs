@@ -630,7 +630,7 @@ namespace EPATimpProtocol_V8
         {
             // The block number appears twice per line: once here in the prefix, and again in the
             // formatted line built by the other overload.
-            string configBeginning = String.Format("{0},{1},", (UInt16)TIMP014MicrophoneEnum.FILTER_2, 
+            string configBeginning = String.Format("{0},{1},", (UInt16)8, 
                 ID);
             GetEPAConfigString(configBeginning, ref  configString);
         }
@@ -645,13 +645,13 @@ namespace EPATimpProtocol_V8
             // each ending in CRLF. ID, RmrLabel and RmrType are never written as parameter lines.
             // With the one-argument overload, a line reads
             // "<FILTER_2>,<ID>,<FILTER_2>,<n>,<value>".
-            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)TIMP014MicrophoneEnum.FILTER_2, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_TYPE_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)TIMP014MicrophoneEnum.FILTER_2, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_FCY_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)TIMP014MicrophoneEnum.FILTER_2, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_GAIN_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)TIMP014MicrophoneEnum.FILTER_2, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_SLOPE_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_SLOPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)TIMP014MicrophoneEnum.FILTER_2, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_SFT_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_SFT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)TIMP014MicrophoneEnum.FILTER_2, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_BW_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_BW);
-            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)TIMP014MicrophoneEnum.FILTER_2, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_TYPE_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_TYPE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_FCY_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_FCY);
+            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_GAIN_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_SLOPE_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_SLOPE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_SFT_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_SFT);
+            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_BW_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_BW);
+            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE);
         }
         /// <summary>
         /// 
@@ -661,7 +661,7 @@ namespace EPATimpProtocol_V8
         {
             // This replaces the caller's string instead of appending to it, unlike
             // GetEPAConfigString.
-            configString = String.Format("{0},{1}", (UInt16)TIMP014MicrophoneEnum.FILTER_2, 
+            configString = String.Format("{0},{1}", (UInt16)8, 
                 ID);
 
         }
@@ -680,7 +680,7 @@ namespace EPATimpProtocol_V8
             // append the common stuff: 
             String. Format("{0},{1},{2},", (object)prefix, (object)subBlockNumber, (object)parameterNumber);
             // Requests for any other sub-block are ignored and return an empty string.
-            if(subBlockNumber == (UInt32)TIMP014MicrophoneEnum.FILTER_2)
+            if(subBlockNumber == (UInt32)8)
             {
                 switch(parameterNumber)
                 {

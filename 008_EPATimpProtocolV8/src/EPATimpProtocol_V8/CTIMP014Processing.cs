@@ -839,7 +839,7 @@ namespace EPATimpProtocol_V8
             // The prefix is "<processing type>,<ID>,", for example "T,5," when ID is 5, with T
             // being the ushort value of the processing sub-block type. Every child line starts
             // with this same prefix.
-            _configBeginning = string.Format("{0},{1},", (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_PROCESSING, ID);
+            _configBeginning = string.Format("{0},{1},", (ushort)9, ID);
             // The base overload appends nothing, so only derived types or the children add text at
             // this point.
             GetEPAConfigString(_configBeginning, ref configString);
@@ -894,7 +894,7 @@ namespace EPATimpProtocol_V8
         {
             // This overwrites configString rather than appending to it, and it has no trailing
             // comma. For example, ID 5 gives "T,5".
-            configString = string.Format("{0},{1}", (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_PROCESSING, ID);
+            configString = string.Format("{0},{1}", (ushort)9, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -910,153 +910,153 @@ namespace EPATimpProtocol_V8
 
             // A request for the processing block itself yields the empty string, because this
             // block has no macro parameters of its own.
-            if (subBlockNumber != (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_PROCESSING)
+            if (subBlockNumber != (ushort)9)
             {
                 // The cases cast the enum to ushort, so subBlockNumber must hold that same numeric
                 // value. A value above ushort range matches no case.
                 switch (subBlockNumber)
                 {
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_LEVEL:
+                    case (ushort)1:
                         TIMP014ProcessingLEVEL.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_DELAY:
+                    case (ushort)2:
                         TIMP014ProcessingDELAY.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_COMPRESSOR:
+                    case (ushort)3:
                         TIMP014ProcessingCOMPRESSOR.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FILTER_1:
+                    case (ushort)4:
                         TIMP014ProcessingFILTER_1.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FILTER_2:
+                    case (ushort)5:
                         TIMP014ProcessingFILTER_2.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FILTER_3:
+                    case (ushort)6:
                         TIMP014ProcessingFILTER_3.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FILTER_4:
+                    case (ushort)7:
                         TIMP014ProcessingFILTER_4.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FILTER_5:
+                    case (ushort)8:
                         TIMP014ProcessingFILTER_5.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FILTER_6:
+                    case (ushort)9:
                         TIMP014ProcessingFILTER_6.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FILTER_7:
+                    case (ushort)10:
                         TIMP014ProcessingFILTER_7.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FILTER_8:
+                    case (ushort)11:
                         TIMP014ProcessingFILTER_8.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FILTER_9:
+                    case (ushort)12:
                         TIMP014ProcessingFILTER_9.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FILTER_10:
+                    case (ushort)13:
                         TIMP014ProcessingFILTER_10.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FILTER_11:
+                    case (ushort)14:
                         TIMP014ProcessingFILTER_11.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FILTER_12:
+                    case (ushort)15:
                         TIMP014ProcessingFILTER_12.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FILTER_13:
+                    case (ushort)16:
                         TIMP014ProcessingFILTER_13.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FILTER_14:
+                    case (ushort)17:
                         TIMP014ProcessingFILTER_14.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FILTER_15:
+                    case (ushort)18:
                         TIMP014ProcessingFILTER_15.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_INIT:
+                    case (ushort)20:
                         TIMP014ProcessingFBE_INIT.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_NODE_1:
+                    case (ushort)21:
                         TIMP014ProcessingFBE_NODE_1.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_NODE_2:
+                    case (ushort)22:
                         TIMP014ProcessingFBE_NODE_2.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_NODE_3:
+                    case (ushort)23:
                         TIMP014ProcessingFBE_NODE_3.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_NODE_4:
+                    case (ushort)24:
                         TIMP014ProcessingFBE_NODE_4.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_NODE_5:
+                    case (ushort)25:
                         TIMP014ProcessingFBE_NODE_5.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_NODE_6:
+                    case (ushort)26:
                         TIMP014ProcessingFBE_NODE_6.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_NODE_7:
+                    case (ushort)27:
                         TIMP014ProcessingFBE_NODE_7.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_NODE_8:
+                    case (ushort)28:
                         TIMP014ProcessingFBE_NODE_8.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_NODE_9:
+                    case (ushort)29:
                         TIMP014ProcessingFBE_NODE_9.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_NODE_10:
+                    case (ushort)30:
                         TIMP014ProcessingFBE_NODE_10.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_NODE_11:
+                    case (ushort)31:
                         TIMP014ProcessingFBE_NODE_11.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_NODE_12:
+                    case (ushort)32:
                         TIMP014ProcessingFBE_NODE_12.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_NODE_13:
+                    case (ushort)33:
                         TIMP014ProcessingFBE_NODE_13.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_NODE_14:
+                    case (ushort)34:
                         TIMP014ProcessingFBE_NODE_14.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_NODE_15:
+                    case (ushort)35:
                         TIMP014ProcessingFBE_NODE_15.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE_NODE_16:
+                    case (ushort)36:
                         TIMP014ProcessingFBE_NODE_16.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (ushort)TIMP0SubBlockTypes.TIMP0_SUBBLOCK_TYPE_FBE:
+                    case (ushort)37:
                         TIMP014ProcessingFBE.GetEPAMacroString(_configBeginning, subBlockNumber, parameterNumber, ref macrostring);
                         break;
                 }

@@ -432,11 +432,11 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString +=
-                $"{configBeginning}{CTIMP014ProcessingFBE.Number},{CTIMP014ProcessingFBE_NODE_1.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_FCY_ParameterNumber},{this.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_FCY}\r\n";
+                $"{configBeginning}{21},{CTIMP014ProcessingFBE_NODE_1.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_FCY_ParameterNumber},{this.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_FCY}\r\n";
             configString +=
-                $"{configBeginning}{CTIMP014ProcessingFBE.Number},{CTIMP014ProcessingFBE_NODE_1.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_Q_ParameterNumber},{this.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_Q}\r\n";
+                $"{configBeginning}{21},{CTIMP014ProcessingFBE_NODE_1.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_Q_ParameterNumber},{this.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_Q}\r\n";
             configString +=
-                $"{configBeginning}{CTIMP014ProcessingFBE.Number},{CTIMP014ProcessingFBE_NODE_1.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH_ParameterNumber},{this.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH}\r\n";
+                $"{configBeginning}{21},{CTIMP014ProcessingFBE_NODE_1.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH_ParameterNumber},{this.TIMP014ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH}\r\n";
         }
         /// <summary>
         /// Unlike GetEPAConfigString, this overwrites configString with "Number,ID" and adds no
@@ -444,7 +444,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = $"{CTIMP014ProcessingFBE.Number},{this.ID}";
+            configString = $"{21},{this.ID}";
         }
 
         /// <summary>
@@ -467,7 +467,7 @@ namespace EPATimpProtocol_V8
                 , subBlockNumber
                 , parameterNumber
             );
-            if (subBlockNumber == CTIMP014ProcessingFBE.Number)
+            if (subBlockNumber == 21)
             {
                 switch (parameterNumber)
                 {

@@ -329,7 +329,7 @@ namespace EPATimpProtocol_V8
         {
             // The prefix is the processing feature number followed by the ID and a trailing comma,
             // for example "n,0," when ID is 0.
-            string configBeginning = string.Format("{0},{1},", (UInt16)TIMP014_ENUMERATION.FEATURE_PROCESSING, (UInt64)ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)31, (UInt64)ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -340,9 +340,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMP014_NODE.NODE_11, (UInt16)NODE_11_PARAMETER.TIMP014_FBE_NODE_11_FCY, TIMP014ProcessingFBE_NODE_11_FBE_NODE_11_FCY);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMP014_NODE.NODE_11, (UInt16)NODE_11_PARAMETER.TIMP014_FBE_NODE_11_Q, TIMP014ProcessingFBE_NODE_11_FBE_NODE_11_Q);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMP014_NODE.NODE_11, (UInt16)NODE_11_PARAMETER.TIMP014_FBE_NODE_11_DEPTH, TIMP014ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)31, (UInt16)1, TIMP014ProcessingFBE_NODE_11_FBE_NODE_11_FCY);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)31, (UInt16)2, TIMP014ProcessingFBE_NODE_11_FBE_NODE_11_Q);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)31, (UInt16)3, TIMP014ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -350,7 +350,7 @@ namespace EPATimpProtocol_V8
 
             // Unlike GetEPAConfigString, this overwrites configString, and the result has no
             // trailing comma.
-            configString = string.Format("{0},{1}", (UInt16)TIMP014_ENUMERATION.FEATURE_PROCESSING, (UInt64)ID);
+            configString = string.Format("{0},{1}", (UInt16)31, (UInt64)ID);
         }
 
         /// <summary>
@@ -364,10 +364,10 @@ namespace EPATimpProtocol_V8
 
             switch (subBlockNumber)
             {
-                case (UInt32)TIMP014_NODE.NODE_11:
+                case (UInt32)31:
                     switch (parameterNumber)
                     {
-                        case (UInt32)NODE_11_PARAMETER.TIMP014_FBE_NODE_11_FCY:
+                        case (UInt32)1:
                         {
                             // The output is the prefix and the value only. The subblock and
                             // parameter numbers are not included.
@@ -376,14 +376,14 @@ namespace EPATimpProtocol_V8
                         }
                         break;
 
-                        case (UInt32)NODE_11_PARAMETER.TIMP014_FBE_NODE_11_Q:
+                        case (UInt32)2:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_11_FBE_NODE_11_Q);
                             
                         }
                         break;
 
-                        case (UInt32)NODE_11_PARAMETER.TIMP014_FBE_NODE_11_DEPTH:
+                        case (UInt32)3:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH);
                             

@@ -332,7 +332,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)EPAGroupID.TIMP014ProcessingFBEGroupIdentifier_NODE_14, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)34, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -344,16 +344,16 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAGroupID.TIMP014ProcessingFBEGroupIdentifier_NODE_14, (ushort)EPA_TIMP014ProcessingFBE_NODE_14_ParameterID.TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_FCY, TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAGroupID.TIMP014ProcessingFBEGroupIdentifier_NODE_14, (ushort)EPA_TIMP014ProcessingFBE_NODE_14_ParameterID.TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_Q, TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_Q);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAGroupID.TIMP014ProcessingFBEGroupIdentifier_NODE_14, (ushort)EPA_TIMP014ProcessingFBE_NODE_14_ParameterID.TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_DEPTH, TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_DEPTH);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)34, (ushort)1, TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)34, (ushort)2, TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_Q);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)34, (ushort)3, TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_DEPTH);
             return;
         }
         
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike GetEPAConfigString, this overwrites configString instead of appending to it.
-            configString = string.Format("{0},{1}", (ushort)EPAGroupID.TIMP014ProcessingFBEGroupIdentifier_NODE_14, ID);
+            configString = string.Format("{0},{1}", (ushort)34, ID);
         }
 
         /// <summary>

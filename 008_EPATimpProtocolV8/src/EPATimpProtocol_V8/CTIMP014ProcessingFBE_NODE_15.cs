@@ -294,7 +294,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)EPATimpElementEnum.EpaTimpElement_FBE_NODE, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)35, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -306,16 +306,16 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpElementEnum.EpaTimpElement_FBE_NODE, (ushort)COMMAND_TYPE.PARAM_FCY, TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpElementEnum.EpaTimpElement_FBE_NODE, (ushort)COMMAND_TYPE.PARAM_NUMLKUP, TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_Q);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpElementEnum.EpaTimpElement_FBE_NODE, (ushort)COMMAND_TYPE.PARAM_DEPTH, TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_DEPTH);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)35, (ushort)1, TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)35, (ushort)2, TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_Q);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)35, (ushort)3, TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_DEPTH);
         }
         /// <summary>
         /// Unlike GetEPAConfigString, this overwrites configString instead of appending to it.
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)EPATimpElementEnum.EpaTimpElement_FBE_NODE, ID);
+            configString = string.Format("{0},{1}", (ushort)35, ID);
         }
         /// <summary>
         /// The result is always reset first. An unknown sub-block or parameter number returns an
@@ -325,19 +325,19 @@ namespace EPATimpProtocol_V8
         {
             macrostring = string.Empty;
 
-            if (subBlockNumber == (uint)EPATimpElementEnum.EpaTimpElement_FBE_NODE)
+            if (subBlockNumber == (uint)35)
             {
                 switch (parameterNumber)
                 {
                     // Parameter numbers are matched against COMMAND_TYPE values, not against the
                     // *_ParameterNumber properties.
-                    case (uint)COMMAND_TYPE.PARAM_FCY:
+                    case (uint)1:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_FCY);
                         break;
-                    case (uint)COMMAND_TYPE.PARAM_NUMLKUP:
+                    case (uint)2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_Q);
                         break;
-                    case (uint)COMMAND_TYPE.PARAM_DEPTH:
+                    case (uint)3:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_DEPTH);
                         break;
                 }

@@ -406,7 +406,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (UInt16)EPABlock.TIMP014ProcessingFBE, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)36, ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -414,9 +414,9 @@ namespace EPATimpProtocol_V8
         {
             // Each parameter is written as its own CRLF-terminated line, appended to configString
             // in the order FCY, Q, DEPTH.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPABlock.TIMP014ProcessingFBE, (UInt16)EPAParameterNumber.TIMP014ProcessingFBE_TI14_FBE_FCY, TIMP014ProcessingFBE_NODE_16_FBE_NODE_16_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPABlock.TIMP014ProcessingFBE, (UInt16)EPAParameterNumber.TIMP014ProcessingFBE_TI14_FBE_Q, TIMP014ProcessingFBE_NODE_16_FBE_NODE_16_Q);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPABlock.TIMP014ProcessingFBE, (UInt16)EPAParameterNumber.TIMP014ProcessingFBE_TI14_FBE_DEPTH, TIMP014ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)36, (UInt16)1, TIMP014ProcessingFBE_NODE_16_FBE_NODE_16_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)36, (UInt16)2, TIMP014ProcessingFBE_NODE_16_FBE_NODE_16_Q);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)36, (UInt16)3, TIMP014ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH);
         }
 
         /// <summary>
@@ -424,7 +424,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (UInt16)EPABlock.TIMP014ProcessingFBE, ID);
+            configString = string.Format("{0},{1}", (UInt16)36, ID);
         }
 
         /// <summary>
@@ -439,7 +439,7 @@ namespace EPATimpProtocol_V8
 
             switch (subBlockNumber)
             {
-                case (uint)EPABlock.TIMP014ProcessingFBE:
+                case (uint)36:
                 {
                     switch (parameterNumber)
                     {

@@ -554,7 +554,7 @@ namespace EPATimpProtocol_V8
 		{
 			// The default beginning is the block number followed by the ID. Each line therefore
 			// starts with the block number twice, once from here and once from the line itself.
-			string configBeginning = string.Format("{0},{1},", (ushort)EPAC1ProtocolConstants.TIMP014ProcessingFBE_NODE_4, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)24, ID);
 
 			GetEPAConfigString(configBeginning, ref configString);
 		}	// End of GetEPAConfigString
@@ -566,16 +566,16 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAC1ProtocolConstants.TIMP014ProcessingFBE_NODE_4, 1, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_FCY);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAC1ProtocolConstants.TIMP014ProcessingFBE_NODE_4, 2, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_Q);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAC1ProtocolConstants.TIMP014ProcessingFBE_NODE_4, 3, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)24, 1, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_FCY);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)24, 2, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_Q);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)24, 3, TIMP014ProcessingFBE_NODE_4_FBE_NODE_4_DEPTH);
 		}	// End of GetEPAConfigString
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This replaces configString instead of appending to it, and has no trailing line
 			// break.
-			configString = string.Format("{0},{1}", (ushort)EPAC1ProtocolConstants.TIMP014ProcessingFBE_NODE_4, ID);
+			configString = string.Format("{0},{1}", (ushort)24, ID);
 		}	// End of GetEPAGroupConfigString
 
 		/// <summary>
@@ -593,7 +593,7 @@ namespace EPATimpProtocol_V8
 
 			string cmd_a = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-			if (subBlockNumber == (uint)EPAC1ProtocolConstants.TIMP014ProcessingFBE_NODE_4)
+			if (subBlockNumber == (uint)24)
 			{
 				switch (parameterNumber)
 				{

@@ -1520,7 +1520,7 @@ namespace EPATimpProtocol_V8 {
         /// with the block number, then 7, then a comma.
         /// </summary>
         public virtual void GetEPAConfigString(ref String configString) {
-            String configBeginning = String.Format("{0},{1},", ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ID);
+            String configBeginning = String.Format("{0},{1},", ((ushort)9), ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -1532,43 +1532,43 @@ namespace EPATimpProtocol_V8 {
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref String configString) {
 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_im_received), NOTIFICATION_IM_RECEIVED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_presence_update), NOTIFICATION_PRESENCE_UPDATE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.TIMP014SFB_User_AgentNotification_reg_succeed), TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_REG_SUCCEED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.TIMP014SFB_User_AgentNotification_reg_failed), TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_REG_FAILED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_group_created), NOTIFICATION_GROUP_CREATED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_c_add_to_group), NOTIFICATION_CONTACT_ADDED_TO_GROUP);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_c_rem_from_group), NOTIFICATION_CONTACT_REMOVED_FROM_GROUP);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_group_removed), NOTIFICATION_GROUP_REMOVED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_call_log_cleared), NOTIFICATION_CALL_LOG_CLEARED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_im_log_cleared), NOTIFICATION_IM_LOG_CLEARED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_session_created), NOTIFICATION_SESSION_CREATED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_p_add_to_session), NOTIFICATION_PARTICIPANT_ADDED_TO_SESSION);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_p_rem_from_session), NOTIFICATION_PARTICIPANT_REMOVED_FROM_SESSION);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_session_call_state_change), NOTIFICATION_SESSION_CALL_STATE_CHANGE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_active_session), NOTIFICATION_ACTIVE_SESSION);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_session_ended), NOTIFICATION_SESSION_ENDED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.TIMP014SFB_User_AgentNotification_error), TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_ERROR);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.TIMP014SFB_User_AgentNotification_message), TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_MESSAGE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_c_rem_from_all_grps), NOTIFICATION_CONTACT_REMOVED_FROM_ALL_GROUPS);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_session_updated), NOTIFICATION_SESSION_UPDATED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_p_state_update), NOTIFICATION_PARTICIPANT_MEDIA_STATE_UPDATED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_removed_from_session), NOTIFICATION_I_WAS_REMOVED_FROM_SESSION);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_im_invite), NOTIFICATION_IM_INVITE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_sfb_ready), NOTIFICATION_SFB_READY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_invite_join_audio), NOTIFICATION_INVITE_JOIN_AUDIO);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_sfb_initializing), NOTIFICATION_SFB_INITIALIZING);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_sfb_resetting), NOTIFICATION_SFB_RESETTING);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_sfb_shutting_down), NOTIFICATION_SFB_SHUTTING_DOWN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_meeting_created), NOTIFICATION_MEETING_CREATED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)EPA_Timp014SFB_User_Agent.Notification_meeting_meeting_del), NOTIFICATION_MEETING_MEETING_DELETED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)1), NOTIFICATION_IM_RECEIVED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)2), NOTIFICATION_PRESENCE_UPDATE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)3), TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_REG_SUCCEED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)4), TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_REG_FAILED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)5), NOTIFICATION_GROUP_CREATED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)6), NOTIFICATION_CONTACT_ADDED_TO_GROUP);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)7), NOTIFICATION_CONTACT_REMOVED_FROM_GROUP);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)8), NOTIFICATION_GROUP_REMOVED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)9), NOTIFICATION_CALL_LOG_CLEARED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)10), NOTIFICATION_IM_LOG_CLEARED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)11), NOTIFICATION_SESSION_CREATED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)12), NOTIFICATION_PARTICIPANT_ADDED_TO_SESSION);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)13), NOTIFICATION_PARTICIPANT_REMOVED_FROM_SESSION);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)14), NOTIFICATION_SESSION_CALL_STATE_CHANGE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)15), NOTIFICATION_ACTIVE_SESSION);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)16), NOTIFICATION_SESSION_ENDED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)17), TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_ERROR);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)18), TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_MESSAGE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)19), NOTIFICATION_CONTACT_REMOVED_FROM_ALL_GROUPS);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)20), NOTIFICATION_SESSION_UPDATED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)21), NOTIFICATION_PARTICIPANT_MEDIA_STATE_UPDATED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)22), NOTIFICATION_I_WAS_REMOVED_FROM_SESSION);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)23), NOTIFICATION_IM_INVITE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)24), NOTIFICATION_SFB_READY);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)25), NOTIFICATION_INVITE_JOIN_AUDIO);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)26), NOTIFICATION_SFB_INITIALIZING);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)27), NOTIFICATION_SFB_RESETTING);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)28), NOTIFICATION_SFB_SHUTTING_DOWN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)29), NOTIFICATION_MEETING_CREATED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)9), ((ushort)30), NOTIFICATION_MEETING_MEETING_DELETED);
         }
 
         public virtual void GetEPAGroupConfigString(ref String configString) {
 
             // Unlike GetEPAConfigString, this replaces configString. It has no trailing comma or
             // line end.
-            configString = String.Format("{0},{1}", ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ID);
+            configString = String.Format("{0},{1}", ((ushort)9), ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref String macrostring) {
@@ -1577,96 +1577,96 @@ namespace EPATimpProtocol_V8 {
             // matches no case.
             macrostring = String.Empty;
 
-            if (subBlockNumber == ((ushort)EPA_Blocks._Timp014SFB_User_Agent)) {
+            if (subBlockNumber == ((ushort)9)) {
                 switch (parameterNumber) {
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_im_received):
+                    case ((ushort)1):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_IM_RECEIVED);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_presence_update):
+                    case ((ushort)2):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_PRESENCE_UPDATE);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.TIMP014SFB_User_AgentNotification_reg_succeed):
+                    case ((ushort)3):
                         macrostring = String.Format("{0},{1}", prefix, TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_REG_SUCCEED);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.TIMP014SFB_User_AgentNotification_reg_failed):
+                    case ((ushort)4):
                         macrostring = String.Format("{0},{1}", prefix, TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_REG_FAILED);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_group_created):
+                    case ((ushort)5):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_GROUP_CREATED);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_c_add_to_group):
+                    case ((ushort)6):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_CONTACT_ADDED_TO_GROUP);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_c_rem_from_group):
+                    case ((ushort)7):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_CONTACT_REMOVED_FROM_GROUP);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_group_removed):
+                    case ((ushort)8):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_GROUP_REMOVED);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_call_log_cleared):
+                    case ((ushort)9):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_CALL_LOG_CLEARED);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_im_log_cleared):
+                    case ((ushort)10):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_IM_LOG_CLEARED);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_session_created):
+                    case ((ushort)11):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_SESSION_CREATED);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_p_add_to_session):
+                    case ((ushort)12):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_PARTICIPANT_ADDED_TO_SESSION);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_p_rem_from_session):
+                    case ((ushort)13):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_PARTICIPANT_REMOVED_FROM_SESSION);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_session_call_state_change):
+                    case ((ushort)14):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_SESSION_CALL_STATE_CHANGE);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_active_session):
+                    case ((ushort)15):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_ACTIVE_SESSION);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_session_ended):
+                    case ((ushort)16):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_SESSION_ENDED);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.TIMP014SFB_User_AgentNotification_error):
+                    case ((ushort)17):
                         macrostring = String.Format("{0},{1}", prefix, TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_ERROR);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.TIMP014SFB_User_AgentNotification_message):
+                    case ((ushort)18):
                         macrostring = String.Format("{0},{1}", prefix, TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_MESSAGE);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_c_rem_from_all_grps):
+                    case ((ushort)19):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_CONTACT_REMOVED_FROM_ALL_GROUPS);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_session_updated):
+                    case ((ushort)20):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_SESSION_UPDATED);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_p_state_update):
+                    case ((ushort)21):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_PARTICIPANT_MEDIA_STATE_UPDATED);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_removed_from_session):
+                    case ((ushort)22):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_I_WAS_REMOVED_FROM_SESSION);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_im_invite):
+                    case ((ushort)23):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_IM_INVITE);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_sfb_ready):
+                    case ((ushort)24):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_SFB_READY);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_invite_join_audio):
+                    case ((ushort)25):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_INVITE_JOIN_AUDIO);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_sfb_initializing):
+                    case ((ushort)26):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_SFB_INITIALIZING);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_sfb_resetting):
+                    case ((ushort)27):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_SFB_RESETTING);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_sfb_shutting_down):
+                    case ((ushort)28):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_SFB_SHUTTING_DOWN);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_meeting_created):
+                    case ((ushort)29):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_MEETING_CREATED);
                         break;
-                    case ((ushort)EPA_Timp014SFB_User_Agent.Notification_meeting_meeting_del):
+                    case ((ushort)30):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_MEETING_MEETING_DELETED);
                         break;
                 }

@@ -719,7 +719,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = String.Format("{0},{1},", (short)EPADefintions.MessageType.PropSetCmd, ID);
+			string configBeginning = String.Format("{0},{1},", (short)2, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
@@ -742,7 +742,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = String.Format("{0},{1}", (short)EPADefintions.MessageType.PropSetCmd, ID);
+			configString = String.Format("{0},{1}", (short)2, ID);
 		}
 		
 		/// <summary>

@@ -293,7 +293,7 @@ namespace EPATimpProtocol_V8
         {
             // The prefix uses this block's own number and ID. This differs from the parent, which
             // passes its own prefix into the internal overload.
-            string configBeginning = string.Format("{0},{1},", (ushort)EParameterBlocks.E_PB_TIMP_014USB_Exploder_RxEXP, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)4, ID);
 			GetEPAConfigString(configBeginning, ref configString);
         }
 		/// <summary>
@@ -311,7 +311,7 @@ namespace EPATimpProtocol_V8
         {
 			// The group string has no trailing comma, unlike the config prefix, and it replaces
 			// any existing content.
-			configString = string.Format("{0},{1}", (ushort)EParameterBlocks.E_PB_TIMP_014USB_Exploder_RxEXP, ID);
+			configString = string.Format("{0},{1}", (ushort)4, ID);
         }
         #endregion
 

@@ -248,7 +248,7 @@ namespace EPATimpProtocol_V8
 		{
 			// The prefix is the output-channel sub-block type followed by ID, for example
 			// "<type>,7," when ID is 7.
-			string subBlockNumber = string.Format("{0},{1},", (UInt16)SubBlockType.OutputChannel, ID);
+			string subBlockNumber = string.Format("{0},{1},", (UInt16)4, ID);
 
 			GetEPAConfigString(subBlockNumber, ref configString);
 		}
@@ -259,7 +259,7 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (UInt16)SubBlockType.OutputChannel, ID);
+			configString = string.Format("{0},{1}", (UInt16)4, ID);
 		}
 
 		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -269,7 +269,7 @@ namespace EPATimpProtocol_V8
 			macrostring = string.Empty;
 			string baseMacroString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-			if (subBlockNumber == (UInt32)SubBlockType.OutputChannel)
+			if (subBlockNumber == (UInt32)4)
 			{
 			}
 		}

@@ -247,7 +247,7 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string subBlockNumber = string.Format("{0},{1},", (UInt16)SubBlockType.InputChannel, ID);
+			string subBlockNumber = string.Format("{0},{1},", (UInt16)2, ID);
 
 			GetEPAConfigString(subBlockNumber, ref configString);
 		}
@@ -257,12 +257,12 @@ namespace EPATimpProtocol_V8
 			// Each line ends in CRLF and is appended, so calling this again for several channels
 			// builds up a multi-line block. Example: prefix "a,5," with channel 3 gives
 			// "a,5,<input type>,<measure>,3".
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlockType.InputChannel, (UInt16)InputChannelType.Measure, TIMP014USB_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16)1, TIMP014USB_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
 		}
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (UInt16)SubBlockType.InputChannel, ID);
+			configString = string.Format("{0},{1}", (UInt16)2, ID);
 		}
 
 		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -272,7 +272,7 @@ namespace EPATimpProtocol_V8
 
 			// Only the input-channel sub-block with parameter 1 yields text; any other combination
 			// leaves the macro empty.
-			if (subBlockNumber == (UInt32)SubBlockType.InputChannel)
+			if (subBlockNumber == (UInt32)2)
 			{
 				if (parameterNumber == TIMP014USB_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_ParameterNumber)
 					macrostring = string.Format("{0},{1}", prefix, TIMP014USB_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);

@@ -562,7 +562,7 @@ namespace EPATimpProtocol_V8
         {
             // The configuration line starts with the TxLevel control index and this channel's ID.
             // For example, with an index of k and ID 3, every line begins "k,3,".
-            string configBeginning = String.Format("{0},{1},", ((ushort)(CEPAXML.SpecialControlIndexes.RmXmlCmd_TxLevel)), ID);
+            string configBeginning = String.Format("{0},{1},", ((ushort)(1)), ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -572,15 +572,15 @@ namespace EPATimpProtocol_V8
 
             // String.Format renders the decimal with the current culture and its stored scale, so
             // a gain of 20.000 prints as "20.000".
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CEPAXML.RMSubBlocks.SubBlock_None, (ushort)CEPAXML.ParameterNumberIndexes.Level_Gain, TIMP014USB_TxLEVEL_LEVEL_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP014USB_TxLEVEL_LEVEL_GAIN);
 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CEPAXML.RMSubBlocks.SubBlock_None, (ushort)CEPAXML.ParameterNumberIndexes.Level_Mute, TIMP014USB_TxLEVEL_LEVEL_MUTE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, TIMP014USB_TxLEVEL_LEVEL_MUTE);
 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CEPAXML.RMSubBlocks.SubBlock_None, (ushort)CEPAXML.ParameterNumberIndexes.Level_Maximum_Gain, TIMP014USB_TxLEVEL_LEVEL_MAX_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, TIMP014USB_TxLEVEL_LEVEL_MAX_GAIN);
 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CEPAXML.RMSubBlocks.SubBlock_None, (ushort)CEPAXML.ParameterNumberIndexes.Level_Minimum_Gain, TIMP014USB_TxLEVEL_LEVEL_MIN_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP014USB_TxLEVEL_LEVEL_MIN_GAIN);
 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CEPAXML.RMSubBlocks.SubBlock_None, (ushort)CEPAXML.ParameterNumberIndexes.Level_Label, TIMP014USB_TxLEVEL_LEVEL_LABEL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP014USB_TxLEVEL_LEVEL_LABEL);
 
         }
 
@@ -588,7 +588,7 @@ namespace EPATimpProtocol_V8
         {
             // Unlike GetEPAConfigString, this replaces configString and has no trailing comma or
             // line break.
-            configString = String.Format("{0},{1}", ((ushort)(CEPAXML.SpecialControlIndexes.RmXmlCmd_TxLevel)), ID);
+            configString = String.Format("{0},{1}", ((ushort)(1)), ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -598,35 +598,35 @@ namespace EPATimpProtocol_V8
             macrostring = String.Empty;
 
 
-            if (subBlockNumber == (uint)CEPAXML.RMSubBlocks.SubBlock_None)
+            if (subBlockNumber == (uint)1)
             {
                 switch (parameterNumber)
                 {
-                    case (uint)CEPAXML.ParameterNumberIndexes.Level_Gain:
+                    case (uint)1:
                     {
                         macrostring = String.Format("{0},{1}", prefix, TIMP014USB_TxLEVEL_LEVEL_GAIN);
                         break;
                     }
 
-                    case (uint)CEPAXML.ParameterNumberIndexes.Level_Mute:
+                    case (uint)2:
                     {
                         macrostring = String.Format("{0},{1}", prefix, TIMP014USB_TxLEVEL_LEVEL_MUTE);
                         break;
                     }
 
-                    case (uint)CEPAXML.ParameterNumberIndexes.Level_Maximum_Gain:
+                    case (uint)5:
                     {
                         macrostring = String.Format("{0},{1}", prefix, TIMP014USB_TxLEVEL_LEVEL_MAX_GAIN);
                         break;
                     }
 
-                    case (uint)CEPAXML.ParameterNumberIndexes.Level_Minimum_Gain:
+                    case (uint)6:
                     {
                         macrostring = String.Format("{0},{1}", prefix, TIMP014USB_TxLEVEL_LEVEL_MIN_GAIN);
                         break;
                     }
 
-                    case (uint)CEPAXML.ParameterNumberIndexes.Level_Label:
+                    case (uint)7:
                     {
                         macrostring = String.Format("{0},{1}", prefix, TIMP014USB_TxLEVEL_LEVEL_LABEL);
                         break;

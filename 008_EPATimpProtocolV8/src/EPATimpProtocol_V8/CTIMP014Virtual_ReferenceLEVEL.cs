@@ -308,7 +308,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Example: ID 12 gives a prefix of the sub-block number, "12," before the label line.
-			string configBeginning = string.Format("{0},{1},", (ushort)TimpPropertyID.TIMP014Virtual_ReferenceLEVEL_PropertyID, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)1, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		///////////////////////////
@@ -319,7 +319,7 @@ namespace EPATimpProtocol_V8
 		{
 			// One CRLF-ended line: prefix, sub-block number, parameter 7, then the label text as
 			// is.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpPropertyID.TIMP014Virtual_ReferenceLEVEL_PropertyID, (ushort)TIMP014Virtual_ReferenceLEVEL_LEVEL_LABEL_ParameterNumber, TIMP014Virtual_ReferenceLEVEL_LEVEL_LABEL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP014Virtual_ReferenceLEVEL_LEVEL_LABEL_ParameterNumber, TIMP014Virtual_ReferenceLEVEL_LEVEL_LABEL);
 		}
 		///////////////////////////
 		// GetEPAGroupConfigString(ref string configString) /
@@ -327,7 +327,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Replaces configString rather than appending to it.
-			configString = string.Format("{0},{1}",(ushort)TimpPropertyID.TIMP014Virtual_ReferenceLEVEL_PropertyID,ID);
+			configString = string.Format("{0},{1}",(ushort)1,ID);
 		}
 		///////////////////////////
 		// GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring) /

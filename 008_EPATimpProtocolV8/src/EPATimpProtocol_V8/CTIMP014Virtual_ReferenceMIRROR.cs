@@ -357,7 +357,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Example: ID 3 gives a prefix of the sub-block number, "3,", followed by two lines.
-			string configBeginning = string.Format("{0},{1},", (ushort)TimpPropertyID.TIMP014Virtual_ReferenceMIRROR_PropertyID, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)2, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		///////////////////////////
@@ -367,8 +367,8 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Output line first, then speaker, each ending in CRLF and holding the decimal value.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpPropertyID.TIMP014Virtual_ReferenceMIRROR_PropertyID, (ushort)TIMP014Virtual_ReferenceMIRROR_MIRROR_OUTPUT_ParameterNumber, TIMP014Virtual_ReferenceMIRROR_MIRROR_OUTPUT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TimpPropertyID.TIMP014Virtual_ReferenceMIRROR_PropertyID, (ushort)TIMP014Virtual_ReferenceMIRROR_MIRROR_SPEAKER_ParameterNumber, TIMP014Virtual_ReferenceMIRROR_MIRROR_SPEAKER);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)TIMP014Virtual_ReferenceMIRROR_MIRROR_OUTPUT_ParameterNumber, TIMP014Virtual_ReferenceMIRROR_MIRROR_OUTPUT);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)TIMP014Virtual_ReferenceMIRROR_MIRROR_SPEAKER_ParameterNumber, TIMP014Virtual_ReferenceMIRROR_MIRROR_SPEAKER);
 		}
 		///////////////////////////
 		// GetEPAGroupConfigString(ref string configString) /
@@ -376,7 +376,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Overwrites configString instead of appending.
-			configString = string.Format("{0},{1}",(ushort)TimpPropertyID.TIMP014Virtual_ReferenceMIRROR_PropertyID,ID);
+			configString = string.Format("{0},{1}",(ushort)2,ID);
 		}
 		///////////////////////////
 		// GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring) /

@@ -567,7 +567,7 @@ namespace EPATimpProtocol_V8
        {
            // The prefix is the subblock id followed by this instance's ID, each followed by a
            // comma.
-           var configBeginning = string.Format("{0},{1},", (UInt16)EPA_Subblocks_Id_Types.TIMP017Beamforming_MicFILTER_4, ID);
+           var configBeginning = string.Format("{0},{1},", (UInt16)13, ID);
            GetEPAConfigString(configBeginning,ref configString);
        }
 
@@ -576,18 +576,18 @@ namespace EPATimpProtocol_V8
            // Each line is prefix, subblock id, parameter number 1–7, value, and CRLF. The numbers
            // must match the _ParameterNumber properties above. Text is appended, so the caller's
            // string accumulates across calls.
-           configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPA_Subblocks_Id_Types.TIMP017Beamforming_MicFILTER_4, 1, TIMP017Beamforming_MicFILTER_4_FILTER_4_TYPE);    
-           configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPA_Subblocks_Id_Types.TIMP017Beamforming_MicFILTER_4, 2, TIMP017Beamforming_MicFILTER_4_FILTER_4_FCY);    
-           configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPA_Subblocks_Id_Types.TIMP017Beamforming_MicFILTER_4, 3, TIMP017Beamforming_MicFILTER_4_FILTER_4_GAIN);    
-           configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPA_Subblocks_Id_Types.TIMP017Beamforming_MicFILTER_4, 4, TIMP017Beamforming_MicFILTER_4_FILTER_4_SLOPE);    
-           configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPA_Subblocks_Id_Types.TIMP017Beamforming_MicFILTER_4, 5, TIMP017Beamforming_MicFILTER_4_FILTER_4_SFT);    
-           configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPA_Subblocks_Id_Types.TIMP017Beamforming_MicFILTER_4, 6, TIMP017Beamforming_MicFILTER_4_FILTER_4_BW);    
-           configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPA_Subblocks_Id_Types.TIMP017Beamforming_MicFILTER_4, 7, TIMP017Beamforming_MicFILTER_4_FILTER_4_ENABLE);    
+           configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, 1, TIMP017Beamforming_MicFILTER_4_FILTER_4_TYPE);    
+           configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, 2, TIMP017Beamforming_MicFILTER_4_FILTER_4_FCY);    
+           configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, 3, TIMP017Beamforming_MicFILTER_4_FILTER_4_GAIN);    
+           configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, 4, TIMP017Beamforming_MicFILTER_4_FILTER_4_SLOPE);    
+           configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, 5, TIMP017Beamforming_MicFILTER_4_FILTER_4_SFT);    
+           configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, 6, TIMP017Beamforming_MicFILTER_4_FILTER_4_BW);    
+           configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, 7, TIMP017Beamforming_MicFILTER_4_FILTER_4_ENABLE);    
        }
        public virtual void GetEPAGroupConfigString(ref string configString)
        {
            // Replaces the caller's string instead of appending to it.
-           configString = string.Format("{0},{1}", (UInt16)EPA_Subblocks_Id_Types.TIMP017Beamforming_MicFILTER_4, ID);
+           configString = string.Format("{0},{1}", (UInt16)13, ID);
        }
        public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
        {
@@ -595,7 +595,7 @@ namespace EPATimpProtocol_V8
            // string.
            macrostring = string.Empty;
            // Only the subblock id of this class is answered; any other id leaves the result empty.
-           if (subBlockNumber == (UInt16)EPA_Subblocks_Id_Types.TIMP017Beamforming_MicFILTER_4)
+           if (subBlockNumber == (UInt16)13)
            {
                switch (parameterNumber)
                {

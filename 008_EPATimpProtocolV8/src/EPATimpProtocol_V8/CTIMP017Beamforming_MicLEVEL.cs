@@ -373,11 +373,11 @@ namespace EPATimpProtocol_V8
 		
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMP017BeamformingBlockNumbers.TIMP017Beamforming_MicLEVEL_CS_ID, (UInt16)TIMP017Beamforming_MicLEVEL_Parameter.TIMP017Beamforming_MicLEVEL_LEVEL_GAIN, TIMP017Beamforming_MicLEVEL_LEVEL_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMP017BeamformingBlockNumbers.TIMP017Beamforming_MicLEVEL_CS_ID, (UInt16)TIMP017Beamforming_MicLEVEL_Parameter.TIMP017Beamforming_MicLEVEL_LEVEL_MUTE, TIMP017Beamforming_MicLEVEL_LEVEL_MUTE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMP017BeamformingBlockNumbers.TIMP017Beamforming_MicLEVEL_CS_ID, (UInt16)TIMP017Beamforming_MicLEVEL_Parameter.TIMP017Beamforming_MicLEVEL_LEVEL_MAX_GAIN, TIMP017Beamforming_MicLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMP017BeamformingBlockNumbers.TIMP017Beamforming_MicLEVEL_CS_ID, (UInt16)TIMP017Beamforming_MicLEVEL_Parameter.TIMP017Beamforming_MicLEVEL_LEVEL_MIN_GAIN, TIMP017Beamforming_MicLEVEL_LEVEL_MIN_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)TIMP017BeamformingBlockNumbers.TIMP017Beamforming_MicLEVEL_CS_ID, (UInt16)TIMP017Beamforming_MicLEVEL_Parameter.TIMP017Beamforming_MicLEVEL_LEVEL_LABEL, TIMP017Beamforming_MicLEVEL_LEVEL_LABEL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, TIMP017Beamforming_MicLEVEL_LEVEL_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, TIMP017Beamforming_MicLEVEL_LEVEL_MUTE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)5, TIMP017Beamforming_MicLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)6, TIMP017Beamforming_MicLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)7, TIMP017Beamforming_MicLEVEL_LEVEL_LABEL);
 		}
 		
 		/// <summary>
@@ -399,23 +399,23 @@ namespace EPATimpProtocol_V8
 			macrostring = string.Empty;
 			string header = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			
-			if (subBlockNumber == (UInt32)TIMP017BeamformingBlockNumbers.TIMP017Beamforming_MicLEVEL_CS_ID)
+			if (subBlockNumber == (UInt32)1)
 			{
 				switch (parameterNumber)
 				{
-					case (UInt32)TIMP017Beamforming_MicLEVEL_Parameter.TIMP017Beamforming_MicLEVEL_LEVEL_GAIN:
+					case (UInt32)1:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Beamforming_MicLEVEL_LEVEL_GAIN);
 						break;
-					case (UInt32)TIMP017Beamforming_MicLEVEL_Parameter.TIMP017Beamforming_MicLEVEL_LEVEL_MUTE:
+					case (UInt32)2:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Beamforming_MicLEVEL_LEVEL_MUTE);
 						break;
-					case (UInt32)TIMP017Beamforming_MicLEVEL_Parameter.TIMP017Beamforming_MicLEVEL_LEVEL_MAX_GAIN:
+					case (UInt32)5:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Beamforming_MicLEVEL_LEVEL_MAX_GAIN);
 						break;
-					case (UInt32)TIMP017Beamforming_MicLEVEL_Parameter.TIMP017Beamforming_MicLEVEL_LEVEL_MIN_GAIN:
+					case (UInt32)6:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Beamforming_MicLEVEL_LEVEL_MIN_GAIN);
 						break;
-					case (UInt32)TIMP017Beamforming_MicLEVEL_Parameter.TIMP017Beamforming_MicLEVEL_LEVEL_LABEL:
+					case (UInt32)7:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017Beamforming_MicLEVEL_LEVEL_LABEL);
 						break;
 				}

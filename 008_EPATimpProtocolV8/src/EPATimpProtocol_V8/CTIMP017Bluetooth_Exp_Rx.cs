@@ -284,7 +284,7 @@ namespace EPATimpProtocol_V8
         {
             // The prefix is "block number,ID,", for example "17,5," if the block number were 17
             // and the ID 5; every sub-block line is built on this same prefix.
-            string configBeginning = string.Format("{0},{1},", (UInt16)ETIMP017Bluetooth_Exp_RxBlockNumber.BlockNumber, this.ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)42, this.ID);
             // The block's own part is written first, then each sub-block in a fixed order: level,
             // input, output, expansion.
             this.GetEPAConfigString(configBeginning, ref configString);
@@ -309,7 +309,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (UInt16)ETIMP017Bluetooth_Exp_RxBlockNumber.BlockNumber, this.ID);
+            configString = string.Format("{0},{1}", (UInt16)42, this.ID);
         }
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {

@@ -23,7 +23,7 @@ namespace EPATimpProtocol_V8
 
             // This instance only answers for its own sub-block. A request for any other sub-block
             // number falls through with the empty string set above.
-            if (subBlockNumber == SubBlockNumber)
+            if (subBlockNumber == 8)
             {
                 // Each case matches exactly one parameter number to exactly one property, and the
                 // comma separator is the same for all of them. When a parameter is added, it needs
@@ -34,233 +34,233 @@ namespace EPATimpProtocol_V8
                     // The value is formatted by string interpolation. If the property is numeric,
                     // its text follows the current culture's formatting, for example the decimal
                     // separator.
-                    case TIMP017Bma360_MicBF_BF_BF_MODE_ParameterNumber:
+                    case 1:
                         // With prefix "P" and a value of 3, this produces "P,3". The prefix is
                         // inserted as given, so a null prefix adds nothing before the comma.
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_BF_MODE}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_1_ParameterNumber:
+                    case 2:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_1}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_2_ParameterNumber:
+                    case 3:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_2}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_3_ParameterNumber:
+                    case 4:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_3}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_4_ParameterNumber:
+                    case 5:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_4}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_5_ParameterNumber:
+                    case 6:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_5}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_6_ParameterNumber:
+                    case 7:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_6}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_7_ParameterNumber:
+                    case 8:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_7}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_8_ParameterNumber:
+                    case 9:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_8}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_9_ParameterNumber:
+                    case 10:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_9}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_10_ParameterNumber:
+                    case 11:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_10}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_11_ParameterNumber:
+                    case 12:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_11}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_12_ParameterNumber:
+                    case 13:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_12}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_1_MUTE_ParameterNumber:
+                    case 14:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_1_MUTE}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_2_MUTE_ParameterNumber:
+                    case 15:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_2_MUTE}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_3_MUTE_ParameterNumber:
+                    case 16:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_3_MUTE}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_4_MUTE_ParameterNumber:
+                    case 17:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_4_MUTE}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_5_MUTE_ParameterNumber:
+                    case 18:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_5_MUTE}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_6_MUTE_ParameterNumber:
+                    case 19:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_6_MUTE}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_7_MUTE_ParameterNumber:
+                    case 20:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_7_MUTE}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_8_MUTE_ParameterNumber:
+                    case 21:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_8_MUTE}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_9_MUTE_ParameterNumber:
+                    case 22:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_9_MUTE}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_10_MUTE_ParameterNumber:
+                    case 23:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_10_MUTE}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_11_MUTE_ParameterNumber:
+                    case 24:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_11_MUTE}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_ZONE_12_MUTE_ParameterNumber:
+                    case 25:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_ZONE_12_MUTE}";
                         break;
                     // The mute on and mute off settings each have their own parameter number. They
                     // are sent as separate macros, not as one toggle.
-                    case TIMP017Bma360_MicBF_BF_MUTE_ON_ParameterNumber:
+                    case 26:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_MUTE_ON}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_MUTE_OFF_ParameterNumber:
+                    case 27:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_MUTE_OFF}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_BEAM_WIDTH_1_ParameterNumber:
+                    case 30:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_BEAM_WIDTH_1}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_BEAM_WIDTH_2_ParameterNumber:
+                    case 31:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_BEAM_WIDTH_2}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_BEAM_WIDTH_3_ParameterNumber:
+                    case 32:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_BEAM_WIDTH_3}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_BEAM_WIDTH_4_ParameterNumber:
+                    case 33:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_BEAM_WIDTH_4}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_BEAM_WIDTH_5_ParameterNumber:
+                    case 34:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_BEAM_WIDTH_5}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_BEAM_WIDTH_6_ParameterNumber:
+                    case 35:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_BEAM_WIDTH_6}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_BEAM_WIDTH_7_ParameterNumber:
+                    case 36:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_BEAM_WIDTH_7}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_BEAM_WIDTH_8_ParameterNumber:
+                    case 37:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_BEAM_WIDTH_8}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_BEAM_WIDTH_9_ParameterNumber:
+                    case 38:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_BEAM_WIDTH_9}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_BEAM_WIDTH_10_ParameterNumber:
+                    case 39:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_BEAM_WIDTH_10}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_BEAM_WIDTH_11_ParameterNumber:
+                    case 40:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_BEAM_WIDTH_11}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_BEAM_WIDTH_12_ParameterNumber:
+                    case 41:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_BEAM_WIDTH_12}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_1_ParameterNumber:
+                    case 42:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_1}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_2_ParameterNumber:
+                    case 43:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_2}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_3_ParameterNumber:
+                    case 44:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_3}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_4_ParameterNumber:
+                    case 45:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_4}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_5_ParameterNumber:
+                    case 46:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_5}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_6_ParameterNumber:
+                    case 47:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_6}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_7_ParameterNumber:
+                    case 48:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_7}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_8_ParameterNumber:
+                    case 49:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_8}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_9_ParameterNumber:
+                    case 50:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_9}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_10_ParameterNumber:
+                    case 51:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_10}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_11_ParameterNumber:
+                    case 52:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_11}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_12_ParameterNumber:
+                    case 53:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_TALKER_HEIGHT_12}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_X_1_ParameterNumber:
+                    case 54:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_X_1}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_X_2_ParameterNumber:
+                    case 55:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_X_2}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_X_3_ParameterNumber:
+                    case 56:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_X_3}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_X_4_ParameterNumber:
+                    case 57:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_X_4}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_X_5_ParameterNumber:
+                    case 58:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_X_5}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_X_6_ParameterNumber:
+                    case 59:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_X_6}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_X_7_ParameterNumber:
+                    case 60:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_X_7}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_X_8_ParameterNumber:
+                    case 61:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_X_8}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_X_9_ParameterNumber:
+                    case 62:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_X_9}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_X_10_ParameterNumber:
+                    case 63:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_X_10}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_X_11_ParameterNumber:
+                    case 64:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_X_11}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_X_12_ParameterNumber:
+                    case 65:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_X_12}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_Y_1_ParameterNumber:
+                    case 66:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_Y_1}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_Y_2_ParameterNumber:
+                    case 67:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_Y_2}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_Y_3_ParameterNumber:
+                    case 68:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_Y_3}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_Y_4_ParameterNumber:
+                    case 69:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_Y_4}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_Y_5_ParameterNumber:
+                    case 70:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_Y_5}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_Y_6_ParameterNumber:
+                    case 71:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_Y_6}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_Y_7_ParameterNumber:
+                    case 72:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_Y_7}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_Y_8_ParameterNumber:
+                    case 73:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_Y_8}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_Y_9_ParameterNumber:
+                    case 74:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_Y_9}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_Y_10_ParameterNumber:
+                    case 75:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_Y_10}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_Y_11_ParameterNumber:
+                    case 76:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_Y_11}";
                         break;
-                    case TIMP017Bma360_MicBF_BF_Y_12_ParameterNumber:
+                    case 77:
                         macrostring = $"{prefix}" + "," + $"{TIMP017Bma360_MicBF_BF_Y_12}";
                         break;
                     // An unmatched parameter number leaves macrostring empty. A caller can treat

@@ -456,7 +456,7 @@ namespace EPATimpProtocol_V8
             /// </summary>
             public virtual void GetEPAConfigString(ref string configString)
             {
-                string configBeginning = string.Format("{0},{1},", (ushort)CCommandList.eCOMMAND_TIMP017Bma360_MicVERSION, this.ID);
+                string configBeginning = string.Format("{0},{1},", (ushort)19, this.ID);
                 GetEPAConfigString(configBeginning, ref configString);
             }
 
@@ -468,7 +468,7 @@ namespace EPATimpProtocol_V8
             {
                 // Same command and ID pair as the config prefix, but with no trailing comma. It
                 // replaces configString rather than appending to it.
-                string param = string.Format("{0},{1}", (ushort)CCommandList.eCOMMAND_TIMP017Bma360_MicVERSION, this.ID);
+                string param = string.Format("{0},{1}", (ushort)19, this.ID);
 
                 configString = param;
             }

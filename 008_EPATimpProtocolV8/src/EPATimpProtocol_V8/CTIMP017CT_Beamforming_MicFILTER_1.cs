@@ -379,7 +379,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string scommand = string.Format("{0},{1},", (ushort)SubBlockType.Beamforming_MicFILTER_1, ID);
+			string scommand = string.Format("{0},{1},", (ushort)0, ID);
 			GetEPAConfigString(scommand, ref configString);
 		}
 
@@ -390,13 +390,13 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.Beamforming_MicFILTER_1, (ushort)ParameterType.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.Beamforming_MicFILTER_1, (ushort)ParameterType.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.Beamforming_MicFILTER_1, (ushort)ParameterType.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.Beamforming_MicFILTER_1, (ushort)ParameterType.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.Beamforming_MicFILTER_1, (ushort)ParameterType.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.Beamforming_MicFILTER_1, (ushort)ParameterType.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.Beamforming_MicFILTER_1, (ushort)ParameterType.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)5, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)6, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)7, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE);
 		}
 
 		/// <summary>
@@ -404,7 +404,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (ushort)SubBlockType.Beamforming_MicFILTER_1, ID);
+			configString = string.Format("{0},{1}", (ushort)0, ID);
 		}
 
 		/// <summary>
@@ -417,29 +417,29 @@ namespace EPATimpProtocol_V8
 			// with no match.
 			macrostring = string.Empty;
 			string scommand = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (ushort)SubBlockType.Beamforming_MicFILTER_1)
+			if (subBlockNumber == (ushort)0)
 			{
 				switch (parameterNumber)
 				{
-					case (uint)ParameterType.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE:
+					case (uint)1:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE);
 						break;
-					case (uint)ParameterType.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY:
+					case (uint)2:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY);
 						break;
-					case (uint)ParameterType.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN:
+					case (uint)3:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN);
 						break;
-					case (uint)ParameterType.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE:
+					case (uint)4:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE);
 						break;
-					case (uint)ParameterType.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT:
+					case (uint)5:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT);
 						break;
-					case (uint)ParameterType.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW:
+					case (uint)6:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW);
 						break;
-					case (uint)ParameterType.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE:
+					case (uint)7:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE);
 						break;
 				}

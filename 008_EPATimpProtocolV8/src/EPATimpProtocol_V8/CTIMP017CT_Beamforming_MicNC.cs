@@ -309,7 +309,7 @@ namespace EPATimpProtocol_V8 {
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            var configBeginning = string.Format("{0},{1},", (ushort)CTIMP017CT_Beamforming_MicNC_Path.TIMP017CT_Beamforming_MicNC_BlockNumber, ID);
+            var configBeginning = string.Format("{0},{1},", (ushort)2, ID);
             GetEPAConfigString(configBeginning,ref configString);
         }
     /// <summary>
@@ -319,8 +319,8 @@ namespace EPATimpProtocol_V8 {
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 
-            configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)CTIMP017CT_Beamforming_MicNC_Path.TIMP017CT_Beamforming_MicNC_NC_ENABLE,(ushort)1,TIMP017CT_Beamforming_MicNC_NC_ENABLE.ToString());
-            configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)CTIMP017CT_Beamforming_MicNC_Path.TIMP017CT_Beamforming_MicNC_NC_DEPTH,(ushort)2,TIMP017CT_Beamforming_MicNC_NC_DEPTH.ToString());
+            configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)2,(ushort)1,TIMP017CT_Beamforming_MicNC_NC_ENABLE.ToString());
+            configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)2,(ushort)2,TIMP017CT_Beamforming_MicNC_NC_DEPTH.ToString());
         }
 
         /// <summary>
@@ -328,7 +328,7 @@ namespace EPATimpProtocol_V8 {
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)CTIMP017CT_Beamforming_MicNC_Path.TIMP017CT_Beamforming_MicNC_BlockNumber, ID);
+            configString = string.Format("{0},{1}", (ushort)2, ID);
         }
 
         /// <summary>
@@ -340,7 +340,7 @@ namespace EPATimpProtocol_V8 {
             macrostring = string.Empty;
             
 
-            if(subBlockNumber == (uint)CTIMP017CT_Beamforming_MicNC_Path.TIMP017CT_Beamforming_MicNC_BlockNumber)
+            if(subBlockNumber == (uint)2)
             {          
                 if(parameterNumber == (uint)CTIMP017CT_Beamforming_MicNC_Parameter.TIMP017CT_Beamforming_MicNC_NC_ENABLE)
                     macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicNC_NC_ENABLE.ToString());

@@ -246,7 +246,7 @@ namespace EPATimpProtocol_V8 {
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            var configBeginning = string.Format("{0},{1},", (ushort)CTIMP017CT_Beamforming_MicNLP_Path.TIMP017CT_Beamforming_MicNLP_BlockNumber, ID);
+            var configBeginning = string.Format("{0},{1},", (ushort)4, ID);
             GetEPAConfigString(configBeginning,ref configString);
         }
     /// <summary>
@@ -255,12 +255,12 @@ namespace EPATimpProtocol_V8 {
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
 
-            configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)CTIMP017CT_Beamforming_MicNLP_Path.TIMP017CT_Beamforming_MicNLP_NLP_SETTING,(ushort)1,TIMP017CT_Beamforming_MicNLP_NLP_SETTING.ToString());
+            configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,(ushort)4,(ushort)1,TIMP017CT_Beamforming_MicNLP_NLP_SETTING.ToString());
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)CTIMP017CT_Beamforming_MicNLP_Path.TIMP017CT_Beamforming_MicNLP_BlockNumber, ID);
+            configString = string.Format("{0},{1}", (ushort)4, ID);
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace EPATimpProtocol_V8 {
             macrostring = string.Empty;
             
 
-            if(subBlockNumber == (uint)CTIMP017CT_Beamforming_MicNLP_Path.TIMP017CT_Beamforming_MicNLP_BlockNumber)
+            if(subBlockNumber == (uint)4)
             {          
                 if(parameterNumber == (uint)CTIMP017CT_Beamforming_MicNLP_Parameter.TIMP017CT_Beamforming_MicNLP_NLP_SETTING)
                     macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicNLP_NLP_SETTING.ToString());

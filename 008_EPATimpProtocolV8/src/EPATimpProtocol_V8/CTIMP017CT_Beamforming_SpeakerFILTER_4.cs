@@ -482,7 +482,7 @@ namespace EPATimpProtocol_V8
         {
             // The line prefix is "block,ID,". Each line below then appends
             // "block,parameter,value", giving "block,ID,block,n,value".
-            string configBeginning = string.Format("{0},{1},", (UInt16)EPAEBL.REMoTEBlocks.PropertyBlock, ID) ;
+            string configBeginning = string.Format("{0},{1},", (UInt16)5, ID) ;
             GetEPAConfigString(configBeginning, ref configString);
         } // End GetEPAConfigString method 
 
@@ -491,20 +491,20 @@ namespace EPATimpProtocol_V8
         {
             // Parameter numbers 1 to 7 here must match the ..._ParameterNumber constants and the
             // cases in GetEPAMacroString. Each line ends with CRLF.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAEBL.REMoTEBlocks.PropertyBlock, (UInt16)1, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAEBL.REMoTEBlocks.PropertyBlock, (UInt16)2, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAEBL.REMoTEBlocks.PropertyBlock, (UInt16)3, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAEBL.REMoTEBlocks.PropertyBlock, (UInt16)4, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAEBL.REMoTEBlocks.PropertyBlock, (UInt16)5, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAEBL.REMoTEBlocks.PropertyBlock, (UInt16)6, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAEBL.REMoTEBlocks.PropertyBlock, (UInt16)7, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)1, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)2, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)3, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)4, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)5, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)6, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)7, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE);
         } // End GetEPAConfigString method 
 
         // This method gets the EPA Group cgf string for given attributes
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites configString rather than appending, unlike GetEPAConfigString.
-            configString = String.Format("{0},{1}", (UInt16)EPAEBL.REMoTEBlocks.PropertyBlock, ID);
+            configString = String.Format("{0},{1}", (UInt16)5, ID);
         } // End EPAGroupConfigString method 
 
         // This method gets the EPA macro string given ObjectID and ParameterId

@@ -440,25 +440,25 @@ namespace EPATimpProtocol_V8
             // constants that are distinct from each other.
             switch (subBlockNumber)
             {
-                case CTIMP017D20MicrophoneLEVEL.BLOCK_NUMBER:
+                case 1:
                     _TIMP017D20MicrophoneLEVEL.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case CTIMP017D20MicrophoneINPUT_CHANNEL.BLOCK_NUMBER:
+                case 2:
                     _TIMP017D20MicrophoneINPUT_CHANNEL.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case CTIMP017D20MicrophoneOUTPUT_CHANNEL.BLOCK_NUMBER:
+                case 3:
                     _TIMP017D20MicrophoneOUTPUT_CHANNEL.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case CTIMP017D20MicrophoneGATING.BLOCK_NUMBER:
+                case 4:
                     _TIMP017D20MicrophoneGATING.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case CTIMP017D20MicrophoneVERSION.BLOCK_NUMBER:
+                case 5:
                     _TIMP017D20MicrophoneVERSION.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case CTIMP017D20MicrophoneUNIT.BLOCK_NUMBER:
+                case 6:
                     _TIMP017D20MicrophoneUNIT.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case CTIMP017D20MicrophoneNOTIFICATION.BLOCK_NUMBER:
+                case 7:
                     _TIMP017D20MicrophoneNOTIFICATION.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case CTIMP017D20MicrophoneTRANSMITTER.BLOCK_NUMBER:

@@ -357,7 +357,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
         {
-            string prefix = string.Format("{0},{1},", (UInt16)EPAProperty.PropertyParameter.Offline, this.ID);
+            string prefix = string.Format("{0},{1},", (UInt16)4, this.ID);
             GetEPAConfigString(prefix, ref configString);
         }
 
@@ -369,27 +369,27 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAProperty.PropertyParameter.Offline, (UInt16)1, this.TIMP017D20MicrophoneGATING_GATING_GROUP);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAProperty.PropertyParameter.Offline, (UInt16)2, this.TIMP017D20MicrophoneGATING_GATING_NONE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAProperty.PropertyParameter.Offline, (UInt16)3, this.TIMP017D20MicrophoneGATING_GATING_MODE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAProperty.PropertyParameter.Offline, (UInt16)4, this.TIMP017D20MicrophoneGATING_GATING_CHAIRMAN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAProperty.PropertyParameter.Offline, (UInt16)5, this.TIMP017D20MicrophoneGATING_GATING_PA_ADAPT);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAProperty.PropertyParameter.Offline, (UInt16)6, this.TIMP017D20MicrophoneGATING_GATING_ADAPT_AMB);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAProperty.PropertyParameter.Offline, (UInt16)7, this.TIMP017D20MicrophoneGATING_GATING_AMB_LEVEL);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAProperty.PropertyParameter.Offline, (UInt16)8, this.TIMP017D20MicrophoneGATING_GATING_OFF_ATTEN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAProperty.PropertyParameter.Offline, (UInt16)9, this.TIMP017D20MicrophoneGATING_GATING_GATE_RATIO);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAProperty.PropertyParameter.Offline, (UInt16)10, this.TIMP017D20MicrophoneGATING_GATING_HOLD_TIME);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAProperty.PropertyParameter.Offline, (UInt16)11, this.TIMP017D20MicrophoneGATING_GATING_DECAY_RATE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)1, this.TIMP017D20MicrophoneGATING_GATING_GROUP);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)2, this.TIMP017D20MicrophoneGATING_GATING_NONE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)3, this.TIMP017D20MicrophoneGATING_GATING_MODE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)4, this.TIMP017D20MicrophoneGATING_GATING_CHAIRMAN);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)5, this.TIMP017D20MicrophoneGATING_GATING_PA_ADAPT);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)6, this.TIMP017D20MicrophoneGATING_GATING_ADAPT_AMB);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)7, this.TIMP017D20MicrophoneGATING_GATING_AMB_LEVEL);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)8, this.TIMP017D20MicrophoneGATING_GATING_OFF_ATTEN);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)9, this.TIMP017D20MicrophoneGATING_GATING_GATE_RATIO);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)10, this.TIMP017D20MicrophoneGATING_GATING_HOLD_TIME);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)11, this.TIMP017D20MicrophoneGATING_GATING_DECAY_RATE);
             // The status is written as the value of parameter 12 and is normally empty, so that
             // line ends right after the comma.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAProperty.PropertyParameter.Offline, (UInt16)12, this.TIMP017D20MicrophoneGATING_GATING_STATUS);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, (UInt16)12, this.TIMP017D20MicrophoneGATING_GATING_STATUS);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString instead of appending to it. Only the "<Offline>,<ID>"
             // header is produced.
-            configString = string.Format("{0},{1}", (UInt16)EPAProperty.PropertyParameter.Offline, this.ID);
+            configString = string.Format("{0},{1}", (UInt16)4, this.ID);
         }
 
         /// <summary>

@@ -643,7 +643,7 @@ namespace EPATimpProtocol_V8
       {
          // The line prefix is the parameter config type followed by this fader's ID, then a
          // trailing comma for the sub-block fields.
-         string configBeginning = string.Format("{0},{1},", (ushort)eEPAConfigType.M_CONFIG_M_PARAMETER, ID );
+         string configBeginning = string.Format("{0},{1},", (ushort)1, ID );
          GetEPAConfigString(configBeginning, ref configString);
 
       }
@@ -657,13 +657,13 @@ namespace EPATimpProtocol_V8
          // Each setting becomes its own CRLF-terminated line of the form prefix, sub-block type,
          // parameter, value; the result is appended to the caller's string rather than replacing
          // it.
-         configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)eEPASubBlockType.TIMP017FaderLEVEL, (ushort)eTIMP017FaderLEVEL.LEVEL_GAIN, TIMP017FaderLEVEL_LEVEL_GAIN);
-         configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)eEPASubBlockType.TIMP017FaderLEVEL, (ushort)eTIMP017FaderLEVEL.LEVEL_MUTE, TIMP017FaderLEVEL_LEVEL_MUTE);
-         configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)eEPASubBlockType.TIMP017FaderLEVEL, (ushort)eTIMP017FaderLEVEL.LEVEL_MAX_GAIN, TIMP017FaderLEVEL_LEVEL_MAX_GAIN);
-         configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)eEPASubBlockType.TIMP017FaderLEVEL, (ushort)eTIMP017FaderLEVEL.LEVEL_MIN_GAIN, TIMP017FaderLEVEL_LEVEL_MIN_GAIN);
+         configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP017FaderLEVEL_LEVEL_GAIN);
+         configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, TIMP017FaderLEVEL_LEVEL_MUTE);
+         configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP017FaderLEVEL_LEVEL_MAX_GAIN);
+         configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP017FaderLEVEL_LEVEL_MIN_GAIN);
          // The label is written raw, so a comma or line break inside it shows up in the line
          // unchanged.
-         configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)eEPASubBlockType.TIMP017FaderLEVEL, (ushort)eTIMP017FaderLEVEL.LEVEL_LABEL, TIMP017FaderLEVEL_LEVEL_LABEL);
+         configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, TIMP017FaderLEVEL_LEVEL_LABEL);
       }
 
       /// <summary>
@@ -674,7 +674,7 @@ namespace EPATimpProtocol_V8
       {
          // Unlike GetEPAConfigString, this overwrites configString instead of appending and has no
          // trailing newline.
-         configString = string.Format("{0},{1}", (ushort)eEPAConfigType.M_CONFIG_M_PARAMETER, ID);
+         configString = string.Format("{0},{1}", (ushort)1, ID);
       }
 
       /// <summary>
@@ -689,33 +689,33 @@ namespace EPATimpProtocol_V8
          string macroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
          switch (subBlockNumber)
          {
-         case (uint) eEPASubBlockType.TIMP017FaderLEVEL :
+         case (uint) 1 :
             {
                switch (parameterNumber)
                {
-               case (uint) eTIMP017FaderLEVEL.LEVEL_GAIN:
+               case (uint) 1:
                   {
                      // Macro text is the prefix and the value only; macroBeginning is built above
                      // but not used in the output.
                      macrostring = string.Format("{0},{1}", prefix, TIMP017FaderLEVEL_LEVEL_GAIN);
                      break;
                   }
-               case (uint) eTIMP017FaderLEVEL.LEVEL_MUTE:
+               case (uint) 2:
                   {
                      macrostring = string.Format("{0},{1}", prefix, TIMP017FaderLEVEL_LEVEL_MUTE);
                      break;
                   }
-               case (uint) eTIMP017FaderLEVEL.LEVEL_MAX_GAIN:
+               case (uint) 6:
                   {
                      macrostring = string.Format("{0},{1}", prefix, TIMP017FaderLEVEL_LEVEL_MAX_GAIN);
                      break;
                   }
-               case (uint) eTIMP017FaderLEVEL.LEVEL_MIN_GAIN:
+               case (uint) 7:
                   {
                      macrostring = string.Format("{0},{1}", prefix, TIMP017FaderLEVEL_LEVEL_MIN_GAIN);
                      break;
                   }
-               case (uint) eTIMP017FaderLEVEL.LEVEL_LABEL:
+               case (uint) 8:
                   {
                      macrostring = string.Format("{0},{1}", prefix, TIMP017FaderLEVEL_LEVEL_LABEL);
                      break;

@@ -376,7 +376,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = String.Format("{0},{1},", (UInt16)CEPAPacket._BlockNumber.Timp017Gpio_ExpBlockNumber, ID.ToString());
+            string configBeginning = String.Format("{0},{1},", (UInt16)4, ID.ToString());
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -387,9 +387,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)CEPAPacket._BlockNumber.Timp017Gpio_ExpBlockNumber, (UInt16)CEPAPacket._Timp017Gpio_ExpBlockNumber.TIMP017GPIO_ExpLOCATE_LOCATE_MODE_Parameter, TIMP017GPIO_ExpLOCATE_LOCATE_MODE);
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)CEPAPacket._BlockNumber.Timp017Gpio_ExpBlockNumber, (UInt16)CEPAPacket._Timp017Gpio_ExpBlockNumber.TIMP017GPIO_ExpLOCATE_LOCATE_TIMEOUT_Parameter, TIMP017GPIO_ExpLOCATE_LOCATE_TIMEOUT);
-            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)CEPAPacket._BlockNumber.Timp017Gpio_ExpBlockNumber, (UInt16)CEPAPacket._Timp017Gpio_ExpBlockNumber.TIMP017GPIO_ExpLOCATE_LOCATE_ENABLE_Parameter, TIMP017GPIO_ExpLOCATE_LOCATE_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)4, (UInt16)1, TIMP017GPIO_ExpLOCATE_LOCATE_MODE);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)4, (UInt16)2, TIMP017GPIO_ExpLOCATE_LOCATE_TIMEOUT);
+            configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)4, (UInt16)3, TIMP017GPIO_ExpLOCATE_LOCATE_ENABLE);
 		}
 
         /// <summary>
@@ -398,7 +398,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = String.Format("{0},{1}", (UInt16)CEPAPacket._BlockNumber.Timp017Gpio_ExpBlockNumber, ID.ToString());
+            configString = String.Format("{0},{1}", (UInt16)4, ID.ToString());
 		}
 
         /// <summary>
@@ -409,19 +409,19 @@ namespace EPATimpProtocol_V8
         {
             macrostring = String.Empty;
             string epaMacro = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if(subBlockNumber == (UInt32)CEPAPacket._BlockNumber.Timp017Gpio_ExpBlockNumber)
+            if(subBlockNumber == (UInt32)4)
             {
                 switch(parameterNumber)
                 {
-                    case (UInt32)CEPAPacket._Timp017Gpio_ExpBlockNumber.TIMP017GPIO_ExpLOCATE_LOCATE_MODE_Parameter:
+                    case (UInt32)1:
                         // The macro holds only the prefix and the current value, for example
                         // "P,30" for the timeout.
                         macrostring = String.Format("{0},{1}", prefix, TIMP017GPIO_ExpLOCATE_LOCATE_MODE);
                         break;
-                    case (UInt32)CEPAPacket._Timp017Gpio_ExpBlockNumber.TIMP017GPIO_ExpLOCATE_LOCATE_TIMEOUT_Parameter:
+                    case (UInt32)2:
                         macrostring = String.Format("{0},{1}", prefix, TIMP017GPIO_ExpLOCATE_LOCATE_TIMEOUT);
                         break;
-                    case (UInt32)CEPAPacket._Timp017Gpio_ExpBlockNumber.TIMP017GPIO_ExpLOCATE_LOCATE_ENABLE_Parameter:
+                    case (UInt32)3:
                         macrostring = String.Format("{0},{1}", prefix, TIMP017GPIO_ExpLOCATE_LOCATE_ENABLE);
                         break;
                 }

@@ -464,7 +464,7 @@ public class CTIMP017Output_Line : INotifyPropertyChanged
 	/// </summary>
 	public virtual void GetEPAConfigString(ref string configString)
 	{
-		string configBeginning = string.Format("{0},{1},", (ushort)ESUBBLOCK.ESBID_AE_OUT_LINE, ID);
+		string configBeginning = string.Format("{0},{1},", (ushort)7, ID);
 		// The line itself adds nothing through this overload. Only the blocks append content.
 		GetEPAConfigString(configBeginning, ref configString);
 
@@ -489,7 +489,7 @@ public class CTIMP017Output_Line : INotifyPropertyChanged
 	{
 		// This overwrites configString instead of appending to it, and it has no trailing comma,
 		// unlike the prefix in GetEPAConfigString.
-		configString = string.Format("{0},{1}", (ushort)ESUBBLOCK.ESBID_AE_OUT_LINE , ID);
+		configString = string.Format("{0},{1}", (ushort)7 , ID);
 	}
 
 	public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -501,7 +501,7 @@ public class CTIMP017Output_Line : INotifyPropertyChanged
 
 		// Nothing is built when the number is the line's own sub-block id. Only the block numbers
 		// 1 to 10 produce a macro.
-		if (subBlockNumber != (int)ESUBBLOCK.ESBID_AE_OUT_LINE)
+		if (subBlockNumber != (int)7)
 		{
 			switch (subBlockNumber)
 			{

@@ -303,40 +303,40 @@ namespace EPATimpProtocol_V8
 		/// The parameter number picks the line in config and macro strings. The maximum size is the
 		/// width of the field in the command payload.
 		/// </summary>
-		public static uint TIMP017Output_LineFILTER_4_FILTER_4_TYPE_ParameterNumber { get { return (uint)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_TYPE; } }
+		public static uint TIMP017Output_LineFILTER_4_FILTER_4_TYPE_ParameterNumber { get { return (uint)1; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_TYPE_MaxParameterSize { get { return 3; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_TYPE_PropertyID { get { return 472; } }
-		public static uint TIMP017Output_LineFILTER_4_FILTER_4_FCY_ParameterNumber { get { return (uint)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_FCY; } }
+		public static uint TIMP017Output_LineFILTER_4_FILTER_4_FCY_ParameterNumber { get { return (uint)2; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_FCY_MaxParameterSize { get { return 10; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_FCY_PropertyID { get { return 473; } }
-		public static uint TIMP017Output_LineFILTER_4_FILTER_4_GAIN_ParameterNumber { get { return (uint)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_GAIN; } }
+		public static uint TIMP017Output_LineFILTER_4_FILTER_4_GAIN_ParameterNumber { get { return (uint)3; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_GAIN_MaxParameterSize { get { return 7; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_GAIN_PropertyID { get { return 474; } }
-		public static uint TIMP017Output_LineFILTER_4_FILTER_4_SLOPE_ParameterNumber { get { return (uint)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_SLOPE; } }
+		public static uint TIMP017Output_LineFILTER_4_FILTER_4_SLOPE_ParameterNumber { get { return (uint)4; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_SLOPE_MaxParameterSize { get { return 7; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_SLOPE_PropertyID { get { return 475; } }
-		public static uint TIMP017Output_LineFILTER_4_FILTER_4_SFT_ParameterNumber { get { return (uint)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_SFT; } }
+		public static uint TIMP017Output_LineFILTER_4_FILTER_4_SFT_ParameterNumber { get { return (uint)5; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_SFT_MaxParameterSize { get { return 3; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_SFT_PropertyID { get { return 476; } }
-		public static uint TIMP017Output_LineFILTER_4_FILTER_4_BW_ParameterNumber { get { return (uint)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_BW; } }
+		public static uint TIMP017Output_LineFILTER_4_FILTER_4_BW_ParameterNumber { get { return (uint)6; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_BW_MaxParameterSize { get { return 7; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_BW_PropertyID { get { return 477; } }
-		public static uint TIMP017Output_LineFILTER_4_FILTER_4_ENABLE_ParameterNumber { get { return (uint)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_ENABLE; } }
+		public static uint TIMP017Output_LineFILTER_4_FILTER_4_ENABLE_ParameterNumber { get { return (uint)7; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_ENABLE_MaxParameterSize { get { return 6; } }
 		public static uint TIMP017Output_LineFILTER_4_FILTER_4_ENABLE_PropertyID { get { return 478; } }
-		public static uint ID_ParameterNumber { get { return (uint)Timp017Output_LineFILTER_4Parameters.ID; } }
+		public static uint ID_ParameterNumber { get { return (uint)0; } }
 		/// <summary>
 		/// The size is 0, so ID, RmrLabel and RmrType take no room in the payload length.
 		/// </summary>
 		public static uint ID_MaxParameterSize { get { return 0; } }
 		public static uint ID_PropertyID { get { return 5480; } }
-		public static uint RmrLabel_ParameterNumber { get { return (uint)Timp017Output_LineFILTER_4Parameters.RmrLabel; } }
+		public static uint RmrLabel_ParameterNumber { get { return (uint)0; } }
 		public static uint RmrLabel_MaxParameterSize { get { return 0; } }
 		/// <summary>
 		/// This works out to 65538. The RmrType ID below works out to 65539.
 		/// </summary>
 		public static uint RmrLabel_PropertyID { get { return 1*65536+2; } }
-		public static uint RmrType_ParameterNumber { get { return (uint)Timp017Output_LineFILTER_4Parameters.RmrType; } }
+		public static uint RmrType_ParameterNumber { get { return (uint)0; } }
 		public static uint RmrType_MaxParameterSize { get { return 0; } }
 		public static uint RmrType_PropertyID { get { return 1*65536+3; } }
 		#endregion
@@ -432,19 +432,19 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},", (ushort)CTimp017Output_LineFILTER_4.SubBlockNumber, this.ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)5, this.ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CTimp017Output_LineFILTER_4.SubBlockNumber, (ushort)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_TYPE, this.TIMP017Output_LineFILTER_4_FILTER_4_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CTimp017Output_LineFILTER_4.SubBlockNumber, (ushort)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_FCY, this.TIMP017Output_LineFILTER_4_FILTER_4_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CTimp017Output_LineFILTER_4.SubBlockNumber, (ushort)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_GAIN, this.TIMP017Output_LineFILTER_4_FILTER_4_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CTimp017Output_LineFILTER_4.SubBlockNumber, (ushort)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_SLOPE, this.TIMP017Output_LineFILTER_4_FILTER_4_SLOPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CTimp017Output_LineFILTER_4.SubBlockNumber, (ushort)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_SFT, this.TIMP017Output_LineFILTER_4_FILTER_4_SFT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CTimp017Output_LineFILTER_4.SubBlockNumber, (ushort)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_BW, this.TIMP017Output_LineFILTER_4_FILTER_4_BW);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CTimp017Output_LineFILTER_4.SubBlockNumber, (ushort)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_ENABLE, this.TIMP017Output_LineFILTER_4_FILTER_4_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)1, this.TIMP017Output_LineFILTER_4_FILTER_4_TYPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)2, this.TIMP017Output_LineFILTER_4_FILTER_4_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)3, this.TIMP017Output_LineFILTER_4_FILTER_4_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)4, this.TIMP017Output_LineFILTER_4_FILTER_4_SLOPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)5, this.TIMP017Output_LineFILTER_4_FILTER_4_SFT);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)6, this.TIMP017Output_LineFILTER_4_FILTER_4_BW);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)7, this.TIMP017Output_LineFILTER_4_FILTER_4_ENABLE);
 		}
 		
 		/// <summary>
@@ -453,7 +453,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (ushort)CTimp017Output_LineFILTER_4.SubBlockNumber,this.ID);
+			configString = string.Format("{0},{1}", (ushort)5,this.ID);
 		}
 
 		/// <summary>
@@ -465,29 +465,29 @@ namespace EPATimpProtocol_V8
 		{
 			macrostring = string.Empty;
 			string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == CTimp017Output_LineFILTER_4.SubBlockNumber)
+			if (subBlockNumber == 5)
 			{
 				switch (parameterNumber)
 				{
-					case ((uint)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_TYPE):
+					case ((uint)1):
 						macrostring = string.Format("{0},{1}", prefix, this.TIMP017Output_LineFILTER_4_FILTER_4_TYPE);
 						break;
-					case ((uint)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_FCY):
+					case ((uint)2):
 						macrostring = string.Format("{0},{1}", prefix, this.TIMP017Output_LineFILTER_4_FILTER_4_FCY);
 						break;
-					case ((uint)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_GAIN):
+					case ((uint)3):
 						macrostring = string.Format("{0},{1}", prefix, this.TIMP017Output_LineFILTER_4_FILTER_4_GAIN);
 						break;
-					case ((uint)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_SLOPE):
+					case ((uint)4):
 						macrostring = string.Format("{0},{1}", prefix, this.TIMP017Output_LineFILTER_4_FILTER_4_SLOPE);
 						break;
-					case ((uint)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_SFT):
+					case ((uint)5):
 						macrostring = string.Format("{0},{1}", prefix, this.TIMP017Output_LineFILTER_4_FILTER_4_SFT);
 						break;
-					case ((uint)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_BW):
+					case ((uint)6):
 						macrostring = string.Format("{0},{1}", prefix, this.TIMP017Output_LineFILTER_4_FILTER_4_BW);
 						break;
-					case ((uint)Timp017Output_LineFILTER_4Parameters.TIMP017Output_LineFILTER_4_FILTER_4_ENABLE):
+					case ((uint)7):
 						macrostring = string.Format("{0},{1}", prefix, this.TIMP017Output_LineFILTER_4_FILTER_4_ENABLE);
 						break;
 				}

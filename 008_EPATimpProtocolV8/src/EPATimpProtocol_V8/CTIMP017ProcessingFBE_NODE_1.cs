@@ -338,7 +338,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)C1PACKETINDICES.C1_BLOCK, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)21, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -346,9 +346,9 @@ namespace EPATimpProtocol_V8
         {
             // Writes one line per parameter in the form prefix, sub-block, parameter number and
             // value, ending in CRLF. The order here is FCY, Q, then DEPTH.
-            configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlocks.NODE_1, (ushort)(uint)SubBlock_Parameter_NODE_1.FBE_NODE_1_FCY,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_FCY));
-            configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlocks.NODE_1, (ushort)(uint)SubBlock_Parameter_NODE_1.FBE_NODE_1_Q,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_Q));
-            configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlocks.NODE_1, (ushort)(uint)SubBlock_Parameter_NODE_1.FBE_NODE_1_DEPTH,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH));
+            configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)21, (ushort)(uint)1,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_FCY));
+            configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)21, (ushort)(uint)2,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_Q));
+            configString = configString + (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)21, (ushort)(uint)3,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH));
         }    
 
         /// <summary>
@@ -357,7 +357,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {      
-            configString = string.Format("{0},{1}", (ushort)C1PACKETINDICES.C1_BLOCK, ID);       
+            configString = string.Format("{0},{1}", (ushort)21, ID);       
         }
      
 
@@ -370,11 +370,11 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
             string header = string.Format("{0},{1},{2},",prefix,subBlockNumber,parameterNumber);
 
-            if (subBlockNumber == (uint) SubBlocks.NODE_1)
+            if (subBlockNumber == (uint) 21)
             switch (parameterNumber)
             {
-                case (uint)SubBlock_Parameter_NODE_1.FBE_NODE_1_FCY: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_FCY); break;
-                case (uint)SubBlock_Parameter_NODE_1.FBE_NODE_1_Q: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_Q); break;
+                case (uint)2: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_FCY); break;
+                case (uint)3: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_Q); break;
                 case (uint)SubBlock_Parameter_NODE_1.FBE_NODE_1_DEPTH: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH); break;
                 default: break;
             }            

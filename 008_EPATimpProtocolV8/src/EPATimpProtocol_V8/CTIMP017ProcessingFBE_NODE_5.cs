@@ -445,7 +445,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)EPAProtocol.V8_SUB_BLOCK_ID_TIMP1.V8_SBLK_C1_FBE, this.ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)25, this.ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
         
@@ -455,15 +455,15 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAProtocol.V8_SUB_BLOCK_ID_TIMP1.V8_SBLK_C1_FBE, 1, TIMP017ProcessingFBE_NODE_5_FBE_NODE_5_FCY ); 
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAProtocol.V8_SUB_BLOCK_ID_TIMP1.V8_SBLK_C1_FBE, 2, TIMP017ProcessingFBE_NODE_5_FBE_NODE_5_Q ); 
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAProtocol.V8_SUB_BLOCK_ID_TIMP1.V8_SBLK_C1_FBE, 3, TIMP017ProcessingFBE_NODE_5_FBE_NODE_5_DEPTH ); 
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)25, 1, TIMP017ProcessingFBE_NODE_5_FBE_NODE_5_FCY ); 
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)25, 2, TIMP017ProcessingFBE_NODE_5_FBE_NODE_5_Q ); 
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)25, 3, TIMP017ProcessingFBE_NODE_5_FBE_NODE_5_DEPTH ); 
         }
         
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString rather than appending to it.
-            configString = string.Format("{0},{1}", (ushort)EPAProtocol.V8_SUB_BLOCK_ID_TIMP1.V8_SBLK_C1_FBE, this.ID);
+            configString = string.Format("{0},{1}", (ushort)25, this.ID);
         }
         
         /// <summary>
@@ -476,7 +476,7 @@ namespace EPATimpProtocol_V8
             string macroName = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case (uint)EPAProtocol.V8_SUB_BLOCK_ID_TIMP1.V8_SBLK_C1_FBE:
+                case (uint)25:
                     switch(parameterNumber)
                     {
                         case 1:

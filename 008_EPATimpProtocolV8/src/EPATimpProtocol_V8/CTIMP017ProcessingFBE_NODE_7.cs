@@ -256,7 +256,7 @@ namespace EPATimpProtocol_V8
     {
       // The prefix is "group,ID,". Each line then adds the block number, the parameter number (1
       // FCY, 2 Q, 3 DEPTH) and the value, for example "<group>,0,<block>,1,1000.00".
-      string configBeginning = string.Format("{0},{1},", (UInt16)EPAGlobal.EPA_GROUP_NUMBER.EPA_TIMP017_PROCESSING, this.ID);
+      string configBeginning = string.Format("{0},{1},", (UInt16)27, this.ID);
       GetEPAConfigString(configBeginning, ref configString);
     }
     /// <summary>
@@ -269,9 +269,9 @@ namespace EPATimpProtocol_V8
 		{
       // Decimal formatting keeps the stored scale, so the default frequency is written as 1000.00
       // and not 1000. The value is formatted with the current culture.
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAGlobal.EPA_BLOCK_NUMBER.EPA_TIMP017_PROCESSING_FBE_NODE_7, (UInt16)1, this.TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_FCY);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAGlobal.EPA_BLOCK_NUMBER.EPA_TIMP017_PROCESSING_FBE_NODE_7, (UInt16)2, this.TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_Q);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAGlobal.EPA_BLOCK_NUMBER.EPA_TIMP017_PROCESSING_FBE_NODE_7, (UInt16)3, this.TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)27, (UInt16)1, this.TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_FCY);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)27, (UInt16)2, this.TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_Q);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)27, (UInt16)3, this.TIMP017ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH);
     }
 
     /// <summary>
@@ -283,7 +283,7 @@ namespace EPATimpProtocol_V8
 		{
       // Unlike the per-parameter lines, the group string has no trailing comma or line break, and
       // it replaces configString instead of appending to it.
-      configString = string.Format("{0},{1}", (UInt16)EPAGlobal.EPA_GROUP_NUMBER.EPA_TIMP017_PROCESSING, this.ID);
+      configString = string.Format("{0},{1}", (UInt16)27, this.ID);
 		}
     /// <summary>
     /// This method returns a constructed string that can be used to communicate with the EPA system for this structure
@@ -299,7 +299,7 @@ namespace EPATimpProtocol_V8
       // rather than the caller's previous text.
       macrostring = string.Empty;
       string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-      if (subBlockNumber == ((UInt16)EPAGlobal.EPA_BLOCK_NUMBER.EPA_TIMP017_PROCESSING_FBE_NODE_7))
+      if (subBlockNumber == ((UInt16)27))
       {
         // The parameter numbers here must match the ParameterNumber properties: 1 FCY, 2 Q, 3
         // DEPTH.

@@ -655,13 +655,13 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)HelperFunctions.ParameterHelper.PROCESSING_FILTER_TYPE, TIMP017ProcessingFILTER_13_FILTER_13_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)HelperFunctions.ParameterHelper.PROCESSING_FILTER_FCY, TIMP017ProcessingFILTER_13_FILTER_13_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)HelperFunctions.ParameterHelper.FILTER_GAIN, TIMP017ProcessingFILTER_13_FILTER_13_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)HelperFunctions.ParameterHelper.FILTER_SLOPE, TIMP017ProcessingFILTER_13_FILTER_13_SLOPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)HelperFunctions.ParameterHelper.FILTER_SHIFT_FACTOR, TIMP017ProcessingFILTER_13_FILTER_13_SFT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)HelperFunctions.ParameterHelper.FILTER_BW, TIMP017ProcessingFILTER_13_FILTER_13_BW);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)HelperFunctions.ParameterHelper.PROCESSING_FILTER_ENABLE, TIMP017ProcessingFILTER_13_FILTER_13_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)1, TIMP017ProcessingFILTER_13_FILTER_13_TYPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)2, TIMP017ProcessingFILTER_13_FILTER_13_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)3, TIMP017ProcessingFILTER_13_FILTER_13_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)4, TIMP017ProcessingFILTER_13_FILTER_13_SLOPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)5, TIMP017ProcessingFILTER_13_FILTER_13_SFT);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)6, TIMP017ProcessingFILTER_13_FILTER_13_BW);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)16, (UInt16)7, TIMP017ProcessingFILTER_13_FILTER_13_ENABLE);
 		}
 		/// <summary>
 		/// Unlike the config string, this replaces configString with "16,ID" and adds no line
@@ -685,25 +685,25 @@ namespace EPATimpProtocol_V8
 				case 16://Processing Filter_13
 						switch(parameterNumber)
 						{
-							case (ushort)HelperFunctions.ParameterHelper.PROCESSING_FILTER_TYPE:
+							case (ushort)1:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_13_FILTER_13_TYPE);
 								break;
-							case (ushort)HelperFunctions.ParameterHelper.PROCESSING_FILTER_FCY:
+							case (ushort)2:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_13_FILTER_13_FCY);
 								break;
-							case (ushort)HelperFunctions.ParameterHelper.FILTER_GAIN:
+							case (ushort)3:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_13_FILTER_13_GAIN);
 								break;
-							case (ushort)HelperFunctions.ParameterHelper.FILTER_SLOPE:
+							case (ushort)4:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_13_FILTER_13_SLOPE);
 								break;
-							case (ushort)HelperFunctions.ParameterHelper.FILTER_SHIFT_FACTOR:
+							case (ushort)5:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_13_FILTER_13_SFT);
 								break;
-							case (ushort)HelperFunctions.ParameterHelper.FILTER_BW:
+							case (ushort)6:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_13_FILTER_13_BW);
 								break;
-							case (ushort)HelperFunctions.ParameterHelper.PROCESSING_FILTER_ENABLE:
+							case (ushort)7:
 						macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_13_FILTER_13_ENABLE);
 								break;
 							default:

@@ -655,37 +655,37 @@ namespace EPATimpProtocol_V8
       configString += String.Format("{0}{1},{2},{3}\r\n",
                                     configBeginning,
                                     (UInt16)SubscriptionBlockID.SpeakerFILTER,
-                                    (UInt16)FILTERBlockParameterID.TYPE,
+                                    (UInt16)1,
                                     TIMP017SpeakerFILTER_3_FILTER_3_TYPE);
       configString += String.Format("{0}{1},{2},{3}\r\n",
                                     configBeginning,
                                     (UInt16)SubscriptionBlockID.SpeakerFILTER,
-                                    (UInt16)FILTERBlockParameterID.FCY,
+                                    (UInt16)2,
                                     TIMP017SpeakerFILTER_3_FILTER_3_FCY);
       configString += String.Format("{0}{1},{2},{3}\r\n",
                                     configBeginning,
                                     (UInt16)SubscriptionBlockID.SpeakerFILTER,
-                                    (UInt16)FILTERBlockParameterID.GAIN,
+                                    (UInt16)3,
                                     TIMP017SpeakerFILTER_3_FILTER_3_GAIN);
       configString += String.Format("{0}{1},{2},{3}\r\n",
                                     configBeginning,
                                     (UInt16)SubscriptionBlockID.SpeakerFILTER,
-                                    (UInt16)FILTERBlockParameterID._CONFIG___SLOPE,
+                                    (UInt16)4,
                                     TIMP017SpeakerFILTER_3_FILTER_3_SLOPE);
       configString += String.Format("{0}{1},{2},{3}\r\n",
                                     configBeginning,
                                     (UInt16)SubscriptionBlockID.SpeakerFILTER,
-                                    (UInt16)FILTERBlockParameterID._CONFIG___SFT,
+                                    (UInt16)5,
                                     TIMP017SpeakerFILTER_3_FILTER_3_SFT);
       configString += String.Format("{0}{1},{2},{3}\r\n",
                                     configBeginning,
                                     (UInt16)SubscriptionBlockID.SpeakerFILTER,
-                                    (UInt16)FILTERBlockParameterID._CONFIG___BW,
+                                    (UInt16)6,
                                     TIMP017SpeakerFILTER_3_FILTER_3_BW);
       configString += String.Format("{0}{1},{2},{3}\r\n",
                                     configBeginning,
                                     (UInt16)SubscriptionBlockID.SpeakerFILTER,
-                                    (UInt16)FILTERBlockParameterID._CONFIG___ENABLE,
+                                    (UInt16)7,
                                     TIMP017SpeakerFILTER_3_FILTER_3_ENABLE);
 
     }

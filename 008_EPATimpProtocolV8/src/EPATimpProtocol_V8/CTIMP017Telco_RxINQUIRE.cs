@@ -441,7 +441,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// Build the beginning
-			var beginning = String.Format("{0},{1},", (uint)GroupType.MacroOrSubblockMessage, ID);
+			var beginning = String.Format("{0},{1},", (uint)9, ID);
 			GetEPAConfigString(beginning, ref configString);
 		}
 
@@ -451,7 +451,7 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-		    configString = String.Format("{0},{1}", (uint)GroupType.MacroOrSubblockMessage, ID);
+		    configString = String.Format("{0},{1}", (uint)9, ID);
 		}
 
 		/// <summary>
@@ -464,7 +464,7 @@ namespace EPATimpProtocol_V8
 			var template = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			// The parameter number is examined only for the TelcoRxINQUIRE sub-block. Any other
 			// sub-block falls straight through.
-			if (subBlockNumber == (uint)EPAAssignableOIPDataPayloadType_t.TelcoRxINQUIRE)
+			if (subBlockNumber == (uint)9)
 			{
 				switch (parameterNumber)
 				{

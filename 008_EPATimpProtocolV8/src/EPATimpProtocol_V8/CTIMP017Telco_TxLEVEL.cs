@@ -481,7 +481,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)EPAConfigurationType.E_EPA_CONFIGURATION_Control, this.ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)1, this.ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
@@ -494,11 +494,11 @@ namespace EPATimpProtocol_V8
             // ending in CR LF. With the one-argument overload the beginning is "type,ID,", so a
             // gain of -6.5 on ID 12 gives "<type>,12,<subblock>,<gain param>,-6.5". ID, RmrLabel
             // and RmrType are not emitted as their own lines.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigurationControl.E_EPA_CONFIGURATION_CONTROL_Subblock_TIMP017Telco_TxLEVEL, (ushort)EPATIMP017Telco_TxLEVEL.E_EPA_TIMP017Telco_TxLEVEL_LEVEL_GAIN, TIMP017Telco_TxLEVEL_LEVEL_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigurationControl.E_EPA_CONFIGURATION_CONTROL_Subblock_TIMP017Telco_TxLEVEL, (ushort)EPATIMP017Telco_TxLEVEL.E_EPA_TIMP017Telco_TxLEVEL_LEVEL_MUTE, TIMP017Telco_TxLEVEL_LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigurationControl.E_EPA_CONFIGURATION_CONTROL_Subblock_TIMP017Telco_TxLEVEL, (ushort)EPATIMP017Telco_TxLEVEL.E_EPA_TIMP017Telco_TxLEVEL_LEVEL_MAX_GAIN, TIMP017Telco_TxLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigurationControl.E_EPA_CONFIGURATION_CONTROL_Subblock_TIMP017Telco_TxLEVEL, (ushort)EPATIMP017Telco_TxLEVEL.E_EPA_TIMP017Telco_TxLEVEL_LEVEL_MIN_GAIN, TIMP017Telco_TxLEVEL_LEVEL_MIN_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAConfigurationControl.E_EPA_CONFIGURATION_CONTROL_Subblock_TIMP017Telco_TxLEVEL, (ushort)EPATIMP017Telco_TxLEVEL.E_EPA_TIMP017Telco_TxLEVEL_LEVEL_LABEL, TIMP017Telco_TxLEVEL_LEVEL_LABEL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP017Telco_TxLEVEL_LEVEL_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, TIMP017Telco_TxLEVEL_LEVEL_MUTE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, TIMP017Telco_TxLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP017Telco_TxLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP017Telco_TxLEVEL_LEVEL_LABEL);
         }
 
         /// <summary>
@@ -507,7 +507,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)EPAConfigurationType.E_EPA_CONFIGURATION_Control, this.ID);
+            configString = string.Format("{0},{1}", (ushort)1, this.ID);
         }
 
         /// <summary>
@@ -520,23 +520,23 @@ namespace EPATimpProtocol_V8
 
             string commandBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			// sub block timp017telco_txlevel
-			if (subBlockNumber == (uint)EPAConfigurationControl.E_EPA_CONFIGURATION_CONTROL_Subblock_TIMP017Telco_TxLEVEL) 
+			if (subBlockNumber == (uint)1) 
 			{
                 switch (parameterNumber)
                 {
-                    case (uint)EPATIMP017Telco_TxLEVEL.E_EPA_TIMP017Telco_TxLEVEL_LEVEL_GAIN:
+                    case (uint)1:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_TxLEVEL_LEVEL_GAIN);
                         break;
-                    case (uint)EPATIMP017Telco_TxLEVEL.E_EPA_TIMP017Telco_TxLEVEL_LEVEL_MUTE:
+                    case (uint)2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_TxLEVEL_LEVEL_MUTE);
                         break;
-                    case (uint)EPATIMP017Telco_TxLEVEL.E_EPA_TIMP017Telco_TxLEVEL_LEVEL_MAX_GAIN:
+                    case (uint)5:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_TxLEVEL_LEVEL_MAX_GAIN);
                         break;
-                    case (uint)EPATIMP017Telco_TxLEVEL.E_EPA_TIMP017Telco_TxLEVEL_LEVEL_MIN_GAIN:
+                    case (uint)6:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_TxLEVEL_LEVEL_MIN_GAIN);
                         break;
-                    case (uint)EPATIMP017Telco_TxLEVEL.E_EPA_TIMP017Telco_TxLEVEL_LEVEL_LABEL:
+                    case (uint)7:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_TxLEVEL_LEVEL_LABEL);
                         break;
                 }

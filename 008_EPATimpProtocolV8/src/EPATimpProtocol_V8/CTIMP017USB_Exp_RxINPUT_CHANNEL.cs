@@ -302,7 +302,7 @@ namespace EPATimpProtocol_V8
             // Create configString for this block instance
             
             // Create string containing blockName,blockID,
-            String configBeginning = string.Format("{0},{1},", (ushort)ExternalBlockID.eRxINPUT_CHANNEL , ID);
+            String configBeginning = string.Format("{0},{1},", (ushort)2 , ID);
            
             // Call overloaded method with 2 params
             GetEPAConfigString(configBeginning, ref configString);
@@ -319,7 +319,7 @@ namespace EPATimpProtocol_V8
             // Create configString for this block instance
             
             // ConfigString for the TIMP017USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ExpSubBlockID.eTIMP017USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, (ushort)ConfigurationParameterNumber.eTIMP017USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER , TIMP017USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)1 , TIMP017USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
             
         }
         
@@ -330,7 +330,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAGroupConfigString(ref String configString)
         {
             // Create string containing blockName,blockID
-            configString = string.Format("{0},{1}", (ushort)ExternalBlockID.eRxINPUT_CHANNEL , ID);
+            configString = string.Format("{0},{1}", (ushort)2 , ID);
         }
         
         
@@ -350,7 +350,7 @@ namespace EPATimpProtocol_V8
             
 
             {
-                if (subBlockNumber == (uint)ExpSubBlockID.eTIMP017USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER && parameterNumber == (uint)ConfigurationParameterNumber.eTIMP017USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER)
+                if (subBlockNumber == (uint)2 && parameterNumber == (uint)ConfigurationParameterNumber.eTIMP017USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER)
                     macrostring = string.Format("{0},{1}", prefix, TIMP017USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
             }
         }

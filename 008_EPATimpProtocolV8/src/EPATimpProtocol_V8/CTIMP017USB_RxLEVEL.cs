@@ -424,17 +424,17 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = String.Format("{0},{1},", (ushort)IdPropertyIDs.SubsystemTIMP017USB_RxLEVEL, ID);
+            string configBeginning = String.Format("{0},{1},", (ushort)1, ID);
     		GetEPAConfigString(configBeginning, ref configString); 
         }
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TIMP017USB_RxLEVELSubBlocks.TIMP017USB_RxLEVEL,(ushort)TIMP017USB_RxLEVEL_LEVEL_GAIN_ParameterNumber, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TIMP017USB_RxLEVELSubBlocks.TIMP017USB_RxLEVEL,(ushort)TIMP017USB_RxLEVEL_LEVEL_MUTE_ParameterNumber, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_MUTE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TIMP017USB_RxLEVELSubBlocks.TIMP017USB_RxLEVEL,(ushort)TIMP017USB_RxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_MAX_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TIMP017USB_RxLEVELSubBlocks.TIMP017USB_RxLEVEL,(ushort)TIMP017USB_RxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_MIN_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)TIMP017USB_RxLEVELSubBlocks.TIMP017USB_RxLEVEL,(ushort)TIMP017USB_RxLEVEL_LEVEL_LABEL_ParameterNumber, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_LABEL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1,(ushort)TIMP017USB_RxLEVEL_LEVEL_GAIN_ParameterNumber, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1,(ushort)TIMP017USB_RxLEVEL_LEVEL_MUTE_ParameterNumber, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_MUTE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1,(ushort)TIMP017USB_RxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_MAX_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1,(ushort)TIMP017USB_RxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_MIN_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1,(ushort)TIMP017USB_RxLEVEL_LEVEL_LABEL_ParameterNumber, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_LABEL);
 
         }
 
@@ -442,7 +442,7 @@ namespace EPATimpProtocol_V8
         {
     		// This assigns rather than appends, so any earlier content of configString is
     		// replaced.
-    		configString = String.Format("{0},{1}", (ushort)IdPropertyIDs.SubsystemTIMP017USB_RxLEVEL, ID);	
+    		configString = String.Format("{0},{1}", (ushort)1, ID);	
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -455,7 +455,7 @@ namespace EPATimpProtocol_V8
             switch (subBlockNumber)
             {
             
-                case (uint)TIMP017USB_RxLEVELSubBlocks.TIMP017USB_RxLEVEL:
+                case (uint)1:
                 {
                     switch (parameterNumber)
                     {

@@ -669,7 +669,7 @@ using PelreTix;
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string config_beginning = string.Format("{0},{1},", (UInt16)DataModelGroup.DataModelGroup_Interface, ID);
+			string config_beginning = string.Format("{0},{1},", (UInt16)5, ID);
 			GetEPAConfigString(config_beginning, ref configString);
 		}
 
@@ -681,12 +681,12 @@ using PelreTix;
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAGroup.TIMP018Bluetooth_ExpEXP, (UInt16)TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_BT_PAIR_NAME, TIMP018Bluetooth_ExpEXP_EXP_BT_PAIR_NAME);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAGroup.TIMP018Bluetooth_ExpEXP, (UInt16)TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT, TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAGroup.TIMP018Bluetooth_ExpEXP, (UInt16)TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT, TIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAGroup.TIMP018Bluetooth_ExpEXP, (UInt16)TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE, TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAGroup.TIMP018Bluetooth_ExpEXP, (UInt16)TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE, TIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPAGroup.TIMP018Bluetooth_ExpEXP, (UInt16)TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_DISABLE, TIMP018Bluetooth_ExpEXP_EXP_DISABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)3, TIMP018Bluetooth_ExpEXP_EXP_BT_PAIR_NAME);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)5, TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)6, TIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)7, TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)8, TIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, (UInt16)9, TIMP018Bluetooth_ExpEXP_EXP_DISABLE);
 		}
 
 		/// <summary>
@@ -694,7 +694,7 @@ using PelreTix;
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (UInt16)DataModelGroup.DataModelGroup_Interface, ID);
+			configString = string.Format("{0},{1}", (UInt16)5, ID);
 		}
 
 		/// <summary>
@@ -705,28 +705,28 @@ using PelreTix;
 		{
 			macrostring = String.Empty;
 			string macroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (UInt16)EPAGroup.TIMP018Bluetooth_ExpEXP)
+			if (subBlockNumber == (UInt16)5)
 			{
 				switch (parameterNumber)
 				{
-				case (UInt16)TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_BT_PAIR_NAME:
+				case (UInt16)3:
 					// The output is the prefix and the value only, with no block or parameter
 					// number.
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_ExpEXP_EXP_BT_PAIR_NAME);
 					break;
-				case (UInt16)TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT:
+				case (UInt16)5:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT);
 					break;
-				case (UInt16)TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT:
+				case (UInt16)6:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT);
 					break;
-				case (UInt16)TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE:
+				case (UInt16)7:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE);
 					break;
-				case (UInt16)TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE:
+				case (UInt16)8:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE);
 					break;
-				case (UInt16)TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_DISABLE:
+				case (UInt16)9:
 					macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_ExpEXP_EXP_DISABLE);
 					break;
 				}

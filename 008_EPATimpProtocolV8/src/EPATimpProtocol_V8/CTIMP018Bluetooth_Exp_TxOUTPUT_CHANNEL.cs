@@ -308,14 +308,14 @@ namespace EPATimpProtocol_V8
         {
             // The prefix is the output-channel sub-block code, then the ID, with a trailing comma,
             // so that the overload below can append directly after it.
-            string configBeginning = string.Format("{0},{1},", (ushort)CPropertyProtocol.TIMP_SubBlock_OutputChannel_TX, this.ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)3, this.ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             string valueString = string.Empty;
-            valueString = (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CPropertyProtocol.TIMP_SubBlock_OutputChannel_TX, (ushort)CPropertyProtocol.TIMP_TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, this.TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER));
+            valueString = (string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)1, this.TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER));
             configString = configString + valueString;
         }
 
@@ -323,7 +323,7 @@ namespace EPATimpProtocol_V8
         {
             // Replaces configString instead of appending to it, and carries no trailing comma or
             // line break.
-            configString = string.Format("{0},{1}", (ushort)CPropertyProtocol.TIMP_SubBlock_OutputChannel_TX, this.ID);
+            configString = string.Format("{0},{1}", (ushort)3, this.ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -334,7 +334,7 @@ namespace EPATimpProtocol_V8
             // Output is produced only when both the sub-block and the parameter number match the
             // output-channel number; for any other pair macrostring stays empty. The text is
             // "prefix,channel", for example "P,5".
-            if (subBlockNumber == (ushort)CPropertyProtocol.TIMP_SubBlock_OutputChannel_TX && parameterNumber == (ushort)CPropertyProtocol.TIMP_TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER) macrostring += string.Format("{0},{1}", prefix, this.TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER); 
+            if (subBlockNumber == (ushort)3 && parameterNumber == (ushort)CPropertyProtocol.TIMP_TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER) macrostring += string.Format("{0},{1}", prefix, this.TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER); 
         }
 
         public virtual void GetEPAPayloadLength(ref string payloadLength)

@@ -256,7 +256,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBegining = string.Format("{0},{1},", (ushort)(EPAGeneral.BlockNumbers.TIMP018D20Microphone_UINT), ID);
+            string configBegining = string.Format("{0},{1},", (ushort)(6), ID);
             GetEPAConfigString(configBegining, ref configString);
         }
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
@@ -268,7 +268,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)EPAGeneral.BlockNumbers.TIMP018D20Microphone_UINT, ID);
+            configString = string.Format("{0},{1}", (ushort)6, ID);
         }
         /// <summary>
         /// Always returns an empty macro string. keyString follows the pattern

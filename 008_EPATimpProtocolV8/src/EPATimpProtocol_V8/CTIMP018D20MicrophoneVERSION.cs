@@ -189,7 +189,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBegining = string.Format("{0},{1},", (ushort)(EPAGeneral.BlockNumbers.TIMP018D20Microphone_VERSION), ID);
+            string configBegining = string.Format("{0},{1},", (ushort)(5), ID);
             GetEPAConfigString(configBegining, ref configString);
         }
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
@@ -200,7 +200,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)EPAGeneral.BlockNumbers.TIMP018D20Microphone_VERSION, ID);
+            configString = string.Format("{0},{1}", (ushort)5, ID);
         }
         /// <summary>
         /// Always returns an empty macro string.

@@ -391,7 +391,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = $"{(ushort)EParameterSets.EPSTIMP018D20Microphone_Exp},{ID},";
+            string configBeginning = $"{(ushort)33},{ID},";
 
             GetEPAConfigString(configBeginning, ref configString);
 
@@ -419,7 +419,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = $"{(ushort)EParameterSets.EPSTIMP018D20Microphone_Exp},{ID}";
+            configString = $"{(ushort)33},{ID}";
         }
         #endregion
 

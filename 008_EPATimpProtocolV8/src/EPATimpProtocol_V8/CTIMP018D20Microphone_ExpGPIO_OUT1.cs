@@ -357,7 +357,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString( ref string configString )
         {
-            string configBeginning = string.Format("{0},{1},", CTIMP018D20Microphone_ExpGPIO_OUT1.TIMP018D20Microphone_ExpGPIO_OUT1_SubBlockNumber, this.ID);
+            string configBeginning = string.Format("{0},{1},", 10, this.ID);
             this.GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -365,13 +365,13 @@ namespace EPATimpProtocol_V8
         {
             // This appends to configString rather than replacing it. The caller must start from a
             // non-null or empty string, and it can collect several lines in one string.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, CTIMP018D20Microphone_ExpGPIO_OUT1.TIMP018D20Microphone_ExpGPIO_OUT1_SubBlockNumber, CTIMP018D20Microphone_ExpGPIO_OUT1.TIMP018D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_MODE_ParameterNumber, this.TIMP018D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_MODE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 10, CTIMP018D20Microphone_ExpGPIO_OUT1.TIMP018D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_MODE_ParameterNumber, this.TIMP018D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_MODE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString instead of appending, unlike the config string methods.
-            configString = string.Format("{0},{1}",CTIMP018D20Microphone_ExpGPIO_OUT1.TIMP018D20Microphone_ExpGPIO_OUT1_SubBlockNumber, this.ID);
+            configString = string.Format("{0},{1}",10, this.ID);
         }
 
         /// <summary>
@@ -382,7 +382,7 @@ namespace EPATimpProtocol_V8
         {
             macrostring = String.Empty;
             string prefixMacro = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == CTIMP018D20Microphone_ExpGPIO_OUT1.TIMP018D20Microphone_ExpGPIO_OUT1_SubBlockNumber)
+            if (subBlockNumber == 10)
             {
                 if (parameterNumber == CTIMP018D20Microphone_ExpGPIO_OUT1.TIMP018D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_MODE_ParameterNumber)
                     macrostring = string.Format("{0},{1}", prefix, this.TIMP018D20Microphone_ExpGPIO_OUT1_GPIO_OUT1_MODE);

@@ -449,7 +449,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},", (ushort)C1ProtocolUtilityV8.eOperationBlock.eOperationBlockGroupFaderLEVELTIMP018, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)1, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		/// <summary>
@@ -459,19 +459,19 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Fader LEVEL Level Gain
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1ProtocolUtilityV8.eOperationSubBlockFaderLEVELTIMP018.eSubBlockFaderLEVELTIMP018LevelFader, (UInt16)C1ProtocolUtilityV8.eParameterNumberFaderLEVELTIMP018Fader.eParameterNumberFaderLEVELTIMP018FaderTIMP018FaderLEVELLevelGain, TIMP018FaderLEVEL_LEVEL_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)1, TIMP018FaderLEVEL_LEVEL_GAIN);
 
 			// Fader LEVEL Level Mute
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1ProtocolUtilityV8.eOperationSubBlockFaderLEVELTIMP018.eSubBlockFaderLEVELTIMP018LevelFader, (UInt16)C1ProtocolUtilityV8.eParameterNumberFaderLEVELTIMP018Fader.eParameterNumberFaderLEVELTIMP018FaderTIMP018FaderLEVELLevelMute, TIMP018FaderLEVEL_LEVEL_MUTE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)2, TIMP018FaderLEVEL_LEVEL_MUTE);
 
 			// Fader LEVEL Level MaxGain
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1ProtocolUtilityV8.eOperationSubBlockFaderLEVELTIMP018.eSubBlockFaderLEVELTIMP018LevelFader, (UInt16)C1ProtocolUtilityV8.eParameterNumberFaderLEVELTIMP018Fader.eParameterNumberFaderLEVELTIMP018FaderTIMP018FaderLEVELLevelMaxGain, TIMP018FaderLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)6, TIMP018FaderLEVEL_LEVEL_MAX_GAIN);
 
 			// Fader LEVEL Level MinGain
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1ProtocolUtilityV8.eOperationSubBlockFaderLEVELTIMP018.eSubBlockFaderLEVELTIMP018LevelFader, (UInt16)C1ProtocolUtilityV8.eParameterNumberFaderLEVELTIMP018Fader.eParameterNumberFaderLEVELTIMP018FaderTIMP018FaderLEVELLevelMinGain, TIMP018FaderLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)7, TIMP018FaderLEVEL_LEVEL_MIN_GAIN);
 
 			// Fader LEVEL Level Label
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1ProtocolUtilityV8.eOperationSubBlockFaderLEVELTIMP018.eSubBlockFaderLEVELTIMP018LevelFader, (UInt16)C1ProtocolUtilityV8.eParameterNumberFaderLEVELTIMP018Fader.eParameterNumberFaderLEVELTIMP018FaderTIMP018FaderLEVELLevelLabel, TIMP018FaderLEVEL_LEVEL_LABEL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)1, (UInt16)8, TIMP018FaderLEVEL_LEVEL_LABEL);
 
 		}
 
@@ -480,7 +480,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (ushort)C1ProtocolUtilityV8.eOperationBlock.eOperationBlockGroupFaderLEVELTIMP018, ID);
+			configString = string.Format("{0},{1}", (ushort)1, ID);
 		}
 
 		//	Only the parameters that can be modified – write-able

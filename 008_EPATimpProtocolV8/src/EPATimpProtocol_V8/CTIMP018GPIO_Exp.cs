@@ -388,19 +388,19 @@ namespace EPATimpProtocol_V8
             switch (subBlockNumber)
             {
 				// The case labels need each SubBlockNumber to be a compile-time constant.
-				case CTIMP018GPIO_ExpLEVEL.SubBlockNumber:
+				case 1:
 					_TIMP018GPIO_ExpLEVEL.GetEPAMacroString(headerString, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-				case CTIMP018GPIO_ExpSERIAL_PORT.SubBlockNumber:
+				case 2:
 					_TIMP018GPIO_ExpSERIAL_PORT.GetEPAMacroString(headerString, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-				case CTIMP018GPIO_ExpUNIT.SubBlockNumber:
+				case 3:
 					_TIMP018GPIO_ExpUNIT.GetEPAMacroString(headerString, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-				case CTIMP018GPIO_ExpLOCATE.SubBlockNumber:
+				case 4:
 					_TIMP018GPIO_ExpLOCATE.GetEPAMacroString(headerString, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-				case CTIMP018GPIO_ExpVERSION.SubBlockNumber:
+				case 5:
 					_TIMP018GPIO_ExpVERSION.GetEPAMacroString(headerString, subBlockNumber, parameterNumber, ref macrostring);
                     break;
 				case 6:

@@ -506,7 +506,7 @@ namespace EPATimpProtocol_V8
             // used in the result.
             switch ( subBlockNumber )
             {
-                case (uint)EPASubBlocks.CFGTIMP018GPIO_ExpSERIAL_PORT:
+                case (uint)2:
                     switch( parameterNumber )
                     {
                         case 1:

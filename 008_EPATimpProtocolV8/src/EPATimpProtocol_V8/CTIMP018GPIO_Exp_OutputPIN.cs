@@ -312,7 +312,7 @@ namespace EPATimpProtocol_V8
         /// <returns>configString</returns>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string begin = string.Format("{0},{1},", (ushort)EPAConfigGenerator.EGPIO_Exp_Output_PINs, ID);
+            string begin = string.Format("{0},{1},", (ushort)2, ID);
             GetEPAConfigString(begin, ref configString);
         }
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
@@ -325,7 +325,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Assignment, not append: any previous text in configString is replaced.
-            configString = string.Format("{0},{1}", (ushort)EPAConfigGenerator.EGPIO_Exp_Output_PINs, ID);
+            configString = string.Format("{0},{1}", (ushort)2, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)

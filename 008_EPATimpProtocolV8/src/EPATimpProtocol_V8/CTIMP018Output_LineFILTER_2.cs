@@ -526,7 +526,7 @@ namespace EPATimpProtocol_V8 {
             // The prefix is the sub-block number and ID, each followed by a comma, for example
             // "<subblock>,5,". Each line below then repeats the sub-block number before its
             // parameter id.
-            string configBeginning = string.Format("{0},{1},", (ushort)C1Packet.ePacketSubBlockConstants.Line_FILTER_2_SubBlock, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)3, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -534,18 +534,18 @@ namespace EPATimpProtocol_V8 {
             // Each line has the form prefix, sub-block, parameter id, value, ended with CRLF. The
             // lines are appended to configString and never replace it. Text values are written
             // unquoted, so a comma inside one adds an extra field.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.ePacketSubBlockConstants.Line_FILTER_2_SubBlock, (ushort)C1Packet.eTimp018Output_LineFILTER_2_Constants.Filter_2_TYPE_ParameterID, TIMP018Output_LineFILTER_2_FILTER_2_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.ePacketSubBlockConstants.Line_FILTER_2_SubBlock, (ushort)C1Packet.eTimp018Output_LineFILTER_2_Constants.Filter_2_FCY_ParameterID, TIMP018Output_LineFILTER_2_FILTER_2_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.ePacketSubBlockConstants.Line_FILTER_2_SubBlock, (ushort)C1Packet.eTimp018Output_LineFILTER_2_Constants.Filter_2_GAIN_ParameterID, TIMP018Output_LineFILTER_2_FILTER_2_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.ePacketSubBlockConstants.Line_FILTER_2_SubBlock, (ushort)C1Packet.eTimp018Output_LineFILTER_2_Constants.Filter_2_SLOPE_ParameterID, TIMP018Output_LineFILTER_2_FILTER_2_SLOPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.ePacketSubBlockConstants.Line_FILTER_2_SubBlock, (ushort)C1Packet.eTimp018Output_LineFILTER_2_Constants.Filter_2_SFT_ParameterID, TIMP018Output_LineFILTER_2_FILTER_2_SFT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.ePacketSubBlockConstants.Line_FILTER_2_SubBlock, (ushort)C1Packet.eTimp018Output_LineFILTER_2_Constants.Filter_2_BW_ParameterID, TIMP018Output_LineFILTER_2_FILTER_2_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)C1Packet.ePacketSubBlockConstants.Line_FILTER_2_SubBlock, (ushort)C1Packet.eTimp018Output_LineFILTER_2_Constants.Filter_2_ENABLE_ParameterID, TIMP018Output_LineFILTER_2_FILTER_2_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)1, TIMP018Output_LineFILTER_2_FILTER_2_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)2, TIMP018Output_LineFILTER_2_FILTER_2_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)3, TIMP018Output_LineFILTER_2_FILTER_2_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)4, TIMP018Output_LineFILTER_2_FILTER_2_SLOPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)5, TIMP018Output_LineFILTER_2_FILTER_2_SFT);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)6, TIMP018Output_LineFILTER_2_FILTER_2_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)3, (ushort)7, TIMP018Output_LineFILTER_2_FILTER_2_ENABLE);
         }
     
         public virtual void GetEPAGroupConfigString(ref string configString) {
             // This replaces configString rather than appending to it.
-            configString = string.Format("{0},{1}", (ushort)C1Packet.ePacketSubBlockConstants.Line_FILTER_2_SubBlock, ID);
+            configString = string.Format("{0},{1}", (ushort)3, ID);
         }
     
         /// <summary>
@@ -557,27 +557,27 @@ namespace EPATimpProtocol_V8 {
             macrostring = string.Empty;
             string actualparameterstring = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch( subBlockNumber) {
-                case (uint)C1Packet.ePacketSubBlockConstants.Line_FILTER_2_SubBlock:
+                case (uint)3:
                      switch(parameterNumber) {
-                        case (uint)C1Packet.eTimp018Output_LineFILTER_2_Constants.Filter_2_TYPE_ParameterID:
+                        case (uint)1:
                             macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineFILTER_2_FILTER_2_TYPE);
                             break;
-                        case (uint)C1Packet.eTimp018Output_LineFILTER_2_Constants.Filter_2_FCY_ParameterID:
+                        case (uint)2:
                             macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineFILTER_2_FILTER_2_FCY);
                             break;
-                        case (uint)C1Packet.eTimp018Output_LineFILTER_2_Constants.Filter_2_GAIN_ParameterID:
+                        case (uint)3:
                             macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineFILTER_2_FILTER_2_GAIN);
                             break;
-                        case (uint)C1Packet.eTimp018Output_LineFILTER_2_Constants.Filter_2_SLOPE_ParameterID:
+                        case (uint)4:
                             macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineFILTER_2_FILTER_2_SLOPE);
                             break;
-                        case (uint)C1Packet.eTimp018Output_LineFILTER_2_Constants.Filter_2_SFT_ParameterID:
+                        case (uint)5:
                             macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineFILTER_2_FILTER_2_SFT);
                             break;
-                        case (uint)C1Packet.eTimp018Output_LineFILTER_2_Constants.Filter_2_BW_ParameterID:
+                        case (uint)6:
                             macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineFILTER_2_FILTER_2_BW);
                             break;
-                        case (uint)C1Packet.eTimp018Output_LineFILTER_2_Constants.Filter_2_ENABLE_ParameterID:
+                        case (uint)7:
                             macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineFILTER_2_FILTER_2_ENABLE);
                             break;
                         default:

@@ -365,7 +365,7 @@ namespace EPATimpProtocol_V8
             string configBeginning;
             // The prefix is "block id,ID," and each line appended below repeats the block id. A
             // line therefore reads "<blk>,<ID>,<blk>,<param>,<value>" followed by CRLF.
-            configBeginning = string.Format("{0},{1},", C1Packet.TIMP018ProcessingFBE_NODE_1_BLK_ID, this.ID);
+            configBeginning = string.Format("{0},{1},", 21, this.ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -378,9 +378,9 @@ namespace EPATimpProtocol_V8
         {
             // Lines are appended to whatever configString already holds, so a caller can build
             // several packets into one string. The order is frequency, then Q, then depth.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.TIMP018ProcessingFBE_NODE_1_BLK_ID, TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_FCY_ParameterNumber, this.TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_FCY);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.TIMP018ProcessingFBE_NODE_1_BLK_ID, TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_Q_ParameterNumber, this.TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_Q);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1Packet.TIMP018ProcessingFBE_NODE_1_BLK_ID, TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH_ParameterNumber, this.TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 21, TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_FCY_ParameterNumber, this.TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_FCY);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 21, TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_Q_ParameterNumber, this.TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_Q);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 21, TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH_ParameterNumber, this.TIMP018ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH);
         }
 
         /// <summary>
@@ -392,7 +392,7 @@ namespace EPATimpProtocol_V8
 
             // Unlike the config string, this replaces configString instead of appending to it, and
             // has no trailing comma or line break.
-            configString = (string)(string.Format("{0},{1}", C1Packet.TIMP018ProcessingFBE_NODE_1_BLK_ID, this.ID));
+            configString = (string)(string.Format("{0},{1}", 21, this.ID));
         }
 
         #endregion
@@ -413,7 +413,7 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
             string packetString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if (subBlockNumber == C1Packet.TIMP018ProcessingFBE_NODE_1_BLK_ID)
+            if (subBlockNumber == 21)
             {
                 switch(parameterNumber)
                 {

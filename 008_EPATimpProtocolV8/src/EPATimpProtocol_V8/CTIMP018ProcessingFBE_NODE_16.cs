@@ -453,7 +453,7 @@ namespace EPATimpProtocol_V8
 			// The component ID goes only into this prefix, so every line built by the overload
 			// below carries it, while the per-parameter part of each line repeats the component
 			// type.
-			string configBeginning = string.Format( "{0},{1},", (ushort)Constants.EPADatabase.EpaComponentType.TIMP018ProcessingFBE_NODE_16, ID );
+			string configBeginning = string.Format( "{0},{1},", (ushort)36, ID );
 			GetEPAConfigString( configBeginning, ref configString );
 		}
 
@@ -466,11 +466,11 @@ namespace EPATimpProtocol_V8
 			// line has the form "<type>,0,<type>,1,1000.00". The string is appended to, so callers
 			// must clear it first if they want only this object's commands.
 			configString += string.Format( "{0}{1},{2},{3}\r\n",
-				configBeginning, (ushort)Constants.EPADatabase.EpaComponentType.TIMP018ProcessingFBE_NODE_16, TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_FCY_ParameterNumber, TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_FCY );
+				configBeginning, (ushort)36, TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_FCY_ParameterNumber, TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_FCY );
 			configString += string.Format( "{0}{1},{2},{3}\r\n",
-				configBeginning, (ushort)Constants.EPADatabase.EpaComponentType.TIMP018ProcessingFBE_NODE_16, TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_Q_ParameterNumber, TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_Q );
+				configBeginning, (ushort)36, TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_Q_ParameterNumber, TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_Q );
 			configString += string.Format( "{0}{1},{2},{3}\r\n",
-				configBeginning, (ushort)Constants.EPADatabase.EpaComponentType.TIMP018ProcessingFBE_NODE_16, TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH_ParameterNumber, TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH );
+				configBeginning, (ushort)36, TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH_ParameterNumber, TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_DEPTH );
 		}
 
 		/// <summary>
@@ -479,7 +479,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAGroupConfigString( ref string configString ) {
 			// Unlike GetEPAConfigString, this overwrites configString and has no trailing comma or
 			// line break.
-			configString = string.Format( "{0},{1}", (ushort)Constants.EPADatabase.EpaComponentType.TIMP018ProcessingFBE_NODE_16, ID );
+			configString = string.Format( "{0},{1}", (ushort)36, ID );
 		}
 
 		/// <summary>
@@ -489,7 +489,7 @@ namespace EPATimpProtocol_V8
 			// Left empty when the sub-block is not this component type or the parameter number
 			// matches none of the three parameters, so callers can test for an empty result.
 			macrostring = string.Empty;
-			if( subBlockNumber == (ushort)Constants.EPADatabase.EpaComponentType.TIMP018ProcessingFBE_NODE_16 ) {
+			if( subBlockNumber == (ushort)36 ) {
 				if( parameterNumber == TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_FCY_ParameterNumber ) {
 					macrostring = string.Format( "{0},{1}", prefix, TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_FCY );
 				} else if( parameterNumber == TIMP018ProcessingFBE_NODE_16_FBE_NODE_16_Q_ParameterNumber ) {

@@ -655,7 +655,7 @@ namespace EPATimpProtocol_V8
 		{
 			// The prefix is "subblock,ID,". The overload below repeats the subblock number after
 			// it on every line.
-			string configBeginning = String.Format("{0},{1},", (ushort)EPATimpProtocol_V8.EPATimpParameters.SubBlock.PROCESSING_FILTER_14, ID);
+			string configBeginning = String.Format("{0},{1},", (ushort)17, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 		
@@ -668,13 +668,13 @@ namespace EPATimpProtocol_V8
 		{ 
 			// Each line has the form prefix + subblock,parameter,value followed by CRLF, with one
 			// line per filter parameter. ID, RmrLabel and RmrType are not emitted as lines.
-			configString+=String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpProtocol_V8.EPATimpParameters.SubBlock.PROCESSING_FILTER_14, (ushort)EPATimpProtocol_V8.EPATimpParameters.ProcessingFILTER_14.FILTER_14_TYPE, TIMP018ProcessingFILTER_14_FILTER_14_TYPE);
-			configString+=String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpProtocol_V8.EPATimpParameters.SubBlock.PROCESSING_FILTER_14, (ushort)EPATimpProtocol_V8.EPATimpParameters.ProcessingFILTER_14.FILTER_14_FCY, TIMP018ProcessingFILTER_14_FILTER_14_FCY);
-			configString+=String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpProtocol_V8.EPATimpParameters.SubBlock.PROCESSING_FILTER_14, (ushort)EPATimpProtocol_V8.EPATimpParameters.ProcessingFILTER_14.FILTER_14_GAIN, TIMP018ProcessingFILTER_14_FILTER_14_GAIN);
-			configString+=String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpProtocol_V8.EPATimpParameters.SubBlock.PROCESSING_FILTER_14, (ushort)EPATimpProtocol_V8.EPATimpParameters.ProcessingFILTER_14.FILTER_14_SLOPE, TIMP018ProcessingFILTER_14_FILTER_14_SLOPE);
-			configString+=String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpProtocol_V8.EPATimpParameters.SubBlock.PROCESSING_FILTER_14, (ushort)EPATimpProtocol_V8.EPATimpParameters.ProcessingFILTER_14.FILTER_14_SFT, TIMP018ProcessingFILTER_14_FILTER_14_SFT);
-			configString+=String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpProtocol_V8.EPATimpParameters.SubBlock.PROCESSING_FILTER_14, (ushort)EPATimpProtocol_V8.EPATimpParameters.ProcessingFILTER_14.FILTER_14_BW, TIMP018ProcessingFILTER_14_FILTER_14_BW);
-			configString+=String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpProtocol_V8.EPATimpParameters.SubBlock.PROCESSING_FILTER_14, (ushort)EPATimpProtocol_V8.EPATimpParameters.ProcessingFILTER_14.FILTER_14_ENABLE, TIMP018ProcessingFILTER_14_FILTER_14_ENABLE);
+			configString+=String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)1, TIMP018ProcessingFILTER_14_FILTER_14_TYPE);
+			configString+=String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)2, TIMP018ProcessingFILTER_14_FILTER_14_FCY);
+			configString+=String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)3, TIMP018ProcessingFILTER_14_FILTER_14_GAIN);
+			configString+=String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)4, TIMP018ProcessingFILTER_14_FILTER_14_SLOPE);
+			configString+=String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)5, TIMP018ProcessingFILTER_14_FILTER_14_SFT);
+			configString+=String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)6, TIMP018ProcessingFILTER_14_FILTER_14_BW);
+			configString+=String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)17, (ushort)7, TIMP018ProcessingFILTER_14_FILTER_14_ENABLE);
 		}
 
 		/// <summary>
@@ -684,7 +684,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{ 
 			// This replaces the reference rather than appending to it, unlike GetEPAConfigString.
-			configString=String.Format("{0},{1}", (ushort)EPATimpProtocol_V8.EPATimpParameters.SubBlock.PROCESSING_FILTER_14, ID);
+			configString=String.Format("{0},{1}", (ushort)17, ID);
 		}
 
 		/// <summary>
@@ -699,38 +699,38 @@ namespace EPATimpProtocol_V8
 			// The string is reset first, so an unknown subblock or parameter leaves it empty.
 			macrostring = String.Empty;
 			
-			if (subBlockNumber == (uint)EPATimpProtocol_V8.EPATimpParameters.SubBlock.PROCESSING_FILTER_14)
+			if (subBlockNumber == (uint)17)
 			{
                 switch (parameterNumber)
 				{
 
 					// Each case emits "prefix,value" with the current value formatted by
 					// String.Format.
-					case (uint)EPATimpProtocol_V8.EPATimpParameters.ProcessingFILTER_14.FILTER_14_TYPE:
+					case (uint)1:
 						macrostring = String.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_14_FILTER_14_TYPE);
                         break;
 
-					case (uint)EPATimpProtocol_V8.EPATimpParameters.ProcessingFILTER_14.FILTER_14_FCY:
+					case (uint)2:
 						macrostring = String.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_14_FILTER_14_FCY);
                         break;
 
-					case (uint)EPATimpProtocol_V8.EPATimpParameters.ProcessingFILTER_14.FILTER_14_GAIN:
+					case (uint)3:
 						macrostring = String.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_14_FILTER_14_GAIN);
                         break;
 
-					case (uint)EPATimpProtocol_V8.EPATimpParameters.ProcessingFILTER_14.FILTER_14_SLOPE:
+					case (uint)4:
 						macrostring = String.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_14_FILTER_14_SLOPE);
                         break;
 
-					case (uint)EPATimpProtocol_V8.EPATimpParameters.ProcessingFILTER_14.FILTER_14_SFT:
+					case (uint)5:
 						macrostring = String.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_14_FILTER_14_SFT);
                         break;
 
-					case (uint)EPATimpProtocol_V8.EPATimpParameters.ProcessingFILTER_14.FILTER_14_BW:
+					case (uint)6:
 						macrostring = String.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_14_FILTER_14_BW);
                         break;
 
-					case (uint)EPATimpProtocol_V8.EPATimpParameters.ProcessingFILTER_14.FILTER_14_ENABLE:
+					case (uint)7:
 						macrostring = String.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_14_FILTER_14_ENABLE);
 						break;
 

@@ -402,7 +402,7 @@ using PelreTix;
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{ // GetEPAConfigString()
-			string xmlstring = string.Format("{0},{1},", (ushort)CXml.CXmlAttributeEnum.Dict_6, ID);
+			string xmlstring = string.Format("{0},{1},", (ushort)6, ID);
 			GetEPAConfigString(xmlstring, ref configString);
 		} // GetEPAConfigString()
 
@@ -414,13 +414,13 @@ using PelreTix;
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{ // GetEPAConfigString()
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CXml.CXmlAttributeEnum.Dict_6, (ushort)TIMP018ProcessingFILTER_3_FILTER_3_TYPE_ParameterNumber, TIMP018ProcessingFILTER_3_FILTER_3_TYPE);
-	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CXml.CXmlAttributeEnum.Dict_6, (ushort)TIMP018ProcessingFILTER_3_FILTER_3_FCY_ParameterNumber, TIMP018ProcessingFILTER_3_FILTER_3_FCY);
-	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CXml.CXmlAttributeEnum.Dict_6, (ushort)TIMP018ProcessingFILTER_3_FILTER_3_GAIN_ParameterNumber, TIMP018ProcessingFILTER_3_FILTER_3_GAIN);
-	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CXml.CXmlAttributeEnum.Dict_6, (ushort)TIMP018ProcessingFILTER_3_FILTER_3_SLOPE_ParameterNumber, TIMP018ProcessingFILTER_3_FILTER_3_SLOPE);
-	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CXml.CXmlAttributeEnum.Dict_6, (ushort)TIMP018ProcessingFILTER_3_FILTER_3_SFT_ParameterNumber, TIMP018ProcessingFILTER_3_FILTER_3_SFT);
-	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CXml.CXmlAttributeEnum.Dict_6, (ushort)TIMP018ProcessingFILTER_3_FILTER_3_BW_ParameterNumber, TIMP018ProcessingFILTER_3_FILTER_3_BW);
-	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)CXml.CXmlAttributeEnum.Dict_6, (ushort)TIMP018ProcessingFILTER_3_FILTER_3_ENABLE_ParameterNumber, TIMP018ProcessingFILTER_3_FILTER_3_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)TIMP018ProcessingFILTER_3_FILTER_3_TYPE_ParameterNumber, TIMP018ProcessingFILTER_3_FILTER_3_TYPE);
+	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)TIMP018ProcessingFILTER_3_FILTER_3_FCY_ParameterNumber, TIMP018ProcessingFILTER_3_FILTER_3_FCY);
+	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)TIMP018ProcessingFILTER_3_FILTER_3_GAIN_ParameterNumber, TIMP018ProcessingFILTER_3_FILTER_3_GAIN);
+	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)TIMP018ProcessingFILTER_3_FILTER_3_SLOPE_ParameterNumber, TIMP018ProcessingFILTER_3_FILTER_3_SLOPE);
+	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)TIMP018ProcessingFILTER_3_FILTER_3_SFT_ParameterNumber, TIMP018ProcessingFILTER_3_FILTER_3_SFT);
+	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)TIMP018ProcessingFILTER_3_FILTER_3_BW_ParameterNumber, TIMP018ProcessingFILTER_3_FILTER_3_BW);
+	configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)TIMP018ProcessingFILTER_3_FILTER_3_ENABLE_ParameterNumber, TIMP018ProcessingFILTER_3_FILTER_3_ENABLE);
 		} // GetEPAConfigString()
 
 		/// <summary>
@@ -428,7 +428,7 @@ using PelreTix;
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{ // GetEPAGroupConfigString()
-			configString = string.Format("{0},{1}", (ushort)CXml.CXmlAttributeEnum.Dict_6, ID);
+			configString = string.Format("{0},{1}", (ushort)6, ID);
 		} // GetEPAGroupConfigString()
 
 		/// <summary>

@@ -519,7 +519,7 @@ namespace EPATimpProtocol_V8
 		{
 			// The shared prefix is the slave address and the ID. For example, address A with ID 3
 			// gives "A,3,".
-			string configBeginning = string.Format("{0},{1},", (ushort)EPAMasterAddress.EPASlaveAddressTIMP018, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)11, ID);
 
 			GetEPAConfigString(configBeginning, ref configString);
 		}
@@ -532,13 +532,13 @@ namespace EPATimpProtocol_V8
 		{
 			// String values are written exactly as stored, with no padding, so an empty value
 			// gives a line that ends right after the last comma.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAMasterAddress.EPASlaveAddressTIMP018, 1, TIMP018ProcessingFILTER_8_FILTER_8_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAMasterAddress.EPASlaveAddressTIMP018, 2, TIMP018ProcessingFILTER_8_FILTER_8_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAMasterAddress.EPASlaveAddressTIMP018, 3, TIMP018ProcessingFILTER_8_FILTER_8_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAMasterAddress.EPASlaveAddressTIMP018, 4, TIMP018ProcessingFILTER_8_FILTER_8_SLOPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAMasterAddress.EPASlaveAddressTIMP018, 5, TIMP018ProcessingFILTER_8_FILTER_8_SFT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAMasterAddress.EPASlaveAddressTIMP018, 6, TIMP018ProcessingFILTER_8_FILTER_8_BW);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAMasterAddress.EPASlaveAddressTIMP018, 7, TIMP018ProcessingFILTER_8_FILTER_8_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, 1, TIMP018ProcessingFILTER_8_FILTER_8_TYPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, 2, TIMP018ProcessingFILTER_8_FILTER_8_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, 3, TIMP018ProcessingFILTER_8_FILTER_8_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, 4, TIMP018ProcessingFILTER_8_FILTER_8_SLOPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, 5, TIMP018ProcessingFILTER_8_FILTER_8_SFT);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, 6, TIMP018ProcessingFILTER_8_FILTER_8_BW);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, 7, TIMP018ProcessingFILTER_8_FILTER_8_ENABLE);
 		}
 
 		/// <summary>
@@ -546,7 +546,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (ushort)EPAMasterAddress.EPASlaveAddressTIMP018, ID);
+			configString = string.Format("{0},{1}", (ushort)11, ID);
 		}
 
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -555,7 +555,7 @@ namespace EPATimpProtocol_V8
 			// or when the parameter number is not between 1 and 7.
 			macrostring = string.Empty;
 
-			if (subBlockNumber == (ushort)EPAMasterAddress.EPASlaveAddressTIMP018)
+			if (subBlockNumber == (ushort)11)
 			{
 				switch (parameterNumber)
 				{

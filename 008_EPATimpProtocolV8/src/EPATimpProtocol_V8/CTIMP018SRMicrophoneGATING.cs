@@ -830,18 +830,18 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_GROUP, TIMP018SRMicrophoneGATING_GATING_GROUP);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_NONE, TIMP018SRMicrophoneGATING_GATING_NONE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_MODE, TIMP018SRMicrophoneGATING_GATING_MODE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_CHAIRMAN, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_PA_ADAPT, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_GATE_RATIO, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_HOLD_TIME, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_DECAY_RATE, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_STATUS, TIMP018SRMicrophoneGATING_GATING_STATUS);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)1, TIMP018SRMicrophoneGATING_GATING_GROUP);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)2, TIMP018SRMicrophoneGATING_GATING_NONE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)3, TIMP018SRMicrophoneGATING_GATING_MODE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)4, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)5, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)6, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)7, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)8, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)9, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)10, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)11, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)12, TIMP018SRMicrophoneGATING_GATING_STATUS);
         }
 
         /// <summary>
@@ -865,40 +865,40 @@ namespace EPATimpProtocol_V8
             {
                 switch (parameterNumber)
                 {
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_GROUP:
+                    case (uint)1:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_GROUP);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_NONE:
+                    case (uint)2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_NONE);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_MODE:
+                    case (uint)3:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_MODE);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_CHAIRMAN:
+                    case (uint)4:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_PA_ADAPT:
+                    case (uint)5:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB:
+                    case (uint)6:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL:
+                    case (uint)7:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN:
+                    case (uint)8:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_GATE_RATIO:
+                    case (uint)9:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_HOLD_TIME:
+                    case (uint)10:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_DECAY_RATE:
+                    case (uint)11:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_STATUS:
+                    case (uint)12:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_STATUS);
                         break;
                 }

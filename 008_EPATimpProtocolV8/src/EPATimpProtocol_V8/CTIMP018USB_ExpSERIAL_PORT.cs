@@ -482,17 +482,17 @@ namespace EPATimpProtocol_V8
     /// The line prefix is "&lt;card block type&gt;,&lt;ID&gt;,", so two ports are told apart only
     /// by ID.
     /// </summary>
-    public virtual void GetEPAConfigString(ref string configString) { var configBeginning = string.Format("{0},{1},", (ushort)CardBlockType.CardBlockType_ExpansionSERIAL_PORT, ID); GetEPAConfigString(configBeginning, ref configString); }
+    public virtual void GetEPAConfigString(ref string configString) { var configBeginning = string.Format("{0},{1},", (ushort)2, ID); GetEPAConfigString(configBeginning, ref configString); }
 
     public virtual void GetEPAConfigString(string configBeginning, ref string configString) {
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.SubBlockType_ExpansionSERIAL_PORT, (ushort)TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_ParameterNumber, TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE);
-      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)SubBlockType.SubBlockType_ExpansionSERIAL_PORT, (ushort)TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_ParameterNumber, TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_ParameterNumber, TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_ParameterNumber, TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE);
     }
 
     /// <summary>
     /// This replaces configString instead of appending to it, unlike GetEPAConfigString.
     /// </summary>
-    public virtual void GetEPAGroupConfigString(ref string configString) { configString = string.Format("{0},{1}", (ushort)CardBlockType.CardBlockType_ExpansionSERIAL_PORT, ID); }
+    public virtual void GetEPAGroupConfigString(ref string configString) { configString = string.Format("{0},{1}", (ushort)2, ID); }
 
     /// <summary>
     /// The result is "&lt;prefix&gt;,&lt;value&gt;" for baud rate or enable. Any other sub-block or
@@ -505,7 +505,7 @@ namespace EPATimpProtocol_V8
 
       switch (subBlockNumber)
       {
-        case (uint)SubBlockType.SubBlockType_ExpansionSERIAL_PORT:
+        case (uint)2:
           switch (parameterNumber)
           { 
             case uint p when p == TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_ParameterNumber: macrostring = string.Format("{0},{1}", prefix, TIMP018USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE); break;

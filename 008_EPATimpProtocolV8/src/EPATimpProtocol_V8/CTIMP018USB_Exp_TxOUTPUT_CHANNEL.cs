@@ -343,7 +343,7 @@ namespace EPATimpProtocol_V8
         {
             // The line begins with the expansion card block number and this instance's ID, e.g.
             // for ID 3 it starts with the block number followed by ",3,".
-            var tmp = String.Format("{0},{1},", (UInt16)SubBlockNumbers.EXPANSIONCARD, ID);
+            var tmp = String.Format("{0},{1},", (UInt16)3, ID);
             GetEPAConfigString(tmp, ref configString);
         }
         
@@ -351,15 +351,15 @@ namespace EPATimpProtocol_V8
         {
             // Appends one line ending in CRLF: the prefix, the card block number, the output
             // channel sub-block number and the channel number.
-            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SubBlockNumbers.EXPANSIONCARD,
-                (UInt16)EPATIMP2018UsbConfigurationSubBlocks.EXPANSIONCARD_TIMP018USB_TXOUTPUT_CHANNEL,
+            configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3,
+                (UInt16)1,
                 TIMP018USB_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);
         }
  
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces the whole string instead of appending to it.
-            configString = String.Format("{0},{1}", (UInt16)SubBlockNumbers.EXPANSIONCARD, ID);
+            configString = String.Format("{0},{1}", (UInt16)3, ID);
         }
         
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)

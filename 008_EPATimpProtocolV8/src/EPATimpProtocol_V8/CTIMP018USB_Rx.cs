@@ -269,7 +269,7 @@ namespace EPATimpProtocol_V8
         {
             // Builds the prefix from the receiver block number and this ID; this object adds no
             // line of its own and the child appends its line with this prefix.
-            var tmp = String.Format("{0},{1},", (UInt16)SubBlockNumbers.RXLEVELADC, ID);
+            var tmp = String.Format("{0},{1},", (UInt16)14, ID);
             GetEPAConfigString(tmp, ref configString);
             _TIMP018USB_RxLEVEL.GetEPAConfigString(tmp, ref configString);
         }
@@ -284,7 +284,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces the whole string instead of appending to it.
-            configString = String.Format("{0},{1}", (UInt16)SubBlockNumbers.RXLEVELADC, ID);
+            configString = String.Format("{0},{1}", (UInt16)14, ID);
         }
         
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -298,7 +298,7 @@ namespace EPATimpProtocol_V8
                 {
                 }
                 break;
-                case (uint)SubBlockNumbers.MPTT1:
+                case (uint)1:
                 {
                     // The child gets the prefix that already holds the block and parameter
                     // numbers, not the bare prefix.

@@ -328,7 +328,7 @@ namespace EPATimpProtocol_V8
         {
             // The prefix is "block,ID,". For example, ID 7 gives the block assignment number
             // followed by ",7,".
-            string configBeginning = string.Format("{0},{1},", (ushort)BlockAssignments.TIMP014Bma360_MicEXP, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)21, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -339,14 +339,14 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config string prefix, this string has no trailing comma.
-            configString = string.Format("{0},{1}", (ushort)BlockAssignments.TIMP014Bma360_MicEXP, ID);
+            configString = string.Format("{0},{1}", (ushort)21, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
             string macroPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if ((subBlockNumber == (uint)BlockAssignments.TIMP014Bma360_MicEXP )&& (parameterNumber != TIMP014Bma360_MicEXP_EXP_SN_ParameterNumber)) 
+            if ((subBlockNumber == (uint)21 )&& (parameterNumber != TIMP014Bma360_MicEXP_EXP_SN_ParameterNumber)) 
             {
             }
         }

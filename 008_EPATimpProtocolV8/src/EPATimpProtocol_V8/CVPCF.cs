@@ -819,7 +819,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is the nesting level and then the ID, each followed by a comma.
-            string spacerChars = string.Format("{0},{1},", (UInt16)OperationLib.GroupNestingLevel_e.GroupNestingLevel_TOP, ID);
+            string spacerChars = string.Format("{0},{1},", (UInt16)0, ID);
 
             GetEPAConfigString(spacerChars, ref configString);
         }
@@ -846,7 +846,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the overload above, this overwrites configString and adds no trailing comma.
-            configString = string.Format("{0},{1}", (UInt16)OperationLib.GroupNestingLevel_e.GroupNestingLevel_TOP, ID);
+            configString = string.Format("{0},{1}", (UInt16)0, ID);
         }
 
         /// <summary>

@@ -45,388 +45,388 @@ namespace EPATimpProtocol_V8
             // with no escaping. A comma, CR or LF inside a value therefore ends up in the line
             // unchanged and adds extra fields or extra lines to the output.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_STACK_TCP_PORT, this.SYSTEM_STACK_TCP_PORT);
+                configBeginning, (ushort)1,
+                (ushort)1, this.SYSTEM_STACK_TCP_PORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_STACK_UDP_PORT, this.SYSTEM_STACK_UDP_PORT);
+                configBeginning, (ushort)1,
+                (ushort)2, this.SYSTEM_STACK_UDP_PORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_STACK_TLS_PORT, this.SYSTEM_STACK_TLS_PORT);
+                configBeginning, (ushort)1,
+                (ushort)3, this.SYSTEM_STACK_TLS_PORT);
             // string.Format writes a null string as nothing, so an unset domain still produces a
             // line, ending right after the parameter number's comma, such as "P3,9,". The same
             // applies to every string property below. A setting is never left out because it is
             // null.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_USER_DOMAIN, this.SYSTEM_USER_DOMAIN);
+                configBeginning, (ushort)1,
+                (ushort)4, this.SYSTEM_USER_DOMAIN);
 
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_STACK_TCP_PORT, this.SYSTEM_SECONDARY_STACK_TCP_PORT);
+                configBeginning, (ushort)1,
+                (ushort)5, this.SYSTEM_SECONDARY_STACK_TCP_PORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_STACK_UDP_PORT, this.SYSTEM_SECONDARY_STACK_UDP_PORT);
+                configBeginning, (ushort)1,
+                (ushort)6, this.SYSTEM_SECONDARY_STACK_UDP_PORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_STACK_TLS_PORT, this.SYSTEM_SECONDARY_STACK_TLS_PORT);
+                configBeginning, (ushort)1,
+                (ushort)7, this.SYSTEM_SECONDARY_STACK_TLS_PORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_USER_DOMAIN, this.SYSTEM_SECONDARY_USER_DOMAIN);
+                configBeginning, (ushort)1,
+                (ushort)8, this.SYSTEM_SECONDARY_USER_DOMAIN);
 
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_REGISTRAR_ADDRESS, this.SYSTEM_REGISTRAR_ADDRESS);
+                configBeginning, (ushort)1,
+                (ushort)9, this.SYSTEM_REGISTRAR_ADDRESS);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_REGISTRAR_PORT, this.SYSTEM_REGISTRAR_PORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_OUTBOUND_PROXY_ADDRESS, this.SYSTEM_OUTBOUND_PROXY_ADDRESS);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_OUTBOUND_PROXY_PORT, this.SYSTEM_OUTBOUND_PROXY_PORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_TRANSPORT_TYPE, this.SYSTEM_TRANSPORT_TYPE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_TRANSPORT_TYPE, this.SYSTEM_SECONDARY_TRANSPORT_TYPE);
             // The name says this value is in seconds and it is a ushort, so the highest value that
             // can be written is 65535 s, about 18.2 hours.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_REGISTRATION_EXPIRE_INSEC, this.SYSTEM_REGISTRATION_EXPIRE_INSEC);
             // The name says this value is in milliseconds and it is a ushort, which caps it at
             // 65535 ms, about 65.5 s. The dial-tone duration on the next entry is a uint, so it
             // can go much higher.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_REFER_TIMEOUT_INMSEC, this.SYSTEM_REFER_TIMEOUT_INMSEC);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DIALTONE_DURATION_INMSEC, this.SYSTEM_DIALTONE_DURATION_INMSEC);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DTMF_RELAY, this.SYSTEM_DTMF_RELAY);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SESSION_TIMER_REFRESH_BYUPDATE, this.SYSTEM_SESSION_TIMER_REFRESH_BYUPDATE);
             // The minimum-allowed session timer and the session-expires value are written
             // independently. Nothing here checks that one is not larger than the other.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SESSION_TIMER_MINIMUM_ALLOWED, this.SYSTEM_SESSION_TIMER_MINIMUM_ALLOWED);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SESSION_TIMER_SESSION_EXPIRES, this.SYSTEM_SESSION_TIMER_SESSION_EXPIRES);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SEND_OLD_HOLD_FORMAT, this.SYSTEM_SEND_OLD_HOLD_FORMAT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_ADD_UPDATE_SUPPORT, this.SYSTEM_ADD_UPDATE_SUPPORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SDP_FILENAME, this.SYSTEM_SDP_FILENAME);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DIGIT_MAP_FILENAME, this.SYSTEM_DIGIT_MAP_FILENAME);
             // SYSTEM_DEBUG_LEVEL and all of the logging entries that follow are bytes. Each one
             // prints as a decimal number from 0 to 255, with no checking of range or meaning.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DEBUG_LEVEL, this.SYSTEM_DEBUG_LEVEL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_SOCKET, this.SYSTEM_LOG_SOCKET);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_THREAD, this.SYSTEM_LOG_THREAD);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_MUTEX, this.SYSTEM_LOG_MUTEX);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_SEMA4, this.SYSTEM_LOG_SEMA4);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_LOCK, this.SYSTEM_LOG_LOCK);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_MEMORY, this.SYSTEM_LOG_MEMORY);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_TIMER, this.SYSTEM_LOG_TIMER);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_QUEUE, this.SYSTEM_LOG_QUEUE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_SELECT, this.SYSTEM_LOG_SELECT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_CLOCK, this.SYSTEM_LOG_CLOCK);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_TIMESTAMP, this.SYSTEM_LOG_TIMESTAMP);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_IPP_UTIL, this.SYSTEM_LOG_IPP_UTIL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_IPP_USERAPP, this.SYSTEM_LOG_IPP_USERAPP);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_IPP_CALLCON, this.SYSTEM_LOG_IPP_CALLCON);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_IPP_MDM, this.SYSTEM_LOG_IPP_MDM);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_IPP_MDMCONT, this.SYSTEM_LOG_IPP_MDMCONT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_IPP_SIPCONT, this.SYSTEM_LOG_IPP_SIPCONT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RPOOL, this.SYSTEM_LOG_RPOOL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RA, this.SYSTEM_LOG_RA);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CALL, this.SYSTEM_LOG_RVSIP_CALL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_TRANSACTION, this.SYSTEM_LOG_RVSIP_TRANSACTION);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_MESSAGE, this.SYSTEM_LOG_RVSIP_MESSAGE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_TRANSPORT, this.SYSTEM_LOG_RVSIP_TRANSPORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_PARSER, this.SYSTEM_LOG_RVSIP_PARSER);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_STACK, this.SYSTEM_LOG_RVSIP_STACK);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_MSGBUILDER, this.SYSTEM_LOG_RVSIP_MSGBUILDER);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_AUTHENTICATOR, this.SYSTEM_LOG_RVSIP_AUTHENTICATOR);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_REGCLIENT, this.SYSTEM_LOG_RVSIP_REGCLIENT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_SUBSCRIPTION, this.SYSTEM_LOG_RVSIP_SUBSCRIPTION);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_COMPARTMENT, this.SYSTEM_LOG_RVSIP_COMPARTMENT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_TRANSMITTER, this.SYSTEM_LOG_RVSIP_TRANSMITTER);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_ADS_RLIST, this.SYSTEM_LOG_RVSIP_ADS_RLIST);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_ADS_RA, this.SYSTEM_LOG_RVSIP_ADS_RA);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_ADS_RPOOL, this.SYSTEM_LOG_RVSIP_ADS_RPOOL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_ADS_HASH, this.SYSTEM_LOG_RVSIP_ADS_HASH);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_ADS_PQUEUE, this.SYSTEM_LOG_RVSIP_ADS_PQUEUE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_SEMAPHONE, this.SYSTEM_LOG_RVSIP_CORE_SEMAPHONE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_MUTEX, this.SYSTEM_LOG_RVSIP_CORE_MUTEX);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_LOCK, this.SYSTEM_LOG_RVSIP_CORE_LOCK);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_MEMORY, this.SYSTEM_LOG_RVSIP_CORE_MEMORY);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_THREAD, this.SYSTEM_LOG_RVSIP_CORE_THREAD);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_QUEUE, this.SYSTEM_LOG_RVSIP_CORE_QUEUE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_TIMER, this.SYSTEM_LOG_RVSIP_CORE_TIMER);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_TIMESTAMP, this.SYSTEM_LOG_RVSIP_CORE_TIMESTAMP);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_CLOCK, this.SYSTEM_LOG_RVSIP_CORE_CLOCK);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_TM, this.SYSTEM_LOG_RVSIP_CORE_TM);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_SOCKET, this.SYSTEM_LOG_RVSIP_CORE_SOCKET);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_PORTRANGE, this.SYSTEM_LOG_RVSIP_CORE_PORTRANGE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_SELECT, this.SYSTEM_LOG_RVSIP_CORE_SELECT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_HOST, this.SYSTEM_LOG_RVSIP_CORE_HOST);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_TLS, this.SYSTEM_LOG_RVSIP_CORE_TLS);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_ARES, this.SYSTEM_LOG_RVSIP_CORE_ARES);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE, this.SYSTEM_LOG_RVSIP_CORE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_ADS, this.SYSTEM_LOG_RVSIP_ADS);
             // The secondary registrar and outbound proxy settings are written here, after the
             // logging block, rather than next to the primary ones above. Their parameter numbers
             // come from their own enum members, so the position in the output is the only thing
             // tied to statement order.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_REGISTRAR_ADDRESS, this.SYSTEM_SECONDARY_REGISTRAR_ADDRESS);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_REGISTRAR_PORT, this.SYSTEM_SECONDARY_REGISTRAR_PORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_OUTBOUND_PROXY_ADDRESS, this.SYSTEM_SECONDARY_OUTBOUND_PROXY_ADDRESS);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT, this.SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DIGIT_MAP_SHORT_TIMER, this.SYSTEM_DIGIT_MAP_SHORT_TIMER);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DIGIT_MAP_LONGTIMER, this.SYSTEM_DIGIT_MAP_LONGTIMER);
             // The digit-map short and long timers are bytes, capped at 255, while the start
             // timeout is a ushort, capped at 65535. The names do not give units for any of them.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DIGIT_MAP_START_TIMEOUT, this.SYSTEM_DIGIT_MAP_START_TIMEOUT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_ENABLE, this.SYSTEM_SECONDARY_ENABLE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SIP_DSCP_PACKET_TAGGING, this.SYSTEM_SIP_DSCP_PACKET_TAGGING);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
+                configBeginning, (ushort)1,
                 (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_RTP_DSCP_PACKET_TAGGING, this.SYSTEM_RTP_DSCP_PACKET_TAGGING);
             // The RTP start port and RTP range are both ushort and are written independently.
             // Nothing checks that their sum stays within 65535. For example, a start of 65000 with
             // a range of 1000 is written exactly as given.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_RTP_START_PORT, this.SYSTEM_RTP_START_PORT);
+                configBeginning, (ushort)1,
+                (ushort)91, this.SYSTEM_RTP_START_PORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_RTP_RANGE, this.SYSTEM_RTP_RANGE);
+                configBeginning, (ushort)1,
+                (ushort)92, this.SYSTEM_RTP_RANGE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_OBP_ENABLE, this.SYSTEM_OBP_ENABLE);
+                configBeginning, (ushort)1,
+                (ushort)93, this.SYSTEM_OBP_ENABLE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_OBPENABLE, this.SYSTEM_SECONDARY_OBPENABLE);
+                configBeginning, (ushort)1,
+                (ushort)94, this.SYSTEM_SECONDARY_OBPENABLE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_ENABLE_SRTP, this.SYSTEM_ENABLE_SRTP);
+                configBeginning, (ushort)1,
+                (ushort)95, this.SYSTEM_ENABLE_SRTP);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_PRINT_SIP_MESSAGES, this.SYSTEM_PRINT_SIP_MESSAGES);
+                configBeginning, (ushort)1,
+                (ushort)96, this.SYSTEM_PRINT_SIP_MESSAGES);
             // The four DNS server entries are free text and are written even when null or empty.
             // The number of lines is the same no matter how many servers are set.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DNSSERVER1, this.SYSTEM_DNSSERVER1);
+                configBeginning, (ushort)1,
+                (ushort)97, this.SYSTEM_DNSSERVER1);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DNSSERVER2, this.SYSTEM_DNSSERVER2);
+                configBeginning, (ushort)1,
+                (ushort)98, this.SYSTEM_DNSSERVER2);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DNSSERVER3, this.SYSTEM_DNSSERVER3);
+                configBeginning, (ushort)1,
+                (ushort)99, this.SYSTEM_DNSSERVER3);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DNSSERVER4, this.SYSTEM_DNSSERVER4);
+                configBeginning, (ushort)1,
+                (ushort)100, this.SYSTEM_DNSSERVER4);
             // The property name here carries an extra VoipSettingsSYSTEM_ prefix, but the enum
             // member is E_SYSTEM_SYSTEM_IPADDRTYPE. A search or rename that relies on the names
             // matching across the other pairs will miss this one.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SYSTEM_IPADDRTYPE, this.VoipSettingsSYSTEM_SYSTEM_IPADDRTYPE);
+                configBeginning, (ushort)1,
+                (ushort)101, this.VoipSettingsSYSTEM_SYSTEM_IPADDRTYPE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DNS_TRANSPORT_TYPE, this.SYSTEM_DNS_TRANSPORT_TYPE);
+                configBeginning, (ushort)1,
+                (ushort)102, this.SYSTEM_DNS_TRANSPORT_TYPE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_TLS_ENABLE, this.SYSTEM_TLS_ENABLE);
+                configBeginning, (ushort)1,
+                (ushort)103, this.SYSTEM_TLS_ENABLE);
             // The private key is written into the configuration text verbatim, like every other
             // string. Whatever is stored in this property appears unchanged in the output and in
             // any copy or log of configString.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_TLS_PRIVATE_KEY, this.SYSTEM_TLS_PRIVATE_KEY);
+                configBeginning, (ushort)1,
+                (ushort)104, this.SYSTEM_TLS_PRIVATE_KEY);
             // All five CA certificate slots are always emitted, so an unused slot still takes up a
             // line with an empty value.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_TLS_CACERT1, this.SYSTEM_TLS_CACERT1);
+                configBeginning, (ushort)1,
+                (ushort)105, this.SYSTEM_TLS_CACERT1);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_TLS_CACERT2, this.SYSTEM_TLS_CACERT2);
+                configBeginning, (ushort)1,
+                (ushort)106, this.SYSTEM_TLS_CACERT2);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_TLS_CACERT3, this.SYSTEM_TLS_CACERT3);
+                configBeginning, (ushort)1,
+                (ushort)107, this.SYSTEM_TLS_CACERT3);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_TLS_CACERT4, this.SYSTEM_TLS_CACERT4);
+                configBeginning, (ushort)1,
+                (ushort)108, this.SYSTEM_TLS_CACERT4);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_TLS_CACERT5, this.SYSTEM_TLS_CACERT5);
+                configBeginning, (ushort)1,
+                (ushort)109, this.SYSTEM_TLS_CACERT5);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_TLS_LOCAL_CERT, this.SYSTEM_TLS_LOCAL_CERT);
+                configBeginning, (ushort)1,
+                (ushort)110, this.SYSTEM_TLS_LOCAL_CERT);
             // The enable flag and the URL, user name and password are written independently of
             // each other. The credential lines appear even when the enable flag is 0.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_VOIP_CFG_ENABLE, this.SYSTEM_VOIP_CFG_ENABLE);
+                configBeginning, (ushort)1,
+                (ushort)111, this.SYSTEM_VOIP_CFG_ENABLE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_VOIP_CFG_URL, this.SYSTEM_VOIP_CFG_URL);
+                configBeginning, (ushort)1,
+                (ushort)112, this.SYSTEM_VOIP_CFG_URL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_VOIP_CFG_USERNAME, this.SYSTEM_VOIP_CFG_USERNAME);
+                configBeginning, (ushort)1,
+                (ushort)113, this.SYSTEM_VOIP_CFG_USERNAME);
             // The auto-provisioning password is written as plain text in the same way as the URL
             // and user name. Nothing here hides or encodes it.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_VOIP_CFG_PASSWORD, this.SYSTEM_VOIP_CFG_PASSWORD);
+                configBeginning, (ushort)1,
+                (ushort)114, this.SYSTEM_VOIP_CFG_PASSWORD);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-                configBeginning, (ushort)Profiles.E_SYSTEM,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_VOIP_CFG_AUTO, this.SYSTEM_VOIP_CFG_AUTO);
+                configBeginning, (ushort)1,
+                (ushort)115, this.SYSTEM_VOIP_CFG_AUTO);
         }
 
         /// <summary>
@@ -440,7 +440,7 @@ namespace EPATimpProtocol_V8
             // ID is a uint, so it prints as a plain decimal number from 0 to 4294967295. It never
             // has a sign or group separators.
             configString = string.Format("{0},{1}",
-                (ushort)GroupConfigTable.GROUP_CONFIG_TYPE_SYSTEM, this.ID);
+                (ushort)1, this.ID);
         }
     }
 }

@@ -581,7 +581,7 @@ namespace EPATimpProtocol_V8
         {
             // The full path begins "<property set>,<ID>,", and the overload below then adds the
             // property set again before each parameter.
-            string configBeginning = string.Format("{0},{1},", (ushort) DSP.ePropertySet.SP_TIMP014CT_Beamforming_MicLED_Control, (uint) ID);
+            string configBeginning = string.Format("{0},{1},", (ushort) 8, (uint) ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -593,12 +593,12 @@ namespace EPATimpProtocol_V8
 	        // Each line has the form "<beginning><set>,<param>,<value>\r\n". The text is appended
 	        // to configString rather than replacing it, so the caller must clear it first when a
 	        // fresh string is wanted.
-	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) DSP.ePropertySet.SP_TIMP014CT_Beamforming_MicLED_Control, (ushort) DSP.TIMP014CT_Beamforming_MicLED_Control_LED_Control_Mute_Color, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR);
-	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) DSP.ePropertySet.SP_TIMP014CT_Beamforming_MicLED_Control, (ushort) DSP.TIMP014CT_Beamforming_MicLED_Control_LED_Control_Unmute_Color, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR);
-	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) DSP.ePropertySet.SP_TIMP014CT_Beamforming_MicLED_Control, (ushort) DSP.TIMP014CT_Beamforming_MicLED_Control_LED_Control_Mute_Brightness, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS);
-	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) DSP.ePropertySet.SP_TIMP014CT_Beamforming_MicLED_Control, (ushort) DSP.TIMP014CT_Beamforming_MicLED_Control_LED_Control_Unmute_Brightness, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS);
-	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) DSP.ePropertySet.SP_TIMP014CT_Beamforming_MicLED_Control, (ushort) DSP.TIMP014CT_Beamforming_MicLED_Control_LED_Control_Mute_Blink, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK);
-	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) DSP.ePropertySet.SP_TIMP014CT_Beamforming_MicLED_Control, (ushort) DSP.TIMP014CT_Beamforming_MicLED_Control_LED_Control_Unmute_Blink, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK);
+	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 8, (ushort) 1, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR);
+	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 8, (ushort) 2, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR);
+	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 8, (ushort) 3, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS);
+	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 8, (ushort) 4, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS);
+	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 8, (ushort) 5, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK);
+	        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 8, (ushort) 6, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK);
         }
 
         /// <summary>
@@ -608,7 +608,7 @@ namespace EPATimpProtocol_V8
         {
             // Unlike GetEPAConfigString, this replaces configString, and the result has no
             // trailing comma or newline.
-            configString = string.Format("{0},{1}", (ushort) DSP.ePropertySet.SP_TIMP014CT_Beamforming_MicLED_Control, (uint) ID);
+            configString = string.Format("{0},{1}", (ushort) 8, (uint) ID);
         }
 
         /// <summary>
@@ -625,28 +625,28 @@ namespace EPATimpProtocol_V8
 
             switch (subBlockNumber)
             {
-                case (uint)DSP.ePropertySet.SP_TIMP014CT_Beamforming_MicLED_Control:
+                case (uint)8:
                     {
                         switch (parameterNumber)
                         {
-                    case (uint)DSP.TIMP014CT_Beamforming_MicLED_Control_LED_Control_Mute_Color:
+                    case (uint)1:
 			            // The result is "<prefix>,<value>"; for example, prefix "P" with mute
 			            // colour 3 gives "P,3".
 			            macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR);
 			        break;
-                    case (uint)DSP.TIMP014CT_Beamforming_MicLED_Control_LED_Control_Unmute_Color:
+                    case (uint)2:
 			            macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR);
 			        break;
-                    case (uint)DSP.TIMP014CT_Beamforming_MicLED_Control_LED_Control_Mute_Brightness:
+                    case (uint)3:
 			            macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS);
 			        break;
-                    case (uint)DSP.TIMP014CT_Beamforming_MicLED_Control_LED_Control_Unmute_Brightness:
+                    case (uint)4:
 			            macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS);
 			        break;
-                    case (uint)DSP.TIMP014CT_Beamforming_MicLED_Control_LED_Control_Mute_Blink:
+                    case (uint)5:
 			            macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK);
 			        break;
-                    case (uint)DSP.TIMP014CT_Beamforming_MicLED_Control_LED_Control_Unmute_Blink:
+                    case (uint)6:
 			            macrostring = string.Format("{0},{1}", prefix, TIMP014CT_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK);
 			        break;
                     default :

@@ -299,7 +299,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(ref string configString)
         {
             string prefix;
-            prefix = string.Format("{0},{1},", TIMP013Beamforming_MicAEC_Group.SubBlockNumber, ID);
+            prefix = string.Format("{0},{1},", 5, ID);
             GetEPAConfigString(prefix, ref configString);
         }
 
@@ -322,7 +322,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
             //TIMP013Beamforming_MicAEC_AEC_ENABLE
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, TIMP013Beamforming_MicAEC_Group.SubBlockNumber, TIMP013Beamforming_MicAEC_AEC_ENABLE_ParameterNumber, TIMP013Beamforming_MicAEC_AEC_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 5, TIMP013Beamforming_MicAEC_AEC_ENABLE_ParameterNumber, TIMP013Beamforming_MicAEC_AEC_ENABLE);
         }
 
 
@@ -341,7 +341,7 @@ namespace EPATimpProtocol_V8
 		{
 			// This overwrites configString instead of appending to it, and it writes no line
 			// terminator.
-			configString = string.Format("{0},{1}", TIMP013Beamforming_MicAEC_Group.SubBlockNumber, ID);
+			configString = string.Format("{0},{1}", 5, ID);
 		}
 
 		/// <summary>

@@ -286,7 +286,7 @@ namespace EPATimpProtocol_V8
             string prefix;
             // SubBlockNumber appears twice per line, once here in the prefix and once more in the
             // overload's format.
-            prefix = string.Format("{0},{1},", TIMP013Beamforming_MicALC_Group.SubBlockNumber, ID);
+            prefix = string.Format("{0},{1},", 3, ID);
             GetEPAConfigString(prefix, ref configString);
         }
 
@@ -309,7 +309,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
             //TIMP013Beamforming_MicALC_ALC_ENABLE
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, TIMP013Beamforming_MicALC_Group.SubBlockNumber, TIMP013Beamforming_MicALC_ALC_ENABLE_ParameterNumber, TIMP013Beamforming_MicALC_ALC_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 3, TIMP013Beamforming_MicALC_ALC_ENABLE_ParameterNumber, TIMP013Beamforming_MicALC_ALC_ENABLE);
         }
 
 
@@ -327,7 +327,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This replaces configString rather than appending, and adds no "\r\n".
-			configString = string.Format("{0},{1}", TIMP013Beamforming_MicALC_Group.SubBlockNumber, ID);
+			configString = string.Format("{0},{1}", 3, ID);
 		}
 
 		/// <summary>

@@ -255,7 +255,7 @@ namespace EPATimpProtocol_V8
             // Builds the line prefix "component,ID," from the component number and this module's
             // ID. The overload below then appends the component number again, the parameter number
             // 1 and CE_ENABLE, ending in CRLF.
-            string configBeginning = $"{(UInt16)C1Packet.ComponentID.TIMP013Telco_RxCE},{ID},";
+            string configBeginning = $"{(UInt16)7},{ID},";
             GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
@@ -266,7 +266,7 @@ namespace EPATimpProtocol_V8
             // Appends to configString rather than replacing it, so a caller can gather lines from
             // several records into one string. Each line has the form prefix +
             // "component,1,value", where 1 matches CE_ENABLE_ParameterNumber.
-            configString += $"{configBeginning}{(UInt16)C1Packet.ComponentID.TIMP013Telco_RxCE},{(UInt16)1},{CE_ENABLE}\r\n";
+            configString += $"{configBeginning}{(UInt16)7},{(UInt16)1},{CE_ENABLE}\r\n";
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace EPATimpProtocol_V8
         {
             // Unlike GetEPAConfigString, this overwrites configString and adds no line ending. The
             // result is only "component,ID".
-            configString = $"{(UInt16)C1Packet.ComponentID.TIMP013Telco_RxCE},{ID}";
+            configString = $"{(UInt16)7},{ID}";
         }
 
         /// <summary>
@@ -288,7 +288,7 @@ namespace EPATimpProtocol_V8
             // Only parameter 1 of this component gives a macro. Any other pair leaves macrostring
             // empty, so callers can test for an empty result to tell that the request did not
             // apply.
-            if ((subBlockNumber == (UInt16)C1Packet.ComponentID.TIMP013Telco_RxCE) && (parameterNumber == 1))
+            if ((subBlockNumber == (UInt16)7) && (parameterNumber == 1))
             {
                 macrostring = $"{prefix},{CE_ENABLE}";
             }
@@ -610,7 +610,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(ref string configString)
         {
             // Same format as the RxCE record, but uses the RxEC component number and EC_ENABLE.
-            string configBeginning = $"{(UInt16)C1Packet.ComponentID.TIMP013Telco_RxEC},{ID},";
+            string configBeginning = $"{(UInt16)7},{ID},";
             GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
@@ -620,7 +620,7 @@ namespace EPATimpProtocol_V8
         {
             // Appends a CRLF-terminated line with parameter number 1. Earlier content in
             // configString is kept.
-            configString += $"{configBeginning}{(UInt16)C1Packet.ComponentID.TIMP013Telco_RxEC},{(UInt16)1},{EC_ENABLE}\r\n";
+            configString += $"{configBeginning}{(UInt16)7},{(UInt16)1},{EC_ENABLE}\r\n";
         }
 
         /// <summary>
@@ -629,7 +629,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString entirely and adds no trailing CRLF.
-            configString = $"{(UInt16)C1Packet.ComponentID.TIMP013Telco_RxEC},{ID}";
+            configString = $"{(UInt16)7},{ID}";
         }
 
         /// <summary>
@@ -640,7 +640,7 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
             // Returns a non-empty string only for this component and parameter 1. Anything else
             // yields empty.
-            if ((subBlockNumber == (UInt16)C1Packet.ComponentID.TIMP013Telco_RxEC) && (parameterNumber == 1))
+            if ((subBlockNumber == (UInt16)7) && (parameterNumber == 1))
             {
                 macrostring = $"{prefix},{EC_ENABLE}";
             }

@@ -308,7 +308,7 @@ namespace EPATimpProtocol_V8
                     {
                         // The subBlockNumber test repeats the case label, so in practice only the
                         // parameter number decides whether a macro string is produced.
-                        if (subBlockNumber == (UInt32)SubBlockNumbers.TIMP017_bluetooth_Exp_rx_output_channel && parameterNumber == (UInt32)TIMP017Bluetooth_Exp_rx_output_channel_ParameterNumbers._output_channel_number)
+                        if (subBlockNumber == (UInt32)3 && parameterNumber == (UInt32)TIMP017Bluetooth_Exp_rx_output_channel_ParameterNumbers._output_channel_number)
                         {
 
                             // The macro string is only the prefix and the value. firstElement,
@@ -698,7 +698,7 @@ namespace EPATimpProtocol_V8
         {
             // The prefix is the block number followed by the ID. Each sub-block appends its own
             // lines after this shared prefix.
-            string firstElement = string.Format("{0},{1},", (UInt16)BlockNumbers.TIMP017_bluetooth, ID);
+            string firstElement = string.Format("{0},{1},", (UInt16)3, ID);
             GetEPAConfigString(firstElement, ref configString);
             #region Configure SubBlocks
             // The sub-blocks are written in a fixed order: level, input, output, then exp.
@@ -731,19 +731,19 @@ namespace EPATimpProtocol_V8
             // prefix. An unknown sub-block number leaves the string empty.
             switch (subBlockNumber)
             {
-                case (UInt32)SubBlockNumbers.TIMP017_bluetooth_Exp_rx_level:
+                case (UInt32)1:
                     TIMP017Bluetooth_Exp_TxLEVEL.GetEPAMacroString(firstElement, subBlockNumber, parameterNumber, ref macrostring);
                     break;
 
-                case (UInt32)SubBlockNumbers.TIMP017_bluetooth_Exp_rx_input_channel:
+                case (UInt32)2:
                     TIMP017Bluetooth_Exp_TxINPUT_CHANNEL.GetEPAMacroString(firstElement, subBlockNumber, parameterNumber, ref macrostring);
                     break;
 
-                case (UInt32)SubBlockNumbers.TIMP017_bluetooth_Exp_rx_output_channel:
+                case (UInt32)3:
                     TIMP017Bluetooth_Exp_TxOUTPUT_CHANNEL.GetEPAMacroString(firstElement, subBlockNumber, parameterNumber, ref macrostring);
                     break;
 
-                case (UInt32)SubBlockNumbers.TIMP017_bluetooth_Exp_rx_exp:
+                case (UInt32)4:
                     TIMP017Bluetooth_Exp_TxEXP.GetEPAMacroString(firstElement, subBlockNumber, parameterNumber, ref macrostring);
                     break;
 

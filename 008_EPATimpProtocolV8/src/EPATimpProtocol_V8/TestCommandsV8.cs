@@ -573,7 +573,7 @@ namespace EPATimpProtocol_V8
 			string configString_Beginning;
 			// The line prefix is the meter NV type followed by the ID, and each parameter line
 			// appends sub-block 0 and its parameter number to it.
-			configString_Beginning = string.Format("{0},{1},", (UInt16)RCM.ParameterNVTypes.NV_TYPE_METER,ID);
+			configString_Beginning = string.Format("{0},{1},", (UInt16)0,ID);
 			GetEPAConfigString(configString_Beginning, ref configString);
 		}
 
@@ -598,7 +598,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (UInt16)RCM.ParameterNVTypes.NV_TYPE_METER,ID);
+			configString = string.Format("{0},{1}", (UInt16)0,ID);
 		}
 
 		/// <summary>
