@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
-using Timp.Common;
+using PelreTix;
 
 
 namespace DaldaVan
@@ -387,7 +387,7 @@ namespace DaldaVan
             get
             {
                 // The parameter numbers 0 to 5 match the second index written per line by
-                // GetIXDEZOConfigString and the cases in GetIXDEZOMacroString.
+                // GetEPAConfigString and the cases in GetEPAMacroString.
                 return 0x0000;
             }
         }
@@ -783,7 +783,7 @@ namespace DaldaVan
         /// 
         /// Configuration in string format to be appended to
         /// 
-        public virtual void GetIXDEZOConfigString(ref string configString )
+        public virtual void GetEPAConfigString(ref string configString )
         {
             // prepare beginning part of config string
             string configBeginning = String.Format("{0},{1},", (UInt16)0, ID);
@@ -791,7 +791,7 @@ namespace DaldaVan
             string strTemp = string.Empty;
 	
             // ParameterNumber
-            this.GetIXDEZOConfigString(configBeginning, ref strTemp );
+            this.GetEPAConfigString(configBeginning, ref strTemp );
             // store to outside
             configString = configString + strTemp;
         }
@@ -802,7 +802,7 @@ namespace DaldaVan
         /// Partial Configuration in string format to be appended to
         /// Full Configuration in string format
         /// 
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString )
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString )
         {
             // Each line is "<beginning>0,<param>,<value>" followed by CRLF. With ID 1 and default
             // values, the first line is "0,1,0,0,0.000". Decimals are formatted in the current
@@ -822,7 +822,7 @@ namespace DaldaVan
         /// 
         /// Configuration in string format to be use
         /// 
-        public virtual void GetIXDEZOGroupConfigString(ref string configString )
+        public virtual void GetEPAGroupConfigString(ref string configString )
         {
             // This overwrites configString rather than appending to it. For example, it gives
             // "0,1" for ID 1.
@@ -837,7 +837,7 @@ namespace DaldaVan
         /// index of the parameter (zero-based)
         /// Macrostring in string format to be appended to
         /// 
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring )
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring )
         {
             // The output is cleared first, so an unknown sub-block or parameter number returns an
             // empty string rather than the old value.
@@ -879,7 +879,7 @@ namespace DaldaVan
         /// 
         /// length in format ready to be appended to command
         /// 
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength )
+        public virtual void GetEPAPayloadLength(ref string payloadLength )
         {
             // With the sizes defined above, the sum is 4+0+4+0+4+0+0 = 12: only the three length
             // fields count, and the strings add nothing.
@@ -898,16 +898,16 @@ namespace DaldaVan
         /// 
         /// payload in string format to be appended to
         /// 
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // Each length is encoded in up to 4 bytes and then followed by the string's raw
-            // characters. The field order here must match the order SetIXDEZOCommandPayload
+            // characters. The field order here must match the order SetEPACommandPayload
             // reads them.
-            payload = payload + Timp.Common.C1Packet.ConvertNumberToString(this.BOXMSG_BXNL, BOXMSG_BXNL_MaxParameterSize, this.BOXMSG_BXNL.ToString().Length );
+            payload = payload + C1Packet.ConvertNumberToString(this.BOXMSG_BXNL, BOXMSG_BXNL_MaxParameterSize, this.BOXMSG_BXNL.ToString().Length );
             payload = payload + this.BOXMSG_BXN;
-            payload = payload + Timp.Common.C1Packet.ConvertNumberToString(this.BOXMSG_PVL, BOXMSG_PVL_MaxParameterSize, this.BOXMSG_PVL.ToString().Length );
+            payload = payload + C1Packet.ConvertNumberToString(this.BOXMSG_PVL, BOXMSG_PVL_MaxParameterSize, this.BOXMSG_PVL.ToString().Length );
             payload = payload + this.BOXMSG_PV;
-            payload = payload + Timp.Common.C1Packet.ConvertNumberToString(this.BOXMSG_MSGL, BOXMSG_MSGL_MaxParameterSize, this.BOXMSG_MSGL.ToString().Length );
+            payload = payload + C1Packet.ConvertNumberToString(this.BOXMSG_MSGL, BOXMSG_MSGL_MaxParameterSize, this.BOXMSG_MSGL.ToString().Length );
             payload = payload + this.BOXMSG_MSG;
         }
         
@@ -916,13 +916,13 @@ namespace DaldaVan
         /// 
         /// payload to get values from
         /// 
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int index = 0;// current parsing index
             // index advances past the length field, and the parsed value then goes through the
             // setter. An out-of-range length is clamped to [-999, 9999]. A length with more than
             // two decimals is dropped, and the previous BOXMSG_BXNL is used instead.
-            this.BOXMSG_BXNL = Timp.Common.C1Packet.ConvertStringToNumber(payload, ref index, BOXMSG_BXNL_MaxParameterSize); // BOXMSG_BXNL
+            this.BOXMSG_BXNL = C1Packet.ConvertStringToNumber(payload, ref index, BOXMSG_BXNL_MaxParameterSize); // BOXMSG_BXNL
             int bytesBOXMSG_BXN = 0;
             // Convert.ToInt32 rounds the decimal to the nearest integer, with ties to even. If the
             // length is negative, Substring throws.
@@ -933,14 +933,14 @@ namespace DaldaVan
             // index moves by the declared length, not the trimmed one, so padded strings keep the
             // following fields aligned.
             index = index + bytesBOXMSG_BXN;
-            this.BOXMSG_PVL = Timp.Common.C1Packet.ConvertStringToNumber(payload, ref index, BOXMSG_PVL_MaxParameterSize); // BOXMSG_PVL
+            this.BOXMSG_PVL = C1Packet.ConvertStringToNumber(payload, ref index, BOXMSG_PVL_MaxParameterSize); // BOXMSG_PVL
             int bytesBOXMSG_PV = 0;
             bytesBOXMSG_PV = System.Convert.ToInt32(this.BOXMSG_PVL);
             this.BOXMSG_PV =  payload.Substring(index, bytesBOXMSG_PV).Trim('\0');// BOXMSG_PV
             index = index + bytesBOXMSG_PV;
             // The MSG length must be read before the MSG text, because the text is sliced using
             // the length just stored.
-            this.BOXMSG_MSGL = Timp.Common.C1Packet.ConvertStringToNumber(payload, ref index, BOXMSG_MSGL_MaxParameterSize); // BOXMSG_MSGL
+            this.BOXMSG_MSGL = C1Packet.ConvertStringToNumber(payload, ref index, BOXMSG_MSGL_MaxParameterSize); // BOXMSG_MSGL
             int bytesBOXMSG_MSG = 0;
             bytesBOXMSG_MSG = System.Convert.ToInt32(this.BOXMSG_MSGL);
             this.BOXMSG_MSG =  payload.Substring(index, bytesBOXMSG_MSG).Trim('\0');// BOXMSG_MSG

@@ -1,7 +1,8 @@
 using System;
 using System.ComponentModel;
+using PelreTix;
 
-namespace DaldaVan {
+namespace EPATimpProtocol_V8 {
 	public partial class CTIMP013Bma360_MicBF: INotifyPropertyChanged {
 		/// <summary>
 		/// Reads every field from one fixed-layout string in a set order. The order of the
@@ -10,7 +11,7 @@ namespace DaldaVan {
 		/// any read throws, the fields assigned before it already hold their new values and the
 		/// rest keep their old ones.
 		/// </summary>
-		public virtual void SetIXDEZOCommandPayload( string payload ) {
+		public virtual void SetEPACommandPayload( string payload ) {
 			// pos starts at zero, so the mode field is read from the very first character of the
 			// payload.
 			int pos = 0;

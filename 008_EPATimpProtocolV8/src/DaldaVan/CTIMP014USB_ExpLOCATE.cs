@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Linq.Expressions;
+using PelreTix;
 
 namespace DaldaVan
 {
@@ -539,59 +540,59 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// GetIXDEZOConfigString
+        /// GetEPAConfigString
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = String.Format("{0},{1},",
-               (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_BlockNumber, ID);
+               (UInt16)4, ID);
 
-            this.GetIXDEZOConfigString(configBeginning, ref configString);
+            this.GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
-        /// GetIXDEZOConfigString
+        /// GetEPAConfigString
         /// </summary>
         /// <param name="configBeginning"></param>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Appends three CRLF-terminated lines, one per parameter, in the order mode, timeout,
             // enable; configString must be non-null or hold prior text to extend.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
-                (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_SubBlockNumber,
-                (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_MODE,
+                (UInt16)4,
+                (UInt16)1,
                 this.TIMP014USB_ExpLOCATE_LOCATE_MODE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
-                (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_SubBlockNumber,
-                (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_TIMEOUT,
+                (UInt16)4,
+                (UInt16)2,
                 this.TIMP014USB_ExpLOCATE_LOCATE_TIMEOUT);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,
-                (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_SubBlockNumber,
-                (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_ENABLE,
+                (UInt16)4,
+                (UInt16)3,
                 this.TIMP014USB_ExpLOCATE_LOCATE_ENABLE);
         }
 
         /// <summary>
-        /// GetIXDEZOGroupConfigString
+        /// GetEPAGroupConfigString
         /// </summary>
         /// <param name="configString"></param>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Replaces configString with "block,ID" and adds no line ending.
             configString = String.Format("{0},{1}",
-                (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_BlockNumber,
+                (UInt16)4,
                 ID);
         }
 
         /// <summary>
-        /// GetIXDEZOMacroString
+        /// GetEPAMacroString
         /// </summary>
         /// <param name="prefix"></param>
         /// <param name="subBlockNumber"></param>
         /// <param name="parameterNumber"></param>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
 
@@ -601,21 +602,21 @@ namespace DaldaVan
 
             // Any other sub-block leaves the macro string empty, as does an unknown parameter
             // number.
-            if (subBlockNumber == (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_SubBlockNumber)
+            if (subBlockNumber == (UInt16)4)
             {
                 switch (parameterNumber)
                 {
-                    case (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_MODE:
+                    case (UInt16)1:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.TIMP014USB_ExpLOCATE_LOCATE_MODE);
                             break;
                         }
-                    case (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_TIMEOUT:
+                    case (UInt16)2:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.TIMP014USB_ExpLOCATE_LOCATE_TIMEOUT);
                             break;
                         }
-                    case (UInt16)TIMP014USB_ExpLOCATE.TIMP014USB_ExpLOCATE_LOCATE_ENABLE:
+                    case (UInt16)3:
                         {
                             macrostring = string.Format("{0},{1}", prefix, this.TIMP014USB_ExpLOCATE_LOCATE_ENABLE);
                             break;
@@ -629,10 +630,10 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// GetIXDEZOPayloadLength
+        /// GetEPAPayloadLength
         /// </summary>
         /// <param name="payloadLength"></param>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 3 + 5 + 3 + 0 = 11 characters; the ID adds nothing.
             UInt32 length = TIMP014USB_ExpLOCATE_LOCATE_MODE_MaxParameterSize + TIMP014USB_ExpLOCATE_LOCATE_TIMEOUT_MaxParameterSize + TIMP014USB_ExpLOCATE_LOCATE_ENABLE_MaxParameterSize + ID_MaxParameterSize;
@@ -641,10 +642,10 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// GetIXDEZOCommandPayload
+        /// GetEPACommandPayload
         /// </summary>
         /// <param name="payload"></param>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             string valueString = "";
 
@@ -660,13 +661,13 @@ namespace DaldaVan
         }
 
         /// <summary>
-        /// SetIXDEZOCommandPayload
+        /// SetEPACommandPayload
         /// </summary>
         /// <param name="payload"></param>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int payloadLength = 0;
-            // The reads must follow the same order and widths as GetIXDEZOCommandPayload;
+            // The reads must follow the same order and widths as GetEPACommandPayload;
             // payloadLength carries the running offset from one field to the next.
             this.TIMP014USB_ExpLOCATE_LOCATE_MODE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref payloadLength, TIMP014USB_ExpLOCATE_LOCATE_MODE_MaxParameterSize));
             // A decoded timeout outside 1..60 is clamped by the setter, not rejected;

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using IXDEZOData;
+using PelreTix;
 using System.Security.Cryptography;
 
-namespace DaldaVan
+namespace EPATimpProtocol_V8
 {
     public partial class CVoipSettingsSYSTEM : INotifyPropertyChanged
     {
@@ -14,7 +14,7 @@ namespace DaldaVan
         /// or removing a line shifts every later field. Nothing here is range-checked; the IsValid
         /// methods are separate and are not called from this method.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             // The read position within payload. Each numeric read receives it by ref, and the next
             // read starts wherever the helper leaves it. Each text read advances it by its fixed

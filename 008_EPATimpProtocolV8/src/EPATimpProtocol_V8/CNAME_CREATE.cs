@@ -4,7 +4,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Resources;
-using C1Logger;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {
@@ -630,7 +630,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAMacroString (string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
-			if (subBlockNumber == (uint)SubBlockNumber.C1EPA_CFG0)
+			if (subBlockNumber == (uint)0)
 			{
 				switch (parameterNumber)
 				{

@@ -4,36 +4,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using C1.NetCore.Schema;
-using C1.NetCore.Product;
-using C1.NetCore.Property;
-using C1.NetCore.Network;
-using C1.NetCore.PowerControl;
-using C1.NetCore.Hazard;
-using C1.NetCore.ModeControl;
-using C1.NetCore.Attenuator;
-using C1.NetCore.Multiducting;
-using C1.NetCore.PassThru;
-using C1.NetCore.FanControl;
-using C1.NetCore.AnalogInput;
-using C1.NetCore.AnalogControl;
-using C1.NetCore.DigitalControl;
-using C1.NetCore.PAControl;
-using C1.NetCore.AdvPAControl;
-using C1.NetCore.UPAControl;
-using C1.NetCore.BeamformerUPAControl;
-using C2.NetCore.Block;
-using C2.NetCore.RMR;
-using C2.NetCore.FirmwareUpgrade;
-using C2.NetCore.RealTimeClock;
-using C2.NetCore.UnitRecorderSettings;
-using C2.NetCore.Led;
-using C2.NetCore.ActiveNetwork;
-using C2.NetCore.MixerAttenuator;
-using C2.NetCore.HazardControl;
-using C2.NetCore.SiteManagement;
-using C2.NetCore.AnalogControl;
-using C2.NetCore.PowerControl;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
+using PelreTix;
 namespace EPATimpProtocol_V8
 {
     //  This class holds the parameter instance values for the 17 message.
@@ -54,7 +55,6 @@ namespace EPATimpProtocol_V8
         //
         //  Default constructor
         //
-        [ObfuscationAttribute(Exclude = false, Feature = "renaming", ApplyToMembers = false)]
         public CTIMP017ProcessingFBE_NODE_14()
         {
             // Set the default values inside the STIMP017ProcessingFBE_NODE_14 structure
@@ -71,7 +71,6 @@ namespace EPATimpProtocol_V8
         //
         //  Copy constructor
         //
-        [ObfuscationAttribute(Exclude = false, Feature = "renaming", ApplyToMembers = false)]
         public CTIMP017ProcessingFBE_NODE_14(CTIMP017ProcessingFBE_NODE_14 timp017processingfbe_node_14)
             : this()
         {

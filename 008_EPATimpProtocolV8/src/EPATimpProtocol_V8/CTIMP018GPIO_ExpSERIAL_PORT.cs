@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using EPATimpProtocol_V8;
-using C1;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {
@@ -506,7 +506,7 @@ namespace EPATimpProtocol_V8
             // used in the result.
             switch ( subBlockNumber )
             {
-                case (uint)EPASubBlocks.CFGTIMP018GPIO_ExpSERIAL_PORT:
+                case (uint)2:
                     switch( parameterNumber )
                     {
                         case 1:
