@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Common;
 using DmsProtocol_V1;
+using MacroCommand.Interfaces;
 
 namespace MacroCommand.Editors;
 

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Common;
 using DmsProtocol_V1;
+using MacroCommand.Interfaces;
 
 namespace MacroCommand.Editors;
 
@@ -32,6 +33,21 @@ internal class TimpLitePlatformEditor : BasePlatformEditor
     {
         Platform = Platforms.TimpLite;
         InitCommandCapabilities();
+    }
+
+    /// <summary>
+    /// The crosspoint types a TimpLite route offers (the ones a route line can name); each can be
+    /// set from either end of the route.
+    /// </summary>
+    protected override CrosspointTypeUsableOn[] PopulateCrossPoints()
+    {
+        ERoutableType[] routeEnds = new ERoutableType[] { ERoutableType.Input, ERoutableType.OutObject };
+        return new CrosspointTypeUsableOn[]
+        {
+            new CrosspointTypeUsableOn(CrosspointType.MUTE, routeEnds),
+            new CrosspointTypeUsableOn(CrosspointType.LINK, routeEnds),
+            new CrosspointTypeUsableOn(CrosspointType.ENHANCED, routeEnds)
+        };
     }
 
     protected override void InitCommandCapabilities()

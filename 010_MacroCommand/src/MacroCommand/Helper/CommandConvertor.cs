@@ -311,7 +311,7 @@ namespace MacroCommand.Helper
             StringBuilder returnString = new();
             if (cmd is CMacroDelayCmd castCommand)
             {
-                returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.ePause));
+                returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.WAIT));
                 // This command type is always labelled with the microsecond unit, while the second
                 // pause type below uses milliseconds. The unit word is what tells the two apart
                 // when the text is parsed back.
@@ -332,9 +332,9 @@ namespace MacroCommand.Helper
             StringBuilder returnString = new();
             if (cmd is CMacroDelaySecCmd castCommand)
             {
-                returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.ePause));
+                returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.WAIT));
                 // The millisecond unit label is paired with this command's Delay value.
-                string delayUnit = ((TimeDelayUnits)TimeDelayUnits.eMilliSec).ToString();
+                string delayUnit = ((TimeDelayUnits)TimeDelayUnits.MilliSeconds).ToString();
                 returnString.AppendFormat("{0} ", delayUnit);
                 returnString.AppendFormat("{0} ", castCommand.Delay);
             }
@@ -451,7 +451,7 @@ namespace MacroCommand.Helper
                 returnString.AppendFormat("{0} ", "FilterType");
                 // A cleared filter is written as the unknown filter type. This marker is what the
                 // text carries for a clear command.
-                returnString.AppendFormat("{0} ", FilterTypes.eUnknownFilter);
+                returnString.AppendFormat("{0} ", FilterTypes.Unknown);
             }
             return returnString.ToString();
         }
@@ -466,11 +466,11 @@ namespace MacroCommand.Helper
             StringBuilder returnString = new();
             if (cmd is CRunCmd castCommand)
             {
-                returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.eRun));
+                returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.RUN_MACRO));
                 
                 // Run commands are always written as the macro run type, followed by the macro
                 // name.
-                string commandtype = ERunCmdType.eMacro.ToString();
+                string commandtype = ERunCmdType.MACRO.ToString();
                 returnString.AppendFormat("{0} ", commandtype);
                 returnString.AppendFormat("{0} ", castCommand.Name);
             }
@@ -490,8 +490,8 @@ namespace MacroCommand.Helper
             {
                 // The text layout is "<delete> <route> <input> <output>", and channels are
                 // resolved by room location as in the add form.
-                deleteRouteCrossPointCmd.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.eDelete));
-                deleteRouteCrossPointCmd.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.eRoute));
+                deleteRouteCrossPointCmd.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.DELETE_ROUTE));
+                deleteRouteCrossPointCmd.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.ROUTE));
 
                 var inputChannel = allocatedChannels.Where(x => x.RoomLocationID.Equals(CDeleteRouteCrossPointCmd.InputChannelRoomLocationID)).FirstOrDefault();
                 var outputChannel = allocatedChannels.Where(x => x.RoomLocationID.Equals(CDeleteRouteCrossPointCmd.OutputChannelRoomLocationID)).FirstOrDefault();
@@ -520,7 +520,7 @@ namespace MacroCommand.Helper
             {
                 // Relative changes use the increment/decrement keyword, and the value text is the
                 // command's data as given, with no enum lookup.
-                setRelativeValueCommand.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.eIncrementOrDecrement));
+                setRelativeValueCommand.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.SET_RELATIVE));
                 string locationID = LocationIDToString(castCommand.RoomLocationID, cKernel, castCommand.GroupName, allocatedChannels, groups);
                 setRelativeValueCommand.AppendFormat("{0} ", locationID);
                 // A property name is added only when a property id is set and the location
@@ -605,7 +605,7 @@ namespace MacroCommand.Helper
                     property = propertyName.PropretyInfo;
                     // The property's first macro attribute decides how the value is shown.
                     // Enum-style controls are shown by their display names instead of raw numbers.
-                    if (((property.GetCustomAttributes(typeof(MacroEnabledAttribute), false).First() as MacroEnabledAttribute).MacroType == EMacroControlType.eEnum))
+                    if (((property.GetCustomAttributes(typeof(MacroEnabledAttribute), false).First() as MacroEnabledAttribute).MacroType == EMacroControlType.UseEnum))
                     {
                         if (property.PropertyType == typeof(bool))
                         {

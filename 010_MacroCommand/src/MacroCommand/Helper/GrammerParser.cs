@@ -203,7 +203,7 @@ namespace MacroCommand.Helper
 		{
 			// Only a SetToken whose CommandId is still COMMANDID_INVALID is walked; any other
 			// command token is dropped together with its children.
-			if (root.CommandId == CommandId.COMMANDID_INVALID && root is SetToken)
+			if (root.CommandId == CommandId.None && root is SetToken)
 			{
 				EnterSet_statment(root as SetToken);
 				// The child is walked between Enter and Exit so the set statement brackets the
@@ -222,7 +222,7 @@ namespace MacroCommand.Helper
 		{
 			// The result is discarded, and IsAllowedCommand always returns true, so this check
 			// never blocks a statement.
-			IsAllowedCommand(CommandId.COMMANDID_INVALID);
+			IsAllowedCommand(CommandId.None);
 		}
 
 		private bool IsAllowedCommand(CommandId CommandId)

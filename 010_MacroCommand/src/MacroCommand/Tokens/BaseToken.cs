@@ -152,7 +152,7 @@ namespace MacroCommand.Tokens
 		private IEnumerable<CommandId> GetAllowedCommands()
 		{
 			return new List<CommandId> { 
-					CommandId.Set, 
+					CommandId.eSet, 
 					CommandId.SetFilter, 
 					CommandId.ClearFilter, 
 					CommandId.GroupGain, 
@@ -1425,7 +1425,7 @@ namespace MacroCommand.Tokens
 			return suggestions.Where(s => !exclude.Contains(s.DisplayName)).Distinct().ToList();
 		}
 
-		protected IEnumerable<ICmdViewModel> GenerateCrosspointType(CrossPointType crossPoint)
+		protected IEnumerable<ICmdViewModel> GenerateCrosspointType(CrosspointType crossPoint = CrosspointType.NONE)
 		{
 			IList<ICmdViewModel> suggestions = new List<ICmdViewModel>();
 			ICmdViewModel suggestion = null;
@@ -1461,9 +1461,9 @@ namespace MacroCommand.Tokens
 			return vm;
 		}
 
-		internal CrossPointType GetCrossPointType(string value)
+		internal CrosspointType GetCrossPointType(string value)
 		{
-			return EnumDescription.ValueOf<CrossPointType>(value);
+			return EnumDescription.ValueOf<CrosspointType>(value);
 		}
 
 		protected ICmdViewModel GenerateLocationSuggestions(CommandId cmd, bool sourceLoc = true, bool genereateRoute = true)
@@ -1471,7 +1471,7 @@ namespace MacroCommand.Tokens
 			ICmdViewModel vm = null;
 			switch (cmd)
 			{
-				case CommandId.Set:
+				case CommandId.eSet:
 					CmdMultiSelectData tmp;
 					if (genereateRoute)
 					{

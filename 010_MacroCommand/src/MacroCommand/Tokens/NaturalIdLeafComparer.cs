@@ -6,11 +6,11 @@ namespace MacroCommand.Tokens
 {
 	class NaturalIdLeafComparer : IComparer<IdLeaf>
 	{
-		private NaturalComparer2 naturalComparer;
+		private NaturalComparer naturalComparer;
 
 		public NaturalIdLeafComparer()
 		{
-			naturalComparer = new NaturalComparer2();
+			naturalComparer = new NaturalComparer();
 		}
 
 		/// <summary>
@@ -18,7 +18,7 @@ namespace MacroCommand.Tokens
 		/// </summary>
 		public int Compare(IdLeaf x, IdLeaf y)
 		{
-			return naturalComparer.DoCompare(x.Name, y.Name);
+			return naturalComparer.Compare(x.Name, y.Name);
 		}
 	}
 }

@@ -7,13 +7,24 @@ using MacroCommand.Helper;
 namespace MacroCommand.Tokens
 {
 	/// <summary>
-	/// Placeholder token for empty input; it overrides neither parsing nor suggestions.
+	/// Placeholder token for an unknown first word: it offers only the command choices and accepts
+	/// no further words.
 	/// </summary>
 	class NoneToken : BaseToken
 	{
 		internal NoneToken(string cmd, BaseToken parentToken, Processor processor) : base(cmd, parentToken, processor)
 		{
 			TokenMode = CommandTokenType.EMPTY;
+		}
+
+		internal override IEnumerable<ICmdViewModel> GetSuggestions()
+		{
+			return GenerateCommandSuggestionsAndSet();
+		}
+
+		internal override bool ParseToken(string cmd)
+		{
+			return false;
 		}
 	}
 }

@@ -14,7 +14,7 @@ namespace MacroCommand.Tokens
 	{
 		internal ObjectToken(string cmd, BaseToken parentToken, Processor processor) : base(cmd, parentToken, processor)
 		{
-			TokenMode = CommandTokenType.TEXT;
+			TokenMode = CommandTokenType.TOKEN_TYPE_OBJECT;
 			this.CommandId = parentToken.CommandId;
 		}
 

@@ -238,7 +238,7 @@ namespace MacroCommand.Tokens
 			}
 			else if (PropertyKeys.Count > 0 && PropertyKeys[PropertyKeys.Count - 1].Value == null)
 			{
-				Common.CrossPointType crossPointType;
+				Common.CrosspointType crossPointType;
 				if (System.Enum.TryParse(PropertyKeys[PropertyKeys.Count - 1].Name, true, out crossPointType))
 				{
 					// set the attenuation

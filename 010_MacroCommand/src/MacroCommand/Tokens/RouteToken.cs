@@ -50,7 +50,7 @@ namespace MacroCommand.Tokens
 			{
 				try
 				{
-					EnumDescription.ValueOf<Common.CrossPointType>(value);
+					EnumDescription.ValueOf<Common.CrosspointType>(value);
 					return true;
 				}
 				catch { }
@@ -77,7 +77,7 @@ namespace MacroCommand.Tokens
 				// both ends resolve; for a delete route, the two ends alone make the command
 				// valid.
 				if (SourceLocationData.HasLocation &&
-					TargetLocationData.HasLocation && BaseCommand == CommandId.ROUTER)
+					TargetLocationData.HasLocation && BaseCommand == CommandId.ROUTE)
 				{
 					var propertyKeyPairs = RouteId.PropertyKeys;
 
@@ -185,15 +185,15 @@ namespace MacroCommand.Tokens
 		/// Maps the parsed CrossPointType to the CrosspointType stored in RouteInfo; any value not
 		/// listed maps to NONE.
 		/// </summary>
-		private Common.CrosspointType GetECrosspointType(Common.CrossPointType crossPointType)
+		private Common.CrosspointType GetECrosspointType(Common.CrosspointType crossPointType)
 		{
 			switch (crossPointType)
 			{
-				case Common.CrossPointType.MUTE:
+				case Common.CrosspointType.MUTE:
 					return Common.CrosspointType.MUTE;
-				case Common.CrossPointType.LINK:
+				case Common.CrosspointType.LINK:
 					return Common.CrosspointType.LINK;
-				case Common.CrossPointType.Enhanced:
+				case Common.CrosspointType.ENHANCED:
 					return Common.CrosspointType.ENHANCED;
 				default:
 					return Common.CrosspointType.NONE;

@@ -29,7 +29,7 @@ namespace MacroCommand.Tokens
             : base(cmd, parentToken, processor)
         {
             identifiers = new List<string>();
-            TokenMode = CommandTokenType.PropertyNameValues;
+            TokenMode = CommandTokenType.TOKEN_TYPE_PROPERTY;
             CommandId = parentToken.CommandId;
             // Splits the parent command on '.', so "Channel.Filter" gives two identifiers; the
             // second one decides HasFilters.

@@ -1,0 +1,44 @@
+namespace Common
+{
+	/// <summary>
+	/// Token modes of the macro parser's tokens, and the token types of the command components
+	/// offered as suggestions.
+	/// </summary>
+	public enum CommandTokenType
+	{
+		UNIDENTIFIED,
+		EMPTY,
+		WORD,
+		Message,
+		PLACEHOLD6,
+		TOKEN_TYPE_COMMAND,
+		TOKEN_TYPE_OBJECT,
+		TOKEN_TYPE_PROPERTY,
+		TOKEN_TYPE_TAG,
+		TOKEN_INVALID,
+		TOKEN_TYPE_SEQ,
+		TOKEN_TYPE_COMMENT,
+		TOKEN_TYPE_WHITESPACE,
+		TOKEN_TYPE_STRING_LITERAL,
+		TOKEN_TYPE_SYMBOL_LITERAL,
+		TOKEN_TYPE_NUMERIC_LITERAL,
+		TOKEN_TYPE_FLOAT_LITERAL,
+		EOF,
+		Command,
+		Verb,
+		Noun,
+		RoutableLocation,
+		Property,
+		Value,
+		Node,
+		File,
+		Address,
+		Timing,
+		Text,
+		TextRange,
+		Boolean,
+		Unit,
+		Number,
+		Enumeration
+	}
+}

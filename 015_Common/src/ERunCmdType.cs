@@ -1,0 +1,11 @@
+namespace Common
+{
+	/// <summary>
+	/// What a macro run command starts.
+	/// </summary>
+	public enum ERunCmdType
+	{
+		MACRO,
+		PRESET
+	}
+}

@@ -1,0 +1,12 @@
+namespace Common
+{
+	/// <summary>
+	/// Units of a macro wait command.
+	/// </summary>
+	public enum TimeDelayUnits
+	{
+		MilliSeconds,
+		Seconds,
+		eMicroSec
+	}
+}
