@@ -5,11 +5,7 @@ using System.Reflection;
 using System.Collections.Generic;
 
 using Common;
-using Common.Filters;
-using Common.KernelModel;
-using Common.Constants;
 
-using RVClientCore2022;
 
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;

@@ -8,7 +8,6 @@ using MacroCommand.Interfaces;
 using MacroCommand.CommandComponents;
 using System.Reflection;
 using MacroCommand.Editors;
-using MacroCommand.Commands;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 
