@@ -602,9 +602,9 @@ namespace MacroCommand.Helper
                         setValueCommand.AppendFormat("{0}", propertyname);
                     }
                     property = propertyName.PropretyInfo;
-                    // The property's first macro attribute decides how the value is shown.
-                    // Enum-style controls are shown by their display names instead of raw numbers.
-                    if (((property.GetCustomAttributes(typeof(MacroEnabledAttribute), false).First() as MacroEnabledAttribute).MacroType == EMacroControlType.UseEnum))
+                    // The property's first macro attribute decides how the value is shown; a
+                    // property without one is shown as plain text. Enum-style controls are shown by their display names instead of raw numbers.
+                    if (((property.GetCustomAttributes(typeof(MacroEnabledAttribute), false).FirstOrDefault() as MacroEnabledAttribute)?.MacroType == EMacroControlType.UseEnum))
                     {
                         if (property.PropertyType == typeof(bool))
                         {

@@ -403,8 +403,8 @@ namespace MacroCommand.Helper
 					return null;
 
 				// GetType() returns the runtime type of the display-type object rather than the
-				// property's own type, and it never yields null, so the fallback below cannot run.
-				var propertyType = ReflectionHelpers.GetDisplayType(propertyInfo).GetType();
+				// property's own type; a property without a display type falls back to its own type.
+				var propertyType = ReflectionHelpers.GetDisplayType(propertyInfo)?.GetType();
 				if (propertyType == null)
 					propertyType = propertyInfo.PropertyType;
 				return new Tuple<uint, Type, Type>(propertyID, propertyType, propertyInfo.PropertyType);

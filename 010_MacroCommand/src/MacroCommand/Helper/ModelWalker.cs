@@ -23,7 +23,7 @@ namespace MacroCommand.Helper
         public static readonly List<string> PassFilterPropertiesToExclude = new List<string>() { "FilterGain", "Bandwidth" };
         public static readonly List<string> PegFilterPropertiesToExclude = new List<string>() { "FilterGain" };
 
-        private static Regex _propertyIdRegex = new Regex(@"(?<PropertyName>\w+)PropertyID");
+        private static Regex _propertyIdRegex = new Regex(@"(?<PropertyName>\w+)_PropertyID");
 
         /// <summary>
         /// Walks a dotted path such as "Ch1.Filter2.Gain" from a channel or group root down to the
@@ -154,7 +154,7 @@ namespace MacroCommand.Helper
         }
 
         /// <summary>
-        /// True when the name contains "...PropertyID" and the static value equals propertyId.
+        /// True when the name contains "..._PropertyID" and the static value equals propertyId.
         /// Static properties take no instance, so pInstance doesn't affect the value read. The
         /// value must box a uint, or the unboxing cast throws InvalidCastException.
         /// </summary>
@@ -172,7 +172,7 @@ namespace MacroCommand.Helper
         }
 
         /// <summary>
-        /// Returns the text before "PropertyID", e.g. "GainPropertyID" gives "Gain". A name without
+        /// Returns the text before "_PropertyID", e.g. "Gain_PropertyID" gives "Gain". A name without
         /// that suffix gives an empty string.
         /// </summary>
         public static string ExtractNameFromMatch(string s)
@@ -227,7 +227,7 @@ namespace MacroCommand.Helper
 
             string PropertyName = ExtractNameFromMatch(propList.FirstOrDefault().Name);
             // Maps the ID back to the displayable instance property of the same name, e.g. ID 4 to
-            // "GainPropertyID" to the "Gain" property.
+            // "Gain_PropertyID" to the "Gain" property.
             return new NameMap(ReflectionHelpers.GetDisplayableClassInstanceProperties(wrapperParent.Item1).Where(p => p.Name == PropertyName).FirstOrDefault());
         }
 
@@ -465,7 +465,7 @@ namespace MacroCommand.Helper
 
         /// <summary>
         /// Strips hyphens and builds two candidate names. For parent "cAGC" and "Gain-Left":
-        /// "GainLeftPropertyID", then "cAGCGainLeft_PropertyID".
+        /// "GainLeft_PropertyID", then "cAGCGainLeft_PropertyID".
         /// </summary>
         private static IEnumerable<string> RemoveBadChars(string parentName, string propertyName)
         {
@@ -475,7 +475,7 @@ namespace MacroCommand.Helper
 
             return new[] {
                 //  Mags7 defines...
-                $"{pattern}{propLowerCaseSuffix}",
+                $"{pattern}_{propLowerCaseSuffix}",
                 $"{parentName}{pattern}_{propLowerCaseSuffix}"
             };
         }
