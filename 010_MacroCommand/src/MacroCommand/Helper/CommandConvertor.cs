@@ -614,11 +614,11 @@ namespace MacroCommand.Helper
                             var value = castCommand.ObjectData.ToString().ToLower();
                             if (value == "false")
                             {
-                                boolIndex = (int)EBoolean.eFalse;
+                                boolIndex = (int)EBoolean.False;
                             }
                             else if (value == "true")
                             {
-                                boolIndex = (int)EBoolean.eTrue;
+                                boolIndex = (int)EBoolean.True;
                             }
                             // The display enum comes from the property's metadata, not from the
                             // property's own type, so a bool can be shown through its own display
@@ -660,10 +660,10 @@ namespace MacroCommand.Helper
             // Only these display enums are known by type name. Any other type gives an empty name.
             switch (type.Name)
             {
-                case "EAgcAlcMode":
+                case "EAGC_ALCMode":
                     // This mode is shown by its enum member name, while the other display enums
                     // prefer their description text.
-                    returnstring = ((EAgcAlcMode)index).ToString();
+                    returnstring = ((EAGC_ALCMode)index).ToString();
                     break;
                 case "EGRCoarseGainValues":
                     returnstring = GetEnumDescription((EGRCoarseGainValues)index).ToString();

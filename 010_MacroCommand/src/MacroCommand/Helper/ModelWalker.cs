@@ -262,7 +262,7 @@ namespace MacroCommand.Helper
         /// <summary>
         /// Builds the location of a path. For a group root the LocationID comes, in order of
         /// preference, from the resolved target, the group's room location, or a channel's. For
-        /// other roots it comes from a CAGC target or the root channel. With no LocationID, the
+        /// other roots it comes from an automatic gain control target or the root channel. With no LocationID, the
         /// null-object LocationData is returned.
         /// </summary>
         public static LocationData GetLocationData(string locationStr, Processor processor)
@@ -306,7 +306,7 @@ namespace MacroCommand.Helper
                 var target = GetPropertyTypeAndInstanceOfLocation(processor.AllocatedChannels, processor.AllocatedGroups,
                     processor.CKernel, locationStr).Item2;
 
-                if (target is CAGC agc)
+                if (target is CAutomaticGainControl agc)
                 {
                     locationId = agc.RoomLocationID;
                 }

@@ -1054,14 +1054,14 @@ namespace MacroCommand.Tokens
 				{
 					evl.SelectedEnum = EOnOff.Off;
 				}
-				else if (enumType == typeof(EAgcAlcMode))
+				else if (enumType == typeof(EAGC_ALCMode))
 				{
-					evl.SelectedEnum = EAgcAlcMode.Off;
+					evl.SelectedEnum = EAGC_ALCMode.Off;
 					objectData = Convert.ToByte(0);
 				}
 				else if (enumType == typeof(EGRCoarseGainValues))
 				{
-					evl.SelectedEnum = EGRCoarseGainValues.Minus48;
+					evl.SelectedEnum = EGRCoarseGainValues.dB0;
 					objectData = Convert.ToByte(0);
 				}
 				else if (enumType == typeof(EBoolean))
