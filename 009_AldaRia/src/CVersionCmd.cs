@@ -5,10 +5,9 @@ using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using RoomRProtocol;
 using Util;
-using Util.Log;
 using static RoomRProtocol.C1Packet;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CVersionCmd : IRCommand, IRRoomRObj, INotifyPropertyChanged
     {

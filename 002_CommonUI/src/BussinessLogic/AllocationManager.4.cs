@@ -12,7 +12,6 @@ using System.Windows;
 using BusinessModels.Enumerations;
 
 using DmsProtocol_V1;
-using DuplexLogger;
 
 using Helpers;
 
@@ -22,7 +21,7 @@ using CommonUI.Models;
 using CommonUI.Repositories;
 using CommonUI.Views;
 using CommonUI.Controls;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using BusinessModels;
 using CommonUI.ViewModels;
 

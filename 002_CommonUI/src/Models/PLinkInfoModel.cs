@@ -5,7 +5,7 @@ using BusinessModels;
 using Common;
 using Common.Interfaces;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using ViewModelSupport;
 
 namespace CommonUI.Models
@@ -260,7 +260,7 @@ namespace CommonUI.Models
                 var mgr = KernelMgr;
                 if (mgr != null)
                 {
-                    if (mgr.CurrentDeviceType != EDeviceTypes.eNone)
+                    if (mgr.CurrentDeviceType != EDeviceTypes.None)
                     {
                         var props = mgr?.GetAllPlinkDeviceProps().FirstOrDefault(x => x.SerialNumber == HardwareSerialNumber);
                         if (props != null)

@@ -134,7 +134,7 @@ namespace RenroNor
                 {
                     // One bad speaker fails only its own entry. The loop continues, so the
                     // remaining speakers are still converted.
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Exception, $"Threw exception " + e.Message);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, $"Threw exception " + e.Message);
                     success = false;
                 }
             }
@@ -148,7 +148,7 @@ namespace RenroNor
             }
             // Progress is reported only when every speaker converted. With an empty input array,
             // success stays true and progress is still sent.
-            if (success) SendConvertToCsvProgress(EErrorCode.OK);
+            if (success) SendConvertToCsvProgress(EErrorCode.NoError);
             return success;
         }
         /// <summary>
@@ -242,7 +242,7 @@ namespace RenroNor
                 }
                 catch (Exception e)
                 {
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Exception, $"Threw exception " + e.Message);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, $"Threw exception " + e.Message);
                     success = false;
                 }
             }
@@ -253,7 +253,7 @@ namespace RenroNor
                 _BmaCTHSpeakers.Remove(configName);
                 _BmaCTHSpeakers.Add(configName, bmaCTHSpeakers);
             }
-            if (success) SendConvertToCsvProgress(EErrorCode.OK);
+            if (success) SendConvertToCsvProgress(EErrorCode.NoError);
             return success;
         }
         /// <summary>
@@ -311,7 +311,7 @@ namespace RenroNor
                 }
                 catch (Exception e)
                 {
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Exception, "Threw exception " + e.Message);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Threw exception " + e.Message);
                     success = false;
                 }
             }
@@ -322,7 +322,7 @@ namespace RenroNor
                 _Crosspoints.Remove(configName);
                 _Crosspoints.Add(configName, timpCrosspoints);
             }
-            if (success) SendConvertToCsvProgress(EErrorCode.OK);
+            if (success) SendConvertToCsvProgress(EErrorCode.NoError);
             return success;
         }
         /// <summary>
@@ -354,7 +354,7 @@ namespace RenroNor
                 }
                 catch (Exception e)
                 {
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Exception, "Threw exception " + e.Message);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Threw exception " + e.Message);
                     success = false;
                 }
             }
@@ -376,7 +376,7 @@ namespace RenroNor
             }
             // Progress is sent only if every input converted, including the case where the array
             // is empty.
-            if (success) SendConvertToCsvProgress(EErrorCode.OK);
+            if (success) SendConvertToCsvProgress(EErrorCode.NoError);
             return success;
         }
     }
