@@ -1,5 +1,6 @@
 using System;
 using static DmsProtocol_V1.Constants;
+using static PelreTix.Constants;
 
 namespace ProjectFileConverter
 {
