@@ -1,0 +1,13 @@
+namespace UndoFramework.Interfaces
+{
+    public enum EActionType
+    {
+        Normal,
+        ValueChange,
+        EUndoableMerge,
+        BulkMode,
+        Atomic,
+        UserChange,
+        OtherlActionType
+    }
+}
