@@ -2741,9 +2741,9 @@ namespace AldaRia
                 VirtualConnectorIndex = virtualConnectorIndex;
                 PLinkOrder = pLinkOrder;
                 SerialNumber = serialNumber;
-                Slot1Name = ExtConstants.DIALOG20_SLOT1_DEFAULT_NAME;
-                Slot2Name = ExtConstants.DIALOG20_SLOT2_DEFAULT_NAME;
-                ReceiverName = ExtConstants.DIALOG20_RECEIVER_DEFAULT_NAME;
+                Slot1Name = ExConstants.DIALOG20_SLOT1_DEFAULT_NAME;
+                Slot2Name = ExConstants.DIALOG20_SLOT2_DEFAULT_NAME;
+                ReceiverName = ExConstants.DIALOG20_RECEIVER_DEFAULT_NAME;
                 Slot2ChannelNumber = 2;
                 ExtInitializer();
             }

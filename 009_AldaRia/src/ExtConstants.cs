@@ -6,7 +6,7 @@ namespace AldaRia
     /// <summary>
     /// This class contains the constants used in the ConvergePro2 client solution.
     /// </summary>
-    public class ExtConstants
+    public partial class ExConstants
     {
         /// <summary>
         /// The leading backslash lets this be appended straight onto a folder string. Passing it as

@@ -17,7 +17,7 @@ namespace AldaRia
             using (FileStream input = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 StringBuilder sb = new StringBuilder();
-
+                hash = System.Security.Cryptography.MD5.HashData(input);
             }
             return hash;
         }
