@@ -1,4 +1,4 @@
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     /// <summary>
     /// Members of ExConstants that callers use and ExtConstants.cs lacks. The update-site address
