@@ -276,7 +276,7 @@ namespace BusinessModels
             // kept.
             _webFiles = _webFiles
                         .Where(x => x.CompatibleProductFamilies
-                        .Intersect(Constants.WebUpdatesFamilyList).Any()).ToList();
+                        .Intersect(Common.Constants.WebUpdatesFamilyList).Any()).ToList();
 
             // An empty extension list means no filter. Entries are compared with the lower-cased
             // result of Path.GetExtension, which includes the dot, so they must be given as ".xml"

@@ -1,0 +1,20 @@
+namespace BusinessModels
+{
+    /// <summary>
+    /// Where an update run of UpdateManager stands.
+    /// </summary>
+    public enum EWebUpdateStatus
+    {
+        NeverStarted,
+        NotRunning,
+        Started,
+        QueringFileSystem,
+        NoFilesFound,
+        InitiatingDownloads,
+        Updating,
+        Paused,
+        Suspending,
+        Ready,
+        Completed
+    }
+}
