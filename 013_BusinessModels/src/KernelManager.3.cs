@@ -302,12 +302,12 @@ namespace BusinessModels
 
             switch (mode)
             {
-                case EResourceBarMode.UNUSED:
+                case EResourceBarMode.HideAllocated:
                     // Any mode other than UNUSED, including values outside the enum, shows every
                     // resource.
                     result = result.Where(res => res.IsAllocated == false);
                     break;
-                case EResourceBarMode.ALL:
+                case EResourceBarMode.ShowAll:
                 default:
                     // No processing: Shows All
                     break;
