@@ -1203,7 +1203,7 @@ namespace BusinessModels
         /// Maps a device data type to its family; any unlisted type gives eUnknown, which matches
         /// none of the kernel manager branches in ConnectToDevice.
         /// </summary>
-        private static EDeviceTypes GetDeviceTypeFromDataType(uint type)
+        internal static EDeviceTypes GetDeviceTypeFromDataType(uint type)
         {
             switch ((EDataType)type)
             {
