@@ -195,8 +195,6 @@ namespace BusinessModels
 
         #region IDisposable Support
 
-        [SuppressMessage("Microsoft.Design", "CA1063:ImplementIDisposableCorrectly", Justification = "<Pending>")]
-        public virtual void Dispose() { }
         #endregion
     }
 }
