@@ -58,10 +58,16 @@ namespace BusinessModels
         public UpdateManager UpdateManager { get; } = new UpdateManager();
 
         /// <summary>
+        /// Where the model objects register their meters; the registrations go out as commands.
+        /// </summary>
+        public IMeterManagerExt MeterMgr { get; }
+
+        /// <summary>
         /// Private constructor to silence default constructor
         /// </summary>
         private BusinessManager() : base()
         {
+            MeterMgr = new MeterManager(this);
             CmdManager.CommandReceived          += CmdManager_CommandReceived;
             CmdManager.Progress                 += CmdManager_Progress;
             CmdManager.DeviceChanged            += CmdManager_DeviceChanged;

@@ -1,20 +1,15 @@
 using Common;
-using Common.Compression;
 using Common.Helpers;
 using system = System;
 using System.Collections.Generic;
-using Communication.Managers;
-using Communication.Managers.Helpers;
 using System.Linq;
 using BusinessModels.Interfaces;
 using C1Logger;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Extensions;
 using static DmsProtocol_V1.Constants;
 using UndoFramework;
 using BusinessModels.Helpers;
 using BusinessModels.History;
-using BusinessModels.Factories;
 
 namespace BusinessModels 
 {

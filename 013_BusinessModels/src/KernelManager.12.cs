@@ -6,11 +6,8 @@ using System.Xml.Linq;
 using BusinessModels.History;
 using BusinessModels.Interfaces;
 using Common;
-using Common.EventArguments;
 using Common.Helpers;
 using CommunicationManager;
-using CommunicationManager.EventArguments;
-using DataModels.Helpers;
 using DmsProtocol_V1;
 using ProjectFileConverter;
 

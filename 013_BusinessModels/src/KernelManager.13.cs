@@ -1,6 +1,5 @@
 using Common;
 using C1Logger;
-using DataModels.Helpers;
 using DmsProtocol_V1;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using DmsProtocol_V1;
 using System;
 using System.Linq;
 
-using PrimitiveBuilders;
 
 namespace BusinessModels
 {

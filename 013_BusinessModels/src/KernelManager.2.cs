@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BusinessModels.Helpers;
-using Common.Helper;
 using DmsProtocol_V1;
 
 #endregion

@@ -1,36 +1,10 @@
-using BusinessModels.Constants.Devices.EliteTimp;
-using BusinessModels.Constants.Systems;
-using BusinessModels.Log;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Common;
-using DmsProtocol_V1.Configuration.Devices.General;
-using DmsProtocol_V1.Configuration.System;
 using static DmsProtocol_V1.Constants;
-using DmsProtocol_V1.DeviceProperties.Tests;
-using DmsProtocol_V1.DeviceStatuses.General;
-using DmsProtocol_V1.DeviceStatuses.Tests;
-using DmsProtocol_V1.IPC;
-using DmsProtocol_V1.UserConfiguration;
 using ProjectFileConverter;
 using System;
 using System.Linq;
-using BusinessModels.Exceptions;
-using DataModels.Policy;
-using DmsProtocol_V1.Configuration.Devices;
-using DmsProtocol_V1.DeviceProperties.Devices;
-using DmsProtocol_V1.DeviceProperties;
-using DmsProtocol_V1.DeviceProperties.Devices.TIMP;
-using DmsProtocol_V1.DeviceProperties.Devices.TIMP128;
-using DmsProtocol_V1.DeviceProperties.Devices.CP_Light;
-using DmsProtocol_V1.Configuration.Tests;
-using DmsProtocol_V1.Configuration.Devices.SingleStation;
-using DmsProtocol_V1.Configuration.Devices.UnionDevices;
-using DmsProtocol_V1.DeviceStatuses.Devices.TIMP;
-using DmsProtocol_V1.DeviceStatuses.Devices.TIMP128;
-using DmsProtocol_V1.DeviceStatuses.Devices.TimpCP;
 using ErrorList = BusinessModels.Log.ErrorList;
 using System.Collections.Concurrent;
-using Keysight.GoldenUnitTester.BusinessModels.Constants.System;
 
 namespace BusinessModels
 {

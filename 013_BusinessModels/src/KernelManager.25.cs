@@ -6,7 +6,6 @@ using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using System.Timers;
 using Common;
-using static Common.Misc;
 
 using Timer = System.Timers.Timer;
 using Channel = DmsProtocol_V1.CChannel;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 
-using BusinessModels.Factory;
 using BusinessModels.Helpers;
 using BusinessModels.Interfaces;
 
@@ -15,7 +14,6 @@ using C1Logger;
 using Common;
 using Common.Helpers;
 
-using DataModel;
 
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;

@@ -2,7 +2,6 @@ using C1Logger;
 
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using ProjectFileConverter.FromV1;
 
 using System;
 using System.Collections.Concurrent;

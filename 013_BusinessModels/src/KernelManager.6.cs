@@ -3,7 +3,6 @@ using Common;
 using Common.Interfaces;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using DmsProtocol_V1.RemoteProps;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using C1Logger;
 using Common;
-using KernelConfiguration;
 
 using UndoFramework;
 using CommunicationManager;
-using DataModels.DataModel.Comparison;
-using ProjectConverter;
-using static BusinessModels.GraphManager;
 using DmsProtocol_V1;
 
 namespace BusinessModels

@@ -5,7 +5,6 @@ using System.Linq;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1.Interfaces;
-using static Common.Constants.CSharp;
 
 namespace BusinessModels.Helpers
 {

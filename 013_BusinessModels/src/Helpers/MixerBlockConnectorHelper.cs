@@ -1,4 +1,3 @@
-using DataModels.Extensions;
 using DmsProtocol_V1;
 using System.Linq;
 using static DataModels.Constants.RT_Constants;
