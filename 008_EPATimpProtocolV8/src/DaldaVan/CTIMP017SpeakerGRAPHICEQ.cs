@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using PelreTix;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.Xml.Linq;
@@ -738,10 +739,10 @@ namespace DaldaVan
         /// Builds the line prefix from the speaker element identifier and the ID, then appends one
         /// line per parameter.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(ref string configString)
+        public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},", (ushort)IXDEZOTimpCommandElementIdentifier.SPEAKER, ID);
-            GetIXDEZOConfigString(configBeginning, ref configString);
+            GetEPAConfigString(configBeginning, ref configString);
         }
 
         /// <summary>
@@ -749,25 +750,25 @@ namespace DaldaVan
         /// content in configString is kept. The values use the current culture's decimal format, so
         /// a gain of 1.5 can appear as "1,5" under some cultures and add a comma inside the field.
         /// </summary>
-        public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+        public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_ENABLE, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_1, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_2, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_3, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_4, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_5, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_6, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_7, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_8, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_9, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)TIMP017PARAMETERS.GRAPHICEQ_GAIN_10, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)1, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)2, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)3, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)4, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)5, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)6, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)7, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)8, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)9, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)10, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)11, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
         }
 
         /// <summary>
-        /// Replaces configString instead of appending to it, unlike GetIXDEZOConfigString.
+        /// Replaces configString instead of appending to it, unlike GetEPAConfigString.
         /// </summary>
-        public virtual void GetIXDEZOGroupConfigString(ref string configString)
+        public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}", (ushort)IXDEZOTimpCommandElementIdentifier.SPEAKER, ID);
         }
@@ -776,7 +777,7 @@ namespace DaldaVan
         /// macrostring is reset to empty first. It stays empty for any other subblock or any
         /// parameter number not listed.
         /// </summary>
-        public virtual void GetIXDEZOMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
+        public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
 
@@ -786,59 +787,59 @@ namespace DaldaVan
             {
                 switch (parameterNumber)
                 {
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_ENABLE:
+                    case (uint)1:
                         {
                             // The macro carries only the prefix and the value. The subblock and
                             // parameter numbers are not included.
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_ENABLE);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_1:
+                    case (uint)2:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_2:
+                    case (uint)3:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_3:
+                    case (uint)4:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_4:
+                    case (uint)5:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_5:
+                    case (uint)6:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_6:
+                    case (uint)7:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_7:
+                    case (uint)8:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_8:
+                    case (uint)9:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_9:
+                    case (uint)10:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
                         }
                         break;
-                    case (uint)TIMP017PARAMETERS.GRAPHICEQ_GAIN_10:
+                    case (uint)11:
                         {
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
                         }
@@ -854,9 +855,9 @@ namespace DaldaVan
 
         /// <summary>
         /// Sums the fixed widths: 3 + 10 × 6 + 0 = 63. This must match what
-        /// GetIXDEZOCommandPayload writes. Changing any MaxParameterSize changes both.
+        /// GetEPACommandPayload writes. Changing any MaxParameterSize changes both.
         /// </summary>
-        public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+        public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint length = 0;
 
@@ -880,7 +881,7 @@ namespace DaldaVan
         /// Appends to payload without clearing it. Enable comes first, then gains 1 to 10, each
         /// padded to its MaxParameterSize. ID and the strings are not written.
         /// </summary>
-        public virtual void GetIXDEZOCommandPayload(ref string payload)
+        public virtual void GetEPACommandPayload(ref string payload)
         {
             // The third argument is the length of the value's text, so a clamped 12.000m passes 6
             // while an input of 12 passes 2.
@@ -899,10 +900,10 @@ namespace DaldaVan
 
         /// <summary>
         /// Reads the fields in the same order and with the same widths that
-        /// GetIXDEZOCommandPayload writes. startIndex moves forward through each call. Reordering
+        /// GetEPACommandPayload writes. startIndex moves forward through each call. Reordering
         /// either method breaks round-tripping.
         /// </summary>
-        public virtual void SetIXDEZOCommandPayload(string payload)
+        public virtual void SetEPACommandPayload(string payload)
         {
             int startIndex = 0;
 

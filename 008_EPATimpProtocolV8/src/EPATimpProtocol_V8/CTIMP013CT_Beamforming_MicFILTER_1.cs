@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using C1Logger;
+using PelreTix;
 using System.Collections.Generic;
 using System.ComponentModel;
 
@@ -501,7 +501,7 @@ namespace EPATimpProtocol_V8
         {
             // The prologue is the sub-block type number followed by ID, each with a trailing
             // comma. With ID 5 every line written below starts with "<type>,5,".
-            string prologue = string.Format("{0},{1},", (ushort)EPATimpProtocol_V8.STIMP.ESubBlockType.TIMP013CT_Beamforming_MicFILTER_1, ID);
+            string prologue = string.Format("{0},{1},", (ushort)1, ID);
             GetEPAConfigString(prologue, ref configString);
         }
 
@@ -514,13 +514,13 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpProtocol_V8.STIMP.ESubBlockType.TIMP013CT_Beamforming_MicFILTER_1, (ushort)1, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpProtocol_V8.STIMP.ESubBlockType.TIMP013CT_Beamforming_MicFILTER_1, (ushort)2, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpProtocol_V8.STIMP.ESubBlockType.TIMP013CT_Beamforming_MicFILTER_1, (ushort)3, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpProtocol_V8.STIMP.ESubBlockType.TIMP013CT_Beamforming_MicFILTER_1, (ushort)4, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpProtocol_V8.STIMP.ESubBlockType.TIMP013CT_Beamforming_MicFILTER_1, (ushort)5, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SFT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpProtocol_V8.STIMP.ESubBlockType.TIMP013CT_Beamforming_MicFILTER_1, (ushort)6, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPATimpProtocol_V8.STIMP.ESubBlockType.TIMP013CT_Beamforming_MicFILTER_1, (ushort)7, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SFT);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE);
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)EPATimpProtocol_V8.STIMP.ESubBlockType.TIMP013CT_Beamforming_MicFILTER_1, this.ID);
+            configString = string.Format("{0},{1}", (ushort)1, this.ID);
         }
 
         /// <summary>
@@ -544,7 +544,7 @@ namespace EPATimpProtocol_V8
 
             switch (subBlockNumber)
             {
-                case (ushort)EPATimpProtocol_V8.STIMP.ESubBlockType.TIMP013CT_Beamforming_MicFILTER_1:
+                case (ushort)1:
                     switch (parameterNumber)
                     {
                         case 1:
@@ -614,13 +614,13 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
             payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY;
             payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_GAIN;
             payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE;
             payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SFT;
             payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW;
-            payload += EPATimpProtocol_V8.C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
 
         /// <summary>
@@ -636,7 +636,7 @@ namespace EPATimpProtocol_V8
             // The text fields that follow step currentPosition forward themselves, but the numeric
             // fields leave that to ConvertStringToNumber through the ref argument. The string
             // offsets above therefore rely on this call moving past the 3 TYPE characters.
-            TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE = System.Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref currentPosition, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize));
+            TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref currentPosition, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize));
             // Trimming '\0' strips the padding that fills a short value out to its field width. A
             // value that is all padding comes back as an empty string.
             TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY = payload.Substring(currentPosition, (int)CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY_MaxParameterSize).Trim(new char[1] { '\0' });
@@ -651,7 +651,7 @@ namespace EPATimpProtocol_V8
             currentPosition += (int)CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW_MaxParameterSize;
             // Convert.ToByte throws OverflowException for a number above 255. A number from 3 to
             // 255 is clamped to 2 by the ENABLE setter.
-            TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE = System.Convert.ToByte(EPATimpProtocol_V8.C1Packet.ConvertStringToNumber(payload, ref currentPosition, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize));
+            TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref currentPosition, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize));
         }
 
         /// <summary>

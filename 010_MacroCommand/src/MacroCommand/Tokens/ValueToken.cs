@@ -8,7 +8,6 @@ using MacroCommand.Interfaces;
 using MacroCommand.CommandComponents;
 using System.Reflection;
 using MacroCommand.Editors;
-using MacroCommand.Commands;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 
@@ -28,7 +27,7 @@ namespace MacroCommand.Tokens
             : base(cmd, parentToken, processor)
         {
             identifiers = new List<string>();
-            TokenMode = CommandTokenType.PropertyNameValues;
+            TokenMode = CommandTokenType.TOKEN_TYPE_PROPERTY;
             CommandId = parentToken.CommandId;
             // Splits the parent command on '.', so "Channel.Filter" gives two identifiers; the
             // second one decides HasFilters.
