@@ -279,7 +279,7 @@ namespace DmsProtocol_V1
 			bool Success = true;
 			// The payload type 1182 set here must match the check in SetPayloadData, or a round
 			// trip through bytes will be rejected.
-			C1Packet.InitPayload(out payload, 1182, C1Packet.eDataType.e_vt_notepad_enf);
+			C1Packet.InitPayload(out payload, 1182, 10);
 
 			try
 			{
@@ -802,7 +802,7 @@ namespace DmsProtocol_V1
 			// FVHideRoute PayloadID is 1178
 			bool Success = true;
 			// The payload type 1178 set here must match the check in SetPayloadData.
-			C1Packet.InitPayload(out payload, 1178, C1Packet.eDataType.e_vt_notepad_enf);
+			C1Packet.InitPayload(out payload, 1178, 10);
 
 			try
 			{

@@ -1241,12 +1241,12 @@ namespace DmsProtocol_V1
 			bool valid = true;
 			// The last argument of 10 is passed through as given when the payload header is set
 			// up.
-			C1Packet.InitPayload(out payload, (UInt16)CRMRM1000_RoomR_COMM3.EPayloadType.EPayloadBeamForm2DeviceProps, 10);
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.BeamForm2DeviceProps, 10);
 			try
 			{
-				C1Packet.SPayload nameBlob = C1Packet.CreateStringPayload(_BeamForm2DeviceProps.Name, (UInt16)CRMRM1000_RoomR_COMM3.EPayloadType.EPayloadNULL);
-				C1Packet.SPayload serialnumberBlob = C1Packet.CreateStringPayload(_BeamForm2DeviceProps.SerialNumber, (UInt16)CRMRM1000_RoomR_COMM3.EPayloadType.EPayloadNULL);
-				C1Packet.SPayload plinkdevicetypenameBlob = C1Packet.CreateStringPayload(_BeamForm2DeviceProps.PLinkDeviceTypeName, (UInt16)CRMRM1000_RoomR_COMM3.EPayloadType.EPayloadNULL);
+				C1Packet.SPayload nameBlob = C1Packet.CreateStringPayload(_BeamForm2DeviceProps.Name, 0);
+				C1Packet.SPayload serialnumberBlob = C1Packet.CreateStringPayload(_BeamForm2DeviceProps.SerialNumber, 0);
+				C1Packet.SPayload plinkdevicetypenameBlob = C1Packet.CreateStringPayload(_BeamForm2DeviceProps.PLinkDeviceTypeName, 0);
 				C1Packet.SPayload beamformingmicrophoneBlob;
 				_BeamFormingMicrophone.GetPayloadData(out beamformingmicrophoneBlob);
 				C1Packet.SPayload locationidBlob;
@@ -1328,7 +1328,7 @@ namespace DmsProtocol_V1
 		{
 			bool valid = true;
 			// A payload of any other type is rejected, and no field is changed.
-			if (payload.Header.PayloadType == (UInt16)CRMRM1000_RoomR_COMM3.EPayloadType.EPayloadBeamForm2DeviceProps)
+			if (payload.Header.PayloadType == (ushort)Constants.EDataType.BeamForm2DeviceProps)
 			{
 				try
 				{
@@ -1433,7 +1433,7 @@ namespace DmsProtocol_V1
 			{
 				CIDNode node = new CIDNode();
 				node.ObjectID = ID;
-				node.Type = (UInt32)CRMRM1000_RoomR_COMM3.EPayloadType.EPayloadBeamForm2DeviceProps;
+				node.Type = (uint)Constants.EDataType.BeamForm2DeviceProps;
 				CIDNode[] newnodes = new CIDNode[nodes.Length + 1];
 				for (int i = 0; i < (int)nodes.Length; i++)
 				{
@@ -1578,34 +1578,34 @@ namespace DmsProtocol_V1
 			{
 				switch (propertyid)
 				{
-					case (UInt32)((UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.ENamePropID):
+					case 0:
 						value = Name;
 						break;
-					case (UInt32)((UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.ESerialNumberPropID):
+					case 108:
 						value = SerialNumber;
 						break;
-					case (UInt32)((UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.EIDPropID):
+					case 154:
 						value = ID;
 						break;
-					case (UInt32)((UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.EModelIDPropID):
+					case 232:
 						value = ModelID;
 						break;
-					case (UInt32)((UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.EPLinkOrderPropID):
+					case 238:
 						value = PLinkOrder;
 						break;
-					case (UInt32)((UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.ELocatePropID):
+					case 258:
 						value = LocateTimeout;
 						break;
-					case (UInt32)((UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.ELinkOrderFWPropID):
+					case 66018:
 						value = FWPLinkOrder;
 						break;
-					case (UInt32)((UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.EDevicePLinkDeviceTypeNamePropID):
+					case 66019:
 						value = PLinkDeviceTypeName;
 						break;
-					case (UInt32)((UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.EBeamFormingBeamConfigurationPropID):
+					case 66114:
 						value = BeamConfiguration;
 						break;
-					case (UInt32)((UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.EBeamFormingVirtualConnectorIndexPropID):
+					case 66116:
 						value = VirtualConnectorIndex;
 						break;
 				} //end case
@@ -1637,34 +1637,34 @@ namespace DmsProtocol_V1
 			{
 				switch (propertyid)
 				{
-					case (UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.ENamePropID:
+					case 0:
 						Name = Convert.ToString(value);
 						break;
-					case (UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.ESerialNumberPropID:
+					case 108:
 						SerialNumber = Convert.ToString(value);
 						break;
-					case (UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.EIDPropID:
+					case 154:
 						ID = Convert.ToUInt32(value);
 						break;
-					case (UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.EModelIDPropID:
+					case 232:
 						ModelID = Convert.ToUInt32(value);
 						break;
-					case (UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.EPLinkOrderPropID:
+					case 238:
 						PLinkOrder = Convert.ToByte(value);
 						break;
-					case (UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.ELocatePropID:
+					case 258:
 						LocateTimeout = Convert.ToUInt32(value);
 						break;
-					case (UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.ELinkOrderFWPropID:
+					case 66018:
 						FWPLinkOrder = Convert.ToByte(value);
 						break;
-					case (UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.EDevicePLinkDeviceTypeNamePropID:
+					case 66019:
 						PLinkDeviceTypeName = Convert.ToString(value);
 						break;
-					case (UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.EBeamFormingBeamConfigurationPropID:
+					case 66114:
 						BeamConfiguration = Convert.ToInt16(value);
 						break;
-					case (UInt32)CRMRM1000_RoomR_COMM3.EPropertyIDs.EBeamFormingVirtualConnectorIndexPropID:
+					case 66116:
 						VirtualConnectorIndex = Convert.ToUInt16(value);
 						break;
 				} //end case

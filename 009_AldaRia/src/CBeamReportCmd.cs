@@ -315,7 +315,7 @@ namespace DmsProtocol_V1
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, (byte)Constants.EPayloadType.BeamReportCmd, (byte)Constants.EDataFormat.Reserved0);
+            C1Packet.InitPacket(out packet, (byte)Constants.EPayloadType.BeamReportCmd, 10);
             C1Packet.SPayload payload0 = C1Packet.CreateStringPayload(_BeamReportCmd.Name);
             C1Packet.SPayload payload2 = C1Packet.CreateStringPayload(_BeamReportCmd.Message);
             UInt32 totalpayloadbeamreportlen = 0;

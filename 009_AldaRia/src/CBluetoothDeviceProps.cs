@@ -911,7 +911,7 @@ namespace DmsProtocol_V1
     public virtual bool GetPayloadData(out C1Packet.SPayload payload)
     {
       bool result = true;
-      C1Packet.InitPayload(out payload, (uint)PropertyType.eBluetoothDeviceProps, (ushort)PayloadMajorVersion.eBluetoothDeviceProps);
+      C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.BluetoothDeviceProps, 10);
       try
       {
         C1Packet.SPayload strpayload1;
@@ -1011,7 +1011,7 @@ namespace DmsProtocol_V1
     {
       bool result = true;
       //Check the payload type
-      if (payload.Header.PayloadType == (uint)PropertyType.eBluetoothDeviceProps)
+      if (payload.Header.PayloadType == (ushort)Constants.EDataType.BluetoothDeviceProps)
       {
         try
         {
@@ -1112,7 +1112,7 @@ namespace DmsProtocol_V1
         // The node is keyed on the current ID, so ID must be set before this call, or the path
         // will carry a stale ID.
         thisnode.ObjectID = ID;
-        thisnode.Type = (uint)PropertyType.eBluetoothDeviceProps;
+        thisnode.Type = (uint)Constants.EDataType.BluetoothDeviceProps;
         // The parent array is copied rather than extended in place, so the caller's array is never
         // modified.
         CIDNode[] newnodes = new CIDNode[nodes.Length + 1];

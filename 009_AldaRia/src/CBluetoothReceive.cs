@@ -2242,7 +2242,7 @@ namespace DmsProtocol_V1
         public void SetMeter(CMeter meter)
         {
             // Only meters of type 2 update the post-gain level. Other meter types are ignored.
-            if (meter.MeterType == 2)
+            if (meter.MeterType == EMeterType.PostGain)
             {
                 PostGainMeter.Level = meter.Level;
             }

@@ -963,7 +963,7 @@ namespace DmsProtocol_V1
             bool retVal = true;
             // The payload is initialised with its packet type so SetPayloadData can reject packets
             // of another type.
-            C1Packet.InitPayload(out payload, C1Packet.PacketType.ePacketCthspeakeroutput, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.CTHSpeakerOutput, 10);
             try
             {
                 C1Packet.SPayload channelname_payload = C1Packet.CreateStringPayload(_CTHSpeakerOutput.ChannelName, 0);
@@ -1046,7 +1046,7 @@ namespace DmsProtocol_V1
         {
             bool retVal = true;
             // A packet of any other type is refused with false, and no fields change.
-            if (payload.Header.PayloadType == (ushort) C1Packet.PacketType.ePacketCthspeakeroutput)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.CTHSpeakerOutput)
             {
                 try
                 {
@@ -1120,7 +1120,7 @@ namespace DmsProtocol_V1
             {
                 CIDNode node = new CIDNode();
                 node.ObjectID = this.ID;
-                node.Type = (uint) C1Packet.PacketType.ePacketCthspeakeroutput;
+                node.Type = (uint)Constants.EDataType.CTHSpeakerOutput;
         
                 CIDNode[] locNodes = new CIDNode[nodes.Length + 1];
                 for (int i = 0; i < nodes.Length; i++)

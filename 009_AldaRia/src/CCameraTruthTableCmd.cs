@@ -294,7 +294,7 @@ namespace DmsProtocol_V1
             // Construct the packet header
             SPacket rmrPacket;
             // SetPacketData accepts only this same payload type.
-            InitPacket(out rmrPacket, (Byte)Constants.EPayloadType.CameraTruthTableCmd, (Byte)Constants.ERmrRevisionID.RmrRev10);
+            InitPacket(out rmrPacket, (Byte)Constants.EPayloadType.CameraTruthTableCmd, 10);
 
             // Construct the message payload
             SPayload Message_Payload = CreateStringPayload(_CameraTruthTableCmd.Message, 0);

@@ -374,7 +374,7 @@ namespace DmsProtocol_V1
       bool retVal = true;
 
       //initialize the payload and let it set the type
-      C1Packet.InitPayload(out payload, (UInt32)EPayloadTypes.PayloadType_Channel, (UInt32)ERmrProtocol.aldaRia);
+      C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Channel, 10);
       try
       {
         C1Packet.SPayload tempChannelName = C1Packet.CreateStringPayload(_Channel.ChannelName, 0);
@@ -416,7 +416,7 @@ namespace DmsProtocol_V1
     public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
     {
       bool retVal = true;
-      if (payload.Header.PayloadType == (UInt32)EPayloadTypes.PayloadType_Channel)
+      if (payload.Header.PayloadType == (ushort)Constants.EDataType.Channel)
       {
         try
         {
@@ -476,7 +476,7 @@ namespace DmsProtocol_V1
         //adding in the node of the object to the end
         CIDNode thisNode = new CIDNode();
         thisNode.ObjectID = ID;
-        thisNode.Type = (UInt32)EPayloadTypes.PayloadType_Channel;
+        thisNode.Type = (uint)Constants.EDataType.Channel;
         // The path to this channel is the parent path plus one node carrying this channel's ID. ID
         // must therefore be set before this call, or the node stores the old ID.
         CIDNode[] copyArray = new CIDNode[nodes.Length + 1];

@@ -487,12 +487,12 @@ namespace DmsProtocol_V1
             // Wire layout of the payload: the nested Binary payload holding Cmd, then ID (4
             // bytes), CmdID (2 bytes), CmdLength (4 bytes), then the nested LocationID payload.
             // SetPayloadData reads the fields in this exact order.
-            C1Packet.InitPayload(out payload, CPropertyEnum.PropertyType.AldaRia_CCommand, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Command, 10);
 
             try
             {
                 C1Packet.SPayload payloadCmd;
-                C1Packet.InitPayload(out payloadCmd, CPropertyEnum.PropertyType.Binary, 1);
+                C1Packet.InitPayload(out payloadCmd, (ushort)Constants.EDataType.Command, 1);
                 payloadCmd.Payload = _Command.Cmd;
                 C1Packet.CalculatePayloadLength(ref payloadCmd);
                 
@@ -557,7 +557,7 @@ namespace DmsProtocol_V1
 
             // Only payloads typed as AldaRia_CCommand are accepted. Any other type returns false
             // and changes nothing.
-            if (payload.Header.PayloadType == CPropertyEnum.PropertyType.AldaRia_CCommand)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.Command)
             {
                 try
                 {
@@ -625,7 +625,7 @@ namespace DmsProtocol_V1
                 CIDNode node = new CIDNode();
                 // The node takes the current ID, so ID must be final before this is called.
                 node.ObjectID = ID;
-                node.Type = CPropertyEnum.PropertyType.AldaRia_CCommand;
+                node.Type = (uint)Constants.EDataType.Command;
                 
                 // The caller's array is not modified. A new array one longer holds the caller's
                 // nodes followed by this record's node.

@@ -165,7 +165,7 @@ namespace DmsProtocol_V1
             bool payloadStatus = true;
             // If any step below throws, false is returned and the payload holds whatever was
             // written up to that point.
-            C1Packet.InitPayload(out payload, EnumPayloadType.COMMANDSTRING, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.CommandString, 10);
 
             try
             {
@@ -206,7 +206,7 @@ namespace DmsProtocol_V1
         public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool payloadStatus = true;
-            if (payload.Header.PayloadType == EnumPayloadType.COMMANDSTRING)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.CommandString)
             {
                 try
                 {

@@ -452,7 +452,7 @@ namespace DmsProtocol_V1
 			bool bSuccess = true;
 
 			// The 10 matches the fixed block size below.
-			C1Packet.InitPayload(out payload, (ushort)PayloadDataTypes.CommunicationTestProps, (uint)10);
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.CommunicationTestProps, 10);
 
 			try
 			{
@@ -504,7 +504,7 @@ namespace DmsProtocol_V1
 			bool bSuccess = true;
 
 			// A payload of another type returns false and leaves every value untouched.
-			if (payload.Header.PayloadType == (ushort)PayloadDataTypes.CommunicationTestProps)
+			if (payload.Header.PayloadType == (ushort)Constants.EDataType.CommunicationTestProps)
 			{
 				try
 				{
@@ -573,7 +573,7 @@ namespace DmsProtocol_V1
 			{
 				CIDNode n = new CIDNode();
 				n.ObjectID = 1;
-				n.Type = (uint)PayloadDataTypes.CommunicationTestProps;
+				n.Type = (uint)Constants.EDataType.CommunicationTestProps;
 				// The new node is appended after the parent's path, with ObjectID 1 and this type.
 				// For example, a parent path of two nodes gives three here. A null array throws.
 				CIDNode[] newnodes = new CIDNode[nodes.Length + 1];
@@ -1089,7 +1089,7 @@ namespace DmsProtocol_V1
 		{
 			// The helper's result is cast to this class, so it must build a
 			// CCommunicationTestProps or the cast throws InvalidCastException.
-			SetValues((CCommunicationTestProps)wCommunicationTestProps.XElementToChannelHelper((string)wCommunicationTestProps.Attribute("ObjectType")));
+			SetValues((CCommunicationTestProps)SerializeHelper.XElementToChannelHelper(wCommunicationTestProps, (string)wCommunicationTestProps.Attribute("ObjectType")));
 			ExtInitializer();
 		}
 

@@ -411,7 +411,7 @@ namespace DmsProtocol_V1
 
 			// The payload is tagged ComponentGroup here, and SetPayloadData rejects any payload
 			// with a different type tag.
-			C1Packet.InitPayload(out payload, ((int)Constants.EPayloadType.ComponentGroup), 10);
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.ComponentGroup, 10);
 			try {
 				/* add string header fields */
 				C1Packet.SPayload name_payload;
@@ -491,7 +491,7 @@ namespace DmsProtocol_V1
 			
 			bool success				= true;
 
-			if (payload.Header.PayloadType == ((uint)Constants.EPayloadType.ComponentGroup)) {
+			if (payload.Header.PayloadType == ((ushort)Constants.EDataType.ComponentGroup)) {
 				try {
 					// Notifications are muted only when the caller asks, and are turned back on
 					// with a single "ComponentGroup" notification after parsing succeeds. If an
@@ -586,7 +586,7 @@ namespace DmsProtocol_V1
 			if (addNode) {
 				CIDNode node				= new CIDNode();
 				node.ObjectID				= ID;
-				node.Type					= ((uint)Constants.EPayloadType.ComponentGroup);
+				node.Type					= ((uint)Constants.EDataType.ComponentGroup);
 				CIDNode[] newnodes			= new CIDNode[nodes.Length + 1];
 				for (int index = 0; index < nodes.Length; index++) {
 					newnodes[index]			= nodes[index];

@@ -485,14 +485,14 @@ namespace DmsProtocol_V1
                 IsValidFilterSubType(_CrossoverFilterCmd.FilterSubType);
         }
 
-        public Constants.EPayloadType PayloadType { get { return EPayloadType.CrossoverFilterCmd; } }
+        public Constants.EPayloadType PayloadType { get { return Constants.EPayloadType.CrossoverFilterCmd; } }
 
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet;
             // This is a type-10 packet tagged CrossoverFilterCmd. SetPacketData accepts only this
             // payload type.
-            C1Packet.InitPacket(out packet, (ushort)EPayloadType.CrossoverFilterCmd, (byte)10);
+            C1Packet.InitPacket(out packet, (ushort)PayloadType, (byte)10);
             C1Packet.SPayload msg = C1Packet.CreateStringPayload(_CrossoverFilterCmd.Message);
             C1Packet.SPayload gName = C1Packet.CreateStringPayload(_CrossoverFilterCmd.GroupName);
             C1Packet.SPayload lId;
@@ -558,7 +558,7 @@ namespace DmsProtocol_V1
         {
             bool returnVal = true;
             // A packet of another payload type returns false and changes nothing.
-            if (packet.Payload.Header.PayloadType == (ushort)EPayloadType.CrossoverFilterCmd)
+            if (packet.Payload.Header.PayloadType == (ushort)PayloadType)
             {
                 try
                 {

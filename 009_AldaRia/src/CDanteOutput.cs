@@ -251,7 +251,7 @@ namespace DmsProtocol_V1
         {
             bool returnvalue = true;
 
-            C1Packet.InitPayload(out payload, Constants.EDataType.DanteOutput);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.DanteOutput, 10);
 
             try
             {

@@ -270,7 +270,7 @@ namespace DmsProtocol_V1
 
             // This initialises the header with PayloadType.DeviceCardPair. SetPayloadData on the
             // receiving side checks that same type before decoding.
-            C1Packet.InitPayload(out payload, PayloadType.DeviceCardPair, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.DeviceCardPair, 10);
 
             try
             {
@@ -313,7 +313,7 @@ namespace DmsProtocol_V1
             bool retval = true;
 
             // A payload of any other type is rejected without changing the current values.
-            if (payload.Header.PayloadType == PayloadType.DeviceCardPair)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.DeviceCardPair)
             {
                 try
                 {

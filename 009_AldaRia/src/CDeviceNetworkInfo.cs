@@ -196,7 +196,7 @@ namespace DmsProtocol_V1
         {
             bool retval = true;
 
-            C1Packet.InitPayload(out payload, PayloadType.DeviceNetworkInfo, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.DeviceNetworkInfo, 10);
 
             try
             {
@@ -258,7 +258,7 @@ namespace DmsProtocol_V1
         {
             bool retval = true;
 
-            if (payload.Header.PayloadType == PayloadType.DeviceNetworkInfo)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.DeviceNetworkInfo)
             {
                 try
                 {

@@ -1443,7 +1443,7 @@ namespace DmsProtocol_V1
             bool retVal = true;
             // The payload type tag is what SetPayloadData checks before parsing. A payload of any
             // other type is refused with false.
-            C1Packet.InitPayload(out payload, (ushort)E_PACKET_TYPES.DIALOG20DEVICEPROPS);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Dialog20DeviceProps, 10);
 
             try
             {
@@ -1573,7 +1573,7 @@ namespace DmsProtocol_V1
         public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool retVal = true;
-            if (payload.Header.PayloadType == (ushort)E_PACKET_TYPES.DIALOG20DEVICEPROPS)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.Dialog20DeviceProps)
             {
                 try
                 {
@@ -1697,7 +1697,7 @@ namespace DmsProtocol_V1
             {
                 CIDNode currentNode = new CIDNode();
                 currentNode.ObjectID= ID;
-                currentNode.Type= (ushort)E_PACKET_TYPES.DIALOG20DEVICEPROPS;
+                currentNode.Type= (uint)Constants.EDataType.Dialog20DeviceProps;
 
                 CIDNode[] idNodes = new CIDNode[nodes.Length + 1];
 

@@ -753,7 +753,7 @@ namespace DmsProtocol_V1
         {
             bool bGood = true;
 
-            C1Packet.InitPayload( out payload, (ushort)ERmrObjectType.Dialog20Transmitter, 10 );
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Dialog20Transmitter, 10);
 
             try
             {
@@ -826,7 +826,7 @@ namespace DmsProtocol_V1
             bool bGood = true;
 
 
-            if ( payload.Header.PayloadType == (ushort)ERmrObjectType.Dialog20Transmitter )
+            if ( payload.Header.PayloadType == (ushort)Constants.EDataType.Dialog20Transmitter )
             {
                 try
                 {
@@ -902,7 +902,7 @@ namespace DmsProtocol_V1
             {
                 CIDNode CurrentNode = new CIDNode();
                 CurrentNode.ObjectID = ID;
-                CurrentNode.Type = (ushort)ERmrObjectType.Dialog20Transmitter;
+                CurrentNode.Type = (uint)Constants.EDataType.Dialog20Transmitter;
 
                 // A new array is allocated because C# arrays cannot grow. An empty input array
                 // yields a one-node path.

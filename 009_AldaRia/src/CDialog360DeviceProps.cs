@@ -5516,8 +5516,8 @@ namespace DmsProtocol_V1
                 CDialog360 data = new CDialog360();
                 data.Dialog360DeviceProps.ObjectID = id;
                 data.Dialog360DeviceProps.ID = id;
-                data.Dialog360DeviceProps.ProductID = (ushort)(PacketEnums.EProduct.Dialog360);
-                data.Dialog360DeviceProps.DeviceType = (ushort)(DeviceInfo.E_DeviceType.Dialog360_DeviceType);
+                data.Dialog360DeviceProps.ProductID = (ushort)(DeviceInfo.ProductID.Dialog360);
+                data.Dialog360DeviceProps.DeviceType = (ushort)(DeviceInfo.ProductID.Dialog360);
                 SetValues(data.Dialog360DeviceProps);
             }
 

@@ -1665,7 +1665,7 @@ namespace DmsProtocol_V1
         public void SetMeter(CMeter meter)
         {
             // Only post-gain meter updates are taken. Meters of any other type are ignored.
-            if (meter.MeterType == (Byte)EMeterType.PostGain)
+            if (meter.MeterType == EMeterType.PostGain)
             {
                 PostGateMeter.Level = meter.Level;
             }

@@ -18,7 +18,7 @@ namespace DmsProtocol_V1
             bool bSucceeded = true;
             // Initialized before the try so the out parameter holds a header even when
             // serialization fails.
-            C1Packet.InitPayload(out payload, (ushort)Commands._CMD_DIVIDER, (ushort)PacketVersion.R10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Divider, 10);
             try
             {
                 C1Packet.SPayload DividerName = C1Packet.CreateStringPayload(_Divider.Name);

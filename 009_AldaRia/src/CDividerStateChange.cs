@@ -271,11 +271,11 @@ public class CDividerStateChange : IRCommand, IRRoomRObj, INotifyPropertyChanged
         // Explicitly create DividerStateChange packet data.
         C1Packet.SPacket packet;
         // Payload type 40 must match the value SetPacketData checks for.
-        C1Packet.InitPacket(out packet, payloadType: 40, payloadProtocol: 10);
+        C1Packet.InitPacket(out packet, payloadType: 40, payloadVersion: 10);
 
         // Create payloads for string properties
-        C1Packet.SPayload stringPayloadDividerState = C1Packet.CreateStringPayload(value: _DividerStateChange.DividerState);
-        C1Packet.SPayload stringPayloadMessage = C1Packet.CreateStringPayload(value: _DividerStateChange.Message);
+        C1Packet.SPayload stringPayloadDividerState = C1Packet.CreateStringPayload(str: _DividerStateChange.DividerState);
+        C1Packet.SPayload stringPayloadMessage = C1Packet.CreateStringPayload(str: _DividerStateChange.Message);
 
         uint PayloadIndex = 0;
         // Layout: 1 byte bool, the length-prefixed DividerState, the length-prefixed Message, 2

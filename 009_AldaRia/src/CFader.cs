@@ -1648,7 +1648,7 @@ namespace DmsProtocol_V1
 
         public void SetMeter(CMeter meter)
         {
-            if (meter.MeterType == (byte)EMeterType.Output)
+            if (meter.MeterType == EMeterType.Output)
                 _outputMeter.Level = meter.Level;
         }
 

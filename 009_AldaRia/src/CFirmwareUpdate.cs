@@ -453,12 +453,12 @@ namespace DmsProtocol_V1
         public virtual C1Packet.SPacket GetPacketData()
         {
             C1Packet.SPacket packet;
-            C1Packet.InitPacket(out packet, (UInt16)C1Packet.EPacketSegments.Transport, (UInt16)Constants.ECommandSet.RCommands);
+            C1Packet.InitPacket(out packet, (ushort)PayloadType, 10);
             C1Packet.SPayload spayloadName = C1Packet.CreateStringPayload(_FirmwareUpdate.Name, (UInt16)Constants.ECommonPayloadSubType.StringValue);
             C1Packet.SPayload spayloadBinaryFilename = C1Packet.CreateStringPayload(_FirmwareUpdate.BinaryFilename, (UInt16)Constants.ECommonPayloadSubType.StringValue);
             C1Packet.SPayload spayloadMessage = C1Packet.CreateStringPayload(_FirmwareUpdate.Message, (UInt16)Constants.ECommonPayloadSubType.StringValue);
             C1Packet.SPayload spayloadFirmware;
-            C1Packet.InitPayload(out spayloadFirmware, (UInt16)Constants.ECommonPayloadTypes.Data, (UInt16)Constants.EDataPayloadSubType.UnsignedBinary);
+            C1Packet.InitPayload(out spayloadFirmware, (UInt16)Constants.ECommonPayloadTypes.Data, 10);
             spayloadFirmware.Payload = _FirmwareUpdate.Firmware;
             C1Packet.CalculatePayloadLength(ref spayloadFirmware);
             C1Packet.SPayload spayloadTimedEvent;
@@ -502,7 +502,7 @@ namespace DmsProtocol_V1
             bool data_set = true;
             // Accepts only packets whose payload type matches the Transport value that
             // GetPacketData writes.
-            if (packet.Payload.Header.PayloadType == (UInt16)C1Packet.EPacketSegments.Transport)
+            if (packet.Payload.Header.PayloadType == (ushort)PayloadType)
             {
                 // Any read past the end of the buffer throws and is reported as false. Fields
                 // assigned before the failure keep their new values.

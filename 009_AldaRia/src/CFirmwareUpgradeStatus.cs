@@ -192,7 +192,7 @@ namespace DmsProtocol_V1
             C1Packet.SPacket packet;
             // The payload type is the String type. SetPacketData accepts only this type, so both
             // sides must keep using it.
-            C1Packet.InitPacket(out packet, (UInt16)Constants.ECommonPayloadTypes.String, (UInt16)Constants.ECommandSet.RCommands);
+            C1Packet.InitPacket(out packet, (UInt16)Constants.ECommonPayloadTypes.String, 10);
             C1Packet.SPayload spayloadMessage = C1Packet.CreateStringPayload(_FirmwareUpgradeStatus.Message, (UInt16)Constants.ECommonPayloadSubType.StringValue);
             UInt32 offset = 0;
             UInt32 payloadLen = 1 + spayloadMessage.Header.PayloadLength + 1;

@@ -11,6 +11,12 @@ namespace DmsProtocol_V1
     public class CGPIOPin : IRRoomRObj, System.ComponentModel.INotifyPropertyChanged, IDisposable
     {
         /// <summary>
+        /// GPIO pins of a unit, numbered from zero; EGIO_COUNT is how many there are (four, as on
+        /// CTimp48T).
+        /// </summary>
+        public enum EGPIOPinIndex { EGIO_1, EGIO_2, EGIO_3, EGIO_4, EGIO_COUNT }
+
+        /// <summary>
         /// Holds the backing values for every property; the wire format is built by hand in
         /// GetPayloadData and SetPayloadData, not taken from this struct's layout.
         /// </summary>

@@ -391,7 +391,7 @@ namespace DmsProtocol_V1
 
             // The header is initialised before the try block, so on failure the caller still gets
             // a typed payload, together with a false return.
-            InitPayload(out payload, (uint) PayloadID.ID_GPIOProps, PayloadVersion.Version_10);
+            InitPayload(out payload, (ushort)Constants.EDataType.GPIOProps, 10);
             try
             {
                 SPayload localPayloaAnsi;
@@ -451,7 +451,7 @@ namespace DmsProtocol_V1
 
             // Only a payload whose header type is ID_GPIOProps is read. Any other type returns
             // false and leaves every field untouched.
-            if (payload.Header.PayloadType == (uint) PayloadID.ID_GPIOProps)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.GPIOProps)
             {
                 try
                 {
@@ -519,7 +519,7 @@ namespace DmsProtocol_V1
             // for the new node to be added to the list then we need to get the size of the packet as well.
             if (addNode)
             {
-                CIDNode thisnode = new CIDNode { ObjectID = ID, Type = (uint) PayloadID.ID_GPIOProps };
+                CIDNode thisnode = new CIDNode { ObjectID = ID, Type = (uint)Constants.EDataType.GPIOProps };
                 CIDNode[] nodes1 = new CIDNode[nodes.Length + 1];
                 SPayload locationPayload;
                 for(int i = 0; i < nodes.Length; i++)
@@ -528,7 +528,7 @@ namespace DmsProtocol_V1
                 }
                 nodes1[nodes1.Length - 1] = thisnode;
 
-                _LocationID.VersionNumber = (int) Version_Number.Version_1;
+                _LocationID.VersionNumber = 1;
                 _LocationID.IDNode = nodes1;
                 _LocationID.GetPayloadData(out locationPayload);
                 // TotalSize is taken from the serialised location, so it always matches the node

@@ -2557,8 +2557,8 @@ namespace DmsProtocol_V1
             {
                 ID = id;
                 DHCPEnable = true;
-                SerialEchoEnable = ESerialEchoEnable.On;
-                FlowControl = EFlowControl.None;
+                SerialEchoEnable = DeviceInfo.ESerialEchoEnable.On;
+                FlowControl = DeviceInfo.EFlowControl.None;
 
                 DeviceType = 60001;
 
@@ -2603,7 +2603,7 @@ namespace DmsProtocol_V1
 
                 switch (value)
                 {
-                    case ProductID.GreenRiver64:
+                    case DeviceInfo.ProductID.GreenRiver64:
                         CDanteCardInfo dCardInfo64 = new CDanteCardInfo
                         {
                             ChannelCount = 64
@@ -2612,7 +2612,7 @@ namespace DmsProtocol_V1
                         SetDanteCardInfo(0, dCardInfo64);
                         DeviceType = 60001;                        
                         break;
-                    case ProductID.GreenRiver128:
+                    case DeviceInfo.ProductID.GreenRiver128:
                         CDanteCardInfo dCardInfo128 = new CDanteCardInfo
                         {
                             ChannelCount = 128
@@ -2621,7 +2621,7 @@ namespace DmsProtocol_V1
                         SetDanteCardInfo(0, dCardInfo128);
                         DeviceType = 60001;
                         break;
-                    case ProductID.GreenRiver256:
+                    case DeviceInfo.ProductID.GreenRiver256:
                         CDanteCardInfo dCardInfo256 = new CDanteCardInfo
                         {
                             ChannelCount = 256
@@ -2745,13 +2745,13 @@ namespace DmsProtocol_V1
 
         public DeviceInfo.ESerialEchoEnable SerialEchoEnable
         {
-            get => (ESerialEchoEnable)SerialPort.Echo;
+            get => (DeviceInfo.ESerialEchoEnable)SerialPort.Echo;
             set => SerialPort.Echo = (byte)value;
         }
 
         public DeviceInfo.EFlowControl FlowControl
         {
-            get => (EFlowControl)SerialPort.FlowControl;
+            get => (DeviceInfo.EFlowControl)SerialPort.FlowControl;
             set => SerialPort.FlowControl = (byte)value;
         }
 

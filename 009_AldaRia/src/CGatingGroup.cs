@@ -337,7 +337,7 @@ namespace DmsProtocol_V1
 
             // The payload is created with the gating-group type tag. SetPayloadData rejects any
             // payload without this tag.
-            C1Packet.InitPayload(out payload, (ushort)Constants.EPayloadType.PT_GatingGroup, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.GatingGroup, 10);
             
             try
             {
@@ -405,7 +405,7 @@ namespace DmsProtocol_V1
             bool result = true;
 
             // A payload of any other type is rejected without changing any field.
-            if (payload.Header.PayloadType == (ushort)Constants.EPayloadType.PT_GatingGroup)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.GatingGroup)
             {
                 try
                 {
@@ -489,7 +489,7 @@ namespace DmsProtocol_V1
             {
                 CIDNode newNode = new CIDNode();
                 newNode.ObjectID = ID;
-                newNode.Type = (uint)Constants.EPayloadType.PT_GatingGroup;
+                newNode.Type = (uint)Constants.EDataType.GatingGroup;
 
                 // A new array is built so the caller's nodes array is never changed.
                 CIDNode[] newIDNodes = new CIDNode[nodes.Length + 1];

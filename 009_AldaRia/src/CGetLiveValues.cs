@@ -337,8 +337,8 @@ namespace DmsProtocol_V1
 
 			// The packet is tagged with the GetLiveValues payload type and protocol version 10;
 			// SetPacketData on the receiving side rejects any other payload type.
-			C1Packet.InitPacket(out retPacket, (UInt32)(Constants.EPayloadType.GetLiveValues),
-								(UInt32)(Constants.EProtocolVersion.ProtocolVersion10));
+			C1Packet.InitPacket(out retPacket, (ushort)(Constants.EPayloadType.GetLiveValues),
+								10);
 
 			//Create the payload for member _Name
 			C1Packet.SPayload namePayload = C1Packet.CreateStringPayload(_GetLiveValues.Name);

@@ -380,8 +380,8 @@ namespace DmsProtocol_V1
 		{
 			C1Packet.SPacket retPacket;
 
-			C1Packet.InitPacket(out retPacket, (UInt32)(Constants.EPayloadType.GetLog),
-								(UInt32)(Constants.EProtocolVersion.ProtocolVersion10));
+			C1Packet.InitPacket(out retPacket, (ushort)(Constants.EPayloadType.GetLog),
+								10);
 
 			//Create the payload for member _Name
 			C1Packet.SPayload namePayload = C1Packet.CreateStringPayload(_GetLog.Name);

@@ -275,7 +275,7 @@ namespace DmsProtocol_V1
 			C1Packet.SPayload cStringPayload1 = C1Packet.CreateStringPayload(_GetSystemFileCmd.BinaryFilename,0);
 			C1Packet.SPayload cStringPayload2 = C1Packet.CreateStringPayload(_GetSystemFileCmd.Message,0);
 			C1Packet.SPayload cBinaryPayload3;
-			C1Packet.InitPayload(out cBinaryPayload3, (byte)Constants.ERoomRCoreDataTypes.Byte, 1);
+			C1Packet.InitPayload(out cBinaryPayload3, (ushort)Constants.EDataType.GetSystemFileCmd, 1);
 			cBinaryPayload3.Payload = _GetSystemFileCmd.SystemFile;
 			C1Packet.CalculatePayloadLength(ref cBinaryPayload3);
 

@@ -950,7 +950,7 @@ public class CHuddleAuxTransmit :
 
             // The declared length is recomputed only after every field is in place. An exception
             // in any step leaves a partly filled payload and returns false.
-            _ = C1Packet.CalculatePayloadLength(ref payload);
+            C1Packet.CalculatePayloadLength(ref payload);
         }
         catch
         {
@@ -1750,7 +1750,7 @@ public class CHuddleAuxTransmit :
     /// </summary>
     public void SetMeter(CMeter meter)
     {
-        if (meter.MeterType == (int)EMeterType.HuddleAuxTransmit)
+        if (meter.MeterType == EMeterType.HuddleAuxTransmit)
         {
             OutputMeter.Level = meter.Level;
         }

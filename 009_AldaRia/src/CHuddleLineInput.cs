@@ -881,7 +881,7 @@ namespace DmsProtocol_V1
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
 		{
 			bool result = true;
-			C1Packet.InitPayload(out payload, (Int16)Constants.EPayloadType.HuddleLineInput);
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.HuddleLineInput, 10);
 			try
 			{
 				C1Packet.SPayload payloadChannelName = C1Packet.CreateStringPayload(_HuddleLineInput.ChannelName, 0);
@@ -934,7 +934,7 @@ namespace DmsProtocol_V1
 		public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
 		{
 			bool result = true;
-			if(payload.Header.PayloadType == (Int16)Constants.EPayloadType.HuddleLineInput)
+			if(payload.Header.PayloadType == (ushort)Constants.EDataType.HuddleLineInput)
 			{
 				try
 				{
@@ -1005,7 +1005,7 @@ namespace DmsProtocol_V1
 				// create our node
 				CIDNode thisNode = new CIDNode();
 				thisNode.ObjectID = ID;
-				thisNode.Type = (UInt16)Constants.EPayloadType.HuddleLineInput;
+				thisNode.Type = (uint)Constants.EDataType.HuddleLineInput;
 				// create enlarged array
 				CIDNode[] idnodes = new CIDNode[nodes.Length + 1];
 				// The parent's nodes are copied into a new array, so the caller's array is never
@@ -1715,7 +1715,7 @@ namespace DmsProtocol_V1
 		{
 			switch (meter.MeterType)
 			{
-				case (byte)EMeterType.PostGain:
+				case EMeterType.PostGain:
 					PostGainMeter.Level = meter.Level;
 					break;
 			}

@@ -908,7 +908,7 @@ namespace DmsProtocol_V1;
         {
 		    bool rtnbool = true;
 
-		    C1Packet.InitPayload(out payload, (ushort)C1PropertyTypes.HuddleOutput, (ushort)Constants.PayloadPlatformType.Unknown);
+		    C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.HuddleOutput, 10);
 
 		    try
             {
@@ -1014,7 +1014,7 @@ namespace DmsProtocol_V1;
 
 		    // Only payloads typed as HuddleOutput are parsed. Any other type returns false and
 		    // leaves the object untouched.
-		    if (payload.Header.PayloadType == (ushort)C1PropertyTypes.HuddleOutput)
+		    if (payload.Header.PayloadType == (ushort)Constants.EDataType.HuddleOutput)
             {
                 try
                 {
@@ -1094,7 +1094,7 @@ namespace DmsProtocol_V1;
             {
                 CIDNode thisNode = new CIDNode();
                 thisNode.ObjectID = ID;
-                thisNode.Type = (ushort)C1PropertyTypes.HuddleOutput;
+                thisNode.Type = (uint)Constants.EDataType.HuddleOutput;
 
                 // This builds a new path: the parent's nodes followed by this channel's own node
                 // (its ID and type). The equalizer and limiter then extend this path in turn.

@@ -2264,7 +2264,7 @@ namespace DmsProtocol_V1
 			this.OutputMeter.Level = -99;
 			this.OutputMeter.PropertyChanged += OutputMeter_PropertyChanged;
 			this.AudioPresence = new CAudioPresence(this.LocationID, MeterManager);
-			this.AudioPresence.PresenceValue = IAudioPresenceTypeEnum.NoSignal;
+			this.AudioPresence.PresenceValue = 0;
 			this.AudioPresence.PropertyChanged += AudioPresence_PropertyChanged;
 		}
 

@@ -227,7 +227,7 @@ namespace DmsProtocol_V1
         public virtual C1Packet.SPacket GetPacketData()
         {
           C1Packet.SPacket packet;
-          C1Packet.InitPacket(out packet, Constants.EPayloadType.IPAddressChanged, Constants.EPacketType.PAYLOAD_IR);
+          C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.IPAddressChanged, 10);
 
           // Put all the members into a byte array so we can transmit.
           C1Packet.SPayload payloadMessage  = C1Packet.CreateStringPayload(_IPAddressChanged.Message, 0);

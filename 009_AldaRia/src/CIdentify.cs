@@ -390,20 +390,20 @@ namespace DmsProtocol_V1
 		public virtual C1Packet.SPacket GetPacketData()
 		{
 			C1Packet.SPacket packet = new C1Packet.SPacket();
-			C1Packet.InitPacket(out packet, (byte)Constants.EPayloadType.Identify, (byte)C1Packet.EPacketCmd.Set);
+			C1Packet.InitPacket(out packet, (byte)Constants.EPayloadType.Identify, 10);
 			//Calculate Packet Length
 			//IP Address
 			C1Packet.SPayload IPAddressPayload;
-			IPAddressPayload = C1Packet.CreateStringPayload(_Identify.IPAddress, (byte)C1Packet.EPayloadFormat.LiteralBytes);
+			IPAddressPayload = C1Packet.CreateStringPayload(_Identify.IPAddress, 0);
 			//SerialNumber
 			C1Packet.SPayload SerialNumberPayload;
-			SerialNumberPayload = C1Packet.CreateStringPayload(_Identify.SerialNumber, (byte)C1Packet.EPayloadFormat.LiteralBytes);
+			SerialNumberPayload = C1Packet.CreateStringPayload(_Identify.SerialNumber, 0);
 			//Message
 			C1Packet.SPayload MessagePayload;
-			MessagePayload = C1Packet.CreateStringPayload(_Identify.Message, (byte)C1Packet.EPayloadFormat.LiteralBytes);
+			MessagePayload = C1Packet.CreateStringPayload(_Identify.Message, 0);
 			//DeviceName
 			C1Packet.SPayload DeviceNamePayload;
-			DeviceNamePayload = C1Packet.CreateStringPayload(_Identify.DeviceName, (byte)C1Packet.EPayloadFormat.LiteralBytes);
+			DeviceNamePayload = C1Packet.CreateStringPayload(_Identify.DeviceName, 0);
 
 	//LocationID
 			C1Packet.SPayload LocationIDPayload;

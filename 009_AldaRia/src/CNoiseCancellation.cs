@@ -617,15 +617,15 @@ namespace DmsProtocol_V1
 			{
 				if(obj is CNoiseCancellation)
 				{
-					switch((EPropIds)propertyid)
+					switch(propertyid)
 					{
-						case EPropIds.NoiseCancellationDepth: 
+						case 18: 
 							returnValue = NoiseCancellationDepth; 
 							break; 
-						case EPropIds.ID: 
+						case 154: 
 							returnValue = ID; 
 							break; 
-						case EPropIds.Enable: 
+						case 178: 
 							returnValue = Enable; 
 							break; 
 						default: break;
@@ -646,15 +646,15 @@ namespace DmsProtocol_V1
 			{
 				if(obj is CNoiseCancellation)
 				{
-					switch((EPropIds)propertyid)
+					switch(propertyid)
 					{
-						case EPropIds.NoiseCancellationDepth: 
+						case 18: 
 							NoiseCancellationDepth = Convert.ToByte(value); 
 							break; 
-						case EPropIds.ID: 
+						case 154: 
 							ID = Convert.ToUInt32(value); 
 							break; 
-						case EPropIds.Enable: 
+						case 178: 
 							Enable = Convert.ToByte(value); 
 							break; 
 						default: break;

@@ -199,7 +199,7 @@ namespace DmsProtocol_V1
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool retval = true;
-            C1Packet.InitPayload(out payload, 1132, C1Packet.CPayloadVersion.Version_10);
+            C1Packet.InitPayload(out payload, 1132, 10);
 
             try
             {

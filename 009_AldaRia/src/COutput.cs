@@ -1,3 +1,4 @@
+using PelreTix;
 using static PelreTix.C1Packet;
 using System;
 using System.Collections.Generic;
@@ -2233,7 +2234,7 @@ namespace DmsProtocol_V1
                 locationids[locationids.Length - 1] = node;
                 this.LocationID.VersionNumber = 1;
                 this.LocationID.IDNode = locationids;
-                GaldaRix.SPayload payload;
+                C1Packet.SPayload payload;
 				// TotalSize is taken from a freshly built payload, so it must be computed after
 				// IDNode is assigned.
 				this.LocationID.GetPayloadData(out payload);
@@ -3308,7 +3309,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                GaldaRix.SPayload payload;
+                C1Packet.SPayload payload;
                 this.GetPayloadData(out payload);
                 return payload;
             }
@@ -3557,7 +3558,7 @@ namespace DmsProtocol_V1
 
         public void CopyToClipboard()
         {
-            GaldaRix.SPayload payload;
+            C1Packet.SPayload payload;
             this.GetPayloadData(out payload);
         }
 
@@ -3569,7 +3570,7 @@ namespace DmsProtocol_V1
         public void DefaultChannel()
         {
             var defaultOutput = new COutput();
-            GaldaRix.SPayload defaultValues;
+            C1Packet.SPayload defaultValues;
             defaultOutput.GetPayloadData(out defaultValues);
             this.SetPayloadData(defaultValues, true);
         }

@@ -802,7 +802,7 @@ namespace DmsProtocol_V1
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool success = true;
-            C1Packet.InitPayload(out payload, C1Packet_PayloadType.PayloadType_COUTPUTREF, C1Packet_PayloadVersion.PayloadVersion_COUTPUTREF_Current);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.OutputRef, 10);
             try
             {
                 UInt32 index = 0;
@@ -870,7 +870,7 @@ namespace DmsProtocol_V1
         {
             bool success = true;
 
-            if ((C1Packet_PayloadType)payload.Header.PayloadType == C1Packet_PayloadType.PayloadType_COUTPUTREF)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.OutputRef)
             {
                 try
                 {
@@ -932,7 +932,7 @@ namespace DmsProtocol_V1
             {
                 CIDNode thisNode = new CIDNode();
                 thisNode.ObjectID = ID;
-                thisNode.Type = (uint)C1Packet_PayloadType.PayloadType_COUTPUTREF;
+                thisNode.Type = (uint)Constants.EDataType.OutputRef;
 
                 CIDNode[] newNodes = new CIDNode[nodes.Length + 1];
                 for (int i = 0; i < nodes.Length; ++i)
@@ -942,7 +942,7 @@ namespace DmsProtocol_V1
                 C1Packet.SPayload LocationIDPayload;
                 // The version and node path must be set before serializing, because TotalSize is
                 // taken from the length of that serialized payload.
-                LocationID.VersionNumber = (uint)C1Packet_PayloadVersion.PayloadVersion_CLOCATIONID_Current;
+                LocationID.VersionNumber = 1;
                 LocationID.IDNode = newNodes;
                 LocationID.GetPayloadData(out LocationIDPayload);
                 LocationID.TotalSize = LocationIDPayload.Header.PayloadLength;

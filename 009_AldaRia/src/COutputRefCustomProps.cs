@@ -345,7 +345,7 @@ namespace DmsProtocol_V1
         {
             Boolean valid = true;
             const UInt32 cPayloadSize = 8;
-            C1Packet.InitPayload(out payload, (UInt32)TEnumRoomRObjPropertyIDs.ID_OutputRefCustomProps, (UInt16)C1Packet.TEnumBasePacket.ePayload);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.OutputRefCustomProps, 10);
 
             try
             {
@@ -437,7 +437,7 @@ namespace DmsProtocol_V1
         public virtual Boolean SetPayloadData(C1Packet.SPayload payload, Boolean isCopy = false, Boolean sendNotifications = true)
         {
             Boolean valid = true;
-            if (payload.Header.PayloadType == (UInt32)TEnumRoomRObjPropertyIDs.ID_OutputRefCustomProps)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.OutputRefCustomProps)
             {
                 try
                 {
@@ -551,7 +551,7 @@ namespace DmsProtocol_V1
             {
                 CIDNode node = new CIDNode();
                 node.ObjectID = ID;
-                node.Type = (UInt32)TEnumRoomRObjPropertyIDs.ID_OutputRefCustomProps;
+                node.Type = (uint)Constants.EDataType.OutputRefCustomProps;
 
                 CIDNode[] newNodes = new CIDNode[nodes.Length + 1];
                 for (int i = 0; i < nodes.Length; ++i)

@@ -3499,7 +3499,7 @@ namespace DmsProtocol_V1
             // The meter and the presence object are keyed by this channel's current LocationID, so
             // SetLocationNodes should have run before this point for the keys to match the device.
             // MeterManager is null until a CommandConsumer is attached.
-            OutputMeter = new CMeter(LocationID, (EMeterType)RoyalTypes.eMT_Input, MeterManager);
+            OutputMeter = new CMeter(LocationID, EMeterType.LevelIn, MeterManager);
             // Starts the meter at -99 so the display shows silence until the first reading
             // arrives.
             OutputMeter.Level = -99;
@@ -4028,7 +4028,7 @@ namespace DmsProtocol_V1
         public void SetMeter(CMeter meter)
         {
             // Only input-type meter readings are accepted. Readings of any other type are ignored.
-            if (meter.MeterType == RoyalTypes.eMT_Input)
+            if (meter.MeterType == EMeterType.LevelIn)
             {
                 OutputMeter.Level = meter.Level;
             }

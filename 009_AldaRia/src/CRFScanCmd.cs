@@ -734,8 +734,8 @@ namespace DmsProtocol_V1
             C1Packet.SPacket packet;
             // Packets built here are tagged with protocol Version4V0 and payload type RFScanCmd.
             C1Packet.InitPacket(out packet, 
-                Constants.EPayloadType.RFScanCmd,
-                Constants.ERoomrProtocolVersion.Version4V0);
+                (ushort)Constants.EPayloadType.RFScanCmd,
+                10);
             
             //Get string payloads
 
@@ -1542,7 +1542,7 @@ namespace DmsProtocol_V1
             else if(((enable - 0) % 1) != 0)
             {
                 //Check Enumerations
-                if(enable != (byte)EBoolean.enumEmpty)
+                if(enable != (byte)EBooleanToggle.Toggle)
                 {
                     bRtn = false;
                 }

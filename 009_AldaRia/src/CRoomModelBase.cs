@@ -33,7 +33,7 @@ namespace DmsProtocol_V1
         protected void SetLocationID(ref object obj)
         {
             // Set CID for the DMX Controller's location
-            CIDNode cidDmxController = new() { ObjectID = _TimpDeviceProps.ObjectID, Type = (uint)C1Packet.eCidNodeTypes.DMXController };
+            CIDNode cidDmxController = new() { ObjectID = _TimpDeviceProps.ObjectID, Type = (uint)Constants.EDataType.Controller };
             var nodes = new[] { cidDmxController };
             _TimpDeviceProps.LocationID.VersionNumber = 1;
             _TimpDeviceProps.LocationID.IDNode = nodes;   // Directly set IDNode

@@ -422,7 +422,7 @@ namespace DmsProtocol_V1
             C1Packet.SPayload message_payload = C1Packet.CreateStringPayload(_SetRelativeValue.Message, 0);
             C1Packet.SPayload groupname_payload = C1Packet.CreateStringPayload(_SetRelativeValue.GroupName, 0);
             C1Packet.SPayload valuearray_payload;
-            C1Packet.InitPayload(out valuearray_payload, (byte)Constants.EPayloadType.Array, (byte)Constants.EObjectType.Byte);
+            C1Packet.InitPayload(out valuearray_payload, (byte)Constants.EPayloadType.Array, 10);
             valuearray_payload.Payload = _SetRelativeValue.ValueArray;
             C1Packet.CalculatePayloadLength(ref valuearray_payload);
             C1Packet.SPayload locationid_payload;

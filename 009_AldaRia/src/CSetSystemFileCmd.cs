@@ -425,7 +425,7 @@ namespace DmsProtocol_V1
         {
             C1Packet.SPacket packet;
             //Create the packet with a bogus total packet length for now
-            C1Packet.InitPacket(out packet, (uint)Constants.EPayloadType.SetSystemFile, (uint)C1Packet.EPacketType.Payload);
+            C1Packet.InitPacket(out packet, (ushort)Constants.EPayloadType.SetSystemFile, 10);
             // The field order written here must match the read order in SetPacketData exactly:
             // Name, SuccessStatus, BinaryFilename, Message, Reset, UseFTP, SDFValueArray,
             // SDFValueArrayLength, Kernel.
@@ -436,7 +436,7 @@ namespace DmsProtocol_V1
             // The byte array travels as its own length-prefixed payload of element type Byte with
             // 1-byte elements. The separate SDFValueArrayLength field after it is not derived from
             // this array.
-            C1Packet.InitPayload(out Payload_SDFValueArray, (uint)Constants.EPayloadType.Byte, 1);
+            C1Packet.InitPayload(out Payload_SDFValueArray, (ushort)Constants.EPayloadType.Byte, 1);
             Payload_SDFValueArray.Payload = _SetSystemFileCmd.SDFValueArray;
             C1Packet.CalculatePayloadLength(ref Payload_SDFValueArray);
             C1Packet.SPayload Payload_Kernel;

@@ -678,7 +678,7 @@ namespace DmsProtocol_V1
 		{
 			bool status = true;
 
-			C1Packet.InitPayload(out payload, (UInt32) RALRORELPacketTypes.SpeakerOutput, (UInt16) 10); // The payload structure should be initialised here
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.SpeakerOutput, (UInt16) 10); // The payload structure should be initialised here
 
 			try
 			{
@@ -788,7 +788,7 @@ namespace DmsProtocol_V1
 			bool status = true;
 			// A payload of any other type is rejected whole: nothing is changed and false is
 			// returned.
-			if (payload.Header.PayloadType == (UInt32) RALRORELPacketTypes.SpeakerOutput)
+			if (payload.Header.PayloadType == (ushort)Constants.EDataType.SpeakerOutput)
 			{		
 				try
 				{
@@ -872,7 +872,7 @@ namespace DmsProtocol_V1
 			{
 				CIDNode node = new CIDNode();
 				node.ObjectID = this.ID;
-				node.Type = (uint) RALRORELPacketTypes.SpeakerOutput;
+				node.Type = (uint)Constants.EDataType.SpeakerOutput;
 
 				CIDNode[] newNodes = new CIDNode[nodes.Length + 1];
 

@@ -2978,7 +2978,7 @@ namespace DmsProtocol_V1
                            {
                            case "AgcAlcMode":
                               {
-                                 IRCommand cmdAgcAlcMode = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, AgcAlcMode_PropertyID, RmrFramework_V06.Constants.EDataType.UInt_8, standardmicrophone.AgcAlcMode);
+                                 IRCommand cmdAgcAlcMode = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, AgcAlcMode_PropertyID, Constants.EDataType.UInt_8, standardmicrophone.AgcAlcMode);
                                  this.CommandConsumer.SendCommand(cmdAgcAlcMode);
                             
                               }                          
@@ -2987,56 +2987,56 @@ namespace DmsProtocol_V1
                               {
                                  // Gain, GainMin and GainMax go out as Decimal. The enable and
                                  // mode bytes go out as UInt_8, and ChannelSourceID as UInt_32.
-                                 IRCommand cmdGain = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, Gain_PropertyID, RmrFramework_V06.Constants.EDataType.Decimal, standardmicrophone.Gain);
+                                 IRCommand cmdGain = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, Gain_PropertyID, Constants.EDataType.Decimal, standardmicrophone.Gain);
                                  this.CommandConsumer.SendCommand(cmdGain);
                             
                               }                          
                               break;
                            case "GainMin":
                               {
-                                 IRCommand cmdGainMin = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, GainMin_PropertyID, RmrFramework_V06.Constants.EDataType.Decimal, standardmicrophone.GainMin);
+                                 IRCommand cmdGainMin = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, GainMin_PropertyID, Constants.EDataType.Decimal, standardmicrophone.GainMin);
                                  this.CommandConsumer.SendCommand(cmdGainMin);
                             
                               }                          
                               break;
                            case "GainMax":
                               {
-                                 IRCommand cmdGainMax = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, GainMax_PropertyID, RmrFramework_V06.Constants.EDataType.Decimal, standardmicrophone.GainMax);
+                                 IRCommand cmdGainMax = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, GainMax_PropertyID, Constants.EDataType.Decimal, standardmicrophone.GainMax);
                                  this.CommandConsumer.SendCommand(cmdGainMax);
                             
                               }                          
                               break;
                            case "Mute":
                               {
-                                 IRCommand cmdMute = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, Mute_PropertyID, RmrFramework_V06.Constants.EDataType.UInt_8, standardmicrophone.Mute);
+                                 IRCommand cmdMute = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, Mute_PropertyID, Constants.EDataType.UInt_8, standardmicrophone.Mute);
                                  this.CommandConsumer.SendCommand(cmdMute);
                             
                               }                          
                               break;
                            case "PhantomPowerEnable":
                               {
-                                 IRCommand cmdPhantomPowerEnable = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, PhantomPowerEnable_PropertyID, RmrFramework_V06.Constants.EDataType.UInt_8, standardmicrophone.PhantomPowerEnable);
+                                 IRCommand cmdPhantomPowerEnable = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, PhantomPowerEnable_PropertyID, Constants.EDataType.UInt_8, standardmicrophone.PhantomPowerEnable);
                                  this.CommandConsumer.SendCommand(cmdPhantomPowerEnable);
                             
                               }                          
                               break;
                            case "CoarseGain":
                               {
-                                 IRCommand cmdCoarseGain = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, CoarseGain_PropertyID, RmrFramework_V06.Constants.EDataType.UInt_8, standardmicrophone.CoarseGain);
+                                 IRCommand cmdCoarseGain = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, CoarseGain_PropertyID, Constants.EDataType.UInt_8, standardmicrophone.CoarseGain);
                                  this.CommandConsumer.SendCommand(cmdCoarseGain);
                             
                               }                          
                               break;
                            case "PowerAmpAdaptiveModeEnable":
                               {
-                                 IRCommand cmdPowerAmpAdaptiveModeEnable = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, PowerAmpAdaptiveModeEnable_PropertyID, RmrFramework_V06.Constants.EDataType.UInt_8, standardmicrophone.PowerAmpAdaptiveModeEnable);
+                                 IRCommand cmdPowerAmpAdaptiveModeEnable = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, PowerAmpAdaptiveModeEnable_PropertyID, Constants.EDataType.UInt_8, standardmicrophone.PowerAmpAdaptiveModeEnable);
                                  this.CommandConsumer.SendCommand(cmdPowerAmpAdaptiveModeEnable);
                             
                               }                          
                               break;
                            case "ChannelSourceID":
                               {
-                                 IRCommand cmdChannelSourceID = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, ChannelSourceID_PropertyID, RmrFramework_V06.Constants.EDataType.UInt_32, standardmicrophone.ChannelSourceID);
+                                 IRCommand cmdChannelSourceID = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, ChannelSourceID_PropertyID, Constants.EDataType.UInt_32, standardmicrophone.ChannelSourceID);
                                  this.CommandConsumer.SendCommand(cmdChannelSourceID);
                             
                               }                          
@@ -3045,31 +3045,31 @@ namespace DmsProtocol_V1
                            // property once, in a fixed order.
                            case "StandardMicrophone":
                               {
-                                 IRCommand cmdAgcAlcMode = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, AgcAlcMode_PropertyID, RmrFramework_V06.Constants.EDataType.UInt_8, standardmicrophone.AgcAlcMode);
+                                 IRCommand cmdAgcAlcMode = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, AgcAlcMode_PropertyID, Constants.EDataType.UInt_8, standardmicrophone.AgcAlcMode);
                                  this.CommandConsumer.SendCommand(cmdAgcAlcMode);
                             
-                                 IRCommand cmdGain = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, Gain_PropertyID, RmrFramework_V06.Constants.EDataType.Decimal, standardmicrophone.Gain);
+                                 IRCommand cmdGain = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, Gain_PropertyID, Constants.EDataType.Decimal, standardmicrophone.Gain);
                                  this.CommandConsumer.SendCommand(cmdGain);
                             
-                                 IRCommand cmdGainMin = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, GainMin_PropertyID, RmrFramework_V06.Constants.EDataType.Decimal, standardmicrophone.GainMin);
+                                 IRCommand cmdGainMin = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, GainMin_PropertyID, Constants.EDataType.Decimal, standardmicrophone.GainMin);
                                  this.CommandConsumer.SendCommand(cmdGainMin);
                             
-                                 IRCommand cmdGainMax = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, GainMax_PropertyID, RmrFramework_V06.Constants.EDataType.Decimal, standardmicrophone.GainMax);
+                                 IRCommand cmdGainMax = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, GainMax_PropertyID, Constants.EDataType.Decimal, standardmicrophone.GainMax);
                                  this.CommandConsumer.SendCommand(cmdGainMax);
                             
-                                 IRCommand cmdMute = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, Mute_PropertyID, RmrFramework_V06.Constants.EDataType.UInt_8, standardmicrophone.Mute);
+                                 IRCommand cmdMute = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, Mute_PropertyID, Constants.EDataType.UInt_8, standardmicrophone.Mute);
                                  this.CommandConsumer.SendCommand(cmdMute);
                             
-                                 IRCommand cmdPhantomPowerEnable= ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, PhantomPowerEnable_PropertyID, RmrFramework_V06.Constants.EDataType.UInt_8, standardmicrophone.PhantomPowerEnable);
+                                 IRCommand cmdPhantomPowerEnable= ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, PhantomPowerEnable_PropertyID, Constants.EDataType.UInt_8, standardmicrophone.PhantomPowerEnable);
                                  this.CommandConsumer.SendCommand(cmdPhantomPowerEnable);
 
-                                 IRCommand cmdCoarseGain = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, CoarseGain_PropertyID, RmrFramework_V06.Constants.EDataType.UInt_8, standardmicrophone.CoarseGain);
+                                 IRCommand cmdCoarseGain = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, CoarseGain_PropertyID, Constants.EDataType.UInt_8, standardmicrophone.CoarseGain);
                                  this.CommandConsumer.SendCommand(cmdCoarseGain);
                             
-                                 IRCommand cmdPowerAmpAdaptiveModeEnable = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, PowerAmpAdaptiveModeEnable_PropertyID, RmrFramework_V06.Constants.EDataType.UInt_8, standardmicrophone.PowerAmpAdaptiveModeEnable);
+                                 IRCommand cmdPowerAmpAdaptiveModeEnable = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, PowerAmpAdaptiveModeEnable_PropertyID, Constants.EDataType.UInt_8, standardmicrophone.PowerAmpAdaptiveModeEnable);
                                  this.CommandConsumer.SendCommand(cmdPowerAmpAdaptiveModeEnable);
                             
-                                 IRCommand cmdChannelSourceID = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, ChannelSourceID_PropertyID, RmrFramework_V06.Constants.EDataType.UInt_32, standardmicrophone.ChannelSourceID);
+                                 IRCommand cmdChannelSourceID = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, standardmicrophone.LocationID, ChannelSourceID_PropertyID, Constants.EDataType.UInt_32, standardmicrophone.ChannelSourceID);
                                  this.CommandConsumer.SendCommand(cmdChannelSourceID);
                             
                               }                          
@@ -3400,7 +3400,7 @@ namespace DmsProtocol_V1
 
       public Constants.EDataType DataType
       {
-         get { return RmrFramework_V06.Constants.EDataType.StandardMicrophone; }
+         get { return Constants.EDataType.StandardMicrophone; }
       }
 
       /// <summary>

@@ -218,7 +218,7 @@ namespace DmsProtocol_V1
         public virtual SPacket GetPacketData()
 		{
 			SPacket packet;
-			InitPacket(out packet, (byte)Constants.EPayloadType.SystemReset, (byte)Constants.EPayloadVersion.SystemReset);
+			InitPacket(out packet, (byte)Constants.EPayloadType.SystemReset, 10);
 			SPayload Name = CreateStringPayload(_SystemReset.Name);
 			SPayload Message = CreateStringPayload(_SystemReset.Message);
 			uint byteArrayIndex = 0;

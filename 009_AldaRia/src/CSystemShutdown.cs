@@ -178,7 +178,7 @@ namespace DmsProtocol_V1
         public virtual SPacket GetPacketData()
 		{
 			SPacket packet;
-			InitPacket(out packet, (byte)Constants.EPayloadType.SystemShutdown, (byte)Constants.EPayloadVersion.SystemShutdown);
+			InitPacket(out packet, (byte)Constants.EPayloadType.SystemShutdown, 10);
 			SPayload Message = CreateStringPayload(_SystemShutdown.Message);
 			uint byteArrayIndex = 0;
 			// Layout is 1 byte flag, 4 byte ID, message payload; a message payload length of 8

@@ -601,7 +601,7 @@ namespace DmsProtocol_V1
 				// IDNode is replaced before TotalSize is computed, because TotalSize is taken from
 				// the serialised length of the new node list. Reversing the order would store the
 				// old size.
-				LocationID.VersionNumber = (UInt32)1;
+				LocationID.VersionNumber = (byte)1;
 				LocationID.IDNode = NewNodeArray;
 				C1Packet.SPayload TempLocationID;
 				LocationID.GetPayloadData(out TempLocationID);

@@ -732,7 +732,7 @@ namespace DmsProtocol_V1
             nodeDeviceProps.ObjectID = _TimpDeviceProps.ObjectID;
             // This type tag separates this model's paths from those of the other model, which
             // otherwise build identical paths.
-            nodeDeviceProps.Type = (uint)EObjectTypes.EOT_TIMP_128_T;
+            nodeDeviceProps.Type = (uint)Constants.EDataType.Timp128T;
 
             // Build Location ID
             CIDNode[] nodeArray = new CIDNode[] { nodeDeviceProps };

@@ -794,7 +794,7 @@ namespace DmsProtocol_V1
             nodeDeviceProps.ObjectID = _TimpDeviceProps.ObjectID;
             // This type tag is the only thing that separates this model's paths from those of the
             // other model.
-            nodeDeviceProps.Type = (uint)EObjectTypes.EOT_TIMP_128_TD;
+            nodeDeviceProps.Type = (uint)Constants.EDataType.Timp128TD;
 
             // Build Location ID
             CIDNode[] nodeArray = new CIDNode[] { nodeDeviceProps };

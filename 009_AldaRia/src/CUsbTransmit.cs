@@ -1705,28 +1705,28 @@ namespace DmsProtocol_V1
                         switch (e.PropertyName)
                         {
                             case "Gain":
-                                command = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, obj.LocationID, Gain_PropertyID, EDataType.Decimal, obj.Gain);
+                                command = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, obj.LocationID, Gain_PropertyID, Constants.EDataType.Decimal, obj.Gain);
                                 break;
                             case "GainMin":
-                                command = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, obj.LocationID, GainMin_PropertyID, EDataType.Decimal, obj.GainMin);
+                                command = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, obj.LocationID, GainMin_PropertyID, Constants.EDataType.Decimal, obj.GainMin);
                                 break;
                             case "GainMax":
-                                command = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, obj.LocationID, GainMax_PropertyID, EDataType.Decimal, obj.GainMax);
+                                command = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, obj.LocationID, GainMax_PropertyID, Constants.EDataType.Decimal, obj.GainMax);
                                 break;
                             case "Mute":
-                                command = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, obj.LocationID, Mute_PropertyID, EDataType.UInt_8, obj.Mute);
+                                command = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, obj.LocationID, Mute_PropertyID, Constants.EDataType.UInt_8, obj.Mute);
                                 break;
                             // A bulk update from payload or XML decode sends all four audio
                             // values. The first three are sent here, and mute falls through to the
                             // shared send below.
                             case "UsbTransmit":
-                                command = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, obj.LocationID, Gain_PropertyID, EDataType.Decimal, obj.Gain);
+                                command = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, obj.LocationID, Gain_PropertyID, Constants.EDataType.Decimal, obj.Gain);
                                 CommandConsumer.SendCommand(command);
-                                command = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, obj.LocationID, GainMin_PropertyID, EDataType.Decimal, obj.GainMin);
+                                command = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, obj.LocationID, GainMin_PropertyID, Constants.EDataType.Decimal, obj.GainMin);
                                 CommandConsumer.SendCommand(command);
-                                command = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, obj.LocationID, GainMax_PropertyID, EDataType.Decimal, obj.GainMax);
+                                command = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, obj.LocationID, GainMax_PropertyID, Constants.EDataType.Decimal, obj.GainMax);
                                 CommandConsumer.SendCommand(command);
-                                command = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, obj.LocationID, Mute_PropertyID, EDataType.UInt_8, obj.Mute);
+                                command = ExtPacketHelpers.PropertyToIRCommand(this.GroupID, this.GroupName, obj.LocationID, Mute_PropertyID, Constants.EDataType.UInt_8, obj.Mute);
                                 break;
                         }
 
@@ -1841,7 +1841,7 @@ namespace DmsProtocol_V1
         {
             switch (meter.MeterType)
             {
-                case (byte)EMeterType.Production:
+                case EMeterType.Production:
                     OutputMeter.Level = meter.Level;
                     break;
             }

@@ -394,7 +394,7 @@ namespace DmsProtocol_V1
             this.GroupName = string.Empty;
             // Meters start at -99 and 0 until the first reading arrives, and are built from the
             // location that exists at this point.
-            this.OutputMeter = new CMeter(LocationID, Constants.EMeterType.InputLevel, MeterManager) { Level = -99 };
+            this.OutputMeter = new CMeter(LocationID, EMeterType.LevelIn, MeterManager) { Level = -99 };
             this.OutputMeter.PropertyChanged += OutputMeter_PropertyChanged;
             this.AudioPresence = new CAudioPresence(LocationID, MeterManager) { PresenceValue = 0 };
             this.AudioPresence.PropertyChanged += AudioPresence_PropertyChanged;
@@ -429,25 +429,25 @@ namespace DmsProtocol_V1
                 // Mute is sent as an 8-bit unsigned value; the gain values are sent as decimals.
                 case "Gain": 
                     {
-                    IRCommand cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, changedObj.LocationID, CUsbTransmit.Gain_PropertyID, Rooms.CommunicationLayer.Constants.EDataType.Decimal, changedObj.Gain);
+                    IRCommand cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, changedObj.LocationID, CUsbTransmit.Gain_PropertyID, Constants.EDataType.Decimal, changedObj.Gain);
                     CommandConsumer.SendCommand(cmd);
                     break;
                 }
                     case "GainMin": 
                     {
-                    IRCommand cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, changedObj.LocationID, CUsbTransmit.GainMin_PropertyID, Rooms.CommunicationLayer.Constants.EDataType.Decimal, changedObj.GainMin);
+                    IRCommand cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, changedObj.LocationID, CUsbTransmit.GainMin_PropertyID, Constants.EDataType.Decimal, changedObj.GainMin);
                     CommandConsumer.SendCommand(cmd);
                     break;
                 }
                     case "GainMax": 
                     {
-                    IRCommand cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, changedObj.LocationID, CUsbTransmit.GainMax_PropertyID, Rooms.CommunicationLayer.Constants.EDataType.Decimal, changedObj.GainMax);
+                    IRCommand cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, changedObj.LocationID, CUsbTransmit.GainMax_PropertyID, Constants.EDataType.Decimal, changedObj.GainMax);
                     CommandConsumer.SendCommand(cmd);
                     break;
                 }
                     case "Mute": 
                     {
-                    IRCommand cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, changedObj.LocationID, CUsbTransmit.Mute_PropertyID, Rooms.CommunicationLayer.Constants.EDataType.UInt_8, changedObj.Mute);
+                    IRCommand cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, changedObj.LocationID, CUsbTransmit.Mute_PropertyID, Constants.EDataType.UInt_8, changedObj.Mute);
                     CommandConsumer.SendCommand(cmd);
                     break;
                 }
@@ -455,13 +455,13 @@ namespace DmsProtocol_V1
                     // gain, min, max, mute.
                     case "UsbTransmit": 
                     {
-                    IRCommand cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, changedObj.LocationID, CUsbTransmit.Gain_PropertyID, Rooms.CommunicationLayer.Constants.EDataType.Decimal, changedObj.Gain);
+                    IRCommand cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, changedObj.LocationID, CUsbTransmit.Gain_PropertyID, Constants.EDataType.Decimal, changedObj.Gain);
                     CommandConsumer.SendCommand(cmd);
-                        cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, changedObj.LocationID, CUsbTransmit.GainMin_PropertyID, Rooms.CommunicationLayer.Constants.EDataType.Decimal, changedObj.GainMin);
+                        cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, changedObj.LocationID, CUsbTransmit.GainMin_PropertyID, Constants.EDataType.Decimal, changedObj.GainMin);
                     CommandConsumer.SendCommand(cmd);
-                        cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, changedObj.LocationID, CUsbTransmit.GainMax_PropertyID, Rooms.CommunicationLayer.Constants.EDataType.Decimal, changedObj.GainMax);
+                        cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, changedObj.LocationID, CUsbTransmit.GainMax_PropertyID, Constants.EDataType.Decimal, changedObj.GainMax);
                     CommandConsumer.SendCommand(cmd);
-                        cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, changedObj.LocationID, CUsbTransmit.Mute_PropertyID, Rooms.CommunicationLayer.Constants.EDataType.UInt_8, changedObj.Mute);
+                        cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, changedObj.LocationID, CUsbTransmit.Mute_PropertyID, Constants.EDataType.UInt_8, changedObj.Mute);
                     CommandConsumer.SendCommand(cmd);
                     break;
                 }

@@ -2089,7 +2089,7 @@ namespace DmsProtocol_V1 {
 			
 			// The payload type is tagged as eClass_VTABLEDEVICE; SetPayloadData rejects any
 			// payload whose type differs.
-			InitPayload( out payload, (uint)ERoomrClass.eClass_VTABLEDEVICE, 10 );
+			InitPayload(out payload, (ushort)Constants.EDataType.VTableDevice, 10);
 			
 			try {
 				// Getting the data for the strings and uint and putting them all in a payload that can hold arrays
@@ -2228,7 +2228,7 @@ namespace DmsProtocol_V1 {
 		public virtual bool SetPayloadData( SPayload payload, bool isCopy = false, bool sendNotifications = true) {
 			bool	retVal				= true;
 			
-			if( payload.Header.PayloadType == (uint)ERoomrClass.eClass_VTABLEDEVICE ) {
+			if( payload.Header.PayloadType == (ushort)Constants.EDataType.VTableDevice ) {
 				try {
 					// With notifications off, property setters stay silent. A single
 					// "VTableDevice" notification is raised once parsing completes instead.

@@ -546,7 +546,7 @@ namespace DmsProtocol_V1
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
 		{
 			bool result = true;
-			C1Packet.InitPayload(out payload, (uint)EPayloadType.VTablePlink, C1Packet.EPurpose.Both);
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.VTablePlink, 10);
 			try
 			{
 				C1Packet.SPayload payload_Name = C1Packet.CreateStringPayload(_VTablePlink.Name);
@@ -606,7 +606,7 @@ namespace DmsProtocol_V1
 		public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
 		{
 			bool result = true;
-			if (payload.Header.PayloadType == (uint)EPayloadType.VTablePlink)
+			if (payload.Header.PayloadType == (ushort)Constants.EDataType.VTablePlink)
 			{
 				try
 				{

@@ -1248,7 +1248,7 @@ namespace DmsProtocol_V1
             GroupName = string.Empty;
 
             // IRMeter
-            InputMeter = new CMeter(LocationID, (EMeterType)Constants.EGeneralMeterTypes.Input, MeterManager);
+            InputMeter = new CMeter(LocationID, EMeterType.LevelIn, MeterManager);
             // -99 is the initial level shown until a real reading arrives.
             InputMeter.Level = new decimal(-99);
             InputMeter.PropertyChanged += InputMeter_PropertyChanged;
@@ -1481,7 +1481,7 @@ namespace DmsProtocol_V1
         public void SetMeter(CMeter meter)
         {
             // Only input-type meters update the level. Other types are ignored.
-            if (meter.MeterType == (Int16)Constants.EGeneralMeterTypes.Input)
+            if (meter.MeterType == EMeterType.LevelIn)
             {
                 InputMeter.Level = meter.Level;
             }

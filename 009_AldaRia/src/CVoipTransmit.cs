@@ -524,7 +524,7 @@ namespace DmsProtocol_V1
 		{
 			bool bSuccess = true;			
 			// init payload
-			C1Packet.InitPayload(out payload, (ushort)EDataType.VoipTransmit, 10);			
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.VoipTransmit, 10);			
 			try
 			{				
 				// get all parameter payloads
@@ -594,7 +594,7 @@ namespace DmsProtocol_V1
 		{
 			bool bResult = true;
 			// A payload of any other data type is rejected without touching any property.
-			if(payload.Header.PayloadType == (ushort)EDataType.VoipTransmit)
+			if(payload.Header.PayloadType == (ushort)Constants.EDataType.VoipTransmit)
 			{
 				try
 				{
@@ -676,7 +676,7 @@ namespace DmsProtocol_V1
 			{
 				CIDNode node = new CIDNode();
 				node.ObjectID = ID;
-				node.Type = ((UInt32)DmsProtocol_V1.EDataType.VoipTransmit);
+				node.Type = ((uint)Constants.EDataType.VoipTransmit);
 				// A new array is built because the parent's array must not be modified.
 				CIDNode[] tempnodes = new CIDNode[nodes.Length + 1];
 				for (int i = 0; i < nodes.Length; i++)
@@ -1474,7 +1474,7 @@ namespace DmsProtocol_V1
         {
             // Meters of any other type are ignored, so only the VoIP transmit gain reading updates
             // this channel.
-            if (meter.MeterType == (byte)EMeterType.ChannelVoipTransmitGain)
+            if (meter.MeterType == EMeterType.ChannelVoipTransmitGain)
             {
                 OutputMeter.Level = meter.Level;
             }

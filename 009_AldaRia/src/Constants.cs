@@ -26,6 +26,39 @@ namespace DmsProtocol_V1
             Boolean = 10,
             None = 2000,
             Dialog360DeviceProps,
+            BeamForm2DeviceProps,
+            BeamReportCmd,
+            CameraTruthTableCmd,
+            Channel,
+            ChannelTemplate,
+            Command,
+            CommandString,
+            CommunicationTestProps,
+            ComponentGroup,
+            CrossoverFilterCmd,
+            DeviceCardPair,
+            DeviceNetworkInfo,
+            Dialog20Transmitter,
+            FirmwareUpdate,
+            FirmwareUpgradeStatus,
+            GPIOProps,
+            GatingGroup,
+            GetLiveValues,
+            GetLog,
+            GetSystemFileCmd,
+            GlobalSystem,
+            IPAddressChanged,
+            Identify,
+            OutputRef,
+            OutputRefCustomProps,
+            RFScanCmd,
+            RoomModelBase,
+            SetRelativeValue,
+            SetSystemFileCmd,
+            SystemReset,
+            SystemShutdown,
+            VTableDevice,
+            VTablePlink,
             Meter,
             TimpDeviceProps,
             EthernetValues,
@@ -2177,6 +2210,8 @@ namespace DmsProtocol_V1
         public enum EPacketType : ushort { Payload = 1, Request, SetData, PACKET_SEND_QUERY, PACKET_SEND_GET, PACKET_SEND_SET }
 
         public enum ENodeType : uint { TYPE_CONFIG = 1063 }
+
+        public enum E_EthType { eEthType_Network1 = 0 }
 
         public enum ECommonPayloadTypes : ushort { String = 1, Data }
 

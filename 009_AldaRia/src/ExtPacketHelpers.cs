@@ -41,7 +41,7 @@ namespace DmsProtocol_V1
         /// Builds a set-value command with no group. The value is encoded according to dataType, so
         /// value must match that type.
         /// </summary>
-        public static IRCommand GenerateSetValueIRCommand(CLocationID locationID,
+        public static IRCommand GenerateSetValueIRCommand(this CLocationID locationID,
      UInt32 propertyID, Constants.EDataType dataType, object value)
         {
             CSetValue setValueCmd = new CSetValue()

@@ -450,7 +450,7 @@ namespace DmsProtocol_V1
 			node.ObjectID = _TimpDeviceProps.ObjectID;
 			// This type tag marks the parent as this unit variant. CTimp120 writes a different tag
 			// here, and that tag is the only difference between the two location builders.
-			node.Type = (uint) IRComType.ctIRTimp;
+			node.Type = (uint)Constants.EDataType.Timp012;
 
 			// The path holds exactly one node, so every part sits directly under the unit with no
 			// deeper nesting.
@@ -941,7 +941,7 @@ namespace DmsProtocol_V1
 			node.ObjectID = _TimpDeviceProps.ObjectID;
 			// The parent type here is ctRealTimeProc, not ctIRTimp. Parts from this variant carry
 			// that tag in their location node.
-			node.Type = (uint) IRComType.ctRealTimeProc;
+			node.Type = (uint)Constants.EDataType.Timp012;
 
 			CIDNode[] siblings = new CIDNode[1];
 			siblings[0] = node;
