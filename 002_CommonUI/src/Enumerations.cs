@@ -1,4 +1,4 @@
-using Common.Attributes;
+using CommonResources;
 using System.ComponentModel;
 
 namespace CommonUI

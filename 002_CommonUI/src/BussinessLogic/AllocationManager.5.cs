@@ -16,7 +16,7 @@ using CommonUI.Views;
 using CommonUI.Views.Controls;
 using DmsProtocol_V1;
 using DmsProtocol_V1.Constants;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Linq;

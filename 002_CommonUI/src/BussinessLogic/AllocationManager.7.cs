@@ -8,7 +8,7 @@ using CommonUI.ViewModels;
 using CommonUI.Views;
 using DmsProtocol_V1;
 using DmsProtocol_V1.Constants;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Linq;

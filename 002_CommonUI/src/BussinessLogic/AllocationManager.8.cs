@@ -19,7 +19,7 @@ using CommonUI.Models;
 using NumericsHelper = Common.Helpers.NumericsHelper;
 using Math = System.Math;
 using CommonUI.ViewModels.Instruments;
-using Enumerations = CommonUI.Helpers.Enumerations;
+using Enumerations = CommonUI.Enumerations;
 
 namespace CommonUI.BussinessLogic
 {

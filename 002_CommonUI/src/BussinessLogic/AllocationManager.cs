@@ -23,7 +23,7 @@ using BusinessModels.BusinessManager;
 using UndoFramework;
 using CommonUI.ViewModels;
 using CommonUI.Views;
-using Enumerations;
+using static CommonUI.Enumerations;
 using static CommonUI.ConfigurationModel;
 using CommonUI.DisplaySamples;
 using static CommonUI.DisplaySamples.GridModel;

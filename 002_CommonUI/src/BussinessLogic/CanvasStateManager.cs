@@ -1,6 +1,6 @@
 using CommonUI.Models;
 using CommonUI.ViewModels;
-using Enumerations;
+using static CommonUI.Enumerations;
 
 namespace CommonUI.BussinessLogic
 {

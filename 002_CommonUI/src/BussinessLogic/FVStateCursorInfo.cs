@@ -1,6 +1,6 @@
 using CommonUI.Controls;
 using CommonUI.ViewModels;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,7 +5,7 @@ using CommonUI.Models;
 using CommonUI.ViewModels;
 using BusinessModels;
 using DmsProtocol_V1;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Linq;

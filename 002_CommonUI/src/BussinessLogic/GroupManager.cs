@@ -14,7 +14,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using static Enumerations;
+using static CommonUI.Enumerations;
 
 namespace CommonUI.BussinessLogic
 {

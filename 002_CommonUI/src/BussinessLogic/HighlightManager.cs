@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Threading;
-using Xceed.Wpf.Toolkit.Core;
 
 namespace CommonUI.BussinessLogic
 {

@@ -12,7 +12,7 @@ using System.Windows.Input;
 using System.Windows.Resources;
 using System.Diagnostics.CodeAnalysis;
 using CommonUI.Interfaces;
-using Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.ViewModels;
 using CommonUI.Models;
 using BeamDocument;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.ViewModels;

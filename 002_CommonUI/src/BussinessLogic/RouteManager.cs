@@ -15,7 +15,7 @@ using BusinessModels.Helpers;
 using System.Windows.Threading;
 using BusinessModels;
 using CommonUI.OperatationManagers;
-using Enumerations;
+using static CommonUI.Enumerations;
 
 namespace CommonUI.BussinessLogic
 {

@@ -10,7 +10,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Text.RegularExpressions;
 using CommonUI.BussinessLogic;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System.IO;
 using System.Globalization;
 using System.Windows;

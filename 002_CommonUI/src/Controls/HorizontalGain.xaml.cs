@@ -7,7 +7,6 @@ using CommonUI.Controls.Primitives;
 using CommonUI.Interfaces;
 
 using System.ComponentModel;
-using Xceed.Wpf.Toolkit;
 using static CommonUI.Controls.ControlsCommon;
 
 namespace CommonUI.Controls

@@ -10,7 +10,7 @@ namespace CommonUI.Controls
 {
 	using System.Globalization;
 
-	using Enumerations;
+	using static CommonUI.Enumerations;
 
     /// <summary>
     /// Draws numbered labels from StartValue to EndValue, in feet unless MeasurementUnit is Meters.

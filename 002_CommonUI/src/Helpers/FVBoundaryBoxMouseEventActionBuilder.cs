@@ -6,7 +6,7 @@ using CommonUI.Views;
 using CommonUI.ViewModels;
 using CommonUI.Controls;
 using CommonUI.Helpers;
-using Enumerations;
+using static CommonUI.Enumerations;
 
 /// <summary>
 /// 박스에 대한 마우스 이벤트 처리

@@ -1,5 +1,5 @@
 namespace CommonUI.Helpers {
-    using Enumerations;
+    using static CommonUI.Enumerations;
     using CommonUI.BussinessLogic;
     using CommonUI.Interfaces;
     using CommonUI.ViewModels;

@@ -8,7 +8,7 @@ using CommonUI.ViewModels;
 using CommonUI.Views;
 using CommonUI.Views.Symbols;
 using CommonUI.Views.Symbols.MovingArrows;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;

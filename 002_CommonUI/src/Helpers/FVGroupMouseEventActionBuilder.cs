@@ -7,7 +7,7 @@ using Common.Extensions;
 using CommonUI.Controls;
 using CommonUI.ViewModels;
 using CommonUI.Views;
-using Enumerations;
+using static CommonUI.Enumerations;
 using static CommonUI.Helpers.CanvasExtension;
 
 namespace CommonUI.Helpers

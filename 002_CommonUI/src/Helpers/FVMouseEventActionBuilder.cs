@@ -7,7 +7,7 @@ using CommonUI.Interfaces;
 using CommonUI.Models;
 using CommonUI.ViewModels;
 using CommonUI.Views;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;

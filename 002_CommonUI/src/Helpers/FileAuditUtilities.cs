@@ -7,7 +7,7 @@ using CommonUI.Interfaces;
 using System.Resources;
 using System.Globalization;
 
-using static Enumerations;
+using static CommonUI.Enumerations;
 using static CommonUI.Properties.Resources;
 
 namespace CommonUI.Helpers

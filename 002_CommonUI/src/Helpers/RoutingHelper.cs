@@ -3,7 +3,7 @@ using CommonUI.Interfaces;
 using CommonUI.Models;
 using CommonUI.ViewModels;
 using DmsProtocol_V1;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-using Enumerations;
+using static CommonUI.Enumerations;
 using DmsProtocol_V1;
 namespace CommonUI.Interfaces
 {

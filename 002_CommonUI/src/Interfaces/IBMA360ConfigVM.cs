@@ -1,4 +1,4 @@
-using Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-using Enumerations;
+using static CommonUI.Enumerations;
 using System.Windows;
 
 namespace CommonUI.Interfaces

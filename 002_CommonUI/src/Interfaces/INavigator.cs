@@ -1,4 +1,4 @@
-using Enumerations;
+using static CommonUI.Enumerations;
 
 namespace CommonUI.Interfaces
 {

@@ -1,5 +1,5 @@
 using Common;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using System.Windows;
 

@@ -1,4 +1,5 @@
 using CommonUI.Helpers;
+using ViewModelSupport;
 using Common.Helpers;
 using DataModels;
 using DmsProtocol_V1;

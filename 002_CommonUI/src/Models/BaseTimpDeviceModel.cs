@@ -8,7 +8,7 @@ using System;
 using ViewModelSupport;
 
 using static DmsProtocol_V1.CommandHelpers;
-using static Enumerations;
+using static CommonUI.Enumerations;
 using Common;
 using static DmsProtocol_V1.Constants;
 using System.ComponentModel;

@@ -6,7 +6,7 @@ using CommonUI.Interfaces;
 using CommonUI.Skiavalidations;
 using DataModels;
 using DmsProtocol_V1;
-using Enumerations;
+using static CommonUI.Enumerations;
 using Microsoft.Win32;
 using System;
 using System.Collections.Concurrent;

@@ -6,7 +6,7 @@ using BusinessModels;
 using BusinessModels.Helpers;
 using Common;
 using DmsProtocol_V1;
-using Enumerations;
+using static CommonUI.Enumerations;
 
 namespace CommonUI.Models{
   /// <summary>

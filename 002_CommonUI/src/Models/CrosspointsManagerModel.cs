@@ -11,7 +11,7 @@ using CrosspointChangedEventArgs = Common.CrosspointChangedEventArgs;
 using Common.Collections;
 using ViewModelSupport;
 using System.Collections.Concurrent;
-using Enumerations;
+using static CommonUI.Enumerations;
 
 namespace CommonUI.Models{
   /// <summary>

@@ -10,7 +10,7 @@ using System.ComponentModel;
 using System.Linq;
 using ViewModelSupport;
 
-using static Enumerations;
+using static CommonUI.Enumerations;
 
 namespace CommonUI.Models
 {

@@ -1,7 +1,7 @@
 using System.Linq;
 using BusinessModels;
 using DmsProtocol_V1;
-using Enumerations;
+using static CommonUI.Enumerations;
 using ViewModelSupport;
 
 namespace CommonUI.Models;

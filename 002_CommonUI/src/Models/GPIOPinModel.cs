@@ -1,5 +1,5 @@
 using BusinessModels.Interfaces;
-using Enumerations;
+using static CommonUI.Enumerations;
 using DmsProtocol_V1;
 using System.ComponentModel;
 using ViewModelSupport;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using BusinessModels.Helpers;
 using DmsProtocol_V1;
-using Enumerations;
+using static CommonUI.Enumerations;
 using UndoFramework;
 using ViewModelSupport;
 

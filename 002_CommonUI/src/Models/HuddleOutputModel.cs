@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Xml.Linq;
 using Common;
 using DmsProtocol_V1;
-using Xceed.Wpf.Toolkit.PropertyGrid.Converters;
 
 namespace CommonUI.Models
 {

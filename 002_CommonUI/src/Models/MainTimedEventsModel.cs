@@ -1,7 +1,7 @@
 using CommonUI.Helpers;
 using CommonUI.Properties;
 using DmsProtocol_V1;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;

@@ -11,7 +11,6 @@ using System.Linq;
 using System.Windows;
 using UndoFramework;
 using Common;
-using CommonUI.Commands;
 using System.Windows.Media.Animation;
 
 namespace CommonUI.Models

@@ -4,7 +4,7 @@ using DmsProtocol_V1;
 using System.Collections.Generic;
 using System.Linq;
 using ViewModelSupport;
-using static CommonUI.Helpers.Enumerations;
+using static CommonUI.Enumerations;
 
 namespace CommonUI.Models
 {

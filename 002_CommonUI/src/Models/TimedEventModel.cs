@@ -1,5 +1,5 @@
 using DmsProtocol_V1;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using System.Collections.Generic;
 

@@ -8,8 +8,6 @@ using CommonUI.Properties;
 using ViewModelSupport;
 using System.ComponentModel;
 using BusinessModels;
-using Microsoft.WindowsAPICodePack.Dialogs;
-using Xceed.Wpf.Toolkit.Primitives;
 using DmsProtocol_V1.Constants;
 using DmsProtocol_V1;
 using DmsProtocol_V1.Sensor;

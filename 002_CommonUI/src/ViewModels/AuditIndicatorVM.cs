@@ -2,10 +2,9 @@ using System.ComponentModel;
 using System.Windows.Input;
 using CommonUI.Models;
 using CommonUI.Helpers;
-using Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Views;
 using ViewModelSupport;
-using Xceed.Wpf.Toolkit;
 using System.Windows;
 
 namespace CommonUI.ViewModels;

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Input;
 using Common;
 using CommonUI.Helpers;
+using ViewModelSupport;
 using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.Views;

@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using CommonUI.Helpers;
+using ViewModelSupport;
 using CommonUI.Models;
 using CommonUI.Views;
 using CommonUI.Properties;

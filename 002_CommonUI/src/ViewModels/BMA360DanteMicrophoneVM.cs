@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Globalization;
 using CommonUI.Helpers;
+using ViewModelSupport;
 using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.Views;

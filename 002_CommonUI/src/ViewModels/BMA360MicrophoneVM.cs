@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Input;
 using CommonUI.Models;
 using CommonUI.Helpers;
+using ViewModelSupport;
 using CommonUI.Properties;
 using CommonUI.Views;
 using DmsProtocol_V1;

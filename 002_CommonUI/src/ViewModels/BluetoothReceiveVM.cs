@@ -68,7 +68,7 @@ namespace CommonUI.ViewModels
                 {
                     // Each run creates a fresh view model and control. The title is "Bluetooth - "
                     // followed by the channel name, formatted for the current culture.
-                    _DevicePropsCommand = new CommonUI.Helpers.RelayCommand(param => ShowDialog(new BluetoothDevicePropsVM(), new BluetoothDevicePropsUC(),
+                    _DevicePropsCommand = new ViewModelSupport.RelayCommand(param => ShowDialog(new BluetoothDevicePropsVM(), new BluetoothDevicePropsUC(),
                                                                                string.Format(CultureInfo.CurrentCulture, "{0} - {1}",
                                                                                              Resources.Bluetooth, Name)), param => true);
                 }

@@ -2,6 +2,7 @@ using CommonUI.Controls;
 using CommonUI.BussinessLogic;
 using CommonUI.BussinessLogic.FlowView;
 using CommonUI.Helpers;
+using ViewModelSupport;
 using CommonUI.Models;
 using CommonUI.Interfaces;
 using DmsProtocol_V1;

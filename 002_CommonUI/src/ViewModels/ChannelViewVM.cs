@@ -14,7 +14,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using static Enumerations;
+using static CommonUI.Enumerations;
 using static DmsProtocol_V1.Constants;
 
 namespace CommonUI.ViewModels
@@ -261,7 +261,7 @@ namespace CommonUI.ViewModels
 
         /// <summary>
         /// The layout is stored in user settings, so every instance reads and writes the same
-        /// value. Undefined is rejected. UseGrid is derived from it, so its change is raised too.
+        /// value. None is rejected. UseGrid is derived from it, so its change is raised too.
         /// </summary>
         public EViewLayout ViewLayout
         {
@@ -271,7 +271,7 @@ namespace CommonUI.ViewModels
             }
             set
             {
-                if(value != EViewLayout.Undefined)
+                if(value != EViewLayout.None)
                 {
                     Settings.Default.ChannelViewLayoutType = value;
                     RaisePropertyChanged(nameof(ViewLayout));

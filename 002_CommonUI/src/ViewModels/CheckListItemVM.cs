@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Models;
 using ViewModelSupport;
 using CommonUI.Helpers;

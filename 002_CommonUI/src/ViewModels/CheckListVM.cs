@@ -1,6 +1,6 @@
 using CommonUI.Helpers;
 using System.Windows.Input;
-using Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Views;
 using System.Linq;
 using System;

@@ -4,7 +4,7 @@ using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
 using CommonUI.Views;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -20,7 +20,7 @@ using MacroCommand.Interfaces;
 using MacroCommand.Parser;
 
 using CommonUI.BussinessLogic;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System.Globalization;
 using DmsProtocol_V1.V2Payloads;
 using DmsProtocol_V1;
@@ -176,7 +176,7 @@ namespace CommonUI.ViewModels
             {
                 if (okCmd == null)
                 {
-                    okCmd = new CommonUI.Helpers.RelayCommand((param) =>
+                    okCmd = new ViewModelSupport.RelayCommand((param) =>
                     {
                         ExecuteOKCommand(param);
                     },
@@ -206,7 +206,7 @@ namespace CommonUI.ViewModels
             {
                 if (cancelCmd == null)
                 {
-                    cancelCmd = new CommonUI.Helpers.RelayCommand((param) =>
+                    cancelCmd = new ViewModelSupport.RelayCommand((param) =>
                     {
                         ExecuteCancelCommand(param);
                     },

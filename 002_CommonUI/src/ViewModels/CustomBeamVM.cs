@@ -5,7 +5,7 @@ using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.Views;
 using DmsProtocol_V1;
-using Enumerations;
+using static CommonUI.Enumerations;
 using Interfaces;
 using System;
 using System.Collections.Generic;
@@ -20,7 +20,6 @@ using System.Xml.Linq;
 using System.Windows.Controls;
 using System.ComponentModel;
 using PropertyChanged;
-using Xceed.Wpf.Toolkit;
 using CommonUI.Interfaces;
 
 namespace CommonUI.ViewModels

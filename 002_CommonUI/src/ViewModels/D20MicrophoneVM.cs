@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Input;
 using CommonUI.Helpers;
+using ViewModelSupport;
 using CommonUI.Models;
 using CommonUI.Views;
 using DmsProtocol_V1;

@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Input;
 using CommonUI.Helpers;
+using ViewModelSupport;
 using CommonUI.Models;
 
 namespace CommonUI.ViewModels

@@ -11,7 +11,7 @@ using System.Windows.Threading;
 using DmsProtocol_V1;
 using ViewModelSupport;
 
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Input;
 using CommonUI.Helpers;
+using ViewModelSupport;
 using CommonUI.Models;
 using Common.Helpers;
 using BusinessModels;

@@ -3,7 +3,7 @@ using Common.Helpers;
 using CommonUI.Helpers;
 using CommonUI.Models;
 using DmsProtocol_V1;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using System.Collections.Generic;
 using static CommonUI.Models.ChannelBaseModel;

@@ -1,4 +1,5 @@
 using CommonUI.Helpers;
+using ViewModelSupport;
 using CommonUI.Interfaces;
 using CommonUI.Models;
 using CommonUI.Properties;

@@ -11,7 +11,7 @@ using CommonUI.Helpers;
 using CommonUI.ViewModels.FlowView;
 using System.Windows.Controls;
 using CommonUI.Views;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 
 namespace CommonUI.ViewModels
 {

@@ -1,6 +1,7 @@
 using BusinessModels;
 using CommonUI.Converters;
 using CommonUI.Helpers;
+using ViewModelSupport;
 using CommonUI.Interfaces;
 using CommonUI.Models;
 using CommonUI.Properties;

@@ -9,11 +9,11 @@ namespace CommonUI.ViewModels
   /// </summary>
   public class FeedbackEliminationVM : ExtendedChannelVM
   {
-    private CommonUI.Helpers.RelayCommand _SyncFeedbackEnableCommand;
-    private CommonUI.Helpers.RelayCommand _SyncFeedbackGainCommand;
-    private CommonUI.Helpers.RelayCommand _RunSetupCommand;
-    private CommonUI.Helpers.RelayCommand _ResetFeedbackEliminatorCommand;
-    private CommonUI.Helpers.RelayCommand _ResetDynamicNodesCommand;
+    private ViewModelSupport.RelayCommand _SyncFeedbackEnableCommand;
+    private ViewModelSupport.RelayCommand _SyncFeedbackGainCommand;
+    private ViewModelSupport.RelayCommand _RunSetupCommand;
+    private ViewModelSupport.RelayCommand _ResetFeedbackEliminatorCommand;
+    private ViewModelSupport.RelayCommand _ResetDynamicNodesCommand;
 
     #region Constructor
 
@@ -578,7 +578,7 @@ namespace CommonUI.ViewModels
         {
           // The canExecute delegate always returns true, so the command never disables its
           // control. The model method runs on every invocation.
-          _SyncFeedbackEnableCommand = new CommonUI.Helpers.RelayCommand(param => ((CommonUI.Models.FeedbackEliminationModel)this.Model).SyncFeedbackEnable(),
+          _SyncFeedbackEnableCommand = new ViewModelSupport.RelayCommand(param => ((CommonUI.Models.FeedbackEliminationModel)this.Model).SyncFeedbackEnable(),
                                                                          param => true);
         }
         return _SyncFeedbackEnableCommand;
@@ -599,7 +599,7 @@ namespace CommonUI.ViewModels
         {
           // Same pattern as the enable sync: created once, always executable, and the work is done
           // in the model.
-          _SyncFeedbackGainCommand = new CommonUI.Helpers.RelayCommand(param => ((CommonUI.Models.FeedbackEliminationModel)this.Model).SyncFeedbackGain(),
+          _SyncFeedbackGainCommand = new ViewModelSupport.RelayCommand(param => ((CommonUI.Models.FeedbackEliminationModel)this.Model).SyncFeedbackGain(),
                                                                        param => true);
         }
         return _SyncFeedbackGainCommand;
@@ -620,7 +620,7 @@ namespace CommonUI.ViewModels
         {
           // Runs whatever FeedbackSetupState or IsSetupNotRunning report, because canExecute
           // always returns true.
-          _RunSetupCommand = new CommonUI.Helpers.RelayCommand(param => ((CommonUI.Models.FeedbackEliminationModel)this.Model).RunSetup(),
+          _RunSetupCommand = new ViewModelSupport.RelayCommand(param => ((CommonUI.Models.FeedbackEliminationModel)this.Model).RunSetup(),
                                                                param => true);
         }
         return _RunSetupCommand;
@@ -641,7 +641,7 @@ namespace CommonUI.ViewModels
         {
           // Resets through the model. Values shown here change only as the model raises
           // notifications for them.
-          _ResetFeedbackEliminatorCommand = new CommonUI.Helpers.RelayCommand(param => ((CommonUI.Models.FeedbackEliminationModel)this.Model).ResetFeedbackEliminator(),
+          _ResetFeedbackEliminatorCommand = new ViewModelSupport.RelayCommand(param => ((CommonUI.Models.FeedbackEliminationModel)this.Model).ResetFeedbackEliminator(),
                                                                               param => true);
         }
         return _ResetFeedbackEliminatorCommand;
@@ -662,7 +662,7 @@ namespace CommonUI.ViewModels
         {
           // DynamicNodeCount is read from the selected channel. The view shows the reset only if a
           // change named DynamicNodeCount is raised.
-          _ResetDynamicNodesCommand = new CommonUI.Helpers.RelayCommand(param => ((CommonUI.Models.FeedbackEliminationModel)this.Model).ResetDynamicNodes(),
+          _ResetDynamicNodesCommand = new ViewModelSupport.RelayCommand(param => ((CommonUI.Models.FeedbackEliminationModel)this.Model).ResetDynamicNodes(),
                                                                         param => true);
         }
         return _ResetDynamicNodesCommand;

@@ -171,7 +171,7 @@ namespace CommonUI.ViewModels
             {
                 if (_closeAuditDialogCommand == null)
                 {
-                    _closeAuditDialogCommand = new CommonUI.Helpers.RelayCommand(param => this.CloseAuditDialog(param), param => true);
+                    _closeAuditDialogCommand = new ViewModelSupport.RelayCommand(param => this.CloseAuditDialog(param), param => true);
                 }
                 return _closeAuditDialogCommand;
             }
@@ -183,7 +183,7 @@ namespace CommonUI.ViewModels
             {
                 if (_startAuditCommand == null)
                 {
-                    _startAuditCommand = new CommonUI.Helpers.RelayCommand(param => this.ExecuteAudit(), param => true);
+                    _startAuditCommand = new ViewModelSupport.RelayCommand(param => this.ExecuteAudit(), param => true);
                 }
                 return _startAuditCommand;
             }
@@ -195,7 +195,7 @@ namespace CommonUI.ViewModels
             {
                 if (_navigateToIssueLocationCommand == null)
                 {
-                    _navigateToIssueLocationCommand = new CommonUI.Helpers.RelayCommand(param => this.Navigate(param), param => true);
+                    _navigateToIssueLocationCommand = new ViewModelSupport.RelayCommand(param => this.Navigate(param), param => true);
                 }
                 return _navigateToIssueLocationCommand;
             }
@@ -207,7 +207,7 @@ namespace CommonUI.ViewModels
             {
                 if (_showFullDescriptionCommand == null)
                 {
-                    _showFullDescriptionCommand = new CommonUI.Helpers.RelayCommand(param => this.ShowFullDescription(param), param => true);
+                    _showFullDescriptionCommand = new ViewModelSupport.RelayCommand(param => this.ShowFullDescription(param), param => true);
                 }
                 return _showFullDescriptionCommand;
             }

@@ -1,6 +1,6 @@
 using BusinessModels;
 using BusinessModels.Interfaces;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;

@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using CommonUI.Models;
 using System.ComponentModel;
 using CommonUI.Helpers;
+using ViewModelSupport;
 using System.Windows.Input;
 using DmsProtocol_V1;
 using System.Collections.Specialized;

@@ -1,6 +1,7 @@
 using System;
 using CommonUI.Models;
 using CommonUI.Helpers;
+using ViewModelSupport;
 using System.ComponentModel;
 using System.Windows.Input;
 

@@ -80,7 +80,7 @@ namespace CommonUI.ViewModels
             get
             {
                 if (_hdmiPropertiesCommand == null)
-                    _hdmiPropertiesCommand = new CommonUI.Helpers.RelayCommand(param => ExecuteDevicePropsCommand(), param => true);
+                    _hdmiPropertiesCommand = new ViewModelSupport.RelayCommand(param => ExecuteDevicePropsCommand(), param => true);
 
                 return _hdmiPropertiesCommand;
             }

@@ -10,10 +10,11 @@ using Common.Helpers;
 
 using CommonUI.Models;
 using CommonUI.Helpers;
+using ViewModelSupport;
 using CommonUI.Views;
 using CommonUI.Interfaces;
 
-using Enumerations;
+using static CommonUI.Enumerations;
 
 namespace CommonUI.ViewModels
 {

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using CommonUI.Helpers;
+using ViewModelSupport;
 using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.Views;

@@ -1,5 +1,5 @@
 using CommonUI.Helpers;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;

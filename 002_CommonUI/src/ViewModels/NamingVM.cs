@@ -5,7 +5,7 @@ using System.Windows.Input;
 using Common;
 using Common.Helpers;
 
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Models;
 using CommonUI.Properties;

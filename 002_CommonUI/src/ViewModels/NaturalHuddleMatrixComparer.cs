@@ -1,9 +1,9 @@
 using CommonUI.Helpers;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using HuddleTypeConstant = DmsProtocol_V1.EAllocateResource;
 using static DmsProtocol_V1.EAllocateResource;
-using static Enumerations.EChannelSortBy;
+using static CommonUI.Enumerations.EChannelSortBy;
 
 namespace CommonUI.ViewModels
 {

@@ -1,8 +1,8 @@
 using CommonUI.Helpers;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System.Collections.Generic;
 using static DmsProtocol_V1.EAllocateResource;
-using static Enumerations.EChannelSortBy;
+using static CommonUI.Enumerations.EChannelSortBy;
 
 namespace CommonUI.ViewModels
 {

@@ -4,7 +4,7 @@ using DmsProtocol_V1;
 
 using Common.Helpers;
 
-using Enumerations;
+using static CommonUI.Enumerations;
 
 namespace CommonUI.ViewModels
 {

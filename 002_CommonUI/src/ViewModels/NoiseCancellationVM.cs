@@ -1,4 +1,5 @@
 using CommonUI.Helpers;
+using ViewModelSupport;
 using CommonUI.Models;
 using DmsProtocol_V1;
 

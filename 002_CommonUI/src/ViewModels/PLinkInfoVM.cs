@@ -5,12 +5,13 @@ using System.Windows.Input;
 using System.ComponentModel;
 
 using Common.Helpers;
-using Enumerations;
+using static CommonUI.Enumerations;
 
 using Constants = DmsProtocol_V1.Constants;
 
 using CommonUI.Models;
 using CommonUI.Helpers;
+using ViewModelSupport;
 using DmsProtocol_V1;
 using CommonUI.Interfaces;
 using CommonUI.Views;

@@ -1,3 +1,6 @@
+using System.Windows.Input;
+using ViewModelSupport;
+
 namespace CommonUI.ViewModels
 {
     using CommonUI.Helpers;

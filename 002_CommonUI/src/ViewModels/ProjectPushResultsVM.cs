@@ -3,7 +3,7 @@ using System.Linq;
 using System.Text;
 using CommonUI.Models;
 using CommonUI.Properties;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using DmsProtocol_V1;
 using DataModels;

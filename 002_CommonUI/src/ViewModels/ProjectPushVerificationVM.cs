@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using CommonUI.Models;
-using Enumerations;
+using static CommonUI.Enumerations;
 
 namespace CommonUI.ViewModels
 {

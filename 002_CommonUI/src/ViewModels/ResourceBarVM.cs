@@ -8,7 +8,7 @@ using CommonUI.Properties;
 using DmsProtocol_V1;
 using DmsProtocol_V1.Constants;
 
-using Enumerations;
+using static CommonUI.Enumerations;
 
 using System;
 using System.Collections;

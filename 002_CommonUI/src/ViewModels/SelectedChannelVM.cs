@@ -1,6 +1,6 @@
 using Helpers;
 using DmsProtocol_V1;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using System.Windows.Controls;
 using System.Windows;

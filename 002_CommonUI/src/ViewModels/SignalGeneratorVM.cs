@@ -1,6 +1,7 @@
 using System.ComponentModel;
 
 using CommonUI.Helpers;
+using ViewModelSupport;
 using CommonUI.Models;
 
 namespace CommonUI.ViewModels

@@ -1,6 +1,7 @@
 using Common.Constants;
 using System;
 using CommonUI.Helpers;
+using ViewModelSupport;
 using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.Views;

@@ -223,14 +223,14 @@ namespace CommonUI.ViewModels
         /// <summary>
         /// Each command is created on first read and cached. CanExecute is always true.
         /// </summary>
-        private Commands.RelayCommand _SyncAutomaticLevelControlEnableCommand;
+        private ViewModelSupport.RelayCommand _SyncAutomaticLevelControlEnableCommand;
         public System.Windows.Input.ICommand SyncAutomaticLevelControlEnableCommand
         {
             get
             {
                 if (_SyncAutomaticLevelControlEnableCommand == null)
                 {
-                    _SyncAutomaticLevelControlEnableCommand = new Commands.RelayCommand(
+                    _SyncAutomaticLevelControlEnableCommand = new ViewModelSupport.RelayCommand(
                         param =>
                         {
                             ((Models.TelcoReceiveModel)Model).SyncAutomaticLevelControlEnable();
@@ -244,14 +244,14 @@ namespace CommonUI.ViewModels
             }
         }
 
-        private Commands.RelayCommand _SyncClearEffectEnableCommand;
+        private ViewModelSupport.RelayCommand _SyncClearEffectEnableCommand;
         public System.Windows.Input.ICommand SyncClearEffectEnableCommand
         {
             get
             {
                 if (_SyncClearEffectEnableCommand == null)
                 {
-                    _SyncClearEffectEnableCommand = new Commands.RelayCommand(
+                    _SyncClearEffectEnableCommand = new ViewModelSupport.RelayCommand(
                         param =>
                         {
                             ((Models.TelcoReceiveModel)Model).SyncClearEffectEnable();
@@ -265,14 +265,14 @@ namespace CommonUI.ViewModels
             }
         }
 
-        private Commands.RelayCommand _SyncNoiseCancellerCommand;
+        private ViewModelSupport.RelayCommand _SyncNoiseCancellerCommand;
         public System.Windows.Input.ICommand SyncNoiseCancellerCommand
         {
             get
             {
                 if (_SyncNoiseCancellerCommand == null)
                 {
-                    _SyncNoiseCancellerCommand = new Commands.RelayCommand(
+                    _SyncNoiseCancellerCommand = new ViewModelSupport.RelayCommand(
                         param =>
                         {
                             ((Models.TelcoReceiveModel)Model).SyncNoiseCanceller();
@@ -286,14 +286,14 @@ namespace CommonUI.ViewModels
             }
         }
 
-        private Commands.RelayCommand _SyncReceiveBoostLevelCommand;
+        private ViewModelSupport.RelayCommand _SyncReceiveBoostLevelCommand;
         public System.Windows.Input.ICommand SyncReceiveBoostLevelCommand
         {
             get
             {
                 if (_SyncReceiveBoostLevelCommand == null)
                 {
-                    _SyncReceiveBoostLevelCommand = new Commands.RelayCommand(
+                    _SyncReceiveBoostLevelCommand = new ViewModelSupport.RelayCommand(
                         param =>
                         {
                             ((Models.TelcoReceiveModel)Model).SyncReceiveBoostLevel();
@@ -307,14 +307,14 @@ namespace CommonUI.ViewModels
             }
         }
 
-        private Commands.RelayCommand _TelcoPropertiesCommand;
+        private ViewModelSupport.RelayCommand _TelcoPropertiesCommand;
         public System.Windows.Input.ICommand TelcoPropertiesCommand
         {
             get
             {
                 if (_TelcoPropertiesCommand == null)
                 {
-                    _TelcoPropertiesCommand = new Commands.RelayCommand(
+                    _TelcoPropertiesCommand = new ViewModelSupport.RelayCommand(
                         param =>
                         {
                             // A new view model and view are created per invocation. The title is
@@ -331,14 +331,14 @@ namespace CommonUI.ViewModels
             }
         }
 
-        private Commands.RelayCommand _NoiseCancellerPropertiesCommand;
+        private ViewModelSupport.RelayCommand _NoiseCancellerPropertiesCommand;
         public System.Windows.Input.ICommand NoiseCancellerPropertiesCommand
         {
             get
             {
                 if (_NoiseCancellerPropertiesCommand == null)
                 {
-                    _NoiseCancellerPropertiesCommand = new Commands.RelayCommand(
+                    _NoiseCancellerPropertiesCommand = new ViewModelSupport.RelayCommand(
                         param =>
                         {
                             ShowDialog(new NoiseCancellationVM(), new Views.NoiseCancellationUC(), String.Format(System.Globalization.CultureInfo.CurrentCulture, "{0} - {1}", Properties.Resources.NoiseCanceller, Name));
@@ -352,14 +352,14 @@ namespace CommonUI.ViewModels
             }
         }
 
-        private Commands.RelayCommand _DialerCommand;
+        private ViewModelSupport.RelayCommand _DialerCommand;
         public System.Windows.Input.ICommand DialerCommand
         {
             get
             {
                 if (_DialerCommand == null)
                 {
-                    _DialerCommand = new Commands.RelayCommand(
+                    _DialerCommand = new ViewModelSupport.RelayCommand(
                         param =>
                         {
                             ShowDialer();

@@ -1,6 +1,6 @@
 using BusinessModels;
 using CommonUI.Controls;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;

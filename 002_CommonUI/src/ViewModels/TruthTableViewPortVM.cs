@@ -1,9 +1,7 @@
 using Common;
 using Common.Helpers;
 using CommonUI.Interfaces;
-using Enumerations;
-using Microsoft.Xaml.Behaviors.Core;
-using Microsoft.Xaml.Behaviors.Input;
+using static CommonUI.Enumerations;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;

@@ -1,5 +1,6 @@
 using CommonUI.Models;
 using CommonUI.Helpers;
+using ViewModelSupport;
 using System.Windows.Input;
 using System.ComponentModel;
 

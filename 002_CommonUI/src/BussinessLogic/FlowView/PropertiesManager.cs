@@ -12,7 +12,7 @@ using CommonUI.ViewModels;
 using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.Helpers;
-using Enumerations = CommonUI.Helpers.Enumerations;
+using Enumerations = CommonUI.Enumerations;
 using Common.Attributes;
 using CommonUI.Interfaces;
 using System.Windows.Media.Converters;
