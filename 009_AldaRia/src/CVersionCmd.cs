@@ -7,7 +7,7 @@ using RoomRProtocol;
 using Util;
 using static RoomRProtocol.C1Packet;
 
-namespace AldaRia
+namespace DmsProtocol_V1
 {
     public class CVersionCmd : IRCommand, IRRoomRObj, INotifyPropertyChanged
     {

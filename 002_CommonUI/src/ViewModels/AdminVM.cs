@@ -8,7 +8,7 @@ using CommonUI.Properties;
 using ViewModelSupport;
 using System.ComponentModel;
 using BusinessModels;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1;
 using DmsProtocol_V1.Sensor;
 using Zalviro.ProtocolNames;

@@ -3,7 +3,6 @@ using ViewModelSupport;
 using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.Views;
-using DataModels;
 using DmsProtocol_V1;
 using System;
 using System.Collections.Generic;
