@@ -4,8 +4,6 @@ using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using Common.Plugins.CameraPlugin;
 using DmsProtocol_V1;
-using log4net;
-using log4net.Config;
 using System;
 using System.Collections;
 using System.Collections.Generic;
