@@ -1,9 +1,10 @@
 using BusinessModels;
 using CommonUI.Helpers;
+using CommonUI.Interfaces;
 using CommonUI.Models;
 using CommonUI.Properties;
 using DmsProtocol_V1;
-using FileAuditAlgorithms;
+using static CommonUI.BussinessLogic.FileAuditAlgorithms;
 using System;
 using System.Collections.Generic;
 using System.Linq;

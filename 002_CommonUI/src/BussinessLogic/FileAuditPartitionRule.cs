@@ -8,7 +8,7 @@ using CommonUI.ViewModels;
 using CommonUI.Properties;
 using BusinessModels;
 using CommonUI.Helpers;
-using FileAuditAlgorithms;
+using static CommonUI.BussinessLogic.FileAuditAlgorithms;
 
 namespace CommonUI.BussinessLogic
 {

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Linq;
 using static CommonUI.Enumerations;
 using static BusinessModels.Helpers.OrphanHelper;
-using FileAuditAlgorithms;
+using static CommonUI.BussinessLogic.FileAuditAlgorithms;
 using CommonUI.Properties;
 
 namespace CommonUI.BussinessLogic

@@ -11,7 +11,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Threading;
 using ViewModelSupport;
-using static CommonUI.CustomAttributesAndHelpers;
 using static CommonUI.Enumerations;
 
 namespace CommonUI.Models
