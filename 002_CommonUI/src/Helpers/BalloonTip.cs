@@ -1,6 +1,5 @@
 namespace CommonUI.Helpers {
     using CommonUI.Interfaces;
-    using Utilities.Helpers;
     using System;
     using System.Collections.Generic;
     using System.Windows.Input;

@@ -7,10 +7,6 @@ namespace CommonUI.Interfaces
 {
     public interface IVisibilityFunc
     {
-        bool Visibility { get; }
-        /// <summary>
-        /// Delivers the old and new bool values through ValueChangedEventArgs.
-        /// </summary>
-        event EventHandler<ValueChangedEventArgs<bool>> VisibilityChanged;
+        bool IsVisible { get; }
     }
 }
