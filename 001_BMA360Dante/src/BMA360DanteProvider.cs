@@ -127,7 +127,7 @@ namespace BMA360Dante
             {
                 if (ActiveNavigationTab != null
                     && ActiveNavigationTab.IsViewLoaded
-                    && ActiveNavigationTab.ViewType == EViewType.ChannelView)
+                    && ActiveNavigationTab.ViewType == EViewType.Channel)
                 {
                     return true;
                 }
@@ -227,9 +227,9 @@ namespace BMA360Dante
                 {
                     // The Lazy wrappers delay creating each control and view model until the host
                     // first shows the tab.
-                    navBarItems.Add(new NavigationItem(EViewType.AdminView, Resources.Admin, new Lazy<object>(() => { return AdminUC; }), new Lazy<IViewProvider>(() => { return MainVM.AdminVM; })));
+                    navBarItems.Add(new NavigationItem(EViewType.Admin, Resources.Admin, new Lazy<object>(() => { return AdminUC; }), new Lazy<IViewProvider>(() => { return MainVM.AdminVM; })));
                 }
-                navBarItems.Add(new NavigationItem(EViewType.ChannelView, Resources.ChannelProperties, new Lazy<object>(() => { return B360DChannelUC; }), new Lazy<IViewProvider>(() => { return MainVM.B360DChannelViewVM; })));
+                navBarItems.Add(new NavigationItem(EViewType.Channel, Resources.ChannelProperties, new Lazy<object>(() => { return B360DChannelUC; }), new Lazy<IViewProvider>(() => { return MainVM.B360DChannelViewVM; })));
             }, DispatcherPriority.Normal);            
         }
 
@@ -285,7 +285,7 @@ namespace BMA360Dante
         {
             // The cast below expects every channel tab to implement IVisibilityFunc; another type
             // throws InvalidCastException.
-            var ChannelTab = NavBarItems.Where(x => x.ViewType == EViewType.ChannelView).FirstOrDefault();
+            var ChannelTab = NavBarItems.Where(x => x.ViewType == EViewType.Channel).FirstOrDefault();
 
             if (ChannelTab != null && ((IVisibilityFunc)ChannelTab).IsVisible)
             {

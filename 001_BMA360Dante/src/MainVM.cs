@@ -187,14 +187,14 @@ namespace BMA360Dante
         {
             var result = false;
             
-            if (viewType == EViewType.AdminView)
+            if (viewType == EViewType.Admin)
             {
                 // Throws NullReferenceException if no tab is active. If there is no admin tab, for
                 // example because the device was offline when the tabs were built, the active tab
                 // becomes null.
-                if (UIProvider.ActiveNavigationTab.ViewType != EViewType.AdminView)
+                if (UIProvider.ActiveNavigationTab.ViewType != EViewType.Admin)
                 {
-                    UIProvider.BaseProvider.ActiveNavigationTab = UIProvider.NavBarItems.Where(x => x.ViewType == EViewType.AdminView).FirstOrDefault();
+                    UIProvider.BaseProvider.ActiveNavigationTab = UIProvider.NavBarItems.Where(x => x.ViewType == EViewType.Admin).FirstOrDefault();
                 }
                 result = true;
             }
@@ -435,7 +435,7 @@ namespace BMA360Dante
             {
                 // The view switches to the Admin tab before the install starts so its progress is
                 // visible.
-                NavigateTo(EViewType.AdminView, null);
+                NavigateTo(EViewType.Admin, null);
                 AdminVM.FirmwareVM.StartFirmwareUpgrade(file);
             }
         }

@@ -296,7 +296,8 @@ namespace CommonUI
             [LocalizableDescription(nameof(CommonUI.Properties.Resources.RollMode), typeof(CommonUI.Properties.Resources))]
             RollMode,
             [LocalizableDescription(nameof(CommonUI.Properties.Resources.CopyMode), typeof(CommonUI.Properties.Resources))]
-            CopyMode
+            CopyMode,
+            AssertMode
         }
 
 
@@ -514,7 +515,9 @@ namespace CommonUI
             [LocalizableDescription(nameof(CommonUI.Properties.Resources.NonGated), typeof(CommonUI.Properties.Resources))]
             NonGated = 4,
             [LocalizableDescription(nameof(CommonUI.Properties.Resources.PreAEC), typeof(CommonUI.Properties.Resources))]
-            PreAEC = 5
+            PreAEC = 5,
+            Private = 2,
+            NO_QUERY_NOT_IN_CROSSPOINT = -2
         }
 
         public enum EVolumeCommandType
@@ -621,7 +624,9 @@ namespace CommonUI
             Settings_VOIP_AutoConfiguration,
            Settings_VoIPPhone,
            Settings_Proxy,
-           Settings_Proxy_VoIPPhone
+           Settings_Proxy_VoIPPhone,
+            Settings_VOIP_SipConfiguration,
+            Settings_VOIP_RtpConfiguration
         }
 
         public enum EFVRootState
@@ -644,6 +649,7 @@ namespace CommonUI
             Ungrouping,
             RemoveMemberByHotKey,
             ZoomByMouseWheel,
+            Unknown
         }
 
         public enum EFVUnitState
@@ -728,6 +734,7 @@ namespace CommonUI
             AllocateChannelToCombineChannelChannelIntoGroup_LastStep,
             SubDeviceAllocatedCreateChannelGrouping,
             SubDeviceAllocatedCreateChannelRouting,
+            EndReplayInProgress
         }
 
         public enum EIssueType
@@ -813,7 +820,8 @@ namespace CommonUI
         {
             Normal,
             MacroRecord,
-            TemplateEditor
+            TemplateEditor,
+            Matrix
         }
 
         /// <summary>
@@ -870,7 +878,31 @@ namespace CommonUI
            GatingGroup,
            Tools,
            WiringReport,
-           BeamSettings
+           BeamSettings,
+
+           // shell and device-plug-in views
+           MyDevice,
+           MyDeviceEasy,
+           Product,
+           Devices,
+           Diagnostics,
+           Usage,
+           Status,
+           OfflineSaveProject,
+           CloseProject,
+           AudioUnits,
+           IOSetup,
+           SoftwareProcessors,
+           LevelAndGroupControls,
+           Labeling,
+           PresetsAndSnapshots,
+           HAG,
+           VAG,
+           ALD,
+           Notepad,
+           MainWindow,
+           ProtectionParameter,
+           SafetyMute
         }
 
         /// <summary>
@@ -962,7 +994,8 @@ namespace CommonUI
             BadUsernameOrPassword,
             S4BFound,
             AuditNotRan,
-            AuditErrorsFound
+            AuditErrorsFound,
+            UnableToPushToNewDevice
         }
 
         /// <summary>

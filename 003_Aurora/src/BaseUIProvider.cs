@@ -242,18 +242,18 @@ namespace Aurora
                 // ViewType NA.
                 if (IsProjectLoaded)
                 {
-                    if (lastAdvViewType == EViewType.NA)
+                    if (lastAdvViewType == EViewType.None)
                         lastAdvViewType = EViewType.MyDevice;
 
-                    if (lastEasyViewType == EViewType.NA)
+                    if (lastEasyViewType == EViewType.None)
                         lastEasyViewType = EViewType.MyDeviceEasy;
                 }
                 else if (ActiveProduct != EProduct.None)
                 {
-                    if (lastAdvViewType == EViewType.NA)
+                    if (lastAdvViewType == EViewType.None)
                         lastAdvViewType = EViewType.Product;
 
-                    if (lastEasyViewType == EViewType.NA)
+                    if (lastEasyViewType == EViewType.None)
                         lastEasyViewType = EViewType.Settings;
                 }
                 else
@@ -266,12 +266,12 @@ namespace Aurora
                         // If the remembered view has no tab in the current nav bar, it is reset to
                         // NA, which matches the home tab.
                         if (NavBarItems.FirstOrDefault(x => x.ViewType == lastAdvViewType) == null)
-                            lastAdvViewType = EViewType.NA;
+                            lastAdvViewType = EViewType.None;
                     }
                     else
                     {
                         if (NavBarItems.FirstOrDefault(x => x.ViewType == lastEasyViewType) == null)
-                            lastEasyViewType = EViewType.NA;
+                            lastEasyViewType = EViewType.None;
                     }
 
                 }
@@ -283,8 +283,8 @@ namespace Aurora
             }
         }
 
-        private EViewType lastAdvViewType = EViewType.NA;
-        private EViewType lastEasyViewType = EViewType.NA;
+        private EViewType lastAdvViewType = EViewType.None;
+        private EViewType lastEasyViewType = EViewType.None;
 
         private void SwitchActiveTab(INavigatableItem value)
         {
@@ -333,7 +333,7 @@ namespace Aurora
         private IList<INavigatableItem> GetNavigationItems()
         {
             if (homeTab == null)
-                homeTab = new NavigationItem(EViewType.NA, Resources.Home, new Lazy<object>(() => HomeUC), new Lazy<IViewProvider>(() => MainVM), new Func<bool>(() => ActiveSubProvider == null));
+                homeTab = new NavigationItem(EViewType.None, Resources.Home, new Lazy<object>(() => HomeUC), new Lazy<IViewProvider>(() => MainVM), new Func<bool>(() => ActiveSubProvider == null));
 
             var navList = new List<INavigatableItem>()
             {
@@ -344,7 +344,7 @@ namespace Aurora
              navList.AddRange(ActiveSubProvider.NavBarItems);
 
             if (toolsTab == null)
-                toolsTab = new NavigationItem(EViewType.CommonUITools, Resources.Tools, new Lazy<object>(() => ToolsUC), new Lazy<IViewProvider>(() => MainVM.ToolsVM));
+                toolsTab = new NavigationItem(EViewType.Tools, Resources.Tools, new Lazy<object>(() => ToolsUC), new Lazy<IViewProvider>(() => MainVM.ToolsVM));
 
             navList.Add(toolsTab);
 
@@ -502,7 +502,7 @@ namespace Aurora
                         if (ActiveSubProvider == null)
                         {
                             // This selects the home tab, whose ViewType is NA.
-                            ActiveNavigationTab = NavBarItems.FirstOrDefault(x => x.ViewType == EViewType.NA);
+                            ActiveNavigationTab = NavBarItems.FirstOrDefault(x => x.ViewType == EViewType.None);
                         }
 
                         // Recording resumes only when no device is connected. Otherwise it stays
@@ -513,8 +513,8 @@ namespace Aurora
 
                         // The remembered views are reset so the next product starts from its
                         // default pages and not from views of the unloaded one.
-                        lastEasyViewType = EViewType.NA;
-                        lastAdvViewType = EViewType.NA;
+                        lastEasyViewType = EViewType.None;
+                        lastAdvViewType = EViewType.None;
                     }, DispatcherPriority.Normal);
                     break;
                 case EProduct.Kanab:
@@ -609,7 +609,7 @@ namespace Aurora
                         MainVM.ActiveProject?.StartChangeTracking();
                         // In easy mode, if the selection is still on the home tab after loading,
                         // it moves to the first visible tab.
-                        if (!IsAdvancedMode && ActiveNavigationTab != null && ActiveNavigationTab.ViewType == EViewType.NA)
+                        if (!IsAdvancedMode && ActiveNavigationTab != null && ActiveNavigationTab.ViewType == EViewType.None)
                         {
                             ActiveNavigationTab = NavBarItems.Where(x => x.IsVisible).FirstOrDefault();
                         }

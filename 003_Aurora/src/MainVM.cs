@@ -1381,7 +1381,7 @@ namespace Aurora
                     ToolsVM.NavigateTo(EViewType.Diagnostics, payload);
                     handled = true;
                     break;
-                case EViewType.SaveProject:
+                case EViewType.SaveProj:
                     this.ExecuteSaveProject();
                     handled = true;
                     break;

@@ -323,12 +323,12 @@ namespace CP2
                 if (MainVM.IsConnected)
                 {
                     //EquipmentUC
-                    navBarItems.Add(new NavigationItem(EViewType.EquipmentSetup, Resources.Equipment,
+                    navBarItems.Add(new NavigationItem(EViewType.Equipment, Resources.Equipment,
                     new Lazy<object>(() => EquipmentUC),
                     new Lazy<IViewProvider>(() => this.MainVM.EquipmentVM)));
 
                     //Admin
-                    navBarItems.Add(new NavigationItem(EViewType.AdminView, Resources.Admin,
+                    navBarItems.Add(new NavigationItem(EViewType.Admin, Resources.Admin,
                         new Lazy<object>(() => AdminMainUC),
                         new Lazy<IViewProvider>(() => this.MainVM.AdminMainVM)));
 
@@ -351,25 +351,25 @@ namespace CP2
                         , () => IsAdvancedMode));
 
                     //StackSettings
-                    navBarItems.Add(new NavigationItem(EViewType.StackSetup, Resources.StackSettings,
+                    navBarItems.Add(new NavigationItem(EViewType.StackSettings, Resources.StackSettings,
                         new Lazy<object>(() => StackSettingsUC),
                         new Lazy<IViewProvider>(() => this.MainVM.StackSettingsVM)
                         , () => IsAdvancedMode));
 
                     //VoipSettings
-                    navBarItems.Add(new NavigationItem(EViewType.VoipSetup, Resources.VoipSettings,
+                    navBarItems.Add(new NavigationItem(EViewType.VoipSettings, Resources.VoipSettings,
                         new Lazy<object>(() => VoipSettingsUC),
                         new Lazy<IViewProvider>(() => this.MainVM.VoipSettingsVM)
                         , () => IsAdvancedMode));
 
                     //GatingGroups
-                    navBarItems.Add(new NavigationItem(EViewType.VoipSetup, Resources.GatingGroups,
+                    navBarItems.Add(new NavigationItem(EViewType.GatingGroup, Resources.GatingGroups,
                         new Lazy<object>(() => GatingGroupUC),
                         new Lazy<IViewProvider>(() => this.MainVM.GatingGroupVM)
                         , () => IsAdvancedMode));
 
                     // Flow
-                    navBarItems.Add(new NavigationItem(EViewType.PartitionView, Resources.FlowView,
+                    navBarItems.Add(new NavigationItem(EViewType.FlowView, Resources.FlowView,
                     new Lazy<object>(() => FlowViewUC),
                     new Lazy<IViewProvider>(() => this.MainVM.FlowViewVM)));
 
@@ -384,12 +384,12 @@ namespace CP2
                     new Lazy<object>(() => MatrixViewUC), new Lazy<IViewProvider>(() => this.MainVM.MatrixVM)));
 
                     //Macro
-                    navBarItems.Add(new NavigationItem(EViewType.MacroEditor, Resources.MacroView,
+                    navBarItems.Add(new NavigationItem(EViewType.MacroView, Resources.MacroView,
                     new Lazy<object>(() => MacroViewUC),
                     new Lazy<IViewProvider>(() => this.MainVM.MacroVM)));
 
                     //TimerEvent
-                    navBarItems.Add(new NavigationItem(EViewType.ChannelTimer, Resources.Timers,
+                    navBarItems.Add(new NavigationItem(EViewType.Timers, Resources.Timers,
                         new Lazy<object>(() => TimerEvtUC),
                         new Lazy<IViewProvider>(() => this.MainVM.TimerEvt)));
                 }
@@ -432,7 +432,7 @@ namespace CP2
             {
                 () =>
                 {
-                    return ActiveNavigationTab.ViewType == EViewType.PartitionView;
+                    return ActiveNavigationTab.ViewType == EViewType.FlowView;
                 }
 
             };
@@ -444,7 +444,7 @@ namespace CP2
         {
                 () =>
         {
-            return ActiveNavigationTab.ViewType == EViewType.PartitionView;
+            return ActiveNavigationTab.ViewType == EViewType.FlowView;
         }
         };
             contextBarItems.Add(new ContextBarItem(flowContexBarUC, Common.EPlacement.Left, Action2));
@@ -457,7 +457,7 @@ namespace CP2
             {
                 // The channel button is hidden on the channel tab itself, as well as on the admin
                 // and safety-mute tabs.
-                return ActiveNavigationTab.ViewType != EViewType.AdminView &&
+                return ActiveNavigationTab.ViewType != EViewType.Admin &&
                        ActiveNavigationTab.ViewType != EViewType.SafetyMute &&
                        ActiveNavigationTab.ViewType != EViewType.Channel;
             }
@@ -484,7 +484,7 @@ namespace CP2
             {
                 // GPIO and live control share one rule: hidden only on the admin and safety-mute
                 // tabs.
-                return  ActiveNavigationTab.ViewType != EViewType.AdminView &&
+                return  ActiveNavigationTab.ViewType != EViewType.Admin &&
                         ActiveNavigationTab.ViewType != EViewType.SafetyMute;
             }
         };
@@ -496,7 +496,7 @@ namespace CP2
         {
             ()=>
             {
-                return  ActiveNavigationTab.ViewType != EViewType.AdminView &&
+                return  ActiveNavigationTab.ViewType != EViewType.Admin &&
                         ActiveNavigationTab.ViewType != EViewType.SafetyMute;
             }
         };
@@ -561,7 +561,7 @@ namespace CP2
             else
             {
                 // Switch to partition tab
-                ActiveNavigationTab = NavBarItems.Where(x => x.ViewType == EViewType.PartitionView).FirstOrDefault();
+                ActiveNavigationTab = NavBarItems.Where(x => x.ViewType == EViewType.FlowView).FirstOrDefault();
             }
 
             // The project-compose dialog opens only when the work did not come from a file on disk

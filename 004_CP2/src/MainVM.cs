@@ -414,10 +414,10 @@ namespace CP2
 						case EFileAuditNavigationView.UserKeysView:
 							break;
 						case EFileAuditNavigationView.MatrixView:
-							result = MatrixVM.NavigateTo(EViewType.MatrixIssues, auditIssue);
+							result = MatrixVM.NavigateTo(EViewType.Matrix, auditIssue);
 							break;
 						case EFileAuditNavigationView.MacroView:
-							result = MacroVM.NavigateTo(EViewType.Macros, auditIssue);
+							result = MacroVM.NavigateTo(EViewType.MacroView, auditIssue);
 							break;
 						case EFileAuditNavigationView.FlowView:
 							result = ChannelViewVM.NavigateTo(EViewType.FlowView, auditIssue);
@@ -427,7 +427,7 @@ namespace CP2
 							result = false;
 							break;
 						case EFileAuditNavigationView.DeviceAllocationView:
-							result = DeviceAllocationVM.NavigateTo(EViewType.FileAudit, auditIssue);
+							result = DeviceAllocationVM.NavigateTo(EViewType.Audit, auditIssue);
 							break;
 					}
 				}

@@ -98,7 +98,7 @@ public class HuddleProvider : ViewModelSupport.ViewModelBase, IUIProvider,IHisto
 	public bool IsChannelViewActive =>
 		this.ActiveNavigationTab != null
 		&& this.ActiveNavigationTab.IsViewLoaded
-		&& this.ActiveNavigationTab.ViewType == EViewType.CHANNELVIEW_NAVITEM_VIEWTYPE;
+		&& this.ActiveNavigationTab.ViewType == EViewType.Channel;
 
 	public IUIProvider? ActiveSubProvider => null;
 
@@ -130,20 +130,17 @@ public class HuddleProvider : ViewModelSupport.ViewModelBase, IUIProvider,IHisto
 			// built; the list is cached, so a later connection does not add it until navBarItems
 			// is reset to null.
 			if (MainVM.IsConnected ) {
-				this.navBarItems.Add(new NavigationItem(EViewType.ADMIN_NAVITEM_VIEWTYPE, Resources.Admin, new Lazy<object?>(() => { return this.AdminMainUC; }), new Lazy<IViewProvider>(() => { return this.MainVM.AdminMainVM; })));
+				this.navBarItems.Add(new NavigationItem(EViewType.Admin, Resources.Admin, new Lazy<object?>(() => { return this.AdminMainUC; }), new Lazy<IViewProvider>(() => { return this.MainVM.AdminMainVM; })));
 			}
 			// The trailing delegate is read when visibility is evaluated, so these four settings
 			// tabs follow the current advanced mode rather than the mode at build time.
-			this.navBarItems.Add(new NavigationItem(EViewType.PROJECTSETTINGS_NAVITEM_VIEWTYPE, Resources.ProjectSettings, new Lazy<object?>(() => { return this.ProjectPropertiesUC; }), new Lazy<IViewProvider>(() => { return this.MainVM.KernelVM; }), () => { return this.IsAdvancedMode; }));
-			this.navBarItems.Add(new NavigationItem(EViewType.STACKSETTINGS_NAVITEM_VIEWTYPE, Resources.StackSettings, new Lazy<object?>(() => { return this.StackSettingsUC; }), new Lazy<IViewProvider>(() => { return this.MainVM.StackSettingsVM; }), () => { return this.IsAdvancedMode; }));
-			this.navBarItems.Add(new NavigationItem(EViewType.VOIPSETTINGS_NAVITEM_VIEWTYPE, Resources.VoipSettings, new Lazy<object?>(() => { return this.VoipSettingsUC; }), new Lazy<IViewProvider>(() => { return this.MainVM.VoipSettingsVM; }), () => { return this.IsAdvancedMode; }));
-			// The gating-groups tab reuses the VoIP view type, so lookups by ViewType (such as
-			// NavigateTo or FirstOrDefault) find the VoIP tab first; give it its own view type
-			// before relying on such lookups.
-			this.navBarItems.Add(new NavigationItem(EViewType.VOIPSETTINGS_NAVITEM_VIEWTYPE, Resources.GatingGroups, new Lazy<object?>(() => { return this.GatingGroupUC; }), new Lazy<IViewProvider>(() => { return this.MainVM.GatingGroupVM; }), () => { return this.IsAdvancedMode; }));
-			this.navBarItems.Add(new NavigationItem(EViewType.FLOWVIEW_NAVITEM_VIEWTYPE, Resources.FlowView, new Lazy<object?>(() => { return this.FlowViewUC; }), new Lazy<IViewProvider>(() => { return this.MainVM.FlowViewVM; })));
-			this.navBarItems.Add(new NavigationItem(EViewType.CHANNELVIEW_NAVITEM_VIEWTYPE, Resources.ChannelProperties, new Lazy<object?>(() => { return this.ChannelViewUC; }), new Lazy<IViewProvider>(() => { return this.MainVM.ChannelViewVM; })));
-			this.navBarItems.Add(new NavigationItem(EViewType.MATIXVIEW_NAVITEM_VIEWTYPE, Resources.MatrixView, new Lazy<object?>(() => { return this.MatrixViewUC; }), new Lazy<IViewProvider>(() => { return this.MainVM.MatrixVM; })));
+			this.navBarItems.Add(new NavigationItem(EViewType.ProjectSettings, Resources.ProjectSettings, new Lazy<object?>(() => { return this.ProjectPropertiesUC; }), new Lazy<IViewProvider>(() => { return this.MainVM.KernelVM; }), () => { return this.IsAdvancedMode; }));
+			this.navBarItems.Add(new NavigationItem(EViewType.StackSettings, Resources.StackSettings, new Lazy<object?>(() => { return this.StackSettingsUC; }), new Lazy<IViewProvider>(() => { return this.MainVM.StackSettingsVM; }), () => { return this.IsAdvancedMode; }));
+			this.navBarItems.Add(new NavigationItem(EViewType.VoipSettings, Resources.VoipSettings, new Lazy<object?>(() => { return this.VoipSettingsUC; }), new Lazy<IViewProvider>(() => { return this.MainVM.VoipSettingsVM; }), () => { return this.IsAdvancedMode; }));
+			this.navBarItems.Add(new NavigationItem(EViewType.GatingGroup, Resources.GatingGroups, new Lazy<object?>(() => { return this.GatingGroupUC; }), new Lazy<IViewProvider>(() => { return this.MainVM.GatingGroupVM; }), () => { return this.IsAdvancedMode; }));
+			this.navBarItems.Add(new NavigationItem(EViewType.FlowView, Resources.FlowView, new Lazy<object?>(() => { return this.FlowViewUC; }), new Lazy<IViewProvider>(() => { return this.MainVM.FlowViewVM; })));
+			this.navBarItems.Add(new NavigationItem(EViewType.Channel, Resources.ChannelProperties, new Lazy<object?>(() => { return this.ChannelViewUC; }), new Lazy<IViewProvider>(() => { return this.MainVM.ChannelViewVM; })));
+			this.navBarItems.Add(new NavigationItem(EViewType.Matrix, Resources.MatrixView, new Lazy<object?>(() => { return this.MatrixViewUC; }), new Lazy<IViewProvider>(() => { return this.MainVM.MatrixVM; })));
 		});
 	}
 	/// <summary>
@@ -160,12 +157,12 @@ public class HuddleProvider : ViewModelSupport.ViewModelBase, IUIProvider,IHisto
 		object? contextBarStatusItem = new CommonUI.Views.FlowViewContextBarUC { DataContext = this };
 		// These conditions dereference ActiveNavigationTab without a null check; they must only be
 		// evaluated once a tab is active, which EnterProvider sets.
-		Func<bool>[]? conditionCalls = new Func<bool>[] { () => this.ActiveNavigationTab.ViewType == EViewType.FLOWVIEW_NAVITEM_VIEWTYPE };
+		Func<bool>[]? conditionCalls = new Func<bool>[] { () => this.ActiveNavigationTab.ViewType == EViewType.FlowView };
 		this.contextBarItems.Add(new ContextBarItem(contextBarStatusItem, EPlacement.Left, conditionCalls));
 
 		CommonUI.Views.ChannelViewContextBarUC contextBarChannelUC = new CommonUI.Views.ChannelViewContextBarUC { DataContext = this };
 		Func<bool>[]? conditionCallsCh = new Func<bool>[] {
-			() => this.ActiveNavigationTab.ViewType == EViewType.CHANNELVIEW_NAVITEM_VIEWTYPE };
+			() => this.ActiveNavigationTab.ViewType == EViewType.Channel };
 		this.contextBarItems.Add(new ContextBarItem(contextBarChannelUC, EPlacement.Right, conditionCallsCh));
 
 		object? contextBarMuteAllUI = new CommonUI.Views.SafetyMuteButton() { DataContext = this.MainVM };
@@ -204,7 +201,7 @@ public class HuddleProvider : ViewModelSupport.ViewModelBase, IUIProvider,IHisto
 	{
 		// FirstOrDefault returns null when no flow tab exists, leaving the base provider with no
 		// active tab.
-		this.ActiveNavigationTab = this.NavBarItems.Where(x => x.ViewType == EViewType.FLOWVIEW_NAVITEM_VIEWTYPE).FirstOrDefault();
+		this.ActiveNavigationTab = this.NavBarItems.Where(x => x.ViewType == EViewType.FlowView).FirstOrDefault();
 		// The flow tab is made active before project data is initialised; keep this order if
 		// initialisation depends on the active tab.
 		this.MainVM.InitProjectData();

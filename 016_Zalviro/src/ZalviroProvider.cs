@@ -116,7 +116,7 @@ namespace Zalviro
         {
             get
             {
-                if (ActiveNavigationTab != null && ActiveNavigationTab.IsViewLoaded && ActiveNavigationTab.ViewType == EViewType.ChannelViewVM)
+                if (ActiveNavigationTab != null && ActiveNavigationTab.IsViewLoaded && ActiveNavigationTab.ViewType == EViewType.Channel)
                 {
                     return true;
                 }
@@ -164,33 +164,33 @@ namespace Zalviro
                 // visible only in advanced mode.
                 if (MainVM.IsConnected)
                 {
-                    navBarItems.Add(new NavigationItem(EViewType.EquipmentVM, Resources.Equipment, new(() => EquipmentUC), new(() => MainVM.EquipmentVM),
+                    navBarItems.Add(new NavigationItem(EViewType.Equipment, Resources.Equipment, new(() => EquipmentUC), new(() => MainVM.EquipmentVM),
                                                        () => IsAdvancedMode));
-                    navBarItems.Add(new NavigationItem(EViewType.AdminMainVM, Resources.Admin, new(() => AdminMainUC), new(() => MainVM.AdminMainVM),
+                    navBarItems.Add(new NavigationItem(EViewType.Admin, Resources.Admin, new(() => AdminMainUC), new(() => MainVM.AdminMainVM),
                                                        () => IsAdvancedMode));
-                    navBarItems.Add(new NavigationItem(EViewType.MarriageVM, Resources.Load ,new(() => MarriageUC), new(() => MainVM.MarriageVM),
+                    navBarItems.Add(new NavigationItem(EViewType.Marriage, Resources.Load ,new(() => MarriageUC), new(() => MainVM.MarriageVM),
                                                        () => IsAdvancedMode));
                 }
                 // Easy mode is the only tab shown in easy mode. The others in this block belong to
                 // advanced mode.
                 if (IsProjectLoaded)
                 {
-                    navBarItems.Add(new NavigationItem(EViewType.EasyModeVM, Resources.EasyMode, new(() => EasyModeUC), new(() => MainVM.EasyModeVM),
+                    navBarItems.Add(new NavigationItem(EViewType.EasyMode, Resources.EasyMode, new(() => EasyModeUC), new(() => MainVM.EasyModeVM),
                                                    () => !IsAdvancedMode));
 					
 					navBarItems.Add(new NavigationItem(EViewType.ProjectSettings, Resources.ProjectSettings, new(() => ProjectPropertiesUC), new(() => MainVM.KernelVM),
                                                        () => IsAdvancedMode));
-                    navBarItems.Add(new NavigationItem(EViewType.StackSettingsVM, Resources.StackSettings, new(() => StackSettingsUC), new(() => MainVM.StackSettingsVM),
+                    navBarItems.Add(new NavigationItem(EViewType.StackSettings, Resources.StackSettings, new(() => StackSettingsUC), new(() => MainVM.StackSettingsVM),
                                                        () => IsAdvancedMode));
-                    navBarItems.Add(new NavigationItem(EViewType.VoipSettingsVM, Resources.VoipSettings, new(() => VoipSettingsUC), new(() => MainVM.VoipSettingsVM),
+                    navBarItems.Add(new NavigationItem(EViewType.VoipSettings, Resources.VoipSettings, new(() => VoipSettingsUC), new(() => MainVM.VoipSettingsVM),
                                                        () => IsAdvancedMode));
-                    navBarItems.Add(new NavigationItem(EViewType.GatingGroupVM, Resources.GatingGroups, new(() => GatingGroupUC), new(() => MainVM.GatingGroupVM),
+                    navBarItems.Add(new NavigationItem(EViewType.GatingGroup, Resources.GatingGroups, new(() => GatingGroupUC), new(() => MainVM.GatingGroupVM),
                                                        () => IsAdvancedMode));
-                    navBarItems.Add(new NavigationItem(EViewType.FlowViewVM, Resources.FlowView, new(() => FlowViewUC), new(() => MainVM.FlowViewVM),
+                    navBarItems.Add(new NavigationItem(EViewType.FlowView, Resources.FlowView, new(() => FlowViewUC), new(() => MainVM.FlowViewVM),
                                                        () => IsAdvancedMode));
-                    navBarItems.Add(new NavigationItem(EViewType.ChannelViewVM, Resources.ChannelProperties, new(() => ChannelViewUC), new(() => MainVM.ChannelViewVM),
+                    navBarItems.Add(new NavigationItem(EViewType.Channel, Resources.ChannelProperties, new(() => ChannelViewUC), new(() => MainVM.ChannelViewVM),
                                                        () => IsAdvancedMode));
-                    navBarItems.Add(new NavigationItem(EViewType.PointMatrixVM, Resources.MatrixView, new(() => MatrixViewUC), new(() => MainVM.MatrixVM),
+                    navBarItems.Add(new NavigationItem(EViewType.Matrix, Resources.MatrixView, new(() => MatrixViewUC), new(() => MainVM.MatrixVM),
                                                        () => IsAdvancedMode));
                 }
             },System.Windows.Threading.DispatcherPriority.Normal);
@@ -217,23 +217,23 @@ namespace Zalviro
             }
             var flowViewContextBarUC = new FlowViewContextBarUC();
             flowViewContextBarUC.DataContext = this;
-            contextBarItems.Add(new ContextBarItem(flowViewContextBarUC, Common.EPlacement.Left,()=> ActiveNavigationTab.ViewType == EViewType.FlowViewVM && IsAdvancedMode));
+            contextBarItems.Add(new ContextBarItem(flowViewContextBarUC, Common.EPlacement.Left,()=> ActiveNavigationTab.ViewType == EViewType.FlowView && IsAdvancedMode));
             var channelViewButton = new ChannelViewButton();
             channelViewButton.DataContext = this.MainVM;
             // The channel view button is hidden on the tools, admin and channel view tabs. It
             // ignores the easy or advanced mode.
-            contextBarItems.Add(new ContextBarItem(channelViewButton, Common.EPlacement.Left, () => ActiveNavigationTab.ViewType != EViewType.ToolsVM &&
-																				ActiveNavigationTab.ViewType != EViewType.AdminMainVM && 
-																				ActiveNavigationTab.ViewType != EViewType.ChannelViewVM));
+            contextBarItems.Add(new ContextBarItem(channelViewButton, Common.EPlacement.Left, () => ActiveNavigationTab.ViewType != EViewType.Tools &&
+																				ActiveNavigationTab.ViewType != EViewType.Admin && 
+																				ActiveNavigationTab.ViewType != EViewType.Channel));
 			var safetyMuteButton = new SafetyMuteButton();
 			safetyMuteButton.DataContext = this.MainVM;
 			contextBarItems.Add(new ContextBarItem(safetyMuteButton, Common.EPlacement.Left, () => MainVM.IsConnected && IsAdvancedMode));
 			var channelViewContextBarUC = new ChannelViewContextBarUC();
             channelViewContextBarUC.DataContext = this;
-            contextBarItems.Add(new ContextBarItem(channelViewContextBarUC, Common.EPlacement.Right, () => ActiveNavigationTab.ViewType == EViewType.ChannelViewVM && IsAdvancedMode));
+            contextBarItems.Add(new ContextBarItem(channelViewContextBarUC, Common.EPlacement.Right, () => ActiveNavigationTab.ViewType == EViewType.Channel && IsAdvancedMode));
             var easyContextBarUC = new EasyContextBarUC();
             easyContextBarUC.DataContext = this;
-            contextBarItems.Add(new ContextBarItem(easyContextBarUC, Common.EPlacement.Right, () => ActiveNavigationTab.ViewType != EViewType.MatrixVM &&
+            contextBarItems.Add(new ContextBarItem(easyContextBarUC, Common.EPlacement.Right, () => ActiveNavigationTab.ViewType != EViewType.Matrix &&
                                                                                              !IsAdvancedMode));
         }
       
@@ -271,17 +271,17 @@ namespace Zalviro
             {
                 if (BaseProvider.IsProjectLoaded)
                 {
-                    ActiveNavigationTab = NavBarItems.Where(x => x.ViewType == EViewType.FlowViewVM).FirstOrDefault();
+                    ActiveNavigationTab = NavBarItems.Where(x => x.ViewType == EViewType.FlowView).FirstOrDefault();
                 }
                 else if (MainVM.IsConnected)
                 {
-                    ActiveNavigationTab = NavBarItems.Where(x => x.ViewType == EViewType.MarriageVM).FirstOrDefault();
+                    ActiveNavigationTab = NavBarItems.Where(x => x.ViewType == EViewType.Marriage).FirstOrDefault();
                 }
 
             }
             else
             {
-                if (NavBarItems.Where(x => x.ViewType == EViewType.EasyModeVM).FirstOrDefault() is INavigatableItem navBarItem)
+                if (NavBarItems.Where(x => x.ViewType == EViewType.EasyMode).FirstOrDefault() is INavigatableItem navBarItem)
                     ActiveNavigationTab = navBarItem;
             }
 
@@ -366,9 +366,9 @@ namespace Zalviro
         {
             bool retState = false;
 
-            if (viewType == EViewType.GatingGroupVM)
+            if (viewType == EViewType.GatingGroup)
             {
-                if (NavBarItems.FirstOrDefault(x => x.ViewType == EViewType.GatingGroupVM) is INavigatableItem navBarItem)
+                if (NavBarItems.FirstOrDefault(x => x.ViewType == EViewType.GatingGroup) is INavigatableItem navBarItem)
                 {
                     ActiveNavigationTab = navBarItem;
 

@@ -18,12 +18,8 @@ using UndoFramework;
 
 namespace CommonUI.BussinessLogic
 {
-    public class AllocationManager : SimpleViewModelBase
+    public partial class AllocationManager : SimpleViewModelBase
     {
-        private AllocationResource _resources;
-
-        private CanvasVM CanvasVM { get; set; }
-
         /// <summary>
         /// Handles only BulkOpMode 0 bulk operations whose ObjectData is the event-tuple list. Each
         /// tuple's add-group command has its members rewritten to the room location ids of the

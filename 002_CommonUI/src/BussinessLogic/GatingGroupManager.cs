@@ -64,7 +64,7 @@ public class GatingGroupManager : SimpleViewModelBase, INavigator
 
     private void GatingGroupAssigningValidationStateHandler(bool valid)
     {
-        _canvasVM.CanvasStateManager.SetState(valid ? EFVUnitState.GatingGroupAssigningValid : EFVUnitState.GatingGroupAssigningInvalid);
+        _canvasVM.CanvasStateManager.SetState(valid ? EFVUnitState.ValidAssigning : EFVUnitState.InvalidAssigning);
     }
 
     private void AssignMembersToGatingGroup(CLocationID gatingGroupId, List<CLocationID> memberIDs)

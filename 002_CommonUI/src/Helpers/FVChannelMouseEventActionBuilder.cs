@@ -39,7 +39,7 @@ namespace CommonUI.Helpers
         /// breaks out skips the fallback single or double click, so pressing a connector, tag or
         /// icon never selects the channel or opens its properties.
         /// </summary>
-        protected override (bool hasDone, List<EFVMouseEventAction>) GenerateActions_LeftDown(MouseEventArgs e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_LeftDown(MouseEventArgs e)
         {
             bool broken = false;
             bool hasDone = false;
@@ -425,7 +425,7 @@ namespace CommonUI.Helpers
         /// Left release. The content borders, the body and the label fall through to the default
         /// block below. That block ends a pending route and can shrink a multi-selection.
         /// </summary>
-        protected override (bool hasDone, List<EFVMouseEventAction>) GenerateActions_LeftUp(MouseEventArgs e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_LeftUp(MouseEventArgs e)
         {
             bool broken = false;
             bool hasDone = false;
@@ -623,7 +623,7 @@ namespace CommonUI.Helpers
         /// the listed parts. The label, the custom output reference and its creator keep naming
         /// mode on. This handler always reports not handled.
         /// </summary>
-        protected override (bool hasDone, List<EFVMouseEventAction>) GenerateActions_RightDown(MouseEventArgs e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_RightDown(MouseEventArgs e)
         {
             bool broken = false;
             bool hasDone = false;
@@ -700,7 +700,7 @@ namespace CommonUI.Helpers
         /// Right release. Chooses whether a context menu is requested for the part under the
         /// pointer. Connectors and custom output references get none.
         /// </summary>
-        protected override (bool hasDone, List<EFVMouseEventAction>) GenerateActions_RightUp(MouseEventArgs e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_RightUp(MouseEventArgs e)
         {
             bool broken = false;
             bool hasDone = false;
@@ -799,7 +799,7 @@ namespace CommonUI.Helpers
         /// Mouse move. Parts that break out skip the default moving logic, so dragging from a
         /// connector, tag, pencil or gating icon never moves the channel.
         /// </summary>
-        protected override (bool hasDone, List<EFVMouseEventAction>) GenerateActions_OnMouseMove(MouseEventArgs e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_OnMouseMove(MouseEventArgs e)
         {
             bool broken = false;
             bool hasDone = false;
@@ -1122,7 +1122,7 @@ namespace CommonUI.Helpers
         /// <summary>
         /// The middle button produces no actions and reports not handled.
         /// </summary>
-        protected override (bool hasDone, List<EFVMouseEventAction>) GenerateActions_MiddleMouseClick(MouseEventArgs e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_MiddleMouseClick(MouseEventArgs e)
         {
             return (false, new List<EFVMouseEventAction>());
         }
@@ -1130,7 +1130,7 @@ namespace CommonUI.Helpers
         /// <summary>
         /// The mouse wheel produces no actions and reports not handled.
         /// </summary>
-        protected override (bool hasDone, List<EFVMouseEventAction>) GenerateActions_MiddleMouseWheel(MouseEventArgs e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_MiddleMouseWheel(MouseEventArgs e)
         {
             return (false, new List<EFVMouseEventAction>());
         }

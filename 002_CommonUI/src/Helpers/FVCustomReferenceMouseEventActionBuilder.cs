@@ -20,7 +20,7 @@ namespace CommonUI.Helpers
         /// Left press on a reference block. The handled flag is true whenever the source is a
         /// block, even when no action comes from the hit area.
         /// </summary>
-        protected override (bool isNeedSetHandled, List<EFVMouseEventAction> actions) GenerateActions_LeftDown(MouseEventArgs e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_LeftDown(MouseEventArgs e)
         {
             bool isNeedSetHandled = false;
             bool isEventHandled = false;
@@ -82,7 +82,7 @@ namespace CommonUI.Helpers
         /// <summary>
         /// Left release on a reference block: may start renaming and may narrow a multi-selection.
         /// </summary>
-        protected override (bool isNeedSetHandled, List<EFVMouseEventAction> actions) GenerateActions_LeftUp(MouseEventArgs e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_LeftUp(MouseEventArgs e)
         {
             bool isNeedSetHandled = false;
             bool isEventHandled = false;
@@ -145,7 +145,7 @@ namespace CommonUI.Helpers
             return (isEventHandled, resultActions);
         }
 
-        protected override (bool isNeedSetHandled, List<EFVMouseEventAction> actions) GenerateActions_MiddleMouseClick(MouseEventArgs e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_MiddleMouseClick(MouseEventArgs e)
         {
             bool isNeedSetHandled = false;
             var resultActions = new List<EFVMouseEventAction>();
@@ -153,7 +153,7 @@ namespace CommonUI.Helpers
             return (isNeedSetHandled, resultActions);
         }
 
-        protected override (bool isNeedSetHandled, List<EFVMouseEventAction> actions) GenerateActions_MiddleMouseWheel(MouseEventArgs e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_MiddleMouseWheel(MouseEventArgs e)
         {
             bool isNeedSetHandled = false;
             var resultActions = new List<EFVMouseEventAction>();
@@ -165,7 +165,7 @@ namespace CommonUI.Helpers
         /// Mouse move over a reference block: starts moves, sets drag and hover cursors, and asks
         /// for hover highlighting.
         /// </summary>
-        protected override (bool isNeedSetHandled, List<EFVMouseEventAction> actions) GenerateActions_OnMouseMove(MouseEventArgs e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_OnMouseMove(MouseEventArgs e)
         {
             bool isNeedSetHandled = false;
             bool isEventHandled = false;
@@ -258,7 +258,7 @@ namespace CommonUI.Helpers
         /// or exclusion-list area. These are the same areas for which RightUp shows the context
         /// menu.
         /// </summary>
-        protected override (bool isNeedSetHandled, List<EFVMouseEventAction> actions) GenerateActions_RightDown(MouseEventArgs e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_RightDown(MouseEventArgs e)
         {
             bool isNeedSetHandled = false;
             bool isEventHandled = false;
@@ -313,7 +313,7 @@ namespace CommonUI.Helpers
         /// Right release on a reference block: shows the context menu for known areas and always
         /// hides object properties.
         /// </summary>
-        protected override (bool isNeedSetHandled, List<EFVMouseEventAction> actions) GenerateActions_RightUp(MouseEventArgs e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_RightUp(MouseEventArgs e)
         {
             bool isNeedSetHandled = false;
             bool isEventHandled = false;

@@ -35,7 +35,7 @@ namespace CommonUI.Helpers
             return null;
         }
 
-        protected override (bool isNeedSetHandled, List<EFVMouseEventAction> actions) GenerateActions_LeftDown(MouseEventArgs? e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_LeftDown(MouseEventArgs? e)
         {
             bool isEventHandled = false;
             bool isNeedSetHandled = false;
@@ -70,7 +70,7 @@ namespace CommonUI.Helpers
             return (isEventHandled, resultActions);
         }
 
-        protected override (bool isNeedSetHandled, List<EFVMouseEventAction> actions) GenerateActions_LeftUp(MouseEventArgs? e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_LeftUp(MouseEventArgs? e)
         {
             bool isNeedSetHandled = false;
             var resultActions = new List<EFVMouseEventAction>();
@@ -94,7 +94,7 @@ namespace CommonUI.Helpers
             return (isNeedSetHandled, resultActions);
         }
 
-        protected override (bool isNeedSetHandled, List<EFVMouseEventAction> actions) GenerateActions_MiddleMouseClick(MouseEventArgs? e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_MiddleMouseClick(MouseEventArgs? e)
         {
             bool isNeedSetHandled = false;
             var resultActions = new List<EFVMouseEventAction>();
@@ -107,7 +107,7 @@ namespace CommonUI.Helpers
             return (isNeedSetHandled, resultActions);
         }
 
-        protected override (bool isNeedSetHandled, List<EFVMouseEventAction> actions) GenerateActions_MiddleMouseWheel(MouseEventArgs? e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_MiddleMouseWheel(MouseEventArgs? e)
         {
             bool isNeedSetHandled = false;
             var resultActions = new List<EFVMouseEventAction>();
@@ -120,7 +120,7 @@ namespace CommonUI.Helpers
             return (isNeedSetHandled, resultActions);
         }
 
-        protected override (bool isNeedSetHandled, List<EFVMouseEventAction> actions) GenerateActions_OnMouseMove(MouseEventArgs? e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_OnMouseMove(MouseEventArgs? e)
         {
             bool isEventHandled = false;
             var resultActions = new List<EFVMouseEventAction>();
@@ -155,7 +155,7 @@ namespace CommonUI.Helpers
             return (isEventHandled, resultActions);
         }
 
-        protected override (bool isNeedSetHandled, List<EFVMouseEventAction> actions) GenerateActions_RightDown(MouseEventArgs? e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_RightDown(MouseEventArgs? e)
         {
             bool isNeedSetHandled = false;
             var resultActions = new List<EFVMouseEventAction>();
@@ -170,7 +170,7 @@ namespace CommonUI.Helpers
             return (isNeedSetHandled, resultActions);
         }
 
-        protected override (bool isNeedSetHandled, List<EFVMouseEventAction> actions) GenerateActions_RightUp(MouseEventArgs? e)
+        protected override (bool, List<EFVMouseEventAction>) GenerateActions_RightUp(MouseEventArgs? e)
         {
             bool isNeedSetHandled = false;
             var resultActions = new List<EFVMouseEventAction>();

@@ -27,7 +27,7 @@ namespace CommonUI.Helpers
         /// Builds the actions for a left press. A double click shows the object properties and any
         /// other press is processed as a single click. The cursor state is set in both cases.
         /// </summary>
-        override protected (bool isCustomControl, List<EFVMouseEventAction> eActions) GenerateActions_LeftDown(MouseEventArgs e)
+        override protected (bool, List<EFVMouseEventAction>) GenerateActions_LeftDown(MouseEventArgs e)
         {
             bool isRelatedCustomControl = false;
             bool needScanningCustomControl = false;
@@ -119,7 +119,7 @@ namespace CommonUI.Helpers
         /// Builds the actions for a left release. The first tuple value is isActionRequired, which
         /// is true only when EndAssigningGatingGroup was queued.
         /// </summary>
-        override protected (bool isCustomControl, List<EFVMouseEventAction> eActions) GenerateActions_LeftUp(MouseEventArgs e)
+        override protected (bool, List<EFVMouseEventAction>) GenerateActions_LeftUp(MouseEventArgs e)
         {
             bool isCustomControl = false;
             bool isActionRequired = false;
@@ -236,7 +236,7 @@ namespace CommonUI.Helpers
 
             return new(isActionRequired, eFVMouseEventActions);
         }
-        override protected (bool isCustomControl, List<EFVMouseEventAction> eActions) GenerateActions_OnMouseMove(MouseEventArgs e)
+        override protected (bool, List<EFVMouseEventAction>) GenerateActions_OnMouseMove(MouseEventArgs e)
         {
             bool isCustomControl = false;
             bool needScanningCustomControl = false;
@@ -343,7 +343,7 @@ namespace CommonUI.Helpers
         /// Builds the actions for a right press. Naming mode is turned off only when the press
         /// lands on one of the five tagged group parts.
         /// </summary>
-        override protected (bool isCustomControl, List<EFVMouseEventAction> eActions) GenerateActions_RightDown(MouseEventArgs e)
+        override protected (bool, List<EFVMouseEventAction>) GenerateActions_RightDown(MouseEventArgs e)
         {
             bool isCustomControl = false;
             bool needScanningCustomControl = false;
@@ -419,7 +419,7 @@ namespace CommonUI.Helpers
 
             return new(isCustomControl, eFVMouseEventActions);
         }
-        override protected (bool isCustomControl, List<EFVMouseEventAction> eActions) GenerateActions_RightUp(MouseEventArgs e)
+        override protected (bool, List<EFVMouseEventAction>) GenerateActions_RightUp(MouseEventArgs e)
         {
             bool needScanningCustomControl = false;
             bool isCustomControl = false;
@@ -496,7 +496,7 @@ namespace CommonUI.Helpers
         /// A middle click or a wheel turn over a group never produces actions and is never reported
         /// as handled.
         /// </summary>
-        override protected (bool isCustomControl, List<EFVMouseEventAction> eActions) GenerateActions_MiddleMouseClick(MouseEventArgs e) => new(false, new List<EFVMouseEventAction>());
-        override protected (bool isCustomControl, List<EFVMouseEventAction> eActions) GenerateActions_MiddleMouseWheel(MouseEventArgs e) => new(false, new List<EFVMouseEventAction>());
+        override protected (bool, List<EFVMouseEventAction>) GenerateActions_MiddleMouseClick(MouseEventArgs e) => new(false, new List<EFVMouseEventAction>());
+        override protected (bool, List<EFVMouseEventAction>) GenerateActions_MiddleMouseWheel(MouseEventArgs e) => new(false, new List<EFVMouseEventAction>());
     }
 }

@@ -146,7 +146,7 @@ public class GPIOPinModel : ViewModelBase
         {
             // For expander output pins the mapping is direct (true → High). For every other pin it
             // is inverted, so a false PinState reads as High.
-            if (this.isExpanderPin && this.GPIOPinType == EGPIOPinType.LogicOutput)
+            if (this.isExpanderPin && this.GPIOPinType == EGPIOPinType.PoweredLogicOutput)
             {
                 return this.PinState == false ? EOnlinePinState.Low : EOnlinePinState.High;
             }

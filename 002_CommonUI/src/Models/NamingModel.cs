@@ -101,7 +101,7 @@ namespace CommonUI.Models
             // sends as StackLocationID.
             NameableObjects.AddRange(allocatedGatingGroups.Select(x => new NameableObjectModel(x, x.Name,
                 x.RoomLocationID, x.StackLocationID)));
-            if (ChannelSortOrder == Enumerations.EChannelSortBy.BY_NAME)
+            if (ChannelSortOrder == Enumerations.EChannelSortBy.Alphanumeric)
             {
                 // The sort uses the default, culture-sensitive string comparison.
                 NameableObjects = NameableObjects.OrderBy(x => x.Name).ToList();

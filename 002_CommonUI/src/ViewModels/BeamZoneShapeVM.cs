@@ -307,7 +307,7 @@ namespace CommonUI.ViewModels
             }
         }
 
-        public Geometry DefiningGeometry
+        public System.Windows.Media.Geometry DefiningGeometry
         {
             get
             {

@@ -132,7 +132,7 @@ namespace CommonUI.ViewModels
             private set => channelTypesFilter = value;
         }
 
-        private EChannelSortBy _ChannelSortOrder = EChannelSortBy.ByNumber;
+        private EChannelSortBy _ChannelSortOrder = EChannelSortBy.DeviceConnector;
 
         /// <summary>
         /// The entries must be regenerated before RaiseCellProjection, because that method flags

@@ -152,7 +152,7 @@ namespace CommonUI.ViewModels
                 }
                 else // multiple crosspoints selected
                 {
-                    if (ViewPortVM.CellSelectionMode == ECrosspointSelectionMode.Selection)
+                    if (ViewPortVM.CellSelectionMode == ECrosspointSelectionMode.SelectMode)
                     {
                         // The dialog starts from the first cell's state.
                         var setMultipleTruthConfigUC = new SetMultipleTruthConfigUC(truthCell.TruthConfigState);

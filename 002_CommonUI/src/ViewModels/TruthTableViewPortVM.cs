@@ -41,9 +41,9 @@ namespace CommonUI.ViewModels
                 if (selectedCells != value)
                 {
                     selectedCells = value;
-                    // In multi and roll modes, each selection goes straight to the matrix. Any
+                    // In assert and roll modes, each selection goes straight to the matrix. Any
                     // item that is not a TruthConfigVM is passed on as null.
-                    if (CellSelectionMode == ECrosspointSelectionMode.MultiMode || CellSelectionMode == ECrosspointSelectionMode.RollMode)
+                    if (CellSelectionMode == ECrosspointSelectionMode.AssertMode || CellSelectionMode == ECrosspointSelectionMode.RollMode)
                     {
                         MatrixVM.HandleMultiCrosspointManipulation(selectedCells.Select(x => x as TruthConfigVM).ToList());
                     }
