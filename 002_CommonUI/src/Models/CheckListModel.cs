@@ -5,7 +5,7 @@ using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Skiavalidations;
 using DmsProtocol_V1;
-using Enumerations;
+using static CommonUI.Enumerations;
 using Microsoft.Win32;
 using System;
 using System.Collections.Concurrent;

@@ -1,4 +1,4 @@
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using System;
@@ -307,7 +307,7 @@ namespace CommonUI.ViewModels
             }
         }
 
-        public Geometry DefiningGeometry
+        public System.Windows.Media.Geometry DefiningGeometry
         {
             get
             {
