@@ -162,11 +162,15 @@ namespace CommonUI
         public enum EDialerPhoneType
         {
             [Description("VoIP")]
-            VoIP,
+            VOIP_TYPE_DIALER,
             [Description("Telco")]
             Telco,
             [Description("None")]
-            None
+            None,
+            Simplified,
+            Default,
+            BT,
+            D750
         }
         /// <summary>
         /// None is last, so the default is TelnetIP. It is shown as "Telnet", not under its member
@@ -175,7 +179,7 @@ namespace CommonUI
         public enum EDialerConnectionMethod
         {
             [Description("Telnet")]
-            TelnetIP,
+            VoIP,
             [Description("Serial")]
             Serial,
             [Description("None")]
@@ -881,9 +885,19 @@ namespace CommonUI
             NotInitialized,
             StartUp,
             Idle,
-            InCall,
+            ActiveCall,
             AddNewCall,
-            OffHook
+            Dialing,
+            Incoming,
+            Setting,
+            CFSetup,
+            MODAL_CALL_FORWARDING,
+            MODAL_CALL_FORWARDING_DND,
+            DISCONNECTED,
+            ResponseScreen,
+            DialerOnPhoneBookScreenForCallConference,
+            DialerBLF,
+            Dialer
         }
 
         /// <summary>

@@ -1,11 +1,7 @@
 using System;
 using Common.DI;
 using Dialer.Views;
-using Common;
-using Common.Manager;
 using CommonUI.Interfaces;
-using Dialer.Managers;
-using Ninject.Parameters;
 using Timer = System.Timers.Timer;
 
 namespace Dialer

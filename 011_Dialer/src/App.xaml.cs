@@ -1,16 +1,7 @@
 #nullable disable
-using ViewModelSupport;
-using Common;
-using Common.DI;
-using Common.DI.Interfaces;
-using Common.Managers;
 using CommonUI.Interfaces;
-using Dialer.Models;
-using Dialer.Views;
 using System.Windows;
-using Dialer.Managers;
-using CommonUI.Models;
-using CommonUI.Helpers;
+using Ninject;
 
 namespace Dialer
 {
@@ -19,5 +10,14 @@ namespace Dialer
     /// </summary>
     public partial class App : Application
     {
+        /// <summary>
+        /// The main window is the IDialerView that the Activator module binds.
+        /// </summary>
+        protected override void OnStartup(StartupEventArgs e)
+        {
+            base.OnStartup(e);
+            IDialerView dialerView = new StandardKernel(new Activator()).Get<IDialerView>();
+            dialerView.ShowView();
+        }
     }
 }

@@ -1,9 +1,11 @@
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using Dialer.Models;
 using System;
 
 namespace Dialer.Helpers
 {
+    public delegate void BoxEventHandler(object sender, BoxEventArgs e);
+
     /// <summary>
     /// Carries a line or device state change. LineInfo may be absent for messages that are not
     /// about a line.

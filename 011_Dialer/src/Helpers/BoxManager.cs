@@ -6,7 +6,7 @@ using Dialer.Models;
 using C1Logger;
 using CommonUI;
 
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using Common.Helpers;
 using CommonUI.Models;
 using CommonUI.ViewModels;
@@ -496,7 +496,7 @@ namespace Dialer.Helpers
                         string sConnectionKey = GetConnectionKey();
                         if (!string.IsNullOrEmpty(sConnectionKey))
                         {
-                            if (_ConnectionObj.PhoneType == EDialerPhoneType.DESKPHONE)
+                            if (_ConnectionObj.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER)
                             { sMsg = sMsg.Replace("EP UA 1 ", sConnectionKey); }
                             else
                             { sMsg = sMsg.Replace("EP TELCO_RX 1 ", sConnectionKey); }
@@ -600,7 +600,7 @@ namespace Dialer.Helpers
                 BoxEventArgs e = new BoxEventArgs();
                 this._lstLines[0].LstLineParties[0].LinePartyState = ELinePartyState.OFFERED;
                 this._lstLines[0].LstLineParties[0].CallParty = sCallParty;
-                _enAppState = EAppDialerState.TELCO_DIALING;
+                _enAppState = EAppDialerState.Dialing;
                 e.LineInfo = this._lstLines[0];
                 e.AppState = AppState;
                 OnAppStateChanged(e);
@@ -658,7 +658,7 @@ namespace Dialer.Helpers
                             continue; // go next message
                         }
                         //Do not disturb notifications
-                        string sKeyDND = CmdProvider.GetKeyDNDCmd(1, EDialerPhoneType.DESKPHONE).Replace("EP UA 1 ", GetConnectionKey());
+                        string sKeyDND = CmdProvider.GetKeyDNDCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER).Replace("EP UA 1 ", GetConnectionKey());
                         if (string.Compare(sKeyDND + " 0", sMessage, true) == 0)
                         {
                             argBoxSpecialNotifications.BoxSpecialNotifications = EBoxSpecialNotifications.DND_DESACTIVE;
@@ -905,7 +905,7 @@ namespace Dialer.Helpers
                         if (string.Compare(aarValues[1], "UA", true) == 0 || (!_ConnectionObj.IsEPN && string.Compare(aarValues[1], _ConnectionObj.Telco_VoIP_Label, true) ==0 )) //_CHECK RECEIVED EMULATED */UA*1 _STATE MESSAGES
                         {
                             //парсим его и изменяем объекты 
-                            if (_ConnectionObj.PhoneType == EDialerPhoneType.DESKPHONE && CmdProvider.ParseBoxMessage(message.Trim(' '), _lstLines, _ConnectionObj, out iLinePartyId, out bConnectionIndicatorChanged)) //#CORE #ParseMessage
+                            if (_ConnectionObj.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER && CmdProvider.ParseBoxMessage(message.Trim(' '), _lstLines, _ConnectionObj, out iLinePartyId, out bConnectionIndicatorChanged)) //#CORE #ParseMessage
                             {
                                 bNewEvent = true;
                                 if (bConnectionIndicatorChanged)
@@ -917,7 +917,7 @@ namespace Dialer.Helpers
                                 // inactive check may override that.
                                 if (_lstLines[0].IsLineIdleState()) //#DEF #1Line CUT
                                 {
-                                    _enAppState = EAppDialerState.CONNECTED;
+                                    _enAppState = EAppDialerState.Idle;
                                 }
                                 else
                                 {
@@ -925,7 +925,7 @@ namespace Dialer.Helpers
                                     {
                                         if (_enCustomUserUIaction != ECustomUserUIactions.CallForwarding)
                                         {
-                                            _enAppState = EAppDialerState.DIALING;
+                                            _enAppState = EAppDialerState.Dialing;
                                         }
                                         else
                                         {
@@ -938,7 +938,7 @@ namespace Dialer.Helpers
                                         {
                                             _enAppState = EAppDialerState.MODAL_CALL_FORWARDING_DND;
                                         }
-                                        else if (_enAppState == EAppDialerState.DIALING)
+                                        else if (_enAppState == EAppDialerState.Dialing)
                                         {
                                             // This local shadows the field, so the off-hook party
                                             // found here does not update OffHookLinePartyId.
@@ -956,22 +956,22 @@ namespace Dialer.Helpers
 						//если сообщение от телефона (TELCO)
 						if (string.Compare(aarValues[1], "TELCO_RX", true) == 0 || (!_ConnectionObj.IsEPN && string.Compare(aarValues[1], _ConnectionObj.Telco_VoIP_Label, true) == 0) ) //_CHECK RECEIVED EMULATED */TELCO_RX*1 _STATE MESSAGES
                         {
-                            if (_ConnectionObj.PhoneType == EDialerPhoneType.TELCOPHONE && CmdProvider.ParseBoxMessageTelco(message.Trim(' '), _lstLines, _ConnectionObj)) //#CORE #ParseMessage
+                            if (_ConnectionObj.PhoneType == EDialerPhoneType.Telco && CmdProvider.ParseBoxMessageTelco(message.Trim(' '), _lstLines, _ConnectionObj)) //#CORE #ParseMessage
                             {
                                 bNewEvent = true;
                                 //это мы определяем какой  TELCO  после Dial, мы получаем сообщение о статусе линии
                                 //и на основе данных ответа о состоянии линии определяем состояние логики программы
                                 if (_lstLines[0].IsLineIdleState()) //#DEF #1Party CUT
                                 {
-                                    _enAppState = EAppDialerState.TELCO_CONNECTED;
+                                    _enAppState = EAppDialerState.Idle;
                                 }
                                 else if (_lstLines[0].IsLineInActiveState())
                                 {
-                                    _enAppState = EAppDialerState.TELCO_DIALING;
+                                    _enAppState = EAppDialerState.Dialing;
                                 }
                                 else
                                 {
-                                    _enAppState = EAppDialerState.TELCO_RINGING;
+                                    _enAppState = EAppDialerState.Incoming;
                                 }
                                 _logger.LogIt(ELogLevels.Info, "Telco Decided state: " + EnumDescription.GetDescription(_enAppState));
                             }
@@ -1165,7 +1165,7 @@ namespace Dialer.Helpers
                 {
                     if (_ConnectionObj.IsEPN)
                     {
-                        if (_ConnectionObj.PhoneType == EDialerPhoneType.DESKPHONE)
+                        if (_ConnectionObj.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER)
                         {
                             sConnectionKey = "EP UA " + _ConnectionObj.Telco_VoIP_EPN_Label + " ";
                         }

@@ -1,9 +1,11 @@
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using Dialer.Models;
 using System;
 
 namespace Dialer.Helpers
 {
+    public delegate void BoxSpecialNotificationsEventHandler(object sender, BoxSpecialNotificationsEventArgs e);
+
     /// <summary>
     /// Carries a special device notification together with its message text.
     /// </summary>

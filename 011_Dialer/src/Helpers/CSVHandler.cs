@@ -1,4 +1,3 @@
-using Common.Enumerations;
 using Dialer.Models;
 using Microsoft.Win32;
 using System;
@@ -6,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using CommonUI.Helpers;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using Common.Helpers;
 using CommonUI.Properties;
 using System.Windows;
@@ -228,7 +227,7 @@ namespace Dialer.Helpers
                                     {
                                         Id = iStartIndex + lstConnections.Count + 1,
                                         ConnectionName = values[valueMap.Values.ElementAt(0)],
-                                        ConnectionMethod = (0 == string.Compare("Serial", values[valueMap.Values.ElementAt(1)])) ? EDialerConnectionMethod.eSerial : EDialerConnectionMethod.eTelnet,
+                                        ConnectionMethod = (0 == string.Compare("Serial", values[valueMap.Values.ElementAt(1)])) ? EDialerConnectionMethod.Serial : EDialerConnectionMethod.VoIP,
                                         LstVolumeControlCommands = lstVolCmds,
                                         LstCustomCommands = lstCustomCmds,
                                     };
@@ -239,7 +238,7 @@ namespace Dialer.Helpers
                                         conn.ConnectionIP = values[valueMap.Values.ElementAt(2)];
                                         conn.ConnectionPort = 23;
                                     }
-                                    conn.PhoneType = (0 == string.Compare("Telco", values[valueMap.Values.ElementAt(3)])) ? EDialerPhoneType.eTelco : EDialerPhoneType.eVoIP;
+                                    conn.PhoneType = (0 == string.Compare("Telco", values[valueMap.Values.ElementAt(3)])) ? EDialerPhoneType.Telco : EDialerPhoneType.VOIP_TYPE_DIALER;
                                     //EPN - Telco_VoIP_EPN_Label
                                     conn.Telco_VoIP_EPN_Label = values[valueMap.Values.ElementAt(4)];
                                     conn.DeviceUserName = values[valueMap.Values.ElementAt(5)];

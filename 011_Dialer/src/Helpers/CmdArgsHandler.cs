@@ -1,4 +1,4 @@
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Properties;
 using Dialer.Models;
 using System;
@@ -91,7 +91,7 @@ namespace Dialer.Helpers
             _ConnectionObj = new ConnectionModel();
             _ConnectionObj.Id = connectionID;
             _ConnectionObj.ConnectionMethod = EDialerConnectionMethod.Serial;
-            _ConnectionObj.PhoneType = EDialerPhoneType.VoIP;
+            _ConnectionObj.PhoneType = EDialerPhoneType.VOIP_TYPE_DIALER;
             _ConnectionObj.ConnectionName = Resources.ConsoleAIConnection;
             _ConnectionObj.LstVolumeControlCommands = lstVolumeControlCmd;
             _ConnectionObj.LstCustomCommands = lstCustomCommands;
@@ -147,7 +147,7 @@ namespace Dialer.Helpers
                             case "-telnet":
                                 index++;
                                 _ConnectionObj.ConnectionIP = args[index];
-                                _ConnectionObj.ConnectionMethod = EDialerConnectionMethod.Telnet;
+                                _ConnectionObj.ConnectionMethod = EDialerConnectionMethod.VoIP;
                                 break;
 
                             //e.g. -Serial "COM3"
@@ -174,10 +174,10 @@ namespace Dialer.Helpers
                                 // other value, including a typo, selects POTS rather than failing.
                                 if (string.Compare(args[index], "VoIP", true) == 0)
                                 {
-                                    _ConnectionObj.PhoneType = EDialerPhoneType.VoIP;
+                                    _ConnectionObj.PhoneType = EDialerPhoneType.VOIP_TYPE_DIALER;
                                 }
                                 else
-                                    _ConnectionObj.PhoneType = EDialerPhoneType.POTS;
+                                    _ConnectionObj.PhoneType = EDialerPhoneType.Telco;
                                 break;
 
                             case "-EPN":

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using Dialer.Models;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using Common.Helpers;
 
 namespace Dialer.Helpers
@@ -20,11 +20,11 @@ namespace Dialer.Helpers
         /// <summary>
         /// Prepare EP UA"iLine"
         /// </summary>
-        private static string PrepareCmdPrefix(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        private static string PrepareCmdPrefix(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             StringBuilder sBuild = new StringBuilder();
 
-            if (enType == EDialerPhoneType.VOIP)
+            if (enType == EDialerPhoneType.VOIP_TYPE_DIALER)
             {
                 sBuild.Append("EP UA ");
                 sBuild.Append(Convert.ToString(iLine));
@@ -48,192 +48,192 @@ namespace Dialer.Helpers
             return sBuild.ToString();
         }
 
-        public static string GetDisplayNameCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetDisplayNameCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
-            return PrepareCmdString(iLine, enType, enType == EDialerPhoneType.VOIP ? "SETTINGS DISPLAY_NAME" : "SETTINGS LOCAL_NUMBER");
+            return PrepareCmdString(iLine, enType, enType == EDialerPhoneType.VOIP_TYPE_DIALER ? "SETTINGS DISPLAY_NAME" : "SETTINGS LOCAL_NUMBER");
         }
 
-        public static string GetKeyCallCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetKeyCallCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "KEY KEY_CALL");
         }
 
-        public static string GetKeyRejectCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetKeyRejectCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "KEY KEY_REJECT");
         }
 
-        public static string GetKeyHoldCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetKeyHoldCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "KEY KEY_HOLD");
         }
 
-        public static string GetKeyTransferCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetKeyTransferCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "KEY KEY_TRANSFER");
         }
 
-        public static string GetKeyBlindTransferCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetKeyBlindTransferCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "KEY KEY_BLIND_TRANSFER");
         }
 
-        public static string GetKeyConferenceCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetKeyConferenceCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "KEY KEY_CONFERENCE");
         }
 
-        public static string GetKeyDigitPressedCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetKeyDigitPressedCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "KEY KEY_DIGIT_PRESSED");
         }
 
-        public static string GetKeyDigitReleasedCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetKeyDigitReleasedCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "KEY KEY_DIGIT_RELEASED");
         }
 
-        public static string GetKeyRedialCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetKeyRedialCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
-            return PrepareCmdString(iLine, enType, enType == EDialerPhoneType.VOIP ? "KEY KEY_REDIAL" : "KEY KEY_REDIAL");
+            return PrepareCmdString(iLine, enType, enType == EDialerPhoneType.VOIP_TYPE_DIALER ? "KEY KEY_REDIAL" : "KEY KEY_REDIAL");
         }
 
-        public static string GetKeyPartyCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetKeyPartyCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "KEY KEY_PARTY");
         }
 
-        public static string GetKeyHookCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetKeyHookCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "KEY KEY_HOOK");
         }
 
-        public static string GetKeyCallForwardingCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetKeyCallForwardingCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "KEY KEY_FORWARD");
         }
-        public static string GetKeyMuteCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetKeyMuteCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "KEY KEY_MUTE");
         }
 
-        public static string GetInquireRegStatusCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetInquireRegStatusCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "INQUIRE REG_STATUS");
         }
 
-        public static string GetInquireDNDStatusCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetInquireDNDStatusCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "INQUIRE DND_STATUS");
         }
 
-        public static string GetKeyDNDCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetKeyDNDCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "KEY KEY_DO_NOT_DISTURB");
         }
 
-        public static string GetInquireCallForwardingStatus(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetInquireCallForwardingStatus(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "INQUIRE CFW_STATUS");
         }
 
-        public static string GetInquireActivePartiesCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetInquireActivePartiesCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "INQUIRE ACTIVE_PARTIES");
         }
 
 
-        public static string GetInquireResultRegStatusCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetInquireResultRegStatusCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "INQUIRE_RESULT REG_STATUS");
         }
 
-        public static string GetInquireResultActivePartiesCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetInquireResultActivePartiesCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "INQUIRE_RESULT ACTIVE_PARTIES");
         }
 
-        public static string GetNotificationStateChangedCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetNotificationStateChangedCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "NOTIFICATION STATE_CHANGE");
         }
 
-        public static string GetNotificationIndicationCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetNotificationIndicationCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "NOTIFICATION INDICATION");
         }
 
-        public static string GetNotificationMessageCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetNotificationMessageCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "NOTIFICATION MESSAGE");
         }
 
-        public static string GetNotificationErrorCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetNotificationErrorCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "NOTIFICATION ERROR");
         }
 
-        public static string GetNotificationRegFailedCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetNotificationRegFailedCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "NOTIFICATION REG_FAILED");
         }
 
-        public static string GetNotificationRegSucceedCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetNotificationRegSucceedCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "NOTIFICATION REG_SUCCEED");
         }
 
-        public static string GetNotificationErrInfoCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP)
+        public static string GetNotificationErrInfoCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.VOIP_TYPE_DIALER)
         {
             return PrepareCmdString(iLine, enType, "ERROR ERR_INFO");
         }
 
-        public static string GetInquireHookStatusCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.TELCO)
+        public static string GetInquireHookStatusCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.Telco)
         {
             return PrepareCmdString(iLine, enType, "INQUIRE HOOK");
         }
 
-        public static string GetInquireOffHookDurationCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.TELCO)
+        public static string GetInquireOffHookDurationCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.Telco)
         {
             return PrepareCmdString(iLine, enType, "INQUIRE OFF_HOOK_DURATION");
         }
 
-        public static string GetInquireDirectionCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.TELCO)
+        public static string GetInquireDirectionCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.Telco)
         {
             return PrepareCmdString(iLine, enType, "INQUIRE DIRECTION");
         }
 
-        public static string GetInquireDigitsDialedSinceOffHookCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.TELCO)
+        public static string GetInquireDigitsDialedSinceOffHookCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.Telco)
         {
             return PrepareCmdString(iLine, enType, "INQUIRE DIGITS_DIALED_SINCE_OFF_HOOK");
         }
 
-        public static string GetInquireCallerIdCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.TELCO)
+        public static string GetInquireCallerIdCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.Telco)
         {
             return PrepareCmdString(iLine, enType, "INQUIRE CALLER_ID");
         }
 
-        public static string GetDialerHookFlashCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.TELCO)
+        public static string GetDialerHookFlashCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.Telco)
         {
             return PrepareCmdString(iLine, enType, "KEY KEY_HOOK_FLASH");
         }
 
-        public static string GetDialerSpeedDialCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.TELCO)
+        public static string GetDialerSpeedDialCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.Telco)
         {
             return PrepareCmdString(iLine, enType, "KEY KEY_SPEED_DIAL");
         }
 
-        public static string GetDialerHookCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.TELCO)
+        public static string GetDialerHookCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.Telco)
         {
             return PrepareCmdString(iLine, enType, "KEY KEY_HOOK");
         }
 
-        public static string GetNotificationIncomingCallCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.TELCO)
+        public static string GetNotificationIncomingCallCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.Telco)
         {
             return PrepareCmdString(iLine, enType, "NOTIFICATION INCOMMING_CALL");
         }
         
-        public static string GetNotificationCallerIdlCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.TELCO)
+        public static string GetNotificationCallerIdlCmd(int iLine = 1, EDialerPhoneType enType = EDialerPhoneType.Telco)
         {
             return PrepareCmdString(iLine, enType, "NOTIFICATION CALLER_ID");
         }

@@ -1,5 +1,5 @@
 using C1Logger;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Properties;
 using CommonUI.Themes;
 using Dialer.Models;

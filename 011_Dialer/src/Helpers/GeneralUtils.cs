@@ -1,5 +1,5 @@
 using C1Logger;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using Dialer.Models;
 using System;
 using System.Collections.Generic;

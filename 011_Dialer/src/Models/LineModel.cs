@@ -1,4 +1,4 @@
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using Dialer.Helpers;
 using System;
 using System.Collections.Generic;

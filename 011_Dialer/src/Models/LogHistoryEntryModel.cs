@@ -1,4 +1,4 @@
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Models;
 using System;
 

@@ -1,6 +1,6 @@
 using C1Logger;
 using Common.Helpers;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Properties;
 using CommonUI.Themes;
@@ -514,7 +514,7 @@ namespace Dialer.ViewModels
             }
             // The telco screen shows a single call, so it always takes its timer from the first
             // entry in the list.
-            if (CurrentActiveCalls.Any() && _generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.TELCO_TYPE_DIALER)
+            if (CurrentActiveCalls.Any() && _generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.Telco)
             {
                 TelcoCallTimer = CurrentActiveCalls[0].CallTelcoTimer;
             }
@@ -1118,11 +1118,11 @@ namespace Dialer.ViewModels
                 // 0 otherwise.
                 if (CurrentActiveCalls[0].LinePartyState == ELinePartyState.LINEPARTYSTATE_RINGING)
                 {
-                    _boxManager.Socket_SendMessage(CmdProvider.GetKeyHookCmd(1, EDialerPhoneType.TELCO_TYPE_DIALER) + " 1", true);
+                    _boxManager.Socket_SendMessage(CmdProvider.GetKeyHookCmd(1, EDialerPhoneType.Telco) + " 1", true);
                 }
                 else
                 {
-                    _boxManager.Socket_SendMessage(CmdProvider.GetKeyHookCmd(1, EDialerPhoneType.TELCO_TYPE_DIALER) + " 0", true);
+                    _boxManager.Socket_SendMessage(CmdProvider.GetKeyHookCmd(1, EDialerPhoneType.Telco) + " 0", true);
                 }
             }
         }

@@ -1,5 +1,5 @@
 using C1Logger;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Properties;
 using ViewModelSupport;
@@ -459,7 +459,7 @@ namespace Dialer.ViewModels
                     case ECustomUserUIactions.AssistedCallTransfer:
                     case ECustomUserUIactions.BlindCallTransfer:
                     case ECustomUserUIactions.Redial:
-                        _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.Aux) + " " +
+                        _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " +
                                                        _boxManager.OffHookLinePartyId,
                             true);
                         break;

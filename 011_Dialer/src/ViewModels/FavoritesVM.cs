@@ -11,7 +11,7 @@ using Common.Helpers;
 using Dialer.Models;
 using Dialer.Helpers;
 using Dialer.Views;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Properties;
 using CommonUI;
@@ -463,7 +463,7 @@ namespace Dialer.ViewModels
 						// During pickup, assisted or blind transfer the right button reads Cancel,
 						// so instead of opening add mode it sends the key-party command for the
 						// off-hook line party to the box.
-						_boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.Default) + " " + _boxManager.OffHookLinePartyId.ToString(), true);
+						_boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + _boxManager.OffHookLinePartyId.ToString(), true);
 					}
 					else
 					{

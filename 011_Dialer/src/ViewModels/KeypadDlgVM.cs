@@ -1,5 +1,5 @@
 using Common.Helpers;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Properties;
 using Dialer.Helpers;
@@ -33,7 +33,7 @@ namespace Dialer.ViewModels
         public KeypadDlgVM(BoxManager boxManager, EDialerPhoneType phoneType)
         {
             _boxManager = boxManager;
-            IsVOIPPhone = phoneType == EDialerPhoneType.VOIP ? true : false;
+            IsVOIPPhone = phoneType == EDialerPhoneType.VOIP_TYPE_DIALER ? true : false;
             IsBackspaceEnable = true;
         }
 
@@ -199,7 +199,7 @@ namespace Dialer.ViewModels
             {
                 _boxManager.Socket_SendMessage(CmdProvider.GetDialerHookFlashCmd(
                         1,
-                        EDialerPhoneType.Analog), true);
+                        EDialerPhoneType.Telco), true);
             }
             catch (Exception error)
             {

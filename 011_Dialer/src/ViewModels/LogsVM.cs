@@ -1,5 +1,5 @@
 using Common.Helpers;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Properties;
 using Dialer.Helpers;
@@ -304,7 +304,7 @@ namespace Dialer.ViewModels
                         case ECustomUserUIactions.AssistedCallTransferUC:
                         case ECustomUserUIactions.AssistedCallTransferType:
                         case ECustomUserUIactions.BlindCallTransferUC:
-                            _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, CommonUI.Enumerations.EDialerPhoneType.VOIP) + " " + _boxManager.OffHookLinePartyId, true);
+                            _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, CommonUI.Enumerations.EDialerPhoneType.VOIP_TYPE_DIALER) + " " + _boxManager.OffHookLinePartyId, true);
                             break;
                         default:
                             CurrentScreen = CurrentScreen.ClearLogHistoryAlert;
@@ -539,7 +539,7 @@ namespace Dialer.ViewModels
 
             // While a call is ringing, the transfer action is reset and the active-call item is
             // updated before the call request is raised.
-            if (_boxManager.AppState == EAppDialerState.Active_Ring_UC)
+            if (_boxManager.AppState == EAppDialerState.Incoming)
             {
                 _boxManager.CustomUserUIaction = ECustomUserUIactions.None;
                 if (UpdateActiveCallItemForAddNewCallActionEvt != null)

@@ -13,7 +13,7 @@ using Dialer.Views;
 using CommonUI.Interfaces;
 using Dialer.Helpers;
 using Dialer.Models;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using System.Configuration;
 using System.Reflection;
 using System.Text;
@@ -888,7 +888,7 @@ namespace Dialer.ViewModels
         private void CallForwardingIndicatorTimer_Tick(object sender, EventArgs e)
         {
             // Activate the blink call forwarding activity
-            if (_generalDialerSettings.SwitchCallForwardingTitle && _generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VoIP && _generalDialerSettings.IsConnected)
+            if (_generalDialerSettings.SwitchCallForwardingTitle && _generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER && _generalDialerSettings.IsConnected)
             {
                 if (_showingRoomNumber)
                 {
@@ -1431,15 +1431,15 @@ namespace Dialer.ViewModels
                         // VoIP enables DND and call forwarding and asks for registration and DND
                         // state. Telco hides both and only asks for the display name; the answers
                         // come back through _BoxManager__messageReceived.
-                        if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VoIP)
+                        if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER)
                         {
                             UpdateIndicator(_generalDialerSettings.ActiveConnection.PhoneType, true, ELineRegistryStatus.Unknown);
 
                             CanShowDND = true;
                             CanShowCallForwarding = true;
 
-                            _boxManager.Socket_SendMessage(CmdProvider.GetInquireRegStatusCmd(1, EDialerPhoneType.VoIP), true);
-                            _boxManager.Socket_SendMessage(CmdProvider.GetInquireDNDStatusCmd(1, EDialerPhoneType.VoIP), true);
+                            _boxManager.Socket_SendMessage(CmdProvider.GetInquireRegStatusCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
+                            _boxManager.Socket_SendMessage(CmdProvider.GetInquireDNDStatusCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                         }
                         else
                         {
@@ -1502,12 +1502,12 @@ namespace Dialer.ViewModels
                         // each branch returns at once. Every reply raises this event again, so the
                         // queries run one after another and line parties are only processed once
                         // all fields are known.
-                        if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VoIP)
+                        if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER)
                         {
                             // Name
                             if (e.LineInfo.IsRegnameUnknown)
                             {
-                                _boxManager.Socket_SendMessage(CmdProvider.GetDisplayNameCmd(1, EDialerPhoneType.VoIP), true);
+                                _boxManager.Socket_SendMessage(CmdProvider.GetDisplayNameCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                                 return;
                             }
 
@@ -1522,20 +1522,20 @@ namespace Dialer.ViewModels
 
                                 CallFwdSource = GeneralUtils.ConvertBitmap(Properties.Resources.Forward_64);
 
-                                _boxManager.Socket_SendMessage(CmdProvider.GetInquireActivePartiesCmd(1, EDialerPhoneType.VoIP), true);
+                                _boxManager.Socket_SendMessage(CmdProvider.GetInquireActivePartiesCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                                 return;
                             }
 
                             // Call forward status
                             if (e.LineInfo.IsCallForwardStatusUnknown)
                             {
-                                _boxManager.Socket_SendMessage(CmdProvider.GetInquireCallForwardingStatus(1, EDialerPhoneType.VoIP), true);
+                                _boxManager.Socket_SendMessage(CmdProvider.GetInquireCallForwardingStatus(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                                 return;
                             }
 
                             if (e.LineInfo.IsRegststusUnknown)
                             {
-                                _boxManager.Socket_SendMessage(CmdProvider.GetInquireRegStatusCmd(1, EDialerPhoneType.VoIP), true);
+                                _boxManager.Socket_SendMessage(CmdProvider.GetInquireRegStatusCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                                 return;
                             }
 
@@ -1620,7 +1620,7 @@ namespace Dialer.ViewModels
                         int iSelectedIndex = ActiveCallVM.SelectedActiveCallIndex;
                         int iOriginalActiveCallCnt = ActiveCallVM.CurrentActiveCalls.Count;
 
-                        if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VoIP)
+                        if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER)
                         {
                             for (int i = 0; i < e.LineInfo.LstLineParties.Count; i++)
                             {
@@ -1875,7 +1875,7 @@ namespace Dialer.ViewModels
 
                         if (_generalDialerSettings.ActiveConnection != null)
                         {
-                            if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VoIP)
+                            if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER)
                             {
                                 NavigateToTab((int)EDialerMainTab.Dialer);
                                 DialerVM.SetKeypadOrSIPActivate(false);
@@ -1987,13 +1987,13 @@ namespace Dialer.ViewModels
                     if (_generalDialerSettings.DNDMode == EDNDMode.Twin_Do_Not_Disturb)
                     {
                         // send DND 2 turn DND on
-                        string strDnDCmd = CmdProvider.GetKeyDNDCmd(1, EDialerPhoneType.VoIP) + " " + "2";
+                        string strDnDCmd = CmdProvider.GetKeyDNDCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + "2";
                         _boxManager.Socket_SendMessage(strDnDCmd, true);
                     }
                     else
                     {
                         // send DND 1 turn DND on
-                        string strDnDCmd = CmdProvider.GetKeyDNDCmd(1, EDialerPhoneType.VoIP) + " " + "1";
+                        string strDnDCmd = CmdProvider.GetKeyDNDCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + "1";
                         _boxManager.Socket_SendMessage(strDnDCmd, true);
                     }
                 }
@@ -2001,11 +2001,11 @@ namespace Dialer.ViewModels
             else
             {
                 // send DND 0 turn DND off
-                _boxManager.Socket_SendMessage(CmdProvider.GetKeyDNDCmd(1, EDialerPhoneType.VoIP) + " " + "0", true);
+                _boxManager.Socket_SendMessage(CmdProvider.GetKeyDNDCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + "0", true);
             }
 
             // Send DND 8 to check current DND status
-            _boxManager.Socket_SendMessage(CmdProvider.GetInquireDNDStatusCmd(1, EDialerPhoneType.VoIP), true);
+            _boxManager.Socket_SendMessage(CmdProvider.GetInquireDNDStatusCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
         }
         /// <summary>
         /// Command to excucte Mic command
@@ -2272,11 +2272,11 @@ namespace Dialer.ViewModels
                 {
                     _boxManager.Socket_SendMessage(CmdProvider.GetKeyHookCmd(1, EDialerPhoneType.Telco) + " " + "0", true);
                 }
-                else if (_generalDialerSettings.ActiveConnection?.PhoneType == EDialerPhoneType.VoIP
+                else if (_generalDialerSettings.ActiveConnection?.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER
                          && (_boxManager.AppState == EAppDialerState.Dialing || _boxManager.AppState == EAppDialerState.Incoming))
                 {
                     _boxManager.CustomUserUIaction = ECustomUserUIactions.CALL_BUTTON_ACTION;
-                    _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VoIP) + " " + _boxManager.OffHookLinePartyId.ToString(), true);
+                    _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + _boxManager.OffHookLinePartyId.ToString(), true);
                 }
                 else
                 {
@@ -2285,16 +2285,16 @@ namespace Dialer.ViewModels
             }
             else
             {
-                if (_generalDialerSettings.ActiveConnection?.PhoneType == EDialerPhoneType.VoIP)
+                if (_generalDialerSettings.ActiveConnection?.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER)
                 {
                     if (_boxManager.AppState == EAppDialerState.Idle)
                     {
-                        _boxManager.Socket_SendMessage(CmdProvider.GetKeyHookCmd(1, EDialerPhoneType.VoIP), true);
+                        _boxManager.Socket_SendMessage(CmdProvider.GetKeyHookCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                     }
                     else if (_boxManager.AppState == EAppDialerState.Dialing || _boxManager.AppState == EAppDialerState.Incoming)
                     {
                         _boxManager.CustomUserUIaction = ECustomUserUIactions.CALL_BUTTON_ACTION;
-                        _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VoIP) + " " + _boxManager.OffHookLinePartyId.ToString(), true);
+                        _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + _boxManager.OffHookLinePartyId.ToString(), true);
                     }
                 }
                 else
@@ -2613,7 +2613,7 @@ namespace Dialer.ViewModels
         /// <param name="regStatus"></param> SIP registered status
         private void UpdateIndicator(EDialerPhoneType phoneType, bool bOnline, ELineRegistryStatus regStatus)
         {
-            if (phoneType == EDialerPhoneType.VoIP)
+            if (phoneType == EDialerPhoneType.VOIP_TYPE_DIALER)
             {
                 if (bOnline)
                 {
@@ -2722,7 +2722,7 @@ namespace Dialer.ViewModels
             strBuilder.Append("\r\n Line ID -- ");
             strBuilder.Append(e.LineInfo.ID);
 
-            if (enType == EDialerPhoneType.VoIP)
+            if (enType == EDialerPhoneType.VOIP_TYPE_DIALER)
             {
                 strBuilder.Append("\r\n SIP Registry status -- ");
                 strBuilder.Append(e.LineInfo.LineRegistryStatus);
@@ -2732,7 +2732,7 @@ namespace Dialer.ViewModels
             strBuilder.Append("\r\n Comments -- ");
             strBuilder.Append(e.LineInfo.Comments);
 
-            if (enType == EDialerPhoneType.VoIP)
+            if (enType == EDialerPhoneType.VOIP_TYPE_DIALER)
             {
                 strBuilder.Append("\r\n IsRegstatusUnknow -- ");
                 strBuilder.Append(e.LineInfo.IsRegststusUnknown);

@@ -1,4 +1,4 @@
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -335,7 +335,7 @@ namespace Dialer.ViewModels
                             customUserUiAction == ECustomUserUIactions.BlindTransfer)
                         {
                             _boxManager.Socket_SendMessage(
-                                $"{CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.D750)} {_boxManager.OffHookLinePartyId}",
+                                $"{CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER)} {_boxManager.OffHookLinePartyId}",
                                 true);
                             return;
                         }

@@ -1,11 +1,8 @@
 #nullable disable
-using Common.Managers;
-using Dialer.Managers;
 using System.Windows;
 using System.Windows.Controls;
 using Dialer.Models;
 using Dialer.ViewModels;
-using Dialer.Helpers.ComPorts;
 using Dialer.Helpers;
 
 namespace Dialer.Views

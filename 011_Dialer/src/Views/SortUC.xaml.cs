@@ -1,9 +1,5 @@
 using Common;
-using CommonUI.Native;
 using Dialer.Helpers;
-using Dialer.Localization;
-using Dialer.Managers;
-using Dialer.Managers.Language;
 using Dialer.ViewModels;
 using System;
 using System.Linq;

@@ -4,14 +4,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Application = System.Windows.Application;
-using Dialer.Managers;
 using Common;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using Dialer.ViewModels;
-using Dialer.Managers.Language;
-using Dialer.Localization;
 using Button = System.Windows.Controls.Button;
-using Dialer.Managers.Customization;
 
 namespace Dialer.Views
 {

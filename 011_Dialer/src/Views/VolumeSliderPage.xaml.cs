@@ -1,8 +1,6 @@
 using Common;
 using CommonUI;
-using CommonUI.Enumerations;
-using CommonUI.GlobalSettings;
-using CommonUI.Native;
+using static CommonUI.Enumerations;
 using System.Windows;
 using System.Windows.Controls;
 
