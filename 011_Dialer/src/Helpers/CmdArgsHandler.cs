@@ -98,11 +98,14 @@ namespace Dialer.Helpers
         }
 
         /// <summary>
-        /// Returns true when the options were read and false when reading threw. With zero or one
-        /// argument nothing is read, the profile is not rebuilt, and the result is still true.
+        /// Returns true when the options were read and false when reading threw. Without a '-'
+        /// option (the shell starts the dialer with only /THEME and /LANGUAGE) nothing is read, the
+        /// profile is not rebuilt, and the result is false: no connection was asked for.
         /// </summary>
         public bool ParseCmdArgs(string[] args, int connectionID)
         {
+            if (!args.Skip(1).Any(a => a.StartsWith("-")))
+                return false;
             int length = args.Length;
             int index = 0;
             try
