@@ -167,8 +167,8 @@ namespace Dialer.ViewModels
             set
             {
                 _isOnDialpadMode = value;
-                if (value) CurrentScreen = CurrentScreen.ActiveKeypad;
-                else CurrentScreen = CurrentScreen.ActiveSIPURI;
+                if (value) CurrentScreen = CurrentScreen.Dialer_Dialpad;
+                else CurrentScreen = CurrentScreen.Dialer_SIP;
                 RaisePropertyChanged(nameof(IsOnDialpadMode));
             }
         }
@@ -442,7 +442,7 @@ namespace Dialer.ViewModels
 
         private void ExecuteLeftButtonClicked()
         {
-            CurrentScreen = CurrentScreen.DirectoryScreen;
+            CurrentScreen = CurrentScreen.Dialer_SpeedDial;
         }
 
         /// <summary>
@@ -485,14 +485,14 @@ namespace Dialer.ViewModels
         {
             switch (changedTo)
             {
-                case CurrentScreen.DirectoryScreen:
+                case CurrentScreen.Dialer_SpeedDial:
                     CanShowLeftButton = true;
                     CanShowRightButton = true;
                     CanShowCancelButton = false;
                     TitleSubToolbar = Resources.Dialer;
                     ExecuteSpeedDial();
                     break;
-                case CurrentScreen.ActiveKeypad:
+                case CurrentScreen.Dialer_Dialpad:
 
                     // While a transfer or redial is pending, the left and right buttons are hidden
                     // and only Cancel shows. The title names the pending action.
@@ -527,7 +527,7 @@ namespace Dialer.ViewModels
                         TitleSubToolbar = Resources.Dialer;
                     }
                     break;
-                case CurrentScreen.ActiveSIPURI:
+                case CurrentScreen.Dialer_SIP:
                     CanShowLeftButton = true;
                     CanShowRightButton = true;
                     CanShowCancelButton = false;
@@ -614,9 +614,9 @@ namespace Dialer.ViewModels
             // Whatever the dialog result, this sends the screen back to the keypad or SIP view,
             // which re-runs ScreenStateChangedHandler to restore the toolbar.
             if (IsOnDialpadMode)
-                CurrentScreen = CurrentScreen.ActiveKeypad;
+                CurrentScreen = CurrentScreen.Dialer_Dialpad;
             else
-                CurrentScreen = CurrentScreen.ActiveSIPURI;
+                CurrentScreen = CurrentScreen.Dialer_SIP;
         }
         private void ExecuteNumber1Command()
         {
@@ -836,7 +836,7 @@ namespace Dialer.ViewModels
         public void InitDefaultData()
         {
             TitleSubToolbar = Resources.Dialer;
-            CurrentScreen = CurrentScreen.ActiveKeypad;
+            CurrentScreen = CurrentScreen.Dialer_Dialpad;
             IsOnHook = true;
             IsOnDialpadMode = true;
             CanShowFlashLighting = false;
@@ -889,7 +889,7 @@ namespace Dialer.ViewModels
         /// </summary>
         public void RefreshLayout()
         {
-            if (CurrentScreen != CurrentScreen.DirectoryScreen)
+            if (CurrentScreen != CurrentScreen.Dialer_SpeedDial)
                 ScreenStateChangedHandler(CurrentScreen);
         }
 
@@ -912,7 +912,7 @@ namespace Dialer.ViewModels
                     case ECustomUserUIactions.AssistedCallTransfer:
                     case ECustomUserUIactions.BlindCallTransfer:
                     case ECustomUserUIactions.Redial:
-                        CurrentScreen = CurrentScreen.ActiveKeypad;
+                        CurrentScreen = CurrentScreen.Dialer_Dialpad;
                         break;
                     default:
                         break;

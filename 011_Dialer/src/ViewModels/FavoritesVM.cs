@@ -312,7 +312,7 @@ namespace Dialer.ViewModels
 					// Entering call-forwarding selection forces the main screen so that
 					// ScreenStateChangedHandler rebuilds the toolbar for selection: Cancel on the
 					// left, no right button.
-					CurrentScreen = CurrentScreen.Main;
+					CurrentScreen = CurrentScreen.Favorites_Main;
 				}
 
 				RaisePropertyChanged("IsOnCallForwardingSelection");
@@ -344,7 +344,7 @@ namespace Dialer.ViewModels
 			// Add is disabled on the main screen when favorites are managed automatically, and
 			// also when no settings object was supplied; the label comparison is what tells this
 			// apart from the Cancel label shown during pickup or transfer.
-			if (CurrentScreen == CurrentScreen.Main && RightButtonContent.Equals(Resources.Add) && (_generalDialerSettings == null || _generalDialerSettings.AutomaticalyManageFavorites))
+			if (CurrentScreen == CurrentScreen.Favorites_Main && RightButtonContent.Equals(Resources.Add) && (_generalDialerSettings == null || _generalDialerSettings.AutomaticalyManageFavorites))
 			{
 				return false;
 			}
@@ -423,7 +423,7 @@ namespace Dialer.ViewModels
 		{
 			switch (CurrentScreen)
 			{
-				case CurrentScreen.Main:
+				case CurrentScreen.Favorites_Main:
 
 					if (IsOnCallForwardingSelection)
 					{
@@ -436,14 +436,14 @@ namespace Dialer.ViewModels
 					}
 					else
 					{
-						CurrentScreen = CurrentScreen.EditFavorite;
+						CurrentScreen = CurrentScreen.Favorites_Edit;
 					}
 					break;
-				case CurrentScreen.EditFavorite:
-					CurrentScreen = CurrentScreen.Main;
+				case CurrentScreen.Favorites_Edit:
+					CurrentScreen = CurrentScreen.Favorites_Main;
 					break;
-				case CurrentScreen.AddToFavorite:
-					CurrentScreen = CurrentScreen.Main;
+				case CurrentScreen.Favorites_Add:
+					CurrentScreen = CurrentScreen.Favorites_Main;
 					break;
 				default:
 					break;
@@ -454,7 +454,7 @@ namespace Dialer.ViewModels
 		{
 			switch (CurrentScreen)
 			{
-				case CurrentScreen.Main:
+				case CurrentScreen.Favorites_Main:
 
 					if (_boxManager.CustomUserUIaction == ECustomUserUIactions.PickupCall ||
 						_boxManager.CustomUserUIaction == ECustomUserUIactions.AssistedCall ||
@@ -467,18 +467,18 @@ namespace Dialer.ViewModels
 					}
 					else
 					{
-						CurrentScreen = CurrentScreen.AddToFavorite;
+						CurrentScreen = CurrentScreen.Favorites_Add;
 					}
 					break;
-				case CurrentScreen.EditFavorite:
-					CurrentScreen = CurrentScreen.Main;
+				case CurrentScreen.Favorites_Edit:
+					CurrentScreen = CurrentScreen.Favorites_Main;
 					break;
-				case CurrentScreen.AddToFavorite:
+				case CurrentScreen.Favorites_Add:
 					// The checked contacts are marked favorite and saved before switching screens,
 					// because returning to Main reloads favorites from the phone book and clears
 					// ContactsToAdd.
 					AddContactToFavorites();
-					CurrentScreen = CurrentScreen.Main;
+					CurrentScreen = CurrentScreen.Favorites_Main;
 					break;
 				default:
 					break;
@@ -489,7 +489,7 @@ namespace Dialer.ViewModels
 		{
 			switch (changedTo)
 			{
-				case CurrentScreen.EditFavorite:
+				case CurrentScreen.Favorites_Edit:
 					IsOnEditMode = true;
 					IsOnAddMode = false;
 					IsOnNormalMode = false;
@@ -500,7 +500,7 @@ namespace Dialer.ViewModels
 					TitleSubToolbar = Resources.Favorites;
 					ShowFavoriteContacts();
 					break;
-				case CurrentScreen.AddToFavorite:
+				case CurrentScreen.Favorites_Add:
 					IsOnEditMode = false;
 					IsOnAddMode = true;
 					IsOnNormalMode = false;
@@ -512,7 +512,7 @@ namespace Dialer.ViewModels
 					TitleSubToolbar = Resources.AddToFavorites;
 					ShowUnfavoriteContacts();
 					break;
-				case CurrentScreen.Main:
+				case CurrentScreen.Favorites_Main:
 					// Pickup and transfer modes take precedence over call-forwarding selection;
 					// both end up in normal mode but with different buttons and titles.
 					ECustomUserUIactions eCustomUserUIactions = _boxManager.CustomUserUIaction;
@@ -753,13 +753,13 @@ namespace Dialer.ViewModels
 		void CancelEditContactHandler()
 		{
 			ShowMainLayout = true;
-			CurrentScreen = CurrentScreen.EditFavorite;
+			CurrentScreen = CurrentScreen.Favorites_Edit;
 		}
 
 		void SaveEditContactHandler(ContactModel savedContact)
 		{
 			ShowMainLayout = true;
-			CurrentScreen = CurrentScreen.EditFavorite;
+			CurrentScreen = CurrentScreen.Favorites_Edit;
 
 			UpdateContacts(savedContact);
 
@@ -836,7 +836,7 @@ namespace Dialer.ViewModels
 
 		void ExecutePhoneBookItemDoubleClickCommand(object item)
 		{
-			if (CurrentScreen != CurrentScreen.Main) return;
+			if (CurrentScreen != CurrentScreen.Favorites_Main) return;
 
 			ContactModel contact = (ContactModel)item;
 
@@ -972,7 +972,7 @@ namespace Dialer.ViewModels
 			// before the screen switch reloads them.
 			SearchContent = Resources.Search;
 			TitleSubToolbar = Resources.Favorites;
-			CurrentScreen = CurrentScreen.Main;
+			CurrentScreen = CurrentScreen.Favorites_Main;
 
 			ShowFavoriteContacts();
 		}
@@ -1108,7 +1108,7 @@ namespace Dialer.ViewModels
 					_boxManager.CustomUserUIaction == ECustomUserUIactions.AssistedCall ||
 					_boxManager.CustomUserUIaction == ECustomUserUIactions.BlindCall)
 				{
-					CurrentScreen = CurrentScreen.Main;
+					CurrentScreen = CurrentScreen.Favorites_Main;
 				}
 			}
 			else

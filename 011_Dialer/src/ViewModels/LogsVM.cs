@@ -42,7 +42,7 @@ namespace Dialer.ViewModels
         /// Ids built in ExecuteSortCommand.
         /// </summary>
         private int _currentSortingActive = 0;
-        private CurrentScreen _currentScreen = CurrentScreen.NormalModeScreen;
+        private CurrentScreen _currentScreen = CurrentScreen.Logs_Main;
         private GeneralDialerSettings _generalDialerSettings;
         private ListCollectionView _callLogsSource = null;
         private BoxManager _boxManager;
@@ -275,11 +275,11 @@ namespace Dialer.ViewModels
         {
             switch (CurrentScreen)
             {
-                case CurrentScreen.NormalModeScreen:
+                case CurrentScreen.Logs_Main:
                     {
                         // The left button only switches to edit mode from the normal screen; on
                         // any other screen it does nothing.
-                        CurrentScreen = CurrentScreen.EditModeScreen;
+                        CurrentScreen = CurrentScreen.Logs_Edit;
                         break;
                     }
             }
@@ -294,7 +294,7 @@ namespace Dialer.ViewModels
         {
             switch (CurrentScreen)
             {
-                case CurrentScreen.NormalModeScreen:
+                case CurrentScreen.Logs_Main:
                     
                     // While a call transfer is in progress, the right button shows Cancel and
                     // sends a key-party command for the off-hook line party instead of opening the
@@ -307,14 +307,14 @@ namespace Dialer.ViewModels
                             _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, CommonUI.Enumerations.EDialerPhoneType.VOIP_TYPE_DIALER) + " " + _boxManager.OffHookLinePartyId, true);
                             break;
                         default:
-                            CurrentScreen = CurrentScreen.ClearLogHistoryAlert;
+                            CurrentScreen = CurrentScreen.Logs_Clear;
                             break;
                     }
                     break;
-                case CurrentScreen.EditModeScreen:
+                case CurrentScreen.Logs_Edit:
                     // Leaving edit mode only switches the screen back; nothing edited needs to be
                     // undone here.
-                    CurrentScreen = CurrentScreen.NormalModeScreen;
+                    CurrentScreen = CurrentScreen.Logs_Main;
                     break;
 
             }
@@ -325,7 +325,7 @@ namespace Dialer.ViewModels
         {
             switch (changedTo)
             {
-                case CurrentScreen.EditModeScreen:
+                case CurrentScreen.Logs_Edit:
                     {
                         //Switch to edit mode. Toggle each flags as previous state
                         IsOnEditMode = true;
@@ -347,7 +347,7 @@ namespace Dialer.ViewModels
 
                         break;
                     }
-                case CurrentScreen.ClearLogHistoryAlert:
+                case CurrentScreen.Logs_Clear:
                     {
                         //History alert dialog are now opening
                         var clearLogHistoryConfMsg = new ClearCallLogUC() { Owner = Application.Current.MainWindow };
@@ -366,10 +366,10 @@ namespace Dialer.ViewModels
                         }
                         // Setting the screen here reruns this handler for the normal screen, so
                         // the toolbar is rebuilt as soon as the alert closes.
-                        CurrentScreen = CurrentScreen.NormalModeScreen;
+                        CurrentScreen = CurrentScreen.Logs_Main;
                         break;
                     }
-                case CurrentScreen.NormalModeScreen:
+                case CurrentScreen.Logs_Main:
                     {
                         // In a transfer flow the log acts as a number picker: edit and sort are
                         // hidden, the title names the transfer kind, and the right button cancels.
@@ -626,7 +626,7 @@ namespace Dialer.ViewModels
             SearchContent = Resources.Search;
             TitleSubToolbar = Resources.CallLog;
 
-            CurrentScreen = CurrentScreen.NormalModeScreen;
+            CurrentScreen = CurrentScreen.Logs_Main;
         }
 
         public void GenerateCallLogByActiveCall(ActiveCallModel activeCall)
@@ -751,7 +751,7 @@ namespace Dialer.ViewModels
                     case ECustomUserUIactions.AssistedCallTransferUC:
                     case ECustomUserUIactions.AssistedCallTransferType:
                     case ECustomUserUIactions.BlindCallTransferUC:
-                        CurrentScreen = CurrentScreen.NormalModeScreen;
+                        CurrentScreen = CurrentScreen.Logs_Main;
                         break;
 
                 }

@@ -770,7 +770,7 @@ namespace Dialer.ViewModels
             {
                 _boxManager.AppState = EAppDialerState.Setting;
                 NavigateToTab((int)EDialerMainTab.Setting);
-                SettingVM.NavigateToScreen(CurrentScreen.ConnectionManager);
+                SettingVM.NavigateToScreen(CurrentScreen.Setting_Connection);
             }
         }
 
@@ -936,7 +936,7 @@ namespace Dialer.ViewModels
             _lastVisitedScreenIndex = SelectedTabIndex;
 
             NavigateToTab((int)EDialerMainTab.Setting);
-            SettingVM.NavigateToScreen(CurrentScreen.ConnectionManager, true);
+            SettingVM.NavigateToScreen(CurrentScreen.Setting_Connection, true);
             // This flag is set after NavigateToTab, because the tab switch handler clears it.
             NavigatingToSettingByShortcut = true;
         }
@@ -2330,7 +2330,7 @@ namespace Dialer.ViewModels
 
                 if (_generalDialerSettings != null && _generalDialerSettings.AutomaticalyManageFavorites)
                 {
-                    _favoritesVM.NavigateTo(CurrentScreen.FavoritesIndex);
+                    _favoritesVM.NavigateTo(CurrentScreen.Favorites_Main);
 
                     // Filter out the outgoing calls
                     List<LogHistoryEntryModel> lstLogHistory = GetCallLogs().Where(x => x.CallHistoryType == ECallHistoryType.Outgoing).ToList();

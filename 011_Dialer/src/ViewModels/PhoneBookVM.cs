@@ -201,7 +201,7 @@ namespace Dialer.ViewModels
                 // for selection; turning it off leaves the screen as it is.
                 if (value)
                 {
-                    CurrentScreen = CurrentScreen.CallForwarding;
+                    CurrentScreen = CurrentScreen.PhoneBook_Main;
                 }
                 RaisePropertyChanged("IsOnCallForwardingSelection");
             }
@@ -291,7 +291,7 @@ namespace Dialer.ViewModels
         {
             switch (CurrentScreen)
             {
-                case CurrentScreen.CallForwarding:
+                case CurrentScreen.PhoneBook_Main:
                     {
                         // In forwarding selection the left button cancels the selection and
                         // notifies listeners; otherwise it opens the edit list.
@@ -302,14 +302,14 @@ namespace Dialer.ViewModels
                         }
                         else
                         {
-                            CurrentScreen = CurrentScreen.SettingsSideMenu;
+                            CurrentScreen = CurrentScreen.PhoneBook_Edit;
                         }
                         break;
                     }
 
-                case CurrentScreen.AddNewContact:
+                case CurrentScreen.PhoneBook_Add:
                     {
-                        CurrentScreen = CurrentScreen.CallForwarding;
+                        CurrentScreen = CurrentScreen.PhoneBook_Main;
                         break;
                     }
 
@@ -322,7 +322,7 @@ namespace Dialer.ViewModels
         {
             switch (CurrentScreen)
             {
-                case CurrentScreen.CallForwarding:
+                case CurrentScreen.PhoneBook_Main:
                     {
                         //do not open add contact view if contact selection
                         var customUserUiAction = _boxManager.CustomUserUIaction;
@@ -340,20 +340,20 @@ namespace Dialer.ViewModels
                             return;
                         }
 
-                        CurrentScreen = CurrentScreen.AddNewContact;
+                        CurrentScreen = CurrentScreen.PhoneBook_Add;
                         ShowAddContactView();
                         break;
                     }
 
-                case CurrentScreen.SettingsSideMenu:
+                case CurrentScreen.PhoneBook_Edit:
                     {
-                        CurrentScreen = CurrentScreen.CallForwarding;
+                        CurrentScreen = CurrentScreen.PhoneBook_Main;
                         break;
                     }
 
-                case CurrentScreen.AddNewContact:
+                case CurrentScreen.PhoneBook_Add:
                     {
-                        CurrentScreen = CurrentScreen.CallForwarding;
+                        CurrentScreen = CurrentScreen.PhoneBook_Main;
                         break;
                     }
 
@@ -366,7 +366,7 @@ namespace Dialer.ViewModels
         {
             switch (changedTo)
             {
-                case CurrentScreen.SettingsSideMenu:
+                case CurrentScreen.PhoneBook_Edit:
                     {
                         IsOnEditMode = true;
                         IsOnNormalMode = false;
@@ -378,7 +378,7 @@ namespace Dialer.ViewModels
                         break;
                     }
 
-                case CurrentScreen.CallForwarding:
+                case CurrentScreen.PhoneBook_Main:
                     {
                         var customUserUiAction = _boxManager.CustomUserUIaction;
                         // Selection and transfer modes take priority over the forwarding selection
@@ -442,7 +442,7 @@ namespace Dialer.ViewModels
                         break;
                     }
 
-                case CurrentScreen.AddNewContact:
+                case CurrentScreen.PhoneBook_Add:
                     {
                         break;
                     }
@@ -696,7 +696,7 @@ namespace Dialer.ViewModels
         {
             // The screen switch runs first; it rebuilds the toolbar and clears the selection list
             // before the new contact is added and sorted.
-            CurrentScreen = CurrentScreen.CallForwarding;
+            CurrentScreen = CurrentScreen.PhoneBook_Main;
             AddNewContact(savedContact);
             // Speed dials are reconciled after the contact is added, so the new contact wins any
             // speed key another contact held before.
@@ -709,7 +709,7 @@ namespace Dialer.ViewModels
             ShowMainLayout = true;
             // After an edit the view returns to the edit list, not the plain phone book, because
             // editing is started from there.
-            CurrentScreen = CurrentScreen.SettingsSideMenu;
+            CurrentScreen = CurrentScreen.PhoneBook_Edit;
             UpdateContacts(savedContact);
             GeneralUtils.SaveContactsXML(GeneralUtils.GetDefaultDirectory(), Contacts.ToList());
             UpdateEditContactRequestEvt?.Invoke(savedContact);
@@ -766,13 +766,13 @@ namespace Dialer.ViewModels
         private void CancelAddEditContactHandler()
         {
             ShowMainLayout = true;
-            CurrentScreen = CurrentScreen.CallForwarding;
+            CurrentScreen = CurrentScreen.PhoneBook_Main;
         }
 
         private void CancelEditContactHandler()
         {
             ShowMainLayout = true;
-            CurrentScreen = CurrentScreen.SettingsSideMenu;
+            CurrentScreen = CurrentScreen.PhoneBook_Edit;
         }
 
         private void AddNewContact(ContactModel contact)
@@ -789,7 +789,7 @@ namespace Dialer.ViewModels
         {
             // Double clicks are ignored outside the call forwarding screen, so the edit list
             // cannot start calls.
-            if (CurrentScreen != CurrentScreen.CallForwarding)
+            if (CurrentScreen != CurrentScreen.PhoneBook_Main)
             {
                 return;
             }
@@ -880,7 +880,7 @@ namespace Dialer.ViewModels
             // contact.
             SearchContent = Resources.Search;
             TitleSubToolbar = Resources.PhoneBook;
-            CurrentScreen = CurrentScreen.CallForwarding;
+            CurrentScreen = CurrentScreen.PhoneBook_Main;
             ShowMainLayout = true;
         }
 
@@ -1254,7 +1254,7 @@ namespace Dialer.ViewModels
                     || customUserUiAction == ECustomUserUIactions.AssistedTransfer
                     || customUserUiAction == ECustomUserUIactions.BlindTransfer)
                 {
-                    CurrentScreen = CurrentScreen.CallForwarding;
+                    CurrentScreen = CurrentScreen.PhoneBook_Main;
                 }
             }
             else
