@@ -9,7 +9,7 @@ using CommonUI.Controls;
 using CommonUI.Interfaces;
 using CommonUI.ViewModels;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 using Documents;
 using BusinessModels;
 using BusinessModels.Helpers;
@@ -19,7 +19,7 @@ using CommonUI.Models;
 using NumericsHelper = Common.Helpers.NumericsHelper;
 using Math = System.Math;
 using CommonUI.ViewModels.Instruments;
-using Enumerations = CommonUI.Helpers.Enumerations;
+using Enumerations = CommonUI.Enumerations;
 
 namespace CommonUI.BussinessLogic
 {

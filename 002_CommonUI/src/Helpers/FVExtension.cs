@@ -1,10 +1,10 @@
 namespace CommonUI.Helpers {
-    using Enumerations;
+    using static CommonUI.Enumerations;
     using CommonUI.BussinessLogic;
     using CommonUI.Interfaces;
     using CommonUI.ViewModels;
     using DmsProtocol_V1;
-    using DmsProtocol_V1.Constants;
+    using static DmsProtocol_V1.Constants;
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;

@@ -1,6 +1,6 @@
 using CommonUI.Helpers;
+using ViewModelSupport;
 using Common.Helpers;
-using DataModels;
 using DmsProtocol_V1;
 using System.Windows.Input;
 using System.Text.RegularExpressions;

@@ -5,14 +5,14 @@ using System.Windows.Input;
 using Common;
 using Common.Helpers;
 
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.Views;
 
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 namespace CommonUI.ViewModels
 {

@@ -6,9 +6,9 @@ using CommonUI.Models;
 using CommonUI.Properties;
 
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
-using Enumerations;
+using static CommonUI.Enumerations;
 
 using System;
 using System.Collections;
