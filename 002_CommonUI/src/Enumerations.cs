@@ -97,7 +97,11 @@ namespace CommonUI
             [Description("Company")]
             Company,
             [Description("Call Frequency")]
-            CallFrequency
+            CallFrequency,
+            FirstNameBackward,
+            LastNameBackward,
+            CompanyBackward,
+            CallFrequencyBackward
         }
 
         /// <summary>
@@ -131,29 +135,29 @@ namespace CommonUI
         public enum EDateFormat
         {
             [Description("Day, Month Date, Year")]
-            DateFormat1,
+            DayOfWeek_MonthName_DayNum_Year,
             [Description("Day, Date Month, Year")]
-            DateFormat2,
+            DayOfWeek_DayNum_MonthName_Year,
             [Description("DD/MM/YYYY")]
-            DateFormat3,
+            dd_MM_yyyy,
             [Description("DD/MM/YY")]
-            DateFormat4,
+            dd_MM_yy,
             [Description("MM/DD/YYYY")]
-            DateFormat5,
+            MM_dd_yyyy,
             [Description("MM/DD/YY")]
-            DateFormat6
+            MM_dd_yy
         }
 
         public enum ETimeFormat
         {
             [Description("HH:MM AM/PM")]
-            TimeFormat1,
+            hh_mm_tt,
             [Description("HH:MM:SS AM/PM")]
-            TimeFormat2,
+            hh_mm_ss_tt,
             [Description("HH:MM (24 Hour Clock)")]
-            TimeFormat3,
+            hh_mm,
             [Description("HH:MM:SS (24 Hour Clock)")]
-            TimeFormat4
+            hh_mm_ss
         }
 
         /// <summary>
@@ -193,7 +197,7 @@ namespace CommonUI
         public enum ECustomUserUIactions
         {
             [Description("UNKNOWN")]
-            NoneAction,
+            None,
             [Description("FAVORITES")]
             AddFavorites,
             [Description("ADD NEW CALL")]
@@ -201,7 +205,13 @@ namespace CommonUI
             [Description("ASSISTED TRANSFER")]
             AssignedTransfer,
             [Description("BLIND TRANSFER")]
-            BlindTransfer
+            BlindTransfer,
+            CALL_BUTTON_ACTION,
+            CALL_BUTTON_HOLD_ACTION,
+            ACTIVE_CALL_BUTTON_ACTION,
+            ANSWER_CALL_BUTTON_ACTION,
+            CallForwarding,
+            DND
         }
 
         /// <summary>
@@ -210,9 +220,12 @@ namespace CommonUI
         public enum ECallHistoryType
         {
             Incoming,
-            Placed,
+            Outgoing,
             Missed,
-            Unknown
+            Empty,
+            Normal,
+            eCallHistory_Network,
+            eCallHistory_Dialer
         }
 
         public enum ECallTimerType
@@ -267,11 +280,11 @@ namespace CommonUI
         public enum ETransferType
         {
             [Description("Blind")]
-            Blind,
+            BLIND_TRANSFER,
             [Description("Assigned")]
             Assigned,
             [Description("Unknown")]
-            Unknown
+            None
 
         }
 
@@ -365,7 +378,8 @@ namespace CommonUI
             DNDMute,
             DNDReject,
             GroupVolumeMax,
-            GroupVolumeMin
+            GroupVolumeMin,
+            VolumeSliderChanged
         }
 
         public enum ED20UpdateEventType
@@ -476,7 +490,11 @@ namespace CommonUI
             [Description("REGISTERED_SECONDARY")]
             RegisteredSecondary,
             [Description("USER_RECONFIGURE_REQUEST")]
-            UserReconfigureRequest
+            UserReconfigureRequest,
+            RegistrationFailed,
+            CommunicationError,
+            SignalQualityOK,
+            Unknown
 
         }
 
@@ -529,7 +547,7 @@ namespace CommonUI
 
         public enum ButtonState
         {
-            Press = 0,
+            OnPress = 0,
             Release
         }
 

@@ -374,14 +374,14 @@ namespace Dialer.Helpers
                 {
                     VolumeControlCommand commandVolDown = new VolumeControlCommand()
                     {
-                        CmdType = EVolumeCommandType.VOLUMEDOWN,
+                        CmdType = EVolumeCommandType.Down,
                         VolumeCommandPress = item.LstVolumeControlCommands[0].VolumeCommandPress,
                         VolumeCommandRelease = item.LstVolumeControlCommands[0].VolumeCommandRelease,
                         VolumeSliderChangedNotification = item.LstVolumeControlCommands[0].VolumeSliderChangedNotification
                     };
                     VolumeControlCommand commandVolUp = new VolumeControlCommand()
                     {
-                        CmdType = EVolumeCommandType.VOLUMEUP,
+                        CmdType = EVolumeCommandType.Up,
                         VolumeCommandPress = item.LstVolumeControlCommands[1].VolumeCommandPress,
                         VolumeCommandRelease = item.LstVolumeControlCommands[1].VolumeCommandRelease,
                         VolumeSliderChangedNotification = item.LstVolumeControlCommands[1].VolumeSliderChangedNotification
@@ -645,14 +645,14 @@ namespace Dialer.Helpers
                         //Mute notifications
                         if (string.Compare(_ConnectionObj.MuteActiveNotification, sMessage, true) == 0 || string.Compare("EP " + MicroGroupName + " LEVEL MUTE 1", sMessage, true) == 0)
                         {
-                            argBoxSpecialNotifications.BoxSpecialNotifications = EBoxSpecialNotifications.MuteActive;
+                            argBoxSpecialNotifications.BoxSpecialNotifications = EBoxSpecialNotifications.MicMuted;
                             argBoxSpecialNotifications.Message = sMessage;
                             OnSpecialNotificationReceived(argBoxSpecialNotifications);
                             continue; // go next message
                         }
                         if (string.Compare(_ConnectionObj.MuteInActiveNotification, sMessage, true) == 0 || string.Compare("EP " + MicroGroupName + " LEVEL MUTE 0", sMessage, true) == 0)
                         {
-                            argBoxSpecialNotifications.BoxSpecialNotifications = EBoxSpecialNotifications.MuteInactive;
+                            argBoxSpecialNotifications.BoxSpecialNotifications = EBoxSpecialNotifications.MicActive;
                             argBoxSpecialNotifications.Message = sMessage;
                             OnSpecialNotificationReceived(argBoxSpecialNotifications);
                             continue; // go next message
@@ -661,19 +661,19 @@ namespace Dialer.Helpers
                         string sKeyDND = CmdProvider.GetKeyDNDCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER).Replace("EP UA 1 ", GetConnectionKey());
                         if (string.Compare(sKeyDND + " 0", sMessage, true) == 0)
                         {
-                            argBoxSpecialNotifications.BoxSpecialNotifications = EBoxSpecialNotifications.DND_DESACTIVE;
+                            argBoxSpecialNotifications.BoxSpecialNotifications = EBoxSpecialNotifications.DNDNotSet;
                             OnSpecialNotificationReceived(argBoxSpecialNotifications);
                             continue; // go next message
                         }
                         if (string.Compare(sKeyDND + " 1", sMessage, true) == 0)
                         {
-                            argBoxSpecialNotifications.BoxSpecialNotifications = EBoxSpecialNotifications.DND_ACTIVE;
+                            argBoxSpecialNotifications.BoxSpecialNotifications = EBoxSpecialNotifications.DNDMute;
                             OnSpecialNotificationReceived(argBoxSpecialNotifications);
                             continue; // go next message
                         }
                         if (string.Compare(sKeyDND + " 2", sMessage, true) == 0)
                         {
-                            argBoxSpecialNotifications.BoxSpecialNotifications = EBoxSpecialNotifications.DND_NONE;
+                            argBoxSpecialNotifications.BoxSpecialNotifications = EBoxSpecialNotifications.DNDReject;
                             OnSpecialNotificationReceived(argBoxSpecialNotifications);
                             continue; // go next message
                         }
@@ -1028,7 +1028,7 @@ namespace Dialer.Helpers
             {
                 return _lstLines[iLineId - 1].CallForwardingType;
             }
-            return ECallForwardingType.NONE;
+            return ECallForwardingType.None;
         }
         /// <summary>
         /// The bound check compares a 1-based id with Count. With the single line kept by

@@ -207,8 +207,8 @@ namespace Dialer.Helpers
                                 //Connections
                                 if (!string.IsNullOrEmpty(values[valueMap.Values.ElementAt(3)]))//phone type
                                 {
-                                    VolumeControlCommand volCmdUp = new VolumeControlCommand() { CmdType = EVolumeCommandType.eVolumeUp, VolumeCommandPress = "", VolumeCommandRelease = "", VolumeSliderChangedNotification = "" };
-                                    VolumeControlCommand volCmdDwn = new VolumeControlCommand() { CmdType = EVolumeCommandType.eVolumeDown, VolumeCommandPress = "", VolumeCommandRelease = "", VolumeSliderChangedNotification = "" };
+                                    VolumeControlCommand volCmdUp = new VolumeControlCommand() { CmdType = EVolumeCommandType.Up, VolumeCommandPress = "", VolumeCommandRelease = "", VolumeSliderChangedNotification = "" };
+                                    VolumeControlCommand volCmdDwn = new VolumeControlCommand() { CmdType = EVolumeCommandType.Down, VolumeCommandPress = "", VolumeCommandRelease = "", VolumeSliderChangedNotification = "" };
                                     List<VolumeControlCommand> lstVolCmds = new List<VolumeControlCommand>();
                                     lstVolCmds.Add(volCmdUp);
                                     lstVolCmds.Add(volCmdDwn);
@@ -596,7 +596,7 @@ namespace Dialer.Helpers
                                 }
                                 catch (Exception e)
                                 {
-                                    entry.PhoneType = EPhoneType.eOther;
+                                    entry.PhoneType = EPhoneType.Other;
                                     Console.WriteLine(e);
                                 }
 

@@ -27,14 +27,14 @@ namespace Dialer.Helpers
         {
             VolumeControlCommand obj1 = new VolumeControlCommand
             {
-                CmdType = EVolumeCommandType.VOLDOWN,
+                CmdType = EVolumeCommandType.Down,
                 VolumeCommandPress = "",
                 VolumeCommandRelease = "",
                 VolumeSliderChangedNotification = ""
             };
             VolumeControlCommand obj2 = new VolumeControlCommand
             {
-                CmdType = EVolumeCommandType.VOLUP,
+                CmdType = EVolumeCommandType.Up,
                 VolumeCommandPress = "",
                 VolumeCommandRelease = "",
                 VolumeSliderChangedNotification = ""

@@ -691,10 +691,10 @@ namespace Dialer.Helpers
                                                     lineInfo[0].CallForwardingType = ECallForwardingType.All;
                                                     break;
                                                 case "CFW-BUSY":
-                                                    lineInfo[0].CallForwardingType = ECallForwardingType.Busy;
+                                                    lineInfo[0].CallForwardingType = ECallForwardingType.OnBusy;
                                                     break;
                                                 default:
-                                                    lineInfo[0].CallForwardingType = ECallForwardingType.NoResponse;
+                                                    lineInfo[0].CallForwardingType = ECallForwardingType.OnNoReply;
                                                     break;
                                             }
 
@@ -795,13 +795,13 @@ namespace Dialer.Helpers
                                 switch (sPV)
                                 {
                                     case "DND_NOT_SET":
-                                        lineInfo[0].DndStatus = EDNDStatus.DND_NOT_SET;
+                                        lineInfo[0].DndStatus = EDNDStatus.NotSet;
                                         break;
                                     case "DND_CALL_MUTE":
-                                        lineInfo[0].DndStatus = EDNDStatus.DND_CALL_MUTE;
+                                        lineInfo[0].DndStatus = EDNDStatus.Mute;
                                         break;
                                     case "DND_CALL_REJECT":
-                                        lineInfo[0].DndStatus = EDNDStatus.DND_CALL_REJECT;
+                                        lineInfo[0].DndStatus = EDNDStatus.Reject;
                                         break;
                                 }
 
@@ -889,10 +889,10 @@ namespace Dialer.Helpers
                                                     lineInfo[0].CallForwardingType = ECallForwardingType.All;
                                                     break;
                                                 case "CFW-BUSY":
-                                                    lineInfo[0].CallForwardingType = ECallForwardingType.Busy;
+                                                    lineInfo[0].CallForwardingType = ECallForwardingType.OnBusy;
                                                     break;
                                                 default:
-                                                    lineInfo[0].CallForwardingType = ECallForwardingType.NoResponse;
+                                                    lineInfo[0].CallForwardingType = ECallForwardingType.OnNoReply;
                                                     break;
                                             }
 
@@ -966,7 +966,7 @@ namespace Dialer.Helpers
                                 bParsed = true;
                                 break;
                             case "REG_SUCCEED":
-                                lineInfo[0].LineRegistryStatus = ELineRegistryStatus.RegistrationSucceed;
+                                lineInfo[0].LineRegistryStatus = ELineRegistryStatus.Registered;
                                 bUpdateConnectionIndicator = true;
                                 bParsed = true;
                                 break;

@@ -300,7 +300,7 @@ namespace Dialer.Models
 
             p.SpdDial = -1;
 
-            p.PhoneType = EPhoneType.ePhoneBusiness; ;
+            p.PhoneType = EPhoneType.Work; ;
             p.IsDefaultNumber = true;
             this._lstPhoneEntries.Add(p);
         }
@@ -366,7 +366,7 @@ namespace Dialer.Models
 
                 switch (enType)
                 {
-                    case ESortPhoneBookBy.eSortByFirstName:
+                    case ESortPhoneBookBy.FirstName:
                         if (bFavouritesPhoneBookList)
                         {
                             if (string.IsNullOrEmpty(_sMiddleName))
@@ -393,7 +393,7 @@ namespace Dialer.Models
                         }
                         break;
 
-                    case ESortPhoneBookBy.eSortByLastName:
+                    case ESortPhoneBookBy.LastName:
                         if (bFavouritesPhoneBookList)
                         {
                             if (string.IsNullOrEmpty(_sMiddleName))
@@ -437,7 +437,7 @@ namespace Dialer.Models
                         }
                         break;
 
-                    case ESortPhoneBookBy.eSortByCompany:
+                    case ESortPhoneBookBy.Company:
                         if (bFavouritesPhoneBookList)
                         {
                             if (string.IsNullOrEmpty(_sMiddleName))
@@ -466,7 +466,7 @@ namespace Dialer.Models
                         }
                         break;
 
-                    case ESortPhoneBookBy.eSortByCallFrequency:
+                    case ESortPhoneBookBy.CallFrequency:
                         if (this._IsAutomanagedFavorite || this._IsFavorite)
                         {
                             if (string.IsNullOrEmpty(_sMiddleName))

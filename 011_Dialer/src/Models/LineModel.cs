@@ -154,7 +154,7 @@ namespace Dialer.Models
             {
                 this.RegisteredName = item.RegisteredName;
             }
-            if (item.LineRegistryStatus != ELineRegistryStatus.ISP_UnKnown)
+            if (item.LineRegistryStatus != ELineRegistryStatus.Unknown)
             {
                 this.LineRegistryStatus = item.LineRegistryStatus;
             }

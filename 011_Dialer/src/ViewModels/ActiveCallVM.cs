@@ -592,7 +592,7 @@ namespace Dialer.ViewModels
         private void UpdateButtonSourceImage(string state)
         {
             _currentStateVoIPButton = state;
-            if (_generalDialerSettings.Theme == ETheme.ETHEME_BB_Darker)
+            if (_generalDialerSettings.Theme == ETheme.Dark)
             {
                 switch (state)
                 {
@@ -631,7 +631,7 @@ namespace Dialer.ViewModels
         private void UpdateButtonSourceImageTelco(string state)
         {
             _currentStateTelcoButton = state;
-            if (_generalDialerSettings.Theme == ETheme.ETHEME_BB_Darker)
+            if (_generalDialerSettings.Theme == ETheme.Dark)
             {
                 switch (state)
                 {
@@ -1139,7 +1139,7 @@ namespace Dialer.ViewModels
             {
                 // The UI action is set before any command is sent, so the box's responses to the
                 // following hold and party keys are handled as a manual new-call dial.
-                _boxManager.CustomUserUIaction = ECustomUserUIactions.CUSTOM_USER_UI__MANUAL_DIAL_NEW_CALL_BEFORE;
+                _boxManager.CustomUserUIaction = ECustomUserUIactions.AddCall;
                 _boxManager.Socket_SendMessage(CmdProvider.GetKeyHoldCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                 _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + freePartyLineID.ToString(), true);
             }
@@ -1305,7 +1305,7 @@ namespace Dialer.ViewModels
                     ETransferType enTransferType = transferTypeDlg.EnTransferType;
                     // The UI action is recorded before the command is sent, so the box's reply is
                     // interpreted as the chosen transfer type.
-                    _boxManager.CustomUserUIaction = enTransferType == ETransferType.BLIND_TRANSFER ? ECustomUserUIactions.CUSTOM_USER_UI__BLIND_TRANSFER_BEFORE : ECustomUserUIactions.CUSTOM_USER_UI__SUPERVISED_TRANSFER_BEFORE;
+                    _boxManager.CustomUserUIaction = enTransferType == ETransferType.BLIND_TRANSFER ? ECustomUserUIactions.BlindTransfer : ECustomUserUIactions.AssignedTransfer;
 
                     if (enTransferType == ETransferType.BLIND_TRANSFER)
                     {

@@ -198,7 +198,7 @@ namespace Dialer.ViewModels
         {
             VolumeControlCommand dialerUpVolumeControlCommand = new VolumeControlCommand
             {
-                CmdType = EVolumeCommandType.VOLUME_UP,
+                CmdType = EVolumeCommandType.Up,
                 VolumeCommandPress = "",
                 VolumeCommandRelease = "",
                 VolumeSliderChangedNotification = "",
@@ -206,7 +206,7 @@ namespace Dialer.ViewModels
 
             VolumeControlCommand dialerDownVolumeControlCommand = new VolumeControlCommand
             {
-                CmdType = EVolumeCommandType.VOLUME_DOWN,
+                CmdType = EVolumeCommandType.Down,
                 VolumeCommandPress = "",
                 VolumeCommandRelease = "",
                 VolumeSliderChangedNotification = "",

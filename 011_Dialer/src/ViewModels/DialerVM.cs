@@ -456,9 +456,9 @@ namespace Dialer.ViewModels
             {
                 switch (_boxManager.CustomUserUIaction)
                 {
-                    case ECustomUserUIactions.AssistedCallTransfer:
-                    case ECustomUserUIactions.BlindCallTransfer:
-                    case ECustomUserUIactions.Redial:
+                    case ECustomUserUIactions.AssignedTransfer:
+                    case ECustomUserUIactions.BlindTransfer:
+                    case ECustomUserUIactions.AddCall:
                         _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " +
                                                        _boxManager.OffHookLinePartyId,
                             true);
@@ -497,24 +497,24 @@ namespace Dialer.ViewModels
                     // While a transfer or redial is pending, the left and right buttons are hidden
                     // and only Cancel shows. The title names the pending action.
                     var actionEnum = _boxManager.CustomUserUIaction;
-                    if (actionEnum == ECustomUserUIactions.AssistedCallTransfer ||
-                        actionEnum == ECustomUserUIactions.BlindCallTransfer ||
-                        actionEnum == ECustomUserUIactions.Redial)
+                    if (actionEnum == ECustomUserUIactions.AssignedTransfer ||
+                        actionEnum == ECustomUserUIactions.BlindTransfer ||
+                        actionEnum == ECustomUserUIactions.AddCall)
                     {
                         CanShowLeftButton = false;
                         CanShowRightButton = false;
                         CanShowCancelButton = true;
-                        if(actionEnum == ECustomUserUIactions.Redial)
+                        if(actionEnum == ECustomUserUIactions.AddCall)
                         {
                             // Redial takes its title from the enum description. The two transfer
                             // actions use resource strings.
                             TitleSubToolbar = ((System.Enum)actionEnum).GetDescription();
                         }
-                        else if(actionEnum == ECustomUserUIactions.AssistedCallTransfer)
+                        else if(actionEnum == ECustomUserUIactions.AssignedTransfer)
                         {
                             TitleSubToolbar = Resources.AssistedCallTransfer;
                         }
-                        else if(actionEnum == ECustomUserUIactions.BlindCallTransfer)
+                        else if(actionEnum == ECustomUserUIactions.BlindTransfer)
                         {
                             TitleSubToolbar = Resources.BlindCallTransfer;
                         }   
@@ -909,9 +909,9 @@ namespace Dialer.ViewModels
             {
                 switch (_boxManager.CustomUserUIaction)
                 {
-                    case ECustomUserUIactions.AssistedCallTransfer:
-                    case ECustomUserUIactions.BlindCallTransfer:
-                    case ECustomUserUIactions.Redial:
+                    case ECustomUserUIactions.AssignedTransfer:
+                    case ECustomUserUIactions.BlindTransfer:
+                    case ECustomUserUIactions.AddCall:
                         CurrentScreen = CurrentScreen.Dialer_Dialpad;
                         break;
                     default:

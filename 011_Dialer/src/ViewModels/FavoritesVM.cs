@@ -456,9 +456,9 @@ namespace Dialer.ViewModels
 			{
 				case CurrentScreen.Favorites_Main:
 
-					if (_boxManager.CustomUserUIaction == ECustomUserUIactions.PickupCall ||
-						_boxManager.CustomUserUIaction == ECustomUserUIactions.AssistedCall ||
-						_boxManager.CustomUserUIaction == ECustomUserUIactions.BlindCall)
+					if (_boxManager.CustomUserUIaction == ECustomUserUIactions.AddCall ||
+						_boxManager.CustomUserUIaction == ECustomUserUIactions.AssignedTransfer ||
+						_boxManager.CustomUserUIaction == ECustomUserUIactions.BlindTransfer)
 					{
 						// During pickup, assisted or blind transfer the right button reads Cancel,
 						// so instead of opening add mode it sends the key-party command for the
@@ -516,9 +516,9 @@ namespace Dialer.ViewModels
 					// Pickup and transfer modes take precedence over call-forwarding selection;
 					// both end up in normal mode but with different buttons and titles.
 					ECustomUserUIactions eCustomUserUIactions = _boxManager.CustomUserUIaction;
-					if (eCustomUserUIactions == ECustomUserUIactions.PickupCall ||
-						eCustomUserUIactions == ECustomUserUIactions.AssistedCall ||
-						eCustomUserUIactions == ECustomUserUIactions.BlindCall)
+					if (eCustomUserUIactions == ECustomUserUIactions.AddCall ||
+						eCustomUserUIactions == ECustomUserUIactions.AssignedTransfer ||
+						eCustomUserUIactions == ECustomUserUIactions.BlindTransfer)
 					{
 						IsOnEditMode = false;
 						IsOnAddMode = false;
@@ -528,15 +528,15 @@ namespace Dialer.ViewModels
 						CanShowSortButton = false;
 						ContactsToAdd.Clear();
 
-						if (eCustomUserUIactions == ECustomUserUIactions.PickupCall)
+						if (eCustomUserUIactions == ECustomUserUIactions.AddCall)
 						{
 							TitleSubToolbar = EnumDescription.GetDescription(eCustomUserUIactions);
 						}
-						else if (eCustomUserUIactions == ECustomUserUIactions.AssistedCall)
+						else if (eCustomUserUIactions == ECustomUserUIactions.AssignedTransfer)
 						{
 							TitleSubToolbar = Resources.AssistedCallTransfer;
 						}
-						else if (eCustomUserUIactions == ECustomUserUIactions.BlindCall)
+						else if (eCustomUserUIactions == ECustomUserUIactions.BlindTransfer)
 						{
 							TitleSubToolbar = Resources.BlindCallTransfer;
 						}
@@ -857,7 +857,7 @@ namespace Dialer.ViewModels
 				// of the contact's parent id.
 				if (_boxManager.AppState == EAppDialerState.Idle)          // App State is inactive
 				{
-					_boxManager.CustomUserUIaction = ECustomUserUIactions.Invalid;
+					_boxManager.CustomUserUIaction = ECustomUserUIactions.None;
 					// With several numbers the user picks one, with the default number listed
 					// first. Cancelling the dialog places no call.
 					if (contact.LstPhoneEntries.Count > 1)
@@ -1104,9 +1104,9 @@ namespace Dialer.ViewModels
 		{
 			if (!doRefresh)
 			{
-				if (_boxManager.CustomUserUIaction == ECustomUserUIactions.PickupCall ||
-					_boxManager.CustomUserUIaction == ECustomUserUIactions.AssistedCall ||
-					_boxManager.CustomUserUIaction == ECustomUserUIactions.BlindCall)
+				if (_boxManager.CustomUserUIaction == ECustomUserUIactions.AddCall ||
+					_boxManager.CustomUserUIaction == ECustomUserUIactions.AssignedTransfer ||
+					_boxManager.CustomUserUIaction == ECustomUserUIactions.BlindTransfer)
 				{
 					CurrentScreen = CurrentScreen.Favorites_Main;
 				}

@@ -301,9 +301,9 @@ namespace Dialer.ViewModels
                     // clear-history prompt.
                     switch (_boxManager.CustomUserUIaction)
                     {
-                        case ECustomUserUIactions.AssistedCallTransferUC:
-                        case ECustomUserUIactions.AssistedCallTransferType:
-                        case ECustomUserUIactions.BlindCallTransferUC:
+                        case ECustomUserUIactions.AddCall:
+                        case ECustomUserUIactions.AssignedTransfer:
+                        case ECustomUserUIactions.BlindTransfer:
                             _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, CommonUI.Enumerations.EDialerPhoneType.VOIP_TYPE_DIALER) + " " + _boxManager.OffHookLinePartyId, true);
                             break;
                         default:
@@ -375,9 +375,9 @@ namespace Dialer.ViewModels
                         // hidden, the title names the transfer kind, and the right button cancels.
                         switch (_boxManager.CustomUserUIaction)
                         {
-                            case ECustomUserUIactions.AssistedCallTransferUC:
-                            case ECustomUserUIactions.AssistedCallTransferType:
-                            case ECustomUserUIactions.BlindCallTransferUC:
+                            case ECustomUserUIactions.AddCall:
+                            case ECustomUserUIactions.AssignedTransfer:
+                            case ECustomUserUIactions.BlindTransfer:
                                 IsOnEditMode = false;
                                 IsOnNormalMode = true;
 
@@ -389,13 +389,13 @@ namespace Dialer.ViewModels
                                 CanShowSortButton = false;
                                 switch (_boxManager.CustomUserUIaction)
                                 {
-                                    case ECustomUserUIactions.AssistedCallTransferUC:
+                                    case ECustomUserUIactions.AddCall:
                                         TitleSubToolbar = EnumDescription.GetDescription(_boxManager.CustomUserUIaction);
                                         break;
-                                    case ECustomUserUIactions.AssistedCallTransferType:
+                                    case ECustomUserUIactions.AssignedTransfer:
                                         TitleSubToolbar = Resources.AssistedCallTransfer;
                                         break;
-                                    case ECustomUserUIactions.BlindCallTransferUC:
+                                    case ECustomUserUIactions.BlindTransfer:
                                         {
                                             TitleSubToolbar = Resources.BlindCallTransfer;
                                             break;
@@ -587,9 +587,9 @@ namespace Dialer.ViewModels
                         case 1:
                             return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Missed;
                         case 2:
-                            return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Placed;
+                            return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Outgoing;
                         case 3:
-                            return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Received;
+                            return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Normal;
                     }
                 }
                 return true;
@@ -611,9 +611,9 @@ namespace Dialer.ViewModels
                         case 1:
                             return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Missed && cond1;
                         case 2:
-                            return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Placed && cond1;
+                            return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Outgoing && cond1;
                         case 3:
-                            return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Received && cond1;
+                            return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Normal && cond1;
                     }
                 }
                 return cond1;
@@ -674,7 +674,7 @@ namespace Dialer.ViewModels
                     //Update the data
                     if (activeCall.LinePartyState == ELinePartyState.NoAnswer)
                     {
-                        logItem.CallHistoryType = ECallHistoryType.Placed;
+                        logItem.CallHistoryType = ECallHistoryType.Outgoing;
                     }
                     else
                     {
@@ -748,9 +748,9 @@ namespace Dialer.ViewModels
             {
                 switch (_boxManager.CustomUserUIaction)
                 {
-                    case ECustomUserUIactions.AssistedCallTransferUC:
-                    case ECustomUserUIactions.AssistedCallTransferType:
-                    case ECustomUserUIactions.BlindCallTransferUC:
+                    case ECustomUserUIactions.AddCall:
+                    case ECustomUserUIactions.AssignedTransfer:
+                    case ECustomUserUIactions.BlindTransfer:
                         CurrentScreen = CurrentScreen.Logs_Main;
                         break;
 

@@ -1275,33 +1275,34 @@ namespace Dialer.ViewModels
                             IsMicEnable = true;
                             break;
 
-                        case EBoxSpecialNotifications.MicUnMuted:
+                        case EBoxSpecialNotifications.MicActive:
                             MicIcon = GeneralUtils.ConvertBitmap(Properties.Resources.ic_tb_mic_off);
                             IsMicEnable = true;
                             break;
 
-                        case EBoxSpecialNotifications.DNDOffICCnf:
+                        case EBoxSpecialNotifications.DNDNotSet:
                             DNDIcon = GeneralUtils.ConvertBitmap(Properties.Resources.Disturb_64);
                             _DNDOn = false;
                             break;
 
-                        case EBoxSpecialNotifications.DNDOnICCnf:
+                        case EBoxSpecialNotifications.DNDMute:
                             DNDIcon = GeneralUtils.ConvertBitmap(Properties.Resources.Disturb_red_64);
                             // The On notices carry no mode text, so DNDMode is taken from which
                             // notice arrived; ExecuteDNDCommand uses DNDMode to choose the code
                             // that turns DND on.
-                            _generalDialerSettings.DNDMode = EDNDMode.Ringer_Off; // b/c this notification doesn't include string so we can assume it is ringer off mode
+                            _generalDialerSettings.DNDMode = EDNDMode.Mute; // b/c this notification doesn't include string so we can assume it is ringer off mode
                             _DNDOn = true;
                             break;
 
-                        case EBoxSpecialNotifications.DNDOnTDnCnf:
+                        case EBoxSpecialNotifications.DNDReject:
                             DNDIcon = GeneralUtils.ConvertBitmap(Properties.Resources.Disturb_red_64);
-                            _generalDialerSettings.DNDMode = EDNDMode.Twin_Do_Not_Disturb; // b/c this notification doesn't include string so we can assume it is Twin mode
+                            _generalDialerSettings.DNDMode = EDNDMode.Reject; // b/c this notification doesn't include string so we can assume it is Twin mode
                             _DNDOn = true;
                             break;
 
-                        case EBoxSpecialNotifications.SpkrVolMin:
-                        case EBoxSpecialNotifications.SpkrVolMax:
+                        case EBoxSpecialNotifications.VolumeMin:
+                        case EBoxSpecialNotifications.VolumeMax:
+                        case EBoxSpecialNotifications.VolumeSliderChanged:
                             string[] strSrMsgArray = e.Message.Split(' ');
                             if (strSrMsgArray.Count() > 4)
                             {
@@ -1541,17 +1542,17 @@ namespace Dialer.ViewModels
 
                             switch (e.LineInfo.DndStatus)
                             {
-                                case EDNDStatus.Off:
+                                case EDNDStatus.NotSet:
                                     DNDIcon = GeneralUtils.ConvertBitmap(Properties.Resources.Disturb_64);
                                     _DNDOn = false;
                                     break;
 
-                                case EDNDStatus.OnRingerOff:
+                                case EDNDStatus.Mute:
                                     DNDIcon = GeneralUtils.ConvertBitmap(Properties.Resources.Disturb_red_64);
                                     _DNDOn = true;
                                     break;
 
-                                case EDNDStatus.OnTwinDND:
+                                case EDNDStatus.Reject:
                                     DNDIcon = GeneralUtils.ConvertBitmap(Properties.Resources.Disturb_red_64);
                                     _DNDOn = true;
                                     break;
@@ -1984,7 +1985,7 @@ namespace Dialer.ViewModels
 
                 if (clearCallLogUC.DialogResult.Value)
                 {
-                    if (_generalDialerSettings.DNDMode == EDNDMode.Twin_Do_Not_Disturb)
+                    if (_generalDialerSettings.DNDMode == EDNDMode.Reject)
                     {
                         // send DND 2 turn DND on
                         string strDnDCmd = CmdProvider.GetKeyDNDCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + "2";
@@ -2622,16 +2623,16 @@ namespace Dialer.ViewModels
                     // and keeps the icon.
                     switch (regStatus)
                     {
-                        case ELineRegistryStatus.DeviceNotRegistered:
+                        case ELineRegistryStatus.NotRegistered:
                             break;
 
-                        case ELineRegistryStatus.DeviceRegistered:
+                        case ELineRegistryStatus.Registered:
                         case ELineRegistryStatus.SignalQualityOK:
                             CanShowCallForwarding = true;
                             ConnectionShortcut = GeneralUtils.ConvertBitmap(Properties.Resources.Connection_green_64);
                             break;
 
-                        case ELineRegistryStatus.DeviceFailedRegistration:
+                        case ELineRegistryStatus.RegistrationFailed:
                         case ELineRegistryStatus.CommunicationError:
                             CanShowCallForwarding = true;
                             ConnectionShortcut = GeneralUtils.ConvertBitmap(Properties.Resources.Connection_red_64);
@@ -2833,7 +2834,7 @@ namespace Dialer.ViewModels
                 // room number.
                 switch (cfwType)
                 {
-                    case ECallForwardingType.Off:
+                    case ECallForwardingType.None:
                         CallFwdSource = GeneralUtils.ConvertBitmap(Properties.Resources.Forward_64);
                         _generalDialerSettings.SwitchCallForwardingTitle = false;
                         RoomNumberContent = _generalDialerSettings.RoomNumber;
@@ -2844,7 +2845,7 @@ namespace Dialer.ViewModels
                         this.CallForwardingVM.CFActivateEnable = true;
                         break;
 
-                    case ECallForwardingType.Permanent_Always:
+                    case ECallForwardingType.All:
                         if (this.PhoneBookVM.FindContactInPhoneBookByNumber(sCallforwardingNumber, out contact, out index))
                         {
                             this.CallForwardingVM.ForwardCallToContent = contact.Name + " " + sCallforwardingNumber;
@@ -2865,10 +2866,10 @@ namespace Dialer.ViewModels
                         // SwitchCallForwardingTitle starts the room number blink in
                         // CallForwardingIndicatorTimer_Tick.
                         _generalDialerSettings.SwitchCallForwardingTitle = true;
-                        _generalDialerSettings.EnCallForwardingType = ECallForwardingType.Permanent_Always;
+                        _generalDialerSettings.EnCallForwardingType = ECallForwardingType.All;
                         break;
 
-                    case ECallForwardingType.Busy_On_Me:
+                    case ECallForwardingType.OnBusy:
                         if (this.PhoneBookVM.FindContactInPhoneBookByNumber(sCallforwardingNumber, out contact, out index))
                         {
                             this.CallForwardingVM.ForwardCallToContent = contact.Name + " " + sCallforwardingNumber;
@@ -2888,10 +2889,10 @@ namespace Dialer.ViewModels
                         CallFwdSource = GeneralUtils.ConvertBitmap(Properties.Resources.Forward_enabled_64);
                         _generalDialerSettings.CallForwrdNumbr = sCallforwardingNumber;
                         _generalDialerSettings.SwitchCallForwardingTitle = true;
-                        _generalDialerSettings.EnCallForwardingType = ECallForwardingType.Busy_On_Me;
+                        _generalDialerSettings.EnCallForwardingType = ECallForwardingType.OnBusy;
                         break;
 
-                    case ECallForwardingType.Unanswered:
+                    case ECallForwardingType.OnNoReply:
                         if (this.PhoneBookVM.FindContactInPhoneBookByNumber(sCallforwardingNumber, out contact, out index))
                         {
                             this.CallForwardingVM.ForwardCallToContent = contact.Name + " " + sCallforwardingNumber;
@@ -2911,7 +2912,7 @@ namespace Dialer.ViewModels
                         CallFwdSource = GeneralUtils.ConvertBitmap(Properties.Resources.Forward_enabled_64);
                         _generalDialerSettings.CallForwrdNumbr = sCallforwardingNumber;
                         _generalDialerSettings.SwitchCallForwardingTitle = true;
-                        _generalDialerSettings.EnCallForwardingType = ECallForwardingType.Unanswered;
+                        _generalDialerSettings.EnCallForwardingType = ECallForwardingType.OnNoReply;
                         break;
                 }
             }

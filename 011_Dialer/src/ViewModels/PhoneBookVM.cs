@@ -330,8 +330,8 @@ namespace Dialer.ViewModels
                         // During call party selection or a transfer the right button acts as
                         // cancel, sending a key command for the off-hook party instead of opening
                         // the add contact view.
-                        if (customUserUiAction == ECustomUserUIactions.SelectCallParty ||
-                            customUserUiAction == ECustomUserUIactions.AssistedTransfer ||
+                        if (customUserUiAction == ECustomUserUIactions.AddCall ||
+                            customUserUiAction == ECustomUserUIactions.AssignedTransfer ||
                             customUserUiAction == ECustomUserUIactions.BlindTransfer)
                         {
                             _boxManager.Socket_SendMessage(
@@ -384,8 +384,8 @@ namespace Dialer.ViewModels
                         // Selection and transfer modes take priority over the forwarding selection
                         // and normal layouts and hide sorting, since the list only serves to pick
                         // a party.
-                        if (customUserUiAction == ECustomUserUIactions.SelectCallParty ||
-                            customUserUiAction == ECustomUserUIactions.AssistedTransfer ||
+                        if (customUserUiAction == ECustomUserUIactions.AddCall ||
+                            customUserUiAction == ECustomUserUIactions.AssignedTransfer ||
                             customUserUiAction == ECustomUserUIactions.BlindTransfer)
                         {
                             IsOnEditMode = false;
@@ -396,11 +396,11 @@ namespace Dialer.ViewModels
                             // Pending multi-select picks are dropped whenever a selection or
                             // transfer mode begins.
                             ContactsToAdd.Clear();
-                            if (customUserUiAction == ECustomUserUIactions.SelectCallParty)
+                            if (customUserUiAction == ECustomUserUIactions.AddCall)
                             {
                                 TitleSubToolbar = EnumDescription.GetDescription(customUserUiAction);
                             }
-                            else if (customUserUiAction == ECustomUserUIactions.AssistedTransfer)
+                            else if (customUserUiAction == ECustomUserUIactions.AssignedTransfer)
                             {
                                 TitleSubToolbar = Resources.AssistedCallTransfer;
                             }
@@ -1250,8 +1250,8 @@ namespace Dialer.ViewModels
                 var customUserUiAction = _boxManager.CustomUserUIaction;
                 // Without a refresh, only the selection and transfer modes force the call
                 // forwarding screen; other states are left as they are.
-                if (customUserUiAction == ECustomUserUIactions.SelectCallParty
-                    || customUserUiAction == ECustomUserUIactions.AssistedTransfer
+                if (customUserUiAction == ECustomUserUIactions.AddCall
+                    || customUserUiAction == ECustomUserUIactions.AssignedTransfer
                     || customUserUiAction == ECustomUserUIactions.BlindTransfer)
                 {
                     CurrentScreen = CurrentScreen.PhoneBook_Main;

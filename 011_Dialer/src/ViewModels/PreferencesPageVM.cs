@@ -174,7 +174,7 @@ namespace Dialer.ViewModels
         {
             get
             {
-                if(_generalDialerSettings.DNDMode == CommonUI.Enumerations.EDNDMode.EDM_AUTO_REJECT_ALL_INCOMING)
+                if(_generalDialerSettings.DNDMode == CommonUI.Enumerations.EDNDMode.Reject)
                 {
                     return true;
                 }
@@ -184,11 +184,11 @@ namespace Dialer.ViewModels
             {
                 if(value == true)
                 {
-                    _generalDialerSettings.DNDMode = CommonUI.Enumerations.EDNDMode.EDM_AUTO_REJECT_ALL_INCOMING;
+                    _generalDialerSettings.DNDMode = CommonUI.Enumerations.EDNDMode.Reject;
                 }
                 else
                 {
-                    _generalDialerSettings.DNDMode = CommonUI.Enumerations.EDNDMode.EDM_ANSWER_ALL_INCOMING;
+                    _generalDialerSettings.DNDMode = CommonUI.Enumerations.EDNDMode.Mute;
                 }
             }
         }

@@ -52,10 +52,10 @@ namespace Dialer.Views {
             if (ViewModel is not null) {
                 var button = sender as Button;
                 if (button.IsPressed) {
-                    ViewModel.ButtonAction(button.Name, CommonUI.Enumerations.ButtonState.Down);
+                    ViewModel.ButtonAction(button.Name, CommonUI.Enumerations.ButtonState.OnPress);
                 }
                 else {
-                    ViewModel.ButtonAction(button.Name, CommonUI.Enumerations.ButtonState.Up);
+                    ViewModel.ButtonAction(button.Name, CommonUI.Enumerations.ButtonState.Release);
                 }
             }
         }

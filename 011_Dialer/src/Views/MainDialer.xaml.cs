@@ -350,11 +350,11 @@ public partial class MainDialer : Window, IDialerView
         {
             if (_button.IsPressed == true)
             {
-                (this.DataContext as MainDialerVM).ButtonPressReleaseStateChangedEvt(_button.Name, CommonUI.Enumerations.ButtonState.Pressed);
+                (this.DataContext as MainDialerVM).ButtonPressReleaseStateChangedEvt(_button.Name, CommonUI.Enumerations.ButtonState.OnPress);
             }
             else
             {
-                (this.DataContext as MainDialerVM).ButtonPressReleaseStateChangedEvt(_button.Name, CommonUI.Enumerations.ButtonState.Released);
+                (this.DataContext as MainDialerVM).ButtonPressReleaseStateChangedEvt(_button.Name, CommonUI.Enumerations.ButtonState.Release);
             }
         }
     }

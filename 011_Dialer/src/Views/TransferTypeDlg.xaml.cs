@@ -50,7 +50,7 @@ namespace Dialer.Views
 
         private void btnBlindTransfer_Click(object sender, RoutedEventArgs e)
         {
-            _enTransferType = ETransferType.Blind;
+            _enTransferType = ETransferType.BLIND_TRANSFER;
             this.DialogResult = true;
         }
 
