@@ -120,15 +120,15 @@ namespace CommonUI
         public enum EDefaultHomeScreen
         {
             [Description("Favorites")]
-            ScreenFavorites,
+            Favorites,
             [Description("Dialer/KeyPad")]
-            ScreenDialerKeyPad,
+            Dialer,
             [Description("Dialer/SIP URI")]
-            ScreenDialerSIP,
+            Default,
             [Description("Phone Book")]
-            ScreenPhoneBook,
+            PhoneBook,
             [Description("Call Log")]
-            ScreenCallLog
+            Logs
 
         }
 
@@ -424,12 +424,14 @@ namespace CommonUI
         }
 
         /// <summary>
-        /// IDLE is value 0, not NOTINITIALIZED, so an unset field reads as IDLE. NOTINITIALIZED is
-        /// 23.
+        /// NO_ACTIVE_CALL (device text IDLE) is value 0, not NOTINITIALIZED, so an unset field reads
+        /// as idle. NOTINITIALIZED is 23. The members after enBLIND_TRANSFERRING_INPROCESS are the
+        /// dialer's own spellings, not yet joined to the device states.
         /// </summary>
         public enum ELinePartyState
         {
-            IDLE,
+            [Description("IDLE")]
+            NO_ACTIVE_CALL,
             DIAL_TONE,
             DIALING,
             RINGING,
@@ -456,7 +458,72 @@ namespace CommonUI
             CFW,
             enINPROCESS,
             enTRANSFERRING_INPROCESS,
-            enBLIND_TRANSFERRING_INPROCESS
+            enBLIND_TRANSFERRING_INPROCESS,
+            ActiveCalledParty,
+            ActiveCallingParty,
+            ActiveConferenceParty,
+            ActiveTransferParty,
+            AwaitingCallAddress,
+            CalledAndCallingParty,
+            CALLING,
+            CallingAndCalledParty,
+            CONNECTED_ACTIVE_LOCAL_ACTIVE,
+            CONNECTED_ACTIVE_REMOTE_ACTIVE,
+            CONNECTED_ACTIVE_REMOTE_HOLD,
+            DIALING_IN_PROGRESS,
+            eDiscounnected,
+            eDiscounnecting,
+            eOnCalling,
+            eOnConference,
+            ePlayingBusyTone,
+            eRinging,
+            eUnknown,
+            HeldCalledCallingParty,
+            HeldCalledParty,
+            HeldCallingParty,
+            HOOK_OFF,
+            IdleMakePrivateCallLine,
+            InboundCallRequestingService,
+            INCOMMING_CALL,
+            LINEPARTYSTATE_BLINDTRANSFERRING,
+            LINEPARTYSTATE_CONFERENCED,
+            LINEPARTYSTATE_CONNECTED,
+            LINEPARTYSTATE_CONSULTATION,
+            LINEPARTYSTATE_DIALING,
+            LINEPARTYSTATE_DIALTONE,
+            LINEPARTYSTATE_HOSTCONF,
+            LINEPARTYSTATE_INTERNAL_CONSULTATION,
+            LINEPARTYSTATE_OFFERING,
+            LINEPARTYSTATE_ONHOLD,
+            LINEPARTYSTATE_ONHOLD_PENDING,
+            LINEPARTYSTATE_PROCEEDING,
+            LINEPARTYSTATE_PROVIDING_INFO,
+            LINEPARTYSTATE_RINGING,
+            LINEPARTYSTATE_TRANSFER,
+            LINEPARTYSTATE_TRANSFERRING,
+            LINEPARTYSTATE_TT_ACK_WAIT,
+            LINEPARTYSTATE_TT_COMPLETED,
+            LINEPARTYSTATE_TT_CREATE,
+            LINEPARTYSTATE_TT_HELD,
+            LINEPARTYSTATE_TT_INITIATING,
+            LINEPARTYSTATE_TT_NOFUNC,
+            LINEPARTYSTATE_TT_TRANSFERRING,
+            LINEPARTYSTATE_UT_COMPLETED,
+            LINEPARTYSTATE_UT_INITIATING,
+            LINEPARTYSTATE_UT_TRANSFERRING,
+            NoAnswer,
+            OFF_HOOK,
+            OFFERED,
+            ON_HOLD,
+            ON_HOLD_FORWARD,
+            ON_TRANSFER,
+            ON_TRANSFER_BARGE_IN,
+            ON_TRANSFER_BLIND,
+            ON_TRANSFER_HOLD,
+            OutboundCallAddressOutputted,
+            OutboundCallInitiated,
+            OutboundCallPlaceQueued,
+            OutboundCallProceeding
         }
 
         /// <summary>

@@ -202,7 +202,7 @@ namespace Dialer.Helpers
             {
                 if (_lstLines[iLineId].LstLineParties != null && _lstLines[iLineId].LstLineParties.Count > iLinePartyId)
                 {
-                    if (enState == ELinePartyState.IDLE)
+                    if (enState == ELinePartyState.NO_ACTIVE_CALL)
                     {
                         _lstLines[iLineId].LstLineParties[iLinePartyId].CallParty = string.Empty;
                         _lstLines[iLineId].LstLineParties[iLinePartyId].Digit = -1;
@@ -235,7 +235,7 @@ namespace Dialer.Helpers
                     return _lstLines[iLineId].LstLineParties[iLinePartyId].LinePartyStatePreviouse;
                 }
             }
-            return ELinePartyState.Undefined;
+            return ELinePartyState.eUnknown;
         }
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace Dialer.Helpers
                 bool bFreePartyLineNumberExist = false;
                 foreach (LinePartyModel item in _lstLines[0].LstLineParties)
                 {
-                    if (item.LinePartyState == ELinePartyState.IDLE)
+                    if (item.LinePartyState == ELinePartyState.NO_ACTIVE_CALL)
                     {
                         bFreePartyLineNumberExist = true;
                         break;

@@ -749,7 +749,7 @@ namespace Dialer.Helpers
 
                                         for (int ii = 0; ii < iLineNumberParam && ii < iLineInfoCount; ii++)
                                         {
-                                            ELinePartyState enLineParty = ELinePartyState.UNKNOWN;
+                                            ELinePartyState enLineParty = ELinePartyState.eUnknown;
                                             string sCallParty = "";
                                             int iLinePartyActiveDuration = 0;
                                             int iLinePartyHoldDuration = 0;
@@ -827,7 +827,7 @@ namespace Dialer.Helpers
                                     string[] lstTmpPV = sTmpPV.Split(';');
                                     if (lstTmpPV.Count() == 2)
                                     {
-                                        ELinePartyState enLineParty = ELinePartyState.UNKNOWN;
+                                        ELinePartyState enLineParty = ELinePartyState.eUnknown;
                                         string sCallParty = "";
                                         int iLinePartyActiveDuration = 0;
                                         int iLinePartyHoldDuration = 0;
@@ -1073,7 +1073,7 @@ namespace Dialer.Helpers
                                                 out long iLinePartyDigit)
         {
 
-            enLineParty = ELinePartyState.UNKNOWN;
+            enLineParty = ELinePartyState.eUnknown;
             sCallParty = "";
             iLinePartyActiveDuration = 0;
             iLinePartyHoldDuration = 0;

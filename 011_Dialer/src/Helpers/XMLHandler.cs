@@ -1,4 +1,5 @@
 using Dialer.Models;
+using System.IO;
 using System.Xml.Serialization;
 
 namespace Dialer.Helpers

@@ -190,7 +190,7 @@ namespace Dialer.Models
 
             foreach (var lineParty in this._lstLineParties)
             {
-                if ((ELinePartyState.eIdle != lineParty.LinePartyState) &&
+                if ((ELinePartyState.NO_ACTIVE_CALL != lineParty.LinePartyState) &&
                     (ELinePartyState.eUnknown != lineParty.LinePartyState) &&
                 (ELinePartyState.eOnCalling != lineParty.LinePartyState) &&
                 (ELinePartyState.eOnConference != lineParty.LinePartyState) &&
@@ -214,7 +214,7 @@ namespace Dialer.Models
             int iLines = this._lstLineParties.Count;
             foreach (var item in this._lstLineParties)
             {
-                if ((ELinePartyState.eIdle == item.LinePartyState) ||
+                if ((ELinePartyState.NO_ACTIVE_CALL == item.LinePartyState) ||
                     (ELinePartyState.eUnknown == item.LinePartyState))
                 {
                     iLines--;

@@ -668,7 +668,7 @@ namespace Dialer.ViewModels
             {
                 switch (_selectingActiveCall.LinePartyState)
                 {
-                    case ELinePartyState.LINEPARTYSTATE_IDLE:
+                    case ELinePartyState.NO_ACTIVE_CALL:
                         break;
                     case ELinePartyState.LINEPARTYSTATE_OFFERING:
                     case ELinePartyState.LINEPARTYSTATE_DIALTONE:
@@ -935,7 +935,7 @@ namespace Dialer.ViewModels
                     case ELinePartyState.LINEPARTYSTATE_UT_TRANSFERRING:
                     case ELinePartyState.LINEPARTYSTATE_UT_COMPLETED:
                         break;
-                    case ELinePartyState.LINEPARTYSTATE_UNKNOWN:
+                    case ELinePartyState.eUnknown:
                         IsTransferButtonEnable = false;
                         IsHoldResumeAnswerButtonEnable = false;
                         IsKeypadButtonEnable = false;
@@ -1096,7 +1096,7 @@ namespace Dialer.ViewModels
                         case ELinePartyState.LINEPARTYSTATE_UT_INITIATING:
                         case ELinePartyState.LINEPARTYSTATE_INTERNAL_CONSULTATION:
                         case ELinePartyState.LINEPARTYSTATE_PROVIDING_INFO:
-                        case ELinePartyState.LINEPARTYSTATE_UNKNOWN:
+                        case ELinePartyState.eUnknown:
                             // For these states, ending the call is done by sending the party key
                             // with the call's ID.
                             _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + _selectingActiveCall.ID.ToString(), true);

@@ -20,6 +20,7 @@ using System.Text;
 using System.Windows.Threading;
 using CommonUI.Themes;
 using Common.Helpers;
+using ViewModelSupport;
 namespace Dialer.ViewModels
 {
     using Properties = CommonUI.Properties;
@@ -965,7 +966,7 @@ namespace Dialer.ViewModels
         {
             // IdleMakePrivateCallLine counts as idle, so a party in that state also ends its call
             // and is logged.
-            if (st == ELinePartyState.Idle || st == ELinePartyState.IdleMakePrivateCallLine)
+            if (st == ELinePartyState.NO_ACTIVE_CALL || st == ELinePartyState.IdleMakePrivateCallLine)
                 return true;
             return false;
         }
@@ -3219,7 +3220,7 @@ namespace Dialer.ViewModels
                         // The box manager party is reset to Idle by hand, so an end of call made
                         // on the device and not from the dialer still leaves the stored state
                         // idle.
-                        _boxManager.SetLinePartyState(0, 0, ELinePartyState.Idle); // Added to fix the bug for the telco end call from EX - not from Dialer
+                        _boxManager.SetLinePartyState(0, 0, ELinePartyState.NO_ACTIVE_CALL); // Added to fix the bug for the telco end call from EX - not from Dialer
 
                         return;
                     }
