@@ -327,7 +327,7 @@ namespace CommonUI
             Dialer,
             PhoneBook,
             Logs,
-            Settings
+            Setting
         }
 
         /// <summary>

@@ -770,7 +770,7 @@ namespace Dialer.ViewModels
             if (_generalDialerSettings.ActiveConnection == null)
             {
                 _boxManager.AppState = EAppDialerState.Setting;
-                NavigateToTab((int)EDialerMainTab.Setting);
+                NavigateToTab((int)EScreens.Setting);
                 SettingVM.NavigateToScreen(CurrentScreen.Setting_Connection);
             }
         }
@@ -936,7 +936,7 @@ namespace Dialer.ViewModels
             // BackToLastValidTabRequestEvt.
             _lastVisitedScreenIndex = SelectedTabIndex;
 
-            NavigateToTab((int)EDialerMainTab.Setting);
+            NavigateToTab((int)EScreens.Setting);
             SettingVM.NavigateToScreen(CurrentScreen.Setting_Connection, true);
             // This flag is set after NavigateToTab, because the tab switch handler clears it.
             NavigatingToSettingByShortcut = true;
@@ -1240,7 +1240,7 @@ namespace Dialer.ViewModels
             this.FavoritesVM.IsOnCallForwardingSelection = true;
             this.FavoritesVM.RefreshLayout();
 
-            NavigateToTab((int)EDialerMainTab.PhoneBook, true);
+            NavigateToTab((int)EScreens.PhoneBook, true);
             IsDialerTabEnable = false;
             IsLogTabEnable = false;
             IsSettingTabEnable = false;
@@ -1685,7 +1685,7 @@ namespace Dialer.ViewModels
                                 break;
 
                             case EAppDialerState.Dialing:// reset to dialer when hook state goes into inactive 
-                                NavigateToTab((int)EDialerMainTab.Dialer);
+                                NavigateToTab((int)EScreens.Dialer);
                                 DialerVM.SetKeypadOrSIPActivate(true);
                                 DialerVM.IsOnHook = false;
 
@@ -1864,38 +1864,38 @@ namespace Dialer.ViewModels
                 switch (_generalDialerSettings.DefaultHomeScreen)
                 {
                     case EDefaultHomeScreen.Favorites:
-                        NavigateToTab((int)EDialerMainTab.Favorites);
+                        NavigateToTab((int)EScreens.Favorites);
                         break;
 
                     case EDefaultHomeScreen.Dialer:
-                        NavigateToTab((int)EDialerMainTab.Dialer);
+                        NavigateToTab((int)EScreens.Dialer);
                         DialerVM.SetKeypadOrSIPActivate(true);
                         break;
 
                     case EDefaultHomeScreen.Default:
-                        NavigateToTab((int)EDialerMainTab.Dialer);
+                        NavigateToTab((int)EScreens.Dialer);
 
                         if (_generalDialerSettings.ActiveConnection != null)
                         {
                             if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER)
                             {
-                                NavigateToTab((int)EDialerMainTab.Dialer);
+                                NavigateToTab((int)EScreens.Dialer);
                                 DialerVM.SetKeypadOrSIPActivate(false);
                             }
                             else // Telco
                             {
-                                NavigateToTab((int)EDialerMainTab.Dialer);
+                                NavigateToTab((int)EScreens.Dialer);
                                 DialerVM.SetKeypadOrSIPActivate(true);
                             }
                         }
                         break;
 
                     case EDefaultHomeScreen.PhoneBook:
-                        NavigateToTab((int)EDialerMainTab.PhoneBook);
+                        NavigateToTab((int)EScreens.PhoneBook);
                         break;
 
                     case EDefaultHomeScreen.Logs:
-                        NavigateToTab((int)EDialerMainTab.Logs);
+                        NavigateToTab((int)EScreens.Logs);
                         break;
                 }
             }
@@ -1913,19 +1913,19 @@ namespace Dialer.ViewModels
         {
             switch (tabIndex)
             {
-                case (int)EDialerMainTab.Favorites:
+                case (int)EScreens.Favorites:
                     ReInitFavoriteContacts();
                     break;
 
-                case (int)EDialerMainTab.PhoneBook:
+                case (int)EScreens.PhoneBook:
                     PhoneBookVM.RefreshLayout();
                     break;
 
-                case (int)EDialerMainTab.Logs:
+                case (int)EScreens.Logs:
                     LogsVM.RefeshView();
                     break;
 
-                case (int)EDialerMainTab.Setting:
+                case (int)EScreens.Setting:
                     break;
             }
 
@@ -2590,7 +2590,7 @@ namespace Dialer.ViewModels
                 RoomNameContent = Properties.Resources.ConnectionOffline;
                 CanShowCallForwarding = true;
 
-                NavigateToTab((int)EDialerMainTab.Favorites);
+                NavigateToTab((int)EScreens.Favorites);
             }
 
             bool conn = _boxManager.Socket_Connect(_generalDialerSettings.ActiveConnection);
