@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-using NsDataModel;
+using PelreTix;
 
 namespace EPATimpProtocol_V8
 {
