@@ -7,7 +7,7 @@ using C1Logger;
 using CommonUI;
 
 using static CommonUI.Enumerations;
-using Common.Helpers;
+using MacroCommand.CommandComponents;
 using CommonUI.Models;
 using CommonUI.ViewModels;
 using Ninject;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.IO;
 using CommonUI.Helpers;
 using static CommonUI.Enumerations;
-using Common.Helpers;
+using MacroCommand.CommandComponents;
 using CommonUI.Properties;
 using System.Windows;
 

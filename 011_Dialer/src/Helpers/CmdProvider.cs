@@ -6,7 +6,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using Dialer.Models;
 using static CommonUI.Enumerations;
-using Common.Helpers;
+using MacroCommand.CommandComponents;
 
 namespace Dialer.Helpers
 {

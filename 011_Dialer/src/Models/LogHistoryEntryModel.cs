@@ -102,7 +102,7 @@ namespace Dialer.Models
         {
             get
             {
-                return Common.Helpers.EnumDescription.GetDescription(CallHistoryType);
+                return MacroCommand.CommandComponents.EnumDescription.GetDescription(CallHistoryType);
             }
         }
 

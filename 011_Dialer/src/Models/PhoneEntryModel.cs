@@ -1,6 +1,6 @@
 using static CommonUI.Enumerations;
 
-using Common.Helpers;
+using MacroCommand.CommandComponents;
 
 using System;
 using System.Collections.Generic;

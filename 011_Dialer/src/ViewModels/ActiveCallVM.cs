@@ -1,5 +1,5 @@
 using C1Logger;
-using Common.Helpers;
+using MacroCommand.CommandComponents;
 using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Properties;

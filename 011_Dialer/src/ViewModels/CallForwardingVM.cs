@@ -1,5 +1,5 @@
 using static CommonUI.Enumerations;
-using Common.Helpers;
+using MacroCommand.CommandComponents;
 using Dialer.Helpers;
 using System.Windows.Input;
 using ViewModelSupport;

@@ -13,7 +13,7 @@ using Dialer.Models;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text;
-using Common.Helpers;
+using MacroCommand.CommandComponents;
 
 namespace Dialer.ViewModels
 {

@@ -7,7 +7,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Input;
-using Common.Helpers;
+using MacroCommand.CommandComponents;
 using Dialer.Models;
 using Dialer.Helpers;
 using Dialer.Views;

@@ -1,4 +1,3 @@
-using Common.Helpers;
 using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Properties;

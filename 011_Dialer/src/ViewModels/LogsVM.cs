@@ -1,4 +1,4 @@
-using Common.Helpers;
+using MacroCommand.CommandComponents;
 using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Properties;

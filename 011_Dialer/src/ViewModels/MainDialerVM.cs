@@ -19,7 +19,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Threading;
 using CommonUI.Themes;
-using Common.Helpers;
+using MacroCommand.CommandComponents;
 using ViewModelSupport;
 namespace Dialer.ViewModels
 {

@@ -9,7 +9,7 @@ using System.Windows;
 using System.Windows.Data;
 using System.Windows.Input;
 using C1Logger;
-using Common.Helpers;
+using MacroCommand.CommandComponents;
 using CommonUI.Helpers;
 using ViewModelSupport;
 using Dialer.Helpers;

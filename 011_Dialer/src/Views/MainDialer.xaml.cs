@@ -55,27 +55,27 @@ public partial class MainDialer : Window, IDialerView
         public System.Globalization.CultureInfo CultureInfo => ELanguageToCutureInfo(eLanguage);
 
         /// <summary>
-        /// Any language without a case here, including NO_LANGUAGE and en_US, falls back to en-US.
+        /// Any language without a case here, including Unkwnown and English, falls back to en-US.
         /// </summary>
         private static System.Globalization.CultureInfo ELanguageToCutureInfo(ELanguage language)
         {
             switch (language)
             {
-                case ELanguage.ja_jp:
+                case ELanguage.Japanese:
                     return System.Globalization.CultureInfo.GetCultureInfo("ja-jp");
-                case ELanguage.zh_Hans:
+                case ELanguage.Chinese:
                     return System.Globalization.CultureInfo.GetCultureInfo("zh-Hans");
-                case ELanguage.fr_FR:
+                case ELanguage.French:
                     return System.Globalization.CultureInfo.GetCultureInfo("fr-FR");
-                case ELanguage.de_LI:
+                case ELanguage.German:
                     return System.Globalization.CultureInfo.GetCultureInfo("de-LI");
-                case ELanguage.ko_KR:
+                case ELanguage.Korean:
                     return System.Globalization.CultureInfo.GetCultureInfo("ko-KR");
-                case ELanguage.ru_RU:
+                case ELanguage.Russian:
                     return System.Globalization.CultureInfo.GetCultureInfo("ru-RU");
-                case ELanguage.es_ES:
+                case ELanguage.Spanish:
                     return System.Globalization.CultureInfo.GetCultureInfo("es-ES");
-                case ELanguage.ar_AE:
+                case ELanguage.Arabic:
                     return System.Globalization.CultureInfo.GetCultureInfo("ar-AE");
                 default:
                     return System.Globalization.CultureInfo.GetCultureInfo("en-US");
@@ -91,23 +91,23 @@ public partial class MainDialer : Window, IDialerView
             switch (cultureInfo.Name)
             {
                 case "ja-jp":
-                    return ELanguage.ja_jp;
+                    return ELanguage.Japanese;
                 case "zh-Hans":
-                    return ELanguage.zh_Hans;
+                    return ELanguage.Chinese;
                 case "fr-FR":
-                    return ELanguage.fr_FR;
+                    return ELanguage.French;
                 case "de-LI":
-                    return ELanguage.de_LI;
+                    return ELanguage.German;
                 case "ko-KR":
-                    return ELanguage.ko_KR;
+                    return ELanguage.Korean;
                 case "ru-RU":
-                    return ELanguage.ru_RU;
+                    return ELanguage.Russian;
                 case "es-ES":
-                    return ELanguage.es_ES;
+                    return ELanguage.Spanish;
                 case "ar-AE":
-                    return ELanguage.ar_AE;
+                    return ELanguage.Arabic;
                 default:
-                    return ELanguage.en_US;
+                    return ELanguage.English;
             }
         }
 
@@ -115,21 +115,21 @@ public partial class MainDialer : Window, IDialerView
         {
             switch(language)
             {
-                case ELanguage.zh_Hans:
+                case ELanguage.Chinese:
                     return CommonUI.Properties.Resources.ChineseLocalization;
-                case ELanguage.ja_jp:
+                case ELanguage.Japanese:
                     return CommonUI.Properties.Resources.JapaneseLocalization;
-                case ELanguage.fr_FR:
+                case ELanguage.French:
                     return CommonUI.Properties.Resources.FrenchLocalization;
-                case ELanguage.es_ES:
+                case ELanguage.Spanish:
                     return CommonUI.Properties.Resources.SpanishLocalization;
-                case ELanguage.de_LI:
+                case ELanguage.German:
                     return CommonUI.Properties.Resources.GermanLocalization;
-                case ELanguage.ko_KR:
+                case ELanguage.Korean:
                     return CommonUI.Properties.Resources.KoreanLocalization;
-                case ELanguage.ru_RU:
+                case ELanguage.Russian:
                     return CommonUI.Properties.Resources.RussianLocalization;
-                case ELanguage.ar_AE:
+                case ELanguage.Arabic:
                     return CommonUI.Properties.Resources.ArabicLocalization;
                 default:
                     return CommonUI.Properties.Resources.EnglishLocalization;
@@ -138,45 +138,45 @@ public partial class MainDialer : Window, IDialerView
 
         /// <summary>
         /// Inverse of ELanguageToLocalizedString; any text not matching a resource string,
-        /// including null, maps to en_US.
+        /// including null, maps to English.
         /// </summary>
         private ELanguage LocalizedStringToELanguage(string localizedString)
         {
             if (CommonUI.Properties.Resources.ChineseLocalization == localizedString)
             {
-                return ELanguage.zh_Hans;
+                return ELanguage.Chinese;
             }
             else if (CommonUI.Properties.Resources.JapaneseLocalization == localizedString)
             {
-                return ELanguage.ja_jp;
+                return ELanguage.Japanese;
             }
             else if (CommonUI.Properties.Resources.FrenchLocalization == localizedString)
             {
-                return ELanguage.fr_FR;
+                return ELanguage.French;
             }
             else if (CommonUI.Properties.Resources.SpanishLocalization == localizedString)
             {
-                return ELanguage.es_ES;
+                return ELanguage.Spanish;
             }
             else if (CommonUI.Properties.Resources.GermanLocalization == localizedString)
             {
-                return ELanguage.de_LI;
+                return ELanguage.German;
             }
             else if (CommonUI.Properties.Resources.KoreanLocalization == localizedString)
             {
-                return ELanguage.ko_KR;
+                return ELanguage.Korean;
             }
             else if (CommonUI.Properties.Resources.RussianLocalization == localizedString)
             {
-                return ELanguage.ru_RU;
+                return ELanguage.Russian;
             }
             else if (CommonUI.Properties.Resources.ArabicLocalization == localizedString)
             {
-                return ELanguage.ar_AE;
+                return ELanguage.Arabic;
             }
             else
             {
-                return ELanguage.en_US;
+                return ELanguage.English;
             }
         }
 
@@ -205,7 +205,7 @@ public partial class MainDialer : Window, IDialerView
     }
 
     /// <summary>
-    /// Built lazily on first read and then reused, holding every ELanguage value except NO_LANGUAGE
+    /// Built lazily on first read and then reused, holding every ELanguage value except Unkwnown
     /// in enum order.
     /// </summary>
     public List<CultureHelper> CultureList
@@ -217,7 +217,7 @@ public partial class MainDialer : Window, IDialerView
                 _CultureHelpers = new List<CultureHelper>();
                 foreach (ELanguage language in Enum.GetValues(typeof(ELanguage)))
                 {
-                    if(language != ELanguage.NO_LANGUAGE)
+                    if(language != ELanguage.Unkwnown)
                     {
                         _CultureHelpers.Add(new CultureHelper(language));
                     }
@@ -249,7 +249,7 @@ public partial class MainDialer : Window, IDialerView
             else
             {
                 // If the saved setting also fails to parse, TryParse leaves ActiveLanguage at the
-                // enum default, and only this command-line branch skips the NO_LANGUAGE check
+                // enum default, and only this command-line branch skips the Unkwnown check
                 // below.
                 Enum.TryParse<ELanguage>(CommonUI.Properties.Settings.Default.ActiveLanguage, out ActiveLanguage);
             }
@@ -260,15 +260,15 @@ public partial class MainDialer : Window, IDialerView
             Enum.TryParse<ELanguage>(CommonUI.Properties.Settings.Default.ActiveLanguage, out ActiveLanguage);
 
             // If No Language Set the Language to English_US 
-            if (ActiveLanguage == ELanguage.NO_LANGUAGE)
+            if (ActiveLanguage == ELanguage.Unkwnown)
             {
-                ActiveLanguage = ELanguage.en_US;
+                ActiveLanguage = ELanguage.English;
                 CommonUI.Properties.Settings.Default.ActiveLanguage = ActiveLanguage.ToString();
                 CommonUI.Properties.Settings.Default.Save();
             }
         }
 
-        // First() throws when no helper matches, which happens if ActiveLanguage is NO_LANGUAGE,
+        // First() throws when no helper matches, which happens if ActiveLanguage is Unkwnown,
         // since CultureList leaves that value out.
         _ActiveCulture = CultureList.Where(x => x.ELanguage == ActiveLanguage).First();
 
