@@ -1,6 +1,6 @@
 using C1Logger;
-using Common.Helpers;
-using CommonUI.Enumerations;
+using MacroCommand.CommandComponents;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Properties;
 using CommonUI.Themes;
@@ -514,7 +514,7 @@ namespace Dialer.ViewModels
             }
             // The telco screen shows a single call, so it always takes its timer from the first
             // entry in the list.
-            if (CurrentActiveCalls.Any() && _generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.TELCO_TYPE_DIALER)
+            if (CurrentActiveCalls.Any() && _generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.Telco)
             {
                 TelcoCallTimer = CurrentActiveCalls[0].CallTelcoTimer;
             }
@@ -592,7 +592,7 @@ namespace Dialer.ViewModels
         private void UpdateButtonSourceImage(string state)
         {
             _currentStateVoIPButton = state;
-            if (_generalDialerSettings.Theme == ETheme.ETHEME_BB_Darker)
+            if (_generalDialerSettings.Theme == ETheme.Dark)
             {
                 switch (state)
                 {
@@ -631,7 +631,7 @@ namespace Dialer.ViewModels
         private void UpdateButtonSourceImageTelco(string state)
         {
             _currentStateTelcoButton = state;
-            if (_generalDialerSettings.Theme == ETheme.ETHEME_BB_Darker)
+            if (_generalDialerSettings.Theme == ETheme.Dark)
             {
                 switch (state)
                 {
@@ -668,7 +668,7 @@ namespace Dialer.ViewModels
             {
                 switch (_selectingActiveCall.LinePartyState)
                 {
-                    case ELinePartyState.LINEPARTYSTATE_IDLE:
+                    case ELinePartyState.NO_ACTIVE_CALL:
                         break;
                     case ELinePartyState.LINEPARTYSTATE_OFFERING:
                     case ELinePartyState.LINEPARTYSTATE_DIALTONE:
@@ -935,7 +935,7 @@ namespace Dialer.ViewModels
                     case ELinePartyState.LINEPARTYSTATE_UT_TRANSFERRING:
                     case ELinePartyState.LINEPARTYSTATE_UT_COMPLETED:
                         break;
-                    case ELinePartyState.LINEPARTYSTATE_UNKNOWN:
+                    case ELinePartyState.eUnknown:
                         IsTransferButtonEnable = false;
                         IsHoldResumeAnswerButtonEnable = false;
                         IsKeypadButtonEnable = false;
@@ -1096,7 +1096,7 @@ namespace Dialer.ViewModels
                         case ELinePartyState.LINEPARTYSTATE_UT_INITIATING:
                         case ELinePartyState.LINEPARTYSTATE_INTERNAL_CONSULTATION:
                         case ELinePartyState.LINEPARTYSTATE_PROVIDING_INFO:
-                        case ELinePartyState.LINEPARTYSTATE_UNKNOWN:
+                        case ELinePartyState.eUnknown:
                             // For these states, ending the call is done by sending the party key
                             // with the call's ID.
                             _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + _selectingActiveCall.ID.ToString(), true);
@@ -1118,11 +1118,11 @@ namespace Dialer.ViewModels
                 // 0 otherwise.
                 if (CurrentActiveCalls[0].LinePartyState == ELinePartyState.LINEPARTYSTATE_RINGING)
                 {
-                    _boxManager.Socket_SendMessage(CmdProvider.GetKeyHookCmd(1, EDialerPhoneType.TELCO_TYPE_DIALER) + " 1", true);
+                    _boxManager.Socket_SendMessage(CmdProvider.GetKeyHookCmd(1, EDialerPhoneType.Telco) + " 1", true);
                 }
                 else
                 {
-                    _boxManager.Socket_SendMessage(CmdProvider.GetKeyHookCmd(1, EDialerPhoneType.TELCO_TYPE_DIALER) + " 0", true);
+                    _boxManager.Socket_SendMessage(CmdProvider.GetKeyHookCmd(1, EDialerPhoneType.Telco) + " 0", true);
                 }
             }
         }
@@ -1139,7 +1139,7 @@ namespace Dialer.ViewModels
             {
                 // The UI action is set before any command is sent, so the box's responses to the
                 // following hold and party keys are handled as a manual new-call dial.
-                _boxManager.CustomUserUIaction = ECustomUserUIactions.CUSTOM_USER_UI__MANUAL_DIAL_NEW_CALL_BEFORE;
+                _boxManager.CustomUserUIaction = ECustomUserUIactions.AddCall;
                 _boxManager.Socket_SendMessage(CmdProvider.GetKeyHoldCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                 _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + freePartyLineID.ToString(), true);
             }
@@ -1305,7 +1305,7 @@ namespace Dialer.ViewModels
                     ETransferType enTransferType = transferTypeDlg.EnTransferType;
                     // The UI action is recorded before the command is sent, so the box's reply is
                     // interpreted as the chosen transfer type.
-                    _boxManager.CustomUserUIaction = enTransferType == ETransferType.BLIND_TRANSFER ? ECustomUserUIactions.CUSTOM_USER_UI__BLIND_TRANSFER_BEFORE : ECustomUserUIactions.CUSTOM_USER_UI__SUPERVISED_TRANSFER_BEFORE;
+                    _boxManager.CustomUserUIaction = enTransferType == ETransferType.BLIND_TRANSFER ? ECustomUserUIactions.BlindTransfer : ECustomUserUIactions.AssignedTransfer;
 
                     if (enTransferType == ETransferType.BLIND_TRANSFER)
                     {

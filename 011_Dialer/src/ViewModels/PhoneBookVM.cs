@@ -1,4 +1,4 @@
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -9,7 +9,7 @@ using System.Windows;
 using System.Windows.Data;
 using System.Windows.Input;
 using C1Logger;
-using Common.Helpers;
+using MacroCommand.CommandComponents;
 using CommonUI.Helpers;
 using ViewModelSupport;
 using Dialer.Helpers;
@@ -201,7 +201,7 @@ namespace Dialer.ViewModels
                 // for selection; turning it off leaves the screen as it is.
                 if (value)
                 {
-                    CurrentScreen = CurrentScreen.CallForwarding;
+                    CurrentScreen = CurrentScreen.PhoneBook_Main;
                 }
                 RaisePropertyChanged("IsOnCallForwardingSelection");
             }
@@ -291,7 +291,7 @@ namespace Dialer.ViewModels
         {
             switch (CurrentScreen)
             {
-                case CurrentScreen.CallForwarding:
+                case CurrentScreen.PhoneBook_Main:
                     {
                         // In forwarding selection the left button cancels the selection and
                         // notifies listeners; otherwise it opens the edit list.
@@ -302,14 +302,14 @@ namespace Dialer.ViewModels
                         }
                         else
                         {
-                            CurrentScreen = CurrentScreen.SettingsSideMenu;
+                            CurrentScreen = CurrentScreen.PhoneBook_Edit;
                         }
                         break;
                     }
 
-                case CurrentScreen.AddNewContact:
+                case CurrentScreen.PhoneBook_Add:
                     {
-                        CurrentScreen = CurrentScreen.CallForwarding;
+                        CurrentScreen = CurrentScreen.PhoneBook_Main;
                         break;
                     }
 
@@ -322,7 +322,7 @@ namespace Dialer.ViewModels
         {
             switch (CurrentScreen)
             {
-                case CurrentScreen.CallForwarding:
+                case CurrentScreen.PhoneBook_Main:
                     {
                         //do not open add contact view if contact selection
                         var customUserUiAction = _boxManager.CustomUserUIaction;
@@ -330,30 +330,30 @@ namespace Dialer.ViewModels
                         // During call party selection or a transfer the right button acts as
                         // cancel, sending a key command for the off-hook party instead of opening
                         // the add contact view.
-                        if (customUserUiAction == ECustomUserUIactions.SelectCallParty ||
-                            customUserUiAction == ECustomUserUIactions.AssistedTransfer ||
+                        if (customUserUiAction == ECustomUserUIactions.AddCall ||
+                            customUserUiAction == ECustomUserUIactions.AssignedTransfer ||
                             customUserUiAction == ECustomUserUIactions.BlindTransfer)
                         {
                             _boxManager.Socket_SendMessage(
-                                $"{CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.D750)} {_boxManager.OffHookLinePartyId}",
+                                $"{CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER)} {_boxManager.OffHookLinePartyId}",
                                 true);
                             return;
                         }
 
-                        CurrentScreen = CurrentScreen.AddNewContact;
+                        CurrentScreen = CurrentScreen.PhoneBook_Add;
                         ShowAddContactView();
                         break;
                     }
 
-                case CurrentScreen.SettingsSideMenu:
+                case CurrentScreen.PhoneBook_Edit:
                     {
-                        CurrentScreen = CurrentScreen.CallForwarding;
+                        CurrentScreen = CurrentScreen.PhoneBook_Main;
                         break;
                     }
 
-                case CurrentScreen.AddNewContact:
+                case CurrentScreen.PhoneBook_Add:
                     {
-                        CurrentScreen = CurrentScreen.CallForwarding;
+                        CurrentScreen = CurrentScreen.PhoneBook_Main;
                         break;
                     }
 
@@ -366,7 +366,7 @@ namespace Dialer.ViewModels
         {
             switch (changedTo)
             {
-                case CurrentScreen.SettingsSideMenu:
+                case CurrentScreen.PhoneBook_Edit:
                     {
                         IsOnEditMode = true;
                         IsOnNormalMode = false;
@@ -378,14 +378,14 @@ namespace Dialer.ViewModels
                         break;
                     }
 
-                case CurrentScreen.CallForwarding:
+                case CurrentScreen.PhoneBook_Main:
                     {
                         var customUserUiAction = _boxManager.CustomUserUIaction;
                         // Selection and transfer modes take priority over the forwarding selection
                         // and normal layouts and hide sorting, since the list only serves to pick
                         // a party.
-                        if (customUserUiAction == ECustomUserUIactions.SelectCallParty ||
-                            customUserUiAction == ECustomUserUIactions.AssistedTransfer ||
+                        if (customUserUiAction == ECustomUserUIactions.AddCall ||
+                            customUserUiAction == ECustomUserUIactions.AssignedTransfer ||
                             customUserUiAction == ECustomUserUIactions.BlindTransfer)
                         {
                             IsOnEditMode = false;
@@ -396,11 +396,11 @@ namespace Dialer.ViewModels
                             // Pending multi-select picks are dropped whenever a selection or
                             // transfer mode begins.
                             ContactsToAdd.Clear();
-                            if (customUserUiAction == ECustomUserUIactions.SelectCallParty)
+                            if (customUserUiAction == ECustomUserUIactions.AddCall)
                             {
                                 TitleSubToolbar = EnumDescription.GetDescription(customUserUiAction);
                             }
-                            else if (customUserUiAction == ECustomUserUIactions.AssistedTransfer)
+                            else if (customUserUiAction == ECustomUserUIactions.AssignedTransfer)
                             {
                                 TitleSubToolbar = Resources.AssistedCallTransfer;
                             }
@@ -442,7 +442,7 @@ namespace Dialer.ViewModels
                         break;
                     }
 
-                case CurrentScreen.AddNewContact:
+                case CurrentScreen.PhoneBook_Add:
                     {
                         break;
                     }
@@ -696,7 +696,7 @@ namespace Dialer.ViewModels
         {
             // The screen switch runs first; it rebuilds the toolbar and clears the selection list
             // before the new contact is added and sorted.
-            CurrentScreen = CurrentScreen.CallForwarding;
+            CurrentScreen = CurrentScreen.PhoneBook_Main;
             AddNewContact(savedContact);
             // Speed dials are reconciled after the contact is added, so the new contact wins any
             // speed key another contact held before.
@@ -709,7 +709,7 @@ namespace Dialer.ViewModels
             ShowMainLayout = true;
             // After an edit the view returns to the edit list, not the plain phone book, because
             // editing is started from there.
-            CurrentScreen = CurrentScreen.SettingsSideMenu;
+            CurrentScreen = CurrentScreen.PhoneBook_Edit;
             UpdateContacts(savedContact);
             GeneralUtils.SaveContactsXML(GeneralUtils.GetDefaultDirectory(), Contacts.ToList());
             UpdateEditContactRequestEvt?.Invoke(savedContact);
@@ -766,13 +766,13 @@ namespace Dialer.ViewModels
         private void CancelAddEditContactHandler()
         {
             ShowMainLayout = true;
-            CurrentScreen = CurrentScreen.CallForwarding;
+            CurrentScreen = CurrentScreen.PhoneBook_Main;
         }
 
         private void CancelEditContactHandler()
         {
             ShowMainLayout = true;
-            CurrentScreen = CurrentScreen.SettingsSideMenu;
+            CurrentScreen = CurrentScreen.PhoneBook_Edit;
         }
 
         private void AddNewContact(ContactModel contact)
@@ -789,7 +789,7 @@ namespace Dialer.ViewModels
         {
             // Double clicks are ignored outside the call forwarding screen, so the edit list
             // cannot start calls.
-            if (CurrentScreen != CurrentScreen.CallForwarding)
+            if (CurrentScreen != CurrentScreen.PhoneBook_Main)
             {
                 return;
             }
@@ -880,7 +880,7 @@ namespace Dialer.ViewModels
             // contact.
             SearchContent = Resources.Search;
             TitleSubToolbar = Resources.PhoneBook;
-            CurrentScreen = CurrentScreen.CallForwarding;
+            CurrentScreen = CurrentScreen.PhoneBook_Main;
             ShowMainLayout = true;
         }
 
@@ -1250,11 +1250,11 @@ namespace Dialer.ViewModels
                 var customUserUiAction = _boxManager.CustomUserUIaction;
                 // Without a refresh, only the selection and transfer modes force the call
                 // forwarding screen; other states are left as they are.
-                if (customUserUiAction == ECustomUserUIactions.SelectCallParty
-                    || customUserUiAction == ECustomUserUIactions.AssistedTransfer
+                if (customUserUiAction == ECustomUserUIactions.AddCall
+                    || customUserUiAction == ECustomUserUIactions.AssignedTransfer
                     || customUserUiAction == ECustomUserUIactions.BlindTransfer)
                 {
-                    CurrentScreen = CurrentScreen.CallForwarding;
+                    CurrentScreen = CurrentScreen.PhoneBook_Main;
                 }
             }
             else
