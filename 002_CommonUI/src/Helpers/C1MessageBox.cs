@@ -2,12 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Windows;
-using System.Windows.Forms;
 using System.Windows.Input;
 using System.Windows.Interop;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using CommonUI.Dialogs;
+using ViewModelSupport;
 using Size = System.Drawing.Size;
 
 namespace CommonUI.Helpers
