@@ -1,19 +1,6 @@
 using System.Windows;
 using System;
-using System.Security.Principal;
-using ViewModelSupport;
-using Common;
-using CommonUI.Helpers;
-using CommonUI.ViewModels;
 using C1Logger;
-
-using AppUI = CommonUI.Helpers.AppUsageInstrumentation;
-using ConsoleAIUI = Aurora.MainVM;
-using ConsoleAI;
-using static Aurora.MainVM;
-using CommonUI;
-using CommonUI.Controls;
-using CommonUI.Converters;
 
 namespace Aurora
 {
