@@ -590,7 +590,7 @@ namespace Dialer.Helpers
         }
 
         /// <summary>
-        /// Marks party 0 of line 0 as OFFERED and sets the state to TELCO_DIALING. The field is
+        /// Marks party 0 of line 0 as OFFERED and sets the state to Dialing. The field is
         /// written directly without taking the lock. It throws into the catch if no line exists.
         /// </summary>
         public void DialingTimeOutTelco(string sCallParty)
