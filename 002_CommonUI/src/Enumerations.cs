@@ -1,4 +1,4 @@
-using Common.Attributes;
+using CommonResources;
 using System.ComponentModel;
 
 namespace CommonUI
@@ -97,7 +97,11 @@ namespace CommonUI
             [Description("Company")]
             Company,
             [Description("Call Frequency")]
-            CallFrequency
+            CallFrequency,
+            FirstNameBackward,
+            LastNameBackward,
+            CompanyBackward,
+            CallFrequencyBackward
         }
 
         /// <summary>
@@ -116,44 +120,44 @@ namespace CommonUI
         public enum EDefaultHomeScreen
         {
             [Description("Favorites")]
-            ScreenFavorites,
+            Favorites,
             [Description("Dialer/KeyPad")]
-            ScreenDialerKeyPad,
+            Dialer,
             [Description("Dialer/SIP URI")]
-            ScreenDialerSIP,
+            Default,
             [Description("Phone Book")]
-            ScreenPhoneBook,
+            PhoneBook,
             [Description("Call Log")]
-            ScreenCallLog
+            Logs
 
         }
 
         public enum EDateFormat
         {
             [Description("Day, Month Date, Year")]
-            DateFormat1,
+            DayOfWeek_MonthName_DayNum_Year,
             [Description("Day, Date Month, Year")]
-            DateFormat2,
+            DayOfWeek_DayNum_MonthName_Year,
             [Description("DD/MM/YYYY")]
-            DateFormat3,
+            dd_MM_yyyy,
             [Description("DD/MM/YY")]
-            DateFormat4,
+            dd_MM_yy,
             [Description("MM/DD/YYYY")]
-            DateFormat5,
+            MM_dd_yyyy,
             [Description("MM/DD/YY")]
-            DateFormat6
+            MM_dd_yy
         }
 
         public enum ETimeFormat
         {
             [Description("HH:MM AM/PM")]
-            TimeFormat1,
+            hh_mm_tt,
             [Description("HH:MM:SS AM/PM")]
-            TimeFormat2,
+            hh_mm_ss_tt,
             [Description("HH:MM (24 Hour Clock)")]
-            TimeFormat3,
+            hh_mm,
             [Description("HH:MM:SS (24 Hour Clock)")]
-            TimeFormat4
+            hh_mm_ss
         }
 
         /// <summary>
@@ -162,11 +166,15 @@ namespace CommonUI
         public enum EDialerPhoneType
         {
             [Description("VoIP")]
-            VoIP,
+            VOIP_TYPE_DIALER,
             [Description("Telco")]
             Telco,
             [Description("None")]
-            None
+            None,
+            Simplified,
+            Default,
+            BT,
+            D750
         }
         /// <summary>
         /// None is last, so the default is TelnetIP. It is shown as "Telnet", not under its member
@@ -175,7 +183,7 @@ namespace CommonUI
         public enum EDialerConnectionMethod
         {
             [Description("Telnet")]
-            TelnetIP,
+            VoIP,
             [Description("Serial")]
             Serial,
             [Description("None")]
@@ -189,7 +197,7 @@ namespace CommonUI
         public enum ECustomUserUIactions
         {
             [Description("UNKNOWN")]
-            NoneAction,
+            None,
             [Description("FAVORITES")]
             AddFavorites,
             [Description("ADD NEW CALL")]
@@ -197,7 +205,13 @@ namespace CommonUI
             [Description("ASSISTED TRANSFER")]
             AssignedTransfer,
             [Description("BLIND TRANSFER")]
-            BlindTransfer
+            BlindTransfer,
+            CALL_BUTTON_ACTION,
+            CALL_BUTTON_HOLD_ACTION,
+            ACTIVE_CALL_BUTTON_ACTION,
+            ANSWER_CALL_BUTTON_ACTION,
+            CallForwarding,
+            DND
         }
 
         /// <summary>
@@ -206,9 +220,12 @@ namespace CommonUI
         public enum ECallHistoryType
         {
             Incoming,
-            Placed,
+            Outgoing,
             Missed,
-            Unknown
+            Empty,
+            Normal,
+            eCallHistory_Network,
+            eCallHistory_Dialer
         }
 
         public enum ECallTimerType
@@ -263,11 +280,11 @@ namespace CommonUI
         public enum ETransferType
         {
             [Description("Blind")]
-            Blind,
+            BLIND_TRANSFER,
             [Description("Assigned")]
             Assigned,
             [Description("Unknown")]
-            Unknown
+            None
 
         }
 
@@ -296,7 +313,8 @@ namespace CommonUI
             [LocalizableDescription(nameof(CommonUI.Properties.Resources.RollMode), typeof(CommonUI.Properties.Resources))]
             RollMode,
             [LocalizableDescription(nameof(CommonUI.Properties.Resources.CopyMode), typeof(CommonUI.Properties.Resources))]
-            CopyMode
+            CopyMode,
+            AssertMode
         }
 
 
@@ -310,7 +328,7 @@ namespace CommonUI
             Dialer,
             PhoneBook,
             Logs,
-            Settings
+            Setting
         }
 
         /// <summary>
@@ -361,7 +379,8 @@ namespace CommonUI
             DNDMute,
             DNDReject,
             GroupVolumeMax,
-            GroupVolumeMin
+            GroupVolumeMin,
+            VolumeSliderChanged
         }
 
         public enum ED20UpdateEventType
@@ -406,12 +425,14 @@ namespace CommonUI
         }
 
         /// <summary>
-        /// IDLE is value 0, not NOTINITIALIZED, so an unset field reads as IDLE. NOTINITIALIZED is
-        /// 23.
+        /// NO_ACTIVE_CALL (device text IDLE) is value 0, not NOTINITIALIZED, so an unset field reads
+        /// as idle. NOTINITIALIZED is 23. The members after enBLIND_TRANSFERRING_INPROCESS are the
+        /// dialer's own spellings, not yet joined to the device states.
         /// </summary>
         public enum ELinePartyState
         {
-            IDLE,
+            [Description("IDLE")]
+            NO_ACTIVE_CALL,
             DIAL_TONE,
             DIALING,
             RINGING,
@@ -438,7 +459,72 @@ namespace CommonUI
             CFW,
             enINPROCESS,
             enTRANSFERRING_INPROCESS,
-            enBLIND_TRANSFERRING_INPROCESS
+            enBLIND_TRANSFERRING_INPROCESS,
+            ActiveCalledParty,
+            ActiveCallingParty,
+            ActiveConferenceParty,
+            ActiveTransferParty,
+            AwaitingCallAddress,
+            CalledAndCallingParty,
+            CALLING,
+            CallingAndCalledParty,
+            CONNECTED_ACTIVE_LOCAL_ACTIVE,
+            CONNECTED_ACTIVE_REMOTE_ACTIVE,
+            CONNECTED_ACTIVE_REMOTE_HOLD,
+            DIALING_IN_PROGRESS,
+            eDiscounnected,
+            eDiscounnecting,
+            eOnCalling,
+            eOnConference,
+            ePlayingBusyTone,
+            eRinging,
+            eUnknown,
+            HeldCalledCallingParty,
+            HeldCalledParty,
+            HeldCallingParty,
+            HOOK_OFF,
+            IdleMakePrivateCallLine,
+            InboundCallRequestingService,
+            INCOMMING_CALL,
+            LINEPARTYSTATE_BLINDTRANSFERRING,
+            LINEPARTYSTATE_CONFERENCED,
+            LINEPARTYSTATE_CONNECTED,
+            LINEPARTYSTATE_CONSULTATION,
+            LINEPARTYSTATE_DIALING,
+            LINEPARTYSTATE_DIALTONE,
+            LINEPARTYSTATE_HOSTCONF,
+            LINEPARTYSTATE_INTERNAL_CONSULTATION,
+            LINEPARTYSTATE_OFFERING,
+            LINEPARTYSTATE_ONHOLD,
+            LINEPARTYSTATE_ONHOLD_PENDING,
+            LINEPARTYSTATE_PROCEEDING,
+            LINEPARTYSTATE_PROVIDING_INFO,
+            LINEPARTYSTATE_RINGING,
+            LINEPARTYSTATE_TRANSFER,
+            LINEPARTYSTATE_TRANSFERRING,
+            LINEPARTYSTATE_TT_ACK_WAIT,
+            LINEPARTYSTATE_TT_COMPLETED,
+            LINEPARTYSTATE_TT_CREATE,
+            LINEPARTYSTATE_TT_HELD,
+            LINEPARTYSTATE_TT_INITIATING,
+            LINEPARTYSTATE_TT_NOFUNC,
+            LINEPARTYSTATE_TT_TRANSFERRING,
+            LINEPARTYSTATE_UT_COMPLETED,
+            LINEPARTYSTATE_UT_INITIATING,
+            LINEPARTYSTATE_UT_TRANSFERRING,
+            NoAnswer,
+            OFF_HOOK,
+            OFFERED,
+            ON_HOLD,
+            ON_HOLD_FORWARD,
+            ON_TRANSFER,
+            ON_TRANSFER_BARGE_IN,
+            ON_TRANSFER_BLIND,
+            ON_TRANSFER_HOLD,
+            OutboundCallAddressOutputted,
+            OutboundCallInitiated,
+            OutboundCallPlaceQueued,
+            OutboundCallProceeding
         }
 
         /// <summary>
@@ -472,7 +558,11 @@ namespace CommonUI
             [Description("REGISTERED_SECONDARY")]
             RegisteredSecondary,
             [Description("USER_RECONFIGURE_REQUEST")]
-            UserReconfigureRequest
+            UserReconfigureRequest,
+            RegistrationFailed,
+            CommunicationError,
+            SignalQualityOK,
+            Unknown
 
         }
 
@@ -514,7 +604,9 @@ namespace CommonUI
             [LocalizableDescription(nameof(CommonUI.Properties.Resources.NonGated), typeof(CommonUI.Properties.Resources))]
             NonGated = 4,
             [LocalizableDescription(nameof(CommonUI.Properties.Resources.PreAEC), typeof(CommonUI.Properties.Resources))]
-            PreAEC = 5
+            PreAEC = 5,
+            Private = 2,
+            NO_QUERY_NOT_IN_CROSSPOINT = -2
         }
 
         public enum EVolumeCommandType
@@ -525,7 +617,7 @@ namespace CommonUI
 
         public enum ButtonState
         {
-            Press = 0,
+            OnPress = 0,
             Release
         }
 
@@ -621,7 +713,9 @@ namespace CommonUI
             Settings_VOIP_AutoConfiguration,
            Settings_VoIPPhone,
            Settings_Proxy,
-           Settings_Proxy_VoIPPhone
+           Settings_Proxy_VoIPPhone,
+            Settings_VOIP_SipConfiguration,
+            Settings_VOIP_RtpConfiguration
         }
 
         public enum EFVRootState
@@ -644,6 +738,7 @@ namespace CommonUI
             Ungrouping,
             RemoveMemberByHotKey,
             ZoomByMouseWheel,
+            Unknown
         }
 
         public enum EFVUnitState
@@ -728,6 +823,7 @@ namespace CommonUI
             AllocateChannelToCombineChannelChannelIntoGroup_LastStep,
             SubDeviceAllocatedCreateChannelGrouping,
             SubDeviceAllocatedCreateChannelRouting,
+            EndReplayInProgress
         }
 
         public enum EIssueType
@@ -813,7 +909,8 @@ namespace CommonUI
         {
             Normal,
             MacroRecord,
-            TemplateEditor
+            TemplateEditor,
+            Matrix
         }
 
         /// <summary>
@@ -870,7 +967,31 @@ namespace CommonUI
            GatingGroup,
            Tools,
            WiringReport,
-           BeamSettings
+           BeamSettings,
+
+           // shell and device-plug-in views
+           MyDevice,
+           MyDeviceEasy,
+           Product,
+           Devices,
+           Diagnostics,
+           Usage,
+           Status,
+           OfflineSaveProject,
+           CloseProject,
+           AudioUnits,
+           IOSetup,
+           SoftwareProcessors,
+           LevelAndGroupControls,
+           Labeling,
+           PresetsAndSnapshots,
+           HAG,
+           VAG,
+           ALD,
+           Notepad,
+           MainWindow,
+           ProtectionParameter,
+           SafetyMute
         }
 
         /// <summary>
@@ -881,9 +1002,19 @@ namespace CommonUI
             NotInitialized,
             StartUp,
             Idle,
-            InCall,
+            ActiveCall,
             AddNewCall,
-            OffHook
+            Dialing,
+            Incoming,
+            Setting,
+            CFSetup,
+            MODAL_CALL_FORWARDING,
+            MODAL_CALL_FORWARDING_DND,
+            DISCONNECTED,
+            ResponseScreen,
+            DialerOnPhoneBookScreenForCallConference,
+            DialerBLF,
+            Dialer
         }
 
         /// <summary>
@@ -962,7 +1093,8 @@ namespace CommonUI
             BadUsernameOrPassword,
             S4BFound,
             AuditNotRan,
-            AuditErrorsFound
+            AuditErrorsFound,
+            UnableToPushToNewDevice
         }
 
         /// <summary>

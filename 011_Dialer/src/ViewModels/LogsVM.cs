@@ -1,5 +1,5 @@
-using Common.Helpers;
-using CommonUI.Enumerations;
+using MacroCommand.CommandComponents;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Properties;
 using Dialer.Helpers;
@@ -42,7 +42,7 @@ namespace Dialer.ViewModels
         /// Ids built in ExecuteSortCommand.
         /// </summary>
         private int _currentSortingActive = 0;
-        private CurrentScreen _currentScreen = CurrentScreen.NormalModeScreen;
+        private CurrentScreen _currentScreen = CurrentScreen.Logs_Main;
         private GeneralDialerSettings _generalDialerSettings;
         private ListCollectionView _callLogsSource = null;
         private BoxManager _boxManager;
@@ -275,11 +275,11 @@ namespace Dialer.ViewModels
         {
             switch (CurrentScreen)
             {
-                case CurrentScreen.NormalModeScreen:
+                case CurrentScreen.Logs_Main:
                     {
                         // The left button only switches to edit mode from the normal screen; on
                         // any other screen it does nothing.
-                        CurrentScreen = CurrentScreen.EditModeScreen;
+                        CurrentScreen = CurrentScreen.Logs_Edit;
                         break;
                     }
             }
@@ -294,27 +294,27 @@ namespace Dialer.ViewModels
         {
             switch (CurrentScreen)
             {
-                case CurrentScreen.NormalModeScreen:
+                case CurrentScreen.Logs_Main:
                     
                     // While a call transfer is in progress, the right button shows Cancel and
                     // sends a key-party command for the off-hook line party instead of opening the
                     // clear-history prompt.
                     switch (_boxManager.CustomUserUIaction)
                     {
-                        case ECustomUserUIactions.AssistedCallTransferUC:
-                        case ECustomUserUIactions.AssistedCallTransferType:
-                        case ECustomUserUIactions.BlindCallTransferUC:
-                            _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, CommonUI.Enumerations.EDialerPhoneType.VOIP) + " " + _boxManager.OffHookLinePartyId, true);
+                        case ECustomUserUIactions.AddCall:
+                        case ECustomUserUIactions.AssignedTransfer:
+                        case ECustomUserUIactions.BlindTransfer:
+                            _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, CommonUI.Enumerations.EDialerPhoneType.VOIP_TYPE_DIALER) + " " + _boxManager.OffHookLinePartyId, true);
                             break;
                         default:
-                            CurrentScreen = CurrentScreen.ClearLogHistoryAlert;
+                            CurrentScreen = CurrentScreen.Logs_Clear;
                             break;
                     }
                     break;
-                case CurrentScreen.EditModeScreen:
+                case CurrentScreen.Logs_Edit:
                     // Leaving edit mode only switches the screen back; nothing edited needs to be
                     // undone here.
-                    CurrentScreen = CurrentScreen.NormalModeScreen;
+                    CurrentScreen = CurrentScreen.Logs_Main;
                     break;
 
             }
@@ -325,7 +325,7 @@ namespace Dialer.ViewModels
         {
             switch (changedTo)
             {
-                case CurrentScreen.EditModeScreen:
+                case CurrentScreen.Logs_Edit:
                     {
                         //Switch to edit mode. Toggle each flags as previous state
                         IsOnEditMode = true;
@@ -347,7 +347,7 @@ namespace Dialer.ViewModels
 
                         break;
                     }
-                case CurrentScreen.ClearLogHistoryAlert:
+                case CurrentScreen.Logs_Clear:
                     {
                         //History alert dialog are now opening
                         var clearLogHistoryConfMsg = new ClearCallLogUC() { Owner = Application.Current.MainWindow };
@@ -366,18 +366,18 @@ namespace Dialer.ViewModels
                         }
                         // Setting the screen here reruns this handler for the normal screen, so
                         // the toolbar is rebuilt as soon as the alert closes.
-                        CurrentScreen = CurrentScreen.NormalModeScreen;
+                        CurrentScreen = CurrentScreen.Logs_Main;
                         break;
                     }
-                case CurrentScreen.NormalModeScreen:
+                case CurrentScreen.Logs_Main:
                     {
                         // In a transfer flow the log acts as a number picker: edit and sort are
                         // hidden, the title names the transfer kind, and the right button cancels.
                         switch (_boxManager.CustomUserUIaction)
                         {
-                            case ECustomUserUIactions.AssistedCallTransferUC:
-                            case ECustomUserUIactions.AssistedCallTransferType:
-                            case ECustomUserUIactions.BlindCallTransferUC:
+                            case ECustomUserUIactions.AddCall:
+                            case ECustomUserUIactions.AssignedTransfer:
+                            case ECustomUserUIactions.BlindTransfer:
                                 IsOnEditMode = false;
                                 IsOnNormalMode = true;
 
@@ -389,13 +389,13 @@ namespace Dialer.ViewModels
                                 CanShowSortButton = false;
                                 switch (_boxManager.CustomUserUIaction)
                                 {
-                                    case ECustomUserUIactions.AssistedCallTransferUC:
+                                    case ECustomUserUIactions.AddCall:
                                         TitleSubToolbar = EnumDescription.GetDescription(_boxManager.CustomUserUIaction);
                                         break;
-                                    case ECustomUserUIactions.AssistedCallTransferType:
+                                    case ECustomUserUIactions.AssignedTransfer:
                                         TitleSubToolbar = Resources.AssistedCallTransfer;
                                         break;
-                                    case ECustomUserUIactions.BlindCallTransferUC:
+                                    case ECustomUserUIactions.BlindTransfer:
                                         {
                                             TitleSubToolbar = Resources.BlindCallTransfer;
                                             break;
@@ -539,7 +539,7 @@ namespace Dialer.ViewModels
 
             // While a call is ringing, the transfer action is reset and the active-call item is
             // updated before the call request is raised.
-            if (_boxManager.AppState == EAppDialerState.Active_Ring_UC)
+            if (_boxManager.AppState == EAppDialerState.Incoming)
             {
                 _boxManager.CustomUserUIaction = ECustomUserUIactions.None;
                 if (UpdateActiveCallItemForAddNewCallActionEvt != null)
@@ -587,9 +587,9 @@ namespace Dialer.ViewModels
                         case 1:
                             return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Missed;
                         case 2:
-                            return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Placed;
+                            return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Outgoing;
                         case 3:
-                            return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Received;
+                            return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Normal;
                     }
                 }
                 return true;
@@ -611,9 +611,9 @@ namespace Dialer.ViewModels
                         case 1:
                             return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Missed && cond1;
                         case 2:
-                            return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Placed && cond1;
+                            return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Outgoing && cond1;
                         case 3:
-                            return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Received && cond1;
+                            return (item as LogHistoryEntryModel).CallHistoryType == ECallHistoryType.Normal && cond1;
                     }
                 }
                 return cond1;
@@ -626,7 +626,7 @@ namespace Dialer.ViewModels
             SearchContent = Resources.Search;
             TitleSubToolbar = Resources.CallLog;
 
-            CurrentScreen = CurrentScreen.NormalModeScreen;
+            CurrentScreen = CurrentScreen.Logs_Main;
         }
 
         public void GenerateCallLogByActiveCall(ActiveCallModel activeCall)
@@ -674,7 +674,7 @@ namespace Dialer.ViewModels
                     //Update the data
                     if (activeCall.LinePartyState == ELinePartyState.NoAnswer)
                     {
-                        logItem.CallHistoryType = ECallHistoryType.Placed;
+                        logItem.CallHistoryType = ECallHistoryType.Outgoing;
                     }
                     else
                     {
@@ -748,10 +748,10 @@ namespace Dialer.ViewModels
             {
                 switch (_boxManager.CustomUserUIaction)
                 {
-                    case ECustomUserUIactions.AssistedCallTransferUC:
-                    case ECustomUserUIactions.AssistedCallTransferType:
-                    case ECustomUserUIactions.BlindCallTransferUC:
-                        CurrentScreen = CurrentScreen.NormalModeScreen;
+                    case ECustomUserUIactions.AddCall:
+                    case ECustomUserUIactions.AssignedTransfer:
+                    case ECustomUserUIactions.BlindTransfer:
+                        CurrentScreen = CurrentScreen.Logs_Main;
                         break;
 
                 }
