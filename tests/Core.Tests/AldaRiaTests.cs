@@ -1,0 +1,76 @@
+using System.Linq;
+using System.Xml.Linq;
+using DmsProtocol_V1;
+using PelreTix;
+using Xunit;
+
+namespace Core.Tests
+{
+    public class AldaRiaTests
+    {
+        private static CKernel BuildProject(out CMicrophone mic)
+        {
+            mic = new CMicrophone { ID = 7, Gain = 1.5m };
+            CAudioConfiguration config = new CAudioConfiguration { ID = 3, Name = "Config", Microphones = new[] { mic } };
+            CSubroom subroom = new CSubroom { ID = 2, AudioConfigurations = new[] { config } };
+            CPhysicalRoom room = new CPhysicalRoom { ID = 1, Subrooms = new[] { subroom } };
+            CKernel kernel = new CKernel { Name = "Project", PhysicalRooms = new[] { room } };
+            kernel.SetLocationNodes(new CIDNode[0]);
+            return kernel;
+        }
+
+        [Fact]
+        public void AddressesObjectAndGetsAndSetsValueThroughTree()
+        {
+            CKernel kernel = BuildProject(out CMicrophone mic);
+            CLocationID address = new CLocationID(mic.LocationID);
+
+            Assert.Same(mic, kernel.GetLocalObject(address));
+            Assert.Equal(1.5m, kernel.GetValue(address, CMicrophone.Gain_PropertyID));
+
+            Assert.True(kernel.SetValue(address, CMicrophone.Gain_PropertyID, 3.5m));
+            Assert.Equal(3.5m, mic.Gain);
+            Assert.Equal(3.5m, kernel.GetValue(address, CMicrophone.Gain_PropertyID));
+        }
+
+        [Fact]
+        public void SavesProjectToXmlAndLoadsItKeepingUnknownNodes()
+        {
+            CKernel kernel = BuildProject(out CMicrophone mic);
+            XElement root = new XElement("Root");
+            Assert.True(kernel.ToXml(ref root));
+            XElement kernelNode = root.Elements().Single();
+            kernelNode.Add(new XElement("FutureNode", new XAttribute("Value", "kept")));
+
+            CKernel loaded = new CKernel();
+            Assert.True(loaded.FromXml(kernelNode, "", false, false));
+
+            Assert.Equal("Project", loaded.Name);
+            CMicrophone loadedMic = loaded.PhysicalRooms[0].Subrooms[0].AudioConfigurations[0].Microphones[0];
+            Assert.Equal(1.5m, loadedMic.Gain);
+            Assert.Equal(1.5m, loaded.GetValue(new CLocationID(mic.LocationID), CMicrophone.Gain_PropertyID));
+
+            XElement again = new XElement("Root");
+            Assert.True(loaded.ToXml(ref again));
+            Assert.Equal("kept", (string)again.Elements().Single().Element("FutureNode").Attribute("Value"));
+        }
+
+        [Fact]
+        public void WritesModelObjectAsPayloadAndReadsItBack()
+        {
+            BuildProject(out CMicrophone mic);
+            mic.Mute = 1;
+            Assert.True(mic.GetPayloadData(out C1Packet.SPayload payload));
+
+            uint index = 0;
+            C1Packet.SPayload read = C1Packet.ByteArrayToPayload(C1Packet.PayloadToByteArray(payload), ref index);
+            CMicrophone back = new CMicrophone();
+            Assert.True(back.SetPayloadData(read, false, false));
+
+            Assert.Equal(mic.ID, back.ID);
+            Assert.Equal(1.5m, back.Gain);
+            Assert.Equal((byte)1, back.Mute);
+            Assert.True(back.LocationIDEquals(mic.LocationID));
+        }
+    }
+}
