@@ -256,6 +256,7 @@ namespace DmsProtocol_V1
 		public static bool Enable_ReadOnly { get{return false;} }
 		public static uint Enable_ArrayCount { get{return 0;} }
 		public static string Enable_Description { get{return "Enable will state whether or not to Enable the item.";} }
+		public static uint EnablePropertyID { get { return Enable_PropertyID; } }
 		public static uint Enable_PropertyID { get{return 66256;} }
 		public static byte Mute_Max { get{return 2;} }
 		public static byte Mute_Min { get{return 0;} }
@@ -265,6 +266,7 @@ namespace DmsProtocol_V1
 		public static bool Mute_ReadOnly { get{return false;} }
 		public static uint Mute_ArrayCount { get{return 0;} }
 		public static string Mute_Description { get{return "0 = off and 1 = on";} }
+		public static uint MutePropertyID { get { return Mute_PropertyID; } }
 		public static uint Mute_PropertyID { get{return 66361;} }
 		public static byte BeamWidth_Max { get{return 2;} }
 		public static byte BeamWidth_Min { get{return 0;} }
@@ -274,6 +276,7 @@ namespace DmsProtocol_V1
 		public static bool BeamWidth_ReadOnly { get{return false;} }
 		public static uint BeamWidth_ArrayCount { get{return 0;} }
 		public static string BeamWidth_Description { get{return "BeamWidth is the width of a beam. 0=35, 1=45, 2=55";} }
+		public static uint BeamWidthPropertyID { get { return BeamWidth_PropertyID; } }
 		public static uint BeamWidth_PropertyID { get{return 66388;} }
 		public static byte TalkerHeight_Max { get{return 10;} }
 		public static byte TalkerHeight_Min { get{return 0;} }
@@ -283,6 +286,7 @@ namespace DmsProtocol_V1
 		public static bool TalkerHeight_ReadOnly { get{return false;} }
 		public static uint TalkerHeight_ArrayCount { get{return 0;} }
 		public static string TalkerHeight_Description { get{return "TalkerHeight will state how high a person is sitting from the floor";} }
+		public static uint TalkerHeightPropertyID { get { return TalkerHeight_PropertyID; } }
 		public static uint TalkerHeight_PropertyID { get{return 66387;} }
 		public static decimal X_Max { get{return (decimal)7.5;} }
 		public static decimal X_Min { get{return (decimal)(-7.5);} }
@@ -292,6 +296,7 @@ namespace DmsProtocol_V1
 		public static bool X_ReadOnly { get{return false;} }
 		public static uint X_ArrayCount { get{return 0;} }
 		public static string X_Description { get{return "X is a value that represents the horizontal coordinate point.";} }
+		public static uint XPropertyID { get { return X_PropertyID; } }
 		public static uint X_PropertyID { get{return 66389;} }
 		public static decimal Y_Max { get{return (decimal)7.5;} }
 		public static decimal Y_Min { get{return (decimal)(-7.5);} }
@@ -301,6 +306,7 @@ namespace DmsProtocol_V1
 		public static bool Y_ReadOnly { get{return false;} }
 		public static uint Y_ArrayCount { get{return 0;} }
 		public static string Y_Description { get{return "Y is a value that represents the vertical coordinate point.";} }
+		public static uint YPropertyID { get { return Y_PropertyID; } }
 		public static uint Y_PropertyID { get{return 66390;} }
 		#endregion Static Variables
 		#region Methods

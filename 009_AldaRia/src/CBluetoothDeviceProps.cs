@@ -665,6 +665,7 @@ namespace DmsProtocol_V1
     public static bool LocateTimeout_ReadOnly { get { return false; } }
     public static uint LocateTimeout_ArrayCount { get { return 0; } }
     public static string LocateTimeout_Description { get { return "Property for the Locate command time out"; } }
+    public static uint LocateTimeoutPropertyID { get { return LocateTimeout_PropertyID; } }
     public static uint LocateTimeout_PropertyID { get { return 258; } }
 
     public static ushort OutOfRangeTimeout_Max { get { return 3600; } }
@@ -715,6 +716,7 @@ namespace DmsProtocol_V1
     public static bool Disable_ReadOnly { get { return false; } }
     public static uint Disable_ArrayCount { get { return 0; } }
     public static string Disable_Description { get { return "Disable is true when the item should be disabled, false otherwise."; } }
+    public static uint DisablePropertyID { get { return Disable_PropertyID; } }
     public static uint Disable_PropertyID { get { return 287; } }
 
     public static byte FWPLinkOrder_Max { get { return 32; } }
@@ -755,6 +757,7 @@ namespace DmsProtocol_V1
     public static bool PairName_ReadOnly { get { return false; } }
     public static uint PairName_ArrayCount { get { return 0; } }
     public static string PairName_Description { get { return "PairName is the user defined name that will be used for people to pair with the device."; } }
+    public static uint PairNamePropertyID { get { return PairName_PropertyID; } }
     public static uint PairName_PropertyID { get { return 66322; } }
 
     public static uint PairedDeviceName_Max { get { return 256; } }

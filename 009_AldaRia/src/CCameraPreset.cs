@@ -217,6 +217,7 @@ public class CCameraPreset : IRRoomRObj, INotifyPropertyChanged
 	{
 		get { return "IsEnabled will state whether the object is enabled or disabled."; }
 	}
+	public static uint IsEnabledPropertyID { get { return IsEnabled_PropertyID; } }
 	public static UInt32 IsEnabled_PropertyID
 	{
 		get { return 184; }
@@ -253,6 +254,7 @@ public class CCameraPreset : IRRoomRObj, INotifyPropertyChanged
 	{
 		get { return "Name is the user defined name that will be given to an object."; }
 	}
+	public static uint NamePropertyID { get { return Name_PropertyID; } }
 	public static UInt32 Name_PropertyID
 	{
 		get { return 0; }
@@ -289,6 +291,7 @@ public class CCameraPreset : IRRoomRObj, INotifyPropertyChanged
 	{
 		get { return "Hex string will hold hex value in string format"; }
 	}
+	public static uint HexStringPropertyID { get { return HexString_PropertyID; } }
 	public static UInt32 HexString_PropertyID
 	{
 		get { return 66372; }

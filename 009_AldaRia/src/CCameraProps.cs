@@ -561,6 +561,7 @@ namespace DmsProtocol_V1
         /// CCameraProps_PropertyChanged. Changing one changes what those lookups and commands
         /// address.
         /// </summary>
+        public static uint IPAddressPropertyID { get { return IPAddress_PropertyID; } }
         public static uint IPAddress_PropertyID { get { return 36; } }
              
         //ViscaID static properties
@@ -605,6 +606,7 @@ namespace DmsProtocol_V1
         public static bool Delay_ReadOnly { get { return false; } }
         public static uint Delay_ArrayCount { get { return 0; } }
         public static string Delay_Description { get { return "The number of seconds to delay"; } }
+        public static uint DelayPropertyID { get { return Delay_PropertyID; } }
         public static uint Delay_PropertyID { get { return 66374; } }
              
         //IsLornedexCamera static properties
@@ -616,6 +618,7 @@ namespace DmsProtocol_V1
         public static bool IsLornedexCamera_ReadOnly { get { return false; } }
         public static uint IsLornedexCamera_ArrayCount { get { return 0; } }
         public static string IsLornedexCamera_Description { get { return "Flag to state whether this is a lornedex camera"; } }
+        public static uint IsLornedexCameraPropertyID { get { return IsLornedexCamera_PropertyID; } }
         public static uint IsLornedexCamera_PropertyID { get { return 66376; } }
              
         //GatingGroupID static properties
@@ -638,6 +641,7 @@ namespace DmsProtocol_V1
         public static bool ViscaMode_ReadOnly { get { return false; } }
         public static uint ViscaMode_ArrayCount { get { return 0; } }
         public static string ViscaMode_Description { get { return "Visca Mode, 0 = Visca over Serial, 1 = Visca over IP"; } }
+        public static uint ViscaModePropertyID { get { return ViscaMode_PropertyID; } }
         public static uint ViscaMode_PropertyID { get { return 66396; } }
              
         //DeviceID static properties
@@ -671,6 +675,7 @@ namespace DmsProtocol_V1
         public static bool IsEnabled_ReadOnly { get { return false; } }
         public static uint IsEnabled_ArrayCount { get { return 0; } }
         public static string IsEnabled_Description { get { return "IsEnabled will state whether the Visca is enabled or not"; } }
+        public static uint IsEnabledPropertyID { get { return IsEnabled_PropertyID; } }
         public static uint IsEnabled_PropertyID { get { return 66395; } }
              
         //Port static properties

@@ -400,6 +400,7 @@ namespace DmsProtocol_V1
 			get { return "Opacity is used to describe the opacity of a color"; }
 		}
 
+		public static uint OpacityPropertyID { get { return Opacity_PropertyID; } }
 		static public UInt32 Opacity_PropertyID
 		{
 			get { return 291U; }
@@ -445,6 +446,7 @@ namespace DmsProtocol_V1
 			get { return "Color will store the color value as a string. Example: ffddee99"; }
 		}
 
+		public static uint ColorPropertyID { get { return Color_PropertyID; } }
 		static public UInt32 Color_PropertyID
 		{
 			get { return 292U; }

@@ -60,6 +60,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 		get { return "CompressorRatio will set the compression ratio."; }
 	}
 
+	public static uint CompressorRatioPropertyID { get { return CompressorRatio_PropertyID; } }
 	public static UInt32 CompressorRatio_PropertyID
 	{
 		get { return 33; }
@@ -109,6 +110,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 		get { return "Release will set the time before the audio processing stops."; }
 	}
 
+	public static uint ReleasePropertyID { get { return Release_PropertyID; } }
 	public static UInt32 Release_PropertyID
 	{
 		get { return 34; }
@@ -158,6 +160,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 		get { return "DelayTime will set the amount of time in ms to delay the audio stream."; }
 	}
 
+	public static uint DelayTimePropertyID { get { return DelayTime_PropertyID; } }
 	public static UInt32 DelayTime_PropertyID
 	{
 		get { return 35; }
@@ -256,6 +259,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 		get { return "Enable will state whether or not to Enable the item."; }
 	}
 
+	public static uint EnablePropertyID { get { return Enable_PropertyID; } }
 	public static UInt32 Enable_PropertyID
 	{
 		get { return 178; }
@@ -305,6 +309,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 		get { return "CompressorGroup will select in which group the compressor belongs"; }
 	}
 
+	public static uint CompressorGroupPropertyID { get { return CompressorGroup_PropertyID; } }
 	public static UInt32 CompressorGroup_PropertyID
 	{
 		get { return 187; }
@@ -354,6 +359,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 		get { return "Gain will control the volume level of the audio within the object."; }
 	}
 
+	public static uint GainPropertyID { get { return Gain_PropertyID; } }
 	public static UInt32 Gain_PropertyID
 	{
 		get { return 65572; }
@@ -403,6 +409,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 		get { return "Threshold will set the level at which the object will start processing the audio."; }
 	}
 
+	public static uint ThresholdPropertyID { get { return Threshold_PropertyID; } }
 	public static UInt32 Threshold_PropertyID
 	{
 		get { return 65573; }
@@ -452,6 +459,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 		get { return "GateRatio will set the gating ratio."; }
 	}
 
+	public static uint GateRatioPropertyID { get { return GateRatio_PropertyID; } }
 	public static UInt32 GateRatio_PropertyID
 	{
 		get { return 65574; }
@@ -501,6 +509,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 		get { return "Attack will set the speed that the audio processing will happen."; }
 	}
 
+	public static uint AttackPropertyID { get { return Attack_PropertyID; } }
 	public static UInt32 Attack_PropertyID
 	{
 		get { return 65888; }
@@ -550,6 +559,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 		get { return "DelayEnable will turn on/off the delay. 0 = off, 1 = on, 2 = toggle (used in commands only)."; }
 	}
 
+	public static uint DelayEnablePropertyID { get { return DelayEnable_PropertyID; } }
 	public static UInt32 DelayEnable_PropertyID
 	{
 		get { return 65916; }

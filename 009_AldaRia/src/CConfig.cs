@@ -1249,6 +1249,7 @@ namespace DmsProtocol_V1
 			get {return ("IsActive will state whether or not the item is in an active state");}
 		}
 						
+		public static uint IsActivePropertyID { get { return IsActive_PropertyID; } }
 		public	static uint						IsActive_PropertyID
 		{
 			get {return (255);}

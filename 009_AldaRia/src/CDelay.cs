@@ -63,6 +63,7 @@ namespace DmsProtocol_V1 {
 		public static string Enable_Description {
 			get { return "Enable will state whether or not to Enable the item."; }
 		}
+		public static uint EnablePropertyID { get { return Enable_PropertyID; } }
 		public static uint Enable_PropertyID {
 			get { return 178; }
 		}

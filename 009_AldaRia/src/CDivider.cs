@@ -400,6 +400,7 @@ namespace DmsProtocol_V1
         public static bool FixedState_ReadOnly { get { return false; } }
         public static uint FixedState_ArrayCount { get { return 0; } }
         public static string FixedState_Description { get { return "FixedState will state whether the object associated with is in a fixed state or not."; } }
+        public static uint FixedStatePropertyID { get { return FixedState_PropertyID; } }
         public static uint FixedState_PropertyID { get { return 278; } }
 
         public static bool DefaultClosed_Max { get { return true; } }
@@ -410,6 +411,7 @@ namespace DmsProtocol_V1
         public static bool DefaultClosed_ReadOnly { get { return false; } }
         public static uint DefaultClosed_ArrayCount { get { return 0; } }
         public static string DefaultClosed_Description { get { return "Divider state that determines if a divider should be closed after pushing a project."; } }
+        public static uint DefaultClosedPropertyID { get { return DefaultClosed_PropertyID; } }
         public static uint DefaultClosed_PropertyID { get { return 301; } }
 
         /// <summary>

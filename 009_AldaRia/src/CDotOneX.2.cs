@@ -433,6 +433,7 @@ namespace DmsProtocol_V1
         /// Every *_PropertyID must match the case labels in GetValue and SetValue, and the handler
         /// sends it with each command.
         /// </summary>
+        public static uint EnablePropertyID { get { return Enable_PropertyID; } }
         public static uint Enable_PropertyID
         {
             get { return 178; }
@@ -469,6 +470,7 @@ namespace DmsProtocol_V1
         {
             get { return "DotOneXAuthType is the authorization type used for 802.1X authentication. 0=MD5, 1=TTLS, 2=PEAP, 3=MSCHAPV2"; }
         }
+        public static uint DotOneXAuthTypePropertyID { get { return DotOneXAuthType_PropertyID; } }
         public static uint DotOneXAuthType_PropertyID
         {
             get { return 343; }
@@ -505,6 +507,7 @@ namespace DmsProtocol_V1
         {
             get { return "PEAPVersion is the PEAP version that is wanted. 0=V0, 1=V1"; }
         }
+        public static uint PEAPVersionPropertyID { get { return PEAPVersion_PropertyID; } }
         public static uint PEAPVersion_PropertyID
         {
             get { return 344; }
@@ -541,6 +544,7 @@ namespace DmsProtocol_V1
         {
             get { return "InnerAuthentication is the type of authentication to use when 802.1x is set to PEAP or TTLS. 0=PAP, 1=MSCHAP, 2=MSCHAPv2, 3=CHAP, 4=MD5, 5=GTC"; }
         }
+        public static uint InnerAuthenticationPropertyID { get { return InnerAuthentication_PropertyID; } }
         public static uint InnerAuthentication_PropertyID
         {
             get { return 345; }
@@ -580,6 +584,7 @@ namespace DmsProtocol_V1
         {
             get { return "AnonymousIdentity will hold the string used to state the idendity is anonymous."; }
         }
+        public static uint AnonymousIdentityPropertyID { get { return AnonymousIdentity_PropertyID; } }
         public static uint AnonymousIdentity_PropertyID
         {
             get { return 346; }
@@ -616,6 +621,7 @@ namespace DmsProtocol_V1
         {
             get { return "Identity is the string used to identify credentials on an 802.1x network."; }
         }
+        public static uint IdentityPropertyID { get { return Identity_PropertyID; } }
         public static uint Identity_PropertyID
         {
             get { return 347; }
@@ -655,6 +661,7 @@ namespace DmsProtocol_V1
         {
             get { return "Password is the other part of the credentials"; }
         }
+        public static uint PasswordPropertyID { get { return Password_PropertyID; } }
         public static uint Password_PropertyID
         {
             get { return 66369; }
@@ -730,6 +737,7 @@ namespace DmsProtocol_V1
         {
             get { return "PrivateKeyPasswordis the password for the private key."; }
         }
+        public static uint PrivateKeyPasswordPropertyID { get { return PrivateKeyPassword_PropertyID; } }
         public static uint PrivateKeyPassword_PropertyID
         {
             get { return 66370; }

@@ -204,6 +204,7 @@ namespace DmsProtocol_V1
 			}
 		}
 		[SuppressMessage( "Microsoft.Performance", "CA1822:MarkMembersAsStatic" )]
+		public static uint EqFilterPropertyID { get { return EqFilter_PropertyID; } }
 		public static uint EqFilter_PropertyID
 		{
 			get { return 0x5E;

@@ -678,6 +678,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackMode_ReadOnly { get { return false; } }
 		public static uint FeedbackMode_ArrayCount { get { return 0; } }
 		public static string FeedbackMode_Description { get { return "FeedbackMode will set the feedback mode. 0 = Voice, 1 = Music."; } }
+		public static uint FeedbackModePropertyID { get { return FeedbackMode_PropertyID; } }
 		public static uint FeedbackMode_PropertyID { get { return 85; } }
 
 		public static byte NumberFixedFeedbackNodes_Max { get { return 24; } }
@@ -688,6 +689,7 @@ namespace DmsProtocol_V1
 		public static bool NumberFixedFeedbackNodes_ReadOnly { get { return false; } }
 		public static uint NumberFixedFeedbackNodes_ArrayCount { get { return 0; } }
 		public static string NumberFixedFeedbackNodes_Description { get { return "NumberFixedFeedbackNodes will set the number of fixed nodes for feedback elimination."; } }
+		public static uint NumberFixedFeedbackNodesPropertyID { get { return NumberFixedFeedbackNodes_PropertyID; } }
 		public static uint NumberFixedFeedbackNodes_PropertyID { get { return 86; } }
 
 		public static byte FeedbackBandwidth_Max { get { return 10; } }
@@ -698,6 +700,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackBandwidth_ReadOnly { get { return false; } }
 		public static uint FeedbackBandwidth_ArrayCount { get { return 0; } }
 		public static string FeedbackBandwidth_Description { get { return "FeedbackBandwidth sets the filter bandwidth of the notch filter (Q). 0 = five, 1 = ten."; } }
+		public static uint FeedbackBandwidthPropertyID { get { return FeedbackBandwidth_PropertyID; } }
 		public static uint FeedbackBandwidth_PropertyID { get { return 87; } }
 
 		public static byte FeedbackDepth_Max { get { return 1; } }
@@ -708,6 +711,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackDepth_ReadOnly { get { return false; } }
 		public static uint FeedbackDepth_ArrayCount { get { return 0; } }
 		public static string FeedbackDepth_Description { get { return "FeedbackDepth sets the operation of a fixed filter node to be either locked or unlocked. In locked mode, the fixed filter?s depth will remain the same after all the fixed filters are placed. In unlocked mode, the fixed filter?s depth can be modified anytime until the maximum depth is achieved. 0 = unlocked, 1 = locked"; } }
+		public static uint FeedbackDepthPropertyID { get { return FeedbackDepth_PropertyID; } }
 		public static uint FeedbackDepth_PropertyID { get { return 88; } }
 
 		public static uint ID_Max { get { return uint.MaxValue; } }
@@ -738,6 +742,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackEnable_ReadOnly { get { return false; } }
 		public static uint FeedbackEnable_ArrayCount { get { return 0; } }
 		public static string FeedbackEnable_Description { get { return "FeedbackEnable will enable the feedback elimination process."; } }
+		public static uint FeedbackEnablePropertyID { get { return FeedbackEnable_PropertyID; } }
 		public static uint FeedbackEnable_PropertyID { get { return 65615; } }
 
 		public static byte FeedbackRingEnable_Max { get { return 2; } }
@@ -748,6 +753,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackRingEnable_ReadOnly { get { return false; } }
 		public static uint FeedbackRingEnable_ArrayCount { get { return 0; } }
 		public static string FeedbackRingEnable_Description { get { return "This command enables the Ring Elimination Mode on the feedback eliminator. 0 = off, 1 = on, 2 = toggle (used in commands only)."; } }
+		public static uint FeedbackRingEnablePropertyID { get { return FeedbackRingEnable_PropertyID; } }
 		public static uint FeedbackRingEnable_PropertyID { get { return 65616; } }
 
 		public static decimal FeedbackGain_Max { get { return 8.000m; } }
@@ -758,6 +764,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackGain_ReadOnly { get { return false; } }
 		public static uint FeedbackGain_ArrayCount { get { return 0; } }
 		public static string FeedbackGain_Description { get { return "FeedbackGain sets the target gain for auto setup in feedback cancellation"; } }
+		public static uint FeedbackGainPropertyID { get { return FeedbackGain_PropertyID; } }
 		public static uint FeedbackGain_PropertyID { get { return 65617; } }
 
 		public static decimal FeedbackElimGainLevel_Max { get { return 20.000m; } }

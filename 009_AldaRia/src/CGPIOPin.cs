@@ -437,6 +437,7 @@ namespace DmsProtocol_V1
                 return "Name is the user defined name that will be given to an object.";
             }
         }
+        public static uint NamePropertyID { get { return Name_PropertyID; } }
         public static UInt32 Name_PropertyID
         {
             get
@@ -567,6 +568,7 @@ namespace DmsProtocol_V1
                 return "PinState will show the state of a GPIO Pin. 0 = low, 1 = high.";
             }
         }
+        public static uint PinStatePropertyID { get { return PinState_PropertyID; } }
         public static UInt32 PinState_PropertyID
         {
             get
@@ -945,6 +947,7 @@ namespace DmsProtocol_V1
                 return "Enumeration";
             }
         }
+        public static uint GPIOPinTypePropertyID { get { return GPIOPinType_PropertyID; } }
         public static UInt32 GPIOPinType_PropertyID
         {
             get

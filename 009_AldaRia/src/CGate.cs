@@ -143,6 +143,7 @@ namespace DmsProtocol_V1
         {
             get { return "GateRatio will set the gating ratio."; }
         }
+        public static uint GateRatioPropertyID { get { return GateRatio_PropertyID; } }
         public static UInt32 GateRatio_PropertyID
         {
             get { return 8; }
@@ -203,6 +204,7 @@ namespace DmsProtocol_V1
         {
             get { return "GateMode will give set the gating mode. 1 = auto, 2 = on, 3 = off."; }
         }
+        public static uint GateModePropertyID { get { return GateMode_PropertyID; } }
         public static UInt32 GateMode_PropertyID
         {
             get { return 9; }
@@ -268,6 +270,7 @@ namespace DmsProtocol_V1
         {
             get { return "GateHold will set the gating hold time in seconds."; }
         }
+        public static uint GateHoldPropertyID { get { return GateHold_PropertyID; } }
         public static UInt32 GateHold_PropertyID
         {
             get { return 10; }
@@ -330,6 +333,7 @@ namespace DmsProtocol_V1
         {
             get { return "OffAttenuation will set the off attenuation value."; }
         }
+        public static uint OffAttenuationPropertyID { get { return OffAttenuation_PropertyID; } }
         public static UInt32 OffAttenuation_PropertyID
         {
             get { return 11; }
@@ -390,6 +394,7 @@ namespace DmsProtocol_V1
         {
             get { return "DecayRate will set the decay rate. 1 = slow, 2 = medium, 3 = fast."; }
         }
+        public static uint DecayRatePropertyID { get { return DecayRate_PropertyID; } }
         public static UInt32 DecayRate_PropertyID
         {
             get { return 12; }
@@ -451,6 +456,7 @@ namespace DmsProtocol_V1
         {
             get { return "AmbientLevel will set the level of ambient noise to a specific level."; }
         }
+        public static uint AmbientLevelPropertyID { get { return AmbientLevel_PropertyID; } }
         public static UInt32 AmbientLevel_PropertyID
         {
             get { return 14; }
@@ -649,6 +655,7 @@ namespace DmsProtocol_V1
         {
             get { return "AdaptiveAmbientEnable"; }
         }
+        public static uint AdaptiveAmbientEnablePropertyID { get { return AdaptiveAmbientEnable_PropertyID; } }
         public static UInt32 AdaptiveAmbientEnable_PropertyID
         {
             get { return 66023; }
@@ -710,6 +717,7 @@ namespace DmsProtocol_V1
         {
             get { return "ChairmanOverrideEnable enables chairman override"; }
         }
+        public static uint ChairmanOverrideEnablePropertyID { get { return ChairmanOverrideEnable_PropertyID; } }
         public static UInt32 ChairmanOverrideEnable_PropertyID
         {
             get { return 66024; }

@@ -94,6 +94,7 @@ namespace DmsProtocol_V1
             // anything else as unknown.
             get { return "OperationMode will state what mode the project file should be in. 0=unknown, 1=simpleRoom, 2=advancedRoom"; }
         }
+        public static uint OperationModePropertyID { get { return OperationMode_PropertyID; } }
         static public uint OperationMode_PropertyID
         {
             get { return (uint)280; }

@@ -389,6 +389,7 @@ namespace DmsProtocol_V1
         public static string Name_Description
         { get { return "Name is the user defined name that will be given to an object."; } }
 
+        public static uint NamePropertyID { get { return Name_PropertyID; } }
         public static uint Name_PropertyID
         { get { return 0; } }
 

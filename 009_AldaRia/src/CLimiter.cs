@@ -311,6 +311,7 @@ namespace DmsProtocol_V1
             get { return "Enable will state whether or not to Enable the item."; }
         }
 
+        public static uint EnablePropertyID { get { return Enable_PropertyID; } }
         public static UInt32 Enable_PropertyID { get { return 0xB2; } }
 
         #endregion
@@ -403,6 +404,7 @@ namespace DmsProtocol_V1
         /// This ID and the case labels in GetValue and SetValue must stay equal, because both are
         /// used to address the same property.
         /// </summary>
+        public static uint ThresholdPropertyID { get { return Threshold_PropertyID; } }
         public static UInt32 Threshold_PropertyID { get { return 0x100DA; } }
 
         #endregion

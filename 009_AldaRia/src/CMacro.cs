@@ -82,6 +82,7 @@ namespace DmsProtocol_V1
         public static bool Name_ReadOnly { get { return false; } }
         public static uint Name_ArrayCount { get { return 0; } }
         public static string Name_Description { get { return "Name is the user defined name that will be given to an object."; } }
+        public static uint NamePropertyID { get { return Name_PropertyID; } }
         public static uint Name_PropertyID { get { return 0; } }
 
         public static uint ID_Max { get { return 4294967295; } }
@@ -112,6 +113,7 @@ namespace DmsProtocol_V1
         public static bool Description_ReadOnly { get { return false; } }
         public static uint Description_ArrayCount { get { return 0; } }
         public static string Description_Description { get { return "Macro Description"; } }
+        public static uint DescriptionPropertyID { get { return Description_PropertyID; } }
         public static uint Description_PropertyID { get { return 65813; } }
 
 

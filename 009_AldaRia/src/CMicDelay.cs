@@ -252,6 +252,7 @@ namespace DmsProtocol_V1 {
         { 
             get { return "Enable will state whether or not to Enable the item."; } 
         }
+        public static uint EnablePropertyID { get { return Enable_PropertyID; } }
         public static uint Enable_PropertyID 
         { 
             get { return (uint)178; } 

@@ -1381,6 +1381,7 @@ namespace DmsProtocol_V1
                 return "NonLinearProcessing set the type of non linear processing. 0 = off, 1 = soft, 2 = medium, 3 = aggressive.";
             }
         }
+        public static uint NonLinearProcessingPropertyID { get { return NonLinearProcessing_PropertyID; } }
         public static uint NonLinearProcessing_PropertyID
         {
             get
@@ -1836,6 +1837,7 @@ namespace DmsProtocol_V1
                 return "CoarseGain will set the gain to increments of 7";
             }
         }
+        public static uint CoarseGainPropertyID { get { return CoarseGain_PropertyID; } }
         public static uint CoarseGain_PropertyID
         {
             get
@@ -2031,6 +2033,7 @@ namespace DmsProtocol_V1
                 return "LineInput will flag the channel to be a line input or a microphone.";
             }
         }
+        public static uint LineInputPropertyID { get { return LineInput_PropertyID; } }
         public static uint LineInput_PropertyID
         {
             get
@@ -2095,6 +2098,7 @@ namespace DmsProtocol_V1
                 return "RefGain will adjust the gain level of a reference signal.";
             }
         }
+        public static uint RefGainPropertyID { get { return RefGain_PropertyID; } }
         public static uint RefGain_PropertyID
         {
             get
@@ -2162,6 +2166,7 @@ namespace DmsProtocol_V1
                 return "EchoCancelEnable will enable auto echo cancellation.";
             }
         }
+        public static uint EchoCancelEnablePropertyID { get { return EchoCancelEnable_PropertyID; } }
         public static uint EchoCancelEnable_PropertyID
         {
             get
@@ -2290,6 +2295,7 @@ namespace DmsProtocol_V1
                 return "PushToTalkEnable will enable push to talk functionality of a microphone.";
             }
         }
+        public static uint PushToTalkEnablePropertyID { get { return PushToTalkEnable_PropertyID; } }
         public static uint PushToTalkEnable_PropertyID
         {
             get
@@ -2360,6 +2366,7 @@ namespace DmsProtocol_V1
                 return "PushToTalkThreshold will set the level at which the object will start processing the audio.";
             }
         }
+        public static uint PushToTalkThresholdPropertyID { get { return PushToTalkThreshold_PropertyID; } }
         public static uint PushToTalkThreshold_PropertyID
         {
             get
@@ -2424,6 +2431,7 @@ namespace DmsProtocol_V1
                 return "PhantomPowerEnable will turn on or off power for the microphone";
             }
         }
+        public static uint PhantomPowerEnablePropertyID { get { return PhantomPowerEnable_PropertyID; } }
         public static uint PhantomPowerEnable_PropertyID
         {
             get
@@ -2488,6 +2496,7 @@ namespace DmsProtocol_V1
                 return "Mode for AGC / ALC: 0=off, 1=AGC, 2=ALC";
             }
         }
+        public static uint AgcAlcModePropertyID { get { return AgcAlcMode_PropertyID; } }
         public static uint AgcAlcMode_PropertyID
         {
             get

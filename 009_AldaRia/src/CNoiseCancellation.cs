@@ -323,6 +323,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint EnablePropertyID { get { return Enable_PropertyID; } }
 		public static uint Enable_PropertyID
 		{
 			get

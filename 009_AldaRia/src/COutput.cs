@@ -902,6 +902,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Polarity Static Property ID
         /// </summary>
+        public static uint PolarityPropertyID { get { return Polarity_PropertyID; } }
         public static uint Polarity_PropertyID
         {
             get
@@ -1694,6 +1695,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// MicLineSwitch Static Property ID
         /// </summary>
+        public static uint MicLineSwitchPropertyID { get { return MicLineSwitch_PropertyID; } }
         public static uint MicLineSwitch_PropertyID
         {
             get

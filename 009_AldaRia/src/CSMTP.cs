@@ -172,6 +172,7 @@ namespace DmsProtocol_V1
         public static bool EmailGroup_ReadOnly { get { return false; } }
         public static uint EmailGroup_ArrayCount { get { return 0; } }
         public static string EmailGroup_Description { get { return "Email of the person to receive error emails"; } }
+        public static uint EmailGroupPropertyID { get { return EmailGroup_PropertyID; } }
         public static uint EmailGroup_PropertyID { get { return 65885; } }
         public static uint EmailRoute_Max { get { return 64; } }
         public static uint EmailRoute_Min { get { return 0; } }
@@ -181,6 +182,7 @@ namespace DmsProtocol_V1
         public static bool EmailRoute_ReadOnly { get { return false; } }
         public static uint EmailRoute_ArrayCount { get { return 0; } }
         public static string EmailRoute_Description { get { return "Email for routing error emails"; } }
+        public static uint EmailRoutePropertyID { get { return EmailRoute_PropertyID; } }
         public static uint EmailRoute_PropertyID { get { return 65886; } }
         public static bool UseSMTP_Max { get { return true; } }
         public static bool UseSMTP_Min { get { return false; } }

@@ -893,6 +893,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the PrivateCommunity PropertyId
         /// </summary>
+        public static uint PrivateCommunityPropertyID { get { return PrivateCommunity_PropertyID; } }
         public static UInt32 PrivateCommunity_PropertyID { get { return 65677; } }
         /// <summary>
         /// Returns the PublicCommunity Max value
@@ -929,6 +930,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the PublicCommunity PropertyId
         /// </summary>
+        public static uint PublicCommunityPropertyID { get { return PublicCommunity_PropertyID; } }
         public static UInt32 PublicCommunity_PropertyID { get { return 65678; } }
         /// <summary>
         /// Returns the UserName Max value
@@ -1073,6 +1075,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the ManagerPort PropertyId
         /// </summary>
+        public static uint ManagerPortPropertyID { get { return ManagerPort_PropertyID; } }
         public static UInt32 ManagerPort_PropertyID { get { return 65682; } }
         /// <summary>
         /// Returns the ManagerIP Max value
@@ -1109,6 +1112,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the ManagerIP PropertyId
         /// </summary>
+        public static uint ManagerIPPropertyID { get { return ManagerIP_PropertyID; } }
         public static UInt32 ManagerIP_PropertyID { get { return 65683; } }
         #endregion
 

@@ -202,6 +202,7 @@ namespace DmsProtocol_V1
         public static bool Frequency_ReadOnly { get { return false; } }
         public static uint Frequency_ArrayCount { get { return 0; } }
         public static string Frequency_Description { get { return "Frequency will set the frequency level."; } }
+        public static uint FrequencyPropertyID { get { return Frequency_PropertyID; } }
         public static uint Frequency_PropertyID {get {return 29;}}
 
 
@@ -216,6 +217,7 @@ namespace DmsProtocol_V1
         public static bool SignalGeneratorType_ReadOnly { get { return false; } }
         public static uint SignalGeneratorType_ArrayCount { get { return 0; } }
         public static string SignalGeneratorType_Description { get { return "SignalGeneratorType will set the type of signal to generate. 1 = tone, 2 = white noise, 3 = pink noise, 4 = Swept Sine."; } }
+        public static uint SignalGeneratorTypePropertyID { get { return SignalGeneratorType_PropertyID; } }
         public static uint SignalGeneratorType_PropertyID {get {return 80;}}
 
 
@@ -244,6 +246,7 @@ namespace DmsProtocol_V1
         public static bool Enable_ReadOnly { get { return false; } }
         public static uint Enable_ArrayCount { get { return 0; } }
         public static string Enable_Description { get { return "Enable will state whether or not to Enable the item."; } }
+        public static uint EnablePropertyID { get { return Enable_PropertyID; } }
         public static uint Enable_PropertyID {get {return 178;}}
 
 
@@ -258,6 +261,7 @@ namespace DmsProtocol_V1
         public static bool Amplitude_ReadOnly { get { return false; } }
         public static uint Amplitude_ArrayCount { get { return 0; } }
         public static string Amplitude_Description { get { return ""; } }
+        public static uint AmplitudePropertyID { get { return Amplitude_PropertyID; } }
         public static uint Amplitude_PropertyID {get {return 66129;}}
 
 

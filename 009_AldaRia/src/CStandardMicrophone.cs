@@ -1095,6 +1095,7 @@ namespace DmsProtocol_V1
 		public static bool CoarseGain_ReadOnly { get { return false; } }	
 		public static uint CoarseGain_ArrayCount { get { return (uint)0; } }	
 		public static string CoarseGain_Description { get { return "CoarseGain will set the gain to increments of 7"; } }	
+		public static uint CoarseGainPropertyID { get { return CoarseGain_PropertyID; } }
 		public static uint CoarseGain_PropertyID { get { return (uint)231; } }	
 		/// <summary>
 		/// ModelID and ChannelSourceID both stop at 4000000000, while ID allows the full uint
@@ -1128,6 +1129,7 @@ namespace DmsProtocol_V1
 		public static bool LineInput_ReadOnly { get { return false; } }	
 		public static uint LineInput_ArrayCount { get { return (uint)0; } }	
 		public static string LineInput_Description { get { return "LineInput will flag the channel to be a line input or a microphone."; } }	
+		public static uint LineInputPropertyID { get { return LineInput_PropertyID; } }
 		public static uint LineInput_PropertyID { get { return (uint)282; } }	
 
 		public static byte PowerAmpAdaptiveModeEnable_Max { get { return (byte)2; } }	
@@ -1148,6 +1150,7 @@ namespace DmsProtocol_V1
         public static bool PhantomPowerEnable_ReadOnly { get { return false; } }
         public static uint PhantomPowerEnable_ArrayCount { get { return (uint)0; } }
         public static string PhantomPowerEnable_Description { get { return "PhantomPowerEnable will turn on or off power for the microphone"; } }
+        public static uint PhantomPowerEnablePropertyID { get { return PhantomPowerEnable_PropertyID; } }
         public static uint PhantomPowerEnable_PropertyID { get { return (uint)66073; } }
 
         public static byte AgcAlcMode_Max { get { return (byte)2; } }
@@ -1158,6 +1161,7 @@ namespace DmsProtocol_V1
         public static bool AgcAlcMode_ReadOnly { get { return false; } }
         public static uint AgcAlcMode_ArrayCount { get { return (uint)0; } }
         public static string AgcAlcMode_Description { get { return "Mode for AGC / ALC: 0=off, 1=AGC, 2=ALC"; } }
+        public static uint AgcAlcModePropertyID { get { return AgcAlcMode_PropertyID; } }
         public static uint AgcAlcMode_PropertyID { get { return (uint)66074; } }
 
         

@@ -896,6 +896,7 @@ namespace DmsProtocol_V1
         {
             get { return "Is this the subroom that includes all partitions"; }
         }
+        public static uint IsBaseSubroomPropertyID { get { return IsBaseSubroom_PropertyID; } }
         public static uint IsBaseSubroom_PropertyID
         {
             get { return 65742;    }
@@ -972,6 +973,7 @@ namespace DmsProtocol_V1
         {
             get { return "Is this an atomic subroom (no dividers pass through it)"; }
         }
+        public static uint IsAtomicSubroomPropertyID { get { return IsAtomicSubroom_PropertyID; } }
         public static uint IsAtomicSubroom_PropertyID
         {
             get { return 66088;    }

@@ -462,6 +462,7 @@ namespace DmsProtocol_V1
         public static bool ClearEffectEnable_ReadOnly {get{ return false; } }
         public static uint ClearEffectEnable_ArrayCount {get {return 0;}}
         public static string ClearEffectEnable_Description {get{ return "ClearEffectEnable will enable the clear effect wide band telco emulation."; } }
+        public static uint ClearEffectEnablePropertyID { get { return ClearEffectEnable_PropertyID; } }
         public static uint ClearEffectEnable_PropertyID { get { return 65551; } }
 
         #endregion
@@ -562,6 +563,7 @@ namespace DmsProtocol_V1
         public static bool AutomaticLevelControlEnable_ReadOnly {get{ return false; } }
         public static uint AutomaticLevelControlEnable_ArrayCount {get {return 0;}}
         public static string AutomaticLevelControlEnable_Description {get{ return "AutomaticLevelControlEnable will enable volume control on the call receiving object."; } }
+        public static uint AutomaticLevelControlEnablePropertyID { get { return AutomaticLevelControlEnable_PropertyID; } }
         public static uint AutomaticLevelControlEnable_PropertyID { get { return 65556; } }
 
         #endregion
@@ -607,6 +609,7 @@ namespace DmsProtocol_V1
         public static bool ReceiveBoostLevel_ReadOnly {get{ return false; } }
         public static uint ReceiveBoostLevel_ArrayCount {get {return 0;}}
         public static string ReceiveBoostLevel_Description {get{ return "ReceiveBoostLevel will set the amount to boost the gain of the incoming call in dB."; } }
+        public static uint ReceiveBoostLevelPropertyID { get { return ReceiveBoostLevel_PropertyID; } }
         public static uint ReceiveBoostLevel_PropertyID { get { return 65560; } }
 
         #endregion

@@ -200,6 +200,7 @@ namespace DmsProtocol_V1
         public static bool PropertyValue_ReadOnly { get { return (bool)false; } }
         public static uint PropertyValue_ArrayCount { get { return (uint)0; } }
         public static string PropertyValue_Description { get { return (string)"Value of the custom property"; } }
+        public static uint PropertyValuePropertyID { get { return PropertyValue_PropertyID; } }
         public static uint PropertyValue_PropertyID { get { return (uint)66050; } }
         
 

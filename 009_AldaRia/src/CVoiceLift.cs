@@ -723,6 +723,7 @@ namespace DmsProtocol_V1
 		    get { return "RouteType will state what the route type will be. 0=pre-AEC, 1=post-AEC"; }
 	    }
 	
+	    public static uint RouteTypePropertyID { get { return RouteType_PropertyID; } }
 	    public static UInt32 RouteType_PropertyID
 	    {
 		    get { return 339; }

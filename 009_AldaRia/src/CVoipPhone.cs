@@ -580,6 +580,7 @@ namespace DmsProtocol_V1
         public static bool Name_ReadOnly { get { return false; } }
         public static uint Name_ArrayCount { get { return 0; } }
         public static string Name_Description { get { return "Name is the user defined name that will be given to an object."; } }
+        public static uint NamePropertyID { get { return Name_PropertyID; } }
         public static uint Name_PropertyID { get { return 0; } }
         public static uint ID_Max { get { return UInt32.MaxValue; } }
         public static uint ID_Min { get { return 0; } }
@@ -598,6 +599,7 @@ namespace DmsProtocol_V1
         public static bool AutoAnswerEnable_ReadOnly { get { return false; } }
         public static uint AutoAnswerEnable_ArrayCount { get { return 0; } }
         public static string AutoAnswerEnable_Description { get { return "AutoAnswerEnable will turn on or off the auto answer feature."; } }
+        public static uint AutoAnswerEnablePropertyID { get { return AutoAnswerEnable_PropertyID; } }
         public static uint AutoAnswerEnable_PropertyID { get { return 234; } }
         public static byte RegistrationStatus_Max { get { return 255; } }
         public static byte RegistrationStatus_Min { get { return 0; } }
@@ -625,6 +627,7 @@ namespace DmsProtocol_V1
         public static bool UAEnable_ReadOnly { get { return false; } }
         public static uint UAEnable_ArrayCount { get { return 0; } }
         public static string UAEnable_Description { get { return "Show the phone number"; } }
+        public static uint UAEnablePropertyID { get { return UAEnable_PropertyID; } }
         public static uint UAEnable_PropertyID { get { return 65957; } }
         public static bool DoNotDistrub_Max { get { return true; } }
         public static bool DoNotDistrub_Min { get { return false; } }
@@ -643,6 +646,7 @@ namespace DmsProtocol_V1
         public static bool DisplayName_ReadOnly { get { return false; } }
         public static uint DisplayName_ArrayCount { get { return 0; } }
         public static string DisplayName_Description { get { return "Display Name"; } }
+        public static uint DisplayNamePropertyID { get { return DisplayName_PropertyID; } }
         public static uint DisplayName_PropertyID { get { return 65959; } }
         public static byte ActiveRingtone_Max { get { return 5; } }
         public static byte ActiveRingtone_Min { get { return 1; } }
@@ -652,6 +656,7 @@ namespace DmsProtocol_V1
         public static bool ActiveRingtone_ReadOnly { get { return false; } }
         public static uint ActiveRingtone_ArrayCount { get { return 0; } }
         public static string ActiveRingtone_Description { get { return "Active Ring Tone range 1-5"; } }
+        public static uint ActiveRingtonePropertyID { get { return ActiveRingtone_PropertyID; } }
         public static uint ActiveRingtone_PropertyID { get { return 66216; } }
         public static uint PrimaryUserName_Max { get { return 256; } }
         public static uint PrimaryUserName_Min { get { return 0; } }
@@ -688,6 +693,7 @@ namespace DmsProtocol_V1
         public static bool SecondaryUserName_ReadOnly { get { return false; } }
         public static uint SecondaryUserName_ArrayCount { get { return 0; } }
         public static string SecondaryUserName_Description { get { return "Secondary User Name"; } }
+        public static uint SecondaryUserNamePropertyID { get { return SecondaryUserName_PropertyID; } }
         public static uint SecondaryUserName_PropertyID { get { return 66252; } }
         public static uint SecondaryPassword_Max { get { return 256; } }
         public static uint SecondaryPassword_Min { get { return 0; } }
@@ -697,6 +703,7 @@ namespace DmsProtocol_V1
         public static bool SecondaryPassword_ReadOnly { get { return false; } }
         public static uint SecondaryPassword_ArrayCount { get { return 0; } }
         public static string SecondaryPassword_Description { get { return "Secondary Password"; } }
+        public static uint SecondaryPasswordPropertyID { get { return SecondaryPassword_PropertyID; } }
         public static uint SecondaryPassword_PropertyID { get { return 66253; } }
         public static byte SecondaryTransportType_Max { get { return 1; } }
         public static byte SecondaryTransportType_Min { get { return 0; } }

@@ -300,6 +300,7 @@ namespace DmsProtocol_V1
         public static bool RedirectUSBMac_ReadOnly { get { return false; } }
         public static UInt32 RedirectUSBMac_ArrayCount { get { return 0; } }
         public static string RedirectUSBMac_Description { get { return "RedirectUSBMac will tell the device to use the USB mac for the VLAN"; } }
+        public static uint RedirectUSBMacPropertyID { get { return RedirectUSBMac_PropertyID; } }
         public static UInt32 RedirectUSBMac_PropertyID { get { return 254; } }
         public static bool UseVoIPVLAN_Max { get { return true; } }
         public static bool UseVoIPVLAN_Min { get { return false; } }
@@ -309,6 +310,7 @@ namespace DmsProtocol_V1
         public static bool UseVoIPVLAN_ReadOnly { get { return false; } }
         public static UInt32 UseVoIPVLAN_ArrayCount { get { return 0; } }
         public static string UseVoIPVLAN_Description { get { return "Use Voip V-LAN settings?"; } }
+        public static uint UseVoIPVLANPropertyID { get { return UseVoIPVLAN_PropertyID; } }
         public static UInt32 UseVoIPVLAN_PropertyID { get { return 66243; } }
         public static bool LLDP_MED_Max { get { return true; } }
         public static bool LLDP_MED_Min { get { return false; } }
@@ -336,6 +338,7 @@ namespace DmsProtocol_V1
         public static bool SipVlanPriority_ReadOnly { get { return false; } }
         public static UInt32 SipVlanPriority_ArrayCount { get { return 0; } }
         public static string SipVlanPriority_Description { get { return "Priority of the Vlan"; } }
+        public static uint SipVlanPriorityPropertyID { get { return SipVlanPriority_PropertyID; } }
         public static UInt32 SipVlanPriority_PropertyID { get { return 66246; } }
         #endregion
         #region CVoipVlan Interface

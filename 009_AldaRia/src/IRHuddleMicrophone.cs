@@ -649,6 +649,7 @@ namespace DmsProtocol_V1
         public static bool NonLinearProcessing_ReadOnly { get { return false;} }
         public static uint NonLinearProcessing_ArrayCount { get { return 0;} }
         public static string NonLinearProcessing_Description { get { return "NonLinearProcessing set the type of non linear processing. 0 = off, 1 = soft, 2 = medium, 3 = aggressive.";} }
+        public static uint NonLinearProcessingPropertyID { get { return NonLinearProcessing_PropertyID; } }
         public static uint NonLinearProcessing_PropertyID { get { return 17;} }
         
         public static uint ID_Max { get { return 4294967295;}}
@@ -727,6 +728,7 @@ namespace DmsProtocol_V1
         public static bool CoarseGain_ReadOnly { get { return false;} }
         public static uint CoarseGain_ArrayCount { get { return 0;} }
         public static string CoarseGain_Description { get { return "CoarseGain will set the gain to increments of 7";} }
+        public static uint CoarseGainPropertyID { get { return CoarseGain_PropertyID; } }
         public static uint CoarseGain_PropertyID { get { return 231;} }
         
         public static uint ModelID_Max { get { return 4000000000;}}
@@ -747,6 +749,7 @@ namespace DmsProtocol_V1
         public static bool LineInput_ReadOnly { get { return false;} }
         public static uint LineInput_ArrayCount { get { return 0;} }
         public static string LineInput_Description { get { return "LineInput will flag the channel to be a line input or a microphone.";} }
+        public static uint LineInputPropertyID { get { return LineInput_PropertyID; } }
         public static uint LineInput_PropertyID { get { return 282;} }
         
         public static short RefGain_Max { get { return 12;}}
@@ -757,6 +760,7 @@ namespace DmsProtocol_V1
         public static bool RefGain_ReadOnly { get { return false;} }
         public static uint RefGain_ArrayCount { get { return 0;} }
         public static string RefGain_Description { get { return "RefGain will adjust the gain level of a reference signal.";} }
+        public static uint RefGainPropertyID { get { return RefGain_PropertyID; } }
         public static uint RefGain_PropertyID { get { return 324;} }
         
         public static byte EchoCancelEnable_Max { get { return 2;}}
@@ -767,6 +771,7 @@ namespace DmsProtocol_V1
         public static bool EchoCancelEnable_ReadOnly { get { return false;} }
         public static uint EchoCancelEnable_ArrayCount { get { return 0;} }
         public static string EchoCancelEnable_Description { get { return "EchoCancelEnable will enable auto echo cancellation.";} }
+        public static uint EchoCancelEnablePropertyID { get { return EchoCancelEnable_PropertyID; } }
         public static uint EchoCancelEnable_PropertyID { get { return 66267;} }
         
         public static byte PowerAmpAdaptiveModeEnable_Max { get { return 2;}}
@@ -787,6 +792,7 @@ namespace DmsProtocol_V1
         public static bool PushToTalkEnable_ReadOnly { get { return false;} }
         public static uint PushToTalkEnable_ArrayCount { get { return 0;} }
         public static string PushToTalkEnable_Description { get { return "PushToTalkEnable will enable push to talk functionality of a microphone.";} }
+        public static uint PushToTalkEnablePropertyID { get { return PushToTalkEnable_PropertyID; } }
         public static uint PushToTalkEnable_PropertyID { get { return 66269;} }
         
         public static decimal PushToTalkThreshold_Max { get { return (decimal)0/1000;}}
@@ -797,6 +803,7 @@ namespace DmsProtocol_V1
         public static bool PushToTalkThreshold_ReadOnly { get { return false;} }
         public static uint PushToTalkThreshold_ArrayCount { get { return 0;} }
         public static string PushToTalkThreshold_Description { get { return "PushToTalkThreshold will set the level at which the object will start processing the audio.";} }
+        public static uint PushToTalkThresholdPropertyID { get { return PushToTalkThreshold_PropertyID; } }
         public static uint PushToTalkThreshold_PropertyID { get { return 66270;} }
         
         public static byte PhantomPowerEnable_Max { get { return 2;}}
@@ -807,6 +814,7 @@ namespace DmsProtocol_V1
         public static bool PhantomPowerEnable_ReadOnly { get { return false;} }
         public static uint PhantomPowerEnable_ArrayCount { get { return 0;} }
         public static string PhantomPowerEnable_Description { get { return "PhantomPowerEnable will turn on or off power for the microphone";} }
+        public static uint PhantomPowerEnablePropertyID { get { return PhantomPowerEnable_PropertyID; } }
         public static uint PhantomPowerEnable_PropertyID { get { return 66271;} }
         
         public static byte AgcAlcMode_Max { get { return 2;}}
@@ -817,6 +825,7 @@ namespace DmsProtocol_V1
         public static bool AgcAlcMode_ReadOnly { get { return false;} }
         public static uint AgcAlcMode_ArrayCount { get { return 0;} }
         public static string AgcAlcMode_Description { get { return "Mode for AGC / ALC: 0=off, 1=AGC, 2=ALC";} }
+        public static uint AgcAlcModePropertyID { get { return AgcAlcMode_PropertyID; } }
         public static uint AgcAlcMode_PropertyID { get { return 66272;} }
 
     #endregion
