@@ -278,9 +278,12 @@ namespace DmsProtocol_V1
 		public static string BeamWidth_Description { get{return "BeamWidth is the width of a beam. 0=35, 1=45, 2=55";} }
 		public static uint BeamWidthPropertyID { get { return BeamWidth_PropertyID; } }
 		public static uint BeamWidth_PropertyID { get{return 66388;} }
+		public static byte TalkerHeightMax { get { return TalkerHeight_Max; } }
 		public static byte TalkerHeight_Max { get{return 10;} }
+		public static byte TalkerHeightMin { get { return TalkerHeight_Min; } }
 		public static byte TalkerHeight_Min { get{return 0;} }
 		public static byte TalkerHeight_Default { get{return 4;} }
+		public static byte TalkerHeightIncrement { get { return TalkerHeight_Increment; } }
 		public static byte TalkerHeight_Increment { get{return 1;} }
 		public static byte TalkerHeight_Precision { get{return 1;} }
 		public static bool TalkerHeight_ReadOnly { get{return false;} }

@@ -657,9 +657,12 @@ namespace DmsProtocol_V1
     public static string PLinkOrder_Description { get { return "Physical index of the plink device (connection index)"; } }
     public static uint PLinkOrder_PropertyID { get { return 238; } }
 
+    public static uint LocateTimeoutMax { get { return LocateTimeout_Max; } }
     public static uint LocateTimeout_Max { get { return 60; } }
+    public static uint LocateTimeoutMin { get { return LocateTimeout_Min; } }
     public static uint LocateTimeout_Min { get { return 1; } }
     public static uint LocateTimeout_Default { get { return 30; } }
+    public static uint LocateTimeoutIncrement { get { return LocateTimeout_Increment; } }
     public static uint LocateTimeout_Increment { get { return 1; } }
     public static byte LocateTimeout_Precision { get { return 1; } }
     public static bool LocateTimeout_ReadOnly { get { return false; } }
@@ -749,6 +752,7 @@ namespace DmsProtocol_V1
     public static string VirtualConnectorIndex_Description { get { return "Virtual Connector Index of this BF mic on this device"; } }
     public static uint VirtualConnectorIndex_PropertyID { get { return 66312; } }
 
+    public static uint PairNameMax { get { return PairName_Max; } }
     public static uint PairName_Max { get { return 256; } }
     public static uint PairName_Min { get { return 0; } }
     public static string PairName_Default { get { return "1"; } }

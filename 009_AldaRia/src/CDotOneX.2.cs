@@ -552,10 +552,12 @@ namespace DmsProtocol_V1
         /// <summary>
         /// String Min and Max are lengths in chars, enforced by the IsValid* methods.
         /// </summary>
+        public static uint AnonymousIdentityMax { get { return AnonymousIdentity_Max; } }
         public static uint AnonymousIdentity_Max
         {
             get { return 0xFF; }
         }
+        public static uint AnonymousIdentityMin { get { return AnonymousIdentity_Min; } }
         public static uint AnonymousIdentity_Min
         {
             get { return 0x00; }
@@ -564,6 +566,7 @@ namespace DmsProtocol_V1
         {
             get { return "0"; }
         }
+        public static uint AnonymousIdentityIncrement { get { return AnonymousIdentity_Increment; } }
         public static uint AnonymousIdentity_Increment
         {
             get { return 0x01; }
@@ -589,6 +592,7 @@ namespace DmsProtocol_V1
         {
             get { return 346; }
         }
+        public static uint IdentityMax { get { return Identity_Max; } }
         public static uint Identity_Max
         {
             get { return 0xFF; }
@@ -629,6 +633,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// 0x0100 is 256 chars.
         /// </summary>
+        public static uint PasswordMax { get { return Password_Max; } }
         public static uint Password_Max
         {
             get { return 0x0100; }
@@ -705,6 +710,7 @@ namespace DmsProtocol_V1
         {
             get { return 66368; }
         }
+        public static uint PrivateKeyPasswordMax { get { return PrivateKeyPassword_Max; } }
         public static uint PrivateKeyPassword_Max
         {
             get { return 0x0100; }

@@ -154,12 +154,14 @@ namespace DmsProtocol_V1
 		#region Static Property Access
 
 		[SuppressMessage( "Microsoft.Performance", "CA1822:MarkMembersAsStatic" )]
+		public static decimal EqFilterMax { get { return EqFilter_Max; } }
 		public static decimal EqFilter_Max
 		{
 			get { return 12.000M;
  }
 		}
 		[SuppressMessage( "Microsoft.Performance", "CA1822:MarkMembersAsStatic" )]
+		public static decimal EqFilterMin { get { return EqFilter_Min; } }
 		public static decimal EqFilter_Min
 		{
 			get { return -12.000M;
@@ -172,6 +174,7 @@ namespace DmsProtocol_V1
  }
 		}
 		[SuppressMessage( "Microsoft.Performance", "CA1822:MarkMembersAsStatic" )]
+		public static decimal EqFilterIncrement { get { return EqFilter_Increment; } }
 		public static decimal EqFilter_Increment
 		{
 			get { return 1.000M;

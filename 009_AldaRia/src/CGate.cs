@@ -180,6 +180,7 @@ namespace DmsProtocol_V1
         {
             get { return 1; }
         }
+        public static Byte GateModeDefault { get { return GateMode_Default; } }
         public static Byte GateMode_Default
         {
             get { return 1; }

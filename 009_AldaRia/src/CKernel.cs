@@ -365,6 +365,7 @@ namespace DmsProtocol_V1
         /// 0. These values describe the property and are not enforced by the Name setter shown
         /// here.
         /// </summary>
+        public static uint NameMax { get { return Name_Max; } }
         public static uint Name_Max
         { get { return 256; } }
 

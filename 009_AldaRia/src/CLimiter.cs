@@ -360,11 +360,13 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Determines the maximum allowable value for the Threshold property.
         /// </summary>
+        public static Decimal ThresholdMax { get { return Threshold_Max; } }
         public static Decimal Threshold_Max => 20000.000m;
 
         /// <summary>
         /// Determines the minimum allowable value for the Threshold property.
         /// </summary>
+        public static Decimal ThresholdMin { get { return Threshold_Min; } }
         public static Decimal Threshold_Min => -65000.000m;
 
         /// <summary>
@@ -375,6 +377,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Determines the allowable increment/decrement for the Threshold property.
         /// </summary>
+        public static Decimal ThresholdIncrement { get { return Threshold_Increment; } }
         public static Decimal Threshold_Increment => 00.500m;
 
         /// <summary>

@@ -1339,6 +1339,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte NonLinearProcessingDefault { get { return NonLinearProcessing_Default; } }
         public static byte NonLinearProcessing_Default
         {
             get
@@ -1795,6 +1796,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte CoarseGainDefault { get { return CoarseGain_Default; } }
         public static byte CoarseGain_Default
         {
             get
@@ -2124,6 +2126,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte EchoCancelEnableDefault { get { return EchoCancelEnable_Default; } }
         public static byte EchoCancelEnable_Default
         {
             get
@@ -2253,6 +2256,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte PushToTalkEnableDefault { get { return PushToTalkEnable_Default; } }
         public static byte PushToTalkEnable_Default
         {
             get
@@ -2389,6 +2393,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte PhantomPowerEnableDefault { get { return PhantomPowerEnable_Default; } }
         public static byte PhantomPowerEnable_Default
         {
             get
@@ -2454,6 +2459,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte AgcAlcModeDefault { get { return AgcAlcMode_Default; } }
         public static byte AgcAlcMode_Default
         {
             get

@@ -278,6 +278,7 @@ namespace DmsProtocol_V1
 				return 0;
 			}
 		}
+		public static byte EnableDefault { get { return Enable_Default; } }
 		public static byte Enable_Default
 		{
 			get

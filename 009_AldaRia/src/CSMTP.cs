@@ -164,6 +164,7 @@ namespace DmsProtocol_V1
             set { _LocationID = value; }
         }
 
+        public static uint EmailGroupMax { get { return EmailGroup_Max; } }
         public static uint EmailGroup_Max { get { return 64; } }
         public static uint EmailGroup_Min { get { return 0; } }
         public static string EmailGroup_Default { get { return "0"; } }

@@ -861,6 +861,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the PrivateCommunity Max value
         /// </summary>
+        public static UInt32 PrivateCommunityMax { get { return PrivateCommunity_Max; } }
         public static UInt32 PrivateCommunity_Max { get { return 32; } }
         /// <summary>
         /// Returns the PrivateCommunity Min value
@@ -898,6 +899,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the PublicCommunity Max value
         /// </summary>
+        public static UInt32 PublicCommunityMax { get { return PublicCommunity_Max; } }
         public static UInt32 PublicCommunity_Max { get { return 32; } }
         /// <summary>
         /// Returns the PublicCommunity Min value
@@ -1043,10 +1045,12 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the ManagerPort Max value
         /// </summary>
+        public static Int32 ManagerPortMax { get { return ManagerPort_Max; } }
         public static Int32 ManagerPort_Max { get { return 65535; } }
         /// <summary>
         /// Returns the ManagerPort Min value
         /// </summary>
+        public static Int32 ManagerPortMin { get { return ManagerPort_Min; } }
         public static Int32 ManagerPort_Min { get { return 0; } }
         /// <summary>
         /// Returns the ManagerPort Default value
@@ -1055,10 +1059,12 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the ManagerPort Increment value
         /// </summary>
+        public static Int32 ManagerPortIncrement { get { return ManagerPort_Increment; } }
         public static Int32 ManagerPort_Increment { get { return 1; } }
         /// <summary>
         /// Returns the ManagerPort Precision value
         /// </summary>
+        public static byte ManagerPortPrecision { get { return ManagerPort_Precision; } }
         public static byte ManagerPort_Precision { get { return 1; } }
         /// <summary>
         /// Returns the ManagerPort ReadOnly value
@@ -1080,6 +1086,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the ManagerIP Max value
         /// </summary>
+        public static UInt32 ManagerIPMax { get { return ManagerIP_Max; } }
         public static UInt32 ManagerIP_Max { get { return 20; } }
         /// <summary>
         /// Returns the ManagerIP Min value

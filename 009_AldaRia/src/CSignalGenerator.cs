@@ -194,9 +194,12 @@ namespace DmsProtocol_V1
         //*********************************
         //Methods for Frequency
         //*********************************
+        public static decimal FrequencyMax { get { return Frequency_Max; } }
         public static decimal Frequency_Max { get { return 20000.000m; } }
+        public static decimal FrequencyMin { get { return Frequency_Min; } }
         public static decimal Frequency_Min { get { return 20.000m; } }
         public static decimal Frequency_Default { get { return 1000.000m; } }
+        public static decimal FrequencyIncrement { get { return Frequency_Increment; } }
         public static decimal Frequency_Increment { get { return 0.010m; } }
         public static byte Frequency_Precision { get { return 2; } }
         public static bool Frequency_ReadOnly { get { return false; } }
@@ -253,9 +256,12 @@ namespace DmsProtocol_V1
         //*********************************
         //Methods for Amplitude
         //*********************************
+        public static decimal AmplitudeMax { get { return Amplitude_Max; } }
         public static decimal Amplitude_Max { get { return 20.000m; } }
+        public static decimal AmplitudeMin { get { return Amplitude_Min; } }
         public static decimal Amplitude_Min { get { return -60.000m; } }
         public static decimal Amplitude_Default { get { return 0.000m; } }
+        public static decimal AmplitudeIncrement { get { return Amplitude_Increment; } }
         public static decimal Amplitude_Increment { get { return 1.000m; } }
         public static byte Amplitude_Precision { get { return 2; } }
         public static bool Amplitude_ReadOnly { get { return false; } }

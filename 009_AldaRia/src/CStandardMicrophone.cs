@@ -1089,6 +1089,7 @@ namespace DmsProtocol_V1
 
 		public static byte CoarseGain_Max { get { return (byte)56; } }	
 		public static byte CoarseGain_Min { get { return (byte)0; } }	
+		public static byte CoarseGainDefault { get { return CoarseGain_Default; } }
 		public static byte CoarseGain_Default { get { return (byte)0; } }	
 		public static byte CoarseGain_Increment { get { return (byte)1; } }	
 		public static byte CoarseGain_Precision { get { return (byte)1; } }	
@@ -1144,6 +1145,7 @@ namespace DmsProtocol_V1
 
         public static byte PhantomPowerEnable_Max { get { return (byte)2; } }
         public static byte PhantomPowerEnable_Min { get { return (byte)0; } }
+        public static byte PhantomPowerEnableDefault { get { return PhantomPowerEnable_Default; } }
         public static byte PhantomPowerEnable_Default { get { return (byte)0; } }
         public static byte PhantomPowerEnable_Increment { get { return (byte)1; } }
         public static byte PhantomPowerEnable_Precision { get { return (byte)1; } }
@@ -1155,6 +1157,7 @@ namespace DmsProtocol_V1
 
         public static byte AgcAlcMode_Max { get { return (byte)2; } }
         public static byte AgcAlcMode_Min { get { return (byte)0; } }
+        public static byte AgcAlcModeDefault { get { return AgcAlcMode_Default; } }
         public static byte AgcAlcMode_Default { get { return (byte)0; } }
         public static byte AgcAlcMode_Increment { get { return (byte)1; } }
         public static byte AgcAlcMode_Precision { get { return (byte)1; } }

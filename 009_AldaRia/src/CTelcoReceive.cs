@@ -601,9 +601,12 @@ namespace DmsProtocol_V1
             }
         }
 
+        public static decimal ReceiveBoostLevelMax { get { return ReceiveBoostLevel_Max; } }
         public static decimal ReceiveBoostLevel_Max {get{ return 12.000M; } }
+        public static decimal ReceiveBoostLevelMin { get { return ReceiveBoostLevel_Min; } }
         public static decimal ReceiveBoostLevel_Min {get{ return 0.000M; } }
         public static decimal ReceiveBoostLevel_Default {get{ return 0.000M; } }
+        public static decimal ReceiveBoostLevelIncrement { get { return ReceiveBoostLevel_Increment; } }
         public static decimal ReceiveBoostLevel_Increment {get{ return 3.000M; } }
         public static byte ReceiveBoostLevel_Precision {get{ return 2; } }
         public static bool ReceiveBoostLevel_ReadOnly {get{ return false; } }

@@ -572,6 +572,7 @@ namespace DmsProtocol_V1
         /// SetValue and the IDs sent in CVoipPhone_PropertyChanged; changing one without the others
         /// breaks routing.
         /// </summary>
+        public static uint NameMax { get { return Name_Max; } }
         public static uint Name_Max { get { return 256; } }
         public static uint Name_Min { get { return 0; } }
         public static string Name_Default { get { return "1"; } }
@@ -638,6 +639,7 @@ namespace DmsProtocol_V1
         public static uint DoNotDistrub_ArrayCount { get { return 0; } }
         public static string DoNotDistrub_Description { get { return "Do Not Disturb"; } }
         public static uint DoNotDistrub_PropertyID { get { return 65958; } }
+        public static uint DisplayNameMax { get { return DisplayName_Max; } }
         public static uint DisplayName_Max { get { return 256; } }
         public static uint DisplayName_Min { get { return 0; } }
         public static string DisplayName_Default { get { return "0"; } }
@@ -648,7 +650,9 @@ namespace DmsProtocol_V1
         public static string DisplayName_Description { get { return "Display Name"; } }
         public static uint DisplayNamePropertyID { get { return DisplayName_PropertyID; } }
         public static uint DisplayName_PropertyID { get { return 65959; } }
+        public static byte ActiveRingtoneMax { get { return ActiveRingtone_Max; } }
         public static byte ActiveRingtone_Max { get { return 5; } }
+        public static byte ActiveRingtoneMin { get { return ActiveRingtone_Min; } }
         public static byte ActiveRingtone_Min { get { return 1; } }
         public static byte ActiveRingtone_Default { get { return 1; } }
         public static byte ActiveRingtone_Increment { get { return 1; } }

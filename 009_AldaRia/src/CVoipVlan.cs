@@ -330,9 +330,12 @@ namespace DmsProtocol_V1
         public static UInt32 VoipVlanId_ArrayCount { get { return 0; } }
         public static string VoipVlanId_Description { get { return "Vlan Number on the network"; } }
         public static UInt32 VoipVlanId_PropertyID { get { return 66245; } }
+        public static byte SipVlanPriorityMax { get { return SipVlanPriority_Max; } }
         public static byte SipVlanPriority_Max { get { return 7; } }
+        public static byte SipVlanPriorityMin { get { return SipVlanPriority_Min; } }
         public static byte SipVlanPriority_Min { get { return 0; } }
         public static byte SipVlanPriority_Default { get { return 0; } }
+        public static byte SipVlanPriorityIncrement { get { return SipVlanPriority_Increment; } }
         public static byte SipVlanPriority_Increment { get { return 1; } }
         public static byte SipVlanPriority_Precision { get { return 1; } }
         public static bool SipVlanPriority_ReadOnly { get { return false; } }
