@@ -70,6 +70,8 @@ namespace DmsProtocol_V1 {
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public UInt32 ID {
             get {
                 return _AdaptiveVolume.ID;
@@ -171,6 +173,9 @@ namespace DmsProtocol_V1 {
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID {
             get {
                 return _LocationID;
@@ -592,6 +597,7 @@ namespace DmsProtocol_V1 {
             return (valid);
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// This appends a node for this object to the parent path and stores the result as this
         /// object's location. With addNode false, nothing changes.
@@ -616,6 +622,10 @@ namespace DmsProtocol_V1 {
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// This object matches when its own path is a prefix of the requested one. An equal length
         /// returns this object, and a longer path is passed to the child lookup, which returns null

@@ -206,6 +206,8 @@ namespace DmsProtocol_V1
       \brief This item is used to hold the ID value. */
       /*! \var ID
       \brief ID is a value that will uniquely identify an object. */
+      /// <summary>The object's index among its siblings, which is its ID.</summary>
+      public uint ObjectIndex { get { return ID; } set { ID = value; } }
       public System.UInt32 ID
       {
          get { return _AutomaticGainControl.ID; }
@@ -280,6 +282,9 @@ namespace DmsProtocol_V1
 
       /*! \var _LocationID
       \brief Object ID Sent in a payload that holds PropToLocation data. */
+      /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+      public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+      public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
       public CLocationID LocationID
       {
          get { return _LocationID; }
@@ -936,6 +941,7 @@ namespace DmsProtocol_V1
         \param addNode - Do the nodes contain their own information or should auto-generated node be added.
         \return void.
       */
+      public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
       public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
       {
          // With addNode false, nothing is changed. The given nodes are not stored at all in that
@@ -977,6 +983,10 @@ namespace DmsProtocol_V1
         \param locationid - The locationid sent in the payload.
         \return System.Object - This is the found object or null.
       */
+      /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+      public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+      public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+      public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
       public virtual object GetLocalObject(CLocationID locationid)
       {
          object localObject = null;
@@ -1121,6 +1131,8 @@ namespace DmsProtocol_V1
 
          return value;
       }
+      public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+      public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
       public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
       {
          bool foundObject = false;

@@ -257,6 +257,8 @@ namespace DmsProtocol_V1
 		#endregion
 
 		#region ID
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// Gets or sets the CBasicMicrophone ID.
         /// </summary>
@@ -1664,6 +1666,9 @@ namespace DmsProtocol_V1
 
 		#region LocationID
 
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
 			get
@@ -2031,6 +2036,7 @@ namespace DmsProtocol_V1
 			return retVal;
 		}
 
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Will take an array of CIDNode objects and a boolean and fill the LocationID of this CBasicMicrophone to the specified value.
         /// </summary>
@@ -2070,6 +2076,10 @@ namespace DmsProtocol_V1
 			_NoiseCancellation.SetLocationNodes(LocationID.IDNode);
 		}
 
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Will take a CLocationID object and return an object from the local tree of object at the specified location.
         /// </summary>
@@ -2202,6 +2212,8 @@ namespace DmsProtocol_V1
 			return retVal;
 		}
 
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Will set a local object at the location and property specified to the provided value.
         /// </summary>

@@ -130,6 +130,8 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public UInt32 ID
 		{
 			get
@@ -402,6 +404,9 @@ namespace DmsProtocol_V1
 				_BeamFormingMicrophone = value;
 			}
 		}
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
 			get
@@ -1419,6 +1424,7 @@ namespace DmsProtocol_V1
 			return valid;
 		}
 
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		///<summary>Walks the logical component and each child and sets the location node
 		///{LC, BMODEL, .. ODEVICE_PROPS}
 		///</summary>
@@ -1618,6 +1624,8 @@ namespace DmsProtocol_V1
 			return value;
 		}
 
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		/// <summary>Sets the property based on the location and property id 
 		/// </summary>
 		/// <param name="locationid">the location</param>

@@ -361,6 +361,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get
@@ -912,6 +914,9 @@ namespace DmsProtocol_V1
         }
 
         // location info
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return this._LocationID; }
@@ -2261,6 +2266,7 @@ namespace DmsProtocol_V1
         }
 
         // setting location nodes
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             // locations need to be in increasing access priority
@@ -2304,6 +2310,10 @@ namespace DmsProtocol_V1
         }
 
         // gets the object that is requested - returns null when requested location is not in this container
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object obj = null;
@@ -2522,6 +2532,8 @@ namespace DmsProtocol_V1
         }
 
         // this will set a value on a local object -- static properties only
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
         {
             // returns false if value is not found or there are issues setting it

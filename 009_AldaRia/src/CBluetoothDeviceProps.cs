@@ -187,6 +187,8 @@ namespace DmsProtocol_V1
       }
     }
 
+    /// <summary>The object's index among its siblings, which is its ID.</summary>
+    public uint ObjectIndex { get { return ID; } set { ID = value; } }
     public uint ID
     {
       get
@@ -530,6 +532,9 @@ namespace DmsProtocol_V1
       }
     }
 
+    /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+    public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+    public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
     public CLocationID LocationID
     {
       get
@@ -1105,6 +1110,7 @@ namespace DmsProtocol_V1
       return result;
     }
 
+    public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
     /// <summary>
     /// Builds this object's location path from the parent path plus one node of its own. It then
     /// pushes that path down so both receive children and the transmit child extend it. With
@@ -1146,6 +1152,10 @@ namespace DmsProtocol_V1
       _BluetoothTransmit.SetLocationNodes(LocationID.IDNode, true);
     }
 
+    /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+    public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+    public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+    public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
     /// <summary>
     /// Resolves a location path by prefix match. It returns this object on an exact match, searches
     /// the children when the requested path is longer, and returns null when the path is shorter or
@@ -1270,6 +1280,8 @@ namespace DmsProtocol_V1
       return result;
     }
 
+    public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+    public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
     /// <summary>
     /// Values pass through Convert and then through the property setters, so numbers are clamped
     /// and over-long strings are dropped. The method still returns true for an unknown property ID

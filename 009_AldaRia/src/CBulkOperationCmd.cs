@@ -12,6 +12,9 @@ namespace DmsProtocol_V1
         }
 
         public object ObjectData { get; set; }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID { get; set; } = new CLocationID();
         public EBulkOpMode BulkOpMode { get; set; }
 

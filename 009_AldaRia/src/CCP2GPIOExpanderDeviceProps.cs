@@ -191,6 +191,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// Property for ID.  ID is a value that will uniquely identify an object.
         /// </summary>
@@ -424,6 +426,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// Property for LocationID.  
         /// </summary>
@@ -1870,6 +1875,7 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         ///  Method to SetLocationNodes given an array of CIDNode, 
         /// and an indicator to determine if to add a new CIDNode.
@@ -1906,6 +1912,10 @@ namespace DmsProtocol_V1
             _SerialPort.SetLocationNodes(LocationID.IDNode, true);
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Method to get the local object based on a location id, recursively
         /// </summary>
@@ -2069,6 +2079,8 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Method to set the value based on propertyid
         /// </summary>

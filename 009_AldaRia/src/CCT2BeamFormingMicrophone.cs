@@ -237,6 +237,8 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 				if (_SendNotification) {OnPropertyChanged("HDEchoCancelMode");}
 			}
 		}
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 			get
@@ -1160,6 +1162,9 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 			get { return _NoiseCancellation; }
 			set { _NoiseCancellation = value; }
 		}
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
 			get { return _LocationID; }
@@ -2314,6 +2319,7 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 
 			return success;
 		}
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		/// <summary>
 		/// A node for this object is appended to the parent's path. It uses the object's own ID and
 		/// type 1176. The result is stored with VersionNumber 1 and a TotalSize taken from the
@@ -2358,6 +2364,10 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 			}
 			
 		}
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		/// <summary>
 		/// A location belongs to this object when its own path is a prefix of the requested path.
 		/// An equal length returns this object. A longer path is handed to the children in the
@@ -2582,6 +2592,8 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 			return retData;
 		}
 	
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		/// <summary>
 		/// On this object the result is true for any property ID, known or not, and also when the
 		/// setter rejected the value. A value that Convert cannot turn into the target type throws,

@@ -207,6 +207,8 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 			get
@@ -481,6 +483,9 @@ namespace DmsProtocol_V1
             set { _CT2BeamFormingMicrophone = value; }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -1194,6 +1199,7 @@ namespace DmsProtocol_V1
             return bSuccess;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this object's path as the parent path plus one node made of (ID, type 1177).
         /// Children then get this path as their parent path. For example, a parent path of 2 nodes
@@ -1231,6 +1237,10 @@ namespace DmsProtocol_V1
                 obj.SetLocationNodes(LocationID.IDNode, true);
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Matches when this object's path is a prefix of the requested path. An equal length means
         /// this object itself. A longer path is passed to the children. A shorter path, or any node
@@ -1372,6 +1382,8 @@ namespace DmsProtocol_V1
         }
 
         //Function for setting a property value using the locationid and property id and the new value
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool resultValue = false;

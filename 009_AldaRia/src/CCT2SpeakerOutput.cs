@@ -158,6 +158,8 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 			get { return this._CT2SpeakerOutput.ID; }
@@ -306,6 +308,9 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
 			get { return this._LocationID; }
@@ -719,6 +724,7 @@ namespace DmsProtocol_V1
 			return ok;
 		}
 
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		/// <summary>
 		/// Appends this channel's own node (its ID and type 0x04a1) to the parent path, so a parent
 		/// path of two nodes gives three. Run this again after ID changes, since the node holds the
@@ -754,6 +760,10 @@ namespace DmsProtocol_V1
 
 		}
 
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		/// <summary>
 		/// Matches by path prefix. With this object's path [A, B], a query for [A, B] returns this
 		/// object, [A, B, C] is searched in the filters, and [A] or [A, X] returns null.
@@ -864,6 +874,8 @@ namespace DmsProtocol_V1
 			return val;
 		}
 
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		/// <summary>
 		/// Returns true for any property ID on this object, even one that no case handles. Convert
 		/// throws for values that do not convert, such as 300 for a byte property.

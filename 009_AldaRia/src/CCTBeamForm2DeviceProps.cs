@@ -145,6 +145,8 @@ namespace DmsProtocol_V1
                 }
             }
         }
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get
@@ -450,6 +452,9 @@ namespace DmsProtocol_V1
                 _CTBeamFormingMicrophone = value;
             }
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -1938,6 +1943,7 @@ namespace DmsProtocol_V1
         }
 
         // Set the location nodes (for class hierarchy
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             // Add a node for this class
@@ -1978,6 +1984,10 @@ namespace DmsProtocol_V1
         }
 
         // Get Local Object
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object rc = null;
@@ -2108,6 +2118,8 @@ namespace DmsProtocol_V1
         }
 
         // Set Value
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
         {
             bool rc = false;

@@ -328,6 +328,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// ID is a value that will uniquely identify an object.
         /// <para>Maximum: <see cref="ID_Max"/></para>
@@ -1295,6 +1297,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <remarks>
         ///<para>added default component change value</para>
         /// </remarks>
@@ -4196,6 +4201,7 @@ namespace DmsProtocol_V1
         }
 
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Ext function to set up nodes pointing to this object
         /// </summary>
@@ -4247,6 +4253,10 @@ namespace DmsProtocol_V1
 
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Function to recursively search the object tree for the object specified by location
         /// </summary>
@@ -4405,6 +4415,8 @@ namespace DmsProtocol_V1
             }
             return tempobj;
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Function to set the value of an object property specified by locationid and propertyid, to the passed object
         /// <para>type of passed in object should be checked against expected type</para>

@@ -178,6 +178,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get
@@ -500,6 +502,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -1618,6 +1623,7 @@ namespace DmsProtocol_V1
             return successful;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this object's path as the parent's nodes plus one node of type 1180 carrying this
         /// ID. For example, two parent nodes give a path of three. It then pushes that path down to
@@ -1662,6 +1668,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Matches when this object's path is a prefix of the requested one. An equal length
         /// returns this object; a longer request is passed to the children; anything else returns
@@ -1838,6 +1848,8 @@ namespace DmsProtocol_V1
             return ret;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, Object value)
         {
             bool ret = false;

@@ -77,6 +77,8 @@ namespace DmsProtocol_V1
                         OnPropertyChanged("ModelID");
                 }
             }
+            /// <summary>The object's index among its siblings, which is its ID.</summary>
+            public uint ObjectIndex { get { return ID; } set { ID = value; } }
             public uint ID
             {
                 get { return _Camera.ID; }
@@ -169,6 +171,9 @@ namespace DmsProtocol_V1
                 }
             }
             
+            /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+            public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+            public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
             public CLocationID LocationID
             {
                 get { return _LocationID; }
@@ -535,6 +540,7 @@ namespace DmsProtocol_V1
                 else success = false;
                 return success;
             }
+            public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
             /// <summary>	
             /// Sets additional nodes to the LocationID object based on the object
             /// type.
@@ -567,6 +573,10 @@ namespace DmsProtocol_V1
                     LocationID.TotalSize = payload.Header.PayloadLength;
                 }
             }
+            /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+            public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+            public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+            public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
                         /// <summary>	
             /// Attempts to retrieve a local object within the class hierarchy
             /// at the element specified by the given LocationID.
@@ -689,6 +699,8 @@ namespace DmsProtocol_V1
                 return retVal;
             }
 
+            public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+            public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
             /// <summary>	
             /// Attempts to set the value of a class property.
             /// </summary>

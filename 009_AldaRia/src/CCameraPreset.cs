@@ -54,6 +54,8 @@ public class CCameraPreset : IRRoomRObj, INotifyPropertyChanged
 	{
 
 	}
+	/// <summary>The object's index among its siblings, which is its ID.</summary>
+	public uint ObjectIndex { get { return ID; } set { ID = value; } }
 	public UInt32 ID
 	{
 		get { return _CameraPreset.ID; }
@@ -143,6 +145,9 @@ public class CCameraPreset : IRRoomRObj, INotifyPropertyChanged
 			}
 		}
 	}
+	/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+	public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+	public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 	public CLocationID LocationID
 	{
 		get { return _LocationID; }
@@ -445,6 +450,7 @@ public class CCameraPreset : IRRoomRObj, INotifyPropertyChanged
 		return success;
 	}
 	
+	public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 	public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true) 
 	{
 		if (addNode)
@@ -474,6 +480,10 @@ public class CCameraPreset : IRRoomRObj, INotifyPropertyChanged
 		}
 	} 	
 	
+	/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+	public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+	public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+	public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 	public virtual object GetLocalObject(CLocationID locationid)
 	{
 		object obj = null;
@@ -597,6 +607,8 @@ public class CCameraPreset : IRRoomRObj, INotifyPropertyChanged
 		return value;
 	}
 
+	public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+	public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 	public virtual bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
 	{
 		bool success = false;

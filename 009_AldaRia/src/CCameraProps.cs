@@ -190,6 +190,8 @@ namespace DmsProtocol_V1
         }
 
         //ID property
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get { return _CameraProps.ID; }
@@ -484,6 +486,9 @@ namespace DmsProtocol_V1
         }
 
         //Get/Set LocationID class
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return this._LocationID; }
@@ -1208,6 +1213,7 @@ namespace DmsProtocol_V1
         }
 
         //Update location node with provided id and object id
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode=true)
         {
             // With addNode true, this object's path becomes the parent's nodes plus one node for
@@ -1259,6 +1265,10 @@ namespace DmsProtocol_V1
         }
 
         //Returns an object located at location id begin searched with default value being 'this'
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object obj = null;
@@ -1429,6 +1439,8 @@ namespace DmsProtocol_V1
         }
 
         //Sets the value of object named 'propertyid' at location 'locationid'
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value) //dynamic value
         {
             bool success = false;

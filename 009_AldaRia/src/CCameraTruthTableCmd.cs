@@ -100,6 +100,8 @@ namespace DmsProtocol_V1
             }  // Don't need to do anything for set since booleans have no range to check
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public UInt32 ID
         {
             get { return (_CameraTruthTableCmd.ID); }
@@ -208,6 +210,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// The setter keeps the caller's instance, so later changes to it show through here.
         /// SetValues makes its own copies instead. Neither setter raises a notification.

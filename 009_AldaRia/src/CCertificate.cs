@@ -162,6 +162,9 @@ namespace DmsProtocol_V1
         }
 
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -544,6 +547,7 @@ namespace DmsProtocol_V1
         }
 
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// This appends a node (ObjectID 1, type 1184) to the parent path, so a parent path of 2
         /// nodes gives this object a path of 3. TotalSize is taken from the serialized location.
@@ -575,6 +579,10 @@ namespace DmsProtocol_V1
         }
 
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// This matches when this object's path is a prefix of the requested one. An equal length
         /// returns this object, a longer request is passed to GetLocalObjectFromChild, and a
@@ -693,6 +701,8 @@ namespace DmsProtocol_V1
             return objectValue;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool success = false;

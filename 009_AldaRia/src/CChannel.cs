@@ -98,6 +98,8 @@ namespace DmsProtocol_V1
       }
     }
 
+    /// <summary>The object's index among its siblings, which is its ID.</summary>
+    public uint ObjectIndex { get { return ID; } set { ID = value; } }
     public UInt32 ID
     {
       get { return _Channel.ID; }
@@ -221,6 +223,9 @@ namespace DmsProtocol_V1
       }
     }
 
+    /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+    public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+    public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
     public CLocationID LocationID
     {
       get { return _LocationID; }
@@ -469,6 +474,7 @@ namespace DmsProtocol_V1
       return retVal;
     }
 
+    public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
     public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
     {
       if (addNode)
@@ -497,6 +503,10 @@ namespace DmsProtocol_V1
     }
 
     //if the child has a child it will call out to the next level GetLocalObject
+    /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+    public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+    public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+    public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
     public virtual object GetLocalObject(CLocationID locationid)
     {
       object retObj = null;
@@ -630,6 +640,8 @@ namespace DmsProtocol_V1
       return retVal;
     }
 
+    public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+    public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
     public virtual bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
     {
       bool retVal = false;

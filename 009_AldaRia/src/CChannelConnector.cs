@@ -164,6 +164,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// ID is a value that will uniquely identify an object.
         /// </summary>
@@ -414,6 +416,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// Assigning a location raises no notification and does not copy the object. The connector
         /// then shares the instance that was passed in, and a null assignment is not rejected.
@@ -1297,6 +1302,7 @@ namespace DmsProtocol_V1
             return success;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// This function sets the Location Nodes for this object and all child objects.  AddNode indicates whether
         /// to add this objects location node to the list of Nodes.  The passed-in Location Nodes are meant to describe
@@ -1339,6 +1345,10 @@ namespace DmsProtocol_V1
           
         }      
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// This function returns the object that is described by a Location ID. In this function if the ID matches this object it's instance is returned.
         /// If the ID describes a child of this object, then the child object is handled by GetLocalObjectFromChild.
@@ -1471,6 +1481,8 @@ namespace DmsProtocol_V1
             return returnVal;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// This function sets the value of a property to the object at a given location ID.  If the indicated child object
         /// does not have the specified property, the query will be pased along and the return value will be false.

@@ -137,6 +137,8 @@ namespace DmsProtocol_V1
                     OnPropertyChanged("Cmd");
             } //set
         } //XCmd
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// ID is a value that will uniquely identify an object.
         /// </summary>
@@ -219,6 +221,9 @@ namespace DmsProtocol_V1
                     OnPropertyChanged("CmdLength");
             } //set
         } //CmdLength
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -617,6 +622,7 @@ namespace DmsProtocol_V1
             return ret;
         }
         
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode=true)
         {
             if (addNode)
@@ -647,6 +653,10 @@ namespace DmsProtocol_V1
             }
         } //SetLocationNodes
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// This method will take a location id and search this object for a subitem to that id.  If
         /// it finds one, it will return the subitem... otherwise it will return null.
@@ -790,6 +800,8 @@ namespace DmsProtocol_V1
             return ret;
         } //GetValue
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// This method will take a location of an object and set the value for a property
         /// in the object if it exists in this class.  If it is not here, it will try to

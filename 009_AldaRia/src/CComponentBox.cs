@@ -73,6 +73,8 @@ namespace DmsProtocol_V1
 
 
 		// Public Properties
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public UInt32 ID
 		{
 			get { return  _ComponentBox.ID; }

@@ -43,6 +43,8 @@ namespace DmsProtocol_V1
 		public static string Name_Description { get { return ("Name is the user defined name that will be given to an object."); } }
 		public static uint Name_PropertyID { get { return (0); } }
 		// ID
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID {
 			get { return _ComponentGroup.ID; }
 			set {
@@ -257,6 +259,9 @@ namespace DmsProtocol_V1
 		public static string RoutableComponentGrpType_Description { get { return ("Enumeration of routeable Type now, no longer logical component"); } }
 		public static uint RoutableComponentGrpType_PropertyID { get { return (65752); } }
 		// LocationID
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID {
 			get { return _LocationID; }
 			set { _LocationID = value; }
@@ -577,6 +582,7 @@ namespace DmsProtocol_V1
 			return success;
 		}
 
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		/// <summary>
 		/// Appends this group's own node (its ID and ComponentGroup type) to the parent path,
 		/// stores it as this object's location, then pushes the full path down to every member.
@@ -605,6 +611,10 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		/// <summary>
 		/// Returns this object when the given path equals its own location, asks the members when
 		/// the path is longer and starts with its own, and returns null when the path does not
@@ -709,6 +719,8 @@ namespace DmsProtocol_V1
 			return value;
 		}
 
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		/// <summary>
 		/// Values go through the property setters, so validation and change notifications apply the
 		/// same as direct assignment.

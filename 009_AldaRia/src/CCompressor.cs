@@ -713,6 +713,8 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 		}
 	}
 
+	/// <summary>The object's index among its siblings, which is its ID.</summary>
+	public uint ObjectIndex { get { return ID; } set { ID = value; } }
 	public UInt32 ID
 	{
 		get { return _Compressor.ID; }
@@ -952,6 +954,9 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 		}
 	}
 
+	/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+	public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+	public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 	public CLocationID LocationID
 	{
 		get { return _LocationID; }
@@ -1252,6 +1257,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 
 	#region SetLocationNodes
 
+	public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 	/// <summary>
 	/// Builds this object's LocationID from its parent's node path with its own node added at the
 	/// end. TotalSize is taken from the payload length after the new path is set, so this step must
@@ -1285,6 +1291,10 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 
 	#region Get/SetLocalObject
 
+	/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+	public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+	public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+	public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 	public virtual Object GetLocalObject( CLocationID locationid )
 	{
 		Object ret = null;
@@ -1431,6 +1441,8 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 		return ret;
 	}
 
+	public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+	public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 	public virtual bool SetValue( CLocationID locationid, UInt32 propertyid, Object value )
 	{
 		bool ret = false;

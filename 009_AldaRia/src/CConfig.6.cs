@@ -6,6 +6,7 @@ namespace DmsProtocol_V1
     public partial class CConfig
     {
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Gives this configuration its address and passes it down to every owned object. With
         /// addNode true, the address is the caller's path plus one config node; with false, the
@@ -245,6 +246,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Resolves an address against this configuration's path, matched as a prefix. A shorter
         /// address returns null, an equal one returns this, and a longer one goes to
@@ -363,6 +368,8 @@ namespace DmsProtocol_V1
             return obj;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Writes one property here or forwards it to the object at the address. It returns false
         /// only when the address resolves to nothing, or when the child returns false.

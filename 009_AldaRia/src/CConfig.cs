@@ -324,6 +324,8 @@ namespace DmsProtocol_V1
 				}
 			}
 		}
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint		ID
 		{
 			get
@@ -635,6 +637,9 @@ namespace DmsProtocol_V1
 				_BasicMicrophonesCount = (uint)value.Length;
 			}
 		}
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		/// <summary>
 		/// Unlike the arrays, LocationID has no count to keep in step. It starts as a fresh
 		/// instance, and the setter accepts any value, including null, without a check.

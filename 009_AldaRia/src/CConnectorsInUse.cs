@@ -55,6 +55,8 @@ namespace DmsProtocol_V1
         ~CConnectorsInUse()
 		{
 		}
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
         {
 			get { 
@@ -149,6 +151,9 @@ namespace DmsProtocol_V1
 					OnPropertyChanged("ConnectorBitFlags");
             }
 		}
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
         {
 			get { 
@@ -552,6 +557,7 @@ namespace DmsProtocol_V1
 			return Result;
 		}
 		// the locationid of this object must be determined first, then it should referenced in subobjects
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
 		{
 			if (addNode)
@@ -682,6 +688,8 @@ namespace DmsProtocol_V1
 
 			return Result;
 		}
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
 		{
 			bool Result = false;

@@ -68,6 +68,8 @@ namespace DmsProtocol_V1
 		{
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public UInt32 ID
         {
             get { return _ControllerAllocationObj.ID; }
@@ -163,6 +165,9 @@ namespace DmsProtocol_V1
             }
         }
 
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
             get { return _LocationID; }
@@ -355,6 +360,7 @@ namespace DmsProtocol_V1
             return returnValue;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// This appends a node for this object, typed 0x440 and carrying the current ID, to the
         /// parent path, then stores the result as LocationID. If the ID changes later, the path is
@@ -391,6 +397,10 @@ namespace DmsProtocol_V1
         }
 
         
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object obj = null;
@@ -506,6 +516,8 @@ namespace DmsProtocol_V1
             return returnValue;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, Object value)
         {
             bool returnValue = false;

@@ -66,6 +66,8 @@ namespace DmsProtocol_V1
         #region PROPERTIES
 
         #region ID
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get { return _Crosspoint.ID; }
@@ -339,6 +341,9 @@ namespace DmsProtocol_V1
         public static uint CrosspointType_PropertyID { get { return 0x100a2; } }
         #endregion CrosspointType
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -576,6 +581,7 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(
             CIDNode[] nodes, 
             bool addNode = true )
@@ -609,6 +615,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Returns this object when the paths are identical. Returns the child lookup result when
         /// locationid extends this path. Returns null when the paths diverge or locationid is
@@ -738,6 +748,8 @@ namespace DmsProtocol_V1
             return o;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool retval = false;

@@ -60,6 +60,8 @@ namespace DmsProtocol_V1
         protected bool _SendNotification = true;
         #endregion Fields
         #region Property Wrappers
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get { return _DanteOutput.ID; }
@@ -142,6 +144,9 @@ namespace DmsProtocol_V1
                     OnPropertyChanged("ModelID");
             }
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -364,6 +369,7 @@ namespace DmsProtocol_V1
         }
         #endregion Payload
         #region Location
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Appends this object's own node (ID and DanteOutput type) to the parent path, then
         /// recomputes TotalSize from the serialized location. The node captures ID as it is now, so
@@ -391,6 +397,10 @@ namespace DmsProtocol_V1
                 LocationID.TotalSize = tempLocationID.Header.PayloadLength;
             }
         }
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object returnvalue = null;
@@ -501,6 +511,8 @@ namespace DmsProtocol_V1
             }
             return returnval;
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
         {
             bool returnval = false;

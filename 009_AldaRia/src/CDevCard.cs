@@ -83,6 +83,8 @@ namespace DmsProtocol_V1
 		#endregion
 
 		#region Accessors
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 			get { return _DevCard.ID; }

@@ -90,6 +90,8 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		/// <summary>The ID property.</summary>
 		public UInt32 ID
 		{
@@ -208,6 +210,9 @@ namespace DmsProtocol_V1
 			}
 		}
 		
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		/// <summary>The LocationID property.</summary>
 		public CLocationID LocationID
 		{
@@ -409,6 +414,7 @@ namespace DmsProtocol_V1
 			return result;
 		}
 
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		/// <summary>Set the location nodes for this object and all of it's parents and children if any.</summary>
 		/// <param name="nodes" type="CIDNode[]">This is the current location nodes that are found
 		/// in the LocationID property.  This shouldn't be used unless you know what you are doing.</param>
@@ -441,6 +447,10 @@ namespace DmsProtocol_V1
 
 		#region Object Functions
 
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		/// <summary>Get the object stored in this object from the locationid that is passed in.</summary>
 		/// <param name="locationid" type="CLocationID">locationid to look through to get the stored object.</param>
 		/// <return type="object">The object stored in this object from the locationid.  Null if invalid locationid or no match.</return>
@@ -575,6 +585,8 @@ namespace DmsProtocol_V1
 			return val;
 		}
 
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		/// <summary>Set the object variable value passed in.</summary>
 		/// <param name="locationid" type="CLocationID">locationid to look for value's location in.</param>
 		/// <param name="propertyid" type="UInt32">propertyid to find which object variable value to set.</param>

@@ -139,6 +139,8 @@ namespace DmsProtocol_V1
 
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public UInt32 ID
         {
             get
@@ -820,6 +822,9 @@ namespace DmsProtocol_V1
                 if(_SendNotification) { OnPropertyChanged("RedundancyMode"); }
             }
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -1685,6 +1690,7 @@ namespace DmsProtocol_V1
             return retVal;
 
         }
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this object's location path by appending its own node (its ID and type) to the
         /// parent path, then passes the full path down to every child. For example, a parent path
@@ -1726,6 +1732,10 @@ namespace DmsProtocol_V1
             }
 
         }
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Matches by prefix. A path equal to this object's path returns this object. A longer path
         /// sharing the prefix is handed to the children, microphones first, then transmitters. Any
@@ -1888,6 +1898,8 @@ namespace DmsProtocol_V1
             }
             return retVal;
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Returns true whenever the path resolves to this object, even for an unknown property ID.
         /// Convert throws on text it cannot parse, or on numbers that overflow the target type,

@@ -99,6 +99,8 @@ namespace DmsProtocol_V1
 
         #region Properties
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get { return _Dialog20Transmitter.ID; }
@@ -635,6 +637,9 @@ namespace DmsProtocol_V1
 
         public static uint LEDMode_PropertyID { get { return 0x000102D9; } }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// The setter stores the given reference as is, without copying it.
         /// </summary>
@@ -891,6 +896,7 @@ namespace DmsProtocol_V1
             return ( bGood );
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this object's LocationID by copying the parent path and appending a node for this
         /// object's own ID and type. For example, a parent path of 2 nodes yields a 3-node path
@@ -926,6 +932,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Finds the object addressed by a location path. This object's path must be a prefix of
         /// the requested one. An equal-length match returns this object, a longer path is handed to
@@ -1077,6 +1087,8 @@ namespace DmsProtocol_V1
             return RetVal;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Writes one property by its PropertyID constant. Convert.To* accepts strings and other
         /// numeric types; a value too large for the target type throws OverflowException. The

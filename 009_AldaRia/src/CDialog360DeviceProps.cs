@@ -444,6 +444,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// ID is a value that will uniquely identify an object.
         /// </summary>
@@ -1079,6 +1081,9 @@ namespace DmsProtocol_V1
         
 
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -4228,6 +4233,7 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Utility function that will recursively update the location Object Nodes of the 
         /// properties stored in this class
@@ -4270,6 +4276,10 @@ namespace DmsProtocol_V1
         }
 
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Returns this object, a nested object below it, or null, by matching the requested path
         /// against this object's LocationID path.
@@ -4446,6 +4456,8 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Finds the object addressed by locationid and writes one property by its PropertyID. A
         /// nested target handles the write itself through dynamic dispatch.

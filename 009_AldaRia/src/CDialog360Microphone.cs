@@ -233,6 +233,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public UInt32 ID
         {
             get => _Dialog360Microphone.ID;
@@ -1237,6 +1239,9 @@ namespace DmsProtocol_V1
             return ret;
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// Replaces the whole object. Meters and presence created in ExtInitializer were
         /// constructed with the CLocationID current at that time.
@@ -2264,6 +2269,7 @@ namespace DmsProtocol_V1
             return ret;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this channel's address as the parent's path plus one node (this ID, this data
         /// type), then hands the extended path to every filter and zone. Example: parent path [A,
@@ -2309,6 +2315,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Resolves a path by prefix. Example with own path [A, B]: a query of [A, B] returns this
         /// channel, [A, B, C] searches the filters and then the zones, and [A] or [A, X] returns
@@ -2620,6 +2630,8 @@ namespace DmsProtocol_V1
             return ret;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// System.Convert runs before the setter, so a value that does not fit the target type
         /// throws instead of clamping. Example: 300 for a byte property raises OverflowException,

@@ -112,6 +112,8 @@ namespace DmsProtocol_V1
         #endregion
 
         #region IRoomRObj
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         ///  ID is a value that will uniquely identify an object.
         /// </summary>
@@ -335,6 +337,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// This is the LocationID that is unique to Microphone. It contains a list of IDNodes starting with the system ID goes to each local parent
         ///  object. Local parent objects can be thought of as Rooms, Transports, DSPs, etc. Inorder to find this specific Microphone object you first
@@ -751,6 +756,7 @@ namespace DmsProtocol_V1
             return SetPayloadData(payload, isCopy, true);
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Adds on ID nodes to the location id. NOTE: this updates/adds more nodes
         /// to mark the entire path to this object not just one location
@@ -784,6 +790,10 @@ namespace DmsProtocol_V1
             _Gate.SetLocationNodes(LocationID.IDNode);
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Recursive function that is used to find a child object with
         /// a specific list of id nodes to it.
@@ -917,6 +927,8 @@ namespace DmsProtocol_V1
             return v;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Gets the value of a property of the child object at this location
         /// </summary>

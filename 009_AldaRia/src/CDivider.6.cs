@@ -512,6 +512,7 @@ namespace DmsProtocol_V1
             return bReturn;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this divider's location path. It copies the parent path in nodes and appends a
         /// node carrying this divider's ID and type 1064. With addNode false, nothing changes.
@@ -544,6 +545,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Returns the object at locationid when this divider's path is a prefix of it. An equal
         /// path returns this divider, a longer path is handed to the child lookup, and no match

@@ -107,6 +107,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get { return _Divider.ID; }
@@ -355,6 +357,9 @@ namespace DmsProtocol_V1
             return IsSuccessful;
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// The setter stores the reference as given, with no copy, validation or notification. Null
         /// is not rejected here.

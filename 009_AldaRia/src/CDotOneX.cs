@@ -268,6 +268,7 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Gives this object the parent's path plus one node with ObjectID 1 and Type 1189, then
         /// passes the result to the three certificates. A parent path of two nodes yields three
@@ -300,6 +301,10 @@ namespace DmsProtocol_V1
             _PrivateKey.SetLocationNodes(LocationID.IDNode);
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Resolves a path. An exact match of LocationID returns this. A longer path whose leading
         /// nodes match is handed to the certificates. A shorter or differing path returns null.
@@ -430,6 +435,8 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Returns true whenever the path resolves to this object. That includes unknown IDs and
         /// values that were clamped or rejected by a setter.

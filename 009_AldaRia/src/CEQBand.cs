@@ -122,6 +122,8 @@ namespace DmsProtocol_V1
 					OnPropertyChanged( "EqFilter" );
 			}
 		}
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 			get {
@@ -144,6 +146,9 @@ namespace DmsProtocol_V1
 					OnPropertyChanged( "ID" );
 			}
 		}
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -391,6 +396,7 @@ namespace DmsProtocol_V1
 			}
 			return success;
 		}
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes( CIDNode[] nodes, bool addNode = true )
         {
             if ( addNode )
@@ -414,6 +420,10 @@ namespace DmsProtocol_V1
                 LocationID.TotalSize = tempLocPayload.Header.PayloadLength;
             }
         }
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         [SuppressMessage( "Microsoft.Style", "IDE0060" )]
         public virtual object GetLocalObject( CLocationID locationid )
         {
@@ -505,6 +515,8 @@ namespace DmsProtocol_V1
             }
 			return result;
 		}
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		[SuppressMessage( "Microsoft.Style", "IDE0060" )]
 		public virtual bool SetValue( CLocationID locationid, uint propertyid, object value )
 		{

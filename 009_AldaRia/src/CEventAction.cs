@@ -59,6 +59,8 @@ namespace DmsProtocol_V1
         #endregion
 
         #region Closed IRObj
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get
@@ -189,6 +191,9 @@ namespace DmsProtocol_V1
                 _EventCommand = value;
             }
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -529,6 +534,7 @@ namespace DmsProtocol_V1
         }
         #endregion
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             if (addNode)
@@ -558,6 +564,10 @@ namespace DmsProtocol_V1
             _EventCommand.SetLocationNodes(LocationID.IDNode);
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Gets the local object given a LocationID containing the children locations needed to reach the object.
         /// </summary>
@@ -672,6 +682,8 @@ namespace DmsProtocol_V1
             }
             return value;
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Sets the value given a LocationID containing the children locations needed to reach the control.
         /// </summary>

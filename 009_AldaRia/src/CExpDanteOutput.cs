@@ -94,6 +94,8 @@ namespace DmsProtocol_V1
          }
       }
 
+      /// <summary>The object's index among its siblings, which is its ID.</summary>
+      public uint ObjectIndex { get { return ID; } set { ID = value; } }
       /// <summary>
       /// ID is a value that will uniquely identify an object.
       /// </summary>
@@ -143,6 +145,9 @@ namespace DmsProtocol_V1
          }
       }
 
+      /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+      public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+      public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
       /// <summary>
       /// LocationID is the id to determine where an object lives.
       /// </summary>
@@ -559,6 +564,7 @@ namespace DmsProtocol_V1
          }
          return retVal;
       }
+      public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
       /// <summary>
       /// System Internal Use Only
       /// </summary>
@@ -591,6 +597,10 @@ namespace DmsProtocol_V1
          }
       }
 
+      /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+      public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+      public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+      public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
    /// <summary>
    /// System Internal Use Only
    /// </summary>
@@ -673,6 +683,8 @@ namespace DmsProtocol_V1
          return retValue;
       }
 
+      public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+      public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
    /// <summary>
    /// System Internal Use Only
    /// </summary>

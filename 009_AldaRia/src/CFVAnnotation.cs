@@ -58,6 +58,8 @@ namespace DmsProtocol_V1
 		// Destructor
 		~CFVAnnotation() { }
 
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 			get { return _FVAnnotation.ID; }

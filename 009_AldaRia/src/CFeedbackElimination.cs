@@ -264,6 +264,8 @@ namespace DmsProtocol_V1
 		}
 
 
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 			get
@@ -607,6 +609,9 @@ namespace DmsProtocol_V1
 		}
 
 
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
 			get
@@ -1375,6 +1380,7 @@ namespace DmsProtocol_V1
 			return success;
 		}
 
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		/// <summary>
 		/// Check if the object is a root object and set the necessary information
 		/// </summary>
@@ -1410,6 +1416,10 @@ namespace DmsProtocol_V1
 		#endregion
 		#region local object functions
 
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		/// <summary>
 		/// Retrieve the object identified by the provided CLocationID.
 		/// </summary>
@@ -1564,6 +1574,8 @@ namespace DmsProtocol_V1
 			return propertyvalue;
 		}
 
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		/// <summary>
 		/// Set the object's property with the given propertyid.
 		/// </summary>

@@ -54,6 +54,8 @@ public class CGLink : IRRoomRObj, INotifyPropertyChanged
 	} //~CGLink
 
 	//Properties
+	/// <summary>The object's index among its siblings, which is its ID.</summary>
+	public uint ObjectIndex { get { return ID; } set { ID = value; } }
 	public uint ID
 	{
 		get
@@ -81,6 +83,9 @@ public class CGLink : IRRoomRObj, INotifyPropertyChanged
 				OnPropertyChanged("ID");
 		}
 	} //ID
+	/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+	public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+	public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 	public CLocationID LocationID
 	{
 		get
@@ -271,6 +276,7 @@ public class CGLink : IRRoomRObj, INotifyPropertyChanged
         return success;
     } //SetPayloadData
 
+    public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
     public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
     {
 		if (addNode)
@@ -300,6 +306,10 @@ public class CGLink : IRRoomRObj, INotifyPropertyChanged
 		} //if
     } //SetLocationNodes
 
+    /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+    public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+    public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+    public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
     public virtual object GetLocalObject(CLocationID locationid)
     {
 		object obj = null;
@@ -386,6 +396,8 @@ public class CGLink : IRRoomRObj, INotifyPropertyChanged
     	return val;
     } //GetValue
 
+    public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+    public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
     public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
     {
     	bool success = false;

@@ -120,6 +120,8 @@ namespace DmsProtocol_V1
                     OnPropertyChanged("Name");
             }
         }
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public UInt32 ID
         {
             get
@@ -367,6 +369,9 @@ namespace DmsProtocol_V1
                     OnPropertyChanged("HostPlinkDeviceID");
             }
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -1390,6 +1395,7 @@ namespace DmsProtocol_V1
 
 
         #region Virtual Functions
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Appends a node for this pin (its ID, type 1079) to the parent's path, so ID should be
         /// set first. With addNode false nothing changes.
@@ -1418,6 +1424,10 @@ namespace DmsProtocol_V1
             }
 
         }
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Matches when this pin's path is a prefix of the requested one: equal length returns
         /// this, longer asks a child (none by default, so null), and any mismatch returns null.
@@ -1542,6 +1552,8 @@ namespace DmsProtocol_V1
             return value;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Returns true for any CGPIOPin match, even when the property ID matches no case and
         /// nothing is set.

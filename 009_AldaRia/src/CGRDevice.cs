@@ -197,6 +197,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get => _GRDevice.ID;
@@ -579,6 +581,9 @@ namespace DmsProtocol_V1
             set => _EthernetValuesObject = value;
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get => _LocationID;
@@ -1497,6 +1502,7 @@ namespace DmsProtocol_V1
             return success;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             // With addNode true, this object's node is appended to the parent path. For example, a
@@ -1532,6 +1538,10 @@ namespace DmsProtocol_V1
                 d.SetLocationNodes(LocationID.IDNode, true);
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object rObject = null;
@@ -1703,6 +1713,8 @@ namespace DmsProtocol_V1
             return value;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Resolves the path in the same way as GetValue and sends the value through the normal
         /// setters, so clamping and validation still apply.

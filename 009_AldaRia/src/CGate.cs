@@ -463,6 +463,8 @@ namespace DmsProtocol_V1
             get { return 14; }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// ID is excluded from the bulk "Gate" resend in the command handler and is kept on copies.
         /// It identifies the object rather than acting as a setting.
@@ -724,6 +726,9 @@ namespace DmsProtocol_V1
             get { return 66024; }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -932,6 +937,7 @@ namespace DmsProtocol_V1
             return isSuccess;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// The gate's own node, with its ID and type 1035, is appended to the parent path, so its
         /// LocationID is the parent chain plus itself. When addNode is false, nothing changes.
@@ -959,6 +965,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// A location matches when this gate's path is a prefix of the requested path. An equal
         /// length returns this gate, while a longer path is passed on to GetLocalObjectFromChild,
@@ -1087,6 +1097,8 @@ namespace DmsProtocol_V1
             }
             return retObj;
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// The value goes through Convert and then the normal setter, so it is clamped and
         /// validated as well. A value that cannot be converted throws from Convert.

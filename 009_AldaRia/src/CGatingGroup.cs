@@ -120,6 +120,8 @@ namespace DmsProtocol_V1
         public static string Name_Description { get { return @"Name is the user defined name that will be given to an object."; } }
         public static uint Name_PropertyID { get { return 0; } }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get { return _GatingGroup.ID; }
@@ -245,6 +247,9 @@ namespace DmsProtocol_V1
         /// </summary>
         public static uint Index_PropertyID { get { return 66219; } }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -476,6 +481,7 @@ namespace DmsProtocol_V1
             return result;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// This function sets the LocationID of this object from the parent nodes.
         /// </summary>
@@ -509,6 +515,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// This function gets the local object defined by the LocationID.
         /// </summary>
@@ -641,6 +651,8 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// This function sets the local property defined by propertyid and the
         /// LocationID of this object.

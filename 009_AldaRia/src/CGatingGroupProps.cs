@@ -282,6 +282,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// ID is a value that will uniquely identify an object.
         ///<para>Max: 4,294,967,295</para>
@@ -561,6 +563,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// The location ID for this object
         /// </summary>
@@ -1241,6 +1246,7 @@ namespace DmsProtocol_V1
         }
 
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Sets the nodes for the LocationID which indicate where this obj id is in the system
         /// </summary>
@@ -1280,6 +1286,10 @@ namespace DmsProtocol_V1
         }
 
 
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
 		/// Looks for the obj w/ the matching LocationID starting at this level
 		/// </summary>
@@ -1417,6 +1427,8 @@ namespace DmsProtocol_V1
             return result;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Sets a value using the PropertyID and LocationID
         /// </summary>

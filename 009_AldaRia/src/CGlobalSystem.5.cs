@@ -6,6 +6,7 @@ namespace DmsProtocol_V1
 {
     public partial class CGlobalSystem : IRRoomRObj, INotifyPropertyChanged
     {
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this object's location path from the parent path plus its own node, then pushes
         /// the path down to the SNMP settings and every command. With addNode false the stored
@@ -45,6 +46,10 @@ namespace DmsProtocol_V1
                 cmd.SetLocationNodes(LocationID.IDNode, true);
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Returns this object when the path equals its own, asks a child when the path is longer
         /// and starts with this path, and returns null otherwise, including when the path is
@@ -169,6 +174,8 @@ namespace DmsProtocol_V1
             return result;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
         {
             bool result = false;

@@ -340,6 +340,8 @@ namespace DmsProtocol_V1
         }/*End of Destructor.*/
 
         //---- Property: ID ---- 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get
@@ -616,6 +618,9 @@ namespace DmsProtocol_V1
 	  //---- End of Property: CCommand[] ----
 
 	  //---- Property: CLocationID ----
+	  /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+	  public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+	  public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 	  public CLocationID LocationID
         {
             get

@@ -172,6 +172,8 @@ namespace DmsProtocol_V1
         }
       }
 
+      /// <summary>The object's index among its siblings, which is its ID.</summary>
+      public uint ObjectIndex { get { return ID; } set { ID = value; } }
       /// <summary>
       /// ID property</summary>
       public uint ID
@@ -381,6 +383,9 @@ namespace DmsProtocol_V1
         }
       }
 
+      /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+      public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+      public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
       /// <summary>
       /// LocationID property</summary>
       public CLocationID LocationID
@@ -1353,6 +1358,7 @@ namespace DmsProtocol_V1
         return bRetVal;
       }
 
+      public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
       /// <summary>
       /// Get free node details and set them into tNode</summary>
       public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
@@ -1382,6 +1388,10 @@ namespace DmsProtocol_V1
         }
       }
 
+      /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+      public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+      public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+      public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
       /// <summary>
       /// this function gets the local object based on the Location ID</summary>
       public virtual object GetLocalObject(CLocationID locationid)
@@ -1539,6 +1549,8 @@ namespace DmsProtocol_V1
         return rValue;
       }
 
+      public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+      public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
       /// <summary>
       /// this function sets a property of an object</summary>
       public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)

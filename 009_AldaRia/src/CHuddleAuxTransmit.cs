@@ -72,6 +72,8 @@ public class CHuddleAuxTransmit :
             }
         }
     }
+    /// <summary>The object's index among its siblings, which is its ID.</summary>
+    public uint ObjectIndex { get { return ID; } set { ID = value; } }
     public uint ID
     {
         get => _HuddleAuxTransmit.ID;
@@ -255,6 +257,9 @@ public class CHuddleAuxTransmit :
             }
         }
     }
+    /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+    public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+    public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
     public CLocationID LocationID
     {
         get => _LocationID;
@@ -1026,6 +1031,7 @@ public class CHuddleAuxTransmit :
         }
         return returnValue;
     }
+    public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
     public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
     {
         if (addNode)
@@ -1168,6 +1174,8 @@ public class CHuddleAuxTransmit :
         }
         return returnValue;
     }
+    public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+    public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
     public virtual bool SetValue(CLocationID locationid, uint propertyid, object? value)
     {
         bool returnValue = false;

@@ -299,6 +299,8 @@ namespace DmsProtocol_V1
                 }
             }
         }
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public UInt32 ID
         {
             get { return _HuddleDeviceProps.ID; }
@@ -777,6 +779,9 @@ namespace DmsProtocol_V1
             }
             return result;
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -1584,6 +1589,7 @@ namespace DmsProtocol_V1
             return result;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this object's location path: the parent's nodes plus one node of type 1148
         /// carrying this ID. For example, 2 parent nodes give a 3-node path. The path is then
@@ -1622,6 +1628,10 @@ namespace DmsProtocol_V1
 
             _CommunicationTestProps.SetLocationNodes(this.LocationID.IDNode, true);
         }
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Resolves a location path by prefix. This object answers when the paths are equal, a
         /// child is asked when the requested path is longer, and null comes back when the prefix
@@ -1893,6 +1903,8 @@ namespace DmsProtocol_V1
             return result;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Writes one property by numeric ID through its setter, converting with System.Convert,
         /// which throws on values that cannot be converted. The result is true whenever the path

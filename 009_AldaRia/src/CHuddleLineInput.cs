@@ -113,6 +113,8 @@ namespace DmsProtocol_V1
 				return _HuddleLineInput.Gain;
 			}
 		}
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public UInt32 ID
 		{
 			set
@@ -292,6 +294,9 @@ namespace DmsProtocol_V1
 				_SignalGenerator = value;
 			}
 		}
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
 			get
@@ -991,6 +996,7 @@ namespace DmsProtocol_V1
 			return result;
 		}
 
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		/// <summary>
 		/// This appends this object's node to the parent's path and stores the result as
 		/// LocationID. TotalSize is recomputed from the serialized length, so it needs the new node
@@ -1027,6 +1033,10 @@ namespace DmsProtocol_V1
 			SignalGenerator.SetLocationNodes(LocationID.IDNode, true);
 		}
 
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		public virtual object GetLocalObject(CLocationID locationid)
 		{
 			object result = null;
@@ -1124,6 +1134,8 @@ namespace DmsProtocol_V1
 			}
 			return result;
 		}
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		public virtual bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
 		{
 			bool result = false;

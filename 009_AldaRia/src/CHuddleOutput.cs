@@ -246,6 +246,8 @@ namespace DmsProtocol_V1;
         get { return 95; }
     }
 
+    /// <summary>The object's index among its siblings, which is its ID.</summary>
+    public uint ObjectIndex { get { return ID; } set { ID = value; } }
     public uint ID
     {
         get
@@ -814,6 +816,9 @@ namespace DmsProtocol_V1;
         get { return _Limiter; }
         set { _Limiter = value; }
     }
+            /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+            public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+            public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
             public CLocationID LocationID
     {
         get { return _LocationID; }
@@ -1088,6 +1093,7 @@ namespace DmsProtocol_V1;
             return (rtnbool);
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             // replace our node with this one
@@ -1123,6 +1129,10 @@ namespace DmsProtocol_V1;
             _Limiter.SetLocationNodes(LocationID.IDNode, true);
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object rtn = null;
@@ -1265,6 +1275,8 @@ namespace DmsProtocol_V1;
             return (rtn);
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool rtn = false;

@@ -129,6 +129,8 @@ namespace DmsProtocol_V1
 			}
 		}
 		
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		/// <summary>
 		/// ID is a value that will uniquely identify an object.
 		/// </summary>
@@ -478,6 +480,9 @@ namespace DmsProtocol_V1
 			}
 		}
 		
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
 		{
 			get
@@ -1430,6 +1435,7 @@ namespace DmsProtocol_V1
 			return retBool;
 		}
 
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		/// <summary>
 		/// Builds this block's location path by appending its own node (ID, type 1157) to the
 		/// parent's path. For example, a parent path [A] becomes [A, this]. Each child then
@@ -1474,6 +1480,10 @@ namespace DmsProtocol_V1
 			this._DelayObject.SetLocationNodes(this.LocationID.IDNode);
 		}
 		
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		public virtual object GetLocalObject(CLocationID locationid)
 		{
 			object retObj = null;
@@ -1600,6 +1610,8 @@ namespace DmsProtocol_V1
 			return retVal;
 		}
 		
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
 		{
 			bool retBool = false;

@@ -40,6 +40,8 @@ namespace DmsProtocol_V1
 
         #region Properties
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// ID_Min and ID_Max span the full uint range and the increment is 1, so any value is
         /// stored. PropertyChanged fires on every set, including when the value is unchanged.
@@ -79,6 +81,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get => _LocationID;
@@ -306,6 +311,7 @@ namespace DmsProtocol_V1
          * @param addNode If this is true the method will insert this object's ID Node in its proper position amongst the given nodes.
          * This defaults to true.
          */
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             if (addNode == true)
@@ -338,6 +344,10 @@ namespace DmsProtocol_V1
          *
          * @returns Returns an object of this class or a child class that has the given Local ID, or null if no such object can be found.
          */
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object result = null;
@@ -476,6 +486,8 @@ namespace DmsProtocol_V1
          * @returns Returns true if the object holding the property was found, otherwise false.
          * @remarks Do not overwrite.
          */
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool success = false;

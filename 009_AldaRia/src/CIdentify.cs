@@ -141,6 +141,8 @@ namespace DmsProtocol_V1
 				if (_SendNotification) { OnPropertyChanged("SuccessStatus"); }
 			}
 		}
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public UInt32 ID
 		{
 			get { return _Identify.ID; }
@@ -299,6 +301,9 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
 			get { return _LocationID; }

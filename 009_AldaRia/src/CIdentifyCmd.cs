@@ -5,6 +5,9 @@ namespace DmsProtocol_V1
     /// </summary>
     public class CIdentifyCmd : CCmdBase
     {
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID { get; set; } = new CLocationID();
         public string Name { get; set; } = "";
         public bool Enable { get; set; }

@@ -153,6 +153,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         ///  ID is a value that will uniquely identify an object.
         public uint ID
         {
@@ -403,6 +405,9 @@ namespace DmsProtocol_V1
             return retval;
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -1331,6 +1336,7 @@ namespace DmsProtocol_V1
             else retval = false;
             return retval;
         }
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Appends this input's node (its ID, type 1002) to the parent's path, then passes the
         /// resulting path down to the AGC and filters.
@@ -1367,6 +1373,10 @@ namespace DmsProtocol_V1
                 filterObj.SetLocationNodes(LocationID.IDNode);
             }
         }
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Returns this object when the path equals its own LocationID, searches the children when
         /// the path extends it, and returns null otherwise.
@@ -1496,6 +1506,8 @@ namespace DmsProtocol_V1
             }
             return retval;
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool retval = false;

@@ -639,6 +639,7 @@ namespace DmsProtocol_V1
             }
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this kernel's location path and then pushes it down to every child. With addNode,
         /// the path is the given nodes plus one node for this kernel. For example, 2 parent nodes
@@ -795,6 +796,10 @@ namespace DmsProtocol_V1
             }
         }
     
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Resolves a location path relative to this kernel. It returns null if this kernel's path
         /// is longer than the requested one, or if any of this kernel's nodes differs from the same

@@ -153,6 +153,8 @@ namespace DmsProtocol_V1
             return ret;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Writes one setting chosen by a numeric property code, or passes the request to the
         /// object that GetLocalObject resolves for locationid. Returns false only when no object is

@@ -419,6 +419,8 @@ namespace DmsProtocol_V1
         #endregion
 
         #region ID
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// Numeric setters use the same pattern. Store only a changed value that passes its IsValid
         /// check, then raise the event whenever notifications are on.
@@ -1072,6 +1074,9 @@ namespace DmsProtocol_V1
         #endregion
 
         #region LocationID
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// Single-object properties replace the whole reference and raise no event. A null value is
         /// stored as given.

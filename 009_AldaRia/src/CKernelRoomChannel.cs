@@ -98,6 +98,8 @@ namespace DmsProtocol_V1
         }
 
         // ID is a value that will uniquely identify a kernelroomchannel.
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID { get { return _KernelRoomChannel.ID; } 
             set
             {
@@ -157,6 +159,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID { get { return _LocationID; }
             set
             {
@@ -391,6 +396,7 @@ namespace DmsProtocol_V1
         }
 
         // Add the objects locationid nodes
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             if (addNode)
@@ -421,6 +427,10 @@ namespace DmsProtocol_V1
 
         }
         // Gets the object specified by the given LocationID.
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object obj = null;
@@ -527,6 +537,8 @@ namespace DmsProtocol_V1
         
 
         // Sets the value on the object specified by the given LocationID and requested value.
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
         {
             bool bResult = false;

@@ -115,6 +115,8 @@ namespace DmsProtocol_V1
             }
         }
 		
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
 			
@@ -662,6 +664,9 @@ namespace DmsProtocol_V1
             }
         }
 		
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// The setter stores the reference given, with no copy and no event. Callers that pass a
         /// shared CLocationID share it with this object.
@@ -1197,6 +1202,7 @@ namespace DmsProtocol_V1
             return rval;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this object's path as the parent's nodes plus one node for itself, holding its ID
         /// and type 1066. With addNode false, nothing changes. The object's ID should be set before
@@ -1227,6 +1233,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Matches when this object's path is a prefix of the requested one. An equal length
         /// returns this object. A longer request goes to the child lookup, which returns null in
@@ -1422,6 +1432,8 @@ namespace DmsProtocol_V1
             return rval;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Returns true for any property id once the path resolves to this class, including ids
         /// with no case. Convert throws on text that cannot be parsed, and that exception reaches

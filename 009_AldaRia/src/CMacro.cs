@@ -144,6 +144,8 @@ namespace DmsProtocol_V1
 		}
 
 		//Macro.ID Property
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
 		{
 			get
@@ -242,6 +244,9 @@ namespace DmsProtocol_V1
 		}
 
         //Macro.LocationID Property
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -520,6 +525,7 @@ namespace DmsProtocol_V1
 		}
 
         //Set the LocationID Nodes
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             // This macro's own node, with its ID and type 1085, is added after the parent path.
@@ -556,6 +562,10 @@ namespace DmsProtocol_V1
         }
 
         //Get an object that exists in the local data structure
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object localObj = null;
@@ -657,6 +667,8 @@ namespace DmsProtocol_V1
         }
 
         //Set the value of a certain element
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool isValid = false;

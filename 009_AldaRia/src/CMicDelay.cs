@@ -80,6 +80,8 @@ namespace DmsProtocol_V1 {
         #endregion
     
         #region Properties
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID 
         {
             get { return _MicDelay.ID; }
@@ -176,6 +178,9 @@ namespace DmsProtocol_V1 {
                 }
             }
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID 
         {
             get { return _LocationID; }
@@ -415,6 +420,7 @@ namespace DmsProtocol_V1 {
             return ret;
         }
         
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true) 
         {
             // Builds this object's location path by appending a node with its own ID and type 1165
@@ -442,6 +448,10 @@ namespace DmsProtocol_V1 {
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid) 
         {
             object ret = null;
@@ -541,6 +551,8 @@ namespace DmsProtocol_V1 {
             return ret;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue( CLocationID locationid, uint propertyid, object value) 
         {
             bool ret = false;

@@ -354,6 +354,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get
@@ -1023,6 +1025,9 @@ namespace DmsProtocol_V1
                 _NoiseCancellation = value;
             }
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -2995,6 +3000,7 @@ namespace DmsProtocol_V1
             return success;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this microphone's path by appending a node of ID and Microphone type to the
         /// parent's path, then hands the result to each block so their paths start with it. A
@@ -3040,6 +3046,10 @@ namespace DmsProtocol_V1
             MicDelay.SetLocationNodes(LocationID.IDNode, true);
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Resolves a location path against this microphone's path. The request must start with all
         /// of this object's nodes: an equal-length match returns this, a longer one is passed to
@@ -3244,6 +3254,8 @@ namespace DmsProtocol_V1
             }
             return retVal;
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Values go through Convert and then the setters. An in-type value is clamped and
         /// validated as usual, but one outside the target type throws before any clamping:

@@ -62,6 +62,8 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 			get
@@ -390,6 +392,9 @@ namespace DmsProtocol_V1
 		}
 		
 
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
 			get
@@ -523,6 +528,7 @@ namespace DmsProtocol_V1
 
             return success;
         }
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		public virtual void SetLocationNodes(CIDNode[] nodes,bool addNode = true)
 		{
 			// With addNode false, the location is left exactly as it was.
@@ -551,6 +557,10 @@ namespace DmsProtocol_V1
 		}
 
 
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		public virtual object GetLocalObject(CLocationID locationid)
 		{
 			object returnObj = null;
@@ -640,6 +650,8 @@ namespace DmsProtocol_V1
 			}
 			return returnValue;
 		}
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		public virtual bool SetValue(CLocationID locationid, uint propertyid,object value)
 		{
 			bool returnValue = false;

@@ -106,6 +106,8 @@ namespace DmsProtocol_V1
 		}
 
 		
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 			get
@@ -377,6 +379,9 @@ namespace DmsProtocol_V1
 		}
 
 		private CLocationID _LocationID = new CLocationID();
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
 			get
@@ -1370,6 +1375,7 @@ namespace DmsProtocol_V1
 			return success;
 		}
 
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		/// <summary>
 		/// Builds this channel's location path as the parent path plus a node of type 1090 carrying
 		/// ID. Every processing child then receives that path. ID should therefore be set before
@@ -1408,6 +1414,10 @@ namespace DmsProtocol_V1
 			_Limiter.SetLocationNodes(LocationID.IDNode);
 		}
 
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		/// <summary>
 		/// Matches when this object's path is a prefix of the requested one. An equal length
 		/// returns this object, and a longer path is passed on to the filters, compressor, delay,
@@ -1514,6 +1524,8 @@ namespace DmsProtocol_V1
 			return retval;
 		}
 
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
 		{
 			bool success = false;

@@ -145,6 +145,8 @@ namespace DmsProtocol_V1
         }
 
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// ID is a value that will uniquely identify an object.
         /// </summary>
@@ -706,6 +708,9 @@ namespace DmsProtocol_V1
         }
 
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -921,6 +926,7 @@ namespace DmsProtocol_V1
             return success;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this object's location by taking the parent path and appending a node for this
         /// object (its current ID and the COUTPUTREF type). The caller's array is not modified. If
@@ -949,6 +955,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Treats this object's location as a path prefix. It returns this on an exact match,
         /// defers to the child hook when the requested path is longer, and returns null when the
@@ -1074,6 +1084,8 @@ namespace DmsProtocol_V1
             return value;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Returns true for any ID once the path resolves to this object, even if no case matched.
         /// Convert throws for values outside the target type's range, for example 70000 passed as

@@ -118,6 +118,8 @@ namespace DmsProtocol_V1
         #endregion
 
         #region "Properties"
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public UInt32 ID
         {
             get { return _OutputRefCustomProps.ID; }
@@ -190,6 +192,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -540,6 +545,7 @@ namespace DmsProtocol_V1
             return valid;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Appends a node for this object to the parent's path and stores the result as this
         /// object's LocationID. The parent array is copied, not changed. With addNode false nothing
@@ -571,6 +577,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Resolves a location path. Our own path must be a prefix of the request: an exact match
         /// returns this object, and a longer path goes to GetLocalObjectFromChild, which returns

@@ -240,6 +240,7 @@ namespace DmsProtocol_V1
 			return success;
 		}
 
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
 		{
 			if (addNode)
@@ -362,6 +363,8 @@ namespace DmsProtocol_V1
 			return value;
 		}
 
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
 		{
 			bool success = false;
@@ -667,6 +670,8 @@ namespace DmsProtocol_V1
 		private COutputRefCpt[] _MicRefOutputRefCpts;
 		private uint _MicRefOutputRefCptsCount;
 
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 			get { return _OutputRefProps.ID; }
@@ -788,6 +793,9 @@ namespace DmsProtocol_V1
 
 		public static uint Name_PropertyID { get { return 66099; } }
 
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID { get { return _LocationID; } set { _LocationID = value; } }
 
 		public CLocationID OutputChannelLocationID { get { return _OutputChannelLocationID; } set { _OutputChannelLocationID = value; } }

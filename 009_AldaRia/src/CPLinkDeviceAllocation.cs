@@ -38,6 +38,8 @@ namespace DmsProtocol_V1{
 		~CPLinkDeviceAllocation(){
 		}
 		private CPLinkDeviceAllocation.SPLinkDeviceAllocation _PLinkDeviceAllocation;
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public        uint                                  ID{
 			get{
 				return _PLinkDeviceAllocation.ID;
@@ -544,6 +546,7 @@ namespace DmsProtocol_V1{
 			}
 			return _success;
 		}
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		/// <summary>
 		/// Builds this record's path as the parent path plus one node carrying this ID and type
 		/// 1078. For example, 2 parent nodes give 3, with this node last. The caller's array is not
@@ -568,6 +571,10 @@ namespace DmsProtocol_V1{
 				this.LocationID.TotalSize = payload.Header.PayloadLength;
 			}
 		}
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		/// <summary>
 		/// This record's path must be a prefix of the requested one. An equal length returns this,
 		/// and a longer one is handed to the child lookup. For example, an own path of 3 nodes with
@@ -659,6 +666,8 @@ namespace DmsProtocol_V1{
 			}
 			return value;
 		}
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		/// <summary>
 		/// Once the path resolves to this record, success is reported for any property number,
 		/// listed or not. Convert throws on values that do not fit, for example 300 for Index.

@@ -238,6 +238,8 @@ public partial class CPassFilterCmd : ISingleOperandGroupCommand, IRCommand, IRR
         }
     }
 
+    /// <summary>The object's index among its siblings, which is its ID.</summary>
+    public uint ObjectIndex { get { return ID; } set { ID = value; } }
     /// <summary>
     /// No summary available.
     /// </summary>
@@ -489,6 +491,9 @@ public partial class CPassFilterCmd : ISingleOperandGroupCommand, IRCommand, IRR
         }
     }
 
+    /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+    public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+    public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
     /// <summary>
     /// A location object that specifies the physical node we wish to talk to.
     /// </summary>

@@ -117,6 +117,8 @@ namespace DmsProtocol_V1
                 }
             }
         }
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get
@@ -669,6 +671,9 @@ namespace DmsProtocol_V1
                 }
             }
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -2246,6 +2251,7 @@ namespace DmsProtocol_V1
             }
             return success;
         }
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this component's location path from its parent's nodes plus its own node.
         /// </summary>
@@ -2278,6 +2284,10 @@ namespace DmsProtocol_V1
                 LocationID.TotalSize = payload.Header.PayloadLength;
             }
         }
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Finds the object addressed by a location path. It returns this component, a child lookup
         /// result, or null when the path does not fall under this component.
@@ -2448,6 +2458,8 @@ namespace DmsProtocol_V1
             }
             return (value);
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Writes a property by its protocol ID. Values pass through the same clamping and
         /// validation as the property setters.

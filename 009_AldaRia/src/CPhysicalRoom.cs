@@ -894,6 +894,7 @@ namespace DmsProtocol_V1
         #endregion
         #region LocationFunctions
         #region SetLocationNodes
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// With addNode true, this room's path becomes the given path with a node for this room
         /// (ID, type 1061) appended. Children then get that path; with addNode false the existing
@@ -998,6 +999,10 @@ namespace DmsProtocol_V1
 
         #region LocationFunctions
         #region GetLocalObject
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Returns this room when the path matches its own exactly, asks the children when the path
         /// is longer and starts with this room's path, and otherwise returns null.
@@ -1161,6 +1166,8 @@ namespace DmsProtocol_V1
         }
         #endregion
         #region SetValue
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Returns true for any property ID once the path resolves to this room, even when the ID
         /// matches no case or the setter rejects the value. The Convert calls throw on values that

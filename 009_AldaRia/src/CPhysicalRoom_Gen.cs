@@ -443,6 +443,8 @@ namespace DmsProtocol_V1
                 return 152;
             }
         }
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <value>ID is a value that will uniquely identify an object.</value>
         public UInt32 ID
         {
@@ -1637,6 +1639,9 @@ namespace DmsProtocol_V1
                 _CommandsCount = (UInt32)(value.Length);
             }
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get

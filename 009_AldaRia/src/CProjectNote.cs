@@ -91,6 +91,8 @@ public class CProjectNote : IRRoomRObj, INotifyPropertyChanged
     public static uint ID_ArrayCount { get { return 0; } }
     public static string ID_Description { get { return "ID is a value that will uniquely identify an object."; } }
     public static uint ID_PropertyID { get { return 154; } }
+    /// <summary>The object's index among its siblings, which is its ID.</summary>
+    public uint ObjectIndex { get { return ID; } set { ID = value; } }
     public uint ID
     {
         get { return _ProjectNote.ID; }

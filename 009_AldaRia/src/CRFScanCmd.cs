@@ -263,6 +263,9 @@ namespace DmsProtocol_V1
             return bValid;
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// Property: LocationID <br/>
         /// Type: <see cref="DmsProtocol_V1.CLocationID"/>

@@ -104,6 +104,8 @@ public class CRamp : IRCommand, IRRoomRObj, INotifyPropertyChanged
     public static uint ID_Min { get { return (uint)Math.Abs(uint.MinValue); } }
     public static uint ID_Default { get { return 0; } }
     public static uint ID_Increment { get { return (uint)Math.Abs(1.0); } }
+    /// <summary>The object's index among its siblings, which is its ID.</summary>
+    public uint ObjectIndex { get { return ID; } set { ID = value; } }
     public uint ID
     {
         get { return _Ramp.ID; }
@@ -279,6 +281,9 @@ public class CRamp : IRCommand, IRRoomRObj, INotifyPropertyChanged
     }
     #endregion
     #region LocationID - Location in a Venue configuration of a VenueObjectMap (45:100) 
+    /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+    public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+    public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
     public CLocationID LocationID
     {
         get { return _LocationID; }

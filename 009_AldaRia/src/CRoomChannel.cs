@@ -81,6 +81,8 @@ namespace DmsProtocol_V1
 		#region Fields
 
 		#region ID
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		/// <summary>
 		/// ID is a value that will uniquely identify an object.
 		/// </summary>
@@ -242,6 +244,9 @@ namespace DmsProtocol_V1
 		#endregion
 
 		#region LocationID
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		/// <summary>
 		/// LocationID is a list of the objects that contain this object
 		/// </summary>
@@ -434,6 +439,7 @@ namespace DmsProtocol_V1
 			return (bRet);
 		}
 
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		/// <summary>
 		/// This function sets up the location nodes for this object and all its child and parents.
 		/// </summary>
@@ -468,6 +474,10 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		/// <summary>
 		/// Get the object at the given location.
 		/// </summary>
@@ -608,6 +618,8 @@ namespace DmsProtocol_V1
 			return (ret);
 		}
 
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		/// <summary>
 		/// This is a generic function to set the value of the parameter located within 
 		/// this or a contained object at the given propertyID.

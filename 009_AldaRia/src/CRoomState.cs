@@ -127,6 +127,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// The same rules as Name apply: an out-of-range value is ignored and the notification
         /// still fires.

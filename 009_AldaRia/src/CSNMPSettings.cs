@@ -365,6 +365,8 @@ namespace DmsProtocol_V1
             return result;
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// This is the ID accessor method.
         /// ID is a value that will uniquely identify an object.
@@ -656,6 +658,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// This is the LocationID accessor method.
         /// This is the ID used for packet routing. 
@@ -1679,6 +1684,7 @@ namespace DmsProtocol_V1
             return result;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// This will set the nodes used to route packets to this object.
         /// </summary>
@@ -1715,6 +1721,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// This will return an object of the specified location if it is a child of this object.
         /// </summary>
@@ -1888,6 +1898,8 @@ namespace DmsProtocol_V1
             return result;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// This will set the value of the object at the specified locationid and propertyid
         /// </summary>

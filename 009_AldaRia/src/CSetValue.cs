@@ -59,6 +59,9 @@ namespace DmsProtocol_V1
         // --- Exposed Properties ---
 
         private CLocationID _LocationID = new CLocationID();
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// The setter stores the given instance without copying it, so the caller and this command
         /// share the same location object.

@@ -175,6 +175,8 @@ namespace DmsProtocol_V1
 			}
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get { return _ShelvingFilterCmd.ID; }
@@ -307,6 +309,9 @@ namespace DmsProtocol_V1
 			}
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// The setter stores the reference it is given, so the caller and this command share that
         /// instance.

@@ -168,6 +168,9 @@ namespace DmsProtocol_V1
             set { _SignalGenerator = value; }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// Gets/sets the LocationID attribute.
         /// </summary>

@@ -136,6 +136,8 @@ public class CSoundMask : IRRoomRObj, System.ComponentModel.INotifyPropertyChang
     }
 
     //	ID is a value that will uniquely identify an object.
+    /// <summary>The object's index among its siblings, which is its ID.</summary>
+    public uint ObjectIndex { get { return ID; } set { ID = value; } }
     public uint ID
     {
         get 
@@ -212,6 +214,9 @@ public class CSoundMask : IRRoomRObj, System.ComponentModel.INotifyPropertyChang
         }
     }
 
+    /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+    public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+    public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
     public CLocationID LocationID
     {
         get { return _LocationID; }
@@ -464,6 +469,7 @@ public class CSoundMask : IRRoomRObj, System.ComponentModel.INotifyPropertyChang
 
     }
 
+    public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
     /// <summary>
     /// This object's path is the parent path plus one node carrying its own ID and type 1024. Set
     /// ID before calling this, because the node captures its current value.
@@ -612,6 +618,8 @@ public class CSoundMask : IRRoomRObj, System.ComponentModel.INotifyPropertyChang
         return retVal;
     }
 
+    public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+    public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
     /// <summary>
     /// This returns true for an exact path match even when propertyid is unknown and nothing was
     /// set. Convert throws if the value cannot be converted.

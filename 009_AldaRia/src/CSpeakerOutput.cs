@@ -147,6 +147,8 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public UInt32 ID
 		{
 			// Constraints include Max, Min, Default, Increment.
@@ -438,6 +440,9 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
 			get
@@ -864,6 +869,7 @@ namespace DmsProtocol_V1
 		}
 
 		// Set the location id nodes
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
 		{
 			// The new path is the parent path with this channel's node (its ID and the
@@ -911,6 +917,10 @@ namespace DmsProtocol_V1
 			_Limiter.SetLocationNodes(LocationID.IDNode);
 		}
 
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		public virtual object GetLocalObject(CLocationID locationid)
 		{
 			object obj = null;
@@ -1051,6 +1061,8 @@ namespace DmsProtocol_V1
 			return propertyValue;
 		}
 
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		public virtual bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
 		{
 			bool status = false;

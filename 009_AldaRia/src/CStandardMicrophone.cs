@@ -317,6 +317,8 @@ namespace DmsProtocol_V1
         
       
 
+			/// <summary>The object's index among its siblings, which is its ID.</summary>
+			public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		/// <summary>
 			/// Gets/Sets the desired object's/property identifier.
 			/// </summary>
@@ -957,6 +959,9 @@ namespace DmsProtocol_V1
             set { _Gate = value; }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// Location ID of this object
         /// </summary>
@@ -1640,6 +1645,7 @@ namespace DmsProtocol_V1
             return success;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Sets the location identifiers.
         /// </summary>
@@ -1687,6 +1693,10 @@ namespace DmsProtocol_V1
             this._MicDelay.SetLocationNodes(this.LocationID.IDNode);
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Get the locally stored object based on location id.
         /// </summary>
@@ -1854,6 +1864,8 @@ namespace DmsProtocol_V1
             return val;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
 		/// Set the value at the specified property identifier and location.
         /// </summary>

@@ -130,6 +130,8 @@ namespace DmsProtocol_V1
         public static string Name_Description { get { return "Name is the user defined name that will be given to an object."; } }
         public static UInt32 Name_PropertyID { get { return 0x0; } }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public UInt32 ID
         {
             get
@@ -201,6 +203,9 @@ namespace DmsProtocol_V1
         //******
         // Set the SundanceKernel data
         //******
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -642,6 +647,7 @@ namespace DmsProtocol_V1
         #endregion
 
         #region "LocationID Functions"
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this object's location path as the parent path plus one node of type 1099
         /// carrying the current ID, then pushes that path down to every child. nodes must be
@@ -703,6 +709,10 @@ namespace DmsProtocol_V1
         }
 
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object obj = null;
@@ -807,6 +817,8 @@ namespace DmsProtocol_V1
             return value;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
         {
             bool status = false;

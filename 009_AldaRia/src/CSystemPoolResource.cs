@@ -123,6 +123,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// Provides a unique (per physical room) ID to identify the pool resource object.
         /// Range is ID_Min to ID_Max.

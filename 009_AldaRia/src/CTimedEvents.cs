@@ -110,6 +110,8 @@ namespace DmsProtocol_V1
 
         #region Properties
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public UInt32 ID
         {
             get
@@ -200,6 +202,9 @@ namespace DmsProtocol_V1
             return res;
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -698,6 +703,7 @@ namespace DmsProtocol_V1
             return res;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this object's path by appending a node (ID and the TIMEDEVENTS type) to the
         /// parent's path, then passes the longer path down to every slot. With addNode false, the
@@ -736,6 +742,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Resolves a path. It returns this object when the path equals its own, asks the slots
         /// when the path is longer and starts with its own nodes, and otherwise returns null. A
@@ -844,6 +854,8 @@ namespace DmsProtocol_V1
             return res;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// When the path ends here, value is converted with Convert.ToUInt32. A value that cannot
         /// be converted, or is out of range, throws to the caller. Deeper paths are forwarded

@@ -90,6 +90,8 @@ namespace DmsProtocol_V1
 
         #region Properties -------------------------------------------------------------------
  
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// ID is a value that will uniquely identify an object.
         /// </summary>
@@ -387,6 +389,9 @@ namespace DmsProtocol_V1
                     OnPropertyChanged("GainMin");
             }
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -1760,6 +1765,7 @@ namespace DmsProtocol_V1
 
         #region Location Methods ------------------------------------------------------------
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this object's location path by copying the parent path and appending a node for
         /// this object: its ID, with type 1015. For example, a parent path of length 2 becomes
@@ -1793,6 +1799,10 @@ namespace DmsProtocol_V1
         }
 
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Matches when this object's path is a prefix of the requested path. Equal length means
         /// this object is the target; a longer request goes to the children, and this class has
@@ -1930,6 +1940,8 @@ namespace DmsProtocol_V1
 
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue( CLocationID locationid, UInt32 propertyid, object value)
         {
             bool result = false;

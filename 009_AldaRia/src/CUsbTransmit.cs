@@ -83,6 +83,8 @@ namespace DmsProtocol_V1
         #region Properties and static members
 
         #region ID
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
 			get
@@ -876,6 +878,9 @@ namespace DmsProtocol_V1
         #endregion
         #endregion
         #region LocationID
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
 			get
@@ -1104,6 +1109,7 @@ namespace DmsProtocol_V1
 
             return val;
         }
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Appends this object's node, with its ID and type 1009, after the parent path. Set
         /// addNode to false to leave LocationID untouched.
@@ -1133,6 +1139,10 @@ namespace DmsProtocol_V1
                 LocationID.TotalSize = payload.Header.PayloadLength;
             }
         }
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Returns this object only when the requested path exactly equals this object's path. A
         /// longer path with a matching prefix goes to the child lookup, which returns null here.
@@ -1260,6 +1270,8 @@ namespace DmsProtocol_V1
 
             return val;
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Returns true for any matched CUsbTransmit, even when the property ID is unknown or the
         /// setter rejects the value. A conversion failure throws to the caller.

@@ -64,6 +64,8 @@ namespace DmsProtocol_V1
 		#endregion
 
 		#region Class Properties
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 			get { return _Version.ID; }
@@ -153,6 +155,9 @@ namespace DmsProtocol_V1
 		#endregion
 
 		#region Read-Only Class Properties
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID { get { return _LocationID; } set { _LocationID = value; } }
 
 
@@ -359,6 +364,7 @@ namespace DmsProtocol_V1
 			return rValue;
 		}
 
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		/// <summary>
 		/// Builds this object's location by appending a node with this ID and type 1030 to the
 		/// parent's path. For example, a parent path of 2 nodes becomes 3 nodes. When addNode is
@@ -388,6 +394,10 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		/// <summary>
 		/// Matches when this object's path is a prefix of locationid. An equal length returns this
 		/// object. A longer path is handed to GetLocalObjectFromChild, which returns null in this
@@ -483,6 +493,8 @@ namespace DmsProtocol_V1
 			return value;
 		}
 
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		/// <summary>
 		/// Convert.ToUInt32 and Convert.ToByte throw on values outside the target range, for
 		/// example 256 for a byte field. Success is reported for any property ID once a CVersion

@@ -86,6 +86,8 @@ namespace DmsProtocol_V1
 				if(_SendNotification) { OnPropertyChanged("VirtualReferenceOutput"); }
 			}
 		}
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 			get { return _VirtualReference.ID; }
@@ -100,6 +102,9 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
 			get { return _LocationID; }
@@ -252,6 +257,7 @@ namespace DmsProtocol_V1
 			return Success;
 		}
 
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		/// <summary>
 		/// Builds this object's location from its parent's node path plus one node for itself (its
 		/// ID and type 0x0412). It does nothing when addNode is false.
@@ -371,6 +377,8 @@ namespace DmsProtocol_V1
 			return Value;
 		}
 
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
 		{
 			bool Success = false;

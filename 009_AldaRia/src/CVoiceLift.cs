@@ -203,6 +203,8 @@ namespace DmsProtocol_V1
 	    // ID
 	    // --------------------------------------------------------------------
 	
+	    /// <summary>The object's index among its siblings, which is its ID.</summary>
+	    public uint ObjectIndex { get { return ID; } set { ID = value; } }
 	    public UInt32 ID
 	    {
 		    get { return _VoiceLift.ID; }
@@ -735,6 +737,9 @@ namespace DmsProtocol_V1
 		    set { _Gate = value; }
 	    }
 	
+	    /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+	    public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+	    public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 	    public CLocationID LocationID
 	    {
 		    get { return _LocationID; }
@@ -1264,6 +1269,7 @@ namespace DmsProtocol_V1
 		    return Ok;
 	    }
 	
+	    public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 	    public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
 	    {
 		    if (addNode)
@@ -1297,6 +1303,10 @@ namespace DmsProtocol_V1
 		    }
 	    }
 	
+	    /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+	    public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+	    public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+	    public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 	    public virtual object GetLocalObject(CLocationID locationid)
 	    {
 		    object obj = null;
@@ -1415,6 +1425,8 @@ namespace DmsProtocol_V1
 		    return obj;
 	    }
 	
+	    public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+	    public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 	    public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
 	    {
 		    bool set = false;

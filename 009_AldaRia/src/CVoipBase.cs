@@ -253,6 +253,8 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public UInt32 ID
 		{
 			get
@@ -1555,6 +1557,9 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID 
 		{
 			get
@@ -5727,6 +5732,7 @@ namespace DmsProtocol_V1
 		//This function will add the node identifier provided if the
 		//addNode flag is set (this is the default).  This function
 		//also adds the provided nodes to all child class variables.
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
 		{
 			// Appends this object's node, with its ID and type 1113, to the parent path. For
@@ -5773,6 +5779,10 @@ namespace DmsProtocol_V1
 		
 		//read and return value from the object specified by the locationID
 		//returns null if no value is found.
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		public virtual object GetLocalObject(CLocationID locationid)
 		{
 			object obj = null;
@@ -6030,6 +6040,8 @@ namespace DmsProtocol_V1
 		
 		//searches for the object specified by the location id and propertyid
 		//set its value as specified.
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		public virtual bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
 		{
 			bool success = false;

@@ -172,6 +172,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get { return _VoipPhone.ID; }
@@ -557,6 +559,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// The setter stores the reference as given. SetValues replaces it with a fresh copy
         /// instead.
@@ -1010,6 +1015,7 @@ namespace DmsProtocol_V1
             return result;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Appends this object's own node, carrying its ID and type 0x457, to the parent path and
         /// installs the result as LocationID. Nothing happens when addNode is false. A null nodes
@@ -1045,6 +1051,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Resolves a location path. Returns this object on an exact match, asks
         /// GetLocalObjectFromChild when the requested path is longer, and returns null otherwise.
@@ -1208,6 +1218,8 @@ namespace DmsProtocol_V1
             return retval;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Sets the value of the property on the target object within the location id.
         /// </summary>

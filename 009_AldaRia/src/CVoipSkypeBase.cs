@@ -92,6 +92,8 @@ namespace DmsProtocol_V1
 		//
 		// VoipSkypeBase.ID
 		//
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 			get {return _VoipSkypeBase.ID;}
@@ -652,6 +654,9 @@ namespace DmsProtocol_V1
 		}
 
 		// CLocationID LocationID
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
 			get{return _LocationID;}
@@ -999,6 +1004,7 @@ namespace DmsProtocol_V1
 			return value;
 		} // bool SetPayloadData(C1Packet.SPayload payload)
 
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		/// <summary>
 		/// The new node records this object's ID and type and is appended to the parent's path. The
 		/// extended path is then handed to every phone, so children carry one more node than this
@@ -1034,6 +1040,10 @@ namespace DmsProtocol_V1
 				obj.SetLocationNodes(_LocationID.IDNode, true);
 		} // SetLocationNodes(CIDNode[] nodes, bool addnode = true)
 
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		public virtual object GetLocalObject(CLocationID locationid)
 		{
 			object value = null;
@@ -1148,6 +1158,8 @@ namespace DmsProtocol_V1
 			return value;
 		} // GetValue(CLocationID locationid, uint propertyid)
 
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
 		{
 			bool returnvalue = false;

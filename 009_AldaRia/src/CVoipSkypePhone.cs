@@ -83,6 +83,8 @@ namespace DmsProtocol_V1
                 }   
             }
         }
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get
@@ -254,6 +256,9 @@ namespace DmsProtocol_V1
                 }   
             }
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -604,6 +609,7 @@ namespace DmsProtocol_V1
 
             return success;
         }
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this object's location as the parent's path plus one node made from this ID and
         /// type 0x473. The path uses the ID as it is at the time of the call, so set the ID first.
@@ -639,6 +645,10 @@ namespace DmsProtocol_V1
                 LocationID.TotalSize = locationpayload.Header.PayloadLength;
             }
         }
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Matches when this object's path is a prefix of the requested path. An exact match
         /// returns this object; a longer path is handed to GetLocalObjectFromChild, which returns
@@ -786,6 +796,8 @@ namespace DmsProtocol_V1
 
             return obj;
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             // Sets the value of the given property who belongs to the object at the given location.

@@ -147,6 +147,8 @@ namespace DmsProtocol_V1
 		public static string Gain_Description { get { return "Gain will control the volume level of the audio within the object."; } }
 		public static UInt32 Gain_PropertyID { get { return 2; } }
 
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public UInt32 ID
 		{
 			get { return _VoipTransmit.ID; }
@@ -433,6 +435,9 @@ namespace DmsProtocol_V1
 		public static string ModelID_Description { get { return "ID of the parent object (logical component for example)"; } }
 		public static UInt32 ModelID_PropertyID { get { return 232; } }
 
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID{get{return _LocationID;} set{_LocationID = value;}}
 		#endregion Properties
 
@@ -666,6 +671,7 @@ namespace DmsProtocol_V1
 			return bResult;
 		}
 
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		/// <summary>
 		/// This appends this object's own node (ID, VoipTransmit type) to the parent's path. For
 		/// example, a 2-node parent path becomes a 3-node LocationID.
@@ -694,6 +700,10 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		/// <summary>
 		/// The match succeeds when this object's path is a prefix of the requested one. An equal
 		/// length returns this object; a longer request goes to the child hook, which returns null
@@ -819,6 +829,8 @@ namespace DmsProtocol_V1
 		//PropertyID = DestinationPropertyID
 		//value = ReturnValue from GetValue (pass through)
 		//Direct Assignment
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		public virtual bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
 		{
 			bool success = false;

@@ -85,6 +85,8 @@ namespace DmsProtocol_V1
         }
 
         #endregion
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public UInt32 ID
         {
             get { return _VoipVlan.ID; }
@@ -276,6 +278,9 @@ namespace DmsProtocol_V1
 
             return ret;
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -549,6 +554,7 @@ namespace DmsProtocol_V1
             }
             return ret;
         }
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// The node list is rebuilt as the parent nodes plus one node for this object, holding this
         /// object's ID and type 1147. Then it is passed down so each Ethernet child adds its own
@@ -584,6 +590,10 @@ namespace DmsProtocol_V1
                 obj.SetLocationNodes(LocationID.IDNode, true);
             }
         }
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object ret = null;
@@ -699,6 +709,8 @@ namespace DmsProtocol_V1
             }
             return ret;
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
         {
             bool ret = false;

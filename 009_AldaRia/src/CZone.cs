@@ -88,6 +88,8 @@ namespace DmsProtocol_V1
 
         #region Properties
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get { return _Zone.ID; }
@@ -207,6 +209,9 @@ namespace DmsProtocol_V1
                 }
             }
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -504,6 +509,7 @@ namespace DmsProtocol_V1
             }
             return status;
         }
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this zone's path as the parent's nodes plus one node for itself (its ID, type
         /// Zone). nodes must not be null when addNode is true.
@@ -530,6 +536,10 @@ namespace DmsProtocol_V1
                 this.LocationID.TotalSize = Payload.Header.PayloadLength;
             }
         }
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Matches when this zone's node path is a prefix of the requested path. An exact match
         /// returns this object, and a longer path goes to GetLocalObjectFromChild, which returns
@@ -637,6 +647,8 @@ namespace DmsProtocol_V1
             }
             return obj;
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Returns true on a match even if propertyid matches no case. Conversion errors from
         /// Convert are not caught.

@@ -658,6 +658,9 @@ namespace DmsProtocol_V1
         }
         #endregion
         #region LocationID
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// No null check is done here. Many members read LocationID without a guard.
         /// </summary>
@@ -1272,6 +1275,7 @@ namespace DmsProtocol_V1
         } // end SetPayloadData
         #endregion
         #region SetLocationNodes
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Appends a node for this object (ObjectID 1, Type 1143) after the parent's nodes to form
         /// this object's location. Example: 2 parent nodes give a 3-node location. The location's
@@ -1303,6 +1307,10 @@ namespace DmsProtocol_V1
         } // end SetLocationNodes
         #endregion
         #region GetLocalObject
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Resolves a location to an object. This object's nodes must be a prefix of the requested
         /// location. An exact match returns this object, and a longer location is passed to

@@ -128,6 +128,8 @@ namespace DmsProtocol_V1
         }
     }
 
+    /// <summary>The object's index among its siblings, which is its ID.</summary>
+    public uint ObjectIndex { get { return ID; } set { ID = value; } }
     public uint ID
     {
         get
@@ -565,6 +567,9 @@ namespace DmsProtocol_V1
         }
     }
     private CLocationID _LocationID = new CLocationID();
+    /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+    public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+    public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
     public CLocationID LocationID
     {
         get
@@ -1439,6 +1444,7 @@ namespace DmsProtocol_V1
         return retValue;
     }
     
+    public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
     /// <summary>
     /// Builds this object's location path by appending its own node (ObjectID = ID, Type = 1151) to
     /// the parent's path, then passes the new path down to every child. ID must already be set
@@ -1480,6 +1486,10 @@ namespace DmsProtocol_V1
         this._Delay.SetLocationNodes(this.LocationID.IDNode, true);
     }
     
+    /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+    public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+    public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+    public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
     /// <summary>
     /// Returns this object when the requested path equals this object's path. When the path is
     /// longer and starts with this path, the search goes on into the children. Otherwise it returns
@@ -1682,6 +1692,8 @@ namespace DmsProtocol_V1
         return retValue;
     }
 
+    public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+    public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
     /// <summary>
     /// Values are converted with Convert and then pass through the validating setters. The method
     /// returns true for any id once the path resolves to this object, even an unknown id or a value
