@@ -26,6 +26,7 @@ namespace DmsProtocol_V1
             Boolean = 10,
             None = 2000,
             Dialog360DeviceProps,
+            FVDimension,
             BeamForm2DeviceProps,
             BeamReportCmd,
             CameraTruthTableCmd,

@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// An audio channel of the data model.
     /// </summary>
-    public interface IRChannel
+    public interface IRChannel : IChannel
     {
         bool ToXml(ref XElement rootNode, string name = "", uint index = 0);
         bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true);
