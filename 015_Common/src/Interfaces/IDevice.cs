@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 namespace Common.Interfaces
 {

@@ -1,4 +1,4 @@
-using DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.Constants;
 
 namespace Common.Interfaces
 {

@@ -1,0 +1,33 @@
+using System.Threading;
+using SmartQ;
+using Xunit;
+
+namespace Core.Tests
+{
+    public class SmartQTests
+    {
+        [Fact]
+        public void QueuesByPriorityWithPerLevelDelay()
+        {
+            var queue = new QueueDictionary<string, string, EPriority>();
+            queue.SetPriorityDelay(EPriority.High, 300);
+            queue.Enqueue("low", "low-1", EPriority.Low);
+            queue.Enqueue("high-a", "high-1", EPriority.High);
+            queue.Enqueue("high-b", "high-2", EPriority.High);
+            queue.Enqueue("high-a", "high-1-newer", EPriority.High);
+
+            Assert.Equal(3, queue.Count);
+            Assert.True(queue.TryDequeue(out string first));
+            Assert.Equal("high-1-newer", first);
+
+            // The High level waits out its delay, and the lower level does not overtake it.
+            Assert.False(queue.TryDequeue(out _));
+            Thread.Sleep(400);
+            Assert.True(queue.TryDequeue(out string second));
+            Assert.Equal("high-2", second);
+            Assert.True(queue.TryDequeue(out string third));
+            Assert.Equal("low-1", third);
+            Assert.False(queue.IsAvailable);
+        }
+    }
+}
