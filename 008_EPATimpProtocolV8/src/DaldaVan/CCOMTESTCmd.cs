@@ -88,7 +88,7 @@ namespace DaldaVan
 
 		public virtual void GetEPACommandTypeString(ref string commandType)
 		{
-			commandType = ((int)IXDEZO_COMMAND_TYPE.IXDEZO_CMD_COMTEST).ToString();
+			commandType = 81.ToString();
 		}
 
 		public virtual void GetEPACommandPayloadLength(ref string payloadLength)

@@ -84,7 +84,7 @@ HEARTBEAT.ID = 1;
 
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((int)eCommandType.ctHEARTBEAT_DATA).ToString();
+            commandType = 25.ToString();
         }
 
 

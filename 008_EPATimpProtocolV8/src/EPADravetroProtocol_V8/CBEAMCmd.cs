@@ -79,7 +79,7 @@ namespace EPADravetroProtocol_V8
 
 		public virtual void GetEPACommandTypeString(ref string commandType)
 		{
-			commandType = ((ushort)DataModels.CommandBlockCommands.BEAM).ToString();
+			commandType = 82.ToString();
 		}
 		
 		public virtual void GetEPACommandPayloadLength(ref string payloadLength)

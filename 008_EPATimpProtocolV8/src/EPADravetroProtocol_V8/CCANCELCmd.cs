@@ -83,7 +83,7 @@ namespace EPADravetroProtocol_V8
         //Gets the numeric command type of this command
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((int)ARCHIVE.EpaProtocol.CommandType.CANCEL).ToString();
+            commandType = 79.ToString();
         }
 
         //Gets the Payload Length required when sending out this command

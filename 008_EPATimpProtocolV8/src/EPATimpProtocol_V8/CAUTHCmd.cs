@@ -122,7 +122,7 @@ namespace EPATimpProtocol_V8
         /// <param name="commandType">Out parameter for the command type</param>
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((ushort)(C1Packet.Command.TIMP_C_AUTH)).ToString();
+            commandType = 43.ToString();
         }//end GetEPACommandTypeString(ref string commandType)
 
         /// <summary>

@@ -129,7 +129,7 @@ namespace EPATimpProtocol_V8
 		{
 			// The command type is the numeric value of the protocol enum member, formatted as a
 			// string.
-			commandType = ((uint)Protocol.target.EBUSSATU).ToString();
+			commandType = 9.ToString();
 		}
 
 		//! Gets the EPA command payload length (this will be used to fill payload in EPAPacket class)

@@ -69,7 +69,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = CommandTypes.C1_EPC.ToString();
+            commandType = 84.ToString();
         }
 
         public virtual void GetEPACommandPayloadLength(ref string payloadLength)

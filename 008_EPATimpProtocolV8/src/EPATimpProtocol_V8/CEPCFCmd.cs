@@ -68,7 +68,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = CommandTypes.C1_EPCF.ToString();
+            commandType = 3.ToString();
         }
 
         public virtual void GetEPACommandPayloadLength(ref string payloadLength)

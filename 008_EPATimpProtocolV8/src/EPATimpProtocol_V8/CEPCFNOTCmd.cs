@@ -70,7 +70,7 @@ namespace EPATimpProtocol_V8
         }
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = EPATimpProtocol_V8.CEPMessageEncoding.EPMessageEncoding_EPCFNOT.ToString();
+            commandType = 57.ToString();
         }
         /// <summary>
         /// This is the fixed-size part only, 12 for this message. The text lengths are not

@@ -59,7 +59,7 @@ namespace EPATimpProtocol_V8
         }
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = EPATimpProtocol_V8.CEPMessageEncoding.EPMessageEncoding_EP.ToString();
+            commandType = 1.ToString();
         }
         public virtual void GetEPACommandPayloadLength(ref string payloadLength)
         {

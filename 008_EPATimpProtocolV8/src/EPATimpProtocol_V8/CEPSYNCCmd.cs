@@ -77,7 +77,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = (Common.ECommandType.COMMAND_EPSYNC).ToString();
+            commandType = 67.ToString();
         }
 
         public virtual void GetEPACommandPayloadLength(ref string payloadLength)

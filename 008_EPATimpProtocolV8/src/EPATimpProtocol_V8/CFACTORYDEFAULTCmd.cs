@@ -99,7 +99,7 @@ namespace EPATimpProtocol_V8
         #region EPA Command String Functions
         public virtual void GetEPACommandTypeString(ref String commandType)
         {
-            commandType = (Common.ECommandType.COMMAND_FACTORYDEFAULT).ToString();
+            commandType = 20.ToString();
         }
         
         /// <summary>

@@ -71,7 +71,7 @@ namespace EPATimpProtocol_V8
 		}
 		public virtual void GetEPACommandTypeString(ref string commandType)
 		{
-			commandType = ((int)EPA_CommandTypes.GGCF).ToString();
+			commandType = 52.ToString();
 		}
 		public virtual void GetEPACommandPayloadLength(ref string payloadLength)
 		{

@@ -71,7 +71,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandTypeString(ref String commandType)
         {
-            commandType = ((UInt16)(EpaPayload.LEVEL)).ToString();
+            commandType = 32.ToString();
         }// GetEPACommandTypeString
 
         public virtual  void GetEPACommandPayloadLength(ref String payloadLength)

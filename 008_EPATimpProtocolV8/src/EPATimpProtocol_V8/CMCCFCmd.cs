@@ -113,7 +113,7 @@ namespace EPATimpProtocol_V8   // Note: actual namespace depends on the project 
         /// <param name="commandType">command type used in EPA packets for this command</param>
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((int)EPAPacketCommandType.CmdMccf).ToString();
+            commandType = 10.ToString();
         }
         /// <summary>
         /// Return the length of the command payload used in EPA packets for this command.

@@ -111,7 +111,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
             // The command type is sent as the decimal value of the enum, not its name.
-            commandType = ((UInt16)C1PacketType.OBJMGR_METERTABLE_CHANGE_REQ).ToString();
+            commandType = 33.ToString();
         }
 
 ///////////////////////////////////////////////////////////////////////////

@@ -97,7 +97,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((int)PacketTypes.VISCA).ToString();
+            commandType = 87.ToString();
         }
         /// <summary>
         /// Retrieves the payload length of the command to send to an EPA Audio Device..

@@ -78,7 +78,7 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPACommandTypeString(ref string commandType)
     {
       // The command type is the numeric value of the DM packet command, written as text.
-      commandType = ((ushort)k_EPABinaryPacketCommand.DM).ToString();
+      commandType = 78.ToString();
     }
 
     public virtual void GetEPACommandPayloadLength(ref string payloadLength)

@@ -73,7 +73,7 @@ namespace EPATimpProtocol_V8
 		}
 		public virtual void GetEPACommandTypeString(ref string commandType)
 		{
-			commandType = ((int)CommandType.VOIPTAC_CMD).ToString();
+			commandType = 69.ToString();
 		}
 		public virtual void GetEPACommandPayloadLength(ref string payloadLength)
 		{

@@ -138,7 +138,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
             // The command type is sent as the enum's numeric value in decimal text.
-            commandType = ((UInt16)OperationLib.CommandType_e.CommandType_VarPlotCursorFcn).ToString();
+            commandType = 93.ToString();
         }
 
         /// <summary>
