@@ -378,7 +378,7 @@ namespace EPATimpProtocol_V8
         {
             // First the element SubBlock Type and Element SubBlock ID are added to the string
             string stringData = String.Format("{0},{1},",
-                (UInt16)EPA.SUBBLOCK_TYPE.EPA_WLD, ID);
+                (UInt16)47, ID);
 
             // Adds nothing at this level. Its lines come only from the children, in the order of
             // the calls below.
@@ -416,7 +416,7 @@ namespace EPATimpProtocol_V8
         {
             // This section is used to format the TIMP013Telco_Rx group into a Configuration string that can be used to save group to a file.                
             configString = String.Format("{0},{1}",
-                (UInt16)EPA.SUBBLOCK_TYPE.EPA_WLD, ID);
+                (UInt16)47, ID);
 
         }
 
@@ -439,7 +439,7 @@ namespace EPATimpProtocol_V8
 
             // A request aimed at this token's own sub-block type returns empty, because there are
             // no parameters at this level.
-            if (subBlockNumber != (UInt32)EPA.SUBBLOCK_TYPE.EPA_WLD)
+            if (subBlockNumber != (UInt32)47)
             {
                 // Routing is by the literal numbers 1 to 9, not by the EPA constants. Each child
                 // also tests its own EPA sub-block type before answering, so both numbers have to

@@ -490,7 +490,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = $"{(ushort)Common.Constants.SubBlockNumber.MIC_FILTER},{ID},";
+            string configBeginning = $"{(ushort)0},{ID},";
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -500,13 +500,13 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += $"{configBeginning}{(ushort)Common.Constants.SubBlockNumber.MIC_FILTER},{(ushort)1},{TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_TYPE}\r\n";
-            configString += $"{configBeginning}{(ushort)Common.Constants.SubBlockNumber.MIC_FILTER},{(ushort)2},{TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_FCY}\r\n";
-            configString += $"{configBeginning}{(ushort)Common.Constants.SubBlockNumber.MIC_FILTER},{(ushort)3},{TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_GAIN}\r\n";
-            configString += $"{configBeginning}{(ushort)Common.Constants.SubBlockNumber.MIC_FILTER},{(ushort)4},{TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE}\r\n";
-            configString += $"{configBeginning}{(ushort)Common.Constants.SubBlockNumber.MIC_FILTER},{(ushort)5},{TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_SFT}\r\n";
-            configString += $"{configBeginning}{(ushort)Common.Constants.SubBlockNumber.MIC_FILTER},{(ushort)6},{TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_BW}\r\n";
-            configString += $"{configBeginning}{(ushort)Common.Constants.SubBlockNumber.MIC_FILTER},{(ushort)7},{TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE}\r\n";
+            configString += $"{configBeginning}{(ushort)0},{(ushort)1},{TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_TYPE}\r\n";
+            configString += $"{configBeginning}{(ushort)0},{(ushort)2},{TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_FCY}\r\n";
+            configString += $"{configBeginning}{(ushort)0},{(ushort)3},{TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_GAIN}\r\n";
+            configString += $"{configBeginning}{(ushort)0},{(ushort)4},{TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE}\r\n";
+            configString += $"{configBeginning}{(ushort)0},{(ushort)5},{TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_SFT}\r\n";
+            configString += $"{configBeginning}{(ushort)0},{(ushort)6},{TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_BW}\r\n";
+            configString += $"{configBeginning}{(ushort)0},{(ushort)7},{TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE}\r\n";
         }
 
         /// <summary>
@@ -515,7 +515,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = $"{(ushort)Common.Constants.SubBlockNumber.MIC_FILTER},{ID}";
+            configString = $"{(ushort)0},{ID}";
         }
 
         /// <summary>
@@ -530,7 +530,7 @@ namespace EPATimpProtocol_V8
             {
                 #region BlockMigration
 
-                case (uint)Common.Constants.SubBlockNumber.MIC_FILTER:
+                case (uint)0:
                     // Only parameter numbers 1..7 give a value; any other number leaves
                     // macrostring empty.
                     switch (parameterNumber)

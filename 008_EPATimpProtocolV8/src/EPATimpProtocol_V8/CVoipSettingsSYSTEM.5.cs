@@ -79,262 +79,262 @@ namespace EPATimpProtocol_V8
                 (ushort)9, this.SYSTEM_REGISTRAR_ADDRESS);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_REGISTRAR_PORT, this.SYSTEM_REGISTRAR_PORT);
+                (ushort)10, this.SYSTEM_REGISTRAR_PORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_OUTBOUND_PROXY_ADDRESS, this.SYSTEM_OUTBOUND_PROXY_ADDRESS);
+                (ushort)11, this.SYSTEM_OUTBOUND_PROXY_ADDRESS);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_OUTBOUND_PROXY_PORT, this.SYSTEM_OUTBOUND_PROXY_PORT);
+                (ushort)12, this.SYSTEM_OUTBOUND_PROXY_PORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_TRANSPORT_TYPE, this.SYSTEM_TRANSPORT_TYPE);
+                (ushort)13, this.SYSTEM_TRANSPORT_TYPE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_TRANSPORT_TYPE, this.SYSTEM_SECONDARY_TRANSPORT_TYPE);
+                (ushort)14, this.SYSTEM_SECONDARY_TRANSPORT_TYPE);
             // The name says this value is in seconds and it is a ushort, so the highest value that
             // can be written is 65535 s, about 18.2 hours.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_REGISTRATION_EXPIRE_INSEC, this.SYSTEM_REGISTRATION_EXPIRE_INSEC);
+                (ushort)15, this.SYSTEM_REGISTRATION_EXPIRE_INSEC);
             // The name says this value is in milliseconds and it is a ushort, which caps it at
             // 65535 ms, about 65.5 s. The dial-tone duration on the next entry is a uint, so it
             // can go much higher.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_REFER_TIMEOUT_INMSEC, this.SYSTEM_REFER_TIMEOUT_INMSEC);
+                (ushort)16, this.SYSTEM_REFER_TIMEOUT_INMSEC);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DIALTONE_DURATION_INMSEC, this.SYSTEM_DIALTONE_DURATION_INMSEC);
+                (ushort)17, this.SYSTEM_DIALTONE_DURATION_INMSEC);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DTMF_RELAY, this.SYSTEM_DTMF_RELAY);
+                (ushort)18, this.SYSTEM_DTMF_RELAY);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SESSION_TIMER_REFRESH_BYUPDATE, this.SYSTEM_SESSION_TIMER_REFRESH_BYUPDATE);
+                (ushort)19, this.SYSTEM_SESSION_TIMER_REFRESH_BYUPDATE);
             // The minimum-allowed session timer and the session-expires value are written
             // independently. Nothing here checks that one is not larger than the other.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SESSION_TIMER_MINIMUM_ALLOWED, this.SYSTEM_SESSION_TIMER_MINIMUM_ALLOWED);
+                (ushort)20, this.SYSTEM_SESSION_TIMER_MINIMUM_ALLOWED);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SESSION_TIMER_SESSION_EXPIRES, this.SYSTEM_SESSION_TIMER_SESSION_EXPIRES);
+                (ushort)21, this.SYSTEM_SESSION_TIMER_SESSION_EXPIRES);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SEND_OLD_HOLD_FORMAT, this.SYSTEM_SEND_OLD_HOLD_FORMAT);
+                (ushort)22, this.SYSTEM_SEND_OLD_HOLD_FORMAT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_ADD_UPDATE_SUPPORT, this.SYSTEM_ADD_UPDATE_SUPPORT);
+                (ushort)23, this.SYSTEM_ADD_UPDATE_SUPPORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SDP_FILENAME, this.SYSTEM_SDP_FILENAME);
+                (ushort)24, this.SYSTEM_SDP_FILENAME);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DIGIT_MAP_FILENAME, this.SYSTEM_DIGIT_MAP_FILENAME);
+                (ushort)25, this.SYSTEM_DIGIT_MAP_FILENAME);
             // SYSTEM_DEBUG_LEVEL and all of the logging entries that follow are bytes. Each one
             // prints as a decimal number from 0 to 255, with no checking of range or meaning.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DEBUG_LEVEL, this.SYSTEM_DEBUG_LEVEL);
+                (ushort)26, this.SYSTEM_DEBUG_LEVEL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_SOCKET, this.SYSTEM_LOG_SOCKET);
+                (ushort)27, this.SYSTEM_LOG_SOCKET);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_THREAD, this.SYSTEM_LOG_THREAD);
+                (ushort)28, this.SYSTEM_LOG_THREAD);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_MUTEX, this.SYSTEM_LOG_MUTEX);
+                (ushort)29, this.SYSTEM_LOG_MUTEX);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_SEMA4, this.SYSTEM_LOG_SEMA4);
+                (ushort)30, this.SYSTEM_LOG_SEMA4);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_LOCK, this.SYSTEM_LOG_LOCK);
+                (ushort)31, this.SYSTEM_LOG_LOCK);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_MEMORY, this.SYSTEM_LOG_MEMORY);
+                (ushort)32, this.SYSTEM_LOG_MEMORY);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_TIMER, this.SYSTEM_LOG_TIMER);
+                (ushort)33, this.SYSTEM_LOG_TIMER);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_QUEUE, this.SYSTEM_LOG_QUEUE);
+                (ushort)34, this.SYSTEM_LOG_QUEUE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_SELECT, this.SYSTEM_LOG_SELECT);
+                (ushort)35, this.SYSTEM_LOG_SELECT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_CLOCK, this.SYSTEM_LOG_CLOCK);
+                (ushort)36, this.SYSTEM_LOG_CLOCK);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_TIMESTAMP, this.SYSTEM_LOG_TIMESTAMP);
+                (ushort)37, this.SYSTEM_LOG_TIMESTAMP);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_IPP_UTIL, this.SYSTEM_LOG_IPP_UTIL);
+                (ushort)38, this.SYSTEM_LOG_IPP_UTIL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_IPP_USERAPP, this.SYSTEM_LOG_IPP_USERAPP);
+                (ushort)39, this.SYSTEM_LOG_IPP_USERAPP);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_IPP_CALLCON, this.SYSTEM_LOG_IPP_CALLCON);
+                (ushort)40, this.SYSTEM_LOG_IPP_CALLCON);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_IPP_MDM, this.SYSTEM_LOG_IPP_MDM);
+                (ushort)41, this.SYSTEM_LOG_IPP_MDM);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_IPP_MDMCONT, this.SYSTEM_LOG_IPP_MDMCONT);
+                (ushort)42, this.SYSTEM_LOG_IPP_MDMCONT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_IPP_SIPCONT, this.SYSTEM_LOG_IPP_SIPCONT);
+                (ushort)43, this.SYSTEM_LOG_IPP_SIPCONT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RPOOL, this.SYSTEM_LOG_RPOOL);
+                (ushort)44, this.SYSTEM_LOG_RPOOL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RA, this.SYSTEM_LOG_RA);
+                (ushort)45, this.SYSTEM_LOG_RA);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CALL, this.SYSTEM_LOG_RVSIP_CALL);
+                (ushort)46, this.SYSTEM_LOG_RVSIP_CALL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_TRANSACTION, this.SYSTEM_LOG_RVSIP_TRANSACTION);
+                (ushort)47, this.SYSTEM_LOG_RVSIP_TRANSACTION);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_MESSAGE, this.SYSTEM_LOG_RVSIP_MESSAGE);
+                (ushort)48, this.SYSTEM_LOG_RVSIP_MESSAGE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_TRANSPORT, this.SYSTEM_LOG_RVSIP_TRANSPORT);
+                (ushort)49, this.SYSTEM_LOG_RVSIP_TRANSPORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_PARSER, this.SYSTEM_LOG_RVSIP_PARSER);
+                (ushort)50, this.SYSTEM_LOG_RVSIP_PARSER);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_STACK, this.SYSTEM_LOG_RVSIP_STACK);
+                (ushort)51, this.SYSTEM_LOG_RVSIP_STACK);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_MSGBUILDER, this.SYSTEM_LOG_RVSIP_MSGBUILDER);
+                (ushort)52, this.SYSTEM_LOG_RVSIP_MSGBUILDER);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_AUTHENTICATOR, this.SYSTEM_LOG_RVSIP_AUTHENTICATOR);
+                (ushort)53, this.SYSTEM_LOG_RVSIP_AUTHENTICATOR);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_REGCLIENT, this.SYSTEM_LOG_RVSIP_REGCLIENT);
+                (ushort)54, this.SYSTEM_LOG_RVSIP_REGCLIENT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_SUBSCRIPTION, this.SYSTEM_LOG_RVSIP_SUBSCRIPTION);
+                (ushort)55, this.SYSTEM_LOG_RVSIP_SUBSCRIPTION);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_COMPARTMENT, this.SYSTEM_LOG_RVSIP_COMPARTMENT);
+                (ushort)56, this.SYSTEM_LOG_RVSIP_COMPARTMENT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_TRANSMITTER, this.SYSTEM_LOG_RVSIP_TRANSMITTER);
+                (ushort)57, this.SYSTEM_LOG_RVSIP_TRANSMITTER);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_ADS_RLIST, this.SYSTEM_LOG_RVSIP_ADS_RLIST);
+                (ushort)58, this.SYSTEM_LOG_RVSIP_ADS_RLIST);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_ADS_RA, this.SYSTEM_LOG_RVSIP_ADS_RA);
+                (ushort)59, this.SYSTEM_LOG_RVSIP_ADS_RA);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_ADS_RPOOL, this.SYSTEM_LOG_RVSIP_ADS_RPOOL);
+                (ushort)60, this.SYSTEM_LOG_RVSIP_ADS_RPOOL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_ADS_HASH, this.SYSTEM_LOG_RVSIP_ADS_HASH);
+                (ushort)61, this.SYSTEM_LOG_RVSIP_ADS_HASH);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_ADS_PQUEUE, this.SYSTEM_LOG_RVSIP_ADS_PQUEUE);
+                (ushort)62, this.SYSTEM_LOG_RVSIP_ADS_PQUEUE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_SEMAPHONE, this.SYSTEM_LOG_RVSIP_CORE_SEMAPHONE);
+                (ushort)63, this.SYSTEM_LOG_RVSIP_CORE_SEMAPHONE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_MUTEX, this.SYSTEM_LOG_RVSIP_CORE_MUTEX);
+                (ushort)64, this.SYSTEM_LOG_RVSIP_CORE_MUTEX);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_LOCK, this.SYSTEM_LOG_RVSIP_CORE_LOCK);
+                (ushort)65, this.SYSTEM_LOG_RVSIP_CORE_LOCK);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_MEMORY, this.SYSTEM_LOG_RVSIP_CORE_MEMORY);
+                (ushort)66, this.SYSTEM_LOG_RVSIP_CORE_MEMORY);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_THREAD, this.SYSTEM_LOG_RVSIP_CORE_THREAD);
+                (ushort)67, this.SYSTEM_LOG_RVSIP_CORE_THREAD);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_QUEUE, this.SYSTEM_LOG_RVSIP_CORE_QUEUE);
+                (ushort)68, this.SYSTEM_LOG_RVSIP_CORE_QUEUE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_TIMER, this.SYSTEM_LOG_RVSIP_CORE_TIMER);
+                (ushort)69, this.SYSTEM_LOG_RVSIP_CORE_TIMER);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_TIMESTAMP, this.SYSTEM_LOG_RVSIP_CORE_TIMESTAMP);
+                (ushort)70, this.SYSTEM_LOG_RVSIP_CORE_TIMESTAMP);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_CLOCK, this.SYSTEM_LOG_RVSIP_CORE_CLOCK);
+                (ushort)71, this.SYSTEM_LOG_RVSIP_CORE_CLOCK);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_TM, this.SYSTEM_LOG_RVSIP_CORE_TM);
+                (ushort)72, this.SYSTEM_LOG_RVSIP_CORE_TM);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_SOCKET, this.SYSTEM_LOG_RVSIP_CORE_SOCKET);
+                (ushort)73, this.SYSTEM_LOG_RVSIP_CORE_SOCKET);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_PORTRANGE, this.SYSTEM_LOG_RVSIP_CORE_PORTRANGE);
+                (ushort)74, this.SYSTEM_LOG_RVSIP_CORE_PORTRANGE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_SELECT, this.SYSTEM_LOG_RVSIP_CORE_SELECT);
+                (ushort)75, this.SYSTEM_LOG_RVSIP_CORE_SELECT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_HOST, this.SYSTEM_LOG_RVSIP_CORE_HOST);
+                (ushort)76, this.SYSTEM_LOG_RVSIP_CORE_HOST);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_TLS, this.SYSTEM_LOG_RVSIP_CORE_TLS);
+                (ushort)77, this.SYSTEM_LOG_RVSIP_CORE_TLS);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE_ARES, this.SYSTEM_LOG_RVSIP_CORE_ARES);
+                (ushort)78, this.SYSTEM_LOG_RVSIP_CORE_ARES);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_CORE, this.SYSTEM_LOG_RVSIP_CORE);
+                (ushort)79, this.SYSTEM_LOG_RVSIP_CORE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_LOG_RVSIP_ADS, this.SYSTEM_LOG_RVSIP_ADS);
+                (ushort)80, this.SYSTEM_LOG_RVSIP_ADS);
             // The secondary registrar and outbound proxy settings are written here, after the
             // logging block, rather than next to the primary ones above. Their parameter numbers
             // come from their own enum members, so the position in the output is the only thing
             // tied to statement order.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_REGISTRAR_ADDRESS, this.SYSTEM_SECONDARY_REGISTRAR_ADDRESS);
+                (ushort)81, this.SYSTEM_SECONDARY_REGISTRAR_ADDRESS);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_REGISTRAR_PORT, this.SYSTEM_SECONDARY_REGISTRAR_PORT);
+                (ushort)82, this.SYSTEM_SECONDARY_REGISTRAR_PORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_OUTBOUND_PROXY_ADDRESS, this.SYSTEM_SECONDARY_OUTBOUND_PROXY_ADDRESS);
+                (ushort)83, this.SYSTEM_SECONDARY_OUTBOUND_PROXY_ADDRESS);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT, this.SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT);
+                (ushort)84, this.SYSTEM_SECONDARY_OUTBOUND_PROXY_PORT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DIGIT_MAP_SHORT_TIMER, this.SYSTEM_DIGIT_MAP_SHORT_TIMER);
+                (ushort)85, this.SYSTEM_DIGIT_MAP_SHORT_TIMER);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DIGIT_MAP_LONGTIMER, this.SYSTEM_DIGIT_MAP_LONGTIMER);
+                (ushort)86, this.SYSTEM_DIGIT_MAP_LONGTIMER);
             // The digit-map short and long timers are bytes, capped at 255, while the start
             // timeout is a ushort, capped at 65535. The names do not give units for any of them.
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_DIGIT_MAP_START_TIMEOUT, this.SYSTEM_DIGIT_MAP_START_TIMEOUT);
+                (ushort)87, this.SYSTEM_DIGIT_MAP_START_TIMEOUT);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SECONDARY_ENABLE, this.SYSTEM_SECONDARY_ENABLE);
+                (ushort)88, this.SYSTEM_SECONDARY_ENABLE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_SIP_DSCP_PACKET_TAGGING, this.SYSTEM_SIP_DSCP_PACKET_TAGGING);
+                (ushort)89, this.SYSTEM_SIP_DSCP_PACKET_TAGGING);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n",
                 configBeginning, (ushort)1,
-                (ushort)_CVoipSettingsSYSTEM.E_SYSTEM_RTP_DSCP_PACKET_TAGGING, this.SYSTEM_RTP_DSCP_PACKET_TAGGING);
+                (ushort)90, this.SYSTEM_RTP_DSCP_PACKET_TAGGING);
             // The RTP start port and RTP range are both ushort and are written independently.
             // Nothing checks that their sum stays within 65535. For example, a start of 65000 with
             // a range of 1000 is written exactly as given.
