@@ -371,39 +371,39 @@ namespace EPATimpProtocol_V8
                     default:
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxLEVEL:
+                    case 1:
                         TIMP017Telco_RxLEVEL.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxSETTINGS:
+                    case 2:
                         TIMP017Telco_RxSETTINGS.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxKEY:
+                    case 3:
                         TIMP017Telco_RxKEY.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxNOTIFICATION:
+                    case 4:
                         TIMP017Telco_RxNOTIFICATION.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxNC:
+                    case 5:
                         TIMP017Telco_RxNC.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxEC:
+                    case 6:
                         TIMP017Telco_RxEC.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxCE:
+                    case 7:
                         TIMP017Telco_RxCE.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxALC:
+                    case 8:
                         TIMP017Telco_RxALC.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxINQUIRE:
+                    case 9:
                         TIMP017Telco_RxINQUIRE.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 

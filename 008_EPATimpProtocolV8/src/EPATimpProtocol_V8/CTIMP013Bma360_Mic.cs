@@ -357,7 +357,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref String configString)
         {
-            string configBeginning = string.Format("{0},{1},", (UInt16)PayloadType.PL_PROPSET_REQ, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)48, ID);
             
             // This block's own overload writes nothing, so only the sections contribute. They are
             // called in a fixed order, which sets the order of their lines in configString.
@@ -397,7 +397,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref String configString)
         {
-            configString = string.Format("{0},{1}", (UInt16)PayloadType.PL_PROPSET_REQ, ID);
+            configString = string.Format("{0},{1}", (UInt16)48, ID);
         }
         /// <summary>
         /// Clears the output first, so an unknown sub-block number, or this block's own number,
@@ -414,87 +414,87 @@ namespace EPATimpProtocol_V8
             // to int to match the case labels.
             switch(subBlockNumber)
             {
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicLEVEL:
+                case 1:
                     _TIMP013Bma360_MicLEVEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicAEC:
+                case 2:
                     _TIMP013Bma360_MicAEC.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicNC:
+                case 3:
                     _TIMP013Bma360_MicNC.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicAGC:
+                case 4:
                     _TIMP013Bma360_MicAGC.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicAGC_ALC:
+                case 5:
                     _TIMP013Bma360_MicAGC_ALC.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicNLP:
+                case 6:
                     _TIMP013Bma360_MicNLP.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicBEAMS:
+                case 7:
                     _TIMP013Bma360_MicBEAMS.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicBF:
+                case 8:
                     _TIMP013Bma360_MicBF.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicLED_CONTROL:
+                case 9:
                     _TIMP013Bma360_MicLED_CONTROL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicINPUT_CHANNEL:
+                case 10:
                     _TIMP013Bma360_MicINPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicOUTPUT_CHANNEL:
+                case 11:
                     _TIMP013Bma360_MicOUTPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicFILTER_1:
+                case 12:
                     _TIMP013Bma360_MicFILTER_1.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicFILTER_2:
+                case 13:
                     _TIMP013Bma360_MicFILTER_2.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicFILTER_3:
+                case 14:
                     _TIMP013Bma360_MicFILTER_3.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicFILTER_4:
+                case 15:
                     _TIMP013Bma360_MicFILTER_4.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicGATING:
+                case 16:
                     _TIMP013Bma360_MicGATING.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicEBUSS:
+                case 17:
                     _TIMP013Bma360_MicEBUSS.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicUNIT:
+                case 18:
                     _TIMP013Bma360_MicUNIT.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicVERSION:
+                case 19:
                     _TIMP013Bma360_MicVERSION.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicLOCATE:
+                case 20:
                     _TIMP013Bma360_MicLOCATE.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_MicEXP:
+                case 21:
                     _TIMP013Bma360_MicEXP.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                     

@@ -437,7 +437,7 @@ namespace EPATimpProtocol_V8
         {
             // The shared prefix is "<sub-block number>,<ID>,". For ID 3 it is "<sub-block
             // number>,3,". Every nested block receives the same prefix.
-            string       epaConfigString = string.Format("{0},{1},", (ushort)EPA_SUB_BLOCK_DEFINES.EPA_SUB_BLOCK_TIMP013BMA360_SPEAKER, this.ID);
+            string       epaConfigString = string.Format("{0},{1},", (ushort)49, this.ID);
             // This call adds no text for this class because the overload below is empty. Only the
             // nested blocks contribute, and they do so in the fixed order below.
             GetEPAConfigString( epaConfigString, ref configString );
@@ -473,7 +473,7 @@ namespace EPATimpProtocol_V8
         {
             // This overwrites configString instead of appending to it, and it has no trailing
             // comma, unlike the config prefix. With ID 3 the result is "<sub-block number>,3".
-            configString = string.Format("{0},{1}", (ushort)EPA_SUB_BLOCK_DEFINES.EPA_SUB_BLOCK_TIMP013BMA360_SPEAKER, this.ID);
+            configString = string.Format("{0},{1}", (ushort)49, this.ID);
         }
 
         /// <summary>
@@ -500,35 +500,35 @@ namespace EPATimpProtocol_V8
                     _TIMP013Bma360_SpeakerLEVEL.GetEPAMacroString( epaMacroString, subBlockNumber, parameterNumber, ref macrostring );
                 break;
 
-                case (uint)EPA_SUB_BLOCK_DEFINES.EPA_SUB_BLOCK_TIMP013BMA360_SPEAKERFILTER_1:
+                case 2:
                     _TIMP013Bma360_SpeakerFILTER_1.GetEPAMacroString( epaMacroString, subBlockNumber, parameterNumber, ref macrostring );
                 break;
 
-                case (uint)EPA_SUB_BLOCK_DEFINES.EPA_SUB_BLOCK_TIMP013BMA360_SPEAKERFILTER_2:
+                case 3:
                     _TIMP013Bma360_SpeakerFILTER_2.GetEPAMacroString( epaMacroString, subBlockNumber, parameterNumber, ref macrostring );
                 break;
 
-                case (uint)EPA_SUB_BLOCK_DEFINES.EPA_SUB_BLOCK_TIMP013BMA360_SPEAKERFILTER_3:
+                case 4:
                     _TIMP013Bma360_SpeakerFILTER_3.GetEPAMacroString( epaMacroString, subBlockNumber, parameterNumber, ref macrostring );
                 break;
 
-                case (uint)EPA_SUB_BLOCK_DEFINES.EPA_SUB_BLOCK_TIMP013BMA360_SPEAKERFILTER_4:
+                case 5:
                     _TIMP013Bma360_SpeakerFILTER_4.GetEPAMacroString( epaMacroString, subBlockNumber, parameterNumber, ref macrostring );
                 break;
 
-                case (uint)EPA_SUB_BLOCK_DEFINES.EPA_SUB_BLOCK_TIMP013BMA360_SPEAKERINPUT_CHANNEL:
+                case 6:
                     _TIMP013Bma360_SpeakerINPUT_CHANNEL.GetEPAMacroString( epaMacroString, subBlockNumber, parameterNumber, ref macrostring );
                 break;
 
-                case (uint)EPA_SUB_BLOCK_DEFINES.EPA_SUB_BLOCK_TIMP013BMA360_SPEAKEROUTPUT_CHANNEL:
+                case 7:
                     _TIMP013Bma360_SpeakerOUTPUT_CHANNEL.GetEPAMacroString( epaMacroString, subBlockNumber, parameterNumber, ref macrostring );
                 break;
 
-                case (uint)EPA_SUB_BLOCK_DEFINES.EPA_SUB_BLOCK_TIMP013BMA360_SPEAKEREBUSS:
+                case 8:
                     _TIMP013Bma360_SpeakerEBUSS.GetEPAMacroString( epaMacroString, subBlockNumber, parameterNumber, ref macrostring );
                 break;
 
-                case (uint)EPA_SUB_BLOCK_DEFINES.EPA_SUB_BLOCK_TIMP013BMA360_SPEAKEREXP:
+                case 9:
                     _TIMP013Bma360_SpeakerEXP.GetEPAMacroString( epaMacroString, subBlockNumber, parameterNumber, ref macrostring );
                 break;
 

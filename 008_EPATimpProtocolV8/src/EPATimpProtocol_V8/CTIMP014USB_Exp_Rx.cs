@@ -347,7 +347,7 @@ namespace EPATimpProtocol_V8
         {
             // Every line of the config string starts with "block number,ID,". This object and each
             // sub block receive this same prefix, and the parent's ID is used for all of them.
-            string configBeginning = string.Format("{0},{1},", (ushort)EParameterBlocks.E_PB_TIMP_014USB_Exploder_Receiver, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)29, ID);
 			// This overload adds nothing for this block, because ID is read only. Only the sub
 			// blocks can append text.
 			GetEPAConfigString(configBeginning, ref configString);
@@ -370,7 +370,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
 			// configString is overwritten here, not appended to, unlike GetEPAConfigString.
-			configString = string.Format("{0},{1}", (ushort)EParameterBlocks.E_PB_TIMP_014USB_Exploder_Receiver, ID);
+			configString = string.Format("{0},{1}", (ushort)29, ID);
         }
         #endregion
 
@@ -395,13 +395,13 @@ namespace EPATimpProtocol_V8
                 case (uint)EParameterBlocks.E_PB_TIMP_014USB_Exploder_RxLEVEL:
                     _TIMP014USB_Exp_RxLEVEL.GetEPAMacroString(messageBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)EParameterBlocks.E_PB_TIMP_014USB_Exploder_RxINPUT_CHANNEL:
+                case 2:
                     _TIMP014USB_Exp_RxINPUT_CHANNEL.GetEPAMacroString(messageBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)EParameterBlocks.E_PB_TIMP_014USB_Exploder_RxOUTPUT_CHANNEL:
+                case 3:
                     _TIMP014USB_Exp_RxOUTPUT_CHANNEL.GetEPAMacroString(messageBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)EParameterBlocks.E_PB_TIMP_014USB_Exploder_RxEXP:
+                case 4:
                     _TIMP014USB_Exp_RxEXP.GetEPAMacroString(messageBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 default:

@@ -320,9 +320,9 @@ namespace EPATimpProtocol_V8
             // An unknown number cast to the enum matches no case and leaves the empty string.
             switch ((ETIMP017Bluetooth_Exp_RxSubBlockNumber)(subBlockNumber))
             {
-                case ETIMP017Bluetooth_Exp_RxSubBlockNumber.Level: this._TIMP017Bluetooth_Exp_RxLEVEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring); break;
-                case ETIMP017Bluetooth_Exp_RxSubBlockNumber.InputChannel: this._TIMP017Bluetooth_Exp_RxINPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring); break;
-                case ETIMP017Bluetooth_Exp_RxSubBlockNumber.OutputChannel: this._TIMP017Bluetooth_Exp_RxOUTPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring); break;
+                case 2: this._TIMP017Bluetooth_Exp_RxLEVEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring); break;
+                case 3: this._TIMP017Bluetooth_Exp_RxINPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring); break;
+                case 4: this._TIMP017Bluetooth_Exp_RxOUTPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring); break;
                 case ETIMP017Bluetooth_Exp_RxSubBlockNumber.EXP: this._TIMP017Bluetooth_Exp_RxEXP.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring); break;
             }
         }

@@ -461,7 +461,7 @@ namespace EPATimpProtocol_V8
                 case 7:
                     _TIMP017D20MicrophoneNOTIFICATION.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case CTIMP017D20MicrophoneTRANSMITTER.BLOCK_NUMBER:
+                case 8:
                     _TIMP017D20MicrophoneTRANSMITTER.GetEPAMacroString(header, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 case CTIMP017D20MicrophoneEXP.BLOCK_NUMBER:
