@@ -326,7 +326,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (UInt32)47, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt32)3, ID);
 
             GetEPAConfigString(configBeginning, ref configString);
             
@@ -350,7 +350,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (UInt32)47, ID);
+            configString = string.Format("{0},{1}", (UInt32)3, ID);
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace EPATimpProtocol_V8
             // appended.
             string subBlockPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if ((uint)47 != subBlockNumber)
+            if ((uint)3 != subBlockNumber)
             {
                 switch ((uint)subBlockNumber)
                 {

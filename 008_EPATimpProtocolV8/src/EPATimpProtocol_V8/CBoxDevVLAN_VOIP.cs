@@ -933,7 +933,7 @@ namespace EPATimpProtocol_V8
             macrostring = String.Empty;
             // The sub-block check comes first, so a parameter number belonging to another block
             // never picks up a value from this one.
-            if(subBlockNumber == 6)
+            if(subBlockNumber == C1Packet.p_BoxDevVLAN_VOIP_SubBlock)
             {
                 switch(parameterNumber)
                 {

@@ -618,14 +618,14 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR_ParameterNumber, HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR_ParameterNumber, HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS_ParameterNumber, HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS_ParameterNumber, HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK_ParameterNumber, HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, (UInt16)HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR_ParameterNumber, HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, (UInt16)HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR_ParameterNumber, HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, (UInt16)HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS_ParameterNumber, HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, (UInt16)HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS_ParameterNumber, HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, (UInt16)HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK_ParameterNumber, HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK);
             // Only the six LED parameters are written. The ID appears only in the prefix, and the
             // label and type are not written at all.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK_ParameterNumber, HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)8, (UInt16)HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK_ParameterNumber, HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK);
 
         }
 
@@ -647,7 +647,7 @@ namespace EPATimpProtocol_V8
                    
             switch (subBlockNumber)
             {
-                case (UInt32)0:
+                case (UInt32)8:
                     switch (parameterNumber)
                     {
                         // These case numbers must stay in step with the *_ParameterNumber values

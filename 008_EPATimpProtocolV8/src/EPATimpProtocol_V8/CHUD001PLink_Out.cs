@@ -221,7 +221,7 @@ namespace EPATimpProtocol_V8
         {
             // Example: with ID 3, the splitter is "<HUD001PLink_Out class id>,3," and every line
             // the level appends starts with it.
-            string splitter = string.Format("{0},{1},", (ushort)0, ID);
+            string splitter = string.Format("{0},{1},", (ushort)19, ID);
             // The overload for this class appends nothing, so the whole config string comes from
             // the level.
             GetEPAConfigString(splitter, ref configString);
@@ -236,7 +236,7 @@ namespace EPATimpProtocol_V8
         {
             // This replaces configString rather than appending to it, and gives "<class id>,<ID>"
             // with no trailing comma or line break.
-            configString = string.Format("{0},{1}", (ushort)0, ID);
+            configString = string.Format("{0},{1}", (ushort)19, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -253,7 +253,7 @@ namespace EPATimpProtocol_V8
             {
                 #region Show ClassAttributes
 
-                case (uint)0:  //block
+                case (uint)19:  //block
                     {
                         // This block has no attributes of its own, so its macro string stays
                         // empty.
@@ -264,7 +264,7 @@ namespace EPATimpProtocol_V8
                         break;
                     }
 
-                case (uint)C1ConfigurationGlobals.CLASSID.HUD001PLink_OutLEVEL:  //block
+                case 1:  //block
                     {
                         _HUD001PLink_OutLEVEL.GetEPAMacroString(splitter, subBlockNumber, parameterNumber, ref macrostring);
                         break;

@@ -235,7 +235,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(ref string configString)
         {
             // Example: with ID 1, the splitter is "<HUD001PLink_OutLEVEL class id>,1,".
-            string splitter = string.Format("{0},{1},", (ushort)0, ID);
+            string splitter = string.Format("{0},{1},", (ushort)1, ID);
             GetEPAConfigString(splitter, ref configString);
         }
 
@@ -244,13 +244,13 @@ namespace EPATimpProtocol_V8
             // This appends one CRLF-terminated line of the form "<beginning><level class
             // id>,7,<label>". Example with parent ID 3, class ids c1 and c2, and label "Lobby":
             // "c1,3,c2,7,Lobby\r\n".
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)HUD001PLink_OutLEVEL_LEVEL_LABEL_ParameterNumber, HUD001PLink_OutLEVEL_LEVEL_LABEL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)HUD001PLink_OutLEVEL_LEVEL_LABEL_ParameterNumber, HUD001PLink_OutLEVEL_LEVEL_LABEL);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString rather than appending, and gives "<class id>,<ID>".
-            configString = string.Format("{0},{1}", (ushort)0, ID);
+            configString = string.Format("{0},{1}", (ushort)1, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -264,7 +264,7 @@ namespace EPATimpProtocol_V8
             {
                 #region Show ClassAttributes
 
-                case (uint)0:  //block
+                case (uint)1:  //block
                     {
                         switch (parameterNumber) 
                         {

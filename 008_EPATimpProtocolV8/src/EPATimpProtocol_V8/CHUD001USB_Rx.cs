@@ -208,7 +208,7 @@ namespace EPATimpProtocol_V8
         {
             // Example: with ID 2, the splitter is "<HUD001USB_Rx class id>,2,", and it prefixes
             // whatever the level appends.
-            string splitter = string.Format("{0},{1},", (ushort)0, ID);
+            string splitter = string.Format("{0},{1},", (ushort)14, ID);
             // This class's own overload appends nothing, so only the level writes config lines.
             GetEPAConfigString(splitter, ref configString);
             _HUD001USB_RxLEVEL.GetEPAConfigString(splitter, ref configString);
@@ -221,7 +221,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This replaces configString with "<class id>,<ID>".
-            configString = string.Format("{0},{1}", (ushort)0, ID);
+            configString = string.Format("{0},{1}", (ushort)14, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -237,7 +237,7 @@ namespace EPATimpProtocol_V8
             {
                 #region Show ClassAttributes
 
-                case (uint)0:  //block
+                case (uint)14:  //block
                     {
                         // This block has no attributes of its own, so its macro string stays
                         // empty.

@@ -409,7 +409,7 @@ namespace EPATimpProtocol_V8
             // The resulting line is the sub block number, the ID, the sub block number again, 1
             // and the channel number, comma separated and ended by CR LF. With ID 7 and channel 3,
             // the last three fields are 7, 1 and 3.
-            string configBeginning = String.Format("{0},{1},", (ushort)9, ID);
+            string configBeginning = String.Format("{0},{1},", (ushort)4, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -423,7 +423,7 @@ namespace EPATimpProtocol_V8
 			// This appends rather than replaces, so repeated calls build up a multi-line
 			// configuration. A null configString acts as empty under string concatenation. The
 			// literal 1 equals the channel number's parameter number.
-			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)9, (ushort)1, TIMP013Bma360_Voice_LiftINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
+			configString = configString + String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)1, TIMP013Bma360_Voice_LiftINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
         }
 
         /// <summary>
@@ -434,7 +434,7 @@ namespace EPATimpProtocol_V8
         {
             // This overwrites configString instead of appending to it, and it adds no trailing
             // comma or line end.
-            configString= String.Format("{0},{1}", (ushort)9, ID);
+            configString= String.Format("{0},{1}", (ushort)4, ID);
         }
 
         /// <summary>
@@ -450,7 +450,7 @@ namespace EPATimpProtocol_V8
             // block or any parameter number other than 1.
             macrostring = string.Empty;
             string macroProtocolComponent = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if((ushort)9 == subBlockNumber)
+            if((ushort)4 == subBlockNumber)
             {
 				// Property level macro definitions, where each property 
 				// has different parameters / parameter sizes.

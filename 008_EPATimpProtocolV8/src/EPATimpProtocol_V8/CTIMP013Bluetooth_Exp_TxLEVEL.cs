@@ -598,23 +598,23 @@ namespace EPATimpProtocol_V8
 		   // follows the culture in which this runs.
 		   configString += (configBeginning + string.Format("{0},{1},{2}\r\n",
                 (ushort)1,
-                (ushort)Timp013ParameterNumberType.Exp_TxLEVEL_LEVEL_GAIN,
+                (ushort)1,
                 TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_GAIN));
 		   configString += (configBeginning + string.Format("{0},{1},{2}\r\n",
                 (ushort)1,
-                (ushort)Timp013ParameterNumberType.Exp_TxLEVEL_LEVEL_MUTE,
+                (ushort)2,
                 TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MUTE));
 		   configString += (configBeginning + string.Format("{0},{1},{2}\r\n",
                 (ushort)1,
-                (ushort)Timp013ParameterNumberType.Exp_TxLEVEL_LEVEL_MAX_GAIN,
+                (ushort)5,
                 TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN));
 		   configString += (configBeginning + string.Format("{0},{1},{2}\r\n",
                 (ushort)1,
-                (ushort)Timp013ParameterNumberType.Exp_TxLEVEL_LEVEL_MIN_GAIN,
+                (ushort)6,
                 TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN));
 		   configString += (configBeginning + string.Format("{0},{1},{2}\r\n",
                 (ushort)1,
-                (ushort)Timp013ParameterNumberType.Exp_TxLEVEL_LEVEL_LABEL,
+                (ushort)7,
                 TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_LABEL));
 	}
 

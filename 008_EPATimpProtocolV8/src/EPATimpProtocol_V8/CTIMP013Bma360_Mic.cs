@@ -500,7 +500,7 @@ namespace EPATimpProtocol_V8
                     
                 // This block has no macro parameters of its own, so its own number falls through
                 // with an empty result.
-                case (int)E_TIMP013Bma360_MicSUBBLOCKS.ID_eTIMP013Bma360_Mic:
+                case 48:
                 default:
                     break;
             }

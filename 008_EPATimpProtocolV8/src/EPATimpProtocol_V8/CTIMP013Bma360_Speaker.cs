@@ -493,10 +493,10 @@ namespace EPATimpProtocol_V8
             // own distinct number.
             switch ( subBlockNumber )
             {
-                case (uint)EPA_SUB_BLOCK_DEFINES.EPA_SUB_BLOCK_TIMP013BMA360_SPEAKER:
+                case 49:
                 break;
 
-                case (uint)EPA_SUB_BLOCK_DEFINES.EPA_SUB_BLOCK_TIMP013BMA360_SPEAKERLEVEL:
+                case 1:
                     _TIMP013Bma360_SpeakerLEVEL.GetEPAMacroString( epaMacroString, subBlockNumber, parameterNumber, ref macrostring );
                 break;
 

@@ -609,13 +609,13 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)BlockNumbers.eFILTER4, (ushort)eSubBlock_FILTER4Parameters.parameterTYPE, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_TYPE);
-            configString += String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)BlockNumbers.eFILTER4, (ushort)eSubBlock_FILTER4Parameters.parameterFCY, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_FCY);
-            configString += String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)BlockNumbers.eFILTER4, (ushort)eSubBlock_FILTER4Parameters.parameterGAIN, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_GAIN);
-            configString += String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)BlockNumbers.eFILTER4, (ushort)eSubBlock_FILTER4Parameters.parameterSLOPE, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SLOPE);
-            configString += String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)BlockNumbers.eFILTER4, (ushort)eSubBlock_FILTER4Parameters.parameterSFT, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SFT);
-            configString += String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)BlockNumbers.eFILTER4, (ushort)eSubBlock_FILTER4Parameters.parameterBW, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_BW);
-            configString += String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)BlockNumbers.eFILTER4, (ushort)eSubBlock_FILTER4Parameters.parameterENABLE, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)5, (ushort)1, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_TYPE);
+            configString += String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)5, (ushort)2, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_FCY);
+            configString += String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)5, (ushort)3, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_GAIN);
+            configString += String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)5, (ushort)4, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SLOPE);
+            configString += String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)5, (ushort)5, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SFT);
+            configString += String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)5, (ushort)6, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_BW);
+            configString += String.Format("{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)5, (ushort)7, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_ENABLE);
         }
 
         /// <summary>
@@ -641,7 +641,7 @@ namespace EPATimpProtocol_V8
                 case (uint)5:
                     switch (parameterNumber)
                     {
-                        case ((uint)eSubBlock_FILTER4Parameters.parameterTYPE):
+                        case ((uint)1):
                             // Macro output is just "prefix,value". The block and parameter numbers
                             // are not repeated in it.
                             macrostring = string.Format("{0},{1}", prefix, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_TYPE);

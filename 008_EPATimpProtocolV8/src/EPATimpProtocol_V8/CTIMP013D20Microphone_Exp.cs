@@ -664,7 +664,7 @@ namespace EPATimpProtocol_V8
 				return;
 			// The case labels come from the same enum and must stay distinct, because C# rejects
 			// duplicate case values at compile time.
-			case (uint)TIMP013D20Microphone.SubBlockNumbers.TIMP013D20Microphone_Exp:
+			case (uint)33:
 			{
 				//////////////////////////
 				// subBlockNumber=33 : TIMP013D20Microphone_Exp 

@@ -513,7 +513,7 @@ namespace EPATimpProtocol_V8
         {
             // The prefix is the DISPLAY_GPIO sub-block number, then the ID, each followed by a
             // comma. For ID 3 that gives "<DISPLAY_GPIO>,3,".
-            string configBeginning = string.Format("{0},{1},", (UInt16)15, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)35, ID);
 
             // This block's own overload adds nothing. The sub-blocks append after it in a fixed
             // order, all using the same prefix.
@@ -547,7 +547,7 @@ namespace EPATimpProtocol_V8
         {
             // Unlike the config string, this overwrites the argument rather than appending. It
             // ends without a trailing comma.
-            configString = string.Format("{0},{1}", (UInt16)15, ID);
+            configString = string.Format("{0},{1}", (UInt16)35, ID);
         }
 
 

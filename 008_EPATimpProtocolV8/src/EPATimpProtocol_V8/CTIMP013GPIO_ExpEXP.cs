@@ -504,7 +504,7 @@ using PelreTix;
         {
             // The prefix uses the DISPLAY_GPIO_EXP sub-block number and this block's ID, each
             // followed by a comma.
-            string configBeginning = string.Format("{0},{1},", (UInt16)15, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)6, ID);
 
             // The overload below adds nothing, so the config string is returned unchanged.
             GetEPAConfigString(configBeginning, ref configString);
@@ -530,7 +530,7 @@ using PelreTix;
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Overwrites the argument with "<DISPLAY_GPIO_EXP>,<ID>", with no trailing comma.
-            configString = string.Format("{0},{1}", (UInt16)15, ID);
+            configString = string.Format("{0},{1}", (UInt16)6, ID);
         }
 
 

@@ -761,7 +761,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},", 0, ID);
+			string configBeginning = string.Format("{0},{1},", 6, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
@@ -772,17 +772,17 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,0,GRAPHICEQ_ENABLE_ParameterNumber,GRAPHICEQ_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,0,GRAPHICEQ_GAIN_1_ParameterNumber,GRAPHICEQ_GAIN_1);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,0,GRAPHICEQ_GAIN_2_ParameterNumber,GRAPHICEQ_GAIN_2);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,0,GRAPHICEQ_GAIN_3_ParameterNumber,GRAPHICEQ_GAIN_3);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,0,GRAPHICEQ_GAIN_4_ParameterNumber,GRAPHICEQ_GAIN_4);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,0,GRAPHICEQ_GAIN_5_ParameterNumber,GRAPHICEQ_GAIN_5);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,0,GRAPHICEQ_GAIN_6_ParameterNumber,GRAPHICEQ_GAIN_6);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,0,GRAPHICEQ_GAIN_7_ParameterNumber,GRAPHICEQ_GAIN_7);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,0,GRAPHICEQ_GAIN_8_ParameterNumber,GRAPHICEQ_GAIN_8);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,0,GRAPHICEQ_GAIN_9_ParameterNumber,GRAPHICEQ_GAIN_9);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,0,GRAPHICEQ_GAIN_10_ParameterNumber,GRAPHICEQ_GAIN_10);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,6,GRAPHICEQ_ENABLE_ParameterNumber,GRAPHICEQ_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,6,GRAPHICEQ_GAIN_1_ParameterNumber,GRAPHICEQ_GAIN_1);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,6,GRAPHICEQ_GAIN_2_ParameterNumber,GRAPHICEQ_GAIN_2);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,6,GRAPHICEQ_GAIN_3_ParameterNumber,GRAPHICEQ_GAIN_3);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,6,GRAPHICEQ_GAIN_4_ParameterNumber,GRAPHICEQ_GAIN_4);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,6,GRAPHICEQ_GAIN_5_ParameterNumber,GRAPHICEQ_GAIN_5);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,6,GRAPHICEQ_GAIN_6_ParameterNumber,GRAPHICEQ_GAIN_6);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,6,GRAPHICEQ_GAIN_7_ParameterNumber,GRAPHICEQ_GAIN_7);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,6,GRAPHICEQ_GAIN_8_ParameterNumber,GRAPHICEQ_GAIN_8);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,6,GRAPHICEQ_GAIN_9_ParameterNumber,GRAPHICEQ_GAIN_9);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning,6,GRAPHICEQ_GAIN_10_ParameterNumber,GRAPHICEQ_GAIN_10);
         }
 
         /// <summary>
@@ -790,7 +790,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", 0, ID);
+            configString = string.Format("{0},{1}", 6, ID);
         }
 		
         /// <summary>
@@ -805,7 +805,7 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
             string macroBegginingString = string.Format("{0},{1},{2},",prefix,subBlockNumber, parameterNumber);
 
-            if (subBlockNumber == 0)
+            if (subBlockNumber == 6)
             {
                 switch (parameterNumber)
                 {

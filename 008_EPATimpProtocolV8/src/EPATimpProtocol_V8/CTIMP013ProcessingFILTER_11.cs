@@ -438,29 +438,29 @@ namespace EPATimpProtocol_V8
             string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             if (subBlockNumber == (UInt16)14)
             {
-                // The parameter number is cast straight to the enum, so a number with no matching
+                // A parameter number with no matching
                 // case falls through and leaves the result empty.
-                switch((CGlobalItems.TIMPSubBlockTIMP013ProcessingParameters)parameterNumber )
+                switch(parameterNumber)
                 {
-                    case CGlobalItems.TIMPSubBlockTIMP013ProcessingParameters.ParameterFILTER_11_TYPE:
+                    case 1:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_11_TYPE);
                         break;
-                    case CGlobalItems.TIMPSubBlockTIMP013ProcessingParameters.ParameterFILTER_11_FCY:
+                    case 2:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_11_FCY);
                         break;
-                    case CGlobalItems.TIMPSubBlockTIMP013ProcessingParameters.ParameterFILTER_11_GAIN:
+                    case 3:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_11_GAIN);
                         break;
-                    case CGlobalItems.TIMPSubBlockTIMP013ProcessingParameters.ParameterFILTER_11_SLOPE:
+                    case 4:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_11_SLOPE);
                         break;
-                    case CGlobalItems.TIMPSubBlockTIMP013ProcessingParameters.ParameterFILTER_11_SFT:
+                    case 5:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_11_SFT);
                         break;
-                    case CGlobalItems.TIMPSubBlockTIMP013ProcessingParameters.ParameterFILTER_11_BW:
+                    case 6:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_11_BW);
                         break;
-                    case CGlobalItems.TIMPSubBlockTIMP013ProcessingParameters.ParameterFILTER_11_ENABLE:
+                    case 7:
                         macrostring = string.Format("{0},{1}", prefix, FILTER_11_ENABLE);
                         break;
                 }

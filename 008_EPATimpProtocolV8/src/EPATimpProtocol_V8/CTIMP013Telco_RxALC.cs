@@ -335,7 +335,7 @@ namespace EPATimpProtocol_V8
 
             // Answers only when both the sub-block type and the parameter number match ALC enable;
             // any other pair leaves macrostring empty.
-            if(subBlockNumber == (UInt32)29 && parameterNumber == (UInt32)EPA.PARAMETER_SUBBLOCKS.EPA_ALC_ENABLE_NUMBER)
+            if(subBlockNumber == (UInt32)29 && parameterNumber == (UInt32)1)
             {
                 // Built from the passed-in prefix and the value only; subBlockNumber and
                 // parameterNumber are not repeated here.

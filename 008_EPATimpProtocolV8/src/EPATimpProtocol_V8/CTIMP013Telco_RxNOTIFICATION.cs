@@ -731,7 +731,7 @@ namespace EPATimpProtocol_V8
             // This appends rather than replaces, so the caller must clear configString to start
             // fresh. A null configString is treated as empty by string concatenation. Only the
             // five notification fields are written, one per line, each ending in CR LF.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)EnumTIMP013_Telco_RxNOTIFICATION.NOTIFICATION_INCOMING_CALL, this.NOTIFICATION_INCOMING_CALL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)1, this.NOTIFICATION_INCOMING_CALL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)2, this.NOTIFICATION_CALLER_ID);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)3, this.NOTIFICATION_CALL_DURATION);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)4, this.NOTIFICATION_HOOK);
@@ -766,7 +766,7 @@ namespace EPATimpProtocol_V8
             {
                 switch (parameterNumber)
                 {
-                    case (uint)EnumTIMP013_Telco_RxNOTIFICATION.NOTIFICATION_INCOMING_CALL:
+                    case (uint)1:
                         // The line carries only the prefix and the value, without the block and
                         // parameter numbers. Prefix "S" with value 1 gives "S,1".
                         macrostring = string.Format("{0},{1}", prefix, this.NOTIFICATION_INCOMING_CALL);

@@ -270,7 +270,7 @@ namespace EPATimpProtocol_V8
         {
             // Builds a prefix from the group number and the ID, for example "<group>,5," when ID
             // is 5. The level block then extends this prefix.
-            string nodeString = string.Format("{0:d},{1:d},", (ushort)EProtocolPropertyID.PROPERTY_GROUP_TIMP013USB_TX, ID);
+            string nodeString = string.Format("{0:d},{1:d},", (ushort)15, ID);
             
 GetEPAConfigString(nodeString, ref configString);
 TIMP013USB_TxLEVEL.GetEPAConfigString(nodeString, ref configString);
@@ -285,7 +285,7 @@ TIMP013USB_TxLEVEL.GetEPAConfigString(nodeString, ref configString);
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Same as the config prefix but with no trailing comma.
-            configString = string.Format("{0:d},{1:d}", (ushort)EProtocolPropertyID.PROPERTY_GROUP_TIMP013USB_TX, ID);
+            configString = string.Format("{0:d},{1:d}", (ushort)15, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -300,9 +300,9 @@ TIMP013USB_TxLEVEL.GetEPAConfigString(nodeString, ref configString);
             switch (subBlockNumber)
 
             {
-    case (uint)EProtocolPropertyID.PROPERTY_GROUP_TIMP013USB_TX:
+    case (uint)15:
         break;
-    case (uint)EProtocolPropertyID.PROPERTY_GROUP_TIMP013USB_TXLEVEL:
+    case (uint)1:
         TIMP013USB_TxLEVEL.GetEPAMacroString(parameterString, subBlockNumber, parameterNumber, ref macrostring);
         break;
 }

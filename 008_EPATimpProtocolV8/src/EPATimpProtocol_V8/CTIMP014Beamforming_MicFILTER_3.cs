@@ -820,7 +820,7 @@ namespace EPATimpProtocol_V8
 
 			// subBlockNumber is compared against the block mapping value, not the sub-struct
 			// mapping.
-			if (subBlockNumber == (UInt16)9)
+			if (subBlockNumber == (UInt16)12)
 			{					
 				switch (parameterNumber)
 				{

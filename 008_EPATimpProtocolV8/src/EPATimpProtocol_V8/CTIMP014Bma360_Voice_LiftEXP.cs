@@ -264,7 +264,7 @@ namespace EPATimpProtocol_V8
         {
             // Builds "<block number>,<ID>," with a trailing comma. For ID 7 this is "<block
             // number>,7,", which is handed to the overload below.
-            string configBeginning = string.Format("{0},{1},",(ushort)1, ID);
+            string configBeginning = string.Format("{0},{1},",(ushort)5, ID);
             GetEPAConfigString(configBeginning, ref configString);
             
         }
@@ -286,7 +286,7 @@ namespace EPATimpProtocol_V8
         {
             // Replaces configString instead of appending, and has no trailing comma. For ID 7 the
             // result is "<block number>,7".
-            configString = string.Format("{0},{1}",(ushort)1, ID);
+            configString = string.Format("{0},{1}",(ushort)5, ID);
         }
 
         /// <summary>
@@ -301,7 +301,7 @@ namespace EPATimpProtocol_V8
             // The output is always reset to empty first.
             macrostring = string.Empty;
             string helpstring = string.Format("{0},{1},{2},", prefix,subBlockNumber,parameterNumber);
-            if ((subBlockNumber == (ushort)1 ))
+            if ((subBlockNumber == (ushort)5 ))
             {
 
             }

@@ -320,7 +320,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},", (UInt16)1, ID);
+			string configBeginning = string.Format("{0},{1},", (UInt16)32, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 			TIMP014GPIO_Exp_OutputLEVEL.GetEPAConfigString(configBeginning, ref configString);
 			TIMP014GPIO_Exp_OutputPIN.GetEPAConfigString(configBeginning, ref configString);
@@ -338,7 +338,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (UInt16)1, ID);
+			configString = string.Format("{0},{1}", (UInt16)32, ID);
 		}
 
 		/// <summary>
@@ -357,19 +357,19 @@ namespace EPATimpProtocol_V8
 					break;
 				}
 
-				case (uint)1:
+				case 1:
 				{
 					TIMP014GPIO_Exp_OutputLEVEL.GetEPAMacroString(newprefix, subBlockNumber, parameterNumber, ref macrostring);
 					break;
 				}
 
-				case (uint)2:
+				case 2:
 				{
 					TIMP014GPIO_Exp_OutputPIN.GetEPAMacroString(newprefix, subBlockNumber, parameterNumber, ref macrostring);
 					break;
 				}
 
-				case (uint)3:
+				case 3:
 				{
 					TIMP014GPIO_Exp_OutputEXP.GetEPAMacroString(newprefix, subBlockNumber, parameterNumber, ref macrostring);
 					break;

@@ -306,7 +306,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},", (UInt16)1, ID);
+			string configBeginning = string.Format("{0},{1},", (UInt16)3, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 
@@ -317,7 +317,7 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (UInt16)1, ID);
+			configString = string.Format("{0},{1}", (UInt16)3, ID);
 		}
 
 		public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)

@@ -516,7 +516,7 @@ _TIMP018D20MicrophoneLEVEL.RmrType = String.Empty;
         {
             // The prefix is the configuration command code followed by ID. With ID 12 and a
             // command code c, it reads "c,12,".
-            string configBeginning = string.Format("{0},{1},", (UInt16)15,ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)1,ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -539,7 +539,7 @@ _TIMP018D20MicrophoneLEVEL.RmrType = String.Empty;
         {
             // Unlike GetEPAConfigString, this replaces configString instead of appending to it,
             // and there is no trailing comma.
-            configString =  string.Format("{0},{1}", (UInt16)15,ID);      
+            configString =  string.Format("{0},{1}", (UInt16)1,ID);      
         }
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {    

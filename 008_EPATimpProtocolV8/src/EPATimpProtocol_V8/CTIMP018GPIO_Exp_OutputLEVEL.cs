@@ -310,7 +310,7 @@ namespace EPATimpProtocol_V8
             // The line starts with the output-levels block number and the ID, then the overload
             // appends the sub-block and parameter numbers and the value; for ID 3 and label "High"
             // the result is "<block>,3,1,1,High" followed by CRLF.
-            string begin = string.Format("{0},{1},", (ushort)2, ID);
+            string begin = string.Format("{0},{1},", (ushort)1, ID);
             GetEPAConfigString(begin, ref configString);
         }
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
@@ -323,7 +323,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike GetEPAConfigString, this overwrites configString instead of appending.
-            configString = string.Format("{0},{1}", (ushort)2, ID);
+            configString = string.Format("{0},{1}", (ushort)1, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)

@@ -473,25 +473,25 @@ namespace EPATimpProtocol_V8
         {
             // The line prefix is "<macro>,<ID>,". Every parameter line written below starts with
             // it.
-            string configBeginning = string.Format("{0},{1},", (ushort)0, this.ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)1, this.ID);
             this.GetEPAConfigString(configBeginning, ref configString);
         }
 
         // Creates a V8 EPA configuration string, allows for changing the configuration string beginning
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)TIMP018USB_RxLEVEL_LEVEL_GAIN_ParameterNumber, this.TIMP018USB_RxLEVEL_LEVEL_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)TIMP018USB_RxLEVEL_LEVEL_MUTE_ParameterNumber, this.TIMP018USB_RxLEVEL_LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)TIMP018USB_RxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, this.TIMP018USB_RxLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)TIMP018USB_RxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, this.TIMP018USB_RxLEVEL_LEVEL_MIN_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)TIMP018USB_RxLEVEL_LEVEL_LABEL_ParameterNumber, this.TIMP018USB_RxLEVEL_LEVEL_LABEL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP018USB_RxLEVEL_LEVEL_GAIN_ParameterNumber, this.TIMP018USB_RxLEVEL_LEVEL_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP018USB_RxLEVEL_LEVEL_MUTE_ParameterNumber, this.TIMP018USB_RxLEVEL_LEVEL_MUTE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP018USB_RxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, this.TIMP018USB_RxLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP018USB_RxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, this.TIMP018USB_RxLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP018USB_RxLEVEL_LEVEL_LABEL_ParameterNumber, this.TIMP018USB_RxLEVEL_LEVEL_LABEL);
         }
 
         // Creates the V8 EPA group config string
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike GetEPAConfigString, this overwrites configString instead of appending to it.
-            configString = string.Format("{0},{1}", (ushort)0, this.ID);
+            configString = string.Format("{0},{1}", (ushort)1, this.ID);
         }
 
 		// Return V8 info
