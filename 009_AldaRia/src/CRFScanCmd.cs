@@ -734,8 +734,8 @@ namespace DmsProtocol_V1
             C1Packet.SPacket packet;
             // Packets built here are tagged with protocol Version4V0 and payload type RFScanCmd.
             C1Packet.InitPacket(out packet, 
-                Constants.EPayloadType.RFScanCmd,
-                Constants.ERoomrProtocolVersion.Version4V0);
+                (ushort)Constants.EPayloadType.RFScanCmd,
+                10);
             
             //Get string payloads
 
@@ -881,7 +881,7 @@ namespace DmsProtocol_V1
             bool bRtn = true;
             // Only packets whose payload type is RFScanCmd are parsed. Any other type returns
             // false and leaves every field untouched.
-            if (packet.Payload.Header.PayloadType == Constants.EPayloadType.RFScanCmd)
+            if (packet.Payload.Header.PayloadType == (ushort)Constants.EPayloadType.RFScanCmd)
             {
                 try 
                 {
@@ -1542,7 +1542,7 @@ namespace DmsProtocol_V1
             else if(((enable - 0) % 1) != 0)
             {
                 //Check Enumerations
-                if(enable != (byte)EBoolean.enumEmpty)
+                if(enable != (byte)EBooleanToggle.Toggle)
                 {
                     bRtn = false;
                 }

@@ -8,7 +8,7 @@ using CommonUI.ViewModels;
 using CommonUI.Views;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,12 +18,8 @@ using UndoFramework;
 
 namespace CommonUI.BussinessLogic
 {
-    public class AllocationManager : SimpleViewModelBase
+    public partial class AllocationManager : SimpleViewModelBase
     {
-        private AllocationResource _resources;
-
-        private CanvasVM CanvasVM { get; set; }
-
         /// <summary>
         /// Handles only BulkOpMode 0 bulk operations whose ObjectData is the event-tuple list. Each
         /// tuple's add-group command has its members rewritten to the room location ids of the

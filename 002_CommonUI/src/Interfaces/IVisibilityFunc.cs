@@ -1,5 +1,5 @@
 using Common;
-using Enumerations;
+using static CommonUI.Enumerations;
 using System;
 using System.Windows;
 
@@ -7,10 +7,6 @@ namespace CommonUI.Interfaces
 {
     public interface IVisibilityFunc
     {
-        bool Visibility { get; }
-        /// <summary>
-        /// Delivers the old and new bool values through ValueChangedEventArgs.
-        /// </summary>
-        event EventHandler<ValueChangedEventArgs<bool>> VisibilityChanged;
+        bool IsVisible { get; }
     }
 }

@@ -1,4 +1,5 @@
 using CommonUI.Helpers;
+using ViewModelSupport;
 using Common.Helpers;
 using DmsProtocol_V1;
 using System.Windows.Input;

@@ -1,5 +1,5 @@
 using BusinessModels.Interfaces;
-using Enumerations;
+using static CommonUI.Enumerations;
 using DmsProtocol_V1;
 using System.ComponentModel;
 using ViewModelSupport;
@@ -146,7 +146,7 @@ public class GPIOPinModel : ViewModelBase
         {
             // For expander output pins the mapping is direct (true → High). For every other pin it
             // is inverted, so a false PinState reads as High.
-            if (this.isExpanderPin && this.GPIOPinType == EGPIOPinType.LogicOutput)
+            if (this.isExpanderPin && this.GPIOPinType == EGPIOPinType.PoweredLogicOutput)
             {
                 return this.PinState == false ? EOnlinePinState.Low : EOnlinePinState.High;
             }

@@ -1,4 +1,3 @@
-using Common.Enumerations;
 using Dialer.Models;
 using Microsoft.Win32;
 using System;
@@ -6,8 +5,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using CommonUI.Helpers;
-using CommonUI.Enumerations;
-using Common.Helpers;
+using static CommonUI.Enumerations;
+using MacroCommand.CommandComponents;
 using CommonUI.Properties;
 using System.Windows;
 
@@ -208,8 +207,8 @@ namespace Dialer.Helpers
                                 //Connections
                                 if (!string.IsNullOrEmpty(values[valueMap.Values.ElementAt(3)]))//phone type
                                 {
-                                    VolumeControlCommand volCmdUp = new VolumeControlCommand() { CmdType = EVolumeCommandType.eVolumeUp, VolumeCommandPress = "", VolumeCommandRelease = "", VolumeSliderChangedNotification = "" };
-                                    VolumeControlCommand volCmdDwn = new VolumeControlCommand() { CmdType = EVolumeCommandType.eVolumeDown, VolumeCommandPress = "", VolumeCommandRelease = "", VolumeSliderChangedNotification = "" };
+                                    VolumeControlCommand volCmdUp = new VolumeControlCommand() { CmdType = EVolumeCommandType.Up, VolumeCommandPress = "", VolumeCommandRelease = "", VolumeSliderChangedNotification = "" };
+                                    VolumeControlCommand volCmdDwn = new VolumeControlCommand() { CmdType = EVolumeCommandType.Down, VolumeCommandPress = "", VolumeCommandRelease = "", VolumeSliderChangedNotification = "" };
                                     List<VolumeControlCommand> lstVolCmds = new List<VolumeControlCommand>();
                                     lstVolCmds.Add(volCmdUp);
                                     lstVolCmds.Add(volCmdDwn);
@@ -228,7 +227,7 @@ namespace Dialer.Helpers
                                     {
                                         Id = iStartIndex + lstConnections.Count + 1,
                                         ConnectionName = values[valueMap.Values.ElementAt(0)],
-                                        ConnectionMethod = (0 == string.Compare("Serial", values[valueMap.Values.ElementAt(1)])) ? EDialerConnectionMethod.eSerial : EDialerConnectionMethod.eTelnet,
+                                        ConnectionMethod = (0 == string.Compare("Serial", values[valueMap.Values.ElementAt(1)])) ? EDialerConnectionMethod.Serial : EDialerConnectionMethod.VoIP,
                                         LstVolumeControlCommands = lstVolCmds,
                                         LstCustomCommands = lstCustomCmds,
                                     };
@@ -239,7 +238,7 @@ namespace Dialer.Helpers
                                         conn.ConnectionIP = values[valueMap.Values.ElementAt(2)];
                                         conn.ConnectionPort = 23;
                                     }
-                                    conn.PhoneType = (0 == string.Compare("Telco", values[valueMap.Values.ElementAt(3)])) ? EDialerPhoneType.eTelco : EDialerPhoneType.eVoIP;
+                                    conn.PhoneType = (0 == string.Compare("Telco", values[valueMap.Values.ElementAt(3)])) ? EDialerPhoneType.Telco : EDialerPhoneType.VOIP_TYPE_DIALER;
                                     //EPN - Telco_VoIP_EPN_Label
                                     conn.Telco_VoIP_EPN_Label = values[valueMap.Values.ElementAt(4)];
                                     conn.DeviceUserName = values[valueMap.Values.ElementAt(5)];
@@ -597,7 +596,7 @@ namespace Dialer.Helpers
                                 }
                                 catch (Exception e)
                                 {
-                                    entry.PhoneType = EPhoneType.eOther;
+                                    entry.PhoneType = EPhoneType.Other;
                                     Console.WriteLine(e);
                                 }
 

@@ -1,5 +1,5 @@
 using C1Logger;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Properties;
 using ViewModelSupport;
@@ -13,7 +13,7 @@ using Dialer.Models;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text;
-using Common.Helpers;
+using MacroCommand.CommandComponents;
 
 namespace Dialer.ViewModels
 {
@@ -167,8 +167,8 @@ namespace Dialer.ViewModels
             set
             {
                 _isOnDialpadMode = value;
-                if (value) CurrentScreen = CurrentScreen.ActiveKeypad;
-                else CurrentScreen = CurrentScreen.ActiveSIPURI;
+                if (value) CurrentScreen = CurrentScreen.Dialer_Dialpad;
+                else CurrentScreen = CurrentScreen.Dialer_SIP;
                 RaisePropertyChanged(nameof(IsOnDialpadMode));
             }
         }
@@ -442,7 +442,7 @@ namespace Dialer.ViewModels
 
         private void ExecuteLeftButtonClicked()
         {
-            CurrentScreen = CurrentScreen.DirectoryScreen;
+            CurrentScreen = CurrentScreen.Dialer_SpeedDial;
         }
 
         /// <summary>
@@ -456,10 +456,10 @@ namespace Dialer.ViewModels
             {
                 switch (_boxManager.CustomUserUIaction)
                 {
-                    case ECustomUserUIactions.AssistedCallTransfer:
-                    case ECustomUserUIactions.BlindCallTransfer:
-                    case ECustomUserUIactions.Redial:
-                        _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.Aux) + " " +
+                    case ECustomUserUIactions.AssignedTransfer:
+                    case ECustomUserUIactions.BlindTransfer:
+                    case ECustomUserUIactions.AddCall:
+                        _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " +
                                                        _boxManager.OffHookLinePartyId,
                             true);
                         break;
@@ -485,36 +485,36 @@ namespace Dialer.ViewModels
         {
             switch (changedTo)
             {
-                case CurrentScreen.DirectoryScreen:
+                case CurrentScreen.Dialer_SpeedDial:
                     CanShowLeftButton = true;
                     CanShowRightButton = true;
                     CanShowCancelButton = false;
                     TitleSubToolbar = Resources.Dialer;
                     ExecuteSpeedDial();
                     break;
-                case CurrentScreen.ActiveKeypad:
+                case CurrentScreen.Dialer_Dialpad:
 
                     // While a transfer or redial is pending, the left and right buttons are hidden
                     // and only Cancel shows. The title names the pending action.
                     var actionEnum = _boxManager.CustomUserUIaction;
-                    if (actionEnum == ECustomUserUIactions.AssistedCallTransfer ||
-                        actionEnum == ECustomUserUIactions.BlindCallTransfer ||
-                        actionEnum == ECustomUserUIactions.Redial)
+                    if (actionEnum == ECustomUserUIactions.AssignedTransfer ||
+                        actionEnum == ECustomUserUIactions.BlindTransfer ||
+                        actionEnum == ECustomUserUIactions.AddCall)
                     {
                         CanShowLeftButton = false;
                         CanShowRightButton = false;
                         CanShowCancelButton = true;
-                        if(actionEnum == ECustomUserUIactions.Redial)
+                        if(actionEnum == ECustomUserUIactions.AddCall)
                         {
                             // Redial takes its title from the enum description. The two transfer
                             // actions use resource strings.
                             TitleSubToolbar = ((System.Enum)actionEnum).GetDescription();
                         }
-                        else if(actionEnum == ECustomUserUIactions.AssistedCallTransfer)
+                        else if(actionEnum == ECustomUserUIactions.AssignedTransfer)
                         {
                             TitleSubToolbar = Resources.AssistedCallTransfer;
                         }
-                        else if(actionEnum == ECustomUserUIactions.BlindCallTransfer)
+                        else if(actionEnum == ECustomUserUIactions.BlindTransfer)
                         {
                             TitleSubToolbar = Resources.BlindCallTransfer;
                         }   
@@ -527,7 +527,7 @@ namespace Dialer.ViewModels
                         TitleSubToolbar = Resources.Dialer;
                     }
                     break;
-                case CurrentScreen.ActiveSIPURI:
+                case CurrentScreen.Dialer_SIP:
                     CanShowLeftButton = true;
                     CanShowRightButton = true;
                     CanShowCancelButton = false;
@@ -614,9 +614,9 @@ namespace Dialer.ViewModels
             // Whatever the dialog result, this sends the screen back to the keypad or SIP view,
             // which re-runs ScreenStateChangedHandler to restore the toolbar.
             if (IsOnDialpadMode)
-                CurrentScreen = CurrentScreen.ActiveKeypad;
+                CurrentScreen = CurrentScreen.Dialer_Dialpad;
             else
-                CurrentScreen = CurrentScreen.ActiveSIPURI;
+                CurrentScreen = CurrentScreen.Dialer_SIP;
         }
         private void ExecuteNumber1Command()
         {
@@ -836,7 +836,7 @@ namespace Dialer.ViewModels
         public void InitDefaultData()
         {
             TitleSubToolbar = Resources.Dialer;
-            CurrentScreen = CurrentScreen.ActiveKeypad;
+            CurrentScreen = CurrentScreen.Dialer_Dialpad;
             IsOnHook = true;
             IsOnDialpadMode = true;
             CanShowFlashLighting = false;
@@ -889,7 +889,7 @@ namespace Dialer.ViewModels
         /// </summary>
         public void RefreshLayout()
         {
-            if (CurrentScreen != CurrentScreen.DirectoryScreen)
+            if (CurrentScreen != CurrentScreen.Dialer_SpeedDial)
                 ScreenStateChangedHandler(CurrentScreen);
         }
 
@@ -909,10 +909,10 @@ namespace Dialer.ViewModels
             {
                 switch (_boxManager.CustomUserUIaction)
                 {
-                    case ECustomUserUIactions.AssistedCallTransfer:
-                    case ECustomUserUIactions.BlindCallTransfer:
-                    case ECustomUserUIactions.Redial:
-                        CurrentScreen = CurrentScreen.ActiveKeypad;
+                    case ECustomUserUIactions.AssignedTransfer:
+                    case ECustomUserUIactions.BlindTransfer:
+                    case ECustomUserUIactions.AddCall:
+                        CurrentScreen = CurrentScreen.Dialer_Dialpad;
                         break;
                     default:
                         break;

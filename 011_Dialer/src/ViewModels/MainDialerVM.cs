@@ -13,13 +13,14 @@ using Dialer.Views;
 using CommonUI.Interfaces;
 using Dialer.Helpers;
 using Dialer.Models;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using System.Configuration;
 using System.Reflection;
 using System.Text;
 using System.Windows.Threading;
 using CommonUI.Themes;
-using Common.Helpers;
+using MacroCommand.CommandComponents;
+using ViewModelSupport;
 namespace Dialer.ViewModels
 {
     using Properties = CommonUI.Properties;
@@ -769,8 +770,8 @@ namespace Dialer.ViewModels
             if (_generalDialerSettings.ActiveConnection == null)
             {
                 _boxManager.AppState = EAppDialerState.Setting;
-                NavigateToTab((int)EDialerMainTab.Setting);
-                SettingVM.NavigateToScreen(CurrentScreen.ConnectionManager);
+                NavigateToTab((int)EScreens.Setting);
+                SettingVM.NavigateToScreen(CurrentScreen.Setting_Connection);
             }
         }
 
@@ -888,7 +889,7 @@ namespace Dialer.ViewModels
         private void CallForwardingIndicatorTimer_Tick(object sender, EventArgs e)
         {
             // Activate the blink call forwarding activity
-            if (_generalDialerSettings.SwitchCallForwardingTitle && _generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VoIP && _generalDialerSettings.IsConnected)
+            if (_generalDialerSettings.SwitchCallForwardingTitle && _generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER && _generalDialerSettings.IsConnected)
             {
                 if (_showingRoomNumber)
                 {
@@ -935,8 +936,8 @@ namespace Dialer.ViewModels
             // BackToLastValidTabRequestEvt.
             _lastVisitedScreenIndex = SelectedTabIndex;
 
-            NavigateToTab((int)EDialerMainTab.Setting);
-            SettingVM.NavigateToScreen(CurrentScreen.ConnectionManager, true);
+            NavigateToTab((int)EScreens.Setting);
+            SettingVM.NavigateToScreen(CurrentScreen.Setting_Connection, true);
             // This flag is set after NavigateToTab, because the tab switch handler clears it.
             NavigatingToSettingByShortcut = true;
         }
@@ -965,7 +966,7 @@ namespace Dialer.ViewModels
         {
             // IdleMakePrivateCallLine counts as idle, so a party in that state also ends its call
             // and is logged.
-            if (st == ELinePartyState.Idle || st == ELinePartyState.IdleMakePrivateCallLine)
+            if (st == ELinePartyState.NO_ACTIVE_CALL || st == ELinePartyState.IdleMakePrivateCallLine)
                 return true;
             return false;
         }
@@ -1239,7 +1240,7 @@ namespace Dialer.ViewModels
             this.FavoritesVM.IsOnCallForwardingSelection = true;
             this.FavoritesVM.RefreshLayout();
 
-            NavigateToTab((int)EDialerMainTab.PhoneBook, true);
+            NavigateToTab((int)EScreens.PhoneBook, true);
             IsDialerTabEnable = false;
             IsLogTabEnable = false;
             IsSettingTabEnable = false;
@@ -1275,33 +1276,34 @@ namespace Dialer.ViewModels
                             IsMicEnable = true;
                             break;
 
-                        case EBoxSpecialNotifications.MicUnMuted:
+                        case EBoxSpecialNotifications.MicActive:
                             MicIcon = GeneralUtils.ConvertBitmap(Properties.Resources.ic_tb_mic_off);
                             IsMicEnable = true;
                             break;
 
-                        case EBoxSpecialNotifications.DNDOffICCnf:
+                        case EBoxSpecialNotifications.DNDNotSet:
                             DNDIcon = GeneralUtils.ConvertBitmap(Properties.Resources.Disturb_64);
                             _DNDOn = false;
                             break;
 
-                        case EBoxSpecialNotifications.DNDOnICCnf:
+                        case EBoxSpecialNotifications.DNDMute:
                             DNDIcon = GeneralUtils.ConvertBitmap(Properties.Resources.Disturb_red_64);
                             // The On notices carry no mode text, so DNDMode is taken from which
                             // notice arrived; ExecuteDNDCommand uses DNDMode to choose the code
                             // that turns DND on.
-                            _generalDialerSettings.DNDMode = EDNDMode.Ringer_Off; // b/c this notification doesn't include string so we can assume it is ringer off mode
+                            _generalDialerSettings.DNDMode = EDNDMode.Mute; // b/c this notification doesn't include string so we can assume it is ringer off mode
                             _DNDOn = true;
                             break;
 
-                        case EBoxSpecialNotifications.DNDOnTDnCnf:
+                        case EBoxSpecialNotifications.DNDReject:
                             DNDIcon = GeneralUtils.ConvertBitmap(Properties.Resources.Disturb_red_64);
-                            _generalDialerSettings.DNDMode = EDNDMode.Twin_Do_Not_Disturb; // b/c this notification doesn't include string so we can assume it is Twin mode
+                            _generalDialerSettings.DNDMode = EDNDMode.Reject; // b/c this notification doesn't include string so we can assume it is Twin mode
                             _DNDOn = true;
                             break;
 
-                        case EBoxSpecialNotifications.SpkrVolMin:
-                        case EBoxSpecialNotifications.SpkrVolMax:
+                        case EBoxSpecialNotifications.VolumeMin:
+                        case EBoxSpecialNotifications.VolumeMax:
+                        case EBoxSpecialNotifications.VolumeSliderChanged:
                             string[] strSrMsgArray = e.Message.Split(' ');
                             if (strSrMsgArray.Count() > 4)
                             {
@@ -1431,15 +1433,15 @@ namespace Dialer.ViewModels
                         // VoIP enables DND and call forwarding and asks for registration and DND
                         // state. Telco hides both and only asks for the display name; the answers
                         // come back through _BoxManager__messageReceived.
-                        if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VoIP)
+                        if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER)
                         {
                             UpdateIndicator(_generalDialerSettings.ActiveConnection.PhoneType, true, ELineRegistryStatus.Unknown);
 
                             CanShowDND = true;
                             CanShowCallForwarding = true;
 
-                            _boxManager.Socket_SendMessage(CmdProvider.GetInquireRegStatusCmd(1, EDialerPhoneType.VoIP), true);
-                            _boxManager.Socket_SendMessage(CmdProvider.GetInquireDNDStatusCmd(1, EDialerPhoneType.VoIP), true);
+                            _boxManager.Socket_SendMessage(CmdProvider.GetInquireRegStatusCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
+                            _boxManager.Socket_SendMessage(CmdProvider.GetInquireDNDStatusCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                         }
                         else
                         {
@@ -1502,12 +1504,12 @@ namespace Dialer.ViewModels
                         // each branch returns at once. Every reply raises this event again, so the
                         // queries run one after another and line parties are only processed once
                         // all fields are known.
-                        if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VoIP)
+                        if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER)
                         {
                             // Name
                             if (e.LineInfo.IsRegnameUnknown)
                             {
-                                _boxManager.Socket_SendMessage(CmdProvider.GetDisplayNameCmd(1, EDialerPhoneType.VoIP), true);
+                                _boxManager.Socket_SendMessage(CmdProvider.GetDisplayNameCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                                 return;
                             }
 
@@ -1522,36 +1524,36 @@ namespace Dialer.ViewModels
 
                                 CallFwdSource = GeneralUtils.ConvertBitmap(Properties.Resources.Forward_64);
 
-                                _boxManager.Socket_SendMessage(CmdProvider.GetInquireActivePartiesCmd(1, EDialerPhoneType.VoIP), true);
+                                _boxManager.Socket_SendMessage(CmdProvider.GetInquireActivePartiesCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                                 return;
                             }
 
                             // Call forward status
                             if (e.LineInfo.IsCallForwardStatusUnknown)
                             {
-                                _boxManager.Socket_SendMessage(CmdProvider.GetInquireCallForwardingStatus(1, EDialerPhoneType.VoIP), true);
+                                _boxManager.Socket_SendMessage(CmdProvider.GetInquireCallForwardingStatus(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                                 return;
                             }
 
                             if (e.LineInfo.IsRegststusUnknown)
                             {
-                                _boxManager.Socket_SendMessage(CmdProvider.GetInquireRegStatusCmd(1, EDialerPhoneType.VoIP), true);
+                                _boxManager.Socket_SendMessage(CmdProvider.GetInquireRegStatusCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                                 return;
                             }
 
                             switch (e.LineInfo.DndStatus)
                             {
-                                case EDNDStatus.Off:
+                                case EDNDStatus.NotSet:
                                     DNDIcon = GeneralUtils.ConvertBitmap(Properties.Resources.Disturb_64);
                                     _DNDOn = false;
                                     break;
 
-                                case EDNDStatus.OnRingerOff:
+                                case EDNDStatus.Mute:
                                     DNDIcon = GeneralUtils.ConvertBitmap(Properties.Resources.Disturb_red_64);
                                     _DNDOn = true;
                                     break;
 
-                                case EDNDStatus.OnTwinDND:
+                                case EDNDStatus.Reject:
                                     DNDIcon = GeneralUtils.ConvertBitmap(Properties.Resources.Disturb_red_64);
                                     _DNDOn = true;
                                     break;
@@ -1620,7 +1622,7 @@ namespace Dialer.ViewModels
                         int iSelectedIndex = ActiveCallVM.SelectedActiveCallIndex;
                         int iOriginalActiveCallCnt = ActiveCallVM.CurrentActiveCalls.Count;
 
-                        if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VoIP)
+                        if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER)
                         {
                             for (int i = 0; i < e.LineInfo.LstLineParties.Count; i++)
                             {
@@ -1683,7 +1685,7 @@ namespace Dialer.ViewModels
                                 break;
 
                             case EAppDialerState.Dialing:// reset to dialer when hook state goes into inactive 
-                                NavigateToTab((int)EDialerMainTab.Dialer);
+                                NavigateToTab((int)EScreens.Dialer);
                                 DialerVM.SetKeypadOrSIPActivate(true);
                                 DialerVM.IsOnHook = false;
 
@@ -1862,38 +1864,38 @@ namespace Dialer.ViewModels
                 switch (_generalDialerSettings.DefaultHomeScreen)
                 {
                     case EDefaultHomeScreen.Favorites:
-                        NavigateToTab((int)EDialerMainTab.Favorites);
+                        NavigateToTab((int)EScreens.Favorites);
                         break;
 
                     case EDefaultHomeScreen.Dialer:
-                        NavigateToTab((int)EDialerMainTab.Dialer);
+                        NavigateToTab((int)EScreens.Dialer);
                         DialerVM.SetKeypadOrSIPActivate(true);
                         break;
 
                     case EDefaultHomeScreen.Default:
-                        NavigateToTab((int)EDialerMainTab.Dialer);
+                        NavigateToTab((int)EScreens.Dialer);
 
                         if (_generalDialerSettings.ActiveConnection != null)
                         {
-                            if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VoIP)
+                            if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER)
                             {
-                                NavigateToTab((int)EDialerMainTab.Dialer);
+                                NavigateToTab((int)EScreens.Dialer);
                                 DialerVM.SetKeypadOrSIPActivate(false);
                             }
                             else // Telco
                             {
-                                NavigateToTab((int)EDialerMainTab.Dialer);
+                                NavigateToTab((int)EScreens.Dialer);
                                 DialerVM.SetKeypadOrSIPActivate(true);
                             }
                         }
                         break;
 
                     case EDefaultHomeScreen.PhoneBook:
-                        NavigateToTab((int)EDialerMainTab.PhoneBook);
+                        NavigateToTab((int)EScreens.PhoneBook);
                         break;
 
                     case EDefaultHomeScreen.Logs:
-                        NavigateToTab((int)EDialerMainTab.Logs);
+                        NavigateToTab((int)EScreens.Logs);
                         break;
                 }
             }
@@ -1911,19 +1913,19 @@ namespace Dialer.ViewModels
         {
             switch (tabIndex)
             {
-                case (int)EDialerMainTab.Favorites:
+                case (int)EScreens.Favorites:
                     ReInitFavoriteContacts();
                     break;
 
-                case (int)EDialerMainTab.PhoneBook:
+                case (int)EScreens.PhoneBook:
                     PhoneBookVM.RefreshLayout();
                     break;
 
-                case (int)EDialerMainTab.Logs:
+                case (int)EScreens.Logs:
                     LogsVM.RefeshView();
                     break;
 
-                case (int)EDialerMainTab.Setting:
+                case (int)EScreens.Setting:
                     break;
             }
 
@@ -1984,16 +1986,16 @@ namespace Dialer.ViewModels
 
                 if (clearCallLogUC.DialogResult.Value)
                 {
-                    if (_generalDialerSettings.DNDMode == EDNDMode.Twin_Do_Not_Disturb)
+                    if (_generalDialerSettings.DNDMode == EDNDMode.Reject)
                     {
                         // send DND 2 turn DND on
-                        string strDnDCmd = CmdProvider.GetKeyDNDCmd(1, EDialerPhoneType.VoIP) + " " + "2";
+                        string strDnDCmd = CmdProvider.GetKeyDNDCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + "2";
                         _boxManager.Socket_SendMessage(strDnDCmd, true);
                     }
                     else
                     {
                         // send DND 1 turn DND on
-                        string strDnDCmd = CmdProvider.GetKeyDNDCmd(1, EDialerPhoneType.VoIP) + " " + "1";
+                        string strDnDCmd = CmdProvider.GetKeyDNDCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + "1";
                         _boxManager.Socket_SendMessage(strDnDCmd, true);
                     }
                 }
@@ -2001,11 +2003,11 @@ namespace Dialer.ViewModels
             else
             {
                 // send DND 0 turn DND off
-                _boxManager.Socket_SendMessage(CmdProvider.GetKeyDNDCmd(1, EDialerPhoneType.VoIP) + " " + "0", true);
+                _boxManager.Socket_SendMessage(CmdProvider.GetKeyDNDCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + "0", true);
             }
 
             // Send DND 8 to check current DND status
-            _boxManager.Socket_SendMessage(CmdProvider.GetInquireDNDStatusCmd(1, EDialerPhoneType.VoIP), true);
+            _boxManager.Socket_SendMessage(CmdProvider.GetInquireDNDStatusCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
         }
         /// <summary>
         /// Command to excucte Mic command
@@ -2272,11 +2274,11 @@ namespace Dialer.ViewModels
                 {
                     _boxManager.Socket_SendMessage(CmdProvider.GetKeyHookCmd(1, EDialerPhoneType.Telco) + " " + "0", true);
                 }
-                else if (_generalDialerSettings.ActiveConnection?.PhoneType == EDialerPhoneType.VoIP
+                else if (_generalDialerSettings.ActiveConnection?.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER
                          && (_boxManager.AppState == EAppDialerState.Dialing || _boxManager.AppState == EAppDialerState.Incoming))
                 {
                     _boxManager.CustomUserUIaction = ECustomUserUIactions.CALL_BUTTON_ACTION;
-                    _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VoIP) + " " + _boxManager.OffHookLinePartyId.ToString(), true);
+                    _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + _boxManager.OffHookLinePartyId.ToString(), true);
                 }
                 else
                 {
@@ -2285,16 +2287,16 @@ namespace Dialer.ViewModels
             }
             else
             {
-                if (_generalDialerSettings.ActiveConnection?.PhoneType == EDialerPhoneType.VoIP)
+                if (_generalDialerSettings.ActiveConnection?.PhoneType == EDialerPhoneType.VOIP_TYPE_DIALER)
                 {
                     if (_boxManager.AppState == EAppDialerState.Idle)
                     {
-                        _boxManager.Socket_SendMessage(CmdProvider.GetKeyHookCmd(1, EDialerPhoneType.VoIP), true);
+                        _boxManager.Socket_SendMessage(CmdProvider.GetKeyHookCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                     }
                     else if (_boxManager.AppState == EAppDialerState.Dialing || _boxManager.AppState == EAppDialerState.Incoming)
                     {
                         _boxManager.CustomUserUIaction = ECustomUserUIactions.CALL_BUTTON_ACTION;
-                        _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VoIP) + " " + _boxManager.OffHookLinePartyId.ToString(), true);
+                        _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + _boxManager.OffHookLinePartyId.ToString(), true);
                     }
                 }
                 else
@@ -2330,7 +2332,7 @@ namespace Dialer.ViewModels
 
                 if (_generalDialerSettings != null && _generalDialerSettings.AutomaticalyManageFavorites)
                 {
-                    _favoritesVM.NavigateTo(CurrentScreen.FavoritesIndex);
+                    _favoritesVM.NavigateTo(CurrentScreen.Favorites_Main);
 
                     // Filter out the outgoing calls
                     List<LogHistoryEntryModel> lstLogHistory = GetCallLogs().Where(x => x.CallHistoryType == ECallHistoryType.Outgoing).ToList();
@@ -2588,7 +2590,7 @@ namespace Dialer.ViewModels
                 RoomNameContent = Properties.Resources.ConnectionOffline;
                 CanShowCallForwarding = true;
 
-                NavigateToTab((int)EDialerMainTab.Favorites);
+                NavigateToTab((int)EScreens.Favorites);
             }
 
             bool conn = _boxManager.Socket_Connect(_generalDialerSettings.ActiveConnection);
@@ -2613,7 +2615,7 @@ namespace Dialer.ViewModels
         /// <param name="regStatus"></param> SIP registered status
         private void UpdateIndicator(EDialerPhoneType phoneType, bool bOnline, ELineRegistryStatus regStatus)
         {
-            if (phoneType == EDialerPhoneType.VoIP)
+            if (phoneType == EDialerPhoneType.VOIP_TYPE_DIALER)
             {
                 if (bOnline)
                 {
@@ -2622,16 +2624,16 @@ namespace Dialer.ViewModels
                     // and keeps the icon.
                     switch (regStatus)
                     {
-                        case ELineRegistryStatus.DeviceNotRegistered:
+                        case ELineRegistryStatus.NotRegistered:
                             break;
 
-                        case ELineRegistryStatus.DeviceRegistered:
+                        case ELineRegistryStatus.Registered:
                         case ELineRegistryStatus.SignalQualityOK:
                             CanShowCallForwarding = true;
                             ConnectionShortcut = GeneralUtils.ConvertBitmap(Properties.Resources.Connection_green_64);
                             break;
 
-                        case ELineRegistryStatus.DeviceFailedRegistration:
+                        case ELineRegistryStatus.RegistrationFailed:
                         case ELineRegistryStatus.CommunicationError:
                             CanShowCallForwarding = true;
                             ConnectionShortcut = GeneralUtils.ConvertBitmap(Properties.Resources.Connection_red_64);
@@ -2722,7 +2724,7 @@ namespace Dialer.ViewModels
             strBuilder.Append("\r\n Line ID -- ");
             strBuilder.Append(e.LineInfo.ID);
 
-            if (enType == EDialerPhoneType.VoIP)
+            if (enType == EDialerPhoneType.VOIP_TYPE_DIALER)
             {
                 strBuilder.Append("\r\n SIP Registry status -- ");
                 strBuilder.Append(e.LineInfo.LineRegistryStatus);
@@ -2732,7 +2734,7 @@ namespace Dialer.ViewModels
             strBuilder.Append("\r\n Comments -- ");
             strBuilder.Append(e.LineInfo.Comments);
 
-            if (enType == EDialerPhoneType.VoIP)
+            if (enType == EDialerPhoneType.VOIP_TYPE_DIALER)
             {
                 strBuilder.Append("\r\n IsRegstatusUnknow -- ");
                 strBuilder.Append(e.LineInfo.IsRegststusUnknown);
@@ -2833,7 +2835,7 @@ namespace Dialer.ViewModels
                 // room number.
                 switch (cfwType)
                 {
-                    case ECallForwardingType.Off:
+                    case ECallForwardingType.None:
                         CallFwdSource = GeneralUtils.ConvertBitmap(Properties.Resources.Forward_64);
                         _generalDialerSettings.SwitchCallForwardingTitle = false;
                         RoomNumberContent = _generalDialerSettings.RoomNumber;
@@ -2844,7 +2846,7 @@ namespace Dialer.ViewModels
                         this.CallForwardingVM.CFActivateEnable = true;
                         break;
 
-                    case ECallForwardingType.Permanent_Always:
+                    case ECallForwardingType.All:
                         if (this.PhoneBookVM.FindContactInPhoneBookByNumber(sCallforwardingNumber, out contact, out index))
                         {
                             this.CallForwardingVM.ForwardCallToContent = contact.Name + " " + sCallforwardingNumber;
@@ -2865,10 +2867,10 @@ namespace Dialer.ViewModels
                         // SwitchCallForwardingTitle starts the room number blink in
                         // CallForwardingIndicatorTimer_Tick.
                         _generalDialerSettings.SwitchCallForwardingTitle = true;
-                        _generalDialerSettings.EnCallForwardingType = ECallForwardingType.Permanent_Always;
+                        _generalDialerSettings.EnCallForwardingType = ECallForwardingType.All;
                         break;
 
-                    case ECallForwardingType.Busy_On_Me:
+                    case ECallForwardingType.OnBusy:
                         if (this.PhoneBookVM.FindContactInPhoneBookByNumber(sCallforwardingNumber, out contact, out index))
                         {
                             this.CallForwardingVM.ForwardCallToContent = contact.Name + " " + sCallforwardingNumber;
@@ -2888,10 +2890,10 @@ namespace Dialer.ViewModels
                         CallFwdSource = GeneralUtils.ConvertBitmap(Properties.Resources.Forward_enabled_64);
                         _generalDialerSettings.CallForwrdNumbr = sCallforwardingNumber;
                         _generalDialerSettings.SwitchCallForwardingTitle = true;
-                        _generalDialerSettings.EnCallForwardingType = ECallForwardingType.Busy_On_Me;
+                        _generalDialerSettings.EnCallForwardingType = ECallForwardingType.OnBusy;
                         break;
 
-                    case ECallForwardingType.Unanswered:
+                    case ECallForwardingType.OnNoReply:
                         if (this.PhoneBookVM.FindContactInPhoneBookByNumber(sCallforwardingNumber, out contact, out index))
                         {
                             this.CallForwardingVM.ForwardCallToContent = contact.Name + " " + sCallforwardingNumber;
@@ -2911,7 +2913,7 @@ namespace Dialer.ViewModels
                         CallFwdSource = GeneralUtils.ConvertBitmap(Properties.Resources.Forward_enabled_64);
                         _generalDialerSettings.CallForwrdNumbr = sCallforwardingNumber;
                         _generalDialerSettings.SwitchCallForwardingTitle = true;
-                        _generalDialerSettings.EnCallForwardingType = ECallForwardingType.Unanswered;
+                        _generalDialerSettings.EnCallForwardingType = ECallForwardingType.OnNoReply;
                         break;
                 }
             }
@@ -3218,7 +3220,7 @@ namespace Dialer.ViewModels
                         // The box manager party is reset to Idle by hand, so an end of call made
                         // on the device and not from the dialer still leaves the stored state
                         // idle.
-                        _boxManager.SetLinePartyState(0, 0, ELinePartyState.Idle); // Added to fix the bug for the telco end call from EX - not from Dialer
+                        _boxManager.SetLinePartyState(0, 0, ELinePartyState.NO_ACTIVE_CALL); // Added to fix the bug for the telco end call from EX - not from Dialer
 
                         return;
                     }

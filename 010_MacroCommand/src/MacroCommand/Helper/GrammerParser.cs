@@ -5,11 +5,7 @@ using System.Reflection;
 using System.Collections.Generic;
 
 using Common;
-using Common.Filters;
-using Common.KernelModel;
-using Common.Constants;
 
-using RVClientCore2022;
 
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
@@ -203,7 +199,7 @@ namespace MacroCommand.Helper
 		{
 			// Only a SetToken whose CommandId is still COMMANDID_INVALID is walked; any other
 			// command token is dropped together with its children.
-			if (root.CommandId == CommandId.COMMANDID_INVALID && root is SetToken)
+			if (root.CommandId == CommandId.None && root is SetToken)
 			{
 				EnterSet_statment(root as SetToken);
 				// The child is walked between Enter and Exit so the set statement brackets the
@@ -222,7 +218,7 @@ namespace MacroCommand.Helper
 		{
 			// The result is discarded, and IsAllowedCommand always returns true, so this check
 			// never blocks a statement.
-			IsAllowedCommand(CommandId.COMMANDID_INVALID);
+			IsAllowedCommand(CommandId.None);
 		}
 
 		private bool IsAllowedCommand(CommandId CommandId)
@@ -407,8 +403,8 @@ namespace MacroCommand.Helper
 					return null;
 
 				// GetType() returns the runtime type of the display-type object rather than the
-				// property's own type, and it never yields null, so the fallback below cannot run.
-				var propertyType = ReflectionHelpers.GetDisplayType(propertyInfo).GetType();
+				// property's own type; a property without a display type falls back to its own type.
+				var propertyType = ReflectionHelpers.GetDisplayType(propertyInfo)?.GetType();
 				if (propertyType == null)
 					propertyType = propertyInfo.PropertyType;
 				return new Tuple<uint, Type, Type>(propertyID, propertyType, propertyInfo.PropertyType);

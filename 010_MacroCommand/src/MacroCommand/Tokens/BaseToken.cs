@@ -1,19 +1,12 @@
-using Antlr4.Runtime;
 using Common;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using MacroCommand.Base;
 using MacroCommand.CommandComponents;
-using MacroCommand.CommandLabel;
-using MacroCommand.Commands;
-using MacroCommand.Compilers;
 using MacroCommand.Editors;
 using MacroCommand.Generics;
 using MacroCommand.Helper;
 using MacroCommand.Interfaces;
 using MacroCommandCompiler.Helper;
-using RoomrV10.v1_4.Compilers;
-using RoomrV10.v1_4.Extensions;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -151,7 +144,7 @@ namespace MacroCommand.Tokens
 		private IEnumerable<CommandId> GetAllowedCommands()
 		{
 			return new List<CommandId> { 
-					CommandId.Set, 
+					CommandId.eSet, 
 					CommandId.SetFilter, 
 					CommandId.ClearFilter, 
 					CommandId.GroupGain, 
@@ -1061,14 +1054,14 @@ namespace MacroCommand.Tokens
 				{
 					evl.SelectedEnum = EOnOff.Off;
 				}
-				else if (enumType == typeof(EAgcAlcMode))
+				else if (enumType == typeof(EAGC_ALCMode))
 				{
-					evl.SelectedEnum = EAgcAlcMode.Off;
+					evl.SelectedEnum = EAGC_ALCMode.Off;
 					objectData = Convert.ToByte(0);
 				}
 				else if (enumType == typeof(EGRCoarseGainValues))
 				{
-					evl.SelectedEnum = EGRCoarseGainValues.Minus48;
+					evl.SelectedEnum = EGRCoarseGainValues.dB0;
 					objectData = Convert.ToByte(0);
 				}
 				else if (enumType == typeof(EBoolean))
@@ -1424,7 +1417,7 @@ namespace MacroCommand.Tokens
 			return suggestions.Where(s => !exclude.Contains(s.DisplayName)).Distinct().ToList();
 		}
 
-		protected IEnumerable<ICmdViewModel> GenerateCrosspointType(CrossPointType crossPoint)
+		protected IEnumerable<ICmdViewModel> GenerateCrosspointType(CrosspointType crossPoint = CrosspointType.NONE)
 		{
 			IList<ICmdViewModel> suggestions = new List<ICmdViewModel>();
 			ICmdViewModel suggestion = null;
@@ -1460,9 +1453,9 @@ namespace MacroCommand.Tokens
 			return vm;
 		}
 
-		internal CrossPointType GetCrossPointType(string value)
+		internal CrosspointType GetCrossPointType(string value)
 		{
-			return EnumDescription.ValueOf<CrossPointType>(value);
+			return EnumDescription.ValueOf<CrosspointType>(value);
 		}
 
 		protected ICmdViewModel GenerateLocationSuggestions(CommandId cmd, bool sourceLoc = true, bool genereateRoute = true)
@@ -1470,7 +1463,7 @@ namespace MacroCommand.Tokens
 			ICmdViewModel vm = null;
 			switch (cmd)
 			{
-				case CommandId.Set:
+				case CommandId.eSet:
 					CmdMultiSelectData tmp;
 					if (genereateRoute)
 					{
