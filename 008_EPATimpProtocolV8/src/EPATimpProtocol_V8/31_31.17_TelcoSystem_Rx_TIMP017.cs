@@ -326,7 +326,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (UInt32)47, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt32)3, ID);
 
             GetEPAConfigString(configBeginning, ref configString);
             
@@ -350,7 +350,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (UInt32)47, ID);
+            configString = string.Format("{0},{1}", (UInt32)3, ID);
         }
 
         /// <summary>
@@ -364,46 +364,46 @@ namespace EPATimpProtocol_V8
             // appended.
             string subBlockPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if ((uint)47 != subBlockNumber)
+            if ((uint)3 != subBlockNumber)
             {
                 switch ((uint)subBlockNumber)
                 {
                     default:
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxLEVEL:
+                    case 1:
                         TIMP017Telco_RxLEVEL.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxSETTINGS:
+                    case 2:
                         TIMP017Telco_RxSETTINGS.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxKEY:
+                    case 3:
                         TIMP017Telco_RxKEY.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxNOTIFICATION:
+                    case 4:
                         TIMP017Telco_RxNOTIFICATION.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxNC:
+                    case 5:
                         TIMP017Telco_RxNC.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxEC:
+                    case 6:
                         TIMP017Telco_RxEC.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxCE:
+                    case 7:
                         TIMP017Telco_RxCE.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxALC:
+                    case 8:
                         TIMP017Telco_RxALC.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
-                    case (uint)C1PacketDataElementType.TIMP017Telco_RxINQUIRE:
+                    case 9:
                         TIMP017Telco_RxINQUIRE.GetEPAMacroString(subBlockPrefix, subBlockNumber, parameterNumber, ref macrostring);
                         break;
 
