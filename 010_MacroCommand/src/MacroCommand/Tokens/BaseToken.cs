@@ -969,7 +969,7 @@ namespace MacroCommand.Tokens
 			val = val.Replace("0x", "", System.StringComparison.InvariantCulture);
 			object numericVal = null;
 
-			if (propertyTypeId == (byte)EDataType.String)
+			if (propertyTypeId == (byte)EDataType.UTF8_String)
 			{
 				if (!string.IsNullOrWhiteSpace(val))
 				{
@@ -986,25 +986,25 @@ namespace MacroCommand.Tokens
 				}
 				switch ((EDataType)propertyTypeId)
 				{
-					case (EDataType.Byte):
+					case (EDataType.UInt_8):
 						numericVal = Convert.ToByte(val, new CultureInfo("en-US"));
 						break;
-					case (EDataType.UInt16):
+					case (EDataType.UInt_16):
 						numericVal = Convert.ToUInt16(val, new CultureInfo("en-US"));
 						break;
-					case (EDataType.UInt32):
+					case (EDataType.UInt_32):
 						numericVal = Convert.ToUInt32(val, new CultureInfo("en-US"));
 						break;
-					case (EDataType.UInt64):
+					case (EDataType.UInt_64):
 						numericVal = Convert.ToUInt64(val, new CultureInfo("en-US"));
 						break;
-					case (EDataType.Int16):
+					case (EDataType.Int_16):
 						numericVal = Convert.ToInt16(val, new CultureInfo("en-US"));
 						break;
-					case (EDataType.Int32):
+					case (EDataType.Int_32):
 						numericVal = Convert.ToInt32(val, new CultureInfo("en-US"));
 						break;
-					case (EDataType.Int64):
+					case (EDataType.Int_64):
 						numericVal = Convert.ToInt64(val, new CultureInfo("en-US"));
 						break;
 					case (EDataType.Single):
