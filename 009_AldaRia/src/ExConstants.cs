@@ -23,5 +23,29 @@ namespace DmsProtocol_V1
         public const string LOCAL_UPDATE_FILE_NAME = "local-" + WEBSITEDOWNLOADFILEDEFAULT;
 
         public const string INSTALLERSETUPEXT = ".exe";
+
+        /// <summary>
+        /// Name of a new project (the program's resources call it so too).
+        /// </summary>
+        public const string DefaultProjectName = "NewProject";
+
+        /// <summary>
+        /// Base of configuration names: "Part_A" + "_" + this + "_1" gives "Part_A_Preset_1",
+        /// the name the CP2 project starts with.
+        /// </summary>
+        public const string BaseNameConfig = "Preset";
+
+        // The tree gives no default stack credentials or time servers; new projects start with
+        // none set.
+        public const string DefaultUsername = "";
+        public const string DefaultPassword = "";
+        public const string DefaultTimeServer1 = "";
+        public const string DefaultTimeServer2 = "";
+
+        // Cameras a stack may hold (the camera resource code gives 4 as its example limit).
+        public const int MaxCamerasAllowedPerCP2Stack = 4;
+        public const int MaxCamerasAllowedPerHuddleStack = 4;
+        public const int MaxCamerasAllowedPerZalviroStack = 4;
+        public const int MaxCamerasAllowedPerVersaStack = 4;
     }
 }
