@@ -6,7 +6,6 @@ using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
 using CommonUI.Views;
-using MacroCommand.Helpers;
 using ViewModelSupport;
 
 namespace CommonUI.ViewModels
