@@ -1,8 +1,4 @@
-using RmrCommunication;
-using RmrCommunication.Helpers.PacketHelpers;
-using RmrCommunication.PacketStructureHelpers;
-using RmrSupport;
-using RmrSupport.Data;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -3851,7 +3847,7 @@ namespace DmsProtocol_V1
             
             // InitPayload sets the type before anything can fail, so the out parameter always
             // carries the Dialog360DeviceProps type even when building the body fails below.
-            C1Packet.InitPayload(out payload, (uint)Constants.EDataType.Dialog360DeviceProps, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Dialog360DeviceProps, 10);
 
             try
             {

@@ -1,3 +1,4 @@
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -5,7 +6,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
-using Constants = PelreTix.C1Packet.Constants;
 
 namespace DmsProtocol_V1
 {
@@ -305,7 +305,7 @@ namespace DmsProtocol_V1
 		public virtual bool GetPayloadData( out C1Packet.SPayload payload )
 		{
 			bool success = true;
-			C1Packet.InitPayload( out payload, (uint)(Constants.EDataType.EQBand), 10 );
+			C1Packet.InitPayload( out payload, (ushort)(Constants.EDataType.EQBand), 10 );
 
 			try
 			{

@@ -1,3 +1,5 @@
+using CommonResources;
+using PelreTix;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -8,8 +10,6 @@ using System.Xml.Linq;
 using System.Linq;
 using System.Globalization;
 using System.Xml.Serialization;
-using Utah_CS_Lib;
-using DmsProtocol_V1.CommonResources;
 
 namespace DmsProtocol_V1
 {
@@ -2692,7 +2692,7 @@ namespace DmsProtocol_V1
             bool success = true;
             // The header type is set to Microphone, which SetPayloadData checks before it reads
             // anything.
-            C1Packet.InitPayload(out payload, (uint)Constants.EDataType.Microphone, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Microphone, 10);
 
             try
             {

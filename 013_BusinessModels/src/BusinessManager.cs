@@ -58,10 +58,16 @@ namespace BusinessModels
         public UpdateManager UpdateManager { get; } = new UpdateManager();
 
         /// <summary>
+        /// Where the model objects register their meters; the registrations go out as commands.
+        /// </summary>
+        public IMeterManagerExt MeterMgr { get; }
+
+        /// <summary>
         /// Private constructor to silence default constructor
         /// </summary>
         private BusinessManager() : base()
         {
+            MeterMgr = new MeterManager(this);
             CmdManager.CommandReceived          += CmdManager_CommandReceived;
             CmdManager.Progress                 += CmdManager_Progress;
             CmdManager.DeviceChanged            += CmdManager_DeviceChanged;
@@ -329,7 +335,7 @@ namespace BusinessModels
                 {
                     _ProgressReason = EPayloadType.eDeviceTypeNotUpdateableWindows;
                     Progress?.Invoke(this, new ProgressEventArgs(rc, 0, 0, 0, _ProgressReason, false, 0));
-                    DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.eIncompatible));
+                    DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.IncompatibleDeviceType));
                 }
             }
             else
@@ -340,7 +346,7 @@ namespace BusinessModels
             return rc;
         }
 
-        public void DisconnectFromDevice(EDisconnectReason reason = EDisconnectReason.eNormal)
+        public void DisconnectFromDevice(EDisconnectReason reason = EDisconnectReason.Normal)
         {
             // Pass event to close indications
             DeviceDisconnectingEvent?.Invoke(this, new DisconnectingEventArgs(reason));
@@ -1051,7 +1057,7 @@ namespace BusinessModels
                             // connection-lost disconnect is raised; boomeranged copies do not.
                             if (!e.Cmd.Boomeranged)
                             {
-                                DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.eConnectionLost));
+                                DeviceDisconnected?.Invoke(this, new DisconnectedEventArgs(EDisconnectReason.CommunicationsError));
                             }
                             break;
 
@@ -1203,7 +1209,7 @@ namespace BusinessModels
         /// Maps a device data type to its family; any unlisted type gives eUnknown, which matches
         /// none of the kernel manager branches in ConnectToDevice.
         /// </summary>
-        private static EDeviceTypes GetDeviceTypeFromDataType(uint type)
+        internal static EDeviceTypes GetDeviceTypeFromDataType(uint type)
         {
             switch ((EDataType)type)
             {

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
+using PelreTix;
 
 /// <summary>
 /// Holds one reference-gain setting for a beamforming mic: a gain kept within −12..12, an ID, and
@@ -215,55 +216,55 @@ public class CTIMP017Beamforming_MicREFGAIN: INotifyPropertyChanged
     }
 
     // ConfigString methods - return a command string that can be sent to the device
-    public virtual void GetIXDEZOConfigString(ref string configString)
+    public virtual void GetEPAConfigString(ref string configString)
     {
-        var configBeginning = string.Format("{0},{1},", (ushort)ESubBlockNumber.TIMP017Beamforming_MicREFGAIN, ID);
-        GetIXDEZOConfigString(configBeginning, ref configString);
+        var configBeginning = string.Format("{0},{1},", (ushort)6, ID);
+        GetEPAConfigString(configBeginning, ref configString);
     }
 
-    public virtual void GetIXDEZOConfigString(string configBeginning, ref string configString)
+    public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
         // For sub-block S, ID 7 and gain −6, the appended line is "S,7,S,1,-6" followed by CRLF. A
         // negative value prints with its sign.
         configString +=
-            string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ESubBlockNumber.TIMP017Beamforming_MicREFGAIN, 1, _TIMP017Beamforming_MicREFGAIN.TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN);
+            string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, 1, _TIMP017Beamforming_MicREFGAIN.TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN);
     }
     
-    public virtual void GetIXDEZOGroupConfigString(ref string configString)
+    public virtual void GetEPAGroupConfigString(ref string configString)
     {
         // Overwrites configString instead of appending to it.
-        configString = string.Format("{0},{1}", (ushort)ESubBlockNumber.TIMP017Beamforming_MicREFGAIN, ID);
+        configString = string.Format("{0},{1}", (ushort)6, ID);
     }
 
     // Macro/Custom IXDEZO Protocol string methods - return (PROPERTY VALUE, SOB, PN) tuples that can be sent to the device via string substitution
-    public virtual void GetIXDEZOMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
+    public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
     {
         macrostring = String.Empty;
         // This value is built but never read.
         var closure = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
         
-        if (subBlockNumber == (ushort)ESubBlockNumber.TIMP017Beamforming_MicREFGAIN && parameterNumber == 1) // REFGAIN_GAIN
+        if (subBlockNumber == (ushort)6 && parameterNumber == 1) // REFGAIN_GAIN
         {
             macrostring = string.Format("{0},{1}", prefix, _TIMP017Beamforming_MicREFGAIN.TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN);
         }
     }
 
     // IXDEZO Command methods
-    public virtual void GetIXDEZOPayloadLength(ref string payloadLength)
+    public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
         // The length is 8 + 0 = 8, since ID contributes no characters.
         var payloadLengthNumber = (UInt32)(TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN_MaxParameterSize + ID_MaxParameterSize);
         payloadLength = String.Format("{0}", payloadLengthNumber);
     }
     
-    public virtual void GetIXDEZOCommandPayload(ref string payload)
+    public virtual void GetEPACommandPayload(ref string payload)
     {
         // The third argument is the width of the value's text including any sign, for example 3
         // for −12.
         payload += C1Packet.ConvertNumberToString(_TIMP017Beamforming_MicREFGAIN.TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN, TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN_MaxParameterSize, this.TIMP017Beamforming_MicREFGAIN_REFGAIN_GAIN.ToString().Length);
     }
 
-    public virtual void SetIXDEZOCommandPayload(string payload)
+    public virtual void SetEPACommandPayload(string payload)
     {
         int index = 0;
         // Convert.ToInt16 throws OverflowException if the number is outside the Int16 range. A

@@ -4,10 +4,8 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Xml.XPath;
-using C1Logger;
-using Resources;
+using PelreTix;
 using System.Windows;
-using static EPATimpProtocol_V8.EPACommon;
 
 namespace EPATimpProtocol_V8
 {
@@ -832,18 +830,18 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_GROUP, TIMP018SRMicrophoneGATING_GATING_GROUP);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_NONE, TIMP018SRMicrophoneGATING_GATING_NONE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_MODE, TIMP018SRMicrophoneGATING_GATING_MODE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_CHAIRMAN, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_PA_ADAPT, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_GATE_RATIO, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_HOLD_TIME, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_DECAY_RATE, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)ECommand.TIMP018SRMicrophoneGATING_GATING_STATUS, TIMP018SRMicrophoneGATING_GATING_STATUS);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)1, TIMP018SRMicrophoneGATING_GATING_GROUP);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)2, TIMP018SRMicrophoneGATING_GATING_NONE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)3, TIMP018SRMicrophoneGATING_GATING_MODE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)4, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)5, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)6, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)7, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)8, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)9, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)10, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)11, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)12, TIMP018SRMicrophoneGATING_GATING_STATUS);
         }
 
         /// <summary>
@@ -867,40 +865,40 @@ namespace EPATimpProtocol_V8
             {
                 switch (parameterNumber)
                 {
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_GROUP:
+                    case (uint)1:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_GROUP);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_NONE:
+                    case (uint)2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_NONE);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_MODE:
+                    case (uint)3:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_MODE);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_CHAIRMAN:
+                    case (uint)4:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_PA_ADAPT:
+                    case (uint)5:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB:
+                    case (uint)6:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL:
+                    case (uint)7:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN:
+                    case (uint)8:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_GATE_RATIO:
+                    case (uint)9:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_HOLD_TIME:
+                    case (uint)10:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_DECAY_RATE:
+                    case (uint)11:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE);
                         break;
-                    case (uint)ECommand.TIMP018SRMicrophoneGATING_GATING_STATUS:
+                    case (uint)12:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_STATUS);
                         break;
                 }
@@ -940,17 +938,17 @@ namespace EPATimpProtocol_V8
         {
             // Each number is padded to its MaxParameterSize: 5 for the byte fields and 7 for the
             // decimal fields.
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_GROUP), TIMP018SRMicrophoneGATING_GATING_GROUP_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_GROUP.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_NONE), TIMP018SRMicrophoneGATING_GATING_NONE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_NONE.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_MODE), TIMP018SRMicrophoneGATING_GATING_MODE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_MODE.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_CHAIRMAN), TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_PA_ADAPT), TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB), TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL), TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN), TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_GATE_RATIO), TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_HOLD_TIME), TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME.ToString().Length);
-            payload += EPACommon.C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_DECAY_RATE), TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_GROUP), TIMP018SRMicrophoneGATING_GATING_GROUP_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_GROUP.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_NONE), TIMP018SRMicrophoneGATING_GATING_NONE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_NONE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_MODE), TIMP018SRMicrophoneGATING_GATING_MODE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_MODE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_CHAIRMAN), TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_PA_ADAPT), TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB), TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL), TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN), TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_GATE_RATIO), TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_HOLD_TIME), TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(((Decimal)TIMP018SRMicrophoneGATING_GATING_DECAY_RATE), TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE.ToString().Length);
             // The status is appended raw, with no padding. Since its MaxParameterSize is 0 and the
             // setter only accepts an empty string, it adds nothing to a payload built from stored
             // state.
@@ -969,19 +967,19 @@ namespace EPATimpProtocol_V8
             // Convert.ToByte rounds the decimal to the nearest integer and throws
             // OverflowException below 0 or above 255. Values inside that range still pass through
             // the setter, which clamps and validates them.
-            TIMP018SRMicrophoneGATING_GATING_GROUP = System.Convert.ToByte(EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_GROUP_MaxParameterSize));
-            TIMP018SRMicrophoneGATING_GATING_NONE = System.Convert.ToByte(EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_NONE_MaxParameterSize));
-            TIMP018SRMicrophoneGATING_GATING_MODE = System.Convert.ToByte(EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_MODE_MaxParameterSize));
-            TIMP018SRMicrophoneGATING_GATING_CHAIRMAN = System.Convert.ToByte(EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize));
-            TIMP018SRMicrophoneGATING_GATING_PA_ADAPT = System.Convert.ToByte(EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize));
-            TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB = System.Convert.ToByte(EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize));
+            TIMP018SRMicrophoneGATING_GATING_GROUP = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_GROUP_MaxParameterSize));
+            TIMP018SRMicrophoneGATING_GATING_NONE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_NONE_MaxParameterSize));
+            TIMP018SRMicrophoneGATING_GATING_MODE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_MODE_MaxParameterSize));
+            TIMP018SRMicrophoneGATING_GATING_CHAIRMAN = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize));
+            TIMP018SRMicrophoneGATING_GATING_PA_ADAPT = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize));
+            TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize));
             // Decimal fields go straight to their setters, so an off-grid value (for example
             // -30.2) is dropped and the previous level stays.
-            TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL = EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize);
-            TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN = EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize);
-            TIMP018SRMicrophoneGATING_GATING_GATE_RATIO = EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize);
-            TIMP018SRMicrophoneGATING_GATING_HOLD_TIME = EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize);
-            TIMP018SRMicrophoneGATING_GATING_DECAY_RATE = System.Convert.ToByte(EPACommon.C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize));
+            TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL = C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize);
+            TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN = C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize);
+            TIMP018SRMicrophoneGATING_GATING_GATE_RATIO = C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize);
+            TIMP018SRMicrophoneGATING_GATING_HOLD_TIME = C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize);
+            TIMP018SRMicrophoneGATING_GATING_DECAY_RATE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize));
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Properties;
 using Dialer.Models;
 using System;
@@ -27,14 +27,14 @@ namespace Dialer.Helpers
         {
             VolumeControlCommand obj1 = new VolumeControlCommand
             {
-                CmdType = EVolumeCommandType.VOLDOWN,
+                CmdType = EVolumeCommandType.Down,
                 VolumeCommandPress = "",
                 VolumeCommandRelease = "",
                 VolumeSliderChangedNotification = ""
             };
             VolumeControlCommand obj2 = new VolumeControlCommand
             {
-                CmdType = EVolumeCommandType.VOLUP,
+                CmdType = EVolumeCommandType.Up,
                 VolumeCommandPress = "",
                 VolumeCommandRelease = "",
                 VolumeSliderChangedNotification = ""
@@ -91,18 +91,21 @@ namespace Dialer.Helpers
             _ConnectionObj = new ConnectionModel();
             _ConnectionObj.Id = connectionID;
             _ConnectionObj.ConnectionMethod = EDialerConnectionMethod.Serial;
-            _ConnectionObj.PhoneType = EDialerPhoneType.VoIP;
+            _ConnectionObj.PhoneType = EDialerPhoneType.VOIP_TYPE_DIALER;
             _ConnectionObj.ConnectionName = Resources.ConsoleAIConnection;
             _ConnectionObj.LstVolumeControlCommands = lstVolumeControlCmd;
             _ConnectionObj.LstCustomCommands = lstCustomCommands;
         }
 
         /// <summary>
-        /// Returns true when the options were read and false when reading threw. With zero or one
-        /// argument nothing is read, the profile is not rebuilt, and the result is still true.
+        /// Returns true when the options were read and false when reading threw. Without a '-'
+        /// option (the shell starts the dialer with only /THEME and /LANGUAGE) nothing is read, the
+        /// profile is not rebuilt, and the result is false: no connection was asked for.
         /// </summary>
         public bool ParseCmdArgs(string[] args, int connectionID)
         {
+            if (!args.Skip(1).Any(a => a.StartsWith("-")))
+                return false;
             int length = args.Length;
             int index = 0;
             try
@@ -147,7 +150,7 @@ namespace Dialer.Helpers
                             case "-telnet":
                                 index++;
                                 _ConnectionObj.ConnectionIP = args[index];
-                                _ConnectionObj.ConnectionMethod = EDialerConnectionMethod.Telnet;
+                                _ConnectionObj.ConnectionMethod = EDialerConnectionMethod.VoIP;
                                 break;
 
                             //e.g. -Serial "COM3"
@@ -174,10 +177,10 @@ namespace Dialer.Helpers
                                 // other value, including a typo, selects POTS rather than failing.
                                 if (string.Compare(args[index], "VoIP", true) == 0)
                                 {
-                                    _ConnectionObj.PhoneType = EDialerPhoneType.VoIP;
+                                    _ConnectionObj.PhoneType = EDialerPhoneType.VOIP_TYPE_DIALER;
                                 }
                                 else
-                                    _ConnectionObj.PhoneType = EDialerPhoneType.POTS;
+                                    _ConnectionObj.PhoneType = EDialerPhoneType.Telco;
                                 break;
 
                             case "-EPN":

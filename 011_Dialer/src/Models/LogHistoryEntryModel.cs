@@ -1,4 +1,4 @@
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Models;
 using System;
 
@@ -102,7 +102,7 @@ namespace Dialer.Models
         {
             get
             {
-                return Common.Helpers.EnumDescription.GetDescription(CallHistoryType);
+                return MacroCommand.CommandComponents.EnumDescription.GetDescription(CallHistoryType);
             }
         }
 

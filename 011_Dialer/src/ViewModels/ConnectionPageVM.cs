@@ -1,4 +1,4 @@
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Properties;
 using Dialer.Helpers;
@@ -198,7 +198,7 @@ namespace Dialer.ViewModels
         {
             VolumeControlCommand dialerUpVolumeControlCommand = new VolumeControlCommand
             {
-                CmdType = EVolumeCommandType.VOLUME_UP,
+                CmdType = EVolumeCommandType.Up,
                 VolumeCommandPress = "",
                 VolumeCommandRelease = "",
                 VolumeSliderChangedNotification = "",
@@ -206,7 +206,7 @@ namespace Dialer.ViewModels
 
             VolumeControlCommand dialerDownVolumeControlCommand = new VolumeControlCommand
             {
-                CmdType = EVolumeCommandType.VOLUME_DOWN,
+                CmdType = EVolumeCommandType.Down,
                 VolumeCommandPress = "",
                 VolumeCommandRelease = "",
                 VolumeSliderChangedNotification = "",
