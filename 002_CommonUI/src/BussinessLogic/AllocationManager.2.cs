@@ -3,7 +3,6 @@ using CommonUI.Controls;
 using CommonUI.Helpers;
 using CommonUI.Models;
 using CommonUI.Properties;
-using CommonUI.Undoable;
 using CommonUI.ViewModels;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;

@@ -4,7 +4,6 @@ using System.Windows;
 using C1Logger;
 using Common;
 using CommonUI.Controls;
-using CommonUI.Events;
 using CommonUI.Helpers;
 using CommonUI.Models;
 using CommonUI.ViewModels;

@@ -18,7 +18,6 @@ using Helpers;
 using Models;
 using CommonUI.Helpers;
 using CommonUI.Models;
-using CommonUI.Repositories;
 using CommonUI.Views;
 using CommonUI.Controls;
 using static DmsProtocol_V1.Constants;

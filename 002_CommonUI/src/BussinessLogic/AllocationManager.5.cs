@@ -10,10 +10,8 @@ using CommonUI.Controls;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
-using CommonUI.Utilities;
 using CommonUI.ViewModels;
 using CommonUI.Views;
-using CommonUI.Views.Controls;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using static CommonUI.Enumerations;
@@ -28,7 +26,6 @@ using ChannelVM = CommonUI.ViewModels.FVLazyChannelVM;
 using CommunicationVM = CommonUI.ViewModels.FVLazyCommunicationVM;
 using GroupingDropShadowModel = CommonUI.BussinessLogic.GroupingDropShadowCache.GroupingDropShadowModel;
 using GroupVM = CommonUI.ViewModels.FVLazyGroupVM;
-using VirtualReferenceVM = CommonUI.ViewModels.FVLazyVirtualReferenceVM;
 #endregion
 
 namespace CommonUI.BussinessLogic

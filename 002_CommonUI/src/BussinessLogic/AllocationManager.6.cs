@@ -1,7 +1,6 @@
 using Common;
 using CommonUI.Helpers;
 using CommonUI.Models;
-using CommonUI.Models.IO;
 using CommonUI.Views;
 using DmsProtocol_V1;
 using System;

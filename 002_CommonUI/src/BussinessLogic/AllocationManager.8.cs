@@ -18,7 +18,6 @@ using Common.Helpers;
 using CommonUI.Models;
 using NumericsHelper = Common.Helpers.NumericsHelper;
 using Math = System.Math;
-using CommonUI.ViewModels.Instruments;
 using Enumerations = CommonUI.Enumerations;
 
 namespace CommonUI.BussinessLogic

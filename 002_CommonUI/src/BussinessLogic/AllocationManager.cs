@@ -13,7 +13,6 @@ using static CommonUI.GateSamples.GatingHelper;
 using DmsProtocol_V1;
 using static Enumerations.EnumDevice;
 using CommonUI.Helpers;
-using CommonUI.Animations;
 using System.Windows.Media.Animation;
 using BusinessModels.DlgSettings;
 using BusinessModels;
@@ -25,11 +24,9 @@ using CommonUI.ViewModels;
 using CommonUI.Views;
 using static CommonUI.Enumerations;
 using static CommonUI.ConfigurationModel;
-using CommonUI.DisplaySamples;
 using static CommonUI.DisplaySamples.GridModel;
 using static CommonUI.DisplaySamples.DisplayHelper;
 using UndoFramework.UndoRedoActions;
-using CommonUI.Undo;
 
 namespace CommonUI.BussinessLogic
 {

@@ -5,14 +5,12 @@ using System.Windows;
 using System.Windows.Controls;
 using DmsProtocol_V1;
 using CommonUI.BussinessLogic;
-using CommonUI.Constants;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
 using CommonUI.ViewModels;
 using CommonUI.Views;
 using UndoFramework;
-using CommonUI.UndoableCommand;
 
 namespace CommonUI.BussinessLogic
 {

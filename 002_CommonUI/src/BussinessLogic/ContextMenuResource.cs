@@ -1,7 +1,6 @@
 #region ***** Using *****
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
-using CommonUI.Interfaces.IFVContainable;
 using CommonUI.Models;
 using CommonUI.ViewModels;
 using DmsProtocol_V1;

@@ -1,7 +1,6 @@
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
-using CommonUI.Tasks;
 using CommonUI.ViewModels;
 using DmsProtocol_V1;
 using System;

@@ -1,6 +1,5 @@
 using CommonUI.Helpers;
 using CommonUI.Models;
-using CommonUI.Utils;
 using CommonUI.ViewModels;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;

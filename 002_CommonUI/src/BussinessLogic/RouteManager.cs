@@ -14,7 +14,6 @@ using Common;
 using BusinessModels.Helpers;
 using System.Windows.Threading;
 using BusinessModels;
-using CommonUI.OperatationManagers;
 using static CommonUI.Enumerations;
 
 namespace CommonUI.BussinessLogic

@@ -3,7 +3,6 @@ using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
 using CommonUI.ViewModels;
-using CommonUI.ViewModels.Abstract;
 using DmsProtocol_V1;
 using System;
 using System.Collections.Generic;

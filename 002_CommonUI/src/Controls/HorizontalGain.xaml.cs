@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 
-using CommonUI.Controls.Primitives;
 using CommonUI.Interfaces;
 
 using System.ComponentModel;

@@ -1,6 +1,5 @@
 using BusinessModels;
 using BusinessModels.TreatmentModels;
-using Common.DataHelper;
 using System;
 using System.ComponentModel;
 using System.Reflection;

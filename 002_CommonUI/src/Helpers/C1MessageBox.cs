@@ -7,7 +7,7 @@ using System.Windows.Input;
 using System.Windows.Interop;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using CommonUI.Dialogs;
+using ViewModelSupport;
 using Size = System.Drawing.Size;
 
 namespace CommonUI.Helpers

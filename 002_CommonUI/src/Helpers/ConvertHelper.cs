@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using CommonUI.Controls;
-using CommonUI.Controls.ObjectPickers;
 using CommonUI.Interfaces;
 using CommonUI.ViewModels;
 using DmsProtocol_V1;

@@ -1,13 +1,6 @@
 using BusinessModels;
-using CommonUI.Canvases;
-using CommonUI.Helpers.GatingGroupHierarchy;
-using CommonUI.Helpers.GeometryHelpers;
-using CommonUI.Helpers.PointerHelpers;
-using CommonUI.Tags;
 using CommonUI.ViewModels;
 using CommonUI.Views;
-using CommonUI.Views.Symbols;
-using CommonUI.Views.Symbols.MovingArrows;
 using static CommonUI.Enumerations;
 using System.Collections.Generic;
 using System.Windows;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Common.Extensions;
 using CommonUI.Controls;
 using CommonUI.ViewModels;
 using CommonUI.Views;

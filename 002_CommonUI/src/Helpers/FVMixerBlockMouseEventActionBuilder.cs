@@ -1,6 +1,5 @@
 using Commons;
 using CommonUI;
-using CommonUI.Commands;
 using CommonUI.Controls;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;

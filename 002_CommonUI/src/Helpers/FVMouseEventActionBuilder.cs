@@ -1,6 +1,4 @@
 using Commons;
-using CommonUI.Builders;
-using CommonUI.Commands;
 using CommonUI.Controls;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;

@@ -9,7 +9,6 @@ using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 
 using Common;
-using Common.CmdBuilding;
 using Common.Helpers;
 
 using CommonUI.Helpers;

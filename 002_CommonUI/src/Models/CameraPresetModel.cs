@@ -5,7 +5,6 @@ using static DmsProtocol_V1.Constants;
 using BusinessModels;
 using BusinessModels.Interfaces;
 using Common;
-using Common.CmdBuilding;
 using ViewModelSupport;
 
 namespace CommonUI.Models

@@ -6,9 +6,6 @@ using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 
 using Common;
-using Common.CmdBuilding;
-using Common.CmdBuilding.Group;
-using Common.CmdBuilding.Interfaces;
 
 using BusinessModels;
 using BusinessModels.Interfaces;

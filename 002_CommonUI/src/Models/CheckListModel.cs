@@ -1,9 +1,7 @@
 using BusinessModels;
 using CommonUI.BussinessLogic;
-using CommonUI.FileExport;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
-using CommonUI.Skiavalidations;
 using DmsProtocol_V1;
 using static CommonUI.Enumerations;
 using Microsoft.Win32;

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Media.Media3D;
 using CommonUI.Helpers;
-using CommonUI.Models.Aurora3d;
 using C1Logger;
 using DmsProtocol_V1;
 using System.Collections.ObjectModel;

@@ -1,7 +1,6 @@
 using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
-using CommonUI.Utilities;
 using CommonUI.ViewModels;
 using DmsProtocol_V1;
 using System;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Controls;
 
 using Common;
-using Common.Docking;
 using Common.Helpers;
 using Common.Interfaces;
 
@@ -15,15 +14,11 @@ using ViewModelSupport;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 
-using Common.IO;
 
 using ConfigModels;
 
 using DeviceValueParser_V1;
 
-using CommonUI.UserControls;
-using CommonUI.UserControls.CompositeControls.AdvancedIPSettings;
-using CommonUI.UserControls.DeviceContainer;
 using CommonUI.ViewModels;
 using CommonUI.Collections;
 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows;
 
 using BusinessModels;
-using CommonUI.DmsProtocol_V1;
 using DmsProtocol_V1;
 
 using Common;

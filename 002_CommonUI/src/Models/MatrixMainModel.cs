@@ -9,7 +9,6 @@ using C1Logger;
 using Common;
 using Common.Collections;
 using Common.Helpers;
-using Common.Resx;
 using Commands;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;

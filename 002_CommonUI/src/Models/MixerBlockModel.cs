@@ -7,7 +7,6 @@ using BusinessModels.Interfaces;
 using BusinessModels.Transactions.OperationHandlers;
 using C1Logger;
 using Common.Collections;
-using Common.Resx;
 using Commands;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;

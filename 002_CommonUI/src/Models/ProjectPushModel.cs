@@ -1,5 +1,4 @@
 using BusinessModels;
-using Common.DataExchange.FileGeneration;
 using Common.Interfaces;
 using Common.Web;
 using C1Logger;

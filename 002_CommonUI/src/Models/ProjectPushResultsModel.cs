@@ -2,7 +2,6 @@ using System.Windows;
 using BusinessModels;
 using BusinessModels.Interfaces;
 using Common;
-using Common.Models.ValidationModel;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1.ICmdImpl;

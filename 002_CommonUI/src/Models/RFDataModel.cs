@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Runtime.CompilerServices;
 using DmsProtocol_V1;
-using CommonUI.Annotations;
 using ViewModelSupport;
 using BusinessModels;
 using BusinessModels.Interfaces;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows;
 using BusinessModels;
 using Common;
-using CommonUI.Comparers;
 using CommonUI.Helpers;
 using DmsProtocol_V1;
 using ViewModelSupport;

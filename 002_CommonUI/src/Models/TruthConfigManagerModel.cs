@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Common;
-using Common.BindingManagement;
-using Common.CmdBuilding;
-using Common.Extensions;
 using Common.Helpers;
 
 using ViewModelSupport;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using CommonUI.Extensions;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
@@ -14,7 +13,6 @@ using DmsProtocol_V1.Sensor;
 using Zalviro.ProtocolNames;
 using System.Collections.Concurrent;
 using System.Resources;
-using CommonUI.Dialogs;
 using Common.Constants;
 using static Common.Constants.NorifyPropertyChange;
 using static BusinessModels.ChannelInfo;

@@ -17,7 +17,6 @@ using System.Windows.Input;
 using System.Globalization;
 using System.Windows.Controls;
 using System.Runtime.CompilerServices;
-using CommonUI.Controllers;
 
 namespace CommonUI.ViewModels
 {

@@ -2,7 +2,6 @@ using BusinessModels;
 using BusinessModels.Boxes;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
-using Common.Plugins.CameraPlugin;
 using DmsProtocol_V1;
 using System;
 using System.Collections;

@@ -1,6 +1,4 @@
-using CommonUI.Controls.Maps.Models.GMap;
 using CommonUI.Helpers;
-using CommonUI.Interfaces.MapSupport;
 using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.Views;

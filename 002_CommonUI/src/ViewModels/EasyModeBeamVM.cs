@@ -4,7 +4,6 @@ using DmsProtocol_V1;
 using CommonUI.ViewModels;
 using CommonUI.Helpers;
 using CommonUI.Views;
-using CommonUI.Views.Utils;
 using System.Windows;
 using static CommonUI.Models.ChannelBaseModel;
 using CommonUI.Interfaces;

@@ -8,7 +8,6 @@ using Common;
 using DmsProtocol_V1;
 using CommonUI.Helpers;
 using static Common.TimingConstants;
-using CommonUI.Views.Utils;
 using CommonUI.Properties;
 
 namespace CommonUI.ViewModels

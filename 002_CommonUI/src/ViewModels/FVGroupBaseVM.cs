@@ -8,7 +8,6 @@ using DmsProtocol_V1;
 using Common;
 using System.Windows;
 using CommonUI.Helpers;
-using CommonUI.ViewModels.FlowView;
 using System.Windows.Controls;
 using CommonUI.Views;
 using static CommonUI.Enumerations;

@@ -2,7 +2,6 @@ using Common;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
-using CommonUI.ViewModels.FlowView;
 using CommonUI.Views;
 using DmsProtocol_V1;
 using System.ComponentModel;

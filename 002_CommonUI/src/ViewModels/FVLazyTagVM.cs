@@ -1,8 +1,6 @@
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
-using CommonUI.Models.ConfigConverter;
-using CommonUI.Models.ConfigConverter.V1ToV2;
 using CommonUI.Views;
 using DmsProtocol_V1;
 using System;

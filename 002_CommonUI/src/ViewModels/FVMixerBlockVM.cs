@@ -3,7 +3,6 @@ using CommonUI.Converters;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
-using CommonUI.Serialization;
 using CommonUI.Views;
 using DmsProtocol_V1;
 using System;

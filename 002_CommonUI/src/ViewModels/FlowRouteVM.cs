@@ -1,4 +1,3 @@
-using CommonUI.Business;
 using CommonUI.Controls;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;

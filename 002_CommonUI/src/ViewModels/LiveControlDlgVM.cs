@@ -2,7 +2,6 @@ namespace CommonUI.ViewModels
 {
     using BusinessModels;
     using CommonUI.Models;
-    using CommonUI.Support;
     using CommonUI.Views;
     using SolrifenProtocol_V1;
     using ViewModelSupport;

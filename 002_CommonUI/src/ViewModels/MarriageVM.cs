@@ -17,7 +17,6 @@ using DmsProtocol_V1;
 using Enumerations = Common.Constants.Enumerations;
 using Res = CommonUI.Properties.Resources;
 using ViewModelSupport;
-using CommonUI.UserControls;
 
 namespace CommonUI.ViewModels
 {

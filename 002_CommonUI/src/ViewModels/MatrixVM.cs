@@ -13,7 +13,6 @@ using Common;
 using Common.Collections;
 using Common.Helpers;
 using CommonUI.Controls;
-using CommonUI.Dialogs;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;

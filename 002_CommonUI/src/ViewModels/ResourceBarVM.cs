@@ -1,6 +1,5 @@
 using Common;
 
-using CommonUI.Comparers;
 using CommonUI.Helpers;
 using CommonUI.Models;
 using CommonUI.Properties;

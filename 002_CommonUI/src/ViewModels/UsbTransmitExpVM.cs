@@ -1,4 +1,3 @@
-using CommonUI.Configs;
 using CommonUI.Helpers;
 using CommonUI.Models;
 using CommonUI.Views;

@@ -5,8 +5,6 @@ using System.Windows.Controls;
 using ViewModels.BeamMicArray;
 
 using CommonUI.Views;
-using CommonUI.Dialogs;
-using CommonUI.Commands;
 using ErrorCode;
 
 

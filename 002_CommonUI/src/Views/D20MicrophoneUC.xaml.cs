@@ -2,20 +2,17 @@ using System.Windows;
 using System.Windows.Controls;
 using CommonUI.ViewModels;
 using Implab;
-using CommonUI.Dialogs;
 using C1Common;
 using CommonUI.Controls;
 using System.Xml.Serialization;
 using BusinessModels.BdmFigure;
 using System.Windows.Interop;
 using Common;
-using CommonUI.Effects;
 using System.Runtime.CompilerServices;
 using ChannelCompManager;
 using CommonModels;
 using UndoFramework;
 using CommonUI.Interfaces;
-using CommonUI.ViewModels.Channels;
 
 namespace CommonUI.Views {
     public partial class D20MicrophoneUC : UserControl {

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using CommonUI.ViewModels;
 using Implab;
-using CommonUI.Dialogs;
 using C1Common;
 using CommonUI.Controls;
 using System.Xml.Serialization;
@@ -11,7 +10,6 @@ using System.Windows.Interop;
 using System.Runtime.CompilerServices;
 using System.Windows.Media.Animation;
 using CommonUI.Interfaces;
-using CommonUI.ViewModels.Channels;
 
 namespace CommonUI.Views
 {

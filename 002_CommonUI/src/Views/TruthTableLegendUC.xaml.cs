@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using CommonUI.Languages;
 
 namespace CommonUI.Views
 {

@@ -17,7 +17,6 @@ using Common.Attributes;
 using CommonUI.Interfaces;
 using System.Windows.Media.Converters;
 using System.Data;
-using CommonUI.FlowView.Properties.LineInput;
 
 namespace CommonUI.BussinessLogic.FlowView
 {
