@@ -6,7 +6,6 @@ using CommonUI.Models;
 using CommonUI.ViewModels;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using ZalviroDeviceManager;
 using System.Collections.Concurrent;
 using System.Collections.ObjectModel;
 using System.Diagnostics;

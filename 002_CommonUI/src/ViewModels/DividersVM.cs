@@ -5,8 +5,6 @@ namespace CommonUI.ViewModels
     using System.Linq;
     using BusinessModels;
     using CommonUI.Models;
-    using SolrifenProtocol_V1;
-    using SolrifenProtocol_V1.Messages;
     using ViewModelSupport;
 
 

@@ -3,7 +3,6 @@ namespace CommonUI.ViewModels
     using BusinessModels;
     using CommonUI.Models;
     using CommonUI.Views;
-    using SolrifenProtocol_V1;
     using ViewModelSupport;
 
 

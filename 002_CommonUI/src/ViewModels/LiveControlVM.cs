@@ -8,7 +8,6 @@ namespace CommonUI.ViewModels
     using BusinessModels;
     using CommonUI.Helpers;
     using CommonUI.Models;
-    using SolrifenProtocol_V1;
     using ViewModelSupport;
 
 

@@ -1,15 +1,11 @@
 using System.Windows;
 using System.Windows.Controls;
 using CommonUI.ViewModels;
-using Implab;
-using C1Common;
 using CommonUI.Controls;
 using System.Xml.Serialization;
 using System.Windows.Interop;
 using Common;
 using System.Runtime.CompilerServices;
-using ChannelCompManager;
-using CommonModels;
 using UndoFramework;
 
 namespace CommonUI.Views {

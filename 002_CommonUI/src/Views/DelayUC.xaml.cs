@@ -2,15 +2,11 @@ using BasicContainerLib;
 using System.Windows;
 using System.Windows.Controls;
 using CommonUI.ViewModels;
-using Implab;
-using C1Common;
 using System.Xml.Serialization;
 using BusinessModels.BdmFigure;
 using System.Windows.Interop;
 using Common;
 using System.Runtime.CompilerServices;
-using ChannelCompManager;
-using CommonModels;
 using UndoFramework;
 using CommonUI.Controls;
 

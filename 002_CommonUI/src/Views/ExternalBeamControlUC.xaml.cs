@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using CommonUI.ViewModels;
-using Implab;
-using C1Common;
 using CommonUI.Controls;
 using System.Xml.Serialization;
 using System.Windows.Interop;

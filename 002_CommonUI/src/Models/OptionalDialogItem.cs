@@ -1,0 +1,43 @@
+using DmsProtocol_V1;
+using ViewModelSupport;
+
+namespace CommonUI.Models
+{
+    /// <summary>
+    /// One choice in an option dialog (a device, channel or gating group): its location ID, name
+    /// and text, whether it may be chosen, and whether it is checked.
+    /// </summary>
+    public class OptionalDialogItem : ViewModelBase
+    {
+        private bool _isChecked;
+
+        public OptionalDialogItem(CLocationID locationID, string name, string description, bool availableToSelect)
+        {
+            LocationID = locationID;
+            Name = name;
+            Description = description;
+            AvailableToSelect = availableToSelect;
+        }
+
+        public CLocationID LocationID { get; }
+
+        public string Name { get; }
+
+        public string Description { get; }
+
+        public bool AvailableToSelect { get; }
+
+        public bool IsChecked
+        {
+            get => _isChecked;
+            set
+            {
+                if (_isChecked != value)
+                {
+                    _isChecked = value;
+                    RaisePropertyChanged(nameof(IsChecked));
+                }
+            }
+        }
+    }
+}
