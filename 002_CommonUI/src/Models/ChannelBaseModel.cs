@@ -9,7 +9,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows;
 using System.Xml.Linq;
-using static Common.Enumerations;
+using static CommonUI.Enumerations;
 using static DmsProtocol_V1.Constants;
 using ViewModelSupport;
 using Common.Helpers;

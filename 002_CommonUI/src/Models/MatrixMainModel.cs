@@ -14,7 +14,7 @@ using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using UndoFramework;
 using ViewModelSupport;
-using static Common.Enumerations;
+using static CommonUI.Enumerations;
 using MC3;
 
 namespace CommonUI.Models

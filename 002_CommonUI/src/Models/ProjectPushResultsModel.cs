@@ -7,7 +7,7 @@ using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1.ICmdImpl;
 using UndoFramework;
 using ViewModelSupport;
-using static Common.Enumerations;
+using static CommonUI.Enumerations;
 
 namespace CommonUI.Models
 {

@@ -13,7 +13,6 @@ using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.Helpers;
 using Enumerations = CommonUI.Enumerations;
-using Common.Attributes;
 using CommonUI.Interfaces;
 using System.Windows.Media.Converters;
 using System.Data;
