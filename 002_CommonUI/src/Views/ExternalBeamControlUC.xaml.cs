@@ -2,16 +2,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using CommonUI.ViewModels;
-using Implab;
-using CommonUI.Dialogs;
-using C1Common;
 using CommonUI.Controls;
 using System.Xml.Serialization;
 using System.Windows.Interop;
 using System.Runtime.CompilerServices;
 using System.Windows.Media.Animation;
 using CommonUI.Interfaces;
-using CommonUI.ViewModels.Channels;
 
 namespace CommonUI.Views
 {
