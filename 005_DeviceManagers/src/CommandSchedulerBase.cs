@@ -4,6 +4,7 @@ using System.Threading;
 
 using Common;
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 
 using SmartQ;
 

@@ -9,10 +9,12 @@ using System.Threading.Tasks;
 using C1Logger;
 
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 using static DmsProtocol_V1.Constants;
 using global::Common;
 
 using nsoftware.async.IPWorks;
+using DeviceManagers.Timp;
 
 namespace DeviceManagers.BMA360Dante
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using Common;
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 using Attribute = System.Attribute;
 
 namespace DeviceManagers.BMA360Dante;

@@ -1,7 +1,7 @@
 using System.Text;
 using Common;
 using DmsProtocol_V1;
-using SmartQueue;
+using Constants = DmsProtocol_V1.Constants;
 
 namespace DeviceManagers.BMA360Dante;
 

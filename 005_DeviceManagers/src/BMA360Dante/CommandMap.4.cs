@@ -2,7 +2,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System;
 
-using EVROTRA.SmartQueue;
 
 using DmsProtocol_V1;
 

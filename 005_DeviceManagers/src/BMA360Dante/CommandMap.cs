@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using Common;
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 using Message = C1Logger.Logger;
 using LogType = C1Logger.ELogLevels;
 using C1Logger;

@@ -13,6 +13,7 @@ using C1Logger;
 using Common;
 using Common.Helpers;
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 
 namespace DeviceManagers.BMA360Dante
 {
@@ -102,11 +103,12 @@ namespace DeviceManagers.BMA360Dante
             /// </summary>
             internal void Bind()
             {
-                var netAddresses = AdminUtils.GetUnicastIPInfo(true);
+                // A loopback conduit (a stand-in) is listened for on loopback itself.
+                var netAddresses = IPAddress.IsLoopback(multicastAddress) ? new[] { multicastAddress } : AdminUtils.GetUnicastIPInfo(true).Select(n => n.Address);
                 foreach (var n in netAddresses)
                 {
                     noOfNics++;
-                    var ip = new IPEndPoint(n.Address, _DiscoverListenPort);
+                    var ip = new IPEndPoint(n, _DiscoverListenPort);
                     try
                     {
                         var client = new UdpClient()
@@ -119,7 +121,10 @@ namespace DeviceManagers.BMA360Dante
                         // with 10048 instead of sharing the port silently.
                         client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ExclusiveAddressUse, true);
                         client.Client.Bind(ip);
-                        client.JoinMulticastGroup(multicastAddress);
+                        if (!IPAddress.IsLoopback(multicastAddress))
+                        {
+                            client.JoinMulticastGroup(multicastAddress);
+                        }
                         client.BeginReceive(new AsyncCallback(Receive), new UdpState(ip, client));
                         _clients.Add(client);
                     }
@@ -314,10 +319,10 @@ namespace DeviceManagers.BMA360Dante
             }
         }
 
-        private const ushort _DiscoverSendPort = 10004;
-        private const ushort _DiscoverListenPort = 10005;
+        private static ushort _DiscoverSendPort => DeviceAddresses.DiscoverSendPort;
+        private static ushort _DiscoverListenPort => DeviceAddresses.DiscoverListenPort;
 
-        private readonly IPAddress _DiscoverIP = IPAddress.Parse("239.254.50.157");
+        private readonly IPAddress _DiscoverIP = DeviceAddresses.DiscoverAddress;
         /// <summary>
         /// The key is the device and the value records whether it is currently seen as available.
         /// CheckForDisconnectedDevices sets the value to false.
@@ -555,7 +560,7 @@ namespace DeviceManagers.BMA360Dante
 
                     if (data != null)
                     {
-                        if (_Translator.TranslateCommand(data.Data, out List<ICmd> cmds) == ETranslateResult.DecodeSuccess)
+                        if (_Translator.TranslateCommand(data.Data, out List<ICmd> cmds) == EErrorCode.NoError)
                         {
                             foreach (ICmd cmd in cmds)
                             {

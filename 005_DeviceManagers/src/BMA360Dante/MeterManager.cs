@@ -1,6 +1,7 @@
 using C1Logger;
 using System.Collections.Concurrent;
 using System.Timers;
+using Timer = System.Timers.Timer;
 using DmsProtocol_V1;
 
 namespace DeviceManagers.BMA360Dante

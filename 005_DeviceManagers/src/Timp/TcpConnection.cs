@@ -1,4 +1,5 @@
 using Common;
+using DmsProtocol_V1;
 
 using C1Logger;
 
@@ -13,7 +14,7 @@ using System.Threading;
 namespace DeviceManagers.Timp
 {
     /// <summary>
-    /// Owns one TCP link to the unit on port 4912, bound to a local card on the unit's network.
+    /// Owns one TCP link to the unit on port 4912 (DeviceAddresses.DevicePort), bound to a local card on the unit's network.
     /// Outgoing and incoming byte buffers pass through queues drained by dedicated foreground
     /// threads.
     /// </summary>
@@ -103,7 +104,7 @@ namespace DeviceManagers.Timp
                     localAddress = IPAddress.Any;
                 }
                 _TcpClient = new TcpClient(new IPEndPoint(localAddress, 0));
-                _TcpClient.BeginConnect(Address, _TimpPort, OnConnect, _TcpClient);
+                _TcpClient.BeginConnect(Address, DeviceAddresses.DevicePort, OnConnect, _TcpClient);
             }
             catch
             {
@@ -183,8 +184,6 @@ namespace DeviceManagers.Timp
         /// Pause in milliseconds after each written buffer, so 20 sends take at least one second.
         /// </summary>
         private const int _TimeToWaitForSendingCommands = 50;
-
-        private const int _TimpPort = 4912;
 
         private readonly Queue<byte[]> _SendCommandQueue = new();
 

@@ -7,6 +7,7 @@ using System.Threading;
 using Common.Helpers;
 using Common.Interfaces;
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 using C1Logger;
 using Common;
 using static DmsProtocol_V1.Constants;

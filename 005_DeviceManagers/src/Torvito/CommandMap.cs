@@ -1,6 +1,7 @@
 using C1Logger;
 using Common;
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
