@@ -9,13 +9,12 @@ using C1Logger;
 using Common;
 using Common.Collections;
 using Common.Helpers;
-using Common.Resx;
 using Commands;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using UndoFramework;
 using ViewModelSupport;
-using static Common.Enumerations;
+using static CommonUI.Enumerations;
 using MC3;
 
 namespace CommonUI.Models
