@@ -7,7 +7,7 @@ using Common;
 
 namespace RenroNor
 {
-    public class CommandConverter
+    public partial class CommandConverter
     {
 
         private uint GetIndexOfPlinkDevice(uint type, uint epn)

@@ -2,7 +2,7 @@ using System;
 
 namespace RenroNor;
 
-internal class RoomRConverter
+internal partial class RoomRConverter
 {
     /// <summary>
     /// Picks the location ID for one microphone of a device: the microphone itself when the key's

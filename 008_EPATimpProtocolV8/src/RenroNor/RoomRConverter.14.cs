@@ -6,12 +6,11 @@ using RenroNor;
 
 namespace RenroNor
 {
-    internal class RoomRConverter
+    internal partial class RoomRConverter
     {
 
         #region Common Code
 
-        internal EPPT2RoomRCommon E2RCommon { get; } = null;
 
         #endregion
 

@@ -20,7 +20,6 @@ namespace RenroNor
 {
     partial class RoomRConverter
     {
-        internal EPPT2RoomRCommon E2RCommon { get; }
 
         /// <summary>
         /// Resolves a VoIP setting's location from the second data type of the key; the first,

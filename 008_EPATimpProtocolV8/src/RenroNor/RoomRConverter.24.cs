@@ -37,16 +37,9 @@ namespace RenroNor
 
   internal partial class RoomRConverter
   {
-    private string? _DestinationDirectory;
-    private readonly CVoipSettings _VoipSettings;
 
-    private readonly Dictionary<string, List<RoomCmd>> _RoomProperties;
-    private readonly Dictionary<uint, SDivGPIOTable> _DividerGPIOAssignment;
-    private readonly Dictionary<string, SRoomDivStateTable> _RoomDividerState;
 
-    internal EPPT2RoomRCommon E2RCommon { get; }
 
-    public CKernel? Kernel { get; set; }
 
     private void ParseVoipSettings()
     {

@@ -9,20 +9,8 @@ using Common;
 
 namespace RenroNor
 {
-    internal class RoomRConverter
+    internal partial class RoomRConverter
     {
-        internal EPPT2RoomRCommon E2RCommon { get; }
-        public CKernel Kernel { get; set; }
-        public CVTable VTable { get; set; }
-        private ushort[] _PlinkDownIndex;
-        private readonly Dictionary<Tuple<uint, ushort, uint>, ushort> _PLinkDownMapping;
-        private ushort _GLinkIndex;
-        private readonly Dictionary<Tuple<ushort, uint>, uint> _GLinkAssignmentMapping;
-        private readonly Dictionary<string, List<object>> _Groups;
-        private readonly Dictionary<string, List<CTIMP013Bma360_Speaker>> _Bma360Speakers;
-        private readonly Dictionary<string, List<CHUD001CTH_Beamforming_Speaker>> _BmaCTHSpeakers;
-        private readonly Dictionary<string, List<CMTX>> _Crosspoints;
-        private readonly Dictionary<string, List<CTIMP013Dante_Rx>> _DanteRxs;
         /// <summary>
         /// Converts the Bma360 speaker outputs of one config into target records. Along the way it
         /// fills the shared plink-down, gLink and group tables, and it returns false if any speaker

@@ -3,9 +3,8 @@ using RenroNor;
 
 namespace RenroNor
 {
-    internal class RoomRConverter
+    internal partial class RoomRConverter
     {
-        internal RenroNor.EPPT2RoomRCommon E2RCommon { get; }
 
         /// <remarks>
         /// Copied from CompasEpaConfig_v1.CCompasEpa.GetDantePropsLocationID.
