@@ -309,7 +309,7 @@ namespace DaldaVan
       if (subBlockNumber == (UInt32)21) // parameter within this block
       {
       }
-      else if (subBlockNumber == (UInt32)21)
+      else if (subBlockNumber == (UInt32)1)
       {
         TIMP014GPIOPIN.GetEPAMacroString(configBeginning, subBlockNumber, parameterNumber, ref macrostring);
       }

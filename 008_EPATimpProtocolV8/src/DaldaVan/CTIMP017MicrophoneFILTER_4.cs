@@ -545,7 +545,7 @@ namespace DaldaVan {
 
             // The prefix is the group type number followed by the ID. With an ID of 7, for
             // example, each line starts with "<group type>,7,".
-            string configBeginning = String.Format("{0},{1},", (UInt16)9, this.ID);
+            string configBeginning = String.Format("{0},{1},", (UInt16)10, this.ID);
 		
             // Lines are appended to configString and never replace it, so a caller can collect
             // several groups into one string.
@@ -558,13 +558,13 @@ namespace DaldaVan {
 			// Each line has the form prefix, block type, parameter number, value, CRLF. There is
 			// one line per filter parameter, in parameter-number order 1 to 7. The ID, label and
 			// type are not written as lines.
-			configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)9, (UInt16)TIMP017MicrophoneFILTER_4_FILTER_4_TYPE_ParameterNumber, this.TIMP017MicrophoneFILTER_4_FILTER_4_TYPE);
-			configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)9, (UInt16)TIMP017MicrophoneFILTER_4_FILTER_4_FCY_ParameterNumber, this.TIMP017MicrophoneFILTER_4_FILTER_4_FCY);
-			configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)9, (UInt16)TIMP017MicrophoneFILTER_4_FILTER_4_GAIN_ParameterNumber, this.TIMP017MicrophoneFILTER_4_FILTER_4_GAIN);
-			configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)9, (UInt16)TIMP017MicrophoneFILTER_4_FILTER_4_SLOPE_ParameterNumber, this.TIMP017MicrophoneFILTER_4_FILTER_4_SLOPE);
-			configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)9, (UInt16)TIMP017MicrophoneFILTER_4_FILTER_4_SFT_ParameterNumber, this.TIMP017MicrophoneFILTER_4_FILTER_4_SFT);
-			configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)9, (UInt16)TIMP017MicrophoneFILTER_4_FILTER_4_BW_ParameterNumber, this.TIMP017MicrophoneFILTER_4_FILTER_4_BW);
-			configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)9, (UInt16)TIMP017MicrophoneFILTER_4_FILTER_4_ENABLE_ParameterNumber, this.TIMP017MicrophoneFILTER_4_FILTER_4_ENABLE);
+			configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)10, (UInt16)TIMP017MicrophoneFILTER_4_FILTER_4_TYPE_ParameterNumber, this.TIMP017MicrophoneFILTER_4_FILTER_4_TYPE);
+			configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)10, (UInt16)TIMP017MicrophoneFILTER_4_FILTER_4_FCY_ParameterNumber, this.TIMP017MicrophoneFILTER_4_FILTER_4_FCY);
+			configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)10, (UInt16)TIMP017MicrophoneFILTER_4_FILTER_4_GAIN_ParameterNumber, this.TIMP017MicrophoneFILTER_4_FILTER_4_GAIN);
+			configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)10, (UInt16)TIMP017MicrophoneFILTER_4_FILTER_4_SLOPE_ParameterNumber, this.TIMP017MicrophoneFILTER_4_FILTER_4_SLOPE);
+			configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)10, (UInt16)TIMP017MicrophoneFILTER_4_FILTER_4_SFT_ParameterNumber, this.TIMP017MicrophoneFILTER_4_FILTER_4_SFT);
+			configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)10, (UInt16)TIMP017MicrophoneFILTER_4_FILTER_4_BW_ParameterNumber, this.TIMP017MicrophoneFILTER_4_FILTER_4_BW);
+			configString += String.Format("{0}{1},{2},{3}\r\n",configBeginning, (UInt16)10, (UInt16)TIMP017MicrophoneFILTER_4_FILTER_4_ENABLE_ParameterNumber, this.TIMP017MicrophoneFILTER_4_FILTER_4_ENABLE);
 
         }
 
@@ -576,7 +576,7 @@ namespace DaldaVan {
 
             // Unlike the config string method, this overwrites configString with just the group
             // type and ID, with no trailing comma.
-            configString = String.Format("{0},{1}", (UInt16)9, this.ID);
+            configString = String.Format("{0},{1}", (UInt16)10, this.ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring) {
@@ -586,7 +586,7 @@ namespace DaldaVan {
 
             string macroBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber) {
-                case (UInt16)9: {
+                case (UInt16)10: {
                         switch(parameterNumber) {
                             case 1: {
                                     // The output is only the prefix and the current value. The

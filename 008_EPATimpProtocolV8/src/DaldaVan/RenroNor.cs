@@ -776,7 +776,7 @@ public class CTIMEDEVENTSCHECKCmd
 
     public virtual void GetEPACommandTypeString(ref string commandType)
     {
-        commandType = ((ushort)OblalixApi.CommandType.TIMED_EVENTS_CHECK).ToString();
+        commandType = 55.ToString();
     }
 
     public virtual void GetEPACommandPayloadLength(ref string payloadLength)
@@ -869,7 +869,7 @@ public class CTIMEDEVENTSCmd
 
     public virtual void GetEPACommandTypeString(ref string commandType)
     {
-        commandType = ((ushort)OblalixApi.CommandType.TIMED_EVENTS).ToString();
+        commandType = 30.ToString();
     }
 
     public virtual void GetEPACommandPayloadLength(ref string payloadLength)

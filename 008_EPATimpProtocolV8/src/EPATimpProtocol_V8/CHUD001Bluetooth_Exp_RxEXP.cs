@@ -221,7 +221,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix starts with the EXP component number cast to ushort, followed by the ID.
-            string configStringTemp = string.Format("{0},{1},", (ushort)9, ID);
+            string configStringTemp = string.Format("{0},{1},", (ushort)4, ID);
 
             GetEPAConfigString(configStringTemp, ref configString);    
         }
@@ -238,7 +238,7 @@ namespace EPATimpProtocol_V8
         {
             // Overwrites configString. It has the same form as the prefix but without the trailing
             // comma.
-            configString=  string.Format("{0},{1}", (ushort)9, ID);
+            configString=  string.Format("{0},{1}", (ushort)4, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)

@@ -405,7 +405,7 @@ namespace EPATimpProtocol_V8
 		{
 			// Builds "tag,ID," with a trailing comma; with ID 5 the prefix is the numeric tag
 			// followed by ",5,". The overload then receives this prefix.
-			string configBegin = string.Format("{0},{1},", (ushort)19, ID);
+			string configBegin = string.Format("{0},{1},", (ushort)13, ID);
 			GetEPAConfigString(configBegin, ref configString);
 		}
 
@@ -419,14 +419,14 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAGroupConfigString ( ref string configString )
 		{
             // Overwrites configString instead of appending to it, and adds no trailing comma.
-            configString = string.Format("{0},{1}", (ushort)19, ID);
+            configString = string.Format("{0},{1}", (ushort)13, ID);
 		}
 
 		public virtual void GetEPAMacroString ( string prefix , uint subBlockNumber , uint parameterNumber , ref string macrostring )
 		{
 			macrostring = string.Empty;
             string prefixNewVariable = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (ushort)19)
+            if (subBlockNumber == (ushort)13)
             {
                 switch (parameterNumber)
                 {

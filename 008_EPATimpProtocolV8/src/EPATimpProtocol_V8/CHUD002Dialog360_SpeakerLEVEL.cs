@@ -452,7 +452,7 @@ namespace EPATimpProtocol_V8
         {
             // Every line shares the prefix "block,ID,"; with ID 7, each line starts with the block
             // number followed by ",7,".
-            string beginning = string.Format("{0},{1},", (ushort)5, this.ID);
+            string beginning = string.Format("{0},{1},", (ushort)1, this.ID);
             GetEPAConfigString(beginning, ref configString);
         }
 
@@ -461,18 +461,18 @@ namespace EPATimpProtocol_V8
             // Each call appends six lines of the form beginning + "sub,param,value" + CRLF, so
             // repeated calls accumulate. A null configString concatenates as empty. ID, RmrLabel
             // and RmrType are not written as lines.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)1, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)2, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)3, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)4, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)5, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MIN_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)5, (ushort)6, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_LABEL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MUTE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_LABEL);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This assigns instead of appending and adds no line break, unlike GetEPAConfigString.
-            configString = string.Format("{0},{1}", (ushort)5, this.ID);
+            configString = string.Format("{0},{1}", (ushort)1, this.ID);
         }
 
         /// <summary>

@@ -501,7 +501,7 @@ namespace EPATimpProtocol_V8
         {
             // The prologue is the sub-block type number followed by ID, each with a trailing
             // comma. With ID 5 every line written below starts with "<type>,5,".
-            string prologue = string.Format("{0},{1},", (ushort)1, ID);
+            string prologue = string.Format("{0},{1},", (ushort)11, ID);
             GetEPAConfigString(prologue, ref configString);
         }
 
@@ -514,13 +514,13 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SFT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)1, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)2, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)3, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)4, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)5, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SFT);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)6, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)7, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE);
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)1, this.ID);
+            configString = string.Format("{0},{1}", (ushort)11, this.ID);
         }
 
         /// <summary>
@@ -544,7 +544,7 @@ namespace EPATimpProtocol_V8
 
             switch (subBlockNumber)
             {
-                case (ushort)1:
+                case (ushort)11:
                     switch (parameterNumber)
                     {
                         case 1:

@@ -798,7 +798,7 @@ namespace EPATimpProtocol_V8 {
         /// parameter. With ID 7, each line starts with the sub-block number followed by ",7,".
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString) {
-            string configBeginning = string.Format("{0},{1},", (ushort)7, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)8, ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -807,24 +807,24 @@ namespace EPATimpProtocol_V8 {
             // Each line has the form "prefix + sub-block,parameter,value" and ends with CRLF. For
             // example, a lock value of 1 yields "...,2,1\r\n". Lines are appended, so the caller's
             // existing text is kept.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)TRANSMITTER_CTRL_LOCK_BODYPACK_ParameterNumber, TRANSMITTER_CTRL_LOCK_BODYPACK);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)TRANSMITTER_CTRL_LOCK_HANDHELD_ParameterNumber, TRANSMITTER_CTRL_LOCK_HANDHELD);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)TRANSMITTER_BUTTON_MODE_PODIUM_ParameterNumber, TRANSMITTER_BUTTON_MODE_PODIUM);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)TRANSMITTER_BUTTON_MODE_BOUNDARY_ParameterNumber, TRANSMITTER_BUTTON_MODE_BOUNDARY);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)TRANSMITTER_POWER_SWITCH_MODE_ParameterNumber, TRANSMITTER_POWER_SWITCH_MODE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)TRANSMITTER_POWER_ParameterNumber, TRANSMITTER_POWER);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)TRANSMITTER_RF_STANDBY_MODE_ParameterNumber, TRANSMITTER_RF_STANDBY_MODE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)TRANSMITTER_MUTE_MODE_ParameterNumber, TRANSMITTER_MUTE_MODE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)TRANSMITTER_LED_MODE_ParameterNumber, TRANSMITTER_LED_MODE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)TRANSMITTER_AUTO_SCAN_ParameterNumber, TRANSMITTER_AUTO_SCAN);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)TRANSMITTER_LOW_CUT_ParameterNumber, TRANSMITTER_LOW_CUT);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TRANSMITTER_CTRL_LOCK_BODYPACK_ParameterNumber, TRANSMITTER_CTRL_LOCK_BODYPACK);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TRANSMITTER_CTRL_LOCK_HANDHELD_ParameterNumber, TRANSMITTER_CTRL_LOCK_HANDHELD);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TRANSMITTER_BUTTON_MODE_PODIUM_ParameterNumber, TRANSMITTER_BUTTON_MODE_PODIUM);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TRANSMITTER_BUTTON_MODE_BOUNDARY_ParameterNumber, TRANSMITTER_BUTTON_MODE_BOUNDARY);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TRANSMITTER_POWER_SWITCH_MODE_ParameterNumber, TRANSMITTER_POWER_SWITCH_MODE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TRANSMITTER_POWER_ParameterNumber, TRANSMITTER_POWER);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TRANSMITTER_RF_STANDBY_MODE_ParameterNumber, TRANSMITTER_RF_STANDBY_MODE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TRANSMITTER_MUTE_MODE_ParameterNumber, TRANSMITTER_MUTE_MODE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TRANSMITTER_LED_MODE_ParameterNumber, TRANSMITTER_LED_MODE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TRANSMITTER_AUTO_SCAN_ParameterNumber, TRANSMITTER_AUTO_SCAN);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, (ushort)TRANSMITTER_LOW_CUT_ParameterNumber, TRANSMITTER_LOW_CUT);
         }
         /// <summary>
         /// Unlike GetEPAConfigString, this replaces configString instead of appending to it. The
         /// result is "sub-block,ID" with no trailing comma or newline.
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString) {
-            configString = string.Format("{0},{1}", (ushort)7, ID);
+            configString = string.Format("{0},{1}", (ushort)8, ID);
         }
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring) {
             // Cleared first so the caller gets an empty string when the sub-block number does not
@@ -833,7 +833,7 @@ namespace EPATimpProtocol_V8 {
             string macroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // The cast to ushort matches how the sub-block number is written in
             // GetEPAConfigString.
-            if(subBlockNumber == (ushort)7) {
+            if(subBlockNumber == (ushort)8) {
                 switch(parameterNumber) {
                     case 2: // TRANSMITTER_CTRL_LOCK_BODYPACK_ParameterNumber
                         // The macro output is "prefix,value". The sub-block and parameter numbers

@@ -401,7 +401,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},", (UInt16)45, this.ID);
+			string configBeginning = string.Format("{0},{1},", (UInt16)10, this.ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 
@@ -412,13 +412,13 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)45, 1, FILTER_4_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)45, 2, FILTER_4_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)45, 3, FILTER_4_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)45, 4, FILTER_4_SLOPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)45, 5, FILTER_4_SFT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)45, 6, FILTER_4_BW);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)45, 7, FILTER_4_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, 1, FILTER_4_TYPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, 2, FILTER_4_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, 3, FILTER_4_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, 4, FILTER_4_SLOPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, 5, FILTER_4_SFT);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, 6, FILTER_4_BW);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, 7, FILTER_4_ENABLE);
 		}
 
 		/// <summary>
@@ -426,7 +426,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (UInt16)45, this.ID);
+			configString = string.Format("{0},{1}", (UInt16)10, this.ID);
 		}
 
 		/// <summary>
@@ -437,7 +437,7 @@ namespace EPATimpProtocol_V8
 		{
 			macrostring = string.Empty;
 			string payload = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (UInt16)45)
+			if (subBlockNumber == (UInt16)10)
 			{
 				switch (parameterNumber)
 				{

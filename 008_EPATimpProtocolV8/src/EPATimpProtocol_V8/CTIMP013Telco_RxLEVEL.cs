@@ -770,7 +770,7 @@ namespace EPATimpProtocol_V8 {
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)7, this.ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)1, this.ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
         
@@ -783,23 +783,23 @@ namespace EPATimpProtocol_V8 {
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
        		// Config String for parameter 1 is TIMP013Telco_RxLEVEL_LEVEL_GAIN
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)1, TIMP013Telco_RxLEVEL_LEVEL_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP013Telco_RxLEVEL_LEVEL_GAIN);
        		// Config String for parameter 2 is TIMP013Telco_RxLEVEL_LEVEL_MUTE
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)2, TIMP013Telco_RxLEVEL_LEVEL_MUTE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, TIMP013Telco_RxLEVEL_LEVEL_MUTE);
        		// Config String for parameter 3 is LEVEL_DIAL_TONE_LEVEL
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)3, LEVEL_DIAL_TONE_LEVEL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, LEVEL_DIAL_TONE_LEVEL);
        		// Config String for parameter 4 is LEVEL_BOOST_LEVEL
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)4, LEVEL_BOOST_LEVEL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, LEVEL_BOOST_LEVEL);
        		// Config String for parameter 5 is LEVEL_DTMF_LEVEL
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)5, LEVEL_DTMF_LEVEL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, LEVEL_DTMF_LEVEL);
        		// Config String for parameter 6 is LEVEL_AUDIBLE_CONNECT_LEVEL
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)6, LEVEL_AUDIBLE_CONNECT_LEVEL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, LEVEL_AUDIBLE_CONNECT_LEVEL);
        		// Config String for parameter 9 is TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)9, TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)9, TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN);
        		// Config String for parameter 10 is TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)10, TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)10, TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN);
        		// Config String for parameter 11 is TIMP013Telco_RxLEVEL_LEVEL_LABEL
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)7, (ushort)11, TIMP013Telco_RxLEVEL_LEVEL_LABEL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)11, TIMP013Telco_RxLEVEL_LEVEL_LABEL);
 
         }
         
@@ -808,7 +808,7 @@ namespace EPATimpProtocol_V8 {
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)7, this.ID);
+            configString = string.Format("{0},{1}", (ushort)1, this.ID);
         }
 
         /// <summary>
@@ -820,7 +820,7 @@ namespace EPATimpProtocol_V8 {
         {
         	macrostring = string.Empty;            
             string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (ushort)7)
+            if (subBlockNumber == (ushort)1)
             {
                 switch (parameterNumber)
                 {

@@ -341,9 +341,9 @@ namespace EPATimpProtocol_V8
 
             // Macro requests that carry FADER itself give an empty result. Only SB1 numbers are
             // passed on to the LEVEL child, with the already formatted prefix.
-            if ((Definitions.GeneralBlockNumber)subBlockNumber != 10)
+            if (subBlockNumber != 10)
             {
-                if ((Definitions.SubBlockNumber)subBlockNumber == 10)
+                if (subBlockNumber == 1)
                 {
                     _TIMP014FaderLEVEL.GetEPAMacroString(commandString, subBlockNumber, parameterNumber, ref macrostring);
                 }

@@ -1918,7 +1918,7 @@ namespace EPATimpProtocol_V8
       string prefix;
       // The sub-block number is cast to ushort and followed by the ID. An ID of 5 gives "<block
       // number>,5," as the prefix handed to the overload below.
-      prefix = string.Format("{0},{1},", (ushort)6, this.ID);
+      prefix = string.Format("{0},{1},", (ushort)3, this.ID);
       GetEPAConfigString(prefix, ref configString);
     }
 
@@ -1935,7 +1935,7 @@ namespace EPATimpProtocol_V8
     {
       // This assigns configString rather than appending to it, so any text the caller passed in is
       // replaced. The result has no trailing comma, unlike the prefix above.
-      configString = string.Format("{0},{1}", (ushort)6, this.ID);
+      configString = string.Format("{0},{1}", (ushort)3, this.ID);
     }
 
     //! Method GetEPAMacroString gets the macrostring to indicate macro for parameter
@@ -1951,7 +1951,7 @@ namespace EPATimpProtocol_V8
       // The prefix is built in the same "prefix,block,parameter," form as other blocks, but no
       // case below uses it.
       string basicString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-      if (subBlockNumber == (uint)6)
+      if (subBlockNumber == (uint)3)
       {
         // The case numbers match the ParameterNumber values of the properties. Numbers outside 1
         // to 36 fall through without effect.

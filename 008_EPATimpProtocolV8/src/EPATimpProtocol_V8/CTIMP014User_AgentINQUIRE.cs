@@ -639,7 +639,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},", (ushort)9, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)2, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 
@@ -658,7 +658,7 @@ namespace EPATimpProtocol_V8
 		{
 			// Replaces configString instead of appending. ID 1234 gives "<User_Agent value>,1234"
 			// with no trailing comma, unlike the config prefix above.
-			configString = string.Format("{0},{1}", (ushort)9, ID);
+			configString = string.Format("{0},{1}", (ushort)2, ID);
 		}
 
 		/// <summary>
@@ -671,7 +671,7 @@ namespace EPATimpProtocol_V8
 			macrostring = string.Empty;
 			string sPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			
-			if (subBlockNumber == (uint)9)
+			if (subBlockNumber == (uint)2)
 			{
 				switch (parameterNumber)
 				{

@@ -235,7 +235,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(ref string configString)
         {
             // Uses the sub-block number, not the block number, as the first part of the prefix.
-            string configBeginning = string.Format("{0},{1},", (UInt16)9, this.ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)4, this.ID);
             this.GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
@@ -248,7 +248,7 @@ namespace EPATimpProtocol_V8
         }
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (UInt16)9, this.ID);
+            configString = string.Format("{0},{1}", (UInt16)4, this.ID);
         }
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {

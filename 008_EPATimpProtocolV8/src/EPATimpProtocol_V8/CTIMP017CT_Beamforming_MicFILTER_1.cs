@@ -379,7 +379,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string scommand = string.Format("{0},{1},", (ushort)0, ID);
+			string scommand = string.Format("{0},{1},", (ushort)11, ID);
 			GetEPAConfigString(scommand, ref configString);
 		}
 
@@ -390,13 +390,13 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)1, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)2, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)3, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)4, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)5, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)6, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)0, (ushort)7, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)1, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)2, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)3, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)4, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)5, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)6, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)11, (ushort)7, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE);
 		}
 
 		/// <summary>
@@ -404,7 +404,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (ushort)0, ID);
+			configString = string.Format("{0},{1}", (ushort)11, ID);
 		}
 
 		/// <summary>
@@ -417,7 +417,7 @@ namespace EPATimpProtocol_V8
 			// with no match.
 			macrostring = string.Empty;
 			string scommand = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			if (subBlockNumber == (ushort)0)
+			if (subBlockNumber == (ushort)11)
 			{
 				switch (parameterNumber)
 				{

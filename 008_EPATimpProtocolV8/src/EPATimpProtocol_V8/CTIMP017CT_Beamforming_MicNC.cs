@@ -342,9 +342,9 @@ namespace EPATimpProtocol_V8 {
 
             if(subBlockNumber == (uint)2)
             {          
-                if(parameterNumber == (uint)CTIMP017CT_Beamforming_MicNC_Parameter.TIMP017CT_Beamforming_MicNC_NC_ENABLE)
+                if(parameterNumber == (uint)1)
                     macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicNC_NC_ENABLE.ToString());
-                else if(parameterNumber == (uint)CTIMP017CT_Beamforming_MicNC_Parameter.TIMP017CT_Beamforming_MicNC_NC_DEPTH)
+                else if(parameterNumber == (uint)2)
                     macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicNC_NC_DEPTH.ToString());
 
             }

@@ -533,7 +533,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = String.Format("{0},{1},", (ushort)7, ID);
+            string configBeginning = String.Format("{0},{1},", (ushort)1, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -546,20 +546,20 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)7), (ushort)1, TIMP017Telco_RxLEVEL_LEVEL_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)7), (ushort)2, TIMP017Telco_RxLEVEL_LEVEL_MUTE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)7), (ushort)3, TIMP017Telco_RxLEVEL_LEVEL_DIAL_TONE_LEVEL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)7), (ushort)4, TIMP017Telco_RxLEVEL_LEVEL_BOOST_LEVEL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)7), (ushort)5, TIMP017Telco_RxLEVEL_LEVEL_DTMF_LEVEL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)7), (ushort)6, TIMP017Telco_RxLEVEL_LEVEL_AUDIBLE_CONNECT_LEVEL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)7), (ushort)9, TIMP017Telco_RxLEVEL_LEVEL_MAX_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)7), (ushort)10, TIMP017Telco_RxLEVEL_LEVEL_MIN_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)7), (ushort)11, TIMP017Telco_RxLEVEL_LEVEL_LABEL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)1), (ushort)1, TIMP017Telco_RxLEVEL_LEVEL_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)1), (ushort)2, TIMP017Telco_RxLEVEL_LEVEL_MUTE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)1), (ushort)3, TIMP017Telco_RxLEVEL_LEVEL_DIAL_TONE_LEVEL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)1), (ushort)4, TIMP017Telco_RxLEVEL_LEVEL_BOOST_LEVEL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)1), (ushort)5, TIMP017Telco_RxLEVEL_LEVEL_DTMF_LEVEL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)1), (ushort)6, TIMP017Telco_RxLEVEL_LEVEL_AUDIBLE_CONNECT_LEVEL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)1), (ushort)9, TIMP017Telco_RxLEVEL_LEVEL_MAX_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)1), (ushort)10, TIMP017Telco_RxLEVEL_LEVEL_MIN_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)1), (ushort)11, TIMP017Telco_RxLEVEL_LEVEL_LABEL);
         }
         /// <summary>
         /// Unlike GetEPAConfigString, this replaces configString instead of appending to it.
         /// </summary>
-        public virtual void GetEPAGroupConfigString(ref string configString) { configString = String.Format("{0},{1}", (ushort)7, ID); }
+        public virtual void GetEPAGroupConfigString(ref string configString) { configString = String.Format("{0},{1}", (ushort)1, ID); }
 
         /// <summary>
         /// Returns a "prefix,value" string for one parameter. Only sub-block 1 is handled. Any

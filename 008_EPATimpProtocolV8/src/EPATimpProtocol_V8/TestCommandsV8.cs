@@ -87,7 +87,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPACommandTypeString(ref string commandType)
 		{
-			commandType = ((int)DataModels.RCM.CommandTypes.METER).ToString();
+			commandType = 31.ToString();
 		}
 
 		/// <summary>
@@ -883,7 +883,7 @@ namespace EPATimpProtocol_V8
         }
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((int)RCM.CommandTypes.MEMBER_UPDATE).ToString();
+            commandType = 48.ToString();
         }
         public virtual void GetEPACommandPayloadLength(ref string payloadLength)
         {
