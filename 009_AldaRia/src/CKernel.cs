@@ -365,6 +365,7 @@ namespace DmsProtocol_V1
         /// 0. These values describe the property and are not enforced by the Name setter shown
         /// here.
         /// </summary>
+        public static uint NameMax { get { return Name_Max; } }
         public static uint Name_Max
         { get { return 256; } }
 
@@ -389,6 +390,7 @@ namespace DmsProtocol_V1
         public static string Name_Description
         { get { return "Name is the user defined name that will be given to an object."; } }
 
+        public static uint NamePropertyID { get { return Name_PropertyID; } }
         public static uint Name_PropertyID
         { get { return 0; } }
 

@@ -311,6 +311,7 @@ namespace DmsProtocol_V1
             get { return "Enable will state whether or not to Enable the item."; }
         }
 
+        public static uint EnablePropertyID { get { return Enable_PropertyID; } }
         public static UInt32 Enable_PropertyID { get { return 0xB2; } }
 
         #endregion
@@ -359,11 +360,13 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Determines the maximum allowable value for the Threshold property.
         /// </summary>
+        public static Decimal ThresholdMax { get { return Threshold_Max; } }
         public static Decimal Threshold_Max => 20000.000m;
 
         /// <summary>
         /// Determines the minimum allowable value for the Threshold property.
         /// </summary>
+        public static Decimal ThresholdMin { get { return Threshold_Min; } }
         public static Decimal Threshold_Min => -65000.000m;
 
         /// <summary>
@@ -374,6 +377,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Determines the allowable increment/decrement for the Threshold property.
         /// </summary>
+        public static Decimal ThresholdIncrement { get { return Threshold_Increment; } }
         public static Decimal Threshold_Increment => 00.500m;
 
         /// <summary>
@@ -403,6 +407,7 @@ namespace DmsProtocol_V1
         /// This ID and the case labels in GetValue and SetValue must stay equal, because both are
         /// used to address the same property.
         /// </summary>
+        public static uint ThresholdPropertyID { get { return Threshold_PropertyID; } }
         public static UInt32 Threshold_PropertyID { get { return 0x100DA; } }
 
         #endregion

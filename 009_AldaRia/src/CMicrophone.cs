@@ -1339,6 +1339,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte NonLinearProcessingDefault { get { return NonLinearProcessing_Default; } }
         public static byte NonLinearProcessing_Default
         {
             get
@@ -1381,6 +1382,7 @@ namespace DmsProtocol_V1
                 return "NonLinearProcessing set the type of non linear processing. 0 = off, 1 = soft, 2 = medium, 3 = aggressive.";
             }
         }
+        public static uint NonLinearProcessingPropertyID { get { return NonLinearProcessing_PropertyID; } }
         public static uint NonLinearProcessing_PropertyID
         {
             get
@@ -1794,6 +1796,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte CoarseGainDefault { get { return CoarseGain_Default; } }
         public static byte CoarseGain_Default
         {
             get
@@ -1836,6 +1839,7 @@ namespace DmsProtocol_V1
                 return "CoarseGain will set the gain to increments of 7";
             }
         }
+        public static uint CoarseGainPropertyID { get { return CoarseGain_PropertyID; } }
         public static uint CoarseGain_PropertyID
         {
             get
@@ -2031,6 +2035,7 @@ namespace DmsProtocol_V1
                 return "LineInput will flag the channel to be a line input or a microphone.";
             }
         }
+        public static uint LineInputPropertyID { get { return LineInput_PropertyID; } }
         public static uint LineInput_PropertyID
         {
             get
@@ -2095,6 +2100,7 @@ namespace DmsProtocol_V1
                 return "RefGain will adjust the gain level of a reference signal.";
             }
         }
+        public static uint RefGainPropertyID { get { return RefGain_PropertyID; } }
         public static uint RefGain_PropertyID
         {
             get
@@ -2120,6 +2126,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte EchoCancelEnableDefault { get { return EchoCancelEnable_Default; } }
         public static byte EchoCancelEnable_Default
         {
             get
@@ -2162,6 +2169,7 @@ namespace DmsProtocol_V1
                 return "EchoCancelEnable will enable auto echo cancellation.";
             }
         }
+        public static uint EchoCancelEnablePropertyID { get { return EchoCancelEnable_PropertyID; } }
         public static uint EchoCancelEnable_PropertyID
         {
             get
@@ -2248,6 +2256,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte PushToTalkEnableDefault { get { return PushToTalkEnable_Default; } }
         public static byte PushToTalkEnable_Default
         {
             get
@@ -2290,6 +2299,7 @@ namespace DmsProtocol_V1
                 return "PushToTalkEnable will enable push to talk functionality of a microphone.";
             }
         }
+        public static uint PushToTalkEnablePropertyID { get { return PushToTalkEnable_PropertyID; } }
         public static uint PushToTalkEnable_PropertyID
         {
             get
@@ -2360,6 +2370,7 @@ namespace DmsProtocol_V1
                 return "PushToTalkThreshold will set the level at which the object will start processing the audio.";
             }
         }
+        public static uint PushToTalkThresholdPropertyID { get { return PushToTalkThreshold_PropertyID; } }
         public static uint PushToTalkThreshold_PropertyID
         {
             get
@@ -2382,6 +2393,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte PhantomPowerEnableDefault { get { return PhantomPowerEnable_Default; } }
         public static byte PhantomPowerEnable_Default
         {
             get
@@ -2424,6 +2436,7 @@ namespace DmsProtocol_V1
                 return "PhantomPowerEnable will turn on or off power for the microphone";
             }
         }
+        public static uint PhantomPowerEnablePropertyID { get { return PhantomPowerEnable_PropertyID; } }
         public static uint PhantomPowerEnable_PropertyID
         {
             get
@@ -2446,6 +2459,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte AgcAlcModeDefault { get { return AgcAlcMode_Default; } }
         public static byte AgcAlcMode_Default
         {
             get
@@ -2488,6 +2502,7 @@ namespace DmsProtocol_V1
                 return "Mode for AGC / ALC: 0=off, 1=AGC, 2=ALC";
             }
         }
+        public static uint AgcAlcModePropertyID { get { return AgcAlcMode_PropertyID; } }
         public static uint AgcAlcMode_PropertyID
         {
             get

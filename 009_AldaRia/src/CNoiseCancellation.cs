@@ -278,6 +278,7 @@ namespace DmsProtocol_V1
 				return 0;
 			}
 		}
+		public static byte EnableDefault { get { return Enable_Default; } }
 		public static byte Enable_Default
 		{
 			get
@@ -323,6 +324,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint EnablePropertyID { get { return Enable_PropertyID; } }
 		public static uint Enable_PropertyID
 		{
 			get

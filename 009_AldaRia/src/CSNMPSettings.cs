@@ -861,6 +861,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the PrivateCommunity Max value
         /// </summary>
+        public static UInt32 PrivateCommunityMax { get { return PrivateCommunity_Max; } }
         public static UInt32 PrivateCommunity_Max { get { return 32; } }
         /// <summary>
         /// Returns the PrivateCommunity Min value
@@ -893,10 +894,12 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the PrivateCommunity PropertyId
         /// </summary>
+        public static uint PrivateCommunityPropertyID { get { return PrivateCommunity_PropertyID; } }
         public static UInt32 PrivateCommunity_PropertyID { get { return 65677; } }
         /// <summary>
         /// Returns the PublicCommunity Max value
         /// </summary>
+        public static UInt32 PublicCommunityMax { get { return PublicCommunity_Max; } }
         public static UInt32 PublicCommunity_Max { get { return 32; } }
         /// <summary>
         /// Returns the PublicCommunity Min value
@@ -929,6 +932,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the PublicCommunity PropertyId
         /// </summary>
+        public static uint PublicCommunityPropertyID { get { return PublicCommunity_PropertyID; } }
         public static UInt32 PublicCommunity_PropertyID { get { return 65678; } }
         /// <summary>
         /// Returns the UserName Max value
@@ -1041,10 +1045,12 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the ManagerPort Max value
         /// </summary>
+        public static Int32 ManagerPortMax { get { return ManagerPort_Max; } }
         public static Int32 ManagerPort_Max { get { return 65535; } }
         /// <summary>
         /// Returns the ManagerPort Min value
         /// </summary>
+        public static Int32 ManagerPortMin { get { return ManagerPort_Min; } }
         public static Int32 ManagerPort_Min { get { return 0; } }
         /// <summary>
         /// Returns the ManagerPort Default value
@@ -1053,10 +1059,12 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the ManagerPort Increment value
         /// </summary>
+        public static Int32 ManagerPortIncrement { get { return ManagerPort_Increment; } }
         public static Int32 ManagerPort_Increment { get { return 1; } }
         /// <summary>
         /// Returns the ManagerPort Precision value
         /// </summary>
+        public static byte ManagerPortPrecision { get { return ManagerPort_Precision; } }
         public static byte ManagerPort_Precision { get { return 1; } }
         /// <summary>
         /// Returns the ManagerPort ReadOnly value
@@ -1073,10 +1081,12 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the ManagerPort PropertyId
         /// </summary>
+        public static uint ManagerPortPropertyID { get { return ManagerPort_PropertyID; } }
         public static UInt32 ManagerPort_PropertyID { get { return 65682; } }
         /// <summary>
         /// Returns the ManagerIP Max value
         /// </summary>
+        public static UInt32 ManagerIPMax { get { return ManagerIP_Max; } }
         public static UInt32 ManagerIP_Max { get { return 20; } }
         /// <summary>
         /// Returns the ManagerIP Min value
@@ -1109,6 +1119,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the ManagerIP PropertyId
         /// </summary>
+        public static uint ManagerIPPropertyID { get { return ManagerIP_PropertyID; } }
         public static UInt32 ManagerIP_PropertyID { get { return 65683; } }
         #endregion
 
