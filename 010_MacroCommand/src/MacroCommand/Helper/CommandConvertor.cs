@@ -81,34 +81,34 @@ namespace MacroCommand.Helper
             }
             switch (cmd.PayloadType)
             {
-                case EPayloadType.eSetValue8BitsCmd:
+                case EPayloadType.SetValueCmd:
                     returnString = GetSetValueString(allocatedChannels, groups, cmd, cKernel);
                     break;
-                case EPayloadType.eAddCrossPointCmd:
+                case EPayloadType.AddCrosspointCmd:
                     returnString = GetCAddCrossPointString(allocatedChannels, groups, cmd, cKernel);
                     break;
-                case EPayloadType.eSetRelativeValueCmd:
+                case EPayloadType.SetRelativeValue:
                     returnString = GetSetRelativeValueCmdString(allocatedChannels, groups, cmd, cKernel);
                     break;
                 case EPayloadType.eDeleteRouteCrossPointCmd:
                     returnString = GetCDeleteRouteCrossPointString(allocatedChannels, groups, cmd);
                     break;
-                case EPayloadType.eMacroDelayCmd:
+                case EPayloadType.MacroDelay:
                     returnString = GetMacroDelayCmdString(cmd);
                     break;
-                case EPayloadType.eMacroDelaySecCmd:
+                case EPayloadType.MacroDelaySec:
                     returnString = GetMacroDelayMilliSecCmdString(cmd);
                     break;
-                case EPayloadType.eRunCmd:
+                case EPayloadType.RunCommand:
                     returnString = GetRunCmdString(cmd);
                     break;
-                case EPayloadType.eSetPeqFilterValueCmd:
+                case EPayloadType.PeqFilterCmd:
                     returnString = GetPeqFilterCmdString(allocatedChannels, groups, cmd, cKernel);
                     break;
-                case EPayloadType.eClearFilterCmd:
+                case EPayloadType.ClearFilter:
                     returnString = GetClearFilterCmdString(allocatedChannels, groups, cmd, cKernel);
                     break;
-                case EPayloadType.eSetPassFilterValueCmd:
+                case EPayloadType.PassFilterCmd:
                     returnString = GetPassFilterCmdString(allocatedChannels, groups, cmd, cKernel);
                     break;
                 // Payload types not listed here give an empty string. Notch filter commands have
@@ -308,7 +308,7 @@ namespace MacroCommand.Helper
         {
             string commandString = string.Empty;
             StringBuilder returnString = new();
-            if (cmd is CMacroDelayCmd castCommand)
+            if (cmd is CMacroDelay castCommand)
             {
                 returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.WAIT));
                 // This command type is always labelled with the microsecond unit, while the second
@@ -329,7 +329,7 @@ namespace MacroCommand.Helper
         {
             string commandString = string.Empty;
             StringBuilder returnString = new();
-            if (cmd is CMacroDelaySecCmd castCommand)
+            if (cmd is CMacroDelaySec castCommand)
             {
                 returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.WAIT));
                 // The millisecond unit label is paired with this command's Delay value.
@@ -788,14 +788,14 @@ namespace MacroCommand.Helper
                 cmd = new CSetRelativeValueCmd();
                 cmd.FromXml(returnSetValue.FirstNode as XElement, "", false, true);
             }
-            else if (returnSetValue.Descendants("MacroDelayCmd").Any())
+            else if (returnSetValue.Descendants("MacroDelay").Any())
             {
-                cmd = new CMacroDelayCmd();
+                cmd = new CMacroDelay();
                 cmd.FromXml(returnSetValue.FirstNode as XElement, "", false, true);
             }
-            else if (returnSetValue.Descendants("MacroDelaySecCmd").Any())
+            else if (returnSetValue.Descendants("MacroDelaySec").Any())
             {
-                cmd = new CMacroDelaySecCmd();
+                cmd = new CMacroDelaySec();
                 cmd.FromXml(returnSetValue.FirstNode as XElement, "", false, true);
             }
             else if (returnSetValue.Descendants("DeleteRouteCrossPointCmd").Any())

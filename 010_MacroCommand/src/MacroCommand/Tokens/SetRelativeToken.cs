@@ -71,7 +71,7 @@ namespace MacroCommand.Tokens
 			}
 			else
 			{
-				ICmdViewModel sltErrComponent = GenerateObjectPropertySuggestions(CommandId, LocationString, isExpectingLocation: true);
+				ICmdViewModel sltErrComponent = GenerateObjectPropertySuggestions(CommandId, LocationString, PropertyList);
 				max = AddSuggestion(max, sltErrComponent);
 			}
 

@@ -133,10 +133,10 @@ namespace MacroCommand.Tokens
                     // Milliseconds take a decimal delay. Seconds take a ushort, limited to
                     // 0–65535.
                     case TimeDelayUnits.MilliSeconds:
-                        possibilities = this.GenValueLeaf<decimal>(initialValue, typeof(DmsProtocol_V1.CMacroDelayCmd), "DelayTime");
+                        possibilities = this.GenValueLeaf<decimal>(initialValue, typeof(DmsProtocol_V1.CMacroDelay), "DelayTime");
                         break;
                     case TimeDelayUnits.Seconds:
-                        possibilities = this.GenValueLeaf<ushort>(initialValue, typeof(DmsProtocol_V1.CMacroDelaySecCmd), "Delay");
+                        possibilities = this.GenValueLeaf<ushort>(initialValue, typeof(DmsProtocol_V1.CMacroDelaySec), "Delay");
                         break;
                     default:
                         break;
