@@ -50,6 +50,12 @@ namespace CommonUI.Properties
         [UserScopedSetting, DefaultSettingValue("10")]
         public int LogFileNumber { get => (int)this[nameof(LogFileNumber)]; set => this[nameof(LogFileNumber)] = value; }
 
+        [UserScopedSetting, DefaultSettingValue("Error")]
+        public C1Logger.ELogLevels ActiveLogLevel { get => (C1Logger.ELogLevels)this[nameof(ActiveLogLevel)]; set => this[nameof(ActiveLogLevel)] = value; }
+
+        [UserScopedSetting, DefaultSettingValue("None")]
+        public Common.EProduct DefaultProductType { get => (Common.EProduct)this[nameof(DefaultProductType)]; set => this[nameof(DefaultProductType)] = value; }
+
         [UserScopedSetting, DefaultSettingValue("False")]
         public bool MainWindowTips { get => (bool)this[nameof(MainWindowTips)]; set => this[nameof(MainWindowTips)] = value; }
 
