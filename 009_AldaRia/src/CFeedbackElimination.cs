@@ -264,6 +264,8 @@ namespace DmsProtocol_V1
 		}
 
 
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 			get
@@ -607,6 +609,9 @@ namespace DmsProtocol_V1
 		}
 
 
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
 			get
@@ -678,6 +683,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackMode_ReadOnly { get { return false; } }
 		public static uint FeedbackMode_ArrayCount { get { return 0; } }
 		public static string FeedbackMode_Description { get { return "FeedbackMode will set the feedback mode. 0 = Voice, 1 = Music."; } }
+		public static uint FeedbackModePropertyID { get { return FeedbackMode_PropertyID; } }
 		public static uint FeedbackMode_PropertyID { get { return 85; } }
 
 		public static byte NumberFixedFeedbackNodes_Max { get { return 24; } }
@@ -688,6 +694,7 @@ namespace DmsProtocol_V1
 		public static bool NumberFixedFeedbackNodes_ReadOnly { get { return false; } }
 		public static uint NumberFixedFeedbackNodes_ArrayCount { get { return 0; } }
 		public static string NumberFixedFeedbackNodes_Description { get { return "NumberFixedFeedbackNodes will set the number of fixed nodes for feedback elimination."; } }
+		public static uint NumberFixedFeedbackNodesPropertyID { get { return NumberFixedFeedbackNodes_PropertyID; } }
 		public static uint NumberFixedFeedbackNodes_PropertyID { get { return 86; } }
 
 		public static byte FeedbackBandwidth_Max { get { return 10; } }
@@ -698,6 +705,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackBandwidth_ReadOnly { get { return false; } }
 		public static uint FeedbackBandwidth_ArrayCount { get { return 0; } }
 		public static string FeedbackBandwidth_Description { get { return "FeedbackBandwidth sets the filter bandwidth of the notch filter (Q). 0 = five, 1 = ten."; } }
+		public static uint FeedbackBandwidthPropertyID { get { return FeedbackBandwidth_PropertyID; } }
 		public static uint FeedbackBandwidth_PropertyID { get { return 87; } }
 
 		public static byte FeedbackDepth_Max { get { return 1; } }
@@ -708,6 +716,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackDepth_ReadOnly { get { return false; } }
 		public static uint FeedbackDepth_ArrayCount { get { return 0; } }
 		public static string FeedbackDepth_Description { get { return "FeedbackDepth sets the operation of a fixed filter node to be either locked or unlocked. In locked mode, the fixed filter?s depth will remain the same after all the fixed filters are placed. In unlocked mode, the fixed filter?s depth can be modified anytime until the maximum depth is achieved. 0 = unlocked, 1 = locked"; } }
+		public static uint FeedbackDepthPropertyID { get { return FeedbackDepth_PropertyID; } }
 		public static uint FeedbackDepth_PropertyID { get { return 88; } }
 
 		public static uint ID_Max { get { return uint.MaxValue; } }
@@ -738,6 +747,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackEnable_ReadOnly { get { return false; } }
 		public static uint FeedbackEnable_ArrayCount { get { return 0; } }
 		public static string FeedbackEnable_Description { get { return "FeedbackEnable will enable the feedback elimination process."; } }
+		public static uint FeedbackEnablePropertyID { get { return FeedbackEnable_PropertyID; } }
 		public static uint FeedbackEnable_PropertyID { get { return 65615; } }
 
 		public static byte FeedbackRingEnable_Max { get { return 2; } }
@@ -748,6 +758,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackRingEnable_ReadOnly { get { return false; } }
 		public static uint FeedbackRingEnable_ArrayCount { get { return 0; } }
 		public static string FeedbackRingEnable_Description { get { return "This command enables the Ring Elimination Mode on the feedback eliminator. 0 = off, 1 = on, 2 = toggle (used in commands only)."; } }
+		public static uint FeedbackRingEnablePropertyID { get { return FeedbackRingEnable_PropertyID; } }
 		public static uint FeedbackRingEnable_PropertyID { get { return 65616; } }
 
 		public static decimal FeedbackGain_Max { get { return 8.000m; } }
@@ -758,6 +769,7 @@ namespace DmsProtocol_V1
 		public static bool FeedbackGain_ReadOnly { get { return false; } }
 		public static uint FeedbackGain_ArrayCount { get { return 0; } }
 		public static string FeedbackGain_Description { get { return "FeedbackGain sets the target gain for auto setup in feedback cancellation"; } }
+		public static uint FeedbackGainPropertyID { get { return FeedbackGain_PropertyID; } }
 		public static uint FeedbackGain_PropertyID { get { return 65617; } }
 
 		public static decimal FeedbackElimGainLevel_Max { get { return 20.000m; } }
@@ -1368,6 +1380,7 @@ namespace DmsProtocol_V1
 			return success;
 		}
 
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		/// <summary>
 		/// Check if the object is a root object and set the necessary information
 		/// </summary>
@@ -1403,6 +1416,10 @@ namespace DmsProtocol_V1
 		#endregion
 		#region local object functions
 
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		/// <summary>
 		/// Retrieve the object identified by the provided CLocationID.
 		/// </summary>
@@ -1557,6 +1574,8 @@ namespace DmsProtocol_V1
 			return propertyvalue;
 		}
 
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		/// <summary>
 		/// Set the object's property with the given propertyid.
 		/// </summary>

@@ -82,6 +82,7 @@ namespace DmsProtocol_V1
         public static bool Name_ReadOnly { get { return false; } }
         public static uint Name_ArrayCount { get { return 0; } }
         public static string Name_Description { get { return "Name is the user defined name that will be given to an object."; } }
+        public static uint NamePropertyID { get { return Name_PropertyID; } }
         public static uint Name_PropertyID { get { return 0; } }
 
         public static uint ID_Max { get { return 4294967295; } }
@@ -112,6 +113,7 @@ namespace DmsProtocol_V1
         public static bool Description_ReadOnly { get { return false; } }
         public static uint Description_ArrayCount { get { return 0; } }
         public static string Description_Description { get { return "Macro Description"; } }
+        public static uint DescriptionPropertyID { get { return Description_PropertyID; } }
         public static uint Description_PropertyID { get { return 65813; } }
 
 
@@ -142,6 +144,8 @@ namespace DmsProtocol_V1
 		}
 
 		//Macro.ID Property
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
 		{
 			get
@@ -240,6 +244,9 @@ namespace DmsProtocol_V1
 		}
 
         //Macro.LocationID Property
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -518,6 +525,7 @@ namespace DmsProtocol_V1
 		}
 
         //Set the LocationID Nodes
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             // This macro's own node, with its ID and type 1085, is added after the parent path.
@@ -554,6 +562,10 @@ namespace DmsProtocol_V1
         }
 
         //Get an object that exists in the local data structure
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object localObj = null;
@@ -655,6 +667,8 @@ namespace DmsProtocol_V1
         }
 
         //Set the value of a certain element
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool isValid = false;

@@ -172,6 +172,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get { return _VoipPhone.ID; }
@@ -557,6 +559,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// The setter stores the reference as given. SetValues replaces it with a fresh copy
         /// instead.
@@ -572,6 +577,7 @@ namespace DmsProtocol_V1
         /// SetValue and the IDs sent in CVoipPhone_PropertyChanged; changing one without the others
         /// breaks routing.
         /// </summary>
+        public static uint NameMax { get { return Name_Max; } }
         public static uint Name_Max { get { return 256; } }
         public static uint Name_Min { get { return 0; } }
         public static string Name_Default { get { return "1"; } }
@@ -580,6 +586,7 @@ namespace DmsProtocol_V1
         public static bool Name_ReadOnly { get { return false; } }
         public static uint Name_ArrayCount { get { return 0; } }
         public static string Name_Description { get { return "Name is the user defined name that will be given to an object."; } }
+        public static uint NamePropertyID { get { return Name_PropertyID; } }
         public static uint Name_PropertyID { get { return 0; } }
         public static uint ID_Max { get { return UInt32.MaxValue; } }
         public static uint ID_Min { get { return 0; } }
@@ -598,6 +605,7 @@ namespace DmsProtocol_V1
         public static bool AutoAnswerEnable_ReadOnly { get { return false; } }
         public static uint AutoAnswerEnable_ArrayCount { get { return 0; } }
         public static string AutoAnswerEnable_Description { get { return "AutoAnswerEnable will turn on or off the auto answer feature."; } }
+        public static uint AutoAnswerEnablePropertyID { get { return AutoAnswerEnable_PropertyID; } }
         public static uint AutoAnswerEnable_PropertyID { get { return 234; } }
         public static byte RegistrationStatus_Max { get { return 255; } }
         public static byte RegistrationStatus_Min { get { return 0; } }
@@ -625,6 +633,7 @@ namespace DmsProtocol_V1
         public static bool UAEnable_ReadOnly { get { return false; } }
         public static uint UAEnable_ArrayCount { get { return 0; } }
         public static string UAEnable_Description { get { return "Show the phone number"; } }
+        public static uint UAEnablePropertyID { get { return UAEnable_PropertyID; } }
         public static uint UAEnable_PropertyID { get { return 65957; } }
         public static bool DoNotDistrub_Max { get { return true; } }
         public static bool DoNotDistrub_Min { get { return false; } }
@@ -635,6 +644,7 @@ namespace DmsProtocol_V1
         public static uint DoNotDistrub_ArrayCount { get { return 0; } }
         public static string DoNotDistrub_Description { get { return "Do Not Disturb"; } }
         public static uint DoNotDistrub_PropertyID { get { return 65958; } }
+        public static uint DisplayNameMax { get { return DisplayName_Max; } }
         public static uint DisplayName_Max { get { return 256; } }
         public static uint DisplayName_Min { get { return 0; } }
         public static string DisplayName_Default { get { return "0"; } }
@@ -643,8 +653,11 @@ namespace DmsProtocol_V1
         public static bool DisplayName_ReadOnly { get { return false; } }
         public static uint DisplayName_ArrayCount { get { return 0; } }
         public static string DisplayName_Description { get { return "Display Name"; } }
+        public static uint DisplayNamePropertyID { get { return DisplayName_PropertyID; } }
         public static uint DisplayName_PropertyID { get { return 65959; } }
+        public static byte ActiveRingtoneMax { get { return ActiveRingtone_Max; } }
         public static byte ActiveRingtone_Max { get { return 5; } }
+        public static byte ActiveRingtoneMin { get { return ActiveRingtone_Min; } }
         public static byte ActiveRingtone_Min { get { return 1; } }
         public static byte ActiveRingtone_Default { get { return 1; } }
         public static byte ActiveRingtone_Increment { get { return 1; } }
@@ -652,6 +665,7 @@ namespace DmsProtocol_V1
         public static bool ActiveRingtone_ReadOnly { get { return false; } }
         public static uint ActiveRingtone_ArrayCount { get { return 0; } }
         public static string ActiveRingtone_Description { get { return "Active Ring Tone range 1-5"; } }
+        public static uint ActiveRingtonePropertyID { get { return ActiveRingtone_PropertyID; } }
         public static uint ActiveRingtone_PropertyID { get { return 66216; } }
         public static uint PrimaryUserName_Max { get { return 256; } }
         public static uint PrimaryUserName_Min { get { return 0; } }
@@ -688,6 +702,7 @@ namespace DmsProtocol_V1
         public static bool SecondaryUserName_ReadOnly { get { return false; } }
         public static uint SecondaryUserName_ArrayCount { get { return 0; } }
         public static string SecondaryUserName_Description { get { return "Secondary User Name"; } }
+        public static uint SecondaryUserNamePropertyID { get { return SecondaryUserName_PropertyID; } }
         public static uint SecondaryUserName_PropertyID { get { return 66252; } }
         public static uint SecondaryPassword_Max { get { return 256; } }
         public static uint SecondaryPassword_Min { get { return 0; } }
@@ -697,6 +712,7 @@ namespace DmsProtocol_V1
         public static bool SecondaryPassword_ReadOnly { get { return false; } }
         public static uint SecondaryPassword_ArrayCount { get { return 0; } }
         public static string SecondaryPassword_Description { get { return "Secondary Password"; } }
+        public static uint SecondaryPasswordPropertyID { get { return SecondaryPassword_PropertyID; } }
         public static uint SecondaryPassword_PropertyID { get { return 66253; } }
         public static byte SecondaryTransportType_Max { get { return 1; } }
         public static byte SecondaryTransportType_Min { get { return 0; } }
@@ -999,6 +1015,7 @@ namespace DmsProtocol_V1
             return result;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Appends this object's own node, carrying its ID and type 0x457, to the parent path and
         /// installs the result as LocationID. Nothing happens when addNode is false. A null nodes
@@ -1034,6 +1051,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Resolves a location path. Returns this object on an exact match, asks
         /// GetLocalObjectFromChild when the requested path is longer, and returns null otherwise.
@@ -1197,6 +1218,8 @@ namespace DmsProtocol_V1
             return retval;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Sets the value of the property on the target object within the location id.
         /// </summary>

@@ -128,6 +128,8 @@ namespace DmsProtocol_V1
         }
     }
 
+    /// <summary>The object's index among its siblings, which is its ID.</summary>
+    public uint ObjectIndex { get { return ID; } set { ID = value; } }
     public uint ID
     {
         get
@@ -565,6 +567,9 @@ namespace DmsProtocol_V1
         }
     }
     private CLocationID _LocationID = new CLocationID();
+    /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+    public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+    public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
     public CLocationID LocationID
     {
         get
@@ -649,6 +654,7 @@ namespace DmsProtocol_V1
         public static bool NonLinearProcessing_ReadOnly { get { return false;} }
         public static uint NonLinearProcessing_ArrayCount { get { return 0;} }
         public static string NonLinearProcessing_Description { get { return "NonLinearProcessing set the type of non linear processing. 0 = off, 1 = soft, 2 = medium, 3 = aggressive.";} }
+        public static uint NonLinearProcessingPropertyID { get { return NonLinearProcessing_PropertyID; } }
         public static uint NonLinearProcessing_PropertyID { get { return 17;} }
         
         public static uint ID_Max { get { return 4294967295;}}
@@ -727,6 +733,7 @@ namespace DmsProtocol_V1
         public static bool CoarseGain_ReadOnly { get { return false;} }
         public static uint CoarseGain_ArrayCount { get { return 0;} }
         public static string CoarseGain_Description { get { return "CoarseGain will set the gain to increments of 7";} }
+        public static uint CoarseGainPropertyID { get { return CoarseGain_PropertyID; } }
         public static uint CoarseGain_PropertyID { get { return 231;} }
         
         public static uint ModelID_Max { get { return 4000000000;}}
@@ -747,6 +754,7 @@ namespace DmsProtocol_V1
         public static bool LineInput_ReadOnly { get { return false;} }
         public static uint LineInput_ArrayCount { get { return 0;} }
         public static string LineInput_Description { get { return "LineInput will flag the channel to be a line input or a microphone.";} }
+        public static uint LineInputPropertyID { get { return LineInput_PropertyID; } }
         public static uint LineInput_PropertyID { get { return 282;} }
         
         public static short RefGain_Max { get { return 12;}}
@@ -757,6 +765,7 @@ namespace DmsProtocol_V1
         public static bool RefGain_ReadOnly { get { return false;} }
         public static uint RefGain_ArrayCount { get { return 0;} }
         public static string RefGain_Description { get { return "RefGain will adjust the gain level of a reference signal.";} }
+        public static uint RefGainPropertyID { get { return RefGain_PropertyID; } }
         public static uint RefGain_PropertyID { get { return 324;} }
         
         public static byte EchoCancelEnable_Max { get { return 2;}}
@@ -767,6 +776,7 @@ namespace DmsProtocol_V1
         public static bool EchoCancelEnable_ReadOnly { get { return false;} }
         public static uint EchoCancelEnable_ArrayCount { get { return 0;} }
         public static string EchoCancelEnable_Description { get { return "EchoCancelEnable will enable auto echo cancellation.";} }
+        public static uint EchoCancelEnablePropertyID { get { return EchoCancelEnable_PropertyID; } }
         public static uint EchoCancelEnable_PropertyID { get { return 66267;} }
         
         public static byte PowerAmpAdaptiveModeEnable_Max { get { return 2;}}
@@ -787,6 +797,7 @@ namespace DmsProtocol_V1
         public static bool PushToTalkEnable_ReadOnly { get { return false;} }
         public static uint PushToTalkEnable_ArrayCount { get { return 0;} }
         public static string PushToTalkEnable_Description { get { return "PushToTalkEnable will enable push to talk functionality of a microphone.";} }
+        public static uint PushToTalkEnablePropertyID { get { return PushToTalkEnable_PropertyID; } }
         public static uint PushToTalkEnable_PropertyID { get { return 66269;} }
         
         public static decimal PushToTalkThreshold_Max { get { return (decimal)0/1000;}}
@@ -797,6 +808,7 @@ namespace DmsProtocol_V1
         public static bool PushToTalkThreshold_ReadOnly { get { return false;} }
         public static uint PushToTalkThreshold_ArrayCount { get { return 0;} }
         public static string PushToTalkThreshold_Description { get { return "PushToTalkThreshold will set the level at which the object will start processing the audio.";} }
+        public static uint PushToTalkThresholdPropertyID { get { return PushToTalkThreshold_PropertyID; } }
         public static uint PushToTalkThreshold_PropertyID { get { return 66270;} }
         
         public static byte PhantomPowerEnable_Max { get { return 2;}}
@@ -807,6 +819,7 @@ namespace DmsProtocol_V1
         public static bool PhantomPowerEnable_ReadOnly { get { return false;} }
         public static uint PhantomPowerEnable_ArrayCount { get { return 0;} }
         public static string PhantomPowerEnable_Description { get { return "PhantomPowerEnable will turn on or off power for the microphone";} }
+        public static uint PhantomPowerEnablePropertyID { get { return PhantomPowerEnable_PropertyID; } }
         public static uint PhantomPowerEnable_PropertyID { get { return 66271;} }
         
         public static byte AgcAlcMode_Max { get { return 2;}}
@@ -817,6 +830,7 @@ namespace DmsProtocol_V1
         public static bool AgcAlcMode_ReadOnly { get { return false;} }
         public static uint AgcAlcMode_ArrayCount { get { return 0;} }
         public static string AgcAlcMode_Description { get { return "Mode for AGC / ALC: 0=off, 1=AGC, 2=ALC";} }
+        public static uint AgcAlcModePropertyID { get { return AgcAlcMode_PropertyID; } }
         public static uint AgcAlcMode_PropertyID { get { return 66272;} }
 
     #endregion
@@ -1430,6 +1444,7 @@ namespace DmsProtocol_V1
         return retValue;
     }
     
+    public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
     /// <summary>
     /// Builds this object's location path by appending its own node (ObjectID = ID, Type = 1151) to
     /// the parent's path, then passes the new path down to every child. ID must already be set
@@ -1471,6 +1486,10 @@ namespace DmsProtocol_V1
         this._Delay.SetLocationNodes(this.LocationID.IDNode, true);
     }
     
+    /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+    public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+    public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+    public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
     /// <summary>
     /// Returns this object when the requested path equals this object's path. When the path is
     /// longer and starts with this path, the search goes on into the children. Otherwise it returns
@@ -1673,6 +1692,8 @@ namespace DmsProtocol_V1
         return retValue;
     }
 
+    public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+    public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
     /// <summary>
     /// Values are converted with Convert and then pass through the validating setters. The method
     /// returns true for any id once the path resolves to this object, even an unknown id or a value
