@@ -155,7 +155,7 @@ public class CommandSchedulerBase : IDisposable
     }
 
     /// <summary>
-    /// The four status payload types go ahead as VeryHigh. Every other payload type is Normal.
+    /// The four status payload types go ahead (Highest). Every other payload type is Medium.
     /// </summary>
     private static EPriority GetPriority(ICmd irobj)
     {
@@ -164,20 +164,20 @@ public class CommandSchedulerBase : IDisposable
         switch ((Constants.EPayloadType)irobj.PayloadType)
         {
             case Constants.EPayloadType.StatusPayload:
-                retval = EPriority.Lowest;
+                retval = EPriority.Highest;
                 break;
 
             case Constants.EPayloadType.BcStatusPayload:
-                retval = EPriority.Lowest;
+                retval = EPriority.Highest;
                 break;
 
             case Constants.EPayloadType.PointStatusPayload:
-                retval = EPriority.Lowest;
+                retval = EPriority.Highest;
                 break;
 
             case Constants.EPayloadType.DeviceStatusPayload:
 
-                retval = EPriority.Lowest;
+                retval = EPriority.Highest;
                 break;
 
             default:

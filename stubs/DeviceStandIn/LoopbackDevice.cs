@@ -1,0 +1,160 @@
+// Stand-in for a BMA 360 Dante unit on the network (the device itself is not rebuilt): a UDP
+// discovery responder and a line-based ASCII TCP command port, both on 127.0.0.1 with ports the
+// system picks. A "* DISCOVER" datagram is answered with one DISCOVER line naming the unit. On the
+// command port every line is recorded; a line that sets a value ("MUTE 1") is stored and sent back
+// as the unit confirms it; a bare query ("MUTE") is answered with the stored value when there is
+// one; "METERS" is answered with one meter line (Meters). The program's discovery and unit port
+// settings are pointed at DiscoveryPort and CommandPort.
+using System.Collections.Concurrent;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+
+namespace DeviceStandIn
+{
+    public sealed class LoopbackDevice : IDisposable
+    {
+        private readonly UdpClient discovery;
+        private readonly TcpListener commands;
+        private readonly CancellationTokenSource stop = new CancellationTokenSource();
+        private readonly ConcurrentDictionary<string, string> values = new ConcurrentDictionary<string, string>();
+
+        public LoopbackDevice(string name = "BMA360-StandIn", string serial = "SN0001", string version = "1.2.3", string mac = "00:11:22:33:44:55")
+        {
+            Name = name;
+            Serial = serial;
+            Version = version;
+            Mac = mac;
+            discovery = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
+            commands = new TcpListener(IPAddress.Loopback, 0);
+            commands.Start();
+            _ = Task.Run(AnswerDiscovery);
+            _ = Task.Run(AcceptConnections);
+        }
+
+        public string Name { get; }
+
+        public string Serial { get; }
+
+        public string Version { get; }
+
+        public string Mac { get; }
+
+        public int DiscoveryPort => ((IPEndPoint)discovery.Client.LocalEndPoint).Port;
+
+        public int CommandPort => ((IPEndPoint)commands.LocalEndpoint).Port;
+
+        /// <summary>The meter line sent for each "METERS" request.</summary>
+        public string Meters { get; set; } = "METERS -20 -30 -40 -50";
+
+        /// <summary>Every line received on the command port, in order.</summary>
+        public ConcurrentQueue<string> Received { get; } = new ConcurrentQueue<string>();
+
+        /// <summary>Discovery queries received.</summary>
+        public int DiscoveryQueries { get; private set; }
+
+        public void Dispose()
+        {
+            stop.Cancel();
+            discovery.Close();
+            commands.Stop();
+        }
+
+        private async Task AnswerDiscovery()
+        {
+            while (!stop.IsCancellationRequested)
+            {
+                UdpReceiveResult query;
+                try
+                {
+                    query = await discovery.ReceiveAsync(stop.Token);
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                if (Encoding.ASCII.GetString(query.Buffer).Trim('\0').Trim() == "* DISCOVER")
+                {
+                    DiscoveryQueries++;
+                    byte[] reply = Encoding.ASCII.GetBytes($"DISCOVER NAME {Name} IPADDR 127.0.0.1 SERIAL {Serial} VER {Version} MACADDR {Mac}{Environment.NewLine}");
+                    await discovery.SendAsync(reply, reply.Length, query.RemoteEndPoint);
+                }
+            }
+        }
+
+        private async Task AcceptConnections()
+        {
+            while (!stop.IsCancellationRequested)
+            {
+                TcpClient client;
+                try
+                {
+                    client = await commands.AcceptTcpClientAsync(stop.Token);
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                _ = Task.Run(() => Serve(client));
+            }
+        }
+
+        private async Task Serve(TcpClient client)
+        {
+            using (client)
+            using (var reader = new StreamReader(client.GetStream(), Encoding.ASCII))
+            using (var writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { NewLine = Environment.NewLine, AutoFlush = true })
+            {
+                while (!stop.IsCancellationRequested)
+                {
+                    string line;
+                    try
+                    {
+                        line = await reader.ReadLineAsync(stop.Token);
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
+                    if (line == null)
+                    {
+                        return;
+                    }
+                    line = line.Trim();
+                    if (line.Length == 0)
+                    {
+                        continue;
+                    }
+                    Received.Enqueue(line);
+                    string answer = Answer(line);
+                    if (answer != null)
+                    {
+                        try
+                        {
+                            await writer.WriteLineAsync(answer);
+                        }
+                        catch (IOException)
+                        {
+                            return;
+                        }
+                    }
+                }
+            }
+        }
+
+        private string Answer(string line)
+        {
+            string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            if (words[0] == "METERS")
+            {
+                return Meters;
+            }
+            if (words.Length == 1)
+            {
+                return values.TryGetValue(words[0], out string known) ? known : null;
+            }
+            values[words[0]] = line;
+            return line;
+        }
+    }
+}

@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using System.Threading;
+using Common;
+using DeviceManagers;
+using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
+using Xunit;
+
+namespace Core.Tests
+{
+    public class DeviceManagersTests
+    {
+        /// <summary>A device command of a given payload type, as the handlers queue them.</summary>
+        private sealed class Cmd : ICmd
+        {
+            public Cmd(Constants.EPayloadType payloadType)
+            {
+                PayloadType = payloadType;
+            }
+
+            public Constants.EPayloadType PayloadType { get; }
+
+            public bool SuccessStatus => true;
+        }
+
+        /// <summary>Reaches the queue the way a device handler does (its protected calls).</summary>
+        private sealed class Scheduler : CommandSchedulerBase
+        {
+            public void Queue(ICmd cmd) => QueueCommand(this, cmd);
+
+            public void Clear() => ClearCommands();
+        }
+
+        [Fact]
+        public void SchedulesDeviceCommandsByPriority()
+        {
+            using var scheduler = new Scheduler();
+            var first = new Cmd(Constants.EPayloadType.SetValue);
+            var normal = new Cmd(Constants.EPayloadType.SetValue);
+            var status = new Cmd(Constants.EPayloadType.StatusPayload);
+            var dropped = new Cmd(Constants.EPayloadType.SetValue);
+            var received = new List<ICmd>();
+            var allIn = new ManualResetEventSlim();
+            scheduler.CommandReceived += (s, e) =>
+            {
+                received.Add(e.Cmd);
+                if (e.Cmd == first)
+                {
+                    // Queued while the first is being handled: the status payload overtakes.
+                    scheduler.Queue(normal);
+                    scheduler.Queue(status);
+                }
+                else if (e.Cmd == normal)
+                {
+                    scheduler.Queue(dropped);
+                    scheduler.Clear();
+                    allIn.Set();
+                }
+            };
+
+            scheduler.Queue(first);
+
+            Assert.True(allIn.Wait(5000));
+            Thread.Sleep(200);
+            Assert.Equal(new ICmd[] { first, status, normal }, received);
+        }
+    }
+}
