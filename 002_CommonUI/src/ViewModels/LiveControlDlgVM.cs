@@ -2,9 +2,7 @@ namespace CommonUI.ViewModels
 {
     using BusinessModels;
     using CommonUI.Models;
-    using CommonUI.Support;
     using CommonUI.Views;
-    using SolrifenProtocol_V1;
     using ViewModelSupport;
 
 

@@ -13,11 +13,9 @@ using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.Helpers;
 using Enumerations = CommonUI.Enumerations;
-using Common.Attributes;
 using CommonUI.Interfaces;
 using System.Windows.Media.Converters;
 using System.Data;
-using CommonUI.FlowView.Properties.LineInput;
 
 namespace CommonUI.BussinessLogic.FlowView
 {
