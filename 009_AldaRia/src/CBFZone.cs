@@ -81,6 +81,8 @@ namespace DmsProtocol_V1
 		{}
 		#endregion Constructors
 		#region Properties
+		/// <summary>The object's index among its siblings, which is its ID.</summary>
+		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 		 	get{ return _BFZone.ID; }
@@ -231,6 +233,9 @@ namespace DmsProtocol_V1
 		 	}
 		}
 
+		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
 			get { return _LocationID; }
@@ -278,9 +283,12 @@ namespace DmsProtocol_V1
 		public static string BeamWidth_Description { get{return "BeamWidth is the width of a beam. 0=35, 1=45, 2=55";} }
 		public static uint BeamWidthPropertyID { get { return BeamWidth_PropertyID; } }
 		public static uint BeamWidth_PropertyID { get{return 66388;} }
+		public static byte TalkerHeightMax { get { return TalkerHeight_Max; } }
 		public static byte TalkerHeight_Max { get{return 10;} }
+		public static byte TalkerHeightMin { get { return TalkerHeight_Min; } }
 		public static byte TalkerHeight_Min { get{return 0;} }
 		public static byte TalkerHeight_Default { get{return 4;} }
+		public static byte TalkerHeightIncrement { get { return TalkerHeight_Increment; } }
 		public static byte TalkerHeight_Increment { get{return 1;} }
 		public static byte TalkerHeight_Precision { get{return 1;} }
 		public static bool TalkerHeight_ReadOnly { get{return false;} }
@@ -443,6 +451,7 @@ namespace DmsProtocol_V1
 			return ret;
 		}
 		
+		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
 		public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
 		{
 			if (addNode)
@@ -468,6 +477,10 @@ namespace DmsProtocol_V1
 			}
 		}
 		
+		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		public virtual object GetLocalObject(CLocationID locationid)
 		{
 			object obj = null;
@@ -581,6 +594,8 @@ namespace DmsProtocol_V1
 			return retVal;
 		}
 		
+		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
 		{
 			bool retVal = false;

@@ -354,6 +354,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get
@@ -1023,6 +1025,9 @@ namespace DmsProtocol_V1
                 _NoiseCancellation = value;
             }
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -1339,6 +1344,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte NonLinearProcessingDefault { get { return NonLinearProcessing_Default; } }
         public static byte NonLinearProcessing_Default
         {
             get
@@ -1795,6 +1801,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte CoarseGainDefault { get { return CoarseGain_Default; } }
         public static byte CoarseGain_Default
         {
             get
@@ -2124,6 +2131,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte EchoCancelEnableDefault { get { return EchoCancelEnable_Default; } }
         public static byte EchoCancelEnable_Default
         {
             get
@@ -2253,6 +2261,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte PushToTalkEnableDefault { get { return PushToTalkEnable_Default; } }
         public static byte PushToTalkEnable_Default
         {
             get
@@ -2389,6 +2398,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte PhantomPowerEnableDefault { get { return PhantomPowerEnable_Default; } }
         public static byte PhantomPowerEnable_Default
         {
             get
@@ -2454,6 +2464,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte AgcAlcModeDefault { get { return AgcAlcMode_Default; } }
         public static byte AgcAlcMode_Default
         {
             get
@@ -2989,6 +3000,7 @@ namespace DmsProtocol_V1
             return success;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this microphone's path by appending a node of ID and Microphone type to the
         /// parent's path, then hands the result to each block so their paths start with it. A
@@ -3034,6 +3046,10 @@ namespace DmsProtocol_V1
             MicDelay.SetLocationNodes(LocationID.IDNode, true);
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Resolves a location path against this microphone's path. The request must start with all
         /// of this object's nodes: an equal-length match returns this, a longer one is passed to
@@ -3238,6 +3254,8 @@ namespace DmsProtocol_V1
             }
             return retVal;
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Values go through Convert and then the setters. An in-type value is clamped and
         /// validated as usual, but one outside the target type throws before any clamping:

@@ -86,6 +86,8 @@ namespace DmsProtocol_V1
         }
 
         
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get { return _SignalGenerator.ID; }
@@ -183,6 +185,9 @@ namespace DmsProtocol_V1
         }
         
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -194,9 +199,12 @@ namespace DmsProtocol_V1
         //*********************************
         //Methods for Frequency
         //*********************************
+        public static decimal FrequencyMax { get { return Frequency_Max; } }
         public static decimal Frequency_Max { get { return 20000.000m; } }
+        public static decimal FrequencyMin { get { return Frequency_Min; } }
         public static decimal Frequency_Min { get { return 20.000m; } }
         public static decimal Frequency_Default { get { return 1000.000m; } }
+        public static decimal FrequencyIncrement { get { return Frequency_Increment; } }
         public static decimal Frequency_Increment { get { return 0.010m; } }
         public static byte Frequency_Precision { get { return 2; } }
         public static bool Frequency_ReadOnly { get { return false; } }
@@ -253,9 +261,12 @@ namespace DmsProtocol_V1
         //*********************************
         //Methods for Amplitude
         //*********************************
+        public static decimal AmplitudeMax { get { return Amplitude_Max; } }
         public static decimal Amplitude_Max { get { return 20.000m; } }
+        public static decimal AmplitudeMin { get { return Amplitude_Min; } }
         public static decimal Amplitude_Min { get { return -60.000m; } }
         public static decimal Amplitude_Default { get { return 0.000m; } }
+        public static decimal AmplitudeIncrement { get { return Amplitude_Increment; } }
         public static decimal Amplitude_Increment { get { return 1.000m; } }
         public static byte Amplitude_Precision { get { return 2; } }
         public static bool Amplitude_ReadOnly { get { return false; } }
@@ -499,6 +510,7 @@ namespace DmsProtocol_V1
             return (ret);
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             if (addNode)
@@ -528,6 +540,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object obj = null;
@@ -648,6 +664,8 @@ namespace DmsProtocol_V1
             return (val);
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool success = false;
