@@ -1,4 +1,5 @@
 using System.Text;
+using EPATimp2RoomR_V9;
 using PelreTix;
 using Xunit;
 
@@ -53,6 +54,38 @@ namespace Core.Tests
             Assert.Equal(true, C1Packet.BytesToObject(Constants.EDataType.Boolean, C1Packet.ObjectToBytes(Constants.EDataType.Boolean, true)));
             Assert.Equal(-2.25m, C1Packet.BytesToObject(Constants.EDataType.Decimal, C1Packet.ObjectToBytes(Constants.EDataType.Decimal, -2.25m)));
             Assert.Equal("Zone ä", C1Packet.BytesToObject(Constants.EDataType.UTF8_String, C1Packet.ObjectToBytes(Constants.EDataType.UTF8_String, "Zone ä")));
+        }
+
+        [Fact]
+        public void BuildsAndParsesEpaV9Frame()
+        {
+            var packet = new CommPacketStruct
+            {
+                CommandType = (uint)Constants.EPayloadType.XMLCmd,
+                PacketType = (uint)Constants.EPacketType.PtRequest,
+                Status = (uint)Constants.EStatus.StatusSuccess,
+                Response = 7,
+                PayloadData = "<A/>42"
+            };
+            byte[] frame = packet.GetDataStream();
+
+            Assert.Equal(packet.MinimumPacketLength + 6, (uint)frame.Length);
+            Assert.Equal(1, frame[0]);
+            Assert.Equal(2, frame[frame.Length - 1]);
+
+            var back = new CommPacketStruct(frame);
+            Assert.Equal(CommPacketStruct.EErrorCodes.None, back.LastError);
+            Assert.Equal(9u, back.Revision);
+            Assert.Equal((uint)frame.Length, back.FrameLength);
+            Assert.Equal((uint)Constants.EPayloadType.XMLCmd, back.CommandType);
+            Assert.Equal((uint)Constants.EPacketType.PtRequest, back.PacketType);
+            Assert.Equal((uint)Constants.EStatus.StatusSuccess, back.Status);
+            Assert.Equal(7u, back.Response);
+            Assert.Equal("<A/>42", back.PayloadData);
+
+            frame[frame.Length - 1] = 0;
+            Assert.False(back.SetDataFromStream(frame));
+            Assert.Equal(CommPacketStruct.EErrorCodes.InvalidLastByte, back.LastError);
         }
     }
 }

@@ -396,7 +396,7 @@ namespace EPATimp2RoomR_V9
                 {
                     _Logger.Debug("Packet Complete. Processing.");
                     var el = XElement.Parse(payloadToParse);
-                    robj = C1Packet.GetObjectFromElementName(el.Name.LocalName);
+                    robj = C1Packet.GetObjectFromElementName(el.Name.LocalName) as ICmd;
                     // The command data is read from the first child of the root element, which
                     // matches how ToXml output is wrapped in an element named after the type.
                     rv = robj.FromXml(el.FirstNode as XElement, "", false, true);

@@ -27,7 +27,7 @@ namespace Common.Interfaces
 
         int OnlineCLinkOrder { get; }
 
-        CBaseDeviceProps DeviceProps { get; }
+        CVTableDevice DeviceProps { get; }
 
         CEthernetValues[] EthernetValues { get; }
 
