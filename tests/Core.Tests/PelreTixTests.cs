@@ -1,4 +1,6 @@
+using System.IO;
 using System.Text;
+using CVersion = DmsProtocol_V1.CVersion;
 using EPATimp2RoomR_V9;
 using PelreTix;
 using Xunit;
@@ -86,6 +88,32 @@ namespace Core.Tests
             frame[frame.Length - 1] = 0;
             Assert.False(back.SetDataFromStream(frame));
             Assert.Equal(CommPacketStruct.EErrorCodes.InvalidLastByte, back.LastError);
+        }
+
+        [Fact]
+        public void SavesObjectAsZippedXmlAndLoadsIt()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "PelreTixTests_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            try
+            {
+                var version = new CVersion { Major = 8, Minor = 6, Revision = 11, Build = 3 };
+                Assert.True(C1Packet.ObjectToZippedXml(version, "version.zip", folder));
+                string zipPath = Path.Combine(folder, "version.zip");
+                Assert.True(File.Exists(zipPath));
+                Assert.False(File.Exists(zipPath + ".xml"));
+
+                Assert.True(C1Packet.ZippedXmlToObject(zipPath, out object loaded));
+                var back = Assert.IsType<CVersion>(loaded);
+                Assert.Equal(8, back.Major);
+                Assert.Equal(6, back.Minor);
+                Assert.Equal(11, back.Revision);
+                Assert.Equal(3, back.Build);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
     }
 }
