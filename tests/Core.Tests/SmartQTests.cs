@@ -1,4 +1,5 @@
 using System.Threading;
+using DmsProtocol_V1;
 using SmartQ;
 using Xunit;
 
@@ -28,6 +29,16 @@ namespace Core.Tests
             Assert.True(queue.TryDequeue(out string third));
             Assert.Equal("low-1", third);
             Assert.False(queue.IsAvailable);
+
+            var smart = new SmartQueue();
+            var background = new CHeartBeat();
+            var urgent = new CHeartBeat();
+            smart.AddItem(background, EPriority.Lowest);
+            smart.AddItem(urgent, EPriority.Highest);
+            Assert.Equal(2, smart.Count);
+            Assert.Same(urgent, smart.GetNextCommand());
+            Assert.Same(background, smart.GetNextCommand());
+            Assert.Null(smart.GetNextCommand());
         }
     }
 }
