@@ -317,6 +317,8 @@ namespace DmsProtocol_V1
         
       
 
+			/// <summary>The object's index among its siblings, which is its ID.</summary>
+			public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		/// <summary>
 			/// Gets/Sets the desired object's/property identifier.
 			/// </summary>
@@ -957,6 +959,9 @@ namespace DmsProtocol_V1
             set { _Gate = value; }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// Location ID of this object
         /// </summary>
@@ -1089,12 +1094,14 @@ namespace DmsProtocol_V1
 
 		public static byte CoarseGain_Max { get { return (byte)56; } }	
 		public static byte CoarseGain_Min { get { return (byte)0; } }	
+		public static byte CoarseGainDefault { get { return CoarseGain_Default; } }
 		public static byte CoarseGain_Default { get { return (byte)0; } }	
 		public static byte CoarseGain_Increment { get { return (byte)1; } }	
 		public static byte CoarseGain_Precision { get { return (byte)1; } }	
 		public static bool CoarseGain_ReadOnly { get { return false; } }	
 		public static uint CoarseGain_ArrayCount { get { return (uint)0; } }	
 		public static string CoarseGain_Description { get { return "CoarseGain will set the gain to increments of 7"; } }	
+		public static uint CoarseGainPropertyID { get { return CoarseGain_PropertyID; } }
 		public static uint CoarseGain_PropertyID { get { return (uint)231; } }	
 		/// <summary>
 		/// ModelID and ChannelSourceID both stop at 4000000000, while ID allows the full uint
@@ -1128,6 +1135,7 @@ namespace DmsProtocol_V1
 		public static bool LineInput_ReadOnly { get { return false; } }	
 		public static uint LineInput_ArrayCount { get { return (uint)0; } }	
 		public static string LineInput_Description { get { return "LineInput will flag the channel to be a line input or a microphone."; } }	
+		public static uint LineInputPropertyID { get { return LineInput_PropertyID; } }
 		public static uint LineInput_PropertyID { get { return (uint)282; } }	
 
 		public static byte PowerAmpAdaptiveModeEnable_Max { get { return (byte)2; } }	
@@ -1142,22 +1150,26 @@ namespace DmsProtocol_V1
 
         public static byte PhantomPowerEnable_Max { get { return (byte)2; } }
         public static byte PhantomPowerEnable_Min { get { return (byte)0; } }
+        public static byte PhantomPowerEnableDefault { get { return PhantomPowerEnable_Default; } }
         public static byte PhantomPowerEnable_Default { get { return (byte)0; } }
         public static byte PhantomPowerEnable_Increment { get { return (byte)1; } }
         public static byte PhantomPowerEnable_Precision { get { return (byte)1; } }
         public static bool PhantomPowerEnable_ReadOnly { get { return false; } }
         public static uint PhantomPowerEnable_ArrayCount { get { return (uint)0; } }
         public static string PhantomPowerEnable_Description { get { return "PhantomPowerEnable will turn on or off power for the microphone"; } }
+        public static uint PhantomPowerEnablePropertyID { get { return PhantomPowerEnable_PropertyID; } }
         public static uint PhantomPowerEnable_PropertyID { get { return (uint)66073; } }
 
         public static byte AgcAlcMode_Max { get { return (byte)2; } }
         public static byte AgcAlcMode_Min { get { return (byte)0; } }
+        public static byte AgcAlcModeDefault { get { return AgcAlcMode_Default; } }
         public static byte AgcAlcMode_Default { get { return (byte)0; } }
         public static byte AgcAlcMode_Increment { get { return (byte)1; } }
         public static byte AgcAlcMode_Precision { get { return (byte)1; } }
         public static bool AgcAlcMode_ReadOnly { get { return false; } }
         public static uint AgcAlcMode_ArrayCount { get { return (uint)0; } }
         public static string AgcAlcMode_Description { get { return "Mode for AGC / ALC: 0=off, 1=AGC, 2=ALC"; } }
+        public static uint AgcAlcModePropertyID { get { return AgcAlcMode_PropertyID; } }
         public static uint AgcAlcMode_PropertyID { get { return (uint)66074; } }
 
         
@@ -1633,6 +1645,7 @@ namespace DmsProtocol_V1
             return success;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Sets the location identifiers.
         /// </summary>
@@ -1680,6 +1693,10 @@ namespace DmsProtocol_V1
             this._MicDelay.SetLocationNodes(this.LocationID.IDNode);
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Get the locally stored object based on location id.
         /// </summary>
@@ -1847,6 +1864,8 @@ namespace DmsProtocol_V1
             return val;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
 		/// Set the value at the specified property identifier and location.
         /// </summary>

@@ -111,6 +111,8 @@ namespace DmsProtocol_V1
 
         #region ID
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get
@@ -462,6 +464,7 @@ namespace DmsProtocol_V1
         public static bool ClearEffectEnable_ReadOnly {get{ return false; } }
         public static uint ClearEffectEnable_ArrayCount {get {return 0;}}
         public static string ClearEffectEnable_Description {get{ return "ClearEffectEnable will enable the clear effect wide band telco emulation."; } }
+        public static uint ClearEffectEnablePropertyID { get { return ClearEffectEnable_PropertyID; } }
         public static uint ClearEffectEnable_PropertyID { get { return 65551; } }
 
         #endregion
@@ -562,6 +565,7 @@ namespace DmsProtocol_V1
         public static bool AutomaticLevelControlEnable_ReadOnly {get{ return false; } }
         public static uint AutomaticLevelControlEnable_ArrayCount {get {return 0;}}
         public static string AutomaticLevelControlEnable_Description {get{ return "AutomaticLevelControlEnable will enable volume control on the call receiving object."; } }
+        public static uint AutomaticLevelControlEnablePropertyID { get { return AutomaticLevelControlEnable_PropertyID; } }
         public static uint AutomaticLevelControlEnable_PropertyID { get { return 65556; } }
 
         #endregion
@@ -599,14 +603,18 @@ namespace DmsProtocol_V1
             }
         }
 
+        public static decimal ReceiveBoostLevelMax { get { return ReceiveBoostLevel_Max; } }
         public static decimal ReceiveBoostLevel_Max {get{ return 12.000M; } }
+        public static decimal ReceiveBoostLevelMin { get { return ReceiveBoostLevel_Min; } }
         public static decimal ReceiveBoostLevel_Min {get{ return 0.000M; } }
         public static decimal ReceiveBoostLevel_Default {get{ return 0.000M; } }
+        public static decimal ReceiveBoostLevelIncrement { get { return ReceiveBoostLevel_Increment; } }
         public static decimal ReceiveBoostLevel_Increment {get{ return 3.000M; } }
         public static byte ReceiveBoostLevel_Precision {get{ return 2; } }
         public static bool ReceiveBoostLevel_ReadOnly {get{ return false; } }
         public static uint ReceiveBoostLevel_ArrayCount {get {return 0;}}
         public static string ReceiveBoostLevel_Description {get{ return "ReceiveBoostLevel will set the amount to boost the gain of the incoming call in dB."; } }
+        public static uint ReceiveBoostLevelPropertyID { get { return ReceiveBoostLevel_PropertyID; } }
         public static uint ReceiveBoostLevel_PropertyID { get { return 65560; } }
 
         #endregion
@@ -626,6 +634,9 @@ namespace DmsProtocol_V1
         #endregion
         
         #region LocationID
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -923,6 +934,7 @@ namespace DmsProtocol_V1
             return returnValue;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// The location path is the caller's nodes plus one node for this object (its ID, type
         /// 1006); the noise-cancellation child then extends the resulting path.
@@ -959,6 +971,10 @@ namespace DmsProtocol_V1
 
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object obj = null;
@@ -1098,6 +1114,8 @@ namespace DmsProtocol_V1
             return returnValue;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool returnValue = false;

@@ -63,6 +63,8 @@ namespace DmsProtocol_V1
         {
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID 
         { 
             get { return _UserDefinedProjectProperty.ID; }
@@ -200,6 +202,7 @@ namespace DmsProtocol_V1
         public static bool PropertyValue_ReadOnly { get { return (bool)false; } }
         public static uint PropertyValue_ArrayCount { get { return (uint)0; } }
         public static string PropertyValue_Description { get { return (string)"Value of the custom property"; } }
+        public static uint PropertyValuePropertyID { get { return PropertyValue_PropertyID; } }
         public static uint PropertyValue_PropertyID { get { return (uint)66050; } }
         
 

@@ -85,6 +85,8 @@ namespace DmsProtocol_V1
         }
 
         #endregion
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public UInt32 ID
         {
             get { return _VoipVlan.ID; }
@@ -276,6 +278,9 @@ namespace DmsProtocol_V1
 
             return ret;
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -300,6 +305,7 @@ namespace DmsProtocol_V1
         public static bool RedirectUSBMac_ReadOnly { get { return false; } }
         public static UInt32 RedirectUSBMac_ArrayCount { get { return 0; } }
         public static string RedirectUSBMac_Description { get { return "RedirectUSBMac will tell the device to use the USB mac for the VLAN"; } }
+        public static uint RedirectUSBMacPropertyID { get { return RedirectUSBMac_PropertyID; } }
         public static UInt32 RedirectUSBMac_PropertyID { get { return 254; } }
         public static bool UseVoIPVLAN_Max { get { return true; } }
         public static bool UseVoIPVLAN_Min { get { return false; } }
@@ -309,6 +315,7 @@ namespace DmsProtocol_V1
         public static bool UseVoIPVLAN_ReadOnly { get { return false; } }
         public static UInt32 UseVoIPVLAN_ArrayCount { get { return 0; } }
         public static string UseVoIPVLAN_Description { get { return "Use Voip V-LAN settings?"; } }
+        public static uint UseVoIPVLANPropertyID { get { return UseVoIPVLAN_PropertyID; } }
         public static UInt32 UseVoIPVLAN_PropertyID { get { return 66243; } }
         public static bool LLDP_MED_Max { get { return true; } }
         public static bool LLDP_MED_Min { get { return false; } }
@@ -328,14 +335,18 @@ namespace DmsProtocol_V1
         public static UInt32 VoipVlanId_ArrayCount { get { return 0; } }
         public static string VoipVlanId_Description { get { return "Vlan Number on the network"; } }
         public static UInt32 VoipVlanId_PropertyID { get { return 66245; } }
+        public static byte SipVlanPriorityMax { get { return SipVlanPriority_Max; } }
         public static byte SipVlanPriority_Max { get { return 7; } }
+        public static byte SipVlanPriorityMin { get { return SipVlanPriority_Min; } }
         public static byte SipVlanPriority_Min { get { return 0; } }
         public static byte SipVlanPriority_Default { get { return 0; } }
+        public static byte SipVlanPriorityIncrement { get { return SipVlanPriority_Increment; } }
         public static byte SipVlanPriority_Increment { get { return 1; } }
         public static byte SipVlanPriority_Precision { get { return 1; } }
         public static bool SipVlanPriority_ReadOnly { get { return false; } }
         public static UInt32 SipVlanPriority_ArrayCount { get { return 0; } }
         public static string SipVlanPriority_Description { get { return "Priority of the Vlan"; } }
+        public static uint SipVlanPriorityPropertyID { get { return SipVlanPriority_PropertyID; } }
         public static UInt32 SipVlanPriority_PropertyID { get { return 66246; } }
         #endregion
         #region CVoipVlan Interface
@@ -543,6 +554,7 @@ namespace DmsProtocol_V1
             }
             return ret;
         }
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// The node list is rebuilt as the parent nodes plus one node for this object, holding this
         /// object's ID and type 1147. Then it is passed down so each Ethernet child adds its own
@@ -578,6 +590,10 @@ namespace DmsProtocol_V1
                 obj.SetLocationNodes(LocationID.IDNode, true);
             }
         }
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object ret = null;
@@ -693,6 +709,8 @@ namespace DmsProtocol_V1
             }
             return ret;
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
         {
             bool ret = false;
