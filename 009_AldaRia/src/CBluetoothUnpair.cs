@@ -83,6 +83,8 @@ namespace DmsProtocol_V1
                 }
             }
         }
+        /// <summary>Text the device sends back with the command.</summary>
+        public string Message { get; set; } = "";
         /// <summary>
         /// The success status of the unpair command.
         /// </summary>

@@ -122,6 +122,8 @@ namespace DmsProtocol_V1
 				PropertyChanged( this, new PropertyChangedEventArgs( name ) );
 			}
 
+		/// <summary>Text the device sends back with the command.</summary>
+		public string Message { get; set; } = "";
 		public bool SuccessStatus
 			{
 			get { return _FileContainer.SuccessStatus; }

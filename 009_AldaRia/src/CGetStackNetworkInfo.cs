@@ -80,6 +80,8 @@ namespace DmsProtocol_V1
 		#endregion Destruction
 
 		#region Validated Properties
+		/// <summary>Text the device sends back with the command.</summary>
+		public string Message { get; set; } = "";
 		public bool SuccessStatus
 		{
 			get { return _GetStackNetworkInfo.SuccessStatus; }

@@ -1,12 +1,17 @@
+using System.Xml.Linq;
+
 namespace DmsProtocol_V1
 {
     /// <summary>
     /// A command of the data model that travels between the program and a device: its payload
-    /// type, whether the device carried it out, and the message it came back with.
+    /// type, whether the device carried it out, the message it came back with, and its XML form.
     /// </summary>
     public interface ICmd
     {
         Constants.EPayloadType PayloadType { get; }
         bool SuccessStatus { get; }
+        string Message { get; }
+        bool ToXml(ref XElement rootNode, string name = "", uint index = 0);
+        bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true);
     }
 }
