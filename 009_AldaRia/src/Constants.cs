@@ -2214,6 +2214,8 @@ namespace DmsProtocol_V1
 
         public enum E_EthType { eEthType_Network1 = 0 }
 
+        public enum EDevice { Unknown = 0, Timp012, Timp120, Timp128, Timp128D, Timp128SR, Timp128SRD, Timp128T, Timp128TD, Timp128V, Timp128VD, Timp128VT, Timp128VTD, Timp48T, Timp48V, Timp48VT, Timp48VTD }
+
         public enum ECommonPayloadTypes : ushort { String = 1, Data }
 
         public enum ECommonPayloadSubType : ushort { StringValue = 1 }
