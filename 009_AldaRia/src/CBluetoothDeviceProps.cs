@@ -187,6 +187,8 @@ namespace DmsProtocol_V1
       }
     }
 
+    /// <summary>The object's index among its siblings, which is its ID.</summary>
+    public uint ObjectIndex { get { return ID; } set { ID = value; } }
     public uint ID
     {
       get
@@ -530,6 +532,9 @@ namespace DmsProtocol_V1
       }
     }
 
+    /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+    public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+    public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
     public CLocationID LocationID
     {
       get
@@ -657,14 +662,18 @@ namespace DmsProtocol_V1
     public static string PLinkOrder_Description { get { return "Physical index of the plink device (connection index)"; } }
     public static uint PLinkOrder_PropertyID { get { return 238; } }
 
+    public static uint LocateTimeoutMax { get { return LocateTimeout_Max; } }
     public static uint LocateTimeout_Max { get { return 60; } }
+    public static uint LocateTimeoutMin { get { return LocateTimeout_Min; } }
     public static uint LocateTimeout_Min { get { return 1; } }
     public static uint LocateTimeout_Default { get { return 30; } }
+    public static uint LocateTimeoutIncrement { get { return LocateTimeout_Increment; } }
     public static uint LocateTimeout_Increment { get { return 1; } }
     public static byte LocateTimeout_Precision { get { return 1; } }
     public static bool LocateTimeout_ReadOnly { get { return false; } }
     public static uint LocateTimeout_ArrayCount { get { return 0; } }
     public static string LocateTimeout_Description { get { return "Property for the Locate command time out"; } }
+    public static uint LocateTimeoutPropertyID { get { return LocateTimeout_PropertyID; } }
     public static uint LocateTimeout_PropertyID { get { return 258; } }
 
     public static ushort OutOfRangeTimeout_Max { get { return 3600; } }
@@ -715,6 +724,7 @@ namespace DmsProtocol_V1
     public static bool Disable_ReadOnly { get { return false; } }
     public static uint Disable_ArrayCount { get { return 0; } }
     public static string Disable_Description { get { return "Disable is true when the item should be disabled, false otherwise."; } }
+    public static uint DisablePropertyID { get { return Disable_PropertyID; } }
     public static uint Disable_PropertyID { get { return 287; } }
 
     public static byte FWPLinkOrder_Max { get { return 32; } }
@@ -747,6 +757,7 @@ namespace DmsProtocol_V1
     public static string VirtualConnectorIndex_Description { get { return "Virtual Connector Index of this BF mic on this device"; } }
     public static uint VirtualConnectorIndex_PropertyID { get { return 66312; } }
 
+    public static uint PairNameMax { get { return PairName_Max; } }
     public static uint PairName_Max { get { return 256; } }
     public static uint PairName_Min { get { return 0; } }
     public static string PairName_Default { get { return "1"; } }
@@ -755,6 +766,7 @@ namespace DmsProtocol_V1
     public static bool PairName_ReadOnly { get { return false; } }
     public static uint PairName_ArrayCount { get { return 0; } }
     public static string PairName_Description { get { return "PairName is the user defined name that will be used for people to pair with the device."; } }
+    public static uint PairNamePropertyID { get { return PairName_PropertyID; } }
     public static uint PairName_PropertyID { get { return 66322; } }
 
     public static uint PairedDeviceName_Max { get { return 256; } }
@@ -1098,6 +1110,7 @@ namespace DmsProtocol_V1
       return result;
     }
 
+    public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
     /// <summary>
     /// Builds this object's location path from the parent path plus one node of its own. It then
     /// pushes that path down so both receive children and the transmit child extend it. With
@@ -1139,6 +1152,10 @@ namespace DmsProtocol_V1
       _BluetoothTransmit.SetLocationNodes(LocationID.IDNode, true);
     }
 
+    /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+    public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+    public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+    public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
     /// <summary>
     /// Resolves a location path by prefix match. It returns this object on an exact match, searches
     /// the children when the requested path is longer, and returns null when the path is shorter or
@@ -1263,6 +1280,8 @@ namespace DmsProtocol_V1
       return result;
     }
 
+    public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+    public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
     /// <summary>
     /// Values pass through Convert and then through the property setters, so numbers are clamped
     /// and over-long strings are dropped. The method still returns true for an unknown property ID

@@ -190,6 +190,8 @@ namespace DmsProtocol_V1
         }
 
         //ID property
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get { return _CameraProps.ID; }
@@ -484,6 +486,9 @@ namespace DmsProtocol_V1
         }
 
         //Get/Set LocationID class
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return this._LocationID; }
@@ -561,6 +566,7 @@ namespace DmsProtocol_V1
         /// CCameraProps_PropertyChanged. Changing one changes what those lookups and commands
         /// address.
         /// </summary>
+        public static uint IPAddressPropertyID { get { return IPAddress_PropertyID; } }
         public static uint IPAddress_PropertyID { get { return 36; } }
              
         //ViscaID static properties
@@ -605,6 +611,7 @@ namespace DmsProtocol_V1
         public static bool Delay_ReadOnly { get { return false; } }
         public static uint Delay_ArrayCount { get { return 0; } }
         public static string Delay_Description { get { return "The number of seconds to delay"; } }
+        public static uint DelayPropertyID { get { return Delay_PropertyID; } }
         public static uint Delay_PropertyID { get { return 66374; } }
              
         //IsLornedexCamera static properties
@@ -616,6 +623,7 @@ namespace DmsProtocol_V1
         public static bool IsLornedexCamera_ReadOnly { get { return false; } }
         public static uint IsLornedexCamera_ArrayCount { get { return 0; } }
         public static string IsLornedexCamera_Description { get { return "Flag to state whether this is a lornedex camera"; } }
+        public static uint IsLornedexCameraPropertyID { get { return IsLornedexCamera_PropertyID; } }
         public static uint IsLornedexCamera_PropertyID { get { return 66376; } }
              
         //GatingGroupID static properties
@@ -638,6 +646,7 @@ namespace DmsProtocol_V1
         public static bool ViscaMode_ReadOnly { get { return false; } }
         public static uint ViscaMode_ArrayCount { get { return 0; } }
         public static string ViscaMode_Description { get { return "Visca Mode, 0 = Visca over Serial, 1 = Visca over IP"; } }
+        public static uint ViscaModePropertyID { get { return ViscaMode_PropertyID; } }
         public static uint ViscaMode_PropertyID { get { return 66396; } }
              
         //DeviceID static properties
@@ -671,6 +680,7 @@ namespace DmsProtocol_V1
         public static bool IsEnabled_ReadOnly { get { return false; } }
         public static uint IsEnabled_ArrayCount { get { return 0; } }
         public static string IsEnabled_Description { get { return "IsEnabled will state whether the Visca is enabled or not"; } }
+        public static uint IsEnabledPropertyID { get { return IsEnabled_PropertyID; } }
         public static uint IsEnabled_PropertyID { get { return 66395; } }
              
         //Port static properties
@@ -1203,6 +1213,7 @@ namespace DmsProtocol_V1
         }
 
         //Update location node with provided id and object id
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode=true)
         {
             // With addNode true, this object's path becomes the parent's nodes plus one node for
@@ -1254,6 +1265,10 @@ namespace DmsProtocol_V1
         }
 
         //Returns an object located at location id begin searched with default value being 'this'
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object obj = null;
@@ -1424,6 +1439,8 @@ namespace DmsProtocol_V1
         }
 
         //Sets the value of object named 'propertyid' at location 'locationid'
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value) //dynamic value
         {
             bool success = false;

@@ -340,6 +340,9 @@ namespace DmsProtocol_V1
                 }
             }
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// Replaces the reference only, with no notification and no command.
         /// </summary>
@@ -433,6 +436,7 @@ namespace DmsProtocol_V1
         /// Every *_PropertyID must match the case labels in GetValue and SetValue, and the handler
         /// sends it with each command.
         /// </summary>
+        public static uint EnablePropertyID { get { return Enable_PropertyID; } }
         public static uint Enable_PropertyID
         {
             get { return 178; }
@@ -469,6 +473,7 @@ namespace DmsProtocol_V1
         {
             get { return "DotOneXAuthType is the authorization type used for 802.1X authentication. 0=MD5, 1=TTLS, 2=PEAP, 3=MSCHAPV2"; }
         }
+        public static uint DotOneXAuthTypePropertyID { get { return DotOneXAuthType_PropertyID; } }
         public static uint DotOneXAuthType_PropertyID
         {
             get { return 343; }
@@ -505,6 +510,7 @@ namespace DmsProtocol_V1
         {
             get { return "PEAPVersion is the PEAP version that is wanted. 0=V0, 1=V1"; }
         }
+        public static uint PEAPVersionPropertyID { get { return PEAPVersion_PropertyID; } }
         public static uint PEAPVersion_PropertyID
         {
             get { return 344; }
@@ -541,6 +547,7 @@ namespace DmsProtocol_V1
         {
             get { return "InnerAuthentication is the type of authentication to use when 802.1x is set to PEAP or TTLS. 0=PAP, 1=MSCHAP, 2=MSCHAPv2, 3=CHAP, 4=MD5, 5=GTC"; }
         }
+        public static uint InnerAuthenticationPropertyID { get { return InnerAuthentication_PropertyID; } }
         public static uint InnerAuthentication_PropertyID
         {
             get { return 345; }
@@ -548,10 +555,12 @@ namespace DmsProtocol_V1
         /// <summary>
         /// String Min and Max are lengths in chars, enforced by the IsValid* methods.
         /// </summary>
+        public static uint AnonymousIdentityMax { get { return AnonymousIdentity_Max; } }
         public static uint AnonymousIdentity_Max
         {
             get { return 0xFF; }
         }
+        public static uint AnonymousIdentityMin { get { return AnonymousIdentity_Min; } }
         public static uint AnonymousIdentity_Min
         {
             get { return 0x00; }
@@ -560,6 +569,7 @@ namespace DmsProtocol_V1
         {
             get { return "0"; }
         }
+        public static uint AnonymousIdentityIncrement { get { return AnonymousIdentity_Increment; } }
         public static uint AnonymousIdentity_Increment
         {
             get { return 0x01; }
@@ -580,10 +590,12 @@ namespace DmsProtocol_V1
         {
             get { return "AnonymousIdentity will hold the string used to state the idendity is anonymous."; }
         }
+        public static uint AnonymousIdentityPropertyID { get { return AnonymousIdentity_PropertyID; } }
         public static uint AnonymousIdentity_PropertyID
         {
             get { return 346; }
         }
+        public static uint IdentityMax { get { return Identity_Max; } }
         public static uint Identity_Max
         {
             get { return 0xFF; }
@@ -616,6 +628,7 @@ namespace DmsProtocol_V1
         {
             get { return "Identity is the string used to identify credentials on an 802.1x network."; }
         }
+        public static uint IdentityPropertyID { get { return Identity_PropertyID; } }
         public static uint Identity_PropertyID
         {
             get { return 347; }
@@ -623,6 +636,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// 0x0100 is 256 chars.
         /// </summary>
+        public static uint PasswordMax { get { return Password_Max; } }
         public static uint Password_Max
         {
             get { return 0x0100; }
@@ -655,6 +669,7 @@ namespace DmsProtocol_V1
         {
             get { return "Password is the other part of the credentials"; }
         }
+        public static uint PasswordPropertyID { get { return Password_PropertyID; } }
         public static uint Password_PropertyID
         {
             get { return 66369; }
@@ -698,6 +713,7 @@ namespace DmsProtocol_V1
         {
             get { return 66368; }
         }
+        public static uint PrivateKeyPasswordMax { get { return PrivateKeyPassword_Max; } }
         public static uint PrivateKeyPassword_Max
         {
             get { return 0x0100; }
@@ -730,6 +746,7 @@ namespace DmsProtocol_V1
         {
             get { return "PrivateKeyPasswordis the password for the private key."; }
         }
+        public static uint PrivateKeyPasswordPropertyID { get { return PrivateKeyPassword_PropertyID; } }
         public static uint PrivateKeyPassword_PropertyID
         {
             get { return 66370; }

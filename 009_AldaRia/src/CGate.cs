@@ -143,6 +143,7 @@ namespace DmsProtocol_V1
         {
             get { return "GateRatio will set the gating ratio."; }
         }
+        public static uint GateRatioPropertyID { get { return GateRatio_PropertyID; } }
         public static UInt32 GateRatio_PropertyID
         {
             get { return 8; }
@@ -179,6 +180,7 @@ namespace DmsProtocol_V1
         {
             get { return 1; }
         }
+        public static Byte GateModeDefault { get { return GateMode_Default; } }
         public static Byte GateMode_Default
         {
             get { return 1; }
@@ -203,6 +205,7 @@ namespace DmsProtocol_V1
         {
             get { return "GateMode will give set the gating mode. 1 = auto, 2 = on, 3 = off."; }
         }
+        public static uint GateModePropertyID { get { return GateMode_PropertyID; } }
         public static UInt32 GateMode_PropertyID
         {
             get { return 9; }
@@ -268,6 +271,7 @@ namespace DmsProtocol_V1
         {
             get { return "GateHold will set the gating hold time in seconds."; }
         }
+        public static uint GateHoldPropertyID { get { return GateHold_PropertyID; } }
         public static UInt32 GateHold_PropertyID
         {
             get { return 10; }
@@ -330,6 +334,7 @@ namespace DmsProtocol_V1
         {
             get { return "OffAttenuation will set the off attenuation value."; }
         }
+        public static uint OffAttenuationPropertyID { get { return OffAttenuation_PropertyID; } }
         public static UInt32 OffAttenuation_PropertyID
         {
             get { return 11; }
@@ -390,6 +395,7 @@ namespace DmsProtocol_V1
         {
             get { return "DecayRate will set the decay rate. 1 = slow, 2 = medium, 3 = fast."; }
         }
+        public static uint DecayRatePropertyID { get { return DecayRate_PropertyID; } }
         public static UInt32 DecayRate_PropertyID
         {
             get { return 12; }
@@ -451,11 +457,14 @@ namespace DmsProtocol_V1
         {
             get { return "AmbientLevel will set the level of ambient noise to a specific level."; }
         }
+        public static uint AmbientLevelPropertyID { get { return AmbientLevel_PropertyID; } }
         public static UInt32 AmbientLevel_PropertyID
         {
             get { return 14; }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// ID is excluded from the bulk "Gate" resend in the command handler and is kept on copies.
         /// It identifies the object rather than acting as a setting.
@@ -649,6 +658,7 @@ namespace DmsProtocol_V1
         {
             get { return "AdaptiveAmbientEnable"; }
         }
+        public static uint AdaptiveAmbientEnablePropertyID { get { return AdaptiveAmbientEnable_PropertyID; } }
         public static UInt32 AdaptiveAmbientEnable_PropertyID
         {
             get { return 66023; }
@@ -710,11 +720,15 @@ namespace DmsProtocol_V1
         {
             get { return "ChairmanOverrideEnable enables chairman override"; }
         }
+        public static uint ChairmanOverrideEnablePropertyID { get { return ChairmanOverrideEnable_PropertyID; } }
         public static UInt32 ChairmanOverrideEnable_PropertyID
         {
             get { return 66024; }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -923,6 +937,7 @@ namespace DmsProtocol_V1
             return isSuccess;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// The gate's own node, with its ID and type 1035, is appended to the parent path, so its
         /// LocationID is the parent chain plus itself. When addNode is false, nothing changes.
@@ -950,6 +965,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// A location matches when this gate's path is a prefix of the requested path. An equal
         /// length returns this gate, while a longer path is passed on to GetLocalObjectFromChild,
@@ -1078,6 +1097,8 @@ namespace DmsProtocol_V1
             }
             return retObj;
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// The value goes through Convert and then the normal setter, so it is clamped and
         /// validated as well. A value that cannot be converted throws from Convert.

@@ -354,6 +354,8 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get
@@ -1023,6 +1025,9 @@ namespace DmsProtocol_V1
                 _NoiseCancellation = value;
             }
         }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get
@@ -1339,6 +1344,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte NonLinearProcessingDefault { get { return NonLinearProcessing_Default; } }
         public static byte NonLinearProcessing_Default
         {
             get
@@ -1381,6 +1387,7 @@ namespace DmsProtocol_V1
                 return "NonLinearProcessing set the type of non linear processing. 0 = off, 1 = soft, 2 = medium, 3 = aggressive.";
             }
         }
+        public static uint NonLinearProcessingPropertyID { get { return NonLinearProcessing_PropertyID; } }
         public static uint NonLinearProcessing_PropertyID
         {
             get
@@ -1794,6 +1801,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte CoarseGainDefault { get { return CoarseGain_Default; } }
         public static byte CoarseGain_Default
         {
             get
@@ -1836,6 +1844,7 @@ namespace DmsProtocol_V1
                 return "CoarseGain will set the gain to increments of 7";
             }
         }
+        public static uint CoarseGainPropertyID { get { return CoarseGain_PropertyID; } }
         public static uint CoarseGain_PropertyID
         {
             get
@@ -2031,6 +2040,7 @@ namespace DmsProtocol_V1
                 return "LineInput will flag the channel to be a line input or a microphone.";
             }
         }
+        public static uint LineInputPropertyID { get { return LineInput_PropertyID; } }
         public static uint LineInput_PropertyID
         {
             get
@@ -2095,6 +2105,7 @@ namespace DmsProtocol_V1
                 return "RefGain will adjust the gain level of a reference signal.";
             }
         }
+        public static uint RefGainPropertyID { get { return RefGain_PropertyID; } }
         public static uint RefGain_PropertyID
         {
             get
@@ -2120,6 +2131,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte EchoCancelEnableDefault { get { return EchoCancelEnable_Default; } }
         public static byte EchoCancelEnable_Default
         {
             get
@@ -2162,6 +2174,7 @@ namespace DmsProtocol_V1
                 return "EchoCancelEnable will enable auto echo cancellation.";
             }
         }
+        public static uint EchoCancelEnablePropertyID { get { return EchoCancelEnable_PropertyID; } }
         public static uint EchoCancelEnable_PropertyID
         {
             get
@@ -2248,6 +2261,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte PushToTalkEnableDefault { get { return PushToTalkEnable_Default; } }
         public static byte PushToTalkEnable_Default
         {
             get
@@ -2290,6 +2304,7 @@ namespace DmsProtocol_V1
                 return "PushToTalkEnable will enable push to talk functionality of a microphone.";
             }
         }
+        public static uint PushToTalkEnablePropertyID { get { return PushToTalkEnable_PropertyID; } }
         public static uint PushToTalkEnable_PropertyID
         {
             get
@@ -2360,6 +2375,7 @@ namespace DmsProtocol_V1
                 return "PushToTalkThreshold will set the level at which the object will start processing the audio.";
             }
         }
+        public static uint PushToTalkThresholdPropertyID { get { return PushToTalkThreshold_PropertyID; } }
         public static uint PushToTalkThreshold_PropertyID
         {
             get
@@ -2382,6 +2398,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte PhantomPowerEnableDefault { get { return PhantomPowerEnable_Default; } }
         public static byte PhantomPowerEnable_Default
         {
             get
@@ -2424,6 +2441,7 @@ namespace DmsProtocol_V1
                 return "PhantomPowerEnable will turn on or off power for the microphone";
             }
         }
+        public static uint PhantomPowerEnablePropertyID { get { return PhantomPowerEnable_PropertyID; } }
         public static uint PhantomPowerEnable_PropertyID
         {
             get
@@ -2446,6 +2464,7 @@ namespace DmsProtocol_V1
                 return 0;
             }
         }
+        public static byte AgcAlcModeDefault { get { return AgcAlcMode_Default; } }
         public static byte AgcAlcMode_Default
         {
             get
@@ -2488,6 +2507,7 @@ namespace DmsProtocol_V1
                 return "Mode for AGC / ALC: 0=off, 1=AGC, 2=ALC";
             }
         }
+        public static uint AgcAlcModePropertyID { get { return AgcAlcMode_PropertyID; } }
         public static uint AgcAlcMode_PropertyID
         {
             get
@@ -2980,6 +3000,7 @@ namespace DmsProtocol_V1
             return success;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// Builds this microphone's path by appending a node of ID and Microphone type to the
         /// parent's path, then hands the result to each block so their paths start with it. A
@@ -3025,6 +3046,10 @@ namespace DmsProtocol_V1
             MicDelay.SetLocationNodes(LocationID.IDNode, true);
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// Resolves a location path against this microphone's path. The request must start with all
         /// of this object's nodes: an equal-length match returns this, a longer one is passed to
@@ -3229,6 +3254,8 @@ namespace DmsProtocol_V1
             }
             return retVal;
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// Values go through Convert and then the setters. An in-type value is clamped and
         /// validated as usual, but one outside the target type throws before any clamping:

@@ -158,12 +158,16 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
             set { _LocationID = value; }
         }
 
+        public static uint EmailGroupMax { get { return EmailGroup_Max; } }
         public static uint EmailGroup_Max { get { return 64; } }
         public static uint EmailGroup_Min { get { return 0; } }
         public static string EmailGroup_Default { get { return "0"; } }
@@ -172,6 +176,7 @@ namespace DmsProtocol_V1
         public static bool EmailGroup_ReadOnly { get { return false; } }
         public static uint EmailGroup_ArrayCount { get { return 0; } }
         public static string EmailGroup_Description { get { return "Email of the person to receive error emails"; } }
+        public static uint EmailGroupPropertyID { get { return EmailGroup_PropertyID; } }
         public static uint EmailGroup_PropertyID { get { return 65885; } }
         public static uint EmailRoute_Max { get { return 64; } }
         public static uint EmailRoute_Min { get { return 0; } }
@@ -181,6 +186,7 @@ namespace DmsProtocol_V1
         public static bool EmailRoute_ReadOnly { get { return false; } }
         public static uint EmailRoute_ArrayCount { get { return 0; } }
         public static string EmailRoute_Description { get { return "Email for routing error emails"; } }
+        public static uint EmailRoutePropertyID { get { return EmailRoute_PropertyID; } }
         public static uint EmailRoute_PropertyID { get { return 65886; } }
         public static bool UseSMTP_Max { get { return true; } }
         public static bool UseSMTP_Min { get { return false; } }
@@ -332,6 +338,7 @@ namespace DmsProtocol_V1
 
             return ok;
         }
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             if (addNode)
@@ -359,6 +366,10 @@ namespace DmsProtocol_V1
                 LocationID.TotalSize = payload.Header.PayloadLength;
             }
         }
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object returnValue = null;
@@ -463,6 +474,8 @@ namespace DmsProtocol_V1
 
             return returnValue;
         }
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool returnValue = false;

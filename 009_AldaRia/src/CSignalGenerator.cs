@@ -86,6 +86,8 @@ namespace DmsProtocol_V1
         }
 
         
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
             get { return _SignalGenerator.ID; }
@@ -183,6 +185,9 @@ namespace DmsProtocol_V1
         }
         
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
             get { return _LocationID; }
@@ -194,14 +199,18 @@ namespace DmsProtocol_V1
         //*********************************
         //Methods for Frequency
         //*********************************
+        public static decimal FrequencyMax { get { return Frequency_Max; } }
         public static decimal Frequency_Max { get { return 20000.000m; } }
+        public static decimal FrequencyMin { get { return Frequency_Min; } }
         public static decimal Frequency_Min { get { return 20.000m; } }
         public static decimal Frequency_Default { get { return 1000.000m; } }
+        public static decimal FrequencyIncrement { get { return Frequency_Increment; } }
         public static decimal Frequency_Increment { get { return 0.010m; } }
         public static byte Frequency_Precision { get { return 2; } }
         public static bool Frequency_ReadOnly { get { return false; } }
         public static uint Frequency_ArrayCount { get { return 0; } }
         public static string Frequency_Description { get { return "Frequency will set the frequency level."; } }
+        public static uint FrequencyPropertyID { get { return Frequency_PropertyID; } }
         public static uint Frequency_PropertyID {get {return 29;}}
 
 
@@ -216,6 +225,7 @@ namespace DmsProtocol_V1
         public static bool SignalGeneratorType_ReadOnly { get { return false; } }
         public static uint SignalGeneratorType_ArrayCount { get { return 0; } }
         public static string SignalGeneratorType_Description { get { return "SignalGeneratorType will set the type of signal to generate. 1 = tone, 2 = white noise, 3 = pink noise, 4 = Swept Sine."; } }
+        public static uint SignalGeneratorTypePropertyID { get { return SignalGeneratorType_PropertyID; } }
         public static uint SignalGeneratorType_PropertyID {get {return 80;}}
 
 
@@ -244,20 +254,25 @@ namespace DmsProtocol_V1
         public static bool Enable_ReadOnly { get { return false; } }
         public static uint Enable_ArrayCount { get { return 0; } }
         public static string Enable_Description { get { return "Enable will state whether or not to Enable the item."; } }
+        public static uint EnablePropertyID { get { return Enable_PropertyID; } }
         public static uint Enable_PropertyID {get {return 178;}}
 
 
         //*********************************
         //Methods for Amplitude
         //*********************************
+        public static decimal AmplitudeMax { get { return Amplitude_Max; } }
         public static decimal Amplitude_Max { get { return 20.000m; } }
+        public static decimal AmplitudeMin { get { return Amplitude_Min; } }
         public static decimal Amplitude_Min { get { return -60.000m; } }
         public static decimal Amplitude_Default { get { return 0.000m; } }
+        public static decimal AmplitudeIncrement { get { return Amplitude_Increment; } }
         public static decimal Amplitude_Increment { get { return 1.000m; } }
         public static byte Amplitude_Precision { get { return 2; } }
         public static bool Amplitude_ReadOnly { get { return false; } }
         public static uint Amplitude_ArrayCount { get { return 0; } }
         public static string Amplitude_Description { get { return ""; } }
+        public static uint AmplitudePropertyID { get { return Amplitude_PropertyID; } }
         public static uint Amplitude_PropertyID {get {return 66129;}}
 
 
@@ -495,6 +510,7 @@ namespace DmsProtocol_V1
             return (ret);
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             if (addNode)
@@ -524,6 +540,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object obj = null;
@@ -644,6 +664,8 @@ namespace DmsProtocol_V1
             return (val);
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool success = false;

@@ -2,13 +2,12 @@ using System.Windows;
 using BusinessModels;
 using BusinessModels.Interfaces;
 using Common;
-using Common.Models.ValidationModel;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1.ICmdImpl;
 using UndoFramework;
 using ViewModelSupport;
-using static Common.Enumerations;
+using static CommonUI.Enumerations;
 
 namespace CommonUI.Models
 {
