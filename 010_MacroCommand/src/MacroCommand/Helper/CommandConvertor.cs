@@ -205,7 +205,7 @@ namespace MacroCommand.Helper
                     // The fourth node names a property of the channel. Its data type is appended
                     // after a dot, for example "Mic1.Gain".
                     case 3:
-                        CBaseObject? property = cKernel.GetObject(locationId);
+                        CBaseObject? property = cKernel.GetObject(locationId) as CBaseObject;
                         if (property is not null)
                         {
                             propertyname = $"{propertyname}.{property.DataType}";
