@@ -18,10 +18,10 @@ namespace ProjectFileConverter
     public static partial class FileConverter
     {
         /// <summary>
-        /// Node type of an old audio configuration (CAudioConfiguration); the new model addresses
-        /// the same configuration as a CConfig with a TYPE_CONFIG node.
+        /// Node types of a configuration in a location: an audio configuration's (1069) or a plain
+        /// configuration's (TYPE_CONFIG). A channel's node follows it.
         /// </summary>
-        private const uint OldAudioConfigurationNodeType = 1069;
+        private static readonly uint[] ConfigNodeTypes = { 1069, (uint)ENodeType.TYPE_CONFIG };
 
         /// <summary>
         /// Node types of the CP2 expander device properties (USB 1135, GPIO 1136) that an old
@@ -59,9 +59,10 @@ namespace ProjectFileConverter
         /// <summary>
         /// Converts an old project, the bytes of a file container packet (version and kernel) as
         /// old files and version 8 devices hold it, into a file container of the current model.
-        /// Every configuration of every subroom is carried into the new model and every group,
-        /// property ID and location ID that points into it is mapped. Returns false, with cmd
-        /// null, when the bytes are not an old project or the conversion fails.
+        /// The kernel is copied and readdressed; in every physical room the groups' members are
+        /// mapped onto the channels of the subroom's configurations and every property ID the
+        /// room's objects hold is mapped. Returns false, with cmd null, when the bytes are not an
+        /// old project or the conversion fails.
         /// </summary>
         public static bool ConvertFile(byte[] blob, out CFileContainerCmd cmd)
         {
@@ -71,7 +72,7 @@ namespace ProjectFileConverter
                 CFileContainer oldFile = new CFileContainer();
                 uint index = 0;
                 if (blob == null || blob.Length == 0 || !oldFile.SetPacketData(C1Packet.ByteArrayToPacket(blob, ref index)))
-                    LogAndThrow(new InvalidDataException("Not an old project file"), true, true);
+                    throw new InvalidDataException("Not an old project file");
                 ProgressChanged?.Invoke(new ConvertProgressEventArgs("Old project " + oldFile.Kernel.Name + " read."));
 
                 CKernel oldKernel = oldFile.Kernel;
@@ -101,74 +102,58 @@ namespace ProjectFileConverter
         }
 
         /// <summary>
-        /// Turns each subroom's old audio configurations into configurations of the new model,
-        /// then maps the room's groups and the property IDs its objects hold onto them.
+        /// Pairs each configuration of the room's subrooms with its old counterpart, then maps the
+        /// room's groups onto them and the property IDs its objects hold.
         /// </summary>
         private static void ConvertPhysicalRoom(CPhysicalRoom oldRoom, CPhysicalRoom room)
         {
             var pairs = new List<Tuple<uint, CConfig, CAudioConfiguration>>();
             for (int s = 0; s < room.Subrooms.Length; s++)
             {
-                CSubroom oldSubroom = oldRoom.Subrooms[s];
-                CSubroom subroom = room.Subrooms[s];
-                var configs = new List<CConfig>();
-                foreach (CAudioConfiguration aconfig in oldSubroom.AudioConfigurations)
+                for (int c = 0; c < room.Subrooms[s].AudioConfigurations.Length; c++)
                 {
-                    CConfig config = new CConfig(aconfig);
-                    config.ID = aconfig.ID;
-                    config.SetLocationNodes(subroom.LocationID.IDNode);
-                    configs.Add(config);
-                    pairs.Add(Tuple.Create(subroom.ID, config, aconfig));
-                    ProgressChanged?.Invoke(new ConvertProgressEventArgs("Configuration " + aconfig.Name + " converted."));
+                    pairs.Add(Tuple.Create(room.Subrooms[s].ID, (CConfig)room.Subrooms[s].AudioConfigurations[c], oldRoom.Subrooms[s].AudioConfigurations[c]));
                 }
-                subroom.Configurations = configs.ToArray();
-                subroom.AudioConfigurations = new CAudioConfiguration[0];
             }
 
-            foreach (CComponentGroup group in room.ComponentGroups)
-            {
-                ConvertGroup(group, pairs);
-            }
-            room.ComponentGroups = new CComponentGroup[0];
+            room.ComponentGroups = room.ComponentGroups.Where(x => ConvertGroup(x, pairs)).ToArray();
             room.RoomChannels = room.RoomChannels.Where(x => ConvertObjectPropertyID(x.PropertyID, "Room channel " + x.ID, v => x.PropertyID = v)).ToArray();
             room.PhysicalComponents = room.PhysicalComponents.Where(x => ConvertObjectPropertyID(x.PropertyID, x.Name, v => x.PropertyID = v)).ToArray();
             room.DeviceResources = room.DeviceResources.Where(x => ConvertObjectPropertyID(x.PropertyID, x.Name, v => x.PropertyID = v)).ToArray();
-            room.SetLocationNodes(room.LocationID.IDNode, false);
             ProgressChanged?.Invoke(new ConvertProgressEventArgs("Room " + room.Name + " converted."));
         }
 
         /// <summary>
-        /// Turns an old group into a group of the new model in each configuration of its subroom
-        /// that holds members of it. The members, old model IDs, become the channels' locations
-        /// and room locations in that configuration. A group whose property or routable type has
-        /// no equivalent is left out.
+        /// Maps a group's property ID and keeps the members (old model IDs) that resolve to a
+        /// channel in a configuration of the group's subroom; the others are dropped. Returns
+        /// false, leaving the group out, when its property or its routable type has no
+        /// equivalent.
         /// </summary>
-        private static void ConvertGroup(CComponentGroup group, List<Tuple<uint, CConfig, CAudioConfiguration>> pairs)
+        private static bool ConvertGroup(CComponentGroup group, List<Tuple<uint, CConfig, CAudioConfiguration>> pairs)
         {
             if (!ConvertObjectPropertyID(group.PropertyID, group.Name, v => group.PropertyID = v))
-                return;
+                return false;
             uint dataType = ConvertRoutableTypeToDataType(group.RoutableComponentGrpType);
             if (dataType == uint.MaxValue)
             {
                 ProgressChanged?.Invoke(new ConvertProgressEventArgs("Group " + group.Name + " has no equivalent type and is left out."));
-                return;
+                return false;
             }
-            foreach (var pair in pairs.Where(x => x.Item1 == group.SubroomID))
+            var members = new List<CIDList>();
+            foreach (CIDList member in group.MemberIDs)
             {
-                CLocationID[] rmlocids = new CLocationID[0];
-                CLocationID[] locids = ConvertMemberIDs((EDataType)dataType, group.MemberIDs, pair.Item2, pair.Item3, ref rmlocids);
-                if (locids.Length == 0 && rmlocids.Length == 0)
-                    continue;
-                CGroup newGroup = new CGroup
+                foreach (var pair in pairs.Where(x => x.Item1 == group.SubroomID))
                 {
-                    Name = group.Name,
-                    Type = dataType,
-                    HideRoute = group.HideRoute,
-                    MemberLocationIDs = locids,
-                    MemberRoomLocationIDs = rmlocids
-                };
-                pair.Item2.Groups = pair.Item2.Groups.Append(newGroup).ToArray();
+                    CLocationID[] rmlocids = new CLocationID[0];
+                    if (ConvertMemberIDs((EDataType)dataType, new[] { member }, pair.Item2, pair.Item3, ref rmlocids).Length > 0 || rmlocids.Length > 0)
+                    {
+                        members.Add(member);
+                        break;
+                    }
+                }
             }
+            group.MemberIDs = members.ToArray();
+            return true;
         }
 
         /// <summary>
@@ -188,18 +173,13 @@ namespace ProjectFileConverter
         }
 
         /// <summary>
-        /// Returns a copy of an old location ID in the new form: the old audio configuration node
-        /// becomes a configuration node; every other node keeps its ID and type. The old
-        /// location is not changed.
+        /// Returns a copy of an old location ID in the current form (version 1, size taken from
+        /// the nodes); the nodes keep their IDs and types, the layout the current model reads.
+        /// The old location is not changed.
         /// </summary>
         private static CLocationID ConvertLocationID(CLocationID locationID)
         {
-            CIDNode[] nodes = locationID.IDNode.Select(x => new CIDNode
-            {
-                ObjectID = x.ObjectID,
-                Type = x.Type == OldAudioConfigurationNodeType ? (uint)ENodeType.TYPE_CONFIG : x.Type
-            }).ToArray();
-            return NewLocationID(nodes);
+            return NewLocationID(locationID.IDNode.Select(x => new CIDNode { ObjectID = x.ObjectID, Type = x.Type }).ToArray());
         }
 
         /// <summary>
@@ -232,7 +212,7 @@ namespace ProjectFileConverter
         /// </summary>
         private static int ChannelNodeIndex(CLocationID locationID)
         {
-            int config = Array.FindIndex(locationID.IDNode, x => x.Type == (uint)ENodeType.TYPE_CONFIG);
+            int config = Array.FindIndex(locationID.IDNode, x => ConfigNodeTypes.Contains(x.Type));
             return config < 0 || config + 1 >= locationID.IDNode.Length ? -1 : config + 1;
         }
 
