@@ -7,7 +7,7 @@ namespace DmsProtocol_V1
     {
         public CMeter[] Meter { get; set; }
         public uint Count { get; set; }
-        public bool Enable { get; set; }
+        public byte Enable { get; set; }
         public uint ReportNumber { get; set; }
 
         public override Constants.EPayloadType PayloadType

@@ -64,5 +64,31 @@ namespace Core.Tests
             Thread.Sleep(200);
             Assert.Equal(new ICmd[] { first, status, normal }, received);
         }
+            private static CMeter Meter(uint objectId)
+        {
+            return new CMeter { LocationID = new CLocationID { IDNode = new[] { new CIDNode { ObjectID = objectId, Type = 7 } } } };
+        }
+
+        [Fact]
+        public void ManagesMeterSubscriptions()
+        {
+            using var meters = new DeviceManagers.Timp.MeterManager();
+            var sent = new List<CMeterCmd>();
+            meters.SendMeter += cmd => sent.Add(cmd);
+            CMeter a = Meter(1), b = Meter(2);
+
+            meters.HandleCommand(new CMeterCmd { Enable = 1, Meter = new[] { a } });
+            meters.HandleCommand(new CMeterCmd { Enable = 1, Meter = new[] { b } });
+            meters.HandleCommand(new CMeterCmd { Enable = 0, Meter = new[] { Meter(1) } });
+            Assert.True(meters.AnyMeterTypesRunning);
+            meters.HandleCommand(new CMeterCmd { Enable = 0, Meter = new[] { Meter(2) } });
+
+            Assert.False(meters.AnyMeterTypesRunning);
+            Assert.Equal(4, sent.Count);
+            // An add goes to the device with every meter subscribed; a remove with the ones dropped.
+            Assert.Equal(new[] { a, b }, sent[1].Meter);
+            Assert.Equal(1u, sent[2].Meter[0].LocationID.IDNode[0].ObjectID);
+            Assert.Equal(0, sent[3].Enable);
+        }
     }
 }
