@@ -32,7 +32,7 @@ namespace Core.Tests
 
             var smart = new SmartQueue();
             var background = new CHeartBeat();
-            var urgent = new CHeartBeat();
+            var urgent = new CHeartBeat { ObjectIndex = 1 };
             smart.AddItem(background, EPriority.Lowest);
             smart.AddItem(urgent, EPriority.Highest);
             Assert.Equal(2, smart.Count);
