@@ -32,13 +32,20 @@ namespace Core.Tests
 
             var smart = new SmartQueue();
             var background = new CHeartBeat();
-            var urgent = new CHeartBeat();
+            var urgent = new CCommitChangesCmd();
             smart.AddItem(background, EPriority.Lowest);
             smart.AddItem(urgent, EPriority.Highest);
             Assert.Equal(2, smart.Count);
             Assert.Same(urgent, smart.GetNextCommand());
             Assert.Same(background, smart.GetNextCommand());
             Assert.Null(smart.GetNextCommand());
+
+            // A newer command for the same target takes the waiting one's place.
+            smart.AddItem(new CHeartBeat(), EPriority.Low);
+            var newer = new CHeartBeat();
+            smart.AddItem(newer, EPriority.Low);
+            Assert.Equal(1, smart.Count);
+            Assert.Same(newer, smart.GetNextCommand());
         }
     }
 }
