@@ -100,8 +100,6 @@ namespace DmsProtocol_V1
             }  // Don't need to do anything for set since booleans have no range to check
         }
 
-        /// <summary>The object's index among its siblings, which is its ID.</summary>
-        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public UInt32 ID
         {
             get { return (_CameraTruthTableCmd.ID); }

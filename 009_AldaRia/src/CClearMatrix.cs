@@ -72,8 +72,6 @@ namespace DmsProtocol_V1
 			}
 		}
 
-		/// <summary>The object's index among its siblings, which is its ID.</summary>
-		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 			get { return _ClearMatrix.ID; }

@@ -87,8 +87,6 @@ public class CDanteGlobalPortCmd : IRCommand, IRRoomRObj, System.ComponentModel.
             if (this._SendNotification) { OnPropertyChanged("SuccessStatus"); }
         }
     }
-    /// <summary>The object's index among its siblings, which is its ID.</summary>
-    public uint ObjectIndex { get { return ID; } set { ID = value; } }
     public UInt32 ID
     {
         get { return (this._DanteGlobalPortCmd.ID); }

@@ -141,8 +141,6 @@ namespace DmsProtocol_V1
 				if (_SendNotification) { OnPropertyChanged("SuccessStatus"); }
 			}
 		}
-		/// <summary>The object's index among its siblings, which is its ID.</summary>
-		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public UInt32 ID
 		{
 			get { return _Identify.ID; }

@@ -134,8 +134,6 @@ namespace DmsProtocol_V1
 			}
 		}
 
-		/// <summary>The object's index among its siblings, which is its ID.</summary>
-		public uint ObjectIndex { get { return ID; } set { ID = value; } }
 		public uint ID
 		{
 			get { return _NotchFilterCmd.ID; }

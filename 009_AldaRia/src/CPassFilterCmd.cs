@@ -238,8 +238,6 @@ public partial class CPassFilterCmd : ISingleOperandGroupCommand, IRCommand, IRR
         }
     }
 
-    /// <summary>The object's index among its siblings, which is its ID.</summary>
-    public uint ObjectIndex { get { return ID; } set { ID = value; } }
     /// <summary>
     /// No summary available.
     /// </summary>

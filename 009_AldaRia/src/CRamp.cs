@@ -104,8 +104,6 @@ public class CRamp : IRCommand, IRRoomRObj, INotifyPropertyChanged
     public static uint ID_Min { get { return (uint)Math.Abs(uint.MinValue); } }
     public static uint ID_Default { get { return 0; } }
     public static uint ID_Increment { get { return (uint)Math.Abs(1.0); } }
-    /// <summary>The object's index among its siblings, which is its ID.</summary>
-    public uint ObjectIndex { get { return ID; } set { ID = value; } }
     public uint ID
     {
         get { return _Ramp.ID; }

@@ -85,8 +85,6 @@ namespace DmsProtocol_V1
 					OnPropertyChanged("SuccessStatus");
 			}
         }
-        /// <summary>The object's index among its siblings, which is its ID.</summary>
-        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public uint ID
         {
 			get { return _RunCommand.ID; }

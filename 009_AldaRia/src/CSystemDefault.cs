@@ -129,8 +129,6 @@ namespace DmsProtocol_V1
             }
         }
 
-        /// <summary>The object's index among its siblings, which is its ID.</summary>
-        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// If successful, this will be the uint that was requested, if not, default value.
         /// </summary>

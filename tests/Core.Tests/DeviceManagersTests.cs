@@ -11,14 +11,14 @@ namespace Core.Tests
     public class DeviceManagersTests
     {
         /// <summary>A device command of a given payload type, as the handlers queue them.</summary>
-        private sealed class Cmd : ICmd
+        private sealed class Cmd : CCmdBase
         {
             public Cmd(Constants.EPayloadType payloadType)
             {
                 PayloadType = payloadType;
             }
 
-            public Constants.EPayloadType PayloadType { get; }
+            public override Constants.EPayloadType PayloadType { get; }
 
             public bool SuccessStatus => true;
         }
