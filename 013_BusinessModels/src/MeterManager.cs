@@ -19,12 +19,12 @@ namespace BusinessModels
 
         public void AddMeters(CMeter[] meters)
         {
-            commandConsumer.SendCommand(new CMeterCmd { Meter = meters, Enable = 1 });
+            commandConsumer.SendCommand(new CMeterCmd { Meter = meters, Enable = true });
         }
 
         public void RemoveMeters(CMeter[] meters)
         {
-            commandConsumer.SendCommand(new CMeterCmd { Meter = meters, Enable = 0 });
+            commandConsumer.SendCommand(new CMeterCmd { Meter = meters, Enable = false });
         }
 
         public void AddAudioPresence(CLocationID locationID)
