@@ -83,6 +83,8 @@ namespace DmsProtocol_V1
                 }
             }
         }
+        /// <summary>Text the device sends back with the command.</summary>
+        public string Message { get; set; } = "";
         /// <summary>
         /// The success status of the unpair command.
         /// </summary>
@@ -109,6 +111,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// The location ID of the device
         /// </summary>

@@ -143,6 +143,8 @@ namespace DmsProtocol_V1
 
         #region ID property
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// ID is a value that will uniquely identify an object.
         /// </summary>
@@ -311,6 +313,7 @@ namespace DmsProtocol_V1
             get { return "Enable will state whether or not to Enable the item."; }
         }
 
+        public static uint EnablePropertyID { get { return Enable_PropertyID; } }
         public static UInt32 Enable_PropertyID { get { return 0xB2; } }
 
         #endregion
@@ -359,11 +362,13 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Determines the maximum allowable value for the Threshold property.
         /// </summary>
+        public static Decimal ThresholdMax { get { return Threshold_Max; } }
         public static Decimal Threshold_Max => 20000.000m;
 
         /// <summary>
         /// Determines the minimum allowable value for the Threshold property.
         /// </summary>
+        public static Decimal ThresholdMin { get { return Threshold_Min; } }
         public static Decimal Threshold_Min => -65000.000m;
 
         /// <summary>
@@ -374,6 +379,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Determines the allowable increment/decrement for the Threshold property.
         /// </summary>
+        public static Decimal ThresholdIncrement { get { return Threshold_Increment; } }
         public static Decimal Threshold_Increment => 00.500m;
 
         /// <summary>
@@ -403,6 +409,7 @@ namespace DmsProtocol_V1
         /// This ID and the case labels in GetValue and SetValue must stay equal, because both are
         /// used to address the same property.
         /// </summary>
+        public static uint ThresholdPropertyID { get { return Threshold_PropertyID; } }
         public static UInt32 Threshold_PropertyID { get { return 0x100DA; } }
 
         #endregion
@@ -503,6 +510,9 @@ namespace DmsProtocol_V1
 
         #endregion
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// LocationID is used to locate this specific item within the device tree.
         /// </summary>
@@ -728,6 +738,7 @@ namespace DmsProtocol_V1
             return result;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// This method will build out the parent child relationship for the item in the device
         /// tree we are currently working inside of.
@@ -769,6 +780,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// This method will return the corresponding object located at the location passed in.
         /// </summary>
@@ -921,6 +936,8 @@ namespace DmsProtocol_V1
             return result;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// This method will set the data value of the property that is specified.
         /// </summary>

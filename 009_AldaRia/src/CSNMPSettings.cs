@@ -365,6 +365,8 @@ namespace DmsProtocol_V1
             return result;
         }
 
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>
         /// This is the ID accessor method.
         /// ID is a value that will uniquely identify an object.
@@ -656,6 +658,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// This is the LocationID accessor method.
         /// This is the ID used for packet routing. 
@@ -861,6 +866,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the PrivateCommunity Max value
         /// </summary>
+        public static UInt32 PrivateCommunityMax { get { return PrivateCommunity_Max; } }
         public static UInt32 PrivateCommunity_Max { get { return 32; } }
         /// <summary>
         /// Returns the PrivateCommunity Min value
@@ -893,10 +899,12 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the PrivateCommunity PropertyId
         /// </summary>
+        public static uint PrivateCommunityPropertyID { get { return PrivateCommunity_PropertyID; } }
         public static UInt32 PrivateCommunity_PropertyID { get { return 65677; } }
         /// <summary>
         /// Returns the PublicCommunity Max value
         /// </summary>
+        public static UInt32 PublicCommunityMax { get { return PublicCommunity_Max; } }
         public static UInt32 PublicCommunity_Max { get { return 32; } }
         /// <summary>
         /// Returns the PublicCommunity Min value
@@ -929,6 +937,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the PublicCommunity PropertyId
         /// </summary>
+        public static uint PublicCommunityPropertyID { get { return PublicCommunity_PropertyID; } }
         public static UInt32 PublicCommunity_PropertyID { get { return 65678; } }
         /// <summary>
         /// Returns the UserName Max value
@@ -1041,10 +1050,12 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the ManagerPort Max value
         /// </summary>
+        public static Int32 ManagerPortMax { get { return ManagerPort_Max; } }
         public static Int32 ManagerPort_Max { get { return 65535; } }
         /// <summary>
         /// Returns the ManagerPort Min value
         /// </summary>
+        public static Int32 ManagerPortMin { get { return ManagerPort_Min; } }
         public static Int32 ManagerPort_Min { get { return 0; } }
         /// <summary>
         /// Returns the ManagerPort Default value
@@ -1053,10 +1064,12 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the ManagerPort Increment value
         /// </summary>
+        public static Int32 ManagerPortIncrement { get { return ManagerPort_Increment; } }
         public static Int32 ManagerPort_Increment { get { return 1; } }
         /// <summary>
         /// Returns the ManagerPort Precision value
         /// </summary>
+        public static byte ManagerPortPrecision { get { return ManagerPort_Precision; } }
         public static byte ManagerPort_Precision { get { return 1; } }
         /// <summary>
         /// Returns the ManagerPort ReadOnly value
@@ -1073,10 +1086,12 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the ManagerPort PropertyId
         /// </summary>
+        public static uint ManagerPortPropertyID { get { return ManagerPort_PropertyID; } }
         public static UInt32 ManagerPort_PropertyID { get { return 65682; } }
         /// <summary>
         /// Returns the ManagerIP Max value
         /// </summary>
+        public static UInt32 ManagerIPMax { get { return ManagerIP_Max; } }
         public static UInt32 ManagerIP_Max { get { return 20; } }
         /// <summary>
         /// Returns the ManagerIP Min value
@@ -1109,6 +1124,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns the ManagerIP PropertyId
         /// </summary>
+        public static uint ManagerIPPropertyID { get { return ManagerIP_PropertyID; } }
         public static UInt32 ManagerIP_PropertyID { get { return 65683; } }
         #endregion
 
@@ -1668,6 +1684,7 @@ namespace DmsProtocol_V1
             return result;
         }
 
+        public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         /// <summary>
         /// This will set the nodes used to route packets to this object.
         /// </summary>
@@ -1704,6 +1721,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         /// <summary>
         /// This will return an object of the specified location if it is a child of this object.
         /// </summary>
@@ -1877,6 +1898,8 @@ namespace DmsProtocol_V1
             return result;
         }
 
+        public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         /// <summary>
         /// This will set the value of the object at the specified locationid and propertyid
         /// </summary>
