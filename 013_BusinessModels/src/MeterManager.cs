@@ -19,12 +19,12 @@ namespace BusinessModels
 
         public void AddMeters(CMeter[] meters)
         {
-            commandConsumer.SendCommand(new CMeterCmd { Meter = meters, Enable = true });
+            commandConsumer.SendCommand(new CMeterCmd { Meter = meters, Enable = 1 });
         }
 
         public void RemoveMeters(CMeter[] meters)
         {
-            commandConsumer.SendCommand(new CMeterCmd { Meter = meters, Enable = false });
+            commandConsumer.SendCommand(new CMeterCmd { Meter = meters, Enable = 0 });
         }
 
         public void AddAudioPresence(CLocationID locationID)
