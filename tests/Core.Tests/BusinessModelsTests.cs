@@ -29,7 +29,7 @@ namespace Core.Tests
             AdminUtils.DataFolder = local;
             try
             {
-                using var updates = (UpdateManager)Activator.CreateInstance(typeof(UpdateManager), nonPublic: true);
+                using var updates = new UpdateManager();
                 updates.StartUpdatesAsync("cai-info.xml", new[] { ".bin" });
                 WaitFor(() => updates.UpdateStatus == EWebUpdateStatus.Suspending || updates.UpdateStatus == EWebUpdateStatus.NoFilesFound);
 

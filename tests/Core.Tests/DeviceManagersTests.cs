@@ -21,6 +21,12 @@ namespace Core.Tests
             public Constants.EPayloadType PayloadType { get; }
 
             public bool SuccessStatus => true;
+
+            public string Message => string.Empty;
+
+            public bool ToXml(ref System.Xml.Linq.XElement rootNode, string name = "", uint index = 0) => false;
+
+            public bool FromXml(System.Xml.Linq.XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true) => false;
         }
 
         /// <summary>Reaches the queue the way a device handler does (its protected calls).</summary>
