@@ -157,7 +157,7 @@ namespace CommonUI.Models
             {
                 return EDeviceStatus.Error;
             }
-            return EDeviceStatus.Ok;
+            return EDeviceStatus.Good;
         }
 
         private void ExtractStatus()

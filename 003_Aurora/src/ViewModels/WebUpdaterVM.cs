@@ -191,7 +191,7 @@ namespace Aurora.ViewModels
         
         private void SoftUpgrade(IBalloonTip balloonTip, object payLoad)
         {
-            if (MainVM.IsConnected || MainVM.UIProvider.CloseWork() != ESaveWorkStatus.Cancel)
+            if (MainVM.IsConnected || MainVM.UIProvider.CloseWork() != ESaveWorkStatus.Cancelled)
             {
                 StartSoftwareInstallation(payLoad as WebFile);
             }
