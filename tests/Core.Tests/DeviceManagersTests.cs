@@ -21,6 +21,12 @@ namespace Core.Tests
             public Constants.EPayloadType PayloadType { get; }
 
             public bool SuccessStatus => true;
+
+            public string Message => string.Empty;
+
+            public bool ToXml(ref System.Xml.Linq.XElement rootNode, string name = "", uint index = 0) => false;
+
+            public bool FromXml(System.Xml.Linq.XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true) => false;
         }
 
         /// <summary>Reaches the queue the way a device handler does (its protected calls).</summary>
@@ -63,6 +69,32 @@ namespace Core.Tests
             Assert.True(allIn.Wait(5000));
             Thread.Sleep(200);
             Assert.Equal(new ICmd[] { first, status, normal }, received);
+        }
+            private static CMeter Meter(uint objectId)
+        {
+            return new CMeter { LocationID = new CLocationID { IDNode = new[] { new CIDNode { ObjectID = objectId, Type = 7 } } } };
+        }
+
+        [Fact]
+        public void ManagesMeterSubscriptions()
+        {
+            using var meters = new DeviceManagers.Timp.MeterManager();
+            var sent = new List<CMeterCmd>();
+            meters.SendMeter += cmd => sent.Add(cmd);
+            CMeter a = Meter(1), b = Meter(2);
+
+            meters.HandleCommand(new CMeterCmd { Enable = 1, Meter = new[] { a } });
+            meters.HandleCommand(new CMeterCmd { Enable = 1, Meter = new[] { b } });
+            meters.HandleCommand(new CMeterCmd { Enable = 0, Meter = new[] { Meter(1) } });
+            Assert.True(meters.AnyMeterTypesRunning);
+            meters.HandleCommand(new CMeterCmd { Enable = 0, Meter = new[] { Meter(2) } });
+
+            Assert.False(meters.AnyMeterTypesRunning);
+            Assert.Equal(4, sent.Count);
+            // An add goes to the device with every meter subscribed; a remove with the ones dropped.
+            Assert.Equal(new[] { a, b }, sent[1].Meter);
+            Assert.Equal(1u, sent[2].Meter[0].LocationID.IDNode[0].ObjectID);
+            Assert.Equal(0, sent[3].Enable);
         }
     }
 }
