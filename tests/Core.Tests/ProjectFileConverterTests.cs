@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using DmsProtocol_V1;
+using PelreTix;
+using ProjectFileConverter;
+using Xunit;
+using static DmsProtocol_V1.Constants;
+
+namespace Core.Tests
+{
+    public class ProjectFileConverterTests
+    {
+        [Fact]
+        public void ConvertsOldProjectToFileContainer()
+        {
+            // An old project: one room, subroom and audio configuration with one microphone, and
+            // a room channel holding an overridden property ID; saved as old files were, the
+            // bytes of a file container packet.
+            CMicrophone mic = new CMicrophone { ID = 3, ChannelName = "Mic 1", ModelID = 7 };
+            CAudioConfiguration aconfig = new CAudioConfiguration { ID = 1, Name = "Config 1", Microphones = new[] { mic } };
+            CSubroom subroom = new CSubroom { ID = 1, AudioConfigurations = new[] { aconfig } };
+            CRoomChannel roomChannel = new CRoomChannel { ID = 1, PropertyID = 65544 };
+            CPhysicalRoom room = new CPhysicalRoom { ID = 1, Subrooms = new[] { subroom }, RoomChannels = new[] { roomChannel } };
+            CFileContainer oldFile = new CFileContainer();
+            oldFile.Kernel.Name = "Old project";
+            oldFile.Kernel.PhysicalRooms = new[] { room };
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".PCCP2X");
+            File.WriteAllBytes(path, C1Packet.PacketToByteArray(oldFile.GetPacketData()));
+
+            var progress = new List<string>();
+            ConvertProgressEventHandler handler = e => progress.Add(e.Progress);
+            FileConverter.ProgressChanged += handler;
+            bool converted = FileConverter.ConvertFile(path, out CFileContainerCmd cmd);
+            FileConverter.ProgressChanged -= handler;
+            File.Delete(path);
+
+            Assert.True(converted);
+            Assert.Equal("Old project", cmd.Kernel.Name);
+            CPhysicalRoom newRoom = cmd.Kernel.PhysicalRooms[0];
+            CConfig config = newRoom.Subrooms[0].AudioConfigurations[0];
+            CMicrophone newMic = config.Microphones[0];
+            Assert.Equal("Mic 1", newMic.ChannelName);
+            // Kernel, room, subroom, audio configuration and channel nodes; the new configuration
+            // finds the channel there.
+            Assert.Equal(new[] { (1u, 1074u), (1u, 1061u), (1u, 1062u), (1u, 1069u), (3u, (uint)EDataType.Microphone) },
+                newMic.LocationID.IDNode.Select(n => (n.ObjectID, n.Type)).ToArray());
+            Assert.Same(newMic, config.GetObject(newMic.LocationID));
+            // Overridden property 65544 is 308 in the new model.
+            Assert.Equal(308u, newRoom.RoomChannels[0].PropertyID);
+            Assert.Contains("ConvertFile done.", progress);
+        }
+
+        [Fact]
+        public void RejectsFileThatIsNotAnOldProject()
+        {
+            var progress = new List<string>();
+            ConvertProgressEventHandler handler = e => progress.Add(e.Progress);
+            FileConverter.ProgressChanged += handler;
+            bool converted = FileConverter.ConvertFile(Path.Combine("Data", "018", "NotAnOldProject.PCCP2X"), out CFileContainerCmd cmd);
+            FileConverter.ProgressChanged -= handler;
+
+            Assert.False(converted);
+            Assert.Null(cmd);
+            Assert.Contains("Conversion failed: Not an old project file", progress);
+        }
+    }
+}
