@@ -11,16 +11,16 @@ namespace Core.Tests
     public class DeviceManagersTests
     {
         /// <summary>A device command of a given payload type, as the handlers queue them.</summary>
-        private sealed class Cmd : ICmd
+        private sealed class Cmd : CCmdBase
         {
+            private readonly Constants.EPayloadType payloadType;
+
             public Cmd(Constants.EPayloadType payloadType)
             {
-                PayloadType = payloadType;
+                this.payloadType = payloadType;
             }
 
-            public Constants.EPayloadType PayloadType { get; }
-
-            public bool SuccessStatus => true;
+            public override Constants.EPayloadType PayloadType => payloadType;
         }
 
         /// <summary>Reaches the queue the way a device handler does (its protected calls).</summary>
