@@ -13,20 +13,14 @@ namespace Core.Tests
         /// <summary>A device command of a given payload type, as the handlers queue them.</summary>
         private sealed class Cmd : CCmdBase
         {
+            private readonly Constants.EPayloadType payloadType;
+
             public Cmd(Constants.EPayloadType payloadType)
             {
-                PayloadType = payloadType;
+                this.payloadType = payloadType;
             }
 
-            public override Constants.EPayloadType PayloadType { get; }
-
-            public bool SuccessStatus => true;
-
-            public string Message => string.Empty;
-
-            public bool ToXml(ref System.Xml.Linq.XElement rootNode, string name = "", uint index = 0) => false;
-
-            public bool FromXml(System.Xml.Linq.XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true) => false;
+            public override Constants.EPayloadType PayloadType => payloadType;
         }
 
         /// <summary>Reaches the queue the way a device handler does (its protected calls).</summary>
