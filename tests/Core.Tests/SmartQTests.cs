@@ -41,8 +41,8 @@ namespace Core.Tests
             Assert.Null(smart.GetNextCommand());
 
             // A newer command for the same target takes the waiting one's place.
-            smart.AddItem(new CHeartBeat(), EPriority.Low);
-            var newer = new CHeartBeat();
+            smart.AddItem(new CSetValueCmd { PropertyID = 7, ObjectData = 1 }, EPriority.Low);
+            var newer = new CSetValueCmd { PropertyID = 7, ObjectData = 2 };
             smart.AddItem(newer, EPriority.Low);
             Assert.Equal(1, smart.Count);
             Assert.Same(newer, smart.GetNextCommand());
