@@ -31,9 +31,6 @@ namespace DmsProtocol_V1
             public string Message;
             public bool Reset;
             public bool UseFTP;
-            /// <summary>The file bytes under the names callers use (the SDF value array).</summary>
-            public byte[] BinaryBlobData { get { return SDFValueArray; } set { SDFValueArray = value; } }
-            public uint BinaryBlobDataLength { get { return SDFValueArrayLength; } set { SDFValueArrayLength = value; } }
             public byte[] SDFValueArray;
             public XElement XSDFValueArray;
             public uint SDFValueArrayLength;
@@ -321,6 +318,10 @@ namespace DmsProtocol_V1
                 }
             }
         }
+
+        // The names the V9 translator uses for the file blob.
+        public byte[] BinaryBlobData { get { return SDFValueArray; } set { SDFValueArray = value; } }
+        public uint BinaryBlobDataLength { get { return SDFValueArrayLength; } set { SDFValueArrayLength = value; } }
 
         public CKernel Kernel
         {

@@ -115,5 +115,24 @@ namespace Core.Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void TurnsModelCommandIntoEpaXmlPacketsAndBack()
+        {
+            var translator = new EPAT2DM();
+            var cmd = new DmsProtocol_V1.CSetValueCmd { PropertyID = 42, PropertyIndex = 3 };
+
+            Assert.True(translator.CreateXmlCommand(cmd, out var packets));
+            Assert.NotEmpty(packets);
+            DmsProtocol_V1.ICmd back = null;
+            foreach (var packet in packets)
+            {
+                translator.CreateCmdFromXmlCmd(packet, out back, out _);
+            }
+
+            var read = Assert.IsType<DmsProtocol_V1.CSetValueCmd>(back);
+            Assert.Equal(42u, read.PropertyID);
+            Assert.Equal(3, read.PropertyIndex);
+        }
     }
 }
