@@ -1,7 +1,7 @@
 using ViewModelSupport;
 using System;
 using System.Linq;
-using CommonUI.Collections;
+using CommonUI.Helpers;
 using System.Collections.Specialized;
 using CommonUI.Properties;
 
@@ -15,7 +15,7 @@ namespace CommonUI.Models
     {
         #region Members
 
-        private AdvObservableCollection<AuditIssueModel> _issueList;
+        private ObservableCollectionAdv<AuditIssueModel> _issueList;
 
         private bool _isGroupFailAudit;
 
@@ -91,11 +91,11 @@ namespace CommonUI.Models
         /// Created on first read. The change handler is registered on the collection present at
         /// construction.
         /// </summary>
-        public AdvObservableCollection<AuditIssueModel> IssueList
+        public ObservableCollectionAdv<AuditIssueModel> IssueList
         {
             get
             {
-                return _issueList ?? (_issueList = new AdvObservableCollection<AuditIssueModel>());
+                return _issueList ?? (_issueList = new ObservableCollectionAdv<AuditIssueModel>());
             }
             set
             {
@@ -170,7 +170,7 @@ namespace CommonUI.Models
             RaisePropertyChanged("CanDisplayIndicator");
         }
 
-        private bool IsExistingIssue(AdvObservableCollection<AuditIssueModel> targetGroup, AuditIssueModel issue)
+        private bool IsExistingIssue(ObservableCollectionAdv<AuditIssueModel> targetGroup, AuditIssueModel issue)
         {
             if (targetGroup.ToList().Exists(existing => existing != null && existing.Equals(issue)))
             {

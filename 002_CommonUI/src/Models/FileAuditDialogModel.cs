@@ -1,5 +1,4 @@
 using CommonUI.BussinessLogic;
-using CommonUI.Collections;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Properties;
@@ -75,7 +74,7 @@ namespace CommonUI.Models
         /// <summary>
         /// The audit issue group.
         /// </summary>
-        private AdvObservableCollection<AuditGroupIssueModel> _groupList = null;
+        private ObservableCollectionAdv<AuditGroupIssueModel> _groupList = null;
 
         /// <summary>
         /// Switch to check if the data is being push into the GUI.
@@ -135,11 +134,11 @@ namespace CommonUI.Models
         /// <summary>
         /// The group list items.
         /// </summary>
-        public AdvObservableCollection<AuditGroupIssueModel> GroupList
+        public ObservableCollectionAdv<AuditGroupIssueModel> GroupList
         {
             get
             {
-                return this._groupList ??= new AdvObservableCollection<AuditGroupIssueModel>();
+                return this._groupList ??= new ObservableCollectionAdv<AuditGroupIssueModel>();
             }
             set
             {

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Input;
-using CommonUI.Collections;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
@@ -69,7 +68,7 @@ namespace CommonUI.ViewModels
             set { Model.IsAuditButtonAvailable = value; }
         }
 
-        public AdvObservableCollection<AuditGroupIssueModel> GroupList
+        public ObservableCollectionAdv<AuditGroupIssueModel> GroupList
         {
             get { return Model.GroupList; }
             set { Model.GroupList = value; }
