@@ -12,7 +12,7 @@ namespace DmsProtocol_V1
 {
     [RmrTypeMap(typeof(CBasicMicrophone))]
 	[DisplayName("Microphone")]
-    public class CBasicMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IRBasicMicrophone, IHaveRFilters, IHaveRAutomaticGainControl
+    public class CBasicMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IRBasicMicrophone, IHaveFilters, IHaveRAutomaticGainControl
 	{
 		/// <summary>
 		/// Only the field layout is declared here; the packet code writes each field by hand rather
@@ -394,6 +394,9 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Gets or sets the CBasicMicrophone ChannelName.
         /// </summary>
+		/// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+		public string Name { get { return ChannelName; } set { ChannelName = value; } }
+
 		public string ChannelName
 		{
 			get

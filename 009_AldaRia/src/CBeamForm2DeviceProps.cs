@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 
 namespace DmsProtocol_V1
 {
-	public class CBeamForm2DeviceProps : IRRoomRObj, INotifyPropertyChanged, IPLinkDeviceProps
+	public class CBMA2DeviceProps : IRRoomRObj, INotifyPropertyChanged, IPlinkDeviceProps
 	          , IDisposable
 	{
 		[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack = 1)]
@@ -27,7 +27,7 @@ namespace DmsProtocol_V1
 			public UInt16 VirtualConnectorIndex;
 		}
 		private SBeamForm2DeviceProps _BeamForm2DeviceProps;
-		private CBeamFormingMicrophone _BeamFormingMicrophone = new CBeamFormingMicrophone();
+		private CBMA2Microphone _BeamFormingMicrophone = new CBMA2Microphone();
 		private CLocationID _LocationID = new CLocationID();
 
 		protected List<XElement> _UnknownNodes = new List<XElement>();
@@ -38,7 +38,7 @@ namespace DmsProtocol_V1
 
 		///<summary>Default Constructor
 		///</summary>
-		public CBeamForm2DeviceProps()
+		public CBMA2DeviceProps()
 		{
 			_BeamForm2DeviceProps.Name = String.Empty;
 			_BeamForm2DeviceProps.SerialNumber = String.Empty;
@@ -47,7 +47,7 @@ namespace DmsProtocol_V1
 			SetDefaultValues();
 		}
 
-		public CBeamForm2DeviceProps(CBeamForm2DeviceProps beamform2deviceprops)
+		public CBMA2DeviceProps(CBMA2DeviceProps beamform2deviceprops)
 			: this()
 		{
 			SetValues(beamform2deviceprops);
@@ -55,14 +55,14 @@ namespace DmsProtocol_V1
 			ExtInitializer();
 		}
 
-		public CBeamForm2DeviceProps(C1Packet.SPayload payload)
+		public CBMA2DeviceProps(C1Packet.SPayload payload)
 			: this()
 		{
 			SetPayloadData(payload, false);
 			ExtInitializer();
 		}
 
-		public CBeamForm2DeviceProps(byte[] data)
+		public CBMA2DeviceProps(byte[] data)
 			: this()
 		{
 			UInt32 pos = 0;
@@ -73,7 +73,7 @@ namespace DmsProtocol_V1
 
 		///<summary>Destructor
 		///</summary>
-		~CBeamForm2DeviceProps()
+		~CBMA2DeviceProps()
 		{
 		}
 
@@ -393,7 +393,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
-		public CBeamFormingMicrophone BeamFormingMicrophone
+		public CBMA2Microphone BeamFormingMicrophone
 		{
 			get
 			{
@@ -1165,7 +1165,7 @@ namespace DmsProtocol_V1
 		///<summary>copies values
 		///</summary>
 		///<param name="beamform2deviceprops">beamform2deviceprops input</param>
-		public void SetValues(CBeamForm2DeviceProps beamform2deviceprops)
+		public void SetValues(CBMA2DeviceProps beamform2deviceprops)
 		{
 			Name = beamform2deviceprops.Name;
 			SerialNumber = beamform2deviceprops.SerialNumber;
@@ -1179,33 +1179,33 @@ namespace DmsProtocol_V1
 			VirtualConnectorIndex = beamform2deviceprops.VirtualConnectorIndex;
 			// New child objects are built from the source, so the two instances do not share
 			// children.
-			BeamFormingMicrophone = new CBeamFormingMicrophone(beamform2deviceprops.BeamFormingMicrophone);
+			BeamFormingMicrophone = new CBMA2Microphone(beamform2deviceprops.BeamFormingMicrophone);
 			LocationID = new CLocationID(beamform2deviceprops.LocationID);
 		}
 
 		///<summary>compares beamform2deviceprops to this instance
-		///<param name="other">CBeamForm2DeviceProps to compare to</param>
+		///<param name="other">CBMA2DeviceProps to compare to</param>
 		///<returns>true if equal</returns>
 		///</summary>
 		public override bool Equals(Object other)
 		{
-			if (!(other is CBeamForm2DeviceProps))
+			if (!(other is CBMA2DeviceProps))
 			{
 				return false;
 			}
 			return
-				 (_BeamForm2DeviceProps.Name == ((CBeamForm2DeviceProps)other)._BeamForm2DeviceProps.Name)
-				 && (_BeamForm2DeviceProps.SerialNumber == ((CBeamForm2DeviceProps)other)._BeamForm2DeviceProps.SerialNumber)
-				 && (_BeamForm2DeviceProps.ID == ((CBeamForm2DeviceProps)other)._BeamForm2DeviceProps.ID)
-				 && (_BeamForm2DeviceProps.ModelID == ((CBeamForm2DeviceProps)other)._BeamForm2DeviceProps.ModelID)
-				 && (_BeamForm2DeviceProps.PLinkOrder == ((CBeamForm2DeviceProps)other)._BeamForm2DeviceProps.PLinkOrder)
-				 && (_BeamForm2DeviceProps.LocateTimeout == ((CBeamForm2DeviceProps)other)._BeamForm2DeviceProps.LocateTimeout)
-				 && (_BeamForm2DeviceProps.FWPLinkOrder == ((CBeamForm2DeviceProps)other)._BeamForm2DeviceProps.FWPLinkOrder)
-				 && (_BeamForm2DeviceProps.PLinkDeviceTypeName == ((CBeamForm2DeviceProps)other)._BeamForm2DeviceProps.PLinkDeviceTypeName)
-				 && (_BeamForm2DeviceProps.BeamConfiguration == ((CBeamForm2DeviceProps)other)._BeamForm2DeviceProps.BeamConfiguration)
-				 && (_BeamForm2DeviceProps.VirtualConnectorIndex == ((CBeamForm2DeviceProps)other)._BeamForm2DeviceProps.VirtualConnectorIndex)
-				 && (_BeamFormingMicrophone.Equals(((CBeamForm2DeviceProps)other)._BeamFormingMicrophone))
-				 && (_LocationID.Equals(((CBeamForm2DeviceProps)other)._LocationID))
+				 (_BeamForm2DeviceProps.Name == ((CBMA2DeviceProps)other)._BeamForm2DeviceProps.Name)
+				 && (_BeamForm2DeviceProps.SerialNumber == ((CBMA2DeviceProps)other)._BeamForm2DeviceProps.SerialNumber)
+				 && (_BeamForm2DeviceProps.ID == ((CBMA2DeviceProps)other)._BeamForm2DeviceProps.ID)
+				 && (_BeamForm2DeviceProps.ModelID == ((CBMA2DeviceProps)other)._BeamForm2DeviceProps.ModelID)
+				 && (_BeamForm2DeviceProps.PLinkOrder == ((CBMA2DeviceProps)other)._BeamForm2DeviceProps.PLinkOrder)
+				 && (_BeamForm2DeviceProps.LocateTimeout == ((CBMA2DeviceProps)other)._BeamForm2DeviceProps.LocateTimeout)
+				 && (_BeamForm2DeviceProps.FWPLinkOrder == ((CBMA2DeviceProps)other)._BeamForm2DeviceProps.FWPLinkOrder)
+				 && (_BeamForm2DeviceProps.PLinkDeviceTypeName == ((CBMA2DeviceProps)other)._BeamForm2DeviceProps.PLinkDeviceTypeName)
+				 && (_BeamForm2DeviceProps.BeamConfiguration == ((CBMA2DeviceProps)other)._BeamForm2DeviceProps.BeamConfiguration)
+				 && (_BeamForm2DeviceProps.VirtualConnectorIndex == ((CBMA2DeviceProps)other)._BeamForm2DeviceProps.VirtualConnectorIndex)
+				 && (_BeamFormingMicrophone.Equals(((CBMA2DeviceProps)other)._BeamFormingMicrophone))
+				 && (_LocationID.Equals(((CBMA2DeviceProps)other)._LocationID))
 				 ;
 		}
 
@@ -1555,9 +1555,9 @@ namespace DmsProtocol_V1
 			else
 			{
 				//must be me
-				if (obj is CBeamForm2DeviceProps)
+				if (obj is CBMA2DeviceProps)
 				{
-					SetValues((CBeamForm2DeviceProps)obj);
+					SetValues((CBMA2DeviceProps)obj);
 					valset = true;
 				}
 			}
@@ -1580,7 +1580,7 @@ namespace DmsProtocol_V1
 
 			// The switch reads this object's own properties, because the located object is this
 			// instance. A property ID that is not listed gives null.
-			if (localObject is CBeamForm2DeviceProps)
+			if (localObject is CBMA2DeviceProps)
 			{
 				switch (propertyid)
 				{
@@ -1641,7 +1641,7 @@ namespace DmsProtocol_V1
 			// The result is true whenever this object is the target, even if the property ID is
 			// not listed or the setter clamps or rejects the value. A bad value makes the Convert
 			// call throw.
-			if (localObject is CBeamForm2DeviceProps)
+			if (localObject is CBMA2DeviceProps)
 			{
 				switch (propertyid)
 				{
@@ -2020,7 +2020,7 @@ namespace DmsProtocol_V1
 			return valid;
 		}
 
-		public bool BeamFormingMicrophoneEquals(CBeamFormingMicrophone other) { return _BeamFormingMicrophone.Equals(other); }
+		public bool BeamFormingMicrophoneEquals(CBMA2Microphone other) { return _BeamFormingMicrophone.Equals(other); }
 
 		public bool LocationIDEquals(CLocationID other) { return _LocationID.Equals(other); }
 
@@ -2140,7 +2140,7 @@ namespace DmsProtocol_V1
 			get { return LocationID.IDNode[0].ObjectID; }
 		}
 
-		int IPLinkDeviceProps.FWPLinkOrder
+		int IPlinkDeviceProps.FWPLinkOrder
 		{
 			get
 			{
@@ -2158,7 +2158,7 @@ namespace DmsProtocol_V1
 
 		#region ExtCode
 
-		public CBeamForm2DeviceProps(CBeamForm2DeviceProps bf2DevicePropsObj, UInt32 modelID, string pLinkDeviceName, UInt16 virtualConnectorIndex, Byte pLinkOrder, EBFMMountStyle beamConfiguration, string serialNumber = "") : this()
+		public CBMA2DeviceProps(CBMA2DeviceProps bf2DevicePropsObj, UInt32 modelID, string pLinkDeviceName, UInt16 virtualConnectorIndex, Byte pLinkOrder, EBFMMountStyle beamConfiguration, string serialNumber = "") : this()
 		{
 		    SetValues(bf2DevicePropsObj);
 			ModelID = modelID;
@@ -2190,7 +2190,7 @@ namespace DmsProtocol_V1
 				{
 					if (CommandConsumer != null)
 					{
-						CBeamForm2DeviceProps p = sender as CBeamForm2DeviceProps;
+						CBMA2DeviceProps p = sender as CBMA2DeviceProps;
 						if (p != null)
 						{
 							IRCommand irCommand;
@@ -2205,7 +2205,7 @@ namespace DmsProtocol_V1
 										// The value is sent as a UInt_16 under
 										// BeamConfiguration_PropertyID, and the target is the
 										// sender's location.
-										irCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, p.LocationID, CBeamForm2DeviceProps.BeamConfiguration_PropertyID, Constants.EDataType.UInt_16, p.BeamConfiguration);
+										irCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, p.LocationID, CBMA2DeviceProps.BeamConfiguration_PropertyID, Constants.EDataType.UInt_16, p.BeamConfiguration);
 										CommandConsumer.SendCommand(irCommand);
 									}
 									break;

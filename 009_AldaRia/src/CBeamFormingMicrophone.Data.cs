@@ -12,9 +12,9 @@ namespace DmsProtocol_V1
 {
     // *******************************************************************************************************************
     [DisplayName("BeamFormingMic")]
-    [RmrTypeMap(typeof(CBeamFormingMicrophone))]
-    public class CBeamFormingMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable,
-                                                      IHaveRFilters, IHaveRNoiseCancellation, IHaveRGate, IHaveRBFConfig, IHaveRBFZones, IHaveRHDAcousticEchoCanceller 
+    [RmrTypeMap(typeof(CBMA2Microphone))]
+    public class CBMA2Microphone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable,
+                                                      IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveRBFConfig, IHaveRBFZones, IHaveRHDAcousticEchoCanceller 
     {
         /// <summary>
         /// Raw stored values for this channel. Writes from the public API go through the matching
@@ -92,7 +92,7 @@ namespace DmsProtocol_V1
         /// CanEditRuntime, AllowSendingCommands, GroupName, GroupID and CommandConsumer setters
         /// loop over Filters and BFZones, so they need it to have run.
         /// </summary>
-        public CBeamFormingMicrophone()
+        public CBMA2Microphone()
         {
             // Strings start empty rather than null so the getters never return null, even when a
             // later setter rejects a value.
@@ -123,7 +123,7 @@ namespace DmsProtocol_V1
             SetDefaultValues();
         }
 
-        public CBeamFormingMicrophone(CBeamFormingMicrophone beamformingmicrophone)
+        public CBMA2Microphone(CBMA2Microphone beamformingmicrophone)
             : this()
         {
             // SetValues replaces every Filter and BFZone element with a new copy, so
@@ -134,7 +134,7 @@ namespace DmsProtocol_V1
             ExtInitializer();
         }
 
-        public CBeamFormingMicrophone(C1Packet.SPayload payload)
+        public CBMA2Microphone(C1Packet.SPayload payload)
             : this()
         {
             // isCopy false loads the identity fields too. Notifications are on, but nothing is
@@ -143,7 +143,7 @@ namespace DmsProtocol_V1
             ExtInitializer();
         }
 
-        public CBeamFormingMicrophone(byte[] data)
+        public CBMA2Microphone(byte[] data)
             : this()
         {
             // Read offset into data for ByteArrayToPayload, starting at the first byte.
@@ -153,7 +153,7 @@ namespace DmsProtocol_V1
             ExtInitializer();
         }
 
-        ~CBeamFormingMicrophone()
+        ~CBMA2Microphone()
         {
         }
 
@@ -400,6 +400,9 @@ namespace DmsProtocol_V1
                 }
             }
         }
+
+        /// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+        public string Name { get { return ChannelName; } set { ChannelName = value; } }
 
         public string ChannelName
         {
@@ -1788,24 +1791,24 @@ namespace DmsProtocol_V1
         {
             // Each default goes through its setter, so it is clamped, validated and notified like
             // any other write.
-            this.Gain = CBeamFormingMicrophone.Gain_Default;
-            this.MixerSelection = CBeamFormingMicrophone.MixerSelection_Default;
-            this.NonLinearProcessing = CBeamFormingMicrophone.NonLinearProcessing_Default;
-            this.HDEchoCancelMode = CBeamFormingMicrophone.HDEchoCancelMode_Default;
-            this.BFMode = CBeamFormingMicrophone.BFMode_Default;
+            this.Gain = CBMA2Microphone.Gain_Default;
+            this.MixerSelection = CBMA2Microphone.MixerSelection_Default;
+            this.NonLinearProcessing = CBMA2Microphone.NonLinearProcessing_Default;
+            this.HDEchoCancelMode = CBMA2Microphone.HDEchoCancelMode_Default;
+            this.BFMode = CBMA2Microphone.BFMode_Default;
             this.ID = 0;
             // Names and mute commands are reset to empty strings, not to the "0" values of their
             // *_Default properties.
             this.ChannelName = "";
             this.ChannelSecondaryName = "";
-            this.Mute = CBeamFormingMicrophone.Mute_Default;
-            this.GainMin = CBeamFormingMicrophone.GainMin_Default;
-            this.GainMax = CBeamFormingMicrophone.GainMax_Default;
-            this.LedBlinkMode = CBeamFormingMicrophone.LedBlinkMode_Default;
+            this.Mute = CBMA2Microphone.Mute_Default;
+            this.GainMin = CBMA2Microphone.GainMin_Default;
+            this.GainMax = CBMA2Microphone.GainMax_Default;
+            this.LedBlinkMode = CBMA2Microphone.LedBlinkMode_Default;
             this.ModelID = 0;
-            this.RefGain = CBeamFormingMicrophone.RefGain_Default;
-            this.AutomaticLevelControlEnable = CBeamFormingMicrophone.AutomaticLevelControlEnable_Default;
-            this.HDEchoCancelEnable = CBeamFormingMicrophone.HDEchoCancelEnable_Default;
+            this.RefGain = CBMA2Microphone.RefGain_Default;
+            this.AutomaticLevelControlEnable = CBMA2Microphone.AutomaticLevelControlEnable_Default;
+            this.HDEchoCancelEnable = CBMA2Microphone.HDEchoCancelEnable_Default;
             this.DeviceID = 0;
             this.MuteOffCommand = "";
             this.MuteOnCommand = "";
@@ -1895,7 +1898,7 @@ namespace DmsProtocol_V1
          }
 
         // sets all values 
-        public void SetValues(CBeamFormingMicrophone beamformingmicrophone)
+        public void SetValues(CBMA2Microphone beamformingmicrophone)
         {
             // Scalars go through the setters, so the source's values are clamped and validated
             // again and each raises its own notification.
@@ -1943,40 +1946,40 @@ namespace DmsProtocol_V1
         {
             // Compares the stored fields and then each child by position, so the order of filters
             // and zones matters.
-            return ((other is CBeamFormingMicrophone) &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.Gain == this._BeamFormingMicrophone.Gain &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.MixerSelection == this._BeamFormingMicrophone.MixerSelection &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.NonLinearProcessing == this._BeamFormingMicrophone.NonLinearProcessing &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.HDEchoCancelMode == this._BeamFormingMicrophone.HDEchoCancelMode &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.BFMode == this._BeamFormingMicrophone.BFMode &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.ID == this._BeamFormingMicrophone.ID &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.ChannelName == this._BeamFormingMicrophone.ChannelName &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.ChannelSecondaryName == this._BeamFormingMicrophone.ChannelSecondaryName &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.Mute == this._BeamFormingMicrophone.Mute &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.GainMin == this._BeamFormingMicrophone.GainMin &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.GainMax == this._BeamFormingMicrophone.GainMax &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.LedBlinkMode == this._BeamFormingMicrophone.LedBlinkMode &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.ModelID == this._BeamFormingMicrophone.ModelID &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.RefGain == this._BeamFormingMicrophone.RefGain &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.AutomaticLevelControlEnable == this._BeamFormingMicrophone.AutomaticLevelControlEnable &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.HDEchoCancelEnable == this._BeamFormingMicrophone.HDEchoCancelEnable &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.DeviceID == this._BeamFormingMicrophone.DeviceID &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.MuteOffCommand == this._BeamFormingMicrophone.MuteOffCommand &&
-                    ((CBeamFormingMicrophone)other)._BeamFormingMicrophone.MuteOnCommand == this._BeamFormingMicrophone.MuteOnCommand &&
-                    this._Filter[0].Equals(((CBeamFormingMicrophone)other)._Filter[0]) &&
-                    this._Filter[1].Equals(((CBeamFormingMicrophone)other)._Filter[1]) &&
-                    this._Filter[2].Equals(((CBeamFormingMicrophone)other)._Filter[2]) &&
-                    this._Filter[3].Equals(((CBeamFormingMicrophone)other)._Filter[3]) &&
-                    this._Gate.Equals(((CBeamFormingMicrophone)other)._Gate) && this._NoiseCancellation.Equals(((CBeamFormingMicrophone)other)._NoiseCancellation) &&
-                    this._LocationID.Equals(((CBeamFormingMicrophone)other)._LocationID) &&
-                    this._BFZone[0].Equals(((CBeamFormingMicrophone)other)._BFZone[0]) &&
-                    this._BFZone[1].Equals(((CBeamFormingMicrophone)other)._BFZone[1]) &&
-                    this._BFZone[2].Equals(((CBeamFormingMicrophone)other)._BFZone[2]) &&
-                    this._BFZone[3].Equals(((CBeamFormingMicrophone)other)._BFZone[3]) &&
-                    this._BFZone[4].Equals(((CBeamFormingMicrophone)other)._BFZone[4]) &&
-                    this._BFZone[5].Equals(((CBeamFormingMicrophone)other)._BFZone[5]) &&
-                    this._BFZone[6].Equals(((CBeamFormingMicrophone)other)._BFZone[6]) &&
-                    this._BFZone[7].Equals(((CBeamFormingMicrophone)other)._BFZone[7]));
+            return ((other is CBMA2Microphone) &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.Gain == this._BeamFormingMicrophone.Gain &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.MixerSelection == this._BeamFormingMicrophone.MixerSelection &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.NonLinearProcessing == this._BeamFormingMicrophone.NonLinearProcessing &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.HDEchoCancelMode == this._BeamFormingMicrophone.HDEchoCancelMode &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.BFMode == this._BeamFormingMicrophone.BFMode &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.ID == this._BeamFormingMicrophone.ID &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.ChannelName == this._BeamFormingMicrophone.ChannelName &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.ChannelSecondaryName == this._BeamFormingMicrophone.ChannelSecondaryName &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.Mute == this._BeamFormingMicrophone.Mute &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.GainMin == this._BeamFormingMicrophone.GainMin &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.GainMax == this._BeamFormingMicrophone.GainMax &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.LedBlinkMode == this._BeamFormingMicrophone.LedBlinkMode &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.ModelID == this._BeamFormingMicrophone.ModelID &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.RefGain == this._BeamFormingMicrophone.RefGain &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.AutomaticLevelControlEnable == this._BeamFormingMicrophone.AutomaticLevelControlEnable &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.HDEchoCancelEnable == this._BeamFormingMicrophone.HDEchoCancelEnable &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.DeviceID == this._BeamFormingMicrophone.DeviceID &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.MuteOffCommand == this._BeamFormingMicrophone.MuteOffCommand &&
+                    ((CBMA2Microphone)other)._BeamFormingMicrophone.MuteOnCommand == this._BeamFormingMicrophone.MuteOnCommand &&
+                    this._Filter[0].Equals(((CBMA2Microphone)other)._Filter[0]) &&
+                    this._Filter[1].Equals(((CBMA2Microphone)other)._Filter[1]) &&
+                    this._Filter[2].Equals(((CBMA2Microphone)other)._Filter[2]) &&
+                    this._Filter[3].Equals(((CBMA2Microphone)other)._Filter[3]) &&
+                    this._Gate.Equals(((CBMA2Microphone)other)._Gate) && this._NoiseCancellation.Equals(((CBMA2Microphone)other)._NoiseCancellation) &&
+                    this._LocationID.Equals(((CBMA2Microphone)other)._LocationID) &&
+                    this._BFZone[0].Equals(((CBMA2Microphone)other)._BFZone[0]) &&
+                    this._BFZone[1].Equals(((CBMA2Microphone)other)._BFZone[1]) &&
+                    this._BFZone[2].Equals(((CBMA2Microphone)other)._BFZone[2]) &&
+                    this._BFZone[3].Equals(((CBMA2Microphone)other)._BFZone[3]) &&
+                    this._BFZone[4].Equals(((CBMA2Microphone)other)._BFZone[4]) &&
+                    this._BFZone[5].Equals(((CBMA2Microphone)other)._BFZone[5]) &&
+                    this._BFZone[6].Equals(((CBMA2Microphone)other)._BFZone[6]) &&
+                    this._BFZone[7].Equals(((CBMA2Microphone)other)._BFZone[7]));
         }
 
         public override int GetHashCode()
@@ -2422,9 +2425,9 @@ namespace DmsProtocol_V1
                     else
                     {
                         // if the types match, set the object
-                        if (obj is CBeamFormingMicrophone)
+                        if (obj is CBMA2Microphone)
                         {
-                            SetValues((CBeamFormingMicrophone)obj);
+                            SetValues((CBMA2Microphone)obj);
                             handled = true;
                         }
                     }
@@ -2480,7 +2483,7 @@ namespace DmsProtocol_V1
             dynamic localobject = GetLocalObject(locationid);
             if (localobject != null)
             {
-                if (localobject is CBeamFormingMicrophone)
+                if (localobject is CBMA2Microphone)
                 {
                     // An unknown property ID leaves val null.
                     if (propertyid == Gain_PropertyID)
@@ -2545,7 +2548,7 @@ namespace DmsProtocol_V1
                 // others throw for values outside the type's range, such as 300, and for text that
                 // is not a number; nothing here catches that. The setter then clamps and validates
                 // as usual.
-                if (localobject is CBeamFormingMicrophone)
+                if (localobject is CBMA2Microphone)
                 {
                     // set the value
                     if (propertyid == Gain_PropertyID)
@@ -3388,9 +3391,9 @@ namespace DmsProtocol_V1
         /// start null. SetValues fills every slot from the object SerializeHelper rebuilds using
         /// the ObjectType attribute that Serialize writes.
         /// </summary>
-        public CBeamFormingMicrophone(XElement beamFormingMicrophoneElement) 
+        public CBMA2Microphone(XElement beamFormingMicrophoneElement) 
         {
-            this.SetValues((CBeamFormingMicrophone)SerializeHelper.XElementToChannelHelper(beamFormingMicrophoneElement, (string)beamFormingMicrophoneElement.Attribute("ObjectType")));
+            this.SetValues((CBMA2Microphone)SerializeHelper.XElementToChannelHelper(beamFormingMicrophoneElement, (string)beamFormingMicrophoneElement.Attribute("ObjectType")));
             ExtInitializer();
         } 
         #region Filters
@@ -3511,7 +3514,7 @@ namespace DmsProtocol_V1
                     {
                         if (CommandConsumer != null)
                         {
-                            CBeamFormingMicrophone obj = sender as CBeamFormingMicrophone;
+                            CBMA2Microphone obj = sender as CBMA2Microphone;
                             if (obj != null)
                             {
                                 IRCommand command = null;
@@ -3959,8 +3962,8 @@ namespace DmsProtocol_V1
                 // ObjectType is the attribute the XElement constructor reads back to rebuild the
                 // object.
                 XElement rootNode = new XElement("RmRObj",
-                                    new XAttribute("RmRType", "CBeamFormingMicrophone"),
-                                    new XAttribute("ObjectType", "DmsProtocol_V1.CBeamFormingMicrophone"));
+                                    new XAttribute("RmRType", "CBMA2Microphone"),
+                                    new XAttribute("ObjectType", "DmsProtocol_V1.CBMA2Microphone"));
 
                 rootNode.Add(SerializeHelper.ClrObjToXElementHelper(this));
 

@@ -15,7 +15,7 @@ namespace DmsProtocol_V1
   /// <summary>
   /// The class used for setting and getting Bluetooth Device properties.
   /// </summary>
-  public class CBluetoothDeviceProps : IRRoomRObj, INotifyPropertyChanged, IPLinkDeviceProps, IDisposable
+  public class CBluetoothDeviceProps : IRRoomRObj, INotifyPropertyChanged, IPlinkDeviceProps, IDisposable
   {
     #region Members
 
@@ -1971,9 +1971,9 @@ namespace DmsProtocol_V1
     public uint CP2DeviceType { get { return this.LocationID.IDNode[0].Type; } }
     public uint CP2DeviceID { get { return this.LocationID.IDNode[0].ObjectID; } }
 
-    #region IPLinkDeviceProps
+    #region IPlinkDeviceProps
 
-    int IPLinkDeviceProps.FWPLinkOrder
+    int IPlinkDeviceProps.FWPLinkOrder
     {
       get
       {

@@ -14,7 +14,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// This class holds the information for all device's general properties.
     /// </summary>
-    public class CCP2GPIOExpanderDeviceProps : IRRoomRObj, INotifyPropertyChanged, IPLinkDeviceProps
+    public class CGPIOExpanderDeviceProps : IRRoomRObj, INotifyPropertyChanged, IPlinkDeviceProps
     {
         #region Private Variables
         // The private struct instance to hold the raw properties
@@ -53,7 +53,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Initialization Constructor
         /// </summary>
-        public CCP2GPIOExpanderDeviceProps()
+        public CGPIOExpanderDeviceProps()
         {
             _CP2GPIOExpanderDeviceProps.Name = String.Empty;
             _CP2GPIOExpanderDeviceProps.SerialNumber = String.Empty;
@@ -88,7 +88,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Copy Constructor
         /// </summary>
-        public CCP2GPIOExpanderDeviceProps(CCP2GPIOExpanderDeviceProps cp2gpioexpanderdeviceprops)
+        public CGPIOExpanderDeviceProps(CGPIOExpanderDeviceProps cp2gpioexpanderdeviceprops)
             : this()
         {
             // Initialize the arrays and structures
@@ -99,7 +99,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Payload Constructor
         /// </summary>
-        public CCP2GPIOExpanderDeviceProps(C1Packet.SPayload payload)
+        public CGPIOExpanderDeviceProps(C1Packet.SPayload payload)
             : this()
         {
             // Initialize the arrays and structures
@@ -110,7 +110,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Byte array constructor
         /// </summary>
-        public CCP2GPIOExpanderDeviceProps(byte[] data)
+        public CGPIOExpanderDeviceProps(byte[] data)
             : this()
         {
             // Get start of packet
@@ -125,7 +125,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Destructor
         /// </summary>
-        ~CCP2GPIOExpanderDeviceProps()
+        ~CGPIOExpanderDeviceProps()
         {
         }
         #endregion
@@ -1541,7 +1541,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Method to set all the class values to another class'.  This is a deep copy.
         /// </summary>
-        public void SetValues(CCP2GPIOExpanderDeviceProps cp2gpioexpanderdeviceprops)
+        public void SetValues(CGPIOExpanderDeviceProps cp2gpioexpanderdeviceprops)
         {
             Name = cp2gpioexpanderdeviceprops.Name;
             SerialNumber = cp2gpioexpanderdeviceprops.SerialNumber;
@@ -1591,45 +1591,45 @@ namespace DmsProtocol_V1
         {
             // This also returns false for null. The pins are compared in order, and a null pin on
             // this side throws.
-            if (!(other is CCP2GPIOExpanderDeviceProps))
+            if (!(other is CGPIOExpanderDeviceProps))
                 return false;
 
             return (// Compare structure elements
-                    this._CP2GPIOExpanderDeviceProps.Name == ((CCP2GPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.Name &&
-                    this._CP2GPIOExpanderDeviceProps.SerialNumber == ((CCP2GPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.SerialNumber &&
-                    this._CP2GPIOExpanderDeviceProps.ID == ((CCP2GPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.ID &&
-                    this._CP2GPIOExpanderDeviceProps.ModelID == ((CCP2GPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.ModelID &&
-                    this._CP2GPIOExpanderDeviceProps.PLinkOrder == ((CCP2GPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.PLinkOrder &&
-                    this._CP2GPIOExpanderDeviceProps.LocateTimeout == ((CCP2GPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.LocateTimeout &&
-                    this._CP2GPIOExpanderDeviceProps.FWPLinkOrder == ((CCP2GPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.FWPLinkOrder &&
-                    this._CP2GPIOExpanderDeviceProps.PLinkDeviceTypeName == ((CCP2GPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.PLinkDeviceTypeName &&
-                    this._CP2GPIOExpanderDeviceProps.VirtualConnectorIndex == ((CCP2GPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.VirtualConnectorIndex &&
-                    this._LocationID.Equals(((CCP2GPIOExpanderDeviceProps)other)._LocationID) &&
-                    this._GPIOPin[0].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[0]) &&
-                    this._GPIOPin[1].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[1]) &&
-                    this._GPIOPin[2].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[2]) &&
-                    this._GPIOPin[3].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[3]) &&
-                    this._GPIOPin[4].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[4]) &&
-                    this._GPIOPin[5].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[5]) &&
-                    this._GPIOPin[6].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[6]) &&
-                    this._GPIOPin[7].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[7]) &&
-                    this._GPIOPin[8].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[8]) &&
-                    this._GPIOPin[9].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[9]) &&
-                    this._GPIOPin[10].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[10]) &&
-                    this._GPIOPin[11].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[11]) &&
-                    this._GPIOPin[12].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[12]) &&
-                    this._GPIOPin[13].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[13]) &&
-                    this._GPIOPin[14].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[14]) &&
-                    this._GPIOPin[15].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[15]) &&
-                    this._GPIOPin[16].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[16]) &&
-                    this._GPIOPin[17].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[17]) &&
-                    this._GPIOPin[18].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[18]) &&
-                    this._GPIOPin[19].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[19]) &&
-                    this._GPIOPin[20].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[20]) &&
-                    this._GPIOPin[21].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[21]) &&
-                    this._GPIOPin[22].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[22]) &&
-                    this._GPIOPin[23].Equals(((CCP2GPIOExpanderDeviceProps)other)._GPIOPin[23]) &&
-                    this._SerialPort.Equals(((CCP2GPIOExpanderDeviceProps)other)._SerialPort)
+                    this._CP2GPIOExpanderDeviceProps.Name == ((CGPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.Name &&
+                    this._CP2GPIOExpanderDeviceProps.SerialNumber == ((CGPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.SerialNumber &&
+                    this._CP2GPIOExpanderDeviceProps.ID == ((CGPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.ID &&
+                    this._CP2GPIOExpanderDeviceProps.ModelID == ((CGPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.ModelID &&
+                    this._CP2GPIOExpanderDeviceProps.PLinkOrder == ((CGPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.PLinkOrder &&
+                    this._CP2GPIOExpanderDeviceProps.LocateTimeout == ((CGPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.LocateTimeout &&
+                    this._CP2GPIOExpanderDeviceProps.FWPLinkOrder == ((CGPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.FWPLinkOrder &&
+                    this._CP2GPIOExpanderDeviceProps.PLinkDeviceTypeName == ((CGPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.PLinkDeviceTypeName &&
+                    this._CP2GPIOExpanderDeviceProps.VirtualConnectorIndex == ((CGPIOExpanderDeviceProps)other)._CP2GPIOExpanderDeviceProps.VirtualConnectorIndex &&
+                    this._LocationID.Equals(((CGPIOExpanderDeviceProps)other)._LocationID) &&
+                    this._GPIOPin[0].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[0]) &&
+                    this._GPIOPin[1].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[1]) &&
+                    this._GPIOPin[2].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[2]) &&
+                    this._GPIOPin[3].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[3]) &&
+                    this._GPIOPin[4].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[4]) &&
+                    this._GPIOPin[5].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[5]) &&
+                    this._GPIOPin[6].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[6]) &&
+                    this._GPIOPin[7].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[7]) &&
+                    this._GPIOPin[8].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[8]) &&
+                    this._GPIOPin[9].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[9]) &&
+                    this._GPIOPin[10].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[10]) &&
+                    this._GPIOPin[11].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[11]) &&
+                    this._GPIOPin[12].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[12]) &&
+                    this._GPIOPin[13].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[13]) &&
+                    this._GPIOPin[14].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[14]) &&
+                    this._GPIOPin[15].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[15]) &&
+                    this._GPIOPin[16].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[16]) &&
+                    this._GPIOPin[17].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[17]) &&
+                    this._GPIOPin[18].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[18]) &&
+                    this._GPIOPin[19].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[19]) &&
+                    this._GPIOPin[20].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[20]) &&
+                    this._GPIOPin[21].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[21]) &&
+                    this._GPIOPin[22].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[22]) &&
+                    this._GPIOPin[23].Equals(((CGPIOExpanderDeviceProps)other)._GPIOPin[23]) &&
+                    this._SerialPort.Equals(((CGPIOExpanderDeviceProps)other)._SerialPort)
                     );
         }
 
@@ -1995,11 +1995,11 @@ namespace DmsProtocol_V1
                         retVal = SetLocalObjectToChild(locationid, obj);
                     }
                     // Maybe this object
-                    else if (obj is CCP2GPIOExpanderDeviceProps)
+                    else if (obj is CGPIOExpanderDeviceProps)
                     {
                         // A match at this level replaces every value through SetValues, including
                         // the node path held in LocationID.
-                        SetValues((CCP2GPIOExpanderDeviceProps)obj);
+                        SetValues((CGPIOExpanderDeviceProps)obj);
                         retVal = true;
                     }
                 }
@@ -2023,7 +2023,7 @@ namespace DmsProtocol_V1
             if (localObject != null)
             {
                 // This object is a candidate
-                if (localObject is CCP2GPIOExpanderDeviceProps)
+                if (localObject is CGPIOExpanderDeviceProps)
                 {
                     // This is the property.  assign to retVal
                     switch (propertyid)
@@ -2095,7 +2095,7 @@ namespace DmsProtocol_V1
             if (localObject != null)
             {
                 // This object is a candidate
-                if (localObject is CCP2GPIOExpanderDeviceProps)
+                if (localObject is CGPIOExpanderDeviceProps)
                 {
                     // This is the property.  assign value
                     switch (propertyid)
@@ -2754,7 +2754,7 @@ namespace DmsProtocol_V1
 
         #region Extended Details
 
-        public CCP2GPIOExpanderDeviceProps(CCP2GPIOExpanderDeviceProps cp2GPIOExpanderDevProps, UInt32 modelID, String pLinkDeviceName, UInt16 virtualConnectorIndex, byte pLinkOrder, String serialNumber = "")
+        public CGPIOExpanderDeviceProps(CGPIOExpanderDeviceProps cp2GPIOExpanderDevProps, UInt32 modelID, String pLinkDeviceName, UInt16 virtualConnectorIndex, byte pLinkOrder, String serialNumber = "")
             : this()
         {
             SetValues(cp2GPIOExpanderDevProps);
@@ -2883,7 +2883,7 @@ namespace DmsProtocol_V1
 
         #endregion
 
-        int IPLinkDeviceProps.FWPLinkOrder 
+        int IPlinkDeviceProps.FWPLinkOrder 
         {
             get { return FWPLinkOrder; }
             // The cast keeps only the low byte before clamping. For example, 300 becomes 44.

@@ -9,7 +9,7 @@ using System.ComponentModel;
 
 namespace DmsProtocol_V1
 {
-    public class CCP2USBExpanderDeviceProps : IRRoomRObj, INotifyPropertyChanged, IPLinkDeviceProps
+    public class CUSBExpanderDeviceProps : IRRoomRObj, INotifyPropertyChanged, IPlinkDeviceProps
     {
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack = 1)]
         struct SCP2USBExpanderDeviceProps
@@ -41,7 +41,7 @@ namespace DmsProtocol_V1
         protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
         protected bool _SendNotification = true;
 
-        public CCP2USBExpanderDeviceProps()
+        public CUSBExpanderDeviceProps()
         {
             _CP2USBExpanderDeviceProps.Name = string.Empty;
             _CP2USBExpanderDeviceProps.SerialNumber = string.Empty;
@@ -69,14 +69,14 @@ namespace DmsProtocol_V1
             SetDefaultValues();
         }
 
-        public CCP2USBExpanderDeviceProps(CCP2USBExpanderDeviceProps cp2usbexpanderdeviceprops)
+        public CUSBExpanderDeviceProps(CUSBExpanderDeviceProps cp2usbexpanderdeviceprops)
             : this()
         {
             SetValues(cp2usbexpanderdeviceprops);
             ExtInitializer();
         }
 
-        public CCP2USBExpanderDeviceProps(C1Packet.SPayload payload)
+        public CUSBExpanderDeviceProps(C1Packet.SPayload payload)
             : this()
         {
             SetPayloadData(payload, false, true);
@@ -86,7 +86,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Reads one payload starting at offset 0 of the array.
         /// </summary>
-        public CCP2USBExpanderDeviceProps(byte[] data)
+        public CUSBExpanderDeviceProps(byte[] data)
             : this()
         {
             uint offset = 0;
@@ -95,7 +95,7 @@ namespace DmsProtocol_V1
             ExtInitializer();
         }
 		
-		~CCP2USBExpanderDeviceProps()
+		~CUSBExpanderDeviceProps()
 		{
 	}
 		
@@ -1302,7 +1302,7 @@ namespace DmsProtocol_V1
         /// source's, so the two objects do not share child instances.
         /// </summary>
         public /* m [0.0] */ 
-        void SetValues(CCP2USBExpanderDeviceProps cp2usbexpanderdeviceprops)
+        void SetValues(CUSBExpanderDeviceProps cp2usbexpanderdeviceprops)
         {
             Name = cp2usbexpanderdeviceprops.Name;
             SerialNumber = cp2usbexpanderdeviceprops.SerialNumber;
@@ -1335,33 +1335,33 @@ namespace DmsProtocol_V1
         public override /* M [0.x] */ 
         bool Equals(object other)
         {
-            return ((other is CCP2USBExpanderDeviceProps) && (_CP2USBExpanderDeviceProps.Name == ((CCP2USBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.Name)
-                && (_CP2USBExpanderDeviceProps.SerialNumber == ((CCP2USBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.SerialNumber)
-                && (_CP2USBExpanderDeviceProps.ID == ((CCP2USBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.ID)
-                && (_CP2USBExpanderDeviceProps.ModelID == ((CCP2USBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.ModelID)
-                && (_CP2USBExpanderDeviceProps.PLinkOrder == ((CCP2USBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.PLinkOrder)
-                && (_CP2USBExpanderDeviceProps.LocateTimeout == ((CCP2USBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.LocateTimeout)
-                && (_CP2USBExpanderDeviceProps.FWPLinkOrder == ((CCP2USBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.FWPLinkOrder)
-                && (_CP2USBExpanderDeviceProps.PLinkDeviceTypeName == ((CCP2USBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.PLinkDeviceTypeName)
-                && (_CP2USBExpanderDeviceProps.VirtualConnectorIndex == ((CCP2USBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.VirtualConnectorIndex)
-                && (_LocationID.Equals(((CCP2USBExpanderDeviceProps)other)._LocationID))
-                && (_SerialPort.Equals(((CCP2USBExpanderDeviceProps)other)._SerialPort))
-                && (_UsbReceiveExp[0].Equals(((CCP2USBExpanderDeviceProps)other)._UsbReceiveExp[0]))
-                && (_UsbReceiveExp[1].Equals(((CCP2USBExpanderDeviceProps)other)._UsbReceiveExp[1]))
-                && (_UsbReceiveExp[2].Equals(((CCP2USBExpanderDeviceProps)other)._UsbReceiveExp[2]))
-                && (_UsbReceiveExp[3].Equals(((CCP2USBExpanderDeviceProps)other)._UsbReceiveExp[3]))
-                && (_UsbReceiveExp[4].Equals(((CCP2USBExpanderDeviceProps)other)._UsbReceiveExp[4]))
-                && (_UsbReceiveExp[5].Equals(((CCP2USBExpanderDeviceProps)other)._UsbReceiveExp[5]))
-                && (_UsbReceiveExp[6].Equals(((CCP2USBExpanderDeviceProps)other)._UsbReceiveExp[6]))
-                && (_UsbReceiveExp[7].Equals(((CCP2USBExpanderDeviceProps)other)._UsbReceiveExp[7]))
-                && (_UsbTransmitExp[0].Equals(((CCP2USBExpanderDeviceProps)other)._UsbTransmitExp[0]))
-                && (_UsbTransmitExp[1].Equals(((CCP2USBExpanderDeviceProps)other)._UsbTransmitExp[1]))
-                && (_UsbTransmitExp[2].Equals(((CCP2USBExpanderDeviceProps)other)._UsbTransmitExp[2]))
-                && (_UsbTransmitExp[3].Equals(((CCP2USBExpanderDeviceProps)other)._UsbTransmitExp[3]))
-                && (_UsbTransmitExp[4].Equals(((CCP2USBExpanderDeviceProps)other)._UsbTransmitExp[4]))
-                && (_UsbTransmitExp[5].Equals(((CCP2USBExpanderDeviceProps)other)._UsbTransmitExp[5]))
-                && (_UsbTransmitExp[6].Equals(((CCP2USBExpanderDeviceProps)other)._UsbTransmitExp[6]))
-                && (_UsbTransmitExp[7].Equals(((CCP2USBExpanderDeviceProps)other)._UsbTransmitExp[7])));
+            return ((other is CUSBExpanderDeviceProps) && (_CP2USBExpanderDeviceProps.Name == ((CUSBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.Name)
+                && (_CP2USBExpanderDeviceProps.SerialNumber == ((CUSBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.SerialNumber)
+                && (_CP2USBExpanderDeviceProps.ID == ((CUSBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.ID)
+                && (_CP2USBExpanderDeviceProps.ModelID == ((CUSBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.ModelID)
+                && (_CP2USBExpanderDeviceProps.PLinkOrder == ((CUSBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.PLinkOrder)
+                && (_CP2USBExpanderDeviceProps.LocateTimeout == ((CUSBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.LocateTimeout)
+                && (_CP2USBExpanderDeviceProps.FWPLinkOrder == ((CUSBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.FWPLinkOrder)
+                && (_CP2USBExpanderDeviceProps.PLinkDeviceTypeName == ((CUSBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.PLinkDeviceTypeName)
+                && (_CP2USBExpanderDeviceProps.VirtualConnectorIndex == ((CUSBExpanderDeviceProps)other)._CP2USBExpanderDeviceProps.VirtualConnectorIndex)
+                && (_LocationID.Equals(((CUSBExpanderDeviceProps)other)._LocationID))
+                && (_SerialPort.Equals(((CUSBExpanderDeviceProps)other)._SerialPort))
+                && (_UsbReceiveExp[0].Equals(((CUSBExpanderDeviceProps)other)._UsbReceiveExp[0]))
+                && (_UsbReceiveExp[1].Equals(((CUSBExpanderDeviceProps)other)._UsbReceiveExp[1]))
+                && (_UsbReceiveExp[2].Equals(((CUSBExpanderDeviceProps)other)._UsbReceiveExp[2]))
+                && (_UsbReceiveExp[3].Equals(((CUSBExpanderDeviceProps)other)._UsbReceiveExp[3]))
+                && (_UsbReceiveExp[4].Equals(((CUSBExpanderDeviceProps)other)._UsbReceiveExp[4]))
+                && (_UsbReceiveExp[5].Equals(((CUSBExpanderDeviceProps)other)._UsbReceiveExp[5]))
+                && (_UsbReceiveExp[6].Equals(((CUSBExpanderDeviceProps)other)._UsbReceiveExp[6]))
+                && (_UsbReceiveExp[7].Equals(((CUSBExpanderDeviceProps)other)._UsbReceiveExp[7]))
+                && (_UsbTransmitExp[0].Equals(((CUSBExpanderDeviceProps)other)._UsbTransmitExp[0]))
+                && (_UsbTransmitExp[1].Equals(((CUSBExpanderDeviceProps)other)._UsbTransmitExp[1]))
+                && (_UsbTransmitExp[2].Equals(((CUSBExpanderDeviceProps)other)._UsbTransmitExp[2]))
+                && (_UsbTransmitExp[3].Equals(((CUSBExpanderDeviceProps)other)._UsbTransmitExp[3]))
+                && (_UsbTransmitExp[4].Equals(((CUSBExpanderDeviceProps)other)._UsbTransmitExp[4]))
+                && (_UsbTransmitExp[5].Equals(((CUSBExpanderDeviceProps)other)._UsbTransmitExp[5]))
+                && (_UsbTransmitExp[6].Equals(((CUSBExpanderDeviceProps)other)._UsbTransmitExp[6]))
+                && (_UsbTransmitExp[7].Equals(((CUSBExpanderDeviceProps)other)._UsbTransmitExp[7])));
         }
         public override /* M [0.x] */ 
         int GetHashCode()
@@ -1706,9 +1706,9 @@ namespace DmsProtocol_V1
                     {
                         result = SetLocalObjectToChild(locationid, obj);
                     }
-                    else if (obj is CCP2USBExpanderDeviceProps)
+                    else if (obj is CUSBExpanderDeviceProps)
                     {
-                        SetValues((CCP2USBExpanderDeviceProps)obj);
+                        SetValues((CUSBExpanderDeviceProps)obj);
                         result = true;
                     }
                 }
@@ -1726,7 +1726,7 @@ namespace DmsProtocol_V1
             dynamic localObj = GetLocalObject(locationid);
             if (localObj != null)
             {
-                if (localObj is CCP2USBExpanderDeviceProps)
+                if (localObj is CUSBExpanderDeviceProps)
                 {
                     switch (propertyid)
                     {
@@ -1779,7 +1779,7 @@ namespace DmsProtocol_V1
             dynamic localObj = GetLocalObject(locationid);
             if (localObj != null)
             {
-                if (localObj is CCP2USBExpanderDeviceProps)
+                if (localObj is CUSBExpanderDeviceProps)
                 {
                     switch (propertyid)
                     {
@@ -2371,7 +2371,7 @@ namespace DmsProtocol_V1
         /// after SetValues, or the template would overwrite them. ID is taken from
         /// virtualConnectorIndex, and Name from pLinkDeviceName.
         /// </summary>
-        public CCP2USBExpanderDeviceProps(CCP2USBExpanderDeviceProps CP2USBExpanderDevProps, uint modelID, string pLinkDeviceName, ushort virtualConnectorIndex, byte pLinkOrder, string serialNumber = "")
+        public CUSBExpanderDeviceProps(CUSBExpanderDeviceProps CP2USBExpanderDevProps, uint modelID, string pLinkDeviceName, ushort virtualConnectorIndex, byte pLinkOrder, string serialNumber = "")
             : this()
         {
 
@@ -2483,7 +2483,7 @@ namespace DmsProtocol_V1
         /// The int is cast to byte, which keeps only the low 8 bits, and the setter then clamps the
         /// result. For example, 300 becomes 44 and is then clamped to 32.
         /// </summary>
-        int IPLinkDeviceProps.FWPLinkOrder
+        int IPlinkDeviceProps.FWPLinkOrder
         {
             get
             {

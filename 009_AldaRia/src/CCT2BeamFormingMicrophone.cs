@@ -10,8 +10,8 @@ using System.Collections.ObjectModel;
 namespace DmsProtocol_V1
 {
 	[DisplayName("CT2BeamFormingMic")]
-	[RmrTypeMap(typeof(CCT2BeamFormingMicrophone))]
-	public class CCT2BeamFormingMicrophone : IRRoomRObj, IRChannel, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRFilters, IHaveRNoiseCancellation, IHaveRGate, IHaveRBFCT2Config, IHaveRBFZones, IHaveRHDAcousticEchoCanceller, IHaveRAutomaticGainControl
+	[RmrTypeMap(typeof(CBMA360Microphone))]
+	public class CBMA360Microphone : IRRoomRObj, IRChannel, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveRBFCT2Config, IHaveRBFZones, IHaveRHDAcousticEchoCanceller, IHaveRAutomaticGainControl
 	{
 		/// <summary>
 		/// All scalar settings live in this one struct. Equals, ToXml and the binary writer read it
@@ -82,7 +82,7 @@ namespace DmsProtocol_V1
 			public decimal 	OffAttenuation;
 		}
 
-		public CCT2BeamFormingMicrophone()
+		public CBMA360Microphone()
 		{	
 			_CT2BeamFormingMicrophone.ChannelName = string.Empty;
 			_CT2BeamFormingMicrophone.ChannelSecondaryName = string.Empty;
@@ -102,13 +102,13 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		/// this() builds the defaults first, and SetValues then overwrites them with copies of the
 		/// source's values.
 		/// </summary>
-		public CCT2BeamFormingMicrophone(CCT2BeamFormingMicrophone ct2beamformingmicrophone) : this()
+		public CBMA360Microphone(CBMA360Microphone ct2beamformingmicrophone) : this()
 		{
-			SetValues((CCT2BeamFormingMicrophone)ct2beamformingmicrophone);
+			SetValues((CBMA360Microphone)ct2beamformingmicrophone);
 			ExtInitializer();
 		}
 
-		public CCT2BeamFormingMicrophone(C1Packet.SPayload payload) : this()
+		public CBMA360Microphone(C1Packet.SPayload payload) : this()
 		{
 			SetPayloadData(payload);
 			ExtInitializer();
@@ -118,7 +118,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		/// data must start with a complete payload at offset 0. The header type still has to be
 		/// 1176, or SetPayloadData leaves the defaults.
 		/// </summary>
-		public CCT2BeamFormingMicrophone(byte[] data) : this()
+		public CBMA360Microphone(byte[] data) : this()
 		{
 			uint index = 0;
 			C1Packet.SPayload pLoad = C1Packet.ByteArrayToPayload(data, ref index);
@@ -126,7 +126,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 			ExtInitializer();
 		}
 		
-		~CCT2BeamFormingMicrophone()
+		~CBMA360Microphone()
 		{
 		}
 
@@ -262,6 +262,9 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 				if (_SendNotification) {OnPropertyChanged("ID");}
 			}
 		}
+		/// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+		public string Name { get { return ChannelName; } set { ChannelName = value; } }
+
 		public string ChannelName
 		{
 			get
@@ -1728,7 +1731,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		/// are replaced with new copies, so this object never shares a child with the source. It
 		/// writes into the existing arrays, so both instances must hold all 4 filters and 12 zones.
 		/// </summary>
-		public void	SetValues( CCT2BeamFormingMicrophone ct2beamformingmicrophone )
+		public void	SetValues( CBMA360Microphone ct2beamformingmicrophone )
 		{
 			Gain = ct2beamformingmicrophone.Gain;
 			MixerSelection = ct2beamformingmicrophone.MixerSelection;
@@ -1797,67 +1800,67 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 
 		public override bool Equals(object other)
 		{
-			return (other is CCT2BeamFormingMicrophone)
-			&& (this._CT2BeamFormingMicrophone.Gain == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.Gain)
-			&& (this._CT2BeamFormingMicrophone.MixerSelection == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.MixerSelection)
-			&& (this._CT2BeamFormingMicrophone.NonLinearProcessing == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.NonLinearProcessing)
-			&& (this._CT2BeamFormingMicrophone.HDEchoCancelMode == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.HDEchoCancelMode)
-			&& (this._CT2BeamFormingMicrophone.ID == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.ID)
-			&& (this._CT2BeamFormingMicrophone.ChannelName == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.ChannelName)
-			&& (this._CT2BeamFormingMicrophone.ChannelSecondaryName == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.ChannelSecondaryName)
-			&& (this._CT2BeamFormingMicrophone.Mute == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.Mute)
-			&& (this._CT2BeamFormingMicrophone.GainMin == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.GainMin)
-			&& (this._CT2BeamFormingMicrophone.GainMax == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.GainMax)
-			&& (this._CT2BeamFormingMicrophone.ModelID == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.ModelID)
-			&& (this._CT2BeamFormingMicrophone.MuteColor == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.MuteColor)
-			&& (this._CT2BeamFormingMicrophone.UnmuteColor == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.UnmuteColor)
-			&& (this._CT2BeamFormingMicrophone.PoeSwitchPosition == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.PoeSwitchPosition)
-			&& (this._CT2BeamFormingMicrophone.MuteBrightness == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.MuteBrightness)
-			&& (this._CT2BeamFormingMicrophone.UnMuteBrightness == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.UnMuteBrightness)
-			&& (this._CT2BeamFormingMicrophone.MuteLedBlinkMode == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.MuteLedBlinkMode)
-			&& (this._CT2BeamFormingMicrophone.CoveragePattern == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.CoveragePattern)
-			&& (this._CT2BeamFormingMicrophone.CoverageSize == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.CoverageSize)
-			&& (this._CT2BeamFormingMicrophone.CeilingHeight == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.CeilingHeight)
-			&& (this._CT2BeamFormingMicrophone.BeamRotation == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.BeamRotation)
-			&& (this._CT2BeamFormingMicrophone.MeasurementUnits == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.MeasurementUnits)
-			&& (this._CT2BeamFormingMicrophone.BuzzCut == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.BuzzCut)
-			&& (this._CT2BeamFormingMicrophone.BeamPattern == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.BeamPattern)
-			&& (this._CT2BeamFormingMicrophone.RefGain == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.RefGain)
-			&& (this._CT2BeamFormingMicrophone.Sensitivity == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.Sensitivity)
-			&& (this._CT2BeamFormingMicrophone.HoldTime == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.HoldTime)
-			&& (this._CT2BeamFormingMicrophone.SetHighPass == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.SetHighPass)
-			&& (this._CT2BeamFormingMicrophone.SetLowPass == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.SetLowPass)
-			&& (this._CT2BeamFormingMicrophone.SetHumFilter == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.SetHumFilter)
-			&& (this._CT2BeamFormingMicrophone.MaxActiveBeams == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.MaxActiveBeams)
-			&& (this._CT2BeamFormingMicrophone.LastBeamOn == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.LastBeamOn)
-			&& (this._CT2BeamFormingMicrophone.CustomBeam == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.CustomBeam)
-			&& (this._CT2BeamFormingMicrophone.EnabledCustomBeams == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.EnabledCustomBeams)
-			&& (this._CT2BeamFormingMicrophone.AllocatedCustomBeams == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.AllocatedCustomBeams)
-			&& (this._CT2BeamFormingMicrophone.HDEchoCancelEnable == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.HDEchoCancelEnable)
-			&& (this._CT2BeamFormingMicrophone.DeviceID == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.DeviceID)
-			&& (this._CT2BeamFormingMicrophone.UnMuteLedBlinkMode == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.UnMuteLedBlinkMode)
-			&& (this._CT2BeamFormingMicrophone.AgcAlcMode == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.AgcAlcMode)
-			&& (this._CT2BeamFormingMicrophone.OffAttenuation == ((CCT2BeamFormingMicrophone)other)._CT2BeamFormingMicrophone.OffAttenuation)
-			&& (this._AGC.Equals(((CCT2BeamFormingMicrophone)other)._AGC))
-			&& (this._Filter[0].Equals(((CCT2BeamFormingMicrophone)other)._Filter[0]))
-			&& (this._Filter[1].Equals(((CCT2BeamFormingMicrophone)other)._Filter[1]))
-			&& (this._Filter[2].Equals(((CCT2BeamFormingMicrophone)other)._Filter[2]))
-			&& (this._Filter[3].Equals(((CCT2BeamFormingMicrophone)other)._Filter[3]))
-			&& (this._Gate.Equals(((CCT2BeamFormingMicrophone)other)._Gate))
-			&& (this._NoiseCancellation.Equals(((CCT2BeamFormingMicrophone)other)._NoiseCancellation))
-			&& (this._LocationID.Equals(((CCT2BeamFormingMicrophone)other)._LocationID))
-			&& (this._BFZone[0].Equals(((CCT2BeamFormingMicrophone)other)._BFZone[0]))
-			&& (this._BFZone[1].Equals(((CCT2BeamFormingMicrophone)other)._BFZone[1]))
-			&& (this._BFZone[2].Equals(((CCT2BeamFormingMicrophone)other)._BFZone[2]))
-			&& (this._BFZone[3].Equals(((CCT2BeamFormingMicrophone)other)._BFZone[3]))
-			&& (this._BFZone[4].Equals(((CCT2BeamFormingMicrophone)other)._BFZone[4]))
-			&& (this._BFZone[5].Equals(((CCT2BeamFormingMicrophone)other)._BFZone[5]))
-			&& (this._BFZone[6].Equals(((CCT2BeamFormingMicrophone)other)._BFZone[6]))
-			&& (this._BFZone[7].Equals(((CCT2BeamFormingMicrophone)other)._BFZone[7]))
-			&& (this._BFZone[8].Equals(((CCT2BeamFormingMicrophone)other)._BFZone[8]))
-			&& (this._BFZone[9].Equals(((CCT2BeamFormingMicrophone)other)._BFZone[9]))
-			&& (this._BFZone[10].Equals(((CCT2BeamFormingMicrophone)other)._BFZone[10]))
-			&& (this._BFZone[11].Equals(((CCT2BeamFormingMicrophone)other)._BFZone[11]))
+			return (other is CBMA360Microphone)
+			&& (this._CT2BeamFormingMicrophone.Gain == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.Gain)
+			&& (this._CT2BeamFormingMicrophone.MixerSelection == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.MixerSelection)
+			&& (this._CT2BeamFormingMicrophone.NonLinearProcessing == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.NonLinearProcessing)
+			&& (this._CT2BeamFormingMicrophone.HDEchoCancelMode == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.HDEchoCancelMode)
+			&& (this._CT2BeamFormingMicrophone.ID == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.ID)
+			&& (this._CT2BeamFormingMicrophone.ChannelName == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.ChannelName)
+			&& (this._CT2BeamFormingMicrophone.ChannelSecondaryName == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.ChannelSecondaryName)
+			&& (this._CT2BeamFormingMicrophone.Mute == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.Mute)
+			&& (this._CT2BeamFormingMicrophone.GainMin == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.GainMin)
+			&& (this._CT2BeamFormingMicrophone.GainMax == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.GainMax)
+			&& (this._CT2BeamFormingMicrophone.ModelID == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.ModelID)
+			&& (this._CT2BeamFormingMicrophone.MuteColor == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.MuteColor)
+			&& (this._CT2BeamFormingMicrophone.UnmuteColor == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.UnmuteColor)
+			&& (this._CT2BeamFormingMicrophone.PoeSwitchPosition == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.PoeSwitchPosition)
+			&& (this._CT2BeamFormingMicrophone.MuteBrightness == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.MuteBrightness)
+			&& (this._CT2BeamFormingMicrophone.UnMuteBrightness == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.UnMuteBrightness)
+			&& (this._CT2BeamFormingMicrophone.MuteLedBlinkMode == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.MuteLedBlinkMode)
+			&& (this._CT2BeamFormingMicrophone.CoveragePattern == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.CoveragePattern)
+			&& (this._CT2BeamFormingMicrophone.CoverageSize == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.CoverageSize)
+			&& (this._CT2BeamFormingMicrophone.CeilingHeight == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.CeilingHeight)
+			&& (this._CT2BeamFormingMicrophone.BeamRotation == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.BeamRotation)
+			&& (this._CT2BeamFormingMicrophone.MeasurementUnits == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.MeasurementUnits)
+			&& (this._CT2BeamFormingMicrophone.BuzzCut == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.BuzzCut)
+			&& (this._CT2BeamFormingMicrophone.BeamPattern == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.BeamPattern)
+			&& (this._CT2BeamFormingMicrophone.RefGain == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.RefGain)
+			&& (this._CT2BeamFormingMicrophone.Sensitivity == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.Sensitivity)
+			&& (this._CT2BeamFormingMicrophone.HoldTime == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.HoldTime)
+			&& (this._CT2BeamFormingMicrophone.SetHighPass == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.SetHighPass)
+			&& (this._CT2BeamFormingMicrophone.SetLowPass == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.SetLowPass)
+			&& (this._CT2BeamFormingMicrophone.SetHumFilter == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.SetHumFilter)
+			&& (this._CT2BeamFormingMicrophone.MaxActiveBeams == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.MaxActiveBeams)
+			&& (this._CT2BeamFormingMicrophone.LastBeamOn == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.LastBeamOn)
+			&& (this._CT2BeamFormingMicrophone.CustomBeam == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.CustomBeam)
+			&& (this._CT2BeamFormingMicrophone.EnabledCustomBeams == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.EnabledCustomBeams)
+			&& (this._CT2BeamFormingMicrophone.AllocatedCustomBeams == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.AllocatedCustomBeams)
+			&& (this._CT2BeamFormingMicrophone.HDEchoCancelEnable == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.HDEchoCancelEnable)
+			&& (this._CT2BeamFormingMicrophone.DeviceID == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.DeviceID)
+			&& (this._CT2BeamFormingMicrophone.UnMuteLedBlinkMode == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.UnMuteLedBlinkMode)
+			&& (this._CT2BeamFormingMicrophone.AgcAlcMode == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.AgcAlcMode)
+			&& (this._CT2BeamFormingMicrophone.OffAttenuation == ((CBMA360Microphone)other)._CT2BeamFormingMicrophone.OffAttenuation)
+			&& (this._AGC.Equals(((CBMA360Microphone)other)._AGC))
+			&& (this._Filter[0].Equals(((CBMA360Microphone)other)._Filter[0]))
+			&& (this._Filter[1].Equals(((CBMA360Microphone)other)._Filter[1]))
+			&& (this._Filter[2].Equals(((CBMA360Microphone)other)._Filter[2]))
+			&& (this._Filter[3].Equals(((CBMA360Microphone)other)._Filter[3]))
+			&& (this._Gate.Equals(((CBMA360Microphone)other)._Gate))
+			&& (this._NoiseCancellation.Equals(((CBMA360Microphone)other)._NoiseCancellation))
+			&& (this._LocationID.Equals(((CBMA360Microphone)other)._LocationID))
+			&& (this._BFZone[0].Equals(((CBMA360Microphone)other)._BFZone[0]))
+			&& (this._BFZone[1].Equals(((CBMA360Microphone)other)._BFZone[1]))
+			&& (this._BFZone[2].Equals(((CBMA360Microphone)other)._BFZone[2]))
+			&& (this._BFZone[3].Equals(((CBMA360Microphone)other)._BFZone[3]))
+			&& (this._BFZone[4].Equals(((CBMA360Microphone)other)._BFZone[4]))
+			&& (this._BFZone[5].Equals(((CBMA360Microphone)other)._BFZone[5]))
+			&& (this._BFZone[6].Equals(((CBMA360Microphone)other)._BFZone[6]))
+			&& (this._BFZone[7].Equals(((CBMA360Microphone)other)._BFZone[7]))
+			&& (this._BFZone[8].Equals(((CBMA360Microphone)other)._BFZone[8]))
+			&& (this._BFZone[9].Equals(((CBMA360Microphone)other)._BFZone[9]))
+			&& (this._BFZone[10].Equals(((CBMA360Microphone)other)._BFZone[10]))
+			&& (this._BFZone[11].Equals(((CBMA360Microphone)other)._BFZone[11]))
 			;
 		}
 
@@ -2435,9 +2438,9 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 					{
 						success = SetLocalObjectToChild(locationid, obj);
 					}
-					else if(obj is CCT2BeamFormingMicrophone)
+					else if(obj is CBMA360Microphone)
 					{
-						SetValues( (CCT2BeamFormingMicrophone)obj );
+						SetValues( (CBMA360Microphone)obj );
 						success = true;
 					}
 				}
@@ -2458,7 +2461,7 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 
 			if( locObj != null)
 			{
-				if(locObj is CCT2BeamFormingMicrophone)
+				if(locObj is CBMA360Microphone)
 				{
 					switch(propertyid)
 					{
@@ -2605,7 +2608,7 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 			dynamic locObj = GetLocalObject(locationid);
 			if( locObj != null)
 			{
-				if(locObj is CCT2BeamFormingMicrophone)
+				if(locObj is CBMA360Microphone)
 				{
 					switch(propertyid)
 					{
@@ -2899,9 +2902,9 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 		/// This constructor does not chain to this(). The arrays start with null slots until
 		/// SetValues fills them from the object built by SerializeHelper.
 		/// </summary>
-		public CCT2BeamFormingMicrophone(XElement ctBeamFormingMicrophoneElement)
+		public CBMA360Microphone(XElement ctBeamFormingMicrophoneElement)
 		{
-			this.SetValues((CCT2BeamFormingMicrophone)SerializeHelper.XElementToChannelHelper(ctBeamFormingMicrophoneElement,
+			this.SetValues((CBMA360Microphone)SerializeHelper.XElementToChannelHelper(ctBeamFormingMicrophoneElement,
 			(string)ctBeamFormingMicrophoneElement.Attribute("ObjectType")));
 			ExtInitializer();
 		}
@@ -3186,7 +3189,7 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 				{
 					if (this.CommandConsumer != null)
 					{
-						CCT2BeamFormingMicrophone ct2Mic = sender as CCT2BeamFormingMicrophone;
+						CBMA360Microphone ct2Mic = sender as CBMA360Microphone;
 						if (ct2Mic != null)
 						{
 							IRCommand command;
@@ -3515,8 +3518,8 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 		public XElement Serialize()
 		{
 			XElement rmrObj = new XElement("RmRObj",
-			new XAttribute("RmRType", "CCTBeamFormingMicrophone"),
-			new XAttribute("ObjectType", $"DmsProtocol_V1.CCTBeamFormingMicrophone"));
+			new XAttribute("RmRType", "CBMACTMicrophone"),
+			new XAttribute("ObjectType", $"DmsProtocol_V1.CBMACTMicrophone"));
 			rmrObj.Add(SerializeHelper.ClrObjToXElementHelper(this));
 			return rmrObj;
 		}

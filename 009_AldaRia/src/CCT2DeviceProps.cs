@@ -14,7 +14,7 @@ namespace DmsProtocol_V1
     /// location path, four speaker outputs and four voice lift slots. The same data can be carried
     /// as a type 1177 binary payload or as an XML element.
     /// </summary>
-    public class CCT2DeviceProps : IRRoomRObj, INotifyPropertyChanged, IPLinkDeviceProps, IDisposable
+    public class CBMA360DeviceProps : IRRoomRObj, INotifyPropertyChanged, IPlinkDeviceProps, IDisposable
     {
         #region VARIABLES
         /// <summary>
@@ -60,7 +60,7 @@ namespace DmsProtocol_V1
         /// </summary>
         SCT2DeviceProps _CT2DeviceProps;
 
-        CCT2BeamFormingMicrophone _CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone();
+        CBMA360Microphone _CT2BeamFormingMicrophone = new CBMA360Microphone();
 
         CLocationID _LocationID = new CLocationID();
 
@@ -69,7 +69,7 @@ namespace DmsProtocol_V1
         /// code all address indexes 0 to 3 by hand, so a new size means changing every one of those
         /// places.
         /// </summary>
-        CCT2SpeakerOutput[] _CT2SpeakerOutput = new CCT2SpeakerOutput[4];
+        CBMA360SpeakerOutput[] _CT2SpeakerOutput = new CBMA360SpeakerOutput[4];
 
         /// <summary>
         /// Also four slots, and also addressed by index 0 to 3 throughout the class, the same as
@@ -98,15 +98,15 @@ namespace DmsProtocol_V1
         /// The string fields are set to empty before SetDefaultValues runs. The setters compare the
         /// new value against the stored one, and every later read expects a non-null string.
         /// </summary>
-        public CCT2DeviceProps()
+        public CBMA360DeviceProps()
         {
             _CT2DeviceProps.Name = string.Empty; 
             _CT2DeviceProps.SerialNumber = string.Empty; 
             _CT2DeviceProps.PLinkDeviceTypeName = string.Empty; 
-            _CT2SpeakerOutput[0] = new CCT2SpeakerOutput(); 
-            _CT2SpeakerOutput[1] = new CCT2SpeakerOutput(); 
-            _CT2SpeakerOutput[2] = new CCT2SpeakerOutput(); 
-            _CT2SpeakerOutput[3] = new CCT2SpeakerOutput();
+            _CT2SpeakerOutput[0] = new CBMA360SpeakerOutput(); 
+            _CT2SpeakerOutput[1] = new CBMA360SpeakerOutput(); 
+            _CT2SpeakerOutput[2] = new CBMA360SpeakerOutput(); 
+            _CT2SpeakerOutput[3] = new CBMA360SpeakerOutput();
             _VoiceLift[0] = new CVoiceLift();
             _VoiceLift[1] = new CVoiceLift();
             _VoiceLift[2] = new CVoiceLift();
@@ -116,20 +116,20 @@ namespace DmsProtocol_V1
             SetDefaultValues();
         }
         //Overloaded constructor sets values
-        public CCT2DeviceProps(CCT2DeviceProps ct2deviceprops) : this() 
+        public CBMA360DeviceProps(CBMA360DeviceProps ct2deviceprops) : this() 
         {
             // Starts from defaults and then copies every field and child from the source. A null
             // source throws.
             SetValues(ct2deviceprops); 
         }
         //Overloaded constructor sets values from a payload
-        public CCT2DeviceProps(C1Packet.SPayload payload) : this() 
+        public CBMA360DeviceProps(C1Packet.SPayload payload) : this() 
         {
             // If the payload is not type 1177, or it cannot be parsed, the object keeps its
             // defaults. The success flag is dropped here.
             SetPayloadData(payload); 
         }
-        public CCT2DeviceProps(byte[] data) : this()
+        public CBMA360DeviceProps(byte[] data) : this()
         {
             uint start = 0;
             // The array must begin with a complete payload header; start is advanced past it.
@@ -138,7 +138,7 @@ namespace DmsProtocol_V1
             SetPayloadData(payload); 
         }
         //Overloaded constructor sets values
-        public CCT2DeviceProps(CCT2DeviceProps bf2DevicePropsObj, uint modelID, string pLinkDeviceName, ushort virtualConnectorIndex, byte pLinkOrder, string serialNumber = "") : this()
+        public CBMA360DeviceProps(CBMA360DeviceProps bf2DevicePropsObj, uint modelID, string pLinkDeviceName, ushort virtualConnectorIndex, byte pLinkOrder, string serialNumber = "") : this()
         {
             // Copies the template first, so the arguments passed here override the copied Name,
             // ID, ModelID, PLinkOrder and SerialNumber.
@@ -155,7 +155,7 @@ namespace DmsProtocol_V1
             ExtInitializer();
         }
         //Destructor 
-        ~CCT2DeviceProps()
+        ~CBMA360DeviceProps()
         {
         }
         #endregion
@@ -475,7 +475,7 @@ namespace DmsProtocol_V1
                     OnPropertyChanged("OutputRefCustomPropsCount");
             }
         }
-        public CCT2BeamFormingMicrophone CT2BeamFormingMicrophone
+        public CBMA360Microphone CT2BeamFormingMicrophone
         {
             get { return _CT2BeamFormingMicrophone; }
             // Replaces the child reference without a copy or a notification. SetLocationNodes is
@@ -492,7 +492,7 @@ namespace DmsProtocol_V1
             set { _LocationID = value; }
         }
 
-        public CCT2SpeakerOutput[] CT2SpeakerOutput
+        public CBMA360SpeakerOutput[] CT2SpeakerOutput
         {
             get { return _CT2SpeakerOutput; }
             // The setter copies the elements into a fresh array with the current length, which is
@@ -500,14 +500,14 @@ namespace DmsProtocol_V1
             // null until SetDefaultValues recreates them.
             set
             {
-                _CT2SpeakerOutput = new CCT2SpeakerOutput[_CT2SpeakerOutput.Length];
+                _CT2SpeakerOutput = new CBMA360SpeakerOutput[_CT2SpeakerOutput.Length];
                 value.CopyTo(_CT2SpeakerOutput, 0);
             }
         }
 
-        public CCT2SpeakerOutput GetCT2SpeakerOutput(uint index)
+        public CBMA360SpeakerOutput GetCT2SpeakerOutput(uint index)
         {
-            CCT2SpeakerOutput resultValue = null;
+            CBMA360SpeakerOutput resultValue = null;
             // Valid indexes are 0 to 3; any other index returns null. The index is unsigned, so a
             // value cannot be negative.
             if(index >= 0 &&
@@ -522,7 +522,7 @@ namespace DmsProtocol_V1
         /// Stores the reference without a copy. It returns false and changes nothing when the index
         /// is 4 or more.
         /// </summary>
-        public bool SetCT2SpeakerOutput(uint index, CCT2SpeakerOutput ct2speakeroutput)
+        public bool SetCT2SpeakerOutput(uint index, CBMA360SpeakerOutput ct2speakeroutput)
         {
             bool resultValue = false;
             if (index >= 0 &&
@@ -742,7 +742,7 @@ namespace DmsProtocol_V1
             get { return LocationID.IDNode[0].ObjectID; }
         }
 
-        int IPLinkDeviceProps.FWPLinkOrder
+        int IPlinkDeviceProps.FWPLinkOrder
         {
             get { return FWPLinkOrder; }
             // The cast to byte truncates before clamping. For example, 300 becomes 44, which is
@@ -782,19 +782,19 @@ namespace DmsProtocol_V1
             // A slot can be null after an array setter was given fewer than four elements, so each
             // slot is recreated before it is reset.
             if (_CT2SpeakerOutput[0] == null)
-                _CT2SpeakerOutput[0] = new CCT2SpeakerOutput();
+                _CT2SpeakerOutput[0] = new CBMA360SpeakerOutput();
             _CT2SpeakerOutput[0].SetDefaultValues();
             CT2SpeakerOutput[0].ID = 0; 
             if (_CT2SpeakerOutput[1] == null)
-                _CT2SpeakerOutput[1] = new CCT2SpeakerOutput();
+                _CT2SpeakerOutput[1] = new CBMA360SpeakerOutput();
             _CT2SpeakerOutput[1].SetDefaultValues();
             CT2SpeakerOutput[1].ID = 1; 
             if (_CT2SpeakerOutput[2] == null)
-                _CT2SpeakerOutput[2] = new CCT2SpeakerOutput();
+                _CT2SpeakerOutput[2] = new CBMA360SpeakerOutput();
             _CT2SpeakerOutput[2].SetDefaultValues();
             CT2SpeakerOutput[2].ID = 2; 
             if (_CT2SpeakerOutput[3] == null)
-                _CT2SpeakerOutput[3] = new CCT2SpeakerOutput();
+                _CT2SpeakerOutput[3] = new CBMA360SpeakerOutput();
             _CT2SpeakerOutput[3].SetDefaultValues();
             CT2SpeakerOutput[3].ID = 3;
             if (_VoiceLift[0] == null)
@@ -818,7 +818,7 @@ namespace DmsProtocol_V1
         /// Scalars go through the setters, so they are checked and clamped. Children are rebuilt
         /// with copy constructors, so the two objects never share child instances.
         /// </summary>
-        public void SetValues(CCT2DeviceProps ct2deviceprops)
+        public void SetValues(CBMA360DeviceProps ct2deviceprops)
         {
             Name = ct2deviceprops.Name; 
             SerialNumber = ct2deviceprops.SerialNumber; 
@@ -834,13 +834,13 @@ namespace DmsProtocol_V1
             PLinkDeviceTypeName = ct2deviceprops.PLinkDeviceTypeName; 
             VirtualConnectorIndex = ct2deviceprops.VirtualConnectorIndex;
             OutputRefCustomPropsCount = ct2deviceprops.OutputRefCustomPropsCount;
-            CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone(ct2deviceprops.CT2BeamFormingMicrophone);
+            CT2BeamFormingMicrophone = new CBMA360Microphone(ct2deviceprops.CT2BeamFormingMicrophone);
             LocationID = new CLocationID(ct2deviceprops.LocationID);
             // The indexer writes into this object's own array. The source array is only read.
-            CT2SpeakerOutput[0] = new CCT2SpeakerOutput(ct2deviceprops.CT2SpeakerOutput[0]);
-            CT2SpeakerOutput[1] = new CCT2SpeakerOutput(ct2deviceprops.CT2SpeakerOutput[1]);
-            CT2SpeakerOutput[2] = new CCT2SpeakerOutput(ct2deviceprops.CT2SpeakerOutput[2]);
-            CT2SpeakerOutput[3] = new CCT2SpeakerOutput(ct2deviceprops.CT2SpeakerOutput[3]);
+            CT2SpeakerOutput[0] = new CBMA360SpeakerOutput(ct2deviceprops.CT2SpeakerOutput[0]);
+            CT2SpeakerOutput[1] = new CBMA360SpeakerOutput(ct2deviceprops.CT2SpeakerOutput[1]);
+            CT2SpeakerOutput[2] = new CBMA360SpeakerOutput(ct2deviceprops.CT2SpeakerOutput[2]);
+            CT2SpeakerOutput[3] = new CBMA360SpeakerOutput(ct2deviceprops.CT2SpeakerOutput[3]);
             VoiceLift[0] = new CVoiceLift(ct2deviceprops.VoiceLift[0]);
             VoiceLift[1] = new CVoiceLift(ct2deviceprops.VoiceLift[1]);
             VoiceLift[2] = new CVoiceLift(ct2deviceprops.VoiceLift[2]);
@@ -853,79 +853,79 @@ namespace DmsProtocol_V1
         public override bool Equals(System.Object other)
         {
             bool good = true; 
-            if (!(other is CCT2DeviceProps))
+            if (!(other is CBMA360DeviceProps))
                 return false;
 
-            if (_CT2DeviceProps.Name != ((CCT2DeviceProps)other)._CT2DeviceProps.Name)
+            if (_CT2DeviceProps.Name != ((CBMA360DeviceProps)other)._CT2DeviceProps.Name)
                 return false;
             
-            if (_CT2DeviceProps.SerialNumber != ((CCT2DeviceProps)other)._CT2DeviceProps.SerialNumber)
+            if (_CT2DeviceProps.SerialNumber != ((CBMA360DeviceProps)other)._CT2DeviceProps.SerialNumber)
                 return false;
             
-            if (_CT2DeviceProps.ID != ((CCT2DeviceProps)other)._CT2DeviceProps.ID)
+            if (_CT2DeviceProps.ID != ((CBMA360DeviceProps)other)._CT2DeviceProps.ID)
                 return false;
             
-            if (_CT2DeviceProps.ModelID != ((CCT2DeviceProps)other)._CT2DeviceProps.ModelID)
+            if (_CT2DeviceProps.ModelID != ((CBMA360DeviceProps)other)._CT2DeviceProps.ModelID)
                 return false;
             
-            if (_CT2DeviceProps.PLinkOrder != ((CCT2DeviceProps)other)._CT2DeviceProps.PLinkOrder)
+            if (_CT2DeviceProps.PLinkOrder != ((CBMA360DeviceProps)other)._CT2DeviceProps.PLinkOrder)
                 return false;
             
-            if (_CT2DeviceProps.PoeSwitchError != ((CCT2DeviceProps)other)._CT2DeviceProps.PoeSwitchError)
+            if (_CT2DeviceProps.PoeSwitchError != ((CBMA360DeviceProps)other)._CT2DeviceProps.PoeSwitchError)
                 return false;
             
-            if (_CT2DeviceProps.PoeInjectorError != ((CCT2DeviceProps)other)._CT2DeviceProps.PoeInjectorError)
+            if (_CT2DeviceProps.PoeInjectorError != ((CBMA360DeviceProps)other)._CT2DeviceProps.PoeInjectorError)
                 return false;
             
-            if (_CT2DeviceProps.PoeInjectorPower != ((CCT2DeviceProps)other)._CT2DeviceProps.PoeInjectorPower)
+            if (_CT2DeviceProps.PoeInjectorPower != ((CBMA360DeviceProps)other)._CT2DeviceProps.PoeInjectorPower)
                 return false;
             
-            if (_CT2DeviceProps.LocateTimeout != ((CCT2DeviceProps)other)._CT2DeviceProps.LocateTimeout)
+            if (_CT2DeviceProps.LocateTimeout != ((CBMA360DeviceProps)other)._CT2DeviceProps.LocateTimeout)
                 return false;
             
-            if (_CT2DeviceProps.Bridge != ((CCT2DeviceProps)other)._CT2DeviceProps.Bridge)
+            if (_CT2DeviceProps.Bridge != ((CBMA360DeviceProps)other)._CT2DeviceProps.Bridge)
                 return false;
             
-            if (_CT2DeviceProps.FWPLinkOrder != ((CCT2DeviceProps)other)._CT2DeviceProps.FWPLinkOrder)
+            if (_CT2DeviceProps.FWPLinkOrder != ((CBMA360DeviceProps)other)._CT2DeviceProps.FWPLinkOrder)
                 return false;
             
-            if (_CT2DeviceProps.PLinkDeviceTypeName != ((CCT2DeviceProps)other)._CT2DeviceProps.PLinkDeviceTypeName)
+            if (_CT2DeviceProps.PLinkDeviceTypeName != ((CBMA360DeviceProps)other)._CT2DeviceProps.PLinkDeviceTypeName)
                 return false;
             
-            if (_CT2DeviceProps.VirtualConnectorIndex != ((CCT2DeviceProps)other)._CT2DeviceProps.VirtualConnectorIndex)
+            if (_CT2DeviceProps.VirtualConnectorIndex != ((CBMA360DeviceProps)other)._CT2DeviceProps.VirtualConnectorIndex)
                 return false;
             
-            if (_CT2DeviceProps.OutputRefCustomPropsCount != ((CCT2DeviceProps)other)._CT2DeviceProps.OutputRefCustomPropsCount)
+            if (_CT2DeviceProps.OutputRefCustomPropsCount != ((CBMA360DeviceProps)other)._CT2DeviceProps.OutputRefCustomPropsCount)
                 return false;
 
-            if (!_CT2BeamFormingMicrophone.Equals(((CCT2DeviceProps)other)._CT2BeamFormingMicrophone))
+            if (!_CT2BeamFormingMicrophone.Equals(((CBMA360DeviceProps)other)._CT2BeamFormingMicrophone))
                 return false;
 
-            if (!_LocationID.Equals(((CCT2DeviceProps)other)._LocationID))
+            if (!_LocationID.Equals(((CBMA360DeviceProps)other)._LocationID))
                 return false;
 
-            if (!_CT2SpeakerOutput[0].Equals(((CCT2DeviceProps)other)._CT2SpeakerOutput[0]))
+            if (!_CT2SpeakerOutput[0].Equals(((CBMA360DeviceProps)other)._CT2SpeakerOutput[0]))
                 return false;
 
-            if (!_CT2SpeakerOutput[1].Equals(((CCT2DeviceProps)other)._CT2SpeakerOutput[1]))
+            if (!_CT2SpeakerOutput[1].Equals(((CBMA360DeviceProps)other)._CT2SpeakerOutput[1]))
                 return false;
 
-            if (!_CT2SpeakerOutput[2].Equals(((CCT2DeviceProps)other)._CT2SpeakerOutput[2]))
+            if (!_CT2SpeakerOutput[2].Equals(((CBMA360DeviceProps)other)._CT2SpeakerOutput[2]))
                 return false;
 
-            if (!_CT2SpeakerOutput[3].Equals(((CCT2DeviceProps)other)._CT2SpeakerOutput[3]))
+            if (!_CT2SpeakerOutput[3].Equals(((CBMA360DeviceProps)other)._CT2SpeakerOutput[3]))
                 return false;
 
-            if (!_VoiceLift[0].Equals(((CCT2DeviceProps)other)._VoiceLift[0]))
+            if (!_VoiceLift[0].Equals(((CBMA360DeviceProps)other)._VoiceLift[0]))
                 return false;
 
-            if (!_VoiceLift[1].Equals(((CCT2DeviceProps)other)._VoiceLift[1]))
+            if (!_VoiceLift[1].Equals(((CBMA360DeviceProps)other)._VoiceLift[1]))
                 return false;
 
-            if (!_VoiceLift[2].Equals(((CCT2DeviceProps)other)._VoiceLift[2]))
+            if (!_VoiceLift[2].Equals(((CBMA360DeviceProps)other)._VoiceLift[2]))
                 return false;
 
-            if (!_VoiceLift[3].Equals(((CCT2DeviceProps)other)._VoiceLift[3]))
+            if (!_VoiceLift[3].Equals(((CBMA360DeviceProps)other)._VoiceLift[3]))
                 return false;
 
             return good;
@@ -1231,7 +1231,7 @@ namespace DmsProtocol_V1
             }
             //Update the children
             _CT2BeamFormingMicrophone.SetLocationNodes(LocationID.IDNode, true); 
-            foreach (CCT2SpeakerOutput obj in _CT2SpeakerOutput)
+            foreach (CBMA360SpeakerOutput obj in _CT2SpeakerOutput)
                 obj.SetLocationNodes(LocationID.IDNode, true);
             foreach (CVoiceLift obj in _VoiceLift)
                 obj.SetLocationNodes(LocationID.IDNode, true);
@@ -1277,7 +1277,7 @@ namespace DmsProtocol_V1
 
         /// <summary>
         /// Routes the same way as GetLocalObject. At an exact match it copies the values of a
-        /// CCT2DeviceProps through SetValues and returns false for any other type.
+        /// CBMA360DeviceProps through SetValues and returns false for any other type.
         /// </summary>
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
@@ -1301,9 +1301,9 @@ namespace DmsProtocol_V1
                     //else set the object on this object
                     if (locationid.IDNode.Length > localID.IDNode.Length)
                         resultValue = SetLocalObjectToChild(locationid, obj);
-                    else if (obj is CCT2DeviceProps)
+                    else if (obj is CBMA360DeviceProps)
                     {
-                        SetValues((CCT2DeviceProps)obj);
+                        SetValues((CBMA360DeviceProps)obj);
                         resultValue = true;
                     }
                 }
@@ -1319,7 +1319,7 @@ namespace DmsProtocol_V1
             object resultValue = null; 
             if(finalLocationObj != null)
             {
-                if (finalLocationObj is CCT2DeviceProps)
+                if (finalLocationObj is CBMA360DeviceProps)
                 {
                     // Case labels are the _PropertyID values declared above. An unknown ID returns
                     // null.
@@ -1392,7 +1392,7 @@ namespace DmsProtocol_V1
             if (finalLocationObj != null)
             {
                 //exact this objects value if it is a local command
-                if (finalLocationObj is CCT2DeviceProps)
+                if (finalLocationObj is CBMA360DeviceProps)
                 {
                     // Values are converted with Convert, so a string such as "12" is accepted. A
                     // value that cannot be converted throws to the caller. The setters then clamp
@@ -1946,7 +1946,7 @@ namespace DmsProtocol_V1
             return resultValue;
         }
 
-        public bool CT2BeamFormingMicrophoneEquals(CCT2BeamFormingMicrophone other)
+        public bool CT2BeamFormingMicrophoneEquals(CBMA360Microphone other)
         {
             return _CT2BeamFormingMicrophone.Equals(other); 
         }
@@ -1960,7 +1960,7 @@ namespace DmsProtocol_V1
         /// Arrays of different lengths are unequal. Otherwise the check stops at the first slot
         /// that differs.
         /// </summary>
-        public bool CT2SpeakerOutputEquals(CCT2SpeakerOutput[] other)
+        public bool CT2SpeakerOutputEquals(CBMA360SpeakerOutput[] other)
         {
             bool resultValue = true;
             if (_CT2SpeakerOutput.Length != other.Length)

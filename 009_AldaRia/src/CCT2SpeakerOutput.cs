@@ -10,8 +10,8 @@ using System.Runtime.InteropServices;
 namespace DmsProtocol_V1
 {
 	[DisplayName("CT2SpeakerOutput")]
-	[RmrTypeMap(typeof(CCT2SpeakerOutput))]
-	public partial class CCT2SpeakerOutput : IRRoomRObj, IRChannel, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRFilters
+	[RmrTypeMap(typeof(CBMA360SpeakerOutput))]
+	public partial class CBMA360SpeakerOutput : IRRoomRObj, IRChannel, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters
 	{
 		/// <summary>
 		/// Holds the scalar settings. GetPayloadData and SetPayloadData write and read the packet
@@ -60,7 +60,7 @@ namespace DmsProtocol_V1
 		/// </summary>
 		protected bool _SendNotification = true;
 
-		public CCT2SpeakerOutput()
+		public CBMA360SpeakerOutput()
 		{
 			_CT2SpeakerOutput.ChannelName = string.Empty;
 			_CT2SpeakerOutput.ChannelSecondaryName = string.Empty;
@@ -75,7 +75,7 @@ namespace DmsProtocol_V1
 			// Filters, the meters and command forwarding stay unset.
 			SetDefaultValues();
 		}
-		public CCT2SpeakerOutput(CCT2SpeakerOutput ct2speakeroutput)
+		public CBMA360SpeakerOutput(CBMA360SpeakerOutput ct2speakeroutput)
 			: this()
 		{
 			// Values are copied before ExtInitializer subscribes the command handler, so building
@@ -84,13 +84,13 @@ namespace DmsProtocol_V1
 			ExtInitializer();
 		}
 
-		public CCT2SpeakerOutput(C1Packet.SPayload payload)
+		public CBMA360SpeakerOutput(C1Packet.SPayload payload)
 			: this()
 		{
 			SetPayloadData(payload);
 			ExtInitializer();
 		}
-		public CCT2SpeakerOutput(byte[] data)
+		public CBMA360SpeakerOutput(byte[] data)
 			: this()
 		{
 			uint pos = 0;
@@ -103,7 +103,7 @@ namespace DmsProtocol_V1
 
 
 
-		~CCT2SpeakerOutput()
+		~CBMA360SpeakerOutput()
 		{
 
 		}
@@ -120,8 +120,8 @@ namespace DmsProtocol_V1
 				if (value != this._CT2SpeakerOutput.Gain)
 				{
 					decimal tempValue = value;
-					if (tempValue > CCT2SpeakerOutput.Gain_Max) { tempValue = CCT2SpeakerOutput.Gain_Max; }
-					if (tempValue < CCT2SpeakerOutput.Gain_Min) { tempValue = CCT2SpeakerOutput.Gain_Min; }
+					if (tempValue > CBMA360SpeakerOutput.Gain_Max) { tempValue = CBMA360SpeakerOutput.Gain_Max; }
+					if (tempValue < CBMA360SpeakerOutput.Gain_Min) { tempValue = CBMA360SpeakerOutput.Gain_Min; }
 
 					if (IsValidGain(tempValue))
 						this._CT2SpeakerOutput.Gain = tempValue;
@@ -147,8 +147,8 @@ namespace DmsProtocol_V1
 					byte tempValue = value;
 					// 2 passes both clamping and validation, so a toggle value can be stored, not
 					// only 0 and 1.
-					if (tempValue > CCT2SpeakerOutput.Polarity_Max) { tempValue = CCT2SpeakerOutput.Polarity_Max; }
-					if (tempValue < CCT2SpeakerOutput.Polarity_Min) { tempValue = CCT2SpeakerOutput.Polarity_Min; }
+					if (tempValue > CBMA360SpeakerOutput.Polarity_Max) { tempValue = CBMA360SpeakerOutput.Polarity_Max; }
+					if (tempValue < CBMA360SpeakerOutput.Polarity_Min) { tempValue = CBMA360SpeakerOutput.Polarity_Min; }
 
 					if (IsValidPolarity(tempValue))
 						this._CT2SpeakerOutput.Polarity = tempValue;
@@ -170,8 +170,8 @@ namespace DmsProtocol_V1
 				{
 					uint tempValue = value;
 					// The range covers all of uint, so clamping never alters an ID.
-					if (tempValue > CCT2SpeakerOutput.ID_Max) { tempValue = CCT2SpeakerOutput.ID_Max; }
-					if (tempValue < CCT2SpeakerOutput.ID_Min) { tempValue = CCT2SpeakerOutput.ID_Min; }
+					if (tempValue > CBMA360SpeakerOutput.ID_Max) { tempValue = CBMA360SpeakerOutput.ID_Max; }
+					if (tempValue < CBMA360SpeakerOutput.ID_Min) { tempValue = CBMA360SpeakerOutput.ID_Min; }
 
 					if (IsValidID(tempValue))
 						this._CT2SpeakerOutput.ID = tempValue;
@@ -180,6 +180,9 @@ namespace DmsProtocol_V1
 					OnPropertyChanged("ID");
 			}
 		}
+
+		/// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+		public string Name { get { return ChannelName; } set { ChannelName = value; } }
 
 		public string ChannelName
 		{
@@ -232,8 +235,8 @@ namespace DmsProtocol_V1
 				{
 					byte tempValue = value;
 					// As with Polarity, the range admits 2 as well as 0 and 1.
-					if (tempValue > CCT2SpeakerOutput.Mute_Max) { tempValue = CCT2SpeakerOutput.Mute_Max; }
-					if (tempValue < CCT2SpeakerOutput.Mute_Min) { tempValue = CCT2SpeakerOutput.Mute_Min; }
+					if (tempValue > CBMA360SpeakerOutput.Mute_Max) { tempValue = CBMA360SpeakerOutput.Mute_Max; }
+					if (tempValue < CBMA360SpeakerOutput.Mute_Min) { tempValue = CBMA360SpeakerOutput.Mute_Min; }
 
 					if (IsValidMute(tempValue))
 						this._CT2SpeakerOutput.Mute = tempValue;
@@ -255,8 +258,8 @@ namespace DmsProtocol_V1
 					decimal tempValue = value;
 					// GainMin and GainMax are each clamped to the Gain range only. Nothing here
 					// keeps GainMin at or below GainMax, or Gain between the two.
-					if (tempValue > CCT2SpeakerOutput.GainMin_Max) { tempValue = CCT2SpeakerOutput.GainMin_Max; }
-					if (tempValue < CCT2SpeakerOutput.GainMin_Min) { tempValue = CCT2SpeakerOutput.GainMin_Min; }
+					if (tempValue > CBMA360SpeakerOutput.GainMin_Max) { tempValue = CBMA360SpeakerOutput.GainMin_Max; }
+					if (tempValue < CBMA360SpeakerOutput.GainMin_Min) { tempValue = CBMA360SpeakerOutput.GainMin_Min; }
 
 					if (IsValidGainMin(tempValue))
 						this._CT2SpeakerOutput.GainMin = tempValue;
@@ -276,8 +279,8 @@ namespace DmsProtocol_V1
 				if (value != this._CT2SpeakerOutput.GainMax)
 				{
 					decimal tempValue = value;
-					if (tempValue > CCT2SpeakerOutput.GainMax_Max) { tempValue = CCT2SpeakerOutput.GainMax_Max; }
-					if (tempValue < CCT2SpeakerOutput.GainMax_Min) { tempValue = CCT2SpeakerOutput.GainMax_Min; }
+					if (tempValue > CBMA360SpeakerOutput.GainMax_Max) { tempValue = CBMA360SpeakerOutput.GainMax_Max; }
+					if (tempValue < CBMA360SpeakerOutput.GainMax_Min) { tempValue = CBMA360SpeakerOutput.GainMax_Min; }
 
 					if (IsValidGainMax(tempValue))
 						this._CT2SpeakerOutput.GainMax = tempValue;
@@ -297,8 +300,8 @@ namespace DmsProtocol_V1
 				{
 					uint tempValue = value;
 					// The cap is below uint.MaxValue, so 4100000000 is stored as 4000000000.
-					if (tempValue > CCT2SpeakerOutput.ModelID_Max) { tempValue = CCT2SpeakerOutput.ModelID_Max; }
-					if (tempValue < CCT2SpeakerOutput.ModelID_Min) { tempValue = CCT2SpeakerOutput.ModelID_Min; }
+					if (tempValue > CBMA360SpeakerOutput.ModelID_Max) { tempValue = CBMA360SpeakerOutput.ModelID_Max; }
+					if (tempValue < CBMA360SpeakerOutput.ModelID_Min) { tempValue = CBMA360SpeakerOutput.ModelID_Min; }
 
 					if (IsValidModelID(tempValue))
 						this._CT2SpeakerOutput.ModelID = tempValue;
@@ -469,15 +472,15 @@ namespace DmsProtocol_V1
 		/// </summary>
 		public virtual void SetDefaultValues()
 		{
-			this.Gain = CCT2SpeakerOutput.Gain_Default;
-			this.Polarity = CCT2SpeakerOutput.Polarity_Default;
-			this.ID = CCT2SpeakerOutput.ID_Default;
+			this.Gain = CBMA360SpeakerOutput.Gain_Default;
+			this.Polarity = CBMA360SpeakerOutput.Polarity_Default;
+			this.ID = CBMA360SpeakerOutput.ID_Default;
 			this.ChannelName = "";
 			this.ChannelSecondaryName = "";
-			this.Mute = CCT2SpeakerOutput.Mute_Default;
-			this.GainMin = CCT2SpeakerOutput.GainMin_Default;
-			this.GainMax = CCT2SpeakerOutput.GainMax_Default;
-			this.ModelID = CCT2SpeakerOutput.ModelID_Default;
+			this.Mute = CBMA360SpeakerOutput.Mute_Default;
+			this.GainMin = CBMA360SpeakerOutput.GainMin_Default;
+			this.GainMax = CBMA360SpeakerOutput.GainMax_Default;
+			this.ModelID = CBMA360SpeakerOutput.ModelID_Default;
 			this.LocationID.SetDefaultValues();
 
 			// The null checks refill a slot emptied by SetFilter or by the Filter setter.
@@ -507,7 +510,7 @@ namespace DmsProtocol_V1
 		/// the filters are rebuilt with copy constructors so the two objects share no children. The
 		/// source must hold four filters.
 		/// </summary>
-		public void SetValues(CCT2SpeakerOutput ct2speakeroutput)
+		public void SetValues(CBMA360SpeakerOutput ct2speakeroutput)
 		{
 			this.Gain = ct2speakeroutput.Gain;
 			this.Polarity = ct2speakeroutput.Polarity;
@@ -531,21 +534,21 @@ namespace DmsProtocol_V1
 		/// </summary>
 		public override bool Equals(object other)
 		{
-			return (other is CCT2SpeakerOutput &&
-				this._CT2SpeakerOutput.Gain == ((CCT2SpeakerOutput)other)._CT2SpeakerOutput.Gain &&
-				this._CT2SpeakerOutput.Polarity == ((CCT2SpeakerOutput)other)._CT2SpeakerOutput.Polarity &&
-				this._CT2SpeakerOutput.ID == ((CCT2SpeakerOutput)other)._CT2SpeakerOutput.ID &&
-				this._CT2SpeakerOutput.ChannelName == ((CCT2SpeakerOutput)other)._CT2SpeakerOutput.ChannelName &&
-				this._CT2SpeakerOutput.ChannelSecondaryName == ((CCT2SpeakerOutput)other)._CT2SpeakerOutput.ChannelSecondaryName &&
-				this._CT2SpeakerOutput.Mute == ((CCT2SpeakerOutput)other)._CT2SpeakerOutput.Mute &&
-				this._CT2SpeakerOutput.GainMin == ((CCT2SpeakerOutput)other)._CT2SpeakerOutput.GainMin &&
-				this._CT2SpeakerOutput.GainMax == ((CCT2SpeakerOutput)other)._CT2SpeakerOutput.GainMax &&
-				this._CT2SpeakerOutput.ModelID == ((CCT2SpeakerOutput)other)._CT2SpeakerOutput.ModelID &&
-				this._LocationID.Equals(((CCT2SpeakerOutput)other)._LocationID) &&
-				this._Filter[0].Equals(((CCT2SpeakerOutput)other)._Filter[0]) &&
-				this._Filter[1].Equals(((CCT2SpeakerOutput)other)._Filter[1]) &&
-				this._Filter[2].Equals(((CCT2SpeakerOutput)other)._Filter[2]) &&
-				this._Filter[3].Equals(((CCT2SpeakerOutput)other)._Filter[3]));
+			return (other is CBMA360SpeakerOutput &&
+				this._CT2SpeakerOutput.Gain == ((CBMA360SpeakerOutput)other)._CT2SpeakerOutput.Gain &&
+				this._CT2SpeakerOutput.Polarity == ((CBMA360SpeakerOutput)other)._CT2SpeakerOutput.Polarity &&
+				this._CT2SpeakerOutput.ID == ((CBMA360SpeakerOutput)other)._CT2SpeakerOutput.ID &&
+				this._CT2SpeakerOutput.ChannelName == ((CBMA360SpeakerOutput)other)._CT2SpeakerOutput.ChannelName &&
+				this._CT2SpeakerOutput.ChannelSecondaryName == ((CBMA360SpeakerOutput)other)._CT2SpeakerOutput.ChannelSecondaryName &&
+				this._CT2SpeakerOutput.Mute == ((CBMA360SpeakerOutput)other)._CT2SpeakerOutput.Mute &&
+				this._CT2SpeakerOutput.GainMin == ((CBMA360SpeakerOutput)other)._CT2SpeakerOutput.GainMin &&
+				this._CT2SpeakerOutput.GainMax == ((CBMA360SpeakerOutput)other)._CT2SpeakerOutput.GainMax &&
+				this._CT2SpeakerOutput.ModelID == ((CBMA360SpeakerOutput)other)._CT2SpeakerOutput.ModelID &&
+				this._LocationID.Equals(((CBMA360SpeakerOutput)other)._LocationID) &&
+				this._Filter[0].Equals(((CBMA360SpeakerOutput)other)._Filter[0]) &&
+				this._Filter[1].Equals(((CBMA360SpeakerOutput)other)._Filter[1]) &&
+				this._Filter[2].Equals(((CBMA360SpeakerOutput)other)._Filter[2]) &&
+				this._Filter[3].Equals(((CBMA360SpeakerOutput)other)._Filter[3]));
 		}
 
 		public override int GetHashCode()
@@ -819,9 +822,9 @@ namespace DmsProtocol_V1
 						retVal = SetLocalObjectToChild(locationid, obj);
 					else
 					{
-						if (obj is CCT2SpeakerOutput)
+						if (obj is CBMA360SpeakerOutput)
 						{
-							this.SetValues((CCT2SpeakerOutput)obj);
+							this.SetValues((CBMA360SpeakerOutput)obj);
 							retVal = true;
 						}
 					}
@@ -842,7 +845,7 @@ namespace DmsProtocol_V1
 			dynamic localObj = GetLocalObject(locationid);
 			if (localObj != null)
 			{
-				if (localObj is CCT2SpeakerOutput)
+				if (localObj is CBMA360SpeakerOutput)
 				{
 					switch (propertyid)
 					{
@@ -886,7 +889,7 @@ namespace DmsProtocol_V1
 			dynamic localObj = GetLocalObject(locationid);
 			if (localObj != null)
 			{
-				if (localObj is CCT2SpeakerOutput)
+				if (localObj is CBMA360SpeakerOutput)
 				{
 					switch (propertyid)
 					{

@@ -6,16 +6,16 @@ using System.Resources;
 using System.Xml.Linq;
 namespace DmsProtocol_V1
 {
-    public partial class CCT2SpeakerOutput : IRRoomRObj, IRChannel, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRFilters
+    public partial class CBMA360SpeakerOutput : IRRoomRObj, IRChannel, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters
     {
         /// <summary>
         /// This constructor does not chain to the parameterless one. SetValues supplies every field
         /// and fills all four filter slots from the object built from the element. The element's
         /// ObjectType attribute names the type to build, as written by Serialize.
         /// </summary>
-        public CCT2SpeakerOutput(XElement ct2SpeakerOutputElement)
+        public CBMA360SpeakerOutput(XElement ct2SpeakerOutputElement)
         {
-            SetValues((CCT2SpeakerOutput)SerializeHelper.XElementToChannelHelper(ct2SpeakerOutputElement, (string)ct2SpeakerOutputElement.Attribute("ObjectType")));
+            SetValues((CBMA360SpeakerOutput)SerializeHelper.XElementToChannelHelper(ct2SpeakerOutputElement, (string)ct2SpeakerOutputElement.Attribute("ObjectType")));
             ExtInitializer();
         }
 
@@ -93,7 +93,7 @@ namespace DmsProtocol_V1
                 {
                     if (CommandConsumer != null)
                     {
-                        CCT2SpeakerOutput tempCCTSpeakerOutput = sender as CCT2SpeakerOutput;
+                        CBMA360SpeakerOutput tempCCTSpeakerOutput = sender as CBMA360SpeakerOutput;
                         if (tempCCTSpeakerOutput != null)
                         {
                             IRCommand tempCommand = null;
@@ -102,35 +102,35 @@ namespace DmsProtocol_V1
                                 case "Gain":
                                     // Gain values go out as Decimal, while Mute and Polarity go
                                     // out as UInt_8 below.
-                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CCT2SpeakerOutput.Gain_PropertyID, Constants.EDataType.Decimal, tempCCTSpeakerOutput.Gain);
+                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CBMA360SpeakerOutput.Gain_PropertyID, Constants.EDataType.Decimal, tempCCTSpeakerOutput.Gain);
                                     CommandConsumer.SendCommand(tempCommand);
                                     break;
                                 case "GainMin":
-                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CCT2SpeakerOutput.GainMin_PropertyID, Constants.EDataType.Decimal, tempCCTSpeakerOutput.GainMin);
+                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CBMA360SpeakerOutput.GainMin_PropertyID, Constants.EDataType.Decimal, tempCCTSpeakerOutput.GainMin);
                                     CommandConsumer.SendCommand(tempCommand);
                                     break;
                                 case "GainMax":
-                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CCT2SpeakerOutput.GainMax_PropertyID, Constants.EDataType.Decimal, tempCCTSpeakerOutput.GainMax);
+                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CBMA360SpeakerOutput.GainMax_PropertyID, Constants.EDataType.Decimal, tempCCTSpeakerOutput.GainMax);
                                     CommandConsumer.SendCommand(tempCommand);
                                     break;
                                 case "Mute":
-                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CCT2SpeakerOutput.Mute_PropertyID, Constants.EDataType.UInt_8, tempCCTSpeakerOutput.Mute);
+                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CBMA360SpeakerOutput.Mute_PropertyID, Constants.EDataType.UInt_8, tempCCTSpeakerOutput.Mute);
                                     CommandConsumer.SendCommand(tempCommand);
                                     break;
                                 case "Polarity":
-                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CCT2SpeakerOutput.Polarity_PropertyID, Constants.EDataType.UInt_8, tempCCTSpeakerOutput.Polarity);
+                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CBMA360SpeakerOutput.Polarity_PropertyID, Constants.EDataType.UInt_8, tempCCTSpeakerOutput.Polarity);
                                     CommandConsumer.SendCommand(tempCommand);
                                     break;
                                 case "CTSpeakerOutput":
-                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CCT2SpeakerOutput.Gain_PropertyID, Constants.EDataType.Decimal, tempCCTSpeakerOutput.Gain);
+                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CBMA360SpeakerOutput.Gain_PropertyID, Constants.EDataType.Decimal, tempCCTSpeakerOutput.Gain);
                                     CommandConsumer.SendCommand(tempCommand);
-                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CCT2SpeakerOutput.GainMin_PropertyID, Constants.EDataType.Decimal, tempCCTSpeakerOutput.GainMin);
+                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CBMA360SpeakerOutput.GainMin_PropertyID, Constants.EDataType.Decimal, tempCCTSpeakerOutput.GainMin);
                                     CommandConsumer.SendCommand(tempCommand);
-                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CCT2SpeakerOutput.GainMax_PropertyID, Constants.EDataType.Decimal, tempCCTSpeakerOutput.GainMax);
+                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CBMA360SpeakerOutput.GainMax_PropertyID, Constants.EDataType.Decimal, tempCCTSpeakerOutput.GainMax);
                                     CommandConsumer.SendCommand(tempCommand);
-                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CCT2SpeakerOutput.Mute_PropertyID, Constants.EDataType.UInt_8, tempCCTSpeakerOutput.Mute);
+                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CBMA360SpeakerOutput.Mute_PropertyID, Constants.EDataType.UInt_8, tempCCTSpeakerOutput.Mute);
                                     CommandConsumer.SendCommand(tempCommand);
-                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CCT2SpeakerOutput.Polarity_PropertyID, Constants.EDataType.UInt_8, tempCCTSpeakerOutput.Polarity);
+                                    tempCommand = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, tempCCTSpeakerOutput.LocationID, CBMA360SpeakerOutput.Polarity_PropertyID, Constants.EDataType.UInt_8, tempCCTSpeakerOutput.Polarity);
                                     CommandConsumer.SendCommand(tempCommand);
                                     break;
                             }
@@ -363,7 +363,7 @@ namespace DmsProtocol_V1
         {
             // The ObjectType attribute is what the XElement constructor reads to rebuild the
             // object.
-            XElement rootElement = new XElement("RoomRObj", new XAttribute("RmrType", "CCT2SpeakerOutput"), new XAttribute("ObjectType", "DmsProtocol_V1.CCT2SpeakerOutput"));
+            XElement rootElement = new XElement("RoomRObj", new XAttribute("RmrType", "CBMA360SpeakerOutput"), new XAttribute("ObjectType", "DmsProtocol_V1.CBMA360SpeakerOutput"));
             rootElement.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return rootElement;
         }

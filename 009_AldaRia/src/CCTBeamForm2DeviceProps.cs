@@ -12,7 +12,7 @@ namespace DmsProtocol_V1
     
     
     // Class definition
-    public class CCTBeamForm2DeviceProps : IRRoomRObj, INotifyPropertyChanged, IPLinkDeviceProps
+    public class CBMACTDeviceProps : IRRoomRObj, INotifyPropertyChanged, IPlinkDeviceProps
     {
         
         // Structure for native data and converstions
@@ -35,16 +35,16 @@ namespace DmsProtocol_V1
         
         // Class Member Variables
         private SCTBeamForm2DeviceProps _CTBeamForm2DeviceProps;
-        private CCTBeamFormingMicrophone _CTBeamFormingMicrophone = new CCTBeamFormingMicrophone();
+        private CBMACTMicrophone _CTBeamFormingMicrophone = new CBMACTMicrophone();
         private CLocationID _LocationID = new CLocationID();
         /// <summary>
         /// Always holds exactly two speaker outputs, indexed 0 and 1, which the loops and the
         /// payload layout rely on.
         /// </summary>
-        private CCTSpeakerOutput[] _CTSpeakerOutput = new CCTSpeakerOutput[2];
+        private CBMACTSpeakerOutput[] _CTSpeakerOutput = new CBMACTSpeakerOutput[2];
         
         // Default Constructor
-        public CCTBeamForm2DeviceProps()
+        public CBMACTDeviceProps()
         {
             // The strings start as empty strings rather than null, so the != comparisons in the
             // setters and the payload encoding never see a null value.
@@ -53,13 +53,13 @@ namespace DmsProtocol_V1
             _CTBeamForm2DeviceProps.PLinkDeviceTypeName = string.Empty;
             // Both slots are filled before SetDefaultValues runs, because that method writes into
             // each output.
-            _CTSpeakerOutput[0] = new CCTSpeakerOutput();
-            _CTSpeakerOutput[1] = new CCTSpeakerOutput();
+            _CTSpeakerOutput[0] = new CBMACTSpeakerOutput();
+            _CTSpeakerOutput[1] = new CBMACTSpeakerOutput();
             SetDefaultValues();
         }
         
         // Constructor taking another object as a parameter
-        public CCTBeamForm2DeviceProps(CCTBeamForm2DeviceProps ctbeamform2deviceprops) : 
+        public CBMACTDeviceProps(CBMACTDeviceProps ctbeamform2deviceprops) : 
                 this()
         {
             SetValues(ctbeamform2deviceprops);
@@ -69,7 +69,7 @@ namespace DmsProtocol_V1
             ExtInitializer();
         }
         // Constructor taking a payload as a parameter
-        public CCTBeamForm2DeviceProps(C1Packet.SPayload payload) : 
+        public CBMACTDeviceProps(C1Packet.SPayload payload) : 
                 this()
         {
             SetPayloadData(payload);
@@ -77,7 +77,7 @@ namespace DmsProtocol_V1
             ExtInitializer();
         }
         // Constructor taking a byte array as a parameter
-        public CCTBeamForm2DeviceProps(byte[] data) : 
+        public CBMACTDeviceProps(byte[] data) : 
                 this()
         {
             uint offset = 0;
@@ -90,7 +90,7 @@ namespace DmsProtocol_V1
         }
 
         // Deconstructor
-        ~CCTBeamForm2DeviceProps()
+        ~CBMACTDeviceProps()
         {
         }
 
@@ -441,7 +441,7 @@ namespace DmsProtocol_V1
                 }
             }
         }
-        public CCTBeamFormingMicrophone CTBeamFormingMicrophone
+        public CBMACTMicrophone CTBeamFormingMicrophone
         {
             get
             {
@@ -467,7 +467,7 @@ namespace DmsProtocol_V1
             }
         }
 
-        public CCTSpeakerOutput[] CTSpeakerOutput
+        public CBMACTSpeakerOutput[] CTSpeakerOutput
         {
             get
             {
@@ -477,14 +477,14 @@ namespace DmsProtocol_V1
             {
                 // The setter copies into a fresh array of the current length. A shorter value
                 // leaves null slots, and a longer one makes CopyTo throw.
-                _CTSpeakerOutput = new CCTSpeakerOutput[_CTSpeakerOutput.Length];
+                _CTSpeakerOutput = new CBMACTSpeakerOutput[_CTSpeakerOutput.Length];
                 value.CopyTo(_CTSpeakerOutput, 0);
             }
         }
         
-        public CCTSpeakerOutput GetCTSpeakerOutput(uint index)
+        public CBMACTSpeakerOutput GetCTSpeakerOutput(uint index)
         {
-            CCTSpeakerOutput CurrValue = null;
+            CBMACTSpeakerOutput CurrValue = null;
             // Indexes outside 0..1 return null rather than throwing.
             if ((index >= 0 && index < 2))
             {
@@ -493,7 +493,7 @@ namespace DmsProtocol_V1
             return CurrValue;
         }
         
-        public bool SetCTSpeakerOutput(uint index, CCTSpeakerOutput ctspeakeroutput)
+        public bool SetCTSpeakerOutput(uint index, CBMACTSpeakerOutput ctspeakeroutput)
         {
             bool rc = false;
             // Out-of-range indexes return false and change nothing. A null argument is stored as
@@ -1718,20 +1718,20 @@ namespace DmsProtocol_V1
             // entries.
             if ((_CTSpeakerOutput[0] == null))
             {
-                _CTSpeakerOutput[0] = new CCTSpeakerOutput();
+                _CTSpeakerOutput[0] = new CBMACTSpeakerOutput();
             }
             _CTSpeakerOutput[0].SetDefaultValues();
             CTSpeakerOutput[0].ID = 0;
             if ((_CTSpeakerOutput[1] == null))
             {
-                _CTSpeakerOutput[1] = new CCTSpeakerOutput();
+                _CTSpeakerOutput[1] = new CBMACTSpeakerOutput();
             }
             _CTSpeakerOutput[1].SetDefaultValues();
             CTSpeakerOutput[1].ID = 1;
         }
         
-        // Set values based on the values of a passed in CCTBeamForm2DeviceProps object
-        public void SetValues(CCTBeamForm2DeviceProps ctbeamform2deviceprops)
+        // Set values based on the values of a passed in CBMACTDeviceProps object
+        public void SetValues(CBMACTDeviceProps ctbeamform2deviceprops)
         {
             Name = ctbeamform2deviceprops.Name;
             SerialNumber = ctbeamform2deviceprops.SerialNumber;
@@ -1747,18 +1747,18 @@ namespace DmsProtocol_V1
             VirtualConnectorIndex = ctbeamform2deviceprops.VirtualConnectorIndex;
             // Children are deep-copied through their copy constructors, so the two objects share
             // no child instances.
-            CTBeamFormingMicrophone = new CCTBeamFormingMicrophone(ctbeamform2deviceprops.CTBeamFormingMicrophone);
+            CTBeamFormingMicrophone = new CBMACTMicrophone(ctbeamform2deviceprops.CTBeamFormingMicrophone);
             LocationID = new CLocationID(ctbeamform2deviceprops.LocationID);
-            CTSpeakerOutput[0] = new CCTSpeakerOutput(ctbeamform2deviceprops.CTSpeakerOutput[0]);
-            CTSpeakerOutput[1] = new CCTSpeakerOutput(ctbeamform2deviceprops.CTSpeakerOutput[1]);
+            CTSpeakerOutput[0] = new CBMACTSpeakerOutput(ctbeamform2deviceprops.CTSpeakerOutput[0]);
+            CTSpeakerOutput[1] = new CBMACTSpeakerOutput(ctbeamform2deviceprops.CTSpeakerOutput[1]);
         }
 
         public override bool Equals(object other)
         {
             // Field-by-field equality that also compares the microphone, location and both speaker
             // outputs through their own Equals; it is reached only when other is a
-            // CCTBeamForm2DeviceProps, so any other type returns false without a cast.
-            return other is CCTBeamForm2DeviceProps && _CTBeamForm2DeviceProps.Name == ((CCTBeamForm2DeviceProps)other)._CTBeamForm2DeviceProps.Name && _CTBeamForm2DeviceProps.SerialNumber == ((CCTBeamForm2DeviceProps)other)._CTBeamForm2DeviceProps.SerialNumber && _CTBeamForm2DeviceProps.ID == ((CCTBeamForm2DeviceProps)other)._CTBeamForm2DeviceProps.ID && _CTBeamForm2DeviceProps.ModelID == ((CCTBeamForm2DeviceProps)other)._CTBeamForm2DeviceProps.ModelID && _CTBeamForm2DeviceProps.PLinkOrder == ((CCTBeamForm2DeviceProps)other)._CTBeamForm2DeviceProps.PLinkOrder && _CTBeamForm2DeviceProps.PoeSwitchError == ((CCTBeamForm2DeviceProps)other)._CTBeamForm2DeviceProps.PoeSwitchError && _CTBeamForm2DeviceProps.PoeInjectorError == ((CCTBeamForm2DeviceProps)other)._CTBeamForm2DeviceProps.PoeInjectorError && _CTBeamForm2DeviceProps.PoeInjectorPower == ((CCTBeamForm2DeviceProps)other)._CTBeamForm2DeviceProps.PoeInjectorPower && _CTBeamForm2DeviceProps.LocateTimeout == ((CCTBeamForm2DeviceProps)other)._CTBeamForm2DeviceProps.LocateTimeout && _CTBeamForm2DeviceProps.FWPLinkOrder == ((CCTBeamForm2DeviceProps)other)._CTBeamForm2DeviceProps.FWPLinkOrder && _CTBeamForm2DeviceProps.PLinkDeviceTypeName == ((CCTBeamForm2DeviceProps)other)._CTBeamForm2DeviceProps.PLinkDeviceTypeName && _CTBeamForm2DeviceProps.VirtualConnectorIndex == ((CCTBeamForm2DeviceProps)other)._CTBeamForm2DeviceProps.VirtualConnectorIndex && _CTBeamFormingMicrophone.Equals(((CCTBeamForm2DeviceProps)other)._CTBeamFormingMicrophone) && _LocationID.Equals(((CCTBeamForm2DeviceProps)other)._LocationID) && _CTSpeakerOutput[0].Equals(((CCTBeamForm2DeviceProps)other)._CTSpeakerOutput[0]) && _CTSpeakerOutput[1].Equals(((CCTBeamForm2DeviceProps)other)._CTSpeakerOutput[1]);
+            // CBMACTDeviceProps, so any other type returns false without a cast.
+            return other is CBMACTDeviceProps && _CTBeamForm2DeviceProps.Name == ((CBMACTDeviceProps)other)._CTBeamForm2DeviceProps.Name && _CTBeamForm2DeviceProps.SerialNumber == ((CBMACTDeviceProps)other)._CTBeamForm2DeviceProps.SerialNumber && _CTBeamForm2DeviceProps.ID == ((CBMACTDeviceProps)other)._CTBeamForm2DeviceProps.ID && _CTBeamForm2DeviceProps.ModelID == ((CBMACTDeviceProps)other)._CTBeamForm2DeviceProps.ModelID && _CTBeamForm2DeviceProps.PLinkOrder == ((CBMACTDeviceProps)other)._CTBeamForm2DeviceProps.PLinkOrder && _CTBeamForm2DeviceProps.PoeSwitchError == ((CBMACTDeviceProps)other)._CTBeamForm2DeviceProps.PoeSwitchError && _CTBeamForm2DeviceProps.PoeInjectorError == ((CBMACTDeviceProps)other)._CTBeamForm2DeviceProps.PoeInjectorError && _CTBeamForm2DeviceProps.PoeInjectorPower == ((CBMACTDeviceProps)other)._CTBeamForm2DeviceProps.PoeInjectorPower && _CTBeamForm2DeviceProps.LocateTimeout == ((CBMACTDeviceProps)other)._CTBeamForm2DeviceProps.LocateTimeout && _CTBeamForm2DeviceProps.FWPLinkOrder == ((CBMACTDeviceProps)other)._CTBeamForm2DeviceProps.FWPLinkOrder && _CTBeamForm2DeviceProps.PLinkDeviceTypeName == ((CBMACTDeviceProps)other)._CTBeamForm2DeviceProps.PLinkDeviceTypeName && _CTBeamForm2DeviceProps.VirtualConnectorIndex == ((CBMACTDeviceProps)other)._CTBeamForm2DeviceProps.VirtualConnectorIndex && _CTBeamFormingMicrophone.Equals(((CBMACTDeviceProps)other)._CTBeamFormingMicrophone) && _LocationID.Equals(((CBMACTDeviceProps)other)._LocationID) && _CTSpeakerOutput[0].Equals(((CBMACTDeviceProps)other)._CTSpeakerOutput[0]) && _CTSpeakerOutput[1].Equals(((CBMACTDeviceProps)other)._CTSpeakerOutput[1]);
         }
 
         public override int GetHashCode()
@@ -1977,7 +1977,7 @@ namespace DmsProtocol_V1
 
             // Set the sub nodes
             _CTBeamFormingMicrophone.SetLocationNodes(LocationID.IDNode);
-            foreach (CCTSpeakerOutput cTSpeakerOutput in _CTSpeakerOutput)
+            foreach (CBMACTSpeakerOutput cTSpeakerOutput in _CTSpeakerOutput)
             {
                 cTSpeakerOutput.SetLocationNodes(LocationID.IDNode);
             }
@@ -2046,9 +2046,9 @@ namespace DmsProtocol_V1
                     {
                         rc = SetLocalObjectToChild(locationid, obj);
                     }
-                    else if ((obj is CCTBeamForm2DeviceProps))
+                    else if ((obj is CBMACTDeviceProps))
                     {
-                        SetValues(((CCTBeamForm2DeviceProps)(obj)));
+                        SetValues(((CBMACTDeviceProps)(obj)));
                         rc = true;
                     }
                 }
@@ -2065,7 +2065,7 @@ namespace DmsProtocol_V1
             {
                 // When the location resolves to a child object, the call is forwarded to that
                 // child through dynamic dispatch, so the child must provide a matching GetValue.
-                if ((localobj is CCTBeamForm2DeviceProps))
+                if ((localobj is CBMACTDeviceProps))
                 {
                     // The property IDs match the *_PropertyID constants above. An unknown ID
                     // returns null.
@@ -2128,7 +2128,7 @@ namespace DmsProtocol_V1
             dynamic localobj = GetLocalObject(locationid);
             if ((localobj != null))
             {
-                if ((localobj is CCTBeamForm2DeviceProps))
+                if ((localobj is CBMACTDeviceProps))
                 {
                     // Values pass through Convert and then the setters, so out-of-range numbers
                     // are clamped or rejected. Convert itself throws on text it cannot parse or on
@@ -2587,7 +2587,7 @@ namespace DmsProtocol_V1
         }
 
         // Compare to other objects
-        public bool CTBeamFormingMicrophoneEquals(CCTBeamFormingMicrophone other)
+        public bool CTBeamFormingMicrophoneEquals(CBMACTMicrophone other)
         {
             return _CTBeamFormingMicrophone.Equals(other);
         }
@@ -2597,7 +2597,7 @@ namespace DmsProtocol_V1
             return _LocationID.Equals(other);
         }
         
-        public bool CTSpeakerOutputEquals(CCTSpeakerOutput[] other)
+        public bool CTSpeakerOutputEquals(CBMACTSpeakerOutput[] other)
         {
             bool rc = true;
             // Arrays of different lengths are unequal; for equal lengths, elements are compared
@@ -2713,7 +2713,7 @@ namespace DmsProtocol_V1
         /// virtualConnectorIndex, so the two fields hold the same number. For example, passing 12
         /// gives both ID and VirtualConnectorIndex the value 12.
         /// </summary>
-        public CCTBeamForm2DeviceProps(CCTBeamForm2DeviceProps bf2DevicePropsObj
+        public CBMACTDeviceProps(CBMACTDeviceProps bf2DevicePropsObj
                         , UInt32 modelID
                         , string pLinkDeviceName
                         , UInt16 virtualConnectorIndex
@@ -2811,7 +2811,7 @@ namespace DmsProtocol_V1
             }
         }
 
-        int IPLinkDeviceProps.FWPLinkOrder
+        int IPlinkDeviceProps.FWPLinkOrder
         {
             get
             {

@@ -10,8 +10,8 @@ using System.Xml.Linq;
 namespace DmsProtocol_V1
 {
     [DisplayName("CTBeamFormingMic")]
-    [RmrTypeMap(typeof(CCTBeamFormingMicrophone))]
-    public class CCTBeamFormingMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRFilters, IHaveRNoiseCancellation, IHaveRGate, IHaveRBFCTConfig, IHaveRBFZones, IHaveRHDAcousticEchoCanceller
+    [RmrTypeMap(typeof(CBMACTMicrophone))]
+    public class CBMACTMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveRBFCTConfig, IHaveRBFZones, IHaveRHDAcousticEchoCanceller
     {
         #region ---------- private members ----------
         //members
@@ -70,7 +70,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// CTBeamFormingMicrophone constructor
         /// </summary>
-        public CCTBeamFormingMicrophone()
+        public CBMACTMicrophone()
         {
             //initialize strings and arrays
 
@@ -93,8 +93,8 @@ namespace DmsProtocol_V1
         /// <summary>
         /// CTBeamFormingMicrophone copy constructor
         /// </summary>
-        /// <param name="ctbeamformingmicrophone"><see cref="CCTBeamFormingMicrophone"/>Object that contains all default parameters according to the data model</param>
-        public CCTBeamFormingMicrophone(CCTBeamFormingMicrophone ctbeamformingmicrophone)
+        /// <param name="ctbeamformingmicrophone"><see cref="CBMACTMicrophone"/>Object that contains all default parameters according to the data model</param>
+        public CBMACTMicrophone(CBMACTMicrophone ctbeamformingmicrophone)
             : this()
         {
             // The source's values are copied in before the handlers are attached, so copying sends
@@ -107,7 +107,7 @@ namespace DmsProtocol_V1
         /// CTBeamFormingMicrophone payload constructor
         /// </summary>
         /// <param name="payload"><see cref="C1Packet.SPayload"/>Payload structure that contains all parameters in a byte array</param>
-        public CCTBeamFormingMicrophone(C1Packet.SPayload payload)
+        public CBMACTMicrophone(C1Packet.SPayload payload)
             : this()
         {
             SetPayloadData(payload);
@@ -115,10 +115,10 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// CTBeamFormingMicrophone CCTBeamFormingMicrophone Data constructor
+        /// CTBeamFormingMicrophone CBMACTMicrophone Data constructor
         /// </summary>
-        /// <param name="data">the CCTBeamFormingMicrophone object packaged into a byte array</param>
-        public CCTBeamFormingMicrophone(byte[] data)
+        /// <param name="data">the CBMACTMicrophone object packaged into a byte array</param>
+        public CBMACTMicrophone(byte[] data)
             : this()
         {
             UInt32 indexOffset = 0;
@@ -131,7 +131,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Destructor of CTBeamFormingMicrophone
         /// </summary>
-        ~CCTBeamFormingMicrophone()
+        ~CBMACTMicrophone()
         {
         }
         #endregion ---------- constructors ----------
@@ -388,6 +388,9 @@ namespace DmsProtocol_V1
         /// <remarks>
         ///<para>added default component change value</para>
         /// </remarks>
+        /// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+        public string Name { get { return ChannelName; } set { ChannelName = value; } }
+
         public String ChannelName
         {
             get
@@ -3813,8 +3816,8 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Set this object to match the passed object
         /// </summary>
-        /// <param name="ctbeamformingmicrophone"><see cref="CCTBeamFormingMicrophone"/>storage structure to clone</param>
-        public void SetValues(CCTBeamFormingMicrophone ctbeamformingmicrophone)
+        /// <param name="ctbeamformingmicrophone"><see cref="CBMACTMicrophone"/>storage structure to clone</param>
+        public void SetValues(CBMACTMicrophone ctbeamformingmicrophone)
         {
 
             // The values are assigned through the setters, so a source value outside this object's
@@ -3867,43 +3870,43 @@ namespace DmsProtocol_V1
         public override bool Equals(Object other)
         {
             // Equality covers every stored field and every child, compared by value.
-            return (other is CCTBeamFormingMicrophone) &&
-                (this._CTBeamFormingMicrophone.Gain == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.Gain) &&
-                (this._CTBeamFormingMicrophone.MixerSelection == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.MixerSelection) &&
-                (this._CTBeamFormingMicrophone.NonLinearProcessing == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.NonLinearProcessing) &&
-                (this._CTBeamFormingMicrophone.HDEchoCancelMode == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.HDEchoCancelMode) &&
-                (this._CTBeamFormingMicrophone.ID == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.ID) &&
-                (this._CTBeamFormingMicrophone.ChannelName == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.ChannelName) &&
-                (this._CTBeamFormingMicrophone.ChannelSecondaryName == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.ChannelSecondaryName) &&
-                (this._CTBeamFormingMicrophone.Mute == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.Mute) &&
-                (this._CTBeamFormingMicrophone.GainMin == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.GainMin) &&
-                (this._CTBeamFormingMicrophone.GainMax == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.GainMax) &&
-                (this._CTBeamFormingMicrophone.ModelID == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.ModelID) &&
-                (this._CTBeamFormingMicrophone.MuteColor == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.MuteColor) &&
-                (this._CTBeamFormingMicrophone.UnmuteColor == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.UnmuteColor) &&
-                (this._CTBeamFormingMicrophone.PoeSwitchPosition == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.PoeSwitchPosition) &&
-                (this._CTBeamFormingMicrophone.MuteBrightness == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.MuteBrightness) &&
-                (this._CTBeamFormingMicrophone.UnMuteBrightness == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.UnMuteBrightness) &&
-                (this._CTBeamFormingMicrophone.MuteLedBlinkMode == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.MuteLedBlinkMode) &&
-                (this._CTBeamFormingMicrophone.CTBFMode == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.CTBFMode) &&
-                (this._CTBeamFormingMicrophone.RefGain == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.RefGain) &&
-                (this._CTBeamFormingMicrophone.AutomaticLevelControlEnable == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.AutomaticLevelControlEnable) &&
-                (this._CTBeamFormingMicrophone.HDEchoCancelEnable == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.HDEchoCancelEnable) &&
-                (this._CTBeamFormingMicrophone.DeviceID == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.DeviceID) &&
-                (this._CTBeamFormingMicrophone.UnMuteLedBlinkMode == ((CCTBeamFormingMicrophone)other)._CTBeamFormingMicrophone.UnMuteLedBlinkMode) &&
-                (this._Filter[0].Equals(((CCTBeamFormingMicrophone)other)._Filter[0])) &&
-                (this._Filter[1].Equals(((CCTBeamFormingMicrophone)other)._Filter[1])) &&
-                (this._Filter[2].Equals(((CCTBeamFormingMicrophone)other)._Filter[2])) &&
-                (this._Filter[3].Equals(((CCTBeamFormingMicrophone)other)._Filter[3])) &&
-                (this._Gate.Equals(((CCTBeamFormingMicrophone)other)._Gate)) &&
-                (this._NoiseCancellation.Equals(((CCTBeamFormingMicrophone)other)._NoiseCancellation)) &&
-                (this._LocationID.Equals(((CCTBeamFormingMicrophone)other)._LocationID)) &&
-                (this._BFZone[0].Equals(((CCTBeamFormingMicrophone)other)._BFZone[0])) &&
-                (this._BFZone[1].Equals(((CCTBeamFormingMicrophone)other)._BFZone[1])) &&
-                (this._BFZone[2].Equals(((CCTBeamFormingMicrophone)other)._BFZone[2])) &&
-                (this._BFZone[3].Equals(((CCTBeamFormingMicrophone)other)._BFZone[3])) &&
-                (this._BFZone[4].Equals(((CCTBeamFormingMicrophone)other)._BFZone[4])) &&
-                (this._BFZone[5].Equals(((CCTBeamFormingMicrophone)other)._BFZone[5]));
+            return (other is CBMACTMicrophone) &&
+                (this._CTBeamFormingMicrophone.Gain == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.Gain) &&
+                (this._CTBeamFormingMicrophone.MixerSelection == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.MixerSelection) &&
+                (this._CTBeamFormingMicrophone.NonLinearProcessing == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.NonLinearProcessing) &&
+                (this._CTBeamFormingMicrophone.HDEchoCancelMode == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.HDEchoCancelMode) &&
+                (this._CTBeamFormingMicrophone.ID == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.ID) &&
+                (this._CTBeamFormingMicrophone.ChannelName == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.ChannelName) &&
+                (this._CTBeamFormingMicrophone.ChannelSecondaryName == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.ChannelSecondaryName) &&
+                (this._CTBeamFormingMicrophone.Mute == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.Mute) &&
+                (this._CTBeamFormingMicrophone.GainMin == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.GainMin) &&
+                (this._CTBeamFormingMicrophone.GainMax == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.GainMax) &&
+                (this._CTBeamFormingMicrophone.ModelID == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.ModelID) &&
+                (this._CTBeamFormingMicrophone.MuteColor == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.MuteColor) &&
+                (this._CTBeamFormingMicrophone.UnmuteColor == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.UnmuteColor) &&
+                (this._CTBeamFormingMicrophone.PoeSwitchPosition == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.PoeSwitchPosition) &&
+                (this._CTBeamFormingMicrophone.MuteBrightness == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.MuteBrightness) &&
+                (this._CTBeamFormingMicrophone.UnMuteBrightness == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.UnMuteBrightness) &&
+                (this._CTBeamFormingMicrophone.MuteLedBlinkMode == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.MuteLedBlinkMode) &&
+                (this._CTBeamFormingMicrophone.CTBFMode == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.CTBFMode) &&
+                (this._CTBeamFormingMicrophone.RefGain == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.RefGain) &&
+                (this._CTBeamFormingMicrophone.AutomaticLevelControlEnable == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.AutomaticLevelControlEnable) &&
+                (this._CTBeamFormingMicrophone.HDEchoCancelEnable == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.HDEchoCancelEnable) &&
+                (this._CTBeamFormingMicrophone.DeviceID == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.DeviceID) &&
+                (this._CTBeamFormingMicrophone.UnMuteLedBlinkMode == ((CBMACTMicrophone)other)._CTBeamFormingMicrophone.UnMuteLedBlinkMode) &&
+                (this._Filter[0].Equals(((CBMACTMicrophone)other)._Filter[0])) &&
+                (this._Filter[1].Equals(((CBMACTMicrophone)other)._Filter[1])) &&
+                (this._Filter[2].Equals(((CBMACTMicrophone)other)._Filter[2])) &&
+                (this._Filter[3].Equals(((CBMACTMicrophone)other)._Filter[3])) &&
+                (this._Gate.Equals(((CBMACTMicrophone)other)._Gate)) &&
+                (this._NoiseCancellation.Equals(((CBMACTMicrophone)other)._NoiseCancellation)) &&
+                (this._LocationID.Equals(((CBMACTMicrophone)other)._LocationID)) &&
+                (this._BFZone[0].Equals(((CBMACTMicrophone)other)._BFZone[0])) &&
+                (this._BFZone[1].Equals(((CBMACTMicrophone)other)._BFZone[1])) &&
+                (this._BFZone[2].Equals(((CBMACTMicrophone)other)._BFZone[2])) &&
+                (this._BFZone[3].Equals(((CBMACTMicrophone)other)._BFZone[3])) &&
+                (this._BFZone[4].Equals(((CBMACTMicrophone)other)._BFZone[4])) &&
+                (this._BFZone[5].Equals(((CBMACTMicrophone)other)._BFZone[5]));
         }
 
         /// <summary>
@@ -4322,14 +4325,14 @@ namespace DmsProtocol_V1
                 if (compareSuccess)
                 {
                     // An exact path match replaces this object's values only when obj is a
-                    // CCTBeamFormingMicrophone. Any other type returns false.
+                    // CBMACTMicrophone. Any other type returns false.
                     if (locationid.IDNode.Length > curLocID.IDNode.Length)
                     {
                         success = SetLocalObjectToChild(locationid, obj);
                     }
-                    else if(obj is CCTBeamFormingMicrophone)
+                    else if(obj is CBMACTMicrophone)
                     {
-                        this.SetValues(obj as CCTBeamFormingMicrophone);
+                        this.SetValues(obj as CBMACTMicrophone);
                         success = true;
                     }
                 }
@@ -4356,7 +4359,7 @@ namespace DmsProtocol_V1
             {
                 // Property IDs here match the *_PropertyID accessors. An unknown ID leaves the
                 // result null.
-                if (curObj is CCTBeamFormingMicrophone)
+                if (curObj is CBMACTMicrophone)
                 {
                     switch (propertyid)
                     {
@@ -4432,7 +4435,7 @@ namespace DmsProtocol_V1
 
             if (curObj != null)
             {
-                if (curObj is CCTBeamFormingMicrophone)
+                if (curObj is CBMACTMicrophone)
                 {
                     switch (propertyid)
                     {
@@ -5635,11 +5638,11 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Xml Constructor
         /// </summary>
-		public CCTBeamFormingMicrophone(XElement ctBeamFormingMicrophoneElement)
+		public CBMACTMicrophone(XElement ctBeamFormingMicrophoneElement)
 		{
             // The XML is turned into a full object by SerializeHelper, and its values are then
             // copied in. This constructor does not call the parameterless one.
-            SetValues((CCTBeamFormingMicrophone)SerializeHelper.XElementToChannelHelper(ctBeamFormingMicrophoneElement, (String)(ctBeamFormingMicrophoneElement.Attribute("ObjectType"))));
+            SetValues((CBMACTMicrophone)SerializeHelper.XElementToChannelHelper(ctBeamFormingMicrophoneElement, (String)(ctBeamFormingMicrophoneElement.Attribute("ObjectType"))));
             ExtInitializer();
 		}
 
@@ -5769,7 +5772,7 @@ namespace DmsProtocol_V1
                 {
                     if (CommandConsumer != null)
                     {
-                        CCTBeamFormingMicrophone bObj = sender as CCTBeamFormingMicrophone;
+                        CBMACTMicrophone bObj = sender as CBMACTMicrophone;
                         if (bObj != null)
                         {
                             IRCommand tempCmd = null;
@@ -6363,8 +6366,8 @@ namespace DmsProtocol_V1
 
         public XElement Serialize()
         {
-            var seralizedObj = new XElement("RmRObj", new XAttribute("RmRType", "CCTBeamFormingMicrophone"),
-                                   new XAttribute("ObjectType", "DmsProtocol_V1.CCTBeamFormingMicrophone"));
+            var seralizedObj = new XElement("RmRObj", new XAttribute("RmRType", "CBMACTMicrophone"),
+                                   new XAttribute("ObjectType", "DmsProtocol_V1.CBMACTMicrophone"));
 
             seralizedObj.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return seralizedObj;

@@ -15,7 +15,7 @@ namespace DmsProtocol_V1
     /// speaker outputs. It serialises all of this to the 1180 packet type and to XML, finds itself
     /// or a child by location prefix, and raises PropertyChanged when a property is set.
     /// </summary>
-    public class CCTHBeamForm2DeviceProps : IRRoomRObj, INotifyPropertyChanged, IPLinkDeviceProps
+    public class CBMACTHDeviceProps : IRRoomRObj, INotifyPropertyChanged, IPlinkDeviceProps
     {
         /// <summary>
         /// All scalar properties read and write through this struct. The setters, Equals, the
@@ -23,14 +23,14 @@ namespace DmsProtocol_V1
         /// and an entry in each of those places.
         /// </summary>
         private SCTHBeamForm2DeviceProps _CTHBeamForm2DeviceProps;
-        private CCTHBeamFormingMicrophone _CTHBeamFormingMicrophone = new CCTHBeamFormingMicrophone();
+        private CBMACTHMicrophone _CTHBeamFormingMicrophone = new CBMACTHMicrophone();
         private CLocationID _LocationID = new CLocationID();
         /// <summary>
         /// Fixed at two entries. Index 0 and index 1 are hard-coded in SetDefaultValues, SetValues,
         /// Equals, the packet code and the XML code, so changing the length means changing all of
         /// them.
         /// </summary>
-        private CCTHSpeakerOutput[] _CTHSpeakerOutput = new CCTHSpeakerOutput[2];
+        private CBMACTHSpeakerOutput[] _CTHSpeakerOutput = new CBMACTHSpeakerOutput[2];
 
         /// <summary>
         /// Child elements that FromXml does not recognise are kept here. ToXml writes them back so
@@ -72,13 +72,13 @@ namespace DmsProtocol_V1
         /// null when the setters compare against it. Both speaker outputs are created here, before
         /// SetDefaultValues, because SetDefaultValues writes their IDs.
         /// </summary>
-        public CCTHBeamForm2DeviceProps()
+        public CBMACTHDeviceProps()
         {
             _CTHBeamForm2DeviceProps.Name = string.Empty;
             _CTHBeamForm2DeviceProps.SerialNumber = string.Empty;
             _CTHBeamForm2DeviceProps.PLinkDeviceTypeName = string.Empty;
-            _CTHSpeakerOutput[0] = new CCTHSpeakerOutput();
-            _CTHSpeakerOutput[1] = new CCTHSpeakerOutput();
+            _CTHSpeakerOutput[0] = new CBMACTHSpeakerOutput();
+            _CTHSpeakerOutput[1] = new CBMACTHSpeakerOutput();
             SetDefaultValues();
         }
 
@@ -86,7 +86,7 @@ namespace DmsProtocol_V1
         /// Deep copy of another instance. ExtInitializer runs after the copy, so the handler is not
         /// yet attached while SetValues raises its per-property notifications.
         /// </summary>
-        public CCTHBeamForm2DeviceProps(CCTHBeamForm2DeviceProps cthbeamform2deviceprops):this()
+        public CBMACTHDeviceProps(CBMACTHDeviceProps cthbeamform2deviceprops):this()
         {
             SetValues(cthbeamform2deviceprops);
 
@@ -99,7 +99,7 @@ namespace DmsProtocol_V1
         /// Builds the object from a payload that has already been parsed. If the payload type is
         /// not 1180, SetPayloadData does nothing and the defaults remain.
         /// </summary>
-        public CCTHBeamForm2DeviceProps(C1Packet.SPayload payload):this()
+        public CBMACTHDeviceProps(C1Packet.SPayload payload):this()
         {
             SetPayloadData(payload);
 
@@ -111,7 +111,7 @@ namespace DmsProtocol_V1
         /// The byte array must start with a full serialised payload, header included; parsing
         /// starts at offset 0. Any bytes after that payload are ignored.
         /// </summary>
-        public CCTHBeamForm2DeviceProps(byte[] data)
+        public CBMACTHDeviceProps(byte[] data)
             : this()
         {
             uint byteStream = 0;
@@ -124,7 +124,7 @@ namespace DmsProtocol_V1
             
         }
 
-        ~CCTHBeamForm2DeviceProps()
+        ~CBMACTHDeviceProps()
         {
         }
 
@@ -488,7 +488,7 @@ namespace DmsProtocol_V1
             }
         }
 
-        public CCTHBeamFormingMicrophone CTHBeamFormingMicrophone
+        public CBMACTHMicrophone CTHBeamFormingMicrophone
         {
             get
             {
@@ -517,7 +517,7 @@ namespace DmsProtocol_V1
             }
         }
 
-        public CCTHSpeakerOutput[] CTHSpeakerOutput
+        public CBMACTHSpeakerOutput[] CTHSpeakerOutput
         {
             get
             {
@@ -529,7 +529,7 @@ namespace DmsProtocol_V1
                 // keep a reference to the internal array through this setter. CopyTo throws if
                 // value is longer than 2. A shorter value leaves the trailing entries null, and
                 // later code that indexes [0] and [1] will then fail on those nulls.
-                _CTHSpeakerOutput = new CCTHSpeakerOutput[_CTHSpeakerOutput.Length];
+                _CTHSpeakerOutput = new CBMACTHSpeakerOutput[_CTHSpeakerOutput.Length];
                 value.CopyTo(_CTHSpeakerOutput, 0);
             }
         }
@@ -537,9 +537,9 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns null for any index other than 0 or 1, instead of throwing.
         /// </summary>
-        public CCTHSpeakerOutput GetCTHSpeakerOutput(uint index)
+        public CBMACTHSpeakerOutput GetCTHSpeakerOutput(uint index)
         {
-            CCTHSpeakerOutput ret = null;
+            CBMACTHSpeakerOutput ret = null;
             if (index >= 0 && index < 2)
             {
                 ret = _CTHSpeakerOutput[index];
@@ -551,7 +551,7 @@ namespace DmsProtocol_V1
         /// Stores the reference as given, without copying it, and returns true. For any index
         /// outside 0..1 it returns false and changes nothing.
         /// </summary>
-        public bool SetCTHSpeakerOutput(uint index, CCTHSpeakerOutput cthspeakeroutput)
+        public bool SetCTHSpeakerOutput(uint index, CBMACTHSpeakerOutput cthspeakeroutput)
         {
             bool ret = false;
             if (index >= 0 && index < 2)
@@ -1383,14 +1383,14 @@ namespace DmsProtocol_V1
             // CTHSpeakerOutput setter received a shorter array.
             if (_CTHSpeakerOutput[0] == null)
             {
-                _CTHSpeakerOutput[0] = new CCTHSpeakerOutput();
+                _CTHSpeakerOutput[0] = new CBMACTHSpeakerOutput();
             }
             _CTHSpeakerOutput[0].SetDefaultValues();
             CTHSpeakerOutput[0].ID = 0;
     
             if (_CTHSpeakerOutput[1] == null)
             {
-                _CTHSpeakerOutput[1] = new CCTHSpeakerOutput();
+                _CTHSpeakerOutput[1] = new CBMACTHSpeakerOutput();
             }
             _CTHSpeakerOutput[1].SetDefaultValues();
             CTHSpeakerOutput[1].ID = 1;
@@ -1401,7 +1401,7 @@ namespace DmsProtocol_V1
         /// Children are replaced by new copies made with their copy constructors, so the two
         /// objects share no child instances. The source must have both speaker outputs present.
         /// </summary>
-        public void SetValues(CCTHBeamForm2DeviceProps cthbeamform2deviceprops)
+        public void SetValues(CBMACTHDeviceProps cthbeamform2deviceprops)
         {
             Name = cthbeamform2deviceprops.Name;
             SerialNumber = cthbeamform2deviceprops.SerialNumber;
@@ -1415,10 +1415,10 @@ namespace DmsProtocol_V1
             FWPLinkOrder = cthbeamform2deviceprops.FWPLinkOrder;
             PLinkDeviceTypeName = cthbeamform2deviceprops.PLinkDeviceTypeName;
             VirtualConnectorIndex = cthbeamform2deviceprops.VirtualConnectorIndex;
-            CTHBeamFormingMicrophone = new CCTHBeamFormingMicrophone(cthbeamform2deviceprops.CTHBeamFormingMicrophone);
+            CTHBeamFormingMicrophone = new CBMACTHMicrophone(cthbeamform2deviceprops.CTHBeamFormingMicrophone);
             LocationID = new CLocationID(cthbeamform2deviceprops.LocationID);
-            CTHSpeakerOutput[0] = new CCTHSpeakerOutput(cthbeamform2deviceprops.CTHSpeakerOutput[0]);
-            CTHSpeakerOutput[1] = new CCTHSpeakerOutput(cthbeamform2deviceprops.CTHSpeakerOutput[1]);
+            CTHSpeakerOutput[0] = new CBMACTHSpeakerOutput(cthbeamform2deviceprops.CTHSpeakerOutput[0]);
+            CTHSpeakerOutput[1] = new CBMACTHSpeakerOutput(cthbeamform2deviceprops.CTHSpeakerOutput[1]);
         }
 
         /// <summary>
@@ -1427,7 +1427,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public override bool Equals(Object other)
         {
-            return other is CCTHBeamForm2DeviceProps && _CTHBeamForm2DeviceProps.Name == ((CCTHBeamForm2DeviceProps)other)._CTHBeamForm2DeviceProps.Name && _CTHBeamForm2DeviceProps.SerialNumber == ((CCTHBeamForm2DeviceProps)other)._CTHBeamForm2DeviceProps.SerialNumber && _CTHBeamForm2DeviceProps.ID == ((CCTHBeamForm2DeviceProps)other)._CTHBeamForm2DeviceProps.ID && _CTHBeamForm2DeviceProps.ModelID == ((CCTHBeamForm2DeviceProps)other)._CTHBeamForm2DeviceProps.ModelID && _CTHBeamForm2DeviceProps.PLinkOrder == ((CCTHBeamForm2DeviceProps)other)._CTHBeamForm2DeviceProps.PLinkOrder && _CTHBeamForm2DeviceProps.PoeSwitchError == ((CCTHBeamForm2DeviceProps)other)._CTHBeamForm2DeviceProps.PoeSwitchError && _CTHBeamForm2DeviceProps.PoeInjectorError == ((CCTHBeamForm2DeviceProps)other)._CTHBeamForm2DeviceProps.PoeInjectorError && _CTHBeamForm2DeviceProps.PoeInjectorPower == ((CCTHBeamForm2DeviceProps)other)._CTHBeamForm2DeviceProps.PoeInjectorPower && _CTHBeamForm2DeviceProps.LocateTimeout == ((CCTHBeamForm2DeviceProps)other)._CTHBeamForm2DeviceProps.LocateTimeout && _CTHBeamForm2DeviceProps.FWPLinkOrder == ((CCTHBeamForm2DeviceProps)other)._CTHBeamForm2DeviceProps.FWPLinkOrder && _CTHBeamForm2DeviceProps.PLinkDeviceTypeName == ((CCTHBeamForm2DeviceProps)other)._CTHBeamForm2DeviceProps.PLinkDeviceTypeName && _CTHBeamForm2DeviceProps.VirtualConnectorIndex == ((CCTHBeamForm2DeviceProps)other)._CTHBeamForm2DeviceProps.VirtualConnectorIndex && _CTHBeamFormingMicrophone.Equals(((CCTHBeamForm2DeviceProps)other)._CTHBeamFormingMicrophone) && _LocationID.Equals(((CCTHBeamForm2DeviceProps)other)._LocationID) && _CTHSpeakerOutput[0].Equals(((CCTHBeamForm2DeviceProps)other)._CTHSpeakerOutput[0]) && _CTHSpeakerOutput[1].Equals(((CCTHBeamForm2DeviceProps)other)._CTHSpeakerOutput[1]);
+            return other is CBMACTHDeviceProps && _CTHBeamForm2DeviceProps.Name == ((CBMACTHDeviceProps)other)._CTHBeamForm2DeviceProps.Name && _CTHBeamForm2DeviceProps.SerialNumber == ((CBMACTHDeviceProps)other)._CTHBeamForm2DeviceProps.SerialNumber && _CTHBeamForm2DeviceProps.ID == ((CBMACTHDeviceProps)other)._CTHBeamForm2DeviceProps.ID && _CTHBeamForm2DeviceProps.ModelID == ((CBMACTHDeviceProps)other)._CTHBeamForm2DeviceProps.ModelID && _CTHBeamForm2DeviceProps.PLinkOrder == ((CBMACTHDeviceProps)other)._CTHBeamForm2DeviceProps.PLinkOrder && _CTHBeamForm2DeviceProps.PoeSwitchError == ((CBMACTHDeviceProps)other)._CTHBeamForm2DeviceProps.PoeSwitchError && _CTHBeamForm2DeviceProps.PoeInjectorError == ((CBMACTHDeviceProps)other)._CTHBeamForm2DeviceProps.PoeInjectorError && _CTHBeamForm2DeviceProps.PoeInjectorPower == ((CBMACTHDeviceProps)other)._CTHBeamForm2DeviceProps.PoeInjectorPower && _CTHBeamForm2DeviceProps.LocateTimeout == ((CBMACTHDeviceProps)other)._CTHBeamForm2DeviceProps.LocateTimeout && _CTHBeamForm2DeviceProps.FWPLinkOrder == ((CBMACTHDeviceProps)other)._CTHBeamForm2DeviceProps.FWPLinkOrder && _CTHBeamForm2DeviceProps.PLinkDeviceTypeName == ((CBMACTHDeviceProps)other)._CTHBeamForm2DeviceProps.PLinkDeviceTypeName && _CTHBeamForm2DeviceProps.VirtualConnectorIndex == ((CBMACTHDeviceProps)other)._CTHBeamForm2DeviceProps.VirtualConnectorIndex && _CTHBeamFormingMicrophone.Equals(((CBMACTHDeviceProps)other)._CTHBeamFormingMicrophone) && _LocationID.Equals(((CBMACTHDeviceProps)other)._LocationID) && _CTHSpeakerOutput[0].Equals(((CBMACTHDeviceProps)other)._CTHSpeakerOutput[0]) && _CTHSpeakerOutput[1].Equals(((CBMACTHDeviceProps)other)._CTHSpeakerOutput[1]);
         }
 
         public override int GetHashCode()
@@ -1662,7 +1662,7 @@ namespace DmsProtocol_V1
             // append their own node.
             _CTHBeamFormingMicrophone.SetLocationNodes(LocationID.IDNode, true);
 
-            foreach(CCTHSpeakerOutput child in _CTHSpeakerOutput)
+            foreach(CBMACTHSpeakerOutput child in _CTHSpeakerOutput)
             {
                 child.SetLocationNodes(LocationID.IDNode, true);
             }
@@ -1743,9 +1743,9 @@ namespace DmsProtocol_V1
                     {
                         // An exact match replaces this object's values only when obj is of this
                         // type. Any other object gives false.
-                        if (obj is CCTHBeamForm2DeviceProps)
+                        if (obj is CBMACTHDeviceProps)
                         {
-                            SetValues((CCTHBeamForm2DeviceProps)obj);
+                            SetValues((CBMACTHDeviceProps)obj);
                             ret = true;
                         }
                     }
@@ -1768,7 +1768,7 @@ namespace DmsProtocol_V1
 
             if (obj != null)
             {
-                if (obj is CCTHBeamForm2DeviceProps)
+                if (obj is CBMACTHDeviceProps)
                 {
                     switch (propertyid)
                     {
@@ -1860,7 +1860,7 @@ namespace DmsProtocol_V1
 
             if (obj != null)
             {
-                if (obj is CCTHBeamForm2DeviceProps)
+                if (obj is CBMACTHDeviceProps)
                 {
                     switch (propertyid)
                     {
@@ -2385,7 +2385,7 @@ namespace DmsProtocol_V1
             return ret;
         }
 
-        public bool CTHBeamFormingMicrophoneEquals(CCTHBeamFormingMicrophone other)
+        public bool CTHBeamFormingMicrophoneEquals(CBMACTHMicrophone other)
         {
             return _CTHBeamFormingMicrophone.Equals(other);
         }
@@ -2400,7 +2400,7 @@ namespace DmsProtocol_V1
         /// loop. Arrays of different lengths are never equal, and a null entry in this object's
         /// array throws.
         /// </summary>
-        public bool CTHSpeakerOutputEquals(CCTHSpeakerOutput[] other)
+        public bool CTHSpeakerOutputEquals(CBMACTHSpeakerOutput[] other)
         {
             bool ret = true;
 
@@ -2492,7 +2492,7 @@ namespace DmsProtocol_V1
         /// ID is set from virtualConnectorIndex, so the ID and the connector index start out equal.
         /// The productID argument is not stored.
         /// </summary>
-        public CCTHBeamForm2DeviceProps(CCTHBeamForm2DeviceProps bf2DevicePropsObj, uint modelID, string pLinkDeviceName, ushort virtualConnectorIndex, byte pLinkOrder, string serialNumber = "", PlinkDeviceInfo.PlinkProductID productID = PlinkDeviceInfo.PlinkProductID.CTHBeamformingMic) : this()
+        public CBMACTHDeviceProps(CBMACTHDeviceProps bf2DevicePropsObj, uint modelID, string pLinkDeviceName, ushort virtualConnectorIndex, byte pLinkOrder, string serialNumber = "", PlinkDeviceInfo.PlinkProductID productID = PlinkDeviceInfo.PlinkProductID.CTHBeamformingMic) : this()
         {
             SetValues(bf2DevicePropsObj);
 
@@ -2605,7 +2605,7 @@ namespace DmsProtocol_V1
             }
         }
 
-        int IPLinkDeviceProps.FWPLinkOrder
+        int IPlinkDeviceProps.FWPLinkOrder
         {
             get
             {

@@ -17,17 +17,17 @@ namespace DmsProtocol_V1
     /// child objects are four filters, a gate, noise cancellation, a location and six zones.
     /// </summary>
     [DisplayName("CTHBeamFormingMic")]
-    [RmrTypeMap(typeof(CCTHBeamFormingMicrophone))]
-    public class CCTHBeamFormingMicrophone
+    [RmrTypeMap(typeof(CBMACTHMicrophone))]
+    public class CBMACTHMicrophone
         : IRRoomRObj, IRChannel,
         IRInput, System.ComponentModel.INotifyPropertyChanged,
         IWPropertyChannel,
         IRRoutableChannel,
         IRBaseObj,
         IDisposable,
-        IHaveRFilters,
-        IHaveRNoiseCancellation,
-        IHaveRGate,
+        IHaveFilters,
+        IHaveNoiseCancellation,
+        IHaveGate,
         IHaveRBFCTConfig,
         IHaveRBFZones,
         IHaveRHDAcousticEchoCanceller
@@ -62,9 +62,9 @@ namespace DmsProtocol_V1
         protected bool _SendNotification = true;
 
         /// <summary>
-        /// Initializes a new instance of the CCTHBeamFormingMicrophone class with default values.
+        /// Initializes a new instance of the CBMACTHMicrophone class with default values.
         /// </summary>
-        public CCTHBeamFormingMicrophone()
+        public CBMACTHMicrophone()
         {
             this._CTHBeamFormingMicrophone.ChannelName = string.Empty;
             this._CTHBeamFormingMicrophone.ChannelSecondaryName = string.Empty;
@@ -82,10 +82,10 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// Initializes a new instance of the CCTHBeamFormingMicrophone class as a copy of another one.
+        /// Initializes a new instance of the CBMACTHMicrophone class as a copy of another one.
         /// </summary>
         /// <param name="cthbeamformingmicrophone">The object to copy.</param>
-        public CCTHBeamFormingMicrophone(CCTHBeamFormingMicrophone cthbeamformingmicrophone)
+        public CBMACTHMicrophone(CBMACTHMicrophone cthbeamformingmicrophone)
             : this()
         {
             this.SetValues(cthbeamformingmicrophone);
@@ -93,10 +93,10 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// Initializes a new instance of the CCTHBeamFormingMicrophone class from a payload.
+        /// Initializes a new instance of the CBMACTHMicrophone class from a payload.
         /// </summary>
         /// <param name="payload">The packed data.</param>
-        public CCTHBeamFormingMicrophone(C1Packet.SPayload payload)
+        public CBMACTHMicrophone(C1Packet.SPayload payload)
             : this()
         {
             this.SetPayloadData(payload, false, true);
@@ -104,10 +104,10 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// Initializes a new instance of the CCTHBeamFormingMicrophone class from raw bytes.
+        /// Initializes a new instance of the CBMACTHMicrophone class from raw bytes.
         /// </summary>
         /// <param name="data">The raw data.</param>
-        public CCTHBeamFormingMicrophone(byte[] data)
+        public CBMACTHMicrophone(byte[] data)
             : this()
         {
             uint offset = 0;
@@ -117,9 +117,9 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// Finalizes an instance of the CCTHBeamFormingMicrophone class.
+        /// Finalizes an instance of the CBMACTHMicrophone class.
         /// </summary>
-        ~CCTHBeamFormingMicrophone()
+        ~CBMACTHMicrophone()
         {
         }
 
@@ -330,6 +330,9 @@ namespace DmsProtocol_V1
         /// <summary>
         /// gets or sets channel name property with max len 64.
         /// </summary>
+        /// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+        public string Name { get { return ChannelName; } set { ChannelName = value; } }
+
         public string ChannelName
         {
             get
@@ -3785,10 +3788,10 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// SetValues function that takes a CCTHBeamFormingMicrophone value.
+        /// SetValues function that takes a CBMACTHMicrophone value.
         /// </summary>
-        /// <param name="cthbeamformingmicrophone">The CCTHBeamFormingMicrophone object to set the values from.</param>
-        public void SetValues(CCTHBeamFormingMicrophone cthbeamformingmicrophone)
+        /// <param name="cthbeamformingmicrophone">The CBMACTHMicrophone object to set the values from.</param>
+        public void SetValues(CBMACTHMicrophone cthbeamformingmicrophone)
         {
             this.Gain = cthbeamformingmicrophone.Gain;
             this.MixerSelection = cthbeamformingmicrophone.MixerSelection;
@@ -3838,43 +3841,43 @@ namespace DmsProtocol_V1
         public override bool Equals(object other)
         {
             return
-                other is CCTHBeamFormingMicrophone &&
-                this._CTHBeamFormingMicrophone.Gain == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.Gain &&
-                this._CTHBeamFormingMicrophone.MixerSelection == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.MixerSelection &&
-                this._CTHBeamFormingMicrophone.NonLinearProcessing == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.NonLinearProcessing &&
-                this._CTHBeamFormingMicrophone.HDEchoCancelMode == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.HDEchoCancelMode &&
-                this._CTHBeamFormingMicrophone.ID == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.ID &&
-                this._CTHBeamFormingMicrophone.ChannelName == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.ChannelName &&
-                this._CTHBeamFormingMicrophone.ChannelSecondaryName == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.ChannelSecondaryName &&
-                this._CTHBeamFormingMicrophone.Mute == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.Mute &&
-                this._CTHBeamFormingMicrophone.GainMin == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.GainMin &&
-                this._CTHBeamFormingMicrophone.GainMax == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.GainMax &&
-                this._CTHBeamFormingMicrophone.ModelID == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.ModelID &&
-                this._CTHBeamFormingMicrophone.MuteColor == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.MuteColor &&
-                this._CTHBeamFormingMicrophone.UnmuteColor == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.UnmuteColor &&
-                this._CTHBeamFormingMicrophone.PoeSwitchPosition == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.PoeSwitchPosition &&
-                this._CTHBeamFormingMicrophone.MuteBrightness == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.MuteBrightness &&
-                this._CTHBeamFormingMicrophone.UnMuteBrightness == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.UnMuteBrightness &&
-                this._CTHBeamFormingMicrophone.MuteLedBlinkMode == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.MuteLedBlinkMode &&
-                this._CTHBeamFormingMicrophone.CTBFMode == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.CTBFMode &&
-                this._CTHBeamFormingMicrophone.RefGain == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.RefGain &&
-                this._CTHBeamFormingMicrophone.AutomaticLevelControlEnable == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.AutomaticLevelControlEnable &&
-                this._CTHBeamFormingMicrophone.HDEchoCancelEnable == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.HDEchoCancelEnable &&
-                this._CTHBeamFormingMicrophone.DeviceID == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.DeviceID &&
-                this._CTHBeamFormingMicrophone.UnMuteLedBlinkMode == ((CCTHBeamFormingMicrophone)other)._CTHBeamFormingMicrophone.UnMuteLedBlinkMode &&
-                this._Filter[0].Equals(((CCTHBeamFormingMicrophone)other)._Filter[0]) &&
-                this._Filter[1].Equals(((CCTHBeamFormingMicrophone)other)._Filter[1]) &&
-                this._Filter[2].Equals(((CCTHBeamFormingMicrophone)other)._Filter[2]) &&
-                this._Filter[3].Equals(((CCTHBeamFormingMicrophone)other)._Filter[3]) &&
-                this._Gate.Equals(((CCTHBeamFormingMicrophone)other)._Gate) &&
-                this._NoiseCancellation.Equals(((CCTHBeamFormingMicrophone)other)._NoiseCancellation) &&
-                this._LocationID.Equals(((CCTHBeamFormingMicrophone)other)._LocationID) &&
-                this._BFZone[0].Equals(((CCTHBeamFormingMicrophone)other)._BFZone[0]) &&
-                this._BFZone[1].Equals(((CCTHBeamFormingMicrophone)other)._BFZone[1]) &&
-                this._BFZone[2].Equals(((CCTHBeamFormingMicrophone)other)._BFZone[2]) &&
-                this._BFZone[3].Equals(((CCTHBeamFormingMicrophone)other)._BFZone[3]) &&
-                this._BFZone[4].Equals(((CCTHBeamFormingMicrophone)other)._BFZone[4]) &&
-                this._BFZone[5].Equals(((CCTHBeamFormingMicrophone)other)._BFZone[5]);
+                other is CBMACTHMicrophone &&
+                this._CTHBeamFormingMicrophone.Gain == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.Gain &&
+                this._CTHBeamFormingMicrophone.MixerSelection == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.MixerSelection &&
+                this._CTHBeamFormingMicrophone.NonLinearProcessing == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.NonLinearProcessing &&
+                this._CTHBeamFormingMicrophone.HDEchoCancelMode == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.HDEchoCancelMode &&
+                this._CTHBeamFormingMicrophone.ID == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.ID &&
+                this._CTHBeamFormingMicrophone.ChannelName == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.ChannelName &&
+                this._CTHBeamFormingMicrophone.ChannelSecondaryName == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.ChannelSecondaryName &&
+                this._CTHBeamFormingMicrophone.Mute == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.Mute &&
+                this._CTHBeamFormingMicrophone.GainMin == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.GainMin &&
+                this._CTHBeamFormingMicrophone.GainMax == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.GainMax &&
+                this._CTHBeamFormingMicrophone.ModelID == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.ModelID &&
+                this._CTHBeamFormingMicrophone.MuteColor == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.MuteColor &&
+                this._CTHBeamFormingMicrophone.UnmuteColor == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.UnmuteColor &&
+                this._CTHBeamFormingMicrophone.PoeSwitchPosition == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.PoeSwitchPosition &&
+                this._CTHBeamFormingMicrophone.MuteBrightness == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.MuteBrightness &&
+                this._CTHBeamFormingMicrophone.UnMuteBrightness == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.UnMuteBrightness &&
+                this._CTHBeamFormingMicrophone.MuteLedBlinkMode == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.MuteLedBlinkMode &&
+                this._CTHBeamFormingMicrophone.CTBFMode == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.CTBFMode &&
+                this._CTHBeamFormingMicrophone.RefGain == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.RefGain &&
+                this._CTHBeamFormingMicrophone.AutomaticLevelControlEnable == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.AutomaticLevelControlEnable &&
+                this._CTHBeamFormingMicrophone.HDEchoCancelEnable == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.HDEchoCancelEnable &&
+                this._CTHBeamFormingMicrophone.DeviceID == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.DeviceID &&
+                this._CTHBeamFormingMicrophone.UnMuteLedBlinkMode == ((CBMACTHMicrophone)other)._CTHBeamFormingMicrophone.UnMuteLedBlinkMode &&
+                this._Filter[0].Equals(((CBMACTHMicrophone)other)._Filter[0]) &&
+                this._Filter[1].Equals(((CBMACTHMicrophone)other)._Filter[1]) &&
+                this._Filter[2].Equals(((CBMACTHMicrophone)other)._Filter[2]) &&
+                this._Filter[3].Equals(((CBMACTHMicrophone)other)._Filter[3]) &&
+                this._Gate.Equals(((CBMACTHMicrophone)other)._Gate) &&
+                this._NoiseCancellation.Equals(((CBMACTHMicrophone)other)._NoiseCancellation) &&
+                this._LocationID.Equals(((CBMACTHMicrophone)other)._LocationID) &&
+                this._BFZone[0].Equals(((CBMACTHMicrophone)other)._BFZone[0]) &&
+                this._BFZone[1].Equals(((CBMACTHMicrophone)other)._BFZone[1]) &&
+                this._BFZone[2].Equals(((CBMACTHMicrophone)other)._BFZone[2]) &&
+                this._BFZone[3].Equals(((CBMACTHMicrophone)other)._BFZone[3]) &&
+                this._BFZone[4].Equals(((CBMACTHMicrophone)other)._BFZone[4]) &&
+                this._BFZone[5].Equals(((CBMACTHMicrophone)other)._BFZone[5]);
         }
 
         /// <summary>
@@ -4289,9 +4292,9 @@ namespace DmsProtocol_V1
                     {
                         // A full match replaces this channel's values by copying them from obj.
                         // Any other object type is ignored, and false is returned.
-                        if (obj is CCTHBeamFormingMicrophone)
+                        if (obj is CBMACTHMicrophone)
                         {
-                            this.SetValues((CCTHBeamFormingMicrophone)obj);
+                            this.SetValues((CBMACTHMicrophone)obj);
                             ret = true;
                         }
                     }
@@ -4318,7 +4321,7 @@ namespace DmsProtocol_V1
                 {
                     {
                         {
-                            if (obj is CCTHBeamFormingMicrophone)
+                            if (obj is CBMACTHMicrophone)
                             {
                                 // The cases use the same numbers as the *_PropertyID members. An
                                 // unknown id returns null.
@@ -4493,7 +4496,7 @@ namespace DmsProtocol_V1
                 {
                     {
                         {
-                            if (obj is CCTHBeamFormingMicrophone)
+                            if (obj is CBMACTHMicrophone)
                             {
                                 // An unknown property id falls through without changing anything,
                                 // but ret is still set to true below.
@@ -6185,14 +6188,14 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// CCTHBeamFormingMicrophone constructor with an CCTHBeamFormingMicrophoneElement element.
+        /// CBMACTHMicrophone constructor with an CCTHBeamFormingMicrophoneElement element.
         /// </summary>
         /// <param name="CTHBeamFormingMicrophoneElement">XML Element.</param>
-        public CCTHBeamFormingMicrophone(XElement CTHBeamFormingMicrophoneElement)
+        public CBMACTHMicrophone(XElement CTHBeamFormingMicrophoneElement)
         {
             // Built from an element through the serialize helper, using the element's ObjectType
             // attribute, and then copied into this instance.
-            this.SetValues((CCTHBeamFormingMicrophone)SerializeHelper.XElementToChannelHelper(CTHBeamFormingMicrophoneElement, (string)CTHBeamFormingMicrophoneElement.Attribute("ObjectType")));
+            this.SetValues((CBMACTHMicrophone)SerializeHelper.XElementToChannelHelper(CTHBeamFormingMicrophoneElement, (string)CTHBeamFormingMicrophoneElement.Attribute("ObjectType")));
             this.ExtInitializer();
         }
 
@@ -6202,8 +6205,8 @@ namespace DmsProtocol_V1
         public XElement Serialize()
         {
             XElement rmrObj = new XElement("RmRObj",
-                new XAttribute("RmRType", "CCTHBeamFormingMicrophone"),
-                new XAttribute("ObjectType", "DmsProtocol_V1.CCTHBeamFormingMicrophone"));
+                new XAttribute("RmRType", "CBMACTHMicrophone"),
+                new XAttribute("ObjectType", "DmsProtocol_V1.CBMACTHMicrophone"));
             rmrObj.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return rmrObj;
         }
@@ -6327,7 +6330,7 @@ namespace DmsProtocol_V1
                 {
                     if (CommandConsumer != null)
                     {
-                        var channel = sender as CCTHBeamFormingMicrophone;
+                        var channel = sender as CBMACTHMicrophone;
                         if (channel != null)
                         {
                             // Each case reads the value back through the sender. The command

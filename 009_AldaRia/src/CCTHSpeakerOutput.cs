@@ -13,8 +13,8 @@ using CommonResources;
 namespace DmsProtocol_V1
 {
     [DisplayName("CTHSpeakerOutput")]
-    [RmrTypeMap(typeof (CCTHSpeakerOutput))]
-    public class CCTHSpeakerOutput : IRRoomRObj, IRChannel, IROutput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRFilters
+    [RmrTypeMap(typeof (CBMACTHSpeakerOutput))]
+    public class CBMACTHSpeakerOutput : IRRoomRObj, IRChannel, IROutput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters
     {
         #region Variable Declarations
    
@@ -48,7 +48,7 @@ namespace DmsProtocol_V1
 
         #region Constructors
 
-        public CCTHSpeakerOutput()
+        public CBMACTHSpeakerOutput()
         {
             // The struct's strings start out null. They are set to empty first so the equality
             // check in the ChannelName setter and IsValidChannelName see a non-null current value.
@@ -67,21 +67,21 @@ namespace DmsProtocol_V1
         /// The copy constructor copies values through setters, then wires events and meters. The
         /// Filters collection wraps the newly copied filter instances.
         /// </summary>
-        public CCTHSpeakerOutput(CCTHSpeakerOutput cthspeakeroutput) : this()
+        public CBMACTHSpeakerOutput(CBMACTHSpeakerOutput cthspeakeroutput) : this()
         {
             SetValues(cthspeakeroutput);
 
             ExtInitializer();
         }
 
-        public CCTHSpeakerOutput(C1Packet.SPayload payload) : this()
+        public CBMACTHSpeakerOutput(C1Packet.SPayload payload) : this()
         {
             SetPayloadData(payload, false, true);
 
             ExtInitializer();
         }
 
-        public CCTHSpeakerOutput(byte[] data) : this()
+        public CBMACTHSpeakerOutput(byte[] data) : this()
         {
             uint index = 0;
             C1Packet.SPayload payload = C1Packet.ByteArrayToPayload(data, ref index);
@@ -90,7 +90,7 @@ namespace DmsProtocol_V1
             ExtInitializer();
         }
 
-        ~CCTHSpeakerOutput()
+        ~CBMACTHSpeakerOutput()
         {
         }
 
@@ -180,6 +180,9 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Channel name property with max len 64
         /// </summary>
+        /// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+        public string Name { get { return ChannelName; } set { ChannelName = value; } }
+
         public string ChannelName
         {
             get
@@ -895,7 +898,7 @@ namespace DmsProtocol_V1
  
         }
 
-        public void SetValues(CCTHSpeakerOutput cthspeakeroutput)
+        public void SetValues(CBMACTHSpeakerOutput cthspeakeroutput)
         {
             // These go through the setters, so the source values are clamped and validated again
             // and raise change events.
@@ -923,21 +926,21 @@ namespace DmsProtocol_V1
         /// </summary>
         public override bool Equals(Object other)
         {
-            return other is CCTHSpeakerOutput
-                   && _CTHSpeakerOutput.Gain == ((CCTHSpeakerOutput) other)._CTHSpeakerOutput.Gain
-                   && _CTHSpeakerOutput.Polarity == ((CCTHSpeakerOutput) other)._CTHSpeakerOutput.Polarity
-                   && _CTHSpeakerOutput.ID == ((CCTHSpeakerOutput) other)._CTHSpeakerOutput.ID
-                   && _CTHSpeakerOutput.ChannelName == ((CCTHSpeakerOutput) other)._CTHSpeakerOutput.ChannelName
-                   && _CTHSpeakerOutput.ChannelSecondaryName == ((CCTHSpeakerOutput) other)._CTHSpeakerOutput.ChannelSecondaryName
-                   && _CTHSpeakerOutput.Mute == ((CCTHSpeakerOutput) other)._CTHSpeakerOutput.Mute
-                   && _CTHSpeakerOutput.GainMin == ((CCTHSpeakerOutput) other)._CTHSpeakerOutput.GainMin
-                   && _CTHSpeakerOutput.GainMax == ((CCTHSpeakerOutput) other)._CTHSpeakerOutput.GainMax
-                   && _CTHSpeakerOutput.ModelID == ((CCTHSpeakerOutput) other)._CTHSpeakerOutput.ModelID
-                   && _LocationID.Equals(((CCTHSpeakerOutput) other)._LocationID)
-                   && _Filter[0].Equals(((CCTHSpeakerOutput) other)._Filter[0])
-                   && _Filter[1].Equals(((CCTHSpeakerOutput) other)._Filter[1])
-                   && _Filter[2].Equals(((CCTHSpeakerOutput) other)._Filter[2])
-                   && _Filter[3].Equals(((CCTHSpeakerOutput) other)._Filter[3]);
+            return other is CBMACTHSpeakerOutput
+                   && _CTHSpeakerOutput.Gain == ((CBMACTHSpeakerOutput) other)._CTHSpeakerOutput.Gain
+                   && _CTHSpeakerOutput.Polarity == ((CBMACTHSpeakerOutput) other)._CTHSpeakerOutput.Polarity
+                   && _CTHSpeakerOutput.ID == ((CBMACTHSpeakerOutput) other)._CTHSpeakerOutput.ID
+                   && _CTHSpeakerOutput.ChannelName == ((CBMACTHSpeakerOutput) other)._CTHSpeakerOutput.ChannelName
+                   && _CTHSpeakerOutput.ChannelSecondaryName == ((CBMACTHSpeakerOutput) other)._CTHSpeakerOutput.ChannelSecondaryName
+                   && _CTHSpeakerOutput.Mute == ((CBMACTHSpeakerOutput) other)._CTHSpeakerOutput.Mute
+                   && _CTHSpeakerOutput.GainMin == ((CBMACTHSpeakerOutput) other)._CTHSpeakerOutput.GainMin
+                   && _CTHSpeakerOutput.GainMax == ((CBMACTHSpeakerOutput) other)._CTHSpeakerOutput.GainMax
+                   && _CTHSpeakerOutput.ModelID == ((CBMACTHSpeakerOutput) other)._CTHSpeakerOutput.ModelID
+                   && _LocationID.Equals(((CBMACTHSpeakerOutput) other)._LocationID)
+                   && _Filter[0].Equals(((CBMACTHSpeakerOutput) other)._Filter[0])
+                   && _Filter[1].Equals(((CBMACTHSpeakerOutput) other)._Filter[1])
+                   && _Filter[2].Equals(((CBMACTHSpeakerOutput) other)._Filter[2])
+                   && _Filter[3].Equals(((CBMACTHSpeakerOutput) other)._Filter[3]);
         }
 
         public override int GetHashCode()
@@ -1207,9 +1210,9 @@ namespace DmsProtocol_V1
                     }
                     else
                     {
-                        if (obj is CCTHSpeakerOutput)
+                        if (obj is CBMACTHSpeakerOutput)
                         {
-                            this.SetValues((CCTHSpeakerOutput) obj);
+                            this.SetValues((CBMACTHSpeakerOutput) obj);
                             bRet = true;
                         }
                     }
@@ -1224,7 +1227,7 @@ namespace DmsProtocol_V1
             object local = GetLocalObject(locationid);
             if (local != null)
             {
-                if (local is CCTHSpeakerOutput)
+                if (local is CBMACTHSpeakerOutput)
                 {
                     // These case labels must match the *_PropertyID values. Unknown ids return
                     // null.
@@ -1278,7 +1281,7 @@ namespace DmsProtocol_V1
             object local = GetLocalObject(locationid);
             if (local != null)
             {
-                if (local is CCTHSpeakerOutput)
+                if (local is CBMACTHSpeakerOutput)
                 {
                     switch (propertyid)
                     {
@@ -1722,9 +1725,9 @@ namespace DmsProtocol_V1
         /// the filter slots stay empty until SetValues fills them, so SetValues must assign every
         /// filter.
         /// </summary>
-        public CCTHSpeakerOutput(XElement CTHSpeakerOutputElement)
+        public CBMACTHSpeakerOutput(XElement CTHSpeakerOutputElement)
         {
-            SetValues((CCTHSpeakerOutput) SerializeHelper.XElementToChannelHelper(CTHSpeakerOutputElement,(string)CTHSpeakerOutputElement.Attribute("ObjectType")));
+            SetValues((CBMACTHSpeakerOutput) SerializeHelper.XElementToChannelHelper(CTHSpeakerOutputElement,(string)CTHSpeakerOutputElement.Attribute("ObjectType")));
             ExtInitializer();
         }
 
@@ -1834,38 +1837,38 @@ namespace DmsProtocol_V1
             if (EditMode != EEditMode.MacroRecord &&
                 EditMode != EEditMode.Runtime) return;
             if (CommandConsumer == null) return;
-            if(!(sender is CCTHSpeakerOutput CCTHSpeakerOutput )) return;
+            if(!(sender is CBMACTHSpeakerOutput CBMACTHSpeakerOutput )) return;
             
             IRCommand command = null;
             switch (e.PropertyName)
             {
                 case "Gain":
                 {
-                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CCTHSpeakerOutput.LocationID, Gain_PropertyID, EDataType.Decimal, CCTHSpeakerOutput.Gain);
+                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CBMACTHSpeakerOutput.LocationID, Gain_PropertyID, EDataType.Decimal, CBMACTHSpeakerOutput.Gain);
                     CommandConsumer.SendCommand(command);
                     break;
                 }
                 case "GainMin":
                 {
-                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CCTHSpeakerOutput.LocationID, GainMin_PropertyID, EDataType.Decimal, CCTHSpeakerOutput.GainMin);
+                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CBMACTHSpeakerOutput.LocationID, GainMin_PropertyID, EDataType.Decimal, CBMACTHSpeakerOutput.GainMin);
                     CommandConsumer.SendCommand(command);
                     break;
                 }
                 case "GainMax":
                 {
-                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CCTHSpeakerOutput.LocationID, GainMax_PropertyID, EDataType.Decimal, CCTHSpeakerOutput.GainMax);
+                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CBMACTHSpeakerOutput.LocationID, GainMax_PropertyID, EDataType.Decimal, CBMACTHSpeakerOutput.GainMax);
                     CommandConsumer.SendCommand(command);
                     break;
                 }
                 case "Mute":
                 {
-                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CCTHSpeakerOutput.LocationID, Mute_PropertyID, EDataType.UInt_8, CCTHSpeakerOutput.Mute);
+                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CBMACTHSpeakerOutput.LocationID, Mute_PropertyID, EDataType.UInt_8, CBMACTHSpeakerOutput.Mute);
                     CommandConsumer.SendCommand(command);
                     break;
                 }
                 case "Polarity":
                 {
-                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CCTHSpeakerOutput.LocationID, Polarity_PropertyID, EDataType.UInt_8, CCTHSpeakerOutput.Polarity);
+                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CBMACTHSpeakerOutput.LocationID, Polarity_PropertyID, EDataType.UInt_8, CBMACTHSpeakerOutput.Polarity);
                     CommandConsumer.SendCommand(command);
                     break;
                 }
@@ -1873,15 +1876,15 @@ namespace DmsProtocol_V1
                 // filters are not sent.
                 case "CTHSpeakerOutput":
                 {
-                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CCTHSpeakerOutput.LocationID, Gain_PropertyID, EDataType.Decimal, CCTHSpeakerOutput.Gain);
+                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CBMACTHSpeakerOutput.LocationID, Gain_PropertyID, EDataType.Decimal, CBMACTHSpeakerOutput.Gain);
                     CommandConsumer.SendCommand(command);
-                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CCTHSpeakerOutput.LocationID, GainMin_PropertyID, EDataType.Decimal, CCTHSpeakerOutput.GainMin);
+                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CBMACTHSpeakerOutput.LocationID, GainMin_PropertyID, EDataType.Decimal, CBMACTHSpeakerOutput.GainMin);
                     CommandConsumer.SendCommand(command);
-                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CCTHSpeakerOutput.LocationID, GainMax_PropertyID, EDataType.Decimal, CCTHSpeakerOutput.GainMax);
+                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CBMACTHSpeakerOutput.LocationID, GainMax_PropertyID, EDataType.Decimal, CBMACTHSpeakerOutput.GainMax);
                     CommandConsumer.SendCommand(command);
-                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CCTHSpeakerOutput.LocationID, Mute_PropertyID, EDataType.UInt_8, CCTHSpeakerOutput.Mute);
+                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CBMACTHSpeakerOutput.LocationID, Mute_PropertyID, EDataType.UInt_8, CBMACTHSpeakerOutput.Mute);
                     CommandConsumer.SendCommand(command);
-                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CCTHSpeakerOutput.LocationID, Polarity_PropertyID, EDataType.UInt_8, CCTHSpeakerOutput.Polarity);
+                    command = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, CBMACTHSpeakerOutput.LocationID, Polarity_PropertyID, EDataType.UInt_8, CBMACTHSpeakerOutput.Polarity);
                     CommandConsumer.SendCommand(command);
                     break;
                 }

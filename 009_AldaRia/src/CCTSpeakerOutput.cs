@@ -12,9 +12,9 @@ using CommonResources;
 
 namespace DmsProtocol_V1
 {
-	[RmrTypeMap(typeof(CCTSpeakerOutput))]
+	[RmrTypeMap(typeof(CBMACTSpeakerOutput))]
 	[DisplayName("CTSpeakerOutput")]
-	public class CCTSpeakerOutput: IRRoomRObj, IRChannel, IROutput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRFilters
+	public class CBMACTSpeakerOutput: IRRoomRObj, IRChannel, IROutput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters
 	{
 		private SCTSpeakerOutput _CTSpeakerOutput;
 		private CLocationID _LocationID = new CLocationID();
@@ -128,6 +128,9 @@ namespace DmsProtocol_V1
 				}
 			}
 		}
+		/// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+		public string Name { get { return ChannelName; } set { ChannelName = value; } }
+
 		public string ChannelName
 		{
 			get
@@ -924,7 +927,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
-		public CCTSpeakerOutput()
+		public CBMACTSpeakerOutput()
 		{
 			// The struct strings start as null, and the property setters compare against them.
 			// Empty strings are set here before SetDefaultValues runs.
@@ -944,17 +947,17 @@ namespace DmsProtocol_V1
 		/// CommandConsumer, EditMode and similar properties on an instance built with it would
 		/// dereference null.
 		/// </summary>
-		public CCTSpeakerOutput(CCTSpeakerOutput ctspeakeroutput):this()
+		public CBMACTSpeakerOutput(CBMACTSpeakerOutput ctspeakeroutput):this()
 		{
 			this.SetValues(ctspeakeroutput);
             this.ExtInitializer();
 		}
-		public CCTSpeakerOutput(C1Packet.SPayload payload):this()
+		public CBMACTSpeakerOutput(C1Packet.SPayload payload):this()
 		{
 			this.SetPayloadData(payload,false);
             this.ExtInitializer();
 		}
-		public CCTSpeakerOutput(byte [] data):this()
+		public CBMACTSpeakerOutput(byte [] data):this()
 		{
 		    uint startIndex = 0;
 			C1Packet.SPayload payload = C1Packet.ByteArrayToPayload(data, ref startIndex);
@@ -962,7 +965,7 @@ namespace DmsProtocol_V1
 			this.SetPayloadData(payload, false); 
             this.ExtInitializer();
 		}
-		~CCTSpeakerOutput()
+		~CBMACTSpeakerOutput()
 		{
 		}
 
@@ -1011,7 +1014,7 @@ namespace DmsProtocol_V1
   			this.Filter[3].ID = 3;
 		}
 
-		public void SetValues(CCTSpeakerOutput ctspeakeroutput)
+		public void SetValues(CBMACTSpeakerOutput ctspeakeroutput)
 		{
 			this.Gain  = ctspeakeroutput.Gain;
 			this.Polarity  = ctspeakeroutput.Polarity;
@@ -1036,7 +1039,7 @@ namespace DmsProtocol_V1
 		{
 		   // Compares the backing struct and children directly rather than the properties.
 		   // GetHashCode is still reference-based, so equal objects can hash differently.
-		   return other is CCTSpeakerOutput &&  this._CTSpeakerOutput.Gain == ((CCTSpeakerOutput)other)._CTSpeakerOutput.Gain && this._CTSpeakerOutput.Polarity == ((CCTSpeakerOutput)other)._CTSpeakerOutput.Polarity && this._CTSpeakerOutput.ID == ((CCTSpeakerOutput)other)._CTSpeakerOutput.ID && this._CTSpeakerOutput.ChannelName == ((CCTSpeakerOutput)other)._CTSpeakerOutput.ChannelName && this._CTSpeakerOutput.ChannelSecondaryName == ((CCTSpeakerOutput)other)._CTSpeakerOutput.ChannelSecondaryName && this._CTSpeakerOutput.Mute == ((CCTSpeakerOutput)other)._CTSpeakerOutput.Mute && this._CTSpeakerOutput.GainMin == ((CCTSpeakerOutput)other)._CTSpeakerOutput.GainMin && this._CTSpeakerOutput.GainMax == ((CCTSpeakerOutput)other)._CTSpeakerOutput.GainMax && this._CTSpeakerOutput.ModelID == ((CCTSpeakerOutput)other)._CTSpeakerOutput.ModelID && this._LocationID.Equals(((CCTSpeakerOutput)other)._LocationID) && this._Filter[0].Equals(((CCTSpeakerOutput)other)._Filter[0]) && this._Filter[1].Equals(((CCTSpeakerOutput)other)._Filter[1]) && this._Filter[2].Equals(((CCTSpeakerOutput)other)._Filter[2]) && this._Filter[3].Equals(((CCTSpeakerOutput)other)._Filter[3]);
+		   return other is CBMACTSpeakerOutput &&  this._CTSpeakerOutput.Gain == ((CBMACTSpeakerOutput)other)._CTSpeakerOutput.Gain && this._CTSpeakerOutput.Polarity == ((CBMACTSpeakerOutput)other)._CTSpeakerOutput.Polarity && this._CTSpeakerOutput.ID == ((CBMACTSpeakerOutput)other)._CTSpeakerOutput.ID && this._CTSpeakerOutput.ChannelName == ((CBMACTSpeakerOutput)other)._CTSpeakerOutput.ChannelName && this._CTSpeakerOutput.ChannelSecondaryName == ((CBMACTSpeakerOutput)other)._CTSpeakerOutput.ChannelSecondaryName && this._CTSpeakerOutput.Mute == ((CBMACTSpeakerOutput)other)._CTSpeakerOutput.Mute && this._CTSpeakerOutput.GainMin == ((CBMACTSpeakerOutput)other)._CTSpeakerOutput.GainMin && this._CTSpeakerOutput.GainMax == ((CBMACTSpeakerOutput)other)._CTSpeakerOutput.GainMax && this._CTSpeakerOutput.ModelID == ((CBMACTSpeakerOutput)other)._CTSpeakerOutput.ModelID && this._LocationID.Equals(((CBMACTSpeakerOutput)other)._LocationID) && this._Filter[0].Equals(((CBMACTSpeakerOutput)other)._Filter[0]) && this._Filter[1].Equals(((CBMACTSpeakerOutput)other)._Filter[1]) && this._Filter[2].Equals(((CBMACTSpeakerOutput)other)._Filter[2]) && this._Filter[3].Equals(((CBMACTSpeakerOutput)other)._Filter[3]);
 		}
 	    public override int GetHashCode()
 		{
@@ -1336,9 +1339,9 @@ namespace DmsProtocol_V1
 					{
 						result = this.SetLocalObjectToChild(locationid, obj);
 					}
-					else if(obj is CCTSpeakerOutput)
+					else if(obj is CBMACTSpeakerOutput)
 					{
-					   this.SetValues((CCTSpeakerOutput)obj);
+					   this.SetValues((CBMACTSpeakerOutput)obj);
 					   result = true;
 					}
 				}
@@ -1351,7 +1354,7 @@ namespace DmsProtocol_V1
 			dynamic target = this.GetLocalObject(locationid);
 			if(target != null)
 			{
-				if (target is CCTSpeakerOutput)
+				if (target is CBMACTSpeakerOutput)
 				{
 					switch(propertyid)
 					{
@@ -1417,7 +1420,7 @@ namespace DmsProtocol_V1
 			dynamic target = this.GetLocalObject(locationid);
 			if(target != null)
 			{
-				if (target is CCTSpeakerOutput)
+				if (target is CBMACTSpeakerOutput)
 				{
 					switch(propertyid)
 					{
@@ -1701,9 +1704,9 @@ namespace DmsProtocol_V1
 		/// This does not chain to this(), so the filters and the struct strings depend entirely on
 		/// what SetValues copies from the parsed helper object.
 		/// </summary>
-		public CCTSpeakerOutput(XElement ctSpeakerOutputElement)
+		public CBMACTSpeakerOutput(XElement ctSpeakerOutputElement)
 		{
-			var ctSpeakerOutput = SerializeHelper.XElementToChannelHelper(ctSpeakerOutputElement, (string) ctSpeakerOutputElement.Attribute("ObjectType")) as CCTSpeakerOutput;
+			var ctSpeakerOutput = SerializeHelper.XElementToChannelHelper(ctSpeakerOutputElement, (string) ctSpeakerOutputElement.Attribute("ObjectType")) as CBMACTSpeakerOutput;
 			this.SetValues(ctSpeakerOutput);
             this.ExtInitializer();
 		}
@@ -2233,32 +2236,32 @@ namespace DmsProtocol_V1
 				{
 					if (CommandConsumer != null)
 					{
-						if (sender is CCTSpeakerOutput ct)
+						if (sender is CBMACTSpeakerOutput ct)
 						{
 							IRCommand cmd = null;
 							switch (e.PropertyName)
 							{
-								case nameof(CCTSpeakerOutput.Gain):
+								case nameof(CBMACTSpeakerOutput.Gain):
 									cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, ct.LocationID, Gain_PropertyID, Constants.EDataType.Decimal,
 										ct.Gain);
 									CommandConsumer.SendCommand(cmd);
 									break;
-								case nameof(CCTSpeakerOutput.GainMin):
+								case nameof(CBMACTSpeakerOutput.GainMin):
 									cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, ct.LocationID, GainMin_PropertyID, Constants.EDataType.Decimal,
 										ct.GainMin);
 									CommandConsumer.SendCommand(cmd);
 									break;
-								case nameof(CCTSpeakerOutput.GainMax):
+								case nameof(CBMACTSpeakerOutput.GainMax):
 									cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, ct.LocationID, GainMax_PropertyID, Constants.EDataType.Decimal,
 										ct.GainMax);
 									CommandConsumer.SendCommand(cmd);
 									break;
-								case nameof(CCTSpeakerOutput.Mute):
+								case nameof(CBMACTSpeakerOutput.Mute):
 									cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, ct.LocationID, Mute_PropertyID, Constants.EDataType.UInt_8,
 										ct.Mute);
 									CommandConsumer.SendCommand(cmd);
 									break;
-								case nameof(CCTSpeakerOutput.Polarity):
+								case nameof(CBMACTSpeakerOutput.Polarity):
 									cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, ct.LocationID, Polarity_PropertyID, Constants.EDataType.UInt_8,
 										ct.Polarity);
 									CommandConsumer.SendCommand(cmd);

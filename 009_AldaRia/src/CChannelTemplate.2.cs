@@ -126,18 +126,18 @@ namespace DmsProtocol_V1
             }
 
             _BeamFormingMicrophoneCount = 0;
-            BeamFormingMicrophone = new CBeamFormingMicrophone[_BeamFormingMicrophoneCount];
+            BeamFormingMicrophone = new CBMA2Microphone[_BeamFormingMicrophoneCount];
             for (int i = 0; i < _BeamFormingMicrophone.Length; i++)
             {
-                BeamFormingMicrophone[i] = new CBeamFormingMicrophone();
+                BeamFormingMicrophone[i] = new CBMA2Microphone();
                 BeamFormingMicrophone[i].ID = (uint)i;
             }
 
             _DialogMicrophoneCount = 0;
-            DialogMicrophone = new CDialogMicrophone[_DialogMicrophoneCount];
+            DialogMicrophone = new CD20Microphone[_DialogMicrophoneCount];
             for (int i = 0; i < _DialogMicrophone.Length; i++)
             {
-                DialogMicrophone[i] = new CDialogMicrophone();
+                DialogMicrophone[i] = new CD20Microphone();
                 DialogMicrophone[i].ID = (uint)i;
             }
 
@@ -162,18 +162,18 @@ namespace DmsProtocol_V1
             // Each huddle array has its own count and ID sequence, so a huddle microphone and a
             // room microphone can both have ID 0.
             _HuddleAuxReceiveCount = 0;
-            HuddleAuxReceive = new CHuddleAuxReceive[_HuddleAuxReceiveCount];
+            HuddleAuxReceive = new CAuxReceive[_HuddleAuxReceiveCount];
             for (int i = 0; i < _HuddleAuxReceive.Length; i++)
             {
-                HuddleAuxReceive[i] = new CHuddleAuxReceive();
+                HuddleAuxReceive[i] = new CAuxReceive();
                 HuddleAuxReceive[i].ID = (uint)i;
             }
 
             _HuddleAuxTransmitCount = 0;
-            HuddleAuxTransmit = new CHuddleAuxTransmit[_HuddleAuxTransmitCount];
+            HuddleAuxTransmit = new CAuxTransmit[_HuddleAuxTransmitCount];
             for (int i = 0; i < _HuddleAuxTransmit.Length; i++)
             {
-                HuddleAuxTransmit[i] = new CHuddleAuxTransmit();
+                HuddleAuxTransmit[i] = new CAuxTransmit();
                 HuddleAuxTransmit[i].ID = (uint)i;
             }
 
@@ -244,50 +244,50 @@ namespace DmsProtocol_V1
             }
 
             _CTBeamFormingMicrophoneCount = 0;
-            CTBeamFormingMicrophone = new CCTBeamFormingMicrophone[_CTBeamFormingMicrophoneCount];
+            CTBeamFormingMicrophone = new CBMACTMicrophone[_CTBeamFormingMicrophoneCount];
             for (int i = 0; i < _CTBeamFormingMicrophone.Length; i++)
             {
-                CTBeamFormingMicrophone[i] = new CCTBeamFormingMicrophone();
+                CTBeamFormingMicrophone[i] = new CBMACTMicrophone();
                 CTBeamFormingMicrophone[i].ID = (uint)i;
             }
 
             _CTSpeakerOutputCount = 0;
-            CTSpeakerOutput = new CCTSpeakerOutput[_CTSpeakerOutputCount];
+            CTSpeakerOutput = new CBMACTSpeakerOutput[_CTSpeakerOutputCount];
             for (int i = 0; i < _CTSpeakerOutput.Length; i++)
             {
-                CTSpeakerOutput[i] = new CCTSpeakerOutput();
+                CTSpeakerOutput[i] = new CBMACTSpeakerOutput();
                 CTSpeakerOutput[i].ID = (uint)i;
             }
 
             _CTHBeamFormingMicrophoneCount = 0;
-            CTHBeamFormingMicrophone = new CCTHBeamFormingMicrophone[_CTHBeamFormingMicrophoneCount];
+            CTHBeamFormingMicrophone = new CBMACTHMicrophone[_CTHBeamFormingMicrophoneCount];
             for (int i = 0; i < _CTHBeamFormingMicrophone.Length; i++)
             {
-                CTHBeamFormingMicrophone[i] = new CCTHBeamFormingMicrophone();
+                CTHBeamFormingMicrophone[i] = new CBMACTHMicrophone();
                 CTHBeamFormingMicrophone[i].ID = (uint)i;
             }
 
             _CTHSpeakerOutputCount = 0;
-            CTHSpeakerOutput = new CCTHSpeakerOutput[_CTHSpeakerOutputCount];
+            CTHSpeakerOutput = new CBMACTHSpeakerOutput[_CTHSpeakerOutputCount];
             for (int i = 0; i < _CTHSpeakerOutput.Length; i++)
             {
-                CTHSpeakerOutput[i] = new CCTHSpeakerOutput();
+                CTHSpeakerOutput[i] = new CBMACTHSpeakerOutput();
                 CTHSpeakerOutput[i].ID = (uint)i;
             }
 
             _CT2BeamFormingMicrophoneCount = 0;
-            CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone[_CT2BeamFormingMicrophoneCount];
+            CT2BeamFormingMicrophone = new CBMA360Microphone[_CT2BeamFormingMicrophoneCount];
             for (int i = 0; i < _CT2BeamFormingMicrophone.Length; i++)
             {
-                CT2BeamFormingMicrophone[i] = new CCT2BeamFormingMicrophone();
+                CT2BeamFormingMicrophone[i] = new CBMA360Microphone();
                 CT2BeamFormingMicrophone[i].ID = (uint)i;
             }
 
             _CT2SpeakerOutputCount = 0;
-            CT2SpeakerOutput = new CCT2SpeakerOutput[_CT2SpeakerOutputCount];
+            CT2SpeakerOutput = new CBMA360SpeakerOutput[_CT2SpeakerOutputCount];
             for (int i = 0; i < _CT2SpeakerOutput.Length; i++)
             {
-                CT2SpeakerOutput[i] = new CCT2SpeakerOutput();
+                CT2SpeakerOutput[i] = new CBMA360SpeakerOutput();
                 CT2SpeakerOutput[i].ID = (uint)i;
             }
 
@@ -378,13 +378,13 @@ namespace DmsProtocol_V1
             for (int i = 0; i < SpeakerOutput.Length; i++)
                 SpeakerOutput[i] = new CSpeakerOutput(channeltemplate.SpeakerOutput[i]);
 
-            BeamFormingMicrophone = new CBeamFormingMicrophone[channeltemplate.BeamFormingMicrophone.Length];
+            BeamFormingMicrophone = new CBMA2Microphone[channeltemplate.BeamFormingMicrophone.Length];
             for (int i = 0; i < BeamFormingMicrophone.Length; i++)
-                BeamFormingMicrophone[i] = new CBeamFormingMicrophone(channeltemplate.BeamFormingMicrophone[i]);
+                BeamFormingMicrophone[i] = new CBMA2Microphone(channeltemplate.BeamFormingMicrophone[i]);
 
-            DialogMicrophone = new CDialogMicrophone[channeltemplate.DialogMicrophone.Length];
+            DialogMicrophone = new CD20Microphone[channeltemplate.DialogMicrophone.Length];
             for (int i = 0; i < DialogMicrophone.Length; i++)
-                DialogMicrophone[i] = new CDialogMicrophone(channeltemplate.DialogMicrophone[i]);
+                DialogMicrophone[i] = new CD20Microphone(channeltemplate.DialogMicrophone[i]);
 
 
             // A kind of equipment added to the class must also be copied here, in SetValues, in
@@ -398,13 +398,13 @@ namespace DmsProtocol_V1
             for (int i = 0; i < UsbTransmitExp.Length; i++)
                 UsbTransmitExp[i] = new CUsbTransmitExp(channeltemplate.UsbTransmitExp[i]);
 
-            HuddleAuxReceive = new CHuddleAuxReceive[channeltemplate.HuddleAuxReceive.Length];
+            HuddleAuxReceive = new CAuxReceive[channeltemplate.HuddleAuxReceive.Length];
             for (int i = 0; i < HuddleAuxReceive.Length; i++)
-                HuddleAuxReceive[i] = new CHuddleAuxReceive(channeltemplate.HuddleAuxReceive[i]);
+                HuddleAuxReceive[i] = new CAuxReceive(channeltemplate.HuddleAuxReceive[i]);
 
-            HuddleAuxTransmit = new CHuddleAuxTransmit[channeltemplate.HuddleAuxTransmit.Length];
+            HuddleAuxTransmit = new CAuxTransmit[channeltemplate.HuddleAuxTransmit.Length];
             for (int i = 0; i < HuddleAuxTransmit.Length; i++)
-                HuddleAuxTransmit[i] = new CHuddleAuxTransmit(channeltemplate.HuddleAuxTransmit[i]);
+                HuddleAuxTransmit[i] = new CAuxTransmit(channeltemplate.HuddleAuxTransmit[i]);
 
             BluetoothReceive = new CBluetoothReceive[channeltemplate.BluetoothReceive.Length];
             for (int i = 0; i < BluetoothReceive.Length; i++)
@@ -438,29 +438,29 @@ namespace DmsProtocol_V1
             for (int i = 0; i < StandardMicrophone.Length; i++)
                 StandardMicrophone[i] = new CStandardMicrophone(channeltemplate.StandardMicrophone[i]);
 
-            CTBeamFormingMicrophone = new CCTBeamFormingMicrophone[channeltemplate.CTBeamFormingMicrophone.Length];
+            CTBeamFormingMicrophone = new CBMACTMicrophone[channeltemplate.CTBeamFormingMicrophone.Length];
             for (int i = 0; i < CTBeamFormingMicrophone.Length; i++)
-                CTBeamFormingMicrophone[i] = new CCTBeamFormingMicrophone(channeltemplate.CTBeamFormingMicrophone[i]);
+                CTBeamFormingMicrophone[i] = new CBMACTMicrophone(channeltemplate.CTBeamFormingMicrophone[i]);
 
-            CTSpeakerOutput = new CCTSpeakerOutput[channeltemplate.CTSpeakerOutput.Length];
+            CTSpeakerOutput = new CBMACTSpeakerOutput[channeltemplate.CTSpeakerOutput.Length];
             for (int i = 0; i < CTSpeakerOutput.Length; i++)
-                CTSpeakerOutput[i] = new CCTSpeakerOutput(channeltemplate.CTSpeakerOutput[i]);
+                CTSpeakerOutput[i] = new CBMACTSpeakerOutput(channeltemplate.CTSpeakerOutput[i]);
 
-            CTHBeamFormingMicrophone = new CCTHBeamFormingMicrophone[channeltemplate.CTHBeamFormingMicrophone.Length];
+            CTHBeamFormingMicrophone = new CBMACTHMicrophone[channeltemplate.CTHBeamFormingMicrophone.Length];
             for (int i = 0; i < CTHBeamFormingMicrophone.Length; i++)
-                CTHBeamFormingMicrophone[i] = new CCTHBeamFormingMicrophone(channeltemplate.CTHBeamFormingMicrophone[i]);
+                CTHBeamFormingMicrophone[i] = new CBMACTHMicrophone(channeltemplate.CTHBeamFormingMicrophone[i]);
 
-            CTHSpeakerOutput = new CCTHSpeakerOutput[channeltemplate.CTHSpeakerOutput.Length];
+            CTHSpeakerOutput = new CBMACTHSpeakerOutput[channeltemplate.CTHSpeakerOutput.Length];
             for (int i = 0; i < CTHSpeakerOutput.Length; i++)
-                CTHSpeakerOutput[i] = new CCTHSpeakerOutput(channeltemplate.CTHSpeakerOutput[i]);
+                CTHSpeakerOutput[i] = new CBMACTHSpeakerOutput(channeltemplate.CTHSpeakerOutput[i]);
 
-            CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone[channeltemplate.CT2BeamFormingMicrophone.Length];
+            CT2BeamFormingMicrophone = new CBMA360Microphone[channeltemplate.CT2BeamFormingMicrophone.Length];
             for (int i = 0; i < CT2BeamFormingMicrophone.Length; i++)
-                CT2BeamFormingMicrophone[i] = new CCT2BeamFormingMicrophone(channeltemplate.CT2BeamFormingMicrophone[i]);
+                CT2BeamFormingMicrophone[i] = new CBMA360Microphone(channeltemplate.CT2BeamFormingMicrophone[i]);
 
-            CT2SpeakerOutput = new CCT2SpeakerOutput[channeltemplate.CT2SpeakerOutput.Length];
+            CT2SpeakerOutput = new CBMA360SpeakerOutput[channeltemplate.CT2SpeakerOutput.Length];
             for (int i = 0; i < CT2SpeakerOutput.Length; i++)
-                CT2SpeakerOutput[i] = new CCT2SpeakerOutput(channeltemplate.CT2SpeakerOutput[i]);
+                CT2SpeakerOutput[i] = new CBMA360SpeakerOutput(channeltemplate.CT2SpeakerOutput[i]);
 
             // Arrays are assigned one by one. If a copy constructor throws partway through, the
             // fields before it already hold the new values and the fields after it keep the old

@@ -307,13 +307,13 @@ namespace DmsProtocol_V1
 					EnsureCountFits(_BeamFormingMicrophoneCount, payload.Payload, index);
 
 
-					_BeamFormingMicrophone = new CBeamFormingMicrophone[_BeamFormingMicrophoneCount];
+					_BeamFormingMicrophone = new CBMA2Microphone[_BeamFormingMicrophoneCount];
 
 					for (int i = 0; i < _BeamFormingMicrophoneCount; i++)
 					{
 						tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
 
-						BeamFormingMicrophone[i] = new CBeamFormingMicrophone();
+						BeamFormingMicrophone[i] = new CBMA2Microphone();
 
 						if(!BeamFormingMicrophone[i].SetPayloadData(tempPayload, isCopy, sendNotifications)) {
 							ok = false;
@@ -327,13 +327,13 @@ namespace DmsProtocol_V1
 					EnsureCountFits(_DialogMicrophoneCount, payload.Payload, index);
 
 
-					_DialogMicrophone = new CDialogMicrophone[_DialogMicrophoneCount];
+					_DialogMicrophone = new CD20Microphone[_DialogMicrophoneCount];
 
 					for (int i = 0; i < _DialogMicrophoneCount; i++)
 					{
 						tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
 
-						DialogMicrophone[i] = new CDialogMicrophone();
+						DialogMicrophone[i] = new CD20Microphone();
 
 						if(!DialogMicrophone[i].SetPayloadData(tempPayload, isCopy, sendNotifications)) {
 							ok = false;
@@ -387,13 +387,13 @@ namespace DmsProtocol_V1
 					EnsureCountFits(_HuddleAuxReceiveCount, payload.Payload, index);
 
 
-					_HuddleAuxReceive = new CHuddleAuxReceive[_HuddleAuxReceiveCount];
+					_HuddleAuxReceive = new CAuxReceive[_HuddleAuxReceiveCount];
 
 					for (int i = 0; i < _HuddleAuxReceiveCount; i++)
 					{
 						tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
 
-						HuddleAuxReceive[i] = new CHuddleAuxReceive();
+						HuddleAuxReceive[i] = new CAuxReceive();
 
 						if(!HuddleAuxReceive[i].SetPayloadData(tempPayload, isCopy, sendNotifications)) {
 							ok = false;
@@ -407,13 +407,13 @@ namespace DmsProtocol_V1
 					EnsureCountFits(_HuddleAuxTransmitCount, payload.Payload, index);
 
 
-					_HuddleAuxTransmit = new CHuddleAuxTransmit[_HuddleAuxTransmitCount];
+					_HuddleAuxTransmit = new CAuxTransmit[_HuddleAuxTransmitCount];
 
 					for (int i = 0; i < _HuddleAuxTransmitCount; i++)
 					{
 						tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
 
-						HuddleAuxTransmit[i] = new CHuddleAuxTransmit();
+						HuddleAuxTransmit[i] = new CAuxTransmit();
 
 						if(!HuddleAuxTransmit[i].SetPayloadData(tempPayload, isCopy, sendNotifications)) {
 							ok = false;
@@ -587,13 +587,13 @@ namespace DmsProtocol_V1
 					EnsureCountFits(_CTBeamFormingMicrophoneCount, payload.Payload, index);
 
 
-					_CTBeamFormingMicrophone = new CCTBeamFormingMicrophone[_CTBeamFormingMicrophoneCount];
+					_CTBeamFormingMicrophone = new CBMACTMicrophone[_CTBeamFormingMicrophoneCount];
 
 					for (int i = 0; i < _CTBeamFormingMicrophoneCount; i++)
 					{
 						tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
 
-						CTBeamFormingMicrophone[i] = new CCTBeamFormingMicrophone();
+						CTBeamFormingMicrophone[i] = new CBMACTMicrophone();
 
 						if(!CTBeamFormingMicrophone[i].SetPayloadData(tempPayload, isCopy, sendNotifications)) {
 							ok = false;
@@ -607,13 +607,13 @@ namespace DmsProtocol_V1
 					EnsureCountFits(_CTSpeakerOutputCount, payload.Payload, index);
 
 
-					_CTSpeakerOutput = new CCTSpeakerOutput[_CTSpeakerOutputCount];
+					_CTSpeakerOutput = new CBMACTSpeakerOutput[_CTSpeakerOutputCount];
 
 					for (int i = 0; i < _CTSpeakerOutputCount; i++)
 					{
 						tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
 
-						CTSpeakerOutput[i] = new CCTSpeakerOutput();
+						CTSpeakerOutput[i] = new CBMACTSpeakerOutput();
 
 						if(!CTSpeakerOutput[i].SetPayloadData(tempPayload, isCopy, sendNotifications)) {
 							ok = false;
@@ -627,13 +627,13 @@ namespace DmsProtocol_V1
 					EnsureCountFits(_CTHBeamFormingMicrophoneCount, payload.Payload, index);
 
 
-					_CTHBeamFormingMicrophone = new CCTHBeamFormingMicrophone[_CTHBeamFormingMicrophoneCount];
+					_CTHBeamFormingMicrophone = new CBMACTHMicrophone[_CTHBeamFormingMicrophoneCount];
 
 					for (int i = 0; i < _CTHBeamFormingMicrophoneCount; i++)
 					{
 						tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
 
-						CTHBeamFormingMicrophone[i] = new CCTHBeamFormingMicrophone();
+						CTHBeamFormingMicrophone[i] = new CBMACTHMicrophone();
 
 						if(!CTHBeamFormingMicrophone[i].SetPayloadData(tempPayload, isCopy, sendNotifications)) {
 							ok = false;
@@ -647,13 +647,13 @@ namespace DmsProtocol_V1
 					EnsureCountFits(_CTHSpeakerOutputCount, payload.Payload, index);
 
 
-					_CTHSpeakerOutput = new CCTHSpeakerOutput[_CTHSpeakerOutputCount];
+					_CTHSpeakerOutput = new CBMACTHSpeakerOutput[_CTHSpeakerOutputCount];
 
 					for (int i = 0; i < _CTHSpeakerOutputCount; i++)
 					{
 						tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
 
-						CTHSpeakerOutput[i] = new CCTHSpeakerOutput();
+						CTHSpeakerOutput[i] = new CBMACTHSpeakerOutput();
 
 						if(!CTHSpeakerOutput[i].SetPayloadData(tempPayload, isCopy, sendNotifications)) {
 							ok = false;
@@ -667,13 +667,13 @@ namespace DmsProtocol_V1
 					EnsureCountFits(_CT2BeamFormingMicrophoneCount, payload.Payload, index);
 
 
-					_CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone[_CT2BeamFormingMicrophoneCount];
+					_CT2BeamFormingMicrophone = new CBMA360Microphone[_CT2BeamFormingMicrophoneCount];
 
 					for (int i = 0; i < _CT2BeamFormingMicrophoneCount; i++)
 					{
 						tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
 
-						CT2BeamFormingMicrophone[i] = new CCT2BeamFormingMicrophone();
+						CT2BeamFormingMicrophone[i] = new CBMA360Microphone();
 
 						if(!CT2BeamFormingMicrophone[i].SetPayloadData(tempPayload, isCopy, sendNotifications)) {
 							ok = false;
@@ -687,13 +687,13 @@ namespace DmsProtocol_V1
 					EnsureCountFits(_CT2SpeakerOutputCount, payload.Payload, index);
 
 
-					_CT2SpeakerOutput = new CCT2SpeakerOutput[_CT2SpeakerOutputCount];
+					_CT2SpeakerOutput = new CBMA360SpeakerOutput[_CT2SpeakerOutputCount];
 
 					for (int i = 0; i < _CT2SpeakerOutputCount; i++)
 					{
 						tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
 
-						CT2SpeakerOutput[i] = new CCT2SpeakerOutput();
+						CT2SpeakerOutput[i] = new CBMA360SpeakerOutput();
 
 						if(!CT2SpeakerOutput[i].SetPayloadData(tempPayload, isCopy, sendNotifications)) {
 							ok = false;

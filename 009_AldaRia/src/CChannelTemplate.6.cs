@@ -301,18 +301,18 @@ namespace DmsProtocol_V1
         }
         private void SetBeamFormingMicrophoneArray()
         {
-            _BeamFormingMicrophone = new CBeamFormingMicrophone[_BeamFormingMicrophoneCount];
+            _BeamFormingMicrophone = new CBMA2Microphone[_BeamFormingMicrophoneCount];
             for(int idx=0; idx < _BeamFormingMicrophoneCount; idx++)
             {
-                _BeamFormingMicrophone[idx] = new CBeamFormingMicrophone();
+                _BeamFormingMicrophone[idx] = new CBMA2Microphone();
             }
         }
         private void SetDialogMicrophoneArray()
         {
-            _DialogMicrophone = new CDialogMicrophone[_DialogMicrophoneCount];
+            _DialogMicrophone = new CD20Microphone[_DialogMicrophoneCount];
             for(int idx=0; idx < _DialogMicrophoneCount; idx++)
             {
-                _DialogMicrophone[idx] = new CDialogMicrophone();
+                _DialogMicrophone[idx] = new CD20Microphone();
             }
         }
         private void SetUsbReceiveExpArray()
@@ -333,18 +333,18 @@ namespace DmsProtocol_V1
         }
         private void SetHuddleAuxReceiveArray()
         {
-            _HuddleAuxReceive = new CHuddleAuxReceive[_HuddleAuxReceiveCount];
+            _HuddleAuxReceive = new CAuxReceive[_HuddleAuxReceiveCount];
             for(int idx=0; idx < _HuddleAuxReceiveCount; idx++)
             {
-                _HuddleAuxReceive[idx] = new CHuddleAuxReceive();
+                _HuddleAuxReceive[idx] = new CAuxReceive();
             }
         }
         private void SetHuddleAuxTransmitArray()
         {
-            _HuddleAuxTransmit = new CHuddleAuxTransmit[_HuddleAuxTransmitCount];
+            _HuddleAuxTransmit = new CAuxTransmit[_HuddleAuxTransmitCount];
             for(int idx=0; idx < _HuddleAuxTransmitCount; idx++)
             {
-                _HuddleAuxTransmit[idx] = new CHuddleAuxTransmit();
+                _HuddleAuxTransmit[idx] = new CAuxTransmit();
             }
         }
         private void SetBluetoothReceiveArray()
@@ -413,50 +413,50 @@ namespace DmsProtocol_V1
         }
         private void SetCTBeamFormingMicrophoneArray()
         {
-            _CTBeamFormingMicrophone = new CCTBeamFormingMicrophone[_CTBeamFormingMicrophoneCount];
+            _CTBeamFormingMicrophone = new CBMACTMicrophone[_CTBeamFormingMicrophoneCount];
             for(int idx=0; idx < _CTBeamFormingMicrophoneCount; idx++)
             {
-                _CTBeamFormingMicrophone[idx] = new CCTBeamFormingMicrophone();
+                _CTBeamFormingMicrophone[idx] = new CBMACTMicrophone();
             }
         }
         private void SetCTSpeakerOutputArray()
         {
-            _CTSpeakerOutput = new CCTSpeakerOutput[_CTSpeakerOutputCount];
+            _CTSpeakerOutput = new CBMACTSpeakerOutput[_CTSpeakerOutputCount];
             for(int idx=0; idx < _CTSpeakerOutputCount; idx++)
             {
-                _CTSpeakerOutput[idx] = new CCTSpeakerOutput();
+                _CTSpeakerOutput[idx] = new CBMACTSpeakerOutput();
             }
         }
         private void SetCTHBeamFormingMicrophoneArray()
         {
-            _CTHBeamFormingMicrophone = new CCTHBeamFormingMicrophone[_CTHBeamFormingMicrophoneCount];
+            _CTHBeamFormingMicrophone = new CBMACTHMicrophone[_CTHBeamFormingMicrophoneCount];
             for(int idx=0; idx < _CTHBeamFormingMicrophoneCount; idx++)
             {
-                _CTHBeamFormingMicrophone[idx] = new CCTHBeamFormingMicrophone();
+                _CTHBeamFormingMicrophone[idx] = new CBMACTHMicrophone();
             }
         }
         private void SetCTHSpeakerOutputArray()
         {
-            _CTHSpeakerOutput = new CCTHSpeakerOutput[_CTHSpeakerOutputCount];
+            _CTHSpeakerOutput = new CBMACTHSpeakerOutput[_CTHSpeakerOutputCount];
             for(int idx=0; idx < _CTHSpeakerOutputCount; idx++)
             {
-                _CTHSpeakerOutput[idx] = new CCTHSpeakerOutput();
+                _CTHSpeakerOutput[idx] = new CBMACTHSpeakerOutput();
             }
         }
         private void SetCT2BeamFormingMicrophoneArray()
         {
-            _CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone[_CT2BeamFormingMicrophoneCount];
+            _CT2BeamFormingMicrophone = new CBMA360Microphone[_CT2BeamFormingMicrophoneCount];
             for(int idx=0; idx < _CT2BeamFormingMicrophoneCount; idx++)
             {
-                _CT2BeamFormingMicrophone[idx] = new CCT2BeamFormingMicrophone();
+                _CT2BeamFormingMicrophone[idx] = new CBMA360Microphone();
             }
         }
         private void SetCT2SpeakerOutputArray()
         {
-            _CT2SpeakerOutput = new CCT2SpeakerOutput[_CT2SpeakerOutputCount];
+            _CT2SpeakerOutput = new CBMA360SpeakerOutput[_CT2SpeakerOutputCount];
             for(int idx=0; idx < _CT2SpeakerOutputCount; idx++)
             {
-                _CT2SpeakerOutput[idx] = new CCT2SpeakerOutput();
+                _CT2SpeakerOutput[idx] = new CBMA360SpeakerOutput();
             }
         }
         private void SetVoiceLiftArray()
@@ -653,7 +653,7 @@ namespace DmsProtocol_V1
             }
             return isEqual;
         }
-        public bool BeamFormingMicrophoneEquals( CBeamFormingMicrophone[] other)
+        public bool BeamFormingMicrophoneEquals( CBMA2Microphone[] other)
         {
             bool isEqual = true;
             if(this._BeamFormingMicrophone.Length != other.Length)
@@ -668,7 +668,7 @@ namespace DmsProtocol_V1
             }
             return isEqual;
         }
-        public bool DialogMicrophoneEquals( CDialogMicrophone[] other)
+        public bool DialogMicrophoneEquals( CD20Microphone[] other)
         {
             bool isEqual = true;
             if(this._DialogMicrophone.Length != other.Length)
@@ -713,7 +713,7 @@ namespace DmsProtocol_V1
             }
             return isEqual;
         }
-        public bool HuddleAuxReceiveEquals( CHuddleAuxReceive[] other)
+        public bool HuddleAuxReceiveEquals( CAuxReceive[] other)
         {
             bool isEqual = true;
             if(this._HuddleAuxReceive.Length != other.Length)
@@ -728,7 +728,7 @@ namespace DmsProtocol_V1
             }
             return isEqual;
         }
-        public bool HuddleAuxTransmitEquals( CHuddleAuxTransmit[] other)
+        public bool HuddleAuxTransmitEquals( CAuxTransmit[] other)
         {
             bool isEqual = true;
             if(this._HuddleAuxTransmit.Length != other.Length)
@@ -863,7 +863,7 @@ namespace DmsProtocol_V1
             }
             return isEqual;
         }
-        public bool CTBeamFormingMicrophoneEquals( CCTBeamFormingMicrophone[] other)
+        public bool CTBeamFormingMicrophoneEquals( CBMACTMicrophone[] other)
         {
             bool isEqual = true;
             if(this._CTBeamFormingMicrophone.Length != other.Length)
@@ -878,7 +878,7 @@ namespace DmsProtocol_V1
             }
             return isEqual;
         }
-        public bool CTSpeakerOutputEquals( CCTSpeakerOutput[] other)
+        public bool CTSpeakerOutputEquals( CBMACTSpeakerOutput[] other)
         {
             bool isEqual = true;
             if(this._CTSpeakerOutput.Length != other.Length)
@@ -893,7 +893,7 @@ namespace DmsProtocol_V1
             }
             return isEqual;
         }
-        public bool CTHBeamFormingMicrophoneEquals( CCTHBeamFormingMicrophone[] other)
+        public bool CTHBeamFormingMicrophoneEquals( CBMACTHMicrophone[] other)
         {
             bool isEqual = true;
             if(this._CTHBeamFormingMicrophone.Length != other.Length)
@@ -908,7 +908,7 @@ namespace DmsProtocol_V1
             }
             return isEqual;
         }
-        public bool CTHSpeakerOutputEquals( CCTHSpeakerOutput[] other)
+        public bool CTHSpeakerOutputEquals( CBMACTHSpeakerOutput[] other)
         {
             bool isEqual = true;
             if(this._CTHSpeakerOutput.Length != other.Length)
@@ -923,7 +923,7 @@ namespace DmsProtocol_V1
             }
             return isEqual;
         }
-        public bool CT2BeamFormingMicrophoneEquals( CCT2BeamFormingMicrophone[] other)
+        public bool CT2BeamFormingMicrophoneEquals( CBMA360Microphone[] other)
         {
             bool isEqual = true;
             if(this._CT2BeamFormingMicrophone.Length != other.Length)
@@ -938,7 +938,7 @@ namespace DmsProtocol_V1
             }
             return isEqual;
         }
-        public bool CT2SpeakerOutputEquals( CCT2SpeakerOutput[] other)
+        public bool CT2SpeakerOutputEquals( CBMA360SpeakerOutput[] other)
         {
             bool isEqual = true;
             if(this._CT2SpeakerOutput.Length != other.Length)

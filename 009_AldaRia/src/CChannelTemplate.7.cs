@@ -74,8 +74,8 @@ public partial class CChannelTemplate : IRRoomRObj, INotifyPropertyChanged
             RoutableType = 5;
             break;
         case ERoutableType.DialogMicrophone:
-            DialogMicrophone = new CDialogMicrophone[1];
-            DialogMicrophone[0] = (CDialogMicrophone)_ChannelPropObject;
+            DialogMicrophone = new CD20Microphone[1];
+            DialogMicrophone[0] = (CD20Microphone)_ChannelPropObject;
             RoutableType = 22;
             break;
         case ERoutableType.StandardMicrophone:
@@ -84,23 +84,23 @@ public partial class CChannelTemplate : IRRoomRObj, INotifyPropertyChanged
             RoutableType = 20;
             break;
         case ERoutableType.BeamFormingMicrophone:
-            BeamFormingMicrophone = new CBeamFormingMicrophone[1];
-            BeamFormingMicrophone[0] = (CBeamFormingMicrophone)_ChannelPropObject;
+            BeamFormingMicrophone = new CBMA2Microphone[1];
+            BeamFormingMicrophone[0] = (CBMA2Microphone)_ChannelPropObject;
             RoutableType = 3;
             break;
         case ERoutableType.CTBeamFormingMicrophone:
-            CTBeamFormingMicrophone = new CCTBeamFormingMicrophone[1];
-            CTBeamFormingMicrophone[0] = (CCTBeamFormingMicrophone)_ChannelPropObject;
+            CTBeamFormingMicrophone = new CBMACTMicrophone[1];
+            CTBeamFormingMicrophone[0] = (CBMACTMicrophone)_ChannelPropObject;
             RoutableType = 36;
             break;
         case ERoutableType.CTHBeamFormingMicrophone:
-            CTHBeamFormingMicrophone = new CCTHBeamFormingMicrophone[1];
-            CTHBeamFormingMicrophone[0] = (CCTHBeamFormingMicrophone)_ChannelPropObject;
+            CTHBeamFormingMicrophone = new CBMACTHMicrophone[1];
+            CTHBeamFormingMicrophone[0] = (CBMACTHMicrophone)_ChannelPropObject;
             RoutableType = 40;
             break;
         case ERoutableType.CT2BeamFormingMicrophone:
-            CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone[1];
-            CT2BeamFormingMicrophone[0] = (CCT2BeamFormingMicrophone)_ChannelPropObject;
+            CT2BeamFormingMicrophone = new CBMA360Microphone[1];
+            CT2BeamFormingMicrophone[0] = (CBMA360Microphone)_ChannelPropObject;
             RoutableType = 42;
             break;
         case ERoutableType.Dialog360Microphone:
@@ -114,18 +114,18 @@ public partial class CChannelTemplate : IRRoomRObj, INotifyPropertyChanged
             RoutableType = 44;
             break;
         case ERoutableType.CTSpeakerOutput:
-            CTSpeakerOutput = new CCTSpeakerOutput[1];
-            CTSpeakerOutput[0] = (CCTSpeakerOutput)_ChannelPropObject;
+            CTSpeakerOutput = new CBMACTSpeakerOutput[1];
+            CTSpeakerOutput[0] = (CBMACTSpeakerOutput)_ChannelPropObject;
             RoutableType = 38;
             break;
         case ERoutableType.CTHSpeakerOutput:
-            CTHSpeakerOutput = new CCTHSpeakerOutput[1];
-            CTHSpeakerOutput[0] = (CCTHSpeakerOutput)_ChannelPropObject;
+            CTHSpeakerOutput = new CBMACTHSpeakerOutput[1];
+            CTHSpeakerOutput[0] = (CBMACTHSpeakerOutput)_ChannelPropObject;
             RoutableType = 41;
             break;
         case ERoutableType.CT2SpeakerOutput:
-            CT2SpeakerOutput = new CCT2SpeakerOutput[1];
-            CT2SpeakerOutput[0] = (CCT2SpeakerOutput)_ChannelPropObject;
+            CT2SpeakerOutput = new CBMA360SpeakerOutput[1];
+            CT2SpeakerOutput[0] = (CBMA360SpeakerOutput)_ChannelPropObject;
             RoutableType = 43;
             break;
         case ERoutableType.Dialog360SpeakerOutput:
@@ -204,13 +204,13 @@ public partial class CChannelTemplate : IRRoomRObj, INotifyPropertyChanged
             RoutableType = 9;
             break;
         case ERoutableType.HuddleAuxReceive:
-            HuddleAuxReceive = new CHuddleAuxReceive[1];
-            HuddleAuxReceive[0] = (CHuddleAuxReceive)_ChannelPropObject;
+            HuddleAuxReceive = new CAuxReceive[1];
+            HuddleAuxReceive[0] = (CAuxReceive)_ChannelPropObject;
             RoutableType = 30;
             break;
         case ERoutableType.HuddleAuxTransmit:
-            HuddleAuxTransmit = new CHuddleAuxTransmit[1];
-            HuddleAuxTransmit[0] = (CHuddleAuxTransmit)_ChannelPropObject;
+            HuddleAuxTransmit = new CAuxTransmit[1];
+            HuddleAuxTransmit[0] = (CAuxTransmit)_ChannelPropObject;
             RoutableType = 31;
             break;
         case ERoutableType.BluetoothReceive:
@@ -271,16 +271,16 @@ public partial class CChannelTemplate : IRRoomRObj, INotifyPropertyChanged
             result = new COutput((COutput)propChannel);
             break;
         case ERoutableType.DialogMicrophone:
-            result = new CDialogMicrophone((CDialogMicrophone)propChannel);
+            result = new CD20Microphone((CD20Microphone)propChannel);
             break;
         case ERoutableType.StandardMicrophone:
             result = new CStandardMicrophone((CStandardMicrophone)propChannel);
             break;
         case ERoutableType.BeamFormingMicrophone:
-            result = new CBeamFormingMicrophone((CBeamFormingMicrophone)propChannel);
+            result = new CBMA2Microphone((CBMA2Microphone)propChannel);
             break;
         case ERoutableType.CTHBeamFormingMicrophone:
-            result = new CCTHBeamFormingMicrophone((CCTHBeamFormingMicrophone)propChannel);
+            result = new CBMACTHMicrophone((CBMACTHMicrophone)propChannel);
             break;
         case ERoutableType.Dialog360Microphone:
             result = new CDialog360Microphone((CDialog360Microphone)propChannel);
@@ -289,7 +289,7 @@ public partial class CChannelTemplate : IRRoomRObj, INotifyPropertyChanged
             result = new CSpeakerOutput((CSpeakerOutput)propChannel);
             break;
         case ERoutableType.CTHSpeakerOutput:
-            result = new CCTHSpeakerOutput((CCTHSpeakerOutput)propChannel);
+            result = new CBMACTHSpeakerOutput((CBMACTHSpeakerOutput)propChannel);
             break;
         case ERoutableType.UsbReceive:
             result = new CUsbReceive((CUsbReceive)propChannel);
@@ -330,10 +330,10 @@ public partial class CChannelTemplate : IRRoomRObj, INotifyPropertyChanged
             result = new CFader((CFader)propChannel);
             break;
         case ERoutableType.HuddleAuxReceive:
-            result = new CHuddleAuxReceive((CHuddleAuxReceive)propChannel);
+            result = new CAuxReceive((CAuxReceive)propChannel);
             break;
         case ERoutableType.HuddleAuxTransmit:
-            result = new CHuddleAuxTransmit((CHuddleAuxTransmit)propChannel);
+            result = new CAuxTransmit((CAuxTransmit)propChannel);
             break;
         case ERoutableType.BluetoothReceive:
             result = new CBluetoothReceive((CBluetoothReceive)propChannel);
@@ -357,19 +357,19 @@ public partial class CChannelTemplate : IRRoomRObj, INotifyPropertyChanged
             result = new CHuddleSpeakerOutput((CHuddleSpeakerOutput)propChannel);
             break;
         case ERoutableType.CTBeamFormingMicrophone:
-            result = new CCTBeamFormingMicrophone((CCTBeamFormingMicrophone)propChannel);
+            result = new CBMACTMicrophone((CBMACTMicrophone)propChannel);
             break;
         case ERoutableType.CTSpeakerOutput:
-            result = new CCTSpeakerOutput((CCTSpeakerOutput)propChannel);
+            result = new CBMACTSpeakerOutput((CBMACTSpeakerOutput)propChannel);
             break;
         case ERoutableType.CT2BeamFormingMicrophone:
-            result = new CCT2BeamFormingMicrophone((CCT2BeamFormingMicrophone)propChannel);
+            result = new CBMA360Microphone((CBMA360Microphone)propChannel);
             break;
         case ERoutableType.VoiceLift:
             result = new CVoiceLift((CVoiceLift)propChannel);
             break;
         case ERoutableType.CT2SpeakerOutput:
-            result = new CCT2SpeakerOutput((CCT2SpeakerOutput)propChannel);
+            result = new CBMA360SpeakerOutput((CBMA360SpeakerOutput)propChannel);
             break;
         case ERoutableType.Dialog360SpeakerOutput:
             result = new CDialog360SpeakerOutput((CDialog360SpeakerOutput)propChannel);
@@ -409,16 +409,16 @@ public partial class CChannelTemplate : IRRoomRObj, INotifyPropertyChanged
             result = new COutput(cTemplate.Output[0]);
             break;
         case ERoutableType.DialogMicrophone:
-            result = new CDialogMicrophone(cTemplate.DialogMicrophone[0]);
+            result = new CD20Microphone(cTemplate.DialogMicrophone[0]);
             break;
         case ERoutableType.StandardMicrophone:
             result = new CStandardMicrophone(cTemplate.StandardMicrophone[0]);
             break;
         case ERoutableType.BeamFormingMicrophone:
-            result = new CBeamFormingMicrophone(cTemplate.BeamFormingMicrophone[0]);
+            result = new CBMA2Microphone(cTemplate.BeamFormingMicrophone[0]);
             break;
         case ERoutableType.CTHBeamFormingMicrophone:
-            result = new CCTHBeamFormingMicrophone(cTemplate.CTHBeamFormingMicrophone[0]);
+            result = new CBMACTHMicrophone(cTemplate.CTHBeamFormingMicrophone[0]);
             break;
         case ERoutableType.Dialog360Microphone:
             result = new CDialog360Microphone(cTemplate.Dialog360Microphone[0]);
@@ -427,7 +427,7 @@ public partial class CChannelTemplate : IRRoomRObj, INotifyPropertyChanged
             result = new CSpeakerOutput(cTemplate.SpeakerOutput[0]);
             break;
         case ERoutableType.CTHSpeakerOutput:
-            result = new CCTHSpeakerOutput(cTemplate.CTHSpeakerOutput[0]);
+            result = new CBMACTHSpeakerOutput(cTemplate.CTHSpeakerOutput[0]);
             break;
         case ERoutableType.UsbReceive:
             result = new CUsbReceive(cTemplate.UsbReceive[0]);
@@ -470,10 +470,10 @@ public partial class CChannelTemplate : IRRoomRObj, INotifyPropertyChanged
             result = new CFader(cTemplate.Fader[0]);
             break;
         case ERoutableType.HuddleAuxReceive:
-            result = new CHuddleAuxReceive(cTemplate.HuddleAuxReceive[0]);
+            result = new CAuxReceive(cTemplate.HuddleAuxReceive[0]);
             break;
         case ERoutableType.HuddleAuxTransmit:
-            result = new CHuddleAuxTransmit(cTemplate.HuddleAuxTransmit[0]);
+            result = new CAuxTransmit(cTemplate.HuddleAuxTransmit[0]);
             break;
         case ERoutableType.BluetoothReceive:
             result = new CBluetoothReceive(cTemplate.BluetoothReceive[0]);
@@ -497,22 +497,22 @@ public partial class CChannelTemplate : IRRoomRObj, INotifyPropertyChanged
             result = new CHuddleSpeakerOutput(cTemplate.HuddleSpeakerOutput[0]);
             break;
         case ERoutableType.CTBeamFormingMicrophone:
-            result = new CCTBeamFormingMicrophone(cTemplate.CTBeamFormingMicrophone[0]);
+            result = new CBMACTMicrophone(cTemplate.CTBeamFormingMicrophone[0]);
             break;
         case ERoutableType.CTSpeakerOutput:
-            result = new CCTSpeakerOutput(cTemplate.CTSpeakerOutput[0]);
+            result = new CBMACTSpeakerOutput(cTemplate.CTSpeakerOutput[0]);
             break;
         case ERoutableType.Dialog360SpeakerOutput:
             result = new CDialog360SpeakerOutput(cTemplate.Dialog360SpeakerOutput[0]);
             break;
         case ERoutableType.CT2BeamFormingMicrophone:
-            result = new CCT2BeamFormingMicrophone(cTemplate.CT2BeamFormingMicrophone[0]);
+            result = new CBMA360Microphone(cTemplate.CT2BeamFormingMicrophone[0]);
             break;
         case ERoutableType.VoiceLift:
             result = new CVoiceLift(cTemplate.VoiceLift[0]);
             break;
         case ERoutableType.CT2SpeakerOutput:
-            result = new CCT2SpeakerOutput(cTemplate.CT2SpeakerOutput[0]);
+            result = new CBMA360SpeakerOutput(cTemplate.CT2SpeakerOutput[0]);
             break;
         default:
             break;

@@ -47,17 +47,17 @@ namespace DmsProtocol_V1
         private UInt32 _VoipReceiveCount;
         private CSpeakerOutput[] _SpeakerOutput;
         private UInt32 _SpeakerOutputCount;
-        private CBeamFormingMicrophone[] _BeamFormingMicrophone;
+        private CBMA2Microphone[] _BeamFormingMicrophone;
         private UInt32 _BeamFormingMicrophoneCount;
-        private CDialogMicrophone[] _DialogMicrophone;
+        private CD20Microphone[] _DialogMicrophone;
         private UInt32 _DialogMicrophoneCount;
         private CUsbReceiveExp[] _UsbReceiveExp;
         private UInt32 _UsbReceiveExpCount;
         private CUsbTransmitExp[] _UsbTransmitExp;
         private UInt32 _UsbTransmitExpCount;
-        private CHuddleAuxReceive[] _HuddleAuxReceive;
+        private CAuxReceive[] _HuddleAuxReceive;
         private UInt32 _HuddleAuxReceiveCount;
-        private CHuddleAuxTransmit[] _HuddleAuxTransmit;
+        private CAuxTransmit[] _HuddleAuxTransmit;
         private UInt32 _HuddleAuxTransmitCount;
         private CBluetoothReceive[] _BluetoothReceive;
         private UInt32 _BluetoothReceiveCount;
@@ -75,17 +75,17 @@ namespace DmsProtocol_V1
         private UInt32 _HuddleSpeakerOutputCount;
         private CStandardMicrophone[] _StandardMicrophone;
         private UInt32 _StandardMicrophoneCount;
-        private CCTBeamFormingMicrophone[] _CTBeamFormingMicrophone;
+        private CBMACTMicrophone[] _CTBeamFormingMicrophone;
         private UInt32 _CTBeamFormingMicrophoneCount;
-        private CCTSpeakerOutput[] _CTSpeakerOutput;
+        private CBMACTSpeakerOutput[] _CTSpeakerOutput;
         private UInt32 _CTSpeakerOutputCount;
-        private CCTHBeamFormingMicrophone[] _CTHBeamFormingMicrophone;
+        private CBMACTHMicrophone[] _CTHBeamFormingMicrophone;
         private UInt32 _CTHBeamFormingMicrophoneCount;
-        private CCTHSpeakerOutput[] _CTHSpeakerOutput;
+        private CBMACTHSpeakerOutput[] _CTHSpeakerOutput;
         private UInt32 _CTHSpeakerOutputCount;
-        private CCT2BeamFormingMicrophone[] _CT2BeamFormingMicrophone;
+        private CBMA360Microphone[] _CT2BeamFormingMicrophone;
         private UInt32 _CT2BeamFormingMicrophoneCount;
-        private CCT2SpeakerOutput[] _CT2SpeakerOutput;
+        private CBMA360SpeakerOutput[] _CT2SpeakerOutput;
         private UInt32 _CT2SpeakerOutputCount;
         private CVoiceLift[] _VoiceLift;
         private UInt32 _VoiceLiftCount;
@@ -138,17 +138,17 @@ namespace DmsProtocol_V1
                 this._SpeakerOutputCount = 0;
                 this._SpeakerOutput = new CSpeakerOutput[(Int32)this._SpeakerOutputCount];
                 this._BeamFormingMicrophoneCount = 0;
-                this._BeamFormingMicrophone = new CBeamFormingMicrophone[(Int32)this._BeamFormingMicrophoneCount];
+                this._BeamFormingMicrophone = new CBMA2Microphone[(Int32)this._BeamFormingMicrophoneCount];
                 this._DialogMicrophoneCount = 0;
-                this._DialogMicrophone = new CDialogMicrophone[(Int32)this._DialogMicrophoneCount];
+                this._DialogMicrophone = new CD20Microphone[(Int32)this._DialogMicrophoneCount];
                 this._UsbReceiveExpCount = 0;
                 this._UsbReceiveExp = new CUsbReceiveExp[(Int32)this._UsbReceiveExpCount];
                 this._UsbTransmitExpCount = 0;
                 this._UsbTransmitExp = new CUsbTransmitExp[(Int32)this._UsbTransmitExpCount];
                 this._HuddleAuxReceiveCount = 0;
-                this._HuddleAuxReceive = new CHuddleAuxReceive[(Int32)this._HuddleAuxReceiveCount];
+                this._HuddleAuxReceive = new CAuxReceive[(Int32)this._HuddleAuxReceiveCount];
                 this._HuddleAuxTransmitCount = 0;
-                this._HuddleAuxTransmit = new CHuddleAuxTransmit[(Int32)this._HuddleAuxTransmitCount];
+                this._HuddleAuxTransmit = new CAuxTransmit[(Int32)this._HuddleAuxTransmitCount];
                 this._BluetoothReceiveCount = 0;
                 this._BluetoothReceive = new CBluetoothReceive[(Int32)this._BluetoothReceiveCount];
                 this._BluetoothTransmitCount = 0;
@@ -166,17 +166,17 @@ namespace DmsProtocol_V1
                 this._StandardMicrophoneCount = 0;
                 this._StandardMicrophone = new CStandardMicrophone[(Int32)this._StandardMicrophoneCount];
                 this._CTBeamFormingMicrophoneCount = 0;
-                this._CTBeamFormingMicrophone = new CCTBeamFormingMicrophone[(Int32)this._CTBeamFormingMicrophoneCount];
+                this._CTBeamFormingMicrophone = new CBMACTMicrophone[(Int32)this._CTBeamFormingMicrophoneCount];
                 this._CTSpeakerOutputCount = 0;
-                this._CTSpeakerOutput = new CCTSpeakerOutput[(Int32)this._CTSpeakerOutputCount];
+                this._CTSpeakerOutput = new CBMACTSpeakerOutput[(Int32)this._CTSpeakerOutputCount];
                 this._CTHBeamFormingMicrophoneCount = 0;
-                this._CTHBeamFormingMicrophone = new CCTHBeamFormingMicrophone[(Int32)this._CTHBeamFormingMicrophoneCount];
+                this._CTHBeamFormingMicrophone = new CBMACTHMicrophone[(Int32)this._CTHBeamFormingMicrophoneCount];
                 this._CTHSpeakerOutputCount = 0;
-                this._CTHSpeakerOutput = new CCTHSpeakerOutput[(Int32)this._CTHSpeakerOutputCount];
+                this._CTHSpeakerOutput = new CBMACTHSpeakerOutput[(Int32)this._CTHSpeakerOutputCount];
                 this._CT2BeamFormingMicrophoneCount = 0;
-                this._CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone[(Int32)this._CT2BeamFormingMicrophoneCount];
+                this._CT2BeamFormingMicrophone = new CBMA360Microphone[(Int32)this._CT2BeamFormingMicrophoneCount];
                 this._CT2SpeakerOutputCount = 0;
-                this._CT2SpeakerOutput = new CCT2SpeakerOutput[(Int32)this._CT2SpeakerOutputCount];
+                this._CT2SpeakerOutput = new CBMA360SpeakerOutput[(Int32)this._CT2SpeakerOutputCount];
                 this._VoiceLiftCount = 0;
                 this._VoiceLift = new CVoiceLift[(Int32)this._VoiceLiftCount];
                 this._Dialog360MicrophoneCount = 0;
@@ -835,7 +835,7 @@ namespace DmsProtocol_V1
         // BeamFormingMicrophone
         //------------------------------------------------------   
         #region BeamFormingMicrophone
-        public CBeamFormingMicrophone[] BeamFormingMicrophone
+        public CBMA2Microphone[] BeamFormingMicrophone
         {
             get
             {
@@ -853,7 +853,7 @@ namespace DmsProtocol_V1
         // DialogMicrophone
         //------------------------------------------------------   
         #region DialogMicrophone
-        public CDialogMicrophone[] DialogMicrophone
+        public CD20Microphone[] DialogMicrophone
         {
             get
             {
@@ -907,7 +907,7 @@ namespace DmsProtocol_V1
         // HuddleAuxReceive
         //------------------------------------------------------   
         #region HuddleAuxReceive
-        public CHuddleAuxReceive[] HuddleAuxReceive
+        public CAuxReceive[] HuddleAuxReceive
         {
             get
             {
@@ -925,7 +925,7 @@ namespace DmsProtocol_V1
         // HuddleAuxTransmit
         //------------------------------------------------------   
         #region HuddleAuxTransmit
-        public CHuddleAuxTransmit[] HuddleAuxTransmit
+        public CAuxTransmit[] HuddleAuxTransmit
         {
             get
             {
@@ -1087,7 +1087,7 @@ namespace DmsProtocol_V1
         // CTBeamFormingMicrophone
         //------------------------------------------------------   
         #region CTBeamFormingMicrophone
-        public CCTBeamFormingMicrophone[] CTBeamFormingMicrophone
+        public CBMACTMicrophone[] CTBeamFormingMicrophone
         {
             get
             {
@@ -1105,7 +1105,7 @@ namespace DmsProtocol_V1
         // CTSpeakerOutput
         //------------------------------------------------------   
         #region CTSpeakerOutput
-        public CCTSpeakerOutput[] CTSpeakerOutput
+        public CBMACTSpeakerOutput[] CTSpeakerOutput
         {
             get
             {
@@ -1123,7 +1123,7 @@ namespace DmsProtocol_V1
         // CTHBeamFormingMicrophone
         //------------------------------------------------------   
         #region CTHBeamFormingMicrophone
-        public CCTHBeamFormingMicrophone[] CTHBeamFormingMicrophone
+        public CBMACTHMicrophone[] CTHBeamFormingMicrophone
         {
             get
             {
@@ -1141,7 +1141,7 @@ namespace DmsProtocol_V1
         // CTHSpeakerOutput
         //------------------------------------------------------   
         #region CTHSpeakerOutput
-        public CCTHSpeakerOutput[] CTHSpeakerOutput
+        public CBMACTHSpeakerOutput[] CTHSpeakerOutput
         {
             get
             {
@@ -1159,7 +1159,7 @@ namespace DmsProtocol_V1
         // CT2BeamFormingMicrophone
         //------------------------------------------------------   
         #region CT2BeamFormingMicrophone
-        public CCT2BeamFormingMicrophone[] CT2BeamFormingMicrophone
+        public CBMA360Microphone[] CT2BeamFormingMicrophone
         {
             get
             {
@@ -1177,7 +1177,7 @@ namespace DmsProtocol_V1
         // CT2SpeakerOutput
         //------------------------------------------------------   
         #region CT2SpeakerOutput
-        public CCT2SpeakerOutput[] CT2SpeakerOutput
+        public CBMA360SpeakerOutput[] CT2SpeakerOutput
         {
             get
             {

@@ -596,7 +596,7 @@ namespace DmsProtocol_V1
                 case "BeamFormingMicrophone_BeamFormingMicrophone":
                     {
                         if (this.BeamFormingMicrophone.Length != this._BeamFormingMicrophoneCount)
-                            this.BeamFormingMicrophone = new CBeamFormingMicrophone[(int)(this._BeamFormingMicrophoneCount)];
+                            this.BeamFormingMicrophone = new CBMA2Microphone[(int)(this._BeamFormingMicrophoneCount)];
 
                         foreach (XElement tmpElementCBeamFormingMicrophone in valueElement.Nodes())
                         {
@@ -608,7 +608,7 @@ namespace DmsProtocol_V1
                                 if (!IsArrayIndexInRange(this.BeamFormingMicrophone, CurrentElementIndex, rootNode))
                                     return false;
                                 if (this.BeamFormingMicrophone[ CurrentElementIndex] == null)
-                                    this.BeamFormingMicrophone[ CurrentElementIndex] = new CBeamFormingMicrophone();
+                                    this.BeamFormingMicrophone[ CurrentElementIndex] = new CBMA2Microphone();
 
                                 retVal = this.BeamFormingMicrophone[ CurrentElementIndex].FromXml(tmpElementCBeamFormingMicrophone, "", isCopy, sendNotifications);
                                 if (!retVal)
@@ -627,7 +627,7 @@ namespace DmsProtocol_V1
                 case "DialogMicrophone_DialogMicrophone":
                     {
                         if (this.DialogMicrophone.Length != this._DialogMicrophoneCount)
-                            this.DialogMicrophone = new CDialogMicrophone[(int)(this._DialogMicrophoneCount)];
+                            this.DialogMicrophone = new CD20Microphone[(int)(this._DialogMicrophoneCount)];
 
                         foreach (XElement tmpElementCDialogMicrophone in valueElement.Nodes())
                         {
@@ -639,7 +639,7 @@ namespace DmsProtocol_V1
                                 if (!IsArrayIndexInRange(this.DialogMicrophone, CurrentElementIndex, rootNode))
                                     return false;
                                 if (this.DialogMicrophone[ CurrentElementIndex] == null)
-                                    this.DialogMicrophone[ CurrentElementIndex] = new CDialogMicrophone();
+                                    this.DialogMicrophone[ CurrentElementIndex] = new CD20Microphone();
 
                                 retVal = this.DialogMicrophone[ CurrentElementIndex].FromXml(tmpElementCDialogMicrophone, "", isCopy, sendNotifications);
                                 if (!retVal)
@@ -720,7 +720,7 @@ namespace DmsProtocol_V1
                 case "HuddleAuxReceive_HuddleAuxReceive":
                     {
                         if (this.HuddleAuxReceive.Length != this._HuddleAuxReceiveCount)
-                            this.HuddleAuxReceive = new CHuddleAuxReceive[(int)(this._HuddleAuxReceiveCount)];
+                            this.HuddleAuxReceive = new CAuxReceive[(int)(this._HuddleAuxReceiveCount)];
 
                         foreach (XElement tmpElementCHuddleAuxReceive in valueElement.Nodes())
                         {
@@ -732,7 +732,7 @@ namespace DmsProtocol_V1
                                 if (!IsArrayIndexInRange(this.HuddleAuxReceive, CurrentElementIndex, rootNode))
                                     return false;
                                 if (this.HuddleAuxReceive[ CurrentElementIndex] == null)
-                                    this.HuddleAuxReceive[ CurrentElementIndex] = new CHuddleAuxReceive();
+                                    this.HuddleAuxReceive[ CurrentElementIndex] = new CAuxReceive();
 
                                 retVal = this.HuddleAuxReceive[ CurrentElementIndex].FromXml(tmpElementCHuddleAuxReceive, "", isCopy, sendNotifications);
                                 if (!retVal)
@@ -751,7 +751,7 @@ namespace DmsProtocol_V1
                 case "HuddleAuxTransmit_HuddleAuxTransmit":
                     {
                         if (this.HuddleAuxTransmit.Length != this._HuddleAuxTransmitCount)
-                            this.HuddleAuxTransmit = new CHuddleAuxTransmit[(int)(this._HuddleAuxTransmitCount)];
+                            this.HuddleAuxTransmit = new CAuxTransmit[(int)(this._HuddleAuxTransmitCount)];
 
                         foreach (XElement tmpElementCHuddleAuxTransmit in valueElement.Nodes())
                         {
@@ -763,7 +763,7 @@ namespace DmsProtocol_V1
                                 if (!IsArrayIndexInRange(this.HuddleAuxTransmit, CurrentElementIndex, rootNode))
                                     return false;
                                 if (this.HuddleAuxTransmit[ CurrentElementIndex] == null)
-                                    this.HuddleAuxTransmit[ CurrentElementIndex] = new CHuddleAuxTransmit();
+                                    this.HuddleAuxTransmit[ CurrentElementIndex] = new CAuxTransmit();
 
                                 retVal = this.HuddleAuxTransmit[ CurrentElementIndex].FromXml(tmpElementCHuddleAuxTransmit, "", isCopy, sendNotifications);
                                 if (!retVal)
@@ -1030,7 +1030,7 @@ namespace DmsProtocol_V1
                 case "CTBeamFormingMicrophone_CTBeamFormingMicrophone":
                     {
                         if (this.CTBeamFormingMicrophone.Length != this._CTBeamFormingMicrophoneCount)
-                            this.CTBeamFormingMicrophone = new CCTBeamFormingMicrophone[(int)(this._CTBeamFormingMicrophoneCount)];
+                            this.CTBeamFormingMicrophone = new CBMACTMicrophone[(int)(this._CTBeamFormingMicrophoneCount)];
 
                         foreach (XElement tmpElementCCTBeamFormingMicrophone in valueElement.Nodes())
                         {
@@ -1042,7 +1042,7 @@ namespace DmsProtocol_V1
                                 if (!IsArrayIndexInRange(this.CTBeamFormingMicrophone, CurrentElementIndex, rootNode))
                                     return false;
                                 if (this.CTBeamFormingMicrophone[ CurrentElementIndex] == null)
-                                    this.CTBeamFormingMicrophone[ CurrentElementIndex] = new CCTBeamFormingMicrophone();
+                                    this.CTBeamFormingMicrophone[ CurrentElementIndex] = new CBMACTMicrophone();
 
                                 retVal = this.CTBeamFormingMicrophone[ CurrentElementIndex].FromXml(tmpElementCCTBeamFormingMicrophone, "", isCopy, sendNotifications);
                                 if (!retVal)
@@ -1061,7 +1061,7 @@ namespace DmsProtocol_V1
                 case "CTSpeakerOutput_CTSpeakerOutput":
                     {
                         if (this.CTSpeakerOutput.Length != this._CTSpeakerOutputCount)
-                            this.CTSpeakerOutput = new CCTSpeakerOutput[(int)(this._CTSpeakerOutputCount)];
+                            this.CTSpeakerOutput = new CBMACTSpeakerOutput[(int)(this._CTSpeakerOutputCount)];
 
                         foreach (XElement tmpElementCCTSpeakerOutput in valueElement.Nodes())
                         {
@@ -1073,7 +1073,7 @@ namespace DmsProtocol_V1
                                 if (!IsArrayIndexInRange(this.CTSpeakerOutput, CurrentElementIndex, rootNode))
                                     return false;
                                 if (this.CTSpeakerOutput[ CurrentElementIndex] == null)
-                                    this.CTSpeakerOutput[ CurrentElementIndex] = new CCTSpeakerOutput();
+                                    this.CTSpeakerOutput[ CurrentElementIndex] = new CBMACTSpeakerOutput();
 
                                 retVal = this.CTSpeakerOutput[ CurrentElementIndex].FromXml(tmpElementCCTSpeakerOutput, "", isCopy, sendNotifications);
                                 if (!retVal)
@@ -1092,7 +1092,7 @@ namespace DmsProtocol_V1
                 case "CTHBeamFormingMicrophone_CTHBeamFormingMicrophone":
                     {
                         if (this.CTHBeamFormingMicrophone.Length != this._CTHBeamFormingMicrophoneCount)
-                            this.CTHBeamFormingMicrophone = new CCTHBeamFormingMicrophone[(int)(this._CTHBeamFormingMicrophoneCount)];
+                            this.CTHBeamFormingMicrophone = new CBMACTHMicrophone[(int)(this._CTHBeamFormingMicrophoneCount)];
 
                         foreach (XElement tmpElementCCTHBeamFormingMicrophone in valueElement.Nodes())
                         {
@@ -1104,7 +1104,7 @@ namespace DmsProtocol_V1
                                 if (!IsArrayIndexInRange(this.CTHBeamFormingMicrophone, CurrentElementIndex, rootNode))
                                     return false;
                                 if (this.CTHBeamFormingMicrophone[ CurrentElementIndex] == null)
-                                    this.CTHBeamFormingMicrophone[ CurrentElementIndex] = new CCTHBeamFormingMicrophone();
+                                    this.CTHBeamFormingMicrophone[ CurrentElementIndex] = new CBMACTHMicrophone();
 
                                 retVal = this.CTHBeamFormingMicrophone[ CurrentElementIndex].FromXml(tmpElementCCTHBeamFormingMicrophone, "", isCopy, sendNotifications);
                                 if (!retVal)
@@ -1123,7 +1123,7 @@ namespace DmsProtocol_V1
                 case "CTHSpeakerOutput_CTHSpeakerOutput":
                     {
                         if (this.CTHSpeakerOutput.Length != this._CTHSpeakerOutputCount)
-                            this.CTHSpeakerOutput = new CCTHSpeakerOutput[(int)(this._CTHSpeakerOutputCount)];
+                            this.CTHSpeakerOutput = new CBMACTHSpeakerOutput[(int)(this._CTHSpeakerOutputCount)];
 
                         foreach (XElement tmpElementCCTHSpeakerOutput in valueElement.Nodes())
                         {
@@ -1135,7 +1135,7 @@ namespace DmsProtocol_V1
                                 if (!IsArrayIndexInRange(this.CTHSpeakerOutput, CurrentElementIndex, rootNode))
                                     return false;
                                 if (this.CTHSpeakerOutput[ CurrentElementIndex] == null)
-                                    this.CTHSpeakerOutput[ CurrentElementIndex] = new CCTHSpeakerOutput();
+                                    this.CTHSpeakerOutput[ CurrentElementIndex] = new CBMACTHSpeakerOutput();
 
                                 retVal = this.CTHSpeakerOutput[ CurrentElementIndex].FromXml(tmpElementCCTHSpeakerOutput, "", isCopy, sendNotifications);
                                 if (!retVal)
@@ -1154,7 +1154,7 @@ namespace DmsProtocol_V1
                 case "CT2BeamFormingMicrophone_CT2BeamFormingMicrophone":
                     {
                         if (this.CT2BeamFormingMicrophone.Length != this._CT2BeamFormingMicrophoneCount)
-                            this.CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone[(int)(this._CT2BeamFormingMicrophoneCount)];
+                            this.CT2BeamFormingMicrophone = new CBMA360Microphone[(int)(this._CT2BeamFormingMicrophoneCount)];
 
                         foreach (XElement tmpElementCCT2BeamFormingMicrophone in valueElement.Nodes())
                         {
@@ -1166,7 +1166,7 @@ namespace DmsProtocol_V1
                                 if (!IsArrayIndexInRange(this.CT2BeamFormingMicrophone, CurrentElementIndex, rootNode))
                                     return false;
                                 if (this.CT2BeamFormingMicrophone[ CurrentElementIndex] == null)
-                                    this.CT2BeamFormingMicrophone[ CurrentElementIndex] = new CCT2BeamFormingMicrophone();
+                                    this.CT2BeamFormingMicrophone[ CurrentElementIndex] = new CBMA360Microphone();
 
                                 retVal = this.CT2BeamFormingMicrophone[ CurrentElementIndex].FromXml(tmpElementCCT2BeamFormingMicrophone, "", isCopy, sendNotifications);
                                 if (!retVal)
@@ -1185,7 +1185,7 @@ namespace DmsProtocol_V1
                 case "CT2SpeakerOutput_CT2SpeakerOutput":
                     {
                         if (this.CT2SpeakerOutput.Length != this._CT2SpeakerOutputCount)
-                            this.CT2SpeakerOutput = new CCT2SpeakerOutput[(int)(this._CT2SpeakerOutputCount)];
+                            this.CT2SpeakerOutput = new CBMA360SpeakerOutput[(int)(this._CT2SpeakerOutputCount)];
 
                         foreach (XElement tmpElementCCT2SpeakerOutput in valueElement.Nodes())
                         {
@@ -1197,7 +1197,7 @@ namespace DmsProtocol_V1
                                 if (!IsArrayIndexInRange(this.CT2SpeakerOutput, CurrentElementIndex, rootNode))
                                     return false;
                                 if (this.CT2SpeakerOutput[ CurrentElementIndex] == null)
-                                    this.CT2SpeakerOutput[ CurrentElementIndex] = new CCT2SpeakerOutput();
+                                    this.CT2SpeakerOutput[ CurrentElementIndex] = new CBMA360SpeakerOutput();
 
                                 retVal = this.CT2SpeakerOutput[ CurrentElementIndex].FromXml(tmpElementCCT2SpeakerOutput, "", isCopy, sendNotifications);
                                 if (!retVal)

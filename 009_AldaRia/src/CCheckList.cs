@@ -40,7 +40,7 @@ namespace DmsProtocol_V1
       public string Version;
     }
     private SCheckList _CheckList;
-    private CCheckListObject[] _CheckListObjects;
+    private CCheckListItem[] _CheckListObjects;
     private UInt32 _CheckListObjectsCount;
 
     protected bool _SendNotification = true;
@@ -49,7 +49,7 @@ namespace DmsProtocol_V1
     {
       this._CheckList.Version = System.String.Empty;
       this._CheckListObjectsCount = 0;
-      this._CheckListObjects = new CCheckListObject[_CheckListObjectsCount];
+      this._CheckListObjects = new CCheckListItem[_CheckListObjectsCount];
       this.SetDefaultValues();
     }
     public CCheckList(CCheckList checklist)
@@ -94,7 +94,10 @@ namespace DmsProtocol_V1
         }
       }
     }
-    public CCheckListObject[] CheckListObjects
+    /// <summary>The items under the name callers use.</summary>
+    public CCheckListItem[] CheckListItem { get { return CheckListObjects; } set { CheckListObjects = value; } }
+
+    public CCheckListItem[] CheckListObjects
     {
       get { return this._CheckListObjects; }
       set 
@@ -122,20 +125,20 @@ namespace DmsProtocol_V1
     {
       this.Version = "";
       this._CheckListObjectsCount = 0;
-      this.CheckListObjects = new CCheckListObject[this._CheckListObjectsCount];
+      this.CheckListObjects = new CCheckListItem[this._CheckListObjectsCount];
       for(int index = 0; index < this._CheckListObjects.Length; index++)
       {
-        this.CheckListObjects[index] = new CCheckListObject();
+        this.CheckListObjects[index] = new CCheckListItem();
       }
     }
 
     public  void SetValues(CCheckList checklist)
     {
       this.Version = checklist.Version;
-      this.CheckListObjects = new CCheckListObject[checklist.CheckListObjects.Length];
+      this.CheckListObjects = new CCheckListItem[checklist.CheckListObjects.Length];
       for (int index = 0; index < this.CheckListObjects.Length; index++)
       {
-        this.CheckListObjects[index] = new CCheckListObject(checklist.CheckListObjects[index]);
+        this.CheckListObjects[index] = new CCheckListItem(checklist.CheckListObjects[index]);
       }
     }
 
@@ -219,11 +222,11 @@ namespace DmsProtocol_V1
           else
           {
             this._CheckListObjectsCount = checkListObjectsCount;
-            this._CheckListObjects = new CCheckListObject[this._CheckListObjectsCount];
+            this._CheckListObjects = new CCheckListItem[this._CheckListObjectsCount];
             for (int index = 0; index < this._CheckListObjectsCount; index++)
             {
               C1Packet.SPayload checklistobjectPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref position);
-              this.CheckListObjects[index] = new CCheckListObject();
+              this.CheckListObjects[index] = new CCheckListItem();
               if (!this.CheckListObjects[index].SetPayloadData(checklistobjectPayload, isCopy, sendNotifications))
               {
                 returnValue = false;
@@ -326,7 +329,7 @@ namespace DmsProtocol_V1
           case "CheckListObjects_CheckListObject":
             if (this.CheckListObjects.Length != this._CheckListObjectsCount)
             {
-              this.CheckListObjects = new CCheckListObject[this._CheckListObjectsCount];
+              this.CheckListObjects = new CCheckListItem[this._CheckListObjectsCount];
             }
             foreach (XElement subnode in node.Nodes())
             {
@@ -338,7 +341,7 @@ namespace DmsProtocol_V1
                   index = Convert.ToUInt32(subnode.Attributes("XmlArrayIndex").FirstOrDefault().Value);
                   if (this.CheckListObjects[index] == null)
                   {
-                    this.CheckListObjects[index] = new CCheckListObject();
+                    this.CheckListObjects[index] = new CCheckListItem();
                   }
                   returnValue = this.CheckListObjects[index].FromXml(subnode, "", isCopy, sendNotifications);;
                   if (!returnValue)
@@ -398,14 +401,14 @@ namespace DmsProtocol_V1
 
     private void SetCheckListObjectsArray()
     {
-      this._CheckListObjects = new CCheckListObject[_CheckListObjectsCount];
+      this._CheckListObjects = new CCheckListItem[_CheckListObjectsCount];
       for (int index = 0; index < this._CheckListObjectsCount; index++)
       {
-        this._CheckListObjects[index] = new CCheckListObject();
+        this._CheckListObjects[index] = new CCheckListItem();
       }
     }
 
-    public bool CheckListObjectsEquals(CCheckListObject[] other)
+    public bool CheckListObjectsEquals(CCheckListItem[] other)
     {
       bool equal = true;
       if (this._CheckListObjects.Length != other.Length)

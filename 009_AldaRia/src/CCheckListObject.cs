@@ -15,7 +15,7 @@ namespace DmsProtocol_V1
     /// nodes of the same type, which it can write to and read from a packet payload and an XML
     /// element.
     /// </summary>
-    public class CCheckListObject : IRRoomRObj, INotifyPropertyChanged
+    public class CCheckListItem : IRRoomRObj, INotifyPropertyChanged
     {
         // Structure containing only the properties need to be serialized
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
@@ -32,7 +32,7 @@ namespace DmsProtocol_V1
         /// ToXml and FromXml together.
         /// </summary>
         private     SCheckListObject                _CheckListObject;
-        private     CCheckListObject[]              _Children;
+        private     CCheckListItem[]              _Children;
         /// <summary>
         /// Kept equal to _Children.Length by the Children setter and by SetPayloadData; FromXml
         /// sets it from the "_ChildrenCount" attribute before the array is resized, so for a moment
@@ -54,7 +54,7 @@ namespace DmsProtocol_V1
         protected   bool                            _SendNotification = true;
 
 
-        public CCheckListObject()
+        public CCheckListItem()
         {
             _CheckListObject.Name = String.Empty;
             _CheckListObject.ItemId = String.Empty;
@@ -62,23 +62,23 @@ namespace DmsProtocol_V1
 
             // Starts as an empty array, not null, so Length, the copy loops and ChildrenEquals
             // work before any children are set.
-            _Children = new CCheckListObject[_ChildrenCount];
+            _Children = new CCheckListItem[_ChildrenCount];
             SetDefaultValues();
         }
 
-        public CCheckListObject(CCheckListObject checklistobject)
+        public CCheckListItem(CCheckListItem checklistobject)
             : this()
         {
             SetValues(checklistobject);
         }
 
-        public CCheckListObject(C1Packet.SPayload payload)
+        public CCheckListItem(C1Packet.SPayload payload)
             : this()
         {
             SetPayloadData(payload);
         }
 
-        public CCheckListObject(byte[] data)
+        public CCheckListItem(byte[] data)
             : this()
         {
             uint                            ByteReadCount = 0;
@@ -88,7 +88,7 @@ namespace DmsProtocol_V1
             SetPayloadData(Payload);
         }
 
-        ~CCheckListObject()
+        ~CCheckListItem()
         {
         }
 
@@ -180,7 +180,13 @@ namespace DmsProtocol_V1
             }
         }
 
-        public CCheckListObject[] Children
+        /// <summary>The item's id under the name callers use.</summary>
+        public string ItemID { get { return ItemId; } set { ItemId = value; } }
+
+        /// <summary>The child items under the name callers use.</summary>
+        public CCheckListItem[] CheckListItem { get { return Children; } set { Children = value; } }
+
+        public CCheckListItem[] Children
         {
             get
             {
@@ -422,10 +428,10 @@ namespace DmsProtocol_V1
             _ChildrenCount = 0;
             // Goes through the Children setter so that _ChildrenCount is reset together with the
             // array; with a count of 0 the loop below never runs.
-            Children = new CCheckListObject[_ChildrenCount];
+            Children = new CCheckListItem[_ChildrenCount];
             for(int i=0; i<_Children.Length; i++)
             {
-                Children[i] = new CCheckListObject();
+                Children[i] = new CCheckListItem();
             }
         }
 
@@ -434,15 +440,15 @@ namespace DmsProtocol_V1
         /// through its setter, so validation and clamping apply and each assignment can raise a
         /// notification.
         /// </summary>
-        public void SetValues(CCheckListObject checklistobject)
+        public void SetValues(CCheckListItem checklistobject)
         {
             Name = checklistobject.Name;
             ItemId = checklistobject.ItemId;
             ItemState = checklistobject.ItemState;
-            Children = new CCheckListObject[checklistobject.Children.Length];
+            Children = new CCheckListItem[checklistobject.Children.Length];
             for(int i=0; i<Children.Length; i++)
             {
-                Children[i] = new CCheckListObject(checklistobject.Children[i]);
+                Children[i] = new CCheckListItem(checklistobject.Children[i]);
             }
         }
 
@@ -453,11 +459,11 @@ namespace DmsProtocol_V1
         public override bool Equals(object other)
         {
             return (
-                other is CCheckListObject &&
-                _CheckListObject.Name == ((CCheckListObject)other)._CheckListObject.Name &&
-                _CheckListObject.ItemId == ((CCheckListObject)other)._CheckListObject.ItemId &&
-                _CheckListObject.ItemState == ((CCheckListObject)other)._CheckListObject.ItemState &&
-                ChildrenEquals(((CCheckListObject)other)._Children)
+                other is CCheckListItem &&
+                _CheckListObject.Name == ((CCheckListItem)other)._CheckListObject.Name &&
+                _CheckListObject.ItemId == ((CCheckListItem)other)._CheckListObject.ItemId &&
+                _CheckListObject.ItemState == ((CCheckListItem)other)._CheckListObject.ItemState &&
+                ChildrenEquals(((CCheckListItem)other)._Children)
             );
         }
 
@@ -581,11 +587,11 @@ namespace DmsProtocol_V1
                     _ChildrenCount = ChildrenCount;
                     // Replaced directly and not through the Children setter, so the count and the
                     // array change together before the children are filled.
-                    _Children = new CCheckListObject[_ChildrenCount];
+                    _Children = new CCheckListItem[_ChildrenCount];
                     for(int i=0; i<(int)_ChildrenCount; i++)
                     {
                         PayloadChildren = C1Packet.ByteArrayToPayload(payload.Payload, ref ByteIndex);
-                        Children[i] = new CCheckListObject();
+                        Children[i] = new CCheckListItem();
                         // Stops at the first child that fails; the remaining entries stay null.
                         if(Children[i].SetPayloadData(PayloadChildren, isCopy, sendNotifications) == false)
                         {
@@ -738,7 +744,7 @@ namespace DmsProtocol_V1
                         // size matches.
                         if(Children.Length != _ChildrenCount)
                         {
-                            Children = new CCheckListObject[_ChildrenCount];
+                            Children = new CCheckListItem[_ChildrenCount];
                         }
 
                         // Loop through all the Children
@@ -752,7 +758,7 @@ namespace DmsProtocol_V1
                                     ArrayCount = (uint)Convert.ToUInt32(NestedElement.Attributes("XmlArrayIndex").FirstOrDefault().Value);
                                     if(Children[ArrayCount] == null)
                                     {
-                                        Children[ArrayCount] = new CCheckListObject();
+                                        Children[ArrayCount] = new CCheckListItem();
                                     }
                                     Result = Children[ArrayCount].FromXml(NestedElement, "", isCopy, sendNotifications);
                                     if(Result == false)
@@ -850,10 +856,10 @@ namespace DmsProtocol_V1
         /// </summary>
         private void SetChildrenArray()
         {
-            _Children = new CCheckListObject[_ChildrenCount];
+            _Children = new CCheckListItem[_ChildrenCount];
             for(int i=0; i<(int)_ChildrenCount; i++)
             {
-                _Children[i] = new CCheckListObject();
+                _Children[i] = new CCheckListItem();
             }
         }
 
@@ -861,7 +867,7 @@ namespace DmsProtocol_V1
         /// Other must not be null. The arrays have to match in length and each pair of children
         /// must be equal in order.
         /// </summary>
-        public bool ChildrenEquals(CCheckListObject[] other)
+        public bool ChildrenEquals(CCheckListItem[] other)
         {
             bool                            result = true;
 

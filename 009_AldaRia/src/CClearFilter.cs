@@ -471,7 +471,7 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// Unlike CCheckListObject, isCopy has no effect here, and LocationID is read with its
+        /// Unlike CCheckListItem, isCopy has no effect here, and LocationID is read with its
         /// default arguments, so the notification setting is not passed down to it.
         /// </summary>
         public virtual bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)

@@ -192,7 +192,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Order-sensitive comparison of the Dialog microphone list.
         /// </summary>
-        public bool DialogMicrophonesEquals(CDialogMicrophone[] other)
+        public bool DialogMicrophonesEquals(CD20Microphone[] other)
         {
             bool equal = true;
             if (_DialogMicrophones.Length != other.Length)
@@ -255,7 +255,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Order-sensitive comparison of the huddle aux receive list.
         /// </summary>
-        public bool HuddleAuxReceivesEquals(CHuddleAuxReceive[] other)
+        public bool HuddleAuxReceivesEquals(CAuxReceive[] other)
         {
             bool equal = true;
             if (_HuddleAuxReceives.Length != other.Length)
@@ -276,7 +276,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Order-sensitive comparison of the huddle aux transmit list.
         /// </summary>
-        public bool HuddleAuxTransmitsEquals(CHuddleAuxTransmit[] other)
+        public bool HuddleAuxTransmitsEquals(CAuxTransmit[] other)
         {
             bool equal = true;
             if (_HuddleAuxTransmits.Length != other.Length)
@@ -445,7 +445,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Order-sensitive comparison of the CT beamforming microphone list.
         /// </summary>
-        public bool CTBeamformingMicrophonesEquals(CCTBeamFormingMicrophone[] other)
+        public bool CTBeamformingMicrophonesEquals(CBMACTMicrophone[] other)
         {
             bool equal = true;
             if (_CTBeamformingMicrophones.Length != other.Length)
@@ -487,7 +487,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Order-sensitive comparison of the CT speaker output list.
         /// </summary>
-        public bool CTSpeakerOutputEquals(CCTSpeakerOutput[] other)
+        public bool CTSpeakerOutputEquals(CBMACTSpeakerOutput[] other)
         {
             bool equal = true;
             if (_CTSpeakerOutput.Length != other.Length)
@@ -529,7 +529,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Order-sensitive comparison of the CTH beamforming microphone list.
         /// </summary>
-        public bool CTHBeamformingMicrophonesEquals(CCTHBeamFormingMicrophone[] other)
+        public bool CTHBeamformingMicrophonesEquals(CBMACTHMicrophone[] other)
         {
             bool equal = true;
             if (_CTHBeamformingMicrophones.Length != other.Length)
@@ -550,7 +550,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Order-sensitive comparison of the CTH speaker output list.
         /// </summary>
-        public bool CTHSpeakerOutputEquals(CCTHSpeakerOutput[] other)
+        public bool CTHSpeakerOutputEquals(CBMACTHSpeakerOutput[] other)
         {
             bool equal = true;
             if (_CTHSpeakerOutput.Length != other.Length)
@@ -571,7 +571,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Order-sensitive comparison of the CT2 beamforming microphone list.
         /// </summary>
-        public bool CT2BeamFormingMicrophoneEquals(CCT2BeamFormingMicrophone[] other)
+        public bool CT2BeamFormingMicrophoneEquals(CBMA360Microphone[] other)
         {
             bool equal = true;
             if (_CT2BeamFormingMicrophone.Length != other.Length)
@@ -592,7 +592,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Order-sensitive comparison of the CT2 speaker output list.
         /// </summary>
-        public bool CT2SpeakerOutputEquals(CCT2SpeakerOutput[] other)
+        public bool CT2SpeakerOutputEquals(CBMA360SpeakerOutput[] other)
         {
             bool equal = true;
             if (_CT2SpeakerOutput.Length != other.Length)

@@ -132,10 +132,10 @@ namespace DmsProtocol_V1
                 SpeakerOutput[i1].ID = (uint)i1;
             }
             _BeamFormingMicrophonesCount = 0;
-            BeamFormingMicrophones = new CBeamFormingMicrophone[_BeamFormingMicrophonesCount];
+            BeamFormingMicrophones = new CBMA2Microphone[_BeamFormingMicrophonesCount];
             for (int i1 = 0; i1 < _BeamFormingMicrophones.Length; i1++)
             {
-                BeamFormingMicrophones[i1] = new CBeamFormingMicrophone();
+                BeamFormingMicrophones[i1] = new CBMA2Microphone();
                 BeamFormingMicrophones[i1].ID = (uint)i1;
             }
             _GatingGroupPropsObjsCount = 0;
@@ -232,10 +232,10 @@ namespace DmsProtocol_V1
                 OutputRefPropsArray[i1].ID = (uint)i1;
             }
             _DialogMicrophonesCount = 0;
-            DialogMicrophones = new CDialogMicrophone[_DialogMicrophonesCount];
+            DialogMicrophones = new CD20Microphone[_DialogMicrophonesCount];
             for (int i1 = 0; i1 < _DialogMicrophones.Length; i1++)
             {
-                DialogMicrophones[i1] = new CDialogMicrophone();
+                DialogMicrophones[i1] = new CD20Microphone();
                 DialogMicrophones[i1].ID = (uint)i1;
             }
             _UsbReceiveExpsCount = 0;
@@ -253,17 +253,17 @@ namespace DmsProtocol_V1
                 UsbTransmitExps[i1].ID = (uint)i1;
             }
             _HuddleAuxReceivesCount = 0;
-            HuddleAuxReceives = new CHuddleAuxReceive[_HuddleAuxReceivesCount];
+            HuddleAuxReceives = new CAuxReceive[_HuddleAuxReceivesCount];
             for (int i1 = 0; i1 < _HuddleAuxReceives.Length; i1++)
             {
-                HuddleAuxReceives[i1] = new CHuddleAuxReceive();
+                HuddleAuxReceives[i1] = new CAuxReceive();
                 HuddleAuxReceives[i1].ID = (uint)i1;
             }
             _HuddleAuxTransmitsCount = 0;
-            HuddleAuxTransmits = new CHuddleAuxTransmit[_HuddleAuxTransmitsCount];
+            HuddleAuxTransmits = new CAuxTransmit[_HuddleAuxTransmitsCount];
             for (int i1 = 0; i1 < _HuddleAuxTransmits.Length; i1++)
             {
-                HuddleAuxTransmits[i1] = new CHuddleAuxTransmit();
+                HuddleAuxTransmits[i1] = new CAuxTransmit();
                 HuddleAuxTransmits[i1].ID = (uint)i1;
             }
             _HuddleMicrophonesCount = 0;
@@ -316,10 +316,10 @@ namespace DmsProtocol_V1
                 HuddleProcBlocks[i1].ID = (uint)i1;
             }
             _CTBeamformingMicrophonesCount = 0;
-            CTBeamformingMicrophones = new CCTBeamFormingMicrophone[_CTBeamformingMicrophonesCount];
+            CTBeamformingMicrophones = new CBMACTMicrophone[_CTBeamformingMicrophonesCount];
             for (int i1 = 0; i1 < _CTBeamformingMicrophones.Length; i1++)
             {
-                CTBeamformingMicrophones[i1] = new CCTBeamFormingMicrophone();
+                CTBeamformingMicrophones[i1] = new CBMACTMicrophone();
                 CTBeamformingMicrophones[i1].ID = (uint)i1;
             }
             _MixerBlockCount = 0;
@@ -330,10 +330,10 @@ namespace DmsProtocol_V1
                 MixerBlock[i1].ID = (uint)i1;
             }
             _CTSpeakerOutputCount = 0;
-            CTSpeakerOutput = new CCTSpeakerOutput[_CTSpeakerOutputCount];
+            CTSpeakerOutput = new CBMACTSpeakerOutput[_CTSpeakerOutputCount];
             for (int i1 = 0; i1 < _CTSpeakerOutput.Length; i1++)
             {
-                CTSpeakerOutput[i1] = new CCTSpeakerOutput();
+                CTSpeakerOutput[i1] = new CBMACTSpeakerOutput();
                 CTSpeakerOutput[i1].ID = (uint)i1;
             }
             _MixerBlockGroupCount = 0;
@@ -344,31 +344,31 @@ namespace DmsProtocol_V1
                 MixerBlockGroup[i1].ID = (uint)i1;
             }
             _CTHBeamformingMicrophonesCount = 0;
-            CTHBeamformingMicrophones = new CCTHBeamFormingMicrophone[_CTHBeamformingMicrophonesCount];
+            CTHBeamformingMicrophones = new CBMACTHMicrophone[_CTHBeamformingMicrophonesCount];
             for (int i1 = 0; i1 < _CTHBeamformingMicrophones.Length; i1++)
             {
-                CTHBeamformingMicrophones[i1] = new CCTHBeamFormingMicrophone();
+                CTHBeamformingMicrophones[i1] = new CBMACTHMicrophone();
                 CTHBeamformingMicrophones[i1].ID = (uint)i1;
             }
             _CTHSpeakerOutputCount = 0;
-            CTHSpeakerOutput = new CCTHSpeakerOutput[_CTHSpeakerOutputCount];
+            CTHSpeakerOutput = new CBMACTHSpeakerOutput[_CTHSpeakerOutputCount];
             for (int i1 = 0; i1 < _CTHSpeakerOutput.Length; i1++)
             {
-                CTHSpeakerOutput[i1] = new CCTHSpeakerOutput();
+                CTHSpeakerOutput[i1] = new CBMACTHSpeakerOutput();
                 CTHSpeakerOutput[i1].ID = (uint)i1;
             }
             _CT2BeamFormingMicrophoneCount = 0;
-            CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone[_CT2BeamFormingMicrophoneCount];
+            CT2BeamFormingMicrophone = new CBMA360Microphone[_CT2BeamFormingMicrophoneCount];
             for (int i1 = 0; i1 < _CT2BeamFormingMicrophone.Length; i1++)
             {
-                CT2BeamFormingMicrophone[i1] = new CCT2BeamFormingMicrophone();
+                CT2BeamFormingMicrophone[i1] = new CBMA360Microphone();
                 CT2BeamFormingMicrophone[i1].ID = (uint)i1;
             }
             _CT2SpeakerOutputCount = 0;
-            CT2SpeakerOutput = new CCT2SpeakerOutput[_CT2SpeakerOutputCount];
+            CT2SpeakerOutput = new CBMA360SpeakerOutput[_CT2SpeakerOutputCount];
             for (int i1 = 0; i1 < _CT2SpeakerOutput.Length; i1++)
             {
-                CT2SpeakerOutput[i1] = new CCT2SpeakerOutput();
+                CT2SpeakerOutput[i1] = new CBMA360SpeakerOutput();
                 CT2SpeakerOutput[i1].ID = (uint)i1;
             }
             _VoiceLiftsCount = 0;

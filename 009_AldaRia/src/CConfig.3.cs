@@ -101,10 +101,10 @@ namespace DmsProtocol_V1
       {
         SpeakerOutput[i] = new CSpeakerOutput(config.SpeakerOutput[i]);
       }
-      BeamFormingMicrophones = new CBeamFormingMicrophone[config.BeamFormingMicrophones.Count()];
+      BeamFormingMicrophones = new CBMA2Microphone[config.BeamFormingMicrophones.Count()];
       for (int i = 0; i < BeamFormingMicrophones.Count(); ++i)
       {
-        BeamFormingMicrophones[i] = new CBeamFormingMicrophone(config.BeamFormingMicrophones[i]);
+        BeamFormingMicrophones[i] = new CBMA2Microphone(config.BeamFormingMicrophones[i]);
       }
       GatingGroupPropsObjs = new CGatingGroupProps[config.GatingGroupPropsObjs.Count()];
       for (int i = 0; i < GatingGroupPropsObjs.Count(); ++i)
@@ -171,10 +171,10 @@ namespace DmsProtocol_V1
       {
         OutputRefPropsArray[i] = new COutputRefProps(config.OutputRefPropsArray[i]);
       }
-      DialogMicrophones = new CDialogMicrophone[config.DialogMicrophones.Count()];
+      DialogMicrophones = new CD20Microphone[config.DialogMicrophones.Count()];
       for (int i = 0; i < DialogMicrophones.Count(); ++i)
       {
-        DialogMicrophones[i] = new CDialogMicrophone(config.DialogMicrophones[i]);
+        DialogMicrophones[i] = new CD20Microphone(config.DialogMicrophones[i]);
       }
       UsbReceiveExps = new CUsbReceiveExp[config.UsbReceiveExps.Count()];
       for (int i = 0; i < UsbReceiveExps.Count(); ++i)
@@ -186,15 +186,15 @@ namespace DmsProtocol_V1
       {
         UsbTransmitExps[i] = new CUsbTransmitExp(config.UsbTransmitExps[i]);
       }
-      HuddleAuxReceives = new CHuddleAuxReceive[config.HuddleAuxReceives.Count()];
+      HuddleAuxReceives = new CAuxReceive[config.HuddleAuxReceives.Count()];
       for (int i = 0; i < HuddleAuxReceives.Count(); ++i)
       {
-        HuddleAuxReceives[i] = new CHuddleAuxReceive(config.HuddleAuxReceives[i]);
+        HuddleAuxReceives[i] = new CAuxReceive(config.HuddleAuxReceives[i]);
       }
-      HuddleAuxTransmits = new CHuddleAuxTransmit[config.HuddleAuxTransmits.Count()];
+      HuddleAuxTransmits = new CAuxTransmit[config.HuddleAuxTransmits.Count()];
       for (int i = 0; i < HuddleAuxTransmits.Count(); ++i)
       {
-        HuddleAuxTransmits[i] = new CHuddleAuxTransmit(config.HuddleAuxTransmits[i]);
+        HuddleAuxTransmits[i] = new CAuxTransmit(config.HuddleAuxTransmits[i]);
       }
       HuddleMicrophones = new CHuddleMicrophone[config.HuddleMicrophones.Count()];
       for (int i = 0; i < HuddleMicrophones.Count(); ++i)
@@ -231,45 +231,45 @@ namespace DmsProtocol_V1
       {
         HuddleProcBlocks[i] = new CHuddleProcBlock(config.HuddleProcBlocks[i]);
       }
-      CTBeamformingMicrophones = new CCTBeamFormingMicrophone[config.CTBeamformingMicrophones.Count()];
+      CTBeamformingMicrophones = new CBMACTMicrophone[config.CTBeamformingMicrophones.Count()];
       for (int i = 0; i < CTBeamformingMicrophones.Count(); ++i)
       {
-        CTBeamformingMicrophones[i] = new CCTBeamFormingMicrophone(config.CTBeamformingMicrophones[i]);
+        CTBeamformingMicrophones[i] = new CBMACTMicrophone(config.CTBeamformingMicrophones[i]);
       }
       MixerBlock = new CMixerBlock[config.MixerBlock.Count()];
       for (int i = 0; i < MixerBlock.Count(); ++i)
       {
         MixerBlock[i] = new CMixerBlock(config.MixerBlock[i]);
       }
-      CTSpeakerOutput = new CCTSpeakerOutput[config.CTSpeakerOutput.Count()];
+      CTSpeakerOutput = new CBMACTSpeakerOutput[config.CTSpeakerOutput.Count()];
       for (int i = 0; i < CTSpeakerOutput.Count(); ++i)
       {
-        CTSpeakerOutput[i] = new CCTSpeakerOutput(config.CTSpeakerOutput[i]);
+        CTSpeakerOutput[i] = new CBMACTSpeakerOutput(config.CTSpeakerOutput[i]);
       }
       MixerBlockGroup = new CMixerBlockGroup[config.MixerBlockGroup.Count()];
       for (int i = 0; i < MixerBlockGroup.Count(); ++i)
       {
         MixerBlockGroup[i] = new CMixerBlockGroup(config.MixerBlockGroup[i]);
       }
-      CTHBeamformingMicrophones = new CCTHBeamFormingMicrophone[config.CTHBeamformingMicrophones.Count()];
+      CTHBeamformingMicrophones = new CBMACTHMicrophone[config.CTHBeamformingMicrophones.Count()];
       for (int i = 0; i < CTHBeamformingMicrophones.Count(); ++i)
       {
-        CTHBeamformingMicrophones[i] = new CCTHBeamFormingMicrophone(config.CTHBeamformingMicrophones[i]);
+        CTHBeamformingMicrophones[i] = new CBMACTHMicrophone(config.CTHBeamformingMicrophones[i]);
       }
-      CTHSpeakerOutput = new CCTHSpeakerOutput[config.CTHSpeakerOutput.Count()];
+      CTHSpeakerOutput = new CBMACTHSpeakerOutput[config.CTHSpeakerOutput.Count()];
       for (int i = 0; i < CTHSpeakerOutput.Count(); ++i)
       {
-        CTHSpeakerOutput[i] = new CCTHSpeakerOutput(config.CTHSpeakerOutput[i]);
+        CTHSpeakerOutput[i] = new CBMACTHSpeakerOutput(config.CTHSpeakerOutput[i]);
       }
-      CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone[config.CT2BeamFormingMicrophone.Count()];
+      CT2BeamFormingMicrophone = new CBMA360Microphone[config.CT2BeamFormingMicrophone.Count()];
       for (int i = 0; i < CT2BeamFormingMicrophone.Count(); ++i)
       {
-        CT2BeamFormingMicrophone[i] = new CCT2BeamFormingMicrophone(config.CT2BeamFormingMicrophone[i]);
+        CT2BeamFormingMicrophone[i] = new CBMA360Microphone(config.CT2BeamFormingMicrophone[i]);
       }
-      CT2SpeakerOutput = new CCT2SpeakerOutput[config.CT2SpeakerOutput.Count()];
+      CT2SpeakerOutput = new CBMA360SpeakerOutput[config.CT2SpeakerOutput.Count()];
       for (int i = 0; i < CT2SpeakerOutput.Count(); ++i)
       {
-        CT2SpeakerOutput[i] = new CCT2SpeakerOutput(config.CT2SpeakerOutput[i]);
+        CT2SpeakerOutput[i] = new CBMA360SpeakerOutput(config.CT2SpeakerOutput[i]);
       }
       VoiceLifts = new CVoiceLift[config.VoiceLifts.Count()];
       for (int i = 0; i < VoiceLifts.Count(); ++i)

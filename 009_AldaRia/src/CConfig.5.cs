@@ -273,12 +273,12 @@ namespace DmsProtocol_V1
                     }
 
                     _BeamFormingMicrophonesCount = ReadElementCount(payload.Payload, ref Offset);
-                    _BeamFormingMicrophones = new CBeamFormingMicrophone[_BeamFormingMicrophonesCount];
+                    _BeamFormingMicrophones = new CBMA2Microphone[_BeamFormingMicrophonesCount];
 
                     for (int i = 0; i < _BeamFormingMicrophonesCount; i++)
                     {
                         SPayload vPayload = ByteArrayToPayload(payload.Payload, ref Offset);
-                        _BeamFormingMicrophones[i] = new CBeamFormingMicrophone();
+                        _BeamFormingMicrophones[i] = new CBMA2Microphone();
                         if (!BeamFormingMicrophones[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
@@ -469,12 +469,12 @@ namespace DmsProtocol_V1
                     }
 
                     _DialogMicrophonesCount = ReadElementCount(payload.Payload, ref Offset);
-                    _DialogMicrophones = new CDialogMicrophone[_DialogMicrophonesCount];
+                    _DialogMicrophones = new CD20Microphone[_DialogMicrophonesCount];
 
                     for (int i = 0; i < _DialogMicrophonesCount; i++)
                     {
                         SPayload vPayload = ByteArrayToPayload(payload.Payload, ref Offset);
-                        _DialogMicrophones[i] = new CDialogMicrophone();
+                        _DialogMicrophones[i] = new CD20Microphone();
                         if (!DialogMicrophones[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
@@ -511,12 +511,12 @@ namespace DmsProtocol_V1
                     }
 
                     _HuddleAuxReceivesCount = ReadElementCount(payload.Payload, ref Offset);
-                    _HuddleAuxReceives = new CHuddleAuxReceive[_HuddleAuxReceivesCount];
+                    _HuddleAuxReceives = new CAuxReceive[_HuddleAuxReceivesCount];
 
                     for (int i = 0; i < _HuddleAuxReceivesCount; i++)
                     {
                         SPayload vPayload = ByteArrayToPayload(payload.Payload, ref Offset);
-                        _HuddleAuxReceives[i] = new CHuddleAuxReceive();
+                        _HuddleAuxReceives[i] = new CAuxReceive();
                         if (!HuddleAuxReceives[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
@@ -525,12 +525,12 @@ namespace DmsProtocol_V1
                     }
 
                     _HuddleAuxTransmitsCount = ReadElementCount(payload.Payload, ref Offset);
-                    _HuddleAuxTransmits = new CHuddleAuxTransmit[_HuddleAuxTransmitsCount];
+                    _HuddleAuxTransmits = new CAuxTransmit[_HuddleAuxTransmitsCount];
 
                     for (int i = 0; i < _HuddleAuxTransmitsCount; i++)
                     {
                         SPayload vPayload = ByteArrayToPayload(payload.Payload, ref Offset);
-                        _HuddleAuxTransmits[i] = new CHuddleAuxTransmit();
+                        _HuddleAuxTransmits[i] = new CAuxTransmit();
                         if (!HuddleAuxTransmits[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
@@ -637,12 +637,12 @@ namespace DmsProtocol_V1
                     }
 
                     _CTBeamformingMicrophonesCount = ReadElementCount(payload.Payload, ref Offset);
-                    _CTBeamformingMicrophones = new CCTBeamFormingMicrophone[_CTBeamformingMicrophonesCount];
+                    _CTBeamformingMicrophones = new CBMACTMicrophone[_CTBeamformingMicrophonesCount];
 
                     for (int i = 0; i < _CTBeamformingMicrophonesCount; i++)
                     {
                         SPayload vPayload = ByteArrayToPayload(payload.Payload, ref Offset);
-                        _CTBeamformingMicrophones[i] = new CCTBeamFormingMicrophone();
+                        _CTBeamformingMicrophones[i] = new CBMACTMicrophone();
                         if (!CTBeamformingMicrophones[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
@@ -665,12 +665,12 @@ namespace DmsProtocol_V1
                     }
 
                     _CTSpeakerOutputCount = ReadElementCount(payload.Payload, ref Offset);
-                    _CTSpeakerOutput = new CCTSpeakerOutput[_CTSpeakerOutputCount];
+                    _CTSpeakerOutput = new CBMACTSpeakerOutput[_CTSpeakerOutputCount];
 
                     for (int i = 0; i < _CTSpeakerOutputCount; i++)
                     {
                         SPayload vPayload = ByteArrayToPayload(payload.Payload, ref Offset);
-                        _CTSpeakerOutput[i] = new CCTSpeakerOutput();
+                        _CTSpeakerOutput[i] = new CBMACTSpeakerOutput();
                         if (!CTSpeakerOutput[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
@@ -693,12 +693,12 @@ namespace DmsProtocol_V1
                     }
 
                     _CTHBeamformingMicrophonesCount = ReadElementCount(payload.Payload, ref Offset);
-                    _CTHBeamformingMicrophones = new CCTHBeamFormingMicrophone[_CTHBeamformingMicrophonesCount];
+                    _CTHBeamformingMicrophones = new CBMACTHMicrophone[_CTHBeamformingMicrophonesCount];
 
                     for (int i = 0; i < _CTHBeamformingMicrophonesCount; i++)
                     {
                         SPayload vPayload = ByteArrayToPayload(payload.Payload, ref Offset);
-                        _CTHBeamformingMicrophones[i] = new CCTHBeamFormingMicrophone();
+                        _CTHBeamformingMicrophones[i] = new CBMACTHMicrophone();
                         if (!CTHBeamformingMicrophones[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
@@ -707,12 +707,12 @@ namespace DmsProtocol_V1
                     }
 
                     _CTHSpeakerOutputCount = ReadElementCount(payload.Payload, ref Offset);
-                    _CTHSpeakerOutput = new CCTHSpeakerOutput[_CTHSpeakerOutputCount];
+                    _CTHSpeakerOutput = new CBMACTHSpeakerOutput[_CTHSpeakerOutputCount];
 
                     for (int i = 0; i < _CTHSpeakerOutputCount; i++)
                     {
                         SPayload vPayload = ByteArrayToPayload(payload.Payload, ref Offset);
-                        _CTHSpeakerOutput[i] = new CCTHSpeakerOutput();
+                        _CTHSpeakerOutput[i] = new CBMACTHSpeakerOutput();
                         if (!CTHSpeakerOutput[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
@@ -721,12 +721,12 @@ namespace DmsProtocol_V1
                     }
 
                     _CT2BeamFormingMicrophoneCount = ReadElementCount(payload.Payload, ref Offset);
-                    _CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone[_CT2BeamFormingMicrophoneCount];
+                    _CT2BeamFormingMicrophone = new CBMA360Microphone[_CT2BeamFormingMicrophoneCount];
 
                     for (int i = 0; i < _CT2BeamFormingMicrophoneCount; i++)
                     {
                         SPayload vPayload = ByteArrayToPayload(payload.Payload, ref Offset);
-                        _CT2BeamFormingMicrophone[i] = new CCT2BeamFormingMicrophone();
+                        _CT2BeamFormingMicrophone[i] = new CBMA360Microphone();
                         if (!CT2BeamFormingMicrophone[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
@@ -735,12 +735,12 @@ namespace DmsProtocol_V1
                     }
 
                     _CT2SpeakerOutputCount = ReadElementCount(payload.Payload, ref Offset);
-                    _CT2SpeakerOutput = new CCT2SpeakerOutput[_CT2SpeakerOutputCount];
+                    _CT2SpeakerOutput = new CBMA360SpeakerOutput[_CT2SpeakerOutputCount];
 
                     for (int i = 0; i < _CT2SpeakerOutputCount; i++)
                     {
                         SPayload vPayload = ByteArrayToPayload(payload.Payload, ref Offset);
-                        _CT2SpeakerOutput[i] = new CCT2SpeakerOutput();
+                        _CT2SpeakerOutput[i] = new CBMA360SpeakerOutput();
                         if (!CT2SpeakerOutput[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;

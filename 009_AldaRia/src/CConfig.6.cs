@@ -100,7 +100,7 @@ namespace DmsProtocol_V1
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }
-            foreach (CBeamFormingMicrophone o in _BeamFormingMicrophones)
+            foreach (CBMA2Microphone o in _BeamFormingMicrophones)
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }
@@ -148,7 +148,7 @@ namespace DmsProtocol_V1
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }
-            foreach (CDialogMicrophone o in _DialogMicrophones)
+            foreach (CD20Microphone o in _DialogMicrophones)
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }
@@ -160,11 +160,11 @@ namespace DmsProtocol_V1
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }
-            foreach (CHuddleAuxReceive o in _HuddleAuxReceives)
+            foreach (CAuxReceive o in _HuddleAuxReceives)
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }
-            foreach (CHuddleAuxTransmit o in _HuddleAuxTransmits)
+            foreach (CAuxTransmit o in _HuddleAuxTransmits)
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }
@@ -196,7 +196,7 @@ namespace DmsProtocol_V1
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }
-            foreach (CCTBeamFormingMicrophone o in _CTBeamformingMicrophones)
+            foreach (CBMACTMicrophone o in _CTBeamformingMicrophones)
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }
@@ -204,7 +204,7 @@ namespace DmsProtocol_V1
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }
-            foreach (CCTSpeakerOutput o in _CTSpeakerOutput)
+            foreach (CBMACTSpeakerOutput o in _CTSpeakerOutput)
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }
@@ -212,19 +212,19 @@ namespace DmsProtocol_V1
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }
-            foreach (CCTHBeamFormingMicrophone o in _CTHBeamformingMicrophones)
+            foreach (CBMACTHMicrophone o in _CTHBeamformingMicrophones)
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }
-            foreach (CCTHSpeakerOutput o in _CTHSpeakerOutput)
+            foreach (CBMACTHSpeakerOutput o in _CTHSpeakerOutput)
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }
-            foreach(CCT2BeamFormingMicrophone o in _CT2BeamFormingMicrophone)
+            foreach(CBMA360Microphone o in _CT2BeamFormingMicrophone)
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }
-            foreach(CCT2SpeakerOutput o in _CT2SpeakerOutput)
+            foreach(CBMA360SpeakerOutput o in _CT2SpeakerOutput)
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }

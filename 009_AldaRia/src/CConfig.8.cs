@@ -353,7 +353,7 @@ using System.ComponentModel;
                         break;
                     case "BeamFormingMicrophones":
                     case "BeamFormingMicrophones_BeamFormingMicrophone":
-                        if (BeamFormingMicrophones.Length != _BeamFormingMicrophonesCount) BeamFormingMicrophones = new CBeamFormingMicrophone[_BeamFormingMicrophonesCount];
+                        if (BeamFormingMicrophones.Length != _BeamFormingMicrophonesCount) BeamFormingMicrophones = new CBMA2Microphone[_BeamFormingMicrophonesCount];
                         foreach (var xn1 in xe.Nodes()) {
                             var xe1 = (XElement)xn1;
                             switch (xe1.Name.LocalName) {
@@ -361,7 +361,7 @@ using System.ComponentModel;
                                 case "BeamFormingMicrophones_BeamFormingMicrophone":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= BeamFormingMicrophones.Length) return false;
-                                    if (BeamFormingMicrophones[arrayIndex] == null) BeamFormingMicrophones[arrayIndex] = new CBeamFormingMicrophone();
+                                    if (BeamFormingMicrophones[arrayIndex] == null) BeamFormingMicrophones[arrayIndex] = new CBMA2Microphone();
                                     isOk = BeamFormingMicrophones[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -592,7 +592,7 @@ using System.ComponentModel;
                         break;
                     case "DialogMicrophones":
                     case "DialogMicrophones_DialogMicrophone":
-                        if (DialogMicrophones.Length != _DialogMicrophonesCount) DialogMicrophones = new CDialogMicrophone[_DialogMicrophonesCount];
+                        if (DialogMicrophones.Length != _DialogMicrophonesCount) DialogMicrophones = new CD20Microphone[_DialogMicrophonesCount];
                         foreach (var xn1 in xe.Nodes()) {
                             var xe1 = (XElement)xn1;
                             switch (xe1.Name.LocalName) {
@@ -600,7 +600,7 @@ using System.ComponentModel;
                                 case "DialogMicrophones_DialogMicrophone":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= DialogMicrophones.Length) return false;
-                                    if (DialogMicrophones[arrayIndex] == null) DialogMicrophones[arrayIndex] = new CDialogMicrophone();
+                                    if (DialogMicrophones[arrayIndex] == null) DialogMicrophones[arrayIndex] = new CD20Microphone();
                                     isOk = DialogMicrophones[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -646,7 +646,7 @@ using System.ComponentModel;
                         break;
                     case "HuddleAuxReceives":
                     case "HuddleAuxReceives_HuddleAuxReceive":
-                        if (HuddleAuxReceives.Length != _HuddleAuxReceivesCount) HuddleAuxReceives = new CHuddleAuxReceive[_HuddleAuxReceivesCount];
+                        if (HuddleAuxReceives.Length != _HuddleAuxReceivesCount) HuddleAuxReceives = new CAuxReceive[_HuddleAuxReceivesCount];
                         foreach (var xn1 in xe.Nodes()) {
                             var xe1 = (XElement)xn1;
                             switch (xe1.Name.LocalName) {
@@ -654,7 +654,7 @@ using System.ComponentModel;
                                 case "HuddleAuxReceives_HuddleAuxReceive":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= HuddleAuxReceives.Length) return false;
-                                    if (HuddleAuxReceives[arrayIndex] == null) HuddleAuxReceives[arrayIndex] = new CHuddleAuxReceive();
+                                    if (HuddleAuxReceives[arrayIndex] == null) HuddleAuxReceives[arrayIndex] = new CAuxReceive();
                                     isOk = HuddleAuxReceives[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -664,7 +664,7 @@ using System.ComponentModel;
                         break;
                     case "HuddleAuxTransmits":
                     case "HuddleAuxTransmits_HuddleAuxTransmit":
-                        if (HuddleAuxTransmits.Length != _HuddleAuxTransmitsCount) HuddleAuxTransmits = new CHuddleAuxTransmit[_HuddleAuxTransmitsCount];
+                        if (HuddleAuxTransmits.Length != _HuddleAuxTransmitsCount) HuddleAuxTransmits = new CAuxTransmit[_HuddleAuxTransmitsCount];
                         foreach (var xn1 in xe.Nodes()) {
                             var xe1 = (XElement)xn1;
                             switch (xe1.Name.LocalName) {
@@ -672,7 +672,7 @@ using System.ComponentModel;
                                 case "HuddleAuxTransmits_HuddleAuxTransmit":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= HuddleAuxTransmits.Length) return false;
-                                    if (HuddleAuxTransmits[arrayIndex] == null) HuddleAuxTransmits[arrayIndex] = new CHuddleAuxTransmit();
+                                    if (HuddleAuxTransmits[arrayIndex] == null) HuddleAuxTransmits[arrayIndex] = new CAuxTransmit();
                                     isOk = HuddleAuxTransmits[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -808,7 +808,7 @@ using System.ComponentModel;
                         break;
                     case "CTBeamformingMicrophones":
                     case "CTBeamformingMicrophones_CTBeamFormingMicrophone":
-                        if (CTBeamformingMicrophones.Length != _CTBeamformingMicrophonesCount) CTBeamformingMicrophones = new CCTBeamFormingMicrophone[_CTBeamformingMicrophonesCount];
+                        if (CTBeamformingMicrophones.Length != _CTBeamformingMicrophonesCount) CTBeamformingMicrophones = new CBMACTMicrophone[_CTBeamformingMicrophonesCount];
                         foreach (var xn1 in xe.Nodes()) {
                             var xe1 = (XElement)xn1;
                             switch (xe1.Name.LocalName) {
@@ -816,7 +816,7 @@ using System.ComponentModel;
                                 case "CTBeamformingMicrophones_CTBeamFormingMicrophone":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= CTBeamformingMicrophones.Length) return false;
-                                    if (CTBeamformingMicrophones[arrayIndex] == null) CTBeamformingMicrophones[arrayIndex] = new CCTBeamFormingMicrophone();
+                                    if (CTBeamformingMicrophones[arrayIndex] == null) CTBeamformingMicrophones[arrayIndex] = new CBMACTMicrophone();
                                     isOk = CTBeamformingMicrophones[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -844,7 +844,7 @@ using System.ComponentModel;
                         break;
                     case "CTSpeakerOutput":
                     case "CTSpeakerOutput_CTSpeakerOutput":
-                        if (CTSpeakerOutput.Length != _CTSpeakerOutputCount) CTSpeakerOutput = new CCTSpeakerOutput[_CTSpeakerOutputCount];
+                        if (CTSpeakerOutput.Length != _CTSpeakerOutputCount) CTSpeakerOutput = new CBMACTSpeakerOutput[_CTSpeakerOutputCount];
                         foreach (var xn1 in xe.Nodes()) {
                             var xe1 = (XElement)xn1;
                             switch (xe1.Name.LocalName) {
@@ -852,7 +852,7 @@ using System.ComponentModel;
                                 case "CTSpeakerOutput_CTSpeakerOutput":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= CTSpeakerOutput.Length) return false;
-                                    if (CTSpeakerOutput[arrayIndex] == null) CTSpeakerOutput[arrayIndex] = new CCTSpeakerOutput();
+                                    if (CTSpeakerOutput[arrayIndex] == null) CTSpeakerOutput[arrayIndex] = new CBMACTSpeakerOutput();
                                     isOk = CTSpeakerOutput[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -880,7 +880,7 @@ using System.ComponentModel;
                         break;
                     case "CTHBeamformingMicrophones":
                     case "CTHBeamformingMicrophones_CTHBeamFormingMicrophone":
-                        if (CTHBeamformingMicrophones.Length != _CTHBeamformingMicrophonesCount) CTHBeamformingMicrophones = new CCTHBeamFormingMicrophone[_CTHBeamformingMicrophonesCount];
+                        if (CTHBeamformingMicrophones.Length != _CTHBeamformingMicrophonesCount) CTHBeamformingMicrophones = new CBMACTHMicrophone[_CTHBeamformingMicrophonesCount];
                         foreach (var xn1 in xe.Nodes()) {
                             var xe1 = (XElement)xn1;
                             switch (xe1.Name.LocalName) {
@@ -888,7 +888,7 @@ using System.ComponentModel;
                                 case "CTHBeamformingMicrophones_CTHBeamFormingMicrophone":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= CTHBeamformingMicrophones.Length) return false;
-                                    if (CTHBeamformingMicrophones[arrayIndex] == null) CTHBeamformingMicrophones[arrayIndex] = new CCTHBeamFormingMicrophone();
+                                    if (CTHBeamformingMicrophones[arrayIndex] == null) CTHBeamformingMicrophones[arrayIndex] = new CBMACTHMicrophone();
                                     isOk = CTHBeamformingMicrophones[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -898,7 +898,7 @@ using System.ComponentModel;
                         break;
                     case "CTHSpeakerOutput":
                     case "CTHSpeakerOutput_CTHSpeakerOutput":
-                        if (CTHSpeakerOutput.Length != _CTHSpeakerOutputCount) CTHSpeakerOutput = new CCTHSpeakerOutput[_CTHSpeakerOutputCount];
+                        if (CTHSpeakerOutput.Length != _CTHSpeakerOutputCount) CTHSpeakerOutput = new CBMACTHSpeakerOutput[_CTHSpeakerOutputCount];
                         foreach (var xn1 in xe.Nodes()) {
                             var xe1 = (XElement)xn1;
                             switch (xe1.Name.LocalName) {
@@ -906,7 +906,7 @@ using System.ComponentModel;
                                 case "CTHSpeakerOutput_CTHSpeakerOutput":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= CTHSpeakerOutput.Length) return false;
-                                    if (CTHSpeakerOutput[arrayIndex] == null) CTHSpeakerOutput[arrayIndex] = new CCTHSpeakerOutput();
+                                    if (CTHSpeakerOutput[arrayIndex] == null) CTHSpeakerOutput[arrayIndex] = new CBMACTHSpeakerOutput();
                                     isOk = CTHSpeakerOutput[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -916,7 +916,7 @@ using System.ComponentModel;
                         break;
                     case "CT2BeamFormingMicrophone":
                     case "CT2BeamFormingMicrophone_CT2BeamFormingMicrophone":
-                        if (CT2BeamFormingMicrophone.Length != _CT2BeamFormingMicrophoneCount) CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone[_CT2BeamFormingMicrophoneCount];
+                        if (CT2BeamFormingMicrophone.Length != _CT2BeamFormingMicrophoneCount) CT2BeamFormingMicrophone = new CBMA360Microphone[_CT2BeamFormingMicrophoneCount];
                         foreach (var xn1 in xe.Nodes()) {
                             var xe1 = (XElement)xn1;
                             switch (xe1.Name.LocalName) {
@@ -924,7 +924,7 @@ using System.ComponentModel;
                                 case "CT2BeamFormingMicrophone_CT2BeamFormingMicrophone":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= CT2BeamFormingMicrophone.Length) return false;
-                                    if (CT2BeamFormingMicrophone[arrayIndex] == null) CT2BeamFormingMicrophone[arrayIndex] = new CCT2BeamFormingMicrophone();
+                                    if (CT2BeamFormingMicrophone[arrayIndex] == null) CT2BeamFormingMicrophone[arrayIndex] = new CBMA360Microphone();
                                     isOk = CT2BeamFormingMicrophone[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -934,7 +934,7 @@ using System.ComponentModel;
                         break;
                     case "CT2SpeakerOutput":
                     case "CT2SpeakerOutput_CT2SpeakerOutput":
-                        if (CT2SpeakerOutput.Length != _CT2SpeakerOutputCount) CT2SpeakerOutput = new CCT2SpeakerOutput[_CT2SpeakerOutputCount];
+                        if (CT2SpeakerOutput.Length != _CT2SpeakerOutputCount) CT2SpeakerOutput = new CBMA360SpeakerOutput[_CT2SpeakerOutputCount];
                         foreach (var xn1 in xe.Nodes()) {
                             var xe1 = (XElement)xn1;
                             switch (xe1.Name.LocalName) {
@@ -942,7 +942,7 @@ using System.ComponentModel;
                                 case "CT2SpeakerOutput_CT2SpeakerOutput":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= CT2SpeakerOutput.Length) return false;
-                                    if (CT2SpeakerOutput[arrayIndex] == null) CT2SpeakerOutput[arrayIndex] = new CCT2SpeakerOutput();
+                                    if (CT2SpeakerOutput[arrayIndex] == null) CT2SpeakerOutput[arrayIndex] = new CBMA360SpeakerOutput();
                                     isOk = CT2SpeakerOutput[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;

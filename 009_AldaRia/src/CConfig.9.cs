@@ -262,7 +262,7 @@ namespace DmsProtocol_V1
         private void SetSkypeReceivesArray() { _SkypeReceives = new CVoipReceive[this._SkypeReceivesCount]; for (int i = 0; i < this._SkypeReceivesCount; i++) { this._SkypeReceives[i] = new CVoipReceive(); } }
         private void SetVoipReceivesArray() { _VoipReceives = new CVoipReceive[this._VoipReceivesCount]; for (int i = 0; i < this._VoipReceivesCount; i++) { this._VoipReceives[i] = new CVoipReceive(); } }
         private void SetSpeakerOutputArray() { _SpeakerOutput = new CSpeakerOutput[this._SpeakerOutputCount]; for (int i = 0; i < this._SpeakerOutputCount; i++) { this._SpeakerOutput[i] = new CSpeakerOutput(); } }
-        private void SetBeamFormingMicrophonesArray() { _BeamFormingMicrophones = new CBeamFormingMicrophone[this._BeamFormingMicrophonesCount]; for (int i = 0; i < this._BeamFormingMicrophonesCount; i++) { this._BeamFormingMicrophones[i] = new CBeamFormingMicrophone(); } }
+        private void SetBeamFormingMicrophonesArray() { _BeamFormingMicrophones = new CBMA2Microphone[this._BeamFormingMicrophonesCount]; for (int i = 0; i < this._BeamFormingMicrophonesCount; i++) { this._BeamFormingMicrophones[i] = new CBMA2Microphone(); } }
         private void SetGatingGroupPropsObjsArray() { _GatingGroupPropsObjs = new CGatingGroupProps[this._GatingGroupPropsObjsCount]; for (int i = 0; i < this._GatingGroupPropsObjsCount; i++) { this._GatingGroupPropsObjs[i] = new CGatingGroupProps(); } }
         private void SetCrosspointsArray() { _Crosspoints = new CCrosspoint[this._CrosspointsCount]; for (int i = 0; i < this._CrosspointsCount; i++) { this._Crosspoints[i] = new CCrosspoint(); } }
         private void SetBasicMicrophonesArray() { _BasicMicrophones = new CBasicMicrophone[this._BasicMicrophonesCount]; for (int i = 0; i < this._BasicMicrophonesCount; i++) { this._BasicMicrophones[i] = new CBasicMicrophone(); } }
@@ -278,11 +278,11 @@ namespace DmsProtocol_V1
         private void SetStandardMicrophoneArray() { _StandardMicrophone = new CStandardMicrophone[this._StandardMicrophoneCount]; for (int i = 0; i < this._StandardMicrophoneCount; i++) { this._StandardMicrophone[i] = new CStandardMicrophone(); } }
         private void SetOutputRefCustomPropsArrayArray() { _OutputRefCustomPropsArray = new COutputRefCustomProps[this._OutputRefCustomPropsArrayCount]; for (int i = 0; i < this._OutputRefCustomPropsArrayCount; i++) { this._OutputRefCustomPropsArray[i] = new COutputRefCustomProps(); } }
         private void SetOutputRefPropsArrayArray() { _OutputRefPropsArray = new COutputRefProps[this._OutputRefPropsArrayCount]; for (int i = 0; i < this._OutputRefPropsArrayCount; i++) { this._OutputRefPropsArray[i] = new COutputRefProps(); } }
-        private void SetDialogMicrophonesArray() { _DialogMicrophones = new CDialogMicrophone[this._DialogMicrophonesCount]; for (int i = 0; i < this._DialogMicrophonesCount; i++) { this._DialogMicrophones[i] = new CDialogMicrophone(); } }
+        private void SetDialogMicrophonesArray() { _DialogMicrophones = new CD20Microphone[this._DialogMicrophonesCount]; for (int i = 0; i < this._DialogMicrophonesCount; i++) { this._DialogMicrophones[i] = new CD20Microphone(); } }
         private void SetUsbReceiveExpsArray() { _UsbReceiveExps = new CUsbReceiveExp[this._UsbReceiveExpsCount]; for (int i = 0; i < this._UsbReceiveExpsCount; i++) { this._UsbReceiveExps[i] = new CUsbReceiveExp(); } }
         private void SetUsbTransmitExpsArray() { _UsbTransmitExps = new CUsbTransmitExp[this._UsbTransmitExpsCount]; for (int i = 0; i < this._UsbTransmitExpsCount; i++) { this._UsbTransmitExps[i] = new CUsbTransmitExp(); } }
-        private void SetHuddleAuxReceivesArray() { _HuddleAuxReceives = new CHuddleAuxReceive[this._HuddleAuxReceivesCount]; for (int i = 0; i < this._HuddleAuxReceivesCount; i++) { this._HuddleAuxReceives[i] = new CHuddleAuxReceive(); } }
-        private void SetHuddleAuxTransmitsArray() { _HuddleAuxTransmits = new CHuddleAuxTransmit[this._HuddleAuxTransmitsCount]; for (int i = 0; i < this._HuddleAuxTransmitsCount; i++) { this._HuddleAuxTransmits[i] = new CHuddleAuxTransmit(); } }
+        private void SetHuddleAuxReceivesArray() { _HuddleAuxReceives = new CAuxReceive[this._HuddleAuxReceivesCount]; for (int i = 0; i < this._HuddleAuxReceivesCount; i++) { this._HuddleAuxReceives[i] = new CAuxReceive(); } }
+        private void SetHuddleAuxTransmitsArray() { _HuddleAuxTransmits = new CAuxTransmit[this._HuddleAuxTransmitsCount]; for (int i = 0; i < this._HuddleAuxTransmitsCount; i++) { this._HuddleAuxTransmits[i] = new CAuxTransmit(); } }
         private void SetHuddleMicrophonesArray() { _HuddleMicrophones = new CHuddleMicrophone[this._HuddleMicrophonesCount]; for (int i = 0; i < this._HuddleMicrophonesCount; i++) { this._HuddleMicrophones[i] = new CHuddleMicrophone(); } }
         private void SetHuddleOutputsArray() { _HuddleOutputs = new CHuddleOutput[this._HuddleOutputsCount]; for (int i = 0; i < this._HuddleOutputsCount; i++) { this._HuddleOutputs[i] = new CHuddleOutput(); } }
         private void SetHuddleLineInputsArray() { _HuddleLineInputs = new CHuddleLineInput[this._HuddleLineInputsCount]; for (int i = 0; i < this._HuddleLineInputsCount; i++) { this._HuddleLineInputs[i] = new CHuddleLineInput(); } }
@@ -290,14 +290,14 @@ namespace DmsProtocol_V1
         private void SetBluetoothReceivesArray() { _BluetoothReceives = new CBluetoothReceive[this._BluetoothReceivesCount]; for (int i = 0; i < this._BluetoothReceivesCount; i++) { this._BluetoothReceives[i] = new CBluetoothReceive(); } }
         private void SetBluetoothTransmitsArray() { _BluetoothTransmits = new CBluetoothTransmit[this._BluetoothTransmitsCount]; for (int i = 0; i < this._BluetoothTransmitsCount; i++) { this._BluetoothTransmits[i] = new CBluetoothTransmit(); } }
         private void SetHuddleProcBlocksArray() { _HuddleProcBlocks = new CHuddleProcBlock[this._HuddleProcBlocksCount]; for (int i = 0; i < this._HuddleProcBlocksCount; i++) { this._HuddleProcBlocks[i] = new CHuddleProcBlock(); } }
-        private void SetCTBeamformingMicrophonesArray() { _CTBeamformingMicrophones = new CCTBeamFormingMicrophone[this._CTBeamformingMicrophonesCount]; for (int i = 0; i < this._CTBeamformingMicrophonesCount; i++) { this._CTBeamformingMicrophones[i] = new CCTBeamFormingMicrophone(); } }
+        private void SetCTBeamformingMicrophonesArray() { _CTBeamformingMicrophones = new CBMACTMicrophone[this._CTBeamformingMicrophonesCount]; for (int i = 0; i < this._CTBeamformingMicrophonesCount; i++) { this._CTBeamformingMicrophones[i] = new CBMACTMicrophone(); } }
         private void SetMixerBlockArray() { _MixerBlock = new CMixerBlock[this._MixerBlockCount]; for (int i = 0; i < this._MixerBlockCount; i++) { this._MixerBlock[i] = new CMixerBlock(); } }
-        private void SetCTSpeakerOutputArray() { _CTSpeakerOutput = new CCTSpeakerOutput[this._CTSpeakerOutputCount]; for (int i = 0; i < this._CTSpeakerOutputCount; i++) { this._CTSpeakerOutput[i] = new CCTSpeakerOutput(); } }
+        private void SetCTSpeakerOutputArray() { _CTSpeakerOutput = new CBMACTSpeakerOutput[this._CTSpeakerOutputCount]; for (int i = 0; i < this._CTSpeakerOutputCount; i++) { this._CTSpeakerOutput[i] = new CBMACTSpeakerOutput(); } }
         private void SetMixerBlockGroupArray() { _MixerBlockGroup = new CMixerBlockGroup[this._MixerBlockGroupCount]; for (int i = 0; i < this._MixerBlockGroupCount; i++) { this._MixerBlockGroup[i] = new CMixerBlockGroup(); } }
-        private void SetCTHBeamformingMicrophonesArray() { _CTHBeamformingMicrophones = new CCTHBeamFormingMicrophone[this._CTHBeamformingMicrophonesCount]; for (int i = 0; i < this._CTHBeamformingMicrophonesCount; i++) { this._CTHBeamformingMicrophones[i] = new CCTHBeamFormingMicrophone(); } }
-        private void SetCTHSpeakerOutputArray() { _CTHSpeakerOutput = new CCTHSpeakerOutput[this._CTHSpeakerOutputCount]; for (int i = 0; i < this._CTHSpeakerOutputCount; i++) { this._CTHSpeakerOutput[i] = new CCTHSpeakerOutput(); } }
-        private void SetCT2BeamFormingMicrophoneArray() { _CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone[this._CT2BeamFormingMicrophoneCount]; for (int i = 0; i < this._CT2BeamFormingMicrophoneCount; i++) { this._CT2BeamFormingMicrophone[i] = new CCT2BeamFormingMicrophone(); } }
-        private void SetCT2SpeakerOutputArray() { _CT2SpeakerOutput = new CCT2SpeakerOutput[this._CT2SpeakerOutputCount]; for (int i = 0; i < this._CT2SpeakerOutputCount; i++) { this._CT2SpeakerOutput[i] = new CCT2SpeakerOutput(); } }
+        private void SetCTHBeamformingMicrophonesArray() { _CTHBeamformingMicrophones = new CBMACTHMicrophone[this._CTHBeamformingMicrophonesCount]; for (int i = 0; i < this._CTHBeamformingMicrophonesCount; i++) { this._CTHBeamformingMicrophones[i] = new CBMACTHMicrophone(); } }
+        private void SetCTHSpeakerOutputArray() { _CTHSpeakerOutput = new CBMACTHSpeakerOutput[this._CTHSpeakerOutputCount]; for (int i = 0; i < this._CTHSpeakerOutputCount; i++) { this._CTHSpeakerOutput[i] = new CBMACTHSpeakerOutput(); } }
+        private void SetCT2BeamFormingMicrophoneArray() { _CT2BeamFormingMicrophone = new CBMA360Microphone[this._CT2BeamFormingMicrophoneCount]; for (int i = 0; i < this._CT2BeamFormingMicrophoneCount; i++) { this._CT2BeamFormingMicrophone[i] = new CBMA360Microphone(); } }
+        private void SetCT2SpeakerOutputArray() { _CT2SpeakerOutput = new CBMA360SpeakerOutput[this._CT2SpeakerOutputCount]; for (int i = 0; i < this._CT2SpeakerOutputCount; i++) { this._CT2SpeakerOutput[i] = new CBMA360SpeakerOutput(); } }
         private void SetVoiceLiftsArray() { _VoiceLifts = new CVoiceLift[this._VoiceLiftsCount]; for (int i = 0; i < this._VoiceLiftsCount; i++) { this._VoiceLifts[i] = new CVoiceLift(); } }
         private void SetTruthConfigArray() { _TruthConfig = new CTruthConfig[this._TruthConfigCount]; for (int i = 0; i < this._TruthConfigCount; i++) { this._TruthConfig[i] = new CTruthConfig(); } }
         private void SetDialog360MicrophoneArray() { _Dialog360Microphone = new CDialog360Microphone[this._Dialog360MicrophoneCount]; for (int i = 0; i < this._Dialog360MicrophoneCount; i++) { this._Dialog360Microphone[i] = new CDialog360Microphone(); } }
@@ -581,7 +581,7 @@ namespace DmsProtocol_V1
             }
             return b_ret;
         }
-        public bool BeamFormingMicrophonesEquals(CBeamFormingMicrophone[] other)
+        public bool BeamFormingMicrophonesEquals(CBMA2Microphone[] other)
         {
             bool b_ret = true;
             if (this._BeamFormingMicrophones.Length != other.Length)

@@ -47,7 +47,7 @@ namespace DmsProtocol_V1
 		private uint					_VoipReceivesCount;
 		private CSpeakerOutput[]		_SpeakerOutput;
 		private uint					_SpeakerOutputCount;
-		private CBeamFormingMicrophone[]	_BeamFormingMicrophones;
+		private CBMA2Microphone[]	_BeamFormingMicrophones;
 		private uint					_BeamFormingMicrophonesCount;
 		private CGatingGroupProps[] 	_GatingGroupPropsObjs;
 		private uint					_GatingGroupPropsObjsCount;
@@ -74,15 +74,15 @@ namespace DmsProtocol_V1
 		private uint 					_OutputRefCustomPropsArrayCount;
 		private COutputRefProps[] 		_OutputRefPropsArray;
 		private uint 					_OutputRefPropsArrayCount;
-		private CDialogMicrophone[]		_DialogMicrophones;
+		private CD20Microphone[]		_DialogMicrophones;
 		private uint					_DialogMicrophonesCount;
 		private CUsbReceiveExp[]			_UsbReceiveExps;
 		private uint					_UsbReceiveExpsCount;
 		private CUsbTransmitExp[]			_UsbTransmitExps;
 		private uint					_UsbTransmitExpsCount;
-		private CHuddleAuxReceive[]		_HuddleAuxReceives;
+		private CAuxReceive[]		_HuddleAuxReceives;
 		private uint					_HuddleAuxReceivesCount;
-		private CHuddleAuxTransmit[]		_HuddleAuxTransmits;
+		private CAuxTransmit[]		_HuddleAuxTransmits;
 		private uint					_HuddleAuxTransmitsCount;
 		private CHuddleMicrophone[]		_HuddleMicrophones;
 		private uint					_HuddleMicrophonesCount;
@@ -98,21 +98,21 @@ namespace DmsProtocol_V1
 		private uint					_BluetoothTransmitsCount;
 		private CHuddleProcBlock[]		_HuddleProcBlocks;
 		private uint					_HuddleProcBlocksCount;
-		private CCTBeamFormingMicrophone[]	_CTBeamformingMicrophones;
+		private CBMACTMicrophone[]	_CTBeamformingMicrophones;
 		private uint					_CTBeamformingMicrophonesCount;
 		private CMixerBlock[]				_MixerBlock;
 		private uint					_MixerBlockCount;
-		private CCTSpeakerOutput[]		_CTSpeakerOutput;
+		private CBMACTSpeakerOutput[]		_CTSpeakerOutput;
 		private uint					_CTSpeakerOutputCount;
 		private CMixerBlockGroup[]		_MixerBlockGroup;
 		private uint					_MixerBlockGroupCount;
-		private CCTHBeamFormingMicrophone[]	_CTHBeamformingMicrophones;
+		private CBMACTHMicrophone[]	_CTHBeamformingMicrophones;
 		private uint					_CTHBeamformingMicrophonesCount;
-		private CCTHSpeakerOutput[]		_CTHSpeakerOutput;
+		private CBMACTHSpeakerOutput[]		_CTHSpeakerOutput;
 		private uint					_CTHSpeakerOutputCount;
-		private CCT2BeamFormingMicrophone[]	_CT2BeamFormingMicrophone;
+		private CBMA360Microphone[]	_CT2BeamFormingMicrophone;
 		private uint					_CT2BeamFormingMicrophoneCount;
-		private CCT2SpeakerOutput[]			_CT2SpeakerOutput;
+		private CBMA360SpeakerOutput[]			_CT2SpeakerOutput;
 		private uint					_CT2SpeakerOutputCount;
 		private CVoiceLift[]				_VoiceLifts;
 		private uint						_VoiceLiftsCount;
@@ -176,7 +176,7 @@ namespace DmsProtocol_V1
 			_SpeakerOutputCount = 0;
 			_SpeakerOutput = new CSpeakerOutput[_SpeakerOutputCount];
 			_BeamFormingMicrophonesCount = 0;
-			_BeamFormingMicrophones = new CBeamFormingMicrophone [_BeamFormingMicrophonesCount];
+			_BeamFormingMicrophones = new CBMA2Microphone [_BeamFormingMicrophonesCount];
 			_GatingGroupPropsObjsCount = 0;
 			_GatingGroupPropsObjs = new CGatingGroupProps [_GatingGroupPropsObjsCount];
 			_CrosspointsCount = 0;
@@ -202,15 +202,15 @@ namespace DmsProtocol_V1
 			_OutputRefPropsArrayCount = 0;
 			_OutputRefPropsArray = new COutputRefProps[_OutputRefPropsArrayCount];
 			_DialogMicrophonesCount = 0;
-			_DialogMicrophones = new CDialogMicrophone [_DialogMicrophonesCount];
+			_DialogMicrophones = new CD20Microphone [_DialogMicrophonesCount];
 			_UsbReceiveExpsCount = 0;
 			_UsbReceiveExps = new CUsbReceiveExp [_UsbReceiveExpsCount];
 			_UsbTransmitExpsCount = 0;
 			_UsbTransmitExps = new CUsbTransmitExp [_UsbTransmitExpsCount];
 			_HuddleAuxReceivesCount = 0;
-			_HuddleAuxReceives = new CHuddleAuxReceive [_HuddleAuxReceivesCount];
+			_HuddleAuxReceives = new CAuxReceive [_HuddleAuxReceivesCount];
 			_HuddleAuxTransmitsCount = 0;
-			_HuddleAuxTransmits = new CHuddleAuxTransmit [_HuddleAuxTransmitsCount];
+			_HuddleAuxTransmits = new CAuxTransmit [_HuddleAuxTransmitsCount];
 			_HuddleMicrophonesCount = 0;
 			_HuddleMicrophones = new CHuddleMicrophone [_HuddleMicrophonesCount];
 			_HuddleOutputsCount = 0;
@@ -226,21 +226,21 @@ namespace DmsProtocol_V1
 			_HuddleProcBlocksCount = 0;
 			_HuddleProcBlocks = new CHuddleProcBlock[_HuddleProcBlocksCount];
 			_CTBeamformingMicrophonesCount = 0;
-			_CTBeamformingMicrophones = new CCTBeamFormingMicrophone[_CTBeamformingMicrophonesCount];
+			_CTBeamformingMicrophones = new CBMACTMicrophone[_CTBeamformingMicrophonesCount];
 			_MixerBlockCount = 0;
 			_MixerBlock = new CMixerBlock[_MixerBlockCount];
 			_CTSpeakerOutputCount = 0;
-			_CTSpeakerOutput = new CCTSpeakerOutput[_CTSpeakerOutputCount];
+			_CTSpeakerOutput = new CBMACTSpeakerOutput[_CTSpeakerOutputCount];
 			_MixerBlockGroupCount = 0;
 			_MixerBlockGroup = new CMixerBlockGroup[_MixerBlockGroupCount];
 			_CTHBeamformingMicrophonesCount = 0;
-			_CTHBeamformingMicrophones = new CCTHBeamFormingMicrophone[_CTHBeamformingMicrophonesCount];
+			_CTHBeamformingMicrophones = new CBMACTHMicrophone[_CTHBeamformingMicrophonesCount];
 			_CTHSpeakerOutputCount = 0;
-			_CTHSpeakerOutput = new CCTHSpeakerOutput[_CTHSpeakerOutputCount];
+			_CTHSpeakerOutput = new CBMACTHSpeakerOutput[_CTHSpeakerOutputCount];
 			_CT2BeamFormingMicrophoneCount = 0;
-			_CT2BeamFormingMicrophone = new CCT2BeamFormingMicrophone[_CT2BeamFormingMicrophoneCount];
+			_CT2BeamFormingMicrophone = new CBMA360Microphone[_CT2BeamFormingMicrophoneCount];
 			_CT2SpeakerOutputCount = 0;
-			_CT2SpeakerOutput = new CCT2SpeakerOutput[_CT2SpeakerOutputCount];
+			_CT2SpeakerOutput = new CBMA360SpeakerOutput[_CT2SpeakerOutputCount];
 			_VoiceLiftsCount = 0;
 			_VoiceLifts = new CVoiceLift[_VoiceLiftsCount];
 			_TruthConfigCount = 0;
@@ -585,7 +585,7 @@ namespace DmsProtocol_V1
 				_SpeakerOutputCount = (uint)value.Length;
 			}
 		}
-		public CBeamFormingMicrophone[]		BeamFormingMicrophones
+		public CBMA2Microphone[]		BeamFormingMicrophones
 		{
 			get
 			{
@@ -772,7 +772,7 @@ namespace DmsProtocol_V1
 				_OutputRefPropsArrayCount = (uint)value.Length;
 			}
 		}
-		public CDialogMicrophone[]		DialogMicrophones
+		public CD20Microphone[]		DialogMicrophones
 		{
 			get
 			{
@@ -811,7 +811,7 @@ namespace DmsProtocol_V1
 				_UsbTransmitExpsCount = (uint)value.Length;
 			}
 		}
-		public CHuddleAuxReceive[]		HuddleAuxReceives
+		public CAuxReceive[]		HuddleAuxReceives
 		{
 			get
 			{
@@ -824,7 +824,7 @@ namespace DmsProtocol_V1
 				_HuddleAuxReceivesCount = (uint)value.Length;
 			}
 		}
-		public CHuddleAuxTransmit[]		HuddleAuxTransmits
+		public CAuxTransmit[]		HuddleAuxTransmits
 		{
 			get
 			{
@@ -928,7 +928,7 @@ namespace DmsProtocol_V1
 				_HuddleProcBlocksCount = (uint)value.Length;
 			}
 		}
-		public CCTBeamFormingMicrophone[]		CTBeamformingMicrophones
+		public CBMACTMicrophone[]		CTBeamformingMicrophones
 		{
 			get
 			{
@@ -954,7 +954,7 @@ namespace DmsProtocol_V1
 				_MixerBlockCount = (uint)value.Length;
 			}
 		}
-		public CCTSpeakerOutput[]		CTSpeakerOutput
+		public CBMACTSpeakerOutput[]		CTSpeakerOutput
 		{
 			get
 			{
@@ -980,7 +980,7 @@ namespace DmsProtocol_V1
 				_MixerBlockGroupCount = (uint)value.Length;
 			}
 		}
-		public CCTHBeamFormingMicrophone[]	CTHBeamformingMicrophones
+		public CBMACTHMicrophone[]	CTHBeamformingMicrophones
 		{
 			get
 			{
@@ -993,7 +993,7 @@ namespace DmsProtocol_V1
 				_CTHBeamformingMicrophonesCount = (uint)value.Length;
 			}
 		}
-		public CCTHSpeakerOutput[]		CTHSpeakerOutput
+		public CBMACTHSpeakerOutput[]		CTHSpeakerOutput
 		{
 			get
 			{
@@ -1006,7 +1006,7 @@ namespace DmsProtocol_V1
 				_CTHSpeakerOutputCount = (uint)value.Length;
 			}
 		}
-		public CCT2BeamFormingMicrophone[] CT2BeamFormingMicrophone
+		public CBMA360Microphone[] CT2BeamFormingMicrophone
 		{
 			get
 			{
@@ -1019,7 +1019,7 @@ namespace DmsProtocol_V1
 				_CT2BeamFormingMicrophoneCount = (uint)value.Length;
 			}
 		}
-		public CCT2SpeakerOutput[]		CT2SpeakerOutput
+		public CBMA360SpeakerOutput[]		CT2SpeakerOutput
 		{
 			get
 			{

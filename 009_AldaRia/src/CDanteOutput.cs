@@ -85,6 +85,9 @@ namespace DmsProtocol_V1
                     OnPropertyChanged("ID");
             }
         }
+        /// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+        public string Name { get { return ChannelName; } set { ChannelName = value; } }
+
         public string ChannelName
         {
             get { return _DanteOutput.ChannelName; }

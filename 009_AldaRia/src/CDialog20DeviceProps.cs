@@ -13,7 +13,7 @@ namespace DmsProtocol_V1
     /// microphones, two transmitters and a location path, and serialises all of it to packets and
     /// XML.
     /// </summary>
-    public class CDialog20DeviceProps: IRRoomRObj, INotifyPropertyChanged, IPLinkDeviceProps
+    public class CD20DeviceProps: IRRoomRObj, INotifyPropertyChanged, IPlinkDeviceProps
     {
         /// <summary>
         /// The string lengths given in SizeConst equal the matching _Max length limits enforced by
@@ -76,7 +76,7 @@ namespace DmsProtocol_V1
         /// Always two entries: slot 1 at index 0 and slot 2 at index 1. Serialisation, XML and
         /// equality address both indexes directly.
         /// </summary>
-        private CDialogMicrophone[] _DialogMicrophone = new CDialogMicrophone[2];
+        private CD20Microphone[] _DialogMicrophone = new CD20Microphone[2];
         private CDialog20Transmitter[] _Dialog20Transmitter = new CDialog20Transmitter[2];
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace DmsProtocol_V1
         /// serialisation never see null before SetDefaultValues runs. The children must exist
         /// before SetDefaultValues, because it calls into them.
         /// </summary>
-        public CDialog20DeviceProps()
+        public CD20DeviceProps()
         {
             _Dialog20DeviceProps.Name = String.Empty;
             _Dialog20DeviceProps.SerialNumber = String.Empty;
@@ -94,8 +94,8 @@ namespace DmsProtocol_V1
             _Dialog20DeviceProps.Slot2Name = String.Empty;
             _Dialog20DeviceProps.Slot1TourModeKey = String.Empty;
             _Dialog20DeviceProps.Slot2TourModeKey = String.Empty;
-            _DialogMicrophone[0] = new CDialogMicrophone();
-            _DialogMicrophone[1] = new CDialogMicrophone();
+            _DialogMicrophone[0] = new CD20Microphone();
+            _DialogMicrophone[1] = new CD20Microphone();
 
             _Dialog20Transmitter[0] = new CDialog20Transmitter();
             _Dialog20Transmitter[1] = new CDialog20Transmitter();
@@ -105,7 +105,7 @@ namespace DmsProtocol_V1
         /// Deep copy. SetValues clones the children, and ExtInitializer then points the transmitter
         /// lookup at the cloned transmitters, not at the source's.
         /// </summary>
-        public CDialog20DeviceProps(CDialog20DeviceProps dialog20deviceprops):
+        public CD20DeviceProps(CD20DeviceProps dialog20deviceprops):
             this()
         {
             SetValues(dialog20deviceprops);
@@ -114,7 +114,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Notifications are off for the load, so only the aggregate change event is raised.
         /// </summary>
-        public CDialog20DeviceProps(C1Packet.SPayload payload):
+        public CD20DeviceProps(C1Packet.SPayload payload):
             this()
         {
             SetPayloadData(payload, false);
@@ -125,7 +125,7 @@ namespace DmsProtocol_V1
         /// The byte array must start with a packet header at offset 0. Parsing reads the header,
         /// then the payload after it.
         /// </summary>
-        public CDialog20DeviceProps(byte[] data)
+        public CD20DeviceProps(byte[] data)
             : this()
         {
             uint dataStart = 0;
@@ -134,7 +134,7 @@ namespace DmsProtocol_V1
             ExtInitializer();
         }
 
-        ~CDialog20DeviceProps()
+        ~CD20DeviceProps()
         {
 
         }
@@ -838,7 +838,7 @@ namespace DmsProtocol_V1
                 _LocationID = value;
             }
         }
-        public CDialogMicrophone[] DialogMicrophone
+        public CD20Microphone[] DialogMicrophone
         {
             get
             {
@@ -850,15 +850,15 @@ namespace DmsProtocol_V1
                 // makes CopyTo throw, and a shorter one leaves the remaining entries null. After
                 // replacing the array, ExtInitializer must be called again for GetTransmitter to
                 // see the new transmitters.
-                _DialogMicrophone = new CDialogMicrophone[_DialogMicrophone.Length]; value.CopyTo(_DialogMicrophone, 0);
+                _DialogMicrophone = new CD20Microphone[_DialogMicrophone.Length]; value.CopyTo(_DialogMicrophone, 0);
             }
         }
         /// <summary>
         /// Returns null for any index other than 0 or 1.
         /// </summary>
-        public CDialogMicrophone GetDialogMicrophone(UInt32 index)
+        public CD20Microphone GetDialogMicrophone(UInt32 index)
         {
-            CDialogMicrophone retVal = null;
+            CD20Microphone retVal = null;
             if (index >= 0 && index < 2)
             {
                 retVal = _DialogMicrophone[index];
@@ -869,7 +869,7 @@ namespace DmsProtocol_V1
         /// Returns false and changes nothing for an index other than 0 or 1. The object is stored
         /// by reference.
         /// </summary>
-        public bool SetDialogMicrophone(UInt32 index, CDialogMicrophone dialogmicrophone)
+        public bool SetDialogMicrophone(UInt32 index, CD20Microphone dialogmicrophone)
         {
             bool retVal = false;
             if (index >= 0 && index < 2)
@@ -1288,10 +1288,10 @@ namespace DmsProtocol_V1
             LocationID.SetDefaultValues();
             // Missing children are recreated before being reset. Each child's ID is set equal to
             // its array index, 0 or 1.
-            if (_DialogMicrophone[0] == null) { _DialogMicrophone[0] = new CDialogMicrophone(); }
+            if (_DialogMicrophone[0] == null) { _DialogMicrophone[0] = new CD20Microphone(); }
             _DialogMicrophone[0].SetDefaultValues();
             DialogMicrophone[0].ID = 0;
-            if (_DialogMicrophone[1] == null) { _DialogMicrophone[1] = new CDialogMicrophone(); }
+            if (_DialogMicrophone[1] == null) { _DialogMicrophone[1] = new CD20Microphone(); }
             _DialogMicrophone[1].SetDefaultValues();
             DialogMicrophone[1].ID = 1;
             if (_Dialog20Transmitter[0] == null) { _Dialog20Transmitter[0] = new CDialog20Transmitter(); }
@@ -1305,7 +1305,7 @@ namespace DmsProtocol_V1
         /// Copies every field through the setters, then replaces the location and children with new
         /// copies. Afterwards the two objects share no child references.
         /// </summary>
-        public void SetValues(CDialog20DeviceProps dialog20deviceprops)
+        public void SetValues(CD20DeviceProps dialog20deviceprops)
         {
             ID = dialog20deviceprops.ID;
             ModelID = dialog20deviceprops.ModelID;
@@ -1343,8 +1343,8 @@ namespace DmsProtocol_V1
             // The caller's LocationID instance is replaced, so any outside reference to the old
             // one no longer reflects this object.
             LocationID = new CLocationID(dialog20deviceprops.LocationID);
-            DialogMicrophone[0] = new CDialogMicrophone(dialog20deviceprops.DialogMicrophone[0]);
-            DialogMicrophone[1] = new CDialogMicrophone(dialog20deviceprops.DialogMicrophone[1]);
+            DialogMicrophone[0] = new CD20Microphone(dialog20deviceprops.DialogMicrophone[0]);
+            DialogMicrophone[1] = new CD20Microphone(dialog20deviceprops.DialogMicrophone[1]);
             Dialog20Transmitter[0] = new CDialog20Transmitter(dialog20deviceprops.Dialog20Transmitter[0]);
             Dialog20Transmitter[1] = new CDialog20Transmitter(dialog20deviceprops.Dialog20Transmitter[1]);
         }
@@ -1355,45 +1355,45 @@ namespace DmsProtocol_V1
         public override bool Equals(object other)
         {
             return
-            (other is CDialog20DeviceProps) &&
-            _Dialog20DeviceProps.ID == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.ID &&
-            _Dialog20DeviceProps.ModelID == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.ModelID &&
-            _Dialog20DeviceProps.Name == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.Name &&
-            _Dialog20DeviceProps.PLinkOrder == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.PLinkOrder &&
-            _Dialog20DeviceProps.RFBandMode == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.RFBandMode &&
-            _Dialog20DeviceProps.SerialNumber == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.SerialNumber &&
-            _Dialog20DeviceProps.LocateTimeout == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.LocateTimeout &&
-            _Dialog20DeviceProps.FWPLinkOrder == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.FWPLinkOrder &&
-            _Dialog20DeviceProps.PLinkDeviceTypeName == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.PLinkDeviceTypeName &&
-            _Dialog20DeviceProps.VirtualConnectorIndex == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.VirtualConnectorIndex &&
-            _Dialog20DeviceProps.ReceiverName == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.ReceiverName &&
-            _Dialog20DeviceProps.Slot1Name == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.Slot1Name &&
-            _Dialog20DeviceProps.Slot2Name == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.Slot2Name &&
-            _Dialog20DeviceProps.OLEDDisplayMode == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.OLEDDisplayMode &&
-            _Dialog20DeviceProps.MixedOutputLevel == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.MixedOutputLevel &&
-            _Dialog20DeviceProps.MixedOutputMute == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.MixedOutputMute &&
-            _Dialog20DeviceProps.GPIOInputPin1State == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.GPIOInputPin1State &&
-            _Dialog20DeviceProps.GPIOInputPin2State == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.GPIOInputPin2State &&
-            _Dialog20DeviceProps.GPIOOutputPin1State == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.GPIOOutputPin1State &&
-            _Dialog20DeviceProps.GPIOOutputPin2State == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.GPIOOutputPin2State &&
-            _Dialog20DeviceProps.Slot1ChannelNumber == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.Slot1ChannelNumber &&
-            _Dialog20DeviceProps.Slot2ChannelNumber == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.Slot2ChannelNumber &&
-            _Dialog20DeviceProps.Slot1TransmitterOutputLevel == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.Slot1TransmitterOutputLevel &&
-            _Dialog20DeviceProps.Slot2TransmitterOutputLevel == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.Slot2TransmitterOutputLevel &&
-            _Dialog20DeviceProps.Slot1TransmitterOutputMute == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.Slot1TransmitterOutputMute &&
-            _Dialog20DeviceProps.Slot2TransmitterOutputMute == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.Slot2TransmitterOutputMute &&
-            _Dialog20DeviceProps.Slot1TourMode == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.Slot1TourMode &&
-            _Dialog20DeviceProps.Slot2TourMode == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.Slot2TourMode &&
-            _Dialog20DeviceProps.Slot1TourModeKey == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.Slot1TourModeKey &&
-            _Dialog20DeviceProps.Slot2TourModeKey == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.Slot2TourModeKey &&
-            _Dialog20DeviceProps.LEDMode == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.LEDMode &&
-            _Dialog20DeviceProps.OLEDTimeout == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.OLEDTimeout &&
-            _Dialog20DeviceProps.RedundancyMode == ((CDialog20DeviceProps)other)._Dialog20DeviceProps.RedundancyMode &&
-            _LocationID.Equals(((CDialog20DeviceProps)other)._LocationID) &&
-            _DialogMicrophone[0].Equals(((CDialog20DeviceProps)other)._DialogMicrophone[0]) &&
-            _DialogMicrophone[1].Equals(((CDialog20DeviceProps)other)._DialogMicrophone[1]) &&
-            _Dialog20Transmitter[0].Equals(((CDialog20DeviceProps)other)._Dialog20Transmitter[0]) &&
-            _Dialog20Transmitter[1].Equals(((CDialog20DeviceProps)other)._Dialog20Transmitter[1])
+            (other is CD20DeviceProps) &&
+            _Dialog20DeviceProps.ID == ((CD20DeviceProps)other)._Dialog20DeviceProps.ID &&
+            _Dialog20DeviceProps.ModelID == ((CD20DeviceProps)other)._Dialog20DeviceProps.ModelID &&
+            _Dialog20DeviceProps.Name == ((CD20DeviceProps)other)._Dialog20DeviceProps.Name &&
+            _Dialog20DeviceProps.PLinkOrder == ((CD20DeviceProps)other)._Dialog20DeviceProps.PLinkOrder &&
+            _Dialog20DeviceProps.RFBandMode == ((CD20DeviceProps)other)._Dialog20DeviceProps.RFBandMode &&
+            _Dialog20DeviceProps.SerialNumber == ((CD20DeviceProps)other)._Dialog20DeviceProps.SerialNumber &&
+            _Dialog20DeviceProps.LocateTimeout == ((CD20DeviceProps)other)._Dialog20DeviceProps.LocateTimeout &&
+            _Dialog20DeviceProps.FWPLinkOrder == ((CD20DeviceProps)other)._Dialog20DeviceProps.FWPLinkOrder &&
+            _Dialog20DeviceProps.PLinkDeviceTypeName == ((CD20DeviceProps)other)._Dialog20DeviceProps.PLinkDeviceTypeName &&
+            _Dialog20DeviceProps.VirtualConnectorIndex == ((CD20DeviceProps)other)._Dialog20DeviceProps.VirtualConnectorIndex &&
+            _Dialog20DeviceProps.ReceiverName == ((CD20DeviceProps)other)._Dialog20DeviceProps.ReceiverName &&
+            _Dialog20DeviceProps.Slot1Name == ((CD20DeviceProps)other)._Dialog20DeviceProps.Slot1Name &&
+            _Dialog20DeviceProps.Slot2Name == ((CD20DeviceProps)other)._Dialog20DeviceProps.Slot2Name &&
+            _Dialog20DeviceProps.OLEDDisplayMode == ((CD20DeviceProps)other)._Dialog20DeviceProps.OLEDDisplayMode &&
+            _Dialog20DeviceProps.MixedOutputLevel == ((CD20DeviceProps)other)._Dialog20DeviceProps.MixedOutputLevel &&
+            _Dialog20DeviceProps.MixedOutputMute == ((CD20DeviceProps)other)._Dialog20DeviceProps.MixedOutputMute &&
+            _Dialog20DeviceProps.GPIOInputPin1State == ((CD20DeviceProps)other)._Dialog20DeviceProps.GPIOInputPin1State &&
+            _Dialog20DeviceProps.GPIOInputPin2State == ((CD20DeviceProps)other)._Dialog20DeviceProps.GPIOInputPin2State &&
+            _Dialog20DeviceProps.GPIOOutputPin1State == ((CD20DeviceProps)other)._Dialog20DeviceProps.GPIOOutputPin1State &&
+            _Dialog20DeviceProps.GPIOOutputPin2State == ((CD20DeviceProps)other)._Dialog20DeviceProps.GPIOOutputPin2State &&
+            _Dialog20DeviceProps.Slot1ChannelNumber == ((CD20DeviceProps)other)._Dialog20DeviceProps.Slot1ChannelNumber &&
+            _Dialog20DeviceProps.Slot2ChannelNumber == ((CD20DeviceProps)other)._Dialog20DeviceProps.Slot2ChannelNumber &&
+            _Dialog20DeviceProps.Slot1TransmitterOutputLevel == ((CD20DeviceProps)other)._Dialog20DeviceProps.Slot1TransmitterOutputLevel &&
+            _Dialog20DeviceProps.Slot2TransmitterOutputLevel == ((CD20DeviceProps)other)._Dialog20DeviceProps.Slot2TransmitterOutputLevel &&
+            _Dialog20DeviceProps.Slot1TransmitterOutputMute == ((CD20DeviceProps)other)._Dialog20DeviceProps.Slot1TransmitterOutputMute &&
+            _Dialog20DeviceProps.Slot2TransmitterOutputMute == ((CD20DeviceProps)other)._Dialog20DeviceProps.Slot2TransmitterOutputMute &&
+            _Dialog20DeviceProps.Slot1TourMode == ((CD20DeviceProps)other)._Dialog20DeviceProps.Slot1TourMode &&
+            _Dialog20DeviceProps.Slot2TourMode == ((CD20DeviceProps)other)._Dialog20DeviceProps.Slot2TourMode &&
+            _Dialog20DeviceProps.Slot1TourModeKey == ((CD20DeviceProps)other)._Dialog20DeviceProps.Slot1TourModeKey &&
+            _Dialog20DeviceProps.Slot2TourModeKey == ((CD20DeviceProps)other)._Dialog20DeviceProps.Slot2TourModeKey &&
+            _Dialog20DeviceProps.LEDMode == ((CD20DeviceProps)other)._Dialog20DeviceProps.LEDMode &&
+            _Dialog20DeviceProps.OLEDTimeout == ((CD20DeviceProps)other)._Dialog20DeviceProps.OLEDTimeout &&
+            _Dialog20DeviceProps.RedundancyMode == ((CD20DeviceProps)other)._Dialog20DeviceProps.RedundancyMode &&
+            _LocationID.Equals(((CD20DeviceProps)other)._LocationID) &&
+            _DialogMicrophone[0].Equals(((CD20DeviceProps)other)._DialogMicrophone[0]) &&
+            _DialogMicrophone[1].Equals(((CD20DeviceProps)other)._DialogMicrophone[1]) &&
+            _Dialog20Transmitter[0].Equals(((CD20DeviceProps)other)._Dialog20Transmitter[0]) &&
+            _Dialog20Transmitter[1].Equals(((CD20DeviceProps)other)._Dialog20Transmitter[1])
             ;
         }
 
@@ -1721,7 +1721,7 @@ namespace DmsProtocol_V1
                 LocationID.TotalSize = temp.Header.PayloadLength;
             }
 
-            foreach (CDialogMicrophone item in _DialogMicrophone)
+            foreach (CD20Microphone item in _DialogMicrophone)
             {
                 item.SetLocationNodes(LocationID.IDNode);
             }
@@ -1772,7 +1772,7 @@ namespace DmsProtocol_V1
             return retVal;
         }
         /// <summary>
-        /// A path equal to this object's path accepts only another CDialog20DeviceProps, and copies
+        /// A path equal to this object's path accepts only another CD20DeviceProps, and copies
         /// it in through SetValues. Any other object type returns false.
         /// </summary>
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
@@ -1799,7 +1799,7 @@ namespace DmsProtocol_V1
                     }
                     else
                     {
-                        if (obj is CDialog20DeviceProps) { SetValues((CDialog20DeviceProps)obj); retVal = true; }
+                        if (obj is CD20DeviceProps) { SetValues((CD20DeviceProps)obj); retVal = true; }
                     }
                 }
             }
@@ -1817,7 +1817,7 @@ namespace DmsProtocol_V1
             dynamic tempObj = GetLocalObject(locationid);
             if (tempObj != null)
             {
-                if (tempObj is CDialog20DeviceProps)
+                if (tempObj is CD20DeviceProps)
                 {
                     switch (propertyid)
                     {
@@ -1913,7 +1913,7 @@ namespace DmsProtocol_V1
             if (tempObj != null)
             {
 
-                if (tempObj is CDialog20DeviceProps)
+                if (tempObj is CD20DeviceProps)
                 {
                     switch (propertyid)
                     {
@@ -2664,7 +2664,7 @@ namespace DmsProtocol_V1
         /// A length mismatch is false. Otherwise each element is compared in turn, stopping at the
         /// first difference.
         /// </summary>
-        public bool DialogMicrophoneEquals(CDialogMicrophone[] other)
+        public bool DialogMicrophoneEquals(CD20Microphone[] other)
         {
             bool retVal = true;
             if (_DialogMicrophone.Length != other.Length) { return false; }
@@ -2745,7 +2745,7 @@ namespace DmsProtocol_V1
             /// and the slot and receiver names are reset to fixed defaults in place of the
             /// template's names.
             /// </summary>
-            public CDialog20DeviceProps(CDialog20DeviceProps dialog20DevProps, uint modelID, String pLinkDeviceName, ushort virtualConnectorIndex, byte pLinkOrder, string serialNumber = "")
+            public CD20DeviceProps(CD20DeviceProps dialog20DevProps, uint modelID, String pLinkDeviceName, ushort virtualConnectorIndex, byte pLinkOrder, string serialNumber = "")
             {
                 SetValues(dialog20DevProps);
                 ModelID = modelID;
@@ -2766,10 +2766,10 @@ namespace DmsProtocol_V1
                 InitTransmitters();
             }
 
-            public void UpdateRoomRObject(CDialog20DeviceProps oldD20DevProps)
+            public void UpdateRoomRObject(CD20DeviceProps oldD20DevProps)
             {
                 CLocationID locationIDToKeep = LocationID;
-                CDialog20DeviceProps tempDevProps = new CDialog20DeviceProps(oldD20DevProps);
+                CD20DeviceProps tempDevProps = new CD20DeviceProps(oldD20DevProps);
                 tempDevProps.LocationID = new CLocationID(locationIDToKeep);
                 tempDevProps.SetLocationNodes(null, false);
                 tempDevProps.ModelID = ModelID;
@@ -2794,7 +2794,7 @@ namespace DmsProtocol_V1
                 return _transmitters[transmitterIndex];
             }
 
-            // IPLinkDeviceProps
+            // IPlinkDeviceProps
             public string DeviceTypeName
             {
                 get
@@ -2834,7 +2834,7 @@ namespace DmsProtocol_V1
                 get { return LocationID.IDNode[0].ObjectID; }
             }
 
-            int IPLinkDeviceProps.FWPLinkOrder
+            int IPlinkDeviceProps.FWPLinkOrder
             {
                 get { return FWPLinkOrder; }
                 // The int is cast to a byte before clamping. For example, 300 truncates to 44,

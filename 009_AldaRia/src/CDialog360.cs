@@ -113,16 +113,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Null when index is not below Dialog20DevicePropsCount.
         /// </summary>
-        public CDialog20DeviceProps GetDialog20DeviceProps(ushort index)
+        public CD20DeviceProps GetDialog20DeviceProps(ushort index)
         {
             object result = null;
             if (index < this._Dialog20DevicePropsCount)
             {
-                result = new CDialog20DeviceProps();
-                ((CDialog20DeviceProps)result).ID = index;
+                result = new CD20DeviceProps();
+                ((CD20DeviceProps)result).ID = index;
                 SetLocationID(ref result);
             }
-            return result as CDialog20DeviceProps;
+            return result as CD20DeviceProps;
         }
 
         private uint _CP2USBExpanderDevicePropsCount = 0;
@@ -134,16 +134,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Null when index is not below CP2USBExpanderDevicePropsCount.
         /// </summary>
-        public CCP2USBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
+        public CUSBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
         {
             object result = null;
             if (index < this._CP2USBExpanderDevicePropsCount)
             {
-                result = new CCP2USBExpanderDeviceProps();
-                ((CCP2USBExpanderDeviceProps)result).ID = index;
+                result = new CUSBExpanderDeviceProps();
+                ((CUSBExpanderDeviceProps)result).ID = index;
                 SetLocationID(ref result);
             }
-            return result as CCP2USBExpanderDeviceProps;
+            return result as CUSBExpanderDeviceProps;
         }
 
         private uint _CP2GPIOExpanderDevicePropsCount = 0;
@@ -155,16 +155,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Null when index is not below CP2GPIOExpanderDevicePropsCount.
         /// </summary>
-        public CCP2GPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
+        public CGPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
         {
             object result = null;
             if (index < this._CP2GPIOExpanderDevicePropsCount)
             {
-                result = new CCP2GPIOExpanderDeviceProps();
-                ((CCP2GPIOExpanderDeviceProps)result).ID = index;
+                result = new CGPIOExpanderDeviceProps();
+                ((CGPIOExpanderDeviceProps)result).ID = index;
                 SetLocationID(ref result);
             }
-            return result as CCP2GPIOExpanderDeviceProps;
+            return result as CGPIOExpanderDeviceProps;
         }
 
         private uint _BluetoothDevicePropsCount = 0;
@@ -197,16 +197,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Null when index is not below BeamForm2DevicePropsCount.
         /// </summary>
-        public CBeamForm2DeviceProps GetBeamForm2DeviceProps(ushort index)
+        public CBMA2DeviceProps GetBeamForm2DeviceProps(ushort index)
         {
             object result = null;
             if (index < this._BeamForm2DevicePropsCount)
             {
-                result = new CBeamForm2DeviceProps();
-                ((CBeamForm2DeviceProps)result).ID = index;
+                result = new CBMA2DeviceProps();
+                ((CBMA2DeviceProps)result).ID = index;
                 SetLocationID(ref result);
             }
-            return result as CBeamForm2DeviceProps;
+            return result as CBMA2DeviceProps;
         }
 
         private uint _CTBeamForm2DevicePropsCount = 0;
@@ -218,16 +218,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Null when index is not below CTBeamForm2DevicePropsCount.
         /// </summary>
-        public CCTBeamForm2DeviceProps GetCTBeamForm2DeviceProps(ushort index)
+        public CBMACTDeviceProps GetCTBeamForm2DeviceProps(ushort index)
         {
             object result = null;
             if (index < this._CTBeamForm2DevicePropsCount)
             {
-                result = new CCTBeamForm2DeviceProps();
-                ((CCTBeamForm2DeviceProps)result).ID = index;
+                result = new CBMACTDeviceProps();
+                ((CBMACTDeviceProps)result).ID = index;
                 SetLocationID(ref result);
             }
-            return result as CCTBeamForm2DeviceProps;
+            return result as CBMACTDeviceProps;
         }
 
         private uint _CTHBeamForm2DevicePropsCount = 0;
@@ -239,16 +239,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Null when index is not below CTHBeamForm2DevicePropsCount.
         /// </summary>
-        public CCTHBeamForm2DeviceProps GetCTHBeamForm2DeviceProps(ushort index)
+        public CBMACTHDeviceProps GetCTHBeamForm2DeviceProps(ushort index)
         {
             object result = null;
             if (index < this._CTHBeamForm2DevicePropsCount)
             {
-                result = new CCTHBeamForm2DeviceProps();
-                ((CCTHBeamForm2DeviceProps)result).ID = index;
+                result = new CBMACTHDeviceProps();
+                ((CBMACTHDeviceProps)result).ID = index;
                 SetLocationID(ref result);
             }
-            return result as CCTHBeamForm2DeviceProps;
+            return result as CBMACTHDeviceProps;
         }
 
         private uint _CT2DevicePropsCount = 0;
@@ -261,16 +261,16 @@ namespace DmsProtocol_V1
         /// Null when index is not below CT2DevicePropsCount. The index is a ushort, so a count
         /// above 65535 leaves the higher slots unreachable.
         /// </summary>
-        public CCT2DeviceProps GetCT2DeviceProps(ushort index)
+        public CBMA360DeviceProps GetCT2DeviceProps(ushort index)
         {
             object result = null;
             if (index < this._CT2DevicePropsCount)
             {
-                result = new CCT2DeviceProps();
-                ((CCT2DeviceProps)result).ID = index;
+                result = new CBMA360DeviceProps();
+                ((CBMA360DeviceProps)result).ID = index;
                 SetLocationID(ref result);
             }
-            return result as CCT2DeviceProps;
+            return result as CBMA360DeviceProps;
         }
 
         /// <summary>
@@ -314,37 +314,37 @@ namespace DmsProtocol_V1
             {
                 ((CDialog360MicDeviceProps)obj).SetLocationNodes(tmpLocationNode, true);
             }
-            else if (obj is CDialog20DeviceProps)
+            else if (obj is CD20DeviceProps)
             {
-                ((CDialog20DeviceProps)obj).SetLocationNodes(tmpLocationNode, true);
+                ((CD20DeviceProps)obj).SetLocationNodes(tmpLocationNode, true);
             }
-            else if (obj is CCP2USBExpanderDeviceProps)
+            else if (obj is CUSBExpanderDeviceProps)
             {
-                ((CCP2USBExpanderDeviceProps)obj).SetLocationNodes(tmpLocationNode, true);
+                ((CUSBExpanderDeviceProps)obj).SetLocationNodes(tmpLocationNode, true);
             }
-            else if (obj is CCP2GPIOExpanderDeviceProps)
+            else if (obj is CGPIOExpanderDeviceProps)
             {
-                ((CCP2GPIOExpanderDeviceProps)obj).SetLocationNodes(tmpLocationNode, true);
+                ((CGPIOExpanderDeviceProps)obj).SetLocationNodes(tmpLocationNode, true);
             }
             else if (obj is CBluetoothDeviceProps)
             {
                 ((CBluetoothDeviceProps)obj).SetLocationNodes(tmpLocationNode, true);
             }
-            else if (obj is CBeamForm2DeviceProps)
+            else if (obj is CBMA2DeviceProps)
             {
-                ((CBeamForm2DeviceProps)obj).SetLocationNodes(tmpLocationNode, true);
+                ((CBMA2DeviceProps)obj).SetLocationNodes(tmpLocationNode, true);
             }
-            else if (obj is CCTBeamForm2DeviceProps)
+            else if (obj is CBMACTDeviceProps)
             {
-                ((CCTBeamForm2DeviceProps)obj).SetLocationNodes(tmpLocationNode, true);
+                ((CBMACTDeviceProps)obj).SetLocationNodes(tmpLocationNode, true);
             }
-            else if (obj is CCTHBeamForm2DeviceProps)
+            else if (obj is CBMACTHDeviceProps)
             {
-                ((CCTHBeamForm2DeviceProps)obj).SetLocationNodes(tmpLocationNode, true);
+                ((CBMACTHDeviceProps)obj).SetLocationNodes(tmpLocationNode, true);
             }
-            else if (obj is CCT2DeviceProps)
+            else if (obj is CBMA360DeviceProps)
             {
-                ((CCT2DeviceProps)obj).SetLocationNodes(tmpLocationNode, true);
+                ((CBMA360DeviceProps)obj).SetLocationNodes(tmpLocationNode, true);
             }
         }
     }

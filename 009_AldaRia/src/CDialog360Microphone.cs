@@ -11,7 +11,7 @@ namespace DmsProtocol_V1
 {
     [DisplayName("Dialog360Microphone")]
     [RmrTypeMap(typeof(CDialog360Microphone))]
-    public partial class CDialog360Microphone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRFilters, IHaveRBFCT2Config, IHaveRBFZones
+    public partial class CDialog360Microphone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters, IHaveRBFCT2Config, IHaveRBFZones
     {
         #region Structures
         /// <summary>
@@ -267,6 +267,9 @@ namespace DmsProtocol_V1
                 }
             }
         }
+
+        /// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+        public string Name { get { return ChannelName; } set { ChannelName = value; } }
 
         public string ChannelName
         {

@@ -6,7 +6,7 @@ using System.ComponentModel;
 
 namespace DmsProtocol_V1
 {
-    public partial class CDialog360Microphone : IHaveRFilters, IHaveRBFCT2Config, IHaveRBFZones
+    public partial class CDialog360Microphone : IHaveFilters, IHaveRBFCT2Config, IHaveRBFZones
     {
         #region Constructors
         /// <summary>
@@ -447,10 +447,10 @@ namespace DmsProtocol_V1
         }
         #endregion
 
-        #region IHaveRFilters
+        #region IHaveFilters
         [DisplayName("Filters")]
         public ObservableCollection<CFilter> Filters { get; private set; }  // Required to make binding in XAML happen correctly.  XAML should bind to Filters only!
-        #endregion // IHaveRFilters
+        #endregion // IHaveFilters
 
         #region IHaveRBFZones
         [DisplayName("Zones")]
@@ -792,8 +792,8 @@ namespace DmsProtocol_V1
         public XElement Serialize()
         {
             XElement root = new XElement("RmRObj",
-                new XAttribute("RmRType", "CCTBeamFormingMicrophone"),
-                new XAttribute("ObjectType", "DmsProtocol_V1.CCTBeamFormingMicrophone")
+                new XAttribute("RmRType", "CBMACTMicrophone"),
+                new XAttribute("ObjectType", "DmsProtocol_V1.CBMACTMicrophone")
                 );
 
             root.Add(SerializeHelper.ClrObjToXElementHelper(this));

@@ -19,9 +19,9 @@ namespace DmsProtocol_V1
     /// This object provides audio control and monitoring for the microphone source. Each microphone source will be given an object that contains a gain input to
     ///  control the gain of the microphone and a port to notify the value of this object.
     /// </summary>
-    [RmrTypeMap(typeof(CDialogMicrophone))]
+    [RmrTypeMap(typeof(CD20Microphone))]
     [DisplayName("DialogMicrophone")]
-    public class CDialogMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRGate
+    public class CD20Microphone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveGate
     {
         #region Internal Data
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = System.Runtime.InteropServices.CharSet.Auto)]
@@ -75,28 +75,28 @@ namespace DmsProtocol_V1
         private uint _groupID;
         private ICommandConsumer _commandConsumer;
 
-        public CDialogMicrophone()
+        public CD20Microphone()
         {
             _DialogMicrophone.ChannelName = String.Empty;
             _DialogMicrophone.ChannelSecondaryName = String.Empty;
             SetDefaultValues();
         }
 
-        public CDialogMicrophone(CDialogMicrophone dialogmicrophone)
+        public CD20Microphone(CD20Microphone dialogmicrophone)
             : this()
         {
             SetValues(dialogmicrophone);
             ExtInitializer();
         }
 
-        public CDialogMicrophone(C1Packet.SPayload payload)
+        public CD20Microphone(C1Packet.SPayload payload)
             : this()
         {
             SetPayloadData(payload, false);
             ExtInitializer();
         }
 
-        public CDialogMicrophone(byte[] data)
+        public CD20Microphone(byte[] data)
             : this()
         {
             UInt32 ioReadInd = 0;
@@ -106,7 +106,7 @@ namespace DmsProtocol_V1
             ExtInitializer();
         }
 
-        ~CDialogMicrophone()
+        ~CD20Microphone()
         {
         }
         #endregion
@@ -152,6 +152,9 @@ namespace DmsProtocol_V1
         /// <summary>
         ///  Channel name property with max len 64
         /// </summary>
+        /// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+        public string Name { get { return ChannelName; } set { ChannelName = value; } }
+
         public String ChannelName
         {
             get
@@ -499,8 +502,8 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Sets the internal data to that of the passed in object
         /// </summary>
-        /// <param name="dialogmicrophone">CDialogMicrophone object</param>
-        public void SetValues(CDialogMicrophone dialogmicrophone)
+        /// <param name="dialogmicrophone">CD20Microphone object</param>
+        public void SetValues(CD20Microphone dialogmicrophone)
         {
             // Each assignment goes through the property setter, so values are clamped and
             // validated and each raises a notification. Mute and Gain changes may send commands.
@@ -521,23 +524,23 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Compares the internal data to another object of this type
         /// </summary>
-        /// <param name="other">Object of type CDialogMicrophone</param>
+        /// <param name="other">Object of type CD20Microphone</param>
         /// <returns>True if they are equal, false otherwise</returns>
         public override bool Equals(object other)
         {
             // Equality compares the stored fields plus LocationID and Gate. Event subscribers,
             // edit state and unknown XML are ignored.
-            return other is CDialogMicrophone &&
-                _DialogMicrophone.ID == ((CDialogMicrophone)other)._DialogMicrophone.ID &&
-                _DialogMicrophone.ChannelName == ((CDialogMicrophone)other)._DialogMicrophone.ChannelName &&
-                _DialogMicrophone.ChannelSecondaryName == ((CDialogMicrophone)other)._DialogMicrophone.ChannelSecondaryName &&
-                _DialogMicrophone.Mute == ((CDialogMicrophone)other)._DialogMicrophone.Mute &&
-                _DialogMicrophone.ModelID == ((CDialogMicrophone)other)._DialogMicrophone.ModelID &&
-                _DialogMicrophone.Gain == ((CDialogMicrophone)other)._DialogMicrophone.Gain &&
-                _DialogMicrophone.HardwareMuteStatus == ((CDialogMicrophone)other)._DialogMicrophone.HardwareMuteStatus &&
+            return other is CD20Microphone &&
+                _DialogMicrophone.ID == ((CD20Microphone)other)._DialogMicrophone.ID &&
+                _DialogMicrophone.ChannelName == ((CD20Microphone)other)._DialogMicrophone.ChannelName &&
+                _DialogMicrophone.ChannelSecondaryName == ((CD20Microphone)other)._DialogMicrophone.ChannelSecondaryName &&
+                _DialogMicrophone.Mute == ((CD20Microphone)other)._DialogMicrophone.Mute &&
+                _DialogMicrophone.ModelID == ((CD20Microphone)other)._DialogMicrophone.ModelID &&
+                _DialogMicrophone.Gain == ((CD20Microphone)other)._DialogMicrophone.Gain &&
+                _DialogMicrophone.HardwareMuteStatus == ((CD20Microphone)other)._DialogMicrophone.HardwareMuteStatus &&
 
-                this.LocationID.Equals(((CDialogMicrophone)other).LocationID) &&
-                this.Gate.Equals(((CDialogMicrophone)other).Gate);
+                this.LocationID.Equals(((CD20Microphone)other).LocationID) &&
+                this.Gate.Equals(((CD20Microphone)other).Gate);
         }
 
         /// <summary>
@@ -863,11 +866,11 @@ namespace DmsProtocol_V1
                     }
                     else
                     {
-                        // Only a CDialogMicrophone replaces this object's values, and any other
+                        // Only a CD20Microphone replaces this object's values, and any other
                         // object type yields false.
-                        if (obj is CDialogMicrophone)
+                        if (obj is CD20Microphone)
                         {
-                            this.SetValues(obj as CDialogMicrophone);
+                            this.SetValues(obj as CD20Microphone);
                             succeeded = true;
                         }
                     }
@@ -892,7 +895,7 @@ namespace DmsProtocol_V1
             {
                 // The property values returned here come from this instance. The type check is on
                 // the child found, which is this object whenever the path ends here.
-                if (child is CDialogMicrophone)
+                if (child is CD20Microphone)
                 {
                     switch (propertyid)
                     {
@@ -942,7 +945,7 @@ namespace DmsProtocol_V1
             dynamic child = GetLocalObject(locationid);
             if (child != null)
             {
-                if (child is CDialogMicrophone)
+                if (child is CD20Microphone)
                 {
                     switch (propertyid)
                     {
@@ -1348,7 +1351,7 @@ namespace DmsProtocol_V1
         /// Sets an object given a location of a property or channel.
         /// </summary>
         /// <param name="locationid">the full address without the final object included.</param>
-        /// <param name="obj">an object of type CDialogMicrophone, CGate</param>
+        /// <param name="obj">an object of type CD20Microphone, CGate</param>
         /// <returns>True if it is able to find the location and set the object, false otherwise.</returns>
         protected virtual bool SetLocalObjectToChild(CLocationID locationid, object obj)
         {
@@ -1399,12 +1402,12 @@ namespace DmsProtocol_V1
         #region Extended Code
         /// <summary>
         /// This constructor does not chain to this(), so defaults and the empty names come only
-        /// from SetValues on the helper result. If that result is not a CDialogMicrophone,
+        /// from SetValues on the helper result. If that result is not a CD20Microphone,
         /// SetValues receives null.
         /// </summary>
-        public CDialogMicrophone(XElement dialogMicrophoneElement)
+        public CD20Microphone(XElement dialogMicrophoneElement)
         {
-            this.SetValues(SerializeHelper.XElementToChannelHelper(dialogMicrophoneElement, (string)dialogMicrophoneElement.Attribute("ObjectType")) as CDialogMicrophone);
+            this.SetValues(SerializeHelper.XElementToChannelHelper(dialogMicrophoneElement, (string)dialogMicrophoneElement.Attribute("ObjectType")) as CD20Microphone);
             ExtInitializer();
         }
         /////////////////
@@ -1483,9 +1486,9 @@ namespace DmsProtocol_V1
                 {
                     if (CommandConsumer != null)
                     {
-                        if (sender is CDialogMicrophone)
+                        if (sender is CD20Microphone)
                         {
-                            CDialogMicrophone dMicrophone = sender as CDialogMicrophone;
+                            CD20Microphone dMicrophone = sender as CD20Microphone;
                             IRCommand command = null;
                             switch (e.PropertyName)
                             {
@@ -1749,14 +1752,14 @@ namespace DmsProtocol_V1
         #endregion IRCopyableChannel
         #region IRTranslatorChannel
         /// <summary>
-        /// Serializes CDialogMicrophone to an XElement
+        /// Serializes CD20Microphone to an XElement
         /// </summary>
         /// <returns>XElement</returns>
         public XElement Serialize()
         {
             XElement dialogMicElement = new XElement("RmrObj",
-                                                     new XAttribute("RoomRType", "CDialogMicrophone"),
-                                                     new XAttribute("ObjectType", "DmsProtocol_V1.CDialogMicrophone"));
+                                                     new XAttribute("RoomRType", "CD20Microphone"),
+                                                     new XAttribute("ObjectType", "DmsProtocol_V1.CD20Microphone"));
             dialogMicElement.Add(SerializeHelper.ClrObjToXElementHelper(this));
             return dialogMicElement;
         }
@@ -1765,7 +1768,7 @@ namespace DmsProtocol_V1
         public void DefaultChannel()
         {
             C1Packet.SPayload payload;
-            new CDialogMicrophone().GetPayloadData(out payload);
+            new CD20Microphone().GetPayloadData(out payload);
             // isCopy is true, so only the non-identity values are reset from a fresh default
             // object. This object keeps its ID, names, ModelID and LocationID.
             SetPayloadData(payload, true);

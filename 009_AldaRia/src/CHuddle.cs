@@ -96,12 +96,12 @@ namespace DmsProtocol_V1
 			set{_HuddleAuxReceiveCount = value;}
 		}
 
-		public CHuddleAuxReceive GetHuddleAuxReceive(ushort index)
+		public CAuxReceive GetHuddleAuxReceive(ushort index)
 		{
-			CHuddleAuxReceive huddleAuxReceive = null;
+			CAuxReceive huddleAuxReceive = null;
 			if(index < _HuddleAuxReceiveCount)
 			{
-				huddleAuxReceive = new CHuddleAuxReceive();
+				huddleAuxReceive = new CAuxReceive();
 				huddleAuxReceive.ID = index;
 				object obj = huddleAuxReceive;
 				SetLocationID(ref obj);
@@ -115,12 +115,12 @@ namespace DmsProtocol_V1
 			set{_HuddleAuxTransmitCount = value;}
 		}
 		
-		public CHuddleAuxTransmit GetHuddleAuxTransmit(ushort index)
+		public CAuxTransmit GetHuddleAuxTransmit(ushort index)
 		{
-			CHuddleAuxTransmit huddleAuxTransmit = null;
+			CAuxTransmit huddleAuxTransmit = null;
 			if(index < _HuddleAuxTransmitCount)
 			{
-				huddleAuxTransmit= new CHuddleAuxTransmit();
+				huddleAuxTransmit= new CAuxTransmit();
 				huddleAuxTransmit.ID = index;
 				object obj = huddleAuxTransmit;
 				SetLocationID(ref obj);
@@ -279,12 +279,12 @@ namespace DmsProtocol_V1
 		/// Expansion device props follow the channel pattern; their count sets how many indexed
 		/// entries are offered, each placed at the same single-node location under the unit.
 		/// </summary>
-		public CDialog20DeviceProps GetDialog20DeviceProps(ushort index)
+		public CD20DeviceProps GetDialog20DeviceProps(ushort index)
 		{
-			CDialog20DeviceProps dialog20DeviceProps = null;
+			CD20DeviceProps dialog20DeviceProps = null;
 			if(index < _Dialog20DevicePropsCount)
 			{
-				dialog20DeviceProps = new CDialog20DeviceProps();
+				dialog20DeviceProps = new CD20DeviceProps();
 				dialog20DeviceProps.ID = index;
 				object obj = dialog20DeviceProps;
 				SetLocationID(ref obj);
@@ -298,12 +298,12 @@ namespace DmsProtocol_V1
 			set{_CP2USBExpanderDevicePropsCount = value;}
 		}
 		
-		public CCP2USBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
+		public CUSBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
 		{
-			CCP2USBExpanderDeviceProps cp2USBExpanderDeviceProps = null;
+			CUSBExpanderDeviceProps cp2USBExpanderDeviceProps = null;
 			if(index < _CP2USBExpanderDevicePropsCount)
 			{
-				cp2USBExpanderDeviceProps = new CCP2USBExpanderDeviceProps();
+				cp2USBExpanderDeviceProps = new CUSBExpanderDeviceProps();
 				cp2USBExpanderDeviceProps.ID = index;
 				object obj = cp2USBExpanderDeviceProps;
 				SetLocationID(ref obj);
@@ -317,12 +317,12 @@ namespace DmsProtocol_V1
 			set{_CP2GPIOExpanderDevicePropsCount = value;}
 		}
 		
-		public CCP2GPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
+		public CGPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
 		{
-			CCP2GPIOExpanderDeviceProps cp2GPIOExpanderDeviceProps = null;
+			CGPIOExpanderDeviceProps cp2GPIOExpanderDeviceProps = null;
 			if(index < _CP2GPIOExpanderDevicePropsCount)
 			{
-				cp2GPIOExpanderDeviceProps = new CCP2GPIOExpanderDeviceProps();
+				cp2GPIOExpanderDeviceProps = new CGPIOExpanderDeviceProps();
 				cp2GPIOExpanderDeviceProps.ID = index;
 				object obj = cp2GPIOExpanderDeviceProps;
 				SetLocationID(ref obj);
@@ -355,12 +355,12 @@ namespace DmsProtocol_V1
 			set{_BeamForm2DevicePropsCount = value;}
 		}
 		
-		public CBeamForm2DeviceProps GetBeamForm2DeviceProps(ushort index)
+		public CBMA2DeviceProps GetBeamForm2DeviceProps(ushort index)
 		{
-			CBeamForm2DeviceProps beamForm2DeviceProps = null;
+			CBMA2DeviceProps beamForm2DeviceProps = null;
 			if(index < _BeamForm2DevicePropsCount)
 			{
-				beamForm2DeviceProps = new CBeamForm2DeviceProps();
+				beamForm2DeviceProps = new CBMA2DeviceProps();
 				beamForm2DeviceProps.ID = index;
 				object obj = beamForm2DeviceProps;
 				SetLocationID(ref obj);
@@ -374,12 +374,12 @@ namespace DmsProtocol_V1
 			set{_CTBeamForm2DevicePropsCount = value;}
 		}
 		
-		public CCTBeamForm2DeviceProps GetCTBeamForm2DeviceProps(ushort index)
+		public CBMACTDeviceProps GetCTBeamForm2DeviceProps(ushort index)
 		{
-			CCTBeamForm2DeviceProps cTBeamForm2DeviceProps = null;
+			CBMACTDeviceProps cTBeamForm2DeviceProps = null;
 			if(index < _CTBeamForm2DevicePropsCount)
 			{
-				cTBeamForm2DeviceProps = new CCTBeamForm2DeviceProps();
+				cTBeamForm2DeviceProps = new CBMACTDeviceProps();
 				cTBeamForm2DeviceProps.ID = index;
 				object obj = cTBeamForm2DeviceProps;
 				SetLocationID(ref obj);
@@ -393,12 +393,12 @@ namespace DmsProtocol_V1
 			set{_CTHBeamForm2DevicePropsCount = value;}
 		}
 		
-		public CCTHBeamForm2DeviceProps GetCTHBeamForm2DeviceProps(ushort index)
+		public CBMACTHDeviceProps GetCTHBeamForm2DeviceProps(ushort index)
 		{
-			CCTHBeamForm2DeviceProps cTHBeamForm2DeviceProps = null;
+			CBMACTHDeviceProps cTHBeamForm2DeviceProps = null;
 			if(index < _CTHBeamForm2DevicePropsCount)
 			{
-				cTHBeamForm2DeviceProps = new CCTHBeamForm2DeviceProps();
+				cTHBeamForm2DeviceProps = new CBMACTHDeviceProps();
 				cTHBeamForm2DeviceProps.ID = index;
 				object obj = cTHBeamForm2DeviceProps;
 				SetLocationID(ref obj);
@@ -412,12 +412,12 @@ namespace DmsProtocol_V1
 			set{_CT2DevicePropsCount = value;}
 		}
 		
-		public CCT2DeviceProps GetCT2DeviceProps(ushort index)
+		public CBMA360DeviceProps GetCT2DeviceProps(ushort index)
 		{
-			CCT2DeviceProps cT2DeviceProps = null;
+			CBMA360DeviceProps cT2DeviceProps = null;
 			if(index < _CT2DevicePropsCount)
 			{
-				cT2DeviceProps = new CCT2DeviceProps();
+				cT2DeviceProps = new CBMA360DeviceProps();
 				cT2DeviceProps.ID = index;
 				object obj = cT2DeviceProps;
 				SetLocationID(ref obj);
@@ -475,10 +475,10 @@ namespace DmsProtocol_V1
 				((CUsbTransmit)obj).SetLocationNodes(list, true);
 			else if (obj is CUsbReceive)
 				((CUsbReceive)obj).SetLocationNodes(list, true);
-			else if (obj is CHuddleAuxReceive)
-				((CHuddleAuxReceive)obj).SetLocationNodes(list, true);
-			else if (obj is CHuddleAuxTransmit)
-				((CHuddleAuxTransmit)obj).SetLocationNodes(list, true);
+			else if (obj is CAuxReceive)
+				((CAuxReceive)obj).SetLocationNodes(list, true);
+			else if (obj is CAuxTransmit)
+				((CAuxTransmit)obj).SetLocationNodes(list, true);
 			else if (obj is CHuddleLineInput)
 				((CHuddleLineInput)obj).SetLocationNodes(list, true);
 			else if (obj is CHuddleMicrophone)
@@ -493,22 +493,22 @@ namespace DmsProtocol_V1
 				((COutputRefProps)obj).SetLocationNodes(list, true);
 			else if (obj is CHuddleDeviceProps)
 				((CHuddleDeviceProps)obj).SetLocationNodes(list, true);
-			else if (obj is CDialog20DeviceProps)
-				((CDialog20DeviceProps)obj).SetLocationNodes(list, true);
-			else if (obj is CCP2USBExpanderDeviceProps)
-				((CCP2USBExpanderDeviceProps)obj).SetLocationNodes(list, true);
-			else if (obj is CCP2GPIOExpanderDeviceProps)
-				((CCP2GPIOExpanderDeviceProps)obj).SetLocationNodes(list, true);
+			else if (obj is CD20DeviceProps)
+				((CD20DeviceProps)obj).SetLocationNodes(list, true);
+			else if (obj is CUSBExpanderDeviceProps)
+				((CUSBExpanderDeviceProps)obj).SetLocationNodes(list, true);
+			else if (obj is CGPIOExpanderDeviceProps)
+				((CGPIOExpanderDeviceProps)obj).SetLocationNodes(list, true);
 			else if (obj is CBluetoothDeviceProps)
 				((CBluetoothDeviceProps)obj).SetLocationNodes(list, true);
-			else if (obj is CBeamForm2DeviceProps)
-				((CBeamForm2DeviceProps)obj).SetLocationNodes(list, true);
-			else if (obj is CCTBeamForm2DeviceProps)
-				((CCTBeamForm2DeviceProps)obj).SetLocationNodes(list, true);
-			else if (obj is CCTHBeamForm2DeviceProps)
-				((CCTHBeamForm2DeviceProps)obj).SetLocationNodes(list, true);
-			else if (obj is CCT2DeviceProps)
-				((CCT2DeviceProps)obj).SetLocationNodes(list, true);
+			else if (obj is CBMA2DeviceProps)
+				((CBMA2DeviceProps)obj).SetLocationNodes(list, true);
+			else if (obj is CBMACTDeviceProps)
+				((CBMACTDeviceProps)obj).SetLocationNodes(list, true);
+			else if (obj is CBMACTHDeviceProps)
+				((CBMACTHDeviceProps)obj).SetLocationNodes(list, true);
+			else if (obj is CBMA360DeviceProps)
+				((CBMA360DeviceProps)obj).SetLocationNodes(list, true);
 			else if (obj is CDialog360MicDeviceProps)
 				((CDialog360MicDeviceProps)obj).SetLocationNodes(list, true);
 		}

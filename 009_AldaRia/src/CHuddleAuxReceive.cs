@@ -18,8 +18,8 @@ namespace DmsProtocol_V1
   /// <summary>
     /// This class is an object file for a HuddleAuxReceive.</summary>
   [DisplayName("HuddleAuxReceive")]
-  [RmrTypeMap(typeof(CHuddleAuxReceive))]
-  public class CHuddleAuxReceive :
+  [RmrTypeMap(typeof(CAuxReceive))]
+  public class CAuxReceive :
   IRRoomRObj,    
         IRChannel,
         IRInput,
@@ -54,7 +54,7 @@ namespace DmsProtocol_V1
 
       /// <summary>
       /// Default constructor for the object HuddleAuxReceive</summary>
-      public CHuddleAuxReceive()
+      public CAuxReceive()
       {
         // The string fields are set to empty before SetDefaultValues runs. The setters compare
         // against the current field value, and IsValid* rejects null.
@@ -69,7 +69,7 @@ namespace DmsProtocol_V1
 
       /// <summary>
       /// Copy constructor for the object HuddleAuxReceive</summary>
-      public CHuddleAuxReceive(CHuddleAuxReceive huddleauxreceive)
+      public CAuxReceive(CAuxReceive huddleauxreceive)
           : this()
       {
         // The fields are copied through the setters, and LocationID is deep-copied, so the new
@@ -82,7 +82,7 @@ namespace DmsProtocol_V1
 
       /// <summary>
       /// Constructor for the object HuddleAuxReceive</summary>
-      public CHuddleAuxReceive(C1Packet.SPayload payload)
+      public CAuxReceive(C1Packet.SPayload payload)
           : this()
       {
         SetPayloadData(payload);
@@ -91,7 +91,7 @@ namespace DmsProtocol_V1
 
       /// <summary>
       /// Constructor for the object HuddleAuxReceive</summary>
-      public CHuddleAuxReceive(byte[] data)
+      public CAuxReceive(byte[] data)
           : this()
       {
         uint offset = 0;
@@ -104,7 +104,7 @@ namespace DmsProtocol_V1
 
       /// <summary>
       /// Destructor for the object HuddleAuxReceive</summary>
-      ~CHuddleAuxReceive()
+      ~CAuxReceive()
       {
       }
 
@@ -1157,7 +1157,7 @@ namespace DmsProtocol_V1
 
       /// <summary>
       /// set data values for this HuddleAuxReceive in this HuddleAuxReceive</summary>
-      public void SetValues(CHuddleAuxReceive huddleauxreceive)
+      public void SetValues(CAuxReceive huddleauxreceive)
       {
         Name = huddleauxreceive.Name;
         Gain = huddleauxreceive.Gain;
@@ -1180,7 +1180,7 @@ namespace DmsProtocol_V1
       {
         // Equality covers all stored fields and the LocationID. It does not cover the event
         // handlers, the meters or the unknown XML content.
-        return other is CHuddleAuxReceive && _HuddleAuxReceive.Name == ((CHuddleAuxReceive)other)._HuddleAuxReceive.Name && _HuddleAuxReceive.Gain == ((CHuddleAuxReceive)other)._HuddleAuxReceive.Gain && _HuddleAuxReceive.ID == ((CHuddleAuxReceive)other)._HuddleAuxReceive.ID && _HuddleAuxReceive.ChannelName == ((CHuddleAuxReceive)other)._HuddleAuxReceive.ChannelName && _HuddleAuxReceive.ChannelSecondaryName == ((CHuddleAuxReceive)other)._HuddleAuxReceive.ChannelSecondaryName && _HuddleAuxReceive.Mute == ((CHuddleAuxReceive)other)._HuddleAuxReceive.Mute && _HuddleAuxReceive.GainMin == ((CHuddleAuxReceive)other)._HuddleAuxReceive.GainMin && _HuddleAuxReceive.GainMax == ((CHuddleAuxReceive)other)._HuddleAuxReceive.GainMax && _HuddleAuxReceive.ModelID == ((CHuddleAuxReceive)other)._HuddleAuxReceive.ModelID && _LocationID.Equals(((CHuddleAuxReceive)other)._LocationID);
+        return other is CAuxReceive && _HuddleAuxReceive.Name == ((CAuxReceive)other)._HuddleAuxReceive.Name && _HuddleAuxReceive.Gain == ((CAuxReceive)other)._HuddleAuxReceive.Gain && _HuddleAuxReceive.ID == ((CAuxReceive)other)._HuddleAuxReceive.ID && _HuddleAuxReceive.ChannelName == ((CAuxReceive)other)._HuddleAuxReceive.ChannelName && _HuddleAuxReceive.ChannelSecondaryName == ((CAuxReceive)other)._HuddleAuxReceive.ChannelSecondaryName && _HuddleAuxReceive.Mute == ((CAuxReceive)other)._HuddleAuxReceive.Mute && _HuddleAuxReceive.GainMin == ((CAuxReceive)other)._HuddleAuxReceive.GainMin && _HuddleAuxReceive.GainMax == ((CAuxReceive)other)._HuddleAuxReceive.GainMax && _HuddleAuxReceive.ModelID == ((CAuxReceive)other)._HuddleAuxReceive.ModelID && _LocationID.Equals(((CAuxReceive)other)._LocationID);
       }
 
       /// <summary>
@@ -1456,11 +1456,11 @@ namespace DmsProtocol_V1
             }
             else
             {
-              // Only a CHuddleAuxReceive can be applied at this location. Other types leave the
+              // Only a CAuxReceive can be applied at this location. Other types leave the
               // object unchanged and return false.
-              if (obj is CHuddleAuxReceive)
+              if (obj is CAuxReceive)
               {
-                SetValues((CHuddleAuxReceive)obj);
+                SetValues((CAuxReceive)obj);
                 isLocal = true;
               }
             }
@@ -1476,7 +1476,7 @@ namespace DmsProtocol_V1
       {
         object rValue = null;
 
-        // The result is held as dynamic so that GetValue can be called on a non-CHuddleAuxReceive
+        // The result is held as dynamic so that GetValue can be called on a non-CAuxReceive
         // object without a shared interface. The call is bound at run time through the C# binder.
         dynamic LocalObject = GetLocalObject(locationid);
 
@@ -1484,7 +1484,7 @@ namespace DmsProtocol_V1
         {
           // Even when the resolved object is this type, the switch reads this instance's own
           // properties.
-          if (LocalObject is CHuddleAuxReceive)
+          if (LocalObject is CAuxReceive)
           {
             switch (propertyid)
             {
@@ -1561,7 +1561,7 @@ namespace DmsProtocol_V1
 
         if (LocalObject != null)
         {
-          if (LocalObject is CHuddleAuxReceive)
+          if (LocalObject is CAuxReceive)
           {
             // Values are converted with Convert, so an incompatible value throws here, and the
             // exception is not caught. An unknown property ID is ignored, but the method still
@@ -2022,13 +2022,13 @@ namespace DmsProtocol_V1
 
         /// <summary>
         /// default constructor used by Deserialization</summary>
-        public CHuddleAuxReceive(XElement huddleAuxReceiveElement)
+        public CAuxReceive(XElement huddleAuxReceiveElement)
         {
             // The element is first turned into an object through SerializeHelper using its
             // ObjectType attribute, and the values are then copied in. This constructor does not
             // chain to the default constructor, so the string fields are set through SetValues
             // instead.
-            SetValues((CHuddleAuxReceive)SerializeHelper.XElementToChannelHelper(huddleAuxReceiveElement, (string)huddleAuxReceiveElement.Attribute("ObjectType")));
+            SetValues((CAuxReceive)SerializeHelper.XElementToChannelHelper(huddleAuxReceiveElement, (string)huddleAuxReceiveElement.Attribute("ObjectType")));
             ExtInitializer();
         }
 
@@ -2086,7 +2086,7 @@ namespace DmsProtocol_V1
         {
           if (CommandConsumer != null)
           {
-            CHuddleAuxReceive param = sender as CHuddleAuxReceive;
+            CAuxReceive param = sender as CAuxReceive;
             if (param != null)
             {
                 IRCommand command;
@@ -2296,8 +2296,8 @@ namespace DmsProtocol_V1
         public XElement Serialize()
         {
           XElement rmrObjElement = new XElement("RmRObj",
-              new XAttribute("RmRType", "CHuddleAuxReceive"),
-              new XAttribute("ObjectType", "DmsProtocol_V1.CHuddleAuxReceive")
+              new XAttribute("RmRType", "CAuxReceive"),
+              new XAttribute("ObjectType", "DmsProtocol_V1.CAuxReceive")
               );
           // The wrapper attributes carry the type name that the XElement constructor reads back
           // through ObjectType.

@@ -5,12 +5,12 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
-[DisplayName("HuddleAuxTransmit"), RmrTypeMap(typeof(CHuddleAuxTransmit))]
-public class CHuddleAuxTransmit :
+[DisplayName("HuddleAuxTransmit"), RmrTypeMap(typeof(CAuxTransmit))]
+public class CAuxTransmit :
     IRRoomRObj, IRChannel, IROutput, INotifyPropertyChanged, IWPropertyChannel,
     IRRoutableChannel, IRBaseObj, IDisposable
 {
-    private CHuddleAuxTransmit.SHuddleAuxTransmit _HuddleAuxTransmit;
+    private CAuxTransmit.SHuddleAuxTransmit _HuddleAuxTransmit;
     private ICommandConsumer _commandConsumer;
     private CLocationID _LocationID = new CLocationID();
 
@@ -18,7 +18,7 @@ public class CHuddleAuxTransmit :
     protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
     protected bool _SendNotification = true;
 
-    public CHuddleAuxTransmit()
+    public CAuxTransmit()
     {
         _HuddleAuxTransmit.Name = string.Empty;
         _HuddleAuxTransmit.ChannelName = string.Empty;
@@ -26,19 +26,19 @@ public class CHuddleAuxTransmit :
         SetDefaultValues();
     }
 
-    public CHuddleAuxTransmit(CHuddleAuxTransmit huddleauxtransmit) : this()
+    public CAuxTransmit(CAuxTransmit huddleauxtransmit) : this()
     {
         SetValues(huddleauxtransmit);
         ExtInitializer();
     }
 
-    public CHuddleAuxTransmit(C1Packet.SPayload payload) : this()
+    public CAuxTransmit(C1Packet.SPayload payload) : this()
     {
         _ = SetPayloadData(payload, false);
         ExtInitializer();
     }
 
-    public CHuddleAuxTransmit(byte[] data) : this()
+    public CAuxTransmit(byte[] data) : this()
     {
         uint offset = 0;
         C1Packet.SPayload payload = C1Packet.ByteArrayToPayload(data, ref offset);
@@ -46,7 +46,7 @@ public class CHuddleAuxTransmit :
         ExtInitializer();
     }
 
-    ~CHuddleAuxTransmit()
+    ~CAuxTransmit()
     {
     }
 
@@ -852,7 +852,7 @@ public class CHuddleAuxTransmit :
         // LocationID is reset in place rather than replaced.
         LocationID.SetDefaultValues();
     }
-    public void SetValues(CHuddleAuxTransmit huddleauxtransmit)
+    public void SetValues(CAuxTransmit huddleauxtransmit)
     {
         Name = huddleauxtransmit.Name;
         ID = huddleauxtransmit.ID;
@@ -874,17 +874,17 @@ public class CHuddleAuxTransmit :
     /// </summary>
     public override bool Equals(object? other)
     {
-        if (other is CHuddleAuxTransmit)
-            return _HuddleAuxTransmit.Name == ((CHuddleAuxTransmit)other)._HuddleAuxTransmit.Name
-                && _HuddleAuxTransmit.ID == ((CHuddleAuxTransmit)other)._HuddleAuxTransmit.ID
-                && _HuddleAuxTransmit.ChannelName == ((CHuddleAuxTransmit)other)._HuddleAuxTransmit.ChannelName
-                && _HuddleAuxTransmit.ChannelSecondaryName == ((CHuddleAuxTransmit)other)._HuddleAuxTransmit.ChannelSecondaryName
-                && _HuddleAuxTransmit.Mute == ((CHuddleAuxTransmit)other)._HuddleAuxTransmit.Mute
-                && _HuddleAuxTransmit.GainMin == ((CHuddleAuxTransmit)other)._HuddleAuxTransmit.GainMin
-                && _HuddleAuxTransmit.GainMax == ((CHuddleAuxTransmit)other)._HuddleAuxTransmit.GainMax
-                && _HuddleAuxTransmit.ModelID == ((CHuddleAuxTransmit)other)._HuddleAuxTransmit.ModelID
-                && _HuddleAuxTransmit.Gain == ((CHuddleAuxTransmit)other)._HuddleAuxTransmit.Gain
-                && _LocationID.Equals(((CHuddleAuxTransmit)other)._LocationID);
+        if (other is CAuxTransmit)
+            return _HuddleAuxTransmit.Name == ((CAuxTransmit)other)._HuddleAuxTransmit.Name
+                && _HuddleAuxTransmit.ID == ((CAuxTransmit)other)._HuddleAuxTransmit.ID
+                && _HuddleAuxTransmit.ChannelName == ((CAuxTransmit)other)._HuddleAuxTransmit.ChannelName
+                && _HuddleAuxTransmit.ChannelSecondaryName == ((CAuxTransmit)other)._HuddleAuxTransmit.ChannelSecondaryName
+                && _HuddleAuxTransmit.Mute == ((CAuxTransmit)other)._HuddleAuxTransmit.Mute
+                && _HuddleAuxTransmit.GainMin == ((CAuxTransmit)other)._HuddleAuxTransmit.GainMin
+                && _HuddleAuxTransmit.GainMax == ((CAuxTransmit)other)._HuddleAuxTransmit.GainMax
+                && _HuddleAuxTransmit.ModelID == ((CAuxTransmit)other)._HuddleAuxTransmit.ModelID
+                && _HuddleAuxTransmit.Gain == ((CAuxTransmit)other)._HuddleAuxTransmit.Gain
+                && _LocationID.Equals(((CAuxTransmit)other)._LocationID);
         return false;
     }
     public override int GetHashCode()
@@ -1098,13 +1098,13 @@ public class CHuddleAuxTransmit :
             }
             if (match)
             {
-                // An equal-length path with a non-CHuddleAuxTransmit object returns false and
+                // An equal-length path with a non-CAuxTransmit object returns false and
                 // changes nothing.
                 if (locationid.IDNode.Length > tempLocationid.IDNode.Length)
                     returnValue = SetLocalObjectToChild(locationid, obj);
-                else if (obj is CHuddleAuxTransmit)
+                else if (obj is CAuxTransmit)
                 {
-                    SetValues((CHuddleAuxTransmit)obj);
+                    SetValues((CAuxTransmit)obj);
                     returnValue = true;
                 }
             }
@@ -1117,7 +1117,7 @@ public class CHuddleAuxTransmit :
         dynamic tempThis = GetLocalObject(locationid);
         if (tempThis != null)
         {
-            if (tempThis is CHuddleAuxTransmit)
+            if (tempThis is CAuxTransmit)
             {
                 // Property IDs match the *_PropertyID constants. An unknown ID returns null.
                 switch (propertyid)
@@ -1182,7 +1182,7 @@ public class CHuddleAuxTransmit :
         dynamic tempThis = GetLocalObject(locationid);
         if (tempThis != null)
         {
-            if (tempThis is CHuddleAuxTransmit)
+            if (tempThis is CAuxTransmit)
             {
                 switch (propertyid)
                 {
@@ -1520,11 +1520,11 @@ public class CHuddleAuxTransmit :
         public decimal Gain;
     }
 
-    public CHuddleAuxTransmit(XElement wHuddleAuxTransmitElement)
+    public CAuxTransmit(XElement wHuddleAuxTransmitElement)
     {
         // Values come from a temporary instance built by SerializeHelper from the ObjectType
         // attribute. This constructor does not chain to this(), so defaults are not set first.
-        CHuddleAuxTransmit temp_var = (CHuddleAuxTransmit)SerializeHelper.XElementToChannelHelper(wHuddleAuxTransmitElement, (string)wHuddleAuxTransmitElement.Attribute("ObjectType"));
+        CAuxTransmit temp_var = (CAuxTransmit)SerializeHelper.XElementToChannelHelper(wHuddleAuxTransmitElement, (string)wHuddleAuxTransmitElement.Attribute("ObjectType"));
         SetValues(temp_var);
         ExtInitializer();
     }
@@ -1578,7 +1578,7 @@ public class CHuddleAuxTransmit :
         if (AllowSendingCommands && (EditMode == EEditMode.MacroRecord ||
             EditMode == EEditMode.Runtime) && CommandConsumer != null)
         {
-            if (sender is CHuddleAuxTransmit channel)
+            if (sender is CAuxTransmit channel)
             {
                 IRCommand command = null;
                 switch (e.PropertyName)
@@ -1746,7 +1746,7 @@ public class CHuddleAuxTransmit :
 
     public void DefaultChannel()
     {
-        CHuddleAuxTransmit channel = new CHuddleAuxTransmit();
+        CAuxTransmit channel = new CAuxTransmit();
         _ = channel.GetPayloadData(out C1Packet.SPayload payload);
         // isCopy: true resets only Mute and the gains to a fresh instance's defaults (0, -65, 20,
         // -24). Name, IDs, channel names and location are kept.
@@ -1776,9 +1776,9 @@ public class CHuddleAuxTransmit :
     public XElement Serialize()
     {
         XElement rootNode = new XElement("RmrObj",
-            new XAttribute("RmrType", "CHuddleAuxTransmit"),
+            new XAttribute("RmrType", "CAuxTransmit"),
             new XAttribute("ObjectType",
-                "DmsProtocol_V1.CHuddleAuxTransmit"));
+                "DmsProtocol_V1.CAuxTransmit"));
         XElement node = SerializeHelper.ClrObjToXElementHelper(this);
         rootNode.Add(node);
         return rootNode;

@@ -12,7 +12,7 @@ using DmsProtocol_V1;
 
 namespace DmsProtocol_V1
 {
-	public class CHuddleLineInput : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRSignalGenerator
+	public class CHuddleLineInput : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveSignalGenerator
 	{
 		// packed structure
 		[StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
@@ -139,6 +139,9 @@ namespace DmsProtocol_V1
 				return _HuddleLineInput.ID;
 			}
 		}
+		/// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+		public string Name { get { return ChannelName; } set { ChannelName = value; } }
+
 		public string ChannelName
 		{
 			set

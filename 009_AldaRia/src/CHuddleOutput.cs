@@ -13,7 +13,7 @@ namespace DmsProtocol_V1;
     
 	[DisplayName("Output")]
 	[RmrTypeMap(typeof(CHuddleOutput))]
-    public class CHuddleOutput : IRRoomRObj, IRChannel, IROutput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRGraphicEqualizer, IHaveRLimiter
+    public class CHuddleOutput : IRRoomRObj, IRChannel, IROutput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveGraphicEqualizer, IHaveLimiter
     {
 
 	#region [ public structs ]
@@ -316,6 +316,9 @@ namespace DmsProtocol_V1;
     {
         get { return 154; }
     }
+
+    /// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+    public string Name { get { return ChannelName; } set { ChannelName = value; } }
 
     public string ChannelName
     {

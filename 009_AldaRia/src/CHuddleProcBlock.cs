@@ -11,7 +11,7 @@ namespace DmsProtocol_V1
 {
     [DisplayName("ProcBlock")]
     [RmrTypeMap(typeof(CProcBlock))]
-	public class CHuddleProcBlock : IRRoomRObj, IRChannel, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRFilters, IHaveRHuddleCompressor, IHaveRDelay
+	public class CHuddleProcBlock : IRRoomRObj, IRChannel, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters, IHaveHuddleCompressor, IHaveDelay
 	{
 		#region CHuddleProcBlock Fields
 
@@ -174,6 +174,9 @@ namespace DmsProtocol_V1
 		/// <summary>
 		/// Channel name property with max len 64
 		/// </summary>
+		/// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+		public string Name { get { return ChannelName; } set { ChannelName = value; } }
+
 		public string ChannelName
 		{
 			get

@@ -12,7 +12,7 @@ namespace DmsProtocol_V1
 {
     [RmrTypeMap(typeof(CHuddleSpeakerOutput))]
     [DisplayName("SpeakerOutput")]
-    public class CHuddleSpeakerOutput : IRRoomRObj, IRChannel, IROutput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRGraphicEqualizer, IHaveRLimiter
+    public class CHuddleSpeakerOutput : IRRoomRObj, IRChannel, IROutput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveGraphicEqualizer, IHaveLimiter
     {
         #region Value types
         [StructLayout(LayoutKind.Sequential, CharSet=CharSet.Auto, Pack = 1)]
@@ -180,6 +180,9 @@ namespace DmsProtocol_V1
                     OnPropertyChanged("ID");
             }
         }
+
+        /// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+        public string Name { get { return ChannelName; } set { ChannelName = value; } }
 
         public string ChannelName
         {

@@ -11,7 +11,7 @@ namespace DmsProtocol_V1
         /// element at the same index. Order matters, so the same props in a different order count
         /// as unequal. Two empty arrays compare as equal.
         /// </summary>
-        public bool CP2USBExpanderDevicePropsArrayEquals(CCP2USBExpanderDeviceProps[] other)
+        public bool CP2USBExpanderDevicePropsArrayEquals(CUSBExpanderDeviceProps[] other)
         {
             bool retVal = true;
 
@@ -33,7 +33,7 @@ namespace DmsProtocol_V1
         /// Same rule as the USB expander comparison: equal length, then element-by-element Equals
         /// in index order, with the first mismatch ending the check.
         /// </summary>
-        public bool CP2GPIOExpanderDevicePropsArrayEquals(CCP2GPIOExpanderDeviceProps[] other)
+        public bool CP2GPIOExpanderDevicePropsArrayEquals(CGPIOExpanderDeviceProps[] other)
         {
             bool retVal = true;
 
@@ -70,7 +70,7 @@ namespace DmsProtocol_V1
         /// Index-order comparison of the CT beamform props. Equal lengths are required, and the
         /// first differing element returns false.
         /// </summary>
-        public bool CTBeamForm2DevicePropsEquals(CCTBeamForm2DeviceProps[] other)
+        public bool CTBeamForm2DevicePropsEquals(CBMACTDeviceProps[] other)
         {
             bool retVal = true;
 
@@ -128,7 +128,7 @@ namespace DmsProtocol_V1
         /// Index-order comparison of the CTH beamform props. Equal lengths are required, and the
         /// first differing element returns false.
         /// </summary>
-        public bool CTHBeamForm2DevicePropsEquals(CCTHBeamForm2DeviceProps[] other)
+        public bool CTHBeamForm2DevicePropsEquals(CBMACTHDeviceProps[] other)
         {
             bool retVal = true;
 
@@ -146,7 +146,7 @@ namespace DmsProtocol_V1
         /// Index-order comparison of the CT2 device props. Equal lengths are required, and the
         /// first differing element returns false.
         /// </summary>
-        public bool CT2DevicePropsEquals(CCT2DeviceProps[] other)
+        public bool CT2DevicePropsEquals(CBMA360DeviceProps[] other)
         {
             bool retVal = true;
 

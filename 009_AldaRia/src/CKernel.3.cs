@@ -52,13 +52,13 @@ namespace DmsProtocol_V1
 			// loop only fills elements if the count is raised. With a count of 3, the elements
 			// would get IDs 0, 1 and 2.
 			_BeamFormingMicrophonesCount = 0;
-			BeamFormingMicrophones = new CBeamFormingMicrophone[_BeamFormingMicrophonesCount];
+			BeamFormingMicrophones = new CBMA2Microphone[_BeamFormingMicrophonesCount];
 
 			// The loop bound reads the backing field, not the property just assigned. It sees the
 			// new array only if the property setter stores into that field.
 			for (int i = 0; i < _BeamFormingMicrophones.Length; i++)
 			{
-				BeamFormingMicrophones[i] = new CBeamFormingMicrophone();
+				BeamFormingMicrophones[i] = new CBMA2Microphone();
 				BeamFormingMicrophones[i].ID = (uint)i;
 			}
 
@@ -203,11 +203,11 @@ namespace DmsProtocol_V1
 			}
 
 			_BeamForm2DevicePropsCount = 0;
-			BeamForm2DeviceProps = new CBeamForm2DeviceProps[_BeamForm2DevicePropsCount];
+			BeamForm2DeviceProps = new CBMA2DeviceProps[_BeamForm2DevicePropsCount];
 
 			for (int i = 0; i < _BeamForm2DeviceProps.Length; i++)
 			{
-				BeamForm2DeviceProps[i] = new CBeamForm2DeviceProps();
+				BeamForm2DeviceProps[i] = new CBMA2DeviceProps();
 				BeamForm2DeviceProps[i].ID = (uint)i;
 			}
 
@@ -239,29 +239,29 @@ namespace DmsProtocol_V1
 			}
 
 			_Dialog20DevicePropsArrayCount = 0;
-			Dialog20DevicePropsArray = new CDialog20DeviceProps[_Dialog20DevicePropsArrayCount];
+			Dialog20DevicePropsArray = new CD20DeviceProps[_Dialog20DevicePropsArrayCount];
 
 			for (int i = 0; i < _Dialog20DevicePropsArray.Length; i++)
 			{
-				Dialog20DevicePropsArray[i] = new CDialog20DeviceProps();
+				Dialog20DevicePropsArray[i] = new CD20DeviceProps();
 				Dialog20DevicePropsArray[i].ID = (uint)i;
 			}
 
 			_CP2USBExpanderDevicePropsArrayCount = 0;
-			CP2USBExpanderDevicePropsArray = new CCP2USBExpanderDeviceProps[_CP2USBExpanderDevicePropsArrayCount];
+			CP2USBExpanderDevicePropsArray = new CUSBExpanderDeviceProps[_CP2USBExpanderDevicePropsArrayCount];
 
 			for (int i = 0; i < _CP2USBExpanderDevicePropsArray.Length; i++)
 			{
-				CP2USBExpanderDevicePropsArray[i] = new CCP2USBExpanderDeviceProps();
+				CP2USBExpanderDevicePropsArray[i] = new CUSBExpanderDeviceProps();
 				CP2USBExpanderDevicePropsArray[i].ID = (uint)i;
 			}
 
 			_CP2GPIOExpanderDevicePropsArrayCount = 0;
-			CP2GPIOExpanderDevicePropsArray = new CCP2GPIOExpanderDeviceProps[_CP2GPIOExpanderDevicePropsArrayCount];
+			CP2GPIOExpanderDevicePropsArray = new CGPIOExpanderDeviceProps[_CP2GPIOExpanderDevicePropsArrayCount];
 
 			for (int i = 0; i < _CP2GPIOExpanderDevicePropsArray.Length; i++)
 			{
-				CP2GPIOExpanderDevicePropsArray[i] = new CCP2GPIOExpanderDeviceProps();
+				CP2GPIOExpanderDevicePropsArray[i] = new CGPIOExpanderDeviceProps();
 				CP2GPIOExpanderDevicePropsArray[i].ID = (uint)i;
 			}
 
@@ -275,11 +275,11 @@ namespace DmsProtocol_V1
 			}
 
 			_CTBeamForm2DevicePropsCount = 0;
-			CTBeamForm2DeviceProps = new CCTBeamForm2DeviceProps[_CTBeamForm2DevicePropsCount];
+			CTBeamForm2DeviceProps = new CBMACTDeviceProps[_CTBeamForm2DevicePropsCount];
 
 			for (int i = 0; i < _CTBeamForm2DeviceProps.Length; i++)
 			{
-				CTBeamForm2DeviceProps[i] = new CCTBeamForm2DeviceProps();
+				CTBeamForm2DeviceProps[i] = new CBMACTDeviceProps();
 				CTBeamForm2DeviceProps[i].ID = (uint)i;
 			}
 
@@ -303,20 +303,20 @@ namespace DmsProtocol_V1
 			CheckList.SetDefaultValues();
 
 			_CTHBeamForm2DevicePropsCount = 0;
-			CTHBeamForm2DeviceProps = new CCTHBeamForm2DeviceProps[_CTHBeamForm2DevicePropsCount];
+			CTHBeamForm2DeviceProps = new CBMACTHDeviceProps[_CTHBeamForm2DevicePropsCount];
 
 			for (int i = 0; i < _CTHBeamForm2DeviceProps.Length; i++)
 			{
-				CTHBeamForm2DeviceProps[i] = new CCTHBeamForm2DeviceProps();
+				CTHBeamForm2DeviceProps[i] = new CBMACTHDeviceProps();
 				CTHBeamForm2DeviceProps[i].ID = (uint)i;
 			}
 
 			_CT2DevicePropsCount = 0;
-			CT2DeviceProps = new CCT2DeviceProps[_CT2DevicePropsCount];
+			CT2DeviceProps = new CBMA360DeviceProps[_CT2DevicePropsCount];
 
 			for (int i = 0; i < _CT2DeviceProps.Length; i++)
 			{
-				CT2DeviceProps[i] = new CCT2DeviceProps();
+				CT2DeviceProps[i] = new CBMA360DeviceProps();
 				CT2DeviceProps[i].ID = (uint)i;
 			}
 
@@ -378,11 +378,11 @@ namespace DmsProtocol_V1
 
 			// The length comes from the source, so an empty source array yields an empty copy and
 			// the loop does not run.
-			BeamFormingMicrophones = new CBeamFormingMicrophone[kernel.BeamFormingMicrophones.Length];
+			BeamFormingMicrophones = new CBMA2Microphone[kernel.BeamFormingMicrophones.Length];
 
 			for (int i = 0; i < BeamFormingMicrophones.Length; i++)
 			{
-				BeamFormingMicrophones[i] = new CBeamFormingMicrophone(kernel.BeamFormingMicrophones[i]);
+				BeamFormingMicrophones[i] = new CBMA2Microphone(kernel.BeamFormingMicrophones[i]);
 			}
 
 			Devices = new CGRDevice[kernel.Devices.Length];
@@ -495,11 +495,11 @@ namespace DmsProtocol_V1
 				SystemPoolResources[i] = new CSystemPoolResource(kernel.SystemPoolResources[i]);
 			}
 
-			BeamForm2DeviceProps = new CBeamForm2DeviceProps[kernel.BeamForm2DeviceProps.Length];
+			BeamForm2DeviceProps = new CBMA2DeviceProps[kernel.BeamForm2DeviceProps.Length];
 
 			for (int i = 0; i < BeamForm2DeviceProps.Length; i++)
 			{
-				BeamForm2DeviceProps[i] = new CBeamForm2DeviceProps(kernel.BeamForm2DeviceProps[i]);
+				BeamForm2DeviceProps[i] = new CBMA2DeviceProps(kernel.BeamForm2DeviceProps[i]);
 			}
 
 			UserDefinedProjectProperties = new CUserDefinedProjectProperty[kernel.UserDefinedProjectProperties.Length];
@@ -523,25 +523,25 @@ namespace DmsProtocol_V1
 				OutputRefCustomTrackers[i] = new COutputRefCustomTracker(kernel.OutputRefCustomTrackers[i]);
 			}
 
-			Dialog20DevicePropsArray = new CDialog20DeviceProps[kernel.Dialog20DevicePropsArray.Length];
+			Dialog20DevicePropsArray = new CD20DeviceProps[kernel.Dialog20DevicePropsArray.Length];
 
 			for (int i = 0; i < Dialog20DevicePropsArray.Length; i++)
 			{
-				Dialog20DevicePropsArray[i] = new CDialog20DeviceProps(kernel.Dialog20DevicePropsArray[i]);
+				Dialog20DevicePropsArray[i] = new CD20DeviceProps(kernel.Dialog20DevicePropsArray[i]);
 			}
 
-			CP2USBExpanderDevicePropsArray = new CCP2USBExpanderDeviceProps[kernel.CP2USBExpanderDevicePropsArray.Length];
+			CP2USBExpanderDevicePropsArray = new CUSBExpanderDeviceProps[kernel.CP2USBExpanderDevicePropsArray.Length];
 
 			for (int i = 0; i < CP2USBExpanderDevicePropsArray.Length; i++)
 			{
-				CP2USBExpanderDevicePropsArray[i] = new CCP2USBExpanderDeviceProps(kernel.CP2USBExpanderDevicePropsArray[i]);
+				CP2USBExpanderDevicePropsArray[i] = new CUSBExpanderDeviceProps(kernel.CP2USBExpanderDevicePropsArray[i]);
 			}
 
-			CP2GPIOExpanderDevicePropsArray = new CCP2GPIOExpanderDeviceProps[kernel.CP2GPIOExpanderDevicePropsArray.Length];
+			CP2GPIOExpanderDevicePropsArray = new CGPIOExpanderDeviceProps[kernel.CP2GPIOExpanderDevicePropsArray.Length];
 
 			for (int i = 0; i < CP2GPIOExpanderDevicePropsArray.Length; i++)
 			{
-				CP2GPIOExpanderDevicePropsArray[i] = new CCP2GPIOExpanderDeviceProps(kernel.CP2GPIOExpanderDevicePropsArray[i]);
+				CP2GPIOExpanderDevicePropsArray[i] = new CGPIOExpanderDeviceProps(kernel.CP2GPIOExpanderDevicePropsArray[i]);
 			}
 
 			HuddleDeviceProps = new CHuddleDeviceProps[kernel.HuddleDeviceProps.Length];
@@ -551,11 +551,11 @@ namespace DmsProtocol_V1
 				HuddleDeviceProps[i] = new CHuddleDeviceProps(kernel.HuddleDeviceProps[i]);
 			}
 
-			CTBeamForm2DeviceProps = new CCTBeamForm2DeviceProps[kernel.CTBeamForm2DeviceProps.Length];
+			CTBeamForm2DeviceProps = new CBMACTDeviceProps[kernel.CTBeamForm2DeviceProps.Length];
 
 			for (int i = 0; i < CTBeamForm2DeviceProps.Length; i++)
 			{
-				CTBeamForm2DeviceProps[i] = new CCTBeamForm2DeviceProps(kernel.CTBeamForm2DeviceProps[i]);
+				CTBeamForm2DeviceProps[i] = new CBMACTDeviceProps(kernel.CTBeamForm2DeviceProps[i]);
 			}
 
 			BluetoothDeviceProps = new CBluetoothDeviceProps[kernel.BluetoothDeviceProps.Length];
@@ -572,18 +572,18 @@ namespace DmsProtocol_V1
 
 			CheckList = new CCheckList(kernel.CheckList);
 
-			CTHBeamForm2DeviceProps = new CCTHBeamForm2DeviceProps[kernel.CTHBeamForm2DeviceProps.Length];
+			CTHBeamForm2DeviceProps = new CBMACTHDeviceProps[kernel.CTHBeamForm2DeviceProps.Length];
 
 			for (int i = 0; i < CTHBeamForm2DeviceProps.Length; i++)
 			{
-				CTHBeamForm2DeviceProps[i] = new CCTHBeamForm2DeviceProps(kernel.CTHBeamForm2DeviceProps[i]);
+				CTHBeamForm2DeviceProps[i] = new CBMACTHDeviceProps(kernel.CTHBeamForm2DeviceProps[i]);
 			}
 
-			CT2DeviceProps = new CCT2DeviceProps[kernel.CT2DeviceProps.Length];
+			CT2DeviceProps = new CBMA360DeviceProps[kernel.CT2DeviceProps.Length];
 
 			for (int i = 0; i < CT2DeviceProps.Length; i++)
 			{
-				CT2DeviceProps[i] = new CCT2DeviceProps(kernel.CT2DeviceProps[i]);
+				CT2DeviceProps[i] = new CBMA360DeviceProps(kernel.CT2DeviceProps[i]);
 			}
 
 			Dialog360DeviceProps = new CDialog360DeviceProps[kernel.Dialog360DeviceProps.Length];

@@ -113,12 +113,12 @@ namespace DmsProtocol_V1
                     // Must run before the array is allocated, so a bad count throws before any
                     // memory is reserved.
                     CheckElementCount(_BeamFormingMicrophonesCount, payload.Payload, arrIndex);
-                    _BeamFormingMicrophones = new CBeamFormingMicrophone[_BeamFormingMicrophonesCount];
+                    _BeamFormingMicrophones = new CBMA2Microphone[_BeamFormingMicrophonesCount];
                     C1Packet.SPayload beamFormingMicrophonesPayload;
                     for (Int32 beamFormingMicrophonesIndex = 0; beamFormingMicrophonesIndex < BeamFormingMicrophonesCount; ++beamFormingMicrophonesIndex)
                     {
                         beamFormingMicrophonesPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref arrIndex);
-                        BeamFormingMicrophones[beamFormingMicrophonesIndex] = new CBeamFormingMicrophone();
+                        BeamFormingMicrophones[beamFormingMicrophonesIndex] = new CBMA2Microphone();
                         // Children get the same isCopy and sendNotifications flags. On failure,
                         // this loop stops early. The read then moves on to the next count, using
                         // whatever cursor position the loop stopped at.
@@ -371,12 +371,12 @@ namespace DmsProtocol_V1
                     _BeamForm2DevicePropsCount = System.BitConverter.ToUInt32(payload.Payload, (int)arrIndex);
                     arrIndex += 4;
                     CheckElementCount(_BeamForm2DevicePropsCount, payload.Payload, arrIndex);
-                    _BeamForm2DeviceProps = new CBeamForm2DeviceProps[_BeamForm2DevicePropsCount];
+                    _BeamForm2DeviceProps = new CBMA2DeviceProps[_BeamForm2DevicePropsCount];
                     C1Packet.SPayload beamForm2DevicePropsPayload;
                     for (Int32 beamForm2DevicePropsIndex = 0; beamForm2DevicePropsIndex < BeamForm2DevicePropsCount; ++beamForm2DevicePropsIndex)
                     {
                         beamForm2DevicePropsPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref arrIndex);
-                        BeamForm2DeviceProps[beamForm2DevicePropsIndex] = new CBeamForm2DeviceProps();
+                        BeamForm2DeviceProps[beamForm2DevicePropsIndex] = new CBMA2DeviceProps();
                         if (!BeamForm2DeviceProps[beamForm2DevicePropsIndex].SetPayloadData(beamForm2DevicePropsPayload, isCopy, sendNotifications))
                         {
                             retBool = false;
@@ -435,12 +435,12 @@ namespace DmsProtocol_V1
                     _Dialog20DevicePropsArrayCount = System.BitConverter.ToUInt32(payload.Payload, (int)arrIndex);
                     arrIndex += 4;
                     CheckElementCount(_Dialog20DevicePropsArrayCount, payload.Payload, arrIndex);
-                    _Dialog20DevicePropsArray = new CDialog20DeviceProps[_Dialog20DevicePropsArrayCount];
+                    _Dialog20DevicePropsArray = new CD20DeviceProps[_Dialog20DevicePropsArrayCount];
                     C1Packet.SPayload dialog20DevicePropsArrayPayload;
                     for (Int32 dialog20DevicePropsArrayIndex = 0; dialog20DevicePropsArrayIndex < Dialog20DevicePropsArrayCount; ++dialog20DevicePropsArrayIndex)
                     {
                         dialog20DevicePropsArrayPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref arrIndex);
-                        Dialog20DevicePropsArray[dialog20DevicePropsArrayIndex] = new CDialog20DeviceProps();
+                        Dialog20DevicePropsArray[dialog20DevicePropsArrayIndex] = new CD20DeviceProps();
                         if (!Dialog20DevicePropsArray[dialog20DevicePropsArrayIndex].SetPayloadData(dialog20DevicePropsArrayPayload, isCopy, sendNotifications))
                         {
                             retBool = false;
@@ -451,12 +451,12 @@ namespace DmsProtocol_V1
                     _CP2USBExpanderDevicePropsArrayCount = System.BitConverter.ToUInt32(payload.Payload, (int)arrIndex);
                     arrIndex += 4;
                     CheckElementCount(_CP2USBExpanderDevicePropsArrayCount, payload.Payload, arrIndex);
-                    _CP2USBExpanderDevicePropsArray = new CCP2USBExpanderDeviceProps[_CP2USBExpanderDevicePropsArrayCount];
+                    _CP2USBExpanderDevicePropsArray = new CUSBExpanderDeviceProps[_CP2USBExpanderDevicePropsArrayCount];
                     C1Packet.SPayload cP2USBExpanderDevicePropsArrayPayload;
                     for (Int32 cP2USBExpanderDevicePropsArrayIndex = 0; cP2USBExpanderDevicePropsArrayIndex < CP2USBExpanderDevicePropsArrayCount; ++cP2USBExpanderDevicePropsArrayIndex)
                     {
                         cP2USBExpanderDevicePropsArrayPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref arrIndex);
-                        CP2USBExpanderDevicePropsArray[cP2USBExpanderDevicePropsArrayIndex] = new CCP2USBExpanderDeviceProps();
+                        CP2USBExpanderDevicePropsArray[cP2USBExpanderDevicePropsArrayIndex] = new CUSBExpanderDeviceProps();
                         if (!CP2USBExpanderDevicePropsArray[cP2USBExpanderDevicePropsArrayIndex].SetPayloadData(cP2USBExpanderDevicePropsArrayPayload, isCopy, sendNotifications))
                         {
                             retBool = false;
@@ -467,12 +467,12 @@ namespace DmsProtocol_V1
                     _CP2GPIOExpanderDevicePropsArrayCount = System.BitConverter.ToUInt32(payload.Payload, (int)arrIndex);
                     arrIndex += 4;
                     CheckElementCount(_CP2GPIOExpanderDevicePropsArrayCount, payload.Payload, arrIndex);
-                    _CP2GPIOExpanderDevicePropsArray = new CCP2GPIOExpanderDeviceProps[_CP2GPIOExpanderDevicePropsArrayCount];
+                    _CP2GPIOExpanderDevicePropsArray = new CGPIOExpanderDeviceProps[_CP2GPIOExpanderDevicePropsArrayCount];
                     C1Packet.SPayload cP2GPIOExpanderDevicePropsArrayPayload;
                     for (Int32 cP2GPIOExpanderDevicePropsArrayIndex = 0; cP2GPIOExpanderDevicePropsArrayIndex < CP2GPIOExpanderDevicePropsArrayCount; ++cP2GPIOExpanderDevicePropsArrayIndex)
                     {
                         cP2GPIOExpanderDevicePropsArrayPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref arrIndex);
-                        CP2GPIOExpanderDevicePropsArray[cP2GPIOExpanderDevicePropsArrayIndex] = new CCP2GPIOExpanderDeviceProps();
+                        CP2GPIOExpanderDevicePropsArray[cP2GPIOExpanderDevicePropsArrayIndex] = new CGPIOExpanderDeviceProps();
                         if (!CP2GPIOExpanderDevicePropsArray[cP2GPIOExpanderDevicePropsArrayIndex].SetPayloadData(cP2GPIOExpanderDevicePropsArrayPayload, isCopy, sendNotifications))
                         {
                             retBool = false;
@@ -499,12 +499,12 @@ namespace DmsProtocol_V1
                     _CTBeamForm2DevicePropsCount = System.BitConverter.ToUInt32(payload.Payload, (int)arrIndex);
                     arrIndex += 4;
                     CheckElementCount(_CTBeamForm2DevicePropsCount, payload.Payload, arrIndex);
-                    _CTBeamForm2DeviceProps = new CCTBeamForm2DeviceProps[_CTBeamForm2DevicePropsCount];
+                    _CTBeamForm2DeviceProps = new CBMACTDeviceProps[_CTBeamForm2DevicePropsCount];
                     C1Packet.SPayload ctBeamForm2DevicePropsPayload;
                     for (Int32 ctBeamForm2DevicePropsIndex = 0; ctBeamForm2DevicePropsIndex < CTBeamForm2DevicePropsCount; ++ctBeamForm2DevicePropsIndex)
                     {
                         ctBeamForm2DevicePropsPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref arrIndex);
-                        CTBeamForm2DeviceProps[ctBeamForm2DevicePropsIndex] = new CCTBeamForm2DeviceProps();
+                        CTBeamForm2DeviceProps[ctBeamForm2DevicePropsIndex] = new CBMACTDeviceProps();
                         if (!CTBeamForm2DeviceProps[ctBeamForm2DevicePropsIndex].SetPayloadData(ctBeamForm2DevicePropsPayload, isCopy, sendNotifications))
                         {
                             retBool = false;
@@ -540,12 +540,12 @@ namespace DmsProtocol_V1
                     _CTHBeamForm2DevicePropsCount = System.BitConverter.ToUInt32(payload.Payload, (int)arrIndex);
                     arrIndex += 4;
                     CheckElementCount(_CTHBeamForm2DevicePropsCount, payload.Payload, arrIndex);
-                    _CTHBeamForm2DeviceProps = new CCTHBeamForm2DeviceProps[_CTHBeamForm2DevicePropsCount];
+                    _CTHBeamForm2DeviceProps = new CBMACTHDeviceProps[_CTHBeamForm2DevicePropsCount];
                     C1Packet.SPayload ctHBeamForm2DevicePropsPayload;
                     for (Int32 ctHBeamForm2DevicePropsIndex = 0; ctHBeamForm2DevicePropsIndex < CTHBeamForm2DevicePropsCount; ++ctHBeamForm2DevicePropsIndex)
                     {
                         ctHBeamForm2DevicePropsPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref arrIndex);
-                        CTHBeamForm2DeviceProps[ctHBeamForm2DevicePropsIndex] = new CCTHBeamForm2DeviceProps();
+                        CTHBeamForm2DeviceProps[ctHBeamForm2DevicePropsIndex] = new CBMACTHDeviceProps();
                         if (!CTHBeamForm2DeviceProps[ctHBeamForm2DevicePropsIndex].SetPayloadData(ctHBeamForm2DevicePropsPayload, isCopy, sendNotifications))
                         {
                             retBool = false;
@@ -556,12 +556,12 @@ namespace DmsProtocol_V1
                     _CT2DevicePropsCount = System.BitConverter.ToUInt32(payload.Payload, (int)arrIndex);
                     arrIndex += 4;
                     CheckElementCount(_CT2DevicePropsCount, payload.Payload, arrIndex);
-                    _CT2DeviceProps = new CCT2DeviceProps[_CT2DevicePropsCount];
+                    _CT2DeviceProps = new CBMA360DeviceProps[_CT2DevicePropsCount];
                     C1Packet.SPayload cT2DevicePropsPayload;
                     for (Int32 cT2DevicePropsIndex = 0; cT2DevicePropsIndex < CT2DevicePropsCount; ++cT2DevicePropsIndex)
                     {
                         cT2DevicePropsPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref arrIndex);
-                        CT2DeviceProps[cT2DevicePropsIndex] = new CCT2DeviceProps();
+                        CT2DeviceProps[cT2DevicePropsIndex] = new CBMA360DeviceProps();
                         if (!CT2DeviceProps[cT2DevicePropsIndex].SetPayloadData(cT2DevicePropsPayload, isCopy, sendNotifications))
                         {
                             retBool = false;
@@ -673,7 +673,7 @@ namespace DmsProtocol_V1
             // Children are visited only after LocationID is final, since each child builds its own
             // path from this one. The lists are the arrays filled by SetPayloadData, so they must
             // not be null here.
-            foreach (CBeamFormingMicrophone beamFormingMicrophIterator in _BeamFormingMicrophones)
+            foreach (CBMA2Microphone beamFormingMicrophIterator in _BeamFormingMicrophones)
             {
                 beamFormingMicrophIterator.SetLocationNodes(LocationID.IDNode);
             }
@@ -737,22 +737,22 @@ namespace DmsProtocol_V1
                 timpDevicePropObjsIterator.SetLocationNodes(LocationID.IDNode);
             }
 
-            foreach (CBeamForm2DeviceProps beamForm2DevicePropsIterator in _BeamForm2DeviceProps)
+            foreach (CBMA2DeviceProps beamForm2DevicePropsIterator in _BeamForm2DeviceProps)
             {
                 beamForm2DevicePropsIterator.SetLocationNodes(LocationID.IDNode);
             }
 
-            foreach (CDialog20DeviceProps dialog20DevicePropsArrayIterator in _Dialog20DevicePropsArray)
+            foreach (CD20DeviceProps dialog20DevicePropsArrayIterator in _Dialog20DevicePropsArray)
             {
                 dialog20DevicePropsArrayIterator.SetLocationNodes(LocationID.IDNode);
             }
 
-            foreach (CCP2USBExpanderDeviceProps cP2USBExpanderDevicePropsArrayIterator in _CP2USBExpanderDevicePropsArray)
+            foreach (CUSBExpanderDeviceProps cP2USBExpanderDevicePropsArrayIterator in _CP2USBExpanderDevicePropsArray)
             {
                 cP2USBExpanderDevicePropsArrayIterator.SetLocationNodes(LocationID.IDNode);
             }
 
-            foreach (CCP2GPIOExpanderDeviceProps cP2GPIOExpanderDevicePropsArrayIterator in _CP2GPIOExpanderDevicePropsArray)
+            foreach (CGPIOExpanderDeviceProps cP2GPIOExpanderDevicePropsArrayIterator in _CP2GPIOExpanderDevicePropsArray)
             {
                 cP2GPIOExpanderDevicePropsArrayIterator.SetLocationNodes(LocationID.IDNode);
             }
@@ -762,7 +762,7 @@ namespace DmsProtocol_V1
                 huddleDevicePropsIterator.SetLocationNodes(LocationID.IDNode);
             }
 
-            foreach (CCTBeamForm2DeviceProps ctBeamForm2DevicePropsIterator in _CTBeamForm2DeviceProps)
+            foreach (CBMACTDeviceProps ctBeamForm2DevicePropsIterator in _CTBeamForm2DeviceProps)
             {
                 ctBeamForm2DevicePropsIterator.SetLocationNodes(LocationID.IDNode);
             }
@@ -775,12 +775,12 @@ namespace DmsProtocol_V1
             // Only the original and current version objects are passed the path. CheckList is not.
             _OriginalVersion.SetLocationNodes(LocationID.IDNode);
             _CurrentVersion.SetLocationNodes(LocationID.IDNode);
-            foreach (CCTHBeamForm2DeviceProps ctHBeamForm2DevicePropsIterator in _CTHBeamForm2DeviceProps)
+            foreach (CBMACTHDeviceProps ctHBeamForm2DevicePropsIterator in _CTHBeamForm2DeviceProps)
             {
                 ctHBeamForm2DevicePropsIterator.SetLocationNodes(LocationID.IDNode);
             }
 
-            foreach (CCT2DeviceProps cT2DevicePropsIterator in _CT2DeviceProps)
+            foreach (CBMA360DeviceProps cT2DevicePropsIterator in _CT2DeviceProps)
             {
                 cT2DevicePropsIterator.SetLocationNodes(LocationID.IDNode);
             }

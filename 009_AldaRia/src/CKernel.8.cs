@@ -231,7 +231,7 @@ namespace DmsProtocol_V1
                       { 
                        if( BeamFormingMicrophones.Length != _BeamFormingMicrophonesCount )
                           {
-                           BeamFormingMicrophones = new CBeamFormingMicrophone[_BeamFormingMicrophonesCount];
+                           BeamFormingMicrophones = new CBMA2Microphone[_BeamFormingMicrophonesCount];
                           }
 
                        foreach( XElement e in xe.Nodes() )
@@ -249,7 +249,7 @@ namespace DmsProtocol_V1
 
                                if( BeamFormingMicrophones[y] == null )
                                   {
-                                   BeamFormingMicrophones[y] = new CBeamFormingMicrophone();
+                                   BeamFormingMicrophones[y] = new CBMA2Microphone();
                                   }
                              
                                ret = BeamFormingMicrophones[y].FromXml(e, "", isCopy, sendNotifications);
@@ -906,7 +906,7 @@ namespace DmsProtocol_V1
                       { 
                        if( BeamForm2DeviceProps.Length != _BeamForm2DevicePropsCount )
                           {
-                           BeamForm2DeviceProps = new CBeamForm2DeviceProps[_BeamForm2DevicePropsCount];
+                           BeamForm2DeviceProps = new CBMA2DeviceProps[_BeamForm2DevicePropsCount];
                           }
 
                        foreach( XElement e in xe.Nodes() )
@@ -924,7 +924,7 @@ namespace DmsProtocol_V1
 
                                if( BeamForm2DeviceProps[y] == null )
                                   {
-                                   BeamForm2DeviceProps[y] = new CBeamForm2DeviceProps();
+                                   BeamForm2DeviceProps[y] = new CBMA2DeviceProps();
                                   }
                              
                                ret = BeamForm2DeviceProps[y].FromXml(e, "", isCopy, sendNotifications);
@@ -1078,7 +1078,7 @@ namespace DmsProtocol_V1
                       { 
                        if( Dialog20DevicePropsArray.Length != _Dialog20DevicePropsArrayCount )
                           {
-                           Dialog20DevicePropsArray = new CDialog20DeviceProps[_Dialog20DevicePropsArrayCount];
+                           Dialog20DevicePropsArray = new CD20DeviceProps[_Dialog20DevicePropsArrayCount];
                           }
 
                        foreach( XElement e in xe.Nodes() )
@@ -1096,7 +1096,7 @@ namespace DmsProtocol_V1
 
                                if( Dialog20DevicePropsArray[y] == null )
                                   {
-                                   Dialog20DevicePropsArray[y] = new CDialog20DeviceProps();
+                                   Dialog20DevicePropsArray[y] = new CD20DeviceProps();
                                   }
                              
                                ret = Dialog20DevicePropsArray[y].FromXml(e, "", isCopy, sendNotifications);
@@ -1121,7 +1121,7 @@ namespace DmsProtocol_V1
                       { 
                        if( CP2USBExpanderDevicePropsArray.Length != _CP2USBExpanderDevicePropsArrayCount )
                           {
-                           CP2USBExpanderDevicePropsArray = new CCP2USBExpanderDeviceProps[_CP2USBExpanderDevicePropsArrayCount];
+                           CP2USBExpanderDevicePropsArray = new CUSBExpanderDeviceProps[_CP2USBExpanderDevicePropsArrayCount];
                           }
 
                        foreach( XElement e in xe.Nodes() )
@@ -1139,7 +1139,7 @@ namespace DmsProtocol_V1
 
                                if( CP2USBExpanderDevicePropsArray[y] == null )
                                   {
-                                   CP2USBExpanderDevicePropsArray[y] = new CCP2USBExpanderDeviceProps();
+                                   CP2USBExpanderDevicePropsArray[y] = new CUSBExpanderDeviceProps();
                                   }
                              
                                ret = CP2USBExpanderDevicePropsArray[y].FromXml(e, "", isCopy, sendNotifications);
@@ -1164,7 +1164,7 @@ namespace DmsProtocol_V1
                       { 
                        if( CP2GPIOExpanderDevicePropsArray.Length != _CP2GPIOExpanderDevicePropsArrayCount )
                           {
-                           CP2GPIOExpanderDevicePropsArray = new CCP2GPIOExpanderDeviceProps[_CP2GPIOExpanderDevicePropsArrayCount];
+                           CP2GPIOExpanderDevicePropsArray = new CGPIOExpanderDeviceProps[_CP2GPIOExpanderDevicePropsArrayCount];
                           }
 
                        foreach( XElement e in xe.Nodes() )
@@ -1182,7 +1182,7 @@ namespace DmsProtocol_V1
 
                                if( CP2GPIOExpanderDevicePropsArray[y] == null )
                                   {
-                                   CP2GPIOExpanderDevicePropsArray[y] = new CCP2GPIOExpanderDeviceProps();
+                                   CP2GPIOExpanderDevicePropsArray[y] = new CGPIOExpanderDeviceProps();
                                   }
                              
                                ret = CP2GPIOExpanderDevicePropsArray[y].FromXml(e, "", isCopy, sendNotifications);
@@ -1250,7 +1250,7 @@ namespace DmsProtocol_V1
                       { 
                        if( CTBeamForm2DeviceProps.Length != _CTBeamForm2DevicePropsCount )
                           {
-                           CTBeamForm2DeviceProps = new CCTBeamForm2DeviceProps[_CTBeamForm2DevicePropsCount];
+                           CTBeamForm2DeviceProps = new CBMACTDeviceProps[_CTBeamForm2DevicePropsCount];
                           }
 
                        foreach( XElement e in xe.Nodes() )
@@ -1268,7 +1268,7 @@ namespace DmsProtocol_V1
 
                                if( CTBeamForm2DeviceProps[y] == null )
                                   {
-                                   CTBeamForm2DeviceProps[y] = new CCTBeamForm2DeviceProps();
+                                   CTBeamForm2DeviceProps[y] = new CBMACTDeviceProps();
                                   }
                              
                                ret = CTBeamForm2DeviceProps[y].FromXml(e, "", isCopy, sendNotifications);
@@ -1366,7 +1366,7 @@ namespace DmsProtocol_V1
                       { 
                        if( CTHBeamForm2DeviceProps.Length != _CTHBeamForm2DevicePropsCount )
                           {
-                           CTHBeamForm2DeviceProps = new CCTHBeamForm2DeviceProps[_CTHBeamForm2DevicePropsCount];
+                           CTHBeamForm2DeviceProps = new CBMACTHDeviceProps[_CTHBeamForm2DevicePropsCount];
                           }
 
                        foreach( XElement e in xe.Nodes() )
@@ -1384,7 +1384,7 @@ namespace DmsProtocol_V1
 
                                if( CTHBeamForm2DeviceProps[y] == null )
                                   {
-                                   CTHBeamForm2DeviceProps[y] = new CCTHBeamForm2DeviceProps();
+                                   CTHBeamForm2DeviceProps[y] = new CBMACTHDeviceProps();
                                   }
                              
                                ret = CTHBeamForm2DeviceProps[y].FromXml(e, "", isCopy, sendNotifications);
@@ -1409,7 +1409,7 @@ namespace DmsProtocol_V1
                       { 
                        if( CT2DeviceProps.Length != _CT2DevicePropsCount )
                           {
-                           CT2DeviceProps = new CCT2DeviceProps[_CT2DevicePropsCount];
+                           CT2DeviceProps = new CBMA360DeviceProps[_CT2DevicePropsCount];
                           }
 
                        foreach( XElement e in xe.Nodes() )
@@ -1427,7 +1427,7 @@ namespace DmsProtocol_V1
 
                                if( CT2DeviceProps[y] == null )
                                   {
-                                   CT2DeviceProps[y] = new CCT2DeviceProps();
+                                   CT2DeviceProps[y] = new CBMA360DeviceProps();
                                   }
                              
                                ret = CT2DeviceProps[y].FromXml(e, "", isCopy, sendNotifications);

@@ -544,10 +544,10 @@ namespace DmsProtocol_V1
         /// </summary>
         private void SetBeamFormingMicrophonesArray()
         {
-            _BeamFormingMicrophones = new CBeamFormingMicrophone[_BeamFormingMicrophonesCount];
+            _BeamFormingMicrophones = new CBMA2Microphone[_BeamFormingMicrophonesCount];
             for(int xi = 0; xi < _BeamFormingMicrophonesCount; ++xi)
             {
-                _BeamFormingMicrophones[xi] = new CBeamFormingMicrophone();
+                _BeamFormingMicrophones[xi] = new CBMA2Microphone();
             }
         }
 
@@ -687,10 +687,10 @@ namespace DmsProtocol_V1
 
         private void SetBeamForm2DevicePropsArray()
         {
-            _BeamForm2DeviceProps = new CBeamForm2DeviceProps[_BeamForm2DevicePropsCount];
+            _BeamForm2DeviceProps = new CBMA2DeviceProps[_BeamForm2DevicePropsCount];
             for(int xi = 0; xi < _BeamForm2DevicePropsCount; ++xi)
             {
-                _BeamForm2DeviceProps[xi] = new CBeamForm2DeviceProps();
+                _BeamForm2DeviceProps[xi] = new CBMA2DeviceProps();
             }
         }
 
@@ -723,28 +723,28 @@ namespace DmsProtocol_V1
 
         private void SetDialog20DevicePropsArrayArray()
         {
-            _Dialog20DevicePropsArray = new CDialog20DeviceProps[_Dialog20DevicePropsArrayCount];
+            _Dialog20DevicePropsArray = new CD20DeviceProps[_Dialog20DevicePropsArrayCount];
             for(int xi = 0; xi < _Dialog20DevicePropsArrayCount; ++xi)
             {
-                _Dialog20DevicePropsArray[xi] = new CDialog20DeviceProps();
+                _Dialog20DevicePropsArray[xi] = new CD20DeviceProps();
             }
         }
 
         private void SetCP2USBExpanderDevicePropsArrayArray()
         {
-            _CP2USBExpanderDevicePropsArray = new CCP2USBExpanderDeviceProps[_CP2USBExpanderDevicePropsArrayCount];
+            _CP2USBExpanderDevicePropsArray = new CUSBExpanderDeviceProps[_CP2USBExpanderDevicePropsArrayCount];
             for(int xi = 0; xi < _CP2USBExpanderDevicePropsArrayCount; ++xi)
             {
-                _CP2USBExpanderDevicePropsArray[xi] = new CCP2USBExpanderDeviceProps();
+                _CP2USBExpanderDevicePropsArray[xi] = new CUSBExpanderDeviceProps();
             }
         }
 
         private void SetCP2GPIOExpanderDevicePropsArrayArray()
         {
-            _CP2GPIOExpanderDevicePropsArray = new CCP2GPIOExpanderDeviceProps[_CP2GPIOExpanderDevicePropsArrayCount];
+            _CP2GPIOExpanderDevicePropsArray = new CGPIOExpanderDeviceProps[_CP2GPIOExpanderDevicePropsArrayCount];
             for(int xi = 0; xi < _CP2GPIOExpanderDevicePropsArrayCount; ++xi)
             {
-                _CP2GPIOExpanderDevicePropsArray[xi] = new CCP2GPIOExpanderDeviceProps();
+                _CP2GPIOExpanderDevicePropsArray[xi] = new CGPIOExpanderDeviceProps();
             }
         }
 
@@ -759,10 +759,10 @@ namespace DmsProtocol_V1
 
         private void SetCTBeamForm2DevicePropsArray()
         {
-            _CTBeamForm2DeviceProps = new CCTBeamForm2DeviceProps[_CTBeamForm2DevicePropsCount];
+            _CTBeamForm2DeviceProps = new CBMACTDeviceProps[_CTBeamForm2DevicePropsCount];
             for(int xi = 0; xi < _CTBeamForm2DevicePropsCount; ++xi)
             {
-                _CTBeamForm2DeviceProps[xi] = new CCTBeamForm2DeviceProps();
+                _CTBeamForm2DeviceProps[xi] = new CBMACTDeviceProps();
             }
         }
 
@@ -777,19 +777,19 @@ namespace DmsProtocol_V1
 
         private void SetCTHBeamForm2DevicePropsArray()
         {
-            _CTHBeamForm2DeviceProps = new CCTHBeamForm2DeviceProps[_CTHBeamForm2DevicePropsCount];
+            _CTHBeamForm2DeviceProps = new CBMACTHDeviceProps[_CTHBeamForm2DevicePropsCount];
             for(int xi = 0; xi < _CTHBeamForm2DevicePropsCount; ++xi)
             {
-                _CTHBeamForm2DeviceProps[xi] = new CCTHBeamForm2DeviceProps();
+                _CTHBeamForm2DeviceProps[xi] = new CBMACTHDeviceProps();
             }
         }
 
         private void SetCT2DevicePropsArray()
         {
-            _CT2DeviceProps = new CCT2DeviceProps[_CT2DevicePropsCount];
+            _CT2DeviceProps = new CBMA360DeviceProps[_CT2DevicePropsCount];
             for(int xi = 0; xi < _CT2DevicePropsCount; ++xi)
             {
-                _CT2DeviceProps[xi] = new CCT2DeviceProps();
+                _CT2DeviceProps[xi] = new CBMA360DeviceProps();
             }
         }
 
@@ -816,7 +816,7 @@ namespace DmsProtocol_V1
         /// empty arrays are equal. The argument must not be null, because its Length is read at
         /// once.
         /// </summary>
-        public bool BeamFormingMicrophonesEquals(CBeamFormingMicrophone[] other)
+        public bool BeamFormingMicrophonesEquals(CBMA2Microphone[] other)
         {
             bool equal = true;
             // A length mismatch returns false before any element is touched. Because of this,
@@ -1125,7 +1125,7 @@ namespace DmsProtocol_V1
             return equal;
         }
 
-        public bool BeamForm2DevicePropsEquals(CBeamForm2DeviceProps[] other)
+        public bool BeamForm2DevicePropsEquals(CBMA2DeviceProps[] other)
         {
             bool equal = true;
             if(_BeamForm2DeviceProps.Length != other.Length)
@@ -1197,7 +1197,7 @@ namespace DmsProtocol_V1
             return equal;
         }
 
-        public bool Dialog20DevicePropsArrayEquals(CDialog20DeviceProps[] other)
+        public bool Dialog20DevicePropsArrayEquals(CD20DeviceProps[] other)
         {
             bool equal = true;
             if(_Dialog20DevicePropsArray.Length != other.Length)

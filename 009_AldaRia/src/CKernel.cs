@@ -43,7 +43,7 @@ namespace DmsProtocol_V1
         /// count equal to the array Length, so any code that assigns an array field directly must
         /// update its count too.
         /// </summary>
-        private CBeamFormingMicrophone[] _BeamFormingMicrophones;
+        private CBMA2Microphone[] _BeamFormingMicrophones;
         private uint _BeamFormingMicrophonesCount;
 
         private CGRDevice[] _Devices;
@@ -94,7 +94,7 @@ namespace DmsProtocol_V1
         private CSystemPoolResource[] _SystemPoolResources;
         private uint _SystemPoolResourcesCount;
 
-        private CBeamForm2DeviceProps[] _BeamForm2DeviceProps;
+        private CBMA2DeviceProps[] _BeamForm2DeviceProps;
         private uint _BeamForm2DevicePropsCount;
 
         private CUserDefinedProjectProperty[] _UserDefinedProjectProperties;
@@ -106,19 +106,19 @@ namespace DmsProtocol_V1
         private COutputRefCustomTracker[] _OutputRefCustomTrackers;
         private uint _OutputRefCustomTrackersCount;
 
-        private CDialog20DeviceProps[] _Dialog20DevicePropsArray;
+        private CD20DeviceProps[] _Dialog20DevicePropsArray;
         private uint _Dialog20DevicePropsArrayCount;
 
-        private CCP2USBExpanderDeviceProps[] _CP2USBExpanderDevicePropsArray;
+        private CUSBExpanderDeviceProps[] _CP2USBExpanderDevicePropsArray;
         private uint _CP2USBExpanderDevicePropsArrayCount;
 
-        private CCP2GPIOExpanderDeviceProps[] _CP2GPIOExpanderDevicePropsArray;
+        private CGPIOExpanderDeviceProps[] _CP2GPIOExpanderDevicePropsArray;
         private uint _CP2GPIOExpanderDevicePropsArrayCount;
 
         private CHuddleDeviceProps[] _HuddleDeviceProps;
         private uint _HuddleDevicePropsCount;
 
-        private CCTBeamForm2DeviceProps[] _CTBeamForm2DeviceProps;
+        private CBMACTDeviceProps[] _CTBeamForm2DeviceProps;
         private uint _CTBeamForm2DevicePropsCount;
 
         private CBluetoothDeviceProps[] _BluetoothDeviceProps;
@@ -130,10 +130,10 @@ namespace DmsProtocol_V1
 
         private CCheckList _CheckList = new CCheckList();
 
-        private CCTHBeamForm2DeviceProps[] _CTHBeamForm2DeviceProps;
+        private CBMACTHDeviceProps[] _CTHBeamForm2DeviceProps;
         private uint _CTHBeamForm2DevicePropsCount;
 
-        private CCT2DeviceProps[] _CT2DeviceProps;
+        private CBMA360DeviceProps[] _CT2DeviceProps;
         private uint _CT2DevicePropsCount;
 
         private CDialog360DeviceProps[] _Dialog360DeviceProps;
@@ -185,7 +185,7 @@ namespace DmsProtocol_V1
             // A count of zero gives a zero-length array, not null. Callers can read Length and
             // loop over the array without a null check.
             _BeamFormingMicrophonesCount = 0;
-            _BeamFormingMicrophones = new CBeamFormingMicrophone[_BeamFormingMicrophonesCount];
+            _BeamFormingMicrophones = new CBMA2Microphone[_BeamFormingMicrophonesCount];
 
 
             _DevicesCount = 0;
@@ -246,7 +246,7 @@ namespace DmsProtocol_V1
 
 
             _BeamForm2DevicePropsCount = 0;
-            _BeamForm2DeviceProps = new CBeamForm2DeviceProps[_BeamForm2DevicePropsCount];
+            _BeamForm2DeviceProps = new CBMA2DeviceProps[_BeamForm2DevicePropsCount];
 
 
             _UserDefinedProjectPropertiesCount = 0;
@@ -262,15 +262,15 @@ namespace DmsProtocol_V1
 
 
             _Dialog20DevicePropsArrayCount = 0;
-            _Dialog20DevicePropsArray = new CDialog20DeviceProps[_Dialog20DevicePropsArrayCount];
+            _Dialog20DevicePropsArray = new CD20DeviceProps[_Dialog20DevicePropsArrayCount];
 
 
             _CP2USBExpanderDevicePropsArrayCount = 0;
-            _CP2USBExpanderDevicePropsArray = new CCP2USBExpanderDeviceProps[_CP2USBExpanderDevicePropsArrayCount];
+            _CP2USBExpanderDevicePropsArray = new CUSBExpanderDeviceProps[_CP2USBExpanderDevicePropsArrayCount];
 
 
             _CP2GPIOExpanderDevicePropsArrayCount = 0;
-            _CP2GPIOExpanderDevicePropsArray = new CCP2GPIOExpanderDeviceProps[_CP2GPIOExpanderDevicePropsArrayCount];
+            _CP2GPIOExpanderDevicePropsArray = new CGPIOExpanderDeviceProps[_CP2GPIOExpanderDevicePropsArrayCount];
 
 
             _HuddleDevicePropsCount = 0;
@@ -278,7 +278,7 @@ namespace DmsProtocol_V1
 
 
             _CTBeamForm2DevicePropsCount = 0;
-            _CTBeamForm2DeviceProps = new CCTBeamForm2DeviceProps[_CTBeamForm2DevicePropsCount];
+            _CTBeamForm2DeviceProps = new CBMACTDeviceProps[_CTBeamForm2DevicePropsCount];
 
 
             _BluetoothDevicePropsCount = 0;
@@ -287,11 +287,11 @@ namespace DmsProtocol_V1
 
 
             _CTHBeamForm2DevicePropsCount = 0;
-            _CTHBeamForm2DeviceProps = new CCTHBeamForm2DeviceProps[_CTHBeamForm2DevicePropsCount];
+            _CTHBeamForm2DeviceProps = new CBMACTHDeviceProps[_CTHBeamForm2DevicePropsCount];
 
 
             _CT2DevicePropsCount = 0;
-            _CT2DeviceProps = new CCT2DeviceProps[_CT2DevicePropsCount];
+            _CT2DeviceProps = new CBMA360DeviceProps[_CT2DevicePropsCount];
 
 
             _Dialog360DevicePropsCount = 0;
@@ -1044,7 +1044,7 @@ namespace DmsProtocol_V1
         /// Array setters store the caller's array by reference, with no copy and no check. Changes
         /// the caller later makes to that array show up here.
         /// </summary>
-        public CBeamFormingMicrophone[] BeamFormingMicrophones
+        public CBMA2Microphone[] BeamFormingMicrophones
         {
             get { return _BeamFormingMicrophones; }
             set
@@ -1281,7 +1281,7 @@ namespace DmsProtocol_V1
         #endregion
 
         #region BeamForm2DeviceProps
-        public CBeamForm2DeviceProps[] BeamForm2DeviceProps
+        public CBMA2DeviceProps[] BeamForm2DeviceProps
         {
             get { return _BeamForm2DeviceProps; }
             set
@@ -1329,7 +1329,7 @@ namespace DmsProtocol_V1
         #endregion
 
         #region Dialog20DevicePropsArray
-        public CDialog20DeviceProps[] Dialog20DevicePropsArray
+        public CD20DeviceProps[] Dialog20DevicePropsArray
         {
             get { return _Dialog20DevicePropsArray; }
             set
@@ -1341,7 +1341,7 @@ namespace DmsProtocol_V1
         #endregion
 
         #region CP2USBExpanderDevicePropsArray
-        public CCP2USBExpanderDeviceProps[] CP2USBExpanderDevicePropsArray
+        public CUSBExpanderDeviceProps[] CP2USBExpanderDevicePropsArray
         {
             get { return _CP2USBExpanderDevicePropsArray; }
             set
@@ -1353,7 +1353,7 @@ namespace DmsProtocol_V1
         #endregion
 
         #region CP2GPIOExpanderDevicePropsArray
-        public CCP2GPIOExpanderDeviceProps[] CP2GPIOExpanderDevicePropsArray
+        public CGPIOExpanderDeviceProps[] CP2GPIOExpanderDevicePropsArray
         {
             get { return _CP2GPIOExpanderDevicePropsArray; }
             set
@@ -1424,7 +1424,7 @@ namespace DmsProtocol_V1
         /// Same array rules as Devices: stored by reference, count taken from Length, value must
         /// not be null.
         /// </summary>
-        public CCTBeamForm2DeviceProps[] CTBeamForm2DeviceProps
+        public CBMACTDeviceProps[] CTBeamForm2DeviceProps
         {
             get { return _CTBeamForm2DeviceProps; }
             set
@@ -1500,6 +1500,9 @@ namespace DmsProtocol_V1
         #endregion
 
         #region CheckList
+        /// <summary>The checklist under the name callers use.</summary>
+        public CCheckList Checklist { get { return CheckList; } set { CheckList = value; } }
+
         /// <summary>
         /// Replaces the checklist object with no change event. Listeners bound to the old checklist
         /// are not told.
@@ -1538,7 +1541,7 @@ namespace DmsProtocol_V1
         #endregion
 
         #region CTHBeamForm2DeviceProps
-        public CCTHBeamForm2DeviceProps[] CTHBeamForm2DeviceProps
+        public CBMACTHDeviceProps[] CTHBeamForm2DeviceProps
         {
             get { return _CTHBeamForm2DeviceProps; }
             set
@@ -1550,7 +1553,7 @@ namespace DmsProtocol_V1
         #endregion
 
         #region CT2DeviceProps
-        public CCT2DeviceProps[] CT2DeviceProps
+        public CBMA360DeviceProps[] CT2DeviceProps
         {
             get { return _CT2DeviceProps; }
             set

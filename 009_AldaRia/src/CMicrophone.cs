@@ -22,7 +22,7 @@ namespace DmsProtocol_V1
     /// </summary>
     [DisplayName("Microphone")]
     [RmrTypeMap(typeof(CMicrophone))]
-    public class CMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRFilters, IRMicrophone, IHaveRNoiseCancellation, IHaveRGate, IHaveRAutomaticGainControl, IHaveRPowerAmpAdaptiveMode, IHaveRSignalGenerator, IHaveRChannelSourceID, IHaveREchoCanceller, IHaveRMicDelay
+    public class CMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters, IRMicrophone, IHaveNoiseCancellation, IHaveGate, IHaveRAutomaticGainControl, IHaveRPowerAmpAdaptiveMode, IHaveSignalGenerator, IHaveRChannelSourceID, IHaveEchoCanceller, IHaveMicDelay
     {
         /// <summary>
         /// Backing store for the scalar settings. The packet bytes are written field by field in
@@ -388,6 +388,9 @@ namespace DmsProtocol_V1
                 }
             }
         }
+
+        /// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+        public string Name { get { return ChannelName; } set { ChannelName = value; } }
 
         public string ChannelName
         {

@@ -15,7 +15,7 @@ namespace DmsProtocol_V1
     #region User Class
     [DisplayName("Output")]
 	[RmrTypeMap(typeof(COutputGR))]
-    public class COutputGR : IRRoomRObj, IRChannel, IROutput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRCompressor, IHaveRFilters, IHaveRDelay, IHaveRGraphicEqualizer, IHaveRLimiter
+    public class COutputGR : IRRoomRObj, IRChannel, IROutput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveCompressor, IHaveFilters, IHaveDelay, IHaveGraphicEqualizer, IHaveLimiter
 	{
         public COutputGR()
 		{
@@ -128,6 +128,9 @@ namespace DmsProtocol_V1
 		}
 
 		
+		/// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+		public string Name { get { return ChannelName; } set { ChannelName = value; } }
+
 		public string ChannelName
 		{
 			get

@@ -16,8 +16,8 @@ namespace DmsProtocol_V1
     [DisplayName("ProcBlock")]
     [RmrTypeMap(typeof(DmsProtocol_V1.CProcBlock))]
     public class CProcBlock : IRRoomRObj, IRChannel, IRInput, IROutput, INotifyPropertyChanged,
-                              IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRFilters,
-                              IHaveRCompressor, IHaveRDelay, IHaveRFeedbackElimination
+                              IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters,
+                              IHaveCompressor, IHaveDelay, IHaveFeedbackElimination
     {
 
         #region Variables
@@ -371,6 +371,9 @@ namespace DmsProtocol_V1
         /// <remarks>
         /// Channel name property with max len 64
         /// </remarks>
+        /// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+        public string Name { get { return ChannelName; } set { ChannelName = value; } }
+
         public string ChannelName
         {
             get

@@ -12,7 +12,7 @@ namespace DmsProtocol_V1
 {
 	[System.ComponentModel.DisplayName("SpeakerOutput")]
 	[RmrTypeMap(typeof(CSpeakerOutput))]
-	public class CSpeakerOutput : IRRoomRObj, IRChannel, IROutput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRCompressor, IHaveRFilters, IHaveRDelay, IHaveRGraphicEqualizer, IHaveRLimiter
+	public class CSpeakerOutput : IRRoomRObj, IRChannel, IROutput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveCompressor, IHaveFilters, IHaveDelay, IHaveGraphicEqualizer, IHaveLimiter
 	{
 		#region Variables
 		private SSpeakerOutput _SpeakerOutput;
@@ -179,6 +179,9 @@ namespace DmsProtocol_V1
 			if(_SendNotification)OnPropertyChanged("ID");
 			}
 		}
+
+		/// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+		public string Name { get { return ChannelName; } set { ChannelName = value; } }
 
 		public string ChannelName
 		{

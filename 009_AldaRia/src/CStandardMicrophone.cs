@@ -19,7 +19,7 @@ namespace DmsProtocol_V1
 	/// </summary>
 	[DisplayName("StandardMicrophone")]
 	[RmrTypeMap(typeof(CStandardMicrophone))]
-	public class CStandardMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IRStandardMicrophone, IHaveRFilters, IHaveRGate, IHaveRAutomaticGainControl, IHaveRPowerAmpAdaptiveMode, IHaveRSignalGenerator, IHaveRChannelSourceID, IHaveRMicDelay
+	public class CStandardMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IRStandardMicrophone, IHaveFilters, IHaveGate, IHaveRAutomaticGainControl, IHaveRPowerAmpAdaptiveMode, IHaveSignalGenerator, IHaveRChannelSourceID, IHaveMicDelay
     {
       
       
@@ -367,6 +367,9 @@ namespace DmsProtocol_V1
 		/// <summary>
 			/// The channel/data source friendly name.
 			/// </summary>
+			/// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+			public string Name { get { return ChannelName; } set { ChannelName = value; } }
+
 			public string ChannelName
             { 
                 get { return _StandardMicrophone.ChannelName; }

@@ -16,7 +16,7 @@ namespace DmsProtocol_V1
 {
     [RmrTypeMap(typeof(CTelcoReceive))]
     [DisplayName("TelcoReceive")]
-    public class CTelcoReceive : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRNoiseCancellation
+    public class CTelcoReceive : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveNoiseCancellation
     {
         #region Variable Declarations
         [StructLayout(LayoutKind.Sequential, CharSet=CharSet.Auto, Pack=1)]
@@ -157,6 +157,9 @@ namespace DmsProtocol_V1
         #endregion
 
         #region ChannelName
+
+        /// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+        public string Name { get { return ChannelName; } set { ChannelName = value; } }
 
         public string ChannelName
         {

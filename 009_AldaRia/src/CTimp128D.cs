@@ -286,17 +286,17 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Get BeamForm2DeviceProps object corresponding to "index".
         /// </summary>
-        public CBeamForm2DeviceProps? GetBeamForm2DeviceProps(ushort index)
+        public CBMA2DeviceProps? GetBeamForm2DeviceProps(ushort index)
         {
             object? ret = null;
             // A count of 0 means none exist, and every index returns null.
             if (index < this._BeamForm2DevicePropsCount)
             {
-                ret = new CBeamForm2DeviceProps();
-                ((CBeamForm2DeviceProps)ret).ID = index;
+                ret = new CBMA2DeviceProps();
+                ((CBMA2DeviceProps)ret).ID = index;
                 SetLocationID(ref ret);
             }
-            return ret as CBeamForm2DeviceProps;
+            return ret as CBMA2DeviceProps;
         }
         uint _OutputRefCustomPropsCount = 0;
 
@@ -359,16 +359,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Get Dialog20DeviceProps object corresponding to "index".
         /// </summary>
-        public CDialog20DeviceProps? GetDialog20DeviceProps(ushort index)
+        public CD20DeviceProps? GetDialog20DeviceProps(ushort index)
         {
             object? ret = null;
             if (index < this._Dialog20DevicePropsCount)
             {
-                ret = new CDialog20DeviceProps();
-                ((CDialog20DeviceProps)ret).ID = index;
+                ret = new CD20DeviceProps();
+                ((CD20DeviceProps)ret).ID = index;
                 SetLocationID(ref ret);
             }
-            return ret as CDialog20DeviceProps;
+            return ret as CD20DeviceProps;
         }
         uint _CP2USBExpanderDevicePropsCount = 0;
 
@@ -383,16 +383,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Get CP2USBExpanderDeviceProps object corresponding to "index".
         /// </summary>
-        public CCP2USBExpanderDeviceProps? GetCP2USBExpanderDeviceProps(ushort index)
+        public CUSBExpanderDeviceProps? GetCP2USBExpanderDeviceProps(ushort index)
         {
             object? ret = null;
             if (index < this._CP2USBExpanderDevicePropsCount)
             {
-                ret = new CCP2USBExpanderDeviceProps();
-                ((CCP2USBExpanderDeviceProps)ret).ID = index;
+                ret = new CUSBExpanderDeviceProps();
+                ((CUSBExpanderDeviceProps)ret).ID = index;
                 SetLocationID(ref ret);
             }
-            return ret as CCP2USBExpanderDeviceProps;
+            return ret as CUSBExpanderDeviceProps;
         }
         uint _CP2GPIOExpanderDevicePropsCount = 0;
 
@@ -407,16 +407,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Get CP2GPIOExpanderDeviceProps object corresponding to "index".
         /// </summary>
-        public CCP2GPIOExpanderDeviceProps? GetCP2GPIOExpanderDeviceProps(ushort index)
+        public CGPIOExpanderDeviceProps? GetCP2GPIOExpanderDeviceProps(ushort index)
         {
             object? ret = null;
             if (index < this._CP2GPIOExpanderDevicePropsCount)
             {
-                ret = new CCP2GPIOExpanderDeviceProps();
-                ((CCP2GPIOExpanderDeviceProps)ret).ID = index;
+                ret = new CGPIOExpanderDeviceProps();
+                ((CGPIOExpanderDeviceProps)ret).ID = index;
                 SetLocationID(ref ret);
             }
-            return ret as CCP2GPIOExpanderDeviceProps;
+            return ret as CGPIOExpanderDeviceProps;
         }
         uint _CTBeamForm2DevicePropsCount = 0;
 
@@ -431,16 +431,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Get CTBeamForm2DeviceProps object corresponding to "index".
         /// </summary>
-        public CCTBeamForm2DeviceProps? GetCTBeamForm2DeviceProps(ushort index)
+        public CBMACTDeviceProps? GetCTBeamForm2DeviceProps(ushort index)
         {
             object? ret = null;
             if (index < this._CTBeamForm2DevicePropsCount)
             {
-                ret = new CCTBeamForm2DeviceProps();
-                ((CCTBeamForm2DeviceProps)ret).ID = index;
+                ret = new CBMACTDeviceProps();
+                ((CBMACTDeviceProps)ret).ID = index;
                 SetLocationID(ref ret);
             }
-            return ret as CCTBeamForm2DeviceProps;
+            return ret as CBMACTDeviceProps;
         }
         uint _BluetoothDevicePropsCount = 0;
 
@@ -504,16 +504,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Get CTHBeamForm2DeviceProps object corresponding to "index".
         /// </summary>
-        public CCTHBeamForm2DeviceProps? GetCTHBeamForm2DeviceProps(ushort index)
+        public CBMACTHDeviceProps? GetCTHBeamForm2DeviceProps(ushort index)
         {
             object? ret = null;
             if (index < this._CTHBeamForm2DevicePropsCount)
             {
-                ret = new CCTHBeamForm2DeviceProps();
-                ((CCTHBeamForm2DeviceProps)ret).ID = index;
+                ret = new CBMACTHDeviceProps();
+                ((CBMACTHDeviceProps)ret).ID = index;
                 SetLocationID(ref ret);
             }
-            return ret as CCTHBeamForm2DeviceProps;
+            return ret as CBMACTHDeviceProps;
         }
         uint _CT2DevicePropsCount = 0;
 
@@ -528,16 +528,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Get CT2DeviceProps object corresponding to "index".
         /// </summary>
-        public CCT2DeviceProps? GetCT2DeviceProps(ushort index)
+        public CBMA360DeviceProps? GetCT2DeviceProps(ushort index)
         {
             object? ret = null;
             if (index < this._CT2DevicePropsCount)
             {
-                ret = new CCT2DeviceProps();
-                ((CCT2DeviceProps)ret).ID = index;
+                ret = new CBMA360DeviceProps();
+                ((CBMA360DeviceProps)ret).ID = index;
                 SetLocationID(ref ret);
             }
-            return ret as CCT2DeviceProps;
+            return ret as CBMA360DeviceProps;
         }
         uint _Dialog360MicDevicePropsCount = 0;
 
@@ -627,9 +627,9 @@ namespace DmsProtocol_V1
             {
                 ((CTimpDeviceProps)obj).SetLocationNodes(vIDNodes, true);
             }
-            else if (obj is CBeamForm2DeviceProps)
+            else if (obj is CBMA2DeviceProps)
             {
-                ((CBeamForm2DeviceProps)obj).SetLocationNodes(vIDNodes, true);
+                ((CBMA2DeviceProps)obj).SetLocationNodes(vIDNodes, true);
             }
             else if (obj is COutputRefCustomProps)
             {
@@ -639,21 +639,21 @@ namespace DmsProtocol_V1
             {
                 ((COutputRefProps)obj).SetLocationNodes(vIDNodes, true);
             }
-            else if (obj is CDialog20DeviceProps)
+            else if (obj is CD20DeviceProps)
             {
-                ((CDialog20DeviceProps)obj).SetLocationNodes(vIDNodes, true);
+                ((CD20DeviceProps)obj).SetLocationNodes(vIDNodes, true);
             }
-            else if (obj is CCP2USBExpanderDeviceProps)
+            else if (obj is CUSBExpanderDeviceProps)
             {
-                ((CCP2USBExpanderDeviceProps)obj).SetLocationNodes(vIDNodes, true);
+                ((CUSBExpanderDeviceProps)obj).SetLocationNodes(vIDNodes, true);
             }
-            else if (obj is CCP2GPIOExpanderDeviceProps)
+            else if (obj is CGPIOExpanderDeviceProps)
             {
-                ((CCP2GPIOExpanderDeviceProps)obj).SetLocationNodes(vIDNodes, true);
+                ((CGPIOExpanderDeviceProps)obj).SetLocationNodes(vIDNodes, true);
             }
-            else if (obj is CCTBeamForm2DeviceProps)
+            else if (obj is CBMACTDeviceProps)
             {
-                ((CCTBeamForm2DeviceProps)obj).SetLocationNodes(vIDNodes, true);
+                ((CBMACTDeviceProps)obj).SetLocationNodes(vIDNodes, true);
             }
             else if (obj is CBluetoothDeviceProps)
             {
@@ -663,13 +663,13 @@ namespace DmsProtocol_V1
             {
                 ((CMixerBlock)obj).SetLocationNodes(vIDNodes, true);
             }
-            else if (obj is CCTHBeamForm2DeviceProps)
+            else if (obj is CBMACTHDeviceProps)
             {
-                ((CCTHBeamForm2DeviceProps)obj).SetLocationNodes(vIDNodes, true);
+                ((CBMACTHDeviceProps)obj).SetLocationNodes(vIDNodes, true);
             }
-            else if (obj is CCT2DeviceProps)
+            else if (obj is CBMA360DeviceProps)
             {
-                ((CCT2DeviceProps)obj).SetLocationNodes(vIDNodes, true);
+                ((CBMA360DeviceProps)obj).SetLocationNodes(vIDNodes, true);
             }
             else if (obj is CDialog360MicDeviceProps)
             {

@@ -225,17 +225,17 @@ public class CTimp128SR : IRTimpDevice
             _BeamForm2DevicePropsCount = value;
         }
     }
-    public CBeamForm2DeviceProps GetBeamForm2DeviceProps(ushort index)
+    public CBMA2DeviceProps GetBeamForm2DeviceProps(ushort index)
     {
         object obj = null;
 
         if(index < _BeamForm2DevicePropsCount)
         {
-            obj = new CBeamForm2DeviceProps();
-            ((CBeamForm2DeviceProps)obj).ID = index;
+            obj = new CBMA2DeviceProps();
+            ((CBMA2DeviceProps)obj).ID = index;
             SetLocationID(ref obj);
         }
-        return obj as CBeamForm2DeviceProps;
+        return obj as CBMA2DeviceProps;
     }
     
     public uint StandardMicrophoneCount
@@ -321,17 +321,17 @@ public class CTimp128SR : IRTimpDevice
             _Dialog20DevicePropsCount = value;
         }
     }
-    public CDialog20DeviceProps GetDialog20DeviceProps(ushort index)
+    public CD20DeviceProps GetDialog20DeviceProps(ushort index)
     {
         object obj = null;
 
         if(index < _Dialog20DevicePropsCount)
         {
-            obj = new CDialog20DeviceProps();
-            ((CDialog20DeviceProps)obj).ID = index;
+            obj = new CD20DeviceProps();
+            ((CD20DeviceProps)obj).ID = index;
             SetLocationID(ref obj);
         }
-        return obj as CDialog20DeviceProps;
+        return obj as CD20DeviceProps;
     }
     
     public uint CP2USBExpanderDevicePropsCount
@@ -345,17 +345,17 @@ public class CTimp128SR : IRTimpDevice
             _CP2USBExpanderDevicePropsCount = value;
         }
     }
-    public CCP2USBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
+    public CUSBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
     {
         object obj = null;
 
         if(index < _CP2USBExpanderDevicePropsCount)
         {
-            obj = new CCP2USBExpanderDeviceProps();
-            ((CCP2USBExpanderDeviceProps)obj).ID = index;
+            obj = new CUSBExpanderDeviceProps();
+            ((CUSBExpanderDeviceProps)obj).ID = index;
             SetLocationID(ref obj);
         }
-        return obj as CCP2USBExpanderDeviceProps;
+        return obj as CUSBExpanderDeviceProps;
     }
     
     public uint CP2GPIOExpanderDevicePropsCount
@@ -369,17 +369,17 @@ public class CTimp128SR : IRTimpDevice
             _CP2GPIOExpanderDevicePropsCount = value;
         }
     }
-    public CCP2GPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
+    public CGPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
     {
         object obj = null;
 
         if(index < _CP2GPIOExpanderDevicePropsCount)
         {
-            obj = new CCP2GPIOExpanderDeviceProps();
-            ((CCP2GPIOExpanderDeviceProps)obj).ID = index;
+            obj = new CGPIOExpanderDeviceProps();
+            ((CGPIOExpanderDeviceProps)obj).ID = index;
             SetLocationID(ref obj);
         }
-        return obj as CCP2GPIOExpanderDeviceProps;
+        return obj as CGPIOExpanderDeviceProps;
     }
     
     public uint CTBeamForm2DevicePropsCount
@@ -393,17 +393,17 @@ public class CTimp128SR : IRTimpDevice
             _CTBeamForm2DevicePropsCount = value;
         }
     }
-    public CCTBeamForm2DeviceProps GetCTBeamForm2DeviceProps(ushort index)
+    public CBMACTDeviceProps GetCTBeamForm2DeviceProps(ushort index)
     {
         object obj = null;
 
         if(index < _CTBeamForm2DevicePropsCount)
         {
-            obj = new CCTBeamForm2DeviceProps();
-            ((CCTBeamForm2DeviceProps)obj).ID = index;
+            obj = new CBMACTDeviceProps();
+            ((CBMACTDeviceProps)obj).ID = index;
             SetLocationID(ref obj);
         }
-        return obj as CCTBeamForm2DeviceProps;
+        return obj as CBMACTDeviceProps;
     }
     
     public uint BluetoothDevicePropsCount
@@ -465,17 +465,17 @@ public class CTimp128SR : IRTimpDevice
             _CTHBeamForm2DevicePropsCount = value;
         }
     }
-    public CCTHBeamForm2DeviceProps GetCTHBeamForm2DeviceProps(ushort index)
+    public CBMACTHDeviceProps GetCTHBeamForm2DeviceProps(ushort index)
     {
         object obj = null;
 
         if(index < _CTHBeamForm2DevicePropsCount)
         {
-            obj = new CCTHBeamForm2DeviceProps();
-            ((CCTHBeamForm2DeviceProps)obj).ID = index;
+            obj = new CBMACTHDeviceProps();
+            ((CBMACTHDeviceProps)obj).ID = index;
             SetLocationID(ref obj);
         }
-        return obj as CCTHBeamForm2DeviceProps;
+        return obj as CBMACTHDeviceProps;
     }
     
     public uint CT2DevicePropsCount
@@ -489,17 +489,17 @@ public class CTimp128SR : IRTimpDevice
             _CT2DevicePropsCount = value;
         }
     }
-    public CCT2DeviceProps GetCT2DeviceProps(ushort index)
+    public CBMA360DeviceProps GetCT2DeviceProps(ushort index)
     {
         object obj = null;
 
         if(index < _CT2DevicePropsCount)
         {
-            obj = new CCT2DeviceProps();
-            ((CCT2DeviceProps)obj).ID = index;
+            obj = new CBMA360DeviceProps();
+            ((CBMA360DeviceProps)obj).ID = index;
             SetLocationID(ref obj);
         }
-        return obj as CCT2DeviceProps;
+        return obj as CBMA360DeviceProps;
     }
     
     public uint Dialog360MicDevicePropsCount
@@ -587,9 +587,9 @@ public class CTimp128SR : IRTimpDevice
         {
             ((CTimpDeviceProps)obj).SetLocationNodes(locationArray, true);
         }
-        else if(obj is CBeamForm2DeviceProps)
+        else if(obj is CBMA2DeviceProps)
         {
-            ((CBeamForm2DeviceProps)obj).SetLocationNodes(locationArray, true);
+            ((CBMA2DeviceProps)obj).SetLocationNodes(locationArray, true);
         }
         else if(obj is CStandardMicrophone)
         {
@@ -603,21 +603,21 @@ public class CTimp128SR : IRTimpDevice
         {
             ((COutputRefProps)obj).SetLocationNodes(locationArray, true);
         }
-        else if(obj is CDialog20DeviceProps)
+        else if(obj is CD20DeviceProps)
         {
-            ((CDialog20DeviceProps)obj).SetLocationNodes(locationArray, true);
+            ((CD20DeviceProps)obj).SetLocationNodes(locationArray, true);
         }
-        else if(obj is CCP2USBExpanderDeviceProps)
+        else if(obj is CUSBExpanderDeviceProps)
         {
-            ((CCP2USBExpanderDeviceProps)obj).SetLocationNodes(locationArray, true);
+            ((CUSBExpanderDeviceProps)obj).SetLocationNodes(locationArray, true);
         }
-        else if(obj is CCP2GPIOExpanderDeviceProps)
+        else if(obj is CGPIOExpanderDeviceProps)
         {
-            ((CCP2GPIOExpanderDeviceProps)obj).SetLocationNodes(locationArray, true);
+            ((CGPIOExpanderDeviceProps)obj).SetLocationNodes(locationArray, true);
         }
-        else if(obj is CCTBeamForm2DeviceProps)
+        else if(obj is CBMACTDeviceProps)
         {
-            ((CCTBeamForm2DeviceProps)obj).SetLocationNodes(locationArray, true);
+            ((CBMACTDeviceProps)obj).SetLocationNodes(locationArray, true);
         }
         else if(obj is CBluetoothDeviceProps)
         {
@@ -627,13 +627,13 @@ public class CTimp128SR : IRTimpDevice
         {
             ((CMixerBlock)obj).SetLocationNodes(locationArray, true);
         }
-        else if(obj is CCTHBeamForm2DeviceProps)
+        else if(obj is CBMACTHDeviceProps)
         {
-            ((CCTHBeamForm2DeviceProps)obj).SetLocationNodes(locationArray, true);
+            ((CBMACTHDeviceProps)obj).SetLocationNodes(locationArray, true);
         }
-        else if(obj is CCT2DeviceProps)
+        else if(obj is CBMA360DeviceProps)
         {
-            ((CCT2DeviceProps)obj).SetLocationNodes(locationArray, true);
+            ((CBMA360DeviceProps)obj).SetLocationNodes(locationArray, true);
         }
         else if(obj is CDialog360MicDeviceProps)
         {

@@ -428,18 +428,18 @@ namespace DmsProtocol_V1
 		/// </summary>
 		/// <param name="index">Index of locally stored BeamForm2DeviceProps</param>
 		/// <returns>BeamForm2DeviceProps object for given inde, or null.</returns>
-		public CBeamForm2DeviceProps GetBeamForm2DeviceProps ( UInt16 index )
+		public CBMA2DeviceProps GetBeamForm2DeviceProps ( UInt16 index )
 		{
 			object toReturn = null;
 			// Same rule as GetMicrophone, with BeamForm2DevicePropsCount as the bound.
 			if (index < _BeamForm2DevicePropsCount)
 			{
-				toReturn = new CBeamForm2DeviceProps();
-				(toReturn as CBeamForm2DeviceProps).ID = index;
+				toReturn = new CBMA2DeviceProps();
+				(toReturn as CBMA2DeviceProps).ID = index;
 				//Sets location ID for this object.
 				this.SetLocationID(ref toReturn);
 			}
-			return toReturn as CBeamForm2DeviceProps;
+			return toReturn as CBMA2DeviceProps;
 		}
 		/// <summary>
 		/// OutputRefCustomPropsCount.
@@ -506,18 +506,18 @@ namespace DmsProtocol_V1
 		/// </summary>
 		/// <param name="index">Index of locally stored Dialog20DeviceProps</param>
 		/// <returns>Dialog20DeviceProps object for given inde, or null.</returns>
-		public CDialog20DeviceProps GetDialog20DeviceProps ( UInt16 index )
+		public CD20DeviceProps GetDialog20DeviceProps ( UInt16 index )
 		{
 			object toReturn = null;
 			// Same rule as GetMicrophone, with Dialog20DevicePropsCount as the bound.
 			if (index < _Dialog20DevicePropsCount)
 			{
-				toReturn = new CDialog20DeviceProps();
-				(toReturn as CDialog20DeviceProps).ID = index;
+				toReturn = new CD20DeviceProps();
+				(toReturn as CD20DeviceProps).ID = index;
 				//Sets location ID for this object.
 				this.SetLocationID(ref toReturn);
 			}
-			return toReturn as CDialog20DeviceProps;
+			return toReturn as CD20DeviceProps;
 		}
 		/// <summary>
 		/// CP2USBExpanderDevicePropsCount.
@@ -532,18 +532,18 @@ namespace DmsProtocol_V1
 		/// </summary>
 		/// <param name="index">Index of locally stored CP2USBExpanderDeviceProps</param>
 		/// <returns>CP2USBExpanderDeviceProps object for given inde, or null.</returns>
-		public CCP2USBExpanderDeviceProps GetCP2USBExpanderDeviceProps ( UInt16 index )
+		public CUSBExpanderDeviceProps GetCP2USBExpanderDeviceProps ( UInt16 index )
 		{
 			object toReturn = null;
 			// Same rule as GetMicrophone, with CP2USBExpanderDevicePropsCount as the bound.
 			if (index < _CP2USBExpanderDevicePropsCount)
 			{
-				toReturn = new CCP2USBExpanderDeviceProps();
-				(toReturn as CCP2USBExpanderDeviceProps).ID = index;
+				toReturn = new CUSBExpanderDeviceProps();
+				(toReturn as CUSBExpanderDeviceProps).ID = index;
 				//Sets location ID for this object.
 				this.SetLocationID(ref toReturn);
 			}
-			return toReturn as CCP2USBExpanderDeviceProps;
+			return toReturn as CUSBExpanderDeviceProps;
 		}
 		/// <summary>
 		/// CP2GPIOExpanderDevicePropsCount.
@@ -558,18 +558,18 @@ namespace DmsProtocol_V1
 		/// </summary>
 		/// <param name="index">Index of locally stored CP2GPIOExpanderDeviceProps</param>
 		/// <returns>CP2GPIOExpanderDeviceProps object for given inde, or null.</returns>
-		public CCP2GPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps ( UInt16 index )
+		public CGPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps ( UInt16 index )
 		{
 			object toReturn = null;
 			// Same rule as GetMicrophone, with CP2GPIOExpanderDevicePropsCount as the bound.
 			if (index < _CP2GPIOExpanderDevicePropsCount)
 			{
-				toReturn = new CCP2GPIOExpanderDeviceProps();
-				(toReturn as CCP2GPIOExpanderDeviceProps).ID = index;
+				toReturn = new CGPIOExpanderDeviceProps();
+				(toReturn as CGPIOExpanderDeviceProps).ID = index;
 				//Sets location ID for this object.
 				this.SetLocationID(ref toReturn);
 			}
-			return toReturn as CCP2GPIOExpanderDeviceProps;
+			return toReturn as CGPIOExpanderDeviceProps;
 		}
 		/// <summary>
 		/// CTBeamForm2DevicePropsCount.
@@ -584,18 +584,18 @@ namespace DmsProtocol_V1
 		/// </summary>
 		/// <param name="index">Index of locally stored CTBeamForm2DeviceProps</param>
 		/// <returns>CTBeamForm2DeviceProps object for given inde, or null.</returns>
-		public CCTBeamForm2DeviceProps GetCTBeamForm2DeviceProps ( UInt16 index )
+		public CBMACTDeviceProps GetCTBeamForm2DeviceProps ( UInt16 index )
 		{
 			object toReturn = null;
 			// Same rule as GetMicrophone, with CTBeamForm2DevicePropsCount as the bound.
 			if (index < _CTBeamForm2DevicePropsCount)
 			{
-				toReturn = new CCTBeamForm2DeviceProps();
-				(toReturn as CCTBeamForm2DeviceProps).ID = index;
+				toReturn = new CBMACTDeviceProps();
+				(toReturn as CBMACTDeviceProps).ID = index;
 				//Sets location ID for this object.
 				this.SetLocationID(ref toReturn);
 			}
-			return toReturn as CCTBeamForm2DeviceProps;
+			return toReturn as CBMACTDeviceProps;
 		}
 		/// <summary>
 		/// BluetoothDevicePropsCount.
@@ -662,18 +662,18 @@ namespace DmsProtocol_V1
 		/// </summary>
 		/// <param name="index">Index of locally stored CTHBeamForm2DeviceProps</param>
 		/// <returns>CTHBeamForm2DeviceProps object for given inde, or null.</returns>
-		public CCTHBeamForm2DeviceProps GetCTHBeamForm2DeviceProps ( UInt16 index )
+		public CBMACTHDeviceProps GetCTHBeamForm2DeviceProps ( UInt16 index )
 		{
 			object toReturn = null;
 			// Same rule as GetMicrophone, with CTHBeamForm2DevicePropsCount as the bound.
 			if (index < _CTHBeamForm2DevicePropsCount)
 			{
-				toReturn = new CCTHBeamForm2DeviceProps();
-				(toReturn as CCTHBeamForm2DeviceProps).ID = index;
+				toReturn = new CBMACTHDeviceProps();
+				(toReturn as CBMACTHDeviceProps).ID = index;
 				//Sets location ID for this object.
 				this.SetLocationID(ref toReturn);
 			}
-			return toReturn as CCTHBeamForm2DeviceProps;
+			return toReturn as CBMACTHDeviceProps;
 		}
 		/// <summary>
 		/// CT2DevicePropsCount.
@@ -688,18 +688,18 @@ namespace DmsProtocol_V1
 		/// </summary>
 		/// <param name="index">Index of locally stored CT2DeviceProps</param>
 		/// <returns>CT2DeviceProps object for given inde, or null.</returns>
-		public CCT2DeviceProps GetCT2DeviceProps ( UInt16 index )
+		public CBMA360DeviceProps GetCT2DeviceProps ( UInt16 index )
 		{
 			object toReturn = null;
 			// Same rule as GetMicrophone, with CT2DevicePropsCount as the bound.
 			if (index < _CT2DevicePropsCount)
 			{
-				toReturn = new CCT2DeviceProps();
-				(toReturn as CCT2DeviceProps).ID = index;
+				toReturn = new CBMA360DeviceProps();
+				(toReturn as CBMA360DeviceProps).ID = index;
 				//Sets location ID for this object.
 				this.SetLocationID(ref toReturn);
 			}
-			return toReturn as CCT2DeviceProps;
+			return toReturn as CBMA360DeviceProps;
 		}
 		/// <summary>
 		/// Dialog360MicDevicePropsCount.
@@ -820,9 +820,9 @@ namespace DmsProtocol_V1
 			{
 				(obj as CTelcoConfig).SetLocationNodes(IDNode, true);
 			}
-			else if (obj is CBeamForm2DeviceProps)
+			else if (obj is CBMA2DeviceProps)
 			{
-				(obj as CBeamForm2DeviceProps).SetLocationNodes(IDNode, true);
+				(obj as CBMA2DeviceProps).SetLocationNodes(IDNode, true);
 			}
 			else if (obj is COutputRefCustomProps)
 			{
@@ -832,21 +832,21 @@ namespace DmsProtocol_V1
 			{
 				(obj as COutputRefProps).SetLocationNodes(IDNode, true);
 			}
-			else if (obj is CDialog20DeviceProps)
+			else if (obj is CD20DeviceProps)
 			{
-				(obj as CDialog20DeviceProps).SetLocationNodes(IDNode, true);
+				(obj as CD20DeviceProps).SetLocationNodes(IDNode, true);
 			}
-			else if (obj is CCP2USBExpanderDeviceProps)
+			else if (obj is CUSBExpanderDeviceProps)
 			{
-				(obj as CCP2USBExpanderDeviceProps).SetLocationNodes(IDNode, true);
+				(obj as CUSBExpanderDeviceProps).SetLocationNodes(IDNode, true);
 			}
-			else if (obj is CCP2GPIOExpanderDeviceProps)
+			else if (obj is CGPIOExpanderDeviceProps)
 			{
-				(obj as CCP2GPIOExpanderDeviceProps).SetLocationNodes(IDNode, true);
+				(obj as CGPIOExpanderDeviceProps).SetLocationNodes(IDNode, true);
 			}
-			else if (obj is CCTBeamForm2DeviceProps)
+			else if (obj is CBMACTDeviceProps)
 			{
-				(obj as CCTBeamForm2DeviceProps).SetLocationNodes(IDNode, true);
+				(obj as CBMACTDeviceProps).SetLocationNodes(IDNode, true);
 			}
 			else if (obj is CBluetoothDeviceProps)
 			{
@@ -856,13 +856,13 @@ namespace DmsProtocol_V1
 			{
 				(obj as CMixerBlock).SetLocationNodes(IDNode, true);
 			}
-			else if (obj is CCTHBeamForm2DeviceProps)
+			else if (obj is CBMACTHDeviceProps)
 			{
-				(obj as CCTHBeamForm2DeviceProps).SetLocationNodes(IDNode, true);
+				(obj as CBMACTHDeviceProps).SetLocationNodes(IDNode, true);
 			}
-			else if (obj is CCT2DeviceProps)
+			else if (obj is CBMA360DeviceProps)
 			{
-				(obj as CCT2DeviceProps).SetLocationNodes(IDNode, true);
+				(obj as CBMA360DeviceProps).SetLocationNodes(IDNode, true);
 			}
 			else if (obj is CDialog360MicDeviceProps)
 			{

@@ -471,16 +471,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns null when index is not below BeamForm2DevicePropsCount, which starts at zero.
         /// </summary>
-        public CBeamForm2DeviceProps GetBeamForm2DeviceProps(ushort index)
+        public CBMA2DeviceProps GetBeamForm2DeviceProps(ushort index)
         {
             object obj = null;
             if (index < _BeamForm2DevicePropsCount)
             {
-                obj = new CBeamForm2DeviceProps();
-                (obj as CBeamForm2DeviceProps).ID = index;
+                obj = new CBMA2DeviceProps();
+                (obj as CBMA2DeviceProps).ID = index;
                 SetLocationID(ref obj);
             }
-            return obj as CBeamForm2DeviceProps;
+            return obj as CBMA2DeviceProps;
         }
         #endregion
 
@@ -540,16 +540,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns null when index is not below Dialog20DevicePropsCount, which starts at zero.
         /// </summary>
-        public CDialog20DeviceProps GetDialog20DeviceProps(ushort index)
+        public CD20DeviceProps GetDialog20DeviceProps(ushort index)
         {
             object obj = null;
             if (index < _Dialog20DevicePropsCount)
             {
-                obj = new CDialog20DeviceProps();
-                (obj as CDialog20DeviceProps).ID = index;
+                obj = new CD20DeviceProps();
+                (obj as CD20DeviceProps).ID = index;
                 SetLocationID(ref obj);
             }
-            return obj as CDialog20DeviceProps;
+            return obj as CD20DeviceProps;
         }
         #endregion
 
@@ -564,16 +564,16 @@ namespace DmsProtocol_V1
         /// Returns null when index is not below CP2USBExpanderDevicePropsCount, which starts at
         /// zero.
         /// </summary>
-        public CCP2USBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
+        public CUSBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
         {
             object obj = null;
             if (index < _CP2USBExpanderDevicePropsCount)
             {
-                obj = new CCP2USBExpanderDeviceProps();
-                (obj as CCP2USBExpanderDeviceProps).ID = index;
+                obj = new CUSBExpanderDeviceProps();
+                (obj as CUSBExpanderDeviceProps).ID = index;
                 SetLocationID(ref obj);
             }
-            return obj as CCP2USBExpanderDeviceProps;
+            return obj as CUSBExpanderDeviceProps;
         }
         #endregion
 
@@ -588,16 +588,16 @@ namespace DmsProtocol_V1
         /// Returns null when index is not below CP2GPIOExpanderDevicePropsCount, which starts at
         /// zero.
         /// </summary>
-        public CCP2GPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
+        public CGPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
         {
             object obj = null;
             if (index < _CP2GPIOExpanderDevicePropsCount)
             {
-                obj = new CCP2GPIOExpanderDeviceProps();
-                (obj as CCP2GPIOExpanderDeviceProps).ID = index;
+                obj = new CGPIOExpanderDeviceProps();
+                (obj as CGPIOExpanderDeviceProps).ID = index;
                 SetLocationID(ref obj);
             }
-            return obj as CCP2GPIOExpanderDeviceProps;
+            return obj as CGPIOExpanderDeviceProps;
 
 
 
@@ -614,16 +614,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns null when index is not below CTBeamForm2DevicePropsCount, which starts at zero.
         /// </summary>
-        public CCTBeamForm2DeviceProps GetCTBeamForm2DeviceProps(ushort index)
+        public CBMACTDeviceProps GetCTBeamForm2DeviceProps(ushort index)
         {
             object obj = null;
             if (index < _CTBeamForm2DevicePropsCount)
             {
-                obj = new CCTBeamForm2DeviceProps();
-                (obj as CCTBeamForm2DeviceProps).ID = index;
+                obj = new CBMACTDeviceProps();
+                (obj as CBMACTDeviceProps).ID = index;
                 SetLocationID(ref obj);
             }
-            return obj as CCTBeamForm2DeviceProps;
+            return obj as CBMACTDeviceProps;
         }
         #endregion
 
@@ -684,16 +684,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns null when index is not below CTHBeamForm2DevicePropsCount, which starts at zero.
         /// </summary>
-        public CCTHBeamForm2DeviceProps GetCTHBeamForm2DeviceProps(ushort index)
+        public CBMACTHDeviceProps GetCTHBeamForm2DeviceProps(ushort index)
         {
             object obj = null;
             if (index < _CTHBeamForm2DevicePropsCount)
             {
-                obj = new CCTHBeamForm2DeviceProps();
-                (obj as CCTHBeamForm2DeviceProps).ID = index;
+                obj = new CBMACTHDeviceProps();
+                (obj as CBMACTHDeviceProps).ID = index;
                 SetLocationID(ref obj);
             }
-            return obj as CCTHBeamForm2DeviceProps;
+            return obj as CBMACTHDeviceProps;
         }
         #endregion
 
@@ -707,16 +707,16 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Returns null when index is not below CT2DevicePropsCount, which starts at zero.
         /// </summary>
-        public CCT2DeviceProps GetCT2DeviceProps(ushort index)
+        public CBMA360DeviceProps GetCT2DeviceProps(ushort index)
         {
             object obj = null;
             if (index < _CT2DevicePropsCount)
             {
-                obj = new CCT2DeviceProps();
-                (obj as CCT2DeviceProps).ID = index;
+                obj = new CBMA360DeviceProps();
+                (obj as CBMA360DeviceProps).ID = index;
                 SetLocationID(ref obj);
             }
-            return obj as CCT2DeviceProps;
+            return obj as CBMA360DeviceProps;
         }
         #endregion
 
@@ -843,9 +843,9 @@ namespace DmsProtocol_V1
             {
                 (obj as CTelcoConfig).SetLocationNodes(listNodes, true);
             }
-            else if (obj is CBeamForm2DeviceProps)
+            else if (obj is CBMA2DeviceProps)
             {
-                (obj as CBeamForm2DeviceProps).SetLocationNodes(listNodes, true);
+                (obj as CBMA2DeviceProps).SetLocationNodes(listNodes, true);
             }
             else if (obj is COutputRefCustomProps)
             {
@@ -855,21 +855,21 @@ namespace DmsProtocol_V1
             {
                 (obj as COutputRefProps).SetLocationNodes(listNodes, true);
             }
-            else if (obj is CDialog20DeviceProps)
+            else if (obj is CD20DeviceProps)
             {
-                (obj as CDialog20DeviceProps).SetLocationNodes(listNodes, true);
+                (obj as CD20DeviceProps).SetLocationNodes(listNodes, true);
             }
-            else if (obj is CCP2USBExpanderDeviceProps)
+            else if (obj is CUSBExpanderDeviceProps)
             {
-                (obj as CCP2USBExpanderDeviceProps).SetLocationNodes(listNodes, true);
+                (obj as CUSBExpanderDeviceProps).SetLocationNodes(listNodes, true);
             }
-            else if (obj is CCP2GPIOExpanderDeviceProps)
+            else if (obj is CGPIOExpanderDeviceProps)
             {
-                (obj as CCP2GPIOExpanderDeviceProps).SetLocationNodes(listNodes, true);
+                (obj as CGPIOExpanderDeviceProps).SetLocationNodes(listNodes, true);
             }
-            else if (obj is CCTBeamForm2DeviceProps)
+            else if (obj is CBMACTDeviceProps)
             {
-                (obj as CCTBeamForm2DeviceProps).SetLocationNodes(listNodes, true);
+                (obj as CBMACTDeviceProps).SetLocationNodes(listNodes, true);
             }
             else if (obj is CBluetoothDeviceProps)
             {
@@ -879,13 +879,13 @@ namespace DmsProtocol_V1
             {
                 (obj as CMixerBlock).SetLocationNodes(listNodes, true);
             }
-            else if (obj is CCTHBeamForm2DeviceProps)
+            else if (obj is CBMACTHDeviceProps)
             {
-                (obj as CCTHBeamForm2DeviceProps).SetLocationNodes(listNodes, true);
+                (obj as CBMACTHDeviceProps).SetLocationNodes(listNodes, true);
             }
-            else if (obj is CCT2DeviceProps)
+            else if (obj is CBMA360DeviceProps)
             {
-                (obj as CCT2DeviceProps).SetLocationNodes(listNodes, true);
+                (obj as CBMA360DeviceProps).SetLocationNodes(listNodes, true);
             }
             else if (obj is CDialog360MicDeviceProps)
             {

@@ -320,16 +320,16 @@ namespace DmsProtocol_V1
 		/// Accessory getters share one contract: a new instance with ID and location for an index
 		/// below the settable count, else null.
 		/// </summary>
-		public CBeamForm2DeviceProps GetBeamForm2DeviceProps(UInt16 index)
+		public CBMA2DeviceProps GetBeamForm2DeviceProps(UInt16 index)
 		{
 			Object beamForm2DeviceProps = null;
 			if (index < _BeamForm2DevicePropsCount)
 			{
-				beamForm2DeviceProps = new CBeamForm2DeviceProps();
-				((CBeamForm2DeviceProps)beamForm2DeviceProps).ID = index;
+				beamForm2DeviceProps = new CBMA2DeviceProps();
+				((CBMA2DeviceProps)beamForm2DeviceProps).ID = index;
 				SetLocationID(ref beamForm2DeviceProps);
 			}
-			return (beamForm2DeviceProps as CBeamForm2DeviceProps);
+			return (beamForm2DeviceProps as CBMA2DeviceProps);
 		}
 
 		public uint OutputRefCustomPropsCount
@@ -389,16 +389,16 @@ namespace DmsProtocol_V1
 				_Dialog20DevicePropsCount = value;
 			}
 		}
-		public CDialog20DeviceProps GetDialog20DeviceProps(UInt16 index)
+		public CD20DeviceProps GetDialog20DeviceProps(UInt16 index)
 		{
 			Object dialog20DeviceProps = null;
 			if (index < _Dialog20DevicePropsCount)
 			{
-				dialog20DeviceProps = new CDialog20DeviceProps();
-				((CDialog20DeviceProps)dialog20DeviceProps).ID = index;
+				dialog20DeviceProps = new CD20DeviceProps();
+				((CD20DeviceProps)dialog20DeviceProps).ID = index;
 				SetLocationID(ref dialog20DeviceProps);
 			}
-			return (dialog20DeviceProps as CDialog20DeviceProps);
+			return (dialog20DeviceProps as CD20DeviceProps);
 		}
 
 		public uint CP2USBExpanderDevicePropsCount
@@ -412,16 +412,16 @@ namespace DmsProtocol_V1
 				_CP2USBExpanderDevicePropsCount = value;
 			}
 		}
-		public CCP2USBExpanderDeviceProps GetCP2USBExpanderDeviceProps(UInt16 index)
+		public CUSBExpanderDeviceProps GetCP2USBExpanderDeviceProps(UInt16 index)
 		{
 			Object cp2UsbExpanderDeviceProps = null;
 			if (index < _CP2USBExpanderDevicePropsCount)
 			{
-				cp2UsbExpanderDeviceProps = new CCP2USBExpanderDeviceProps();
-				((CCP2USBExpanderDeviceProps)cp2UsbExpanderDeviceProps).ID = index;
+				cp2UsbExpanderDeviceProps = new CUSBExpanderDeviceProps();
+				((CUSBExpanderDeviceProps)cp2UsbExpanderDeviceProps).ID = index;
 				SetLocationID(ref cp2UsbExpanderDeviceProps);
 			}
-			return (cp2UsbExpanderDeviceProps as CCP2USBExpanderDeviceProps);
+			return (cp2UsbExpanderDeviceProps as CUSBExpanderDeviceProps);
 		}
 
 		public uint CP2GPIOExpanderDevicePropsCount
@@ -435,16 +435,16 @@ namespace DmsProtocol_V1
 				_CP2GPIOExpanderDevicePropsCount = value;
 			}
 		}
-		public CCP2GPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(UInt16 index)
+		public CGPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(UInt16 index)
 		{
 			Object cp2GpioExpanderDeviceProps = null;
 			if (index < _CP2GPIOExpanderDevicePropsCount)
 			{
-				cp2GpioExpanderDeviceProps = new CCP2GPIOExpanderDeviceProps();
-				((CCP2GPIOExpanderDeviceProps)cp2GpioExpanderDeviceProps).ID = index;
+				cp2GpioExpanderDeviceProps = new CGPIOExpanderDeviceProps();
+				((CGPIOExpanderDeviceProps)cp2GpioExpanderDeviceProps).ID = index;
 				SetLocationID(ref cp2GpioExpanderDeviceProps);
 			}
-			return (cp2GpioExpanderDeviceProps as CCP2GPIOExpanderDeviceProps);
+			return (cp2GpioExpanderDeviceProps as CGPIOExpanderDeviceProps);
 		}
 
 		public uint CTBeamForm2DevicePropsCount
@@ -458,16 +458,16 @@ namespace DmsProtocol_V1
 				_CTBeamForm2DevicePropsCount = value;
 			}
 		}
-		public CCTBeamForm2DeviceProps GetCTBeamForm2DeviceProps(UInt16 index)
+		public CBMACTDeviceProps GetCTBeamForm2DeviceProps(UInt16 index)
 		{
 			Object ctBeamform2DeviceProps = null;
 			if (index < _CTBeamForm2DevicePropsCount)
 			{
-				ctBeamform2DeviceProps = new CCTBeamForm2DeviceProps();
-				((CCTBeamForm2DeviceProps)ctBeamform2DeviceProps).ID = index;
+				ctBeamform2DeviceProps = new CBMACTDeviceProps();
+				((CBMACTDeviceProps)ctBeamform2DeviceProps).ID = index;
 				SetLocationID(ref ctBeamform2DeviceProps);
 			}
-			return (ctBeamform2DeviceProps as CCTBeamForm2DeviceProps);
+			return (ctBeamform2DeviceProps as CBMACTDeviceProps);
 		}
 
 		public uint BluetoothDevicePropsCount
@@ -527,16 +527,16 @@ namespace DmsProtocol_V1
 				_CTHBeamForm2DevicePropsCount = value;
 			}
 		}
-		public CCTHBeamForm2DeviceProps GetCTHBeamForm2DeviceProps(UInt16 index)
+		public CBMACTHDeviceProps GetCTHBeamForm2DeviceProps(UInt16 index)
 		{
 			Object cthBeamForm2DeviceProps = null;
 			if (index < _CTHBeamForm2DevicePropsCount)
 			{
-				cthBeamForm2DeviceProps = new CCTHBeamForm2DeviceProps();
-				((CCTHBeamForm2DeviceProps)cthBeamForm2DeviceProps).ID = index;
+				cthBeamForm2DeviceProps = new CBMACTHDeviceProps();
+				((CBMACTHDeviceProps)cthBeamForm2DeviceProps).ID = index;
 				SetLocationID(ref cthBeamForm2DeviceProps);
 			}
-			return (cthBeamForm2DeviceProps as CCTHBeamForm2DeviceProps);
+			return (cthBeamForm2DeviceProps as CBMACTHDeviceProps);
 		}
 
 		public uint CT2DevicePropsCount
@@ -550,16 +550,16 @@ namespace DmsProtocol_V1
 				_CT2DevicePropsCount = value;
 			}
 		}
-		public CCT2DeviceProps GetCT2DeviceProps(UInt16 index)
+		public CBMA360DeviceProps GetCT2DeviceProps(UInt16 index)
 		{
 			Object ct2DeviceProps = null;
 			if (index < _CT2DevicePropsCount)
 			{
-				ct2DeviceProps = new CCT2DeviceProps();
-				((CCT2DeviceProps)ct2DeviceProps).ID = index;
+				ct2DeviceProps = new CBMA360DeviceProps();
+				((CBMA360DeviceProps)ct2DeviceProps).ID = index;
 				SetLocationID(ref ct2DeviceProps);
 			}
-			return (ct2DeviceProps as CCT2DeviceProps);
+			return (ct2DeviceProps as CBMA360DeviceProps);
 		}
 
 		public uint Dialog360MicDevicePropsCount
@@ -651,9 +651,9 @@ namespace DmsProtocol_V1
 			{
 				((CVoipBase)obj).SetLocationNodes(idNodeArr, true);
 			}
-			else if (obj is CBeamForm2DeviceProps)
+			else if (obj is CBMA2DeviceProps)
 			{
-				((CBeamForm2DeviceProps)obj).SetLocationNodes(idNodeArr, true);
+				((CBMA2DeviceProps)obj).SetLocationNodes(idNodeArr, true);
 			}
 			else if (obj is COutputRefCustomProps)
 			{
@@ -663,21 +663,21 @@ namespace DmsProtocol_V1
 			{
 				((COutputRefProps)obj).SetLocationNodes(idNodeArr, true);
 			}
-			else if (obj is CDialog20DeviceProps)
+			else if (obj is CD20DeviceProps)
 			{
-				((CDialog20DeviceProps)obj).SetLocationNodes(idNodeArr, true);
+				((CD20DeviceProps)obj).SetLocationNodes(idNodeArr, true);
 			}
-			else if (obj is CCP2USBExpanderDeviceProps)
+			else if (obj is CUSBExpanderDeviceProps)
 			{
-				((CCP2USBExpanderDeviceProps)obj).SetLocationNodes(idNodeArr, true);
+				((CUSBExpanderDeviceProps)obj).SetLocationNodes(idNodeArr, true);
 			}
-			else if (obj is CCP2GPIOExpanderDeviceProps)
+			else if (obj is CGPIOExpanderDeviceProps)
 			{
-				((CCP2GPIOExpanderDeviceProps)obj).SetLocationNodes(idNodeArr, true);
+				((CGPIOExpanderDeviceProps)obj).SetLocationNodes(idNodeArr, true);
 			}
-			else if (obj is CCTBeamForm2DeviceProps)
+			else if (obj is CBMACTDeviceProps)
 			{
-				((CCTBeamForm2DeviceProps)obj).SetLocationNodes(idNodeArr, true);
+				((CBMACTDeviceProps)obj).SetLocationNodes(idNodeArr, true);
 			}
 			else if (obj is CBluetoothDeviceProps)
 			{
@@ -687,13 +687,13 @@ namespace DmsProtocol_V1
 			{
 				((CMixerBlock)obj).SetLocationNodes(idNodeArr, true);
 			}
-			else if (obj is CCTHBeamForm2DeviceProps)
+			else if (obj is CBMACTHDeviceProps)
 			{
-				((CCTHBeamForm2DeviceProps)obj).SetLocationNodes(idNodeArr, true);
+				((CBMACTHDeviceProps)obj).SetLocationNodes(idNodeArr, true);
 			}
-			else if (obj is CCT2DeviceProps)
+			else if (obj is CBMA360DeviceProps)
 			{
-				((CCT2DeviceProps)obj).SetLocationNodes(idNodeArr, true);
+				((CBMA360DeviceProps)obj).SetLocationNodes(idNodeArr, true);
 			}
 			else if (obj is CDialog360MicDeviceProps)
 			{

@@ -386,16 +386,16 @@ namespace DmsProtocol_V1
             }
         }
 
-        public CBeamForm2DeviceProps GetBeamForm2DeviceProps(ushort index)
+        public CBMA2DeviceProps GetBeamForm2DeviceProps(ushort index)
         {
             object o = null;
             if (index < _BeamForm2DevicePropsCount)
             {
-                o = new CBeamForm2DeviceProps();
-                ((CBeamForm2DeviceProps)o).ID = index;
+                o = new CBMA2DeviceProps();
+                ((CBMA2DeviceProps)o).ID = index;
                 SetLocationID(ref o);
             }
-            return o as CBeamForm2DeviceProps;
+            return o as CBMA2DeviceProps;
         }
 
         public uint OutputRefCustomPropsCount
@@ -458,16 +458,16 @@ namespace DmsProtocol_V1
             }
         }
 
-        public CDialog20DeviceProps GetDialog20DeviceProps(ushort index)
+        public CD20DeviceProps GetDialog20DeviceProps(ushort index)
         {
             object o = null;
             if (index < _Dialog20DevicePropsCount)
             {
-                o = new CDialog20DeviceProps();
-                ((CDialog20DeviceProps)o).ID = index;
+                o = new CD20DeviceProps();
+                ((CD20DeviceProps)o).ID = index;
                 SetLocationID(ref o);
             }
-            return o as CDialog20DeviceProps;
+            return o as CD20DeviceProps;
         }
 
         public uint CP2USBExpanderDevicePropsCount
@@ -482,16 +482,16 @@ namespace DmsProtocol_V1
             }
         }
 
-        public CCP2USBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
+        public CUSBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
         {
             object o = null;
             if (index < _CP2USBExpanderDevicePropsCount)
             {
-                o = new CCP2USBExpanderDeviceProps();
-                ((CCP2USBExpanderDeviceProps)o).ID = index;
+                o = new CUSBExpanderDeviceProps();
+                ((CUSBExpanderDeviceProps)o).ID = index;
                 SetLocationID(ref o);
             }
-            return o as CCP2USBExpanderDeviceProps;
+            return o as CUSBExpanderDeviceProps;
         }
 
         public uint CP2GPIOExpanderDevicePropsCount
@@ -506,16 +506,16 @@ namespace DmsProtocol_V1
             }
         }
 
-        public CCP2GPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
+        public CGPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
         {
             object o = null;
             if (index < _CP2GPIOExpanderDevicePropsCount)
             {
-                o = new CCP2GPIOExpanderDeviceProps();
-                ((CCP2GPIOExpanderDeviceProps)o).ID = index;
+                o = new CGPIOExpanderDeviceProps();
+                ((CGPIOExpanderDeviceProps)o).ID = index;
                 SetLocationID(ref o);
             }
-            return o as CCP2GPIOExpanderDeviceProps;
+            return o as CGPIOExpanderDeviceProps;
         }
 
         public uint CTBeamForm2DevicePropsCount
@@ -530,16 +530,16 @@ namespace DmsProtocol_V1
             }
         }
 
-        public CCTBeamForm2DeviceProps GetCTBeamForm2DeviceProps(ushort index)
+        public CBMACTDeviceProps GetCTBeamForm2DeviceProps(ushort index)
         {
             object o = null;
             if (index < _CTBeamForm2DevicePropsCount)
             {
-                o = new CCTBeamForm2DeviceProps();
-                ((CCTBeamForm2DeviceProps)o).ID = index;
+                o = new CBMACTDeviceProps();
+                ((CBMACTDeviceProps)o).ID = index;
                 SetLocationID(ref o);
             }
-            return o as CCTBeamForm2DeviceProps;
+            return o as CBMACTDeviceProps;
         }
 
         public uint BluetoothDevicePropsCount
@@ -602,16 +602,16 @@ namespace DmsProtocol_V1
             }
         }
 
-        public CCTHBeamForm2DeviceProps GetCTHBeamForm2DeviceProps(ushort index)
+        public CBMACTHDeviceProps GetCTHBeamForm2DeviceProps(ushort index)
         {
             object o = null;
             if (index < _CTHBeamForm2DevicePropsCount)
             {
-                o = new CCTHBeamForm2DeviceProps();
-                ((CCTHBeamForm2DeviceProps)o).ID = index;
+                o = new CBMACTHDeviceProps();
+                ((CBMACTHDeviceProps)o).ID = index;
                 SetLocationID(ref o);
             }
-            return o as CCTHBeamForm2DeviceProps;
+            return o as CBMACTHDeviceProps;
         }
 
         public uint CT2DevicePropsCount
@@ -626,16 +626,16 @@ namespace DmsProtocol_V1
             }
         }
 
-        public CCT2DeviceProps GetCT2DeviceProps(ushort index)
+        public CBMA360DeviceProps GetCT2DeviceProps(ushort index)
         {
             object o = null;
             if (index < _CT2DevicePropsCount)
             {
-                o = new CCT2DeviceProps();
-                ((CCT2DeviceProps)o).ID = index;
+                o = new CBMA360DeviceProps();
+                ((CBMA360DeviceProps)o).ID = index;
                 SetLocationID(ref o);
             }
-            return o as CCT2DeviceProps;
+            return o as CBMA360DeviceProps;
         }
 
         public uint Dialog360MicDevicePropsCount
@@ -713,28 +713,28 @@ namespace DmsProtocol_V1
                 ((CTimpDeviceProps)obj).SetLocationNodes(locationNodes, true);
             else if (obj is CVoipBase)
                 ((CVoipBase)obj).SetLocationNodes(locationNodes, true);
-            else if (obj is CBeamForm2DeviceProps)
-                ((CBeamForm2DeviceProps)obj).SetLocationNodes(locationNodes, true);
+            else if (obj is CBMA2DeviceProps)
+                ((CBMA2DeviceProps)obj).SetLocationNodes(locationNodes, true);
             else if (obj is COutputRefCustomProps)
                 ((COutputRefCustomProps)obj).SetLocationNodes(locationNodes, true);
             else if (obj is COutputRefProps)
                 ((COutputRefProps)obj).SetLocationNodes(locationNodes, true);
-            else if (obj is CDialog20DeviceProps)
-                ((CDialog20DeviceProps)obj).SetLocationNodes(locationNodes, true);
-            else if (obj is CCP2USBExpanderDeviceProps)
-                ((CCP2USBExpanderDeviceProps)obj).SetLocationNodes(locationNodes, true);
-            else if (obj is CCP2GPIOExpanderDeviceProps)
-                ((CCP2GPIOExpanderDeviceProps)obj).SetLocationNodes(locationNodes, true);
-            else if (obj is CCTBeamForm2DeviceProps)
-                ((CCTBeamForm2DeviceProps)obj).SetLocationNodes(locationNodes, true);
+            else if (obj is CD20DeviceProps)
+                ((CD20DeviceProps)obj).SetLocationNodes(locationNodes, true);
+            else if (obj is CUSBExpanderDeviceProps)
+                ((CUSBExpanderDeviceProps)obj).SetLocationNodes(locationNodes, true);
+            else if (obj is CGPIOExpanderDeviceProps)
+                ((CGPIOExpanderDeviceProps)obj).SetLocationNodes(locationNodes, true);
+            else if (obj is CBMACTDeviceProps)
+                ((CBMACTDeviceProps)obj).SetLocationNodes(locationNodes, true);
             else if (obj is CBluetoothDeviceProps)
                 ((CBluetoothDeviceProps)obj).SetLocationNodes(locationNodes, true);
             else if (obj is CMixerBlock)
                 ((CMixerBlock)obj).SetLocationNodes(locationNodes, true);
-            else if (obj is CCTHBeamForm2DeviceProps)
-                ((CCTHBeamForm2DeviceProps)obj).SetLocationNodes(locationNodes, true);
-            else if (obj is CCT2DeviceProps)
-                ((CCT2DeviceProps)obj).SetLocationNodes(locationNodes, true);
+            else if (obj is CBMACTHDeviceProps)
+                ((CBMACTHDeviceProps)obj).SetLocationNodes(locationNodes, true);
+            else if (obj is CBMA360DeviceProps)
+                ((CBMA360DeviceProps)obj).SetLocationNodes(locationNodes, true);
             else if (obj is CDialog360MicDeviceProps)
                 ((CDialog360MicDeviceProps)obj).SetLocationNodes(locationNodes, true);
         }

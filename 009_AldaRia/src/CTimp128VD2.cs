@@ -400,19 +400,19 @@ namespace DmsProtocol_V1
         /// </summary>
         /// <param name="index">Index of BeamForm2 device props object to get</param>
         /// <returns>BeamForm2 device props object</returns>
-        public CBeamForm2DeviceProps GetBeamForm2DeviceProps(UInt16 index)
+        public CBMA2DeviceProps GetBeamForm2DeviceProps(UInt16 index)
         {
             object obj = null;
 
             // Same bounds rule, checked against BeamForm2DevicePropsCount.
             if (index < _BeamForm2DevicePropsCount)
             {
-                obj = new CBeamForm2DeviceProps();
-                ((CBeamForm2DeviceProps)obj).ID = index;
+                obj = new CBMA2DeviceProps();
+                ((CBMA2DeviceProps)obj).ID = index;
                 SetLocationID(ref obj);
             }
 
-            return obj as CBeamForm2DeviceProps;
+            return obj as CBMA2DeviceProps;
         }
 
         /// <summary>
@@ -475,19 +475,19 @@ namespace DmsProtocol_V1
         /// </summary>
         /// <param name="index">Index of Dialog 2.0 device props object to get</param>
         /// <returns>Dialog 2.0 device props object</returns>
-        public CDialog20DeviceProps GetDialog20DeviceProps(UInt16 index)
+        public CD20DeviceProps GetDialog20DeviceProps(UInt16 index)
         {
             object obj = null;
 
             // Same bounds rule, checked against Dialog20DevicePropsCount.
             if (index < _Dialog20DevicePropsCount)
             {
-                obj = new CDialog20DeviceProps();
-                ((CDialog20DeviceProps)obj).ID = index;
+                obj = new CD20DeviceProps();
+                ((CD20DeviceProps)obj).ID = index;
                 SetLocationID(ref obj);
             }
 
-            return obj as CDialog20DeviceProps;
+            return obj as CD20DeviceProps;
         }
 
         /// <summary>
@@ -500,19 +500,19 @@ namespace DmsProtocol_V1
         /// </summary>
         /// <param name="index">Index of CP2 USB expander device props object to get</param>
         /// <returns>CP2 USB expander device props object</returns>
-        public CCP2USBExpanderDeviceProps GetCP2USBExpanderDeviceProps(UInt16 index)
+        public CUSBExpanderDeviceProps GetCP2USBExpanderDeviceProps(UInt16 index)
         {
             object obj = null;
 
             // Same bounds rule, checked against CP2USBExpanderDevicePropsCount.
             if (index < _CP2USBExpanderDevicePropsCount)
             {
-                obj = new CCP2USBExpanderDeviceProps();
-                ((CCP2USBExpanderDeviceProps)obj).ID = index;
+                obj = new CUSBExpanderDeviceProps();
+                ((CUSBExpanderDeviceProps)obj).ID = index;
                 SetLocationID(ref obj);
             }
 
-            return obj as CCP2USBExpanderDeviceProps;
+            return obj as CUSBExpanderDeviceProps;
         }
 
         /// <summary>
@@ -525,19 +525,19 @@ namespace DmsProtocol_V1
         /// </summary>
         /// <param name="index">Index of CP2 GPIO expander device props object to get</param>
         /// <returns>CP2 GPIO expander device props object</returns>
-        public CCP2GPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(UInt16 index)
+        public CGPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(UInt16 index)
         {
             object obj = null;
 
             // Same bounds rule, checked against CP2GPIOExpanderDevicePropsCount.
             if (index < _CP2GPIOExpanderDevicePropsCount)
             {
-                obj = new CCP2GPIOExpanderDeviceProps();
-                ((CCP2GPIOExpanderDeviceProps)obj).ID = index;
+                obj = new CGPIOExpanderDeviceProps();
+                ((CGPIOExpanderDeviceProps)obj).ID = index;
                 SetLocationID(ref obj);
             }
 
-            return obj as CCP2GPIOExpanderDeviceProps;
+            return obj as CGPIOExpanderDeviceProps;
         }
 
         /// <summary>
@@ -550,19 +550,19 @@ namespace DmsProtocol_V1
         /// </summary>
         /// <param name="index">Index of CTBeamForm2 device props object to get</param>
         /// <returns>CTBeamForm2 device props object</returns>
-        public CCTBeamForm2DeviceProps GetCTBeamForm2DeviceProps(UInt16 index)
+        public CBMACTDeviceProps GetCTBeamForm2DeviceProps(UInt16 index)
         {
             object obj = null;
 
             // Same bounds rule, checked against CTBeamForm2DevicePropsCount.
             if (index < _CTBeamForm2DevicePropsCount)
             {
-                obj = new CCTBeamForm2DeviceProps();
-                ((CCTBeamForm2DeviceProps)obj).ID = index;
+                obj = new CBMACTDeviceProps();
+                ((CBMACTDeviceProps)obj).ID = index;
                 SetLocationID(ref obj);
             }
 
-            return obj as CCTBeamForm2DeviceProps;
+            return obj as CBMACTDeviceProps;
         }
 
         /// <summary>
@@ -625,19 +625,19 @@ namespace DmsProtocol_V1
         /// </summary>
         /// <param name="index">Index of CTHBeamForm2 device props object to get</param>
         /// <returns>CTHBeamForm2 device props object</returns>
-        public CCTHBeamForm2DeviceProps GetCTHBeamForm2DeviceProps(UInt16 index)
+        public CBMACTHDeviceProps GetCTHBeamForm2DeviceProps(UInt16 index)
         {
             object obj = null;
 
             // Same bounds rule, checked against CTHBeamForm2DevicePropsCount.
             if (index < _CTHBeamForm2DevicePropsCount)
             {
-                obj = new CCTHBeamForm2DeviceProps();
-                ((CCTHBeamForm2DeviceProps)obj).ID = index;
+                obj = new CBMACTHDeviceProps();
+                ((CBMACTHDeviceProps)obj).ID = index;
                 SetLocationID(ref obj);
             }
 
-            return obj as CCTHBeamForm2DeviceProps;
+            return obj as CBMACTHDeviceProps;
         }
 
         /// <summary>
@@ -650,19 +650,19 @@ namespace DmsProtocol_V1
         /// </summary>
         /// <param name="index">Index of CT2 device props object to get</param>
         /// <returns>CT2 device props object</returns>
-        public CCT2DeviceProps GetCT2DeviceProps(UInt16 index)
+        public CBMA360DeviceProps GetCT2DeviceProps(UInt16 index)
         {
             object obj = null;
 
             // Same bounds rule, checked against CT2DevicePropsCount.
             if (index < _CT2DevicePropsCount)
             {
-                obj = new CCT2DeviceProps();
-                ((CCT2DeviceProps)obj).ID = index;
+                obj = new CBMA360DeviceProps();
+                ((CBMA360DeviceProps)obj).ID = index;
                 SetLocationID(ref obj);
             }
 
-            return obj as CCT2DeviceProps;
+            return obj as CBMA360DeviceProps;
         }
 
         /// <summary>
@@ -779,9 +779,9 @@ namespace DmsProtocol_V1
             {
                 ((CVoipBase)obj).SetLocationNodes(LocIDList, true);
             }
-            else if (obj is CBeamForm2DeviceProps)
+            else if (obj is CBMA2DeviceProps)
             {
-                ((CBeamForm2DeviceProps)obj).SetLocationNodes(LocIDList, true);
+                ((CBMA2DeviceProps)obj).SetLocationNodes(LocIDList, true);
             }
             else if (obj is COutputRefCustomProps)
             {
@@ -791,21 +791,21 @@ namespace DmsProtocol_V1
             {
                 ((COutputRefProps)obj).SetLocationNodes(LocIDList, true);
             }
-            else if (obj is CDialog20DeviceProps)
+            else if (obj is CD20DeviceProps)
             {
-                ((CDialog20DeviceProps)obj).SetLocationNodes(LocIDList, true);
+                ((CD20DeviceProps)obj).SetLocationNodes(LocIDList, true);
             }
-            else if (obj is CCP2USBExpanderDeviceProps)
+            else if (obj is CUSBExpanderDeviceProps)
             {
-                ((CCP2USBExpanderDeviceProps)obj).SetLocationNodes(LocIDList, true);
+                ((CUSBExpanderDeviceProps)obj).SetLocationNodes(LocIDList, true);
             }
-            else if (obj is CCP2GPIOExpanderDeviceProps)
+            else if (obj is CGPIOExpanderDeviceProps)
             {
-                ((CCP2GPIOExpanderDeviceProps)obj).SetLocationNodes(LocIDList, true);
+                ((CGPIOExpanderDeviceProps)obj).SetLocationNodes(LocIDList, true);
             }
-            else if (obj is CCTBeamForm2DeviceProps)
+            else if (obj is CBMACTDeviceProps)
             {
-                ((CCTBeamForm2DeviceProps)obj).SetLocationNodes(LocIDList, true);
+                ((CBMACTDeviceProps)obj).SetLocationNodes(LocIDList, true);
             }
             else if (obj is CBluetoothDeviceProps)
             {
@@ -815,13 +815,13 @@ namespace DmsProtocol_V1
             {
                 ((CMixerBlock)obj).SetLocationNodes(LocIDList, true);
             }
-            else if (obj is CCTHBeamForm2DeviceProps)
+            else if (obj is CBMACTHDeviceProps)
             {
-                ((CCTHBeamForm2DeviceProps)obj).SetLocationNodes(LocIDList, true);
+                ((CBMACTHDeviceProps)obj).SetLocationNodes(LocIDList, true);
             }
-            else if (obj is CCT2DeviceProps)
+            else if (obj is CBMA360DeviceProps)
             {
-                ((CCT2DeviceProps)obj).SetLocationNodes(LocIDList, true);
+                ((CBMA360DeviceProps)obj).SetLocationNodes(LocIDList, true);
             }
             else if (obj is CDialog360MicDeviceProps)
             {

@@ -240,16 +240,16 @@ namespace DmsProtocol_V1
 		/// Same pattern. The bound is BeamForm2DevicePropsCount, and an index at or past it returns
 		/// null.
 		/// </summary>
-		public CBeamForm2DeviceProps GetBeamForm2DeviceProps(UInt16 index)
+		public CBMA2DeviceProps GetBeamForm2DeviceProps(UInt16 index)
 		{
 			object obj = null;
 			if (index < _BeamForm2DevicePropsCount)
 			{
-				obj = new CBeamForm2DeviceProps();
-				((CBeamForm2DeviceProps)obj).ID = index;
+				obj = new CBMA2DeviceProps();
+				((CBMA2DeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}
-			return obj as CBeamForm2DeviceProps;
+			return obj as CBMA2DeviceProps;
 		}
 		public uint OutputRefCustomPropsCount
 		{
@@ -288,64 +288,64 @@ namespace DmsProtocol_V1
 			get { return _Dialog20DevicePropsCount; }
 			set {  _Dialog20DevicePropsCount = value; }
 		}
-		public CDialog20DeviceProps GetDialog20DeviceProps(UInt16 index)
+		public CD20DeviceProps GetDialog20DeviceProps(UInt16 index)
 		{
 			object obj = null;
 			if (index < _Dialog20DevicePropsCount)
 			{
-				obj = new CDialog20DeviceProps();
-				((CDialog20DeviceProps)obj).ID = index;
+				obj = new CD20DeviceProps();
+				((CD20DeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}
-			return obj as CDialog20DeviceProps;
+			return obj as CD20DeviceProps;
 		}
 		public uint CP2USBExpanderDevicePropsCount
 		{
 			get { return _CP2USBExpanderDevicePropsCount; }
 			set {  _CP2USBExpanderDevicePropsCount = value; }
 		}
-		public CCP2USBExpanderDeviceProps GetCP2USBExpanderDeviceProps(UInt16 index)
+		public CUSBExpanderDeviceProps GetCP2USBExpanderDeviceProps(UInt16 index)
 		{
 			object obj = null;
 			if (index < _CP2USBExpanderDevicePropsCount)
 			{
-				obj = new CCP2USBExpanderDeviceProps();
-				((CCP2USBExpanderDeviceProps)obj).ID = index;
+				obj = new CUSBExpanderDeviceProps();
+				((CUSBExpanderDeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}
-			return obj as CCP2USBExpanderDeviceProps;
+			return obj as CUSBExpanderDeviceProps;
 		}
 		public uint CP2GPIOExpanderDevicePropsCount
 		{
 			get { return _CP2GPIOExpanderDevicePropsCount; }
 			set {  _CP2GPIOExpanderDevicePropsCount = value; }
 		}
-		public CCP2GPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(UInt16 index)
+		public CGPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(UInt16 index)
 		{
 			object obj = null;
 			if (index < _CP2GPIOExpanderDevicePropsCount)
 			{
-				obj = new CCP2GPIOExpanderDeviceProps();
-				((CCP2GPIOExpanderDeviceProps)obj).ID = index;
+				obj = new CGPIOExpanderDeviceProps();
+				((CGPIOExpanderDeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}
-			return obj as CCP2GPIOExpanderDeviceProps;
+			return obj as CGPIOExpanderDeviceProps;
 		}
 		public uint CTBeamForm2DevicePropsCount
 		{
 			get { return _CTBeamForm2DevicePropsCount; }
 			set {  _CTBeamForm2DevicePropsCount = value; }
 		}
-		public CCTBeamForm2DeviceProps GetCTBeamForm2DeviceProps(UInt16 index)
+		public CBMACTDeviceProps GetCTBeamForm2DeviceProps(UInt16 index)
 		{
 			object obj = null;
 			if (index < _CTBeamForm2DevicePropsCount)
 			{
-				obj = new CCTBeamForm2DeviceProps();
-				((CCTBeamForm2DeviceProps)obj).ID = index;
+				obj = new CBMACTDeviceProps();
+				((CBMACTDeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}
-			return obj as CCTBeamForm2DeviceProps;
+			return obj as CBMACTDeviceProps;
 		}
 		public uint BluetoothDevicePropsCount
 		{
@@ -387,32 +387,32 @@ namespace DmsProtocol_V1
 			get { return _CTHBeamForm2DevicePropsCount; }
 			set {  _CTHBeamForm2DevicePropsCount = value; }
 		}
-		public CCTHBeamForm2DeviceProps GetCTHBeamForm2DeviceProps(UInt16 index)
+		public CBMACTHDeviceProps GetCTHBeamForm2DeviceProps(UInt16 index)
 		{
 			object obj = null;
 			if (index < _CTHBeamForm2DevicePropsCount)
 			{
-				obj = new CCTHBeamForm2DeviceProps();
-				((CCTHBeamForm2DeviceProps)obj).ID = index;
+				obj = new CBMACTHDeviceProps();
+				((CBMACTHDeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}
-			return obj as CCTHBeamForm2DeviceProps;
+			return obj as CBMACTHDeviceProps;
 		}
 		public uint CT2DevicePropsCount
 		{
 			get { return _CT2DevicePropsCount; }
 			set {  _CT2DevicePropsCount = value; }
 		}
-		public CCT2DeviceProps GetCT2DeviceProps(UInt16 index)
+		public CBMA360DeviceProps GetCT2DeviceProps(UInt16 index)
 		{
 			object obj = null;
 			if (index < _CT2DevicePropsCount)
 			{
-				obj = new CCT2DeviceProps();
-				((CCT2DeviceProps)obj).ID = index;
+				obj = new CBMA360DeviceProps();
+				((CBMA360DeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}
-			return obj as CCT2DeviceProps;
+			return obj as CBMA360DeviceProps;
 		}
 		public uint Dialog360MicDevicePropsCount
 		{
@@ -515,9 +515,9 @@ namespace DmsProtocol_V1
 				((CTelcoConfig)obj).SetLocationNodes(Temp, true);
 				return;
 			}
-			if (obj is CBeamForm2DeviceProps)
+			if (obj is CBMA2DeviceProps)
 			{
-				((CBeamForm2DeviceProps)obj).SetLocationNodes(Temp, true);
+				((CBMA2DeviceProps)obj).SetLocationNodes(Temp, true);
 				return;
 			}
 			if (obj is COutputRefCustomProps)
@@ -530,24 +530,24 @@ namespace DmsProtocol_V1
 				((COutputRefProps)obj).SetLocationNodes(Temp, true);
 				return;
 			}
-			if (obj is CDialog20DeviceProps)
+			if (obj is CD20DeviceProps)
 			{
-				((CDialog20DeviceProps)obj).SetLocationNodes(Temp, true);
+				((CD20DeviceProps)obj).SetLocationNodes(Temp, true);
 				return;
 			}
-			if (obj is CCP2USBExpanderDeviceProps)
+			if (obj is CUSBExpanderDeviceProps)
 			{
-				((CCP2USBExpanderDeviceProps)obj).SetLocationNodes(Temp, true);
+				((CUSBExpanderDeviceProps)obj).SetLocationNodes(Temp, true);
 				return;
 			}
-			if (obj is CCP2GPIOExpanderDeviceProps)
+			if (obj is CGPIOExpanderDeviceProps)
 			{
-				((CCP2GPIOExpanderDeviceProps)obj).SetLocationNodes(Temp, true);
+				((CGPIOExpanderDeviceProps)obj).SetLocationNodes(Temp, true);
 				return;
 			}
-			if (obj is CCTBeamForm2DeviceProps)
+			if (obj is CBMACTDeviceProps)
 			{
-				((CCTBeamForm2DeviceProps)obj).SetLocationNodes(Temp, true);
+				((CBMACTDeviceProps)obj).SetLocationNodes(Temp, true);
 				return;
 			}
 			if (obj is CBluetoothDeviceProps)
@@ -560,14 +560,14 @@ namespace DmsProtocol_V1
 				((CMixerBlock)obj).SetLocationNodes(Temp, true);
 				return;
 			}
-			if (obj is CCTHBeamForm2DeviceProps)
+			if (obj is CBMACTHDeviceProps)
 			{
-				((CCTHBeamForm2DeviceProps)obj).SetLocationNodes(Temp, true);
+				((CBMACTHDeviceProps)obj).SetLocationNodes(Temp, true);
 				return;
 			}
-			if (obj is CCT2DeviceProps)
+			if (obj is CBMA360DeviceProps)
 			{
-				((CCT2DeviceProps)obj).SetLocationNodes(Temp, true);
+				((CBMA360DeviceProps)obj).SetLocationNodes(Temp, true);
 				return;
 			}
 			if (obj is CDialog360MicDeviceProps)

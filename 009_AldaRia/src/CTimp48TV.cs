@@ -225,17 +225,17 @@ namespace DmsProtocol_V1
         /// Works the same way as GetMicrophone: a new object whose ID is the index, stamped with
         /// this unit's location, or null when the index is out of range.
         /// </summary>
-        public CBeamForm2DeviceProps? GetBeamForm2DeviceProps(ushort index)
+        public CBMA2DeviceProps? GetBeamForm2DeviceProps(ushort index)
         {
             object? retv = null;
             if (index < _BeamForm2DevicePropsCount)
             {
-                retv = new CBeamForm2DeviceProps();
-                ((CBeamForm2DeviceProps)retv).ID = index;
+                retv = new CBMA2DeviceProps();
+                ((CBMA2DeviceProps)retv).ID = index;
                 SetLocationID(ref retv);
             }
 
-            return retv as CBeamForm2DeviceProps;
+            return retv as CBMA2DeviceProps;
         }
 
         uint _OutputRefCustomPropsCount = 0;
@@ -269,58 +269,58 @@ namespace DmsProtocol_V1
 
         uint _Dialog20DevicePropsCount = 0;
         public uint Dialog20DevicePropsCount { get { return _Dialog20DevicePropsCount; } set { _Dialog20DevicePropsCount = value; } }
-        public CDialog20DeviceProps? GetDialog20DeviceProps(ushort index)
+        public CD20DeviceProps? GetDialog20DeviceProps(ushort index)
         {
             object? retv = null;
             if (index < _Dialog20DevicePropsCount)
             {
-                retv = new CDialog20DeviceProps();
-                ((CDialog20DeviceProps)retv).ID = index;
+                retv = new CD20DeviceProps();
+                ((CD20DeviceProps)retv).ID = index;
                 SetLocationID(ref retv);
             }
-            return retv as CDialog20DeviceProps;
+            return retv as CD20DeviceProps;
         }
 
         uint _CP2USBExpanderDevicePropsCount = 0;
         public uint CP2USBExpanderDevicePropsCount { get { return _CP2USBExpanderDevicePropsCount; } set { _CP2USBExpanderDevicePropsCount = value; } }
-        public CCP2USBExpanderDeviceProps? GetCP2USBExpanderDeviceProps(ushort index)
+        public CUSBExpanderDeviceProps? GetCP2USBExpanderDeviceProps(ushort index)
         {
             object? retv = null;
             if (index < _CP2USBExpanderDevicePropsCount)
             {
-                retv = new CCP2USBExpanderDeviceProps();
-                ((CCP2USBExpanderDeviceProps)retv).ID = index;
+                retv = new CUSBExpanderDeviceProps();
+                ((CUSBExpanderDeviceProps)retv).ID = index;
                 SetLocationID(ref retv);
             }
-            return retv as CCP2USBExpanderDeviceProps;
+            return retv as CUSBExpanderDeviceProps;
         }
 
         uint _CP2GPIOExpanderDevicePropsCount = 0;
         public uint CP2GPIOExpanderDevicePropsCount { get { return _CP2GPIOExpanderDevicePropsCount; } set { _CP2GPIOExpanderDevicePropsCount = value; } }
-        public CCP2GPIOExpanderDeviceProps? GetCP2GPIOExpanderDeviceProps(ushort index)
+        public CGPIOExpanderDeviceProps? GetCP2GPIOExpanderDeviceProps(ushort index)
         {
             object? retv = null;
             if (index < _CP2GPIOExpanderDevicePropsCount)
             {
-                retv = new CCP2GPIOExpanderDeviceProps();
-                ((CCP2GPIOExpanderDeviceProps)retv).ID = index;
+                retv = new CGPIOExpanderDeviceProps();
+                ((CGPIOExpanderDeviceProps)retv).ID = index;
                 SetLocationID(ref retv);
             }
-            return retv as CCP2GPIOExpanderDeviceProps;
+            return retv as CGPIOExpanderDeviceProps;
         }
 
         uint _CTBeamForm2DevicePropsCount = 0;
         public uint CTBeamForm2DevicePropsCount { get { return _CTBeamForm2DevicePropsCount; } set { _CTBeamForm2DevicePropsCount = value; } }
-        public CCTBeamForm2DeviceProps? GetCTBeamForm2DeviceProps(ushort index)
+        public CBMACTDeviceProps? GetCTBeamForm2DeviceProps(ushort index)
         {
             object? retv = null;
             if (index < _CTBeamForm2DevicePropsCount)
             {
-                retv = new CCTBeamForm2DeviceProps();
-                ((CCTBeamForm2DeviceProps)retv).ID = index;
+                retv = new CBMACTDeviceProps();
+                ((CBMACTDeviceProps)retv).ID = index;
                 SetLocationID(ref retv);
             }
-            return retv as CCTBeamForm2DeviceProps;
+            return retv as CBMACTDeviceProps;
         }
 
         uint _BluetoothDevicePropsCount = 0;
@@ -357,30 +357,30 @@ namespace DmsProtocol_V1
 
         uint _CTHBeamForm2DevicePropsCount = 0;
         public uint CTHBeamForm2DevicePropsCount { get { return _CTHBeamForm2DevicePropsCount; } set { _CTHBeamForm2DevicePropsCount = value; } }
-        public CCTHBeamForm2DeviceProps? GetCTHBeamForm2DeviceProps(ushort index)
+        public CBMACTHDeviceProps? GetCTHBeamForm2DeviceProps(ushort index)
         {
             object? retv = null;
             if (index < _CTHBeamForm2DevicePropsCount)
             {
-                retv = new CCTHBeamForm2DeviceProps();
-                ((CCTHBeamForm2DeviceProps)retv).ID = index;
+                retv = new CBMACTHDeviceProps();
+                ((CBMACTHDeviceProps)retv).ID = index;
                 SetLocationID(ref retv);
             }
-            return retv as CCTHBeamForm2DeviceProps;
+            return retv as CBMACTHDeviceProps;
         }
 
         uint _CT2DevicePropsCount = 0;
         public uint CT2DevicePropsCount { get { return _CT2DevicePropsCount; } set { _CT2DevicePropsCount = value; } }
-        public CCT2DeviceProps? GetCT2DeviceProps(ushort index)
+        public CBMA360DeviceProps? GetCT2DeviceProps(ushort index)
         {
             object? retv = null;
             if (index < _CT2DevicePropsCount)
             {
-                retv = new CCT2DeviceProps();
-                ((CCT2DeviceProps)retv).ID = index;
+                retv = new CBMA360DeviceProps();
+                ((CBMA360DeviceProps)retv).ID = index;
                 SetLocationID(ref retv);
             }
-            return retv as CCT2DeviceProps;
+            return retv as CBMA360DeviceProps;
         }
 
         uint _Dialog360MicDevicePropsCount = 0;
@@ -495,17 +495,17 @@ namespace DmsProtocol_V1
             else if (obj is CTimpDeviceProps) ((CTimpDeviceProps)obj).SetLocationNodes(locationNodes, true);
             else if (obj is CVoipBase) ((CVoipBase)obj).SetLocationNodes(locationNodes, true);
             else if (obj is CTelcoConfig) ((CTelcoConfig)obj).SetLocationNodes(locationNodes, true);
-            else if (obj is CBeamForm2DeviceProps) ((CBeamForm2DeviceProps)obj).SetLocationNodes(locationNodes, true);
+            else if (obj is CBMA2DeviceProps) ((CBMA2DeviceProps)obj).SetLocationNodes(locationNodes, true);
             else if (obj is COutputRefCustomProps) ((COutputRefCustomProps)obj).SetLocationNodes(locationNodes, true);
             else if (obj is COutputRefProps) ((COutputRefProps)obj).SetLocationNodes(locationNodes, true);
-            else if (obj is CDialog20DeviceProps) ((CDialog20DeviceProps)obj).SetLocationNodes(locationNodes, true);
-            else if (obj is CCP2USBExpanderDeviceProps) ((CCP2USBExpanderDeviceProps)obj).SetLocationNodes(locationNodes, true);
-            else if (obj is CCP2GPIOExpanderDeviceProps) ((CCP2GPIOExpanderDeviceProps)obj).SetLocationNodes(locationNodes, true);
-            else if (obj is CCTBeamForm2DeviceProps) ((CCTBeamForm2DeviceProps)obj).SetLocationNodes(locationNodes, true);
+            else if (obj is CD20DeviceProps) ((CD20DeviceProps)obj).SetLocationNodes(locationNodes, true);
+            else if (obj is CUSBExpanderDeviceProps) ((CUSBExpanderDeviceProps)obj).SetLocationNodes(locationNodes, true);
+            else if (obj is CGPIOExpanderDeviceProps) ((CGPIOExpanderDeviceProps)obj).SetLocationNodes(locationNodes, true);
+            else if (obj is CBMACTDeviceProps) ((CBMACTDeviceProps)obj).SetLocationNodes(locationNodes, true);
             else if (obj is CBluetoothDeviceProps) ((CBluetoothDeviceProps)obj).SetLocationNodes(locationNodes, true);
             else if (obj is CMixerBlock) ((CMixerBlock)obj).SetLocationNodes(locationNodes, true);
-            else if (obj is CCTHBeamForm2DeviceProps) ((CCTHBeamForm2DeviceProps)obj).SetLocationNodes(locationNodes, true);
-            else if (obj is CCT2DeviceProps) ((CCT2DeviceProps)obj).SetLocationNodes(locationNodes, true);
+            else if (obj is CBMACTHDeviceProps) ((CBMACTHDeviceProps)obj).SetLocationNodes(locationNodes, true);
+            else if (obj is CBMA360DeviceProps) ((CBMA360DeviceProps)obj).SetLocationNodes(locationNodes, true);
             else if (obj is CDialog360MicDeviceProps) ((CDialog360MicDeviceProps)obj).SetLocationNodes(locationNodes, true);
         }
     }

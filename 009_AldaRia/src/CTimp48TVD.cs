@@ -385,16 +385,16 @@ namespace DmsProtocol_V1
         /// and whose location path comes from this unit, or null when the index is not below the
         /// count.
         /// </summary>
-        public CBeamForm2DeviceProps GetBeamForm2DeviceProps(ushort index)
+        public CBMA2DeviceProps GetBeamForm2DeviceProps(ushort index)
         {
             object obj = null;
             if (index < _BeamForm2DevicePropsCount)
             {
-                obj = new CBeamForm2DeviceProps();
-                (obj as CBeamForm2DeviceProps).ID = index;
+                obj = new CBMA2DeviceProps();
+                (obj as CBMA2DeviceProps).ID = index;
                 SetLocationID(ref obj);
             }
-            return obj as CBeamForm2DeviceProps;
+            return obj as CBMA2DeviceProps;
         }
 
         public uint OutputRefCustomPropsCount
@@ -436,16 +436,16 @@ namespace DmsProtocol_V1
             get => _Dialog20DevicePropsCount;
             set => _Dialog20DevicePropsCount = value;
         }
-        public CDialog20DeviceProps GetDialog20DeviceProps(ushort index)
+        public CD20DeviceProps GetDialog20DeviceProps(ushort index)
         {
             object obj = null;
             if (index < _Dialog20DevicePropsCount)
             {
-                obj = new CDialog20DeviceProps();
-                (obj as CDialog20DeviceProps).ID = index;
+                obj = new CD20DeviceProps();
+                (obj as CD20DeviceProps).ID = index;
                 SetLocationID(ref obj);
             }
-            return obj as CDialog20DeviceProps;
+            return obj as CD20DeviceProps;
         }
 
         public uint CP2USBExpanderDevicePropsCount
@@ -453,17 +453,17 @@ namespace DmsProtocol_V1
             get => _CP2USBExpanderDevicePropsCount;
             set => _CP2USBExpanderDevicePropsCount = value;
         }
-        public CCP2USBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
+        public CUSBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
         {
             object obj = null;
 
             if (index < _CP2USBExpanderDevicePropsCount)
             {
-                obj = new CCP2USBExpanderDeviceProps();
-                (obj as CCP2USBExpanderDeviceProps).ID = index;
+                obj = new CUSBExpanderDeviceProps();
+                (obj as CUSBExpanderDeviceProps).ID = index;
                 SetLocationID(ref obj);
             }         
-            return obj as CCP2USBExpanderDeviceProps;
+            return obj as CUSBExpanderDeviceProps;
         }
 
         public uint CP2GPIOExpanderDevicePropsCount
@@ -471,17 +471,17 @@ namespace DmsProtocol_V1
             get => _CP2GPIOExpanderDevicePropsCount;
             set => _CP2GPIOExpanderDevicePropsCount = value;
         }
-        public CCP2GPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
+        public CGPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
         {
             object obj = null;
 
             if (index < _CP2GPIOExpanderDevicePropsCount)
             {
-                obj = new CCP2GPIOExpanderDeviceProps();
-                (obj as CCP2GPIOExpanderDeviceProps).ID = index;
+                obj = new CGPIOExpanderDeviceProps();
+                (obj as CGPIOExpanderDeviceProps).ID = index;
                 SetLocationID(ref obj);
             }
-            return obj as CCP2GPIOExpanderDeviceProps;
+            return obj as CGPIOExpanderDeviceProps;
         }
 
         public uint CTBeamForm2DevicePropsCount
@@ -489,17 +489,17 @@ namespace DmsProtocol_V1
             get => _CTBeamForm2DevicePropsCount;
             set => _CTBeamForm2DevicePropsCount = value;
         }
-        public CCTBeamForm2DeviceProps GetCTBeamForm2DeviceProps(ushort index)
+        public CBMACTDeviceProps GetCTBeamForm2DeviceProps(ushort index)
         {                                                        
             object obj = null;                                   
                                                                   
             if (index < _CTBeamForm2DevicePropsCount)
             {
-                obj = new CCTBeamForm2DeviceProps();
-                (obj as CCTBeamForm2DeviceProps).ID = index;
+                obj = new CBMACTDeviceProps();
+                (obj as CBMACTDeviceProps).ID = index;
                 SetLocationID(ref obj);
             }        
-            return obj as CCTBeamForm2DeviceProps;           
+            return obj as CBMACTDeviceProps;           
         }
 
         public uint BluetoothDevicePropsCount
@@ -545,17 +545,17 @@ namespace DmsProtocol_V1
             get => _CTHBeamForm2DevicePropsCount;
             set => _CTHBeamForm2DevicePropsCount = value;
         }
-        public CCTHBeamForm2DeviceProps GetCTHBeamForm2DeviceProps(ushort index)
+        public CBMACTHDeviceProps GetCTHBeamForm2DeviceProps(ushort index)
         {                                                                      
             object obj = null;                                                 
                                                                               
             if (index < _CTHBeamForm2DevicePropsCount)
             {
-                obj = new CCTHBeamForm2DeviceProps();
-                (obj as CCTHBeamForm2DeviceProps).ID = index;
+                obj = new CBMACTHDeviceProps();
+                (obj as CBMACTHDeviceProps).ID = index;
                 SetLocationID(ref obj);
             }
-            return obj as CCTHBeamForm2DeviceProps;
+            return obj as CBMACTHDeviceProps;
         }
 
         public uint CT2DevicePropsCount
@@ -563,17 +563,17 @@ namespace DmsProtocol_V1
             get => _CT2DevicePropsCount;
             set => _CT2DevicePropsCount = value;
         }
-        public CCT2DeviceProps GetCT2DeviceProps(ushort index)
+        public CBMA360DeviceProps GetCT2DeviceProps(ushort index)
         {                                                                      
             object obj = null;                                                 
                                                                               
             if (index < _CT2DevicePropsCount)
             {
-                obj = new CCT2DeviceProps();
-                (obj as CCT2DeviceProps).ID = index;
+                obj = new CBMA360DeviceProps();
+                (obj as CBMA360DeviceProps).ID = index;
                 SetLocationID(ref obj);
             }                                                                   
-            return obj as CCT2DeviceProps;
+            return obj as CBMA360DeviceProps;
         }
 
         public uint Dialog360MicDevicePropsCount
@@ -639,17 +639,17 @@ namespace DmsProtocol_V1
             else if (obj is CTimpDeviceProps) (obj as CTimpDeviceProps).SetLocationNodes(idNodes, true);
             else if (obj is CVoipBase) (obj as CVoipBase).SetLocationNodes(idNodes, true);
             else if (obj is CTelcoConfig) (obj as CTelcoConfig).SetLocationNodes(idNodes, true);
-            else if (obj is CBeamForm2DeviceProps) (obj as CBeamForm2DeviceProps).SetLocationNodes(idNodes, true);
+            else if (obj is CBMA2DeviceProps) (obj as CBMA2DeviceProps).SetLocationNodes(idNodes, true);
             else if (obj is COutputRefCustomProps) (obj as COutputRefCustomProps).SetLocationNodes(idNodes, true);
             else if (obj is COutputRefProps) (obj as COutputRefProps).SetLocationNodes(idNodes, true);
-            else if (obj is CDialog20DeviceProps) (obj as CDialog20DeviceProps).SetLocationNodes(idNodes, true);
-            else if (obj is CCP2USBExpanderDeviceProps) (obj as CCP2USBExpanderDeviceProps).SetLocationNodes(idNodes, true);
-            else if (obj is CCP2GPIOExpanderDeviceProps) (obj as CCP2GPIOExpanderDeviceProps).SetLocationNodes(idNodes, true);
-            else if (obj is CCTBeamForm2DeviceProps) (obj as CCTBeamForm2DeviceProps).SetLocationNodes(idNodes, true);
+            else if (obj is CD20DeviceProps) (obj as CD20DeviceProps).SetLocationNodes(idNodes, true);
+            else if (obj is CUSBExpanderDeviceProps) (obj as CUSBExpanderDeviceProps).SetLocationNodes(idNodes, true);
+            else if (obj is CGPIOExpanderDeviceProps) (obj as CGPIOExpanderDeviceProps).SetLocationNodes(idNodes, true);
+            else if (obj is CBMACTDeviceProps) (obj as CBMACTDeviceProps).SetLocationNodes(idNodes, true);
             else if (obj is CBluetoothDeviceProps) (obj as CBluetoothDeviceProps).SetLocationNodes(idNodes, true);
             else if (obj is CMixerBlock) (obj as CMixerBlock).SetLocationNodes(idNodes, true);
-            else if (obj is CCTHBeamForm2DeviceProps) (obj as CCTHBeamForm2DeviceProps).SetLocationNodes(idNodes, true);
-            else if (obj is CCT2DeviceProps) (obj as CCT2DeviceProps).SetLocationNodes(idNodes, true);
+            else if (obj is CBMACTHDeviceProps) (obj as CBMACTHDeviceProps).SetLocationNodes(idNodes, true);
+            else if (obj is CBMA360DeviceProps) (obj as CBMA360DeviceProps).SetLocationNodes(idNodes, true);
             else if (obj is CDialog360MicDeviceProps) (obj as CDialog360MicDeviceProps).SetLocationNodes(idNodes, true);
         }
         #endregion

@@ -356,16 +356,16 @@ public class CTimp48V : IRTimpDevice
 		}
 	}
 
-	public CBeamForm2DeviceProps GetBeamForm2DeviceProps(ushort index)
+	public CBMA2DeviceProps GetBeamForm2DeviceProps(ushort index)
 	{
 		object obj = null;
 		if (index < _BeamForm2DevicePropsCount)
 		{
-			obj = new CBeamForm2DeviceProps();
-			((CBeamForm2DeviceProps)obj).ID = (ushort)(index & 0xFFFF);
+			obj = new CBMA2DeviceProps();
+			((CBMA2DeviceProps)obj).ID = (ushort)(index & 0xFFFF);
 			SetLocationID(ref obj);
 		}
-		return obj as CBeamForm2DeviceProps;
+		return obj as CBMA2DeviceProps;
 	}
 
 	public uint OutputRefCustomPropsCount
@@ -428,16 +428,16 @@ public class CTimp48V : IRTimpDevice
 		}
 	}
 
-	public CDialog20DeviceProps GetDialog20DeviceProps(ushort index)
+	public CD20DeviceProps GetDialog20DeviceProps(ushort index)
 	{
 		object obj = null;
 		if (index < _Dialog20DevicePropsCount)
 		{
-			obj = new CDialog20DeviceProps();
-			((CDialog20DeviceProps)obj).ID = (ushort)(index & 0xFFFF);
+			obj = new CD20DeviceProps();
+			((CD20DeviceProps)obj).ID = (ushort)(index & 0xFFFF);
 			SetLocationID(ref obj);
 		}
-		return obj as CDialog20DeviceProps;
+		return obj as CD20DeviceProps;
 	}
 
 	public uint CP2USBExpanderDevicePropsCount
@@ -452,16 +452,16 @@ public class CTimp48V : IRTimpDevice
 		}
 	}
 
-	public CCP2USBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
+	public CUSBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
 	{
 		object obj = null;
 		if (index < _CP2USBExpanderDevicePropsCount)
 		{
-			obj = new CCP2USBExpanderDeviceProps();
-			((CCP2USBExpanderDeviceProps)obj).ID = (ushort)(index & 0xFFFF);
+			obj = new CUSBExpanderDeviceProps();
+			((CUSBExpanderDeviceProps)obj).ID = (ushort)(index & 0xFFFF);
 			SetLocationID(ref obj);
 		}
-		return obj as CCP2USBExpanderDeviceProps;
+		return obj as CUSBExpanderDeviceProps;
 	}
 
 	public uint CP2GPIOExpanderDevicePropsCount
@@ -476,16 +476,16 @@ public class CTimp48V : IRTimpDevice
 		}
 	}
 
-	public CCP2GPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
+	public CGPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
 	{
 		object obj = null;
 		if (index < _CP2GPIOExpanderDevicePropsCount)
 		{
-			obj = new CCP2GPIOExpanderDeviceProps();
-			((CCP2GPIOExpanderDeviceProps)obj).ID = (ushort)(index & 0xFFFF);
+			obj = new CGPIOExpanderDeviceProps();
+			((CGPIOExpanderDeviceProps)obj).ID = (ushort)(index & 0xFFFF);
 			SetLocationID(ref obj);
 		}
-		return obj as CCP2GPIOExpanderDeviceProps;
+		return obj as CGPIOExpanderDeviceProps;
 	}
 
 	public uint CTBeamForm2DevicePropsCount
@@ -500,16 +500,16 @@ public class CTimp48V : IRTimpDevice
 		}
 	}
 
-	public CCTBeamForm2DeviceProps GetCTBeamForm2DeviceProps(ushort index)
+	public CBMACTDeviceProps GetCTBeamForm2DeviceProps(ushort index)
 	{
 		object obj = null;
 		if (index < _CTBeamForm2DevicePropsCount)
 		{
-			obj = new CCTBeamForm2DeviceProps();
-			((CCTBeamForm2DeviceProps)obj).ID = (ushort)(index & 0xFFFF);
+			obj = new CBMACTDeviceProps();
+			((CBMACTDeviceProps)obj).ID = (ushort)(index & 0xFFFF);
 			SetLocationID(ref obj);
 		}
-		return obj as CCTBeamForm2DeviceProps;
+		return obj as CBMACTDeviceProps;
 	}
 
 	public uint BluetoothDevicePropsCount
@@ -572,16 +572,16 @@ public class CTimp48V : IRTimpDevice
 		}
 	}
 
-	public CCTHBeamForm2DeviceProps GetCTHBeamForm2DeviceProps(ushort index)
+	public CBMACTHDeviceProps GetCTHBeamForm2DeviceProps(ushort index)
 	{
 		object obj = null;
 		if (index < _CTHBeamForm2DevicePropsCount)
 		{
-			obj = new CCTHBeamForm2DeviceProps();
-			((CCTHBeamForm2DeviceProps)obj).ID = (ushort)(index & 0xFFFF);
+			obj = new CBMACTHDeviceProps();
+			((CBMACTHDeviceProps)obj).ID = (ushort)(index & 0xFFFF);
 			SetLocationID(ref obj);
 		}
-		return obj as CCTHBeamForm2DeviceProps;
+		return obj as CBMACTHDeviceProps;
 	}
 
 	public uint CT2DevicePropsCount
@@ -596,16 +596,16 @@ public class CTimp48V : IRTimpDevice
 		}
 	}
 
-	public CCT2DeviceProps GetCT2DeviceProps(ushort index)
+	public CBMA360DeviceProps GetCT2DeviceProps(ushort index)
 	{
 		object obj = null;
 		if (index < _CT2DevicePropsCount)
 		{
-			obj = new CCT2DeviceProps();
-			((CCT2DeviceProps)obj).ID = (ushort)(index & 0xFFFF);
+			obj = new CBMA360DeviceProps();
+			((CBMA360DeviceProps)obj).ID = (ushort)(index & 0xFFFF);
 			SetLocationID(ref obj);
 		}
-		return obj as CCT2DeviceProps;
+		return obj as CBMA360DeviceProps;
 	}
 
 	public uint Dialog360MicDevicePropsCount
@@ -707,9 +707,9 @@ public class CTimp48V : IRTimpDevice
 		{
 			((CVoipBase)obj).SetLocationNodes(locationNodes, true);
 		}
-		else if (obj is CBeamForm2DeviceProps)
+		else if (obj is CBMA2DeviceProps)
 		{
-			((CBeamForm2DeviceProps)obj).SetLocationNodes(locationNodes, true);
+			((CBMA2DeviceProps)obj).SetLocationNodes(locationNodes, true);
 		}
 		else if (obj is COutputRefCustomProps)
 		{
@@ -719,21 +719,21 @@ public class CTimp48V : IRTimpDevice
 		{
 			((COutputRefProps)obj).SetLocationNodes(locationNodes, true);
 		}
-		else if (obj is CDialog20DeviceProps)
+		else if (obj is CD20DeviceProps)
 		{
-			((CDialog20DeviceProps)obj).SetLocationNodes(locationNodes, true);
+			((CD20DeviceProps)obj).SetLocationNodes(locationNodes, true);
 		}
-		else if (obj is CCP2USBExpanderDeviceProps)
+		else if (obj is CUSBExpanderDeviceProps)
 		{
-			((CCP2USBExpanderDeviceProps)obj).SetLocationNodes(locationNodes, true);
+			((CUSBExpanderDeviceProps)obj).SetLocationNodes(locationNodes, true);
 		}
-		else if (obj is CCP2GPIOExpanderDeviceProps)
+		else if (obj is CGPIOExpanderDeviceProps)
 		{
-			((CCP2GPIOExpanderDeviceProps)obj).SetLocationNodes(locationNodes, true);
+			((CGPIOExpanderDeviceProps)obj).SetLocationNodes(locationNodes, true);
 		}
-		else if (obj is CCTBeamForm2DeviceProps)
+		else if (obj is CBMACTDeviceProps)
 		{
-			((CCTBeamForm2DeviceProps)obj).SetLocationNodes(locationNodes, true);
+			((CBMACTDeviceProps)obj).SetLocationNodes(locationNodes, true);
 		}
 		else if (obj is CBluetoothDeviceProps)
 		{
@@ -743,13 +743,13 @@ public class CTimp48V : IRTimpDevice
 		{
 			((CMixerBlock)obj).SetLocationNodes(locationNodes, true);
 		}
-		else if (obj is CCTHBeamForm2DeviceProps)
+		else if (obj is CBMACTHDeviceProps)
 		{
-			((CCTHBeamForm2DeviceProps)obj).SetLocationNodes(locationNodes, true);
+			((CBMACTHDeviceProps)obj).SetLocationNodes(locationNodes, true);
 		}
-		else if (obj is CCT2DeviceProps)
+		else if (obj is CBMA360DeviceProps)
 		{
-			((CCT2DeviceProps)obj).SetLocationNodes(locationNodes, true);
+			((CBMA360DeviceProps)obj).SetLocationNodes(locationNodes, true);
 		}
 		else if (obj is CDialog360MicDeviceProps)
 		{

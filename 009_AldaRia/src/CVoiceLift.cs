@@ -19,7 +19,7 @@ namespace DmsProtocol_V1
     /// </summary>
     [DisplayName("CVoiceLift")]
     [RmrTypeMap(typeof(CVoiceLift))]
-    public class CVoiceLift : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRGate
+    public class CVoiceLift : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveGate
     {
         /// <summary>
         /// Backing fields for the scalar properties. GetPayloadData and SetPayloadData define the
@@ -280,6 +280,9 @@ namespace DmsProtocol_V1
 	    // ChannelName
 	    // --------------------------------------------------------------------
 	
+	    /// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+	    public string Name { get { return ChannelName; } set { ChannelName = value; } }
+
 	    public string ChannelName
 	    {
 		    get { return _VoiceLift.ChannelName; }

@@ -192,6 +192,9 @@ namespace DmsProtocol_V1
 		public static string ID_Description { get { return "ID is a value that will uniquely identify an object."; } }
 		public static UInt32 ID_PropertyID { get { return 154; } }
 
+		/// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+		public string Name { get { return ChannelName; } set { ChannelName = value; } }
+
 		public string ChannelName
 		{
 			get { return _VoipTransmit.ChannelName; }

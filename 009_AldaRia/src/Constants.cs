@@ -1753,6 +1753,9 @@ namespace DmsProtocol_V1
             levelControlDeviceProps,
             networkCP2DeviceProps,
             utilityNetworkCP2DeviceProps,
+            VoipProps,
+            VoipDevice,
+            DanteProps,
         }
 
         public enum EPayloadType : ushort

@@ -9,5 +9,6 @@ namespace DmsProtocol_V1
         CLocationID LocationID { get; }
         CLocationID RoomLocationID { get; }
         Constants.EDataType DataType { get; }
+        string Name { get; }
     }
 }

@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A channel with a compressor.
     /// </summary>
-    public interface IHaveRCompressor
+    public interface IHaveCompressor
     {
         CCompressor Compressor { get; }
     }

@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A channel with a delay.
     /// </summary>
-    public interface IHaveRDelay
+    public interface IHaveDelay
     {
         CDelay Delay { get; }
     }

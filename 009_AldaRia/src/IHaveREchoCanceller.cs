@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A microphone with an echo canceller.
     /// </summary>
-    public interface IHaveREchoCanceller
+    public interface IHaveEchoCanceller
     {
         byte EchoCancelEnable { get; }
         byte NonLinearProcessing { get; }

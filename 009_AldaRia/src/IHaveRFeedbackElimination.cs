@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A block with feedback elimination.
     /// </summary>
-    public interface IHaveRFeedbackElimination
+    public interface IHaveFeedbackElimination
     {
         CFeedbackElimination FeedbackElimination { get; }
     }

@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A channel with a filter bank.
     /// </summary>
-    public interface IHaveRFilters
+    public interface IHaveFilters
     {
         CFilter[] Filter { get; }
         CFilter GetFilter(uint index);

@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A channel with a gate.
     /// </summary>
-    public interface IHaveRGate
+    public interface IHaveGate
     {
         CGate Gate { get; }
         CGatePresence GatePresence { get; }

@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A channel with a graphic equalizer.
     /// </summary>
-    public interface IHaveRGraphicEqualizer
+    public interface IHaveGraphicEqualizer
     {
         CGraphicEqualizer GraphicEqualizer { get; }
     }

@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A block with the huddle compressor.
     /// </summary>
-    public interface IHaveRHuddleCompressor
+    public interface IHaveHuddleCompressor
     {
         CHuddleCompressor HuddleCompressor { get; }
     }

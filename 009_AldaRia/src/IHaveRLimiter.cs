@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A channel with a limiter.
     /// </summary>
-    public interface IHaveRLimiter
+    public interface IHaveLimiter
     {
         CLimiter Limiter { get; }
     }

@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A microphone with a delay.
     /// </summary>
-    public interface IHaveRMicDelay
+    public interface IHaveMicDelay
     {
         CMicDelay MicDelay { get; }
     }

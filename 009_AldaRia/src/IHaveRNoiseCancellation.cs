@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A channel with noise cancellation.
     /// </summary>
-    public interface IHaveRNoiseCancellation
+    public interface IHaveNoiseCancellation
     {
         CNoiseCancellation NoiseCancellation { get; }
     }

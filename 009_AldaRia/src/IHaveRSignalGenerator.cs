@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A channel with a signal generator.
     /// </summary>
-    public interface IHaveRSignalGenerator
+    public interface IHaveSignalGenerator
     {
         CSignalGenerator SignalGenerator { get; }
     }

@@ -1744,7 +1744,7 @@ namespace DmsProtocol_V1
         /// struct starts zeroed, so Frequency and similar fields start below their minimums until
         /// SetValues copies them in.
         /// </summary>
-        public CFilter(IHaveRFilters filterChannel, UInt16 index)
+        public CFilter(IHaveFilters filterChannel, UInt16 index)
         {
             // The incoming index is not range-checked. An index outside Filter throws here.
             SetValues(filterChannel.Filter[index]);

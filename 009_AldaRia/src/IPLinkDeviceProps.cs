@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// Properties of a device on the PLink bus.
     /// </summary>
-    public interface IPLinkDeviceProps
+    public interface IPlinkDeviceProps
     {
         string DeviceTypeName { get; }
         PlinkDeviceInfo.PlinkProductID PLinkProductID { get; }
@@ -14,5 +14,8 @@ namespace DmsProtocol_V1
         uint CP2DeviceType { get; }
         void ExtInitializer();
         int FWPLinkOrder { get; set; }
+        static uint NamePropertyID { get { return 0; } }
+        static uint SerialNumberPropertyID { get { return 108; } }
+        static uint LocateTimeoutPropertyID { get { return 258; } }
     }
 }

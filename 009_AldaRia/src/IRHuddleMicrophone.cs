@@ -15,7 +15,7 @@ namespace DmsProtocol_V1
     #pragma warning disable //Disable CS warnings
     [DisplayName("Microphone")]
     [RmrTypeMap(typeof(CHuddleMicrophone))]
-    public class CHuddleMicrophone: IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IRMicrophone, IHaveRFilters, IHaveRNoiseCancellation, IHaveRGate, IHaveRAutomaticGainControl, IHaveRPowerAmpAdaptiveMode, IHaveRSignalGenerator, IHaveREchoCanceller
+    public class CHuddleMicrophone: IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IRMicrophone, IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveRAutomaticGainControl, IHaveRPowerAmpAdaptiveMode, IHaveSignalGenerator, IHaveEchoCanceller
     {
     [DisplayName("Gain")]
     public decimal Gain
@@ -148,6 +148,9 @@ namespace DmsProtocol_V1
             if(_SendNotification) OnPropertyChanged("ID");
         }
     }
+
+    /// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
+    public string Name { get { return ChannelName; } set { ChannelName = value; } }
 
     public string ChannelName
     {

@@ -14,14 +14,14 @@ namespace DmsProtocol_V1
         uint CTHBeamForm2DevicePropsCount { get; }
         uint Dialog20DevicePropsCount { get; }
         uint Dialog360MicDevicePropsCount { get; }
-        CBeamForm2DeviceProps GetBeamForm2DeviceProps(ushort index);
+        CBMA2DeviceProps GetBeamForm2DeviceProps(ushort index);
         CBluetoothDeviceProps GetBluetoothDeviceProps(ushort index);
-        CCP2GPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index);
-        CCP2USBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index);
-        CCT2DeviceProps GetCT2DeviceProps(ushort index);
-        CCTBeamForm2DeviceProps GetCTBeamForm2DeviceProps(ushort index);
-        CCTHBeamForm2DeviceProps GetCTHBeamForm2DeviceProps(ushort index);
-        CDialog20DeviceProps GetDialog20DeviceProps(ushort index);
+        CGPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index);
+        CUSBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index);
+        CBMA360DeviceProps GetCT2DeviceProps(ushort index);
+        CBMACTDeviceProps GetCTBeamForm2DeviceProps(ushort index);
+        CBMACTHDeviceProps GetCTHBeamForm2DeviceProps(ushort index);
+        CD20DeviceProps GetDialog20DeviceProps(ushort index);
         CDialog360MicDeviceProps GetDialog360MicDeviceProps(ushort index);
         CUsbReceive GetUsbReceive(ushort index);
         CUsbTransmit GetUsbTransmit(ushort index);

@@ -205,18 +205,18 @@ namespace DmsProtocol_V1
 		/// Follows the same rule as the other getters: a new object when index is below the count,
 		/// null otherwise.
 		/// </summary>
-		public CBeamForm2DeviceProps GetBeamForm2DeviceProps(ushort index)
+		public CBMA2DeviceProps GetBeamForm2DeviceProps(ushort index)
 		{
 			object obj = null;
 
 			if(index < _BeamForm2DevicePropsCount)
 			{
-				obj = new CBeamForm2DeviceProps();
-				((CBeamForm2DeviceProps)obj).ID = index;
+				obj = new CBMA2DeviceProps();
+				((CBMA2DeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}	//-- if(index < _BeamForm2DevicePropsCount)...
 
-			return (obj as CBeamForm2DeviceProps);
+			return (obj as CBMA2DeviceProps);
 		}	//-- GetBeamForm2DeviceProps()...
 
 		public uint OutputRefCustomPropsCount
@@ -265,18 +265,18 @@ namespace DmsProtocol_V1
 			set { _Dialog20DevicePropsCount = value; }
 		}	//-- Dialog20DevicePropsCount...
 
-		public CDialog20DeviceProps GetDialog20DeviceProps(ushort index)
+		public CD20DeviceProps GetDialog20DeviceProps(ushort index)
 		{
 			object obj = null;
 
 			if(index < _Dialog20DevicePropsCount)
 			{
-				obj = new CDialog20DeviceProps();
-				((CDialog20DeviceProps)obj).ID = index;
+				obj = new CD20DeviceProps();
+				((CD20DeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}	//-- if(index < _Dialog20DevicePropsCount)...
 
-			return (obj as CDialog20DeviceProps);
+			return (obj as CD20DeviceProps);
 		}	//-- GetDialog20DeviceProps()...
 
 		public uint CP2USBExpanderDevicePropsCount
@@ -285,18 +285,18 @@ namespace DmsProtocol_V1
 			set { _CP2USBExpanderDevicePropsCount = value; }
 		}	//-- CP2USBExpanderDevicePropsCount...
 
-		public CCP2USBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
+		public CUSBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
 		{
 			object obj = null;
 
 			if(index < _CP2USBExpanderDevicePropsCount)
 			{
-				obj = new CCP2USBExpanderDeviceProps();
-				((CCP2USBExpanderDeviceProps)obj).ID = index;
+				obj = new CUSBExpanderDeviceProps();
+				((CUSBExpanderDeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}	//-- if(index < _CP2USBExpanderDevicePropsCount)...
 
-			return (obj as CCP2USBExpanderDeviceProps);
+			return (obj as CUSBExpanderDeviceProps);
 		}	//-- GetCP2USBExpanderDeviceProps()...
 
 		public uint CP2GPIOExpanderDevicePropsCount
@@ -305,18 +305,18 @@ namespace DmsProtocol_V1
 			set { _CP2GPIOExpanderDevicePropsCount = value; }
 		}	//-- CP2GPIOExpanderDevicePropsCount...
 
-		public CCP2GPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
+		public CGPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
 		{
 			object obj = null;
 
 			if(index < _CP2GPIOExpanderDevicePropsCount)
 			{
-				obj = new CCP2GPIOExpanderDeviceProps();
-				((CCP2GPIOExpanderDeviceProps)obj).ID = index;
+				obj = new CGPIOExpanderDeviceProps();
+				((CGPIOExpanderDeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}	//-- if(index < _CP2GPIOExpanderDevicePropsCount)...
 
-			return (obj as CCP2GPIOExpanderDeviceProps);
+			return (obj as CGPIOExpanderDeviceProps);
 		}	//-- GetCP2GPIOExpanderDeviceProps()...
 
 		public uint CTBeamForm2DevicePropsCount
@@ -325,18 +325,18 @@ namespace DmsProtocol_V1
 			set { _CTBeamForm2DevicePropsCount = value; }
 		}	//-- CTBeamForm2DevicePropsCount...
 
-		public CCTBeamForm2DeviceProps GetCTBeamForm2DeviceProps(ushort index)
+		public CBMACTDeviceProps GetCTBeamForm2DeviceProps(ushort index)
 		{
 			object obj = null;
 
 			if(index < _CTBeamForm2DevicePropsCount)
 			{
-				obj = new CCTBeamForm2DeviceProps();
-				((CCTBeamForm2DeviceProps)obj).ID = index;
+				obj = new CBMACTDeviceProps();
+				((CBMACTDeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}	//-- if(index < _CTBeamForm2DevicePropsCount)...
 			
-			return (obj as CCTBeamForm2DeviceProps);
+			return (obj as CBMACTDeviceProps);
 		}	//-- GetCTBeamForm2DeviceProps()...
 
 		public uint BluetoothDevicePropsCount
@@ -385,18 +385,18 @@ namespace DmsProtocol_V1
 			set { _CTHBeamForm2DevicePropsCount = value; }
 		}	//-- CTHBeamForm2DevicePropsCount...
 
-		public CCTHBeamForm2DeviceProps GetCTHBeamForm2DeviceProps(ushort index)
+		public CBMACTHDeviceProps GetCTHBeamForm2DeviceProps(ushort index)
 		{
 			object obj = null;
 
 			if(index < _CTHBeamForm2DevicePropsCount)
 			{
-				obj = new CCTHBeamForm2DeviceProps();
-				((CCTHBeamForm2DeviceProps)obj).ID = index;
+				obj = new CBMACTHDeviceProps();
+				((CBMACTHDeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}	//-- if(index < _CTHBeamForm2DevicePropsCount)...
 			
-			return (obj as CCTHBeamForm2DeviceProps);
+			return (obj as CBMACTHDeviceProps);
 		}	//-- GetCTHBeamForm2DeviceProps()...
 
 		public uint CT2DevicePropsCount
@@ -405,18 +405,18 @@ namespace DmsProtocol_V1
 			set { _CT2DevicePropsCount = value; }
 		}	//-- CT2DevicePropsCount...
 
-		public CCT2DeviceProps GetCT2DeviceProps(ushort index)
+		public CBMA360DeviceProps GetCT2DeviceProps(ushort index)
 		{
 			object obj = null;
 
 			if(index < _CT2DevicePropsCount)
 			{
-				obj = new CCT2DeviceProps();
-				((CCT2DeviceProps)obj).ID = index;
+				obj = new CBMA360DeviceProps();
+				((CBMA360DeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}	//-- if(index < _CT2DevicePropsCount)...
 
-			return (obj as CCT2DeviceProps);
+			return (obj as CBMA360DeviceProps);
 		}	//-- GetCT2DeviceProps()...
 
 		public uint Dialog360MicDevicePropsCount
@@ -483,28 +483,28 @@ namespace DmsProtocol_V1
 				((CGPIOPin)obj).SetLocationNodes(siblings, true);
 			else if(obj is CTimpDeviceProps)
 				((CTimpDeviceProps)obj).SetLocationNodes(siblings, true);
-			else if(obj is CBeamForm2DeviceProps)
-				((CBeamForm2DeviceProps)obj).SetLocationNodes(siblings, true);
+			else if(obj is CBMA2DeviceProps)
+				((CBMA2DeviceProps)obj).SetLocationNodes(siblings, true);
 			else if(obj is COutputRefCustomProps)
 				((COutputRefCustomProps)obj).SetLocationNodes(siblings, true);
 			else if(obj is COutputRefProps)
 				((COutputRefProps)obj).SetLocationNodes(siblings, true);
-			else if(obj is CDialog20DeviceProps)
-				((CDialog20DeviceProps)obj).SetLocationNodes(siblings, true);
-			else if(obj is CCP2USBExpanderDeviceProps)
-				((CCP2USBExpanderDeviceProps)obj).SetLocationNodes(siblings, true);
-			else if(obj is CCP2GPIOExpanderDeviceProps)
-				((CCP2GPIOExpanderDeviceProps)obj).SetLocationNodes(siblings, true);
-			else if(obj is CCTBeamForm2DeviceProps)
-				((CCTBeamForm2DeviceProps)obj).SetLocationNodes(siblings, true);
+			else if(obj is CD20DeviceProps)
+				((CD20DeviceProps)obj).SetLocationNodes(siblings, true);
+			else if(obj is CUSBExpanderDeviceProps)
+				((CUSBExpanderDeviceProps)obj).SetLocationNodes(siblings, true);
+			else if(obj is CGPIOExpanderDeviceProps)
+				((CGPIOExpanderDeviceProps)obj).SetLocationNodes(siblings, true);
+			else if(obj is CBMACTDeviceProps)
+				((CBMACTDeviceProps)obj).SetLocationNodes(siblings, true);
 			else if(obj is CBluetoothDeviceProps)
 				((CBluetoothDeviceProps)obj).SetLocationNodes(siblings, true);
 			else if(obj is CMixerBlock)
 				((CMixerBlock)obj).SetLocationNodes(siblings, true);
-			else if(obj is CCTHBeamForm2DeviceProps)
-				((CCTHBeamForm2DeviceProps)obj).SetLocationNodes(siblings, true);
-			else if(obj is CCT2DeviceProps)
-				((CCT2DeviceProps)obj).SetLocationNodes(siblings, true);
+			else if(obj is CBMACTHDeviceProps)
+				((CBMACTHDeviceProps)obj).SetLocationNodes(siblings, true);
+			else if(obj is CBMA360DeviceProps)
+				((CBMA360DeviceProps)obj).SetLocationNodes(siblings, true);
 			else if(obj is CDialog360MicDeviceProps)
 				((CDialog360MicDeviceProps)obj).SetLocationNodes(siblings, true);
 		}	//-- SetLocationID()
@@ -698,18 +698,18 @@ namespace DmsProtocol_V1
 		/// Same pattern as the other getters: a fresh object per call, and null when index is not
 		/// below the count.
 		/// </summary>
-		public CBeamForm2DeviceProps GetBeamForm2DeviceProps(ushort index)
+		public CBMA2DeviceProps GetBeamForm2DeviceProps(ushort index)
 		{
 			object obj = null;
 
 			if(index < _BeamForm2DevicePropsCount)
 			{
-				obj = new CBeamForm2DeviceProps();
-				((CBeamForm2DeviceProps)obj).ID = index;
+				obj = new CBMA2DeviceProps();
+				((CBMA2DeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}	//-- if(index < _BeamForm2DevicePropsCount)...
 
-			return (obj as CBeamForm2DeviceProps);
+			return (obj as CBMA2DeviceProps);
 		}	//-- GetBeamForm2DeviceProps()...
 
 		public uint OutputRefCustomPropsCount
@@ -758,18 +758,18 @@ namespace DmsProtocol_V1
 			set { _Dialog20DevicePropsCount = value; }
 		}	//-- Dialog20DevicePropsCount...
 
-		public CDialog20DeviceProps GetDialog20DeviceProps(ushort index)
+		public CD20DeviceProps GetDialog20DeviceProps(ushort index)
 		{
 			object obj = null;
 
 			if(index < _Dialog20DevicePropsCount)
 			{
-				obj = new CDialog20DeviceProps();
-				((CDialog20DeviceProps)obj).ID = index;
+				obj = new CD20DeviceProps();
+				((CD20DeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}	//-- if(index < _Dialog20DevicePropsCount)...
 
-			return (obj as CDialog20DeviceProps);
+			return (obj as CD20DeviceProps);
 		}	//-- GetDialog20DeviceProps()...
 
 		public uint CP2USBExpanderDevicePropsCount
@@ -778,18 +778,18 @@ namespace DmsProtocol_V1
 			set { _CP2USBExpanderDevicePropsCount = value; }
 		}	//-- CP2USBExpanderDevicePropsCount...
 
-		public CCP2USBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
+		public CUSBExpanderDeviceProps GetCP2USBExpanderDeviceProps(ushort index)
 		{
 			object obj = null;
 
 			if(index < _CP2USBExpanderDevicePropsCount)
 			{
-				obj = new CCP2USBExpanderDeviceProps();
-				((CCP2USBExpanderDeviceProps)obj).ID = index;
+				obj = new CUSBExpanderDeviceProps();
+				((CUSBExpanderDeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}	//-- if(index < _CP2USBExpanderDevicePropsCount)...
 
-			return (obj as CCP2USBExpanderDeviceProps);
+			return (obj as CUSBExpanderDeviceProps);
 		}	//-- GetCP2USBExpanderDeviceProps()...
 
 		public uint CP2GPIOExpanderDevicePropsCount
@@ -798,18 +798,18 @@ namespace DmsProtocol_V1
 			set { _CP2GPIOExpanderDevicePropsCount = value; }
 		}	//-- CP2GPIOExpanderDevicePropsCount...
 
-		public CCP2GPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
+		public CGPIOExpanderDeviceProps GetCP2GPIOExpanderDeviceProps(ushort index)
 		{
 			object obj = null;
 
 			if(index < _CP2GPIOExpanderDevicePropsCount)
 			{
-				obj = new CCP2GPIOExpanderDeviceProps();
-				((CCP2GPIOExpanderDeviceProps)obj).ID = index;
+				obj = new CGPIOExpanderDeviceProps();
+				((CGPIOExpanderDeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}	//-- if(index < _CP2GPIOExpanderDevicePropsCount)...
 
-			return (obj as CCP2GPIOExpanderDeviceProps);
+			return (obj as CGPIOExpanderDeviceProps);
 		}	//-- GetCP2GPIOExpanderDeviceProps()...
 
 		public uint CTBeamForm2DevicePropsCount
@@ -818,18 +818,18 @@ namespace DmsProtocol_V1
 			set { _CTBeamForm2DevicePropsCount = value; }
 		}	//-- CTBeamForm2DevicePropsCount...
 
-		public CCTBeamForm2DeviceProps GetCTBeamForm2DeviceProps(ushort index)
+		public CBMACTDeviceProps GetCTBeamForm2DeviceProps(ushort index)
 		{
 			object obj = null;
 
 			if(index < _CTBeamForm2DevicePropsCount)
 			{
-				obj = new CCTBeamForm2DeviceProps();
-				((CCTBeamForm2DeviceProps)obj).ID = index;
+				obj = new CBMACTDeviceProps();
+				((CBMACTDeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}	//-- if(index < _CTBeamForm2DevicePropsCount)...
 			
-			return (obj as CCTBeamForm2DeviceProps);
+			return (obj as CBMACTDeviceProps);
 		}	//-- GetCTBeamForm2DeviceProps()...
 
 		public uint BluetoothDevicePropsCount
@@ -878,18 +878,18 @@ namespace DmsProtocol_V1
 			set { _CTHBeamForm2DevicePropsCount = value; }
 		}	//-- CTHBeamForm2DevicePropsCount...
 
-		public CCTHBeamForm2DeviceProps GetCTHBeamForm2DeviceProps(ushort index)
+		public CBMACTHDeviceProps GetCTHBeamForm2DeviceProps(ushort index)
 		{
 			object obj = null;
 
 			if(index < _CTHBeamForm2DevicePropsCount)
 			{
-				obj = new CCTHBeamForm2DeviceProps();
-				((CCTHBeamForm2DeviceProps)obj).ID = index;
+				obj = new CBMACTHDeviceProps();
+				((CBMACTHDeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}	//-- if(index < _CTHBeamForm2DevicePropsCount)...
 			
-			return (obj as CCTHBeamForm2DeviceProps);
+			return (obj as CBMACTHDeviceProps);
 		}	//-- GetCTHBeamForm2DeviceProps()...
 
 		public uint CT2DevicePropsCount
@@ -898,18 +898,18 @@ namespace DmsProtocol_V1
 			set { _CT2DevicePropsCount = value; }
 		}	//-- CT2DevicePropsCount...
 
-		public CCT2DeviceProps GetCT2DeviceProps(ushort index)
+		public CBMA360DeviceProps GetCT2DeviceProps(ushort index)
 		{
 			object obj = null;
 
 			if(index < _CT2DevicePropsCount)
 			{
-				obj = new CCT2DeviceProps();
-				((CCT2DeviceProps)obj).ID = index;
+				obj = new CBMA360DeviceProps();
+				((CBMA360DeviceProps)obj).ID = index;
 				SetLocationID(ref obj);
 			}	//-- if(index < _CT2DevicePropsCount)...
 
-			return (obj as CCT2DeviceProps);
+			return (obj as CBMA360DeviceProps);
 		}	//-- GetCT2DeviceProps()...
 
 		public uint Dialog360MicDevicePropsCount
@@ -971,28 +971,28 @@ namespace DmsProtocol_V1
 				((CGPIOPin)obj).SetLocationNodes(siblings, true);
 			else if(obj is CTimpDeviceProps)
 				((CTimpDeviceProps)obj).SetLocationNodes(siblings, true);
-			else if(obj is CBeamForm2DeviceProps)
-				((CBeamForm2DeviceProps)obj).SetLocationNodes(siblings, true);
+			else if(obj is CBMA2DeviceProps)
+				((CBMA2DeviceProps)obj).SetLocationNodes(siblings, true);
 			else if(obj is COutputRefCustomProps)
 				((COutputRefCustomProps)obj).SetLocationNodes(siblings, true);
 			else if(obj is COutputRefProps)
 				((COutputRefProps)obj).SetLocationNodes(siblings, true);
-			else if(obj is CDialog20DeviceProps)
-				((CDialog20DeviceProps)obj).SetLocationNodes(siblings, true);
-			else if(obj is CCP2USBExpanderDeviceProps)
-				((CCP2USBExpanderDeviceProps)obj).SetLocationNodes(siblings, true);
-			else if(obj is CCP2GPIOExpanderDeviceProps)
-				((CCP2GPIOExpanderDeviceProps)obj).SetLocationNodes(siblings, true);
-			else if(obj is CCTBeamForm2DeviceProps)
-				((CCTBeamForm2DeviceProps)obj).SetLocationNodes(siblings, true);
+			else if(obj is CD20DeviceProps)
+				((CD20DeviceProps)obj).SetLocationNodes(siblings, true);
+			else if(obj is CUSBExpanderDeviceProps)
+				((CUSBExpanderDeviceProps)obj).SetLocationNodes(siblings, true);
+			else if(obj is CGPIOExpanderDeviceProps)
+				((CGPIOExpanderDeviceProps)obj).SetLocationNodes(siblings, true);
+			else if(obj is CBMACTDeviceProps)
+				((CBMACTDeviceProps)obj).SetLocationNodes(siblings, true);
 			else if(obj is CBluetoothDeviceProps)
 				((CBluetoothDeviceProps)obj).SetLocationNodes(siblings, true);
 			else if(obj is CMixerBlock)
 				((CMixerBlock)obj).SetLocationNodes(siblings, true);
-			else if(obj is CCTHBeamForm2DeviceProps)
-				((CCTHBeamForm2DeviceProps)obj).SetLocationNodes(siblings, true);
-			else if(obj is CCT2DeviceProps)
-				((CCT2DeviceProps)obj).SetLocationNodes(siblings, true);
+			else if(obj is CBMACTHDeviceProps)
+				((CBMACTHDeviceProps)obj).SetLocationNodes(siblings, true);
+			else if(obj is CBMA360DeviceProps)
+				((CBMA360DeviceProps)obj).SetLocationNodes(siblings, true);
 			else if(obj is CDialog360MicDeviceProps)
 				((CDialog360MicDeviceProps)obj).SetLocationNodes(siblings, true);
 		}	//-- SetLocationID()...

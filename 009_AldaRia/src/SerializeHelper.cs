@@ -26,8 +26,8 @@ public class SerializeHelper
             case "DmsProtocol_V1.CBasicMicrophone":
                 (inCh as CBasicMicrophone).GetPayloadData(out sPayload);
                 break;
-            case "DmsProtocol_V1.CBeamFormingMicrophone":
-                (inCh as CBeamFormingMicrophone).GetPayloadData(out sPayload);
+            case "DmsProtocol_V1.CBMA2Microphone":
+                (inCh as CBMA2Microphone).GetPayloadData(out sPayload);
                 break;
             case "DmsProtocol_V1.CInput":
                 (inCh as CInput).GetPayloadData(out sPayload);
@@ -85,8 +85,8 @@ public class SerializeHelper
                 CBasicMicrophone basicMicrophone = new CBasicMicrophone();
                 basicMicrophone.SetPayloadData(sPayload, false, true);
                 return basicMicrophone;
-            case "DmsProtocol_V1.CBeamFormingMicrophone":
-                CBeamFormingMicrophone beamFormingMicrophone = new CBeamFormingMicrophone();
+            case "DmsProtocol_V1.CBMA2Microphone":
+                CBMA2Microphone beamFormingMicrophone = new CBMA2Microphone();
                 beamFormingMicrophone.SetPayloadData(sPayload, false, true);
                 return beamFormingMicrophone;
             case "DmsProtocol_V1.CInput":

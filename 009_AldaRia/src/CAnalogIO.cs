@@ -1,0 +1,81 @@
+namespace DmsProtocol_V1
+{
+    /// <summary>
+    /// One analog connector of an analog expander, set as an input or an output. As an input it
+    /// has phantom power, a coarse gain and a mic/line switch; its level meter is the input meter
+    /// or the output meter by its direction.
+    /// </summary>
+    public class CAnalogIO : CChannelBase
+    {
+        private bool _IsInput = true;
+        private byte _PhantomPowerEnable;
+        private byte _CoarseGain;
+        private byte _MicLineSwitch;
+
+        public static uint IsInputPropertyID { get { return 66400; } }
+        public static uint PhantomPowerEnablePropertyID { get { return 65940; } }
+        public static uint CoarseGainPropertyID { get { return 231; } }
+        public static uint MicLineSwitchPropertyID { get { return 66401; } }
+
+        public CAnalogIO()
+        {
+            LevelInMeter = new CMeter(LocationID, EMeterType.LevelIn, null) { Level = -99.00M };
+            LevelOutMeter = new CMeter(LocationID, EMeterType.LevelOut, null) { Level = -99.00M };
+        }
+
+        public override Constants.EDataType DataType { get { return Constants.EDataType.AnalogIO; } }
+
+        public bool IsInput
+        {
+            get { return _IsInput; }
+            set { SetProperty(ref _IsInput, value); }
+        }
+
+        public byte PhantomPowerEnable
+        {
+            get { return _PhantomPowerEnable; }
+            set { SetProperty(ref _PhantomPowerEnable, value); }
+        }
+
+        public byte CoarseGain
+        {
+            get { return _CoarseGain; }
+            set { SetProperty(ref _CoarseGain, value); }
+        }
+
+        public byte MicLineSwitch
+        {
+            get { return _MicLineSwitch; }
+            set { SetProperty(ref _MicLineSwitch, value); }
+        }
+
+        public CMeter LevelInMeter { get; }
+        public CMeter LevelOutMeter { get; }
+    }
+
+    /// <summary>An HDMI audio input of an HDMI expander, with its input level meter.</summary>
+    public class CHDMIInput : CChannelBase
+    {
+        public CHDMIInput()
+        {
+            LevelInMeter = new CMeter(LocationID, EMeterType.LevelIn, null) { Level = -99.00M };
+        }
+
+        public override Constants.EDataType DataType { get { return Constants.EDataType.HDMIInput; } }
+
+        public CMeter LevelInMeter { get; }
+    }
+
+    /// <summary>An HDMI audio output of an HDMI expander, with its output level meter.</summary>
+    public class CHDMIOutput : CChannelBase
+    {
+        public CHDMIOutput()
+        {
+            LevelOutMeter = new CMeter(LocationID, EMeterType.LevelOut, null) { Level = -99.00M };
+        }
+
+        public override Constants.EDataType DataType { get { return Constants.EDataType.HDMIOutput; } }
+
+        public CMeter LevelOutMeter { get; }
+    }
+}
