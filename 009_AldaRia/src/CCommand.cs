@@ -137,6 +137,12 @@ namespace DmsProtocol_V1
                     OnPropertyChanged("Cmd");
             } //set
         } //XCmd
+        /// <summary>The command's XML as text, as the macro editor stores it; it is XCmd.</summary>
+        public string XmlString
+        {
+            get { return XCmd?.ToString(); }
+            set { XCmd = string.IsNullOrEmpty(value) ? null : XElement.Parse(value); }
+        }
         /// <summary>The object's index among its siblings, which is its ID.</summary>
         public uint ObjectIndex { get { return ID; } set { ID = value; } }
         /// <summary>

@@ -941,6 +941,8 @@ namespace DmsProtocol_V1
 				_CTBeamformingMicrophonesCount = (uint)value.Length;
 			}
 		}
+		/// <summary>The mixer blocks under the name callers use.</summary>
+		public CMixerBlock[] MixerBlocks { get { return MixerBlock; } set { MixerBlock = value; } }
 		public CMixerBlock[]	MixerBlock
 		{
 			get

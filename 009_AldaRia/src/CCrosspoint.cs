@@ -26,6 +26,8 @@ namespace DmsProtocol_V1
 
         private CCrosspoint.SCrosspoint _Crosspoint;
         private CLocationID _LocationID = new CLocationID();
+        private CLocationID _InputRoomLocationID = new CLocationID();
+        private CLocationID _OutputRoomLocationID = new CLocationID();
 
         protected List<XElement> _UnknownNodes = new List<XElement>();
         protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
@@ -352,6 +354,18 @@ namespace DmsProtocol_V1
                 _LocationID = value;
             }
         }
+        /// <summary>Room address of the channel the crosspoint routes from.</summary>
+        public CLocationID InputRoomLocationID
+        {
+            get { return _InputRoomLocationID; }
+            set { _InputRoomLocationID = value; }
+        }
+        /// <summary>Room address of the channel the crosspoint routes to.</summary>
+        public CLocationID OutputRoomLocationID
+        {
+            get { return _OutputRoomLocationID; }
+            set { _OutputRoomLocationID = value; }
+        }
         #endregion PROPERTIES
 
         #region METHODS
@@ -370,6 +384,8 @@ namespace DmsProtocol_V1
             OutputChannelID = 0;
             CrosspointType = 0;
             LocationID.SetDefaultValues();
+            InputRoomLocationID.SetDefaultValues();
+            OutputRoomLocationID.SetDefaultValues();
         }
 
         /// <summary>
@@ -388,6 +404,8 @@ namespace DmsProtocol_V1
             CrosspointType = crosspoint.CrosspointType;
             // The LocationID setter does not raise PropertyChanged.
             LocationID = new CLocationID(crosspoint.LocationID);
+            InputRoomLocationID = new CLocationID(crosspoint.InputRoomLocationID);
+            OutputRoomLocationID = new CLocationID(crosspoint.OutputRoomLocationID);
         }
 
         public override bool Equals(
@@ -838,6 +856,9 @@ namespace DmsProtocol_V1
                     0);
                 if (retVal == false)
                     return retVal;
+                retVal = InputRoomLocationID.ToXml(ref xe, "InputRoomLocationID", 0) && OutputRoomLocationID.ToXml(ref xe, "OutputRoomLocationID", 0);
+                if (retVal == false)
+                    return retVal;
 
                 foreach (XElement node in _UnknownNodes)
                 {
@@ -946,6 +967,13 @@ namespace DmsProtocol_V1
                         return retVal;
                     continue;
 				}
+                else if (nodeName == "InputRoomLocationID_LocationID" || nodeName == "OutputRoomLocationID_LocationID")
+                {
+                    CLocationID roomLocationID = nodeName.StartsWith("Input") ? InputRoomLocationID : OutputRoomLocationID;
+                    retVal = roomLocationID.FromXml(xe, "", false, true);
+                    if (retVal == false)
+                        return retVal;
+                }
                 else
                 {
                     _UnknownNodes.Add(xe);

@@ -13,5 +13,7 @@ namespace DmsProtocol_V1
         string Message { get; }
         bool ToXml(ref XElement rootNode, string name = "", uint index = 0);
         bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true);
+        /// <summary>Level at which the command is logged; commands without their own choice log at Command.</summary>
+        C1Logger.ELogLevels CommandToDebugLogLevel() { return C1Logger.ELogLevels.Command; }
     }
 }
