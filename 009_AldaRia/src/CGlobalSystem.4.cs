@@ -101,5 +101,55 @@ namespace DmsProtocol_V1
 
             return ret;
         }
+
+        /// <summary>
+        /// Reads a payload written by GetPayloadData, in the same order: ID, six location strings,
+        /// SNMP, 255 command payloads, then location ID. Returns false for a payload of another
+        /// type or one that ends early.
+        /// </summary>
+        public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
+        {
+            if (payload.Header.PayloadType != 1033 || payload.Payload == null)
+            {
+                return false;
+            }
+            bool ret = true;
+            if (!sendNotifications)
+            {
+                _SendNotification = false;
+            }
+            try
+            {
+                uint iCurrPtr = 0;
+                uint id = BitConverter.ToUInt32(payload.Payload, (int)iCurrPtr);
+                iCurrPtr += 4;
+                if (!isCopy)
+                {
+                    _GlobalSystem.ID = id;
+                }
+                _GlobalSystem.CountryString = Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(payload.Payload, ref iCurrPtr).Payload);
+                _GlobalSystem.StateString = Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(payload.Payload, ref iCurrPtr).Payload);
+                _GlobalSystem.CityString = Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(payload.Payload, ref iCurrPtr).Payload);
+                _GlobalSystem.CompanyString = Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(payload.Payload, ref iCurrPtr).Payload);
+                _GlobalSystem.BuildingString = Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(payload.Payload, ref iCurrPtr).Payload);
+                _GlobalSystem.RegionString = Encoding.UTF8.GetString(C1Packet.ByteArrayToPayload(payload.Payload, ref iCurrPtr).Payload);
+                ret &= _SNMP.SetPayloadData(C1Packet.ByteArrayToPayload(payload.Payload, ref iCurrPtr), isCopy, sendNotifications);
+                for (int i = 0; i < 255; i++)
+                {
+                    ret &= _CommandList[i].SetPayloadData(C1Packet.ByteArrayToPayload(payload.Payload, ref iCurrPtr), isCopy, sendNotifications);
+                }
+                ret &= _LocationID.SetPayloadData(C1Packet.ByteArrayToPayload(payload.Payload, ref iCurrPtr), isCopy, sendNotifications);
+            }
+            catch
+            {
+                ret = false;
+            }
+            if (!sendNotifications)
+            {
+                _SendNotification = true;
+                OnPropertyChanged("GlobalSystem");
+            }
+            return ret;
+        }
     }
 }

@@ -66,6 +66,8 @@ namespace DmsProtocol_V1
         }
 
         #region Property Definitions
+        /// <summary>The block's name as callers read it; it is the ChannelName.</summary>
+        public string Name { get { return ChannelName; } set { ChannelName = value; } }
         public string ChannelName
         {
             get { return _MixerBlock.ChannelName;}
