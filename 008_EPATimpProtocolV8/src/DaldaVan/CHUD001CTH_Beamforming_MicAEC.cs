@@ -407,7 +407,7 @@ namespace DaldaVan
             
             // The prefix is the item id and then the block id. For example, with ID 7 the prefix
             // is "<item>,7," and the full line becomes "<item>,7,<item>,1,<mode>".
-            string configBeginning = string.Format(@"{0},{1},", (ushort)IXDEZOItemID.EPAITEMID_5, ID);
+            string configBeginning = string.Format(@"{0},{1},", (ushort)5, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -421,7 +421,7 @@ namespace DaldaVan
         {
 	            // This appends to configString instead of replacing it, so a caller can gather
 	            // lines from several blocks into one string. Each line ends with CRLF.
-	            configString += string.Format(@"{0}{1},{2},{3}", configBeginning, (ushort)IXDEZOItemID.EPAITEMID_5, 1, HUD001CTH_Beamforming_MicAEC_AEC_ENABLE);
+	            configString += string.Format(@"{0}{1},{2},{3}", configBeginning, (ushort)5, 1, HUD001CTH_Beamforming_MicAEC_AEC_ENABLE);
             configString += "\r\n";
 
         }
@@ -437,7 +437,7 @@ namespace DaldaVan
             
             // Unlike the config string, this overwrites configString with only the item id and the
             // block id.
-            configString = string.Format(@"{0},{1}", (ushort)IXDEZOItemID.EPAITEMID_5, ID);
+            configString = string.Format(@"{0},{1}", (ushort)5, ID);
         }
 
         /// <summary>

@@ -404,7 +404,7 @@ namespace DaldaVan
             
             // The prefix is the item id and then the block id. For example, with ID 4 the prefix
             // is "<item>,4," and the full line becomes "<item>,4,<item>,1,<mode>".
-            string configBeginning = string.Format(@"{0},{1},", (ushort)IXDEZOItemID.EPAITEMID_3, ID);
+            string configBeginning = string.Format(@"{0},{1},", (ushort)3, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -418,7 +418,7 @@ namespace DaldaVan
         {
 	            // This appends to configString instead of replacing it, so a caller can gather
 	            // lines from several blocks into one string. Each line ends with CRLF.
-	            configString += string.Format(@"{0}{1},{2},{3}", configBeginning, (ushort)IXDEZOItemID.EPAITEMID_3, 1, HUD001CTH_Beamforming_MicALC_ALC_ENABLE);
+	            configString += string.Format(@"{0}{1},{2},{3}", configBeginning, (ushort)3, 1, HUD001CTH_Beamforming_MicALC_ALC_ENABLE);
             configString += "\r\n";
 
         }
@@ -434,7 +434,7 @@ namespace DaldaVan
             
             // Unlike the config string, this overwrites configString with only the item id and the
             // block id.
-            configString = string.Format(@"{0},{1}", (ushort)IXDEZOItemID.EPAITEMID_3, ID);
+            configString = string.Format(@"{0},{1}", (ushort)3, ID);
         }
 
         /// <summary>

@@ -319,7 +319,7 @@ public class CHUD002Dialog360_Bma : INotifyPropertyChanged
  	/// </summary>
  	public virtual void GetEPAConfigString( ref string configString )
 	{
-		string configBeginning = String.Format("{0},{1},", (ushort)eMessageTypes.ConfigMessage, ID);
+		string configBeginning = String.Format("{0},{1},", (ushort)48, ID);
  		// In this class the overload does nothing, so only the groups contribute.
  		GetEPAConfigString(configBeginning, ref configString );
  		_HUD002Dialog360_BmaLEVEL.GetEPAConfigString(configBeginning, ref configString );
@@ -347,7 +347,7 @@ public class CHUD002Dialog360_Bma : INotifyPropertyChanged
 	{
 		// This replaces configString instead of adding to it, and it has no trailing comma. With
 		// an ID of 7 the result is "<ConfigMessage value>,7".
-		configString = String.Format("{0},{1}", (ushort)eMessageTypes.ConfigMessage, ID);
+		configString = String.Format("{0},{1}", (ushort)48, ID);
 	}
  
 	public virtual void GetEPAMacroString( string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring )

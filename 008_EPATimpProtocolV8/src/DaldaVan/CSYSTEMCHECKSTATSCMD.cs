@@ -77,7 +77,7 @@ namespace DaldaVan
 
         public virtual void GetEPACommandTypeString(ref string commandType)
         {
-            commandType = ((ushort)ECommands.SystemCheckStats).ToString();
+            commandType = ((ushort)41).ToString();
         }
 
         public virtual void GetEPACommandPayloadLength(ref string payloadLength)

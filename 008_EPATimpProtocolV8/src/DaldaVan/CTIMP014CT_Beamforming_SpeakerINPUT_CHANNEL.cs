@@ -212,7 +212,7 @@ namespace DaldaVan
         {
             // The value is written into a field MaxParameterSize wide (6); the third argument
             // passes how many characters the decimal form of the number takes, e.g. 12 gives 2.
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, (Int32)TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
+            payload += C1Packet.ConvertNumberToString((decimal)TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, (UInt32)TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize, TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.ToString().Length);
         }
 
         public virtual void SetEPACommandPayload(string payload)
@@ -221,7 +221,7 @@ namespace DaldaVan
             // Parsing starts at offset zero and reads at most MaxParameterSize characters; the
             // result goes through the property setter, so it is clamped to 16 and raises a
             // notification.
-            this.TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref byteCounter, (Int32)TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize));
+            this.TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref byteCounter, (UInt32)TIMP014CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize));
         }
 
         

@@ -523,11 +523,11 @@ namespace DaldaVan
                 switch (parameterNumber)
                 {
                     // The LED parameter yields no macro string, so the result stays empty for it.
-                    case (UInt16)TIMP014USB_ExpLEVEL.TIMP014USB_ExpLEVEL_LEVEL_LED:
+                    case (UInt16)1:
                         {
                             break;
                         }
-                    case (UInt16)TIMP014USB_ExpLEVEL.TIMP014USB_ExpLEVEL_LEVEL_LABEL:
+                    case (UInt16)2:
                         {
                             // Produces "prefix,label", without the sub-block and parameter
                             // numbers.

@@ -236,7 +236,7 @@ namespace EPATimpProtocol_V8
         // One line per call: prefix, this sub-block type, the enable parameter number and its
         // value, ended with CRLF, appended to the existing text.
         configString = configString + string.Format("{0}{1},{2},{3}\r\n",
-          configBeginning, (UInt32)8, (UInt32)C1PacketDataElementType.TIMP017Telco_RxALC_ALC_ENABLE, TIMP017Telco_RxALC_ALC_ENABLE);
+          configBeginning, (UInt32)8, (UInt32)1, TIMP017Telco_RxALC_ALC_ENABLE);
     }
 
     public virtual void GetEPAGroupConfigString(ref string configString)
@@ -251,7 +251,7 @@ namespace EPATimpProtocol_V8
         
         // A value is produced only when both the sub-block and the parameter number match the
         // enable field; otherwise the result stays empty.
-        if (((uint)8 == subBlockNumber) && ((uint)C1PacketDataElementType.TIMP017Telco_RxALC_ALC_ENABLE == parameterNumber))
+        if (((uint)8 == subBlockNumber) && ((uint)1 == parameterNumber))
         {
             macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_RxALC_ALC_ENABLE);
         }

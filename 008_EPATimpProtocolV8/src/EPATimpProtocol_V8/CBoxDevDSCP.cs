@@ -349,7 +349,7 @@ namespace EPATimpProtocol_V8
             // Produces "node,ID," with a trailing comma, ready for the overload below to append
             // parameter data. The overload given here adds nothing.
             string configBeginning = string.Format("{0},{1},",
-                                   (ushort)C1Packet.NodeIDs.DeviceDSCPID,
+                                   (ushort)11,
                                                    ID);
 
             GetEPAConfigString(configBeginning, ref configString);
@@ -364,7 +364,7 @@ namespace EPATimpProtocol_V8
             // Unlike the config string, this has no trailing comma. It also replaces configString
             // rather than appending to it.
             configString = string.Format("{0},{1}",
-                                       (ushort)C1Packet.NodeIDs.DeviceDSCPID,
+                                       (ushort)11,
                                        ID);
 
         }

@@ -225,7 +225,7 @@ namespace EPATimpProtocol_V8
         {
             // The prefix is "BOX_PARAMS block,ID," and is passed to the overload that writes the
             // lines.
-            string configBeginning = string.Format("{0},{1},", (ushort)Timp2EPARMRProtocolService.BLOCK.BOX_PARAMS, this.ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)24, this.ID);
             
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -240,7 +240,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)Timp2EPARMRProtocolService.BLOCK.BOX_PARAMS, this.ID);
+            configString = string.Format("{0},{1}", (ushort)24, this.ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -250,7 +250,7 @@ namespace EPATimpProtocol_V8
             string macroPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
             // The branch is empty, so macrostring always stays empty.
-            if (subBlockNumber == (ushort)Timp2EPARMRProtocolService.BLOCK.BOX_PARAMS)
+            if (subBlockNumber == (ushort)24)
             {
 
             }

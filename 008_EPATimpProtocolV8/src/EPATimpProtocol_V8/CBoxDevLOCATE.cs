@@ -298,7 +298,7 @@ namespace EPATimpProtocol_V8
         {
             // The prefix is "ADD_BOX_DEV block,ID,". Each line then repeats the block number after
             // it.
-            string configBeginning = string.Format("{0},{1},", (ushort)Timp2EPARMRProtocolService.BLOCK.ADD_BOX_DEV, this.ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)18, this.ID);
             
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -310,15 +310,15 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Example with ID 5, mode 0 and block B: "B,5,B,VALUE_1,0\r\n".
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)Timp2EPARMRProtocolService.BLOCK.ADD_BOX_DEV, (ushort)1, this.BoxDevLOCATE_LOCATE_MODE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)Timp2EPARMRProtocolService.BLOCK.ADD_BOX_DEV, (ushort)Timp2EPARMRProtocolService.SUBBLOCK.VALUE_2, this.BoxDevLOCATE_LOCATE_TIMEOUT);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)Timp2EPARMRProtocolService.BLOCK.ADD_BOX_DEV, (ushort)3, this.BoxDevLOCATE_LOCATE_ENABLE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)18, (ushort)1, this.BoxDevLOCATE_LOCATE_MODE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)18, (ushort)2, this.BoxDevLOCATE_LOCATE_TIMEOUT);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)18, (ushort)3, this.BoxDevLOCATE_LOCATE_ENABLE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This overwrites configString instead of appending to it.
-            configString = string.Format("{0},{1}", (ushort)Timp2EPARMRProtocolService.BLOCK.ADD_BOX_DEV, this.ID);
+            configString = string.Format("{0},{1}", (ushort)18, this.ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -329,7 +329,7 @@ namespace EPATimpProtocol_V8
 
             // subBlockNumber is compared with the block number, and parameterNumber with the
             // SUBBLOCK values.
-            if (subBlockNumber == (ushort)Timp2EPARMRProtocolService.BLOCK.ADD_BOX_DEV)
+            if (subBlockNumber == (ushort)18)
             {
                 switch (parameterNumber)
                 {
@@ -340,7 +340,7 @@ namespace EPATimpProtocol_V8
                         macrostring = string.Format("{0},{1}", prefix, this.BoxDevLOCATE_LOCATE_MODE);
                         break;
                     }
-                    case (uint)Timp2EPARMRProtocolService.SUBBLOCK.VALUE_2:
+                    case (uint)2:
                     {
                         macrostring = string.Format("{0},{1}", prefix, this.BoxDevLOCATE_LOCATE_TIMEOUT);
                         break;

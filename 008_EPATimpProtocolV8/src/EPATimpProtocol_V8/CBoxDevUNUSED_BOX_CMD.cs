@@ -334,7 +334,7 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			string configBeginning = string.Format("{0},{1},", (ushort)EPAEnumerations.EBoxType.eBoxTypeMacroDevices, ID);
+			string configBeginning = string.Format("{0},{1},", (ushort)10, ID);
 			GetEPAConfigString(configBeginning, ref configString);
 		}
 
@@ -343,11 +343,11 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}" + "\r\n", configBeginning,(ushort)EPAEnumerations.EMacroDevicesSubBlock.eUNUSED_BOX_CMDSubBlockNumber,(ushort)EPAEnumerations.EUNUSED_BOX_CMDProperty.eUNUSED_BOX_CMD_DUMMY1Parameter,UNUSED_BOX_CMD_DUMMY1);
-			configString += string.Format("{0}{1},{2},{3}" + "\r\n", configBeginning,(ushort)EPAEnumerations.EMacroDevicesSubBlock.eUNUSED_BOX_CMDSubBlockNumber,(ushort)EPAEnumerations.EUNUSED_BOX_CMDProperty.eUNUSED_BOX_CMD_DUMMY2Parameter,UNUSED_BOX_CMD_DUMMY2);
-			configString += string.Format("{0}{1},{2},{3}" + "\r\n", configBeginning,(ushort)EPAEnumerations.EMacroDevicesSubBlock.eUNUSED_BOX_CMDSubBlockNumber,(ushort)EPAEnumerations.EUNUSED_BOX_CMDProperty.eUNUSED_BOX_CMD_DUMMY3Parameter,UNUSED_BOX_CMD_DUMMY3);
-			configString += string.Format("{0}{1},{2},{3}" + "\r\n", configBeginning,(ushort)EPAEnumerations.EMacroDevicesSubBlock.eUNUSED_BOX_CMDSubBlockNumber,(ushort)EPAEnumerations.EUNUSED_BOX_CMDProperty.eUNUSED_BOX_CMD_DUMMY4Parameter,UNUSED_BOX_CMD_DUMMY4);
-			configString += string.Format("{0}{1},{2},{3}" + "\r\n", configBeginning,(ushort)EPAEnumerations.EMacroDevicesSubBlock.eUNUSED_BOX_CMDSubBlockNumber,(ushort)EPAEnumerations.EUNUSED_BOX_CMDProperty.eUNUSED_BOX_CMD_DUMMY5Parameter,UNUSED_BOX_CMD_DUMMY5);
+			configString += string.Format("{0}{1},{2},{3}" + "\r\n", configBeginning,(ushort)10,(ushort)1,UNUSED_BOX_CMD_DUMMY1);
+			configString += string.Format("{0}{1},{2},{3}" + "\r\n", configBeginning,(ushort)10,(ushort)2,UNUSED_BOX_CMD_DUMMY2);
+			configString += string.Format("{0}{1},{2},{3}" + "\r\n", configBeginning,(ushort)10,(ushort)3,UNUSED_BOX_CMD_DUMMY3);
+			configString += string.Format("{0}{1},{2},{3}" + "\r\n", configBeginning,(ushort)10,(ushort)4,UNUSED_BOX_CMD_DUMMY4);
+			configString += string.Format("{0}{1},{2},{3}" + "\r\n", configBeginning,(ushort)10,(ushort)5,UNUSED_BOX_CMD_DUMMY5);
 		}
 
 		/// <summary>
@@ -355,7 +355,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
-			configString = string.Format("{0},{1}", (ushort)EPAEnumerations.EBoxType.eBoxTypeMacroDevices, ID);
+			configString = string.Format("{0},{1}", (ushort)10, ID);
 		}
 
 		/// <summary>
@@ -366,7 +366,7 @@ namespace EPATimpProtocol_V8
 		{
 			macrostring = string.Empty;
 			
-			if ( subBlockNumber == (uint)EPAEnumerations.EMacroDevicesSubBlock.eUNUSED_BOX_CMDSubBlockNumber )	
+			if ( subBlockNumber == (uint)10 )	
 			{
 				switch (parameterNumber)
 				{

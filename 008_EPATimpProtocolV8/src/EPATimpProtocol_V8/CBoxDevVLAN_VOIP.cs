@@ -889,7 +889,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = "" + C1Packet.p_BoxDevVLAN_VOIP_SubBlock.ToString() + "," + this.ID + ",";
+            string configBeginning = "" + ((uint)9).ToString() + "," + this.ID + ",";
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -899,19 +899,19 @@ namespace EPATimpProtocol_V8
             // With the one-argument overload, the prefix already holds the sub-block and ID, so
             // the sub-block number appears twice on each line. With VLAN ID 100 the second line
             // ends in ",2,100".
-            configString += configBeginning + C1Packet.p_BoxDevVLAN_VOIP_SubBlock + "," + VLAN_VOIP_LLDP_ENABLE_ParameterNumber + "," + this.VLAN_VOIP_LLDP_ENABLE + "\r\n";
-            configString += configBeginning + C1Packet.p_BoxDevVLAN_VOIP_SubBlock + "," + VLAN_VOIP_ID_ParameterNumber + "," + this.VLAN_VOIP_ID + "\r\n";
-            configString += configBeginning + C1Packet.p_BoxDevVLAN_VOIP_SubBlock + "," + VLAN_VOIP_PRIORITY_ParameterNumber + "," + this.VLAN_VOIP_PRIORITY + "\r\n";
-            configString += configBeginning + C1Packet.p_BoxDevVLAN_VOIP_SubBlock + "," + VLAN_VOIP_STATIC_IP_ParameterNumber + "," + this.VLAN_VOIP_STATIC_IP + "\r\n";
-            configString += configBeginning + C1Packet.p_BoxDevVLAN_VOIP_SubBlock + "," + VLAN_VOIP_STATIC_SUBNET_ParameterNumber + "," + this.VLAN_VOIP_STATIC_SUBNET + "\r\n";
-            configString += configBeginning + C1Packet.p_BoxDevVLAN_VOIP_SubBlock + "," + VLAN_VOIP_STATIC_GATEWAY_ParameterNumber + "," + this.VLAN_VOIP_STATIC_GATEWAY + "\r\n";
-            configString += configBeginning + C1Packet.p_BoxDevVLAN_VOIP_SubBlock + "," + VLAN_VOIP_STATIC_DNS_ParameterNumber + "," + this.VLAN_VOIP_STATIC_DNS + "\r\n";
-            configString += configBeginning + C1Packet.p_BoxDevVLAN_VOIP_SubBlock + "," + VLAN_VOIP_STATIC_ALT_DNS_ParameterNumber + "," + this.VLAN_VOIP_STATIC_ALT_DNS + "\r\n";
-            configString += configBeginning + C1Packet.p_BoxDevVLAN_VOIP_SubBlock + "," + VLAN_VOIP_DHCP_ENABLE_ParameterNumber + "," + this.VLAN_VOIP_DHCP_ENABLE + "\r\n";
+            configString += configBeginning + ((uint)9) + "," + VLAN_VOIP_LLDP_ENABLE_ParameterNumber + "," + this.VLAN_VOIP_LLDP_ENABLE + "\r\n";
+            configString += configBeginning + ((uint)9) + "," + VLAN_VOIP_ID_ParameterNumber + "," + this.VLAN_VOIP_ID + "\r\n";
+            configString += configBeginning + ((uint)9) + "," + VLAN_VOIP_PRIORITY_ParameterNumber + "," + this.VLAN_VOIP_PRIORITY + "\r\n";
+            configString += configBeginning + ((uint)9) + "," + VLAN_VOIP_STATIC_IP_ParameterNumber + "," + this.VLAN_VOIP_STATIC_IP + "\r\n";
+            configString += configBeginning + ((uint)9) + "," + VLAN_VOIP_STATIC_SUBNET_ParameterNumber + "," + this.VLAN_VOIP_STATIC_SUBNET + "\r\n";
+            configString += configBeginning + ((uint)9) + "," + VLAN_VOIP_STATIC_GATEWAY_ParameterNumber + "," + this.VLAN_VOIP_STATIC_GATEWAY + "\r\n";
+            configString += configBeginning + ((uint)9) + "," + VLAN_VOIP_STATIC_DNS_ParameterNumber + "," + this.VLAN_VOIP_STATIC_DNS + "\r\n";
+            configString += configBeginning + ((uint)9) + "," + VLAN_VOIP_STATIC_ALT_DNS_ParameterNumber + "," + this.VLAN_VOIP_STATIC_ALT_DNS + "\r\n";
+            configString += configBeginning + ((uint)9) + "," + VLAN_VOIP_DHCP_ENABLE_ParameterNumber + "," + this.VLAN_VOIP_DHCP_ENABLE + "\r\n";
             // Only parameters 1 to 9 and 16 are written. IP, link status, subnet, gateway, DNS,
             // alternate DNS and the objinfo fields never appear in the config string, so adding
             // one here also needs a matching case in GetEPAMacroString.
-            configString += configBeginning + C1Packet.p_BoxDevVLAN_VOIP_SubBlock + "," + VLAN_VOIP_UNIQUE_MAC_ParameterNumber + "," + this.VLAN_VOIP_UNIQUE_MAC + "\r\n";
+            configString += configBeginning + ((uint)9) + "," + VLAN_VOIP_UNIQUE_MAC_ParameterNumber + "," + this.VLAN_VOIP_UNIQUE_MAC + "\r\n";
         }
 
         /// <summary>
@@ -920,7 +920,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = "" + C1Packet.p_BoxDevVLAN_VOIP_SubBlock.ToString() + "," + ID;
+            configString = "" + ((uint)9).ToString() + "," + ID;
         }
 
         /// <summary>
@@ -933,7 +933,7 @@ namespace EPATimpProtocol_V8
             macrostring = String.Empty;
             // The sub-block check comes first, so a parameter number belonging to another block
             // never picks up a value from this one.
-            if(subBlockNumber == C1Packet.p_BoxDevVLAN_VOIP_SubBlock)
+            if(subBlockNumber == ((uint)9))
             {
                 switch(parameterNumber)
                 {

@@ -678,7 +678,7 @@ public class CHUD001Bluetooth_Exp_TxLEVEL : INotifyPropertyChanged
 			subBlockNumber,
 			parameterNumber);
 
-		if (subBlockNumber == (ushort)(SubBlockID.HUD001BLUETOOTH_EXP_TXLEVEL))
+		if (subBlockNumber == (ushort)(1))
 		{
 			switch(parameterNumber)
 			{

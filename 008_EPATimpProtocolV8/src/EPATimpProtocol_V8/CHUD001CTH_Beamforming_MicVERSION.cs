@@ -408,7 +408,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(ref string configString)
         {
             string configBeginning = string.Format("{0},{1},",
-                (ushort)Common.SubBlockMap.AudioConfigEPASubBlockNumbers.HUD001CTH_Beamforming_MicVERSION,
+                (ushort)18,
                 ID
             );
             GetEPAConfigString(configBeginning, ref configString);
@@ -430,7 +430,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             configString = string.Format("{0},{1}",
-                (ushort)Common.SubBlockMap.AudioConfigEPASubBlockNumbers.HUD001CTH_Beamforming_MicVERSION,
+                (ushort)18,
                 ID
             );
         } // EndFunction GetEPAGroupConfigString
@@ -457,7 +457,7 @@ namespace EPATimpProtocol_V8
 
             switch (subBlockNumber)
             {
-                case (uint)Common.SubBlockMap.AudioConfigEPASubBlockNumbers.HUD001CTH_Beamforming_MicVERSION:
+                case (uint)18:
                     switch (parameterNumber)
                     {
                         case 0: break;

@@ -248,7 +248,7 @@ namespace EPATimpProtocol_V8
                         break;
                     }
 
-                case (uint)C1ConfigurationGlobals.CLASSID.HUD001USB_RxLEVEL:  //block
+                case (uint)1:  //block
                     {
                         _HUD001USB_RxLEVEL.GetEPAMacroString(splitter, subBlockNumber, parameterNumber, ref macrostring);
                         break;

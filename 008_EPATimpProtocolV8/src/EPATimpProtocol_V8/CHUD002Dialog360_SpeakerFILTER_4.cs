@@ -882,7 +882,7 @@ namespace EPATimpProtocol_V8
             // string fields advance it below by their widths. After TYPE, 34 characters (10 + 7 +
             // 7 + 3 + 7) must remain before ENABLE starts.
             int payloadLocation = 0;
-            string temp;
+            decimal temp;
             temp = C1Packet.ConvertStringToNumber(payload, ref payloadLocation, HUD002Dialog360_SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize);
             // Convert.ToByte throws FormatException for non-numeric text and OverflowException for
             // values above 255. Values from 12 to 255 pass here and are then clamped to 11 by the

@@ -77,7 +77,7 @@ namespace EPATimpProtocol_V8
 		
 		public virtual void GetEPACommandTypeString (ref string commandType)
 		{
-			commandType = CommandType.TIMPMTX.ToString ();
+			commandType = 6.ToString ();
 		}
 		
 		public virtual void GetEPACommandPayloadLength (ref string payloadLength)

@@ -597,7 +597,7 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString (ref string configString)
 		{
-			string s = string.Format ("{0},{1},", BlockGroupNumber.C1EPACFGCMD, this.ID);
+			string s = string.Format ("{0},{1},", 0, this.ID);
 			GetEPAConfigString (s, ref configString);
 		}
 		
@@ -620,7 +620,7 @@ namespace EPATimpProtocol_V8
 		
 		public virtual void GetEPAGroupConfigString (ref string configString)
 		{
-			configString = string.Format ("{0},{1}", BlockGroupNumber.C1EPACFGCMD, this.ID);
+			configString = string.Format ("{0},{1}", 0, this.ID);
 		}
 		
 		/// <summary>

@@ -72,7 +72,7 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPACommandTypeString (ref string commandType)
 		{
-			commandType = ((short)EPA_IPCommunication.EPA_TAS_Command.TAS_EPA_Message_Command).ToString ();
+			commandType = ((short)70).ToString ();
 		}
 
 		public virtual void GetEPACommandPayloadLength (ref string payloadLength)

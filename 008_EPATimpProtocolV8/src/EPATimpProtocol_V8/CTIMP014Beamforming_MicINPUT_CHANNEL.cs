@@ -317,7 +317,7 @@ namespace EPATimpProtocol_V8
             string macroBeginning = $"{prefix},{subBlockNumber},{parameterNumber},";
 
             if (subBlockNumber == (ushort)8 &&
-                parameterNumber == (ushort)C1PacketCommands.EPATimpCommands.eTIMP014Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER)
+                parameterNumber == (ushort)1)
             {
                 // Only the prefix and the channel number are returned here, not the sub-block or
                 // parameter numbers.

@@ -398,9 +398,9 @@ namespace EPATimpProtocol_V8
 			macrostring = string.Empty;
 			string labelStr = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 	
-			switch ((EPAPacket.ESubBlockNumber)subBlockNumber)
+			switch (subBlockNumber)
 			{
-		case EPAPacket.ESubBlockNumber.TIMP014Beamforming_MicNC:
+		case 2:
 			switch ((UInt32)parameterNumber)
 			{
 			   case 1:

@@ -317,9 +317,9 @@ namespace EPATimpProtocol_V8
 			macrostring = string.Empty;
 			string labelStr = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 	
-			switch ((EPAPacket.ESubBlockNumber)subBlockNumber)
+			switch (subBlockNumber)
 			{
-		case EPAPacket.ESubBlockNumber.TIMP014Beamforming_MicNLP_NLP_SETTING:
+		case 4:
 			switch ((UInt32)parameterNumber)
 			{
 			   case 1:

@@ -697,7 +697,7 @@ namespace EPATimpProtocol_V8
             {
                 switch(parameterNumber)
                 {
-                    case (uint)EPAPropertyNumbers.eTIMP014D20MicrophoneLEVEL_LEVEL_GAIN:
+                    case (uint)1:
                         // The output is "prefix,value". partialPath is not part of it.
                         macrostring = string.Format("{0},{1}", prefix, TIMP014D20MicrophoneLEVEL_LEVEL_GAIN);
                         break;

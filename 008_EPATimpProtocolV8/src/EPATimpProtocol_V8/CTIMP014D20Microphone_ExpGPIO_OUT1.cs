@@ -448,7 +448,7 @@ namespace EPATimpProtocol_V8
             string baseMacroString = string.Format( "{0},{1},{2}," , prefix, subBlockNumber, parameterNumber );
             
 	        //Setting/Config Strings
-	        if( subBlockNumber == ( UInt16 )C1Packet.USubBlockTypes.USAGE_INPUT)
+	        if( subBlockNumber == ( UInt16 )10)
 	        {
 	        switch( parameterNumber )
 	        {

@@ -629,7 +629,7 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
             string commandString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if ((Definitions.SubBlockNumber)subBlockNumber == 3)
+            if (subBlockNumber == 3)
             {
                 switch (parameterNumber)
                 {

@@ -352,7 +352,7 @@ namespace EPATimpProtocol_V8
 			string newprefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 			switch (subBlockNumber)
 			{
-				case (uint)BLOCK.CTIMP014GPIO_Exp_Output:
+				case (uint)32:
 				{
 					break;
 				}

@@ -419,7 +419,7 @@ namespace EPATimpProtocol_V8
             string configBeginning = string.Format
             (
                  "{0},{1},"
-                , CTIMP014ProcessingFBE.Number
+                , (ushort)21
                 , this.ID
             );
             GetEPAConfigString(configBeginning, ref configString);

@@ -328,7 +328,7 @@ namespace EPATimpProtocol_V8
             string messageBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case (uint)EParameterBlocks.E_PB_TIMP_014USB_Exploder_RxEXP:
+                case (uint)4:
                     break;
                 default:
                     break;

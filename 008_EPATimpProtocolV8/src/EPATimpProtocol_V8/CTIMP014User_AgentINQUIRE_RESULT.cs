@@ -390,7 +390,7 @@ namespace EPATimpProtocol_V8
         {
             // The prefix is the mapped object type as a number followed by the ID, each followed
             // by a comma. For example, "<type>,7," for ID 7.
-            string configBeginning = string.Format("{0},{1},", (ushort) EMappedObjectType.E_TIMP2_User_Agent,
+            string configBeginning = string.Format("{0},{1},", (ushort) 3,
                 ID);
             // The string is passed by ref, and the two-argument overload may leave it unchanged.
             GetEPAConfigString(configBeginning, ref configString);
@@ -411,7 +411,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config prefix, this has no trailing comma: "<type>,<ID>".
-            configString = string.Format("{0},{1}", (ushort) EMappedObjectType.E_TIMP2_User_Agent, ID);
+            configString = string.Format("{0},{1}", (ushort) 3, ID);
         }
 
         /// <summary>

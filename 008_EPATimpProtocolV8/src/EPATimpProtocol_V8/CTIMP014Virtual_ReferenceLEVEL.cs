@@ -340,9 +340,9 @@ namespace EPATimpProtocol_V8
 
 			// Only the matching sub-block number and parameter 7 give output; anything else leaves
 			// the macro string empty.
-			switch((TimpPropertyID)subBlockNumber)
+			switch(subBlockNumber)
 			{
-				case TimpPropertyID.TIMP014Virtual_ReferenceLEVEL_PropertyID:
+				case 1:
 					switch(parameterNumber)
 					{
 						case 7:

@@ -388,9 +388,9 @@ namespace EPATimpProtocol_V8
 			#region cases
 
 			// An unmatched sub-block or parameter leaves macrostring empty.
-			switch((TimpPropertyID)subBlockNumber)
+			switch(subBlockNumber)
 			{
-				case TimpPropertyID.TIMP014Virtual_ReferenceMIRROR_PropertyID:
+				case 2:
 					switch(parameterNumber)
 					{
 						case 1:

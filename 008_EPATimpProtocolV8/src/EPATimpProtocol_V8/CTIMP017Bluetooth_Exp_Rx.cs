@@ -318,12 +318,12 @@ namespace EPATimpProtocol_V8
             // For example, prefix "P", sub-block 4 and parameter 1 give "P,4,1,".
             string macroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // An unknown number cast to the enum matches no case and leaves the empty string.
-            switch ((ETIMP017Bluetooth_Exp_RxSubBlockNumber)(subBlockNumber))
+            switch (subBlockNumber)
             {
-                case 2: this._TIMP017Bluetooth_Exp_RxLEVEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring); break;
-                case 3: this._TIMP017Bluetooth_Exp_RxINPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring); break;
-                case 4: this._TIMP017Bluetooth_Exp_RxOUTPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring); break;
-                case ETIMP017Bluetooth_Exp_RxSubBlockNumber.EXP: this._TIMP017Bluetooth_Exp_RxEXP.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring); break;
+                case 1: this._TIMP017Bluetooth_Exp_RxLEVEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring); break;
+                case 2: this._TIMP017Bluetooth_Exp_RxINPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring); break;
+                case 3: this._TIMP017Bluetooth_Exp_RxOUTPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring); break;
+                case 4: this._TIMP017Bluetooth_Exp_RxEXP.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring); break;
             }
         }
         public virtual void GetEPAPayloadLength(ref string payloadLength)

@@ -256,7 +256,7 @@ namespace EPATimpProtocol_V8
             // For example, prefix "P", sub-block 4 and parameter 1 give "P,4,1,". The switch has
             // no cases, so the result is always empty.
             string macroBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            switch ((ETIMP017Bluetooth_Exp_RxSubBlockNumber)(subBlockNumber))
+            switch (subBlockNumber)
             {
             }
         }

@@ -273,7 +273,7 @@ namespace EPATimpProtocol_V8 {
 
             if(subBlockNumber == (uint)4)
             {          
-                if(parameterNumber == (uint)CTIMP017CT_Beamforming_MicNLP_Parameter.TIMP017CT_Beamforming_MicNLP_NLP_SETTING)
+                if(parameterNumber == (uint)1)
                     macrostring = string.Format("{0},{1}", prefix, TIMP017CT_Beamforming_MicNLP_NLP_SETTING.ToString());
 
             }

@@ -516,7 +516,7 @@ namespace EPATimpProtocol_V8
 
             switch ((uint)subBlockNumber)
             {
-                case (uint)EPAEBL.REMoTEBlocks.PropertyBlock:
+                case (uint)5:
                     switch ((uint)parameterNumber)
                     {
                         case (uint)1: // "TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE": 

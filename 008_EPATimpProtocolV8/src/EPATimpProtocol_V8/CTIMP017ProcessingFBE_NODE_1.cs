@@ -373,9 +373,9 @@ namespace EPATimpProtocol_V8
             if (subBlockNumber == (uint) 21)
             switch (parameterNumber)
             {
-                case (uint)2: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_FCY); break;
-                case (uint)3: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_Q); break;
-                case (uint)SubBlock_Parameter_NODE_1.FBE_NODE_1_DEPTH: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH); break;
+                case (uint)1: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_FCY); break;
+                case (uint)2: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_Q); break;
+                case (uint)3: macrostring = string.Format("{0},{1}", prefix,TIMP017ProcessingFBE_NODE_1_FBE_NODE_1_DEPTH); break;
                 default: break;
             }            
         }

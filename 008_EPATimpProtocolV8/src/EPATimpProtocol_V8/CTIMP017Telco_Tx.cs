@@ -231,7 +231,7 @@ namespace EPATimpProtocol_V8
         {
             // The prefix is "<instance parameter type>,<ID>,", for example "<type>,5," when ID is
             // 5. Both this record and LEVEL append their parameters after that prefix.
-            string configBeginning = String.Format("{0},{1},", (ushort)EPA_CONSTANTS.EPA_PARAMETER_TYPE_VALUE.EPA_PARAMETER_TYPE_INSTANCE,
+            string configBeginning = String.Format("{0},{1},", (ushort)4,
                                                                ID);
 
             // The overload below writes nothing here, so only LEVEL adds to configString unless a
@@ -252,7 +252,7 @@ namespace EPATimpProtocol_V8
         {
             // This replaces configString rather than appending, and unlike the config prefix it
             // has no trailing comma.
-            configString = string.Format("{0},{1}", (ushort)EPA_CONSTANTS.EPA_PARAMETER_TYPE_VALUE.EPA_PARAMETER_TYPE_INSTANCE,
+            configString = string.Format("{0},{1}", (ushort)4,
                                                     ID);
 
         }

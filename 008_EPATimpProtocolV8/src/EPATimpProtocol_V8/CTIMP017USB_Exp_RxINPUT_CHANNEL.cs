@@ -350,7 +350,7 @@ namespace EPATimpProtocol_V8
             
 
             {
-                if (subBlockNumber == (uint)2 && parameterNumber == (uint)ConfigurationParameterNumber.eTIMP017USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER)
+                if (subBlockNumber == (uint)2 && parameterNumber == (uint)1)
                     macrostring = string.Format("{0},{1}", prefix, TIMP017USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
             }
         }

@@ -334,7 +334,7 @@ namespace EPATimpProtocol_V8
             // Output is produced only when both the sub-block and the parameter number match the
             // output-channel number; for any other pair macrostring stays empty. The text is
             // "prefix,channel", for example "P,5".
-            if (subBlockNumber == (ushort)3 && parameterNumber == (ushort)CPropertyProtocol.TIMP_TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER) macrostring += string.Format("{0},{1}", prefix, this.TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER); 
+            if (subBlockNumber == (ushort)3 && parameterNumber == (ushort)1) macrostring += string.Format("{0},{1}", prefix, this.TIMP018Bluetooth_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER); 
         }
 
         public virtual void GetEPAPayloadLength(ref string payloadLength)

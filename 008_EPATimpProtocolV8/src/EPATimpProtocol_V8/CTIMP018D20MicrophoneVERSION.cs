@@ -209,9 +209,9 @@ namespace EPATimpProtocol_V8
         {
             macrostring = string.Empty;
             string keyString = string.Format("{0},{1},{2},", prefix, subBlockNumber, (UInt32)parameterNumber);
-            switch ((EPAGeneral.BlockNumbers)subBlockNumber)
+            switch (subBlockNumber)
             {
-                case EPAGeneral.BlockNumbers.TIMP018D20Microphone_VERSION:
+                case 5:
                     switch ((parameterNumber))
                     {
                             case 1:

@@ -471,7 +471,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAConfigString(ref String configString)
         {
-            const UInt16 subBlockNumber = (ushort)EPASubBlocks.CFGTIMP018GPIO_ExpSERIAL_PORT; 
+            const UInt16 subBlockNumber = (ushort)2; 
             // The default prefix is the sub-block number and the ID, so each config line begins
             // with the sub-block number twice: once from the prefix and once from the format.
             String configBeginning = String.Format("{0},{1},", subBlockNumber, ID);
@@ -479,7 +479,7 @@ namespace EPATimpProtocol_V8
 		}
         public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
-            const UInt16 subBlockNumber = (ushort)EPASubBlocks.CFGTIMP018GPIO_ExpSERIAL_PORT; 
+            const UInt16 subBlockNumber = (ushort)2; 
             // Only baud rate (parameter 1) and enable (parameter 7) are written as config lines;
             // the other five settings never appear in the config text. Each line is the prefix,
             // the sub-block number, the parameter number and the value, ended by CR LF. For
@@ -491,7 +491,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAGroupConfigString(ref String configString)
         {
-            const UInt16 subBlockNumber = (ushort)EPASubBlocks.CFGTIMP018GPIO_ExpSERIAL_PORT; 
+            const UInt16 subBlockNumber = (ushort)2; 
             // This replaces configString rather than appending to it, unlike GetEPAConfigString.
             configString = String.Format("{0},{1}", subBlockNumber, ID);
         }

@@ -370,7 +370,7 @@ namespace EPATimpProtocol_V8
             var parameterPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case (uint)SubBlockNumbers.EXPANSIONCARD:
+                case (uint)3:
                 {
                     if (parameterNumber == 1)
                     {

@@ -294,7 +294,7 @@ namespace EPATimpProtocol_V8
             switch(subBlockNumber)
             {
                 // The receiver block has no macro of its own, so the result stays empty.
-                case (uint)SubBlockNumbers.RXLEVELADC:
+                case (uint)14:
                 {
                 }
                 break;

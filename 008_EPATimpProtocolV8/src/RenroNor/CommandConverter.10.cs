@@ -1,4 +1,3 @@
-using DataModels.TIMP.Flex;
 
 namespace RenroNor;
 

@@ -6,7 +6,7 @@ using System.Diagnostics.CodeAnalysis;
 using C1Logger;
 using EPATimpProtocol_V8;
 using System.Runtime.CompilerServices;
-using static EPPT2RoomRCommon.MyConvert;
+using static RenroNor.EPPT2RoomRCommon.MyConvert;
 using static EPATimpProtocol_V8.Constants;
 using static DmsProtocol_V1.Constants;
 using EPayloadType = DmsProtocol_V1.Constants.EPayloadType;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using C1Logger;
 using DmsProtocol_V1;
 using EPATimpProtocol_V8;
-using EPAT2RoomR;
 
 namespace RenroNor
 {

@@ -6,13 +6,6 @@ using DataModel = DmsProtocol_V1.CKernel;
 using OEPA = EPATimpProtocol_V8;
 using DmsProtocol_V1;
 using char_t = System.Char;
-using EPPT2RoomRCommon;
-using static EPPT2RoomRCommon.EPAConstants;
-using EpaTimpProtocol;
-using Utils;
-using EPAGlobals = Utils.Globals;
-using E2RCommon = Utils.Common;
-using static Utils.Constants;
 
 namespace RenroNor
 {

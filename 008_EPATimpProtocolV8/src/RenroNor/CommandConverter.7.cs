@@ -1,6 +1,3 @@
-using EssentialSystem.Data;
-using EssentialSystem.Data.Helper;
-using static DmsProtocol_V1.Protocol;
 using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1;
 using Common;

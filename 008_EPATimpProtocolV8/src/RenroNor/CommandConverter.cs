@@ -6,7 +6,6 @@ using Common;
 
 using DmsProtocol_V1;
 
-using IXDEZO_Timp_CommonTypes;
 
 // ReSharper disable once CommentTypo
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using DmsProtocol_V1;
 using Common;
-using DataModels;
 using RenroNor;
 
 namespace RenroNor

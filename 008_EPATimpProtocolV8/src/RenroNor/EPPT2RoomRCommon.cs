@@ -1,5 +1,4 @@
 using DmsProtocol_V1;
-using EPAT2RoomR;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -3,11 +3,6 @@ using System.Collections.Generic;
 
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using DmsProtocol_V1.Control;
-using DmsProtocol_V1.IO;
-using DmsProtocol_V1.Feedback;
-using DmsProtocol_V1.Sync;
-using DmsProtocol_V1.DMPSecurity;
 
 using C1Logger;
 

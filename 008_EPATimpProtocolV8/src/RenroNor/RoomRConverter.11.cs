@@ -1,14 +1,8 @@
 using System;
-using Utils;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using DmsProtocol_V1.LocationIDParameters;
-using EpaTimp2Common;
 using C1Logger;
-using Timp2;
 using System.Security.Cryptography;
-using Timp2.HostEquipment;
-using Timp2Xml;
 
 using static RenroNor.EPPT2RoomRCommon;
 

@@ -1,10 +1,6 @@
 using System;
-using MyUtilities;
-using MyUtilities.Helpers;
 using RenroNor;
-using DataModels;
 using DmsProtocol_V1;
-using CProtocol;
 using static DmsProtocol_V1.Constants;
 using C1Logger;
 

@@ -1,10 +1,7 @@
 using C1Logger;
-using SolrifenProtocol_V1;
-using SolrifenProtocol_V1.Constants;
 using RenroNor;
 using System;
 using System.Security.Cryptography;
-using static RenroNor.RoomrCommon;
 
 namespace RenroNor
 {

@@ -1,19 +1,10 @@
 using System;
 using RenroNor;
-using Common.DmsProtocol;
 using System.Data.SqlClient;
 using System.Security.AccessControl;
-using APIInterface;
 using System.Diagnostics;
-using Constants.AudioE;
-using Database.Keys;
-using Constants.AudioW;
-using Database.Dms.Upload;
-using DataModels.DmsProtocol;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using NetworkConnections;
-using Protocols;
 using System.Net.Sockets;
 
 namespace RenroNor

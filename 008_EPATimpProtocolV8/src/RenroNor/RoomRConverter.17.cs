@@ -1,4 +1,3 @@
-using DmsProtocol_V1.Error;
 using System;
 using System.Linq;
 

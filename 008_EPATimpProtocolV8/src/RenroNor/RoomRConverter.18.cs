@@ -4,12 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
 using Common;
-using DataModels;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using EPATimpProtocol_V8;
-using EPATimpProtocol_V8.Constants;
-using Ext;
 
 namespace RenroNor
 {

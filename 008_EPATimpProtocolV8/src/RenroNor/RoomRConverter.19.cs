@@ -4,7 +4,6 @@ using EPATimpProtocol_V8;
 using DmsProtocol_V1;
 
 using Common;
-using DataModels;
 using C1Logger;
 
 namespace RenroNor;

@@ -5,7 +5,6 @@ using System.Xml.Linq;
 using C1Logger;
 using Common;
 using DmsProtocol_V1;
-using ICSharpCode.SharpZLib.Zip;
 using Converter = RenroNor.EPPT2RoomRCommon;
 
 namespace RenroNor

@@ -4,11 +4,9 @@ using System.Linq;
 using System.Xml.Linq;
 using C1Logger;
 using Common;
-using DataModels;
 using DmsProtocol_V1;
 using EPATimpProtocol_V8;
 using RenroNor;
-using GLinkMeterMapping = System.Tuple<PlinkSync_V1.EProcessScanChannelType, string>;
 
 
 namespace RenroNor

@@ -1,5 +1,4 @@
 using C1Logger;
-using DataModels;
 using RenroNor;
 using EPATimpProtocol_V8;
 using System;

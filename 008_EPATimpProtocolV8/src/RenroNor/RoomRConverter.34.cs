@@ -1,6 +1,5 @@
 using C1Logger;
 using Common;
-using DataModels;
 using DmsProtocol_V1;
 using RenroNor;
 using EPATimpProtocol_V8;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Linq;
 using RenroNor;
 using EPATimpProtocol_V8;
-using static Common.Common;
 using Common;
 using DmsProtocol_V1;
 using C1Logger;

@@ -1,6 +1,5 @@
 using DmsProtocol_V1;
 using Common;
-using DataModels;
 using System;
 using System.Collections.Generic;
 using EPATimpProtocol_V8;

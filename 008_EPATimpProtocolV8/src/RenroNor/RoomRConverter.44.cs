@@ -1,5 +1,4 @@
 using Common;
-using DataModels;
 using EPATimpProtocol_V8;
 using System;
 using System.IO;

@@ -3,12 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Common;
-using DataDecoders;
-using DataModels;
 using RenroNor;
 using EPATimpProtocol_V8;
-using static Common.CommonGlobals;
-using static DataModels.DSP.ROOMR;
 
 namespace RenroNor
 {

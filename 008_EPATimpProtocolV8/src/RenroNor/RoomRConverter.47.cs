@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DmsProtocol_V1;
-using EPATimp2ConverterClient_V8;
 using EPATimpProtocol_V8;
 using Common;
-using ErrorData = DmsProtocol_V1.ErrorData;
 
 namespace RenroNor
 {

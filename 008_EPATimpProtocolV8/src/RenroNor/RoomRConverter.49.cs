@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System;
 using System.Linq;
-using RoomDataModels;
-using Control_Data;
 using static DmsProtocol_V1.Constants;
-using static DmsProtocol_V1.Helpers;
 using DmsProtocol_V1;
 using C1Logger;
 using static EPATimpProtocol_V8.Constants;

@@ -3,20 +3,7 @@ using System.Reflection.Metadata;
 
 using C1Logger;
 using DmsProtocol_V1;
-using DmsProtocol_V1.RoomRRT;
-using DmsProtocol_V1.RoomRRT.Components;
-using DmsProtocol_V1.RoomRRT.Ecg.Enums;
 using static DmsProtocol_V1.Constants;
-using DmsProtocol_V1.Ecg.EcgSignals;
-using DmsProtocol_V1.Ecg.EcgSignals.ProcBlocks;
-using DmsProtocol_V1.Ecg.ECGSignals;
-using DmsProtocol_V1.Ecg.Feedbacks;
-using DmsProtocol_V1.Ecg.Protocol;
-using DmsProtocol_V1.Ecg.Protocol.RoomR;
-using DmsProtocol_V1.Ecg.Signals;
-using DmsProtocol_V1.Ecg.Signals.Enums.RoomR;
-using DmsProtocol_V1.Protocol;
-using RenroNor.Properties;
 
 namespace RenroNor
 {

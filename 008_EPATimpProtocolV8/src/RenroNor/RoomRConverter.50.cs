@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using C1Logger;
 using Common;
-using DataModels;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using RenroNor;

@@ -1,5 +1,4 @@
 using DmsProtocol_V1;
-using DataModels;
 using EPATimpProtocol_V8;
 using Newtonsoft.Json.Linq;
 

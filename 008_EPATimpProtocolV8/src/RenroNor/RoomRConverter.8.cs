@@ -1,5 +1,4 @@
 using System;
-using SolrifenProtocol_V1;
 
 namespace RenroNor
 {

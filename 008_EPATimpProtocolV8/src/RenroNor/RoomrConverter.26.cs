@@ -1,6 +1,5 @@
 using System.Linq;
 
-using DataModels;
 
 using EPATimpProtocol_V8;
 
