@@ -206,7 +206,7 @@ namespace DaldaVan
         {
             // This prefix is the subblock code and the ID, with a trailing comma. With ID 5 it is
             // "<TxSub code>,5,". The level appends its own config after this block.
-            String BlockString = String.Format("{0},{1},", (UInt16)timpParam.enumTIMP013Telco.TIMP013TelcoTxSub, ID);
+            String BlockString = String.Format("{0},{1},", (UInt16)4, ID);
             GetEPAConfigString(BlockString, ref configString);
 
             _TIMP013Telco_TxLEVEL.GetEPAConfigString(BlockString, ref configString);
@@ -220,7 +220,7 @@ namespace DaldaVan
         {
             // This overwrites configString rather than appending to it. Unlike the config prefix,
             // it has no trailing comma.
-            configString = String.Format("{0},{1}", (UInt16)timpParam.enumTIMP013Telco.TIMP013TelcoTxSub, ID);
+            configString = String.Format("{0},{1}", (UInt16)4, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -234,11 +234,9 @@ namespace DaldaVan
 
             switch (subBlockNumber)
             {
-                case (UInt32)timpParam.enumTIMP013Telco.TIMP013TelcoTx:
+                case (UInt32)4:
                     break;
-                case (UInt32)timpParam.enumTIMP013Telco.TIMP013TelcoTxSub:
-                    break;
-                case (UInt32)timpParam.enumTIMP013Telco.TIMP013TelcoTxLEVEL:
+                case (UInt32)1:
                     _TIMP013Telco_TxLEVEL.GetEPAMacroString(BlockString, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 default:

@@ -741,7 +741,7 @@ namespace DaldaVan
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)IXDEZOTimpCommandElementIdentifier.SPEAKER, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)6, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -752,17 +752,17 @@ namespace DaldaVan
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)1, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)2, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)3, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)4, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)5, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)6, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)7, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)8, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)9, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)10, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ, (ushort)11, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)1, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)2, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)3, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)4, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)5, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)6, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)7, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)8, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)9, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)10, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)11, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
         }
 
         /// <summary>
@@ -770,7 +770,7 @@ namespace DaldaVan
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)IXDEZOTimpCommandElementIdentifier.SPEAKER, ID);
+            configString = string.Format("{0},{1}", (ushort)6, ID);
         }
 
         /// <summary>
@@ -783,7 +783,7 @@ namespace DaldaVan
 
             string header = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if (subBlockNumber == (uint)IXDEZOTimpSpeakerSubBlock.GRAPHIC_EQ)
+            if (subBlockNumber == (uint)6)
             {
                 switch (parameterNumber)
                 {

@@ -85,8 +85,8 @@ namespace EPADravetroProtocol_V8
 					// Out-of-range values are clamped to the relative-time limits instead of
 					// rejected; only values that then fail the resolution check are dropped
 					// without notice.
-					if (newRESET_BXNL > CDATATYPE.MAXRELATIVETIME) newRESET_BXNL = CDATATYPE.MAXRELATIVETIME;
-					if (newRESET_BXNL < CDATATYPE.MINRELATIVETIME) newRESET_BXNL = CDATATYPE.MINRELATIVETIME;
+					if (newRESET_BXNL > 9999m) newRESET_BXNL = 9999m;
+					if (newRESET_BXNL < (-999m)) newRESET_BXNL = (-999m);
 					if (IsValidRESET_BXNL(newRESET_BXNL)) _RESET.RESET_BXNL = newRESET_BXNL; 
 				}
 				if (_SendNotification) OnPropertyChanged("RESET_BXNL");
@@ -121,8 +121,8 @@ namespace EPADravetroProtocol_V8
 				if(value!=_RESET.RESET_MSGL)
 				{
 					decimal newRESET_MSGL = value;
-					if (newRESET_MSGL > CDATATYPE.MAXRELATIVETIME) newRESET_MSGL = CDATATYPE.MAXRELATIVETIME;
-					if (newRESET_MSGL < CDATATYPE.MINRELATIVETIME) newRESET_MSGL = CDATATYPE.MINRELATIVETIME;
+					if (newRESET_MSGL > 9999m) newRESET_MSGL = 9999m;
+					if (newRESET_MSGL < (-999m)) newRESET_MSGL = (-999m);
 					if (IsValidRESET_MSGL(newRESET_MSGL)) _RESET.RESET_MSGL = newRESET_MSGL; 
 				}
 				if (_SendNotification) OnPropertyChanged("RESET_MSGL");
@@ -157,8 +157,8 @@ namespace EPADravetroProtocol_V8
 					uint newID = value;
 					// ID is clamped to the positive-whole-number range before validation, so a
 					// value that is too large becomes the maximum instead of being refused.
-					if (newID > CDATATYPE.MAXPOSITIVEWHOLENUMBER) newID = CDATATYPE.MAXPOSITIVEWHOLENUMBER;
-					if (newID < CDATATYPE.MINPOSITIVEWHOLENUMBER) newID = CDATATYPE.MINPOSITIVEWHOLENUMBER;
+					if (newID > 4294967040u) newID = 4294967040u;
+					if (newID < 0u) newID = 0u;
 					if (IsValidID(newID)) _RESET.ID = newID; 
 				}
 				if (_SendNotification) OnPropertyChanged("ID");
@@ -443,15 +443,15 @@ namespace EPADravetroProtocol_V8
 			// Values are scaled by 1000 and compared as integers, so the resolution check works in
 			// thousandths. The maximum is accepted even when it is not a multiple of the
 			// resolution.
-			if(Convert.ToInt64(reset_bxnl * 1000) < Convert.ToInt64(CDATATYPE.MINRELATIVETIME * 1000))
+			if(Convert.ToInt64(reset_bxnl * 1000) < Convert.ToInt64((-999m) * 1000))
 			{
 				isValid = false;
 			}
-			else if(Convert.ToInt64(reset_bxnl * 1000) > Convert.ToInt64(CDATATYPE.MAXRELATIVETIME * 1000))
+			else if(Convert.ToInt64(reset_bxnl * 1000) > Convert.ToInt64(9999m * 1000))
 			{
 				isValid = false;
 			}
-			else if((Convert.ToInt64(reset_bxnl*1000)%Convert.ToInt64(CDATATYPE.RESOLUTIONRELATIVETIME*1000) != 0) && (reset_bxnl != CDATATYPE.MAXRELATIVETIME))
+			else if((Convert.ToInt64(reset_bxnl*1000)%Convert.ToInt64(0.01m*1000) != 0) && (reset_bxnl != 9999m))
 			{
 				isValid = false;
 			}
@@ -474,15 +474,15 @@ namespace EPADravetroProtocol_V8
 		protected bool IsValidRESET_MSGL(decimal reset_msgl)
 		{
 			bool isValid = true;
-			if(Convert.ToInt64(reset_msgl * 1000) < Convert.ToInt64(CDATATYPE.MINRELATIVETIME * 1000))
+			if(Convert.ToInt64(reset_msgl * 1000) < Convert.ToInt64((-999m) * 1000))
 			{
 				isValid = false;
 			}
-			else if(Convert.ToInt64(reset_msgl * 1000) > Convert.ToInt64(CDATATYPE.MAXRELATIVETIME * 1000))
+			else if(Convert.ToInt64(reset_msgl * 1000) > Convert.ToInt64(9999m * 1000))
 			{
 				isValid = false;
 			}
-			else if((Convert.ToInt64(reset_msgl*1000)%Convert.ToInt64(CDATATYPE.RESOLUTIONRELATIVETIME*1000) != 0) && (reset_msgl != CDATATYPE.MAXRELATIVETIME))
+			else if((Convert.ToInt64(reset_msgl*1000)%Convert.ToInt64(0.01m*1000) != 0) && (reset_msgl != 9999m))
 			{
 				isValid = false;
 			}
@@ -504,15 +504,15 @@ namespace EPADravetroProtocol_V8
 		protected bool IsValidID(uint id)
 		{
 			bool isValid = true;
-			if(id < CDATATYPE.MINPOSITIVEWHOLENUMBER)
+			if(id < 0u)
 			{
 				isValid = false;
 			}
-			else if(id > CDATATYPE.MAXPOSITIVEWHOLENUMBER)
+			else if(id > 4294967040u)
 			{
 				isValid = false;
 			}
-			else if((id % CDATATYPE.RESOLUTIONPOSITIVEWHOLENUMBER != 0) && (id != CDATATYPE.MAXPOSITIVEWHOLENUMBER))
+			else if((id % 1u != 0) && (id != 4294967040u))
 			{
 				isValid = false;
 			}

@@ -250,7 +250,7 @@ namespace EPADravetroProtocol_V8
         {
             // Prefix shared by this block and its sub-blocks, e.g. with ID 5 it is "<telephony
             // type>,5,". Sub-blocks append their own parameters after it.
-            string configStringBeginning = string.Format("{0},{1},", (UInt16)CProtocolNotationEPA.EPADataBlockType.DATATYPE_TELEPHONY, ID);
+            string configStringBeginning = string.Format("{0},{1},", (UInt16)3000, ID);
 
             // gather strings from CParameter class instances
             // create return string using the strings
@@ -266,7 +266,7 @@ namespace EPADravetroProtocol_V8
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (UInt16)CProtocolNotationEPA.EPADataBlockType.DATATYPE_TELEPHONY, ID);
+            configString = string.Format("{0},{1}", (UInt16)3000, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -279,9 +279,9 @@ namespace EPADravetroProtocol_V8
             // macrostring empty.
             switch (subBlockNumber)
             {
-                case (uint)CProtocolNotationEPA.EPADataBlockType.DATATYPE_TELEPHONY:
+                case (uint)3000:
                     break;
-                case (uint)CProtocolNotationEPA.EPADataSubBlockType.DATASUBTYPE_VOIP_SYSTEM:
+                case (uint)1:
                     this._VoipSettingsSYSTEM.GetEPAMacroString(parameterstring, subBlockNumber, parameterNumber, ref macrostring);
                     break;
                 default:

@@ -752,7 +752,7 @@ namespace EPATimpProtocol_V8
         {
             // Only ID and the ten payload fields go into the config lines; RmrLabel and RmrType
             // are never written.
-            string configBeginning = String.Format("{0},{1},", (ushort)(ACFTypes.ApplicationSegment), (uint)ID);
+            string configBeginning = String.Format("{0},{1},", (ushort)(0), (uint)ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -760,16 +760,16 @@ namespace EPATimpProtocol_V8
         {
             // Appends one CRLF-terminated line per field in payload order; configString is added
             // to, not replaced.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(0), BT_EPT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(1), BT_EPN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(2), BT_GNL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(3), BT_GN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(4), BT_V1L);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(5), BT_V1);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(6), BT_PVL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(7), BT_PV);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(8), BT_MSGL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(BT_2_0_3.SBlocks), (ushort)(9), BT_MSG);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(0), (ushort)(0), BT_EPT);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(0), (ushort)(1), BT_EPN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(0), (ushort)(2), BT_GNL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(0), (ushort)(3), BT_GN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(0), (ushort)(4), BT_V1L);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(0), (ushort)(5), BT_V1);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(0), (ushort)(6), BT_PVL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(0), (ushort)(7), BT_PV);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(0), (ushort)(8), BT_MSGL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)(0), (ushort)(9), BT_MSG);
         }
 
         /// <summary>
@@ -777,7 +777,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = String.Format("{0},{1}", (ushort)(ACFTypes.ApplicationSegment), (uint)ID);
+            configString = String.Format("{0},{1}", (ushort)(0), (uint)ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -790,34 +790,34 @@ namespace EPATimpProtocol_V8
             {
                 switch (parameterNumber)
                 {
-                    case (uint)(EBlocks_BT.PPT):
+                    case (uint)(0):
                         macrostring = String.Format("{0},{1}", (prefix), (BT_EPT));
                         break;
-                    case (uint)(EBlocks_BT.PPN):
+                    case (uint)(1):
                         macrostring = String.Format("{0},{1}", (prefix), (BT_EPN));
                         break;
-                    case (uint)(EBlocks_BT.GNL):
+                    case (uint)(2):
                         macrostring = String.Format("{0},{1}", (prefix), (BT_GNL));
                         break;
-                    case (uint)(EBlocks_BT.GN):
+                    case (uint)(3):
                         macrostring = String.Format("{0},{1}", (prefix), (BT_GN));
                         break;
-                    case (uint)(EBlocks_BT.V1L):
+                    case (uint)(4):
                         macrostring = String.Format("{0},{1}", (prefix), (BT_V1L));
                         break;
-                    case (uint)(EBlocks_BT.V1):
+                    case (uint)(5):
                         macrostring = String.Format("{0},{1}", (prefix), (BT_V1));
                         break;
-                    case (uint)(EBlocks_BT.PVL):
+                    case (uint)(6):
                         macrostring = String.Format("{0},{1}", (prefix), (BT_PVL));
                         break;
-                    case (uint)(EBlocks_BT.PV):
+                    case (uint)(7):
                         macrostring = String.Format("{0},{1}", (prefix), (BT_PV));
                         break;
-                    case (uint)(EBlocks_BT.MSGL):
+                    case (uint)(8):
                         macrostring = String.Format("{0},{1}", (prefix), (BT_MSGL));
                         break;
-                    case (uint)(EBlocks_BT.MSG):
+                    case (uint)(9):
                         macrostring = String.Format("{0},{1}", (prefix), (BT_MSG));
                         break;
                     default:

@@ -373,7 +373,7 @@ namespace EPATimpProtocol_V8
             String configBeginning;
             // The prefix is the property type number followed by the ID; with ID 1 it reads
             // "<type>,1," before each line.
-            configBeginning = String.Format("{0},{1},", (UInt16)C1Commands.CmdInterface.ConfigPropertyTypeEnum.FACTORYDEFAULT_PROPERTY, ID);
+            configBeginning = String.Format("{0},{1},", (UInt16)0, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -384,17 +384,17 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(string configBeginning, ref String configString)
         {
             #region tag GetEPAConfigStringX-Code
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Commands.CmdInterface.ConfigBitEnum.VALUE_BIT, (UInt16)0, FACTORYDEFAULT_BXNL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Commands.CmdInterface.ConfigBitEnum.VALUE_BIT, (UInt16)1, FACTORYDEFAULT_BXN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Commands.CmdInterface.ConfigBitEnum.VALUE_BIT, (UInt16)2, FACTORYDEFAULT_MSGL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)C1Commands.CmdInterface.ConfigBitEnum.VALUE_BIT, (UInt16)3, FACTORYDEFAULT_MSG);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, FACTORYDEFAULT_BXNL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, FACTORYDEFAULT_BXN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, FACTORYDEFAULT_MSGL);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, FACTORYDEFAULT_MSG);
             #endregion // tag GetEPAConfigStringX-Code
         }
 
         public virtual void GetEPAGroupConfigString(ref String configString)
         {
             #region tag GetEPAGroupConfigString
-            configString = String.Format("{0},{1}", (UInt16)C1Commands.CmdInterface.ConfigPropertyTypeEnum.FACTORYDEFAULT_PROPERTY, ID);
+            configString = String.Format("{0},{1}", (UInt16)0, ID);
             #endregion // tag GetEPAGroupConfigString
         }
        

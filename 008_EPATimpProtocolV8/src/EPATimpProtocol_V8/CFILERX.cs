@@ -177,11 +177,11 @@ namespace EPATimpProtocol_V8
                     decimal v = value;
 
                     // Check for value limits in case of numbers
-                    if (v > 9999 as decimal? as decimal? as decimal?)
+                    if (v > 9999)
                     {
                         v = 9999.000m;
                     }
-                    if (v < -999 as decimal? as decimal? as decimal?)
+                    if (v < -999)
                     {
                         v = -999.000m;
                     }
@@ -238,13 +238,13 @@ namespace EPATimpProtocol_V8
                     decimal v = value;
 
                     // Check for value limits in case of numbers
-                    if (v > 99 as decimal? as decimal? as decimal?)
+                    if (v > 99)
                     {
                         // Range for FT is -9 to 99. Its whole part never needs more than 2
                         // characters, the field's MaxParameterSize.
                         v = 99.000m;
                     }
-                    if (v < -9 as decimal? as decimal? as decimal?)
+                    if (v < -9)
                     {
                         v = -9.000m;
                     }
@@ -273,13 +273,13 @@ namespace EPATimpProtocol_V8
                     decimal v = value;
 
                     // Check for value limits in case of numbers
-                    if (v > 99999 as decimal? as decimal? as decimal?)
+                    if (v > 99999)
                     {
                         // Range for MAXSEQ is -9999 to 99999. Its whole part fits the 5-character
                         // MaxParameterSize.
                         v = 99999.000m;
                     }
-                    if (v < -9999 as decimal? as decimal? as decimal?)
+                    if (v < -9999)
                     {
                         v = -9999.000m;
                     }
@@ -308,12 +308,12 @@ namespace EPATimpProtocol_V8
                     decimal v = value;
 
                     // Check for value limits in case of numbers
-                    if (v > 99999 as decimal? as decimal? as decimal?)
+                    if (v > 99999)
                     {
                         // SEQ uses the same range and size as MAXSEQ.
                         v = 99999.000m;
                     }
-                    if (v < -9999 as decimal? as decimal? as decimal?)
+                    if (v < -9999)
                     {
                         v = -9999.000m;
                     }
@@ -342,13 +342,13 @@ namespace EPATimpProtocol_V8
                     decimal v = value;
 
                     // Check for value limits in case of numbers
-                    if (v > 9999 as decimal? as decimal? as decimal?)
+                    if (v > 9999)
                     {
                         // The length fields BXNL, MD5L, FSIZEL, FNL, PVL and MSGL all use -999 to
                         // 9999, which fits their MaxParameterSize of 4.
                         v = 9999.000m;
                     }
-                    if (v < -999 as decimal? as decimal? as decimal?)
+                    if (v < -999)
                     {
                         v = -999.000m;
                     }
@@ -400,11 +400,11 @@ namespace EPATimpProtocol_V8
                     decimal v = value;
 
                     // Check for value limits in case of numbers
-                    if (v > 9999 as decimal? as decimal? as decimal?)
+                    if (v > 9999)
                     {
                         v = 9999.000m;
                     }
-                    if (v < -999 as decimal? as decimal? as decimal?)
+                    if (v < -999)
                     {
                         v = -999.000m;
                     }
@@ -456,11 +456,11 @@ namespace EPATimpProtocol_V8
                     decimal v = value;
 
                     // Check for value limits in case of numbers
-                    if (v > 9999 as decimal? as decimal? as decimal?)
+                    if (v > 9999)
                     {
                         v = 9999.000m;
                     }
-                    if (v < -999 as decimal? as decimal? as decimal?)
+                    if (v < -999)
                     {
                         v = -999.000m;
                     }
@@ -512,11 +512,11 @@ namespace EPATimpProtocol_V8
                     decimal v = value;
 
                     // Check for value limits in case of numbers
-                    if (v > 9999 as decimal? as decimal? as decimal?)
+                    if (v > 9999)
                     {
                         v = 9999.000m;
                     }
-                    if (v < -999 as decimal? as decimal? as decimal?)
+                    if (v < -999)
                     {
                         v = -999.000m;
                     }
@@ -568,11 +568,11 @@ namespace EPATimpProtocol_V8
                     decimal v = value;
 
                     // Check for value limits in case of numbers
-                    if (v > 9999 as decimal? as decimal? as decimal?)
+                    if (v > 9999)
                     {
                         v = 9999.000m;
                     }
-                    if (v < -999 as decimal? as decimal? as decimal?)
+                    if (v < -999)
                     {
                         v = -999.000m;
                     }
@@ -621,13 +621,13 @@ namespace EPATimpProtocol_V8
                     uint v = value;
 
                     // Check for value limits in case of numbers
-                    if (v > 4294967040 as uint? as uint? as uint?)
+                    if (v > 4294967040)
                     {
                         // IDs are clamped to 4294967040: 4294967295 is stored as 4294967040.
                         v = 4294967040;
                     }
 
-                    if (v < 0 as uint? as uint? as uint?)
+                    if (v < 0)
                     {
                         v = 0;
                     }
@@ -1526,11 +1526,11 @@ namespace EPATimpProtocol_V8
             bool valid = true;
             // Bounds are compared in thousandths as 64-bit integers: 9999 becomes 9999000.
             // Convert.ToInt64 rounds, so fractions below 0.0005 are lost before the comparison.
-            if (Convert.ToInt64(filerx_bxnl * 1000) < Convert.ToInt64((-999 as decimal? as decimal? as decimal?)*1000) || Convert.ToInt64(filerx_bxnl * 1000) > Convert.ToInt64((9999 as decimal? as decimal? as decimal?)*1000))
+            if (Convert.ToInt64(filerx_bxnl * 1000) < Convert.ToInt64((-999)*1000) || Convert.ToInt64(filerx_bxnl * 1000) > Convert.ToInt64((9999)*1000))
             {
                 valid = false;
             }
-            else if (Convert.ToInt64(filerx_bxnl * 1000) % Convert.ToInt64(10) != 0 && filerx_bxnl != 9999 as decimal? as decimal? as decimal?)
+            else if (Convert.ToInt64(filerx_bxnl * 1000) % Convert.ToInt64(10) != 0 && filerx_bxnl != 9999)
             {
                 // Reached when the value is not a multiple of 0.01. Example: 1.005 gives 1005, and
                 // 1005 % 10 = 5. The upper bound itself is exempt from this check.
@@ -1551,11 +1551,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidFILERX_FT(decimal filerx_ft)
         {
             bool valid = true;
-            if (Convert.ToInt64(filerx_ft * 1000) < Convert.ToInt64((-9 as decimal? as decimal? as decimal?)*1000) || Convert.ToInt64(filerx_ft * 1000) > Convert.ToInt64((99 as decimal? as decimal? as decimal?)*1000))
+            if (Convert.ToInt64(filerx_ft * 1000) < Convert.ToInt64((-9)*1000) || Convert.ToInt64(filerx_ft * 1000) > Convert.ToInt64((99)*1000))
             {
                 valid = false;
             }
-            else if (Convert.ToInt64(filerx_ft * 1000) % Convert.ToInt64(10) != 0 && filerx_ft != 99 as decimal? as decimal? as decimal?)
+            else if (Convert.ToInt64(filerx_ft * 1000) % Convert.ToInt64(10) != 0 && filerx_ft != 99)
             {
                 valid = false;
             }
@@ -1564,11 +1564,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidFILERX_MAXSEQ(decimal filerx_maxseq)
         {
             bool valid = true;
-            if (Convert.ToInt64(filerx_maxseq * 1000) < Convert.ToInt64((-9999 as decimal? as decimal? as decimal?)*1000) || Convert.ToInt64(filerx_maxseq * 1000) > Convert.ToInt64((99999 as decimal? as decimal? as decimal?)*1000))
+            if (Convert.ToInt64(filerx_maxseq * 1000) < Convert.ToInt64((-9999)*1000) || Convert.ToInt64(filerx_maxseq * 1000) > Convert.ToInt64((99999)*1000))
             {
                 valid = false;
             }
-            else if (Convert.ToInt64(filerx_maxseq * 1000) % Convert.ToInt64(10) != 0 && filerx_maxseq != 99999 as decimal? as decimal? as decimal?)
+            else if (Convert.ToInt64(filerx_maxseq * 1000) % Convert.ToInt64(10) != 0 && filerx_maxseq != 99999)
             {
                 valid = false;
             }
@@ -1577,11 +1577,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidFILERX_SEQ(decimal filerx_seq)
         {
             bool valid = true;
-            if (Convert.ToInt64(filerx_seq * 1000) < Convert.ToInt64((-9999 as decimal? as decimal? as decimal?)*1000) || Convert.ToInt64(filerx_seq * 1000) > Convert.ToInt64((99999 as decimal? as decimal? as decimal?)*1000))
+            if (Convert.ToInt64(filerx_seq * 1000) < Convert.ToInt64((-9999)*1000) || Convert.ToInt64(filerx_seq * 1000) > Convert.ToInt64((99999)*1000))
             {
                 valid = false;
             }
-            else if (Convert.ToInt64(filerx_seq * 1000) % Convert.ToInt64(10) != 0 && filerx_seq != 99999 as decimal? as decimal? as decimal?)
+            else if (Convert.ToInt64(filerx_seq * 1000) % Convert.ToInt64(10) != 0 && filerx_seq != 99999)
             {
                 valid = false;
             }
@@ -1590,11 +1590,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidFILERX_MD5L(decimal filerx_md5l)
         {
             bool valid = true;
-            if (Convert.ToInt64(filerx_md5l * 1000) < Convert.ToInt64((-999 as decimal? as decimal? as decimal?)*1000) || Convert.ToInt64(filerx_md5l * 1000) > Convert.ToInt64((9999 as decimal? as decimal? as decimal?)*1000))
+            if (Convert.ToInt64(filerx_md5l * 1000) < Convert.ToInt64((-999)*1000) || Convert.ToInt64(filerx_md5l * 1000) > Convert.ToInt64((9999)*1000))
             {
                 valid = false;
             }
-            else if (Convert.ToInt64(filerx_md5l * 1000) % Convert.ToInt64(10) != 0 && filerx_md5l != 9999 as decimal? as decimal? as decimal?)
+            else if (Convert.ToInt64(filerx_md5l * 1000) % Convert.ToInt64(10) != 0 && filerx_md5l != 9999)
             {
                 valid = false;
             }
@@ -1612,11 +1612,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidFILERX_FSIZEL(decimal filerx_fsizel)
         {
             bool valid = true;
-            if (Convert.ToInt64(filerx_fsizel * 1000) < Convert.ToInt64((-999 as decimal? as decimal? as decimal?)*1000) || Convert.ToInt64(filerx_fsizel * 1000) > Convert.ToInt64((9999 as decimal? as decimal? as decimal?)*1000))
+            if (Convert.ToInt64(filerx_fsizel * 1000) < Convert.ToInt64((-999)*1000) || Convert.ToInt64(filerx_fsizel * 1000) > Convert.ToInt64((9999)*1000))
             {
                 valid = false;
             }
-            else if (Convert.ToInt64(filerx_fsizel * 1000) % Convert.ToInt64(10) != 0 && filerx_fsizel != 9999 as decimal? as decimal? as decimal?)
+            else if (Convert.ToInt64(filerx_fsizel * 1000) % Convert.ToInt64(10) != 0 && filerx_fsizel != 9999)
             {
                 valid = false;
             }
@@ -1634,11 +1634,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidFILERX_FNL(decimal filerx_fnl)
         {
             bool valid = true;
-            if (Convert.ToInt64(filerx_fnl * 1000) < Convert.ToInt64((-999 as decimal? as decimal? as decimal?)*1000) || Convert.ToInt64(filerx_fnl * 1000) > Convert.ToInt64((9999 as decimal? as decimal? as decimal?)*1000))
+            if (Convert.ToInt64(filerx_fnl * 1000) < Convert.ToInt64((-999)*1000) || Convert.ToInt64(filerx_fnl * 1000) > Convert.ToInt64((9999)*1000))
             {
                 valid = false;
             }
-            else if (Convert.ToInt64(filerx_fnl * 1000) % Convert.ToInt64(10) != 0 && filerx_fnl != 9999 as decimal? as decimal? as decimal?)
+            else if (Convert.ToInt64(filerx_fnl * 1000) % Convert.ToInt64(10) != 0 && filerx_fnl != 9999)
             {
                 valid = false;
             }
@@ -1656,11 +1656,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidFILERX_PVL(decimal filerx_pvl)
         {
             bool valid = true;
-            if (Convert.ToInt64(filerx_pvl * 1000) < Convert.ToInt64((-999 as decimal? as decimal? as decimal?)*1000) || Convert.ToInt64(filerx_pvl * 1000) > Convert.ToInt64((9999 as decimal? as decimal? as decimal?)*1000))
+            if (Convert.ToInt64(filerx_pvl * 1000) < Convert.ToInt64((-999)*1000) || Convert.ToInt64(filerx_pvl * 1000) > Convert.ToInt64((9999)*1000))
             {
                 valid = false;
             }
-            else if (Convert.ToInt64(filerx_pvl * 1000) % Convert.ToInt64(10) != 0 && filerx_pvl != 9999 as decimal? as decimal? as decimal?)
+            else if (Convert.ToInt64(filerx_pvl * 1000) % Convert.ToInt64(10) != 0 && filerx_pvl != 9999)
             {
                 valid = false;
             }
@@ -1678,11 +1678,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidFILERX_MSGL(decimal filerx_msgl)
         {
             bool valid = true;
-            if (Convert.ToInt64(filerx_msgl * 1000) < Convert.ToInt64((-999 as decimal? as decimal? as decimal?)*1000) || Convert.ToInt64(filerx_msgl * 1000) > Convert.ToInt64((9999 as decimal? as decimal? as decimal?)*1000))
+            if (Convert.ToInt64(filerx_msgl * 1000) < Convert.ToInt64((-999)*1000) || Convert.ToInt64(filerx_msgl * 1000) > Convert.ToInt64((9999)*1000))
             {
                 valid = false;
             }
-            else if (Convert.ToInt64(filerx_msgl * 1000) % Convert.ToInt64(10) != 0 && filerx_msgl != 9999 as decimal? as decimal? as decimal?)
+            else if (Convert.ToInt64(filerx_msgl * 1000) % Convert.ToInt64(10) != 0 && filerx_msgl != 9999)
             {
                 valid = false;
             }
@@ -1700,11 +1700,11 @@ namespace EPATimpProtocol_V8
         protected bool IsValidID(uint id)
         {
             bool valid = true;
-            if (id < 0 as uint? as uint? as uint? || id > 4294967040 as uint? as uint? as uint?)
+            if (id < 0 || id > 4294967040)
             {
                 valid = false;
             }
-            else if (id % 1 != 0 as uint? as uint? as uint? && id != 4294967040 as uint? as uint? as uint?)
+            else if (id % 1 != 0 && id != 4294967040)
             {
                 valid = false;
             }

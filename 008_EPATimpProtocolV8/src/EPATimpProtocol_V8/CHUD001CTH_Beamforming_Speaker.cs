@@ -255,7 +255,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)ESubGroupID.UD0_RX90_Beamforming_Speaker, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)51, ID);
             // This block's own overload appends nothing, so only the sub-blocks add text.
             GetEPAConfigString(configBeginning, ref configString);
             _HUD001CTH_Beamforming_SpeakerLEVEL.GetEPAConfigString(configBeginning, ref configString);
@@ -278,7 +278,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)ESubGroupID.UD0_RX90_Beamforming_Speaker, ID);
+            configString = string.Format("{0},{1}", (ushort)51, ID);
         }
 
         /// <summary>
@@ -295,33 +295,33 @@ namespace EPATimpProtocol_V8
             switch (subBlockNumber)
             {
                 // The block itself has no macro parameters of its own.
-                case (uint)ESubGroupID.UD0_RX90_Beamforming_Speaker:
+                case (uint)51:
                     break;
-                case (uint)ESubGroupID.UD1_RX90_Beamforming_SpeakerLEVEL:
+                case (uint)1:
                     _HUD001CTH_Beamforming_SpeakerLEVEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)ESubGroupID.UD2_RX90_Beamforming_SpeakerFILTER_1:
+                case (uint)2:
                     _HUD001CTH_Beamforming_SpeakerFILTER_1.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)ESubGroupID.UD3_RX90_Beamforming_SpeakerFILTER_2:
+                case (uint)3:
                     _HUD001CTH_Beamforming_SpeakerFILTER_2.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)ESubGroupID.UD4_RX90_Beamforming_SpeakerFILTER_3:
+                case (uint)4:
                     _HUD001CTH_Beamforming_SpeakerFILTER_3.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)ESubGroupID.UD5_RX90_Beamforming_SpeakerFILTER_4:
+                case (uint)5:
                     _HUD001CTH_Beamforming_SpeakerFILTER_4.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)ESubGroupID.UD6_RX90_Beamforming_SpeakerINPUT_CHANNEL:
+                case (uint)6:
                     _HUD001CTH_Beamforming_SpeakerINPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)ESubGroupID.UD7_RX90_Beamforming_SpeakerOUTPUT_CHANNEL:
+                case (uint)7:
                     _HUD001CTH_Beamforming_SpeakerOUTPUT_CHANNEL.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)ESubGroupID.UD8_RX90_Beamforming_SpeakerEBUSS:
+                case (uint)8:
                     _HUD001CTH_Beamforming_SpeakerEBUSS.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case (uint)ESubGroupID.UD9_RX90_Beamforming_SpeakerEXP:
+                case (uint)9:
                     _HUD001CTH_Beamforming_SpeakerEXP.GetEPAMacroString(macroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                     break;
             }

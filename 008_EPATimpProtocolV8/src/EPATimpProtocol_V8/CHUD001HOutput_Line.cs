@@ -247,7 +247,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString) //without root information
         {
-            string _configBeginning = string.Format("{0},{1},", C1EParameterIDToFunctionCode.FC_Output_Point_Root, ID);
+            string _configBeginning = string.Format("{0},{1},", 40, ID);
 
             GetEPAConfigString(_configBeginning, ref configString);
 
@@ -263,12 +263,12 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", C1EParameterIDToFunctionCode.FC_Output_Point_Root, ID);
+            configString = string.Format("{0},{1}", 40, ID);
         }
 
         /// <summary>
         /// Adds prefix, sub-block and parameter number, then passes the request to the matching
-        /// sub-block. Root, VU, join-fader and 48 kHz limiter codes return an empty string.
+        /// sub-block. The root code and unknown codes return an empty string.
         /// </summary>
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
@@ -277,23 +277,20 @@ namespace EPATimpProtocol_V8
             string _macroprefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             switch (subBlockNumber)
             {
-                case C1EParameterIDToFunctionCode.FC_Vu:
-                case C1EParameterIDToFunctionCode.FC_JoinFader:
-                case C1EParameterIDToFunctionCode.FC_Output_Point_Root:
+                case 40:
                     break;
-                case C1EParameterIDToFunctionCode.FC_Level:
+                case 1:
                     _HUD001HOutput_LineLEVEL.GetEPAMacroString(_macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case C1EParameterIDToFunctionCode.FC_Graphic_EQ:
+                case 6:
                     _HUD001HOutput_LineGRAPHICEQ.GetEPAMacroString(_macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case C1EParameterIDToFunctionCode.FC_Limiter:
+                case 7:
                     _HUD001HOutput_LineLIMITER.GetEPAMacroString(_macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case C1EParameterIDToFunctionCode.FC_EBUSS:
+                case 10:
                     _HUD001HOutput_LineEBUSS.GetEPAMacroString(_macroprefix, subBlockNumber, parameterNumber, ref macrostring);
                     break;
-                case C1EParameterIDToFunctionCode.FC_Limiter48KHz:
                 default:
                     break;
             }

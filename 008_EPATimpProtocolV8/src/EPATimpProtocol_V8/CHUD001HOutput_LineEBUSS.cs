@@ -204,7 +204,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString) //without root information
         {
-            string _configBeginning = string.Format("{0},{1},", C1EParameterIDToFunctionCode.FC_EBUSS, ID);
+            string _configBeginning = string.Format("{0},{1},", 10, ID);
 
             GetEPAConfigString(_configBeginning, ref configString);
         }
@@ -216,12 +216,12 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, C1EParameterIDToFunctionCode.FC_EBUSS, HUD001HOutput_LineEBUSS_EBUSS_REF_CHAN_ParameterNumber, HUD001HOutput_LineEBUSS_EBUSS_REF_CHAN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 10, HUD001HOutput_LineEBUSS_EBUSS_REF_CHAN_ParameterNumber, HUD001HOutput_LineEBUSS_EBUSS_REF_CHAN);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", C1EParameterIDToFunctionCode.FC_EBUSS, ID);
+            configString = string.Format("{0},{1}", 10, ID);
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace EPATimpProtocol_V8
 
             string _macroprefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if (subBlockNumber == C1EParameterIDToFunctionCode.FC_EBUSS)
+            if (subBlockNumber == 10)
             {
                 switch (parameterNumber)
                 {

@@ -326,7 +326,7 @@ namespace EPATimpProtocol_V8
      /// </summary>
      public virtual void GetEPAConfigString(ref String configString)
      {
-        String configBeginning = String.Format("{0},{1},", (UInt16)(OBJECT_TYPE)OBJECT_TYPE.HUD001HSpeaker, ID);
+        String configBeginning = String.Format("{0},{1},", (UInt16)41, ID);
 
         GetEPAConfigString(configBeginning, ref configString);
         HUD001HSpeakerLEVEL.GetEPAConfigString(configBeginning, ref configString);
@@ -342,7 +342,7 @@ namespace EPATimpProtocol_V8
      public virtual void GetEPAGroupConfigString(ref String configString)
      {
         // Overwrites configString rather than appending to it.
-        configString = String.Format("{0},{1}", (UInt16)(OBJECT_TYPE)OBJECT_TYPE.HUD001HSpeaker, ID);
+        configString = String.Format("{0},{1}", (UInt16)41, ID);
      }
 
      /// <summary>
@@ -354,7 +354,7 @@ namespace EPATimpProtocol_V8
         macrostring = String.Empty;
 
         String parameterMacroBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-        if(!(subBlockNumber == (UInt32)OBJECT_TYPE.HUD001HSpeaker))
+        if(!(subBlockNumber == (UInt32)41))
         {   
            switch (subBlockNumber)
            {   
@@ -373,7 +373,7 @@ namespace EPATimpProtocol_V8
                  HUD001HSpeakerLIMITER.GetEPAMacroString(parameterMacroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                  break;
               }
-              case (UInt32)SUBBLOCK_NUMBER.HUD001HSpeakerEBUSS:
+              case (UInt32)10:
               {
                  HUD001HSpeakerEBUSS.GetEPAMacroString(parameterMacroBeginning, subBlockNumber, parameterNumber, ref macrostring);
                  break;

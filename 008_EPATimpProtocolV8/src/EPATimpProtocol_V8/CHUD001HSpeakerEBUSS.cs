@@ -288,7 +288,7 @@ namespace EPATimpProtocol_V8
 
      public virtual void GetEPAConfigString(ref String configString)
      {
-        String configBeginning = String.Format("{0},{1},", (UInt16)(SUBBLOCK_NUMBER)SUBBLOCK_NUMBER.HUD001HSpeakerEBUSS, ID);
+        String configBeginning = String.Format("{0},{1},", (UInt16)10, ID);
 
         GetEPAConfigString(configBeginning, ref configString);
      }
@@ -299,12 +299,12 @@ namespace EPATimpProtocol_V8
      /// </summary>
      public virtual void GetEPAConfigString(String configBeginning, ref String configString)
      {
-        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)SUBBLOCK_NUMBER.HUD001HSpeakerEBUSS, (UInt16)CHUD001HSpeakerEBUSS.HUD001HSpeakerEBUSS_EBUSS_REF_CHAN_ParameterNumber, HUD001HSpeakerEBUSS_EBUSS_REF_CHAN);
+        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)10, (UInt16)CHUD001HSpeakerEBUSS.HUD001HSpeakerEBUSS_EBUSS_REF_CHAN_ParameterNumber, HUD001HSpeakerEBUSS_EBUSS_REF_CHAN);
      }
 
      public virtual void GetEPAGroupConfigString(ref String configString)
      {
-        configString = String.Format("{0},{1}", (UInt16)(SUBBLOCK_NUMBER)SUBBLOCK_NUMBER.HUD001HSpeakerEBUSS, ID);
+        configString = String.Format("{0},{1}", (UInt16)10, ID);
      }
 
      /// <summary>
@@ -316,7 +316,7 @@ namespace EPATimpProtocol_V8
         macrostring = String.Empty;
 
         String parameterMacroBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-        if(subBlockNumber == (UInt32)SUBBLOCK_NUMBER.HUD001HSpeakerEBUSS)
+        if(subBlockNumber == (UInt32)10)
         {   
            if (parameterNumber == CHUD001HSpeakerEBUSS.HUD001HSpeakerEBUSS_EBUSS_REF_CHAN_ParameterNumber)
            {

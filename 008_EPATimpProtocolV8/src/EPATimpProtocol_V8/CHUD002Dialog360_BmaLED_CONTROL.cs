@@ -696,7 +696,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString( ref string configString )
         {
             // The ID is written in decimal, so block number B and ID 7 give the prefix "B,7,".
-            string configBeginning = string.Format( "{0},{1},", (UInt16)EPATimpAllSupportedBlocks.BMALEDCONTROLSBLOCK, this.ID );
+            string configBeginning = string.Format( "{0},{1},", (UInt16)4, this.ID );
             GetEPAConfigString( configBeginning, ref configString );
         }
 
@@ -710,12 +710,12 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString( string configBeginning, ref string configString )
         {
-            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPATimpAllSupportedBlocks.BMALEDCONTROLSBLOCK, ((UInt16) 1), this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_COLOR );
-            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPATimpAllSupportedBlocks.BMALEDCONTROLSBLOCK, ((UInt16) 2), this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_COLOR );
-            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPATimpAllSupportedBlocks.BMALEDCONTROLSBLOCK, ((UInt16) 3), this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS );
-            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPATimpAllSupportedBlocks.BMALEDCONTROLSBLOCK, ((UInt16) 4), this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS );
-            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPATimpAllSupportedBlocks.BMALEDCONTROLSBLOCK, ((UInt16) 5), this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BLINK );
-            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)EPATimpAllSupportedBlocks.BMALEDCONTROLSBLOCK, ((UInt16) 6), this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BLINK );
+            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, ((UInt16) 1), this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_COLOR );
+            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, ((UInt16) 2), this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_COLOR );
+            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, ((UInt16) 3), this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS );
+            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, ((UInt16) 4), this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS );
+            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, ((UInt16) 5), this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_MUTE_BLINK );
+            configString += string.Format( "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)4, ((UInt16) 6), this.HUD002Dialog360_BmaLED_CONTROL_LED_CONTROL_UNMUTE_BLINK );
         }
 
         /// <summary>
@@ -723,7 +723,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString ( ref string configString )
         {
-            configString = string.Format("{0},{1}", (UInt16)EPATimpAllSupportedBlocks.BMALEDCONTROLSBLOCK, this.ID);
+            configString = string.Format("{0},{1}", (UInt16)4, this.ID);
         }
         /// <summary>
         /// The output is reset to empty first. It stays empty when subBlockNumber is not this block
@@ -734,7 +734,7 @@ namespace EPATimpProtocol_V8
         {
             macrostring = string.Empty;
             string buildString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if(subBlockNumber == (UInt16)EPATimpAllSupportedBlocks.BMALEDCONTROLSBLOCK)
+            if(subBlockNumber == (UInt16)4)
             {
                 switch(parameterNumber)
                 {               

@@ -310,7 +310,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(ref string configString)
         {
             // The prefix is the root block and then the ID, each followed by a comma.
-            string configBeginning = string.Format("{0},{1},", (ushort)EPAIntPropRootBlocks.HUD002Dialog360_SpeakerEBUSSPropRootBlock, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)8, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -323,15 +323,15 @@ namespace EPATimpProtocol_V8
             // Each line holds the root block, the parameter number and the value, and ends in
             // CRLF. With root block R, ID 7 and channel 12, this line reads "R,7,R,1,12\r\n". Only
             // the two channels are written; ID, label and type are not.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAIntPropRootBlocks.HUD002Dialog360_SpeakerEBUSSPropRootBlock, HUD002Dialog360_SpeakerEBUSS_EBUSS_CHAN_ParameterNumber, HUD002Dialog360_SpeakerEBUSS_EBUSS_CHAN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPAIntPropRootBlocks.HUD002Dialog360_SpeakerEBUSSPropRootBlock, HUD002Dialog360_SpeakerEBUSS_EBUSS_REF_CHAN_ParameterNumber, HUD002Dialog360_SpeakerEBUSS_EBUSS_REF_CHAN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, HUD002Dialog360_SpeakerEBUSS_EBUSS_CHAN_ParameterNumber, HUD002Dialog360_SpeakerEBUSS_EBUSS_CHAN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)8, HUD002Dialog360_SpeakerEBUSS_EBUSS_REF_CHAN_ParameterNumber, HUD002Dialog360_SpeakerEBUSS_EBUSS_REF_CHAN);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // This assigns instead of appending, so it replaces whatever configString held. With
             // root block R and ID 7 the result is "R,7".
-            configString = string.Format("{0},{1}", (ushort)EPAIntPropRootBlocks.HUD002Dialog360_SpeakerEBUSSPropRootBlock, ID);
+            configString = string.Format("{0},{1}", (ushort)8, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -342,7 +342,7 @@ namespace EPATimpProtocol_V8
             
             string baseString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if (subBlockNumber == (ushort)EPAIntPropRootBlocks.HUD002Dialog360_SpeakerEBUSSPropRootBlock)
+            if (subBlockNumber == (ushort)8)
             {
                 if(parameterNumber == 1)
                 {
@@ -698,7 +698,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)EPAIntPropRootBlocks.HUD002Dialog360_SpeakerEXPPropRootBlock, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)9, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -708,7 +708,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)EPAIntPropRootBlocks.HUD002Dialog360_SpeakerEXPPropRootBlock, ID);
+            configString = string.Format("{0},{1}", (ushort)9, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -717,7 +717,7 @@ namespace EPATimpProtocol_V8
             
             string baseString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if (subBlockNumber == (ushort)EPAIntPropRootBlocks.HUD002Dialog360_SpeakerEXPPropRootBlock)
+            if (subBlockNumber == (ushort)9)
             {
             }
 

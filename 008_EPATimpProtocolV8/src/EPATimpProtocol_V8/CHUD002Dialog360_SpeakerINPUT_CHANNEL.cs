@@ -227,8 +227,8 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAConfigString(ref string configString)
 		{
 			// With ID 7 and channel number 3 this yields "N,7,N,1,3" plus CRLF, where N is the
-			// numeric value of EPADataSetEnum.HUD002Dialog360_SpeakerINPUT_CHANNEL.
-			string configBeginning = string.Format("{0},{1},", (ushort)EPADataSetEnum.HUD002Dialog360_SpeakerINPUT_CHANNEL, this.ID);
+			// INPUT_CHANNEL sub-block number.
+			string configBeginning = string.Format("{0},{1},", (ushort)6, this.ID);
 			GetEPAConfigString( configBeginning, ref configString);
 		}
 
@@ -236,12 +236,12 @@ namespace EPATimpProtocol_V8
 		{
 			// This appends rather than replaces, so several lines can be collected in one string;
 			// each line ends with CRLF.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)EPADataSetEnum.HUD002Dialog360_SpeakerINPUT_CHANNEL, (ushort)1, this.HUD002Dialog360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)1, this.HUD002Dialog360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
 		}
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// Unlike the config string methods, this overwrites configString.
-			configString = string.Format("{0},{1}", ( ushort )EPADataSetEnum.HUD002Dialog360_SpeakerINPUT_CHANNEL, this.ID);
+			configString = string.Format("{0},{1}", (ushort)6, this.ID);
 		}
 
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
@@ -249,7 +249,7 @@ namespace EPATimpProtocol_V8
 			macrostring = string.Empty;
 			string tempstring = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-			if ( subBlockNumber == (ushort)EPADataSetEnum.HUD002Dialog360_SpeakerINPUT_CHANNEL )
+			if ( subBlockNumber == (ushort)6 )
 			{
 				if ( parameterNumber == 1 )
 				{

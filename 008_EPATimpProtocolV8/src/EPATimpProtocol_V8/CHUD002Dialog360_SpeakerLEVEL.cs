@@ -486,19 +486,19 @@ namespace EPATimpProtocol_V8
             // create the default beginning header
             string header = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Only the gain sub block produces text; any other sub block leaves macrostring empty.
-            // Casting an unlisted number to the enum does not throw; it just falls to default. The
+            // An unlisted number just falls to default. The
             // result is "prefix,value", for example prefix "M" with gain -6.5 gives "M,-6.5".
-            switch ((C1.PacketBuilders.HUD002Dialog360_SpeakerLEVEL.PacketBuilder.SubBlockNumber)subBlockNumber)
+            switch (subBlockNumber)
             {
-                case C1.PacketBuilders.HUD002Dialog360_SpeakerLEVEL.PacketBuilder.SubBlockNumber.HUD002Dialog360_SpeakerLEVEL_LEVEL_GAIN:
-                    switch ((C1.PacketBuilders.HUD002Dialog360_SpeakerLEVEL.PacketBuilder.ParameterNumber)parameterNumber)
+                case 1:
+                    switch (parameterNumber)
                     {
-                        case C1.PacketBuilders.HUD002Dialog360_SpeakerLEVEL.PacketBuilder.ParameterNumber.HUD002Dialog360_SpeakerLEVEL_LEVEL_GAIN: macrostring = String.Format("{0},{1}", prefix, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_GAIN); break;
-                        case C1.PacketBuilders.HUD002Dialog360_SpeakerLEVEL.PacketBuilder.ParameterNumber.HUD002Dialog360_SpeakerLEVEL_LEVEL_MUTE: macrostring = String.Format("{0},{1}", prefix, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MUTE); break;
-                        case C1.PacketBuilders.HUD002Dialog360_SpeakerLEVEL.PacketBuilder.ParameterNumber.HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY: macrostring = String.Format("{0},{1}", prefix, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY); break;
-                        case C1.PacketBuilders.HUD002Dialog360_SpeakerLEVEL.PacketBuilder.ParameterNumber.HUD002Dialog360_SpeakerLEVEL_LEVEL_MAX_GAIN: macrostring = String.Format("{0},{1}", prefix, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MAX_GAIN); break;
-                        case C1.PacketBuilders.HUD002Dialog360_SpeakerLEVEL.PacketBuilder.ParameterNumber.HUD002Dialog360_SpeakerLEVEL_LEVEL_MIN_GAIN: macrostring = String.Format("{0},{1}", prefix, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MIN_GAIN); break;
-                        case C1.PacketBuilders.HUD002Dialog360_SpeakerLEVEL.PacketBuilder.ParameterNumber.HUD002Dialog360_SpeakerLEVEL_LEVEL_LABEL: macrostring = String.Format("{0},{1}", prefix, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_LABEL); break;
+                        case 1: macrostring = String.Format("{0},{1}", prefix, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_GAIN); break;
+                        case 2: macrostring = String.Format("{0},{1}", prefix, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MUTE); break;
+                        case 3: macrostring = String.Format("{0},{1}", prefix, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY); break;
+                        case 4: macrostring = String.Format("{0},{1}", prefix, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MAX_GAIN); break;
+                        case 5: macrostring = String.Format("{0},{1}", prefix, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MIN_GAIN); break;
+                        case 6: macrostring = String.Format("{0},{1}", prefix, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_LABEL); break;
                         default: break;
                     }
                     break;

@@ -441,17 +441,17 @@ namespace EPATimpProtocol_V8
             String pre = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             if (subBlockNumber == 0)
             {
-                switch ((LEVEL_PARSUBDEF)parameterNumber)
+                switch (parameterNumber)
                 {
                     default : { break;}
-			        case LEVEL_PARSUBDEF.TOV : { macrostring = String.Format("{0},{1}",prefix,LEVEL_TOV);break;}
-			        case LEVEL_PARSUBDEF.EPT : { macrostring = String.Format("{0},{1}",prefix,LEVEL_EPT);break;}
-			        case LEVEL_PARSUBDEF.EPN : { macrostring = String.Format("{0},{1}",prefix,LEVEL_EPN);break;}
-			        case LEVEL_PARSUBDEF.MT : { macrostring = String.Format("{0},{1}",prefix,LEVEL_MT);break;}
-			        case LEVEL_PARSUBDEF.PVL : { macrostring = String.Format("{0},{1}",prefix,LEVEL_PVL);break;}
-			        case LEVEL_PARSUBDEF.PV : { macrostring = String.Format("{0},{1}",prefix,LEVEL_PV);break;}
-			        case LEVEL_PARSUBDEF.MSGL : { macrostring = String.Format("{0},{1}",prefix,LEVEL_MSGL);break;}
-			        case LEVEL_PARSUBDEF.MSG : { macrostring = String.Format("{0},{1}",prefix,LEVEL_MSG);break;}
+			        case 0 : { macrostring = String.Format("{0},{1}",prefix,LEVEL_TOV);break;}
+			        case 1 : { macrostring = String.Format("{0},{1}",prefix,LEVEL_EPT);break;}
+			        case 2 : { macrostring = String.Format("{0},{1}",prefix,LEVEL_EPN);break;}
+			        case 3 : { macrostring = String.Format("{0},{1}",prefix,LEVEL_MT);break;}
+			        case 4 : { macrostring = String.Format("{0},{1}",prefix,LEVEL_PVL);break;}
+			        case 5 : { macrostring = String.Format("{0},{1}",prefix,LEVEL_PV);break;}
+			        case 6 : { macrostring = String.Format("{0},{1}",prefix,LEVEL_MSGL);break;}
+			        case 7 : { macrostring = String.Format("{0},{1}",prefix,LEVEL_MSG);break;}
                 }// switch
             }
         }// GetEPAMacroString

@@ -217,7 +217,7 @@ namespace EPATimpProtocol_V8
         {
             // Example with ID 5: each line begins "<StackDev>,5,", where <StackDev> is the numeric
             // sub-block code.
-            string configBeginning = string.Format("{0},{1},", (UInt16)CEPAConfig.EPAConfig_SubBlocks.StackDev, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)7, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -230,9 +230,9 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString = configString
-                + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CEPAConfig.EPAConfig_SubBlocks.StackDev, (UInt16)DISCOVERY_ID_ParameterNumber, DISCOVERY_ID);
+                + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)DISCOVERY_ID_ParameterNumber, DISCOVERY_ID);
             configString = configString
-                + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CEPAConfig.EPAConfig_SubBlocks.StackDev, (UInt16)DISCOVERY_VIRTUAL_ID_ParameterNumber, DISCOVERY_VIRTUAL_ID);
+                + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)7, (UInt16)DISCOVERY_VIRTUAL_ID_ParameterNumber, DISCOVERY_VIRTUAL_ID);
             
         }
         
@@ -241,7 +241,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (UInt16)CEPAConfig.EPAConfig_SubBlocks.StackDev, ID);
+            configString = string.Format("{0},{1}", (UInt16)7, ID);
         }
        
         /// <summary>
@@ -255,7 +255,7 @@ namespace EPATimpProtocol_V8
 
             switch (subBlockNumber)
             {
-                case (UInt32)CEPAConfig.EPAConfig_SubBlocks.StackDev:
+                case (UInt32)7:
                     switch (parameterNumber)
                     {
                         case UInt32 number when number == DISCOVERY_ID_ParameterNumber:

@@ -740,7 +740,7 @@ namespace EPATimpProtocol_V8
 		{
 			string configBeginning = 
 				string.Format("{0}{1}", 
-				((ushort)EPABlockMapping.eTIMP014Beamforming_MicFILTER_3), 
+				((ushort)12), 
 				",") + this.ID + ",";
 
 			GetEPAConfigString(configBeginning, ref configString);
@@ -754,39 +754,39 @@ namespace EPATimpProtocol_V8
 			// CRLF. One line is written per filter field, seven in all, and ID and the Rmr fields
 			// are not written.
 			configString += string.Format("{0}{1}{2}{3}{4}", 
-				configBeginning, ((UInt16)EPABlockSubStructMapping.eTIMP014Beamforming_MicFILTER_3_TYPE),
+				configBeginning, ((UInt16)12),
 				",",
-				(UInt16)EPAConfigParameterNumberMapping.eTIMP014Beamforming_MicFILTER_3_TYPE,
+				(UInt16)1,
 				"," + TIMP014Beamforming_MicFILTER_3_FILTER_3_TYPE + "\r\n");
 			configString += string.Format("{0}{1}{2}{3}{4}", 
-				configBeginning, ((UInt16)EPABlockSubStructMapping.eTIMP014Beamforming_MicFILTER_3_FCY),
+				configBeginning, ((UInt16)12),
 				",",
-				(UInt16)EPAConfigParameterNumberMapping.eTIMP014Beamforming_MicFILTER_3_FCY,
+				(UInt16)2,
 				"," + TIMP014Beamforming_MicFILTER_3_FILTER_3_FCY + "\r\n");
 			configString += string.Format("{0}{1}{2}{3}{4}", 
-				configBeginning, ((UInt16)EPABlockSubStructMapping.eTIMP014Beamforming_MicFILTER_3_GAIN),
+				configBeginning, ((UInt16)12),
 				",",
-				(UInt16)EPAConfigParameterNumberMapping.eTIMP014Beamforming_MicFILTER_3_GAIN,
+				(UInt16)3,
 				"," + TIMP014Beamforming_MicFILTER_3_FILTER_3_GAIN + "\r\n");
 			configString += string.Format("{0}{1}{2}{3}{4}", 
-				configBeginning, ((UInt16)EPABlockSubStructMapping.eTIMP014Beamforming_MicFILTER_3_SLOPE),
+				configBeginning, ((UInt16)12),
 				",",
-				(UInt16)EPAConfigParameterNumberMapping.eTIMP014Beamforming_MicFILTER_3_SLOPE,
+				(UInt16)4,
 				"," + TIMP014Beamforming_MicFILTER_3_FILTER_3_SLOPE + "\r\n");
 			configString += string.Format("{0}{1}{2}{3}{4}", 
-				configBeginning, ((UInt16)EPABlockSubStructMapping.eTIMP014Beamforming_MicFILTER_3_SFT),
+				configBeginning, ((UInt16)12),
 				",",
-				(UInt16)EPAConfigParameterNumberMapping.eTIMP014Beamforming_MicFILTER_3_SFT,
+				(UInt16)5,
 				"," + TIMP014Beamforming_MicFILTER_3_FILTER_3_SFT + "\r\n");
 			configString += string.Format("{0}{1}{2}{3}{4}", 
-				configBeginning, ((UInt16)EPABlockSubStructMapping.eTIMP014Beamforming_MicFILTER_3_BW),
+				configBeginning, ((UInt16)12),
 				",",
-				(UInt16)EPAConfigParameterNumberMapping.eTIMP014Beamforming_MicFILTER_3_BW,
+				(UInt16)6,
 				"," + TIMP014Beamforming_MicFILTER_3_FILTER_3_BW + "\r\n");
 			configString += string.Format("{0}{1}{2}{3}{4}", 
-				configBeginning, ((UInt16)EPABlockSubStructMapping.eTIMP014Beamforming_MicFILTER_3_ENABLE),
+				configBeginning, ((UInt16)12),
 				",",
-				(UInt16)EPAConfigParameterNumberMapping.eTIMP014Beamforming_MicFILTER_3_ENABLE,
+				(UInt16)7,
 				"," + TIMP014Beamforming_MicFILTER_3_FILTER_3_ENABLE + "\r\n");
 
 
@@ -798,7 +798,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			configString = string.Format("{0}{1}{2}", 
-				((ushort)EPABlockMapping.eTIMP014Beamforming_MicFILTER_3), 
+				((ushort)12), 
 				",", 
 				this.ID);
 		}
@@ -824,37 +824,37 @@ namespace EPATimpProtocol_V8
 			{					
 				switch (parameterNumber)
 				{
-					case (UInt32)EPAConfigParameterNumberMapping.eTIMP014Beamforming_MicFILTER_3_TYPE:
+					case (UInt32)1:
 					{
 						macrostring = string.Format("{0}{1}{2}", prefix, ",", TIMP014Beamforming_MicFILTER_3_FILTER_3_TYPE);
 						break;
 					}
-					case (UInt32)EPAConfigParameterNumberMapping.eTIMP014Beamforming_MicFILTER_3_FCY:
+					case (UInt32)2:
 					{
 						macrostring = string.Format("{0}{1}{2}", prefix, ",", TIMP014Beamforming_MicFILTER_3_FILTER_3_FCY);
 						break;
 					}
-					case (UInt32)EPAConfigParameterNumberMapping.eTIMP014Beamforming_MicFILTER_3_GAIN:
+					case (UInt32)3:
 					{
 						macrostring = string.Format("{0}{1}{2}", prefix, ",", TIMP014Beamforming_MicFILTER_3_FILTER_3_GAIN);
 						break;
 					}
-					case (UInt32)EPAConfigParameterNumberMapping.eTIMP014Beamforming_MicFILTER_3_SLOPE:
+					case (UInt32)4:
 					{
 						macrostring = string.Format("{0}{1}{2}", prefix, ",", TIMP014Beamforming_MicFILTER_3_FILTER_3_SLOPE);
 						break;
 					}
-					case (UInt32)EPAConfigParameterNumberMapping.eTIMP014Beamforming_MicFILTER_3_SFT:
+					case (UInt32)5:
 					{
 						macrostring = string.Format("{0}{1}{2}", prefix, ",", TIMP014Beamforming_MicFILTER_3_FILTER_3_SFT);
 						break;
 					}
-					case (UInt32)EPAConfigParameterNumberMapping.eTIMP014Beamforming_MicFILTER_3_BW:
+					case (UInt32)6:
 					{
 						macrostring = string.Format("{0}{1}{2}", prefix, ",", TIMP014Beamforming_MicFILTER_3_FILTER_3_BW);
 						break;
 					}
-					case (UInt32)EPAConfigParameterNumberMapping.eTIMP014Beamforming_MicFILTER_3_ENABLE:
+					case (UInt32)7:
 					{
 						macrostring = string.Format("{0}{1}{2}", prefix, ",", TIMP014Beamforming_MicFILTER_3_FILTER_3_ENABLE);
 						break;

@@ -234,40 +234,40 @@ namespace EPATimpProtocol_V8
                     case 65:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_X_12);
                         break;
-                    case BF_Y_1:
+                    case 66:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_Y_1);
                         break;
-                    case BF_Y_2:
+                    case 67:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_Y_2);
                         break;
-                    case BF_Y_3:
+                    case 68:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_Y_3);
                         break;
-                    case BF_Y_4:
+                    case 69:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_Y_4);
                         break;
-                    case BF_Y_5:
+                    case 70:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_Y_5);
                         break;
-                    case BF_Y_6:
+                    case 71:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_Y_6);
                         break;
-                    case BF_Y_7:
+                    case 72:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_Y_7);
                         break;
-                    case BF_Y_8:
+                    case 73:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_Y_8);
                         break;
-                    case BF_Y_9:
+                    case 74:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_Y_9);
                         break;
-                    case BF_Y_10:
+                    case 75:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_Y_10);
                         break;
-                    case BF_Y_11:
+                    case 76:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_Y_11);
                         break;
-                    case BF_Y_12:
+                    case 77:
                         macrostring = String.Format("{0},{1}", prefix, TIMP014Bma360_MicBF_BF_Y_12);
                         break;
                 }

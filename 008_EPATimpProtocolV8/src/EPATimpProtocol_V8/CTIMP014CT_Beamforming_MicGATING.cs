@@ -727,44 +727,44 @@ namespace EPATimpProtocol_V8
         {
             macrostring = string.Empty;
             string mstring = $"{prefix},{subBlockNumber},{parameterNumber},";
-            switch ((Timp2RoomrConstants)subBlockNumber)
+            switch (subBlockNumber)
             {
-                case Timp2RoomrConstants.CtTimp014ctBeamformingMicgating :
-				switch((TimpParameterNumber)parameterNumber){
-                    case TimpParameterNumber.ParamGatingGroup:
+                case 15 :
+				switch(parameterNumber){
+                    case 1:
                         macrostring = $"{prefix},{TIMP014CT_Beamforming_MicGATING_GATING_GROUP}";
                         break;
-                    case TimpParameterNumber.ParamGatingNone:
+                    case 2:
                         macrostring = $"{prefix},{TIMP014CT_Beamforming_MicGATING_GATING_NONE}";
                         break;
-                    case TimpParameterNumber.ParamGatingMode:
+                    case 3:
                         macrostring = $"{prefix},{TIMP014CT_Beamforming_MicGATING_GATING_MODE}";
                         break;
-                    case TimpParameterNumber.ParamGatingChairman:
+                    case 4:
                         macrostring = $"{prefix},{TIMP014CT_Beamforming_MicGATING_GATING_CHAIRMAN}";
                         break;
-                    case TimpParameterNumber.ParamGatingPaAdapt:
+                    case 5:
                         macrostring = $"{prefix},{TIMP014CT_Beamforming_MicGATING_GATING_PA_ADAPT}";
                         break;
-                    case TimpParameterNumber.ParamGatingAdaptAmb:
+                    case 6:
                         macrostring = $"{prefix},{TIMP014CT_Beamforming_MicGATING_GATING_ADAPT_AMB}";
                         break;
-                    case TimpParameterNumber.ParamGatingAmbLevel:
+                    case 7:
                         macrostring = $"{prefix},{TIMP014CT_Beamforming_MicGATING_GATING_AMB_LEVEL}";
                         break;
-                    case TimpParameterNumber.ParamGatingOffAtten:
+                    case 8:
                         macrostring = $"{prefix},{TIMP014CT_Beamforming_MicGATING_GATING_OFF_ATTEN}";
                         break;
-                    case TimpParameterNumber.ParamGatingGateRatio:
+                    case 9:
                         macrostring = $"{prefix},{TIMP014CT_Beamforming_MicGATING_GATING_GATE_RATIO}";
                         break;
-                    case TimpParameterNumber.ParamGatingHoldTime:
+                    case 10:
                         macrostring = $"{prefix},{TIMP014CT_Beamforming_MicGATING_GATING_HOLD_TIME}";
                         break;
-                    case TimpParameterNumber.ParamGatingDecayRate:
+                    case 11:
                         macrostring = $"{prefix},{TIMP014CT_Beamforming_MicGATING_GATING_DECAY_RATE}";
                         break;
-                    case TimpParameterNumber.ParamGatingStatus:
+                    case 12:
                         macrostring = $"{prefix},{TIMP014CT_Beamforming_MicGATING_GATING_STATUS}";
                         break;
 

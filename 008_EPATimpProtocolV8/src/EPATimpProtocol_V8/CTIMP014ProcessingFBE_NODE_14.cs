@@ -365,18 +365,18 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
             string parameter = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            switch ((EPAGroupID)subBlockNumber)
+            switch (subBlockNumber)
             {
-                case EPAGroupID.TIMP014ProcessingFBEGroupIdentifier_NODE_14:
-                    switch ((EPA_TIMP014ProcessingFBE_NODE_14_ParameterID)parameterNumber)
+                case 34:
+                    switch (parameterNumber)
                     {
-                        case EPA_TIMP014ProcessingFBE_NODE_14_ParameterID.TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_FCY:
+                        case 1:
                             macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_FCY);
                             break;
-                        case EPA_TIMP014ProcessingFBE_NODE_14_ParameterID.TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_Q:
+                        case 2:
                             macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_Q);
                             break;
-                        case EPA_TIMP014ProcessingFBE_NODE_14_ParameterID.TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_DEPTH:
+                        case 3:
                             macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_14_FBE_NODE_14_DEPTH);
                             break;
                     }

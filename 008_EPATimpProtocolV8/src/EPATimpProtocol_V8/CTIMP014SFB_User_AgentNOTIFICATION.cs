@@ -1520,7 +1520,7 @@ namespace EPATimpProtocol_V8 {
         /// with the block number, then 7, then a comma.
         /// </summary>
         public virtual void GetEPAConfigString(ref String configString) {
-            String configBeginning = String.Format("{0},{1},", ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ID);
+            String configBeginning = String.Format("{0},{1},", ((ushort)4), ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -1532,43 +1532,43 @@ namespace EPATimpProtocol_V8 {
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref String configString) {
 
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)1), NOTIFICATION_IM_RECEIVED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)2), NOTIFICATION_PRESENCE_UPDATE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)3), TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_REG_SUCCEED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)4), TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_REG_FAILED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)5), NOTIFICATION_GROUP_CREATED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)6), NOTIFICATION_CONTACT_ADDED_TO_GROUP);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)7), NOTIFICATION_CONTACT_REMOVED_FROM_GROUP);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)8), NOTIFICATION_GROUP_REMOVED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)9), NOTIFICATION_CALL_LOG_CLEARED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)10), NOTIFICATION_IM_LOG_CLEARED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)11), NOTIFICATION_SESSION_CREATED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)12), NOTIFICATION_PARTICIPANT_ADDED_TO_SESSION);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)13), NOTIFICATION_PARTICIPANT_REMOVED_FROM_SESSION);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)14), NOTIFICATION_SESSION_CALL_STATE_CHANGE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)15), NOTIFICATION_ACTIVE_SESSION);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)16), NOTIFICATION_SESSION_ENDED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)17), TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_ERROR);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)18), TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_MESSAGE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)19), NOTIFICATION_CONTACT_REMOVED_FROM_ALL_GROUPS);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)20), NOTIFICATION_SESSION_UPDATED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)21), NOTIFICATION_PARTICIPANT_MEDIA_STATE_UPDATED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)22), NOTIFICATION_I_WAS_REMOVED_FROM_SESSION);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)23), NOTIFICATION_IM_INVITE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)24), NOTIFICATION_SFB_READY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)25), NOTIFICATION_INVITE_JOIN_AUDIO);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)26), NOTIFICATION_SFB_INITIALIZING);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)27), NOTIFICATION_SFB_RESETTING);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)28), NOTIFICATION_SFB_SHUTTING_DOWN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)29), NOTIFICATION_MEETING_CREATED);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ((ushort)30), NOTIFICATION_MEETING_MEETING_DELETED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)1), NOTIFICATION_IM_RECEIVED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)2), NOTIFICATION_PRESENCE_UPDATE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)3), TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_REG_SUCCEED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)4), TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_REG_FAILED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)5), NOTIFICATION_GROUP_CREATED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)6), NOTIFICATION_CONTACT_ADDED_TO_GROUP);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)7), NOTIFICATION_CONTACT_REMOVED_FROM_GROUP);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)8), NOTIFICATION_GROUP_REMOVED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)9), NOTIFICATION_CALL_LOG_CLEARED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)10), NOTIFICATION_IM_LOG_CLEARED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)11), NOTIFICATION_SESSION_CREATED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)12), NOTIFICATION_PARTICIPANT_ADDED_TO_SESSION);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)13), NOTIFICATION_PARTICIPANT_REMOVED_FROM_SESSION);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)14), NOTIFICATION_SESSION_CALL_STATE_CHANGE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)15), NOTIFICATION_ACTIVE_SESSION);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)16), NOTIFICATION_SESSION_ENDED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)17), TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_ERROR);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)18), TIMP014SFB_User_AgentNOTIFICATION_NOTIFICATION_MESSAGE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)19), NOTIFICATION_CONTACT_REMOVED_FROM_ALL_GROUPS);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)20), NOTIFICATION_SESSION_UPDATED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)21), NOTIFICATION_PARTICIPANT_MEDIA_STATE_UPDATED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)22), NOTIFICATION_I_WAS_REMOVED_FROM_SESSION);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)23), NOTIFICATION_IM_INVITE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)24), NOTIFICATION_SFB_READY);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)25), NOTIFICATION_INVITE_JOIN_AUDIO);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)26), NOTIFICATION_SFB_INITIALIZING);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)27), NOTIFICATION_SFB_RESETTING);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)28), NOTIFICATION_SFB_SHUTTING_DOWN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)29), NOTIFICATION_MEETING_CREATED);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)4), ((ushort)30), NOTIFICATION_MEETING_MEETING_DELETED);
         }
 
         public virtual void GetEPAGroupConfigString(ref String configString) {
 
             // Unlike GetEPAConfigString, this replaces configString. It has no trailing comma or
             // line end.
-            configString = String.Format("{0},{1}", ((ushort)EPA_Blocks._Timp014SFB_User_Agent), ID);
+            configString = String.Format("{0},{1}", ((ushort)4), ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref String macrostring) {
@@ -1577,7 +1577,7 @@ namespace EPATimpProtocol_V8 {
             // matches no case.
             macrostring = String.Empty;
 
-            if (subBlockNumber == ((ushort)EPA_Blocks._Timp014SFB_User_Agent)) {
+            if (subBlockNumber == ((ushort)4)) {
                 switch (parameterNumber) {
                     case ((ushort)1):
                         macrostring = String.Format("{0},{1}", prefix, NOTIFICATION_IM_RECEIVED);

@@ -742,7 +742,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAConfigString(ref string configString)
         {
 			// For example, a part number of 41 and ID 3 give the prefix "41,3,".
-			string configBeginning = string.Format("{0},{1},", (UInt16) ECSETTINGS_Part_Number.SFB_User_AgentSETTINGSPart, ID);
+			string configBeginning = string.Format("{0},{1},", (UInt16) 5, ID);
 
 			GetEPAConfigString(configBeginning, ref configString);
         }
@@ -760,11 +760,11 @@ namespace EPATimpProtocol_V8
 			// with the prefix "41,3," and the email "a@b", the line is "41,3,41,1,a@b" followed by
 			// CRLF. The numbers 1 to 5 match the *_ParameterNumber values. The values are not
 			// escaped, so a comma or a line break inside a value goes into the line as it is.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)ECSETTINGS_Part_Number.SFB_User_AgentSETTINGSPart, 1, SETTINGS_EMAIL);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)ECSETTINGS_Part_Number.SFB_User_AgentSETTINGSPart, 2, TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)ECSETTINGS_Part_Number.SFB_User_AgentSETTINGSPart, 3, TIMP014SFB_User_AgentSETTINGS_SETTINGS_USERNAME);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)ECSETTINGS_Part_Number.SFB_User_AgentSETTINGSPart, 4, SETTINGS_DOMAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)ECSETTINGS_Part_Number.SFB_User_AgentSETTINGSPart, 5, TIMP014SFB_User_AgentSETTINGS_SETTINGS_LABEL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, 1, SETTINGS_EMAIL);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, 2, TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, 3, TIMP014SFB_User_AgentSETTINGS_SETTINGS_USERNAME);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, 4, SETTINGS_DOMAIN);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, 5, TIMP014SFB_User_AgentSETTINGS_SETTINGS_LABEL);
 
         	}
 		
@@ -774,7 +774,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
 			// This overwrites configString rather than appending to it, unlike GetEPAConfigString.
-			configString = string.Format("{0},{1}", (UInt16) ECSETTINGS_Part_Number.SFB_User_AgentSETTINGSPart, ID);
+			configString = string.Format("{0},{1}", (UInt16) 5, ID);
 		}
 		
 		/// <summary>
@@ -786,7 +786,7 @@ namespace EPATimpProtocol_V8
 			
 			// For any other sub-block, or for a parameter number outside 1 to 5, the result stays
 			// empty.
-			if (subBlockNumber == (UInt32) ECSETTINGS_Part_Number.SFB_User_AgentSETTINGSPart)
+			if (subBlockNumber == (UInt32) 5)
 			{
 				switch (parameterNumber)
 				{

@@ -675,27 +675,27 @@ namespace EPATimpProtocol_V8
 			{
 				switch (parameterNumber)
 				{
-					case ((uint)UserAgentParameter.INQUIRE_REG_STATUS):
+					case ((uint)1):
 
 						break;
 					
-					case ((uint)UserAgentParameter.INQUIRE_ACTIVE_PARTIES):
+					case ((uint)2):
 
 						break;
 					
-					case ((uint)UserAgentParameter.INQUIRE_CFW_STATUS):
+					case ((uint)3):
 
 						break;
 					
-					case ((uint)UserAgentParameter.INQUIRE_DND_STATUS):
+					case ((uint)4):
 
 						break;
 					
-					case ((uint)UserAgentParameter.INQUIRE_MAX_CALLS_PER_UA):
+					case ((uint)5):
 
 						break;
 					
-					case ((uint)UserAgentParameter.INQUIRE_SIP_STATUS):
+					case ((uint)6):
 
 						break;
 					

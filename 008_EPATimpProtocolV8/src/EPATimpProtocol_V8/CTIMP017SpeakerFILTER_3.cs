@@ -642,7 +642,7 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPAConfigString(ref string configString)
     {
       string parameterBeginning = String.Format("{0},{1},",
-                                                (UInt16)SubscriptionBlockID.SpeakerFILTER,
+                                                (UInt16)4,
                                                 ID);
       GetEPAConfigString(parameterBeginning, ref configString);
     }
@@ -654,37 +654,37 @@ namespace EPATimpProtocol_V8
       // and RmrType are not written.
       configString += String.Format("{0}{1},{2},{3}\r\n",
                                     configBeginning,
-                                    (UInt16)SubscriptionBlockID.SpeakerFILTER,
+                                    (UInt16)4,
                                     (UInt16)1,
                                     TIMP017SpeakerFILTER_3_FILTER_3_TYPE);
       configString += String.Format("{0}{1},{2},{3}\r\n",
                                     configBeginning,
-                                    (UInt16)SubscriptionBlockID.SpeakerFILTER,
+                                    (UInt16)4,
                                     (UInt16)2,
                                     TIMP017SpeakerFILTER_3_FILTER_3_FCY);
       configString += String.Format("{0}{1},{2},{3}\r\n",
                                     configBeginning,
-                                    (UInt16)SubscriptionBlockID.SpeakerFILTER,
+                                    (UInt16)4,
                                     (UInt16)3,
                                     TIMP017SpeakerFILTER_3_FILTER_3_GAIN);
       configString += String.Format("{0}{1},{2},{3}\r\n",
                                     configBeginning,
-                                    (UInt16)SubscriptionBlockID.SpeakerFILTER,
+                                    (UInt16)4,
                                     (UInt16)4,
                                     TIMP017SpeakerFILTER_3_FILTER_3_SLOPE);
       configString += String.Format("{0}{1},{2},{3}\r\n",
                                     configBeginning,
-                                    (UInt16)SubscriptionBlockID.SpeakerFILTER,
+                                    (UInt16)4,
                                     (UInt16)5,
                                     TIMP017SpeakerFILTER_3_FILTER_3_SFT);
       configString += String.Format("{0}{1},{2},{3}\r\n",
                                     configBeginning,
-                                    (UInt16)SubscriptionBlockID.SpeakerFILTER,
+                                    (UInt16)4,
                                     (UInt16)6,
                                     TIMP017SpeakerFILTER_3_FILTER_3_BW);
       configString += String.Format("{0}{1},{2},{3}\r\n",
                                     configBeginning,
-                                    (UInt16)SubscriptionBlockID.SpeakerFILTER,
+                                    (UInt16)4,
                                     (UInt16)7,
                                     TIMP017SpeakerFILTER_3_FILTER_3_ENABLE);
 
@@ -696,7 +696,7 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPAGroupConfigString(ref string configString)
     {
       configString = String.Format("{0},{1}",
-                                   (UInt16)SubscriptionBlockID.SpeakerFILTER,
+                                   (UInt16)4,
                                    ID);
     }
     

@@ -468,15 +468,15 @@ namespace EPATimpProtocol_V8
 			{
 				switch (parameterNumber)
 				{
-					case (uint)RenroNor.TIMP017TelcoRxINQUIRE.ParameterNumbers.Inquire_digits_dialed_since_off_hook:
+					case (uint)1:
 					break;
-					case (uint)RenroNor.TIMP017TelcoRxINQUIRE.ParameterNumbers.Inquire_caller_id:
+					case (uint)2:
 					break;
-					case (uint)RenroNor.TIMP017TelcoRxINQUIRE.ParameterNumbers.Inquire_direction:
+					case (uint)3:
 					break;
-					case (uint)RenroNor.TIMP017TelcoRxINQUIRE.ParameterNumbers.Inquire_off_hook_duration:
+					case (uint)4:
 					break;
-					case (uint)RenroNor.TIMP017TelcoRxINQUIRE.ParameterNumbers.Inquire_hook:
+					case (uint)5:
 					break;
 				}
 			}

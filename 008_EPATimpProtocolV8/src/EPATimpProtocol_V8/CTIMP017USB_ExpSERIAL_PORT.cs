@@ -327,31 +327,31 @@ namespace EPATimpProtocol_V8
         /// The parameter number is the sub-block value that GetEPAMacroString switches on.
         /// MaxParameterSize is the field width in the command payload.
         /// </summary>
-        public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_ParameterNumber { get { return (UInt32)SUB_BLOCK_EXP_SERIAL_PORT.SERIAL_PORT_BAUD_RATE; } }
+        public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_ParameterNumber { get { return 1; } }
         public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_MaxParameterSize { get { return 8; } }
         public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE_PropertyID { get { return 2510; } }
 
-        public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_ParameterNumber { get { return (UInt32)SUB_BLOCK_EXP_SERIAL_PORT.SERIAL_PORT_DATA_BITS; } }
+        public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_ParameterNumber { get { return 2; } }
         public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_MaxParameterSize { get { return 3; } }
         public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS_PropertyID { get { return 2511; } }
 
-        public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_ParameterNumber { get { return (UInt32)SUB_BLOCK_EXP_SERIAL_PORT.SERIAL_PORT_STOP_BITS; } }
+        public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_ParameterNumber { get { return 3; } }
         public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_MaxParameterSize { get { return 4; } }
         public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS_PropertyID { get { return 2512; } }
 
-        public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_PARITY_ParameterNumber { get { return (UInt32)SUB_BLOCK_EXP_SERIAL_PORT.SERIAL_PORT_PARITY; } }
+        public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_PARITY_ParameterNumber { get { return 4; } }
         public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_PARITY_MaxParameterSize { get { return 3; } }
         public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_PARITY_PropertyID { get { return 2513; } }
 
-        public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_ParameterNumber { get { return (UInt32)SUB_BLOCK_EXP_SERIAL_PORT.SERIAL_PORT_FLOW_CONTROL; } }
+        public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_ParameterNumber { get { return 5; } }
         public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_MaxParameterSize { get { return 3; } }
         public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_PropertyID { get { return 2514; } }
 
-        public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_ECHO_ParameterNumber { get { return (UInt32)SUB_BLOCK_EXP_SERIAL_PORT.SERIAL_PORT_ECHO; } }
+        public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_ECHO_ParameterNumber { get { return 6; } }
         public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_ECHO_MaxParameterSize { get { return 3; } }
         public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_ECHO_PropertyID { get { return 2515; } }
 
-        public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_ParameterNumber { get { return (UInt32)SUB_BLOCK_EXP_SERIAL_PORT.SERIAL_PORT_ENABLE; } }
+        public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_ParameterNumber { get { return 7; } }
         public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_MaxParameterSize { get { return 3; } }
         public static UInt32 TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_PropertyID { get { return 2516; } }
 
@@ -459,7 +459,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string idPrefix = string.Format("{0},{1},", (ushort)BLOCK_TIMP017USB_ExpMODE.EXP_SERIAL_PORT, ID);
+            string idPrefix = string.Format("{0},{1},", (ushort)2, ID);
             GetEPAConfigString(idPrefix, ref configString);
         }
 
@@ -469,8 +469,8 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)BLOCK_TIMP017USB_ExpMODE.EXP_SERIAL_PORT, (ushort)SUB_BLOCK_EXP_SERIAL_PORT.SERIAL_PORT_BAUD_RATE, TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)BLOCK_TIMP017USB_ExpMODE.EXP_SERIAL_PORT, (ushort)SUB_BLOCK_EXP_SERIAL_PORT.SERIAL_PORT_ENABLE, TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)1, TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)7, TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE);
         }
 
         /// <summary>
@@ -478,7 +478,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)BLOCK_TIMP017USB_ExpMODE.EXP_SERIAL_PORT, ID);
+            configString = string.Format("{0},{1}", (ushort)2, ID);
         }
 
         /// <summary>
@@ -490,24 +490,24 @@ namespace EPATimpProtocol_V8
         {
             macrostring = string.Empty;
             string blockMacrostring = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            if (subBlockNumber == (UInt32)BLOCK_TIMP017USB_ExpMODE.EXP_SERIAL_PORT)
+            if (subBlockNumber == (UInt32)2)
             {
                 switch (parameterNumber)
                 {
-                    case (UInt32)SUB_BLOCK_EXP_SERIAL_PORT.SERIAL_PORT_BAUD_RATE:
+                    case 1:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE);
                         break;
-                    case (UInt32)SUB_BLOCK_EXP_SERIAL_PORT.SERIAL_PORT_DATA_BITS:
+                    case 2:
                         break;
-                    case (UInt32)SUB_BLOCK_EXP_SERIAL_PORT.SERIAL_PORT_STOP_BITS:
+                    case 3:
                         break;
-                    case (UInt32)SUB_BLOCK_EXP_SERIAL_PORT.SERIAL_PORT_PARITY:
+                    case 4:
                         break;
-                    case (UInt32)SUB_BLOCK_EXP_SERIAL_PORT.SERIAL_PORT_FLOW_CONTROL:
+                    case 5:
                         break;
-                    case (UInt32)SUB_BLOCK_EXP_SERIAL_PORT.SERIAL_PORT_ECHO:
+                    case 6:
                         break;
-                    case (UInt32)SUB_BLOCK_EXP_SERIAL_PORT.SERIAL_PORT_ENABLE:
+                    case 7:
                         macrostring = string.Format("{0},{1}", prefix, TIMP017USB_ExpSERIAL_PORT_SERIAL_PORT_ENABLE);
                         break;
                }

@@ -460,31 +460,31 @@ namespace EPATimpProtocol_V8
                     switch (parameterNumber)
                     {
 
-                        case (uint)TIMP017USB_RxLEVELParameters.TIMP017USB_RxLEVEL_LEVEL_GAIN:
+                        case (uint)1:
                         {
                             macrostring = String.Format("{0},{1}", prefix, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_GAIN);
                             break;
                         }
 
-                        case (uint)TIMP017USB_RxLEVELParameters.TIMP017USB_RxLEVEL_LEVEL_MUTE:
+                        case (uint)2:
                         {
                             macrostring = String.Format("{0},{1}", prefix, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_MUTE);
                             break;
                         }
 
-                        case (uint)TIMP017USB_RxLEVELParameters.TIMP017USB_RxLEVEL_LEVEL_MAX_GAIN:
+                        case (uint)5:
                         {
                             macrostring = String.Format("{0},{1}", prefix, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_MAX_GAIN);
                             break;
                         }
 
-                        case (uint)TIMP017USB_RxLEVELParameters.TIMP017USB_RxLEVEL_LEVEL_MIN_GAIN:
+                        case (uint)6:
                         {
                             macrostring = String.Format("{0},{1}", prefix, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_MIN_GAIN);
                             break;
                         }
 
-                        case (uint)TIMP017USB_RxLEVELParameters.TIMP017USB_RxLEVEL_LEVEL_LABEL:
+                        case (uint)7:
                         {
                             macrostring = String.Format("{0},{1}", prefix, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_LABEL);
                             break;

@@ -210,7 +210,7 @@ namespace EPATimpProtocol_V8
         {
             // The prefix is the function number followed by the ID, for example "<fn>,7,". The
             // overload below repeats the function number after this prefix.
-            string configBeginning = string.Format("{0},{1},", (UInt16)CFunctionDescriptionTableEPA.FunctionDescriptionNames.TIMP018SRMicrophoneAGC_ALC, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)5, ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -219,13 +219,13 @@ namespace EPATimpProtocol_V8
         {
             // Writes one CRLF-terminated line per parameter in the form prefix, function,
             // parameter number, value. Output is appended to configString and never replaces it.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CFunctionDescriptionTableEPA.FunctionDescriptionNames.TIMP018SRMicrophoneAGC_ALC, TIMP018SRMicrophoneAGC_ALC_AGC_ALC_MODE_ParameterNumber, TIMP018SRMicrophoneAGC_ALC_AGC_ALC_MODE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)5, TIMP018SRMicrophoneAGC_ALC_AGC_ALC_MODE_ParameterNumber, TIMP018SRMicrophoneAGC_ALC_AGC_ALC_MODE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
             // Unlike the config methods, this overwrites configString and has no line ending.
-            configString = string.Format("{0},{1}", (UInt16)CFunctionDescriptionTableEPA.FunctionDescriptionNames.TIMP018SRMicrophoneAGC_ALC, ID);
+            configString = string.Format("{0},{1}", (UInt16)5, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -237,7 +237,7 @@ namespace EPATimpProtocol_V8
 
             // Only parameter 1 of this function produces output, in the form "prefix,mode". The
             // parameter numbers are not part of the result.
-            if (subBlockNumber == (UInt16)CFunctionDescriptionTableEPA.FunctionDescriptionNames.TIMP018SRMicrophoneAGC_ALC && parameterNumber == TIMP018SRMicrophoneAGC_ALC_AGC_ALC_MODE_ParameterNumber) macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneAGC_ALC_AGC_ALC_MODE);
+            if (subBlockNumber == (UInt16)5 && parameterNumber == TIMP018SRMicrophoneAGC_ALC_AGC_ALC_MODE_ParameterNumber) macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneAGC_ALC_AGC_ALC_MODE);
         }
 
         public virtual void GetEPAPayloadLength(ref string payloadLength)

@@ -230,7 +230,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (UInt16)CFunctionDescriptionTableEPA.FunctionDescriptionNames.TIMP018SRMicrophoneDELAY, ID);
+            string configBeginning = string.Format("{0},{1},", (UInt16)13, ID);
 
             GetEPAConfigString(configBeginning, ref configString);
         }
@@ -239,15 +239,15 @@ namespace EPATimpProtocol_V8
         {
             // Writes one line for enable (parameter 1) and one for the delay value (parameter 2),
             // in that order. Both are appended to configString.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CFunctionDescriptionTableEPA.FunctionDescriptionNames.TIMP018SRMicrophoneDELAY, TIMP018SRMicrophoneDELAY_DELAY_ENABLE_ParameterNumber, TIMP018SRMicrophoneDELAY_DELAY_ENABLE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, TIMP018SRMicrophoneDELAY_DELAY_ENABLE_ParameterNumber, TIMP018SRMicrophoneDELAY_DELAY_ENABLE);
             // The decimal is formatted with the current culture, so a comma decimal separator
             // would add an extra field to this line.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)CFunctionDescriptionTableEPA.FunctionDescriptionNames.TIMP018SRMicrophoneDELAY, TIMP018SRMicrophoneDELAY_DELAY_VALUE_ParameterNumber, TIMP018SRMicrophoneDELAY_DELAY_VALUE);
+            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, TIMP018SRMicrophoneDELAY_DELAY_VALUE_ParameterNumber, TIMP018SRMicrophoneDELAY_DELAY_VALUE);
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (UInt16)CFunctionDescriptionTableEPA.FunctionDescriptionNames.TIMP018SRMicrophoneDELAY, ID);
+            configString = string.Format("{0},{1}", (UInt16)13, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
@@ -257,7 +257,7 @@ namespace EPATimpProtocol_V8
 
             // The function number must match, and parameter 1 or 2 then picks the field. Anything
             // else leaves the macro string empty.
-            if (subBlockNumber == (UInt16)CFunctionDescriptionTableEPA.FunctionDescriptionNames.TIMP018SRMicrophoneDELAY)
+            if (subBlockNumber == (UInt16)13)
                 switch (parameterNumber)
                 {
                     case 1:

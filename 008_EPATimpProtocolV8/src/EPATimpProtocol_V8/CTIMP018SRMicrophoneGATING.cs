@@ -819,7 +819,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)6, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -830,18 +830,18 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)1, TIMP018SRMicrophoneGATING_GATING_GROUP);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)2, TIMP018SRMicrophoneGATING_GATING_NONE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)3, TIMP018SRMicrophoneGATING_GATING_MODE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)4, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)5, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)6, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)7, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)8, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)9, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)10, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)11, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, (ushort)12, TIMP018SRMicrophoneGATING_GATING_STATUS);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)1, TIMP018SRMicrophoneGATING_GATING_GROUP);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)2, TIMP018SRMicrophoneGATING_GATING_NONE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)3, TIMP018SRMicrophoneGATING_GATING_MODE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)4, TIMP018SRMicrophoneGATING_GATING_CHAIRMAN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)5, TIMP018SRMicrophoneGATING_GATING_PA_ADAPT);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)6, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)7, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)8, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)9, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)10, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)11, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)12, TIMP018SRMicrophoneGATING_GATING_STATUS);
         }
 
         /// <summary>
@@ -849,7 +849,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)ECommandGroup.TIMP018SRMicrophoneGATING, ID);
+            configString = string.Format("{0},{1}", (ushort)6, ID);
         }
 
         /// <summary>
@@ -861,7 +861,7 @@ namespace EPATimpProtocol_V8
             macrostring = string.Empty;
             string configBeginning = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if (subBlockNumber == (uint)ECommandGroup.TIMP018SRMicrophoneGATING)
+            if (subBlockNumber == (uint)6)
             {
                 switch (parameterNumber)
                 {

@@ -568,12 +568,12 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE, TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE_MaxParameterSize, (uint)this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE, TIMP018SRMicrophoneLEVEL_LEVEL_MUTE_MaxParameterSize, (uint)this.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR, TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR_MaxParameterSize, (uint)this.TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR.ToString().Length);
-            payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE, TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE_MaxParameterSize, (uint)this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE.ToString().Length);
-            payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN, TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, (uint)this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN.ToString().Length);
-            payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN, TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, (uint)this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE, TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE, TIMP018SRMicrophoneLEVEL_LEVEL_MUTE_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR, TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR.ToString().Length);
+            payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE, TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN, TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN.ToString().Length);
+            payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN, TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
             payload += this.TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC;
             payload += this.TIMP018SRMicrophoneLEVEL_LEVEL_LABEL;
         }

@@ -283,7 +283,7 @@ namespace EPATimpProtocol_V8
         {
             // Appends to configString instead of replacing it, so a caller can gather the lines of
             // several blocks into one string. Each line ends in CRLF.
-            configString += string.Format(@"{0}{1},{2},{3}" + "\r\n", configBeginning, (UInt16)SubBlockNumbers.TIMP017_bluetooth_Exp_rx_output_channel, (UInt16)TIMP017Bluetooth_Exp_rx_output_channel_ParameterNumbers._output_channel_number, TIMP017Bluetooth_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);
+            configString += string.Format(@"{0}{1},{2},{3}" + "\r\n", configBeginning, (UInt16)3, (UInt16)1, TIMP017Bluetooth_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER);
 
         }
 
@@ -304,11 +304,11 @@ namespace EPATimpProtocol_V8
 
             switch (subBlockNumber)
             {
-                case (UInt32)SubBlockNumbers.TIMP017_bluetooth_Exp_rx_output_channel:
+                case (UInt32)3:
                     {
                         // The subBlockNumber test repeats the case label, so in practice only the
                         // parameter number decides whether a macro string is produced.
-                        if (subBlockNumber == (UInt32)3 && parameterNumber == (UInt32)TIMP017Bluetooth_Exp_rx_output_channel_ParameterNumbers._output_channel_number)
+                        if (subBlockNumber == (UInt32)3 && parameterNumber == (UInt32)1)
                         {
 
                             // The macro string is only the prefix and the value. firstElement,
@@ -698,7 +698,7 @@ namespace EPATimpProtocol_V8
         {
             // The prefix is the block number followed by the ID. Each sub-block appends its own
             // lines after this shared prefix.
-            string firstElement = string.Format("{0},{1},", (UInt16)3, ID);
+            string firstElement = string.Format("{0},{1},", (UInt16)43, ID);
             GetEPAConfigString(firstElement, ref configString);
             #region Configure SubBlocks
             // The sub-blocks are written in a fixed order: level, input, output, then exp.
@@ -719,7 +719,7 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format(@"{0},{1}", (UInt16)BlockNumbers.TIMP017_bluetooth, ID);
+            configString = string.Format(@"{0},{1}", (UInt16)43, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)

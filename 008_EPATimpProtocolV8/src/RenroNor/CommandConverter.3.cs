@@ -11,6 +11,7 @@ using static EPATimpProtocol_V8.Constants;
 using static DmsProtocol_V1.Constants;
 using EPayloadType = DmsProtocol_V1.Constants.EPayloadType;
 using EpaPayloadType = EPATimpProtocol_V8.Constants.EPayloadType;
+using EPATimp2RoomR_V9;
 
 namespace RenroNor
 {
@@ -165,7 +166,7 @@ namespace RenroNor
             commandNotSupported = true;
 
             // Convert incoming packet to EPATimp Class
-            CommPacketStructure commPacket = new CommPacketStructure(E2RCommon, Kernel);
+            CommPacketStruct commPacket = new CommPacketStruct(Kernel);
             bool result = commPacket.SetDataFromStream(epaPacket);
             // The whole buffer must be exactly one frame. A buffer with trailing bytes or a short
             // read is reported here, but the parse result still decides whether decoding goes on.
@@ -773,7 +774,7 @@ namespace RenroNor
 
                 eauth.GetEPACommandPayload(ref strHolder);
 
-                var commPacket = new CommPacketStructure(E2RCommon, Kernel)
+                var commPacket = new CommPacketStruct(Kernel)
                 {
                     CommandType = (UInt32)EpaPayloadType.AUTHCmd, // command
                     PacketType = (UInt32)EPacketType.PACKET_SEND_QUERY, // From our perspective, it's a query that we're sending TAG
@@ -809,7 +810,7 @@ namespace RenroNor
 
                 disc.GetEPACommandPayload(ref strHolder);
 
-                var commPacket = new CommPacketStructure(E2RCommon, Kernel)
+                var commPacket = new CommPacketStruct(Kernel)
                 {
                     CommandType = (UInt32)EpaPayloadType.DISCCmd, // command
                     PacketType = (UInt32)EPacketType.PACKET_SEND_QUERY, // From our perspective, it's a query that we're sending TAG
@@ -846,7 +847,7 @@ namespace RenroNor
                 string strHolder = string.Empty;
                 CIdentifyCmd proj = irobj as CIdentifyCmd;
 
-                CommPacketStructure commPacket = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct commPacket = new CommPacketStruct(Kernel);
 
                 if (IdentifyCP2(proj))
                 {

@@ -5,6 +5,7 @@ using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using EPATimpProtocol_V8;
 using Common;
+using EPATimp2RoomR_V9;
 
 namespace RenroNor
 {
@@ -28,7 +29,7 @@ namespace RenroNor
             {
                 string _strPayload = string.Empty;
                 CTransferFileCmd _cmd = irobj as CTransferFileCmd;
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 if (_cmd.ToDevice)
                 {
                 List<CFILERXCmd> _FilerxCmds =
@@ -98,7 +99,7 @@ namespace RenroNor
                 E2RCommon.CopyGetSystemFileCmdToFILETXCmd(_cmd, ref _Filetxcmd);
                 _Filetxcmd.GetEPACommandPayload(ref _strPayload);
 
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
                     Convert.ToUInt32(EpaPacketType.FILETX);
                 _packetStructure.PacketType =
@@ -138,7 +139,7 @@ namespace RenroNor
                 E2RCommon.CopyGetLiveValuesCmdToFILETXCmd(_cmd, ref _Filetxcmd);
                 _Filetxcmd.GetEPACommandPayload(ref _strPayload);
 
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
                     Convert.ToUInt32(EpaPacketType.FILETX);
                 _packetStructure.PacketType =
@@ -180,7 +181,7 @@ namespace RenroNor
 
                 foreach (string _strPayload in strPayloads)
                 {
-                    CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                    CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                     _packetStructure.CommandType = _commandType;
                     _packetStructure.PacketType =
                         Convert.ToUInt32(EPAPacketDirections.Prepare);
@@ -231,7 +232,7 @@ namespace RenroNor
                 E2RCommon.CopyStackDateTimeCmdToCLOCKCmd(_cmd, ref _clockcmd);
                 _clockcmd.GetEPACommandPayload(ref _strPayload);
 
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
                     Convert.ToUInt32(EpaPacketType.CLOCK);
                 _packetStructure.PacketType = _cmd.ToDevice ?
@@ -271,7 +272,7 @@ namespace RenroNor
                 E2RCommon.CopySystemResetCmdToRESETCmd(_cmd, ref _rstCmd);
                 _rstCmd.GetEPACommandPayload(ref _strPayload);
 
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
                     Convert.ToUInt32(EpaPacketType.RESET);
                 _packetStructure.PacketType =
@@ -318,7 +319,7 @@ namespace RenroNor
                 E2RCommon.CopyMeterCmdToMETERTABLECmd(_cmd, ref _mstablecmd, Kernel, vtable);
                 _mstablecmd.GetEPACommandPayload(ref _strPayload);
 
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
                     Convert.ToUInt32(EpaPacketType.METERTABLE);
                 _packetStructure.PacketType =
@@ -351,7 +352,7 @@ namespace RenroNor
                 string _strPayload = string.Empty;
                 Byte _commandType = 0;
 
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType = _commandType;
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Execute);
@@ -393,7 +394,7 @@ namespace RenroNor
 
                     uploadcmd.GetEPACommandPayload(ref _strPayload);
 
-                    CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                    CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                     _packetStructure.CommandType =
                         Convert.ToUInt32(EpaPacketType.UPLOAD);
                     _packetStructure.PacketType =
@@ -409,7 +410,7 @@ namespace RenroNor
 
                     uploadcmd.GetEPACommandPayload(ref _strPayload);
 
-                    CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                    CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                     _packetStructure.CommandType =
                         Convert.ToUInt32(EpaPacketType.UPLOAD);
                     _packetStructure.PacketType =
@@ -449,7 +450,7 @@ namespace RenroNor
 
                 _cmd.GetEPACommandPayload(ref _strPayload);
 
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
                     Convert.ToUInt32(EpaPacketType.DNLOAD);
                 _packetStructure.PacketType =
@@ -487,7 +488,7 @@ namespace RenroNor
 
                 _cmd.GetEPACommandPayload(ref _strPayload);
 
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
                     Convert.ToUInt32(EpaPacketType.FACTORYDEFAULT);
                 _packetStructure.PacketType =
@@ -553,7 +554,7 @@ namespace RenroNor
 
 
 
-                CommPacketStructure packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct packetStructure = new CommPacketStruct(Kernel);
                 packetStructure.CommandType = Convert.ToUInt32(EpaPacketType.EPR);
                 packetStructure.PacketType = Convert.ToUInt32(EPAPacketDirections.Prepare);
                 packetStructure.PayloadData = strPayload;
@@ -658,7 +659,7 @@ namespace RenroNor
                 filterCmd.GetEPACommandPayload(ref strPayload);
 
 
-                CommPacketStructure packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct packetStructure = new CommPacketStruct(Kernel);
                 packetStructure.CommandType = Convert.ToUInt32(EpaPacketType.FILTER);
                 packetStructure.PacketType = Convert.ToUInt32(EPAPacketDirections.Prepare);
                 packetStructure.PayloadData = strPayload;
@@ -740,7 +741,7 @@ namespace RenroNor
                 filterCmd.GetEPACommandPayload(ref strPayload);
 
 
-                CommPacketStructure packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct packetStructure = new CommPacketStruct(Kernel);
                 packetStructure.CommandType = Convert.ToUInt32(EpaPacketType.FILTER);
                 packetStructure.PacketType = Convert.ToUInt32(EPAPacketDirections.Prepare);
                 packetStructure.PayloadData = strPayload;
@@ -814,7 +815,7 @@ namespace RenroNor
                 filterCmd.GetEPACommandPayload(ref strPayload);
 
 
-                CommPacketStructure packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct packetStructure = new CommPacketStruct(Kernel);
                 packetStructure.CommandType = Convert.ToUInt32(EpaPacketType.FILTER);
                 packetStructure.PacketType = Convert.ToUInt32(EPAPacketDirections.Prepare);
                 packetStructure.PayloadData = strPayload;
@@ -891,7 +892,7 @@ namespace RenroNor
                 filterCmd.GetEPACommandPayload(ref strPayload);
 
 
-                CommPacketStructure packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct packetStructure = new CommPacketStruct(Kernel);
                 packetStructure.CommandType = Convert.ToUInt32(EpaPacketType.FILTER);
                 packetStructure.PacketType = Convert.ToUInt32(EPAPacketDirections.Prepare);
                 packetStructure.PayloadData = strPayload;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using C1Logger;
 using DmsProtocol_V1;
 using EPATimpProtocol_V8;
+using EPATimp2RoomR_V9;
 
 namespace RenroNor
 {
@@ -36,7 +37,7 @@ namespace RenroNor
 
                 // Filter settings go out as a TransFile request, not as an endpoint value command.
                 // Notch and clear-filter requests use the same header.
-                var pkt = new CommPacketStructure(E2RCommon, Kernel)
+                var pkt = new CommPacketStruct(Kernel)
                 {
                     CommandType = (uint)ECommandType.TransFile,
                     PacketType = (uint)EPacketType.Request,
@@ -158,7 +159,7 @@ namespace RenroNor
 
                 #region Fill packet properties.
 
-                var pkt = new CommPacketStructure(E2RCommon, Kernel)
+                var pkt = new CommPacketStruct(Kernel)
                 {
                     CommandType = (uint)ECommandType.TransFile,
                     PacketType = (uint)EPacketType.Request,
@@ -265,7 +266,7 @@ namespace RenroNor
 
                 #region Fill packet properties.
 
-                var pkt = new CommPacketStructure(E2RCommon, Kernel)
+                var pkt = new CommPacketStruct(Kernel)
                 {
                     CommandType = (uint)ECommandType.TransFile,
                     PacketType = (uint)EPacketType.Request,
@@ -339,7 +340,7 @@ namespace RenroNor
         /// Turns a login reply into a connect command. irobj is set only when the field copy
         /// succeeds; otherwise it stays null.
         /// </summary>
-        private bool GetDMForAUTHCmd(CommPacketStructure packet, out ICmd irobj, out bool commandNotSupported)
+        private bool GetDMForAUTHCmd(CommPacketStruct packet, out ICmd irobj, out bool commandNotSupported)
         {
             commandNotSupported = false;
             irobj = null;
@@ -385,7 +386,7 @@ namespace RenroNor
         /// becomes an IP-address-changed notice. The Ethernet1 gating-group membership pair is
         /// reported as unsupported, and any other pair becomes a plain set-value acknowledgement.
         /// </summary>
-        private bool GetDMForBOXCmd(CommPacketStructure packet, out ICmd irobj, CVTable vtable, out bool commandNotSupported)
+        private bool GetDMForBOXCmd(CommPacketStruct packet, out ICmd irobj, CVTable vtable, out bool commandNotSupported)
         {
             bool success = true;
             commandNotSupported = false;
@@ -460,7 +461,7 @@ namespace RenroNor
         /// Turns a discovery reply into a discovery command. The status is set before the copy, and
         /// irobj is set only on success.
         /// </summary>
-        private bool GetDMForDISCCmd(CommPacketStructure packet, out ICmd irobj, out bool commandNotSupported)
+        private bool GetDMForDISCCmd(CommPacketStruct packet, out ICmd irobj, out bool commandNotSupported)
         {
             commandNotSupported = false;
             irobj = null;
@@ -508,7 +509,7 @@ namespace RenroNor
         /// the path. Without a kernel, only a locate reply can be answered, by searching the vtable
         /// for the device or plink.
         /// </summary>
-        private bool GetDMForEPCmd(CommPacketStructure packet, out ICmd irobj, CVTable vtable, out bool commandNotSupported)
+        private bool GetDMForEPCmd(CommPacketStruct packet, out ICmd irobj, CVTable vtable, out bool commandNotSupported)
         {
             bool success = false;
             irobj = null;
@@ -657,7 +658,7 @@ namespace RenroNor
         /// Turns an endpoint reply into an identify command using the vtable. irobj is set only
         /// when the copy succeeds.
         /// </summary>
-        private bool GetDMForIdentify(CommPacketStructure packet, out ICmd irobj, CVTable vtable, out bool commandNotSupported)
+        private bool GetDMForIdentify(CommPacketStruct packet, out ICmd irobj, CVTable vtable, out bool commandNotSupported)
         {
             commandNotSupported = false;
             irobj = null;
@@ -699,7 +700,7 @@ namespace RenroNor
         /// Routes a file-receive reply by file type. This method has no try/catch, so a non-numeric
         /// FILERX_FT makes Convert.ToInt32 throw straight to the caller.
         /// </summary>
-        private bool GetDMForFILERXCmd(CommPacketStructure packet, out ICmd irobj, out bool commandNotSupported)
+        private bool GetDMForFILERXCmd(CommPacketStruct packet, out ICmd irobj, out bool commandNotSupported)
         {
             commandNotSupported = false;
             irobj = null;
@@ -787,7 +788,7 @@ namespace RenroNor
         /// Routes a file-send reply by file type. As with receive, there is no try/catch, and a
         /// non-numeric FILETX_FT throws.
         /// </summary>
-        private bool GetDMForFILETXCmd(CommPacketStructure packet, out ICmd irobj, out bool commandNotSupported)
+        private bool GetDMForFILETXCmd(CommPacketStruct packet, out ICmd irobj, out bool commandNotSupported)
         {
             commandNotSupported = false;
             irobj = null;
@@ -886,7 +887,7 @@ namespace RenroNor
         /// <summary>
         /// Turns a relative-value reply into a relative-value command.
         /// </summary>
-        private bool GetDMForEPRCmd(CommPacketStructure packet, out ICmd irobj, CVTable vtable, out bool commandNotSupported)
+        private bool GetDMForEPRCmd(CommPacketStruct packet, out ICmd irobj, CVTable vtable, out bool commandNotSupported)
         {
             commandNotSupported = false;
             irobj = null;
@@ -934,7 +935,7 @@ namespace RenroNor
         /// <summary>
         /// Turns a macro-run reply into a run command. irobj is set only when the copy succeeds.
         /// </summary>
-        private bool GetDMForEPCFCmd(CommPacketStructure packet, out ICmd irobj, out bool commandNotSupported)
+        private bool GetDMForEPCFCmd(CommPacketStruct packet, out ICmd irobj, out bool commandNotSupported)
         {
             commandNotSupported = false;
             irobj = null;

@@ -6,6 +6,7 @@ using DataModel = DmsProtocol_V1.CKernel;
 using OEPA = EPATimpProtocol_V8;
 using DmsProtocol_V1;
 using char_t = System.Char;
+using EPATimp2RoomR_V9;
 
 namespace RenroNor
 {
@@ -19,7 +20,7 @@ namespace RenroNor
 		/// <param name="vtable"> virtual table passed in</param>
 		/// <param name="commandNotSupported"> Specifies whether the command is supported in DMG or not</param>
 		/// <returns>true if DMS Command built successfully otherwise false.</returns>
-		private bool GetDMForFILTERCmd(CommPacketStructure packet, out ICmd irobj, CVTable vtable, out bool commandNotSupported)
+		private bool GetDMForFILTERCmd(CommPacketStruct packet, out ICmd irobj, CVTable vtable, out bool commandNotSupported)
 		{
 			commandNotSupported = false;
 			irobj = null;

@@ -7,30 +7,11 @@ namespace RenroNor
   using System.Xml.Linq;
 
   using DmsProtocol_V1;
-  using CsvV8;
   using EPATimpProtocol_V8;
   using Common;
   using C1Logger;
-  using ICSharpCode.SharpZLib.Zip;
 
   using RoomCmd = EPATimpProtocol_V8.CROOMCmd;
-  using ProcessCmd = EPATimpProtocol_V8.CPROCCmd;
-  using ControlCmd = EPATimpProtocol_V8.CCTRLCmd;
-  using EndCmd = EPATimpProtocol_V8.CENDCmd;
-  using MacroCmd = EPATimpProtocol_V8.CMACROCmd;
-  using XBarCmd = EPATimpProtocol_V8.CXBARCmd;
-  using MapCmd = EPATimpProtocol_V8.CMAPCmd;
-  using PresetCmd = EPATimpProtocol_V8.CPRESETEntry;
-  using GPIOCmd = EPATimpProtocol_V8.CGPIOCmd;
-  using IntCmd = EPATimpProtocol_V8.CINTCmd;
-  using DHCmd = EPATimpProtocol_V8.CDEVICEHISTORYCmd;
-  using SchedCmd = EPATimpProtocol_V8.CSCHEDULECmd;
-  using MetaCmd = EPATimpProtocol_V8.CMETACmd;
-  using LoginCmd = EPATimpProtocol_V8.CLOGINCmd;
-  using EchoCmd = EPATimpProtocol_V8.CECHOCmd;
-  using ImageCmd = EPATimpProtocol_V8.CIMAGECmd;
-  using RefCmd = EPATimpProtocol_V8.CREFCmd;
-  using DmsProtocol_V1.EpaCmds;
 
   using RenroNor;
   using static RenroNor.EPPT2RoomRCommon;

@@ -80,7 +80,7 @@ namespace RenroNor
             bool roomrencodingresult = CommandConverter.ConvertToEPA(robj, out cmds, VTable, out bool bForceCommandOutput, true);
             if (roomrencodingresult)
             {
-                RenroNor.CommPacketStructure cmdpacketstruct = new RenroNor.CommPacketStructure(E2RCommon, Kernel);
+                EPATimp2RoomR_V9.CommPacketStruct cmdpacketstruct = new EPATimp2RoomR_V9.CommPacketStruct(Kernel);
                 // Only cmds[0] is decoded, so the encoder must put the packet that names the value
                 // first.
                 cmdpacketstruct.SetDataFromStream(cmds[0]);

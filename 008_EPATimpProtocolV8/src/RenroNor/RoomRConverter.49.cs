@@ -27,7 +27,7 @@ namespace RenroNor
             {
                 foreach (var packet in bytestream)
                 {
-                    RenroNor.CommPacketStructure cps = new RenroNor.CommPacketStructure(E2RCommon, Kernel);
+                    EPATimp2RoomR_V9.CommPacketStruct cps = new EPATimp2RoomR_V9.CommPacketStruct(Kernel);
                     cps.SetDataFromStream(packet);
                     // Packets are dispatched on the payload type read back from the packet itself.
                     // The command type is not used, because one run command can expand into
@@ -137,7 +137,7 @@ namespace RenroNor
             status = CommandConverter.ConvertToEPA(robj, out bytestream, VTable, out isRawVoice);
             if (status)
             {
-                RenroNor.CommPacketStructure cps = new RenroNor.CommPacketStructure(E2RCommon, Kernel);
+                EPATimp2RoomR_V9.CommPacketStruct cps = new EPATimp2RoomR_V9.CommPacketStruct(Kernel);
 
                 // This assumes ConvertToEPA returned at least one packet whenever it reports
                 // success.
