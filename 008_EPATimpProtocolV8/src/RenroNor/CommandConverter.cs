@@ -5,6 +5,7 @@ using System;
 using Common;
 
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 
 
 // ReSharper disable once CommentTypo

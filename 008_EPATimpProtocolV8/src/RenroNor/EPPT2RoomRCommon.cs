@@ -8,6 +8,8 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Serialization;
 using EPATimpProtocol_V8;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 using System.Diagnostics.CodeAnalysis;
 using RenroNor;
 using static DmsProtocol_V1.Constants;

@@ -1,5 +1,7 @@
 using C1Logger;
 using RenroNor;
+using DmsProtocol_V1;
+using static DmsProtocol_V1.Constants;
 using System;
 using System.Security.Cryptography;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using DmsProtocol_V1;
 
 namespace RenroNor
 {

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using EPATimpProtocol_V8;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 using DmsProtocol_V1;
 
 using Common;

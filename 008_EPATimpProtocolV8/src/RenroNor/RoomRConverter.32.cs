@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime;
 using Common;
+using DmsProtocol_V1;
 
 namespace RenroNor
 {

@@ -3,6 +3,7 @@ using EPATimpProtocol_V8;
 using System;
 using System.IO;
 using System.Linq;
+using DmsProtocol_V1;
 
 namespace RenroNor
 {

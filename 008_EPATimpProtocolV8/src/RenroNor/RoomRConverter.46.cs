@@ -5,6 +5,7 @@ using System.Linq;
 using Common;
 using RenroNor;
 using EPATimpProtocol_V8;
+using DmsProtocol_V1;
 
 namespace RenroNor
 {

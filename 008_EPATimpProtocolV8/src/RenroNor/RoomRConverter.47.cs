@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 using EPATimpProtocol_V8;
 using Common;
 

@@ -152,7 +152,7 @@ namespace RenroNor
         private bool GetDelayMacroString(DmsProtocol_V1.CMacroDelayCmd robj, ref string macrostring)
         { //Assumes DelayTime is in mSec
             bool result = true;
-            EPATimpProtocol_V8.CWAITCmd eobj = new EPATimpProtocol_V8.CWAITCmd();
+            EPADravetroProtocol_V8.CWAITCmd eobj = new EPADravetroProtocol_V8.CWAITCmd();
             eobj.WAIT.WAIT_DLY = robj.DelayTime;
             macrostring = $"{_WaitPrefix},{eobj.WAIT.WAIT_DLY}";
             return result;
@@ -171,7 +171,7 @@ namespace RenroNor
             while (rem > 0)
             {
                 ushort tmp = rem > 5 ? (ushort)5 : rem;
-                EPATimpProtocol_V8.CWAITCmd eobj = new EPATimpProtocol_V8.CWAITCmd();
+                EPADravetroProtocol_V8.CWAITCmd eobj = new EPADravetroProtocol_V8.CWAITCmd();
                 // The product is cast back to ushort, so the per-chunk value has to fit in 16 bits
                 // once multiplied.
                 eobj.WAIT.WAIT_DLY = (ushort)(tmp * _ConvertToCsvMaxCount); //Convert Seconds to mSec

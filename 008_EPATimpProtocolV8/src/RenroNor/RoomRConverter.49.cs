@@ -6,6 +6,8 @@ using DmsProtocol_V1;
 using C1Logger;
 using static EPATimpProtocol_V8.Constants;
 using EPATimpProtocol_V8;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 
 namespace RenroNor
 {

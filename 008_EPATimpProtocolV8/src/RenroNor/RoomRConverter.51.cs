@@ -1,6 +1,5 @@
 using DmsProtocol_V1;
 using EPATimpProtocol_V8;
-using Newtonsoft.Json.Linq;
 
 namespace RenroNor
 {

@@ -1,4 +1,5 @@
 using System;
+using DmsProtocol_V1;
 
 namespace RenroNor
 {

@@ -2,6 +2,7 @@ using System.Linq;
 
 
 using EPATimpProtocol_V8;
+using DmsProtocol_V1;
 
 namespace RenroNor
 {
