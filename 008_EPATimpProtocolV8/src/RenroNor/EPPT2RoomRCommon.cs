@@ -1291,14 +1291,14 @@ namespace RenroNor
         /// Always logs. When bthrow is set, it throws ArgumentException prefixed with the caller's
         /// file path and member name.
         /// </summary>
-        internal void LogAndThrow(ELogLevels level, string message, bool bthrow,
+        internal void LogAndThrow(ELogLevels level, string message, bool bthrow = false,
         [CallerFilePath] string callingType = "",
-                                 [CallerMemberName] string callingMethod = "")
+                                 [CallerMemberName] string callerMemberName = "")
         {
-            Logger.Log.LogIt(level, message, callingType, callingMethod);
+            Logger.Log.LogIt(level, message, callingType, callerMemberName);
             if (bthrow)
             {
-                throw new ArgumentException($"{callingType}.{callingMethod}: {message}");
+                throw new ArgumentException($"{callingType}.{callerMemberName}: {message}");
             }
         }
         /// <summary>

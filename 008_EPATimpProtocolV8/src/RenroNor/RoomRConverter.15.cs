@@ -51,7 +51,7 @@ namespace RenroNor
                         break;
 
                     default:
-                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", Trace: true);
+                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", bthrow: true);
                         break;
                 }
             }
@@ -91,7 +91,7 @@ namespace RenroNor
                         break;
 
                     default:
-                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", Trace: true);
+                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", bthrow: true);
                         break;
                 }
             }
@@ -121,7 +121,7 @@ namespace RenroNor
                         break;
 
                     default:
-                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", Trace: true);
+                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", bthrow: true);
                         break;
                 }
             }
@@ -176,7 +176,7 @@ namespace RenroNor
                     break;
 
                 default:
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", Trace: true);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", bthrow: true);
                     break;
             }
 
