@@ -425,22 +425,31 @@ namespace CommonUI
         }
 
         /// <summary>
-        /// NO_ACTIVE_CALL (device text IDLE) is value 0, not NOTINITIALIZED, so an unset field reads
-        /// as idle. NOTINITIALIZED is 23. The members after enBLIND_TRANSFERRING_INPROCESS are the
-        /// dialer's own spellings, not yet joined to the device states.
+        /// One member per line-party state. NO_ACTIVE_CALL (device text IDLE) is value 0, so an unset
+        /// field reads as idle; NOTINITIALIZED is 23. The device's state text is matched through the
+        /// Description first, then the name (DIAL_TONE, DIALING or DIALING_IN_PROGRESS, ACTIVE or
+        /// CALLING, INCOMING, CONFERENCE, BUSY, ON_HOLD, ON_TRANSFER, OFFERED...). Telco states are
+        /// set by the telco parser under the same members (off hook is AwaitingCallAddress, a call
+        /// that is up is CALLING, a ringing line INCOMMING_CALL).
         /// </summary>
         public enum ELinePartyState
         {
             [Description("IDLE")]
             NO_ACTIVE_CALL,
-            DIAL_TONE,
-            DIALING,
+            [Description("DIAL_TONE")]
+            AwaitingCallAddress,
+            [Description("DIALING")]
+            DIALING_IN_PROGRESS,
             RINGING,
-            BUSY,
-            ACTIVE,
+            [Description("BUSY")]
+            ePlayingBusyTone,
+            [Description("ACTIVE")]
+            CALLING,
             HOLD,
-            INCOMING,
-            CONFERENCE,
+            [Description("INCOMING")]
+            INCOMMING_CALL,
+            [Description("CONFERENCE")]
+            LINEPARTYSTATE_CONFERENCED,
             CONFERENCE_HOLD,
             TRANSFER_HOLD,
             TRANSFER_ACTIVE,
@@ -460,46 +469,27 @@ namespace CommonUI
             enINPROCESS,
             enTRANSFERRING_INPROCESS,
             enBLIND_TRANSFERRING_INPROCESS,
-            ActiveCalledParty,
             ActiveCallingParty,
-            ActiveConferenceParty,
-            ActiveTransferParty,
-            AwaitingCallAddress,
             CalledAndCallingParty,
-            CALLING,
             CallingAndCalledParty,
             CONNECTED_ACTIVE_LOCAL_ACTIVE,
             CONNECTED_ACTIVE_REMOTE_ACTIVE,
             CONNECTED_ACTIVE_REMOTE_HOLD,
-            DIALING_IN_PROGRESS,
             eDiscounnected,
             eDiscounnecting,
-            eOnCalling,
-            eOnConference,
-            ePlayingBusyTone,
-            eRinging,
             eUnknown,
             HeldCalledCallingParty,
-            HeldCalledParty,
             HeldCallingParty,
-            HOOK_OFF,
             IdleMakePrivateCallLine,
-            InboundCallRequestingService,
-            INCOMMING_CALL,
             LINEPARTYSTATE_BLINDTRANSFERRING,
-            LINEPARTYSTATE_CONFERENCED,
-            LINEPARTYSTATE_CONNECTED,
             LINEPARTYSTATE_CONSULTATION,
-            LINEPARTYSTATE_DIALING,
-            LINEPARTYSTATE_DIALTONE,
             LINEPARTYSTATE_HOSTCONF,
             LINEPARTYSTATE_INTERNAL_CONSULTATION,
-            LINEPARTYSTATE_OFFERING,
+            [Description("ON_HOLD")]
             LINEPARTYSTATE_ONHOLD,
             LINEPARTYSTATE_ONHOLD_PENDING,
-            LINEPARTYSTATE_PROCEEDING,
             LINEPARTYSTATE_PROVIDING_INFO,
-            LINEPARTYSTATE_RINGING,
+            [Description("ON_TRANSFER")]
             LINEPARTYSTATE_TRANSFER,
             LINEPARTYSTATE_TRANSFERRING,
             LINEPARTYSTATE_TT_ACK_WAIT,
@@ -514,15 +504,12 @@ namespace CommonUI
             LINEPARTYSTATE_UT_TRANSFERRING,
             NoAnswer,
             OFF_HOOK,
-            OFFERED,
-            ON_HOLD,
             ON_HOLD_FORWARD,
-            ON_TRANSFER,
             ON_TRANSFER_BARGE_IN,
             ON_TRANSFER_BLIND,
             ON_TRANSFER_HOLD,
             OutboundCallAddressOutputted,
-            OutboundCallInitiated,
+            [Description("OFFERED")]
             OutboundCallPlaceQueued,
             OutboundCallProceeding
         }

@@ -598,7 +598,7 @@ namespace Dialer.Helpers
             try
             {
                 BoxEventArgs e = new BoxEventArgs();
-                this._lstLines[0].LstLineParties[0].LinePartyState = ELinePartyState.OFFERED;
+                this._lstLines[0].LstLineParties[0].LinePartyState = ELinePartyState.OutboundCallPlaceQueued;
                 this._lstLines[0].LstLineParties[0].CallParty = sCallParty;
                 _enAppState = EAppDialerState.Dialing;
                 e.LineInfo = this._lstLines[0];

@@ -320,7 +320,7 @@ namespace Dialer.Helpers
                             {
                                 lineInfo[0].LstLineParties[0].LinePartyState = ELinePartyState.DIALING_IN_PROGRESS;
                             }
-                            else if (lineInfo[0].LstLineParties[0].LinePartyState == ELinePartyState.HOOK_OFF)
+                            else if (lineInfo[0].LstLineParties[0].LinePartyState == ELinePartyState.AwaitingCallAddress)
                             {
                                 lineInfo[0].LstLineParties[0].LinePartyState = ELinePartyState.CALLING;
                             }
@@ -411,7 +411,7 @@ namespace Dialer.Helpers
                                 }
                                 else
                                 {
-                                    lineInfo[0].LstLineParties[0].LinePartyState = ELinePartyState.HOOK_OFF;
+                                    lineInfo[0].LstLineParties[0].LinePartyState = ELinePartyState.AwaitingCallAddress;
                                 }
                             }
                             else
@@ -459,7 +459,7 @@ namespace Dialer.Helpers
                             // dial transitions that the HOOK notification applies.
                             if (string.Compare(sPV, "1") == 0)
                             {
-                                lineInfo[0].LstLineParties[0].LinePartyState = ELinePartyState.HOOK_OFF;
+                                lineInfo[0].LstLineParties[0].LinePartyState = ELinePartyState.AwaitingCallAddress;
                             }
                             else
                             {
@@ -530,7 +530,7 @@ namespace Dialer.Helpers
 
                                 // A caller id seen while off hook or dialing means the call is now
                                 // up, so the party moves to calling.
-                                if (lineInfo[0].LstLineParties[0].LinePartyState == ELinePartyState.HOOK_OFF ||
+                                if (lineInfo[0].LstLineParties[0].LinePartyState == ELinePartyState.AwaitingCallAddress ||
                                     lineInfo[0].LstLineParties[0].LinePartyState == ELinePartyState.DIALING_IN_PROGRESS)
                                 {
                                     lineInfo[0].LstLineParties[0].LinePartyState = ELinePartyState.CALLING;
@@ -1098,7 +1098,7 @@ namespace Dialer.Helpers
 
                 if (iTmpLinePartyStatus > 1)
                 {
-                    if (enLineParty == ELinePartyState.DIALING_IN_PROGRESS || enLineParty == ELinePartyState.CONNECTED_ACTIVE_LOCAL_ACTIVE || enLineParty == ELinePartyState.DIAL_TONE)
+                    if (enLineParty == ELinePartyState.DIALING_IN_PROGRESS || enLineParty == ELinePartyState.CONNECTED_ACTIVE_LOCAL_ACTIVE || enLineParty == ELinePartyState.AwaitingCallAddress)
                     {
                         if (!string.IsNullOrEmpty(tmpLinePartyStatus[1]))
                         {
@@ -1117,7 +1117,7 @@ namespace Dialer.Helpers
 
                 if (iTmpLinePartyStatus > 2)
                 {
-                    if (enLineParty == ELinePartyState.CALLING || enLineParty == ELinePartyState.ON_HOLD || enLineParty == ELinePartyState.CONNECTED_ACTIVE_REMOTE_HOLD || enLineParty == ELinePartyState.ON_HOLD_FORWARD || enLineParty == ELinePartyState.ON_TRANSFER || enLineParty == ELinePartyState.ON_TRANSFER_BARGE_IN || enLineParty == ELinePartyState.CONNECTED_ACTIVE_REMOTE_ACTIVE || enLineParty == ELinePartyState.ON_TRANSFER_HOLD || enLineParty == ELinePartyState.ON_TRANSFER_BLIND)
+                    if (enLineParty == ELinePartyState.CALLING || enLineParty == ELinePartyState.LINEPARTYSTATE_ONHOLD || enLineParty == ELinePartyState.CONNECTED_ACTIVE_REMOTE_HOLD || enLineParty == ELinePartyState.ON_HOLD_FORWARD || enLineParty == ELinePartyState.LINEPARTYSTATE_TRANSFER || enLineParty == ELinePartyState.ON_TRANSFER_BARGE_IN || enLineParty == ELinePartyState.CONNECTED_ACTIVE_REMOTE_ACTIVE || enLineParty == ELinePartyState.ON_TRANSFER_HOLD || enLineParty == ELinePartyState.ON_TRANSFER_BLIND)
                     {
                         if (!string.IsNullOrEmpty(tmpLinePartyStatus[2]))
                         {
@@ -1128,7 +1128,7 @@ namespace Dialer.Helpers
 
                 if (iTmpLinePartyStatus > 3)
                 {
-                    if (enLineParty == ELinePartyState.ON_HOLD || enLineParty == ELinePartyState.CONNECTED_ACTIVE_REMOTE_ACTIVE || enLineParty == ELinePartyState.ON_TRANSFER || enLineParty == ELinePartyState.CONNECTED_ACTIVE_REMOTE_HOLD)
+                    if (enLineParty == ELinePartyState.LINEPARTYSTATE_ONHOLD || enLineParty == ELinePartyState.CONNECTED_ACTIVE_REMOTE_ACTIVE || enLineParty == ELinePartyState.LINEPARTYSTATE_TRANSFER || enLineParty == ELinePartyState.CONNECTED_ACTIVE_REMOTE_HOLD)
                     {
                         if (!string.IsNullOrEmpty(tmpLinePartyStatus[3]))
                         {

@@ -145,15 +145,15 @@ namespace Dialer.Models
         /// </summary>
         public bool IsCallInProgress()
         {
-            return LinePartyState == ELinePartyState.ActiveCalledParty ||
+            return LinePartyState == ELinePartyState.CALLING ||
                    LinePartyState == ELinePartyState.ActiveCallingParty ||
                    LinePartyState == ELinePartyState.CallingAndCalledParty ||
                    LinePartyState == ELinePartyState.CalledAndCallingParty ||
-                   LinePartyState == ELinePartyState.HeldCalledParty ||
+                   LinePartyState == ELinePartyState.LINEPARTYSTATE_ONHOLD ||
                    LinePartyState == ELinePartyState.HeldCallingParty ||
                    LinePartyState == ELinePartyState.HeldCalledCallingParty ||
-                   LinePartyState == ELinePartyState.ActiveConferenceParty ||
-                   LinePartyState == ELinePartyState.ActiveTransferParty;
+                   LinePartyState == ELinePartyState.LINEPARTYSTATE_CONFERENCED ||
+                   LinePartyState == ELinePartyState.LINEPARTYSTATE_TRANSFER;
         }
     }
 }

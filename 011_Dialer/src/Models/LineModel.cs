@@ -192,11 +192,11 @@ namespace Dialer.Models
             {
                 if ((ELinePartyState.NO_ACTIVE_CALL != lineParty.LinePartyState) &&
                     (ELinePartyState.eUnknown != lineParty.LinePartyState) &&
-                (ELinePartyState.eOnCalling != lineParty.LinePartyState) &&
-                (ELinePartyState.eOnConference != lineParty.LinePartyState) &&
+                (ELinePartyState.CALLING != lineParty.LinePartyState) &&
+                (ELinePartyState.LINEPARTYSTATE_CONFERENCED != lineParty.LinePartyState) &&
                 (ELinePartyState.eDiscounnecting != lineParty.LinePartyState) &&
                 (ELinePartyState.eDiscounnected != lineParty.LinePartyState) &&
-                (ELinePartyState.eRinging != lineParty.LinePartyState) &&
+                (ELinePartyState.INCOMMING_CALL != lineParty.LinePartyState) &&
                 (ELinePartyState.ePlayingBusyTone != lineParty.LinePartyState))
                 {
                     IsActive = true;
@@ -233,12 +233,12 @@ namespace Dialer.Models
             iPartyLineId = -1;
             foreach (var item in this._lstLineParties)
             {
-                if ((ELinePartyState.eOnCalling == item.LinePartyState) ||
-                    (ELinePartyState.eOnConference == item.LinePartyState) ||
+                if ((ELinePartyState.CALLING == item.LinePartyState) ||
+                    (ELinePartyState.LINEPARTYSTATE_CONFERENCED == item.LinePartyState) ||
                     (ELinePartyState.eDiscounnecting == item.LinePartyState) ||
                     (ELinePartyState.eDiscounnected == item.LinePartyState) ||
                     (ELinePartyState.ePlayingBusyTone == item.LinePartyState) ||
-                    (ELinePartyState.eRinging == item.LinePartyState))
+                    (ELinePartyState.INCOMMING_CALL == item.LinePartyState))
                 {
                     iPartyLineId = item.ID;
                     OffHook = true;

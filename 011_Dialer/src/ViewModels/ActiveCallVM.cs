@@ -670,8 +670,8 @@ namespace Dialer.ViewModels
                 {
                     case ELinePartyState.NO_ACTIVE_CALL:
                         break;
-                    case ELinePartyState.LINEPARTYSTATE_OFFERING:
-                    case ELinePartyState.LINEPARTYSTATE_DIALTONE:
+                    case ELinePartyState.OutboundCallPlaceQueued:
+                    case ELinePartyState.AwaitingCallAddress:
                         IsTransferButtonEnable = false;
                         IsHoldResumeAnswerButtonEnable = false;
                         IsKeypadButtonEnable = false;
@@ -683,7 +683,7 @@ namespace Dialer.ViewModels
                         EndCallContent = Resources.EndCall;
                         TransferButtonContent = Resources.Transfer;
                         break;
-                    case ELinePartyState.LINEPARTYSTATE_DIALING:
+                    case ELinePartyState.DIALING_IN_PROGRESS:
                         IsTransferButtonEnable = false;
                         IsHoldResumeAnswerButtonEnable = false;
                         IsKeypadButtonEnable = false;
@@ -695,7 +695,7 @@ namespace Dialer.ViewModels
                         EndCallContent = Resources.EndCall;
                         TransferButtonContent = Resources.Transfer;
                         break;
-                    case ELinePartyState.LINEPARTYSTATE_PROCEEDING:
+                    case ELinePartyState.OutboundCallProceeding:
                         IsTransferButtonEnable = false;
                         IsHoldResumeAnswerButtonEnable = false;
                         IsKeypadButtonEnable = false;
@@ -706,7 +706,7 @@ namespace Dialer.ViewModels
                         EndCallContent = Resources.EndCall;
                         TransferButtonContent = Resources.Transfer;
                         break;
-                    case ELinePartyState.LINEPARTYSTATE_CONNECTED:
+                    case ELinePartyState.CALLING:
                         // Transfer, hold and new call are offered on a connected call only when
                         // the active connection is VoIP. On telco, or when there is no active
                         // connection, only keypad and end call stay enabled.
@@ -761,7 +761,7 @@ namespace Dialer.ViewModels
                         }
 
                         break;
-                    case ELinePartyState.LINEPARTYSTATE_RINGING:
+                    case ELinePartyState.INCOMMING_CALL:
                         IsTransferButtonEnable = false;
                         IsHoldResumeAnswerButtonEnable = true;
                         IsKeypadButtonEnable = false;
@@ -975,7 +975,7 @@ namespace Dialer.ViewModels
                 {
                     switch (_selectingActiveCall.LinePartyState)
                     {
-                        case ELinePartyState.LINEPARTYSTATE_RINGING:
+                        case ELinePartyState.INCOMMING_CALL:
                             // The hold key is sent at most once, and only when some listed call is
                             // not on hold. The selected ringing call itself is never in the
                             // on-hold state, so with more than one call listed the hold is always
@@ -997,7 +997,7 @@ namespace Dialer.ViewModels
                             }
                             _boxManager.Socket_SendMessage(CmdProvider.GetKeyPartyCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + _selectingActiveCall.ID.ToString(), true);
                             break;
-                        case ELinePartyState.LINEPARTYSTATE_CONNECTED:
+                        case ELinePartyState.CALLING:
                             // For a connected, conferenced or TT_CREATE call, the hold key alone
                             // toggles the current party, so no call ID is needed.
                             _boxManager.Socket_SendMessage(CmdProvider.GetKeyHoldCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
@@ -1079,16 +1079,16 @@ namespace Dialer.ViewModels
                 {
                     switch (_selectingActiveCall.LinePartyState)
                     {
-                        case ELinePartyState.LINEPARTYSTATE_RINGING:
+                        case ELinePartyState.INCOMMING_CALL:
                             // Reject carries the call ID so the box rejects that specific ringing
                             // party.
                             _boxManager.Socket_SendMessage(CmdProvider.GetKeyRejectCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER) + " " + _selectingActiveCall.ID.ToString(), true);
                             break;
-                        case ELinePartyState.LINEPARTYSTATE_DIALING:
+                        case ELinePartyState.DIALING_IN_PROGRESS:
                         case ELinePartyState.LINEPARTYSTATE_TRANSFER:
-                        case ELinePartyState.LINEPARTYSTATE_CONNECTED:
+                        case ELinePartyState.CALLING:
                         case ELinePartyState.LINEPARTYSTATE_TRANSFERRING:
-                        case ELinePartyState.LINEPARTYSTATE_PROCEEDING:
+                        case ELinePartyState.OutboundCallProceeding:
                         case ELinePartyState.LINEPARTYSTATE_TT_NOFUNC:
                         case ELinePartyState.LINEPARTYSTATE_TT_ACK_WAIT:
                         case ELinePartyState.LINEPARTYSTATE_TT_INITIATING:
@@ -1116,7 +1116,7 @@ namespace Dialer.ViewModels
             {
                 // The telco hook command takes a trailing flag: 1 when the first call is ringing,
                 // 0 otherwise.
-                if (CurrentActiveCalls[0].LinePartyState == ELinePartyState.LINEPARTYSTATE_RINGING)
+                if (CurrentActiveCalls[0].LinePartyState == ELinePartyState.INCOMMING_CALL)
                 {
                     _boxManager.Socket_SendMessage(CmdProvider.GetKeyHookCmd(1, EDialerPhoneType.Telco) + " 1", true);
                 }
@@ -1156,7 +1156,7 @@ namespace Dialer.ViewModels
             {
                 switch (_selectingActiveCall.LinePartyState)
                 {
-                    case ELinePartyState.LINEPARTYSTATE_CONNECTED:
+                    case ELinePartyState.CALLING:
                         bool isHaveLineOnHold = false;
                         // This counter tracks the 1-based list position while searching for an
                         // ONHOLD_PENDING call. This branch only uses the found flag.
@@ -1260,7 +1260,7 @@ namespace Dialer.ViewModels
                             // and the other held calls are added to the conference.
                             foreach (ActiveCallModel activeCall in CurrentActiveCalls)
                             {
-                                if (activeCall.LinePartyState == ELinePartyState.LINEPARTYSTATE_CONNECTED)
+                                if (activeCall.LinePartyState == ELinePartyState.CALLING)
                                 {
                                     _boxManager.Socket_SendMessage(CmdProvider.GetKeyHoldCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                                     Thread.Sleep(200);
@@ -1295,7 +1295,7 @@ namespace Dialer.ViewModels
         /// </summary>
         private void ExecuteTransferCommand()
         {
-            if (_selectingActiveCall.LinePartyState == ELinePartyState.LINEPARTYSTATE_CONNECTED)
+            if (_selectingActiveCall.LinePartyState == ELinePartyState.CALLING)
             {
                 TransferTypeDlg transferTypeDlg = new TransferTypeDlg();
                 transferTypeDlg.Owner = Application.Current.MainWindow;

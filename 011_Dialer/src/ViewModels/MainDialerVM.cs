@@ -3029,7 +3029,7 @@ namespace Dialer.ViewModels
                         }
 
                         //The callee now answered the call.
-                        if (state == ELinePartyState.ActiveCalledParty)
+                        if (state == ELinePartyState.CALLING)
                         {
                             // An answered incoming call is logged as a normal call
                             if (item.EnCallHistoryType == ECallHistoryType.Incoming)
@@ -3039,7 +3039,7 @@ namespace Dialer.ViewModels
                             item.CallStartTime = DateTime.Now; //set start call time for the duration
                             item.RemoveCallHoldTimer();
                         }
-                        else if (state == ELinePartyState.CalledAndCallingParty || state == ELinePartyState.HeldCalledParty || state == ELinePartyState.HeldCalledCallingParty || state == ELinePartyState.HeldCallingParty)
+                        else if (state == ELinePartyState.CalledAndCallingParty || state == ELinePartyState.LINEPARTYSTATE_ONHOLD || state == ELinePartyState.HeldCalledCallingParty || state == ELinePartyState.HeldCallingParty)
                         {
                             //very much depends on the onhold state -- if ECO mode, it will idle, otherwise it will quickly change back to other held state
                             item.AddCallHoldTimer(_generalDialerSettings.Theme);
@@ -3051,7 +3051,7 @@ namespace Dialer.ViewModels
                             item.CallStartTime = DateTime.Now; //set start call time for the duration
                         }
 
-                        if (state == ELinePartyState.ActiveCallingParty || state == ELinePartyState.ActiveConferenceParty || state == ELinePartyState.CallingAndCalledParty)
+                        if (state == ELinePartyState.ActiveCallingParty || state == ELinePartyState.LINEPARTYSTATE_CONFERENCED || state == ELinePartyState.CallingAndCalledParty)
                         {
                             item.RemoveCallHoldTimer();
                         }
@@ -3099,15 +3099,15 @@ namespace Dialer.ViewModels
                 // A new party that is already connected or on hold was set up before this client
                 // saw it, for example on reconnect, so its running time is seeded from the device
                 // shift and it is stamped Outgoing.
-                if (state == ELinePartyState.ActiveCalledParty ||
+                if (state == ELinePartyState.CALLING ||
                     state == ELinePartyState.CalledAndCallingParty ||
                     state == ELinePartyState.ActiveCallingParty ||
                     state == ELinePartyState.HeldCallingParty ||
                     state == ELinePartyState.HeldCalledCallingParty ||
-                    state == ELinePartyState.ActiveConferenceParty ||
+                    state == ELinePartyState.LINEPARTYSTATE_CONFERENCED ||
                     state == ELinePartyState.CallingAndCalledParty ||
-                    state == ELinePartyState.HeldCalledParty ||
-                    state == ELinePartyState.ActiveTransferParty)
+                    state == ELinePartyState.LINEPARTYSTATE_ONHOLD ||
+                    state == ELinePartyState.LINEPARTYSTATE_TRANSFER)
                 {
                     item.ActiveCallShift = iActiveCallShift;
                     item.CallStartTime = DateTime.Now;
@@ -3117,19 +3117,19 @@ namespace Dialer.ViewModels
 
                 // Parties that are already on hold also get the device hold duration, so the hold
                 // timer continues and does not restart at zero.
-                if (state == ELinePartyState.CalledAndCallingParty || state == ELinePartyState.HeldCalledParty || state == ELinePartyState.HeldCalledCallingParty || state == ELinePartyState.HeldCallingParty)
+                if (state == ELinePartyState.CalledAndCallingParty || state == ELinePartyState.LINEPARTYSTATE_ONHOLD || state == ELinePartyState.HeldCalledCallingParty || state == ELinePartyState.HeldCallingParty)
                 {
                     item.HoldCallShift = iHoldCallShift;
                     item.AddCallHoldTimer(_generalDialerSettings.Theme);
                 }
 
-                if (state == ELinePartyState.InboundCallRequestingService)
+                if (state == ELinePartyState.INCOMMING_CALL)
                 {
                     item.EnCallHistoryType = ECallHistoryType.Incoming;
                     item.CallInitiationTimeStamp = DateTime.Now;
                 }
 
-                if (state == ELinePartyState.OutboundCallAddressOutputted || state == ELinePartyState.OutboundCallInitiated)
+                if (state == ELinePartyState.OutboundCallAddressOutputted || state == ELinePartyState.DIALING_IN_PROGRESS)
                 {
                     item.EnCallHistoryType = ECallHistoryType.Outgoing;
                 }
@@ -3160,21 +3160,21 @@ namespace Dialer.ViewModels
                         ActiveCallVM.AddActiveCallToList(item);
 
                         //connected - set the initial forward-looking shift duration and call start timestamp
-                        if (lnParty.LinePartyState == ELinePartyState.ActiveCalledParty)
+                        if (lnParty.LinePartyState == ELinePartyState.CALLING)
                         {
                             item.ActiveCallShift = lnParty.LinePartyActiveDuration;
                             item.CallStartTime = DateTime.Now;
                         }
 
                         //outbound ramping - this may be any number
-                        if ((lnParty.LinePartyState == ELinePartyState.OutboundCallInitiated) &&
+                        if ((lnParty.LinePartyState == ELinePartyState.DIALING_IN_PROGRESS) &&
                             !string.IsNullOrEmpty(lnParty.CallParty))
                         {
                             item.ActiveCallShift = lnParty.LinePartyActiveDuration;
                         }
 
                         // Inbound call
-                        if ((lnParty.LinePartyState == ELinePartyState.InboundCallRequestingService))
+                        if ((lnParty.LinePartyState == ELinePartyState.INCOMMING_CALL))
                         {
                             item.EnCallHistoryType = ECallHistoryType.Incoming;
                             item.CallInitiationTimeStamp = DateTime.Now;
@@ -3195,7 +3195,7 @@ namespace Dialer.ViewModels
                             }
 
                             //the outbound ramp code get number
-                            if ((lnParty.LinePartyState != ELinePartyState.OutboundCallInitiated) &&
+                            if ((lnParty.LinePartyState != ELinePartyState.DIALING_IN_PROGRESS) &&
                                 (lnParty.LinePartyState != ELinePartyState.AwaitingCallAddress))
                             {
                                 ActiveCallVM.CurrentActiveCalls[0].IsCallerIdentified = true;
@@ -3224,7 +3224,7 @@ namespace Dialer.ViewModels
 
                         return;
                     }
-                    else if (lnParty.LinePartyState == ELinePartyState.ActiveCalledParty)
+                    else if (lnParty.LinePartyState == ELinePartyState.CALLING)
                     {
                         // An answered incoming call is logged as a normal call
                         if (ActiveCallVM.CurrentActiveCalls[0].EnCallHistoryType == ECallHistoryType.Incoming)
@@ -3237,7 +3237,7 @@ namespace Dialer.ViewModels
 
                     // While the call is still only initiated the party string holds partial
                     // digits, so the caller lookup waits until a later state.
-                    if (ActiveCallVM.CurrentActiveCalls[0].IsCallerIdentified == false && lnParty.LinePartyState != ELinePartyState.OutboundCallInitiated)
+                    if (ActiveCallVM.CurrentActiveCalls[0].IsCallerIdentified == false && lnParty.LinePartyState != ELinePartyState.DIALING_IN_PROGRESS)
                     {
                         //let's take the remote callparty information and see if it exists in phonebook contact
                         ContactModel contact = null;
