@@ -1309,11 +1309,11 @@ namespace Dialer.ViewModels
 
                     if (enTransferType == ETransferType.BLIND_TRANSFER)
                     {
-                        _boxManager.Socket_SendMessage(CmdProvider.GetKeyTransferCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
+                        _boxManager.Socket_SendMessage(CmdProvider.GetKeyBlindTransferCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                     }
                     else
                     {
-                        _boxManager.Socket_SendMessage(CmdProvider.GetKeyBlindTransferCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
+                        _boxManager.Socket_SendMessage(CmdProvider.GetKeyTransferCmd(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
                     }
                 }
             }

@@ -101,8 +101,10 @@ namespace Dialer.ViewModels
 
         /// <summary>
         /// Announces forwarding to the box manager, so the device's off-hook reply is read as the
-        /// forwarding dialog, and sends the forward key: with the target number to turn it on,
-        /// alone to turn it off.
+        /// forwarding dialog, and sends the forward key with the forwarding type as the device
+        /// itself names it in its CFW_STATUS and CALL_FORWARD_ACTIVATION reports, and the target
+        /// number in the same ";"-joined order: "KEY KEY_FORWARD CFW-BUSY;5551234" turns it on,
+        /// "KEY KEY_FORWARD CFW-NONE" turns it off.
         /// </summary>
         private void ExecuteUpdateCommand()
         {
@@ -114,7 +116,11 @@ namespace Dialer.ViewModels
                 if (string.IsNullOrEmpty(number))
                     return;
                 _generalDialerSettings.EnCallForwardingType = ForwardingTypes[Math.Max(0, SelectedForwardingTypeIndex)];
-                command += " " + number;
+                command += " " + EnumDescription.GetDescription(_generalDialerSettings.EnCallForwardingType) + ";" + number;
+            }
+            else
+            {
+                command += " " + EnumDescription.GetDescription(ECallForwardingType.None);
             }
             _boxManager.Socket_SendMessage(command, true);
             _boxManager.Socket_SendMessage(CmdProvider.GetInquireCallForwardingStatus(1, EDialerPhoneType.VOIP_TYPE_DIALER), true);
