@@ -3,9 +3,9 @@
 // user name and password, answers "Level: Administrator", and then ends every reply with the
 // "=>" prompt the Dialer waits for. It answers the inquiries the Dialer waits for after login:
 // registration (registered), display name, active parties (all idle), do-not-disturb and call
-// forwarding, the last two as the Dialer last set them with its DND and forward keys. Every other
-// command only gets the prompt. Point a Dialer connection at it: method Telnet, address 127.0.0.1,
-// that port, any user name and password.
+// forwarding, the last two as the Dialer last set them with its DND and forward keys; the DND key
+// is reported back as pressed. Every other command only gets the prompt. Point a Dialer
+// connection at it: method Telnet, address 127.0.0.1, that port, any user name and password.
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -56,7 +56,11 @@ static async Task Serve(TcpClient client)
             else if (words[3] == "INQUIRE" && words[4] == "ACTIVE_PARTIES")
                 await writer.WriteLineAsync($"{endpoint} INQUIRE_RESULT ACTIVE_PARTIES IDLE;IDLE;IDLE;IDLE;IDLE");
             else if (words[3] == "KEY" && words[4] == "KEY_DO_NOT_DISTURB")
+            {
+                // The device reports the DND key back as it was pressed ("... KEY_DO_NOT_DISTURB 2").
                 dnd = value == "1" ? "DND_CALL_MUTE" : value == "2" ? "DND_CALL_REJECT" : "DND_NOT_SET";
+                await writer.WriteLineAsync(command);
+            }
             else if (words[3] == "INQUIRE" && words[4] == "DND_STATUS")
                 await writer.WriteLineAsync($"{endpoint} INQUIRE_RESULT DND_STATUS {dnd}");
             // "KEY KEY_FORWARD CFW-BUSY;5551234" sets forwarding, "KEY KEY_FORWARD CFW-NONE" clears it.
