@@ -428,9 +428,9 @@ namespace CommonUI
         /// One member per line-party state. NO_ACTIVE_CALL (device text IDLE) is value 0, so an unset
         /// field reads as idle; NOTINITIALIZED is 23. The device's state text is matched through the
         /// Description first, then the name (DIAL_TONE, DIALING or DIALING_IN_PROGRESS, ACTIVE or
-        /// CALLING, INCOMING, CONFERENCE, BUSY, ON_HOLD, ON_TRANSFER, OFFERED...). Telco states are
-        /// set by the telco parser under the same members (off hook is AwaitingCallAddress, a call
-        /// that is up is CALLING, a ringing line INCOMMING_CALL).
+        /// CALLING, INCOMING, CONFERENCE, BUSY, ON_HOLD, ON_TRANSFER, ON_TRANSFER_BLIND, OFFERED...).
+        /// Telco states are set by the telco parser under the same members (off hook is
+        /// AwaitingCallAddress, a call that is up is CALLING, a ringing line INCOMMING_CALL).
         /// </summary>
         public enum ELinePartyState
         {
@@ -481,6 +481,7 @@ namespace CommonUI
             HeldCalledCallingParty,
             HeldCallingParty,
             IdleMakePrivateCallLine,
+            [Description("ON_TRANSFER_BLIND")]
             LINEPARTYSTATE_BLINDTRANSFERRING,
             LINEPARTYSTATE_CONSULTATION,
             LINEPARTYSTATE_HOSTCONF,
@@ -506,7 +507,6 @@ namespace CommonUI
             OFF_HOOK,
             ON_HOLD_FORWARD,
             ON_TRANSFER_BARGE_IN,
-            ON_TRANSFER_BLIND,
             ON_TRANSFER_HOLD,
             OutboundCallAddressOutputted,
             [Description("OFFERED")]

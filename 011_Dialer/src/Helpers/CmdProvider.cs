@@ -1117,7 +1117,7 @@ namespace Dialer.Helpers
 
                 if (iTmpLinePartyStatus > 2)
                 {
-                    if (enLineParty == ELinePartyState.CALLING || enLineParty == ELinePartyState.LINEPARTYSTATE_ONHOLD || enLineParty == ELinePartyState.CONNECTED_ACTIVE_REMOTE_HOLD || enLineParty == ELinePartyState.ON_HOLD_FORWARD || enLineParty == ELinePartyState.LINEPARTYSTATE_TRANSFER || enLineParty == ELinePartyState.ON_TRANSFER_BARGE_IN || enLineParty == ELinePartyState.CONNECTED_ACTIVE_REMOTE_ACTIVE || enLineParty == ELinePartyState.ON_TRANSFER_HOLD || enLineParty == ELinePartyState.ON_TRANSFER_BLIND)
+                    if (enLineParty == ELinePartyState.CALLING || enLineParty == ELinePartyState.LINEPARTYSTATE_ONHOLD || enLineParty == ELinePartyState.CONNECTED_ACTIVE_REMOTE_HOLD || enLineParty == ELinePartyState.ON_HOLD_FORWARD || enLineParty == ELinePartyState.LINEPARTYSTATE_TRANSFER || enLineParty == ELinePartyState.ON_TRANSFER_BARGE_IN || enLineParty == ELinePartyState.CONNECTED_ACTIVE_REMOTE_ACTIVE || enLineParty == ELinePartyState.ON_TRANSFER_HOLD || enLineParty == ELinePartyState.LINEPARTYSTATE_BLINDTRANSFERRING)
                     {
                         if (!string.IsNullOrEmpty(tmpLinePartyStatus[2]))
                         {
