@@ -1,5 +1,6 @@
 #nullable disable
 using System.Windows.Controls;
+using Dialer.ViewModels;
 
 namespace Dialer.Views
 {
@@ -9,11 +10,22 @@ namespace Dialer.Views
     public partial class ActiveCallUC : UserControl
     {
         /// <summary>
-        /// Only builds the element tree defined in XAML; no handlers are attached here.
+        /// Builds the element tree defined in XAML and watches the custom buttons' press and
+        /// release, which the view model passes on as the button's name (cusButton1..5).
         /// </summary>
         public ActiveCallUC()
         {
             InitializeComponent();
+            System.ComponentModel.DependencyPropertyDescriptor descriptor =
+                System.ComponentModel.DependencyPropertyDescriptor.FromProperty(System.Windows.Controls.Primitives.ButtonBase.IsPressedProperty, typeof(Button));
+            foreach (Button button in new[] { cusButton1, cusButton2, cusButton3, cusButton4, cusButton5 })
+                descriptor.AddValueChanged(button, IsPressedChanged);
+        }
+
+        private void IsPressedChanged(object sender, System.EventArgs e)
+        {
+            Button button = sender as Button;
+            (DataContext as ActiveCallVM)?.ButtonAction(button.Name, button.IsPressed ? CommonUI.Enumerations.ButtonState.OnPress : CommonUI.Enumerations.ButtonState.Release);
         }
     }
 }
