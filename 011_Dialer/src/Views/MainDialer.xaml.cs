@@ -337,6 +337,9 @@ public partial class MainDialer : Window, IDialerView
        System.ComponentModel.DependencyPropertyDescriptor.FromProperty(System.Windows.Controls.Primitives.ButtonBase.IsPressedProperty, typeof(System.Windows.Controls.Button));
         descriptor.AddValueChanged(btnVolumeDown, IsPressedChanged);
         descriptor.AddValueChanged(btnVolumeUp, IsPressedChanged);
+        // The dialer's custom buttons send their configured press and release commands the same way.
+        foreach (System.Windows.Controls.Button button in new[] { cusButton1, cusButton2, cusButton3, cusButton4, cusButton5 })
+            descriptor.AddValueChanged(button, IsPressedChanged);
     }
 
     /// <summary>
