@@ -1,6 +1,6 @@
-using DmsProtocol_V1.Error;
 using System;
 using System.Linq;
+using DmsProtocol_V1;
 
 namespace RenroNor
 {
