@@ -10,7 +10,7 @@ namespace DmsProtocol_V1
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID { get; set; } = new CLocationID();
         public string Name { get; set; } = "";
-        public bool Enable { get; set; }
+        public byte Enable { get; set; }
         public bool Query { get; set; }
         public string SerialNumber { get; set; } = "";
         public string IPAddress { get; set; } = "";

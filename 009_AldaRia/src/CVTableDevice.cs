@@ -1895,6 +1895,43 @@ namespace DmsProtocol_V1 {
 				_VLanEthernetValues = value;
 			}
 		}
+
+		/// <summary>
+		/// The device's ethernet values as one list: LAN first, then USB, VoIP and VLAN. The
+		/// entries are the objects themselves, so setting a member of an entry sets it here.
+		/// </summary>
+		public CEthernetValues[] EthernetValues {
+			get {
+				return new CEthernetValues[] { _LanEthernetValues, _UsbEthernetValues, _VoipEthernetValues, _VLanEthernetValues };
+			}
+		}
+
+		/// <summary>
+		/// When discovery last heard from the device, as text in en-US format.
+		/// </summary>
+		public string Date { get; set; } = string.Empty;
+
+		/// <summary>
+		/// False once discovery has stopped hearing from the device.
+		/// </summary>
+		public bool IsAvailable { get; set; }
+
+		/// <summary>
+		/// Where the device was found: the USB path of a HID unit.
+		/// </summary>
+		public string DevicePath { get; set; } = string.Empty;
+
+		/// <summary>
+		/// The login sent to the device when connecting.
+		/// </summary>
+		public string UserName { get; set; } = string.Empty;
+
+		public string Password { get; set; } = string.Empty;
+
+		/// <summary>
+		/// What discovery last reported about the device.
+		/// </summary>
+		public CDiscoveryCmd DiscoveryData { get; private set; }
 		
 		#endregion
 
@@ -1989,6 +2026,27 @@ namespace DmsProtocol_V1 {
 			UsbEthernetValues			= new CEthernetValues( vtabledevice.UsbEthernetValues );
 			VoipEthernetValues			= new CEthernetValues( vtabledevice.VoipEthernetValues );
 			VLanEthernetValues			= new CEthernetValues( vtabledevice.VLanEthernetValues );
+			Date						= vtabledevice.Date;
+			IsAvailable					= vtabledevice.IsAvailable;
+			DevicePath					= vtabledevice.DevicePath;
+			UserName					= vtabledevice.UserName;
+			Password					= vtabledevice.Password;
+			DiscoveryData				= vtabledevice.DiscoveryData;
+		}
+
+		/// <summary>
+		/// Keeps what discovery reported about the device.
+		/// </summary>
+		public void SetDiscoveryData(CDiscoveryCmd discovery) {
+			DiscoveryData = discovery;
+		}
+
+		/// <summary>
+		/// Tells listeners that Date (and with it IsAvailable) changed.
+		/// </summary>
+		public void RaiseDateChanged() {
+			OnPropertyChanged("Date");
+			OnPropertyChanged("IsAvailable");
 		}
 
 

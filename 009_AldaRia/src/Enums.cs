@@ -680,7 +680,9 @@ public enum EFilterType : byte
     [Description("LowPass")] LowPass = 2,
     [Description("LowShelving")] LowShelving = 4,
     [Description("Notch")] Notch = 11,
-    [Description("PEQ")] PEQ = 6
+    [Description("PEQ")] PEQ = 6,
+    [Description("BandPass")] BandPass = 12,
+    [Description("Butterworth high")] CROSSOVER_VARIABLE_ORDER_BUTTERWORTH_HIGH = 13
 }
 
 public enum EFixedHighPass : byte

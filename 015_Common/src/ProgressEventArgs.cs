@@ -18,7 +18,7 @@ namespace Common
         /// <param name="progressReason"></param>
         /// <param name="cancelable"></param>
         /// <param name="commandType"></param>
-        public ProgressEventArgs(EErrorCode errorcode, decimal step, decimal maxSteps, decimal percentComplete, DmsProtocol_V1.Constants.EPayloadType progressReason, bool cancelable, byte commandType = 0)
+        public ProgressEventArgs(EErrorCode errorcode, decimal step, decimal maxSteps, decimal percentComplete, DmsProtocol_V1.Constants.EPayloadType progressReason, bool cancelable = false, byte commandType = 0)
         {
             ErrorCode = errorcode;
             // Step and MaxSteps are not checked against each other or against PercentComplete.

@@ -787,17 +787,17 @@ namespace DeviceManagers.BMA360Dante
                     ret = EPayloadType.PassFilter;
                     break;
 
-                case EFilterType.CrossoverLinkwitz:
-                case EFilterType.CrossoverButterworth:
-                case EFilterType.CrossoverBessel:
+                case EFilterType.LinkwitzRileyCrossover:
+                case EFilterType.ButterworthCrossover:
+                case EFilterType.BesselCrossover:
                     ret = EPayloadType.CrossoverFilter;
                     break;
 
-                case EFilterType.Peq:
+                case EFilterType.PEQ:
                     ret = EPayloadType.PeqFilter;
                     break;
 
-                case EFilterType.Shelving:
+                case EFilterType.LowShelving:
                 case EFilterType.HighShelving:
                     ret = EPayloadType.ShelvingFilter;
                     break;
@@ -806,7 +806,7 @@ namespace DeviceManagers.BMA360Dante
                     ret = EPayloadType.NotchFilter;
                     break;
 
-                case EFilterType.Horn:
+                case EFilterType.CDHorn:
                     ret = EPayloadType.HornFilter;
                     break;
 
@@ -1506,7 +1506,7 @@ namespace DeviceManagers.BMA360Dante
                                 };
                             }
                             break;
-                        case EFilterType.Shelving:
+                        case EFilterType.LowShelving:
                         case EFilterType.HighShelving:
                             {
                                 cmd = new CShelvingFilterCmd
@@ -1520,7 +1520,7 @@ namespace DeviceManagers.BMA360Dante
                                 };
                             }
                             break;
-                        case EFilterType.Peq:
+                        case EFilterType.PEQ:
                             {
                                 cmd = new CPeqFilterCmd
                                 {
@@ -1545,7 +1545,7 @@ namespace DeviceManagers.BMA360Dante
                                 };
                             }
                             break;
-                        case EFilterType.Horn:
+                        case EFilterType.CDHorn:
                             {
                                 cmd = new CHornFilterCmd
                                 {
@@ -1556,9 +1556,9 @@ namespace DeviceManagers.BMA360Dante
                                 };
                             }
                             break;
-                        case EFilterType.CrossoverLinkwitz:
-                        case EFilterType.CrossoverButterworth:
-                        case EFilterType.CrossoverBessel:
+                        case EFilterType.LinkwitzRileyCrossover:
+                        case EFilterType.ButterworthCrossover:
+                        case EFilterType.BesselCrossover:
                             {
                                 cmd = new CCrossoverFilterCmd
                                 {
@@ -1572,7 +1572,7 @@ namespace DeviceManagers.BMA360Dante
                                 };
                             }
                             break;
-                        case EFilterType.Clear:
+                        case EFilterType.None:
                             {
                                 cmd = new CClearFilterCmd
                                 {

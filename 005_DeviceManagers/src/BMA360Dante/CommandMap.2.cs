@@ -154,7 +154,7 @@ internal partial class CommandMap
 		// A type with no case adds no command, and the method still returns OK.
 		switch ((EFilterType ?)(byte)filterType)
 		{
-			case EFilterType.NONE:
+			case EFilterType.None:
 				CClearFilterCmd clearFilterPropertyValue = new()
 				{
 					LocationID = kvp.Key.Item1,
@@ -163,9 +163,9 @@ internal partial class CommandMap
 				command.Add(clearFilterPropertyValue);
 				break;
 
-			case EFilterType.PASS_LOW:
-			case EFilterType.PASS_HIGH:
-			case EFilterType.PASS_BAND:
+			case EFilterType.LowPass:
+			case EFilterType.HighPass:
+			case EFilterType.BandPass:
 				// Only this branch catches a parse failure. It logs the error and adds nothing,
 				// and valueIndex may already have moved past some tokens.
 				try
@@ -187,9 +187,9 @@ internal partial class CommandMap
 				}
 				break;
 
-			case EFilterType.CROSSOVER_VARIABLE_ORDER_BUTTERWORTH_LOW:
+			case EFilterType.ButterworthCrossover:
 			case EFilterType.CROSSOVER_VARIABLE_ORDER_BUTTERWORTH_HIGH:
-			case EFilterType.CROSSOVER_VARIABLE_ORDER_LINKWITZ_RILEY_LOW:
+			case EFilterType.LinkwitzRileyCrossover:
 				// The token order is frequency, slope, subtype. The outgoing crossover line writes
 				// them in the same order after type and enable.
 				CCrossoverFilterCmd crossoverFilterPropertyValue = new()
@@ -206,8 +206,8 @@ internal partial class CommandMap
 				command.Add(cf_CPropertyValue);
 				break;
 
-			case EFilterType.SHELVING_LOW:
-			case EFilterType.SHELVING_HIGH:
+			case EFilterType.LowShelving:
+			case EFilterType.HighShelving:
 				CShelvingFilterCmd shelvingFilterPropertyValue = new()
 				{
 					LocationID = kvp.Key.Item1,
@@ -221,7 +221,7 @@ internal partial class CommandMap
 				command.Add(sf_CPropertyValue);
 				break;
 
-			case EFilterType.TONE:
+			case EFilterType.CDHorn:
 				CHornFilterCmd hornFilterPropertyValue = new()
 				{
 					LocationID = kvp.Key.Item1,
@@ -233,7 +233,7 @@ internal partial class CommandMap
 				command.Add(hf_CPropertyValue);
 				break;
 
-			case EFilterType.NOTCH:
+			case EFilterType.Notch:
 				CNotchFilterCmd notchFilterPropertyValue = new()
 				{
 					LocationID = kvp.Key.Item1,
@@ -246,7 +246,7 @@ internal partial class CommandMap
 				command.Add(nf_CPropertyValue);
 				break;
 
-			case EFilterType.PARAMETRIC_EQUALIZER:
+			case EFilterType.PEQ:
 				CPeqFilterCmd peqFilterPropertyValue = new()
 				{
 					LocationID = kvp.Key.Item1,

@@ -351,9 +351,9 @@ namespace DeviceManagers.BMA360Dante
         public enum EFirstLastCommand : byte
         {
             /// <summary>
-            /// None means an ordinary command with no file-transfer framing.
+            /// Neither means an ordinary command with no file-transfer framing.
             /// </summary>
-            None    = 0,
+            Neither = 0,
             First   = 1,
             Last    = 2,
         }

@@ -115,7 +115,7 @@ namespace DeviceManagers.BMA360Dante
             { Constants.InitPropertyTypeMapping(); }
         }
 
-        public EErrorCode CommandForCommand(ICmd cmd, out List<byte[]> command, EFirstLastCommand beginEndFilePush = EFirstLastCommand.None)
+        public EErrorCode CommandForCommand(ICmd cmd, out List<byte[]> command, EFirstLastCommand beginEndFilePush = EFirstLastCommand.Neither)
         {
             EErrorCode ret = EErrorCode.NoError;
             command = new List<byte[]>();

@@ -80,7 +80,7 @@ namespace DeviceManagers.BMA360Dante
         /// <param name="beginEndFilePush">Create a 'Begin' type file transfer command</param>
         /// <returns></returns>
         public EErrorCode TranslateCommand(ICmd command, out List<Byte[]> ary,
-            CommandMap.EFirstLastCommand beginEndFilePush = CommandMap.EFirstLastCommand.None)
+            CommandMap.EFirstLastCommand beginEndFilePush = CommandMap.EFirstLastCommand.Neither)
         {
             // On failure, the returned error code is the only signal. What ary holds then depends
             // on CommandForCommand.

@@ -205,7 +205,7 @@ namespace DeviceManagers.Timp
             var query = new CDiscoveryCmd
             {
                 Message = "*",
-                VTable = new CVTable { Port = DeviceAddresses.DiscoverListenPort, VTableDevice = new[] { new CVTableDevice { VirtualDID = "*" } } }
+                VTable = new CVTable { VTableDevice = new[] { new CVTableDevice { VirtualDID = "*" } } }
             };
             SendCommandThroughDiscovery(_DeviceType, query);
             CheckForDisconnectedDevices();
