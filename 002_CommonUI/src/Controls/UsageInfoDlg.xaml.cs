@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using Common.Collections;
+using CommonUI.Helpers;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 
@@ -14,7 +14,7 @@ namespace CommonUI.Controls
     public partial class UsageInfoDlg
     {
         private BusinessModels.KernelManager kernelManager;
-        private ObservableCollectionFast<MyData> _data;
+        private ObservableCollectionAdv<MyData> _data;
 
         public UsageInfoDlg()
         {
@@ -41,7 +41,7 @@ namespace CommonUI.Controls
         /// </summary>
         private void Init()
         {
-            Data = new ObservableCollectionFast<MyData>();
+            Data = new ObservableCollectionAdv<MyData>();
 
             var temp = new List<MyData>();
             temp.AddRange(kernelManager.GetAllAllocatedChannels()
@@ -71,10 +71,10 @@ namespace CommonUI.Controls
 
            // Sorted ascending by count. OrderBy is stable, so tied counts keep insertion order.
            // Replacing the collection goes through the setter and raises Notify.
-           Data = new ObservableCollectionFast<MyData>(temp.OrderBy(x=>x.Value));
+           Data = new ObservableCollectionAdv<MyData>(temp.OrderBy(x=>x.Value));
         }
 
-        public ObservableCollectionFast<MyData> Data
+        public ObservableCollectionAdv<MyData> Data
         {
             get { return _data; }
             set { _data = value; Notify("Data"); }

@@ -7,6 +7,30 @@ namespace CommonUI.Helpers
 {
     public class ObservableCollectionAdv<T> : ObservableCollection<T>
     {
+        public ObservableCollectionAdv()
+        {
+        }
+
+        public ObservableCollectionAdv(IEnumerable<T> collection) : base(collection)
+        {
+        }
+
+        /// <summary>
+        /// Empties the list, then adds the given items (read after emptying, so passing the list
+        /// itself leaves it empty), and notifies one reset.
+        /// </summary>
+        public void Reset(IEnumerable<T> collection)
+        {
+            this.CheckReentrancy();
+            this.Items.Clear();
+            foreach (T item in collection)
+            {
+                this.Items.Add(item);
+            }
+
+            OnReset();
+        }
+
         /// <summary>
         /// Removes a range from the list, and will notify for a
         /// reset change instead of a individual item change.

@@ -1,6 +1,5 @@
 using CommonUI.Helpers;
 using CommonUI.Properties;
-using Common.Collections;
 using DmsProtocol_V1;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,8 +14,8 @@ namespace CommonUI.Models
     /// </summary>
     public class CameraAssignmentVM : ViewModelBase
     {
-        private ObservableCollectionFast<OptionalDialogItem> _allDevices;
-        private ObservableCollectionFast<OptionalDialogItem> _allGatingGroups;
+        private ObservableCollectionAdv<OptionalDialogItem> _allDevices;
+        private ObservableCollectionAdv<OptionalDialogItem> _allGatingGroups;
 
         private bool _isClearOneCamera;
         private CLocationID _deviceLocationID = new CLocationID();
@@ -110,21 +109,21 @@ namespace CommonUI.Models
             }
         }
 
-        public ObservableCollectionFast<OptionalDialogItem> AllDevices
+        public ObservableCollectionAdv<OptionalDialogItem> AllDevices
         {
             get
             {
                 if (_allDevices is null)
-                    _allDevices = new ObservableCollectionFast<OptionalDialogItem>();
+                    _allDevices = new ObservableCollectionAdv<OptionalDialogItem>();
                 return _allDevices;
             }
         }
-        public ObservableCollectionFast<OptionalDialogItem> AllGatingGroups
+        public ObservableCollectionAdv<OptionalDialogItem> AllGatingGroups
         {
             get
             {
                 if (_allGatingGroups is null)
-                    _allGatingGroups = new ObservableCollectionFast<OptionalDialogItem>();
+                    _allGatingGroups = new ObservableCollectionAdv<OptionalDialogItem>();
                 return _allGatingGroups;
             }
         }

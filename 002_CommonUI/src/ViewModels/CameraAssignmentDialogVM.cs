@@ -11,12 +11,12 @@ namespace CommonUI.ViewModels
     using Views;
     using Helpers;
     using DmsProtocol_V1;
-    using Common.Collections;
+    using CommonUI.Helpers;
     using System.ComponentModel;
 
     public class CameraAssignmentDialogVM : ViewModelSupport.ViewModelBase
     {
-        private ObservableCollectionFast<CameraAssignmentVM> _cameras;
+        private ObservableCollectionAdv<CameraAssignmentVM> _cameras;
         private CameraAssignmentVM _selectedCamera;
         private CameraAssignmentDialog _view;
         private ICommand _okButtonCommand;
@@ -153,12 +153,12 @@ namespace CommonUI.ViewModels
         public CameraAssignmentDialogModel Model { get; }
 
 
-        public ObservableCollectionFast<CameraAssignmentVM> Cameras
+        public ObservableCollectionAdv<CameraAssignmentVM> Cameras
         {
             get
             {
                 if (this._cameras == null)
-                    this._cameras = new ObservableCollectionFast<CameraAssignmentVM>();
+                    this._cameras = new ObservableCollectionAdv<CameraAssignmentVM>();
                 return this._cameras;
             }
         }

@@ -18,7 +18,7 @@ namespace CommonUI.ViewModels
 {
     public class CmdEditorVM : ViewModelBase, IViewProvider, INavigator
     {
-        Common.Collections.ObservableCollectionFast<MacroVM> macros;
+        ObservableCollectionAdv<MacroVM> macros;
         MacroVM selectedMacro;
         MacroMainModel macroMainmodel;
         ICommand addMacroCommand;
@@ -60,13 +60,13 @@ namespace CommonUI.ViewModels
         /// Raising "Macros" makes bindings rebuild it, and a stored MacroVM is never the same
         /// reference as an item of a later read.
         /// </summary>
-        public Common.Collections.ObservableCollectionFast<MacroVM> Macros
+        public ObservableCollectionAdv<MacroVM> Macros
         {
             get
             {
                 if (macros == null)
                 {
-                    macros = new Common.Collections.ObservableCollectionFast<MacroVM>();
+                    macros = new ObservableCollectionAdv<MacroVM>();
                 }
                 macros.Reset(macros);
                 foreach (MacroModel macro in MacroModel.MacroList)

@@ -11,7 +11,7 @@ using System.Linq;
 using System.ComponentModel;
 using System.Windows.Input;
 using System.Windows;
-using Common.Collections;
+using CommonUI.Helpers;
 using MacroCommand;
 using MacroCommand.CommandComponents;
 using MacroCommand.Interfaces;
@@ -33,7 +33,7 @@ namespace CommonUI.ViewModels
     {
         #region Private Members
 
-        private ObservableCollectionFast<ICmdViewModel> mCmds;
+        private ObservableCollectionAdv<ICmdViewModel> mCmds;
         private ICommand okCmd;
         private ICommand cancelCmd;
         private Window mainwindow;
@@ -56,7 +56,7 @@ namespace CommonUI.ViewModels
             krnlManager = BusinessModels.BusinessManager.Manager.KrnlManager;
             macroCmd = new MacroCmdInfo();
             mainwindow = window;
-            mCmds = new ObservableCollectionFast<ICmdViewModel>();
+            mCmds = new ObservableCollectionAdv<ICmdViewModel>();
 
             processor.AllocatedChannels =
                 krnlManager.GetAllAllocatedChannels().ToList();
@@ -86,7 +86,7 @@ namespace CommonUI.ViewModels
             mainwindow = window;
             krnlManager = BusinessModels.BusinessManager.Manager.KrnlManager;
             CommandSring = cmd; 
-            mCmds = new ObservableCollectionFast<ICmdViewModel>();
+            mCmds = new ObservableCollectionAdv<ICmdViewModel>();
 
             processor.AllocatedChannels =
                 krnlManager.GetAllAllocatedChannels().ToList();
@@ -151,7 +151,7 @@ namespace CommonUI.ViewModels
             }
         }
 
-        public ObservableCollectionFast<ICmdViewModel> CmdTokens
+        public ObservableCollectionAdv<ICmdViewModel> CmdTokens
         {
             get { return mCmds; }
             set
@@ -289,7 +289,7 @@ namespace CommonUI.ViewModels
                     List<ICmdViewModel> list = CmdTokens.ToList();
 
                     list.RemoveRange(indx + 1, CmdTokens.Count - (indx + 1));
-                    mCmds = new ObservableCollectionFast<ICmdViewModel>(list);
+                    mCmds = new ObservableCollectionAdv<ICmdViewModel>(list);
                     RaisePropertyChanged("CmdTokens");
                 }
 
@@ -318,7 +318,7 @@ namespace CommonUI.ViewModels
 
                     if (suggestions != null)
                     {
-                        CmdTokens = new ObservableCollectionFast<ICmdViewModel>(suggestions);
+                        CmdTokens = new ObservableCollectionAdv<ICmdViewModel>(suggestions);
                         processor.MacroInfo.CommandString = CmdEditorHelper.EnumerableICmdViewModelToString(CmdTokens);
                     }
 

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using CommonUI.Helpers;
 using CommonUI.Models;
 using Common;
-using Common.Collections;
 using ViewModelSupport;
 using CommonUI.Interfaces;
 using CommonUI.Views;
@@ -24,7 +23,7 @@ namespace CommonUI.ViewModels
     {
         #region Local data
 
-        private ObservableCollectionFast<GatingGroupPropVM> _gatingGroupList;
+        private ObservableCollectionAdv<GatingGroupPropVM> _gatingGroupList;
 
         private GatingGroupPropVM _selectedGatingGroupItem;
 
@@ -279,7 +278,7 @@ namespace CommonUI.ViewModels
         /// <summary>
         /// Contains list of gating groups
         /// </summary>
-        public ObservableCollectionFast<GatingGroupPropVM> GatingGroupList
+        public ObservableCollectionAdv<GatingGroupPropVM> GatingGroupList
         { 
             // Every read clears the list and builds new wrappers from the model. Wrappers from an
             // earlier read are not the items now in the list.
@@ -287,7 +286,7 @@ namespace CommonUI.ViewModels
             {
                 if (_gatingGroupList == null)
                 {
-                    _gatingGroupList = new ObservableCollectionFast<GatingGroupPropVM>();
+                    _gatingGroupList = new ObservableCollectionAdv<GatingGroupPropVM>();
                 }
                 else
                 {

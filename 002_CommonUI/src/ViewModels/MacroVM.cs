@@ -1,4 +1,3 @@
-using Common.Collections;
 using CommonUI.Helpers;
 using CommonUI.Models;
 using CommonUI.ViewModels;
@@ -31,7 +30,7 @@ namespace CommonUI.ViewModels
         ICommand moveUpCmd;
         ICommand moveDownCmd;
         ICommand guideMeCmd;
-        ObservableCollectionFast<MacroCommandVM> commands = null;
+        ObservableCollectionAdv<MacroCommandVM> commands = null;
         private MacroCommandVM selectedCmd;
 
         public MacroVM(MacroModel model)
@@ -70,13 +69,13 @@ namespace CommonUI.ViewModels
         /// Built once from the model. Later edits change this same collection by hand instead of
         /// rebuilding it. MacroName is set so each row can find its macro by name.
         /// </summary>
-        public ObservableCollectionFast<MacroCommandVM> Commands
+        public ObservableCollectionAdv<MacroCommandVM> Commands
         {
             get
             {
                 if (commands == null)
                 {
-                    commands = new ObservableCollectionFast<MacroCommandVM>();
+                    commands = new ObservableCollectionAdv<MacroCommandVM>();
                     foreach (var item in Model.Commands)
                     {
                         commands.Add(new MacroCommandVM(item) { MacroName = Name });

@@ -4,7 +4,6 @@ using CommonUI.Helpers;
 using CommonUI.Models;
 using CommonUI.Properties;
 using CommonUI.Views;
-using Common.Collections;
 
 using DmsProtocol_V1;
 using System;
@@ -30,16 +29,16 @@ namespace CommonUI.ViewModels
     public class OrphanMarriageDialogVM : ViewModelBase
     {
         #region Property
-        private ObservableCollectionFast<OptionalDialogItem> _voIPRxList;
-        private ObservableCollectionFast<OptionalDialogItem> _voIPTxList;
-        private ObservableCollectionFast<OptionalDialogItem> _telcoRxList;
-        private ObservableCollectionFast<OptionalDialogItem> _telcoTxList;
-        private ObservableCollectionFast<OptionalDialogItem> _UsbRxList;
-        private ObservableCollectionFast<OptionalDialogItem> _UsbTxList;
-        private ObservableCollectionFast<OptionalDialogItem> _xUSBRxList;
-        private ObservableCollectionFast<OptionalDialogItem> _xUSBTxList;
-        private ObservableCollectionFast<OptionalDialogItem> _BluetoothRxList;
-        private ObservableCollectionFast<OptionalDialogItem> _BluetoothTxList;
+        private ObservableCollectionAdv<OptionalDialogItem> _voIPRxList;
+        private ObservableCollectionAdv<OptionalDialogItem> _voIPTxList;
+        private ObservableCollectionAdv<OptionalDialogItem> _telcoRxList;
+        private ObservableCollectionAdv<OptionalDialogItem> _telcoTxList;
+        private ObservableCollectionAdv<OptionalDialogItem> _UsbRxList;
+        private ObservableCollectionAdv<OptionalDialogItem> _UsbTxList;
+        private ObservableCollectionAdv<OptionalDialogItem> _xUSBRxList;
+        private ObservableCollectionAdv<OptionalDialogItem> _xUSBTxList;
+        private ObservableCollectionAdv<OptionalDialogItem> _BluetoothRxList;
+        private ObservableCollectionAdv<OptionalDialogItem> _BluetoothTxList;
         private int _genericViewRowsCount;
         private int _genericViewColumnsCount;
         private ICommand _okButtonCommand;
@@ -524,121 +523,121 @@ namespace CommonUI.ViewModels
         /// iterate it even before the deferred fill has run. The other nine lists work the same
         /// way.
         /// </summary>
-        public ObservableCollectionFast<OptionalDialogItem> VoIPRxList
+        public ObservableCollectionAdv<OptionalDialogItem> VoIPRxList
         {
             get
             {
                 if (_voIPRxList == null)
                 {
-                    _voIPRxList = new ObservableCollectionFast<OptionalDialogItem>();
+                    _voIPRxList = new ObservableCollectionAdv<OptionalDialogItem>();
                 }
                 return _voIPRxList;
             }
         }
 
-        public ObservableCollectionFast<OptionalDialogItem> VoIPTxList
+        public ObservableCollectionAdv<OptionalDialogItem> VoIPTxList
         {
             get
             {
                 if (_voIPTxList == null)
                 {
-                    _voIPTxList = new ObservableCollectionFast<OptionalDialogItem>();
+                    _voIPTxList = new ObservableCollectionAdv<OptionalDialogItem>();
                 }
                 return _voIPTxList;
             }
         }
 
-        public ObservableCollectionFast<OptionalDialogItem> TelcoRxList
+        public ObservableCollectionAdv<OptionalDialogItem> TelcoRxList
         {
             get
             {
                 if (_telcoRxList == null)
                 {
-                    _telcoRxList = new ObservableCollectionFast<OptionalDialogItem>();
+                    _telcoRxList = new ObservableCollectionAdv<OptionalDialogItem>();
                 }
                 return _telcoRxList;
             }
         }
 
-        public ObservableCollectionFast<OptionalDialogItem> TelcoTxList
+        public ObservableCollectionAdv<OptionalDialogItem> TelcoTxList
         {
             get
             {
                 if (_telcoTxList == null)
                 {
-                    _telcoTxList = new ObservableCollectionFast<OptionalDialogItem>();
+                    _telcoTxList = new ObservableCollectionAdv<OptionalDialogItem>();
                 }
                 return _telcoTxList;
             }
         }
 
-        public ObservableCollectionFast<OptionalDialogItem> USBRxList
+        public ObservableCollectionAdv<OptionalDialogItem> USBRxList
         {
             get
             {
                 if (_UsbRxList == null)
                 {
-                    _UsbRxList = new ObservableCollectionFast<OptionalDialogItem>();
+                    _UsbRxList = new ObservableCollectionAdv<OptionalDialogItem>();
                 }
                 return _UsbRxList;
             }
         }
 
-        public ObservableCollectionFast<OptionalDialogItem> USBTxList
+        public ObservableCollectionAdv<OptionalDialogItem> USBTxList
         {
             get
             {
                 if (_UsbTxList == null)
                 {
-                    _UsbTxList = new ObservableCollectionFast<OptionalDialogItem>();
+                    _UsbTxList = new ObservableCollectionAdv<OptionalDialogItem>();
                 }
                 return _UsbTxList;
             }
         }
 
-        public ObservableCollectionFast<OptionalDialogItem> xUSBRxList
+        public ObservableCollectionAdv<OptionalDialogItem> xUSBRxList
         {
             get
             {
                 if (_xUSBRxList == null)
                 {
-                    _xUSBRxList = new ObservableCollectionFast<OptionalDialogItem>();
+                    _xUSBRxList = new ObservableCollectionAdv<OptionalDialogItem>();
                 }
                 return _xUSBRxList;
             }
         }
 
-        public ObservableCollectionFast<OptionalDialogItem> xUSBTxList
+        public ObservableCollectionAdv<OptionalDialogItem> xUSBTxList
         {
             get
             {
                 if (_xUSBTxList == null)
                 {
-                    _xUSBTxList = new ObservableCollectionFast<OptionalDialogItem>();
+                    _xUSBTxList = new ObservableCollectionAdv<OptionalDialogItem>();
                 }
                 return _xUSBTxList;
             }
         }
 
-        public ObservableCollectionFast<OptionalDialogItem> BluetoothRxList
+        public ObservableCollectionAdv<OptionalDialogItem> BluetoothRxList
         {
             get
             {
                 if (_BluetoothRxList == null)
                 {
-                    _BluetoothRxList = new ObservableCollectionFast<OptionalDialogItem>();
+                    _BluetoothRxList = new ObservableCollectionAdv<OptionalDialogItem>();
                 }
                 return _BluetoothRxList;
             }
         }
 
-        public ObservableCollectionFast<OptionalDialogItem> BluetoothTxList
+        public ObservableCollectionAdv<OptionalDialogItem> BluetoothTxList
         {
             get
             {
                 if (_BluetoothTxList == null)
                 {
-                    _BluetoothTxList = new ObservableCollectionFast<OptionalDialogItem>();
+                    _BluetoothTxList = new ObservableCollectionAdv<OptionalDialogItem>();
                 }
                 return _BluetoothTxList;
             }
@@ -843,7 +842,7 @@ namespace CommonUI.ViewModels
         /// stay available so they can be unchecked. Any other value, negative included, makes every
         /// item available again.
         /// </summary>
-        private void UpdateSelectionStatusBasedOnRemain(ObservableCollectionFast<OptionalDialogItem> list, int remains)
+        private void UpdateSelectionStatusBasedOnRemain(ObservableCollectionAdv<OptionalDialogItem> list, int remains)
         {
             foreach (OptionalDialogItem v in list)
             {
