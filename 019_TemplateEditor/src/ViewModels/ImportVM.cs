@@ -207,7 +207,7 @@ namespace TemplateEditor.ViewModels
             OpenFileDialog openFileDialog = new OpenFileDialog
             {
                 InitialDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments),
-                Filter = $"{ExConstants.TEMPLATE_EXT_NAME} (*{ExConstants.TEMPLATE_EXT})|*{ExConstants.TEMPLATE_EXT}"
+                Filter = $"{ExConstants.PROCONSOLE_TEMPLATE_EXT_NAME} (*{ExConstants.PROCONSOLE_TEMPLATE_EXT})|*{ExConstants.PROCONSOLE_TEMPLATE_EXT}"
             };
 
             // Show open file dialog box

@@ -1,6 +1,5 @@
 using BusinessModels;
 using CommonUI;
-using CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Models;
 using CommonUI.Templates;

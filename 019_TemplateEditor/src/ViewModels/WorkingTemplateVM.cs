@@ -1,7 +1,7 @@
 using BusinessModels;
 using BusinessModels.Helpers;
 using CommonUI;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Models;
 using CommonUI.ViewModels;
