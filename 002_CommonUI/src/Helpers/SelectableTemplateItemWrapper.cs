@@ -1,3 +1,4 @@
+using Common;
 using DmsProtocol_V1;
 using System.Windows;
 

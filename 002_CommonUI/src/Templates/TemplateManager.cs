@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using CommonUI.Helpers;
 using DmsProtocol_V1;
+using PelreTix;
 
 namespace CommonUI.Templates
 {
