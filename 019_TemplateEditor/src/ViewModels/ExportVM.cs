@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Input;
 using CommonUI.Helpers;
 using CommonUI.Templates;
+using Common;
 using DmsProtocol_V1;
 using Microsoft.Win32;
 using ViewModelSupport;

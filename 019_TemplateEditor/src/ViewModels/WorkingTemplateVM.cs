@@ -5,6 +5,7 @@ using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Models;
 using CommonUI.ViewModels;
+using Common;
 using DmsProtocol_V1;
 using System;
 using System.Collections.Generic;
