@@ -11,6 +11,7 @@ namespace DaldaVan
     /// </summary>
     public class CTIMP013AEC_Reference : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 17;
         #region Constructor, Destructor
         /// <summary>
         /// The strings are set to empty first so the structure never holds null before the defaults

@@ -13,6 +13,7 @@ namespace DaldaVan {
     /// PropertyChanged for ID, label and type.
     /// </summary>
     public class CTIMP013CT_Beamforming_Mic : INotifyPropertyChanged {
+        public const ushort k_IPID = 45;
         
         #region Private fields
         

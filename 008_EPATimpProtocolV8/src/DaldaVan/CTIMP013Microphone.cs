@@ -12,6 +12,7 @@ namespace DaldaVan
          
      public class CTIMP013Microphone:INotifyPropertyChanged
      {
+         public const ushort k_IPID = 1;
         #region "local variables and classes"
 
         /// <summary>

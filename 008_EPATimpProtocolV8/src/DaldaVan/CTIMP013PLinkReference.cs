@@ -11,6 +11,7 @@ namespace DaldaVan
   /// </summary>
   public class CTIMP013PLinkReference : INotifyPropertyChanged
   {
+      public const ushort k_IPID = 23;
     [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
     private struct STIMP013PLinkReference
     {

@@ -12,6 +12,7 @@ namespace DaldaVan
   /// </summary>
   public class CTIMP013PLink_In : INotifyPropertyChanged
   {
+      public const ushort k_IPID = 18;
     [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
     private struct STIMP013PLink_In
     {

@@ -13,6 +13,7 @@ namespace DaldaVan
     /// </summary>
     public class CTIMP013Telco_Tx : System.ComponentModel.INotifyPropertyChanged
     {
+        public const ushort k_IPID = 4;
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack = 1)]
         private struct STIMP013Telco_Tx
         {

@@ -14,6 +14,7 @@ namespace EPADravetroProtocol_V8
 
 	public class CHUD001CTH_Beamforming_Mic : INotifyPropertyChanged
 	{
+	    public const ushort k_IPID = 50;
     /// <summary>
     /// Remote message layer Beamforming Microphone Parameters
     /// 

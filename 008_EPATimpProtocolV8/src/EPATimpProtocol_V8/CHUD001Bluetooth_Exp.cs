@@ -14,6 +14,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CHUD001Bluetooth_Exp    : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 44;
 #region structs and data members
         /// <summary>
         /// This block holds only identity fields. Its content lives in the five nested parts below.

@@ -15,6 +15,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CHUD001Bluetooth_Exp_Rx : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 42;
         #region Structure
     
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]

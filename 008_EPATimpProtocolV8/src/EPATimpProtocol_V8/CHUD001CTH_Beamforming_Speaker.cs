@@ -9,6 +9,7 @@ namespace EPATimpProtocol_V8
 {
     public class CHUD001CTH_Beamforming_Speaker : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 51;
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
         private struct SHUD001CTH_Beamforming_Speaker
         {

@@ -8,6 +8,7 @@ namespace EPATimpProtocol_V8
 {
 public class CHUD001HMicrophone : INotifyPropertyChanged
 {
+    public const ushort k_IPID = 38;
     [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack = 1)]
     private struct SHUD001HMicrophone
     {

@@ -13,6 +13,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CHUD001HOutput_Line : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 40;
         [StructLayout(LayoutKind.Sequential,Pack=1,CharSet=CharSet.Auto)]
         struct SHUD001HOutput_Line
         {

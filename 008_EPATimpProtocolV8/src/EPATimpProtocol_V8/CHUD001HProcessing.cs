@@ -13,6 +13,7 @@ namespace EPATimpProtocol_V8
 {
         public  class CHUD001HProcessing : INotifyPropertyChanged
         {
+            public const ushort k_IPID = 39;
             #region Structures
             /// <summary>
             /// Sequential layout with 1-byte packing keeps the fields in declared order with no

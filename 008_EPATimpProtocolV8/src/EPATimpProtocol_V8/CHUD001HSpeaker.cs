@@ -13,6 +13,7 @@ namespace EPATimpProtocol_V8
   /// </summary>
   public class CHUD001HSpeaker : INotifyPropertyChanged
   {
+      public const ushort k_IPID = 41;
      protected List<XElement> _UnknownNodes = new List<XElement>();
      protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
      protected bool _SendNotification = true;

@@ -18,6 +18,7 @@ namespace EPATimpProtocol_V8
 
 	public class CHUD001Input_Line : INotifyPropertyChanged
 	{
+	    public const ushort k_IPID = 2;
 		#region Variables and Properties
 
 		/// <summary>

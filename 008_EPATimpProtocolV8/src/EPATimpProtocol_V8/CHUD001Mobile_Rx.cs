@@ -27,6 +27,7 @@ namespace EPATimpProtocol_V8
 	// IsMipiReadOnDevice -- False
 	public class CHUD001Mobile_Rx : INotifyPropertyChanged
 	{
+	    public const ushort k_IPID = 36;
 		#region ATTRIBUTES
 		/// <summary>
 		/// The child is created at field initialisation so SetDefaultValues in the constructor can

@@ -13,6 +13,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CHUD001Mobile_Tx : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 37;
         /// <summary>
         /// The data structure containing the class variables.
         /// </summary>

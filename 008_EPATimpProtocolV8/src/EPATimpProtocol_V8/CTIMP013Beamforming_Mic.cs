@@ -13,6 +13,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CTIMP013Beamforming_Mic : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 13;
         /// <summary>
         /// Only the three scalar settings are kept here. Equals compares these fields directly
         /// instead of going through the property getters.

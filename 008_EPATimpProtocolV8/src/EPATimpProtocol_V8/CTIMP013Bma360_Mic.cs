@@ -13,6 +13,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CTIMP013Bma360_Mic : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 48;
         /// <summary>
         /// Packed, sequential layout. The two strings are marshalled according to CharSet.Auto.
         /// </summary>

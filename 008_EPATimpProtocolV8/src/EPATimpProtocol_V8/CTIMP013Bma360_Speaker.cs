@@ -13,6 +13,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CTIMP013Bma360_Speaker : System.ComponentModel.INotifyPropertyChanged
     {
+        public const ushort k_IPID = 49;
         /// <summary>
         /// Internal structure which contains all properties of class.
         /// </summary>

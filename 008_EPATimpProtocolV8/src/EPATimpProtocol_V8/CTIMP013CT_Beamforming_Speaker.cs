@@ -13,6 +13,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CTIMP013CT_Beamforming_Speaker : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 47;
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
         private struct STIMP013CT_Beamforming_Speaker
         {

@@ -14,6 +14,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CTIMP013D20Microphone : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 28;
       	// <summary>
       	// The structure containing this objects members
       	// </summary>

@@ -14,6 +14,7 @@ namespace EPATimpProtocol_V8
 	/// </summary>
 	public class CTIMP013D20Microphone_Exp : INotifyPropertyChanged
 	{ 
+	    public const ushort k_IPID = 33;
 		/// <summary>
 		/// The layout attributes only affect how this struct is marshalled. Field order here is
 		/// kept as declared.

@@ -9,6 +9,7 @@ namespace EPATimpProtocol_V8
 	//ParameterClassDescription
 	public class CTIMP013Dante_Rx:INotifyPropertyChanged
 	{
+	    public const ushort k_IPID = 25;
 		#region structure
 		/// <summary>
 		/// Holds only the scalar fields. The nested level object is kept in a separate reference

@@ -10,6 +10,7 @@ using System.Runtime.InteropServices;
 
 public class CTIMP013Output_Line : INotifyPropertyChanged
 {
+    public const ushort k_IPID = 7;
     /// <summary>
     /// Fixed-layout copy of the line's own fields. Label and type are marshalled as inline buffers
     /// of 255 characters, which is the same limit the validators apply.

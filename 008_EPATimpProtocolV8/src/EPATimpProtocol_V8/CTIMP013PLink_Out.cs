@@ -11,6 +11,7 @@ namespace EPATimpProtocol_V8
 {
     public class CTIMP013PLink_Out : INotifyPropertyChanged // Output
     {
+        public const ushort k_IPID = 19;
         #region Properties
 
         /// <summary>

@@ -9,6 +9,7 @@ namespace EPATimpProtocol_V8
 
     public class CTIMP013Processing : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 9;
         /// <summary>
         /// Sequential layout with a pack of 1 keeps the three members in declared order with no
         /// padding. The strings are marshalled per CharSet.Auto only if the struct is ever passed

@@ -11,6 +11,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CTIMP013Telco_Rx : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 3;
         // The token data structure ...
 
         [StructLayout(LayoutKind.Sequential, Pack=1, CharSet=CharSet.Auto)]

@@ -12,6 +12,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CTIMP013USB_Exp : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 34;
         #region Fields
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
         private struct STIMP013USB_Exp

@@ -8,6 +8,7 @@ namespace EPATimpProtocol_V8{    // CTIMP013USB_Rx
     // Timp013 USB Rx
     public class CTIMP013USB_Rx : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 14;
         private CTIMP013USB_Rx.STIMP013USB_Rx _TIMP013USB_Rx;
         /// <summary>
         /// The level sub-block is created here and replaced by a copy in SetValues, so it is never

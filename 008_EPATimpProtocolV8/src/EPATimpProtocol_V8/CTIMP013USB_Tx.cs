@@ -9,6 +9,7 @@ namespace EPATimpProtocol_V8
 {
     public class CTIMP013USB_Tx : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 15;
         [StructLayout(LayoutKind.Sequential, CharSet=CharSet.Auto, Pack=1)]
         struct STIMP013USB_Tx
         {

@@ -17,6 +17,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CTIMP013Virtual_Reference : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 16;
         #region Properties
 
         public uint ID { 

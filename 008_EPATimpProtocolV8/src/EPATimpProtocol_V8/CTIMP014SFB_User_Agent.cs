@@ -17,6 +17,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CTIMP014SFB_User_Agent : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 27;
         /// <summary>
         /// Holds the three scalar values. Equals compares this struct field by field, so a new
         /// scalar property needs a field here and a clause there.

@@ -11,6 +11,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CTIMP014User_Agent : System.ComponentModel.INotifyPropertyChanged
     {
+        public const ushort k_IPID = 20;
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack=1)]
         private struct STIMP014User_Agent
         {

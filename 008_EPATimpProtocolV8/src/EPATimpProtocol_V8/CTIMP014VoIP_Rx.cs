@@ -12,6 +12,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CTIMP014VoIP_Rx : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 5;
         /// <summary>
         /// Allgemeine Nutzdatenstruktur und Eigenschaften
         /// </summary>

@@ -8,6 +8,7 @@ namespace EPATimpProtocol_V8
 {
     public class CTIMP014VoIP_Tx : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 6;
         #region " Interior classes "
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack = 1)]
         private struct STIMP014VoIP_Tx

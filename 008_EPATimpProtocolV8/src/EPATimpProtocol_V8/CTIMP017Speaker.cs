@@ -13,6 +13,7 @@ namespace EPATimpProtocol_V8
 	/// </summary>
 	public class CTIMP017Speaker : INotifyPropertyChanged
 	{
+	    public const ushort k_IPID = 8;
 		#region Private Members
 
 		[StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]

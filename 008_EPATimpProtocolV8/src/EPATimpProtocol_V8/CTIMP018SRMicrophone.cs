@@ -10,6 +10,7 @@ namespace EPATimpProtocol_V8
   /// </summary>
   public class CTIMP018SRMicrophone : System.ComponentModel.INotifyPropertyChanged
   {
+      public const ushort k_IPID = 24;
     /// <summary>
     /// Default constructor.
     /// </summary>

@@ -544,6 +544,7 @@ namespace EPATimpProtocol_V8 {
     /// </summary>
     public class CTIMP013Fader :  INotifyPropertyChanged
     {
+        public const ushort k_IPID = 10;
         #region Structures
 
         [StructLayout(LayoutKind.Sequential, Pack=1, CharSet=CharSet.Auto)]

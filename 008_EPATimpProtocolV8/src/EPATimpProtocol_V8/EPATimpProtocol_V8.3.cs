@@ -428,6 +428,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CTIMP013USB_Exp_Tx : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 30;
         public CTIMP013USB_Exp_Tx()
         {
             this._TIMP013USB_Exp_Tx.RmrLabel = string.Empty;

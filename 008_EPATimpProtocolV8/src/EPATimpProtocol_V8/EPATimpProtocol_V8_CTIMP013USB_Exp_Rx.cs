@@ -23,6 +23,7 @@ namespace EPATimpProtocol_V8
   };
   public class CTIMP013USB_Exp_Rx : INotifyPropertyChanged
   {
+      public const ushort k_IPID = 29;
     private STIMP013USB_Exp_Rx _TIMP013USB_Exp_Rx;
     private CTIMP013USB_Exp_RxLEVEL _TIMP013USB_Exp_RxLEVEL = new CTIMP013USB_Exp_RxLEVEL();
     private CTIMP013USB_Exp_RxINPUT_CHANNEL _TIMP013USB_Exp_RxINPUT_CHANNEL = new CTIMP013USB_Exp_RxINPUT_CHANNEL();

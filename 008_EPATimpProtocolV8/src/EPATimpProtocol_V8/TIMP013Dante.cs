@@ -533,6 +533,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public class CTIMP013Dante_Tx : INotifyPropertyChanged
     {
+        public const ushort k_IPID = 26;
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
         struct STIMP013Dante_Tx
         {

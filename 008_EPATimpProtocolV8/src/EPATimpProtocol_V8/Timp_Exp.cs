@@ -439,6 +439,7 @@ namespace EPATimpProtocol_V8
 	/// </summary>
 	public class CHUD001Bluetooth_Exp_Tx : INotifyPropertyChanged
 	{
+	    public const ushort k_IPID = 43;
 		[StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
 		private struct SHUD001Bluetooth_Exp_Tx
 		{

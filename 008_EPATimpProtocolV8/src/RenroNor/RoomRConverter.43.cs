@@ -382,7 +382,7 @@ namespace RenroNor
                                 switch (group.GetType().Name)
                                 {
                                     case "CTIMP013Microphone":
-                                        ((EPATimpProtocol_V8.CTIMP013Microphone)group).GetEPAGroupConfigString(ref groupConfigString);
+                                        ((DaldaVan.CTIMP013Microphone)group).GetEPAGroupConfigString(ref groupConfigString);
                                         break;
                                     case "CHUD001Input_Line":
                                         ((EPATimpProtocol_V8.CHUD001Input_Line)group).GetEPAGroupConfigString(ref groupConfigString);
@@ -391,7 +391,7 @@ namespace RenroNor
                                         ((EPATimpProtocol_V8.CTIMP013Telco_Rx)group).GetEPAGroupConfigString(ref groupConfigString);
                                         break;
                                     case "CTIMP013Telco_Tx":
-                                        ((EPATimpProtocol_V8.CTIMP013Telco_Tx)group).GetEPAGroupConfigString(ref groupConfigString);
+                                        ((DaldaVan.CTIMP013Telco_Tx)group).GetEPAGroupConfigString(ref groupConfigString);
                                         break;
                                     case "CTIMP014VoIP_Rx":
                                         ((EPATimpProtocol_V8.CTIMP014VoIP_Rx)group).GetEPAGroupConfigString(ref groupConfigString);
@@ -424,7 +424,7 @@ namespace RenroNor
                                         ((EPATimpProtocol_V8.CTIMP013Virtual_Reference)group).GetEPAGroupConfigString(ref groupConfigString);
                                         break;
                                     case "CTIMP013AEC_Reference":
-                                        ((EPATimpProtocol_V8.CTIMP013AEC_Reference)group).GetEPAGroupConfigString(ref groupConfigString);
+                                        ((DaldaVan.CTIMP013AEC_Reference)group).GetEPAGroupConfigString(ref groupConfigString);
                                         break;
                                     case "CTIMP014User_Agent":
                                         ((EPATimpProtocol_V8.CTIMP014User_Agent)group).GetEPAGroupConfigString(ref groupConfigString);
@@ -497,7 +497,7 @@ namespace RenroNor
                                         break;
 
                                     case "CTIMP013CT_Beamforming_Mic":
-                                        ((EPATimpProtocol_V8.CTIMP013CT_Beamforming_Mic)group).GetEPAGroupConfigString(ref groupConfigString);
+                                        ((DaldaVan.CTIMP013CT_Beamforming_Mic)group).GetEPAGroupConfigString(ref groupConfigString);
                                         break;
                                     case "CTIMP013CT_Beamforming_Speaker":
                                         ((EPATimpProtocol_V8.CTIMP013CT_Beamforming_Speaker)group).GetEPAGroupConfigString(ref groupConfigString);
@@ -511,7 +511,7 @@ namespace RenroNor
                                         break;
 
                                     case "CHUD001CTH_Beamforming_Mic":
-                                        ((EPATimpProtocol_V8.CHUD001CTH_Beamforming_Mic)group).GetEPAGroupConfigString(ref groupConfigString);
+                                        ((EPADravetroProtocol_V8.CHUD001CTH_Beamforming_Mic)group).GetEPAGroupConfigString(ref groupConfigString);
                                         break;
                                     case "CHUD001CTH_Beamforming_Speaker":
                                         ((EPATimpProtocol_V8.CHUD001CTH_Beamforming_Speaker)group).GetEPAGroupConfigString(ref groupConfigString);

@@ -51,7 +51,7 @@ namespace RenroNor
                     #region Microphone
                     // The count depends on the device's data type and the endpoint type. A count
                     // of zero skips the loop, so a device writes rows only for the types it has.
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013Microphone.k_IPID);
+                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)DaldaVan.CTIMP013Microphone.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -64,11 +64,11 @@ namespace RenroNor
                         // runs.
                         unEpid = Convert.ToUInt16(String.Format("{0}{1:D2}", epProps.DID, unEndpointIndex + 1));
                         // Microphones are listed only as mixer endpoints.
-                        listMixerEndpoints.Add(new Tuple<ushort, ushort>(EPATimpProtocol_V8.CTIMP013Microphone.k_IPID, unEpid));
+                        listMixerEndpoints.Add(new Tuple<ushort, ushort>(DaldaVan.CTIMP013Microphone.k_IPID, unEpid));
 
                         // A fresh default object is made per endpoint, so only the ID differs
                         // between rows of the same type.
-                        EPATimpProtocol_V8.CTIMP013Microphone tableobject = new EPATimpProtocol_V8.CTIMP013Microphone();
+                        DaldaVan.CTIMP013Microphone tableobject = new DaldaVan.CTIMP013Microphone();
                         // The ID must be set before GetEPAConfigString, because the row is built
                         // from the object's current state.
                         tableobject.ID = unEpid;
@@ -113,16 +113,16 @@ namespace RenroNor
                     #endregion
 
                     #region Telco_Tx
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013Telco_Tx.k_IPID);
+                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)DaldaVan.CTIMP013Telco_Tx.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
                         unEpid = Convert.ToUInt16(String.Format("{0}{1:D2}", epProps.DID, unEndpointIndex + 1));
                         // Telco transmit goes to the panel list, not the mixer list. The receive
                         // and transmit halves of one link are split between the two lists.
-                        listPanelEndpoints.Add(new Tuple<ushort, ushort>(EPATimpProtocol_V8.CTIMP013Telco_Tx.k_IPID, unEpid));
+                        listPanelEndpoints.Add(new Tuple<ushort, ushort>(DaldaVan.CTIMP013Telco_Tx.k_IPID, unEpid));
 
-                        EPATimpProtocol_V8.CTIMP013Telco_Tx tableobject = new EPATimpProtocol_V8.CTIMP013Telco_Tx();
+                        DaldaVan.CTIMP013Telco_Tx tableobject = new DaldaVan.CTIMP013Telco_Tx();
                         tableobject.ID = unEpid;
                         tableobject.GetEPAConfigString(ref szBuilder);
                         WriteToFile(pFile, szBuilder, false);
@@ -296,15 +296,15 @@ namespace RenroNor
                     #endregion
 
                     #region AEC_Reference
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013AEC_Reference.k_IPID);
+                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)DaldaVan.CTIMP013AEC_Reference.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
                         unEpid = Convert.ToUInt16(String.Format("{0}{1:D2}", epProps.DID, unEndpointIndex + 1));
                         // AEC references are panel-only.
-                        listPanelEndpoints.Add(new Tuple<ushort, ushort>(EPATimpProtocol_V8.CTIMP013AEC_Reference.k_IPID, unEpid));
+                        listPanelEndpoints.Add(new Tuple<ushort, ushort>(DaldaVan.CTIMP013AEC_Reference.k_IPID, unEpid));
 
-                        EPATimpProtocol_V8.CTIMP013AEC_Reference tableobject = new EPATimpProtocol_V8.CTIMP013AEC_Reference();
+                        DaldaVan.CTIMP013AEC_Reference tableobject = new DaldaVan.CTIMP013AEC_Reference();
                         tableobject.ID = unEpid;
                         tableobject.GetEPAConfigString(ref szBuilder);
                         WriteToFile(pFile, szBuilder, false);
@@ -312,15 +312,15 @@ namespace RenroNor
                     #endregion
 
                     #region PLink_In
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013PLink_In.k_IPID);
+                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)DaldaVan.CTIMP013PLink_In.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
                         unEpid = Convert.ToUInt16(String.Format("{0}{1:D2}", epProps.DID, unEndpointIndex + 1));
                         // PLink input is mixer-only.
-                        listMixerEndpoints.Add(new Tuple<ushort, ushort>(EPATimpProtocol_V8.CTIMP013PLink_In.k_IPID, unEpid));
+                        listMixerEndpoints.Add(new Tuple<ushort, ushort>(DaldaVan.CTIMP013PLink_In.k_IPID, unEpid));
 
-                        EPATimpProtocol_V8.CTIMP013PLink_In tableobject = new EPATimpProtocol_V8.CTIMP013PLink_In();
+                        DaldaVan.CTIMP013PLink_In tableobject = new DaldaVan.CTIMP013PLink_In();
                         tableobject.ID = unEpid;
                         tableobject.GetEPAConfigString(ref szBuilder);
                         WriteToFile(pFile, szBuilder, false);
@@ -363,15 +363,15 @@ namespace RenroNor
                     #endregion
 
                     #region PLinkReference
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013PLinkReference.k_IPID);
+                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)DaldaVan.CTIMP013PLinkReference.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
                         unEpid = Convert.ToUInt16(String.Format("{0}{1:D2}", epProps.DID, unEndpointIndex + 1));
                         // PLink references are panel-only.
-                        listPanelEndpoints.Add(new Tuple<ushort, ushort>(EPATimpProtocol_V8.CTIMP013PLinkReference.k_IPID, unEpid));
+                        listPanelEndpoints.Add(new Tuple<ushort, ushort>(DaldaVan.CTIMP013PLinkReference.k_IPID, unEpid));
 
-                        EPATimpProtocol_V8.CTIMP013PLinkReference tableobject = new EPATimpProtocol_V8.CTIMP013PLinkReference();
+                        DaldaVan.CTIMP013PLinkReference tableobject = new DaldaVan.CTIMP013PLinkReference();
                         tableobject.ID = unEpid;
                         tableobject.GetEPAConfigString(ref szBuilder);
                         WriteToFile(pFile, szBuilder, false);
@@ -674,16 +674,16 @@ namespace RenroNor
                     #endregion
 
                     #region CT_Beamforming_Mic
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)EPATimpProtocol_V8.CTIMP013CT_Beamforming_Mic.k_IPID);
+                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)DaldaVan.CTIMP013CT_Beamforming_Mic.k_IPID);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
                         unEpid = Convert.ToUInt16(String.Format("{0}{1:D2}", epProps.DID, unEndpointIndex + 1));
                         // CT beamforming microphones are panel-only, unlike Beamforming_Mic, which
                         // is mixer-only.
-                        listPanelEndpoints.Add(new Tuple<ushort, ushort>(EPATimpProtocol_V8.CTIMP013CT_Beamforming_Mic.k_IPID, unEpid));
+                        listPanelEndpoints.Add(new Tuple<ushort, ushort>(DaldaVan.CTIMP013CT_Beamforming_Mic.k_IPID, unEpid));
 
-                        EPATimpProtocol_V8.CTIMP013CT_Beamforming_Mic tableobject = new EPATimpProtocol_V8.CTIMP013CT_Beamforming_Mic();
+                        DaldaVan.CTIMP013CT_Beamforming_Mic tableobject = new DaldaVan.CTIMP013CT_Beamforming_Mic();
                         tableobject.ID = unEpid;
                         tableobject.GetEPAConfigString(ref szBuilder);
                         WriteToFile(pFile, szBuilder, false);
@@ -749,9 +749,9 @@ namespace RenroNor
                         unEpid = Convert.ToUInt16(String.Format("{0}{1:D2}", epProps.DID, unEndpointIndex + 1));
                         // The type id stored is the class's k_IPID, not the constant used for the
                         // count above.
-                        listPanelEndpoints.Add(new Tuple<ushort, ushort>(EPATimpProtocol_V8.CHUD001CTH_Beamforming_Mic.k_IPID, unEpid));
+                        listPanelEndpoints.Add(new Tuple<ushort, ushort>(EPADravetroProtocol_V8.CHUD001CTH_Beamforming_Mic.k_IPID, unEpid));
 
-                        EPATimpProtocol_V8.CHUD001CTH_Beamforming_Mic tableobject = new EPATimpProtocol_V8.CHUD001CTH_Beamforming_Mic();
+                        EPADravetroProtocol_V8.CHUD001CTH_Beamforming_Mic tableobject = new EPADravetroProtocol_V8.CHUD001CTH_Beamforming_Mic();
                         tableobject.ID = unEpid;
                         tableobject.GetEPAConfigString(ref szBuilder);
                         WriteToFile(pFile, szBuilder, false);

@@ -104,7 +104,7 @@ namespace RenroNor
 
                     case EPATimpProtocol_V8.Constants.EPayloadType.STACKCmd:
                         {
-                            EPATimpProtocol_V8.CSTACKCmd cmpobj = new EPATimpProtocol_V8.CSTACKCmd();
+                            EPADravetroProtocol_V8.CSTACKCmd cmpobj = new EPADravetroProtocol_V8.CSTACKCmd();
                             cmpobj.SetEPACommandPayload(cmdpacketstruct.PayloadData);
                             // Unlike the BOX case, the STACK prefix already ends in a comma.
                             cmpobj.STACK.GetEPAMacroString("STACK,", Convert.ToUInt32(cmpobj.STACK.STACK_BN), Convert.ToUInt32(cmpobj.STACK.STACK_PN), ref macrostring);
