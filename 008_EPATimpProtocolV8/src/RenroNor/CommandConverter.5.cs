@@ -4,6 +4,7 @@ using C1Logger;
 using DmsProtocol_V1;
 using EPATimpProtocol_V8;
 using EPATimp2RoomR_V9;
+using static RenroNor.EPAT2RoomR;
 
 namespace RenroNor
 {

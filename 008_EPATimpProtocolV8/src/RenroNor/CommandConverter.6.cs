@@ -7,6 +7,8 @@ using OEPA = EPATimpProtocol_V8;
 using DmsProtocol_V1;
 using char_t = System.Char;
 using EPATimp2RoomR_V9;
+using static DmsProtocol_V1.Constants;
+using static RenroNor.EPPT2RoomRCommon;
 
 namespace RenroNor
 {
@@ -45,7 +47,7 @@ namespace RenroNor
 					rslt = CopyEPACmdToDMCmd(eobj, ref crobj, vtable, out commandNotSupported);
 					// SuccessStatus is set even when copying fails, but irobj is assigned only on
 					// success, so callers get null with false.
-					crobj.SuccessStatus = packet.Status == (uint)ERequestStatus.Success;
+					crobj.SuccessStatus = packet.Status == 1;
 					if (rslt)
 					{
 						irobj = crobj;
@@ -59,7 +61,7 @@ namespace RenroNor
 
 					CCrossoverFilterCmd crossoverObj = new CCrossoverFilterCmd();
 					rslt = CopyEPACmdToDMCmd(eobj, ref crossoverObj, vtable, out commandNotSupported);
-					crossoverObj.SuccessStatus = packet.Status == (uint)ERequestStatus.Success;
+					crossoverObj.SuccessStatus = packet.Status == 1;
 					if (rslt)
 					{
 						irobj = crossoverObj;
@@ -71,7 +73,7 @@ namespace RenroNor
 
 					CHornFilterCmd hornObj = new CHornFilterCmd();
 					rslt = CopyEPACmdToDMCmd(eobj, ref hornObj, vtable, out commandNotSupported);
-					hornObj.SuccessStatus = packet.Status == (uint)ERequestStatus.Success;
+					hornObj.SuccessStatus = packet.Status == 1;
 					if (rslt)
 					{
 						irobj = hornObj;
@@ -84,7 +86,7 @@ namespace RenroNor
 
 					CShelvingFilterCmd shelveObj = new CShelvingFilterCmd();
 					rslt = CopyEPACmdToDMCmd(eobj, ref shelveObj, vtable, out commandNotSupported);
-					shelveObj.SuccessStatus = packet.Status == (uint)ERequestStatus.Success;
+					shelveObj.SuccessStatus = packet.Status == 1;
 					if (rslt)
 					{
 						irobj = shelveObj;
@@ -97,7 +99,7 @@ namespace RenroNor
 
 					CNotchFilterCmd notchObj = new CNotchFilterCmd();
 					rslt = CopyEPACmdToDMCmd(eobj, ref notchObj, vtable, out commandNotSupported);
-					notchObj.SuccessStatus = packet.Status == (uint)ERequestStatus.Success;
+					notchObj.SuccessStatus = packet.Status == 1;
 					if (rslt)
 					{
 						irobj = notchObj;
@@ -109,7 +111,7 @@ namespace RenroNor
 
 					CPeqFilterCmd peqObj = new CPeqFilterCmd();
 					rslt = CopyEPACmdToDMCmd(eobj, ref peqObj, vtable, out commandNotSupported);
-					peqObj.SuccessStatus = packet.Status == (uint)ERequestStatus.Success;
+					peqObj.SuccessStatus = packet.Status == 1;
 					if (rslt)
 					{
 						irobj = peqObj;
@@ -121,7 +123,7 @@ namespace RenroNor
 
 					CClearFilterCmd clearObj = new CClearFilterCmd();
 					rslt = CopyEPACmdToDMCmd(eobj, ref clearObj, vtable, out commandNotSupported);
-					clearObj.SuccessStatus = packet.Status == (uint)ERequestStatus.Success;
+					clearObj.SuccessStatus = packet.Status == 1;
 					if (rslt)
 					{
 						irobj = clearObj;

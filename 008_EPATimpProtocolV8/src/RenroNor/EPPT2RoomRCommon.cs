@@ -17,6 +17,8 @@ using static RenroNor.PropertyMap;
 using System.Runtime.ConstrainedExecution;
 using System.Runtime.CompilerServices;
 using C1Logger;
+using Constants = DmsProtocol_V1.Constants;
+using static RenroNor.EPAT2RoomR;
 
 namespace RenroNor
 {

@@ -7,6 +7,7 @@ using DmsProtocol_V1;
 
 using Common;
 using C1Logger;
+using Constants = DmsProtocol_V1.Constants;
 
 namespace RenroNor;
 

@@ -1,6 +1,8 @@
 using Common;
 using DmsProtocol_V1;
 using EPATimpProtocol_V8;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 
 namespace RenroNor
 {

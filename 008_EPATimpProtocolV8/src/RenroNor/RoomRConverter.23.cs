@@ -4,6 +4,8 @@ using C1Logger;
 using Common;
 using DmsProtocol_V1;
 using EPATimpProtocol_V8;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 
 namespace RenroNor
 {

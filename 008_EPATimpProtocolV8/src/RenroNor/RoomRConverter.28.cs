@@ -7,6 +7,8 @@ using Common;
 using DmsProtocol_V1;
 using EPATimpProtocol_V8;
 using RenroNor;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 
 
 namespace RenroNor

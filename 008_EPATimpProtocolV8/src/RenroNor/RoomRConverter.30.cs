@@ -6,6 +6,8 @@ using EPATimpProtocol_V8;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 
 namespace RenroNor
 {

@@ -5,6 +5,8 @@ using Common;
 using DmsProtocol_V1;
 using RenroNor;
 using EPATimpProtocol_V8;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 
 namespace RenroNor;
 

@@ -5,6 +5,8 @@ using Common;
 using RenroNor;
 using EPATimpProtocol_V8;
 using C1Logger;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 
 namespace RenroNor
 {

@@ -5,6 +5,8 @@ using EPATimpProtocol_V8;
 using RenroNor;
 using Common;
 using C1Logger;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 
 namespace RenroNor
 {

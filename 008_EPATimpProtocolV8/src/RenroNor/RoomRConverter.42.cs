@@ -3,6 +3,8 @@ using System.IO;
 using Common;
 using EPATimpProtocol_V8;
 using DmsProtocol_V1;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 
 namespace RenroNor
 {

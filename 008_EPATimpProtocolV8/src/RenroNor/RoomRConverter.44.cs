@@ -4,6 +4,8 @@ using System;
 using System.IO;
 using System.Linq;
 using DmsProtocol_V1;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 
 namespace RenroNor
 {

@@ -6,6 +6,8 @@ using Common;
 using RenroNor;
 using EPATimpProtocol_V8;
 using DmsProtocol_V1;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 
 namespace RenroNor
 {

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using Common;
 using EPATimpProtocol_V8;
 using RenroNor;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 
 namespace RenroNor
 {
