@@ -317,7 +317,7 @@ namespace RenroNor
 
             if (robj.LocationID.IDNode.Length != 0)
             {
-                switch (robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1].Type)
+                switch ((EDataType)robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1].Type)
                 {
                     case EDataType.ProcessingPanel11037:
                     case EDataType.ProcessingPanel21066:

@@ -29,7 +29,7 @@ namespace RenroNor
                 // the next.
                 List<DataModel.CTIMP013Beamforming_Mic>             bmaDevs     = new List<DataModel.CTIMP013Beamforming_Mic>();
                 List<DataModel.CTIMP013Bma360_Mic>                  bma360Devs  = new List<DataModel.CTIMP013Bma360_Mic>();
-                List<DataModel.CTIMP013CT_Beamforming_Mic>          bmactDevs   = new List<DataModel.CTIMP013CT_Beamforming_Mic>();
+                List<DaldaVan.CTIMP013CT_Beamforming_Mic>          bmactDevs   = new List<DaldaVan.CTIMP013CT_Beamforming_Mic>();
                 List<DataModel.CTIMP013D20Microphone_Exp>           d20Devs     = new List<DataModel.CTIMP013D20Microphone_Exp>();
                 List<DataModel.CTIMP013GPIO_Exp>                    gpioDevs    = new List<DataModel.CTIMP013GPIO_Exp>();
                 List<DataModel.CTIMP013USB_Exp>                     usbDevs     = new List<DataModel.CTIMP013USB_Exp>();
@@ -207,7 +207,7 @@ namespace RenroNor
                 // Per-item lists, as in the TIMP120 conversion, keep each unit's devices separate.
                 List<DataModel.CTIMP013Beamforming_Mic> bmaDevs = new List<DataModel.CTIMP013Beamforming_Mic>();
                 List<DataModel.CTIMP013Bma360_Mic> bma360Devs = new List<DataModel.CTIMP013Bma360_Mic>();
-                List<DataModel.CTIMP013CT_Beamforming_Mic> bmactDevs = new List<DataModel.CTIMP013CT_Beamforming_Mic>();
+                List<DaldaVan.CTIMP013CT_Beamforming_Mic> bmactDevs = new List<DaldaVan.CTIMP013CT_Beamforming_Mic>();
                 List<DataModel.CTIMP013D20Microphone_Exp> d20Devs = new List<DataModel.CTIMP013D20Microphone_Exp>();
                 List<DataModel.CTIMP013GPIO_Exp> gpioDevs = new List<DataModel.CTIMP013GPIO_Exp>();
                 List<DataModel.CTIMP013USB_Exp> usbDevs = new List<DataModel.CTIMP013USB_Exp>();
@@ -314,7 +314,7 @@ namespace RenroNor
                 // Fresh lists per unit.
                 List<DataModel.CTIMP013Beamforming_Mic> bmaDevs = new List<DataModel.CTIMP013Beamforming_Mic>();
                 List<DataModel.CTIMP013Bma360_Mic> bma360Devs = new List<DataModel.CTIMP013Bma360_Mic>();
-                List<DataModel.CTIMP013CT_Beamforming_Mic> bmactDevs = new List<DataModel.CTIMP013CT_Beamforming_Mic>();
+                List<DaldaVan.CTIMP013CT_Beamforming_Mic> bmactDevs = new List<DaldaVan.CTIMP013CT_Beamforming_Mic>();
                 List<DataModel.CTIMP013D20Microphone_Exp> d20Devs = new List<DataModel.CTIMP013D20Microphone_Exp>();
                 List<DataModel.CTIMP013GPIO_Exp> gpioDevs = new List<DataModel.CTIMP013GPIO_Exp>();
                 List<DataModel.CTIMP013USB_Exp> usbDevs = new List<DataModel.CTIMP013USB_Exp>();
@@ -401,7 +401,7 @@ namespace RenroNor
                 // Fresh lists per unit.
                 List<DataModel.CTIMP013Beamforming_Mic> bmaDevs = new List<DataModel.CTIMP013Beamforming_Mic>();
                 List<DataModel.CTIMP013Bma360_Mic> bma360Devs = new List<DataModel.CTIMP013Bma360_Mic>();
-                List<DataModel.CTIMP013CT_Beamforming_Mic> bmactDevs = new List<DataModel.CTIMP013CT_Beamforming_Mic>();
+                List<DaldaVan.CTIMP013CT_Beamforming_Mic> bmactDevs = new List<DaldaVan.CTIMP013CT_Beamforming_Mic>();
                 List<DataModel.CTIMP013D20Microphone_Exp> d20Devs = new List<DataModel.CTIMP013D20Microphone_Exp>();
                 List<DataModel.CTIMP013GPIO_Exp> gpioDevs = new List<DataModel.CTIMP013GPIO_Exp>();
                 List<DataModel.CTIMP013USB_Exp> usbDevs = new List<DataModel.CTIMP013USB_Exp>();
