@@ -37,7 +37,7 @@ namespace RenroNor
                 E2RCommon.CopyTransferFileCmdToFILERXCmd(_cmd, ref _FilerxCmds);
 
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.FILERX);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FILERXCmd);
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Prepare);
                 _packetStructure.Status = 1;
@@ -62,7 +62,7 @@ namespace RenroNor
                 _Filetxcmd.GetEPACommandPayload(ref _strPayload);
 
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.FILETX);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FILETXCmd);
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Execute);
                 _packetStructure.PayloadData = _strPayload;
@@ -101,7 +101,7 @@ namespace RenroNor
 
                 CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.FILETX);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FILETXCmd);
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Execute);
                 _packetStructure.PayloadData = _strPayload;
@@ -141,7 +141,7 @@ namespace RenroNor
 
                 CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.FILETX);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FILETXCmd);
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Execute);
                 _packetStructure.PayloadData = _strPayload;
@@ -234,7 +234,7 @@ namespace RenroNor
 
                 CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.CLOCK);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.CLOCKCmd);
                 _packetStructure.PacketType = _cmd.ToDevice ?
                     Convert.ToUInt32(EPAPacketDirections.Prepare) :
                     Convert.ToUInt32(EPAPacketDirections.Execute);
@@ -274,7 +274,7 @@ namespace RenroNor
 
                 CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.RESET);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.RESETCmd);
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Execute);
                 _packetStructure.PayloadData = _strPayload;
@@ -321,7 +321,7 @@ namespace RenroNor
 
                 CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.METERTABLE);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.METERTABLECmd);
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Prepare);
                 _packetStructure.PayloadData = _strPayload;
@@ -396,7 +396,7 @@ namespace RenroNor
 
                     CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                     _packetStructure.CommandType =
-                        Convert.ToUInt32(EpaPacketType.UPLOAD);
+                        Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.UPLOADCmd);
                     _packetStructure.PacketType =
                         Convert.ToUInt32(EPAPacketDirections.Execute);
                     _packetStructure.PayloadData = _strPayload;
@@ -412,7 +412,7 @@ namespace RenroNor
 
                     CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                     _packetStructure.CommandType =
-                        Convert.ToUInt32(EpaPacketType.UPLOAD);
+                        Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.UPLOADCmd);
                     _packetStructure.PacketType =
                         Convert.ToUInt32(EPAPacketDirections.Execute);
                     _packetStructure.PayloadData = _strPayload;
@@ -452,7 +452,7 @@ namespace RenroNor
 
                 CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.DNLOAD);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.DNLOADCmd);
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Prepare);
                 _packetStructure.PayloadData = _strPayload;
@@ -490,7 +490,7 @@ namespace RenroNor
 
                 CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.FACTORYDEFAULT);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FACTORYDEFAULTCmd);
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Execute);
                 _packetStructure.PayloadData = _strPayload;
@@ -555,7 +555,7 @@ namespace RenroNor
 
 
                 CommPacketStruct packetStructure = new CommPacketStruct(Kernel);
-                packetStructure.CommandType = Convert.ToUInt32(EpaPacketType.EPR);
+                packetStructure.CommandType = Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.EPRCmd);
                 packetStructure.PacketType = Convert.ToUInt32(EPAPacketDirections.Prepare);
                 packetStructure.PayloadData = strPayload;
                 packetStructure.Status = 1;
@@ -660,7 +660,7 @@ namespace RenroNor
 
 
                 CommPacketStruct packetStructure = new CommPacketStruct(Kernel);
-                packetStructure.CommandType = Convert.ToUInt32(EpaPacketType.FILTER);
+                packetStructure.CommandType = Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FILTERCmd);
                 packetStructure.PacketType = Convert.ToUInt32(EPAPacketDirections.Prepare);
                 packetStructure.PayloadData = strPayload;
                 packetStructure.Status = 1;
@@ -742,7 +742,7 @@ namespace RenroNor
 
 
                 CommPacketStruct packetStructure = new CommPacketStruct(Kernel);
-                packetStructure.CommandType = Convert.ToUInt32(EpaPacketType.FILTER);
+                packetStructure.CommandType = Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FILTERCmd);
                 packetStructure.PacketType = Convert.ToUInt32(EPAPacketDirections.Prepare);
                 packetStructure.PayloadData = strPayload;
                 packetStructure.Status = 1;
@@ -816,7 +816,7 @@ namespace RenroNor
 
 
                 CommPacketStruct packetStructure = new CommPacketStruct(Kernel);
-                packetStructure.CommandType = Convert.ToUInt32(EpaPacketType.FILTER);
+                packetStructure.CommandType = Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FILTERCmd);
                 packetStructure.PacketType = Convert.ToUInt32(EPAPacketDirections.Prepare);
                 packetStructure.PayloadData = strPayload;
                 packetStructure.Status = 1;
@@ -893,7 +893,7 @@ namespace RenroNor
 
 
                 CommPacketStruct packetStructure = new CommPacketStruct(Kernel);
-                packetStructure.CommandType = Convert.ToUInt32(EpaPacketType.FILTER);
+                packetStructure.CommandType = Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FILTERCmd);
                 packetStructure.PacketType = Convert.ToUInt32(EPAPacketDirections.Prepare);
                 packetStructure.PayloadData = strPayload;
                 packetStructure.Status = 1;
