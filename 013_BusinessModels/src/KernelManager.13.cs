@@ -12,7 +12,6 @@ using SwTypes = DmsProtocol_V1.Constants.ESwitchPositionType;
 using DmsActionTypes = BusinessModels.History;
 using LocationID = DmsProtocol_V1.CLocationID;
 using BitConv = System.BitConverter;
-using Base64Bin = Common.Helpers.ConversionHelper;
 using Common.Helpers;
 
 namespace BusinessModels

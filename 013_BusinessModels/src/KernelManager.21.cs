@@ -3,7 +3,6 @@ using static DmsProtocol_V1.Constants;
 using ProjectFileConverter;
 using System;
 using System.Linq;
-using ErrorList = BusinessModels.Log.ErrorList;
 using System.Collections.Concurrent;
 
 namespace BusinessModels

@@ -144,11 +144,11 @@ namespace BusinessModels
             EErrorCode res;
             switch (deviceType)
             {
-                case EDeviceTypes.SIP:
-                case EDeviceTypes.Tile:
-                case EDeviceTypes.KC:
+                case EDeviceTypes.Kanab:
+                case EDeviceTypes.Timp:
+                case EDeviceTypes.Zalviro:
                 case EDeviceTypes.Huddle:
-                case EDeviceTypes.Impex:
+                case EDeviceTypes.BMA360Dante:
                     res = SetupNewProject(version);
                     // The given name is applied only after setup succeeds, so setup can supply its
                     // own default name first.
@@ -191,7 +191,7 @@ namespace BusinessModels
                     {
                         // The zipped loader is tried first and the tarred loader only if it fails,
                         // so either archive format opens.
-                        if (!C1Packet.ZippedXmlToObject(fullFileName, ref content) && !C1Packet.TarredXmlToObject(fullFileName, ref content))
+                        if (!C1Packet.ZippedXmlToObject(fullFileName, out content) && !C1Packet.TarredXmlToObject(fullFileName, out content))
                         {
                             res = EErrorCode.OpenFailure;
                         }
@@ -247,9 +247,9 @@ namespace BusinessModels
             // The version is stamped into the project before writing, and it stays changed even if
             // the save fails.
             _CurrentProject.Kernel.CurrentVersion = new CVersion(version);
-            // SIP and Impex projects are saved as zip and all other types as tar, matching the two
+            // Kanab and BMA360Dante projects are saved as zip and all other types as tar, matching the two
             // formats OpenProject can read.
-            if (CurrentDeviceType == EDeviceTypes.SIP || CurrentDeviceType == EDeviceTypes.Impex)
+            if (CurrentDeviceType == EDeviceTypes.Kanab || CurrentDeviceType == EDeviceTypes.BMA360Dante)
             {
                 if (!C1Packet.ObjectToZippedXml(_CurrentProject, Path.GetFileName(fullFileName), Path.GetDirectoryName(fullFileName)))//save as zip
                     res = EErrorCode.SaveFailure;

@@ -5,13 +5,10 @@ using C1Logger;
 using Common;
 using DmsProtocol_V1;
 
-using USBErrorCode = NetworkManager.NetworkManager.Fail232.EFail;
-using USBDownloadFailReason = FirmwareLibrary_1.FirmwareLibrary.EFail;
 using EErrorCode = Common.EErrorCode;
 using Common.Helpers;
 using System.Runtime.CompilerServices;
 using static DmsProtocol_V1.Constants;
-using ComparisonResult = DeviceEQSofTool.Helpers.ComparisonResult;
 using static System.Net.Mime.MediaTypeNames;
 using BusinessModels.KernelManagers;
 

@@ -9,6 +9,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using ICSharpCode.SharpZipLib.Zip;
 using ICSharpCode.SharpZipLib.Core;
+using ICSharpCode.SharpZipLib.Tar;
 using System.Globalization;
 
 namespace PelreTix
@@ -629,7 +630,17 @@ namespace PelreTix
             obj = null;
             string path = Path.Combine(Path.GetTempPath(), "Temp.xml");
 
-            ZipFile zf = new ZipFile(File.OpenRead(pathToZippedFile));
+            // A file that is no zip archive (a project saved as tar) is not read here; the caller
+            // then tries the tar reader.
+            ZipFile zf;
+            try
+            {
+                zf = new ZipFile(File.OpenRead(pathToZippedFile));
+            }
+            catch (ZipException)
+            {
+                return false;
+            }
 
             foreach (ZipEntry item in zf)
             {
@@ -668,6 +679,95 @@ namespace PelreTix
                 }
             }
 
+            else
+            {
+                result = false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The tar form of ObjectToZippedXml: the object's XML under the same Root element, as the
+        /// one entry fileName.xml of the tar archive fileName in directoryPath.
+        /// </summary>
+        public static bool ObjectToTarredXml(object obj, string fileName, string directoryPath)
+        {
+            bool result = true;
+
+            string tarPath = Path.Combine(directoryPath, fileName);
+
+            XDocument xdoc = new XDocument(new XDeclaration("1.0", "UTF-8", "yes") );
+            XElement root = new XElement("Root");
+            root.SetAttributeValue("Version", PacketVersion.ToString());
+
+            dynamic toXmlObj = obj;
+            XElement xml = new XElement(toXmlObj.GetType().Name);
+            if (toXmlObj.ToXml(ref xml))
+            {
+                root.Add(xml);
+                xdoc.Add(root);
+                MemoryStream xmlStream = new MemoryStream();
+                xdoc.Save(xmlStream);
+                byte[] bytes = xmlStream.ToArray();
+
+                using (TarOutputStream tar = new TarOutputStream(File.Open(tarPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None), Encoding.UTF8))
+                {
+                    TarEntry entry = TarEntry.CreateTarEntry(fileName + ".xml");
+                    entry.Size = bytes.Length;
+                    tar.PutNextEntry(entry);
+                    tar.Write(bytes, 0, bytes.Length);
+                    tar.CloseEntry();
+                }
+            }
+            else
+            {
+                result = false;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Reads an object written by ObjectToTarredXml: the first entry of the tar archive holds
+        /// the XML. False when the file holds no entry or no Root element.
+        /// </summary>
+        public static bool TarredXmlToObject(string pathToTarredFile, out object obj)
+        {
+            bool result = true;
+            obj = null;
+            MemoryStream xmlStream = new MemoryStream();
+
+            using (TarInputStream tar = new TarInputStream(File.OpenRead(pathToTarredFile), Encoding.UTF8))
+            {
+                if (tar.GetNextEntry() == null)
+                {
+                    return false;
+                }
+                tar.CopyEntryContents(xmlStream);
+            }
+            xmlStream.Position = 0;
+
+            XDocument xdoc = XDocument.Load(xmlStream);
+            XElement root = xdoc.FirstNode as XElement;
+
+            if (root.Name.LocalName == "Root")
+            {
+                XElement elem = root.FirstNode as XElement;
+                obj = GetObjectFromElementName(elem.Name.LocalName);
+                elem = elem.FirstNode as XElement;
+
+                dynamic fromXmlObj = obj;
+                if (fromXmlObj != null)
+                {
+                    if (!fromXmlObj.FromXml(elem))
+                    {
+                        result = false;
+                    }
+                }
+                else
+                {
+                    result = false;
+                }
+            }
             else
             {
                 result = false;

@@ -1,6 +1,5 @@
 using DmsProtocol_V1;
 using System.Linq;
-using static DataModels.Constants.RT_Constants;
 
 namespace BusinessModels.Helpers
 {
