@@ -153,7 +153,7 @@ public abstract partial class KernelManager : IDisposable
 
             // The action is recorded only after MicLocationIDs has been replaced. It is recorded
             // for both add and remove, even when the list ended up unchanged.
-            RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.GatingGroupMembershipAction), CommandConsumer, c, gate.Name), c.Boomeranged);
+            RecordAction(new ActionBundle(typeof(DmsActionTypes.GatingGroupMembershipAction), CommandConsumer, c, gate.Name), c.Boomeranged);
         }
         else
         {
@@ -220,7 +220,7 @@ public abstract partial class KernelManager : IDisposable
                                                     // The action is recorded before any value is
                                                     // written. This lets the undo bundle be built while
                                                     // the filter still holds its old state.
-                                                    RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                                    RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                                 }
 
                                                 // Field 32 is set to the fixed value 7 here, while
@@ -252,7 +252,7 @@ public abstract partial class KernelManager : IDisposable
                                                 if (!isAdded)
                                                 {
                                                     isAdded = true;
-                                                    RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                                    RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                                 }
 
                                                 result = fil.SetValue(combinedID, 32u, (byte)7);
@@ -270,7 +270,7 @@ public abstract partial class KernelManager : IDisposable
 
                                     if (fil != null)
                                     {
-                                        RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                        RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                         result = cfg.SetRoomValue(c.RoomLocationID, 32u, (byte)7);
 
                                         result = cfg.SetRoomValue(c.RoomLocationID, 29u, c.Frequency);
@@ -287,7 +287,7 @@ public abstract partial class KernelManager : IDisposable
 
                                         if (fil != null)
                                         {
-                                            RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.LocationID), c.Boomeranged);
+                                            RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.LocationID), c.Boomeranged);
                                             result = cfg.SetValue(c.LocationID, 32u, (byte)7);
 
                                             result = cfg.SetValue(c.LocationID, 29u, c.Frequency);
@@ -335,7 +335,7 @@ public abstract partial class KernelManager : IDisposable
             {
                 // The undo record is captured before SetValues overwrites the crosspoint, so it
                 // can hold the previous values.
-                RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.UpdateCrosspointAction), CommandConsumer, c, xp), c.Boomeranged);
+                RecordAction(new ActionBundle(typeof(DmsActionTypes.UpdateCrosspointAction), CommandConsumer, c, xp), c.Boomeranged);
                 xp.SetValues(c.Crosspoint);
 
                 // A CrosspointType of -1 after the update is reported to listeners as a delete.
@@ -362,7 +362,7 @@ public abstract partial class KernelManager : IDisposable
                 {
                     // This assumes the crosspoint just added is now the last item in
                     // config.Crosspoints. Both the undo record and the event use that item.
-                    RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.MatrixCommandAction), CommandConsumer, c, config.Crosspoints.Last().RoomLocationID), c.Boomeranged);
+                    RecordAction(new ActionBundle(typeof(DmsActionTypes.MatrixCommandAction), CommandConsumer, c, config.Crosspoints.Last().RoomLocationID), c.Boomeranged);
                     CrosspointChangedEvent?.Invoke(this, new CrosspointChangedEventArgs(config.Crosspoints.Last(), ECrosspointChangeType.Update, false));
                 }
             }
@@ -602,7 +602,7 @@ public abstract partial class KernelManager : IDisposable
                                                 if (!isAdded)
                                                 {
                                                     isAdded = true;
-                                                    RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                                    RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                                 }
 
                                                 // Field 32 is set to the fixed value 11 here, while
@@ -631,7 +631,7 @@ public abstract partial class KernelManager : IDisposable
                                                 if (!isAdded)
                                                 {
                                                     isAdded = true;
-                                                    RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                                    RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                                 }
 
                                                 result = fil.SetValue(combinedID, 32u, (byte)11);
@@ -651,7 +651,7 @@ public abstract partial class KernelManager : IDisposable
 
                                     if (fil != null)
                                     {
-                                        RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                        RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                         result = cfg.SetRoomValue(c.RoomLocationID, 32u, (byte)11);
 
                                         result = cfg.SetRoomValue(c.RoomLocationID, 29u, c.Frequency);
@@ -669,7 +669,7 @@ public abstract partial class KernelManager : IDisposable
 
                                         if (fil != null)
                                         {
-                                            RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.LocationID), c.Boomeranged);
+                                            RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.LocationID), c.Boomeranged);
                                             result = cfg.SetValue(c.LocationID, 32u, (byte)11);
 
                                             result = cfg.SetValue(c.LocationID, 29u, c.Frequency);
@@ -740,7 +740,7 @@ public abstract partial class KernelManager : IDisposable
                                                 if (!isAdded)
                                                 {
                                                     isAdded = true;
-                                                    RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                                    RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                                 }
 
                                                 // Here field 32 comes from c.Type, while the horn
@@ -769,7 +769,7 @@ public abstract partial class KernelManager : IDisposable
                                                     isAdded = true;
                                                     // The undo record is written once per config, before
                                                     // that config's first filter is changed.
-                                                    RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                                    RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                                 }
 
                                                 result = fil.SetValue(combinedID, 32u, c.Type);
@@ -787,7 +787,7 @@ public abstract partial class KernelManager : IDisposable
 
                                     if (fil != null)
                                     {
-                                        RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                        RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                         result = cfg.SetRoomValue(c.RoomLocationID, 32u, c.Type);
 
                                         result = cfg.SetRoomValue(c.RoomLocationID, 29u, c.Frequency);
@@ -804,7 +804,7 @@ public abstract partial class KernelManager : IDisposable
 
                                         if (fil != null)
                                         {
-                                            RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.LocationID), c.Boomeranged);
+                                            RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.LocationID), c.Boomeranged);
                                             result = cfg.SetValue(c.LocationID, 32u, c.Type);
 
                                             result = cfg.SetValue(c.LocationID, 29u, c.Frequency);

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using Common;
 
 using DmsProtocol_V1;
+using static DmsProtocol_V1.Constants;
 using System;
 using System.Linq;
 

@@ -9,7 +9,7 @@ using static DmsProtocol_V1.Constants;
 using ProjectFileConverter;
 using BusinessModels.Interfaces;
 using System.Xml.Linq;
-using System.Security.Cryptography;
+using PelreTix;
 using System.IO;
 
 namespace BusinessModels

@@ -208,7 +208,7 @@ namespace BusinessModels
         /// <summary>
         /// The data type of the devices of a device model.
         /// </summary>
-        private static EDataType DeviceToDataType(Constants.EDevice device)
+        private static EDataType DeviceToDataType(DmsProtocol_V1.Constants.EDevice device)
         {
             return device switch
             {

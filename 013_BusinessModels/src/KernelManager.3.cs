@@ -119,7 +119,7 @@ namespace BusinessModels
         /// The type is checked only when a project is open. With no project open, any type, even an
         /// unsupported one, returns null. NotSupportedException is thrown only for an open project.
         /// </summary>
-        public IDeviceProps[] GetDeviceProps(Constants.EDataType devicePropsType)
+        public IDeviceProps[] GetDeviceProps(DmsProtocol_V1.Constants.EDataType devicePropsType)
         {
             IDeviceProps[] deviceProps = null;
 
@@ -246,7 +246,7 @@ namespace BusinessModels
         /// As with GetDeviceProps, an unsupported type throws only while a project is open;
         /// otherwise the result is null.
         /// </summary>
-        public IPlinkDeviceProps[] GetPlinkDeviceProps(Constants.EDataType plinkDevicePropsType)
+        public IPlinkDeviceProps[] GetPlinkDeviceProps(DmsProtocol_V1.Constants.EDataType plinkDevicePropsType)
         {
             IPlinkDeviceProps[] plinkDeviceProps = null;
 

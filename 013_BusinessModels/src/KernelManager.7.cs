@@ -23,7 +23,7 @@ namespace BusinessModels
         /// the open project's DeviceProperties. Returns NoError for every listed model and for
         /// Unknown. Only unlisted enum values return BadArgument.
         /// </summary>
-        private EErrorCode AddChangedDeviceToDevProps(Constants.EDevice device, object prop)
+        private EErrorCode AddChangedDeviceToDevProps(DmsProtocol_V1.Constants.EDevice device, object prop)
         {
             EErrorCode result = EErrorCode.NoError;
 

@@ -1,6 +1,6 @@
 using DmsProtocol_V1;
 using System.Linq;
-using System.Security.Cryptography;
+using Common;
 using static DmsProtocol_V1.Constants;
 
 namespace BusinessModels

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using BusinessModels.Interfaces;
 using Common;
 using DmsProtocol_V1;
+using static DmsProtocol_V1.Constants;
 using System.Linq;
 using BusinessModels.History;
 using System.Xml.Linq;

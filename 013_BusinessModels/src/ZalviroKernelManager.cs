@@ -465,7 +465,7 @@ namespace BusinessModels
         /// Distribute 40. The limit is always checked against ZalviroDeviceProps[0], whatever the
         /// parent is.
         /// </summary>
-        public override bool CanAllocatePLink(CLocationID parentDeviceLocation, Constants.EDataType pLinkType)
+        public override bool CanAllocatePLink(CLocationID parentDeviceLocation, DmsProtocol_V1.Constants.EDataType pLinkType)
         {
             if (parentDeviceLocation == null)
             {
@@ -517,7 +517,7 @@ namespace BusinessModels
         /// The mic, line, SvgaX and network input types give crosspoint type 3. Every other input
         /// type gives 1.
         /// </summary>
-        public static byte GetCrosspointType(Constants.EDataType inputRoutableType)
+        public static byte GetCrosspointType(DmsProtocol_V1.Constants.EDataType inputRoutableType)
         {
             return inputRoutableType switch
             {
@@ -976,7 +976,7 @@ namespace BusinessModels
             return true;
         }
 
-        private bool IsInOutChannelType(Constants.EDataType dataType)
+        private bool IsInOutChannelType(DmsProtocol_V1.Constants.EDataType dataType)
         {
             switch (dataType)
             {

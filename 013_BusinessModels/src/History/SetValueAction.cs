@@ -7,6 +7,7 @@ using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using UndoFramework;
 using UndoFramework.Interfaces;
+using MacroCommand.CommandComponents;
 using EOnOff = DmsProtocol_V1.EOnOff;
 
 namespace BusinessModels.History
