@@ -1,6 +1,8 @@
 // Stand-in for a BMA 360 Dante unit on the network (the device itself is not rebuilt): a UDP
 // discovery responder and a line-based ASCII TCP command port, both on 127.0.0.1 with ports the
-// system picks. A "* DISCOVER" datagram is answered with one DISCOVER line naming the unit. On the
+// system picks. A "* DISCOVER" datagram is answered with one DISCOVER line naming the unit; any
+// other datagram (the query of a unit family that talks packets) is answered with the unit's
+// Announcement, when it has one. On the
 // command port every line is recorded; a line that sets a value ("MUTE 1") is stored and sent back
 // as the unit confirms it; a bare query ("MUTE") is answered with the stored value when there is
 // one; "METERS" is answered with one meter line (Meters). The program's discovery and unit port
@@ -47,6 +49,12 @@ namespace DeviceStandIn
         /// <summary>The meter line sent for each "METERS" request.</summary>
         public string Meters { get; set; } = "METERS -20 -30 -40 -50";
 
+        /// <summary>
+        /// What the unit sends back to a discovery query that is not "* DISCOVER" (its own
+        /// discovery packet); null for a unit that only answers "* DISCOVER".
+        /// </summary>
+        public byte[] Announcement { get; set; }
+
         /// <summary>Every line received on the command port, in order.</summary>
         public ConcurrentQueue<string> Received { get; } = new ConcurrentQueue<string>();
 
@@ -78,6 +86,11 @@ namespace DeviceStandIn
                     DiscoveryQueries++;
                     byte[] reply = Encoding.ASCII.GetBytes($"DISCOVER NAME {Name} IPADDR 127.0.0.1 SERIAL {Serial} VER {Version} MACADDR {Mac}{Environment.NewLine}");
                     await discovery.SendAsync(reply, reply.Length, query.RemoteEndPoint);
+                }
+                else if (Announcement != null)
+                {
+                    DiscoveryQueries++;
+                    await discovery.SendAsync(Announcement, Announcement.Length, query.RemoteEndPoint);
                 }
             }
         }

@@ -1,9 +1,12 @@
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using Common;
 using DeviceManagers;
 using DmsProtocol_V1;
 using Constants = DmsProtocol_V1.Constants;
+using DeviceStandIn;
 using Xunit;
 
 namespace Core.Tests
@@ -64,6 +67,33 @@ namespace Core.Tests
             Thread.Sleep(200);
             Assert.Equal(new ICmd[] { first, status, normal }, received);
         }
+
+        [Fact]
+        public void DiscoversDeviceAndListsIt()
+        {
+            // The unit's own discovery packet, as the v9 translator writes it.
+            var unit = new CVTableDevice { Name = "Zalviro-StandIn", SerialNumber = "SN0042", MacAddress = "00:11:22:33:44:66", IPAddress = "127.0.0.1" };
+            new EPATimp2RoomR_V9.EPAT2DM().CreateXmlCommand(new CDiscoveryCmd { VTable = new CVTable { VTableDevice = new[] { unit } } }, out List<byte[]> packets);
+            using var device = new LoopbackDevice { Announcement = packets[0] };
+            using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                DeviceAddresses.DiscoverListenPort = (ushort)((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            }
+            DeviceAddresses.DiscoverAddress = IPAddress.Loopback;
+            DeviceAddresses.DiscoverSendPort = (ushort)device.DiscoveryPort;
+
+            using var agent = new DeviceManagers.Timp.DiscoveryAgent(false);
+            var arrived = new ManualResetEventSlim();
+            agent.DeviceChanged += (s, e) => arrived.Set();
+            agent.Start();
+
+            Assert.True(arrived.Wait(5000));
+            CVTableDevice listed = Assert.Single(agent.GetFoundDevices());
+            Assert.Equal("Zalviro-StandIn", listed.Name);
+            Assert.Equal("SN0042", listed.SerialNumber);
+            Assert.True(listed.IsAvailable);
+        }
+
             private static CMeter Meter(uint objectId)
         {
             return new CMeter { LocationID = new CLocationID { IDNode = new[] { new CIDNode { ObjectID = objectId, Type = 7 } } } };

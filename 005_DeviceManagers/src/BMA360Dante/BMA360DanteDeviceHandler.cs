@@ -11,6 +11,7 @@ using C1Logger;
 using DmsProtocol_V1;
 using Constants = DmsProtocol_V1.Constants;
 using static DmsProtocol_V1.Constants;
+using C1Packet = PelreTix.C1Packet;
 using global::Common;
 
 using nsoftware.async.IPWorks;
@@ -1372,7 +1373,7 @@ namespace DeviceManagers.BMA360Dante
                         // types outside this assembly and the core library, and such properties
                         // are then logged as unsupported.
                         Type type = Type.GetType(prop.PropertyType.FullName);
-                        if (C1Packet.CLRTypeToDmsTypeID.TryGetValue(type, out EDataType dType))
+                        if (C1Packet.CLRTypeToRoomRTypeID.TryGetValue(type, out var dType))
                         {
                             var cmd = CommandHelpers.PropertyToSetValueCommand(string.Empty, setVal.LocationID, setVal.RoomLocationID, id, val);
 

@@ -19,13 +19,12 @@ namespace DeviceManagers.Timp
     /// on through CommandReceived. A device silent for more than a poll and 5 seconds is reported
     /// gone.
     /// </summary>
-    internal class DiscoveryAgent : IDisposable
+    internal partial class DiscoveryAgent : IDisposable
     {
         private const int _DiscoverPollTimeInSeconds = 10;
 
         private readonly bool _V8;
         private readonly EDeviceTypes _DeviceType;
-        private readonly RenroNor.EPAT2RoomR _V8Translator;
         private readonly EPATimp2RoomR_V9.EPAT2DM _V9Translator;
         private readonly ConcurrentDictionary<CVTableDevice, bool> _FoundDevices = new ConcurrentDictionary<CVTableDevice, bool>();
         private readonly List<IPAddress> _DirectAddresses = new List<IPAddress>();
@@ -47,7 +46,7 @@ namespace DeviceManagers.Timp
             _DeviceType = v8 ? EDeviceTypes.Timp : EDeviceTypes.Zalviro;
             if (v8)
             {
-                _V8Translator = new RenroNor.EPAT2RoomR();
+                CreateV8Translator();
             }
             else
             {
@@ -150,10 +149,16 @@ namespace DeviceManagers.Timp
                 return;
             }
 
-            List<byte[]> packets;
-            bool translated = _V8
-                ? _V8Translator.ConvertToEPA(cmd, out packets, null, out bool _)
-                : _V9Translator.CreateXmlCommand(cmd, out packets);
+            List<byte[]> packets = null;
+            bool translated = false;
+            if (_V8)
+            {
+                ConvertToV8(cmd, ref packets, ref translated);
+            }
+            else
+            {
+                translated = _V9Translator.CreateXmlCommand(cmd, out packets);
+            }
             if (!translated || packets == null)
             {
                 _Log.Debug($"Could not translate {cmd.PayloadType} for the discovery channel");
@@ -188,6 +193,13 @@ namespace DeviceManagers.Timp
         {
             Stop();
         }
+
+        // The v8 (Timp) translation stands in DiscoveryAgent.V8.cs, beside the v8 translator.
+        partial void CreateV8Translator();
+
+        partial void ConvertToV8(ICmd cmd, ref List<byte[]> packets, ref bool translated);
+
+        partial void ConvertFromV8(byte[] packet, ref ICmd cmd);
 
         public override string ToString()
         {
@@ -238,7 +250,7 @@ namespace DeviceManagers.Timp
                 {
                     if (_V8)
                     {
-                        _V8Translator.ConvertFromEpa(null, result.Buffer, out cmd, out bool _);
+                        ConvertFromV8(result.Buffer, ref cmd);
                     }
                     else
                     {

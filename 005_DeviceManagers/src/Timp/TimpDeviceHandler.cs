@@ -1138,7 +1138,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             {
                 try
                 {
-                    if (DmsProtocol_V1.C1Packet.ZippedXmlToObject(robj.BinaryBlobData, out dynamic data, out int size))
+                    if (PelreTix.C1Packet.ZippedXmlToObject(robj.BinaryBlobData, out dynamic data, out int size))
                     {
                         cmd = data;
                     }
@@ -1437,7 +1437,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         }
         else
         {
-            if (DmsProtocol_V1.C1Packet.ZippedXmlToObject(robj.BinaryBlobData, out dynamic data, out int size))
+            if (PelreTix.C1Packet.ZippedXmlToObject(robj.BinaryBlobData, out dynamic data, out int size))
             {
                 // The payload is loaded dynamically. It must really be a file container, or this
                 // cast fails at run time.

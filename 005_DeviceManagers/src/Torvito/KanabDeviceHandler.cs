@@ -20,6 +20,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using static DmsProtocol_V1.CommandHelpers;
 using static DmsProtocol_V1.Constants;
+using C1Packet = PelreTix.C1Packet;
 
 namespace DeviceManagers.Torvito
 {
@@ -1592,9 +1593,9 @@ namespace DeviceManagers.Torvito
                             object val = prop.GetValue(svoCmd.ObjectData);
                             uint pid = (uint)pidInfo.GetValue(svoCmd.ObjectData);
                             Type tt = System.Type.GetType(prop.PropertyType.FullName);
-                            if (C1Packet.CLRTypeToDmsTypeID.ContainsKey(tt))
+                            if (C1Packet.CLRTypeToRoomRTypeID.ContainsKey(tt))
                             {
-                                var dmsTypeId = C1Packet.CLRTypeToDmsTypeID[tt];
+                                var dmsTypeId = C1Packet.CLRTypeToRoomRTypeID[tt];
                                 var scmd = CommandHelpers.PropertyToSetValueCommand(string.Empty, svoCmd.LocationID, svoCmd.RoomLocationID, pid, val);
 
                                 //Translate and send the command to the device
