@@ -1,10 +1,9 @@
 using C1Logger;
-using SolrifenProtocol_V1;
-using SolrifenProtocol_V1.Constants;
 using RenroNor;
+using DmsProtocol_V1;
+using static DmsProtocol_V1.Constants;
 using System;
 using System.Security.Cryptography;
-using static RenroNor.RoomrCommon;
 
 namespace RenroNor
 {

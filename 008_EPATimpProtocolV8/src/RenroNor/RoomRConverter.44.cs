@@ -1,9 +1,9 @@
 using Common;
-using DataModels;
 using EPATimpProtocol_V8;
 using System;
 using System.IO;
 using System.Linq;
+using DmsProtocol_V1;
 
 namespace RenroNor
 {

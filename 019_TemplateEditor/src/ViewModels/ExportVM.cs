@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Input;
 using CommonUI.Helpers;
 using CommonUI.Templates;
+using Common;
 using DmsProtocol_V1;
 using Microsoft.Win32;
 using ViewModelSupport;
@@ -198,7 +199,7 @@ namespace TemplateEditor.ViewModels
                 SaveFileDialog saveFileDialog = new SaveFileDialog
                 {
                     InitialDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments),
-                    Filter = $"{ExConstants.TEMPLATE_EXT_NAME} (*{ExConstants.TEMPLATE_EXT})|*{ExConstants.TEMPLATE_EXT}"
+                    Filter = $"{ExConstants.PROCONSOLE_TEMPLATE_EXT_NAME} (*{ExConstants.PROCONSOLE_TEMPLATE_EXT})|*{ExConstants.PROCONSOLE_TEMPLATE_EXT}"
                 };
 
                 if (saveFileDialog.ShowDialog() == true)
