@@ -744,6 +744,7 @@ public enum EHDEchoCancelMode : byte
 /// </summary>
 public enum EHighOrLowPassType : byte
 {
+    [Description("LowOrHighpass")] LowOrHighpass = 1,
     [Description("LowPass")] LowPass = 2,
     [Description("HighPass")] HighPass = 3
 }

@@ -187,10 +187,7 @@ namespace MacroCommand.Helper
                     // on a fresh copy, so changing the node array never touches the caller's
                     // location.
                     case 2://Get parent channel name
-                        locationName = new(locationId)
-                        {
-                            IDNode = null
-                        };
+                        locationName = new(locationId);
                         // Exactly three nodes are copied. A location with fewer than three nodes
                         // never reaches this case, because the loop stops at its node count.
                         locationName.IDNode = new CIDNode[3];

@@ -1,6 +1,7 @@
 using Common;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
+using Constants = DmsProtocol_V1.Constants;
 using MacroCommand.CommandComponents;
 using MacroCommand.Editors;
 using MacroCommand.Generics;

@@ -1,0 +1,115 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
+using DmsProtocol_V1;
+using MacroCommand;
+using MacroCommand.Helper;
+using MacroCommand.Interfaces;
+using MacroCommand.SuggestionsHelper;
+using Xunit;
+
+namespace Core.Tests
+{
+    public class MacroCommandTests
+    {
+        /// <summary>
+        /// A project whose stack holds one Bluetooth device with two receive channels and a transmit channel,
+        /// and those channels as the allocated channels the macro editor is given.
+        /// </summary>
+        private static CKernel BuildProject(out List<IChannel> channels)
+        {
+            CBluetoothReceive btIn = new CBluetoothReceive { ID = 1, Name = "BtIn", Gain = 0m };
+            CBluetoothReceive btIn2 = new CBluetoothReceive { ID = 2, Name = "BtIn2", Gain = 0m };
+            CBluetoothTransmit btOut = new CBluetoothTransmit { ID = 3, Name = "BtOut", Gain = 0m };
+            CBluetoothDeviceProps device = new CBluetoothDeviceProps { ID = 1, BluetoothReceive = new[] { btIn, btIn2 }, BluetoothTransmit = btOut };
+            CKernel kernel = new CKernel { Name = "Project", BluetoothDeviceProps = new[] { device } };
+            kernel.SetLocationNodes(new CIDNode[0]);
+            channels = new List<IChannel> { btIn, btOut, btIn2 };
+            return kernel;
+        }
+
+        private static Processor NewProcessor(List<IChannel> channels)
+        {
+            return new Processor { AllocatedChannels = channels, AllocatedGroups = new List<CGroup>(), AvailableMacros = new List<CMacro>() };
+        }
+
+        [Fact]
+        public void SuggestsCompletionsForPartialMacro()
+        {
+            BuildProject(out List<IChannel> channels);
+
+            List<ICmdViewModel> afterSet = SuggestionGenerator.ParseAndSuggest("set", NewProcessor(channels)).ToList();
+            List<string> locations = afterSet.OfType<CmdMultiSelectData>().SelectMany(s => s.PossibleValues).Select(v => v.DisplayName).ToList();
+            Assert.Contains("BtIn", locations);
+            Assert.Contains("BtOut", locations);
+
+            List<ICmdViewModel> afterChannel = SuggestionGenerator.ParseAndSuggest("set BtIn G", NewProcessor(channels)).ToList();
+            List<string> properties = afterChannel.OfType<CmdMultiSelectData>().SelectMany(s => s.PossibleValues).Select(v => v.DisplayName).ToList();
+            Assert.Contains("Gain", properties);
+            Assert.Contains("Mute", properties);
+        }
+
+        [Fact]
+        public void CompilesMacroLineIntoDeviceCommand()
+        {
+            CKernel kernel = BuildProject(out List<IChannel> channels);
+
+            ICmd cmd = CommandConvertor.CovertCommandsIntoCSetValueCmd("set BtIn Gain 5", channels, new List<CGroup>(), kernel);
+
+            CSetValueCmd setValue = Assert.IsType<CSetValueCmd>(cmd);
+            Assert.Equal(CBluetoothReceive.Gain_PropertyID, setValue.PropertyID);
+            Assert.Equal("5", setValue.ObjectData);
+            Assert.True(setValue.LocationID.Equals(channels[0].RoomLocationID));
+
+            Assert.Null(CommandConvertor.CovertCommandsIntoCSetValueCmd("set BtIn Gain", channels, new List<CGroup>(), kernel));
+        }
+
+        [Fact]
+        public void RendersDeviceCommandAsMacroText()
+        {
+            CKernel kernel = BuildProject(out List<IChannel> channels);
+            List<CGroup> groups = new List<CGroup>();
+
+            CSetValueCmd setValue = new CSetValueCmd { LocationID = new CLocationID(channels[0].RoomLocationID), PropertyID = CBluetoothReceive.Gain_PropertyID, ObjectData = "5" };
+            Assert.Equal("set BtIn Gain 5", CommandConvertor.CovertICmdIntoCommandString(setValue, channels, groups, kernel));
+
+            CAddCrosspointCmd route = new CAddCrosspointCmd();
+            route.Crosspoint.InputRoomLocationID = new CLocationID(channels[0].RoomLocationID);
+            route.Crosspoint.OutputRoomLocationID = new CLocationID(channels[1].RoomLocationID);
+            route.Crosspoint.CrosspointType = (ushort)Common.CrosspointType.MUTE;
+            route.Crosspoint.Attenuation = -6m;
+            route.Crosspoint.Mute = 1;
+            Assert.Equal("set route BtIn BtOut MUTE -6 Mute On ", CommandConvertor.ICmdToText(route, channels, groups, kernel));
+
+            CMacroDelaySec wait = new CMacroDelaySec { Delay = 250 };
+            Assert.Equal("wait MilliSeconds 250 ", CommandConvertor.ICmdToText(wait, channels, groups, kernel));
+
+            CRunCmd run = new CRunCmd { Name = "Morning" };
+            Assert.Equal("run MACRO Morning ", CommandConvertor.ICmdToText(run, channels, groups, kernel));
+        }
+
+        [Fact]
+        public void ConvertsMacroXmlToCommandsAndBack()
+        {
+            BuildProject(out List<IChannel> channels);
+            CLocationID macroLocation = new CLocationID(channels[0].RoomLocationID);
+            CSetValueCmd setValue = new CSetValueCmd { LocationID = new CLocationID(channels[0].RoomLocationID), PropertyID = CBluetoothReceive.Gain_PropertyID, ObjectData = "5" };
+
+            XElement xml = CommandConvertor.GetXmlStringFromIcmd(setValue);
+            CCommand stored = CommandConvertor.CreateCCommandFromXElement(xml, macroLocation);
+            CUpdateMacroCmd update = CommandConvertor.ConvertIcmdFromCCommand(stored, macroLocation);
+            Assert.Same(stored, Assert.Single(update.Commands));
+
+            ICmd back = CommandConvertor.ConvertICmdFromFromXElement(CommandConvertor.ConvertXElementFromCCommand(update.Commands[0]));
+            CSetValueCmd read = Assert.IsType<CSetValueCmd>(back);
+            Assert.Equal(CBluetoothReceive.Gain_PropertyID, read.PropertyID);
+            Assert.Equal("5", read.ObjectData);
+            Assert.True(read.LocationID.Equals(setValue.LocationID));
+
+            CMacroDelaySec wait = new CMacroDelaySec { Delay = 250 };
+            CCommand storedWait = CommandConvertor.CreateCCommandFromXElement(CommandConvertor.GetXmlStringFromIcmd(wait), macroLocation);
+            CMacroDelaySec readWait = Assert.IsType<CMacroDelaySec>(CommandConvertor.ConvertICmdFromFromXElement(CommandConvertor.ConvertXElementFromCCommand(storedWait)));
+            Assert.Equal((ushort)250, readWait.Delay);
+        }
+    }
+}
