@@ -1,5 +1,4 @@
 using DmsProtocol_V1;
-using EPAT2RoomR;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -9,6 +8,8 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Serialization;
 using EPATimpProtocol_V8;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 using System.Diagnostics.CodeAnalysis;
 using RenroNor;
 using static DmsProtocol_V1.Constants;

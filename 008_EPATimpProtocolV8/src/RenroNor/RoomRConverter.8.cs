@@ -1,5 +1,5 @@
 using System;
-using SolrifenProtocol_V1;
+using DmsProtocol_V1;
 
 namespace RenroNor
 {
