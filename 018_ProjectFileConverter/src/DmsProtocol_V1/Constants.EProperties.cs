@@ -4,9 +4,11 @@ namespace DmsProtocol_V1
     {
         /// <summary>
         /// Base property IDs of the older project format, read by FileConverter.ConvertPropertyID
-        /// when an ID matches no overridden case. The members carry no written values, so they
-        /// number from 0 in the order that method lists them; all stay below 65541, the lowest
-        /// overridden ID, and so change none of its numeric cases.
+        /// when an ID matches no overridden case. The code writes no values for them. Where three
+        /// or more cases in a row of that method map to consecutive numbers, the property kept its
+        /// ID and the members take those numbers (PROP_VAL_X is 0 as it maps to 0); the others
+        /// number on from the member before, in the order the method lists them. All stay below
+        /// 65541, the lowest overridden ID, and so change none of its numeric cases.
         /// </summary>
         public enum EProperties
         {
@@ -123,7 +125,7 @@ namespace DmsProtocol_V1
             PROP_VAL_GMK_FRONT_HUE,
             PROP_VAL_GMK_FRONT_SATURATION,
             PROP_VAL_GMK_MASK_BITMAP,
-            PROP_VAL_GMK_MASK_TRANSPARENT,
+            PROP_VAL_GMK_MASK_TRANSPARENT = 114,
             PROP_VAL_GMK_MASK_MODE,
             PROP_VAL_GMK_MASK_FILLBOX,
             PROP_VAL_GMK_MASK_ALIGN,
@@ -212,7 +214,7 @@ namespace DmsProtocol_V1
             PROP_VAL_TXT_ALPHA,
             PROP_VAL_IMG_SHADOW,
             PROP_VAL_IMG_SCALED,
-            PROP_VAL_IMG_START,
+            PROP_VAL_IMG_START = 205,
             PROP_VAL_IMG_END,
             PROP_VAL_IMG_TRANSPARENCY,
             PROP_VAL_IMG_KEYCOLOR,
@@ -337,10 +339,10 @@ namespace DmsProtocol_V1
             PROP_VAL_SPN_DRAG_FRICTION,
             PROP_VAL_SPN_RAY_CSIZE,
             PROP_VAL_SPN_CIRCLE_STOPS,
-            PROP_VAL_SPN_PHYSICS_DAMPING,
+            PROP_VAL_SPN_PHYSICS_DAMPING = 491,
             PROP_VAL_SPN_PHYSICS_MASS,
             PROP_VAL_SPN_PHYSICS_ACCELERATION,
-            PROP_VAL_ADM_DATA,
+            PROP_VAL_ADM_DATA = 518,
             PROP_VAL_ADM_STOPOVER,
             PROP_VAL_ADM_FINISH,
             PROP_VAL_ADM_PROGRESS,
@@ -351,12 +353,12 @@ namespace DmsProtocol_V1
             PROP_VAL_ADM_LIST_COUNT,
             PROP_VAL_ADM_EXTENSION,
             PROP_VAL_ADM_ERROR,
-            PROP_VAL_ADM_SIZE,
+            PROP_VAL_ADM_SIZE = 532,
             PROP_VAL_ADM_TOTALSIZE,
             PROP_VAL_ADM_INTERNETSTATE,
             PROP_VAL_ADM_LOADS,
             PROP_VAL_ADM_SPEED,
-            PROP_VAL_ADM_DLL,
+            PROP_VAL_ADM_DLL = 553,
             PROP_VAL_ADM_FERROR,
             PROP_VAL_DIA_DOWNLOAD_BUTTON,
             PROP_VAL_DIA_CANCEL_BUTTON,
