@@ -1,0 +1,219 @@
+using Common;
+using PelreTix;
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace DmsProtocol_V1
+{
+    /// <summary>
+    /// One stored template of the template library: a name, a description, the device families it
+    /// is for and a model object (BaseObject) holding the channel parameters. Serialized as a
+    /// "C1Template" XML element; the object goes inside under its class name, so loading makes an
+    /// object of the same class.
+    /// </summary>
+    public class CC1Template : IRRoomRObj, INotifyPropertyChanged
+    {
+        private string _Name = string.Empty;
+        private string _Description = string.Empty;
+        private Constants.EDataType _TemplateType;
+        private uint _DeviceTypes;
+        private CBaseObject _BaseObject;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public CC1Template()
+        {
+        }
+
+        public CC1Template(CC1Template template) : this()
+        {
+            SetValues(template);
+        }
+
+        /// <summary>
+        /// A template of the object's data type; the object is stored as given.
+        /// </summary>
+        public CC1Template(CBaseObject baseObject, EDeviceTypes deviceTypes, string name, string description) : this()
+        {
+            _BaseObject = baseObject;
+            _TemplateType = baseObject.DataType;
+            _DeviceTypes = (uint)deviceTypes;
+            _Name = name;
+            _Description = description ?? string.Empty;
+        }
+
+        #region Properties
+
+        public string Name
+        {
+            get => _Name;
+            set
+            {
+                if (_Name != value)
+                {
+                    _Name = value;
+                    OnPropertyChanged(nameof(Name));
+                }
+            }
+        }
+
+        public string Description
+        {
+            get => _Description;
+            set
+            {
+                if (_Description != value)
+                {
+                    _Description = value;
+                    OnPropertyChanged(nameof(Description));
+                }
+            }
+        }
+
+        public Constants.EDataType TemplateType => _TemplateType;
+
+        /// <summary>
+        /// The data type as the number that commands carry (CAllocateAssetCmd.Type).
+        /// </summary>
+        public uint Type => (uint)_TemplateType;
+
+        /// <summary>
+        /// The EDeviceTypes mask of the families the template is for.
+        /// </summary>
+        public uint DeviceTypes => _DeviceTypes;
+
+        public CBaseObject BaseObject
+        {
+            get => _BaseObject;
+            set
+            {
+                _BaseObject = value;
+                OnPropertyChanged(nameof(BaseObject));
+            }
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Takes every value of the other template; the object is copied, so the two templates
+        /// share none.
+        /// </summary>
+        public void SetValues(CC1Template template)
+        {
+            _TemplateType = template._TemplateType;
+            _DeviceTypes = template._DeviceTypes;
+            Name = template.Name;
+            Description = template.Description;
+            BaseObject = template.BaseObject == null ? null : (CBaseObject)Activator.CreateInstance(template.BaseObject.GetType(), template.BaseObject);
+        }
+
+        /// <summary>
+        /// Loads the template's parameters into the object, which keeps its own location and name.
+        /// </summary>
+        public void ApplyTemplate(CBaseObject target)
+        {
+            if (target == null || BaseObject == null)
+            {
+                return;
+            }
+            XElement templateXml = new XElement("TemplateObject");
+            BaseObject.ToXml(ref templateXml);
+            target.FromXml(templateXml.Elements().First(), keepPrivateSettings: true);
+        }
+
+        /// <summary>
+        /// Equal when name, description, data type, device types and the object's XML are equal.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            return obj is CC1Template other
+                && other.Name == Name
+                && other.Description == Description
+                && other._TemplateType == _TemplateType
+                && other._DeviceTypes == _DeviceTypes
+                && XNode.DeepEquals(ObjectXml(other.BaseObject), ObjectXml(BaseObject));
+        }
+
+        public override int GetHashCode()
+        {
+            return (Name ?? string.Empty).GetHashCode() ^ _TemplateType.GetHashCode();
+        }
+
+        public void SetDefaultValues()
+        {
+            _Name = string.Empty;
+            _Description = string.Empty;
+            _TemplateType = 0;
+            _DeviceTypes = 0;
+            _BaseObject = null;
+        }
+
+        public bool IsValid()
+        {
+            return _BaseObject != null;
+        }
+
+        public bool ToXml(ref XElement rootNode, string name = "", uint index = 0)
+        {
+            bool returnValue = true;
+            try
+            {
+                XElement templateNode = new XElement(name == "" ? "C1Template" : name);
+                templateNode.SetAttributeValue("XmlArrayIndex", index);
+                templateNode.SetAttributeValue("Name", _Name);
+                templateNode.SetAttributeValue("Description", _Description);
+                templateNode.SetAttributeValue("TemplateType", (uint)_TemplateType);
+                templateNode.SetAttributeValue("DeviceTypes", _DeviceTypes);
+                if (_BaseObject != null)
+                {
+                    XElement objectNode = new XElement("BaseObject");
+                    objectNode.SetAttributeValue("Type", _BaseObject.GetType().Name);
+                    returnValue = _BaseObject.ToXml(ref objectNode);
+                    templateNode.Add(objectNode);
+                }
+                rootNode.Add(templateNode);
+            }
+            catch
+            {
+                returnValue = false;
+            }
+            return returnValue;
+        }
+
+        public bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
+        {
+            _Name = (string)rootNode.Attribute("Name") ?? string.Empty;
+            _Description = (string)rootNode.Attribute("Description") ?? string.Empty;
+            _TemplateType = (Constants.EDataType)Convert.ToUInt32((string)rootNode.Attribute("TemplateType") ?? "0");
+            _DeviceTypes = Convert.ToUInt32((string)rootNode.Attribute("DeviceTypes") ?? "0");
+
+            XElement objectNode = rootNode.Element("BaseObject");
+            if (objectNode == null)
+            {
+                return true;
+            }
+            // The object is made from its class name, as C1Packet does for a zipped file.
+            _BaseObject = C1Packet.GetObjectFromElementName((string)objectNode.Attribute("Type")) as CBaseObject;
+            XElement content = objectNode.Elements().FirstOrDefault();
+            return _BaseObject != null && content != null && _BaseObject.FromXml(content, "", isCopy, sendNotifications);
+        }
+
+        #endregion
+
+        private static XElement ObjectXml(CBaseObject baseObject)
+        {
+            XElement xml = new XElement("BaseObject");
+            baseObject?.ToXml(ref xml);
+            return xml;
+        }
+
+        private void OnPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
+}

@@ -1,0 +1,243 @@
+using BusinessModels.Helpers;
+using Common;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace DmsProtocol_V1
+{
+    /// <summary>
+    /// The channel-template library: the stored templates (CC1Template), looked up by identifier
+    /// (data type and device families) and name, names compared ignoring case. Saved and loaded
+    /// by C1Packet.ObjectToZippedXml/ZippedXmlToObject as a "TemplateLibrary" XML element.
+    /// </summary>
+    public class CTemplateLibrary : IRRoomRObj, IDisposable
+    {
+        /// <summary>
+        /// One template kind: the data type, the families whose projects hold it, and the group
+        /// name it is listed under (the template group headers of ExConstants).
+        /// </summary>
+        private static readonly (Constants.EDataType DataType, EDeviceTypes DeviceTypes, string GroupName)[] TemplateKinds =
+        {
+            (Constants.EDataType.Microphone, EDeviceTypes.Timp, ExConstants.GroupHeader_Microphone),
+            (Constants.EDataType.StandardMicrophone, EDeviceTypes.Timp, ExConstants.GroupHeader_StandardMicrophone),
+            (Constants.EDataType.BeamFormingMicrophone, EDeviceTypes.Timp, ExConstants.GroupHeader_BeamformingMic),
+            (Constants.EDataType.CTBeamFormingMicrophone, EDeviceTypes.Timp, ExConstants.GroupHeader_CTBeamFormingMicrophone),
+            (Constants.EDataType.CTHBeamFormingMicrophone, EDeviceTypes.Timp, ExConstants.GroupHeader_CTHBeamFormingMicrophone),
+            (Constants.EDataType.CT2BeamFormingMicrophone, EDeviceTypes.Timp, ExConstants.GroupHeader_CT2BeamFormingMicrophone),
+            (Constants.EDataType.DialogMicrophone, EDeviceTypes.Timp, ExConstants.GroupHeader_DialogMicrophone),
+            (Constants.EDataType.Dialog360Microphone, EDeviceTypes.Timp, ExConstants.GroupHeader_Dialog360TemplateMicrophone),
+            (Constants.EDataType.Output, EDeviceTypes.Timp, ExConstants.GroupHeader_LineOutput),
+            (Constants.EDataType.SpeakerOutput, EDeviceTypes.Timp, ExConstants.GroupHeader_SpeakerOutput),
+            (Constants.EDataType.CTSpeakerOutput, EDeviceTypes.Timp, ExConstants.GroupHeader_CTSpeakerOutput),
+            (Constants.EDataType.CTHSpeakerOutput, EDeviceTypes.Timp, ExConstants.GroupHeader_CTHSpeakerOutput),
+            (Constants.EDataType.CT2SpeakerOutput, EDeviceTypes.Timp, ExConstants.GroupHeader_CT2SpeakerOutput),
+            (Constants.EDataType.Dialog360SpeakerOutput, EDeviceTypes.Timp, ExConstants.GroupHeader_Dialog360TemplateSpeaker),
+            (Constants.EDataType.VoiceLift, EDeviceTypes.Timp, ExConstants.GroupHeader_CT2VoiceLift),
+            (Constants.EDataType.ProcBlock, EDeviceTypes.Timp, ExConstants.GroupHeader_ProcBlock),
+            (Constants.EDataType.Fader, EDeviceTypes.Timp, ExConstants.GroupHeader_Fader),
+            (Constants.EDataType.TelcoReceive, EDeviceTypes.Timp, ExConstants.GroupHeader_TelcoRx),
+            (Constants.EDataType.TelcoTransmit, EDeviceTypes.Timp, ExConstants.GroupHeader_TelcoTx),
+            (Constants.EDataType.VoipReceive, EDeviceTypes.Timp, ExConstants.GroupHeader_VoipRx),
+            (Constants.EDataType.VoipTransmit, EDeviceTypes.Timp, ExConstants.GroupHeader_VoipTx),
+            (Constants.EDataType.UsbReceive, EDeviceTypes.Timp, ExConstants.GroupHeader_UsbRx),
+            (Constants.EDataType.UsbTransmit, EDeviceTypes.Timp, ExConstants.GroupHeader_UsbTx),
+            (Constants.EDataType.UsbReceiveExp, EDeviceTypes.Timp, ExConstants.GroupHeader_UsbRxExp),
+            (Constants.EDataType.UsbTransmitExp, EDeviceTypes.Timp, ExConstants.GroupHeader_UsbTxExp),
+            (Constants.EDataType.HuddleMicrophone, EDeviceTypes.Huddle, ExConstants.GroupHeader_HuddleTemplateMicrophone),
+            (Constants.EDataType.HuddleLineInput, EDeviceTypes.Huddle, ExConstants.GroupHeader_HuddleTemplateLineInput),
+            (Constants.EDataType.HuddleOutput, EDeviceTypes.Huddle, ExConstants.GroupHeader_HuddleTemplateOutput),
+            (Constants.EDataType.HuddleSpeakerOutput, EDeviceTypes.Huddle, ExConstants.GroupHeader_HuddleTemplateSpeakerOutput),
+            (Constants.EDataType.HuddleProcBlock, EDeviceTypes.Huddle, ExConstants.GroupHeader_HuddleTemplateProcBlock),
+            (Constants.EDataType.HuddleAuxReceive, EDeviceTypes.Huddle, ExConstants.GroupHeader_HuddleTemplateAuxReceive),
+            (Constants.EDataType.HuddleAuxTransmit, EDeviceTypes.Huddle, ExConstants.GroupHeader_HuddleTemplateAuxTransmit),
+            (Constants.EDataType.BluetoothReceive, EDeviceTypes.Huddle, ExConstants.GroupHeader_HuddleTemplateBluetoothReceive),
+            (Constants.EDataType.BluetoothTransmit, EDeviceTypes.Huddle, ExConstants.GroupHeader_HuddleTemplateBluetoothTransmit),
+        };
+
+        private List<CC1Template> _C1Template = new List<CC1Template>();
+
+        protected List<XElement> _UnknownNodes = new List<XElement>();
+
+        public CTemplateLibrary()
+        {
+        }
+
+        /// <summary>
+        /// A library holding copies of the other's templates.
+        /// </summary>
+        public CTemplateLibrary(CTemplateLibrary templateLibrary) : this()
+        {
+            foreach (CC1Template template in templateLibrary._C1Template)
+            {
+                _C1Template.Add(new CC1Template(template));
+            }
+        }
+
+        #region Properties
+
+        public CC1Template[] C1Template => _C1Template.ToArray();
+
+        /// <summary>
+        /// One identifier per template kind that the editor offers a "&lt;New&gt;" entry for.
+        /// </summary>
+        public static List<TemplateIdentifier> SupportedTypes => TemplateKinds.Select(k => new TemplateIdentifier(k.DataType, k.DeviceTypes)).ToList();
+
+        #endregion
+
+        #region Static Methods
+
+        /// <summary>
+        /// The group the identifier's templates are listed under; the data type name for a kind
+        /// that has no group.
+        /// </summary>
+        public static string GetTemplateGroupName(TemplateIdentifier tid)
+        {
+            foreach (var kind in TemplateKinds)
+            {
+                if (kind.DataType == tid.DataType && (kind.DeviceTypes & tid.DeviceTypes) != 0)
+                {
+                    return kind.GroupName;
+                }
+            }
+            return tid.DataType.ToString();
+        }
+
+        /// <summary>
+        /// The name a new template of the identifier starts from: its group name without the
+        /// "(Family) " prefix that only tells the groups apart.
+        /// </summary>
+        public static string GetTemplateBaseName(TemplateIdentifier tid)
+        {
+            string groupName = GetTemplateGroupName(tid);
+            int prefixEnd = groupName.StartsWith("(") ? groupName.IndexOf(") ") : -1;
+            return prefixEnd > 0 ? groupName.Substring(prefixEnd + 2) : groupName;
+        }
+
+        #endregion
+
+        #region Methods
+
+        public List<CC1Template> GetAllTemplates()
+        {
+            return _C1Template.ToList();
+        }
+
+        public List<CC1Template> GetTemplatesByIdentifier(TemplateIdentifier tid)
+        {
+            return _C1Template.Where(t => IsOfIdentifier(t, tid)).ToList();
+        }
+
+        public CC1Template GetTemplate(TemplateIdentifier tid, string templateName)
+        {
+            return _C1Template.FirstOrDefault(t => IsOfIdentifier(t, tid) && string.Equals(t.Name, templateName, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public bool TemplateExists(TemplateIdentifier tid, string templateName)
+        {
+            return GetTemplate(tid, templateName) != null;
+        }
+
+        /// <summary>
+        /// Adds the template itself; false when it is null or its name is taken for its identifier.
+        /// </summary>
+        public bool AddTemplate(CC1Template template)
+        {
+            if (template == null || TemplateExists(new TemplateIdentifier(template.TemplateType, (EDeviceTypes)template.DeviceTypes), template.Name))
+            {
+                return false;
+            }
+            _C1Template.Add(template);
+            return true;
+        }
+
+        public bool AddTemplate(CBaseObject templateObject, EDeviceTypes deviceTypes, string templateName, string description)
+        {
+            return AddTemplate(new CC1Template(templateObject, deviceTypes, templateName, description));
+        }
+
+        /// <summary>
+        /// Adds a template holding a new object of the identifier's data type with its default
+        /// values; false when no model class has that data type or the name is taken.
+        /// </summary>
+        public bool CreateTemplate(TemplateIdentifier tid, string templateName, string description)
+        {
+            CBaseObject templateObject = OrphanHelper.CreateOrphanObject(tid.DataType);
+            if (templateObject == null)
+            {
+                return false;
+            }
+            return AddTemplate(templateObject, tid.DeviceTypes, templateName, description);
+        }
+
+        public void DeleteTemplate(TemplateIdentifier tid, string templateName)
+        {
+            _C1Template.RemoveAll(t => IsOfIdentifier(t, tid) && string.Equals(t.Name, templateName, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public void SetDefaultValues()
+        {
+            _C1Template.Clear();
+        }
+
+        public bool IsValid()
+        {
+            return true;
+        }
+
+        public bool ToXml(ref XElement rootNode, string name = "", uint index = 0)
+        {
+            bool returnValue = true;
+            XElement libraryNode = new XElement(name == "" ? "TemplateLibrary" : name + "_TemplateLibrary");
+            libraryNode.SetAttributeValue("_C1TemplateCount", _C1Template.Count);
+            for (int i = 0; i < _C1Template.Count && returnValue; i++)
+            {
+                returnValue = _C1Template[i].ToXml(ref libraryNode, "C1Template", (uint)i);
+            }
+            foreach (XElement unknownNode in _UnknownNodes)
+            {
+                libraryNode.Add(unknownNode);
+            }
+            rootNode.Add(libraryNode);
+            return returnValue;
+        }
+
+        public bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
+        {
+            bool returnValue = true;
+            _C1Template.Clear();
+            _UnknownNodes.Clear();
+            foreach (XElement node in rootNode.Elements())
+            {
+                if (node.Name.LocalName == "C1Template")
+                {
+                    CC1Template template = new CC1Template();
+                    returnValue = template.FromXml(node, "", isCopy, sendNotifications);
+                    if (!returnValue)
+                    {
+                        return returnValue;
+                    }
+                    _C1Template.Add(template);
+                }
+                else
+                {
+                    _UnknownNodes.Add(node);
+                }
+            }
+            return returnValue;
+        }
+
+        public void Dispose()
+        {
+            _C1Template.Clear();
+        }
+
+        #endregion
+
+        private static bool IsOfIdentifier(CC1Template template, TemplateIdentifier tid)
+        {
+            return template.TemplateType == tid.DataType && template.DeviceTypes == (uint)tid.DeviceTypes;
+        }
+    }
+}
