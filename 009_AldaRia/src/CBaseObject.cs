@@ -559,6 +559,31 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
+        /// <summary>
+        /// Reads the values from XML but, with keepPrivateSettings, keeps this object's own ID,
+        /// addresses and name: a template's values loaded into a channel.
+        /// </summary>
+        public bool FromXml(XElement rootNode, bool keepPrivateSettings)
+        {
+            if (!keepPrivateSettings)
+            {
+                return FromXml(rootNode);
+            }
+            uint id = ID;
+            CLocationID locationID = LocationID;
+            CLocationID roomLocationID = RoomLocationID;
+            object name = GetObjectProperty("Name");
+            bool retVal = FromXml(rootNode);
+            ID = id;
+            LocationID = locationID;
+            RoomLocationID = roomLocationID;
+            if (name != null)
+            {
+                SetObjectProperty("Name", name);
+            }
+            return retVal;
+        }
+
         public virtual void ClearExtraNodes()
         {
             _UnknownNodes.Clear();

@@ -108,7 +108,7 @@ namespace DmsProtocol_V1
             _DeviceTypes = template._DeviceTypes;
             Name = template.Name;
             Description = template.Description;
-            BaseObject = template.BaseObject == null ? null : (CBaseObject)Activator.CreateInstance(template.BaseObject.GetType(), template.BaseObject);
+            BaseObject = template.BaseObject == null ? null : CopyOf(template.BaseObject);
         }
 
         /// <summary>
@@ -203,6 +203,13 @@ namespace DmsProtocol_V1
         }
 
         #endregion
+
+        private static CBaseObject CopyOf(CBaseObject source)
+        {
+            CBaseObject copy = (CBaseObject)Activator.CreateInstance(source.GetType());
+            copy.SetValues(source);
+            return copy;
+        }
 
         private static XElement ObjectXml(CBaseObject baseObject)
         {

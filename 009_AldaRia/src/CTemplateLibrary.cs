@@ -16,7 +16,8 @@ namespace DmsProtocol_V1
     {
         /// <summary>
         /// One template kind: the data type, the families whose projects hold it, and the group
-        /// name it is listed under (the template group headers of ExConstants).
+        /// name it is listed under (the template group headers of ExConstants). A kind is only
+        /// created where a CBaseObject class has its data type (OrphanHelper.CreateOrphanObject).
         /// </summary>
         private static readonly (Constants.EDataType DataType, EDeviceTypes DeviceTypes, string GroupName)[] TemplateKinds =
         {
@@ -54,6 +55,9 @@ namespace DmsProtocol_V1
             (Constants.EDataType.HuddleAuxTransmit, EDeviceTypes.Huddle, ExConstants.GroupHeader_HuddleTemplateAuxTransmit),
             (Constants.EDataType.BluetoothReceive, EDeviceTypes.Huddle, ExConstants.GroupHeader_HuddleTemplateBluetoothReceive),
             (Constants.EDataType.BluetoothTransmit, EDeviceTypes.Huddle, ExConstants.GroupHeader_HuddleTemplateBluetoothTransmit),
+            (Constants.EDataType.AnalogIO, EDeviceTypes.Zalviro, "Analog Input/Output"),
+            (Constants.EDataType.HDMIInput, EDeviceTypes.Zalviro, "HDMI Input"),
+            (Constants.EDataType.HDMIOutput, EDeviceTypes.Zalviro, "HDMI Output"),
         };
 
         private List<CC1Template> _C1Template = new List<CC1Template>();

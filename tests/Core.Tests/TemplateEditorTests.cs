@@ -1,0 +1,135 @@
+using System.IO;
+using System.Linq;
+using Common;
+using DmsProtocol_V1;
+using PelreTix;
+using Xunit;
+using Constants = DmsProtocol_V1.Constants;
+
+namespace Core.Tests
+{
+    /// <summary>
+    /// The template library of the template editor (019): DmsProtocol_V1.CTemplateLibrary and
+    /// CC1Template, saved and loaded as zipped XML by C1Packet as CommonUI's TemplateManager does.
+    /// </summary>
+    public class TemplateEditorTests
+    {
+        private static readonly TemplateIdentifier AnalogTid = new TemplateIdentifier(Constants.EDataType.AnalogIO, EDeviceTypes.Zalviro);
+
+        private static CTemplateLibrary LibraryWith(params string[] names)
+        {
+            var library = new CTemplateLibrary();
+            foreach (string name in names)
+            {
+                Assert.True(library.CreateTemplate(AnalogTid, name, "desc " + name));
+            }
+            return library;
+        }
+
+        [Fact]
+        public void BrowsesTemplatesByProductFamily()
+        {
+            var library = LibraryWith("Lobby");
+            var huddleTid = new TemplateIdentifier(Constants.EDataType.HuddleMicrophone, EDeviceTypes.Huddle);
+
+            EDeviceTypes active = EDeviceTypes.Zalviro | EDeviceTypes.Kanab;
+            var offered = CTemplateLibrary.SupportedTypes.Where(t => (active & t.DeviceTypes) > 0).ToList();
+
+            Assert.Contains(AnalogTid, offered);
+            Assert.DoesNotContain(huddleTid, offered);
+            Assert.Equal(new[] { "Lobby" }, library.GetAllTemplates().Where(t => (active & (EDeviceTypes)t.DeviceTypes) > 0).Select(t => t.Name));
+            Assert.Empty(library.GetAllTemplates().Where(t => (EDeviceTypes.Huddle & (EDeviceTypes)t.DeviceTypes) > 0));
+            Assert.Equal(ExConstants.GroupHeader_HuddleTemplateMicrophone, CTemplateLibrary.GetTemplateGroupName(huddleTid));
+            Assert.Equal("Mic/Line Input AEC", CTemplateLibrary.GetTemplateBaseName(huddleTid));
+        }
+
+        [Fact]
+        public void CreatesTemplate()
+        {
+            var library = LibraryWith("Lobby");
+
+            CC1Template template = library.GetTemplate(AnalogTid, "LOBBY");
+
+            Assert.NotNull(template);
+            Assert.IsType<CAnalogIO>(template.BaseObject);
+            Assert.Equal(Constants.EDataType.AnalogIO, template.TemplateType);
+            Assert.Equal((uint)EDeviceTypes.Zalviro, template.DeviceTypes);
+            Assert.False(library.CreateTemplate(AnalogTid, "lobby", ""));
+        }
+
+        [Fact]
+        public void EditsTemplateThenAppliesOrCancels()
+        {
+            CC1Template stored = LibraryWith("Lobby").GetTemplate(AnalogTid, "Lobby");
+
+            var working = new CC1Template(stored) { Name = "Hall", Description = "edited" };
+            Assert.False(stored.Equals(working));
+
+            Assert.True(stored.Equals(new CC1Template(stored)));
+            stored.SetValues(working);
+            Assert.Equal("Hall", stored.Name);
+            Assert.True(stored.Equals(working));
+        }
+
+        [Fact]
+        public void DeletesTemplate()
+        {
+            var library = LibraryWith("Lobby", "Hall");
+
+            library.DeleteTemplate(AnalogTid, "hall");
+
+            Assert.Null(library.GetTemplate(AnalogTid, "Hall"));
+            Assert.Equal(new[] { "Lobby" }, library.GetTemplatesByIdentifier(AnalogTid).Select(t => t.Name));
+        }
+
+        [Fact]
+        public void ImportsTemplatesFromFileAndFindsConflicts()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "TemplateEditorTests_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            try
+            {
+                Assert.True(C1Packet.ObjectToZippedXml(LibraryWith("Lobby", "Hall"), "import.PCTMPL", folder));
+                Assert.True(C1Packet.ZippedXmlToObject(File.ReadAllBytes(Path.Combine(folder, "import.PCTMPL")), out object obj, out int version));
+
+                var imported = new CTemplateLibrary(Assert.IsType<CTemplateLibrary>(obj));
+                var current = LibraryWith("HALL");
+                var conflicts = imported.GetAllTemplates().Where(t => current.TemplateExists(AnalogTid, t.Name)).Select(t => t.Name);
+
+                Assert.Equal(new[] { "Lobby", "Hall" }, imported.GetAllTemplates().Select(t => t.Name));
+                Assert.Equal(new[] { "Hall" }, conflicts);
+                Assert.Equal("desc Lobby", imported.GetTemplate(AnalogTid, "Lobby").Description);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void ExportsSelectedTemplates()
+        {
+            var library = LibraryWith("Lobby", "Hall", "Stage");
+            var export = new CTemplateLibrary();
+            foreach (string selected in new[] { "Stage", "Lobby" })
+            {
+                export.AddTemplate(library.GetTemplate(AnalogTid, selected));
+            }
+            string folder = Path.Combine(Path.GetTempPath(), "TemplateEditorTests_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            try
+            {
+                Assert.True(C1Packet.ObjectToZippedXml(export, "export.PCTMPL", folder));
+                Assert.True(C1Packet.ZippedXmlToObject(Path.Combine(folder, "export.PCTMPL"), out object obj));
+
+                var written = Assert.IsType<CTemplateLibrary>(obj);
+                Assert.Equal(new[] { "Stage", "Lobby" }, written.GetAllTemplates().Select(t => t.Name));
+                Assert.IsType<CAnalogIO>(written.GetTemplate(AnalogTid, "Stage").BaseObject);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+    }
+}
