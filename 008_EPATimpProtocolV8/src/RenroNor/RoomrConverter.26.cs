@@ -1,8 +1,8 @@
 using System.Linq;
 
-using DataModels;
 
 using EPATimpProtocol_V8;
+using DmsProtocol_V1;
 
 namespace RenroNor
 {
