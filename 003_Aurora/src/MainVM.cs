@@ -166,7 +166,7 @@ namespace Aurora
             {
                 if (_fileAuditCommand == null)
                 {
-                    _fileAuditCommand = new CommonUI.Helpers.RelayCommand(
+                    _fileAuditCommand = new ViewModelSupport.RelayCommand(
                         param =>
                         {
                             this.ExecuteFileAuditCommand();
@@ -218,7 +218,7 @@ namespace Aurora
             {
                 if (openLogCommand == null)
                 {
-                    openLogCommand = new CommonUI.Helpers.RelayCommand(
+                    openLogCommand = new ViewModelSupport.RelayCommand(
                         (param) =>
                         {
                             this.ExecuteOpenLogCommand();
@@ -234,7 +234,7 @@ namespace Aurora
             {
                 if (helpCommand == null)
                 {
-                    helpCommand = new CommonUI.Helpers.RelayCommand(
+                    helpCommand = new ViewModelSupport.RelayCommand(
                         (param) =>
                         {
                             this.ExecuteHelpCommand();
@@ -250,7 +250,7 @@ namespace Aurora
             {
                 if (_QuickTipsCommand == null)
                 {
-                    _QuickTipsCommand = new CommonUI.Helpers.RelayCommand(
+                    _QuickTipsCommand = new ViewModelSupport.RelayCommand(
                         (param) =>
                         {
                             this.ExecuteQuickTipsCommand();
@@ -266,7 +266,7 @@ namespace Aurora
             {
                 if (aboutCommand == null)
                 {
-                    aboutCommand = new CommonUI.Helpers.RelayCommand(
+                    aboutCommand = new ViewModelSupport.RelayCommand(
                         (param) =>
                         {
                             this.ExecuteAboutDialog(param);
@@ -282,7 +282,7 @@ namespace Aurora
             {
                 if (windowLoadedCommand == null)
                 {
-                    windowLoadedCommand = new CommonUI.Helpers.RelayCommand(
+                    windowLoadedCommand = new ViewModelSupport.RelayCommand(
                         (param) =>
                         {
                             this.ExecuteWindowLoadedCommand();
@@ -298,7 +298,7 @@ namespace Aurora
             {
                 if (disconnectCommand == null)
                 {
-                    disconnectCommand = new CommonUI.Helpers.RelayCommand(
+                    disconnectCommand = new ViewModelSupport.RelayCommand(
                         (param) =>
                         {
                             this.ExecuteDisconnectCommand();
@@ -318,7 +318,7 @@ namespace Aurora
             {
                 if (usageCommand == null)
                 {
-                    usageCommand = new CommonUI.Helpers.RelayCommand(
+                    usageCommand = new ViewModelSupport.RelayCommand(
                         param =>
                         {
                             this.ExecuteUsageCommand();
@@ -356,7 +356,7 @@ namespace Aurora
             {
                 if (saveProjectCommand == null)
                 {
-                    saveProjectCommand = new CommonUI.Helpers.RelayCommand(
+                    saveProjectCommand = new ViewModelSupport.RelayCommand(
                         param =>
                         {
                             this.ExecuteSaveProject();
@@ -420,7 +420,7 @@ namespace Aurora
             {
                 if (saveAsProjectCommand == null)
                 {
-                    saveAsProjectCommand = new CommonUI.Helpers.RelayCommand(
+                    saveAsProjectCommand = new ViewModelSupport.RelayCommand(
                         param =>
                         {
                             this.ExecuteSaveAsProject();
@@ -468,7 +468,7 @@ namespace Aurora
             {
                 if (closeProjectCommand == null)
                 {
-                    closeProjectCommand = new CommonUI.Helpers.RelayCommand(
+                    closeProjectCommand = new ViewModelSupport.RelayCommand(
                         param =>
                         {
                             this.ExecuteCloseProject();
@@ -493,7 +493,7 @@ namespace Aurora
             {
                 if (showDevicesCommand == null)
                 {
-                    showDevicesCommand = new CommonUI.Helpers.RelayCommand(
+                    showDevicesCommand = new ViewModelSupport.RelayCommand(
                         param =>
                         {
                             this.ExecuteShowDevicesCommand();
@@ -514,7 +514,7 @@ namespace Aurora
             {
                 if (_SignalGeneratorCommand == null)
                 {
-                    _SignalGeneratorCommand = new CommonUI.Helpers.RelayCommand(
+                    _SignalGeneratorCommand = new ViewModelSupport.RelayCommand(
                         param => { this.Execute_SignalGeneratorCommand(); });
                 }
                 return _SignalGeneratorCommand;
@@ -539,7 +539,7 @@ namespace Aurora
             {
                 if (namingCommand == null)
                 {
-                    namingCommand = new CommonUI.Helpers.RelayCommand(
+                    namingCommand = new ViewModelSupport.RelayCommand(
                         param =>
                         {
                             this.ExecuteNamingCommand();
@@ -569,7 +569,7 @@ namespace Aurora
             {
                 if (dialog20UpdaterCommand == null)
                 {
-                    dialog20UpdaterCommand = new CommonUI.Helpers.RelayCommand(
+                    dialog20UpdaterCommand = new ViewModelSupport.RelayCommand(
                         param =>
                         {
                             this.ExecuteDialog20UpdaterCommand();

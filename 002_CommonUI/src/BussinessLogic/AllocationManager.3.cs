@@ -10,16 +10,13 @@ using CommonUI.ViewModels;
 using CommonUI.Views;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using DmsProtocol_V1.ResourceDetailsClasses;
 using Microsoft.Win32;
 using UndoFramework;
-using UndoFramework.Parameters;
 using Application = System.Windows.Application;
 using DataFormats = System.Windows.DataFormats;
 using DataObject = System.Windows.DataObject;
 using DragDrop = System.Windows.DragDrop;
 using DragEventArgs = System.Windows.DragEventArgs;
-using Orientation = DmsProtocol_V1.Constants.Orientation;
 
 namespace CommonUI.BussinessLogic
 {

@@ -1,4 +1,3 @@
-using Macro;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -8,25 +7,14 @@ using CommonUI.Controls;
 using System.Windows.Input;
 using CommonUI.Models;
 using System.Windows;
-using static Enumerations.EnumUIState;
-using static CommonUI.GateSamples.GatingHelper;
 using DmsProtocol_V1;
-using static Enumerations.EnumDevice;
 using CommonUI.Helpers;
 using System.Windows.Media.Animation;
-using BusinessModels.DlgSettings;
 using BusinessModels;
-using BeamDocument.ExtensionMethods;
-using BusinessModels.AppSettings;
-using BusinessModels.BusinessManager;
 using UndoFramework;
 using CommonUI.ViewModels;
 using CommonUI.Views;
 using static CommonUI.Enumerations;
-using static CommonUI.ConfigurationModel;
-using static CommonUI.DisplaySamples.GridModel;
-using static CommonUI.DisplaySamples.DisplayHelper;
-using UndoFramework.UndoRedoActions;
 
 namespace CommonUI.BussinessLogic
 {

@@ -75,7 +75,7 @@ namespace CommonUI.BussinessLogic
             var opacity = boxVM.Opacity;
 
             var boxSettingDlg = new BoundaryBoxColorPickerDialog();
-            var dlgVM = new FVBoundaryBoxColorPickerDialogVM(boxSettingDlg, boxVM.BackgroundColor.ConvertToHexFromBrush(), boxVM.Opacity, boxVM.Name, isNamingEnabled: true);
+            var dlgVM = new FVBoundaryBoxColorPickerDialogVM(boxSettingDlg, boxVM.BackgroundColor.ConvertToHexFromBrush(), boxVM.Opacity, boxVM.Name, isEdit: true);
             boxSettingDlg.DataContext = dlgVM;
             boxSettingDlg.Owner = Application.Current.MainWindow;
             boxSettingDlg.BoxPropertyChangedEvt += PropertyChangedCallback;

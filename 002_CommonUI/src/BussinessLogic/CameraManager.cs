@@ -74,10 +74,10 @@ namespace CommonUI.BussinessLogic
         /// Only GatingGroup is forwarded to CanvasVM; every other view type returns false without
         /// navigating.
         /// </summary>
-        public bool NavigateTo(Helpers.Enumerations.EViewType viewType, params object[] payload)
+        public bool NavigateTo(Enumerations.EViewType viewType, params object[] payload)
         {
             bool isAllocated = false;
-            if (viewType == Helpers.Enumerations.EViewType.GatingGroup)
+            if (viewType == Enumerations.EViewType.GatingGroup)
             {
                 isAllocated = CanvasVM.NavigateTo(viewType, payload);
             }

@@ -12,7 +12,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using Utilities.Helpers;
 
 namespace CommonUI.BussinessLogic;
 

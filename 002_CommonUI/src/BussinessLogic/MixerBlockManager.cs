@@ -4,7 +4,6 @@ using CommonUI.Models;
 using CommonUI.Controls;
 using CommonUI.ViewModels;
 using CommonUI.Views;
-using Configuration;
 using DmsProtocol_V1;
 using System;
 using System.Collections.Generic;

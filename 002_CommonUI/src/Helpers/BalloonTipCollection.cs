@@ -11,7 +11,6 @@ namespace CommonUI.Helpers {
     using System.Windows.Controls.Primitives;
     using System.Windows.Threading;
     using System.Timers;
-    using Utilities.Helpers;
     using System.Globalization;
 
     /// <summary>

@@ -1,12 +1,10 @@
 using BusinessModels;
-using BusinessModels.TreatmentModels;
 using System;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using static CommonUI.Helpers.Definitions;
 namespace CommonUI.Helpers
 {
     public class BeamPrintHelper

@@ -4,8 +4,6 @@ using CommonUI.Controls;
 using CommonUI.Interfaces;
 using CommonUI.ViewModels;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Models;
-using DmsProtocol_V1.Providers;
 using System.Globalization;
 
 namespace CommonUI.Helpers

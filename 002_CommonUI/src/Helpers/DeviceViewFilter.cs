@@ -18,6 +18,13 @@ namespace CommonUI.Helpers
             _deviceIsChecked = true;
         }
 
+        /// <summary>
+        /// A device known by name only (ID 0).
+        /// </summary>
+        public DeviceViewFilter(string deviceName) : this(deviceName, 0)
+        {
+        }
+
         // Copy constructor
         public DeviceViewFilter(DeviceViewFilter devObj)
         {

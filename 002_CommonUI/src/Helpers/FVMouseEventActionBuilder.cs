@@ -1,4 +1,3 @@
-using Commons;
 using CommonUI.Controls;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;

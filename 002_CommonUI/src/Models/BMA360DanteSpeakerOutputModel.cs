@@ -8,7 +8,6 @@ using BusinessModels.Helpers;
 using System.ComponentModel;
 using System.Xml.Linq;
 using System.Collections.Generic;
-using Config;
 using System.Collections.Specialized;
 
 namespace CommonUI.Models

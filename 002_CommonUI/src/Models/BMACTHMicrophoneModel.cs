@@ -1,4 +1,3 @@
-using BeamLibrary;
 using Common;
 using DmsProtocol_V1;
 using System;

@@ -7,7 +7,6 @@ using BusinessModels;
 using BusinessModels.Interfaces;
 using MacroCommand;
 using DmsProtocol_V1;
-using BusinessModels.DeviceManager;
 
 namespace CommonUI.Models
 {

@@ -11,7 +11,6 @@ using DmsProtocol_V1;
 using System.Collections.ObjectModel;
 using System.Windows.Controls;
 using System.Windows;
-using DataModel;
 
 namespace CommonUI.Models
 {

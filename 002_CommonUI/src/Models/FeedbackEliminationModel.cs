@@ -6,6 +6,7 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
 using System.Timers;
+using Timer = System.Timers.Timer;
 
 namespace CommonUI.Models
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using DmsProtocol_V1;
-using DmsProtocol_V1.CommandProcessor;
 
 namespace CommonUI.Models
 {

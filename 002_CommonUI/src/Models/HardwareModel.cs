@@ -15,9 +15,7 @@ using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 
 
-using ConfigModels;
 
-using DeviceValueParser_V1;
 
 using CommonUI.ViewModels;
 using CommonUI.Collections;

@@ -7,7 +7,6 @@ using Common.Interfaces;
 using ViewModelSupport;
 using static BusinessModels.Models.Hardware;
 using CommonUI.Converters;
-using BusinessModels.Models;
 
 namespace CommonUI.Models
 {

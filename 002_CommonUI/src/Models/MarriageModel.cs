@@ -13,7 +13,6 @@ namespace CommonUI.Models
     using Common.Interfaces;
     using CommonUI.Interfaces;
     using DmsProtocol_V1;
-    using DmsProtocol_V1.ProjectFiles;
     using System;
     using System.Collections.Generic;
     using System.Linq;

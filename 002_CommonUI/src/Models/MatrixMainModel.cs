@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using BusinessModels;
 using BusinessModels.Interfaces;
-using BusinessModels.Transactions.OperationHandlers;
 using C1Logger;
 using Common;
 using Common.Collections;
@@ -15,7 +14,6 @@ using static DmsProtocol_V1.Constants;
 using UndoFramework;
 using ViewModelSupport;
 using static CommonUI.Enumerations;
-using MC3;
 
 namespace CommonUI.Models
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using BusinessModels;
 using BusinessModels.Interfaces;
-using BusinessModels.Transactions.OperationHandlers;
 using C1Logger;
 using Common.Collections;
 using Commands;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Xml.Linq;
 using Common;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Lib;
 
 namespace CommonUI.Models
 {

@@ -4,7 +4,6 @@ using BusinessModels.Interfaces;
 using Common;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using DmsProtocol_V1.ICmdImpl;
 using UndoFramework;
 using ViewModelSupport;
 using static CommonUI.Enumerations;

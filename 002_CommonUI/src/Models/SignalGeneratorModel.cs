@@ -1,6 +1,5 @@
 using Common;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Lib;
 using System;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;

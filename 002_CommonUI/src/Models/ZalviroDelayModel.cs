@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using DmsProtocol_V1;
-using DmsProtocol_V1.CommandProcessor;
 
 namespace CommonUI.Models
 {

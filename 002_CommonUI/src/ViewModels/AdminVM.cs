@@ -9,7 +9,6 @@ using System.ComponentModel;
 using BusinessModels;
 using static DmsProtocol_V1.Constants;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Sensor;
 using Zalviro.ProtocolNames;
 using System.Collections.Concurrent;
 using System.Resources;

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using DispatcherHelper2;
 using CommonUI.Helpers;
 using System.Windows.Automation;
 using System.Windows.Input;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using Translation.Micarray;
 using DmsProtocol_V1;
 using CommonUI.Controls;
 using CommonUI.Properties;

@@ -1,5 +1,4 @@
 using BusinessModels;
-using BusinessModels.Boxes;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using DmsProtocol_V1;
@@ -16,7 +15,6 @@ using CommonUI.Views;
 using ViewModelSupport;
 using UndoFramework;
 using CommonUI.Models;
-using UIToCoreAdapter;
 
 namespace CommonUI.ViewModels
 {

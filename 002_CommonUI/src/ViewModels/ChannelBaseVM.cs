@@ -1,5 +1,6 @@
 using CommonUI.Interfaces;
 using System.Collections.ObjectModel;
+using System.Windows.Input;
 using CommonUI.Models;
 using CommonUI.Views;
 using DmsProtocol_V1;
@@ -44,6 +45,24 @@ namespace CommonUI.ViewModels
         }
 
         public string GroupName => Model.GroupName;
+
+        /// <summary>Gain of the selected channel; a strip whose channel has its own range overrides these.</summary>
+        public virtual decimal Gain
+        {
+            get => Model.Gain;
+            set => Model.Gain = value;
+        }
+
+        public virtual decimal GainMin => CChannelBase.GainMin;
+
+        public virtual decimal GainMax => CChannelBase.GainMax;
+
+        public virtual bool GainIndeterminate => Model.GainIndeterminate;
+
+        private ICommand _syncGainCommand;
+
+        /// <summary>Copies the selected channel's gain to the other channels of the strip.</summary>
+        public virtual ICommand SyncGainCommand => _syncGainCommand ??= new RelayCommand(param => Model.SyncGain(), param => true);
 
         /// <summary>Sort key of the strip among the selected channels: its name.</summary>
         public string SortValue => Name;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using Common.Web;
 using CommonUI.Models;
-using Enumerations = Common.Constants.Enumerations;
 using Res = CommonUI.Properties.Resources;
 
 namespace CommonUI.ViewModels

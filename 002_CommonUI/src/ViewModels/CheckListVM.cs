@@ -5,7 +5,6 @@ using CommonUI.Views;
 using System.Linq;
 using System;
 using System.Collections.Generic;
-using ThisAppInterface;
 using CommonUI.Models;
 using ViewModelSupport;
 using System.ComponentModel;

@@ -1,7 +1,6 @@
 #region using
 
 #if USE_STYLECOP
-using StyleCop;
 #endif //USE_STYLECOP
 
 using System;
@@ -20,7 +19,6 @@ using MacroCommand.Parser;
 using CommonUI.BussinessLogic;
 using static CommonUI.Enumerations;
 using System.Globalization;
-using DmsProtocol_V1.V2Payloads;
 using DmsProtocol_V1;
 using Common;
 using BusinessModels;

@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using DispatcherHelper2;
 using BusinessModels;
 using CommonUI.Helpers;
 using CommonUI.Models;

@@ -17,7 +17,6 @@ using Path = System.IO.Path;
 using System.Xml.Linq;
 using System.Windows.Controls;
 using System.ComponentModel;
-using PropertyChanged;
 using CommonUI.Interfaces;
 
 namespace CommonUI.ViewModels
@@ -105,7 +104,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public bool BeamDefinitionFileMissing => BMA360ConfigVM.BeamDefinitionFileMissing;
 
-        public EMeasurementUnits MeasurementUnits => ((CustomBeamModel)Model).MeasurementUnits;
+        public Enumerations.EMeasurementUnits MeasurementUnits => ((CustomBeamModel)Model).MeasurementUnits;
 
         public decimal CeilingHeight => ((CustomBeamModel)Model).CeilingHeight;
 

@@ -2,7 +2,6 @@ using CommonUI.Models;
 using DmsProtocol_V1;
 using System.Collections.Generic;
 using System.ComponentModel;
-using static CommonUI.Helpers.CustomStructs;
 using ViewModelSupport;
 
 namespace CommonUI.ViewModels

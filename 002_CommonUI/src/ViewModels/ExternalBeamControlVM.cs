@@ -3,7 +3,6 @@ using ViewModelSupport;
 using CommonUI.Interfaces;
 using CommonUI.Models;
 using CommonUI.Properties;
-using DSPManagers.DataModels;
 using DmsProtocol_V1;
 using System;
 using System.Collections.Concurrent;

@@ -5,7 +5,6 @@ using CommonUI.Models;
 using CommonUI.Views;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using DmsProtocol_V1.MessageProcessors;
 using System;
 using System.ComponentModel;
 using System.Linq;

@@ -8,7 +8,6 @@ using CommonUI.Properties;
 using CommonUI.Views;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using DmsProtocol_V1.MessageProcessors;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;

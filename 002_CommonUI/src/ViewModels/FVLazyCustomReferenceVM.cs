@@ -4,7 +4,6 @@ using CommonUI.Models;
 using CommonUI.Views;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using DmsProtocol_V1.MessageProcessors;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

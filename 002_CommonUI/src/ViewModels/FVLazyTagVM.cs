@@ -29,6 +29,17 @@ namespace CommonUI.ViewModels
             RegisterEvent();
         }
 
+        /// <summary>
+        /// A tag draws nothing of its own on the mini map: an empty element, as for a mixer block
+        /// connector.
+        /// </summary>
+        public override FrameworkElement CreateThumbnail()
+        {
+            var border = new Border();
+            Thumbnail = border;
+            return border;
+        }
+
         protected override void Dispose(bool disposing)
         {
             // Events are unhooked first, then the tag model is disposed, and the base class

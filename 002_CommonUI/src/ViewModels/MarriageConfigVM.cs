@@ -1,7 +1,6 @@
 using System.Linq;
 using DmsProtocol_V1;
 using CommonUI.Models;
-using Enumerations = Common.Constants.Enumerations;
 using Res = CommonUI.Properties.Resources;
 using System;
 using System.Collections.Generic;

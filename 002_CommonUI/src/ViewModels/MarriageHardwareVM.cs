@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
 using CommonUI.Models;
-using Enumerations = Common.Constants.Enumerations;
 using System.Collections.Generic;
 using Res = CommonUI.Properties.Resources;
 using System.Windows;

@@ -14,7 +14,6 @@ using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
 using DmsProtocol_V1;
-using Enumerations = Common.Constants.Enumerations;
 using Res = CommonUI.Properties.Resources;
 using ViewModelSupport;
 

@@ -624,7 +624,7 @@ namespace CommonUI.ViewModels
             {
                 var deviceIdCollection = ChannelTypesFilter.DeviceViewFilterVMCollection
                     .Where(x => x.DeviceIsChecked == true)
-                    .Select(x => x.IDOfDevice);
+                    .Select(x => x.IDofDevice);
 
                 var deviceLocations = BusinessModels.BusinessManager.Manager.KrnlManager.GetAllTimpDeviceProps()
                     .Where(x => deviceIdCollection.Contains(x.ObjectID))

@@ -5,7 +5,6 @@ using CommonUI.Properties;
 using CommonUI.Views;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using DmsProtocol_V1.IItems;
 using UndoFramework;
 using System;
 using System.Collections.Generic;

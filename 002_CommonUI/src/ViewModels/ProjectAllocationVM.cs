@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using BusinessModels;
-using C1UndoFramework;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;

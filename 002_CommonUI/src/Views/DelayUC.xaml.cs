@@ -1,9 +1,7 @@
-using BasicContainerLib;
 using System.Windows;
 using System.Windows.Controls;
 using CommonUI.ViewModels;
 using System.Xml.Serialization;
-using BusinessModels.BdmFigure;
 using System.Windows.Interop;
 using Common;
 using System.Runtime.CompilerServices;

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using CommonUI.ViewModels;
 using CommonUI.Controls;
 using System.Xml.Serialization;
-using BusinessModels.BdmFigure;
 using System.Windows.Interop;
 using Common;
 using System.Runtime.CompilerServices;

@@ -5,7 +5,6 @@ using System.Windows.Input;
 using CommonUI.ViewModels;
 using CommonUI.Controls;
 using System.Xml.Serialization;
-using BusinessModels.BdmFigure;
 using System.Windows.Interop;
 using Common;
 using System.Runtime.CompilerServices;
@@ -13,6 +12,7 @@ using UndoFramework;
 using CommonUI.AttachedProperties;
 using System.Reflection;
 using System.Timers;
+using Timer = System.Timers.Timer;
 using CommonUI.Interfaces;
 using System.Windows.Threading;
 

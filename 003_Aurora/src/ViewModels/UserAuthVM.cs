@@ -4,7 +4,6 @@ using System.Windows.Input;
 using CommonUI.Helpers;
 using CommonUI.Properties;
 using ViewModelSupport;
-using RelayCommand = CommonUI.Helpers.RelayCommand;
 
 namespace Aurora.ViewModels
 {

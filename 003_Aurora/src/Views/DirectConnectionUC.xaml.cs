@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Aurora.Views;
 using BusinessModels.Helpers;
-using CommonUI.Commands;
 using CommonUI.Controls;
 using CommonUI.Helpers;
 

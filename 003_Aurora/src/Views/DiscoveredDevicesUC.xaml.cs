@@ -4,7 +4,6 @@ using Aurora.Views;
 using BusinessModels;
 using BusinessModels.Helpers;
 using BusinessModels.Preferences;
-using CommonUI.Commands;
 using CommonUI.Controls;
 using CommonUI.ViewModels;
 using DataModels.Discovery;

@@ -1,0 +1,23 @@
+using System.Windows;
+using System.Windows.Controls;
+using CommonUI.ViewModels;
+
+namespace CommonUI.Views
+{
+    /// <summary>
+    /// Progress step of the transmitter update (Dialog20UpdateTransmitterVM). Loading the view runs
+    /// the view model's WindowLoaded, which does the work of the step.
+    /// </summary>
+    public partial class TransmitterUpdateProgressUC : UserControl
+    {
+        public TransmitterUpdateProgressUC()
+        {
+            InitializeComponent();
+        }
+
+        private void View_Loaded(object sender, RoutedEventArgs e)
+        {
+            (DataContext as Dialog20UpdateTransmitterVM)?.WindowLoaded.Execute(null);
+        }
+    }
+}
