@@ -6,13 +6,7 @@ using DataModel = DmsProtocol_V1.CKernel;
 using OEPA = EPATimpProtocol_V8;
 using DmsProtocol_V1;
 using char_t = System.Char;
-using EPPT2RoomRCommon;
-using static EPPT2RoomRCommon.EPAConstants;
-using EpaTimpProtocol;
-using Utils;
-using EPAGlobals = Utils.Globals;
-using E2RCommon = Utils.Common;
-using static Utils.Constants;
+using EPATimp2RoomR_V9;
 
 namespace RenroNor
 {
@@ -26,7 +20,7 @@ namespace RenroNor
 		/// <param name="vtable"> virtual table passed in</param>
 		/// <param name="commandNotSupported"> Specifies whether the command is supported in DMG or not</param>
 		/// <returns>true if DMS Command built successfully otherwise false.</returns>
-		private bool GetDMForFILTERCmd(CommPacketStructure packet, out ICmd irobj, CVTable vtable, out bool commandNotSupported)
+		private bool GetDMForFILTERCmd(CommPacketStruct packet, out ICmd irobj, CVTable vtable, out bool commandNotSupported)
 		{
 			commandNotSupported = false;
 			irobj = null;

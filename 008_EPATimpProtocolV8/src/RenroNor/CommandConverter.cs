@@ -5,8 +5,8 @@ using System;
 using Common;
 
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 
-using IXDEZO_Timp_CommonTypes;
 
 // ReSharper disable once CommentTypo
 
