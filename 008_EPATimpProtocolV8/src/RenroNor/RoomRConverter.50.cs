@@ -231,7 +231,7 @@ namespace RenroNor
         /// <param name="code">Error code if any</param>
         /// <param name="callingType">Source file for logging</param>
         /// <param name="callingMethod">Method name for logging</param>
-        void SendConvertToCsvProgress(EErrorCode code, [System.Runtime.CompilerServices.CallerFilePath] string callingType = "",
+        void SendConvertToCsvProgress(EErrorCode code = EErrorCode.NoError, [System.Runtime.CompilerServices.CallerFilePath] string callingType = "",
                                 [System.Runtime.CompilerServices.CallerMemberName] string callingMethod = "")
         {
             // The count is read for the array position before the increment and again after it for
