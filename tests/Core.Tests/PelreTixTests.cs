@@ -5,6 +5,9 @@ using EPATimp2RoomR_V9;
 using PelreTix;
 using Xunit;
 
+// C1Packet.ZippedXmlToObject unpacks through one fixed temp file, as the program does: test classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Core.Tests
 {
     public class PelreTixTests
