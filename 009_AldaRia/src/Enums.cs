@@ -615,9 +615,13 @@ public enum EDtmfRelay : byte
     RFC2833 = 3
 }
 
+/// <summary>
+/// eTemplateEditor: the kernel manager of the template editor, which applies commands to its own
+/// model instead of sending them.
+/// </summary>
 public enum EEditMode : byte
 {
-    Normal, Runtime, MacroRecord
+    Normal, Runtime, MacroRecord, eTemplateEditor
 }
 
 /// <summary>

@@ -137,7 +137,7 @@ namespace BusinessModels
             {
                 // In macro recorder mode the recorder's kernel manager stands in for the original
                 // one; the history manager property follows the same rule.
-                if (OriginalKrnlManager?.EditMode == EEditMode.eMacroRecorder)
+                if (OriginalKrnlManager?.EditMode == EEditMode.MacroRecord)
                 {
                     return OriginalKrnlManager.GetMacroRecorderKernelManager();
                 }
@@ -152,7 +152,7 @@ namespace BusinessModels
         {
             get
             {
-                if (KrnlManager?.EditMode == EEditMode.eMacroRecorder)
+                if (KrnlManager?.EditMode == EEditMode.MacroRecord)
                 {
                     return KrnlManager.HistoryManager;
                 }
@@ -505,7 +505,7 @@ namespace BusinessModels
             {
                 // In macro recorder and template editor modes commands go to the local kernel
                 // instead of the device; KrnlManager returns the recorder's kernel in macro mode.
-                if (EEditMode.eMacroRecorder == OriginalKrnlManager.EditMode
+                if (EEditMode.MacroRecord == OriginalKrnlManager.EditMode
                         || EEditMode.eTemplateEditor == OriginalKrnlManager.EditMode)
                 {
                     return KrnlManager.HandleCommand(this, new CommandReceivedEventArgs(command));

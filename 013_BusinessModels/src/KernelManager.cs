@@ -226,8 +226,8 @@ namespace BusinessModels
     public virtual void InitMacroRecording(CMacro macro)
     {
       // EditMode is set before the recorder is built, so anything reacting to the mode already
-      // sees MacroRecording during setup.
-      EditMode = EEditMode.MacroRecording;
+      // sees MacroRecord during setup.
+      EditMode = EEditMode.MacroRecord;
 
       // The recorder has its own history manager with IsStopped set to false, so its undo history
       // is kept apart from the main project's. The cast gives null if the consumer is not a
@@ -253,9 +253,9 @@ namespace BusinessModels
       this.MacroRecorderKernelManager.Dispose();
       this.MacroRecorderKernelManager = null;
 
-      // The mode returns to Active only after the recorder has been ended and released. If ending
-      // the recording throws, the mode stays MacroRecording.
-      EditMode = EEditMode.Active;
+      // The mode returns to Normal only after the recorder has been ended and released. If ending
+      // the recording throws, the mode stays MacroRecord.
+      EditMode = EEditMode.Normal;
     }
 
     public MacroRecorderKernelManager GetMacroRecorderKernelManager()

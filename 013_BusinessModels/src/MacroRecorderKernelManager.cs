@@ -66,7 +66,7 @@ namespace BusinessModels
         }
 
         /// <inheritdoc cref="EEditMode"/>
-        public override EEditMode EditMode => EEditMode.MacroRecorder;
+        public override EEditMode EditMode => EEditMode.MacroRecord;
 
         #region Overrides
         /// <inheritdoc cref="KernelManager.HandleCommand(object, CommandReceivedEventArgs)"/>

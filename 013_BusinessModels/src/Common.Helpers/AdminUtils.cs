@@ -99,6 +99,23 @@ namespace Common.Helpers
         }
 
         /// <summary>
+        /// The running program's version (major, minor, revision, build) as the model stamps it
+        /// into a project.
+        /// </summary>
+        public static CVersion GetMainExecutableVersion()
+        {
+            Assembly assembly = Assembly.GetEntryAssembly() ?? Assembly.GetExecutingAssembly();
+            Version version = assembly.GetName().Version ?? new Version(1, 0, 0, 0);
+            return new CVersion
+            {
+                Major = (byte)version.Major,
+                Minor = (byte)version.Minor,
+                Revision = (byte)Math.Max(version.Build, 0),
+                Build = (byte)Math.Max(version.Revision, 0)
+            };
+        }
+
+        /// <summary>
         /// Unicast addresses of the interfaces that are up (loopback left out), IPv4 only when asked.
         /// </summary>
         public static IEnumerable<UnicastIPAddressInformation> GetUnicastIPInfo(bool ipv4Only)

@@ -170,7 +170,7 @@ namespace CommunicationManager
 
             if (connectedHandler != null && connectedHandler != handler)
             {
-                connectedHandler.DisconnectFromDevice(EDisconnectReason.Disconnected, false);
+                connectedHandler.DisconnectFromDevice(EDisconnectReason.Normal, false);
             }
             connectedHandler = handler;
             return handler.ConnectToDevice(device, manualConnect);

@@ -16,5 +16,10 @@ namespace Common.Interfaces
         void ParseStack(CVTable vTable);
 
         void ParseStack(CKernel kernel, CVTable vTable, EDeviceTypes deviceType);
+
+        /// <summary>
+        /// True when a device with this serial number is in the stack.
+        /// </summary>
+        bool HasDevice(string serialNumber);
     }
 }
