@@ -684,7 +684,9 @@ public enum EFilterType : byte
     [Description("LowPass")] LowPass = 2,
     [Description("LowShelving")] LowShelving = 4,
     [Description("Notch")] Notch = 11,
-    [Description("PEQ")] PEQ = 6
+    [Description("PEQ")] PEQ = 6,
+    [Description("BandPass")] BandPass = 12,
+    [Description("Butterworth high")] CROSSOVER_VARIABLE_ORDER_BUTTERWORTH_HIGH = 13
 }
 
 public enum EFixedHighPass : byte
@@ -748,6 +750,7 @@ public enum EHDEchoCancelMode : byte
 /// </summary>
 public enum EHighOrLowPassType : byte
 {
+    [Description("LowOrHighpass")] LowOrHighpass = 1,
     [Description("LowPass")] LowPass = 2,
     [Description("HighPass")] HighPass = 3
 }

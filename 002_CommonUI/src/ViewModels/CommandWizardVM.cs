@@ -1,7 +1,6 @@
 #region using
 
 #if USE_STYLECOP
-using StyleCop;
 #endif //USE_STYLECOP
 
 using System;
@@ -11,7 +10,7 @@ using System.Linq;
 using System.ComponentModel;
 using System.Windows.Input;
 using System.Windows;
-using Common.Collections;
+using CommonUI.Helpers;
 using MacroCommand;
 using MacroCommand.CommandComponents;
 using MacroCommand.Interfaces;
@@ -20,7 +19,6 @@ using MacroCommand.Parser;
 using CommonUI.BussinessLogic;
 using static CommonUI.Enumerations;
 using System.Globalization;
-using DmsProtocol_V1.V2Payloads;
 using DmsProtocol_V1;
 using Common;
 using BusinessModels;
@@ -33,7 +31,7 @@ namespace CommonUI.ViewModels
     {
         #region Private Members
 
-        private ObservableCollectionFast<ICmdViewModel> mCmds;
+        private ObservableCollectionAdv<ICmdViewModel> mCmds;
         private ICommand okCmd;
         private ICommand cancelCmd;
         private Window mainwindow;
@@ -56,7 +54,7 @@ namespace CommonUI.ViewModels
             krnlManager = BusinessModels.BusinessManager.Manager.KrnlManager;
             macroCmd = new MacroCmdInfo();
             mainwindow = window;
-            mCmds = new ObservableCollectionFast<ICmdViewModel>();
+            mCmds = new ObservableCollectionAdv<ICmdViewModel>();
 
             processor.AllocatedChannels =
                 krnlManager.GetAllAllocatedChannels().ToList();
@@ -86,7 +84,7 @@ namespace CommonUI.ViewModels
             mainwindow = window;
             krnlManager = BusinessModels.BusinessManager.Manager.KrnlManager;
             CommandSring = cmd; 
-            mCmds = new ObservableCollectionFast<ICmdViewModel>();
+            mCmds = new ObservableCollectionAdv<ICmdViewModel>();
 
             processor.AllocatedChannels =
                 krnlManager.GetAllAllocatedChannels().ToList();
@@ -151,7 +149,7 @@ namespace CommonUI.ViewModels
             }
         }
 
-        public ObservableCollectionFast<ICmdViewModel> CmdTokens
+        public ObservableCollectionAdv<ICmdViewModel> CmdTokens
         {
             get { return mCmds; }
             set
@@ -289,7 +287,7 @@ namespace CommonUI.ViewModels
                     List<ICmdViewModel> list = CmdTokens.ToList();
 
                     list.RemoveRange(indx + 1, CmdTokens.Count - (indx + 1));
-                    mCmds = new ObservableCollectionFast<ICmdViewModel>(list);
+                    mCmds = new ObservableCollectionAdv<ICmdViewModel>(list);
                     RaisePropertyChanged("CmdTokens");
                 }
 
@@ -318,7 +316,7 @@ namespace CommonUI.ViewModels
 
                     if (suggestions != null)
                     {
-                        CmdTokens = new ObservableCollectionFast<ICmdViewModel>(suggestions);
+                        CmdTokens = new ObservableCollectionAdv<ICmdViewModel>(suggestions);
                         processor.MacroInfo.CommandString = CmdEditorHelper.EnumerableICmdViewModelToString(CmdTokens);
                     }
 

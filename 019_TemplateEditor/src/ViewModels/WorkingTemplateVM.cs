@@ -1,10 +1,11 @@
 using BusinessModels;
 using BusinessModels.Helpers;
 using CommonUI;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Models;
 using CommonUI.ViewModels;
+using Common;
 using DmsProtocol_V1;
 using System;
 using System.Collections.Generic;
