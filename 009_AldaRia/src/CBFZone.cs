@@ -922,6 +922,8 @@ namespace DmsProtocol_V1
 		#endregion Flavoring
 		#region User Code
 		public EEditMode EditMode { get; set; }
+		/// <summary>True while a beam report from the device says the zone is active.</summary>
+		public bool IsActiveLive { get; set; }
 		public bool CanEditRuntime { get; set; } = false;
 		public bool AllowSendingCommands { get; set; } = false;
 		public string GroupName { get; set; }

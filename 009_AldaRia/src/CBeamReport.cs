@@ -81,6 +81,9 @@ namespace DmsProtocol_V1
       }
     }
 
+    /// <summary>The microphone the report is about.</summary>
+    public CLocationID LocationID { get; set; } = new CLocationID();
+
     public CBFZone[] BFZone
     {
       get { return _BFZone; }

@@ -327,6 +327,8 @@ namespace DmsProtocol_V1
 		}
 
 		public static uint EnablePropertyID { get { return Enable_PropertyID; } }
+		/// <summary>The noise cancellation level is its depth.</summary>
+		public static uint NoiseCancellationLevelPropertyID { get { return NoiseCancellationDepth_PropertyID; } }
 		public static uint Enable_PropertyID
 		{
 			get

@@ -11,6 +11,8 @@ namespace DmsProtocol_V1
         Constants.EPayloadType PayloadType { get; }
         bool SuccessStatus { get; }
         string Message { get; }
+        /// <summary>True when the command came back as the echo of one the program sent; commands that do not track it read false.</summary>
+        bool Boomeranged { get => false; set { } }
         bool ToXml(ref XElement rootNode, string name = "", uint index = 0);
         bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true);
         /// <summary>Level at which the command is logged; commands without their own choice log at Command.</summary>

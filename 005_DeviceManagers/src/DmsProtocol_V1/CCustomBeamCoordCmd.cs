@@ -8,6 +8,7 @@ namespace DmsProtocol_V1
     {
         public CLocationID LocationID { get; set; } = new CLocationID();
         public CLocationID RoomLocationID { get; set; } = new CLocationID();
+        public int ObjectIndex { get; set; }
         public decimal X { get; set; }
         public decimal Y { get; set; }
 

@@ -8,6 +8,7 @@ namespace DmsProtocol_V1
     {
         public CLocationID LocationID { get; set; } = new CLocationID();
         public CLocationID RoomLocationID { get; set; } = new CLocationID();
+        public int ObjectIndex { get; set; }
         public ushort BeamPattern { get; set; }
 
         public override Constants.EPayloadType PayloadType
