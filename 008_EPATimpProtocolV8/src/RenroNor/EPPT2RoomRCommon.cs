@@ -17,6 +17,8 @@ using static RenroNor.PropertyMap;
 using System.Runtime.ConstrainedExecution;
 using System.Runtime.CompilerServices;
 using C1Logger;
+using Constants = DmsProtocol_V1.Constants;
+using static RenroNor.EPAT2RoomR;
 
 namespace RenroNor
 {
@@ -1291,14 +1293,14 @@ namespace RenroNor
         /// Always logs. When bthrow is set, it throws ArgumentException prefixed with the caller's
         /// file path and member name.
         /// </summary>
-        internal void LogAndThrow(ELogLevels level, string message, bool bthrow,
+        internal void LogAndThrow(ELogLevels level, string message, bool bthrow = false,
         [CallerFilePath] string callingType = "",
-                                 [CallerMemberName] string callingMethod = "")
+                                 [CallerMemberName] string callerMemberName = "")
         {
-            Logger.Log.LogIt(level, message, callingType, callingMethod);
+            Logger.Log.LogIt(level, message, callingType, callerMemberName);
             if (bthrow)
             {
-                throw new ArgumentException($"{callingType}.{callingMethod}: {message}");
+                throw new ArgumentException($"{callingType}.{callerMemberName}: {message}");
             }
         }
         /// <summary>
