@@ -209,7 +209,7 @@ namespace MacroCommand.Helper
                         }
                         // Filters are shown one-based, so the filter with object index 0 becomes
                         // "Mic1.Peq1".
-                        if (property is CFilter filter)
+                        if (cKernel.GetObject(locationId) is CFilter filter)
                         {
                             propertyname = $"{propertyname}{filter.ObjectIndex + 1}";
                         }
