@@ -8,7 +8,6 @@ using Devices = DmsProtocol_V1.Constants.EDevice;
 using DmsActionTypes = BusinessModels.History;
 using LocationID = DmsProtocol_V1.CLocationID;
 using BitConv = System.BitConverter;
-using Base64Bin = Common.Helpers.ConversionHelper;
 using Common.Helpers;
 
 namespace BusinessModels
@@ -150,7 +149,7 @@ public abstract partial class KernelManager : IDisposable
 
             // The action is recorded only after MicLocationIDs has been replaced. It is recorded
             // for both add and remove, even when the list ended up unchanged.
-            RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.GatingGroupMembershipAction), CommandConsumer, c, gate.Name), c.Boomeranged);
+            RecordAction(new ActionBundle(typeof(DmsActionTypes.GatingGroupMembershipAction), CommandConsumer, c, gate.Name), c.Boomeranged);
         }
         else
         {
@@ -217,7 +216,7 @@ public abstract partial class KernelManager : IDisposable
                                                     // The action is recorded before any value is
                                                     // written. This lets the undo bundle be built while
                                                     // the filter still holds its old state.
-                                                    RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                                    RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                                 }
 
                                                 // Field 32 is set to the fixed value 7 here, while
@@ -249,7 +248,7 @@ public abstract partial class KernelManager : IDisposable
                                                 if (!isAdded)
                                                 {
                                                     isAdded = true;
-                                                    RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                                    RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                                 }
 
                                                 result = fil.SetValue(combinedID, 32u, (byte)7);
@@ -267,7 +266,7 @@ public abstract partial class KernelManager : IDisposable
 
                                     if (fil != null)
                                     {
-                                        RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                        RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                         result = cfg.SetRoomValue(c.RoomLocationID, 32u, (byte)7);
 
                                         result = cfg.SetRoomValue(c.RoomLocationID, 29u, c.Frequency);
@@ -284,7 +283,7 @@ public abstract partial class KernelManager : IDisposable
 
                                         if (fil != null)
                                         {
-                                            RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.LocationID), c.Boomeranged);
+                                            RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.LocationID), c.Boomeranged);
                                             result = cfg.SetValue(c.LocationID, 32u, (byte)7);
 
                                             result = cfg.SetValue(c.LocationID, 29u, c.Frequency);
@@ -332,7 +331,7 @@ public abstract partial class KernelManager : IDisposable
             {
                 // The undo record is captured before SetValues overwrites the crosspoint, so it
                 // can hold the previous values.
-                RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.UpdateCrosspointAction), CommandConsumer, c, xp), c.Boomeranged);
+                RecordAction(new ActionBundle(typeof(DmsActionTypes.UpdateCrosspointAction), CommandConsumer, c, xp), c.Boomeranged);
                 xp.SetValues(c.Crosspoint);
 
                 // A CrosspointType of -1 after the update is reported to listeners as a delete.
@@ -359,7 +358,7 @@ public abstract partial class KernelManager : IDisposable
                 {
                     // This assumes the crosspoint just added is now the last item in
                     // config.Crosspoints. Both the undo record and the event use that item.
-                    RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.MatrixCommandAction), CommandConsumer, c, config.Crosspoints.Last().RoomLocationID), c.Boomeranged);
+                    RecordAction(new ActionBundle(typeof(DmsActionTypes.MatrixCommandAction), CommandConsumer, c, config.Crosspoints.Last().RoomLocationID), c.Boomeranged);
                     CrosspointChangedEvent?.Invoke(this, new CrosspointChangedEventArgs(config.Crosspoints.Last(), ECrosspointChangeType.Update, false));
                 }
             }
@@ -599,7 +598,7 @@ public abstract partial class KernelManager : IDisposable
                                                 if (!isAdded)
                                                 {
                                                     isAdded = true;
-                                                    RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                                    RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                                 }
 
                                                 // Field 32 is set to the fixed value 11 here, while
@@ -628,7 +627,7 @@ public abstract partial class KernelManager : IDisposable
                                                 if (!isAdded)
                                                 {
                                                     isAdded = true;
-                                                    RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                                    RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                                 }
 
                                                 result = fil.SetValue(combinedID, 32u, (byte)11);
@@ -648,7 +647,7 @@ public abstract partial class KernelManager : IDisposable
 
                                     if (fil != null)
                                     {
-                                        RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                        RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                         result = cfg.SetRoomValue(c.RoomLocationID, 32u, (byte)11);
 
                                         result = cfg.SetRoomValue(c.RoomLocationID, 29u, c.Frequency);
@@ -666,7 +665,7 @@ public abstract partial class KernelManager : IDisposable
 
                                         if (fil != null)
                                         {
-                                            RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.LocationID), c.Boomeranged);
+                                            RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.LocationID), c.Boomeranged);
                                             result = cfg.SetValue(c.LocationID, 32u, (byte)11);
 
                                             result = cfg.SetValue(c.LocationID, 29u, c.Frequency);
@@ -737,7 +736,7 @@ public abstract partial class KernelManager : IDisposable
                                                 if (!isAdded)
                                                 {
                                                     isAdded = true;
-                                                    RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                                    RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                                 }
 
                                                 // Here field 32 comes from c.Type, while the horn
@@ -766,7 +765,7 @@ public abstract partial class KernelManager : IDisposable
                                                     isAdded = true;
                                                     // The undo record is written once per config, before
                                                     // that config's first filter is changed.
-                                                    RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                                    RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                                 }
 
                                                 result = fil.SetValue(combinedID, 32u, c.Type);
@@ -784,7 +783,7 @@ public abstract partial class KernelManager : IDisposable
 
                                     if (fil != null)
                                     {
-                                        RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
+                                        RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.RoomLocationID), c.Boomeranged);
                                         result = cfg.SetRoomValue(c.RoomLocationID, 32u, c.Type);
 
                                         result = cfg.SetRoomValue(c.RoomLocationID, 29u, c.Frequency);
@@ -801,7 +800,7 @@ public abstract partial class KernelManager : IDisposable
 
                                         if (fil != null)
                                         {
-                                            RecordAction(new Common.Helpers.ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.LocationID), c.Boomeranged);
+                                            RecordAction(new ActionBundle(typeof(DmsActionTypes.SetFilterAction), CommandConsumer, cfg, c, c.LocationID), c.Boomeranged);
                                             result = cfg.SetValue(c.LocationID, 32u, c.Type);
 
                                             result = cfg.SetValue(c.LocationID, 29u, c.Frequency);
