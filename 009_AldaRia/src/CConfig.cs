@@ -941,6 +941,8 @@ namespace DmsProtocol_V1
 				_CTBeamformingMicrophonesCount = (uint)value.Length;
 			}
 		}
+		/// <summary>The configuration's channel groups (CGroup, the form of the room's old component groups).</summary>
+		public CGroup[] Groups { get; set; } = new CGroup[0];
 		/// <summary>The mixer blocks under the name callers use.</summary>
 		public CMixerBlock[] MixerBlocks { get { return MixerBlock; } set { MixerBlock = value; } }
 		public CMixerBlock[]	MixerBlock

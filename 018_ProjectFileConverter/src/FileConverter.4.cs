@@ -59,10 +59,11 @@ namespace ProjectFileConverter
         /// <summary>
         /// Converts an old project, the bytes of a file container packet (version and kernel) as
         /// old files and version 8 devices hold it, into a file container of the current model.
-        /// The kernel is copied and readdressed; in every physical room the groups' members are
-        /// mapped onto the channels of the subroom's configurations and every property ID the
-        /// room's objects hold is mapped. Returns false, with cmd null, when the bytes are not an
-        /// old project or the conversion fails.
+        /// The kernel is copied; in every physical room the old component groups become groups
+        /// (CGroup) of the subroom's configurations, their members (old model IDs) mapped onto the
+        /// channels' location IDs, and every property ID the room's objects hold is mapped.
+        /// Returns false, with cmd null, when the bytes are not an old project or the conversion
+        /// fails.
         /// </summary>
         public static bool ConvertFile(byte[] blob, out CFileContainerCmd cmd)
         {
@@ -102,21 +103,24 @@ namespace ProjectFileConverter
         }
 
         /// <summary>
-        /// Pairs each configuration of the room's subrooms with its old counterpart, then maps the
-        /// room's groups onto them and the property IDs its objects hold.
+        /// Gives each configuration of the room's subrooms the groups of its subroom, converted
+        /// against its old counterpart; the room keeps no component groups. Then maps the
+        /// property IDs the room's objects hold.
         /// </summary>
         private static void ConvertPhysicalRoom(CPhysicalRoom oldRoom, CPhysicalRoom room)
         {
-            var pairs = new List<Tuple<uint, CConfig, CAudioConfiguration>>();
             for (int s = 0; s < room.Subrooms.Length; s++)
             {
-                for (int c = 0; c < room.Subrooms[s].AudioConfigurations.Length; c++)
+                CSubroom subroom = room.Subrooms[s];
+                CComponentGroup[] groups = oldRoom.ComponentGroups.Where(x => x.SubroomID == subroom.ID).ToArray();
+                for (int c = 0; c < subroom.AudioConfigurations.Length; c++)
                 {
-                    pairs.Add(Tuple.Create(room.Subrooms[s].ID, (CConfig)room.Subrooms[s].AudioConfigurations[c], oldRoom.Subrooms[s].AudioConfigurations[c]));
+                    CConfig config = subroom.AudioConfigurations[c];
+                    CAudioConfiguration aconfig = oldRoom.Subrooms[s].AudioConfigurations[c];
+                    config.Groups = config.Groups.Concat(groups.Select(x => ConvertGroup(x, config, aconfig)).Where(x => x != null)).ToArray();
                 }
             }
-
-            room.ComponentGroups = room.ComponentGroups.Where(x => ConvertGroup(x, pairs)).ToArray();
+            room.ComponentGroups = new CComponentGroup[0];
             room.RoomChannels = room.RoomChannels.Where(x => ConvertObjectPropertyID(x.PropertyID, "Room channel " + x.ID, v => x.PropertyID = v)).ToArray();
             room.PhysicalComponents = room.PhysicalComponents.Where(x => ConvertObjectPropertyID(x.PropertyID, x.Name, v => x.PropertyID = v)).ToArray();
             room.DeviceResources = room.DeviceResources.Where(x => ConvertObjectPropertyID(x.PropertyID, x.Name, v => x.PropertyID = v)).ToArray();
@@ -124,36 +128,38 @@ namespace ProjectFileConverter
         }
 
         /// <summary>
-        /// Maps a group's property ID and keeps the members (old model IDs) that resolve to a
-        /// channel in a configuration of the group's subroom; the others are dropped. Returns
-        /// false, leaving the group out, when its property or its routable type has no
-        /// equivalent.
+        /// Makes the group of one configuration from an old component group: its routable type
+        /// becomes the members' data type and its members (old model IDs) the location and room
+        /// location IDs of the configuration's channels. Returns null, leaving the group out,
+        /// when its type has no equivalent.
         /// </summary>
-        private static bool ConvertGroup(CComponentGroup group, List<Tuple<uint, CConfig, CAudioConfiguration>> pairs)
+        private static CGroup ConvertGroup(CComponentGroup group, CConfig config, CAudioConfiguration aconfig)
         {
-            if (!ConvertObjectPropertyID(group.PropertyID, group.Name, v => group.PropertyID = v))
-                return false;
-            uint dataType = ConvertRoutableTypeToDataType(group.RoutableComponentGrpType);
-            if (dataType == uint.MaxValue)
+            try
             {
-                ProgressChanged?.Invoke(new ConvertProgressEventArgs("Group " + group.Name + " has no equivalent type and is left out."));
-                return false;
-            }
-            var members = new List<CIDList>();
-            foreach (CIDList member in group.MemberIDs)
-            {
-                foreach (var pair in pairs.Where(x => x.Item1 == group.SubroomID))
+                uint dataType = ConvertRoutableTypeToDataType(group.RoutableComponentGrpType);
+                if (dataType == uint.MaxValue)
+                    throw new NotSupportedException("Group " + group.Name + " has no equivalent type");
+                CLocationID[] rmlocids = new CLocationID[0];
+                CLocationID[] locids = ConvertMemberIDs((EDataType)dataType, group.MemberIDs, config, aconfig, ref rmlocids);
+                return new CGroup
                 {
-                    CLocationID[] rmlocids = new CLocationID[0];
-                    if (ConvertMemberIDs((EDataType)dataType, new[] { member }, pair.Item2, pair.Item3, ref rmlocids).Length > 0 || rmlocids.Length > 0)
-                    {
-                        members.Add(member);
-                        break;
-                    }
-                }
+                    Name = group.Name,
+                    ObjectIndex = group.ID,
+                    Type = dataType,
+                    ControlGroup = group.ControlGroup,
+                    Expanded = group.Expanded,
+                    HideRoute = group.HideRoute,
+                    MemberLocationIDs = locids,
+                    MemberRoomLocationIDs = rmlocids
+                };
             }
-            group.MemberIDs = members.ToArray();
-            return true;
+            catch (Exception e)
+            {
+                LogAndThrow(e, true, false);
+                ProgressChanged?.Invoke(new ConvertProgressEventArgs("Group " + group.Name + " is left out: " + e.Message));
+                return null;
+            }
         }
 
         /// <summary>

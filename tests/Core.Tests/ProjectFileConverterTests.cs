@@ -21,7 +21,9 @@ namespace Core.Tests
             CAudioConfiguration aconfig = new CAudioConfiguration { ID = 1, Name = "Config 1", Microphones = new[] { mic } };
             CSubroom subroom = new CSubroom { ID = 1, AudioConfigurations = new[] { aconfig } };
             CRoomChannel roomChannel = new CRoomChannel { ID = 1, PropertyID = 65544 };
-            CPhysicalRoom room = new CPhysicalRoom { ID = 1, Subrooms = new[] { subroom }, RoomChannels = new[] { roomChannel } };
+            // A microphone group (routable type 1) of the subroom, its member the microphone by model ID.
+            CComponentGroup group = new CComponentGroup { ID = 2, Name = "Mics", SubroomID = 1, RoutableComponentGrpType = 1, MemberIDs = new[] { new CIDList { ID = 7 } } };
+            CPhysicalRoom room = new CPhysicalRoom { ID = 1, Subrooms = new[] { subroom }, RoomChannels = new[] { roomChannel }, ComponentGroups = new[] { group } };
             CFileContainer oldFile = new CFileContainer();
             oldFile.Kernel.Name = "Old project";
             oldFile.Kernel.PhysicalRooms = new[] { room };
@@ -43,21 +45,28 @@ namespace Core.Tests
             Assert.Equal("Mic 1", newMic.ChannelName);
             // Kernel, room, subroom, audio configuration and channel nodes; the new configuration
             // finds the channel there.
-            Assert.Equal(new[] { (1u, 1074u), (1u, 1061u), (1u, 1062u), (1u, 1069u), (3u, (uint)EDataType.Microphone) },
-                newMic.LocationID.IDNode.Select(n => (n.ObjectID, n.Type)).ToArray());
+            var micNodes = new[] { (1u, 1074u), (1u, 1061u), (1u, 1062u), (1u, 1069u), (3u, (uint)EDataType.Microphone) };
+            Assert.Equal(micNodes, newMic.LocationID.IDNode.Select(n => (n.ObjectID, n.Type)).ToArray());
             Assert.Same(newMic, config.GetObject(newMic.LocationID));
+            // The component group is now a group of the configuration, its member the microphone's location.
+            CGroup newGroup = Assert.Single(config.Groups);
+            Assert.Equal(("Mics", 1005u), (newGroup.Name, newGroup.Type));
+            Assert.Equal(micNodes, Assert.Single(newGroup.MemberLocationIDs).IDNode.Select(n => (n.ObjectID, n.Type)).ToArray());
+            Assert.Empty(newRoom.ComponentGroups);
             // Overridden property 65544 is 308 in the new model.
             Assert.Equal(308u, newRoom.RoomChannels[0].PropertyID);
             Assert.Contains("ConvertFile done.", progress);
         }
 
         [Fact]
-        public void RejectsFileThatIsNotAnOldProject()
+        public void RejectsBlobThatIsNotAnOldProject()
         {
+            // The bytes a device sends as its project, here a file of the current format.
+            byte[] blob = File.ReadAllBytes(Path.Combine("Data", "018", "NotAnOldProject.PCCP2X"));
             var progress = new List<string>();
             ConvertProgressEventHandler handler = e => progress.Add(e.Progress);
             FileConverter.ProgressChanged += handler;
-            bool converted = FileConverter.ConvertFile(Path.Combine("Data", "018", "NotAnOldProject.PCCP2X"), out CFileContainerCmd cmd);
+            bool converted = FileConverter.ConvertFile(blob, out CFileContainerCmd cmd);
             FileConverter.ProgressChanged -= handler;
 
             Assert.False(converted);
