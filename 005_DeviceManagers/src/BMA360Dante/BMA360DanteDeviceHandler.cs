@@ -11,6 +11,7 @@ using C1Logger;
 using DmsProtocol_V1;
 using Constants = DmsProtocol_V1.Constants;
 using static DmsProtocol_V1.Constants;
+using C1Packet = PelreTix.C1Packet;
 using global::Common;
 
 using nsoftware.async.IPWorks;
@@ -787,17 +788,17 @@ namespace DeviceManagers.BMA360Dante
                     ret = EPayloadType.PassFilter;
                     break;
 
-                case EFilterType.CrossoverLinkwitz:
-                case EFilterType.CrossoverButterworth:
-                case EFilterType.CrossoverBessel:
+                case EFilterType.LinkwitzRileyCrossover:
+                case EFilterType.ButterworthCrossover:
+                case EFilterType.BesselCrossover:
                     ret = EPayloadType.CrossoverFilter;
                     break;
 
-                case EFilterType.Peq:
+                case EFilterType.PEQ:
                     ret = EPayloadType.PeqFilter;
                     break;
 
-                case EFilterType.Shelving:
+                case EFilterType.LowShelving:
                 case EFilterType.HighShelving:
                     ret = EPayloadType.ShelvingFilter;
                     break;
@@ -806,7 +807,7 @@ namespace DeviceManagers.BMA360Dante
                     ret = EPayloadType.NotchFilter;
                     break;
 
-                case EFilterType.Horn:
+                case EFilterType.CDHorn:
                     ret = EPayloadType.HornFilter;
                     break;
 
@@ -1372,7 +1373,7 @@ namespace DeviceManagers.BMA360Dante
                         // types outside this assembly and the core library, and such properties
                         // are then logged as unsupported.
                         Type type = Type.GetType(prop.PropertyType.FullName);
-                        if (C1Packet.CLRTypeToDmsTypeID.TryGetValue(type, out EDataType dType))
+                        if (C1Packet.CLRTypeToRoomRTypeID.TryGetValue(type, out var dType))
                         {
                             var cmd = CommandHelpers.PropertyToSetValueCommand(string.Empty, setVal.LocationID, setVal.RoomLocationID, id, val);
 
@@ -1506,7 +1507,7 @@ namespace DeviceManagers.BMA360Dante
                                 };
                             }
                             break;
-                        case EFilterType.Shelving:
+                        case EFilterType.LowShelving:
                         case EFilterType.HighShelving:
                             {
                                 cmd = new CShelvingFilterCmd
@@ -1520,7 +1521,7 @@ namespace DeviceManagers.BMA360Dante
                                 };
                             }
                             break;
-                        case EFilterType.Peq:
+                        case EFilterType.PEQ:
                             {
                                 cmd = new CPeqFilterCmd
                                 {
@@ -1545,7 +1546,7 @@ namespace DeviceManagers.BMA360Dante
                                 };
                             }
                             break;
-                        case EFilterType.Horn:
+                        case EFilterType.CDHorn:
                             {
                                 cmd = new CHornFilterCmd
                                 {
@@ -1556,9 +1557,9 @@ namespace DeviceManagers.BMA360Dante
                                 };
                             }
                             break;
-                        case EFilterType.CrossoverLinkwitz:
-                        case EFilterType.CrossoverButterworth:
-                        case EFilterType.CrossoverBessel:
+                        case EFilterType.LinkwitzRileyCrossover:
+                        case EFilterType.ButterworthCrossover:
+                        case EFilterType.BesselCrossover:
                             {
                                 cmd = new CCrossoverFilterCmd
                                 {
@@ -1572,7 +1573,7 @@ namespace DeviceManagers.BMA360Dante
                                 };
                             }
                             break;
-                        case EFilterType.Clear:
+                        case EFilterType.None:
                             {
                                 cmd = new CClearFilterCmd
                                 {

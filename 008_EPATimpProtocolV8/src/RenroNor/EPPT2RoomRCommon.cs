@@ -1,5 +1,4 @@
 using DmsProtocol_V1;
-using EPAT2RoomR;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -9,6 +8,8 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Xml.Serialization;
 using EPATimpProtocol_V8;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 using System.Diagnostics.CodeAnalysis;
 using RenroNor;
 using static DmsProtocol_V1.Constants;
@@ -1290,14 +1291,14 @@ namespace RenroNor
         /// Always logs. When bthrow is set, it throws ArgumentException prefixed with the caller's
         /// file path and member name.
         /// </summary>
-        internal void LogAndThrow(ELogLevels level, string message, bool bthrow,
+        internal void LogAndThrow(ELogLevels level, string message, bool bthrow = false,
         [CallerFilePath] string callingType = "",
-                                 [CallerMemberName] string callingMethod = "")
+                                 [CallerMemberName] string callerMemberName = "")
         {
-            Logger.Log.LogIt(level, message, callingType, callingMethod);
+            Logger.Log.LogIt(level, message, callingType, callerMemberName);
             if (bthrow)
             {
-                throw new ArgumentException($"{callingType}.{callingMethod}: {message}");
+                throw new ArgumentException($"{callingType}.{callerMemberName}: {message}");
             }
         }
         /// <summary>

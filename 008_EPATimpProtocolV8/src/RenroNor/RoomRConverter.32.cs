@@ -1,5 +1,4 @@
 using C1Logger;
-using DataModels;
 using RenroNor;
 using EPATimpProtocol_V8;
 using System;
@@ -8,6 +7,7 @@ using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime;
 using Common;
+using DmsProtocol_V1;
 
 namespace RenroNor
 {

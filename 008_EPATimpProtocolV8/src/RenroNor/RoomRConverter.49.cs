@@ -1,14 +1,13 @@
 using System.Collections.Generic;
 using System;
 using System.Linq;
-using RoomDataModels;
-using Control_Data;
 using static DmsProtocol_V1.Constants;
-using static DmsProtocol_V1.Helpers;
 using DmsProtocol_V1;
 using C1Logger;
 using static EPATimpProtocol_V8.Constants;
 using EPATimpProtocol_V8;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 
 namespace RenroNor
 {
@@ -30,7 +29,7 @@ namespace RenroNor
             {
                 foreach (var packet in bytestream)
                 {
-                    RenroNor.CommPacketStructure cps = new RenroNor.CommPacketStructure(E2RCommon, Kernel);
+                    EPATimp2RoomR_V9.CommPacketStruct cps = new EPATimp2RoomR_V9.CommPacketStruct(Kernel);
                     cps.SetDataFromStream(packet);
                     // Packets are dispatched on the payload type read back from the packet itself.
                     // The command type is not used, because one run command can expand into
@@ -140,7 +139,7 @@ namespace RenroNor
             status = CommandConverter.ConvertToEPA(robj, out bytestream, VTable, out isRawVoice);
             if (status)
             {
-                RenroNor.CommPacketStructure cps = new RenroNor.CommPacketStructure(E2RCommon, Kernel);
+                EPATimp2RoomR_V9.CommPacketStruct cps = new EPATimp2RoomR_V9.CommPacketStruct(Kernel);
 
                 // This assumes ConvertToEPA returned at least one packet whenever it reports
                 // success.
