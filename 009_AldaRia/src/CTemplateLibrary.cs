@@ -62,6 +62,12 @@ namespace DmsProtocol_V1
 
         private List<CC1Template> _C1Template = new List<CC1Template>();
 
+        /// <summary>
+        /// The templates by identifier, for the lookups; built from the list by RebuildDictionary
+        /// and kept in step by AddTemplate and DeleteTemplate.
+        /// </summary>
+        private Dictionary<TemplateIdentifier, List<CC1Template>> _TemplatesByIdentifier = new Dictionary<TemplateIdentifier, List<CC1Template>>();
+
         protected List<XElement> _UnknownNodes = new List<XElement>();
 
         public CTemplateLibrary()
@@ -77,6 +83,7 @@ namespace DmsProtocol_V1
             {
                 _C1Template.Add(new CC1Template(template));
             }
+            RebuildDictionary();
         }
 
         #region Properties
@@ -130,12 +137,24 @@ namespace DmsProtocol_V1
 
         public List<CC1Template> GetTemplatesByIdentifier(TemplateIdentifier tid)
         {
-            return _C1Template.Where(t => IsOfIdentifier(t, tid)).ToList();
+            return _TemplatesByIdentifier.TryGetValue(tid, out List<CC1Template> templates) ? templates.ToList() : new List<CC1Template>();
         }
 
         public CC1Template GetTemplate(TemplateIdentifier tid, string templateName)
         {
-            return _C1Template.FirstOrDefault(t => IsOfIdentifier(t, tid) && string.Equals(t.Name, templateName, StringComparison.OrdinalIgnoreCase));
+            return GetTemplatesByIdentifier(tid).FirstOrDefault(t => string.Equals(t.Name, templateName, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// Files the stored templates by identifier again, after the list was read (FromXml).
+        /// </summary>
+        public void RebuildDictionary()
+        {
+            _TemplatesByIdentifier = new Dictionary<TemplateIdentifier, List<CC1Template>>();
+            foreach (CC1Template template in _C1Template)
+            {
+                AddToDictionary(template);
+            }
         }
 
         public bool TemplateExists(TemplateIdentifier tid, string templateName)
@@ -153,6 +172,7 @@ namespace DmsProtocol_V1
                 return false;
             }
             _C1Template.Add(template);
+            AddToDictionary(template);
             return true;
         }
 
@@ -177,12 +197,18 @@ namespace DmsProtocol_V1
 
         public void DeleteTemplate(TemplateIdentifier tid, string templateName)
         {
-            _C1Template.RemoveAll(t => IsOfIdentifier(t, tid) && string.Equals(t.Name, templateName, StringComparison.OrdinalIgnoreCase));
+            CC1Template template = GetTemplate(tid, templateName);
+            if (template != null)
+            {
+                _C1Template.Remove(template);
+                _TemplatesByIdentifier[tid].Remove(template);
+            }
         }
 
         public void SetDefaultValues()
         {
             _C1Template.Clear();
+            _TemplatesByIdentifier.Clear();
         }
 
         public bool IsValid()
@@ -229,19 +255,26 @@ namespace DmsProtocol_V1
                     _UnknownNodes.Add(node);
                 }
             }
+            RebuildDictionary();
             return returnValue;
         }
 
         public void Dispose()
         {
-            _C1Template.Clear();
+            SetDefaultValues();
         }
 
         #endregion
 
-        private static bool IsOfIdentifier(CC1Template template, TemplateIdentifier tid)
+        private void AddToDictionary(CC1Template template)
         {
-            return template.TemplateType == tid.DataType && template.DeviceTypes == (uint)tid.DeviceTypes;
+            TemplateIdentifier tid = new TemplateIdentifier(template.TemplateType, (EDeviceTypes)template.DeviceTypes);
+            if (!_TemplatesByIdentifier.TryGetValue(tid, out List<CC1Template> templates))
+            {
+                templates = new List<CC1Template>();
+                _TemplatesByIdentifier.Add(tid, templates);
+            }
+            templates.Add(template);
         }
     }
 }
