@@ -1,4 +1,4 @@
-using CommonUI.ViewModels;
+using CommonUI.Models;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -45,17 +45,17 @@ namespace CommonUI.Controls
         }
 
         public static readonly DependencyProperty RFDataProperty =
-            DependencyProperty.Register("RFData", typeof(RFDataVM), typeof(RFBarUC), new PropertyMetadata(RFDataChangedCallback));
+            DependencyProperty.Register("RFData", typeof(RFDataModel), typeof(RFBarUC), new PropertyMetadata(RFDataChangedCallback));
 
-        public RFDataVM RFData
+        public RFDataModel RFData
         {
-            get => (RFDataVM)GetValue(RFDataProperty);
+            get => (RFDataModel)GetValue(RFDataProperty);
             set => SetValue(RFDataProperty, value);
         }
         private static void RFDataChangedCallback(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var obj = d as RFBarUC;
-            var data = e.NewValue as RFDataVM;
+            var data = e.NewValue as RFDataModel;
 
             // A channel number absent from ScanModel.Table makes the bar transparent instead of
             // failing on the lookup.

@@ -19,6 +19,18 @@ namespace CommonUI.Models
             AvailableToSelect = availableToSelect;
         }
 
+        /// <summary>
+        /// An option that stands for a choice rather than an object; it can always be chosen.
+        /// </summary>
+        public OptionalDialogItem(OptionalChoice id, string name)
+        {
+            ID = id;
+            Name = name;
+            AvailableToSelect = true;
+        }
+
+        public OptionalChoice ID { get; }
+
         public CLocationID LocationID { get; }
 
         public string Name { get; }

@@ -1,10 +1,15 @@
+using System;
+using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
+using CommonUI.ViewModels;
 
 namespace CommonUI.Views
 {
     /// <summary>
     /// Flow-view canvas: FlowViewVM hands mainContentCanvas to the CanvasVM's StartUpManager,
-    /// which fills it with the design.
+    /// which fills it with the design. Every mouse, drag-and-drop and key event of the canvas is
+    /// passed with its event arguments to the CanvasVM command that handles it.
     /// </summary>
     public partial class CanvasUC : UserControl
     {
@@ -12,5 +17,57 @@ namespace CommonUI.Views
         {
             InitializeComponent();
         }
+
+        private CanvasVM CanvasVM => DataContext as CanvasVM;
+
+        private static void Run(ICommand command, object parameter)
+        {
+            if (command != null && command.CanExecute(parameter))
+            {
+                command.Execute(parameter);
+            }
+        }
+
+        private void Canvas_Loaded(object sender, RoutedEventArgs e) => Run(CanvasVM?.CanvasLoadedCommand, mainContentCanvas);
+
+        private void Canvas_MouseMove(object sender, MouseEventArgs e) => Run(CanvasVM?.MouseMoveEvent, e);
+
+        private void Canvas_MouseLeave(object sender, MouseEventArgs e) => Run(CanvasVM?.MouseLeaveEvent, e);
+
+        private void Canvas_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) => Run(CanvasVM?.PreviewMouseLeftButtonDownEvent, e);
+
+        private void Canvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e) => Run(CanvasVM?.MouseLeftButtonDownEvent, e);
+
+        private void Canvas_MouseLeftButtonUp(object sender, MouseButtonEventArgs e) => Run(CanvasVM?.MouseLeftButtonUpEvent, e);
+
+        private void Canvas_PreviewMouseRightButtonDown(object sender, MouseButtonEventArgs e) => Run(CanvasVM?.PreviewMouseRightButtonDownEvent, e);
+
+        private void Canvas_MouseRightButtonUp(object sender, MouseButtonEventArgs e) => Run(CanvasVM?.MouseRightButtonUpEvent, e);
+
+        private void Canvas_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            if (e.ChangedButton == MouseButton.Middle)
+            {
+                Run(CanvasVM?.MiddleMouseClickEvent, e);
+            }
+        }
+
+        private void Canvas_MouseWheel(object sender, MouseWheelEventArgs e) => Run(CanvasVM?.MiddleMouseWheelEvent, e);
+
+        private void Canvas_Drop(object sender, DragEventArgs e) => Run(CanvasVM?.DropEvent, e);
+
+        private void Canvas_DragEnter(object sender, DragEventArgs e) => Run(CanvasVM?.DropEnterEvent, e);
+
+        private void Canvas_DragLeave(object sender, DragEventArgs e) => Run(CanvasVM?.DropLeaveEvent, e);
+
+        private void Canvas_DragOver(object sender, DragEventArgs e) => Run(CanvasVM?.DropOverEvent, e);
+
+        private void Canvas_LostFocus(object sender, RoutedEventArgs e) => Run(CanvasVM?.LostFocusCommand, e);
+
+        private void Canvas_PreviewKeyUp(object sender, KeyEventArgs e) => Run(CanvasVM?.PreviewKeyUpCommand, e);
+
+        private void ZoomAndPan_ContentOffsetChanged(object sender, EventArgs e) => Run(CanvasVM?.ContentOffsetChanged, e);
+
+        private void ZoomAndPan_ContentScaleChanged(object sender, EventArgs e) => Run(CanvasVM?.ContentScaleChanged, e);
     }
 }

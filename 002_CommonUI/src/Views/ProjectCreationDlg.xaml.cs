@@ -1,0 +1,15 @@
+using System.Windows;
+
+namespace CommonUI.Views
+{
+    /// <summary>
+    /// Plain view of its view model (set as DataContext by the code that opens it).
+    /// </summary>
+    public partial class ProjectCreationDlg : Window
+    {
+        public ProjectCreationDlg()
+        {
+            InitializeComponent();
+        }
+    }
+}
