@@ -11,7 +11,6 @@ using CommonUI.Models;
 using System.Windows.Media.TextFormatting;
 using CommonUI.Controls;
 using PduPort = CommonUI.ViewModels.PhysicalRackFrontVM.PduPort;
-using DataModels.ModelSurface;
 using DeviceType = DataModels.DeviceType;
 using System.Windows;
 using CommonUI.Helpers;

@@ -9,13 +9,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 
-using BusinessModels.Enumerations;
 
 using DmsProtocol_V1;
 
-using Helpers;
 
-using Models;
 using CommonUI.Helpers;
 using CommonUI.Models;
 using CommonUI.Views;

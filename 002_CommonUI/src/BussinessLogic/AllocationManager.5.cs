@@ -3,7 +3,7 @@
 using BusinessModels;
 using BusinessModels.Helpers;
 using Common;
-using Common.Constants;
+using static Common.Constants;
 using Common.Helpers;
 using CommonUI.Containers;
 using CommonUI.Controls;

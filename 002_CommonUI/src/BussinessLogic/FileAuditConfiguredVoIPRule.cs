@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CommonUI.Interfaces;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Interfaces;
 using System.Net;
 using CommonUI.Models;
 using CommonUI.Properties;

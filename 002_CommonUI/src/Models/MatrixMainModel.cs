@@ -8,7 +8,6 @@ using C1Logger;
 using Common;
 using Common.Collections;
 using Common.Helpers;
-using Commands;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using UndoFramework;

@@ -6,7 +6,6 @@ using BusinessModels;
 using BusinessModels.Interfaces;
 using C1Logger;
 using Common.Collections;
-using Commands;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using UndoFramework;

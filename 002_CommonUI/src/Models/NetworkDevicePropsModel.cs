@@ -5,7 +5,6 @@ using BusinessModels;
 using CommonUI.Interfaces;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using DmsProtocol_V1.Interfaces;
 
 using ViewModelSupport;
 

@@ -1,7 +1,6 @@
 using BusinessModels;
 using C1Logger;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Interfaces;
 using ViewModelSupport;
 
 namespace CommonUI.Models

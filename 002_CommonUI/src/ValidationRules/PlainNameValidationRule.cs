@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 using System;
 using System.Windows.Markup;
 using DmsProtocol_V1;
-using DataModels.ConfigurationLevels;
 
 namespace CommonUI.ValidationRules
 {

@@ -11,7 +11,6 @@ using System.Windows.Input;
 using System.Windows;
 using System.Windows.Threading;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Interfaces;
 using BusinessModels;
 
 

@@ -4,7 +4,6 @@ using CommonUI.Properties;
 using CommonUI.Views;
 using DmsProtocol_V1;
 using static CommonUI.Enumerations;
-using Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,5 +1,4 @@
 using DmsProtocol_V1;
-using DmsProtocol_V1.Interfaces;
 using CommonUI.Interfaces;
 using CommonUI.Models;
 using CommonUI.Views;

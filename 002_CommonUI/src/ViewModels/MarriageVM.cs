@@ -9,7 +9,7 @@ using System.Text;
 using System.Windows;
 using System.Windows.Input;
 using Common;
-using Common.Constants;
+using static Common.Constants;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;

@@ -1,4 +1,3 @@
-using Helpers;
 using DmsProtocol_V1;
 using static CommonUI.Enumerations;
 using System;

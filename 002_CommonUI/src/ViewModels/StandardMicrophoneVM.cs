@@ -1,4 +1,4 @@
-using Common.Constants;
+using static Common.Constants;
 using System;
 using CommonUI.Helpers;
 using ViewModelSupport;

@@ -2,10 +2,8 @@ using CommonUI.Controls;
 using CommonUI.ViewModels;
 using System.Windows;
 using System.Windows.Controls;
-using ViewModels.BeamMicArray;
 
 using CommonUI.Views;
-using ErrorCode;
 
 
 namespace CommonUI.Views
