@@ -615,9 +615,13 @@ public enum EDtmfRelay : byte
     RFC2833 = 3
 }
 
+/// <summary>
+/// eTemplateEditor: the kernel manager of the template editor, which applies commands to its own
+/// model instead of sending them.
+/// </summary>
 public enum EEditMode : byte
 {
-    Normal, Runtime, MacroRecord
+    Normal, Runtime, MacroRecord, eTemplateEditor
 }
 
 /// <summary>
@@ -680,7 +684,9 @@ public enum EFilterType : byte
     [Description("LowPass")] LowPass = 2,
     [Description("LowShelving")] LowShelving = 4,
     [Description("Notch")] Notch = 11,
-    [Description("PEQ")] PEQ = 6
+    [Description("PEQ")] PEQ = 6,
+    [Description("BandPass")] BandPass = 12,
+    [Description("Butterworth high")] CROSSOVER_VARIABLE_ORDER_BUTTERWORTH_HIGH = 13
 }
 
 public enum EFixedHighPass : byte
@@ -744,6 +750,7 @@ public enum EHDEchoCancelMode : byte
 /// </summary>
 public enum EHighOrLowPassType : byte
 {
+    [Description("LowOrHighpass")] LowOrHighpass = 1,
     [Description("LowPass")] LowPass = 2,
     [Description("HighPass")] HighPass = 3
 }

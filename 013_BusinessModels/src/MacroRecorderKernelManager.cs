@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using BusinessModels.Interfaces;
 using Common;
 using DmsProtocol_V1;
+using static DmsProtocol_V1.Constants;
 using System.Linq;
 using BusinessModels.History;
 using System.Xml.Linq;
@@ -65,7 +66,7 @@ namespace BusinessModels
         }
 
         /// <inheritdoc cref="EEditMode"/>
-        public override EEditMode EditMode => EEditMode.MacroRecorder;
+        public override EEditMode EditMode => EEditMode.MacroRecord;
 
         #region Overrides
         /// <inheritdoc cref="KernelManager.HandleCommand(object, CommandReceivedEventArgs)"/>

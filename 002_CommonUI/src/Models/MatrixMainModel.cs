@@ -4,18 +4,15 @@ using System.Linq;
 using System.Windows;
 using BusinessModels;
 using BusinessModels.Interfaces;
-using BusinessModels.Transactions.OperationHandlers;
 using C1Logger;
 using Common;
 using Common.Collections;
 using Common.Helpers;
-using Commands;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using UndoFramework;
 using ViewModelSupport;
 using static CommonUI.Enumerations;
-using MC3;
 
 namespace CommonUI.Models
 {

@@ -4,7 +4,6 @@ using CommonUI.Properties;
 using CommonUI.Views;
 using DmsProtocol_V1;
 using static CommonUI.Enumerations;
-using Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -17,7 +16,6 @@ using Path = System.IO.Path;
 using System.Xml.Linq;
 using System.Windows.Controls;
 using System.ComponentModel;
-using PropertyChanged;
 using CommonUI.Interfaces;
 
 namespace CommonUI.ViewModels
@@ -105,7 +103,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public bool BeamDefinitionFileMissing => BMA360ConfigVM.BeamDefinitionFileMissing;
 
-        public EMeasurementUnits MeasurementUnits => ((CustomBeamModel)Model).MeasurementUnits;
+        public Enumerations.EMeasurementUnits MeasurementUnits => ((CustomBeamModel)Model).MeasurementUnits;
 
         public decimal CeilingHeight => ((CustomBeamModel)Model).CeilingHeight;
 

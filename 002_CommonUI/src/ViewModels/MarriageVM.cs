@@ -9,12 +9,11 @@ using System.Text;
 using System.Windows;
 using System.Windows.Input;
 using Common;
-using Common.Constants;
+using static Common.Constants;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
 using DmsProtocol_V1;
-using Enumerations = Common.Constants.Enumerations;
 using Res = CommonUI.Properties.Resources;
 using ViewModelSupport;
 

@@ -5,6 +5,7 @@ using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using EPATimpProtocol_V8;
 using Common;
+using EPATimp2RoomR_V9;
 
 namespace RenroNor
 {
@@ -28,7 +29,7 @@ namespace RenroNor
             {
                 string _strPayload = string.Empty;
                 CTransferFileCmd _cmd = irobj as CTransferFileCmd;
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 if (_cmd.ToDevice)
                 {
                 List<CFILERXCmd> _FilerxCmds =
@@ -36,7 +37,7 @@ namespace RenroNor
                 E2RCommon.CopyTransferFileCmdToFILERXCmd(_cmd, ref _FilerxCmds);
 
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.FILERX);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FILERXCmd);
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Prepare);
                 _packetStructure.Status = 1;
@@ -61,7 +62,7 @@ namespace RenroNor
                 _Filetxcmd.GetEPACommandPayload(ref _strPayload);
 
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.FILETX);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FILETXCmd);
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Execute);
                 _packetStructure.PayloadData = _strPayload;
@@ -98,9 +99,9 @@ namespace RenroNor
                 E2RCommon.CopyGetSystemFileCmdToFILETXCmd(_cmd, ref _Filetxcmd);
                 _Filetxcmd.GetEPACommandPayload(ref _strPayload);
 
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.FILETX);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FILETXCmd);
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Execute);
                 _packetStructure.PayloadData = _strPayload;
@@ -138,9 +139,9 @@ namespace RenroNor
                 E2RCommon.CopyGetLiveValuesCmdToFILETXCmd(_cmd, ref _Filetxcmd);
                 _Filetxcmd.GetEPACommandPayload(ref _strPayload);
 
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.FILETX);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FILETXCmd);
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Execute);
                 _packetStructure.PayloadData = _strPayload;
@@ -180,7 +181,7 @@ namespace RenroNor
 
                 foreach (string _strPayload in strPayloads)
                 {
-                    CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                    CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                     _packetStructure.CommandType = _commandType;
                     _packetStructure.PacketType =
                         Convert.ToUInt32(EPAPacketDirections.Prepare);
@@ -231,9 +232,9 @@ namespace RenroNor
                 E2RCommon.CopyStackDateTimeCmdToCLOCKCmd(_cmd, ref _clockcmd);
                 _clockcmd.GetEPACommandPayload(ref _strPayload);
 
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.CLOCK);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.CLOCKCmd);
                 _packetStructure.PacketType = _cmd.ToDevice ?
                     Convert.ToUInt32(EPAPacketDirections.Prepare) :
                     Convert.ToUInt32(EPAPacketDirections.Execute);
@@ -271,9 +272,9 @@ namespace RenroNor
                 E2RCommon.CopySystemResetCmdToRESETCmd(_cmd, ref _rstCmd);
                 _rstCmd.GetEPACommandPayload(ref _strPayload);
 
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.RESET);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.RESETCmd);
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Execute);
                 _packetStructure.PayloadData = _strPayload;
@@ -318,9 +319,9 @@ namespace RenroNor
                 E2RCommon.CopyMeterCmdToMETERTABLECmd(_cmd, ref _mstablecmd, Kernel, vtable);
                 _mstablecmd.GetEPACommandPayload(ref _strPayload);
 
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.METERTABLE);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.METERTABLECmd);
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Prepare);
                 _packetStructure.PayloadData = _strPayload;
@@ -351,7 +352,7 @@ namespace RenroNor
                 string _strPayload = string.Empty;
                 Byte _commandType = 0;
 
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType = _commandType;
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Execute);
@@ -393,9 +394,9 @@ namespace RenroNor
 
                     uploadcmd.GetEPACommandPayload(ref _strPayload);
 
-                    CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                    CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                     _packetStructure.CommandType =
-                        Convert.ToUInt32(EpaPacketType.UPLOAD);
+                        Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.UPLOADCmd);
                     _packetStructure.PacketType =
                         Convert.ToUInt32(EPAPacketDirections.Execute);
                     _packetStructure.PayloadData = _strPayload;
@@ -409,9 +410,9 @@ namespace RenroNor
 
                     uploadcmd.GetEPACommandPayload(ref _strPayload);
 
-                    CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                    CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                     _packetStructure.CommandType =
-                        Convert.ToUInt32(EpaPacketType.UPLOAD);
+                        Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.UPLOADCmd);
                     _packetStructure.PacketType =
                         Convert.ToUInt32(EPAPacketDirections.Execute);
                     _packetStructure.PayloadData = _strPayload;
@@ -449,9 +450,9 @@ namespace RenroNor
 
                 _cmd.GetEPACommandPayload(ref _strPayload);
 
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.DNLOAD);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.DNLOADCmd);
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Prepare);
                 _packetStructure.PayloadData = _strPayload;
@@ -487,9 +488,9 @@ namespace RenroNor
 
                 _cmd.GetEPACommandPayload(ref _strPayload);
 
-                CommPacketStructure _packetStructure = new CommPacketStructure(E2RCommon, Kernel);
+                CommPacketStruct _packetStructure = new CommPacketStruct(Kernel);
                 _packetStructure.CommandType =
-                    Convert.ToUInt32(EpaPacketType.FACTORYDEFAULT);
+                    Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FACTORYDEFAULTCmd);
                 _packetStructure.PacketType =
                     Convert.ToUInt32(EPAPacketDirections.Execute);
                 _packetStructure.PayloadData = _strPayload;
@@ -553,8 +554,8 @@ namespace RenroNor
 
 
 
-                CommPacketStructure packetStructure = new CommPacketStructure(E2RCommon, Kernel);
-                packetStructure.CommandType = Convert.ToUInt32(EpaPacketType.EPR);
+                CommPacketStruct packetStructure = new CommPacketStruct(Kernel);
+                packetStructure.CommandType = Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.EPRCmd);
                 packetStructure.PacketType = Convert.ToUInt32(EPAPacketDirections.Prepare);
                 packetStructure.PayloadData = strPayload;
                 packetStructure.Status = 1;
@@ -658,8 +659,8 @@ namespace RenroNor
                 filterCmd.GetEPACommandPayload(ref strPayload);
 
 
-                CommPacketStructure packetStructure = new CommPacketStructure(E2RCommon, Kernel);
-                packetStructure.CommandType = Convert.ToUInt32(EpaPacketType.FILTER);
+                CommPacketStruct packetStructure = new CommPacketStruct(Kernel);
+                packetStructure.CommandType = Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FILTERCmd);
                 packetStructure.PacketType = Convert.ToUInt32(EPAPacketDirections.Prepare);
                 packetStructure.PayloadData = strPayload;
                 packetStructure.Status = 1;
@@ -740,8 +741,8 @@ namespace RenroNor
                 filterCmd.GetEPACommandPayload(ref strPayload);
 
 
-                CommPacketStructure packetStructure = new CommPacketStructure(E2RCommon, Kernel);
-                packetStructure.CommandType = Convert.ToUInt32(EpaPacketType.FILTER);
+                CommPacketStruct packetStructure = new CommPacketStruct(Kernel);
+                packetStructure.CommandType = Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FILTERCmd);
                 packetStructure.PacketType = Convert.ToUInt32(EPAPacketDirections.Prepare);
                 packetStructure.PayloadData = strPayload;
                 packetStructure.Status = 1;
@@ -814,8 +815,8 @@ namespace RenroNor
                 filterCmd.GetEPACommandPayload(ref strPayload);
 
 
-                CommPacketStructure packetStructure = new CommPacketStructure(E2RCommon, Kernel);
-                packetStructure.CommandType = Convert.ToUInt32(EpaPacketType.FILTER);
+                CommPacketStruct packetStructure = new CommPacketStruct(Kernel);
+                packetStructure.CommandType = Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FILTERCmd);
                 packetStructure.PacketType = Convert.ToUInt32(EPAPacketDirections.Prepare);
                 packetStructure.PayloadData = strPayload;
                 packetStructure.Status = 1;
@@ -891,8 +892,8 @@ namespace RenroNor
                 filterCmd.GetEPACommandPayload(ref strPayload);
 
 
-                CommPacketStructure packetStructure = new CommPacketStructure(E2RCommon, Kernel);
-                packetStructure.CommandType = Convert.ToUInt32(EpaPacketType.FILTER);
+                CommPacketStruct packetStructure = new CommPacketStruct(Kernel);
+                packetStructure.CommandType = Convert.ToUInt32(EPATimpProtocol_V8.Constants.EPayloadType.FILTERCmd);
                 packetStructure.PacketType = Convert.ToUInt32(EPAPacketDirections.Prepare);
                 packetStructure.PayloadData = strPayload;
                 packetStructure.Status = 1;

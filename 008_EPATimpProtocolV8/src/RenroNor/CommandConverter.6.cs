@@ -6,13 +6,9 @@ using DataModel = DmsProtocol_V1.CKernel;
 using OEPA = EPATimpProtocol_V8;
 using DmsProtocol_V1;
 using char_t = System.Char;
-using EPPT2RoomRCommon;
-using static EPPT2RoomRCommon.EPAConstants;
-using EpaTimpProtocol;
-using Utils;
-using EPAGlobals = Utils.Globals;
-using E2RCommon = Utils.Common;
-using static Utils.Constants;
+using EPATimp2RoomR_V9;
+using static DmsProtocol_V1.Constants;
+using static RenroNor.EPPT2RoomRCommon;
 
 namespace RenroNor
 {
@@ -26,7 +22,7 @@ namespace RenroNor
 		/// <param name="vtable"> virtual table passed in</param>
 		/// <param name="commandNotSupported"> Specifies whether the command is supported in DMG or not</param>
 		/// <returns>true if DMS Command built successfully otherwise false.</returns>
-		private bool GetDMForFILTERCmd(CommPacketStructure packet, out ICmd irobj, CVTable vtable, out bool commandNotSupported)
+		private bool GetDMForFILTERCmd(CommPacketStruct packet, out ICmd irobj, CVTable vtable, out bool commandNotSupported)
 		{
 			commandNotSupported = false;
 			irobj = null;
@@ -51,7 +47,7 @@ namespace RenroNor
 					rslt = CopyEPACmdToDMCmd(eobj, ref crobj, vtable, out commandNotSupported);
 					// SuccessStatus is set even when copying fails, but irobj is assigned only on
 					// success, so callers get null with false.
-					crobj.SuccessStatus = packet.Status == (uint)ERequestStatus.Success;
+					crobj.SuccessStatus = packet.Status == 1;
 					if (rslt)
 					{
 						irobj = crobj;
@@ -65,7 +61,7 @@ namespace RenroNor
 
 					CCrossoverFilterCmd crossoverObj = new CCrossoverFilterCmd();
 					rslt = CopyEPACmdToDMCmd(eobj, ref crossoverObj, vtable, out commandNotSupported);
-					crossoverObj.SuccessStatus = packet.Status == (uint)ERequestStatus.Success;
+					crossoverObj.SuccessStatus = packet.Status == 1;
 					if (rslt)
 					{
 						irobj = crossoverObj;
@@ -77,7 +73,7 @@ namespace RenroNor
 
 					CHornFilterCmd hornObj = new CHornFilterCmd();
 					rslt = CopyEPACmdToDMCmd(eobj, ref hornObj, vtable, out commandNotSupported);
-					hornObj.SuccessStatus = packet.Status == (uint)ERequestStatus.Success;
+					hornObj.SuccessStatus = packet.Status == 1;
 					if (rslt)
 					{
 						irobj = hornObj;
@@ -90,7 +86,7 @@ namespace RenroNor
 
 					CShelvingFilterCmd shelveObj = new CShelvingFilterCmd();
 					rslt = CopyEPACmdToDMCmd(eobj, ref shelveObj, vtable, out commandNotSupported);
-					shelveObj.SuccessStatus = packet.Status == (uint)ERequestStatus.Success;
+					shelveObj.SuccessStatus = packet.Status == 1;
 					if (rslt)
 					{
 						irobj = shelveObj;
@@ -103,7 +99,7 @@ namespace RenroNor
 
 					CNotchFilterCmd notchObj = new CNotchFilterCmd();
 					rslt = CopyEPACmdToDMCmd(eobj, ref notchObj, vtable, out commandNotSupported);
-					notchObj.SuccessStatus = packet.Status == (uint)ERequestStatus.Success;
+					notchObj.SuccessStatus = packet.Status == 1;
 					if (rslt)
 					{
 						irobj = notchObj;
@@ -115,7 +111,7 @@ namespace RenroNor
 
 					CPeqFilterCmd peqObj = new CPeqFilterCmd();
 					rslt = CopyEPACmdToDMCmd(eobj, ref peqObj, vtable, out commandNotSupported);
-					peqObj.SuccessStatus = packet.Status == (uint)ERequestStatus.Success;
+					peqObj.SuccessStatus = packet.Status == 1;
 					if (rslt)
 					{
 						irobj = peqObj;
@@ -127,7 +123,7 @@ namespace RenroNor
 
 					CClearFilterCmd clearObj = new CClearFilterCmd();
 					rslt = CopyEPACmdToDMCmd(eobj, ref clearObj, vtable, out commandNotSupported);
-					clearObj.SuccessStatus = packet.Status == (uint)ERequestStatus.Success;
+					clearObj.SuccessStatus = packet.Status == 1;
 					if (rslt)
 					{
 						irobj = clearObj;

@@ -1,19 +1,10 @@
 using System;
 using RenroNor;
-using Common.DmsProtocol;
 using System.Data.SqlClient;
 using System.Security.AccessControl;
-using APIInterface;
 using System.Diagnostics;
-using Constants.AudioE;
-using Database.Keys;
-using Constants.AudioW;
-using Database.Dms.Upload;
-using DataModels.DmsProtocol;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using NetworkConnections;
-using Protocols;
 using System.Net.Sockets;
 
 namespace RenroNor
@@ -60,7 +51,7 @@ namespace RenroNor
                         break;
 
                     default:
-                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", Trace: true);
+                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", bthrow: true);
                         break;
                 }
             }
@@ -100,7 +91,7 @@ namespace RenroNor
                         break;
 
                     default:
-                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", Trace: true);
+                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", bthrow: true);
                         break;
                 }
             }
@@ -130,7 +121,7 @@ namespace RenroNor
                         break;
 
                     default:
-                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", Trace: true);
+                        E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", bthrow: true);
                         break;
                 }
             }
@@ -185,7 +176,7 @@ namespace RenroNor
                     break;
 
                 default:
-                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", Trace: true);
+                    E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, ExpandKey(key) + " not implemented", bthrow: true);
                     break;
             }
 

@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
 using EPATimpProtocol_V8;
+using DaldaVan;
+using EPADravetroProtocol_V8;
 using DmsProtocol_V1;
 
 using Common;
-using DataModels;
 using C1Logger;
+using Constants = DmsProtocol_V1.Constants;
 
 namespace RenroNor;
 
