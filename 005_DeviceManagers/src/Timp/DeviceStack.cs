@@ -62,6 +62,15 @@ namespace DeviceManagers.Timp
             ParseStack(vTable);
         }
 
+        /// <summary>True when a unit of the stack has this serial number.</summary>
+        public bool HasDevice(string serialNumber)
+        {
+            lock (_Lock)
+            {
+                return _Devices.Any(d => d.SerialNumber == serialNumber);
+            }
+        }
+
         public void Dispose()
         {
             lock (_Lock)
