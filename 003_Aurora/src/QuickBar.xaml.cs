@@ -2,11 +2,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
-using Aurora.Controls;
 using Aurora.ViewModels;
 using Aurora.Views;
 using BusinessModels.Helpers;
-using DataModels.Connections;
 
 namespace Aurora
 {

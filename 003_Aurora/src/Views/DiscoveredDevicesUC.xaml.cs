@@ -3,10 +3,8 @@ using System.Windows.Controls;
 using Aurora.Views;
 using BusinessModels;
 using BusinessModels.Helpers;
-using BusinessModels.Preferences;
 using CommonUI.Controls;
 using CommonUI.ViewModels;
-using DataModels.Discovery;
 using System.Runtime.CompilerServices;
 
 

@@ -4,14 +4,11 @@ using System.Windows.Input;
 using Aurora.Views;
 using BusinessModels;
 using BusinessModels.Helpers;
-using BusinessModels.Preferences;
 using CommonUI.Controls;
 using CommonUI.ViewModels;
-using DataModels.Discovery;
 using System.Runtime.CompilerServices;
 
 using System.Linq;
-using Aurora.Common.Extensions;
 
 namespace Aurora.Views
 {

@@ -1,13 +1,10 @@
 using System.Windows;
 using System.Windows.Controls;
-using Aurora.Common.Events;
 using Aurora.Helpers;
 using BusinessModels;
-using BusinessModels.Module;
 using CommonUI.Controls;
 using CommonUI.Helpers;
 using CommonUI.ViewModels;
-using DataModels.Events;
 
 namespace Aurora.Views
 {

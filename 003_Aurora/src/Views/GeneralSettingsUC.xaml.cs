@@ -1,10 +1,6 @@
 using System.Xml.Serialization;
-using Aurora.Common.Controls;
 using BusinessModels;
-using BusinessModels.Preferences;
-using Aurora.Common.Data;
 using BusinessModels.Helpers;
-using DataModels.Preferences;
 
 namespace Aurora.Views
 {

@@ -1,4 +1,3 @@
-using CommonUI.DataTypes;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using System.Windows;
