@@ -32,16 +32,16 @@ namespace Aurora.ViewModels
         {
             switch (language)
             {
-                case ELanguage.JP: return CultureInfo.GetCultureInfo("ja-jp");
-                case ELanguage.CHS: return CultureInfo.GetCultureInfo("zh-Hans");
-                case ELanguage.FR: return CultureInfo.GetCultureInfo("fr-FR");
+                case ELanguage.Japanese: return CultureInfo.GetCultureInfo("ja-jp");
+                case ELanguage.Chinese: return CultureInfo.GetCultureInfo("zh-Hans");
+                case ELanguage.French: return CultureInfo.GetCultureInfo("fr-FR");
                 // German maps to de-LI, and CultureInfoToELanguage matches that same name; change
                 // both together or DE will round-trip to EN.
-                case ELanguage.DE: return CultureInfo.GetCultureInfo("de-LI");
-                case ELanguage.KO: return CultureInfo.GetCultureInfo("ko-KR");
-                case ELanguage.RU: return CultureInfo.GetCultureInfo("ru-RU");
-                case ELanguage.ES: return CultureInfo.GetCultureInfo("es-ES");
-                case ELanguage.AR: return CultureInfo.GetCultureInfo("ar-AE");
+                case ELanguage.German: return CultureInfo.GetCultureInfo("de-LI");
+                case ELanguage.Korean: return CultureInfo.GetCultureInfo("ko-KR");
+                case ELanguage.Russian: return CultureInfo.GetCultureInfo("ru-RU");
+                case ELanguage.Spanish: return CultureInfo.GetCultureInfo("es-ES");
+                case ELanguage.Arabic: return CultureInfo.GetCultureInfo("ar-AE");
             }
 
             return CultureInfo.GetCultureInfo("en-US");
@@ -57,31 +57,31 @@ namespace Aurora.ViewModels
             {
                 // GetCultureInfo("ja-jp") reports its Name as "ja-JP", so this case still matches
                 // the culture built above.
-                case "ja-JP": return ELanguage.JP;
-                case "zh-Hans": return ELanguage.CHS;
-                case "fr-FR": return ELanguage.FR;
-                case "de-LI": return ELanguage.DE;
-                case "ko-KR": return ELanguage.KO;
-                case "ru-RU": return ELanguage.RU;
-                case "es-ES": return ELanguage.ES;
-                case "ar-AE": return ELanguage.AR;
+                case "ja-JP": return ELanguage.Japanese;
+                case "zh-Hans": return ELanguage.Chinese;
+                case "fr-FR": return ELanguage.French;
+                case "de-LI": return ELanguage.German;
+                case "ko-KR": return ELanguage.Korean;
+                case "ru-RU": return ELanguage.Russian;
+                case "es-ES": return ELanguage.Spanish;
+                case "ar-AE": return ELanguage.Arabic;
             }
 
-            return ELanguage.EN;
+            return ELanguage.English;
         }
 
         private string ELanguageToLocalizedString(ELanguage language)
         {
             switch (language)
             {
-                case ELanguage.CHS: return Resources.ChineseLocalization;
-                case ELanguage.JP: return Resources.JapaneseLocalization;
-                case ELanguage.FR: return Resources.FrenchLocalization;
-                case ELanguage.ES: return Resources.SpanishLocalization;
-                case ELanguage.DE: return Resources.GermanLocalization;
-                case ELanguage.KO: return Resources.KoreanLocalization;
-                case ELanguage.RU: return Resources.RussianLocalization;
-                case ELanguage.AR: return Resources.ArabicLocalization;
+                case ELanguage.Chinese: return Resources.ChineseLocalization;
+                case ELanguage.Japanese: return Resources.JapaneseLocalization;
+                case ELanguage.French: return Resources.FrenchLocalization;
+                case ELanguage.Spanish: return Resources.SpanishLocalization;
+                case ELanguage.German: return Resources.GermanLocalization;
+                case ELanguage.Korean: return Resources.KoreanLocalization;
+                case ELanguage.Russian: return Resources.RussianLocalization;
+                case ELanguage.Arabic: return Resources.ArabicLocalization;
             }
 
             return Resources.EnglishLocalization;
@@ -93,16 +93,16 @@ namespace Aurora.ViewModels
         /// </summary>
         private ELanguage LocalizedStringToELanguage(string localizedString)
         {
-            if (Resources.ChineseLocalization == localizedString) return ELanguage.CHS;
-            if (Resources.JapaneseLocalization == localizedString) return ELanguage.JP;
-            if (Resources.FrenchLocalization == localizedString) return ELanguage.FR;
-            if (Resources.SpanishLocalization == localizedString) return ELanguage.ES;
-            if (Resources.GermanLocalization == localizedString) return ELanguage.DE;
-            if (Resources.KoreanLocalization == localizedString) return ELanguage.KO;
-            if (Resources.RussianLocalization == localizedString) return ELanguage.RU;
-            if (Resources.ArabicLocalization == localizedString) return ELanguage.AR;
+            if (Resources.ChineseLocalization == localizedString) return ELanguage.Chinese;
+            if (Resources.JapaneseLocalization == localizedString) return ELanguage.Japanese;
+            if (Resources.FrenchLocalization == localizedString) return ELanguage.French;
+            if (Resources.SpanishLocalization == localizedString) return ELanguage.Spanish;
+            if (Resources.GermanLocalization == localizedString) return ELanguage.German;
+            if (Resources.KoreanLocalization == localizedString) return ELanguage.Korean;
+            if (Resources.RussianLocalization == localizedString) return ELanguage.Russian;
+            if (Resources.ArabicLocalization == localizedString) return ELanguage.Arabic;
 
-            return ELanguage.EN;
+            return ELanguage.English;
         }
 
         /// <summary>

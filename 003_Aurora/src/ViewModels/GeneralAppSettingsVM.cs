@@ -103,7 +103,7 @@ namespace Aurora.ViewModels
             ELanguage activeLanguage =
                 (ELanguage)EnumDescription.ValueOf(typeof(ELanguage), Settings.Default.ActiveLanguage);
 
-            if (activeLanguage == ELanguage.Undefined)
+            if (activeLanguage == ELanguage.Unkwnown)
             {
                 // If the OS culture matches a supported language, it is used and saved. Otherwise
                 // the code falls back to English, which must exist in ELanguage.
@@ -364,7 +364,7 @@ namespace Aurora.ViewModels
                     cultureHelpers = new List<CultureHelper>();
                     foreach (ELanguage language in Enum.GetValues(typeof(ELanguage)))
                     {
-                        if (language != ELanguage.Undefined)
+                        if (language != ELanguage.Unkwnown)
                         {
                             cultureHelpers.Add(new CultureHelper(language));
                         }
