@@ -67,6 +67,11 @@ namespace Aurora
                         case EDeviceTypes.TypeInterfaceBox: { return EProduct.AVOIP; }
                         case EDeviceTypes.TypeDSP: { return EProduct.Dante_DSP; }
                         case EDeviceTypes.TypeGCC: { return EProduct.GCC; }
+                        case EDeviceTypes.Timp: { return EProduct.CP2; }
+                        case EDeviceTypes.Huddle: { return EProduct.Huddle; }
+                        case EDeviceTypes.Zalviro: { return EProduct.Zalviro; }
+                        case EDeviceTypes.Kanab: { return EProduct.Kanab; }
+                        case EDeviceTypes.BMA360Dante: { return EProduct.BMA360Dante; }
                         default: { return EProduct.None; }
                     }
                 }

@@ -124,7 +124,7 @@ namespace Aurora.ViewModels
                 // The name comes from a freshly built NewDocFileVM with no dialog shown, so the
                 // project gets whatever default FileName that view model holds.
                 NewDocFileVM fileNameVM = new NewDocFileVM(this);
-                MainVM.CreateNewProject(EProduct.Timp, fileNameVM.FileName);
+                MainVM.CreateNewProject(EProduct.CP2, fileNameVM.FileName);
             }
         }
 
