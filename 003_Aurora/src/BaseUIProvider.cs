@@ -2,7 +2,7 @@ using C1Logger;
 using Common;
 using Common.Helpers;
 using CommonUI;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Properties;
@@ -891,7 +891,7 @@ namespace Aurora
                                 isOpen = value;
                             }
                         }
-                        else if (SelectedUIItem.ParrentItem == ParrentItem.AppConfigWindow)
+                        else if (SelectedUIItem.ParrentItem == ParrentItem.ConfigureWindow)
                         {
 
                             if (!Settings.Default.ConfigWindowTips)

@@ -1,7 +1,7 @@
 using C1Logger;
 using CommonUI;
 using CommonUI.Collections;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.ViewModels;
 using CommonUI.Views;

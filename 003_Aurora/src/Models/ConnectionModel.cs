@@ -5,7 +5,7 @@ namespace Aurora.Models
     using BusinessModels;
     using CommonUI;
     using CommonUI.Collections;
-    using CommonUI.Enumerations;
+    using static CommonUI.Enumerations;
     using CommonUI.Helpers;
     using CommonUI.Models;
     using Common;

@@ -12,7 +12,7 @@ namespace Aurora.ViewModels
   using BusinessModels;
   using CommonUI;
   using CommonUI.Collections;
-  using CommonUI.Enumerations;
+  using static CommonUI.Enumerations;
   using CommonUI.Helpers;
   using CommonUI.Models;
   using CommonUI.Properties;

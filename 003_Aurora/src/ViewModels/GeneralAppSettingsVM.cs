@@ -2,13 +2,12 @@
 
 using C1Logger;
 using CommonUI;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Properties;
 using CommonUI.Themes;
 using Common;
-using Common.Attributes;
 using Common.Helpers;
 using Microsoft.Win32;
 using System;

@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using Common;
 using Common.Helpers;
 using C1Logger;
-using Common.Attributes;
 using Common.Web;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
