@@ -2,13 +2,12 @@
 
 using C1Logger;
 using CommonUI;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Properties;
 using CommonUI.Themes;
 using Common;
-using Common.Attributes;
 using Common.Helpers;
 using Microsoft.Win32;
 using System;
@@ -103,7 +102,7 @@ namespace Aurora.ViewModels
             ELanguage activeLanguage =
                 (ELanguage)EnumDescription.ValueOf(typeof(ELanguage), Settings.Default.ActiveLanguage);
 
-            if (activeLanguage == ELanguage.Undefined)
+            if (activeLanguage == ELanguage.Unkwnown)
             {
                 // If the OS culture matches a supported language, it is used and saved. Otherwise
                 // the code falls back to English, which must exist in ELanguage.
@@ -364,7 +363,7 @@ namespace Aurora.ViewModels
                     cultureHelpers = new List<CultureHelper>();
                     foreach (ELanguage language in Enum.GetValues(typeof(ELanguage)))
                     {
-                        if (language != ELanguage.Undefined)
+                        if (language != ELanguage.Unkwnown)
                         {
                             cultureHelpers.Add(new CultureHelper(language));
                         }
