@@ -14,7 +14,7 @@ namespace DmsProtocol_V1
     /// values, each property has its _PropertyID, and the object writes itself as XML (keeping
     /// unknown attributes and nodes) and as a binary payload.
     /// </summary>
-    public partial class CStackSettings : IRRoomRObj, IRBaseObj, INotifyPropertyChanged, IDisposable
+    public partial class CStackSettings : IRRoomRObj, IRBaseObj, INotifyPropertyChanged, IDisposable, IStackSettings
     {
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
         struct SStackSettings

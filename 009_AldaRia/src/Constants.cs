@@ -2223,6 +2223,9 @@ namespace DmsProtocol_V1
 
         public enum EDevice { Unknown = 0, Timp012, Timp120, Timp128, Timp128D, Timp128SR, Timp128SRD, Timp128T, Timp128TD, Timp128V, Timp128VD, Timp128VT, Timp128VTD, Timp48T, Timp48V, Timp48VT, Timp48VTD }
 
+        /// <summary>Kinds of channel object a device holds (KernelManager counts them per device).</summary>
+        public enum EObject { Unknown = 0, Microphone, StndMicrophone, SpeakerOutput, Output, Fader, GPIO, ProcBlock, USBReceive, USBTransmit, DanteIn, DanteOut, SpdifIn, SPDIFOut, VOIPRx, VOIPTx, VoipCaller, VirtualRef }
+
         public enum ECommonPayloadTypes : ushort { String = 1, Data }
 
         public enum ECommonPayloadSubType : ushort { StringValue = 1 }

@@ -3,7 +3,6 @@ using Common;
 using static Common.Constants;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using DmsProtocol_V1.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using DmsProtocol_V1;
-using DmsProtocol_V1.Interfaces;
 using Common;
 using BusinessModels.Helpers;
 using static DmsProtocol_V1.Constants;

@@ -358,7 +358,7 @@ namespace BusinessModels
                         connectorCount++;
                     }
 
-                    if (cp2Device is DmsProtocol_V1.Interfaces.IHaveVoipProps)
+                    if (cp2Device is DmsProtocol_V1.IHaveVoipProps)
                     {
                         connectorCount++;
                     }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
-using DmsProtocol_V1.Interfaces;
 
 namespace BusinessModels.Helpers
 {

@@ -1,0 +1,8 @@
+namespace DmsProtocol_V1
+{
+    /// <summary>Device properties of a Kanab device.</summary>
+    public class CKanabDeviceProps : CBaseDeviceProps
+    {
+        public override Constants.EDataType DataType { get { return Constants.EDataType.KANAB_DEVICE_PROPS; } }
+    }
+}
