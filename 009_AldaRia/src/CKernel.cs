@@ -1218,6 +1218,13 @@ namespace DmsProtocol_V1
                 _StackSettingsObj = value;
             }
         }
+
+        /// <summary>The stack settings, as callers name them (StackSettingsObj).</summary>
+        public CStackSettings StackSettings
+        {
+            get { return StackSettingsObj; }
+            set { StackSettingsObj = value; }
+        }
         #endregion
 
         #region ControllerAllocationObjArray

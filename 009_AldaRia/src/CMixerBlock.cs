@@ -30,6 +30,8 @@ namespace DmsProtocol_V1
         protected List<XElement> _UnknownNodes = new List<XElement>() { };
         protected List<XAttribute> _UnknownAttributes = new List<XAttribute>() { };
         protected bool _SendNotification = true;
+        private CMixerBlockConnector[] _LeftMixerBlockConnector = new CMixerBlockConnector[0];
+        private CMixerBlockConnector[] _RightMixerBlockConnector = new CMixerBlockConnector[0];
 
         public CMixerBlock()
         {
@@ -107,6 +109,23 @@ namespace DmsProtocol_V1
                     OnPropertyChanged("ModelID");}
         }
 
+        /// <summary>Connectors on the left side of the block in the flow view.</summary>
+        public CMixerBlockConnector[] LeftMixerBlockConnector
+        {
+            get { return _LeftMixerBlockConnector; }
+            set { _LeftMixerBlockConnector = value ?? new CMixerBlockConnector[0];
+                if (_SendNotification)
+                    OnPropertyChanged("LeftMixerBlockConnector");}
+        }
+
+        /// <summary>Connectors on the right side of the block in the flow view.</summary>
+        public CMixerBlockConnector[] RightMixerBlockConnector
+        {
+            get { return _RightMixerBlockConnector; }
+            set { _RightMixerBlockConnector = value ?? new CMixerBlockConnector[0];
+                if (_SendNotification)
+                    OnPropertyChanged("RightMixerBlockConnector");}
+        }
 
         /// <summary>The object's index among its siblings, which is its ID.</summary>
         public uint ObjectIndex { get { return ID; } set { ID = value; } }
