@@ -62,6 +62,14 @@ namespace DeviceManagers.Timp
             ParseStack(vTable);
         }
 
+        public bool HasDevice(string serialNumber)
+        {
+            lock (_Lock)
+            {
+                return _Devices.Any(d => d.SerialNumber == serialNumber);
+            }
+        }
+
         public void Dispose()
         {
             lock (_Lock)
