@@ -308,6 +308,12 @@ namespace DmsProtocol_V1
             return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }
 
+        /// <summary>Names of the properties that say which object this is (its index and addresses).</summary>
+        public virtual string[] GetIdentifiers()
+        {
+            return new[] { "ID", "LocationID", "RoomLocationID" };
+        }
+
         /// <summary>Copies every value of another object of the same kind; children are copied in depth.</summary>
         public virtual void SetValues(CBaseObject other)
         {

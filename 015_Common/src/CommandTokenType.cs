@@ -10,7 +10,7 @@ namespace Common
 		EMPTY,
 		WORD,
 		Message,
-		PLACEHOLD6,
+		CmdToken_Cmd_CMatrixSetCrosspointCmd,
 		TOKEN_TYPE_COMMAND,
 		TOKEN_TYPE_OBJECT,
 		TOKEN_TYPE_PROPERTY,

@@ -30,6 +30,9 @@ namespace Common
 		VideoBlank,
 		VideoEDIDLoad,
 		DeviceControlPass,
-		DeviceControlFollow
+		DeviceControlFollow,
+		OnOff,
+		Swap,
+		Toggle
 	}
 }

@@ -220,8 +220,8 @@ namespace CommonUI.Models
 
             switch (macroCmdInfo.CommandId)
             {
-                case CommandId.CSetValueCmd:
-                    // Crosspoint set tokens arrive as CSetValueCmd but are built as crosspoint
+                case CommandId.eSet:
+                    // Crosspoint set tokens arrive as eSet but are built as crosspoint
                     // commands.
                     if (macroCmdInfo.CommandTokenType == CommandTokenType.CmdToken_Cmd_CMatrixSetCrosspointCmd)
                         command = GetAddCrossPointCmdCommand(macroCmdInfo, configRoomLocationID, commandIndex);
@@ -238,9 +238,9 @@ namespace CommonUI.Models
                                 case FilterTypes.Swap:
                                 case FilterTypes.Toggle:
                                     break;
-                                case FilterTypes.High:
-                                case FilterTypes.Low:
-                                case FilterTypes.Both:
+                                case FilterTypes.HighPass:
+                                case FilterTypes.LowPass:
+                                case FilterTypes.LowOrHighPass:
                                     command = GetCPassFilterCmdCommand(configRoomLocationID, macroCmdInfo, commandIndex, groupname);
                                     break;
                                 case FilterTypes.Peq:
@@ -265,21 +265,21 @@ namespace CommonUI.Models
                         command = GetCSetValueCmdCommand(configRoomLocationID, macroCmdInfo.CLocationID, cLocationID, macroCmdInfo.PropertyId, macroCmdInfo.ObjectData, commandIndex, groupname);
                     }
                     break;
-                case CommandId.CDeleteRouteCrossPointCmd:
+                case CommandId.DELETE_ROUTE:
                     command = GetCDeleteRouteCrossPointCmdCommand(macroCmdInfo, commandIndex);
                     break;
-                case CommandId.CSetRelativeValueCmd:
+                case CommandId.SET_RELATIVE:
                     command = GetCSetRelativeValueCmdCommand(configRoomLocationID, macroCmdInfo.CLocationID, cLocationID, macroCmdInfo.PropertyId, macroCmdInfo.ObjectData, commandIndex, groupname);
                     break;
-                case CommandId.CMacroDelayCmd:
+                case CommandId.WAIT:
                     // Seconds are sent as a whole-number CMacroDelaySecCmd; any other unit is sent
                     // as a decimal CMacroDelayCmd.
-                    if (macroCmdInfo.TimeDelayUnits == TimeDelayUnits.Second)
+                    if (macroCmdInfo.TimeDelayUnits == TimeDelayUnits.Seconds)
                         command = GetWaitDelaySeCmdCommand(macroCmdInfo, commandIndex);
                     else
                         command = GetWaitDelayCmdCommand(macroCmdInfo, commandIndex);
                     break;
-                case CommandId.CRunCmd:
+                case CommandId.RUN_MACRO:
                     command = GetCRunCommand(macroCmdInfo, commandIndex);
                     break;
             }

@@ -14,7 +14,6 @@ using CommonUI.Helpers;
 using MacroCommand;
 using MacroCommand.CommandComponents;
 using MacroCommand.Interfaces;
-using MacroCommand.Parser;
 
 using CommonUI.BussinessLogic;
 using static CommonUI.Enumerations;
@@ -22,6 +21,7 @@ using System.Globalization;
 using DmsProtocol_V1;
 using Common;
 using BusinessModels;
+using ViewModelSupport;
 
 #endregion
 

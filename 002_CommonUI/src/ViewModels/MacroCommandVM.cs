@@ -5,8 +5,6 @@ using CommonUI.Models;
 using DmsProtocol_V1;
 using MacroCommand;
 using MacroCommand.CommandComponents;
-using MacroCommand.Exceptions;
-using MacroCommand.GuideMe;
 using MacroCommand.Interfaces;
 using MacroCommand.SuggestionsHelper;
 using System;
@@ -16,8 +14,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Xml.Linq;
-using XmlDocHelper = CommonUI.Helpers.XmlDocHelper;
-using ModernBrushes = CommonUI.Helpers.ModernBrushes;
 
 namespace CommonUI.ViewModels
 {
@@ -403,8 +399,8 @@ namespace CommonUI.ViewModels
 
             switch (macroCmdInfo.CommandId)
             {
-                case CommandId.Set:
-                    if (macroCmdInfo.CommandTokenType == CommandTokenType.ROUTE)
+                case CommandId.eSet:
+                    if (macroCmdInfo.CommandTokenType == CommandTokenType.CmdToken_Cmd_CMatrixSetCrosspointCmd)
                     {
                         command = GetAddCrossPointCmdCommand(macroCmdInfo, configRoomLocationID, commandIndex);
                     }
@@ -414,17 +410,17 @@ namespace CommonUI.ViewModels
                             macroCmdInfo.PropertyId, macroCmdInfo.ObjectData, commandIndex, groupName);
                     }
                     break;
-                case CommandId.Delete:
+                case CommandId.DELETE_ROUTE:
                     command = GetCDeleteRouteCrossPointCmdCommand(macroCmdInfo, commandIndex);
                     break;
-                case CommandId.SetRelative:
+                case CommandId.SET_RELATIVE:
                     command = GetCSetRelativeValueCmdCommand(configRoomLocationID, macroCmdInfo.CLocationID, channelLocationID,
                             macroCmdInfo.PropertyId, macroCmdInfo.ObjectData, commandIndex, groupName);
                     break;
-                case CommandId.Wait:
+                case CommandId.WAIT:
                     // Seconds use a ushort delay, where Convert.ToUInt16 throws OverflowException
                     // outside 0 to 65535. Other units use a decimal delay.
-                    if (macroCmdInfo.TimeDelayUnits == TimeDelayUnits.SECONDS)
+                    if (macroCmdInfo.TimeDelayUnits == TimeDelayUnits.Seconds)
                     {
                         command = GetWaitDelaySeCmdCommand(macroCmdInfo, commandIndex);
                     }
@@ -434,7 +430,7 @@ namespace CommonUI.ViewModels
                         command = GetWaitDelayCmdCommand(macroCmdInfo, commandIndex);
                     }
                     break;
-                case CommandId.Run:
+                case CommandId.RUN_MACRO:
                     command = GetCRunCommand(macroCmdInfo, commandIndex);
                     break;
                 default:

@@ -3,7 +3,6 @@ using CommonUI.Models;
 using CommonUI.ViewModels;
 using CommonUI.Views;
 using DmsProtocol_V1;
-using MacroCommand.Exceptions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

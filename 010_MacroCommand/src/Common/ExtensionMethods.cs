@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 
@@ -16,6 +17,19 @@ namespace Common
 		public static EAllocateResource DataTypeToAllocateType(EDataType dataType)
 		{
 			return Enum.TryParse(dataType.ToString(), out EAllocateResource allocateType) ? allocateType : default;
+		}
+
+		/// <summary>
+		/// Copies the named public properties of source onto target; with no names, the target's
+		/// identifiers (CBaseObject.GetIdentifiers), so target keeps source's index and addresses.
+		/// </summary>
+		public static void CopyPropertiesTo(this object source, object target, IEnumerable<string> propertyNames = null)
+		{
+			foreach (string name in propertyNames ?? ((CBaseObject)target).GetIdentifiers())
+			{
+				PropertyInfo property = target.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+				property.SetValue(target, source.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance).GetValue(source));
+			}
 		}
 	}
 }

@@ -55,6 +55,8 @@ public class GenericIntergalTypeLeaf<T> : BaseLeaf, ICmdViewModel, ISetPropertyV
 
     public uint PropertyID { get; }
 
+    public Type ValueType => typeof(T);
+
     /// <summary>
     /// Converts the value to T (InvalidCastException or FormatException when it cannot be). A
     /// numeric leaf throws ArgumentOutOfRangeException for a value outside Min..Max.

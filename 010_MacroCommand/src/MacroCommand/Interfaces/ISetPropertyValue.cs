@@ -6,5 +6,8 @@ namespace MacroCommand.Interfaces
 	public interface ISetPropertyValue
 	{
 		void SetValue(object value);
+
+		/// <summary>The type of the value, which picks the editor that shows it.</summary>
+		System.Type ValueType { get; }
 	}
 }

@@ -19,7 +19,7 @@ namespace MacroCommand.Tokens
 			TokenMode = CommandTokenType.WORD;
 			CommandId = CommandId.ROUTE;
 			// Construction alone changes MacroInfo.CommandTokenType.
-			Processor.MacroInfo.CommandTokenType = CommandTokenType.PLACEHOLD6;
+			Processor.MacroInfo.CommandTokenType = CommandTokenType.CmdToken_Cmd_CMatrixSetCrosspointCmd;
 		}
 
 		internal RouteIdToken RouteId => this.ChildToken as RouteIdToken;
