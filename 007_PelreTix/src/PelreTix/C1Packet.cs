@@ -626,7 +626,6 @@ namespace PelreTix
 
         public static bool ZippedXmlToObject(string pathToZippedFile, out object obj)
         {
-            bool result = true;
             obj = null;
             string path = Path.Combine(Path.GetTempPath(), "Temp.xml");
 
@@ -656,7 +655,16 @@ namespace PelreTix
             zf.IsStreamOwner = true;
             zf.Close();
 
-            XDocument xdoc = XDocument.Load(path);
+            return SavedXmlRootToObject(XDocument.Load(path), out obj);
+        }
+
+        /// <summary>
+        /// The object under the Root element of a saved document (zip or tar form).
+        /// </summary>
+        private static bool SavedXmlRootToObject(XDocument xdoc, out object obj)
+        {
+            bool result = true;
+            obj = null;
             XElement root = xdoc.FirstNode as XElement;
 
             if (root.Name.LocalName == "Root")
@@ -732,7 +740,6 @@ namespace PelreTix
         /// </summary>
         public static bool TarredXmlToObject(string pathToTarredFile, out object obj)
         {
-            bool result = true;
             obj = null;
             MemoryStream xmlStream = new MemoryStream();
 
@@ -746,33 +753,7 @@ namespace PelreTix
             }
             xmlStream.Position = 0;
 
-            XDocument xdoc = XDocument.Load(xmlStream);
-            XElement root = xdoc.FirstNode as XElement;
-
-            if (root.Name.LocalName == "Root")
-            {
-                XElement elem = root.FirstNode as XElement;
-                obj = GetObjectFromElementName(elem.Name.LocalName);
-                elem = elem.FirstNode as XElement;
-
-                dynamic fromXmlObj = obj;
-                if (fromXmlObj != null)
-                {
-                    if (!fromXmlObj.FromXml(elem))
-                    {
-                        result = false;
-                    }
-                }
-                else
-                {
-                    result = false;
-                }
-            }
-            else
-            {
-                result = false;
-            }
-            return result;
+            return SavedXmlRootToObject(XDocument.Load(xmlStream), out obj);
         }
 
         public static bool ZippedXmlToObject(byte[] array, out object obj, out int version)
