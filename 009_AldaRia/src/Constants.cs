@@ -24,6 +24,10 @@ namespace DmsProtocol_V1
             UInt_64 = 8,
             BinaryBlob = 9,
             Boolean = 10,
+            // The value-type codes as the device translators name them (text, numbers, flag;
+            // CUSTOM the binary blob, which has no text form).
+            NONE = UTF8_String, UINT_8 = UInt_8, INT_16 = Int_16, INT_32 = Int_32, FLOAT_32 = Decimal, INT_64 = Int_64,
+            UINT_16 = UInt_16, UINT_32 = UInt_32, UINT_64 = UInt_64, CUSTOM = BinaryBlob, BOOLEAN = Boolean,
             // Object types with the codes the data model gives them (group types, location
             // nodes and payloads, e.g. 1005 for microphones); names that callers spell
             // differently for one type share its code.
@@ -244,7 +248,6 @@ namespace DmsProtocol_V1
             BMAProps,
             BMA_MIC,
             BOARD_OUTPUTTYPEH,
-            BOOLEAN,
             BaffledBoundaryInput,
             BafflelessBoundaryInput,
             Balkendrehung,
@@ -362,7 +365,6 @@ namespace DmsProtocol_V1
             CTimp48VDeviceProps,
             CTimp48VTDDeviceProps,
             CTimp48VTDeviceProps,
-            CUSTOM,
             CUSTOM_REFERENCE,
             CUStarChannel,
             CUStarOutput,
@@ -858,7 +860,6 @@ namespace DmsProtocol_V1
             Event,
             FADER,
             FLOAT,
-            FLOAT_32,
             FMW_BW,
             FMW_LO,
             FMW_RELAY1,
@@ -927,9 +928,6 @@ namespace DmsProtocol_V1
             INT16,
             INT32,
             INT64,
-            INT_16,
-            INT_32,
-            INT_64,
             IP3_RELAY2,
             IP3_RELAY3,
             IQ_ALARM_RELAY3,
@@ -1032,7 +1030,6 @@ namespace DmsProtocol_V1
             NC_WB_BIDIRECTIONAL_VOIP_OUTPUT,
             NMT_DVBT2_PLP0,
             NMT_DVBT2_PLP1,
-            NONE,
             NONE_Unset_0,
             NUMERIC_AIO_ID,
             NUMERIC_AUDIO_INPUT_ID,
@@ -1347,10 +1344,6 @@ namespace DmsProtocol_V1
             U64,
             U8,
             UCIAudioInput,
-            UINT_16,
-            UINT_32,
-            UINT_64,
-            UINT_8,
             UInt16,
             UInt32,
             UInt64,

@@ -376,7 +376,7 @@ namespace DeviceManagers.BMA360Dante
         }
 
         #region HELPER METHODS
-        public static object GetValueFromString(string val, byte propertyTypeId)
+        public static object GetValueFromString(string val, byte propertyTypeId = (byte)Constants.EDataType.NONE)
         {
             val = val.Trim();
             // Every "0x" is removed before the value is parsed, so hex-looking text is then read
