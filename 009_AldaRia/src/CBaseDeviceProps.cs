@@ -10,6 +10,7 @@ namespace DmsProtocol_V1
     public abstract class CBaseDeviceProps : CBaseObject, IDeviceProps, IGeneralDeviceProps
     {
         private int _DID;
+        private uint _ObjectID;
         private string _Name = string.Empty;
         private string _SerialNumber = string.Empty;
         private string _HostName = string.Empty;
@@ -40,6 +41,7 @@ namespace DmsProtocol_V1
         public static uint SerialNumberMax { get { return 256; } }
         public static uint VersionPropertyID { get { return 166; } }
         public static uint DIDPropertyID { get { return 247; } }
+        public static uint ObjectIDPropertyID { get { return 143; } }
         public static uint LocateTimeoutPropertyID { get { return 258; } }
         public static int LocateTimeoutMin { get { return 0; } }
         public static int LocateTimeoutMax { get { return 255; } }
@@ -55,6 +57,13 @@ namespace DmsProtocol_V1
         {
             get { return _DID; }
             set { SetProperty(ref _DID, value); }
+        }
+
+        /// <summary>The device's identifier among the devices of its model (the ObjectID of its location node).</summary>
+        public uint ObjectID
+        {
+            get { return _ObjectID; }
+            set { SetProperty(ref _ObjectID, value); }
         }
 
         public string Name

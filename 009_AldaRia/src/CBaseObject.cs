@@ -198,6 +198,7 @@ namespace DmsProtocol_V1
         public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public bool SetObject(CLocationID locationid, object obj) { return SetLocalObject(locationid, obj); }
 
         /// <summary>This object when the address is its device or room address, else the child it names.</summary>
         public virtual object GetLocalObject(CLocationID locationid)
@@ -277,6 +278,8 @@ namespace DmsProtocol_V1
         }
 
         public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public bool SetStackValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetStackValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 
         public object GetObjectProperty(string name)

@@ -22,6 +22,9 @@ namespace DmsProtocol_V1
         private CProcBlock[] _ProcBlocks = new CProcBlock[0];
         private CGPIOPin[] _GPIOPin = new CGPIOPin[0];
         private CVirtualReference[] _VirtualReferences = new CVirtualReference[0];
+        private CUsbReceive[] _UsbReceives = new CUsbReceive[0];
+        private CUsbTransmit[] _UsbTransmits = new CUsbTransmit[0];
+        private CCameraProps _CameraProps = null;
         private CZalviroVoipProps _ZalviroVoipProps = null;
         private CDanteProps _ZalviroDanteProps = null;
 
@@ -97,6 +100,25 @@ namespace DmsProtocol_V1
         {
             get { return _VirtualReferences; }
             set { SetProperty(ref _VirtualReferences, value); }
+        }
+
+        public CUsbReceive[] UsbReceives
+        {
+            get { return _UsbReceives; }
+            set { SetProperty(ref _UsbReceives, value); }
+        }
+
+        public CUsbTransmit[] UsbTransmits
+        {
+            get { return _UsbTransmits; }
+            set { SetProperty(ref _UsbTransmits, value); }
+        }
+
+        /// <summary>Camera properties; null on a device without a camera.</summary>
+        public CCameraProps CameraProps
+        {
+            get { return _CameraProps; }
+            set { SetProperty(ref _CameraProps, value); }
         }
 
         public CZalviroVoipProps ZalviroVoipProps
@@ -274,33 +296,15 @@ namespace DmsProtocol_V1
 
     }
     /// <summary>
-    /// The properties of a Timp128SR device: its channels (standard microphones, outputs, processing
-    /// blocks, faders, USB receives and transmits), virtual references and camera.
+    /// The properties of a Timp128SR device: a CP2 device whose inputs are standard microphones,
+    /// with its outputs.
     /// </summary>
-    public class CTimp128SRDeviceProps : CBaseDeviceProps, ISupportCamera, IDeviceNameProps
+    public class CTimp128SRDeviceProps : CCP2DeviceProps, ISupportCamera
     {
-        private CCameraProps _CameraProps = null;
-        private CVirtualReference[] _VirtualReferences = new CVirtualReference[0];
         private CStandardMicrophone[] _StandardMicrophones = new CStandardMicrophone[0];
         private COutput[] _Outputs = new COutput[0];
-        private CProcBlock[] _ProcBlocks = new CProcBlock[0];
-        private CFader[] _Faders = new CFader[0];
-        private CUsbReceive[] _UsbReceives = new CUsbReceive[0];
-        private CUsbTransmit[] _UsbTransmits = new CUsbTransmit[0];
 
         public override Constants.EDataType DataType { get { return Constants.EDataType.Timp128SR; } }
-
-        public CCameraProps CameraProps
-        {
-            get { return _CameraProps; }
-            set { SetProperty(ref _CameraProps, value); }
-        }
-
-        public CVirtualReference[] VirtualReferences
-        {
-            get { return _VirtualReferences; }
-            set { SetProperty(ref _VirtualReferences, value); }
-        }
 
         public CStandardMicrophone[] StandardMicrophones
         {
@@ -312,30 +316,6 @@ namespace DmsProtocol_V1
         {
             get { return _Outputs; }
             set { SetProperty(ref _Outputs, value); }
-        }
-
-        public CProcBlock[] ProcBlocks
-        {
-            get { return _ProcBlocks; }
-            set { SetProperty(ref _ProcBlocks, value); }
-        }
-
-        public CFader[] Faders
-        {
-            get { return _Faders; }
-            set { SetProperty(ref _Faders, value); }
-        }
-
-        public CUsbReceive[] UsbReceives
-        {
-            get { return _UsbReceives; }
-            set { SetProperty(ref _UsbReceives, value); }
-        }
-
-        public CUsbTransmit[] UsbTransmits
-        {
-            get { return _UsbTransmits; }
-            set { SetProperty(ref _UsbTransmits, value); }
         }
 
     }

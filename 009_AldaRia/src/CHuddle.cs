@@ -446,7 +446,7 @@ namespace DmsProtocol_V1
 
 		
 		//******methods******//
-		protected void SetLocationID(ref object obj)
+		public void SetLocationID(ref object obj)
 		{
 			// The path has exactly one node: the unit's own ObjectID with type 60021u. Every child
 			// handed out by this class is addressed one level below the unit, never deeper.

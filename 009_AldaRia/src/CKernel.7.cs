@@ -575,6 +575,12 @@ namespace DmsProtocol_V1
                     kernelNode.Add(dialog360MicDeviceProps);
                 }
 
+                success = this.DeviceProperties.ToXml(ref kernelNode, "DeviceProperties");
+                if (!success)
+                {
+                    return success;
+                }
+
                 // Unknown child elements go after every known section, so they always end up as
                 // the last children of kernelNode.
                 foreach (var node in _UnknownNodes)

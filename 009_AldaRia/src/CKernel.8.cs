@@ -1533,6 +1533,14 @@ namespace DmsProtocol_V1
                       }
                      break;
 
+                    case "DeviceProperties_DeviceProperties":
+                     ret = DeviceProperties.FromXml(xe, "", isCopy, sendNotifications);
+                     if (ret == false)
+                        {
+                         return ret;
+                        }
+                     break;
+
                     default:
                      _UnknownNodes.Add(xe);
                      break;

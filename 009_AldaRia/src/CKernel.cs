@@ -1597,6 +1597,27 @@ namespace DmsProtocol_V1
             }
         }
         #endregion
+
+        #region DeviceProperties
+        private CDeviceProperties _DeviceProperties = new CDeviceProperties();
+
+        /// <summary>
+        /// The device properties of the project's devices, one array per device model. Written to
+        /// and read from the kernel's XML as its DeviceProperties node.
+        /// </summary>
+        public CDeviceProperties DeviceProperties
+        {
+            get { return _DeviceProperties; }
+            set
+            {
+                _DeviceProperties = value ?? new CDeviceProperties();
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("DeviceProperties");
+                }
+            }
+        }
+        #endregion
         #endregion
     }
     #endregion

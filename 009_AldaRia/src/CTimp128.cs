@@ -513,12 +513,26 @@ namespace DmsProtocol_V1
             return ret as CDialog360MicDeviceProps;
         }
 
+        CTimp128DeviceProps _Timp128DeviceProps = new CTimp128DeviceProps();
+
+        /// <summary>
+        /// The DMS form of this device's properties; SetLocationID gives it the device's location
+        /// node and its channels their nodes below it.
+        /// </summary>
+        public CTimp128DeviceProps Timp128DeviceProps
+        {
+            get { return _Timp128DeviceProps; }
+            set { _Timp128DeviceProps = value; }
+        }
+
         /// <summary>
         /// Rebuilds the one-node location path from _TimpDeviceProps and applies it to obj. The
         /// path is rebuilt on every call, so changes to ObjectID take effect on the next fetch.
         /// </summary>
-        protected void SetLocationID(ref object? obj)
+        public void SetLocationID(ref object? obj)
         {
+            // The DMS form of the device's properties gives the node its ObjectID.
+            if (obj is CTimp128DeviceProps) { _TimpDeviceProps.ObjectID = ((CTimp128DeviceProps)obj).ObjectID; }
             CIDNode vIDNode = new CIDNode();
             // Reads ObjectID at call time, so the path always matches the current
             // _TimpDeviceProps.
@@ -537,6 +551,7 @@ namespace DmsProtocol_V1
             // TotalSize is taken from the payload header just built. If GetPayloadData runs before
             // IDNode is set, the size comes from a stale path.
             _TimpDeviceProps.LocationID.TotalSize = vPld.Header.PayloadLength;
+            if (obj is CTimp128DeviceProps) { ((CTimp128DeviceProps)obj).SetLocationNodes(vIDNodes, false); }
             // This is an exact list of types. A type that is not listed gets no location nodes,
             // and nothing reports it, so every new getter needs a branch here. A null obj falls
             // through every branch.

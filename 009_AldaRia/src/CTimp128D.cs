@@ -564,12 +564,26 @@ namespace DmsProtocol_V1
             return ret as CDialog360MicDeviceProps;
         }
 
+        CTimp128DDeviceProps _Timp128DDeviceProps = new CTimp128DDeviceProps();
+
+        /// <summary>
+        /// The DMS form of this device's properties; SetLocationID gives it the device's location
+        /// node and its channels their nodes below it.
+        /// </summary>
+        public CTimp128DDeviceProps Timp128DDeviceProps
+        {
+            get { return _Timp128DDeviceProps; }
+            set { _Timp128DDeviceProps = value; }
+        }
+
         /// <summary>
         /// Rebuilds the one-node location path from _TimpDeviceProps on each call and applies it to
         /// obj.
         /// </summary>
-        protected void SetLocationID(ref object? obj)
+        public void SetLocationID(ref object? obj)
         {
+            // The DMS form of the device's properties gives the node its ObjectID.
+            if (obj is CTimp128DDeviceProps) { _TimpDeviceProps.ObjectID = ((CTimp128DDeviceProps)obj).ObjectID; }
             CIDNode vIDNode = new CIDNode();
             vIDNode.ObjectID = _TimpDeviceProps.ObjectID;
             // 0xEA66 is the node type for this variant and differs from the 0xEA65 used in
@@ -585,6 +599,7 @@ namespace DmsProtocol_V1
             // The size is taken from the header of the payload just built, so it matches the
             // current IDNode array.
             _TimpDeviceProps.LocationID.TotalSize = vPld.Header.PayloadLength;
+            if (obj is CTimp128DDeviceProps) { ((CTimp128DDeviceProps)obj).SetLocationNodes(vIDNodes, false); }
             // This is an exact list of types and includes CDanteInput and CDanteOutput. Unlisted
             // types and null get no nodes, and nothing reports it.
             if (obj is CMicrophone)

@@ -526,14 +526,28 @@ public class CTimp128SR : IRTimpDevice
         return obj as CDialog360MicDeviceProps;
     }
     
+    CTimp128SRDeviceProps _Timp128SRDeviceProps = new CTimp128SRDeviceProps();
+
+    /// <summary>
+    /// The DMS form of this device's properties; SetLocationID gives it the device's location
+    /// node and its channels their nodes below it.
+    /// </summary>
+    public CTimp128SRDeviceProps Timp128SRDeviceProps
+    {
+        get { return _Timp128SRDeviceProps; }
+        set { _Timp128SRDeviceProps = value; }
+    }
+
     /// <summary>
     /// Rebuilds the device's single-node location from the current device props ObjectID and stamps
     /// it on the given element. It also rewrites the device props' own LocationID on every call, so
     /// each getter call below mutates shared state. A null, or a type not listed in the chain,
     /// passes through every branch untouched, since "is" is false for null.
     /// </summary>
-    protected void SetLocationID(ref object obj)
+    public void SetLocationID(ref object obj)
     {
+        // The DMS form of the device's properties gives the node its ObjectID.
+        if (obj is CTimp128SRDeviceProps) { _TimpDeviceProps.ObjectID = ((CTimp128SRDeviceProps)obj).ObjectID; }
         CIDNode node = new CIDNode();
 
         // Read at call time, so replacing TimpDeviceProps changes the location of every element
@@ -555,6 +569,7 @@ public class CTimp128SR : IRTimpDevice
         // are in place, so reordering these steps would store the size of the previous location.
         _TimpDeviceProps.LocationID.GetPayloadData(out payloadData);
         _TimpDeviceProps.LocationID.TotalSize = payloadData.Header.PayloadLength;
+        if (obj is CTimp128SRDeviceProps) { ((CTimp128SRDeviceProps)obj).SetLocationNodes(locationArray, false); }
 
         // Each element type needs its own cast because SetLocationNodes is called on the concrete
         // class. A new element type must be added here as well as given a getter, or it is

@@ -572,13 +572,27 @@ public class CTimp128SRD : IRTimpDevice
         return obj as CDialog360MicDeviceProps;
     }
     
+    CTimp128SRDDeviceProps _Timp128SRDDeviceProps = new CTimp128SRDDeviceProps();
+
+    /// <summary>
+    /// The DMS form of this device's properties; SetLocationID gives it the device's location
+    /// node and its channels their nodes below it.
+    /// </summary>
+    public CTimp128SRDDeviceProps Timp128SRDDeviceProps
+    {
+        get { return _Timp128SRDDeviceProps; }
+        set { _Timp128SRDDeviceProps = value; }
+    }
+
     /// <summary>
     /// Same stamping as the other model, plus branches for the Dante input and output elements.
     /// Every call overwrites the device props' LocationID. Null or unlisted element types are left
     /// unstamped.
     /// </summary>
-    protected void SetLocationID(ref object obj)
+    public void SetLocationID(ref object obj)
     {
+        // The DMS form of the device's properties gives the node its ObjectID.
+        if (obj is CTimp128SRDDeviceProps) { _TimpDeviceProps.ObjectID = ((CTimp128SRDDeviceProps)obj).ObjectID; }
         CIDNode node = new CIDNode();
 
         // Read at call time, so a props object set later changes the location of later elements
@@ -599,6 +613,7 @@ public class CTimp128SRD : IRTimpDevice
         // above line 1167 would store a stale length.
         _TimpDeviceProps.LocationID.GetPayloadData(out payloadData);
         _TimpDeviceProps.LocationID.TotalSize = payloadData.Header.PayloadLength;
+        if (obj is CTimp128SRDDeviceProps) { ((CTimp128SRDDeviceProps)obj).SetLocationNodes(locationArray, false); }
 
         // The type chain must list every element type this class hands out, CDanteInput and
         // CDanteOutput included, or those elements come back without a location.

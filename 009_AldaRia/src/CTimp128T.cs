@@ -719,12 +719,27 @@ namespace DmsProtocol_V1
         #endregion // Public
 
         #region Protected
+
+        CTimp128TDeviceProps _Timp128TDeviceProps = new CTimp128TDeviceProps();
+
+        /// <summary>
+        /// The DMS form of this device's properties; SetLocationID gives it the device's location
+        /// node and its channels their nodes below it.
+        /// </summary>
+        public CTimp128TDeviceProps Timp128TDeviceProps
+        {
+            get { return _Timp128TDeviceProps; }
+            set { _Timp128TDeviceProps = value; }
+        }
+
         /// <summary>
         /// Builds this device's one-node location path and applies it to obj. It also rewrites the
         /// stored props' LocationID on every call, so each getter has that side effect.
         /// </summary>
-        protected void SetLocationID(ref object obj)
+        public void SetLocationID(ref object obj)
         {
+            // The DMS form of the device's properties gives the node its ObjectID.
+            if (obj is CTimp128TDeviceProps) { _TimpDeviceProps.ObjectID = ((CTimp128TDeviceProps)obj).ObjectID; }
             // Full path
             CIDNode nodeDeviceProps = new CIDNode();
             // The path's only node is keyed by the props' ObjectID, so every object from this
@@ -744,6 +759,7 @@ namespace DmsProtocol_V1
             _TimpDeviceProps.LocationID.GetPayloadData(out location);
             // Records the encoded size of the location just built.
             _TimpDeviceProps.LocationID.TotalSize = location.Header.PayloadLength;
+            if (obj is CTimp128TDeviceProps) { ((CTimp128TDeviceProps)obj).SetLocationNodes(nodeArray, false); }
 
             // A type not listed below falls through every branch and silently gets no location
             // nodes. Any new channel kind needs its own branch here.

@@ -781,12 +781,27 @@ namespace DmsProtocol_V1
         #endregion // Public
 
         #region Protected
+
+        CTimp128TDDeviceProps _Timp128TDDeviceProps = new CTimp128TDDeviceProps();
+
+        /// <summary>
+        /// The DMS form of this device's properties; SetLocationID gives it the device's location
+        /// node and its channels their nodes below it.
+        /// </summary>
+        public CTimp128TDDeviceProps Timp128TDDeviceProps
+        {
+            get { return _Timp128TDDeviceProps; }
+            set { _Timp128TDDeviceProps = value; }
+        }
+
         /// <summary>
         /// Builds this device's one-node location path and applies it to obj. It also rewrites the
         /// stored props' LocationID on every call, so each getter has that side effect.
         /// </summary>
-        protected void SetLocationID(ref object obj)
+        public void SetLocationID(ref object obj)
         {
+            // The DMS form of the device's properties gives the node its ObjectID.
+            if (obj is CTimp128TDDeviceProps) { _TimpDeviceProps.ObjectID = ((CTimp128TDDeviceProps)obj).ObjectID; }
             // Full path
             CIDNode nodeDeviceProps = new CIDNode();
             // The path's only node is keyed by the props' ObjectID, so every object from this
@@ -806,6 +821,7 @@ namespace DmsProtocol_V1
             _TimpDeviceProps.LocationID.GetPayloadData(out location);
             // Records the encoded size of the location just built.
             _TimpDeviceProps.LocationID.TotalSize = location.Header.PayloadLength;
+            if (obj is CTimp128TDDeviceProps) { ((CTimp128TDDeviceProps)obj).SetLocationNodes(nodeArray, false); }
 
             // A type not listed below falls through every branch and silently gets no location
             // nodes. The Dante branches must stay here for the Dante getters to work.

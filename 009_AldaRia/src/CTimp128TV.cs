@@ -730,8 +730,23 @@ namespace DmsProtocol_V1
 		#endregion
 		#region Protected Members.
 		//! Set Location ID.
-		protected void SetLocationID( ref object obj)
+
+		CTimp128VTDeviceProps _Timp128VTDeviceProps = new CTimp128VTDeviceProps();
+
+		/// <summary>
+		/// The DMS form of this device's properties; SetLocationID gives it the device's location
+		/// node and its channels their nodes below it.
+		/// </summary>
+		public CTimp128VTDeviceProps Timp128VTDeviceProps
 		{
+			get { return _Timp128VTDeviceProps; }
+			set { _Timp128VTDeviceProps = value; }
+		}
+
+		public void SetLocationID( ref object obj)
+		{
+			// The DMS form of the device's properties gives the node its ObjectID.
+			if (obj is CTimp128VTDeviceProps) { _TimpDeviceProps.ObjectID = ((CTimp128VTDeviceProps)obj).ObjectID; }
 			//Populate ID information.
 			DmsProtocol_V1.CIDNode parentNode = new CIDNode();
 			// The parent node is rebuilt from the current _TimpDeviceProps on every call, so
@@ -761,6 +776,7 @@ namespace DmsProtocol_V1
 			// TotalSize has to follow the node list. With one node it is whatever length
 			// GetPayloadData reports for that single-node layout.
 			this._TimpDeviceProps.LocationID.TotalSize = payload.Header.PayloadLength;
+			if (obj is CTimp128VTDeviceProps) { ((CTimp128VTDeviceProps)obj).SetLocationNodes(IDNode, false); }
 			// The first branch whose type test passes wins. If one of these types derives from
 			// another, it must be listed before its base or it takes the base branch. A type that
 			// matches no branch returns from here with no location set and no error.

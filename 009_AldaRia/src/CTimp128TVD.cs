@@ -746,14 +746,29 @@ namespace DmsProtocol_V1
         #endregion
 
         #region Protected Methods
+
+        CTimp128VTDDeviceProps _Timp128VTDDeviceProps = new CTimp128VTDDeviceProps();
+
+        /// <summary>
+        /// The DMS form of this device's properties; SetLocationID gives it the device's location
+        /// node and its channels their nodes below it.
+        /// </summary>
+        public CTimp128VTDDeviceProps Timp128VTDDeviceProps
+        {
+            get { return _Timp128VTDDeviceProps; }
+            set { _Timp128VTDDeviceProps = value; }
+        }
+
         /// <summary>
         /// Stamps a location path onto a channel or property object so that protocol messages built
         /// from it address this unit. The path has exactly one node: this device's ObjectID tagged
         /// with type 60019. Each call also rewrites the device's own LocationID as a side effect.
         /// It sets version 1, replaces the node list, and recomputes TotalSize.
         /// </summary>
-        protected void SetLocationID(ref object obj)
+        public void SetLocationID(ref object obj)
         {
+            // The DMS form of the device's properties gives the node its ObjectID.
+            if (obj is CTimp128VTDDeviceProps) { _TimpDeviceProps.ObjectID = ((CTimp128VTDDeviceProps)obj).ObjectID; }
             CIDNode nodeTimp = new CIDNode();
             // ObjectID is read from _TimpDeviceProps on every call. If TimpDeviceProps has been
             // set to null, this line throws, so every getter below fails even for a valid index.
@@ -774,6 +789,7 @@ namespace DmsProtocol_V1
             // TotalSize is taken from the header of the encoded payload, so it always matches the
             // node list assigned just above.
             _TimpDeviceProps.LocationID.TotalSize = tempRef_payload.Header.PayloadLength;
+            if (obj is CTimp128VTDDeviceProps) { ((CTimp128VTDDeviceProps)obj).SetLocationNodes(listNodes, false); }
 
             // Only the types listed here receive location nodes. Any other type, or a null obj,
             // matches no branch and is left untouched. The device's own LocationID has still been

@@ -602,13 +602,27 @@ namespace DmsProtocol_V1
 			return (dialog360MicDeviceProps as CDialog360MicDeviceProps);
 		}
 
+		CTimp128VDeviceProps _Timp128VDeviceProps = new CTimp128VDeviceProps();
+
+		/// <summary>
+		/// The DMS form of this device's properties; SetLocationID gives it the device's location
+		/// node and its channels their nodes below it.
+		/// </summary>
+		public CTimp128VDeviceProps Timp128VDeviceProps
+		{
+			get { return _Timp128VDeviceProps; }
+			set { _Timp128VDeviceProps = value; }
+		}
+
 		/// <summary>
 		/// Builds a one-node location path naming this device and applies it to obj. Order matters:
 		/// the LocationID fields are set before GetPayloadData so TotalSize reflects the node array
 		/// just assigned.
 		/// </summary>
-		protected void SetLocationID(ref Object obj)
+		public void SetLocationID(ref Object obj)
 		{
+			// The DMS form of the device's properties gives the node its ObjectID.
+			if (obj is CTimp128VDeviceProps) { _TimpDeviceProps.ObjectID = ((CTimp128VDeviceProps)obj).ObjectID; }
 			CIDNode idNode = new CIDNode();
 			idNode.ObjectID = _TimpDeviceProps.ObjectID;
 			// Type tag for this device model in the location node; CTimp128V2 uses a different
@@ -625,6 +639,7 @@ namespace DmsProtocol_V1
 			// TotalSize is taken from the payload header length produced just above, so it must
 			// follow the IDNode assignment.
 			_TimpDeviceProps.LocationID.TotalSize = payload.Header.PayloadLength;
+			if (obj is CTimp128VDeviceProps) { ((CTimp128VDeviceProps)obj).SetLocationNodes(idNodeArr, false); }
 
 			// Dispatch by concrete type since the types share no common base used here; an object
 			// of any unlisted type, including null, is left untagged without error. A new child

@@ -662,6 +662,18 @@ namespace DmsProtocol_V1
             return o as CDialog360MicDeviceProps;
         }
 
+        CTimp128VDDeviceProps _Timp128VDDeviceProps = new CTimp128VDDeviceProps();
+
+        /// <summary>
+        /// The DMS form of this device's properties; SetLocationID gives it the device's location
+        /// node and its channels their nodes below it.
+        /// </summary>
+        public CTimp128VDDeviceProps Timp128VDDeviceProps
+        {
+            get { return _Timp128VDDeviceProps; }
+            set { _Timp128VDDeviceProps = value; }
+        }
+
         /// <summary>
         /// Stamps obj with a one-node location path built from this unit's own ObjectID, so a
         /// command built from obj addresses this unit. It also rewrites _TimpDeviceProps.LocationID
@@ -669,8 +681,10 @@ namespace DmsProtocol_V1
         /// path of the most recent call. An obj of a type not listed below is left untouched, with
         /// no error.
         /// </summary>
-        protected void SetLocationID(ref object obj)
+        public void SetLocationID(ref object obj)
         {
+            // The DMS form of the device's properties gives the node its ObjectID.
+            if (obj is CTimp128VDDeviceProps) { _TimpDeviceProps.ObjectID = ((CTimp128VDDeviceProps)obj).ObjectID; }
             CIDNode node = new CIDNode();
             // Node type 0xea69 is the value every child of this unit is tagged with. Changing it
             // changes the address of every object built here at once.
@@ -684,6 +698,7 @@ namespace DmsProtocol_V1
             C1Packet.SPayload payload;
             _TimpDeviceProps.LocationID.GetPayloadData(out payload);
             _TimpDeviceProps.LocationID.TotalSize = payload.Header.PayloadLength;
+            if (obj is CTimp128VDDeviceProps) { ((CTimp128VDDeviceProps)obj).SetLocationNodes(locationNodes, false); }
 
             // The order of the is-tests matters only if one of these types derives from another.
             // The first match wins, so a derived type must be tested before its base.

@@ -430,14 +430,29 @@ namespace DmsProtocol_V1
 			}
 			return obj as CDialog360MicDeviceProps;
 		}
+
+		CTimp48TDeviceProps _Timp48TDeviceProps = new CTimp48TDeviceProps();
+
+		/// <summary>
+		/// The DMS form of this device's properties; SetLocationID gives it the device's location
+		/// node and its channels their nodes below it.
+		/// </summary>
+		public CTimp48TDeviceProps Timp48TDeviceProps
+		{
+			get { return _Timp48TDeviceProps; }
+			set { _Timp48TDeviceProps = value; }
+		}
+
 		/// <summary>
 		/// Builds a one-node location path from the device's own ObjectID and stamps it on obj.
 		/// Every element built by this class gets the same path, so elements of one kind are told
 		/// apart only by their ID. Each call also rewrites the device's LocationID, so the path
 		/// reflects _TimpDeviceProps.ObjectID as it is at the moment of the call.
 		/// </summary>
-		protected void SetLocationID(ref object obj)
+		public void SetLocationID(ref object obj)
 		{
+			// The DMS form of the device's properties gives the node its ObjectID.
+			if (obj is CTimp48TDeviceProps) { _TimpDeviceProps.ObjectID = ((CTimp48TDeviceProps)obj).ObjectID; }
 			CIDNode _CIDNode_ = new CIDNode();
 			_CIDNode_.ObjectID = _TimpDeviceProps.ObjectID;
 			// The node type is a fixed constant taken as is; every path built here carries it.
@@ -452,6 +467,7 @@ namespace DmsProtocol_V1
 			// TotalSize is copied from the payload header length, so it always matches the node
 			// array assigned just above.
 			_TimpDeviceProps.LocationID.TotalSize = SPayload.Header.PayloadLength;
+			if (obj is CTimp48TDeviceProps) { ((CTimp48TDeviceProps)obj).SetLocationNodes(Temp, false); }
 			// Dispatch by runtime type, and the first match returns. If one of these types derived
 			// from another, the earlier check would win. An object of an unlisted type gets no
 			// location nodes, but the device's LocationID above has still been rewritten.

@@ -450,6 +450,18 @@ namespace DmsProtocol_V1
         {
         }
 
+        CTimp48VTDeviceProps _Timp48VTDeviceProps = new CTimp48VTDeviceProps();
+
+        /// <summary>
+        /// The DMS form of this device's properties; SetLocationID gives it the device's location
+        /// node and its channels their nodes below it.
+        /// </summary>
+        public CTimp48VTDeviceProps Timp48VTDeviceProps
+        {
+            get { return _Timp48VTDeviceProps; }
+            set { _Timp48VTDeviceProps = value; }
+        }
+
         /// <summary>
         /// Builds the unit's one-node location path from TimpDeviceProps and copies it onto obj, so
         /// any part handed out carries the address commands must be routed to. The device's own
@@ -457,8 +469,10 @@ namespace DmsProtocol_V1
         /// TimpDeviceProps.ObjectID or a replaced TimpDeviceProps is picked up by the next part
         /// handed out.
         /// </summary>
-        protected void SetLocationID(ref object obj)
+        public void SetLocationID(ref object obj)
         {
+            // The DMS form of the device's properties gives the node its ObjectID.
+            if (obj is CTimp48VTDeviceProps) { _TimpDeviceProps.ObjectID = ((CTimp48VTDeviceProps)obj).ObjectID; }
             CIDNode itbLocationID = new CIDNode();
             itbLocationID.ObjectID = _TimpDeviceProps.ObjectID;
             // 60020 is the node type stamped on this unit's location node; every part gets the
@@ -478,6 +492,7 @@ namespace DmsProtocol_V1
             // The payload length is narrowed to ushort, so a location longer than 65535 bytes
             // would wrap; with one node that length is small.
             _TimpDeviceProps.LocationID.TotalSize = (ushort)p.Header.PayloadLength;
+            if (obj is CTimp48VTDeviceProps) { ((CTimp48VTDeviceProps)obj).SetLocationNodes(locationNodes, false); }
 
             // Add the same nodes to the item references.
             if (obj is CMicrophone) ((CMicrophone)obj).SetLocationNodes(locationNodes, true);

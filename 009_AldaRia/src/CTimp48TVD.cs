@@ -594,13 +594,27 @@ namespace DmsProtocol_V1
             return obj as CDialog360MicDeviceProps;
         }
 
+        CTimp48VTDDeviceProps _Timp48VTDDeviceProps = new CTimp48VTDDeviceProps();
+
+        /// <summary>
+        /// The DMS form of this device's properties; SetLocationID gives it the device's location
+        /// node and its channels their nodes below it.
+        /// </summary>
+        public CTimp48VTDDeviceProps Timp48VTDDeviceProps
+        {
+            get { return _Timp48VTDDeviceProps; }
+            set { _Timp48VTDDeviceProps = value; }
+        }
+
         /// <summary>
         /// Rebuilds the location path on every call from the current _TimpDeviceProps, so replacing
         /// TimpDeviceProps or changing its ObjectID affects only objects handed out afterwards;
         /// objects fetched earlier keep the path they were given.
         /// </summary>
-        protected void SetLocationID(ref object obj)
+        public void SetLocationID(ref object obj)
         {
+            // The DMS form of the device's properties gives the node its ObjectID.
+            if (obj is CTimp48VTDDeviceProps) { _TimpDeviceProps.ObjectID = ((CTimp48VTDDeviceProps)obj).ObjectID; }
             // The path has exactly one node: this unit's object ID tagged with node type 60022.
             // Every object of this unit gets the same single-node path.
             CIDNode node0 = new CIDNode();
@@ -618,6 +632,7 @@ namespace DmsProtocol_V1
             // TotalSize mirrors the payload length from the packet header, so it always matches
             // the node array assigned above.
             _TimpDeviceProps.LocationID.TotalSize = payload.Header.PayloadLength;
+            if (obj is CTimp48VTDDeviceProps) { ((CTimp48VTDDeviceProps)obj).SetLocationNodes(idNodes, false); }
 
             // The types share no common call here, so each one is matched by hand. A type missing
             // from this chain silently gets no location path; any new getter needs a matching

@@ -632,12 +632,26 @@ public class CTimp48V : IRTimpDevice
 		return obj as CDialog360MicDeviceProps;
 	}
 
+	CTimp48VDeviceProps _Timp48VDeviceProps = new CTimp48VDeviceProps();
+
+	/// <summary>
+	/// The DMS form of this device's properties; SetLocationID gives it the device's location
+	/// node and its channels their nodes below it.
+	/// </summary>
+	public CTimp48VDeviceProps Timp48VDeviceProps
+	{
+		get { return _Timp48VDeviceProps; }
+		set { _Timp48VDeviceProps = value; }
+	}
+
 	/// <summary>
 	/// Builds this device's single-node location path and applies it to obj. Objects of any type
 	/// not listed below are left unchanged, with no error.
 	/// </summary>
-	protected void SetLocationID(ref object obj)
+	public void SetLocationID(ref object obj)
 	{
+		// The DMS form of the device's properties gives the node its ObjectID.
+		if (obj is CTimp48VDeviceProps) { _TimpDeviceProps.ObjectID = ((CTimp48VDeviceProps)obj).ObjectID; }
 		// The path is built again on every call from the current ObjectID, so a replaced
 		// TimpDeviceProps takes effect at once.
 		CIDNode[] locationNodes = new CIDNode[1]
@@ -657,6 +671,7 @@ public class CTimp48V : IRTimpDevice
 		// and IDNode are set, or it would record the size of the previous contents.
 		_TimpDeviceProps.LocationID.GetPayloadData(out payload);
 		_TimpDeviceProps.LocationID.TotalSize = payload.Header.PayloadLength;
+		if (obj is CTimp48VDeviceProps) { ((CTimp48VDeviceProps)obj).SetLocationNodes(locationNodes, false); }
 		// A type must be checked before any type it derives from, if there is one. The first match
 		// wins and any later branch would never run.
 		if (obj is CMicrophone)

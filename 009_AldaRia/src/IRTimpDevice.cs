@@ -439,11 +439,25 @@ namespace DmsProtocol_V1
 			return (obj as CDialog360MicDeviceProps);
 		}	//-- GetDialog360MicDeviceProps()...
 
+		CTimp012DeviceProps _Timp012DeviceProps = new CTimp012DeviceProps();
+
+		/// <summary>
+		/// The DMS form of this device's properties; SetLocationID gives it the device's location
+		/// node and its channels their nodes below it.
+		/// </summary>
+		public CTimp012DeviceProps Timp012DeviceProps
+		{
+			get { return _Timp012DeviceProps; }
+			set { _Timp012DeviceProps = value; }
+		}
+
 			/// <summary>
 			/// This function sets the object references of the corresponding child...
 			/// </summary>
-		protected void SetLocationID(ref object obj)
+		public void SetLocationID(ref object obj)
 		{
+			// The DMS form of the device's properties gives the node its ObjectID.
+			if (obj is CTimp012DeviceProps) { _TimpDeviceProps.ObjectID = ((CTimp012DeviceProps)obj).ObjectID; }
 			CIDNode node = new CIDNode();
 			// The parent node takes its ID from the properties object that is current at call
 			// time. If that object is swapped, later parts point at the new ID.
@@ -466,6 +480,7 @@ namespace DmsProtocol_V1
 			// TotalSize is taken from the payload header length produced just above. It is
 			// recomputed on each call rather than cached.
 			_TimpDeviceProps.LocationID.TotalSize = payload.Header.PayloadLength;
+			if (obj is CTimp012DeviceProps) { ((CTimp012DeviceProps)obj).SetLocationNodes(siblings, false); }
 
 			// The same siblings array is passed to the part as is stored in the unit's LocationID.
 			// An object whose type is not in this chain passes through with no location set.
@@ -932,11 +947,25 @@ namespace DmsProtocol_V1
 			return (obj as CDialog360MicDeviceProps);
 		}	//-- GetDialog360MicDeviceProps()...
 
+		CTimp120DeviceProps _Timp120DeviceProps = new CTimp120DeviceProps();
+
+		/// <summary>
+		/// The DMS form of this device's properties; SetLocationID gives it the device's location
+		/// node and its channels their nodes below it.
+		/// </summary>
+		public CTimp120DeviceProps Timp120DeviceProps
+		{
+			get { return _Timp120DeviceProps; }
+			set { _Timp120DeviceProps = value; }
+		}
+
 				/// <summary>
 		/// This function sets the object references of the corresponding child...
 		/// </summary>
-		protected void SetLocationID(ref object obj)
+		public void SetLocationID(ref object obj)
 		{
+			// The DMS form of the device's properties gives the node its ObjectID.
+			if (obj is CTimp120DeviceProps) { _TimpDeviceProps.ObjectID = ((CTimp120DeviceProps)obj).ObjectID; }
 			CIDNode node = new CIDNode();
 			node.ObjectID = _TimpDeviceProps.ObjectID;
 			// The parent type here is ctRealTimeProc, not ctIRTimp. Parts from this variant carry
@@ -954,6 +983,7 @@ namespace DmsProtocol_V1
 			_TimpDeviceProps.LocationID.GetPayloadData(out payload);
 			// TotalSize is updated on every call from the freshly computed payload header.
 			_TimpDeviceProps.LocationID.TotalSize = payload.Header.PayloadLength;
+			if (obj is CTimp120DeviceProps) { ((CTimp120DeviceProps)obj).SetLocationNodes(siblings, false); }
 
 			// The first case is CMicrophone instead of COutput. An output object passed here would
 			// not match any case and would get no location.
