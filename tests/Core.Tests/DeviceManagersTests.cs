@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using Common;
 using DeviceManagers;
@@ -71,10 +72,7 @@ namespace Core.Tests
         [Fact]
         public void DiscoversDeviceAndListsIt()
         {
-            // The unit's own discovery packet, as the v9 translator writes it.
-            var unit = new CVTableDevice { Name = "Zalviro-StandIn", SerialNumber = "SN0042", MacAddress = "00:11:22:33:44:66", IPAddress = "127.0.0.1" };
-            new EPATimp2RoomR_V9.EPAT2DM().CreateXmlCommand(new CDiscoveryCmd { VTable = new CVTable { VTableDevice = new[] { unit } } }, out List<byte[]> packets);
-            using var device = new LoopbackDevice { Announcement = packets[0] };
+            using var device = new LoopbackDevice(name: "BMA360-StandIn", serial: "SN0042");
             using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
                 DeviceAddresses.DiscoverListenPort = (ushort)((IPEndPoint)probe.Client.LocalEndPoint).Port;
@@ -82,16 +80,35 @@ namespace Core.Tests
             DeviceAddresses.DiscoverAddress = IPAddress.Loopback;
             DeviceAddresses.DiscoverSendPort = (ushort)device.DiscoveryPort;
 
-            using var agent = new DeviceManagers.Timp.DiscoveryAgent(false);
+            using var agent = new DeviceManagers.BMA360Dante.DiscoveryAgent();
             var arrived = new ManualResetEventSlim();
             agent.DeviceChanged += (s, e) => arrived.Set();
             agent.Start();
 
             Assert.True(arrived.Wait(5000));
             CVTableDevice listed = Assert.Single(agent.GetFoundDevices());
-            Assert.Equal("Zalviro-StandIn", listed.Name);
+            Assert.Equal("BMA360-StandIn", listed.Name);
             Assert.Equal("SN0042", listed.SerialNumber);
+            Assert.Equal("127.0.0.1", listed.IPAddress);
             Assert.True(listed.IsAvailable);
+        }
+
+        [Fact]
+        public void TranslatesCommandsToWireBytesAndBack()
+        {
+            var translator = new DeviceManagers.BMA360Dante.CommandTranslator();
+            CBMA360DanteMicrophone mic = new CBMA360Dante().BMA360DanteDeviceProps.BMA360DanteMicrophone;
+            var mute = new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), PropertyID = CChannelBase.MutePropertyID, ObjectData = (byte)1 };
+
+            Assert.Equal(EErrorCode.NoError, translator.TranslateCommand(mute, out List<byte[]> wire));
+            Assert.Equal("MUTE 1 V 1" + Environment.NewLine, Encoding.ASCII.GetString(Assert.Single(wire)));
+
+            // The unit confirms by sending the line back: it reads as the same set-value.
+            Assert.Equal(EErrorCode.NoError, translator.TranslateCommand(wire[0], out List<ICmd> back));
+            var reply = Assert.IsType<CSetValueCmd>(Assert.Single(back));
+            Assert.Equal(mic.LocationID, reply.LocationID);
+            Assert.Equal(CChannelBase.MutePropertyID, reply.PropertyID);
+            Assert.Equal(1, Convert.ToInt32(reply.ObjectData));
         }
 
             private static CMeter Meter(uint objectId)

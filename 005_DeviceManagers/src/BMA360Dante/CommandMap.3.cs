@@ -49,7 +49,7 @@ internal partial class CommandMap
         // Meter, system default, reset and status commands ignore cmd.LocationID and always key on
         // the device's own location.
         var key = new Tuple<CLocationID, uint, Constants.EPayloadType, bool>(_Dev.BMA360DanteDeviceProps.LocationID,
-            0, Constants.EPayloadType.BmaMeterDataId, true);
+            0, Constants.EPayloadType.SENSOR_DATA, true);
         var v = CmdMap.FirstOrDefault(x => x.Key.Equals(key));
         if (v.Key != null)
         {
@@ -108,7 +108,7 @@ internal partial class CommandMap
     private void Get360DCommandForSetValue(CSetValueCmd cmd, ref List<byte[]> command, ref EErrorCode code)
     {
         var key = new Tuple<CLocationID, uint, Constants.EPayloadType, bool>(cmd.LocationID, cmd.PropertyID,
-            Constants.EPayloadType.BmaPropertyValueDataId, false);
+            Constants.EPayloadType.String, false);
         var v = PropMap.FirstOrDefault(x => x.Key.Equals(key));
         if (v.Key != null)
         {
@@ -162,7 +162,7 @@ internal partial class CommandMap
         // Object property entries are keyed with uint.MaxValue instead of a property ID, so one
         // entry serves every location of this payload type.
         var key = new Tuple<CLocationID, uint, Constants.EPayloadType, bool>(cmd.LocationID, uint.MaxValue,
-            Constants.EPayloadType.BmaPropertyDataId, false);
+            Constants.EPayloadType.Null, false);
         var v = PropMap.FirstOrDefault(x => x.Key.Equals(key));
         if (v.Key != null)
         {

@@ -62,7 +62,7 @@ namespace DeviceManagers.BMA360Dante
              new List<string>() { _NumsettingsCommand });
          
          // DISCOVER command
-         CmdMap.Add(new Tuple<CLocationID, uint, Constants.EPayloadType, bool>(new CLocationID(), 0, Constants.EPayloadType.STATUS, true),
+         CmdMap.Add(new Tuple<CLocationID, uint, Constants.EPayloadType, bool>(new CLocationID(), 0, Constants.EPayloadType.DISCOVER_COMMAND, true),
              new List<string>() { _DiscoverCommand });
 
          // SPEAKER ENABLE command

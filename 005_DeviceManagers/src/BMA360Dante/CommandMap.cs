@@ -256,6 +256,7 @@ namespace DeviceManagers.BMA360Dante
             {
                 switch (kvPair.Key.Item3)
                 {
+                    case Constants.EPayloadType.String:
                     case Constants.EPayloadType.SET_VALUE:
                         // The number of matches is passed along so the set-value translation can
                         // tell a single-key match from a multi-key one.
@@ -277,6 +278,7 @@ namespace DeviceManagers.BMA360Dante
                     case Constants.EPayloadType.FIRMWARE_UPDATE_STATUS:
                         code = GetDmCommandForFirmwareUpdateStatus(vals, ref valueIndex, retCmd, kvPair);
                         break;
+                    case Constants.EPayloadType.SENSOR_DATA:
                     case Constants.EPayloadType.METER_CMD:
                         code = GetDmCommandForMeter(vals, ref valueIndex, retCmd, kvPair);
                         break;
@@ -295,6 +297,7 @@ namespace DeviceManagers.BMA360Dante
                     case Constants.EPayloadType.CUSTOM_BEAM_COORD:
                         code = GetDmCommandForCustomBeamCoord(vals, retCmd, kvPair);
                         break;
+                    case Constants.EPayloadType.Null:
                     case Constants.EPayloadType.SET_VALUE_OBJECT_PROPERTY:
                         code = GetDmCommandForSetValueObjectPropertyCmd(vals, retCmd, kvPair);
                         break;
