@@ -10,6 +10,10 @@ namespace DmsProtocol_V1
         public string BinaryFilename { get; set; } = "";
         public byte FileType { get; set; }
         public string Version { get; set; } = "";
+        /// <summary>True on the request that stops an update under way, and on the unit's answer to it.</summary>
+        public bool Cancel { get; set; }
+        /// <summary>True when the firmware is for the P-Link devices of the stack, not its main unit.</summary>
+        public bool IsPLink { get; set; }
 
         public override Constants.EPayloadType PayloadType
         {

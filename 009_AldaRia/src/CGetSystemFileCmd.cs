@@ -151,6 +151,24 @@ namespace DmsProtocol_V1
 			    if (_SendNotification) OnPropertyChanged("SystemFile");
 			}
 		}
+		/// <summary>The file's bytes under the name the device handlers use (SystemFile).</summary>
+		public byte[] BinaryBlobData
+		{
+			get { return SystemFile; }
+			set { SystemFileLength = (uint)(value ?? new byte[0]).Length; SystemFile = value ?? new byte[0]; }
+		}
+		public uint BinaryBlobDataLength
+		{
+			get { return SystemFileLength; }
+			set { SystemFileLength = value; }
+		}
+		/// <summary>The file's text, for a text file; empty for a binary one.</summary>
+		public string FileContents
+		{
+			get { return _FileContents; }
+			set { _FileContents = value ?? string.Empty; if (_SendNotification) OnPropertyChanged("FileContents"); }
+		}
+		private string _FileContents = string.Empty;
 		public XElement XSystemFile
 		{
 			get { return _GetSystemFileCmd.XSystemFile; }
@@ -184,6 +202,7 @@ namespace DmsProtocol_V1
 			SuccessStatus	= getsystemfilecmd.SuccessStatus;
 			BinaryFilename	= getsystemfilecmd.BinaryFilename;
 			Message	= getsystemfilecmd.Message;
+			FileContents	= getsystemfilecmd.FileContents;
 			UseFTP	= getsystemfilecmd.UseFTP;
 			// Length is copied first so the byte copy is not blocked by a smaller length already
 			// stored.
@@ -370,6 +389,7 @@ namespace DmsProtocol_V1
 				topNode.SetAttributeValue("SystemFileLength",_GetSystemFileCmd.SystemFileLength);
 				// Bytes are stored as Base64 in an attribute; an empty file gives an empty string.
 				topNode.SetAttributeValue("SystemFile", Convert.ToBase64String(_GetSystemFileCmd.SystemFile));
+				topNode.SetAttributeValue("FileContents", _FileContents);
 				if (_GetSystemFileCmd.XSystemFile != null)
 				{
 					XElement tempNode = new XElement("XSystemFile");
@@ -439,6 +459,9 @@ namespace DmsProtocol_V1
 						// decoded bytes.
 						SystemFileLength = (uint)systemfile.Length;
 						SystemFile = systemfile;
+						break;
+					case "FileContents":
+						FileContents = attribute.Value;
 						break;
 					case "XmlArrayIndex":
 						index = Convert.ToUInt32(attribute.Value);

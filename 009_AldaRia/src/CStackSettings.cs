@@ -92,6 +92,9 @@ namespace DmsProtocol_V1
         public static uint Name_PropertyID { get { return 0; } }
         public static uint NamePropertyID { get { return Name_PropertyID; } }
 
+        /// <summary>The stack's safety mute (all outputs muted), as the devices number it.</summary>
+        public static uint SafetyMutePropertyID { get { return 177; } }
+
         public EEditMode EditMode { get; set; }
         public bool CanEditRuntime { get; set; }
         public bool AllowSendingCommands { get; set; }

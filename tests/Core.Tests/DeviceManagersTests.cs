@@ -8,6 +8,8 @@ using DeviceManagers;
 using DmsProtocol_V1;
 using Constants = DmsProtocol_V1.Constants;
 using DeviceStandIn;
+using ICSharpCode.SharpZipLib.GZip;
+using ICSharpCode.SharpZipLib.Tar;
 using Xunit;
 
 namespace Core.Tests
@@ -136,6 +138,32 @@ namespace Core.Tests
             Assert.Equal(new[] { a, b }, sent[1].Meter);
             Assert.Equal(1u, sent[2].Meter[0].LocationID.IDNode[0].ObjectID);
             Assert.Equal(0, sent[3].Enable);
+        }
+
+        [Fact]
+        public void UnpacksDeviceTarball()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "m005-tgz-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                byte[] content = Encoding.UTF8.GetBytes("<Root Version=\"9\" />");
+                using (var tgz = new TarOutputStream(new GZipOutputStream(File.Create(Path.Combine(dir, "live.tgz"))), Encoding.UTF8))
+                {
+                    TarEntry entry = TarEntry.CreateTarEntry("project/live.xml");
+                    entry.Size = content.Length;
+                    tgz.PutNextEntry(entry);
+                    tgz.Write(content, 0, content.Length);
+                    tgz.CloseEntry();
+                }
+
+                Assert.True(DeviceManagers.Timp.ZalviroDeviceHandler.DecompressTranslatedFiles(dir, "live.tgz"));
+                Assert.Equal(content, File.ReadAllBytes(Path.Combine(dir, "project", "live.xml")));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
         }
     }
 }

@@ -1383,12 +1383,12 @@ namespace DeviceManagers.Timp
             // Failures of other types only show up in progress.
             if (!cmd.SuccessStatus)
             {
-                if (cmd.CommandType == Constants.ECommandTypes.FirmwareUpdate)
+                if (cmd.CommandType == (byte)Constants.ECommandTypes.FirmwareUpdate)
                 {
                     FirmwareFinishedUpdate.Invoke(this, new FirmwareUpdateEventArgs(errorStatus));
                 }
             }
-            if (newStep == 100 && cmd.CommandType == Constants.ECommandTypes.ZalviroFirmwareUpdate)
+            if (newStep == 100 && cmd.CommandType == (byte)Constants.ECommandTypes.ZalviroFirmwareUpdate)
             {
                 // Moving on from WaitForFirmwareToFinish, the live values are requested directly
                 // rather than through DoWorkInCurrentState.
@@ -1613,9 +1613,9 @@ namespace DeviceManagers.Timp
             // A ".tgz" extension marks tarred XML. Anything else, including a null or empty name,
             // is parsed as raw binary.
             if (Path.GetExtension(fileName) == ".tgz")
-                rc = C1Packet.TarredXmlToObject(dataArray, out dobj, out _);
+                rc = PelreTix.C1Packet.TarredXmlToObject(dataArray, out dobj, out _);
             else
-                rc = C1Packet.BinaryDataToObject(dataArray, out dobj, out _);
+                rc = PelreTix.C1Packet.BinaryDataToObject(dataArray, out dobj, out _);
             return rc;
         }
 

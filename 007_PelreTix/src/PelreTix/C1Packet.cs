@@ -756,6 +756,58 @@ namespace PelreTix
             return SavedXmlRootToObject(XDocument.Load(xmlStream), out obj);
         }
 
+        /// <summary>
+        /// The bytes form of TarredXmlToObject, as a device sends a project file: a tar archive,
+        /// gzipped or not, whose first entry holds the XML; version is the Root's Version.
+        /// </summary>
+        public static bool TarredXmlToObject(byte[] array, out object obj, out int version)
+        {
+            obj = null;
+            version = 0;
+            Stream data = new MemoryStream(array);
+            if (array.Length > 1 && array[0] == 0x1F && array[1] == 0x8B)
+            {
+                data = new ICSharpCode.SharpZipLib.GZip.GZipInputStream(data);
+            }
+            MemoryStream xmlStream = new MemoryStream();
+            using (TarInputStream tar = new TarInputStream(data, Encoding.UTF8))
+            {
+                if (tar.GetNextEntry() == null)
+                {
+                    return false;
+                }
+                tar.CopyEntryContents(xmlStream);
+            }
+            xmlStream.Position = 0;
+            XDocument xdoc = XDocument.Load(xmlStream);
+            int.TryParse((string)(xdoc.FirstNode as XElement)?.Attribute("Version"), out version);
+            return SavedXmlRootToObject(xdoc, out obj);
+        }
+
+        /// <summary>
+        /// An object sent in its packet form: the packet's payload is the object's XML, whose
+        /// element is the class name without its leading "C"; version is the payload's version.
+        /// </summary>
+        public static bool BinaryDataToObject(byte[] array, out object obj, out int version)
+        {
+            obj = null;
+            version = 0;
+            try
+            {
+                uint index = 0;
+                SPacket packet = ByteArrayToPacket(array, ref index);
+                version = packet.Payload.Header.PayloadVersion;
+                XElement elem = XElement.Parse(Encoding.UTF8.GetString(packet.Payload.Payload));
+                obj = GetObjectFromElementName("C" + elem.Name.LocalName);
+                dynamic fromPacket = obj;
+                return obj != null && fromPacket.SetPacketData(packet);
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
         public static bool ZippedXmlToObject(byte[] array, out object obj, out int version)
         {
             bool result = true;
