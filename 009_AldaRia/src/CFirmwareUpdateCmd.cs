@@ -14,6 +14,8 @@ namespace DmsProtocol_V1
         public bool Cancel { get; set; }
         /// <summary>True when the firmware is for the P-Link devices of the stack, not its main unit.</summary>
         public bool IsPLink { get; set; }
+        /// <summary>The data type of the part the firmware is for (a USB unit's Bluetooth, USB or microphone part).</summary>
+        public uint Type { get; set; }
 
         public override Constants.EPayloadType PayloadType
         {

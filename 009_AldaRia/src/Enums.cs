@@ -686,7 +686,19 @@ public enum EFilterType : byte
     [Description("Notch")] Notch = 11,
     [Description("PEQ")] PEQ = 6,
     [Description("BandPass")] BandPass = 12,
-    [Description("Butterworth high")] CROSSOVER_VARIABLE_ORDER_BUTTERWORTH_HIGH = 13
+    [Description("Butterworth high")] CROSSOVER_VARIABLE_ORDER_BUTTERWORTH_HIGH = 13,
+    // The USB (Kanab) translator's spellings: the kinds above under its names, and the kinds only
+    // its units have.
+    Peq = PEQ, Horn = CDHorn, HighShelf = HighShelving, LowShelf = LowShelving, Clear = None,
+    LoShelf_6dB = LowShelving, HiShelf_6dB = HighShelving,
+    [Description("HighPass crossover")] HighPassCrossover = 14,
+    [Description("LowPass crossover")] LowPassCrossover = 15,
+    [Description("BandPass crossover")] BandPassCrossover = 16,
+    [Description("HighPass 6dB")] HiPass_6dB = 17,
+    [Description("HighPass 12dB")] HiPass_12dB = 18,
+    [Description("HighPass 24dB")] HiPass_24dB = 19,
+    [Description("LowShelving 12dB crossover")] LoShelf_12dB_xover = 20,
+    [Description("HighShelving 12dB crossover")] HiShelf_12dB_xover = 21
 }
 
 public enum EFixedHighPass : byte

@@ -111,6 +111,20 @@ namespace Core.Tests
             Assert.Equal(mic.LocationID, reply.LocationID);
             Assert.Equal(CChannelBase.MutePropertyID, reply.PropertyID);
             Assert.Equal(1, Convert.ToInt32(reply.ObjectData));
+
+            // A USB unit: the same kind of line, answered in a zero-padded HID input report.
+            var usb = new DeviceManagers.Torvito.CommandTranslator();
+            CCTKBeamFormingMicrophone usbMic = new CKanab().CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone;
+            var usbMute = new CSetValueCmd { LocationID = new CLocationID(usbMic.LocationID), PropertyID = (uint)EDeviceProperty.Mute, ObjectData = (byte)1 };
+            Assert.Equal(EErrorCode.NoError, usb.TranslateCommand(usbMute, out byte[] line));
+            Assert.Equal("#H0 MUTE 1 V 1", Encoding.ASCII.GetString(line));
+            byte[] report = new byte[59];
+            line.CopyTo(report, 0);
+            Assert.Equal(EErrorCode.NoError, usb.TranslateCommand(report, out List<ICmd> usbBack));
+            var usbReply = Assert.IsType<CSetValueCmd>(Assert.Single(usbBack));
+            Assert.Equal(usbMic.LocationID, usbReply.LocationID);
+            Assert.Equal((uint)EDeviceProperty.Mute, usbReply.PropertyID);
+            Assert.Equal(1, Convert.ToInt32(usbReply.ObjectData));
         }
 
             private static CMeter Meter(uint objectId)

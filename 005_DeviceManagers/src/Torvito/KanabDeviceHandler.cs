@@ -783,7 +783,7 @@ namespace DeviceManagers.Torvito
                 //less confusing
                 if (packets.Count >= totalPackets && errorCode == EErrorCode.NoError)
                 {
-                    List<KeyValuePair<byte[], int>> startCommands = _Translator.GetFirmwareCommands((EDataType)firmwareUpdateCommand.Type);
+                    List<KeyValuePair<byte[], int>> startCommands = _Translator.GetFirmwareCommands((EDataType)firmwareUpdateCommand.Type).ToList();
                     // Each start command is paired with a delay in milliseconds. The delay is
                     // applied after a successful send, before the next command or before the first
                     // data packet.
@@ -1177,7 +1177,7 @@ namespace DeviceManagers.Torvito
                         // ID 2, the same ID that IsRightHIDInterface looks for first.
                         inputReport[0] = 2;
                     }
-                    if (_HidStream.GetInputReport(inputReport))
+                    if (_HidStream.Read(inputReport) > 0)
                     {
                         // The first report read after starting only seeds the sequence number and
                         // is never queued, so anything the device left pending before the connect
@@ -1242,7 +1242,7 @@ namespace DeviceManagers.Torvito
                     {
                         ary[0] = 2;
                     }
-                    _HidStream.SetOutputReport(ary);
+                    _HidStream.Write(ary);
                     // Each send blocks the calling thread for waitTime milliseconds. This paces
                     // commands to the device, so a firmware image of N packets takes at least N
                     // milliseconds at a wait of 1.
