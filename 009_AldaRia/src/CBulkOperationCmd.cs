@@ -5,10 +5,14 @@ namespace DmsProtocol_V1
     /// </summary>
     public class CBulkOperationCmd : CCmdBase
     {
-        public enum EBulkOpMode
+        /// <summary>
+        /// Modes carried in BulkOpMode. Callers send 0 with the transaction they close (the model
+        /// disposes a transaction sent in Forward mode), so Forward is 0.
+        /// </summary>
+        public enum EBulkOpMode : ushort
         {
-            Event,
-            Forward
+            Forward,
+            Event
         }
 
         public object ObjectData { get; set; }
@@ -16,7 +20,7 @@ namespace DmsProtocol_V1
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID { get; set; } = new CLocationID();
-        public EBulkOpMode BulkOpMode { get; set; }
+        public ushort BulkOpMode { get; set; }
 
         public override Constants.EPayloadType PayloadType
         {

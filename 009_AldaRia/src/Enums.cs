@@ -686,7 +686,10 @@ public enum EFilterType : byte
     [Description("Notch")] Notch = 11,
     [Description("PEQ")] PEQ = 6,
     [Description("BandPass")] BandPass = 12,
-    [Description("Butterworth high")] CROSSOVER_VARIABLE_ORDER_BUTTERWORTH_HIGH = 13
+    [Description("Butterworth high")] CROSSOVER_VARIABLE_ORDER_BUTTERWORTH_HIGH = 13,
+    [Description("Crossover high pass 24")] CrossoverHighPassX24 = 14,
+    [Description("Crossover high pass 48")] CrossoverHighPassX48 = 15,
+    [Description("Crossover high pass 96")] CrossoverHighPassX96 = 16
 }
 
 public enum EFixedHighPass : byte

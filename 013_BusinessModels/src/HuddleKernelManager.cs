@@ -174,7 +174,7 @@ namespace BusinessModels
 
             CAddDeviceCmd addBoomCmd = new CAddDeviceCmd()
             {
-                Type = (uint)EBaseDataTypes.SSP_TEMP_DLR611,
+                Type = (uint)EDataType.HUDDLE_DEVICE_PROPS,
                 Name = Common.Constants.HUDDLE_MODEL_NAME,
                 Boomeranged = true
             };

@@ -213,7 +213,7 @@ namespace BusinessModels
                 // A forward bulk operation carrying a transaction disposes it here, which ends the
                 // grouping of the actions recorded under it. Skipped when the command was already
                 // executed, so a repeat never disposes it twice.
-                if (bulkOperationCmd.ObjectData is UndoFramework.Transaction transaction && bulkOperationCmd.BulkOpMode == EBulkOpMode.Forward)
+                if (bulkOperationCmd.ObjectData is UndoFramework.Transaction transaction && bulkOperationCmd.BulkOpMode == (ushort)CBulkOperationCmd.EBulkOpMode.Forward)
                 {
                     transaction.Dispose();
                 }                

@@ -2,6 +2,7 @@ using BusinessModels.Helpers;
 using Common;
 using static Common.Constants;
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 using static DmsProtocol_V1.Constants;
 using System;
 using System.Collections.Generic;
@@ -166,7 +167,7 @@ namespace BusinessModels
                             .SetStackLocationID(null)
                             .SetIsAllocated(allocatedVirtualRefs.Any(vRef => vRef.LocationID.Equals(virtualReferences[i].LocationID)))
                             .SetDeviceID(GetParentLocationID(virtualReferences[i].LocationID, 1))
-                            .SetAddressString(GetChannelAddressString(EDataType.CUSTOM_REFERENCE, deviceProp.Name, string.Empty, Constants.CustomReferenceDefaultName, i))
+                            .SetAddressString(GetChannelAddressString(EDataType.CUSTOM_REFERENCE, deviceProp.Name, string.Empty, Common.Constants.CustomReferenceDefaultName, i))
                             .CreateResource();
 
                         yield return res;

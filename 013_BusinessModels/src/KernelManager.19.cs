@@ -18,7 +18,7 @@ namespace BusinessModels
         /// Builds a label such as "Dev :: Link :: In_3" for index 2; the index is zero-based but
         /// shown one-based.
         /// </summary>
-        private static string GetChannelAddressString(EDataType dataType, string deviceName, string pLinkDeviceName, string channelTypeName, int index)
+        private static string GetChannelAddressString(EDataType dataType, string deviceName, string pLinkDeviceName, string channelTypeName, int index = 0)
         {
             string channelAddress = deviceName;
             if (!String.IsNullOrEmpty(pLinkDeviceName))
@@ -48,17 +48,17 @@ namespace BusinessModels
             {
                 // IndexOf copies the collection on each pass and finds the first equal element, so
                 // the cost is quadratic and equal duplicates would share an index.
-                voipPhone.Name = NamingHelper.GetDefaultObjectName(Common.Constants.VoipSeedName, EDataType.DT_VOIP_PHONE, haveVoipProps.VoipPhones.ToList().IndexOf(voipPhone), usedNames, makeUnique: false, isNamePreset: false, secondInstanceValid: false);
+                voipPhone.Name = NamingHelper.GetDefaultObjectName(Common.Constants.VoipSeedName, EDataType.DT_VOIP_PHONE, haveVoipProps.VoipPhones.ToList().IndexOf(voipPhone), usedNames);
             }
 
             foreach (CVoipReceive voipReceive in haveVoipProps.VoipReceives)
             {
-                voipReceive.Name = NamingHelper.GetDefaultObjectName(Common.Constants.VoipSeedName, EDataType.DT_VOIP_RECEIVE, haveVoipProps.VoipReceives.ToList().IndexOf(voipReceive), usedNames, makeUnique: false, isNamePreset: false, secondInstanceValid: false);
+                voipReceive.Name = NamingHelper.GetDefaultObjectName(Common.Constants.VoipSeedName, EDataType.DT_VOIP_RECEIVE, haveVoipProps.VoipReceives.ToList().IndexOf(voipReceive), usedNames);
             }
 
             foreach (CVoipTransmit voipTransmit in haveVoipProps.VoipTransmits)
             {
-                voipTransmit.Name = NamingHelper.GetDefaultObjectName(Common.Constants.VoipSeedName, EDataType.DT_VOIP_TRANSMIT, haveVoipProps.VoipTransmits.ToList().IndexOf(voipTransmit), usedNames, makeUnique: false, isNamePreset: false, secondInstanceValid: false);
+                voipTransmit.Name = NamingHelper.GetDefaultObjectName(Common.Constants.VoipSeedName, EDataType.DT_VOIP_TRANSMIT, haveVoipProps.VoipTransmits.ToList().IndexOf(voipTransmit), usedNames);
             }
         }
 
@@ -97,11 +97,11 @@ namespace BusinessModels
         {
             List<string> nickNames = NameValidation.GetKernelLevelUsedNames(GetKernel()).ToList();
 
-            zalviroDeviceProps.ZalviroVoipProps.VoipPhones[0].Name = NamingHelper.GetDefaultObjectName(Common.Constants.VoipSeedName, EDataType.DT_VOIP_PHONE, 0, nickNames, makeUnique: false, isNamePreset: false, secondInstanceValid: false);
+            zalviroDeviceProps.ZalviroVoipProps.VoipPhones[0].Name = NamingHelper.GetDefaultObjectName(Common.Constants.VoipSeedName, EDataType.DT_VOIP_PHONE, 0, nickNames);
 
-            zalviroDeviceProps.ZalviroVoipProps.VoipReceives[0].Name = NamingHelper.GetDefaultObjectName(Common.Constants.VoipSeedName, EDataType.DT_VOIP_RECEIVE, 0, nickNames, makeUnique: false, isNamePreset: false, secondInstanceValid: false);
+            zalviroDeviceProps.ZalviroVoipProps.VoipReceives[0].Name = NamingHelper.GetDefaultObjectName(Common.Constants.VoipSeedName, EDataType.DT_VOIP_RECEIVE, 0, nickNames);
 
-            zalviroDeviceProps.ZalviroVoipProps.VoipTransmits[0].Name = NamingHelper.GetDefaultObjectName(Common.Constants.VoipSeedName, EDataType.DT_VOIP_TRANSMIT, 0, nickNames, makeUnique: false, isNamePreset: false, secondInstanceValid: false);
+            zalviroDeviceProps.ZalviroVoipProps.VoipTransmits[0].Name = NamingHelper.GetDefaultObjectName(Common.Constants.VoipSeedName, EDataType.DT_VOIP_TRANSMIT, 0, nickNames);
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace BusinessModels
             // GPIO pins are named by their zero-based array position.
             for (int i = 0; i < cCP2DeviceProps.GPIOPin.Length; i++)
             {
-                cCP2DeviceProps.GPIOPin[i].Name = NamingHelper.GetDefaultObjectName(Common.Constants.GPIOBaseName, EDataType.DT_GPIO, i, nickNames, makeUnique: false, isNamePreset: false, secondInstanceValid: false);
+                cCP2DeviceProps.GPIOPin[i].Name = NamingHelper.GetDefaultObjectName(Common.Constants.GPIOBaseName, EDataType.DT_GPIO, i, nickNames);
             }
         }
 

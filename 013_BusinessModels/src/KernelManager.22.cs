@@ -24,7 +24,7 @@ namespace BusinessModels
 
             // Only the first location node decides both the target type and the match. Deeper
             // nodes of the location are never compared.
-            switch (obj.LocationID.IDNode[0].Type)
+            switch ((Constants.EDataType)obj.LocationID.IDNode[0].Type)
             {
                 case Constants.EDataType.RTD1_SENSOR:
 

@@ -23,7 +23,7 @@ namespace BusinessModels
 
             // find GPIO and add to deviceProps
 
-            switch (obj.LocationID.IDNode[0].Type)
+            switch ((Constants.EDataType)obj.LocationID.IDNode[0].Type)
             {
                 // Every case below repeats the same three steps on a different unit list: read the
                 // parent's array, grow it by one with the expander at the end, and store the new

@@ -26,7 +26,7 @@ namespace BusinessModels
         {
             // The parent's device type is read from the first node of the expander's own location
             // ID. IDNode must therefore hold at least one entry, or indexing it throws.
-            switch (obj.LocationID.IDNode[0].Type)
+            switch ((EDataType)obj.LocationID.IDNode[0].Type)
             {
                 case EDataType.CZalviroDeviceProps:
                     // Precondition: a parent with an equal first node must already exist in this

@@ -16,6 +16,7 @@ using Common.Helpers;
 
 
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 using static DmsProtocol_V1.Constants;
 
 using UndoFramework;
@@ -50,9 +51,9 @@ namespace BusinessModels
                             long length = new FileInfo(filePath).Length;
                             string fileSize = length.SizeSuffix();
                             // SizeSuffix renders the length with a unit; if the text carries any
-                            // suffix from the third entry of Constants.SizeSuffixes onward, the
+                            // suffix from the third entry of Common.Constants.SizeSuffixes onward, the
                             // file is emptied before the append so it cannot grow past that unit.
-                            if (Constants.SizeSuffixes.Skip(2).Any(x => fileSize.Contains(x)))
+                            if (Common.Constants.SizeSuffixes.Skip(2).Any(x => fileSize.Contains(x)))
                             {
                                 // A failure while sizing or truncating is swallowed so the packet
                                 // below is still appended.

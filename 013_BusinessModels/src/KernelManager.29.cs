@@ -4,6 +4,7 @@ using System.Linq;
 using BusinessModels.History;
 using Common;
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 using static DmsProtocol_V1.Constants;
 
 namespace BusinessModels

@@ -6,6 +6,7 @@ using System.Linq;
 using Common;
 using C1Logger;
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 
 namespace BusinessModels
 {

@@ -394,7 +394,7 @@ namespace BusinessModels
                         connectorCount++;
                     }
 
-                    if (DevPropsHelper.GetCP2PlinkDeviceProps(cp2Device).Where(x => x.DataType == EPlinkDataType.Analog).Any())
+                    if (DevPropsHelper.GetCP2PlinkDeviceProps(cp2Device).Where(x => x.DataType == DmsProtocol_V1.Constants.EDataType.AnalogIO).Any())
                     {
                         connectorCount++;
                     }

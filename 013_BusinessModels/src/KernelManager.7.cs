@@ -6,6 +6,7 @@ using Common;
 using UndoFramework;
 using CommunicationManager;
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 
 namespace BusinessModels
 {

@@ -1,4 +1,5 @@
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 using System.Linq;
 using Common;
 using static DmsProtocol_V1.Constants;
@@ -46,8 +47,8 @@ namespace BusinessModels
                         GetChannelAddressString(
                             EDataType.eRefMics,
                             deviceName: zalviroDevProps.Name,
-                            publicChannelName: Constants.BfMicrophoneSeedName,
-                            internalChannelName: Constants.BfMicrophoneSeedName,
+                            publicChannelName: Common.Constants.BfMicrophoneSeedName,
+                            internalChannelName: Common.Constants.BfMicrophoneSeedName,
                             localChannelIndex: 0
                         )
                     )
@@ -80,7 +81,7 @@ namespace BusinessModels
                                 EDataType.eVoiceLift,
                                 deviceName: zalviroDevProps.Name,
                                 publicChannelName: string.Empty,
-                                internalChannelName: Constants.VoiceLiftSeedName,
+                                internalChannelName: Common.Constants.VoiceLiftSeedName,
                                 localChannelIndex: i
                             )
                         )
@@ -109,7 +110,7 @@ namespace BusinessModels
                                 EDataType.eAmplifierOutputs,
                                 deviceName: zalviroDevProps.Name,
                                 publicChannelName: string.Empty,
-                                internalChannelName: Constants.SpeakerSeedName,
+                                internalChannelName: Common.Constants.SpeakerSeedName,
                                 localChannelIndex: i
                             )
                         )
@@ -146,7 +147,7 @@ namespace BusinessModels
                                 EDataType.eCommRxTx,
                                 deviceName: zalviroDevProps.Name,
                                 publicChannelName: string.Empty,
-                                internalChannelName: Constants.VoipSeedName,
+                                internalChannelName: Common.Constants.VoipSeedName,
                                 localChannelIndex: i
                             )
                         )
@@ -175,7 +176,7 @@ namespace BusinessModels
                                 EDataType.eDanteRx,
                                 deviceName: zalviroDevProps.Name,
                                 publicChannelName: string.Empty,
-                                internalChannelName: Constants.DanteLineInputSeedName,
+                                internalChannelName: Common.Constants.DanteLineInputSeedName,
                                 localChannelIndex: i
                             )
                         )
@@ -201,7 +202,7 @@ namespace BusinessModels
                                 EDataType.eDanteTx,
                                 deviceName: zalviroDevProps.Name,
                                 publicChannelName: string.Empty,
-                                internalChannelName: Constants.DanteOutputSeedName,
+                                internalChannelName: Common.Constants.DanteOutputSeedName,
                                 localChannelIndex: i
                             )
                         )
@@ -228,7 +229,7 @@ namespace BusinessModels
                                 EDataType.eMixers,
                                 deviceName: zalviroDevProps.Name,
                                 publicChannelName: string.Empty,
-                                internalChannelName: Constants.FaderSeedName,
+                                internalChannelName: Common.Constants.FaderSeedName,
                                 localChannelIndex: i
                             )
                         )
@@ -255,7 +256,7 @@ namespace BusinessModels
                                 EDataType.eAECBlocks,
                                 deviceName: zalviroDevProps.Name,
                                 publicChannelName: string.Empty,
-                                internalChannelName: Constants.AECBlockSeedName,
+                                internalChannelName: Common.Constants.AECBlockSeedName,
                                 localChannelIndex: i
                             )
                         )
@@ -283,7 +284,7 @@ namespace BusinessModels
                                 EDataType.eOutputProcBlocks,
                                 deviceName: zalviroDevProps.Name,
                                 publicChannelName: string.Empty,
-                                internalChannelName: Constants.OutputProcBlockSeedName,
+                                internalChannelName: Common.Constants.OutputProcBlockSeedName,
                                 localChannelIndex: i
                             )
                         )
@@ -311,7 +312,7 @@ namespace BusinessModels
                                 EDataType.eZalviroDevice,
                                 deviceName: zalviroDevProps.Name,
                                 publicChannelName: string.Empty,
-                                internalChannelName: Constants.ProcBlockSeedName,
+                                internalChannelName: Common.Constants.ProcBlockSeedName,
                                 localChannelIndex: i
                             )
                         )
@@ -337,7 +338,7 @@ namespace BusinessModels
                             EDataType.eSignalGens,
                             deviceName: zalviroDevProps.Name,
                             publicChannelName: string.Empty,
-                            internalChannelName: Constants.SignalGeneratorSeedName,
+                            internalChannelName: Common.Constants.SignalGeneratorSeedName,
                             localChannelIndex: 0
                         )
                     )

@@ -23,7 +23,7 @@ namespace BusinessModels
             // The device type of the first location node decides which parent collection is
             // searched. Types not listed here fall through the switch, and the sub-module is
             // silently not attached anywhere.
-            switch (obj.LocationID.IDNode[0].Type)
+            switch ((Constants.EDataType)obj.LocationID.IDNode[0].Type)
             {
                 // This parent type exposes D20DeviceProps directly, so no cast to CCP2DeviceProps
                 // is made here, unlike the other branches.

@@ -213,12 +213,12 @@ namespace BusinessModels
             // Set HPF to default
             defaultConfig.CTKBeamformingMicrophones[0].Filter[0].Frequency = 80;
             defaultConfig.CTKBeamformingMicrophones[0].Filter[0].Enable = 1;
-            defaultConfig.CTKBeamformingMicrophones[0].Filter[0].FilterType = (byte)EFilterTypes.HPF;
+            defaultConfig.CTKBeamformingMicrophones[0].Filter[0].FilterType = (byte)EFilterType.HighPass;
 
             // Set LPF to default
             defaultConfig.CTKBeamformingMicrophones[0].Filter[1].Frequency = 5400;
             defaultConfig.CTKBeamformingMicrophones[0].Filter[1].Enable = 1;
-            defaultConfig.CTKBeamformingMicrophones[0].Filter[1].FilterType = (byte)EFilterTypes.LPF;
+            defaultConfig.CTKBeamformingMicrophones[0].Filter[1].FilterType = (byte)EFilterType.LowPass;
 
             // Location nodes are rebuilt only after every room, config and device is in place.
             // Running this earlier would miss the objects added above.

@@ -108,9 +108,9 @@ namespace BusinessModels.History
             // undo. A type not listed leaves OldCommand null.
             switch ((EFilterType)outValue.FilterType)
             {
-                case EFilterType.PassFilterButterworth:
-                case EFilterType.PassFilterBessel:
-                case EFilterType.PassFilterLinkwitz:
+                case EFilterType.ButterworthCrossover:
+                case EFilterType.BesselCrossover:
+                case EFilterType.LinkwitzRileyCrossover:
                     {
                         this.OldCommand = new CPassFilterCmd()
                         {
@@ -122,8 +122,8 @@ namespace BusinessModels.History
                         };
                     }
                     break;
-                case EFilterType.ShelvingLowAlternativ:
-                case EFilterType.ShelvingHighAlternativ:
+                case EFilterType.LowShelving:
+                case EFilterType.HighShelving:
                     {
                         this.OldCommand = new CShelvingFilterCmd()
                         {
@@ -136,7 +136,7 @@ namespace BusinessModels.History
                         };
                     }
                     break;
-                case EFilterType.PeqFilter:
+                case EFilterType.PEQ:
                     {
                         this.OldCommand = new CPeqFilterCmd()
                         {
@@ -149,7 +149,7 @@ namespace BusinessModels.History
                         };
                         break;
                     }
-                case EFilterType.NotchFilter:
+                case EFilterType.Notch:
                     {
                         this.OldCommand = new CNotchFilterCmd()
                         {
@@ -161,7 +161,7 @@ namespace BusinessModels.History
                         };
                         break;
                     }
-                case EFilterType.HornFilter:
+                case EFilterType.CDHorn:
                     {
                         this.OldCommand = new CHornFilterCmd()
                         {
@@ -189,7 +189,7 @@ namespace BusinessModels.History
                         break;
                     }
                 // An unset filter is restored by sending a clear command.
-                case EFilterType.FilterNotSet:
+                case EFilterType.None:
                     {
                         this.OldCommand = new CClearFilterCmd()
                         {

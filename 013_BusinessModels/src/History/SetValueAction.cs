@@ -5,6 +5,8 @@ using BusinessModels.Interfaces;
 using Common.Helpers;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
+using EProperty = DmsProtocol_V1.Constants.EProperties;
+using EOverriddenProperty = PelreTix.Constants.EOverriddenProperties;
 using UndoFramework;
 using UndoFramework.Interfaces;
 using MacroCommand.CommandComponents;

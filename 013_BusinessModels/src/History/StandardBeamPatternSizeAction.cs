@@ -4,6 +4,8 @@ using System.Globalization;
 using BusinessModels.Interfaces;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
+using EProperty = DmsProtocol_V1.Constants.EProperties;
+using EOverriddenProperty = PelreTix.Constants.EOverriddenProperties;
 using UndoFramework;
 using UndoFramework.Interfaces;
 

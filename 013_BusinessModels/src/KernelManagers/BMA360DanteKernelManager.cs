@@ -3,6 +3,7 @@ using Common.Helpers;
 using BusinessModels.Helpers;
 using BusinessModels.Interfaces;
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 using System.Linq;
 
 namespace BusinessModels.KernelManagers
@@ -59,7 +60,7 @@ namespace BusinessModels.KernelManagers
             //setup device props
             var bma360DanteAutoMixer = new CBMA360Dante();
             bma360DanteAutoMixer.BMA360DanteDeviceProps.ObjectID = 0;
-            bma360DanteAutoMixer.BMA360DanteDeviceProps.Name = Constants.BMA360Dante_MODEL_NAME;
+            bma360DanteAutoMixer.BMA360DanteDeviceProps.Name = Common.Constants.BMA360Dante_MODEL_NAME;
             bma360DanteAutoMixer.BMA360DanteDeviceProps.DID = 1;
             // The host name is derived from DID 1, so DID must be set before this call.
             AssignHostName(bma360DanteAutoMixer.BMA360DanteDeviceProps, bma360DanteAutoMixer.BMA360DanteDeviceProps.DID);
