@@ -15,6 +15,9 @@ namespace DmsProtocol_V1
     /// </summary>
     public class CCrossoverFilterCmd : ISingleOperandGroupCommand, IRCommand, IRRoomRObj, INotifyPropertyChanged
     {
+        /// <summary>True when the command came back as the echo of one the program sent.</summary>
+        public bool Boomeranged { get; set; }
+
         /// <summary>
         /// Holds the field values only. The packet layout is built by hand in GetPacketData and
         /// SetPacketData, not from this struct's memory layout.

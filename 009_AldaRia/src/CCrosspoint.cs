@@ -21,7 +21,7 @@ namespace DmsProtocol_V1
             public uint OutputRoutableType;
             public uint InputChannelID;
             public uint OutputChannelID;
-            public ushort CrosspointType;
+            public short CrosspointType;
         }
 
         private CCrosspoint.SCrosspoint _Crosspoint;
@@ -311,18 +311,18 @@ namespace DmsProtocol_V1
         #endregion OutputChannelID
 
         #region CrosspointType
-        public ushort CrosspointType
+        public short CrosspointType
         {
             get { return _Crosspoint.CrosspointType; }
             set
             {
                 if (value != _Crosspoint.CrosspointType)
                 {
-                    ushort temp = value;
-                    if (temp > ushort.MaxValue)
-                        temp = ushort.MaxValue;
-                    if (temp < ushort.MinValue)
-                        temp = ushort.MinValue;
+                    short temp = value;
+                    if (temp > short.MaxValue)
+                        temp = short.MaxValue;
+                    if (temp < short.MinValue)
+                        temp = short.MinValue;
 
                     if( IsValidCrosspointType(temp) )
                         _Crosspoint.CrosspointType = temp;
@@ -332,10 +332,10 @@ namespace DmsProtocol_V1
                     OnPropertyChanged("CrosspointType");
             }
         }
-        public static ushort CrosspointType_Max { get { return ushort.MaxValue; } }
-        public static ushort CrosspointType_Min { get { return ushort.MinValue; } }
-        public static ushort CrosspointType_Default { get { return 0; } }
-        public static ushort CrosspointType_Increment { get { return 1; } }
+        public static short CrosspointType_Max { get { return short.MaxValue; } }
+        public static short CrosspointType_Min { get { return short.MinValue; } }
+        public static short CrosspointType_Default { get { return 0; } }
+        public static short CrosspointType_Increment { get { return 1; } }
         public static byte CrosspointType_Precision { get { return 1; } }
         public static bool CrosspointType_ReadOnly { get { return false; } }
         public static uint CrosspointType_ArrayCount { get { return 0; } }
@@ -562,7 +562,7 @@ namespace DmsProtocol_V1
                         payload.Payload, 
                         (Int32)i);
                     i += 4;
-                    CrosspointType = BitConverter.ToUInt16(
+                    CrosspointType = BitConverter.ToInt16(
                         payload.Payload, 
                         (Int32)i);
                     i += 2;
@@ -802,7 +802,7 @@ namespace DmsProtocol_V1
                             OutputChannelID = Convert.ToUInt32(value);
                             break;
                         case 0x100a2:
-                            CrosspointType = Convert.ToUInt16(value);
+                            CrosspointType = Convert.ToInt16(value);
                             break;
                     }
                     // This returns true even for an unknown property ID, or when the value was
@@ -931,7 +931,7 @@ namespace DmsProtocol_V1
                         root_attribute.Value);
 					break;
 				case "CrosspointType":
-                    CrosspointType = Convert.ToUInt16(
+                    CrosspointType = Convert.ToInt16(
                         root_attribute.Value);
 					break;
                     case "XmlArrayIndex":
@@ -1125,7 +1125,7 @@ namespace DmsProtocol_V1
             return validity;
         }
 
-        protected bool IsValidCrosspointType(ushort crosspointtype)
+        protected bool IsValidCrosspointType(short crosspointtype)
         {
             bool validity = true;
             if (crosspointtype < CrosspointType_Min || crosspointtype > CrosspointType_Max)

@@ -22,6 +22,9 @@ namespace DmsProtocol_V1
 	/// </summary>
 	public class CHornFilterCmd : ISingleOperandGroupCommand, IRCommand, IRRoomRObj, INotifyPropertyChanged
 	{
+		/// <summary>True when the command came back as the echo of one the program sent.</summary>
+		public bool Boomeranged { get; set; }
+
 		[StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
 		private struct SHornFilterCmd
 		{

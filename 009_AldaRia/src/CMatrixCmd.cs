@@ -11,6 +11,9 @@ namespace DmsProtocol_V1
 {
     public class CMatrixCmd : IRCommand, IRRoomRObj, INotifyPropertyChanged
     {
+        /// <summary>True when the command came back as the echo of one the program sent.</summary>
+        public bool Boomeranged { get; set; }
+
         /// <summary>
         /// Holds the scalar fields of the command in one sequential, byte-packed struct. The order
         /// of fields here is not the wire order; GetPacketData and SetPacketData define that order

@@ -14,6 +14,9 @@ namespace DmsProtocol_V1
 {
 	public class CNotchFilterCmd : ISingleOperandGroupCommand, IRCommand, IRRoomRObj, INotifyPropertyChanged
 	{
+		/// <summary>True when the command came back as the echo of one the program sent.</summary>
+		public bool Boomeranged { get; set; }
+
 		#region Fields
 
 		private SNotchFilterCmd _NotchFilterCmd;

@@ -8,6 +8,9 @@ namespace DmsProtocol_V1;
 
 public partial class CPassFilterCmd : ISingleOperandGroupCommand, IRCommand, IRRoomRObj, INotifyPropertyChanged
 {
+    /// <summary>True when the command came back as the echo of one the program sent.</summary>
+    public bool Boomeranged { get; set; }
+
     #region Internal Data
 
     /// <summary>

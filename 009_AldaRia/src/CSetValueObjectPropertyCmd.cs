@@ -11,6 +11,8 @@ namespace DmsProtocol_V1
         public CLocationID RoomLocationID { get; set; } = new CLocationID();
         public CLocationID StackLocationID { get; set; } = new CLocationID();
         public int ObjectIndex { get; set; }
+        /// <summary>The element count when ObjectData is an array.</summary>
+        public uint ObjectDataLength { get; set; }
 
         public override Constants.EPayloadType PayloadType
         {

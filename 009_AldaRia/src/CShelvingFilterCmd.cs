@@ -18,6 +18,9 @@ namespace DmsProtocol_V1
     //******************************************************************************
     public class CShelvingFilterCmd : ISingleOperandGroupCommand, IRCommand, IRRoomRObj, INotifyPropertyChanged
     {
+        /// <summary>True when the command came back as the echo of one the program sent.</summary>
+        public bool Boomeranged { get; set; }
+
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack = 1)]
         private struct SShelvingFilterCmd
         {
