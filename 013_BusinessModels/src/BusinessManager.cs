@@ -891,7 +891,7 @@ namespace BusinessModels
 
             // A failed decompression is only logged; the loop below still hands on whatever files
             // are in the temp directory.
-            if (!HandlerUtils.DecompressTranslatedFiles(tempDirectory, c.BinaryFilename))
+            if (!DeviceManagers.Timp.ZalviroDeviceHandler.DecompressTranslatedFiles(tempDirectory, c.BinaryFilename))
             {
                 Logger.Log.LogIt(ELogLevels.Error, "DecompressTranslatedFiles Failed: " + c.BinaryFilename);
             }

@@ -18,12 +18,12 @@ namespace BusinessModels
         /// Builds a label such as "Dev :: Link :: In_3" for index 2; the index is zero-based but
         /// shown one-based.
         /// </summary>
-        private static string GetChannelAddressString(EDataType dataType, string deviceName, string pLinkDeviceName, string channelTypeName, int index = 0)
+        private static string GetChannelAddressString(EDataType dataType, string deviceName, string publicChannelName, string internalChannelName, int localChannelIndex = 0)
         {
             string channelAddress = deviceName;
-            if (!String.IsNullOrEmpty(pLinkDeviceName))
+            if (!String.IsNullOrEmpty(publicChannelName))
             {
-                channelAddress += " :: " + pLinkDeviceName;
+                channelAddress += " :: " + publicChannelName;
             }
             switch(dataType)
             {
@@ -33,7 +33,7 @@ namespace BusinessModels
                 case EDataType.DT_AXIA_IQ_DEVICE:
                     return channelAddress;
                 default:
-                    channelAddress += " :: " + channelTypeName + "_" + (index + 1);
+                    channelAddress += " :: " + internalChannelName + "_" + (localChannelIndex + 1);
                     return channelAddress;
             }
         }

@@ -91,7 +91,7 @@ namespace BusinessModels
             var cmd = new CAddDeviceCmd
             {
                 Type = (uint)EDeviceTypes.EDMS_Distribute_40,
-                Name = Common.Common.Constants.ZALVIRO_MODEL_NAME,
+                Name = Common.Constants.ZALVIRO_MODEL_NAME,
                 Boomeranged = true
             };
 
@@ -145,7 +145,7 @@ namespace BusinessModels
             // allocate main mixer block
             var mixerBlock = new CMixerBlock()
             {
-                Name = NamingHelper.GetDefaultObjectName(Common.Common.Constants.MixerBlockSeedName,
+                Name = NamingHelper.GetDefaultObjectName(Common.Constants.MixerBlockSeedName,
                             Constants.EDataType.EMixerBlock, 1, usedNames, true),
                 FVDimensions = [new CFVDimension() { X = (decimal)(defaultMicX + defaultSpeakerX) / 2, Y = (decimal)(defaultMicY + defaultSpeakerY) / 2 }],
                 RoomLocationID = firstConfig.RoomLocationID
@@ -159,7 +159,7 @@ namespace BusinessModels
             {
                 AssetLocationID = zalviroDeviceProps.Fader[0].LocationID,
                 RoomLocationID = firstConfig.RoomLocationID,
-                Name = Common.Common.Constants.ZalviroMicControlDefaultName,
+                Name = Common.Constants.ZalviroMicControlDefaultName,
                 FVDimensions = [new CFVDimension { X = (decimal)defaultMicX, Y = ((decimal)defaultMicY-(decimal)50.0) }],
                 Type = (uint)Constants.EDataType.EFader
             };
@@ -170,7 +170,7 @@ namespace BusinessModels
             {
                 AssetLocationID = zalviroDeviceProps.Fader[1].LocationID,
                 RoomLocationID = firstConfig.RoomLocationID,
-                Name = Common.Common.Constants.ZalviroSpeakerControlDefaultName,
+                Name = Common.Constants.ZalviroSpeakerControlDefaultName,
                 FVDimensions = [new CFVDimension { X = (decimal)defaultSpeakerX, Y = ((decimal)defaultSpeakerY - (decimal)50.0) }],
                 Type = (uint)Constants.EDataType.EFader
             };
@@ -249,7 +249,7 @@ namespace BusinessModels
 
             var cmdAllocateGatingGroup = new CAllocateAssetCmd
             {
-                Name = NamingHelper.GetDefaultObjectName(Common.Common.Constants.GatingGroupSeedName,
+                Name = NamingHelper.GetDefaultObjectName(Common.Constants.GatingGroupSeedName,
                             Constants.EDataType.EGatingGroup, 0, usedNames, false),
                 AssetStackLocationID = _CurrentProject.Kernel.StackSettings.GatingGroups[0].StackLocationID,
                 RoomLocationID = _CurrentProject.Kernel.PhysicalRooms[0].Subrooms[0].Configurations[0].RoomLocationID,
@@ -309,7 +309,7 @@ namespace BusinessModels
             if (channels.Any())
             {
                 var dataType = channels.First().DataType;
-                string groupSeedName = channels.First().DataType.DataTypeToAllocateType().GetPrefixGroupName() + Common.Common.Constants.GroupSeedName;
+                string groupSeedName = channels.First().DataType.DataTypeToAllocateType().GetPrefixGroupName() + Common.Constants.GroupSeedName;
 
                 var cmdAddGroup = new CAddGroupCmd
                 {
