@@ -10,6 +10,11 @@ namespace EPATimpProtocol_V8
 	/// </summary>
   public class CBOXCmd
   {
+    /// <summary>
+    /// Box sub-blocks (BOX_BN) that readers of a reply name: 6 is the box's ETHERNET_PORT.
+    /// </summary>
+    public enum EAddress { Ethernet1 = 6 }
+
     #region Constructor, Destructor
 
     /// <summary>

@@ -4,6 +4,8 @@ using C1Logger;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using EPATimpProtocol_V8;
+using EPADravetroProtocol_V8;
+using DaldaVan;
 using Common;
 using EPATimp2RoomR_V9;
 
@@ -936,7 +938,7 @@ namespace RenroNor
             eobj.FILTER.FILTER_FE = $"{robj.Enable}";
             eobj.FILTER.FILTER_FEL = eobj.FILTER.FILTER_FE.Length;
             // The byte cast makes this send the numeric code, not the name "HORN".
-            eobj.FILTER.FILTER_FT = $"{(byte)EFilterType.HORN}";
+            eobj.FILTER.FILTER_FT = $"{(byte)EFilterType.CDHorn}";
             eobj.FILTER.FILTER_FTL = eobj.FILTER.FILTER_FT.Length;
             eobj.FILTER.FILTER_FCY = $"{robj.Frequency}";
             eobj.FILTER.FILTER_FCYL = eobj.FILTER.FILTER_FCY.Length;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using C1Logger;
 using DmsProtocol_V1;
+using static DmsProtocol_V1.Constants;
 using EPATimpProtocol_V8;
 using EPATimp2RoomR_V9;
 using static RenroNor.EPAT2RoomR;
@@ -36,11 +37,11 @@ namespace RenroNor
 
                 #region Fill packet properties.
 
-                // Filter settings go out as a TransFile request, not as an endpoint value command.
+                // Filter settings go out as a FILTER request, not as an endpoint value command.
                 // Notch and clear-filter requests use the same header.
                 var pkt = new CommPacketStruct(Kernel)
                 {
-                    CommandType = (uint)ECommandType.TransFile,
+                    CommandType = (uint)EPATimpProtocol_V8.Constants.EPayloadType.FILTERCmd,
                     PacketType = (uint)EPacketType.Request,
                     PayloadData = payload,
                     Status = 1,
@@ -162,7 +163,7 @@ namespace RenroNor
 
                 var pkt = new CommPacketStruct(Kernel)
                 {
-                    CommandType = (uint)ECommandType.TransFile,
+                    CommandType = (uint)EPATimpProtocol_V8.Constants.EPayloadType.FILTERCmd,
                     PacketType = (uint)EPacketType.Request,
                     PayloadData = payload,
                     Status = 1,
@@ -220,7 +221,7 @@ namespace RenroNor
             //#######################################################
             // FilterType.
             //
-            eobj.FILTER.FILTER_FT = Convert.ToString($"{(byte)EFilterType.NotchFilter}");
+            eobj.FILTER.FILTER_FT = Convert.ToString($"{(byte)EFilterType.Notch}");
             // The type is the enum's byte value written as decimal text, not the enum name.
             eobj.FILTER.FILTER_FTL = eobj.FILTER.FILTER_FT.Length;
 
@@ -249,7 +250,7 @@ namespace RenroNor
         #region ClearFilter Command
 
         /// <summary>
-        /// Builds a request that resets one filter, using the same TransFile header as the set
+        /// Builds a request that resets one filter, using the same FILTER header as the set
         /// requests.
         /// </summary>
         private bool GetEPAForClearFilter(ICmd irobj, ref List<byte[]> epaPacket, CVTable vtable)
@@ -269,7 +270,7 @@ namespace RenroNor
 
                 var pkt = new CommPacketStruct(Kernel)
                 {
-                    CommandType = (uint)ECommandType.TransFile,
+                    CommandType = (uint)EPATimpProtocol_V8.Constants.EPayloadType.FILTERCmd,
                     PacketType = (uint)EPacketType.Request,
                     PayloadData = payload,
                     Status = 1,
@@ -325,7 +326,7 @@ namespace RenroNor
             eobj.FILTER.FILTER_FE = "0";
             eobj.FILTER.FILTER_FEL = eobj.FILTER.FILTER_FE.Length;
 
-            eobj.FILTER.FILTER_FT = Convert.ToString($"{(byte)EFilterType.Default}");
+            eobj.FILTER.FILTER_FT = Convert.ToString($"{(byte)EFilterType.None}");
             eobj.FILTER.FILTER_FTL = eobj.FILTER.FILTER_FT.Length;
 
             // The frequency is sent empty, so its length is 0.

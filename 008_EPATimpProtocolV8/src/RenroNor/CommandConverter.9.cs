@@ -2,6 +2,7 @@ using C1Logger;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using EPATimpProtocol_V8;
+using EPADravetroProtocol_V8;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -389,15 +390,15 @@ namespace RenroNor
 
             if (robj.RoomLocationID.IDNode.Length != 0)
             {
-                locId = robj.RoomLocationID.IDNode[robj.RoomLocationID.IDNode.Length - 1].Type;
+                locId = (EDataType)robj.RoomLocationID.IDNode[robj.RoomLocationID.IDNode.Length - 1].Type;
             }
             else if (robj.LocationID.IDNode.Length != 0)
             {
-                locId = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1].Type;
+                locId = (EDataType)robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1].Type;
             }
             else if (robj.StackLocationID.IDNode.Length != 0)
             {
-                locId = robj.StackLocationID.IDNode[robj.StackLocationID.IDNode.Length - 1].Type;
+                locId = (EDataType)robj.StackLocationID.IDNode[robj.StackLocationID.IDNode.Length - 1].Type;
             }
             else
             {
@@ -772,7 +773,7 @@ namespace RenroNor
                 default:
                     // An unlisted processor type is reported at critical level. If LogAndThrow
                     // returns, 0 is returned as for an unmapped filter.
-                    _ = E2RCommon.LogAndThrow(ELogLevels.Critical, $"object {Convert.ToUInt16(fILTER_EPT)} not implemented");
+                    E2RCommon.LogAndThrow(ELogLevels.Critical, $"object {Convert.ToUInt16(fILTER_EPT)} not implemented");
                     break;
             }
             return 0;

@@ -749,7 +749,7 @@ namespace RenroNor
         /// other values, only 41 and 42 swap, and 49 and 50 swap. Everything else is returned as
         /// given.
         /// </summary>
-        internal static byte GetCoarseGainFromRoomR(byte gain, bool fromMacro)
+        internal static byte GetCoarseGainFromRoomR(byte gain, bool fromMacro = false)
         {
             var value = fromMacro ? (byte)((ECoarseGain)gain switch
             {

@@ -8,6 +8,7 @@ using DmsProtocol_V1;
 using Common;
 using C1Logger;
 using Constants = DmsProtocol_V1.Constants;
+using static DmsProtocol_V1.DeviceInfo;
 
 namespace RenroNor;
 
@@ -605,7 +606,7 @@ internal partial class RoomRConverter
         return rmrType;
     }
     /// <summary>
-    /// Translates the DMS baud-rate code into bits per second, for example the code for _19200
+    /// Translates the DMS baud-rate code into bits per second, for example the code for Baud_19200
     /// gives 19200. Any code outside the five listed rates gives 0 instead of throwing, so callers
     /// see 0 for an unknown rate.
     /// </summary>
@@ -613,11 +614,11 @@ internal partial class RoomRConverter
     {
         return (EBaudRate)baudrate switch
         {
-            EBaudRate._9600 => 9600,
-            EBaudRate._19200 => 19200,
-            EBaudRate._38400 => 38400,
-            EBaudRate._57600 => 57600,
-            EBaudRate._115200 => 115200,
+            EBaudRate.Baud_9600 => 9600,
+            EBaudRate.Baud_19200 => 19200,
+            EBaudRate.Baud_38400 => 38400,
+            EBaudRate.Baud_57600 => 57600,
+            EBaudRate.Baud_115200 => 115200,
             _ => 0
         };
     }

@@ -41,8 +41,8 @@ namespace RenroNor
                     }
                     // pLinkUp and pLinkDown hold the same key values. They differ only in which
                     // mapping they index.
-                    var pLinkUp = new Tuple<uint, ushort, uint>(bfmMicDev.DID, (ushort) EDeviceType.EBma2, bmaD.ID);
-                    var pLinkDown = new Tuple<uint, ushort, uint>(bfmMicDev.DID, (ushort) EDeviceType.EBma2, bmaD.ID);
+                    var pLinkUp = new Tuple<uint, ushort, uint>(bfmMicDev.DID, (ushort) ERoomR_Obj_Type.Bma2Microphone, bmaD.ID);
+                    var pLinkDown = new Tuple<uint, ushort, uint>(bfmMicDev.DID, (ushort) ERoomR_Obj_Type.Bma2Microphone, bmaD.ID);
 
                     // A key already seen keeps its first channel number, so a repeated device/ID
                     // pair reuses the channel instead of taking a new one.
@@ -78,9 +78,9 @@ namespace RenroNor
                     bmaD.TIMP013Beamforming_MicNC.TIMP013Beamforming_MicNC_NC_DEPTH = bfmMicrophone.NoiseCancellation.NoiseCancellationLevel;
                     // These nullable casts throw InvalidOperationException when the source value
                     // is null.
-                    bmaD.TIMP013Beamforming_MicALC.TIMP013Beamforming_MicALC_ALC_ENABLE = (bool)bfmMicrophone.AutomaticLevelControlEnable;
+                    bmaD.TIMP013Beamforming_MicALC.TIMP013Beamforming_MicALC_ALC_ENABLE = bfmMicrophone.AutomaticLevelControlEnable;
                     bmaD.TIMP013Beamforming_MicNLP.NLP_SETTING = bfmMicrophone.NonLinearProcessing;
-                    bmaD.TIMP013Beamforming_MicAEC.TIMP013Beamforming_MicAEC_AEC_ENABLE = (bool)bfmMicrophone.HDEchoCancelEnable;
+                    bmaD.TIMP013Beamforming_MicAEC.TIMP013Beamforming_MicAEC_AEC_ENABLE = bfmMicrophone.HDEchoCancelEnable;
                     bmaD.TIMP013Beamforming_MicBF.BF_BF_LED = bfmMicrophone.LedBlinkMode;
                     // BF_DIR and BF_BF_MODE both take BFMode.
                     bmaD.TIMP013Beamforming_MicBF.BF_DIR = bfmMicrophone.BFMode;
@@ -98,28 +98,28 @@ namespace RenroNor
                     // The filter numbers are stored as strings in the target format, using the
                     // current culture's formatting.
                     bmaD.TIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_BW = $"{bfmMicrophone.Filter[0].Bandwidth}";
-                    bmaD.TIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE = (bool)bfmMicrophone.Filter[0].Enable;
+                    bmaD.TIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE = bfmMicrophone.Filter[0].Enable;
                     bmaD.TIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY = $"{bfmMicrophone.Filter[0].Frequency}";
                     bmaD.TIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN = $"{bfmMicrophone.Filter[0].FilterGain}";
                     bmaD.TIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT = $"{bfmMicrophone.Filter[0].FilterSubType}";
                     bmaD.TIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE = $"{bfmMicrophone.Filter[0].FilterSlope}";
                     bmaD.TIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE = bfmMicrophone.Filter[0].FilterType;
                     bmaD.TIMP013Beamforming_MicFILTER_2.TIMP013Beamforming_MicFILTER_2_FILTER_2_BW = $"{bfmMicrophone.Filter[1].Bandwidth}";
-                    bmaD.TIMP013Beamforming_MicFILTER_2.TIMP013Beamforming_MicFILTER_2_FILTER_2_ENABLE = (bool)bfmMicrophone.Filter[1].Enable;
+                    bmaD.TIMP013Beamforming_MicFILTER_2.TIMP013Beamforming_MicFILTER_2_FILTER_2_ENABLE = bfmMicrophone.Filter[1].Enable;
                     bmaD.TIMP013Beamforming_MicFILTER_2.TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY = $"{bfmMicrophone.Filter[1].Frequency}";
                     bmaD.TIMP013Beamforming_MicFILTER_2.TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN = $"{bfmMicrophone.Filter[1].FilterGain}";
                     bmaD.TIMP013Beamforming_MicFILTER_2.TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT = $"{bfmMicrophone.Filter[1].FilterSubType}";
                     bmaD.TIMP013Beamforming_MicFILTER_2.TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE = $"{bfmMicrophone.Filter[1].FilterSlope}";
                     bmaD.TIMP013Beamforming_MicFILTER_2.TIMP013Beamforming_MicFILTER_2_FILTER_2_TYPE = bfmMicrophone.Filter[1].FilterType;
                     bmaD.TIMP013Beamforming_MicFILTER_3.TIMP013Beamforming_MicFILTER_3_FILTER_3_BW = $"{bfmMicrophone.Filter[2].Bandwidth}";
-                    bmaD.TIMP013Beamforming_MicFILTER_3.TIMP013Beamforming_MicFILTER_3_FILTER_3_ENABLE = (bool)bfmMicrophone.Filter[2].Enable;
+                    bmaD.TIMP013Beamforming_MicFILTER_3.TIMP013Beamforming_MicFILTER_3_FILTER_3_ENABLE = bfmMicrophone.Filter[2].Enable;
                     bmaD.TIMP013Beamforming_MicFILTER_3.TIMP013Beamforming_MicFILTER_3_FILTER_3_FCY = $"{bfmMicrophone.Filter[2].Frequency}";
                     bmaD.TIMP013Beamforming_MicFILTER_3.TIMP013Beamforming_MicFILTER_3_FILTER_3_GAIN = $"{bfmMicrophone.Filter[2].FilterGain}";
                     bmaD.TIMP013Beamforming_MicFILTER_3.TIMP013Beamforming_MicFILTER_3_FILTER_3_SFT = $"{bfmMicrophone.Filter[2].FilterSubType}";
                     bmaD.TIMP013Beamforming_MicFILTER_3.TIMP013Beamforming_MicFILTER_3_FILTER_3_SLOPE = $"{bfmMicrophone.Filter[2].FilterSlope}";
                     bmaD.TIMP013Beamforming_MicFILTER_3.TIMP013Beamforming_MicFILTER_3_FILTER_3_TYPE = bfmMicrophone.Filter[2].FilterType;
                     bmaD.TIMP013Beamforming_MicFILTER_4.TIMP013Beamforming_MicFILTER_4_FILTER_4_BW = $"{bfmMicrophone.Filter[3].Bandwidth}";
-                    bmaD.TIMP013Beamforming_MicFILTER_4.TIMP013Beamforming_MicFILTER_4_FILTER_4_ENABLE = (bool)bfmMicrophone.Filter[3].Enable;
+                    bmaD.TIMP013Beamforming_MicFILTER_4.TIMP013Beamforming_MicFILTER_4_FILTER_4_ENABLE = bfmMicrophone.Filter[3].Enable;
                     bmaD.TIMP013Beamforming_MicFILTER_4.TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY = $"{bfmMicrophone.Filter[3].Frequency}";
                     bmaD.TIMP013Beamforming_MicFILTER_4.TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN = $"{bfmMicrophone.Filter[3].FilterGain}";
                     bmaD.TIMP013Beamforming_MicFILTER_4.TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT = $"{bfmMicrophone.Filter[3].FilterSubType}";
@@ -141,7 +141,7 @@ namespace RenroNor
                     // The glink key uses EPpm as its type with the system number of the down
                     // channel, not EBma2. Mics that share a DID and a down channel therefore share
                     // one glink.
-                    var glinkTuple = new Tuple<ushort, UInt32>((ushort)EDeviceType.EPpm, Convert.ToUInt32(Converter.GetSystemNumbering(bfmMicDev.DID, _PLinkDownMapping[pLinkDown])));
+                    var glinkTuple = new Tuple<ushort, UInt32>((ushort)ERoomR_Obj_Type.PLink_Out, Convert.ToUInt32(Converter.GetSystemNumbering(bfmMicDev.DID, _PLinkDownMapping[pLinkDown])));
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkTuple))
                     {
                         E2RCommon.LogAndThrow(ELogLevels.Debug, $"adding glink {_GLinkIndex} for {bfmMicrophone.Name}");

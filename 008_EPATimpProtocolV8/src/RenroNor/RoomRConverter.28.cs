@@ -44,9 +44,9 @@ namespace RenroNor
 
                     // The key is device DID, link type and record ID. A key seen before reuses its
                     // channel instead of taking a new index.
-                    Tuple<UInt32, UInt16, UInt32> plinkUpMapping = new Tuple<UInt32, UInt16, uint>(matchingDevice.DID, (UInt16)EPPT2RoomRCommon.ERPlinkType.kRBfmUp,
+                    Tuple<UInt32, UInt16, UInt32> plinkUpMapping = new Tuple<UInt32, UInt16, uint>(matchingDevice.DID, (UInt16)ERoomR_Obj_Type.Bma3CTMicrophone,
                             bmaframe.ID);
-                    Tuple<UInt32, UInt16, UInt32> plinkDownMapping = new Tuple<UInt32, UInt16, uint>(matchingDevice.DID, (UInt16)EPPT2RoomRCommon.ERPlinkType.kRBfmUp,
+                    Tuple<UInt32, UInt16, UInt32> plinkDownMapping = new Tuple<UInt32, UInt16, uint>(matchingDevice.DID, (UInt16)ERoomR_Obj_Type.Bma3CTMicrophone,
                             bmaframe.ID);
                     if (!_PLinkUpMapping.ContainsKey(plinkUpMapping))
                     {
@@ -142,7 +142,7 @@ namespace RenroNor
 
                     // Keyed on the system-wide number of the down channel. _GLinkIndex is shared
                     // by every device, so the counter rises across the whole design, not per DID.
-                    Tuple<UInt16, UInt32> GLinkAssignmentMapping = new Tuple<UInt16, UInt32>((UInt16)PlinkSync_V1.EProcessScanChannelType.eOMANT,
+                    Tuple<UInt16, UInt32> GLinkAssignmentMapping = new Tuple<UInt16, UInt32>((UInt16)ERoomR_Obj_Type.PLink_Out,
                             Convert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(matchingDevice.DID, _PLinkDownMapping[plinkDownMapping])));
                     if (!_GLinkAssignmentMapping.ContainsKey(GLinkAssignmentMapping))
                     {

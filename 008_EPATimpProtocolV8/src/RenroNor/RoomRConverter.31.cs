@@ -36,7 +36,7 @@ namespace RenroNor
                     // keyed on the device, the group type and the speaker sepn. The same speaker
                     // seen again, in this or a later config, reuses its number instead of taking a
                     // new one.
-                    var tuple = Tuple.Create(dmsDevice.DID, CProtocolStructs.DownGroupType.Bma, timpSpeaker.ID);
+                    var tuple = Tuple.Create(dmsDevice.DID, (ushort)ERoomR_Obj_Type.Bma360Speaker, timpSpeaker.ID);
                     if (!_PLinkDownMapping.ContainsKey(tuple))
                     {
                         // The Debug message is built from the counter value before the Add on the
@@ -92,7 +92,7 @@ namespace RenroNor
                     {
                         // The reference gLink is requested with the group type cast to ushort, and
                         // that key form differs from the GP1 tuple used further down.
-                        var glink = GetGLinkForReference((ushort)CProtocolStructs.DownGroupType.Bma, timpSpeaker.ID, dmsSpeaker.Name);
+                        var glink = GetGLinkForReference((ushort)ERoomR_Obj_Type.Bma360Speaker, timpSpeaker.ID, dmsSpeaker.Name);
                         timpSpeaker.TIMP013Bma360_SpeakerEBUSS.TIMP013Bma360_SpeakerEBUSS_EBUSS_REF_CHAN = glink;
                     }
                     // The speaker joins the result list before the gLink and group steps. If
@@ -101,7 +101,7 @@ namespace RenroNor
                     // The GP1 gLink key is built from the system numbering of the device DID and
                     // its output channel. One gLink index is therefore handed out per distinct
                     // physical output across all Bma and CTH speakers.
-                    var gLinkKey = Tuple.Create(CProtocolStructs.GLinkType.GP1, Convert.ToUInt32(XmlRoom.GetSystemNumbering(dmsDevice.DID, _PLinkDownMapping[tuple])));
+                    var gLinkKey = Tuple.Create((ushort)ERoomR_Obj_Type.PLink_Out, Convert.ToUInt32(XmlRoom.GetSystemNumbering(dmsDevice.DID, _PLinkDownMapping[tuple])));
                     if (!_GLinkAssignmentMapping.ContainsKey(gLinkKey))
                     {
                         E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, $"adding glink {_GLinkIndex} for {dmsSpeaker.Name}");
@@ -160,9 +160,9 @@ namespace RenroNor
                         ID = sepn,
                         RmrLabel = dmsSpeaker.Name
                     };
-                    // DownGroupType.Cth keeps CTH keys apart from Bma keys for the same DID and
+                    // The CTH speaker type keeps CTH keys apart from Bma keys for the same DID and
                     // sepn, but both draw from the one _PlinkDownIndex counter per device.
-                    var tuple = Tuple.Create(dmsDevice.DID, CProtocolStructs.DownGroupType.Cth, timpSpeaker.ID);
+                    var tuple = Tuple.Create(dmsDevice.DID, (ushort)ERoomR_Obj_Type.Bma4CTHSpeaker, timpSpeaker.ID);
                     if (!_PLinkDownMapping.ContainsKey(tuple))
                     {
                         E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, $"adding plink down {tuple} with value {_PlinkDownIndex[dmsDevice.DID]} for {dmsSpeaker.Name}");
@@ -209,13 +209,13 @@ namespace RenroNor
 
                     if (dmsSpeaker.ReferenceUsed)
                     {
-                        var glink = GetGLinkForReference((ushort)CProtocolStructs.DownGroupType.Cth, timpSpeaker.ID, dmsSpeaker.Name);
+                        var glink = GetGLinkForReference((ushort)ERoomR_Obj_Type.Bma4CTHSpeaker, timpSpeaker.ID, dmsSpeaker.Name);
                         timpSpeaker.HUD001CTH_Beamforming_SpeakerEBUSS.HUD001CTH_Beamforming_SpeakerEBUSS_EBUSS_REF_CHAN = glink;
                     }
                     bmaCTHSpeakers.Add(timpSpeaker);
                     // This uses the same GP1 key space as Bma speakers, so a CTH output is mapped
                     // into the shared gLink sequence.
-                    var gLinkKey = Tuple.Create(CProtocolStructs.GLinkType.GP1, Convert.ToUInt32(XmlRoom.GetSystemNumbering(dmsDevice.DID, _PLinkDownMapping[tuple])));
+                    var gLinkKey = Tuple.Create((ushort)ERoomR_Obj_Type.PLink_Out, Convert.ToUInt32(XmlRoom.GetSystemNumbering(dmsDevice.DID, _PLinkDownMapping[tuple])));
                     if (!_GLinkAssignmentMapping.ContainsKey(gLinkKey))
                     {
                         E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, $"adding glink {_GLinkIndex} for {dmsSpeaker.Name}");

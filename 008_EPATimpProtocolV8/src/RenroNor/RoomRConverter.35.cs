@@ -50,7 +50,7 @@ internal partial class RoomRConverter
                 // Convert.ToByte on a bool gives 1 for true and 0 for false; the same mapping
                 // applies to every flag converted this way below.
                 tIMP013Mic.TIMP013MicrophoneLEVEL.LEVEL_PHAN_PWR = Convert.ToByte(micObj.PhantomPowerEnable);
-                tIMP013Mic.TIMP013MicrophoneLEVEL.LEVEL_GAIN_COARSE = EPPT2RoomRCommon.GetCoarseGainFromRoomR(micObj.CoarseGain, returnIntegerString: false);
+                tIMP013Mic.TIMP013MicrophoneLEVEL.LEVEL_GAIN_COARSE = EPPT2RoomRCommon.GetCoarseGainFromRoomR(micObj.CoarseGain, fromMacro: false);
 
 
                 tIMP013Mic.TIMP013MicrophoneLEVEL.LEVEL_MAX_GAIN = micObj.MaxGain;
@@ -215,7 +215,7 @@ internal partial class RoomRConverter
                 tIMP018Mic.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE = micObj.Gain;
                 tIMP018Mic.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE = micObj.Mute;
                 tIMP018Mic.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR = Convert.ToByte(micObj.PhantomPowerEnable);
-                tIMP018Mic.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE = EPPT2RoomRCommon.GetCoarseGainFromRoomR(micObj.CoarseGain, returnIntegerString: false);
+                tIMP018Mic.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE = EPPT2RoomRCommon.GetCoarseGainFromRoomR(micObj.CoarseGain, fromMacro: false);
 
 
                 tIMP018Mic.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN = micObj.MaxGain;

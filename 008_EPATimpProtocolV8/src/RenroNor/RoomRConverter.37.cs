@@ -113,14 +113,14 @@ namespace RenroNor
                     if (channel.ReferenceUsed)
                     {
                         // The ID is widened to decimal to match the lookup's parameter type.
-                        ushort referenceGLink = GetGLinkForReference((byte)ELogicalEndpointType.LogOutput, (decimal)timpOutput.ID, channel.Name);
+                        ushort referenceGLink = GetGLinkForReference((ushort)ERoomR_Obj_Type.Line_Out, (decimal)timpOutput.ID, channel.Name);
                         timpOutput.TIMP013Output_LineEBUSS.EBUSS_REF_CHAN = referenceGLink;
                     }
                     outputLines.Add(timpOutput);
 
                     // The link key uses the fixed Line endpoint and the channel's ID, so two
                     // channels that resolve to the same ID share a single link number.
-                    var key = new Tuple<ushort, uint>((ushort)FixedLogicalEndpoint.Line, timpOutput.ID);
+                    var key = new Tuple<ushort, uint>((ushort)ERoomR_Obj_Type.Line_Out, timpOutput.ID);
                     if (!_GLinkAssignmentMapping.ContainsKey(key))
                     {
                         E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, $"adding glink {_GLinkIndex} for {channel.Name}");

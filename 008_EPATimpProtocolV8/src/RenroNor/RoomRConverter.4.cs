@@ -4,6 +4,7 @@ using DmsProtocol_V1;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using static DmsProtocol_V1.DeviceInfo;
 
 namespace RenroNor
 {

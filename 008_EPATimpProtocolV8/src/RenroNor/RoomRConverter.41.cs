@@ -192,7 +192,7 @@ namespace RenroNor
 					foreach (CCommand command in macro.Commands)
 					{
 						var xml = XElement.Parse(command.XmlString);
-						dynamic pkt = C1Packet.GetObjectFromElementName(xml.Name.ToString());
+						dynamic pkt = PelreTix.C1Packet.GetObjectFromElementName(xml.Name.ToString());
 						pkt.FromXml(xml.FirstNode as XElement);
 
 						string macroString = string.Empty;

@@ -739,10 +739,9 @@ namespace RenroNor
                     #endregion
 
                     #region CTH_Beamforming_Mic
-                    // The count here is looked up by Constants.TxDmsEndpoint.CTH_Beamforming_Mic.
-                    // The list entry and the row use CHUD001CTH_Beamforming_Mic.k_IPID as the type
-                    // id. Changing one key does not change the other.
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)Constants.TxDmsEndpoint.CTH_Beamforming_Mic);
+                    // The count is looked up by the CTH microphone's object type, the same number as
+                    // CHUD001CTH_Beamforming_Mic.k_IPID that the list entry and the row use.
+                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)ERoomR_Obj_Type.Bma4CTHMicrophone);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
@@ -759,9 +758,9 @@ namespace RenroNor
                     #endregion
 
                     #region CTH_Beamforming_Speaker
-                    // As with the CTH microphone, the count key comes from
-                    // Constants.TxDmsEndpoint, while the list and the row use the CHUD001 class.
-                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)Constants.TxDmsEndpoint.CTH_Beamforming_Speaker);
+                    // As with the CTH microphone, the count key is the speaker's object type, and
+                    // the list and the row use the CHUD001 class.
+                    unEndpointCount = GetEndpointCount(((DmsProtocol_V1.CBaseObject)epProps).DataType, (UInt16)ERoomR_Obj_Type.Bma4CTHSpeaker);
                     for (unEndpointIndex = 0; unEndpointIndex < unEndpointCount; unEndpointIndex++)
                     {
                         szBuilder = String.Empty;
