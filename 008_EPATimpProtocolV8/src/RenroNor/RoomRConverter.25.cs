@@ -40,8 +40,8 @@ namespace RenroNor
                     temp.TIMP013Bma360_Voice_LiftEXP.TIMP013Bma360_Voice_LiftEXP_EXP_SN = parentNda;
                     temp.TIMP013Bma360_Voice_LiftLEVEL.TIMP013Bma360_Voice_LiftLEVEL_LEVEL_LABEL = voiceLift.Name;
                     temp.TIMP013Bma360_Voice_LiftLEVEL.TIMP013Bma360_Voice_LiftLEVEL_LEVEL_GAIN = voiceLift.Gain;
-                    temp.TIMP013Bma360_Voice_LiftLEVEL.TIMP013Bma360_Voice_LiftLEVEL_LEVEL_MAX_GAIN = voiceLift.MaxGain;
-                    temp.TIMP013Bma360_Voice_LiftLEVEL.TIMP013Bma360_Voice_LiftLEVEL_LEVEL_MIN_GAIN = voiceLift.MinGain;
+                    temp.TIMP013Bma360_Voice_LiftLEVEL.TIMP013Bma360_Voice_LiftLEVEL_LEVEL_MAX_GAIN = voiceLift.GainMax;
+                    temp.TIMP013Bma360_Voice_LiftLEVEL.TIMP013Bma360_Voice_LiftLEVEL_LEVEL_MIN_GAIN = voiceLift.GainMin;
                     temp.TIMP013Bma360_Voice_LiftLEVEL.TIMP013Bma360_Voice_LiftLEVEL_LEVEL_MUTE = voiceLift.Mute;
                     temp.TIMP013Bma360_Voice_LiftGATING.TIMP013Bma360_Voice_LiftGATING_GATING_ADAPT_AMB = Convert.ToByte(voiceLift.Gate.AdaptiveAmbientEnable);
                     temp.TIMP013Bma360_Voice_LiftGATING.TIMP013Bma360_Voice_LiftGATING_GATING_AMB_LEVEL = voiceLift.Gate.AmbientLevel;

@@ -71,11 +71,11 @@ namespace RenroNor
                     bmaD.TIMP013Beamforming_MicOUTPUT_CHANNEL.OUTPUT_CHANNEL_NUMBER = Convert.ToByte(_PLinkDownMapping[pLinkDown]);
                     bmaD.TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_GAIN = bfmMicrophone.Gain;
                     bmaD.TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_MUTE = bfmMicrophone.Mute;
-                    bmaD.TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN = bfmMicrophone.MaxGain;
-                    bmaD.TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN = bfmMicrophone.MinGain;
+                    bmaD.TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN = bfmMicrophone.GainMax;
+                    bmaD.TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN = bfmMicrophone.GainMin;
                     bmaD.TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_LABEL = bfmMicrophone.Name;
                     bmaD.TIMP013Beamforming_MicNC.TIMP013Beamforming_MicNC_NC_ENABLE = bfmMicrophone.NoiseCancellation.Enable;
-                    bmaD.TIMP013Beamforming_MicNC.TIMP013Beamforming_MicNC_NC_DEPTH = bfmMicrophone.NoiseCancellation.NoiseCancellationLevel;
+                    bmaD.TIMP013Beamforming_MicNC.TIMP013Beamforming_MicNC_NC_DEPTH = bfmMicrophone.NoiseCancellation.NoiseCancellationDepth;
                     // These nullable casts throw InvalidOperationException when the source value
                     // is null.
                     bmaD.TIMP013Beamforming_MicALC.TIMP013Beamforming_MicALC_ALC_ENABLE = bfmMicrophone.AutomaticLevelControlEnable;

@@ -73,11 +73,11 @@ namespace RenroNor
 
                     bmaframe.TIMP013CT_Beamforming_MicLEVEL.TIMP013CT_Beamforming_MicLEVEL_LEVEL_GAIN = bfmMic.Gain;
                     bmaframe.TIMP013CT_Beamforming_MicLEVEL.TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE = bfmMic.Mute;
-                    bmaframe.TIMP013CT_Beamforming_MicLEVEL.TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN = bfmMic.MaxGain;
-                    bmaframe.TIMP013CT_Beamforming_MicLEVEL.TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN = bfmMic.MinGain;
+                    bmaframe.TIMP013CT_Beamforming_MicLEVEL.TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN = bfmMic.GainMax;
+                    bmaframe.TIMP013CT_Beamforming_MicLEVEL.TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN = bfmMic.GainMin;
                     bmaframe.TIMP013CT_Beamforming_MicLEVEL.TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL = bfmMic.Name;
                     bmaframe.TIMP013CT_Beamforming_MicNC.TIMP013CT_Beamforming_MicNC_NC_ENABLE = bfmMic.NoiseCancellation.Enable;
-                    bmaframe.TIMP013CT_Beamforming_MicNC.TIMP013CT_Beamforming_MicNC_NC_DEPTH = bfmMic.NoiseCancellation.NoiseCancellationLevel;
+                    bmaframe.TIMP013CT_Beamforming_MicNC.TIMP013CT_Beamforming_MicNC_NC_DEPTH = bfmMic.NoiseCancellation.NoiseCancellationDepth;
                     bmaframe.TIMP013CT_Beamforming_MicALC.TIMP013CT_Beamforming_MicALC_ALC_ENABLE = bfmMic.AutomaticLevelControlEnable;
                     bmaframe.TIMP013CT_Beamforming_MicNLP.TIMP013CT_Beamforming_MicNLP_NLP_SETTING = bfmMic.NonLinearProcessing;
                     bmaframe.TIMP013CT_Beamforming_MicAEC.TIMP013CT_Beamforming_MicAEC_AEC_ENABLE = bfmMic.HDEchoCancelEnable;

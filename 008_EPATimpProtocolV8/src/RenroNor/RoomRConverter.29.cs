@@ -70,11 +70,11 @@ namespace RenroNor
 
                     newPb.TIMP013Bma360_MicLEVEL.TIMP013Bma360_MicLEVEL_LEVEL_GAIN = chan.Gain;
                     newPb.TIMP013Bma360_MicLEVEL.TIMP013Bma360_MicLEVEL_LEVEL_MUTE = chan.Mute;
-                    newPb.TIMP013Bma360_MicLEVEL.TIMP013Bma360_MicLEVEL_LEVEL_MAX_GAIN = chan.MaxGain;
-                    newPb.TIMP013Bma360_MicLEVEL.TIMP013Bma360_MicLEVEL_LEVEL_MIN_GAIN = chan.MinGain;
+                    newPb.TIMP013Bma360_MicLEVEL.TIMP013Bma360_MicLEVEL_LEVEL_MAX_GAIN = chan.GainMax;
+                    newPb.TIMP013Bma360_MicLEVEL.TIMP013Bma360_MicLEVEL_LEVEL_MIN_GAIN = chan.GainMin;
                     newPb.TIMP013Bma360_MicLEVEL.TIMP013Bma360_MicLEVEL_LEVEL_LABEL = chan.Name;
                     newPb.TIMP013Bma360_MicNC.TIMP013Bma360_MicNC_NC_ENABLE = chan.NoiseCancellation.Enable;
-                    newPb.TIMP013Bma360_MicNC.TIMP013Bma360_MicNC_NC_DEPTH = chan.NoiseCancellation.NoiseCancellationLevel;
+                    newPb.TIMP013Bma360_MicNC.TIMP013Bma360_MicNC_NC_DEPTH = chan.NoiseCancellation.NoiseCancellationDepth;
                     newPb.TIMP013Bma360_MicAGC.TIMP013Bma360_MicAGC_AGC_RESPONSE_TIME = chan.AGC.Attack;
                     newPb.TIMP013Bma360_MicAGC.TIMP013Bma360_MicAGC_AGC_GAIN = chan.AGC.Gain;
                     // Convert.ToInt16 throws when the value is outside the Int16 range. A

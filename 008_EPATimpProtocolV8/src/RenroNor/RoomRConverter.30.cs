@@ -71,11 +71,11 @@ namespace RenroNor
                     cth_mic.HUD001CTH_Beamforming_MicOUTPUT_CHANNEL.HUD001CTH_Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER = Convert.ToByte(_PLinkDownMapping[pLinkDown]);
                     cth_mic.HUD001CTH_Beamforming_MicLEVEL.HUD001CTH_Beamforming_MicLEVEL_LEVEL_GAIN = bfmMic.Gain;
                     cth_mic.HUD001CTH_Beamforming_MicLEVEL.HUD001CTH_Beamforming_MicLEVEL_LEVEL_MUTE = bfmMic.Mute;
-                    cth_mic.HUD001CTH_Beamforming_MicLEVEL.HUD001CTH_Beamforming_MicLEVEL_LEVEL_MAX_GAIN = bfmMic.MaxGain;
-                    cth_mic.HUD001CTH_Beamforming_MicLEVEL.HUD001CTH_Beamforming_MicLEVEL_LEVEL_MIN_GAIN = bfmMic.MinGain;
+                    cth_mic.HUD001CTH_Beamforming_MicLEVEL.HUD001CTH_Beamforming_MicLEVEL_LEVEL_MAX_GAIN = bfmMic.GainMax;
+                    cth_mic.HUD001CTH_Beamforming_MicLEVEL.HUD001CTH_Beamforming_MicLEVEL_LEVEL_MIN_GAIN = bfmMic.GainMin;
                     cth_mic.HUD001CTH_Beamforming_MicLEVEL.HUD001CTH_Beamforming_MicLEVEL_LEVEL_LABEL = bfmMic.Name;
                     cth_mic.HUD001CTH_Beamforming_MicNC.HUD001CTH_Beamforming_MicNC_NC_ENABLE = bfmMic.NoiseCancellation.Enable;
-                    cth_mic.HUD001CTH_Beamforming_MicNC.HUD001CTH_Beamforming_MicNC_NC_DEPTH = bfmMic.NoiseCancellation.NoiseCancellationLevel;
+                    cth_mic.HUD001CTH_Beamforming_MicNC.HUD001CTH_Beamforming_MicNC_NC_DEPTH = bfmMic.NoiseCancellation.NoiseCancellationDepth;
                     cth_mic.HUD001CTH_Beamforming_MicALC.HUD001CTH_Beamforming_MicALC_ALC_ENABLE = bfmMic.AutomaticLevelControlEnable;
                     cth_mic.HUD001CTH_Beamforming_MicNLP.HUD001CTH_Beamforming_MicNLP_NLP_SETTING = bfmMic.NonLinearProcessing;
                     cth_mic.HUD001CTH_Beamforming_MicAEC.HUD001CTH_Beamforming_MicAEC_AEC_ENABLE = bfmMic.HDEchoCancelEnable;
@@ -213,8 +213,8 @@ namespace RenroNor
                     cth_ben.TIMP013CT_Beamforming_SpeakerLEVEL.TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN = ben.Gain;
                     cth_ben.TIMP013CT_Beamforming_SpeakerLEVEL.TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MUTE = ben.Mute;
                     cth_ben.TIMP013CT_Beamforming_SpeakerLEVEL.TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY = ben.Polarity;
-                    cth_ben.TIMP013CT_Beamforming_SpeakerLEVEL.TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN = ben.MaxGain;
-                    cth_ben.TIMP013CT_Beamforming_SpeakerLEVEL.TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN = ben.MinGain;
+                    cth_ben.TIMP013CT_Beamforming_SpeakerLEVEL.TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN = ben.GainMax;
+                    cth_ben.TIMP013CT_Beamforming_SpeakerLEVEL.TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN = ben.GainMin;
                     cth_ben.TIMP013CT_Beamforming_SpeakerLEVEL.TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL = ben.Name;
                     cth_ben.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE = ben.Filter[0].FilterType;
                     // Convert.ToString on numbers uses the current culture, the same as the

@@ -54,8 +54,8 @@ namespace RenroNor
                     timpSpeaker.TIMP013Bma360_SpeakerLEVEL.TIMP013Bma360_SpeakerLEVEL_LEVEL_GAIN = dmsSpeaker.Gain;
                     timpSpeaker.TIMP013Bma360_SpeakerLEVEL.TIMP013Bma360_SpeakerLEVEL_LEVEL_MUTE = dmsSpeaker.Mute;
                     timpSpeaker.TIMP013Bma360_SpeakerLEVEL.TIMP013Bma360_SpeakerLEVEL_LEVEL_POLARITY = dmsSpeaker.Polarity;
-                    timpSpeaker.TIMP013Bma360_SpeakerLEVEL.TIMP013Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN = dmsSpeaker.MaxGain;
-                    timpSpeaker.TIMP013Bma360_SpeakerLEVEL.TIMP013Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN = dmsSpeaker.MinGain;			
+                    timpSpeaker.TIMP013Bma360_SpeakerLEVEL.TIMP013Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN = dmsSpeaker.GainMax;
+                    timpSpeaker.TIMP013Bma360_SpeakerLEVEL.TIMP013Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN = dmsSpeaker.GainMin;			
                     timpSpeaker.TIMP013Bma360_SpeakerLEVEL.TIMP013Bma360_SpeakerLEVEL_LEVEL_LABEL = dmsSpeaker.Name;
                     // Exactly four filter entries are read. A speaker whose Filter array holds
                     // fewer than four throws IndexOutOfRangeException and is skipped by the catch.
@@ -175,8 +175,8 @@ namespace RenroNor
                     timpSpeaker.HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_GAIN = dmsSpeaker.Gain;
                     timpSpeaker.HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MUTE = dmsSpeaker.Mute;
                     timpSpeaker.HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY = dmsSpeaker.Polarity;
-                    timpSpeaker.HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN = dmsSpeaker.MaxGain;
-                    timpSpeaker.HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN = dmsSpeaker.MinGain;
+                    timpSpeaker.HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN = dmsSpeaker.GainMax;
+                    timpSpeaker.HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN = dmsSpeaker.GainMin;
                     timpSpeaker.HUD001CTH_Beamforming_SpeakerLEVEL.HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_LABEL = dmsSpeaker.Name;
                     timpSpeaker.HUD001CTH_Beamforming_SpeakerFILTER_1.HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE = dmsSpeaker.Filter[0].FilterType;
                     timpSpeaker.HUD001CTH_Beamforming_SpeakerFILTER_1.HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_FCY = Convert.ToString(dmsSpeaker.Filter[0].Frequency);

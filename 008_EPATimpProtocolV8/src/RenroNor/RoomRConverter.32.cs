@@ -219,8 +219,8 @@ namespace RenroNor
 
                     tfader.TIMP013FaderLEVEL.TIMP013FaderLEVEL_LEVEL_GAIN = fader.Gain;
                     tfader.TIMP013FaderLEVEL.TIMP013FaderLEVEL_LEVEL_MUTE = fader.Mute;
-                    tfader.TIMP013FaderLEVEL.TIMP013FaderLEVEL_LEVEL_MAX_GAIN = fader.MaxGain;
-                    tfader.TIMP013FaderLEVEL.TIMP013FaderLEVEL_LEVEL_MIN_GAIN = fader.MinGain;
+                    tfader.TIMP013FaderLEVEL.TIMP013FaderLEVEL_LEVEL_MAX_GAIN = fader.GainMax;
+                    tfader.TIMP013FaderLEVEL.TIMP013FaderLEVEL_LEVEL_MIN_GAIN = fader.GainMin;
                     tfader.TIMP013FaderLEVEL.TIMP013FaderLEVEL_LEVEL_LABEL = fader.Name;
 
                     newFaders.Add(tfader);
@@ -287,8 +287,8 @@ namespace RenroNor
 
                     tobj.HUD001Mobile_RxLEVEL.HUD001Mobile_RxLEVEL_LEVEL_GAIN = obj.Gain;
                     tobj.HUD001Mobile_RxLEVEL.HUD001Mobile_RxLEVEL_LEVEL_MUTE = obj.Mute;
-                    tobj.HUD001Mobile_RxLEVEL.HUD001Mobile_RxLEVEL_LEVEL_MAX_GAIN = obj.MaxGain;
-                    tobj.HUD001Mobile_RxLEVEL.HUD001Mobile_RxLEVEL_LEVEL_MIN_GAIN = obj.MinGain;
+                    tobj.HUD001Mobile_RxLEVEL.HUD001Mobile_RxLEVEL_LEVEL_MAX_GAIN = obj.GainMax;
+                    tobj.HUD001Mobile_RxLEVEL.HUD001Mobile_RxLEVEL_LEVEL_MIN_GAIN = obj.GainMin;
                     tobj.HUD001Mobile_RxLEVEL.HUD001Mobile_RxLEVEL_LEVEL_LABEL = obj.Name;
 
                     newAuxRxs.Add(tobj);
@@ -344,8 +344,8 @@ namespace RenroNor
 
                     tobj.HUD001Mobile_TxLEVEL.HUD001Mobile_TxLEVEL_LEVEL_GAIN = obj.Gain;
                     tobj.HUD001Mobile_TxLEVEL.HUD001Mobile_TxLEVEL_LEVEL_MUTE = obj.Mute;
-                    tobj.HUD001Mobile_TxLEVEL.HUD001Mobile_TxLEVEL_LEVEL_MAX_GAIN = obj.MaxGain;
-                    tobj.HUD001Mobile_TxLEVEL.HUD001Mobile_TxLEVEL_LEVEL_MIN_GAIN = obj.MinGain;
+                    tobj.HUD001Mobile_TxLEVEL.HUD001Mobile_TxLEVEL_LEVEL_MAX_GAIN = obj.GainMax;
+                    tobj.HUD001Mobile_TxLEVEL.HUD001Mobile_TxLEVEL_LEVEL_MIN_GAIN = obj.GainMin;
                     tobj.HUD001Mobile_TxLEVEL.HUD001Mobile_TxLEVEL_LEVEL_LABEL = obj.Name;
 
                     newAuxTxs.Add(tobj);
@@ -444,8 +444,8 @@ namespace RenroNor
                     rx.HUD001Bluetooth_Exp_RxEXP.HUD001Bluetooth_Exp_RxEXP_EXP_SN = sn;
                     rx.HUD001Bluetooth_Exp_RxLEVEL.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_GAIN = obj.Gain;
                     rx.HUD001Bluetooth_Exp_RxLEVEL.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_LABEL = obj.Name;
-                    rx.HUD001Bluetooth_Exp_RxLEVEL.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN = obj.MaxGain;
-                    rx.HUD001Bluetooth_Exp_RxLEVEL.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN = obj.MinGain;
+                    rx.HUD001Bluetooth_Exp_RxLEVEL.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN = obj.GainMax;
+                    rx.HUD001Bluetooth_Exp_RxLEVEL.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN = obj.GainMin;
                     rx.HUD001Bluetooth_Exp_RxLEVEL.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MUTE = obj.Mute;
 
                     newBluetoothRxs.Add(rx);
@@ -541,8 +541,8 @@ namespace RenroNor
                     tx.HUD001Bluetooth_Exp_TxEXP.HUD001Bluetooth_Exp_TxEXP_EXP_SN = sn;
                     tx.HUD001Bluetooth_Exp_TxLEVEL.HUD001Bluetooth_Exp_TxLEVEL_LEVEL_GAIN = obj.Gain;
                     tx.HUD001Bluetooth_Exp_TxLEVEL.HUD001Bluetooth_Exp_TxLEVEL_LEVEL_LABEL = obj.Name;
-                    tx.HUD001Bluetooth_Exp_TxLEVEL.HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN = obj.MaxGain;
-                    tx.HUD001Bluetooth_Exp_TxLEVEL.HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN = obj.MinGain;
+                    tx.HUD001Bluetooth_Exp_TxLEVEL.HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN = obj.GainMax;
+                    tx.HUD001Bluetooth_Exp_TxLEVEL.HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN = obj.GainMin;
                     tx.HUD001Bluetooth_Exp_TxLEVEL.HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MUTE = obj.Mute;
                     newBluetoothTxs.Add(tx);
 

@@ -37,8 +37,8 @@ namespace RenroNor
                     // also the key used for _Groups below.
                     record.HUD001HProcessingLEVEL.HUD001HProcessingLEVEL_LEVEL_GAIN = robj.Gain;
                     record.HUD001HProcessingLEVEL.HUD001HProcessingLEVEL_LEVEL_MUTE = robj.Mute;
-                    record.HUD001HProcessingLEVEL.HUD001HProcessingLEVEL_LEVEL_MAX_GAIN = robj.MaxGain;
-                    record.HUD001HProcessingLEVEL.HUD001HProcessingLEVEL_LEVEL_MIN_GAIN = robj.MinGain;
+                    record.HUD001HProcessingLEVEL.HUD001HProcessingLEVEL_LEVEL_MAX_GAIN = robj.GainMax;
+                    record.HUD001HProcessingLEVEL.HUD001HProcessingLEVEL_LEVEL_MIN_GAIN = robj.GainMin;
                     record.HUD001HProcessingLEVEL.HUD001HProcessingLEVEL_LEVEL_LABEL = robj.Name;
                     record.HUD001HProcessingDELAY.HUD001HProcessingDELAY_DELAY_ENABLE = robj.Delay.Enable;
                     record.HUD001HProcessingDELAY.HUD001HProcessingDELAY_DELAY_VALUE = robj.Delay.DelayTime;
@@ -234,8 +234,8 @@ namespace RenroNor
                     record.HUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_GAIN = robj.Gain;
                     record.HUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_MUTE = robj.Mute;
                     record.HUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_POLARITY = robj.Polarity;
-                    record.HUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_MAX_GAIN = robj.MaxGain;
-                    record.HUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_MIN_GAIN = robj.MinGain;
+                    record.HUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_MAX_GAIN = robj.GainMax;
+                    record.HUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_MIN_GAIN = robj.GainMin;
                     record.HUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_LABEL = robj.Name;
                     // The equalizer enable flag is converted to a byte, which the record field
                     // expects.

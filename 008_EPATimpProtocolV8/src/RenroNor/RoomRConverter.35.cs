@@ -53,8 +53,8 @@ internal partial class RoomRConverter
                 tIMP013Mic.TIMP013MicrophoneLEVEL.LEVEL_GAIN_COARSE = EPPT2RoomRCommon.GetCoarseGainFromRoomR(micObj.CoarseGain, fromMacro: false);
 
 
-                tIMP013Mic.TIMP013MicrophoneLEVEL.LEVEL_MAX_GAIN = micObj.MaxGain;
-                tIMP013Mic.TIMP013MicrophoneLEVEL.LEVEL_MIN_GAIN = micObj.MinGain;
+                tIMP013Mic.TIMP013MicrophoneLEVEL.LEVEL_MAX_GAIN = micObj.GainMax;
+                tIMP013Mic.TIMP013MicrophoneLEVEL.LEVEL_MIN_GAIN = micObj.GainMin;
                 // Only the first physical room is searched. If the source is not found or is not a
                 // CChannel, LEVEL_DIG_SRC keeps its default value.
                 if (Kernel.PhysicalRooms[0].GetRoomObject(micObj.AudioSourceLocationID) is CChannel audioSource)
@@ -66,7 +66,7 @@ internal partial class RoomRConverter
                 tIMP013Mic.TIMP013MicrophoneAEC.AEC_PTT = Convert.ToByte(micObj.PushToTalkEnable);
                 tIMP013Mic.TIMP013MicrophoneAEC.AEC_PTT_THR = micObj.PushToTalkThreshold;
 
-                tIMP013Mic.TIMP013MicrophoneNC.NC_DEPTH = micObj.NoiseCancellation.NoiseCancellationLevel;
+                tIMP013Mic.TIMP013MicrophoneNC.NC_DEPTH = micObj.NoiseCancellation.NoiseCancellationDepth;
                 tIMP013Mic.TIMP013MicrophoneNC.NC_ENABLE = micObj.NoiseCancellation.Enable;
 
                 tIMP013Mic.TIMP013MicrophoneAGC.AGC_GAIN = micObj.AGC.Gain;
@@ -218,8 +218,8 @@ internal partial class RoomRConverter
                 tIMP018Mic.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE = EPPT2RoomRCommon.GetCoarseGainFromRoomR(micObj.CoarseGain, fromMacro: false);
 
 
-                tIMP018Mic.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN = micObj.MaxGain;
-                tIMP018Mic.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN = micObj.MinGain;
+                tIMP018Mic.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN = micObj.GainMax;
+                tIMP018Mic.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN = micObj.GainMin;
                 // Only the first physical room is searched. A missing source, or one that is not a
                 // CChannel, leaves the digital source field at its default.
                 if (Kernel.PhysicalRooms[0].GetRoomObject(micObj.AudioSourceLocationID) is CChannel audioSource)

@@ -35,8 +35,8 @@ namespace RenroNor
                     timpOutput.TIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MUTE = channel.Mute;
                     timpOutput.TIMP013Output_LineLEVEL.LEVEL_POLARITY = channel.Polarity;
                     timpOutput.TIMP013Output_LineLEVEL.LEVEL_MICLINE = channel.MicLineSwitch;
-                    timpOutput.TIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MAX_GAIN = channel.MaxGain;
-                    timpOutput.TIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MIN_GAIN = channel.MinGain;
+                    timpOutput.TIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MAX_GAIN = channel.GainMax;
+                    timpOutput.TIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MIN_GAIN = channel.GainMin;
                     // The audio destination is looked up in the first physical room only; if it is
                     // not found there or is not a CChannel, LEVEL_DIG_CPY is left unset.
                     CChannel digitalSource = Kernel.PhysicalRooms[0].GetRoomObject(channel.AudioDestinationLocationID) as CChannel;

@@ -39,8 +39,8 @@ internal partial class RoomRConverter
                 // record label and as the level label.
                 timp013.TIMP013ProcessingLEVEL.TIMP013ProcessingLEVEL_LEVEL_GAIN = block.Gain;
                 timp013.TIMP013ProcessingLEVEL.TIMP013ProcessingLEVEL_LEVEL_MUTE = block.Mute;
-                timp013.TIMP013ProcessingLEVEL.TIMP013ProcessingLEVEL_LEVEL_MAX_GAIN = block.MaxGain;
-                timp013.TIMP013ProcessingLEVEL.TIMP013ProcessingLEVEL_LEVEL_MIN_GAIN = block.MinGain;
+                timp013.TIMP013ProcessingLEVEL.TIMP013ProcessingLEVEL_LEVEL_MAX_GAIN = block.GainMax;
+                timp013.TIMP013ProcessingLEVEL.TIMP013ProcessingLEVEL_LEVEL_MIN_GAIN = block.GainMin;
                 timp013.TIMP013ProcessingLEVEL.TIMP013ProcessingLEVEL_LEVEL_LABEL = block.Name;
 
                 timp013.TIMP013ProcessingDELAY.TIMP013ProcessingDELAY_DELAY_ENABLE = block.Delay.Enable;

@@ -49,8 +49,8 @@ namespace RenroNor
                     speaker.TIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_GAIN = speakerOutputObj.Gain;
                     speaker.TIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_MUTE = speakerOutputObj.Mute;
                     speaker.TIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_POLARITY = speakerOutputObj.Polarity;
-                    speaker.TIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_MAX_GAIN = speakerOutputObj.MaxGain;
-                    speaker.TIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_MIN_GAIN = speakerOutputObj.MinGain;
+                    speaker.TIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_MAX_GAIN = speakerOutputObj.GainMax;
+                    speaker.TIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_MIN_GAIN = speakerOutputObj.GainMin;
                     speaker.TIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_LABEL = speakerOutputObj.Name;
 
                     // Each of the four parametric filters is copied field by field into its own
@@ -253,11 +253,11 @@ namespace RenroNor
                     // Convert.ToByte throws for a boost level outside 0–255, which skips this
                     // receive channel and fails the parse.
                     rx.TIMP013Telco_RxLEVEL.LEVEL_BOOST_LEVEL = Convert.ToByte(telcoReceiveObj.ReceiveBoostLevel);
-                    rx.TIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN = telcoReceiveObj.MaxGain;
-                    rx.TIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN = telcoReceiveObj.MinGain;
+                    rx.TIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN = telcoReceiveObj.GainMax;
+                    rx.TIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN = telcoReceiveObj.GainMin;
                     rx.TIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_LABEL = telcoReceiveObj.Name;
                     rx.TIMP013Telco_RxNC.TIMP013Telco_RxNC_NC_ENABLE = telcoReceiveObj.NoiseCancellation.Enable;
-                    rx.TIMP013Telco_RxNC.TIMP013Telco_RxNC_NC_DEPTH = telcoReceiveObj.NoiseCancellation.NoiseCancellationLevel;
+                    rx.TIMP013Telco_RxNC.TIMP013Telco_RxNC_NC_DEPTH = telcoReceiveObj.NoiseCancellation.NoiseCancellationDepth;
                     rx.TIMP013Telco_RxCE.CE_ENABLE = Convert.ToByte(telcoReceiveObj.ClearEffectEnable);
                     rx.TIMP013Telco_RxALC.ALC_ENABLE = telcoReceiveObj.AutomaticLevelControlEnable;
 
@@ -347,8 +347,8 @@ namespace RenroNor
                     };
                     tx.TIMP013Telco_TxLEVEL.TIMP013Telco_TxLEVEL_LEVEL_GAIN = telcoTransmitObj.Gain;
                     tx.TIMP013Telco_TxLEVEL.TIMP013Telco_TxLEVEL_LEVEL_MUTE = telcoTransmitObj.Mute;
-                    tx.TIMP013Telco_TxLEVEL.TIMP013Telco_TxLEVEL_LEVEL_MAX_GAIN = telcoTransmitObj.MaxGain;
-                    tx.TIMP013Telco_TxLEVEL.TIMP013Telco_TxLEVEL_LEVEL_MIN_GAIN = telcoTransmitObj.MinGain;
+                    tx.TIMP013Telco_TxLEVEL.TIMP013Telco_TxLEVEL_LEVEL_MAX_GAIN = telcoTransmitObj.GainMax;
+                    tx.TIMP013Telco_TxLEVEL.TIMP013Telco_TxLEVEL_LEVEL_MIN_GAIN = telcoTransmitObj.GainMin;
                     tx.TIMP013Telco_TxLEVEL.TIMP013Telco_TxLEVEL_LEVEL_LABEL = telcoTransmitObj.Name;
 
                     txList.Add(tx);
@@ -403,8 +403,8 @@ namespace RenroNor
                     };
                     rx.TIMP013USB_RxLEVEL.TIMP013USB_RxLEVEL_LEVEL_GAIN = usbReceiveObj.Gain;
                     rx.TIMP013USB_RxLEVEL.TIMP013USB_RxLEVEL_LEVEL_MUTE = usbReceiveObj.Mute;
-                    rx.TIMP013USB_RxLEVEL.TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN = usbReceiveObj.MaxGain;
-                    rx.TIMP013USB_RxLEVEL.TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN = usbReceiveObj.MinGain;
+                    rx.TIMP013USB_RxLEVEL.TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN = usbReceiveObj.GainMax;
+                    rx.TIMP013USB_RxLEVEL.TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN = usbReceiveObj.GainMin;
                     rx.TIMP013USB_RxLEVEL.TIMP013USB_RxLEVEL_LEVEL_LABEL = usbReceiveObj.Name;
 
                     rxList.Add(rx);
@@ -473,8 +473,8 @@ namespace RenroNor
                         System.Convert.ToByte(_PLinkUpMapping[plinkup]);
                     rx.TIMP013USB_Exp_RxLEVEL.TIMP013USB_Exp_RxLEVEL_LEVEL_GAIN = usbReceiveObj.Gain;
                     rx.TIMP013USB_Exp_RxLEVEL.TIMP013USB_Exp_RxLEVEL_LEVEL_MUTE = usbReceiveObj.Mute;
-                    rx.TIMP013USB_Exp_RxLEVEL.TIMP013USB_Exp_RxLEVEL_LEVEL_MAX_GAIN = usbReceiveObj.MaxGain;
-                    rx.TIMP013USB_Exp_RxLEVEL.TIMP013USB_Exp_RxLEVEL_LEVEL_MIN_GAIN = usbReceiveObj.MinGain;
+                    rx.TIMP013USB_Exp_RxLEVEL.TIMP013USB_Exp_RxLEVEL_LEVEL_MAX_GAIN = usbReceiveObj.GainMax;
+                    rx.TIMP013USB_Exp_RxLEVEL.TIMP013USB_Exp_RxLEVEL_LEVEL_MIN_GAIN = usbReceiveObj.GainMin;
                     rx.TIMP013USB_Exp_RxLEVEL.TIMP013USB_Exp_RxLEVEL_LEVEL_LABEL = usbReceiveObj.Name;
 
                     rxList.Add(rx);

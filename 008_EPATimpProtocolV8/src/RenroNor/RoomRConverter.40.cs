@@ -24,8 +24,8 @@ namespace RenroNor {
                     };
                     timp013UsbTx.TIMP013USB_TxLEVEL.TIMP013USB_TxLEVEL_LEVEL_GAIN = usbTx.Gain;
                     timp013UsbTx.TIMP013USB_TxLEVEL.TIMP013USB_TxLEVEL_LEVEL_MUTE = usbTx.Mute;
-                    timp013UsbTx.TIMP013USB_TxLEVEL.TIMP013USB_TxLEVEL_LEVEL_MAX_GAIN = usbTx.MaxGain;
-                    timp013UsbTx.TIMP013USB_TxLEVEL.TIMP013USB_TxLEVEL_LEVEL_MIN_GAIN = usbTx.MinGain;
+                    timp013UsbTx.TIMP013USB_TxLEVEL.TIMP013USB_TxLEVEL_LEVEL_MAX_GAIN = usbTx.GainMax;
+                    timp013UsbTx.TIMP013USB_TxLEVEL.TIMP013USB_TxLEVEL_LEVEL_MIN_GAIN = usbTx.GainMin;
                     timp013UsbTx.TIMP013USB_TxLEVEL.TIMP013USB_TxLEVEL_LEVEL_LABEL = usbTx.Name;
 
                     usbTxs.Add(timp013UsbTx);
@@ -104,8 +104,8 @@ namespace RenroNor {
                     timp013UsbExpTx.TIMP013USB_Exp_TxOUTPUT_CHANNEL.TIMP013USB_Exp_TxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER = Convert.ToByte(_PLinkDownMapping[plinkDownMappingKey]);
                     timp013UsbExpTx.TIMP013USB_Exp_TxLEVEL.TIMP013USB_Exp_TxLEVEL_LEVEL_GAIN = usbTx.Gain;
                     timp013UsbExpTx.TIMP013USB_Exp_TxLEVEL.TIMP013USB_Exp_TxLEVEL_LEVEL_MUTE = usbTx.Mute;
-                    timp013UsbExpTx.TIMP013USB_Exp_TxLEVEL.TIMP013USB_Exp_TxLEVEL_LEVEL_MAX_GAIN = usbTx.MaxGain;
-                    timp013UsbExpTx.TIMP013USB_Exp_TxLEVEL.TIMP013USB_Exp_TxLEVEL_LEVEL_MIN_GAIN = usbTx.MinGain;
+                    timp013UsbExpTx.TIMP013USB_Exp_TxLEVEL.TIMP013USB_Exp_TxLEVEL_LEVEL_MAX_GAIN = usbTx.GainMax;
+                    timp013UsbExpTx.TIMP013USB_Exp_TxLEVEL.TIMP013USB_Exp_TxLEVEL_LEVEL_MIN_GAIN = usbTx.GainMin;
                     timp013UsbExpTx.TIMP013USB_Exp_TxLEVEL.TIMP013USB_Exp_TxLEVEL_LEVEL_LABEL = usbTx.Name;
 
                     usbTxs.Add(timp013UsbExpTx);
@@ -158,8 +158,8 @@ namespace RenroNor {
 
                     timp014VoipRx.TIMP014VoIP_RxLEVEL.TIMP014VoIP_RxLEVEL_LEVEL_GAIN = usbTx.Gain;
                     timp014VoipRx.TIMP014VoIP_RxLEVEL.TIMP014VoIP_RxLEVEL_LEVEL_MUTE = usbTx.Mute;
-                    timp014VoipRx.TIMP014VoIP_RxLEVEL.TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN = usbTx.MaxGain;
-                    timp014VoipRx.TIMP014VoIP_RxLEVEL.TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN = usbTx.MinGain;
+                    timp014VoipRx.TIMP014VoIP_RxLEVEL.TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN = usbTx.GainMax;
+                    timp014VoipRx.TIMP014VoIP_RxLEVEL.TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN = usbTx.GainMin;
                     timp014VoipRx.TIMP014VoIP_RxLEVEL.TIMP014VoIP_RxLEVEL_LEVEL_LABEL = usbTx.Name;
 
                     voipRx.Add(timp014VoipRx);
@@ -209,8 +209,8 @@ namespace RenroNor {
 
                     timp014VoipTx.TIMP014VoIP_TxLEVEL.TIMP014VoIP_TxLEVEL_LEVEL_GAIN = usbTx.Gain;
                     timp014VoipTx.TIMP014VoIP_TxLEVEL.TIMP014VoIP_TxLEVEL_LEVEL_MUTE = usbTx.Mute;
-                    timp014VoipTx.TIMP014VoIP_TxLEVEL.TIMP014VoIP_TxLEVEL_LEVEL_MAX_GAIN = usbTx.MaxGain;
-                    timp014VoipTx.TIMP014VoIP_TxLEVEL.TIMP014VoIP_TxLEVEL_LEVEL_MIN_GAIN = usbTx.MinGain;
+                    timp014VoipTx.TIMP014VoIP_TxLEVEL.TIMP014VoIP_TxLEVEL_LEVEL_MAX_GAIN = usbTx.GainMax;
+                    timp014VoipTx.TIMP014VoIP_TxLEVEL.TIMP014VoIP_TxLEVEL_LEVEL_MIN_GAIN = usbTx.GainMin;
                     timp014VoipTx.TIMP014VoIP_TxLEVEL.TIMP014VoIP_TxLEVEL_LEVEL_LABEL = usbTx.Name;
 
                     voipTx.Add(timp014VoipTx);

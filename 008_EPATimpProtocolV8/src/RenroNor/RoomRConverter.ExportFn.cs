@@ -364,10 +364,10 @@ namespace RenroNor
                         TIMP014User_AgentSETTINGS = new CTIMP014User_AgentSETTINGS
                         {
                             SETTINGS_UA_ENABLE = Convert.ToByte(phone.UAEnable),
-                            SETTINGS_PASSWORD = phone.Password,
+                            SETTINGS_PASSWORD = phone.PrimaryPassword,
                             SETTINGS_SEC_PASSWORD = phone.SecondaryPassword,
                             SETTINGS_SEC_USERNAME = phone.SecondaryUserName,
-                            SETTINGS_USERNAME = phone.UserName,
+                            SETTINGS_USERNAME = phone.PrimaryUserName,
                             SETTINGS_DISPLAY_NAME = phone.DisplayName,
                             SETTINGS_ACTIVE_RINGTONE = phone.ActiveRingtone,
                             SETTINGS_LABEL = phone.Name,

@@ -31,8 +31,8 @@ namespace RenroNor
 
                     tmpObj.HUD001Input_LineLEVEL.LEVEL_GAIN = anObj.Gain;
                     tmpObj.HUD001Input_LineLEVEL.HUD001Input_LineLEVEL_LEVEL_MUTE = anObj.Mute;
-                    tmpObj.HUD001Input_LineLEVEL.HUD001Input_LineLEVEL_LEVEL_MAX_GAIN = anObj.MaxGain;
-                    tmpObj.HUD001Input_LineLEVEL.HUD001Input_LineLEVEL_LEVEL_MIN_GAIN = anObj.MinGain;
+                    tmpObj.HUD001Input_LineLEVEL.HUD001Input_LineLEVEL_LEVEL_MAX_GAIN = anObj.GainMax;
+                    tmpObj.HUD001Input_LineLEVEL.HUD001Input_LineLEVEL_LEVEL_MIN_GAIN = anObj.GainMin;
                     tmpObj.HUD001Input_LineLEVEL.HUD001Input_LineLEVEL_LEVEL_LABEL = anObj.Name;
 
                     tmpObj.HUD001Input_LineSIG_GEN.HUD001Input_LineSIG_GEN_SIG_GEN_ENABLE = anObj.SignalGenerator.Enable;
@@ -111,8 +111,8 @@ namespace RenroNor
                     // Convert.ToByte on a bool gives 1 for true and 0 for false.
                     tmpObj.HUD001HMicrophoneLEVEL.HUD001HMicrophoneLEVEL_LEVEL_PHAN_PWR = Convert.ToByte(anObj.PhantomPowerEnable);
                     tmpObj.HUD001HMicrophoneLEVEL.HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE = EPPT2RoomRCommon.GetCoarseGainFromRoomR(anObj.CoarseGain);
-                    tmpObj.HUD001HMicrophoneLEVEL.HUD001HMicrophoneLEVEL_LEVEL_MAX_GAIN = anObj.MaxGain;
-                    tmpObj.HUD001HMicrophoneLEVEL.HUD001HMicrophoneLEVEL_LEVEL_MIN_GAIN = anObj.MinGain;
+                    tmpObj.HUD001HMicrophoneLEVEL.HUD001HMicrophoneLEVEL_LEVEL_MAX_GAIN = anObj.GainMax;
+                    tmpObj.HUD001HMicrophoneLEVEL.HUD001HMicrophoneLEVEL_LEVEL_MIN_GAIN = anObj.GainMin;
                     tmpObj.HUD001HMicrophoneLEVEL.HUD001HMicrophoneLEVEL_LEVEL_LABEL = anObj.Name;
 
                     tmpObj.HUD001HMicrophoneAEC.HUD001HMicrophoneAEC_AEC_ENABLE = anObj.EchoCancelEnable;
@@ -121,7 +121,7 @@ namespace RenroNor
                     tmpObj.HUD001HMicrophoneAEC.HUD001HMicrophoneAEC_AEC_PTT_THR = anObj.PushToTalkThreshold;
 
                     tmpObj.HUD001HMicrophoneNC.HUD001HMicrophoneNC_NC_DEPTH =
-                        anObj.NoiseCancellation.NoiseCancellationLevel;
+                        anObj.NoiseCancellation.NoiseCancellationDepth;
                     tmpObj.HUD001HMicrophoneNC.HUD001HMicrophoneNC_NC_ENABLE =
                         anObj.NoiseCancellation.Enable;
 
@@ -274,8 +274,8 @@ namespace RenroNor
                     tmpObj.HUD001HOutput_LineLEVEL.HUD001HOutput_LineLEVEL_LEVEL_GAIN = anObj.Gain;
                     tmpObj.HUD001HOutput_LineLEVEL.HUD001HOutput_LineLEVEL_LEVEL_MUTE = anObj.Mute;
                     tmpObj.HUD001HOutput_LineLEVEL.HUD001HOutput_LineLEVEL_LEVEL_POLARITY = anObj.Polarity;
-                    tmpObj.HUD001HOutput_LineLEVEL.HUD001HOutput_LineLEVEL_LEVEL_MAX_GAIN = anObj.MaxGain;
-                    tmpObj.HUD001HOutput_LineLEVEL.HUD001HOutput_LineLEVEL_LEVEL_MIN_GAIN = anObj.MinGain;
+                    tmpObj.HUD001HOutput_LineLEVEL.HUD001HOutput_LineLEVEL_LEVEL_MAX_GAIN = anObj.GainMax;
+                    tmpObj.HUD001HOutput_LineLEVEL.HUD001HOutput_LineLEVEL_LEVEL_MIN_GAIN = anObj.GainMin;
                     tmpObj.HUD001HOutput_LineLEVEL.HUD001HOutput_LineLEVEL_LEVEL_LABEL = anObj.Name;
 
                     // Convert.ToByte on a bool gives 1 for true and 0 for false.
