@@ -83,13 +83,13 @@ namespace RenroNor
                 case EPayloadType.TRANSFER_FILE:
                     result = GetEPAForTransferFileCmd(irobj, ref epaPacket);
                     break;
-                case EPayloadType.GET_SYSFILE:
+                case EPayloadType.GetSystemFile:
                     result = GetEPAForGetSystemFileCmd(irobj, ref epaPacket);
                     break;
                 case EPayloadType.GET_LIVE_VALUES:
                     result = GetEPAForGetLiveValuesCmd(irobj, ref epaPacket);
                     break;
-                case EPayloadType.COMMIT_ALL:
+                case EPayloadType.SetValueCmd:
                     result = GetEPAForSetValueCmd(irobj, ref epaPacket, false);
                     break;
                 // This is the only type that is explicitly flagged unsupported. Every other
@@ -113,7 +113,7 @@ namespace RenroNor
                 case EPayloadType.GET_LOG:
                     result = GetEPAForGetLogCmd(irobj, ref epaPacket);
                     break;
-                case EPayloadType.SET_SYSFILE:
+                case EPayloadType.SetSystemFile:
                     result = GetEPAForSetSystemFileCmd(irobj, ref epaPacket);
                     break;
                 case EPayloadType.SYSTEM_DEFAULT:
@@ -122,28 +122,28 @@ namespace RenroNor
                 case EPayloadType.MATRIX:
                     result = GetEPAForMatrixCmd(irobj, ref epaPacket, vtable);
                     break;
-                case EPayloadType.SET_RELVALUE:
+                case EPayloadType.SetRelativeValue:
                     result = GetEPAForSetRelativeValue(irobj, ref epaPacket, vtable);
                     break;
-                case EPayloadType.CHNPASSFILTER:
+                case EPayloadType.PassFilterCmd:
                     result = GetEPAForPassFilterCmd(irobj, ref epaPacket, vtable);
                     break;
-                case EPayloadType.CHNSHELFFILTER:
+                case EPayloadType.ShelvingFilterCmd:
                     result = GetEPAForShelvingFilterCmd(irobj, ref epaPacket, vtable);
                     break;
-                case EPayloadType.CHNPEQFILTER:
+                case EPayloadType.PeqFilterCmd:
                     result = GetEPAForPeqFilterCmd(irobj, ref epaPacket, vtable);
                     break;
-                case EPayloadType.CHNHORNFILTER:
+                case EPayloadType.HornFilterCmd:
                     result = GetEPAForHornFilterCmd(irobj, ref epaPacket, vtable);
                     break;
-                case EPayloadType.CHNXOVERFILTER:
+                case EPayloadType.CrossoverFilterCmd:
                     result = GetEPAForCrossoverFilterCmd(irobj, ref epaPacket, vtable);
                     break;
-                case EPayloadType.CHNNOTCHFILTER:
+                case EPayloadType.NotchFilterCmd:
                     result = GetEPAForNotchFilterCmd(irobj, ref epaPacket, vtable);
                     break;
-                case EPayloadType.CLEAR:
+                case EPayloadType.ClearFilter:
                     result = GetEPAForClearFilter(irobj, ref epaPacket, vtable);
                     break;
                 default:
