@@ -797,7 +797,7 @@ namespace RenroNor
         /// Builds the Bluetooth entries for one huddle device. The id comes from the link table by
         /// location and serial number, and each entry also gets its own group keyed by name.
         /// </summary>
-        private bool ParseBluetoothDeviceProps(CBluetoothDeviceProps[] bluetoothDeviceProps, out List<CHUD001Bluetooth_Exp> bts)
+        private bool ParseBluetoothDeviceProps(CBluetoothDeviceProps[] bluetoothDeviceProps, ref List<CHUD001Bluetooth_Exp> bts)
         {
             bool result = true;
             bts = new List<CHUD001Bluetooth_Exp>();

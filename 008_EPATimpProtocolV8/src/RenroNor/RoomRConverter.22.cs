@@ -80,7 +80,7 @@ namespace RenroNor
                     BoxDevVLAN_VOIP = new CBoxDevVLAN_VOIP
                     {
                         VLAN_VOIP_LLDP_ENABLE = System.Convert.ToByte(robj.VoipProps.VoipDevice.VoipVlan.LLDP_MED),
-                        VLAN_VOIP_ID = robj.VoipProps.VoipDevice.VoipVlan.VoipVlanId,
+                        VLAN_VOIP_ID = (ushort)robj.VoipProps.VoipDevice.VoipVlan.VoipVlanId,
                         VLAN_VOIP_PRIORITY = robj.VoipProps.VoipDevice.VoipVlan.SipVlanPriority,
                         VLAN_VOIP_STATIC_IP = robj.VoipProps.VoipDevice.VoipVlan.EthernetValues[0].IPAddress,
                         VLAN_VOIP_STATIC_SUBNET = robj.VoipProps.VoipDevice.VoipVlan.EthernetValues[0].SubnetMask,
@@ -318,7 +318,7 @@ namespace RenroNor
                 return new CBoxDevVLAN_VOIP
                 {
                     VLAN_VOIP_LLDP_ENABLE = System.Convert.ToByte(robj.VoipProps.VoipDevice.VoipVlan.LLDP_MED),
-                    VLAN_VOIP_ID = robj.VoipProps.VoipDevice.VoipVlan.VoipVlanId,
+                    VLAN_VOIP_ID = (ushort)robj.VoipProps.VoipDevice.VoipVlan.VoipVlanId,
                     VLAN_VOIP_PRIORITY = robj.VoipProps.VoipDevice.VoipVlan.SipVlanPriority,
                     VLAN_VOIP_STATIC_IP = robj.VoipProps.VoipDevice.VoipVlan.EthernetValues[0].IPAddress,
                     VLAN_VOIP_STATIC_SUBNET = robj.VoipProps.VoipDevice.VoipVlan.EthernetValues[0].SubnetMask,
