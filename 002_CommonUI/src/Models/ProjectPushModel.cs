@@ -411,7 +411,7 @@ namespace CommonUI.Models
 
                 foreach (DmsProtocol_V1.IGeneralDeviceProps dev in _PushKernelManager.GetAllGeneralDeviceProps())
                 {
-                    if (dev is DmsProtocol_V1.Interfaces.IHaveVoipProps
+                    if (dev is DmsProtocol_V1.IHaveVoipProps
                         && dev is DmsProtocol_V1.CCP2DeviceProps)
                     {
                         oldDev = oldDevices?.Where(r => r.SerialNumber == dev?.SerialNumber).FirstOrDefault();

@@ -454,7 +454,7 @@ namespace CommonUI.ViewModels
                     {
                         // The device is matched on the issue's DeviceID and the phone on its
                         // ObjectID.
-                        var timp = BusinessModels.BusinessManager.Manager.KrnlManager.GetAllTimpDeviceProps().FirstOrDefault(x => x.LocationID.Equals(issue.DeviceID)) as DmsProtocol_V1.Interfaces.IHaveVoipProps;
+                        var timp = BusinessModels.BusinessManager.Manager.KrnlManager.GetAllTimpDeviceProps().FirstOrDefault(x => x.LocationID.Equals(issue.DeviceID)) as DmsProtocol_V1.IHaveVoipProps;
                         if (timp != null)
                         {
                             var vPhone = timp.VoipPhones.FirstOrDefault(x => x.LocationID.Equals(issue.ObjectID));

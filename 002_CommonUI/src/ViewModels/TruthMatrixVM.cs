@@ -336,7 +336,7 @@ namespace CommonUI.ViewModels
                 if (e.ChangeType == ETruthConfigChangeType.Removed)
                 {
                     var dummyTruthConfig = e.TruthConfig.Clone() as CTruthConfig;
-                    dummyTruthConfig.TruthConfigState = ETruthConfigState.Undefined;
+                    dummyTruthConfig.TruthConfigState = ETruthConfigState.UNDEF;
                     t.SetDataModelObject(dummyTruthConfig); // restoring model to default
                 }
                 else

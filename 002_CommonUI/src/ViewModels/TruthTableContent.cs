@@ -29,7 +29,7 @@ namespace CommonUI.ViewModels
 
         public bool IsTrueGroup => IsInputAGroup && IsOutputAGroup;
 
-        public ETruthConfigState TruthConfigState => ETruthConfigState.Unconfigured;
+        public ETruthConfigState TruthConfigState => ETruthConfigState.UNDEF;
 
         public bool IsSelected => false;
 
