@@ -10,8 +10,6 @@ using CommonUI.ViewModels;
 using CommonUI.Models;
 using System.Windows.Media.TextFormatting;
 using CommonUI.Controls;
-using PduPort = CommonUI.ViewModels.PhysicalRackFrontVM.PduPort;
-using DeviceType = DataModels.DeviceType;
 using System.Windows;
 using CommonUI.Helpers;
 

@@ -16,6 +16,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
+using CommonUI.Interfaces;
 
 namespace CommonUI.BussinessLogic
 {

@@ -23,7 +23,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using BoundaryBoxVM = CommonUI.ViewModels.FVLazyBoundaryBoxVM;
 using ChannelVM = CommonUI.ViewModels.FVLazyChannelVM;
-using CommunicationVM = CommonUI.ViewModels.FVLazyCommunicationVM;
 using GroupingDropShadowModel = CommonUI.BussinessLogic.GroupingDropShadowCache.GroupingDropShadowModel;
 using GroupVM = CommonUI.ViewModels.FVLazyGroupVM;
 #endregion

@@ -14,7 +14,6 @@ using BusinessModels;
 using BusinessModels.Helpers;
 using Common.Helpers;
 using CommonUI.Models;
-using NumericsHelper = Common.Helpers.NumericsHelper;
 using Math = System.Math;
 using Enumerations = CommonUI.Enumerations;
 

@@ -8,7 +8,7 @@ using CommonUI.Views;
 using CommonUI.ViewModels;
 using CommonUI.Controls;
 using CommonUI.Interfaces;
-using EMouseCursorState = Enumerations.EMouseCursorState;
+using EMouseCursorState = CommonUI.Enumerations.EMouseCursorState;
 
 namespace CommonUI.Helpers
 {

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 
 namespace CommonUI.Interfaces
 {

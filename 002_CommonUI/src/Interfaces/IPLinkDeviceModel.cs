@@ -1,5 +1,6 @@
 using Common;
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 
 namespace CommonUI.Interfaces
 {

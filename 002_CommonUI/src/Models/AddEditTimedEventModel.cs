@@ -10,7 +10,6 @@ using System.Windows;
 using System.Linq;
 using System.Collections.Generic;
 using System;
-using Enumerations = DataModels.Enumerations;
 using System.Globalization;
 
 namespace CommonUI.Models

@@ -10,6 +10,7 @@ using System.Linq;
 using System.Xml;
 
 using ViewModelSupport;
+using Common;
 
 namespace CommonUI.Models
 {

@@ -16,6 +16,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Xml;
 using ViewModelSupport;
+using Common;
+using BusinessModels.Interfaces;
 
 namespace CommonUI.Models
 {

@@ -5,7 +5,6 @@ using Common;
 using CommonUI.Interfaces;
 using Common.Interfaces;
 using ViewModelSupport;
-using static BusinessModels.Models.Hardware;
 using CommonUI.Converters;
 
 namespace CommonUI.Models

@@ -12,6 +12,7 @@ using System.Windows;
 using System.Windows.Threading;
 using DmsProtocol_V1;
 using BusinessModels;
+using Common;
 
 
 namespace CommonUI.ViewModels

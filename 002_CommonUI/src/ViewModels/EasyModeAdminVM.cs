@@ -10,6 +10,7 @@ using System.ComponentModel;
 using System.Threading.Tasks;
 using DmsProtocol_V1;
 using Common.Helpers;
+using BusinessModels;
 
 namespace CommonUI.ViewModels
 {

@@ -26,8 +26,8 @@ namespace CommonUI.ViewModels
 
         private INavigator Navigator { get; }
 
-        public static DmsProtocol_V1.EMeasurementUnit DefaultMeasurementUnit =>
-            DmsProtocol_V1.EMeasurementUnit.IMPERIAL;
+        public static DmsProtocol_V1.EMeasurementUnits DefaultMeasurementUnit =>
+            DmsProtocol_V1.EMeasurementUnits.Feet;
 
         public ExternalBeamControlUC ExternalBeamControl { get; set; }
         public ExternalBeamControlVM ExternalBeamControlVM { get; private set; }

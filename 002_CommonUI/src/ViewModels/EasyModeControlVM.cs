@@ -3,7 +3,6 @@ using CommonUI.Helpers;
 using CommonUI.Models;
 using ViewModelSupport;
 using DmsProtocol_V1;
-using Device = DmsProtocol_V1.Device;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;

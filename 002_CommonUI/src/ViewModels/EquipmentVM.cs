@@ -7,7 +7,6 @@ using CommonUI.Interfaces;
 using Common;
 using DmsProtocol_V1;
 using CommonUI.Helpers;
-using static Common.TimingConstants;
 using CommonUI.Properties;
 
 namespace CommonUI.ViewModels

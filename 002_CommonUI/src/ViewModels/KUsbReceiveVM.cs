@@ -1,8 +1,4 @@
 using CommonUI.Models;
-using ComLib = Common.KCommon;
-using ConstLib = Common.Constants;
-using DataLib = DataModels.DataModel;
-using GlobalLib = Common.GlobalProperty;
 using System.ComponentModel;
 
 namespace CommonUI.ViewModels

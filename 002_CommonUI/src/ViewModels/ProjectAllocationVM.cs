@@ -13,6 +13,7 @@ using CommonUI.Views;
 using DmsProtocol_V1;
 using DragDropLibrary;
 using ViewModelSupport;
+using Common;
 
 namespace CommonUI.ViewModels
 {

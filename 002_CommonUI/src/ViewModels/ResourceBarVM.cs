@@ -19,6 +19,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 
 using ViewModelSupport;
+using BusinessModels;
 
 namespace CommonUI.ViewModels
 {

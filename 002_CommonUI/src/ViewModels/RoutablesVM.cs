@@ -2,7 +2,6 @@ using CommonUI.Helpers;
 using DmsProtocol_V1;
 using System;
 using ViewModelSupport;
-using static DmsProtocol_V1.CAllocateResourceV2;
 
 namespace CommonUI.ViewModels
 {

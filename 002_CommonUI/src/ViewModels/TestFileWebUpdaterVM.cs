@@ -5,6 +5,7 @@ using Common;
 using Common.Web;
 using CommonUI.Models;
 using ViewModelSupport;
+using BusinessModels;
 
 namespace CommonUI.ViewModels
 {
