@@ -16,9 +16,9 @@ namespace CommonUI.Helpers
     }
 
     /// <summary>
-    /// Has no access modifier, so it is internal. Entries are keyed by network address alone.
+    /// Entries are keyed by network address alone (Aurora's ManualConnectionMRU).
     /// </summary>
-    interface IPersistDevice
+    public interface IPersistDevice
     {
         List<Tuple<string, string>> RecentConnectedDevices(int max);
         void InsertDevice(string networkAddress, string deviceFamily, int max);

@@ -3,7 +3,7 @@ using CommonUI.Models;
 using Common;
 using ViewModelSupport;
 using CommonUI.Collections;
-using ViewModels;
+using CommonUI.Controls;
 using CommonUI.ViewModels;
 using System.Collections;
 using Common.Interfaces;
