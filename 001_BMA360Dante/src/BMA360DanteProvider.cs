@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CommonUI;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.ViewModels;
@@ -15,6 +15,7 @@ using System.Windows.Threading;
 using ViewModelSupport;
 using CommonUI.Properties;
 using CommonUI.Models;
+using CommonUI.Views;
 using BMA360Dante.Models;
 using BMA360Dante.Views;
 using BMA360Dante.ViewModels;
@@ -88,7 +89,7 @@ namespace BMA360Dante
         }
 
         /// <summary>
-        /// Built on first read. LoadSettingInstances adds nothing to the list, so it stays empty.
+        /// Built on first read, with the product's settings page.
         /// </summary>
         public IList<ISettings> SettingItems
         {
@@ -238,10 +239,9 @@ namespace BMA360Dante
         /// </summary>
         private void LoadSettingInstances()
         {
-            // The control is created and bound to SettingsVM but not added to settingItems or kept
-            // anywhere.
             AppSettingsUC settingsControl = new AppSettingsUC();
             settingsControl.DataContext = MainVM.SettingsVM;
+            settingItems.Add(new SettingsItem(Common.Constants.BMA360Dante_MODEL_NAME, new Lazy<object>(() => settingsControl), new Lazy<IViewProvider>(() => MainVM.SettingsVM)));
         }
 
         /// <summary>
@@ -265,6 +265,14 @@ namespace BMA360Dante
         #endregion
 
         #region IUIProvider Methods
+
+        /// <summary>
+        /// Loading a product is the shell's job, so the request goes to the base provider.
+        /// </summary>
+        public bool LoadProvider(EProduct productType)
+        {
+            return BaseProvider.LoadProvider(productType);
+        }
 
         public void ExitProvider()
         {

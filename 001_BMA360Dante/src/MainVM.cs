@@ -12,7 +12,7 @@ using Common.Helpers;
 using Common.Web;
 using CommonUI;
 using CommonUI.Comparers;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
@@ -61,7 +61,7 @@ namespace BMA360Dante
         {
             UIProvider = uIProvider;
             this.MainModel.UpdateFirmwareModel.FirmwareFilesChangedEvent += Model_FirmwareFileChanged;
-            this.MainModel.DeviceInfoModel.PropertyChangedEvent += DeviceInfoModel_PropertyChangedEvent;
+            this.MainModel.DeviceInfoModel.PropertyChanged += DeviceInfoModel_PropertyChangedEvent;
             // BusinessManager.Manager is shared and outlives this object, so Dispose must remove
             // these handlers.
             BusinessManager.Manager.ProjectPushLiveValuesReadyEvent += Manager_ProjectPushLiveValuesReadyEvent;
@@ -153,7 +153,7 @@ namespace BMA360Dante
         protected override void Dispose(bool disposing)
         {
             this.MainModel.UpdateFirmwareModel.FirmwareFilesChangedEvent -= Model_FirmwareFileChanged;
-            this.MainModel.DeviceInfoModel.PropertyChangedEvent -= DeviceInfoModel_PropertyChangedEvent;
+            this.MainModel.DeviceInfoModel.PropertyChanged -= DeviceInfoModel_PropertyChangedEvent;
             BusinessManager.Manager.ProjectPushLiveValuesReadyEvent -= Manager_ProjectPushLiveValuesReadyEvent;
             BusinessManager.Manager.RebootCompletedAction -= RebootCompletedActionHandler;
             channelViewVM?.Dispose();
@@ -389,14 +389,14 @@ namespace BMA360Dante
                     useTimeSpan = 30000;
                     break;
 
-                case EUpdateFrequency.Every1Day:
+                case EUpdateFrequency.Daily:
                     if (DateTime.Now.AddHours(-24) > Settings.Default.LastFirmwareUpdateNotificationTime)
                     {
                         useTimeSpan = 30000;
                     }
                     break;
 
-                case EUpdateFrequency.Every7Days:
+                case EUpdateFrequency.Weekly:
                     if (DateTime.Now.AddDays(-7) > Settings.Default.LastFirmwareUpdateNotificationTime)
                     {
                         useTimeSpan = 30000;
@@ -405,7 +405,7 @@ namespace BMA360Dante
 
                 // The period is the number of days in the current month, for example 28 in a
                 // 28-day February, not always 30.
-                case EUpdateFrequency.Every30Days:
+                case EUpdateFrequency.Monthly:
                     if (DateTime.Now.AddDays(-DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month)) > Settings.Default.LastFirmwareUpdateNotificationTime)
                     {
                         useTimeSpan = 30000;

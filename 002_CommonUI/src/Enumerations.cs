@@ -897,7 +897,9 @@ namespace CommonUI
             Normal,
             MacroRecord,
             TemplateEditor,
-            Matrix
+            Matrix,
+            Control,
+            Device
         }
 
         /// <summary>

@@ -1,6 +1,4 @@
-using System.Windows;
-using Common;
-using CommonUI.Helpers;
+using CommonUI.Interfaces;
 
 using Properties = CommonUI.Properties;
 using Settings = CommonUI.Properties.Settings;
@@ -10,9 +8,15 @@ namespace BMA360Dante.ViewModels
     /// <summary>
     /// Holds no state; it only gives the settings view something to bind to.
     /// </summary>
-    public class AppSettingsVM
+    public class AppSettingsVM : IViewProvider
     {
         public AppSettingsVM()
+        { }
+
+        public void EnterView()
+        { }
+
+        public void ExitView()
         { }
     }
 }

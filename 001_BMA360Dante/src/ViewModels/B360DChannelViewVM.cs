@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using BMA360Dante.Models;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
@@ -35,7 +35,7 @@ namespace BMA360Dante.ViewModels
             Model.RebuildChannelList += Model_RebuildChannelList;
             Model.LiveValuesReceivedChanged += Model_LiveValuesReceivedChanged;
             Model.DataModelChanged += Model_DataModelChanged;
-            Model.SetDataModelObjects(new ConfigModel(Model.KernelManager.GetAllConfig().First()), EUseContext.Control);
+            Model.SetDataModelObjects(new ConfigModel(Model.KernelMgr.GetAllConfig().First()), EUseContext.Control);
         }
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace BMA360Dante.ViewModels
             get { return Settings.Default.ChannelViewLayoutType; }
             set
             {
-                if (value != EViewLayout.NONE)
+                if (value != EViewLayout.None)
                 {
                     Settings.Default.ChannelViewLayoutType = value;
                     RaisePropertyChanged(nameof(ViewLayout));
@@ -124,7 +124,7 @@ namespace BMA360Dante.ViewModels
 
             List<DM.CGroup> allGroups = Model.Groups;
 
-            foreach (DM.IChannel channel in Model.Channels)
+            foreach (DM.IChannel channel in Model.AllocatedChannels)
             {
                 // A channel that is a member of a group of its own data type is skipped here,
                 // because the group control built below already covers it.
@@ -208,7 +208,7 @@ namespace BMA360Dante.ViewModels
                 List<DM.IChannel> chanList = new List<DM.IChannel>();
                 foreach (DM.CLocationID lid in group.MemberLocationIDs)
                 {
-                    DM.IChannel chan = Model.Channels.Where(c => c.LocationID.Equals(lid)).FirstOrDefault();
+                    DM.IChannel chan = Model.AllocatedChannels.Where(c => c.LocationID.Equals(lid)).FirstOrDefault();
                     if (chan != null)
                     {
                         chanList.Add(chan);
@@ -224,7 +224,7 @@ namespace BMA360Dante.ViewModels
                     ChannelBaseVM vm = ((ChannelBaseVM)Activator.CreateInstance(PropertyHelpers.DataTypeToVMType(chanList[0].DataType))) ?? throw new NullReferenceException();
 
                     uc.DataContext = vm;
-                    vm.SetDataModelObjects(chanList, Model.Config, Model.UseContext, ChannelBaseModel.EChannelType.GROUP, group);
+                    vm.SetDataModelObjects(chanList, Model.Config, Model.UseContext, ChannelBaseModel.EChannelType.Group, group);
 
                     Tuple<ChannelBaseVM, UserControl> trip = new Tuple<ChannelBaseVM, UserControl>(vm, uc);
                     VisibleSpeakerChannels.Add(trip);

@@ -1,6 +1,6 @@
 using BMA360Dante.Models;
 
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
@@ -37,7 +37,7 @@ namespace BMA360Dante.ViewModels
             Model.DataModelChanged += Model_DataModelChanged;
 
             // Only the first config from the kernel is used; an empty config list throws here.
-            Model.SetDataModelObjects(new ConfigModel(Model.KernelManager.GetAllConfig().First()), EUseContext.Device);
+            Model.SetDataModelObjects(new ConfigModel(Model.KernelMgr.GetAllConfig().First()), EUseContext.Device);
         }
 
         protected override void Dispose(bool disposing)
@@ -110,7 +110,7 @@ namespace BMA360Dante.ViewModels
 
             var groups = Model.Groups;
 
-            foreach (var channel in Model.Channels)
+            foreach (var channel in Model.AllocatedChannels)
             {
                 // A channel is skipped here only when a group of its own data type lists its
                 // location; a group of another type does not claim it.
@@ -165,7 +165,7 @@ namespace BMA360Dante.ViewModels
                 {
                     // A member location with no matching channel is dropped, and a group with no
                     // matches at all gets no panel.
-                    var c = Model.Channels.Where(c => c.LocationID.Equals(l)).FirstOrDefault();
+                    var c = Model.AllocatedChannels.Where(c => c.LocationID.Equals(l)).FirstOrDefault();
                     if (c != null)
                     {
                         channels.Add(c);
