@@ -2,10 +2,9 @@ using BusinessModels;
 using Common;
 using Common.Collections;
 using Common.Helpers;
-using Common.Tree;
 using CommonUI;
 using CommonUI.Comparers;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
@@ -26,6 +25,7 @@ using System.Windows;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Threading;
+using ViewModelSupport;
 using Common.Web;
 
 namespace Zalviro
@@ -53,7 +53,7 @@ namespace Zalviro
             Index = 2,
             BannerText = Resources.SaveCopyTag,
             Title = Resources.SaveTagTitle,
-            ParrentItem = ParrentItem.MainView
+            ParrentItem = ParrentItem.MainWindow
         };
         private readonly object loadTag = new PopupInfo
         {
@@ -61,7 +61,7 @@ namespace Zalviro
             Index = 3,
             BannerText = Resources.LoadTag,
             Title = Resources.LoadTagTitle,
-            ParrentItem = ParrentItem.MainView
+            ParrentItem = ParrentItem.MainWindow
         };
         private ICommand _gatingGroupsLaunchCommand;
         private ICommand _ChannelViewLaunchCommand;
@@ -73,7 +73,7 @@ namespace Zalviro
             Index = 4,
             BannerText = Resources.SafetyMuteTag,
             Title = Resources.MuteUnmute,
-            ParrentItem = ParrentItem.MainView
+            ParrentItem = ParrentItem.MainWindow
         };
         private ICommand _SafetyMuteCommand;
         private List<IBalloonTip> notificationList = new List<IBalloonTip>();
@@ -220,7 +220,7 @@ namespace Zalviro
 
         public DeviceAllocationVM DeviceAllocationVM => deviceAllocationVM ?? (deviceAllocationVM = new DeviceAllocationVM(false));
 
-        public static bool IsConnected => MainModel.IsDeviceConnected;
+        public bool IsConnected => MainModel.IsDeviceConnected;
 
         public IUIProvider UIProvider { get; }
 

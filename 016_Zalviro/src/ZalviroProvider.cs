@@ -1,4 +1,4 @@
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Views;
@@ -289,8 +289,16 @@ namespace Zalviro
             // asked to compose a project.
             if (!isFileOnDisk && !this.MainVM.IsConnected)
             {
-                var projectComposeDialog = MainVM.ShowProjectComposeDialog();
+                MainVM.ShowProjectComposeDialog();
             }
+        }
+
+        /// <summary>
+        /// Product switches are made by the host, as for the other work calls.
+        /// </summary>
+        public bool LoadProvider(EProduct productType)
+        {
+            return BaseProvider.LoadProvider(productType);
         }
 
         /// <summary>
