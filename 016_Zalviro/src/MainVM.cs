@@ -12,6 +12,7 @@ using CommonUI.Properties;
 using CommonUI.ViewModels;
 using CommonUI.Views;
 using DmsProtocol_V1;
+using static DmsProtocol_V1.Constants;
 using Zalviro.Models;
 using Zalviro.ViewModels;
 using Zalviro.Views;
