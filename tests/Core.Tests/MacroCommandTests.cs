@@ -76,7 +76,7 @@ namespace Core.Tests
             CAddCrosspointCmd route = new CAddCrosspointCmd();
             route.Crosspoint.InputRoomLocationID = new CLocationID(channels[0].RoomLocationID);
             route.Crosspoint.OutputRoomLocationID = new CLocationID(channels[1].RoomLocationID);
-            route.Crosspoint.CrosspointType = (ushort)Common.CrosspointType.MUTE;
+            route.Crosspoint.CrosspointType = (short)Common.CrosspointType.MUTE;
             route.Crosspoint.Attenuation = -6m;
             route.Crosspoint.Mute = 1;
             Assert.Equal("set route BtIn BtOut MUTE -6 Mute On ", CommandConvertor.ICmdToText(route, channels, groups, kernel));
