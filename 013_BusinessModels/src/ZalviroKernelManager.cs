@@ -4,6 +4,7 @@ using C1Logger;
 using Common;
 using Common.Helpers;
 using DmsProtocol_V1;
+using Constants = DmsProtocol_V1.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;

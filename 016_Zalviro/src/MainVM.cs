@@ -2,10 +2,9 @@ using BusinessModels;
 using Common;
 using Common.Collections;
 using Common.Helpers;
-using Common.Tree;
 using CommonUI;
 using CommonUI.Comparers;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
@@ -13,6 +12,7 @@ using CommonUI.Properties;
 using CommonUI.ViewModels;
 using CommonUI.Views;
 using DmsProtocol_V1;
+using static DmsProtocol_V1.Constants;
 using Zalviro.Models;
 using Zalviro.ViewModels;
 using Zalviro.Views;
@@ -26,6 +26,7 @@ using System.Windows;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Threading;
+using ViewModelSupport;
 using Common.Web;
 
 namespace Zalviro
@@ -53,7 +54,7 @@ namespace Zalviro
             Index = 2,
             BannerText = Resources.SaveCopyTag,
             Title = Resources.SaveTagTitle,
-            ParrentItem = ParrentItem.MainView
+            ParrentItem = ParrentItem.MainWindow
         };
         private readonly object loadTag = new PopupInfo
         {
@@ -61,7 +62,7 @@ namespace Zalviro
             Index = 3,
             BannerText = Resources.LoadTag,
             Title = Resources.LoadTagTitle,
-            ParrentItem = ParrentItem.MainView
+            ParrentItem = ParrentItem.MainWindow
         };
         private ICommand _gatingGroupsLaunchCommand;
         private ICommand _ChannelViewLaunchCommand;
@@ -73,7 +74,7 @@ namespace Zalviro
             Index = 4,
             BannerText = Resources.SafetyMuteTag,
             Title = Resources.MuteUnmute,
-            ParrentItem = ParrentItem.MainView
+            ParrentItem = ParrentItem.MainWindow
         };
         private ICommand _SafetyMuteCommand;
         private List<IBalloonTip> notificationList = new List<IBalloonTip>();
@@ -220,7 +221,7 @@ namespace Zalviro
 
         public DeviceAllocationVM DeviceAllocationVM => deviceAllocationVM ?? (deviceAllocationVM = new DeviceAllocationVM(false));
 
-        public static bool IsConnected => MainModel.IsDeviceConnected;
+        public bool IsConnected => MainModel.IsDeviceConnected;
 
         public IUIProvider UIProvider { get; }
 
