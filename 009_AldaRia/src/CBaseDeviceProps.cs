@@ -30,7 +30,7 @@ namespace DmsProtocol_V1
         private ushort _DanteCustEvtListenPort;
         private string _DanteCustEvtMulticastIPAddress = string.Empty;
         private ushort _DanteCustEvtDestinationPort;
-        private CEthernetValues _EthernetValues = new CEthernetValues();
+        private CEthernetValues[] _EthernetValues = new CEthernetValues[] { new CEthernetValues(), new CEthernetValues() };
         private CSerialPort _SerialPort = new CSerialPort();
         private CVoipProps _VoipProps;
         private CDanteProps _DanteProps;
@@ -198,7 +198,8 @@ namespace DmsProtocol_V1
             set { SetProperty(ref _DanteCustEvtDestinationPort, value); }
         }
 
-        public CEthernetValues EthernetValues
+        /// <summary>The device's network interfaces, first and second.</summary>
+        public CEthernetValues[] EthernetValues
         {
             get { return _EthernetValues; }
             set { SetProperty(ref _EthernetValues, value); }

@@ -406,6 +406,19 @@ namespace DmsProtocol_V1
 		}
 		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
 		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		private CBMA2Microphone _BMA2Microphone = new CBMA2Microphone();
+
+		/// <summary>The device's beam-forming microphone.</summary>
+		public CBMA2Microphone BMA2Microphone
+		{
+		    get { return _BMA2Microphone; }
+		    set
+		    {
+		        _BMA2Microphone = value ?? new CBMA2Microphone();
+		        OnPropertyChanged("BMA2Microphone");
+		    }
+		}
+
 		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{

@@ -166,8 +166,57 @@ namespace DmsProtocol_V1
         private CDanteProps _ZalviroDanteProps = null;
         private CSignalGenerator _SignalGenerator = new CSignalGenerator();
         private CCameraProps _CameraProps = null;
+        private CBMA360Microphone _BMA360Microphone = new CBMA360Microphone();
+        private CBMA360SpeakerOutput[] _BMA360SpeakerOutput = new CBMA360SpeakerOutput[0];
+        private CFader[] _Fader = new CFader[0];
+        private CVoiceLift[] _VoiceLift = new CVoiceLift[0];
+        private CAECBlock[] _AECBlocks = new CAECBlock[0];
+        private COutputProcBlock[] _OutputProcBlocks = new COutputProcBlock[0];
+        private CZalviroProcBlock[] _ZalviroProcBlocks = new CZalviroProcBlock[0];
 
         public override Constants.EDataType DataType { get { return Constants.EDataType.eZalviroDevice; } }
+
+        public CBMA360Microphone BMA360Microphone
+        {
+            get { return _BMA360Microphone; }
+            set { SetProperty(ref _BMA360Microphone, value); }
+        }
+
+        public CBMA360SpeakerOutput[] BMA360SpeakerOutput
+        {
+            get { return _BMA360SpeakerOutput; }
+            set { SetProperty(ref _BMA360SpeakerOutput, value); }
+        }
+
+        public CFader[] Fader
+        {
+            get { return _Fader; }
+            set { SetProperty(ref _Fader, value); }
+        }
+
+        public CVoiceLift[] VoiceLift
+        {
+            get { return _VoiceLift; }
+            set { SetProperty(ref _VoiceLift, value); }
+        }
+
+        public CAECBlock[] AECBlocks
+        {
+            get { return _AECBlocks; }
+            set { SetProperty(ref _AECBlocks, value); }
+        }
+
+        public COutputProcBlock[] OutputProcBlocks
+        {
+            get { return _OutputProcBlocks; }
+            set { SetProperty(ref _OutputProcBlocks, value); }
+        }
+
+        public CZalviroProcBlock[] ZalviroProcBlocks
+        {
+            get { return _ZalviroProcBlocks; }
+            set { SetProperty(ref _ZalviroProcBlocks, value); }
+        }
 
         public CBMA360DeviceProps[] BMA360DeviceProps
         {

@@ -454,6 +454,32 @@ namespace DmsProtocol_V1
         }
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CBMACTMicrophone _BMACTMicrophone = new CBMACTMicrophone();
+
+        /// <summary>The device's beam-forming microphone.</summary>
+        public CBMACTMicrophone BMACTMicrophone
+        {
+            get { return _BMACTMicrophone; }
+            set
+            {
+                _BMACTMicrophone = value ?? new CBMACTMicrophone();
+                OnPropertyChanged("BMACTMicrophone");
+            }
+        }
+
+        private CBMACTSpeakerOutput[] _BMACTSpeakerOutput = new CBMACTSpeakerOutput[0];
+
+        /// <summary>The device's speaker outputs.</summary>
+        public CBMACTSpeakerOutput[] BMACTSpeakerOutput
+        {
+            get { return _BMACTSpeakerOutput; }
+            set
+            {
+                _BMACTSpeakerOutput = value ?? new CBMACTSpeakerOutput[0];
+                OnPropertyChanged("BMACTSpeakerOutput");
+            }
+        }
+
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {

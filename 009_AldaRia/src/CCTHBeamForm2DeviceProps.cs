@@ -504,6 +504,32 @@ namespace DmsProtocol_V1
 
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CBMACTHMicrophone _BMACTHMicrophone = new CBMACTHMicrophone();
+
+        /// <summary>The device's beam-forming microphone.</summary>
+        public CBMACTHMicrophone BMACTHMicrophone
+        {
+            get { return _BMACTHMicrophone; }
+            set
+            {
+                _BMACTHMicrophone = value ?? new CBMACTHMicrophone();
+                OnPropertyChanged("BMACTHMicrophone");
+            }
+        }
+
+        private CBMACTHSpeakerOutput[] _BMACTHSpeakerOutput = new CBMACTHSpeakerOutput[0];
+
+        /// <summary>The device's speaker outputs.</summary>
+        public CBMACTHSpeakerOutput[] BMACTHSpeakerOutput
+        {
+            get { return _BMACTHSpeakerOutput; }
+            set
+            {
+                _BMACTHSpeakerOutput = value ?? new CBMACTHSpeakerOutput[0];
+                OnPropertyChanged("BMACTHSpeakerOutput");
+            }
+        }
+
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {

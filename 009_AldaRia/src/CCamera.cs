@@ -173,6 +173,20 @@ namespace DmsProtocol_V1
             
             /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
             public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+            public bool RemoveRoomObject(CLocationID parentLocationID, CLocationID locationid) { return RoomObjectTree.Remove(this, parentLocationID, locationid); }
+            private CFVDimension[] _FVDimensions = new CFVDimension[0];
+
+            /// <summary>Where the camera stands on the flow view.</summary>
+            public CFVDimension[] FVDimensions
+            {
+                get { return _FVDimensions; }
+                set
+                {
+                    _FVDimensions = value ?? new CFVDimension[0];
+                    OnPropertyChanged("FVDimensions");
+                }
+            }
+
             public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
             public CLocationID LocationID
             {

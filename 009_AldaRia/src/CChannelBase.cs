@@ -13,7 +13,7 @@ namespace DmsProtocol_V1
         private decimal _MinGain = GainMin;
         private decimal _MaxGain = GainMax;
         private byte _PresenceValue;
-        private CFVDimension _FVDimensions = new CFVDimension();
+        private CFVDimension[] _FVDimensions = new CFVDimension[0];
 
         public static uint NamePropertyID { get { return 0; } }
         public static uint NameMax { get { return 256; } }
@@ -73,10 +73,10 @@ namespace DmsProtocol_V1
             set { SetProperty(ref _PresenceValue, value); }
         }
 
-        public CFVDimension FVDimensions
+        public CFVDimension[] FVDimensions
         {
             get { return _FVDimensions; }
-            set { SetProperty(ref _FVDimensions, value ?? new CFVDimension()); }
+            set { SetProperty(ref _FVDimensions, value ?? new CFVDimension[0]); }
         }
     }
 }

@@ -75,6 +75,33 @@ namespace DmsProtocol_V1
 		// Public Properties
 		/// <summary>The object's index among its siblings, which is its ID.</summary>
 		public uint ObjectIndex { get { return ID; } set { ID = value; } }
+		private CLocationID _RoomLocationID = new CLocationID();
+
+		/// <summary>The box's room address: its configuration's address and its own node.</summary>
+		public CLocationID RoomLocationID
+		{
+		    get { return _RoomLocationID; }
+		    set
+		    {
+		        _RoomLocationID = value ?? new CLocationID();
+		        OnPropertyChanged("RoomLocationID");
+		    }
+		}
+
+		/// <summary>Gives the box the room address of its parent plus its own node (type, index).</summary>
+		public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true)
+		{
+		    CIDNode[] mine = nodes ?? new CIDNode[0];
+		    if (addNode)
+		    {
+		        mine = mine.Concat(new[] { new CIDNode { Type = (uint)Constants.EDataType.ComponentBox, ObjectID = ID } }).ToArray();
+		    }
+		    _RoomLocationID.VersionNumber = 1;
+		    _RoomLocationID.IDNode = mine;
+		    _RoomLocationID.GetPayloadData(out C1Packet.SPayload payload);
+		    _RoomLocationID.TotalSize = payload.Header.PayloadLength;
+		}
+
 		public UInt32 ID
 		{
 			get { return  _ComponentBox.ID; }

@@ -639,6 +639,9 @@ namespace DmsProtocol_V1
 		}
 		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
 		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+		public bool SetRoomObjectByParent(CLocationID parentLocationID, object obj) { return RoomObjectTree.AddByParent(this, parentLocationID, obj); }
+		public bool RemoveRoomObject(CLocationID parentLocationID, CLocationID locationid) { return RoomObjectTree.Remove(this, parentLocationID, locationid); }
 		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		/// <summary>
 		/// Unlike the arrays, LocationID has no count to keep in step. It starts as a fresh
@@ -945,6 +948,45 @@ namespace DmsProtocol_V1
 		public CGroup[] Groups { get; set; } = new CGroup[0];
 		/// <summary>The mixer blocks under the name callers use.</summary>
 		public CMixerBlock[] MixerBlocks { get { return MixerBlock; } set { MixerBlock = value; } }
+		// The names other callers give the configuration's channel lists.
+		public CBMA2Microphone[] BMA2Microphones { get { return BeamFormingMicrophones; } set { BeamFormingMicrophones = value; } }
+		public CBMA360Microphone[] BMA360Microphones { get { return CT2BeamFormingMicrophone; } set { CT2BeamFormingMicrophone = value; } }
+		public CBMA360SpeakerOutput[] BMA360Speakers { get { return CT2SpeakerOutput; } set { CT2SpeakerOutput = value; } }
+		public CBMACTMicrophone[] BMACTMicrophones { get { return CTBeamformingMicrophones; } set { CTBeamformingMicrophones = value; } }
+		public CBMACTSpeakerOutput[] BMACTSpeakers { get { return CTSpeakerOutput; } set { CTSpeakerOutput = value; } }
+		public CBMACTHMicrophone[] BMACTHMicrophones { get { return CTHBeamformingMicrophones; } set { CTHBeamformingMicrophones = value; } }
+		public CBMACTHSpeakerOutput[] BMACTHSpeakerOutputs { get { return CTHSpeakerOutput; } set { CTHSpeakerOutput = value; } }
+		public CD20Microphone[] D20Microphones { get { return DialogMicrophones; } set { DialogMicrophones = value; } }
+		public CDanteInput[] DanteInputs { get { return DanteInput; } set { DanteInput = value; } }
+		public CDanteOutput[] DanteOutputs { get { return DanteOutput; } set { DanteOutput = value; } }
+		public CStandardMicrophone[] StandardMicrophones { get { return StandardMicrophone; } set { StandardMicrophone = value; } }
+		public CSpeakerOutput[] SpeakerOutputs { get { return SpeakerOutput; } set { SpeakerOutput = value; } }
+		public CHuddleMicrophone[] HuddleMicrophone { get { return HuddleMicrophones; } set { HuddleMicrophones = value; } }
+		public CHuddleLineInput[] HuddleLineInput { get { return HuddleLineInputs; } set { HuddleLineInputs = value; } }
+		public CHuddleOutput[] HuddleOutput { get { return HuddleOutputs; } set { HuddleOutputs = value; } }
+		public CHuddleSpeakerOutput[] HuddleSpeakerOutput { get { return HuddleSpeakerOutputs; } set { HuddleSpeakerOutputs = value; } }
+		public CHuddleProcBlock[] HuddleProcBlock { get { return HuddleProcBlocks; } set { HuddleProcBlocks = value; } }
+		public CAuxReceive[] AuxReceive { get { return HuddleAuxReceives; } set { HuddleAuxReceives = value; } }
+		public CAuxTransmit[] AuxTransmit { get { return HuddleAuxTransmits; } set { HuddleAuxTransmits = value; } }
+		public CUsbReceiveExp[] UsbExpReceives { get { return UsbReceiveExps; } set { UsbReceiveExps = value; } }
+		public CUsbTransmitExp[] UsbExpTransmits { get { return UsbTransmitExps; } set { UsbTransmitExps = value; } }
+		public CBluetoothReceive[] TBluetoothReceives { get { return BluetoothReceives; } set { BluetoothReceives = value; } }
+		public CBluetoothTransmit[] TBluetoothTransmits { get { return BluetoothTransmits; } set { BluetoothTransmits = value; } }
+		public CUsbReceive[] TUsbReceives { get { return UsbReceives; } set { UsbReceives = value; } }
+		public CUsbTransmit[] TUsbTransmits { get { return UsbTransmits; } set { UsbTransmits = value; } }
+		// Objects the configuration holds that callers add and find by room address.
+		public CGatingGroup[] GatingGroups { get; set; } = new CGatingGroup[0];
+		public CCamera[] Camera { get; set; } = new CCamera[0];
+		public CFVLine[] FVLines { get; set; } = new CFVLine[0];
+		public CComponentBox[] ComponentBoxes { get; set; } = new CComponentBox[0];
+		public CSignalGenerator[] SignalGenerators { get; set; } = new CSignalGenerator[0];
+		public CVirtualReference[] VirturalReferences { get; set; } = new CVirtualReference[0];
+		public CAECBlock[] AECBlocks { get; set; } = new CAECBlock[0];
+		public COutputProcBlock[] OutputProcBlocks { get; set; } = new COutputProcBlock[0];
+		public CZalviroProcBlock[] ZalviroProcBlocks { get; set; } = new CZalviroProcBlock[0];
+		public CAnalogIO[] AnalogIOs { get; set; } = new CAnalogIO[0];
+		public CHDMIInput[] HDMIInputs { get; set; } = new CHDMIInput[0];
+		public CHDMIOutput[] HDMIOutputs { get; set; } = new CHDMIOutput[0];
 		public CMixerBlock[]	MixerBlock
 		{
 			get

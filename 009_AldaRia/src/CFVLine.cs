@@ -47,6 +47,70 @@ namespace DmsProtocol_V1
         /// <summary>
         /// FlowID will help identify a custom flow line
         /// </summary>
+        private uint _ObjectIndex;
+        private CLocationID _LeftParentRoomLocationID = new CLocationID();
+        private CLocationID _RightParentRoomLocationID = new CLocationID();
+
+        /// <summary>The line's index among the lines of its configuration.</summary>
+        public uint ObjectIndex
+        {
+            get { return _ObjectIndex; }
+            set
+            {
+                _ObjectIndex = value;
+                OnPropertyChanged("ObjectIndex");
+            }
+        }
+
+        /// <summary>The room address of the object the line starts from.</summary>
+        public CLocationID LeftParentRoomLocationID
+        {
+            get { return _LeftParentRoomLocationID; }
+            set
+            {
+                _LeftParentRoomLocationID = value ?? new CLocationID();
+                OnPropertyChanged("LeftParentRoomLocationID");
+            }
+        }
+
+        /// <summary>The room address of the object the line ends at.</summary>
+        public CLocationID RightParentRoomLocationID
+        {
+            get { return _RightParentRoomLocationID; }
+            set
+            {
+                _RightParentRoomLocationID = value ?? new CLocationID();
+                OnPropertyChanged("RightParentRoomLocationID");
+            }
+        }
+
+        private CLocationID _RoomLocationID = new CLocationID();
+
+        /// <summary>The line's room address: its configuration's address and its own node.</summary>
+        public CLocationID RoomLocationID
+        {
+            get { return _RoomLocationID; }
+            set
+            {
+                _RoomLocationID = value ?? new CLocationID();
+                OnPropertyChanged("RoomLocationID");
+            }
+        }
+
+        /// <summary>Gives the line the room address of its parent plus its own node (type, index).</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true)
+        {
+            CIDNode[] mine = nodes ?? new CIDNode[0];
+            if (addNode)
+            {
+                mine = mine.Concat(new[] { new CIDNode { Type = (uint)Constants.EDataType.FVLine, ObjectID = ObjectIndex } }).ToArray();
+            }
+            _RoomLocationID.VersionNumber = 1;
+            _RoomLocationID.IDNode = mine;
+            _RoomLocationID.GetPayloadData(out C1Packet.SPayload payload);
+            _RoomLocationID.TotalSize = payload.Header.PayloadLength;
+        }
+
         public String FlowID
         {
             get => _FVLine.FlowID;

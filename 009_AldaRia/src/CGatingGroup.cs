@@ -249,6 +249,32 @@ namespace DmsProtocol_V1
 
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CFVDimension[] _FVDimensions = new CFVDimension[0];
+
+        /// <summary>Where the gating group stands on the flow view.</summary>
+        public CFVDimension[] FVDimensions
+        {
+            get { return _FVDimensions; }
+            set
+            {
+                _FVDimensions = value ?? new CFVDimension[0];
+                OnPropertyChanged("FVDimensions");
+            }
+        }
+
+        private CLocationID[] _MicLocationIDs = new CLocationID[0];
+
+        /// <summary>The addresses of the microphones that belong to the gating group.</summary>
+        public CLocationID[] MicLocationIDs
+        {
+            get { return _MicLocationIDs; }
+            set
+            {
+                _MicLocationIDs = value ?? new CLocationID[0];
+                OnPropertyChanged("MicLocationIDs");
+            }
+        }
+
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {

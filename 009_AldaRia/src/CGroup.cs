@@ -15,7 +15,7 @@ namespace DmsProtocol_V1
         private bool _HideRoute;
         private CLocationID[] _MemberLocationIDs = new CLocationID[0];
         private CLocationID[] _MemberRoomLocationIDs = new CLocationID[0];
-        private CFVDimension _FVDimensions = new CFVDimension();
+        private CFVDimension[] _FVDimensions = new CFVDimension[0];
 
         public static uint NamePropertyID { get { return 0; } }
         public static uint NameMax { get { return 256; } }
@@ -84,10 +84,10 @@ namespace DmsProtocol_V1
             set { SetProperty(ref _MemberRoomLocationIDs, value ?? new CLocationID[0]); }
         }
 
-        public CFVDimension FVDimensions
+        public CFVDimension[] FVDimensions
         {
             get { return _FVDimensions; }
-            set { SetProperty(ref _FVDimensions, value ?? new CFVDimension()); }
+            set { SetProperty(ref _FVDimensions, value ?? new CFVDimension[0]); }
         }
     }
 }

@@ -782,6 +782,161 @@ namespace DmsProtocol_V1
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
+        /// <summary>The Huddle's host name on the network.</summary>
+        public string HostName
+        {
+            get { return _HostName; }
+            set
+            {
+                _HostName = value ?? string.Empty;
+                OnPropertyChanged("HostName");
+            }
+        }
+        private string _HostName = string.Empty;
+
+        private CHuddleMicrophone[] _HuddleMicrophone = new CHuddleMicrophone[0];
+
+        /// <summary>The Huddle's microphones.</summary>
+        public CHuddleMicrophone[] HuddleMicrophone
+        {
+            get { return _HuddleMicrophone; }
+            set
+            {
+                _HuddleMicrophone = value ?? new CHuddleMicrophone[0];
+                OnPropertyChanged("HuddleMicrophone");
+            }
+        }
+
+        private CHuddleLineInput[] _HuddleLineInput = new CHuddleLineInput[0];
+
+        /// <summary>The Huddle's line inputs.</summary>
+        public CHuddleLineInput[] HuddleLineInput
+        {
+            get { return _HuddleLineInput; }
+            set
+            {
+                _HuddleLineInput = value ?? new CHuddleLineInput[0];
+                OnPropertyChanged("HuddleLineInput");
+            }
+        }
+
+        private CHuddleOutput[] _HuddleOutput = new CHuddleOutput[0];
+
+        /// <summary>The Huddle's line outputs.</summary>
+        public CHuddleOutput[] HuddleOutput
+        {
+            get { return _HuddleOutput; }
+            set
+            {
+                _HuddleOutput = value ?? new CHuddleOutput[0];
+                OnPropertyChanged("HuddleOutput");
+            }
+        }
+
+        private CHuddleSpeakerOutput[] _HuddleSpeakerOutput = new CHuddleSpeakerOutput[0];
+
+        /// <summary>The Huddle's speaker outputs.</summary>
+        public CHuddleSpeakerOutput[] HuddleSpeakerOutput
+        {
+            get { return _HuddleSpeakerOutput; }
+            set
+            {
+                _HuddleSpeakerOutput = value ?? new CHuddleSpeakerOutput[0];
+                OnPropertyChanged("HuddleSpeakerOutput");
+            }
+        }
+
+        private CHuddleProcBlock[] _HuddleProcBlock = new CHuddleProcBlock[0];
+
+        /// <summary>The Huddle's processing blocks.</summary>
+        public CHuddleProcBlock[] HuddleProcBlock
+        {
+            get { return _HuddleProcBlock; }
+            set
+            {
+                _HuddleProcBlock = value ?? new CHuddleProcBlock[0];
+                OnPropertyChanged("HuddleProcBlock");
+            }
+        }
+
+        private CAuxReceive[] _AuxReceive = new CAuxReceive[0];
+
+        /// <summary>The Huddle's aux receives.</summary>
+        public CAuxReceive[] AuxReceive
+        {
+            get { return _AuxReceive; }
+            set
+            {
+                _AuxReceive = value ?? new CAuxReceive[0];
+                OnPropertyChanged("AuxReceive");
+            }
+        }
+
+        private CAuxTransmit[] _AuxTransmit = new CAuxTransmit[0];
+
+        /// <summary>The Huddle's aux transmits.</summary>
+        public CAuxTransmit[] AuxTransmit
+        {
+            get { return _AuxTransmit; }
+            set
+            {
+                _AuxTransmit = value ?? new CAuxTransmit[0];
+                OnPropertyChanged("AuxTransmit");
+            }
+        }
+
+        private CUsbReceive[] _UsbReceives = new CUsbReceive[0];
+
+        /// <summary>The Huddle's USB receives.</summary>
+        public CUsbReceive[] UsbReceives
+        {
+            get { return _UsbReceives; }
+            set
+            {
+                _UsbReceives = value ?? new CUsbReceive[0];
+                OnPropertyChanged("UsbReceives");
+            }
+        }
+
+        private CUsbTransmit[] _UsbTransmits = new CUsbTransmit[0];
+
+        /// <summary>The Huddle's USB transmits.</summary>
+        public CUsbTransmit[] UsbTransmits
+        {
+            get { return _UsbTransmits; }
+            set
+            {
+                _UsbTransmits = value ?? new CUsbTransmit[0];
+                OnPropertyChanged("UsbTransmits");
+            }
+        }
+
+        private CBMACTHDeviceProps[] _BMACTHDeviceProps = new CBMACTHDeviceProps[0];
+
+        /// <summary>The Huddle's BMA CTH devices attached to it.</summary>
+        public CBMACTHDeviceProps[] BMACTHDeviceProps
+        {
+            get { return _BMACTHDeviceProps; }
+            set
+            {
+                _BMACTHDeviceProps = value ?? new CBMACTHDeviceProps[0];
+                OnPropertyChanged("BMACTHDeviceProps");
+            }
+        }
+
+        private CBluetoothDeviceProps[] _BluetoothDeviceProps = new CBluetoothDeviceProps[0];
+
+        /// <summary>The Huddle's Bluetooth devices attached to it.</summary>
+        public CBluetoothDeviceProps[] BluetoothDeviceProps
+        {
+            get { return _BluetoothDeviceProps; }
+            set
+            {
+                _BluetoothDeviceProps = value ?? new CBluetoothDeviceProps[0];
+                OnPropertyChanged("BluetoothDeviceProps");
+            }
+        }
+
         public CLocationID LocationID
         {
             get { return _LocationID; }

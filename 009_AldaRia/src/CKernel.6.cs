@@ -155,6 +155,19 @@ namespace DmsProtocol_V1
 
         public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
         public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
+        public bool SetStackValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
+        public object GetStackValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
+        public bool SetStackObject(CLocationID locationid, object obj) { return SetLocalObject(locationid, obj); }
+
+        /// <summary>
+        /// Removes the object at the device address from the kernel (its device properties and its
+        /// rooms) and, with withChildren, every object addressed below it, such as the device's
+        /// channels. True when anything was removed.
+        /// </summary>
+        public bool RemoveObjectAndChildren(CLocationID locationid, bool withChildren)
+        {
+            return locationid != null && RoomObjectTree.RemoveByDeviceAddress(this, locationid, withChildren) > 0;
+        }
         /// <summary>
         /// Writes one setting chosen by a numeric property code, or passes the request to the
         /// object that GetLocalObject resolves for locationid. Returns false only when no object is

@@ -1617,6 +1617,22 @@ namespace DmsProtocol_V1
                 }
             }
         }
+
+        private CZalviroStackSettings _ZalviroStackSettings = new CZalviroStackSettings();
+
+        /// <summary>The stack settings of a Zalviro project.</summary>
+        public CZalviroStackSettings ZalviroStackSettings
+        {
+            get { return _ZalviroStackSettings; }
+            set
+            {
+                _ZalviroStackSettings = value ?? new CZalviroStackSettings();
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("ZalviroStackSettings");
+                }
+            }
+        }
         #endregion
         #endregion
     }

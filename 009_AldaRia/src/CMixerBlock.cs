@@ -151,6 +151,47 @@ namespace DmsProtocol_V1
 
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CFVDimension[] _FVDimensions = new CFVDimension[0];
+
+        /// <summary>Where the mixer block stands on the flow view.</summary>
+        public CFVDimension[] FVDimensions
+        {
+            get { return _FVDimensions; }
+            set
+            {
+                _FVDimensions = value ?? new CFVDimension[0];
+                OnPropertyChanged("FVDimensions");
+            }
+        }
+
+        private CLocationID[] _LeftRoomLocationIDs = new CLocationID[0];
+        private CLocationID[] _RightRoomLocationIDs = new CLocationID[0];
+
+        public static string LeftRoomLocationIDPropertyName { get { return "LeftRoomLocationIDs"; } }
+        public static string RightRoomLocationIDPropertyName { get { return "RightRoomLocationIDs"; } }
+
+        /// <summary>The room addresses of the channels joined to the mixer block's left side.</summary>
+        public CLocationID[] LeftRoomLocationIDs
+        {
+            get { return _LeftRoomLocationIDs; }
+            set
+            {
+                _LeftRoomLocationIDs = value ?? new CLocationID[0];
+                OnPropertyChanged(LeftRoomLocationIDPropertyName);
+            }
+        }
+
+        /// <summary>The room addresses of the channels joined to the mixer block's right side.</summary>
+        public CLocationID[] RightRoomLocationIDs
+        {
+            get { return _RightRoomLocationIDs; }
+            set
+            {
+                _RightRoomLocationIDs = value ?? new CLocationID[0];
+                OnPropertyChanged(RightRoomLocationIDPropertyName);
+            }
+        }
+
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {

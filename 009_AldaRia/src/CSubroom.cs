@@ -472,6 +472,78 @@ namespace DmsProtocol_V1
                 _AudioConfigurationsCount = (uint)value.Length;
             }
         }
+
+        /// <summary>
+        /// The subroom's configurations as callers name them: the audio configurations. A plain
+        /// configuration set here is kept as an audio configuration with its values.
+        /// </summary>
+        public CConfig[] Configurations
+        {
+            get { return _AudioConfigurations; }
+            set
+            {
+                AudioConfigurations = Array.ConvertAll(value ?? new CConfig[0], c =>
+                {
+                    if (c is CAudioConfiguration audioConfiguration)
+                    {
+                        return audioConfiguration;
+                    }
+                    CAudioConfiguration kept = new CAudioConfiguration();
+                    if (c != null)
+                    {
+                        kept.SetValues(c);
+                    }
+                    return kept;
+                });
+            }
+        }
+
+        /// <summary>The ID of the configuration the subroom starts with (DefaultAudioConfigID).</summary>
+        public uint DefaultConfigID
+        {
+            get { return DefaultAudioConfigID; }
+            set { DefaultAudioConfigID = value; }
+        }
+
+        public static uint IsActivePropertyID { get { return IsActive_PropertyID; } }
+
+        private CMacro[] _Macros = new CMacro[0];
+
+        /// <summary>The macros of the subroom.</summary>
+        public CMacro[] Macros
+        {
+            get { return _Macros; }
+            set
+            {
+                _Macros = value ?? new CMacro[0];
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("Macros");
+                }
+            }
+        }
+
+        private CFVDimension[] _FVDimensions = new CFVDimension[0];
+
+        /// <summary>Where the subroom stands on the flow view.</summary>
+        public CFVDimension[] FVDimensions
+        {
+            get { return _FVDimensions; }
+            set
+            {
+                _FVDimensions = value ?? new CFVDimension[0];
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("FVDimensions");
+                }
+            }
+        }
+
+        public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
+        public bool SetRoomObjectByParent(CLocationID parentLocationID, object obj) { return RoomObjectTree.AddByParent(this, parentLocationID, obj); }
+        public bool RemoveRoomObject(CLocationID parentLocationID, CLocationID locationid) { return RoomObjectTree.Remove(this, parentLocationID, locationid); }
         public CPreset[] Presets
         {
             get { return _Presets; }

@@ -10,5 +10,32 @@ namespace DmsProtocol_V1
         CLocationID RoomLocationID { get; }
         Constants.EDataType DataType { get; }
         string Name { get; }
+
+        /// <summary>
+        /// Where the channel stands on the flow view. A channel class that does not keep its own
+        /// keeps them here, by channel.
+        /// </summary>
+        CFVDimension[] FVDimensions
+        {
+            get { return ChannelFlowView.Get(this); }
+            set { ChannelFlowView.Set(this, value); }
+        }
+    }
+
+    /// <summary>The flow-view dimensions of the channels whose class keeps none itself.</summary>
+    internal static class ChannelFlowView
+    {
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<IChannel, CFVDimension[]> _Dimensions =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<IChannel, CFVDimension[]>();
+
+        public static CFVDimension[] Get(IChannel channel)
+        {
+            return _Dimensions.TryGetValue(channel, out CFVDimension[] dimensions) ? dimensions : new CFVDimension[0];
+        }
+
+        public static void Set(IChannel channel, CFVDimension[] dimensions)
+        {
+            _Dimensions.AddOrUpdate(channel, dimensions ?? new CFVDimension[0]);
+        }
     }
 }

@@ -10,7 +10,7 @@ namespace DmsProtocol_V1
         string SerialNumber { get; set; }
         string HostName { get; set; }
         int DID { get; set; }
-        CEthernetValues EthernetValues { get; }
+        CEthernetValues[] EthernetValues { get; }
         CLocationID LocationID { get; }
         Constants.EDataType DataType { get; }
     }

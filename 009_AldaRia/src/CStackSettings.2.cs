@@ -1,0 +1,130 @@
+namespace DmsProtocol_V1
+{
+    /// <summary>
+    /// The stack-wide settings callers read and set: the login, the clock (time zone, NTP
+    /// servers, the device that is the clock master), 802.1X, SNMP and SMTP settings, and the
+    /// stack's timed events and gating groups. The property IDs are this model's own numbers for
+    /// these values.
+    /// </summary>
+    public partial class CStackSettings
+    {
+        private string _UserName = string.Empty;
+        private string _Password = string.Empty;
+        private string _TimeZone = string.Empty;
+        private string _NTPServer1 = string.Empty;
+        private string _NTPServer2 = string.Empty;
+        private bool _UseDaylightSavings;
+        private bool _UseSMTP;
+        private CLocationID _NtpClockMasterLocationID = new CLocationID();
+        private CDotOneX _DotOneX = new CDotOneX();
+        private CSNMPSettings _SNMPSettings = new CSNMPSettings();
+        private CSMTP _SMTP = new CSMTP();
+        private CTimedEvent[] _TimedEvents = new CTimedEvent[0];
+        private CGatingGroup[] _GatingGroups = new CGatingGroup[0];
+
+        public static uint UserNamePropertyID { get { return 66301; } }
+        public static uint UserNameMax { get { return 64; } }
+        public static uint PasswordPropertyID { get { return 66302; } }
+        public static uint PasswordMax { get { return 64; } }
+        public static uint TimeZonePropertyID { get { return 66303; } }
+        public static uint NTPServer1PropertyID { get { return 66304; } }
+        public static uint NTPServer1Max { get { return 255; } }
+        public static uint NTPServer2PropertyID { get { return 66305; } }
+        public static uint NTPServer2Max { get { return 255; } }
+        public static uint UseDaylightSavingsPropertyID { get { return 66306; } }
+        public static uint UseSMTPPropertyID { get { return 66307; } }
+
+        public string UserName
+        {
+            get { return _UserName; }
+            set { if (value != null && value.Length <= UserNameMax) { _UserName = value; OnChanged("UserName"); } }
+        }
+
+        public string Password
+        {
+            get { return _Password; }
+            set { if (value != null && value.Length <= PasswordMax) { _Password = value; OnChanged("Password"); } }
+        }
+
+        /// <summary>The time zone of the stack's clock (a time zone ID).</summary>
+        public string TimeZone
+        {
+            get { return _TimeZone; }
+            set { _TimeZone = value ?? string.Empty; OnChanged("TimeZone"); }
+        }
+
+        public string NTPServer1
+        {
+            get { return _NTPServer1; }
+            set { if (value != null && value.Length <= NTPServer1Max) { _NTPServer1 = value; OnChanged("NTPServer1"); } }
+        }
+
+        public string NTPServer2
+        {
+            get { return _NTPServer2; }
+            set { if (value != null && value.Length <= NTPServer2Max) { _NTPServer2 = value; OnChanged("NTPServer2"); } }
+        }
+
+        public bool UseDaylightSavings
+        {
+            get { return _UseDaylightSavings; }
+            set { _UseDaylightSavings = value; OnChanged("UseDaylightSavings"); }
+        }
+
+        public bool UseSMTP
+        {
+            get { return _UseSMTP; }
+            set { _UseSMTP = value; OnChanged("UseSMTP"); }
+        }
+
+        /// <summary>The device whose clock the others follow.</summary>
+        public CLocationID NtpClockMasterLocationID
+        {
+            get { return _NtpClockMasterLocationID; }
+            set { _NtpClockMasterLocationID = value ?? new CLocationID(); OnChanged("NtpClockMasterLocationID"); }
+        }
+
+        public CDotOneX DotOneX
+        {
+            get { return _DotOneX; }
+            set { _DotOneX = value ?? new CDotOneX(); OnChanged("DotOneX"); }
+        }
+
+        public CSNMPSettings SNMPSettings
+        {
+            get { return _SNMPSettings; }
+            set { _SNMPSettings = value ?? new CSNMPSettings(); OnChanged("SNMPSettings"); }
+        }
+
+        public CSMTP SMTP
+        {
+            get { return _SMTP; }
+            set { _SMTP = value ?? new CSMTP(); OnChanged("SMTP"); }
+        }
+
+        public CTimedEvent[] TimedEvents
+        {
+            get { return _TimedEvents; }
+            set { _TimedEvents = value ?? new CTimedEvent[0]; OnChanged("TimedEvents"); }
+        }
+
+        public CGatingGroup[] GatingGroups
+        {
+            get { return _GatingGroups; }
+            set { _GatingGroups = value ?? new CGatingGroup[0]; OnChanged("GatingGroups"); }
+        }
+
+        private void OnChanged(string name)
+        {
+            if (_SendNotification)
+            {
+                OnPropertyChanged(name);
+            }
+        }
+    }
+
+    /// <summary>The stack settings of a Zalviro project.</summary>
+    public class CZalviroStackSettings : CStackSettings
+    {
+    }
+}

@@ -1,0 +1,61 @@
+namespace DmsProtocol_V1
+{
+    /// <summary>
+    /// What the data type of a channel says about it: the kind of resource that a device
+    /// allocates for it (the routing tables of the crosspoints are kept by resource kind).
+    /// </summary>
+    public static class EDataTypeExtensions
+    {
+        /// <summary>
+        /// The resource kind of a channel's data type; -1 (no kind) for a type that is no
+        /// routable channel.
+        /// </summary>
+        public static EAllocateResource DataTypeToAllocateType(this Constants.EDataType dataType)
+        {
+            switch (dataType)
+            {
+                // Sources
+                case Constants.EDataType.Microphone: return EAllocateResource.eAllocateResourceMICROPHONE;
+                case Constants.EDataType.StandardMicrophone: return EAllocateResource.eAllocateResourceSTANDARDMICROPHONE;
+                case Constants.EDataType.BeamFormingMicrophone: return EAllocateResource.eAllocateResourceBMA2MIC;
+                case Constants.EDataType.TelcoReceive: return EAllocateResource.eAllocateResourceTELCORECEIVE;
+                case Constants.EDataType.ProcBlock: return EAllocateResource.eAllocateResourcePROCBLOCK;
+                case Constants.EDataType.HuddleProcBlock: return EAllocateResource.eAllocateResourceHUDDLEPROCBLOCK;
+                case Constants.EDataType.Fader: return EAllocateResource.eAllocateResourceFADER;
+                case Constants.EDataType.DanteInput: return EAllocateResource.eAllocateResourceDANTEINPUT;
+                case Constants.EDataType.HuddleAuxReceive: return EAllocateResource.eAllocateResourceAUXRECEIVE;
+                case Constants.EDataType.VoipReceive: return EAllocateResource.eAllocateResourceVOIPRECEIVE;
+                case Constants.EDataType.UsbReceive: return EAllocateResource.eAllocateResourceUSBRECEIVE;
+                case Constants.EDataType.DialogMicrophone: return EAllocateResource.eAllocateResourceD20MIC;
+                case Constants.EDataType.UsbReceiveExp: return EAllocateResource.eAllocateResourceUSBRECEIVEEXP;
+                case Constants.EDataType.HuddleMicrophone: return EAllocateResource.eAllocateResourceHUDDLEMIC;
+                case Constants.EDataType.HuddleLineInput: return EAllocateResource.eAllocateResourceHUDDLELINEINPUT;
+                case Constants.EDataType.BluetoothReceive: return EAllocateResource.eAllocateResourceBLUETOOTHRECEIVE;
+                case Constants.EDataType.CTBeamFormingMicrophone: return EAllocateResource.eAllocateResourceBMACTMIC;
+                case Constants.EDataType.MixerBlock: return EAllocateResource.eAllocateResourceMIXERBLOCK;
+                case Constants.EDataType.CTHBeamFormingMicrophone: return EAllocateResource.eAllocateResourceBMACTHMIC;
+                case Constants.EDataType.CT2BeamFormingMicrophone: return EAllocateResource.eAllocateResourceBMA360MIC;
+                case Constants.EDataType.VoiceLift: return EAllocateResource.eAllocateResourceVOICELIFT;
+                case Constants.EDataType.HDMIInput: return EAllocateResource.eAllocateResourceHDMIINPUT;
+                case Constants.EDataType.AnalogIO: return EAllocateResource.eAllocateResourceANALOGIO;
+                case Constants.EDataType.AEC_BLOCK: return EAllocateResource.eAllocateResourceAECBLOCK;
+                case Constants.EDataType.EOutputProcBlock: return EAllocateResource.eAllocateResourceOUTPUTPROCBLOCK;
+                case Constants.EDataType.EZalviroProcBlock: return EAllocateResource.eAllocateResourceBMA360VDXPROCBLOCK;
+                case Constants.EDataType.SignalGenerator: return EAllocateResource.eAllocateResourceSIGGEN;
+                // Destinations
+                case Constants.EDataType.HuddleAuxTransmit: return EAllocateResource.eAllocateResourceAUXSEND;
+                case Constants.EDataType.SpeakerOutput: return EAllocateResource.eAllocateResourceSPEAKER;
+                case Constants.EDataType.Output: return EAllocateResource.eAllocateResourceLOUDSPEAKER;
+                case Constants.EDataType.VoipTransmit: return EAllocateResource.eAllocateResourceVOIPSEND;
+                case Constants.EDataType.UsbTransmit: return EAllocateResource.eAllocateResourceUSBSEND;
+                case Constants.EDataType.UsbTransmitExp: return EAllocateResource.eAllocateResourceUSBSENDEXP;
+                case Constants.EDataType.HuddleOutput: return EAllocateResource.eAllocateResourceHUDDLELINEOUTPUT;
+                case Constants.EDataType.BluetoothTransmit: return EAllocateResource.eAllocateResourceBLUETOOTHSEND;
+                case Constants.EDataType.CTSpeakerOutput: return EAllocateResource.eAllocateResourceBMACTMICREF;
+                case Constants.EDataType.CTHSpeakerOutput: return EAllocateResource.eAllocateResourceBMACTHMICREF;
+                case Constants.EDataType.CT2SpeakerOutput: return EAllocateResource.eAllocateResourceBMA360MICREF;
+                default: return (EAllocateResource)(-1);
+            }
+        }
+    }
+}
