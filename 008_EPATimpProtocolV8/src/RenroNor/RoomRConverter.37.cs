@@ -35,8 +35,8 @@ namespace RenroNor
                     timpOutput.TIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MUTE = channel.Mute;
                     timpOutput.TIMP013Output_LineLEVEL.LEVEL_POLARITY = channel.Polarity;
                     timpOutput.TIMP013Output_LineLEVEL.LEVEL_MICLINE = channel.MicLineSwitch;
-                    timpOutput.TIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MAX_GAIN = channel.MaxGain;
-                    timpOutput.TIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MIN_GAIN = channel.MinGain;
+                    timpOutput.TIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MAX_GAIN = channel.GainMax;
+                    timpOutput.TIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MIN_GAIN = channel.GainMin;
                     // The audio destination is looked up in the first physical room only; if it is
                     // not found there or is not a CChannel, LEVEL_DIG_CPY is left unset.
                     CChannel digitalSource = Kernel.PhysicalRooms[0].GetRoomObject(channel.AudioDestinationLocationID) as CChannel;
@@ -113,14 +113,14 @@ namespace RenroNor
                     if (channel.ReferenceUsed)
                     {
                         // The ID is widened to decimal to match the lookup's parameter type.
-                        ushort referenceGLink = GetGLinkForReference((byte)ELogicalEndpointType.LogOutput, (decimal)timpOutput.ID, channel.Name);
+                        ushort referenceGLink = GetGLinkForReference((ushort)ERoomR_Obj_Type.Line_Out, (decimal)timpOutput.ID, channel.Name);
                         timpOutput.TIMP013Output_LineEBUSS.EBUSS_REF_CHAN = referenceGLink;
                     }
                     outputLines.Add(timpOutput);
 
                     // The link key uses the fixed Line endpoint and the channel's ID, so two
                     // channels that resolve to the same ID share a single link number.
-                    var key = new Tuple<ushort, uint>((ushort)FixedLogicalEndpoint.Line, timpOutput.ID);
+                    var key = new Tuple<ushort, uint>((ushort)ERoomR_Obj_Type.Line_Out, timpOutput.ID);
                     if (!_GLinkAssignmentMapping.ContainsKey(key))
                     {
                         E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, $"adding glink {_GLinkIndex} for {channel.Name}");
