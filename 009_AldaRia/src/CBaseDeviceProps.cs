@@ -9,7 +9,7 @@ namespace DmsProtocol_V1
     /// </summary>
     public abstract class CBaseDeviceProps : CBaseObject, IDeviceProps, IGeneralDeviceProps
     {
-        private int _DID;
+        private uint _DID;
         private uint _ObjectID;
         private string _Name = string.Empty;
         private string _SerialNumber = string.Empty;
@@ -53,10 +53,17 @@ namespace DmsProtocol_V1
         {
         }
 
-        public int DID
+        public uint DID
         {
             get { return _DID; }
             set { SetProperty(ref _DID, value); }
+        }
+
+        /// <summary>The DID as the older device interface reads it (a signed number).</summary>
+        int IDeviceProps.DID
+        {
+            get { return (int)DID; }
+            set { DID = (uint)value; }
         }
 
         /// <summary>The device's identifier among the devices of its model (the ObjectID of its location node).</summary>

@@ -9,7 +9,7 @@ namespace DmsProtocol_V1
         string Name { get; set; }
         string SerialNumber { get; set; }
         string HostName { get; set; }
-        int DID { get; set; }
+        uint DID { get; set; }
         CEthernetValues EthernetValues { get; }
         CLocationID LocationID { get; }
         Constants.EDataType DataType { get; }
