@@ -96,6 +96,54 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ConnectsToDeviceSendsCommandAndDisconnects()
+        {
+            using var device = new LoopbackDevice();
+            DeviceManagers.DeviceAddresses.DevicePort = device.CommandPort;
+            var unit = new CVTableDevice { Name = device.Name, IPAddress = "127.0.0.1", UserName = "admin", Password = "secret" };
+
+            using var handler = new DeviceManagers.BMA360Dante.BMA360DanteDeviceHandler();
+            var connected = new ManualResetEventSlim();
+            var answered = new ManualResetEventSlim();
+            var disconnected = new List<EDisconnectReason>();
+            CSetValueCmd answer = null;
+            handler.DeviceConnected += (s, e) => connected.Set();
+            handler.DeviceDisconnected += (s, e) => disconnected.Add(e.Reason);
+            handler.CommandReceived += (s, e) =>
+            {
+                if (e.Cmd is CSetValueCmd set && set.PropertyID == CChannelBase.MutePropertyID)
+                {
+                    answer = set;
+                    answered.Set();
+                }
+            };
+
+            Assert.Equal(EErrorCode.NoError, handler.ConnectToDevice(unit, true));
+            Assert.True(connected.Wait(5000));
+            CBMA360DanteMicrophone mic = new CBMA360Dante().BMA360DanteDeviceProps.BMA360DanteMicrophone;
+            Assert.Equal(EErrorCode.NoError, handler.SendCommand(new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), PropertyID = CChannelBase.MutePropertyID, ObjectData = (byte)1 }));
+            Assert.True(answered.Wait(5000));
+            Assert.Equal(1, Convert.ToInt32(answer.ObjectData));
+            Assert.Contains("MUTE 1 V 1", device.Received);
+
+            handler.DisconnectFromDevice();
+            Assert.False(handler.IsConnected);
+            Assert.Contains(EDisconnectReason.Normal, disconnected);
+
+            // Nothing listens on this port: the attempt ends in a failed initial connect.
+            using (var probe = new TcpListener(IPAddress.Loopback, 0))
+            {
+                probe.Start();
+                DeviceManagers.DeviceAddresses.DevicePort = ((IPEndPoint)probe.LocalEndpoint).Port;
+            }
+            var failed = new ManualResetEventSlim();
+            using var second = new DeviceManagers.BMA360Dante.BMA360DanteDeviceHandler();
+            second.DeviceDisconnected += (s, e) => { if (e.Reason == EDisconnectReason.InitialConnectFailed) failed.Set(); };
+            second.ConnectToDevice(unit, true);
+            Assert.True(failed.Wait(5000));
+        }
+
+        [Fact]
         public void TranslatesCommandsToWireBytesAndBack()
         {
             var translator = new DeviceManagers.BMA360Dante.CommandTranslator();
