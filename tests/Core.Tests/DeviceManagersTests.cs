@@ -200,6 +200,26 @@ namespace Core.Tests
             Assert.Equal(new[] { a, b }, sent[1].Meter);
             Assert.Equal(1u, sent[2].Meter[0].LocationID.IDNode[0].ObjectID);
             Assert.Equal(0, sent[3].Enable);
+
+            // A BMA 360 unit: while a subscription stands, its meters are polled and their levels come back.
+            using var device = new LoopbackDevice { Meters = "METERS -20 -21 -22 -23 -24 -25 -26 -27 -28 -29 0 1 0 0 0 0" };
+            DeviceManagers.DeviceAddresses.DevicePort = device.CommandPort;
+            using var handler = new DeviceManagers.BMA360Dante.BMA360DanteDeviceHandler();
+            var connected = new ManualResetEventSlim();
+            var levels = new ManualResetEventSlim();
+            CMeterCmd reading = null;
+            handler.DeviceConnected += (s, e) => connected.Set();
+            handler.CommandReceived += (s, e) => { if (e.Cmd is CMeterCmd m) { reading = m; levels.Set(); } };
+            handler.ConnectToDevice(new CVTableDevice { IPAddress = "127.0.0.1" }, true);
+            Assert.True(connected.Wait(5000));
+            CBMA360DanteMicrophone mic = new CBMA360Dante().BMA360DanteDeviceProps.BMA360DanteMicrophone;
+            Assert.Equal(EErrorCode.NoError, handler.SendCommand(new CMeterCmd { Enable = 1, Meter = new[] { new CMeter(mic.PreGainMeter) } }));
+            Assert.True(levels.Wait(5000));
+            Assert.Equal(mic.PreGainMeter.LocationID, reading.Meter[0].LocationID);
+            Assert.Equal(-20m, reading.Meter[0].Level);
+            Assert.Equal(-29m, reading.Meter[9].Level);
+            handler.SendCommand(new CMeterCmd { Enable = 0, Meter = new[] { new CMeter(mic.PreGainMeter) } });
+            handler.DisconnectFromDevice();
         }
 
         [Fact]
