@@ -13,7 +13,7 @@ namespace DmsProtocol_V1
 {
     [DisplayName("Bluetooth Receive")]
     [RmrTypeMap(typeof(CBluetoothReceive))]
-    public class CBluetoothReceive : IRRoomRObj, IRChannel, IRInput, IHaveRBluetoothDevSettings
+    public class CBluetoothReceive : IRRoomRObj, IRChannel, IRInput, IHaveRBluetoothDevSettings, IWPropertyChannel
     {
         #region Members
 

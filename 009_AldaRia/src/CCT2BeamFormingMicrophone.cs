@@ -1452,6 +1452,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static uint BeamPattern_ArrayCount { get { return 0; } }
 		public static string BeamPattern_Description { get { return "BeamPattern will hold the ID of the beam pattern."; } }
 		public static uint BeamPattern_PropertyID { get { return 323; } }
+		public static uint BeamPatternPropertyID { get { return BeamPattern_PropertyID; } }
 
 		public static short RefGain_Max { get { return 12; } }
 		public static short RefGain_Min { get { return -12; } }

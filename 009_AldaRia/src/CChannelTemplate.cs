@@ -99,6 +99,9 @@ namespace DmsProtocol_V1
         /// Exposure object for this channel; nothing in this file assigns it.
         /// </summary>
         private IWPropertyChannel _ChannelPropObject; 
+
+        /// <summary>Called with the node and the template's type when reading a template's XML fails.</summary>
+        public static Action<XElement, Type> ParseFailedFunc { get; set; }
         #endregion
 
         #endregion

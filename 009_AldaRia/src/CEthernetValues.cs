@@ -269,6 +269,19 @@ namespace DmsProtocol_V1
 
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private string _FQDN = string.Empty;
+
+        /// <summary>The interface's fully qualified domain name.</summary>
+        public string FQDN
+        {
+            get { return _FQDN; }
+            set
+            {
+                _FQDN = value ?? string.Empty;
+                OnPropertyChanged("FQDN");
+            }
+        }
+
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {

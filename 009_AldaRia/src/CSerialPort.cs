@@ -164,6 +164,31 @@ namespace DmsProtocol_V1
 
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private byte _DataBits = 8;
+        private byte _Parity;
+        private decimal _StopBits = 1;
+
+        /// <summary>Data bits per character.</summary>
+        public byte DataBits
+        {
+            get { return _DataBits; }
+            set { _DataBits = value; OnPropertyChanged("DataBits"); }
+        }
+
+        /// <summary>Parity (none, odd, even...) as the device numbers it.</summary>
+        public byte Parity
+        {
+            get { return _Parity; }
+            set { _Parity = value; OnPropertyChanged("Parity"); }
+        }
+
+        /// <summary>Stop bits per character (1, 1.5 or 2).</summary>
+        public decimal StopBits
+        {
+            get { return _StopBits; }
+            set { _StopBits = value; OnPropertyChanged("StopBits"); }
+        }
+
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {

@@ -20,5 +20,9 @@ namespace DmsProtocol_V1
         void ClearExtraNodes();
         void SetSendNotification(bool send = true);
         void Dispose();
+        PelreTix.C1Packet.SPayload Payload { get; }
+        uint ModelID { get; set; }
+        CLocationID LocationID { get; set; }
+        bool SetPayloadData(PelreTix.C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true);
     }
 }
