@@ -253,7 +253,7 @@ namespace RenroNor
         private ushort GetEPTFromLocationID(DmsProtocol_V1.CLocationID rmlocID)
         {
             //Get DataType of Room element at the given LocationID
-            dynamic childObj = ((DmsProtocol_V1.CBaseObject)Kernel.PhysicalRooms[0]).GetRoomObject(rmlocID);
+            dynamic childObj = Kernel.PhysicalRooms[0].GetRoomObject(rmlocID);
             if (childObj != null)
             {
                 string roomValue = childObj.GetRoomValue(childObj.RoomLocationID, 0u) as string;
@@ -266,7 +266,7 @@ namespace RenroNor
                     // element.
                     Array.Resize(ref nodes, nodes.Length - 1);
                     newRmlocID.IDNode = nodes;
-                    childObj = ((DmsProtocol_V1.CBaseObject)Kernel.PhysicalRooms[0]).GetRoomObject(newRmlocID);
+                    childObj = Kernel.PhysicalRooms[0].GetRoomObject(newRmlocID);
                     roomValue = childObj.GetRoomValue(childObj.RoomLocationID, 0u) as string;
                 }
                 return GetEPTFromDataType(((DmsProtocol_V1.CBaseObject)childObj).DataType);

@@ -157,7 +157,7 @@ namespace RenroNor
                        uint, uint> epitym = new Tuple<Tuple<EDataType, EDataType,
                                 EDataType, EDataType, EDataType>, uint, uint>
                                 (PropertyMap.GetTypeListFromLocationID(robj.RoomLocationID),
-                                ((CBaseObject)robj).ObjectIndex, robj.PropertyID);
+                                (uint)robj.ObjectIndex, robj.PropertyID);
 
                         // The lookup key is the location's type list, the object index and the
                         // property ID. Item2 and Item3 of the result are written as the block and
@@ -227,13 +227,13 @@ namespace RenroNor
             uint roomnum;
             
             // get room
-            room = Kernel.PhysicalRooms[0].GetRoomObject(robj.RoomLocationID);
+            room = (CBaseObject)Kernel.PhysicalRooms[0].GetRoomObject(robj.RoomLocationID);
             roomnum = room.ObjectIndex;
 
             Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint> epitym =
                                 new Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint>
                                 (PropertyMap.GetTypeListFromLocationID(robj.RoomLocationID),
-                                ((CBaseObject)robj).ObjectIndex, robj.PropertyID);
+                                (uint)robj.ObjectIndex, robj.PropertyID);
 
             Tuple<uint, uint, uint> epaprop = PropertyMap.PropMap[epitym];
 

@@ -71,7 +71,7 @@ namespace RenroNor
                                         // The value is converted using the data type stored in the
                                         // map key, so the text in field 4 must parse as that type.
                                         object value = ConvertValue(fields[4], key.Item3);
-                                        CBaseObject obj = configuration.GetObject(locationID);
+                                        CBaseObject obj = configuration.GetObject(locationID) as CBaseObject;
 
                                         if (obj is not null)
                                         {
