@@ -602,7 +602,7 @@ namespace RenroNor
             Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint> tmpAsset = new Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint>
                     (
                         PropertyMap.GetTypeListFromLocationID(ennChannelBase.LocationID),
-                        robj.ObjectIndex,
+                        (uint)robj.ObjectIndex,
                         robj.PropertyID
                     );
 

@@ -871,7 +871,7 @@ namespace RenroNor
             }
             else
             {
-                sepn = GetSystemNumbering(deviceProps.DID, deviceLocationID.IDNode[deviceLocationID.IDNode.Length - 1].ObjectID + 1);
+                sepn = GetSystemNumbering((uint)deviceProps.DID, deviceLocationID.IDNode[deviceLocationID.IDNode.Length - 1].ObjectID + 1);
             }
             return sepn;
         }

@@ -347,7 +347,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = deviceProp.DID;
+                        maxDid = (uint)deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -360,7 +360,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = deviceProp.DID;
+                        maxDid = (uint)deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -373,7 +373,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = deviceProp.DID;
+                        maxDid = (uint)deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -386,7 +386,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = deviceProp.DID;
+                        maxDid = (uint)deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -399,7 +399,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = deviceProp.DID;
+                        maxDid = (uint)deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -412,7 +412,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = deviceProp.DID;
+                        maxDid = (uint)deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -425,7 +425,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = deviceProp.DID;
+                        maxDid = (uint)deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -438,7 +438,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = deviceProp.DID;
+                        maxDid = (uint)deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -451,7 +451,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = deviceProp.DID;
+                        maxDid = (uint)deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -464,7 +464,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = deviceProp.DID;
+                        maxDid = (uint)deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -477,7 +477,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = deviceProp.DID;
+                        maxDid = (uint)deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -490,7 +490,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = deviceProp.DID;
+                        maxDid = (uint)deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -503,7 +503,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = deviceProp.DID;
+                        maxDid = (uint)deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -516,7 +516,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = deviceProp.DID;
+                        maxDid = (uint)deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -529,7 +529,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = deviceProp.DID;
+                        maxDid = (uint)deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)
@@ -542,7 +542,7 @@ namespace RenroNor
                 {
                     if (deviceProp.DID > maxDid)
                     {
-                        maxDid = deviceProp.DID;
+                        maxDid = (uint)deviceProp.DID;
                     }
 
                     if (deviceProp.ObjectIndex > maxDid)

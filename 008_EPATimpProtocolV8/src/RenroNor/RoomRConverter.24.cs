@@ -351,7 +351,7 @@ namespace RenroNor
     {
       ept = 21;  // Local
 
-      var sepn = (decimal)RenroNor.EPPT2RoomRCommon.GetSystemNumbering(E2RCommon.GetDeviceFromLocationID(pin.LocationID, Kernel!).DID, pin.ObjectIndex + 1);
+      var sepn = (decimal)RenroNor.EPPT2RoomRCommon.GetSystemNumbering((uint)E2RCommon.GetDeviceFromLocationID(pin.LocationID, Kernel!).DID, pin.ObjectIndex + 1);
 
       if (E2RCommon.IsPlinkChannel(pin.LocationID))
       {

@@ -457,7 +457,7 @@ namespace RenroNor
                     // combines the device DID, the channel kind 29 and the channel ID, and the
                     // counter is indexed by DID. _PlinkUpIndex must already hold an entry for
                     // device.DID, or the indexer throws before anything is added.
-                    Tuple<uint,ushort, uint> plinkup = new(device.DID, 29, rx.ID);
+                    Tuple<uint,ushort, uint> plinkup = new((uint)device.DID, 29, rx.ID);
                     if (!_PLinkUpMapping.ContainsKey(plinkup))
                     {
                         E2RCommon.LogAndThrow(ELogLevels.Debug, $"adding plink up {plinkup} with value {_PlinkUpIndex[device.DID]} for {usbReceiveObj.Name}");

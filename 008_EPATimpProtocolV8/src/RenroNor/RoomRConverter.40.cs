@@ -85,7 +85,7 @@ namespace RenroNor {
                     };
 
                     Tuple<uint, ushort, uint> plinkDownMappingKey =
-                        new Tuple<uint, ushort, uint>(device.DID,
+                        new Tuple<uint, ushort, uint>((uint)device.DID,
                                                       (ushort)30,
                                                       timp013UsbExpTx.ID);
                     // Plink down numbers are counted per device: each new (DID, 30, ID) key takes
@@ -111,7 +111,7 @@ namespace RenroNor {
                     usbTxs.Add(timp013UsbExpTx);
 
                     // add to the glink assignment dictionary if it doesn't already exist
-                    Tuple<ushort, uint> glinkAssignmentKey = new Tuple<ushort, uint>((ushort)19, Convert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(device.DID, _PLinkDownMapping[plinkDownMappingKey])));
+                    Tuple<ushort, uint> glinkAssignmentKey = new Tuple<ushort, uint>((ushort)19, Convert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering((uint)device.DID, _PLinkDownMapping[plinkDownMappingKey])));
                     if (!_GLinkAssignmentMapping.ContainsKey(glinkAssignmentKey)) {
                         E2RCommon.LogAndThrow(C1Logger.ELogLevels.Info, $"adding glink {_GLinkIndex} for {usbTx.Name}");
                         _GLinkAssignmentMapping.Add(glinkAssignmentKey, _GLinkIndex++);
