@@ -153,7 +153,7 @@ internal partial class RoomRConverter
             var point = new CCrosspoint
             {
                 Attenuation = Convert.ToDecimal(vals[5]),
-                CrosspointType = Convert.ToUInt16(vals[4]),
+                CrosspointType = Convert.ToSByte(vals[4]),
                 Mute = Convert.ToByte(vals[6]),
                 InputRoomLocationID = new CLocationID(inChan.RoomLocationID),
                 OutputRoomLocationID = new CLocationID(outChan.RoomLocationID)

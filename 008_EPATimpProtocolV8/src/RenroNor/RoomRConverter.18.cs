@@ -771,7 +771,7 @@ namespace RenroNor
                 // The result is overwritten for each huddle device, so only the last device's
                 // outcome is returned; the lists are still added when a child parse reports
                 // failure.
-                result = ParseBluetoothDeviceProps(deviceProps.BluetoothDeviceProps, out bts);
+                result = ParseBluetoothDeviceProps(deviceProps.BluetoothDeviceProps, ref bts);
                 if (result)
                 {
                     result = ParseBMACTHDeviceProps(deviceProps.BMACTHDeviceProps, out cths);

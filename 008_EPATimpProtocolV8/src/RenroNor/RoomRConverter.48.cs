@@ -236,7 +236,7 @@ namespace RenroNor
             // other value as "0", so the flag is inverted.
             eobj.MTX.MTX_CPE = robj.UseMute == false ? "." : robj.Crosspoint.Mute == 0 ? "1" : "0";
             eobj.MTX.MTX_CPEL = eobj.MTX.MTX_CPE.Length;
-            eobj.MTX.MTX_CPAT = $"{E2RCommon.GetCrosspointType((short)robj.Crosspoint.CrosspointType)}";
+            eobj.MTX.MTX_CPAT = $"{E2RCommon.GetCrosspointType(robj.Crosspoint.CrosspointType)}";
             eobj.MTX.MTX_CPATL = eobj.MTX.MTX_CPAT.Length;
             // "." likewise marks attenuation as not applied; otherwise the attenuation number is
             // written as text.
