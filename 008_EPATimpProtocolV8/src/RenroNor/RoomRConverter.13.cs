@@ -25,7 +25,7 @@ namespace RenroNor
                 case default(EDataType):
                     result = ((dynamic)dev).TelcoProps.LocationID;
                     break;
-                case EDataType.DATA_SUBTYPE_AUDIO_OUT:
+                case EDataType.TelcoReceive:
                     // For audio out, a zero Item4 selects the receive path itself, while noise
                     // cancellation selects its child location.
                     switch (key.Item1.Item4)
@@ -33,7 +33,7 @@ namespace RenroNor
                         case default(EDataType):
                             result = ((dynamic)dev).TelcoProps.TelcoReceive.LocationID;
                             break;
-                        case EDataType.DATA_TYPE_MODE_NOISE_CANCELLATION:
+                        case EDataType.NoiseCancellation:
                             result = ((dynamic)dev).TelcoProps.TelcoReceive.NoiseCancellation.LocationID;
                             break;
                         default:
@@ -41,7 +41,7 @@ namespace RenroNor
                             break;
                     }
                     break;
-                case EDataType.DATA_SUBTYPE_AUDIO_IN:
+                case EDataType.TelcoTransmit:
                     result = ((dynamic)dev).TelcoProps.TelcoTransmit.LocationID;
                     break;
                 default:
@@ -68,43 +68,43 @@ namespace RenroNor
                 // default(CLocationID).
                 case default(EDataType):
                     break;
-                case EDataType.DATA_TYPE_OUTPUT:
+                case EDataType.Output:
                     result = GetOutputLocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_REFERENCE:
+                case EDataType.VirtualReference:
                     // devIndex is cast to int for the list index; an index past VirtualReferences
                     // fails at run time.
                     result = ((dynamic)devSpecific).VirtualReferences[(int)devIndex].LocationID;
                     break;
-                case EDataType.DATA_TYPE_MICROPHONE:
+                case EDataType.Microphone:
                     // The microphone and telco helpers take the base dev rather than devSpecific,
                     // so they do not depend on the cast above.
                     result = GetMicrophoneLocationID(key, dev, devIndex);
                     break;
                 // Telco is accepted for this model and for Timp128VTD only; Timp128VD and Timp128V
                 // send a telco key to the default case, which throws.
-                case EDataType.DATA_TYPE_TELCO:
+                case EDataType.TelcoProps:
                     result = GetTelcoPropsLocationID(key, dev);
                     break;
-                case EDataType.DATA_TYPE_BLUETOOTH:
+                case EDataType.BluetoothDeviceProps:
                     result = GetBluetoothLocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_BMA2:
+                case EDataType.BMA2DevProps:
                     result = GetBMA2LocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_BMA360:
+                case EDataType.BMA360DevProps:
                     result = GetBMA360LocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_BMACT:
+                case EDataType.BMACTDevProps:
                     result = GetBMACTLocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_D20:
+                case EDataType.D20DevProps:
                     result = GetD20LocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_GPIO_EXPANDER:
+                case EDataType.CP2GPIOExpanderDeviceProps:
                     result = GetGPIOExpanderLocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_USB_EXPANDER:
+                case EDataType.CP2USBExpanderDeviceProps:
                     result = GetUSBExpanderLocationID(key, devSpecific, devIndex);
                     break;
                 default:
@@ -129,36 +129,36 @@ namespace RenroNor
                 // default(CLocationID).
                 case default(EDataType):
                     break;
-                case EDataType.DATA_TYPE_OUTPUT:
+                case EDataType.Output:
                     result = GetOutputLocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_REFERENCE:
+                case EDataType.VirtualReference:
                     // Reads VirtualReferences on the cast device; a null cast or an index out of
                     // range fails at run time.
                     result = ((dynamic)devSpecific).VirtualReferences[(int)devIndex].LocationID;
                     break;
-                case EDataType.DATA_TYPE_MICROPHONE:
+                case EDataType.Microphone:
                     result = GetMicrophoneLocationID(key, dev, devIndex);
                     break;
-                case EDataType.DATA_TYPE_BLUETOOTH:
+                case EDataType.BluetoothDeviceProps:
                     result = GetBluetoothLocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_BMA2:
+                case EDataType.BMA2DevProps:
                     result = GetBMA2LocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_BMA360:
+                case EDataType.BMA360DevProps:
                     result = GetBMA360LocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_BMACT:
+                case EDataType.BMACTDevProps:
                     result = GetBMACTLocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_D20:
+                case EDataType.D20DevProps:
                     result = GetD20LocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_GPIO_EXPANDER:
+                case EDataType.CP2GPIOExpanderDeviceProps:
                     result = GetGPIOExpanderLocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_USB_EXPANDER:
+                case EDataType.CP2USBExpanderDeviceProps:
                     result = GetUSBExpanderLocationID(key, devSpecific, devIndex);
                     break;
                 default:
@@ -182,36 +182,36 @@ namespace RenroNor
                 // default(CLocationID).
                 case default(EDataType):
                     break;
-                case EDataType.DATA_TYPE_OUTPUT:
+                case EDataType.Output:
                     result = GetOutputLocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_REFERENCE:
+                case EDataType.VirtualReference:
                     // Reads VirtualReferences on the cast device; a null cast or an index out of
                     // range fails at run time.
                     result = ((dynamic)devSpecific).VirtualReferences[(int)devIndex].LocationID;
                     break;
-                case EDataType.DATA_TYPE_MICROPHONE:
+                case EDataType.Microphone:
                     result = GetMicrophoneLocationID(key, dev, devIndex);
                     break;
-                case EDataType.DATA_TYPE_BLUETOOTH:
+                case EDataType.BluetoothDeviceProps:
                     result = GetBluetoothLocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_BMA2:
+                case EDataType.BMA2DevProps:
                     result = GetBMA2LocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_BMA360:
+                case EDataType.BMA360DevProps:
                     result = GetBMA360LocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_BMACT:
+                case EDataType.BMACTDevProps:
                     result = GetBMACTLocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_D20:
+                case EDataType.D20DevProps:
                     result = GetD20LocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_GPIO_EXPANDER:
+                case EDataType.CP2GPIOExpanderDeviceProps:
                     result = GetGPIOExpanderLocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_USB_EXPANDER:
+                case EDataType.CP2USBExpanderDeviceProps:
                     result = GetUSBExpanderLocationID(key, devSpecific, devIndex);
                     break;
                 default:
@@ -235,40 +235,40 @@ namespace RenroNor
                 // default(CLocationID).
                 case default(EDataType):
                     break;
-                case EDataType.DATA_TYPE_OUTPUT:
+                case EDataType.Output:
                     result = GetOutputLocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_REFERENCE:
+                case EDataType.VirtualReference:
                     // Reads VirtualReferences on the cast device; a null cast or an index out of
                     // range fails at run time.
                     result = ((dynamic)devSpecific).VirtualReferences[(int)devIndex].LocationID;
                     break;
-                case EDataType.DATA_TYPE_MICROPHONE:
+                case EDataType.Microphone:
                     result = GetMicrophoneLocationID(key, dev, devIndex);
                     break;
                 // The telco lookup uses the base dev, so the "as" cast does not affect it.
-                case EDataType.DATA_TYPE_TELCO:
+                case EDataType.TelcoProps:
                     result = GetTelcoPropsLocationID(key, dev);
                     break;
-                case EDataType.DATA_TYPE_BLUETOOTH:
+                case EDataType.BluetoothDeviceProps:
                     result = GetBluetoothLocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_BMA2:
+                case EDataType.BMA2DevProps:
                     result = GetBMA2LocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_BMA360:
+                case EDataType.BMA360DevProps:
                     result = GetBMA360LocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_BMACT:
+                case EDataType.BMACTDevProps:
                     result = GetBMACTLocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_D20:
+                case EDataType.D20DevProps:
                     result = GetD20LocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_GPIO_EXPANDER:
+                case EDataType.CP2GPIOExpanderDeviceProps:
                     result = GetGPIOExpanderLocationID(key, devSpecific, devIndex);
                     break;
-                case EDataType.DATA_TYPE_USB_EXPANDER:
+                case EDataType.CP2USBExpanderDeviceProps:
                     result = GetUSBExpanderLocationID(key, devSpecific, devIndex);
                     break;
                 default:
