@@ -328,7 +328,7 @@ namespace CommonUI.Models
         /// <param name="filterSlope">The steepness of the cut.</param>
         /// <param name="filterSubType">The kind of crossover: the EHighOrLowPassType enum</param>
         /// <param name="enable">Whether the filter is enabled</param>
-        public void SetCrossoverFilter(EFilterType filterType, decimal frequency, ENodeSlope filterSlope, EHighOrLowPassType filterSubType, bool enable)
+        public void SetCrossoverFilter(EFilterType filterType, decimal frequency, ENode_Slope filterSlope, EHighOrLowPassType filterSubType, bool enable)
         {
             // Only the cache is written. Fields this type does not use, such as gain and bandwidth
             // here, keep their old values and are not sent.
@@ -742,7 +742,7 @@ namespace CommonUI.Models
                 case EFilterType.eFT_LowPass:
                 case EFilterType.eFT_HighPass:
                 case EFilterType.eFT_HighLowPass:
-                    this.SetCrossoverFilter(filterType, FrequencyDefault, ENodeSlope.ldG_12db, EHighOrLowPassType.eHpLp_Linkwitz, true);
+                    this.SetCrossoverFilter(filterType, FrequencyDefault, ENode_Slope.dB12, EHighOrLowPassType.eHpLp_Linkwitz, true);
                     break;
             }
         }
