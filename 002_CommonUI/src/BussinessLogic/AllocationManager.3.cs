@@ -17,6 +17,7 @@ using DataFormats = System.Windows.DataFormats;
 using DataObject = System.Windows.DataObject;
 using DragDrop = System.Windows.DragDrop;
 using DragEventArgs = System.Windows.DragEventArgs;
+using BusinessModels;
 
 namespace CommonUI.BussinessLogic
 {

@@ -18,11 +18,11 @@ namespace CommonUI.BussinessLogic
         /// AllocatableResource.IsAnalogInput, which later feeds both the default name and the
         /// command.
         /// </summary>
-        private void PredefineAllocateResourceForAnalogChannels(IEnumerable<DmsProtocol_V1.AllocatableResource> analogIOResources)
+        private void PredefineAllocateResourceForAnalogChannels(IEnumerable<BusinessModels.AllocatableResource> analogIOResources)
         {
             List<DmsProtocol_V1.CAnalogIO> allocatableChannels = new List<DmsProtocol_V1.CAnalogIO>();
 
-            foreach (DmsProtocol_V1.AllocatableResource item in analogIOResources)
+            foreach (BusinessModels.AllocatableResource item in analogIOResources)
             {
                 // Orphan resources are never offered in the dialog, so their IsAnalogInput stays
                 // as it was. Digital resources reach this loop too, but only objects that resolve
@@ -74,7 +74,7 @@ namespace CommonUI.BussinessLogic
         /// Resolves the channel from the resource's first detail key unless the caller passes one.
         /// If the object is not an IChannel, no command is sent.
         /// </summary>
-        private void SendCommandToAllocateChannel(DmsProtocol_V1.AllocatableResource item,
+        private void SendCommandToAllocateChannel(BusinessModels.AllocatableResource item,
             List<DmsProtocol_V1.CCP2DeviceProps> addedTimpDevProps, List<DmsProtocol_V1.CZalviroDeviceProps> zalviroDevProps,
             List<DmsProtocol_V1.CFVDimension> dimensions, List<string> usedNames, DmsProtocol_V1.IChannel channelBase = null)
         {
@@ -135,7 +135,7 @@ namespace CommonUI.BussinessLogic
             }
         }
 
-        private void SendCommandToAllocateVirtualReference(DmsProtocol_V1.AllocatableResource item,
+        private void SendCommandToAllocateVirtualReference(BusinessModels.AllocatableResource item,
             List<DmsProtocol_V1.CCP2DeviceProps> addedTimpDevProps, List<DmsProtocol_V1.CFVDimension> dimensions, List<string> usedNames)
         {
             var refer = CanvasVM.KernelManager.GetKernel().DeviceProperties.GetObject(item.ResourcesDetails.FirstOrDefault().Key);
@@ -316,7 +316,7 @@ namespace CommonUI.BussinessLogic
         /// Orphan resources take the orphan path and skip the Timp, Zalviro and physical device
         /// lookups. Nothing is sent when ConfigModel is null.
         /// </summary>
-        private void ExecuteAllocateChannels(KeyValuePair<DmsProtocol_V1.AllocatableResource, CommonUI.Controls.DropShadow> drop, List<CFVDimension> dimensions,
+        private void ExecuteAllocateChannels(KeyValuePair<BusinessModels.AllocatableResource, CommonUI.Controls.DropShadow> drop, List<CFVDimension> dimensions,
             List<CCP2DeviceProps> addedTimpDevProps, List<CZalviroDeviceProps> zalviroDevProps, List<string> usedNames)
         {
             if (CanvasVM.ConfigModel != null)

@@ -5,6 +5,7 @@ using System.Windows;
 using CommonUI.Containers;
 using CommonUI.Controls;
 using DmsProtocol_V1;
+using BusinessModels;
 
 namespace CommonUI.BussinessLogic
 {
@@ -34,9 +35,9 @@ namespace CommonUI.BussinessLogic
 
         public List<DmsProtocol_V1.CLocationID> AllocationProcessResourceIDs { get; set; } = new List<CLocationID>();
 
-        public List<DmsProtocol_V1.AllocatableResource> AllocatingResources { get; set; } = new List<AllocatableResource>();
+        public List<BusinessModels.AllocatableResource> AllocatingResources { get; set; } = new List<AllocatableResource>();
 
-        public List<DmsProtocol_V1.AllocatableResource> ExceededResources { get; set; } = new List<AllocatableResource>();
+        public List<BusinessModels.AllocatableResource> ExceededResources { get; set; } = new List<AllocatableResource>();
 
         // Quad tree for collision purposes.
         public QuadTree<CommonUI.Interfaces.IFVLazyObject> CollisionQuadTree { get; set; }
@@ -75,16 +76,16 @@ namespace CommonUI.BussinessLogic
     }
 
     /// <summary>
-    /// Key is <see cref="DmsProtocol_V1.EAllocateResource"/>, value is a list of <see cref="DmsProtocol_V1.AllocatableResource"/> and <see cref="DropShadow"/>pair
+    /// Key is <see cref="DmsProtocol_V1.EAllocateResource"/>, value is a list of <see cref="BusinessModels.AllocatableResource"/> and <see cref="DropShadow"/>pair
     /// </summary>
-    public class DropShadowCache : IEnumerable<KeyValuePair<DmsProtocol_V1.EAllocateResource, List<KeyValuePair<DmsProtocol_V1.AllocatableResource, CommonUI.Controls.DropShadow>>>>
+    public class DropShadowCache : IEnumerable<KeyValuePair<DmsProtocol_V1.EAllocateResource, List<KeyValuePair<BusinessModels.AllocatableResource, CommonUI.Controls.DropShadow>>>>
     {
         /// <summary>
         /// Groups resource/shadow pairs by resource type, in insertion order. The cache owns the
         /// shadows: Remove and Clear dispose them. There is no duplicate check, so adding the same
         /// resource twice stores two pairs.
         /// </summary>
-        private Dictionary<DmsProtocol_V1.EAllocateResource, List<KeyValuePair<DmsProtocol_V1.AllocatableResource, CommonUI.Controls.DropShadow>>> _Data = new Dictionary<DmsProtocol_V1.EAllocateResource, List<KeyValuePair<DmsProtocol_V1.AllocatableResource, DropShadow>>>();
+        private Dictionary<DmsProtocol_V1.EAllocateResource, List<KeyValuePair<BusinessModels.AllocatableResource, CommonUI.Controls.DropShadow>>> _Data = new Dictionary<DmsProtocol_V1.EAllocateResource, List<KeyValuePair<BusinessModels.AllocatableResource, DropShadow>>>();
 
         public DropShadowCache()
         {
@@ -94,7 +95,7 @@ namespace CommonUI.BussinessLogic
         /// A null resource throws ArgumentNullException; a null shadow is stored and skipped on
         /// disposal.
         /// </summary>
-        public void Add(DmsProtocol_V1.AllocatableResource allocatableResource, CommonUI.Controls.DropShadow data)
+        public void Add(BusinessModels.AllocatableResource allocatableResource, CommonUI.Controls.DropShadow data)
         {
             if (allocatableResource == null)
             {
@@ -102,10 +103,10 @@ namespace CommonUI.BussinessLogic
             }
             if (!_Data.ContainsKey(allocatableResource.AllocateResourceType))
             {
-                _Data[allocatableResource.AllocateResourceType] = new List<KeyValuePair<DmsProtocol_V1.AllocatableResource, DropShadow>>();
+                _Data[allocatableResource.AllocateResourceType] = new List<KeyValuePair<BusinessModels.AllocatableResource, DropShadow>>();
             }
 
-            _Data[allocatableResource.AllocateResourceType].Add(new KeyValuePair<DmsProtocol_V1.AllocatableResource, DropShadow>(allocatableResource, data));
+            _Data[allocatableResource.AllocateResourceType].Add(new KeyValuePair<BusinessModels.AllocatableResource, DropShadow>(allocatableResource, data));
         }
 
         /// <summary>
@@ -116,7 +117,7 @@ namespace CommonUI.BussinessLogic
         {
             if (_Data.ContainsKey(toBeRemoved))
             {
-                if (_Data.TryGetValue(toBeRemoved, out List<KeyValuePair<DmsProtocol_V1.AllocatableResource, DropShadow>> kvps))
+                if (_Data.TryGetValue(toBeRemoved, out List<KeyValuePair<BusinessModels.AllocatableResource, DropShadow>> kvps))
                 {
                     foreach (var kvp in kvps)
                     {
@@ -140,7 +141,7 @@ namespace CommonUI.BussinessLogic
         /// Enumerates the live dictionary; adding or removing during a foreach throws
         /// InvalidOperationException.
         /// </summary>
-        public IEnumerator<KeyValuePair<DmsProtocol_V1.EAllocateResource, List<KeyValuePair<DmsProtocol_V1.AllocatableResource, DropShadow>>>> GetEnumerator()
+        public IEnumerator<KeyValuePair<DmsProtocol_V1.EAllocateResource, List<KeyValuePair<BusinessModels.AllocatableResource, DropShadow>>>> GetEnumerator()
         {
             return _Data.GetEnumerator();
         }
@@ -178,7 +179,7 @@ namespace CommonUI.BussinessLogic
             /// listData is stored by reference. Clear empties that same list, so the caller's list
             /// is emptied too.
             /// </summary>
-            public GroupingDropShadowModel(DmsProtocol_V1.EAllocateResource objectType, DropShadow ds, List<DmsProtocol_V1.AllocatableResource> listData, bool isGrouping)
+            public GroupingDropShadowModel(DmsProtocol_V1.EAllocateResource objectType, DropShadow ds, List<BusinessModels.AllocatableResource> listData, bool isGrouping)
             {
                 this.AllocateType = objectType;
                 this.DropShadow = ds;
@@ -192,7 +193,7 @@ namespace CommonUI.BussinessLogic
 
             public DropShadow DropShadow { get; }
 
-            public List<DmsProtocol_V1.AllocatableResource> AllocatableResources { get; }
+            public List<BusinessModels.AllocatableResource> AllocatableResources { get; }
         }
 
         private List<GroupingDropShadowModel> _Data = new List<GroupingDropShadowModel>();

@@ -8,7 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using CommonUI.Models;
-using CommonUI.Views;
+using CommonUI.Controls;
 
 namespace CommonUI.ViewModels
 {

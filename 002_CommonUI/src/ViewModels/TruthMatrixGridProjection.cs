@@ -42,7 +42,8 @@ namespace CommonUI.ViewModels
 
         /// <summary>
         /// When set, the flat visible list is rebuilt on the next read. The change is raised only
-        /// on a real transition, so repeated sets do not notify again.
+        /// on a real transition, so repeated sets do not notify again; setting it also tells
+        /// bindings that VisibleEntries changed.
         /// </summary>
         public bool ReloadEntries
         {
@@ -52,6 +53,11 @@ namespace CommonUI.ViewModels
                 {
                     reloadEntries = value;
                     OnPropertyChanged("ReloadEntries");
+                    // A grid bound to VisibleEntries reads it again, which does the reload.
+                    if (value)
+                    {
+                        OnPropertyChanged(nameof(VisibleEntries));
+                    }
                 }
             }
             get

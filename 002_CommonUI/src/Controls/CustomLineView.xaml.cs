@@ -4,7 +4,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using CommonUI.ViewModels;
 
-namespace CommonUI.Views
+namespace CommonUI.Controls
 {
     /// <summary>
     /// The route being edited (DataContext: CustomLineVM): the line, its elbows and the handles
