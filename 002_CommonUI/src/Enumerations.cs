@@ -10,17 +10,17 @@ namespace CommonUI
     public static class Enumerations
     {
         /// <summary>
-        /// Offline is value 0, so a new field starts Offline. Labels come from resources through
+        /// NotConnected (shown as Offline) is value 0, so a new field starts NotConnected. Labels come from resources through
         /// LocalizableDescription, and nameof turns a renamed resource key into a compile error.
         /// </summary>
         public enum EConnectionStatus
         {
             [LocalizableDescription(nameof(CommonUI.Properties.Resources.Offline), typeof(CommonUI.Properties.Resources))]
-            Offline,
+            NotConnected,
             [LocalizableDescription(nameof(CommonUI.Properties.Resources.ConnectingEllipsis), typeof(CommonUI.Properties.Resources))]
             Connecting,
             [LocalizableDescription(nameof(CommonUI.Properties.Resources.Online), typeof(CommonUI.Properties.Resources))]
-            Online
+            Connected
         }
 
         /// <summary>

@@ -629,7 +629,7 @@ namespace Aurora.Models
             BusinessManager.DeviceDisconnected -= this.CommandManager_DeviceDisconnected;
             BusinessManager.LimitedConnection -= this.BusinessManager_LimitedConnection;
             BusinessManager.DeviceConnected -= BusinessManager_DeviceConnected;
-            ConnectionStatus = EConnectionStatus.Disconnected;
+            ConnectionStatus = EConnectionStatus.NotConnected;
             // Listeners are notified after the status is already Disconnected.
             DeviceConnectionLostEvent?.Invoke(this, e);
         }

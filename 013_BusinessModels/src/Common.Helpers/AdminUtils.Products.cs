@@ -1,4 +1,5 @@
 using System;
+using EDataType = DmsProtocol_V1.Constants.EDataType;
 
 namespace Common.Helpers
 {
@@ -35,6 +36,45 @@ namespace Common.Helpers
                 case Constants.ZalviroFileExtension:
                     return EProduct.Zalviro;
                 case Constants.BMA360DanteFileExtension:
+                    return EProduct.BMA360Dante;
+                default:
+                    return EProduct.None;
+            }
+        }
+
+        /// <summary>
+        /// The product of a device's node type (CVTableDevice.IDNode.Type), as the business manager
+        /// sorts devices into kernels: the CP2 and Huddle 353 models are CP2, the Huddle Flip is
+        /// Huddle, Zalviro, Versa (Kanab) and Dante (BMA360Dante); None for any other type.
+        /// </summary>
+        public static EProduct DeviceTypeToProductType(uint type)
+        {
+            switch ((EDataType)type)
+            {
+                case EDataType.eCP2NoKnob:
+                case EDataType.eCP2Small:
+                case EDataType.eCP2Large:
+                case EDataType.eCP2Wideo:
+                case EDataType.eHuddleUnited:
+                case EDataType.eCP2Large_W_HHK:
+                case EDataType.eCP2111:
+                case EDataType.eCP2Medium:
+                case EDataType.eCP2ISO:
+                case EDataType.eCP2111_NoKnob:
+                case EDataType.eCP2Small_100:
+                case EDataType.eCP2Small_200_NoKey:
+                case EDataType.eCP2Small_200_WithKey:
+                case EDataType.eCP2Large_W_USBC:
+                case EDataType.eHuddle353Gen3:
+                case EDataType.eHuddle353Gen3WMic:
+                    return EProduct.CP2;
+                case EDataType.eHuddleFlipGen3:
+                    return EProduct.Huddle;
+                case EDataType.eZalviroGen3:
+                    return EProduct.Zalviro;
+                case EDataType.eVersaTouchUnited:
+                    return EProduct.Kanab;
+                case EDataType.eDante:
                     return EProduct.BMA360Dante;
                 default:
                     return EProduct.None;
