@@ -1682,6 +1682,8 @@ namespace DmsProtocol_V1
             VoipDevice,
             DanteProps,
             DeviceProperties,
+            DL1_DATA_TYPE_AUDIO_STREAM_FLOAT,
+            DL1_DATA_TYPE_IQ_BASEBAND_FLOAT,
             // Timp device models: the spellings callers use for one model share its code (the
             // location-node type its device class gives it, where the class names one).
             Timp012 = Tim012,

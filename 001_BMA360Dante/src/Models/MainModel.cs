@@ -1,18 +1,17 @@
 using BusinessModels;
-using CommonUI.Models;
 using ViewModelSupport;
 
 namespace BMA360Dante.Models
 {
     /// <summary>
     /// The models of the BMA360 Dante provider, each created on first use and disposed with this
-    /// one.
+    /// one. Each channel page has its own channel model, set to its own config.
     /// </summary>
     public class MainModel : ViewModelBase
     {
         private UpdateFirmwareModel updateFirmwareModel;
         private DeviceInfoModel deviceInfoModel;
-        private ChannelViewModel channelViewModel;
+        private B360DChannelViewModel channelViewModel;
         private B360DChannelViewModel b360DChannelViewModel;
 
         public static bool IsDeviceConnected => BusinessManager.Manager.IsConnected();
@@ -21,7 +20,7 @@ namespace BMA360Dante.Models
 
         public DeviceInfoModel DeviceInfoModel => deviceInfoModel ??= new DeviceInfoModel();
 
-        public ChannelViewModel ChannelViewModel => channelViewModel ??= new ChannelViewModel();
+        public B360DChannelViewModel ChannelViewModel => channelViewModel ??= new B360DChannelViewModel();
 
         public B360DChannelViewModel B360DChannelViewModel => b360DChannelViewModel ??= new B360DChannelViewModel();
 

@@ -149,25 +149,25 @@ namespace BMA360Dante.ViewModels
                     if (inAnyGroup) { continue; }
                 }
 
-                // Gain and attenuation channels never get a control of their own.
-                if ((channel.DataType != DM.EDataType.ISCP_CHANNEL_GAIN) && (channel.DataType != DM.EDataType.ISCP_CHANNEL_ATTENUATION))
+                // The Dante input and output channels never get a control of their own.
+                if ((channel.DataType != DM.EDataType.DanteInput) && (channel.DataType != DM.EDataType.DanteOutput))
                 {
                     UserControl uc = (UserControl)Activator.CreateInstance(PropertyHelpers.DataTypeToUCType(channel.DataType)) ?? throw new NullReferenceException();
                     ChannelBaseVM vm = ((ChannelBaseVM)Activator.CreateInstance(PropertyHelpers.DataTypeToVMType(channel.DataType))) ?? throw new NullReferenceException();
 
                     uc.DataContext = vm;
                     List<DM.IChannel> chanList = new List<DM.IChannel>() { channel };
-                    vm.SetDataModelObjects(chanList, Model.Config, Model.UseContext, ChannelBaseModel.EChannelType.SPEAKER);
+                    vm.SetDataModelObjects(chanList, Model.Config, Model.UseContext, ChannelBaseModel.EChannelType.StandAlone);
 
-                    // Only audio processing channels go into the list. Microphone and substream
+                    // Only speaker channels go into the list. Microphone and AEC reference
                     // channels fill the single properties below, so the last matching channel
                     // wins.
-                    if (channel.DataType == DM.EDataType.ISCP_AUDIO_PROCESSING)
+                    if (channel.DataType == DM.EDataType.BMA360_SPEAKER)
                     {
                         Tuple<ChannelBaseVM, UserControl> trip = new Tuple<ChannelBaseVM, UserControl>(vm, uc);
                         VisibleSpeakerChannels.Add(trip);
                     }
-                    else if (channel.DataType == DM.EDataType.ISCP_MICROPHONE)
+                    else if (channel.DataType == DM.EDataType.BMA360_MIC)
                     {
                         B360DMicrophoneUC = uc;
                         B360DMicrophoneVM = (ChannelBaseVM)B360DMicrophoneUC.DataContext;
@@ -179,7 +179,7 @@ namespace BMA360Dante.ViewModels
                         externalBeamControlVM.SetDataModelObjects(Model.Config, chanList, channel, Model.UseContext);
                         ExternalBeamControl.DataContext = externalBeamControlVM;
                     }
-                    else if (channel.DataType == DM.EDataType.HFA_AUDIO_SUBSTREAM)
+                    else if (channel.DataType == DM.EDataType.e_CBMA360DAECReference)
                     {
                         BMA360DAECReferenceUC = uc;
                         BMA360DAECReferenceVM = (ChannelBaseVM)BMA360DAECReferenceUC.DataContext;

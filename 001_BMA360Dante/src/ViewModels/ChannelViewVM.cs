@@ -19,6 +19,8 @@ using System.Windows.Threading;
 
 using ViewModelSupport;
 
+using DataType = DmsProtocol_V1.Constants.EDataType;
+
 namespace BMA360Dante.ViewModels
 {
     /// <summary>
@@ -78,7 +80,7 @@ namespace BMA360Dante.ViewModels
 
         public MainVM MainVM { get; }
 
-        private ChannelViewModel Model => MainVM.MainModel.ChannelViewModel;
+        private B360DChannelViewModel Model => MainVM.MainModel.ChannelViewModel;
 
         public ObservableCollection<Tuple<ChannelBaseVM, UserControl>> VisibleChannels { get; private set; }
 
@@ -152,7 +154,7 @@ namespace BMA360Dante.ViewModels
                     var vm = (ChannelBaseVM)Activator.CreateInstance(PropertyHelpers.DataTypeToVMType(channel.DataType)) ?? throw new NullReferenceException();
 
                     uc.DataContext = vm;
-                    vm.SetDataModelObjects(new List<IChannel>() { channel }, Model.Config, Model.UseContext);
+                    vm.SetDataModelObjects(new List<IChannel>() { channel }, Model.Config, Model.UseContext, ChannelBaseModel.EChannelType.StandAlone);
                     var item = new Tuple<ChannelBaseVM, UserControl>(vm, uc);
                     VisibleChannels.Add(item);
                 }
@@ -180,7 +182,7 @@ namespace BMA360Dante.ViewModels
                     var vm = (ChannelBaseVM)Activator.CreateInstance(PropertyHelpers.DataTypeToVMType(channels[0].DataType)) ?? throw new NullReferenceException();
 
                     uc.DataContext = vm;
-                    vm.SetDataModelObjects(channels, Model.Config, Model.UseContext, ChannelBaseModel.EChannelType.Streaming, group);
+                    vm.SetDataModelObjects(channels, Model.Config, Model.UseContext, ChannelBaseModel.EChannelType.Group, group);
                     var item = new Tuple<ChannelBaseVM, UserControl>(vm, uc);
                     VisibleChannels.Add(item);
                 }
