@@ -9,8 +9,8 @@ namespace DmsProtocol_V1
         string Name { get; set; }
         string SerialNumber { get; set; }
         string HostName { get; set; }
-        int DID { get; set; }
-        CEthernetValues EthernetValues { get; }
+        uint DID { get; set; }
+        CEthernetValues[] EthernetValues { get; }
         CLocationID LocationID { get; }
         Constants.EDataType DataType { get; }
     }
