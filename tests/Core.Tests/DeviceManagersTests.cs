@@ -8,6 +8,8 @@ using DeviceManagers;
 using DmsProtocol_V1;
 using Constants = DmsProtocol_V1.Constants;
 using DeviceStandIn;
+using ICSharpCode.SharpZipLib.GZip;
+using ICSharpCode.SharpZipLib.Tar;
 using Xunit;
 
 namespace Core.Tests
@@ -109,6 +111,20 @@ namespace Core.Tests
             Assert.Equal(mic.LocationID, reply.LocationID);
             Assert.Equal(CChannelBase.MutePropertyID, reply.PropertyID);
             Assert.Equal(1, Convert.ToInt32(reply.ObjectData));
+
+            // A USB unit: the same kind of line, answered in a zero-padded HID input report.
+            var usb = new DeviceManagers.Torvito.CommandTranslator();
+            CCTKBeamFormingMicrophone usbMic = new CKanab().CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone;
+            var usbMute = new CSetValueCmd { LocationID = new CLocationID(usbMic.LocationID), PropertyID = (uint)EDeviceProperty.Mute, ObjectData = (byte)1 };
+            Assert.Equal(EErrorCode.NoError, usb.TranslateCommand(usbMute, out byte[] line));
+            Assert.Equal("#H0 MUTE 1 V 1", Encoding.ASCII.GetString(line));
+            byte[] report = new byte[59];
+            line.CopyTo(report, 0);
+            Assert.Equal(EErrorCode.NoError, usb.TranslateCommand(report, out List<ICmd> usbBack));
+            var usbReply = Assert.IsType<CSetValueCmd>(Assert.Single(usbBack));
+            Assert.Equal(usbMic.LocationID, usbReply.LocationID);
+            Assert.Equal((uint)EDeviceProperty.Mute, usbReply.PropertyID);
+            Assert.Equal(1, Convert.ToInt32(usbReply.ObjectData));
         }
 
             private static CMeter Meter(uint objectId)
@@ -136,6 +152,32 @@ namespace Core.Tests
             Assert.Equal(new[] { a, b }, sent[1].Meter);
             Assert.Equal(1u, sent[2].Meter[0].LocationID.IDNode[0].ObjectID);
             Assert.Equal(0, sent[3].Enable);
+        }
+
+        [Fact]
+        public void UnpacksDeviceTarball()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "m005-tgz-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                byte[] content = Encoding.UTF8.GetBytes("<Root Version=\"9\" />");
+                using (var tgz = new TarOutputStream(new GZipOutputStream(File.Create(Path.Combine(dir, "live.tgz"))), Encoding.UTF8))
+                {
+                    TarEntry entry = TarEntry.CreateTarEntry("project/live.xml");
+                    entry.Size = content.Length;
+                    tgz.PutNextEntry(entry);
+                    tgz.Write(content, 0, content.Length);
+                    tgz.CloseEntry();
+                }
+
+                Assert.True(DeviceManagers.Timp.ZalviroDeviceHandler.DecompressTranslatedFiles(dir, "live.tgz"));
+                Assert.Equal(content, File.ReadAllBytes(Path.Combine(dir, "project", "live.xml")));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
         }
     }
 }
