@@ -499,7 +499,7 @@ namespace DeviceManagers.BMA360Dante
                 new List<string> { _DanteipCommand });
 
             // Address Group
-            var locAddrGroup = new CLocationID(_Dev.BMA360DanteDeviceProps.EthernetValues.LocationID);
+            var locAddrGroup = new CLocationID(_Dev.BMA360DanteDeviceProps.EthernetValues[0].LocationID);
             // The current IP is read-only (true), while the static IP below is settable. Both
             // belong to the Ethernet location but use different commands.
             PropMap.Add(new Tuple<CLocationID, uint, Constants.EPayloadType, bool>(locAddrGroup,
