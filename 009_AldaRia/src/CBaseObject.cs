@@ -337,7 +337,7 @@ namespace DmsProtocol_V1
                 {
                     value = new CLocationID(locationID);
                 }
-                else if (value != null && IsChildType(value.GetType()))
+                else if (value != null && !(value is Array) && IsChildType(value.GetType()))
                 {
                     value = Copy(value);
                 }
