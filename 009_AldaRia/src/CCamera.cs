@@ -173,6 +173,32 @@ namespace DmsProtocol_V1
             
             /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
             public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+            private CCameraPreset[] _CameraPreset = new CCameraPreset[0];
+
+            /// <summary>The camera's presets.</summary>
+            public CCameraPreset[] CameraPreset
+            {
+                get { return _CameraPreset; }
+                set
+                {
+                    _CameraPreset = value ?? new CCameraPreset[0];
+                    OnPropertyChanged("CameraPreset");
+                }
+            }
+
+            private CTruthConfig[] _TruthConfig = new CTruthConfig[0];
+
+            /// <summary>The camera's truth-table entries (which preset follows which gating state).</summary>
+            public CTruthConfig[] TruthConfig
+            {
+                get { return _TruthConfig; }
+                set
+                {
+                    _TruthConfig = value ?? new CTruthConfig[0];
+                    OnPropertyChanged("TruthConfig");
+                }
+            }
+
             public bool RemoveRoomObject(CLocationID parentLocationID, CLocationID locationid) { return RoomObjectTree.Remove(this, parentLocationID, locationid); }
             private CFVDimension[] _FVDimensions = new CFVDimension[0];
 

@@ -488,6 +488,45 @@ namespace DmsProtocol_V1
         //Get/Set LocationID class
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private bool _IsAllocated = false;
+
+        /// <summary>True when the camera is allocated to a configuration.</summary>
+        public bool IsAllocated
+        {
+            get { return _IsAllocated; }
+            set
+            {
+                _IsAllocated = value;
+                OnPropertyChanged("IsAllocated");
+            }
+        }
+
+        private CLocationID _GatingGroupStackLocationID = new CLocationID();
+
+        /// <summary>The device address of the gating group that steers the camera.</summary>
+        public CLocationID GatingGroupStackLocationID
+        {
+            get { return _GatingGroupStackLocationID; }
+            set
+            {
+                _GatingGroupStackLocationID = value ?? new CLocationID();
+                OnPropertyChanged("GatingGroupStackLocationID");
+            }
+        }
+
+        private string _Name = string.Empty;
+
+        /// <summary>The camera's name.</summary>
+        public string Name
+        {
+            get { return _Name; }
+            set
+            {
+                _Name = value ?? string.Empty;
+                OnPropertyChanged("Name");
+            }
+        }
+
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {

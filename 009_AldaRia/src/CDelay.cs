@@ -187,6 +187,8 @@ namespace DmsProtocol_V1 {
 			}
 		}
 		[DisplayName("DelayTiming")]
+		/// <summary>The delay under the name callers use (DelayTiming).</summary>
+		public decimal DelayTime { get { return DelayTiming; } set { DelayTiming = value; } }
 		public decimal DelayTiming {
 			get { return _Delay.DelayTiming; }
 			set {

@@ -359,6 +359,45 @@ namespace DmsProtocol_V1
 
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID[] _LeftSubroomLocationID = new CLocationID[0];
+
+        /// <summary>The room addresses of the subrooms on the left of the divider.</summary>
+        public CLocationID[] LeftSubroomLocationID
+        {
+            get { return _LeftSubroomLocationID; }
+            set
+            {
+                _LeftSubroomLocationID = value ?? new CLocationID[0];
+                OnPropertyChanged("LeftSubroomLocationID");
+            }
+        }
+
+        private CLocationID[] _RightSubroomLocationID = new CLocationID[0];
+
+        /// <summary>The room addresses of the subrooms on the right of the divider.</summary>
+        public CLocationID[] RightSubroomLocationID
+        {
+            get { return _RightSubroomLocationID; }
+            set
+            {
+                _RightSubroomLocationID = value ?? new CLocationID[0];
+                OnPropertyChanged("RightSubroomLocationID");
+            }
+        }
+
+        private CLocationID _GPIOLocationID = new CLocationID();
+
+        /// <summary>The device address of the GPIO pin that reports the divider.</summary>
+        public CLocationID GPIOLocationID
+        {
+            get { return _GPIOLocationID; }
+            set
+            {
+                _GPIOLocationID = value ?? new CLocationID();
+                OnPropertyChanged("GPIOLocationID");
+            }
+        }
+
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// The setter stores the reference as given, with no copy, validation or notification. Null

@@ -594,6 +594,32 @@ namespace DmsProtocol_V1
                 _IDNode[i] = new CIDNode();
             }
         }
+        /// <summary>A copy of this address.</summary>
+        public CLocationID CloneLocation() { return new CLocationID(this); }
+
+        /// <summary>The data type of the node above the last one (the object's parent); None for a one-node address.</summary>
+        public Constants.EDataType GetParentDataType()
+        {
+            return IDNode.Length >= 2 ? (Constants.EDataType)IDNode[IDNode.Length - 2].Type : Constants.EDataType.None;
+        }
+
+        /// <summary>True when the other address lies below this one (starts with all of its nodes and has more).</summary>
+        public bool IsParentOf(CLocationID other)
+        {
+            if (other == null || IDNode.Length == 0 || other.IDNode.Length <= IDNode.Length)
+            {
+                return false;
+            }
+            for (int i = 0; i < IDNode.Length; i++)
+            {
+                if (!IDNode[i].Equals(other.IDNode[i]))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
         public bool IDNodeEquals(CIDNode[] other)
         {
             bool isEqual = true;

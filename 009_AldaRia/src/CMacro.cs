@@ -246,6 +246,19 @@ namespace DmsProtocol_V1
         //Macro.LocationID Property
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CCommand[] _Commands = new CCommand[0];
+
+        /// <summary>The macro's commands, in the order they run.</summary>
+        public CCommand[] Commands
+        {
+            get { return _Commands; }
+            set
+            {
+                _Commands = value ?? new CCommand[0];
+                OnPropertyChanged("Commands");
+            }
+        }
+
         public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID

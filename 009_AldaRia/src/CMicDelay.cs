@@ -147,6 +147,8 @@ namespace DmsProtocol_V1 {
             }
         }
         [DisplayName("Delay")]
+        /// <summary>The delay under the name callers use (DelayTiming).</summary>
+        public decimal DelayTime { get { return DelayTiming; } set { DelayTiming = value; } }
         public decimal DelayTiming 
         {
             get { return _MicDelay.DelayTiming; }

@@ -104,6 +104,32 @@ namespace DmsProtocol_V1
 
 		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
 		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		private CLocationID _OutputLocationID = new CLocationID();
+
+		/// <summary>The room address of the output the reference is taken from.</summary>
+		public CLocationID OutputLocationID
+		{
+		    get { return _OutputLocationID; }
+		    set
+		    {
+		        _OutputLocationID = value ?? new CLocationID();
+		        OnPropertyChanged("OutputLocationID");
+		    }
+		}
+
+		private CLocationID[] _ExclusionChannelLocationIDs = new CLocationID[0];
+
+		/// <summary>The room addresses of the channels the reference leaves out.</summary>
+		public CLocationID[] ExclusionChannelLocationIDs
+		{
+		    get { return _ExclusionChannelLocationIDs; }
+		    set
+		    {
+		        _ExclusionChannelLocationIDs = value ?? new CLocationID[0];
+		        OnPropertyChanged("ExclusionChannelLocationIDs");
+		    }
+		}
+
 		private CFVDimension[] _FVDimensions = new CFVDimension[0];
 
 		/// <summary>Where the reference stands on the flow view.</summary>
