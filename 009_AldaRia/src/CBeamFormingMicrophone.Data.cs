@@ -919,6 +919,19 @@ namespace DmsProtocol_V1
         // location info
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _ReferenceLocationID = new CLocationID();
+
+        /// <summary>The room address of the output the channel's echo canceller takes as its reference.</summary>
+        public CLocationID ReferenceLocationID
+        {
+            get { return _ReferenceLocationID; }
+            set
+            {
+                _ReferenceLocationID = value ?? new CLocationID();
+                OnPropertyChanged("ReferenceLocationID");
+            }
+        }
+
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {

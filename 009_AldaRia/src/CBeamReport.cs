@@ -83,6 +83,8 @@ namespace DmsProtocol_V1
 
     /// <summary>The microphone the report is about.</summary>
     public CLocationID LocationID { get; set; } = new CLocationID();
+    /// <summary>The report's room address, its LocationID.</summary>
+    public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
 
     public CBFZone[] BFZone
     {

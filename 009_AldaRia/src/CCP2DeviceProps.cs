@@ -278,6 +278,23 @@ namespace DmsProtocol_V1
             set { SetProperty(ref _CameraProps, value); }
         }
 
+        /// <summary>
+        /// Gives the object its device address below this Zalviro (the device's node: its type and
+        /// ObjectID); given these props themselves, they take the device's node as their address.
+        /// </summary>
+        public void SetLocationID(ref object obj)
+        {
+            CIDNode[] nodes = new[] { new CIDNode { Type = (uint)DataType, ObjectID = ObjectID } };
+            if (ReferenceEquals(obj, this))
+            {
+                SetLocationNodes(nodes, false);
+            }
+            else if (obj is CBaseObject child)
+            {
+                child.SetLocationNodes(nodes, true);
+            }
+        }
+
         public CVoipDevice VoipDevice { get { return ZalviroVoipProps?.VoipDevice; } }
         public CVoipPhone[] VoipPhones { get { return ZalviroVoipProps?.VoipPhones ?? new CVoipPhone[0]; } }
         public CVoipReceive[] VoipReceives { get { return ZalviroVoipProps?.VoipReceives ?? new CVoipReceive[0]; } }

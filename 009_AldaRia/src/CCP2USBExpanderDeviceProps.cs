@@ -309,6 +309,8 @@ namespace DmsProtocol_V1
             }
 
         }
+        /// <summary>The object's index among its siblings, which is its ID.</summary>
+        public uint ObjectIndex { get { return ID; } set { ID = value; } }
         public /* m [16.154] */ uint ID
         {
             get

@@ -120,6 +120,8 @@ namespace DmsProtocol_V1
           OnPropertyChanged("ID");
       }
     }
+    /// <summary>The channel's name as callers read it; it is the ChannelName.</summary>
+    public string Name { get { return ChannelName; } set { ChannelName = value; } }
 
     public string ChannelName
     {

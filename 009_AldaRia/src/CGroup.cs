@@ -84,6 +84,23 @@ namespace DmsProtocol_V1
             set { SetProperty(ref _MemberRoomLocationIDs, value ?? new CLocationID[0]); }
         }
 
+        private uint _SubroomID;
+        private bool _IsSelected;
+
+        /// <summary>The ID of the subroom the group belongs to.</summary>
+        public uint SubroomID
+        {
+            get { return _SubroomID; }
+            set { SetProperty(ref _SubroomID, value); }
+        }
+
+        /// <summary>True while the group is selected on the flow view.</summary>
+        public bool IsSelected
+        {
+            get { return _IsSelected; }
+            set { SetProperty(ref _IsSelected, value); }
+        }
+
         public CFVDimension[] FVDimensions
         {
             get { return _FVDimensions; }

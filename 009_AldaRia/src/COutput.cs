@@ -701,6 +701,21 @@ namespace DmsProtocol_V1
 
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private bool _ReferenceUsed;
+
+        /// <summary>True when the output is the echo-cancellation reference of some channel.</summary>
+        public bool ReferenceUsed
+        {
+            get { return _ReferenceUsed; }
+            set
+            {
+                _ReferenceUsed = value;
+                OnPropertyChanged("ReferenceUsed");
+            }
+        }
+        /// <summary>This model's own number for the ReferenceUsed value.</summary>
+        public static uint ReferenceUsedPropertyID { get { return 66310; } }
+
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// LocationID class property

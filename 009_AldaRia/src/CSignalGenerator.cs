@@ -1156,6 +1156,18 @@ namespace DmsProtocol_V1
         public Constants.EDataType DataType { get { return (Constants.EDataType.SignalGenerator); } }
 
         public string ChannelName { get { return (""); } set { } }
+        private string _Name = string.Empty;
+
+        /// <summary>The signal generator's name.</summary>
+        public string Name
+        {
+            get { return _Name; }
+            set
+            {
+                _Name = value ?? string.Empty;
+                OnPropertyChanged("Name");
+            }
+        }
 
         #endregion
 

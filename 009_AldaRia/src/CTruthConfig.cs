@@ -89,6 +89,11 @@ namespace DmsProtocol_V1
 			get { return _CameraPresetLocationID; }
 			set {  _CameraPresetLocationID = value; }
 		}
+		/// <summary>The preset and controller addresses under the names callers use.</summary>
+		public CLocationID CameraPresetRoomLocationID { get { return CameraPresetLocationID; } set { CameraPresetLocationID = value; } }
+		public CLocationID ControllerRoomLocationID { get { return ControllerLocationID; } set { ControllerLocationID = value; } }
+		/// <summary>The entry's index among the camera's truth-table entries.</summary>
+		public uint ObjectIndex { get; set; }
 		public static System.Int16 TruthConfigState_Max
 		{
 			get { return 2; }
