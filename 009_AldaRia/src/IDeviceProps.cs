@@ -7,6 +7,7 @@ namespace DmsProtocol_V1
     {
         DeviceInfo.ProductID ProductID { get; set; }
         int DID { get; set; }
+        string SerialNumber { get; }
         int LocateTimeout { get; set; }
         int DanteChannelCount { get; set; }
         string FanSpeed { get; set; }

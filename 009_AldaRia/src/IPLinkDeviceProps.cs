@@ -14,6 +14,9 @@ namespace DmsProtocol_V1
         uint CP2DeviceType { get; }
         void ExtInitializer();
         int FWPLinkOrder { get; set; }
+        CLocationID LocationID { get; }
+        string Name { get; }
+        string SerialNumber { get; }
         static uint NamePropertyID { get { return 0; } }
         static uint SerialNumberPropertyID { get { return 108; } }
         static uint LocateTimeoutPropertyID { get { return 258; } }

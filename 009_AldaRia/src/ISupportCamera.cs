@@ -4,5 +4,6 @@ namespace DmsProtocol_V1
     public interface ISupportCamera
     {
         CCameraProps CameraProps { get; set; }
+        CLocationID LocationID { get; }
     }
 }
