@@ -8,6 +8,8 @@ using DeviceManagers;
 using DmsProtocol_V1;
 using Constants = DmsProtocol_V1.Constants;
 using DeviceStandIn;
+using ICSharpCode.SharpZipLib.GZip;
+using ICSharpCode.SharpZipLib.Tar;
 using Xunit;
 
 namespace Core.Tests
@@ -94,6 +96,54 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ConnectsToDeviceSendsCommandAndDisconnects()
+        {
+            using var device = new LoopbackDevice();
+            DeviceManagers.DeviceAddresses.DevicePort = device.CommandPort;
+            var unit = new CVTableDevice { Name = device.Name, IPAddress = "127.0.0.1", UserName = "admin", Password = "secret" };
+
+            using var handler = new DeviceManagers.BMA360Dante.BMA360DanteDeviceHandler();
+            var connected = new ManualResetEventSlim();
+            var answered = new ManualResetEventSlim();
+            var disconnected = new List<EDisconnectReason>();
+            CSetValueCmd answer = null;
+            handler.DeviceConnected += (s, e) => connected.Set();
+            handler.DeviceDisconnected += (s, e) => disconnected.Add(e.Reason);
+            handler.CommandReceived += (s, e) =>
+            {
+                if (e.Cmd is CSetValueCmd set && set.PropertyID == CChannelBase.MutePropertyID)
+                {
+                    answer = set;
+                    answered.Set();
+                }
+            };
+
+            Assert.Equal(EErrorCode.NoError, handler.ConnectToDevice(unit, true));
+            Assert.True(connected.Wait(5000));
+            CBMA360DanteMicrophone mic = new CBMA360Dante().BMA360DanteDeviceProps.BMA360DanteMicrophone;
+            Assert.Equal(EErrorCode.NoError, handler.SendCommand(new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), PropertyID = CChannelBase.MutePropertyID, ObjectData = (byte)1 }));
+            Assert.True(answered.Wait(5000));
+            Assert.Equal(1, Convert.ToInt32(answer.ObjectData));
+            Assert.Contains("MUTE 1 V 1", device.Received);
+
+            handler.DisconnectFromDevice();
+            Assert.False(handler.IsConnected);
+            Assert.Contains(EDisconnectReason.Normal, disconnected);
+
+            // Nothing listens on this port: the attempt ends in a failed initial connect.
+            using (var probe = new TcpListener(IPAddress.Loopback, 0))
+            {
+                probe.Start();
+                DeviceManagers.DeviceAddresses.DevicePort = ((IPEndPoint)probe.LocalEndpoint).Port;
+            }
+            var failed = new ManualResetEventSlim();
+            using var second = new DeviceManagers.BMA360Dante.BMA360DanteDeviceHandler();
+            second.DeviceDisconnected += (s, e) => { if (e.Reason == EDisconnectReason.InitialConnectFailed) failed.Set(); };
+            second.ConnectToDevice(unit, true);
+            Assert.True(failed.Wait(5000));
+        }
+
+        [Fact]
         public void TranslatesCommandsToWireBytesAndBack()
         {
             var translator = new DeviceManagers.BMA360Dante.CommandTranslator();
@@ -109,6 +159,20 @@ namespace Core.Tests
             Assert.Equal(mic.LocationID, reply.LocationID);
             Assert.Equal(CChannelBase.MutePropertyID, reply.PropertyID);
             Assert.Equal(1, Convert.ToInt32(reply.ObjectData));
+
+            // A USB unit: the same kind of line, answered in a zero-padded HID input report.
+            var usb = new DeviceManagers.Torvito.CommandTranslator();
+            CCTKBeamFormingMicrophone usbMic = new CKanab().CTKBeamForm2DeviceProps.CTKBeamFormingMicrophone;
+            var usbMute = new CSetValueCmd { LocationID = new CLocationID(usbMic.LocationID), PropertyID = (uint)EDeviceProperty.Mute, ObjectData = (byte)1 };
+            Assert.Equal(EErrorCode.NoError, usb.TranslateCommand(usbMute, out byte[] line));
+            Assert.Equal("#H0 MUTE 1 V 1", Encoding.ASCII.GetString(line));
+            byte[] report = new byte[59];
+            line.CopyTo(report, 0);
+            Assert.Equal(EErrorCode.NoError, usb.TranslateCommand(report, out List<ICmd> usbBack));
+            var usbReply = Assert.IsType<CSetValueCmd>(Assert.Single(usbBack));
+            Assert.Equal(usbMic.LocationID, usbReply.LocationID);
+            Assert.Equal((uint)EDeviceProperty.Mute, usbReply.PropertyID);
+            Assert.Equal(1, Convert.ToInt32(usbReply.ObjectData));
         }
 
             private static CMeter Meter(uint objectId)
@@ -136,6 +200,32 @@ namespace Core.Tests
             Assert.Equal(new[] { a, b }, sent[1].Meter);
             Assert.Equal(1u, sent[2].Meter[0].LocationID.IDNode[0].ObjectID);
             Assert.Equal(0, sent[3].Enable);
+        }
+
+        [Fact]
+        public void UnpacksDeviceTarball()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "m005-tgz-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                byte[] content = Encoding.UTF8.GetBytes("<Root Version=\"9\" />");
+                using (var tgz = new TarOutputStream(new GZipOutputStream(File.Create(Path.Combine(dir, "live.tgz"))), Encoding.UTF8))
+                {
+                    TarEntry entry = TarEntry.CreateTarEntry("project/live.xml");
+                    entry.Size = content.Length;
+                    tgz.PutNextEntry(entry);
+                    tgz.Write(content, 0, content.Length);
+                    tgz.CloseEntry();
+                }
+
+                Assert.True(DeviceManagers.Timp.ZalviroDeviceHandler.DecompressTranslatedFiles(dir, "live.tgz"));
+                Assert.Equal(content, File.ReadAllBytes(Path.Combine(dir, "project", "live.xml")));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
         }
     }
 }
