@@ -2,7 +2,8 @@ namespace DmsProtocol_V1
 {
     /// <summary>
     /// The device properties of a project, one array per device model (Huddle, Zalviro, each Timp
-    /// model, Kanab, BMA360 Dante). The kernel holds one; callers find a device, channel or
+    /// model, Kanab, BMA360 Dante, and the Kanab's Bluetooth, USB expander and CT beam-former
+    /// devices). The kernel holds one; callers find a device, channel or
     /// sub-device in it by its address (GetObject, GetValue, SetValue and their Stack forms).
     /// </summary>
     public class CDeviceProperties : CBaseObject
@@ -27,6 +28,9 @@ namespace DmsProtocol_V1
         private CTimp128TDDeviceProps[] _Timp128TDDeviceProps = new CTimp128TDDeviceProps[0];
         private CKanabDeviceProps[] _KanabDeviceProps = new CKanabDeviceProps[0];
         private CBMA360DanteDeviceProps[] _BMA360DanteDeviceProps = new CBMA360DanteDeviceProps[0];
+        private CKBluetoothDeviceProps[] _BluetoothDevProps = new CKBluetoothDeviceProps[0];
+        private CKUSBExpanderDeviceProps[] _USBExpanderDevProps = new CKUSBExpanderDeviceProps[0];
+        private CCTKBeamForm2DeviceProps[] _CTKBeamForm2DevProps = new CCTKBeamForm2DeviceProps[0];
 
         public override Constants.EDataType DataType { get { return Constants.EDataType.DeviceProperties; } }
 
@@ -148,6 +152,24 @@ namespace DmsProtocol_V1
         {
             get { return _BMA360DanteDeviceProps; }
             set { SetProperty(ref _BMA360DanteDeviceProps, value ?? new CBMA360DanteDeviceProps[0]); }
+        }
+
+        public CKBluetoothDeviceProps[] BluetoothDevProps
+        {
+            get { return _BluetoothDevProps; }
+            set { SetProperty(ref _BluetoothDevProps, value ?? new CKBluetoothDeviceProps[0]); }
+        }
+
+        public CKUSBExpanderDeviceProps[] USBExpanderDevProps
+        {
+            get { return _USBExpanderDevProps; }
+            set { SetProperty(ref _USBExpanderDevProps, value ?? new CKUSBExpanderDeviceProps[0]); }
+        }
+
+        public CCTKBeamForm2DeviceProps[] CTKBeamForm2DevProps
+        {
+            get { return _CTKBeamForm2DevProps; }
+            set { SetProperty(ref _CTKBeamForm2DevProps, value ?? new CCTKBeamForm2DeviceProps[0]); }
         }
     }
 }
