@@ -18,7 +18,11 @@ namespace BusinessModels.Helpers
     {
         private static Dictionary<uint, Type> typesByDataType;
 
-        public static bool IsOrphan(this CBaseObject obj)
+        /// <summary>
+        /// Channels are asked too, and most channel classes are no CBaseObject, so the data type is
+        /// read by name like the locations.
+        /// </summary>
+        public static bool IsOrphan(this object obj)
         {
             if (obj == null)
             {
@@ -29,7 +33,8 @@ namespace BusinessModels.Helpers
             {
                 return false;
             }
-            return location.IDNode.Length == 1 && location.IDNode[0].Type == (uint)obj.DataType;
+            object dataType = obj.GetType().GetProperty("DataType")?.GetValue(obj);
+            return dataType != null && location.IDNode.Length == 1 && location.IDNode[0].Type == Convert.ToUInt32(dataType);
         }
 
         public static EErrorCode GetObjectLocationID(object obj, out CLocationID locationID)
