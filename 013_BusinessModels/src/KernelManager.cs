@@ -330,7 +330,7 @@ namespace BusinessModels
                 {
                   // Yields channels only from configurations that are active and whose subroom is
                   // also active.
-                  foreach (var cfg in this.GetAllChannelsFromConfig(config))
+                  foreach (var cfg in GetAllChannelsFromConfig(config))
                   {
                     yield return cfg;
                   }
