@@ -562,7 +562,7 @@ namespace RenroNor
             break;
           case "GLINK ORDER":
             // A value that does not parse as a byte is stored as 255.
-            device.OnlineCLinkOrder = byte.TryParse(strArray1[index], out result1) ? result1 : byte.MaxValue;
+            device.GLinkOrder = byte.TryParse(strArray1[index], out result1) ? result1 : byte.MaxValue;
             break;
           case "PLINK LD MODE":
             // The row may have fewer cells than the header. In that case the mode is left

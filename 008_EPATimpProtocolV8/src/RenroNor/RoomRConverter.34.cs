@@ -41,7 +41,7 @@ namespace RenroNor
                     record.HUD001HProcessingLEVEL.HUD001HProcessingLEVEL_LEVEL_MIN_GAIN = robj.GainMin;
                     record.HUD001HProcessingLEVEL.HUD001HProcessingLEVEL_LEVEL_LABEL = robj.Name;
                     record.HUD001HProcessingDELAY.HUD001HProcessingDELAY_DELAY_ENABLE = robj.Delay.Enable;
-                    record.HUD001HProcessingDELAY.HUD001HProcessingDELAY_DELAY_VALUE = robj.Delay.DelayTime;
+                    record.HUD001HProcessingDELAY.HUD001HProcessingDELAY_DELAY_VALUE = robj.Delay.DelayTiming;
                     // Filter values are written as strings through interpolation, so they follow
                     // the current culture's number format. Only FilterType and Enable keep their
                     // own type.
@@ -239,7 +239,7 @@ namespace RenroNor
                     record.HUD001HSpeakerLEVEL.HUD001HSpeakerLEVEL_LEVEL_LABEL = robj.Name;
                     // The equalizer enable flag is converted to a byte, which the record field
                     // expects.
-                    record.HUD001HSpeakerGRAPHICEQ.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_ENABLE = System.Convert.ToByte(robj.GraphicEqualizer.EqEnable);
+                    record.HUD001HSpeakerGRAPHICEQ.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_ENABLE = System.Convert.ToByte(robj.GraphicEqualizer.EqAction);
                     // Bands 0 to 9 map to gains 1 to 10. Fewer than 10 bands throws into the
                     // catch, and the speaker is skipped.
                     record.HUD001HSpeakerGRAPHICEQ.HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1 = robj.GraphicEqualizer.EQBand[0].EqFilter;

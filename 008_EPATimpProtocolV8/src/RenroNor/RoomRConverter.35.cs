@@ -58,7 +58,7 @@ internal partial class RoomRConverter
                 // Only the first physical room is searched. If the source is not found or is not a
                 // CChannel, LEVEL_DIG_SRC keeps its default value.
                 if (Kernel.PhysicalRooms[0].GetRoomObject(micObj.AudioSourceLocationID) is CChannel audioSource)
-                    tIMP013Mic.TIMP013MicrophoneLEVEL.LEVEL_DIG_SRC = audioSource.Name;
+                    tIMP013Mic.TIMP013MicrophoneLEVEL.LEVEL_DIG_SRC = audioSource.ChannelName;
                 tIMP013Mic.TIMP013MicrophoneLEVEL.LEVEL_LABEL = micObj.Name;
                 
                 tIMP013Mic.TIMP013MicrophoneAEC.AEC_ENABLE = micObj.EchoCancelEnable;
@@ -83,7 +83,7 @@ internal partial class RoomRConverter
 
                 tIMP013Mic.TIMP013MicrophoneGATING.GATING_MODE = micObj.Gate.GateMode;
                 tIMP013Mic.TIMP013MicrophoneGATING.GATING_CHAIRMAN = Convert.ToByte(micObj.Gate.ChairmanOverrideEnable);
-                tIMP013Mic.TIMP013MicrophoneGATING.GATING_PA_ADAPT = Convert.ToByte(micObj.PAAdaptiveModeEnable);
+                tIMP013Mic.TIMP013MicrophoneGATING.GATING_PA_ADAPT = Convert.ToByte(micObj.PowerAmpAdaptiveModeEnable);
                 tIMP013Mic.TIMP013MicrophoneGATING.GATING_ADAPT_AMB = Convert.ToByte(micObj.Gate.AdaptiveAmbientEnable);
                 tIMP013Mic.TIMP013MicrophoneGATING.GATING_AMB_LEVEL = micObj.Gate.AmbientLevel;
                 tIMP013Mic.TIMP013MicrophoneGATING.GATING_OFF_ATTEN = micObj.Gate.OffAttenuation;
@@ -140,7 +140,7 @@ internal partial class RoomRConverter
                 tIMP013Mic.TIMP013MicrophoneSIG_GEN.SIG_GEN_TYPE = micObj.SignalGenerator.SignalGeneratorType;
 
                 tIMP013Mic.TIMP013MicrophoneDELAY.DELAY_ENABLE = micObj.MicDelay.Enable;
-                tIMP013Mic.TIMP013MicrophoneDELAY.DELAY_VALUE = micObj.MicDelay.DelayTime;
+                tIMP013Mic.TIMP013MicrophoneDELAY.DELAY_VALUE = micObj.MicDelay.DelayTiming;
 
                 // Add to list.
                 timp013MicList.Add(tIMP013Mic);
@@ -223,7 +223,7 @@ internal partial class RoomRConverter
                 // Only the first physical room is searched. A missing source, or one that is not a
                 // CChannel, leaves the digital source field at its default.
                 if (Kernel.PhysicalRooms[0].GetRoomObject(micObj.AudioSourceLocationID) is CChannel audioSource)
-                    tIMP018Mic.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC = audioSource.Name;
+                    tIMP018Mic.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC = audioSource.ChannelName;
                 tIMP018Mic.TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_LABEL = micObj.Name;
 
                 tIMP018Mic.TIMP018SRMicrophoneAGC.TIMP018SRMicrophoneAGC_AGC_GAIN = micObj.AGC.Gain;
@@ -239,7 +239,7 @@ internal partial class RoomRConverter
 
                 tIMP018Mic.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_MODE = micObj.Gate.GateMode;
                 tIMP018Mic.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_CHAIRMAN = Convert.ToByte(micObj.Gate.ChairmanOverrideEnable);
-                tIMP018Mic.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_PA_ADAPT = Convert.ToByte(micObj.PAAdaptiveModeEnable);
+                tIMP018Mic.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_PA_ADAPT = Convert.ToByte(micObj.PowerAmpAdaptiveModeEnable);
                 tIMP018Mic.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB = Convert.ToByte(micObj.Gate.AdaptiveAmbientEnable);
                 tIMP018Mic.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL = micObj.Gate.AmbientLevel;
                 tIMP018Mic.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN = micObj.Gate.OffAttenuation;

@@ -42,7 +42,7 @@ namespace RenroNor
                     CChannel digitalSource = Kernel.PhysicalRooms[0].GetRoomObject(channel.AudioDestinationLocationID) as CChannel;
                     if ( digitalSource != null )
                     {
-                        timpOutput.TIMP013Output_LineLEVEL.LEVEL_DIG_CPY = digitalSource.Name;
+                        timpOutput.TIMP013Output_LineLEVEL.LEVEL_DIG_CPY = digitalSource.ChannelName;
                     }
                     timpOutput.TIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_LABEL = channel.Name;
                     // Filter values are written as strings produced by interpolation, which
@@ -77,9 +77,9 @@ namespace RenroNor
                     timpOutput.TIMP013Output_LineFILTER_4.TIMP013Output_LineFILTER_4_FILTER_4_SFT = $"{channel.Filter[3].FilterSubType}";
                     timpOutput.TIMP013Output_LineFILTER_4.TIMP013Output_LineFILTER_4_FILTER_4_SLOPE = $"{channel.Filter[3].FilterSlope}";
                     timpOutput.TIMP013Output_LineFILTER_4.TIMP013Output_LineFILTER_4_FILTER_4_TYPE = channel.Filter[3].FilterType;
-                    // EqEnable is stored as a byte through Convert.ToByte, giving 1 for true and 0
+                    // EqAction is stored as a byte through Convert.ToByte, giving 1 for true and 0
                     // for false.
-                    timpOutput.TIMP013Output_LineGRAPHICEQ.GRAPHICEQ_ENABLE = Convert.ToByte(channel.GraphicEqualizer.EqEnable);
+                    timpOutput.TIMP013Output_LineGRAPHICEQ.GRAPHICEQ_ENABLE = Convert.ToByte(channel.GraphicEqualizer.EqAction);
                     // Ten equalizer bands are read by index; a shorter band array throws
                     // IndexOutOfRangeException and the channel is skipped.
                     timpOutput.TIMP013Output_LineGRAPHICEQ.GRAPHICEQ_GAIN_1 = channel.GraphicEqualizer.EQBand[0].EqFilter;
@@ -95,7 +95,7 @@ namespace RenroNor
                     timpOutput.TIMP013Output_LineLIMITER.LIMITER_ENABLE = channel.Limiter.Enable;
                     timpOutput.TIMP013Output_LineLIMITER.LIMITER_THRESHOLD = channel.Limiter.Threshold;
                     timpOutput.TIMP013Output_LineDELAY.TIMP013Output_LineDELAY_DELAY_ENABLE = channel.Delay.Enable;
-                    timpOutput.TIMP013Output_LineDELAY.TIMP013Output_LineDELAY_DELAY_VALUE = channel.Delay.DelayTime;
+                    timpOutput.TIMP013Output_LineDELAY.TIMP013Output_LineDELAY_DELAY_VALUE = channel.Delay.DelayTiming;
                     timpOutput.TIMP013Output_LineCOMPRESSOR.COMPRESSOR_ENABLE = channel.Compressor.Enable;
                     timpOutput.TIMP013Output_LineCOMPRESSOR.COMPRESSOR_GROUP = channel.Compressor.CompressorGroup;
                     timpOutput.TIMP013Output_LineCOMPRESSOR.COMPRESSOR_POST_GAIN = channel.Compressor.Gain;

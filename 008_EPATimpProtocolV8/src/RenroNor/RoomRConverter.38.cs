@@ -44,7 +44,7 @@ internal partial class RoomRConverter
                 timp013.TIMP013ProcessingLEVEL.TIMP013ProcessingLEVEL_LEVEL_LABEL = block.Name;
 
                 timp013.TIMP013ProcessingDELAY.TIMP013ProcessingDELAY_DELAY_ENABLE = block.Delay.Enable;
-                timp013.TIMP013ProcessingDELAY.TIMP013ProcessingDELAY_DELAY_VALUE = block.Delay.DelayTime;
+                timp013.TIMP013ProcessingDELAY.TIMP013ProcessingDELAY_DELAY_VALUE = block.Delay.DelayTiming;
 
                 timp013.TIMP013ProcessingCOMPRESSOR.TIMP013ProcessingCOMPRESSOR_COMPRESSOR_ENABLE =
                     block.Compressor.Enable;

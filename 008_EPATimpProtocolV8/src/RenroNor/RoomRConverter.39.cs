@@ -120,7 +120,7 @@ namespace RenroNor
                     // The ten graphic equalizer bands map in order onto GAIN_1 through GAIN_10;
                     // EQBand needs at least ten entries.
                     speaker.TIMP017SpeakerGRAPHICEQ.TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_ENABLE =
-                        speakerOutputObj.GraphicEqualizer.EqEnable;
+                        speakerOutputObj.GraphicEqualizer.EqAction;
                     speaker.TIMP017SpeakerGRAPHICEQ.TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1 =
                         speakerOutputObj.GraphicEqualizer.EQBand[0].EqFilter;
                     speaker.TIMP017SpeakerGRAPHICEQ.TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2 =
@@ -147,7 +147,7 @@ namespace RenroNor
                         speakerOutputObj.Limiter.Threshold;
 
                     speaker.TIMP017SpeakerDELAY.TIMP017SpeakerDELAY_DELAY_ENABLE = speakerOutputObj.Delay.Enable;
-                    speaker.TIMP017SpeakerDELAY.TIMP017SpeakerDELAY_DELAY_VALUE = speakerOutputObj.Delay.DelayTime;
+                    speaker.TIMP017SpeakerDELAY.TIMP017SpeakerDELAY_DELAY_VALUE = speakerOutputObj.Delay.DelayTiming;
 
                     speaker.TIMP017SpeakerCOMPRESSOR.TIMP017SpeakerCOMPRESSOR_COMPRESSOR_ENABLE =
                         speakerOutputObj.Compressor.Enable;

@@ -295,7 +295,7 @@ namespace RenroNor
                     {
                         // Six comma-joined fields per row: model, serial number, link order,
                         // object id, name, version. The model is mapped from the Dms node type.
-                        string dspStr = $"{GetEPABoxModelFromDms(VTableDev.IDNode.Type)},{VTableDev.SerialNumber},{VTableDev.OnlineCLinkOrder},{VTableDev.IDNode.ObjectID},{VTableDev.Name},{VTableDev.Version}";
+                        string dspStr = $"{GetEPABoxModelFromDms(VTableDev.IDNode.Type)},{VTableDev.SerialNumber},{VTableDev.GLinkOrder},{VTableDev.IDNode.ObjectID},{VTableDev.Name},{VTableDev.Version}";
                         // Each row is written individually; the flag asks WriteToFile to add line
                         // handling that the macro rows elsewhere don't use.
                         WriteToFile(fStream, dspStr, true);

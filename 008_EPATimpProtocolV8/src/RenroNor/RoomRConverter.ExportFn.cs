@@ -500,7 +500,7 @@ namespace RenroNor
             _StackSettings.StackDevDOT1X.DOT1X_PRIVATE_KEY_PASSWORD
                 = Kernel.StackSettings.DotOneX.PrivateKeyPassword;
             _StackSettings.StackDevDOT1X.DOT1X_USERNAME
-                = Kernel.StackSettings.DotOneX.UserName;
+                = Kernel.StackSettings.DotOneX.Username;
             // Certificate files are copied after their names have been recorded in the settings.
             CopyCertFiles();
 

@@ -279,7 +279,7 @@ namespace RenroNor
                     tmpObj.HUD001HOutput_LineLEVEL.HUD001HOutput_LineLEVEL_LEVEL_LABEL = anObj.Name;
 
                     // Convert.ToByte on a bool gives 1 for true and 0 for false.
-                    tmpObj.HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_ENABLE = Convert.ToByte(anObj.GraphicEqualizer.EqEnable);
+                    tmpObj.HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_ENABLE = Convert.ToByte(anObj.GraphicEqualizer.EqAction);
                     // EQBand must hold at least ten entries, indexed 0 to 9. A shorter array
                     // throws, and the whole output is skipped.
                     tmpObj.HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_1 = anObj.GraphicEqualizer.EQBand[0].EqFilter;
