@@ -137,7 +137,7 @@ namespace RenroNor
                     tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_GROUP = 0;
                     tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_MODE = anObj.Gate.GateMode;
                     tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_CHAIRMAN = Convert.ToByte(anObj.Gate.ChairmanOverrideEnable);
-                    tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_PA_ADAPT = Convert.ToByte(anObj.PAAdaptiveModeEnable);
+                    tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_PA_ADAPT = Convert.ToByte(anObj.PowerAmpAdaptiveModeEnable);
                     tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_ADAPT_AMB = Convert.ToByte(anObj.Gate.AdaptiveAmbientEnable);
                     tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_AMB_LEVEL = anObj.Gate.AmbientLevel;
                     tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_OFF_ATTEN = anObj.Gate.OffAttenuation;
