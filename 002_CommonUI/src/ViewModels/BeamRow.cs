@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using CommonUI.Helpers;
-using CommonUI.Models.Channels;
 using CommonUI.ViewModels;
 
 namespace CommonUI.ViewModels

@@ -10,6 +10,7 @@ using C1Logger;
 using BusinessModels;
 using CommonUI.Helpers;
 using CommonUI.Models;
+using CommonUI.Dialogs;
 
 namespace CommonUI.ViewModels
 {
