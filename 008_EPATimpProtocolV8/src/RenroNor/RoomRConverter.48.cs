@@ -236,7 +236,7 @@ namespace RenroNor
             // other value as "0", so the flag is inverted.
             eobj.MTX.MTX_CPE = robj.UseMute == false ? "." : robj.Crosspoint.Mute == 0 ? "1" : "0";
             eobj.MTX.MTX_CPEL = eobj.MTX.MTX_CPE.Length;
-            eobj.MTX.MTX_CPAT = $"{E2RCommon.GetCrosspointType((short)robj.Crosspoint.CrosspointType)}";
+            eobj.MTX.MTX_CPAT = $"{E2RCommon.GetCrosspointType(robj.Crosspoint.CrosspointType)}";
             eobj.MTX.MTX_CPATL = eobj.MTX.MTX_CPAT.Length;
             // "." likewise marks attenuation as not applied; otherwise the attenuation number is
             // written as text.
@@ -253,7 +253,7 @@ namespace RenroNor
         private ushort GetEPTFromLocationID(DmsProtocol_V1.CLocationID rmlocID)
         {
             //Get DataType of Room element at the given LocationID
-            dynamic childObj = ((DmsProtocol_V1.CBaseObject)Kernel.PhysicalRooms[0]).GetRoomObject(rmlocID);
+            dynamic childObj = Kernel.PhysicalRooms[0].GetRoomObject(rmlocID);
             if (childObj != null)
             {
                 string roomValue = childObj.GetRoomValue(childObj.RoomLocationID, 0u) as string;
@@ -266,7 +266,7 @@ namespace RenroNor
                     // element.
                     Array.Resize(ref nodes, nodes.Length - 1);
                     newRmlocID.IDNode = nodes;
-                    childObj = ((DmsProtocol_V1.CBaseObject)Kernel.PhysicalRooms[0]).GetRoomObject(newRmlocID);
+                    childObj = Kernel.PhysicalRooms[0].GetRoomObject(newRmlocID);
                     roomValue = childObj.GetRoomValue(childObj.RoomLocationID, 0u) as string;
                 }
                 return GetEPTFromDataType(((DmsProtocol_V1.CBaseObject)childObj).DataType);
