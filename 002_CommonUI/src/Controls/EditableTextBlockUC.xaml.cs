@@ -262,13 +262,28 @@ namespace CommonUI.Controls
             e.Handled = true;
         }
 
+        /// <summary>
+        /// While loaded, leaving the window ends editing (MainWindow_Deactivated).
+        /// </summary>
         private void EditableTextBlock_Loaded(object sender, RoutedEventArgs e)
         {
+            _hostWindow = Window.GetWindow(this);
+            if (_hostWindow != null)
+            {
+                _hostWindow.Deactivated += MainWindow_Deactivated;
+            }
         }
 
         private void EditableTextBlock_UnLoaded(object sender, RoutedEventArgs e)
         {
+            if (_hostWindow != null)
+            {
+                _hostWindow.Deactivated -= MainWindow_Deactivated;
+                _hostWindow = null;
+            }
         }
+
+        private Window _hostWindow;
 
         private void MainWindow_Deactivated(object? sender, EventArgs e)
         {
