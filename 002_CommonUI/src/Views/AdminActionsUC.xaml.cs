@@ -15,8 +15,7 @@ namespace CommonUI.Views
     public partial class AdminActionsUC : UserControl
     {
         /// <summary>
-        /// InitializeComponent loads the XAML, which declares no child elements, so the control
-        /// starts empty.
+        /// The device actions (AdminActionsVM): restart and factory defaults, each asking first.
         /// </summary>
         public AdminActionsUC()
         {

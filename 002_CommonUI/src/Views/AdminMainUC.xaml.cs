@@ -16,8 +16,8 @@ namespace CommonUI.Views
     {
      
         /// <summary>
-        /// InitializeComponent loads the XAML, which declares no child elements, so the control
-        /// starts empty.
+        /// The admin page (AdminMainVM): the stack time and firmware update parts, each bound to
+        /// its view model.
         /// </summary>
         public AdminMainUC()
         {
