@@ -12,8 +12,8 @@ namespace CommonUI.Views {
     public partial class DelayUC : UserControl {
 
 		/// <summary>
-		/// Code-behind only loads the XAML, which declares the two delay indeterminate-state
-		/// borders.
+		/// Code-behind only loads the XAML: the delay switch and time bound to DelayVM, the two
+		/// indeterminate-state borders, and the sync commands.
 		/// </summary>
 		public DelayUC() {
 			InitializeComponent();
