@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Properties;
@@ -224,7 +224,7 @@ public class HuddleProvider : ViewModelSupport.ViewModelBase, IUIProvider,IHisto
 
 	public bool LoadProvider(EProduct productType)
 	{
-		throw new NotSupportedException();
+		return this.BaseProvider.LoadProvider(productType);
 	}
 
 	public ESaveWorkStatus CloseWork()

@@ -11,7 +11,7 @@ using Common.Collections;
 using Common.Helpers;
 using Common.Web;
 using CommonUI.Comparers;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.ViewModels;
@@ -68,6 +68,7 @@ namespace Huddle
             // Unsubscribed in Dispose; without that the firmware model would keep this instance
             // alive and keep calling it.
             MainModel.FirmwareUpdateModel.FirmwareFilesChangedEvent += Model_FirmwareFileChanged;
+            MainModel.PropertyChanged += MainModel_PropertyChanged;
         }
 
         #endregion
@@ -242,11 +243,19 @@ namespace Huddle
         }
 
         /// <summary>
-        /// Always reports that navigation did not happen.
+        /// Makes the tab of the view type active and hands the payload to its view model when that
+        /// is a navigator; false when this project has no such tab.
         /// </summary>
         public bool NavigateTo(EViewType viewType, params object[] payload)
         {
             bool status = false;
+            var navItem = UIProvider.NavBarItems.FirstOrDefault(x => x.ViewType == viewType);
+            if (navItem != null)
+            {
+                if (UIProvider.ActiveNavigationTab != navItem)
+                    UIProvider.BaseProvider.ActiveNavigationTab = navItem;
+                status = navItem.ViewProvider?.Value is INavigator navigator ? navigator.NavigateTo(viewType, payload) : true;
+            }
             return status;
         }
 
@@ -279,6 +288,7 @@ namespace Huddle
         protected override void Dispose(bool disposing)
         {
             MainModel.FirmwareUpdateModel.FirmwareFilesChangedEvent -= Model_FirmwareFileChanged;
+            MainModel.PropertyChanged -= MainModel_PropertyChanged;
             flowViewVM?.Dispose();
             channelViewVM?.Dispose();
             adminMainVM?.Dispose();
@@ -301,6 +311,14 @@ namespace Huddle
             {
                 CheckAndFlagFirmwareUpgrade();
             }
+        }
+
+        /// <summary>
+        /// Forwards model property names unchanged, so bindings to IsSafetyMuteOn here refresh.
+        /// </summary>
+        private void MainModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            RaisePropertyChanged(e.PropertyName);
         }
 
         private void DeviceInfoModel_PropertyChangedEvent(object sender, PropertyChangedEventArgs e)
