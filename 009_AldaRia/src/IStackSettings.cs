@@ -4,5 +4,6 @@ namespace DmsProtocol_V1
     public interface IStackSettings
     {
         CLocationID StackLocationID { get; }
+        Constants.EDataType DataType { get; }
     }
 }

@@ -19,6 +19,7 @@ using ViewModelSupport;
 using Huddle.Models;
 using Huddle.ViewModels;
 using FirmwareFileInfo = CommonUI.Models.FirmwareFileInfo;
+using EDataType = DmsProtocol_V1.Constants.EDataType;
 
 namespace Huddle
 {
@@ -127,7 +128,7 @@ namespace Huddle
                 if (_StackSettingsVM == null)
                 {
                     // Throws if no kernel is loaded, since GetStackSettings then returns null.
-                    if (GetStackSettings().DataType == (uint)EDataType.HEBERSTACKSETTINGS)
+                    if (GetStackSettings().DataType == EDataType.HEBERSTACKSETTINGS)
                     {
                         _StackSettingsVM = new ZalviroStackSettingsVM();
                     }
