@@ -550,7 +550,7 @@ namespace BusinessModels.Helpers
         /// such as the beamformer, speaker and USB kinds. Unlisted resources and AlgMicCt give an
         /// empty string. InAnalogInput_Output gets "Analog" with no trailing dash.
         /// </summary>
-        public static string GetPrefixGroupName(EAllocateResource eAllocateRes)
+        public static string GetPrefixGroupName(this EAllocateResource eAllocateRes)
         {
             string groupName = string.Empty;
 
@@ -752,7 +752,7 @@ namespace BusinessModels.Helpers
         /// InAnalogInput_Output picks the input or output seed from isAnalogInput. That flag is
         /// ignored for every other resource.
         /// </summary>
-        public static string GetChannelGroupSeedName(EAllocateResource eAllocateRes, bool isAnalogInput = false)
+        public static string GetChannelGroupSeedName(this EAllocateResource eAllocateRes, bool isAnalogInput = false)
         {
             string groupName = string.Empty;
 
