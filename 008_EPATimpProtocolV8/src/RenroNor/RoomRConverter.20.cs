@@ -118,7 +118,7 @@ namespace RenroNor
             {
                 BoxDevSERIAL_PORT_SERIAL_PORT_BAUD_RATE     = GetBaudRateFromDms(robj.SerialPort.BaudRate),
                 BoxDevSERIAL_PORT_SERIAL_PORT_DATA_BITS     = robj.SerialPort.DataBits,
-                BoxDevSERIAL_PORT_SERIAL_PORT_STOP_BITS     = robj.SerialPort.StopBits,
+                BoxDevSERIAL_PORT_SERIAL_PORT_STOP_BITS     = (byte)robj.SerialPort.StopBits,
                 BoxDevSERIAL_PORT_SERIAL_PORT_PARITY        = robj.SerialPort.Parity,
                 BoxDevSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL  = robj.SerialPort.FlowControl,
                 BoxDevSERIAL_PORT_SERIAL_PORT_ECHO          = robj.SerialPort.Echo
