@@ -73,7 +73,7 @@ namespace CommonUI.Models
         private static IEnumerable<IChannel> OrphanChannels(EDataType kind)
         {
             return BusinessManager.Manager.KrnlManager.GetAllAllocatedChannels()
-                .Where(channel => channel.DataType == kind && channel is CBaseObject baseObject && baseObject.IsOrphan())
+                .Where(channel => channel.DataType == kind && channel.IsOrphan())
                 .ToList();
         }
     }
