@@ -845,7 +845,9 @@ namespace CommonUI
             [LocalizableDescription(nameof(CommonUI.Properties.Resources.Weekly), typeof(CommonUI.Properties.Resources))]
             Weekly,
             [LocalizableDescription(nameof(CommonUI.Properties.Resources.Monthly), typeof(CommonUI.Properties.Resources))]
-            Monthly
+            Monthly,
+            BiWeekly,
+            OnDemand
         }
 
         public enum EAnalogIOAllocType

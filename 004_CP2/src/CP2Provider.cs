@@ -3,6 +3,7 @@ using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Properties;
 using CommonUI.Views;
+using CP2.Views;
 using Common;
 using ViewModelSupport;
 using System.Linq;
@@ -406,10 +407,11 @@ namespace CP2
             if (!IsProjectLoaded)
                 return;
             
-            new Views.AppSettingsUC()
+            Views.AppSettingsUC settingsControl = new Views.AppSettingsUC()
             {
                 DataContext = this.MainVM.AppSettingsVM
             };
+            settingItems.Add(new SettingsItem(nameof(EProduct.CP2), new Lazy<object>(() => settingsControl), new Lazy<IViewProvider>(() => this.MainVM.AppSettingsVM)));
         }
 
         /// <summary>
@@ -571,6 +573,11 @@ namespace CP2
                 // Show project compose
                 MainVM.ShowProjectComposeDialog();
             }
+        }
+
+        public bool LoadProvider(EProduct productType)
+        {
+            return BaseProvider.LoadProvider(productType);
         }
 
         public void ReBuildView(ERebuildType rebuildType)

@@ -61,6 +61,7 @@ namespace CP2
 			// Reading MainModel here creates the model and its firmware update model, so they
 			// exist from construction on.
 			MainModel.FirmwareUpdateModel.FirmwareFilesChangedEvent += Model_FirmwareFileChanged;
+			MainModel.FirmwareUpdateModel.PropertyChanged += DeviceInfoModel_PropertyChangedEvent;
 		}
 
 		public EquipmentVM EquipmentVM
@@ -466,6 +467,7 @@ namespace CP2
 			// Reading MainModel here creates it if it was never used, so that the handler can be
 			// removed.
 			MainModel.FirmwareUpdateModel.FirmwareFilesChangedEvent -= Model_FirmwareFileChanged;
+			MainModel.FirmwareUpdateModel.PropertyChanged -= DeviceInfoModel_PropertyChangedEvent;
 			flowViewVM?.Dispose();
 			channelViewVM?.Dispose();
 			adminMainVM?.Dispose();
