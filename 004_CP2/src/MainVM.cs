@@ -16,7 +16,7 @@ using Common.Helpers;
 using Common.Web;
 using CommonUI;
 using CommonUI.Comparers;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
