@@ -137,7 +137,7 @@ namespace RenroNor
                     tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_GROUP = 0;
                     tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_MODE = anObj.Gate.GateMode;
                     tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_CHAIRMAN = Convert.ToByte(anObj.Gate.ChairmanOverrideEnable);
-                    tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_PA_ADAPT = Convert.ToByte(anObj.PAAdaptiveModeEnable);
+                    tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_PA_ADAPT = Convert.ToByte(anObj.PowerAmpAdaptiveModeEnable);
                     tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_ADAPT_AMB = Convert.ToByte(anObj.Gate.AdaptiveAmbientEnable);
                     tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_AMB_LEVEL = anObj.Gate.AmbientLevel;
                     tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_OFF_ATTEN = anObj.Gate.OffAttenuation;
@@ -279,7 +279,7 @@ namespace RenroNor
                     tmpObj.HUD001HOutput_LineLEVEL.HUD001HOutput_LineLEVEL_LEVEL_LABEL = anObj.Name;
 
                     // Convert.ToByte on a bool gives 1 for true and 0 for false.
-                    tmpObj.HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_ENABLE = Convert.ToByte(anObj.GraphicEqualizer.EqEnable);
+                    tmpObj.HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_ENABLE = Convert.ToByte(anObj.GraphicEqualizer.EqAction);
                     // EQBand must hold at least ten entries, indexed 0 to 9. A shorter array
                     // throws, and the whole output is skipped.
                     tmpObj.HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_1 = anObj.GraphicEqualizer.EQBand[0].EqFilter;
