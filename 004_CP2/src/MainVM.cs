@@ -25,6 +25,7 @@ using CommonUI.Views;
 using CP2.Models;
 using CP2.ViewModels;
 using DmsProtocol_V1;
+using static DmsProtocol_V1.Constants;
 using ViewModelSupport;
 
 namespace CP2
@@ -169,7 +170,7 @@ namespace CP2
 					// Chooses the view model from the type of the stack settings object: Zalviro
 					// settings on LBB4125B kernels, plain stack settings otherwise.
 					// GetStackSettings returns null when there is no kernel.
-					if (GetStackSettings().DataType == EDataTypes.SF_ZALVIRO_STACK_SETTINGS) 
+					if (GetStackSettings().DataType == EDataType.DT_STACK_SETTINGS_ZALVIRO) 
 					{
 						_StackSettingsVM = new ZalviroStackSettingsVM();
 					}
