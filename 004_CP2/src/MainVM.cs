@@ -16,7 +16,7 @@ using Common.Helpers;
 using Common.Web;
 using CommonUI;
 using CommonUI.Comparers;
-using CommonUI.Enumerations;
+using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
@@ -25,6 +25,7 @@ using CommonUI.Views;
 using CP2.Models;
 using CP2.ViewModels;
 using DmsProtocol_V1;
+using static DmsProtocol_V1.Constants;
 using ViewModelSupport;
 
 namespace CP2
@@ -61,6 +62,7 @@ namespace CP2
 			// Reading MainModel here creates the model and its firmware update model, so they
 			// exist from construction on.
 			MainModel.FirmwareUpdateModel.FirmwareFilesChangedEvent += Model_FirmwareFileChanged;
+			MainModel.FirmwareUpdateModel.PropertyChanged += DeviceInfoModel_PropertyChangedEvent;
 		}
 
 		public EquipmentVM EquipmentVM
@@ -168,7 +170,7 @@ namespace CP2
 					// Chooses the view model from the type of the stack settings object: Zalviro
 					// settings on LBB4125B kernels, plain stack settings otherwise.
 					// GetStackSettings returns null when there is no kernel.
-					if (GetStackSettings().DataType == EDataTypes.SF_ZALVIRO_STACK_SETTINGS) 
+					if (GetStackSettings().DataType == EDataType.DT_STACK_SETTINGS_ZALVIRO) 
 					{
 						_StackSettingsVM = new ZalviroStackSettingsVM();
 					}
@@ -466,6 +468,7 @@ namespace CP2
 			// Reading MainModel here creates it if it was never used, so that the handler can be
 			// removed.
 			MainModel.FirmwareUpdateModel.FirmwareFilesChangedEvent -= Model_FirmwareFileChanged;
+			MainModel.FirmwareUpdateModel.PropertyChanged -= DeviceInfoModel_PropertyChangedEvent;
 			flowViewVM?.Dispose();
 			channelViewVM?.Dispose();
 			adminMainVM?.Dispose();
