@@ -310,7 +310,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// The properties of an HDMI expander: its HDMI input and output channels.
     /// </summary>
-    public class CHDMIDeviceProps : CBaseDeviceProps, IDeviceNameProps
+    public class CHDMIDeviceProps : CPlinkDeviceProps, IDeviceNameProps
     {
         private CHDMIInput[] _HDMIInputs = new CHDMIInput[0];
         private CHDMIOutput[] _HDMIOutputs = new CHDMIOutput[0];
@@ -334,7 +334,7 @@ namespace DmsProtocol_V1
     /// The properties of an analog expander: its analog inputs and outputs and the USB channels it
     /// carries.
     /// </summary>
-    public class CAnalogDeviceProps : CBaseDeviceProps, IDeviceNameProps
+    public class CAnalogDeviceProps : CPlinkDeviceProps, IDeviceNameProps
     {
         private CAnalogIO[] _AnalogIOs = new CAnalogIO[0];
         private CUsbReceiveExp[] _UsbReceiveExps = new CUsbReceiveExp[0];

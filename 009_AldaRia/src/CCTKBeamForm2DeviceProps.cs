@@ -4,7 +4,7 @@ namespace DmsProtocol_V1
     /// Device properties of the beamforming microphone a Kanab unit carries: its microphone and
     /// its two speaker outputs.
     /// </summary>
-    public class CCTKBeamForm2DeviceProps : CBaseDeviceProps
+    public class CCTKBeamForm2DeviceProps : CPlinkDeviceProps
     {
         private CCTKBeamFormingMicrophone _CTKBeamFormingMicrophone = new CCTKBeamFormingMicrophone();
         private CCTKSpeakerOutput[] _CTKSpeakerOutput = { new CCTKSpeakerOutput { ID = 0 }, new CCTKSpeakerOutput { ID = 1 } };
@@ -20,6 +20,8 @@ namespace DmsProtocol_V1
         }
 
         public override Constants.EDataType DataType { get { return Constants.EDataType.CTKBeamForm2DeviceProps; } }
+
+        public override PlinkDeviceInfo.PlinkProductID PLinkProductID { get { return PlinkDeviceInfo.PlinkProductID.CT2BeamformingMic; } }
 
         public CCTKBeamFormingMicrophone CTKBeamFormingMicrophone
         {

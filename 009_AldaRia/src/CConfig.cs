@@ -987,6 +987,8 @@ namespace DmsProtocol_V1
 		public CAnalogIO[] AnalogIOs { get; set; } = new CAnalogIO[0];
 		public CHDMIInput[] HDMIInputs { get; set; } = new CHDMIInput[0];
 		public CHDMIOutput[] HDMIOutputs { get; set; } = new CHDMIOutput[0];
+		public CCTKBeamFormingMicrophone[] CTKBeamformingMicrophones { get; set; } = new CCTKBeamFormingMicrophone[0];
+		public CCTKSpeakerOutput[] CTKSpeakerOutput { get; set; } = new CCTKSpeakerOutput[0];
 		public CMixerBlock[]	MixerBlock
 		{
 			get

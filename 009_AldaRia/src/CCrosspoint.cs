@@ -1147,6 +1147,16 @@ namespace DmsProtocol_V1
             return _LocationID.Equals(other);
         }
 
+        public bool InputRoomLocationIDEquals(CLocationID other)
+        {
+            return InputRoomLocationID != null && InputRoomLocationID.Equals(other);
+        }
+
+        public bool OutputRoomLocationIDEquals(CLocationID other)
+        {
+            return OutputRoomLocationID != null && OutputRoomLocationID.Equals(other);
+        }
+
         #endregion VALIDATION
 
         /// <summary>

@@ -31,6 +31,7 @@ namespace DmsProtocol_V1
         private CKBluetoothDeviceProps[] _BluetoothDevProps = new CKBluetoothDeviceProps[0];
         private CKUSBExpanderDeviceProps[] _USBExpanderDevProps = new CKUSBExpanderDeviceProps[0];
         private CCTKBeamForm2DeviceProps[] _CTKBeamForm2DevProps = new CCTKBeamForm2DeviceProps[0];
+        private CKBMA2DeviceProps[] _KBMA2DeviceProps = new CKBMA2DeviceProps[0];
 
         public override Constants.EDataType DataType { get { return Constants.EDataType.DeviceProperties; } }
 
@@ -170,6 +171,12 @@ namespace DmsProtocol_V1
         {
             get { return _CTKBeamForm2DevProps; }
             set { SetProperty(ref _CTKBeamForm2DevProps, value ?? new CCTKBeamForm2DeviceProps[0]); }
+        }
+
+        public CKBMA2DeviceProps[] KBMA2DeviceProps
+        {
+            get { return _KBMA2DeviceProps; }
+            set { SetProperty(ref _KBMA2DeviceProps, value ?? new CKBMA2DeviceProps[0]); }
         }
     }
 }

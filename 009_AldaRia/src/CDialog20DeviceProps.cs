@@ -13,7 +13,7 @@ namespace DmsProtocol_V1
     /// microphones, two transmitters and a location path, and serialises all of it to packets and
     /// XML.
     /// </summary>
-    public class CD20DeviceProps: IRRoomRObj, INotifyPropertyChanged, IPlinkDeviceProps
+    public partial class CD20DeviceProps: IRRoomRObj, INotifyPropertyChanged, IPlinkDeviceProps
     {
         /// <summary>
         /// The string lengths given in SizeConst equal the matching _Max length limits enforced by
@@ -77,7 +77,7 @@ namespace DmsProtocol_V1
         /// equality address both indexes directly.
         /// </summary>
         private CD20Microphone[] _DialogMicrophone = new CD20Microphone[2];
-        private CDialog20Transmitter[] _Dialog20Transmitter = new CDialog20Transmitter[2];
+        private CD20Transmitter[] _Dialog20Transmitter = new CD20Transmitter[2];
 
         /// <summary>
         /// Struct strings start as null. They are set to empty here so that getters, Equals and
@@ -97,8 +97,8 @@ namespace DmsProtocol_V1
             _DialogMicrophone[0] = new CD20Microphone();
             _DialogMicrophone[1] = new CD20Microphone();
 
-            _Dialog20Transmitter[0] = new CDialog20Transmitter();
-            _Dialog20Transmitter[1] = new CDialog20Transmitter();
+            _Dialog20Transmitter[0] = new CD20Transmitter();
+            _Dialog20Transmitter[1] = new CD20Transmitter();
             SetDefaultValues();
         }
         /// <summary>
@@ -879,7 +879,7 @@ namespace DmsProtocol_V1
             }
             return retVal;
         }
-        public CDialog20Transmitter[] Dialog20Transmitter
+        public CD20Transmitter[] Dialog20Transmitter
         {
             get
             {
@@ -889,19 +889,19 @@ namespace DmsProtocol_V1
             {
                 // Same copy rule as DialogMicrophone. The _transmitters lookup still points at the
                 // old objects until ExtInitializer runs.
-                _Dialog20Transmitter = new CDialog20Transmitter[_Dialog20Transmitter.Length]; value.CopyTo(_Dialog20Transmitter, 0);
+                _Dialog20Transmitter = new CD20Transmitter[_Dialog20Transmitter.Length]; value.CopyTo(_Dialog20Transmitter, 0);
             }
         }
-        public CDialog20Transmitter GetDialog20Transmitter(UInt32 index)
+        public CD20Transmitter GetDialog20Transmitter(UInt32 index)
         {
-            CDialog20Transmitter retVal = null;
+            CD20Transmitter retVal = null;
             if (index >= 0 && index < 2)
             {
                 retVal = _Dialog20Transmitter[index];
             }
             return retVal;
         }
-        public bool SetDialog20Transmitter(UInt32 index, CDialog20Transmitter dialog20transmitter)
+        public bool SetDialog20Transmitter(UInt32 index, CD20Transmitter dialog20transmitter)
         {
             bool retVal = false;
             if (index >= 0 && index < 2)
@@ -1294,10 +1294,10 @@ namespace DmsProtocol_V1
             if (_DialogMicrophone[1] == null) { _DialogMicrophone[1] = new CD20Microphone(); }
             _DialogMicrophone[1].SetDefaultValues();
             DialogMicrophone[1].ID = 1;
-            if (_Dialog20Transmitter[0] == null) { _Dialog20Transmitter[0] = new CDialog20Transmitter(); }
+            if (_Dialog20Transmitter[0] == null) { _Dialog20Transmitter[0] = new CD20Transmitter(); }
             _Dialog20Transmitter[0].SetDefaultValues();
             Dialog20Transmitter[0].ID = 0;
-            if (_Dialog20Transmitter[1] == null) { _Dialog20Transmitter[1] = new CDialog20Transmitter(); }
+            if (_Dialog20Transmitter[1] == null) { _Dialog20Transmitter[1] = new CD20Transmitter(); }
             _Dialog20Transmitter[1].SetDefaultValues();
             Dialog20Transmitter[1].ID = 1;
         }
@@ -1345,8 +1345,8 @@ namespace DmsProtocol_V1
             LocationID = new CLocationID(dialog20deviceprops.LocationID);
             DialogMicrophone[0] = new CD20Microphone(dialog20deviceprops.DialogMicrophone[0]);
             DialogMicrophone[1] = new CD20Microphone(dialog20deviceprops.DialogMicrophone[1]);
-            Dialog20Transmitter[0] = new CDialog20Transmitter(dialog20deviceprops.Dialog20Transmitter[0]);
-            Dialog20Transmitter[1] = new CDialog20Transmitter(dialog20deviceprops.Dialog20Transmitter[1]);
+            Dialog20Transmitter[0] = new CD20Transmitter(dialog20deviceprops.Dialog20Transmitter[0]);
+            Dialog20Transmitter[1] = new CD20Transmitter(dialog20deviceprops.Dialog20Transmitter[1]);
         }
         /// <summary>
         /// Compares every struct field plus the location and both children at each index. All four
@@ -1726,7 +1726,7 @@ namespace DmsProtocol_V1
                 item.SetLocationNodes(LocationID.IDNode);
             }
 
-            foreach (CDialog20Transmitter item in _Dialog20Transmitter)
+            foreach (CD20Transmitter item in _Dialog20Transmitter)
             {
                 item.SetLocationNodes(LocationID.IDNode);
             }
@@ -2675,7 +2675,7 @@ namespace DmsProtocol_V1
             }
             return retVal;
         }
-        public bool Dialog20TransmitterEquals(CDialog20Transmitter[] other)
+        public bool Dialog20TransmitterEquals(CD20Transmitter[] other)
         {
             bool retVal = true;
             if (_Dialog20Transmitter.Length != other.Length) { return false; }
@@ -2701,6 +2701,7 @@ namespace DmsProtocol_V1
                     retVal =_Dialog20Transmitter[i].GetLocalObject(locationid);
                     if (retVal != null) { break; }
             } }
+            if (retVal == null) { retVal = D20Slot.Select(slot => slot.GetLocalObject(locationid)).FirstOrDefault(o => o != null); }
             return retVal;
         }
         protected virtual bool SetLocalObjectToChild(CLocationID locationid, object obj)
@@ -2739,7 +2740,7 @@ namespace DmsProtocol_V1
                     /// Maps slot index to transmitter. The entries point at the array elements as
                     /// they were when InitTransmitters last ran.
                     /// </summary>
-                    private Dictionary<int, CDialog20Transmitter> _transmitters;
+                    private Dictionary<int, CD20Transmitter> _transmitters;
             /// <summary>
             /// Builds a device from a template. The ID is taken from the virtual connector index,
             /// and the slot and receiver names are reset to fixed defaults in place of the
@@ -2779,7 +2780,7 @@ namespace DmsProtocol_V1
 
             private void InitTransmitters()
             {
-                _transmitters = new Dictionary<int, CDialog20Transmitter>
+                _transmitters = new Dictionary<int, CD20Transmitter>
         {
                 { 0, Dialog20Transmitter[0] },
                 { 1, Dialog20Transmitter[1] },
@@ -2789,7 +2790,7 @@ namespace DmsProtocol_V1
             /// <summary>
             /// Only keys 0 and 1 exist. Any other index throws KeyNotFoundException.
             /// </summary>
-            public CDialog20Transmitter GetTransmitter(int transmitterIndex)
+            public CD20Transmitter GetTransmitter(int transmitterIndex)
             {
                 return _transmitters[transmitterIndex];
             }

@@ -11,7 +11,7 @@ namespace DmsProtocol_V1
     /// A wireless transmitter settings object. Its values are range-clamped on every set,
     /// addressable by property number and location path, and convertible to packet bytes and XML.
     /// </summary>
-    public class CDialog20Transmitter : IRRoomRObj, INotifyPropertyChanged
+    public class CD20Transmitter : IRRoomRObj, INotifyPropertyChanged
     {
         #region Declarations
 
@@ -57,7 +57,7 @@ namespace DmsProtocol_V1
 
         #region Constructor / Destructor
 
-        public CDialog20Transmitter( )
+        public CD20Transmitter( )
         {
             SetDefaultValues();
         }
@@ -66,12 +66,12 @@ namespace DmsProtocol_V1
         /// Runs the default constructor first, so the defaults are in place before the source's
         /// values are copied over them.
         /// </summary>
-        public CDialog20Transmitter( CDialog20Transmitter dialog20transmitter )
+        public CD20Transmitter( CD20Transmitter dialog20transmitter )
             : this()
         {
             SetValues( dialog20transmitter );
         }
-        public CDialog20Transmitter( C1Packet.SPayload payload )
+        public CD20Transmitter( C1Packet.SPayload payload )
             : this()
         {
             SetPayloadData(payload);
@@ -81,7 +81,7 @@ namespace DmsProtocol_V1
         /// Decodes a packet from the start of the byte array. Any error from SetPayloadData is
         /// ignored here, leaving the defaults in place for fields that could not be read.
         /// </summary>
-        public CDialog20Transmitter( byte[] data )
+        public CD20Transmitter( byte[] data )
             : this()
         {
             uint indexer = 0;
@@ -91,7 +91,7 @@ namespace DmsProtocol_V1
             SetPayloadData( payload );
         }
 
-        ~CDialog20Transmitter()
+        ~CD20Transmitter()
         {
         }
 
@@ -679,7 +679,7 @@ namespace DmsProtocol_V1
         /// Copies every field through the setters, so the values are clamped and notifications
         /// fire. The LocationID is copied into a new instance rather than shared with the source.
         /// </summary>
-        public void SetValues(CDialog20Transmitter dialog20transmitter)
+        public void SetValues(CD20Transmitter dialog20transmitter)
         {
             // Unlike a copy loaded with isCopy, this also takes the source's ID.
             ID = dialog20transmitter.ID;
@@ -704,20 +704,20 @@ namespace DmsProtocol_V1
         /// </summary>
         public override bool Equals(object other)
         {
-            return ((other is CDialog20Transmitter) &&
-                    (this._Dialog20Transmitter.ID == ((CDialog20Transmitter)other)._Dialog20Transmitter.ID) &&
-                    (this._Dialog20Transmitter.PowerSwitchMode == ((CDialog20Transmitter)other)._Dialog20Transmitter.PowerSwitchMode) &&
-                    (this._Dialog20Transmitter.LowCut == ((CDialog20Transmitter)other)._Dialog20Transmitter.LowCut) &&
-                    (this._Dialog20Transmitter.RFStandbyMode == ((CDialog20Transmitter)other)._Dialog20Transmitter.RFStandbyMode) &&
-                    (this._Dialog20Transmitter.MuteMode == ((CDialog20Transmitter)other)._Dialog20Transmitter.MuteMode) &&
-                    (this._Dialog20Transmitter.TransmitRFPower == ((CDialog20Transmitter)other)._Dialog20Transmitter.TransmitRFPower) &&
-                    (this._Dialog20Transmitter.TransmitterType == ((CDialog20Transmitter)other)._Dialog20Transmitter.TransmitterType) &&
-                    (this._Dialog20Transmitter.HandheldTXControlsLock == ((CDialog20Transmitter)other)._Dialog20Transmitter.HandheldTXControlsLock) &&
-                    (this._Dialog20Transmitter.BodyPackTXControlsLock == ((CDialog20Transmitter)other)._Dialog20Transmitter.BodyPackTXControlsLock) &&
-                    (this._Dialog20Transmitter.PodiumButtonMode == ((CDialog20Transmitter)other)._Dialog20Transmitter.PodiumButtonMode) &&
-                    (this._Dialog20Transmitter.BoundaryButtonMode == ((CDialog20Transmitter)other)._Dialog20Transmitter.BoundaryButtonMode) &&
-                    (this._Dialog20Transmitter.LEDMode == ((CDialog20Transmitter)other)._Dialog20Transmitter.LEDMode) &&
-                    this._LocationID.Equals( ((CDialog20Transmitter)other)._LocationID ));
+            return ((other is CD20Transmitter) &&
+                    (this._Dialog20Transmitter.ID == ((CD20Transmitter)other)._Dialog20Transmitter.ID) &&
+                    (this._Dialog20Transmitter.PowerSwitchMode == ((CD20Transmitter)other)._Dialog20Transmitter.PowerSwitchMode) &&
+                    (this._Dialog20Transmitter.LowCut == ((CD20Transmitter)other)._Dialog20Transmitter.LowCut) &&
+                    (this._Dialog20Transmitter.RFStandbyMode == ((CD20Transmitter)other)._Dialog20Transmitter.RFStandbyMode) &&
+                    (this._Dialog20Transmitter.MuteMode == ((CD20Transmitter)other)._Dialog20Transmitter.MuteMode) &&
+                    (this._Dialog20Transmitter.TransmitRFPower == ((CD20Transmitter)other)._Dialog20Transmitter.TransmitRFPower) &&
+                    (this._Dialog20Transmitter.TransmitterType == ((CD20Transmitter)other)._Dialog20Transmitter.TransmitterType) &&
+                    (this._Dialog20Transmitter.HandheldTXControlsLock == ((CD20Transmitter)other)._Dialog20Transmitter.HandheldTXControlsLock) &&
+                    (this._Dialog20Transmitter.BodyPackTXControlsLock == ((CD20Transmitter)other)._Dialog20Transmitter.BodyPackTXControlsLock) &&
+                    (this._Dialog20Transmitter.PodiumButtonMode == ((CD20Transmitter)other)._Dialog20Transmitter.PodiumButtonMode) &&
+                    (this._Dialog20Transmitter.BoundaryButtonMode == ((CD20Transmitter)other)._Dialog20Transmitter.BoundaryButtonMode) &&
+                    (this._Dialog20Transmitter.LEDMode == ((CD20Transmitter)other)._Dialog20Transmitter.LEDMode) &&
+                    this._LocationID.Equals( ((CD20Transmitter)other)._LocationID ));
         }
 
         /// <summary>
@@ -980,7 +980,7 @@ namespace DmsProtocol_V1
 
         /// <summary>
         /// Same prefix rule as GetLocalObject. On an exact match, the values are copied from obj
-        /// only when it is a CDialog20Transmitter; any other type returns false. SetValues replaces
+        /// only when it is a CD20Transmitter; any other type returns false. SetValues replaces
         /// LocationID with a copy of the source's.
         /// </summary>
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
@@ -1008,9 +1008,9 @@ namespace DmsProtocol_V1
                     {
                         bGood = SetLocalObjectToChild(locationid, obj);
                     }
-                    else if (obj is CDialog20Transmitter)
+                    else if (obj is CD20Transmitter)
                     {
-                        CDialog20Transmitter test = (CDialog20Transmitter)obj;
+                        CD20Transmitter test = (CD20Transmitter)obj;
                         SetValues(test);
                         bGood = true;
                     }
@@ -1034,7 +1034,7 @@ namespace DmsProtocol_V1
 
             if (localobj != null)
             {
-                CDialog20Transmitter test = localobj as CDialog20Transmitter;
+                CD20Transmitter test = localobj as CD20Transmitter;
                 if (test != null)
                 {
                     switch (propertyid)
@@ -1102,7 +1102,7 @@ namespace DmsProtocol_V1
 
             if (localobj != null)
             {
-                CDialog20Transmitter test = localobj as CDialog20Transmitter;
+                CD20Transmitter test = localobj as CD20Transmitter;
                 if ( test != null )
                 {
                     switch (propertyid)

@@ -7,7 +7,7 @@ using System.Xml.Linq;
 
 namespace DmsProtocol_V1
 {
-    public class CGatingGroup: IRRoomRObj, INotifyPropertyChanged
+    public partial class CGatingGroup: IRRoomRObj, INotifyPropertyChanged
     {
         #region Constructor/Destructor
         /// <summary>
@@ -314,6 +314,7 @@ namespace DmsProtocol_V1
             Index = gatinggroup.Index;
             // A new copy is made so the two objects never share one location instance.
             LocationID = new CLocationID(gatinggroup.LocationID);
+            GatingGroupProps = new CGatingGroupProps(gatinggroup.GatingGroupProps);
         }
 
         /// <summary>
@@ -666,6 +667,9 @@ namespace DmsProtocol_V1
                         case 66219: //Index
                             retVal = Index;
                             break;
+                        default: // the gating settings
+                            retVal = GatingGroupProps.GetValue(GatingGroupProps.LocationID, propertyid);
+                            break;
                     }
                 }
                 else //Pass this to the object pointed to by locationid
@@ -713,6 +717,9 @@ namespace DmsProtocol_V1
                             break;
                         case 66219: //Index
                             Index = System.Convert.ToByte(value);
+                            break;
+                        default: // the gating settings
+                            GatingGroupProps.SetValue(GatingGroupProps.LocationID, propertyid, value);
                             break;
                     }
                     result = true;

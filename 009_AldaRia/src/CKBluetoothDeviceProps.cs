@@ -4,7 +4,7 @@ namespace DmsProtocol_V1
     /// Device properties of the Bluetooth part of a Kanab unit: its two receive channels and its
     /// transmit channel.
     /// </summary>
-    public class CKBluetoothDeviceProps : CBaseDeviceProps
+    public class CKBluetoothDeviceProps : CPlinkDeviceProps
     {
         private CKBluetoothReceive[] _KBluetoothReceive = { new CKBluetoothReceive { ID = 0 }, new CKBluetoothReceive { ID = 1 } };
         private CKBluetoothTransmit _KBluetoothTransmit = new CKBluetoothTransmit();
@@ -20,6 +20,8 @@ namespace DmsProtocol_V1
         }
 
         public override Constants.EDataType DataType { get { return Constants.EDataType.BluetoothHid; } }
+
+        public override PlinkDeviceInfo.PlinkProductID PLinkProductID { get { return PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander; } }
 
         public CKBluetoothReceive[] KBluetoothReceive
         {

@@ -22,5 +22,14 @@ namespace DmsProtocol_V1
         public CKUSBExpanderDeviceProps KUSBExpanderDeviceProps { get; set; } = new CKUSBExpanderDeviceProps();
 
         public CCTKBeamForm2DeviceProps CTKBeamForm2DeviceProps { get; set; } = new CCTKBeamForm2DeviceProps();
+
+        /// <summary>Gives a part of the unit (device props or channel) its address below the unit's device properties.</summary>
+        public void SetLocationID(ref object obj)
+        {
+            if (obj is CBaseObject part)
+            {
+                part.SetLocationNodes(KanabDeviceProps.LocationID.IDNode, true);
+            }
+        }
     }
 }

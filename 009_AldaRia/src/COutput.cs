@@ -17,7 +17,7 @@ namespace DmsProtocol_V1
 {
     [DisplayName("Output")]
     [RmrTypeMap(typeof(COutput))]
-    public class COutput : IRRoomRObj, IRChannel, IROutput, IWPropertyChannel
+    public partial class COutput : IRRoomRObj, IRChannel, IROutput, IWPropertyChannel
     {
         #region Private Structures
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]

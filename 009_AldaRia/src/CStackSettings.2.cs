@@ -19,6 +19,7 @@ namespace DmsProtocol_V1
         private CDotOneX _DotOneX = new CDotOneX();
         private CSNMPSettings _SNMPSettings = new CSNMPSettings();
         private CSMTP _SMTP = new CSMTP();
+        private CVoipSettings _VoipSettings = new CVoipSettings();
         private CTimedEvent[] _TimedEvents = new CTimedEvent[0];
         private CGatingGroup[] _GatingGroups = new CGatingGroup[0];
 
@@ -100,6 +101,13 @@ namespace DmsProtocol_V1
         {
             get { return _SMTP; }
             set { _SMTP = value ?? new CSMTP(); OnChanged("SMTP"); }
+        }
+
+        /// <summary>The VoIP (SIP stack) settings shared by the stack's devices.</summary>
+        public CVoipSettings VoipSettings
+        {
+            get { return _VoipSettings; }
+            set { _VoipSettings = value ?? new CVoipSettings(); OnChanged("VoipSettings"); }
         }
 
         public CTimedEvent[] TimedEvents

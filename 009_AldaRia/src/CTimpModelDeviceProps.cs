@@ -114,7 +114,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// The properties of a Timp128T device: a CP2 device with its microphones and outputs, and a telco interface.
     /// </summary>
-    public class CTimp128TDeviceProps : CCP2DeviceProps
+    public class CTimp128TDeviceProps : CCP2DeviceProps, IHaveTelcoProps
     {
         private CMicrophone[] _Microphones = new CMicrophone[0];
         private COutput[] _Outputs = new COutput[0];
@@ -144,7 +144,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// The properties of a Timp128TD device: a CP2 device with its microphones and outputs, and a telco interface and Dante.
     /// </summary>
-    public class CTimp128TDDeviceProps : CCP2DeviceProps
+    public class CTimp128TDDeviceProps : CCP2DeviceProps, IHaveTelcoProps
     {
         private CMicrophone[] _Microphones = new CMicrophone[0];
         private COutput[] _Outputs = new COutput[0];
@@ -236,7 +236,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// The properties of a Timp128VT device: a CP2 device with its microphones and outputs, and a telco interface and VoIP.
     /// </summary>
-    public class CTimp128VTDeviceProps : CCP2DeviceProps
+    public class CTimp128VTDeviceProps : CCP2DeviceProps, IHaveTelcoProps
     {
         private CMicrophone[] _Microphones = new CMicrophone[0];
         private COutput[] _Outputs = new COutput[0];
@@ -271,7 +271,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// The properties of a Timp128VTD device: a CP2 device with its microphones and outputs, and a telco interface, VoIP and Dante.
     /// </summary>
-    public class CTimp128VTDDeviceProps : CCP2DeviceProps
+    public class CTimp128VTDDeviceProps : CCP2DeviceProps, IHaveTelcoProps
     {
         private CMicrophone[] _Microphones = new CMicrophone[0];
         private COutput[] _Outputs = new COutput[0];
@@ -307,7 +307,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// The properties of a Timp48T device: a CP2 device with its microphones, outputs and speaker outputs, and a telco interface.
     /// </summary>
-    public class CTimp48TDeviceProps : CCP2DeviceProps
+    public class CTimp48TDeviceProps : CCP2DeviceProps, IHaveTelcoProps
     {
         private CMicrophone[] _Microphones = new CMicrophone[0];
         private COutput[] _Outputs = new COutput[0];
@@ -379,7 +379,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// The properties of a Timp48VT device: a CP2 device with its microphones, outputs and speaker outputs, and a telco interface and VoIP.
     /// </summary>
-    public class CTimp48VTDeviceProps : CCP2DeviceProps
+    public class CTimp48VTDeviceProps : CCP2DeviceProps, IHaveTelcoProps
     {
         private CMicrophone[] _Microphones = new CMicrophone[0];
         private COutput[] _Outputs = new COutput[0];
@@ -421,7 +421,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// The properties of a Timp48VTD device: a CP2 device with its microphones, outputs and speaker outputs, and a telco interface, VoIP and Dante.
     /// </summary>
-    public class CTimp48VTDDeviceProps : CCP2DeviceProps
+    public class CTimp48VTDDeviceProps : CCP2DeviceProps, IHaveTelcoProps
     {
         private CMicrophone[] _Microphones = new CMicrophone[0];
         private COutput[] _Outputs = new COutput[0];

@@ -180,6 +180,9 @@ namespace DmsProtocol_V1
                 }
             }
         }
+        /// <summary>The VLAN number, as callers name it (VoipVlanId).</summary>
+        public UInt32 VLanID { get { return VoipVlanId; } set { VoipVlanId = value; } }
+
         public UInt32 VoipVlanId
         {
             get { return _VoipVlan.VoipVlanId; }

@@ -57,5 +57,27 @@ namespace DmsProtocol_V1
                 default: return (EAllocateResource)(-1);
             }
         }
+
+        /// <summary>
+        /// The default name of a P-Link sub-device of this data type: the type name of its P-Link
+        /// product; empty for a type that is no P-Link product.
+        /// </summary>
+        public static string DataTypeToPLinkDefaultName(this Constants.EDataType dataType)
+        {
+            switch (dataType)
+            {
+                case Constants.EDataType.PPLINKBMA2:
+                case Constants.EDataType.PKBMA2: return PlinkDeviceInfo.GetDeviceTypeName(PlinkDeviceInfo.PlinkProductID.BeamformingMic2);
+                case Constants.EDataType.PPLINKD20: return PlinkDeviceInfo.GetDeviceTypeName(PlinkDeviceInfo.PlinkProductID.Dialog20);
+                case Constants.EDataType.PPLINKGPIOEXP: return PlinkDeviceInfo.GetDeviceTypeName(PlinkDeviceInfo.PlinkProductID.CP2_GPIO_Expander);
+                case Constants.EDataType.PPLINKUSBEXP:
+                case Constants.EDataType.PKUSBEXT: return PlinkDeviceInfo.GetDeviceTypeName(PlinkDeviceInfo.PlinkProductID.CP2_USB_Expander);
+                case Constants.EDataType.PPLINKBMACT: return PlinkDeviceInfo.GetDeviceTypeName(PlinkDeviceInfo.PlinkProductID.CTBeamformingMic);
+                case Constants.EDataType.PPLINKBLUETOOTH:
+                case Constants.EDataType.PKBLUETOOTH: return PlinkDeviceInfo.GetDeviceTypeName(PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander);
+                case Constants.EDataType.PPLINKBMA360: return PlinkDeviceInfo.GetDeviceTypeName(PlinkDeviceInfo.PlinkProductID.CT2BeamformingMic);
+                default: return string.Empty;
+            }
+        }
     }
 }

@@ -14,6 +14,7 @@ namespace DmsProtocol_V1
         uint CP2DeviceType { get; }
         void ExtInitializer();
         int FWPLinkOrder { get; set; }
+        byte PLinkOrder { get; }
         CLocationID LocationID { get; }
         string Name { get; }
         string SerialNumber { get; }
