@@ -340,6 +340,11 @@ namespace DmsProtocol_V1
                 {
                     return retVal;
                 }
+                retVal = VoipSettings.ToXml(ref currNode, "VoipSettings");
+                if (!retVal)
+                {
+                    return retVal;
+                }
                 foreach (XElement node in this._UnknownNodes)
                 {
                     currNode.Add(node);
@@ -386,6 +391,13 @@ namespace DmsProtocol_V1
                     case "LocationID_LocationID":
                     case "LocationID":
                         retVal = LocationID.FromXml(node, "", false);
+                        if (!retVal)
+                        {
+                            return retVal;
+                        }
+                        break;
+                    case "VoipSettings_VoipBase":
+                        retVal = VoipSettings.FromXml(node, "", isCopy, sendNotifications);
                         if (!retVal)
                         {
                             return retVal;

@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.Reflection;
+using System.Xml.Linq;
 
 namespace DmsProtocol_V1
 {
@@ -255,6 +257,53 @@ namespace DmsProtocol_V1
         {
             PropertyInfo property = GetLocalObject(locationid) == this ? AddedPropertyByID(propertyid) : null;
             return property == null ? base.GetValue(locationid, propertyid) : property.GetValue(this);
+        }
+
+        /// <summary>Writes the CVoipBase element with the added values as attributes and the certificates as children.</summary>
+        public override bool ToXml(ref XElement rootNode, string name = "", uint index = 0)
+        {
+            XElement holder = new XElement("Holder");
+            bool result = base.ToXml(ref holder, name, index);
+            XElement node = holder.Elements().FirstOrDefault();
+            if (!result || node == null)
+            {
+                return false;
+            }
+            foreach (PropertyInfo property in AddedProperties())
+            {
+                node.SetAttributeValue(property.Name, Convert.ToString(property.GetValue(this), CultureInfo.InvariantCulture));
+            }
+            for (int i = 0; i < Certificates.Length && result; i++)
+            {
+                result = Certificates[i].ToXml(ref node, "Certificates", (uint)i);
+            }
+            rootNode.Add(node);
+            return result;
+        }
+
+        /// <summary>Reads what ToXml writes; the added values and certificates are not kept as unknown items.</summary>
+        public override bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
+        {
+            bool result = base.FromXml(rootNode, name, isCopy, sendNotifications);
+            foreach (PropertyInfo property in AddedProperties())
+            {
+                XAttribute attribute = rootNode.Attribute(property.Name);
+                if (attribute != null)
+                {
+                    property.SetValue(this, Convert.ChangeType(attribute.Value, property.PropertyType, CultureInfo.InvariantCulture));
+                    _UnknownAttributes.RemoveAll(a => a.Name == attribute.Name);
+                }
+            }
+            foreach (XElement node in rootNode.Elements("Certificates_Certificate"))
+            {
+                int i = Convert.ToInt32(node.Attribute("XmlArrayIndex")?.Value ?? "0", CultureInfo.InvariantCulture);
+                if (i < Certificates.Length)
+                {
+                    result &= Certificates[i].FromXml(node, "", isCopy, sendNotifications);
+                }
+                _UnknownNodes.Remove(node);
+            }
+            return result;
         }
 
         /// <summary>The value properties this class adds to CVoipBase (each has a static X_PropertyID).</summary>
