@@ -5,6 +5,8 @@ namespace CommonUI.Helpers
     {
         MainWindow,
         ConfigureWindow,
+        QuickBar,
+        UserControl,
     }
     /// <summary>
     /// Flags: add options as further single bits, with 1 &lt;&lt; 1 next. Default equals None, so a

@@ -14,6 +14,21 @@ namespace CommonUI.Properties
 
         public static Settings Default => defaultInstance;
 
+        [UserScopedSetting, DefaultSettingValue("100")]
+        public double WindowTop { get => (double)this[nameof(WindowTop)]; set => this[nameof(WindowTop)] = value; }
+
+        [UserScopedSetting, DefaultSettingValue("100")]
+        public double WindowLeft { get => (double)this[nameof(WindowLeft)]; set => this[nameof(WindowLeft)] = value; }
+
+        [UserScopedSetting, DefaultSettingValue("600")]
+        public double WindowHeight { get => (double)this[nameof(WindowHeight)]; set => this[nameof(WindowHeight)] = value; }
+
+        [UserScopedSetting, DefaultSettingValue("800")]
+        public double WindowWidth { get => (double)this[nameof(WindowWidth)]; set => this[nameof(WindowWidth)] = value; }
+
+        [UserScopedSetting, DefaultSettingValue("Normal")]
+        public System.Windows.WindowState WindowState { get => (System.Windows.WindowState)this[nameof(WindowState)]; set => this[nameof(WindowState)] = value; }
+
         [UserScopedSetting, DefaultSettingValue("MediumLight")]
         public ETheme ActiveTheme { get => (ETheme)this[nameof(ActiveTheme)]; set => this[nameof(ActiveTheme)] = value; }
 

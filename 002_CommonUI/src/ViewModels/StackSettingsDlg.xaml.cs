@@ -6,10 +6,8 @@ namespace CommonUI.ViewModels
     /// <summary>
     /// The data model is set separately from the EnterView and ExitView calls.
     /// </summary>
-    public interface IStackSettingsVM : IDisposable
+    public interface IStackSettingsVM : IDisposable, CommonUI.Interfaces.IViewProvider
     {
         void SetDataModelObject(DmsProtocol_V1.IStackSettings stacksettings);
-        void EnterView();
-        void ExitView();
     }
 }
