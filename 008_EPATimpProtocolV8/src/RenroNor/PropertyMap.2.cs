@@ -103,9 +103,9 @@ namespace RenroNor
         /// settings. ArgumentException is thrown for any type not handled below. parentType only
         /// matters for channel types that exist under more than one parent.
         /// </summary>
-        private CBaseObject GetChannelFromDataType(EDataType channelType, EDataType parentType = EDataType.Invalid)
+        private object GetChannelFromDataType(EDataType channelType, EDataType parentType = EDataType.Invalid)
         {
-            CTimp128VTD settings = new CTimp128VTD();
+            CTimp128TVD settings = new CTimp128TVD();
             // The expander and accessory arrays are each given a single element so the cases below
             // can index [0] on them.
             settings.Timp128VTDDeviceProps.BluetoothDeviceProps = new CBluetoothDeviceProps[] { new CBluetoothDeviceProps() };
@@ -154,7 +154,7 @@ namespace RenroNor
                 case EDataType.eChannelMicrophone:
                     return new CMicrophone(settings.Timp128VTDDeviceProps.Microphones[0]);
                 case EDataType.eChannelHuddleLineInput:
-                    return new CHuddleLineInput(huddle.HuddleDeviceProps.HuddleLineInput);
+                    return new CHuddleLineInput(huddle.HuddleDeviceProps.HuddleLineInput[0]);
                 case EDataType.eChannelTelcoReceive:
                     return new CTelcoReceive(settings.Timp128VTDDeviceProps.TelcoProps.TelcoReceive);
                 case EDataType.eChannelTelcoTransmit:
@@ -227,7 +227,7 @@ namespace RenroNor
                 case EDataType.eChannelAuxReceive:
                     return new CAuxReceive(huddle.HuddleDeviceProps.AuxReceive[0]);
                 case EDataType.eChannelAuxTransmit:
-                    return new CAuxTransmit(huddle.HuddleDeviceProps.AuxTransmit);
+                    return new CAuxTransmit(huddle.HuddleDeviceProps.AuxTransmit[0]);
                 case EDataType.eChannelHuddleMicrophone:
                     return new CHuddleMicrophone(huddle.HuddleDeviceProps.HuddleMicrophone[0]);
                 case EDataType.eChannelHuddleCompressor:
@@ -293,9 +293,11 @@ namespace RenroNor
         {
             foreach (var row in MapRows())
             {
-                CBaseObject sample = GetChannelFromDataType(row.Item1, row.Item2);
+                // The sample types share LocationID by name, not by one base class.
+                object sample = GetChannelFromDataType(row.Item1, row.Item2);
+                var locationID = (CLocationID)sample.GetPropertyByName("LocationID").GetValue(sample);
                 var key = new Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint>(
-                    GetTypeListFromLocationID(sample.LocationID), 0u, row.Item3);
+                    GetTypeListFromLocationID(locationID), 0u, row.Item3);
                 PropMap[key] = new Tuple<uint, uint, uint>(row.Item4, row.Item5, row.Item6);
             }
         }

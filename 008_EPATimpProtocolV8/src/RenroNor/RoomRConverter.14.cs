@@ -179,9 +179,8 @@ namespace RenroNor
             }
             else
             {
-                // The cast to CChannelBase selects the LocationID of the channel base, which is
-                // the whole speaker output rather than one of its processing blocks.
-                retVal = ((CChannelBase)dcDev.SpeakerOutputs[(int)devIndex]).LocationID;
+                // The LocationID of the whole speaker output rather than one of its processing blocks.
+                retVal = dcDev.SpeakerOutputs[(int)devIndex].LocationID;
             }
             return retVal;
         }
