@@ -11,7 +11,7 @@ namespace DmsProtocol_V1
 
 
 
-    public class CHuddleDeviceProps : IRRoomRObj, INotifyPropertyChanged, IDeviceProps, IHaveCommunicationTestProps, IDisposable
+    public class CHuddleDeviceProps : IRRoomRObj, INotifyPropertyChanged, IDeviceProps, IGeneralDeviceProps, IHaveCommunicationTestProps, IDisposable
     {
         #region Structure
 
@@ -101,6 +101,9 @@ namespace DmsProtocol_V1
 
             this.SetDefaultValues();
         }
+
+        /// <summary>A Huddle device's properties are HUDDLE_DEVICE_PROPS.</summary>
+        public Constants.EDataType DataType { get { return Constants.EDataType.HUDDLE_DEVICE_PROPS; } }
 
         /// <summary>
         /// Copies the given instance and attaches the command handler. Because SetValues runs
