@@ -734,6 +734,24 @@ namespace DmsProtocol_V1
             get { return _LocationID; }
             set { _LocationID = value; }
         }
+
+        /// <summary>
+        /// The gate's live presence value as the device last reported it (CGatePresence); a
+        /// runtime value, not saved with the gate.
+        /// </summary>
+        public byte PresenceValue
+        {
+            get { return _PresenceValue; }
+            set
+            {
+                if (value != _PresenceValue)
+                {
+                    _PresenceValue = value;
+                    OnPropertyChanged("PresenceValue");
+                }
+            }
+        }
+        private byte _PresenceValue;
         #endregion
 
         #region PUBLIC FUNCTIONS
