@@ -8,7 +8,7 @@ namespace DmsProtocol_V1
     /// references, and the PLink devices attached to it (BMA2, BMA360, BMA CT and CTH, D20, USB and
     /// GPIO expanders, Bluetooth), each kind in its own list.
     /// </summary>
-    public class CCP2DeviceProps : CBaseDeviceProps, IHaveVoipProps, IDeviceNameProps
+    public class CCP2DeviceProps : CBaseDeviceProps, IHaveVoipProps, IDeviceNameProps, ISupportCamera
     {
         private CBMA2DeviceProps[] _BMA2DeviceProps = new CBMA2DeviceProps[0];
         private CBMA360DeviceProps[] _BMA360DeviceProps = new CBMA360DeviceProps[0];

@@ -16,6 +16,24 @@ namespace DmsProtocol_V1
     /// </summary>
     public class CCamera: IRRoomRObj, INotifyPropertyChanged
     {
+        /// <summary>Sets the public property of this name; false when there is none or it is read-only.</summary>
+        public bool SetObjectProperty(string name, object value)
+        {
+            System.Reflection.PropertyInfo property = GetType().GetProperty(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+            if (property == null || property.GetSetMethod() == null)
+            {
+                return false;
+            }
+            property.SetValue(this, value);
+            return true;
+        }
+
+        /// <summary>A copy of this camera.</summary>
+        public object Clone()
+        {
+            return new CCamera(this);
+        }
+
         #region Structs
             /// <summary>
             /// Raw field storage. Only the property setters clamp and validate. Equals, ToXml and

@@ -16,6 +16,18 @@ using System.Xml.Linq;
 /// </summary>
 public class CCameraPreset : IRRoomRObj, INotifyPropertyChanged
 {
+        /// <summary>Sets the public property of this name; false when there is none or it is read-only.</summary>
+        public bool SetObjectProperty(string name, object value)
+        {
+            System.Reflection.PropertyInfo property = GetType().GetProperty(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+            if (property == null || property.GetSetMethod() == null)
+            {
+                return false;
+            }
+            property.SetValue(this, value);
+            return true;
+        }
+
 	private SCameraPreset _CameraPreset;
 	private CLocationID _LocationID = new CLocationID();
 

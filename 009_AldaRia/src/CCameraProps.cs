@@ -16,6 +16,18 @@ namespace DmsProtocol_V1
     /// </summary>
     public class CCameraProps : IRRoomRObj, INotifyPropertyChanged
     {
+        /// <summary>Sets the public property of this name; false when there is none or it is read-only.</summary>
+        public bool SetObjectProperty(string name, object value)
+        {
+            System.Reflection.PropertyInfo property = GetType().GetProperty(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+            if (property == null || property.GetSetMethod() == null)
+            {
+                return false;
+            }
+            property.SetValue(this, value);
+            return true;
+        }
+
         //Structure to store property data
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack=1)]
         struct SCameraProps

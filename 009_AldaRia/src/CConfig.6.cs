@@ -250,6 +250,8 @@ namespace DmsProtocol_V1
         public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public bool SetRoomObject(CLocationID locationid, object obj) { return SetLocalObject(locationid, obj); }
+        public bool SetObject(CLocationID locationid, object obj) { return SetLocalObject(locationid, obj); }
         /// <summary>
         /// Resolves an address against this configuration's path, matched as a prefix. A shorter
         /// address returns null, an equal one returns this, and a longer one goes to

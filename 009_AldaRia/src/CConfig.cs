@@ -989,6 +989,11 @@ namespace DmsProtocol_V1
 		public CHDMIOutput[] HDMIOutputs { get; set; } = new CHDMIOutput[0];
 		public CCTKBeamFormingMicrophone[] CTKBeamformingMicrophones { get; set; } = new CCTKBeamFormingMicrophone[0];
 		public CCTKSpeakerOutput[] CTKSpeakerOutput { get; set; } = new CCTKSpeakerOutput[0];
+		/// <summary>The object ID the next orphan asset allocated to this configuration gets.</summary>
+		public uint NextOrphanID { get; set; }
+		public CBMA360DanteMicrophone[] BMA360DanteMicrophones { get; set; } = new CBMA360DanteMicrophone[0];
+		public CBMA360DanteSpeakerOutput[] BMA360DanteSpeakers { get; set; } = new CBMA360DanteSpeakerOutput[0];
+		public CBMA360DAECReference[] BMA360DAECReference { get; set; } = new CBMA360DAECReference[0];
 		public CMixerBlock[]	MixerBlock
 		{
 			get

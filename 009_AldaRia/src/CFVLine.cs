@@ -51,6 +51,10 @@ namespace DmsProtocol_V1
         private CLocationID _LeftParentRoomLocationID = new CLocationID();
         private CLocationID _RightParentRoomLocationID = new CLocationID();
 
+        /// <summary>The addresses of the objects at the line's left and right ends.</summary>
+        public CLocationID LeftLocationID { get; set; } = new CLocationID();
+        public CLocationID RightLocationID { get; set; } = new CLocationID();
+
         /// <summary>The line's index among the lines of its configuration.</summary>
         public uint ObjectIndex
         {

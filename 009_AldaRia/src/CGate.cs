@@ -12,6 +12,9 @@ namespace DmsProtocol_V1
     [RmrTypeMap(typeof(CGate))] 
     public class CGate : IRRoomRObj, INotifyPropertyChanged, IDisposable, IRBaseObj
     {
+        /// <summary>The gate's last reported presence (0 none, 1 present, 2 clipping).</summary>
+        public byte PresenceValue { get; set; }
+
         #region STRUCT
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
         private struct SGate

@@ -11,7 +11,7 @@ namespace DmsProtocol_V1
 
 
 
-    public class CHuddleDeviceProps : IRRoomRObj, INotifyPropertyChanged, IDeviceProps, IHaveCommunicationTestProps, IDisposable
+    public class CHuddleDeviceProps : IRRoomRObj, INotifyPropertyChanged, IDeviceProps, IHaveCommunicationTestProps, IDisposable, IGeneralDeviceProps
     {
         #region Structure
 
@@ -782,6 +782,8 @@ namespace DmsProtocol_V1
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
+        /// <summary>The data type of a Huddle's device properties.</summary>
+        public Constants.EDataType DataType { get { return Constants.EDataType.HUDDLE_DEVICE_PROPS; } }
         /// <summary>The Huddle's host name on the network.</summary>
         public string HostName
         {

@@ -13,7 +13,7 @@ namespace DmsProtocol_V1
     //including Signal Generator type and frequency.
     [RmrTypeMap(typeof(CSignalGenerator))]
     [DisplayName("SignalGenerator")]
-    public class CSignalGenerator : IRRoomRObj, INotifyPropertyChanged, IDisposable, IRBaseObj
+    public class CSignalGenerator : IRRoomRObj, INotifyPropertyChanged, IDisposable, IRBaseObj, IChannel
     {
         [DisplayName("Frequency")]
         public decimal Frequency

@@ -14,6 +14,9 @@ namespace DmsProtocol_V1
 	/// </summary>
 	public class CTruthConfig : IROblaLixObj, INotifyPropertyChanged
 	{
+        /// <summary>The truth configuration's own room address.</summary>
+        public CLocationID RoomLocationID { get; set; } = new CLocationID();
+
 		void ExtInitializer()
 		{
 		}

@@ -79,5 +79,27 @@ namespace DmsProtocol_V1
                 default: return string.Empty;
             }
         }
+
+        /// <summary>
+        /// The device model whose properties have this data type (the model of the same name);
+        /// Unknown for a type that is no device's properties.
+        /// </summary>
+        public static Constants.EDevice DataTypeToDeviceType(this Constants.EDataType dataType)
+        {
+            switch (dataType)
+            {
+                case Constants.EDataType.eZalviroDevice: return Constants.EDevice.Zalviro;
+                case Constants.EDataType.KANAB_DEVICE_PROPS: return Constants.EDevice.Kanab;
+                case Constants.EDataType.HUDDLE_DEVICE_PROPS: return Constants.EDevice.Huddle;
+            }
+            foreach (string name in System.Enum.GetNames(typeof(Constants.EDataType)))
+            {
+                if (System.Enum.Parse<Constants.EDataType>(name) == dataType && System.Enum.TryParse(name, out Constants.EDevice device))
+                {
+                    return device;
+                }
+            }
+            return Constants.EDevice.Unknown;
+        }
     }
 }

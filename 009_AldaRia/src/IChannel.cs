@@ -20,6 +20,12 @@ namespace DmsProtocol_V1
             get { return ChannelFlowView.Get(this); }
             set { ChannelFlowView.Set(this, value); }
         }
+
+        /// <summary>Copies every value of another object of the same kind (CBaseObject.SetValues).</summary>
+        void SetValues(CBaseObject other)
+        {
+            (this as CBaseObject)?.SetValues(other);
+        }
     }
 
     /// <summary>The flow-view dimensions of the channels whose class keeps none itself.</summary>

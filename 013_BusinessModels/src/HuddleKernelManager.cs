@@ -264,7 +264,7 @@ namespace BusinessModels
             // CREATE Line Input Channel
             selectY = selectY + 50;
 
-            var huddleLineInput = huddleProp.HuddleLineInput;
+            var huddleLineInput = huddleProp.HuddleLineInput[0];
 
             allAssetCmd = new CAllocateAssetCmd()
             {
@@ -515,7 +515,7 @@ namespace BusinessModels
             // CREATE AUX TRANSMIT Channel
             gainY = gainY + 50;
 
-            var auxTransmit = huddleProp.AuxTransmit;
+            var auxTransmit = huddleProp.AuxTransmit[0];
 
             allAssetCmd = new CAllocateAssetCmd()
             {
@@ -1009,9 +1009,9 @@ namespace BusinessModels
                 case EDataType.AVN_AUD_OUT_TYPEH:
 
                 case EDataType.VIRTUAL_RM_LINEIN:
-                    return (byte)EDataType.XPT_AV;
+                    return unchecked((byte)EDataType.XPT_AV);
                 default:
-                    return (byte)EDataType.XPT_DATA;
+                    return unchecked((byte)EDataType.XPT_DATA);
             }
         }
 

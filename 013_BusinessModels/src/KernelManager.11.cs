@@ -250,7 +250,7 @@ namespace BusinessModels
 			var hasDeviceAssetRLID = c.AssetLocationID.IDNode.Length > 0;
 			CLocationID AssetRLID = new CLocationID();
 			// Find the Asset!
-			CBaseObject asset;
+			object asset;
 			// An orphan is created new from the command's type rather than looked up. It is given
 			// a fresh ID from the configuration below.
 			if(c.IsOrphan)
@@ -300,7 +300,7 @@ namespace BusinessModels
 				CConfig configuration = _CurrentProject.Kernel.GetRoomObject(c.RoomLocationID) as CConfig;
 				if (configuration != null)
 				{
-					CBaseObject assetRoomObject;
+					object assetRoomObject;
 					if (c.IsOrphan)
 					{
 						var orphanID = new CIDNode()
@@ -525,7 +525,7 @@ namespace BusinessModels
 
 			if (IsProjectOpen)
 			{
-				CBaseObject dataObj = null;
+				object dataObj = null;
 
 				switch ((EDataType)c.Type)
 				{

@@ -129,7 +129,7 @@ namespace BusinessModels
                                 {
                                     foreach (CGatePresence gatePresence in cmd.GatePresence)
                                     {
-                                        CBaseObject baseObject = null;
+                                        object baseObject = null;
 
                                         // The room location ID takes precedence whenever it has
                                         // any nodes. The plain location ID is used only when the
@@ -552,7 +552,7 @@ namespace BusinessModels
         private EErrorCode HandleDeallocateAssetCmd(CDeallocateAssetCmd c)
         {
             EErrorCode result = EErrorCode.NoError;
-            CBaseObject resultObject = null;
+            object resultObject = null;
 
             if (IsProjectOpen)
             {

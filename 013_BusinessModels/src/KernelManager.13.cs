@@ -482,7 +482,7 @@ public abstract partial class KernelManager : IDisposable
 
         if (IsProjectOpen)
         {
-            DmsProtocol_V1.CBaseObject parentStack = null;
+            object parentStack = null;
 
             foreach (DmsProtocol_V1.CPhysicalRoom dpy in _CurrentProject.Kernel.PhysicalRooms)
             {
@@ -528,7 +528,7 @@ public abstract partial class KernelManager : IDisposable
                     DmsProtocol_V1.CAllocateAssetCmd alloc = new DmsProtocol_V1.CAllocateAssetCmd
                     {
                         IsOrphan = BusinessModels.Helpers.OrphanHelper.IsOrphan(parentStack),
-                        Type = (uint)parentStack.DataType,
+                        Type = (uint)((dynamic)parentStack).DataType,
                         AssetLocationID = chanLoc,
                         AssetStackLocationID = gateStackLoc,
                         RoomLocationID = c.NewRoomLocationID

@@ -693,7 +693,7 @@ namespace BusinessModels
 								{
 									if (config.IsActive)
 									{
-										CBaseObject baseObject = config.GetRoomObject(c.RoomLocationID);
+										CBaseObject baseObject = config.GetRoomObject(c.RoomLocationID) as CBaseObject;
 										if (baseObject != null)
 										{
 											object oldObjectValue = baseObject.GetObjectProperty(c.PropertyName);
@@ -732,7 +732,7 @@ namespace BusinessModels
 				}
 				else if (c.LocationID.IDNode.Length > 0)
 				{
-					CBaseObject baseObject = _CurrentProject.Kernel.GetObject(c.LocationID);
+					CBaseObject baseObject = _CurrentProject.Kernel.GetObject(c.LocationID) as CBaseObject;
 					if (baseObject != null)
 					{
 						object oldObjectProperty = baseObject.GetObjectProperty(c.PropertyName);
@@ -755,7 +755,7 @@ namespace BusinessModels
 			// object never reaches it.
 			if (errCode == EErrorCode.ObjNotFoundInKernel)
 			{
-				CBaseObject baseObject = _CurrentProject.Kernel.GetStackObject(c.StackLocationID);
+				CBaseObject baseObject = _CurrentProject.Kernel.GetStackObject(c.StackLocationID) as CBaseObject;
 				if (baseObject != null)
 				{
 					object oldObjectProperty = baseObject.GetObjectProperty(c.PropertyName);
@@ -768,7 +768,7 @@ namespace BusinessModels
 				else
 				{
 					//We do this in case we are dealing with a device that is not in the Kernel (MP for example).
-					baseObject = GetFirstPhysicalRoom().GetRoomObject(c.RoomLocationID);
+					baseObject = GetFirstPhysicalRoom().GetRoomObject(c.RoomLocationID) as CBaseObject;
 					if (baseObject != null)
 					{
 						object oldObjectProperty = baseObject.GetObjectProperty(c.PropertyName);

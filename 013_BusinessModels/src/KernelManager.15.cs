@@ -162,7 +162,7 @@ namespace BusinessModels
             if (macro != null)
             {
                 macro.Commands = c.Commands;
-                macro.SetRoomLocationNodes(macro.RoomLocationID.IDNode, false, false);
+                macro.SetRoomLocationNodes(macro.RoomLocationID.IDNode, false);
                 name = macro.Name;
             }
             else

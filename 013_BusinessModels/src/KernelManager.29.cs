@@ -128,11 +128,11 @@ namespace BusinessModels
                     properties.Timp128VDDeviceProps = Append(properties.Timp128VDDeviceProps, (CTimp128VDDeviceProps)props);
                     break;
                 case EDataType.DT_TIMP_128VT_DEVICE:
-                    props = NewDevice(new CTimp128VT(), d => d.Timp128VTDeviceProps, name);
+                    props = NewDevice(new CTimp128TV(), d => d.Timp128VTDeviceProps, name);
                     properties.Timp128VTDeviceProps = Append(properties.Timp128VTDeviceProps, (CTimp128VTDeviceProps)props);
                     break;
                 case EDataType.DT_TIMP_128VTD_DEVICE:
-                    props = NewDevice(new CTimp128VTD(), d => d.Timp128VTDDeviceProps, name);
+                    props = NewDevice(new CTimp128TVD(), d => d.Timp128VTDDeviceProps, name);
                     properties.Timp128VTDDeviceProps = Append(properties.Timp128VTDDeviceProps, (CTimp128VTDDeviceProps)props);
                     break;
                 case EDataType.DT_TIMP_128SR_DEVICE:
@@ -152,11 +152,11 @@ namespace BusinessModels
                     properties.Timp48VDeviceProps = Append(properties.Timp48VDeviceProps, (CTimp48VDeviceProps)props);
                     break;
                 case EDataType.DT_TIMP_48VT_DEVICE:
-                    props = NewDevice(new CTimp48VT(), d => d.Timp48VTDeviceProps, name);
+                    props = NewDevice(new CTimp48TV(), d => d.Timp48VTDeviceProps, name);
                     properties.Timp48VTDeviceProps = Append(properties.Timp48VTDeviceProps, (CTimp48VTDeviceProps)props);
                     break;
                 case EDataType.DT_TIMP_48VTD_DEVICE:
-                    props = NewDevice(new CTimp48VTD(), d => d.Timp48VTDDeviceProps, name);
+                    props = NewDevice(new CTimp48TVD(), d => d.Timp48VTDDeviceProps, name);
                     properties.Timp48VTDDeviceProps = Append(properties.Timp48VTDDeviceProps, (CTimp48VTDDeviceProps)props);
                     break;
                 case EDataType.ZALVIRO_DEVICE_PROPS:
@@ -194,7 +194,8 @@ namespace BusinessModels
             {
                 general.Name = name;
             }
-            device.SetLocationID(ref props);
+            // the device models share no interface that holds SetLocationID
+            ((dynamic)device).SetLocationID(ref props);
             return props;
         }
 

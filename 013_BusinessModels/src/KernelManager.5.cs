@@ -272,7 +272,7 @@ namespace BusinessModels
             var channel = _CurrentProject.Kernel.DeviceProperties.GetObject(channelLocationID);
             // Zero is returned for an unknown location, which callers cannot tell apart from a
             // real index of zero.
-            return channel is not null ? channel.ObjectIndex : 0;
+            return channel is not null ? (uint)((dynamic)channel).ObjectIndex : 0;
         }
 
         public uint GetGatingGroupConnectorIndex(CLocationID gatingGroupLocationID)
@@ -280,13 +280,13 @@ namespace BusinessModels
             // Gating groups and cameras are looked up in the stack settings, while channels are
             // looked up in the device properties.
             var gatingGroup = _CurrentProject.Kernel.StackSettings.GetObject(gatingGroupLocationID);
-            return gatingGroup is not null ? gatingGroup.ObjectIndex : 0;
+            return gatingGroup is not null ? (uint)((dynamic)gatingGroup).ObjectIndex : 0;
         }
 
         public uint GetCameraConnectorIndex(CLocationID cameraLocationID)
         {
             var camera = _CurrentProject.Kernel.StackSettings.GetObject(cameraLocationID);
-            return camera is not null ? camera.ObjectIndex : 0;
+            return camera is not null ? (uint)((dynamic)camera).ObjectIndex : 0;
         }
 
         /// <summary>
@@ -394,7 +394,7 @@ namespace BusinessModels
                         connectorCount++;
                     }
 
-                    if (DevPropsHelper.GetCP2PlinkDeviceProps(cp2Device).Where(x => x.DataType == DmsProtocol_V1.Constants.EDataType.AnalogIO).Any())
+                    if (DevPropsHelper.GetCP2PlinkDeviceProps(cp2Device).Where(x => (x as CBaseDeviceProps)?.DataType == DmsProtocol_V1.Constants.EDataType.AnalogIO).Any())
                     {
                         connectorCount++;
                     }

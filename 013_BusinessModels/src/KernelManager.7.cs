@@ -262,7 +262,7 @@ namespace BusinessModels
 
                 case Constants.EDevice.Timp128VT:
 
-                    CTimp128VT cmdTimp128VT = new CTimp128VT();
+                    CTimp128TV cmdTimp128VT = new CTimp128TV();
 
                     cmdTimp128VT.Timp128VTDeviceProps.SetValues((CCP2DeviceProps)prop);
                     // get the ID
@@ -283,7 +283,7 @@ namespace BusinessModels
                     break;
                 case Constants.EDevice.Timp128VTD:
 
-                    CTimp128VTD cmdTimp128VTD = new CTimp128VTD();
+                    CTimp128TVD cmdTimp128VTD = new CTimp128TVD();
 
                     cmdTimp128VTD.Timp128VTDDeviceProps.SetValues((CCP2DeviceProps)prop);
                     // get the ID
@@ -348,7 +348,7 @@ namespace BusinessModels
                     break;
                 case Constants.EDevice.Timp48VT:
 
-                    CTimp48VT cmdTimp48VT = new CTimp48VT();
+                    CTimp48TV cmdTimp48VT = new CTimp48TV();
 
                     cmdTimp48VT.Timp48VTDeviceProps.SetValues((CCP2DeviceProps)prop);
                     // get the ID
@@ -370,7 +370,7 @@ namespace BusinessModels
 
                 case Constants.EDevice.Timp48VTD:
 
-                    CTimp48VTD cmdTimp48VTD = new CTimp48VTD();
+                    CTimp48TVD cmdTimp48VTD = new CTimp48TVD();
 
                     cmdTimp48VTD.Timp48VTDDeviceProps.SetValues((CCP2DeviceProps)prop);
                     // get the ID

@@ -616,9 +616,9 @@ namespace BusinessModels
         /// their group represents them. In/out types, macros, and items with no position or a
         /// position off the canvas are also left out.
         /// </summary>
-        public List<CBaseObject> GetAllocatedInputChannelsLocation()
+        public List<object> GetAllocatedInputChannelsLocation()
         {
-            var ret = new List<CBaseObject>();
+            var ret = new List<object>();
             var allocatedChannels = GetAllAllocatedChannelInActiveConfig();
             var allocatedGroups = GetAllocatedGroups();
             foreach (var channel in allocatedChannels)
@@ -628,7 +628,7 @@ namespace BusinessModels
                 {
                     if (IsChannelLocationValid(channel.FVDimensions[0]))
                     {
-                        ret.Add(channel as CBaseObject);
+                        ret.Add(channel);
                     }
                 }
             }
@@ -652,9 +652,9 @@ namespace BusinessModels
         /// This mirrors GetAllocatedInputChannelsLocation, but for channels where CanActAsInput is
         /// false.
         /// </summary>
-        public List<CBaseObject> GetAllocatedOutputChannelsLocation()
+        public List<object> GetAllocatedOutputChannelsLocation()
         {
-            var ret = new List<CBaseObject>();
+            var ret = new List<object>();
             var allocatedChannels = GetAllAllocatedChannelInActiveConfig();
             var allocatedGroups = GetAllocatedGroups();
             foreach (var channel in allocatedChannels)
@@ -664,7 +664,7 @@ namespace BusinessModels
                 {
                     if (IsChannelLocationValid(channel.FVDimensions[0]))
                     {
-                        ret.Add(channel as CBaseObject);
+                        ret.Add(channel);
                     }
                 }
             }
@@ -688,7 +688,7 @@ namespace BusinessModels
         /// These objects are not placement slots, but new items must still avoid overlapping them.
         /// They are the in/out types, macro groups and every mixer block.
         /// </summary>
-        public IEnumerable<CBaseObject> GetObjectIgnoreOnAutoPlacement()
+        public IEnumerable<object> GetObjectIgnoreOnAutoPlacement()
         {
             var allocatedGroups = GetAllocatedGroups();
             var allocatedMixerBlocks = GetAllocatedMixerBlocks();
@@ -697,7 +697,7 @@ namespace BusinessModels
             {
                 if (IsInOutChannelType(channel.DataType))
                 {
-                    yield return channel as CBaseObject;
+                    yield return channel;
                 }
             }
 
@@ -722,7 +722,7 @@ namespace BusinessModels
         /// added to the matching list, so placing several items in a row stacks them. With no
         /// existing locations of that side, the result is (0, 0).
         /// </summary>
-        public CFVDimension[] GetBestAutoPlacement(IChannel channel, ref List<CBaseObject> inputLocations, ref List<CBaseObject> outputLocations)
+        public CFVDimension[] GetBestAutoPlacement(IChannel channel, ref List<object> inputLocations, ref List<object> outputLocations)
         {
             //Filter Macro and in/out Mxb routable
             var objectIgnoreOnAutoPlacement = GetObjectIgnoreOnAutoPlacement().ToList();
@@ -816,7 +816,7 @@ namespace BusinessModels
                     ];
                     // Because inputLocations is passed by ref, the sorted list that receives the
                     // ghost copy is returned to the caller.
-                    inputLocations.Add(item as CBaseObject);
+                    inputLocations.Add(item);
                 }
             }
             else
@@ -891,7 +891,7 @@ namespace BusinessModels
                                 Y = y
                             }
                         ];
-                    outputLocations.Add(item as CBaseObject);
+                    outputLocations.Add(item);
 
                 }
 
@@ -998,7 +998,7 @@ namespace BusinessModels
         /// shows a drawer only when it is an output. An object that is neither a group nor a
         /// channel falls through as EMacro and shows none.
         /// </summary>
-        private bool IsChannelHaveDrawerOnUI(CBaseObject obj)
+        private bool IsChannelHaveDrawerOnUI(object obj)
         {
             Constants.EDataType dataType = Constants.EDataType.EMacro;
             if (obj is CGroup group)
@@ -1051,7 +1051,7 @@ namespace BusinessModels
         /// This returns null for any other object type. A caller that reads .Y from that result
         /// throws, and so does an empty FVDimensions array.
         /// </summary>
-        private CFVDimension GetFVDimension(CBaseObject obj)
+        private CFVDimension GetFVDimension(object obj)
         {
             if (obj is CGroup group)
             {

@@ -164,8 +164,10 @@ namespace BusinessModels.Helpers
                 foreach (var AuxReceive in deviceProps.AuxReceive)
                     yield return AuxReceive;
 
-                yield return deviceProps.AuxTransmit;
-                yield return deviceProps.HuddleLineInput;
+                foreach (var AuxTransmit in deviceProps.AuxTransmit)
+                    yield return AuxTransmit;
+                foreach (var HuddleLineInput in deviceProps.HuddleLineInput)
+                    yield return HuddleLineInput;
 
                 foreach (var HuddleMicrophone in deviceProps.HuddleMicrophone)
                     yield return HuddleMicrophone;

@@ -34,7 +34,7 @@ namespace BusinessModels.Helpers
             };
 
             // The connector takes its room location nodes from the mixer block's room.
-            mixerBlockConnector.SetRoomLocationNodes(mxb.RoomLocationID.IDNode, true, false);
+            mixerBlockConnector.SetRoomLocationNodes(mxb.RoomLocationID.IDNode, true);
 
             return mixerBlockConnector;
             

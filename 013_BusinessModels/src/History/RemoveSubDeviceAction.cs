@@ -1,4 +1,5 @@
 using System;
+using DmsProtocol_V1;
 using System.Collections.Generic;
 using System.Linq;
 using BusinessModels.Helpers;
