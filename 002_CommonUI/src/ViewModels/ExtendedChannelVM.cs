@@ -48,7 +48,7 @@ namespace CommonUI.ViewModels
         /// <summary>
         /// Sets the models data source.
         /// </summary>
-        public void SetDataModelObjects(ConfigModel configModel, List<IChannel> dataModels, IChannel selectedChannel, EUseContext useContext, bool isAutoSync, EChannelType groupType, string groupName = "")
+        public void SetDataModelObjects(ConfigModel configModel, List<IChannel> dataModels, IChannel selectedChannel, EUseContext useContext, bool isAutoSync = false, EChannelType groupType = EChannelType.StandAlone, string groupName = "")
         {
             //  Call model set data model method. 
             Model.SetDataModelObjects(configModel, dataModels, selectedChannel, useContext, isAutoSync, groupType, groupName);
