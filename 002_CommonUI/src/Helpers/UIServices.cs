@@ -54,6 +54,42 @@ namespace CommonUI.Helpers
             return Application.Current?.Windows.OfType<Window>().FirstOrDefault(w => w.GetType() == windowType);
         }
 
+        /// <summary>The window on top: the active window of the application, else its main window.</summary>
+        public static Window GetTopeMostWindow()
+        {
+            return Application.Current?.Windows.OfType<Window>().FirstOrDefault(w => w.IsActive) ?? Application.Current?.MainWindow;
+        }
+
+        /// <summary>The dialogs the owner window owns; with recursive, also the dialogs those own.</summary>
+        public static System.Collections.Generic.List<Window> GetAllChildDialogs(Window owner, bool recursive)
+        {
+            var result = new System.Collections.Generic.List<Window>();
+            if (owner == null)
+            {
+                return result;
+            }
+            foreach (Window child in owner.OwnedWindows)
+            {
+                result.Add(child);
+                if (recursive)
+                {
+                    result.AddRange(GetAllChildDialogs(child, true));
+                }
+            }
+            return result;
+        }
+
+        /// <summary>Closes the dialogs the owner window owns (with recursive, the nested ones first).</summary>
+        public static void CloseChildDialogs(Window owner, bool recursive = true)
+        {
+            var dialogs = GetAllChildDialogs(owner, recursive);
+            dialogs.Reverse();
+            foreach (var dialog in dialogs)
+            {
+                dialog.Close();
+            }
+        }
+
         /// <summary>Closed handler: disposes the closed window's view model.</summary>
         public static void AttachToWindowForDispose(object sender, System.EventArgs e)
         {
