@@ -269,10 +269,11 @@ namespace RenroNor
                 // These device-level types wrap the whole props object rather than a child
                 // channel. eChannelHuddleDeviceProps is also in SkipNode, so it never reaches a
                 // type list, but it can still be built here when requested directly.
+                // The base and CP2 props are the device's props themselves (the model's
+                // CBaseDeviceProps is abstract and neither has a copy constructor).
                 case EDataType.eChannelBaseDeviceProps:
-                    return new CBaseDeviceProps(settings.Timp128VTDDeviceProps);
                 case EDataType.eChannelCP2DeviceProps:
-                    return new CCP2DeviceProps(settings.Timp128VTDDeviceProps);
+                    return settings.Timp128VTDDeviceProps;
                 case EDataType.eChannelHuddleDeviceProps:
                     return new CHuddleDeviceProps(huddle.HuddleDeviceProps);
                 case EDataType.eChannelStackSettings:

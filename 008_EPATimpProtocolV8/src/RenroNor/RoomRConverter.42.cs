@@ -5,6 +5,7 @@ using EPATimpProtocol_V8;
 using DmsProtocol_V1;
 using DaldaVan;
 using EPADravetroProtocol_V8;
+using CVoipSettings = DmsProtocol_V1.CVoipSettings;
 
 namespace RenroNor
 {

@@ -35,7 +35,7 @@ namespace RenroNor
         private readonly Dictionary<string, List<CTIMP013USB_Exp>> _USBDevs = new();    // Saved here to keep track for TH1000
         private readonly CStackDev _StackSettings = new();                              // Saved here for the original RoomR commands.
         private readonly List<CTimedEvent> _TimedEvents = new();                        // Saved here for the original RoomR commands.
-        private readonly CVoipSettings _VoipSettings = new();                           // Saved here for the original RoomR commands.
+        private readonly EPADravetroProtocol_V8.CVoipSettings _VoipSettings = new();                           // Saved here for the original RoomR commands.
         private readonly Dictionary<string, List<CROOMCmd>> _RoomProperties = new();    // Saved here for the original RoomR commands.
         private readonly Dictionary<uint, SDivGPIOTable> _DividerGPIOAssignment = new();// Saved here for the original RoomR commands.
         private readonly Dictionary<string, SRoomDivStateTable> _RoomDividerState = new();// Saved here for the original RoomR commands.
