@@ -299,7 +299,7 @@ namespace RenroNor
             robj.Message = eobj.DISC.DISC_MSG;
             // This overwrites the line above, so Message ends up holding DISC_ST.
             robj.Message = eobj.DISC.DISC_ST;
-            robj.VTable.Port = Convert.ToUInt16(eobj.DISC.DISC_PA);
+            robj.VTable.AuthenticationPort = Convert.ToUInt16(eobj.DISC.DISC_PA);
 
             // The reply always yields exactly one device entry, filled in according to DISC_LEV.
             robj.VTable.VTableDevice = new CVTableDevice[1];

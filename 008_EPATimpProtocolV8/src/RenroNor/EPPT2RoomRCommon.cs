@@ -418,7 +418,7 @@ namespace RenroNor
             eobj.DISC.DISC_LEV = 1;
             eobj.DISC.DISC_MSG = robj.Message;
             eobj.DISC.DISC_MSGL = eobj.DISC.DISC_MSG.Length;
-            eobj.DISC.DISC_PA = robj.VTable.Port;
+            eobj.DISC.DISC_PA = robj.VTable.AuthenticationPort;
             eobj.DISC.DISC_PV = robj.VTable.VTableDevice[0].VirtualDID;
             eobj.DISC.DISC_PVL = eobj.DISC.DISC_PV.Length;
             // Pads the message on the left with zeros up to 32 characters.

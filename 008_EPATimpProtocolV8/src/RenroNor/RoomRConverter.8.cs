@@ -19,11 +19,11 @@ namespace RenroNor
                 case Constants.EDataType.None:
                     id = device.StandardMicrophones[devIndex].LocationID;
                     break;
-                case Constants.EDataType.Filter:
+                case Constants.EDataType.EDTT_Filter:
                     // Only Filter is indexed, using key.Item2 as the filter number.
                     id = device.StandardMicrophones[devIndex].Filter[key.Item2].LocationID;
                     break;
-                case Constants.EDataType.AGC:
+                case Constants.EDataType.EDTT_AGC:
                     id = device.StandardMicrophones[devIndex].AGC.LocationID;
                     break;
                 case Constants.EDataType.SignalGenerator:
