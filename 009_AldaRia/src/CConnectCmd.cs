@@ -5,7 +5,7 @@ namespace DmsProtocol_V1
     /// </summary>
     public class CConnectCmd : CCmdBase
     {
-        public CConnectionInfo Connection { get; set; }
+        public CConnectionInfo Connection { get; set; } = new CConnectionInfo();
 
         public override Constants.EPayloadType PayloadType
         {
