@@ -378,7 +378,7 @@ namespace DeviceManagers.BMA360Dante
                         break;
                     // Firmware updates and file pushes run on the thread pool. SendCommand returns
                     // right away, and the results arrive through the Progress and finish events.
-                    case EPayloadType.FirmwareUpdate:
+                    case EPayloadType.SetFirmwareBundle:
                         {
                             if (_CurrentState == EOnlineStateMachine.Connected)
                             {
@@ -442,7 +442,7 @@ namespace DeviceManagers.BMA360Dante
                             }
                         }
                         break;
-                    case EPayloadType.Box_Reset:
+                    case EPayloadType.SystemReset:
                     case EPayloadType.Box_ResetApp:
                         {
                             ret = HandleSystemDefaultCmd(command);
@@ -1668,7 +1668,7 @@ namespace DeviceManagers.BMA360Dante
                                 // rebooting. Discovery is paused while the link is torn down, so
                                 // an arrival cannot start the reconnect before the state is set to
                                 // wait for it. Otherwise a reset ends the session.
-                                if (cmd.PayloadType == EPayloadType.Box_Reset)
+                                if (cmd.PayloadType == EPayloadType.SystemReset)
                                 {
                                     if (_InFirmwareUpdate == true)
                                     {

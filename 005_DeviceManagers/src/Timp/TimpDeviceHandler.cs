@@ -1706,7 +1706,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             Array.Copy(leftOverData, data, leftOverData.Length);
             leftOverData = Array.Empty<byte>();
         }
-        RenroNor.CommPacketStructure comStrutOut = new RenroNor.CommPacketStructure();
+        EPATimp2RoomR_V9.CommPacketStruct comStrutOut = new EPATimp2RoomR_V9.CommPacketStruct();
         if (comStrutOut.GetTopPacketHeader(ref data, out int offsetOut))
         {
             var wholeCommandSize = (int)comStrutOut.FrameLength;

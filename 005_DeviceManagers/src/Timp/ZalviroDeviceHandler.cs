@@ -728,7 +728,7 @@ namespace DeviceManagers.Timp
                         ThreadPool.QueueUserWorkItem(DoWorkInCurrentState);
 
                         break;
-                    case EPayloadType.FirmwareUpdate:
+                    case EPayloadType.SetFirmwareBundle:
                         //in this case the command has already been sent up by our translator. As an extra measure let's break the connection with
                         // the device in question
                         var cmd = command as CFirmwareUpdateCmd;
@@ -1276,7 +1276,7 @@ namespace DeviceManagers.Timp
                         case EPayloadType.UpdateStatus:
                             HandleUpdateStatusCmd(irobj);
                             break;
-                        case EPayloadType.FirmwareUpdate:
+                        case EPayloadType.SetFirmwareBundle:
                             HandleFirmwareUpdateCmd(irobj);
                             break;
                         case EPayloadType.SystemReset:

@@ -329,7 +329,7 @@ namespace DeviceManagers.Torvito
             {
                 switch (command.PayloadType)
                 {
-                    case Constants.EPayloadType.FirmwareUpdate:
+                    case Constants.EPayloadType.SetFirmwareBundle:
                         // Starting an update clears any earlier cancel request and marks the
                         // update active, which reroutes discovery events to
                         // HandleDeviceChangesForFWUpdate.
