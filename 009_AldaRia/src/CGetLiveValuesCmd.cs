@@ -10,6 +10,7 @@ namespace DmsProtocol_V1
         public byte[] BinaryBlobData { get; set; }
         public uint BinaryBlobDataLength { get; set; }
         public string BinaryFilename { get; set; } = "";
+        public string FileContents { get; set; } = "";
 
         public override Constants.EPayloadType PayloadType
         {

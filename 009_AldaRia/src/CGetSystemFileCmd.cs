@@ -169,6 +169,13 @@ namespace DmsProtocol_V1
 			set { _FileContents = value ?? string.Empty; if (_SendNotification) OnPropertyChanged("FileContents"); }
 		}
 		private string _FileContents = string.Empty;
+		/// <summary>The project format the file is in ("8" for a V8 stack's project).</summary>
+		public string Version
+		{
+			get { return _Version; }
+			set { _Version = value ?? string.Empty; if (_SendNotification) OnPropertyChanged("Version"); }
+		}
+		private string _Version = string.Empty;
 		public XElement XSystemFile
 		{
 			get { return _GetSystemFileCmd.XSystemFile; }
@@ -203,6 +210,7 @@ namespace DmsProtocol_V1
 			BinaryFilename	= getsystemfilecmd.BinaryFilename;
 			Message	= getsystemfilecmd.Message;
 			FileContents	= getsystemfilecmd.FileContents;
+			Version	= getsystemfilecmd.Version;
 			UseFTP	= getsystemfilecmd.UseFTP;
 			// Length is copied first so the byte copy is not blocked by a smaller length already
 			// stored.

@@ -5,6 +5,7 @@ namespace DmsProtocol_V1
     /// </summary>
     public class CTransferFileCmd : CCmdBase
     {
+        public string Name { get; set; } = "";
         public byte[] BinaryBlobData { get; set; }
         public uint BinaryBlobDataLength { get; set; }
         public string BinaryFilename { get; set; } = "";
