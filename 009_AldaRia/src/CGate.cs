@@ -12,6 +12,9 @@ namespace DmsProtocol_V1
     [RmrTypeMap(typeof(CGate))] 
     public class CGate : IRRoomRObj, INotifyPropertyChanged, IDisposable, IRBaseObj
     {
+        /// <summary>The gate's last reported presence (0 none, 1 present, 2 clipping).</summary>
+        public byte PresenceValue { get; set; }
+
         #region STRUCT
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]
         private struct SGate
@@ -734,24 +737,6 @@ namespace DmsProtocol_V1
             get { return _LocationID; }
             set { _LocationID = value; }
         }
-
-        /// <summary>
-        /// The gate's live presence value as the device last reported it (CGatePresence); a
-        /// runtime value, not saved with the gate.
-        /// </summary>
-        public byte PresenceValue
-        {
-            get { return _PresenceValue; }
-            set
-            {
-                if (value != _PresenceValue)
-                {
-                    _PresenceValue = value;
-                    OnPropertyChanged("PresenceValue");
-                }
-            }
-        }
-        private byte _PresenceValue;
         #endregion
 
         #region PUBLIC FUNCTIONS

@@ -11,7 +11,7 @@ namespace DmsProtocol_V1
 
 
 
-    public class CHuddleDeviceProps : IRRoomRObj, INotifyPropertyChanged, IDeviceProps, IGeneralDeviceProps, IHaveCommunicationTestProps, IDisposable
+    public class CHuddleDeviceProps : IRRoomRObj, INotifyPropertyChanged, IDeviceProps, IHaveCommunicationTestProps, IDisposable, IGeneralDeviceProps
     {
         #region Structure
 
@@ -101,9 +101,6 @@ namespace DmsProtocol_V1
 
             this.SetDefaultValues();
         }
-
-        /// <summary>A Huddle device's properties are HUDDLE_DEVICE_PROPS.</summary>
-        public Constants.EDataType DataType { get { return Constants.EDataType.HUDDLE_DEVICE_PROPS; } }
 
         /// <summary>
         /// Copies the given instance and attaches the command handler. Because SetValues runs
@@ -785,6 +782,8 @@ namespace DmsProtocol_V1
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
+        /// <summary>The data type of a Huddle's device properties.</summary>
+        public Constants.EDataType DataType { get { return Constants.EDataType.HUDDLE_DEVICE_PROPS; } }
         /// <summary>The Huddle's host name on the network.</summary>
         public string HostName
         {
