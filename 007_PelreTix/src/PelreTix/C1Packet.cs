@@ -581,6 +581,27 @@ namespace PelreTix
             return ObjectToBytes((Constants.EDataType)(uint)datatype, obj);
         }
 
+        /// <summary>
+        /// The object's XML under a Root element carrying the packet version, as the zip and tar
+        /// writers save it; null when the object's ToXml fails.
+        /// </summary>
+        private static XDocument RootDocumentOf(object obj)
+        {
+            XDocument xdoc = new XDocument(new XDeclaration("1.0", "UTF-8", "yes") );
+            XElement root = new XElement("Root");
+            root.SetAttributeValue("Version", PacketVersion.ToString());
+
+            dynamic toXmlObj = obj;
+            XElement xml = new XElement(toXmlObj.GetType().Name);
+            if (!toXmlObj.ToXml(ref xml))
+            {
+                return null;
+            }
+            root.Add(xml);
+            xdoc.Add(root);
+            return xdoc;
+        }
+
         public static bool ObjectToZippedXml(object obj, string fileName, string directoryPath)
         {
             bool result = true;
@@ -588,16 +609,9 @@ namespace PelreTix
             string path = Path.Combine(directoryPath, fileName + ".xml");
             string zipPath = Path.Combine(directoryPath, fileName);
 
-            XDocument xdoc = new XDocument(new XDeclaration("1.0", "UTF-8", "yes") );
-            XElement root = new XElement("Root");
-            root.SetAttributeValue("Version", PacketVersion.ToString());
-
-            dynamic toXmlObj = obj;
-            XElement xml = new XElement(toXmlObj.GetType().Name);
-            if (toXmlObj.ToXml(ref xml))
+            XDocument xdoc = RootDocumentOf(obj);
+            if (xdoc != null)
             {
-                root.Add(xml);
-                xdoc.Add(root);
                 xdoc.Save(path);
 
                 ZipOutputStream zip = new ZipOutputStream(File.Open(zipPath, FileMode.Create, FileAccess.ReadWrite, FileShare.None));
@@ -704,16 +718,9 @@ namespace PelreTix
 
             string tarPath = Path.Combine(directoryPath, fileName);
 
-            XDocument xdoc = new XDocument(new XDeclaration("1.0", "UTF-8", "yes") );
-            XElement root = new XElement("Root");
-            root.SetAttributeValue("Version", PacketVersion.ToString());
-
-            dynamic toXmlObj = obj;
-            XElement xml = new XElement(toXmlObj.GetType().Name);
-            if (toXmlObj.ToXml(ref xml))
+            XDocument xdoc = RootDocumentOf(obj);
+            if (xdoc != null)
             {
-                root.Add(xml);
-                xdoc.Add(root);
                 MemoryStream xmlStream = new MemoryStream();
                 xdoc.Save(xmlStream);
                 byte[] bytes = xmlStream.ToArray();
