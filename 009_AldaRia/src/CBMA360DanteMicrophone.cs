@@ -5,7 +5,7 @@ namespace DmsProtocol_V1
     /// filter settings, its twelve beam zones, four filters, AGC, noise cancellation and its
     /// meters. The property IDs are those of the BMA 360's microphone (CBMA360Microphone).
     /// </summary>
-    public class CBMA360DanteMicrophone : CChannelBase, IHaveFilters
+    public class CBMA360DanteMicrophone : CFilterChannelBase
     {
         private byte _NonLinearProcessing;
         private byte _HDEchoCancelEnable;
@@ -36,7 +36,6 @@ namespace DmsProtocol_V1
         private decimal _OffAttenuation;
         private CAutomaticGainControl _AGC = new CAutomaticGainControl { ID = 1 };
         private CNoiseCancellation _NoiseCancellation = new CNoiseCancellation { ID = 1 };
-        private CFilter[] _Filter = new CFilter[4];
         private CBFZone[] _BFZone = new CBFZone[12];
 
         public static uint NonLinearProcessingPropertyID { get { return 17; } }
@@ -69,10 +68,6 @@ namespace DmsProtocol_V1
 
         public CBMA360DanteMicrophone()
         {
-            for (uint i = 0; i < _Filter.Length; i++)
-            {
-                _Filter[i] = new CFilter { ID = i };
-            }
             for (uint i = 0; i < _BFZone.Length; i++)
             {
                 _BFZone[i] = new CBFZone { ID = i };
@@ -259,27 +254,6 @@ namespace DmsProtocol_V1
         {
             get { return _NoiseCancellation; }
             set { SetProperty(ref _NoiseCancellation, value); }
-        }
-
-        public CFilter[] Filter
-        {
-            get { return _Filter; }
-            set { SetProperty(ref _Filter, value); }
-        }
-
-        public CFilter GetFilter(uint index)
-        {
-            return index < _Filter.Length ? _Filter[index] : null;
-        }
-
-        public bool SetFilter(uint index, CFilter obj)
-        {
-            if (index >= _Filter.Length)
-            {
-                return false;
-            }
-            _Filter[index] = obj;
-            return true;
         }
 
         public CBFZone[] BFZone
