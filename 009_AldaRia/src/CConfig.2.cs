@@ -81,11 +81,11 @@ namespace DmsProtocol_V1
                 VoipTransmits[i1].ID = (uint)i1;
             }
             _UsbTransmitsCount = 0;
-            UsbTransmits = new CUsbTransmit[_UsbTransmitsCount];
+            TUsbTransmits = new CUsbTransmit[_UsbTransmitsCount];
             for (int i1 = 0; i1 < _UsbTransmits.Length; i1++)
             {
-                UsbTransmits[i1] = new CUsbTransmit();
-                UsbTransmits[i1].ID = (uint)i1;
+                TUsbTransmits[i1] = new CUsbTransmit();
+                TUsbTransmits[i1].ID = (uint)i1;
             }
             _ProcBlocksCount = 0;
             ProcBlocks = new CProcBlock[_ProcBlocksCount];
@@ -102,11 +102,11 @@ namespace DmsProtocol_V1
                 Faders[i1].ID = (uint)i1;
             }
             _UsbReceivesCount = 0;
-            UsbReceives = new CUsbReceive[_UsbReceivesCount];
+            TUsbReceives = new CUsbReceive[_UsbReceivesCount];
             for (int i1 = 0; i1 < _UsbReceives.Length; i1++)
             {
-                UsbReceives[i1] = new CUsbReceive();
-                UsbReceives[i1].ID = (uint)i1;
+                TUsbReceives[i1] = new CUsbReceive();
+                TUsbReceives[i1].ID = (uint)i1;
             }
             _SkypeReceivesCount = 0;
             // SkypeReceives and VoipReceives both hold CVoipReceive. Their IDs are numbered
@@ -295,18 +295,18 @@ namespace DmsProtocol_V1
                 HuddleSpeakerOutputs[i1].ID = (uint)i1;
             }
             _BluetoothReceivesCount = 0;
-            BluetoothReceives = new CBluetoothReceive[_BluetoothReceivesCount];
+            TBluetoothReceives = new CBluetoothReceive[_BluetoothReceivesCount];
             for (int i1 = 0; i1 < _BluetoothReceives.Length; i1++)
             {
-                BluetoothReceives[i1] = new CBluetoothReceive();
-                BluetoothReceives[i1].ID = (uint)i1;
+                TBluetoothReceives[i1] = new CBluetoothReceive();
+                TBluetoothReceives[i1].ID = (uint)i1;
             }
             _BluetoothTransmitsCount = 0;
-            BluetoothTransmits = new CBluetoothTransmit[_BluetoothTransmitsCount];
+            TBluetoothTransmits = new CBluetoothTransmit[_BluetoothTransmitsCount];
             for (int i1 = 0; i1 < _BluetoothTransmits.Length; i1++)
             {
-                BluetoothTransmits[i1] = new CBluetoothTransmit();
-                BluetoothTransmits[i1].ID = (uint)i1;
+                TBluetoothTransmits[i1] = new CBluetoothTransmit();
+                TBluetoothTransmits[i1].ID = (uint)i1;
             }
             _HuddleProcBlocksCount = 0;
             HuddleProcBlocks = new CHuddleProcBlock[_HuddleProcBlocksCount];

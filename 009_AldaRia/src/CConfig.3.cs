@@ -65,10 +65,10 @@ namespace DmsProtocol_V1
       {
         VoipTransmits[i] = new CVoipTransmit(config.VoipTransmits[i]);
       }
-      UsbTransmits = new CUsbTransmit[config.UsbTransmits.Count()];
-      for (int i = 0; i < UsbTransmits.Count(); ++i)
+      TUsbTransmits = new CUsbTransmit[config.TUsbTransmits.Count()];
+      for (int i = 0; i < TUsbTransmits.Count(); ++i)
       {
-        UsbTransmits[i] = new CUsbTransmit(config.UsbTransmits[i]);
+        TUsbTransmits[i] = new CUsbTransmit(config.TUsbTransmits[i]);
       }
       ProcBlocks = new CProcBlock[config.ProcBlocks.Count()];
       for (int i = 0; i < ProcBlocks.Count(); ++i)
@@ -80,10 +80,10 @@ namespace DmsProtocol_V1
       {
         Faders[i] = new CFader(config.Faders[i]);
       }
-      UsbReceives = new CUsbReceive[config.UsbReceives.Count()];
-      for (int i = 0; i < UsbReceives.Count(); ++i)
+      TUsbReceives = new CUsbReceive[config.TUsbReceives.Count()];
+      for (int i = 0; i < TUsbReceives.Count(); ++i)
       {
-        UsbReceives[i] = new CUsbReceive(config.UsbReceives[i]);
+        TUsbReceives[i] = new CUsbReceive(config.TUsbReceives[i]);
       }
       // The Skype and VoIP receive lists likewise share CVoipReceive and are copied separately.
       SkypeReceives = new CVoipReceive[config.SkypeReceives.Count()];
@@ -216,15 +216,15 @@ namespace DmsProtocol_V1
       {
         HuddleSpeakerOutputs[i] = new CHuddleSpeakerOutput(config.HuddleSpeakerOutputs[i]);
       }
-      BluetoothReceives = new CBluetoothReceive[config.BluetoothReceives.Count()];
-      for (int i = 0; i < BluetoothReceives.Count(); ++i)
+      TBluetoothReceives = new CBluetoothReceive[config.TBluetoothReceives.Count()];
+      for (int i = 0; i < TBluetoothReceives.Count(); ++i)
       {
-        BluetoothReceives[i] = new CBluetoothReceive(config.BluetoothReceives[i]);
+        TBluetoothReceives[i] = new CBluetoothReceive(config.TBluetoothReceives[i]);
       }
-      BluetoothTransmits = new CBluetoothTransmit[config.BluetoothTransmits.Count()];
-      for (int i = 0; i < BluetoothTransmits.Count(); ++i)
+      TBluetoothTransmits = new CBluetoothTransmit[config.TBluetoothTransmits.Count()];
+      for (int i = 0; i < TBluetoothTransmits.Count(); ++i)
       {
-        BluetoothTransmits[i] = new CBluetoothTransmit(config.BluetoothTransmits[i]);
+        TBluetoothTransmits[i] = new CBluetoothTransmit(config.TBluetoothTransmits[i]);
       }
       HuddleProcBlocks = new CHuddleProcBlock[config.HuddleProcBlocks.Count()];
       for (int i = 0; i < HuddleProcBlocks.Count(); ++i)

@@ -179,7 +179,7 @@ namespace DmsProtocol_V1
                     {
                         SPayload vPayload = ByteArrayToPayload(payload.Payload, ref Offset);
                         _UsbTransmits[i] = new CUsbTransmit();
-                        if (!UsbTransmits[i].SetPayloadData(vPayload, isCopy, sendNotifications))
+                        if (!TUsbTransmits[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
                             break;
@@ -221,7 +221,7 @@ namespace DmsProtocol_V1
                     {
                         SPayload vPayload = ByteArrayToPayload(payload.Payload, ref Offset);
                         _UsbReceives[i] = new CUsbReceive();
-                        if (!UsbReceives[i].SetPayloadData(vPayload, isCopy, sendNotifications))
+                        if (!TUsbReceives[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
                             break;
@@ -601,7 +601,7 @@ namespace DmsProtocol_V1
                     {
                         SPayload vPayload = ByteArrayToPayload(payload.Payload, ref Offset);
                         _BluetoothReceives[i] = new CBluetoothReceive();
-                        if (!BluetoothReceives[i].SetPayloadData(vPayload, isCopy, sendNotifications))
+                        if (!TBluetoothReceives[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
                             break;
@@ -615,7 +615,7 @@ namespace DmsProtocol_V1
                     {
                         SPayload vPayload = ByteArrayToPayload(payload.Payload, ref Offset);
                         _BluetoothTransmits[i] = new CBluetoothTransmit();
-                        if (!BluetoothTransmits[i].SetPayloadData(vPayload, isCopy, sendNotifications))
+                        if (!TBluetoothTransmits[i].SetPayloadData(vPayload, isCopy, sendNotifications))
                         {
                             Result = false;
                             break;

@@ -103,7 +103,7 @@ namespace DmsProtocol_V1
                 System.Xml.Linq.XElement childNodeUsbTransmits = new System.Xml.Linq.XElement("UsbTransmits");
                 for (uint i0 = 0U; i0 < _UsbTransmitsCount; ++i0)
                 {
-                    success = UsbTransmits[(int)i0].ToXml(ref childNodeUsbTransmits, "UsbTransmits", i0);
+                    success = TUsbTransmits[(int)i0].ToXml(ref childNodeUsbTransmits, "UsbTransmits", i0);
                     if (!success)
                         return success;
                 }
@@ -130,7 +130,7 @@ namespace DmsProtocol_V1
                 System.Xml.Linq.XElement childNodeUsbReceives = new System.Xml.Linq.XElement("UsbReceives");
                 for (uint i0 = 0U; i0 < _UsbReceivesCount; ++i0)
                 {
-                    success = UsbReceives[(int)i0].ToXml(ref childNodeUsbReceives, "UsbReceives", i0);
+                    success = TUsbReceives[(int)i0].ToXml(ref childNodeUsbReceives, "UsbReceives", i0);
                     if (!success)
                         return success;
                 }
@@ -372,7 +372,7 @@ namespace DmsProtocol_V1
                 System.Xml.Linq.XElement childNodeBluetoothReceives = new System.Xml.Linq.XElement("BluetoothReceives");
                 for (uint i0 = 0U; i0 < _BluetoothReceivesCount; ++i0)
                 {
-                    success = BluetoothReceives[(int)i0].ToXml(ref childNodeBluetoothReceives, "BluetoothReceives", i0);
+                    success = TBluetoothReceives[(int)i0].ToXml(ref childNodeBluetoothReceives, "BluetoothReceives", i0);
                     if (!success)
                         return success;
                 }
@@ -381,7 +381,7 @@ namespace DmsProtocol_V1
                 System.Xml.Linq.XElement childNodeBluetoothTransmits = new System.Xml.Linq.XElement("BluetoothTransmits");
                 for (uint i0 = 0U; i0 < _BluetoothTransmitsCount; ++i0)
                 {
-                    success = BluetoothTransmits[(int)i0].ToXml(ref childNodeBluetoothTransmits, "BluetoothTransmits", i0);
+                    success = TBluetoothTransmits[(int)i0].ToXml(ref childNodeBluetoothTransmits, "BluetoothTransmits", i0);
                     if (!success)
                         return success;
                 }

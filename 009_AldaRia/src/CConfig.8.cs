@@ -227,16 +227,16 @@ using System.ComponentModel;
                         break;
                     case "UsbTransmits":
                     case "UsbTransmits_UsbTransmit":
-                        if (UsbTransmits.Length != _UsbTransmitsCount) UsbTransmits = new CUsbTransmit[_UsbTransmitsCount];
+                        if (TUsbTransmits.Length != _UsbTransmitsCount) TUsbTransmits = new CUsbTransmit[_UsbTransmitsCount];
                         foreach (var xn1 in xe.Nodes()) {
                             var xe1 = (XElement)xn1;
                             switch (xe1.Name.LocalName) {
                                 case "UsbTransmits":
                                 case "UsbTransmits_UsbTransmit":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
-                                    if (arrayIndex >= UsbTransmits.Length) return false;
-                                    if (UsbTransmits[arrayIndex] == null) UsbTransmits[arrayIndex] = new CUsbTransmit();
-                                    isOk = UsbTransmits[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
+                                    if (arrayIndex >= TUsbTransmits.Length) return false;
+                                    if (TUsbTransmits[arrayIndex] == null) TUsbTransmits[arrayIndex] = new CUsbTransmit();
+                                    isOk = TUsbTransmits[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
                                 default: _UnknownNodes.Add(xe); break;
@@ -281,16 +281,16 @@ using System.ComponentModel;
                         break;
                     case "UsbReceives":
                     case "UsbReceives_UsbReceive":
-                        if (UsbReceives.Length != _UsbReceivesCount) UsbReceives = new CUsbReceive[_UsbReceivesCount];
+                        if (TUsbReceives.Length != _UsbReceivesCount) TUsbReceives = new CUsbReceive[_UsbReceivesCount];
                         foreach (var xn1 in xe.Nodes()) {
                             var xe1 = (XElement)xn1;
                             switch (xe1.Name.LocalName) {
                                 case "UsbReceives":
                                 case "UsbReceives_UsbReceive":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
-                                    if (arrayIndex >= UsbReceives.Length) return false;
-                                    if (UsbReceives[arrayIndex] == null) UsbReceives[arrayIndex] = new CUsbReceive();
-                                    isOk = UsbReceives[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
+                                    if (arrayIndex >= TUsbReceives.Length) return false;
+                                    if (TUsbReceives[arrayIndex] == null) TUsbReceives[arrayIndex] = new CUsbReceive();
+                                    isOk = TUsbReceives[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
                                 default: _UnknownNodes.Add(xe); break;
@@ -754,16 +754,16 @@ using System.ComponentModel;
                         break;
                     case "BluetoothReceives":
                     case "BluetoothReceives_BluetoothReceive":
-                        if (BluetoothReceives.Length != _BluetoothReceivesCount) BluetoothReceives = new CBluetoothReceive[_BluetoothReceivesCount];
+                        if (TBluetoothReceives.Length != _BluetoothReceivesCount) TBluetoothReceives = new CBluetoothReceive[_BluetoothReceivesCount];
                         foreach (var xn1 in xe.Nodes()) {
                             var xe1 = (XElement)xn1;
                             switch (xe1.Name.LocalName) {
                                 case "BluetoothReceives":
                                 case "BluetoothReceives_BluetoothReceive":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
-                                    if (arrayIndex >= BluetoothReceives.Length) return false;
-                                    if (BluetoothReceives[arrayIndex] == null) BluetoothReceives[arrayIndex] = new CBluetoothReceive();
-                                    isOk = BluetoothReceives[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
+                                    if (arrayIndex >= TBluetoothReceives.Length) return false;
+                                    if (TBluetoothReceives[arrayIndex] == null) TBluetoothReceives[arrayIndex] = new CBluetoothReceive();
+                                    isOk = TBluetoothReceives[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
                                 default: _UnknownNodes.Add(xe); break;
@@ -772,16 +772,16 @@ using System.ComponentModel;
                         break;
                     case "BluetoothTransmits":
                     case "BluetoothTransmits_BluetoothTransmit":
-                        if (BluetoothTransmits.Length != _BluetoothTransmitsCount) BluetoothTransmits = new CBluetoothTransmit[_BluetoothTransmitsCount];
+                        if (TBluetoothTransmits.Length != _BluetoothTransmitsCount) TBluetoothTransmits = new CBluetoothTransmit[_BluetoothTransmitsCount];
                         foreach (var xn1 in xe.Nodes()) {
                             var xe1 = (XElement)xn1;
                             switch (xe1.Name.LocalName) {
                                 case "BluetoothTransmits":
                                 case "BluetoothTransmits_BluetoothTransmit":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
-                                    if (arrayIndex >= BluetoothTransmits.Length) return false;
-                                    if (BluetoothTransmits[arrayIndex] == null) BluetoothTransmits[arrayIndex] = new CBluetoothTransmit();
-                                    isOk = BluetoothTransmits[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
+                                    if (arrayIndex >= TBluetoothTransmits.Length) return false;
+                                    if (TBluetoothTransmits[arrayIndex] == null) TBluetoothTransmits[arrayIndex] = new CBluetoothTransmit();
+                                    isOk = TBluetoothTransmits[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
                                 default: _UnknownNodes.Add(xe); break;

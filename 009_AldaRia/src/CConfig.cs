@@ -490,7 +490,7 @@ namespace DmsProtocol_V1
 				_VoipTransmitsCount = (uint)value.Length;
 			}
 		}
-		public CUsbTransmit[]		UsbTransmits
+		public CUsbTransmit[]		TUsbTransmits
 		{
 			get
 			{
@@ -529,7 +529,7 @@ namespace DmsProtocol_V1
 				_FadersCount = (uint)value.Length;
 			}
 		}
-		public CUsbReceive[]		UsbReceives
+		public CUsbReceive[]		TUsbReceives
 		{
 			get
 			{
@@ -892,7 +892,7 @@ namespace DmsProtocol_V1
 				_HuddleSpeakerOutputsCount = (uint)value.Length;
 			}
 		}
-		public CBluetoothReceive[]		BluetoothReceives
+		public CBluetoothReceive[]		TBluetoothReceives
 		{
 			get
 			{
@@ -905,7 +905,7 @@ namespace DmsProtocol_V1
 				_BluetoothReceivesCount = (uint)value.Length;
 			}
 		}
-		public CBluetoothTransmit[]		BluetoothTransmits
+		public CBluetoothTransmit[]		TBluetoothTransmits
 		{
 			get
 			{
@@ -970,10 +970,6 @@ namespace DmsProtocol_V1
 		public CAuxTransmit[] AuxTransmit { get { return HuddleAuxTransmits; } set { HuddleAuxTransmits = value; } }
 		public CUsbReceiveExp[] UsbExpReceives { get { return UsbReceiveExps; } set { UsbReceiveExps = value; } }
 		public CUsbTransmitExp[] UsbExpTransmits { get { return UsbTransmitExps; } set { UsbTransmitExps = value; } }
-		public CBluetoothReceive[] TBluetoothReceives { get { return BluetoothReceives; } set { BluetoothReceives = value; } }
-		public CBluetoothTransmit[] TBluetoothTransmits { get { return BluetoothTransmits; } set { BluetoothTransmits = value; } }
-		public CUsbReceive[] TUsbReceives { get { return UsbReceives; } set { UsbReceives = value; } }
-		public CUsbTransmit[] TUsbTransmits { get { return UsbTransmits; } set { UsbTransmits = value; } }
 		// Objects the configuration holds that callers add and find by room address.
 		public CGatingGroup[] GatingGroups { get; set; } = new CGatingGroup[0];
 		public CCamera[] Camera { get; set; } = new CCamera[0];
@@ -989,6 +985,10 @@ namespace DmsProtocol_V1
 		public CHDMIOutput[] HDMIOutputs { get; set; } = new CHDMIOutput[0];
 		public CCTKBeamFormingMicrophone[] CTKBeamformingMicrophones { get; set; } = new CCTKBeamFormingMicrophone[0];
 		public CCTKSpeakerOutput[] CTKSpeakerOutput { get; set; } = new CCTKSpeakerOutput[0];
+		public CKUsbReceive[] UsbReceives { get; set; } = new CKUsbReceive[0];
+		public CKUsbTransmit[] UsbTransmits { get; set; } = new CKUsbTransmit[0];
+		public CKBluetoothReceive[] BluetoothReceives { get; set; } = new CKBluetoothReceive[0];
+		public CKBluetoothTransmit[] BluetoothTransmits { get; set; } = new CKBluetoothTransmit[0];
 		/// <summary>The object ID the next orphan asset allocated to this configuration gets.</summary>
 		public uint NextOrphanID { get; set; }
 		public CBMA360DanteMicrophone[] BMA360DanteMicrophones { get; set; } = new CBMA360DanteMicrophone[0];

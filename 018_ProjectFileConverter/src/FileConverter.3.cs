@@ -126,7 +126,7 @@ namespace ProjectFileConverter
                     }
                 case EDataType.eBluetoothReceive:
                     {
-                        var receive = aconfig.BluetoothReceives.FirstOrDefault(x => x.ModelID == id);
+                        var receive = aconfig.TBluetoothReceives.FirstOrDefault(x => x.ModelID == id);
                         if (receive != null)
                         {
                             var loc = FixChannelLocationIDForCp2DevProps(ConvertLocationID(receive.LocationID));
@@ -147,10 +147,10 @@ namespace ProjectFileConverter
                             // When no receive matches the model ID, the first receive is tried and
                             // then the second. Only the first one that resolves is added, so at
                             // most one pair goes into the lists.
-                            if (aconfig.BluetoothReceives.Length > 0)
+                            if (aconfig.TBluetoothReceives.Length > 0)
                             {
-                                var loc = FixChannelLocationIDForCp2DevProps(ConvertLocationID(aconfig.BluetoothReceives[0].LocationID));
-                                var locLeft = FixChannelLocationIDForCp2DevProps(ConvertLocationID(aconfig.BluetoothReceives[1].LocationID));
+                                var loc = FixChannelLocationIDForCp2DevProps(ConvertLocationID(aconfig.TBluetoothReceives[0].LocationID));
+                                var locLeft = FixChannelLocationIDForCp2DevProps(ConvertLocationID(aconfig.TBluetoothReceives[1].LocationID));
                                 if (config.GetObject(loc) is CBluetoothReceive bluetoothright)
                                 {
                                     locid.Add(bluetoothright.LocationID);
@@ -165,7 +165,7 @@ namespace ProjectFileConverter
                                 else
                                 {
 
-                                    LogAndThrow(new ArgumentException("Could not find " + aconfig.BluetoothReceives[0].ChannelName), true, false);
+                                    LogAndThrow(new ArgumentException("Could not find " + aconfig.TBluetoothReceives[0].ChannelName), true, false);
                                     retVal = false;
 
                                 }
@@ -179,7 +179,7 @@ namespace ProjectFileConverter
                     }
                 case EDataType.eBluetoothTransmit:
                     {
-                        var transmit = aconfig.BluetoothTransmits.FirstOrDefault(x => x.ModelID == id);
+                        var transmit = aconfig.TBluetoothTransmits.FirstOrDefault(x => x.ModelID == id);
                         if (transmit != null)
                         {
                             var loc = FixChannelLocationIDForCp2DevProps(ConvertLocationID(transmit.LocationID));
@@ -199,14 +199,14 @@ namespace ProjectFileConverter
                             // An empty transmit list leaves this case with retVal still true and
                             // nothing added. The Bluetooth receive case returns false in the same
                             // situation.
-                            if (aconfig.BluetoothTransmits.Length == 0)
+                            if (aconfig.TBluetoothTransmits.Length == 0)
                             {
                                 break;
                             }
 
                             // When no transmit matches the model ID, the first transmit is used in
                             // its place.
-                            transmit = aconfig.BluetoothTransmits[0];
+                            transmit = aconfig.TBluetoothTransmits[0];
                             var loc = FixChannelLocationIDForCp2DevProps(ConvertLocationID(transmit.LocationID));
 
                             if (config.GetObject(loc) is CBluetoothTransmit bluetooth)
@@ -781,7 +781,7 @@ namespace ProjectFileConverter
                     }
                 case EDataType.eUsbReceive:
                     {
-                        var e = aconfig.UsbReceives.FirstOrDefault(x => x.ModelID == id);
+                        var e = aconfig.TUsbReceives.FirstOrDefault(x => x.ModelID == id);
                         if (e != null)
                         {
                             var ch = FixChannelLocationIDForCp2DevProps(ConvertLocationID(e.LocationID));
@@ -829,7 +829,7 @@ namespace ProjectFileConverter
                     }
                 case EDataType.eUsbTransmit:
                     {
-                        var e = aconfig.UsbTransmits.FirstOrDefault(x => x.ModelID == id);
+                        var e = aconfig.TUsbTransmits.FirstOrDefault(x => x.ModelID == id);
                         if (e != null)
                         {
                             var ch = FixChannelLocationIDForCp2DevProps(ConvertLocationID(e.LocationID));
