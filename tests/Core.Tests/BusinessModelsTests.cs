@@ -3,8 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using BusinessModels;
+using Common;
 using Common.Helpers;
 using DmsProtocol_V1;
+using static DmsProtocol_V1.Constants;
 using UpdateServer;
 using Xunit;
 
@@ -49,6 +51,34 @@ namespace Core.Tests
                 {
                     Directory.Delete(local, true);
                 }
+            }
+        }
+
+        private static readonly CVersion Version1 = new CVersion { Major = 1, Minor = 2 };
+
+        [Fact]
+        public void CreatesSavesClosesAndOpensProject()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "biz-project-" + Guid.NewGuid().ToString("N") + ".cp2");
+            using var manager = new BusinessManager(true);
+            try
+            {
+                Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Timp, Version1, "Board room"));
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.False(manager.IsProjectOpen);
+
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
+                Assert.Equal("Board room", manager.GetActiveProjectClone().Kernel.Name);
+                Assert.Equal("Part_A_Preset_1", manager.KrnlManager.GetActiveConfig().Name);
+                manager.CloseProject();
+
+                Assert.Equal(EErrorCode.FileNotFound, manager.OpenProject(file + ".missing", EDeviceTypes.Timp));
+                Assert.False(manager.IsProjectOpen);
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
     }
