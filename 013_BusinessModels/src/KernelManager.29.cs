@@ -160,6 +160,8 @@ namespace BusinessModels
                     properties.Timp48VTDDeviceProps = Append(properties.Timp48VTDDeviceProps, (CTimp48VTDDeviceProps)props);
                     break;
                 case EDataType.ZALVIRO_DEVICE_PROPS:
+                // a new Zalviro project adds its device under the product's device type
+                case (EDataType)(uint)EDeviceTypes.EDMS_Distribute_40:
                     CZalviroDeviceProps zalviro = new CZalviroDeviceProps { Name = name };
                     object zalviroProps = zalviro;
                     zalviro.SetLocationID(ref zalviroProps);

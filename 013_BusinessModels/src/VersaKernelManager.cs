@@ -145,7 +145,7 @@ namespace BusinessModels
             _CurrentProject.Kernel.PhysicalRooms[0].Subrooms = new CSubroom[1];
             _CurrentProject.Kernel.PhysicalRooms[0].Subrooms[0] = new CSubroom();
             _CurrentProject.Kernel.PhysicalRooms[0].Subrooms[0].Configurations = new CConfig[1];
-            _CurrentProject.Kernel.PhysicalRooms[0].Subrooms[0].Configurations[0] = new CConfig();
+            _CurrentProject.Kernel.PhysicalRooms[0].Subrooms[0].Configurations[0] = new CAudioConfiguration();
             // DefaultConfigID 0 matches the single configuration at index 0.
             _CurrentProject.Kernel.PhysicalRooms[0].Subrooms[0].DefaultConfigID = 0;
             _CurrentProject.Kernel.PhysicalRooms[0].Subrooms[0].IsActive = true;
