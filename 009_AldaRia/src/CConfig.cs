@@ -639,7 +639,7 @@ namespace DmsProtocol_V1
 		}
 		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
 		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
-		public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+		public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = false) { SetLocationNodes(nodes, addNode); }
 		public bool SetRoomObjectByParent(CLocationID parentLocationID, object obj) { return RoomObjectTree.AddByParent(this, parentLocationID, obj); }
 		public bool RemoveRoomObject(CLocationID parentLocationID, CLocationID locationid) { return RoomObjectTree.Remove(this, parentLocationID, locationid); }
 		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }

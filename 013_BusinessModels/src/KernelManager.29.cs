@@ -33,7 +33,7 @@ namespace BusinessModels
                 return EErrorCode.InvalidParameter;
             }
 
-            CLocationID deviceLocation = ((CBaseObject)deviceProps).LocationID;
+            Helpers.OrphanHelper.GetObjectLocationID(deviceProps, out CLocationID deviceLocation);
             RecordAction(new ActionBundle(typeof(AddDeviceAction), CommandConsumer, c, deviceLocation), c.Boomeranged);
             DevicesChangedEvent?.Invoke(this, new DevicesChangedEventArgs(EDeviceLevel.MCHW, deviceLocation, EDevicesChangeType.Add));
             return EErrorCode.NoError;
@@ -54,13 +54,14 @@ namespace BusinessModels
                 return EErrorCode.CommandAlreadyExecuted;
             }
 
-            if (_CurrentProject.Kernel.DeviceProperties.GetObject(c.LocationID) is not CBaseObject device)
+            // the device props share no base class that holds DataType
+            if (_CurrentProject.Kernel.DeviceProperties.GetObject(c.LocationID) is not object device)
             {
                 return EErrorCode.ItemNotFound;
             }
 
             _CurrentProject.Kernel.RemoveObjectAndChildren(c.LocationID, true);
-            RecordAction(new ActionBundle(typeof(RemoveDeviceAction), CommandConsumer, c, device.DataType), c.Boomeranged);
+            RecordAction(new ActionBundle(typeof(RemoveDeviceAction), CommandConsumer, c, (EDataType)((dynamic)device).DataType), c.Boomeranged);
             DevicesChangedEvent?.Invoke(this, new DevicesChangedEventArgs(EDeviceLevel.MCHW, c.LocationID, EDevicesChangeType.DELETE));
             return EErrorCode.NoError;
         }
@@ -177,10 +178,6 @@ namespace BusinessModels
                     return null;
             }
 
-            if (props is CCP2DeviceProps cp2Props)
-            {
-                AssignNamesForTimpDevice(cp2Props);
-            }
             return props;
         }
 
@@ -188,13 +185,18 @@ namespace BusinessModels
         /// The default props of a device model, named, with their location set; SetLocationID may
         /// replace the instance, so the one it leaves is returned.
         /// </summary>
-        private static object NewDevice<TDevice>(TDevice device, Func<TDevice, object> deviceProps, string name)
+        private object NewDevice<TDevice>(TDevice device, Func<TDevice, object> deviceProps, string name)
             where TDevice : IRTimpDevice
         {
             object props = deviceProps(device);
             if (props is IGeneralDeviceProps general && !string.IsNullOrEmpty(name))
             {
                 general.Name = name;
+            }
+            // named before it joins the device properties, so its own name does not count as taken
+            if (props is CCP2DeviceProps cp2Props)
+            {
+                AssignNamesForTimpDevice(cp2Props);
             }
             // the device models share no interface that holds SetLocationID
             ((dynamic)device).SetLocationID(ref props);

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using BusinessModels;
+using BusinessModels.Helpers;
 using Common;
 using Common.Helpers;
 using DmsProtocol_V1;
@@ -80,6 +81,123 @@ namespace Core.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void AppliesCommandsToOpenProject()
+        {
+            using var manager = new BusinessManager(true);
+            Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1));
+            KernelManager kernel = manager.KrnlManager;
+            CConfig config = kernel.GetActiveConfig();
+            var mic = config.BMA360DanteMicrophones[0];
+            var speaker = config.BMA360DanteSpeakers[0];
+            int crosspointEvents = 0, valueEvents = 0, deviceEvents = 0;
+            kernel.CrosspointChangedEvent += (s, e) => crosspointEvents++;
+            kernel.SetValueEvent += (s, e) => valueEvents++;
+            kernel.DevicesChangedEvent += (s, e) => deviceEvents++;
+
+            manager.SendCommand(new CAddCrosspointCmd
+            {
+                RoomLocationID = config.RoomLocationID,
+                Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = speaker.RoomLocationID, CrosspointType = 1 }
+            });
+            manager.SendCommand(new CSetValueCmd { LocationID = speaker.LocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -4m });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            var added = Assert.Single(kernel.GetTimpDevicePropsByStackOrder());
+
+            var crosspoint = Assert.Single(config.Crosspoints);
+            Assert.True(crosspoint.InputRoomLocationIDEquals(mic.RoomLocationID));
+            Assert.True(crosspoint.OutputRoomLocationIDEquals(speaker.RoomLocationID));
+            Assert.Equal(-4m, speaker.Gain);
+            Assert.Equal("Rack A", added.Name);
+
+            manager.SendCommand(new CRemoveDeviceCmd { LocationID = added.LocationID });
+            Assert.Empty(kernel.GetTimpDevicePropsByStackOrder());
+            Assert.Equal(1, crosspointEvents);
+            Assert.Equal(1, valueEvents);
+            Assert.Equal(2, deviceEvents);
+        }
+
+        [Fact]
+        public void UndoesAndRedoesModelChange()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            manager.HistoryManager.IsStopped = false;
+            KernelManager kernel = manager.KrnlManager;
+            var mic = kernel.GetActiveConfig().BMA360DanteMicrophones[0];
+            CSetValueCmd Gain(CChannelBase channel, decimal gain) =>
+                new CSetValueCmd { LocationID = channel.LocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = gain };
+
+            manager.SendCommand(Gain(mic, -9m));
+            Assert.True(manager.HistoryManager.Undo());
+            Assert.Equal(0m, mic.Gain);
+            Assert.True(manager.HistoryManager.Redo());
+            Assert.Equal(-9m, mic.Gain);
+        }
+
+        [Fact]
+        public void RecordsMacroFromEdits()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            KernelManager kernel = manager.KrnlManager;
+            var mic = kernel.GetActiveConfig().BMA360DanteMicrophones[0];
+            var macro = new CMacro();
+
+            kernel.InitMacroRecording(macro);
+            Assert.IsType<MacroRecorderKernelManager>(manager.KrnlManager);
+            // while recording, edits go to the recorder's copy of the project, not to the project
+            manager.SendCommand(new CSetValueCmd { LocationID = mic.LocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -6m });
+            kernel.EndMacroRecording();
+
+            Assert.Same(kernel, manager.KrnlManager);
+            Assert.Equal(0m, mic.Gain);
+            // the recorder keeps only the Kanab property payloads (FW_SET_K_PROP ...), so a set-value
+            // edit leaves the macro's command list empty
+            Assert.Empty(macro.Commands);
+        }
+
+        [Fact]
+        public void ChecksWhichChannelCanRouteToWhich()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            KernelManager kernel = manager.KrnlManager;
+
+            Assert.True(new CMicrophone().CanRouteTo(new COutput(), kernel));
+            Assert.False(new CMicrophone().CanRouteTo(new CMicrophone(), kernel));
+        }
+
+        [Fact]
+        public void GivesDefaultNames()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            KernelManager kernel = manager.KrnlManager;
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128 });
+
+            Assert.Equal("Part_A_Preset_2", NamingHelper.GetNextConfigName(kernel, "Part_A_Preset"));
+            string first = Assert.Single(kernel.GetTimpDevicePropsByStackOrder()).Name;
+            string next = NamingHelper.GetNextTimpDeviceName(EDataType.Tim128, kernel);
+            Assert.NotEqual(first, next);
+        }
+
+        [Fact]
+        public void QueriesProjectModel()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Kanab, Version1);
+            KernelManager kernel = manager.KrnlManager;
+            CConfig config = kernel.GetActiveConfig();
+
+            var channels = KernelManager.GetAllChannelsFromConfig(config).ToList();
+            Assert.Contains(channels, c => c is CKUsbReceive);
+            Assert.Contains(channels, c => c is CKBluetoothTransmit);
+            Assert.Equal(7, kernel.GetAllAllocatedChannels().Count());
+            Assert.Same(config, Assert.Single(kernel.GetAllConfig()));
+            Assert.Same(config, kernel.GetConfig(config.RoomLocationID));
         }
     }
 }
