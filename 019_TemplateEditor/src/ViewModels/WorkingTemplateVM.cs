@@ -207,7 +207,7 @@ namespace TemplateEditor.ViewModels
             // room object, and then loaded back into that object, keeping its private settings.
             XElement editTemplateXml = new XElement("TemplateObject");
             EditTemplate.BaseObject.ToXml(ref editTemplateXml);
-            EditTemplate.BaseObject = kernel.GetRoomObject(templateRoomLocationID);
+            EditTemplate.BaseObject = (CBaseObject)kernel.GetRoomObject(templateRoomLocationID);
 
             XElement editCopyXml = editTemplateXml.Elements().First();
             EditTemplate.BaseObject.FromXml(editCopyXml, keepPrivateSettings: true);
@@ -239,7 +239,7 @@ namespace TemplateEditor.ViewModels
                 if (vmResult is ChannelBaseVM channelVM)
                 {
                     ucResult.DataContext = channelVM ?? throw new NullReferenceException();
-                    channelVM.SetDataModelObjects(new List<IChannel> { channel }, _Config, EUseContext.Room, ChannelBaseModel.EChannelType.Template);
+                    channelVM.SetDataModelObjects(new List<IChannel> { channel }, _Config, EUseContext.TemplateEditor, ChannelBaseModel.EChannelType.Template);
                 }
                 else
                 {
