@@ -58,6 +58,12 @@ namespace DmsProtocol_V1
             (Constants.EDataType.AnalogIO, EDeviceTypes.Zalviro, "Analog Input/Output"),
             (Constants.EDataType.HDMIInput, EDeviceTypes.Zalviro, "HDMI Input"),
             (Constants.EDataType.HDMIOutput, EDeviceTypes.Zalviro, "HDMI Output"),
+            (Constants.EDataType.CCTKBeamFormingMicrophone, EDeviceTypes.Kanab, ExConstants.GroupHeader_CTBeamFormingMicrophone),
+            (Constants.EDataType.CCTKSpeakerOutput, EDeviceTypes.Kanab, ExConstants.GroupHeader_CTSpeakerOutput),
+            (Constants.EDataType.CKUsbReceive, EDeviceTypes.Kanab, ExConstants.GroupHeader_UsbRx),
+            (Constants.EDataType.CKUsbTransmit, EDeviceTypes.Kanab, ExConstants.GroupHeader_UsbTx),
+            (Constants.EDataType.CKBluetoothReceive, EDeviceTypes.Kanab, ExConstants.GroupHeader_BluetoothReceive),
+            (Constants.EDataType.CKBluetoothTransmit, EDeviceTypes.Kanab, ExConstants.GroupHeader_BluetoothTransmit),
         };
 
         private List<CC1Template> _C1Template = new List<CC1Template>();

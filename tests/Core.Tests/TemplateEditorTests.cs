@@ -36,6 +36,9 @@ namespace Core.Tests
             var offered = CTemplateLibrary.SupportedTypes.Where(t => (active & t.DeviceTypes) > 0).ToList();
 
             Assert.Contains(AnalogTid, offered);
+            var versaMicTid = new TemplateIdentifier(Constants.EDataType.CCTKBeamFormingMicrophone, EDeviceTypes.Kanab);
+            Assert.Contains(versaMicTid, offered);
+            Assert.True(new CTemplateLibrary().CreateTemplate(versaMicTid, "Versa mic", ""));
             Assert.DoesNotContain(huddleTid, offered);
             Assert.Equal(new[] { "Lobby" }, library.GetAllTemplates().Where(t => (active & (EDeviceTypes)t.DeviceTypes) > 0).Select(t => t.Name));
             Assert.Empty(library.GetAllTemplates().Where(t => (EDeviceTypes.Huddle & (EDeviceTypes)t.DeviceTypes) > 0));
