@@ -9,7 +9,6 @@ using CommonUI.Dialogs;
 using C1Logger;
 using CommonUI.Properties;
 using System.Timers;
-using CommonUI.Message;
 using System.Windows.Threading;
 using static DmsProtocol_V1.Constants;
 using Timer = System.Timers.Timer;
@@ -172,7 +171,7 @@ namespace Aurora.Helpers
 
         /// <summary>
         /// Builds the dialog text from ProgressReason, falling back to the enum name. CommandType
-        /// is an int cast to EPayloadType. OpenFile used as a command during FwUpdate shows the
+        /// is an int cast to EPayloadType. OpenFile used as a command during Box_Reset shows the
         /// project-loading text.
         /// </summary>
         private string GetProgressString(ProgressEventArgs args)
@@ -190,7 +189,7 @@ namespace Aurora.Helpers
 
                 // Percent bands: below 1 shows the generic update text, 1 to 49 shows transfer
                 // start, and 50 or more shows transfer complete.
-                case EPayloadType.FwDown:
+                case EPayloadType.FirmwareUpdate:
                     if (downloadPercentage < 1)
                     {
                         text = Resources.FirmwareUpdate;
@@ -208,7 +207,7 @@ namespace Aurora.Helpers
 
                 // Only exactly 100 counts as success. Values from 50 to 99, and values above 100,
                 // show the flashing text.
-                case EPayloadType.FwUpdate:
+                case EPayloadType.Box_Reset:
                     if (cmd == EPayloadType.OpenFile)
                     {
                         text = Resources.LoadingProjectEllipsis;
@@ -260,8 +259,8 @@ namespace Aurora.Helpers
                     watchDog.Interval = 3 * 60 * 1000;
                     break;
 
-                case EPayloadType.FwDown:
-                case EPayloadType.FwUpdate:
+                case EPayloadType.FirmwareUpdate:
+                case EPayloadType.Box_Reset:
                     if (BusinessLogicManager.BLManager.ActiveProduct == EProduct.Kanab)
                     {
                         watchDog.Interval = 6 * 60 * 1000;
@@ -378,8 +377,8 @@ namespace Aurora.Helpers
             var result = false;
             switch (args.ProgressReason)
             {
-                case EPayloadType.FwDown:
-                case EPayloadType.FwUpdate:
+                case EPayloadType.FirmwareUpdate:
+                case EPayloadType.Box_Reset:
                     if (args.CommandType != (int)EPayloadType.OpenFile)
                     {
                         result = true;

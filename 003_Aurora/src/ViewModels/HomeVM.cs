@@ -20,7 +20,6 @@ using CommonUI;
 using System.Threading;
 using DmsProtocol_V1;
 using BusinessModels;
-using BusinessLogicManager;
 
 namespace Aurora.ViewModels
 {
