@@ -34,6 +34,8 @@ namespace DmsProtocol_V1
         private CSerialPort _SerialPort = new CSerialPort();
         private CVoipProps _VoipProps;
         private CDanteProps _DanteProps;
+        private CUsbReceive[] _UsbReceives = new CUsbReceive[0];
+        private CUsbTransmit[] _UsbTransmits = new CUsbTransmit[0];
 
         public static uint NamePropertyID { get { return 0; } }
         public static uint NameMax { get { return 256; } }
@@ -53,7 +55,7 @@ namespace DmsProtocol_V1
         {
         }
 
-        public uint DID
+        public virtual uint DID
         {
             get { return _DID; }
             set { SetProperty(ref _DID, value); }
@@ -67,13 +69,13 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>The device's identifier among the devices of its model (the ObjectID of its location node).</summary>
-        public uint ObjectID
+        public virtual uint ObjectID
         {
             get { return _ObjectID; }
             set { SetProperty(ref _ObjectID, value); }
         }
 
-        public string Name
+        public virtual string Name
         {
             get { return _Name; }
             set
@@ -85,7 +87,7 @@ namespace DmsProtocol_V1
             }
         }
 
-        public string SerialNumber
+        public virtual string SerialNumber
         {
             get { return _SerialNumber; }
             set
@@ -97,7 +99,7 @@ namespace DmsProtocol_V1
             }
         }
 
-        public string HostName
+        public virtual string HostName
         {
             get { return _HostName; }
             set
@@ -115,67 +117,67 @@ namespace DmsProtocol_V1
             set { SetProperty(ref _Version, value ?? string.Empty); }
         }
 
-        public int LocateTimeout
+        public virtual int LocateTimeout
         {
             get { return _LocateTimeout; }
             set { SetProperty(ref _LocateTimeout, value > LocateTimeoutMax ? LocateTimeoutMax : value < LocateTimeoutMin ? LocateTimeoutMin : value); }
         }
 
-        public DeviceInfo.ProductID ProductID
+        public virtual DeviceInfo.ProductID ProductID
         {
             get { return _ProductID; }
             set { SetProperty(ref _ProductID, value); }
         }
 
-        public int DanteChannelCount
+        public virtual int DanteChannelCount
         {
             get { return _DanteChannelCount; }
             set { SetProperty(ref _DanteChannelCount, value); }
         }
 
-        public string FanSpeed
+        public virtual string FanSpeed
         {
             get { return _FanSpeed; }
             set { SetProperty(ref _FanSpeed, value); }
         }
 
-        public string CpuTemp
+        public virtual string CpuTemp
         {
             get { return _CpuTemp; }
             set { SetProperty(ref _CpuTemp, value); }
         }
 
-        public string PowerSupplyTemp
+        public virtual string PowerSupplyTemp
         {
             get { return _PowerSupplyTemp; }
             set { SetProperty(ref _PowerSupplyTemp, value); }
         }
 
-        public bool SSHEnable
+        public virtual bool SSHEnable
         {
             get { return _SSHEnable; }
             set { SetProperty(ref _SSHEnable, value); }
         }
 
-        public bool TelnetEnable
+        public virtual bool TelnetEnable
         {
             get { return _TelnetEnable; }
             set { SetProperty(ref _TelnetEnable, value); }
         }
 
-        public bool EnableFTP
+        public virtual bool EnableFTP
         {
             get { return _EnableFTP; }
             set { SetProperty(ref _EnableFTP, value); }
         }
 
-        public bool CalranexMuteSync
+        public virtual bool CalranexMuteSync
         {
             get { return _CalranexMuteSync; }
             set { SetProperty(ref _CalranexMuteSync, value); }
         }
 
-        public bool LongDistancePlink
+        public virtual bool LongDistancePlink
         {
             get { return _LongDistancePlink; }
             set { SetProperty(ref _LongDistancePlink, value); }
@@ -206,7 +208,7 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>The device's network interfaces, first and second.</summary>
-        public CEthernetValues[] EthernetValues
+        public virtual CEthernetValues[] EthernetValues
         {
             get { return _EthernetValues; }
             set { SetProperty(ref _EthernetValues, value); }
@@ -223,6 +225,20 @@ namespace DmsProtocol_V1
         {
             get { return _VoipProps; }
             set { SetProperty(ref _VoipProps, value); }
+        }
+
+        /// <summary>The device's USB receives (empty on a device without USB audio).</summary>
+        public virtual CUsbReceive[] UsbReceives
+        {
+            get { return _UsbReceives; }
+            set { SetProperty(ref _UsbReceives, value); }
+        }
+
+        /// <summary>The device's USB transmits (empty on a device without USB audio).</summary>
+        public virtual CUsbTransmit[] UsbTransmits
+        {
+            get { return _UsbTransmits; }
+            set { SetProperty(ref _UsbTransmits, value); }
         }
 
         /// <summary>Dante properties; null on a device without Dante.</summary>

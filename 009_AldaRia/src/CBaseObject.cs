@@ -35,7 +35,7 @@ namespace DmsProtocol_V1
 
         public static uint IDPropertyID { get { return 154; } }
 
-        public uint ID
+        public virtual uint ID
         {
             get { return _ID; }
             set { SetProperty(ref _ID, value); }
@@ -46,7 +46,7 @@ namespace DmsProtocol_V1
 
         public abstract Constants.EDataType DataType { get; }
 
-        public CLocationID LocationID
+        public virtual CLocationID LocationID
         {
             get { return _LocationID; }
             set { SetProperty(ref _LocationID, value ?? new CLocationID()); }
@@ -59,7 +59,7 @@ namespace DmsProtocol_V1
             set { LocationID = value; }
         }
 
-        public CLocationID RoomLocationID
+        public virtual CLocationID RoomLocationID
         {
             get { return _RoomLocationID; }
             set { SetProperty(ref _RoomLocationID, value ?? new CLocationID()); }

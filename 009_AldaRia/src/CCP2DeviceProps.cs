@@ -22,8 +22,6 @@ namespace DmsProtocol_V1
         private CProcBlock[] _ProcBlocks = new CProcBlock[0];
         private CGPIOPin[] _GPIOPin = new CGPIOPin[0];
         private CVirtualReference[] _VirtualReferences = new CVirtualReference[0];
-        private CUsbReceive[] _UsbReceives = new CUsbReceive[0];
-        private CUsbTransmit[] _UsbTransmits = new CUsbTransmit[0];
         private CCameraProps _CameraProps = null;
         private CZalviroVoipProps _ZalviroVoipProps = null;
         private CDanteProps _ZalviroDanteProps = null;
@@ -100,18 +98,6 @@ namespace DmsProtocol_V1
         {
             get { return _VirtualReferences; }
             set { SetProperty(ref _VirtualReferences, value); }
-        }
-
-        public CUsbReceive[] UsbReceives
-        {
-            get { return _UsbReceives; }
-            set { SetProperty(ref _UsbReceives, value); }
-        }
-
-        public CUsbTransmit[] UsbTransmits
-        {
-            get { return _UsbTransmits; }
-            set { SetProperty(ref _UsbTransmits, value); }
         }
 
         /// <summary>Camera properties; null on a device without a camera.</summary>

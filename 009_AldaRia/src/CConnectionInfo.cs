@@ -13,6 +13,8 @@ namespace DmsProtocol_V1
         public string Name { get; set; } = "";
         public string UserName { get; set; } = "";
         public string Password { get; set; } = "";
+        /// <summary>True when the unit accepted the login (the answer to the connect).</summary>
+        public bool SuccessStatus { get; set; }
 
         public bool ToXml(ref XElement rootNode, string name = "", uint index = 0)
         {

@@ -256,6 +256,24 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>
+        /// Whether the port has a link (non-zero), as the device last reported it in its network
+        /// info; a runtime value, not saved with the port.
+        /// </summary>
+        public ushort LinkStatus
+        {
+            get { return _LinkStatus; }
+            set
+            {
+                if (value != _LinkStatus)
+                {
+                    _LinkStatus = value;
+                    OnPropertyChanged("LinkStatus");
+                }
+            }
+        }
+        private ushort _LinkStatus;
+
         public static string CurrentIP_Default { get { return ""; } }
         public static uint CurrentIP_PropertyID { get { return 209; } }
         public static uint CurrentIPPropertyID { get { return CurrentIP_PropertyID; } }

@@ -5,6 +5,8 @@ namespace DmsProtocol_V1
     /// </summary>
     public class CFirmwareUpdateCmd : CCmdBase
     {
+        /// <summary>The name of the unit the firmware goes to (or came back from).</summary>
+        public string Name { get; set; } = "";
         public byte[] BinaryBlobData { get; set; }
         public uint BinaryBlobDataLength { get; set; }
         public string BinaryFilename { get; set; } = "";

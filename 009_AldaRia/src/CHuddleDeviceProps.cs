@@ -11,7 +11,7 @@ namespace DmsProtocol_V1
 
 
 
-    public class CHuddleDeviceProps : IRRoomRObj, INotifyPropertyChanged, IDeviceProps, IHaveCommunicationTestProps, IDisposable, IGeneralDeviceProps
+    public class CHuddleDeviceProps : CBaseDeviceProps, IRRoomRObj, INotifyPropertyChanged, IDeviceProps, IHaveCommunicationTestProps, IDisposable, IGeneralDeviceProps
     {
         #region Structure
 
@@ -145,7 +145,7 @@ namespace DmsProtocol_V1
 
         #region Interface Properties
 
-        public String Name
+        public override String Name
         {
             get { return _HuddleDeviceProps.Name; }
             set
@@ -169,7 +169,7 @@ namespace DmsProtocol_V1
                 }
             }
         }
-        public String SerialNumber
+        public override String SerialNumber
         {
             get { return _HuddleDeviceProps.SerialNumber; }
             set
@@ -255,7 +255,7 @@ namespace DmsProtocol_V1
                 }
             }
         }
-        public UInt32 ObjectID
+        public override UInt32 ObjectID
         {
             get { return _HuddleDeviceProps.ObjectID; }
             set
@@ -301,7 +301,7 @@ namespace DmsProtocol_V1
         }
         /// <summary>The object's index among its siblings, which is its ID.</summary>
         public uint ObjectIndex { get { return ID; } set { ID = value; } }
-        public UInt32 ID
+        public override UInt32 ID
         {
             get { return _HuddleDeviceProps.ID; }
             set
@@ -493,16 +493,16 @@ namespace DmsProtocol_V1
                 }
             }
         }
-        public UInt16 ProductID
+        public override DeviceInfo.ProductID ProductID
         {
-            get { return _HuddleDeviceProps.ProductID; }
+            get { return (DeviceInfo.ProductID)_HuddleDeviceProps.ProductID; }
             set
             {
-                if (value != _HuddleDeviceProps.ProductID)
+                if ((UInt16)value != _HuddleDeviceProps.ProductID)
                 {
-                    UInt16 localvalue = value;
-                    if (value > UInt16.MaxValue) localvalue = UInt16.MaxValue;
-                    if (value < UInt16.MinValue) localvalue = UInt16.MinValue;
+                    UInt16 localvalue = (UInt16)value;
+                    if (localvalue > UInt16.MaxValue) localvalue = UInt16.MaxValue;
+                    if (localvalue < UInt16.MinValue) localvalue = UInt16.MinValue;
                     if (this.IsValidProductID(localvalue))
                     {
                         _HuddleDeviceProps.ProductID = localvalue;
@@ -515,7 +515,7 @@ namespace DmsProtocol_V1
                 }
             }
         }
-        public UInt32 DID
+        public override UInt32 DID
         {
             get { return _HuddleDeviceProps.DID; }
             set
@@ -599,7 +599,7 @@ namespace DmsProtocol_V1
                 }
             }
         }
-        public String CpuTemp
+        public override String CpuTemp
         {
             get { return _HuddleDeviceProps.CpuTemp; }
             set
@@ -619,7 +619,7 @@ namespace DmsProtocol_V1
                 }
             }
         }
-        public String FanSpeed
+        public override String FanSpeed
         {
             get { return _HuddleDeviceProps.FanSpeed; }
             set
@@ -639,18 +639,18 @@ namespace DmsProtocol_V1
                 }
             }
         }
-        public UInt32 LocateTimeout
+        public override int LocateTimeout
         {
-            get { return _HuddleDeviceProps.LocateTimeout; }
+            get { return (int)_HuddleDeviceProps.LocateTimeout; }
             set
             {
-                if (value != _HuddleDeviceProps.LocateTimeout)
+                if ((UInt32)value != _HuddleDeviceProps.LocateTimeout)
                 {
-                    UInt32 localvalue = value;
+                    UInt32 localvalue = (UInt32)value;
                     // Clamped to 1..60: 0 becomes 1 and 120 becomes 60. A change raises
                     // "LocateTimeout", which the handler sends to the device.
-                    if (value > 60) localvalue = 60;
-                    if (value < 1) localvalue = 1;
+                    if (localvalue > 60) localvalue = 60;
+                    if (localvalue < 1) localvalue = 1;
                     if (this.IsValidLocateTimeout(localvalue))
                     {
                         _HuddleDeviceProps.LocateTimeout = localvalue;
@@ -663,7 +663,7 @@ namespace DmsProtocol_V1
                 }
             }
         }
-        public bool EnableFTP
+        public override bool EnableFTP
         {
             get { return _HuddleDeviceProps.EnableFTP; }
             set
@@ -683,7 +683,7 @@ namespace DmsProtocol_V1
                 }
             }
         }
-        public bool TelnetEnable
+        public override bool TelnetEnable
         {
             get { return _HuddleDeviceProps.TelnetEnable; }
             set
@@ -703,7 +703,7 @@ namespace DmsProtocol_V1
                 }
             }
         }
-        public bool SSHEnable
+        public override bool SSHEnable
         {
             get { return _HuddleDeviceProps.SSHEnable; }
             set
@@ -723,7 +723,7 @@ namespace DmsProtocol_V1
                 }
             }
         }
-        public String PowerSupplyTemp
+        public override String PowerSupplyTemp
         {
             get { return _HuddleDeviceProps.PowerSupplyTemp; }
             set
@@ -743,7 +743,7 @@ namespace DmsProtocol_V1
                 }
             }
         }
-        public CEthernetValues[] EthernetValues
+        public override CEthernetValues[] EthernetValues
         {
             get { return _EthernetValues; }
             set
@@ -780,12 +780,12 @@ namespace DmsProtocol_V1
             return result;
         }
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public override CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>The data type of a Huddle's device properties.</summary>
-        public Constants.EDataType DataType { get { return Constants.EDataType.HUDDLE_DEVICE_PROPS; } }
+        public override Constants.EDataType DataType { get { return Constants.EDataType.HUDDLE_DEVICE_PROPS; } }
         /// <summary>The Huddle's host name on the network.</summary>
-        public string HostName
+        public override string HostName
         {
             get { return _HostName; }
             set
@@ -890,7 +890,7 @@ namespace DmsProtocol_V1
         private CUsbReceive[] _UsbReceives = new CUsbReceive[0];
 
         /// <summary>The Huddle's USB receives.</summary>
-        public CUsbReceive[] UsbReceives
+        public override CUsbReceive[] UsbReceives
         {
             get { return _UsbReceives; }
             set
@@ -903,7 +903,7 @@ namespace DmsProtocol_V1
         private CUsbTransmit[] _UsbTransmits = new CUsbTransmit[0];
 
         /// <summary>The Huddle's USB transmits.</summary>
-        public CUsbTransmit[] UsbTransmits
+        public override CUsbTransmit[] UsbTransmits
         {
             get { return _UsbTransmits; }
             set
@@ -939,7 +939,7 @@ namespace DmsProtocol_V1
             }
         }
 
-        public CLocationID LocationID
+        public override CLocationID LocationID
         {
             get { return _LocationID; }
             set { _LocationID = value; }
@@ -1246,7 +1246,7 @@ namespace DmsProtocol_V1
         /// Resets every field and child to the *_Default values. It runs from the constructor, so
         /// overrides run before a derived constructor body.
         /// </summary>
-        public virtual void SetDefaultValues()
+        public new virtual void SetDefaultValues()
         {
             this.Name = "";
             this.SerialNumber = "";
@@ -1397,7 +1397,7 @@ namespace DmsProtocol_V1
             return base.GetHashCode();
         }
 
-        public virtual bool IsValid()
+        public override bool IsValid()
         {
             return (this.IsValidName(_HuddleDeviceProps.Name) || this.IsValidSerialNumber(_HuddleDeviceProps.SerialNumber) || this.IsValidCountryCode(_HuddleDeviceProps.CountryCode) || this.IsValidErrorLogMask(_HuddleDeviceProps.ErrorLogMask) || this.IsValidMacAddress(_HuddleDeviceProps.MacAddress) || this.IsValidObjectID(_HuddleDeviceProps.ObjectID) || this.IsValidIndex(_HuddleDeviceProps.Index) || this.IsValidID(_HuddleDeviceProps.ID) || this.IsValidDeviceType(_HuddleDeviceProps.DeviceType) || this.IsValidIPMask(_HuddleDeviceProps.IPMask[0]) || this.IsValidIPMask(_HuddleDeviceProps.IPMask[1]) || this.IsValidIPMask(_HuddleDeviceProps.IPMask[2]) || this.IsValidIPMask(_HuddleDeviceProps.IPMask[3]) || this.IsValidIPMask(_HuddleDeviceProps.IPMask[4]) || this.IsValidIPMask(_HuddleDeviceProps.IPMask[5]) || this.IsValidIPMask(_HuddleDeviceProps.IPMask[6]) || this.IsValidIPMask(_HuddleDeviceProps.IPMask[7]) || this.IsValidAmpDSPVersion(_HuddleDeviceProps.AmpDSPVersion) || this.IsValidFpgaVersion(_HuddleDeviceProps.FpgaVersion) || this.IsValidHostDSPVersion(_HuddleDeviceProps.HostDSPVersion) || this.IsValidSatDSPVersion(_HuddleDeviceProps.SatDSPVersion) || this.IsValidVirtualDID(_HuddleDeviceProps.VirtualDID) || this.IsValidProductID(_HuddleDeviceProps.ProductID) || this.IsValidDID(_HuddleDeviceProps.DID) || this.IsValidCurrentIPAddress(_HuddleDeviceProps.CurrentIPAddress) || this.IsValidTelnetPort(_HuddleDeviceProps.TelnetPort) || this.IsValidHasBluetoothExpander(_HuddleDeviceProps.HasBluetoothExpander) || this.IsValidCpuTemp(_HuddleDeviceProps.CpuTemp) || this.IsValidFanSpeed(_HuddleDeviceProps.FanSpeed) || this.IsValidLocateTimeout(_HuddleDeviceProps.LocateTimeout) || this.IsValidEnableFTP(_HuddleDeviceProps.EnableFTP) || this.IsValidTelnetEnable(_HuddleDeviceProps.TelnetEnable) || this.IsValidSSHEnable(_HuddleDeviceProps.SSHEnable) || this.IsValidPowerSupplyTemp(_HuddleDeviceProps.PowerSupplyTemp));
         }
@@ -1684,7 +1684,7 @@ namespace DmsProtocol_V1
                 this.SatDSPVersion = System.Text.Encoding.UTF8.GetString(SatDSPVersionPayload.Payload);
                 C1Packet.SPayload VirtualDIDPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref payloadIndex);
                 this.VirtualDID = System.Text.Encoding.UTF8.GetString(VirtualDIDPayload.Payload);
-                this.ProductID = BitConverter.ToUInt16(payload.Payload, (int)payloadIndex);
+                this.ProductID = (DeviceInfo.ProductID)BitConverter.ToUInt16(payload.Payload, (int)payloadIndex);
                 payloadIndex += 2;
                 this.DID = BitConverter.ToUInt32(payload.Payload, (int)payloadIndex);
                 payloadIndex += 4;
@@ -1699,7 +1699,7 @@ namespace DmsProtocol_V1
                 C1Packet.SPayload FanSpeedPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref payloadIndex);
                 this.FanSpeed = System.Text.Encoding.UTF8.GetString(FanSpeedPayload.Payload);
                 // A LocateTimeout of 0 read from the wire is stored as 1, and 90 is stored as 60.
-                this.LocateTimeout = BitConverter.ToUInt32(payload.Payload, (int)payloadIndex);
+                this.LocateTimeout = (int)BitConverter.ToUInt32(payload.Payload, (int)payloadIndex);
                 payloadIndex += 4;
                 this.EnableFTP = BitConverter.ToBoolean(payload.Payload, (int)payloadIndex);
                 payloadIndex += 1;
@@ -1752,7 +1752,7 @@ namespace DmsProtocol_V1
         /// carrying this ID. For example, 2 parent nodes give a 3-node path. The path is then
         /// handed to each network block and to CommunicationTestProps so their paths extend it.
         /// </summary>
-        public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
+        public override void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             // With addNode false the existing LocationID is reused, and only the children are
             // re-pathed.
@@ -1794,7 +1794,7 @@ namespace DmsProtocol_V1
         /// child is asked when the requested path is longer, and null comes back when the prefix
         /// differs or the request is shorter.
         /// </summary>
-        public virtual object GetLocalObject(CLocationID locationid)
+        public override object GetLocalObject(CLocationID locationid)
         {
             object result = null;
             CLocationID thisLocationID = this.LocationID;
@@ -1835,7 +1835,7 @@ namespace DmsProtocol_V1
         /// Same prefix walk as GetLocalObject. On an exact match, only a CHuddleDeviceProps is
         /// accepted; it is copied in by SetValues, and anything else gives false.
         /// </summary>
-        public virtual bool SetLocalObject(CLocationID locationid, object obj)
+        public override bool SetLocalObject(CLocationID locationid, object obj)
         {
             bool result = false;
             CLocationID thisLocationID = this.LocationID;
@@ -1875,7 +1875,7 @@ namespace DmsProtocol_V1
         /// values. An unknown ID returns null. When the path resolves to a child, the child
         /// answers.
         /// </summary>
-        public virtual object GetValue(CLocationID locationid, uint propertyid)
+        public override object GetValue(CLocationID locationid, uint propertyid)
         {
             object result = null;
             dynamic localobject = this.GetLocalObject(locationid);
@@ -1980,7 +1980,7 @@ namespace DmsProtocol_V1
 
                         case 246:
                         {
-                            result = this.ProductID;
+                            result = (UInt16)this.ProductID;
                             break;
                         }
 
@@ -2022,7 +2022,7 @@ namespace DmsProtocol_V1
 
                         case 258:
                         {
-                            result = this.LocateTimeout;
+                            result = (UInt32)this.LocateTimeout;
                             break;
                         }
 
@@ -2067,7 +2067,7 @@ namespace DmsProtocol_V1
         /// which throws on values that cannot be converted. The result is true whenever the path
         /// resolves to this object, including for IDs not listed in the switch.
         /// </summary>
-        public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
+        public override bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool result = false;
             dynamic localobject = this.GetLocalObject(locationid);
@@ -2172,7 +2172,7 @@ namespace DmsProtocol_V1
 
                         case 246:
                         {
-                            this.ProductID = System.Convert.ToUInt16(value);
+                            this.ProductID = (DeviceInfo.ProductID)System.Convert.ToUInt16(value);
                             break;
                         }
 
@@ -2214,7 +2214,7 @@ namespace DmsProtocol_V1
 
                         case 258:
                         {
-                            this.LocateTimeout = System.Convert.ToUInt32(value);
+                            this.LocateTimeout = (int)System.Convert.ToUInt32(value);
                             break;
                         }
 
@@ -2258,7 +2258,7 @@ namespace DmsProtocol_V1
         /// Appends one element named "HuddleDeviceProps", or name + "_HuddleDeviceProps" when a
         /// name is given, with every field as an attribute and the children as nested elements.
         /// </summary>
-        public virtual bool ToXml(ref XElement rootNode, String name = "", UInt32 index = 0)
+        public override bool ToXml(ref XElement rootNode, String name = "", UInt32 index = 0)
         {
             bool result = true;
             try
@@ -2386,7 +2386,7 @@ namespace DmsProtocol_V1
         /// Loads from one element. Every recognised attribute goes through its setter; unrecognised
         /// attributes and child elements are kept for ToXml. isCopy keeps Name and ID.
         /// </summary>
-        public virtual bool FromXml(XElement rootNode, String name = "", bool isCopy = false, bool sendNotifications = true)
+        public override bool FromXml(XElement rootNode, String name = "", bool isCopy = false, bool sendNotifications = true)
         {
             bool result = true;
             UInt32 localIndex = 0;
@@ -2548,7 +2548,7 @@ namespace DmsProtocol_V1
 
                     case "ProductID":
                     {
-                        this.ProductID = Convert.ToUInt16(attrib.Value);
+                        this.ProductID = (DeviceInfo.ProductID)Convert.ToUInt16(attrib.Value);
                         break;
                     }
 
@@ -2590,7 +2590,7 @@ namespace DmsProtocol_V1
 
                     case "LocateTimeout":
                     {
-                        this.LocateTimeout = Convert.ToUInt32(attrib.Value);
+                        this.LocateTimeout = (int)Convert.ToUInt32(attrib.Value);
                         break;
                     }
 
@@ -2697,7 +2697,7 @@ namespace DmsProtocol_V1
         /// Drops the unknown XML kept by FromXml here and in every child, so the next ToXml writes
         /// only known data.
         /// </summary>
-        public virtual void ClearExtraNodes()
+        public override void ClearExtraNodes()
         {
             _UnknownNodes.Clear();
             _UnknownAttributes.Clear();
@@ -2715,7 +2715,7 @@ namespace DmsProtocol_V1
         /// Switches events on or off for this object and all children at once, which is useful
         /// around bulk changes made outside SetPayloadData and FromXml.
         /// </summary>
-        public virtual void SetSendNotification(bool send = true)
+        public override void SetSendNotification(bool send = true)
         {
             _SendNotification = send;
             // Assumes all 6 network slots are filled; a null slot throws.
@@ -3127,13 +3127,13 @@ namespace DmsProtocol_V1
 
         #region Event Handling
 
-        public virtual event PropertyChangedEventHandler PropertyChanged;
+        public override event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
         /// Raises the event only while notifications are on, so suppressed loads cannot trigger
         /// commands from the handler.
         /// </summary>
-        protected virtual void OnPropertyChanged(String name)
+        protected override void OnPropertyChanged(String name)
         {
             if (PropertyChanged != null && _SendNotification)
             {
@@ -3160,7 +3160,7 @@ namespace DmsProtocol_V1
                 CHuddle defaultProps = new CHuddle();
                 defaultProps.HuddleDeviceProps.ObjectID = id;
                 defaultProps.HuddleDeviceProps.ID = id;
-                defaultProps.HuddleDeviceProps.ProductID = 2000;
+                defaultProps.HuddleDeviceProps.ProductID = (DeviceInfo.ProductID)2000;
                 defaultProps.HuddleDeviceProps.DeviceType = 60021;
                 this.SetValues(defaultProps.HuddleDeviceProps);                
             }
@@ -3205,13 +3205,13 @@ namespace DmsProtocol_V1
                     // object's LocationID, so LocationID has to be set up (see SetLocationNodes)
                     // before a runtime change is meaningful.
                     case "LocateTimeout":
-                        command = ExtPacketHelpers.GenerateSetValueIRCommand(me.LocationID, CTimpDeviceProps.LocateTimeout_PropertyID, Constants.EDataType.UInt_32, me.LocateTimeout);
+                        command = ExtPacketHelpers.GenerateSetValueIRCommand(me.LocationID, CTimpDeviceProps.LocateTimeout_PropertyID, Constants.EDataType.UInt_32, (UInt32)me.LocateTimeout);
                         this.CommandConsumer.SendCommand(command);
                         break;
                     // This name is the one raised after a bulk load with notifications suppressed;
                     // the current locate timeout is sent again as a single command.
                     case "TimpDeviceProps":
-                        command = ExtPacketHelpers.GenerateSetValueIRCommand(me.LocationID, CTimpDeviceProps.LocateTimeout_PropertyID, Constants.EDataType.UInt_32, me.LocateTimeout);
+                        command = ExtPacketHelpers.GenerateSetValueIRCommand(me.LocationID, CTimpDeviceProps.LocateTimeout_PropertyID, Constants.EDataType.UInt_32, (UInt32)me.LocateTimeout);
                         this.CommandConsumer.SendCommand(command);
                         break;
                     }                    
@@ -3296,13 +3296,13 @@ namespace DmsProtocol_V1
             set;
         }
 
-        public int DanteChannelCount
+        public override int DanteChannelCount
         {
             get;
             set;
         }
 
-        public bool LongDistancePlink
+        public override bool LongDistancePlink
         {
             get;
             set;
@@ -3314,7 +3314,7 @@ namespace DmsProtocol_V1
             set;
         }
 
-        public bool CalranexMuteSync
+        public override bool CalranexMuteSync
         {
             get;
             set;
@@ -3329,7 +3329,7 @@ namespace DmsProtocol_V1
         DeviceInfo.ProductID IDeviceProps.ProductID
         {
             get { return (DeviceInfo.ProductID)this.ProductID; }
-            set { this.ProductID = (ushort)value; }
+            set { this.ProductID = (DeviceInfo.ProductID)(ushort)value; }
         }
 
         int IDeviceProps.DID
@@ -3343,7 +3343,7 @@ namespace DmsProtocol_V1
             get { return (int)this.LocateTimeout; }
             // A negative int becomes a large unsigned value that the setter clamps: -1 becomes
             // 4294967295, which is stored as 60.
-            set { this.LocateTimeout = (uint)value; }
+            set { this.LocateTimeout = value; }
         }
 
         string IDeviceProps.FanSpeed

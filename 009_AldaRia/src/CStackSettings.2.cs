@@ -15,6 +15,8 @@ namespace DmsProtocol_V1
         private string _NTPServer2 = string.Empty;
         private bool _UseDaylightSavings;
         private bool _UseSMTP;
+        private byte _HighChannelCLinkCount;
+        private string _VirtualDID = string.Empty;
         private CLocationID _NtpClockMasterLocationID = new CLocationID();
         private CDotOneX _DotOneX = new CDotOneX();
         private CSNMPSettings _SNMPSettings = new CSNMPSettings();
@@ -76,6 +78,20 @@ namespace DmsProtocol_V1
         {
             get { return _UseSMTP; }
             set { _UseSMTP = value; OnChanged("UseSMTP"); }
+        }
+
+        /// <summary>How many C-Link channel numbers the stack takes above the standard range.</summary>
+        public byte HighChannelCLinkCount
+        {
+            get { return _HighChannelCLinkCount; }
+            set { _HighChannelCLinkCount = value; OnChanged("HighChannelCLinkCount"); }
+        }
+
+        /// <summary>The ID the stack shows in discovery (the virtual device ID).</summary>
+        public string VirtualDID
+        {
+            get { return _VirtualDID; }
+            set { _VirtualDID = value ?? string.Empty; OnChanged("VirtualDID"); }
         }
 
         /// <summary>The device whose clock the others follow.</summary>

@@ -47,7 +47,7 @@ namespace DmsProtocol_V1
         private CVoipVlan _VoipVlan = new CVoipVlan();
         private bool _VoipSipLogEnable;
         private byte _VoipLanPort;
-        private CEthernetValues _EthernetValues = new CEthernetValues();
+        private CEthernetValues[] _EthernetValues = new CEthernetValues[] { new CEthernetValues() };
 
         public static uint VoipLanPortPropertyID { get { return 66005; } }
         public static uint VoipSipLogEnablePropertyID { get { return 66006; } }
@@ -72,7 +72,8 @@ namespace DmsProtocol_V1
             set { SetProperty(ref _VoipLanPort, value); }
         }
 
-        public CEthernetValues EthernetValues
+        /// <summary>The network interface of the VoIP port.</summary>
+        public CEthernetValues[] EthernetValues
         {
             get { return _EthernetValues; }
             set { SetProperty(ref _EthernetValues, value); }

@@ -387,10 +387,10 @@ namespace RenroNor
                     case EDataType.UsbTransmit:
                         // An index that is out of range for UsbTransmits throws an indexing
                         // exception; it is not logged through LogAndThrow.
-                        retVal = ((CChannelBase)dev.UsbTransmits[(int)devIndex]).LocationID;
+                        retVal = dev.UsbTransmits[(int)devIndex].LocationID;
                         break;
                     case EDataType.UsbReceive:
-                        retVal = ((CChannelBase)dev.UsbReceives[(int)devIndex]).LocationID;
+                        retVal = dev.UsbReceives[(int)devIndex].LocationID;
                         break;
                     case EDataType.SerialPortProps:
                         // There is one serial port per device, so devIndex and the key indices are

@@ -158,7 +158,7 @@ namespace RenroNor
                     break;
                 case EDataType.eData_Type_Aud_Transmits:
                     // The transmit side has a single entry, so devIndex is ignored here.
-                    locid = ((CHuddleDeviceProps)dev).AuxTransmit.LocationID;
+                    locid = ((CHuddleDeviceProps)dev).AuxTransmit[0].LocationID;
                     break;
                 case EDataType.eData_Type_Microphone:
                     locid = GetHuddleMicrophoneLocationID(key, dev, devIndex);
