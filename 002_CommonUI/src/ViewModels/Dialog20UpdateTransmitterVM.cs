@@ -10,6 +10,7 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using Common;
 using CommonUI.BussinessLogic;
+using CommonUI.BussinessLogic.Connection;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
