@@ -296,6 +296,7 @@ namespace DmsProtocol_V1
             {
                 _ElbowPositions = value;
                 _ElbowPositionsCount = (UInt32)value.Length;
+                OnPropertyChanged("ElbowPositions");
             }
         }
         #endregion

@@ -77,7 +77,7 @@ namespace CommonUI.Helpers
                     RightRoomLocationID = output.Model.RoomLocationID,
                     LeftParentRoomLocationID = GetParentRoomLocID(input),
                     RightParentRoomLocationID = GetParentRoomLocID(output),
-                    FVLineElbows = []
+                    ElbowPositions = []
                 };
 
                 CAllocateFVLineCmd cmd = new CAllocateFVLineCmd() {

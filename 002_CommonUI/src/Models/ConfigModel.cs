@@ -846,12 +846,12 @@ namespace CommonUI.Models
             businessManager.SendCommand(cmd);
         }
 
-        public static void UpdateFVLineElbow(CLocationID lineId, CFVLineElbow[] newValue, BusinessManager businessManager)
+        public static void UpdateFVLineElbow(CLocationID lineId, CFVPosition[] newValue, BusinessManager businessManager)
         {
             CSetValueObjectPropertyCmd cmd = new CSetValueObjectPropertyCmd
             {
                 RoomLocationID = new CLocationID(lineId),
-                PropertyName = "FVLineElbows",
+                PropertyName = nameof(CFVLine.ElbowPositions),
                 ObjectData = newValue,
                 ObjectDataLength = (uint)newValue.Length
             };

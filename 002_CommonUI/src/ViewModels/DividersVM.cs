@@ -5,6 +5,7 @@ namespace CommonUI.ViewModels
     using System.Linq;
     using BusinessModels;
     using CommonUI.Models;
+    using DmsProtocol_V1;
     using ViewModelSupport;
 
 

@@ -108,7 +108,7 @@ namespace CommonUI.ViewModels
         private void FlowRouteVM_CFVLinePropertyChangedEvt(object sender, PropertyChangedEventArgs e)
         {
             // A change to the stored bend points replaces the interior points of the drawn line.
-            if (e.PropertyName == nameof(RefFVLine.FVLineElbows))
+            if (e.PropertyName == nameof(RefFVLine.ElbowPositions))
             {
                 this.SyncPointsCollectionWithCFVLine();
             }
@@ -385,14 +385,14 @@ namespace CommonUI.ViewModels
                 Application.Current.Dispatcher.Invoke(() =>
                 {
                     // Keeps the current endpoints and replaces everything between them with the
-                    // stored elbows. Only the first dimension of each elbow is used. Endpoints
+                    // stored elbow positions. Endpoints
                     // (0,0) and (200,80) with two elbows give four points. PointList must not be
                     // empty.
                     List<Point> points = new List<Point>();
                     points.Add(this.PointList[0]);
-                    foreach (var item in ((FlowRoute)this.Model).RefFVLine.FVLineElbows.ToList())
+                    foreach (var item in ((FlowRoute)this.Model).RefFVLine.ElbowPositions.ToList())
                     {
-                        points.Add(new Point((double)item.FVDimensions[0].X, (double)item.FVDimensions[0].Y));
+                        points.Add(new Point((double)item.X, (double)item.Y));
                     }
                     points.Add(this.PointList[this.PointList.Count - 1]);
                     this.UpdateRoutePointList(points);
@@ -730,23 +730,17 @@ namespace CommonUI.ViewModels
         {
             if (points.Count > 2)
             {
-                List<CFVLineElbow> customLineElbowToSave = new List<CFVLineElbow>();
+                List<CFVPosition> customLineElbowToSave = new List<CFVPosition>();
                 for (int i = 1; i < points.Count - 1; i++)
                 {
-                    CFVLineElbow elbow = new CFVLineElbow()
-                    {
-                        FVDimensions = new CFVDimension[]
-                        {
-                            new CFVDimension() { X = (decimal)points[i].X, Y = (decimal)points[i].Y }
-                        }
-                    };
+                    CFVPosition elbow = new CFVPosition() { X = (decimal)points[i].X, Y = (decimal)points[i].Y };
                     customLineElbowToSave.Add(elbow);
                 }
                 ConfigModel.UpdateFVLineElbow(this.RefFVLine.RoomLocationID, customLineElbowToSave.ToArray(), BusinessModels.BusinessManager.Manager);
             }
             else
             {
-                ConfigModel.UpdateFVLineElbow(this.RefFVLine.RoomLocationID, Array.Empty<CFVLineElbow>(), BusinessModels.BusinessManager.Manager);
+                ConfigModel.UpdateFVLineElbow(this.RefFVLine.RoomLocationID, Array.Empty<CFVPosition>(), BusinessModels.BusinessManager.Manager);
             }
         }
 

@@ -8,6 +8,7 @@ namespace CommonUI.ViewModels
     using BusinessModels;
     using CommonUI.Helpers;
     using CommonUI.Models;
+    using DmsProtocol_V1;
     using ViewModelSupport;
 
 
