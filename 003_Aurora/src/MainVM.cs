@@ -1271,7 +1271,7 @@ namespace Aurora
             }
 
             // This runs even when no project is open, so CloseProject is always safe to call. The
-            // provider is then reset to NotApplicable.
+            // provider is then reset to None.
             MainModel.CloseProject();
             base.RaisePropertyChanged(nameof(IsProjectOpen));
             //remove any provider
