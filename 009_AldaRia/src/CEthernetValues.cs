@@ -258,7 +258,7 @@ namespace DmsProtocol_V1
 
         /// <summary>
         /// Whether the port has a link (non-zero), as the device last reported it in its network
-        /// info; a runtime value, not saved with the port.
+        /// info; a runtime value, copied with the port but not saved.
         /// </summary>
         public ushort LinkStatus
         {
@@ -344,6 +344,7 @@ namespace DmsProtocol_V1
             DNSEnable = other.DNSEnable;
             MacAddress = other.MacAddress;
             CurrentIP = other.CurrentIP;
+            LinkStatus = other.LinkStatus;
             LocationID = new CLocationID(other.LocationID);
         }
 

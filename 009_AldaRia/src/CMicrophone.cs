@@ -3196,7 +3196,8 @@ namespace DmsProtocol_V1
                         case 154:
                             retVal = ID;
                             break;
-                        //this type has the property 'ChannelName'
+                        //this type has the property 'ChannelName' (also read under 0, the Name ID of the other objects)
+                        case 0:
                         case 195:
                             retVal = ChannelName;
                             break;

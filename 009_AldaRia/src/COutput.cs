@@ -2249,7 +2249,7 @@ namespace DmsProtocol_V1
             {
                 CIDNode node = new CIDNode();
                 node.ObjectID = this.ID;
-                node.Type = 1005;
+                node.Type = (uint)Constants.EDataType.Output;
                 CIDNode[] locationids = new CIDNode[nodes.Length + 1];
 
                 for (int i = 0; i < nodes.Length; i++)
@@ -2404,6 +2404,8 @@ namespace DmsProtocol_V1
                         case 154:
                             result = this.ID;
                             break;
+                        // The name is also read under 0, the Name ID of the other objects.
+                        case 0:
                         case 195:
                             result = this.ChannelName;
                             break;

@@ -1,6 +1,11 @@
+using System.Diagnostics;
 using DaldaVan;
+using DmsProtocol_V1;
+using EPATimp2RoomR_V9;
 using EPATimpProtocol_V8;
+using RenroNor;
 using Xunit;
+using EpaPayloadType = EPATimpProtocol_V8.Constants.EPayloadType;
 
 namespace Core.Tests
 {
@@ -85,7 +90,7 @@ namespace Core.Tests
 
             string type = string.Empty;
             cmd.GetEPACommandTypeString(ref type);
-            Assert.Equal(((int)Constants.EPayloadType.EPCmd).ToString(), type);
+            Assert.Equal(((int)EpaPayloadType.EPCmd).ToString(), type);
 
             string payload = string.Empty;
             cmd.GetEPACommandPayload(ref payload);
@@ -98,6 +103,131 @@ namespace Core.Tests
             Assert.Equal(2m, back.EP.EP_PN);
             Assert.Equal("-6", back.EP.EP_PV);
             Assert.True(back.EPEquals(cmd.EP));
+        }
+
+        /// <summary>A Timp unit's device props, addressed as the translator's property map addresses them.</summary>
+        private static CTimp128VTDDeviceProps TimpDevice()
+        {
+            CTimp128TVD device = new CTimp128TVD();
+            device.Timp128VTDDeviceProps.Microphones = new[] { new CMicrophone() };
+            object props = device.Timp128VTDDeviceProps;
+            device.SetLocationID(ref props);
+            return device.Timp128VTDDeviceProps;
+        }
+
+        /// <summary>A project with one room microphone, named as its group on the unit.</summary>
+        private static CKernel RoomProject(out CMicrophone roomMic)
+        {
+            roomMic = new CMicrophone { ID = 4, Name = "Podium" };
+            CAudioConfiguration config = new CAudioConfiguration { ID = 3, Name = "Config", Microphones = new[] { roomMic } };
+            CSubroom subroom = new CSubroom { ID = 2, Configurations = new[] { config } };
+            CPhysicalRoom room = new CPhysicalRoom { ID = 1, Subrooms = new[] { subroom } };
+            CKernel kernel = new CKernel { Name = "Project", PhysicalRooms = new[] { room } };
+            kernel.SetLocationNodes(new CIDNode[0]);
+            return kernel;
+        }
+
+        [Fact]
+        public void ConvertsModelCommandsToEpaPacketsAndBack()
+        {
+            var translator = new EPAT2RoomR { Kernel = RoomProject(out CMicrophone roomMic) };
+            CMicrophone unitMic = TimpDevice().Microphones[0];
+            var gain = new CSetValueCmd
+            {
+                LocationID = new CLocationID(unitMic.LocationID),
+                RoomLocationID = new CLocationID(roomMic.RoomLocationID),
+                PropertyID = CMicrophone.Gain_PropertyID,
+                ObjectData = -6m,
+            };
+
+            // The constructor fills the property map in the background: the first conversions may come too early.
+            List<byte[]> packets = null;
+            var clock = Stopwatch.StartNew();
+            while (!translator.ConvertToEPA(gain, out packets, null, out _) && clock.ElapsedMilliseconds < 10000)
+            {
+                Thread.Sleep(50);
+            }
+            var frame = new CommPacketStruct(Assert.Single(packets));
+            Assert.Equal((uint)EpaPayloadType.EPCmd, frame.CommandType);
+            var ep = new CEPCmd();
+            ep.SetEPACommandPayload(frame.PayloadData);
+            Assert.Equal("Podium", ep.EP.EP_GN);
+            Assert.Equal(1m, ep.EP.EP_BN);
+            Assert.Equal(CTIMP013MicrophoneLEVEL.LEVEL_GAIN_FINE_ParameterNumber, (uint)ep.EP.EP_PN);
+            Assert.Equal("-6", ep.EP.EP_PV);
+
+            var peq = new CPeqFilterCmd { GroupName = "Mics", RoomLocationID = new CLocationID(roomMic.RoomLocationID), Frequency = 1000, FilterGain = -3, Bandwidth = 1, Enable = 1 };
+            Assert.True(translator.ConvertToEPA(peq, out packets, null, out _));
+            frame = new CommPacketStruct(Assert.Single(packets));
+            Assert.Equal((uint)EpaPayloadType.FILTERCmd, frame.CommandType);
+            var filter = new CFILTERCmd();
+            filter.SetEPACommandPayload(frame.PayloadData);
+            Assert.Equal("Mics", filter.FILTER.FILTER_GN);
+            Assert.Equal("1000", filter.FILTER.FILTER_FCY);
+            Assert.Equal("-3", filter.FILTER.FILTER_GAIN);
+
+            // The unit answers a login with the same AUTH packet, marked done: it reads back as the connect command, accepted.
+            var connect = new CConnectCmd();
+            connect.Connection.UserName = "admin";
+            connect.Connection.Password = "secret";
+            Assert.True(translator.ConvertToEPA(connect, out packets, null, out _));
+            var reply = new CommPacketStruct(Assert.Single(packets)) { Status = 1 };
+            Assert.True(translator.ConvertFromEpa(null, reply.GetDataStream(), out ICmd back, out bool notSupported));
+            Assert.False(notSupported);
+            var accepted = Assert.IsType<CConnectCmd>(back);
+            Assert.True(accepted.SuccessStatus);
+            Assert.Equal("admin", accepted.Connection.UserName);
+            Assert.Equal("secret", accepted.Connection.Password);
+        }
+
+        [Fact]
+        public void ReadsDeviceFilesIntoModel()
+        {
+            var translator = new EPAT2RoomR();
+            Assert.True(translator.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "008", "vbox.csv"))));
+            Assert.True(translator.TranslateNetworkInfoData("Room A", File.ReadAllText(Path.Combine("Data", "008", "network.csv"))));
+
+            CVTableDevice[] units = translator.VTable.VTableDevice;
+            Assert.Equal(2, units.Length);
+            Assert.Equal("Room A", units[0].Name);
+            Assert.Equal(1u, units[0].IDNode.ObjectID);
+            Assert.Equal(60010u, units[0].IDNode.Type);
+            Assert.Equal("SN1001", units[0].SerialNumber);
+            Assert.Equal("8.6.11.0", units[0].Version);
+            Assert.Equal(1, units[0].GLinkOrder);
+            Assert.Equal(60022u, units[1].IDNode.Type);
+            Assert.Equal(byte.MaxValue, units[1].GLinkOrder);
+
+            CEthernetValues lan = units[0].EthernetValues[0];
+            Assert.Equal(1, lan.LinkStatus);
+            Assert.Equal("00:11:22:33:44:55", lan.MacAddress);
+            Assert.Equal("127.0.0.2", lan.IPAddress);
+            Assert.Equal("255.0.0.0", lan.SubnetMask);
+            Assert.Equal("127.0.0.1", lan.Gateway);
+            Assert.Equal(0, units[0].EthernetValues[3].LinkStatus);
+        }
+
+        [Fact]
+        public void MapsModelPropertyToEpaAddress()
+        {
+            var map = new PropertyMap();
+            map.InitPropertyMapDictionary();
+            CTimp128VTDDeviceProps unit = TimpDevice();
+
+            var gain = Tuple.Create(map.GetTypeListFromLocationID(unit.Microphones[0].LocationID), 0u, CMicrophone.Gain_PropertyID);
+            Assert.Equal(Tuple.Create((uint)CTIMP013Microphone.k_IPID, 1u, CTIMP013MicrophoneLEVEL.LEVEL_GAIN_FINE_ParameterNumber), map.PropMap[gain]);
+
+            // The same property of the same kind of object maps by where the object sits: a serial port on a USB or a GPIO expander.
+            unit.USBExpanderDeviceProps = new[] { new CUSBExpanderDeviceProps() };
+            unit.GPIOExpanderDeviceProps = new[] { new CGPIOExpanderDeviceProps() };
+            var device = new CTimp128TVD();
+            object props = unit;
+            device.SetLocationID(ref props);
+            var usbBaud = Tuple.Create(map.GetTypeListFromLocationID(unit.USBExpanderDeviceProps[0].SerialPort.LocationID), 0u, CSerialPort.BaudRate_PropertyID);
+            var gpioBaud = Tuple.Create(map.GetTypeListFromLocationID(unit.GPIOExpanderDeviceProps[0].SerialPort.LocationID), 0u, CSerialPort.BaudRate_PropertyID);
+            Assert.Equal(Tuple.Create((uint)CTIMP013USB_Exp.k_IPID, 2u, CTIMP013USB_ExpSERIAL_PORT.SERIAL_PORT_BAUD_RATE_ParameterNumber), map.PropMap[usbBaud]);
+            Assert.Equal(2u, map.PropMap[gpioBaud].Item2);
+            Assert.NotEqual(map.PropMap[usbBaud].Item1, map.PropMap[gpioBaud].Item1);
         }
     }
 }

@@ -115,6 +115,11 @@ namespace RenroNor
             settings.Timp128VTDDeviceProps.D20DeviceProps = new CD20DeviceProps[] { new CD20DeviceProps() };
             settings.Timp128VTDDeviceProps.GPIOExpanderDeviceProps = new CGPIOExpanderDeviceProps[] { new CGPIOExpanderDeviceProps() };
             settings.Timp128VTDDeviceProps.USBExpanderDeviceProps = new CUSBExpanderDeviceProps[] { new CUSBExpanderDeviceProps() };
+            // The model's device props start without channels: the channel arrays the map rows
+            // sample get one element too.
+            settings.Timp128VTDDeviceProps.Microphones = new CMicrophone[] { new CMicrophone() };
+            settings.Timp128VTDDeviceProps.Outputs = new COutput[] { new COutput() };
+            settings.Timp128VTDDeviceProps.Faders = new CFader[] { new CFader() };
 
             // SetLocationID takes its argument by ref as object, so the props are passed through a
             // local of that type.
