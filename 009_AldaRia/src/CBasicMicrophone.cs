@@ -12,7 +12,7 @@ namespace DmsProtocol_V1
 {
     [RmrTypeMap(typeof(CBasicMicrophone))]
 	[DisplayName("Microphone")]
-    public class CBasicMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IRBasicMicrophone, IHaveFilters, IHaveRAutomaticGainControl
+    public class CBasicMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IRBasicMicrophone, IHaveFilters, IHaveAGC
 	{
 		/// <summary>
 		/// Only the field layout is declared here; the packet code writes each field by hand rather

@@ -12,7 +12,7 @@ namespace DmsProtocol_V1
 {
     /// This class is for the Line Input object.
     [DisplayName("Line Input"), RmrTypeMap(typeof(CInput))]
-    public class CInput : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveRAutomaticGainControl
+    public class CInput : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveAGC
     {
         #region Declarations
 

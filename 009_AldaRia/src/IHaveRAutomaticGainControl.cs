@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A channel with automatic gain control.
     /// </summary>
-    public interface IHaveRAutomaticGainControl
+    public interface IHaveAGC
     {
         CAutomaticGainControl AGC { get; }
     }

@@ -15,7 +15,7 @@ namespace DmsProtocol_V1
     #pragma warning disable //Disable CS warnings
     [DisplayName("Microphone")]
     [RmrTypeMap(typeof(CHuddleMicrophone))]
-    public class CHuddleMicrophone: IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IRMicrophone, IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveRAutomaticGainControl, IHaveRPowerAmpAdaptiveMode, IHaveSignalGenerator, IHaveEchoCanceller
+    public class CHuddleMicrophone: IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IRMicrophone, IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveAGC, IHaveRPowerAmpAdaptiveMode, IHaveSignalGenerator, IHaveEchoCanceller
     {
     [DisplayName("Gain")]
     public decimal Gain

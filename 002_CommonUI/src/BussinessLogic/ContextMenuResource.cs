@@ -1,4 +1,5 @@
 #region ***** Using *****
+using ViewModelSupport;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;

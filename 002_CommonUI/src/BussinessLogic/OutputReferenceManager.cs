@@ -1,3 +1,4 @@
+using Common;
 using Common.Helpers;
 using Common.Interfaces;
 using CommonUI.Helpers;

@@ -1,4 +1,5 @@
 namespace CommonUI.Helpers {
+    using ViewModelSupport;
     using CommonUI.Interfaces;
     using System;
     using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using ViewModelSupport;
 using System.Windows.Input;
 using CommonUI.Interfaces;
 

@@ -176,11 +176,11 @@ namespace CommonUI.Models
         {
             switch (e.PropertyName)
             {
-                case nameof(CAGC.Enable):
-                case nameof(CAGC.Target):
-                case nameof(CAGC.Attack):
-                case nameof(CAGC.Gain):
-                case nameof(CAGC.Threshold):
+                case nameof(CAutomaticGainControl.Enable):
+                case nameof(CAutomaticGainControl.Target):
+                case nameof(CAutomaticGainControl.Attack):
+                case nameof(CAutomaticGainControl.Gain):
+                case nameof(CAutomaticGainControl.Threshold):
                     RaisePropertyChanged(nameof(AgcStatus));
                     RaisePropertyChanged(nameof(AgcIndeterminate));
                     break;
@@ -1103,7 +1103,7 @@ namespace CommonUI.Models
                 {
                     IHaveAGC temp = channel as IHaveAGC;
 
-                    CAGC tmpAGC = (CAGC)System.Activator.CreateInstance(temp.AGC.GetType(), temp.AGC);
+                    CAutomaticGainControl tmpAGC = (CAutomaticGainControl)System.Activator.CreateInstance(temp.AGC.GetType(), temp.AGC);
                     tmpAGC.SetValues(temp.AGC);
                     tmpAGC.FromXml(xmlThis, "", true, true);
                     /*

@@ -13,7 +13,7 @@ namespace CommonUI.Models
         /// Getters read the selected channel only. Setters pass isSync false, so AutoSync decides
         /// whether other channels follow.
         /// </summary>
-        public decimal Gain { get => ((IHaveAGC)this.SelectedChannel).AGC.Gain; set => this.SetValue(CAGC.GainPropertyID, value, false); }
+        public decimal Gain { get => ((IHaveAGC)this.SelectedChannel).AGC.Gain; set => this.SetValue(CAutomaticGainControl.Gain_PropertyID, value, false); }
 
         /// <summary>
         /// True when the AGCs do not all share one gain, e.g. 0, 0 and -3 give true. An empty or
@@ -43,7 +43,7 @@ namespace CommonUI.Models
             }
         }
 
-        public decimal Target { get => ((IHaveAGC)this.SelectedChannel).AGC.Target; set => this.SetValue(CAGC.TargetPropertyID, value, false); }
+        public decimal Target { get => ((IHaveAGC)this.SelectedChannel).AGC.Target; set => this.SetValue(CAutomaticGainControl.Target_PropertyID, value, false); }
 
         public bool TargetIndeterminate
         {
@@ -69,7 +69,7 @@ namespace CommonUI.Models
             }
         }
 
-        public ushort Attack { get => ((IHaveAGC)this.SelectedChannel).AGC.Attack; set => this.SetValue(CAGC.AttackPropertyID, value, false); }
+        public ushort Attack { get => ((IHaveAGC)this.SelectedChannel).AGC.Attack; set => this.SetValue(CAutomaticGainControl.Attack_PropertyID, value, false); }
 
         public bool AttackIndeterminate
         {
@@ -95,7 +95,7 @@ namespace CommonUI.Models
             }
         }
 
-        public decimal Threshold { get => ((IHaveAGC)this.SelectedChannel).AGC.Threshold; set => this.SetValue(CAGC.ThresholdPropertyID, value, false); }
+        public decimal Threshold { get => ((IHaveAGC)this.SelectedChannel).AGC.Threshold; set => this.SetValue(CAutomaticGainControl.Threshold_PropertyID, value, false); }
 
         public bool ThresholdIndeterminate
         {
@@ -124,7 +124,7 @@ namespace CommonUI.Models
         /// <summary>
         /// One AGC per channel. Adding or removing an item attaches or detaches its change handler.
         /// </summary>
-        public ObservableCollection<CAGC> AGCs { get; private set; } = new ObservableCollection<CAGC>();
+        public ObservableCollection<CAutomaticGainControl> AGCs { get; private set; } = new ObservableCollection<CAutomaticGainControl>();
 
         public AgcModel() : base()
         {
@@ -166,7 +166,7 @@ namespace CommonUI.Models
         {
             if (e.NewItems != null)
             {
-                foreach (CAGC newChannel in e.NewItems)
+                foreach (CAutomaticGainControl newChannel in e.NewItems)
                 {
                     newChannel.PropertyChanged += this.AGC_PropertyChanged;
                 }
@@ -174,7 +174,7 @@ namespace CommonUI.Models
 
             if (e.OldItems != null)
             {
-                foreach (CAGC oldChannel in e.OldItems)
+                foreach (CAutomaticGainControl oldChannel in e.OldItems)
                 {
                     oldChannel.PropertyChanged -= this.AGC_PropertyChanged;
                 }
@@ -217,22 +217,22 @@ namespace CommonUI.Models
         /// </summary>
         public void SyncGain()
         {
-            this.SetValue(CAGC.GainPropertyID, this.Gain, true);
+            this.SetValue(CAutomaticGainControl.Gain_PropertyID, this.Gain, true);
         }
 
         public void SyncTarget()
         {
-            this.SetValue(CAGC.TargetPropertyID, this.Target, true);
+            this.SetValue(CAutomaticGainControl.Target_PropertyID, this.Target, true);
         }
 
         public void SyncAttack()
         {
-            this.SetValue(CAGC.AttackPropertyID, this.Attack, true);
+            this.SetValue(CAutomaticGainControl.Attack_PropertyID, this.Attack, true);
         }
 
         public void SyncThreshold()
         {
-            this.SetValue(CAGC.ThresholdPropertyID, this.Threshold, true);
+            this.SetValue(CAutomaticGainControl.Threshold_PropertyID, this.Threshold, true);
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using static CommonUI.Models.ChannelBaseModel;
 using CommonUI.Helpers;
 using DmsProtocol_V1;
 using System.Collections.Generic;

@@ -102,11 +102,11 @@ namespace CommonUI.Models
     {
       switch (e.PropertyName)
       {
-        case nameof(CAGC.Enable):
-        case nameof(CAGC.Gain):
-        case nameof(CAGC.Attack):
-        case nameof(CAGC.Threshold):
-        case nameof(CAGC.Target):
+        case nameof(CAutomaticGainControl.Enable):
+        case nameof(CAutomaticGainControl.Gain):
+        case nameof(CAutomaticGainControl.Attack):
+        case nameof(CAutomaticGainControl.Threshold):
+        case nameof(CAutomaticGainControl.Target):
           RaisePropertyChanged(nameof(AgcStatus));
           RaisePropertyChanged(nameof(AgcIndeterminate));
           break;
@@ -712,7 +712,7 @@ namespace CommonUI.Models
         // current values, overlays the selected channel's XML, then copies back the target's
         // identifier properties. Those identifiers can be replaced by the XML step, and the
         // command's location IDs are read from the clone.
-        CAGC clone = Activator.CreateInstance(channelAGC.AGC.GetType(), channelAGC.AGC) as CAGC;
+        CAutomaticGainControl clone = Activator.CreateInstance(channelAGC.AGC.GetType(), channelAGC.AGC) as CAutomaticGainControl;
         clone.SetValues(channelAGC.AGC);
         clone.FromXml(element);
         channelAGC.AGC.CopyPropertiesTo(clone, clone.GetIdentifiers());

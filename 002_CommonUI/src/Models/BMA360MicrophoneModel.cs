@@ -901,7 +901,7 @@ public class BMA360MicrophoneModel : ChannelModel
                audio.LocationID.Equals(SelectedChannel.LocationID) == false)
             {
 
-                var newValue = (CAGC)Activator.CreateInstance(audio.AGC.GetType(), audio.AGC);
+                var newValue = (CAutomaticGainControl)Activator.CreateInstance(audio.AGC.GetType(), audio.AGC);
                 newValue.SetValues(audio.AGC);
                 newValue.FromXml(element, "", true, true);
                 // This must come after FromXml. The XML carries the selected channel's

@@ -1,3 +1,4 @@
+using static CommonUI.Models.ChannelBaseModel;
 using Common;
 using System;
 using System.Collections.Generic;
@@ -640,7 +641,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return IsConnected == false && this.ChannelType == EChannelType.Device && this.DevProps != null;
+                return IsConnected == false && this.ChannelType == EChannelType.StandAlone && this.DevProps != null;
             }
         }
         public string Name
@@ -696,7 +697,7 @@ namespace CommonUI.Models
             // Any other type also gets one when IsAutoSync is off and this is not a Sync call.
             // Otherwise only Adhoc sends anything; any other channel type with auto-sync on sends
             // nothing.
-            if (ChannelType == EChannelType.Device || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
+            if (ChannelType == EChannelType.StandAlone || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
             {
                 ICmd cmd = CommandHelpers.PropertyToSetValueCommand(GroupName, SelectedChannel.LocationID, SelectedChannel.RoomLocationID, propertyID, value);
                 CommandConsumer.SendCommand(cmd);
@@ -715,7 +716,7 @@ namespace CommonUI.Models
         }
         private void SetObjectValue(CLocationID locationID, CLocationID roomLocationID, uint propertyID, object value, bool isSync = false)
         {
-            if (ChannelType == EChannelType.Device || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
+            if (ChannelType == EChannelType.StandAlone || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
             {
                 ICmd cmd = CommandHelpers.PropertyToSetValueCommand(GroupName, locationID, roomLocationID, propertyID, value);
                 CommandConsumer.SendCommand(cmd);
@@ -734,7 +735,7 @@ namespace CommonUI.Models
         }
         private void SetDevObjectValue(CLocationID locationID, uint propertyID, object value, bool isSync = false)
         {
-            if (ChannelType == EChannelType.Device || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
+            if (ChannelType == EChannelType.StandAlone || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
             {
                 ICmd cmd = CommandHelpers.PropertyToDeviceSetValueCommand(GroupName, locationID, propertyID, value);
                 CommandConsumer.SendCommand(cmd);

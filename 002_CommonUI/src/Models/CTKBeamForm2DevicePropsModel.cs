@@ -1,3 +1,4 @@
+using static CommonUI.Models.ChannelBaseModel;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -186,7 +187,7 @@ public class CTKBeamForm2DevicePropsModel : ExtendedChannelModel
     }
     private void SetValue(uint propertyID, object value, bool isSync = false)
     {
-        if (ChannelType == EChannelType.Speaker || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
+        if (ChannelType == EChannelType.StandAlone || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
         {
             // Device commands address only the LocationID, with no RoomLocationID, unlike the
             // compressor commands.

@@ -1,3 +1,4 @@
+using static CommonUI.Models.ChannelBaseModel;
 using System.Collections.ObjectModel;
 using DmsProtocol_V1;
 
@@ -413,7 +414,7 @@ public class CompressorModel : ExtendedChannelModel
     {
         // Speaker, Group and Template channels, and any edit made while auto-sync is off outside a
         // Sync call, go only to the selected channel's compressor.
-        if (ChannelType == EChannelType.Speaker || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
+        if (ChannelType == EChannelType.StandAlone || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
         {
             ICmd cmdGetRGBW = CommandHelpers.PropertyToSetValueCommand(GroupName, ((IHaveCompressor)SelectedChannel).Compressor.LocationID, ((IHaveCompressor)SelectedChannel).Compressor.RoomLocationID, propertyID, value);
             CommandConsumer.SendCommand(cmdGetRGBW);

@@ -1,3 +1,4 @@
+using static CommonUI.Models.ChannelBaseModel;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -677,7 +678,7 @@ namespace CommonUI.Models
 			//if we're setting a template
 			if (ChannelType == EChannelType.Template || ChannelType == EChannelType.Group ||
 				(!IsAutoSync && !isSync) ||
-				ChannelType == EChannelType.Single)
+				ChannelType == EChannelType.StandAlone)
 			{
 				// send a simple set value command
 				propertyCmd = CommandHelpers.PropertyToSetValueCommand(GroupName,
@@ -703,7 +704,7 @@ namespace CommonUI.Models
 			//if we're setting a template
 			if (ChannelType == EChannelType.Template || ChannelType == EChannelType.Group ||
 			   (!IsAutoSync && !isSync) ||
-							 ChannelType == EChannelType.Single)
+							 ChannelType == EChannelType.StandAlone)
 			{
 				// send a simple set value command
 				propertyCmd = CommandHelpers.PropertyToSetValueCommand(GroupName,

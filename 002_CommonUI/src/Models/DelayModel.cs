@@ -1,3 +1,4 @@
+using static CommonUI.Models.ChannelBaseModel;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Collections.Specialized;
@@ -177,7 +178,7 @@ namespace CommonUI.Models
         private void SetValue(uint propertyID, object value, bool isSync = false)
         {
             ICmd cmd;
-            if (ChannelType == EChannelType.Single || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
+            if (ChannelType == EChannelType.StandAlone || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
             {
                 cmd = CommandHelpers.PropertyToSetValueCommand(GroupName, (SelectedChannel as IHaveDelay).Delay.LocationID, (SelectedChannel as IHaveDelay).Delay.RoomLocationID, propertyID, value);
                 CommandConsumer.SendCommand(cmd);

@@ -1,3 +1,4 @@
+using static CommonUI.Models.ChannelBaseModel;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -487,7 +488,7 @@ namespace CommonUI.Models
         private void SetValue(uint propertyID, object value, bool isSync = false)
         {
             ICmd cmd;
-            if (ChannelType == EChannelType.Single || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
+            if (ChannelType == EChannelType.StandAlone || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
             {
                 cmd = CommandHelpers.PropertyToSetValueCommand(GroupName, (SelectedChannel as IHaveEchoCanceller).LocationID, (SelectedChannel as IHaveEchoCanceller).RoomLocationID, propertyID, value);
                 CommandConsumer.SendCommand(cmd);

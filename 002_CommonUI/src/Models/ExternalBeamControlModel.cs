@@ -1,3 +1,4 @@
+using static CommonUI.Models.ChannelBaseModel;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -449,7 +450,7 @@ namespace CommonUI.Models
             // A command is sent for Channel, Group and Template types, or for any type when auto
             // sync is off and this is not a sync call. Otherwise the value is dropped without
             // notice.
-            if (ChannelType == EChannelType.Channel || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
+            if (ChannelType == EChannelType.StandAlone || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
             {
                 var cmd = CommandHelpers.PropertyToSetValueCommand(GroupName, SelectedChannel.LocationID, SelectedChannel.RoomLocationID, propertyID, value);
                 CommandConsumer.SendCommand(cmd);
@@ -464,7 +465,7 @@ namespace CommonUI.Models
         private void SetObjectValue(CLocationID locationID, CLocationID roomLocationID, uint propertyID, object value, bool isSync = false)
         {
             ICmd cmd;
-            if (ChannelType == EChannelType.Channel || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
+            if (ChannelType == EChannelType.StandAlone || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
             {
                 cmd = CommandHelpers.PropertyToSetValueCommand(GroupName, locationID, roomLocationID, propertyID, value);
                 CommandConsumer.SendCommand(cmd);
@@ -489,7 +490,7 @@ namespace CommonUI.Models
         /// <param name="value"></param>
         private void SetDevObjectValue(CLocationID locationID, uint propertyID, object value, bool isSync = false)
         {
-            if (ChannelType == EChannelType.Channel || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
+            if (ChannelType == EChannelType.StandAlone || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
             {
                 var cmd = CommandHelpers.PropertyToDeviceSetValueCommand(GroupName, locationID, propertyID, value);
                 CommandConsumer.SendCommand(cmd);

@@ -1,3 +1,4 @@
+using static CommonUI.Models.ChannelBaseModel;
 using BusinessModels;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
@@ -525,7 +526,7 @@ namespace CommonUI.Models
     /// </summary>
     private void SetValue(uint propertyID, object value, bool isSync = false)
     {
-      if (ChannelType == EChannelType.Current ||
+      if (ChannelType == EChannelType.StandAlone ||
                 ChannelType == EChannelType.Group ||
                 ChannelType == EChannelType.Template ||
                 (!IsAutoSync && !isSync))
@@ -684,7 +685,7 @@ namespace CommonUI.Models
       // Nothing is sent while offline. Routing follows the same channel-type rule as SetValue.
       if (IsConnected)
       {
-        if (ChannelType == EChannelType.Current ||
+        if (ChannelType == EChannelType.StandAlone ||
             ChannelType == EChannelType.Group ||
             ChannelType == EChannelType.Template ||
             (!IsAutoSync && !isSync))

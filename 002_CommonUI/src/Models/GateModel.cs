@@ -468,7 +468,7 @@ namespace CommonUI.Models
     private void SetValue(uint propertyID, object value, bool isSync = false)
     {
       ICmd cmd;
-      if (this.ChannelType == ChannelBaseModel.EChannelType.None ||
+      if (this.ChannelType == ChannelBaseModel.EChannelType.StandAlone ||
           this.ChannelType == ChannelBaseModel.EChannelType.Group ||
           this.ChannelType == ChannelBaseModel.EChannelType.Template ||
           (!this.IsAutoSync && !isSync))
@@ -494,7 +494,7 @@ namespace CommonUI.Models
     private void SetValueChannel(uint propertyID, object value, bool isSync = false)
     {
       ICmd cmd;
-      if (this.ChannelType == ChannelBaseModel.EChannelType.None ||
+      if (this.ChannelType == ChannelBaseModel.EChannelType.StandAlone ||
           this.ChannelType == ChannelBaseModel.EChannelType.Group ||
           this.ChannelType == ChannelBaseModel.EChannelType.Template ||
           (!this.IsAutoSync && !isSync))

@@ -121,7 +121,7 @@ namespace CommonUI.Models
       // None, Group and Template types, or a non-sync set with auto-sync off, address only the
       // selected equalizer. An Adhoc sync sends one command per equalizer, and other types send
       // nothing.
-      if (this.ChannelType == ChannelBaseModel.EChannelType.None ||
+      if (this.ChannelType == ChannelBaseModel.EChannelType.StandAlone ||
           this.ChannelType == ChannelBaseModel.EChannelType.Group ||
           this.ChannelType == ChannelBaseModel.EChannelType.Template ||
           (!this.IsAutoSync && !isSync))

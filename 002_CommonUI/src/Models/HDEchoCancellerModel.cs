@@ -1,3 +1,5 @@
+using static CommonUI.Models.ChannelBaseModel;
+using Common;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
@@ -373,7 +375,7 @@ namespace CommonUI.Models
 		/// </summary>
 		private void SetValue(uint propertyID, object value, bool isSync = false)
 		{
-			if ((ChannelType == EChannelType.None)
+			if ((ChannelType == EChannelType.StandAlone)
 			    || ChannelType == EChannelType.Group
 			    || ChannelType == EChannelType.Template
 			    || (!IsAutoSync && !isSync)

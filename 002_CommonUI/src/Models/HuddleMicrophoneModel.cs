@@ -185,11 +185,11 @@ namespace CommonUI.Models
         {
             switch (e.PropertyName)
             {
-                case CAGC.AttackPropertyName:
-                case CAGC.EnablePropertyName:
-                case CAGC.GainPropertyName:
-                case CAGC.TargetPropertyName:
-                case CAGC.ThresholdPropertyName:
+                case nameof(CAutomaticGainControl.Attack):
+                case nameof(CAutomaticGainControl.Enable):
+                case nameof(CAutomaticGainControl.Gain):
+                case nameof(CAutomaticGainControl.Target):
+                case nameof(CAutomaticGainControl.Threshold):
                     RaisePropertyChanged(nameof(AgcStatus));
                     RaisePropertyChanged(nameof(AgcIndeterminate));
                     break;
@@ -1159,7 +1159,7 @@ namespace CommonUI.Models
                 if (!huddleChannel.RoomLocationID.Equals(SelectedChannel.RoomLocationID) && !huddleChannel.LocationID.Equals(SelectedChannel.LocationID))
                 {
                     // Creates new AGC object
-                    CAGC agc = (CAGC)Activator.CreateInstance(huddleChannel.AGC.GetType(), huddleChannel.AGC);
+                    CAutomaticGainControl agc = (CAutomaticGainControl)Activator.CreateInstance(huddleChannel.AGC.GetType(), huddleChannel.AGC);
 
                     // Applies XML and copies values to object
                     agc.SetValues(huddleChannel.AGC);

@@ -1,3 +1,4 @@
+using static CommonUI.Models.ChannelBaseModel;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -364,7 +365,7 @@ public class KBMA2DevicePropsModel : ExtendedChannelModel
     /// </summary>
     private void SetValue(uint propertyID, object? value, bool isSync = false)
     {
-        if (ChannelType == EChannelType.Unknown
+        if (ChannelType == EChannelType.StandAlone
            || ChannelType == EChannelType.Group
            || ChannelType == EChannelType.Template
            || (!IsAutoSync && !isSync))
@@ -388,7 +389,7 @@ public class KBMA2DevicePropsModel : ExtendedChannelModel
     /// </summary>
     private void SetValueZone(CLocationID locationID, object? value, bool isSync = false)
     {
-        if (ChannelType == EChannelType.Unknown
+        if (ChannelType == EChannelType.StandAlone
            || ChannelType == EChannelType.Group
            || ChannelType == EChannelType.Template
            || (!IsAutoSync && !isSync))

@@ -1,3 +1,4 @@
+using static CommonUI.Models.ChannelBaseModel;
 using DmsProtocol_V1;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
@@ -204,7 +205,7 @@ namespace CommonUI.Models
         private void SetValue(uint propertyID, object value, bool isSync = false)
         {
             ICmd cmd;
-            if (ChannelType == EChannelType.DataModelObject ||
+            if (ChannelType == EChannelType.StandAlone ||
                 ChannelType == EChannelType.Group ||
                 ChannelType == EChannelType.Template ||
                 IsAutoSync == false && isSync == false)

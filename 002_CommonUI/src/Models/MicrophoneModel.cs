@@ -152,11 +152,11 @@ namespace CommonUI.Models
         {
             switch (e.PropertyName)
             {
-                case nameof(CAGC.Attack):
-                case nameof(CAGC.Enable):
-                case nameof(CAGC.Gain):
-                case nameof(CAGC.Target):
-                case nameof(CAGC.Threshold):
+                case nameof(CAutomaticGainControl.Attack):
+                case nameof(CAutomaticGainControl.Enable):
+                case nameof(CAutomaticGainControl.Gain):
+                case nameof(CAutomaticGainControl.Target):
+                case nameof(CAutomaticGainControl.Threshold):
                     RaisePropertyChanged(nameof(AgcStatus));
                     RaisePropertyChanged(nameof(AgcIndeterminate));
                     break;
@@ -1062,7 +1062,7 @@ namespace CommonUI.Models
                 if ((!channel.RoomLocationID.Equals(this.SelectedChannel.RoomLocationID)) &&
                     (!channel.LocationID.Equals(this.SelectedChannel.LocationID)))
                 {
-                    CAGC cloneObj = (CAGC)Activator.CreateInstance(channel.AGC.GetType(), channel.AGC);
+                    CAutomaticGainControl cloneObj = (CAutomaticGainControl)Activator.CreateInstance(channel.AGC.GetType(), channel.AGC);
 
                     cloneObj.SetValues(channel.AGC);
                     cloneObj.FromXml(baseElement, syncObject: true);

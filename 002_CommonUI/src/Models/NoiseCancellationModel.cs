@@ -1,3 +1,4 @@
+using static CommonUI.Models.ChannelBaseModel;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Collections.Specialized;
@@ -175,7 +176,7 @@ namespace CommonUI.Models
         private void SetValue(uint propertyID, object value, bool isSync = false)
         {
             ICmd cmd;
-            if (ChannelType == EChannelType.None ||
+            if (ChannelType == EChannelType.StandAlone ||
                 ChannelType == EChannelType.Group ||
                 ChannelType == EChannelType.Template ||
                 !(IsAutoSync || isSync))

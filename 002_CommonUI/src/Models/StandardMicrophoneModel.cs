@@ -866,7 +866,7 @@ namespace CommonUI.Models
                     // Same clone, overlay, then restore-identifiers order as SyncSignalGenerator.
                     // AgcAlcMode lives on the channel rather than the AGC object, so it is not
                     // copied here; SyncAgcAlcMode sends it.
-                    CAGC agc = (CAGC)Activator.CreateInstance(channelAGC.AGC.GetType(), channelAGC.AGC);
+                    CAutomaticGainControl agc = (CAutomaticGainControl)Activator.CreateInstance(channelAGC.AGC.GetType(), channelAGC.AGC);
                     agc.SetValues(channelAGC.AGC);
                     agc.FromXml(xml, "");
 

@@ -1,3 +1,4 @@
+using static CommonUI.Models.ChannelBaseModel;
 using System;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
@@ -208,7 +209,7 @@ namespace CommonUI.Models
 		/// </summary>
 		private void SetValue(uint propertyID, object value, bool isSync = false)
 		{
-			if ((ChannelType == EChannelType.None)
+			if ((ChannelType == EChannelType.StandAlone)
 				|| (ChannelType == EChannelType.Group)
 				|| (ChannelType == EChannelType.Template)
 				|| (!IsAutoSync && !isSync)

@@ -1,3 +1,4 @@
+using ViewModelSupport;
 using Enumerations = CommonUI.Enumerations;
 using CommonUI.Helpers;
 using System;

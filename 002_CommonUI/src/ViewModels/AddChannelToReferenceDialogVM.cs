@@ -1,3 +1,4 @@
+using ViewModelSupport;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows.Input;

@@ -1,3 +1,4 @@
+using ViewModelSupport;
 using CommonUI.Helpers;
 using System;
 using System.Collections.Generic;

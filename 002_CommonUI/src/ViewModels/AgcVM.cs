@@ -92,8 +92,8 @@ namespace CommonUI.ViewModels
         public decimal GainMin
         {
             // Range and step come from the protocol constants, so the slider limits follow the
-            // values CAGC defines rather than numbers kept in this class.
-            get { return ( DmsProtocol_V1.CAGC.GainMin ) ; }
+            // values CAutomaticGainControl defines rather than numbers kept in this class.
+            get { return ( DmsProtocol_V1.CAutomaticGainControl.Gain_Min ) ; }
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public decimal GainMax
         {
-            get { return ( DmsProtocol_V1.CAGC.GainMax ) ; }
+            get { return ( DmsProtocol_V1.CAutomaticGainControl.Gain_Max ) ; }
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public decimal GainIncrement 
         {
-            get { return ( DmsProtocol_V1.CAGC.GainIncrement); }
+            get { return ( DmsProtocol_V1.CAutomaticGainControl.Gain_Increment); }
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace CommonUI.ViewModels
         public decimal GainTickFrequency
         {
             // Tick spacing, display format and the attack step are fixed here, not taken from
-            // CAGC.
+            // CAutomaticGainControl.
             get { return 2; }
         }
 
@@ -138,7 +138,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public decimal TargetMin
         {
-            get { return ( DmsProtocol_V1.CAGC.TargetMin) ; }
+            get { return ( DmsProtocol_V1.CAutomaticGainControl.Target_Min) ; }
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public decimal TargetMax
         {
-            get { return ( DmsProtocol_V1.CAGC.TargetMax) ; }
+            get { return ( DmsProtocol_V1.CAutomaticGainControl.Target_Max) ; }
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public decimal TargetIncrement
         {
-            get { return ( DmsProtocol_V1.CAGC.TargetIncrement); }
+            get { return ( DmsProtocol_V1.CAutomaticGainControl.Target_Increment); }
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public decimal AttackMin
         {
-            get { return ( DmsProtocol_V1.CAGC.AttackMin) ; }
+            get { return ( DmsProtocol_V1.CAutomaticGainControl.Attack_Min) ; }
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public decimal AttackMax
         {
-            get { return ( DmsProtocol_V1.CAGC.AttackMax) ; }
+            get { return ( DmsProtocol_V1.CAutomaticGainControl.Attack_Max) ; }
         }
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public decimal AttackIncrement
         {
-            // Attack steps by 10 while its limits come from CAGC. Attack itself is a ushort, so
+            // Attack steps by 10 while its limits come from CAutomaticGainControl. Attack itself is a ushort, so
             // values must stay whole and within 0 to 65535.
             get { return 10; }
         }
@@ -227,7 +227,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public decimal ThresholdMin
         {
-            get { return ( DmsProtocol_V1.CAGC.ThresholdMin) ; }
+            get { return ( DmsProtocol_V1.CAutomaticGainControl.Threshold_Min) ; }
         }
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public decimal ThresholdMax
         {
-            get { return ( DmsProtocol_V1.CAGC.ThresholdMax) ; }
+            get { return ( DmsProtocol_V1.CAutomaticGainControl.Threshold_Max) ; }
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public decimal ThresholdIncrement
         {
-            get { return ( DmsProtocol_V1.CAGC.ThresholdIncrement); }
+            get { return ( DmsProtocol_V1.CAutomaticGainControl.Threshold_Increment); }
         }
 
         /// <summary>

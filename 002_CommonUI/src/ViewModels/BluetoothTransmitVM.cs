@@ -1,5 +1,6 @@
 #region Using directives
 
+using ViewModelSupport;
 using System;
 using System.ComponentModel;
 using System.Globalization;

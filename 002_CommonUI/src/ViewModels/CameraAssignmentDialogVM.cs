@@ -1,5 +1,6 @@
 namespace CommonUI.ViewModels
 {
+    using ViewModelSupport;
     using System;
     using System.Collections.Generic;
     using CommonUI.Models;

@@ -1,3 +1,4 @@
+using Common;
 using BusinessModels;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;

@@ -1,3 +1,4 @@
+using ViewModelSupport;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;

@@ -1,3 +1,4 @@
+using ViewModelSupport;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using System;
 using System.IO;

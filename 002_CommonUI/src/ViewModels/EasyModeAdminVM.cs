@@ -1,3 +1,4 @@
+using ViewModelSupport;
 using System;
 using System.Windows;
 using System.Windows.Input;

@@ -1,3 +1,4 @@
+using ViewModelSupport;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
 using CommonUI.Helpers;

@@ -1,3 +1,4 @@
+using Common;
 using BusinessModels;
 using BusinessModels.Interfaces;
 using static CommonUI.Enumerations;

@@ -1,3 +1,4 @@
+using ViewModelSupport;
 using System;
 using System.ComponentModel;
 using System.Windows.Input;

@@ -1,3 +1,4 @@
+using ViewModelSupport;
 using CommonUI;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;

@@ -1,3 +1,4 @@
+using ViewModelSupport;
 using System;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;

@@ -1,3 +1,4 @@
+using ViewModelSupport;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;

@@ -1,5 +1,6 @@
 namespace CommonUI.ViewModels
 {
+    using ViewModelSupport;
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Input;

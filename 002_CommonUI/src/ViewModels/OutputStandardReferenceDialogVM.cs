@@ -1,3 +1,4 @@
+using ViewModelSupport;
 using BusinessModels;
 
 using CommonUI.Helpers;

@@ -1,3 +1,4 @@
+using Common;
 using BusinessModels;
 using DmsProtocol_V1;
 using CommonUI.Helpers;

@@ -1,3 +1,4 @@
+using ViewModelSupport;
 using DmsProtocol_V1;
 
 using System;
