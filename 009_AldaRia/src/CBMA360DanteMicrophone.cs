@@ -5,7 +5,7 @@ namespace DmsProtocol_V1
     /// filter settings, its twelve beam zones, four filters, AGC, noise cancellation and its
     /// meters. The property IDs are those of the BMA 360's microphone (CBMA360Microphone).
     /// </summary>
-    public class CBMA360DanteMicrophone : CFilterChannelBase
+    public class CBMA360DanteMicrophone : CFilterChannelBase, IBMA360Config
     {
         private byte _NonLinearProcessing;
         private byte _HDEchoCancelEnable;
