@@ -63,6 +63,7 @@ namespace CP2
 			// exist from construction on.
 			MainModel.FirmwareUpdateModel.FirmwareFilesChangedEvent += Model_FirmwareFileChanged;
 			MainModel.FirmwareUpdateModel.PropertyChanged += DeviceInfoModel_PropertyChangedEvent;
+			MainModel.PropertyChanged += MainModel_PropertyChanged;
 		}
 
 		public EquipmentVM EquipmentVM
@@ -303,6 +304,24 @@ namespace CP2
 			}
 		}
 
+		private ICommand _SafetyMuteCommand;
+
+		/// <summary>
+		/// Bound by the context bar's SafetyMuteButton; toggles the stack's safety mute.
+		/// </summary>
+		public ICommand SafetyMuteCommand
+		{
+			get
+			{
+				if (_SafetyMuteCommand == null)
+				{
+					_SafetyMuteCommand = new RelayCommand(param => MainModel.ToggleSafetyMuteCommand(), param => UIProvider.IsProjectLoaded);
+				}
+
+				return _SafetyMuteCommand;
+			}
+		}
+
 		private ICommand _gpioLaunchCommand;
 
 		public ICommand GPIOLaunchCommand
@@ -415,20 +434,28 @@ namespace CP2
 						case EFileAuditNavigationView.ListenMacrosView:
 						case EFileAuditNavigationView.UserKeysView:
 							break;
-						case EFileAuditNavigationView.MatrixView:
+						case EFileAuditNavigationView.Matrix:
+						// The matrix issues the audit rules make name the reference view, the one
+						// MatrixVM answers.
+						case EFileAuditNavigationView.Matrix_Reference:
 							result = MatrixVM.NavigateTo(EViewType.Matrix, auditIssue);
 							break;
-						case EFileAuditNavigationView.MacroView:
+						case EFileAuditNavigationView.Macros:
 							result = MacroVM.NavigateTo(EViewType.MacroView, auditIssue);
 							break;
 						case EFileAuditNavigationView.FlowView:
+						// Channel issues (the Channel tab) select their channel in ChannelViewVM.
+						case EFileAuditNavigationView.ChannelProperties:
 							result = ChannelViewVM.NavigateTo(EViewType.FlowView, auditIssue);
 							break;
-						case EFileAuditNavigationView.GatingGroupView:
+						case EFileAuditNavigationView.GatingGroupDialog:
 							ExecuteGatingGroupsLaunchCommand();
 							result = false;
 							break;
-						case EFileAuditNavigationView.DeviceAllocationView:
+						// The VoIP phone issues, the ones DeviceAllocationVM opens the phone
+						// dialog for.
+						case EFileAuditNavigationView.Settings_VoIPPhone:
+						case EFileAuditNavigationView.Settings_Proxy_VoIPPhone:
 							result = DeviceAllocationVM.NavigateTo(EViewType.Audit, auditIssue);
 							break;
 					}
@@ -469,6 +496,7 @@ namespace CP2
 			// removed.
 			MainModel.FirmwareUpdateModel.FirmwareFilesChangedEvent -= Model_FirmwareFileChanged;
 			MainModel.FirmwareUpdateModel.PropertyChanged -= DeviceInfoModel_PropertyChangedEvent;
+			MainModel.PropertyChanged -= MainModel_PropertyChanged;
 			flowViewVM?.Dispose();
 			channelViewVM?.Dispose();
 			adminMainVM?.Dispose();
@@ -490,6 +518,14 @@ namespace CP2
 			{
 				CheckAndFlagFirmwareUpgrade();
 			}
+		}
+
+		/// <summary>
+		/// Model property names are passed on unchanged, so IsSafetyMuteOn bindings refresh.
+		/// </summary>
+		private void MainModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
+		{
+			RaisePropertyChanged(e.PropertyName);
 		}
 
 		private void DeviceInfoModel_PropertyChangedEvent(object sender, PropertyChangedEventArgs e)

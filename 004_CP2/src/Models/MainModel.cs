@@ -34,6 +34,15 @@ namespace CP2.Models
         /// </summary>
         public bool IsSafetyMuteOn => BusinessManager.Manager.KrnlManager?.GetSafetyMuteValue() ?? false;
 
+        /// <summary>
+        /// Sends the opposite of the current safety mute; IsSafetyMuteOn changes when the device
+        /// reports the new value.
+        /// </summary>
+        public void ToggleSafetyMuteCommand()
+        {
+            BusinessManager.Manager.SendSafetyMute(!IsSafetyMuteOn);
+        }
+
         private void Manager_CommandReceived(object sender, CommandReceivedEventArgs e)
         {
             if (e.Cmd is CSetValueCmd cmd && cmd.PropertyID == CStackSettings.SafetyMutePropertyID)
