@@ -639,7 +639,7 @@ namespace CP2.Models
                 // Microphones, outputs, proc blocks, faders, and Dante inputs and outputs use a
                 // fixed count of 3, so every VTD must report at least 3 of each. USB receives and
                 // transmits follow the actual array lengths.
-                foreach (var vtd in vtds)
+                foreach (CTimp128VTDDeviceProps vtd in vtds)
                 {
                     for (int i = 0; i < 3; i++)
                     {
@@ -887,7 +887,7 @@ namespace CP2.Models
 
             if (nbaCPs.Length > 0)
             {
-                foreach (var nbaCP in nbaCPs)
+                foreach (CTimp48TDeviceProps nbaCP in nbaCPs)
                 {
                     CTimp48TDeviceProps nbCP = (nbaCP as CTimp48TDeviceProps);
                     for (int i = 0; i < 2; i++)
@@ -1966,7 +1966,7 @@ namespace CP2.Models
                     BusinessManager.Manager.SendCommandSynchronous(AddSubCmd);
                 }
 
-                foreach (var vtd in vtds)
+                foreach (CTimp128VTDDeviceProps vtd in vtds)
                 {
                     for (int i = 0; i < 3; i++)
                     {
@@ -2127,7 +2127,7 @@ namespace CP2.Models
 
             if (nbaCPs.Length > 0)
             {
-                foreach (var nbaCP in nbaCPs)
+                foreach (CTimp48TDeviceProps nbaCP in nbaCPs)
                 {
                     CTimp48TDeviceProps nbCP = (nbaCP as CTimp48TDeviceProps);
                     for (int i = 0; i < 2; i++)
