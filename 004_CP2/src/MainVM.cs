@@ -169,7 +169,7 @@ namespace CP2
 				if (_StackSettingsVM == null) 
 				{
 					// Chooses the view model from the type of the stack settings object: Zalviro
-					// settings on LBB4125B kernels, plain stack settings otherwise.
+					// settings on Zalviro kernels, plain stack settings otherwise.
 					// GetStackSettings returns null when there is no kernel.
 					if (GetStackSettings().DataType == EDataType.DT_STACK_SETTINGS_ZALVIRO) 
 					{
@@ -194,7 +194,9 @@ namespace CP2
 			var kernel = BusinessManager.Manager.KrnlManager.GetKernel();
 			if (kernel != null)
 			{
-				if (BusinessManager.Manager.KrnlManager.CurrentDeviceType == EDeviceTypes.Timp)
+				// The Zalviro kernel (the one KernelManager.GetStackSettings also reads the Zalviro
+				// settings for); a CP2 (Timp) kernel keeps its plain stack settings.
+				if (BusinessManager.Manager.KrnlManager.CurrentDeviceType == EDeviceTypes.Zalviro)
 				{
 					return kernel.ZalviroStackSettings;
 				}
