@@ -134,5 +134,6 @@ namespace DmsProtocol_V1
     /// <summary>The stack settings of a Zalviro project.</summary>
     public class CZalviroStackSettings : CStackSettings
     {
+        public override Constants.EDataType DataType { get { return Constants.EDataType.DT_STACK_SETTINGS_ZALVIRO; } }
     }
 }

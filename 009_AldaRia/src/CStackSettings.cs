@@ -111,7 +111,7 @@ namespace DmsProtocol_V1
             set { _LocationID = value; }
         }
 
-        public Constants.EDataType DataType
+        public virtual Constants.EDataType DataType
         {
             get { return Constants.EDataType.StackSettings; }
         }

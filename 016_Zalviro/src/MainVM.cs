@@ -109,6 +109,7 @@ namespace Zalviro
                 // unsubscribes whenever mainModel exists, which is harmless because removing an
                 // absent handler does nothing.
                 MainModel.FirmwareUpdateModel.FirmwareFilesChangedEvent += Model_FirmwareFileChanged;
+                MainModel.FirmwareUpdateModel.PropertyChanged += DeviceInfoModel_PropertyChangedEvent;
 
                 MainModel.PropertyChanged += MainModel_PropertyChanged;
             }
@@ -493,6 +494,7 @@ namespace Zalviro
             if (mainModel != null)
             {
                 MainModel.FirmwareUpdateModel.FirmwareFilesChangedEvent -= Model_FirmwareFileChanged;
+                MainModel.FirmwareUpdateModel.PropertyChanged -= DeviceInfoModel_PropertyChangedEvent;
 
                 MainModel.PropertyChanged -= MainModel_PropertyChanged;
             }
