@@ -256,6 +256,24 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>
+        /// Whether the port has a link (non-zero), as the device last reported it in its network
+        /// info; a runtime value, copied with the port but not saved.
+        /// </summary>
+        public ushort LinkStatus
+        {
+            get { return _LinkStatus; }
+            set
+            {
+                if (value != _LinkStatus)
+                {
+                    _LinkStatus = value;
+                    OnPropertyChanged("LinkStatus");
+                }
+            }
+        }
+        private ushort _LinkStatus;
+
         public static string CurrentIP_Default { get { return ""; } }
         public static uint CurrentIP_PropertyID { get { return 209; } }
         public static uint CurrentIPPropertyID { get { return CurrentIP_PropertyID; } }
@@ -326,6 +344,7 @@ namespace DmsProtocol_V1
             DNSEnable = other.DNSEnable;
             MacAddress = other.MacAddress;
             CurrentIP = other.CurrentIP;
+            LinkStatus = other.LinkStatus;
             LocationID = new CLocationID(other.LocationID);
         }
 

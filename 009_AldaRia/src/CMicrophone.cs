@@ -22,7 +22,7 @@ namespace DmsProtocol_V1
     /// </summary>
     [DisplayName("Microphone")]
     [RmrTypeMap(typeof(CMicrophone))]
-    public partial class CMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters, IRMicrophone, IHaveNoiseCancellation, IHaveGate, IHaveRAutomaticGainControl, IHaveRPowerAmpAdaptiveMode, IHaveSignalGenerator, IHaveRChannelSourceID, IHaveEchoCanceller, IHaveMicDelay
+    public partial class CMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters, IRMicrophone, IHaveNoiseCancellation, IHaveGate, IHaveAGC, IHaveRPowerAmpAdaptiveMode, IHaveSignalGenerator, IHaveRChannelSourceID, IHaveEchoCanceller, IHaveMicDelay
     {
         /// <summary>
         /// Backing store for the scalar settings. The packet bytes are written field by field in
@@ -3196,7 +3196,8 @@ namespace DmsProtocol_V1
                         case 154:
                             retVal = ID;
                             break;
-                        //this type has the property 'ChannelName'
+                        //this type has the property 'ChannelName' (also read under 0, the Name ID of the other objects)
+                        case 0:
                         case 195:
                             retVal = ChannelName;
                             break;
