@@ -94,6 +94,8 @@ namespace DmsProtocol_V1
 
         /// <summary>The stack's safety mute (all outputs muted), as the devices number it.</summary>
         public static uint SafetyMutePropertyID { get { return 177; } }
+        /// <summary>Whether the safety mute is on: live state set and read through SafetyMutePropertyID (not saved).</summary>
+        public bool SafetyMute { get; set; }
 
         public EEditMode EditMode { get; set; }
         public bool CanEditRuntime { get; set; }
@@ -293,6 +295,9 @@ namespace DmsProtocol_V1
                     case 0:
                         retVal = this.Name;
                         break;
+                    case 177:
+                        retVal = this.SafetyMute;
+                        break;
                     default:
                         break;
                 }
@@ -315,6 +320,9 @@ namespace DmsProtocol_V1
                     break;
                 case 0:
                     Name = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 177:
+                    SafetyMute = System.Convert.ToBoolean(value, System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 default:
                     break;

@@ -199,5 +199,17 @@ namespace Core.Tests
             Assert.Same(config, Assert.Single(kernel.GetAllConfig()));
             Assert.Same(config, kernel.GetConfig(config.RoomLocationID));
         }
+
+        [Fact]
+        public void SendsSafetyMuteToOpenProject()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+
+            Assert.Equal(EErrorCode.NoError, manager.SendSafetyMute(true));
+            Assert.True(manager.KrnlManager.GetSafetyMuteValue());
+            manager.SendSafetyMute(false);
+            Assert.False(manager.KrnlManager.GetSafetyMuteValue());
+        }
     }
 }
