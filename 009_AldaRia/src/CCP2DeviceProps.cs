@@ -22,7 +22,7 @@ namespace DmsProtocol_V1
         private CProcBlock[] _ProcBlocks = new CProcBlock[0];
         private CGPIOPin[] _GPIOPin = new CGPIOPin[0];
         private CVirtualReference[] _VirtualReferences = new CVirtualReference[0];
-        private CCameraProps _CameraProps = null;
+        private CCameraProps _CameraProps = new CCameraProps();
         private CZalviroVoipProps _ZalviroVoipProps = null;
         private CDanteProps _ZalviroDanteProps = null;
 
@@ -151,7 +151,7 @@ namespace DmsProtocol_V1
         private CZalviroVoipProps _ZalviroVoipProps = null;
         private CDanteProps _ZalviroDanteProps = null;
         private CSignalGenerator _SignalGenerator = new CSignalGenerator();
-        private CCameraProps _CameraProps = null;
+        private CCameraProps _CameraProps = new CCameraProps();
         private CBMA360Microphone _BMA360Microphone = new CBMA360Microphone();
         private CBMA360SpeakerOutput[] _BMA360SpeakerOutput = new CBMA360SpeakerOutput[0];
         private CFader[] _Fader = new CFader[0];

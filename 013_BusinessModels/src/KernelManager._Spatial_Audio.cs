@@ -650,62 +650,62 @@ namespace BusinessModels
         /// <returns>plink device props</returns>
         public IEnumerable<IPlinkDeviceProps> GetAllPlinkDeviceProps()
         {
-            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.audioAmplifierCP2DeviceProps))
+            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.BMA2_DEVICE_PROPS))
             {
                 yield return devProp;
             }
 
-            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.cameraDeviceProps))
+            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.BMACTH_DEVICE_PROPS))
             {
                 yield return devProp;
             }
 
-            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.controlButtonsDeviceProps))
+            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.D20_DEVICE_PROPS))
             {
                 yield return devProp;
             }
 
-            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.controlMmiDeviceProps))
+            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.GPIOEXPANDER_DEVICE_PROPS))
             {
                 yield return devProp;
             }
 
-            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.controlParametricEqualizerDeviceProps))
+            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.USBEXPANDER_DEVICE_PROPS))
             {
                 yield return devProp;
             }
 
-            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.controlRoomCombinerDeviceProps))
+            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.PLINK_BLUETOOTH_DEVICE_PROPS))
             {
                 yield return devProp;
             }
 
-            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.delayDeviceProps))
+            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.BMACT_DEVICE_PROPS))
             {
                 yield return devProp;
             }
 
-            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.digitalAudioGeneratorCP2DeviceProps))
+            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.BMA360_DEVICE_PROPS))
             {
                 yield return devProp;
             }
 
-            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.dspCP2DeviceProps))
+            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.BLUETOOTH_DEVICE_PROPS))
             {
                 yield return devProp;
             }
 
-            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.levelControlDeviceProps))
+            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.CTK_BEAMFORM2_DEVICE_PROPS))
             {
                 yield return devProp;
             }
 
-            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.networkCP2DeviceProps))
+            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.HDMI_DEVICE_PROPS))
             {
                 yield return devProp;
             }
 
-            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.utilityNetworkCP2DeviceProps))
+            foreach (IPlinkDeviceProps devProp in this.GetPlinkDeviceProps(Constants.EDataType.ANALOG_DEVICE_PROPS))
             {
                 yield return devProp;
             }

@@ -211,5 +211,24 @@ namespace Core.Tests
             manager.SendSafetyMute(false);
             Assert.False(manager.KrnlManager.GetSafetyMuteValue());
         }
+
+        [Fact]
+        public void ListsAllocatableResourcesAndRefusesPastLimit()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            KernelManager kernel = manager.KrnlManager;
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            var device = Assert.Single(kernel.GetTimpDevicePropsByStackOrder());
+
+            var camera = Assert.Single(kernel.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll));
+            Assert.False(camera.IsAllocated);
+
+            // one Bluetooth p-link per device
+            Assert.True(kernel.CanAllocatePLink(device.LocationID, EDataType.PPLINKBLUETOOTH));
+            manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)EDataType.PPLINKBLUETOOTH, Name = "BT" });
+            Assert.Single(device.BluetoothDeviceProps);
+            Assert.False(kernel.CanAllocatePLink(device.LocationID, EDataType.PPLINKBLUETOOTH));
+        }
     }
 }
