@@ -297,7 +297,8 @@ namespace Common
         eCreate = 0,
         Closed = 1,
         BeingLoaded = 2,
-        Loaded = 3
+        // the history's name for the step the business manager reports once a project is open
+        Loaded = eCreate
     }
 
     /// <summary>

@@ -120,7 +120,7 @@ namespace Core.Tests
         }
 
         [Fact]
-        public void UndoesAndRedoesModelChange()
+        public void UndoesAndRedoesChangesAndTransactions()
         {
             using var manager = new BusinessManager(true);
             manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
@@ -135,6 +135,20 @@ namespace Core.Tests
             Assert.Equal(0m, mic.Gain);
             Assert.True(manager.HistoryManager.Redo());
             Assert.Equal(-9m, mic.Gain);
+
+            // a transaction of several changes is undone and redone as one step
+            var speaker = kernel.GetActiveConfig().BMA360DanteSpeakers[0];
+            using (kernel.GetNewTransaction())
+            {
+                manager.SendCommand(Gain(mic, -3m));
+                manager.SendCommand(Gain(speaker, -2m));
+            }
+            manager.HistoryManager.Undo();
+            Assert.Equal(-9m, mic.Gain);
+            Assert.Equal(0m, speaker.Gain);
+            manager.HistoryManager.Redo();
+            Assert.Equal(-3m, mic.Gain);
+            Assert.Equal(-2m, speaker.Gain);
         }
 
         [Fact]
