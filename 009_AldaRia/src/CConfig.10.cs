@@ -1287,6 +1287,10 @@ namespace DmsProtocol_V1
                     }
                 }
             }
+            if (obj == null)
+            {
+                obj = DmsChannels.Select(o => o.GetLocalObject(locationid)).FirstOrDefault(found => found != null);
+            }
             // Null here means no configured element claims the identifier. Callers must handle
             // that case.
             return obj;

@@ -244,6 +244,10 @@ namespace DmsProtocol_V1
             {
                 o.SetLocationNodes(LocationID.IDNode);
             }
+            foreach (CBaseObject o in DmsChannels)
+            {
+                o.SetRoomLocationNodes(LocationID.IDNode);
+            }
         }
 
         /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>

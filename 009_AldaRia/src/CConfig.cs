@@ -989,6 +989,14 @@ namespace DmsProtocol_V1
 		public CKUsbTransmit[] UsbTransmits { get; set; } = new CKUsbTransmit[0];
 		public CKBluetoothReceive[] BluetoothReceives { get; set; } = new CKBluetoothReceive[0];
 		public CKBluetoothTransmit[] BluetoothTransmits { get; set; } = new CKBluetoothTransmit[0];
+		/// <summary>
+		/// The channels the configuration holds in the DMS form (Kanab, BMA 360 Dante): they take the
+		/// configuration's room address and are found by it like the other channels.
+		/// </summary>
+		private IEnumerable<CBaseObject> DmsChannels =>
+			UsbReceives.Cast<CBaseObject>().Concat(UsbTransmits).Concat(BluetoothReceives).Concat(BluetoothTransmits)
+			.Concat(CTKBeamformingMicrophones).Concat(CTKSpeakerOutput)
+			.Concat(BMA360DanteMicrophones).Concat(BMA360DanteSpeakers).Concat(BMA360DAECReference);
 		/// <summary>The object ID the next orphan asset allocated to this configuration gets.</summary>
 		public uint NextOrphanID { get; set; }
 		public CBMA360DanteMicrophone[] BMA360DanteMicrophones { get; set; } = new CBMA360DanteMicrophone[0];

@@ -212,6 +212,10 @@ namespace Core.Tests
             Assert.Equal(7, kernel.GetAllAllocatedChannels().Count());
             Assert.Same(config, Assert.Single(kernel.GetAllConfig()));
             Assert.Same(config, kernel.GetConfig(config.RoomLocationID));
+            // the Kanab channels sit in the configuration's room and are found by their room address
+            CKUsbReceive usbReceive = Assert.Single(config.UsbReceives);
+            Assert.Same(config, kernel.GetConfigFromRoomLocationID(usbReceive.RoomLocationID));
+            Assert.Same(config, kernel.GetObjectConfig(usbReceive.RoomLocationID));
         }
 
         [Fact]
