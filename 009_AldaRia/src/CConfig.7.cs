@@ -512,6 +512,18 @@ namespace DmsProtocol_V1
                         return success;
                 }
                 node.Add(childNodeCameraPreset);
+                foreach (KeyValuePair<string, string> arrayName in DmsChannelArrays)
+                {
+                    System.Xml.Linq.XElement childNodeDms = new System.Xml.Linq.XElement(arrayName.Key);
+                    Array channels = (Array)GetType().GetProperty(arrayName.Value).GetValue(this);
+                    for (uint i0 = 0U; i0 < channels.Length; ++i0)
+                    {
+                        success = ((CBaseObject)channels.GetValue(i0)).ToXml(ref childNodeDms, arrayName.Key, i0);
+                        if (!success)
+                            return success;
+                    }
+                    node.Add(childNodeDms);
+                }
                 // Child elements kept from a loaded document go after every known group, so they
                 // always follow the recognised content.
                 foreach (System.Xml.Linq.XElement element in _UnknownNodes)

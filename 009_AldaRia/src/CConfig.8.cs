@@ -1040,7 +1040,14 @@ using System.ComponentModel;
                             }
                         }
                         break;
-                    default: _UnknownNodes.Add(xe); break;
+                    default:
+                        if (DmsChannelArrays.TryGetValue(xe.Name.LocalName, out string dmsArray))
+                        {
+                            isOk = DmsChannelsFromXml(xe, dmsArray, isCopy, sendNotifications);
+                            if (!isOk) return isOk;
+                        }
+                        else _UnknownNodes.Add(xe);
+                        break;
                 }
             }
             if (!sendNotifications) {

@@ -993,6 +993,33 @@ namespace DmsProtocol_V1
 		/// The channels the configuration holds in the DMS form (Kanab, BMA 360 Dante): they take the
 		/// configuration's room address and are found by it like the other channels.
 		/// </summary>
+		/// <summary>The XML node of each such channel array (the Kanab ones beside the Timp ones of the same name) and its property.</summary>
+		private static readonly Dictionary<string, string> DmsChannelArrays = new Dictionary<string, string>
+		{
+			{ "KUsbReceives", nameof(UsbReceives) }, { "KUsbTransmits", nameof(UsbTransmits) },
+			{ "KBluetoothReceives", nameof(BluetoothReceives) }, { "KBluetoothTransmits", nameof(BluetoothTransmits) },
+			{ nameof(CTKBeamformingMicrophones), nameof(CTKBeamformingMicrophones) }, { nameof(CTKSpeakerOutput), nameof(CTKSpeakerOutput) },
+			{ nameof(BMA360DanteMicrophones), nameof(BMA360DanteMicrophones) }, { nameof(BMA360DanteSpeakers), nameof(BMA360DanteSpeakers) },
+			{ nameof(BMA360DAECReference), nameof(BMA360DAECReference) },
+		};
+		/// <summary>Reads one such array back from its node, each channel at its XmlArrayIndex.</summary>
+		private bool DmsChannelsFromXml(XElement arrayNode, string propertyName, bool isCopy, bool sendNotifications)
+		{
+			System.Reflection.PropertyInfo property = GetType().GetProperty(propertyName);
+			Type channelType = property.PropertyType.GetElementType();
+			XElement[] nodes = arrayNode.Elements().ToArray();
+			Array channels = Array.CreateInstance(channelType, nodes.Length);
+			foreach (XElement node in nodes)
+			{
+				uint arrayIndex = Convert.ToUInt32(node.Attribute("XmlArrayIndex")?.Value ?? "0");
+				if (arrayIndex >= channels.Length) return false;
+				CBaseObject channel = (CBaseObject)Activator.CreateInstance(channelType);
+				if (!channel.FromXml(node, "", isCopy, sendNotifications)) return false;
+				channels.SetValue(channel, arrayIndex);
+			}
+			property.SetValue(this, channels);
+			return true;
+		}
 		private IEnumerable<CBaseObject> DmsChannels =>
 			UsbReceives.Cast<CBaseObject>().Concat(UsbTransmits).Concat(BluetoothReceives).Concat(BluetoothTransmits)
 			.Concat(CTKBeamformingMicrophones).Concat(CTKSpeakerOutput)

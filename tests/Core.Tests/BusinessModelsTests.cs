@@ -61,6 +61,7 @@ namespace Core.Tests
         public void CreatesSavesClosesAndOpensProject()
         {
             string file = Path.Combine(Path.GetTempPath(), "biz-project-" + Guid.NewGuid().ToString("N") + ".cp2");
+            string kanabFile = Path.ChangeExtension(file, ".vt");
             using var manager = new BusinessManager(true);
             try
             {
@@ -74,12 +75,23 @@ namespace Core.Tests
                 Assert.Equal("Part_A_Preset_1", manager.KrnlManager.GetActiveConfig().Name);
                 manager.CloseProject();
 
+                // a Kanab project is saved zipped, with its Kanab channels
+                manager.CreateNewProject(EDeviceTypes.Kanab, Version1, "Huddle room");
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(kanabFile, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(kanabFile, EDeviceTypes.Kanab));
+                CConfig kanabConfig = manager.KrnlManager.GetActiveConfig();
+                Assert.Equal("USB Rx", Assert.Single(kanabConfig.UsbReceives).Name);
+                Assert.Equal(2, kanabConfig.CTKSpeakerOutput.Length);
+                manager.CloseProject();
+
                 Assert.Equal(EErrorCode.FileNotFound, manager.OpenProject(file + ".missing", EDeviceTypes.Timp));
                 Assert.False(manager.IsProjectOpen);
             }
             finally
             {
                 File.Delete(file);
+                File.Delete(kanabFile);
             }
         }
 
