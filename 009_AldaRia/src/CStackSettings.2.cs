@@ -138,6 +138,27 @@ namespace DmsProtocol_V1
             set { _GatingGroups = value ?? new CGatingGroup[0]; OnChanged("GatingGroups"); }
         }
 
+        /// <summary>Copies these settings of another stack (SetValues); the objects are copied in depth.</summary>
+        private void SetStackWideValues(CStackSettings other)
+        {
+            UserName = other.UserName;
+            Password = other.Password;
+            TimeZone = other.TimeZone;
+            NTPServer1 = other.NTPServer1;
+            NTPServer2 = other.NTPServer2;
+            UseDaylightSavings = other.UseDaylightSavings;
+            UseSMTP = other.UseSMTP;
+            HighChannelCLinkCount = other.HighChannelCLinkCount;
+            VirtualDID = other.VirtualDID;
+            NtpClockMasterLocationID = new CLocationID(other.NtpClockMasterLocationID);
+            DotOneX = new CDotOneX(other.DotOneX);
+            SNMPSettings = new CSNMPSettings(other.SNMPSettings);
+            SMTP = new CSMTP(other.SMTP);
+            VoipSettings = new CVoipSettings(other.VoipSettings);
+            TimedEvents = Array.ConvertAll(other.TimedEvents, e => new CTimedEvent(e));
+            GatingGroups = Array.ConvertAll(other.GatingGroups, g => new CGatingGroup(g));
+        }
+
         private void OnChanged(string name)
         {
             if (_SendNotification)

@@ -133,6 +133,7 @@ namespace DmsProtocol_V1
             ID = other.ID;
             Name = other.Name;
             LocationID = new CLocationID(other.LocationID);
+            SetStackWideValues(other);
         }
 
         public override bool Equals(object other)

@@ -5,8 +5,9 @@
 // Announcement, when it has one. On the
 // command port every line is recorded; a line that sets a value ("MUTE 1") is stored and sent back
 // as the unit confirms it; a bare query ("MUTE") is answered with the stored value when there is
-// one; "METERS" is answered with one meter line (Meters). The program's discovery and unit port
-// settings are pointed at DiscoveryPort and CommandPort.
+// one; "METERS" is answered with one meter line (Meters). A unit that talks binary packets instead
+// (AnswerPacket set) records each chunk it reads and sends back what AnswerPacket gives for it. The
+// program's discovery and unit port settings are pointed at DiscoveryPort and CommandPort.
 using System.Collections.Concurrent;
 using System.Net;
 using System.Net.Sockets;
@@ -54,6 +55,15 @@ namespace DeviceStandIn
         /// discovery packet); null for a unit that only answers "* DISCOVER".
         /// </summary>
         public byte[] Announcement { get; set; }
+
+        /// <summary>
+        /// For a unit that talks binary packets, not lines: each chunk read on the command port goes
+        /// to ReceivedPackets and to this, and what it returns (when not null) is sent back.
+        /// </summary>
+        public Func<byte[], byte[]> AnswerPacket { get; set; }
+
+        /// <summary>Every chunk received on the command port of a packet unit, in order.</summary>
+        public ConcurrentQueue<byte[]> ReceivedPackets { get; } = new ConcurrentQueue<byte[]>();
 
         /// <summary>Every line received on the command port, in order.</summary>
         public ConcurrentQueue<string> Received { get; } = new ConcurrentQueue<string>();
@@ -108,7 +118,7 @@ namespace DeviceStandIn
                 {
                     return;
                 }
-                _ = Task.Run(() => Serve(client));
+                _ = Task.Run(() => AnswerPacket != null ? ServePackets(client) : Serve(client));
             }
         }
 
@@ -147,6 +157,45 @@ namespace DeviceStandIn
                             await writer.WriteLineAsync(answer);
                         }
                         catch (IOException)
+                        {
+                            return;
+                        }
+                    }
+                }
+            }
+        }
+
+        private async Task ServePackets(TcpClient client)
+        {
+            using (client)
+            {
+                NetworkStream stream = client.GetStream();
+                byte[] buffer = new byte[65536];
+                while (!stop.IsCancellationRequested)
+                {
+                    int read;
+                    try
+                    {
+                        read = await stream.ReadAsync(buffer, 0, buffer.Length, stop.Token);
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
+                    if (read == 0)
+                    {
+                        return;
+                    }
+                    byte[] chunk = buffer.AsSpan(0, read).ToArray();
+                    ReceivedPackets.Enqueue(chunk);
+                    byte[] answer = AnswerPacket(chunk);
+                    if (answer != null)
+                    {
+                        try
+                        {
+                            await stream.WriteAsync(answer, 0, answer.Length, stop.Token);
+                        }
+                        catch (Exception)
                         {
                             return;
                         }

@@ -11,6 +11,7 @@ using DeviceStandIn;
 using ICSharpCode.SharpZipLib.GZip;
 using ICSharpCode.SharpZipLib.Tar;
 using Xunit;
+using EpaPayloadType = EPATimpProtocol_V8.Constants.EPayloadType;
 
 namespace Core.Tests
 {
@@ -141,6 +142,78 @@ namespace Core.Tests
             second.DeviceDisconnected += (s, e) => { if (e.Reason == EDisconnectReason.InitialConnectFailed) failed.Set(); };
             second.ConnectToDevice(unit, true);
             Assert.True(failed.Wait(5000));
+        }
+
+        /// <summary>Waits until the unit has received a packet of the given EPA command type.</summary>
+        private static EPATimp2RoomR_V9.CommPacketStruct WaitForPacket(LoopbackDevice device, EpaPayloadType type)
+        {
+            for (int i = 0; i < 500; i++)
+            {
+                foreach (byte[] chunk in device.ReceivedPackets)
+                {
+                    var frame = new EPATimp2RoomR_V9.CommPacketStruct(chunk);
+                    if (frame.CommandType == (uint)type)
+                    {
+                        return frame;
+                    }
+                }
+                Thread.Sleep(10);
+            }
+            throw new TimeoutException($"no {type} packet");
+        }
+
+        [Fact]
+        public void ConnectsToTimpUnitAndSendsCommand()
+        {
+            // A Timp unit talks EPA packets: it answers the login with the AUTH packet back, marked
+            // done when the user and password are the ones it knows.
+            using var device = new LoopbackDevice
+            {
+                AnswerPacket = data =>
+                {
+                    var frame = new EPATimp2RoomR_V9.CommPacketStruct(data);
+                    if (frame.CommandType != (uint)EpaPayloadType.AUTHCmd)
+                    {
+                        return null;
+                    }
+                    var auth = new EPATimpProtocol_V8.CAUTHCmd();
+                    auth.SetEPACommandPayload(frame.PayloadData);
+                    frame.Status = auth.AUTH.AUTH_PV == "admin,secret" ? 1u : 0u;
+                    return frame.GetDataStream();
+                }
+            };
+            DeviceManagers.DeviceAddresses.DevicePort = device.CommandPort;
+            var unit = new CVTableDevice { Name = "Room A", IPAddress = "127.0.0.1", UserName = "admin", Password = "secret", Version = "8.6.11.0" };
+
+            using var handler = new DeviceManagers.Timp.TimpDeviceHandler();
+            var disconnected = new List<EDisconnectReason>();
+            handler.DeviceDisconnected += (s, e) => disconnected.Add(e.Reason);
+            Assert.Equal(EErrorCode.NoError, handler.ConnectToDevice(unit, true));
+
+            // Logged in, the handler goes on to fetch the unit's VBox table.
+            var filetx = new EPATimpProtocol_V8.CFILETXCmd();
+            filetx.SetEPACommandPayload(WaitForPacket(device, EpaPayloadType.FILETXCmd).PayloadData);
+            Assert.Equal("vboxtable.txt", filetx.FILETX.FILETX_FN);
+            Assert.Equal("Room A", filetx.FILETX.FILETX_BXN);
+
+            // A command to the unit goes out as its EPA packet: locate on.
+            Assert.Equal(EErrorCode.NoError, handler.SendCommand(new CIdentifyCmd { Name = "Room A", Enable = 1 }));
+            var locate = new EPATimpProtocol_V8.CEPCmd();
+            locate.SetEPACommandPayload(WaitForPacket(device, EpaPayloadType.EPCmd).PayloadData);
+            Assert.Equal("Room A", locate.EP.EP_GN);
+            Assert.Equal("1", locate.EP.EP_PV);
+
+            handler.DisconnectFromDevice();
+            Assert.False(handler.IsConnected);
+            Assert.Contains(EDisconnectReason.Normal, disconnected);
+
+            // The unit refuses a wrong password: the handler ends the session.
+            unit.Password = "wrong";
+            using var second = new DeviceManagers.Timp.TimpDeviceHandler();
+            var refused = new ManualResetEventSlim();
+            second.DeviceDisconnected += (s, e) => { if (e.Reason == EDisconnectReason.FailedAuthentication) refused.Set(); };
+            Assert.Equal(EErrorCode.NoError, second.ConnectToDevice(unit, true));
+            Assert.True(refused.Wait(5000));
         }
 
         [Fact]

@@ -115,12 +115,11 @@ namespace Core.Tests
             return device.Timp128VTDDeviceProps;
         }
 
-        /// <summary>A project with one room microphone, named as its group on the unit.</summary>
-        private static CKernel RoomProject(out CMicrophone roomMic)
+        /// <summary>A project with one room and configuration holding the given microphones.</summary>
+        private static CKernel RoomProject(params CMicrophone[] microphones)
         {
-            roomMic = new CMicrophone { ID = 4, Name = "Podium" };
-            CAudioConfiguration config = new CAudioConfiguration { ID = 3, Name = "Config", Microphones = new[] { roomMic } };
-            CSubroom subroom = new CSubroom { ID = 2, Configurations = new[] { config } };
+            CAudioConfiguration config = new CAudioConfiguration { ID = 3, Name = "Config", IsActive = true, Microphones = microphones };
+            CSubroom subroom = new CSubroom { ID = 2, IsActive = true, Configurations = new[] { config } };
             CPhysicalRoom room = new CPhysicalRoom { ID = 1, Subrooms = new[] { subroom } };
             CKernel kernel = new CKernel { Name = "Project", PhysicalRooms = new[] { room } };
             kernel.SetLocationNodes(new CIDNode[0]);
@@ -130,7 +129,9 @@ namespace Core.Tests
         [Fact]
         public void ConvertsModelCommandsToEpaPacketsAndBack()
         {
-            var translator = new EPAT2RoomR { Kernel = RoomProject(out CMicrophone roomMic) };
+            // The room microphone is named as its group on the unit.
+            var roomMic = new CMicrophone { ID = 4, Name = "Podium" };
+            var translator = new EPAT2RoomR { Kernel = RoomProject(roomMic) };
             CMicrophone unitMic = TimpDevice().Microphones[0];
             var gain = new CSetValueCmd
             {
@@ -205,6 +206,41 @@ namespace Core.Tests
             Assert.Equal("255.0.0.0", lan.SubnetMask);
             Assert.Equal("127.0.0.1", lan.Gateway);
             Assert.Equal(0, units[0].EthernetValues[3].LinkStatus);
+        }
+
+        [Fact]
+        public void ExportsProjectAsEpaConfigFiles()
+        {
+            CKernel project = RoomProject();
+            project.StackSettings.VirtualDID = "Lobby";
+            var translator = new EPAT2RoomR { Kernel = project };
+            Assert.True(translator.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "008", "vbox.csv"))));
+            // The export takes along the beam definition the program keeps beside itself.
+            File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
+            string folder = Path.Combine(Path.GetTempPath(), "m008-csv-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Assert.True(translator.CreateCSVFiles(folder));
+
+                // The stack file is named after the site (the project) and sets the site name and
+                // the discovery ID and virtual ID.
+                string[] stack = File.ReadAllLines(Path.Combine(folder, "Project"));
+                Assert.Contains("STACK,6,8,Project", stack);
+                Assert.Contains("STACK,7,1,Project", stack);
+                Assert.Contains("STACK,7,2,Lobby", stack);
+                string[] vbox = File.ReadAllLines(Path.Combine(folder, "vboxtable.txt"));
+                Assert.Contains(vbox, l => l.Contains("SN1001,1,1,Room A"));
+                Assert.Contains(vbox, l => l.Contains("SN1002,255,2,Room B"));
+                Assert.Contains("1,,Config,", File.ReadAllLines(Path.Combine(folder, "RoomDividerStateTable.txt")));
+                Assert.True(File.Exists(Path.Combine(folder, "BMA360BeamDefinition.txt")));
+            }
+            finally
+            {
+                if (Directory.Exists(folder))
+                {
+                    Directory.Delete(folder, true);
+                }
+            }
         }
 
         [Fact]

@@ -485,7 +485,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
 
     private void Connection_DeviceDisconnected(object sender, Common.DisconnectedEventArgs e)
     {
-        DisconnectFromDevice(e.Reason);
+        DisconnectFromDevice(e.Reason, true);
     }
 
     #endregion

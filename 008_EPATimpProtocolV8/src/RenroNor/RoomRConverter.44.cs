@@ -284,12 +284,12 @@ namespace RenroNor
 
                         // This test and the GGCF test below join paths with a literal backslash,
                         // while the two above use Path.Combine.
-                        if (File.Exists(_DestinationDirectory + "\\" + key + _GpioFileNameSuffix))
+                        if (File.Exists(Path.Combine(_DestinationDirectory, key + _GpioFileNameSuffix)))
                         {
                             WriteToFile(fileStream, "MCCF," + key + _GpioFileNameSuffix, true);
                         }
 
-                        if (File.Exists(_DestinationDirectory + "\\" + key + "_GGCF.txt"))
+                        if (File.Exists(Path.Combine(_DestinationDirectory, key + "_GGCF.txt")))
                         {
                             WriteToFile(fileStream, "GGCF," + key + "_GGCF.txt", true);
                         }
@@ -372,7 +372,7 @@ namespace RenroNor
                         else if (cmd.ROOM.ROOM_RN == 1 && cmd.ROOM.ROOM_OPT == 7)
                         {
                             // We want to only write out the macro is the GPIO is used.
-                            if (File.Exists(_DestinationDirectory + "\\" + cmd.ROOM.ROOM_V2))
+                            if (File.Exists(Path.Combine(_DestinationDirectory, cmd.ROOM.ROOM_V2)))
                             {
                                 GetEPAMacroString(cmd, ref byteLine);
                                 WriteToFile(fileStream, byteLine, true);
@@ -428,7 +428,7 @@ namespace RenroNor
                 {
                     // Rows are kept only for mixes whose file is already present in the
                     // destination folder, so the mix files must be written before this table.
-                    if (File.Exists(_DestinationDirectory + "\\" + kvp.Value.MixName))
+                    if (File.Exists(Path.Combine(_DestinationDirectory, kvp.Value.MixName)))
                     {
                         string byteLine = $"{kvp.Value.RoomNumber},{kvp.Value.SubRoomName},{kvp.Value.MixName},{kvp.Value.DividerStates}{System.Environment.NewLine}";
                         WriteToFile(fileStream, byteLine, false);

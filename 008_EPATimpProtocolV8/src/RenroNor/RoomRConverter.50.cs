@@ -114,9 +114,7 @@ namespace RenroNor
         /// <returns> the opened file stream </returns>
         private FileStream CreateFile(string name, string suffix, string header, string tableStart, string tableHeader)
         {
-            // The path is joined with a backslash instead of Path.Combine, so the resulting path
-            // is Windows-style.
-            string fullName = _DestinationDirectory + "\\" + name + suffix;
+            string fullName = Path.Combine(_DestinationDirectory, name + suffix);
 
             FileStream fs = null;
             try
