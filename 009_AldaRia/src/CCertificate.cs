@@ -9,6 +9,8 @@ namespace DmsProtocol_V1
 {
     public class CCertificate : IRRoomRObj, INotifyPropertyChanged, IDisposable
     {
+        public Constants.EDataType DataType { get { return Constants.EDataType.Certificate; } }
+
         public CCertificate()
         {
             // Fields are filled directly before SetDefaultValues so CertificateData is never null

@@ -298,6 +298,8 @@ namespace DmsProtocol_V1
         }
         /// <summary>The user name under the name callers use (Username).</summary>
         public string UserName { get { return Username; } set { Username = value; } }
+        public static uint UserNamePropertyID { get { return Username_PropertyID; } }
+        public static uint UserNameMax { get { return Username_Max; } }
 
         /// <summary>The certificates in the slots callers index: 0 the CA certificate, 1 the client certificate, 2 the private key.</summary>
         public CCertificate[] Certificate { get { return new[] { CaCert, ClientCert, PrivateKey }; } }

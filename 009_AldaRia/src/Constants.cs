@@ -1752,6 +1752,8 @@ namespace DmsProtocol_V1
             CTimp48VTDDeviceProps = Tim48VTD,
             TIMP_48_VTD_DEVICE_PROPS = Tim48VTD,
             CTIMP_48_VTD_DeviceProps = Tim48VTD,
+            // A stack certificate (the payload type CCertificate reads and writes).
+            Certificate = 1184,
         }
 
         public enum EPayloadType : ushort
@@ -2255,6 +2257,8 @@ namespace DmsProtocol_V1
             eHuddle353Gen3WMic = (int)EDataType.eHuddle353Gen3WMic,
             eZalviroGen3 = (int)EDataType.eZalviroGen3,
             eDante = (int)EDataType.eDante,
+            // The table extender, addressed by its CIS2 node type.
+            CIS2TableExtender = (int)EDataType.CIS2,
         }
 
         /// <summary>Kinds of channel object a device holds (KernelManager counts them per device).</summary>

@@ -4,5 +4,6 @@ namespace DmsProtocol_V1
     public interface IDeviceNameProps
     {
         string Name { get; set; }
+        CLocationID LocationID { get; }
     }
 }

@@ -1209,7 +1209,7 @@ namespace BusinessModels
         /// Maps a device data type to its family; any unlisted type gives eUnknown, which matches
         /// none of the kernel manager branches in ConnectToDevice.
         /// </summary>
-        internal static EDeviceTypes GetDeviceTypeFromDataType(uint type)
+        public static EDeviceTypes GetDeviceTypeFromDataType(uint type)
         {
             switch ((EDataType)type)
             {

@@ -8,7 +8,7 @@ namespace ViewModelSupport
         /// Runs the action each time the source raises PropertyChanged for the named property,
         /// e.g. to raise a dependent property's change.
         /// </summary>
-        public static void Register(INotifyPropertyChanged source, string propertyName, Action action)
+        public static void Register(this INotifyPropertyChanged source, string propertyName, Action action)
         {
             source.PropertyChanged += (sender, e) =>
             {
