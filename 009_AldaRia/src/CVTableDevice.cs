@@ -1725,6 +1725,9 @@ namespace DmsProtocol_V1 {
 		/// <returns>
 		/// A CIDNode representing the current value of the 'IDNode' property of this instance.
 		/// </returns>
+		/// <summary>The device's location: its own ID node.</summary>
+		public CLocationID LocationID { get { return new CLocationID { IDNode = new[] { IDNode } }; } }
+
 		public CIDNode IDNode {
 			get {
 				return _IDNode;

@@ -907,7 +907,12 @@ public enum ENetworkType : byte
     VoIP = 1,
     USB = 2,
     Wireless = 3,
-    Vlan = 4
+    Vlan = 4,
+    // A device's Ethernet ports by position (HardwareModel): primary, AVB 1, primary 2, AVB 2.
+    ePrimary = 5,
+    eAVB1 = 6,
+    ePrimary2 = 7,
+    eAVB2 = 8
 }
 
 /// <summary>

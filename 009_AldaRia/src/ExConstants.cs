@@ -23,6 +23,9 @@ namespace DmsProtocol_V1
         public const string LOCAL_UPDATE_FILE_NAME = "local-" + WEBSITEDOWNLOADFILEDEFAULT;
 
         public const string INSTALLERSETUPEXT = ".exe";
+        /// <summary>The firmware folder under the user's documents, and a firmware package's extension.</summary>
+        public const string FIRMWAREPATH = "LorneDex\\ConsoleAI\\Firmware\\";
+        public const string MONDOEXT = ".zip";
 
         /// <summary>
         /// Name of a new project (the program's resources call it so too).

@@ -18,6 +18,27 @@ namespace DmsProtocol_V1
         CLocationID LocationID { get; }
         string Name { get; }
         string SerialNumber { get; }
+        /// <summary>
+        /// The data type of the sub-device: a props class that has its own (a CBaseDeviceProps)
+        /// answers with it, the others with the P-Link data type of their product.
+        /// </summary>
+        Constants.EDataType DataType
+        {
+            get
+            {
+                switch (PLinkProductID)
+                {
+                    case PlinkDeviceInfo.PlinkProductID.BeamformingMic2: return Constants.EDataType.PPLINKBMA2;
+                    case PlinkDeviceInfo.PlinkProductID.Dialog20: return Constants.EDataType.PPLINKD20;
+                    case PlinkDeviceInfo.PlinkProductID.CP2_GPIO_Expander: return Constants.EDataType.PPLINKGPIOEXP;
+                    case PlinkDeviceInfo.PlinkProductID.CP2_USB_Expander: return Constants.EDataType.PPLINKUSBEXP;
+                    case PlinkDeviceInfo.PlinkProductID.CTBeamformingMic: return Constants.EDataType.PPLINKBMACT;
+                    case PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander: return Constants.EDataType.PPLINKBLUETOOTH;
+                    case PlinkDeviceInfo.PlinkProductID.CT2BeamformingMic: return Constants.EDataType.PPLINKBMA360;
+                    default: return Constants.EDataType.PPLINKDEVICE;
+                }
+            }
+        }
         static uint NamePropertyID { get { return 0; } }
         static uint SerialNumberPropertyID { get { return 108; } }
         static uint LocateTimeoutPropertyID { get { return 258; } }

@@ -49,11 +49,12 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// True for the data type of a P-Link sub-device (a P-Link product).
+        /// True for the data type of a P-Link sub-device (a P-Link product, or the D20 node type).
         /// </summary>
         public static bool IsPLink(this Constants.EDataType dataType)
         {
-            return !string.IsNullOrEmpty(dataType.DataTypeToPLinkDefaultName());
+            // eVBX36DIAL is the node type a stack reports for its Dialog 20 P-Link.
+            return dataType == Constants.EDataType.eVBX36DIAL || !string.IsNullOrEmpty(dataType.DataTypeToPLinkDefaultName());
         }
     }
 }

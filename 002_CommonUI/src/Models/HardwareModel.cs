@@ -13,6 +13,7 @@ using ViewModelSupport;
 
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
+using MacroCommand.CommandComponents;
 
 
 
@@ -375,7 +376,7 @@ namespace CommonUI.Models
                 CEthernetValues primary = device.EthernetValues[0];
                 this.NetworkInfo.Add(new NetworkData
                 {
-                    Name = device.Name,
+                    DeviceName = device.Name,
                     DNS1 = primary.DNSAddress1,
                     DNS2 = primary.DNSAddress2,
                     Gateway = primary.Gateway,
@@ -391,7 +392,7 @@ namespace CommonUI.Models
                 CEthernetValues avb1 = device.EthernetValues[1];
                 this.NetworkInfo.Add(new NetworkData
                 {
-                    Name = device.Name,
+                    DeviceName = device.Name,
                     DNS1 = avb1.DNSAddress1,
                     DNS2 = avb1.DNSAddress2,
                     Gateway = avb1.Gateway,
@@ -407,7 +408,7 @@ namespace CommonUI.Models
                 CEthernetValues avb2 = device.EthernetValues[2];
                 this.NetworkInfo.Add(new NetworkData
                 {
-                    Name = device.Name,
+                    DeviceName = device.Name,
                     DNS1 = avb2.DNSAddress1,
                     DNS2 = avb2.DNSAddress2,
                     Gateway = avb2.Gateway,
@@ -423,7 +424,7 @@ namespace CommonUI.Models
                 CEthernetValues avb3 = device.EthernetValues[3];
                 this.NetworkInfo.Add(new NetworkData
                 {
-                    Name = device.Name,
+                    DeviceName = device.Name,
                     DNS1 = avb3.DNSAddress1,
                     DNS2 = avb3.DNSAddress2,
                     Gateway = avb3.Gateway,
