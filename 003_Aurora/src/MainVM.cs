@@ -12,6 +12,7 @@ using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
+using ViewModelSupport;
 
 namespace Aurora
 {
@@ -783,7 +784,7 @@ namespace Aurora
         {
             // A checklist view model is created only for Cp4D devices. For other devices
             // CheckListVM stays as it was, which may be null.
-            if (kernelManager != null && kernelManager.CurrentDeviceType == EDeviceTypes.Cp4D)
+            if (kernelManager != null && kernelManager.CurrentDeviceType == Common.EDeviceTypes.Cp4D)
             {
                 CheckListVM = new CommonUI.ViewModels.CheckListVM(this.UIProvider);
                 CheckListVM.LoadDefaults();
@@ -1176,7 +1177,7 @@ namespace Aurora
             CommonUI.Properties.Settings.Default.Save();
         }
 
-        internal Common.EErrorCode ConnectToDevice(VTableDeviceVM device, bool manualConnect)
+        internal Common.EErrorCode ConnectToDevice(VTableDeviceVM device, bool manualConnect = false)
         {
             // The handlers are attached before ConnectToDevice, because the live-file and
             // limited-connection events may fire while the connection is still being made.
@@ -1452,7 +1453,7 @@ namespace Aurora
         protected override void Dispose(bool disposing)
         {
             BusinessLogicManager.BLManager.SuspendWebUpdates();
-            BusinessLogicManager.BLManager.StopDeviceDiscovery(EDeviceTypes.All);
+            BusinessLogicManager.BLManager.StopDeviceDiscovery(Common.EDeviceTypes.All);
             AppSettingsVM.GeneralAppSettingsVM.HistoryRecordingToggledEvent -= GeneralSettingsVM_HistoryRecordingToggledEvent;
             AppSettingsVM.Dispose();
             ConnectionVM.ConnectionModel.PropertyChanged -= this.ConnectionModel_PropertyChanged;

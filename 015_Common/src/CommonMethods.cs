@@ -59,7 +59,7 @@ namespace Common
         /// <typeparam name="T"></typeparam>
         /// <param name="description"></param>
         /// <returns></returns>
-        public static T GetValueFromDescription<T>(string description)
+        public static T GetValueFromDescription<T>(this string description)
         {
             var type = typeof(T);
             // Nullable enums are rejected here too, because typeof(T) is then Nullable<T>, not an

@@ -5,6 +5,7 @@ using System.Windows;
 using BusinessModels;
 using Common;
 using Common.Helpers;
+using CommonUI.Models;
 using ViewModelSupport;
 
 namespace Aurora.Models
@@ -21,6 +22,8 @@ namespace Aurora.Models
         public MainModel()
         {
             HistoryModel = new HistoryModel();
+            ConnectionModel = new ConnectionModel();
+            WebUpdateModel = new WebUpdateModel();
             BusinessManager.ProjectChangedEvent += BusinessManager_ProjectChangedEvent;
             BusinessManager.LimitedConnection += BusinessManager_LimitedConnection;
             BusinessManager.LiveFileReady += BusinessManager_LiveFileReady;
@@ -29,6 +32,16 @@ namespace Aurora.Models
         private static BusinessManager BusinessManager => BusinessManager.Manager;
 
         public HistoryModel HistoryModel { get; }
+
+        /// <summary>
+        /// Discovery, connection and the recent/direct connection lists (ConnectionVM's model).
+        /// </summary>
+        public ConnectionModel ConnectionModel { get; }
+
+        /// <summary>
+        /// The web update list (cai-info.xml) that WebUpdaterVM watches.
+        /// </summary>
+        public WebUpdateModel WebUpdateModel { get; }
 
         /// <summary>
         /// The open project, or null when none is open.
@@ -196,6 +209,7 @@ namespace Aurora.Models
             BusinessManager.LiveFileReady -= BusinessManager_LiveFileReady;
             ProjectModel = null;
             HistoryModel.Dispose();
+            WebUpdateModel.Dispose();
             base.Dispose(disposing);
         }
     }

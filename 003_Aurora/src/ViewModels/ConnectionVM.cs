@@ -21,6 +21,8 @@ namespace Aurora.ViewModels
   using Common.Helpers;
   using ViewModelSupport;
   using DmsProtocol_V1;
+  using MacroCommand.CommandComponents;
+  using Constants = Common.Constants;
 
   public class ConnectionVM : ViewModelBase
   {

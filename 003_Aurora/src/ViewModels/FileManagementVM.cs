@@ -8,6 +8,7 @@ using System.Windows;
 using System.Windows.Input;
 using Common.Helpers;
 using Settings = CommonUI.Properties.Settings;
+using ViewModelSupport;
 
 namespace Aurora.ViewModels
 {

@@ -23,6 +23,9 @@ using System.Windows.Input;
 using DmsProtocol_V1;
 using Aurora.Helpers;
 using static CommonUI.Themes.ThemeSelector;
+using MacroCommand.CommandComponents;
+using ViewModelSupport;
+using Constants = Common.Constants;
 
 #endregion using
 

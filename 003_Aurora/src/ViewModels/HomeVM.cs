@@ -20,6 +20,8 @@ using CommonUI;
 using System.Threading;
 using DmsProtocol_V1;
 using BusinessModels;
+using static Aurora.BusinessLogicManager;
+using Constants = Common.Constants;
 
 namespace Aurora.ViewModels
 {

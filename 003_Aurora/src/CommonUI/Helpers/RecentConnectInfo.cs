@@ -11,6 +11,7 @@ namespace CommonUI.Helpers
     public class RecentConnectInfo : ViewModelBase, IRecentConnectionInfo
     {
         private bool discovered;
+        private bool isSelected;
 
         public RecentConnectInfo(string networkAddress, string deviceName, string deviceType, string serialNumber, string userName, string password)
         {
@@ -43,6 +44,19 @@ namespace CommonUI.Helpers
             set
             {
                 discovered = value;
+                RaisePropertyChanged();
+            }
+        }
+
+        /// <summary>
+        /// The entry chosen in the recent list (ConnectionVM keeps one selected at a time).
+        /// </summary>
+        public bool IsSelected
+        {
+            get => isSelected;
+            set
+            {
+                isSelected = value;
                 RaisePropertyChanged();
             }
         }
