@@ -1740,6 +1740,8 @@ namespace DmsProtocol_V1
             DT_TIMP_48V_DEVICE = Tim48V, DT_TIMP_48VT_DEVICE = Tim48VT, DT_TIMP_48VTD_DEVICE = Tim48VTD,
             C128SRDDevicePropsDataType = Tim128SRD, C128VTDDevicePropsDataType = Tim128VTD, C48TDevicePropsDataType = Tim48T,
             ZALVIRO_DEVICE_PROPS = eZalviroDevice,
+            // A stack certificate (the payload type CCertificate reads and writes).
+            Certificate = 1184,
         }
 
         public enum EPayloadType : ushort
@@ -2243,6 +2245,8 @@ namespace DmsProtocol_V1
             eHuddle353Gen3WMic = (int)EDataType.eHuddle353Gen3WMic,
             eZalviroGen3 = (int)EDataType.eZalviroGen3,
             eDante = (int)EDataType.eDante,
+            // The table extender, addressed by its CIS2 node type.
+            CIS2TableExtender = (int)EDataType.CIS2,
         }
 
         /// <summary>Kinds of channel object a device holds (KernelManager counts them per device).</summary>
