@@ -5,5 +5,6 @@ namespace DmsProtocol_V1
     {
         CLocationID StackLocationID { get; }
         Constants.EDataType DataType { get; }
+        CVoipSettings VoipSettings { get; }
     }
 }
