@@ -29,7 +29,7 @@ namespace DmsProtocol_V1
         IHaveNoiseCancellation,
         IHaveGate,
         IHaveRBFCTConfig,
-        IHaveRBFZones,
+        IBMAZones,
         IHaveRHDAcousticEchoCanceller
     {
         #pragma warning restore 1591

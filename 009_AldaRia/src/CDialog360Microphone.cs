@@ -11,7 +11,7 @@ namespace DmsProtocol_V1
 {
     [DisplayName("Dialog360Microphone")]
     [RmrTypeMap(typeof(CDialog360Microphone))]
-    public partial class CDialog360Microphone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters, IHaveRBFCT2Config, IHaveRBFZones
+    public partial class CDialog360Microphone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters, IHaveRBFCT2Config, IBMAZones
     {
         #region Structures
         /// <summary>

@@ -6,7 +6,7 @@ using System.ComponentModel;
 
 namespace DmsProtocol_V1
 {
-    public partial class CDialog360Microphone : IHaveFilters, IHaveRBFCT2Config, IHaveRBFZones
+    public partial class CDialog360Microphone : IHaveFilters, IHaveRBFCT2Config, IBMAZones
     {
         #region Constructors
         /// <summary>
@@ -452,10 +452,10 @@ namespace DmsProtocol_V1
         public ObservableCollection<CFilter> Filters { get; private set; }  // Required to make binding in XAML happen correctly.  XAML should bind to Filters only!
         #endregion // IHaveFilters
 
-        #region IHaveRBFZones
+        #region IBMAZones
         [DisplayName("Zones")]
         public ObservableCollection<CBFZone> BFZones { get; private set; }
-        #endregion // IHaveRBFZones
+        #endregion // IBMAZones
 
         #region IRChannel Members for RFilters...
         public CMeter PreGainMeter { get; private set; }

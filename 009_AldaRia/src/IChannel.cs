@@ -4,12 +4,21 @@ namespace DmsProtocol_V1
     /// A channel as callers address it: by its LocationID or RoomLocationID, with its data type.
     /// Every IRChannel is one.
     /// </summary>
-    public interface IChannel
+    public interface IChannel : System.ComponentModel.INotifyPropertyChanged
     {
         CLocationID LocationID { get; }
         CLocationID RoomLocationID { get; }
         Constants.EDataType DataType { get; }
         string Name { get; }
+
+        /// <summary>
+        /// The channel's index among the channels of its kind: a channel class that keeps none
+        /// answers with the object ID of the last node of its location.
+        /// </summary>
+        uint ObjectIndex
+        {
+            get { return LocationID?.IDNode?.LastOrDefault()?.ObjectID ?? 0; }
+        }
 
         /// <summary>
         /// Where the channel stands on the flow view. A channel class that does not keep its own

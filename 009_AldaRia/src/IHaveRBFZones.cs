@@ -6,9 +6,11 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A beamforming microphone with zones.
     /// </summary>
-    public interface IHaveRBFZones
+    public interface IBMAZones
     {
         CBFZone[] BFZone { get; }
+        /// <summary>The zones as a list (the same zone objects as BFZone).</summary>
+        System.Collections.Generic.IList<CBFZone> BFZones => BFZone;
         CBFZone GetBFZone(uint index);
         bool SetBFZone(uint index, CBFZone obj);
     }

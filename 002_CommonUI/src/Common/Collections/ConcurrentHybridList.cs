@@ -1,35 +1,32 @@
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Specialized;
 
 namespace Common.Collections
 {
     /// <summary>
-    /// List that several threads may add to, remove from and enumerate at once (enumeration walks a
-    /// snapshot), and that reports each change through CollectionChanged.
+    /// Set of items that several threads may add to, remove from and enumerate at once, kept as
+    /// the keys of a concurrent dictionary: enumeration yields each item as the Key of a pair, as
+    /// its callers read it. Each change is reported through CollectionChanged.
     /// </summary>
-    public class ConcurrentHybridList<T> : IEnumerable<T>, INotifyCollectionChanged
+    public class ConcurrentHybridList<T> : IEnumerable<KeyValuePair<T, byte>>, INotifyCollectionChanged
     {
-        private readonly List<T> _items = new List<T>();
-        private readonly object _lock = new object();
+        private readonly ConcurrentDictionary<T, byte> _items = new ConcurrentDictionary<T, byte>();
 
         public event NotifyCollectionChangedEventHandler CollectionChanged;
 
+        /// <summary>Adds the item; an item already present is not added twice.</summary>
         public void Add(T item)
         {
-            lock (_lock)
+            if (_items.TryAdd(item, 0))
             {
-                _items.Add(item);
+                CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, item));
             }
-            CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, item));
         }
 
         public bool Remove(T item)
         {
-            bool removed;
-            lock (_lock)
-            {
-                removed = _items.Remove(item);
-            }
+            bool removed = item != null && _items.TryRemove(item, out _);
             if (removed)
             {
                 CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, item));
@@ -39,21 +36,13 @@ namespace Common.Collections
 
         public void Clear()
         {
-            lock (_lock)
-            {
-                _items.Clear();
-            }
+            _items.Clear();
             CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
 
-        public IEnumerator<T> GetEnumerator()
+        public IEnumerator<KeyValuePair<T, byte>> GetEnumerator()
         {
-            List<T> snapshot;
-            lock (_lock)
-            {
-                snapshot = new List<T>(_items);
-            }
-            return snapshot.GetEnumerator();
+            return _items.GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
