@@ -63,6 +63,7 @@ namespace CP2
 			// exist from construction on.
 			MainModel.FirmwareUpdateModel.FirmwareFilesChangedEvent += Model_FirmwareFileChanged;
 			MainModel.FirmwareUpdateModel.PropertyChanged += DeviceInfoModel_PropertyChangedEvent;
+			MainModel.PropertyChanged += MainModel_PropertyChanged;
 		}
 
 		public EquipmentVM EquipmentVM
@@ -168,7 +169,7 @@ namespace CP2
 				if (_StackSettingsVM == null) 
 				{
 					// Chooses the view model from the type of the stack settings object: Zalviro
-					// settings on LBB4125B kernels, plain stack settings otherwise.
+					// settings on Zalviro kernels, plain stack settings otherwise.
 					// GetStackSettings returns null when there is no kernel.
 					if (GetStackSettings().DataType == EDataType.DT_STACK_SETTINGS_ZALVIRO) 
 					{
@@ -193,7 +194,9 @@ namespace CP2
 			var kernel = BusinessManager.Manager.KrnlManager.GetKernel();
 			if (kernel != null)
 			{
-				if (BusinessManager.Manager.KrnlManager.CurrentDeviceType == EDeviceTypes.Timp)
+				// The Zalviro kernel (the one KernelManager.GetStackSettings also reads the Zalviro
+				// settings for); a CP2 (Timp) kernel keeps its plain stack settings.
+				if (BusinessManager.Manager.KrnlManager.CurrentDeviceType == EDeviceTypes.Zalviro)
 				{
 					return kernel.ZalviroStackSettings;
 				}
@@ -300,6 +303,24 @@ namespace CP2
 			get
 			{
 				return MainModel.IsSafetyMuteOn;
+			}
+		}
+
+		private ICommand _SafetyMuteCommand;
+
+		/// <summary>
+		/// Bound by the context bar's SafetyMuteButton; toggles the stack's safety mute.
+		/// </summary>
+		public ICommand SafetyMuteCommand
+		{
+			get
+			{
+				if (_SafetyMuteCommand == null)
+				{
+					_SafetyMuteCommand = new RelayCommand(param => MainModel.ToggleSafetyMuteCommand(), param => UIProvider.IsProjectLoaded);
+				}
+
+				return _SafetyMuteCommand;
 			}
 		}
 
@@ -415,20 +436,28 @@ namespace CP2
 						case EFileAuditNavigationView.ListenMacrosView:
 						case EFileAuditNavigationView.UserKeysView:
 							break;
-						case EFileAuditNavigationView.MatrixView:
+						case EFileAuditNavigationView.Matrix:
+						// The matrix issues the audit rules make name the reference view, the one
+						// MatrixVM answers.
+						case EFileAuditNavigationView.Matrix_Reference:
 							result = MatrixVM.NavigateTo(EViewType.Matrix, auditIssue);
 							break;
-						case EFileAuditNavigationView.MacroView:
+						case EFileAuditNavigationView.Macros:
 							result = MacroVM.NavigateTo(EViewType.MacroView, auditIssue);
 							break;
 						case EFileAuditNavigationView.FlowView:
+						// Channel issues (the Channel tab) select their channel in ChannelViewVM.
+						case EFileAuditNavigationView.ChannelProperties:
 							result = ChannelViewVM.NavigateTo(EViewType.FlowView, auditIssue);
 							break;
-						case EFileAuditNavigationView.GatingGroupView:
+						case EFileAuditNavigationView.GatingGroupDialog:
 							ExecuteGatingGroupsLaunchCommand();
 							result = false;
 							break;
-						case EFileAuditNavigationView.DeviceAllocationView:
+						// The VoIP phone issues, the ones DeviceAllocationVM opens the phone
+						// dialog for.
+						case EFileAuditNavigationView.Settings_VoIPPhone:
+						case EFileAuditNavigationView.Settings_Proxy_VoIPPhone:
 							result = DeviceAllocationVM.NavigateTo(EViewType.Audit, auditIssue);
 							break;
 					}
@@ -469,6 +498,7 @@ namespace CP2
 			// removed.
 			MainModel.FirmwareUpdateModel.FirmwareFilesChangedEvent -= Model_FirmwareFileChanged;
 			MainModel.FirmwareUpdateModel.PropertyChanged -= DeviceInfoModel_PropertyChangedEvent;
+			MainModel.PropertyChanged -= MainModel_PropertyChanged;
 			flowViewVM?.Dispose();
 			channelViewVM?.Dispose();
 			adminMainVM?.Dispose();
@@ -490,6 +520,14 @@ namespace CP2
 			{
 				CheckAndFlagFirmwareUpgrade();
 			}
+		}
+
+		/// <summary>
+		/// Model property names are passed on unchanged, so IsSafetyMuteOn bindings refresh.
+		/// </summary>
+		private void MainModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
+		{
+			RaisePropertyChanged(e.PropertyName);
 		}
 
 		private void DeviceInfoModel_PropertyChangedEvent(object sender, PropertyChangedEventArgs e)
