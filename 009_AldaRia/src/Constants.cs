@@ -1724,6 +1724,8 @@ namespace DmsProtocol_V1
             DT_TIMP_48V_DEVICE = Tim48V, DT_TIMP_48VT_DEVICE = Tim48VT, DT_TIMP_48VTD_DEVICE = Tim48VTD,
             C128SRDDevicePropsDataType = Tim128SRD, C128VTDDevicePropsDataType = Tim128VTD, C48TDevicePropsDataType = Tim48T,
             ZALVIRO_DEVICE_PROPS = eZalviroDevice,
+            // A stack certificate (the payload type CCertificate reads and writes).
+            Certificate = 1184,
             // The device-profile names the p-link allocation gives the Timp devices' node types.
             LT_DMSTimp012BProfile = Tim012, LT_DMSTimp120BProfile = Tim120, LT_DMSTimp128DBProfile = Tim128D, LT_DMSTimp128Profile = Tim128,
             LT_DMSTimp128SRBProfile = Tim128SR, LT_DMSTimp128SRDBProfile = Tim128SRD, LT_DMSTimp128TBProfile = Tim128T, LT_DMSTimp128TDBProfile = Tim128TD,
@@ -2232,6 +2234,8 @@ namespace DmsProtocol_V1
             eHuddle353Gen3WMic = (int)EDataType.eHuddle353Gen3WMic,
             eZalviroGen3 = (int)EDataType.eZalviroGen3,
             eDante = (int)EDataType.eDante,
+            // The table extender, addressed by its CIS2 node type.
+            CIS2TableExtender = (int)EDataType.CIS2,
         }
 
         /// <summary>Kinds of channel object a device holds (KernelManager counts them per device).</summary>
