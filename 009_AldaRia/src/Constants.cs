@@ -907,22 +907,6 @@ namespace DmsProtocol_V1
             LOGIC_OUTPUT_EXPANDER,
             LT_DMSDeviceManagerProfile,
             LT_DMSEmergencyProfile,
-            LT_DMSTimp012BProfile,
-            LT_DMSTimp120BProfile,
-            LT_DMSTimp128DBProfile,
-            LT_DMSTimp128Profile,
-            LT_DMSTimp128SRBProfile,
-            LT_DMSTimp128SRDBProfile,
-            LT_DMSTimp128TBProfile,
-            LT_DMSTimp128TDBProfile,
-            LT_DMSTimp128VBProfile,
-            LT_DMSTimp128VDBProfile,
-            LT_DMSTimp128VTBProfile,
-            LT_DMSTimp128VTDBProfile,
-            LT_DMSTimp48TProfile,
-            LT_DMSTimp48VProfile,
-            LT_DMSTimp48VTDProfile,
-            LT_DMSTimp48VTProfile,
             LevelFader,
             Limiter,
             LineInputChannel,
@@ -1742,6 +1726,11 @@ namespace DmsProtocol_V1
             ZALVIRO_DEVICE_PROPS = eZalviroDevice,
             // A stack certificate (the payload type CCertificate reads and writes).
             Certificate = 1184,
+            // The device-profile names the p-link allocation gives the Timp devices' node types.
+            LT_DMSTimp012BProfile = Tim012, LT_DMSTimp120BProfile = Tim120, LT_DMSTimp128DBProfile = Tim128D, LT_DMSTimp128Profile = Tim128,
+            LT_DMSTimp128SRBProfile = Tim128SR, LT_DMSTimp128SRDBProfile = Tim128SRD, LT_DMSTimp128TBProfile = Tim128T, LT_DMSTimp128TDBProfile = Tim128TD,
+            LT_DMSTimp128VBProfile = Tim128V, LT_DMSTimp128VDBProfile = Tim128VD, LT_DMSTimp128VTBProfile = Tim128VT, LT_DMSTimp128VTDBProfile = Tim128VTD,
+            LT_DMSTimp48TProfile = Tim48T, LT_DMSTimp48VProfile = Tim48V, LT_DMSTimp48VTDProfile = Tim48VTD, LT_DMSTimp48VTProfile = Tim48VT,
         }
 
         public enum EPayloadType : ushort
