@@ -61,6 +61,7 @@ namespace Core.Tests
         public void CreatesSavesClosesAndOpensProject()
         {
             string file = Path.Combine(Path.GetTempPath(), "biz-project-" + Guid.NewGuid().ToString("N") + ".cp2");
+            string kanabFile = Path.ChangeExtension(file, ".vt");
             using var manager = new BusinessManager(true);
             try
             {
@@ -74,12 +75,23 @@ namespace Core.Tests
                 Assert.Equal("Part_A_Preset_1", manager.KrnlManager.GetActiveConfig().Name);
                 manager.CloseProject();
 
+                // a Kanab project is saved zipped, with its Kanab channels
+                manager.CreateNewProject(EDeviceTypes.Kanab, Version1, "Huddle room");
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(kanabFile, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(kanabFile, EDeviceTypes.Kanab));
+                CConfig kanabConfig = manager.KrnlManager.GetActiveConfig();
+                Assert.Equal("USB Rx", Assert.Single(kanabConfig.UsbReceives).Name);
+                Assert.Equal(2, kanabConfig.CTKSpeakerOutput.Length);
+                manager.CloseProject();
+
                 Assert.Equal(EErrorCode.FileNotFound, manager.OpenProject(file + ".missing", EDeviceTypes.Timp));
                 Assert.False(manager.IsProjectOpen);
             }
             finally
             {
                 File.Delete(file);
+                File.Delete(kanabFile);
             }
         }
 
@@ -120,7 +132,7 @@ namespace Core.Tests
         }
 
         [Fact]
-        public void UndoesAndRedoesModelChange()
+        public void UndoesAndRedoesChangesAndTransactions()
         {
             using var manager = new BusinessManager(true);
             manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
@@ -135,6 +147,20 @@ namespace Core.Tests
             Assert.Equal(0m, mic.Gain);
             Assert.True(manager.HistoryManager.Redo());
             Assert.Equal(-9m, mic.Gain);
+
+            // a transaction of several changes is undone and redone as one step
+            var speaker = kernel.GetActiveConfig().BMA360DanteSpeakers[0];
+            using (kernel.GetNewTransaction())
+            {
+                manager.SendCommand(Gain(mic, -3m));
+                manager.SendCommand(Gain(speaker, -2m));
+            }
+            manager.HistoryManager.Undo();
+            Assert.Equal(-9m, mic.Gain);
+            Assert.Equal(0m, speaker.Gain);
+            manager.HistoryManager.Redo();
+            Assert.Equal(-3m, mic.Gain);
+            Assert.Equal(-2m, speaker.Gain);
         }
 
         [Fact]
@@ -198,6 +224,10 @@ namespace Core.Tests
             Assert.Equal(7, kernel.GetAllAllocatedChannels().Count());
             Assert.Same(config, Assert.Single(kernel.GetAllConfig()));
             Assert.Same(config, kernel.GetConfig(config.RoomLocationID));
+            // the Kanab channels sit in the configuration's room and are found by their room address
+            CKUsbReceive usbReceive = Assert.Single(config.UsbReceives);
+            Assert.Same(config, kernel.GetConfigFromRoomLocationID(usbReceive.RoomLocationID));
+            Assert.Same(config, kernel.GetObjectConfig(usbReceive.RoomLocationID));
         }
 
         [Fact]
