@@ -7,7 +7,7 @@ namespace DmsProtocol_V1
     /// settings. The property IDs are those of 009's device properties (Name 0, SerialNumber 108,
     /// LocateTimeout 258, Version 166, DID 247).
     /// </summary>
-    public abstract class CBaseDeviceProps : CBaseObject, IDeviceProps, IGeneralDeviceProps
+    public abstract class CBaseDeviceProps : CBaseObject, IDeviceProps, IGeneralDeviceProps, IBaseDeviceProps
     {
         private uint _DID;
         private uint _ObjectID;

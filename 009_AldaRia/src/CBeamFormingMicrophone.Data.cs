@@ -14,7 +14,7 @@ namespace DmsProtocol_V1
     [DisplayName("BeamFormingMic")]
     [RmrTypeMap(typeof(CBMA2Microphone))]
     public class CBMA2Microphone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable,
-                                                      IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveRBFConfig, IBMAZones, IHaveRHDAcousticEchoCanceller 
+                                                      IHaveFilters, IHaveNoiseCancellation, IHaveGate, IBMA2Config, IBMAZones, IHaveHDEchoCanceller 
     {
         /// <summary>
         /// Raw stored values for this channel. Writes from the public API go through the matching
@@ -43,6 +43,7 @@ namespace DmsProtocol_V1
             public uint DeviceID;                      // 32 bit number to specify device. Not used when dealing with logical components
             public string MuteOffCommand;              // command (macro) to run when the mic is muted off
             public string MuteOnCommand;               // command (macro) to run when the mic is muted on
+            public short BeamConfiguration;            // the beam (DSP) configuration, 0 to 200, as on the BMA2 device props
         };
         /// <summary>
         /// This struct is held in a field, and the properties assign through
@@ -1498,6 +1499,31 @@ namespace DmsProtocol_V1
         {
             get { return 217; }
         }
+
+        public static uint BeamConfigurationPropertyID { get { return 66114; } }
+
+        /// <summary>The beam (DSP) configuration; values above 200 become 200, below 0 become 0.</summary>
+        public short BeamConfiguration
+        {
+            get
+            {
+                return this._BeamFormingMicrophone.BeamConfiguration;
+            }
+
+            set
+            {
+                short beamconfiguration = Math.Min((short)200, Math.Max((short)0, value));
+                if (beamconfiguration != this._BeamFormingMicrophone.BeamConfiguration)
+                {
+                    this._BeamFormingMicrophone.BeamConfiguration = beamconfiguration;
+                }
+
+                if (_SendNotification)
+                {
+                    this.OnPropertyChanged("BeamConfiguration");
+                }
+            }
+        }
         public static UInt32 ModelID_Max
         {
             get { return 4000000000; }
@@ -1927,6 +1953,7 @@ namespace DmsProtocol_V1
             this.GainMin = beamformingmicrophone.GainMin;
             this.GainMax = beamformingmicrophone.GainMax;
             this.LedBlinkMode = beamformingmicrophone.LedBlinkMode;
+            this.BeamConfiguration = beamformingmicrophone.BeamConfiguration;
             this.ModelID = beamformingmicrophone.ModelID;
             this.RefGain = beamformingmicrophone.RefGain;
             this.AutomaticLevelControlEnable = beamformingmicrophone.AutomaticLevelControlEnable;
@@ -2523,6 +2550,8 @@ namespace DmsProtocol_V1
                         val = GainMax;
                     else if (propertyid == LedBlinkMode_PropertyID)
                         val = LedBlinkMode;
+                    else if (propertyid == BeamConfigurationPropertyID)
+                        val = BeamConfiguration;
                     else if (propertyid == ModelID_PropertyID)
                         val = ModelID;
                     else if (propertyid == RefGain_PropertyID)
@@ -2588,6 +2617,8 @@ namespace DmsProtocol_V1
                         GainMax = Convert.ToDecimal(value);
                     else if (propertyid == LedBlinkMode_PropertyID)
                         LedBlinkMode = Convert.ToByte(value);
+                    else if (propertyid == BeamConfigurationPropertyID)
+                        BeamConfiguration = Convert.ToInt16(value);
                     else if (propertyid == ModelID_PropertyID)
                         ModelID = Convert.ToUInt32(value);
                     else if (propertyid == RefGain_PropertyID)
@@ -2641,6 +2672,7 @@ namespace DmsProtocol_V1
                 thisNode.SetAttributeValue("GainMin", this._BeamFormingMicrophone.GainMin);
                 thisNode.SetAttributeValue("GainMax", this._BeamFormingMicrophone.GainMax);
                 thisNode.SetAttributeValue("LedBlinkMode", this._BeamFormingMicrophone.LedBlinkMode);
+                thisNode.SetAttributeValue("BeamConfiguration", this._BeamFormingMicrophone.BeamConfiguration);
                 thisNode.SetAttributeValue("ModelID", this._BeamFormingMicrophone.ModelID);
                 thisNode.SetAttributeValue("RefGain", this._BeamFormingMicrophone.RefGain);
                 thisNode.SetAttributeValue("AutomaticLevelControlEnable", this._BeamFormingMicrophone.AutomaticLevelControlEnable);
@@ -2831,6 +2863,9 @@ namespace DmsProtocol_V1
                         break;
                     case "LedBlinkMode":
                         this.LedBlinkMode = Convert.ToByte(att.Value);
+                        break;
+                    case "BeamConfiguration":
+                        this.BeamConfiguration = Convert.ToInt16(att.Value);
                         break;
                     case "ModelID":
                         if (!isCopy)

@@ -12,7 +12,7 @@ namespace DmsProtocol_V1
     
     
     // Class definition
-    public class CBMACTDeviceProps : IRRoomRObj, INotifyPropertyChanged, IPlinkDeviceProps
+    public class CBMACTDeviceProps : IRRoomRObj, INotifyPropertyChanged, IPlinkDeviceProps, IBMACTDeviceProps
     {
         
         // Structure for native data and converstions

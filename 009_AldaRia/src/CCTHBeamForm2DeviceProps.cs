@@ -15,7 +15,7 @@ namespace DmsProtocol_V1
     /// speaker outputs. It serialises all of this to the 1180 packet type and to XML, finds itself
     /// or a child by location prefix, and raises PropertyChanged when a property is set.
     /// </summary>
-    public class CBMACTHDeviceProps : IRRoomRObj, INotifyPropertyChanged, IPlinkDeviceProps
+    public class CBMACTHDeviceProps : IRRoomRObj, INotifyPropertyChanged, IPlinkDeviceProps, IBMACTDeviceProps
     {
         /// <summary>
         /// All scalar properties read and write through this struct. The setters, Equals, the

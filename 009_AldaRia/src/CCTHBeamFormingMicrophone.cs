@@ -28,9 +28,9 @@ namespace DmsProtocol_V1
         IHaveFilters,
         IHaveNoiseCancellation,
         IHaveGate,
-        IHaveRBFCTConfig,
+        IBMACTConfig,
         IBMAZones,
-        IHaveRHDAcousticEchoCanceller
+        IHaveHDEchoCanceller
     {
         #pragma warning restore 1591
         private SCTHBeamFormingMicrophone _CTHBeamFormingMicrophone;

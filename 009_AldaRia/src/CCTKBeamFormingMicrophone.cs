@@ -4,8 +4,22 @@ namespace DmsProtocol_V1
     /// The beamforming microphone a Kanab unit carries: its four filters, noise cancellation and
     /// its meters.
     /// </summary>
-    public class CCTKBeamFormingMicrophone : CFilterChannelBase
+    public class CCTKBeamFormingMicrophone : CFilterChannelBase, IHaveCTKBeamForm2DeviceProps, IHaveKHDEchoCanceller
     {
+        private byte _CTBFMode;
+        private byte _MuteBrightness;
+        private byte _UnMuteBrightness;
+        private byte _PoeSwitchPosition;
+        private byte _EchoCancelEnable;
+        private byte _NonLinearProcessing;
+
+        public static uint NonLinearProcessingPropertyID { get { return 17; } }
+        public static uint PoeSwitchPositionPropertyID { get { return 268; } }
+        public static uint MuteBrightnessPropertyID { get { return 270; } }
+        public static uint UnMuteBrightnessPropertyID { get { return 271; } }
+        public static uint CTBFModePropertyID { get { return 273; } }
+        public static uint EchoCancelEnablePropertyID { get { return 308; } }
+
         public CCTKBeamFormingMicrophone()
         {
         }
@@ -17,6 +31,42 @@ namespace DmsProtocol_V1
         }
 
         public override Constants.EDataType DataType { get { return Constants.EDataType.CCTKBeamFormingMicrophone; } }
+
+        public byte CTBFMode
+        {
+            get { return _CTBFMode; }
+            set { SetProperty(ref _CTBFMode, value); }
+        }
+
+        public byte MuteBrightness
+        {
+            get { return _MuteBrightness; }
+            set { SetProperty(ref _MuteBrightness, value); }
+        }
+
+        public byte UnMuteBrightness
+        {
+            get { return _UnMuteBrightness; }
+            set { SetProperty(ref _UnMuteBrightness, value); }
+        }
+
+        public byte PoeSwitchPosition
+        {
+            get { return _PoeSwitchPosition; }
+            set { SetProperty(ref _PoeSwitchPosition, value); }
+        }
+
+        public byte EchoCancelEnable
+        {
+            get { return _EchoCancelEnable; }
+            set { SetProperty(ref _EchoCancelEnable, value); }
+        }
+
+        public byte NonLinearProcessing
+        {
+            get { return _NonLinearProcessing; }
+            set { SetProperty(ref _NonLinearProcessing, value); }
+        }
 
         public CNoiseCancellation NoiseCancellation { get; set; } = new CNoiseCancellation { ID = 1 };
 

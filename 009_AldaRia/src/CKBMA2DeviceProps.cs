@@ -30,7 +30,7 @@ namespace DmsProtocol_V1
     }
 
     /// <summary>The microphone of a Kanab's BMA2: a BMA2 beamforming microphone.</summary>
-    public class CKBMA2Microphone : CBMA2Microphone
+    public class CKBMA2Microphone : CBMA2Microphone, IHaveKBMA2DeviceProps
     {
         public CKBMA2Microphone()
         {

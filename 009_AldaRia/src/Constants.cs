@@ -1731,6 +1731,8 @@ namespace DmsProtocol_V1
             LT_DMSTimp128SRBProfile = Tim128SR, LT_DMSTimp128SRDBProfile = Tim128SRD, LT_DMSTimp128TBProfile = Tim128T, LT_DMSTimp128TDBProfile = Tim128TD,
             LT_DMSTimp128VBProfile = Tim128V, LT_DMSTimp128VDBProfile = Tim128VD, LT_DMSTimp128VTBProfile = Tim128VT, LT_DMSTimp128VTDBProfile = Tim128VTD,
             LT_DMSTimp48TProfile = Tim48T, LT_DMSTimp48VProfile = Tim48V, LT_DMSTimp48VTDProfile = Tim48VTD, LT_DMSTimp48VTProfile = Tim48VT,
+            // m009 (model members CommonUI calls): the delay of a Zalviro processing block.
+            EZalviroDelay = 70001,
         }
 
         public enum EPayloadType : ushort

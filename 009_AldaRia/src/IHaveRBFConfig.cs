@@ -6,8 +6,12 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A beamforming microphone with its beam settings.
     /// </summary>
-    public interface IHaveRBFConfig
+    public interface IBMA2Config
     {
         byte BFMode { get; }
+        byte LedBlinkMode { get; }
+        short BeamConfiguration { get; }
+        string MuteOffCommand { get; }
+        string MuteOnCommand { get; }
     }
 }

@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     /// <summary>
     /// Properties of a device on the PLink bus.
     /// </summary>
-    public interface IPlinkDeviceProps
+    public interface IPlinkDeviceProps : IBaseDeviceProps
     {
         string DeviceTypeName { get; }
         PlinkDeviceInfo.PlinkProductID PLinkProductID { get; }
@@ -15,7 +15,6 @@ namespace DmsProtocol_V1
         void ExtInitializer();
         int FWPLinkOrder { get; set; }
         byte PLinkOrder { get; }
-        CLocationID LocationID { get; }
         string Name { get; }
         string SerialNumber { get; }
         /// <summary>
