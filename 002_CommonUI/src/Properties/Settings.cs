@@ -63,7 +63,7 @@ namespace CommonUI.Properties
         public DateTime LastFirmwareUpdateNotificationTime { get => (DateTime)this[nameof(LastFirmwareUpdateNotificationTime)]; set => this[nameof(LastFirmwareUpdateNotificationTime)] = value; }
 
         [UserScopedSetting, DefaultSettingValue("10")]
-        public int LogFileNumber { get => (int)this[nameof(LogFileNumber)]; set => this[nameof(LogFileNumber)] = value; }
+        public byte LogFileNumber { get => (byte)this[nameof(LogFileNumber)]; set => this[nameof(LogFileNumber)] = value; }
 
         [UserScopedSetting, DefaultSettingValue("Error")]
         public C1Logger.ELogLevels ActiveLogLevel { get => (C1Logger.ELogLevels)this[nameof(ActiveLogLevel)]; set => this[nameof(ActiveLogLevel)] = value; }
@@ -123,7 +123,7 @@ namespace CommonUI.Properties
         public bool IsBMA360DanteProductActive { get => (bool)this[nameof(IsBMA360DanteProductActive)]; set => this[nameof(IsBMA360DanteProductActive)] = value; }
 
         [UserScopedSetting, DefaultSettingValue("True")]
-        public bool ActivateBMA { get => (bool)this[nameof(ActivateBMA)]; set => this[nameof(ActivateBMA)] = value; }
+        public bool ActivateBMA360Dante { get => (bool)this[nameof(ActivateBMA360Dante)]; set => this[nameof(ActivateBMA360Dante)] = value; }
 
         [UserScopedSetting, DefaultSettingValue("True")]
         public bool ActivateHuddle { get => (bool)this[nameof(ActivateHuddle)]; set => this[nameof(ActivateHuddle)] = value; }
