@@ -14,7 +14,7 @@ namespace DmsProtocol_V1
     [DisplayName("BeamFormingMic")]
     [RmrTypeMap(typeof(CBMA2Microphone))]
     public class CBMA2Microphone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable,
-                                                      IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveRBFConfig, IBMAZones, IHaveRHDAcousticEchoCanceller 
+                                                      IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveRBFConfig, IBMAZones, IHaveHDEchoCanceller 
     {
         /// <summary>
         /// Raw stored values for this channel. Writes from the public API go through the matching

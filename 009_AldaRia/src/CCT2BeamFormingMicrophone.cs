@@ -11,7 +11,7 @@ namespace DmsProtocol_V1
 {
 	[DisplayName("CT2BeamFormingMic")]
 	[RmrTypeMap(typeof(CBMA360Microphone))]
-	public class CBMA360Microphone : IRRoomRObj, IRChannel, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveRBFCT2Config, IBMAZones, IHaveRHDAcousticEchoCanceller, IHaveAGC, IBMA360Config
+	public class CBMA360Microphone : IRRoomRObj, IRChannel, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveRBFCT2Config, IBMAZones, IHaveHDEchoCanceller, IHaveAGC, IBMA360Config
 	{
 		/// <summary>
 		/// All scalar settings live in this one struct. Equals, ToXml and the binary writer read it

@@ -11,7 +11,7 @@ namespace DmsProtocol_V1
 {
     [DisplayName("CTBeamFormingMic")]
     [RmrTypeMap(typeof(CBMACTMicrophone))]
-    public class CBMACTMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveRBFCTConfig, IBMAZones, IHaveRHDAcousticEchoCanceller
+    public class CBMACTMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveRBFCTConfig, IBMAZones, IHaveHDEchoCanceller
     {
         #region ---------- private members ----------
         //members

@@ -30,7 +30,7 @@ namespace DmsProtocol_V1
         IHaveGate,
         IHaveRBFCTConfig,
         IBMAZones,
-        IHaveRHDAcousticEchoCanceller
+        IHaveHDEchoCanceller
     {
         #pragma warning restore 1591
         private SCTHBeamFormingMicrophone _CTHBeamFormingMicrophone;

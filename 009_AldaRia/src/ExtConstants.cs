@@ -422,6 +422,65 @@ namespace DmsProtocol_V1
         public const string GroupHeader_HuddleTemplateProcBlock = "(Huddle) Processing Block";
         public const string GroupHeader_HuddleTemplateSpeakerOutput = "(Huddle) Speaker";
 
+        // The group headers under the names the channel lists and the resource bar use: the
+        // model's own GroupHeader_ text where it has one for the kind, else the kind's name.
+        public const string GroupHeaderAECBlock = "AEC Block";
+        public const string GroupHeaderAnalogIO = "Analog IO";
+        public const string GroupHeaderAux = "Mobile Phone";
+        public const string GroupHeaderAuxReceive = GroupHeader_HuddleAuxReceive;
+        public const string GroupHeaderAuxTransmit = GroupHeader_HuddleAuxTransmit;
+        public const string GroupHeaderAuxTransmitTemplate = GroupHeader_HuddleTemplateAuxTransmit;
+        public const string GroupHeaderBMA2Microphone = GroupHeader_BeamformingMic;
+        public const string GroupHeaderBMA360Microphone = GroupHeader_CT2BeamFormingMicrophone;
+        public const string GroupHeaderBMA360SpeakerOutput = GroupHeader_CT2SpeakerOutput;
+        public const string GroupHeaderBMACTHMicrophone = GroupHeader_CTHBeamFormingMicrophone;
+        public const string GroupHeaderBMACTHSpeakerOutput = GroupHeader_CTHSpeakerOutput;
+        public const string GroupHeaderBMACTMicrophone = GroupHeader_CTBeamFormingMicrophone;
+        public const string GroupHeaderBMACTSpeakerOutput = GroupHeader_CTSpeakerOutput;
+        public const string GroupHeaderBluetooth = "Bluetooth";
+        public const string GroupHeaderBluetoothReceive = GroupHeader_BluetoothReceive;
+        public const string GroupHeaderBluetoothTransmit = GroupHeader_BluetoothTransmit;
+        public const string GroupHeaderCamera = "Camera";
+        public const string GroupHeaderCustomReference = "Custom Reference";
+        public const string GroupHeaderD20Microphone = GroupHeader_DialogMicrophone;
+        public const string GroupHeaderDanteInput = "Dante Input";
+        public const string GroupHeaderDanteOutput = "Dante Output";
+        public const string GroupHeaderFader = GroupHeader_Fader;
+        public const string GroupHeaderGatingGroup = GroupHeader_GatingGroup;
+        public const string GroupHeaderHDMIExpInput = "HDMI Input";
+        public const string GroupHeaderHDMIExpOutput = "HDMI Output";
+        public const string GroupHeaderHuddleLineInput = GroupHeader_HuddleLineInput;
+        public const string GroupHeaderHuddleMicrophone = GroupHeader_HuddleMicrophone;
+        public const string GroupHeaderHuddleMicrophoneTemplate = GroupHeader_HuddleTemplateMicrophone;
+        public const string GroupHeaderHuddleOutput = GroupHeader_HuddleOutput;
+        public const string GroupHeaderHuddleOutputTemplate = GroupHeader_HuddleTemplateOutput;
+        public const string GroupHeaderHuddleProcBlock = GroupHeader_HuddleProcBlock;
+        public const string GroupHeaderHuddleProcBlockTemplate = GroupHeader_HuddleTemplateProcBlock;
+        public const string GroupHeaderHuddleSpeakerOutput = GroupHeader_HuddleSpeakerOutput;
+        public const string GroupHeaderMicrophone = GroupHeader_Microphone;
+        public const string GroupHeaderMixerBlock = "Mixer Block";
+        public const string GroupHeaderOutput = GroupHeader_LineOutput;
+        public const string GroupHeaderOutputProcBlock = "Output Processing Block";
+        public const string GroupHeaderProcBlock = GroupHeader_ProcBlock;
+        public const string GroupHeaderSignalGenerator = "Signal Generator";
+        public const string GroupHeaderSpeakerOutput = GroupHeader_SpeakerOutput;
+        public const string GroupHeaderStandardMicrophone = GroupHeader_StandardMicrophone;
+        public const string GroupHeaderTelco = "Telco";
+        public const string GroupHeaderTelcoReceive = GroupHeader_TelcoRx;
+        public const string GroupHeaderTelcoTransmit = GroupHeader_TelcoTx;
+        public const string GroupHeaderUsb = "USB";
+        public const string GroupHeaderUsbReceive = GroupHeader_UsbRx;
+        public const string GroupHeaderUsbReceiveExp = GroupHeader_UsbRxExp;
+        public const string GroupHeaderUsbTransmit = GroupHeader_UsbTx;
+        public const string GroupHeaderUsbTransmitExp = GroupHeader_UsbTxExp;
+        public const string GroupHeaderVoiceLift = GroupHeader_CT2VoiceLift;
+        public const string GroupHeaderVoip = "VoIP";
+        public const string GroupHeaderVoipReceive = GroupHeader_VoipRx;
+        public const string GroupHeaderVoipTransmit = GroupHeader_VoipTx;
+        public const string GroupHeaderZalviroProcBlock = "Processing Block";
+        public const string GroupHeaderZalviroProcBlockTemplate = "(Zalviro) Processing Block";
+        public const string GroupHeaderxUsb = "xUSB";
+
         #endregion
 
         #region ".: Common Allocation Types :."

@@ -30,6 +30,12 @@ namespace DmsProtocol_V1
             set { ChannelFlowView.Set(this, value); }
         }
 
+        /// <summary>Writes the channel as XML (IRRoomRObj.ToXml, which every channel class has).</summary>
+        bool ToXml(ref System.Xml.Linq.XElement rootNode, string name = "", uint index = 0)
+        {
+            return (this as IRRoomRObj)?.ToXml(ref rootNode, name, index) ?? false;
+        }
+
         /// <summary>Copies every value of another object of the same kind (CBaseObject.SetValues).</summary>
         void SetValues(CBaseObject other)
         {

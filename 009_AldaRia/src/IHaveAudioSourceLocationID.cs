@@ -16,17 +16,23 @@ namespace DmsProtocol_V1
     {
         /// <summary>The room address of the channel that is this microphone's digital source.</summary>
         public CLocationID AudioSourceLocationID { get; set; } = new CLocationID();
+
+        public bool AudioSourceLocationIDEquals(CLocationID other) => AudioSourceLocationID.Equals(other);
     }
 
     public partial class CStandardMicrophone : IHaveAudioSourceLocationID
     {
         /// <summary>The room address of the channel that is this microphone's digital source.</summary>
         public CLocationID AudioSourceLocationID { get; set; } = new CLocationID();
+
+        public bool AudioSourceLocationIDEquals(CLocationID other) => AudioSourceLocationID.Equals(other);
     }
 
     public partial class COutput : IHaveAudioDestinationLocationID
     {
         /// <summary>The room address of the channel this output feeds.</summary>
         public CLocationID AudioDestinationLocationID { get; set; } = new CLocationID();
+
+        public bool AudioDestinationLocationIDEquals(CLocationID other) => AudioDestinationLocationID.Equals(other);
     }
 }

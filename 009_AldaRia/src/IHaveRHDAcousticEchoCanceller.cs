@@ -6,11 +6,13 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A microphone with the HD echo canceller.
     /// </summary>
-    public interface IHaveRHDAcousticEchoCanceller
+    public interface IHaveHDEchoCanceller
     {
         byte HDEchoCancelEnable { get; }
         byte HDEchoCancelMode { get; }
         CMeter ERLMeter { get; }
         CMeter ERLEMeter { get; }
+        /// <summary>The non-linear processing of the echo canceller; 0 (off) for a microphone without.</summary>
+        byte NonLinearProcessing => 0;
     }
 }

@@ -1,3 +1,4 @@
+using static DmsProtocol_V1.Constants;
 using BusinessModels;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;

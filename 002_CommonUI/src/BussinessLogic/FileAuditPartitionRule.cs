@@ -1,3 +1,4 @@
+using static DmsProtocol_V1.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;

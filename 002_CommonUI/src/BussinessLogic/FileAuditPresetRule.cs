@@ -1,3 +1,4 @@
+using static DmsProtocol_V1.Constants;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;
@@ -442,7 +443,7 @@ namespace CommonUI.BussinessLogic
             // therefore reported once for every preset visited, each time tagged with that preset.
             foreach(var channel in KernelMgr.GetAllAllocatedChannels())
             {
-                if(IsOrphan(channel as CBaseObject))
+                if(BusinessModels.Helpers.OrphanHelper.IsOrphan(channel as CBaseObject))
                 {
                     new AuditIssueModelBuilder()
                                 .SetOwnerRule(this)

@@ -49,6 +49,16 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
+        /// Whether a channel of this data type may have spaces in its name in a project of this
+        /// device family. A Timp (CP2) project's macro commands name channels between spaces and
+        /// commas, so there a name takes no spaces; the other families allow them.
+        /// </summary>
+        public static bool AreSpacesAllowedInName(this Constants.EDataType dataType, Common.EDeviceTypes deviceType)
+        {
+            return deviceType != Common.EDeviceTypes.Timp;
+        }
+
+        /// <summary>
         /// True for the data type of a P-Link sub-device (a P-Link product, or the D20 node type).
         /// </summary>
         public static bool IsPLink(this Constants.EDataType dataType)

@@ -275,10 +275,10 @@ namespace CommonUI.Helpers
 				// The format name is the shared prefix plus the runtime type name, with "Input" or
 				// "Output" appended for analog IO. This way an input's settings are never offered
 				// for pasting into an output.
-				return Constants.ClipboardIdentifier + channel.GetType().Name + (analogIO.IsInput ? "Input" : "Output");
+				return Common.Constants.ClipboardIdentifier + channel.GetType().Name + (analogIO.IsInput ? "Input" : "Output");
 			}
 
-			return Constants.ClipboardIdentifier + channel.GetType().Name;
+			return Common.Constants.ClipboardIdentifier + channel.GetType().Name;
 		}
 
 		public static void Copy(IChannel channel)
@@ -331,7 +331,7 @@ namespace CommonUI.Helpers
 			{
 				// Builds a fresh object of the target's runtime type instead of editing the
 				// target, and sends that object as a command.
-				var channel = (CChannelBase) (Activator.CreateInstance(c.GetType(), (bool)(CChannelBase)c));
+				var channel = (CChannelBase) (Activator.CreateInstance(c.GetType(), (CChannelBase)c));
 				// Order matters. The target's values go in first, then FromXml overlays the pasted
 				// settings, then the fields below restore the target's locations, dimensions and
 				// name, so those never come from the copied channel.

@@ -9,7 +9,7 @@ namespace CommonUI.Helpers
     /// Helpers of the property views: enum values as their (localised) descriptions, the view
     /// and view-model types of a channel data type, value rounding and brush shading.
     /// </summary>
-    public static class PropertyHelpers
+    public static partial class PropertyHelpers
     {
         /// <summary>Description of an enum value (its LocalizableDescription text), else its name.</summary>
         public static string GetEnumResDescription(Enum value)
@@ -61,23 +61,6 @@ namespace CommonUI.Helpers
                 ? (byte)(channel * (1 + factor))
                 : (byte)((255 - channel) * factor + channel);
             return new SolidColorBrush(Color.FromArgb(color.A, Shade(color.R), Shade(color.G), Shade(color.B)));
-        }
-
-        /// <summary>View model type of the property strip of a channel data type.</summary>
-        public static Type DataTypeToVMType(EDataType dataType)
-        {
-            return FVItemInfo.PROPERTIES_SUPPORTED_TYPE[dataType.DataTypeToFVObjectType()];
-        }
-
-        /// <summary>
-        /// View type of the property strip of a channel data type: the view named after its view
-        /// model (MicrophoneVM shows in CommonUI.Views.MicrophoneUC); null when there is none.
-        /// </summary>
-        public static Type DataTypeToUCType(EDataType dataType)
-        {
-            string vmName = DataTypeToVMType(dataType).Name;
-            string ucName = "CommonUI.Views." + vmName.Substring(0, vmName.Length - "VM".Length) + "UC";
-            return typeof(PropertyHelpers).Assembly.GetType(ucName);
         }
     }
 }

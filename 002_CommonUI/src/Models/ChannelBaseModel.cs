@@ -515,7 +515,7 @@ namespace CommonUI.Models
 						// Each channel type needs a public constructor taking a CChannelBase, or
 						// Activator throws.
 						CChannelBase data = (CChannelBase)Activator.CreateInstance(ch.GetType(), (CChannelBase)ch) as CChannelBase;
-						data.SetValues(ch);
+						data.SetValues((CChannelBase)ch);
 
 						data.FromXml(xml, "", true, true);
 						ch.CopyPropertiesTo(data, data.GetIdentifiers());

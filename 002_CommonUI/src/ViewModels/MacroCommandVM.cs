@@ -274,7 +274,7 @@ namespace CommonUI.ViewModels
 
                 foreach (var value in enumeratedData.EnumValues)
                 {
-                    var pair = value as EnumerationValueLeaf.NameValuePair;
+                    var pair = value as EnumerationValueLeaf.EnumerationValue;
                     retVal.Add(pair.Name);
                 }
             }
@@ -351,7 +351,7 @@ namespace CommonUI.ViewModels
                 var enumLeaf = (lastCmdComponent as EnumerationValueLeaf);
                 foreach (var item in enumLeaf.EnumValues)
                 {
-                    var pair = item as EnumerationValueLeaf.NameValuePair;
+                    var pair = item as EnumerationValueLeaf.EnumerationValue;
                     retVal.Add(pair.Name.ToString());
 
                 }
