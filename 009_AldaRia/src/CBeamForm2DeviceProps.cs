@@ -433,6 +433,7 @@ namespace DmsProtocol_V1
 		}
 
 		//Static Properties
+		public static UInt32 NameMax { get { return Name_Max; } }
 		static public UInt32 Name_Max
 		{
 			get
@@ -497,6 +498,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 NamePropertyID { get { return Name_PropertyID; } }
 		static public UInt32 Name_PropertyID
 		{
 			get
@@ -505,6 +507,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 SerialNumberMax { get { return SerialNumber_Max; } }
 		static public UInt32 SerialNumber_Max
 		{
 			get
@@ -569,6 +572,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 SerialNumberPropertyID { get { return SerialNumber_PropertyID; } }
 		static public UInt32 SerialNumber_PropertyID
 		{
 			get
@@ -793,6 +797,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 LocateTimeoutMax { get { return LocateTimeout_Max; } }
 		static public UInt32 LocateTimeout_Max
 		{
 			get
@@ -801,6 +806,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 LocateTimeoutMin { get { return LocateTimeout_Min; } }
 		static public UInt32 LocateTimeout_Min
 		{
 			get
@@ -809,6 +815,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 LocateTimeoutDefault { get { return LocateTimeout_Default; } }
 		static public UInt32 LocateTimeout_Default
 		{
 			get
@@ -817,6 +824,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 LocateTimeoutIncrement { get { return LocateTimeout_Increment; } }
 		static public UInt32 LocateTimeout_Increment
 		{
 			get
@@ -857,6 +865,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 LocateTimeoutPropertyID { get { return LocateTimeout_PropertyID; } }
 		static public UInt32 LocateTimeout_PropertyID
 		{
 			get

@@ -1108,6 +1108,7 @@ namespace DmsProtocol_V1
             get { return "NonLinearProcessing set the type of non linear processing. 0 = off, 1 = soft, 2 = medium, 3 = aggressive."; }
         }
 
+        public static UInt32 NonLinearProcessingPropertyID { get { return NonLinearProcessing_PropertyID; } }
         public static UInt32 NonLinearProcessing_PropertyID
         {
             get { return 17; }
@@ -1194,6 +1195,7 @@ namespace DmsProtocol_V1
             get { return "BFMode will set the mode of the beam forming microphone. 1 = auto, 2 = TableTop, 3 = wall mount, 4 = ceiling mount."; }
         }
 
+        public static UInt32 BFModePropertyID { get { return BFMode_PropertyID; } }
         public static UInt32 BFMode_PropertyID
         {
             get { return 98; }
@@ -1495,6 +1497,7 @@ namespace DmsProtocol_V1
             get { return "LedBlinkMode will set the mode of the LED light. 0 = off, 1 = on, 2 = blink."; }
         }
 
+        public static UInt32 LedBlinkModePropertyID { get { return LedBlinkMode_PropertyID; } }
         public static UInt32 LedBlinkMode_PropertyID
         {
             get { return 217; }
@@ -1606,6 +1609,7 @@ namespace DmsProtocol_V1
             get { return "RefGain will adjust the gain level of a reference signal."; }
         }
 
+        public static UInt32 RefGainPropertyID { get { return RefGain_PropertyID; } }
         public static UInt32 RefGain_PropertyID
         {
             get { return 324; }
@@ -1649,6 +1653,7 @@ namespace DmsProtocol_V1
             get { return "AutomaticLevelControlEnable will enable automatic level control."; }
         }
 
+        public static UInt32 AutomaticLevelControlEnablePropertyID { get { return AutomaticLevelControlEnable_PropertyID; } }
         public static UInt32 AutomaticLevelControlEnable_PropertyID
         {
             get { return 65629; }
@@ -1692,6 +1697,7 @@ namespace DmsProtocol_V1
             get { return "HDEchoCancelEnable will turn on or off echo cancellation. 0 = off, 1 = on, 2 = toggle (used in commands only)."; }
         }
 
+        public static UInt32 HDEchoCancelEnablePropertyID { get { return HDEchoCancelEnable_PropertyID; } }
         public static UInt32 HDEchoCancelEnable_PropertyID
         {
             get { return 65630; }
@@ -1778,6 +1784,7 @@ namespace DmsProtocol_V1
             get { return "MuteOffCommand holds a string that is a command to run when the mute is turned off."; }
         }
 
+        public static UInt32 MuteOffCommandPropertyID { get { return MuteOffCommand_PropertyID; } }
         public static UInt32 MuteOffCommand_PropertyID
         {
             get { return 65640; }
@@ -1821,6 +1828,7 @@ namespace DmsProtocol_V1
             get { return "MuteOnCommand holds a string that is a command to run when the mute is turned on."; }
         }
 
+        public static UInt32 MuteOnCommandPropertyID { get { return MuteOnCommand_PropertyID; } }
         public static UInt32 MuteOnCommand_PropertyID
         {
             get { return 65641; }

@@ -1254,6 +1254,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static bool NonLinearProcessing_ReadOnly { get { return false; } }
 		public static uint NonLinearProcessing_ArrayCount { get { return 0; } }
 		public static string NonLinearProcessing_Description { get { return "NonLinearProcessing set the type of non linear processing. 0 = off, 1 = soft, 2 = medium, 3 = aggressive."; } }
+		public static uint NonLinearProcessingPropertyID { get { return NonLinearProcessing_PropertyID; } }
 		public static uint NonLinearProcessing_PropertyID { get { return 17; } }
 
 		public static byte HDEchoCancelMode_Max { get { return 3; } }
@@ -1344,6 +1345,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static bool MuteColor_ReadOnly { get { return false; } }
 		public static uint MuteColor_ArrayCount { get { return 0; } }
 		public static string MuteColor_Description { get { return "MuteColor will specify an enumeration of the color used when mute is on."; } }
+		public static uint MuteColorPropertyID { get { return MuteColor_PropertyID; } }
 		public static uint MuteColor_PropertyID { get { return 266; } }
 
 		public static byte UnmuteColor_Max { get { return 8; } }
@@ -1354,6 +1356,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static bool UnmuteColor_ReadOnly { get { return false; } }
 		public static uint UnmuteColor_ArrayCount { get { return 0; } }
 		public static string UnmuteColor_Description { get { return "UnmuteColor will state the RGB color used when mute is off."; } }
+		public static uint UnmuteColorPropertyID { get { return UnmuteColor_PropertyID; } }
 		public static uint UnmuteColor_PropertyID { get { return 267; } }
 
 		public static byte PoeSwitchPosition_Max { get { return 1; } }
@@ -1374,6 +1377,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static bool MuteBrightness_ReadOnly { get { return false; } }
 		public static uint MuteBrightness_ArrayCount { get { return 0; } }
 		public static string MuteBrightness_Description { get { return "Brightness is an enumeration of how bright an LED can be. 0 = off; 1 = high; 2 = medium; 3 = low"; } }
+		public static uint MuteBrightnessPropertyID { get { return MuteBrightness_PropertyID; } }
 		public static uint MuteBrightness_PropertyID { get { return 270; } }
 
 		public static byte UnMuteBrightness_Max { get { return 3; } }
@@ -1384,6 +1388,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static bool UnMuteBrightness_ReadOnly { get { return false; } }
 		public static uint UnMuteBrightness_ArrayCount { get { return 0; } }
 		public static string UnMuteBrightness_Description { get { return "Brightness is an enumeration of how bright an LED can be. 0 = off; 1 = high; 2 = medium; 3 = low"; } }
+		public static uint UnMuteBrightnessPropertyID { get { return UnMuteBrightness_PropertyID; } }
 		public static uint UnMuteBrightness_PropertyID { get { return 271; } }
 
 		public static byte MuteLedBlinkMode_Max { get { return 1; } }
@@ -1394,6 +1399,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static bool MuteLedBlinkMode_ReadOnly { get { return false; } }
 		public static uint MuteLedBlinkMode_ArrayCount { get { return 0; } }
 		public static string MuteLedBlinkMode_Description { get { return "MuteLedBlinkMode will set the mode of the LED light. 0 = off, 1 = on."; } }
+		public static uint MuteLedBlinkModePropertyID { get { return MuteLedBlinkMode_PropertyID; } }
 		public static uint MuteLedBlinkMode_PropertyID { get { return 272; } }
 
 		public static ushort CoveragePattern_Max { get { return 65535; } }
@@ -1416,14 +1422,18 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static string CoverageSize_Description { get { return "CoverageSize will hold the coverage size of the CT2."; } }
 		public static uint CoverageSize_PropertyID { get { return 316; } }
 
+		public static decimal CeilingHeightMax { get { return CeilingHeight_Max; } }
 		public static decimal CeilingHeight_Max { get { return (decimal)20.000; } }
+		public static decimal CeilingHeightMin { get { return CeilingHeight_Min; } }
 		public static decimal CeilingHeight_Min { get { return (decimal)7.000; } }
 		public static decimal CeilingHeight_Default { get { return (decimal)10.00; } }
+		public static decimal CeilingHeightIncrement { get { return CeilingHeight_Increment; } }
 		public static decimal CeilingHeight_Increment { get { return (decimal)0.010; } }
 		public static byte CeilingHeight_Precision { get { return 1; } }
 		public static bool CeilingHeight_ReadOnly { get { return false; } }
 		public static uint CeilingHeight_ArrayCount { get { return 0; } }
 		public static string CeilingHeight_Description { get { return "CeilingHeight will store the height of the ceiling."; } }
+		public static uint CeilingHeightPropertyID { get { return CeilingHeight_PropertyID; } }
 		public static uint CeilingHeight_PropertyID { get { return 317; } }
 
 		public static short BeamRotation_Max { get { return 180; } }
@@ -1434,6 +1444,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static bool BeamRotation_ReadOnly { get { return false; } }
 		public static uint BeamRotation_ArrayCount { get { return 0; } }
 		public static string BeamRotation_Description { get { return "BeamRotation will state the rotation of the beams"; } }
+		public static uint BeamRotationPropertyID { get { return BeamRotation_PropertyID; } }
 		public static uint BeamRotation_PropertyID { get { return 318; } }
 
 		public static byte MeasurementUnits_Max { get { return 1; } }
@@ -1444,6 +1455,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static bool MeasurementUnits_ReadOnly { get { return false; } }
 		public static uint MeasurementUnits_ArrayCount { get { return 0; } }
 		public static string MeasurementUnits_Description { get { return "MeasurementUnits will hold the type of measurements. 0=feet, 1=meters."; } }
+		public static uint MeasurementUnitsPropertyID { get { return MeasurementUnits_PropertyID; } }
 		public static uint MeasurementUnits_PropertyID { get { return 319; } }
 
 		public static byte BuzzCut_Max { get { return 3; } }
@@ -1454,9 +1466,12 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static bool BuzzCut_ReadOnly { get { return false; } }
 		public static uint BuzzCut_ArrayCount { get { return 0; } }
 		public static string BuzzCut_Description { get { return "BuzzCut will specify the type of buzz or hum to remove. 0=off; 1=auto; 2=60Hz; 3=50Hz"; } }
+		public static uint BuzzCutPropertyID { get { return BuzzCut_PropertyID; } }
 		public static uint BuzzCut_PropertyID { get { return 320; } }
 
+		public static ushort BeamPatternMax { get { return BeamPattern_Max; } }
 		public static ushort BeamPattern_Max { get { return 10000; } }
+		public static ushort BeamPatternMin { get { return BeamPattern_Min; } }
 		public static ushort BeamPattern_Min { get { return 0; } }
 		public static ushort BeamPattern_Default { get { return 0; } }
 		public static ushort BeamPattern_Increment { get { return 1; } }
@@ -1475,6 +1490,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static bool RefGain_ReadOnly { get { return false; } }
 		public static uint RefGain_ArrayCount { get { return 0; } }
 		public static string RefGain_Description { get { return "RefGain will adjust the gain level of a reference signal."; } }
+		public static uint RefGainPropertyID { get { return RefGain_PropertyID; } }
 		public static uint RefGain_PropertyID { get { return 324; } }
 
 		public static byte Sensitivity_Max { get { return 10; } }
@@ -1555,6 +1571,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static bool CustomBeam_ReadOnly { get { return false; } }
 		public static uint CustomBeam_ArrayCount { get { return 0; } }
 		public static string CustomBeam_Description { get { return "CustomBeam will state whether or not the beam is enabled in custom mode"; } }
+		public static uint CustomBeamPropertyID { get { return CustomBeam_PropertyID; } }
 		public static uint CustomBeam_PropertyID { get { return 352; } }
 
 		public static uint EnabledCustomBeams_Max { get { return 4294967295; } }
@@ -1568,6 +1585,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static bool EnabledCustomBeams_ReadOnly { get { return false; } }
 		public static uint EnabledCustomBeams_ArrayCount { get { return 0; } }
 		public static string EnabledCustomBeams_Description { get { return "EnabledCustomBeams is a bitmask stating which beams are enabled for custom use in a BMA360."; } }
+		public static uint EnabledCustomBeamsPropertyID { get { return EnabledCustomBeams_PropertyID; } }
 		public static uint EnabledCustomBeams_PropertyID { get { return 355; } }
 
 		public static uint AllocatedCustomBeams_Max { get { return 4294967295; } }
@@ -1578,6 +1596,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static bool AllocatedCustomBeams_ReadOnly { get { return false; } }
 		public static uint AllocatedCustomBeams_ArrayCount { get { return 0; } }
 		public static string AllocatedCustomBeams_Description { get { return "AllocatedCustomBeams is a bitmask stating which beams are allocated for custom use in a BMA360."; } }
+		public static uint AllocatedCustomBeamsPropertyID { get { return AllocatedCustomBeams_PropertyID; } }
 		public static uint AllocatedCustomBeams_PropertyID { get { return 356; } }
 
 		public static byte HDEchoCancelEnable_Max { get { return 2; } }
@@ -1592,6 +1611,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		/// 2 is the toggle request handled in the HDEchoCancelEnable setter; it is never a stored
 		/// state.
 		/// </summary>
+		public static uint HDEchoCancelEnablePropertyID { get { return HDEchoCancelEnable_PropertyID; } }
 		public static uint HDEchoCancelEnable_PropertyID { get { return 66325; } }
 
 		public static uint DeviceID_Max { get { return 4294967295; } }
@@ -1612,6 +1632,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static bool UnMuteLedBlinkMode_ReadOnly { get { return false; } }
 		public static uint UnMuteLedBlinkMode_ArrayCount { get { return 0; } }
 		public static string UnMuteLedBlinkMode_Description { get { return "UnMuteLedBlinkMode will set the mode of the LED light. 0 = off, 1 = on, 2 = blink."; } }
+		public static uint UnMuteLedBlinkModePropertyID { get { return UnMuteLedBlinkMode_PropertyID; } }
 		public static uint UnMuteLedBlinkMode_PropertyID { get { return 66327; } }
 
 		public static byte AgcAlcMode_Max { get { return 2; } }
@@ -1622,6 +1643,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		public static bool AgcAlcMode_ReadOnly { get { return false; } }
 		public static uint AgcAlcMode_ArrayCount { get { return 0; } }
 		public static string AgcAlcMode_Description { get { return "Mode for AGC / ALC: 0=off, 1=AGC, 2=ALC"; } }
+		public static uint AgcAlcModePropertyID { get { return AgcAlcMode_PropertyID; } }
 		public static uint AgcAlcMode_PropertyID { get { return 66358; } }
 
 		public static decimal OffAttenuation_Max { get { return (decimal)-12.000; } }

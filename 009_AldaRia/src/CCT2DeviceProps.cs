@@ -683,9 +683,12 @@ namespace DmsProtocol_V1
 		public static string PoeInjectorPower_Description { get { return "PoeInjectorPower will show the current power coming from the PoE Injector."; } }
 		public static uint PoeInjectorPower_PropertyID { get { return (uint)277; } }
 
+        public static uint LocateTimeoutMax { get { return LocateTimeout_Max; } }
         public static uint LocateTimeout_Max { get { return (uint)60; } }
+		public static uint LocateTimeoutMin { get { return LocateTimeout_Min; } }
 		public static uint LocateTimeout_Min { get { return (uint)1; } }
 		public static uint LocateTimeout_Default { get { return (uint)30; } }
+		public static uint LocateTimeoutIncrement { get { return LocateTimeout_Increment; } }
 		public static uint LocateTimeout_Increment { get { return (uint)1; } }
         public static byte LocateTimeout_Precision { get { return 1; } }
         public static bool LocateTimeout_ReadOnly { get { return false; } }	

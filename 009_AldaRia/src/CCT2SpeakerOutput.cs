@@ -403,6 +403,7 @@ namespace DmsProtocol_V1
 		public static bool Polarity_ReadOnly { get { return false; } }
 		public static uint Polarity_ArrayCount { get { return 0; } }
 		public static string Polarity_Description { get { return "Polarity changes the audio signal polarity. 0 = normal, 1 = reverse, 2 = toggle (used in commands only)."; } }
+		public static uint PolarityPropertyID { get { return Polarity_PropertyID; } }
 		public static uint Polarity_PropertyID { get { return 95; } }
 
 		public static uint ID_Max { get { return uint.MaxValue; } }

@@ -1689,6 +1689,7 @@ namespace DmsProtocol_V1
         /// <remarks>
         ///<para>added default component change value</para>
         /// </remarks>
+        public static UInt32 NonLinearProcessingPropertyID { get { return NonLinearProcessing_PropertyID; } }
         public static UInt32 NonLinearProcessing_PropertyID
         {
             get { return 17; }
@@ -2598,6 +2599,7 @@ namespace DmsProtocol_V1
         /// <remarks>
         ///<para>added default component change value</para>
         /// </remarks>
+        public static UInt32 MuteColorPropertyID { get { return MuteColor_PropertyID; } }
         public static UInt32 MuteColor_PropertyID
         {
             get { return 266; }
@@ -2699,6 +2701,7 @@ namespace DmsProtocol_V1
         /// <remarks>
         ///<para>added default component change value</para>
         /// </remarks>
+        public static UInt32 UnmuteColorPropertyID { get { return UnmuteColor_PropertyID; } }
         public static UInt32 UnmuteColor_PropertyID
         {
             get { return 267; }
@@ -2901,6 +2904,7 @@ namespace DmsProtocol_V1
         /// <remarks>
         ///<para>added default component change value</para>
         /// </remarks>
+        public static UInt32 MuteBrightnessPropertyID { get { return MuteBrightness_PropertyID; } }
         public static UInt32 MuteBrightness_PropertyID
         {
             get { return 270; }
@@ -3002,6 +3006,7 @@ namespace DmsProtocol_V1
         /// <remarks>
         ///<para>added default component change value</para>
         /// </remarks>
+        public static UInt32 UnMuteBrightnessPropertyID { get { return UnMuteBrightness_PropertyID; } }
         public static UInt32 UnMuteBrightness_PropertyID
         {
             get { return 271; }
@@ -3103,6 +3108,7 @@ namespace DmsProtocol_V1
         /// <remarks>
         ///<para>added default component change value</para>
         /// </remarks>
+        public static UInt32 MuteLedBlinkModePropertyID { get { return MuteLedBlinkMode_PropertyID; } }
         public static UInt32 MuteLedBlinkMode_PropertyID
         {
             get { return 272; }
@@ -3204,6 +3210,7 @@ namespace DmsProtocol_V1
         /// <remarks>
         ///<para>added default component change value</para>
         /// </remarks>
+        public static UInt32 CTBFModePropertyID { get { return CTBFMode_PropertyID; } }
         public static UInt32 CTBFMode_PropertyID
         {
             get { return 273; }
@@ -3305,6 +3312,7 @@ namespace DmsProtocol_V1
         /// <remarks>
         ///<para>added default component change value</para>
         /// </remarks>
+        public static UInt32 RefGainPropertyID { get { return RefGain_PropertyID; } }
         public static UInt32 RefGain_PropertyID
         {
             get { return 324; }
@@ -3406,6 +3414,7 @@ namespace DmsProtocol_V1
         /// <remarks>
         ///<para>added default component change value</para>
         /// </remarks>
+        public static UInt32 AutomaticLevelControlEnablePropertyID { get { return AutomaticLevelControlEnable_PropertyID; } }
         public static UInt32 AutomaticLevelControlEnable_PropertyID
         {
             get { return 66292; }
@@ -3507,6 +3516,7 @@ namespace DmsProtocol_V1
         /// <remarks>
         ///<para>added default component change value</para>
         /// </remarks>
+        public static UInt32 HDEchoCancelEnablePropertyID { get { return HDEchoCancelEnable_PropertyID; } }
         public static UInt32 HDEchoCancelEnable_PropertyID
         {
             get { return 66293; }
@@ -3709,6 +3719,7 @@ namespace DmsProtocol_V1
         /// <remarks>
         ///<para>added default component change value</para>
         /// </remarks>
+        public static UInt32 UnMuteLedBlinkModePropertyID { get { return UnMuteLedBlinkMode_PropertyID; } }
         public static UInt32 UnMuteLedBlinkMode_PropertyID
         {
             get { return 66320; }

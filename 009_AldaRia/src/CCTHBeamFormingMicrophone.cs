@@ -1522,6 +1522,7 @@ namespace DmsProtocol_V1
         /// Gets NonLinearProcessing_PropertyID Limit.
         /// </summary>
         /// <returns>The Limit.</returns>
+        public static uint NonLinearProcessingPropertyID { get { return NonLinearProcessing_PropertyID; } }
         public static uint NonLinearProcessing_PropertyID
         {
             get
@@ -2494,6 +2495,7 @@ namespace DmsProtocol_V1
         /// Gets MuteColor_PropertyID Limit.
         /// </summary>
         /// <returns>The Limit.</returns>
+        public static uint MuteColorPropertyID { get { return MuteColor_PropertyID; } }
         public static uint MuteColor_PropertyID
         {
             get
@@ -2602,6 +2604,7 @@ namespace DmsProtocol_V1
         /// Gets UnmuteColor_PropertyID Limit.
         /// </summary>
         /// <returns>The Limit.</returns>
+        public static uint UnmuteColorPropertyID { get { return UnmuteColor_PropertyID; } }
         public static uint UnmuteColor_PropertyID
         {
             get
@@ -2818,6 +2821,7 @@ namespace DmsProtocol_V1
         /// Gets MuteBrightness_PropertyID Limit.
         /// </summary>
         /// <returns>The Limit.</returns>
+        public static uint MuteBrightnessPropertyID { get { return MuteBrightness_PropertyID; } }
         public static uint MuteBrightness_PropertyID
         {
             get
@@ -2926,6 +2930,7 @@ namespace DmsProtocol_V1
         /// Gets UnMuteBrightness_PropertyID Limit.
         /// </summary>
         /// <returns>The Limit.</returns>
+        public static uint UnMuteBrightnessPropertyID { get { return UnMuteBrightness_PropertyID; } }
         public static uint UnMuteBrightness_PropertyID
         {
             get
@@ -3034,6 +3039,7 @@ namespace DmsProtocol_V1
         /// Gets MuteLedBlinkMode_PropertyID Limit.
         /// </summary>
         /// <returns>The Limit.</returns>
+        public static uint MuteLedBlinkModePropertyID { get { return MuteLedBlinkMode_PropertyID; } }
         public static uint MuteLedBlinkMode_PropertyID
         {
             get
@@ -3142,6 +3148,7 @@ namespace DmsProtocol_V1
         /// Gets CTBFMode_PropertyID Limit.
         /// </summary>
         /// <returns>The Limit.</returns>
+        public static uint CTBFModePropertyID { get { return CTBFMode_PropertyID; } }
         public static uint CTBFMode_PropertyID
         {
             get
@@ -3250,6 +3257,7 @@ namespace DmsProtocol_V1
         /// Gets RefGain_PropertyID Limit.
         /// </summary>
         /// <returns>The Limit.</returns>
+        public static uint RefGainPropertyID { get { return RefGain_PropertyID; } }
         public static uint RefGain_PropertyID
         {
             get
@@ -3358,6 +3366,7 @@ namespace DmsProtocol_V1
         /// Gets AutomaticLevelControlEnable_PropertyID Limit.
         /// </summary>
         /// <returns>The Limit.</returns>
+        public static uint AutomaticLevelControlEnablePropertyID { get { return AutomaticLevelControlEnable_PropertyID; } }
         public static uint AutomaticLevelControlEnable_PropertyID
         {
             get
@@ -3466,6 +3475,7 @@ namespace DmsProtocol_V1
         /// Gets HDEchoCancelEnable_PropertyID Limit.
         /// </summary>
         /// <returns>The Limit.</returns>
+        public static uint HDEchoCancelEnablePropertyID { get { return HDEchoCancelEnable_PropertyID; } }
         public static uint HDEchoCancelEnable_PropertyID
         {
             get
@@ -3682,6 +3692,7 @@ namespace DmsProtocol_V1
         /// Gets UnMuteLedBlinkMode_PropertyID Limit.
         /// </summary>
         /// <returns>The Limit.</returns>
+        public static uint UnMuteLedBlinkModePropertyID { get { return UnMuteLedBlinkMode_PropertyID; } }
         public static uint UnMuteLedBlinkMode_PropertyID
         {
             get

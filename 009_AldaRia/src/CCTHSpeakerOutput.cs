@@ -476,6 +476,7 @@ namespace DmsProtocol_V1
         }
 
 
+        public static uint PolarityPropertyID { get { return Polarity_PropertyID; } }
         public static uint Polarity_PropertyID
         {
             get { return 95; }

@@ -484,6 +484,7 @@ namespace DmsProtocol_V1
 				return "Polarity changes the audio signal polarity. 0 = normal, 1 = reverse, 2 = toggle (used in commands only).";
 			}
 		}
+		public static uint PolarityPropertyID { get { return Polarity_PropertyID; } }
 		public static uint Polarity_PropertyID
 		{
 			get

@@ -935,6 +935,7 @@ namespace DmsProtocol_V1
         public static String ModelID_Description { get { return "ID of the parent object (logical component for example)"; } }
         public static UInt32 ModelID_PropertyID { get { return 232; } }
 
+        public static UInt32 NameMax { get { return Name_Max; } }
         public static UInt32 Name_Max { get { return 256; } }
         public static UInt32 Name_Min { get { return 0; } }
         public static String Name_Default { get { return "1"; } }
@@ -943,6 +944,7 @@ namespace DmsProtocol_V1
         public static bool Name_ReadOnly { get { return false; } }
         public static UInt32 Name_ArrayCount { get { return 0; } }
         public static String Name_Description { get { return "Name is the user defined name that will be given to an object."; } }
+        public static UInt32 NamePropertyID { get { return Name_PropertyID; } }
         public static UInt32 Name_PropertyID { get { return 0; } }
 
         public static byte PLinkOrder_Max { get { return 32; } }
@@ -965,6 +967,7 @@ namespace DmsProtocol_V1
         public static String RFBandMode_Description { get { return "0 = Wide, 1 = Narrow bandwidth"; } }
         public static UInt32 RFBandMode_PropertyID { get { return 252; } }
 
+        public static UInt32 SerialNumberMax { get { return SerialNumber_Max; } }
         public static UInt32 SerialNumber_Max { get { return 20; } }
         public static UInt32 SerialNumber_Min { get { return 0; } }
         public static String SerialNumber_Default { get { return "0"; } }
@@ -973,16 +976,21 @@ namespace DmsProtocol_V1
         public static bool SerialNumber_ReadOnly { get { return true; } }
         public static UInt32 SerialNumber_ArrayCount { get { return 0; } }
         public static String SerialNumber_Description { get { return "SerialNumber returns the serial number of the object."; } }
+        public static UInt32 SerialNumberPropertyID { get { return SerialNumber_PropertyID; } }
         public static UInt32 SerialNumber_PropertyID { get { return 108; } }
 
+        public static UInt32 LocateTimeoutMax { get { return LocateTimeout_Max; } }
         public static UInt32 LocateTimeout_Max { get { return 60; } }
+        public static UInt32 LocateTimeoutMin { get { return LocateTimeout_Min; } }
         public static UInt32 LocateTimeout_Min { get { return 1; } }
         public static UInt32 LocateTimeout_Default { get { return 30; } }
+        public static UInt32 LocateTimeoutIncrement { get { return LocateTimeout_Increment; } }
         public static UInt32 LocateTimeout_Increment { get { return 1; } }
         public static byte LocateTimeout_Precision { get { return 1; } }
         public static bool LocateTimeout_ReadOnly { get { return false; } }
         public static UInt32 LocateTimeout_ArrayCount { get { return 0; } }
         public static String LocateTimeout_Description { get { return "Property for the Locate command time out"; } }
+        public static UInt32 LocateTimeoutPropertyID { get { return LocateTimeout_PropertyID; } }
         public static UInt32 LocateTimeout_PropertyID { get { return 258; } }
 
         public static byte FWPLinkOrder_Max { get { return 32; } }
@@ -1083,6 +1091,7 @@ namespace DmsProtocol_V1
         public static bool GPIOInputPin1State_ReadOnly { get { return false; } }
         public static UInt32 GPIOInputPin1State_ArrayCount { get { return 0; } }
         public static String GPIOInputPin1State_Description { get { return "GPIO Pin1 State  0 = Disabled  1 = Mute"; } }
+        public static UInt32 GPIOInputPin1StatePropertyID { get { return GPIOInputPin1State_PropertyID; } }
         public static UInt32 GPIOInputPin1State_PropertyID { get { return 66193; } }
 
         public static bool GPIOInputPin2State_Max { get { return true; } }
@@ -1093,6 +1102,7 @@ namespace DmsProtocol_V1
         public static bool GPIOInputPin2State_ReadOnly { get { return false; } }
         public static UInt32 GPIOInputPin2State_ArrayCount { get { return 0; } }
         public static String GPIOInputPin2State_Description { get { return "GPIOPin 2 State"; } }
+        public static UInt32 GPIOInputPin2StatePropertyID { get { return GPIOInputPin2State_PropertyID; } }
         public static UInt32 GPIOInputPin2State_PropertyID { get { return 66194; } }
 
         public static bool GPIOOutputPin1State_Max { get { return true; } }
@@ -1103,6 +1113,7 @@ namespace DmsProtocol_V1
         public static bool GPIOOutputPin1State_ReadOnly { get { return false; } }
         public static UInt32 GPIOOutputPin1State_ArrayCount { get { return 0; } }
         public static String GPIOOutputPin1State_Description { get { return "GPIOPin 3 State"; } }
+        public static UInt32 GPIOOutputPin1StatePropertyID { get { return GPIOOutputPin1State_PropertyID; } }
         public static UInt32 GPIOOutputPin1State_PropertyID { get { return 66195; } }
 
         public static bool GPIOOutputPin2State_Max { get { return true; } }
@@ -1113,6 +1124,7 @@ namespace DmsProtocol_V1
         public static bool GPIOOutputPin2State_ReadOnly { get { return false; } }
         public static UInt32 GPIOOutputPin2State_ArrayCount { get { return 0; } }
         public static String GPIOOutputPin2State_Description { get { return "GPIOPin 4 State"; } }
+        public static UInt32 GPIOOutputPin2StatePropertyID { get { return GPIOOutputPin2State_PropertyID; } }
         public static UInt32 GPIOOutputPin2State_PropertyID { get { return 66196; } }
 
         public static byte Slot1ChannelNumber_Max { get { return 16; } }

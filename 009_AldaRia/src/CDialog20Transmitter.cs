@@ -195,6 +195,7 @@ namespace DmsProtocol_V1
 
         public static string PowerSwitchMode_Description { get { return ("Power Switch Mode enumeration"); } }
 
+        public static uint PowerSwitchModePropertyID { get { return PowerSwitchMode_PropertyID; } }
         public static uint PowerSwitchMode_PropertyID { get { return 0x00010281; } }
 
         public byte LowCut
@@ -283,6 +284,7 @@ namespace DmsProtocol_V1
 
         public static string RFStandbyMode_Description { get { return ("RF Standby Mode enumeration"); } }
 
+        public static uint RFStandbyModePropertyID { get { return RFStandbyMode_PropertyID; } }
         public static uint RFStandbyMode_PropertyID { get { return 0x00010285; } }
 
         public byte MuteMode
@@ -327,6 +329,7 @@ namespace DmsProtocol_V1
 
         public static string MuteMode_Description { get { return ("Mute Mode enumeration"); } }
 
+        public static uint MuteModePropertyID { get { return MuteMode_PropertyID; } }
         public static uint MuteMode_PropertyID { get { return 0x00010286; } }
 
         public byte TransmitRFPower
@@ -371,6 +374,7 @@ namespace DmsProtocol_V1
 
         public static string TransmitRFPower_Description { get { return ("Transmitter RF Power:  1, 10 mW  (0 - 1)"); } }
 
+        public static uint TransmitRFPowerPropertyID { get { return TransmitRFPower_PropertyID; } }
         public static uint TransmitRFPower_PropertyID { get { return 0x000102A1; } }
 
         public byte TransmitterType
@@ -459,6 +463,7 @@ namespace DmsProtocol_V1
 
         public static string HandheldTXControlsLock_Description { get { return (""); } }
 
+        public static uint HandheldTXControlsLockPropertyID { get { return HandheldTXControlsLock_PropertyID; } }
         public static uint HandheldTXControlsLock_PropertyID { get { return 0x000102D1; } }
 
         public byte BodyPackTXControlsLock
@@ -503,6 +508,7 @@ namespace DmsProtocol_V1
 
         public static string BodyPackTXControlsLock_Description { get { return (""); } }
 
+        public static uint BodyPackTXControlsLockPropertyID { get { return BodyPackTXControlsLock_PropertyID; } }
         public static uint BodyPackTXControlsLock_PropertyID { get { return 0x000102D2; } }
 
         public byte PodiumButtonMode
@@ -547,6 +553,7 @@ namespace DmsProtocol_V1
 
         public static string PodiumButtonMode_Description { get { return (""); } }
 
+        public static uint PodiumButtonModePropertyID { get { return PodiumButtonMode_PropertyID; } }
         public static uint PodiumButtonMode_PropertyID { get { return 0x000102D3; } }
 
         public byte BoundaryButtonMode
@@ -591,6 +598,7 @@ namespace DmsProtocol_V1
 
         public static string BoundaryButtonMode_Description { get { return (""); } }
 
+        public static uint BoundaryButtonModePropertyID { get { return BoundaryButtonMode_PropertyID; } }
         public static uint BoundaryButtonMode_PropertyID { get { return 0x000102D4; } }
 
         public byte LEDMode
@@ -635,6 +643,7 @@ namespace DmsProtocol_V1
 
         public static string LEDMode_Description { get { return ("Rx Mute LED Control  0 = Normal, 1 = GPIO"); } }
 
+        public static uint LEDModePropertyID { get { return LEDMode_PropertyID; } }
         public static uint LEDMode_PropertyID { get { return 0x000102D9; } }
 
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>

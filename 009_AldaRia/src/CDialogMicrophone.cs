@@ -450,7 +450,9 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Property information for property Gain
         /// </summary>
+        public static Decimal GainMax { get { return Gain_Max; } }
         public static Decimal Gain_Max { get { return 30.0m; } }
+        public static Decimal GainMin { get { return Gain_Min; } }
         public static Decimal Gain_Min { get { return -20.0m; } }
         public static Decimal Gain_Default { get { return 0.0m; } }
         public static Decimal Gain_Increment { get { return 1.000m; } }
@@ -458,6 +460,7 @@ namespace DmsProtocol_V1
         public static bool Gain_ReadOnly { get { return false; } }
         public static UInt32 Gain_ArrayCount { get { return 0; } }
         public static String Gain_Description { get { return "Gain will control the volume level of the audio within the object."; } }
+        public static UInt32 GainPropertyID { get { return Gain_PropertyID; } }
         public static UInt32 Gain_PropertyID { get { return 66159; } }
 
 

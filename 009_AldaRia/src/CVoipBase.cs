@@ -1920,6 +1920,7 @@ namespace DmsProtocol_V1
 		public static uint ID_PropertyID { get { return 154; }}
 
 		//get DNSServerPort_Max
+		public static UInt16 DNSServerPortMax { get { return DNSServerPort_Max; } }
 		public static UInt16 DNSServerPort_Max
 		{
 			get
@@ -1928,6 +1929,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt16 DNSServerPortMin { get { return DNSServerPort_Min; } }
 		public static UInt16 DNSServerPort_Min
 		{
 			get
@@ -1944,6 +1946,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt16 DNSServerPortIncrement { get { return DNSServerPort_Increment; } }
 		public static UInt16 DNSServerPort_Increment
 		{
 			get
@@ -1984,6 +1987,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DNSServerPortPropertyID { get { return DNSServerPort_PropertyID; } }
 		public static uint DNSServerPort_PropertyID { get { return 298; }}
 
 		//get MaxDNSServers_Max
@@ -2054,6 +2058,7 @@ namespace DmsProtocol_V1
 		public static uint MaxDNSServers_PropertyID { get { return 297; } }
 
 		//get MaxDNSDomains_Max
+		public static Byte MaxDNSDomainsMax { get { return MaxDNSDomains_Max; } }
 		public static Byte MaxDNSDomains_Max
 		{
 			get
@@ -2062,6 +2067,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static Byte MaxDNSDomainsMin { get { return MaxDNSDomains_Min; } }
 		public static Byte MaxDNSDomains_Min
 		{
 			get
@@ -2118,6 +2124,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint MaxDNSDomainsPropertyID { get { return MaxDNSDomains_PropertyID; } }
 		public static uint MaxDNSDomains_PropertyID { get { return 300; } }
 
 		//get DnsTransportType_Max
@@ -2252,9 +2259,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint VoipAutoConfigEnablePropertyID { get { return VoipAutoConfigEnable_PropertyID; } }
 		public static uint VoipAutoConfigEnable_PropertyID { get { return 333; } }
 
 		//get VoipAutoConfigUserName_Max
+		public static UInt32 VoipAutoConfigUserNameMax { get { return VoipAutoConfigUserName_Max; } }
 		public static UInt32 VoipAutoConfigUserName_Max
 		{
 			get
@@ -2319,9 +2328,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint VoipAutoConfigUserNamePropertyID { get { return VoipAutoConfigUserName_PropertyID; } }
 		public static uint VoipAutoConfigUserName_PropertyID { get { return 334; } }
 
 		//get VoipAutoConfigPassword_Max
+		public static UInt32 VoipAutoConfigPasswordMax { get { return VoipAutoConfigPassword_Max; } }
 		public static UInt32 VoipAutoConfigPassword_Max
 		{
 			get
@@ -2386,6 +2397,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint VoipAutoConfigPasswordPropertyID { get { return VoipAutoConfigPassword_PropertyID; } }
 		public static uint VoipAutoConfigPassword_PropertyID { get { return 335; } }
 
 		//get VoipAutoConfigOnBoot_Max
@@ -2453,6 +2465,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint VoipAutoConfigOnBootPropertyID { get { return VoipAutoConfigOnBoot_PropertyID; } }
 		public static uint VoipAutoConfigOnBoot_PropertyID { get { return 336; } }
 
 		//get AutoConfigOption_Max
@@ -2520,6 +2533,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint AutoConfigOptionPropertyID { get { return AutoConfigOption_PropertyID; } }
 		public static uint AutoConfigOption_PropertyID { get { return 340; } }
 
 		//get EnableTLS_Max
@@ -2657,9 +2671,11 @@ namespace DmsProtocol_V1
 		/// <summary>
 		/// The IDs from this one on are above 65535, so they need a 32-bit property ID.
 		/// </summary>
+		public static uint DtmfRelayPropertyID { get { return DtmfRelay_PropertyID; } }
 		public static uint DtmfRelay_PropertyID { get { return 65970; }}
 
 		//get RtpStartPort_Max
+		public static UInt32 RtpStartPortMax { get { return RtpStartPort_Max; } }
 		public static UInt32 RtpStartPort_Max
 		{
 			get
@@ -2668,6 +2684,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 RtpStartPortMin { get { return RtpStartPort_Min; } }
 		public static UInt32 RtpStartPort_Min
 		{
 			get
@@ -2684,6 +2701,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 RtpStartPortIncrement { get { return RtpStartPort_Increment; } }
 		public static UInt32 RtpStartPort_Increment
 		{
 			get
@@ -2724,9 +2742,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint RtpStartPortPropertyID { get { return RtpStartPort_PropertyID; } }
 		public static uint RtpStartPort_PropertyID { get { return 65972; }}
 
 		//get RtpRange_Max
+		public static UInt32 RtpRangeMax { get { return RtpRange_Max; } }
 		public static UInt32 RtpRange_Max
 		{
 			get
@@ -2735,6 +2755,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 RtpRangeMin { get { return RtpRange_Min; } }
 		public static UInt32 RtpRange_Min
 		{
 			get
@@ -2751,6 +2772,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 RtpRangeIncrement { get { return RtpRange_Increment; } }
 		public static UInt32 RtpRange_Increment
 		{
 			get
@@ -2791,9 +2813,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint RtpRangePropertyID { get { return RtpRange_PropertyID; } }
 		public static uint RtpRange_PropertyID { get { return 65973; }}
 
 		//get SipDscpPacketTagging_Max
+		public static Byte SipDscpPacketTaggingMax { get { return SipDscpPacketTagging_Max; } }
 		public static Byte SipDscpPacketTagging_Max
 		{
 			get
@@ -2802,6 +2826,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static Byte SipDscpPacketTaggingMin { get { return SipDscpPacketTagging_Min; } }
 		public static Byte SipDscpPacketTagging_Min
 		{
 			get
@@ -2818,6 +2843,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static Byte SipDscpPacketTaggingIncrement { get { return SipDscpPacketTagging_Increment; } }
 		public static Byte SipDscpPacketTagging_Increment
 		{
 			get
@@ -2858,9 +2884,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint SipDscpPacketTaggingPropertyID { get { return SipDscpPacketTagging_PropertyID; } }
 		public static uint SipDscpPacketTagging_PropertyID { get { return 65974; }}
 
 		//get RtpDscpPacketTagging_Max
+		public static Byte RtpDscpPacketTaggingMax { get { return RtpDscpPacketTagging_Max; } }
 		public static Byte RtpDscpPacketTagging_Max
 		{
 			get
@@ -2869,6 +2897,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static Byte RtpDscpPacketTaggingMin { get { return RtpDscpPacketTagging_Min; } }
 		public static Byte RtpDscpPacketTagging_Min
 		{
 			get
@@ -2885,6 +2914,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static Byte RtpDscpPacketTaggingIncrement { get { return RtpDscpPacketTagging_Increment; } }
 		public static Byte RtpDscpPacketTagging_Increment
 		{
 			get
@@ -2925,9 +2955,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint RtpDscpPacketTaggingPropertyID { get { return RtpDscpPacketTagging_PropertyID; } }
 		public static uint RtpDscpPacketTagging_PropertyID { get { return 65976; }}
 
 		//get RtpVLanPriority_Max
+		public static UInt32 RtpVLanPriorityMax { get { return RtpVLanPriority_Max; } }
 		public static UInt32 RtpVLanPriority_Max
 		{
 			get
@@ -2936,6 +2968,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 RtpVLanPriorityMin { get { return RtpVLanPriority_Min; } }
 		public static UInt32 RtpVLanPriority_Min
 		{
 			get
@@ -2952,6 +2985,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 RtpVLanPriorityIncrement { get { return RtpVLanPriority_Increment; } }
 		public static UInt32 RtpVLanPriority_Increment
 		{
 			get
@@ -2992,9 +3026,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint RtpVLanPriorityPropertyID { get { return RtpVLanPriority_PropertyID; } }
 		public static uint RtpVLanPriority_PropertyID { get { return 65977; }}
 
 		//get RegistrationExpire_inSec_Max
+		public static UInt32 RegistrationExpire_inSecMax { get { return RegistrationExpire_inSec_Max; } }
 		public static UInt32 RegistrationExpire_inSec_Max
 		{
 			get
@@ -3003,6 +3039,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 RegistrationExpire_inSecMin { get { return RegistrationExpire_inSec_Min; } }
 		public static UInt32 RegistrationExpire_inSec_Min
 		{
 			get
@@ -3019,6 +3056,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 RegistrationExpire_inSecIncrement { get { return RegistrationExpire_inSec_Increment; } }
 		public static UInt32 RegistrationExpire_inSec_Increment
 		{
 			get
@@ -3059,9 +3097,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint RegistrationExpire_inSecPropertyID { get { return RegistrationExpire_inSec_PropertyID; } }
 		public static uint RegistrationExpire_inSec_PropertyID { get { return 65979; }}
 
 		//get UnRegistrationExpire_inSec_Max
+		public static UInt32 UnRegistrationExpire_inSecMax { get { return UnRegistrationExpire_inSec_Max; } }
 		public static UInt32 UnRegistrationExpire_inSec_Max
 		{
 			get
@@ -3070,6 +3110,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 UnRegistrationExpire_inSecMin { get { return UnRegistrationExpire_inSec_Min; } }
 		public static UInt32 UnRegistrationExpire_inSec_Min
 		{
 			get
@@ -3086,6 +3127,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 UnRegistrationExpire_inSecIncrement { get { return UnRegistrationExpire_inSec_Increment; } }
 		public static UInt32 UnRegistrationExpire_inSec_Increment
 		{
 			get
@@ -3126,9 +3168,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint UnRegistrationExpire_inSecPropertyID { get { return UnRegistrationExpire_inSec_PropertyID; } }
 		public static uint UnRegistrationExpire_inSec_PropertyID { get { return 65980; }}
 
 		//get DialToneDuration_inMSec_Max
+		public static UInt32 DialToneDuration_inMSecMax { get { return DialToneDuration_inMSec_Max; } }
 		public static UInt32 DialToneDuration_inMSec_Max
 		{
 			get
@@ -3137,6 +3181,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 DialToneDuration_inMSecMin { get { return DialToneDuration_inMSec_Min; } }
 		public static UInt32 DialToneDuration_inMSec_Min
 		{
 			get
@@ -3153,6 +3198,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 DialToneDuration_inMSecIncrement { get { return DialToneDuration_inMSec_Increment; } }
 		public static UInt32 DialToneDuration_inMSec_Increment
 		{
 			get
@@ -3193,6 +3239,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DialToneDuration_inMSecPropertyID { get { return DialToneDuration_inMSec_PropertyID; } }
 		public static uint DialToneDuration_inMSec_PropertyID { get { return 65981; }}
 
 		//get SessionTimerRefreshByUpdate_Max
@@ -3260,9 +3307,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint SessionTimerRefreshByUpdatePropertyID { get { return SessionTimerRefreshByUpdate_PropertyID; } }
 		public static uint SessionTimerRefreshByUpdate_PropertyID { get { return 65982; }}
 
 		//get SessionTimerMinimumAllowed_Max
+		public static UInt32 SessionTimerMinimumAllowedMax { get { return SessionTimerMinimumAllowed_Max; } }
 		public static UInt32 SessionTimerMinimumAllowed_Max
 		{
 			get
@@ -3271,6 +3320,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 SessionTimerMinimumAllowedMin { get { return SessionTimerMinimumAllowed_Min; } }
 		public static UInt32 SessionTimerMinimumAllowed_Min
 		{
 			get
@@ -3287,6 +3337,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 SessionTimerMinimumAllowedIncrement { get { return SessionTimerMinimumAllowed_Increment; } }
 		public static UInt32 SessionTimerMinimumAllowed_Increment
 		{
 			get
@@ -3327,9 +3378,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint SessionTimerMinimumAllowedPropertyID { get { return SessionTimerMinimumAllowed_PropertyID; } }
 		public static uint SessionTimerMinimumAllowed_PropertyID { get { return 65983; }}
 
 		//get SessionTimerSessionExpires_Max
+		public static UInt32 SessionTimerSessionExpiresMax { get { return SessionTimerSessionExpires_Max; } }
 		public static UInt32 SessionTimerSessionExpires_Max
 		{
 			get
@@ -3338,6 +3391,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 SessionTimerSessionExpiresMin { get { return SessionTimerSessionExpires_Min; } }
 		public static UInt32 SessionTimerSessionExpires_Min
 		{
 			get
@@ -3354,6 +3408,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 SessionTimerSessionExpiresIncrement { get { return SessionTimerSessionExpires_Increment; } }
 		public static UInt32 SessionTimerSessionExpires_Increment
 		{
 			get
@@ -3394,9 +3449,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint SessionTimerSessionExpiresPropertyID { get { return SessionTimerSessionExpires_PropertyID; } }
 		public static uint SessionTimerSessionExpires_PropertyID { get { return 65984; }}
 
 		//get DigitMapShortTimer_Max
+		public static UInt32 DigitMapShortTimerMax { get { return DigitMapShortTimer_Max; } }
 		public static UInt32 DigitMapShortTimer_Max
 		{
 			get
@@ -3405,6 +3462,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 DigitMapShortTimerMin { get { return DigitMapShortTimer_Min; } }
 		public static UInt32 DigitMapShortTimer_Min
 		{
 			get
@@ -3421,6 +3479,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 DigitMapShortTimerIncrement { get { return DigitMapShortTimer_Increment; } }
 		public static UInt32 DigitMapShortTimer_Increment
 		{
 			get
@@ -3461,9 +3520,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DigitMapShortTimerPropertyID { get { return DigitMapShortTimer_PropertyID; } }
 		public static uint DigitMapShortTimer_PropertyID { get { return 65985; }}
 
 		//get DigitMapLongTimer_Max
+		public static UInt32 DigitMapLongTimerMax { get { return DigitMapLongTimer_Max; } }
 		public static UInt32 DigitMapLongTimer_Max
 		{
 			get
@@ -3472,6 +3533,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 DigitMapLongTimerMin { get { return DigitMapLongTimer_Min; } }
 		public static UInt32 DigitMapLongTimer_Min
 		{
 			get
@@ -3488,6 +3550,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 DigitMapLongTimerIncrement { get { return DigitMapLongTimer_Increment; } }
 		public static UInt32 DigitMapLongTimer_Increment
 		{
 			get
@@ -3528,9 +3591,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DigitMapLongTimerPropertyID { get { return DigitMapLongTimer_PropertyID; } }
 		public static uint DigitMapLongTimer_PropertyID { get { return 65986; }}
 
 		//get DigitMapStartTimeout_Max
+		public static UInt32 DigitMapStartTimeoutMax { get { return DigitMapStartTimeout_Max; } }
 		public static UInt32 DigitMapStartTimeout_Max
 		{
 			get
@@ -3539,6 +3604,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 DigitMapStartTimeoutMin { get { return DigitMapStartTimeout_Min; } }
 		public static UInt32 DigitMapStartTimeout_Min
 		{
 			get
@@ -3555,6 +3621,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt32 DigitMapStartTimeoutIncrement { get { return DigitMapStartTimeout_Increment; } }
 		public static UInt32 DigitMapStartTimeout_Increment
 		{
 			get
@@ -3595,6 +3662,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DigitMapStartTimeoutPropertyID { get { return DigitMapStartTimeout_PropertyID; } }
 		public static uint DigitMapStartTimeout_PropertyID { get { return 65987; }}
 
 		//get DebugLevel_Max
@@ -3662,6 +3730,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DebugLevelPropertyID { get { return DebugLevel_PropertyID; } }
 		public static uint DebugLevel_PropertyID { get { return 65988; }}
 
 		//get Secondary_Enable_Max
@@ -3729,6 +3798,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint Secondary_EnablePropertyID { get { return Secondary_Enable_PropertyID; } }
 		public static uint Secondary_Enable_PropertyID { get { return 65995; }}
 
 		//get CodecPriority_Max
@@ -3799,6 +3869,7 @@ namespace DmsProtocol_V1
 		public static uint CodecPriority_PropertyID { get { return 66107; }}
 
 		//get DialPlan_Max
+		public static UInt32 DialPlanMax { get { return DialPlan_Max; } }
 		public static UInt32 DialPlan_Max
 		{
 			get
@@ -3863,9 +3934,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DialPlanPropertyID { get { return DialPlan_PropertyID; } }
 		public static uint DialPlan_PropertyID { get { return 66108; }}
 
 		//get CodecULawPriority_Max
+		public static Byte CodecULawPriorityMax { get { return CodecULawPriority_Max; } }
 		public static Byte CodecULawPriority_Max
 		{
 			get
@@ -3874,6 +3947,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static Byte CodecULawPriorityMin { get { return CodecULawPriority_Min; } }
 		public static Byte CodecULawPriority_Min
 		{
 			get
@@ -3890,6 +3964,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static Byte CodecULawPriorityIncrement { get { return CodecULawPriority_Increment; } }
 		public static Byte CodecULawPriority_Increment
 		{
 			get
@@ -3930,9 +4005,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint CodecULawPriorityPropertyID { get { return CodecULawPriority_PropertyID; } }
 		public static uint CodecULawPriority_PropertyID { get { return 66119; }}
 
 		//get CodecALawPriority_Max
+		public static Byte CodecALawPriorityMax { get { return CodecALawPriority_Max; } }
 		public static Byte CodecALawPriority_Max
 		{
 			get
@@ -3941,6 +4018,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static Byte CodecALawPriorityMin { get { return CodecALawPriority_Min; } }
 		public static Byte CodecALawPriority_Min
 		{
 			get
@@ -3957,6 +4035,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static Byte CodecALawPriorityIncrement { get { return CodecALawPriority_Increment; } }
 		public static Byte CodecALawPriority_Increment
 		{
 			get
@@ -3997,9 +4076,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint CodecALawPriorityPropertyID { get { return CodecALawPriority_PropertyID; } }
 		public static uint CodecALawPriority_PropertyID { get { return 66120; }}
 
 		//get Codec722Priority_Max
+		public static Byte Codec722PriorityMax { get { return Codec722Priority_Max; } }
 		public static Byte Codec722Priority_Max
 		{
 			get
@@ -4008,6 +4089,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static Byte Codec722PriorityMin { get { return Codec722Priority_Min; } }
 		public static Byte Codec722Priority_Min
 		{
 			get
@@ -4024,6 +4106,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static Byte Codec722PriorityIncrement { get { return Codec722Priority_Increment; } }
 		public static Byte Codec722Priority_Increment
 		{
 			get
@@ -4064,9 +4147,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint Codec722PriorityPropertyID { get { return Codec722Priority_PropertyID; } }
 		public static uint Codec722Priority_PropertyID { get { return 66121; }}
 
 		//get DtmfRelayDynamicPayload_Max
+		public static UInt16 DtmfRelayDynamicPayloadMax { get { return DtmfRelayDynamicPayload_Max; } }
 		public static UInt16 DtmfRelayDynamicPayload_Max
 		{
 			get
@@ -4075,6 +4160,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt16 DtmfRelayDynamicPayloadMin { get { return DtmfRelayDynamicPayload_Min; } }
 		public static UInt16 DtmfRelayDynamicPayload_Min
 		{
 			get
@@ -4091,6 +4177,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static UInt16 DtmfRelayDynamicPayloadIncrement { get { return DtmfRelayDynamicPayload_Increment; } }
 		public static UInt16 DtmfRelayDynamicPayload_Increment
 		{
 			get
@@ -4131,9 +4218,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DtmfRelayDynamicPayloadPropertyID { get { return DtmfRelayDynamicPayload_PropertyID; } }
 		public static uint DtmfRelayDynamicPayload_PropertyID { get { return 66122; }}
 
 		//get CurrentVLanIPAddress_Max
+		public static UInt32 CurrentVLanIPAddressMax { get { return CurrentVLanIPAddress_Max; } }
 		public static UInt32 CurrentVLanIPAddress_Max
 		{
 			get
@@ -4198,6 +4287,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint CurrentVLanIPAddressPropertyID { get { return CurrentVLanIPAddress_PropertyID; } }
 		public static uint CurrentVLanIPAddress_PropertyID { get { return 66140; }}
 
 		//get EnableSRTCP_Max
@@ -4265,9 +4355,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint EnableSRTCPPropertyID { get { return EnableSRTCP_PropertyID; } }
 		public static uint EnableSRTCP_PropertyID { get { return 66291; }}
 
 		//get DNSServer1_Max
+		public static UInt32 DNSServer1Max { get { return DNSServer1_Max; } }
 		public static UInt32 DNSServer1_Max
 		{
 			get
@@ -4332,9 +4424,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DNSServer1PropertyID { get { return DNSServer1_PropertyID; } }
 		public static uint DNSServer1_PropertyID { get { return 66348; }}
 
 		//get DNSServer2_Max
+		public static UInt32 DNSServer2Max { get { return DNSServer2_Max; } }
 		public static UInt32 DNSServer2_Max
 		{
 			get
@@ -4399,9 +4493,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DNSServer2PropertyID { get { return DNSServer2_PropertyID; } }
 		public static uint DNSServer2_PropertyID { get { return 66349; }}
 
 		//get DNSServer3_Max
+		public static UInt32 DNSServer3Max { get { return DNSServer3_Max; } }
 		public static UInt32 DNSServer3_Max
 		{
 			get
@@ -4466,9 +4562,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DNSServer3PropertyID { get { return DNSServer3_PropertyID; } }
 		public static uint DNSServer3_PropertyID { get { return 66350; }}
 
 		//get DNSServer4_Max
+		public static UInt32 DNSServer4Max { get { return DNSServer4_Max; } }
 		public static UInt32 DNSServer4_Max
 		{
 			get
@@ -4533,9 +4631,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DNSServer4PropertyID { get { return DNSServer4_PropertyID; } }
 		public static uint DNSServer4_PropertyID { get { return 66351; }}
 
 		//get DNSServer5_Max
+		public static UInt32 DNSServer5Max { get { return DNSServer5_Max; } }
 		public static UInt32 DNSServer5_Max
 		{
 			get
@@ -4600,9 +4700,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DNSServer5PropertyID { get { return DNSServer5_PropertyID; } }
 		public static uint DNSServer5_PropertyID { get { return 66352; }}
 
 		//get DNSDomain1_Max
+		public static UInt32 DNSDomain1Max { get { return DNSDomain1_Max; } }
 		public static UInt32 DNSDomain1_Max
 		{
 			get
@@ -4667,9 +4769,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DNSDomain1PropertyID { get { return DNSDomain1_PropertyID; } }
 		public static uint DNSDomain1_PropertyID { get { return 66353; }}
 
 		//get DNSDomain2_Max
+		public static UInt32 DNSDomain2Max { get { return DNSDomain2_Max; } }
 		public static UInt32 DNSDomain2_Max
 		{
 			get
@@ -4734,9 +4838,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DNSDomain2PropertyID { get { return DNSDomain2_PropertyID; } }
 		public static uint DNSDomain2_PropertyID { get { return 66354; }}
 
 		//get DNSDomain3_Max
+		public static UInt32 DNSDomain3Max { get { return DNSDomain3_Max; } }
 		public static UInt32 DNSDomain3_Max
 		{
 			get
@@ -4801,9 +4907,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DNSDomain3PropertyID { get { return DNSDomain3_PropertyID; } }
 		public static uint DNSDomain3_PropertyID { get { return 66355; }}
 
 		//get DNSDomain4_Max
+		public static UInt32 DNSDomain4Max { get { return DNSDomain4_Max; } }
 		public static UInt32 DNSDomain4_Max
 		{
 			get
@@ -4868,9 +4976,11 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DNSDomain4PropertyID { get { return DNSDomain4_PropertyID; } }
 		public static uint DNSDomain4_PropertyID { get { return 66356; }}
 
 		//get DNSDomain5_Max
+		public static UInt32 DNSDomain5Max { get { return DNSDomain5_Max; } }
 		public static UInt32 DNSDomain5_Max
 		{
 			get
@@ -4935,6 +5045,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
+		public static uint DNSDomain5PropertyID { get { return DNSDomain5_PropertyID; } }
 		public static uint DNSDomain5_PropertyID { get { return 66357; }}
 
 		#endregion

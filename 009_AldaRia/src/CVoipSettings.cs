@@ -61,6 +61,45 @@ namespace DmsProtocol_V1
             Certificates = voipsettings.Certificates.Select(c => new CCertificate(c)).ToArray();
         }
 
+        // Ranges of the added values: ports 0 to 65535 in steps of 1, names and addresses up to
+        // 256 characters, as CVoipBase gives its own ports and names.
+        public static uint VoipAutoConfigUrlMax { get { return 256; } }
+        public static uint UserDomainMax { get { return 256; } }
+        public static uint StackUdpPortMin { get { return 0; } }
+        public static uint StackUdpPortMax { get { return 65535; } }
+        public static uint StackUdpPortIncrement { get { return 1; } }
+        public static uint StackTlsPortMin { get { return 0; } }
+        public static uint StackTlsPortMax { get { return 65535; } }
+        public static uint StackTlsPortIncrement { get { return 1; } }
+        public static uint StackTcpPortMin { get { return 0; } }
+        public static uint StackTcpPortMax { get { return 65535; } }
+        public static uint StackTcpPortIncrement { get { return 1; } }
+        public static uint SecondaryUserDomainMax { get { return 256; } }
+        public static uint SecondaryStackUdpPortMin { get { return 0; } }
+        public static uint SecondaryStackUdpPortMax { get { return 65535; } }
+        public static uint SecondaryStackUdpPortIncrement { get { return 1; } }
+        public static uint SecondaryStackTlsPortMin { get { return 0; } }
+        public static uint SecondaryStackTlsPortMax { get { return 65535; } }
+        public static uint SecondaryStackTlsPortIncrement { get { return 1; } }
+        public static uint SecondaryStackTcpPortMin { get { return 0; } }
+        public static uint SecondaryStackTcpPortMax { get { return 65535; } }
+        public static uint SecondaryStackTcpPortIncrement { get { return 1; } }
+        public static uint SecondaryRegistarPortMin { get { return 0; } }
+        public static uint SecondaryRegistarPortMax { get { return 65535; } }
+        public static uint SecondaryRegistarPortIncrement { get { return 1; } }
+        public static uint SecondaryRegistarAddressMax { get { return 256; } }
+        public static uint SecondaryOutboundProxyPortMin { get { return 0; } }
+        public static uint SecondaryOutboundProxyPortMax { get { return 65535; } }
+        public static uint SecondaryOutboundProxyPortIncrement { get { return 1; } }
+        public static uint SecondaryOutboundProxyAddressMax { get { return 256; } }
+        public static uint RegistarPortMin { get { return 0; } }
+        public static uint RegistarPortMax { get { return 65535; } }
+        public static uint RegistarPortIncrement { get { return 1; } }
+        public static uint RegistarAddressMax { get { return 256; } }
+        public static uint OutboundProxyPortMin { get { return 0; } }
+        public static uint OutboundProxyPortMax { get { return 65535; } }
+        public static uint OutboundProxyPortIncrement { get { return 1; } }
+        public static uint OutboundProxyAddressMax { get { return 256; } }
         public static uint StackTcpPort_PropertyID { get { return 66420; } }
         public static uint StackTcpPortPropertyID { get { return StackTcpPort_PropertyID; } }
         public static uint StackUdpPort_PropertyID { get { return 66421; } }
