@@ -13,6 +13,7 @@ namespace Huddle.Models
     {
         private ConfigModel configModel;
         private FirmwareUpdateModel firmwareUpdateModel;
+        private bool isSafetyMuteOn;
 
         public MainModel()
         {
@@ -30,9 +31,10 @@ namespace Huddle.Models
         public FirmwareUpdateModel FirmwareUpdateModel => firmwareUpdateModel ?? (firmwareUpdateModel = new FirmwareUpdateModel());
 
         /// <summary>
-        /// Read from the open project's stack; false without a project.
+        /// Read from the open project's stack when the project opens, then held here: the kernel
+        /// manager reads no safety mute for a Huddle stack, so the value sent or reported last is kept.
         /// </summary>
-        public bool IsSafetyMuteOn => BusinessManager.Manager.KrnlManager?.GetSafetyMuteValue() ?? false;
+        public bool IsSafetyMuteOn => isSafetyMuteOn;
 
         /// <summary>
         /// Sets the model up over the Huddle project just opened (new or from file): the config
@@ -41,22 +43,30 @@ namespace Huddle.Models
         public void InitDefaultProject()
         {
             _ = ConfigModel;
+            isSafetyMuteOn = BusinessManager.Manager.KrnlManager?.GetSafetyMuteValue() ?? false;
             RaisePropertyChanged(nameof(IsSafetyMuteOn));
         }
 
         /// <summary>
-        /// Sends the opposite of the current safety mute; IsSafetyMuteOn changes when the device
-        /// reports the new value.
+        /// Sends the opposite of the current safety mute; IsSafetyMuteOn takes it once sent, and
+        /// again whatever the device reports.
         /// </summary>
         public void ToggleSafetyMuteCommand()
         {
-            BusinessManager.Manager.SendSafetyMute(!IsSafetyMuteOn);
+            if (BusinessManager.Manager.SendSafetyMute(!isSafetyMuteOn) == EErrorCode.NoError)
+            {
+                isSafetyMuteOn = !isSafetyMuteOn;
+                RaisePropertyChanged(nameof(IsSafetyMuteOn));
+            }
         }
 
         private void Manager_CommandReceived(object sender, CommandReceivedEventArgs e)
         {
             if (e.Cmd is CSetValueCmd cmd && cmd.PropertyID == CStackSettings.SafetyMutePropertyID)
+            {
+                isSafetyMuteOn = cmd.ObjectData is bool on ? on : System.Convert.ToInt32(cmd.ObjectData) != 0;
                 RaisePropertyChanged(nameof(IsSafetyMuteOn));
+            }
         }
 
         protected override void Dispose(bool disposing)
