@@ -101,34 +101,35 @@ namespace Core.Tests
         {
             using var device = new LoopbackDevice();
             DeviceManagers.DeviceAddresses.DevicePort = device.CommandPort;
-            var unit = new CVTableDevice { Name = device.Name, IPAddress = "127.0.0.1", UserName = "admin", Password = "secret" };
+            var unit = new CVTableDevice { Name = device.Name, IPAddress = "127.0.0.1", UserName = "admin", Password = "secret", IDNode = new CIDNode { Type = (uint)Constants.EDataType.eDante } };
 
-            using var handler = new DeviceManagers.BMA360Dante.BMA360DanteDeviceHandler();
+            // BusinessManager's CommandManager drives the handlers through one CommManager.
+            using var comm = new CommunicationManager.CommManager();
             var connected = new ManualResetEventSlim();
             var answered = new ManualResetEventSlim();
             var disconnected = new List<EDisconnectReason>();
             CSetValueCmd answer = null;
-            handler.DeviceConnected += (s, e) => connected.Set();
-            handler.DeviceDisconnected += (s, e) => disconnected.Add(e.Reason);
-            handler.CommandReceived += (s, e) =>
+            comm.DeviceConnected += (s, e) => connected.Set();
+            comm.DeviceDisconnected += (s, e) => disconnected.Add(e.Reason);
+            comm.CommandReceived += (s, e) =>
             {
-                if (e.Cmd is CSetValueCmd set && set.PropertyID == CChannelBase.MutePropertyID)
+                if (e.Cmd is CSetValueCmd set && set.PropertyID == CChannelBase.MutePropertyID && !set.Boomeranged)
                 {
                     answer = set;
                     answered.Set();
                 }
             };
 
-            Assert.Equal(EErrorCode.NoError, handler.ConnectToDevice(unit, true));
+            Assert.Equal(EErrorCode.NoError, comm.ConnectToDevice(unit, true));
             Assert.True(connected.Wait(5000));
             CBMA360DanteMicrophone mic = new CBMA360Dante().BMA360DanteDeviceProps.BMA360DanteMicrophone;
-            Assert.Equal(EErrorCode.NoError, handler.SendCommand(new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), PropertyID = CChannelBase.MutePropertyID, ObjectData = (byte)1 }));
+            Assert.Equal(EErrorCode.NoError, comm.SendCommand(new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), PropertyID = CChannelBase.MutePropertyID, ObjectData = (byte)1 }));
             Assert.True(answered.Wait(5000));
             Assert.Equal(1, Convert.ToInt32(answer.ObjectData));
             Assert.Contains("MUTE 1 V 1", device.Received);
 
-            handler.DisconnectFromDevice();
-            Assert.False(handler.IsConnected);
+            comm.DisconnectFromDevice(EDisconnectReason.Normal);
+            Assert.False(comm.IsConnected);
             Assert.Contains(EDisconnectReason.Normal, disconnected);
 
             // Nothing listens on this port: the attempt ends in a failed initial connect.
@@ -138,9 +139,8 @@ namespace Core.Tests
                 DeviceManagers.DeviceAddresses.DevicePort = ((IPEndPoint)probe.LocalEndpoint).Port;
             }
             var failed = new ManualResetEventSlim();
-            using var second = new DeviceManagers.BMA360Dante.BMA360DanteDeviceHandler();
-            second.DeviceDisconnected += (s, e) => { if (e.Reason == EDisconnectReason.InitialConnectFailed) failed.Set(); };
-            second.ConnectToDevice(unit, true);
+            comm.DeviceDisconnected += (s, e) => { if (e.Reason == EDisconnectReason.InitialConnectFailed) failed.Set(); };
+            comm.ConnectToDevice(unit, true);
             Assert.True(failed.Wait(5000));
         }
 
