@@ -702,7 +702,15 @@ namespace CommonUI
            Settings_Proxy,
            Settings_Proxy_VoIPPhone,
             Settings_VOIP_SipConfiguration,
-            Settings_VOIP_RtpConfiguration
+            Settings_VOIP_RtpConfiguration,
+            // The pages of the CP2 plug-in that its MainVM navigates to.
+            EquipmentView,
+            AppSettings,
+            AdminView,
+            DateAndTimeView,
+            TalkMacrosView,
+            ListenMacrosView,
+            UserKeysView
         }
 
         public enum EFVRootState
