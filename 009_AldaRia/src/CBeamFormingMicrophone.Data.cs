@@ -14,7 +14,7 @@ namespace DmsProtocol_V1
     [DisplayName("BeamFormingMic")]
     [RmrTypeMap(typeof(CBMA2Microphone))]
     public class CBMA2Microphone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable,
-                                                      IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveRBFConfig, IBMAZones, IHaveHDEchoCanceller 
+                                                      IHaveFilters, IHaveNoiseCancellation, IHaveGate, IBMA2Config, IBMAZones, IHaveHDEchoCanceller 
     {
         /// <summary>
         /// Raw stored values for this channel. Writes from the public API go through the matching
@@ -43,6 +43,7 @@ namespace DmsProtocol_V1
             public uint DeviceID;                      // 32 bit number to specify device. Not used when dealing with logical components
             public string MuteOffCommand;              // command (macro) to run when the mic is muted off
             public string MuteOnCommand;               // command (macro) to run when the mic is muted on
+            public short BeamConfiguration;            // the beam (DSP) configuration, 0 to 200, as on the BMA2 device props
         };
         /// <summary>
         /// This struct is held in a field, and the properties assign through
@@ -1107,6 +1108,7 @@ namespace DmsProtocol_V1
             get { return "NonLinearProcessing set the type of non linear processing. 0 = off, 1 = soft, 2 = medium, 3 = aggressive."; }
         }
 
+        public static UInt32 NonLinearProcessingPropertyID { get { return NonLinearProcessing_PropertyID; } }
         public static UInt32 NonLinearProcessing_PropertyID
         {
             get { return 17; }
@@ -1193,6 +1195,7 @@ namespace DmsProtocol_V1
             get { return "BFMode will set the mode of the beam forming microphone. 1 = auto, 2 = TableTop, 3 = wall mount, 4 = ceiling mount."; }
         }
 
+        public static UInt32 BFModePropertyID { get { return BFMode_PropertyID; } }
         public static UInt32 BFMode_PropertyID
         {
             get { return 98; }
@@ -1494,9 +1497,35 @@ namespace DmsProtocol_V1
             get { return "LedBlinkMode will set the mode of the LED light. 0 = off, 1 = on, 2 = blink."; }
         }
 
+        public static UInt32 LedBlinkModePropertyID { get { return LedBlinkMode_PropertyID; } }
         public static UInt32 LedBlinkMode_PropertyID
         {
             get { return 217; }
+        }
+
+        public static uint BeamConfigurationPropertyID { get { return 66114; } }
+
+        /// <summary>The beam (DSP) configuration; values above 200 become 200, below 0 become 0.</summary>
+        public short BeamConfiguration
+        {
+            get
+            {
+                return this._BeamFormingMicrophone.BeamConfiguration;
+            }
+
+            set
+            {
+                short beamconfiguration = Math.Min((short)200, Math.Max((short)0, value));
+                if (beamconfiguration != this._BeamFormingMicrophone.BeamConfiguration)
+                {
+                    this._BeamFormingMicrophone.BeamConfiguration = beamconfiguration;
+                }
+
+                if (_SendNotification)
+                {
+                    this.OnPropertyChanged("BeamConfiguration");
+                }
+            }
         }
         public static UInt32 ModelID_Max
         {
@@ -1580,6 +1609,7 @@ namespace DmsProtocol_V1
             get { return "RefGain will adjust the gain level of a reference signal."; }
         }
 
+        public static UInt32 RefGainPropertyID { get { return RefGain_PropertyID; } }
         public static UInt32 RefGain_PropertyID
         {
             get { return 324; }
@@ -1623,6 +1653,7 @@ namespace DmsProtocol_V1
             get { return "AutomaticLevelControlEnable will enable automatic level control."; }
         }
 
+        public static UInt32 AutomaticLevelControlEnablePropertyID { get { return AutomaticLevelControlEnable_PropertyID; } }
         public static UInt32 AutomaticLevelControlEnable_PropertyID
         {
             get { return 65629; }
@@ -1666,6 +1697,7 @@ namespace DmsProtocol_V1
             get { return "HDEchoCancelEnable will turn on or off echo cancellation. 0 = off, 1 = on, 2 = toggle (used in commands only)."; }
         }
 
+        public static UInt32 HDEchoCancelEnablePropertyID { get { return HDEchoCancelEnable_PropertyID; } }
         public static UInt32 HDEchoCancelEnable_PropertyID
         {
             get { return 65630; }
@@ -1752,6 +1784,7 @@ namespace DmsProtocol_V1
             get { return "MuteOffCommand holds a string that is a command to run when the mute is turned off."; }
         }
 
+        public static UInt32 MuteOffCommandPropertyID { get { return MuteOffCommand_PropertyID; } }
         public static UInt32 MuteOffCommand_PropertyID
         {
             get { return 65640; }
@@ -1795,6 +1828,7 @@ namespace DmsProtocol_V1
             get { return "MuteOnCommand holds a string that is a command to run when the mute is turned on."; }
         }
 
+        public static UInt32 MuteOnCommandPropertyID { get { return MuteOnCommand_PropertyID; } }
         public static UInt32 MuteOnCommand_PropertyID
         {
             get { return 65641; }
@@ -1927,6 +1961,7 @@ namespace DmsProtocol_V1
             this.GainMin = beamformingmicrophone.GainMin;
             this.GainMax = beamformingmicrophone.GainMax;
             this.LedBlinkMode = beamformingmicrophone.LedBlinkMode;
+            this.BeamConfiguration = beamformingmicrophone.BeamConfiguration;
             this.ModelID = beamformingmicrophone.ModelID;
             this.RefGain = beamformingmicrophone.RefGain;
             this.AutomaticLevelControlEnable = beamformingmicrophone.AutomaticLevelControlEnable;
@@ -2523,6 +2558,8 @@ namespace DmsProtocol_V1
                         val = GainMax;
                     else if (propertyid == LedBlinkMode_PropertyID)
                         val = LedBlinkMode;
+                    else if (propertyid == BeamConfigurationPropertyID)
+                        val = BeamConfiguration;
                     else if (propertyid == ModelID_PropertyID)
                         val = ModelID;
                     else if (propertyid == RefGain_PropertyID)
@@ -2588,6 +2625,8 @@ namespace DmsProtocol_V1
                         GainMax = Convert.ToDecimal(value);
                     else if (propertyid == LedBlinkMode_PropertyID)
                         LedBlinkMode = Convert.ToByte(value);
+                    else if (propertyid == BeamConfigurationPropertyID)
+                        BeamConfiguration = Convert.ToInt16(value);
                     else if (propertyid == ModelID_PropertyID)
                         ModelID = Convert.ToUInt32(value);
                     else if (propertyid == RefGain_PropertyID)
@@ -2641,6 +2680,7 @@ namespace DmsProtocol_V1
                 thisNode.SetAttributeValue("GainMin", this._BeamFormingMicrophone.GainMin);
                 thisNode.SetAttributeValue("GainMax", this._BeamFormingMicrophone.GainMax);
                 thisNode.SetAttributeValue("LedBlinkMode", this._BeamFormingMicrophone.LedBlinkMode);
+                thisNode.SetAttributeValue("BeamConfiguration", this._BeamFormingMicrophone.BeamConfiguration);
                 thisNode.SetAttributeValue("ModelID", this._BeamFormingMicrophone.ModelID);
                 thisNode.SetAttributeValue("RefGain", this._BeamFormingMicrophone.RefGain);
                 thisNode.SetAttributeValue("AutomaticLevelControlEnable", this._BeamFormingMicrophone.AutomaticLevelControlEnable);
@@ -2831,6 +2871,9 @@ namespace DmsProtocol_V1
                         break;
                     case "LedBlinkMode":
                         this.LedBlinkMode = Convert.ToByte(att.Value);
+                        break;
+                    case "BeamConfiguration":
+                        this.BeamConfiguration = Convert.ToInt16(att.Value);
                         break;
                     case "ModelID":
                         if (!isCopy)

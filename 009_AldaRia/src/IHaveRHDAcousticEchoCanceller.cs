@@ -8,8 +8,12 @@ namespace DmsProtocol_V1
     /// </summary>
     public interface IHaveHDEchoCanceller
     {
+        CLocationID LocationID { get; }
+        CLocationID RoomLocationID { get; }
         byte HDEchoCancelEnable { get; }
         byte HDEchoCancelMode { get; }
+        byte NonLinearProcessing { get; }
+        short RefGain { get; }
         CMeter ERLMeter { get; }
         CMeter ERLEMeter { get; }
         /// <summary>The non-linear processing of the echo canceller; 0 (off) for a microphone without.</summary>
