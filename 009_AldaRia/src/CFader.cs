@@ -1815,6 +1815,8 @@ namespace DmsProtocol_V1
         }
 
         public CMeter OutputMeter => _outputMeter;
+        /// <summary>The fader's level meter: its output meter.</summary>
+        public CMeter FaderLevelMeter => _outputMeter;
         
         public CAudioPresence AudioPresence { get; private set; }
         

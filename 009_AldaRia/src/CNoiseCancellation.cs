@@ -58,9 +58,22 @@ namespace DmsProtocol_V1
 					}
 				}
 				if(_SendNotification)
+				{
 					OnPropertyChanged("NoiseCancellationDepth");	
+					OnPropertyChanged("NoiseCancellationLevel");
+				}
 			}
 		}
+
+		/// <summary>The noise cancellation level (the name the views use) is its depth.</summary>
+		public byte NoiseCancellationLevel
+		{
+			get { return NoiseCancellationDepth; }
+			set { NoiseCancellationDepth = value; }
+		}
+		public static byte NoiseCancellationLevelMax { get { return NoiseCancellationDepth_Max; } }
+		public static byte NoiseCancellationLevelMin { get { return NoiseCancellationDepth_Min; } }
+		public static byte NoiseCancellationLevelIncrement { get { return NoiseCancellationDepth_Increment; } }
 
 		/// <summary>The object's index among its siblings, which is its ID.</summary>
 		public uint ObjectIndex { get { return ID; } set { ID = value; } }
