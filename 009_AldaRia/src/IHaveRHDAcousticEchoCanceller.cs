@@ -12,9 +12,10 @@ namespace DmsProtocol_V1
         CLocationID RoomLocationID { get; }
         byte HDEchoCancelEnable { get; }
         byte HDEchoCancelMode { get; }
-        byte NonLinearProcessing { get; }
         short RefGain { get; }
         CMeter ERLMeter { get; }
         CMeter ERLEMeter { get; }
+        /// <summary>The non-linear processing of the echo canceller; 0 (off) for a microphone without.</summary>
+        byte NonLinearProcessing => 0;
     }
 }
