@@ -435,9 +435,7 @@ namespace DmsProtocol_V1
             DEVICE_AUDIO_OUTPUT_TYPE,
             DEVICE_BLUETOOTH,
             DEVICE_BMACT,
-            DEVICE_BMACTH,
             DEVICE_BMACT_TEXTILE,
-            DEVICE_BMAC_TYPEH,
             DEVICE_BMA_2_0,
             DEVICE_BMA_3_6_0,
             DEVICE_BTL_BOOMTUBEL,
@@ -839,7 +837,6 @@ namespace DmsProtocol_V1
             HEBERSTACKSETTINGS,
             HUD001,
             HUD001DevProps,
-            HUDDLE_DEVICE_PROPS,
             HUDDLE_LINE_INPUT,
             HUDDLE_MIC,
             HUDDLE_MIC_AGC,
@@ -1024,7 +1021,6 @@ namespace DmsProtocol_V1
             PPLINKD20,
             PPLINKDEVICE,
             PPLINKGPIOEXP,
-            PPLINKHUDDLE,
             PPLINKUSBEXP,
             PRC_STATUS,
             PROCESSING_BLOCK,
@@ -1284,7 +1280,6 @@ namespace DmsProtocol_V1
             XAP800_AUDIO_DAI,
             XAP800_BEAMFORMER2,
             XAP800_BEAMFORMERCT,
-            XAP800_BEAMFORMERCTH,
             XAP800_BEAMFORMINGMIC360,
             XAP800_BLUETOOTH_EXPAN_RX,
             XAP800_BLUETOOTH_EXPAN_TX,
@@ -1731,6 +1726,11 @@ namespace DmsProtocol_V1
             LT_DMSTimp128SRBProfile = Tim128SR, LT_DMSTimp128SRDBProfile = Tim128SRD, LT_DMSTimp128TBProfile = Tim128T, LT_DMSTimp128TDBProfile = Tim128TD,
             LT_DMSTimp128VBProfile = Tim128V, LT_DMSTimp128VDBProfile = Tim128VD, LT_DMSTimp128VTBProfile = Tim128VT, LT_DMSTimp128VTDBProfile = Tim128VTD,
             LT_DMSTimp48TProfile = Tim48T, LT_DMSTimp48VProfile = Tim48V, LT_DMSTimp48VTDProfile = Tim48VTD, LT_DMSTimp48VTProfile = Tim48VT,
+            // The Huddle: its device props take the node type its device class gives it, which the
+            // parent checks of its P-Link sub-devices call PPLINKHUDDLE; the spellings callers give
+            // its ceiling beamforming mic (BMACTH) sub-device share the handler's code.
+            HUDDLE_DEVICE_PROPS = 60021, PPLINKHUDDLE = HUDDLE_DEVICE_PROPS,
+            DEVICE_BMAC_TYPEH = PKBMACTD, DEVICE_BMACTH = PKBMACTD, XAP800_BEAMFORMERCTH = PKBMACTD,
             // m009 (model members CommonUI calls): the delay of a Zalviro processing block.
             EZalviroDelay = 70001,
         }
