@@ -296,6 +296,17 @@ namespace DmsProtocol_V1
       {
         CameraPreset[i] = new CCameraPreset(config.CameraPreset[i]);
       }
+      // The DMS channel arrays are copied through their XML form, as a saved project reads them back.
+      foreach (System.Collections.Generic.KeyValuePair<string, string> arrayName in DmsChannelArrays)
+      {
+        System.Xml.Linq.XElement childNodeDms = new System.Xml.Linq.XElement(arrayName.Key);
+        Array channels = (Array)GetType().GetProperty(arrayName.Value).GetValue(config);
+        for (uint i0 = 0U; i0 < channels.Length; ++i0)
+        {
+          ((CBaseObject)channels.GetValue(i0)).ToXml(ref childNodeDms, arrayName.Key, i0);
+        }
+        DmsChannelsFromXml(childNodeDms, arrayName.Value, false, true);
+      }
     }
 
     /// <summary>

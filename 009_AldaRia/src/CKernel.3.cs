@@ -599,6 +599,9 @@ namespace DmsProtocol_V1
 			{
 				Dialog360MicDeviceProps[i] = new CDialog360MicDeviceProps(kernel.Dialog360MicDeviceProps[i]);
 			}
+
+			DeviceProperties = new CDeviceProperties();
+			DeviceProperties.SetValues(kernel.DeviceProperties);
 		}
 
 		/// <summary>

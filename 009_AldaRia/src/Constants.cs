@@ -1930,7 +1930,7 @@ namespace DmsProtocol_V1
             FILTERCmd = 190,
             FIRMWARE_UPDATE_PROGRESS = FirmwareUpdateStatus,
             FIRMWARE_UPDATE_STATUS = FirmwareUpdateStatus,
-            FW_SET_K_PROP = 193,
+            FW_SET_K_PROP = SetValue,
             FccChirp = 194,
             FccChirpAdjust = 195,
             FccCw = 196,

@@ -508,6 +508,10 @@ namespace BusinessModels
                 if (EEditMode.MacroRecord == OriginalKrnlManager.EditMode
                         || EEditMode.eTemplateEditor == OriginalKrnlManager.EditMode)
                 {
+                    // The local kernel is where the command comes back, so it is marked boomeranged
+                    // as the kernel managers mark the commands they handle themselves; only such
+                    // commands are recorded in the history the macro recorder reads.
+                    command.Boomeranged = true;
                     return KrnlManager.HandleCommand(this, new CommandReceivedEventArgs(command));
                 }
                 else

@@ -180,9 +180,9 @@ namespace Core.Tests
 
             Assert.Same(kernel, manager.KrnlManager);
             Assert.Equal(0m, mic.Gain);
-            // the recorder keeps only the Kanab property payloads (FW_SET_K_PROP ...), so a set-value
-            // edit leaves the macro's command list empty
-            Assert.Empty(macro.Commands);
+            // the edit is recorded into the macro as a set-value command on the microphone
+            CCommand command = Assert.Single(macro.Commands);
+            Assert.Contains("-6", command.XmlString);
         }
 
         [Fact]
