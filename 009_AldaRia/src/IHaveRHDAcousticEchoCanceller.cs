@@ -16,7 +16,5 @@ namespace DmsProtocol_V1
         short RefGain { get; }
         CMeter ERLMeter { get; }
         CMeter ERLEMeter { get; }
-        /// <summary>The non-linear processing of the echo canceller; 0 (off) for a microphone without.</summary>
-        byte NonLinearProcessing => 0;
     }
 }
