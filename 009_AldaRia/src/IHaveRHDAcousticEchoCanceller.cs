@@ -12,6 +12,7 @@ namespace DmsProtocol_V1
         CLocationID RoomLocationID { get; }
         byte HDEchoCancelEnable { get; }
         byte HDEchoCancelMode { get; }
+        byte NonLinearProcessing { get; }
         short RefGain { get; }
         CMeter ERLMeter { get; }
         CMeter ERLEMeter { get; }
