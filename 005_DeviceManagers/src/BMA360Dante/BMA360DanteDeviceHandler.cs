@@ -844,7 +844,7 @@ namespace DeviceManagers.BMA360Dante
 
                 // When a value is null the key is skipped. The warning is left out only for keys
                 // whose property ID is uint.MaxValue.
-                object val = kernel.GetValue(key.Item1, key.Item2);
+                object val = kernel.DeviceProperties.GetValue(key.Item1, key.Item2);
                 if (val != null)
                 {//There is a value that corresponds to ID
                     if (key.Item3 == EPayloadType.SetValue)
@@ -879,15 +879,15 @@ namespace DeviceManagers.BMA360Dante
                             ICmd cmd = new CCustomBeamCoordCmd
                             {
                                 LocationID = key.Item1,
-                                X = (decimal)kernel.GetValue(key.Item1, CBFZone.XPropertyID),
-                                Y = (decimal)kernel.GetValue(key.Item1, CBFZone.YPropertyID),
+                                X = (decimal)kernel.DeviceProperties.GetValue(key.Item1, CBFZone.XPropertyID),
+                                Y = (decimal)kernel.DeviceProperties.GetValue(key.Item1, CBFZone.YPropertyID),
                             };
                             ret.Add(cmd);
                         }
                         break;
                     case EPayloadType.Standard_Beam_Pattern_Size:
                         {
-                            object val = kernel.GetValue(key.Item1, key.Item2);
+                            object val = kernel.DeviceProperties.GetValue(key.Item1, key.Item2);
                             ICmd cmd = new CStandardBeamPatternSizeCmd
                             {
                                 LocationID = key.Item1,
@@ -907,7 +907,7 @@ namespace DeviceManagers.BMA360Dante
                     break;
                 }
 
-                if (kernel.GetObject(key.Item1) is CFilter obj)
+                if (kernel.DeviceProperties.GetObject(key.Item1) is CFilter obj)
                 {
                     // Each filter location has keys for several filter commands. Only the key
                     // whose command type matches the filter's current type is used, so each filter
