@@ -34,6 +34,37 @@ namespace DmsProtocol_V1
 		//******constructors******//
 		public CHuddle()
 		{
+			// A new Huddle holds the parts DeviceInfo counts for the product; its aux, like its
+			// USB and Bluetooth, receives a left/right pair and transmits on one channel.
+			DeviceInfo info = new DeviceInfo();
+			Func<DeviceInfo.DeviceObject, uint> count = o => (uint)info.GetDeviceObjectCount(DeviceInfo.ProductID.Huddle, o);
+			_HuddleMicrophoneCount = count(DeviceInfo.DeviceObject.HuddleMic);
+			_HuddleLineInputCount = count(DeviceInfo.DeviceObject.HuddleLineInput);
+			_HuddleOutputCount = count(DeviceInfo.DeviceObject.HuddleOutput);
+			_HuddleSpeakerOutputCount = count(DeviceInfo.DeviceObject.HuddleSpeakerOutput);
+			_HuddleProcBlockCount = count(DeviceInfo.DeviceObject.HuddleProcBlock);
+			_HuddleAuxTransmitCount = count(DeviceInfo.DeviceObject.HuddleAux);
+			_HuddleAuxReceiveCount = 2 * _HuddleAuxTransmitCount;
+			_UsbReceiveCount = _UsbTransmitCount = count(DeviceInfo.DeviceObject.USB);
+			_OutputRefPropsCount = count(DeviceInfo.DeviceObject.OutputRef);
+			_HuddleDeviceProps.HuddleMicrophone = All(_HuddleMicrophoneCount, GetHuddleMicrophone);
+			_HuddleDeviceProps.HuddleLineInput = All(_HuddleLineInputCount, GetHuddleLineInput);
+			_HuddleDeviceProps.HuddleOutput = All(_HuddleOutputCount, GetHuddleOutput);
+			_HuddleDeviceProps.HuddleSpeakerOutput = All(_HuddleSpeakerOutputCount, GetHuddleSpeakerOutput);
+			_HuddleDeviceProps.HuddleProcBlock = All(_HuddleProcBlockCount, GetHuddleProcBlock);
+			_HuddleDeviceProps.AuxReceive = All(_HuddleAuxReceiveCount, GetHuddleAuxReceive);
+			_HuddleDeviceProps.AuxTransmit = All(_HuddleAuxTransmitCount, GetHuddleAuxTransmit);
+			_HuddleDeviceProps.UsbReceives = All(_UsbReceiveCount, GetUsbReceive);
+			_HuddleDeviceProps.UsbTransmits = All(_UsbTransmitCount, GetUsbTransmit);
+		}
+
+		/// <summary>Every object of one kind, fetched by index up to its count.</summary>
+		private static T[] All<T>(uint count, Func<ushort, T> get)
+		{
+			T[] all = new T[count];
+			for (ushort index = 0; index < count; index++)
+				all[index] = get(index);
+			return all;
 		}
 
 		//******destructors******//

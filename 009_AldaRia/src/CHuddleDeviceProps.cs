@@ -1828,7 +1828,8 @@ namespace DmsProtocol_V1
                 }
             }
 
-            return result;
+            // the channels and sub-devices the props hold sit beside them under the unit's node
+            return result ?? base.GetLocalObject(locationid);
         }
 
         /// <summary>

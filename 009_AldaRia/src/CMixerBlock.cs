@@ -248,6 +248,12 @@ namespace DmsProtocol_V1
             ID = mixerblock.ID;
             // A new CLocationID is built so the two blocks do not share one location instance.
             LocationID = new CLocationID(mixerblock.LocationID);
+            // a copy also stands where the block stands, with its members and connectors
+            FVDimensions = mixerblock.FVDimensions.ToArray();
+            LeftRoomLocationIDs = mixerblock.LeftRoomLocationIDs.ToArray();
+            RightRoomLocationIDs = mixerblock.RightRoomLocationIDs.ToArray();
+            LeftMixerBlockConnector = mixerblock.LeftMixerBlockConnector.ToArray();
+            RightMixerBlockConnector = mixerblock.RightMixerBlockConnector.ToArray();
         }
 
         public override bool Equals(object other)

@@ -250,6 +250,9 @@ namespace DmsProtocol_V1
                 LocationID.GetPayloadData(out payload);
                 LocationID.TotalSize = payload.Header.PayloadLength;
             }
+            // the stack's gating groups are addressed below it
+            foreach (CGatingGroup gatingGroup in GatingGroups)
+                gatingGroup.SetLocationNodes(LocationID.IDNode);
         }
 
         /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
@@ -270,7 +273,7 @@ namespace DmsProtocol_V1
                     return null;
                 }
             }
-            return (locationid.IDNode.Length > myLocationID.IDNode.Length) ? null : this;
+            return (locationid.IDNode.Length > myLocationID.IDNode.Length) ? GatingGroups.Select(g => g.GetLocalObject(locationid)).FirstOrDefault(o => o != null) : this;
         }
 
         public virtual bool SetLocalObject(CLocationID locationid, object obj)

@@ -146,6 +146,7 @@ namespace BusinessModels
             // the commands that follow.
             _CurrentProject.Kernel.PhysicalRooms[0].SetRoomLocationNodes(new CIDNode[0]);
             _CurrentProject.Kernel.PhysicalRooms[0].SetRoomLocationNodes(new CIDNode[0]);
+            _CurrentProject.Kernel.StackSettings.GatingGroups = new CGatingGroup[] { new CGatingGroup() };
             _CurrentProject.Kernel.SetStackLocationNodes(new CIDNode[0]);
             _CurrentProject.Kernel.Name = DmsProtocol_V1.ExConstants.DefaultProjectName;
             _CurrentProject.Kernel.SystemRoom.Name = "IRZ";
@@ -208,7 +209,7 @@ namespace BusinessModels
             HandleCommand(this, new CommandReceivedEventArgs(addSubCmd));
 
             var bmacthProp = huddleProp.BMACTHDeviceProps[0];
-            var bmacthMic = bmacthProp.BMACTHMicrophone;
+            var bmacthMic = bmacthProp.CTHBeamFormingMicrophone;
             var bmacthMicIo = bmacthMic;
 
             // The result of ToList is discarded; usedNames is a lazy query and is evaluated again
@@ -441,7 +442,7 @@ namespace BusinessModels
             gainY = gainY - 50;
 
             // CREATE BMACTH SPEAKER OUTPUT Channel
-            foreach (var item in bmacthProp.BMACTHSpeakerOutput)
+            foreach (var item in bmacthProp.CTHSpeakerOutput)
             {
                 gainY = gainY + 50;
 
@@ -614,7 +615,8 @@ namespace BusinessModels
                         X = (decimal)groupX,
                         Y = (decimal)otherDeviceY
                 } },
-                RoomLocationID = config.RoomLocationID
+                // a copy: the block takes its own node onto this address, which is not the configuration's
+                RoomLocationID = new CLocationID(config.RoomLocationID)
             };
 
             var addMixer = new CAllocateMixerBlockCmd()
@@ -1053,7 +1055,7 @@ namespace BusinessModels
 
                 RouteChannels(config, mxb, output);
 
-                output = GetAllAllocatedChannels().Where(channel => channel.DataType == EDataType.DEVICE_BTL_BOOMTUBEL_INPUTTYPEH && channel.LocationID.IDNode[channel.LocationID.IDNode.Length - 1].ObjectID == 0).FirstOrDefault();
+                output = GetAllAllocatedChannels().Where(channel => channel.DataType == EDataType.DEVICE_BTL_BOOMTUBEL_INPUTTYPEH && channel.LocationID.IDNode[channel.LocationID.IDNode.Length - 1].ObjectID == 1).FirstOrDefault();
 
                 RouteChannels(config, mxb, output);
             }
@@ -1088,7 +1090,7 @@ namespace BusinessModels
 
                 RouteChannels(config, input, output);
 
-                output = GetAllAllocatedChannels().Where(channel => channel.DataType == EDataType.DEVICE_BTL_BOOMTUBEL_INPUTTYPEH && channel.LocationID.IDNode[channel.LocationID.IDNode.Length - 1].ObjectID == 0).FirstOrDefault();
+                output = GetAllAllocatedChannels().Where(channel => channel.DataType == EDataType.DEVICE_BTL_BOOMTUBEL_INPUTTYPEH && channel.LocationID.IDNode[channel.LocationID.IDNode.Length - 1].ObjectID == 1).FirstOrDefault();
 
                 RouteChannels(config, input, output);
             }
@@ -1119,7 +1121,7 @@ namespace BusinessModels
 
             RouteChannels(config, auxReceiveL, usbInput);
 
-            var btInput = GetAllAllocatedChannels().Where(channel => channel.DataType == EDataType.DEVICE_BTL_BOOMTUBEL_INPUTTYPEH && channel.LocationID.IDNode[channel.LocationID.IDNode.Length - 1].ObjectID == 0).FirstOrDefault();
+            var btInput = GetAllAllocatedChannels().Where(channel => channel.DataType == EDataType.DEVICE_BTL_BOOMTUBEL_INPUTTYPEH && channel.LocationID.IDNode[channel.LocationID.IDNode.Length - 1].ObjectID == 1).FirstOrDefault();
 
             RouteChannels(config, auxReceiveL, btInput);
 

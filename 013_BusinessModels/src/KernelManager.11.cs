@@ -266,10 +266,11 @@ namespace BusinessModels
 
 			if (asset != null)
 			{
-				if (asset is CChannelBase)
+				// every model channel is an IChannel; not every one is a CChannelBase
+				if (asset is IChannel)
 				{
-					var channel = asset as CChannelBase;
-					channel.Name = c.Name;
+					var channel = asset as IChannel;
+					OrphanHelper.SetOrphanName(channel, c.Name);
 					channel.FVDimensions = c.FVDimensions;
 					if (channel is CAnalogIO)
 					{

@@ -77,15 +77,15 @@ namespace BusinessModels
                             {
                                 yield return new AllocatableResourceBuilder()
                                         .SetAllocateType(EAllocateResource.BMACTHMicUplevel)
-                                        .SetPureObjectLocationID(BMACTHDeviceProps.BMACTHMicrophone.LocationID)
-                                        .SetResourcesDetails(new Dictionary<CLocationID, int>() { { BMACTHDeviceProps.BMACTHMicrophone.LocationID, 0 } })
+                                        .SetPureObjectLocationID(BMACTHDeviceProps.CTHBeamFormingMicrophone.LocationID)
+                                        .SetResourcesDetails(new Dictionary<CLocationID, int>() { { BMACTHDeviceProps.CTHBeamFormingMicrophone.LocationID, 0 } })
                                         .SetStackLocationID(null)
                                     .SetDeviceID(GetParentLocationID(BMACTHDeviceProps.LocationID, 1))
-                                        .SetIsAllocated(allocatedChannels.Any(channel => channel.LocationID.Equals(BMACTHDeviceProps.BMACTHMicrophone.LocationID)))
+                                        .SetIsAllocated(allocatedChannels.Any(channel => channel.LocationID.Equals(BMACTHDeviceProps.CTHBeamFormingMicrophone.LocationID)))
                                     .SetAddressString(GetChannelAddressString(EDataType.BMACTHMicUplevel, owner.Name, BMACTHDeviceProps.Name, Common.Constants.BfMicrophoneSeedName))
                                         .CreateResource();
                                 //BMACTH has BMACTHSpeakerOutput type of cplinks that must be handled here
-                                for (int i = 0; i < BMACTHDeviceProps.BMACTHSpeakerOutput.Length; i++)
+                                for (int i = 0; i < BMACTHDeviceProps.CTHSpeakerOutput.Length; i++)
                                 {
                                     // Each speaker output gets its own resource, with its array
                                     // position as the detail index and as the suffix of its
@@ -93,11 +93,11 @@ namespace BusinessModels
                                     // {LocationID: 2}.
                                     yield return new AllocatableResourceBuilder()
                                         .SetAllocateType(EAllocateResource.BMACTHSpeakerDownLevel)
-                                        .SetPureObjectLocationID(BMACTHDeviceProps.BMACTHSpeakerOutput[i].LocationID)
-                                        .SetResourcesDetails(new Dictionary<CLocationID, int>() { { BMACTHDeviceProps.BMACTHSpeakerOutput[i].LocationID, i } })
+                                        .SetPureObjectLocationID(BMACTHDeviceProps.CTHSpeakerOutput[i].LocationID)
+                                        .SetResourcesDetails(new Dictionary<CLocationID, int>() { { BMACTHDeviceProps.CTHSpeakerOutput[i].LocationID, i } })
                                         .SetStackLocationID(null)
                                         .SetDeviceID(GetParentLocationID(BMACTHDeviceProps.LocationID, 1))
-                                        .SetIsAllocated(allocatedChannels.Any(channel => channel.LocationID.Equals(BMACTHDeviceProps.BMACTHSpeakerOutput[i].LocationID)))
+                                        .SetIsAllocated(allocatedChannels.Any(channel => channel.LocationID.Equals(BMACTHDeviceProps.CTHSpeakerOutput[i].LocationID)))
                                     .SetAddressString(GetChannelAddressString(EDataType.BMACTHSpeakerDownLevel, owner.Name, BMACTHDeviceProps.Name, Common.Constants.SpeakerSeedName, i))
                                         .CreateResource();
                                 }

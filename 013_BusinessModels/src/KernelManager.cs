@@ -502,8 +502,8 @@ namespace BusinessModels
 
     public IChannel GetAllocatedChannelByRoomLocationID(CLocationID roomLocationID)
     {
-      EDataType type = roomLocationID.GetParentDataType();
-      // Only channels whose DataType matches the parent data type of the id are searched.
+      EDataType type = (EDataType)roomLocationID.IDNode.Last().Type;
+      // Only channels whose DataType matches the data type of the id's last node are searched.
       // GetConfigChannelsByType throws ArgumentNullException when no config contains the id.
       return GetConfigChannelsByType(this.GetConfigFromRoomLocationID(roomLocationID), type).FirstOrDefault(x => x.RoomLocationID.Equals(roomLocationID));
     }

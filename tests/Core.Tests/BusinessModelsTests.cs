@@ -260,5 +260,22 @@ namespace Core.Tests
             Assert.Single(device.BluetoothDeviceProps);
             Assert.False(kernel.CanAllocatePLink(device.LocationID, EDataType.PPLINKBLUETOOTH));
         }
+
+        [Fact]
+        public void InitialisesDefaultProject()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room"));
+                Assert.StartsWith("Part_A_", manager.KrnlManager.GetActiveConfig().Name);
+                var huddle = Assert.Single(manager.KrnlManager.GetHuddleDeviceProps());
+                Assert.Single(huddle.BMACTHDeviceProps);
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
     }
 }

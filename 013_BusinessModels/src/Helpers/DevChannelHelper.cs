@@ -215,8 +215,8 @@ namespace BusinessModels.Helpers
                         yield return deviceProps.BMA2Microphone;
                         break;
                     case CBMACTHDeviceProps deviceProps:
-                        yield return deviceProps.BMACTHMicrophone;
-                        foreach (var BMACTHSpeakerOutput in deviceProps.BMACTHSpeakerOutput)
+                        yield return deviceProps.CTHBeamFormingMicrophone;
+                        foreach (var BMACTHSpeakerOutput in deviceProps.CTHSpeakerOutput)
                             yield return BMACTHSpeakerOutput;
                         break;
                     case CD20DeviceProps deviceProps:
