@@ -1,10 +1,13 @@
 using System.Diagnostics;
+using BusinessModels;
+using Common;
 using DaldaVan;
 using DmsProtocol_V1;
 using EPATimp2RoomR_V9;
 using EPATimpProtocol_V8;
 using RenroNor;
 using Xunit;
+using static DmsProtocol_V1.Constants;
 using EpaPayloadType = EPATimpProtocol_V8.Constants.EPayloadType;
 
 namespace Core.Tests
@@ -233,6 +236,42 @@ namespace Core.Tests
                 Assert.Contains(vbox, l => l.Contains("SN1002,255,2,Room B"));
                 Assert.Contains("1,,Config,", File.ReadAllLines(Path.Combine(folder, "RoomDividerStateTable.txt")));
                 Assert.True(File.Exists(Path.Combine(folder, "BMA360BeamDefinition.txt")));
+            }
+            finally
+            {
+                if (Directory.Exists(folder))
+                {
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+
+        [Fact]
+        public void ExportsRoomChannelOfProjectAsEpaConfig()
+        {
+            // A Timp project whose unit's microphone the program allocates into the configuration.
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 }, "Board room");
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            var unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
+            unit.Microphones = new[] { new CMicrophone() };
+            object props = unit;
+            new CTimp128().SetLocationID(ref props);
+            CMicrophone mic = unit.Microphones[0];
+            CConfig config = manager.KrnlManager.GetActiveConfig();
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(mic.LocationID), RoomLocationID = config.RoomLocationID, Name = "Podium" }));
+            manager.SendCommand(new CSetValueCmd { LocationID = mic.LocationID, PropertyID = CMicrophone.Gain_PropertyID, ObjectData = -6m });
+
+            var translator = new EPAT2RoomR { Kernel = manager.GetActiveProjectClone().Kernel };
+            Assert.True(translator.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "008", "vbox.csv"))));
+            File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
+            string folder = Path.Combine(Path.GetTempPath(), "m008-room-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Assert.True(translator.CreateCSVFiles(folder));
+                // the unit's first microphone is end point 1 of the configuration's file
+                string[] epcf = File.ReadAllLines(Path.Combine(folder, config.Name + "_EPCF"));
+                Assert.Contains("1,1,1,1,-6", epcf);
             }
             finally
             {

@@ -855,9 +855,9 @@ namespace RenroNor
             //Get the parent room channel object's device object.
             if (rmObj != null)
             {
-                if (rmObj is CChannelBase)
+                if (rmObj is IChannel)
                 {
-                    deviceLocationID = ((CChannelBase)rmObj).LocationID;
+                    deviceLocationID = ((IChannel)rmObj).LocationID;
                 }
                 else if (rmObj is CVirtualReference)
                 {
@@ -1051,8 +1051,22 @@ namespace RenroNor
                 loc.IDNode = nodes;
                 childObj = kernel.DeviceProperties.GetObject(loc) as CBaseDeviceProps;
             }
+            // An allocated channel keeps one address, its room address: its device is the one
+            // holding the channel at that address.
+            return childObj ?? GetDeviceHoldingChannel(kernel.DeviceProperties, locId, null);
+        }
 
-            return childObj;
+        private static CBaseDeviceProps GetDeviceHoldingChannel(CBaseObject parent, CLocationID locId, CBaseDeviceProps device)
+        {
+            device = parent as CBaseDeviceProps ?? device;
+            foreach (object child in parent.GetChildren())
+            {
+                if (child is IChannel channel && channel.LocationID.Equals(locId))
+                    return device;
+                if (child is CBaseObject obj && GetDeviceHoldingChannel(obj, locId, device) is CBaseDeviceProps found)
+                    return found;
+            }
+            return null;
         }
         /// <summary>
         /// Converts the name of the group to system numbering.
