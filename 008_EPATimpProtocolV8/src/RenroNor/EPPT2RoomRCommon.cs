@@ -1036,8 +1036,8 @@ namespace RenroNor
         }
         /// <summary>
         /// The last node is removed before the first lookup, so the given location itself is never
-        /// checked. The search stops once one node is left, and null is returned if no ancestor is
-        /// a device.
+        /// checked. The search stops once one node is left; if no ancestor is a device, the device
+        /// holding a channel at the location is returned, else null.
         /// </summary>
         public CBaseDeviceProps GetDeviceFromLocationID(CLocationID locId, CKernel kernel)
         {
