@@ -167,6 +167,9 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Level output in Speaker output object
         /// </summary>
+        /// <summary>The output level meter (PostProcessMeter).</summary>
+        public CMeter LevelOutMeter { get { return PostProcessMeter; } }
+
         public CMeter PostProcessMeter { get; private set; }
 
         //Enable or Disable the Meters

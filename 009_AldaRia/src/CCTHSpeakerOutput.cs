@@ -1914,6 +1914,9 @@ namespace DmsProtocol_V1
 
         public CMeter PreGainMeter { get; private set; }
 
+        /// <summary>The output level meter (PostProcessMeter).</summary>
+        public CMeter LevelOutMeter { get { return PostProcessMeter; } }
+
         public CMeter PostProcessMeter { get; private set; }
         
         /// <summary>

@@ -1966,6 +1966,9 @@ namespace DmsProtocol_V1
 		public IMeterManagerExt MeterManager => CommandConsumer?.MeterMgr;
 
 		public CMeter PreGainMeter { get; private set; }
+		/// <summary>The output level meter (PostProcessMeter).</summary>
+		public CMeter LevelOutMeter { get { return PostProcessMeter; } }
+
 		public CMeter PostProcessMeter { get; private set; }
 
 		public bool MetersEnable

@@ -252,6 +252,19 @@ namespace DmsProtocol_V1
 			set { _LabelPosition = value; }
 		}
 
+		private CFVDimension[] _FVDimensions = new CFVDimension[0];
+
+		/// <summary>Where the box stands on the flow view.</summary>
+		public CFVDimension[] FVDimensions
+		{
+			get { return _FVDimensions; }
+			set
+			{
+				_FVDimensions = value ?? new CFVDimension[0];
+				OnPropertyChanged("FVDimensions");
+			}
+		}
+
 
 		// Meta Data Used To Expose Elements And For GUI Generation
 		static public UInt32 ID_Max

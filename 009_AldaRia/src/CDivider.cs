@@ -241,6 +241,19 @@ namespace DmsProtocol_V1
             }
         }
 
+        private CFVDimension[] _FVDimensions = new CFVDimension[0];
+
+        /// <summary>Where the divider stands on the partition view: its top-left and bottom-right corners.</summary>
+        public CFVDimension[] FVDimensions
+        {
+            get { return _FVDimensions; }
+            set
+            {
+                _FVDimensions = value ?? new CFVDimension[0];
+                if (_SendNotification) OnPropertyChanged("FVDimensions");
+            }
+        }
+
         public bool DividerOpenOnHigh
         {
             get { return _Divider.DividerOpenOnHigh; }

@@ -2133,6 +2133,9 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Used for metering, the Input value is only the input fader
         /// </summary>
+        /// <summary>The input level meter (InputMeter).</summary>
+        public CMeter LevelInMeter { get { return InputMeter; } }
+
         public CMeter InputMeter { get; private set; }
         /// <summary>
         /// Turning this property on will allow meter updates to come to the CMeter instances for this object.

@@ -1644,6 +1644,9 @@ public class CAuxTransmit :
         }
         set => SetPayloadData(value, false);
     }
+    /// <summary>The output level meter (OutputMeter).</summary>
+    public CMeter LevelOutMeter { get { return OutputMeter; } }
+
     public CMeter OutputMeter { get; private set; }
 
     public bool MetersEnable

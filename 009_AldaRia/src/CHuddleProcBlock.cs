@@ -2353,6 +2353,9 @@ namespace DmsProtocol_V1
 			if (e.PropertyName == "Level") { OnPropertyChanged("OutputMeterLevel"); }
 		}
 
+		/// <summary>The processed level meter (OutputMeter).</summary>
+		public CMeter ProcLevelMeter { get { return OutputMeter; } }
+
 		public CMeter OutputMeter { get; private set; }
 
 		public bool MetersEnable

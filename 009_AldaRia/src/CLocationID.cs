@@ -597,6 +597,19 @@ namespace DmsProtocol_V1
         /// <summary>A copy of this address.</summary>
         public CLocationID CloneLocation() { return new CLocationID(this); }
 
+        /// <summary>
+        /// The address of the object's ancestor the given number of generations up (1: its parent,
+        /// e.g. the device of a P-Link unit): a copy without the last nodes.
+        /// </summary>
+        public CLocationID GetParentLocationID(int generation = 1)
+        {
+            CLocationID parent = new CLocationID(this);
+            CIDNode[] nodes = parent.IDNode;
+            Array.Resize(ref nodes, Math.Max(0, nodes.Length - generation));
+            parent.IDNode = nodes;
+            return parent;
+        }
+
         /// <summary>The data type of the node above the last one (the object's parent); None for a one-node address.</summary>
         public Constants.EDataType GetParentDataType()
         {

@@ -41,6 +41,11 @@ namespace DmsProtocol_V1
             set { FWPLinkOrder = (byte)value; }
         }
 
+        uint IPlinkDeviceProps.LocateTimeout
+        {
+            get { return (uint)LocateTimeout; }
+        }
+
         public virtual void ExtInitializer()
         {
         }

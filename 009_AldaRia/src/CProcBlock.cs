@@ -3641,6 +3641,9 @@ namespace DmsProtocol_V1
         /// <remarks>
         /// Gets Output meter
         /// </remarks>
+        /// <summary>The processed level meter (OutputMeter).</summary>
+        public CMeter ProcLevelMeter { get { return OutputMeter; } }
+
         public CMeter OutputMeter { get; private set; }
 
         /// <summary>

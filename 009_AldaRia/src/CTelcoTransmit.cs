@@ -1398,6 +1398,9 @@ namespace DmsProtocol_V1
 	        get { return _postGainMeter; }
 	    }
 
+	    /// <summary>The level after the limiter meter (OutputMeter).</summary>
+	    public CMeter PostLimiterMeter { get { return OutputMeter; } }
+
 	    public CMeter OutputMeter
 	    {
 	        get { return _outputMeter; }

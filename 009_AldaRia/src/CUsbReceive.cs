@@ -2594,6 +2594,9 @@ namespace DmsProtocol_V1
 		/// <summary>
 		/// Gets the input level meter
 		/// </summary>
+		/// <summary>The input level meter (InputMeter).</summary>
+		public CMeter LevelInMeter { get { return InputMeter; } }
+
 		public CMeter InputMeter 
 		{ 
 			get;

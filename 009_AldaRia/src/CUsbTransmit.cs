@@ -1944,6 +1944,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The output level meter (OutputMeter).</summary>
+        public CMeter LevelOutMeter { get { return OutputMeter; } }
+
         public CMeter OutputMeter { get; protected set; }
         public CAudioPresence AudioPresence { get; protected set; }
         public IMeterManagerExt MeterManager

@@ -1532,6 +1532,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>The input level meter (InputMeter).</summary>
+        public CMeter LevelInMeter { get { return InputMeter; } }
+
         public CMeter InputMeter { get; private set; }
         public CAudioPresence AudioPresence
         {

@@ -1459,6 +1459,9 @@ namespace DmsProtocol_V1
                 }
             }
         }
+        /// <summary>The output level meter (OutputMeter).</summary>
+        public CMeter LevelOutMeter { get { return OutputMeter; } }
+
         public CMeter OutputMeter { get; private set; }
         public CAudioPresence AudioPresence { get { return _audioPresence; } }
         

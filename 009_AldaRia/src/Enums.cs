@@ -72,7 +72,10 @@ public enum EAudioPresenceValue : byte
     Present = 1,
 
     /// <summary>   The clipping. </summary>
-    Clipping = 2
+    Clipping = 2,
+
+    // The presence converter's names.
+    APV_INACTIVE = NotPresent, APV_ACTIVE = Present, APV_CLIPPING = Clipping
 }
 
 /// <summary>
@@ -240,7 +243,12 @@ public enum ECameraCommand : byte
     Home = 14,
     ZoomStop = 15,
     FocusStop = 16,
-    ClearTruthConfig = 17
+    ClearTruthConfig = 17,
+    // The manual camera control's spellings.
+    PAN_LEFT = DirectionLeft, PAN_RIGHT = DirectionRight, PAN_STOP = DirectionStop, TILT_UP = DirectionUp,
+    TILT_DOWN = DirectionDown, HOME = Home, ZOOM_TELE = ZoomTele, ZOOM_WIDE = ZoomWide, ZOOM_STOP = ZoomStop,
+    FOCUS_NEAR = FocusNear, FOCUS_FAR = FocusFar, FOCUS_STOP = FocusStop, AUTO_FOCUS = FocusAutoOn,
+    PRESET_RECORD = PresetSet, PRESET_PLAY = PresetRecall
 }
 
 /// <summary>
@@ -250,7 +258,9 @@ public enum ECodec : byte
 {
     [Description("G.711 U Law")] G711ULaw = 0,
     [Description("G.711 A Law")] G711ALaw = 1,
-    [Description("G.722")] G772 = 2
+    [Description("G.722")] G772 = 2,
+    // The codec names the VoIP settings use.
+    [Description("G.711 U Law")] PCMU = G711ULaw, [Description("G.711 A Law")] PCMA = G711ALaw, [Description("G.722")] g722 = G772
 }
 
 public enum ECommDataType : byte
@@ -621,7 +631,9 @@ public enum EDtmfRelay : byte
 /// </summary>
 public enum EEditMode : byte
 {
-    Normal, Runtime, MacroRecord, eTemplateEditor
+    Normal, Runtime, MacroRecord, eTemplateEditor,
+    // The channel view's names for the modes: offline editing, live on a device, macro recording.
+    Offline = Normal, Online = Runtime, Macro = MacroRecord
 }
 
 /// <summary>
@@ -645,7 +657,11 @@ public enum EFeedbackCommand : byte
     FeedbackGainQuery = 8,
     TotalNodesUsedQuery = 9,
     FixedNodeCountQuery = 10,
-    DynamicNodeCountQuery = 11
+    DynamicNodeCountQuery = 11,
+    // The feedback model's names: run and cancel the setup, read the state and the notch nodes,
+    // and reset the nodes to their defaults.
+    FEEDBACK_SETUP = RunSetup, FEEDBACK_SETUP_CANCEL = StopUpdate, FEEDBACK_READ = SetupCompleteQuery,
+    FEEDBACK_READ_NOTCH = NodeReport, FEEDBACK_REC_DEFAULT = ResetAllNodesQuery
 }
 
 public enum EFeedbackDepth : byte
@@ -664,7 +680,9 @@ public enum EFeedbackSetupState : byte
 {
     Off = 0,
     Running = 1,
-    Complete = 2
+    Complete = 2,
+    // The feedback model's names.
+    NotRunning = Off, StatusInProgress = Running, Completed = Complete
 }
 
 /// <summary>
@@ -701,7 +719,20 @@ public enum EFilterType : byte
     [Description("HighPass 12dB")] HiPass_12dB = 21,
     [Description("HighPass 24dB")] HiPass_24dB = 22,
     [Description("LowShelving 12dB crossover")] LoShelf_12dB_xover = 23,
-    [Description("HighShelving 12dB crossover")] HiShelf_12dB_xover = 24
+    [Description("HighShelving 12dB crossover")] HiShelf_12dB_xover = 24,
+    // The names other callers use, with the description of the kind they name: no filter, the
+    // crossover kinds by their design, the single pass kinds, and the filter model's spellings,
+    // which group the kinds as CFilter does (pass, shelving, PEQ, notch, horn, crossover).
+    [Description("--None--")] NoFilter = None, [Description("--None--")] Off = None, [Description("--None--")] Disabled = None,
+    [Description("Bessel")] Bessel = BesselCrossover, [Description("Butterworth")] Butterworth = ButterworthCrossover,
+    [Description("LinkwitzRiley")] LinkwitzRiley = LinkwitzRileyCrossover,
+    [Description("LowPass")] LPfilter = LowPass, [Description("HighPass")] HPfilter = HighPass, [Description("BandPass")] BPfilter = BandPass,
+    [Description("--None--")] eFT_None = None,
+    [Description("AllPass")] eFT_Pass6dB = AllPass, [Description("LowPass")] eFT_Pass12dB = LowPass, [Description("HighPass")] eFT_Pass18dB = HighPass,
+    [Description("LowShelving")] eFT_ShelvingLow = LowShelving, [Description("HighShelving")] eFT_ShelvingHigh = HighShelving,
+    [Description("PEQ")] eFT_Peq = PEQ, [Description("Notch")] eFT_NotchPeqSubFilter = Notch, [Description("CDHorn")] eFT_Horn = CDHorn,
+    [Description("Bessel")] eFT_LowPass = BesselCrossover, [Description("Butterworth")] eFT_HighPass = ButterworthCrossover,
+    [Description("LinkwitzRiley")] eFT_HighLowPass = LinkwitzRileyCrossover
 }
 
 public enum EFixedHighPass : byte
@@ -776,7 +807,8 @@ public enum EInnerAuthentication : byte
     CHAP = 1,
     PAP = 2,
     MD5 = 3,
-    MSCHAP = 4
+    MSCHAP = 4,
+    GTC = 5
 }
 
 public enum ELanPort : byte

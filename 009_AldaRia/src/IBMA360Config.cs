@@ -17,5 +17,6 @@ namespace DmsProtocol_V1
         bool CustomBeam { get; }
         uint EnabledCustomBeams { get; set; }
         uint AllocatedCustomBeams { get; }
+        ushort BeamPattern { get; }
     }
 }

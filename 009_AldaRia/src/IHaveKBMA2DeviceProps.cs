@@ -11,5 +11,6 @@ namespace DmsProtocol_V1
         byte BFMode { get; }
         byte LedBlinkMode { get; }
         CBFZone[] BFZone { get; }
+        System.Collections.Generic.IList<CBFZone> BFZones => BFZone;
     }
 }

@@ -8,6 +8,8 @@ namespace DmsProtocol_V1
     /// </summary>
     public interface IHaveGate
     {
+        CLocationID LocationID => (this as IChannel)?.LocationID;
+        CLocationID RoomLocationID => (this as IChannel)?.RoomLocationID;
         CGate Gate { get; }
         CGatePresence GatePresence { get; }
     }

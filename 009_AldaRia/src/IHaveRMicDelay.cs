@@ -8,6 +8,8 @@ namespace DmsProtocol_V1
     /// </summary>
     public interface IHaveMicDelay
     {
+        CLocationID LocationID => (this as IChannel)?.LocationID;
+        CLocationID RoomLocationID => (this as IChannel)?.RoomLocationID;
         CMicDelay MicDelay { get; }
     }
 }

@@ -8,6 +8,8 @@ namespace DmsProtocol_V1
     /// </summary>
     public interface IHaveNoiseCancellation
     {
+        CLocationID LocationID => (this as IChannel)?.LocationID;
+        CLocationID RoomLocationID => (this as IChannel)?.RoomLocationID;
         CNoiseCancellation NoiseCancellation { get; }
     }
 }

@@ -6,8 +6,9 @@ namespace DmsProtocol_V1
     /// <summary>
     /// Properties of a device on the PLink bus.
     /// </summary>
-    public interface IPlinkDeviceProps : IBaseDeviceProps
+    public interface IPlinkDeviceProps : IBaseDeviceProps, INotifyPropertyChanged
     {
+        uint LocateTimeout { get; }
         string DeviceTypeName { get; }
         PlinkDeviceInfo.PlinkProductID PLinkProductID { get; }
         uint CP2DeviceID { get; }

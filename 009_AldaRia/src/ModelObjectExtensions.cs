@@ -17,5 +17,15 @@ namespace DmsProtocol_V1
         {
             return new[] { "ID", "LocationID", "RoomLocationID" }.Where(name => obj.GetType().GetProperty(name) != null).ToArray();
         }
+
+        /// <summary>
+        /// True while the channel (or group) still has the flow-view place a new one gets: exactly
+        /// one dimension at X = 1, Y = 1. An empty array gives false.
+        /// </summary>
+        public static bool IsDefaultFVDimension(this IChannel channel)
+        {
+            CFVDimension[] dimensions = channel.FVDimensions;
+            return dimensions.Length == 1 && dimensions[0].X == 1 && dimensions[0].Y == 1;
+        }
     }
 }
