@@ -23,6 +23,11 @@ namespace DmsProtocol_V1
             public byte Enable;
             public decimal Threshold;
             public decimal Ratio;
+            public decimal Gain;
+            public ushort Attack;
+            public ushort Release;
+            public byte CompressorGroup;
+            public byte GateRatio;
         };
 
         private SHuddleCompressor _HuddleCompressor;
@@ -134,6 +139,115 @@ namespace DmsProtocol_V1
         public static uint Ratio_PropertyID { get { return 203; } }
         public static uint RatioPropertyID { get { return Ratio_PropertyID; } }
 
+        /// <summary>The compression ratio (Ratio) as the whole number callers set (1 to 20).</summary>
+        public byte CompressorRatio
+        {
+            get { return (byte)Ratio; }
+            set { Ratio = value; }
+        }
+
+        public static uint CompressorRatioPropertyID { get { return Ratio_PropertyID; } }
+
+        public decimal Gain
+        {
+            get { return _HuddleCompressor.Gain; }
+            set
+            {
+                if (value != _HuddleCompressor.Gain)
+                {
+                    _HuddleCompressor.Gain = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("Gain");
+                }
+            }
+        }
+
+        public static decimal Gain_Default { get { return 0; } }
+        public static uint Gain_PropertyID { get { return 65572; } }
+        public static uint GainPropertyID { get { return Gain_PropertyID; } }
+
+        public ushort Attack
+        {
+            get { return _HuddleCompressor.Attack; }
+            set
+            {
+                if (value != _HuddleCompressor.Attack)
+                {
+                    _HuddleCompressor.Attack = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("Attack");
+                }
+            }
+        }
+
+        public static ushort Attack_Default { get { return 10; } }
+        public static uint Attack_PropertyID { get { return 65888; } }
+        public static uint AttackPropertyID { get { return Attack_PropertyID; } }
+
+        public ushort Release
+        {
+            get { return _HuddleCompressor.Release; }
+            set
+            {
+                if (value != _HuddleCompressor.Release)
+                {
+                    _HuddleCompressor.Release = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("Release");
+                }
+            }
+        }
+
+        public static ushort Release_Default { get { return 500; } }
+        public static uint Release_PropertyID { get { return 34; } }
+        public static uint ReleasePropertyID { get { return Release_PropertyID; } }
+
+        public byte CompressorGroup
+        {
+            get { return _HuddleCompressor.CompressorGroup; }
+            set
+            {
+                if (value != _HuddleCompressor.CompressorGroup)
+                {
+                    _HuddleCompressor.CompressorGroup = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("CompressorGroup");
+                }
+            }
+        }
+
+        public static byte CompressorGroup_Default { get { return 0; } }
+        public static uint CompressorGroup_PropertyID { get { return 187; } }
+        public static uint CompressorGroupPropertyID { get { return CompressorGroup_PropertyID; } }
+
+        public byte GateRatio
+        {
+            get { return _HuddleCompressor.GateRatio; }
+            set
+            {
+                if (value != _HuddleCompressor.GateRatio)
+                {
+                    _HuddleCompressor.GateRatio = value;
+                }
+                if (_SendNotification)
+                {
+                    OnPropertyChanged("GateRatio");
+                }
+            }
+        }
+
+        public static byte GateRatio_Default { get { return 1; } }
+        public static uint GateRatio_PropertyID { get { return 65574; } }
+        public static uint GateRatioPropertyID { get { return GateRatio_PropertyID; } }
+
         public EEditMode EditMode { get; set; }
         public bool CanEditRuntime { get; set; }
         public bool AllowSendingCommands { get; set; }
@@ -166,6 +280,11 @@ namespace DmsProtocol_V1
             Enable = Enable_Default;
             Threshold = Threshold_Default;
             Ratio = Ratio_Default;
+            Gain = Gain_Default;
+            Attack = Attack_Default;
+            Release = Release_Default;
+            CompressorGroup = CompressorGroup_Default;
+            GateRatio = GateRatio_Default;
             LocationID.SetDefaultValues();
         }
 
@@ -175,6 +294,11 @@ namespace DmsProtocol_V1
             Enable = other.Enable;
             Threshold = other.Threshold;
             Ratio = other.Ratio;
+            Gain = other.Gain;
+            Attack = other.Attack;
+            Release = other.Release;
+            CompressorGroup = other.CompressorGroup;
+            GateRatio = other.GateRatio;
             LocationID = new CLocationID(other.LocationID);
         }
 
@@ -185,6 +309,11 @@ namespace DmsProtocol_V1
                 (_HuddleCompressor.Enable == ((CHuddleCompressor)other)._HuddleCompressor.Enable) &&
                 (_HuddleCompressor.Threshold == ((CHuddleCompressor)other)._HuddleCompressor.Threshold) &&
                 (_HuddleCompressor.Ratio == ((CHuddleCompressor)other)._HuddleCompressor.Ratio) &&
+                (_HuddleCompressor.Gain == ((CHuddleCompressor)other)._HuddleCompressor.Gain) &&
+                (_HuddleCompressor.Attack == ((CHuddleCompressor)other)._HuddleCompressor.Attack) &&
+                (_HuddleCompressor.Release == ((CHuddleCompressor)other)._HuddleCompressor.Release) &&
+                (_HuddleCompressor.CompressorGroup == ((CHuddleCompressor)other)._HuddleCompressor.CompressorGroup) &&
+                (_HuddleCompressor.GateRatio == ((CHuddleCompressor)other)._HuddleCompressor.GateRatio) &&
                 (_LocationID.Equals(((CHuddleCompressor)other)._LocationID)));
         }
 
@@ -219,6 +348,21 @@ namespace DmsProtocol_V1
                 byte[] bRatio = C1Packet.ObjectToBytes((uint)Constants.EDataType.Decimal, _HuddleCompressor.Ratio);
                 data.AddRange(BitConverter.GetBytes((ushort)bRatio.Length));
                 data.AddRange(bRatio);
+                byte[] bGain = C1Packet.ObjectToBytes((uint)Constants.EDataType.Decimal, _HuddleCompressor.Gain);
+                data.AddRange(BitConverter.GetBytes((ushort)bGain.Length));
+                data.AddRange(bGain);
+                byte[] bAttack = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_16, _HuddleCompressor.Attack);
+                data.AddRange(BitConverter.GetBytes((ushort)bAttack.Length));
+                data.AddRange(bAttack);
+                byte[] bRelease = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_16, _HuddleCompressor.Release);
+                data.AddRange(BitConverter.GetBytes((ushort)bRelease.Length));
+                data.AddRange(bRelease);
+                byte[] bCompressorGroup = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_8, _HuddleCompressor.CompressorGroup);
+                data.AddRange(BitConverter.GetBytes((ushort)bCompressorGroup.Length));
+                data.AddRange(bCompressorGroup);
+                byte[] bGateRatio = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_8, _HuddleCompressor.GateRatio);
+                data.AddRange(BitConverter.GetBytes((ushort)bGateRatio.Length));
+                data.AddRange(bGateRatio);
                 C1Packet.SPayload tempPayload;
                 _LocationID.GetPayloadData(out tempPayload);
                 data.AddRange(C1Packet.PayloadToByteArray(tempPayload));
@@ -271,6 +415,36 @@ namespace DmsProtocol_V1
                 Array.Copy(payload.Payload, index, bRatio, 0, length);
                 index += length;
                 Ratio = (decimal)BitConverter.ToSingle(bRatio, 0);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bGain = new byte[length];
+                Array.Copy(payload.Payload, index, bGain, 0, length);
+                index += length;
+                Gain = (decimal)BitConverter.ToSingle(bGain, 0);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bAttack = new byte[length];
+                Array.Copy(payload.Payload, index, bAttack, 0, length);
+                index += length;
+                Attack = (ushort)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_16, bAttack);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bRelease = new byte[length];
+                Array.Copy(payload.Payload, index, bRelease, 0, length);
+                index += length;
+                Release = (ushort)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_16, bRelease);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bCompressorGroup = new byte[length];
+                Array.Copy(payload.Payload, index, bCompressorGroup, 0, length);
+                index += length;
+                CompressorGroup = (byte)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_8, bCompressorGroup);
+                length = BitConverter.ToUInt16(payload.Payload, index);
+                index += 2;
+                byte[] bGateRatio = new byte[length];
+                Array.Copy(payload.Payload, index, bGateRatio, 0, length);
+                index += length;
+                GateRatio = (byte)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_8, bGateRatio);
                 uint tempIndex = (uint)index;
                 C1Packet.SPayload tempPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref tempIndex);
                 if (!isCopy)
@@ -362,6 +536,21 @@ namespace DmsProtocol_V1
                     case 203:
                         retVal = this.Ratio;
                         break;
+                    case 65572:
+                        retVal = this.Gain;
+                        break;
+                    case 65888:
+                        retVal = this.Attack;
+                        break;
+                    case 34:
+                        retVal = this.Release;
+                        break;
+                    case 187:
+                        retVal = this.CompressorGroup;
+                        break;
+                    case 65574:
+                        retVal = this.GateRatio;
+                        break;
                     default:
                         break;
                 }
@@ -391,6 +580,21 @@ namespace DmsProtocol_V1
                 case 203:
                     Ratio = System.Convert.ToDecimal(value, System.Globalization.CultureInfo.InvariantCulture);
                     break;
+                case 65572:
+                    Gain = System.Convert.ToDecimal(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 65888:
+                    Attack = System.Convert.ToUInt16(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 34:
+                    Release = System.Convert.ToUInt16(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 187:
+                    CompressorGroup = System.Convert.ToByte(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 65574:
+                    GateRatio = System.Convert.ToByte(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
                 default:
                     break;
             }
@@ -408,6 +612,11 @@ namespace DmsProtocol_V1
                 currNode.SetAttributeValue("Enable", _HuddleCompressor.Enable.ToString(CultureInfo.InvariantCulture));
                 currNode.SetAttributeValue("Threshold", _HuddleCompressor.Threshold.ToString(CultureInfo.InvariantCulture));
                 currNode.SetAttributeValue("Ratio", _HuddleCompressor.Ratio.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("Gain", _HuddleCompressor.Gain.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("Attack", _HuddleCompressor.Attack.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("Release", _HuddleCompressor.Release.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("CompressorGroup", _HuddleCompressor.CompressorGroup.ToString(CultureInfo.InvariantCulture));
+                currNode.SetAttributeValue("GateRatio", _HuddleCompressor.GateRatio.ToString(CultureInfo.InvariantCulture));
                 foreach (XAttribute attrib in this._UnknownAttributes)
                 {
                     currNode.SetAttributeValue(attrib.Name, attrib.Value);
@@ -454,6 +663,21 @@ namespace DmsProtocol_V1
                         break;
                     case "Ratio":
                         Ratio = System.Convert.ToDecimal(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "Gain":
+                        Gain = System.Convert.ToDecimal(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "Attack":
+                        Attack = System.Convert.ToUInt16(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "Release":
+                        Release = System.Convert.ToUInt16(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "CompressorGroup":
+                        CompressorGroup = System.Convert.ToByte(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "GateRatio":
+                        GateRatio = System.Convert.ToByte(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case "XmlArrayIndex":
                         break;

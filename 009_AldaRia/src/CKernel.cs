@@ -1309,9 +1309,34 @@ namespace DmsProtocol_V1
                 _UserDefinedProjectPropertiesCount = (uint)value.Length;
             }
         }
+
+        /// <summary>
+        /// The project properties under the name callers set and watch: setting them raises
+        /// PropertyChanged under this name.
+        /// </summary>
+        public CUserDefinedProjectProperty[] UserDefinedProjectProperty
+        {
+            get { return UserDefinedProjectProperties; }
+            set
+            {
+                UserDefinedProjectProperties = value;
+                if (_SendNotification) OnPropertyChanged("UserDefinedProjectProperty");
+            }
+        }
         #endregion
 
         #region ProjectNotes
+        /// <summary>The project notes under the name callers set and watch (see UserDefinedProjectProperty).</summary>
+        public CProjectNote[] ProjectNote
+        {
+            get { return ProjectNotes; }
+            set
+            {
+                ProjectNotes = value;
+                if (_SendNotification) OnPropertyChanged("ProjectNote");
+            }
+        }
+
         public CProjectNote[] ProjectNotes
         {
             get { return _ProjectNotes; }

@@ -162,6 +162,20 @@ public class CProjectNote : IRRoomRObj, INotifyPropertyChanged
     public static uint NoteText_ArrayCount { get { return 0; } }
     public static string NoteText_Description { get { return "Text of the note"; } }
     public static uint NoteText_PropertyID { get { return 66052; } }
+    /// <summary>The note's text (NoteText).</summary>
+    public string Note
+    {
+        get { return NoteText; }
+        set { NoteText = value; }
+    }
+
+    /// <summary>The note's date and time (NoteDateTime).</summary>
+    public string Date
+    {
+        get { return NoteDateTime; }
+        set { NoteDateTime = value; }
+    }
+
     public string NoteText
     {
         get { return _ProjectNote.NoteText; }

@@ -141,6 +141,13 @@ namespace DmsProtocol_V1
             }
         }
         
+        /// <summary>The property's name (PropertyName).</summary>
+        public string Name
+        {
+            get { return PropertyName; }
+            set { PropertyName = value; }
+        }
+
         public string PropertyValue 
         { 
             get { return _UserDefinedProjectProperty.PropertyValue; }
@@ -193,6 +200,7 @@ namespace DmsProtocol_V1
         public static uint PropertyName_ArrayCount { get { return (uint)0; } }
         public static string PropertyName_Description { get { return (string)"Name of the user defined property"; } }
         public static uint PropertyName_PropertyID { get { return (uint)66049; } }
+        public static uint NamePropertyID { get { return PropertyName_PropertyID; } }
         
         public static uint PropertyValue_Max { get { return (uint)10000; } }
         public static uint PropertyValue_Min { get { return (uint)0; } }
