@@ -12,6 +12,17 @@ namespace DmsProtocol_V1
     [RmrTypeMap(typeof(CGate))] 
     public class CGate : IRRoomRObj, INotifyPropertyChanged, IDisposable, IRBaseObj
     {
+        // The names of the properties, as PropertyChanged gives them.
+        public const string GateRatioPropertyName = "GateRatio";
+        public const string DecayRatePropertyName = "DecayRate";
+        public const string GateModePropertyName = "GateMode";
+        public const string GateHoldPropertyName = "GateHold";
+        public const string OffAttenuationPropertyName = "OffAttenuation";
+        public const string AmbientLevelPropertyName = "AmbientLevel";
+        public const string AdaptiveAmbientEnablePropertyName = "AdaptiveAmbientEnable";
+        public const string ChairmanOverrideEnablePropertyName = "ChairmanOverrideEnable";
+        public const string PresenceValuePropertyName = "PresenceValue";
+
         /// <summary>The gate's last reported presence (0 none, 1 present, 2 clipping).</summary>
         public byte PresenceValue { get; set; }
 

@@ -278,6 +278,16 @@ namespace DmsProtocol_V1
         public static UInt32 EqAction_PropertyID
         { get { return 188; } }
 
+        /// <summary>Whether the equalizer is on (EqAction: 0 = off, 1 = on, 2 = toggle).</summary>
+        public Byte EqEnable
+        {
+            get { return EqAction; }
+            set { EqAction = value; }
+        }
+
+        public static UInt32 EqEnablePropertyID
+        { get { return EqAction_PropertyID; } }
+
         #endregion
         
         #endregion

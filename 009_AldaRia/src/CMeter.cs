@@ -16,6 +16,9 @@ namespace DmsProtocol_V1
     /// </summary>
     public class CMeter : IRRoomRObj, INotifyPropertyChanged, IDisposable
     {
+        // The names of the properties, as PropertyChanged gives them.
+        public const string LevelPropertyName = "Level";
+
     #region ENUMS
     #endregion
 

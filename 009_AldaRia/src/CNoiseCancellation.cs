@@ -16,6 +16,10 @@ namespace DmsProtocol_V1
 	[DisplayName("NoiseCancellation")]
 	public class CNoiseCancellation : IRRoomRObj,INotifyPropertyChanged
 	{
+		// The names of the properties, as PropertyChanged gives them.
+		public const string EnablePropertyName = "Enable";
+		public const string NoiseCancellationLevelPropertyName = "NoiseCancellationLevel";
+
 		// In most cases you should use the accessor methods to get or set values of the below items.  All of the same 
         // info translated to simpletypes is accessible through the non-static properties below.
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]

@@ -15,6 +15,12 @@ namespace DmsProtocol_V1
     [DisplayName("SignalGenerator")]
     public class CSignalGenerator : IRRoomRObj, INotifyPropertyChanged, IDisposable, IRBaseObj, IChannel
     {
+        // The names of the properties, as PropertyChanged gives them.
+        public const string EnablePropertyName = "Enable";
+        public const string FrequencyPropertyName = "Frequency";
+        public const string SignalGeneratorTypePropertyName = "SignalGeneratorType";
+        public const string AmplitudePropertyName = "Amplitude";
+
         [DisplayName("Frequency")]
         public decimal Frequency
         {

@@ -19,6 +19,15 @@ namespace DmsProtocol_V1
     [RmrTypeMap(typeof(CFilter))]
     public partial class CFilter : IRRoomRObj
     {
+        // The names of the properties, as PropertyChanged gives them.
+        public const string FilterTypePropertyName = "FilterType";
+        public const string FilterGainPropertyName = "FilterGain";
+        public const string FrequencyPropertyName = "Frequency";
+        public const string BandwidthPropertyName = "Bandwidth";
+        public const string FilterSlopePropertyName = "FilterSlope";
+        public const string FilterSubTypePropertyName = "FilterSubType";
+        public const string EnablePropertyName = "Enable";
+
         #region Fields (1)
 
         private CFilter.SFilter _Filter;

@@ -17,6 +17,17 @@ namespace DmsProtocol_V1
     [RmrTypeMap(typeof(CHuddleMicrophone))]
     public class CHuddleMicrophone: IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IRMicrophone, IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveAGC, IHaveRPowerAmpAdaptiveMode, IHaveSignalGenerator, IHaveEchoCanceller
     {
+        // The names of the properties, as PropertyChanged gives them.
+        public const string PhantomPowerEnablePropertyName = "PhantomPowerEnable";
+        public const string CoarseGainPropertyName = "CoarseGain";
+        public const string EchoCancelEnablePropertyName = "EchoCancelEnable";
+        public const string PushToTalkEnablePropertyName = "PushToTalkEnable";
+        public const string PushToTalkThresholdPropertyName = "PushToTalkThreshold";
+        public const string NonLinearProcessingPropertyName = "NonLinearProcessing";
+        public const string RefGainPropertyName = "RefGain";
+        public const string LineInputPropertyName = "LineInput";
+        public const string AgcAlcModePropertyName = "AgcAlcMode";
+
     [DisplayName("Gain")]
     public decimal Gain
     {
