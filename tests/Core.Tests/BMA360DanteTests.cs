@@ -19,10 +19,8 @@ namespace Core.Tests
             }
         }
 
-        [Fact]
-        public void RestartsDeviceOrRestoresFactoryDefaults()
+        private static void Connect(BusinessManager manager, LoopbackDevice device)
         {
-            using var device = new LoopbackDevice();
             using (var seed = new TcpClient("127.0.0.1", device.CommandPort))
             {
                 // The unit holds one page of settings, which the program reads once it connects.
@@ -30,12 +28,19 @@ namespace Core.Tests
                 new StreamReader(seed.GetStream()).ReadLine();
             }
             DeviceManagers.DeviceAddresses.DevicePort = device.CommandPort;
-            using var manager = new BusinessManager(true);
             var liveValues = new ManualResetEventSlim();
             manager.CommandReceived += (s, e) => { if (e.Cmd is CGetLiveValuesCmd) liveValues.Set(); };
             var unit = new CVTableDevice { IPAddress = "127.0.0.1", IDNode = new CIDNode { Type = (uint)DmsProtocol_V1.Constants.EDataType.eDante } };
             Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(unit, true));
             Assert.True(liveValues.Wait(5000));
+        }
+
+        [Fact]
+        public void RestartsDeviceOrRestoresFactoryDefaults()
+        {
+            using var device = new LoopbackDevice();
+            using var manager = new BusinessManager(true);
+            Connect(manager, device);
 
             // What the admin page's Restore defaults and Restart send, once the user confirms.
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSystemDefaultCmd()));
@@ -44,6 +49,30 @@ namespace Core.Tests
             WaitFor(() => device.Received.Contains("RESET"));
             Assert.Equal(new[] { "DEFAULT", "RESET" }, device.Received.Where(l => l == "DEFAULT" || l == "RESET"));
             manager.DisconnectFromDevice();
+        }
+
+        [Fact]
+        public void SendsProjectFileToDevice()
+        {
+            // A new project, saved to a file as the plug-in's project dialog and Save do.
+            using var manager = new BusinessManager(true);
+            string file = Path.Combine(Path.GetTempPath(), $"bma360d-{Guid.NewGuid():N}.prj");
+            Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.BMA360Dante, new CVersion { Major = 1 }));
+            Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, new CVersion { Major = 1 }));
+            manager.CloseProject();
+            using var device = new LoopbackDevice();
+            Connect(manager, device);
+
+            // What the admin page's Send project does with the chosen file.
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetSystemFileCmd { Name = "*", BinaryFilename = file }));
+
+            WaitFor(() => device.Received.Contains("PUSH 0"));
+            var pushed = device.Received.SkipWhile(l => l != "PUSH 1").ToList();
+            Assert.Contains("TXLABEL 13 SmartMix", pushed);
+            Assert.Contains("RXLABEL 1 Speaker 1", pushed);
+            Assert.Contains("PUSH 0", pushed);
+            manager.DisconnectFromDevice();
+            File.Delete(file);
         }
     }
 }

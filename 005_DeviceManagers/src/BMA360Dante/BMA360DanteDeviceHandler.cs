@@ -847,7 +847,7 @@ namespace DeviceManagers.BMA360Dante
                 object val = kernel.DeviceProperties.GetValue(key.Item1, key.Item2);
                 if (val != null)
                 {//There is a value that corresponds to ID
-                    if (key.Item3 == EPayloadType.SetValue)
+                    if (key.Item3 == EPayloadType.String)
                     {
                         CSetValueCmd cmd = new CSetValueCmd
                         {
