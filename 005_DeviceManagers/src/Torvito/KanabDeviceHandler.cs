@@ -497,7 +497,7 @@ namespace DeviceManagers.Torvito
                     break;
                 }
 
-                object val = kernel.GetValue(propKey.Item1, propKey.Item2);
+                object val = kernel.DeviceProperties.GetValue(propKey.Item1, propKey.Item2);
                 if (val != null)
                 {
                     if (propKey.Item3 == EPayloadType.SetValue)
@@ -539,7 +539,7 @@ namespace DeviceManagers.Torvito
                     break;
                 }
 
-                CFilter tmpcfilter = kernel.GetObject(filterKey.Item1) as CFilter;
+                CFilter tmpcfilter = kernel.DeviceProperties.GetObject(filterKey.Item1) as CFilter;
                 if (tmpcfilter != null)
                 {
                     EPayloadType filterType = GetFilterCommandTypeFromFilterType(tmpcfilter.FilterType);
