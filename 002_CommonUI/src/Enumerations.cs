@@ -913,6 +913,35 @@ namespace CommonUI
         }
 
         /// <summary>
+        /// The 802.1X authentication types, by the device's codes (0=MD5, 1=TTLS, 2=PEAP,
+        /// 3=MSCHAPV2, as CDotOneX.DotOneXAuthType describes them); TLS follows them.
+        /// </summary>
+        public enum EDotOneXAuthType : byte
+        {
+            [LocalizableDescription(nameof(CommonUI.Properties.Resources.MD5), typeof(CommonUI.Properties.Resources))]
+            MD5 = 0,
+            [LocalizableDescription(nameof(CommonUI.Properties.Resources.TTLS), typeof(CommonUI.Properties.Resources))]
+            TTLS = 1,
+            [LocalizableDescription(nameof(CommonUI.Properties.Resources.PEAP), typeof(CommonUI.Properties.Resources))]
+            PEAP = 2,
+            [LocalizableDescription(nameof(CommonUI.Properties.Resources.MSCHAPV2), typeof(CommonUI.Properties.Resources))]
+            MSCHAPv2 = 3,
+            [LocalizableDescription(nameof(CommonUI.Properties.Resources.TLS), typeof(CommonUI.Properties.Resources))]
+            TLS = 4
+        }
+
+        /// <summary>
+        /// Crossover filter slopes; each value is the slope in dB per octave (as CFilter.FilterSlope
+        /// holds it and ENode_Slope numbers it).
+        /// </summary>
+        public enum EFilterSlope : byte
+        {
+            SlopePer12Dbps = 12,
+            SlopePer18Dbps = 18,
+            SlopePer24Dbps = 24
+        }
+
+        /// <summary>
         /// Positional: Gating_SpecifyGroup is 16 and Home is 17. Inserting above any member shifts
         /// the number of every later view.
         /// </summary>

@@ -33,7 +33,7 @@ namespace CommonUI.Helpers
         /// a canvas. The source is tried as the canvas itself, then as a direct child of one, then
         /// as a shape mapped through ConvertHelper.
         /// </summary>
-        public static CustomCanvas FindCustomCanvas(MouseEventArgs mea, CanvasVM canvasVM = null)
+        public static CustomCanvas FindCustomCanvas(this MouseEventArgs mea, CanvasVM canvasVM = null)
         {
             if (LogViewerWindowVM.LogViewerWindow.IsActive) return null;
             if (FloatingChannelViewWindow.Instance != null) return null;
@@ -153,7 +153,7 @@ namespace CommonUI.Helpers
         /// Drag counterpart of the mouse overload. It never sets focus, and for a UserControl
         /// source it walks the visual tree up to the nearest canvas.
         /// </summary>
-        public static CustomCanvas FindCustomCanvas(DragEventArgs dea)
+        public static CustomCanvas FindCustomCanvas(this DragEventArgs dea)
         {
             if (dea == null)
             {

@@ -53,31 +53,31 @@ namespace CommonUI.Helpers
                 {
                     switch (fe.Tag)
                     {
-                        case FVTags.GatingGroup_Border_GroupBody:
+                        case FlowViewUIConstants.GatingGroup_Border_GroupBody:
                             {
                                 needScanningCustomControl = true;
                             }
                             break;
 
-                        case FVTags.GatingGroup_Border_MiddleDivider:
+                        case FlowViewUIConstants.GatingGroup_Border_MiddleDivider:
                             {
                                 needScanningCustomControl = true;
                             }
                             break;
 
-                        case FVTags.GatingGroup_TextBlock_GroupLabel:
+                        case FlowViewUIConstants.GatingGroup_TextBlock_GroupLabel:
                             {
                                 needScanningCustomControl = true;
                             }
                             break;
 
-                        case FVTags.GatingGroup_TextBlock_GroupMemberCount:
+                        case FlowViewUIConstants.GatingGroup_TextBlock_GroupMemberCount:
                             {
                                 needScanningCustomControl = true;
                             }
                             break;
 
-                        case FVTags.GatingGroup_Image_Icon:
+                        case FlowViewUIConstants.GatingGroup_Image_Icon:
                             {
                                 needScanningCustomControl = true;
                             }
@@ -138,37 +138,37 @@ namespace CommonUI.Helpers
                 {
                     switch (fe.Tag)
                     {
-                        case FVTags.GatingGroup_Border_GroupBody:
+                        case FlowViewUIConstants.GatingGroup_Border_GroupBody:
                             {
                                 isCustomControl = true;
                             }
                             break;
 
-                        case FVTags.GatingGroup_Border_MiddleDivider:
+                        case FlowViewUIConstants.GatingGroup_Border_MiddleDivider:
                             {
                                 isCustomControl = true;
                             }
                             break;
 
-                        case FVTags.GatingGroup_TextBlock_GroupLabel:
+                        case FlowViewUIConstants.GatingGroup_TextBlock_GroupLabel:
                             {
                                 isCustomControl = true;
                             }
                             break;
                         
-                        case FVTags.GatingGroup_TextBlock_GroupMemberCount:
+                        case FlowViewUIConstants.GatingGroup_TextBlock_GroupMemberCount:
                             {
                                 isCustomControl = true;
                             }
                             break;
 
-                        case FVTags.GatingGroup_Image_Icon:
+                        case FlowViewUIConstants.GatingGroup_Image_Icon:
                             {
                                 isCustomControl = true;
                             }
                             break;
 
-                        case FVTags.Channel_TextBlock_ChannelLabel:
+                        case FlowViewUIConstants.Channel_TextBlock_ChannelLabel:
                             {
                                 if (groupVM != null)
                                 {
@@ -248,31 +248,31 @@ namespace CommonUI.Helpers
                 {
                     switch (fe.Tag)
                     {
-                        case FVTags.GatingGroup_Border_GroupBody:
+                        case FlowViewUIConstants.GatingGroup_Border_GroupBody:
                             {
                                 needScanningCustomControl = true;
                             }
                             break;
 
-                        case FVTags.GatingGroup_Border_MiddleDivider:
+                        case FlowViewUIConstants.GatingGroup_Border_MiddleDivider:
                             {
                                 needScanningCustomControl = true;
                             }
                             break;
 
-                        case FVTags.GatingGroup_TextBlock_GroupLabel:
+                        case FlowViewUIConstants.GatingGroup_TextBlock_GroupLabel:
                             {
                                 needScanningCustomControl = true;
                             }
                             break;
                         
-                        case FVTags.GatingGroup_TextBlock_GroupMemberCount:
+                        case FlowViewUIConstants.GatingGroup_TextBlock_GroupMemberCount:
                             {
                                 needScanningCustomControl = true;
                             }
                             break;
 
-                        case FVTags.GatingGroup_Image_Icon:
+                        case FlowViewUIConstants.GatingGroup_Image_Icon:
                             {
                                 needScanningCustomControl = true;
                             }
@@ -362,32 +362,32 @@ namespace CommonUI.Helpers
                 {
                     switch (fe.Tag)
                     {
-                        case FVTags.GatingGroup_Border_GroupBody:
+                        case FlowViewUIConstants.GatingGroup_Border_GroupBody:
                             {
                                 needScanningCustomControl = true;
                             }
                             break;
 
-                        case FVTags.GatingGroup_Border_MiddleDivider:
+                        case FlowViewUIConstants.GatingGroup_Border_MiddleDivider:
                             {
                                 needScanningCustomControl = true;
                             }
                             break;
 
-                        case FVTags.GatingGroup_TextBlock_GroupLabel:
+                        case FlowViewUIConstants.GatingGroup_TextBlock_GroupLabel:
                             {
                                 needScanningCustomControl = true;
                             }
                             break;
                         
-                        case FVTags.GatingGroup_TextBlock_GroupMemberCount:
+                        case FlowViewUIConstants.GatingGroup_TextBlock_GroupMemberCount:
                             {
                                 needScanningCustomControl = true;
 
                             }
                             break;
 
-                        case FVTags.GatingGroup_Image_Icon:
+                        case FlowViewUIConstants.GatingGroup_Image_Icon:
                             {
                                 needScanningCustomControl = true;
                             }
@@ -445,31 +445,31 @@ namespace CommonUI.Helpers
                     {
                         switch (fe.Tag)
                         {
-                            case FVTags.GatingGroup_Border_GroupBody:
+                            case FlowViewUIConstants.GatingGroup_Border_GroupBody:
                                 {
                                     needScanningCustomControl = true;
                                 }
                                 break;
 
-                            case FVTags.GatingGroup_Border_MiddleDivider:
+                            case FlowViewUIConstants.GatingGroup_Border_MiddleDivider:
                                 {
                                     needScanningCustomControl = true;
                                 }
                                 break;
 
-                            case FVTags.GatingGroup_TextBlock_GroupLabel:
+                            case FlowViewUIConstants.GatingGroup_TextBlock_GroupLabel:
                                 {
                                     needScanningCustomControl = true;
                                 }
                                 break;
                             
-                            case FVTags.GatingGroup_TextBlock_GroupMemberCount:
+                            case FlowViewUIConstants.GatingGroup_TextBlock_GroupMemberCount:
                                 {
                                     needScanningCustomControl = true;
                                 }
                                 break;
 
-                            case FVTags.GatingGroup_Image_Icon:
+                            case FlowViewUIConstants.GatingGroup_Image_Icon:
                                 {
                                     needScanningCustomControl = true;
                                 }

@@ -14,7 +14,7 @@ namespace CommonUI.Helpers
         /// </summary>
         /// <param name="point">The point.</param>
         /// <returns></returns>
-        public static Point SnapToGrid(Point point)
+        public static Point SnapToGrid(this Point point)
         {
             if (IsShowingGrid)
             {

@@ -1,3 +1,4 @@
+using static CommonUI.Enumerations;
 using System;
 using System.Linq;
 using DmsProtocol_V1;

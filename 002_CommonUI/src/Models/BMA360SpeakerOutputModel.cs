@@ -1,3 +1,4 @@
+using static CommonUI.Enumerations;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;

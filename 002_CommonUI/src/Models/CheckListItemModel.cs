@@ -1,3 +1,4 @@
+using MacroCommand.CommandComponents;
 using BusinessModels.Interfaces;
 
 using Common.Helpers;

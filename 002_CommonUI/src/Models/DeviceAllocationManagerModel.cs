@@ -443,7 +443,7 @@ namespace CommonUI.Models
         /// The names are taken from the descriptions on EDevice. GetAllDeviceTypes maps each one
         /// back to its value, so device order follows this list.
         /// </summary>
-        public static List<string> GetAllDeviceListAsString() => typeof(EDevice).GetEnumDescriptions();
+        public static List<string> GetAllDeviceListAsString() => GetEnumDescriptions(typeof(EDevice));
 
 
         /// <summary>

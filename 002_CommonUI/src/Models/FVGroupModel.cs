@@ -1,3 +1,4 @@
+using static CommonUI.Enumerations;
 using System.Linq;
 using BusinessModels;
 using CommonUI.Helpers;

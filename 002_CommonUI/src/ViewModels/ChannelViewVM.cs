@@ -1,3 +1,4 @@
+using MacroCommand.CommandComponents;
 using ViewModelSupport;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;

@@ -1,3 +1,5 @@
+using EFilterSubType = DmsProtocol_V1.EHighOrLowPassType;
+using static CommonUI.Enumerations;
 using CommonUI.Models;
 using DmsProtocol_V1;
 using System;

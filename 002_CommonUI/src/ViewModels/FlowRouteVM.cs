@@ -123,10 +123,12 @@ namespace CommonUI.ViewModels
         public FrameworkElement View { get; protected set; }
         public CustomLineVM CustomLine { get; private set; }
 
-        public IFVItem Model
+        public FlowRoute Model
         {
             get { return _model; }
         }
+
+        IFVItem IFVLazyObject.Model => _model;
         public Rect Bound
         {
             get 

@@ -1,3 +1,4 @@
+using MacroCommand.CommandComponents;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Common;

@@ -1,3 +1,4 @@
+using MacroCommand.CommandComponents;
 using CommonUI.Helpers;
 using static CommonUI.Enumerations;
 using System.Collections.Generic;

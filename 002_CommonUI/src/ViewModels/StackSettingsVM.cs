@@ -1,3 +1,4 @@
+using static CommonUI.Enumerations;
 using BusinessModels;
 using DmsProtocol_V1;
 using CommonUI.Helpers;

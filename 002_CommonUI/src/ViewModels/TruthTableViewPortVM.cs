@@ -165,7 +165,7 @@ namespace CommonUI.ViewModels
         /// <summary>
         /// Gets the list of possible cell selection modes from the ECrosspointSelectionMode enum.
         /// </summary>
-        public static List<string> SelectedCellSelectionModeList => typeof(ECrosspointSelectionMode).GetEnumDescriptions();
+        public static List<string> SelectedCellSelectionModeList => CommonMethods.GetEnumDescriptions(typeof(ECrosspointSelectionMode));
 
         /// <summary>
         /// Every set raises, even with an unchanged value, so setting true twice still signals

@@ -1,3 +1,4 @@
+using MacroCommand.CommandComponents;
 using static CommonUI.Enumerations;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
