@@ -592,10 +592,10 @@ namespace CommonUI.BussinessLogic
                         case EAllocateResource.TxRxAesDante:
                         case EAllocateResource.TxRxAnalog:
                         case EAllocateResource.RxTxAnalogOrphan:
-                            SetupDropShadowRxTxOrphan(resource, customCanvas, false, out _);
+                            SetupDropShadowRxTxOrphan(resource, customCanvas, false, ref offsetAllDsPos);
                             break;
                         default:
-                            SetupDropShadowSingleObjectOrphan(resource, customCanvas, false, out _);
+                            SetupDropShadowSingleObjectOrphan(resource, customCanvas, false, ref offsetAllDsPos);
                             break;
                     }
 
@@ -605,15 +605,15 @@ namespace CommonUI.BussinessLogic
                 switch (resource.AllocateResourceType)
                 {
                     case EAllocateResource.Camera:
-                        SetupDropShadowCamera(resource, customCanvas, false, out _);
+                        SetupDropShadowCamera(resource, customCanvas, false, ref offsetAllDsPos);
                         break;
                     case EAllocateResource.GatingGroup:
-                        SetupDropShadowGatingGroup(resource, customCanvas, false, out _);
+                        SetupDropShadowGatingGroup(resource, customCanvas, false, ref offsetAllDsPos);
                         break;
                     case EAllocateResource.AesDanteAnalogIOStack:
                     case EAllocateResource.Group:
                     case EAllocateResource.MixerBlock:
-                        SetupDropShadowStackResource(resource, customCanvas, false, out _);
+                        SetupDropShadowStackResource(resource, customCanvas, false, ref offsetAllDsPos);
                         break;
                     case EAllocateResource.RxTxAesDante:
                     case EAllocateResource.RxTxAnalog:
@@ -621,7 +621,7 @@ namespace CommonUI.BussinessLogic
                         SetupDropShadowRxTx(resource, customCanvas, false, out _);
                         break;
                     default:
-                        SetupDropShadowChannel(resource, customCanvas, false, out _);
+                        SetupDropShadowChannel(resource, customCanvas, false, ref offsetAllDsPos);
                         break;
                 }
             }
@@ -711,10 +711,10 @@ namespace CommonUI.BussinessLogic
                                     // In this branch the offset is overwritten by each setup call,
                                     // so a later group shadow starts from where the last
                                     // individual shadow left it.
-                                    SetupDropShadowRxTxOrphan(resource, customCanvas, true, out offsetAllDsPos);
+                                    SetupDropShadowRxTxOrphan(resource, customCanvas, true, ref offsetAllDsPos);
                                     break;
                                 default:
-                                    SetupDropShadowSingleObjectOrphan(resource, customCanvas, true, out offsetAllDsPos);
+                                    SetupDropShadowSingleObjectOrphan(resource, customCanvas, true, ref offsetAllDsPos);
                                     break;
                             }
 
@@ -724,15 +724,15 @@ namespace CommonUI.BussinessLogic
                         switch (resource.AllocateResourceType)
                         {
                             case EAllocateResource.Camera:
-                                SetupDropShadowCamera(resource, customCanvas, true, out offsetAllDsPos);
+                                SetupDropShadowCamera(resource, customCanvas, true, ref offsetAllDsPos);
                                 break;
                             case EAllocateResource.GatingGroup:
-                                SetupDropShadowGatingGroup(resource, customCanvas, true, out offsetAllDsPos);
+                                SetupDropShadowGatingGroup(resource, customCanvas, true, ref offsetAllDsPos);
                                 break;
                             case EAllocateResource.AesDanteAnalogIOStack:
                             case EAllocateResource.Group:
                             case EAllocateResource.MixerBlock:
-                                SetupDropShadowStackResource(resource, customCanvas, true, out offsetAllDsPos);
+                                SetupDropShadowStackResource(resource, customCanvas, true, ref offsetAllDsPos);
                                 break;
                             case EAllocateResource.RxTxAesDante:
                             case EAllocateResource.RxTxAnalog:
@@ -740,7 +740,7 @@ namespace CommonUI.BussinessLogic
                                 SetupDropShadowRxTx(resource, customCanvas, true, out offsetAllDsPos);
                                 break;
                             default:
-                                SetupDropShadowChannel(resource, customCanvas, true, out offsetAllDsPos);
+                                SetupDropShadowChannel(resource, customCanvas, true, ref offsetAllDsPos);
                                 break;
                         }
                     }

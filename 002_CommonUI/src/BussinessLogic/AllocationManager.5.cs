@@ -1,5 +1,6 @@
 #region
 
+using Constants = Common.Constants;
 using BusinessModels;
 using BusinessModels.Helpers;
 using Common;

@@ -179,7 +179,7 @@ namespace CommonUI.BussinessLogic
             /// listData is stored by reference. Clear empties that same list, so the caller's list
             /// is emptied too.
             /// </summary>
-            public GroupingDropShadowModel(DmsProtocol_V1.EAllocateResource objectType, DropShadow ds, List<BusinessModels.AllocatableResource> listData, bool isGrouping)
+            public GroupingDropShadowModel(DmsProtocol_V1.EAllocateResource objectType, DropShadow ds, List<BusinessModels.AllocatableResource> listData, bool isGrouping = false)
             {
                 this.AllocateType = objectType;
                 this.DropShadow = ds;

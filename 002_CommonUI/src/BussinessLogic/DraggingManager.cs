@@ -1135,7 +1135,7 @@ namespace CommonUI.BussinessLogic
             }
         }
 
-        internal void EndMoving(bool force, List<IFVLazyObject> copiedNode)
+        internal void EndMoving(bool force = false, List<IFVLazyObject> copiedNode = null)
         {
             Transaction trans = this.CanvasVM.KernelManager.GetNewTransaction();
             try

@@ -1,3 +1,4 @@
+using Constants = Common.Constants;
 using BusinessModels;
 using Common;
 using CommonUI.BussinessLogic;

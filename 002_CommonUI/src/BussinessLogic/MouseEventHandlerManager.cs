@@ -761,7 +761,7 @@ namespace CommonUI.BussinessLogic
                         }
                         break;
                     case EFVMouseEventAction.EndMovingObject_Force:
-                        this.CanvasVM.DraggingManager.EndMoving(forceCancel: true);
+                        this.CanvasVM.DraggingManager.EndMoving(force: true);
                         break;
                     case EFVMouseEventAction.EndMovingObject:
                         this.CanvasVM.DraggingManager.EndMoving();

@@ -870,7 +870,7 @@ namespace CommonUI.BussinessLogic
                     inputOwner.Model.RoomLocationID,
                     output.Model.RoomLocationID,
                     EFVObjectType.FlowRouteGroupChannel,
-                    channelOwnerID: output.Owner == null ? null : output.Owner.Model.RoomLocationID);
+                    outputOwnerID: output.Owner == null ? null : output.Owner.Model.RoomLocationID);
 
                 if (existingRoute != null)
                 {
@@ -1005,7 +1005,7 @@ namespace CommonUI.BussinessLogic
                     inputOwner.Model.RoomLocationID,
                     output.Model.RoomLocationID,
                     EFVObjectType.FlowRouteGroupChannel,
-                    channelOwnerID: output.Owner == null ? null : output.Owner.Model.RoomLocationID);
+                    outputOwnerID: output.Owner == null ? null : output.Owner.Model.RoomLocationID);
 
                 if (groupRoute == null)
                 {
@@ -1918,14 +1918,14 @@ namespace CommonUI.BussinessLogic
                 {
                     foreach (var v in virtualLeftMemberIDs)
                     {
-                        CanvasVM.MixerBlockManager.SendCmdUpdateMxbMemberIDs(v.Value, new List<CLocationID>(), v.Key, isLeftMatrix: true, isRightMatrix: false);
+                        CanvasVM.MixerBlockManager.SendCmdUpdateMxbMemberIDs(v.Value, new List<CLocationID>(), v.Key, updateLeft: true, updateRight: false);
                     }
                 }
                 else if (side == EConnectorPosition.Right)
                 {
                     foreach (var v in virtualRightMemberIDs)
                     {
-                        CanvasVM.MixerBlockManager.SendCmdUpdateMxbMemberIDs(new List<CLocationID>(), v.Value, v.Key, isLeftMatrix: false, isRightMatrix: true);
+                        CanvasVM.MixerBlockManager.SendCmdUpdateMxbMemberIDs(new List<CLocationID>(), v.Value, v.Key, updateLeft: false, updateRight: true);
                     }
                 }
             }
@@ -2177,14 +2177,14 @@ namespace CommonUI.BussinessLogic
                 {
                     foreach (var v in virtualLeftMemberIDs)
                     {
-                        CanvasVM.MixerBlockManager.SendCmdUpdateMxbMemberIDs(v.Value, new List<CLocationID>(), v.Key, isLeftMatrix: true, isRightMatrix: false);
+                        CanvasVM.MixerBlockManager.SendCmdUpdateMxbMemberIDs(v.Value, new List<CLocationID>(), v.Key, updateLeft: true, updateRight: false);
                     }
                 }
                 else if (side == EConnectorPosition.Right)
                 {
                     foreach (var v in virtualRightMemberIDs)
                     {
-                        CanvasVM.MixerBlockManager.SendCmdUpdateMxbMemberIDs(new List<CLocationID>(), v.Value, v.Key, isLeftMatrix: false, isRightMatrix: true);
+                        CanvasVM.MixerBlockManager.SendCmdUpdateMxbMemberIDs(new List<CLocationID>(), v.Value, v.Key, updateLeft: false, updateRight: true);
                     }
                 }
             }
@@ -2549,7 +2549,7 @@ namespace CommonUI.BussinessLogic
                     inputOwner.Model.RoomLocationID,
                     output.Model.RoomLocationID,
                     EFVObjectType.FlowAssociationLineGroupChannel,
-                    channelOwnerID: output.Owner == null ? null : output.Owner.Model.RoomLocationID);
+                    outputOwnerID: output.Owner == null ? null : output.Owner.Model.RoomLocationID);
 
                 if (existingRoute != null)
                 {
@@ -2644,7 +2644,7 @@ namespace CommonUI.BussinessLogic
                     inputOwner.Model.RoomLocationID,
                     output.Model.RoomLocationID,
                     EFVObjectType.FlowAssociationLineGroupChannel,
-                    channelOwnerID: output.Owner == null ? null : output.Owner.Model.RoomLocationID);
+                    outputOwnerID: output.Owner == null ? null : output.Owner.Model.RoomLocationID);
 
                 if (groupRoute == null)
                 {

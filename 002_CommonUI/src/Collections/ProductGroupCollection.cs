@@ -80,8 +80,23 @@ namespace CommonUI.Collections
             RaiseChanged();
         }
 
+        /// <summary>
+        /// Stops announcing changes to the view: the owner calls it while tearing the view down,
+        /// so entries that discovery threads still add or remove reach no binding of a closed view.
+        /// </summary>
+        public void ShutOffDispatcher()
+        {
+            _isDispatcherShutOff = true;
+        }
+
+        private bool _isDispatcherShutOff;
+
         private void RaiseChanged()
         {
+            if (_isDispatcherShutOff)
+            {
+                return;
+            }
             RaisePropertyChanged(nameof(ProductCollection));
             RaisePropertyChanged(nameof(AllEntries));
             RaisePropertyChanged(nameof(Count));

@@ -831,14 +831,14 @@ namespace CommonUI.Helpers
         /// Shows the C1 Message Box.
         /// </summary>
         /// <param name="message">Message of MessageBox</param>
-        /// <param name="title">Title Of MessageBox</param>
+        /// <param name="caption">Title Of MessageBox</param>
         /// <param name="button">Button (yes/no) for MessageBox</param>
-        /// <param name="image">Image (Alert,Warning) for The MessageBox</param>
+        /// <param name="icon">Image (Alert,Warning) for The MessageBox</param>
         /// <returns>Result of MessageBox</returns>
-        public static MessageBoxResult Show(string message, string title, MessageBoxButton button, MessageBoxImage image)
+        public static MessageBoxResult Show(string message, string caption, MessageBoxButton button, MessageBoxImage icon)
         {
             bool showAgain = false;
-            return Show(null, message, title, button, image, string.Empty, MessageBoxResult.None, ref showAgain);
+            return Show(null, message, caption, button, icon, string.Empty, MessageBoxResult.None, ref showAgain);
         }
 
         /// <summary>

@@ -141,7 +141,7 @@ namespace CommonUI.Helpers
         /// Searches only the panel's direct children and returns the first name match, or null when
         /// the panel is null or nothing matches.
         /// </summary>
-        public static FrameworkElement GetControlChildByName(Panel obj, string name)
+        public static FrameworkElement GetControlChildByName(this Panel obj, string name)
         {
             if (obj == null)
                 return null;

@@ -53,7 +53,7 @@ namespace CommonUI.Helpers
         /// type. When an owner ID is given, that end must be a group member whose owner has that
         /// room location ID. A null owner ID means no constraint.
         /// </summary>
-        public static FlowRouteVM GetRouteWithSpecificFlowType(this ObservableCollection<IFVLazyObject> routes, DmsProtocol_V1.CLocationID inputID, DmsProtocol_V1.CLocationID outputID, EFVObjectType EFVObjectType, DmsProtocol_V1.CLocationID inputOwnerID, DmsProtocol_V1.CLocationID outputOwnerID)
+        public static FlowRouteVM GetRouteWithSpecificFlowType(this ObservableCollection<IFVLazyObject> routes, DmsProtocol_V1.CLocationID inputID, DmsProtocol_V1.CLocationID outputID, EFVObjectType EFVObjectType, DmsProtocol_V1.CLocationID inputOwnerID = null, DmsProtocol_V1.CLocationID outputOwnerID = null)
         {
             foreach (var route in routes.ToList().Where(route => ((FlowRoute)route.Model).InputNode.Model.RoomLocationID.Equals(inputID) && ((FlowRoute)route.Model).OutputNode.Model.RoomLocationID.Equals(outputID) && ((FlowRoute)route.Model).FVObjectType == EFVObjectType).ToList())
             {

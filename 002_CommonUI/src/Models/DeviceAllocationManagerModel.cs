@@ -1,5 +1,6 @@
 #region Using Statements
 
+using Constants = Common.Constants;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -10,6 +10,7 @@ namespace CommonUI.Models
     public class OptionalDialogItem : ViewModelBase
     {
         private bool _isChecked;
+        private bool _availableToSelect;
 
         public OptionalDialogItem(CLocationID locationID, string name, string description, bool availableToSelect)
         {
@@ -37,7 +38,19 @@ namespace CommonUI.Models
 
         public string Description { get; }
 
-        public bool AvailableToSelect { get; }
+        /// <summary>Changes when the choices taken elsewhere change (e.g. a device assigned to another camera).</summary>
+        public bool AvailableToSelect
+        {
+            get => _availableToSelect;
+            set
+            {
+                if (_availableToSelect != value)
+                {
+                    _availableToSelect = value;
+                    RaisePropertyChanged(nameof(AvailableToSelect));
+                }
+            }
+        }
 
         public bool IsChecked
         {

@@ -1,3 +1,4 @@
+using Constants = Common.Constants;
 using BusinessModels.Helpers;
 using Common;
 using CommonUI.Interfaces;

@@ -769,7 +769,7 @@ namespace CommonUI.ViewModels
                     {
                         if (HighlightManager.HasObjectHighlighting())
                         {
-                            HighlightManager.StopHighlighting(force: true);
+                            HighlightManager.StopHighlighting(forced: true);
                         }
                         AllocationManager.Drop();
                         if (Model.IsPropertiesExpanded)
@@ -921,7 +921,7 @@ namespace CommonUI.ViewModels
                             case Key.Escape:
                                 if (HighlightManager.HasObjectHighlighting())
                                 {
-                                    HighlightManager.StopHighlighting(force: true);
+                                    HighlightManager.StopHighlighting(forced: true);
                                 }
 
                                 if (this.CanvasStateManager.IsAllocating)
@@ -939,7 +939,7 @@ namespace CommonUI.ViewModels
                                 if (this.CanvasStateManager.IsRouting)
                                 {
                                     this.RouteManager.RequestEndRouting();
-                                    HighlightManager.StopHighlighting(force: true);
+                                    HighlightManager.StopHighlighting(forced: true);
                                     return;
                                 }
 
@@ -967,7 +967,7 @@ namespace CommonUI.ViewModels
 
                                 if (HighlightManager.HasObjectHighlighting())
                                 {
-                                    HighlightManager.StopHighlighting(force: true);
+                                    HighlightManager.StopHighlighting(forced: true);
                                 }
 
                                 // A selected elbow takes precedence. Objects are deleted only when

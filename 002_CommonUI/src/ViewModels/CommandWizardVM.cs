@@ -3,6 +3,7 @@
 #if USE_STYLECOP
 #endif //USE_STYLECOP
 
+using Constants = DmsProtocol_V1.Constants;
 using System;
 using System.Collections;
 using System.Collections.Generic;

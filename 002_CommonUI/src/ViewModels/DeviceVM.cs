@@ -416,7 +416,7 @@ namespace CommonUI.ViewModels
                     // collection.
                     foreach (var plink in PLinkVMs.Where(x => !DeviceModel.PlinkModels.Any(y => y == x.PLinkDeviceModel)).ToList())
                     {
-                        UIServices.DispatcherExecute(() => { PLinkVMs.Remove(plink); }, DispatcherPriority: System.Windows.Threading.DispatcherPriority.Normal);
+                        UIServices.DispatcherExecute(() => { PLinkVMs.Remove(plink); }, priority: System.Windows.Threading.DispatcherPriority.Normal);
                     }
                     // Only models without a wrapping view model are added, using the same expander
                     // split as the PLinkVMs getter.
@@ -424,16 +424,16 @@ namespace CommonUI.ViewModels
                     {
                         if (plink.DataType == EDataType.USBExpander8PortDeviceProps)
                         {
-                            UIServices.DispatcherExecute(() => { PLinkVMs.Add(new GPIOExpanderPLinkVM(plink, this)); }, DispatcherPriority: System.Windows.Threading.DispatcherPriority.Normal);
+                            UIServices.DispatcherExecute(() => { PLinkVMs.Add(new GPIOExpanderPLinkVM(plink, this)); }, priority: System.Windows.Threading.DispatcherPriority.Normal);
                         }
                         else
-                            UIServices.DispatcherExecute(() => { PLinkVMs.Add(new PLinkVM(plink, this)); }, DispatcherPriority: System.Windows.Threading.DispatcherPriority.Normal);
+                            UIServices.DispatcherExecute(() => { PLinkVMs.Add(new PLinkVM(plink, this)); }, priority: System.Windows.Threading.DispatcherPriority.Normal);
                     }
                     RaisePropertyChanged("PlinksAvailable");
                     break;
                 case "IsAddingPLink":
                     //We need a requery of commands coz of IsAddingPLink
-                    UIServices.DispatcherExecute(() => { CommandManager.InvalidateRequerySuggested(); }, DispatcherPriority: System.Windows.Threading.DispatcherPriority.Normal);
+                    UIServices.DispatcherExecute(() => { CommandManager.InvalidateRequerySuggested(); }, priority: System.Windows.Threading.DispatcherPriority.Normal);
                     break;
                 default:
                     // Every other model property is re-raised under the same name, which relies on

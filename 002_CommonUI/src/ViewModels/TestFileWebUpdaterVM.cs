@@ -6,6 +6,7 @@ using Common.Web;
 using CommonUI.Models;
 using ViewModelSupport;
 using BusinessModels;
+using CommonUI.Interfaces;
 
 namespace CommonUI.ViewModels
 {
@@ -14,25 +15,25 @@ namespace CommonUI.ViewModels
     /// web update model and shows the files compatible with the screen's product families,
     /// named fileName when one is given. With latestOnly only the newest of those is listed.
     /// </summary>
-    public class TestFileWebUpdaterVM : ViewModelBase
+    public class TestFileWebUpdaterVM : ViewModelBase, IViewProvider
     {
-        private readonly List<EProductFamily> _productFamilies;
+        private readonly IList<EProductFamily> _productFamilies;
         private readonly bool _latestOnly;
         private readonly string _fileName;
 
         public event EventHandler UpdateDataDownloadCompleted;
 
-        public TestFileWebUpdaterVM(WebUpdateModel model, List<EProductFamily> productFamilies, bool latestOnly, string fileName)
+        public TestFileWebUpdaterVM(WebUpdateModel model, IList<EProductFamily> productFamilies, bool latestOnly, string fileName)
         {
             Model = model;
-            _productFamilies = productFamilies ?? new List<EProductFamily>();
+            _productFamilies = new List<EProductFamily>(productFamilies ?? new List<EProductFamily>());
             _latestOnly = latestOnly;
             _fileName = fileName;
             Model.PropertyChanged += Model_PropertyChanged;
             Model.UpdateDataDownloadCompleted += Model_UpdateDataDownloadCompleted;
         }
 
-        public WebUpdateModel Model { get; }
+        public WebUpdateModel Model { get; private set; }
 
         public EWebUpdateStatus UpdateStatus => Model.UpdateStatus;
 
@@ -55,6 +56,45 @@ namespace CommonUI.ViewModels
         public void StartUpdatesAsync()
         {
             Model.StartUpdatesAsync();
+        }
+
+        public void SuspendUpdates()
+        {
+            Model.SuspendUpdates();
+        }
+
+        /// <summary>
+        /// Puts another update model (release or beta list) in place of the current one, which is
+        /// disposed; the listing is then refreshed from the new model.
+        /// </summary>
+        public void SwitchUpdaterModel(WebUpdateModel model, IList<EProductFamily> productFamilies)
+        {
+            Model.PropertyChanged -= Model_PropertyChanged;
+            Model.UpdateDataDownloadCompleted -= Model_UpdateDataDownloadCompleted;
+            Model.Dispose();
+
+            Model = model;
+            _productFamilies.Clear();
+            foreach (var family in productFamilies ?? new List<EProductFamily>())
+            {
+                _productFamilies.Add(family);
+            }
+            Model.PropertyChanged += Model_PropertyChanged;
+            Model.UpdateDataDownloadCompleted += Model_UpdateDataDownloadCompleted;
+
+            RaisePropertyChanged(nameof(Model));
+            RaisePropertyChanged(nameof(WebFiles));
+            RaisePropertyChanged(nameof(UpdateStatus));
+        }
+
+        public void EnterView()
+        {
+            StartUpdatesAsync();
+        }
+
+        public void ExitView()
+        {
+            SuspendUpdates();
         }
 
         public bool IsTargetReachable()

@@ -525,7 +525,7 @@ namespace CommonUI.BussinessLogic.FlowView
                                         derivedChannels.Add(refNode as IChannel);
                                     }
                                 }
-                                groupvm.SetDataModelObjects(derivedChannels, this.ConfigModel, CommonUI.Helpers.Enumerations.EUseContext.Normal, ChannelBaseModel.EChannelType.Group, (gr as FVLazyGroupVM).Model.RefNode as CGroup);
+                                groupvm.SetDataModelObjects(derivedChannels, this.ConfigModel, Enumerations.EUseContext.Normal, ChannelBaseModel.EChannelType.Group, (gr as FVLazyGroupVM).Model.RefNode as CGroup);
                                 finalList.Add(groupvm);
                             }
                         }
@@ -622,7 +622,7 @@ namespace CommonUI.BussinessLogic.FlowView
                     }
                     // More than one channel in the bucket is edited as a group, and a single one
                     // as standalone.
-                    cbVM.SetDataModelObjects(channels, this.ConfigModel, CommonUI.Helpers.Enumerations.EUseContext.Normal, channels.Count > 1 ? ChannelBaseModel.EChannelType.Group : ChannelBaseModel.EChannelType.StandAlone);
+                    cbVM.SetDataModelObjects(channels, this.ConfigModel, Enumerations.EUseContext.Normal, channels.Count > 1 ? ChannelBaseModel.EChannelType.Group : ChannelBaseModel.EChannelType.StandAlone);
                     finalList.Add(cbVM);
                 }
                 if (gatingGroups.Count != 0)
@@ -847,7 +847,7 @@ namespace CommonUI.BussinessLogic.FlowView
                                     derivedChannels.Add(refNode as IChannel);
                                 }
                             }
-                            groupvm.SetDataModelObjects(derivedChannels, this.ConfigModel, CommonUI.Helpers.Enumerations.EUseContext.Normal, ChannelBaseModel.EChannelType.Group, (obj as FVLazyGroupVM).Model.RefNode as CGroup);
+                            groupvm.SetDataModelObjects(derivedChannels, this.ConfigModel, Enumerations.EUseContext.Normal, ChannelBaseModel.EChannelType.Group, (obj as FVLazyGroupVM).Model.RefNode as CGroup);
                             cbVMs.Add(groupvm);
                         }
                     }
@@ -856,7 +856,7 @@ namespace CommonUI.BussinessLogic.FlowView
                         ChannelBaseVM micVM = (ChannelBaseVM)Activator.CreateInstance(PropertyHelpers.DataTypeToVMType(obj.Model.DataType));
                         micVM.SetDataModelObjects(new List<IChannel> { (obj.Model as FVChannelModel).RefNode as IChannel },
                                                                         ConfigModel,
-                                                                        CommonUI.Helpers.Enumerations.EUseContext.Normal,
+                                                                        Enumerations.EUseContext.Normal,
                                                                         ChannelBaseModel.EChannelType.StandAlone);
                         cbVMs.Add(micVM);
                     }
