@@ -38,6 +38,22 @@ namespace CommonUI.ViewModels
             }
         }
 
+        private bool _IsBeamRotationHeightBeingApplied;
+
+        /// <summary>
+        /// Set by the beam controls while a new rotation or ceiling height is being applied to the
+        /// beams, so the view can hold further edits until it is done.
+        /// </summary>
+        public bool IsBeamRotationHeightBeingApplied
+        {
+            get { return _IsBeamRotationHeightBeingApplied; }
+            set
+            {
+                _IsBeamRotationHeightBeingApplied = value;
+                RaisePropertyChanged(nameof(IsBeamRotationHeightBeingApplied));
+            }
+        }
+
         private void Model_DataModelObjectsChangedEvent(object sender, IChannel selectedChannel)
         {
             if (StartBeamReport)

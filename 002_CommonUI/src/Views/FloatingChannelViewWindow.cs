@@ -19,7 +19,7 @@ namespace CommonUI.Views
         private FloatingChannelViewWindow(ConfigModel configModel)
         {
             _ViewModel = new ChannelViewVM(configModel);
-            Title = Properties.Resources.Channels;
+            Title = Properties.Resources.Channel;
             Width = 900;
             Height = 600;
             Owner = Application.Current?.MainWindow;
