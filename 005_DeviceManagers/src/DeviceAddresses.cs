@@ -4,7 +4,8 @@ namespace DeviceManagers
 {
     /// <summary>
     /// The fixed addresses the device handlers talk to: the discovery conduit (multicast group,
-    /// query port, answer port) and the TCP port of a unit. A run or test points them elsewhere
+    /// query port, answer port), the TCP port of a unit and its TFTP port (firmware upload). A run
+    /// or test points them elsewhere
     /// (a loopback stand-in) before the handlers start.
     /// </summary>
     public static class DeviceAddresses
@@ -16,5 +17,7 @@ namespace DeviceManagers
         public static ushort DiscoverListenPort { get; set; } = 10005;
 
         public static int DevicePort { get; set; } = 4912;
+
+        public static int TftpPort { get; set; } = 69;
     }
 }

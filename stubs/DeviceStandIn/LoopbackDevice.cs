@@ -6,8 +6,11 @@
 // command port every line is recorded; a line that sets a value ("MUTE 1") is stored and sent back
 // as the unit confirms it; a bare query ("MUTE") is answered with the stored value when there is
 // one; "METERS" is answered with one meter line (Meters). A unit that talks binary packets instead
-// (AnswerPacket set) records each chunk it reads and sends back what AnswerPacket gives for it. The
-// program's discovery and unit port settings are pointed at DiscoveryPort and CommandPort.
+// (AnswerPacket set) records each chunk it reads and sends back what AnswerPacket gives for it. A
+// TFTP write to TftpPort (octet mode, 512-byte blocks, each acknowledged) is kept in FirmwareFile;
+// once it has arrived, the firmware-progress query ("PROGRESS", sent as "ST PROGRESS") is answered
+// "PROGRESS 100". The program's discovery, unit and TFTP port settings are pointed at
+// DiscoveryPort, CommandPort and TftpPort.
 using System.Collections.Concurrent;
 using System.Net;
 using System.Net.Sockets;
@@ -19,6 +22,7 @@ namespace DeviceStandIn
     {
         private readonly UdpClient discovery;
         private readonly TcpListener commands;
+        private readonly UdpClient tftp;
         private readonly CancellationTokenSource stop = new CancellationTokenSource();
         private readonly ConcurrentDictionary<string, string> values = new ConcurrentDictionary<string, string>();
 
@@ -31,7 +35,9 @@ namespace DeviceStandIn
             discovery = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
             commands = new TcpListener(IPAddress.Loopback, 0);
             commands.Start();
+            tftp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
             _ = Task.Run(AnswerDiscovery);
+            _ = Task.Run(ReceiveFiles);
             _ = Task.Run(AcceptConnections);
         }
 
@@ -46,6 +52,13 @@ namespace DeviceStandIn
         public int DiscoveryPort => ((IPEndPoint)discovery.Client.LocalEndPoint).Port;
 
         public int CommandPort => ((IPEndPoint)commands.LocalEndpoint).Port;
+
+        public int TftpPort => ((IPEndPoint)tftp.Client.LocalEndPoint).Port;
+
+        /// <summary>The name and bytes of the last file written to the unit over TFTP.</summary>
+        public string FirmwareFileName { get; private set; }
+
+        public byte[] FirmwareFile { get; private set; }
 
         /// <summary>The meter line sent for each "METERS" request.</summary>
         public string Meters { get; set; } = "METERS -20 -30 -40 -50";
@@ -76,6 +89,7 @@ namespace DeviceStandIn
             stop.Cancel();
             discovery.Close();
             commands.Stop();
+            tftp.Close();
         }
 
         private async Task AnswerDiscovery()
@@ -101,6 +115,62 @@ namespace DeviceStandIn
                 {
                     DiscoveryQueries++;
                     await discovery.SendAsync(Announcement, Announcement.Length, query.RemoteEndPoint);
+                }
+            }
+        }
+
+        private async Task ReceiveFiles()
+        {
+            while (!stop.IsCancellationRequested)
+            {
+                UdpReceiveResult request;
+                try
+                {
+                    request = await tftp.ReceiveAsync(stop.Token);
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                // A write request (opcode 2): file name, NUL, mode, NUL. The transfer runs on a
+                // port of its own, as TFTP servers do.
+                if (request.Buffer.Length < 4 || request.Buffer[1] != 2)
+                {
+                    continue;
+                }
+                string name = Encoding.ASCII.GetString(request.Buffer, 2, request.Buffer.Length - 2).Split('\0')[0];
+                using var transfer = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
+                using var file = new MemoryStream();
+                int expected = 1;
+                await transfer.SendAsync(new byte[] { 0, 4, 0, 0 }, 4, request.RemoteEndPoint);
+                while (!stop.IsCancellationRequested)
+                {
+                    UdpReceiveResult data;
+                    try
+                    {
+                        data = await transfer.ReceiveAsync(stop.Token);
+                    }
+                    catch (Exception)
+                    {
+                        return;
+                    }
+                    if (data.Buffer.Length < 4 || data.Buffer[1] != 3)
+                    {
+                        continue;
+                    }
+                    int block = (data.Buffer[2] << 8) | data.Buffer[3];
+                    if (block == expected)
+                    {
+                        file.Write(data.Buffer, 4, data.Buffer.Length - 4);
+                        expected++;
+                    }
+                    await transfer.SendAsync(new byte[] { 0, 4, data.Buffer[2], data.Buffer[3] }, 4, data.RemoteEndPoint);
+                    if (block == expected - 1 && data.Buffer.Length - 4 < 512)
+                    {
+                        FirmwareFileName = name;
+                        FirmwareFile = file.ToArray();
+                        break;
+                    }
                 }
             }
         }
@@ -210,6 +280,10 @@ namespace DeviceStandIn
             if (words[0] == "METERS")
             {
                 return Meters;
+            }
+            if (words[^1] == "PROGRESS" && FirmwareFile != null)
+            {
+                return "PROGRESS 100";
             }
             if (words.Length == 1)
             {

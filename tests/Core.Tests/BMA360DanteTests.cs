@@ -74,5 +74,29 @@ namespace Core.Tests
             manager.DisconnectFromDevice();
             File.Delete(file);
         }
+
+        [Fact]
+        public void InstallsFirmwareOnDevice()
+        {
+            using var device = new LoopbackDevice();
+            DeviceManagers.DeviceAddresses.TftpPort = device.TftpPort;
+            using var manager = new BusinessManager(true);
+            Connect(manager, device);
+            var finished = new ManualResetEventSlim();
+            EErrorCode result = EErrorCode.FirmwareUpdateFailed;
+            manager.FirmwareFinishedUpdate += (s, e) => { result = e.EErrorCode; finished.Set(); };
+            string file = Path.Combine(Path.GetTempPath(), $"BMA360D-Firmware-{Guid.NewGuid():N}.bin");
+            byte[] image = Enumerable.Range(0, 1300).Select(i => (byte)i).ToArray();
+            File.WriteAllBytes(file, image);
+
+            // What the firmware page's Update does with the chosen package.
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CFirmwareUpdateCmd { BinaryFilename = file }));
+
+            Assert.True(finished.Wait(10000));
+            Assert.Equal(EErrorCode.NoError, result);
+            Assert.Equal(image, device.FirmwareFile);
+            Assert.Equal(Path.GetFileName(file), device.FirmwareFileName);
+            File.Delete(file);
+        }
     }
 }

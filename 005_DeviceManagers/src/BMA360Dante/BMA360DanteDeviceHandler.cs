@@ -1131,6 +1131,7 @@ namespace DeviceManagers.BMA360Dante
                 // here, or this line throws. The upload can also be queued while disconnected,
                 // from the else branch of SendCommand, and then this line throws.
                 _Tftpclient.TFTPServer = _ConnectedDev.IPAddress;
+                _Tftpclient.TFTPPort = DeviceAddresses.TftpPort;
                 _Tftpclient.LocalFile = cmd.BinaryFilename;
                 _Tftpclient.RemoteFile = Path.GetFileName(cmd.BinaryFilename) ?? string.Empty;
 
