@@ -847,7 +847,7 @@ namespace DeviceManagers.BMA360Dante
                 object val = kernel.DeviceProperties.GetValue(key.Item1, key.Item2);
                 if (val != null)
                 {//There is a value that corresponds to ID
-                    if (key.Item3 == EPayloadType.SetValue)
+                    if (key.Item3 == EPayloadType.String)
                     {
                         CSetValueCmd cmd = new CSetValueCmd
                         {
@@ -1131,6 +1131,7 @@ namespace DeviceManagers.BMA360Dante
                 // here, or this line throws. The upload can also be queued while disconnected,
                 // from the else branch of SendCommand, and then this line throws.
                 _Tftpclient.TFTPServer = _ConnectedDev.IPAddress;
+                _Tftpclient.TFTPPort = DeviceAddresses.TftpPort;
                 _Tftpclient.LocalFile = cmd.BinaryFilename;
                 _Tftpclient.RemoteFile = Path.GetFileName(cmd.BinaryFilename) ?? string.Empty;
 
