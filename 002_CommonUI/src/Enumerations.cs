@@ -912,6 +912,20 @@ namespace CommonUI
             Device
         }
 
+        /// <summary>RF scan on or off, as CRFScanCmd.Enable takes it.</summary>
+        public enum EScanState : byte
+        {
+            Off = 0,
+            On = 1
+        }
+
+        /// <summary>The slots an RF scan reports (RFScanModel.Slots).</summary>
+        public enum EScanSlot : uint
+        {
+            Ppm = 0,
+            UVS = 1
+        }
+
         /// <summary>
         /// The 802.1X authentication types, by the device's codes (0=MD5, 1=TTLS, 2=PEAP,
         /// 3=MSCHAPV2, as CDotOneX.DotOneXAuthType describes them); TLS follows them.

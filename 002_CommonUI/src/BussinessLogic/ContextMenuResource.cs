@@ -2413,7 +2413,7 @@ namespace CommonUI.BussinessLogic
             {
                 foreach (IFVLazyObject one in _selectedRoutingGroups)
                 {
-                    if (one is IViewModel group
+                    if (one is IFVContainable.IViewModel group
                         && group.HasChild())
                     {
                         return true;
@@ -2820,7 +2820,7 @@ namespace CommonUI.BussinessLogic
             foreach (IFVLazyObject one in groups)
             {
                 // Entries that are not IViewModel are skipped, and an empty list returns true.
-                if (one is IViewModel group)
+                if (one is IFVContainable.IViewModel group)
                 {
                     if (!group.HasChild())
                     {

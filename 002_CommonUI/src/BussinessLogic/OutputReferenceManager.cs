@@ -1,3 +1,4 @@
+using BusinessModels;
 using Common;
 using Common.Helpers;
 using Common.Interfaces;

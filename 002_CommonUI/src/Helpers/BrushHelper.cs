@@ -75,7 +75,7 @@ namespace CommonUI.Helpers
             return $"{newColor.R:X2}{newColor.G:X2}{newColor.B:X2}";
         }
 
-        public static string ConvertToHexFromBrush(Brush brush)
+        public static string ConvertToHexFromBrush(this Brush brush)
         {
             Color color = ConvertToColorFromBrush(brush);
             return $"{color.R:X2}{color.G:X2}{color.B:X2}";

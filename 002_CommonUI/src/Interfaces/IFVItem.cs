@@ -10,6 +10,5 @@ namespace CommonUI.Interfaces
         Constants.EDataType DataType { get; }
         string Name { get; }
         EFVObjectType FVObjectType { get; set; }
-        Models.ObjectBound Skeleton { get; }
     }
 }

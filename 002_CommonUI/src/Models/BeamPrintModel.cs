@@ -1,3 +1,4 @@
+using MacroCommand.CommandComponents;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -17,7 +17,7 @@ namespace CommonUI.Models
         private ObservableCollectionAdv<OptionalDialogItem> _allDevices;
         private ObservableCollectionAdv<OptionalDialogItem> _allGatingGroups;
 
-        private bool _isClearOneCamera;
+        private bool _isLorneDexCamera;
         private CLocationID _deviceLocationID = new CLocationID();
         private CLocationID _gatingGroupRoomLocationID = new CLocationID();
 
@@ -80,13 +80,13 @@ namespace CommonUI.Models
         public string CameraResourceName { get; set; }
         public CLocationID CameraStackId { get; set; }
 
-        public bool IsClearOneCamera
+        public bool IsLorneDexCamera
         {
-            get => _isClearOneCamera;
+            get => _isLorneDexCamera;
             set
             {
-                _isClearOneCamera = value;
-                RaisePropertyChanged("IsClearOneCamera");
+                _isLorneDexCamera = value;
+                RaisePropertyChanged("IsLorneDexCamera");
             }
         }
 

@@ -14,6 +14,7 @@ namespace CommonUI.ViewModels
     {
         private bool _isSelected;
         private bool _isGroupHeaderExpanded;
+        private bool _isEditMode;
 
         public AvailableChannelVM(ConfigModel config, int deviceIndex, IChannel channel, CGroup group, EEditMode editMode)
         {
@@ -61,6 +62,26 @@ namespace CommonUI.ViewModels
                     RaisePropertyChanged(nameof(IsSelected));
                 }
             }
+        }
+
+        /// <summary>True while the entry's name is being edited in the list.</summary>
+        public bool IsEditMode
+        {
+            get => _isEditMode;
+            set
+            {
+                if (_isEditMode != value)
+                {
+                    _isEditMode = value;
+                    RaisePropertyChanged(nameof(IsEditMode));
+                }
+            }
+        }
+
+        /// <summary>Shows the name the data model holds now (after an edit ended).</summary>
+        public void RefreshName()
+        {
+            RaisePropertyChanged(nameof(Name));
         }
 
         public bool IsGroupHeaderExpanded

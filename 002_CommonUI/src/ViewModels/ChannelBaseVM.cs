@@ -97,6 +97,19 @@ namespace CommonUI.ViewModels
             Model.Deactivate();
         }
 
+        /// <summary>Meters run only while connected.</summary>
+        public bool AreMetersAvailable => Model.AreMetersAvailable;
+
+        /// <summary>Copies the selected channel's settings to the clipboard (the flow view's copy).</summary>
+        public bool CanCopyCommand() => Model.CanCopy();
+
+        public void ExecuteCopyCommand() => Model.Copy();
+
+        /// <summary>Pastes the clipboard's settings into the strip's channels (the flow view's paste).</summary>
+        public bool CanPasteCommand() => Model.CanPaste();
+
+        public void ExecutePasteCommand() => Model.Paste();
+
         /// <summary>Raises a change of every property, after channels were added to Channels.</summary>
         public void Refresh()
         {

@@ -13,6 +13,8 @@ using System.Windows.Input;
 using System.Windows;
 using CommonUI.Helpers;
 using MacroCommand;
+using MacroCommand.Helper;
+using SuggestionsHelper = MacroCommand.SuggestionsHelper;
 using MacroCommand.CommandComponents;
 using MacroCommand.Interfaces;
 

@@ -30,7 +30,7 @@ namespace CommonUI.ViewModels
             _hubService = new UpdateService();
             _hubService.UpdateEvent += Service_UpdateEvent;
 
-            WebFilesListing = new TestFileWebUpdaterVM(new TestFileWebUpdateModel(), new()
+            WebFilesListing = new TestFileWebUpdaterVM(new TestFileWebUpdateModel(), new List<EProductFamily>()
                                                                         { Common.EProductFamily.RedLion },
                                                         false, "");
             WebFilesListing.UpdateDataDownloadCompleted += WebFileDownload_WebFileLoad;

@@ -339,7 +339,7 @@ namespace CommonUI.ViewModels
             }
             // CeilingHeight is kept in feet. Any unit value other than 0 shows it converted to
             // meters.
-            this._EditCeilingHeight = Converters.ConvertFeetToMeters(decimal.ToDouble(this.CeilingHeight)).ToString(CultureInfo.CurrentCulture);
+            this._EditCeilingHeight = Helpers.Converters.ConvertFeetToMeters(decimal.ToDouble(this.CeilingHeight)).ToString(CultureInfo.CurrentCulture);
 
             return _EditCeilingHeight;
          }
@@ -374,7 +374,7 @@ namespace CommonUI.ViewModels
                   {
                      // In meter mode the value is first converted to feet, then clamped in feet,
                      // then rounded to two decimals. For example, 3 m becomes about 9.84 ft.
-                     decimal tempvalue = (decimal)Converters.ConvertMeterToFeet((double)writenValue);
+                     decimal tempvalue = (decimal)Helpers.Converters.ConvertMeterToFeet((double)writenValue);
 
                      if (tempvalue > CeilingHeightMax)
                      {
@@ -779,8 +779,8 @@ namespace CommonUI.ViewModels
                break;
             case 1:
             default:
-               this.DimensionValueX = Converters.ConvertFeetToMeters(Math.Round(centerX * HeightScaler, 2)).ToString(CultureInfo.InvariantCulture);
-               this.DimensionValueY = Converters.ConvertFeetToMeters(Math.Round(centerY * HeightScaler, 2)).ToString(CultureInfo.InvariantCulture);
+               this.DimensionValueX = Helpers.Converters.ConvertFeetToMeters(Math.Round(centerX * HeightScaler, 2)).ToString(CultureInfo.InvariantCulture);
+               this.DimensionValueY = Helpers.Converters.ConvertFeetToMeters(Math.Round(centerY * HeightScaler, 2)).ToString(CultureInfo.InvariantCulture);
                break;
          }
       }

@@ -1,3 +1,4 @@
+using BusinessModels;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,3 +1,4 @@
+using MacroCommand.CommandComponents;
 using CommonUI.Helpers;
 using ViewModelSupport;
 using CommonUI.Models;

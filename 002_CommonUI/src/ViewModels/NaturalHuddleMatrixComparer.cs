@@ -274,7 +274,7 @@ namespace CommonUI.ViewModels
             // This step is reached for labels of the same type, or two different types that are
             // both unranked. Ordinal comparison is case-sensitive and character-wise, so "Mic 10"
             // sorts before "Mic 2" because '1' < '2'.
-            if (_SortType == SORT_NAME)
+            if (_SortType == Alphanumeric)
                 return string.Compare(x.Name, y.Name, StringComparison.Ordinal);
             else
             {

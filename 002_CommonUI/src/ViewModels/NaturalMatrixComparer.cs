@@ -252,9 +252,9 @@ namespace CommonUI.ViewModels
                     return 1;
             }
 
-            // With SORT_NAME the names decide. Any other sort type orders by device index, with
+            // With Alphanumeric the names decide. Any other sort type orders by device index, with
             // the connector index breaking ties.
-            if (_SortType == SORT_NAME)
+            if (_SortType == Alphanumeric)
                 return naturalComparer.DoCompare(x.Name, y.Name);
             else
             {

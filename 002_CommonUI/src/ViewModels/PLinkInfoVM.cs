@@ -1,3 +1,4 @@
+using BusinessModels;
 using System;
 using System.Windows;
 using System.Windows.Input;

@@ -1,3 +1,4 @@
+using MacroCommand.CommandComponents;
 using Common;
 using Common.Helpers;
 using CommonUI.Interfaces;
