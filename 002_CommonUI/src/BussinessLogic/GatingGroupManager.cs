@@ -152,12 +152,12 @@ public class GatingGroupManager : SimpleViewModelBase, INavigator
                 }
                 else if (tag.Owner is FVLazyGroupVM group)
                 {
-                    foreach (var channel in group.Members)
+                    foreach (var member in group.Members)
                     {
 
-                        if (!items.Contains(channel))
+                        if (!items.Contains(member))
                         {
-                            items.Add(channel);
+                            items.Add(member);
                         }
                     }
                 }

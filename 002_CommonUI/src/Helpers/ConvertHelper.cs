@@ -132,7 +132,7 @@ namespace CommonUI.Helpers
                 DmsProtocol_V1.Constants.EDataType.CUsbTransmitExp => nameof(CUsbTransmitExp),
                 DmsProtocol_V1.Constants.EDataType.CVoipReceive => nameof(CVoipReceive),
                 DmsProtocol_V1.Constants.EDataType.CVoipTransmit => nameof(CVoipTransmit),
-                DmsProtocol_V1.Constants.EDataType.GatingGroupPropertiesModel => nameof(GatingGroupPropertiesModel),
+                DmsProtocol_V1.Constants.EDataType.GatingGroupPropertiesModel => nameof(Models.GatingGroupPropertiesModel),
                 DmsProtocol_V1.Constants.EDataType.CVoiceLift => nameof(CVoiceLift),
                 DmsProtocol_V1.Constants.EDataType.CAnalogIO => nameof(CAnalogIO),
                 DmsProtocol_V1.Constants.EDataType.CHDMIInput => nameof(CHDMIInput),

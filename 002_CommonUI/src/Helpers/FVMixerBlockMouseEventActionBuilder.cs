@@ -494,7 +494,7 @@ namespace CommonUI.Helpers
                             {
                                 // With the button up, a highlight is requested only when the
                                 // canvas is idle and the helper reports a hovered object.
-                                eventActionCollection.Add(Enumerations.EFVMouseEventAction.RequestHighlight_Channel);
+                                eventActionCollection.Add(EFVMouseEventAction.RequestHighlight_Channel);
                             }
 
 

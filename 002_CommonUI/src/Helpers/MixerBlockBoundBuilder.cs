@@ -67,7 +67,7 @@ namespace CommonUI.Helpers
             // 200.
             if (owner is FVMixerBlockModel mxbmodel && mxbmodel.RefNode is CMixerBlock mxbblock && mxbblock.FVDimensions.Length != 0)
             {
-                mixerSize.BodySize = new Size(200, mxbblock.FVDimensions[0].Height);
+                mixerSize.BodySize = new Size(200, (double)mxbblock.FVDimensions[0].Height);
             }
 
             return mixerSize;

@@ -244,7 +244,7 @@ namespace CommonUI.Models
         {
             ICmd cmd;
 
-            if (this.ChannelType == ChannelBaseModel.EChannelType.MainIn
+            if (this.ChannelType == ChannelBaseModel.EChannelType.StandAlone
                 || this.ChannelType == ChannelBaseModel.EChannelType.Group
                 || this.ChannelType == ChannelBaseModel.EChannelType.Template
                 || (!this.IsAutoSync && !isSync))

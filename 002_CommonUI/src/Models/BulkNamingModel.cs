@@ -1,4 +1,5 @@
 using Common;
+using CommonUI.Helpers;
 using BusinessModels.Helpers;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;

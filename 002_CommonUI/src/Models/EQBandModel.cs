@@ -164,7 +164,7 @@ namespace CommonUI.Models
             // Master, Group and Template always get a single command, addressed by GroupName, for
             // the selected band. Other types get one only when neither auto-sync nor an explicit
             // sync applies.
-            if (ChannelType == ChannelBaseModel.EChannelType.Master
+            if (ChannelType == ChannelBaseModel.EChannelType.StandAlone
                 || ChannelType == ChannelBaseModel.EChannelType.Group
                 || ChannelType == ChannelBaseModel.EChannelType.Template
                 || (!IsAutoSync && !isSync))

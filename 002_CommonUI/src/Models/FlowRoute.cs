@@ -1,3 +1,4 @@
+using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.ViewModels;
 using DmsProtocol_V1;

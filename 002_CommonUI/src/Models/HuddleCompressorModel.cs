@@ -586,7 +586,7 @@ public class HuddleCompressorModel : ExtendedChannelModel
         ICmd command;
 
         // first check to see if channel is a source or template
-        if (this.ChannelType == ChannelBaseModel.EChannelType.Source || this.ChannelType == ChannelBaseModel.EChannelType.Group || this.ChannelType == ChannelBaseModel.EChannelType.Template || ((!this.IsAutoSync) && !isSync))
+        if (this.ChannelType == ChannelBaseModel.EChannelType.StandAlone || this.ChannelType == ChannelBaseModel.EChannelType.Group || this.ChannelType == ChannelBaseModel.EChannelType.Template || ((!this.IsAutoSync) && !isSync))
         {
             // Source, Group and Template models always target the selected channel alone, whatever
             // isSync says; so does a plain edit when auto sync is off.

@@ -303,7 +303,7 @@ namespace CommonUI.Models
         private void SetValue(UInt32 propertyID, Object value, Boolean isSync = false)
         {
             ICmd cmd;
-            if (ChannelType == ChannelBaseModel.EChannelType.Position || ChannelType == ChannelBaseModel.EChannelType.Group || ChannelType == ChannelBaseModel.EChannelType.Template || (!IsAutoSync && !isSync))
+            if (ChannelType == ChannelBaseModel.EChannelType.StandAlone || ChannelType == ChannelBaseModel.EChannelType.Group || ChannelType == ChannelBaseModel.EChannelType.Template || (!IsAutoSync && !isSync))
             {
                 cmd = CommandHelpers.PropertyToSetValueCommand(GroupName, ((IHaveSignalGenerator)SelectedChannel).SignalGenerator.LocationID, ((IHaveSignalGenerator)SelectedChannel).SignalGenerator.RoomLocationID, propertyID, value);
                 CommandConsumer.SendCommand(cmd);

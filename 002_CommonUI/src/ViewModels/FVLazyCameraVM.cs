@@ -132,7 +132,7 @@ namespace CommonUI.ViewModels
                     {
                         // Shown as a 1-based number, so a group with ObjectIndex 0 displays as 1.
                         // -1 means no group in the configuration matches the stack location ID.
-                        AssignedGatingGroupIndex = assignedGatingGroup.ObjectIndex + 1;
+                        AssignedGatingGroupIndex = (int)assignedGatingGroup.ObjectIndex + 1;
                     });
                 }
                 else

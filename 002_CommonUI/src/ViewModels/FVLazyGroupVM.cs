@@ -820,7 +820,7 @@ namespace CommonUI.ViewModels
 
             UpdateThumbnail();
 
-            UpdateDepthEffect(false);
+            FVExtension.UpdateDepthEffect(this, false);
         }
 
         private void UpdateMembersUIOnAdded(FVLazyChannelVM member)

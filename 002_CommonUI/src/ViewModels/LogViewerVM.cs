@@ -963,6 +963,32 @@ namespace CommonUI.ViewModels
             BusinessManager.Manager.Progress += Manager_Progress;
         }
 
+        private decimal _LoadProgressPercent;
+
+        /// <summary>How far the log being loaded is read, in percent (shown while loading).</summary>
+        public decimal LoadProgressPercent
+        {
+            get { return _LoadProgressPercent; }
+            private set
+            {
+                _LoadProgressPercent = value;
+                RaisePropertyChanged(nameof(LoadProgressPercent));
+            }
+        }
+
+        /// <summary>
+        /// Shows the manager's progress; once the load is complete the subscription made by
+        /// ShowLoadProgress is dropped.
+        /// </summary>
+        private void Manager_Progress(object sender, ProgressEventArgs e)
+        {
+            LoadProgressPercent = e.PercentComplete;
+            if (e.PercentComplete >= 100)
+            {
+                BusinessManager.Manager.Progress -= Manager_Progress;
+            }
+        }
+
         #region Private Methodss
        
         /// <summary>

@@ -502,7 +502,7 @@ namespace CommonUI.ViewModels
                 
             viewModel.SetDataModelObjects(channels,
                 MatrixModel.ConfigModel, Enumerations.EUseContext.Matrix, 
-                channelModel is CGroup ? ChannelBaseModel.EChannelType.Group : ChannelBaseModel.EChannelType.Input,
+                channelModel is CGroup ? ChannelBaseModel.EChannelType.Group : ChannelBaseModel.EChannelType.StandAlone,
                 channelModel as CGroup);
 
             return new SelectedChannelVM(viewModel, control, channelModel as CGroup);

@@ -322,7 +322,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public static bool? ShowNewProjectCreationDialog()
         {
-            var deviceVM = new DeviceAllocationVM(isNewDocumentMode: true);
+            var deviceVM = new DeviceAllocationVM(isNewDocMode: true);
             var projectVM = new ProjectAllocationVM(deviceVM);
             ProjectCreationDlg dlg = new()
             {

@@ -130,6 +130,17 @@ namespace CommonUI.BussinessLogic.FlowView
         /// A null selection collapses the panel. It disposes crosspoint views, deactivates channel
         /// VMs and empties the panel. Other views are only cleared out.
         /// </summary>
+        /// <summary>
+        /// Shows the properties of what is selected on the canvas now (nodes and routes), after
+        /// the design changed under them.
+        /// </summary>
+        internal void ShowProperties(CanvasModel model)
+        {
+            var nodes = new List<IFVLazyObject>(CanvasVM.SelectionManager.GetSelectedNodes(EConnectorPosition.NA));
+            nodes.AddRange(CanvasVM.SelectionManager.GetSelectedRoutes());
+            ShowProperties(model, nodes.Count > 0 ? nodes : null);
+        }
+
         internal void ShowProperties(CanvasModel model, IEnumerable<IFVLazyObject> nodes)
         {
             if (nodes == null)
