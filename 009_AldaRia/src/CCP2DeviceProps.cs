@@ -160,6 +160,31 @@ namespace DmsProtocol_V1
         private COutputProcBlock[] _OutputProcBlocks = new COutputProcBlock[0];
         private CZalviroProcBlock[] _ZalviroProcBlocks = new CZalviroProcBlock[0];
 
+        /// <summary>
+        /// A new Zalviro holds the parts a new project allocates: its BMA 360 microphone with two
+        /// speaker outputs, the mic and the speaker control faders, one VoIP line (phone, receive
+        /// and transmit) and two Dante inputs and outputs.
+        /// </summary>
+        public CZalviroDeviceProps()
+        {
+            _BMA360SpeakerOutput = Parts<CBMA360SpeakerOutput>(2);
+            _Fader = Parts<CFader>(2);
+            _ZalviroVoipProps = new CZalviroVoipProps { VoipPhones = Parts<CVoipPhone>(1), VoipReceives = Parts<CVoipReceive>(1), VoipTransmits = Parts<CVoipTransmit>(1) };
+            _ZalviroDanteProps = new CDanteProps { DanteInputs = Parts<CDanteInput>(2), DanteOutputs = Parts<CDanteOutput>(2) };
+        }
+
+        /// <summary>New parts of one kind, each with its index as ID.</summary>
+        private static T[] Parts<T>(int count) where T : new()
+        {
+            T[] parts = new T[count];
+            for (int i = 0; i < count; i++)
+            {
+                parts[i] = new T();
+                ((dynamic)parts[i]).ID = (uint)i;
+            }
+            return parts;
+        }
+
         public override Constants.EDataType DataType { get { return Constants.EDataType.eZalviroDevice; } }
 
         public CBMA360Microphone BMA360Microphone

@@ -75,6 +75,7 @@ namespace BusinessModels
             _CurrentProject.Kernel.PhysicalRooms[0].SetRoomLocationNodes([]);
             _CurrentProject.Kernel.PhysicalRooms[0].SetRoomLocationNodes([]);
 
+            _CurrentProject.Kernel.StackSettings.GatingGroups = [new CGatingGroup()];
             _CurrentProject.Kernel.SetStackLocationNodes([]);
 
             _CurrentProject.Kernel.Name = DmsProtocol_V1.ExConstants.DefaultProjectName;
@@ -148,7 +149,8 @@ namespace BusinessModels
                 Name = NamingHelper.GetDefaultObjectName(Common.Constants.MixerBlockSeedName,
                             Constants.EDataType.EMixerBlock, 1, usedNames, true),
                 FVDimensions = [new CFVDimension() { X = (decimal)(defaultMicX + defaultSpeakerX) / 2, Y = (decimal)(defaultMicY + defaultSpeakerY) / 2 }],
-                RoomLocationID = firstConfig.RoomLocationID
+                // a copy: the block takes its own node onto this address, which is not the configuration's
+                RoomLocationID = new CLocationID(firstConfig.RoomLocationID)
             };
             var cmdMixerBlock = new CAllocateMixerBlockCmd() { MixerBlock = mixerBlock };
             HandleCommand(this, new CommandReceivedEventArgs(cmdMixerBlock));
