@@ -196,11 +196,46 @@ namespace BusinessModels
             // named before it joins the device properties, so its own name does not count as taken
             if (props is CCP2DeviceProps cp2Props)
             {
+                AddDefaultChannels(device, cp2Props);
                 AssignNamesForTimpDevice(cp2Props);
             }
             // the device models share no interface that holds SetLocationID
             ((dynamic)device).SetLocationID(ref props);
             return props;
+        }
+
+        /// <summary>
+        /// Fills the empty channel lists of new Timp device props (and of their Dante props) from
+        /// the device model: as many of a kind, from its Get&lt;Kind&gt;(index), as DeviceInfo counts
+        /// for the model's product (or as the model's own fixed count gives).
+        /// </summary>
+        private static void AddDefaultChannels(object device, CCP2DeviceProps props)
+        {
+            DeviceInfo.ProductID product = DeviceInfo.TranslateRoomRDeviceToModel(props.DataType);
+            foreach (object holder in new object[] { props, props.DanteProps }.Where(x => x != null))
+            {
+                foreach (var list in holder.GetType().GetProperties().Where(p => p.PropertyType.IsArray && p.CanWrite && ((Array)p.GetValue(holder)).Length == 0))
+                {
+                    var get = device.GetType().GetMethods().FirstOrDefault(m => m.Name.StartsWith("Get") && m.ReturnType == list.PropertyType.GetElementType() && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(ushort));
+                    string kind = get?.Name.Substring(3);
+                    var count = device.GetType().GetProperty(kind + "Count");
+                    string objectName = kind switch { "Output" => "LineOutput", "UsbReceive" or "UsbTransmit" => "USB", "VirtualReference" => "VirtualRef", _ => kind };
+                    if (count == null || !Enum.TryParse(objectName, out DeviceInfo.DeviceObject deviceObject))
+                    {
+                        continue;
+                    }
+                    if (count.CanWrite)
+                    {
+                        count.SetValue(device, (uint)new DeviceInfo().GetDeviceObjectCount(product, deviceObject));
+                    }
+                    Array channels = Array.CreateInstance(list.PropertyType.GetElementType(), (uint)count.GetValue(device));
+                    for (ushort i = 0; i < channels.Length; i++)
+                    {
+                        channels.SetValue(get.Invoke(device, new object[] { i }), i);
+                    }
+                    list.SetValue(holder, channels);
+                }
+            }
         }
 
         private static T[] Append<T>(T[] array, T item)
