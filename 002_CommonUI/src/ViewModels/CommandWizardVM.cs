@@ -3,6 +3,7 @@
 #if USE_STYLECOP
 #endif //USE_STYLECOP
 
+using Constants = DmsProtocol_V1.Constants;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,6 +13,8 @@ using System.Windows.Input;
 using System.Windows;
 using CommonUI.Helpers;
 using MacroCommand;
+using MacroCommand.Helper;
+using SuggestionsHelper = MacroCommand.SuggestionsHelper;
 using MacroCommand.CommandComponents;
 using MacroCommand.Interfaces;
 

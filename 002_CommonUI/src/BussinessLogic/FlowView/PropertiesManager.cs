@@ -130,6 +130,17 @@ namespace CommonUI.BussinessLogic.FlowView
         /// A null selection collapses the panel. It disposes crosspoint views, deactivates channel
         /// VMs and empties the panel. Other views are only cleared out.
         /// </summary>
+        /// <summary>
+        /// Shows the properties of what is selected on the canvas now (nodes and routes), after
+        /// the design changed under them.
+        /// </summary>
+        internal void ShowProperties(CanvasModel model)
+        {
+            var nodes = new List<IFVLazyObject>(CanvasVM.SelectionManager.GetSelectedNodes(EConnectorPosition.NA));
+            nodes.AddRange(CanvasVM.SelectionManager.GetSelectedRoutes());
+            ShowProperties(model, nodes.Count > 0 ? nodes : null);
+        }
+
         internal void ShowProperties(CanvasModel model, IEnumerable<IFVLazyObject> nodes)
         {
             if (nodes == null)
@@ -525,7 +536,7 @@ namespace CommonUI.BussinessLogic.FlowView
                                         derivedChannels.Add(refNode as IChannel);
                                     }
                                 }
-                                groupvm.SetDataModelObjects(derivedChannels, this.ConfigModel, CommonUI.Helpers.Enumerations.EUseContext.Normal, ChannelBaseModel.EChannelType.Group, (gr as FVLazyGroupVM).Model.RefNode as CGroup);
+                                groupvm.SetDataModelObjects(derivedChannels, this.ConfigModel, Enumerations.EUseContext.Normal, ChannelBaseModel.EChannelType.Group, (gr as FVLazyGroupVM).Model.RefNode as CGroup);
                                 finalList.Add(groupvm);
                             }
                         }
@@ -622,7 +633,7 @@ namespace CommonUI.BussinessLogic.FlowView
                     }
                     // More than one channel in the bucket is edited as a group, and a single one
                     // as standalone.
-                    cbVM.SetDataModelObjects(channels, this.ConfigModel, CommonUI.Helpers.Enumerations.EUseContext.Normal, channels.Count > 1 ? ChannelBaseModel.EChannelType.Group : ChannelBaseModel.EChannelType.StandAlone);
+                    cbVM.SetDataModelObjects(channels, this.ConfigModel, Enumerations.EUseContext.Normal, channels.Count > 1 ? ChannelBaseModel.EChannelType.Group : ChannelBaseModel.EChannelType.StandAlone);
                     finalList.Add(cbVM);
                 }
                 if (gatingGroups.Count != 0)
@@ -847,7 +858,7 @@ namespace CommonUI.BussinessLogic.FlowView
                                     derivedChannels.Add(refNode as IChannel);
                                 }
                             }
-                            groupvm.SetDataModelObjects(derivedChannels, this.ConfigModel, CommonUI.Helpers.Enumerations.EUseContext.Normal, ChannelBaseModel.EChannelType.Group, (obj as FVLazyGroupVM).Model.RefNode as CGroup);
+                            groupvm.SetDataModelObjects(derivedChannels, this.ConfigModel, Enumerations.EUseContext.Normal, ChannelBaseModel.EChannelType.Group, (obj as FVLazyGroupVM).Model.RefNode as CGroup);
                             cbVMs.Add(groupvm);
                         }
                     }
@@ -856,7 +867,7 @@ namespace CommonUI.BussinessLogic.FlowView
                         ChannelBaseVM micVM = (ChannelBaseVM)Activator.CreateInstance(PropertyHelpers.DataTypeToVMType(obj.Model.DataType));
                         micVM.SetDataModelObjects(new List<IChannel> { (obj.Model as FVChannelModel).RefNode as IChannel },
                                                                         ConfigModel,
-                                                                        CommonUI.Helpers.Enumerations.EUseContext.Normal,
+                                                                        Enumerations.EUseContext.Normal,
                                                                         ChannelBaseModel.EChannelType.StandAlone);
                         cbVMs.Add(micVM);
                     }
