@@ -304,6 +304,12 @@ namespace DmsProtocol_V1
     public static string GainMax_Description { get { return "User specified max gain"; } }
     public static UInt32 GainMax_PropertyID { get { return 199; } }
 
+    /// <summary>The user's gain limits (GainMin, GainMax) under the names callers use.</summary>
+    public decimal MinGain { get { return GainMin; } set { GainMin = value; } }
+    public decimal MaxGain { get { return GainMax; } set { GainMax = value; } }
+    public static UInt32 MinGainPropertyID { get { return GainMin_PropertyID; } }
+    public static UInt32 MaxGainPropertyID { get { return GainMax_PropertyID; } }
+
     public virtual void SetDefaultValues()
     {
       Gain = 0.000M;

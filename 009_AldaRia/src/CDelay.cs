@@ -94,6 +94,7 @@ namespace DmsProtocol_V1 {
 		public static uint DelayTiming_PropertyID {
 			get { return 65891; }
 		}
+		public static uint DelayTimePropertyID { get { return DelayTiming_PropertyID; } }
 
 		#endregion Properties
 

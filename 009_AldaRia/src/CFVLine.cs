@@ -55,6 +55,10 @@ namespace DmsProtocol_V1
         public CLocationID LeftLocationID { get; set; } = new CLocationID();
         public CLocationID RightLocationID { get; set; } = new CLocationID();
 
+        /// <summary>The room addresses of the line's ends (LeftLocationID, RightLocationID).</summary>
+        public CLocationID LeftRoomLocationID { get { return LeftLocationID; } set { LeftLocationID = value; } }
+        public CLocationID RightRoomLocationID { get { return RightLocationID; } set { RightLocationID = value; } }
+
         /// <summary>The line's index among the lines of its configuration.</summary>
         public uint ObjectIndex
         {

@@ -21,6 +21,10 @@ namespace DmsProtocol_V1
         public static uint FirstMicPriorityEnablePropertyID { get { return CGatingGroupProps.FirstMicPriorityEnable_PropertyID; } }
         public static uint DuckerChairmanEnablePropertyID { get { return CGatingGroupProps.DuckerChairmanEnable_PropertyID; } }
         public static uint DuckerAttenuationPropertyID { get { return CGatingGroupProps.DuckerAttenuation_PropertyID; } }
+        public static decimal DuckerAttenuationMin { get { return CGatingGroupProps.DuckerAttenuation_Min; } }
+        public static decimal DuckerAttenuationMax { get { return CGatingGroupProps.DuckerAttenuation_Max; } }
+        public static decimal DuckerAttenuationIncrement { get { return CGatingGroupProps.DuckerAttenuation_Increment; } }
+        public Constants.EDataType DataType { get { return Constants.EDataType.GatingGroup; } }
 
         public uint LastMic { get { return GatingGroupProps.LastMic; } set { GatingGroupProps.LastMic = value; OnPropertyChanged("LastMic"); } }
         public byte MaxMics { get { return GatingGroupProps.MaxMics; } set { GatingGroupProps.MaxMics = value; OnPropertyChanged("MaxMics"); } }

@@ -39,6 +39,13 @@ namespace DmsProtocol_V1
 
         #region Properties
 
+        /// <summary>The object's index among its siblings: its ObjectID.</summary>
+        public uint ObjectIndex
+        {
+            get => ObjectID;
+            set => ObjectID = value;
+        }
+
         public uint ObjectID
         {
             get => _IDNode.ObjectID;

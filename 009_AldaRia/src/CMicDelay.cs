@@ -300,6 +300,7 @@ namespace DmsProtocol_V1 {
         { 
             get { return (uint)66302; } 
         }
+        public static uint DelayTimePropertyID { get { return DelayTiming_PropertyID; } }
         #endregion
         
         #region Methods

@@ -143,6 +143,8 @@ namespace DmsProtocol_V1
 		    }
 		}
 
+		public Constants.EDataType DataType { get { return Constants.EDataType.VirtualReference; } }
+
 		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
