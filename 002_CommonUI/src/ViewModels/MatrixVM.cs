@@ -1,3 +1,4 @@
+using MacroCommand.CommandComponents;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -501,7 +502,7 @@ namespace CommonUI.ViewModels
                 
             viewModel.SetDataModelObjects(channels,
                 MatrixModel.ConfigModel, Enumerations.EUseContext.Matrix, 
-                channelModel is CGroup ? ChannelBaseModel.EChannelType.Group : ChannelBaseModel.EChannelType.Input,
+                channelModel is CGroup ? ChannelBaseModel.EChannelType.Group : ChannelBaseModel.EChannelType.StandAlone,
                 channelModel as CGroup);
 
             return new SelectedChannelVM(viewModel, control, channelModel as CGroup);

@@ -855,9 +855,9 @@ namespace RenroNor
             //Get the parent room channel object's device object.
             if (rmObj != null)
             {
-                if (rmObj is CChannelBase)
+                if (rmObj is IChannel)
                 {
-                    deviceLocationID = ((CChannelBase)rmObj).LocationID;
+                    deviceLocationID = ((IChannel)rmObj).LocationID;
                 }
                 else if (rmObj is CVirtualReference)
                 {
@@ -1036,8 +1036,8 @@ namespace RenroNor
         }
         /// <summary>
         /// The last node is removed before the first lookup, so the given location itself is never
-        /// checked. The search stops once one node is left, and null is returned if no ancestor is
-        /// a device.
+        /// checked. The search stops once one node is left; if no ancestor is a device, the device
+        /// holding a channel at the location is returned, else null.
         /// </summary>
         public CBaseDeviceProps GetDeviceFromLocationID(CLocationID locId, CKernel kernel)
         {
@@ -1051,8 +1051,22 @@ namespace RenroNor
                 loc.IDNode = nodes;
                 childObj = kernel.DeviceProperties.GetObject(loc) as CBaseDeviceProps;
             }
+            // An allocated channel keeps one address, its room address: its device is the one
+            // holding the channel at that address.
+            return childObj ?? GetDeviceHoldingChannel(kernel.DeviceProperties, locId, null);
+        }
 
-            return childObj;
+        private static CBaseDeviceProps GetDeviceHoldingChannel(CBaseObject parent, CLocationID locId, CBaseDeviceProps device)
+        {
+            device = parent as CBaseDeviceProps ?? device;
+            foreach (object child in parent.GetChildren())
+            {
+                if (child is IChannel channel && channel.LocationID.Equals(locId))
+                    return device;
+                if (child is CBaseObject obj && GetDeviceHoldingChannel(obj, locId, device) is CBaseDeviceProps found)
+                    return found;
+            }
+            return null;
         }
         /// <summary>
         /// Converts the name of the group to system numbering.
