@@ -22,7 +22,7 @@ namespace DmsProtocol_V1
     /// </summary>
     [DisplayName("Microphone")]
     [RmrTypeMap(typeof(CMicrophone))]
-    public partial class CMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters, IRMicrophone, IHaveNoiseCancellation, IHaveGate, IHaveAGC, IHaveRPowerAmpAdaptiveMode, IHaveSignalGenerator, IHaveRChannelSourceID, IHaveEchoCanceller, IHaveMicDelay
+    public partial class CMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IHaveFilters, IRMicrophone, IHaveNoiseCancellation, IHaveGate, IHaveAGC, IHavePAAdaptiveModeEnable, IHaveSignalGenerator, IHaveRChannelSourceID, IHaveEchoCanceller, IHaveMicDelay
     {
         /// <summary>
         /// Backing store for the scalar settings. The packet bytes are written field by field in

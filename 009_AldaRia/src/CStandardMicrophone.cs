@@ -19,7 +19,7 @@ namespace DmsProtocol_V1
 	/// </summary>
 	[DisplayName("StandardMicrophone")]
 	[RmrTypeMap(typeof(CStandardMicrophone))]
-	public partial class CStandardMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IRStandardMicrophone, IHaveFilters, IHaveGate, IHaveAGC, IHaveRPowerAmpAdaptiveMode, IHaveSignalGenerator, IHaveRChannelSourceID, IHaveMicDelay
+	public partial class CStandardMicrophone : IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IRStandardMicrophone, IHaveFilters, IHaveGate, IHaveAGC, IHavePAAdaptiveModeEnable, IHaveSignalGenerator, IHaveRChannelSourceID, IHaveMicDelay
     {
       
       

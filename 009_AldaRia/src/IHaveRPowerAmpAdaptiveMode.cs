@@ -6,8 +6,10 @@ namespace DmsProtocol_V1
     /// <summary>
     /// A microphone with the power-amp adaptive mode.
     /// </summary>
-    public interface IHaveRPowerAmpAdaptiveMode
+    public interface IHavePAAdaptiveModeEnable
     {
         byte PowerAmpAdaptiveModeEnable { get; }
+        /// <summary>Whether the power-amp adaptive mode is on.</summary>
+        bool PAAdaptiveModeEnable => PowerAmpAdaptiveModeEnable != 0;
     }
 }

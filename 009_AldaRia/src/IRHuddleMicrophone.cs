@@ -15,7 +15,7 @@ namespace DmsProtocol_V1
     #pragma warning disable //Disable CS warnings
     [DisplayName("Microphone")]
     [RmrTypeMap(typeof(CHuddleMicrophone))]
-    public class CHuddleMicrophone: IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IRMicrophone, IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveAGC, IHaveRPowerAmpAdaptiveMode, IHaveSignalGenerator, IHaveEchoCanceller
+    public class CHuddleMicrophone: IRRoomRObj, IRChannel, IRInput, INotifyPropertyChanged, IWPropertyChannel, IRRoutableChannel, IRBaseObj, IDisposable, IRMicrophone, IHaveFilters, IHaveNoiseCancellation, IHaveGate, IHaveAGC, IHavePAAdaptiveModeEnable, IHaveSignalGenerator, IHaveEchoCanceller
     {
         // The names of the properties, as PropertyChanged gives them.
         public const string PhantomPowerEnablePropertyName = "PhantomPowerEnable";
