@@ -260,7 +260,13 @@ namespace DmsProtocol_V1
 
         public virtual object GetValue(CLocationID locationid, uint propertyid)
         {
-            CBaseObject target = GetLocalObject(locationid) as CBaseObject;
+            object found = GetLocalObject(locationid);
+            if (found is CBFZone zone)
+            {
+                // A beam zone (a child of the BMA 360 Dante microphone) reads its values itself.
+                return zone.GetValue(locationid, propertyid);
+            }
+            CBaseObject target = found as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);
             return property?.GetValue(target);
         }

@@ -11,9 +11,9 @@ namespace Core.Tests
 {
     public class BMA360DanteTests
     {
-        private static void WaitFor(Func<bool> done)
+        private static void WaitFor(Func<bool> done, int tries = 200)
         {
-            for (int i = 0; i < 200 && !done(); i++)
+            for (int i = 0; i < tries && !done(); i++)
             {
                 Thread.Sleep(25);
             }
@@ -66,10 +66,12 @@ namespace Core.Tests
             // What the admin page's Send project does with the chosen file.
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetSystemFileCmd { Name = "*", BinaryFilename = file }));
 
-            WaitFor(() => device.Received.Contains("PUSH 0"));
+            // The unit takes one line each 50 ms.
+            WaitFor(() => device.Received.Contains("PUSH 0"), 800);
             var pushed = device.Received.SkipWhile(l => l != "PUSH 1").ToList();
             Assert.Contains("TXLABEL 13 SmartMix", pushed);
             Assert.Contains("RXLABEL 1 Speaker 1", pushed);
+            Assert.Contains("BEAMXY 1 0 0", pushed);
             Assert.Contains("PUSH 0", pushed);
             manager.DisconnectFromDevice();
             File.Delete(file);

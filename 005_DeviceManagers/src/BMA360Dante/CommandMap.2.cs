@@ -608,7 +608,7 @@ internal partial class CommandMap
 
 	private void Get360DCommandForCustomBeamCoordCmd(CCustomBeamCoordCmd cmd, ref List<byte[]> command, ref EErrorCode code)
 	{		
-		Tuple<CLocationID, uint, Constants.EPayloadType, bool> id = new(cmd.LocationID, (uint)Constants.PropertyName.TWBCoord, Constants.EPayloadType.PLACEHOLDER_CUSTOM_BEAM_COORD, false);
+		Tuple<CLocationID, uint, Constants.EPayloadType, bool> id = new(cmd.LocationID, 0, Constants.EPayloadType.CUSTOM_BEAM_COORD, false);
 		KeyValuePair<Tuple<CLocationID, uint, Constants.EPayloadType, bool>, List<string>> kvp = CmdMap.FirstOrDefault(x => x.Key.Equals(id));
 		if(kvp.Key != null)
 		{

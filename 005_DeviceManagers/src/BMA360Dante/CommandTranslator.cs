@@ -33,14 +33,14 @@ namespace DeviceManagers.BMA360Dante
         {
             //all commands which have one parameter
             List<Tuple<CLocationID, uint, EPayloadType, bool>> rslt =
-                    CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.MP_REQ_SensorReading).ToList();
+                    CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.ClearFilter).ToList();
 
-            rslt.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.MP_REQ_FirmwareVersion).ToList());
-            rslt.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.MP_REQ_SerialNumber).ToList());
-            rslt.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.MP_REQ_ModelName).ToList());
-            rslt.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.MP_REQ_SpecialCmt).ToList());
-            rslt.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.MP_REQ_DanteName).ToList());
-            rslt.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.MP_REQ_MuteStatus).ToList());
+            rslt.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.CrossoverFilter).ToList());
+            rslt.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.HornFilter).ToList());
+            rslt.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.NotchFilter).ToList());
+            rslt.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.PassFilter).ToList());
+            rslt.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.PeqFilter).ToList());
+            rslt.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.ShelvingFilter).ToList());
 
             return rslt;
         }
@@ -53,8 +53,8 @@ namespace DeviceManagers.BMA360Dante
         {
             //all commands which have one parameter
             List<Tuple<CLocationID, uint, EPayloadType, bool>> rslt =
-                    CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.MP_METERS).ToList();
-            rslt.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.MP_RESP_ID).ToList());
+                    CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.Custom_Beam_Coord).ToList();
+            rslt.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.Standard_Beam_Pattern_Size).ToList());
 
             return rslt;
         }
