@@ -632,9 +632,7 @@ namespace DmsProtocol_V1
             EBMA2Mic,
             EBMA360,
             EBMA360Mic,
-            EBMA360Microphone,
             EBMA360Speaker,
-            EBMA360SpeakerOutput,
             EBMACTMic,
             EBMACTSpeaker,
             EBMACTWMMic,
@@ -665,13 +663,10 @@ namespace DmsProtocol_V1
             EDTT_Unknown,
             EDU_RELAY3_KEY_ALARM,
             EDU_RELAY4_KEY_ALARM,
-            EDanteInput,
-            EDanteOutput,
             EEchoCancellationInput,
             EEchoCancellationMic,
             EEchoCancellationOutput,
             EEchoCancellationSpeaker,
-            EFader,
             EGatingGroup,
             EGroup,
             EHDMIExpander,
@@ -1712,6 +1707,9 @@ namespace DmsProtocol_V1
             DEVICE_BLUETOOTH = PPLINKBLUETOOTH, DEVICE_BMA_2_0 = PPLINKBMA2, DEVICE_BMA_3_6_0 = PPLINKBMA360, DEVICE_BMACT = PPLINKBMACT, DEVICE_D20 = PPLINKD20, DEVICE_GPIO_EXPANDER = PPLINKGPIOEXP, DEVICE_USB_EXPANDER = PPLINKUSBEXP,
             XAP800_BEAMFORMER2 = PPLINKBMA2, XAP800_BEAMFORMINGMIC360 = PPLINKBMA360, XAP800_BEAMFORMERCT = PPLINKBMACT, XAP800_CONNECT_IN_OUT_DIALOG20 = PPLINKD20, XAP800_CONNECT_GPIO = PPLINKGPIOEXP, XAP800_CONNECT_IN_OUT_USB = PPLINKUSBEXP, DMDX_BX2_TIMP_BLUETOOTH = PPLINKBLUETOOTH,
             BMADevicePropsDataType = PPLINKBMA2, BMA360DevicePropsDataType = PPLINKBMA360, BMACTDevicePropsDataType = PPLINKBMACT, D20DevicePropsDataType = PPLINKD20, USBExpanderDevicePropsDataType = PPLINKUSBEXP, BluetoothDevicePropsDataType = PPLINKBLUETOOTH,
+            // The Zalviro's channel spellings name the types its channels give (its BMA 360 mic and
+            // speaker outputs give the CT types).
+            EBMA360Microphone = CTBeamFormingMicrophone, EBMA360SpeakerOutput = CTSpeakerOutput, EFader = Fader, EDanteInput = DanteInput, EDanteOutput = DanteOutput,
             // m009 (model members CommonUI calls): the delay of a Zalviro processing block.
             EZalviroDelay = 70001,
         }

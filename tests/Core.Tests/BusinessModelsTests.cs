@@ -277,5 +277,24 @@ namespace Core.Tests
                 manager.CloseProject();
             }
         }
+
+        [Fact]
+        public void CreatesZalviroProject()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room"));
+                Assert.Single(manager.KrnlManager.GetZalviroDeviceProps());
+                CConfig config = manager.KrnlManager.GetActiveConfig();
+                Assert.StartsWith("Part_A_", config.Name);
+                Assert.Equal(2, config.Faders.Length);
+                Assert.Equal(2, config.DanteInputs.Length);
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
     }
 }
