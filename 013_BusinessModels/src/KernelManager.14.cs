@@ -693,10 +693,13 @@ namespace BusinessModels
 								{
 									if (config.IsActive)
 									{
-										CBaseObject baseObject = config.GetRoomObject(c.RoomLocationID) as CBaseObject;
+										// the room objects share no base class: one that is no CBaseObject has its
+										// property read and written by reflection
+										object baseObject = config.GetRoomObject(c.RoomLocationID);
 										if (baseObject != null)
 										{
-											object oldObjectValue = baseObject.GetObjectProperty(c.PropertyName);
+											System.Reflection.PropertyInfo property = baseObject.GetType().GetProperty(c.PropertyName);
+											object oldObjectValue = baseObject is CBaseObject cBaseObject ? cBaseObject.GetObjectProperty(c.PropertyName) : property?.GetValue(baseObject);
 											// Changes to LeftParentRoomLocationID and
 											// RightParentRoomLocationID are applied but never
 											// recorded for undo; every other property name records
@@ -711,7 +714,10 @@ namespace BusinessModels
 											// the first object found, even when the write fails; a
 											// failed write then returns PartialObjectSetValueError
 											// rather than ObjNotFoundInKernel.
-											if(!baseObject.SetObjectProperty(c.PropertyName, c.ObjectData))
+											bool isSet = baseObject is CBaseObject cBase ? cBase.SetObjectProperty(c.PropertyName, c.ObjectData) : property != null && property.CanWrite;
+											if (isSet && baseObject is not CBaseObject)
+												property.SetValue(baseObject, c.ObjectData);
+											if(!isSet)
 											{
 												errCode = EErrorCode.PartialObjectSetValueError;
 											}
