@@ -1159,8 +1159,6 @@ namespace DmsProtocol_V1
             Timp128SRDevProps,
             Timp128TDDevProps,
             Timp128TDevProps,
-            Timp128TV,
-            Timp128TVD,
             Timp128V2,
             Timp128VD2,
             Timp128VDDevProps,
@@ -1171,8 +1169,6 @@ namespace DmsProtocol_V1
             Timp256VDevProps,
             Timp48TDDevProps,
             Timp48TDevProps,
-            Timp48TV,
-            Timp48TVD,
             Timp48VDDevProps,
             Timp48VDevProps,
             Timp48VTDDevProps,
@@ -1707,6 +1703,8 @@ namespace DmsProtocol_V1
             DEVICE_BLUETOOTH = PPLINKBLUETOOTH, DEVICE_BMA_2_0 = PPLINKBMA2, DEVICE_BMA_3_6_0 = PPLINKBMA360, DEVICE_BMACT = PPLINKBMACT, DEVICE_D20 = PPLINKD20, DEVICE_GPIO_EXPANDER = PPLINKGPIOEXP, DEVICE_USB_EXPANDER = PPLINKUSBEXP,
             XAP800_BEAMFORMER2 = PPLINKBMA2, XAP800_BEAMFORMINGMIC360 = PPLINKBMA360, XAP800_BEAMFORMERCT = PPLINKBMACT, XAP800_CONNECT_IN_OUT_DIALOG20 = PPLINKD20, XAP800_CONNECT_GPIO = PPLINKGPIOEXP, XAP800_CONNECT_IN_OUT_USB = PPLINKUSBEXP, DMDX_BX2_TIMP_BLUETOOTH = PPLINKBLUETOOTH,
             BMADevicePropsDataType = PPLINKBMA2, BMA360DevicePropsDataType = PPLINKBMA360, BMACTDevicePropsDataType = PPLINKBMACT, D20DevicePropsDataType = PPLINKD20, USBExpanderDevicePropsDataType = PPLINKUSBEXP, BluetoothDevicePropsDataType = PPLINKBLUETOOTH,
+            // The product names DeviceInfo gives the VT models are their device data types.
+            Timp128TV = Tim128VT, Timp128TVD = Tim128VTD, Timp48TV = Tim48VT, Timp48TVD = Tim48VTD,
             // The Zalviro's channel spellings name the types its channels give (its BMA 360 mic and
             // speaker outputs give the CT types).
             EBMA360Microphone = CTBeamFormingMicrophone, EBMA360SpeakerOutput = CTSpeakerOutput, EFader = Fader, EDanteInput = DanteInput, EDanteOutput = DanteOutput,
