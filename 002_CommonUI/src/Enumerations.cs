@@ -912,6 +912,13 @@ namespace CommonUI
             Device
         }
 
+        /// <summary>The project's operation mode (CKernel.OperationMode): basic or advanced.</summary>
+        public enum EOperationMode : uint
+        {
+            BASIC = 0,
+            ADVANCED = 1
+        }
+
         /// <summary>RF scan on or off, as CRFScanCmd.Enable takes it.</summary>
         public enum EScanState : byte
         {

@@ -1,4 +1,5 @@
 #region ***** Using *****
+using EDataType = DmsProtocol_V1.Constants.EDataType;
 using ViewModelSupport;
 using CommonUI.Helpers;
 using CommonUI.Interfaces;

@@ -1,3 +1,4 @@
+using EDataType = DmsProtocol_V1.Constants.EDataType;
 using BusinessModels;
 using BusinessModels.Helpers;
 using Common;

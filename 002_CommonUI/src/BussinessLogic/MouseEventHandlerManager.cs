@@ -256,7 +256,7 @@ namespace CommonUI.BussinessLogic
                             {
                                 if (channel.IsMember())
                                 {
-                                    channel.Owner.ReorderMember(channel, isUpNotDown: true);
+                                    channel.Owner.ReorderMember(channel, movingUp: true);
 
                                     this.CanvasVM.CustomLineManager.DeactivateCustomLine();
                                 }
@@ -270,7 +270,7 @@ namespace CommonUI.BussinessLogic
                             {
                                 if (channel2.IsMember())
                                 {
-                                    channel2.Owner.ReorderMember(channel2, isUpNotDown: false);
+                                    channel2.Owner.ReorderMember(channel2, movingUp: false);
 
                                     this.CanvasVM.CustomLineManager.DeactivateCustomLine();
                                 }
@@ -603,7 +603,7 @@ namespace CommonUI.BussinessLogic
                             // EndAssigningGatingGroup.
                             this.CanvasVM.CanvasStateManager.SetState(EFVRootState.AssigningGatingGroupMember);
                             this.CanvasVM.GatingGroupManager.StartAssigningGatingGroupMembers(
-                                nodes: this.CanvasVM.SelectionManager.GetSelectedNodes(
+                                items: this.CanvasVM.SelectionManager.GetSelectedNodes(
                                     EConnectorPosition.All).ToList(), canvas);
                         }
                         break;
@@ -629,7 +629,7 @@ namespace CommonUI.BussinessLogic
                         if (canvas != null)
                         {
                             this.CanvasVM.GatingGroupManager.CheckMemberAssigning(
-                                nodes: this.CanvasVM.SelectionManager.GetSelectedNodes(
+                                items: this.CanvasVM.SelectionManager.GetSelectedNodes(
                                     EConnectorPosition.All).ToList(), mea);
                         }
                         break;
@@ -690,7 +690,7 @@ namespace CommonUI.BussinessLogic
                         // The route's source items are passed along with it.
                         if (this.CanvasVM.RouteManager.ValidRouting == true)
                         {
-                            this.CanvasVM.HighlightManager.RequestHighlight(this.CanvasVM.RouteManager.GetDesItem(), EHighlightMode.None, sourceItems: this.CanvasVM.RouteManager.GetSourceItems().ToList());
+                            this.CanvasVM.HighlightManager.RequestHighlight(this.CanvasVM.RouteManager.GetDesItem(), EHighlightMode.None, selectedCollection: this.CanvasVM.RouteManager.GetSourceItems().ToList());
                         }
                         break;
                     case EFVMouseEventAction.StopHighlight_Normal:
@@ -797,7 +797,7 @@ namespace CommonUI.BussinessLogic
                     case EFVMouseEventAction.StartPanning:
                         // Sets both the root and the unit state. EndPanning resets only the root
                         // state.
-                        this.CanvasVM.CanvasStateManager.SetState(EFVRootState.Panning, unitState: EFVUnitState.Panning);
+                        this.CanvasVM.CanvasStateManager.SetState(EFVRootState.Panning, fvUnitState: EFVUnitState.Panning);
                         break;
                     case EFVMouseEventAction.OnPanning:
                         // Panning is measured from the position where the left button went down.
@@ -835,13 +835,13 @@ namespace CommonUI.BussinessLogic
                     case EFVMouseEventAction.EnsureMovingContentOffset_Normal:
                         if (canvas != null)
                         {
-                            this.CanvasVM.FVZoomAndPanManager.EnsureMovingContentOffset(Mouse.GetPosition(canvas), isForce: false);
+                            this.CanvasVM.FVZoomAndPanManager.EnsureMovingContentOffset(Mouse.GetPosition(canvas), force: false);
                         }
                         break;
                     case EFVMouseEventAction.EnsureMovingContentOffset_Force:
                         if (canvas != null)
                         {
-                            this.CanvasVM.FVZoomAndPanManager.EnsureMovingContentOffset(Mouse.GetPosition(canvas), isForce: true);
+                            this.CanvasVM.FVZoomAndPanManager.EnsureMovingContentOffset(Mouse.GetPosition(canvas), force: true);
                         }
                         break;
                     case EFVMouseEventAction.OnPreallocating:

@@ -100,6 +100,42 @@ namespace CommonUI.Controls
             }
         }      
 
+        /// <summary>
+        /// Shows the selection band from where the drag started to where the mouse is: the band's
+        /// canvas is made visible and the border placed over the rectangle the two points span.
+        /// </summary>
+        public void InitDragRect(System.Windows.Controls.Canvas areaSelectionCanvas, System.Windows.Controls.Border dragRectBorder, Point originalPoint, Point currentPoint)
+        {
+            PreviousPoint = originalPoint;
+            CurrentPoint = currentPoint;
+            IsActive = true;
+
+            areaSelectionCanvas.Opacity = 1;
+            areaSelectionCanvas.Visibility = Visibility.Visible;
+            System.Windows.Controls.Canvas.SetLeft(dragRectBorder, OriginX);
+            System.Windows.Controls.Canvas.SetTop(dragRectBorder, OriginY);
+            dragRectBorder.Width = Width;
+            dragRectBorder.Height = Height;
+        }
+
+        /// <summary>
+        /// Fades the selection band out once the drag ended and hides its canvas.
+        /// </summary>
+        public void FadeOutDragSelectionArea(System.Windows.Controls.Canvas areaSelectionCanvas, System.Windows.Controls.Border dragRectBorder)
+        {
+            IsActive = false;
+            var fade = new System.Windows.Media.Animation.DoubleAnimation(0, new Duration(TimeSpan.FromMilliseconds(200)));
+            fade.Completed += (s, e) =>
+            {
+                areaSelectionCanvas.Visibility = Visibility.Collapsed;
+                areaSelectionCanvas.BeginAnimation(UIElement.OpacityProperty, null);
+                areaSelectionCanvas.Opacity = 1;
+                dragRectBorder.Width = 0;
+                dragRectBorder.Height = 0;
+            };
+            areaSelectionCanvas.BeginAnimation(UIElement.OpacityProperty, fade);
+        }
+
         private void NotifyUI()
         {            
             RaisePropertyChanged("Width");// 选择框的宽度

@@ -197,14 +197,31 @@ namespace CommonUI.Controls
             Spinner.SpinnerMouseDown += new RoutedEventHandler(Spinner_SpinnerMouseDown);
         }
 
+        /// <summary>
+        /// True while the value is being changed with the mouse on the spinner buttons (between
+        /// their mouse down and mouse up); each switch raises TouchSpinnerIsMouseChange.
+        /// </summary>
+        public bool IsMouseChange { get; private set; }
+
+        private void SetIsMouseChange(bool value)
+        {
+            if (IsMouseChange != value)
+            {
+                IsMouseChange = value;
+                RaiseEvent(new CommonUI.UIEventArgs.TouchSpinnerIsMouseChangeEventArgs(this) { RoutedEvent = TouchSpinnerIsMouseChangeEvent });
+            }
+        }
+
         private void Spinner_SpinnerMouseDown(object sender, RoutedEventArgs e)
         {
+            SetIsMouseChange(true);
             RaiseCaptureChange();
         }
 
         private void Spinner_SpinnerMouseUp(object sender, RoutedEventArgs e)
         {
             RaiseReleaseChange();
+            SetIsMouseChange(false);
         }
 
         protected override void OnKeyUp(KeyEventArgs e)

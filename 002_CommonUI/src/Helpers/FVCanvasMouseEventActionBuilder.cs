@@ -351,7 +351,7 @@ namespace CommonUI.Helpers
             }
             else
             { 
-                CanvasVM.MouseMovementHelper.ConfirmHoverOnCanvas(doesHover: true);
+                CanvasVM.MouseMovementHelper.ConfirmHoverOnCanvas(isCanvas: true);
 
                 if (!CanvasVM.MouseMovementHelper.OnMouseHoverObject() && CanvasVM.HighlightManager.HasObjectHighlighting())
                 {

@@ -1,3 +1,4 @@
+using EDataType = DmsProtocol_V1.Constants.EDataType;
 using BusinessModels.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.Models;

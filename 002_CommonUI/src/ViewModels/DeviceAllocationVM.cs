@@ -1,3 +1,5 @@
+using EDeviceDataType = DmsProtocol_V1.Constants.EDevice;
+using EDataType = DmsProtocol_V1.Constants.EDataType;
 using Common;
 using System;
 using System.Collections.Generic;
@@ -191,7 +193,7 @@ namespace CommonUI.ViewModels
             var device = param as DeviceVM;
             if (device != null)
             {
-                if (device.DeviceDataType == EDeviceDataType.HUDDLECONF || device.DeviceDataType == EDeviceDataType.ZALVIRO)
+                if (device.DeviceDataType == EDeviceDataType.Huddle || device.DeviceDataType == EDeviceDataType.Zalviro)
                 {
                     return false;
                 }
@@ -301,22 +303,22 @@ namespace CommonUI.ViewModels
                     foreach (var allocatedModel in AllocationManagerModel.AllocatedDeviceModels)
                     {
 
-                        if (allocatedModel.DeviceDataType == EDeviceDataType.KANAB)
+                        if (allocatedModel.DeviceDataType == EDeviceDataType.Kanab)
                         {
                             var deviceVM = new KanabDeviceVM(allocatedModel);
                             devices.Add(deviceVM);
                         }
-                        else if (allocatedModel.DeviceDataType == EDeviceDataType.HUDDLECONF)
+                        else if (allocatedModel.DeviceDataType == EDeviceDataType.Huddle)
                         {
                             var deviceVM = new HuddleDeviceVM(allocatedModel);
                             devices.Add(deviceVM);
                         }
-                        else if (allocatedModel.DeviceDataType == EDeviceDataType.ZALVIRO)
+                        else if (allocatedModel.DeviceDataType == EDeviceDataType.Zalviro)
                         {
                             var deviceVM = new ZalviroDeviceVM(allocatedModel);
                             devices.Add(deviceVM);
                         }
-                        else if (allocatedModel.DeviceDataType == EDeviceDataType.BMA360DANTE)
+                        else if (allocatedModel.DeviceDataType == EDeviceDataType.eDante)
                         {
                             var deviceVM = new BMA360DanteDeviceVM(allocatedModel);
                             devices.Add(deviceVM);
@@ -381,7 +383,7 @@ namespace CommonUI.ViewModels
                     // Models of these types that appear after the list was built throw
                     // NotSupportedException. Every other added model becomes a TimpDeviceVM,
                     // unlike the initial build.
-                    if (deviceModel.DeviceDataType == EDeviceDataType.HUDDLECONF || deviceModel.DeviceDataType == EDeviceDataType.KANAB)
+                    if (deviceModel.DeviceDataType == EDeviceDataType.Huddle || deviceModel.DeviceDataType == EDeviceDataType.Kanab)
                     {
                         throw new NotSupportedException($"Device view model type {deviceModel.DeviceDataType} not implemented yet");
                     }

@@ -406,7 +406,7 @@ namespace CommonUI.ViewModels
                                 {
                                     // The first channel node whose RoomLocationID equals the given
                                     // location is used. nodeVM is null when none matches.
-                                    var nodeVM =  canvasVM.Model.Nodes.FirstOrDefault(x => (x as IFVLazyObject).Model.DataType == EBusinessLogicDataTypes.Channel && (x as IFVLazyObject).Model.RoomLocationID == channelRoomLoc) as IFVLazyObject;
+                                    var nodeVM =  canvasVM.Model.Nodes.FirstOrDefault(x => (x as IFVLazyObject).IsChannel() && (x as IFVLazyObject).Model.RoomLocationID == channelRoomLoc) as IFVLazyObject;
                                     var nav = canvasVM.PropertiesManager.GetChannelBaseVMs(new List<IFVLazyObject> { nodeVM }).FirstOrDefault() as INavigator;
                                     // payload[1] is only read when a navigator was found. In that
                                     // case a missing or non-EViewType second element throws.

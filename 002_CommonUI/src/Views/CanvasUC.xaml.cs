@@ -20,6 +20,21 @@ namespace CommonUI.Views
 
         private CanvasVM CanvasVM => DataContext as CanvasVM;
 
+        /// <summary>
+        /// Takes the canvas down before another replaces it: its view model is disposed and the
+        /// drawn design removed, on the UI thread.
+        /// </summary>
+        public async System.Threading.Tasks.Task CleanUp()
+        {
+            await Dispatcher.InvokeAsync(() =>
+            {
+                var canvasVM = CanvasVM;
+                DataContext = null;
+                mainContentCanvas.Children.Clear();
+                canvasVM?.Dispose();
+            });
+        }
+
         private static void Run(ICommand command, object parameter)
         {
             if (command != null && command.CanExecute(parameter))
