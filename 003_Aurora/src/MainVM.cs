@@ -1108,11 +1108,17 @@ namespace Aurora
                 }
                 else
                 {
-                    UIProvider.ActiveNavigationTab = UIProvider.NavBarItems.Where(x => x.ViewType == EViewType.Home).FirstOrDefault();
+                    UIProvider.ActiveNavigationTab = UIProvider.NavBarItems.Where(x => x.ViewType == EViewType.None).FirstOrDefault();
                 }
                 if (CommonUI.Properties.Settings.Default.ShowTipsAtStartup)
                 {
                     ExecuteQuickTipsCommand();
+                }
+                // The product filter (the families discovery looks for) is offered at startup
+                // while its setting asks for it.
+                if (CommonUI.Properties.Settings.Default.ShowProductFilterAtStartup)
+                {
+                    ExecuteProductFiltersCommand();
                 }
 
                 // Discovery and web updates start about one second after the window has loaded, on
