@@ -14,7 +14,7 @@ namespace DmsProtocol_V1
     /// The meter manager registers meters by LocationID and MeterType and writes Level back.
     /// Written after CMeter, which holds a presence point the same way.
     /// </summary>
-    public class CMeter : IRRoomRObj, INotifyPropertyChanged, IDisposable
+    public class CMeter : CBaseObject, IRRoomRObj, INotifyPropertyChanged, IDisposable
     {
         // The names of the properties, as PropertyChanged gives them.
         public const string LevelPropertyName = "Level";
@@ -37,11 +37,6 @@ namespace DmsProtocol_V1
         private CLocationID _LocationID = new CLocationID();
         private IMeterManagerExt _meterConsumer;
 
-        protected List<XElement> _UnknownNodes = new List<XElement>();
-        protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
-
-
-        protected bool _SendNotification = true;
     #endregion
     #region CONSTRUCTORS
         public CMeter()
@@ -79,7 +74,10 @@ namespace DmsProtocol_V1
         #region ID
         /// <summary>The object's index among its siblings, which is its ID.</summary>
         public uint ObjectIndex { get { return ID; } set { ID = value; } }
-        public UInt32 ID
+        /// <summary>A meter's data type: the meter payload type.</summary>
+        public override Constants.EDataType DataType { get { return Constants.EDataType.Meter; } }
+
+        public override UInt32 ID
         {
             get
             {
@@ -258,9 +256,9 @@ namespace DmsProtocol_V1
 
         #region LocationID
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public override CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
-        public CLocationID LocationID
+        public override CLocationID LocationID
         {
             get
             {
@@ -276,7 +274,7 @@ namespace DmsProtocol_V1
 
         #endregion
         #region FUNCTIONS
-        public virtual void SetDefaultValues()
+        public override void SetDefaultValues()
         {
             ID = 0;
             Level = Level_Default;
@@ -310,7 +308,7 @@ namespace DmsProtocol_V1
             return base.GetHashCode();
         }
 
-        public virtual bool IsValid()
+        public override bool IsValid()
         {
             // This is true when either field passes its check.
             return (IsValidID(_Meter.ID) || IsValidLevel(_Meter.Level));
@@ -415,7 +413,7 @@ namespace DmsProtocol_V1
         }
 
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
-        public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
+        public override void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             if (addNode)
             {
@@ -450,7 +448,7 @@ namespace DmsProtocol_V1
         public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
-        public virtual object GetLocalObject(CLocationID locationid)
+        public override object GetLocalObject(CLocationID locationid)
         {
             object retObj = null;
 
@@ -487,7 +485,7 @@ namespace DmsProtocol_V1
             return retObj;
         }
 
-        public virtual bool SetLocalObject(CLocationID locationid, Object obj)
+        public override bool SetLocalObject(CLocationID locationid, Object obj)
         {
             bool retVal = false;
 
@@ -525,7 +523,7 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
-        public virtual object GetValue(CLocationID locationid, UInt32 propertyid)
+        public override object GetValue(CLocationID locationid, UInt32 propertyid)
         {
             object retVal = null;
 
@@ -564,7 +562,7 @@ namespace DmsProtocol_V1
 
         public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
         public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
-        public virtual bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
+        public override bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
         {
             bool retVal = false;
 
@@ -599,7 +597,7 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
-        public virtual bool ToXml(ref System.Xml.Linq.XElement rootNode, string name = "", uint index = 0)
+        public override bool ToXml(ref System.Xml.Linq.XElement rootNode, string name = "", uint index = 0)
         {
             bool retVal = true;
             try
@@ -641,7 +639,7 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
-        public virtual bool FromXml(System.Xml.Linq.XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
+        public override bool FromXml(System.Xml.Linq.XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
         {
             bool retVal = true;
             // The unknown lists are cleared before parsing, so FromXml replaces what an earlier
@@ -713,14 +711,14 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
-        public virtual void ClearExtraNodes()
+        public override void ClearExtraNodes()
         {
             this._UnknownNodes.Clear();
             this._UnknownAttributes.Clear();
             this.LocationID.ClearExtraNodes();
         }
 
-        public virtual void SetSendNotification(bool send = true)
+        public override void SetSendNotification(bool send = true)
         {
             // The setting is passed on to LocationID so both raise events or both stay quiet.
             _SendNotification = send;
@@ -766,8 +764,8 @@ namespace DmsProtocol_V1
         #endregion
 
         #region NotifyPropertyChanged
-        public virtual event PropertyChangedEventHandler PropertyChanged;
-        protected virtual void OnPropertyChanged(String name)
+        public override event PropertyChangedEventHandler PropertyChanged;
+        protected override void OnPropertyChanged(String name)
         {
             // Events are raised only while _SendNotification is true; the bulk loads use this to
             // hold back events one by one.
@@ -800,7 +798,7 @@ namespace DmsProtocol_V1
         }
 
       #region IDisposable Members
-        public void Dispose()
+        public override void Dispose()
         {
         }
         #endregion

@@ -17,7 +17,7 @@ namespace DmsProtocol_V1
 
     [DisplayName("Filter")]
     [RmrTypeMap(typeof(CFilter))]
-    public partial class CFilter : IRRoomRObj
+    public partial class CFilter : CBaseObject, IRRoomRObj
     {
         // The names of the properties, as PropertyChanged gives them.
         public const string FilterTypePropertyName = "FilterType";
@@ -33,11 +33,7 @@ namespace DmsProtocol_V1
         private CFilter.SFilter _Filter;
         private CLocationID _LocationID = new CLocationID();
 
-        // Uninterpreted attributes and nodes
-        protected List<XElement> _UnknownNodes = new List<XElement>();
-        protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
-
-        protected bool _SendNotification = true;
+        // Uninterpreted attributes and nodes, and the notification flag, are CBaseObject's.
 
         #endregion //Fields
 
@@ -230,7 +226,7 @@ namespace DmsProtocol_V1
 
         /// <summary>The object's index among its siblings, which is its ID.</summary>
         public uint ObjectIndex { get { return ID; } set { ID = value; } }
-        public uint ID
+        public override uint ID
         {
             get
             {
@@ -374,9 +370,9 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public override CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
-        public CLocationID LocationID
+        public override CLocationID LocationID
         {
             get
             {
@@ -968,7 +964,7 @@ namespace DmsProtocol_V1
 
         #region Methods (26)
 
-        public virtual void SetDefaultValues()
+        public override void SetDefaultValues()
         {
             // The setters are used so that defaults pass through the same clamping. The change
             // events fire too, but no handler is attached yet in the base constructor.
@@ -1028,7 +1024,7 @@ namespace DmsProtocol_V1
             return base.GetHashCode();
         }
 
-        public virtual bool IsValid()
+        public override bool IsValid()
         {
             // The checks are joined with OR, so this returns true as soon as any single field is
             // valid.
@@ -1162,7 +1158,7 @@ namespace DmsProtocol_V1
         }
 
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
-        public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
+        public override void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             if (addNode)
             {
@@ -1194,7 +1190,7 @@ namespace DmsProtocol_V1
         public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
-        public virtual object GetLocalObject(CLocationID locationid)
+        public override object GetLocalObject(CLocationID locationid)
         {
             object retVal = null;
             CLocationID tLocationID = LocationID;
@@ -1233,7 +1229,7 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
-        public virtual bool SetLocalObject(CLocationID locationid, object obj)
+        public override bool SetLocalObject(CLocationID locationid, object obj)
         {
             bool retVal = false;
             CLocationID tLocationID = LocationID;
@@ -1271,7 +1267,7 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
-        public virtual object GetValue(CLocationID locationid, uint propertyid)
+        public override object GetValue(CLocationID locationid, uint propertyid)
         {
             object retVal = null;
 
@@ -1325,7 +1321,7 @@ namespace DmsProtocol_V1
 
         public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
         public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
-        public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
+        public override bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool retVal = false;
 
@@ -1377,7 +1373,7 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
-        public virtual bool ToXml(ref XElement rootNode, string name = "", UInt32 index = 0)
+        public override bool ToXml(ref XElement rootNode, string name = "", UInt32 index = 0)
         {
 			bool success = true;
 
@@ -1431,7 +1427,7 @@ namespace DmsProtocol_V1
 			return success;
         }
 
-        public virtual bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
+        public override bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
         {
 			bool success = true;
             
@@ -1519,7 +1515,7 @@ namespace DmsProtocol_V1
 			return success;
         }
 
-        public virtual void ClearExtraNodes()
+        public override void ClearExtraNodes()
         {
             _UnknownNodes.Clear();
             _UnknownAttributes.Clear();
@@ -1527,7 +1523,7 @@ namespace DmsProtocol_V1
             LocationID.ClearExtraNodes();
         }
 
-        public virtual void SetSendNotification(bool send = true)
+        public override void SetSendNotification(bool send = true)
         {
             _SendNotification = send;
 
@@ -1698,9 +1694,9 @@ namespace DmsProtocol_V1
 
         #region INotifyPropertyChanged Members
 
-        public virtual event PropertyChangedEventHandler PropertyChanged;
+        public override event PropertyChangedEventHandler PropertyChanged;
 
-        protected virtual void OnPropertyChanged(string name)
+        protected override void OnPropertyChanged(string name)
         {
             // The event is raised only when the flag is on. Restoring the flag before raising
             // "Filter" is what lets that one event through.
@@ -1838,7 +1834,7 @@ namespace DmsProtocol_V1
             }
         }
 
-        public Constants.EDataType DataType
+        public override Constants.EDataType DataType
         {
             // This is fixed and does not depend on the filter's contents.
             get { return Constants.EDataType.MicDelay; }
@@ -1860,7 +1856,7 @@ namespace DmsProtocol_V1
 
         #region Disposable Interface
 
-        public void Dispose()
+        public override void Dispose()
         {
             // This removes the handler added by ExtInitializer. Nothing else is released.
             PropertyChanged -= CFilter_PropertyChanged;

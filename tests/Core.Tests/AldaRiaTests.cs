@@ -72,5 +72,21 @@ namespace Core.Tests
             Assert.Equal((byte)1, back.Mute);
             Assert.True(back.LocationIDEquals(mic.LocationID));
         }
+
+        [Fact]
+        public void PushesMeterAndFilterChangesToWhoeverWatchesTheBaseObject()
+        {
+            CMeter meter = new CMeter(new CLocationID(), EMeterType.PreGain, null);
+            CFilter filter = new CFilter();
+            var seen = new System.Collections.Generic.List<string>();
+            ((CBaseObject)meter).PropertyChanged += (s, e) => seen.Add(e.PropertyName);
+            ((CBaseObject)filter).PropertyChanged += (s, e) => seen.Add(e.PropertyName);
+
+            meter.Level = -12.5m;
+            filter.Frequency = 1000m;
+
+            Assert.Contains(CMeter.LevelPropertyName, seen);
+            Assert.Contains(CFilter.FrequencyPropertyName, seen);
+        }
     }
 }
