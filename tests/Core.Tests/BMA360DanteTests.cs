@@ -72,6 +72,8 @@ namespace Core.Tests
             Assert.Contains("TXLABEL 13 SmartMix", pushed);
             Assert.Contains("RXLABEL 1 Speaker 1", pushed);
             Assert.Contains("BEAMXY 1 0 0", pushed);
+            // The unit counts beam widths from one.
+            Assert.Contains("BWIDTH 1 1", pushed);
             Assert.Contains("PUSH 0", pushed);
             manager.DisconnectFromDevice();
             File.Delete(file);

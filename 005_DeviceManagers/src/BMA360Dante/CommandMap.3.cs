@@ -140,18 +140,19 @@ internal partial class CommandMap
     private static string TweakValue(CSetValueCmd cmd)
     {
         var value = cmd.ObjectData;
-        // Property 333 maps an incoming 2 down to 1, and other values pass unchanged. Property 551
-        // is always shifted up by one, so an incoming 0 is sent as 1. Both conversions go through
+        // The level mode (SLVL) maps an incoming 2 down to 1, and other values pass unchanged. The
+        // beam width (BWIDTH) is always shifted up by one, so an incoming 0 is sent as 1 (the
+        // reverse of what TweakData does with the device's lines). Both conversions go through
         // Convert.ToByte, so a value above 255 throws OverflowException here.
-        if (cmd.PropertyID == 333 && Convert.ToByte(value) == 2)
+        if (cmd.PropertyID == CBMA360DanteMicrophone.AgcAlcModePropertyID && Convert.ToByte(value) == 2)
             value = Convert.ToByte(value) - 1;
-        else if (cmd.PropertyID == 551)
+        else if (cmd.PropertyID == CBFZone.BeamWidthPropertyID)
             value = Convert.ToByte(value) + 1;
 
         var valueString = GetStringFromValue(value, Constants.PropertyTypeMapping[cmd.PropertyID]);
-        // Properties 557 and 558 are sent as uppercase hex with no prefix or padding. For example,
-        // 3000 becomes "BB8" and 255 becomes "FF".
-        if (cmd.PropertyID is 557 or 558)
+        // The custom-beam masks (BEAMENABLE, CBFZONE) are sent as uppercase hex with no prefix or
+        // padding, as the device sends them. For example, 3000 becomes "BB8" and 255 becomes "FF".
+        if (cmd.PropertyID == CBMA360DanteMicrophone.AllocatedCustomBeamsPropertyID || cmd.PropertyID == CBMA360DanteMicrophone.EnabledCustomBeamsPropertyID)
             valueString = $"{Convert.ToUInt32(valueString):X}";
         return valueString;
     }
