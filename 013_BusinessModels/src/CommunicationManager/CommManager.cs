@@ -206,7 +206,7 @@ namespace CommunicationManager
 
         public IEnumerable<CVTableDevice> GetFWUpMustDevices()
         {
-            return handlers.Values.SelectMany(h => h.GetFWUpMustDevices() ?? Enumerable.Empty<CVTableDevice>()).ToList();
+            return IsConnected ? connectedHandler.GetFWUpMustDevices() : Enumerable.Empty<CVTableDevice>();
         }
 
         public CVTable GetConnectedStackVTable()
