@@ -102,5 +102,23 @@ namespace Core.Tests
             Assert.Equal(Path.GetFileName(file), device.FirmwareFileName);
             File.Delete(file);
         }
+
+        [Fact]
+        public void ChangesChannelSettingsLive()
+        {
+            using var device = new LoopbackDevice();
+            using var manager = new BusinessManager(true);
+            Connect(manager, device);
+            CBMA360DanteMicrophone mic = new CBMA360Dante().BMA360DanteDeviceProps.BMA360DanteMicrophone;
+
+            // What the microphone channel's beam-width field and its first filter set to none send.
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { LocationID = mic.BFZone[0].LocationID, PropertyID = CBFZone.BeamWidthPropertyID, ObjectData = (byte)2 }));
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CClearFilterCmd { LocationID = mic.Filter[0].LocationID }));
+
+            WaitFor(() => device.Received.Contains("FILTERS 1 V 1 0 0"));
+            Assert.Contains("BWIDTH 1 3", device.Received);
+            Assert.Contains("FILTERS 1 V 1 0 0", device.Received);
+            manager.DisconnectFromDevice();
+        }
     }
 }

@@ -571,7 +571,9 @@ internal partial class CommandMap
 
 	private EErrorCode Get360DCommandForClearFilter(CClearFilterCmd cmd, ref List<byte[]> command, ref EErrorCode code)
 	{
-		Tuple<CLocationID, uint, Constants.EPayloadType, bool> id = new (cmd.LocationID, (uint) Constants.PropertyName.FilterBankNumber, Constants.EPayloadType.PLACEHOLDER_FILTER, false);
+		// Each filter's FILTERS line stands in the map under the PEQ, notch and pass kinds alike; a
+		// clear (and a crossover) takes it from the PEQ key.
+		Tuple<CLocationID, uint, Constants.EPayloadType, bool> id = new (cmd.LocationID, 0, Constants.EPayloadType.BmaFilterPeqDataId, false);
 		// A missing map entry gives a default pair whose Key is null.
 		KeyValuePair<Tuple<CLocationID, uint, Constants.EPayloadType, bool>, List<string>> kvp = CmdMap.FirstOrDefault(x => x.Key.Equals(id));
 
@@ -592,7 +594,7 @@ internal partial class CommandMap
 
 	private void Get360DCommandForCrossoverFilter(CCrossoverFilterCmd cmd, ref List<byte[]> command, ref EErrorCode code)
 	{
-		Tuple<CLocationID, uint, Constants.EPayloadType, bool> id = new(cmd.LocationID, (uint)Constants.PropertyName.FilterBankNumber, Constants.EPayloadType.PLACEHOLDER_CROSSOVER_FILTER, false);
+		Tuple<CLocationID, uint, Constants.EPayloadType, bool> id = new(cmd.LocationID, 0, Constants.EPayloadType.BmaFilterPeqDataId, false);
 		KeyValuePair<Tuple<CLocationID, uint, Constants.EPayloadType, bool>, List<string>> kvp = CmdMap.FirstOrDefault(x => x.Key.Equals(id));
 
 		if(kvp.Key != null)
