@@ -178,7 +178,7 @@ namespace CommonUI.BussinessLogic
                             if (_resources.GroupNameMustActivateInlineNamingWhenAllocated.Count == 0)
                             {
                                 CanvasVM.SelectionManager.SimplySelect(grpVM);
-                                CanvasVM.NamingManager.TurnOnNamingMode(grpVM, isUpdateNaming: true);
+                                CanvasVM.NamingManager.TurnOnNamingMode(grpVM, force: true);
                             }
                         }
                     }));

@@ -354,12 +354,12 @@ namespace CommonUI.BussinessLogic
                 Rect tempValidForAlignment_VerticalLine = (enableSnap) ? tempGroupingAlignmentRect_First : tempDS_Standalone;
                 Rect tempValidForAlignment_TheOtherLine = (enableSnap) ? tempGroupingAlignmentRect_Second : tempStandaloneAlignmentRect_Second;
 
-                CanvasVM.AlignmentLineManager.RequestDisplayAlignmentLine(canvas, tempValidForAlignment_VerticalLine, isVerticalLine: true, AlignmentLineManager.EAlignmentLineObject.First);
+                CanvasVM.AlignmentLineManager.RequestDisplayAlignmentLine(canvas, tempValidForAlignment_VerticalLine, isAllocating: true, AlignmentLineManager.EAlignmentLineObject.First);
 
                 // A second alignment line is drawn only when a second rectangle exists.
                 if (tempValidForAlignment_TheOtherLine != Rect.Empty)
                 {
-                    CanvasVM.AlignmentLineManager.RequestDisplayAlignmentLine(canvas, tempValidForAlignment_TheOtherLine, isVerticalLine: true, AlignmentLineManager.EAlignmentLineObject.Second);
+                    CanvasVM.AlignmentLineManager.RequestDisplayAlignmentLine(canvas, tempValidForAlignment_TheOtherLine, isAllocating: true, AlignmentLineManager.EAlignmentLineObject.Second);
                 }
 
                 DetectAllocatingAction(tempSingleton, currentMousePos);

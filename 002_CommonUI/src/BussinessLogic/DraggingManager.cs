@@ -1254,7 +1254,7 @@ namespace CommonUI.BussinessLogic
                 ResetMovingResource();
                 ResetState();
                 CanvasVM.MiniMapManager.UpdatingMiniMapContent();
-                CanvasVM.AlignmentLineManager.RemoveAlignmentLine();
+                CanvasVM.AlignmentLineManager.RemoveAlignmentLine(AlignmentLineManager.EAlignmentLineObject.All);
                 // This sits in finally so the bulk transaction is always closed, even when a
                 // request above throws.
                 CanvasVM.ConfigModel.SendBulkOpTransactionStopCommand(trans);
@@ -2075,7 +2075,7 @@ namespace CommonUI.BussinessLogic
             InitCollisionQuadTree(canvasVM.Model.Nodes);
         }
 
-        internal void PreRemoveMembers(CanvasVM canvasVM, IFVLazyObject group, Point originalMouseLeftButtonDownPoint, CustomCanvas customCanvas, ERemoveFromGroupAction removeFromGroupAction)
+        internal void PreRemoveMembers(CanvasVM canvasVM, IFVLazyObject group, Point originalMouseLeftButtonDownPoint, CustomCanvas customCanvas, ERemoveFromGroupAction removeFromGroupAction = ERemoveFromGroupAction.None)
         {
             if (group != null)
             {

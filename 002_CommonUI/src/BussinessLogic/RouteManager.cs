@@ -704,7 +704,7 @@ namespace CommonUI.BussinessLogic
                           groupOwner.Model.RoomLocationID,
                           side,
                           group,
-                          useGroupMemberLine: true
+                          isGroup: true
                           );
 
                         mxb.AddConnector(connector, side, false, true);

@@ -620,7 +620,7 @@ DependencyProperty.Register("ContentScale", typeof(double), typeof(CustomBeamGri
                     if ((Keyboard.Modifiers & ModifierKeys.Control) != 0)
                     {
                         vm.IsSelected = !vm.IsSelected;
-                        this.RaiseClickedOnItemChangedEvent(new ClickedOnItemChangedEventArgs(vm.BeamNumber, shouldRotate: false, shouldRemove: false));
+                        this.RaiseClickedOnItemChangedEvent(new ClickedOnItemChangedEventArgs(vm.BeamNumber, forceValue: false, value: false));
                     }
                     else if ((Keyboard.Modifiers & ModifierKeys.Alt) == 0)
                     {

@@ -51,7 +51,7 @@ namespace CommonUI.Helpers
         /// <param name="eDataType">The object type.</param>
         /// <param name="owner">The objects's owner.</param>
         /// <returns>The object size.</returns>
-        protected override ObjectSize GenerateSize(EFVObjectType eDataType, FVNodeBase owner)
+        protected override ObjectSize GenerateSize(EFVObjectType eDataType, FVNodeBase owner = null)
         {
 
             ObjectSize size;

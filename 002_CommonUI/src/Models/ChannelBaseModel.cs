@@ -716,7 +716,7 @@ namespace CommonUI.Models
 			}
 		}
 
-		protected void SetValueObjectProperty(CLocationID roomLocationID, string propertyName, object value, uint objectDatalength)
+		protected void SetValueObjectProperty(CLocationID roomLocationID, string propertyName, object value, uint objectDatalength = 0)
 		{
 			// SuccessStatus is always sent as true, and the length is passed through unchecked.
 			var cmd = new CSetValueObjectPropertyCmd()

@@ -467,7 +467,7 @@ namespace CommonUI.Models
 							List<CBFZone> bfZones = ((IBMAZones)this.ActiveChannel).BFZones.ToList();
 							BeamPrintVM beamPrint = new BeamPrintVM((IBMA360Config)this.SelectedChannel, bfZones[beamNumb - 1], beamNumb, 0.0, 0.0,
 																				4.0, this.BeamWidthToEnum((byte)paramBeamWidth), true, false,
-																				isStandardPattern: true, paramAzimuth: paramAzimuth, paramElevation: paramElevation, displayDataAsContourLines:ShowContourLines );
+																				isStandard: true, RootAZ_deg_V: paramAzimuth, EL_deg_V: paramElevation, showContourLines: ShowContourLines );
 							this.BeamCollection.Add(beamPrint);
 						});
 
@@ -509,7 +509,7 @@ namespace CommonUI.Models
 				List<CBFZone> bfZones = ((IBMAZones)this.ActiveChannel).BFZones.ToList();
 				BeamPrintVM beamPrint = new BeamPrintVM((IBMA360Config)this.SelectedChannel, bfZones[toBeAddedBeamId - 1], toBeAddedBeamId, 0.0, 0.0,
 																				4.0, Enumerations.EBeamWidth.Narrow, true, false,
-																				isStandardPattern: true, paramAzimuth: 0.0, paramElevation: 0.0,displayDataAsContourLines:ShowContourLines);
+																				isStandard: true, RootAZ_deg_V: 0.0, EL_deg_V: 0.0, showContourLines: ShowContourLines);
 				this.BeamCollection.Add(beamPrint);
 			});
 

@@ -403,7 +403,7 @@ namespace CommonUI.ViewModels
                     break;
 
                 case ECrosspointChangeType.Remove:
-                    KeyValuePair<CrosspointModel, bool> crosspointDeleted = ConfigModel.CrosspointManagerModel.CrossPoints.FirstOrDefault(x => x.Key.IsMatching(e.Crosspoint));
+                    var crosspointDeleted = ConfigModel.CrosspointManagerModel.CrossPoints.FirstOrDefault(x => x.Key.IsMatching(e.Crosspoint));
                     if (crosspointDeleted.Key != null)
                     {
                         crosspointDeleted.Key.SetDataModelObject(e.Crosspoint, null, null);
@@ -413,7 +413,7 @@ namespace CommonUI.ViewModels
 
                 case ECrosspointChangeType.Update:
                     {
-                        KeyValuePair<CrosspointModel, bool> updatedModel = ConfigModel.CrosspointManagerModel.CrossPoints.FirstOrDefault(x => x.Key.IsMatching(e.Crosspoint));
+                        var updatedModel = ConfigModel.CrosspointManagerModel.CrossPoints.FirstOrDefault(x => x.Key.IsMatching(e.Crosspoint));
                         if (updatedModel.Key != null)
                         {
                             updatedModel.Key.SetDataModelObject(e.Crosspoint, null, null);
@@ -995,7 +995,7 @@ namespace CommonUI.ViewModels
                                     IFVLazyObject firstSelectedNode = this.SelectionManager.GetSelectedNodes().FirstOrDefault();
                                     if (firstSelectedNode != null)
                                     {
-                                        this.NamingManager.TurnOnNamingMode(firstSelectedNode as IFVRenameable, autoSelectText: true);
+                                        this.NamingManager.TurnOnNamingMode(firstSelectedNode as IFVRenameable, force: true);
                                     }
 
                                     break;
@@ -1190,7 +1190,7 @@ namespace CommonUI.ViewModels
                 lazyObjects.AddRange(SelectionManager.GetSelectedNodes());
                 lazyObjects.AddRange(SelectionManager.GetSelectedRoutes());
                 PropertiesManager.CreateOrUpdateProperties(Model, lazyObjects);
-                NamingManager.TurnOnNamingMode(firstChannel as IFVRenameable, autoSelectText: true);
+                NamingManager.TurnOnNamingMode(firstChannel as IFVRenameable, force: true);
             }
         }
 

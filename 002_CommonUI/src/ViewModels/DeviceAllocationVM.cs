@@ -351,7 +351,7 @@ namespace CommonUI.ViewModels
 
         internal void AddDevice(DeviceVM deviceVM)
         {
-            AllocationManagerModel.AddDevice(deviceVM.DeviceDataType);
+            AllocationManagerModel.AddDevice(deviceVM.DevicePropDataType);
         }
 
         internal void AddPLink(DeviceVM parentDevice, PLinkVM pLink)
