@@ -683,7 +683,7 @@ namespace CommonUI.BussinessLogic
                     // The owner IDs are read before any delete is sent, so every group still lists
                     // the copies at this point.
                     prevGroupRLIDs = FVNodeExtension.GetAllOwnerIdOfCopiedChannelWithinGivenCollection(CanvasVM.Model.Nodes, memberChannels.Cast<IFVLazyObject>().ToList());
-                    switch (selectedItem.ID)
+                    switch ((OptionalChoice)selectedItem.ID)
                     {
                         case OptionalChoice.AlwaysChoose_RemoveFromCurrentGroup:
                             {

@@ -25,12 +25,30 @@ namespace CommonUI.Models
         /// </summary>
         public OptionalDialogItem(OptionalChoice id, string name)
         {
-            ID = id;
+            ID = (uint)id;
             Name = name;
             AvailableToSelect = true;
         }
 
-        public OptionalChoice ID { get; }
+        /// <summary>
+        /// An option that stands for a numbered object (a gating group by its index, 0 for "create
+        /// one"), with its icon, in a dialog that may allow several choices.
+        /// </summary>
+        public OptionalDialogItem(uint ID, string Name, string IconSource, bool allowMultiSelect)
+        {
+            this.ID = ID;
+            this.Name = Name;
+            this.IconSource = IconSource;
+            AllowMultiSelect = allowMultiSelect;
+            AvailableToSelect = true;
+        }
+
+        /// <summary>The option's number: an OptionalChoice value, or the number of the object it stands for.</summary>
+        public uint ID { get; }
+
+        public string IconSource { get; }
+
+        public bool AllowMultiSelect { get; }
 
         public CLocationID LocationID { get; }
 
