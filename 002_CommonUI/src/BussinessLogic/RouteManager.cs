@@ -1529,7 +1529,7 @@ namespace CommonUI.BussinessLogic
             bool isNotTag = !SourceItems.Any(l => !(l is FVLazyTagVM));
 
             // Body.
-            if (targetCntorPosition == EConnectorPosition.None)
+            if (targetCntorPosition == EConnectorPosition.NA)
             {
                 // Mixer Block.
                 if (item.Model.IsMixerBlock())

@@ -17,7 +17,7 @@ namespace CommonUI.Helpers
         /// Maps a selected canvas item to its lazy object. The first matching branch wins, so a
         /// type matching two branches takes the earlier one. Null or unlisted items give null.
         /// </summary>
-        public static IFVLazyObject ToIFVLazyObject(object selectedItem)
+        public static IFVLazyObject ToIFVLazyObject(this object selectedItem)
         {
             // A CustomLineVM yields its RootRoute rather than itself. Every other listed item is
             // returned as is.

@@ -500,7 +500,7 @@ namespace CommonUI.Helpers
                                  // An unselected object replaces the selection only when neither
                                  // Ctrl nor Shift is held. With either key held, the selection is
                                  // left unchanged.
-                                 if (!lazyObjectTarget.IsSelected)
+                                 if (!(lazyObjectTarget is IFVSelectable { IsSelected: true }))
                                  {
                                     if ((Keyboard.Modifiers & ModifierKeys.Control) == 0 && (Keyboard.Modifiers & ModifierKeys.Shift) == 0)
                                     {

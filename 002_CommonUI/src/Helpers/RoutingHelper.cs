@@ -232,7 +232,7 @@ namespace CommonUI.Helpers
         private bool IsSourceAndTargetConnectorSuitable(EConnectorPosition source, EConnectorPosition target)
         {
             // Neither side may be None, and the source must be the Opposite() of the target.
-            return source != EConnectorPosition.None && target != EConnectorPosition.None && source.Opposite() == target;
+            return source != EConnectorPosition.NA && target != EConnectorPosition.NA && source.Opposite() == target;
         }
 
         /// <summary>

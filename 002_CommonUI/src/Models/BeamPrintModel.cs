@@ -1,4 +1,5 @@
 using MacroCommand.CommandComponents;
+using Common;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -360,7 +360,7 @@ namespace CommonUI.Models
         /// </summary>
         public double DuckerAttenuation
         {
-            get { return GatingGroup.DuckerAttenuation; }
+            get { return (double)GatingGroup.DuckerAttenuation; }
             set
             {
                 // The double is converted to decimal before sending. This conversion throws

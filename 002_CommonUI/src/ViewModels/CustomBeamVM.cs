@@ -602,14 +602,14 @@ namespace CommonUI.ViewModels
                 // The exported drawing is labelled with that ID.
                 xmlDoc.Reference = this.BMA360ConfigVM.CoveragePatternID.ToString();
                 xmlDoc.Decode(false);
-                System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog();
+                Microsoft.Win32.SaveFileDialog sfd = new Microsoft.Win32.SaveFileDialog();
                 // Both filters save .dxf files. FilterIndex is 1-based, so index 2 means the
                 // reverse Z-order variant.
                 sfd.Filter = "DXF Files| *.dxf" + "|Reverse Z-Order Dxf Files|*.dxf";
                 sfd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
                 sfd.Title = CommonUI.Properties.Resources.Export;
                 // Cancelling the dialog ends the export silently, with no message.
-                if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (sfd.ShowDialog() == true)
                 {
                     // The third block is expected to be a BeamConfigTable, and only in-use zones
                     // are exported. The configured rotation is negated and converted to double for

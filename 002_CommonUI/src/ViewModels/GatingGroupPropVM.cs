@@ -101,9 +101,9 @@ namespace CommonUI.ViewModels
                 Model.DuckerAttenuation = value;
             }
         }
-        public double DuckerAttenuationMax => CGatingGroup.DuckerAttenuationMax;
-        public double DuckerAttenuationMin => CGatingGroup.DuckerAttenuationMin;
-        public double DuckerAttenuationInc => CGatingGroup.DuckerAttenuationIncrement;
+        public double DuckerAttenuationMax => (double)CGatingGroup.DuckerAttenuationMax;
+        public double DuckerAttenuationMin => (double)CGatingGroup.DuckerAttenuationMin;
+        public double DuckerAttenuationInc => (double)CGatingGroup.DuckerAttenuationIncrement;
 
         /// <summary>
         /// The increment is cast to int before multiplying, so 1.5 gives 10, not 15, and anything
