@@ -704,7 +704,7 @@ namespace CommonUI.BussinessLogic
                           groupOwner.Model.RoomLocationID,
                           side,
                           group,
-                          useGroupMemberLine: true
+                          isGroup: true
                           );
 
                         mxb.AddConnector(connector, side, false, true);
@@ -1529,7 +1529,7 @@ namespace CommonUI.BussinessLogic
             bool isNotTag = !SourceItems.Any(l => !(l is FVLazyTagVM));
 
             // Body.
-            if (targetCntorPosition == EConnectorPosition.None)
+            if (targetCntorPosition == EConnectorPosition.NA)
             {
                 // Mixer Block.
                 if (item.Model.IsMixerBlock())
