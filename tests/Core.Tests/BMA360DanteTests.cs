@@ -72,6 +72,8 @@ namespace Core.Tests
             Assert.Contains("TXLABEL 13 SmartMix", pushed);
             Assert.Contains("RXLABEL 1 Speaker 1", pushed);
             Assert.Contains("BEAMXY 1 0 0", pushed);
+            // The unit counts beam widths from one.
+            Assert.Contains("BWIDTH 1 1", pushed);
             Assert.Contains("PUSH 0", pushed);
             manager.DisconnectFromDevice();
             File.Delete(file);
@@ -99,6 +101,24 @@ namespace Core.Tests
             Assert.Equal(image, device.FirmwareFile);
             Assert.Equal(Path.GetFileName(file), device.FirmwareFileName);
             File.Delete(file);
+        }
+
+        [Fact]
+        public void ChangesChannelSettingsLive()
+        {
+            using var device = new LoopbackDevice();
+            using var manager = new BusinessManager(true);
+            Connect(manager, device);
+            CBMA360DanteMicrophone mic = new CBMA360Dante().BMA360DanteDeviceProps.BMA360DanteMicrophone;
+
+            // What the microphone channel's beam-width field and its first filter set to none send.
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { LocationID = mic.BFZone[0].LocationID, PropertyID = CBFZone.BeamWidthPropertyID, ObjectData = (byte)2 }));
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CClearFilterCmd { LocationID = mic.Filter[0].LocationID }));
+
+            WaitFor(() => device.Received.Contains("FILTERS 1 V 1 0 0"));
+            Assert.Contains("BWIDTH 1 3", device.Received);
+            Assert.Contains("FILTERS 1 V 1 0 0", device.Received);
+            manager.DisconnectFromDevice();
         }
     }
 }
