@@ -1,6 +1,7 @@
 // Stand-in for a BMA 360 Dante unit on the network (the device itself is not rebuilt): a UDP
 // discovery responder and a line-based ASCII TCP command port, both on 127.0.0.1 with ports the
-// system picks. A "* DISCOVER" datagram is answered with one DISCOVER line naming the unit; any
+// system picks. A "* DISCOVER" datagram is answered with one DISCOVER line naming the unit (and a
+// LOCATE line when the unit is locating); any
 // other datagram (the query of a unit family that talks packets) is answered with the unit's
 // Announcement, when it has one. On the
 // command port every line is recorded; a line that sets a value ("MUTE 1") is stored and sent back
@@ -60,6 +61,12 @@ namespace DeviceStandIn
 
         public byte[] FirmwareFile { get; private set; }
 
+        /// <summary>
+        /// Whether the unit's locate LED is on; a unit that is locating follows its DISCOVER line
+        /// with a LOCATE line naming it.
+        /// </summary>
+        public bool Locating { get; set; }
+
         /// <summary>The meter line sent for each "METERS" request.</summary>
         public string Meters { get; set; } = "METERS -20 -30 -40 -50";
 
@@ -110,6 +117,13 @@ namespace DeviceStandIn
                     DiscoveryQueries++;
                     byte[] reply = Encoding.ASCII.GetBytes($"DISCOVER NAME {Name} IPADDR 127.0.0.1 SERIAL {Serial} VER {Version} MACADDR {Mac}{Environment.NewLine}");
                     await discovery.SendAsync(reply, reply.Length, query.RemoteEndPoint);
+                    if (Locating)
+                    {
+                        // A moment later, as a unit reports its LED on its own.
+                        await Task.Delay(100);
+                        byte[] locate = Encoding.ASCII.GetBytes($"LOCATE {Name} 1{Environment.NewLine}");
+                        await discovery.SendAsync(locate, locate.Length, query.RemoteEndPoint);
+                    }
                 }
                 else if (Announcement != null)
                 {

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using BusinessModels;
@@ -119,6 +120,27 @@ namespace Core.Tests
             Assert.Contains("BWIDTH 1 3", device.Received);
             Assert.Contains("FILTERS 1 V 1 0 0", device.Received);
             manager.DisconnectFromDevice();
+        }
+
+        [Fact]
+        public void ShowsLocateStateOfDiscoveredUnit()
+        {
+            using var device = new LoopbackDevice { Locating = true };
+            using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                DeviceManagers.DeviceAddresses.DiscoverListenPort = (ushort)((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            }
+            DeviceManagers.DeviceAddresses.DiscoverAddress = IPAddress.Loopback;
+            DeviceManagers.DeviceAddresses.DiscoverSendPort = (ushort)device.DiscoveryPort;
+            using var manager = new BusinessManager(true);
+
+            // The connect dialog's device list, which shows each unit's locate LED.
+            manager.StartDiscoveringDevices(EDeviceTypes.BMA360Dante);
+            WaitFor(() => manager.GetFoundDevices(EDeviceTypes.BMA360Dante).Any(d => d.LocateLED));
+
+            CVTableDevice unit = Assert.Single(manager.GetFoundDevices(EDeviceTypes.BMA360Dante));
+            Assert.True(unit.LocateLED);
+            manager.StopDiscoveringDevices(EDeviceTypes.BMA360Dante);
         }
     }
 }

@@ -50,7 +50,7 @@ namespace DeviceManagers.BMA360Dante
             new List<string>() { _ResetCommand });
 
          // LOCATE command
-         CmdMap.Add(new Tuple<CLocationID, uint, Constants.EPayloadType, bool>(new CLocationID(), 0, Constants.EPayloadType.PHYSICAL_ADDRESS, true),
+         CmdMap.Add(new Tuple<CLocationID, uint, Constants.EPayloadType, bool>(new CLocationID(), 0, Constants.EPayloadType.IDENTIFY_COMMAND, true),
               new List<string>() { _LocateCommand });
 
          // SETTINGS command
