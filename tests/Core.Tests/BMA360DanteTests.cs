@@ -64,6 +64,8 @@ namespace Core.Tests
             using var device = new LoopbackDevice();
             Connect(manager, device);
 
+            var pushDone = new ManualResetEventSlim();
+            manager.ProjectPushLiveValuesReadyEvent += (s, e) => pushDone.Set();
             // What the admin page's Send project does with the chosen file.
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetSystemFileCmd { Name = "*", BinaryFilename = file }));
 
@@ -76,6 +78,7 @@ namespace Core.Tests
             // The unit counts beam widths from one.
             Assert.Contains("BWIDTH 1 1", pushed);
             Assert.Contains("PUSH 0", pushed);
+            Assert.True(pushDone.Wait(5000));
             manager.DisconnectFromDevice();
             File.Delete(file);
         }
