@@ -1381,7 +1381,22 @@ namespace DmsProtocol_V1
             this.EthernetValues[5] = new CEthernetValues(huddledeviceprops.EthernetValues[5]);
             this.LocationID = new CLocationID(huddledeviceprops.LocationID);
             this.CommunicationTestProps = new CCommunicationTestProps(huddledeviceprops.CommunicationTestProps);
+            // the channel and sub-device lists, each item copied
+            this.HuddleMicrophone = huddledeviceprops.HuddleMicrophone.Select(x => new CHuddleMicrophone(x)).ToArray();
+            this.HuddleLineInput = huddledeviceprops.HuddleLineInput.Select(x => new CHuddleLineInput(x)).ToArray();
+            this.HuddleOutput = huddledeviceprops.HuddleOutput.Select(x => new CHuddleOutput(x)).ToArray();
+            this.HuddleSpeakerOutput = huddledeviceprops.HuddleSpeakerOutput.Select(x => new CHuddleSpeakerOutput(x)).ToArray();
+            this.HuddleProcBlock = huddledeviceprops.HuddleProcBlock.Select(x => new CHuddleProcBlock(x)).ToArray();
+            this.AuxReceive = huddledeviceprops.AuxReceive.Select(x => new CAuxReceive(x)).ToArray();
+            this.AuxTransmit = huddledeviceprops.AuxTransmit.Select(x => new CAuxTransmit(x)).ToArray();
+            this.UsbReceives = huddledeviceprops.UsbReceives.Select(x => new CUsbReceive(x)).ToArray();
+            this.UsbTransmits = huddledeviceprops.UsbTransmits.Select(x => new CUsbTransmit(x)).ToArray();
+            this.BMACTHDeviceProps = huddledeviceprops.BMACTHDeviceProps.Select(x => new CBMACTHDeviceProps(x)).ToArray();
+            this.BluetoothDeviceProps = huddledeviceprops.BluetoothDeviceProps.Select(x => new CBluetoothDeviceProps(x)).ToArray();
         }
+
+        /// <summary>The channel and sub-device lists, by the property names their XML nodes carry.</summary>
+        private static readonly string[] ListNames = { "HuddleMicrophone", "HuddleLineInput", "HuddleOutput", "HuddleSpeakerOutput", "HuddleProcBlock", "AuxReceive", "AuxTransmit", "UsbReceives", "UsbTransmits", "BMACTHDeviceProps", "BluetoothDeviceProps" };
 
         /// <summary>
         /// Two instances are equal when every field, all 6 network blocks, LocationID and
@@ -2367,6 +2382,16 @@ namespace DmsProtocol_V1
                     return result;
                 }
 
+                // the channel and sub-device lists, each item as a node named after its list
+                foreach (string list in ListNames)
+                {
+                    IRRoomRObj[] items = (IRRoomRObj[])GetType().GetProperty(list).GetValue(this);
+                    for (uint i = 0; i < items.Length; i++)
+                    {
+                        result &= items[i].ToXml(ref newNode, list, i);
+                    }
+                }
+
                 // add the unknown nodes back on
                 foreach (XElement childNode in _UnknownNodes)
                 {
@@ -2634,6 +2659,7 @@ namespace DmsProtocol_V1
             }
 
             // unpack the nodes
+            var lists = new Dictionary<string, List<IRRoomRObj>>();
             foreach (XElement childNode in rootNode.Nodes())
             {
                 switch (childNode.Name.LocalName)
@@ -2683,10 +2709,26 @@ namespace DmsProtocol_V1
 
                     default:
                     {
+                        string list = childNode.Name.LocalName.Split('_')[0];
+                        if (ListNames.Contains(list))
+                        {
+                            // an item of a channel or sub-device list; the lists are set below
+                            IRRoomRObj item = (IRRoomRObj)Activator.CreateInstance(GetType().GetProperty(list).PropertyType.GetElementType());
+                            result = item.FromXml(childNode, "", false, true);
+                            (lists.TryGetValue(list, out var read) ? read : lists[list] = new List<IRRoomRObj>()).Add(item);
+                            break;
+                        }
                         _UnknownNodes.Add(childNode);
                         break;
                     }
                 }
+            }
+            foreach (var read in lists)
+            {
+                System.Reflection.PropertyInfo property = GetType().GetProperty(read.Key);
+                Array items = Array.CreateInstance(property.PropertyType.GetElementType(), read.Value.Count);
+                Array.Copy(read.Value.ToArray(), items, items.Length);
+                property.SetValue(this, items);
             }
 
             // As in SetPayloadData, notifications come back on and one aggregate event replaces

@@ -271,10 +271,39 @@ namespace Core.Tests
                 Assert.StartsWith("Part_A_", manager.KrnlManager.GetActiveConfig().Name);
                 var huddle = Assert.Single(manager.KrnlManager.GetHuddleDeviceProps());
                 Assert.Single(huddle.BMACTHDeviceProps);
+                // the mixer block takes the sources on its left and the destinations on its right
+                var mixer = Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks());
+                Assert.Equal(13, mixer.LeftRoomLocationIDs.Length);
+                Assert.Equal(10, mixer.RightRoomLocationIDs.Length);
             }
             finally
             {
                 manager.CloseProject();
+            }
+        }
+
+        [Fact]
+        public void SavesAndReopensHuddleProject()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            string file = Path.Combine(Path.GetTempPath(), "biz-huddle-" + Guid.NewGuid().ToString("N") + ".hdl");
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                Assert.Equal(3, manager.GetActiveProjectClone().Kernel.DeviceProperties.HuddleDeviceProps[0].HuddleMicrophone.Length);
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Huddle));
+                var huddle = Assert.Single(manager.KrnlManager.GetHuddleDeviceProps());
+                Assert.Equal("Mic1", huddle.HuddleMicrophone[0].Name);
+                Assert.Equal(2, huddle.HuddleProcBlock.Length);
+                Assert.Single(huddle.BMACTHDeviceProps);
+            }
+            finally
+            {
+                manager.CloseProject();
+                File.Delete(file);
             }
         }
 
