@@ -177,7 +177,7 @@ namespace BusinessModels
         }
 
         /// <summary>
-        /// Yields nothing unless props are given and the current device type is TIMPA_2. Each
+        /// Yields nothing unless props are given and the current device type is Timp. Each
         /// channel kind is listed in a fixed order: mics, outputs, standard mics, speakers,
         /// processing blocks, faders, network audio, USB, VoIP and cellular. A kind whose getter
         /// returns null is skipped.
@@ -186,7 +186,7 @@ namespace BusinessModels
         {
             // The device-type check applies to the whole manager, not to these props. A manager of
             // another type yields no Timp resources at all.
-            if (deviceProps is not null && this.CurrentDeviceType == EDeviceTypes.TIMPA_2)
+            if (deviceProps is not null && this.CurrentDeviceType == EDeviceTypes.Timp)
             {
                 var mics = DevChannelHelper.GetMicsFromCP2DeviceProps(deviceProps);
                 if (mics != null)

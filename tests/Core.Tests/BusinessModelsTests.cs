@@ -251,7 +251,11 @@ namespace Core.Tests
             manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
             var device = Assert.Single(kernel.GetTimpDevicePropsByStackOrder());
 
-            var camera = Assert.Single(kernel.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll));
+            var resources = kernel.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).ToList();
+            // the new device's channels are offered, then the camera
+            Assert.Equal(12, resources.Count(r => r.AllocateResourceType == EAllocateResource.MIC_AEC));
+            Assert.Contains(resources, r => r.HardwareAddressString == "Rack A :: Output_1");
+            var camera = Assert.Single(resources, r => r.AllocateResourceType == EAllocateResource.CAMERA);
             Assert.False(camera.IsAllocated);
 
             // one Bluetooth p-link per device
