@@ -18,7 +18,7 @@ namespace CommonUI.Helpers
         /// Indexes each item by its margin bound; items whose FVID is in tobeExcluded are left out
         /// of the tree.
         /// </summary>
-        internal static QuadTree<IFVLazyObject> CreateMarginBoundaryQuadTree(IEnumerable<IFVLazyObject> originalList, IEnumerable<string> tobeExcluded)
+        internal static QuadTree<IFVLazyObject> CreateMarginBoundaryQuadTree(this IEnumerable<IFVLazyObject> originalList, IEnumerable<string> tobeExcluded)
         {
             var outputTree = new QuadTree<IFVLazyObject>();
 
