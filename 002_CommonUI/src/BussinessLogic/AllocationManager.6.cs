@@ -1,3 +1,4 @@
+using BusinessModels;
 using Common;
 using CommonUI.Helpers;
 using CommonUI.Models;
