@@ -7,7 +7,7 @@ namespace DmsProtocol_V1
 {
 	[DisplayName("Zone")]
 	[RmrTypeMap(typeof(CBFZone))]
-	public class CBFZone:IRRoomRObj
+	public class CBFZone:CBaseObject, IRRoomRObj
 	{
 		#pragma warning disable 169
 		#region Type Definition
@@ -35,9 +35,6 @@ namespace DmsProtocol_V1
 		CBFZone.SBFZone _BFZone = new SBFZone();
 		private CLocationID _LocationID = new CLocationID();
 
-		protected List<XElement> _UnknownNodes = new List<XElement>();
-		protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
-		protected bool _SendNotification = true;
 
 		#region Constructors
 		/// <summary>
@@ -83,7 +80,7 @@ namespace DmsProtocol_V1
 		#region Properties
 		/// <summary>The object's index among its siblings, which is its ID.</summary>
 		public uint ObjectIndex { get { return ID; } set { ID = value; } }
-		public uint ID
+		public override uint ID
 		{
 		 	get{ return _BFZone.ID; }
 		 	set
@@ -234,9 +231,9 @@ namespace DmsProtocol_V1
 		}
 
 		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public override CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
-		public CLocationID LocationID
+		public override CLocationID LocationID
 		{
 			get { return _LocationID; }
 			set { _LocationID = value; }
@@ -319,7 +316,7 @@ namespace DmsProtocol_V1
 		#endregion Static Variables
 		#region Methods
 		
-		public virtual void SetDefaultValues()
+		public override void SetDefaultValues()
 		{
 			ID = 0;
 			Enable = 1;
@@ -355,7 +352,7 @@ namespace DmsProtocol_V1
 			return base.GetHashCode();
 		}
 		
-		public virtual bool IsValid()
+		public override bool IsValid()
 		{
 			return IsValidID(_BFZone.ID) || IsValidEnable(_BFZone.Enable) || IsValidMute(_BFZone.Mute) || IsValidBeamWidth(_BFZone.BeamWidth) || IsValidTalkerHeight(_BFZone.TalkerHeight) || IsValidX(_BFZone.X) || IsValidY(_BFZone.Y);
 		}
@@ -452,7 +449,7 @@ namespace DmsProtocol_V1
 		}
 		
 		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
-		public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
+		public override void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
 		{
 			if (addNode)
 			{
@@ -481,7 +478,7 @@ namespace DmsProtocol_V1
 		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
-		public virtual object GetLocalObject(CLocationID locationid)
+		public override object GetLocalObject(CLocationID locationid)
 		{
 			object obj = null;
 			var lid = LocationID;
@@ -509,7 +506,7 @@ namespace DmsProtocol_V1
 			}
 			return obj;
 		}
-		public virtual bool SetLocalObject(CLocationID locationid, object obj)
+		public override bool SetLocalObject(CLocationID locationid, object obj)
 		{
 			bool ret = false;
 			var lid = LocationID;
@@ -537,7 +534,7 @@ namespace DmsProtocol_V1
 			}
 			return ret;
 		}
-		public virtual object GetValue(CLocationID locationid, uint propertyid)
+		public override object GetValue(CLocationID locationid, uint propertyid)
 		{
 			object retVal = null;
 			var tObj = GetLocalObject(locationid);
@@ -596,7 +593,7 @@ namespace DmsProtocol_V1
 		
 		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
 		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
-		public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
+		public override bool SetValue(CLocationID locationid, uint propertyid, object value)
 		{
 			bool retVal = false;
 			var tObj = GetLocalObject(locationid);
@@ -657,7 +654,7 @@ namespace DmsProtocol_V1
 			return retVal;
 		}
 	    
-		public virtual bool ToXml(ref XElement rootNode, string name = "", uint index = 0)
+		public override bool ToXml(ref XElement rootNode, string name = "", uint index = 0)
 		{
 			bool ret = true;
 			try
@@ -702,7 +699,7 @@ namespace DmsProtocol_V1
 			return ret;
 		}
 	    
-		public virtual bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
+		public override bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
 		{
 			bool ret = true;
 			// Unknown items from an earlier load are cleared first so they are not written out
@@ -782,7 +779,7 @@ namespace DmsProtocol_V1
 			return ret;
 		}
 		
-		public virtual void ClearExtraNodes()
+		public override void ClearExtraNodes()
 		{
 			_UnknownNodes.Clear();
 			_UnknownAttributes.Clear();
@@ -793,7 +790,7 @@ namespace DmsProtocol_V1
 		/// The setting is passed on to LocationID, so nested changes are suppressed or allowed
 		/// together with this zone's.
 		/// </summary>
-		public virtual void SetSendNotification(bool send = true)
+		public override void SetSendNotification(bool send = true)
 		{
 			_SendNotification = send;
 			_LocationID.SetSendNotification(send);
@@ -899,9 +896,9 @@ namespace DmsProtocol_V1
 		#endregion Private Methods
 		
 		#region INotifyPropertyChanged Members
-		public virtual event PropertyChangedEventHandler PropertyChanged;
+		public override event PropertyChangedEventHandler PropertyChanged;
 
-		protected virtual void OnPropertyChanged(string name)
+		protected override void OnPropertyChanged(string name)
 		{
 			var handler = PropertyChanged;
 			// The flag is checked again here, so events raised directly also respect suppression.
@@ -946,7 +943,7 @@ namespace DmsProtocol_V1
 				SetPayloadData(value);
 			}
 		}
-		public Constants.EDataType DataType
+		public override Constants.EDataType DataType
 		{
 			get
 			{
@@ -1024,7 +1021,7 @@ namespace DmsProtocol_V1
 			}
 		}
 
-		public void Dispose()
+		public override void Dispose()
 		{
 			this.PropertyChanged -= CBFZone_PropertyChanged;
 		}

@@ -12,7 +12,7 @@ namespace DmsProtocol_V1
 {
 [DisplayName( "Compressor" )]
 [RmrTypeMap( typeof( CCompressor ) )]
-public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IRBaseObj
+public class CCompressor : CBaseObject, IROblaLixObj, INotifyPropertyChanged, IDisposable, IRBaseObj
 {
 	#region Constants
 
@@ -582,14 +582,11 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 
 	#region Unknown
 
-	protected List<XElement> _UnknownNodes = new List<XElement>();
-	protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
 
 	#endregion Unknown
 
 	#region Object Properties
 
-	protected bool _SendNotification = true;
 
 	#endregion Object Properties
 
@@ -715,7 +712,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 
 	/// <summary>The object's index among its siblings, which is its ID.</summary>
 	public uint ObjectIndex { get { return ID; } set { ID = value; } }
-	public UInt32 ID
+	public override UInt32 ID
 	{
 		get { return _Compressor.ID; }
 		set
@@ -955,9 +952,9 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 	}
 
 	/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-	public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+	public override CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
 	public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
-	public CLocationID LocationID
+	public override CLocationID LocationID
 	{
 		get { return _LocationID; }
 		set { _LocationID = value; }
@@ -1009,7 +1006,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 
 	#region SetDefaultValues
 
-	public virtual void SetDefaultValues()
+	public override void SetDefaultValues()
 	{
 		 // The setters are used, not the struct fields directly, so defaults pass through
 		 // clamping. With notifications on, each line also raises PropertyChanged.
@@ -1095,7 +1092,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 
 	#region IsValid
 
-	public virtual bool IsValid()
+	public override bool IsValid()
 	{
 		// The checks are joined with ||, so this returns true as soon as any one field passes.
 		return IsValidCompressorRatio( _Compressor.CompressorRatio ) ||
@@ -1263,7 +1260,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 	/// end. TotalSize is taken from the payload length after the new path is set, so this step must
 	/// come last.
 	/// </summary>
-	public virtual void SetLocationNodes( CIDNode[] nodes, bool addNode = true )
+	public override void SetLocationNodes( CIDNode[] nodes, bool addNode = true )
 	{
 		if ( addNode )
 		{
@@ -1334,7 +1331,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 		return ret;
 	}
 
-	public virtual bool SetLocalObject( CLocationID locationid, Object obj )
+	public override bool SetLocalObject( CLocationID locationid, Object obj )
 	{
 		bool ret = false;
 
@@ -1443,7 +1440,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 
 	public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
 	public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
-	public virtual bool SetValue( CLocationID locationid, UInt32 propertyid, Object value )
+	public override bool SetValue( CLocationID locationid, UInt32 propertyid, Object value )
 	{
 		bool ret = false;
 
@@ -1510,7 +1507,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 
 	#region XML
 
-	public virtual bool ToXml( ref XElement rootNode, String name = "", UInt32 index = 0 )
+	public override bool ToXml( ref XElement rootNode, String name = "", UInt32 index = 0 )
 	{
 		bool ret = true;
 
@@ -1563,7 +1560,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 		return ret;
 	}
 
-	public virtual bool FromXml( XElement rootNode, String name = "", bool isCopy = false, bool sendNotifications = true )
+	public override bool FromXml( XElement rootNode, String name = "", bool isCopy = false, bool sendNotifications = true )
 	{
 		bool ret = true;
 
@@ -1668,7 +1665,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 		return ret;
 	}
 
-	public virtual void ClearExtraNodes()
+	public override void ClearExtraNodes()
 	{
 		_UnknownNodes.Clear();
 		_UnknownAttributes.Clear();
@@ -1679,7 +1676,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 
 	#region SetSendNotification
 
-	public virtual void SetSendNotification( bool send = true )
+	public override void SetSendNotification( bool send = true )
 	{
 		_SendNotification = send;
 		_LocationID.SetSendNotification( send );
@@ -1896,9 +1893,9 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 
 	#region Events
 
-	public virtual event PropertyChangedEventHandler PropertyChanged;
+	public override event PropertyChangedEventHandler PropertyChanged;
 
-	protected virtual void OnPropertyChanged( String name )
+	protected override void OnPropertyChanged( String name )
 	{
 		// A pending event is dropped while notifications are off, which is how the loaders hold
 		// back the per-field events.
@@ -2058,7 +2055,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
     
     #endregion Payload
 
-    public Constants.EDataType DataType
+    public override Constants.EDataType DataType
     {
         get { return Constants.EDataType.Compressor; }
     }
@@ -2076,7 +2073,7 @@ public class CCompressor : IROblaLixObj, INotifyPropertyChanged, IDisposable, IR
 
     #region IRDisposable
 
-    public void Dispose()
+    public override void Dispose()
     {
         // This removes the command handler only. Other subscribers to PropertyChanged stay
         // attached.

@@ -11,7 +11,7 @@ namespace DmsProtocol_V1
 {
 	[DisplayName("Band")]
     [RmrTypeMap(typeof(CEQBand))]
-    public class CEQBand : IRRoomRObj
+    public class CEQBand : CBaseObject, IRRoomRObj
     {
 		#region Structs/Enums
 
@@ -37,11 +37,8 @@ namespace DmsProtocol_V1
         private CLocationID _LocationID = new CLocationID();
 
 		// Nodes handling
-		protected List<XElement> _UnknownNodes = new List<XElement>();
-		protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
 
 		// Events
-		protected bool _SendNotification = true;
 
 		#endregion // Members
 
@@ -124,7 +121,7 @@ namespace DmsProtocol_V1
 		}
 		/// <summary>The object's index among its siblings, which is its ID.</summary>
 		public uint ObjectIndex { get { return ID; } set { ID = value; } }
-		public uint ID
+		public override uint ID
 		{
 			get {
 				return _EQBand.ID;
@@ -147,9 +144,9 @@ namespace DmsProtocol_V1
 			}
 		}
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public override CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
-        public CLocationID LocationID
+        public override CLocationID LocationID
         {
             get { return _LocationID; }
             set { _LocationID = value; }
@@ -282,7 +279,7 @@ namespace DmsProtocol_V1
 		#region Methods
 
         #region Actual Methods
-		public virtual void SetDefaultValues()
+		public override void SetDefaultValues()
 		{
 			EqFilter = 0.0M;
 			ID = ID_Default;
@@ -304,7 +301,7 @@ namespace DmsProtocol_V1
         {
             return base.GetHashCode();
         }
-		public virtual bool IsValid()
+		public override bool IsValid()
 		{
 			// Returns true when either field passes its check.
 			return (IsValidEqFilter( _EQBand.EqFilter ) || IsValidID( _EQBand.ID ));
@@ -397,7 +394,7 @@ namespace DmsProtocol_V1
 			return success;
 		}
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
-        public virtual void SetLocationNodes( CIDNode[] nodes, bool addNode = true )
+        public override void SetLocationNodes( CIDNode[] nodes, bool addNode = true )
         {
             if ( addNode )
             {
@@ -425,7 +422,7 @@ namespace DmsProtocol_V1
         public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         [SuppressMessage( "Microsoft.Style", "IDE0060" )]
-        public virtual object GetLocalObject( CLocationID locationid )
+        public override object GetLocalObject( CLocationID locationid )
         {
             object result = null;
             CLocationID thisLocationID = LocationID;
@@ -453,7 +450,7 @@ namespace DmsProtocol_V1
 			return result;
         }
         [SuppressMessage( "Microsoft.Style", "IDE0060" )]
-        public virtual bool SetLocalObject( CLocationID locationid, object obj )
+        public override bool SetLocalObject( CLocationID locationid, object obj )
         {
             bool success = false;
 			CLocationID thisLocationID = LocationID;
@@ -487,7 +484,7 @@ namespace DmsProtocol_V1
 			return success;
         }
         [SuppressMessage( "Microsoft.Style", "IDE0060" )]
-        public virtual object GetValue( CLocationID locationid, uint propertyid )
+        public override object GetValue( CLocationID locationid, uint propertyid )
         {
             object result = null;
 
@@ -518,7 +515,7 @@ namespace DmsProtocol_V1
 		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
 		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 		[SuppressMessage( "Microsoft.Style", "IDE0060" )]
-		public virtual bool SetValue( CLocationID locationid, uint propertyid, object value )
+		public override bool SetValue( CLocationID locationid, uint propertyid, object value )
 		{
             bool success = false;
 
@@ -547,7 +544,7 @@ namespace DmsProtocol_V1
 		}
 
 		// Xml data handling
-		public virtual bool ToXml( ref XElement rootNode, string name = "", uint index = 0 )
+		public override bool ToXml( ref XElement rootNode, string name = "", uint index = 0 )
 		{
 			bool success = true;
 			try
@@ -585,7 +582,7 @@ namespace DmsProtocol_V1
 
 			return success;
 		}
-		public virtual bool FromXml( XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true )
+		public override bool FromXml( XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true )
 		{
 			bool success = true;
 
@@ -648,7 +645,7 @@ namespace DmsProtocol_V1
 
 			return success;
 		}
-		public virtual void ClearExtraNodes()
+		public override void ClearExtraNodes()
 		{
 			_UnknownNodes.Clear();
 			_UnknownAttributes.Clear();
@@ -656,7 +653,7 @@ namespace DmsProtocol_V1
 		}
 
 		// Event handling
-		public virtual void SetSendNotification( bool send = true )
+		public override void SetSendNotification( bool send = true )
 		{
 			_SendNotification = send;
 			_LocationID.SetSendNotification( send );
@@ -715,8 +712,8 @@ namespace DmsProtocol_V1
 
 		#region Events
 
-		public virtual event PropertyChangedEventHandler PropertyChanged;
-		protected virtual void OnPropertyChanged( string name )
+		public override event PropertyChangedEventHandler PropertyChanged;
+		protected override void OnPropertyChanged( string name )
 		{
 			if ( PropertyChanged != null && _SendNotification )
 				PropertyChanged( this, new PropertyChangedEventArgs( name ) );
@@ -798,7 +795,7 @@ namespace DmsProtocol_V1
             }
         }
 
-        public Constants.EDataType DataType
+        public override Constants.EDataType DataType
         {
             get { return Constants.EDataType.EQBand; }
         }
@@ -817,7 +814,7 @@ namespace DmsProtocol_V1
 
         #region IDisposable Members
 
-        public void Dispose()
+        public override void Dispose()
         {
             this.PropertyChanged -= CEQBand_PropertyChanged;
         }

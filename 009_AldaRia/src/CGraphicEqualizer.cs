@@ -18,7 +18,7 @@ namespace DmsProtocol_V1
 
     [DisplayName("GraphicEqualizer")]
     [RmrTypeMap(typeof(CGraphicEqualizer))]
-    public class CGraphicEqualizer : IRRoomRObj, INotifyPropertyChanged, IDisposable, IRBaseObj
+    public class CGraphicEqualizer : CBaseObject, IRRoomRObj, INotifyPropertyChanged, IDisposable, IRBaseObj
     {
         #region Constructors
 
@@ -91,8 +91,6 @@ namespace DmsProtocol_V1
         private CEQBand[] _EQBand = new CEQBand[10];
 
         #region Extra members
-        protected List<XElement> _UnknownNodes = new List<XElement>();
-        protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
 
         /// <summary>
         /// While this is false, OnPropertyChanged raises nothing. SetPayloadData and FromXml clear
@@ -113,7 +111,7 @@ namespace DmsProtocol_V1
 
         /// <summary>The object's index among its siblings, which is its ID.</summary>
         public uint ObjectIndex { get { return ID; } set { ID = value; } }
-        public UInt32 ID
+        public override UInt32 ID
         {
             get { return _GraphicEqualizer.ID; }
             set 
@@ -179,9 +177,9 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public override CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
-        public CLocationID LocationID
+        public override CLocationID LocationID
         {
             get { return _LocationID; }
             set { _LocationID = value; }
@@ -294,7 +292,7 @@ namespace DmsProtocol_V1
 
         #region Methods
 
-        public virtual void SetDefaultValues()
+        public override void SetDefaultValues()
         {
             ID = 0;
             EqAction = 0;
@@ -416,7 +414,7 @@ namespace DmsProtocol_V1
             return base.GetHashCode();
         }
 
-        public virtual bool IsValid()
+        public override bool IsValid()
         {
             bool retVal = ( 
                     IsValidID(_GraphicEqualizer.ID) ||
@@ -587,7 +585,7 @@ namespace DmsProtocol_V1
         }
 
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
-        public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
+        public override void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             if (addNode)
             {
@@ -629,7 +627,7 @@ namespace DmsProtocol_V1
         public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
-        public virtual object GetLocalObject(CLocationID locationid)
+        public override object GetLocalObject(CLocationID locationid)
         {
             object retVal = null;
             CLocationID lid = this.LocationID;
@@ -665,7 +663,7 @@ namespace DmsProtocol_V1
             return retVal;
         }
         
-        public virtual bool SetLocalObject(CLocationID locationid, object obj)
+        public override bool SetLocalObject(CLocationID locationid, object obj)
         {
             bool retVal = false;
             CLocationID lid = this.LocationID;
@@ -698,7 +696,7 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
-        public virtual object GetValue(CLocationID locationid, UInt32 propertyid)
+        public override object GetValue(CLocationID locationid, UInt32 propertyid)
         {
             object retVal = null;
             // The target is dynamic, so a band that resolves the path handles the property through
@@ -732,7 +730,7 @@ namespace DmsProtocol_V1
         
         public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
         public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
-        public virtual bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
+        public override bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
         {
             bool retVal = false;
             dynamic obj = GetLocalObject(locationid);
@@ -769,7 +767,7 @@ namespace DmsProtocol_V1
 
         #region XML Serialization
 
-        public virtual bool ToXml(ref XElement rootNode, string name = "", UInt32 index = 0)
+        public override bool ToXml(ref XElement rootNode, string name = "", UInt32 index = 0)
         {
             bool retVal = true;
 
@@ -887,7 +885,7 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
-        public virtual bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
+        public override bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
         {
             bool retVal = true;
             UInt32 index = 0;
@@ -956,7 +954,7 @@ namespace DmsProtocol_V1
             return retVal;
         }
 
-        public virtual void ClearExtraNodes()
+        public override void ClearExtraNodes()
         {
             _UnknownNodes.Clear();
             _UnknownAttributes.Clear();
@@ -973,7 +971,7 @@ namespace DmsProtocol_V1
             EQBand[9].ClearExtraNodes();
         }
 
-        public virtual void SetSendNotification(bool send = true)
+        public override void SetSendNotification(bool send = true)
         {
             _SendNotification = send;
             _LocationID.SetSendNotification(send);
@@ -1093,9 +1091,9 @@ namespace DmsProtocol_V1
         /// Declared virtual, so a derived class may replace the event along with the handlers wired
         /// in ExtInitializer.
         /// </summary>
-        public virtual event PropertyChangedEventHandler PropertyChanged;
+        public override event PropertyChangedEventHandler PropertyChanged;
 
-        protected virtual void OnPropertyChanged(string name) 
+        protected override void OnPropertyChanged(string name) 
         {
             if (PropertyChanged != null && _SendNotification)
             {
@@ -1267,7 +1265,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// From IRData: DataType
         /// </summary>
-        public Constants.EDataType DataType
+        public override Constants.EDataType DataType
         {
             get { return Constants.EDataType.GraphicEqualizer; }
         }
@@ -1289,7 +1287,7 @@ namespace DmsProtocol_V1
         /// Only the event handlers hooked by ExtInitializer are removed. The bands are otherwise
         /// left as they are.
         /// </summary>
-        public void Dispose()
+        public override void Dispose()
         {
             this.PropertyChanged -= CGraphicEqualizer_PropertyChanged;
 

@@ -15,7 +15,7 @@ namespace DmsProtocol_V1
 {
     [DisplayName("Limiter")]
     [RmrTypeMap(typeof(CLimiter))]
-    public class CLimiter : IRRoomRObj, INotifyPropertyChanged, IDisposable
+    public class CLimiter : CBaseObject, IRRoomRObj, INotifyPropertyChanged, IDisposable
     {
         #region Limiter Data Members
 
@@ -59,18 +59,15 @@ namespace DmsProtocol_V1
         /// Holds child elements FromXml did not recognise so that ToXml can write them back
         /// unchanged.
         /// </summary>
-        protected List<XElement> _UnknownNodes = new List<XElement>();
 
         /// <summary>
         /// Holds attributes FromXml did not recognise so that ToXml can write them back unchanged.
         /// </summary>
-        protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
 
         /// <summary>
         /// While false, OnPropertyChanged raises nothing. The payload and XML loaders clear it,
         /// then raise one "Limiter" event at the end instead of one per property.
         /// </summary>
-        protected bool _SendNotification = true;
 
         #endregion
 
@@ -148,7 +145,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// ID is a value that will uniquely identify an object.
         /// </summary>
-        public UInt32 ID
+        public override UInt32 ID
         {
             get { return _Limiter.ID; }
 
@@ -511,12 +508,12 @@ namespace DmsProtocol_V1
         #endregion
 
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public override CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// LocationID is used to locate this specific item within the device tree.
         /// </summary>
-        public CLocationID LocationID
+        public override CLocationID LocationID
         {
             get { return _LocationID; }
 
@@ -529,7 +526,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// This method will set the defaults for Limiter.
         /// </summary>
-        public virtual void SetDefaultValues()
+        public override void SetDefaultValues()
         {
             // The values go through the setters, so these defaults must themselves pass the
             // validity checks or the previous values would be kept.
@@ -593,7 +590,7 @@ namespace DmsProtocol_V1
         /// </summary>
         /// <returns>Returns 'true' if one or more of the properties holds a value that is valid
         /// for that property, 'false' otherwise.</returns>
-        public virtual bool IsValid()
+        public override bool IsValid()
         {
             // Any single valid field makes the whole object count as valid.
             return (IsValidID(_Limiter.ID) ||
@@ -747,7 +744,7 @@ namespace DmsProtocol_V1
         /// in the array is a child of.</param>
         /// <param name="addNode">Determines if we should add the current device to the front
         /// of the array.</param>
-        public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
+        public override void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             //We need to determine if our parent has added us to the list, or if 
             //we are doing this ourselves.
@@ -790,7 +787,7 @@ namespace DmsProtocol_V1
         /// <param name="locationid">CLocationID object that describes where the object should
         /// be within the tree.</param>
         /// <returns>Returns the CObject or null if it isn't found.</returns>
-        public virtual object GetLocalObject(CLocationID locationid)
+        public override object GetLocalObject(CLocationID locationid)
         {
             object result = null;
 
@@ -842,7 +839,7 @@ namespace DmsProtocol_V1
         /// <param name="obj">The object to copy values from to the specified location.</param>
         /// <returns>Returns 'true' if the object has been found at the location
         /// passed in, and the value has been set or 'false' if the object has not been found.</returns>
-        public virtual bool SetLocalObject(CLocationID locationid, object obj)
+        public override bool SetLocalObject(CLocationID locationid, object obj)
         {
             bool result = false;
 
@@ -892,7 +889,7 @@ namespace DmsProtocol_V1
         /// is located within the tree.</param>
         /// <param name="propertyid">uint ID of the property to obtain data for.</param>
         /// <returns>Returns an object that holds the property data requested.</returns>
-        public virtual object GetValue(CLocationID locationid, uint propertyid)
+        public override object GetValue(CLocationID locationid, uint propertyid)
         {
             object result = null;
 
@@ -947,7 +944,7 @@ namespace DmsProtocol_V1
         /// <param name="value">Object that contains the data to set in this object.</param>
         /// <returns>Returns 'true' if the object is located within this heirarchy 
         /// and the value has been successfully set, 'false' otherwise.</returns>
-        public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
+        public override bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool result = false;
 
@@ -1001,7 +998,7 @@ namespace DmsProtocol_V1
         /// <param name="name">The name of the node as it will be defined in the XML.</param>
         /// <param name="index">Appended to the base 'Limiter' node name to signify an array.</param>
         /// <returns>Returns 'true' if the method succeeds, 'false' otherwise.</returns>
-        public virtual bool ToXml(ref XElement rootNode, string name = "", uint index = 0)
+        public override bool ToXml(ref XElement rootNode, string name = "", uint index = 0)
         {
             bool result = true;
 
@@ -1058,7 +1055,7 @@ namespace DmsProtocol_V1
         /// <param name="sendNotifications">Determines if we should send the 'PropertyChanged' events
         /// while setting the values.</param>
         /// <returns>Returns 'true' is the method succeeds, 'false' otherwise.</returns>
-        public virtual bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
+        public override bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
         {
             bool result = true;
             // Previous unknowns are dropped so that each load holds only what the current XML
@@ -1142,7 +1139,7 @@ namespace DmsProtocol_V1
         /// This method is used if a user wants to clear out any nodes that were not 
         /// recognized in the parsing of the XML being used to populate this class.
         /// </summary>
-        public virtual void ClearExtraNodes()
+        public override void ClearExtraNodes()
         {
             _UnknownNodes.Clear();
             _UnknownAttributes.Clear();
@@ -1155,7 +1152,7 @@ namespace DmsProtocol_V1
         /// </summary>
         /// <param name="send">Determines if we should send property changed 
         /// notifications.</param>
-        public virtual void SetSendNotification(bool send = true)
+        public override void SetSendNotification(bool send = true)
         {
             // Also set on the location so that it is silenced or restored together with this
             // object.
@@ -1299,9 +1296,9 @@ namespace DmsProtocol_V1
             return false;
         }
 
-        public virtual event PropertyChangedEventHandler PropertyChanged;
+        public override event PropertyChangedEventHandler PropertyChanged;
 
-        protected virtual void OnPropertyChanged(string name)
+        protected override void OnPropertyChanged(string name)
         {
             // Events are raised only when notifications are on, even if handlers are attached.
             if (PropertyChanged != null && _SendNotification)
@@ -1432,7 +1429,7 @@ namespace DmsProtocol_V1
             }
         }
 
-        public EDataType DataType
+        public override EDataType DataType
         {
             get { return EDataType.Limiter; }
         }
@@ -1453,7 +1450,7 @@ namespace DmsProtocol_V1
         #endregion
 
 
-        public void Dispose()
+        public override void Dispose()
         {
             // Removes the command handler so this object stops sending commands after disposal.
             this.PropertyChanged -= Limiter_PropertyChanged;

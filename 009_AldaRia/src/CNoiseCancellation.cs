@@ -14,7 +14,7 @@ namespace DmsProtocol_V1
 	/// </summary>
 	[RmrTypeMap(typeof(CNoiseCancellation))]
 	[DisplayName("NoiseCancellation")]
-	public class CNoiseCancellation : IRRoomRObj,INotifyPropertyChanged
+	public class CNoiseCancellation : CBaseObject, IRRoomRObj,INotifyPropertyChanged
 	{
 		// The names of the properties, as PropertyChanged gives them.
 		public const string EnablePropertyName = "Enable";
@@ -81,7 +81,7 @@ namespace DmsProtocol_V1
 
 		/// <summary>The object's index among its siblings, which is its ID.</summary>
 		public uint ObjectIndex { get { return ID; } set { ID = value; } }
-		public uint ID
+		public override uint ID
 		{
 			get
 			{
@@ -363,9 +363,6 @@ namespace DmsProtocol_V1
         /// are in the list upon generating the xml, they will be a part of the node that is generated from
         /// this instance.
         /// </summary>
-        protected List<XElement> _UnknownNodes = new List<XElement>();
-        protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
-		protected bool _SendNotification = true;
 		// This is a parameterless constructor for snapi parsing
 		public CNoiseCancellation()
 		{
@@ -399,7 +396,7 @@ namespace DmsProtocol_V1
 		{
 		}
 
-		public virtual void SetDefaultValues()
+		public override void SetDefaultValues()
 		{
 			// This runs from the parameterless constructor before ExtInitializer attaches the
 			// command handler, so setting the defaults never sends commands.
@@ -412,9 +409,9 @@ namespace DmsProtocol_V1
 		
 
 		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		public override CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
-		public CLocationID LocationID
+		public override CLocationID LocationID
 		{
 			get
 			{
@@ -455,7 +452,7 @@ namespace DmsProtocol_V1
 		}
 
 
-		public virtual bool IsValid()
+		public override bool IsValid()
 		{
             bool b = IsValidNoiseCancellationDepth(_NoiseCancellation.NoiseCancellationDepth) || 
 				IsValidID(_NoiseCancellation.ID) || 
@@ -548,7 +545,7 @@ namespace DmsProtocol_V1
             return success;
         }
 		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
-		public virtual void SetLocationNodes(CIDNode[] nodes,bool addNode = true)
+		public override void SetLocationNodes(CIDNode[] nodes,bool addNode = true)
 		{
 			// With addNode false, the location is left exactly as it was.
 			if(addNode)
@@ -580,7 +577,7 @@ namespace DmsProtocol_V1
 		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
-		public virtual object GetLocalObject(CLocationID locationid)
+		public override object GetLocalObject(CLocationID locationid)
 		{
 			object returnObj = null;
 			CLocationID localLocationID = LocationID;
@@ -605,7 +602,7 @@ namespace DmsProtocol_V1
 			}
 			return returnObj;
 		}
-		public virtual bool SetLocalObject(CLocationID locationid,object obj)
+		public override bool SetLocalObject(CLocationID locationid,object obj)
 		{
 			bool returnValue = false;
 			CLocationID localLocationID = LocationID;
@@ -638,7 +635,7 @@ namespace DmsProtocol_V1
 			return returnValue;
 		}
 
-		public virtual object GetValue(CLocationID locationid,uint propertyid)
+		public override object GetValue(CLocationID locationid,uint propertyid)
 		{	
 			object returnValue = null;
 			// dynamic lets a child object's own GetValue be called without a shared interface
@@ -671,7 +668,7 @@ namespace DmsProtocol_V1
 		}
 		public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
 		public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
-		public virtual bool SetValue(CLocationID locationid, uint propertyid,object value)
+		public override bool SetValue(CLocationID locationid, uint propertyid,object value)
 		{
 			bool returnValue = false;
 			dynamic obj = GetLocalObject(locationid);
@@ -712,7 +709,7 @@ namespace DmsProtocol_V1
 		/// <param name="index">This is the index of the array to which this structure member belongs.  If it is not an array, then
 		/// it should be 0.</param>
 		/// <returns>Returns true if it was successful in generating the xml.  False if not.</returns>
-		public virtual bool ToXml(ref XElement rootNode,string name = "",uint index = 0)
+		public override bool ToXml(ref XElement rootNode,string name = "",uint index = 0)
 		{
 			bool success = true;
 			try
@@ -764,7 +761,7 @@ namespace DmsProtocol_V1
 		/// <param name="isCopy">This is set to true if this instance should ignore the ID field.</param>
 		/// <returns>Returns true if the xmlnode was successfully parsed.  False if not.  If it fails in a child structure, it will 
 		/// end the parsing prematurely and return false.</returns>
-		public virtual bool FromXml(XElement rootNode,string name = "",bool isCopy = false,bool sendNotifications= true)
+		public override bool FromXml(XElement rootNode,string name = "",bool isCopy = false,bool sendNotifications= true)
 		{
 			bool success = true;
             // Leftovers from any earlier parse are dropped first, so only this node's unknown
@@ -832,7 +829,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// This function will clear all of the extra attributes and nodes left over from parsing an xml node.
         /// </summary>
-        public virtual void ClearExtraNodes()
+        public override void ClearExtraNodes()
         {
             _UnknownNodes.Clear();
             _UnknownAttributes.Clear();
@@ -904,9 +901,9 @@ namespace DmsProtocol_V1
 			return false;
 		}
 		
-		public virtual event PropertyChangedEventHandler PropertyChanged;
+		public override event PropertyChangedEventHandler PropertyChanged;
 
-		protected virtual void OnPropertyChanged(string name)
+		protected override void OnPropertyChanged(string name)
 		{ 
 			// Events are raised only while _SendNotification is true, so a caller that turns it
 			// off must turn it back on.
@@ -1027,7 +1024,7 @@ namespace DmsProtocol_V1
             // change. Dispose removes it once.
             this.PropertyChanged += this.CNoiseCancellation_PropertyChanged;
         }     
-        public Constants.EDataType DataType
+        public override Constants.EDataType DataType
         {
             get
             {
@@ -1042,7 +1039,7 @@ namespace DmsProtocol_V1
 			set {  }
 		}
 
-		public void Dispose()
+		public override void Dispose()
 		{
 			// Detaches the handler that ExtInitializer attached, so changes made after this send
 			// no commands.
