@@ -262,6 +262,9 @@ namespace DmsProtocol_V1
             set { SetProperty(ref _BFZone, value); }
         }
 
+        /// <summary>The zones as a list (the same zone objects as BFZone).</summary>
+        public System.Collections.Generic.IList<CBFZone> BFZones { get { return _BFZone; } }
+
         public CMeter PreGainMeter { get; } = new CMeter { MeterType = EMeterType.PreGain, Level = -99.0M };
         public CMeter PostGainMeter { get; } = new CMeter { MeterType = EMeterType.PostGain, Level = -99.0M };
         public CMeter PostProcessMeter { get; } = new CMeter { MeterType = EMeterType.PostProcess, Level = -99.0M };

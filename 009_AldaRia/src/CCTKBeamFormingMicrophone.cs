@@ -12,6 +12,7 @@ namespace DmsProtocol_V1
         private byte _PoeSwitchPosition;
         private byte _EchoCancelEnable;
         private byte _NonLinearProcessing;
+        private byte _AutomaticLevelControlEnable;
 
         public static uint NonLinearProcessingPropertyID { get { return 17; } }
         public static uint PoeSwitchPositionPropertyID { get { return 268; } }
@@ -66,6 +67,14 @@ namespace DmsProtocol_V1
         {
             get { return _NonLinearProcessing; }
             set { SetProperty(ref _NonLinearProcessing, value); }
+        }
+
+        /// <summary>The microphone's automatic level control (the CT beamforming microphones' property 66292).</summary>
+        public static uint AutomaticLevelControlEnablePropertyID { get { return 66292; } }
+        public byte AutomaticLevelControlEnable
+        {
+            get { return _AutomaticLevelControlEnable; }
+            set { SetProperty(ref _AutomaticLevelControlEnable, value); }
         }
 
         public CNoiseCancellation NoiseCancellation { get; set; } = new CNoiseCancellation { ID = 1 };

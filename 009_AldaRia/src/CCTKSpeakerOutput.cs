@@ -20,6 +20,16 @@ namespace DmsProtocol_V1
 
         public CMeter PostGainMeter { get; } = new CMeter { MeterType = EMeterType.PostGain, Level = -99.0M };
 
+        private byte _Polarity;
+
+        /// <summary>Whether the output's polarity is inverted (the CT speaker outputs' property 95).</summary>
+        public static uint PolarityPropertyID { get { return 95; } }
+        public byte Polarity
+        {
+            get { return _Polarity; }
+            set { SetProperty(ref _Polarity, value); }
+        }
+
         public override void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             base.SetLocationNodes(nodes, addNode);
