@@ -228,6 +228,15 @@ namespace DmsProtocol_V1
                 }
             }
         }
+        // The limits and IDs under the names callers use.
+        public static uint NamePropertyID { get { return Name_PropertyID; } }
+        public static uint SerialNumberMax { get { return SerialNumber_Max; } }
+        public static uint SerialNumberPropertyID { get { return SerialNumber_PropertyID; } }
+        public static uint LocateTimeoutMin { get { return LocateTimeout_Min; } }
+        public static uint LocateTimeoutMax { get { return LocateTimeout_Max; } }
+        public static uint LocateTimeoutIncrement { get { return LocateTimeout_Increment; } }
+        public static uint LocateTimeoutPropertyID { get { return LocateTimeout_PropertyID; } }
+
         public static /* m [0.x] */ uint SerialNumber_Max
         {
             get

@@ -685,6 +685,13 @@ namespace DmsProtocol_V1
         public static uint PrimaryPassword_ArrayCount { get { return 0; } }
         public static string PrimaryPassword_Description { get { return "Primary Password"; } }
         public static uint PrimaryPassword_PropertyID { get { return 66250; } }
+        // The primary account's user name and password under the names callers use.
+        public static uint UserNameMax { get { return PrimaryUserName_Max; } }
+        public static uint UserNamePropertyID { get { return PrimaryUserName_PropertyID; } }
+        public static uint PasswordMax { get { return PrimaryPassword_Max; } }
+        public static uint PasswordPropertyID { get { return PrimaryPassword_PropertyID; } }
+        public string UserName { get { return PrimaryUserName; } set { PrimaryUserName = value; } }
+        public string Password { get { return PrimaryPassword; } set { PrimaryPassword = value; } }
         public static byte PrimaryTransportType_Max { get { return 1; } }
         public static byte PrimaryTransportType_Min { get { return 0; } }
         public static byte PrimaryTransportType_Default { get { return 0; } }

@@ -338,6 +338,13 @@ namespace DmsProtocol_V1
         public static UInt32 VoipVlanId_ArrayCount { get { return 0; } }
         public static string VoipVlanId_Description { get { return "Vlan Number on the network"; } }
         public static UInt32 VoipVlanId_PropertyID { get { return 66245; } }
+        // The VLAN ID's limits and ID, and the LLDP-MED switch, under the names callers use.
+        public static UInt32 VLanIDMax { get { return VoipVlanId_Max; } }
+        public static UInt32 VLanIDMin { get { return VoipVlanId_Min; } }
+        public static UInt32 VLanIDIncrement { get { return VoipVlanId_Increment; } }
+        public static UInt32 VLanIDPropertyID { get { return VoipVlanId_PropertyID; } }
+        public static UInt32 LLDPEnablePropertyID { get { return LLDP_MED_PropertyID; } }
+        public bool LLDPEnable { get { return LLDP_MED; } set { LLDP_MED = value; } }
         public static byte SipVlanPriorityMax { get { return SipVlanPriority_Max; } }
         public static byte SipVlanPriority_Max { get { return 7; } }
         public static byte SipVlanPriorityMin { get { return SipVlanPriority_Min; } }
