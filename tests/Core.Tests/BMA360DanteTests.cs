@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using BusinessModels;
@@ -11,9 +12,9 @@ namespace Core.Tests
 {
     public class BMA360DanteTests
     {
-        private static void WaitFor(Func<bool> done)
+        private static void WaitFor(Func<bool> done, int tries = 200)
         {
-            for (int i = 0; i < 200 && !done(); i++)
+            for (int i = 0; i < tries && !done(); i++)
             {
                 Thread.Sleep(25);
             }
@@ -63,14 +64,21 @@ namespace Core.Tests
             using var device = new LoopbackDevice();
             Connect(manager, device);
 
+            var pushDone = new ManualResetEventSlim();
+            manager.ProjectPushLiveValuesReadyEvent += (s, e) => pushDone.Set();
             // What the admin page's Send project does with the chosen file.
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetSystemFileCmd { Name = "*", BinaryFilename = file }));
 
-            WaitFor(() => device.Received.Contains("PUSH 0"));
+            // The unit takes one line each 50 ms.
+            WaitFor(() => device.Received.Contains("PUSH 0"), 800);
             var pushed = device.Received.SkipWhile(l => l != "PUSH 1").ToList();
             Assert.Contains("TXLABEL 13 SmartMix", pushed);
             Assert.Contains("RXLABEL 1 Speaker 1", pushed);
+            Assert.Contains("BEAMXY 1 0 0", pushed);
+            // The unit counts beam widths from one.
+            Assert.Contains("BWIDTH 1 1", pushed);
             Assert.Contains("PUSH 0", pushed);
+            Assert.True(pushDone.Wait(5000));
             manager.DisconnectFromDevice();
             File.Delete(file);
         }
@@ -97,6 +105,45 @@ namespace Core.Tests
             Assert.Equal(image, device.FirmwareFile);
             Assert.Equal(Path.GetFileName(file), device.FirmwareFileName);
             File.Delete(file);
+        }
+
+        [Fact]
+        public void ChangesChannelSettingsLive()
+        {
+            using var device = new LoopbackDevice();
+            using var manager = new BusinessManager(true);
+            Connect(manager, device);
+            CBMA360DanteMicrophone mic = new CBMA360Dante().BMA360DanteDeviceProps.BMA360DanteMicrophone;
+
+            // What the microphone channel's beam-width field and its first filter set to none send.
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { LocationID = mic.BFZone[0].LocationID, PropertyID = CBFZone.BeamWidthPropertyID, ObjectData = (byte)2 }));
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CClearFilterCmd { LocationID = mic.Filter[0].LocationID }));
+
+            WaitFor(() => device.Received.Contains("FILTERS 1 V 1 0 0"));
+            Assert.Contains("BWIDTH 1 3", device.Received);
+            Assert.Contains("FILTERS 1 V 1 0 0", device.Received);
+            manager.DisconnectFromDevice();
+        }
+
+        [Fact]
+        public void ShowsLocateStateOfDiscoveredUnit()
+        {
+            using var device = new LoopbackDevice { Locating = true };
+            using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                DeviceManagers.DeviceAddresses.DiscoverListenPort = (ushort)((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            }
+            DeviceManagers.DeviceAddresses.DiscoverAddress = IPAddress.Loopback;
+            DeviceManagers.DeviceAddresses.DiscoverSendPort = (ushort)device.DiscoveryPort;
+            using var manager = new BusinessManager(true);
+
+            // The connect dialog's device list, which shows each unit's locate LED.
+            manager.StartDiscoveringDevices(EDeviceTypes.BMA360Dante);
+            WaitFor(() => manager.GetFoundDevices(EDeviceTypes.BMA360Dante).Any(d => d.LocateLED));
+
+            CVTableDevice unit = Assert.Single(manager.GetFoundDevices(EDeviceTypes.BMA360Dante));
+            Assert.True(unit.LocateLED);
+            manager.StopDiscoveringDevices(EDeviceTypes.BMA360Dante);
         }
     }
 }

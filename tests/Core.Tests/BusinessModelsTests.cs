@@ -260,5 +260,41 @@ namespace Core.Tests
             Assert.Single(device.BluetoothDeviceProps);
             Assert.False(kernel.CanAllocatePLink(device.LocationID, EDataType.PPLINKBLUETOOTH));
         }
+
+        [Fact]
+        public void InitialisesDefaultProject()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room"));
+                Assert.StartsWith("Part_A_", manager.KrnlManager.GetActiveConfig().Name);
+                var huddle = Assert.Single(manager.KrnlManager.GetHuddleDeviceProps());
+                Assert.Single(huddle.BMACTHDeviceProps);
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
+
+        [Fact]
+        public void CreatesZalviroProject()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room"));
+                Assert.Single(manager.KrnlManager.GetZalviroDeviceProps());
+                CConfig config = manager.KrnlManager.GetActiveConfig();
+                Assert.StartsWith("Part_A_", config.Name);
+                Assert.Equal(2, config.Faders.Length);
+                Assert.Equal(2, config.DanteInputs.Length);
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
     }
 }
