@@ -191,7 +191,12 @@ namespace DmsProtocol_V1
             SetNodes(RoomLocationID, mine);
             foreach (CBaseObject child in GetChildren().OfType<CBaseObject>())
             {
-                child.SetRoomLocationNodes(mine, true);
+                // A child that keeps one address (its room address is its LocationID: meters,
+                // filters, zones ...) takes it from the device pass only.
+                if (!ReferenceEquals(child.RoomLocationID, child.LocationID))
+                {
+                    child.SetRoomLocationNodes(mine, true);
+                }
             }
         }
 
