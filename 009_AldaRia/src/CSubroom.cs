@@ -506,6 +506,9 @@ namespace DmsProtocol_V1
         }
 
         public static uint IsActivePropertyID { get { return IsActive_PropertyID; } }
+        public static uint NamePropertyID { get { return Name_PropertyID; } }
+        public static uint IsAvailablePropertyID { get { return IsAvailable_PropertyID; } }
+        public static uint DefaultConfigIDPropertyID { get { return DefaultAudioConfigID_PropertyID; } }
 
         private CMacro[] _Macros = new CMacro[0];
 
