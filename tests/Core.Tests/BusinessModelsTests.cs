@@ -115,6 +115,7 @@ namespace Core.Tests
                 Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = speaker.RoomLocationID, CrosspointType = 1 }
             });
             manager.SendCommand(new CSetValueCmd { LocationID = speaker.LocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -4m });
+            manager.SendCommand(new CSetValueCmd { LocationID = mic.BFZone[1].LocationID, PropertyID = CBFZone.BeamWidthPropertyID, ObjectData = (byte)2 });
             manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
             var added = Assert.Single(kernel.GetTimpDevicePropsByStackOrder());
 
@@ -122,12 +123,13 @@ namespace Core.Tests
             Assert.True(crosspoint.InputRoomLocationIDEquals(mic.RoomLocationID));
             Assert.True(crosspoint.OutputRoomLocationIDEquals(speaker.RoomLocationID));
             Assert.Equal(-4m, speaker.Gain);
+            Assert.Equal((byte)2, mic.BFZone[1].BeamWidth);
             Assert.Equal("Rack A", added.Name);
 
             manager.SendCommand(new CRemoveDeviceCmd { LocationID = added.LocationID });
             Assert.Empty(kernel.GetTimpDevicePropsByStackOrder());
             Assert.Equal(1, crosspointEvents);
-            Assert.Equal(1, valueEvents);
+            Assert.Equal(2, valueEvents);
             Assert.Equal(2, deviceEvents);
         }
 
