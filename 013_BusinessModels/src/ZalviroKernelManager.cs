@@ -556,15 +556,15 @@ namespace BusinessModels
                 case EAllocateResource.ED20Microphone:
                 case EAllocateResource.EMicrophoneInput:
                 case EAllocateResource.EBoundaryMicrophone:
-                case EAllocateResource.EBMA360Microphone:
+                case EAllocateResource.eAllocateResourceBMACTMIC:
                 case EAllocateResource.ELineInput:
                 case EAllocateResource.EInputFunctionsPath:
                 case EAllocateResource.ELevelControlGroup:
                 case EAllocateResource.EFadeGroup:
                 case EAllocateResource.EUsbExpanderInput:
-                case EAllocateResource.EDanteInput:
+                case EAllocateResource.eAllocateResourceDANTEINPUT:
                 case EAllocateResource.ELevelControl:
-                case EAllocateResource.EFader:
+                case EAllocateResource.eAllocateResourceFADER:
                 case EAllocateResource.EHdmiInput:
                 case EAllocateResource.ESvgaXInput:
                 case EAllocateResource.EAuxInput:
@@ -582,7 +582,7 @@ namespace BusinessModels
                 case EAllocateResource.EAnalogOutput:
                 case EAllocateResource.ELineOutput:
                 case EAllocateResource.EBoundarySpeakerOutput:
-                case EAllocateResource.EBMA360SpeakerOutput:
+                case EAllocateResource.eAllocateResourceBMACTMICREF:
                 case EAllocateResource.EOutputFunctionsPath:
                 case EAllocateResource.EStackTest:
                 case EAllocateResource.ECrosspoint:

@@ -325,6 +325,10 @@ namespace Core.Tests
                 Assert.StartsWith("Part_A_", config.Name);
                 Assert.Equal(2, config.Faders.Length);
                 Assert.Equal(2, config.DanteInputs.Length);
+                // the mixer block takes the mic fader and the BMA 360 mic on its left, the speaker fader and the Dante outputs on its right
+                var mixer = Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks());
+                Assert.Equal(2, mixer.LeftRoomLocationIDs.Length);
+                Assert.Equal(3, mixer.RightRoomLocationIDs.Length);
             }
             finally
             {
