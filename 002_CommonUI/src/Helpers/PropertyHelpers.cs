@@ -30,6 +30,7 @@ namespace CommonUI.Helpers
         {
             return Enum.GetValues(enumType).Cast<Enum>()
                 .Where(value => !excluded.Contains(value))
+                .Distinct()
                 .Select(GetEnumResDescription)
                 .ToList();
         }

@@ -312,7 +312,7 @@ namespace CommonUI.Models
                     if (first)
                     {
                         echoCancelEnable = channel.EchoCancelEnable;
-                        pushToTalkEnable = channel.PushToTalkEnable;
+                        pushToTalkEnable = channel.PushToTalkEnable != 0;
                         pushToTalkThreshold = channel.PushToTalkThreshold;
                         nonLinearProcessing = channel.NonLinearProcessing;
                         refGain = channel.RefGain;
@@ -321,7 +321,7 @@ namespace CommonUI.Models
                     }
 
                     if (channel.EchoCancelEnable != echoCancelEnable ||
-                        channel.PushToTalkEnable != pushToTalkEnable ||
+                        channel.PushToTalkEnable != 0 != pushToTalkEnable ||
                         channel.PushToTalkThreshold != pushToTalkThreshold ||
                         channel.NonLinearProcessing != nonLinearProcessing ||
                         channel.RefGain != refGain)
@@ -600,8 +600,8 @@ namespace CommonUI.Models
                         ambientLevel = channel.Gate.AmbientLevel;
                         decayRate = channel.Gate.DecayRate;
                         offAttenuation = channel.Gate.OffAttenuation;
-                        adaptiveAmbientEnable = channel.Gate.AdaptiveAmbientEnable;
-                        chairmanOverrideEnable = channel.Gate.ChairmanOverrideEnable;
+                        adaptiveAmbientEnable = channel.Gate.AdaptiveAmbientEnable != 0;
+                        chairmanOverrideEnable = channel.Gate.ChairmanOverrideEnable != 0;
 
                         first = false;
                     }
@@ -612,8 +612,8 @@ namespace CommonUI.Models
                         channel.Gate.AmbientLevel != ambientLevel ||
                         channel.Gate.DecayRate != decayRate ||
                         channel.Gate.OffAttenuation != offAttenuation ||
-                        channel.Gate.AdaptiveAmbientEnable != adaptiveAmbientEnable ||
-                        channel.Gate.ChairmanOverrideEnable != chairmanOverrideEnable)
+                        channel.Gate.AdaptiveAmbientEnable != 0 != adaptiveAmbientEnable ||
+                        channel.Gate.ChairmanOverrideEnable != 0 != chairmanOverrideEnable)
                     {
                         return true;
                     }
@@ -629,7 +629,7 @@ namespace CommonUI.Models
             {
                 IHaveGate gateHolder = SelectedChannel as IHaveGate;
                 // False when no channel is selected or the selected channel has no gate.
-                return gateHolder != null && gateHolder.Gate.ChairmanOverrideEnable;
+                return gateHolder != null && gateHolder.Gate.ChairmanOverrideEnable != 0;
             }
         }
 
@@ -718,7 +718,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return (SelectedChannel as CAECBlock).PushToTalkEnable;
+                return (SelectedChannel as CAECBlock).PushToTalkEnable != 0;
             }
             set
             {

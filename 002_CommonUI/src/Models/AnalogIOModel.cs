@@ -70,7 +70,7 @@ namespace CommonUI.Models
             }
         }
 
-        public bool PhantomPowerEnable { get => (SelectedChannel as CAnalogIO).PhantomPowerEnable; set => this.SetValue(CAnalogIO.PhantomPowerEnablePropertyID, value); }
+        public bool PhantomPowerEnable { get => (SelectedChannel as CAnalogIO).PhantomPowerEnable != 0; set => this.SetValue(CAnalogIO.PhantomPowerEnablePropertyID, value); }
 
         public bool PhantomPowerEnableIndeterminate
         {
@@ -85,11 +85,11 @@ namespace CommonUI.Models
                 {
                     if (first)
                     {
-                        phantomPowerEnable = channel.PhantomPowerEnable;
+                        phantomPowerEnable = channel.PhantomPowerEnable != 0;
                         first = false;
                     }
 
-                    if (channel.PhantomPowerEnable != phantomPowerEnable)
+                    if (channel.PhantomPowerEnable != 0 != phantomPowerEnable)
                     {
                         return true;
                     }

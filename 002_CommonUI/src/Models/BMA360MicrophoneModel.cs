@@ -582,8 +582,8 @@ public class BMA360MicrophoneModel : ChannelModel
                     ambientLevel = microphone.Gate.AmbientLevel;
                     decayRate = microphone.Gate.DecayRate;
                     offAttenuation = microphone.Gate.OffAttenuation;
-                    adaptiveAmbientEnable = microphone.Gate.AdaptiveAmbientEnable;
-                    chairmanOverrideEnable = microphone.Gate.ChairmanOverrideEnable;
+                    adaptiveAmbientEnable = microphone.Gate.AdaptiveAmbientEnable != 0;
+                    chairmanOverrideEnable = microphone.Gate.ChairmanOverrideEnable != 0;
                     isEmpty = false;
                 }
 
@@ -593,8 +593,8 @@ public class BMA360MicrophoneModel : ChannelModel
                     microphone.Gate.AmbientLevel != ambientLevel ||
                     microphone.Gate.DecayRate != decayRate ||
                     microphone.Gate.OffAttenuation != offAttenuation ||
-                    microphone.Gate.AdaptiveAmbientEnable != adaptiveAmbientEnable ||
-                    microphone.Gate.ChairmanOverrideEnable != chairmanOverrideEnable)
+                    microphone.Gate.AdaptiveAmbientEnable != 0 != adaptiveAmbientEnable ||
+                    microphone.Gate.ChairmanOverrideEnable != 0 != chairmanOverrideEnable)
                 {
                     return true;
                 }
@@ -614,7 +614,7 @@ public class BMA360MicrophoneModel : ChannelModel
         {
             if (SelectedChannel is IHaveGate microphone)
             {
-                return microphone.Gate.ChairmanOverrideEnable;
+                return microphone.Gate.ChairmanOverrideEnable != 0;
             }
 
             return false;

@@ -435,8 +435,8 @@ namespace CommonUI.Models
                         ambientLevel = gateObject.Gate.AmbientLevel;
                         decayRate = gateObject.Gate.DecayRate;
                         offAttenuation = gateObject.Gate.OffAttenuation;
-                        adaptiveAmbientEnable = gateObject.Gate.AdaptiveAmbientEnable;
-                        chairmanOverrideEnable = gateObject.Gate.ChairmanOverrideEnable;
+                        adaptiveAmbientEnable = gateObject.Gate.AdaptiveAmbientEnable != 0;
+                        chairmanOverrideEnable = gateObject.Gate.ChairmanOverrideEnable != 0;
                         first = false;
                     }
 
@@ -446,8 +446,8 @@ namespace CommonUI.Models
                        gateObject.Gate.AmbientLevel != ambientLevel ||
                        gateObject.Gate.DecayRate != decayRate ||
                        gateObject.Gate.OffAttenuation != offAttenuation ||
-                       gateObject.Gate.AdaptiveAmbientEnable != adaptiveAmbientEnable ||
-                       gateObject.Gate.ChairmanOverrideEnable != chairmanOverrideEnable)
+                       gateObject.Gate.AdaptiveAmbientEnable != 0 != adaptiveAmbientEnable ||
+                       gateObject.Gate.ChairmanOverrideEnable != 0 != chairmanOverrideEnable)
                     {
                         return true;
                     }
@@ -459,7 +459,7 @@ namespace CommonUI.Models
         /// <summary>
         /// False when nothing is selected or the selection has no gate.
         /// </summary>
-        public bool ChairmanOverrideEnable => SelectedChannel is IHaveGate gateObject && gateObject.Gate.ChairmanOverrideEnable;
+        public bool ChairmanOverrideEnable => SelectedChannel is IHaveGate gateObject && gateObject.Gate.ChairmanOverrideEnable != 0;
         #endregion
 
         #region Meters

@@ -428,8 +428,8 @@ namespace CommonUI.Models
                         ambientLevel = gateChannel.Gate.AmbientLevel;
                         decayRate = gateChannel.Gate.DecayRate;
                         offAttenuation = gateChannel.Gate.OffAttenuation;
-                        adaptiveAmbientEnable = gateChannel.Gate.AdaptiveAmbientEnable;
-                        chairmanOverrideEnable = gateChannel.Gate.ChairmanOverrideEnable;
+                        adaptiveAmbientEnable = gateChannel.Gate.AdaptiveAmbientEnable != 0;
+                        chairmanOverrideEnable = gateChannel.Gate.ChairmanOverrideEnable != 0;
                         first = false;
                     }
 
@@ -440,8 +440,8 @@ namespace CommonUI.Models
                         gateChannel.Gate.AmbientLevel != ambientLevel ||
                         gateChannel.Gate.DecayRate != decayRate ||
                         gateChannel.Gate.OffAttenuation != offAttenuation ||
-                        gateChannel.Gate.AdaptiveAmbientEnable != adaptiveAmbientEnable ||
-                        gateChannel.Gate.ChairmanOverrideEnable != chairmanOverrideEnable)
+                        gateChannel.Gate.AdaptiveAmbientEnable != 0 != adaptiveAmbientEnable ||
+                        gateChannel.Gate.ChairmanOverrideEnable != 0 != chairmanOverrideEnable)
                     {
                         return true;
                     }
@@ -453,7 +453,7 @@ namespace CommonUI.Models
         /// <summary>
         /// This is false when the selected channel has no gate.
         /// </summary>
-        public bool ChairmanOverrideEnable => SelectedChannel is IHaveGate { } gate? gate.Gate.ChairmanOverrideEnable : false;
+        public bool ChairmanOverrideEnable => SelectedChannel is IHaveGate { } gate? gate.Gate.ChairmanOverrideEnable != 0 : false;
 
         public decimal PreGainMeterLevel => ((CBMACTMicrophone)SelectedChannel).PreGainMeter.Level;
 

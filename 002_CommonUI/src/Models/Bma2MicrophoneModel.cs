@@ -479,8 +479,8 @@ namespace CommonUI.Models
                         initialLevel = channel.Gate.AmbientLevel;
                         initialDecay = channel.Gate.DecayRate;
                         initialFloor = channel.Gate.OffAttenuation;
-                        initialAdaptive = channel.Gate.AdaptiveAmbientEnable;
-                        initialOverrideEnable = channel.Gate.ChairmanOverrideEnable;
+                        initialAdaptive = channel.Gate.AdaptiveAmbientEnable != 0;
+                        initialOverrideEnable = channel.Gate.ChairmanOverrideEnable != 0;
                         initial = false;
                     }
                     if (channel.Gate.GateMode != initialMode ||
@@ -489,8 +489,8 @@ namespace CommonUI.Models
                         channel.Gate.AmbientLevel != initialLevel ||
                         channel.Gate.DecayRate != initialDecay ||
                         channel.Gate.OffAttenuation != initialFloor ||
-                        channel.Gate.AdaptiveAmbientEnable != initialAdaptive ||
-                        channel.Gate.ChairmanOverrideEnable != initialOverrideEnable)
+                        channel.Gate.AdaptiveAmbientEnable != 0 != initialAdaptive ||
+                        channel.Gate.ChairmanOverrideEnable != 0 != initialOverrideEnable)
                     {
                         return true;
                     }
@@ -506,7 +506,7 @@ namespace CommonUI.Models
                 // A selected channel without a gate shows the override as off.
                 if(SelectedChannel is IHaveGate haveGate)
                 {
-                    return haveGate.Gate.ChairmanOverrideEnable;
+                    return haveGate.Gate.ChairmanOverrideEnable != 0;
                 }
                 return false;
             }

@@ -376,7 +376,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return D20Receiver.Redundant;
+                return (byte)(D20Receiver.Redundant ? 1 : 0);
             }
             set
             {

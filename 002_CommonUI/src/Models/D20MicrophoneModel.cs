@@ -192,8 +192,8 @@ namespace CommonUI.Models
                         ambientLevel = channel.Gate.AmbientLevel;
                         decayRate = channel.Gate.DecayRate;
                         offAttenuation = channel.Gate.OffAttenuation;
-                        adaptiveAmbientEnable = channel.Gate.AdaptiveAmbientEnable;
-                        chairmanOverrideEnable = channel.Gate.ChairmanOverrideEnable;
+                        adaptiveAmbientEnable = channel.Gate.AdaptiveAmbientEnable != 0;
+                        chairmanOverrideEnable = channel.Gate.ChairmanOverrideEnable != 0;
                         first = false;
                     }
                     if (channel.Gate.GateMode != gateMode ||
@@ -202,8 +202,8 @@ namespace CommonUI.Models
                         channel.Gate.AmbientLevel != ambientLevel ||
                         channel.Gate.DecayRate != decayRate ||
                         channel.Gate.OffAttenuation != offAttenuation ||
-                        channel.Gate.AdaptiveAmbientEnable != adaptiveAmbientEnable ||
-                        channel.Gate.ChairmanOverrideEnable != chairmanOverrideEnable)
+                        channel.Gate.AdaptiveAmbientEnable != 0 != adaptiveAmbientEnable ||
+                        channel.Gate.ChairmanOverrideEnable != 0 != chairmanOverrideEnable)
                     {
                         return true;
                     }
@@ -217,7 +217,7 @@ namespace CommonUI.Models
             get
             {
                 IHaveGate channel = SelectedChannel as IHaveGate;
-                return channel != null && channel.Gate.ChairmanOverrideEnable;
+                return channel != null && channel.Gate.ChairmanOverrideEnable != 0;
             }
         }
 

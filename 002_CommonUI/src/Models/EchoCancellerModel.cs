@@ -294,7 +294,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return (this.SelectedChannel as IHaveEchoCanceller).PushToTalkEnable;
+                return (this.SelectedChannel as IHaveEchoCanceller).PushToTalkEnable != 0;
             }
             set
             {
@@ -312,10 +312,10 @@ namespace CommonUI.Models
                 {
                     if (first)
                     {
-                        value = echanc.PushToTalkEnable;
+                        value = echanc.PushToTalkEnable != 0;
                         first = false;
                     }
-                    if (echanc.PushToTalkEnable != value)
+                    if (echanc.PushToTalkEnable != 0 != value)
                     {
                         return true;
                     }

@@ -143,7 +143,7 @@ namespace CommonUI.Models
             {
                 if (RefNode is IHaveGate iHaveGate)
                 {
-                    return iHaveGate.Gate.ChairmanOverrideEnable;
+                    return iHaveGate.Gate.ChairmanOverrideEnable != 0;
                 }
                 return false;
             }

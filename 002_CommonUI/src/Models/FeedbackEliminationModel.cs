@@ -283,7 +283,7 @@ namespace CommonUI.Models
     {
       get
       {
-        return ((IHaveFeedbackElimination)SelectedChannel).FeedbackElimination.FeedbackEnable;
+        return ((IHaveFeedbackElimination)SelectedChannel).FeedbackElimination.FeedbackEnable != 0;
       }
       set
       {
@@ -475,7 +475,7 @@ namespace CommonUI.Models
     {
       get
       {
-        return ((IHaveFeedbackElimination)SelectedChannel).FeedbackElimination.FeedbackRingEnable;
+        return ((IHaveFeedbackElimination)SelectedChannel).FeedbackElimination.FeedbackRingEnable != 0;
       }
       set
       {

@@ -318,7 +318,7 @@ namespace CommonUI.Models
 
     public bool AdaptiveAmbientEnable
     {
-      get => ((IHaveGate)SelectedChannel).Gate.AdaptiveAmbientEnable;
+      get => ((IHaveGate)SelectedChannel).Gate.AdaptiveAmbientEnable != 0;
       set => SetValue(CGate.AdaptiveAmbientEnablePropertyID, value);
     }
 
@@ -332,10 +332,10 @@ namespace CommonUI.Models
         {
           if (isFirst)
           {
-            adaptiveAmbientEnable = gate.AdaptiveAmbientEnable;
+            adaptiveAmbientEnable = gate.AdaptiveAmbientEnable != 0;
             isFirst = false;
           }
-          if (gate.AdaptiveAmbientEnable != adaptiveAmbientEnable)
+          if (gate.AdaptiveAmbientEnable != 0 != adaptiveAmbientEnable)
             return true;
         }
 
@@ -345,7 +345,7 @@ namespace CommonUI.Models
 
     public bool ChairmanOverrideEnable
     {
-      get => ((IHaveGate)SelectedChannel).Gate.ChairmanOverrideEnable;
+      get => ((IHaveGate)SelectedChannel).Gate.ChairmanOverrideEnable != 0;
       set => SetValue(CGate.ChairmanOverrideEnablePropertyID, value);
     }
 
@@ -359,10 +359,10 @@ namespace CommonUI.Models
         {
           if (isFirst)
           {
-            chairmanOverride = gate.ChairmanOverrideEnable;
+            chairmanOverride = gate.ChairmanOverrideEnable != 0;
             isFirst = false;
           }
-          if (gate.ChairmanOverrideEnable != chairmanOverride)
+          if (gate.ChairmanOverrideEnable != 0 != chairmanOverride)
             return true;
         }
 

@@ -422,7 +422,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return (SelectedChannel as CHuddleMicrophone).PhantomPowerEnable;
+                return (SelectedChannel as CHuddleMicrophone).PhantomPowerEnable != 0;
             }
             set
             {
@@ -447,12 +447,12 @@ namespace CommonUI.Models
                     // Sets initial state
                     if(first)
                     {
-                        value = mic.PhantomPowerEnable;
+                        value = mic.PhantomPowerEnable != 0;
                         first = false;
                     }
 
                     // Checks if different
-                    if(mic.PhantomPowerEnable != value)
+                    if(mic.PhantomPowerEnable != 0 != value)
                     {
                         return true;
                     }
@@ -538,7 +538,7 @@ namespace CommonUI.Models
                     if (first)
                     {
                         echoCancelEnableStatus = mic.EchoCancelEnable;
-                        pushToTalkEnable = mic.PushToTalkEnable;
+                        pushToTalkEnable = mic.PushToTalkEnable != 0;
                         pushToTalkThreshold = mic.PushToTalkThreshold;
                         nonLinearProcessing = mic.NonLinearProcessing;
                         refGain = mic.RefGain;
@@ -550,7 +550,7 @@ namespace CommonUI.Models
                     // channel, even when EchoCancelEnable matches everywhere. These are the same
                     // five fields SyncAEC writes.
                     if (mic.EchoCancelEnable != echoCancelEnableStatus ||
-                        mic.PushToTalkEnable != pushToTalkEnable ||
+                        mic.PushToTalkEnable != 0 != pushToTalkEnable ||
                         mic.PushToTalkThreshold != pushToTalkThreshold ||
                         mic.NonLinearProcessing != nonLinearProcessing ||
                         mic.RefGain != refGain)
@@ -827,8 +827,8 @@ namespace CommonUI.Models
                         ambientLevel = hmic.Gate.AmbientLevel;
                         decayRate = hmic.Gate.DecayRate;
                         offAttenuation = hmic.Gate.OffAttenuation;
-                        adaptiveAmbientEnable = hmic.Gate.AdaptiveAmbientEnable;
-                        chairmanOverrideEnable = hmic.Gate.ChairmanOverrideEnable;
+                        adaptiveAmbientEnable = hmic.Gate.AdaptiveAmbientEnable != 0;
+                        chairmanOverrideEnable = hmic.Gate.ChairmanOverrideEnable != 0;
                         first = false;
                     }
 
@@ -838,8 +838,8 @@ namespace CommonUI.Models
                         hmic.Gate.AmbientLevel != ambientLevel ||
                         hmic.Gate.DecayRate != decayRate ||
                         hmic.Gate.OffAttenuation != offAttenuation ||
-                        hmic.Gate.AdaptiveAmbientEnable != adaptiveAmbientEnable ||
-                        hmic.Gate.ChairmanOverrideEnable != chairmanOverrideEnable)
+                        hmic.Gate.AdaptiveAmbientEnable != 0 != adaptiveAmbientEnable ||
+                        hmic.Gate.ChairmanOverrideEnable != 0 != chairmanOverrideEnable)
                     {
                         return true;
                     }
@@ -860,7 +860,7 @@ namespace CommonUI.Models
                 // rather than an exception.
                 if (SelectedChannel is IHaveGate hmic)
                 {
-                    return hmic.Gate.ChairmanOverrideEnable;
+                    return hmic.Gate.ChairmanOverrideEnable != 0;
                 }
                 return false;
             }

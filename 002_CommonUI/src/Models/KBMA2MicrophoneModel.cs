@@ -444,15 +444,15 @@ namespace CommonUI.Models
                         ambientLevel = channel.Gate.AmbientLevel;
                         decayRate = channel.Gate.DecayRate;
                         offAttenuation = channel.Gate.OffAttenuation;
-                        adaptiveAmbientEnable = channel.Gate.AdaptiveAmbientEnable;
-                        chairmanOverrideEnable = channel.Gate.ChairmanOverrideEnable;
+                        adaptiveAmbientEnable = channel.Gate.AdaptiveAmbientEnable != 0;
+                        chairmanOverrideEnable = channel.Gate.ChairmanOverrideEnable != 0;
                         first = false;
                     }
 
                     if (channel.Gate.GateMode != gateMode || channel.Gate.GateHold != gateHold ||
                         channel.Gate.GateRatio != gateRatio || channel.Gate.AmbientLevel != ambientLevel ||
                         channel.Gate.DecayRate != decayRate || channel.Gate.OffAttenuation != offAttenuation ||
-                        channel.Gate.AdaptiveAmbientEnable != adaptiveAmbientEnable || channel.Gate.ChairmanOverrideEnable != chairmanOverrideEnable)
+                        channel.Gate.AdaptiveAmbientEnable != 0 != adaptiveAmbientEnable || channel.Gate.ChairmanOverrideEnable != 0 != chairmanOverrideEnable)
                     {
                         return true;
                     }
@@ -468,7 +468,7 @@ namespace CommonUI.Models
             {
                 if ((SelectedChannel as IHaveGate) is IHaveGate haveGate)
                 {
-                    return haveGate.Gate.ChairmanOverrideEnable;
+                    return haveGate.Gate.ChairmanOverrideEnable != 0;
                 }
                 return false;
             }

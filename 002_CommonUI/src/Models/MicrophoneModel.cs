@@ -471,7 +471,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return (this.SelectedChannel as CMicrophone).PhantomPowerEnable;
+                return (this.SelectedChannel as CMicrophone).PhantomPowerEnable != 0;
             }
             set
             {
@@ -488,10 +488,10 @@ namespace CommonUI.Models
                 {
                     if (first)
                     {
-                        value = microphone.PhantomPowerEnable;
+                        value = microphone.PhantomPowerEnable != 0;
                         first = false;
                     }
-                    if (microphone.PhantomPowerEnable != value) return true;
+                    if (microphone.PhantomPowerEnable != 0 != value) return true;
                 }
                 return false;
             }
@@ -551,7 +551,7 @@ namespace CommonUI.Models
                     if (first)
                     {
                         echoCancelEnable = microphone.EchoCancelEnable;
-                        pushToTalkEnable = microphone.PushToTalkEnable;
+                        pushToTalkEnable = microphone.PushToTalkEnable != 0;
                         pushToTalkThreshold = microphone.PushToTalkThreshold;
                         nonLinearProcessing = microphone.NonLinearProcessing;
                         refGain = microphone.RefGain;
@@ -560,7 +560,7 @@ namespace CommonUI.Models
                     // These are the same five fields that SyncAEC pushes and that trigger a
                     // re-raise in Channel_PropertyChanged. Keep the three lists in step.
                     if (microphone.EchoCancelEnable != echoCancelEnable ||
-                        microphone.PushToTalkEnable != pushToTalkEnable ||
+                        microphone.PushToTalkEnable != 0 != pushToTalkEnable ||
                         microphone.PushToTalkThreshold != pushToTalkThreshold ||
                         microphone.NonLinearProcessing != nonLinearProcessing ||
                         microphone.RefGain != refGain) return true;
@@ -776,8 +776,8 @@ namespace CommonUI.Models
                         ambientLevel = channel.Gate.AmbientLevel;
                         decayRate = channel.Gate.DecayRate;
                         offAttenuation = channel.Gate.OffAttenuation;
-                        adaptiveAmbientEnable = channel.Gate.AdaptiveAmbientEnable;
-                        chairmanOverrideEnable = channel.Gate.ChairmanOverrideEnable;
+                        adaptiveAmbientEnable = channel.Gate.AdaptiveAmbientEnable != 0;
+                        chairmanOverrideEnable = channel.Gate.ChairmanOverrideEnable != 0;
                         first = false;
                     }
                     if ((channel.Gate.GateMode != gateMode) ||
@@ -786,8 +786,8 @@ namespace CommonUI.Models
                         channel.Gate.AmbientLevel != ambientLevel ||
                         channel.Gate.DecayRate != decayRate ||
                         channel.Gate.OffAttenuation != offAttenuation ||
-                        channel.Gate.AdaptiveAmbientEnable != adaptiveAmbientEnable ||
-                        channel.Gate.ChairmanOverrideEnable != chairmanOverrideEnable) return true;
+                        channel.Gate.AdaptiveAmbientEnable != 0 != adaptiveAmbientEnable ||
+                        channel.Gate.ChairmanOverrideEnable != 0 != chairmanOverrideEnable) return true;
                 }
                 return false;
             }
@@ -797,7 +797,7 @@ namespace CommonUI.Models
             get
             {
                 IHaveGate gchan = this.SelectedChannel as IHaveGate;
-                return gchan != null ? gchan.Gate.ChairmanOverrideEnable : false;
+                return gchan != null ? gchan.Gate.ChairmanOverrideEnable != 0 : false;
             }
         }
         public byte SigGenEnabled
@@ -900,7 +900,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return ((CMicrophone)this.SelectedChannel).PushToTalkEnable;
+                return ((CMicrophone)this.SelectedChannel).PushToTalkEnable != 0;
             }
             set
             {
@@ -1246,12 +1246,12 @@ namespace CommonUI.Models
             }
             else
             {
-                this.PhantomPowerEnable = CMicrophone.PhantomPowerEnableDefault;
+                this.PhantomPowerEnable = CMicrophone.PhantomPowerEnableDefault != 0;
                 this.CoarseGain = CMicrophone.CoarseGainDefault;
                 this.Gain = CChannelBase.GainDefault;
                 this.EchoCancelEnable = CMicrophone.EchoCancelEnableDefault;
                 this.NonLinearProcessing = CMicrophone.NonLinearProcessingDefault;
-                this.PushToTalkEnable = CMicrophone.PushToTalkEnableDefault;
+                this.PushToTalkEnable = CMicrophone.PushToTalkEnableDefault != 0;
                 this.NoiseCancellerEnable = CNoiseCancellation.EnableDefault;
                 this.AgcAlcMode = CMicrophone.AgcAlcModeDefault;
                 this.GateMode = CGate.GateModeDefault;

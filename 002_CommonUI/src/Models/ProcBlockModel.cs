@@ -335,7 +335,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return ((IHaveFeedbackElimination)SelectedChannel).FeedbackElimination.FeedbackEnable;
+                return ((IHaveFeedbackElimination)SelectedChannel).FeedbackElimination.FeedbackEnable != 0;
             }
         }
 
@@ -359,21 +359,21 @@ namespace CommonUI.Models
                     IHaveFeedbackElimination proc = (IHaveFeedbackElimination)chan;
                     if (first)
                     {
-                        feedbackEnable = proc.FeedbackElimination.FeedbackEnable;
+                        feedbackEnable = proc.FeedbackElimination.FeedbackEnable != 0;
                         bandwidth = proc.FeedbackElimination.FeedbackBandwidth;
                         depth = proc.FeedbackElimination.FeedbackDepth;
                         gain = proc.FeedbackElimination.FeedbackGain;
                         mode = proc.FeedbackElimination.FeedbackMode;
-                        ringEnable = proc.FeedbackElimination.FeedbackRingEnable;
+                        ringEnable = proc.FeedbackElimination.FeedbackRingEnable != 0;
                         first = false;
                     }
 
-                    if (proc.FeedbackElimination.FeedbackEnable != feedbackEnable ||
+                    if (proc.FeedbackElimination.FeedbackEnable != 0 != feedbackEnable ||
                         proc.FeedbackElimination.FeedbackBandwidth != bandwidth ||
                         proc.FeedbackElimination.FeedbackDepth != depth ||
                         proc.FeedbackElimination.FeedbackGain != gain ||
                         proc.FeedbackElimination.FeedbackMode != mode ||
-                        proc.FeedbackElimination.FeedbackRingEnable != ringEnable)
+                        proc.FeedbackElimination.FeedbackRingEnable != 0 != ringEnable)
                         return true;
                 }
 

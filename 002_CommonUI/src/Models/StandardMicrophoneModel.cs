@@ -361,7 +361,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return ((CStandardMicrophone)SelectedChannel).PhantomPowerEnable;
+                return ((CStandardMicrophone)SelectedChannel).PhantomPowerEnable != 0;
             }
             set
             {
@@ -379,10 +379,10 @@ namespace CommonUI.Models
                 {
                     if (first)
                     {
-                        firstTime = channel.PhantomPowerEnable;
+                        firstTime = channel.PhantomPowerEnable != 0;
                         first = false;
                     }
-                    if (channel.PhantomPowerEnable != firstTime)
+                    if (channel.PhantomPowerEnable != 0 != firstTime)
                         return true;
                 }
                 return false;
@@ -620,8 +620,8 @@ namespace CommonUI.Models
                         ambientFirstTime = channelGate.Gate.AmbientLevel;
                         decayRateFirstTime = channelGate.Gate.DecayRate;
                         offAttenuationFirstTime = channelGate.Gate.OffAttenuation;
-                        adaptiveFirstTime = channelGate.Gate.AdaptiveAmbientEnable;
-                        chairmanFirstTime = channelGate.Gate.ChairmanOverrideEnable;
+                        adaptiveFirstTime = channelGate.Gate.AdaptiveAmbientEnable != 0;
+                        chairmanFirstTime = channelGate.Gate.ChairmanOverrideEnable != 0;
                         first = false;
                     }
                     if (channelGate.Gate.GateMode != gateModeFirstTime ||
@@ -630,8 +630,8 @@ namespace CommonUI.Models
                         channelGate.Gate.AmbientLevel != ambientFirstTime ||
                         channelGate.Gate.DecayRate != decayRateFirstTime ||
                         channelGate.Gate.OffAttenuation != offAttenuationFirstTime ||
-                        channelGate.Gate.AdaptiveAmbientEnable != adaptiveFirstTime ||
-                        channelGate.Gate.ChairmanOverrideEnable != chairmanFirstTime
+                        channelGate.Gate.AdaptiveAmbientEnable != 0 != adaptiveFirstTime ||
+                        channelGate.Gate.ChairmanOverrideEnable != 0 != chairmanFirstTime
                         )
                         return true;
                 }
@@ -646,7 +646,7 @@ namespace CommonUI.Models
         {
             get
             {
-                if (SelectedChannel is IHaveGate channelGate && channelGate.Gate.ChairmanOverrideEnable)
+                if (SelectedChannel is IHaveGate channelGate && channelGate.Gate.ChairmanOverrideEnable != 0)
                     return true;
                 else
                     return false;
@@ -980,7 +980,7 @@ namespace CommonUI.Models
             }
             else
             {
-                PhantomPowerEnable = CStandardMicrophone.PhantomPowerEnableDefault;
+                PhantomPowerEnable = CStandardMicrophone.PhantomPowerEnableDefault != 0;
                 CoarseGain = CStandardMicrophone.CoarseGainDefault;
                 Gain = CChannelBase.GainDefault;
                 AgcAlcMode = CStandardMicrophone.AgcAlcModeDefault;

@@ -173,7 +173,7 @@ public class TelcoReceiveModel : ChannelModel {
 	}
 
 	public bool ClearEffectEnable {
-		get => (SelectedChannel as DmsProtocol_V1.CTelcoReceive)!.ClearEffectEnable;
+		get => (SelectedChannel as DmsProtocol_V1.CTelcoReceive)!.ClearEffectEnable != 0;
 		set => SetValue(DmsProtocol_V1.CTelcoReceive.ClearEffectEnablePropertyID, value, false);
 	}
 
@@ -183,10 +183,10 @@ public class TelcoReceiveModel : ChannelModel {
 			var aEnable = false;
 			foreach (DmsProtocol_V1.CTelcoReceive aChannel in Channels) {
 				if (isFirst) {
-					aEnable = aChannel.ClearEffectEnable;
+					aEnable = aChannel.ClearEffectEnable != 0;
 					isFirst = false;
 				}
-				if (aChannel.ClearEffectEnable != aEnable) {
+				if (aChannel.ClearEffectEnable != 0 != aEnable) {
 					return true;
 				}
 			}

@@ -210,16 +210,16 @@ namespace CommonUI.Models
                         testAmbientLevel = channel.Gate.AmbientLevel;
                         testDecayRate = channel.Gate.DecayRate;
                         testOffAttenuation = channel.Gate.OffAttenuation;
-                        testAdaptiveAmbientEnable = channel.Gate.AdaptiveAmbientEnable;
-                        testChairmanOverrideEnable = channel.Gate.ChairmanOverrideEnable;
+                        testAdaptiveAmbientEnable = channel.Gate.AdaptiveAmbientEnable != 0;
+                        testChairmanOverrideEnable = channel.Gate.ChairmanOverrideEnable != 0;
                         first = false;
                         continue;
                     }
                     if (channel.Gate.GateMode != testGateMode || channel.Gate.GateHold != testGateHold ||
                         channel.Gate.GateRatio != testGateRatio || channel.Gate.AmbientLevel != testAmbientLevel ||
                         channel.Gate.DecayRate != testDecayRate || channel.Gate.OffAttenuation != testOffAttenuation ||
-                        channel.Gate.AdaptiveAmbientEnable != testAdaptiveAmbientEnable ||
-                        channel.Gate.ChairmanOverrideEnable != testChairmanOverrideEnable)
+                        channel.Gate.AdaptiveAmbientEnable != 0 != testAdaptiveAmbientEnable ||
+                        channel.Gate.ChairmanOverrideEnable != 0 != testChairmanOverrideEnable)
                     {
                         return true;
                     }
@@ -234,7 +234,7 @@ namespace CommonUI.Models
             get
             {
                 IHaveGate channel = SelectedChannel as IHaveGate;
-                return channel != null && channel.Gate.ChairmanOverrideEnable;
+                return channel != null && channel.Gate.ChairmanOverrideEnable != 0;
             }
         }
 

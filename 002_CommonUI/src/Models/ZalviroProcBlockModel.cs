@@ -306,7 +306,7 @@ namespace CommonUI.Models
 		{
 			get
 			{
-				return (SelectedChannel as IHaveFeedbackElimination).FeedbackElimination.FeedbackEnable;
+				return (SelectedChannel as IHaveFeedbackElimination).FeedbackElimination.FeedbackEnable != 0;
 			}
 		}
 
@@ -326,21 +326,21 @@ namespace CommonUI.Models
 				{
 					if (first)
 					{
-						enable = channel.FeedbackElimination.FeedbackEnable;
+						enable = channel.FeedbackElimination.FeedbackEnable != 0;
 						bandwidth = channel.FeedbackElimination.FeedbackBandwidth;
 						depth = channel.FeedbackElimination.FeedbackDepth;
 						gain = channel.FeedbackElimination.FeedbackGain;
 						mode = channel.FeedbackElimination.FeedbackMode;
-						ring = channel.FeedbackElimination.FeedbackRingEnable;
+						ring = channel.FeedbackElimination.FeedbackRingEnable != 0;
 						first = false;
 					}
 
-					if (channel.FeedbackElimination.FeedbackEnable != enable
+					if (channel.FeedbackElimination.FeedbackEnable != 0 != enable
 						|| channel.FeedbackElimination.FeedbackBandwidth != bandwidth
 						|| channel.FeedbackElimination.FeedbackDepth != depth
 						|| channel.FeedbackElimination.FeedbackGain != gain
 						|| channel.FeedbackElimination.FeedbackMode != mode
-						|| channel.FeedbackElimination.FeedbackRingEnable != ring) return true;
+						|| channel.FeedbackElimination.FeedbackRingEnable != 0 != ring) return true;
 				}
 
 				return false;
