@@ -722,7 +722,7 @@ namespace CommonUI.Models
             }
             set
             {
-                SetValue(CAECBlock.PushToTalkEnablePropertyID, value, false);
+                SetValue(CAECBlock.PushToTalkEnablePropertyID, (byte)(value ? 1 : 0), false);
             }
         }
 

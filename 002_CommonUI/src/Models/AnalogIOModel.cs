@@ -70,7 +70,7 @@ namespace CommonUI.Models
             }
         }
 
-        public bool PhantomPowerEnable { get => (SelectedChannel as CAnalogIO).PhantomPowerEnable != 0; set => this.SetValue(CAnalogIO.PhantomPowerEnablePropertyID, value); }
+        public bool PhantomPowerEnable { get => (SelectedChannel as CAnalogIO).PhantomPowerEnable != 0; set => this.SetValue(CAnalogIO.PhantomPowerEnablePropertyID, (byte)(value ? 1 : 0)); }
 
         public bool PhantomPowerEnableIndeterminate
         {
@@ -272,7 +272,7 @@ namespace CommonUI.Models
 
         public void SyncPhantomPower()
         {
-            this.SetValue(CAnalogIO.PhantomPowerEnablePropertyID, this.PhantomPowerEnable, true);
+            this.SetValue(CAnalogIO.PhantomPowerEnablePropertyID, (byte)(this.PhantomPowerEnable ? 1 : 0), true);
         }
 
         public void SyncMicLineSwitch()

@@ -287,7 +287,7 @@ namespace CommonUI.Models
       }
       set
       {
-        SetValue(CFeedbackElimination.FeedbackEnablePropertyID, value);
+        SetValue(CFeedbackElimination.FeedbackEnablePropertyID, (byte)(value ? 1 : 0));
       }
     }
 
@@ -479,7 +479,7 @@ namespace CommonUI.Models
       }
       set
       {
-        SetValue(CFeedbackElimination.FeedbackRingEnablePropertyID, value);
+        SetValue(CFeedbackElimination.FeedbackRingEnablePropertyID, (byte)(value ? 1 : 0));
       }
     }
 
@@ -728,7 +728,7 @@ namespace CommonUI.Models
     /// </summary>
     public void SyncFeedbackEnable()
     {
-      SetValue(CFeedbackElimination.FeedbackEnablePropertyID, FeedbackEnable, true);
+      SetValue(CFeedbackElimination.FeedbackEnablePropertyID, (byte)(FeedbackEnable ? 1 : 0), true);
     }
 
     public void SyncFeedbackGain()

@@ -319,7 +319,7 @@ namespace CommonUI.Models
     public bool AdaptiveAmbientEnable
     {
       get => ((IHaveGate)SelectedChannel).Gate.AdaptiveAmbientEnable != 0;
-      set => SetValue(CGate.AdaptiveAmbientEnablePropertyID, value);
+      set => SetValue(CGate.AdaptiveAmbientEnablePropertyID, (byte)(value ? 1 : 0));
     }
 
     public bool AdaptiveAmbientEnableIndeterminate
@@ -346,7 +346,7 @@ namespace CommonUI.Models
     public bool ChairmanOverrideEnable
     {
       get => ((IHaveGate)SelectedChannel).Gate.ChairmanOverrideEnable != 0;
-      set => SetValue(CGate.ChairmanOverrideEnablePropertyID, value);
+      set => SetValue(CGate.ChairmanOverrideEnablePropertyID, (byte)(value ? 1 : 0));
     }
 
     public bool ChairmanOverrideEnableIndeterminate
@@ -445,12 +445,12 @@ namespace CommonUI.Models
 
     public void SyncAdaptiveAmbientEnable()
     {
-      this.SetValue(CGate.AdaptiveAmbientEnablePropertyID, this.AdaptiveAmbientEnable, true);
+      this.SetValue(CGate.AdaptiveAmbientEnablePropertyID, (byte)(this.AdaptiveAmbientEnable ? 1 : 0), true);
     }
 
     public void SyncChairmanOverrideEnable()
     {
-      this.SetValue(CGate.ChairmanOverrideEnablePropertyID, this.ChairmanOverrideEnable, true);
+      this.SetValue(CGate.ChairmanOverrideEnablePropertyID, (byte)(this.ChairmanOverrideEnable ? 1 : 0), true);
     }
 
     public void SyncPAAdaptiveModeEnable()

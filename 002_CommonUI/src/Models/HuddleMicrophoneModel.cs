@@ -427,7 +427,7 @@ namespace CommonUI.Models
             set
             {
                 // Updates backing variable
-                SetValue(CHuddleMicrophone.PhantomPowerEnablePropertyID, value);
+                SetValue(CHuddleMicrophone.PhantomPowerEnablePropertyID, (byte)(value ? 1 : 0));
             }
         }
 
@@ -1133,7 +1133,7 @@ namespace CommonUI.Models
         {
             // PhantomPowerEnable reads the selected channel, so the selected channel's value is
             // the one written.
-            SetValue(CHuddleMicrophone.PhantomPowerEnablePropertyID, PhantomPowerEnable, true);
+            SetValue(CHuddleMicrophone.PhantomPowerEnablePropertyID, (byte)(PhantomPowerEnable ? 1 : 0), true);
         }
 
         /// <summary>

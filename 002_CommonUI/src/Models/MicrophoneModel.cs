@@ -475,7 +475,7 @@ namespace CommonUI.Models
             }
             set
             {
-                SetValue(CMicrophone.PhantomPowerEnablePropertyID, value);
+                SetValue(CMicrophone.PhantomPowerEnablePropertyID, (byte)(value ? 1 : 0));
             }
         }
         public bool PhantomPowerEnableIndeterminate
@@ -904,7 +904,7 @@ namespace CommonUI.Models
             }
             set
             {
-                SetValue(CMicrophone.PushToTalkEnablePropertyID, value);
+                SetValue(CMicrophone.PushToTalkEnablePropertyID, (byte)(value ? 1 : 0));
             }
         }
         public byte NoiseCancellerEnable
@@ -1047,7 +1047,7 @@ namespace CommonUI.Models
 
         public void SyncPhantomPower()
         {
-            SetValue(CMicrophone.PhantomPowerEnablePropertyID, PhantomPowerEnable, true);
+            SetValue(CMicrophone.PhantomPowerEnablePropertyID, (byte)(PhantomPowerEnable ? 1 : 0), true);
         }
 
         public void SyncAGC()

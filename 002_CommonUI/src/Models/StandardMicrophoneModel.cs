@@ -365,7 +365,7 @@ namespace CommonUI.Models
             }
             set
             {
-                SetValue(CStandardMicrophone.PhantomPowerEnablePropertyID, value);
+                SetValue(CStandardMicrophone.PhantomPowerEnablePropertyID, (byte)(value ? 1 : 0));
             }
         }
 
@@ -849,7 +849,7 @@ namespace CommonUI.Models
 
         public void SyncPhantomPower()
         {
-            SetValue(CStandardMicrophone.PhantomPowerEnablePropertyID, PhantomPowerEnable, true);
+            SetValue(CStandardMicrophone.PhantomPowerEnablePropertyID, (byte)(PhantomPowerEnable ? 1 : 0), true);
         }
 
         public void SyncAGC()

@@ -174,7 +174,7 @@ public class TelcoReceiveModel : ChannelModel {
 
 	public bool ClearEffectEnable {
 		get => (SelectedChannel as DmsProtocol_V1.CTelcoReceive)!.ClearEffectEnable != 0;
-		set => SetValue(DmsProtocol_V1.CTelcoReceive.ClearEffectEnablePropertyID, value, false);
+		set => SetValue(DmsProtocol_V1.CTelcoReceive.ClearEffectEnablePropertyID, (byte)(value ? 1 : 0), false);
 	}
 
 	public bool ClearEffectEnableIndeterminate {
@@ -250,7 +250,7 @@ public class TelcoReceiveModel : ChannelModel {
 		}
 	}
 
-	public void SyncClearEffectEnable() => SetValue(DmsProtocol_V1.CTelcoReceive.ClearEffectEnablePropertyID, ClearEffectEnable, true);
+	public void SyncClearEffectEnable() => SetValue(DmsProtocol_V1.CTelcoReceive.ClearEffectEnablePropertyID, (byte)(ClearEffectEnable ? 1 : 0), true);
 
 	public void SyncAutomaticLevelControlEnable() => SetValue(DmsProtocol_V1.CTelcoReceive.AutomaticLevelControlEnablePropertyID, AutomaticLevelControlEnable, true);
 }
