@@ -115,6 +115,7 @@ namespace Core.Tests
                 Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = speaker.RoomLocationID, CrosspointType = 1 }
             });
             manager.SendCommand(new CSetValueCmd { LocationID = speaker.LocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -4m });
+            manager.SendCommand(new CSetValueCmd { LocationID = mic.BFZone[1].LocationID, PropertyID = CBFZone.BeamWidthPropertyID, ObjectData = (byte)2 });
             manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
             var added = Assert.Single(kernel.GetTimpDevicePropsByStackOrder());
 
@@ -122,12 +123,13 @@ namespace Core.Tests
             Assert.True(crosspoint.InputRoomLocationIDEquals(mic.RoomLocationID));
             Assert.True(crosspoint.OutputRoomLocationIDEquals(speaker.RoomLocationID));
             Assert.Equal(-4m, speaker.Gain);
+            Assert.Equal((byte)2, mic.BFZone[1].BeamWidth);
             Assert.Equal("Rack A", added.Name);
 
             manager.SendCommand(new CRemoveDeviceCmd { LocationID = added.LocationID });
             Assert.Empty(kernel.GetTimpDevicePropsByStackOrder());
             Assert.Equal(1, crosspointEvents);
-            Assert.Equal(1, valueEvents);
+            Assert.Equal(2, valueEvents);
             Assert.Equal(2, deviceEvents);
         }
 
@@ -251,7 +253,11 @@ namespace Core.Tests
             manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
             var device = Assert.Single(kernel.GetTimpDevicePropsByStackOrder());
 
-            var camera = Assert.Single(kernel.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll));
+            var resources = kernel.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).ToList();
+            // the new device's channels are offered, then the camera
+            Assert.Equal(12, resources.Count(r => r.AllocateResourceType == EAllocateResource.MIC_AEC));
+            Assert.Contains(resources, r => r.HardwareAddressString == "Rack A :: Output_1");
+            var camera = Assert.Single(resources, r => r.AllocateResourceType == EAllocateResource.CAMERA);
             Assert.False(camera.IsAllocated);
 
             // one Bluetooth p-link per device
@@ -271,10 +277,39 @@ namespace Core.Tests
                 Assert.StartsWith("Part_A_", manager.KrnlManager.GetActiveConfig().Name);
                 var huddle = Assert.Single(manager.KrnlManager.GetHuddleDeviceProps());
                 Assert.Single(huddle.BMACTHDeviceProps);
+                // the mixer block takes the sources on its left and the destinations on its right
+                var mixer = Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks());
+                Assert.Equal(13, mixer.LeftRoomLocationIDs.Length);
+                Assert.Equal(10, mixer.RightRoomLocationIDs.Length);
             }
             finally
             {
                 manager.CloseProject();
+            }
+        }
+
+        [Fact]
+        public void SavesAndReopensHuddleProject()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            string file = Path.Combine(Path.GetTempPath(), "biz-huddle-" + Guid.NewGuid().ToString("N") + ".hdl");
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                Assert.Equal(3, manager.GetActiveProjectClone().Kernel.DeviceProperties.HuddleDeviceProps[0].HuddleMicrophone.Length);
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Huddle));
+                var huddle = Assert.Single(manager.KrnlManager.GetHuddleDeviceProps());
+                Assert.Equal("Mic1", huddle.HuddleMicrophone[0].Name);
+                Assert.Equal(2, huddle.HuddleProcBlock.Length);
+                Assert.Single(huddle.BMACTHDeviceProps);
+            }
+            finally
+            {
+                manager.CloseProject();
+                File.Delete(file);
             }
         }
 
