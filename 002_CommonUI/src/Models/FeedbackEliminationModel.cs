@@ -283,11 +283,11 @@ namespace CommonUI.Models
     {
       get
       {
-        return ((IHaveFeedbackElimination)SelectedChannel).FeedbackElimination.FeedbackEnable;
+        return ((IHaveFeedbackElimination)SelectedChannel).FeedbackElimination.FeedbackEnable != 0;
       }
       set
       {
-        SetValue(CFeedbackElimination.FeedbackEnablePropertyID, value);
+        SetValue(CFeedbackElimination.FeedbackEnablePropertyID, (byte)(value ? 1 : 0));
       }
     }
 
@@ -475,11 +475,11 @@ namespace CommonUI.Models
     {
       get
       {
-        return ((IHaveFeedbackElimination)SelectedChannel).FeedbackElimination.FeedbackRingEnable;
+        return ((IHaveFeedbackElimination)SelectedChannel).FeedbackElimination.FeedbackRingEnable != 0;
       }
       set
       {
-        SetValue(CFeedbackElimination.FeedbackRingEnablePropertyID, value);
+        SetValue(CFeedbackElimination.FeedbackRingEnablePropertyID, (byte)(value ? 1 : 0));
       }
     }
 
@@ -728,7 +728,7 @@ namespace CommonUI.Models
     /// </summary>
     public void SyncFeedbackEnable()
     {
-      SetValue(CFeedbackElimination.FeedbackEnablePropertyID, FeedbackEnable, true);
+      SetValue(CFeedbackElimination.FeedbackEnablePropertyID, (byte)(FeedbackEnable ? 1 : 0), true);
     }
 
     public void SyncFeedbackGain()

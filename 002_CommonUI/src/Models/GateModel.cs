@@ -318,8 +318,8 @@ namespace CommonUI.Models
 
     public bool AdaptiveAmbientEnable
     {
-      get => ((IHaveGate)SelectedChannel).Gate.AdaptiveAmbientEnable;
-      set => SetValue(CGate.AdaptiveAmbientEnablePropertyID, value);
+      get => ((IHaveGate)SelectedChannel).Gate.AdaptiveAmbientEnable != 0;
+      set => SetValue(CGate.AdaptiveAmbientEnablePropertyID, (byte)(value ? 1 : 0));
     }
 
     public bool AdaptiveAmbientEnableIndeterminate
@@ -332,10 +332,10 @@ namespace CommonUI.Models
         {
           if (isFirst)
           {
-            adaptiveAmbientEnable = gate.AdaptiveAmbientEnable;
+            adaptiveAmbientEnable = gate.AdaptiveAmbientEnable != 0;
             isFirst = false;
           }
-          if (gate.AdaptiveAmbientEnable != adaptiveAmbientEnable)
+          if (gate.AdaptiveAmbientEnable != 0 != adaptiveAmbientEnable)
             return true;
         }
 
@@ -345,8 +345,8 @@ namespace CommonUI.Models
 
     public bool ChairmanOverrideEnable
     {
-      get => ((IHaveGate)SelectedChannel).Gate.ChairmanOverrideEnable;
-      set => SetValue(CGate.ChairmanOverrideEnablePropertyID, value);
+      get => ((IHaveGate)SelectedChannel).Gate.ChairmanOverrideEnable != 0;
+      set => SetValue(CGate.ChairmanOverrideEnablePropertyID, (byte)(value ? 1 : 0));
     }
 
     public bool ChairmanOverrideEnableIndeterminate
@@ -359,10 +359,10 @@ namespace CommonUI.Models
         {
           if (isFirst)
           {
-            chairmanOverride = gate.ChairmanOverrideEnable;
+            chairmanOverride = gate.ChairmanOverrideEnable != 0;
             isFirst = false;
           }
-          if (gate.ChairmanOverrideEnable != chairmanOverride)
+          if (gate.ChairmanOverrideEnable != 0 != chairmanOverride)
             return true;
         }
 
@@ -445,12 +445,12 @@ namespace CommonUI.Models
 
     public void SyncAdaptiveAmbientEnable()
     {
-      this.SetValue(CGate.AdaptiveAmbientEnablePropertyID, this.AdaptiveAmbientEnable, true);
+      this.SetValue(CGate.AdaptiveAmbientEnablePropertyID, (byte)(this.AdaptiveAmbientEnable ? 1 : 0), true);
     }
 
     public void SyncChairmanOverrideEnable()
     {
-      this.SetValue(CGate.ChairmanOverrideEnablePropertyID, this.ChairmanOverrideEnable, true);
+      this.SetValue(CGate.ChairmanOverrideEnablePropertyID, (byte)(this.ChairmanOverrideEnable ? 1 : 0), true);
     }
 
     public void SyncPAAdaptiveModeEnable()

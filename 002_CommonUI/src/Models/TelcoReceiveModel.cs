@@ -173,8 +173,8 @@ public class TelcoReceiveModel : ChannelModel {
 	}
 
 	public bool ClearEffectEnable {
-		get => (SelectedChannel as DmsProtocol_V1.CTelcoReceive)!.ClearEffectEnable;
-		set => SetValue(DmsProtocol_V1.CTelcoReceive.ClearEffectEnablePropertyID, value, false);
+		get => (SelectedChannel as DmsProtocol_V1.CTelcoReceive)!.ClearEffectEnable != 0;
+		set => SetValue(DmsProtocol_V1.CTelcoReceive.ClearEffectEnablePropertyID, (byte)(value ? 1 : 0), false);
 	}
 
 	public bool ClearEffectEnableIndeterminate {
@@ -183,10 +183,10 @@ public class TelcoReceiveModel : ChannelModel {
 			var aEnable = false;
 			foreach (DmsProtocol_V1.CTelcoReceive aChannel in Channels) {
 				if (isFirst) {
-					aEnable = aChannel.ClearEffectEnable;
+					aEnable = aChannel.ClearEffectEnable != 0;
 					isFirst = false;
 				}
-				if (aChannel.ClearEffectEnable != aEnable) {
+				if (aChannel.ClearEffectEnable != 0 != aEnable) {
 					return true;
 				}
 			}
@@ -250,7 +250,7 @@ public class TelcoReceiveModel : ChannelModel {
 		}
 	}
 
-	public void SyncClearEffectEnable() => SetValue(DmsProtocol_V1.CTelcoReceive.ClearEffectEnablePropertyID, ClearEffectEnable, true);
+	public void SyncClearEffectEnable() => SetValue(DmsProtocol_V1.CTelcoReceive.ClearEffectEnablePropertyID, (byte)(ClearEffectEnable ? 1 : 0), true);
 
 	public void SyncAutomaticLevelControlEnable() => SetValue(DmsProtocol_V1.CTelcoReceive.AutomaticLevelControlEnablePropertyID, AutomaticLevelControlEnable, true);
 }
