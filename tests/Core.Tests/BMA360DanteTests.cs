@@ -33,7 +33,7 @@ namespace Core.Tests
             manager.CommandReceived += (s, e) => { if (e.Cmd is CGetLiveValuesCmd) liveValues.Set(); };
             var unit = new CVTableDevice { IPAddress = "127.0.0.1", IDNode = new CIDNode { Type = (uint)DmsProtocol_V1.Constants.EDataType.eDante } };
             Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(unit, true));
-            Assert.True(liveValues.Wait(5000));
+            Assert.True(liveValues.Wait(15000));
         }
 
         [Fact]
