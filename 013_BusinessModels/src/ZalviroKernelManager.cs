@@ -618,9 +618,9 @@ namespace BusinessModels
         /// their group represents them. In/out types, macros, and items with no position or a
         /// position off the canvas are also left out.
         /// </summary>
-        public List<object> GetAllocatedInputChannelsLocation()
+        public List<CBaseObject> GetAllocatedInputChannelsLocation()
         {
-            var ret = new List<object>();
+            var ret = new List<CBaseObject>();
             var allocatedChannels = GetAllAllocatedChannelInActiveConfig();
             var allocatedGroups = GetAllocatedGroups();
             foreach (var channel in allocatedChannels)
@@ -630,7 +630,7 @@ namespace BusinessModels
                 {
                     if (IsChannelLocationValid(channel.FVDimensions[0]))
                     {
-                        ret.Add(channel);
+                        ret.Add(channel as CBaseObject);
                     }
                 }
             }
@@ -654,9 +654,9 @@ namespace BusinessModels
         /// This mirrors GetAllocatedInputChannelsLocation, but for channels where CanActAsInput is
         /// false.
         /// </summary>
-        public List<object> GetAllocatedOutputChannelsLocation()
+        public List<CBaseObject> GetAllocatedOutputChannelsLocation()
         {
-            var ret = new List<object>();
+            var ret = new List<CBaseObject>();
             var allocatedChannels = GetAllAllocatedChannelInActiveConfig();
             var allocatedGroups = GetAllocatedGroups();
             foreach (var channel in allocatedChannels)
@@ -666,7 +666,7 @@ namespace BusinessModels
                 {
                     if (IsChannelLocationValid(channel.FVDimensions[0]))
                     {
-                        ret.Add(channel);
+                        ret.Add(channel as CBaseObject);
                     }
                 }
             }
@@ -724,7 +724,7 @@ namespace BusinessModels
         /// added to the matching list, so placing several items in a row stacks them. With no
         /// existing locations of that side, the result is (0, 0).
         /// </summary>
-        public CFVDimension[] GetBestAutoPlacement(IChannel channel, ref List<object> inputLocations, ref List<object> outputLocations)
+        public CFVDimension[] GetBestAutoPlacement(IChannel channel, ref List<CBaseObject> inputLocations, ref List<CBaseObject> outputLocations)
         {
             //Filter Macro and in/out Mxb routable
             var objectIgnoreOnAutoPlacement = GetObjectIgnoreOnAutoPlacement().ToList();
@@ -818,7 +818,7 @@ namespace BusinessModels
                     ];
                     // Because inputLocations is passed by ref, the sorted list that receives the
                     // ghost copy is returned to the caller.
-                    inputLocations.Add(item);
+                    inputLocations.Add(item as CBaseObject);
                 }
             }
             else
@@ -893,7 +893,7 @@ namespace BusinessModels
                                 Y = y
                             }
                         ];
-                    outputLocations.Add(item);
+                    outputLocations.Add(item as CBaseObject);
 
                 }
 
