@@ -36,6 +36,48 @@ namespace DmsProtocol_V1
             return (this as IRRoomRObj)?.ToXml(ref rootNode, name, index) ?? false;
         }
 
+        /// <summary>
+        /// Whether the channel is a source (input) rather than a destination: an analog I/O by its
+        /// IsInput, an IRInput/IROutput by its kind, any other channel (a group by its Type) by its
+        /// data type, destinations being the output, transmit and speaker/reference types.
+        /// </summary>
+        bool IsInputChannel()
+        {
+            if (this is CAnalogIO analogIO) return analogIO.IsInput;
+            if (this is IRInput) return true;
+            if (this is IROutput) return false;
+            var dataType = this is CGroup group ? (Constants.EDataType)group.Type : DataType;
+            switch (dataType)
+            {
+                case Constants.EDataType.HuddleAuxTransmit:
+                case Constants.EDataType.SpeakerOutput:
+                case Constants.EDataType.Output:
+                case Constants.EDataType.VoipTransmit:
+                case Constants.EDataType.UsbTransmit:
+                case Constants.EDataType.UsbTransmitExp:
+                case Constants.EDataType.HuddleOutput:
+                case Constants.EDataType.BluetoothTransmit:
+                case Constants.EDataType.CTSpeakerOutput:
+                case Constants.EDataType.CTHSpeakerOutput:
+                case Constants.EDataType.CT2SpeakerOutput:
+                case Constants.EDataType.CCTKSpeakerOutput:
+                case Constants.EDataType.BMA360_SPEAKER:
+                case Constants.EDataType.HDMIOutput:
+                case Constants.EDataType.CKUsbTransmit:
+                case Constants.EDataType.CKBluetoothTransmit:
+                case Constants.EDataType.e_CBMA360DAECReference:
+                    return false;
+                default:
+                    return true;
+            }
+        }
+
+        /// <summary>The location of the channel's reference (KernelManager.GetReferenceLocationID); null when it keeps none.</summary>
+        CLocationID GetReferenceLocationID()
+        {
+            return BusinessModels.KernelManager.GetReferenceLocationID(this);
+        }
+
         /// <summary>Copies every value of another object of the same kind (CBaseObject.SetValues).</summary>
         void SetValues(CBaseObject other)
         {
