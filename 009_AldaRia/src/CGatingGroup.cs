@@ -275,6 +275,19 @@ namespace DmsProtocol_V1
             }
         }
 
+        private CLocationID _LastMicRoomLocationID = new CLocationID();
+
+        /// <summary>The member microphone chosen to stay on last (empty when LastMic picks none).</summary>
+        public CLocationID LastMicRoomLocationID
+        {
+            get { return _LastMicRoomLocationID; }
+            set
+            {
+                _LastMicRoomLocationID = value ?? new CLocationID();
+                OnPropertyChanged("LastMicRoomLocationID");
+            }
+        }
+
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
