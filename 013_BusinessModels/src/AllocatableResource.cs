@@ -38,27 +38,62 @@ namespace BusinessModels
             IsAllocated = other.IsAllocated;
             IsOrphan = other.IsOrphan;
             GatingGroupIndex = other.GatingGroupIndex;
+            IsLorneDexCamera = other.IsLorneDexCamera;
+            AssignedGatingGroupStackLocationID = other.AssignedGatingGroupStackLocationID;
+            IsAnalogInput = other.IsAnalogInput;
         }
 
         public EAllocateResource AllocateResourceType { get; }
 
         public Dictionary<CLocationID, int> ResourcesDetails { get; }
 
-        public CLocationID StackLocationID { get; }
+        public CLocationID StackLocationID { get; private set; }
 
-        public CLocationID IDofDevice { get; }
+        public CLocationID IDofDevice { get; set; }
 
-        public CLocationID UniqueDeviceID { get; }
+        public CLocationID UniqueDeviceID { get; private set; }
 
-        public CLocationID PureObjectLocationID { get; }
+        public CLocationID PureObjectLocationID { get; private set; }
 
         public string HardwareAddressString { get; }
 
         public bool IsAllocated { get; set; }
 
-        public bool IsOrphan { get; }
+        public bool IsOrphan { get; private set; }
 
         public int GatingGroupIndex { get; set; }
+
+        /// <summary>A camera resource: whether it is assigned as a LorneDex camera.</summary>
+        public bool IsLorneDexCamera { get; set; }
+
+        /// <summary>A camera resource: the stack address of the gating group it is assigned to.</summary>
+        public CLocationID AssignedGatingGroupStackLocationID { get; set; }
+
+        /// <summary>An analog I/O resource: whether it is allocated as an input.</summary>
+        public bool IsAnalogInput { get; set; }
+
+        /// <summary>
+        /// Takes in place the values of a newer entry for the same hardware (same device, address
+        /// and detail count), so lists holding this entry keep it.
+        /// </summary>
+        public void Update(AllocatableResource other)
+        {
+            ResourcesDetails.Clear();
+            foreach (var detail in other.ResourcesDetails)
+            {
+                ResourcesDetails[detail.Key] = detail.Value;
+            }
+            StackLocationID = other.StackLocationID;
+            IDofDevice = other.IDofDevice;
+            UniqueDeviceID = other.UniqueDeviceID;
+            PureObjectLocationID = other.PureObjectLocationID;
+            IsAllocated = other.IsAllocated;
+            IsOrphan = other.IsOrphan;
+            GatingGroupIndex = other.GatingGroupIndex;
+            IsLorneDexCamera = other.IsLorneDexCamera;
+            AssignedGatingGroupStackLocationID = other.AssignedGatingGroupStackLocationID;
+            IsAnalogInput = other.IsAnalogInput;
+        }
 
         public override string ToString()
         {
