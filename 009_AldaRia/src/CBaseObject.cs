@@ -293,19 +293,25 @@ namespace DmsProtocol_V1
         public object GetStackValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
         public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
 
-        public object GetObjectProperty(string name)
+        public object GetObjectProperty(string name) { return GetObjectProperty(this, name); }
+
+        public bool SetObjectProperty(string name, object value) { return SetObjectProperty(this, name, value); }
+
+        /// <summary>Reads a public property by name of any room object (not all are CBaseObjects).</summary>
+        public static object GetObjectProperty(object owner, string name)
         {
-            return GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance)?.GetValue(this);
+            return owner.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance)?.GetValue(owner);
         }
 
-        public bool SetObjectProperty(string name, object value)
+        /// <summary>Writes a public property by name of any room object; false if it has no public setter.</summary>
+        public static bool SetObjectProperty(object owner, string name, object value)
         {
-            PropertyInfo property = GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+            PropertyInfo property = owner.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
             if (property == null || property.GetSetMethod() == null)
             {
                 return false;
             }
-            property.SetValue(this, ConvertTo(value, property.PropertyType));
+            property.SetValue(owner, ConvertTo(value, property.PropertyType));
             return true;
         }
 

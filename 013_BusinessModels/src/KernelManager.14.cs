@@ -693,13 +693,11 @@ namespace BusinessModels
 								{
 									if (config.IsActive)
 									{
-										// the room objects share no base class: one that is no CBaseObject has its
-										// property read and written by reflection
+										// the room objects share no base class (a mixer block is no CBaseObject)
 										object baseObject = config.GetRoomObject(c.RoomLocationID);
 										if (baseObject != null)
 										{
-											System.Reflection.PropertyInfo property = baseObject.GetType().GetProperty(c.PropertyName);
-											object oldObjectValue = baseObject is CBaseObject cBaseObject ? cBaseObject.GetObjectProperty(c.PropertyName) : property?.GetValue(baseObject);
+											object oldObjectValue = CBaseObject.GetObjectProperty(baseObject, c.PropertyName);
 											// Changes to LeftParentRoomLocationID and
 											// RightParentRoomLocationID are applied but never
 											// recorded for undo; every other property name records
@@ -714,10 +712,7 @@ namespace BusinessModels
 											// the first object found, even when the write fails; a
 											// failed write then returns PartialObjectSetValueError
 											// rather than ObjNotFoundInKernel.
-											bool isSet = baseObject is CBaseObject cBase ? cBase.SetObjectProperty(c.PropertyName, c.ObjectData) : property != null && property.CanWrite;
-											if (isSet && baseObject is not CBaseObject)
-												property.SetValue(baseObject, c.ObjectData);
-											if(!isSet)
+											if(!CBaseObject.SetObjectProperty(baseObject, c.PropertyName, c.ObjectData))
 											{
 												errCode = EErrorCode.PartialObjectSetValueError;
 											}
