@@ -11,6 +11,7 @@ namespace DmsProtocol_V1
         private byte _PhantomPowerEnable;
         private byte _CoarseGain;
         private byte _MicLineSwitch;
+        private bool _ReferenceUsed;
 
         public static uint IsInputPropertyID { get { return 66400; } }
         public static uint PhantomPowerEnablePropertyID { get { return 65940; } }
@@ -21,6 +22,12 @@ namespace DmsProtocol_V1
         {
             LevelInMeter = new CMeter(LocationID, EMeterType.LevelIn, null) { Level = -99.00M };
             LevelOutMeter = new CMeter(LocationID, EMeterType.LevelOut, null) { Level = -99.00M };
+        }
+
+        /// <summary>A copy of another analog IO's values (its meters are its own).</summary>
+        public CAnalogIO(CAnalogIO other) : this()
+        {
+            SetValues(other);
         }
 
         public override Constants.EDataType DataType { get { return Constants.EDataType.AnalogIO; } }
@@ -49,6 +56,13 @@ namespace DmsProtocol_V1
             set { SetProperty(ref _MicLineSwitch, value); }
         }
 
+        /// <summary>True when the IO, set as an output, is the echo-cancellation reference of some channel.</summary>
+        public bool ReferenceUsed
+        {
+            get { return _ReferenceUsed; }
+            set { SetProperty(ref _ReferenceUsed, value); }
+        }
+
         public CMeter LevelInMeter { get; }
         public CMeter LevelOutMeter { get; }
     }
@@ -74,7 +88,16 @@ namespace DmsProtocol_V1
             LevelOutMeter = new CMeter(LocationID, EMeterType.LevelOut, null) { Level = -99.00M };
         }
 
+        private bool _ReferenceUsed;
+
         public override Constants.EDataType DataType { get { return Constants.EDataType.HDMIOutput; } }
+
+        /// <summary>True when the output is the echo-cancellation reference of some channel.</summary>
+        public bool ReferenceUsed
+        {
+            get { return _ReferenceUsed; }
+            set { SetProperty(ref _ReferenceUsed, value); }
+        }
 
         public CMeter LevelOutMeter { get; }
     }

@@ -579,6 +579,11 @@ namespace DmsProtocol_V1
 							retVal = Y;
 						}
 						break;
+						case 66391: 
+						{
+							retVal = IsActiveLive;
+						}
+						break;
 					}
 				}
 				else
@@ -638,6 +643,11 @@ namespace DmsProtocol_V1
 						case 66390: 
 						{
 							Y = Convert.ToDecimal(value);
+						}
+						break;
+						case 66391: 
+						{
+							IsActiveLive = Convert.ToBoolean(value);
 						}
 						break;
 					}
@@ -921,6 +931,8 @@ namespace DmsProtocol_V1
 		public EEditMode EditMode { get; set; }
 		/// <summary>True while a beam report from the device says the zone is active.</summary>
 		public bool IsActiveLive { get; set; }
+		public static uint IsActiveLivePropertyID { get { return IsActiveLive_PropertyID; } }
+		public static uint IsActiveLive_PropertyID { get{return 66391;} }
 		public bool CanEditRuntime { get; set; } = false;
 		public bool AllowSendingCommands { get; set; } = false;
 		public string GroupName { get; set; }

@@ -159,6 +159,7 @@ namespace DmsProtocol_V1
         private CAECBlock[] _AECBlocks = new CAECBlock[0];
         private COutputProcBlock[] _OutputProcBlocks = new COutputProcBlock[0];
         private CZalviroProcBlock[] _ZalviroProcBlocks = new CZalviroProcBlock[0];
+        private CVirtualReference[] _VirtualReferences = new CVirtualReference[0];
 
         /// <summary>
         /// A new Zalviro holds the parts a new project allocates: its BMA 360 microphone with two
@@ -275,6 +276,13 @@ namespace DmsProtocol_V1
         {
             get { return _ZalviroDanteProps; }
             set { SetProperty(ref _ZalviroDanteProps, value); }
+        }
+
+        /// <summary>The custom (virtual) references of the device, as a CP2's.</summary>
+        public CVirtualReference[] VirtualReferences
+        {
+            get { return _VirtualReferences; }
+            set { SetProperty(ref _VirtualReferences, value); }
         }
 
         public CSignalGenerator SignalGenerator

@@ -231,6 +231,19 @@ namespace DmsProtocol_V1
                 }
             }
 
+            private CLocationID _LastRanPresetRoomLocationID = new CLocationID();
+
+            /// <summary>The room address of the preset the camera ran last.</summary>
+            public CLocationID LastRanPresetRoomLocationID
+            {
+                get { return _LastRanPresetRoomLocationID; }
+                set
+                {
+                    _LastRanPresetRoomLocationID = value ?? new CLocationID();
+                    OnPropertyChanged("LastRanPresetRoomLocationID");
+                }
+            }
+
             public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
             public CLocationID LocationID
             {

@@ -539,6 +539,18 @@ namespace DmsProtocol_V1
             }
         }
 
+        public static uint NamePropertyID { get { return Name_PropertyID; } }
+        public static uint Name_PropertyID { get { return 0; } }
+
+        /// <summary>Cameras are listed (and counted) as the camera data type.</summary>
+        public Constants.EDataType DataType { get { return Constants.EDataType.ECamera; } }
+
+        /// <summary>True when the camera is steered by the gating group at this device address.</summary>
+        public bool GatingGroupStackLocationIDEquals(CLocationID gatingGroupStackLocationID)
+        {
+            return GatingGroupStackLocationID.Equals(gatingGroupStackLocationID);
+        }
+
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
@@ -1476,6 +1488,10 @@ namespace DmsProtocol_V1
                             value = Port;
                             break;
 
+                        case 0: //Name
+                            value = Name;
+                            break;
+
                     }
                 }
                 else
@@ -1555,6 +1571,10 @@ namespace DmsProtocol_V1
 
                         case 66399: //Port
                             Port = System.Convert.ToUInt16(value);
+                            break;
+
+                        case 0: //Name
+                            Name = System.Convert.ToString(value);
                             break;
 
                     }

@@ -76,6 +76,12 @@ namespace DmsProtocol_V1
         public static uint OLEDTimeoutPropertyID { get { return 66211; } }
         public static uint RedundantPropertyID { get { return 66212; } }
         public static uint RFBandModePropertyID { get { return 252; } }
+        public static int OLEDTimeoutMin { get { return CD20DeviceProps.OLEDTimeout_Min; } }
+        public static int OLEDTimeoutMax { get { return CD20DeviceProps.OLEDTimeout_Max; } }
+        public static int OLEDTimeoutIncrement { get { return CD20DeviceProps.OLEDTimeout_Increment; } }
+        public static int MixedOutputLevelMin { get { return CD20DeviceProps.MixedOutputLevel_Min; } }
+        public static int MixedOutputLevelMax { get { return CD20DeviceProps.MixedOutputLevel_Max; } }
+        public static int MixedOutputLevelIncrement { get { return CD20DeviceProps.MixedOutputLevel_Increment; } }
 
         public string Name { get { return _Device.ReceiverName; } set { _Device.ReceiverName = value; } }
         public byte OLEDDisplayMode { get { return _Device.OLEDDisplayMode; } set { _Device.OLEDDisplayMode = value; } }
@@ -124,6 +130,14 @@ namespace DmsProtocol_V1
         public static uint TransmitterOutputMutePropertyID { get { return 66203; } }
         public static uint TourModePropertyID { get { return 66205; } }
         public static uint TourModeKeyPropertyID { get { return 66207; } }
+        // The slots share their limits: slot 1's stand for both.
+        public static int ChannelIDMin { get { return CD20DeviceProps.Slot1ChannelNumber_Min; } }
+        public static int ChannelIDMax { get { return CD20DeviceProps.Slot1ChannelNumber_Max; } }
+        public static int ChannelIDIncrement { get { return CD20DeviceProps.Slot1ChannelNumber_Increment; } }
+        public static uint TourModeKeyMax { get { return CD20DeviceProps.Slot1TourModeKey_Max; } }
+        public static int TransmitterOutputLevelMin { get { return CD20DeviceProps.Slot1TransmitterOutputLevel_Min; } }
+        public static int TransmitterOutputLevelMax { get { return CD20DeviceProps.Slot1TransmitterOutputLevel_Max; } }
+        public static int TransmitterOutputLevelIncrement { get { return CD20DeviceProps.Slot1TransmitterOutputLevel_Increment; } }
 
         private bool First { get { return ID == 0; } }
 

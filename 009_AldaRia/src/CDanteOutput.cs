@@ -149,6 +149,18 @@ namespace DmsProtocol_V1
         }
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private bool _ReferenceUsed;
+
+        /// <summary>True when the output is the echo-cancellation reference of some channel.</summary>
+        public bool ReferenceUsed
+        {
+            get { return _ReferenceUsed; }
+            set
+            {
+                _ReferenceUsed = value;
+                OnPropertyChanged("ReferenceUsed");
+            }
+        }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {

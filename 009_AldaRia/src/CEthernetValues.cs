@@ -99,6 +99,8 @@ namespace DmsProtocol_V1
         public static string IPAddress_Default { get { return ""; } }
         public static uint IPAddress_PropertyID { get { return 201; } }
         public static uint IPAddressPropertyID { get { return IPAddress_PropertyID; } }
+        /// <summary>The longest dotted address, "255.255.255.255".</summary>
+        public static int IPAddressMax { get { return 15; } }
 
         public string SubnetMask
         {
@@ -119,6 +121,7 @@ namespace DmsProtocol_V1
         public static string SubnetMask_Default { get { return ""; } }
         public static uint SubnetMask_PropertyID { get { return 202; } }
         public static uint SubnetMaskPropertyID { get { return SubnetMask_PropertyID; } }
+        public static int SubnetMaskMax { get { return 15; } }
 
         public string Gateway
         {
@@ -139,6 +142,7 @@ namespace DmsProtocol_V1
         public static string Gateway_Default { get { return ""; } }
         public static uint Gateway_PropertyID { get { return 203; } }
         public static uint GatewayPropertyID { get { return Gateway_PropertyID; } }
+        public static int GatewayMax { get { return 15; } }
 
         public string DNSAddress1
         {
@@ -159,6 +163,7 @@ namespace DmsProtocol_V1
         public static string DNSAddress1_Default { get { return ""; } }
         public static uint DNSAddress1_PropertyID { get { return 204; } }
         public static uint DNSAddress1PropertyID { get { return DNSAddress1_PropertyID; } }
+        public static int DNSAddress1Max { get { return 15; } }
 
         public string DNSAddress2
         {
@@ -179,6 +184,7 @@ namespace DmsProtocol_V1
         public static string DNSAddress2_Default { get { return ""; } }
         public static uint DNSAddress2_PropertyID { get { return 205; } }
         public static uint DNSAddress2PropertyID { get { return DNSAddress2_PropertyID; } }
+        public static int DNSAddress2Max { get { return 15; } }
 
         public bool DHCPEnable
         {

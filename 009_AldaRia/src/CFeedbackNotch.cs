@@ -144,6 +144,8 @@ namespace DmsProtocol_V1
 				}
 			}
 
+		/// <summary>The notch's place among the channel's notches, which is its Index.</summary>
+		public uint ObjectIndex { get { return Index; } set { Index = (byte)value; } }
 		public static byte Index_Max { get { return 255; } }
 		public static byte Index_Min { get { return 0; } }
 		public static byte Index_Default { get { return 0; } }

@@ -370,6 +370,31 @@ namespace DmsProtocol_V1
             }
         }
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
+        private CCommand _HighCommand = new CCommand();
+        private CCommand _LowCommand = new CCommand();
+
+        /// <summary>The command the pin runs when its input goes high.</summary>
+        public CCommand HighCommand
+        {
+            get { return _HighCommand; }
+            set
+            {
+                _HighCommand = value ?? new CCommand();
+                OnPropertyChanged("HighCommand");
+            }
+        }
+
+        /// <summary>The command the pin runs when its input goes low.</summary>
+        public CCommand LowCommand
+        {
+            get { return _LowCommand; }
+            set
+            {
+                _LowCommand = value ?? new CCommand();
+                OnPropertyChanged("LowCommand");
+            }
+        }
+
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID

@@ -41,6 +41,11 @@ namespace DmsProtocol_V1
 			C1Packet.SPayload payload = C1Packet.ByteArrayToPayload(data, ref offset);
 			SetPayloadData(payload);
 		}
+		/// <summary>A copy of this truth configuration.</summary>
+		public object Clone()
+		{
+			return new CTruthConfig(this);
+		}
 		~CTruthConfig()
 		{
 		}

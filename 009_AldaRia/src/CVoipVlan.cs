@@ -181,7 +181,7 @@ namespace DmsProtocol_V1
             }
         }
         /// <summary>The VLAN number, as callers name it (VoipVlanId).</summary>
-        public UInt32 VLanID { get { return VoipVlanId; } set { VoipVlanId = value; } }
+        public ushort VLanID { get { return (ushort)VoipVlanId; } set { VoipVlanId = value; } }
 
         public UInt32 VoipVlanId
         {
@@ -339,9 +339,9 @@ namespace DmsProtocol_V1
         public static string VoipVlanId_Description { get { return "Vlan Number on the network"; } }
         public static UInt32 VoipVlanId_PropertyID { get { return 66245; } }
         // The VLAN ID's limits and ID, and the LLDP-MED switch, under the names callers use.
-        public static UInt32 VLanIDMax { get { return VoipVlanId_Max; } }
-        public static UInt32 VLanIDMin { get { return VoipVlanId_Min; } }
-        public static UInt32 VLanIDIncrement { get { return VoipVlanId_Increment; } }
+        public static int VLanIDMax { get { return (int)VoipVlanId_Max; } }
+        public static int VLanIDMin { get { return (int)VoipVlanId_Min; } }
+        public static int VLanIDIncrement { get { return (int)VoipVlanId_Increment; } }
         public static UInt32 VLanIDPropertyID { get { return VoipVlanId_PropertyID; } }
         public static UInt32 LLDPEnablePropertyID { get { return LLDP_MED_PropertyID; } }
         public bool LLDPEnable { get { return LLDP_MED; } set { LLDP_MED = value; } }

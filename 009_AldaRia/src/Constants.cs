@@ -2220,6 +2220,12 @@ namespace DmsProtocol_V1
         /// <summary>Kinds of channel object a device holds (KernelManager counts them per device).</summary>
         public enum EObject { Unknown = 0, Microphone, StndMicrophone, SpeakerOutput, Output, Fader, GPIO, ProcBlock, USBReceive, USBTransmit, DanteIn, DanteOut, SpdifIn, SPDIFOut, VOIPRx, VOIPTx, VoipCaller, VirtualRef }
 
+        /// <summary>How a device's VoIP is set up (CBaseDeviceProps.VoipSetupType).</summary>
+        public enum EVoipSetupType : byte { StandardVoip = 0, SkypeForBusiness = 1 }
+
+        /// <summary>Properties every nameable object (room, subroom, channel) has under the same ID: its name (Name_PropertyID).</summary>
+        public enum NamingComponentProperty : uint { NAMING_COMPONENT_PROP_NAME = 0 }
+
         public enum ECommonPayloadTypes : ushort { String = 1, Data }
 
         public enum ECommonPayloadSubType : ushort { StringValue = 1 }

@@ -5,8 +5,8 @@ namespace DmsProtocol_V1;
 /// </summary>
 public enum ELastPriorityMicValue : uint
 {
-    /// <summary>   The none. </summary>
-    None = 0xfffffffe,
+    /// <summary>   No last priority mic (the feature is off). </summary>
+    Off = 0xfffffffe,
 
     /// <summary>   The last on. </summary>
     LastOn = 0xffffffff

@@ -21,11 +21,11 @@ namespace Common
 
 		/// <summary>
 		/// Copies the named public properties of source onto target; with no names, the target's
-		/// identifiers (CBaseObject.GetIdentifiers), so target keeps source's index and addresses.
+		/// identifiers (GetIdentifiers), so target keeps source's index and addresses.
 		/// </summary>
 		public static void CopyPropertiesTo(this object source, object target, IEnumerable<string> propertyNames = null)
 		{
-			foreach (string name in propertyNames ?? ((CBaseObject)target).GetIdentifiers())
+			foreach (string name in propertyNames ?? (target as CBaseObject)?.GetIdentifiers() ?? (target as IRRoomRObj)?.GetIdentifiers() ?? ((IROblaLixObj)target).GetIdentifiers())
 			{
 				PropertyInfo property = target.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
 				property.SetValue(target, source.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance).GetValue(source));
