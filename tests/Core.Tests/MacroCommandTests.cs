@@ -3,6 +3,7 @@ using System.Linq;
 using System.Xml.Linq;
 using DmsProtocol_V1;
 using MacroCommand;
+using MacroCommand.CommandComponents;
 using MacroCommand.Helper;
 using MacroCommand.Interfaces;
 using MacroCommand.SuggestionsHelper;
@@ -47,6 +48,26 @@ namespace Core.Tests
             List<string> properties = afterChannel.OfType<CmdMultiSelectData>().SelectMany(s => s.PossibleValues).Select(v => v.DisplayName).ToList();
             Assert.Contains("Gain", properties);
             Assert.Contains("Mute", properties);
+        }
+
+        [Fact]
+        public void RebuildsMacroTextFromWizardChoices()
+        {
+            BuildProject(out List<IChannel> channels);
+            List<ICmdViewModel> tokens = SuggestionGenerator.ParseAndSuggest("set BtIn Gain 5", NewProcessor(channels)).ToList();
+            GenericIntergalTypeLeaf<decimal> value = Assert.IsType<GenericIntergalTypeLeaf<decimal>>(tokens.Last());
+            bool raised = false;
+            value.PropertyChanged += (sender, e) => raised = true;
+
+            value.SetValue(7m);
+
+            Assert.True(raised);
+            string text = CmdEditorHelper.EnumerableICmdViewModelToString(tokens);
+            Assert.Equal("set BtIn Gain 7.00", text.Trim());
+            Processor again = NewProcessor(channels);
+            again.GenerateSuggestions(SuggestionGenerator.SplitBySpaceAndComma(text));
+            Assert.True(again.MacroInfo.ValidCommand);
+            Assert.Equal(7m, again.MacroInfo.ObjectData);
         }
 
         [Fact]

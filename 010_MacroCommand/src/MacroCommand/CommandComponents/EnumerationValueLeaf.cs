@@ -9,7 +9,7 @@ namespace MacroCommand.CommandComponents;
 /// A value chosen from the members of an enum. EnumValues lists every member by its description;
 /// SelectedEnum is the chosen member, or null while none is chosen.
 /// </summary>
-public class EnumerationValueLeaf : BaseLeaf, ICmdViewModel
+public class EnumerationValueLeaf : ValueLeaf, ICmdViewModel
 {
     private readonly Type _enumType;
 
@@ -42,7 +42,17 @@ public class EnumerationValueLeaf : BaseLeaf, ICmdViewModel
 
     public List<EnumerationValue> EnumValues { get; }
 
-    public Enum SelectedEnum { get; set; }
+    private Enum _selectedEnum;
+
+    public Enum SelectedEnum
+    {
+        get => _selectedEnum;
+        set
+        {
+            _selectedEnum = value;
+            RaisePropertyChanged("SelectedEnum");
+        }
+    }
 
     public void SetSelected(AbstractCmdComponent comp)
     {

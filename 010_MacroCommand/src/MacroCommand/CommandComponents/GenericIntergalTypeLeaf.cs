@@ -10,7 +10,7 @@ namespace MacroCommand.CommandComponents;
 /// A value of type T. A numeric leaf carries the property's default, range, step and precision;
 /// the leaf is named by its current value.
 /// </summary>
-public class GenericIntergalTypeLeaf<T> : BaseLeaf, ICmdViewModel, ISetPropertyValue
+public class GenericIntergalTypeLeaf<T> : ValueLeaf, ICmdViewModel, ISetPropertyValue
 {
     private T _value;
 

@@ -147,6 +147,7 @@ internal class TimpLitePlatformEditor : BasePlatformEditor
         {
             { CmdEditorSupported.NoEditors, EditorNone },
             { CmdEditorSupported.Macro, MacroEditorCmds },
+            { CmdEditorSupported.EditorCompiler, MacroEditorCmds },
             { CmdEditorSupported.Timer, MacroEditorCmds },
             { CmdEditorSupported.GPIConfig, GPIOControlEditorCmds },
             { CmdEditorSupported.GPIStatus, GPIOStatusEditorCmds },

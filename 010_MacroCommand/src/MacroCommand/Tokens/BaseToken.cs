@@ -1008,7 +1008,7 @@ namespace MacroCommand.Tokens
 					case (EDataType.Int_64):
 						numericVal = Convert.ToInt64(val, new CultureInfo("en-US"));
 						break;
-					case (EDataType.Single):
+					case (EDataType.Float):
 						numericVal = Convert.ToSingle(val, new CultureInfo("en-US"));
 						break;
 					case (EDataType.Boolean):
