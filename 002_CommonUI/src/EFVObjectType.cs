@@ -93,5 +93,13 @@ namespace CommonUI
         OutputProcBlock,
         ZalviroProcBlock,
         SignalGenerator,
+        /// <summary>
+        /// Not canvas objects: the codes the highlight of BMA360 association lines compares by
+        /// integer with a channel's EDataType, so each holds the EDataType code of its channel:
+        /// the VoiceLift channel that leads up to its BMA360 microphone, and the BMA360
+        /// microphone that leads down to its associated channels.
+        /// </summary>
+        ROUTE_EQUALIZER_RADIO_GROUP = (int)DmsProtocol_V1.Constants.EDataType.VoiceLift,
+        ROUTE_BMA360_AMBIENT_NOISE_GROUP = (int)DmsProtocol_V1.Constants.EDataType.EBMA360Mic,
     }
 }

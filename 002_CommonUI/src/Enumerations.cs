@@ -912,6 +912,15 @@ namespace CommonUI
             Device
         }
 
+        /// <summary>
+        /// The group data type of a generic group (EDataType.Group), which takes every groupable
+        /// channel type rather than one type.
+        /// </summary>
+        public enum EGroupable : uint
+        {
+            Group = (uint)DmsProtocol_V1.Constants.EDataType.Group
+        }
+
         /// <summary>The project's operation mode (CKernel.OperationMode): basic or advanced.</summary>
         public enum EOperationMode : uint
         {

@@ -487,7 +487,7 @@ namespace CommonUI.BussinessLogic
                 Color = colorPicked.BackgroundColor,
                 Opacity = (decimal)colorPicked.Opacity,
                 FVDimensions = dimensions.ToArray(),
-                LabelPosition = new CFVDimension(),
+                LabelPosition = new CFVPosition(),
                 RoomLocationID = CanvasVM.ConfigModel.RoomLocationID,
             };
 

@@ -103,7 +103,7 @@ namespace CommonUI.BussinessLogic
                         // Allocating an analog input or output on a Zalviro device first sends a
                         // command setting UAEnable to 1 on VoipPhones[0], so that device needs at
                         // least one VoIP phone.
-                        if (channelBase.DataType == CDataType.AIChannelInfo || channelBase.DataType == CDataType.AOChannelInfo)
+                        if (channelBase.DataType == DmsProtocol_V1.Constants.EDataType.AnalogIO)
                         {
                             var uaPhoneId = targetDevProps.ZalviroVoipProps.VoipPhones[0].LocationID;
 

@@ -505,7 +505,7 @@ namespace CommonUI.BussinessLogic
             {
                 // Members are projected to their models and removed together from the group's room
                 // location.
-                CanvasVM.GatingGroupManager.RemoveMembers(gatingGroupModel.Members.Select(member => member.Model).ToList(), gatingGroupModel.RoomLocationID);
+                CanvasVM.GatingGroupManager.RemoveMembers(gatingGroupModel.Members.Select(member => (FVNodeBase)member.Model).ToList(), gatingGroupModel.RoomLocationID);
             }
         }
 

@@ -2450,7 +2450,7 @@ namespace CommonUI.BussinessLogic
             }
             // Every selected channel and every group member must carry an FVChannelModel, and its
             // RefNode decides whether pasting is possible.
-            IEnumerable<IChannel> channels = allSelectedChannels.Select(c => (c.Model as FVChannelModel).RefNode as IChannel).ToList();
+            List<IChannel> channels = allSelectedChannels.Select(c => (c.Model as FVChannelModel).RefNode as IChannel).ToList();
             if (Helpers.ChannelHelpers.CanPaste(channels))
             {
                 return true;

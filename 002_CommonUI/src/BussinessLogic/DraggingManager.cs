@@ -142,8 +142,8 @@ namespace CommonUI.BussinessLogic
             var groupTarget = targetItem as FVLazyGroupVM;
             if (groupTarget != null && IsDraggingOnGroup(_resource.OriginalMouseLeftButtonDown, _resource.CollisionQuadTreeNoBoxes, out FVLazyGroupVM targetGroup))
             {
-                // A target group of Unknown type accepts any single type.
-                if (targetGroup.FVObjectType == uniqueDataType || targetGroup.FVObjectType == EFVObjectType.Unknown)
+                // A target group of None (unknown) type accepts any single type.
+                if (targetGroup.FVObjectType == uniqueDataType || targetGroup.FVObjectType == EFVObjectType.None)
                 {
                     _resource.DraggingTargetItem = targetGroup;
                     return true;
@@ -258,8 +258,8 @@ namespace CommonUI.BussinessLogic
             FVLazyGroupVM group;
             if (refineList.TrueForAll(node => node.IsChannel()) && targetItem is FVLazyChannelVM && IsDraggingOnGroup(this._resource.OriginalMouseLeftButtonDown, this._resource.CollisionQuadTreeNoBoxes, out group))
             {
-                // The hovered group must have the selection's type, or Unknown type.
-                if (group.FVObjectType == uniqueDataType || group.FVObjectType == EFVObjectType.Unknown)
+                // The hovered group must have the selection's type, or None (unknown) type.
+                if (group.FVObjectType == uniqueDataType || group.FVObjectType == EFVObjectType.None)
                 {
                     _resource.DraggingTargetItem = group;
                     return true;
@@ -1856,7 +1856,7 @@ namespace CommonUI.BussinessLogic
 
             // Custom references are read from the canvas nodes here. The data-model merge reads
             // them from the configuration instead.
-            List<FVLazyCustomReferenceVM> listCr = FVNodeExtension.GetAllCustomReferences(this.CanvasVM.Model.Nodes);
+            List<FVLazyCustomReferenceVM> listCr = FVNodeExtension.GetAllCustomReferences(this.CanvasVM.Model.Nodes).ToList();
             foreach (FVLazyCustomReferenceVM cr in listCr)
             {
                 if (cr.AssignedOutputRoomLocationID.Equals(orphanChannelRoomLocId))

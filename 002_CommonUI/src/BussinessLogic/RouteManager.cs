@@ -591,7 +591,7 @@ namespace CommonUI.BussinessLogic
                 {
                     CrosspointType = -1,
                 },
-                MatrixCmdType = (byte)EMatrixOperationType.DeleteCrosspoint,
+                MatrixCmdType = (byte)EMatrixCmdType.RemoveRoute,
                 RoomLocationID = configID
             };
             BusinessManager.Manager.SendCommand(deleteCP);

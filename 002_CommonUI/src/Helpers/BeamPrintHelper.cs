@@ -11,12 +11,12 @@ namespace CommonUI.Helpers
     {
         #region --- Convert Value ---
         /// <summary>
-        /// eFalse and eTrue map to false and true; any other byte gives null.
+        /// False and True map to false and true; any other byte gives null.
         /// </summary>
         public static bool? ByteToBool(byte value) => value switch
         {
-            (byte)eBoolean.eFalse => false,
-            (byte)eBoolean.eTrue => true,
+            (byte)DmsProtocol_V1.EBoolean.False => false,
+            (byte)DmsProtocol_V1.EBoolean.True => true,
             _ => null,
         };
 

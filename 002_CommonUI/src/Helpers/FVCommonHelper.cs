@@ -14,7 +14,7 @@ namespace CommonUI.Helpers
         /// it throws InvalidCastException. Any tag not listed throws NotSupportedException, so a
         /// new device type needs its own case here.
         /// </summary>
-        public static CVirtualReference[]? GetVirtualReferencesFromCP2DeviceProps(CCP2DeviceProps cCP2DeviceProps)
+        public static CVirtualReference[]? GetVirtualReferencesFromCP2DeviceProps(this CCP2DeviceProps cCP2DeviceProps)
         {
             switch (cCP2DeviceProps.DataType)
             {
@@ -77,7 +77,7 @@ namespace CommonUI.Helpers
         /// Reports whether an output channel feeds a reference signal. A channel type not matched
         /// below yields false instead of throwing.
         /// </summary>
-        public static bool GetReferenceUsed(IChannel channel)
+        public static bool GetReferenceUsed(this IChannel channel)
         {
             if (channel is COutput cOutput)
             {

@@ -23,7 +23,7 @@ namespace CommonUI.Helpers
             ObjectBound objbound = new ObjectBound();
             // The type comes from the group model in param[1], not from param[0]. With a single
             // parameter it is NONE. param[1] must be an FVGroupModel, or the cast throws.
-            EFVObjectType eDataType = param.Length >= 2 ? ((FVGroupModel)param[1]).FVObjectType : EFVObjectType.NONE;
+            EFVObjectType eDataType = param.Length >= 2 ? ((FVGroupModel)param[1]).FVObjectType : EFVObjectType.None;
             objbound.ObjectSize = param.Length >= 2 ? this.GenerateSize(eDataType, (FVGroupModel)param[1]) : this.GenerateSize(eDataType);
             var originalBodyPoint = new Point();
             if (param.Length >= 2)

@@ -12,7 +12,7 @@ namespace CommonUI.Helpers
     public static partial class PropertyHelpers
     {
         /// <summary>Description of an enum value (its LocalizableDescription text), else its name.</summary>
-        public static string GetEnumResDescription(Enum value)
+        public static string GetEnumResDescription(this Enum value)
         {
             var field = value.GetType().GetField(value.ToString());
             var attribute = field == null ? null : (DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(DescriptionAttribute));

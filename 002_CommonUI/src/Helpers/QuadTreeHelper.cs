@@ -51,7 +51,7 @@ namespace CommonUI.Helpers
             return false;
         }
 
-        internal static bool IsOverlapping(Rect marginBoundary, QuadTree<IFVLazyObject> marginBoundaryQuadTree, bool excludeBoundaryBox)
+        internal static bool IsOverlapping(Rect marginBoundary, QuadTree<IFVLazyObject> marginBoundaryQuadTree, bool excludeBoundaryBox = false)
         {
             // Shrinks the bound by 1 on every side so items that only touch at an edge do not
             // count, e.g. (10,10,100,50) becomes (11,11,98,48). A bound under 2 wide or high gives

@@ -1,3 +1,4 @@
+using CommonUI.Models;
 using DmsProtocol_V1;
 
 namespace CommonUI.Interfaces
@@ -10,5 +11,6 @@ namespace CommonUI.Interfaces
         Constants.EDataType DataType { get; }
         string Name { get; }
         EFVObjectType FVObjectType { get; set; }
+        ObjectBound Skeleton { get; set; }
     }
 }

@@ -877,9 +877,9 @@ namespace CommonUI.Models
             {
                 _cTimedEvent.EndDate = "";
             }
-            _cTimedEvent.EventType = (ushort)timedEvent.EventType;
+            _cTimedEvent.EventType = (byte)timedEvent.EventType;
             _cTimedEvent.WeeklyRecurrence = (byte)timedEvent.WeeklyRecurrence;
-            _cTimedEvent.MonthlyRecurrenceType = (ushort)timedEvent.MonthlyRecurrence;
+            _cTimedEvent.MonthlyRecurrenceType = (byte)timedEvent.MonthlyRecurrence;
             _cTimedEvent.HasExpirationTime = timedEvent.HasExpirationTime;
            
             // Bit 6 is Sunday down to bit 0 Saturday. Monday plus Friday gives 32 + 2 = 34. A null

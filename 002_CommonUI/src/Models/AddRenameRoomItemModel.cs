@@ -37,13 +37,14 @@ namespace CommonUI.Models
         public KernelManager KernelMgr { get; private set; }
 
         /// <summary>
-        /// Maximum room name length, taken from a kernel constant. OkHandler does not check it.
+        /// Maximum room name length: ExConstants.MAX_ROOM_NAME_LENGTH, the limit NameValidation
+        /// checks room names against. OkHandler does not check it.
         /// </summary>
         public int NameMax
         {
             get
             {
-                return (int)EKernelConst.eKERNEL_CONST_RENAME_ROOM_NAME_LENGTH_MAX;
+                return ExConstants.MAX_ROOM_NAME_LENGTH;
             }
         }
 

@@ -176,7 +176,7 @@ namespace CommonUI.Models
             {
                 // Only the selected channel's device is used, even when several channels are
                 // selected.
-                if (KernelMgr.GetParent(SelectedChannel.LocationID, out object dev) == EErrorCode.NoError)
+                if (KernelMgr.GetParent(SelectedChannel.LocationID, out object dev) == Common.EErrorCode.NoError)
                 {
                     if (dev is CBMA2DeviceProps devProps)
                     {
@@ -580,7 +580,7 @@ namespace CommonUI.Models
                 List<string> macroNames = new List<string>();
                 // Macro names come from the subroom that owns Config.RoomLocationID. If the lookup
                 // fails, or the parent is not a subroom, the list holds only the empty entry.
-                if (KernelMgr.GetParent(Config.RoomLocationID, out object sub) == EErrorCode.NoError)
+                if (KernelMgr.GetParent(Config.RoomLocationID, out object sub) == Common.EErrorCode.NoError)
                 {
                     if (sub is CSubroom subroom)
                     {

@@ -16,6 +16,16 @@ namespace CommonUI.Models
   /// </summary>
   public class BMA360DanteMicrophoneModel : ChannelBaseModel
   {
+    /// <summary>
+    /// The parent node types (ParentType) a BMA360 microphone can sit under, with the codes
+    /// BMA360MicrophoneVM compares ParentType with: a BMA360 device or a ConnectOne device.
+    /// </summary>
+    public enum EParentType : uint
+    {
+      BMA360 = 1177,
+      ConnectOne = 1067
+    }
+
     private bool _isLocateRunning;
     private UInt32 _ParentType; 
 
@@ -435,7 +445,7 @@ namespace CommonUI.Models
       get
       {
         foreach (CFilter filter in (SelectedChannel as CBMA360DanteMicrophone).Filter)
-          if (filter.FilterType != (byte)FilterType.FilterTypeNone && filter.Enable == 1)
+          if (filter.FilterType != (byte)EFilterType.None && filter.Enable == 1)
             return 1;
         return 0;
       }

@@ -143,7 +143,7 @@ namespace CommonUI.Models
             CIDNode[] openAssetIDNodes = e.ObjectLocationID.IDNode;
             // This finishes a locate that began in AllocateSignalGenerator. Only an asset whose
             // last ID node is a signal generator counts, and only while the flag is set.
-            if (openAssetIDNodes[openAssetIDNodes.Length - 1].Type == (uint)EAllocateType.AllocateSignalGeneratorType && _AllocatingSigGen)
+            if (openAssetIDNodes[openAssetIDNodes.Length - 1].Type == (uint)DmsProtocol_V1.Constants.EDataType.SignalGenerator && _AllocatingSigGen)
             {
                 // The flag is cleared before routing, so a later signal generator asset event does
                 // not route and enable it again.
@@ -465,7 +465,7 @@ namespace CommonUI.Models
                         RoomLocationID = Config.Config.RoomLocationID,
                         Name = NamingHelper.GetDefaultObjectName(NamingHelper.GetChannelGroupSeedName(signalGenerator.DataType.DataTypeToAllocateType(), false), signalGenerator.DataType, (int)signalGenerator.ObjectIndex, allocatedChannelNames),
                         FVDimensions = mgr.GetBestAutoPlacement(signalGenerator, ref existingInputLocations, ref existingOutputLocations),
-                        Type = (uint)EAllocateType.AllocateSignalGeneratorType
+                        Type = (uint)DmsProtocol_V1.Constants.EDataType.SignalGenerator
                     };
 
                     // The flag is set before sending, so the asset event that answers this command
@@ -544,7 +544,7 @@ namespace CommonUI.Models
                 CAddCrosspointCmd cmd = new CAddCrosspointCmd
                 {
                     Crosspoint = crosspoint,
-                    RoomLocationID = DmsProtocol_V1.Config.Config.RoomLocationID
+                    RoomLocationID = Config.RoomLocationID
                 };
 
                 BusinessMgr.SendCommand(cmd);
@@ -565,7 +565,7 @@ namespace CommonUI.Models
                 {
                     Crosspoint = crosspoint,
                     MatrixCmdType = 0x00,
-                    RoomLocationID = DmsProtocol_V1.Config.Config.RoomLocationID
+                    RoomLocationID = Config.RoomLocationID
                 };
                 BusinessMgr.SendCommand(cmd);
             }

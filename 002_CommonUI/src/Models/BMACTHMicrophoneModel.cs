@@ -335,7 +335,7 @@ namespace CommonUI.Models
             {
                 foreach (CFilter filter in (SelectedChannel as CBMACTHMicrophone).Filter)
                 {
-                    if (filter.FilterType != (byte)eFilterTypes.Off && filter.Enable == 1)
+                    if (filter.FilterType != (byte)EFilterType.None && filter.Enable == 1)
                     {
                         return 1;
                     }

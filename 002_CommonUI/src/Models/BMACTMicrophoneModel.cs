@@ -325,7 +325,7 @@ namespace CommonUI.Models
                 var channel = (CBMACTMicrophone)SelectedChannel;
                 foreach (CFilter filter in channel.Filter)
                 {
-                    if (filter.FilterType != CBaseFilter.eFilterType.NONE_TYPE && filter.Enable == 1)
+                    if (filter.FilterType != (byte)EFilterType.None && filter.Enable == 1)
                     {
                         return 1;
                     }

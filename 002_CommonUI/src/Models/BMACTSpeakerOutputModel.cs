@@ -127,7 +127,7 @@ namespace CommonUI.Models
                 // Returns 1 if any filter is enabled and not Off. Returns 0 if none are, including
                 // when the channel has no filters.
                 foreach (CFilter filter in (SelectedChannel as IHaveFilters).Filter)
-                    if (filter.FilterType != EFilterType.Off && filter.Enable == EOVBool.True)
+                    if (filter.FilterType != (byte)EFilterType.Off && filter.Enable == (byte)EBoolean.True)
                         return 1;
                 return 0;
             }

@@ -372,7 +372,7 @@ namespace CommonUI.Models
                 // gives 0.
                 foreach (var filter in ((CBMA2Microphone)SelectedChannel).Filter)
                 {
-                    if (filter.FilterType != FilterTypeEnum.FilterUnused && filter.Enable == 1)
+                    if (filter.FilterType != (byte)EFilterType.None && filter.Enable == 1)
                     {
                         return 1;
                     }

@@ -174,7 +174,7 @@ namespace CommonUI.Models
             else if (device is CHuddleDeviceProps huddleDeviceProps)
             {
                 ConfigModel.CleanupHuddleDeviceResources(huddleDeviceProps, BusinessMgr);
-                subDevicesOnDevProps = huddleDeviceProps.GetHuddlePlinkDeviceProps();
+                subDevicesOnDevProps = DevPropsHelper.GetHuddlePlinkDeviceProps(huddleDeviceProps);
             }
 
             //Cleanup of sub devices

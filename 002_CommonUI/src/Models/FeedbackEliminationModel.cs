@@ -259,12 +259,12 @@ namespace CommonUI.Models
           {
             if (IsConnected)
             {
-              if (feedbackNotch.Filter.FilterType != EFilterType.Disabled)
+              if (feedbackNotch.Filter.FilterType != (byte)EFilterType.Disabled)
               {
                 _FeedbackNotchFilters.Add(new FeedbackNotchFilterModel(feedbackNotch));
               }
             }
-            else if (feedbackNotch.FixedNode && feedbackNotch.Filter.FilterType != EFilterType.Disabled)
+            else if (feedbackNotch.FixedNode && feedbackNotch.Filter.FilterType != (byte)EFilterType.Disabled)
             {
               _FeedbackNotchFilters.Add(new FeedbackNotchFilterModel(feedbackNotch));
             }
@@ -585,7 +585,7 @@ namespace CommonUI.Models
       {
         if (mic.Included)
         {
-          ICmd cmd = CommandHelpers.PropertyToRoomSetValueCommand(GroupName, mic.GateRoomLocationID, CGate.GateModePropertyID, (byte)EGateMode.GATING_FORCE_ON);
+          ICmd cmd = CommandHelpers.PropertyToRoomSetValueCommand(GroupName, mic.GateRoomLocationID, CGate.GateModePropertyID, (byte)EGateMode.ManualOn);
           CommandConsumer.SendCommand(cmd);
         }
       }

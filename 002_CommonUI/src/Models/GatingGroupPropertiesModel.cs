@@ -67,7 +67,7 @@ namespace CommonUI.Models
 
     public bool FirstPriorityMicChecked
     {
-      get { return GatingGroup.FirstMicPriorityEnable == EFirstMicPriorityStatus.Enabled; }
+      get { return GatingGroup.FirstMicPriorityEnable != 0; }
     }
 
     public List<string> MaxNumMicsList
@@ -140,7 +140,7 @@ namespace CommonUI.Models
 
     public bool DuckerChairmanEnable
     {
-      get { return GatingGroup.DuckerChairmanEnable == EDuckerControlStatus.Enabled; }
+      get { return GatingGroup.DuckerChairmanEnable != 0; }
       set
       {
         // Gating group commands go through BusinessManager and carry an empty CLocationID, so only

@@ -554,7 +554,7 @@ namespace CommonUI.Models
                 {
                     if (pl.SerialNumber == plSerialNumber)
                     {
-                        return pl.PLinkOrder;
+                        return (byte)pl.PLinkOrder;
                     }
                 }
             }

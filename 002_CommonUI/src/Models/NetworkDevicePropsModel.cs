@@ -363,7 +363,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return VoipVlan != null ? VoipVlan.VLanID : (ushort)0;
+                return VoipVlan != null ? (ushort)VoipVlan.VLanID : (ushort)0;
             }
 
             set
@@ -379,7 +379,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return CVoipVlan.VLanIDMax;
+                return (int)CVoipVlan.VLanIDMax;
             }
         }
 
@@ -387,7 +387,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return CVoipVlan.VLanIDMin;
+                return (int)CVoipVlan.VLanIDMin;
             }
         }
 
@@ -395,7 +395,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return CVoipVlan.VLanIDIncrement;
+                return (int)CVoipVlan.VLanIDIncrement;
             }
         }
 

@@ -231,11 +231,11 @@ namespace CommonUI.Models
                 var fch = SelectedChannel as IHaveFilters;
                 foreach (var f in fch.Filter)
                 {
-                    if (f.FilterType != (byte)DmsProtocol_V1.Enums.FilterType.FilterOff &&
-                        f.Enable == (byte)DmsProtocol_V1.Enums.EnableType.Enable)
-                        return (byte)DmsProtocol_V1.Enums.EnableType.Enable;
+                    if (f.FilterType != (byte)EFilterType.None &&
+                        f.Enable == (byte)EBoolean.True)
+                        return (byte)EBoolean.True;
                 }
-                return (byte)DmsProtocol_V1.Enums.EnableType.Disable;
+                return (byte)EBoolean.False;
             }
         }
 
@@ -525,7 +525,7 @@ namespace CommonUI.Models
             // built from it.
             var meters = new[] { new CMeter((CMeter)((COutputProcBlock)channel).PostGainMeter)};
 
-            var metercmd = new CMeterCmd { Enable = (byte)(enable ? DmsProtocol_V1.Enums.EnableType.Enable : DmsProtocol_V1.Enums.EnableType.Disable), Meter = meters };
+            var metercmd = new CMeterCmd { Enable = (byte)(enable ? EBoolean.True : EBoolean.False), Meter = meters };
             CommandConsumer.SendCommand(metercmd);
 
         }

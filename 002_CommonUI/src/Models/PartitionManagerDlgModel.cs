@@ -138,7 +138,7 @@ namespace CommonUI.Models
 		/// </summary>
 		private void KernelManager_BulkOpEvent(object sender, BulkOpEventArgs e)
 		{
-			if (e.CBulkOperationCmd == null || e.CBulkOperationCmd.BulkOpMode != CBulkOperationCmd.EBulkOpMode.Event)
+			if (e.CBulkOperationCmd == null || e.CBulkOperationCmd.BulkOpMode != (ushort)CBulkOperationCmd.EBulkOpMode.Event)
 				return;
 			if (e.CBulkOperationCmd.ObjectData is Enumerations.EBulkEvent)
 			{
@@ -208,7 +208,7 @@ namespace CommonUI.Models
 					// Send EndReplayInProgress command
 					var end = new CBulkOperationCmd
 					{
-						BulkOpMode = CBulkOperationCmd.EBulkOpMode.Event,
+						BulkOpMode = (ushort)CBulkOperationCmd.EBulkOpMode.Event,
 						ObjectData = KernelManager.GetRecordingTransaction()
 					};
 					BusinessManager.Manager.SendCommand(end);
@@ -216,7 +216,7 @@ namespace CommonUI.Models
 					// Raise event to close PartitionManager UI
 					var evStr = new CBulkOperationCmd
 					{
-						BulkOpMode = CBulkOperationCmd.EBulkOpMode.Event,
+						BulkOpMode = (ushort)CBulkOperationCmd.EBulkOpMode.Event,
 						ObjectData = Enumerations.EBulkEvent.UpdatedEmptySubroomInPM
 					};
 					BusinessManager.Manager.SendCommand(evStr);
@@ -2267,7 +2267,7 @@ namespace CommonUI.Models
 			// Sent on every path that returns true.
 			var evStr = new CBulkOperationCmd
 			{
-				BulkOpMode = CBulkOperationCmd.EBulkOpMode.Event,
+				BulkOpMode = (ushort)CBulkOperationCmd.EBulkOpMode.Event,
 				ObjectData = Enumerations.EBulkEvent.AddedEmptySubroomInPM
 			};
 			BusinessManager.Manager.SendCommand(evStr);

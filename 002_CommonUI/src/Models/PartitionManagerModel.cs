@@ -698,7 +698,7 @@ namespace CommonUI.Models
             KernelManager.GetNewTransaction();
             var cmd = new CAllocateRoomAssetCmd
             {
-                Type = (ushort)EProcessorType.E_WONDERSOUND_CONFIG,
+                Type = (ushort)DmsProtocol_V1.Constants.EDataType.Configuration,
                 RoomLocationID = SelectedSubroom.ID,
                 Name = SelectedConfigName + "_copy",
             };
@@ -719,7 +719,7 @@ namespace CommonUI.Models
             {
                 foreach (CCrosspoint crosspoint in config.Crosspoints.ToList())
                 {
-                    // Each crosspoint is sent as a copy set to ECrosspointMode.NULL, so the
+                    // Each crosspoint is sent as a copy set to Clear (-1, a removal), so the
                     // config's own crosspoints stay untouched. If the config is missing, its
                     // transaction is still closed.
                     CMatrixCmd cmdCP = new CMatrixCmd
@@ -727,9 +727,9 @@ namespace CommonUI.Models
                         Crosspoint = new CCrosspoint(crosspoint)
                         {
 
-                            CrosspointType = Convert.ToInt16(ECrosspointMode.NULL)
+                            CrosspointType = Convert.ToInt16(Enumerations.ECrosspointType.Clear)
                         },
-                        MatrixCmdType = Convert.ToByte(ECmdTypes.SET),
+                        MatrixCmdType = Convert.ToByte(EMatrixCmdType.UpdateCrosspoint),
                         RoomLocationID = config.RoomLocationID
                     };
                     BusinessManager.Manager.SendCommand(cmdCP);

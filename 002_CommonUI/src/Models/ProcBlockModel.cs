@@ -468,7 +468,7 @@ namespace CommonUI.Models
                         ObjectData = newObj,
                         LocationID = new CLocationID(newObj.LocationID),
                         RoomLocationID = new CLocationID(newObj.RoomLocationID),
-                        PropertyID = newObj.DataType
+                        PropertyID = (uint)newObj.DataType
                     };
                     CommandConsumer.SendCommand(cmd);
                 }
@@ -498,7 +498,7 @@ namespace CommonUI.Models
                         ObjectData = newObj,
                         LocationID = new CLocationID(newObj.LocationID),
                         RoomLocationID = new CLocationID(newObj.RoomLocationID),
-                        PropertyID = newObj.DataType
+                        PropertyID = (uint)newObj.DataType
                     };
                     CommandConsumer.SendCommand(cmd);
                 }
@@ -531,7 +531,7 @@ namespace CommonUI.Models
                             ObjectData = newObj,
                             LocationID = new CLocationID(newObj.LocationID),
                             RoomLocationID = new CLocationID(newObj.RoomLocationID),
-                            PropertyID = newObj.DataType
+                            PropertyID = (uint)newObj.DataType
                         };
                         CommandConsumer.SendCommand(cmd);
                     }
@@ -562,7 +562,7 @@ namespace CommonUI.Models
                         ObjectData = newObj,
                         LocationID = new CLocationID(newObj.LocationID),
                         RoomLocationID = new CLocationID(newObj.RoomLocationID),
-                        PropertyID = newObj.DataType
+                        PropertyID = (uint)newObj.DataType
                     };
                     CommandConsumer.SendCommand(cmd);
                 }

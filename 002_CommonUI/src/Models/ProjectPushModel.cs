@@ -174,9 +174,9 @@ namespace CommonUI.Models
                     string deviceType = string.Empty;
                     // Devices with no version or with OnlineCLinkOrder 255 are skipped and never
                     // reported.
-                    foreach (Common.Helpers.Device connectedDevice in connectedStackInfo.DeviceProps.Where(r => !string.IsNullOrWhiteSpace(r.Version) && r.OnlineCLinkOrder != 255).Cast<Common.Helpers.Device>())
+                    foreach (Common.Interfaces.IDevice connectedDevice in connectedStackInfo.DeviceProps.Where(r => !string.IsNullOrWhiteSpace(r.Version) && r.OnlineCLinkOrder != 255).Cast<Common.Interfaces.IDevice>())
                     {
-                        deviceType = connectedDevice.DataType.DataTypeToUsedWithName();
+                        deviceType = connectedDevice.DeviceType.DataTypeToUsedWithName();
                         // The device maps to a comma-separated list of UsedWith names. The newest
                         // matching file is chosen by major, then minor, build and revision.
                         recommendedUpdate = availableFiles.Where(r => deviceType.Split(',').Contains(r.UsedWith)).OrderByDescending(r => r.VersionMajor).ThenByDescending(r => r.VersionMinor).ThenByDescending(r => r.VersionBuild).ThenByDescending(r => r.VersionRevision).FirstOrDefault();
@@ -223,7 +223,7 @@ namespace CommonUI.Models
                             // host device, because this block sits inside that check.
                             if (connectedDevice.Plinks != null && connectedDevice.Plinks.Count() > 0)
                             {
-                                foreach (Common.Helpers.PLink plink in connectedDevice.Plinks.Where(r => !string.IsNullOrEmpty(r.Version)).Cast<Common.Helpers.PLink>())
+                                foreach (Common.Interfaces.IPlink plink in connectedDevice.Plinks.Where(r => !string.IsNullOrEmpty(r.Version)).Cast<Common.Interfaces.IPlink>())
                                 {
                                     deviceType = plink.DataType.DataTypeToPLinkModelName().ToLowerInvariant();
                                     // Plink files are matched by a case-insensitive substring of
@@ -338,7 +338,7 @@ namespace CommonUI.Models
 
                 foreach (var Plink in connectedDevice.Plinks)
                 {
-                    if (Plink.DataType == (uint)Common.Enumerations.EDataType.DmPlankaatb8f)
+                    if (Plink.DataType == DmsProtocol_V1.Constants.EDataType.DmPlankaatb8f)
                     {
                         CTBfmsCount++;
                     }

@@ -28,10 +28,10 @@ namespace CommonUI.Models
 				// enabled. A channel with no filters gives OFF.
 				foreach (CFilter myFilter in ((SelectedChannel as IHaveFilters).Filter as CFilter[]))
 				{
-					if (myFilter.FilterType != (byte)FilterType.None && myFilter.Enable == (byte)OnOff.ON)
-						return (byte)OnOff.ON;
+					if (myFilter.FilterType != (byte)EFilterType.None && myFilter.Enable == (byte)EBoolean.True)
+						return (byte)EBoolean.True;
 				}
-				return (byte)OnOff.OFF;
+				return (byte)EBoolean.False;
 			}
 		}
 

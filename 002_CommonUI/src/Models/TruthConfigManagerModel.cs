@@ -126,7 +126,7 @@ namespace CommonUI.Models
 				{
 					// Copy of the existing data model with only the state replaced. The listed
 					// model is left as it is.
-					CTruthConfig newTruthConfig = new CTruthConfig(existingTruthConfig.DataModel) { TruthConfigState = (int)state };
+					CTruthConfig newTruthConfig = new CTruthConfig(existingTruthConfig.DataModel) { TruthConfigState = (short)state };
 
 					CAddTruthConfigCmd addCmd = new CAddTruthConfigCmd
 					{
@@ -144,7 +144,7 @@ namespace CommonUI.Models
 				CTruthConfig truthConfig = new CTruthConfig
 				{
 					CameraPresetRoomLocationID = model.CameraPresetRoomLocationID.CloneLocation(),
-					TruthConfigState = (int)state,
+					TruthConfigState = (short)state,
 					ControllerRoomLocationID = model.ControllerRoomLocationID.CloneLocation(),
 				};
 

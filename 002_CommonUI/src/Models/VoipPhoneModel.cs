@@ -223,8 +223,8 @@ namespace CommonUI.Models
         }
 
         /// <summary>
-        /// True when any allocated VoIP phone channel shares DataModel's parent one level up. A
-        /// location with no ID nodes has no parent and gives false.
+        /// True when any allocated VoIP phone channel (its receive channel) shares DataModel's
+        /// parent one level up. A location with no ID nodes has no parent and gives false.
         /// </summary>
         public bool IsAllocated
         {
@@ -235,7 +235,7 @@ namespace CommonUI.Models
                 if (DataModel.LocationID.IDNode.Length != 0)
                 {
                     parentID = KernelMgr.GetParentLocationID(DataModel.LocationID, 1);
-                    return KernelMgr.GetAllAllocatedChannels().Any(c => c.DataType == EDmsConstants.EDataType.EDTVoipPhone && KernelMgr.GetParentLocationID(c.LocationID, 1).Equals(parentID));
+                    return KernelMgr.GetAllAllocatedChannels().Any(c => c.DataType == DmsProtocol_V1.Constants.EDataType.VoipReceive && KernelMgr.GetParentLocationID(c.LocationID, 1).Equals(parentID));
                 }
                 return false;
             }

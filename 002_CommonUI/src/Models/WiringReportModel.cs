@@ -154,8 +154,8 @@ namespace CommonUI.Models
         {
             // permissible property names: name, is input
             switch(e.SetValueObjectPropertyCmd.PropertyName) {
-                case nameof(CMic.Name):
-                case nameof(CMic.IsInput):
+                case nameof(CAnalogIO.Name):
+                case nameof(CAnalogIO.IsInput):
                     RaisePropertyChanged(nameof(WireReportObjects));
                     break;
             }

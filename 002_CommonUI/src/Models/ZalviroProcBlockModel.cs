@@ -181,7 +181,7 @@ namespace CommonUI.Models
 				{
 					// Only a filter with a real type that is also enabled counts: a disabled
 					// filter, or an enabled FILTER_OFF one, leaves the status OFF.
-					if (filter.FilterType != (byte)ChannelFilterType.FILTER_OFF && filter.Enable == (byte)ActionState.ON) return (byte)ActionState.ON;
+					if (filter.FilterType != (byte)EFilterType.None && filter.Enable == (byte)ActionState.ON) return (byte)ActionState.ON;
 				}
 
 				return (byte)ActionState.OFF;

@@ -189,7 +189,7 @@ namespace CommonUI.ViewModels
             get
             {
                 // The list is rebuilt from EBaudRate on every read.
-                return PropertyHelpers.EnumToResourceStringList(typeof(EBaudRate));
+                return PropertyHelpers.EnumToResourceStringList(typeof(DeviceInfo.EBaudRate));
             }
         }
 
@@ -395,11 +395,11 @@ namespace CommonUI.ViewModels
 
                 if (HasVoip)
                 {
-                    NetworkPort = (byte)ECommTestNetworkPort.SIP;
+                    NetworkPort = (byte)ECommTestNetworkPort.eth1;
                 }
                 else
                 {
-                    NetworkPort = (byte)ECommTestNetworkPort.BTCP;
+                    NetworkPort = (byte)ECommTestNetworkPort.eth0;
                 }
 
                 // These names are computed from CommTestType and are never forwarded by the model,
@@ -427,7 +427,7 @@ namespace CommonUI.ViewModels
                 var filteredItems = new List<Enum>();
                 if (!HasVoip)
                 {
-                    filteredItems.Add(ECommTestType.TRACEROUTE);
+                    filteredItems.Add(ECommTestType.Traceroute);
                 }
                 return PropertyHelpers.FilteredEnumToResourceStringList(typeof(ECommTestType), filteredItems.ToArray());
             }
@@ -437,7 +437,7 @@ namespace CommonUI.ViewModels
         {
             get
             {
-                return CommTestType == (byte)ECommTestType.TRACEROUTE;
+                return CommTestType == (byte)ECommTestType.Traceroute;
             }
         }
 
@@ -445,7 +445,7 @@ namespace CommonUI.ViewModels
         {
             get
             {
-                return CommTestType == (byte)ECommTestType.TRACEROUTE || CommTestType == (byte)ECommTestType.PING;
+                return CommTestType == (byte)ECommTestType.Traceroute || CommTestType == (byte)ECommTestType.PingTest;
             }
         }
 
@@ -499,14 +499,14 @@ namespace CommonUI.ViewModels
 
                 if (IsTracerouteTest)
                 {
-                    filteredItems.Add(ECommTestNetworkPort.BTCP);
-                    NetworkPort = (byte)ECommTestNetworkPort.SIP;
+                    filteredItems.Add(ECommTestNetworkPort.eth0);
+                    NetworkPort = (byte)ECommTestNetworkPort.eth1;
                 }
 
                 if (!HasVoip)
                 {
-                    filteredItems.Add(ECommTestNetworkPort.SIP);
-                    NetworkPort = (byte)ECommTestNetworkPort.BTCP;
+                    filteredItems.Add(ECommTestNetworkPort.eth1);
+                    NetworkPort = (byte)ECommTestNetworkPort.eth0;
                 }
 
                 return PropertyHelpers.FilteredEnumToResourceStringList(typeof(ECommTestNetworkPort), filteredItems.ToArray());
@@ -686,7 +686,7 @@ namespace CommonUI.ViewModels
                         {
                             // The test can run only with a type other than UNKNOWN and a non-empty
                             // address. An address of only spaces still counts as non-empty.
-                            if (CommTestType != (byte)ECommTestType.UNKNOWN && !String.IsNullOrEmpty(NetworkAddress))
+                            if (CommTestType != (byte)ECommTestType.Off && !String.IsNullOrEmpty(NetworkAddress))
                                 return true;
                             else
                                 return false;

@@ -57,7 +57,7 @@ namespace CommonUI.ViewModels
             RaisePropertyChanged(e.PropertyName);
 
             // Fire off event for parent type
-            if (e.PropertyName == nameof(ParentType))
+            if (e.PropertyName == nameof(BMA360DanteMicrophoneModel.ParentType))
             {
                 // IsBMA360Type and IsConnectOneType are derived from ParentType, so they must be
                 // re-raised whenever ParentType changes.

@@ -168,7 +168,7 @@ namespace CommonUI.ViewModels
             {
                 // A disabled zone may be transparent, so hover always uses the gray brush here,
                 // never the zone's own colour.
-                if (IsEnable != (byte)EBool.True)
+                if (IsEnable != (byte)DmsProtocol_V1.EBoolean.True)
                 {
                     return PropertyHelpers.ChangeBrushBrightness(DISABLE_BRUSH, 0.3f);
                 }
@@ -182,7 +182,7 @@ namespace CommonUI.ViewModels
         {
             get
             {
-                if (IsEnable != (byte)EBool.True)
+                if (IsEnable != (byte)DmsProtocol_V1.EBoolean.True)
                 {
                     return PropertyHelpers.ChangeBrushBrightness(DISABLE_BRUSH, 0.3f);
                 }
@@ -243,7 +243,7 @@ namespace CommonUI.ViewModels
                 base.RaisePropertyChanged("IsEnable");             
                 // Disabling clears the live state first. The centre beam stays visible in gray,
                 // while other disabled zones become transparent.
-                if (value == (byte)EBool.False)
+                if (value == (byte)DmsProtocol_V1.EBoolean.False)
                 {
                     IsLiveActive = false;
                     if(IsCenterBeam)
@@ -283,7 +283,7 @@ namespace CommonUI.ViewModels
                 }
                 else
                 {
-                    if (IsEnable == (byte)EBool.False)
+                    if (IsEnable == (byte)DmsProtocol_V1.EBoolean.False)
                     {
                         if(IsCenterBeam)
                         {

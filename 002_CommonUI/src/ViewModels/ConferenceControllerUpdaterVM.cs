@@ -74,7 +74,7 @@ namespace CommonUI.ViewModels
             Model.PostOfficer += Handler_PostOfficer;
             Model.ShowMessageBoxEvt += Handler_ShowMessageBox;
 
-            WebFilesListing = new TestFileWebUpdaterVM(new TestFileWebUpdateModel(), new List<EProductFamily>() { EProductFamily.CONNECTONE }, true, DmsProtocol_V1.ExConstants.TouchPanel_FirmwareFilename);
+            WebFilesListing = new TestFileWebUpdaterVM(new TestFileWebUpdateModel(), new List<EProductFamily>() { EProductFamily.CONNECTONE }, true, DmsProtocol_V1.ExConstants.TOUCH_PANEL_FILENAME);
             WebFilesListing.UpdateDataDownloadCompleted += WebFilesListing_UpdateDataDownloadCompleted;
 
             // Runs at Background priority, so the web listing and the folder scan start only after

@@ -234,7 +234,7 @@ namespace CommonUI.ViewModels
             // finishes.
             Application.Current.Dispatcher.Invoke(() =>
             {
-                CBaseObject relatedObj = Model.ConfigModel.Config.GetRoomObject(Model.ReferenceLocationID);
+                object relatedObj = Model.ConfigModel.Config.GetRoomObject(Model.ReferenceLocationID);
                 // The tag text shows the kind of reference: C for a virtual reference, S for a
                 // channel. Any other object, or none, marks the tag unassigned with the
                 // no-reference message and empty text.

@@ -629,10 +629,10 @@ namespace CommonUI.ViewModels
                 if (DotOneXAuthType == (byte)EDotOneXAuthType.PEAP)
                 {
                     innerAuthEnumFilterValues.Add(EInnerAuthentication.CHAP);
-                    innerAuthEnumFilterValues.Add(EInnerAuthentication.MSCHAP_V2);
-                    innerAuthEnumFilterValues.Add(EInnerAuthentication.Unencrypted_PAP);
+                    innerAuthEnumFilterValues.Add(EInnerAuthentication.MSCHAPV2);
+                    innerAuthEnumFilterValues.Add(EInnerAuthentication.PAP);
                     innerAuthEnumFilterValues.Add(EInnerAuthentication.GTC);
-                    innerAuthEnumFilterValues.Add(EInnerAuthentication.MD5_CHALLENGE);
+                    innerAuthEnumFilterValues.Add(EInnerAuthentication.MD5);
 
                     // The list has changed the value won't be valid anymore, reset it.
                     InnerAuthentication = 0;

@@ -53,7 +53,7 @@ namespace CommonUI.ViewModels
                 if (truthTableCollection == null)
                 {
                     var cameraModels = (from DmsProtocol_V1.CCameraProps x in this.KernelManager.GetAllAllocatedCameras()
-                                        where x.GatingGroupStackLocationIDEquals(GatingGroup.StackLocationID)
+                                        where x.GatingGroupStackLocationID.Equals(GatingGroup.StackLocationID)
                                         select new CameraModel(x, this.ConfigModel))
                                         ?.ToList();
                     cameraModels?.AsParallel().ForAll(x => x.TruthConfigsManagerModel.TruthConfigChangedEvent += TruthConfigsManagerModel_TruthConfigChangedEvent);
@@ -336,7 +336,7 @@ namespace CommonUI.ViewModels
                 if (e.ChangeType == ETruthConfigChangeType.Removed)
                 {
                     var dummyTruthConfig = e.TruthConfig.Clone() as CTruthConfig;
-                    dummyTruthConfig.TruthConfigState = ETruthConfigState.UNDEF;
+                    dummyTruthConfig.TruthConfigState = (short)ETruthConfigState.UNDEF;
                     t.SetDataModelObject(dummyTruthConfig); // restoring model to default
                 }
                 else

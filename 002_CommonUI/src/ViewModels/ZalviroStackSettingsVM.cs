@@ -535,11 +535,11 @@ namespace CommonUI.ViewModels
                 // the auth type change notification.
                 if (DotOneXAuthType == 3)
                 {
-                    filter.Add(EInnerAuthentication.MschapV2);
+                    filter.Add(EInnerAuthentication.MSCHAPV2);
                     filter.Add(EInnerAuthentication.MD5);
-                    filter.Add(EInnerAuthentication.Gtc);
-                    filter.Add(EInnerAuthentication.Pap);
-                    filter.Add(EInnerAuthentication.Mschap);
+                    filter.Add(EInnerAuthentication.GTC);
+                    filter.Add(EInnerAuthentication.PAP);
+                    filter.Add(EInnerAuthentication.MSCHAP);
 
                     //
                     // When switching to PEAP, reset the inner authentication selection
