@@ -4,6 +4,7 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
 using System.Xml.Linq;
+using Common;
 using DmsProtocol_V1;
 
 namespace CommonUI.Models {

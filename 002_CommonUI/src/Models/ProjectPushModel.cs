@@ -189,7 +189,7 @@ namespace CommonUI.Models
                             {
                                 if (string.IsNullOrWhiteSpace(connectedDevice.Version) || connectedDevice.Version == "(null)")
                                 {
-                                    connectedDevice.Version = "0.0.0.0";
+                                    connectedDevice.DeviceProps.Version = "0.0.0.0";
                                 }
 
                                 // A required upgrade always wins. Once the result is
