@@ -1,3 +1,4 @@
+using System.ComponentModel;
 namespace DmsProtocol_V1
 {
     /// <summary>
@@ -1142,11 +1143,13 @@ namespace DmsProtocol_V1
             TelcoTx,
             TelcoTxChanDataType,
             TelephonyChannel,
-            Tim012,
-            Tim120,
-            Tim128T,
-            Tim128TD,
-            TimingModul,
+            // The Timp device models' location-node types: 60000 plus their DeviceInfo.ProductID,
+            // as the device classes stamp them (CTimp128 0xEA65 ... CTimp48TVD 60022).
+            Tim012 = 60015,
+            Tim120 = 60010,
+            Tim128T = 60003,
+            Tim128TD = 60007,
+            TimingModul = 3035,
             Timp012DevProps,
             Timp120DevProps,
             Timp128DDevProps,
@@ -2172,27 +2175,43 @@ namespace DmsProtocol_V1
 
         public enum E_EthType { eEthType_Network1 = 0 }
 
+        /// <summary>
+        /// The device models, by the type of their location node (a VTable device's node type or
+        /// a morph command's type casts to it; EDataType names the same codes). The models a
+        /// project can add are listed by their [Description], the model name, in value order.
+        /// </summary>
+        /// <summary>
+        /// The device models, by the type of their location node (a VTable device's node type or
+        /// a morph command's type casts to it; EDataType names the same codes). The Timp models a
+        /// project can add are listed by their [Description], the model name, in value order.
+        /// </summary>
         public enum EDevice
         {
-            Unknown = 0, Timp012, Timp120, Timp128, Timp128D, Timp128SR, Timp128SRD, Timp128T, Timp128TD, Timp128V, Timp128VD, Timp128VT, Timp128VTD, Timp48T, Timp48V, Timp48VT, Timp48VTD,
-            Huddle, Kanab, Zalviro,
-            // The other spellings callers use for the Timp models.
-            TIMP_012 = Timp012, Tmp012 = Timp012,
-            TIMP_120 = Timp120, Tmp120 = Timp120,
-            TIMP_128 = Timp128, Tmp128 = Timp128,
-            TIMP_128_D = Timp128D, Tmp128D = Timp128D,
-            TIMP_128_SRD = Timp128SR, Tmp128SR = Timp128SR,
-            TIMP_128_SRD_D = Timp128SRD, Tmp128SRD = Timp128SRD,
-            TIMP_128_T = Timp128T, Tmp128T = Timp128T,
-            TIMP_128_TD = Timp128TD, Tmp128TD = Timp128TD,
-            TIMP_128_V = Timp128V, Tmp128V = Timp128V,
-            TIMP_128_V_D = Timp128VD, Tmp128VD = Timp128VD,
-            TIMP_128_V_T = Timp128VT, Tmp128VT = Timp128VT,
-            TIMP_128_V_TD = Timp128VTD, Tmp128VTD = Timp128VTD,
-            TIMP_48_T = Timp48T, Tmp48T = Timp48T,
-            TIMP_48_V = Timp48V, Tmp48V = Timp48V,
-            TIMP_48_V_T = Timp48VT, Tmp48VT = Timp48VT,
-            TIMP_48_V_TD = Timp48VTD, Tmp48VTD = Timp48VTD,
+            Unknown = 0,
+            [Description("128T")] TIMP_128_T = (int)EDataType.Tim128T,
+            [Description("128")] TIMP_128 = (int)EDataType.Tim128,
+            [Description("128D")] TIMP_128_D = (int)EDataType.Tim128D,
+            [Description("128TD")] TIMP_128_TD = (int)EDataType.Tim128TD,
+            [Description("128V")] TIMP_128_V = (int)EDataType.Tim128V,
+            [Description("128VD")] TIMP_128_V_D = (int)EDataType.Tim128VD,
+            [Description("120")] TIMP_120 = (int)EDataType.Tim120,
+            [Description("48T")] TIMP_48_T = (int)EDataType.Tim48T,
+            [Description("128SR")] TIMP_128_SRD = (int)EDataType.Tim128SR,
+            [Description("128SRD")] TIMP_128_SRD_D = (int)EDataType.Tim128SRD,
+            [Description("48V")] TIMP_48_V = (int)EDataType.Tim48V,
+            [Description("012")] TIMP_012 = (int)EDataType.Tim012,
+            [Description("128VT")] TIMP_128_V_T = (int)EDataType.Tim128VT,
+            [Description("128VTD")] TIMP_128_V_TD = (int)EDataType.Tim128VTD,
+            [Description("48VT")] TIMP_48_V_T = (int)EDataType.Tim48VT,
+            [Description("48VTD")] TIMP_48_V_TD = (int)EDataType.Tim48VTD,
+            Huddle = (int)EDataType.HUDDLE_DEVICE_PROPS,
+            Kanab = (int)EDataType.KANAB_DEVICE_PROPS,
+            Zalviro = (int)EDataType.eZalviroDevice,
+            // Models the program has no device class for, numbered after the node types above.
+            EDEV_MINIHUB = 60024, EDEV_360_32, EDEV_360_64,
+            // The kinds of device the device view locates: a device addressed by its location, and
+            // a camera unit that has none (it is reached through discovery).
+            EDeviceTypeDevice, EDeviceTypeDynaColor,
             // Devices named by the type of their location node.
             eCP2NoKnob = (int)EDataType.eCP2NoKnob,
             eCP2Small = (int)EDataType.eCP2Small,

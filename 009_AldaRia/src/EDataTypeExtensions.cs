@@ -81,25 +81,89 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// The device model whose properties have this data type (the model of the same name);
-        /// Unknown for a type that is no device's properties.
+        /// The device model whose properties have this data type: the model whose location-node
+        /// type it is (EDevice takes the node types as its values); Unknown for a type that is no
+        /// device's properties.
         /// </summary>
         public static Constants.EDevice DataTypeToDeviceType(this Constants.EDataType dataType)
         {
+            Constants.EDevice device = (Constants.EDevice)(int)dataType;
+            return System.Enum.IsDefined(device) ? device : Constants.EDevice.Unknown;
+        }
+
+        /// <summary>
+        /// The model name of a device model (Common.Constants' model names: "128T", "Huddle"...);
+        /// the model's own name for one that has none.
+        /// </summary>
+        public static string DeviceTypeToDeviceModelName(this Constants.EDevice device)
+        {
+            switch (device)
+            {
+                case Constants.EDevice.TIMP_128_T: return Common.Constants.TIMP_128T_MODEL_NAME;
+                case Constants.EDevice.TIMP_128: return Common.Constants.TIMP_128_MODEL_NAME;
+                case Constants.EDevice.TIMP_128_D: return Common.Constants.TIMP_128D_MODEL_NAME;
+                case Constants.EDevice.TIMP_128_TD: return Common.Constants.TIMP_128TD_MODEL_NAME;
+                case Constants.EDevice.TIMP_128_V: return Common.Constants.TIMP_128V_MODEL_NAME;
+                case Constants.EDevice.TIMP_128_V_D: return Common.Constants.TIMP_128VD_MODEL_NAME;
+                case Constants.EDevice.TIMP_120: return Common.Constants.TIMP_120_MODEL_NAME;
+                case Constants.EDevice.TIMP_48_T: return Common.Constants.TIMP_48T_MODEL_NAME;
+                case Constants.EDevice.TIMP_128_SRD: return Common.Constants.TIMP_128SR_MODEL_NAME;
+                case Constants.EDevice.TIMP_128_SRD_D: return Common.Constants.TIMP_128SRD_MODEL_NAME;
+                case Constants.EDevice.TIMP_48_V: return Common.Constants.TIMP_48V_MODEL_NAME;
+                case Constants.EDevice.TIMP_012: return Common.Constants.TIMP_012_MODEL_NAME;
+                case Constants.EDevice.TIMP_128_V_T: return Common.Constants.TIMP_128VT_MODEL_NAME;
+                case Constants.EDevice.TIMP_128_V_TD: return Common.Constants.TIMP_128VTD_MODEL_NAME;
+                case Constants.EDevice.TIMP_48_V_T: return Common.Constants.TIMP_48VT_MODEL_NAME;
+                case Constants.EDevice.TIMP_48_V_TD: return Common.Constants.TIMP_48VTD_MODEL_NAME;
+                case Constants.EDevice.Huddle: return Common.Constants.HUDDLE_MODEL_NAME;
+                case Constants.EDevice.Zalviro: return Common.Constants.ZALVIRO_MODEL_NAME;
+                case Constants.EDevice.eDante: return Common.Constants.BMA360Dante_MODEL_NAME;
+                default: return device.ToString();
+            }
+        }
+
+        /// <summary>The model name of the device model that has this (device node) data type.</summary>
+        public static string DeviceTypeToDeviceModelName(this Constants.EDataType dataType)
+        {
+            return dataType.DataTypeToDeviceType().DeviceTypeToDeviceModelName();
+        }
+
+        /// <summary>
+        /// The model name of a P-Link sub-device of this data type (its props' data type, its
+        /// P-Link type or its allocation data type); empty for a type that is no P-Link product.
+        /// </summary>
+        public static string DataTypeToPLinkModelName(this Constants.EDataType dataType)
+        {
             switch (dataType)
             {
-                case Constants.EDataType.eZalviroDevice: return Constants.EDevice.Zalviro;
-                case Constants.EDataType.KANAB_DEVICE_PROPS: return Constants.EDevice.Kanab;
-                case Constants.EDataType.HUDDLE_DEVICE_PROPS: return Constants.EDevice.Huddle;
+                case Constants.EDataType.PPLINKBMA2:
+                case Constants.EDataType.PKBMA2:
+                case Constants.EDataType.DATATYPE_ILINK_80: return Common.Constants.BEAMFORMER2_MODEL_NAME;
+                case Constants.EDataType.PPLINKD20:
+                case Constants.EDataType.DATATYPE_WCANHD: return Common.Constants.DIALOG20_MODEL_NAME;
+                case Constants.EDataType.PPLINKGPIOEXP:
+                case Constants.EDataType.DATATYPE_GPIO_STANDALONE: return Common.Constants.CP2_GPIO_EXPANDER_MODEL_NAME;
+                case Constants.EDataType.PPLINKUSBEXP:
+                case Constants.EDataType.PKUSBEXT:
+                case Constants.EDataType.DATATYPE_USB_EXPANDER: return Common.Constants.CP2_USB_EXPANDER_MODEL_NAME;
+                case Constants.EDataType.PPLINKBMACT:
+                case Constants.EDataType.DATATYPE_BMA_CT: return Common.Constants.CTBEAMFORMER_MODEL_NAME;
+                case Constants.EDataType.DATATYPE_BMA_CT_H: return Common.Constants.CTHBEAMFORMER_MODEL_NAME;
+                case Constants.EDataType.PPLINKBLUETOOTH:
+                case Constants.EDataType.PKBLUETOOTH:
+                case Constants.EDataType.BluetoothHid:
+                case Constants.EDataType.DATATYPE_BLUETOOTH:
+                case Constants.EDataType.DATATYPE_K_BLUETOOTH: return Common.Constants.BLUETOOTH_MODEL_NAME;
+                case Constants.EDataType.PPLINKBMA360:
+                case Constants.EDataType.CTKBeamForm2DeviceProps:
+                case Constants.EDataType.DATATYPE_BMA360:
+                case Constants.EDataType.DATATYPE_SPG48_K: return Common.Constants.BEAMFORMINGMIC360_MODEL_NAME;
+                case Constants.EDataType.HDMIConfig:
+                case Constants.EDataType.DATATYPE_BMA_CT_HDMI: return Common.Constants.HDMIAUDIOEXPANDER_MODEL_NAME;
+                case Constants.EDataType.AnalogIO:
+                case Constants.EDataType.DATATYPE_BMA_T_ANA: return Common.Constants.ANALOGAUDIOEXPANDER_MODEL_NAME;
+                default: return string.Empty;
             }
-            foreach (string name in System.Enum.GetNames(typeof(Constants.EDataType)))
-            {
-                if (System.Enum.Parse<Constants.EDataType>(name) == dataType && System.Enum.TryParse(name, out Constants.EDevice device))
-                {
-                    return device;
-                }
-            }
-            return Constants.EDevice.Unknown;
         }
     }
 }

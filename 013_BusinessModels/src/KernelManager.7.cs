@@ -30,7 +30,7 @@ namespace BusinessModels
 
             switch (device)
             {
-                case Constants.EDevice.Timp012:
+                case Constants.EDevice.TIMP_012:
                     CTimp012 cmdTimp012 = new CTimp012();
                     cmdTimp012.Timp012DeviceProps.SetValues((CCP2DeviceProps)prop);
 
@@ -57,7 +57,7 @@ namespace BusinessModels
 
                     break;
 
-                case Constants.EDevice.Timp120:
+                case Constants.EDevice.TIMP_120:
 
                     CTimp120 cmdTimp120 = new CTimp120();
 
@@ -85,7 +85,7 @@ namespace BusinessModels
 
                     break;
 
-                case Constants.EDevice.Timp128:
+                case Constants.EDevice.TIMP_128:
 
                     CTimp128 cmdTimp128 = new CTimp128();
 
@@ -107,7 +107,7 @@ namespace BusinessModels
 
                     break;
 
-                case Constants.EDevice.Timp128D:
+                case Constants.EDevice.TIMP_128_D:
 
                     CTimp128D cmdTimp128D = new CTimp128D();
 
@@ -129,7 +129,7 @@ namespace BusinessModels
 
                     break;
 
-                case Constants.EDevice.Timp128SR:
+                case Constants.EDevice.TIMP_128_SRD:
 
                     CTimp128SR tmpTimp128SR = new CTimp128SR();
 
@@ -152,7 +152,7 @@ namespace BusinessModels
                     break;
                 // Each case reuses tmpDeviceProps, declared in the first case. Cases that run
                 // later only assign it, so its declaration must stay in the first case.
-                case Constants.EDevice.Timp128SRD:
+                case Constants.EDevice.TIMP_128_SRD_D:
 
                     CTimp128SRD tmpTimp128SRD = new CTimp128SRD();
 
@@ -174,7 +174,7 @@ namespace BusinessModels
 
                     break;
 
-                case Constants.EDevice.Timp128T:
+                case Constants.EDevice.TIMP_128_T:
                     CTimp128T tmpTimp128T = new CTimp128T();
 
                     tmpTimp128T.Timp128TDeviceProps.SetValues((CCP2DeviceProps)prop);
@@ -195,7 +195,7 @@ namespace BusinessModels
 
                     break;
 
-                case Constants.EDevice.Timp128TD:
+                case Constants.EDevice.TIMP_128_TD:
 
                     CTimp128TD cmdTimp128TD = new CTimp128TD();
 
@@ -216,7 +216,7 @@ namespace BusinessModels
                     _CurrentProject.Kernel.DeviceProperties.Timp128TDDeviceProps = tmpTimp128TDDeviceProps;
 
                     break;
-                case Constants.EDevice.Timp128V:
+                case Constants.EDevice.TIMP_128_V:
 
                     CTimp128V cmdTimp128V = new CTimp128V();
 
@@ -238,7 +238,7 @@ namespace BusinessModels
 
                     break;
 
-                case Constants.EDevice.Timp128VD:
+                case Constants.EDevice.TIMP_128_V_D:
 
                     CTimp128VD cmdTimp128VD = new CTimp128VD();
 
@@ -260,7 +260,7 @@ namespace BusinessModels
 
                     break;
 
-                case Constants.EDevice.Timp128VT:
+                case Constants.EDevice.TIMP_128_V_T:
 
                     CTimp128TV cmdTimp128VT = new CTimp128TV();
 
@@ -281,7 +281,7 @@ namespace BusinessModels
                     _CurrentProject.Kernel.DeviceProperties.Timp128VTDeviceProps = tmpTimp128VTDeviceProps;
 
                     break;
-                case Constants.EDevice.Timp128VTD:
+                case Constants.EDevice.TIMP_128_V_TD:
 
                     CTimp128TVD cmdTimp128VTD = new CTimp128TVD();
 
@@ -303,7 +303,7 @@ namespace BusinessModels
 
                     break;
 
-                case Constants.EDevice.Timp48T:
+                case Constants.EDevice.TIMP_48_T:
 
                     CTimp48T cmdTimp48T = new CTimp48T();
 
@@ -325,7 +325,7 @@ namespace BusinessModels
 
                     break;
 
-                case Constants.EDevice.Timp48V:
+                case Constants.EDevice.TIMP_48_V:
 
                     CTimp48V cmdTimp48V = new CTimp48V();
 
@@ -346,7 +346,7 @@ namespace BusinessModels
                     _CurrentProject.Kernel.DeviceProperties.Timp48VDeviceProps = tmpTimp48VDeviceProps;
 
                     break;
-                case Constants.EDevice.Timp48VT:
+                case Constants.EDevice.TIMP_48_V_T:
 
                     CTimp48TV cmdTimp48VT = new CTimp48TV();
 
@@ -368,7 +368,7 @@ namespace BusinessModels
 
                     break;
 
-                case Constants.EDevice.Timp48VTD:
+                case Constants.EDevice.TIMP_48_V_TD:
 
                     CTimp48TVD cmdTimp48VTD = new CTimp48TVD();
 

@@ -24,37 +24,37 @@ namespace BusinessModels
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.HuddleDeviceProps.Select(x => x.ObjectID));
                 case EDevice.Kanab:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.KanabDeviceProps.Select(x => x.ObjectID));
-                case EDevice.Tmp012:
+                case EDevice.TIMP_012:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.Timp012DeviceProps.Select(x => x.ObjectID));
-                case EDevice.Tmp120:
+                case EDevice.TIMP_120:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.Timp120DeviceProps.Select(x => x.ObjectID));
-                case EDevice.Tmp128:
+                case EDevice.TIMP_128:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.Timp128DeviceProps.Select(x => x.ObjectID));
-                case EDevice.Tmp128D:
+                case EDevice.TIMP_128_D:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.Timp128DDeviceProps.Select(x => x.ObjectID));
-                case EDevice.Tmp128SR:
+                case EDevice.TIMP_128_SRD:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.Timp128SRDeviceProps.Select(x => x.ObjectID));
-                case EDevice.Tmp128SRD:
+                case EDevice.TIMP_128_SRD_D:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.Timp128SRDDeviceProps.Select(x => x.ObjectID));
-                case EDevice.Tmp128T:
+                case EDevice.TIMP_128_T:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.Timp128TDeviceProps.Select(x => x.ObjectID));
-                case EDevice.Tmp128TD:
+                case EDevice.TIMP_128_TD:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.Timp128TDDeviceProps.Select(x => x.ObjectID));
-                case EDevice.Tmp128V:
+                case EDevice.TIMP_128_V:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.Timp128VDeviceProps.Select(x => x.ObjectID));
-                case EDevice.Tmp128VD:
+                case EDevice.TIMP_128_V_D:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.Timp128VDDeviceProps.Select(x => x.ObjectID));
-                case EDevice.Tmp128VT:
+                case EDevice.TIMP_128_V_T:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.Timp128VTDeviceProps.Select(x => x.ObjectID));
-                case EDevice.Tmp128VTD:
+                case EDevice.TIMP_128_V_TD:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.Timp128VTDDeviceProps.Select(x => x.ObjectID));
-                case EDevice.Tmp48T:
+                case EDevice.TIMP_48_T:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.Timp48TDeviceProps.Select(x => x.ObjectID));
-                case EDevice.Tmp48V:
+                case EDevice.TIMP_48_V:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.Timp48VDeviceProps.Select(x => x.ObjectID));
-                case EDevice.Tmp48VT:
+                case EDevice.TIMP_48_V_T:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.Timp48VTDeviceProps.Select(x => x.ObjectID));
-                case EDevice.Tmp48VTD:
+                case EDevice.TIMP_48_V_TD:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.Timp48VTDDeviceProps.Select(x => x.ObjectID));
                 case EDevice.Zalviro:
                     return GetNextUniqueId(_CurrentProject.Kernel.DeviceProperties.ZalviroDeviceProps.Select(x => x.ObjectID));
