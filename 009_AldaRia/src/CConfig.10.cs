@@ -1291,6 +1291,10 @@ namespace DmsProtocol_V1
             {
                 obj = DmsChannels.Select(o => o.GetLocalObject(locationid)).FirstOrDefault(found => found != null);
             }
+            if (obj == null)
+            {
+                obj = GatingGroups.Select(o => o.GetLocalObject(locationid)).FirstOrDefault(found => found != null);
+            }
             // Null here means no configured element claims the identifier. Callers must handle
             // that case.
             return obj;

@@ -90,7 +90,7 @@ namespace BusinessModels
                 case EDeviceTypes.Timp:
                     return GetAllTimpDeviceProps().Count();
 
-                case EDeviceTypes.ThornCeilingSpeaker:
+                case EDeviceTypes.Huddle:
                     break;
 
                 case EDeviceTypes.Zalviro:
@@ -116,7 +116,7 @@ namespace BusinessModels
                 case EDeviceTypes.Timp:
                     return ExConstants.MaxCamerasAllowedPerCP2Stack;
 
-                case EDeviceTypes.ThornCeilingSpeaker:
+                case EDeviceTypes.Huddle:
                     return ExConstants.MaxCamerasAllowedPerHuddleStack;
 
                 case EDeviceTypes.Zalviro:
@@ -264,7 +264,7 @@ namespace BusinessModels
             {
                 // Other device types have no safety mute here and always report false.
                 if (CurrentDeviceType == EDeviceTypes.Zalviro ||
-                    CurrentDeviceType == EDeviceTypes.ThornCeilingSpeaker ||
+                    CurrentDeviceType == EDeviceTypes.Huddle ||
                     CurrentDeviceType == EDeviceTypes.Timp)
                 {
                     // The device properties are read first. The kernel's stack value is the
@@ -304,11 +304,35 @@ namespace BusinessModels
                 case EDataType.DanteInput:
                 case EDataType.PrimaryAudioLineInput:
                 case EDataType.HArrayInput:
+                case EDataType.HuddleMicrophone:
+                case EDataType.CTHBeamFormingMicrophone:
+                case EDataType.EBMA360Microphone:
                     isMic = true;
                     break;
             }
 
             return isMic;
+        }
+
+        /// <summary>
+        /// Output types that drive speakers.
+        /// </summary>
+        public bool IsAKindOfSpeaker(IChannel channel)
+        {
+            switch (channel.DataType)
+            {
+                case EDataType.SpeakerOutput:
+                case EDataType.HuddleSpeakerOutput:
+                case EDataType.CTHSpeakerOutput:
+                case EDataType.EBMA360SpeakerOutput:
+                case EDataType.CT2SpeakerOutput:
+                case EDataType.EBoundarySpeakerOutput:
+                case EDataType.Dialog360SpeakerOutput:
+                case EDataType.BMA360_SPEAKER:
+                    return true;
+            }
+
+            return false;
         }
 
         /// <summary>
@@ -347,7 +371,7 @@ namespace BusinessModels
                         yield return dev.HostName;
 
                     break;
-                case Common.EDeviceTypes.ThornCeilingSpeaker:
+                case Common.EDeviceTypes.Huddle:
                     foreach (var dev in GetHuddleDeviceProps())
                         yield return dev.HostName;
                     break;

@@ -281,6 +281,9 @@ namespace Core.Tests
                 var mixer = Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks());
                 Assert.Equal(13, mixer.LeftRoomLocationIDs.Length);
                 Assert.Equal(10, mixer.RightRoomLocationIDs.Length);
+                // the Huddle mics and the BMA CT-H mic are the gating group's members
+                var gate = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups());
+                Assert.Equal(huddle.HuddleMicrophone.Length + 1, gate.MicLocationIDs.Length);
             }
             finally
             {
@@ -325,10 +328,14 @@ namespace Core.Tests
                 Assert.StartsWith("Part_A_", config.Name);
                 Assert.Equal(2, config.Faders.Length);
                 Assert.Equal(2, config.DanteInputs.Length);
-                // the mixer block takes the mic fader and the BMA 360 mic on its left, the speaker fader and the Dante outputs on its right
+                // the mixer block takes the mic fader on its left, the speaker fader and the Dante outputs on its right
                 var mixer = Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks());
-                Assert.Equal(2, mixer.LeftRoomLocationIDs.Length);
+                Assert.Equal(1, mixer.LeftRoomLocationIDs.Length);
                 Assert.Equal(3, mixer.RightRoomLocationIDs.Length);
+                // the BMA 360 mic is a mic: it joins the gating group and feeds the mic fader
+                var bma360Mic = Assert.Single(manager.KrnlManager.GetAllAllocatedChannels().OfType<CBMA360Microphone>());
+                Assert.Contains(bma360Mic.RoomLocationID, Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups()).MicLocationIDs);
+                Assert.Contains(config.Crosspoints, cp => cp.InputRoomLocationIDEquals(bma360Mic.RoomLocationID) && cp.OutputRoomLocationIDEquals(((ZalviroKernelManager)manager.KrnlManager).GetMicControlFader().RoomLocationID));
             }
             finally
             {

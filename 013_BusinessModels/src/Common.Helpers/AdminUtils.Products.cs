@@ -43,6 +43,29 @@ namespace Common.Helpers
         }
 
         /// <summary>
+        /// The open-file dialog filter for a kernel's project files; every product's files for a
+        /// type that has no project file of its own.
+        /// </summary>
+        public static string GetProductFileFilter(EDeviceTypes deviceType)
+        {
+            switch (deviceType)
+            {
+                case EDeviceTypes.Kanab:
+                    return Constants.KanabFileFilter;
+                case EDeviceTypes.Timp:
+                    return Constants.CP2FileFilters;
+                case EDeviceTypes.Huddle:
+                    return Constants.HuddleFileFilters;
+                case EDeviceTypes.Zalviro:
+                    return Constants.ZalviroFileFilters;
+                case EDeviceTypes.BMA360Dante:
+                    return Constants.BMA360DanteFileFilter;
+                default:
+                    return Constants.AuroraFileFilters;
+            }
+        }
+
+        /// <summary>
         /// The product of a device's node type (CVTableDevice.IDNode.Type), as the business manager
         /// sorts devices into kernels: the CP2 and Huddle 353 models are CP2, the Huddle Flip is
         /// Huddle, Zalviro, Versa (Kanab) and Dante (BMA360Dante); None for any other type.

@@ -173,7 +173,8 @@ namespace BusinessModels.Helpers
         /// Builds a unique channel or group name and records it in existingObjectNames. That list
         /// must be non-null, and the same list should be passed across a batch so later calls see
         /// earlier results. Comparisons ignore case under the invariant culture, so "Mic_01" and
-        /// "MIC_01" count as a clash.
+        /// "MIC_01" count as a clash. With seedAlsoCheck the seed alone is taken when no name in use
+        /// matches it.
         /// </summary>
         public static string GetDefaultObjectName(
             string channelSeedName,
@@ -183,8 +184,16 @@ namespace BusinessModels.Helpers
             bool isGroup = false,
             bool isAnalogInput = false,
             bool isAnalogOutput = false,
-            string attachedDeviceName = null)
+            string attachedDeviceName = null,
+            bool seedAlsoCheck = false)
         {
+            if (seedAlsoCheck && !existingObjectNames.Any(existName =>
+                    string.Compare(channelSeedName, existName, true, CultureInfo.InvariantCulture) == 0))
+            {
+                existingObjectNames.Add(channelSeedName);
+                return channelSeedName;
+            }
+
             // Channels are numbered from one, so a zero-based connector index is shifted up by
             // one. Group indexes are used as given. Example: channel at connector 0 becomes 1,
             // group 0 stays 0.
@@ -306,6 +315,24 @@ namespace BusinessModels.Helpers
             // call.
             existingObjectNames.Add(candidateChannelName);
             return candidateChannelName;
+        }
+
+        /// <summary>
+        /// Names a new group of channels as GetDefaultObjectName does for groups (index 1, the input
+        /// or output suffix for a group of input or output channels); unless forceAppendIndex, the
+        /// seed alone when it is free. The callers name new groups, with no locationId.
+        /// </summary>
+        public static string GetDefaultObjectName(
+            string channelSeedName,
+            EDataType componentType,
+            bool forceAppendIndex,
+            List<string> usedNames,
+            bool hasInputChannels,
+            bool hasOutputChannels,
+            CLocationID locationId)
+        {
+            return GetDefaultObjectName(channelSeedName, componentType, 1, usedNames, true,
+                hasInputChannels, hasOutputChannels, seedAlsoCheck: !forceAppendIndex);
         }
 
         /// <summary>

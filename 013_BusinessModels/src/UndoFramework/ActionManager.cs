@@ -206,6 +206,25 @@ namespace UndoFramework
             CollectionChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Called by a transaction when it is rolled back: it leaves the recording state, and the
+        /// actions that have run under it are reverted; nothing enters the history.
+        /// </summary>
+        internal void RollbackTransaction(Transaction transaction)
+        {
+            if (RecordingTransaction != transaction)
+            {
+                return;
+            }
+
+            RecordingTransaction = transaction.Parent;
+
+            if (transaction.HasActions && !(transaction.Delayed && ExecuteOnRecord))
+            {
+                RunAction(transaction.UnExecute);
+            }
+        }
+
         private void RunAction(Action run)
         {
             ActionIsExecuting = true;

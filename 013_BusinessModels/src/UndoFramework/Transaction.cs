@@ -106,6 +106,19 @@ namespace UndoFramework
             return Actions.SelectMany(action => action.ToStringSequence(true));
         }
 
+        /// <summary>
+        /// Ends the recording without entering the history: the changes recorded under it are
+        /// reverted, newest first. A transaction already ended is left alone.
+        /// </summary>
+        public void Rollback()
+        {
+            if (!disposed)
+            {
+                disposed = true;
+                ActionManager.RollbackTransaction(this);
+            }
+        }
+
         public void Dispose()
         {
             if (!disposed)
