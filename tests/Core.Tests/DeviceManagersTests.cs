@@ -248,6 +248,30 @@ namespace Core.Tests
             Assert.Equal(1, Convert.ToInt32(usbReply.ObjectData));
         }
 
+        [Fact]
+        public void SendsKanabProjectFiltersToDevice()
+        {
+            // A new USB (Kanab) project, saved as the plug-in does: its microphone has a high and a low pass.
+            string file = Path.Combine(Path.GetTempPath(), $"kanab-{Guid.NewGuid():N}.prj");
+            using (var manager = new BusinessModels.BusinessManager(true))
+            {
+                Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Kanab, new CVersion { Major = 1 }));
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, new CVersion { Major = 1 }));
+            }
+            Assert.True(PelreTix.C1Packet.ZippedXmlToObject(file, out object project));
+            File.Delete(file);
+
+            // The push's command list (no HID unit stands in, so it is read as the push reads it) in wire lines.
+            var handler = new DeviceManagers.Torvito.KanabDeviceHandler();
+            var list = (List<ICmd>)typeof(DeviceManagers.Torvito.KanabDeviceHandler).GetMethod("GetSetCommandsList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(handler, new object[] { ((CFileContainerCmd)project).Kernel });
+            var usb = new DeviceManagers.Torvito.CommandTranslator();
+            var lines = list.Select(c => usb.TranslateCommand(c, out byte[] line) == EErrorCode.NoError ? Encoding.ASCII.GetString(line) : null).ToList();
+            Assert.Contains("#H0 FILTERS 1 V 1 1 3 80", lines);
+            Assert.Contains("#H0 FILTERS 1 V 2 1 2 5400", lines);
+            Assert.Contains("#H0 FILTERS 1 V 3 0 0", lines);
+        }
+
             private static CMeter Meter(uint objectId)
         {
             return new CMeter { LocationID = new CLocationID { IDNode = new[] { new CIDNode { ObjectID = objectId, Type = 7 } } } };

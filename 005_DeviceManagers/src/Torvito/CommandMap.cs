@@ -143,13 +143,13 @@ namespace DeviceManagers.Torvito
                 case Constants.EPayloadType.NotchFilter:
                     GetKanabCommandForNotchFilter(cmd as CNotchFilterCmd, ref command, ref code);
                     break;
-                case Constants.EPayloadType.NoisecancelFrequencyFilter:
+                case Constants.EPayloadType.PassFilter:
                     GetKanabCommandForPassFilter(cmd as CPassFilterCmd, ref command, ref code);
                     break;
                 case Constants.EPayloadType.PeqFilter:
                     GetKanabCommandForPeqFilter(cmd as CPeqFilterCmd, ref command, ref code);
                     break;
-                case Constants.EPayloadType.ParameterizedShelvingFilter:
+                case Constants.EPayloadType.ShelvingFilter:
                     GetKanabCommandForShelvingFilter(cmd as CShelvingFilterCmd, ref command, ref code);
                     break;
                 case Constants.EPayloadType.SystemDefault:

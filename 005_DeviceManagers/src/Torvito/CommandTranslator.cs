@@ -73,18 +73,18 @@ namespace DeviceManagers.Torvito
         }
 
         /// <summary>
-        /// Keys are grouped by payload type in this fixed order, so callers get all dm_spk keys
-        /// before any dm_lim keys, and so on.
+        /// Keys are grouped by payload type in this fixed order, so callers get all ClearFilter keys
+        /// before any CrossoverFilter keys, and so on.
         /// </summary>
         public List<Tuple<CLocationID, uint, EPayloadType>> GetFilterCommandKeys()
         {
-            var filterCmdKeys = CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.dm_spk).ToList();
-            filterCmdKeys.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.dm_lim).ToList());
-            filterCmdKeys.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.dm_time).ToList());
-            filterCmdKeys.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.dm_time_noindex).ToList());
-            filterCmdKeys.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.dn_timp).ToList());
-            filterCmdKeys.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.dn_timp2).ToList());
-            filterCmdKeys.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.dn_dmsr).ToList());
+            var filterCmdKeys = CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.ClearFilter).ToList();
+            filterCmdKeys.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.CrossoverFilter).ToList());
+            filterCmdKeys.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.HornFilter).ToList());
+            filterCmdKeys.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.NotchFilter).ToList());
+            filterCmdKeys.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.NoisecancelFrequencyFilter).ToList());
+            filterCmdKeys.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.PeqFilter).ToList());
+            filterCmdKeys.AddRange(CommandMap.CmdMap.Keys.Where(x => x.Item3 == EPayloadType.ParameterizedShelvingFilter).ToList());
             return filterCmdKeys;
         }
 

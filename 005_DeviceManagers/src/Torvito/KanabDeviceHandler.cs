@@ -444,7 +444,7 @@ namespace DeviceManagers.Torvito
             return packets;
         }
         /// <summary>
-        /// Any filter type not listed here, including Clear, maps to SetClearFilter.
+        /// Any filter type not listed here, including Clear, maps to ClearFilter.
         /// </summary>
         private static EPayloadType GetFilterCommandTypeFromFilterType(byte filterType)
         {
@@ -455,28 +455,34 @@ namespace DeviceManagers.Torvito
                 case EFilterType.HiPass_6dB:
                 case EFilterType.HiPass_12dB:
                 case EFilterType.HiPass_24dB:
-                    pt = EPayloadType.SetPassFilter;
+                case EFilterType.HighPass:
+                case EFilterType.LowPass:
+                case EFilterType.BandPass:
+                    pt = EPayloadType.NoisecancelFrequencyFilter;
                     break;
                 case EFilterType.LoShelf_12dB_xover:
                 case EFilterType.HiShelf_12dB_xover:
                 case EFilterType.AllPass:
-                    pt = EPayloadType.SetCrossOverFilter;
+                case EFilterType.HighPassCrossover:
+                case EFilterType.LowPassCrossover:
+                case EFilterType.BandPassCrossover:
+                    pt = EPayloadType.CrossoverFilter;
                     break;
                 case EFilterType.Horn:
-                    pt = EPayloadType.SetHornFilter;
+                    pt = EPayloadType.HornFilter;
                     break;
                 case EFilterType.LoShelf_6dB:
                 case EFilterType.HiShelf_6dB:
-                    pt = EPayloadType.SetShelvingFilter;
+                    pt = EPayloadType.ParameterizedShelvingFilter;
                     break;
                 case EFilterType.Notch:
-                    pt = EPayloadType.SetNotchFilter;
+                    pt = EPayloadType.NotchFilter;
                     break;
                 case EFilterType.Peq:
-                    pt = EPayloadType.SetPeqFilter;
+                    pt = EPayloadType.PeqFilter;
                     break;
                 default:
-                    pt = EPayloadType.SetClearFilter;
+                    pt = EPayloadType.ClearFilter;
                     break;
             }
 
@@ -539,7 +545,11 @@ namespace DeviceManagers.Torvito
                     break;
                 }
 
-                CFilter tmpcfilter = kernel.DeviceProperties.GetObject(filterKey.Item1) as CFilter;
+                // A channel's filters stand in the project's active configuration (the device
+                // properties hold only the unit's template copy).
+                CFilter tmpcfilter = kernel.PhysicalRooms.SelectMany(r => r.Subrooms).SelectMany(r => r.Configurations).Where(c => c.IsActive)
+                    .SelectMany(c => c.CTKBeamformingMicrophones.Cast<CBaseObject>().Concat(c.CTKSpeakerOutput))
+                    .Select(c => c.GetObject(filterKey.Item1)).OfType<CFilter>().FirstOrDefault() ?? kernel.DeviceProperties.GetObject(filterKey.Item1) as CFilter;
                 if (tmpcfilter != null)
                 {
                     EPayloadType filterType = GetFilterCommandTypeFromFilterType(tmpcfilter.FilterType);
@@ -554,71 +564,71 @@ namespace DeviceManagers.Torvito
 
                     switch (filterKey.Item3)
                     {
-                        case EPayloadType.SetClearFilter:
+                        case EPayloadType.ClearFilter:
                             {
                                 CClearFilterCmd command = new CClearFilterCmd();
-                                command.RoomLocationID = filterKey.Item1;
+                                command.LocationID = filterKey.Item1;
                                 commandList.Add(command);
                                 break;
                             }
-                        case EPayloadType.SetCrossOverFilter:
+                        case EPayloadType.CrossoverFilter:
                             {
                                 CCrossoverFilterCmd command = new CCrossoverFilterCmd();
                                 command.Enable = tmpcfilter.Enable;
                                 command.FilterSubType = (ushort)tmpcfilter.FilterSubType;
                                 command.Frequency = tmpcfilter.Frequency;
-                                command.RoomLocationID = filterKey.Item1;
+                                command.LocationID = filterKey.Item1;
                                 command.Slope = (decimal)tmpcfilter.FilterSlope;
                                 command.Type = (uint)tmpcfilter.FilterType;
                                 commandList.Add(command);
                                 break;
                             }
-                        case EPayloadType.SetHornFilter:
+                        case EPayloadType.HornFilter:
                             {
                                 CHornFilterCmd command = new CHornFilterCmd();
                                 command.Enable = tmpcfilter.Enable;
                                 command.Frequency = tmpcfilter.Frequency;
-                                command.RoomLocationID = filterKey.Item1;
+                                command.LocationID = filterKey.Item1;
                                 commandList.Add(command);
                                 break;
                             }
-                        case EPayloadType.SetNotchFilter:
+                        case EPayloadType.NotchFilter:
                             {
                                 CNotchFilterCmd command = new CNotchFilterCmd();
                                 command.Bandwidth = tmpcfilter.Bandwidth;
                                 command.Enable = tmpcfilter.Enable;
                                 command.Frequency = tmpcfilter.Frequency;
-                                command.RoomLocationID = filterKey.Item1;
+                                command.LocationID = filterKey.Item1;
                                 commandList.Add(command);
                                 break;
                             }
-                        case EPayloadType.SetPassFilter:
+                        case EPayloadType.NoisecancelFrequencyFilter:
                             {
                                 CPassFilterCmd command = new CPassFilterCmd();
                                 command.Enable = tmpcfilter.Enable;
                                 command.Frequency = tmpcfilter.Frequency;
-                                command.RoomLocationID = filterKey.Item1;
+                                command.LocationID = filterKey.Item1;
                                 command.Type = (uint)tmpcfilter.FilterType;
                                 commandList.Add(command);
                                 break;
                             }
-                        case EPayloadType.SetPeqFilter:
+                        case EPayloadType.PeqFilter:
                             {
                                 CPeqFilterCmd command = new CPeqFilterCmd();
                                 command.Enable = tmpcfilter.Enable;
                                 command.Frequency = tmpcfilter.Frequency;
-                                command.RoomLocationID = filterKey.Item1;
+                                command.LocationID = filterKey.Item1;
                                 command.Bandwidth = tmpcfilter.Bandwidth;
                                 command.FilterGain = tmpcfilter.FilterGain;
                                 commandList.Add(command);
                                 break;
                             }
-                        case EPayloadType.SetShelvingFilter:
+                        case EPayloadType.ParameterizedShelvingFilter:
                             {
                                 CShelvingFilterCmd command = new CShelvingFilterCmd();
                                 command.Enable = tmpcfilter.Enable;
                                 command.Frequency = tmpcfilter.Frequency;
-                                command.RoomLocationID = filterKey.Item1;
+                                command.LocationID = filterKey.Item1;
                                 command.FilterGain = tmpcfilter.FilterGain;
                                 command.Type = (uint)tmpcfilter.FilterType;
                                 commandList.Add(command);
