@@ -126,6 +126,27 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void LocatesConnectedUnit()
+        {
+            using var device = new LoopbackDevice();
+            using var manager = new BusinessManager(true);
+            Connect(manager, device);
+            var answered = new ManualResetEventSlim();
+            CIdentifyCmd reply = null;
+            manager.CommandReceived += (s, e) => { if (e.Cmd is CIdentifyCmd id) { reply = id; answered.Set(); } };
+
+            // What the device page's Locate sends to the connected unit.
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CIdentifyCmd { Name = device.Name, Enable = 1, IPAddress = "127.0.0.1" }));
+
+            WaitFor(() => device.Received.Contains($"LOCATE {device.Name} 1"));
+            Assert.Contains($"LOCATE {device.Name} 1", device.Received);
+            // The unit confirms with the same line, read back as the locate state.
+            Assert.True(answered.Wait(5000));
+            Assert.Equal(1, reply.Enable);
+            manager.DisconnectFromDevice();
+        }
+
+        [Fact]
         public void ShowsLocateStateOfDiscoveredUnit()
         {
             using var device = new LoopbackDevice { Locating = true };

@@ -30,7 +30,7 @@ internal partial class CommandMap
     private void Get360DCommandForIdentifyCmd(CIdentifyCmd cmd, ref List<byte[]> command, ref EErrorCode code)
     {
         var key = new Tuple<CLocationID, uint, Constants.EPayloadType, bool>(cmd.LocationID,
-            0, Constants.EPayloadType.BmaDeviceIdentificationDataId, true);
+            0, Constants.EPayloadType.IDENTIFY_COMMAND, true);
         var v = CmdMap.FirstOrDefault(x => x.Key.Equals(key));
         if (v.Key != null)
         {
