@@ -498,7 +498,7 @@ namespace CommonUI.BussinessLogic
                                         // the available resources, so available index 0 matches an
                                         // existing group with index 1. The first index without a
                                         // group is taken and the loop stops.
-                                        if (!existingGatingGroupIndexes.Contains((uint)(availableGatingGroupRe.GatingGroupIndex + 1)))
+                                        if (!existingGatingGroupIndexes.Contains(availableGatingGroupRe.GatingGroupIndex + 1))
                                         {
                                             resource = new AllocatableResource(
                                                 type,

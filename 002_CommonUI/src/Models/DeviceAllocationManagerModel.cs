@@ -174,7 +174,7 @@ namespace CommonUI.Models
             else if (device is CHuddleDeviceProps huddleDeviceProps)
             {
                 ConfigModel.CleanupHuddleDeviceResources(huddleDeviceProps, BusinessMgr);
-                subDevicesOnDevProps = DevPropsHelper.GetHuddlePlinkDeviceProps(huddleDeviceProps);
+                subDevicesOnDevProps = huddleDeviceProps.GetHuddlePlinkDeviceProps();
             }
 
             //Cleanup of sub devices
@@ -358,64 +358,64 @@ namespace CommonUI.Models
                 // unsupported value throws on the element that reaches it.
                 switch (value)
                 {
-                    case EDevice.EDEV_128T:
+                    case EDevice.TIMP_128_T:
                         yield return new BaseTimpDeviceModel(new CTimp128TDeviceProps());
                         break;
 
-                    case EDevice.EDEV_128:
+                    case EDevice.TIMP_128:
                         yield return new BaseTimpDeviceModel(new CTimp128DeviceProps());
                         break;
 
-                    case EDevice.EDEV_128D:
+                    case EDevice.TIMP_128_D:
                         yield return new BaseTimpDeviceModel(new CTimp128DDeviceProps());
                         break;
 
-                    case EDevice.EDEV_128TD:
+                    case EDevice.TIMP_128_TD:
                         yield return new BaseTimpDeviceModel(new CTimp128TDDeviceProps());
                         break;
 
-                    case EDevice.EDEV_128V:
+                    case EDevice.TIMP_128_V:
                         yield return new BaseTimpDeviceModel(new CTimp128VDeviceProps());
                         break;
 
-                    case EDevice.EDEV_128VD:
+                    case EDevice.TIMP_128_V_D:
                         yield return new BaseTimpDeviceModel(new CTimp128VDDeviceProps());
                         break;
 
-                    case EDevice.EDEV_120:
+                    case EDevice.TIMP_120:
                         yield return new BaseTimpDeviceModel(new CTimp120DeviceProps());
                         break;
 
-                    case EDevice.EDEV_48T:
+                    case EDevice.TIMP_48_T:
                         yield return new BaseTimpDeviceModel(new CTimp48TDeviceProps());
                         break;
 
-                    case EDevice.EDEV_128SR:
+                    case EDevice.TIMP_128_SRD:
                         yield return new BaseTimpDeviceModel(new CTimp128SRDeviceProps());
                         break;
 
-                    case EDevice.EDEV_128SRD:
+                    case EDevice.TIMP_128_SRD_D:
                         yield return new BaseTimpDeviceModel(new CTimp128SRDDeviceProps());
                         break;
 
-                    case EDevice.EDEV_48V:
+                    case EDevice.TIMP_48_V:
                         yield return new BaseTimpDeviceModel(new CTimp48VDeviceProps());
                         break;
 
-                    case EDevice.EDEV_12:
+                    case EDevice.TIMP_012:
                         yield return new BaseTimpDeviceModel(new CTimp012DeviceProps());
                         break;
-                    case EDevice.EDEV_128VT:
+                    case EDevice.TIMP_128_V_T:
                         yield return new BaseTimpDeviceModel(new CTimp128VTDeviceProps());
                         break;
-                    case EDevice.EDEV_128VTD:
+                    case EDevice.TIMP_128_V_TD:
                         yield return new BaseTimpDeviceModel(new CTimp128VTDDeviceProps());
                         break;
-                    case EDevice.EDEV_48VT:
+                    case EDevice.TIMP_48_V_T:
                         yield return new BaseTimpDeviceModel(new CTimp48VTDeviceProps());
                         break;
 
-                    case EDevice.EDEV_48VTD:
+                    case EDevice.TIMP_48_V_TD:
                         yield return new BaseTimpDeviceModel(new CTimp48VTDDeviceProps());
                         break;
 
@@ -423,7 +423,7 @@ namespace CommonUI.Models
                     case EDevice.EDEV_MINIHUB:
                     case EDevice.EDEV_360_32:
                     case EDevice.EDEV_360_64:
-                    case EDevice.EDEV_KANAB:
+                    case EDevice.Kanab:
                         break;
 
                     default:

@@ -85,7 +85,7 @@ namespace CommonUI.Models
             // SerialNumberChangedAt.
             _serialNumber = dev.SerialNumber;
             OrderByCounter = deviceOrder;
-            DataType = dev.DataType.DataTypeToDeviceType();
+            DataType = (EDataType)dev.DataType.DataTypeToDeviceType();
             DeviceType = DataType.DeviceTypeToDeviceModelName();
             ID = deviceID;
             Plink = MarriageModel.FileKernel.GetAttachedPLinkProps(dev.LocationID).Select(x => new MarriagePLinkInfoModel(this, x)).ToList();

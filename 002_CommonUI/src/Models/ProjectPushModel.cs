@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Controls;
+using DmsProtocol_V1;
 
 namespace CommonUI.Models
 {

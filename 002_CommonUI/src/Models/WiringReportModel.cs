@@ -57,7 +57,7 @@ namespace CommonUI.Models
         {
             get
             {
-                if (!IsPLink) return DeviceProps.DataType.DataTypeToDeviceType().DataTypeToDeviceModelName();
+                if (!IsPLink) return DeviceProps.DataType.DataTypeToDeviceType().DeviceTypeToDeviceModelName();
                 return DeviceProps.DataType.DataTypeToPLinkModelName();
             }
         }
@@ -66,7 +66,7 @@ namespace CommonUI.Models
         {
             get
             {
-                if (!IsPLink) return DeviceProps.DataType.DataTypeToDeviceType();
+                if (!IsPLink) return (EDataType)DeviceProps.DataType.DataTypeToDeviceType();
                 return DeviceProps.DataType;
             }
         }

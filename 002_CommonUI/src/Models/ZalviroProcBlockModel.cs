@@ -181,10 +181,10 @@ namespace CommonUI.Models
 				{
 					// Only a filter with a real type that is also enabled counts: a disabled
 					// filter, or an enabled FILTER_OFF one, leaves the status OFF.
-					if (filter.FilterType != (byte)EFilterType.None && filter.Enable == (byte)ActionState.ON) return (byte)ActionState.ON;
+					if (filter.FilterType != (byte)EFilterType.None && filter.Enable == (byte)EBoolean.True) return (byte)EBoolean.True;
 				}
 
-				return (byte)ActionState.OFF;
+				return (byte)EBoolean.False;
 			}
 		}
 
@@ -395,7 +395,7 @@ namespace CommonUI.Models
 			// The command covers only this channel's processing level meter.
 			CMeterCmd cmd = new CMeterCmd
 			{
-				Enable = (byte)(enable ? ActionState.ON : ActionState.OFF),
+				Enable = (byte)(enable ? EBoolean.True : EBoolean.False),
                 Meter = new CMeter[]
 				{
 					new CMeter((channel as CZalviroProcBlock).ProcLevelMeter)

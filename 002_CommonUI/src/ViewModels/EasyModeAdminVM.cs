@@ -121,7 +121,7 @@ namespace CommonUI.ViewModels
             {
                 switch (UpdateStatus)
                 {
-                    case EWebUpdateStatus.NeverStarted:
+                    case EWebUpdateStatus.NeverStarted_UpdateTaskNotYetStarted:
                     case EWebUpdateStatus.Paused:
                     case EWebUpdateStatus.Updating:
                         return Resources.CheckingForUpdatesEllipsis;
@@ -130,7 +130,7 @@ namespace CommonUI.ViewModels
                         {
                             return AvailableVersion;
                         }
-                        else if (AdminUtils.CompareVersion(_Model.FirmwareVersion, _Model.AvailableVersion) >= 0)
+                        else if (_Model.FirmwareVersion.CompareVersion(_Model.AvailableVersion) >= 0)
                         {
                             return Resources.DeviceHasLatestVersionEllipsis;
                         }
