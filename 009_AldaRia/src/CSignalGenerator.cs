@@ -13,7 +13,7 @@ namespace DmsProtocol_V1
     //including Signal Generator type and frequency.
     [RmrTypeMap(typeof(CSignalGenerator))]
     [DisplayName("SignalGenerator")]
-    public class CSignalGenerator : IRRoomRObj, INotifyPropertyChanged, IDisposable, IRBaseObj, IChannel
+    public class CSignalGenerator : CBaseObject, IRRoomRObj, INotifyPropertyChanged, IDisposable, IRBaseObj, IChannel
     {
         // The names of the properties, as PropertyChanged gives them.
         public const string EnablePropertyName = "Enable";
@@ -93,8 +93,8 @@ namespace DmsProtocol_V1
 
         
         /// <summary>The object's index among its siblings, which is its ID.</summary>
-        public uint ObjectIndex { get { return ID; } set { ID = value; } }
-        public uint ID
+        public new uint ObjectIndex { get { return ID; } set { ID = value; } }
+        public override uint ID
         {
             get { return _SignalGenerator.ID; }
             set
@@ -192,7 +192,7 @@ namespace DmsProtocol_V1
         
 
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public override CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
         private CFVDimension[] _FVDimensions = new CFVDimension[0];
 
         /// <summary>Where the signal generator stands on the flow view.</summary>
@@ -207,7 +207,7 @@ namespace DmsProtocol_V1
         }
 
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
-        public CLocationID LocationID
+        public override CLocationID LocationID
         {
             get { return _LocationID; }
             set { _LocationID = value; }
@@ -315,9 +315,6 @@ namespace DmsProtocol_V1
         private CLocationID _LocationID = new CLocationID();
 
 
-        //Used for Expandability
-        protected List<XElement> _UnknownNodes = new List<XElement>();
-        protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
         #endregion
 
         #region --- Constructors/Destructor ---
@@ -361,7 +358,7 @@ namespace DmsProtocol_V1
 
         #region --- Methods ---
 
-        public virtual void SetDefaultValues()
+        public override void SetDefaultValues()
         {
             Frequency = Frequency_Default;
             SignalGeneratorType = SignalGeneratorType_Default;
@@ -406,7 +403,7 @@ namespace DmsProtocol_V1
             return base.GetHashCode();
         }
 
-        public virtual bool IsValid()
+        public override bool IsValid()
         {
             if (IsValidFrequency(_SignalGenerator.Frequency)
             || IsValidSignalGeneratorType(_SignalGenerator.SignalGeneratorType)
@@ -530,7 +527,7 @@ namespace DmsProtocol_V1
         }
 
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
-        public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
+        public override void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             if (addNode)
             {
@@ -563,7 +560,7 @@ namespace DmsProtocol_V1
         public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
-        public virtual object GetLocalObject(CLocationID locationid)
+        public override object GetLocalObject(CLocationID locationid)
         {
             object obj = null;
 
@@ -599,7 +596,7 @@ namespace DmsProtocol_V1
             return (obj);
         }
 
-        public virtual bool SetLocalObject(CLocationID locationid, object obj)
+        public override bool SetLocalObject(CLocationID locationid, object obj)
         {
             bool success = false;
 
@@ -640,7 +637,7 @@ namespace DmsProtocol_V1
 
         /// <param name="locationid">The location id of the signal generator. Just use an empty one if it is 
         /// the root signal generator.</param>
-        public virtual object GetValue(CLocationID locationid, uint propertyid)
+        public override object GetValue(CLocationID locationid, uint propertyid)
         {
             object val = null;
 
@@ -685,7 +682,7 @@ namespace DmsProtocol_V1
 
         public bool SetRoomValue(CLocationID locationid, uint propertyid, object value) { return SetValue(locationid, propertyid, value); }
         public object GetRoomValue(CLocationID locationid, uint propertyid) { return GetValue(locationid, propertyid); }
-        public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
+        public override bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool success = false;
 
@@ -728,7 +725,7 @@ namespace DmsProtocol_V1
             return (success);
         }
 
-        public virtual bool ToXml(ref XElement rootNode, string name = "", uint index = 0)
+        public override bool ToXml(ref XElement rootNode, string name = "", uint index = 0)
         {
             bool ret = true;
             try
@@ -775,7 +772,7 @@ namespace DmsProtocol_V1
             return (ret);
         }
 
-        public virtual bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
+        public override bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
         {
             bool ret = true;
 
@@ -866,14 +863,14 @@ namespace DmsProtocol_V1
             return (ret);
         }
 
-        public virtual void ClearExtraNodes()
+        public override void ClearExtraNodes()
         {
             _UnknownNodes.Clear();
             _UnknownAttributes.Clear();
             LocationID.ClearExtraNodes();
         }
 
-        public virtual void SetSendNotification(bool send = true)
+        public override void SetSendNotification(bool send = true)
         {
             _SendNotification = send;
             // The flag is passed on to the location, so the whole object tree is switched
@@ -996,8 +993,8 @@ namespace DmsProtocol_V1
 
         #region *** Property handlers ***
 
-        public virtual event PropertyChangedEventHandler PropertyChanged;
-        protected virtual void OnPropertyChanged(string name)
+        public override event PropertyChangedEventHandler PropertyChanged;
+        protected override void OnPropertyChanged(string name)
         {
             // Events are raised only while _SendNotification is true. This is what lets the bulk
             // loaders batch all changes into one final event.
@@ -1007,7 +1004,6 @@ namespace DmsProtocol_V1
             }
         }
 
-        protected bool _SendNotification = true;//Used for catching bad property changed events
 
         #endregion
 
@@ -1159,9 +1155,9 @@ namespace DmsProtocol_V1
             }
         }
 
-        public Constants.EDataType DataType { get { return (Constants.EDataType.SignalGenerator); } }
+        public override Constants.EDataType DataType { get { return (Constants.EDataType.SignalGenerator); } }
 
-        public string ChannelName { get { return (""); } set { } }
+        public override string ChannelName { get { return (""); } }
         private string _Name = string.Empty;
 
         /// <summary>The signal generator's name.</summary>
@@ -1179,7 +1175,7 @@ namespace DmsProtocol_V1
 
         #region IDisposable Members
 
-        public void Dispose()
+        public override void Dispose()
         {
         }
 

@@ -88,5 +88,26 @@ namespace Core.Tests
             Assert.Contains(CMeter.LevelPropertyName, seen);
             Assert.Contains(CFilter.FrequencyPropertyName, seen);
         }
+
+        [Fact]
+        public void PlacesSignalGeneratorInAutoPlacementList()
+        {
+            BusinessModels.BusinessManager manager = BusinessModels.BusinessManager.Manager;
+            try
+            {
+                manager.CreateNewProject(Common.EDeviceTypes.Zalviro, new CVersion { Major = 1, Minor = 2 }, "Zalviro room");
+                CConfig config = manager.KrnlManager.GetActiveConfig();
+                CSignalGenerator generator = new CSignalGenerator { Name = "Tone", FVDimensions = new[] { new CFVDimension { X = 40, Y = 40 } } };
+                config.SignalGenerators = new[] { generator };
+
+                var outputs = ((BusinessModels.ZalviroKernelManager)manager.KrnlManager).GetAllocatedOutputChannelsLocation();
+
+                Assert.Contains(generator, outputs);
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
     }
 }
