@@ -232,8 +232,9 @@ namespace Core.Tests
                 Assert.Contains("STACK,7,1,Project", stack);
                 Assert.Contains("STACK,7,2,Lobby", stack);
                 string[] vbox = File.ReadAllLines(Path.Combine(folder, "vboxtable.txt"));
-                Assert.Contains(vbox, l => l.Contains("SN1001,1,1,Room A"));
-                Assert.Contains(vbox, l => l.Contains("SN1002,255,2,Room B"));
+                // Each box goes back out under the box model it was read with.
+                Assert.Contains(vbox, l => l.Contains("TIMP-016,SN1001,1,1,Room A"));
+                Assert.Contains(vbox, l => l.Contains("HUD-001,SN1002,255,2,Room B"));
                 Assert.Contains("1,,Config,", File.ReadAllLines(Path.Combine(folder, "RoomDividerStateTable.txt")));
                 Assert.True(File.Exists(Path.Combine(folder, "BMA360BeamDefinition.txt")));
             }
