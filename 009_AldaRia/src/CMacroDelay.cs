@@ -78,6 +78,10 @@ namespace DmsProtocol_V1
         {
         }
 
+        // The range the DelayTime setter clamps to (the macro editor's delay box reads it).
+        public static decimal DelayTime_Max { get { return 5000.000m; } }
+        public static decimal DelayTime_Min { get { return 0.000m; } }
+
         [DisplayName("DelayTime")]
         public decimal DelayTime
         {

@@ -140,6 +140,10 @@ namespace DmsProtocol_V1
             }
         }
 
+        // The range the Delay setter clamps to (the macro editor's delay box reads it).
+        public static ushort Delay_Max { get { return 500; } }
+        public static ushort Delay_Min { get { return 0; } }
+
         public ushort Delay
         {
             get

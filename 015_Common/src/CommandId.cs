@@ -14,6 +14,8 @@ namespace Common
 		ClearFilter,
 		GroupGain,
 		IndividualGain,
+		// The route of a set line ("set route In Out MUTE -6 Mute On").
+		[Description("route")]
 		SetRoute,
 		AutoMix,
 		Mute,

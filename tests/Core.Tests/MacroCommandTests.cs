@@ -71,6 +71,35 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ReadsTypedMacroLineIntoCommandInfo()
+        {
+            BuildProject(out List<IChannel> channels);
+            MacroCmdInfo Read(string line)
+            {
+                Processor processor = NewProcessor(channels);
+                processor.AvailableMacros.Add(new CMacro { Name = "Morning" });
+                processor.GenerateSuggestions(SuggestionGenerator.SplitBySpaceAndComma(line)).ToList();
+                Assert.True(processor.MacroInfo.ValidCommand, line);
+                return processor.MacroInfo;
+            }
+
+            MacroCmdInfo set = Read("set BtIn Gain 5");
+            Assert.Equal((Common.CommandId.eSet, CBluetoothReceive.Gain_PropertyID, 5m), (set.CommandId, set.PropertyId, (decimal)set.ObjectData));
+            Assert.True(set.CLocationID.Equals(channels[0].LocationID));
+
+            MacroCmdInfo route = Read("set route BtIn BtOut MUTE -6.5 Mute On");
+            Assert.Equal((Common.CommandId.eSet, Common.CommandTokenType.CmdToken_Cmd_CMatrixSetCrosspointCmd), (route.CommandId, route.CommandTokenType));
+            Assert.Equal((Common.CrosspointType.MUTE, -6.5m, true), (route.RouteInfo.ECrosspointType, route.RouteInfo.Attenuation, route.RouteInfo.Mute));
+            Assert.True(route.OutputChannelCLocationID.Equals(channels[1].LocationID));
+
+            MacroCmdInfo wait = Read("wait Seconds 3");
+            Assert.Equal((Common.CommandId.WAIT, Common.TimeDelayUnits.Seconds, (object)(ushort)3), (wait.CommandId, wait.TimeDelayUnits, wait.ObjectData));
+
+            MacroCmdInfo run = Read("run MACRO Morning");
+            Assert.Equal((Common.CommandId.RUN_MACRO, (object)"Morning"), (run.CommandId, run.ObjectData));
+        }
+
+        [Fact]
         public void CompilesMacroLineIntoDeviceCommand()
         {
             CKernel kernel = BuildProject(out List<IChannel> channels);

@@ -23,8 +23,9 @@ public static class EnumDescription
     }
 
     /// <summary>
-    /// The member whose description or name equals the text, ignoring case; the description is
-    /// tried first. Throws ArgumentException when no member matches.
+    /// The member whose description or name equals the text (case counts: the macro language has
+    /// both the crosspoint type MUTE and the route property Mute); the description is tried first.
+    /// Throws ArgumentException when no member matches.
     /// </summary>
     public static T ValueOf<T>(this string value) where T : Enum
     {
@@ -37,7 +38,7 @@ public static class EnumDescription
         foreach (FieldInfo field in fields)
         {
             if (field.GetCustomAttributes(typeof(DescriptionAttribute), false).FirstOrDefault() is DescriptionAttribute attribute
-                && string.Equals(attribute.Description, value, StringComparison.OrdinalIgnoreCase))
+                && string.Equals(attribute.Description, value, StringComparison.Ordinal))
             {
                 return (Enum)field.GetValue(null);
             }
@@ -45,7 +46,7 @@ public static class EnumDescription
 
         foreach (FieldInfo field in fields)
         {
-            if (string.Equals(field.Name, value, StringComparison.OrdinalIgnoreCase))
+            if (string.Equals(field.Name, value, StringComparison.Ordinal))
             {
                 return (Enum)field.GetValue(null);
             }

@@ -783,10 +783,9 @@ namespace MacroCommand.Tokens
 							vms = AddSuggestion(vms, vmp);
 							ICmdViewModel vmv = this.GenerateRouteMuteValues(propertyKeyPair.Value);
 							vms = AddSuggestion(vms, vmv);
-							// Convert.ToBoolean accepts only "True" or "False" in any casing, or
-							// null, which gives false. Any other text throws a FormatException
-							// here.
-							this.Processor.MacroInfo.RouteInfo.Mute = Convert.ToBoolean(propertyKeyPair.Value);
+							// Read off the On/Off member the value box chose (the text is "On" or
+							// "Off", as routes are written).
+							this.Processor.MacroInfo.RouteInfo.Mute = Convert.ToBoolean(((EnumerationValueLeaf)vmv).SelectedEnum);
 						}
 					}
 					else

@@ -239,7 +239,7 @@ namespace MacroCommand.Tokens
 			else if (PropertyKeys.Count > 0 && PropertyKeys[PropertyKeys.Count - 1].Value == null)
 			{
 				Common.CrosspointType crossPointType;
-				if (System.Enum.TryParse(PropertyKeys[PropertyKeys.Count - 1].Name, true, out crossPointType))
+				if (System.Enum.TryParse(PropertyKeys[PropertyKeys.Count - 1].Name, false, out crossPointType))
 				{
 					// set the attenuation
 					PropertyKeyPair attenuationPair = null;

@@ -80,6 +80,7 @@ namespace MacroCommand.Tokens
 				{
 					runOptionSuggestions?.SetSelected(this.FuncToRun);
 					Processor.MacroInfo.ObjectData = this.FuncToRun;
+					Processor.MacroInfo.ValidCommand = true;
 				}
 					 
 				max = AddSuggestion(max, runOptionSuggestions);

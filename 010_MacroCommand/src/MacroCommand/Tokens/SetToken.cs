@@ -7,12 +7,15 @@ namespace MacroCommand.Tokens
 	/// <summary>
 	/// Root token of a set command ("set Mic1 Gain 5"): the first word after it is the location,
 	/// which becomes the object token; every later word is passed down to that object token.
+	/// "set route ..." hands the rest to a route token instead. The token keeps CommandId None
+	/// (the grammar walks only such set roots); the macro info records the command as eSet.
 	/// </summary>
 	public class SetToken : BaseToken
 	{
 		internal SetToken(string cmd, BaseToken parentToken, Processor processor) : base(cmd, parentToken, processor)
 		{
 			TokenMode = CommandTokenType.TOKEN_TYPE_COMMAND;
+			processor.MacroInfo.CommandId = CommandId.eSet;
 		}
 
 		/// <summary>
@@ -28,14 +31,19 @@ namespace MacroCommand.Tokens
 			}
 			else
 			{
-				max = AddSuggestion(max, GetLocationSuggestions(PropertyKeys, new List<string>()));
+				max = AddSuggestion(max, GenerateLocationSuggestions(CommandId.eSet));
 			}
 			return max;
 		}
 
 		internal override bool ParseToken(string cmd)
 		{
-			if (ChildToken == null)
+			if (ChildToken == null && cmd == "route")
+			{
+				CommandId = CommandId.ROUTE;
+				ChildToken = new RouteToken(cmd, this, Processor) { CommandId = CommandId.SetRoute };
+			}
+			else if (ChildToken == null)
 			{
 				ChildToken = new ObjectToken(cmd, this, Processor);
 			}
