@@ -68,6 +68,10 @@ namespace Core.Tests
             again.GenerateSuggestions(SuggestionGenerator.SplitBySpaceAndComma(text));
             Assert.True(again.MacroInfo.ValidCommand);
             Assert.Equal(7m, again.MacroInfo.ObjectData);
+            string wait = CmdEditorHelper.EnumerableICmdViewModelToString(SuggestionGenerator.ParseAndSuggest("wait Seconds 3", NewProcessor(channels)));
+            Processor waitAgain = NewProcessor(channels);
+            waitAgain.GenerateSuggestions(SuggestionGenerator.SplitBySpaceAndComma(wait));
+            Assert.Equal((Common.CommandId.WAIT, (object)(ushort)3), (waitAgain.MacroInfo.CommandId, waitAgain.MacroInfo.ObjectData));
         }
 
         [Fact]

@@ -149,7 +149,9 @@ namespace MacroCommand.Tokens
 					CommandId.SetFilter, 
 					CommandId.ClearFilter, 
 					CommandId.GroupGain, 
-					CommandId.IndividualGain };
+					CommandId.IndividualGain,
+					// the other root words the processor takes, which their tokens select here
+					CommandId.WAIT, CommandId.RUN_MACRO, CommandId.DELETE_ROUTE, CommandId.SET_RELATIVE };
 		}
 
 		protected internal CommandTokenType TokenMode
