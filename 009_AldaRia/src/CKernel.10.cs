@@ -340,6 +340,12 @@ namespace DmsProtocol_V1
                 localObject = this._StackSettingsObj.GetLocalObject(locationid);
             }
 
+            // a Zalviro project keeps its stack settings apart
+            if (localObject == null)
+            {
+                localObject = this._ZalviroStackSettings.GetLocalObject(locationid);
+            }
+
             // check the _ControllerAllocationObjArray array
             if (localObject == null)
             {

@@ -457,6 +457,8 @@ namespace DmsProtocol_V1
 			}
 
 			StackSettingsObj = new CStackSettings(kernel.StackSettingsObj);
+			ZalviroStackSettings = new CZalviroStackSettings();
+			ZalviroStackSettings.SetValues(kernel.ZalviroStackSettings);
 
 			ControllerAllocationObjArray = new CControllerAllocationObj[kernel.ControllerAllocationObjArray.Length];
 

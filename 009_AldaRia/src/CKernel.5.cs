@@ -727,6 +727,7 @@ namespace DmsProtocol_V1
 
             // Single child object, same as SystemRoom.
             _StackSettingsObj.SetLocationNodes(LocationID.IDNode);
+            _ZalviroStackSettings.SetLocationNodes(LocationID.IDNode);
             foreach (CControllerAllocationObj controllerAllocationObjArrayIterator in _ControllerAllocationObjArray)
             {
                 controllerAllocationObjArrayIterator.SetLocationNodes(LocationID.IDNode);

@@ -257,6 +257,12 @@ namespace DmsProtocol_V1
 					{
 						return success;
 					}
+                    // a Zalviro project keeps its stack settings apart
+                    success = this.ZalviroStackSettings.ToXml(ref kernelNode, "ZalviroStackSettings");
+					if (!success)
+					{
+						return success;
+					}
                 }
 
                 {

@@ -686,6 +686,13 @@ namespace DmsProtocol_V1
                          }
                   
 		                  break;
+		                 case "ZalviroStackSettings_StackSettings":
+		                  ret = ZalviroStackSettings.FromXml( xe, "", false, true );
+                      if (ret == false)
+                         { 
+                          return ret;
+                         }
+		                  break;
 		                 case "ControllerAllocationObjArray":
 		                 case "ControllerAllocationObjArray_ControllerAllocationObj":
                       { 

@@ -342,5 +342,52 @@ namespace Core.Tests
                 manager.CloseProject();
             }
         }
+
+        [Fact]
+        public void SafetyMutesHuddleProject()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                Assert.Equal(EErrorCode.NoError, manager.SendSafetyMute(true));
+                Assert.True(manager.KrnlManager.GetSafetyMuteValue());
+                manager.SendSafetyMute(false);
+                Assert.False(manager.KrnlManager.GetSafetyMuteValue());
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
+
+        [Fact]
+        public void SavesZalviroCopyLoadsAndUnmutesIt()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            string file = Path.Combine(Path.GetTempPath(), "biz-zalviro-" + Guid.NewGuid().ToString("N") + ".360VDX");
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                // the copy is read into a kernel of its own, whose bytes go to the device
+                KernelManager copy = manager.GetKernelManager(file, EDeviceTypes.Zalviro);
+                Assert.Single(copy.GetZalviroDeviceProps());
+                Assert.NotEmpty(manager.KernelToBytes(copy));
+                manager.CloseProject();
+
+                // the loaded project takes the safety mute on its Zalviro stack, and drops it
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
+                manager.SendSafetyMute(true);
+                Assert.True(manager.KrnlManager.GetSafetyMuteValue());
+                manager.SendSafetyMute(false);
+                Assert.False(manager.KrnlManager.GetSafetyMuteValue());
+            }
+            finally
+            {
+                manager.CloseProject();
+                File.Delete(file);
+            }
+        }
     }
 }
