@@ -232,7 +232,7 @@ namespace CommonUI.Models
             // were subscribed in RegisterEvent.
             if (args.ChangeType == EDevicesChangeType.Add)
             {
-                ((CBaseObject)_KernelMgr.GetKernel()).GetObject(args.DeviceLocation).PropertyChanged +=
+                ((INotifyPropertyChanged)_KernelMgr.GetKernel().GetObject(args.DeviceLocation)).PropertyChanged +=
                     Device_PropertyChanged;
             }
 
