@@ -303,11 +303,11 @@ namespace CommonUI.BussinessLogic
             // group is allocated.
             _resources.GroupNameMustActivateInlineNamingWhenAllocated.Add(groupCmd.Name);
 
-            // A single bulk Add operation carries the group command together with its member
-            // locations.
+            // A single forward (0) bulk operation, the mode KernelManager_BulkOpEvent handles,
+            // carries the group command together with its member locations.
             DmsProtocol_V1.CBulkOperationCmd bulkCmd = new CBulkOperationCmd
             {
-                BulkOpMode = (ushort)CBulkOperationCmd.CMemberManagerOpMode.Add,
+                BulkOpMode = (ushort)CBulkOperationCmd.EBulkOpMode.Forward,
                 ObjectData = memberManagerBulk
             };
             BusinessModels.BusinessManager.Manager.SendCommand(bulkCmd);

@@ -137,7 +137,7 @@ namespace CommonUI.Models
             }
             var cmd = new CBulkOperationCmd()
             {
-                BulkOpMode = (ushort)EBulkOperationMode.BULK_OPERATION_MODE_RENAME,
+                BulkOpMode = (ushort)CBulkOperationCmd.EBulkOpMode.Forward,
                 ObjectData = transaction
             };
             CommandConsumer.SendCommand(cmd);

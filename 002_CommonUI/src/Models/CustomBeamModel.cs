@@ -28,7 +28,7 @@ namespace CommonUI.Models
 		private const double BEAMPRINT_CANVAS_SIZE = 1200d;
 
 		public ObservableCollection<IBMA360Config> ConfigChannels { get; private set; } = new();
-		private IPlinkDeviceProps DevProps = null;
+		private INotifyPropertyChanged DevProps = null;
 
 		private int _BmaReference;
 

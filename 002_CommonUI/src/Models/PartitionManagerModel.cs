@@ -79,14 +79,14 @@ namespace CommonUI.Models
         }
 
         /// <summary>
-        /// Only AutoProcess bulk operations whose ObjectData is an EBulkEvent are handled.
+        /// Only forward (0) bulk operations whose ObjectData is an EBulkEvent are handled.
         /// Refreshes inside run with commands suppressed.
         /// </summary>
         private void KernelManager_BulkOpEvent(object sender, BulkOpEventArgs e)
         {
             if (e.CBulkOperationCmd != null)
             {
-                if(e.CBulkOperationCmd.BulkOpMode == (uint)BulkOpModeEnum.AutoProcess)
+                if(e.CBulkOperationCmd.BulkOpMode == (uint)CBulkOperationCmd.EBulkOpMode.Forward)
                 {
                     Enumerations.EBulkEvent bulkEvent;
                     var cbulkData = e.CBulkOperationCmd.ObjectData;
@@ -132,7 +132,7 @@ namespace CommonUI.Models
                                 // transaction is always closed.
                                 CBulkOperationCmd fincmd = new CBulkOperationCmd
                                 {
-                                    BulkOpMode = (ushort)BulkOpModeEnum.AutoProcess,
+                                    BulkOpMode = (ushort)CBulkOperationCmd.EBulkOpMode.Forward,
                                     ObjectData = KernelManager.GetRecordingTransaction()
                                 };
                                 BusinessManager.Manager.SendCommand(fincmd);
@@ -705,7 +705,7 @@ namespace CommonUI.Models
             BusinessManager.Manager.SendCommand(cmd);
             CBulkOperationCmd beginTransactionCmd = new CBulkOperationCmd
             {
-                BulkOpMode = (ushort)BulkOpModeEnum.AutoProcess,
+                BulkOpMode = (ushort)CBulkOperationCmd.EBulkOpMode.Forward,
                 ObjectData = CommonUI.Enumerations.EBulkEvent.CloneConfig
             };
             BusinessManager.Manager.SendCommand(beginTransactionCmd);

@@ -19,7 +19,7 @@ public class TelcoReceiveModel : ChannelModel {
 	/// before the base disposal runs.
 	/// </summary>
 	protected override void Dispose(bool disposing) {
-		foreach(var aChannel in Channels) {
+		foreach(DmsProtocol_V1.CTelcoReceive aChannel in Channels) {
 			aChannel.PropertyChanged -= Channel_PropertyChanged;
 			aChannel.NoiseCancellation.PropertyChanged -= NoiseCancellation_PropertyChanged;
 		}
@@ -237,7 +237,7 @@ public class TelcoReceiveModel : ChannelModel {
 		foreach (DmsProtocol_V1.IChannel aChannel in Channels) {
 			// A channel is sent to only when both its room and its location differ from the
 			// selected channel's.
-			if(((aChannel as DmsProtocol_V1.IRoomChildChannel)!.RoomLocationID.Equals(SelectedChannel.RoomLocationID)==false) && aChannel.LocationID.Equals(SelectedChannel.LocationID)==false) {
+			if((aChannel.RoomLocationID.Equals(SelectedChannel.RoomLocationID)==false) && aChannel.LocationID.Equals(SelectedChannel.LocationID)==false) {
 				// A fresh instance of the target's own type is filled with the target's current
 				// values, then overlaid with the selected channel's XML.
 				var aDestinationValue = (System.Activator.CreateInstance((aChannel as DmsProtocol_V1.IHaveNoiseCancellation)!.NoiseCancellation.GetType(), true) as DmsProtocol_V1.CNoiseCancellation)!;

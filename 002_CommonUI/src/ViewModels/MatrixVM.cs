@@ -428,7 +428,7 @@ namespace CommonUI.ViewModels
 
         private void KernelMgr_BulkOpEvent(object sender, BulkOpEventArgs e)
         {
-            if (e.CBulkOperationCmd.BulkOpMode == EOperationMode.End)
+            if (e.CBulkOperationCmd.BulkOpMode == (ushort)CBulkOperationCmd.EBulkOpMode.Forward)
             {
                 if (MatrixModel.AssetsChanged && isViewActive)
                 {
