@@ -12,7 +12,13 @@ namespace DmsProtocol_V1
         public enum EBulkOpMode : ushort
         {
             Forward,
-            Event
+            Event,
+            /// <summary>A partition change the partition manager makes by itself (it skips its own).</summary>
+            AutoProcess,
+            /// <summary>Names given to many objects at once (bulk naming).</summary>
+            BULK_OPERATION_MODE_RENAME,
+            /// <summary>A group added together with the locations of its members.</summary>
+            Add
         }
 
         public object ObjectData { get; set; }

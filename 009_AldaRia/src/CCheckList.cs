@@ -45,6 +45,11 @@ namespace DmsProtocol_V1
 
     protected bool _SendNotification = true;
 
+    /// <summary>The check list's data type (its payload type).</summary>
+
+    public Constants.EDataType DataType { get { return Constants.EDataType.CheckList; } }
+
+
     public CCheckList()
     {
       this._CheckList.Version = System.String.Empty;

@@ -639,6 +639,8 @@ namespace DmsProtocol_V1
 		}
 		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
 		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		/// <summary>A configuration's data type: the type of its location node.</summary>
+		public Constants.EDataType DataType { get { return (Constants.EDataType)Constants.ENodeType.TYPE_CONFIG; } }
 		public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = false) { SetLocationNodes(nodes, addNode); }
 		public bool SetRoomObjectByParent(CLocationID parentLocationID, object obj) { return RoomObjectTree.AddByParent(this, parentLocationID, obj); }
 		public bool RemoveRoomObject(CLocationID parentLocationID, CLocationID locationid) { return RoomObjectTree.Remove(this, parentLocationID, locationid); }

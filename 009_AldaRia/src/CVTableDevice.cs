@@ -1727,6 +1727,8 @@ namespace DmsProtocol_V1 {
 		/// </returns>
 		/// <summary>The device's location: its own ID node.</summary>
 		public CLocationID LocationID { get { return new CLocationID { IDNode = new[] { IDNode } }; } }
+		/// <summary>The device's data type: the type of its node (the device model).</summary>
+		public Constants.EDataType DataType { get { return (Constants.EDataType)IDNode.Type; } }
 
 		public CIDNode IDNode {
 			get {

@@ -38,6 +38,9 @@ namespace DmsProtocol_V1
         /// </summary>
         public const string BaseNameConfig = "Preset";
 
+        /// <summary>The dial plan shown while a stack has none set: the VoIP settings' default dial plan.</summary>
+        public static string DefaultDialPlan { get { return CVoipBase.DialPlan_Default; } }
+
         // The tree gives no default stack credentials or time servers; new projects start with
         // none set.
         public const string DefaultUsername = "";

@@ -15,9 +15,9 @@ namespace DmsProtocol_V1
         uint CP2DeviceType { get; }
         void ExtInitializer();
         int FWPLinkOrder { get; set; }
-        byte PLinkOrder { get; }
+        byte PLinkOrder { get; set; }
         string Name { get; }
-        string SerialNumber { get; }
+        string SerialNumber { get; set; }
         /// <summary>
         /// The data type of the sub-device: a props class that has its own (a CBaseDeviceProps)
         /// answers with it, the others with the P-Link data type of their product.

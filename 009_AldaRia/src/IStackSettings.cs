@@ -6,5 +6,7 @@ namespace DmsProtocol_V1
         CLocationID StackLocationID { get; }
         Constants.EDataType DataType { get; }
         CVoipSettings VoipSettings { get; }
+        string UserName { get; }
+        string Password { get; }
     }
 }
