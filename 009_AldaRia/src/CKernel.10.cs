@@ -311,6 +311,17 @@ namespace DmsProtocol_V1
                 }
             }
 
+            // check the user-defined project properties
+            if (localObject == null && this._UserDefinedProjectProperties != null)
+            {
+                foreach (CUserDefinedProjectProperty property in this._UserDefinedProjectProperties)
+                {
+                    localObject = property?.GetLocalObject(locationid);
+                    if (localObject != null)
+                        break;
+                }
+            }
+
             // check the _GPIOPins array
             if (localObject == null)
             {

@@ -715,6 +715,11 @@ namespace DmsProtocol_V1
                 pLinkDeviceAllocationsIterator.SetLocationNodes(LocationID.IDNode);
             }
 
+            foreach (CUserDefinedProjectProperty property in _UserDefinedProjectProperties ?? new CUserDefinedProjectProperty[0])
+            {
+                property?.SetLocationNodes(LocationID.IDNode);
+            }
+
             foreach (CGPIOPin gPIOPinsIterator in _GPIOPins)
             {
                 gPIOPinsIterator.SetLocationNodes(LocationID.IDNode);

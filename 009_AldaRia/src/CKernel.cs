@@ -1307,6 +1307,11 @@ namespace DmsProtocol_V1
             {
                 _UserDefinedProjectProperties = value;
                 _UserDefinedProjectPropertiesCount = (uint)value.Length;
+                // The properties are addressed below the kernel, as its other children.
+                foreach (CUserDefinedProjectProperty property in value)
+                {
+                    property?.SetLocationNodes(LocationID.IDNode);
+                }
             }
         }
 

@@ -171,6 +171,65 @@ namespace DmsProtocol_V1
         }
         
 
+        private CLocationID _LocationID = new CLocationID();
+
+        /// <summary>
+        /// The property's address in the stack: the kernel's address and a node of the property's
+        /// type with its ID (the kernel gives it in SetLocationNodes).
+        /// </summary>
+        public CLocationID LocationID
+        {
+            get { return _LocationID; }
+            set { _LocationID = value ?? new CLocationID(); }
+        }
+
+        public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
+
+        public void SetLocationNodes(CIDNode[] nodes)
+        {
+            CIDNode[] path = new CIDNode[nodes.Length + 1];
+            nodes.CopyTo(path, 0);
+            path[nodes.Length] = new CIDNode { Type = (uint)Constants.EDataType.UserDefinedProjectProperty, ObjectID = ID };
+            CLocationID locationID = new CLocationID { VersionNumber = 1, IDNode = path };
+            // As the kernel's own address: TotalSize is the serialized length of the address.
+            locationID.GetPayloadData(out C1Packet.SPayload payload);
+            locationID.TotalSize = payload.Header.PayloadLength;
+            LocationID = locationID;
+        }
+
+        /// <summary>This property when the address is its own, else null.</summary>
+        public object GetLocalObject(CLocationID locationid)
+        {
+            return LocationID.Equals(locationid) ? this : null;
+        }
+
+        public object GetValue(CLocationID locationid, uint propertyid)
+        {
+            if (GetLocalObject(locationid) == null)
+            {
+                return null;
+            }
+            if (propertyid == ID_PropertyID) return ID;
+            if (propertyid == Index_PropertyID) return Index;
+            if (propertyid == PropertyName_PropertyID) return PropertyName;
+            if (propertyid == PropertyValue_PropertyID) return PropertyValue;
+            return null;
+        }
+
+        public bool SetValue(CLocationID locationid, uint propertyid, object value)
+        {
+            if (GetLocalObject(locationid) == null)
+            {
+                return false;
+            }
+            if (propertyid == ID_PropertyID) ID = Convert.ToUInt32(value);
+            else if (propertyid == Index_PropertyID) Index = Convert.ToInt16(value);
+            else if (propertyid == PropertyName_PropertyID) PropertyName = Convert.ToString(value);
+            else if (propertyid == PropertyValue_PropertyID) PropertyValue = Convert.ToString(value);
+            else return false;
+            return true;
+        }
+
         public static uint ID_Max { get { return (uint)4294967295; } }
         public static uint ID_Min { get { return (uint)0; } }
         public static uint ID_Default { get { return (uint)0; } }

@@ -1689,6 +1689,8 @@ namespace DmsProtocol_V1
             Certificate = 1184,
             // The check list of a project (the payload type CCheckList reads and writes).
             CheckList = 1173,
+            // A user-defined project property of the kernel (the payload type it reads and writes).
+            UserDefinedProjectProperty = 1117,
             // The device-profile names the p-link allocation gives the Timp devices' node types.
             LT_DMSTimp012BProfile = Tim012, LT_DMSTimp120BProfile = Tim120, LT_DMSTimp128DBProfile = Tim128D, LT_DMSTimp128Profile = Tim128,
             LT_DMSTimp128SRBProfile = Tim128SR, LT_DMSTimp128SRDBProfile = Tim128SRD, LT_DMSTimp128TBProfile = Tim128T, LT_DMSTimp128TDBProfile = Tim128TD,

@@ -90,6 +90,20 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void RenamesUserDefinedProjectPropertyAtItsStackAddress()
+        {
+            using var manager = new BusinessModels.BusinessManager(true);
+            manager.CreateNewProject(Common.EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 });
+            CKernel kernel = manager.KrnlManager.GetKernel();
+            kernel.UserDefinedProjectProperty = new[] { new CUserDefinedProjectProperty { Name = "Room", PropertyValue = "A" } };
+            CUserDefinedProjectProperty property = kernel.UserDefinedProjectProperty[0];
+
+            manager.SendCommand(new CSetValueCmd { StackLocationID = property.StackLocationID, PropertyID = CUserDefinedProjectProperty.NamePropertyID, ObjectData = "Site" });
+
+            Assert.Equal("Site", property.Name);
+        }
+
+        [Fact]
         public void PlacesSignalGeneratorInAutoPlacementList()
         {
             BusinessModels.BusinessManager manager = BusinessModels.BusinessManager.Manager;
