@@ -25,8 +25,8 @@ namespace DmsProtocol_V1
             public byte EventType;
             public string StartDate;
             public string EndDate;
-            public string StartTime;
-            public string EndTime;
+            public ushort StartTime;
+            public ushort EndTime;
             public bool HasExpirationTime;
             public byte WeeklyRecurrence;
             public byte WeeklyRecurrenceDays;
@@ -184,7 +184,8 @@ namespace DmsProtocol_V1
         public static uint EndDate_PropertyID { get { return 204; } }
         public static uint EndDatePropertyID { get { return EndDate_PropertyID; } }
 
-        public string StartTime
+        /// <summary>The time of day, hour in the high byte and minute in the low byte (14:30 is 0x0E1E).</summary>
+        public ushort StartTime
         {
             get { return _TimedEvent.StartTime; }
             set
@@ -200,11 +201,12 @@ namespace DmsProtocol_V1
             }
         }
 
-        public static string StartTime_Default { get { return ""; } }
+        public static ushort StartTime_Default { get { return 0; } }
         public static uint StartTime_PropertyID { get { return 205; } }
         public static uint StartTimePropertyID { get { return StartTime_PropertyID; } }
 
-        public string EndTime
+        /// <summary>The time of day, hour in the high byte and minute in the low byte (14:30 is 0x0E1E).</summary>
+        public ushort EndTime
         {
             get { return _TimedEvent.EndTime; }
             set
@@ -220,7 +222,7 @@ namespace DmsProtocol_V1
             }
         }
 
-        public static string EndTime_Default { get { return ""; } }
+        public static ushort EndTime_Default { get { return 0; } }
         public static uint EndTime_PropertyID { get { return 206; } }
         public static uint EndTimePropertyID { get { return EndTime_PropertyID; } }
 
@@ -465,10 +467,10 @@ namespace DmsProtocol_V1
                 byte[] bEndDate = C1Packet.ObjectToBytes((uint)Constants.EDataType.UTF8_String, _TimedEvent.EndDate ?? "");
                 data.AddRange(BitConverter.GetBytes((ushort)bEndDate.Length));
                 data.AddRange(bEndDate);
-                byte[] bStartTime = C1Packet.ObjectToBytes((uint)Constants.EDataType.UTF8_String, _TimedEvent.StartTime ?? "");
+                byte[] bStartTime = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_16, _TimedEvent.StartTime);
                 data.AddRange(BitConverter.GetBytes((ushort)bStartTime.Length));
                 data.AddRange(bStartTime);
-                byte[] bEndTime = C1Packet.ObjectToBytes((uint)Constants.EDataType.UTF8_String, _TimedEvent.EndTime ?? "");
+                byte[] bEndTime = C1Packet.ObjectToBytes((uint)Constants.EDataType.UInt_16, _TimedEvent.EndTime);
                 data.AddRange(BitConverter.GetBytes((ushort)bEndTime.Length));
                 data.AddRange(bEndTime);
                 byte[] bHasExpirationTime = C1Packet.ObjectToBytes((uint)Constants.EDataType.Boolean, _TimedEvent.HasExpirationTime);
@@ -558,13 +560,13 @@ namespace DmsProtocol_V1
                 byte[] bStartTime = new byte[length];
                 Array.Copy(payload.Payload, index, bStartTime, 0, length);
                 index += length;
-                StartTime = System.Text.Encoding.UTF8.GetString(bStartTime);
+                StartTime = (ushort)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_16, bStartTime);
                 length = BitConverter.ToUInt16(payload.Payload, index);
                 index += 2;
                 byte[] bEndTime = new byte[length];
                 Array.Copy(payload.Payload, index, bEndTime, 0, length);
                 index += length;
-                EndTime = System.Text.Encoding.UTF8.GetString(bEndTime);
+                EndTime = (ushort)C1Packet.BytesToObject((uint)Constants.EDataType.UInt_16, bEndTime);
                 length = BitConverter.ToUInt16(payload.Payload, index);
                 index += 2;
                 byte[] bHasExpirationTime = new byte[length];
@@ -758,10 +760,10 @@ namespace DmsProtocol_V1
                     EndDate = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case 205:
-                    StartTime = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    StartTime = System.Convert.ToUInt16(value, System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case 206:
-                    EndTime = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    EndTime = System.Convert.ToUInt16(value, System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case 207:
                     HasExpirationTime = System.Convert.ToBoolean(value, System.Globalization.CultureInfo.InvariantCulture);
@@ -862,10 +864,10 @@ namespace DmsProtocol_V1
                         EndDate = System.Convert.ToString(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case "StartTime":
-                        StartTime = System.Convert.ToString(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        StartTime = System.Convert.ToUInt16(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case "EndTime":
-                        EndTime = System.Convert.ToString(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        EndTime = System.Convert.ToUInt16(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     case "HasExpirationTime":
                         HasExpirationTime = System.Convert.ToBoolean(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
