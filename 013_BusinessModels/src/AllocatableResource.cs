@@ -19,6 +19,7 @@ namespace BusinessModels
             HardwareAddressString = hardwareAddressString ?? string.Empty;
             UniqueDeviceID = uniqueDeviceID;
             PureObjectLocationID = pureObjectLocationID;
+            GatingGroupIndex = -1;
         }
 
         /// <summary>
@@ -60,7 +61,7 @@ namespace BusinessModels
 
         public bool IsOrphan { get; private set; }
 
-        public uint GatingGroupIndex { get; set; }
+        public int GatingGroupIndex { get; set; }
 
         /// <summary>A camera resource: whether it is assigned as a LorneDex camera.</summary>
         public bool IsLorneDexCamera { get; set; }

@@ -5,7 +5,7 @@ namespace BusinessModels
     /// </summary>
     public enum EWebUpdateStatus
     {
-        NeverStarted_UpdateTaskNotYetStarted,
+        NeverStarted,
         NotRunning,
         Started,
         QueringFileSystem,

@@ -31,6 +31,6 @@ namespace BusinessModels
 
         bool IsOrphan { get; }
 
-        uint GatingGroupIndex { get; }
+        int GatingGroupIndex { get; }
     }
 }
