@@ -121,7 +121,7 @@ namespace CommonUI.ViewModels
             {
                 switch (UpdateStatus)
                 {
-                    case EWebUpdateStatus.NeverStarted:
+                    case EWebUpdateStatus.NeverStarted_UpdateTaskNotYetStarted:
                     case EWebUpdateStatus.Paused:
                     case EWebUpdateStatus.Updating:
                         return Resources.CheckingForUpdatesEllipsis;
