@@ -166,6 +166,25 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void RollsBackTransaction()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            manager.HistoryManager.IsStopped = false;
+            KernelManager kernel = manager.KrnlManager;
+            var mic = kernel.GetActiveConfig().BMA360DanteMicrophones[0];
+
+            // a navigation that fails rolls its transaction back: the change is reverted, nothing
+            // enters the history, and the next transaction can open
+            var transaction = kernel.GetNewTransaction();
+            manager.SendCommand(new CSetValueCmd { LocationID = mic.LocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -5m });
+            transaction.Rollback();
+            Assert.Equal(0m, mic.Gain);
+            Assert.False(manager.HistoryManager.CanUndo);
+            Assert.NotNull(kernel.GetNewTransaction());
+        }
+
+        [Fact]
         public void RecordsMacroFromEdits()
         {
             using var manager = new BusinessManager(true);
