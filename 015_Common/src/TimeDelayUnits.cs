@@ -6,7 +6,6 @@ namespace Common
 	public enum TimeDelayUnits
 	{
 		MilliSeconds,
-		Seconds,
-		eMicroSec
+		Seconds
 	}
 }

@@ -136,7 +136,8 @@ namespace Core.Tests
             Assert.Equal("set route BtIn BtOut MUTE -6 Mute On ", CommandConvertor.ICmdToText(route, channels, groups, kernel));
 
             CMacroDelaySec wait = new CMacroDelaySec { Delay = 250 };
-            Assert.Equal("wait MilliSeconds 250 ", CommandConvertor.ICmdToText(wait, channels, groups, kernel));
+            Assert.Equal("wait Seconds 250 ", CommandConvertor.ICmdToText(wait, channels, groups, kernel));
+            Assert.Equal("wait MilliSeconds 1.5 ", CommandConvertor.ICmdToText(new CMacroDelay { DelayTime = 1.5m }, channels, groups, kernel));
 
             CRunCmd run = new CRunCmd { Name = "Morning" };
             Assert.Equal("run MACRO Morning ", CommandConvertor.ICmdToText(run, channels, groups, kernel));

@@ -308,10 +308,10 @@ namespace MacroCommand.Helper
             if (cmd is CMacroDelay castCommand)
             {
                 returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.WAIT));
-                // This command type is always labelled with the microsecond unit, while the second
-                // pause type below uses milliseconds. The unit word is what tells the two apart
-                // when the text is parsed back.
-                string delayUnit = ((TimeDelayUnits)TimeDelayUnits.eMicroSec).ToString();
+                // This command type is labelled with the millisecond unit, the second pause type
+                // below with seconds: the unit word is what tells the two apart when the text is
+                // parsed back (the wait token reads MilliSeconds into DelayTime, Seconds into Delay).
+                string delayUnit = ((TimeDelayUnits)TimeDelayUnits.MilliSeconds).ToString();
                 returnString.AppendFormat("{0} ", delayUnit);
                 returnString.AppendFormat("{0} ", castCommand.DelayTime);
             }
@@ -329,8 +329,8 @@ namespace MacroCommand.Helper
             if (cmd is CMacroDelaySec castCommand)
             {
                 returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.WAIT));
-                // The millisecond unit label is paired with this command's Delay value.
-                string delayUnit = ((TimeDelayUnits)TimeDelayUnits.MilliSeconds).ToString();
+                // The seconds unit label is paired with this command's Delay value.
+                string delayUnit = ((TimeDelayUnits)TimeDelayUnits.Seconds).ToString();
                 returnString.AppendFormat("{0} ", delayUnit);
                 returnString.AppendFormat("{0} ", castCommand.Delay);
             }
