@@ -26,7 +26,6 @@ namespace Common
 		EOF,
 		Command,
 		Verb,
-		Noun,
 		RoutableLocation,
 		Property,
 		Value,
@@ -39,6 +38,8 @@ namespace Common
 		Boolean,
 		Unit,
 		Number,
-		Enumeration
+		Enumeration,
+		// A command noun ("route" in "set route ..."): the command text writes it as a command word.
+		Noun = Command
 	}
 }
