@@ -25,17 +25,17 @@ namespace DmsProtocol_V1
         private CTimedEvent[] _TimedEvents = new CTimedEvent[0];
         private CGatingGroup[] _GatingGroups = new CGatingGroup[0];
 
-        public static uint UserNamePropertyID { get { return 66301; } }
+        public static uint UserNamePropertyID { get { return 66403; } }
         public static uint UserNameMax { get { return 64; } }
-        public static uint PasswordPropertyID { get { return 66302; } }
+        public static uint PasswordPropertyID { get { return 66404; } }
         public static uint PasswordMax { get { return 64; } }
-        public static uint TimeZonePropertyID { get { return 66303; } }
-        public static uint NTPServer1PropertyID { get { return 66304; } }
+        public static uint TimeZonePropertyID { get { return 66405; } }
+        public static uint NTPServer1PropertyID { get { return 66406; } }
         public static uint NTPServer1Max { get { return 255; } }
-        public static uint NTPServer2PropertyID { get { return 66305; } }
+        public static uint NTPServer2PropertyID { get { return 66407; } }
         public static uint NTPServer2Max { get { return 255; } }
-        public static uint UseDaylightSavingsPropertyID { get { return 66306; } }
-        public static uint UseSMTPPropertyID { get { return 66307; } }
+        public static uint UseDaylightSavingsPropertyID { get { return 66408; } }
+        public static uint UseSMTPPropertyID { get { return 66409; } }
 
         public string UserName
         {
@@ -148,6 +148,7 @@ namespace DmsProtocol_V1
             NTPServer2 = other.NTPServer2;
             UseDaylightSavings = other.UseDaylightSavings;
             UseSMTP = other.UseSMTP;
+            SafetyMute = other.SafetyMute;
             HighChannelCLinkCount = other.HighChannelCLinkCount;
             VirtualDID = other.VirtualDID;
             NtpClockMasterLocationID = new CLocationID(other.NtpClockMasterLocationID);

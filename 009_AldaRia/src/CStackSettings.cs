@@ -328,6 +328,27 @@ namespace DmsProtocol_V1
                 case 177:
                     SafetyMute = System.Convert.ToBoolean(value, System.Globalization.CultureInfo.InvariantCulture);
                     break;
+                case 66403:
+                    UserName = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 66404:
+                    Password = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 66405:
+                    TimeZone = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 66406:
+                    NTPServer1 = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 66407:
+                    NTPServer2 = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 66408:
+                    UseDaylightSavings = System.Convert.ToBoolean(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
+                case 66409:
+                    UseSMTP = System.Convert.ToBoolean(value, System.Globalization.CultureInfo.InvariantCulture);
+                    break;
                 default:
                     break;
             }

@@ -217,6 +217,43 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ReadsTimpUnitsLiveStackValues()
+        {
+            // The Timp handler's translator, which fills its property map in the background (the
+            // handler makes it long before a unit's live values arrive).
+            var translator = new RenroNor.EPAT2RoomR();
+            using var manager = new BusinessModels.BusinessManager(true);
+            Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Timp, new CVersion { Major = 8 }));
+            CSubroom room = manager.KrnlManager.GetKernel().PhysicalRooms[0].Subrooms[0];
+            Thread.Sleep(1000);
+            translator.Kernel = manager.KrnlManager.GetKernel();
+            translator.VTable = new CVTable();
+
+            // The unit's live values as the handler unpacks them: its stack table rows are (block,
+            // parameter) of the stack device: safety mute, time zone by number and name, NTP server,
+            // admin user, and the unit's master flag, which the model does not keep.
+            string dir = Path.Combine(Path.GetTempPath(), "m005-live-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllLines(Path.Combine(dir, "[Room A]values.txt"), new[] {
+                "STACK CONFIGURATION TABLE - START", "Block,Parameter,Value", "1,1,1", "1,2,0", "5,1,-5", "5,3,ntp.example", "5,6,Europe/Berlin", "9,1,admin", "STACK CONFIGURATION TABLE - END",
+                "ROOM CONFIGURATION ACTIVE TABLE - START", "Row,Room,Configuration,Active", $"1,{room.Name},{room.Configurations[0].Name},1", "ROOM CONFIGURATION ACTIVE TABLE - END" });
+            try
+            {
+                Assert.True(translator.TranslateLiveValues(dir));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+
+            CStackSettings stack = translator.Kernel.StackSettings;
+            Assert.True(stack.SafetyMute);
+            Assert.Equal("ntp.example", stack.NTPServer1);
+            Assert.Equal("Europe/Berlin", stack.TimeZone);
+            Assert.Equal("admin", stack.UserName);
+        }
+
+        [Fact]
         public void TranslatesCommandsToWireBytesAndBack()
         {
             var translator = new DeviceManagers.BMA360Dante.CommandTranslator();

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 
 using DmsProtocol_V1;
 using EPATimpProtocol_V8;
@@ -36,10 +38,11 @@ namespace RenroNor
                     continue;
                 Types.Add((EDataType)locid.IDNode[ctr].Type);
             }
-            // Pads short lists with Invalid so the five indexed reads below never run past the
-            // end. A path with only skippable nodes after the root gives five Invalid entries.
+            // Pads short lists with ePT_BAD (the no-type mark GetNodes leaves out) so the five
+            // indexed reads below never run past the end. A path with only skippable nodes after
+            // the root gives five ePT_BAD entries.
             while (Types.Count < 5)
-                Types.Add(EDataType.Invalid);
+                Types.Add(EDataType.ePT_BAD);
 
             // Only the first five kept types are used. Any beyond the fifth are silently dropped,
             // so two paths that differ only past that point produce the same key.
@@ -306,6 +309,30 @@ namespace RenroNor
                     GetTypeListFromLocationID(locationID), 0u, row.Item3);
                 PropMap[key] = new Tuple<uint, uint, uint>(row.Item4, row.Item5, row.Item6);
             }
+
+            // The stack and box tables' other rows (parameters of the stack and box devices with
+            // no model property) are known rows without a target (no type list), which
+            // ConvertStackLine and ConvertBoxLine pass over.
+            AddRowsWithoutTarget(_StackEPT, typeof(CStackDevSYSTEM), typeof(CStackDevNOTIFICATION), typeof(CStackDevRSVD3), typeof(CStackDevRSVD4), typeof(CStackDevCLOCK),
+                typeof(CStackDevLOCATION), typeof(CStackDevDISCOVERY), typeof(CStackDevSMTP), typeof(CStackDevADMIN), typeof(CStackDevSNMP_MGR), typeof(CStackDevDOT1X), typeof(CStackDevCALRANEX_CODEC));
+            AddRowsWithoutTarget(_BoxEPT, typeof(CBoxDevUNIT), typeof(CBoxDevRSVD2), typeof(CBoxDevRSVD3), typeof(CBoxDevRSVD4), typeof(CBoxDevSERIAL_PORT), typeof(CBoxDevETHERNET_PORT),
+                typeof(CBoxDevDANTE), typeof(CBoxDevNOTIFICATION), typeof(CBoxDevVLAN_VOIP), typeof(CBoxDevUNUSED_BOX_CMD), typeof(CBoxDevDSCP), typeof(CBoxDevRSVD5), typeof(CBoxDevAVAHI),
+                typeof(CBoxDevREPORT), typeof(CBoxDevVOIP_PORT), typeof(CBoxDevVOIP_CONNECT), typeof(CBoxDevUSB_PORT), typeof(CBoxDevLOCATE), typeof(CBoxDevPLINK), typeof(CBoxDevAEC_REFERENCE_BOOST),
+                typeof(CBoxDevTLS_DEPRECATED), typeof(CBoxDevTLS_CERT_STATUS), typeof(CBoxDevTEMP), typeof(CBoxDevFAN), typeof(CBoxDevVISCA), typeof(CBoxDevCALRANEX_CODEC));
+        }
+
+        /// <summary>Rows (table prefix, block, parameter) for each parameter of the device's blocks (block n the n-th) that no row maps.</summary>
+        private void AddRowsWithoutTarget(uint ept, params Type[] blocks)
+        {
+            for (uint block = 1; block <= blocks.Length; block++)
+            {
+                foreach (var parameter in blocks[block - 1].GetProperties(BindingFlags.Public | BindingFlags.Static).Where(p => p.Name.EndsWith("_ParameterNumber")))
+                {
+                    var value = new Tuple<uint, uint, uint>(ept, block, Convert.ToUInt32(parameter.GetValue(null)));
+                    if (value.Item3 > 0 && !PropMap.ContainsValue(value))
+                        PropMap[new Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint>(null, block, ept + value.Item3)] = value;
+                }
+            }
         }
 
         /// <summary>
@@ -340,6 +367,19 @@ namespace RenroNor
             yield return Row(EDataType.eChannelOutput, COutput.MicLineSwitch_PropertyID, CTIMP013Output_Line.k_IPID, 1, CTIMP013Output_LineLEVEL.LEVEL_MICLINE_ParameterNumber);
             yield return Row(EDataType.eChannelOutput, COutput.GainMax_PropertyID, CTIMP013Output_Line.k_IPID, 1, CTIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MAX_GAIN_ParameterNumber);
             yield return Row(EDataType.eChannelOutput, COutput.GainMin_PropertyID, CTIMP013Output_Line.k_IPID, 1, CTIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MIN_GAIN_ParameterNumber);
+
+            // Stack settings: a row of the stack table is (block, parameter) of the stack device
+            // (CStackDev: SYSTEM 1, CLOCK 5, SMTP 8, ADMIN 9) under the stack table's prefix. The
+            // clock's time zone by number is a complex property (the model keeps the zone's name).
+            yield return Row(EDataType.eChannelStackSettings, CStackSettings.SafetyMutePropertyID, _StackEPT, 1, CStackDevSYSTEM.SYSTEM_SFTYMUTE_ParameterNumber);
+            yield return Row(EDataType.eChannelStackSettings, uint.MaxValue, _StackEPT, 5, CStackDevCLOCK.CLOCK_TIME_ZONE_ParameterNumber);
+            yield return Row(EDataType.eChannelStackSettings, CStackSettings.UseDaylightSavingsPropertyID, _StackEPT, 5, CStackDevCLOCK.CLOCK_DAYLIGHT_SAVING_ParameterNumber);
+            yield return Row(EDataType.eChannelStackSettings, CStackSettings.NTPServer1PropertyID, _StackEPT, 5, CStackDevCLOCK.CLOCK_NTP_IP1_ParameterNumber);
+            yield return Row(EDataType.eChannelStackSettings, CStackSettings.NTPServer2PropertyID, _StackEPT, 5, CStackDevCLOCK.CLOCK_NTP_IP2_ParameterNumber);
+            yield return Row(EDataType.eChannelStackSettings, CStackSettings.TimeZonePropertyID, _StackEPT, 5, CStackDevCLOCK.CLOCK_TIME_ZONE_NAME_ParameterNumber);
+            yield return Row(EDataType.eChannelStackSettings, CStackSettings.UseSMTPPropertyID, _StackEPT, 8, CStackDevSMTP.SMTP_ENABLE_ParameterNumber);
+            yield return Row(EDataType.eChannelStackSettings, CStackSettings.UserNamePropertyID, _StackEPT, 9, CStackDevADMIN.ADMIN_USERNAME_ParameterNumber);
+            yield return Row(EDataType.eChannelStackSettings, CStackSettings.PasswordPropertyID, _StackEPT, 9, CStackDevADMIN.ADMIN_PASSWORD_ParameterNumber);
 
             // Expander serial ports: SERIAL_PORT is block 2 of the USB (34) and GPIO (35)
             // expanders, the keys "3421"/"3521" that RoomRConverter reads baud rates under.

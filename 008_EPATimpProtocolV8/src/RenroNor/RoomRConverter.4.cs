@@ -33,7 +33,9 @@ namespace RenroNor
                 // counts as success without writing anything.
                 if (keyProps.Item1 != null)
                 {
-                    var propID = CreateStackLocationId(keyProps.Item1, keyProps.Item2);
+                    // Every stack row addresses the stack settings: by the kernel's own address of
+                    // them (the map's type list leaves out the kernel's node).
+                    var propID = Kernel.StackSettings.LocationID;
 
                     // uint.MaxValue as the type marks a property that CheckForComplexProperty
                     // handles instead of the plain type conversion.
@@ -93,40 +95,40 @@ namespace RenroNor
                 switch ((Constants.EDataType)propertyType)
                 {
 
-                    case Constants.EDataType.Byte:
+                    case Constants.EDataType.UINT_8:
                         // Byte and UInt16 go through decimal so that text such as "3.0" is
                         // accepted. The wider integer types below take only plain integer text.
                         propValue = Convert.ToByte(Convert.ToDecimal(val));
                         break;
-                    case Constants.EDataType.UInt16:
+                    case Constants.EDataType.UINT_16:
                         propValue = Convert.ToUInt16(Convert.ToDecimal(val));
                         break;
 
-                    case Constants.EDataType.UInt32:
+                    case Constants.EDataType.UINT_32:
                         propValue = Convert.ToUInt32(val);
                         break;
 
-                    case Constants.EDataType.UInt64:
+                    case Constants.EDataType.UINT_64:
                         propValue = Convert.ToUInt64(val);
                         break;
 
-                    case Constants.EDataType.Int16:
+                    case Constants.EDataType.INT_16:
                         propValue = Convert.ToInt16(val);
                         break;
 
-                    case Constants.EDataType.Int32:
+                    case Constants.EDataType.INT_32:
                         propValue = Convert.ToInt32(val);
                         break;
 
-                    case Constants.EDataType.Int64:
+                    case Constants.EDataType.INT_64:
                         propValue = Convert.ToInt64(val);
                         break;
 
-                    case Constants.EDataType.ConvertTo_Float:
+                    case Constants.EDataType.FLOAT_32:
                         propValue = Convert.ToSingle(val);
                         break;
 
-                    case Constants.EDataType.Boolean:
+                    case Constants.EDataType.BOOLEAN:
                         propValue = EPPT2RoomRCommon.MyConvert.StringToBoolean(val);
                         break;
                     default:
