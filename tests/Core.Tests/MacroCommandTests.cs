@@ -3,6 +3,7 @@ using System.Linq;
 using System.Xml.Linq;
 using DmsProtocol_V1;
 using MacroCommand;
+using MacroCommand.CommandComponents;
 using MacroCommand.Helper;
 using MacroCommand.Interfaces;
 using MacroCommand.SuggestionsHelper;
@@ -47,6 +48,55 @@ namespace Core.Tests
             List<string> properties = afterChannel.OfType<CmdMultiSelectData>().SelectMany(s => s.PossibleValues).Select(v => v.DisplayName).ToList();
             Assert.Contains("Gain", properties);
             Assert.Contains("Mute", properties);
+        }
+
+        [Fact]
+        public void RebuildsMacroTextFromWizardChoices()
+        {
+            BuildProject(out List<IChannel> channels);
+            List<ICmdViewModel> tokens = SuggestionGenerator.ParseAndSuggest("set BtIn Gain 5", NewProcessor(channels)).ToList();
+            GenericIntergalTypeLeaf<decimal> value = Assert.IsType<GenericIntergalTypeLeaf<decimal>>(tokens.Last());
+            bool raised = false;
+            value.PropertyChanged += (sender, e) => raised = true;
+
+            value.SetValue(7m);
+
+            Assert.True(raised);
+            string text = CmdEditorHelper.EnumerableICmdViewModelToString(tokens);
+            Assert.Equal("set BtIn Gain 7.00", text.Trim());
+            Processor again = NewProcessor(channels);
+            again.GenerateSuggestions(SuggestionGenerator.SplitBySpaceAndComma(text));
+            Assert.True(again.MacroInfo.ValidCommand);
+            Assert.Equal(7m, again.MacroInfo.ObjectData);
+        }
+
+        [Fact]
+        public void ReadsTypedMacroLineIntoCommandInfo()
+        {
+            BuildProject(out List<IChannel> channels);
+            MacroCmdInfo Read(string line)
+            {
+                Processor processor = NewProcessor(channels);
+                processor.AvailableMacros.Add(new CMacro { Name = "Morning" });
+                processor.GenerateSuggestions(SuggestionGenerator.SplitBySpaceAndComma(line)).ToList();
+                Assert.True(processor.MacroInfo.ValidCommand, line);
+                return processor.MacroInfo;
+            }
+
+            MacroCmdInfo set = Read("set BtIn Gain 5");
+            Assert.Equal((Common.CommandId.eSet, CBluetoothReceive.Gain_PropertyID, 5m), (set.CommandId, set.PropertyId, (decimal)set.ObjectData));
+            Assert.True(set.CLocationID.Equals(channels[0].LocationID));
+
+            MacroCmdInfo route = Read("set route BtIn BtOut MUTE -6.5 Mute On");
+            Assert.Equal((Common.CommandId.eSet, Common.CommandTokenType.CmdToken_Cmd_CMatrixSetCrosspointCmd), (route.CommandId, route.CommandTokenType));
+            Assert.Equal((Common.CrosspointType.MUTE, -6.5m, true), (route.RouteInfo.ECrosspointType, route.RouteInfo.Attenuation, route.RouteInfo.Mute));
+            Assert.True(route.OutputChannelCLocationID.Equals(channels[1].LocationID));
+
+            MacroCmdInfo wait = Read("wait Seconds 3");
+            Assert.Equal((Common.CommandId.WAIT, Common.TimeDelayUnits.Seconds, (object)(ushort)3), (wait.CommandId, wait.TimeDelayUnits, wait.ObjectData));
+
+            MacroCmdInfo run = Read("run MACRO Morning");
+            Assert.Equal((Common.CommandId.RUN_MACRO, (object)"Morning"), (run.CommandId, run.ObjectData));
         }
 
         [Fact]
