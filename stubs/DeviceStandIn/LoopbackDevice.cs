@@ -6,7 +6,8 @@
 // Announcement, when it has one. On the
 // command port every line is recorded; a line that sets a value ("MUTE 1") is stored and sent back
 // as the unit confirms it; a bare query ("MUTE") is answered with the stored value when there is
-// one; "METERS" is answered with one meter line (Meters). A unit that talks binary packets instead
+// one; "METERS" is answered with one meter line (Meters); "SETTINGS n" is answered with the stored
+// setting lines and then the request's line, which closes the page. A unit that talks binary packets instead
 // (AnswerPacket set) records each chunk it reads and sends back what AnswerPacket gives for it. A
 // TFTP write to TftpPort (octet mode, 512-byte blocks, each acknowledged) is kept in FirmwareFile;
 // once it has arrived, the firmware-progress query ("PROGRESS", sent as "ST PROGRESS") is answered
@@ -294,6 +295,11 @@ namespace DeviceStandIn
             if (words[0] == "METERS")
             {
                 return Meters;
+            }
+            if (words[0] == "SETTINGS")
+            {
+                // A page of settings: the unit's stored setting lines, closed by the request's line.
+                return string.Join(Environment.NewLine, values.Where(v => v.Key != "NUMSETTINGS" && v.Key != "SETTINGS").Select(v => v.Value).Append(line));
             }
             if (words[^1] == "PROGRESS" && FirmwareFile != null)
             {

@@ -84,6 +84,31 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void SavesDeviceConfigurationToFile()
+        {
+            using var device = new LoopbackDevice();
+            using (var seed = new TcpClient("127.0.0.1", device.CommandPort))
+            {
+                // The unit's microphone is named Podium: it sends that among its settings.
+                new StreamWriter(seed.GetStream()) { AutoFlush = true }.WriteLine("TXLABEL 13 Podium");
+                new StreamReader(seed.GetStream()).ReadLine();
+            }
+            using var manager = new BusinessManager(true);
+            Connect(manager, device);
+            string file = Path.Combine(Path.GetTempPath(), $"bma360d-{Guid.NewGuid():N}.prj");
+
+            // What the admin page's Save configuration does with the chosen file.
+            Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, new CVersion { Major = 1 }));
+
+            Assert.True(PelreTix.C1Packet.ZippedXmlToObject(file, out object saved));
+            File.Delete(file);
+            CKernel kernel = ((CFileContainerCmd)saved).Kernel;
+            CBMA360DanteMicrophone mic = new CBMA360Dante().BMA360DanteDeviceProps.BMA360DanteMicrophone;
+            Assert.Equal("Podium", ((CBaseObject)kernel.DeviceProperties.GetObject(mic.LocationID)).GetValue(mic.LocationID, CChannelBase.NamePropertyID));
+            manager.DisconnectFromDevice();
+        }
+
+        [Fact]
         public void InstallsFirmwareOnDevice()
         {
             using var device = new LoopbackDevice();
