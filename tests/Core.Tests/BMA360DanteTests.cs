@@ -172,6 +172,33 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ShowsDeviceInformation()
+        {
+            using var device = new LoopbackDevice(name: "Lobby", serial: "SN0777", version: "2.4.1");
+            using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                DeviceManagers.DeviceAddresses.DiscoverListenPort = (ushort)((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            }
+            DeviceManagers.DeviceAddresses.DiscoverAddress = IPAddress.Loopback;
+            DeviceManagers.DeviceAddresses.DiscoverSendPort = (ushort)device.DiscoveryPort;
+            DeviceManagers.DeviceAddresses.DevicePort = device.CommandPort;
+            using var manager = new BusinessManager(true);
+            manager.StartDiscoveringDevices(EDeviceTypes.BMA360Dante);
+            WaitFor(() => manager.GetFoundDevices(EDeviceTypes.BMA360Dante).Any());
+            CVTableDevice found = Assert.Single(manager.GetFoundDevices(EDeviceTypes.BMA360Dante));
+            manager.StopDiscoveringDevices(EDeviceTypes.BMA360Dante);
+
+            // The unit picked in the connect dialog; the device page lists what GetConnectedDevice gives.
+            Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(found, true));
+            CVTableDevice shown = manager.GetConnectedDevice();
+            Assert.Equal("Lobby", shown.Name);
+            Assert.Equal("SN0777", shown.SerialNumber);
+            Assert.Equal("2.4.1", shown.Version);
+            Assert.Equal("127.0.0.1", shown.IPAddress);
+            manager.DisconnectFromDevice();
+        }
+
+        [Fact]
         public void ShowsLocateStateOfDiscoveredUnit()
         {
             using var device = new LoopbackDevice { Locating = true };
