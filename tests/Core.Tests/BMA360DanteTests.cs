@@ -84,6 +84,31 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void SavesDeviceConfigurationToFile()
+        {
+            using var device = new LoopbackDevice();
+            using (var seed = new TcpClient("127.0.0.1", device.CommandPort))
+            {
+                // The unit's microphone is named Podium: it sends that among its settings.
+                new StreamWriter(seed.GetStream()) { AutoFlush = true }.WriteLine("TXLABEL 13 Podium");
+                new StreamReader(seed.GetStream()).ReadLine();
+            }
+            using var manager = new BusinessManager(true);
+            Connect(manager, device);
+            string file = Path.Combine(Path.GetTempPath(), $"bma360d-{Guid.NewGuid():N}.prj");
+
+            // What the admin page's Save configuration does with the chosen file.
+            Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, new CVersion { Major = 1 }));
+
+            Assert.True(PelreTix.C1Packet.ZippedXmlToObject(file, out object saved));
+            File.Delete(file);
+            CKernel kernel = ((CFileContainerCmd)saved).Kernel;
+            CBMA360DanteMicrophone mic = new CBMA360Dante().BMA360DanteDeviceProps.BMA360DanteMicrophone;
+            Assert.Equal("Podium", ((CBaseObject)kernel.DeviceProperties.GetObject(mic.LocationID)).GetValue(mic.LocationID, CChannelBase.NamePropertyID));
+            manager.DisconnectFromDevice();
+        }
+
+        [Fact]
         public void InstallsFirmwareOnDevice()
         {
             using var device = new LoopbackDevice();
@@ -143,6 +168,33 @@ namespace Core.Tests
             // The unit confirms with the same line, read back as the locate state.
             Assert.True(answered.Wait(5000));
             Assert.Equal(1, reply.Enable);
+            manager.DisconnectFromDevice();
+        }
+
+        [Fact]
+        public void ShowsDeviceInformation()
+        {
+            using var device = new LoopbackDevice(name: "Lobby", serial: "SN0777", version: "2.4.1");
+            using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                DeviceManagers.DeviceAddresses.DiscoverListenPort = (ushort)((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            }
+            DeviceManagers.DeviceAddresses.DiscoverAddress = IPAddress.Loopback;
+            DeviceManagers.DeviceAddresses.DiscoverSendPort = (ushort)device.DiscoveryPort;
+            DeviceManagers.DeviceAddresses.DevicePort = device.CommandPort;
+            using var manager = new BusinessManager(true);
+            manager.StartDiscoveringDevices(EDeviceTypes.BMA360Dante);
+            WaitFor(() => manager.GetFoundDevices(EDeviceTypes.BMA360Dante).Any());
+            CVTableDevice found = Assert.Single(manager.GetFoundDevices(EDeviceTypes.BMA360Dante));
+            manager.StopDiscoveringDevices(EDeviceTypes.BMA360Dante);
+
+            // The unit picked in the connect dialog; the device page lists what GetConnectedDevice gives.
+            Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(found, true));
+            CVTableDevice shown = manager.GetConnectedDevice();
+            Assert.Equal("Lobby", shown.Name);
+            Assert.Equal("SN0777", shown.SerialNumber);
+            Assert.Equal("2.4.1", shown.Version);
+            Assert.Equal("127.0.0.1", shown.IPAddress);
             manager.DisconnectFromDevice();
         }
 
