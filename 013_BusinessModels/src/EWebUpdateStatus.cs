@@ -5,7 +5,7 @@ namespace BusinessModels
     /// </summary>
     public enum EWebUpdateStatus
     {
-        NeverStarted,
+        NeverStarted_UpdateTaskNotYetStarted,
         NotRunning,
         Started,
         QueringFileSystem,
