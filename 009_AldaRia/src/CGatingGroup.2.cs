@@ -24,7 +24,7 @@ namespace DmsProtocol_V1
         public static decimal DuckerAttenuationMin { get { return CGatingGroupProps.DuckerAttenuation_Min; } }
         public static decimal DuckerAttenuationMax { get { return CGatingGroupProps.DuckerAttenuation_Max; } }
         public static decimal DuckerAttenuationIncrement { get { return CGatingGroupProps.DuckerAttenuation_Increment; } }
-        public Constants.EDataType DataType { get { return Constants.EDataType.GatingGroup; } }
+        public override Constants.EDataType DataType { get { return Constants.EDataType.GatingGroup; } }
 
         public uint LastMic { get { return GatingGroupProps.LastMic; } set { GatingGroupProps.LastMic = value; OnPropertyChanged("LastMic"); } }
         public byte MaxMics { get { return GatingGroupProps.MaxMics; } set { GatingGroupProps.MaxMics = value; OnPropertyChanged("MaxMics"); } }

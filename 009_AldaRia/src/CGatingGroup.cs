@@ -7,7 +7,7 @@ using System.Xml.Linq;
 
 namespace DmsProtocol_V1
 {
-    public partial class CGatingGroup: IRRoomRObj, INotifyPropertyChanged
+    public partial class CGatingGroup: CBaseObject, IRRoomRObj, INotifyPropertyChanged
     {
         #region Constructor/Destructor
         /// <summary>
@@ -84,9 +84,6 @@ namespace DmsProtocol_V1
         private SGatingGroup _GatingGroup;
         
         private CLocationID _LocationID = new CLocationID();
-        protected List<XElement> _UnknownNodes = new List<XElement>();
-        protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
-        protected bool _SendNotification = true;
 
         public string Name
         {
@@ -121,8 +118,8 @@ namespace DmsProtocol_V1
         public static uint Name_PropertyID { get { return 0; } }
 
         /// <summary>The object's index among its siblings, which is its ID.</summary>
-        public uint ObjectIndex { get { return ID; } set { ID = value; } }
-        public uint ID
+        public new uint ObjectIndex { get { return ID; } set { ID = value; } }
+        public override uint ID
         {
             get { return _GatingGroup.ID; }
             set
@@ -248,7 +245,7 @@ namespace DmsProtocol_V1
         public static uint Index_PropertyID { get { return 66219; } }
 
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        public override CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
         private CFVDimension[] _FVDimensions = new CFVDimension[0];
 
         /// <summary>Where the gating group stands on the flow view.</summary>
@@ -289,7 +286,7 @@ namespace DmsProtocol_V1
         }
 
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
-        public CLocationID LocationID
+        public override CLocationID LocationID
         {
             get
             {
@@ -302,7 +299,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Sets the data to default values.
         /// </summary>
-        public virtual void SetDefaultValues()
+        public override void SetDefaultValues()
         {
             // The defaults go through the setters, so they are validated and raise events when
             // notifications are on.
@@ -360,7 +357,7 @@ namespace DmsProtocol_V1
         /// Is object valid
         /// </summary>
         /// <returns>true if any of the data is valid</returns>
-        public virtual bool IsValid()
+        public override bool IsValid()
         {
             // The object counts as valid when at least one field passes its check.
             return 
@@ -527,7 +524,7 @@ namespace DmsProtocol_V1
         /// </summary>
         /// <param name="nodes">LocationID nodes array to be used to create LocationID packets.</param>
         /// <param name="addNode">If true, a node for this instance is added to the array.  If false, no node is added.</param>
-        public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
+        public override void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             // The new path is the parent's nodes with this object's node, keyed by the current ID,
             // appended at the end. The ID must therefore be set before this call.
@@ -563,7 +560,7 @@ namespace DmsProtocol_V1
         /// This function gets the local object defined by the LocationID.
         /// </summary>
         /// <returns>It may return null if the LocationID is invalid.</returns>
-        public virtual object GetLocalObject(CLocationID locationid)
+        public override object GetLocalObject(CLocationID locationid)
         {
             object obj = null;
             
@@ -607,7 +604,7 @@ namespace DmsProtocol_V1
         /// This function sets the local object defined by the LocationID.
         /// </summary>
         /// <param name="obj">The object to be set.</param>
-        public virtual bool SetLocalObject(CLocationID locationid, object obj)
+        public override bool SetLocalObject(CLocationID locationid, object obj)
         {
             bool result = false;
 
@@ -650,7 +647,7 @@ namespace DmsProtocol_V1
         /// This function gets the local property defined by propertyid and the
         /// LocationID of this object.
         /// </summary>
-        public virtual object GetValue(CLocationID locationid, uint propertyid)
+        public override object GetValue(CLocationID locationid, uint propertyid)
         {
             object retVal = null;
 
@@ -700,7 +697,7 @@ namespace DmsProtocol_V1
         /// This function sets the local property defined by propertyid and the
         /// LocationID of this object.
         /// </summary>
-        public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
+        public override bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
             bool result = false;
 
@@ -752,7 +749,7 @@ namespace DmsProtocol_V1
         /// <param name="rootNode">RootNode of the XML representation.</param>
         /// <param name="name">Optional name for the object created as an XML node.</param>
         /// <param name="index">Optional index to be used when placing this object into an array as an XML node.</param>
-        public virtual bool ToXml(ref XElement rootNode, string name = "", uint index = 0)
+        public override bool ToXml(ref XElement rootNode, string name = "", uint index = 0)
         {
             bool result = true;
 
@@ -807,7 +804,7 @@ namespace DmsProtocol_V1
         /// <param name="name">Optional name for the object created as an XML node.</param>
         /// <param name="isCopy">bool indicating whether this is copy or not</param>
         /// <param name="sendNotifications">Optional indicator that specifies whether or not to send notification.</param>
-        public virtual bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
+        public override bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
         {
             bool result = true;
 
@@ -894,7 +891,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Clears the objects extra nodes list.
         /// </summary>
-        public virtual void ClearExtraNodes()
+        public override void ClearExtraNodes()
         {
             _UnknownNodes.Clear();
             _UnknownAttributes.Clear();
@@ -906,7 +903,7 @@ namespace DmsProtocol_V1
         /// Set the indication of whether or not to send notification.
         /// </summary>
         /// <param name="send">Indicates whether or not to send notification.</param>
-        public virtual void SetSendNotification(bool send = true)
+        public override void SetSendNotification(bool send = true)
         {
             // The flag is passed down to the location so that both stay silent together.
             _SendNotification = send;
@@ -1063,9 +1060,9 @@ namespace DmsProtocol_V1
         #endregion
         #region INotify Members
 
-        public virtual event PropertyChangedEventHandler PropertyChanged;
+        public override event PropertyChangedEventHandler PropertyChanged;
 
-        protected virtual void OnPropertyChanged(string name)
+        protected override void OnPropertyChanged(string name)
         {
             // Events are raised only when a listener exists and notifications are on.
             if (PropertyChanged != null && _SendNotification)
