@@ -217,6 +217,33 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void SafetyMutesHuddleUnit()
+        {
+            // The Timp handler's translator (a Huddle talks EPA packets through the Timp handler),
+            // holding the open Huddle project as the handler does once connected.
+            var translator = new RenroNor.EPAT2RoomR();
+            var manager = BusinessModels.BusinessManager.Manager;
+            Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Huddle, new CVersion { Major = 8 }, "Huddle room"));
+            CLocationID stackLocation = manager.KrnlManager.GetStackLocationID();
+            translator.Kernel = manager.KrnlManager.GetKernel();
+            manager.CloseProject();
+            Thread.Sleep(1000);
+
+            // What the safety mute button sends (BusinessManager.SendSafetyMute): the stack's safety mute on.
+            var mute = new CSetValueCmd { StackLocationID = stackLocation, PropertyID = CStackSettings.SafetyMutePropertyID, ObjectData = (byte)1 };
+            Assert.True(translator.ConvertToEPA(mute, out List<byte[]> packets, new CVTable(), out bool _));
+
+            // One STACK packet: the stack device's SYSTEM block (1), safety mute parameter (1), on.
+            var frame = new EPATimp2RoomR_V9.CommPacketStruct(Assert.Single(packets));
+            Assert.Equal((uint)EpaPayloadType.STACKCmd, frame.CommandType);
+            var stack = new EPADravetroProtocol_V8.CSTACKCmd();
+            stack.SetEPACommandPayload(frame.PayloadData);
+            Assert.Equal(1u, stack.STACK.STACK_BN);
+            Assert.Equal(1u, stack.STACK.STACK_PN);
+            Assert.Equal("1", stack.STACK.STACK_PV);
+        }
+
+        [Fact]
         public void ReadsTimpUnitsLiveStackValues()
         {
             // The Timp handler's translator, which fills its property map in the background (the

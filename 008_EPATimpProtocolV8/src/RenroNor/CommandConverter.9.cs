@@ -461,6 +461,8 @@ namespace RenroNor
                 case EDataType.StackRoomRWindowsPanelII1081:
                 case EDataType.StackIOSPanel1097:
                 case EDataType.StackRoomRWindows1201:
+                // The model's stack settings (a stack-wide value such as the safety mute).
+                case EDataType.StackSettings:
                     // Each stack command adds its own payload, in the order
                     // CopySetValueCmdToSTACKCmd returns them.
                     List<CSTACKCmd> stackCmds = new();
