@@ -244,6 +244,30 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void InstallsZalviroFirmware()
+        {
+            using var device = new LoopbackDevice { AnswerPacket = data => null };
+            DeviceManagers.DeviceAddresses.DevicePort = device.CommandPort;
+            string file = Path.Combine(Path.GetTempPath(), $"Zalviro-Firmware-{Guid.NewGuid():N}.bin");
+            File.WriteAllText(file, "ZALVIRO-FIRMWARE-IMAGE");
+            using var handler = new DeviceManagers.Timp.ZalviroDeviceHandler();
+            Assert.Equal(EErrorCode.NoError, handler.ConnectToDevice(new CVTableDevice { Name = "Zalviro", IPAddress = "127.0.0.1", UserName = "admin", Password = "secret", Version = "9.1.0.0" }, true));
+            for (int i = 0; i < 500 && device.ReceivedPackets.IsEmpty; i++) Thread.Sleep(10);
+
+            // What the firmware page's Update sends with the chosen package.
+            Assert.Equal(EErrorCode.NoError, handler.SendCommand(new CFirmwareUpdateCmd { BinaryFilename = file, Version = "2.0" }));
+
+            // The package goes out in the unit's XML firmware command.
+            string image = Convert.ToBase64String(File.ReadAllBytes(file));
+            string Sent() => string.Concat(device.ReceivedPackets.Select(p => Encoding.ASCII.GetString(p)));
+            for (int i = 0; i < 500 && !Sent().Contains(image); i++) Thread.Sleep(10);
+            Assert.Contains("CFirmwareUpdateCmd", Sent());
+            Assert.Contains(image, Sent());
+            handler.DisconnectFromDevice();
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ReadsTimpUnitsLiveStackValues()
         {
             // The Timp handler's translator, which fills its property map in the background (the

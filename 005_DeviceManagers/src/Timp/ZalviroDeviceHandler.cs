@@ -744,6 +744,10 @@ namespace DeviceManagers.Timp
                         //This causes the VBox to not have to disconnect
                         Thread.Sleep(10);
 
+                        // The firmware page names the package by its file; its bytes are what the
+                        // translator splits into the update's chunks.
+                        cmd.BinaryBlobData ??= File.ReadAllBytes(cmd.BinaryFilename);
+                        cmd.BinaryBlobDataLength = (uint)cmd.BinaryBlobData.Length;
                         if (_V9Translator.CreateXmlCommand(cmd, out var updateMain))
                         {
                             SetTransitionStates(EOnlineStateMachine.FirmwareUpload, false, cmd.IsPLink);
