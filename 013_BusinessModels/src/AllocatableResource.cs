@@ -19,7 +19,6 @@ namespace BusinessModels
             HardwareAddressString = hardwareAddressString ?? string.Empty;
             UniqueDeviceID = uniqueDeviceID;
             PureObjectLocationID = pureObjectLocationID;
-            GatingGroupIndex = -1;
         }
 
         /// <summary>
@@ -61,7 +60,7 @@ namespace BusinessModels
 
         public bool IsOrphan { get; private set; }
 
-        public int GatingGroupIndex { get; set; }
+        public uint GatingGroupIndex { get; set; }
 
         /// <summary>A camera resource: whether it is assigned as a LorneDex camera.</summary>
         public bool IsLorneDexCamera { get; set; }

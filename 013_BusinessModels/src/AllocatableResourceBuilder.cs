@@ -17,7 +17,7 @@ namespace BusinessModels
         private CLocationID pureObjectLocationID;
         private string addressString;
         private bool isAllocated;
-        private int gatingGroupIndex = -1;
+        private uint gatingGroupIndex;
 
         public AllocatableResourceBuilder SetAllocateType(EAllocateResource allocateType)
         {
@@ -72,7 +72,7 @@ namespace BusinessModels
 
         public AllocatableResourceBuilder SetGatingGroupIndex(int index)
         {
-            gatingGroupIndex = index;
+            gatingGroupIndex = (uint)index;
             return this;
         }
 

@@ -31,6 +31,6 @@ namespace BusinessModels
 
         bool IsOrphan { get; }
 
-        int GatingGroupIndex { get; }
+        uint GatingGroupIndex { get; }
     }
 }

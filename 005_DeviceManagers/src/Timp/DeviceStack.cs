@@ -4,7 +4,6 @@ using System.Linq;
 using Common;
 using Common.Interfaces;
 using DmsProtocol_V1;
-using static DmsProtocol_V1.Constants;
 
 namespace DeviceManagers.Timp
 {
@@ -38,7 +37,7 @@ namespace DeviceManagers.Timp
                 return;
             }
 
-            List<IDevice> devices = vTable.VTableDevice.Where(d => d != null).Select(d => (IDevice)new StackDevice(d)).ToList();
+            List<IDevice> devices = vTable.VTableDevice.Where(d => d != null).Select(d => (IDevice)new Common.Helpers.Device(d)).ToList();
             List<IDevice> removed;
             List<IDevice> added;
             lock (_Lock)
@@ -77,59 +76,6 @@ namespace DeviceManagers.Timp
             {
                 _Devices = new List<IDevice>();
             }
-        }
-
-        private sealed class StackDevice : IDevice
-        {
-            public StackDevice(CVTableDevice device)
-            {
-                DeviceProps = new CVTableDevice(device);
-                Plinks = DeviceProps.VTablePlink.Select(p => (IPlink)new StackPlink(p)).ToList();
-            }
-
-            public string Name => DeviceProps.Name;
-
-            public string IPAddress => DeviceProps.IPAddress;
-
-            public string HostName => DeviceProps.Name;
-
-            public string SerialNumber => DeviceProps.SerialNumber;
-
-            public string Version => DeviceProps.Version;
-
-            public string FamilyID => DeviceProps.FamilyID;
-
-            public uint Type => DeviceProps.IDNode.Type;
-
-            public EDataType DeviceType => (EDataType)DeviceProps.IDNode.Type;
-
-            public int OnlineCLinkOrder => DeviceProps.GLinkOrder;
-
-            public CVTableDevice DeviceProps { get; }
-
-            public CEthernetValues[] EthernetValues => DeviceProps.EthernetValues;
-
-            public IList<IPlink> Plinks { get; }
-        }
-
-        private sealed class StackPlink : IPlink
-        {
-            private readonly CVTablePlink _Plink;
-
-            public StackPlink(CVTablePlink plink)
-            {
-                _Plink = plink;
-            }
-
-            public string Name => _Plink.Name;
-
-            public EDataType DataType => (EDataType)_Plink.Type;
-
-            public string SerialNumber => _Plink.SerialNumber;
-
-            public int PLinkOrder => _Plink.PLinkOrder;
-
-            public string Version => _Plink.Version;
         }
     }
 }

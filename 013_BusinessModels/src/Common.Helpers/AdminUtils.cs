@@ -65,7 +65,7 @@ namespace Common.Helpers
         /// Compares dotted versions part by part (missing or unreadable parts count as 0):
         /// negative when first is older than second, 0 when equal, positive when newer.
         /// </summary>
-        public static int CompareVersion(string first, string second)
+        public static int CompareVersion(this string first, string second)
         {
             int[] a = VersionParts(first);
             int[] b = VersionParts(second);

@@ -119,7 +119,7 @@ namespace BusinessModels.Helpers
         /// Bluetooth records come first, then BMACTH records. BMACTH is read from Huddle units
         /// only, here and in GetPlinkBMACTHDeviceProps.
         /// </summary>
-        public static IEnumerable<IPlinkDeviceProps> GetHuddlePlinkDeviceProps(CHuddleDeviceProps huddleDevProps)
+        public static IEnumerable<IPlinkDeviceProps> GetHuddlePlinkDeviceProps(this CHuddleDeviceProps huddleDevProps)
         {
             // Same deferred timing as the other per-unit methods: the exception appears only when
             // enumeration begins.
