@@ -1408,7 +1408,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 // Putting the device name in front keeps the files from different devices apart,
                 // for example "[Dev1]values.txt". TranslateLiveValues is then given the whole temp
                 // folder.
-                var newFile = Path.GetDirectoryName(file) + "\\" + deviceName + Path.GetFileName(file);
+                var newFile = Path.Combine(Path.GetDirectoryName(file), deviceName + Path.GetFileName(file));
                 try
                 {
                     File.Move(file, newFile);
