@@ -217,6 +217,94 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void SafetyMutesHuddleUnit()
+        {
+            // The Timp handler's translator (a Huddle talks EPA packets through the Timp handler),
+            // holding the open Huddle project as the handler does once connected.
+            var translator = new RenroNor.EPAT2RoomR();
+            var manager = BusinessModels.BusinessManager.Manager;
+            Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Huddle, new CVersion { Major = 8 }, "Huddle room"));
+            CLocationID stackLocation = manager.KrnlManager.GetStackLocationID();
+            translator.Kernel = manager.KrnlManager.GetKernel();
+            manager.CloseProject();
+            Thread.Sleep(1000);
+
+            // What the safety mute button sends (BusinessManager.SendSafetyMute): the stack's safety mute on.
+            var mute = new CSetValueCmd { StackLocationID = stackLocation, PropertyID = CStackSettings.SafetyMutePropertyID, ObjectData = (byte)1 };
+            Assert.True(translator.ConvertToEPA(mute, out List<byte[]> packets, new CVTable(), out bool _));
+
+            // One STACK packet: the stack device's SYSTEM block (1), safety mute parameter (1), on.
+            var frame = new EPATimp2RoomR_V9.CommPacketStruct(Assert.Single(packets));
+            Assert.Equal((uint)EpaPayloadType.STACKCmd, frame.CommandType);
+            var stack = new EPADravetroProtocol_V8.CSTACKCmd();
+            stack.SetEPACommandPayload(frame.PayloadData);
+            Assert.Equal(1u, stack.STACK.STACK_BN);
+            Assert.Equal(1u, stack.STACK.STACK_PN);
+            Assert.Equal("1", stack.STACK.STACK_PV);
+        }
+
+        [Fact]
+        public void InstallsZalviroFirmware()
+        {
+            using var device = new LoopbackDevice { AnswerPacket = data => null };
+            DeviceManagers.DeviceAddresses.DevicePort = device.CommandPort;
+            string file = Path.Combine(Path.GetTempPath(), $"Zalviro-Firmware-{Guid.NewGuid():N}.bin");
+            File.WriteAllText(file, "ZALVIRO-FIRMWARE-IMAGE");
+            using var handler = new DeviceManagers.Timp.ZalviroDeviceHandler();
+            Assert.Equal(EErrorCode.NoError, handler.ConnectToDevice(new CVTableDevice { Name = "Zalviro", IPAddress = "127.0.0.1", UserName = "admin", Password = "secret", Version = "9.1.0.0" }, true));
+            for (int i = 0; i < 500 && device.ReceivedPackets.IsEmpty; i++) Thread.Sleep(10);
+
+            // What the firmware page's Update sends with the chosen package.
+            Assert.Equal(EErrorCode.NoError, handler.SendCommand(new CFirmwareUpdateCmd { BinaryFilename = file, Version = "2.0" }));
+
+            // The package goes out in the unit's XML firmware command.
+            string image = Convert.ToBase64String(File.ReadAllBytes(file));
+            string Sent() => string.Concat(device.ReceivedPackets.Select(p => Encoding.ASCII.GetString(p)));
+            for (int i = 0; i < 500 && !Sent().Contains(image); i++) Thread.Sleep(10);
+            Assert.Contains("CFirmwareUpdateCmd", Sent());
+            Assert.Contains(image, Sent());
+            handler.DisconnectFromDevice();
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ReadsTimpUnitsLiveStackValues()
+        {
+            // The Timp handler's translator, which fills its property map in the background (the
+            // handler makes it long before a unit's live values arrive).
+            var translator = new RenroNor.EPAT2RoomR();
+            using var manager = new BusinessModels.BusinessManager(true);
+            Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Timp, new CVersion { Major = 8 }));
+            CSubroom room = manager.KrnlManager.GetKernel().PhysicalRooms[0].Subrooms[0];
+            Thread.Sleep(1000);
+            translator.Kernel = manager.KrnlManager.GetKernel();
+            translator.VTable = new CVTable();
+
+            // The unit's live values as the handler unpacks them: its stack table rows are (block,
+            // parameter) of the stack device: safety mute, time zone by number and name, NTP server,
+            // admin user, and the unit's master flag, which the model does not keep.
+            string dir = Path.Combine(Path.GetTempPath(), "m005-live-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllLines(Path.Combine(dir, "[Room A]values.txt"), new[] {
+                "STACK CONFIGURATION TABLE - START", "Block,Parameter,Value", "1,1,1", "1,2,0", "5,1,-5", "5,3,ntp.example", "5,6,Europe/Berlin", "9,1,admin", "STACK CONFIGURATION TABLE - END",
+                "ROOM CONFIGURATION ACTIVE TABLE - START", "Row,Room,Configuration,Active", $"1,{room.Name},{room.Configurations[0].Name},1", "ROOM CONFIGURATION ACTIVE TABLE - END" });
+            try
+            {
+                Assert.True(translator.TranslateLiveValues(dir));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+
+            CStackSettings stack = translator.Kernel.StackSettings;
+            Assert.True(stack.SafetyMute);
+            Assert.Equal("ntp.example", stack.NTPServer1);
+            Assert.Equal("Europe/Berlin", stack.TimeZone);
+            Assert.Equal("admin", stack.UserName);
+        }
+
+        [Fact]
         public void TranslatesCommandsToWireBytesAndBack()
         {
             var translator = new DeviceManagers.BMA360Dante.CommandTranslator();

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Controls;
+using DmsProtocol_V1;
 
 namespace CommonUI.Models
 {
@@ -374,7 +375,7 @@ namespace CommonUI.Models
                             var messageDev = businessManager.GetConnectedStackInformation().DeviceProps.Where(r => r.DeviceProps.SerialNumber == kernelDev.SerialNumber).FirstOrDefault();
                             if (messageDev != null)
                             {
-                                devType = (DmsProtocol_V1.Constants.EDataType)messageDev.DeviceProps.DataType;
+                                devType = (DmsProtocol_V1.Constants.EDataType)messageDev.DeviceType;
                                 if (devType == DmsProtocol_V1.Constants.EDataType.DmXvoip1ct || devType == DmsProtocol_V1.Constants.EDataType.DmXvoip1bt)
                                 {
                                     returnValue = true;
