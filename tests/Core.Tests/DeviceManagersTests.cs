@@ -217,6 +217,57 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void SafetyMutesHuddleUnit()
+        {
+            // The Timp handler's translator (a Huddle talks EPA packets through the Timp handler),
+            // holding the open Huddle project as the handler does once connected.
+            var translator = new RenroNor.EPAT2RoomR();
+            var manager = BusinessModels.BusinessManager.Manager;
+            Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Huddle, new CVersion { Major = 8 }, "Huddle room"));
+            CLocationID stackLocation = manager.KrnlManager.GetStackLocationID();
+            translator.Kernel = manager.KrnlManager.GetKernel();
+            manager.CloseProject();
+            Thread.Sleep(1000);
+
+            // What the safety mute button sends (BusinessManager.SendSafetyMute): the stack's safety mute on.
+            var mute = new CSetValueCmd { StackLocationID = stackLocation, PropertyID = CStackSettings.SafetyMutePropertyID, ObjectData = (byte)1 };
+            Assert.True(translator.ConvertToEPA(mute, out List<byte[]> packets, new CVTable(), out bool _));
+
+            // One STACK packet: the stack device's SYSTEM block (1), safety mute parameter (1), on.
+            var frame = new EPATimp2RoomR_V9.CommPacketStruct(Assert.Single(packets));
+            Assert.Equal((uint)EpaPayloadType.STACKCmd, frame.CommandType);
+            var stack = new EPADravetroProtocol_V8.CSTACKCmd();
+            stack.SetEPACommandPayload(frame.PayloadData);
+            Assert.Equal(1u, stack.STACK.STACK_BN);
+            Assert.Equal(1u, stack.STACK.STACK_PN);
+            Assert.Equal("1", stack.STACK.STACK_PV);
+        }
+
+        [Fact]
+        public void InstallsZalviroFirmware()
+        {
+            using var device = new LoopbackDevice { AnswerPacket = data => null };
+            DeviceManagers.DeviceAddresses.DevicePort = device.CommandPort;
+            string file = Path.Combine(Path.GetTempPath(), $"Zalviro-Firmware-{Guid.NewGuid():N}.bin");
+            File.WriteAllText(file, "ZALVIRO-FIRMWARE-IMAGE");
+            using var handler = new DeviceManagers.Timp.ZalviroDeviceHandler();
+            Assert.Equal(EErrorCode.NoError, handler.ConnectToDevice(new CVTableDevice { Name = "Zalviro", IPAddress = "127.0.0.1", UserName = "admin", Password = "secret", Version = "9.1.0.0" }, true));
+            for (int i = 0; i < 500 && device.ReceivedPackets.IsEmpty; i++) Thread.Sleep(10);
+
+            // What the firmware page's Update sends with the chosen package.
+            Assert.Equal(EErrorCode.NoError, handler.SendCommand(new CFirmwareUpdateCmd { BinaryFilename = file, Version = "2.0" }));
+
+            // The package goes out in the unit's XML firmware command.
+            string image = Convert.ToBase64String(File.ReadAllBytes(file));
+            string Sent() => string.Concat(device.ReceivedPackets.Select(p => Encoding.ASCII.GetString(p)));
+            for (int i = 0; i < 500 && !Sent().Contains(image); i++) Thread.Sleep(10);
+            Assert.Contains("CFirmwareUpdateCmd", Sent());
+            Assert.Contains(image, Sent());
+            handler.DisconnectFromDevice();
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ReadsTimpUnitsLiveStackValues()
         {
             // The Timp handler's translator, which fills its property map in the background (the
