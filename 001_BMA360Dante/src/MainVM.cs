@@ -21,6 +21,7 @@ using CommonUI.ViewModels;
 using CommonUI.Views;
 using DmsProtocol_V1;
 using ViewModelSupport;
+using ChannelViewVM = BMA360Dante.ViewModels.ChannelViewVM;
 
 namespace BMA360Dante
 {

@@ -150,7 +150,7 @@ namespace BMA360Dante.ViewModels
                 }
 
                 // The Dante input and output channels never get a control of their own.
-                if ((channel.DataType != DM.EDataType.DanteInput) && (channel.DataType != DM.EDataType.DanteOutput))
+                if ((channel.DataType != DM.Constants.EDataType.DanteInput) && (channel.DataType != DM.Constants.EDataType.DanteOutput))
                 {
                     UserControl uc = (UserControl)Activator.CreateInstance(PropertyHelpers.DataTypeToUCType(channel.DataType)) ?? throw new NullReferenceException();
                     ChannelBaseVM vm = ((ChannelBaseVM)Activator.CreateInstance(PropertyHelpers.DataTypeToVMType(channel.DataType))) ?? throw new NullReferenceException();
@@ -162,12 +162,12 @@ namespace BMA360Dante.ViewModels
                     // Only speaker channels go into the list. Microphone and AEC reference
                     // channels fill the single properties below, so the last matching channel
                     // wins.
-                    if (channel.DataType == DM.EDataType.BMA360_SPEAKER)
+                    if (channel.DataType == DM.Constants.EDataType.BMA360_SPEAKER)
                     {
                         Tuple<ChannelBaseVM, UserControl> trip = new Tuple<ChannelBaseVM, UserControl>(vm, uc);
                         VisibleSpeakerChannels.Add(trip);
                     }
-                    else if (channel.DataType == DM.EDataType.BMA360_MIC)
+                    else if (channel.DataType == DM.Constants.EDataType.BMA360_MIC)
                     {
                         B360DMicrophoneUC = uc;
                         B360DMicrophoneVM = (ChannelBaseVM)B360DMicrophoneUC.DataContext;
@@ -179,7 +179,7 @@ namespace BMA360Dante.ViewModels
                         externalBeamControlVM.SetDataModelObjects(Model.Config, chanList, channel, Model.UseContext);
                         ExternalBeamControl.DataContext = externalBeamControlVM;
                     }
-                    else if (channel.DataType == DM.EDataType.e_CBMA360DAECReference)
+                    else if (channel.DataType == DM.Constants.EDataType.e_CBMA360DAECReference)
                     {
                         BMA360DAECReferenceUC = uc;
                         BMA360DAECReferenceVM = (ChannelBaseVM)BMA360DAECReferenceUC.DataContext;

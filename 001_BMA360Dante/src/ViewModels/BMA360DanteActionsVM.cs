@@ -12,6 +12,7 @@ using CommonUI.Helpers;
 using CommonUI.Models;
 
 using Microsoft.Win32;
+using ViewModelSupport;
 using Properties = CommonUI.Properties;
 using Settings = CommonUI.Properties.Settings;
 
