@@ -1721,6 +1721,8 @@ namespace DmsProtocol_V1
             EBMA360Microphone = CTBeamFormingMicrophone, EBMA360SpeakerOutput = CTSpeakerOutput, EFader = Fader, EDanteInput = DanteInput, EDanteOutput = DanteOutput,
             // m009 (model members CommonUI calls): the delay of a Zalviro processing block.
             EZalviroDelay = 70001,
+            // The channel type the VoIP settings look for to tell that a Zalviro phone is allocated; no channel of this model has it yet.
+            ZalviroChannelConfigurationStatus,
         }
 
         public enum EPayloadType : ushort
@@ -2220,6 +2222,8 @@ namespace DmsProtocol_V1
             // The kinds of device the device view locates: a device addressed by its location, and
             // a camera unit that has none (it is reached through discovery).
             EDeviceTypeDevice, EDeviceTypeDynaColor,
+            // A device kind that gets no fan or temperature requests; no device of this program has it.
+            EchoLux,
             // Devices named by the type of their location node.
             eCP2NoKnob = (int)EDataType.eCP2NoKnob,
             eCP2Small = (int)EDataType.eCP2Small,

@@ -128,6 +128,12 @@ namespace DmsProtocol_V1
             return dataType.DataTypeToDeviceType().DeviceTypeToDeviceModelName();
         }
 
+        /// <summary>The UsedWith names (comma-separated) of the update files for this device type: its model name.</summary>
+        public static string DataTypeToUsedWithName(this Constants.EDataType dataType)
+        {
+            return dataType.DeviceTypeToDeviceModelName();
+        }
+
         /// <summary>
         /// The model name of a P-Link sub-device of this data type (its props' data type, its
         /// P-Link type or its allocation data type); empty for a type that is no P-Link product.

@@ -798,7 +798,15 @@ public enum EHighOrLowPassType : byte
 {
     [Description("LowOrHighpass")] LowOrHighpass = 1,
     [Description("LowPass")] LowPass = 2,
-    [Description("HighPass")] HighPass = 3
+    [Description("HighPass")] HighPass = 3,
+    // FilterSubType 10 = Linkwitz/Riley (INC_RmrEntryPoint's FilterSubType text)
+    [Description("Linkwitz")] eHpLp_Linkwitz = 10
+}
+
+/// <summary>The kind of change a CCommitChangesCmd commits (0 or 1).</summary>
+public enum ECommitChangeType : byte
+{
+    VoipSettings = 1
 }
 
 public enum EInnerAuthentication : byte

@@ -362,7 +362,7 @@ namespace CommonUI.Models
                         // overlaid with the selected channel's settings from the XML.
                         CFilter filter = (CFilter)Activator.CreateInstance((channel as IHaveFilters).Filter[i].GetType(), (channel as IHaveFilters).Filter[i]);
                         filter.SetValues((channel as IHaveFilters).Filter[i]);
-                        filter.FromXml(element, overrideWorkingValues: true, ignoreTransactionID: true);
+                        filter.FromXml(element, string.Empty, true, true);
                         (channel as IHaveFilters).Filter[i].CopyPropertiesTo(filter, filter.GetIdentifiers());
                         CSetValueObjectCmd setValueCmd = new CSetValueObjectCmd
                         {

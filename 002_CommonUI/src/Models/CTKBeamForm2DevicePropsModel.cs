@@ -95,9 +95,9 @@ public class CTKBeamForm2DevicePropsModel : ExtendedChannelModel
         get
         {
             bool first = true;
-            // EBFMode.Auto is never compared, because the first item overwrites it. Casting back
+            // EBFMode.Mode1 is never compared, because the first item overwrites it. Casting back
             // to byte means raw byte values are what gets compared.
-            EBFMode cache = EBFMode.Auto;
+            EBFMode cache = EBFMode.Mode1;
             foreach (IHaveCTKBeamForm2DeviceProps obj in DeviceProperties)
             {
                 if (first)

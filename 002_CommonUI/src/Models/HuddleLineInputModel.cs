@@ -119,7 +119,7 @@ public class HuddleLineInputModel : ChannelModel
         var data = new XElement("SignalGenerator");
 
         // save all selected object properties to xml
-        ((CHuddleLineInput?)this.SelectedChannel).SignalGenerator.ToXml(ref data, string.Empty, (uint)EToXmlFlags.eSkipFactoryInitialized);
+        ((CHuddleLineInput?)this.SelectedChannel).SignalGenerator.ToXml(ref data, string.Empty);
         // First throws InvalidOperationException if ToXml wrote no child element.
         var selectedData = data.Elements().First();
         foreach (var ch in this.Channels)

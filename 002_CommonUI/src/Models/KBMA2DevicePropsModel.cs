@@ -129,7 +129,7 @@ public class KBMA2DevicePropsModel : ExtendedChannelModel
             var first = true;
             // Only a placeholder, since the first pass overwrites it, so the first device always
             // compares equal to itself.
-            var oldValue = EBFMode.Off;
+            var oldValue = EBFMode.Mode1;
             foreach (var channel in DeviceProperties)
             {
                 if (first)

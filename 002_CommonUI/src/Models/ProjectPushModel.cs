@@ -339,7 +339,7 @@ namespace CommonUI.Models
 
                 foreach (var Plink in connectedDevice.Plinks)
                 {
-                    if (Plink.DataType == DmsProtocol_V1.Constants.EDataType.DmPlankaatb8f)
+                    if (Plink.DataType == DmsProtocol_V1.Constants.EDataType.PPLINKBMACT)
                     {
                         CTBfmsCount++;
                     }
@@ -370,7 +370,7 @@ namespace CommonUI.Models
                     DmsProtocol_V1.CCP2DeviceProps ccp2Dev = (DmsProtocol_V1.CCP2DeviceProps)kernelDev;
                     if (ccp2Dev.VoipProps != null)
                     {
-                        if (ccp2Dev.VoipProps.VoipDevice.VoipLanPort == DmsProtocol_V1.Constants.EVoipLanPortOptions.Skype)
+                        if (ccp2Dev.VoipProps.VoipDevice.VoipLanPort == (byte)DmsProtocol_V1.EVoipLanPort.Skype)
                         {
                             var messageDev = businessManager.GetConnectedStackInformation().DeviceProps.Where(r => r.DeviceProps.SerialNumber == kernelDev.SerialNumber).FirstOrDefault();
                             if (messageDev != null)

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DmsProtocol_V1;
+using EDataTypes = DmsProtocol_V1.Constants.EDataType;
 
 using BusinessModels;
 using Common;
@@ -1274,8 +1275,8 @@ public class VoipSettingsModel: ViewModelBase
 
   public bool EnableTls
   {
-    get { return VoipSettings.EnableTls; }
-    set { SetValue(CVoipSettings.EnableTlsPropertyID, value); }
+    get { return VoipSettings.EnableTLS; }
+    set { SetValue(CVoipSettings.EnableTLS_PropertyID, value); }
   }
 
   #region Voip Model

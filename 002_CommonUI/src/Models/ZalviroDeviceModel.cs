@@ -493,7 +493,7 @@ namespace CommonUI.Models
                     var realIoCopy = aProps.AnalogIOs.Select(x => new CAnalogIO(x)).ToList();
                     foreach (var c in realIoCopy)
                     {
-                        c.Name = $"{ExConstants.BaseNameAnalogIO}_{realIoCopy.IndexOf(c)}";
+                        c.Name = $"{Common.Constants.AnalogIOSeedName}_{realIoCopy.IndexOf(c)}";
                     }
                     // Subscribers get the copied list as the sender, with null event args, before
                     // any asset command is built. Changes they make to the copies, such as

@@ -1,4 +1,5 @@
 using Common;
+using EDeviceDataTypes = DmsProtocol_V1.Constants.EDevice;
 using System;
 using System.Collections;
 using System.Collections.Generic;

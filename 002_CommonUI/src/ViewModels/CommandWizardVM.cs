@@ -340,7 +340,7 @@ namespace CommonUI.ViewModels
             val = val.Trim();
             val = val.Replace("0x", "", StringComparison.InvariantCulture);
             object value = null;
-            if (propertyTypeId == (byte)DmsProtocol_V1.Constants.EDataType.ASCII)
+            if ((DmsProtocol_V1.Constants.EDataType)propertyTypeId == DmsProtocol_V1.Constants.EDataType.ASCII)
             {
                 if (!string.IsNullOrEmpty(val))
                     value = val.Trim('\0');
