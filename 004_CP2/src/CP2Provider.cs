@@ -573,6 +573,11 @@ namespace CP2
                 // Show project compose
                 MainVM.ShowProjectComposeDialog();
             }
+
+            // The connected devices' firmware is checked on entry (as the other plug-ins do); the
+            // firmware model's events only cover later changes of the local file list.
+            if (MainVM.IsConnected)
+                MainVM.CheckAndFlagFirmwareUpgrade();
         }
 
         public bool LoadProvider(EProduct productType)
