@@ -144,13 +144,13 @@ public class HuddleProvider : ViewModelSupport.ViewModelBase, IUIProvider,IHisto
 		});
 	}
 	/// <summary>
-	/// The settings UC is created and bound but never added to settingItems, so SettingItems stays
-	/// empty.
+	/// The settings UC is created and bound once, and listed under the product's name.
 	/// </summary>
 	private void LoadSettingInstances()
 	{
 		var AppSettingUC = new Huddle.Views.AppSettingsUC();
 		AppSettingUC.DataContext = MainVM.AppSettingsVM;
+		this.settingItems.Add(new SettingsItem(nameof(EProduct.Huddle), new Lazy<object?>(() => AppSettingUC), new Lazy<IViewProvider>(() => this.MainVM.AppSettingsVM)));
 	}
 	private void LoadContextBarItems()
 	{

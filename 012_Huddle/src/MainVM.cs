@@ -69,6 +69,7 @@ namespace Huddle
             // Unsubscribed in Dispose; without that the firmware model would keep this instance
             // alive and keep calling it.
             MainModel.FirmwareUpdateModel.FirmwareFilesChangedEvent += Model_FirmwareFileChanged;
+            MainModel.FirmwareUpdateModel.PropertyChanged += DeviceInfoModel_PropertyChangedEvent;
             MainModel.PropertyChanged += MainModel_PropertyChanged;
         }
 
@@ -128,7 +129,7 @@ namespace Huddle
                 if (_StackSettingsVM == null)
                 {
                     // Throws if no kernel is loaded, since GetStackSettings then returns null.
-                    if (GetStackSettings().DataType == EDataType.HEBERSTACKSETTINGS)
+                    if (GetStackSettings().DataType == EDataType.DT_STACK_SETTINGS_ZALVIRO)
                     {
                         _StackSettingsVM = new ZalviroStackSettingsVM();
                     }
@@ -143,15 +144,15 @@ namespace Huddle
         }
 
         /// <summary>
-        /// Returns null when no kernel is loaded; otherwise the zalviro variant only for a HEBERSTACK
-        /// device type.
+        /// Returns null when no kernel is loaded; otherwise the zalviro variant only for a Zalviro
+        /// device type (as KernelManager.GetStackSettings reads it), so a Huddle kernel keeps its StackSettings.
         /// </summary>
         public DmsProtocol_V1.IStackSettings GetStackSettings()
         {
             DmsProtocol_V1.CKernel kernel = BusinessModels.BusinessManager.Manager.KrnlManager.GetKernel();
             if (kernel != null)
             {
-                if (BusinessModels.BusinessManager.Manager.KrnlManager.CurrentDeviceType == Common.EDeviceTypes.Huddle)
+                if (BusinessModels.BusinessManager.Manager.KrnlManager.CurrentDeviceType == Common.EDeviceTypes.Zalviro)
                 {
                     return kernel.ZalviroStackSettings;
                 }
@@ -289,6 +290,7 @@ namespace Huddle
         protected override void Dispose(bool disposing)
         {
             MainModel.FirmwareUpdateModel.FirmwareFilesChangedEvent -= Model_FirmwareFileChanged;
+            MainModel.FirmwareUpdateModel.PropertyChanged -= DeviceInfoModel_PropertyChangedEvent;
             MainModel.PropertyChanged -= MainModel_PropertyChanged;
             flowViewVM?.Dispose();
             channelViewVM?.Dispose();
