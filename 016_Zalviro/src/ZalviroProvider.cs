@@ -291,6 +291,10 @@ namespace Zalviro
             {
                 MainVM.ShowProjectComposeDialog();
             }
+
+            // A connected device's firmware is checked on entry (and again after a reboot re-enters).
+            if (MainVM.IsConnected)
+                MainVM.CheckAndFlagFirmwareUpgrade();
         }
 
         /// <summary>
