@@ -250,10 +250,14 @@ namespace DmsProtocol_V1
             }
         }
 
-        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        /// <summary>
+        /// Lookups by room, stack or plain address all resolve through GetLocalObject; a plain
+        /// (device) address not on this configuration's path names the channel placed here from
+        /// that device address (an allocated asset or orphan).
+        /// </summary>
         public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
-        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid) ?? DmsChannels.FirstOrDefault(o => RoomObjectTree.DeviceAddressOf(o)?.IDNodeEquals(locationid.IDNode) == true); }
         public bool SetRoomObject(CLocationID locationid, object obj) { return SetLocalObject(locationid, obj); }
         public bool SetObject(CLocationID locationid, object obj) { return SetLocalObject(locationid, obj); }
         /// <summary>

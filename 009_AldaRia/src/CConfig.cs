@@ -1025,7 +1025,8 @@ namespace DmsProtocol_V1
 		private IEnumerable<CBaseObject> DmsChannels =>
 			UsbReceives.Cast<CBaseObject>().Concat(UsbTransmits).Concat(BluetoothReceives).Concat(BluetoothTransmits)
 			.Concat(CTKBeamformingMicrophones).Concat(CTKSpeakerOutput)
-			.Concat(BMA360DanteMicrophones).Concat(BMA360DanteSpeakers).Concat(BMA360DAECReference);
+			.Concat(BMA360DanteMicrophones).Concat(BMA360DanteSpeakers).Concat(BMA360DAECReference)
+			.Concat(AnalogIOs).Concat(HDMIInputs).Concat(HDMIOutputs);
 		/// <summary>The object ID the next orphan asset allocated to this configuration gets.</summary>
 		public uint NextOrphanID { get; set; }
 		public CBMA360DanteMicrophone[] BMA360DanteMicrophones { get; set; } = new CBMA360DanteMicrophone[0];

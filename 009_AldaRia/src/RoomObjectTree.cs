@@ -27,7 +27,7 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>The device address of an object (its LocationID).</summary>
-        private static CLocationID DeviceAddressOf(object obj)
+        public static CLocationID DeviceAddressOf(object obj)
         {
             return obj?.GetType().GetProperty("LocationID", BindingFlags.Public | BindingFlags.Instance)?.GetValue(obj) as CLocationID;
         }

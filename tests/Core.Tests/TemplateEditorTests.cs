@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using System.Xml.Linq;
+using BusinessModels;
 using Common;
 using DmsProtocol_V1;
 using PelreTix;
@@ -64,14 +66,34 @@ namespace Core.Tests
         public void EditsTemplateThenAppliesOrCancels()
         {
             CC1Template stored = LibraryWith("Lobby").GetTemplate(AnalogTid, "Lobby");
+            var bm = BusinessManager.Manager;
+            bm.CloseProject();
+            Assert.Equal(EErrorCode.NoError, bm.CreateNewProject(EDeviceTypes.Zalviro, new CVersion() { Major = 1 }, string.Empty));
+            try
+            {
+                // WorkingTemplateVM: an orphan of the template's type in the editor's project, whose
+                // room object then holds the template's values
+                bm.KrnlManager.EditMode = EEditMode.eTemplateEditor;
+                CConfig config = bm.KrnlManager.GetAllConfig().First();
+                Assert.Equal(EErrorCode.NoError, bm.SendCommand(new CAllocateAssetCmd { IsOrphan = true, Type = stored.Type, RoomLocationID = config.RoomLocationID, Name = string.Empty }));
+                var roomLocationID = new CLocationID(config.RoomLocationID);
+                roomLocationID.IDNode = roomLocationID.IDNode.Append(new CIDNode { Type = stored.Type, ObjectID = 0 }).ToArray();
+                var working = new CC1Template(stored) { Name = "Hall", Description = "edited" };
+                var xml = new XElement("TemplateObject");
+                working.BaseObject.ToXml(ref xml);
+                working.BaseObject = Assert.IsAssignableFrom<CBaseObject>(bm.KrnlManager.GetKernel().GetRoomObject(roomLocationID));
+                Assert.True(working.BaseObject.FromXml(xml.Elements().First(), keepPrivateSettings: true));
+                Assert.False(stored.Equals(working));
 
-            var working = new CC1Template(stored) { Name = "Hall", Description = "edited" };
-            Assert.False(stored.Equals(working));
-
-            Assert.True(stored.Equals(new CC1Template(stored)));
-            stored.SetValues(working);
-            Assert.Equal("Hall", stored.Name);
-            Assert.True(stored.Equals(working));
+                Assert.True(stored.Equals(new CC1Template(stored)));
+                stored.SetValues(working);
+                Assert.Equal("Hall", stored.Name);
+                Assert.True(stored.Equals(working));
+            }
+            finally
+            {
+                bm.CloseProject();
+            }
         }
 
         [Fact]
