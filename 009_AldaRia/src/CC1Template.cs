@@ -215,6 +215,8 @@ namespace DmsProtocol_V1
         {
             XElement xml = new XElement("BaseObject");
             baseObject?.ToXml(ref xml);
+            // The room address is where an editor placed the object, no value of the template.
+            xml.Descendants().Where(e => e.Name.LocalName.StartsWith("RoomLocationID")).Remove();
             return xml;
         }
 

@@ -66,6 +66,7 @@ namespace Core.Tests
         public void EditsTemplateThenAppliesOrCancels()
         {
             CC1Template stored = LibraryWith("Lobby").GetTemplate(AnalogTid, "Lobby");
+            BusinessModels.Helpers.OrphanHelper.SetTemplateOrphanLocationID(stored.BaseObject);
             var bm = BusinessManager.Manager;
             bm.CloseProject();
             Assert.Equal(EErrorCode.NoError, bm.CreateNewProject(EDeviceTypes.Zalviro, new CVersion() { Major = 1 }, string.Empty));
@@ -78,11 +79,13 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, bm.SendCommand(new CAllocateAssetCmd { IsOrphan = true, Type = stored.Type, RoomLocationID = config.RoomLocationID, Name = string.Empty }));
                 var roomLocationID = new CLocationID(config.RoomLocationID);
                 roomLocationID.IDNode = roomLocationID.IDNode.Append(new CIDNode { Type = stored.Type, ObjectID = 0 }).ToArray();
-                var working = new CC1Template(stored) { Name = "Hall", Description = "edited" };
+                var working = new CC1Template(stored);
                 var xml = new XElement("TemplateObject");
                 working.BaseObject.ToXml(ref xml);
                 working.BaseObject = Assert.IsAssignableFrom<CBaseObject>(bm.KrnlManager.GetKernel().GetRoomObject(roomLocationID));
                 Assert.True(working.BaseObject.FromXml(xml.Elements().First(), keepPrivateSettings: true));
+                Assert.True(stored.Equals(working));
+                working.Name = "Hall";
                 Assert.False(stored.Equals(working));
 
                 Assert.True(stored.Equals(new CC1Template(stored)));
