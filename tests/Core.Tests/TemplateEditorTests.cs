@@ -43,7 +43,7 @@ namespace Core.Tests
             Assert.True(new CTemplateLibrary().CreateTemplate(versaMicTid, "Versa mic", ""));
             Assert.DoesNotContain(huddleTid, offered);
             Assert.Equal(new[] { "Lobby" }, library.GetAllTemplates().Where(t => (active & (EDeviceTypes)t.DeviceTypes) > 0).Select(t => t.Name));
-            Assert.Empty(library.GetAllTemplates().Where(t => (EDeviceTypes.Huddle & (EDeviceTypes)t.DeviceTypes) > 0));
+            Assert.DoesNotContain(library.GetAllTemplates(), t => (EDeviceTypes.Huddle & (EDeviceTypes)t.DeviceTypes) > 0);
             Assert.Equal(ExConstants.GroupHeader_HuddleTemplateMicrophone, CTemplateLibrary.GetTemplateGroupName(huddleTid));
             Assert.Equal("Mic/Line Input AEC", CTemplateLibrary.GetTemplateBaseName(huddleTid));
         }
