@@ -359,6 +359,12 @@ namespace DmsProtocol_V1
         private CUsbReceiveExp[] _UsbReceiveExps = new CUsbReceiveExp[0];
         private CUsbTransmitExp[] _UsbTransmitExps = new CUsbTransmitExp[0];
 
+        /// <summary>A new analog expander holds its four analog channels, outputs until the add handler makes the first two inputs.</summary>
+        public CAnalogDeviceProps()
+        {
+            _AnalogIOs = Enumerable.Range(0, 4).Select(i => new CAnalogIO { ID = (uint)i, IsInput = false }).ToArray();
+        }
+
         public override Constants.EDataType DataType { get { return Constants.EDataType.AnalogIO; } }
 
         public CAnalogIO[] AnalogIOs
