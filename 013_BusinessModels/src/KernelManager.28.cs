@@ -105,6 +105,7 @@ namespace BusinessModels
                 case EPayloadType.GetValveAdjustmentCmd: error = EErrorCode.Fail_CommandNotSent; break;
                 case EPayloadType.GetVersionCmd: error = EErrorCode.Fail_CommandNotSupported; break;
                 case EPayloadType.HornFilterCmd: error = HandleHornFilterCmd((CHornFilterCmd)e.Cmd); break;
+                case EPayloadType.Identify: error = EErrorCode.NoError; break; // nothing in the project changes; the business manager passes it on
                 case EPayloadType.ImageStoredCmd: error = EErrorCode.Fail_CommandNotSupported; break;
                 case EPayloadType.LimiterStateCmd: error = EErrorCode.Fail_CommandNotSent; break;
                 case EPayloadType.ManufacturingDataCmd: error = EErrorCode.Fail_CommandNotSent; break; // should not be here, should be intercepted at comm mgr.

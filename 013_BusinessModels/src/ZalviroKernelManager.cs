@@ -478,26 +478,26 @@ namespace BusinessModels
             var canAllocate = false;
             try
             {
-                if (parentDeviceLocation.IDNode[0].Type == (uint)EDeviceTypes.EDMS_Distribute_40)
+                if (parentDeviceLocation.IDNode[0].Type == (uint)Constants.EDataType.ZALVIRO_DEVICE_PROPS)
                 {
                     switch (pLinkType)
                     {
-                        case Constants.EDataType.ED20:
+                        case Constants.EDataType.PPLINKD20:
                             canAllocate = _CurrentProject.Kernel.DeviceProperties.ZalviroDeviceProps[0].D20DeviceProps.Length < maxDialog20Allowed;
                             break;
-                        case Constants.EDataType.EUSBExpander:
+                        case Constants.EDataType.PPLINKUSBEXP:
                             canAllocate = _CurrentProject.Kernel.DeviceProperties.ZalviroDeviceProps[0].USBExpanderDeviceProps.Length < maxUSBExpanderAllowed;
                             break;
-                        case Constants.EDataType.EBluetoothExpander:
+                        case Constants.EDataType.PPLINKBLUETOOTH:
                             canAllocate = _CurrentProject.Kernel.DeviceProperties.ZalviroDeviceProps[0].BluetoothDeviceProps.Length < maxBluetoothExpanderAllowed;
                             break;
-                        case Constants.EDataType.EBMA360:
+                        case Constants.EDataType.PPLINKBMA360:
                             canAllocate = _CurrentProject.Kernel.DeviceProperties.ZalviroDeviceProps[0].BMA360DeviceProps.Length < maxBMA360Allowed;
                             break;
-                        case Constants.EDataType.EHDMIExpander:
+                        case Constants.EDataType.HDMIConfig:
                             canAllocate = _CurrentProject.Kernel.DeviceProperties.ZalviroDeviceProps[0].HDMIDeviceProps.Length < maxHDMIExpanderAllowed;
                             break;
-                        case Constants.EDataType.EAnalogExpander:
+                        case Constants.EDataType.AnalogIO:
                             canAllocate = _CurrentProject.Kernel.DeviceProperties.ZalviroDeviceProps[0].AnalogDeviceProps.Length < maxAnalogAudioExpanderAllowed;
                             break;
                         default:
@@ -1436,7 +1436,7 @@ namespace BusinessModels
 
             switch ((Constants.EDataType)addSubDeviceCmd.Type)
             {
-                case Constants.EDataType.EBluetoothExpander:
+                case Constants.EDataType.PPLINKBLUETOOTH:
                     // When the limit is already reached, the command fails with
                     // MaximumDevicesRatingCrossed and nothing is recorded.
                     if (_CurrentProject.Kernel.DeviceProperties.ZalviroDeviceProps[0].BluetoothDeviceProps.Length < maxBluetoothExpanderAllowed)
@@ -1449,7 +1449,7 @@ namespace BusinessModels
                         // An AllocationId of 0 or more is used as the index, for example when a
                         // command is replayed. Otherwise the next free index is taken and written
                         // back into the command, so a replay reuses it.
-                        dev.ObjectIndex = (addSubDeviceCmd.AllocationId > -1) ? (uint)addSubDeviceCmd.AllocationId : GetNextIndexForSubDevice(Constants.EDataType.EBluetoothExpander);
+                        dev.ObjectIndex = (addSubDeviceCmd.AllocationId > -1) ? (uint)addSubDeviceCmd.AllocationId : GetNextIndexForSubDevice(Constants.EDataType.PPLINKBLUETOOTH);
                         addSubDeviceCmd.AllocationId = (int)dev.ObjectIndex;
 
                         dev.SetLocationNodes(addSubDeviceCmd.ParentLocationID.IDNode);
@@ -1463,7 +1463,7 @@ namespace BusinessModels
                     }
 
                     break;
-                case Constants.EDataType.EBMA360:
+                case Constants.EDataType.PPLINKBMA360:
                     if (_CurrentProject.Kernel.DeviceProperties.ZalviroDeviceProps[0].BMA360DeviceProps.Length < maxBMA360Allowed)
                     {
                         var dev = new CBMA360DeviceProps()
@@ -1471,7 +1471,7 @@ namespace BusinessModels
                             Name = addSubDeviceCmd.Name
                         };
 
-                        dev.ObjectIndex = (addSubDeviceCmd.AllocationId > -1) ? (uint)addSubDeviceCmd.AllocationId : GetNextIndexForSubDevice(Constants.EDataType.EBMA360);
+                        dev.ObjectIndex = (addSubDeviceCmd.AllocationId > -1) ? (uint)addSubDeviceCmd.AllocationId : GetNextIndexForSubDevice(Constants.EDataType.PPLINKBMA360);
                         addSubDeviceCmd.AllocationId = (int)dev.ObjectIndex;
 
                         dev.SetLocationNodes(addSubDeviceCmd.ParentLocationID.IDNode);
@@ -1485,7 +1485,7 @@ namespace BusinessModels
                     }
 
                     break;
-                case Constants.EDataType.ED20:
+                case Constants.EDataType.PPLINKD20:
                     if (_CurrentProject.Kernel.DeviceProperties.ZalviroDeviceProps[0].D20DeviceProps.Length < maxDialog20Allowed)
                     {
                         var dev = new CD20DeviceProps()
@@ -1493,7 +1493,7 @@ namespace BusinessModels
                             Name = addSubDeviceCmd.Name
                         };
 
-                        dev.ObjectIndex = (addSubDeviceCmd.AllocationId > -1) ? (uint)addSubDeviceCmd.AllocationId : GetNextIndexForSubDevice(Constants.EDataType.ED20);
+                        dev.ObjectIndex = (addSubDeviceCmd.AllocationId > -1) ? (uint)addSubDeviceCmd.AllocationId : GetNextIndexForSubDevice(Constants.EDataType.PPLINKD20);
                         addSubDeviceCmd.AllocationId = (int)dev.ObjectIndex;
 
                         dev.SetLocationNodes(addSubDeviceCmd.ParentLocationID.IDNode);
@@ -1507,7 +1507,7 @@ namespace BusinessModels
                     }
 
                     break;
-                case Constants.EDataType.EUSBExpander:
+                case Constants.EDataType.PPLINKUSBEXP:
                     if (_CurrentProject.Kernel.DeviceProperties.ZalviroDeviceProps[0].USBExpanderDeviceProps.Length < maxUSBExpanderAllowed)
                     {
                         var dev = new CUSBExpanderDeviceProps()
@@ -1515,7 +1515,7 @@ namespace BusinessModels
                             Name = addSubDeviceCmd.Name
                         };
 
-                        dev.ObjectIndex = (addSubDeviceCmd.AllocationId > -1) ? (uint)addSubDeviceCmd.AllocationId : GetNextIndexForSubDevice(Constants.EDataType.EUSBExpander);
+                        dev.ObjectIndex = (addSubDeviceCmd.AllocationId > -1) ? (uint)addSubDeviceCmd.AllocationId : GetNextIndexForSubDevice(Constants.EDataType.PPLINKUSBEXP);
                         addSubDeviceCmd.AllocationId = (int)dev.ObjectIndex;
 
                         dev.SetLocationNodes(addSubDeviceCmd.ParentLocationID.IDNode);
@@ -1529,7 +1529,7 @@ namespace BusinessModels
                     }
 
                     break;
-                case Constants.EDataType.EHDMIExpander:
+                case Constants.EDataType.HDMIConfig:
                     if (_CurrentProject.Kernel.DeviceProperties.ZalviroDeviceProps[0].HDMIDeviceProps.Length < maxHDMIExpanderAllowed)
                     {
                         var dev = new CHDMIDeviceProps()
@@ -1537,7 +1537,7 @@ namespace BusinessModels
                             Name = addSubDeviceCmd.Name
                         };
 
-                        dev.ObjectIndex = (addSubDeviceCmd.AllocationId > -1) ? (uint)addSubDeviceCmd.AllocationId : GetNextIndexForSubDevice(Constants.EDataType.EHDMIExpander);
+                        dev.ObjectIndex = (addSubDeviceCmd.AllocationId > -1) ? (uint)addSubDeviceCmd.AllocationId : GetNextIndexForSubDevice(Constants.EDataType.HDMIConfig);
                         addSubDeviceCmd.AllocationId = (int)dev.ObjectIndex;
 
                         dev.SetLocationNodes(addSubDeviceCmd.ParentLocationID.IDNode);
@@ -1551,7 +1551,7 @@ namespace BusinessModels
                     }
 
                     break;
-                case Constants.EDataType.EAnalogExpander:
+                case Constants.EDataType.AnalogIO:
                     if (_CurrentProject.Kernel.DeviceProperties.ZalviroDeviceProps[0].AnalogDeviceProps.Length < maxAnalogAudioExpanderAllowed)
                     {
                         var dev = new CAnalogDeviceProps()
@@ -1559,7 +1559,7 @@ namespace BusinessModels
                             Name = addSubDeviceCmd.Name
                         };
 
-                        dev.ObjectIndex = (addSubDeviceCmd.AllocationId > -1) ? (uint)addSubDeviceCmd.AllocationId : GetNextIndexForSubDevice(Constants.EDataType.EAnalogExpander);
+                        dev.ObjectIndex = (addSubDeviceCmd.AllocationId > -1) ? (uint)addSubDeviceCmd.AllocationId : GetNextIndexForSubDevice(Constants.EDataType.AnalogIO);
                         addSubDeviceCmd.AllocationId = (int)dev.ObjectIndex;
 
                         dev.SetLocationNodes(addSubDeviceCmd.ParentLocationID.IDNode);

@@ -408,5 +408,40 @@ namespace Core.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void RaisesIdentifyWhileProjectOpen()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            CIdentifyCmd received = null;
+            manager.IdentifyReceivedEvent += (s, e) => received = e.IdentifyCmd;
+
+            manager.SendCommand(new CIdentifyCmd { Name = "Rack A", Query = true });
+
+            Assert.Equal("Rack A", received?.Name);
+        }
+
+        [Fact]
+        public void ComposesZalviroProjectWithExpander()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
+                var zalviro = Assert.Single(manager.KrnlManager.GetZalviroDeviceProps());
+                // the compose dialog offers the expander by its props' data type
+                EDataType analog = ((IPlinkDeviceProps)new CAnalogDeviceProps()).DataType;
+                Assert.True(manager.KrnlManager.CanAllocatePLink(zalviro.LocationID, analog));
+
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = zalviro.LocationID, Type = (uint)analog, Name = "Analog 1" }));
+                var expander = Assert.Single(zalviro.AnalogDeviceProps);
+                Assert.Equal(2, expander.AnalogIOs.Count(io => io.IsInput));
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
     }
 }
