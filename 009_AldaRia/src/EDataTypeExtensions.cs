@@ -137,31 +137,20 @@ namespace DmsProtocol_V1
             switch (dataType)
             {
                 case Constants.EDataType.PPLINKBMA2:
-                case Constants.EDataType.PKBMA2:
-                case Constants.EDataType.DATATYPE_ILINK_80: return Common.Constants.BEAMFORMER2_MODEL_NAME;
-                case Constants.EDataType.PPLINKD20:
-                case Constants.EDataType.DATATYPE_WCANHD: return Common.Constants.DIALOG20_MODEL_NAME;
-                case Constants.EDataType.PPLINKGPIOEXP:
-                case Constants.EDataType.DATATYPE_GPIO_STANDALONE: return Common.Constants.CP2_GPIO_EXPANDER_MODEL_NAME;
+                case Constants.EDataType.PKBMA2: return Common.Constants.BEAMFORMER2_MODEL_NAME;
+                case Constants.EDataType.PPLINKD20: return Common.Constants.DIALOG20_MODEL_NAME;
+                case Constants.EDataType.PPLINKGPIOEXP: return Common.Constants.CP2_GPIO_EXPANDER_MODEL_NAME;
                 case Constants.EDataType.PPLINKUSBEXP:
-                case Constants.EDataType.PKUSBEXT:
-                case Constants.EDataType.DATATYPE_USB_EXPANDER: return Common.Constants.CP2_USB_EXPANDER_MODEL_NAME;
-                case Constants.EDataType.PPLINKBMACT:
-                case Constants.EDataType.DATATYPE_BMA_CT: return Common.Constants.CTBEAMFORMER_MODEL_NAME;
+                case Constants.EDataType.PKUSBEXT: return Common.Constants.CP2_USB_EXPANDER_MODEL_NAME;
+                case Constants.EDataType.PPLINKBMACT: return Common.Constants.CTBEAMFORMER_MODEL_NAME;
                 case Constants.EDataType.DATATYPE_BMA_CT_H: return Common.Constants.CTHBEAMFORMER_MODEL_NAME;
                 case Constants.EDataType.PPLINKBLUETOOTH:
                 case Constants.EDataType.PKBLUETOOTH:
-                case Constants.EDataType.BluetoothHid:
-                case Constants.EDataType.DATATYPE_BLUETOOTH:
-                case Constants.EDataType.DATATYPE_K_BLUETOOTH: return Common.Constants.BLUETOOTH_MODEL_NAME;
+                case Constants.EDataType.BluetoothHid: return Common.Constants.BLUETOOTH_MODEL_NAME;
                 case Constants.EDataType.PPLINKBMA360:
-                case Constants.EDataType.CTKBeamForm2DeviceProps:
-                case Constants.EDataType.DATATYPE_BMA360:
-                case Constants.EDataType.DATATYPE_SPG48_K: return Common.Constants.BEAMFORMINGMIC360_MODEL_NAME;
-                case Constants.EDataType.HDMIConfig:
-                case Constants.EDataType.DATATYPE_BMA_CT_HDMI: return Common.Constants.HDMIAUDIOEXPANDER_MODEL_NAME;
-                case Constants.EDataType.AnalogIO:
-                case Constants.EDataType.DATATYPE_BMA_T_ANA: return Common.Constants.ANALOGAUDIOEXPANDER_MODEL_NAME;
+                case Constants.EDataType.CTKBeamForm2DeviceProps: return Common.Constants.BEAMFORMINGMIC360_MODEL_NAME;
+                case Constants.EDataType.HDMIConfig: return Common.Constants.HDMIAUDIOEXPANDER_MODEL_NAME;
+                case Constants.EDataType.AnalogIO: return Common.Constants.ANALOGAUDIOEXPANDER_MODEL_NAME;
                 default: return string.Empty;
             }
         }

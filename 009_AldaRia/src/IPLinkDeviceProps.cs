@@ -35,6 +35,7 @@ namespace DmsProtocol_V1
                     case PlinkDeviceInfo.PlinkProductID.CTBeamformingMic: return Constants.EDataType.PPLINKBMACT;
                     case PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander: return Constants.EDataType.PPLINKBLUETOOTH;
                     case PlinkDeviceInfo.PlinkProductID.CT2BeamformingMic: return Constants.EDataType.PPLINKBMA360;
+                    case PlinkDeviceInfo.PlinkProductID.CTHBeamformingMic: return Constants.EDataType.PKBMACTD;
                     default: return Constants.EDataType.PPLINKDEVICE;
                 }
             }
