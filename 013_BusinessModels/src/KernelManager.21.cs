@@ -23,7 +23,7 @@ namespace BusinessModels
             // explicitly listed types.
             switch ((DmsProtocol_V1.Constants.EDataType)obj.LocationID.IDNode[0].Type)
             {
-                case DmsProtocol_V1.Constants.EDataType.TIMP012_DEVICE:
+                case DmsProtocol_V1.Constants.EDataType.Tim012:
                     // FirstOrDefault returns null when no parent of this type shares obj's first
                     // node, and dereferencing .BMA2DeviceProps then throws NullReferenceException,
                     // so the parent must be in the project before this is called. If several
@@ -49,85 +49,85 @@ namespace BusinessModels
                     break;
                 // Every case from here on repeats the lookup, resize, append and write-back steps
                 // above, against the collection that belongs to its device type.
-                case DmsProtocol_V1.Constants.EDataType.TIMP120_DEVICE:
+                case DmsProtocol_V1.Constants.EDataType.Tim120:
                     tempBMA2DeviceProps = _CurrentProject.Kernel.DeviceProperties.Timp120DeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps;
                     Array.Resize(ref tempBMA2DeviceProps, tempBMA2DeviceProps.Length + 1);
                     tempBMA2DeviceProps[^1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp120DeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps = tempBMA2DeviceProps;
                     break;
-                case DmsProtocol_V1.Constants.EDataType.TIMP128_DEVICE:
+                case DmsProtocol_V1.Constants.EDataType.Tim128:
                     tempBMA2DeviceProps = _CurrentProject.Kernel.DeviceProperties.Timp128DeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps;
                     Array.Resize(ref tempBMA2DeviceProps, tempBMA2DeviceProps.Length + 1);
                     tempBMA2DeviceProps[^1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128DeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps = tempBMA2DeviceProps;
                     break;
-                case DmsProtocol_V1.Constants.EDataType.TIMP128D_DEVICE:
+                case DmsProtocol_V1.Constants.EDataType.Tim128D:
                     tempBMA2DeviceProps = _CurrentProject.Kernel.DeviceProperties.Timp128DDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps;
                     Array.Resize(ref tempBMA2DeviceProps, tempBMA2DeviceProps.Length + 1);
                     tempBMA2DeviceProps[^1] = obj; 
                     _CurrentProject.Kernel.DeviceProperties.Timp128DDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps = tempBMA2DeviceProps;
                     break;
-                case DmsProtocol_V1.Constants.EDataType.TIMP128SR_DEVICE:
+                case DmsProtocol_V1.Constants.EDataType.Tim128SR:
                     tempBMA2DeviceProps = _CurrentProject.Kernel.DeviceProperties.Timp128SRDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps;
                     Array.Resize(ref tempBMA2DeviceProps, tempBMA2DeviceProps.Length + 1);
                     tempBMA2DeviceProps[^1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128SRDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps = tempBMA2DeviceProps;
                     break;
-                case DmsProtocol_V1.Constants.EDataType.TIMP128SRD_DEVICE:
+                case DmsProtocol_V1.Constants.EDataType.Tim128SRD:
                     tempBMA2DeviceProps = _CurrentProject.Kernel.DeviceProperties.Timp128SRDDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps;
                     Array.Resize(ref tempBMA2DeviceProps, tempBMA2DeviceProps.Length + 1);
                     tempBMA2DeviceProps[^1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128SRDDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps = tempBMA2DeviceProps;
                     break;
-                case DmsProtocol_V1.Constants.EDataType.TIMP128T_DEVICE:
+                case DmsProtocol_V1.Constants.EDataType.Tim128T:
                     tempBMA2DeviceProps = _CurrentProject.Kernel.DeviceProperties.Timp128TDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps;
                     Array.Resize(ref tempBMA2DeviceProps, tempBMA2DeviceProps.Length + 1);
                     tempBMA2DeviceProps[^1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128TDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps = tempBMA2DeviceProps;
                     break;
-                case DmsProtocol_V1.Constants.EDataType.TIMP128TD_DEVICE:
+                case DmsProtocol_V1.Constants.EDataType.Tim128TD:
                     tempBMA2DeviceProps = _CurrentProject.Kernel.DeviceProperties.Timp128TDDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps;
                     Array.Resize(ref tempBMA2DeviceProps, tempBMA2DeviceProps.Length + 1);
                     tempBMA2DeviceProps[^1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128TDDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps = tempBMA2DeviceProps;
                     break;
-                case DmsProtocol_V1.Constants.EDataType.TIMP128V_DEVICE:
+                case DmsProtocol_V1.Constants.EDataType.Tim128V:
                     tempBMA2DeviceProps = _CurrentProject.Kernel.DeviceProperties.Timp128VDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps;
                     Array.Resize(ref tempBMA2DeviceProps, tempBMA2DeviceProps.Length + 1);
                     tempBMA2DeviceProps[^1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128VDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps = tempBMA2DeviceProps;
                     break;
-                case DmsProtocol_V1.Constants.EDataType.TIMP128VD_DEVICE:
+                case DmsProtocol_V1.Constants.EDataType.Tim128VD:
                     tempBMA2DeviceProps = _CurrentProject.Kernel.DeviceProperties.Timp128VDDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps;
                     Array.Resize(ref tempBMA2DeviceProps, tempBMA2DeviceProps.Length + 1);
                     tempBMA2DeviceProps[^1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128VDDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps = tempBMA2DeviceProps;
                     break;
-                case DmsProtocol_V1.Constants.EDataType.TIMP128VT_DEVICE:
+                case DmsProtocol_V1.Constants.EDataType.Tim128VT:
                     tempBMA2DeviceProps = _CurrentProject.Kernel.DeviceProperties.Timp128VTDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps;
                     Array.Resize(ref tempBMA2DeviceProps, tempBMA2DeviceProps.Length + 1);
                     tempBMA2DeviceProps[^1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128VTDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps = tempBMA2DeviceProps;
                     break;
-                case DmsProtocol_V1.Constants.EDataType.TIMP128VTD_DEVICE:
+                case DmsProtocol_V1.Constants.EDataType.Tim128VTD:
                     tempBMA2DeviceProps = _CurrentProject.Kernel.DeviceProperties.Timp128VTDDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps;
                     Array.Resize(ref tempBMA2DeviceProps, tempBMA2DeviceProps.Length + 1);
                     tempBMA2DeviceProps[^1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128VTDDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps = tempBMA2DeviceProps;
                     break;
-                case DmsProtocol_V1.Constants.EDataType.TIMP48T_DEVICE:
+                case DmsProtocol_V1.Constants.EDataType.Tim48T:
                     tempBMA2DeviceProps = _CurrentProject.Kernel.DeviceProperties.Timp48TDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps;
                     Array.Resize(ref tempBMA2DeviceProps, tempBMA2DeviceProps.Length + 1);
                     tempBMA2DeviceProps[^1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp48TDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps = tempBMA2DeviceProps;
                     break;
-                case DmsProtocol_V1.Constants.EDataType.TIMP48V_DEVICE:
+                case DmsProtocol_V1.Constants.EDataType.Tim48V:
                     tempBMA2DeviceProps = _CurrentProject.Kernel.DeviceProperties.Timp48VDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps;
                     Array.Resize(ref tempBMA2DeviceProps, tempBMA2DeviceProps.Length + 1);
                     tempBMA2DeviceProps[^1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp48VDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps = tempBMA2DeviceProps;
                     break;
-                case DmsProtocol_V1.Constants.EDataType.TIMP48VT_DEVICE:
+                case DmsProtocol_V1.Constants.EDataType.Tim48VT:
                     tempBMA2DeviceProps = _CurrentProject.Kernel.DeviceProperties.Timp48VTDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps;
                     Array.Resize(ref tempBMA2DeviceProps, tempBMA2DeviceProps.Length + 1);
                     tempBMA2DeviceProps[^1] = obj;
@@ -141,7 +141,7 @@ namespace BusinessModels
                     break;
                 // This case follows the skipped group; C# does not allow falling through from a
                 // non-empty section, so its position among the cases has no effect.
-                case DmsProtocol_V1.Constants.EDataType.TIMP48VTD_DEVICE:
+                case DmsProtocol_V1.Constants.EDataType.Tim48VTD:
                     tempBMA2DeviceProps = _CurrentProject.Kernel.DeviceProperties.Timp48VTDDeviceProps.FirstOrDefault((x) => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA2DeviceProps;
                     Array.Resize(ref tempBMA2DeviceProps, tempBMA2DeviceProps.Length + 1);
                     tempBMA2DeviceProps[^1] = obj;

@@ -443,5 +443,23 @@ namespace Core.Tests
                 manager.CloseProject();
             }
         }
+
+        [Fact]
+        public void ComposesCP2ProjectWithPLink()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            KernelManager kernel = manager.KrnlManager;
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            var device = Assert.Single(kernel.GetTimpDevicePropsByStackOrder());
+
+            // the compose dialog names the P-Links by its own spellings and offers them by their props' data types
+            EDataType bma2 = ((IPlinkDeviceProps)new CBMA2DeviceProps()).DataType;
+            Assert.Equal(EDataType.DATATYPE_ILINK_80, bma2);
+            Assert.Equal(EDataType.DATATYPE_BMA_CT_HDMI, ((IPlinkDeviceProps)new CHDMIDeviceProps()).DataType);
+            Assert.True(kernel.CanAllocatePLink(device.LocationID, bma2));
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)bma2, Name = "BMA 1" }));
+            Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CBMA2DeviceProps>());
+        }
     }
 }
