@@ -135,6 +135,14 @@ namespace DmsProtocol_V1
                         return success;
                 }
                 node.Add(childNodeUsbReceives);
+                System.Xml.Linq.XElement childNodeGatingGroups = new System.Xml.Linq.XElement("GatingGroups");
+                for (uint i0 = 0U; i0 < GatingGroups.Length; ++i0)
+                {
+                    success = GatingGroups[(int)i0].ToXml(ref childNodeGatingGroups, "GatingGroups", i0);
+                    if (!success)
+                        return success;
+                }
+                node.Add(childNodeGatingGroups);
                 node.SetAttributeValue("_SkypeReceivesCount", _SkypeReceivesCount);
                 System.Xml.Linq.XElement childNodeSkypeReceives = new System.Xml.Linq.XElement("SkypeReceives");
                 for (uint i0 = 0U; i0 < _SkypeReceivesCount; ++i0)

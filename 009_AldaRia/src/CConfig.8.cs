@@ -279,6 +279,16 @@ using System.ComponentModel;
                             }
                         }
                         break;
+                    case "GatingGroups":
+                        GatingGroups = new CGatingGroup[xe.Elements().Count()];
+                        foreach (var xe1 in xe.Elements()) {
+                            arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
+                            if (arrayIndex >= GatingGroups.Length) return false;
+                            GatingGroups[arrayIndex] = new CGatingGroup();
+                            isOk = GatingGroups[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
+                            if (!isOk) return isOk;
+                        }
+                        break;
                     case "UsbReceives":
                     case "UsbReceives_UsbReceive":
                         if (TUsbReceives.Length != _UsbReceivesCount) TUsbReceives = new CUsbReceive[_UsbReceivesCount];

@@ -783,6 +783,16 @@ namespace DmsProtocol_V1
                 {
                     return result;
                 }
+                XElement micLocationIDs = new XElement("MicLocationIDs");
+                foreach (CLocationID micLocationID in MicLocationIDs)
+                {
+                    result = micLocationID.ToXml(ref micLocationIDs, "LocationID");
+                    if (!result)
+                    {
+                        return result;
+                    }
+                }
+                gatinggroup.Add(micLocationIDs);
 
                 foreach (XElement unknownNode in _UnknownNodes)
                 {
@@ -875,6 +885,10 @@ namespace DmsProtocol_V1
                     {
                         return result;
                     }
+                }
+                else if (nodeName == "MicLocationIDs")
+                {
+                    MicLocationIDs = node.Elements().Select(micNode => { CLocationID micLocationID = new CLocationID(); micLocationID.FromXml(micNode); return micLocationID; }).ToArray();
                 }
                 else
                 {

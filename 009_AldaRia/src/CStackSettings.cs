@@ -378,6 +378,16 @@ namespace DmsProtocol_V1
                 {
                     return retVal;
                 }
+                XElement gatingGroupsNode = new XElement("GatingGroups");
+                for (uint i = 0; i < GatingGroups.Length; i++)
+                {
+                    retVal = GatingGroups[i].ToXml(ref gatingGroupsNode, "GatingGroups", i);
+                    if (!retVal)
+                    {
+                        return retVal;
+                    }
+                }
+                currNode.Add(gatingGroupsNode);
                 foreach (XElement node in this._UnknownNodes)
                 {
                     currNode.Add(node);
@@ -434,6 +444,17 @@ namespace DmsProtocol_V1
                         if (!retVal)
                         {
                             return retVal;
+                        }
+                        break;
+                    case "GatingGroups":
+                        GatingGroups = node.Elements().Select(_ => new CGatingGroup()).ToArray();
+                        foreach (XElement groupNode in node.Elements())
+                        {
+                            retVal = GatingGroups[System.Convert.ToUInt32(groupNode.Attribute("XmlArrayIndex").Value, System.Globalization.CultureInfo.InvariantCulture)].FromXml(groupNode, "", isCopy, sendNotifications);
+                            if (!retVal)
+                            {
+                                return retVal;
+                            }
                         }
                         break;
                     default:
