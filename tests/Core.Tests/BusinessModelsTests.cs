@@ -461,5 +461,30 @@ namespace Core.Tests
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)bma2, Name = "BMA 1" }));
             Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CBMA2DeviceProps>());
         }
+
+        [Fact]
+        public void SavesAndReopensGatingGroups()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            string file = Path.Combine(Path.GetTempPath(), "biz-gating-" + Guid.NewGuid().ToString("N") + ".hdl");
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                var saved = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups());
+                int members = saved.MicLocationIDs.Length;
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Huddle));
+                var reopened = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups());
+                Assert.Equal(saved.LocationID, reopened.LocationID);
+                Assert.Equal(members, reopened.MicLocationIDs.Length);
+            }
+            finally
+            {
+                manager.CloseProject();
+                File.Delete(file);
+            }
+        }
     }
 }
