@@ -408,5 +408,83 @@ namespace Core.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void RaisesIdentifyWhileProjectOpen()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            CIdentifyCmd received = null;
+            manager.IdentifyReceivedEvent += (s, e) => received = e.IdentifyCmd;
+
+            manager.SendCommand(new CIdentifyCmd { Name = "Rack A", Query = true });
+
+            Assert.Equal("Rack A", received?.Name);
+        }
+
+        [Fact]
+        public void ComposesZalviroProjectWithExpander()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
+                var zalviro = Assert.Single(manager.KrnlManager.GetZalviroDeviceProps());
+                // the compose dialog offers the expander by its props' data type
+                EDataType analog = ((IPlinkDeviceProps)new CAnalogDeviceProps()).DataType;
+                Assert.True(manager.KrnlManager.CanAllocatePLink(zalviro.LocationID, analog));
+
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = zalviro.LocationID, Type = (uint)analog, Name = "Analog 1" }));
+                var expander = Assert.Single(zalviro.AnalogDeviceProps);
+                Assert.Equal(2, expander.AnalogIOs.Count(io => io.IsInput));
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
+
+        [Fact]
+        public void ComposesCP2ProjectWithPLink()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            KernelManager kernel = manager.KrnlManager;
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            var device = Assert.Single(kernel.GetTimpDevicePropsByStackOrder());
+
+            // the compose dialog names the P-Links by its own spellings and offers them by their props' data types
+            EDataType bma2 = ((IPlinkDeviceProps)new CBMA2DeviceProps()).DataType;
+            Assert.Equal(EDataType.DATATYPE_ILINK_80, bma2);
+            Assert.Equal(EDataType.DATATYPE_BMA_CT_HDMI, ((IPlinkDeviceProps)new CHDMIDeviceProps()).DataType);
+            Assert.True(kernel.CanAllocatePLink(device.LocationID, bma2));
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)bma2, Name = "BMA 1" }));
+            Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CBMA2DeviceProps>());
+        }
+
+        [Fact]
+        public void SavesAndReopensGatingGroups()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            string file = Path.Combine(Path.GetTempPath(), "biz-gating-" + Guid.NewGuid().ToString("N") + ".hdl");
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                var saved = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups());
+                int members = saved.MicLocationIDs.Length;
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Huddle));
+                var reopened = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups());
+                Assert.Equal(saved.LocationID, reopened.LocationID);
+                Assert.Equal(members, reopened.MicLocationIDs.Length);
+            }
+            finally
+            {
+                manager.CloseProject();
+                File.Delete(file);
+            }
+        }
     }
 }
