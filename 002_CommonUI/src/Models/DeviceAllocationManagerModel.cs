@@ -297,11 +297,11 @@ namespace CommonUI.Models
             {
                 return GetAllPLinkModels().Where(x => x.DataType == EDataType.DATATYPE_K_BLUETOOTH);
             }
-            if (KernelMgr.CurrentDeviceType == EDeviceTypes.EDEVTYPE_HYBEAM)
+            if (KernelMgr.CurrentDeviceType == EDeviceTypes.Huddle)
             {
                 return GetAllPLinkModels().Where(x => x.DataType == EDataType.DATATYPE_BMA_CT_H || x.DataType == EDataType.DATATYPE_BLUETOOTH);
             }
-            if (KernelMgr.CurrentDeviceType == EDeviceTypes.EDEVTYPE_360)
+            if (KernelMgr.CurrentDeviceType == EDeviceTypes.Zalviro)
             {
                 return GetAllPLinkModels().Where(x => x.DataType == EDataType.DATATYPE_BMA360 ||
                                                         x.DataType == EDataType.DATATYPE_BLUETOOTH ||
@@ -310,7 +310,7 @@ namespace CommonUI.Models
                                                         x.DataType == EDataType.DATATYPE_BMA_T_ANA);
             }
 
-            // Any other device type, for example EDEVTYPE_360Dante, gets null rather than an empty
+            // Any other device type, for example BMA360Dante, gets null rather than an empty
             // sequence, so callers must check for null.
             return null;
         }
@@ -713,7 +713,7 @@ namespace CommonUI.Models
                     AppendDevice(timpDevice.LocationID);
                 }
             }
-            else if (CurrentDeviceType == EDeviceTypes.EDEVTYPE_HYBEAM)
+            else if (CurrentDeviceType == EDeviceTypes.Huddle)
             {
                 //Appending huddleProps
                 foreach (var huddleProps in KernelMgr.GetHuddleDeviceProps())
@@ -726,7 +726,7 @@ namespace CommonUI.Models
                 var kanabProp = KernelMgr.GetKanabDeviceProps();
                 AppendDevice(kanabProp.LocationID);
             }
-            else if (CurrentDeviceType == EDeviceTypes.EDEVTYPE_360)
+            else if (CurrentDeviceType == EDeviceTypes.Zalviro)
             {
                 // Only one device can be connected 32 ch or 64ch 
                 // but a device version can be determined by checking number of heberdevice props whether one is present or not
@@ -735,7 +735,7 @@ namespace CommonUI.Models
                     AppendDevice(zalviroProps.LocationID);
                 }
             }
-            else if (CurrentDeviceType == EDeviceTypes.EDEVTYPE_360Dante)
+            else if (CurrentDeviceType == EDeviceTypes.BMA360Dante)
             {
                 var bma360ThreatDanteProps = KernelMgr.GetBMA360DanteDeviceProps();
                 if (bma360ThreatDanteProps != null)
