@@ -177,14 +177,14 @@ namespace CommonUI.Models
             // NotSupportedException, so item is never null past the switch.
             switch (plinkDeviceProps.DataType)
             {
-                case EDataType.AnalogConfig:
-                case EDataType.BluetoothDevice:
+                case EDataType.AnalogIO:
+                case EDataType.PPLINKBLUETOOTH:
                     item = new BasePlinkDeviceModel(plinkDeviceProps, this, Enumerations.EUseContext.Normal);
                     break;
                 case EDataType.HDMIConfig:
-                case EDataType.USBExpanderLegacyDevice:
-                case EDataType.D20_Audio_Device:
-                case EDataType.BMA360_Audio_Device:
+                case EDataType.PPLINKUSBEXP:
+                case EDataType.PPLINKD20:
+                case EDataType.PPLINKBMA360:
                     item = new BasePlinkDeviceModel(plinkDeviceProps, this, Enumerations.EUseContext.Normal);
                     break;
                 default:
@@ -306,7 +306,7 @@ namespace CommonUI.Models
             switch (pLinkProps.DataType)
             {
                 #region BluetoothConfig
-                case EDataType.BluetoothDevice:
+                case EDataType.PPLINKBLUETOOTH:
 
                     // The as-casts in each case rely on the props type matching DataType. A
                     // mismatch gives null and fails on first use.
@@ -339,7 +339,7 @@ namespace CommonUI.Models
                 #endregion
 
                 #region BMA360 Audio Device
-                case EDataType.BMA360_Audio_Device:
+                case EDataType.PPLINKBMA360:
 
                     var BMA360Props = pLinkProps as CBMA360DeviceProps;
 
@@ -369,7 +369,7 @@ namespace CommonUI.Models
                 #endregion
 
                 #region D20Config
-                case EDataType.D20_Audio_Device:
+                case EDataType.PPLINKD20:
                     var d20Props = pLinkProps as CD20DeviceProps;
 
                     foreach (var d20Mic in d20Props.D20Microphone)
@@ -389,7 +389,7 @@ namespace CommonUI.Models
                 #endregion
 
                 #region USB Expander Plink
-                case EDataType.USBExpanderLegacyDevice:
+                case EDataType.PPLINKUSBEXP:
                     var usbExpProps = pLinkProps as CUSBExpanderDeviceProps;
 
                     foreach (var usbRx in usbExpProps.UsbReceiveExp)
@@ -458,7 +458,7 @@ namespace CommonUI.Models
                 #endregion
 
                 #region AnalogConfig / AnalogDevice
-                case EDataType.AnalogConfig:
+                case EDataType.AnalogIO:
 
                     var aProps = pLinkProps as CAnalogDeviceProps;
                     foreach (var usbRx in aProps.UsbReceiveExps)
@@ -608,7 +608,7 @@ namespace CommonUI.Models
                     }
                 }
 
-                if (pLinkProps.DataType == EDataType.BMA360_Audio_Device)
+                if (pLinkProps.DataType == EDataType.PPLINKBMA360)
                 {
                     // BMA360 voice-lift channels feed the device's own non-mic inputs. Its mics go
                     // to the mic fader, and the speaker fader drives its speaker outputs.
@@ -636,7 +636,7 @@ namespace CommonUI.Models
                         }
                     }
                 }
-                else if (pLinkProps.DataType == EDataType.AnalogConfig)
+                else if (pLinkProps.DataType == EDataType.AnalogIO)
                 {
                     // Analog inputs feed the analog outputs and USB transmit channels. USB receive
                     // channels feed only the analog outputs.
@@ -658,7 +658,7 @@ namespace CommonUI.Models
                 }
 
 
-                if (pLinkProps.DataType == EDataType.D20_Audio_Device && micFader != null)
+                if (pLinkProps.DataType == EDataType.PPLINKD20 && micFader != null)
                 {
                     foreach (var d20Mic in assets.Where(x => x is CD20Microphone).ToArray())
                     {
