@@ -323,7 +323,7 @@ namespace BusinessModels
                     _CurrentStep = 1;
                     _MaxSteps = 100;
                     _TrackingProgress = true;
-                    _ProgressReason = EPayloadType.eGetLiveValuesComplete;
+                    _ProgressReason = EPayloadType.GetLiveValues;
                     // _MaxSteps was just set to 100, so this check always passes here; the same
                     // check in HandleIncomingCommand keeps the division away from zero.
                     if (0 < _MaxSteps)
@@ -1011,7 +1011,7 @@ namespace BusinessModels
                         case EPayloadType.eGetRevertTypes:
                             break;
 
-                        case EPayloadType.eGetLiveValuesComplete:
+                        case EPayloadType.GetLiveValues:
                             // A boomeranged get-live-values-complete does not end progress
                             // tracking.
                             if (!e.Cmd.Boomeranged)
@@ -1075,7 +1075,7 @@ namespace BusinessModels
 
                 // Live values count as received only after listeners have seen the command, and a
                 // boomeranged copy never sets them.
-                if (EPayloadType.eGetLiveValuesComplete == e.Cmd.PayloadType
+                if (EPayloadType.GetLiveValues == e.Cmd.PayloadType
                     && (!e.Cmd.Boomeranged))
                 {
                     LiveValuesReceived = true;

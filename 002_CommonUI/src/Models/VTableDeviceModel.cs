@@ -122,8 +122,10 @@ namespace CommonUI.Models
                         return EProduct.TimpFlush3;
                 };
 
-                // Any node type not listed falls back to Zalviro.
-                return EProduct.Zalviro;
+                // Any other node type is the product the shell files it under (CP2, Huddle,
+                // Zalviro, Kanab, BMA360Dante); a type that names none falls back to Zalviro.
+                var product = Common.Helpers.AdminUtils.DeviceTypeToProductType(VTableDevice.IDNode.Type);
+                return product != EProduct.None ? product : EProduct.Zalviro;
             }
         }
 

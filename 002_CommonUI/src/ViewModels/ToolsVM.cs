@@ -349,8 +349,9 @@ namespace CommonUI.ViewModels
             string parameter = "/THEME " + CommonUI.Properties.Settings.Default.ActiveTheme
                                 + " /LANGUAGE " + CommonUI.Properties.Settings.Default.ActiveLanguage;
 
-            // Unlike the dialer, this path is not combined with the base directory.
-            ProcessStartInfo processStartInfo = new ProcessStartInfo(Common.Constants.TemplateEditor_EXE, parameter);
+            // Like the dialer, the executable is resolved against the application's base directory
+            // (it is built beside the shell), not the working directory.
+            ProcessStartInfo processStartInfo = new ProcessStartInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Common.Constants.TemplateEditor_EXE), parameter);
             processStartInfo.UseShellExecute = true;
             Process.Start(processStartInfo);
         }

@@ -173,7 +173,7 @@ namespace Aurora.Models
             // USB devices skip the address check because they are not reached by IP. For any other
             // product, an invalid address returns InvalidParameter before the status or any
             // subscription changes.
-            if ((deviceToConnect != null) && (deviceToConnect.ProductType != EProduct.USB) && (!AdminUtils.IsValidIpAddress(deviceToConnect.IPAddress)))
+            if ((deviceToConnect != null) && (!deviceToConnect.USBDevice) && (!AdminUtils.IsValidIpAddress(deviceToConnect.IPAddress)))
             {
                 return EErrorCode.InvalidParameter;
             }

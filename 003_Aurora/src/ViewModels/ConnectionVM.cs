@@ -955,6 +955,7 @@ namespace Aurora.ViewModels
           retValue = this.ActivateKanab;
           break;
         case EProduct.Timp:
+        case EProduct.CP2:
           retValue = this.ActivateTimp;
           break;
         case EProduct.Huddle:

@@ -68,10 +68,16 @@ namespace Common.Helpers
         /// <summary>
         /// The product of a device's node type (CVTableDevice.IDNode.Type), as the business manager
         /// sorts devices into kernels: the CP2 and Huddle 353 models are CP2, the Huddle Flip is
-        /// Huddle, Zalviro, Versa (Kanab) and Dante (BMA360Dante); None for any other type.
+        /// Huddle, Zalviro, Versa (Kanab) and Dante (BMA360Dante); None for any other type. A Kanab
+        /// unit found on USB carries the node type EDeviceTypes.Kanab (Torvito discovery), as
+        /// BusinessManager.ConnectToDevice compares it.
         /// </summary>
         public static EProduct DeviceTypeToProductType(uint type)
         {
+            if (type == (uint)EDeviceTypes.Kanab)
+            {
+                return EProduct.Kanab;
+            }
             switch ((EDataType)type)
             {
                 case EDataType.eCP2NoKnob:

@@ -1,0 +1,50 @@
+using System.IO;
+using System.Net.Sockets;
+using System.Threading;
+using BusinessModels;
+using Common;
+using DeviceStandIn;
+using DmsProtocol_V1;
+using static DmsProtocol_V1.Constants;
+using Xunit;
+
+namespace Core.Tests
+{
+    /// <summary>
+    /// The shell's (part 003) jobs where they run through Core.
+    /// </summary>
+    public class AuroraTests
+    {
+        [Fact]
+        public void ConnectsByIpLoadsProductAndDisconnects()
+        {
+            using var device = new LoopbackDevice();
+            using (var seed = new TcpClient("127.0.0.1", device.CommandPort))
+            {
+                new StreamWriter(seed.GetStream()) { AutoFlush = true }.WriteLine("NUMSETTINGS 1");
+                new StreamReader(seed.GetStream()).ReadLine();
+            }
+            DeviceManagers.DeviceAddresses.DevicePort = device.CommandPort;
+            using var manager = new BusinessManager(true);
+            var liveValues = new ManualResetEventSlim();
+            bool closed = false;
+            manager.LiveValuesReceivedChanged += (s, e) => liveValues.Set();
+            manager.ProjectChangedEvent += (s, e) => closed |= e.ProjectStatus == EProjectStatus.Closed;
+
+            // what the shell's connect-by-IP dialog builds for a BMA 360 Dante at an address
+            var unit = new CVTableDevice { IPAddress = "127.0.0.1" };
+            unit.IDNode.Type = (uint)EDataType.eDante;
+            Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(unit, true));
+
+            // the live values load the product's plug-in (its kernel names the product)
+            Assert.True(liveValues.Wait(15000));
+            Assert.True(manager.IsConnected());
+            Assert.Equal(EDeviceTypes.BMA360Dante, manager.KrnlManager.CurrentDeviceType);
+
+            // disconnecting closes the device's project, which drops the plug-in
+            manager.DisconnectFromDevice();
+            Assert.False(manager.IsConnected());
+            Assert.True(closed);
+        }
+    }
+}
