@@ -27,9 +27,10 @@ namespace Core.Tests
             DeviceManagers.DeviceAddresses.DevicePort = device.CommandPort;
             using var manager = new BusinessManager(true);
             var liveValues = new ManualResetEventSlim();
-            bool closed = false;
+            bool closed = false, disconnected = false;
             manager.LiveValuesReceivedChanged += (s, e) => liveValues.Set();
             manager.ProjectChangedEvent += (s, e) => closed |= e.ProjectStatus == EProjectStatus.Closed;
+            manager.DeviceDisconnected += (s, e) => disconnected = true;
 
             // what the shell's connect-by-IP dialog builds for a BMA 360 Dante at an address
             var unit = new CVTableDevice { IPAddress = "127.0.0.1" };
@@ -41,9 +42,11 @@ namespace Core.Tests
             Assert.True(manager.IsConnected());
             Assert.Equal(EDeviceTypes.BMA360Dante, manager.KrnlManager.CurrentDeviceType);
 
-            // disconnecting closes the device's project, which drops the plug-in
+            // disconnecting tells the shell the link is gone and closes the device's project, which
+            // drops the plug-in
             manager.DisconnectFromDevice();
             Assert.False(manager.IsConnected());
+            Assert.True(disconnected);
             Assert.True(closed);
         }
     }
