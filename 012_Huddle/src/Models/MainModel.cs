@@ -13,7 +13,6 @@ namespace Huddle.Models
     {
         private ConfigModel configModel;
         private FirmwareUpdateModel firmwareUpdateModel;
-        private bool isSafetyMuteOn;
 
         public MainModel()
         {
@@ -31,42 +30,33 @@ namespace Huddle.Models
         public FirmwareUpdateModel FirmwareUpdateModel => firmwareUpdateModel ?? (firmwareUpdateModel = new FirmwareUpdateModel());
 
         /// <summary>
-        /// Read from the open project's stack when the project opens, then held here: the kernel
-        /// manager reads no safety mute for a Huddle stack, so the value sent or reported last is kept.
+        /// Read from the open project's stack; false without a project.
         /// </summary>
-        public bool IsSafetyMuteOn => isSafetyMuteOn;
+        public bool IsSafetyMuteOn => BusinessManager.Manager.KrnlManager?.GetSafetyMuteValue() ?? false;
 
         /// <summary>
         /// Sets the model up over the Huddle project just opened (new or from file): the config
-        /// model over its active config, and the safety mute state read from its stack.
+        /// model over its active config, and the safety mute state of its stack shown afresh.
         /// </summary>
         public void InitDefaultProject()
         {
             _ = ConfigModel;
-            isSafetyMuteOn = BusinessManager.Manager.KrnlManager?.GetSafetyMuteValue() ?? false;
             RaisePropertyChanged(nameof(IsSafetyMuteOn));
         }
 
         /// <summary>
-        /// Sends the opposite of the current safety mute; IsSafetyMuteOn takes it once sent, and
-        /// again whatever the device reports.
+        /// Sends the opposite of the current safety mute; IsSafetyMuteOn changes when the device
+        /// (or, offline, the project) reports the new value.
         /// </summary>
         public void ToggleSafetyMuteCommand()
         {
-            if (BusinessManager.Manager.SendSafetyMute(!isSafetyMuteOn) == EErrorCode.NoError)
-            {
-                isSafetyMuteOn = !isSafetyMuteOn;
-                RaisePropertyChanged(nameof(IsSafetyMuteOn));
-            }
+            BusinessManager.Manager.SendSafetyMute(!IsSafetyMuteOn);
         }
 
         private void Manager_CommandReceived(object sender, CommandReceivedEventArgs e)
         {
             if (e.Cmd is CSetValueCmd cmd && cmd.PropertyID == CStackSettings.SafetyMutePropertyID)
-            {
-                isSafetyMuteOn = cmd.ObjectData is bool on ? on : System.Convert.ToInt32(cmd.ObjectData) != 0;
                 RaisePropertyChanged(nameof(IsSafetyMuteOn));
-            }
         }
 
         protected override void Dispose(bool disposing)
