@@ -1215,6 +1215,12 @@ namespace BusinessModels
         /// </summary>
         public static EDeviceTypes GetDeviceTypeFromDataType(uint type)
         {
+            // A Kanab unit found on USB carries the node type EDeviceTypes.Kanab (Torvito
+            // discovery), as ConnectToDevice compares it; the Kanab handler takes it.
+            if (type == (uint)EDeviceTypes.Kanab)
+            {
+                return EDeviceTypes.Kanab;
+            }
             switch ((EDataType)type)
             {
                 case EDataType.eCP2NoKnob:
