@@ -90,7 +90,7 @@ namespace Kanab
 
         public void ReBuildView(ERebuildType rebuildType) => baseProvider.ReBuildView(rebuildType);
 
-        public bool LoadProvider(EProduct productType) => throw new NotSupportedException();
+        public bool LoadProvider(EProduct productType) => baseProvider.LoadProvider(productType);
 
         public ESaveWorkStatus CloseWork() => baseProvider.CloseWork();
 
