@@ -298,11 +298,12 @@ namespace CommonUI.Models
 
             this._queueIssueFound = new ConcurrentQueue<AuditIssueModel>();
 
+            // The timer reads this flag. While it is true, an empty queue neither stops the timer
+            // nor re-enables the button. It is set before the rules start, so a run that finishes
+            // at once (OnAuditFinished clears it) is not marked as running again afterwards.
+            this._executingAudit = true;
             this._audit.StartAudit();
             this._dispatcherTimer.Start();
-            // The timer reads this flag. While it is true, an empty queue neither stops the timer
-            // nor re-enables the button.
-            this._executingAudit = true;
 
             // Stamped at start and again when OnAuditFinished fires.
             this.UpdateLastRanTimeStamp();

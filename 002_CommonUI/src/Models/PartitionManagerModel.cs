@@ -659,6 +659,23 @@ namespace CommonUI.Models
             Debug.WriteLine("CMD sent!");
         }
 
+        private System.Windows.Input.ICommand _setAsDefaultConfigCommand;
+        private System.Windows.Input.ICommand _deleteConfigCommand;
+        private System.Windows.Input.ICommand _cloneConfigCommand;
+        private System.Windows.Input.ICommand _resetConfigCommand;
+
+        /// <summary>
+        /// The preset commands a view binds (set as default, delete, clone, reset the selected
+        /// preset of the selected subroom); each runs its Execute* method below.
+        /// </summary>
+        public System.Windows.Input.ICommand SetAsDefaultConfigCommand => _setAsDefaultConfigCommand ??= new ViewModelSupport.RelayCommand(param => ExecuteSetAsDefaultConfigCommand(), param => SelectedConfig != null && SelectedSubroom != null);
+
+        public System.Windows.Input.ICommand DeleteConfigCommand => _deleteConfigCommand ??= new ViewModelSupport.RelayCommand(param => ExecuteDeleteConfigCommand(), param => SelectedConfig != null && SelectedSubroom != null);
+
+        public System.Windows.Input.ICommand CloneConfigCommand => _cloneConfigCommand ??= new ViewModelSupport.RelayCommand(param => ExecuteCloneConfigCommand(), param => SelectedConfig != null && SelectedSubroom != null);
+
+        public System.Windows.Input.ICommand ResetConfigCommand => _resetConfigCommand ??= new ViewModelSupport.RelayCommand(param => ExecuteResetConfigCommand(), param => SelectedConfig != null && SelectedSubroom != null);
+
         /// <summary>
         /// Requires SelectedConfig and SelectedSubroom. The default is stored on the subroom as the
         /// config's ObjectIndex.

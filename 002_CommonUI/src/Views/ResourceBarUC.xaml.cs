@@ -1,10 +1,14 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
+using CommonUI.ViewModels;
 
 namespace CommonUI.Views
 {
     /// <summary>
-    /// Plain view of its view model (set as DataContext by the code that opens it).
+    /// Resource side bar of the flow view (DataContext: ResourceBarVM). Selected resources are
+    /// dragged from either list onto the canvas: the mouse events go to the view model's drag
+    /// commands, the list itself being the drag command's parameter.
     /// </summary>
     public partial class ResourceBarUC : UserControl
     {
@@ -12,5 +16,21 @@ namespace CommonUI.Views
         {
             InitializeComponent();
         }
+
+        private ResourceBarVM ResourceBarVM => DataContext as ResourceBarVM;
+
+        private static void Run(ICommand command, object parameter)
+        {
+            if (command != null && command.CanExecute(parameter))
+            {
+                command.Execute(parameter);
+            }
+        }
+
+        private void List_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) => Run(ResourceBarVM?.PreviewMouseLeftButtonDownCommand, e);
+
+        private void List_MouseMove(object sender, MouseEventArgs e) => Run(ResourceBarVM?.DrapDropItemsCommand, sender);
+
+        private void List_GiveFeedback(object sender, GiveFeedbackEventArgs e) => Run(ResourceBarVM?.GiveFeedbackEvent, e);
     }
 }
