@@ -340,7 +340,7 @@ namespace CommonUI.ViewModels
             val = val.Trim();
             val = val.Replace("0x", "", StringComparison.InvariantCulture);
             object value = null;
-            if ((DmsProtocol_V1.Constants.EDataType)propertyTypeId == DmsProtocol_V1.Constants.EDataType.ASCII)
+            if ((DmsProtocol_V1.Constants.EDataType)propertyTypeId == DmsProtocol_V1.Constants.EDataType.UTF8_String)
             {
                 if (!string.IsNullOrEmpty(val))
                     value = val.Trim('\0');
@@ -354,28 +354,28 @@ namespace CommonUI.ViewModels
                     case DmsProtocol_V1.Constants.EDataType.UTF8I:
                     case DmsProtocol_V1.Constants.EDataType.UTF8V:
                         break;
-                    case Constants.EDataType.U8:
+                    case Constants.EDataType.UInt_8:
                         value = Convert.ToByte(val, new CultureInfo("en-US"));
                         break;
-                    case Constants.EDataType.U16:
+                    case Constants.EDataType.UInt_16:
                         value = Convert.ToUInt16(val, new CultureInfo("en-US"));
                         break;
-                    case Constants.EDataType.U32:
+                    case Constants.EDataType.UInt_32:
                         value = Convert.ToUInt32(val, new CultureInfo("en-US"));
                         break;
-                    case Constants.EDataType.U64:
+                    case Constants.EDataType.UInt_64:
                         value = Convert.ToUInt64(val, new CultureInfo("en-US"));
                         break;
-                    case Constants.EDataType.INT16:
+                    case Constants.EDataType.Int_16:
                         value = Convert.ToInt16(val, new CultureInfo("en-US"));
                         break;
-                    case Constants.EDataType.INT32:
+                    case Constants.EDataType.Int_32:
                         value = Convert.ToInt32(val, new CultureInfo("en-US"));
                         break;
-                    case Constants.EDataType.INT64:
+                    case Constants.EDataType.Int_64:
                         value = Convert.ToInt64(val, new CultureInfo("en-US"));
                         break;
-                    case Constants.EDataType.FLOAT:
+                    case Constants.EDataType.Float:
                         value = Convert.ToSingle(val, new CultureInfo("en-US"));
                         break;
                     default:
