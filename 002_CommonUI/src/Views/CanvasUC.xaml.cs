@@ -9,7 +9,9 @@ namespace CommonUI.Views
     /// <summary>
     /// Flow-view canvas: FlowViewVM hands mainContentCanvas to the CanvasVM's StartUpManager,
     /// which fills it with the design. Every mouse, drag-and-drop and key event of the canvas is
-    /// passed with its event arguments to the CanvasVM command that handles it.
+    /// passed with its event arguments to the CanvasVM command that handles it. The zoom and pan
+    /// control shows the canvas model's scale and offsets, which the zoom, pan and minimap
+    /// managers set.
     /// </summary>
     public partial class CanvasUC : UserControl
     {
@@ -83,6 +85,25 @@ namespace CommonUI.Views
 
         private void ZoomAndPan_ContentOffsetChanged(object sender, EventArgs e) => Run(CanvasVM?.ContentOffsetChanged, e);
 
-        private void ZoomAndPan_ContentScaleChanged(object sender, EventArgs e) => Run(CanvasVM?.ContentScaleChanged, e);
+        private void ZoomAndPan_ContentScaleChanged(object sender, EventArgs e)
+        {
+            UpdateViewportSize();
+            Run(CanvasVM?.ContentScaleChanged, e);
+        }
+
+        private void ZoomAndPan_SizeChanged(object sender, SizeChangedEventArgs e) => UpdateViewportSize();
+
+        /// <summary>
+        /// The canvas model keeps the visible size in content units (the zoom and pan managers and
+        /// the minimap read it); the control computes it from its size and scale.
+        /// </summary>
+        private void UpdateViewportSize()
+        {
+            if (CanvasVM?.Model != null)
+            {
+                CanvasVM.Model.ContentViewportWidth = zoomAndPanControl.ContentViewportWidth;
+                CanvasVM.Model.ContentViewportHeight = zoomAndPanControl.ContentViewportHeight;
+            }
+        }
     }
 }
