@@ -215,8 +215,10 @@ namespace DmsProtocol_V1
         {
             XElement xml = new XElement("BaseObject");
             baseObject?.ToXml(ref xml);
-            // The room address is where an editor placed the object, no value of the template.
+            // The room address is where an editor placed the object, and the object's name is the
+            // channel's own (ApplyTemplate keeps both): no values of the template.
             xml.Descendants().Where(e => e.Name.LocalName.StartsWith("RoomLocationID")).Remove();
+            xml.Elements().Attributes("Name").Remove();
             return xml;
         }
 

@@ -62,14 +62,19 @@ namespace Core.Tests
             Assert.False(library.CreateTemplate(AnalogTid, "lobby", ""));
         }
 
-        [Fact]
-        public void EditsTemplateThenAppliesOrCancels()
+        [Theory]
+        [InlineData(Constants.EDataType.AnalogIO, EDeviceTypes.Zalviro)]
+        [InlineData(Constants.EDataType.CKBluetoothReceive, EDeviceTypes.Kanab)]
+        public void EditsTemplateThenAppliesOrCancels(Constants.EDataType dataType, EDeviceTypes family)
         {
-            CC1Template stored = LibraryWith("Lobby").GetTemplate(AnalogTid, "Lobby");
+            var tid = new TemplateIdentifier(dataType, family);
+            var library = new CTemplateLibrary();
+            Assert.True(library.CreateTemplate(tid, "Lobby", ""));
+            CC1Template stored = library.GetTemplate(tid, "Lobby");
             BusinessModels.Helpers.OrphanHelper.SetTemplateOrphanLocationID(stored.BaseObject);
             var bm = BusinessManager.Manager;
             bm.CloseProject();
-            Assert.Equal(EErrorCode.NoError, bm.CreateNewProject(EDeviceTypes.Zalviro, new CVersion() { Major = 1 }, string.Empty));
+            Assert.Equal(EErrorCode.NoError, bm.CreateNewProject(family, new CVersion() { Major = 1 }, string.Empty));
             try
             {
                 // WorkingTemplateVM: an orphan of the template's type in the editor's project, whose
@@ -84,6 +89,15 @@ namespace Core.Tests
                 working.BaseObject.ToXml(ref xml);
                 working.BaseObject = Assert.IsAssignableFrom<CBaseObject>(bm.KrnlManager.GetKernel().GetRoomObject(roomLocationID));
                 Assert.True(working.BaseObject.FromXml(xml.Elements().First(), keepPrivateSettings: true));
+                BusinessModels.Helpers.OrphanHelper.SetTemplateOrphanLocationID(working.BaseObject);
+                // opens unedited, though a Versa channel keeps its own name in the project
+                Assert.True(stored.Equals(working));
+                // the channel strip's gain edit (ChannelBaseModel.SetValue) reaches the room object
+                var channel = (CChannelBase)working.BaseObject;
+                Assert.Equal(EErrorCode.NoError, bm.SendCommand(new CSetValueCmd { GroupName = string.Empty, LocationID = channel.LocationID, RoomLocationID = channel.RoomLocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -6.0M }));
+                Assert.Equal(-6.0M, channel.Gain);
+                Assert.False(stored.Equals(working));
+                stored.SetValues(working);
                 Assert.True(stored.Equals(working));
                 working.Name = "Hall";
                 Assert.False(stored.Equals(working));

@@ -274,8 +274,8 @@ namespace CommonUI.BussinessLogic
         };
 
         /// <summary>
-        /// This maps a kind to the view-model type for its properties. AnalogInput and AnalogOutput
-        /// share AnalogIOVM. Kinds without a key, such as DanteInput, DanteOutput or
+        /// This maps a kind to the view-model type for its properties. AnalogIO, AnalogInput and
+        /// AnalogOutput share AnalogIOVM. Kinds without a key, such as DanteInput, DanteOutput or
         /// SignalGenerator, have no entry, and the indexer throws KeyNotFoundException for them, so
         /// arbitrary kinds need TryGetValue or ContainsKey.
         /// </summary>
@@ -320,6 +320,7 @@ namespace CommonUI.BussinessLogic
             { EFVObjectType.VoipTransmit, typeof(VoipTransmitVM) },
             { EFVObjectType.GatingGroup, typeof(GatingGroupPropertiesVM) },
             { EFVObjectType.VoiceLift, typeof(VoiceLiftVM) },
+            { EFVObjectType.AnalogIO, typeof(AnalogIOVM) },
             { EFVObjectType.AnalogInput, typeof(AnalogIOVM) },
             { EFVObjectType.AnalogOutput, typeof(AnalogIOVM) },
             { EFVObjectType.HDMIInput, typeof(HDMIInputVM) },

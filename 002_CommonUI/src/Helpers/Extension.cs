@@ -52,62 +52,105 @@ namespace CommonUI.Helpers
         {
             switch (dataType)
             {
+                // The model objects carry the unprefixed data types (CMicrophone: Microphone), which
+                // share the case of the matching E-prefixed type.
+                case Constants.EDataType.Microphone:
                 case Constants.EDataType.EMic: return EFVObjectType.Microphone;
+                case Constants.EDataType.Output:
                 case Constants.EDataType.EOutput: return EFVObjectType.Output;
+                case Constants.EDataType.TelcoReceive:
                 case Constants.EDataType.ETelRx: return EFVObjectType.TelcoReceive;
+                case Constants.EDataType.TelcoTransmit:
                 case Constants.EDataType.ETelTx: return EFVObjectType.TelcoTransmit;
+                case Constants.EDataType.ProcBlock:
                 case Constants.EDataType.EProcBlock: return EFVObjectType.ProcBlock;
                 case Constants.EDataType.EFader: return EFVObjectType.Fader;
                 case Constants.EDataType.EDanteInput: return EFVObjectType.DanteInput;
                 case Constants.EDataType.EDanteOutput: return EFVObjectType.DanteOutput;
+                case Constants.EDataType.VoipReceive:
                 case Constants.EDataType.EVoipRx: return EFVObjectType.VoipReceive;
+                case Constants.EDataType.VoipTransmit:
                 case Constants.EDataType.EVoipTx: return EFVObjectType.VoipTransmit;
+                case Constants.EDataType.UsbReceive:
                 case Constants.EDataType.EUsbRx: return EFVObjectType.UsbReceive;
+                case Constants.EDataType.UsbTransmit:
                 case Constants.EDataType.EUsbTx: return EFVObjectType.UsbTransmit;
+                case Constants.EDataType.SpeakerOutput:
                 case Constants.EDataType.ESpeakerOutput: return EFVObjectType.SpeakerOutput;
+                case Constants.EDataType.StandardMicrophone:
                 case Constants.EDataType.EStandardMic: return EFVObjectType.StandardMicrophone;
                 case Constants.EDataType.EGatingGroup: return EFVObjectType.GatingGroup;
+                case Constants.EDataType.UsbReceiveExp:
                 case Constants.EDataType.EUsbRxExp: return EFVObjectType.UsbReceiveExp;
+                case Constants.EDataType.UsbTransmitExp:
                 case Constants.EDataType.EUsbTxExp: return EFVObjectType.UsbTransmitExp;
+                case Constants.EDataType.HuddleMicrophone:
                 case Constants.EDataType.EEchoCancellationMic: return EFVObjectType.HuddleMicrophone;
+                case Constants.EDataType.HuddleOutput:
                 case Constants.EDataType.EEchoCancellationOutput: return EFVObjectType.HuddleOutput;
+                case Constants.EDataType.HuddleSpeakerOutput:
                 case Constants.EDataType.EEchoCancellationSpeaker: return EFVObjectType.HuddleSpeakerOutput;
+                case Constants.EDataType.HuddleLineInput:
                 case Constants.EDataType.EEchoCancellationInput: return EFVObjectType.HuddleLineInput;
+                case Constants.EDataType.BluetoothReceive:
                 case Constants.EDataType.EBluetoothRx: return EFVObjectType.BluetoothReceive;
+                case Constants.EDataType.BluetoothTransmit:
                 case Constants.EDataType.EBluetoothTx: return EFVObjectType.BluetoothTransmit;
+                case Constants.EDataType.HuddleProcBlock:
                 case Constants.EDataType.EHuddleProcBlock: return EFVObjectType.HuddleProcBlock;
                 // EBMACTMic and EBMACTWMMic both land on BMACTMicrophone, and EBMACTSpeaker and
                 // EBMACTWMSpeaker both land on BMACTSpeakerOutput. Going back through
                 // FVObjectToAllocateResource gives the WM members, so EBMACTMic does not survive a
                 // round trip.
                 case Constants.EDataType.EBMACTMic: return EFVObjectType.BMACTMicrophone;
+                case Constants.EDataType.CT2BeamFormingMicrophone:
                 case Constants.EDataType.EBMA360Mic: return EFVObjectType.BMA360Microphone;
                 case Constants.EDataType.EBMACTSpeaker: return EFVObjectType.BMACTSpeakerOutput;
+                case Constants.EDataType.CT2SpeakerOutput:
                 case Constants.EDataType.EBMA360Speaker: return EFVObjectType.BMA360SpeakerOutput;
+                case Constants.EDataType.BeamFormingMicrophone:
                 case Constants.EDataType.EBMA2Mic: return EFVObjectType.BMA2Microphone;
+                case Constants.EDataType.VoiceLift:
                 case Constants.EDataType.EVoiceLiftMic: return EFVObjectType.VoiceLift;
+                case Constants.EDataType.CTBeamFormingMicrophone:
                 case Constants.EDataType.EBMACTWMMic: return EFVObjectType.BMACTMicrophone; // BMACTWMic      <-- DmsProtocol에 명시되어있지 않고, CreateResourceType에서 BMACT로 생성하기 때문에 BMACT로 설정
                 // The BMX6200 host mic and speaker pair with the BMACTH object types.
                 // AllocateResourceTypeToFVObject and FVObjectToAllocateResource keep the same
                 // pairing, and that keeps the three mappings consistent for these devices.
+                case Constants.EDataType.CTHBeamFormingMicrophone:
                 case Constants.EDataType.EBMX6200HostMic: return EFVObjectType.BMACTHMicrophone;
+                case Constants.EDataType.CTSpeakerOutput:
                 case Constants.EDataType.EBMACTWMSpeaker: return EFVObjectType.BMACTSpeakerOutput;       // BMACTWMSpeaker  <-- DmsProtocol에 명시되어있지 않고, CreateResourceType에서 BMACT로 생성하기 때문에 BMACT로 설정
+                case Constants.EDataType.CTHSpeakerOutput:
                 case Constants.EDataType.EBMX6200HostSpeakerOut: return EFVObjectType.BMACTHSpeakerOutput;
+                case Constants.EDataType.DialogMicrophone:
                 case Constants.EDataType.ED20Mic: return EFVObjectType.D20Microphone;
+                case Constants.EDataType.HuddleAuxReceive:
                 case Constants.EDataType.EAuxRx: return EFVObjectType.AuxReceive;
+                case Constants.EDataType.HuddleAuxTransmit:
                 case Constants.EDataType.EAuxTx: return EFVObjectType.AuxTransmit;
                 case Constants.EDataType.EGroup: return EFVObjectType.Group;
                 case Constants.EDataType.EVirtualReference: return EFVObjectType.VirtualReference;
                 case Constants.EDataType.EMixerBlock: return EFVObjectType.MixerBlock;
                 case Constants.EDataType.EComponentBox : return EFVObjectType.ComponentBox ;
+                case Constants.EDataType.HDMIInput:
                 case Constants.EDataType.EHDMIInput: return EFVObjectType.HDMIInput;
+                case Constants.EDataType.HDMIOutput:
                 case Constants.EDataType.EHDMIOutput: return EFVObjectType.HDMIOutput;
+                case Constants.EDataType.AnalogIO:
                 case Constants.EDataType.EAnalogIO: return EFVObjectType.AnalogIO;
                 case Constants.EDataType.ECamera: return EFVObjectType.Camera;
                 case Constants.EDataType.EAECBlock: return EFVObjectType.AECBlock;
                 case Constants.EDataType.EOutputProcBlock: return EFVObjectType.OutputProcBlock;
                 case Constants.EDataType.EZalviroProcBlock: return EFVObjectType.ZalviroProcBlock;
                 case Constants.EDataType.ESignalGenerator: return EFVObjectType.SignalGenerator;
+                // The Versa (Kanab) channels, which only their own data types name.
+                case Constants.EDataType.CCTKBeamFormingMicrophone: return EFVObjectType.CTKBeamFormingMicrophone;
+                case Constants.EDataType.CCTKSpeakerOutput: return EFVObjectType.CTKSpeakerOutput;
+                case Constants.EDataType.CKUsbReceive: return EFVObjectType.KUsbReceive;
+                case Constants.EDataType.CKUsbTransmit: return EFVObjectType.KUsbTransmit;
+                case Constants.EDataType.CKBluetoothReceive: return EFVObjectType.KBluetoothReceive;
+                case Constants.EDataType.CKBluetoothTransmit: return EFVObjectType.KBluetoothTransmit;
                 default: return EFVObjectType.None;
             }
         }
