@@ -1,6 +1,4 @@
 using CommonUI.BussinessLogic;
-using CommonUI.ViewModels;
-using CommonUI.Views;
 using static DmsProtocol_V1.Constants;
 
 namespace CommonUI.Helpers
@@ -19,26 +17,11 @@ namespace CommonUI.Helpers
         }
 
         /// <summary>
-        /// The Versa (Kanab) strips that show in the view of the channel they are a variant of.
-        /// </summary>
-        private static readonly Dictionary<Type, Type> ViewsUnderOtherNames = new Dictionary<Type, Type>
-        {
-            { typeof(KBluetoothReceiveVM), typeof(BluetoothReceiveUC) },
-            { typeof(KBluetoothTransmitVM), typeof(BluetoothTransmitUC) },
-            { typeof(CTKSpeakerOutputVM), typeof(CTSpeakerOutputUC) },
-        };
-
-        /// <summary>
         /// View type of the property strip of a channel data type: the view named after its view
-        /// model (MicrophoneVM shows in CommonUI.Views.MicrophoneUC), or the view it shares
-        /// (ViewsUnderOtherNames); null when there is none.
+        /// model (MicrophoneVM shows in CommonUI.Views.MicrophoneUC); null when there is none.
         /// </summary>
         public static Type DataTypeToUCType(EDataType dataType)
         {
-            if (ViewsUnderOtherNames.TryGetValue(DataTypeToVMType(dataType), out Type sharedView))
-            {
-                return sharedView;
-            }
             string vmName = DataTypeToVMType(dataType).Name;
             string ucName = "CommonUI.Views." + vmName.Substring(0, vmName.Length - "VM".Length) + "UC";
             return typeof(PropertyHelpers).Assembly.GetType(ucName);
