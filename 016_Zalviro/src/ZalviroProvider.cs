@@ -202,7 +202,9 @@ namespace Zalviro
                 return;
             }
 
-            new AppSettingsUC().DataContext = MainVM.AppSettingsVM;
+            var appSettingsUC = new AppSettingsUC();
+            appSettingsUC.DataContext = MainVM.AppSettingsVM;
+            settingItems.Add(new SettingsItem(nameof(EProduct.Zalviro), new(() => appSettingsUC), new(() => MainVM.AppSettingsVM)));
         }
 
         /// <summary>

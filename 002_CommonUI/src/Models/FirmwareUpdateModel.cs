@@ -68,6 +68,8 @@ namespace CommonUI.Models
                     return EFirmwareType.CP2;
                 case EDataType.TimpDeviceProps:
                     return EFirmwareType.DmsBorgMain;
+                case EDataType.eZalviroGen3:
+                    return EFirmwareType.Zalviro;
                 default:
                     return null;
             }

@@ -1,10 +1,16 @@
+using CommonUI.Interfaces;
+
 namespace Zalviro.ViewModels
 {
     /// <summary>
     /// Holds no state; it is the data context of the Zalviro settings panel.
     /// </summary>
-    public class AppSettingsVM
+    public class AppSettingsVM : IViewProvider
     {
         public AppSettingsVM() { }
+
+        public void EnterView() { }
+
+        public void ExitView() { }
     }
 }
