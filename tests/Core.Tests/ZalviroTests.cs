@@ -1,0 +1,64 @@
+using System.Linq;
+using BusinessModels;
+using Common;
+using Common.Helpers;
+using Common.Web;
+using DmsProtocol_V1;
+using static DmsProtocol_V1.Constants;
+using Xunit;
+
+namespace Core.Tests
+{
+    public class ZalviroTests
+    {
+        private static readonly CVersion Version1 = new CVersion { Major = 1, Minor = 2 };
+
+        [Fact]
+        public void TogglesSafetyMuteAndReportsIt()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            CSetValueCmd reported = null;
+            CommandReceivedEventHandler seen = (s, e) =>
+            {
+                if (e.Cmd is CSetValueCmd cmd && cmd.PropertyID == CStackSettings.SafetyMutePropertyID)
+                    reported = cmd;
+            };
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
+                manager.CommandReceived += seen;
+
+                // What the safety mute button sends: the opposite of the stack's value. The
+                // plug-in's model refreshes the button when the set-value command comes back.
+                Assert.Equal(EErrorCode.NoError, manager.SendSafetyMute(!manager.KrnlManager.GetSafetyMuteValue()));
+
+                Assert.NotNull(reported);
+                Assert.True(manager.KrnlManager.GetSafetyMuteValue());
+            }
+            finally
+            {
+                manager.CommandReceived -= seen;
+                manager.CloseProject();
+            }
+        }
+
+        [Fact]
+        public void FlagsRequiredFirmwareUpgrade()
+        {
+            // A Zalviro unit of the connected stack, as its vtable lists it.
+            var unit = new Device(new CVTableDevice { Name = "Zalviro 1", Version = "3.0.2", IDNode = new CIDNode { Type = (uint)EDataType.eZalviroGen3 } });
+            // The local update list the firmware check reads.
+            UpdateData updateData = FileAccessHelper.GetUpdateData(Path.Combine("Data", "Zalviro", "local-cai-info.xml"));
+
+            var files = updateData.Files.File.Where(f => f.FileType == ExConstants.WEBSITETYPEFIRMWARE && f.UsedWith == "Zalviro").ToList();
+            var newest = files.OrderByDescending(f => f.Version, Comparer<string>.Create((a, b) => a.CompareVersion(b))).First();
+
+            Assert.Equal(EDataType.eZalviroGen3, unit.DataType);
+            Assert.Equal("3.1.0", newest.Version);
+            Assert.True(unit.Version.CompareVersion(newest.Version) < 0);
+            // The newest file is a required update: the check starts it after one OK.
+            Assert.True(newest.RequiredUpdateCheck);
+            Assert.False(files.Single(f => f.Version == "3.0.5").RequiredUpdateCheck);
+        }
+    }
+}
