@@ -618,9 +618,9 @@ namespace BusinessModels
         /// their group represents them. In/out types, macros, and items with no position or a
         /// position off the canvas are also left out.
         /// </summary>
-        public List<CBaseObject> GetAllocatedInputChannelsLocation()
+        public List<IChannel> GetAllocatedInputChannelsLocation()
         {
-            var ret = new List<CBaseObject>();
+            var ret = new List<IChannel>();
             var allocatedChannels = GetAllAllocatedChannelInActiveConfig();
             var allocatedGroups = GetAllocatedGroups();
             foreach (var channel in allocatedChannels)
@@ -630,7 +630,7 @@ namespace BusinessModels
                 {
                     if (IsChannelLocationValid(channel.FVDimensions[0]))
                     {
-                        ret.Add(channel as CBaseObject);
+                        ret.Add(channel);
                     }
                 }
             }
@@ -654,9 +654,9 @@ namespace BusinessModels
         /// This mirrors GetAllocatedInputChannelsLocation, but for channels where CanActAsInput is
         /// false.
         /// </summary>
-        public List<CBaseObject> GetAllocatedOutputChannelsLocation()
+        public List<IChannel> GetAllocatedOutputChannelsLocation()
         {
-            var ret = new List<CBaseObject>();
+            var ret = new List<IChannel>();
             var allocatedChannels = GetAllAllocatedChannelInActiveConfig();
             var allocatedGroups = GetAllocatedGroups();
             foreach (var channel in allocatedChannels)
@@ -666,7 +666,7 @@ namespace BusinessModels
                 {
                     if (IsChannelLocationValid(channel.FVDimensions[0]))
                     {
-                        ret.Add(channel as CBaseObject);
+                        ret.Add(channel);
                     }
                 }
             }
@@ -724,7 +724,7 @@ namespace BusinessModels
         /// added to the matching list, so placing several items in a row stacks them. With no
         /// existing locations of that side, the result is (0, 0).
         /// </summary>
-        public CFVDimension[] GetBestAutoPlacement(IChannel channel, ref List<CBaseObject> inputLocations, ref List<CBaseObject> outputLocations)
+        public CFVDimension[] GetBestAutoPlacement(IChannel channel, ref List<IChannel> inputLocations, ref List<IChannel> outputLocations)
         {
             //Filter Macro and in/out Mxb routable
             var objectIgnoreOnAutoPlacement = GetObjectIgnoreOnAutoPlacement().ToList();
@@ -818,7 +818,7 @@ namespace BusinessModels
                     ];
                     // Because inputLocations is passed by ref, the sorted list that receives the
                     // ghost copy is returned to the caller.
-                    inputLocations.Add(item as CBaseObject);
+                    inputLocations.Add(item);
                 }
             }
             else
@@ -893,7 +893,7 @@ namespace BusinessModels
                                 Y = y
                             }
                         ];
-                    outputLocations.Add(item as CBaseObject);
+                    outputLocations.Add(item);
 
                 }
 

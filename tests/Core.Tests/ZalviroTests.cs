@@ -43,6 +43,35 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void PlacesComposedExpanderOnFlowView()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
+                var kernel = (ZalviroKernelManager)manager.KrnlManager;
+                var zalviro = kernel.GetZalviroDeviceProps().Single();
+                EDataType analog = ((IPlinkDeviceProps)new CAnalogDeviceProps()).DataType;
+                manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = zalviro.LocationID, Type = (uint)analog, Name = "Analog 1" });
+
+                // What the compose dialog's device model does for each channel of the added
+                // expander: the placed channels of the project (faders, Dante, the BMA 360 mic
+                // among them) are what a new channel is placed below.
+                var inputs = kernel.GetAllocatedInputChannelsLocation();
+                var outputs = kernel.GetAllocatedOutputChannelsLocation();
+                Assert.DoesNotContain(null, inputs);
+                Assert.Contains(inputs, c => c is CBMA360Microphone);
+                var placed = zalviro.AnalogDeviceProps.Single().AnalogIOs.Select(io => kernel.GetBestAutoPlacement(io, ref inputs, ref outputs)[0]).ToList();
+
+                Assert.Equal(placed.Count, placed.Select(d => d.Y).Distinct().Count());
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
+
+        [Fact]
         public void FlagsRequiredFirmwareUpgrade()
         {
             // A Zalviro unit of the connected stack, as its vtable lists it.

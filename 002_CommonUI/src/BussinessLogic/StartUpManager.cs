@@ -63,8 +63,8 @@ namespace CommonUI.BussinessLogic
             // The same two lists are passed by ref to every GetBestAutoPlacement call for this
             // device. Whatever the callee records in them or swaps them for carries over to the
             // placements that follow.
-            List<CBaseObject> originalInputsLocation = km.GetAllocatedInputChannelsLocation();
-            List<CBaseObject> originalOutputsLocation = km.GetAllocatedOutputChannelsLocation();
+            List<IChannel> originalInputsLocation = km.GetAllocatedInputChannelsLocation();
+            List<IChannel> originalOutputsLocation = km.GetAllocatedOutputChannelsLocation();
 
             // Channels are matched to device IOs by both Name and LocationID. IOs with no
             // allocated channel in the active config are skipped.

@@ -432,8 +432,8 @@ namespace CommonUI.Models
                 CSignalGenerator signalGenerator = zalviroDeviceProps.SignalGenerator;
                 List<String> AllocatedChannelNames = KernelMgr.GetAllAllocatedChannelNames().ToList();
                 var zalviroKernelManager = KernelMgr as BusinessModels.ZalviroKernelManager;
-                List<CBaseObject> AllocatedInputChannels = zalviroKernelManager.GetAllocatedInputChannelsLocation();
-                List<CBaseObject> AllocatedOutputChannels = zalviroKernelManager.GetAllocatedOutputChannelsLocation();
+                List<IChannel> AllocatedInputChannels = zalviroKernelManager.GetAllocatedInputChannelsLocation();
+                List<IChannel> AllocatedOutputChannels = zalviroKernelManager.GetAllocatedOutputChannelsLocation();
                 CAllocateAssetCmd cmd = new CAllocateAssetCmd
                 {
                     AssetLocationID = signalGenerator.LocationID,

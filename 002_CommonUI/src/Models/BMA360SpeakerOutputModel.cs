@@ -457,8 +457,8 @@ namespace CommonUI.Models
                     CSignalGenerator signalGenerator = deviceProps.SignalGenerator;
                     List<string> allocatedChannelNames = KernelMgr.GetAllAllocatedChannelNames().ToList();
                     ZalviroKernelManager mgr = KernelMgr as ZalviroKernelManager;
-                    List<CBaseObject> existingInputLocations = mgr.GetAllocatedInputChannelsLocation();
-                    List<CBaseObject> existingOutputLocations = mgr.GetAllocatedOutputChannelsLocation();
+                    List<IChannel> existingInputLocations = mgr.GetAllocatedInputChannelsLocation();
+                    List<IChannel> existingOutputLocations = mgr.GetAllocatedOutputChannelsLocation();
                     CAllocateAssetCmd cmd = new CAllocateAssetCmd
                     {
                         AssetLocationID = signalGenerator.LocationID,

@@ -763,7 +763,7 @@ namespace CommonUI.Models
             }
         }
 
-        private void GroupChannels(IPlinkDeviceProps subDevice, CConfig cConfig, ref List<CBaseObject> inputLocations, ref List<CBaseObject> outputLocations, List<string> usedNames, IEnumerable<IChannel> channels)
+        private void GroupChannels(IPlinkDeviceProps subDevice, CConfig cConfig, ref List<IChannel> inputLocations, ref List<IChannel> outputLocations, List<string> usedNames, IEnumerable<IChannel> channels)
         {
             if (channels.Any())
             {
@@ -771,7 +771,7 @@ namespace CommonUI.Models
             }
         }
 
-        private void AddGroup(string subDeviceName, IEnumerable<IChannel> channels, List<string> usedNames, CLocationID configRoomLocationID, ref List<CBaseObject> inputLocations, ref List<CBaseObject> outputLocations)
+        private void AddGroup(string subDeviceName, IEnumerable<IChannel> channels, List<string> usedNames, CLocationID configRoomLocationID, ref List<IChannel> inputLocations, ref List<IChannel> outputLocations)
         {
             if (channels.Any())
             {
