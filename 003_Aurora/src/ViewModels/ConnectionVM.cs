@@ -1107,7 +1107,7 @@ namespace Aurora.ViewModels
         EProduct.Zalviro => EDeviceTypes.Zalviro,
         EProduct.Huddle => EDeviceTypes.Huddle,
         EProduct.Kanab => EDeviceTypes.Kanab,
-        EProduct.Timp => EDeviceTypes.Timp,
+        EProduct.Timp or EProduct.CP2 => EDeviceTypes.Timp,
         EProduct.BMA360Dante => EDeviceTypes.BMA360Dante,
         _ => EDeviceTypes.None
       };
