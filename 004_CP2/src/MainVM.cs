@@ -392,6 +392,11 @@ namespace CP2
 
 		private void ExecuteGatingGroupsLaunchCommand()
 		{
+			// The gating groups are a tab of this plug-in (GatingGroupUC): launching them makes
+			// that tab the active one.
+			INavigatableItem gatingTab = UIProvider.NavBarItems.FirstOrDefault(x => x.ViewType == EViewType.GatingGroup);
+			if (gatingTab != null)
+				UIProvider.ActiveNavigationTab = gatingTab;
 		}
 
 		public ICommand ChannelViewLanuchCommand
@@ -416,8 +421,8 @@ namespace CP2
 
 		/// <summary>
 		/// Uses only an IAuditIssue in the first payload item and ignores the view type. It returns
-		/// true only when the target view reports success; views that have no handling here,
-		/// including gating groups, return false.
+		/// true only when the target view reports success; views that have no handling here
+		/// return false, and so do gating groups, whose tab is made active instead.
 		/// </summary>
 		public bool NavigateTo(EViewType viewType, params object[] payload)
 		{

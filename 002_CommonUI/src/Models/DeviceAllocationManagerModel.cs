@@ -424,6 +424,14 @@ namespace CommonUI.Models
                     case EDevice.EDEV_360_32:
                     case EDevice.EDEV_360_64:
                     case EDevice.Kanab:
+                    // as are the other products, the device kinds and the units' node types EDevice also holds
+                    case EDevice.Unknown: case EDevice.Huddle: case EDevice.Zalviro:
+                    case EDevice.EDeviceTypeDevice: case EDevice.EDeviceTypeDynaColor: case EDevice.EchoLux:
+                    case EDevice.eCP2NoKnob: case EDevice.eCP2Small: case EDevice.eCP2Small_100: case EDevice.eCP2Small_200_NoKey:
+                    case EDevice.eCP2Small_200_WithKey: case EDevice.eCP2Medium: case EDevice.eCP2Large: case EDevice.eCP2Large_W_HHK:
+                    case EDevice.eCP2Large_W_USBC: case EDevice.eCP2Wideo: case EDevice.eCP2ISO: case EDevice.eCP2111: case EDevice.eCP2111_NoKnob:
+                    case EDevice.eHuddleUnited: case EDevice.eHuddleFlipGen3: case EDevice.eHuddle353Gen3: case EDevice.eHuddle353Gen3WMic:
+                    case EDevice.eZalviroGen3: case EDevice.eDante: case EDevice.CIS2TableExtender:
                         break;
 
                     default:

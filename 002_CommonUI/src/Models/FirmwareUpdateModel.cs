@@ -71,7 +71,9 @@ namespace CommonUI.Models
                 case EDataType.eZalviroGen3:
                     return EFirmwareType.Zalviro;
                 default:
-                    return null;
+                    // A connected unit (HardwareModel.DataType) carries its node type (eCP2Small,
+                    // eCP2Large...): the units of the CP2 (Timp) family take the CP2 files.
+                    return BusinessManager.GetDeviceTypeFromDataType((uint)dataType) == EDeviceTypes.Timp ? EFirmwareType.CP2 : null;
             }
         }
 

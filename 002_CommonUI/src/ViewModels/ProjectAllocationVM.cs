@@ -53,9 +53,10 @@ namespace CommonUI.ViewModels
                 IsEquipmentViewExpanded = false;
                 IsPlinkViewExpanded = false;
             }
-            // This check runs after the mode check, so any type other than ETHERNET_64 collapses
-            // Equipment in either mode. It matches IsEquipmentSectionAvailable.
-            if (CurrentDeviceType != EDeviceTypes.ETHERNET_64)
+            // This check runs after the mode check, so any type other than Timp (CP2, the family
+            // whose projects stack Timp devices) collapses Equipment in either mode. It matches
+            // IsEquipmentSectionAvailable.
+            if (CurrentDeviceType != EDeviceTypes.Timp)
             {
                 IsEquipmentViewExpanded = false;
             }
@@ -95,7 +96,7 @@ namespace CommonUI.ViewModels
                 // rebuild it.
                 if (allDevices == null)
                 {
-                    if (BusinessManager.Manager.KrnlManager.CurrentDeviceType == EDeviceTypes.ETHERNET_64)
+                    if (BusinessManager.Manager.KrnlManager.CurrentDeviceType == EDeviceTypes.Timp)
                     {
                         // Only Timp devices are available.
                         allDevices = DeviceAllocationManagerModel.GetAllTimpDeviceModels()
@@ -159,7 +160,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public bool IsEquipmentSectionAvailable
         {
-            get => CurrentDeviceType == EDeviceTypes.ETHERNET_64;
+            get => CurrentDeviceType == EDeviceTypes.Timp;
         }
 
         /// <summary>
@@ -370,7 +371,7 @@ namespace CommonUI.ViewModels
                 case EDeviceTypes.ETHERNET_32:
                     projectCreationDlg.MinHeight = 600;
                     break;
-                case EDeviceTypes.ETHERNET_64:
+                case EDeviceTypes.Timp:
                     projectCreationDlg.MinHeight = 820;
                     break;
                 case EDeviceTypes.MADI128:
