@@ -69,9 +69,16 @@ namespace Wpf.ZoomAndPan
             ContentOffsetY = contentZoomFocus.Y - screenY / newContentScale;
         }
 
-        /// <summary>Scales and moves so that the content rectangle fills the view, centred.</summary>
+        /// <summary>
+        /// Scales and moves so that the content rectangle fills the view, centred. An empty
+        /// rectangle (nothing to show) or a control not laid out yet leaves the view as it is.
+        /// </summary>
         public void ZoomTo(Rect contentRect)
         {
+            if (contentRect.IsEmpty || contentRect.Width <= 0 || contentRect.Height <= 0 || ActualWidth <= 0 || ActualHeight <= 0)
+            {
+                return;
+            }
             double scale = Math.Min(ActualWidth / contentRect.Width, ActualHeight / contentRect.Height);
             ContentScale = scale;
             ContentOffsetX = contentRect.X - (ActualWidth / scale - contentRect.Width) / 2;

@@ -11,7 +11,8 @@ namespace CommonUI.Views
     /// which fills it with the design. Every mouse, drag-and-drop and key event of the canvas is
     /// passed with its event arguments to the CanvasVM command that handles it. The zoom and pan
     /// control shows the canvas model's scale and offsets, which the zoom, pan and minimap
-    /// managers set.
+    /// managers set; the minimap (shown when the flow view asks for it) overviews the nodes and
+    /// moves the view by click or by dragging its viewport rectangle.
     /// </summary>
     public partial class CanvasUC : UserControl
     {
@@ -90,6 +91,12 @@ namespace CommonUI.Views
             UpdateViewportSize();
             Run(CanvasVM?.ContentScaleChanged, e);
         }
+
+        private void OverviewCanvas_Loaded(object sender, RoutedEventArgs e) => Run(CanvasVM?.MiniMapContent_LoadedCommand, overviewCanvas);
+
+        private void OverviewCanvas_MouseDown(object sender, MouseButtonEventArgs e) => Run(CanvasVM?.OverviewCanvas_MouseDownCommand, overviewCanvas);
+
+        private void OverviewZoomRectThumb_DragDelta(object sender, System.Windows.Controls.Primitives.DragDeltaEventArgs e) => Run(CanvasVM?.OverviewZoomRectThumb_DragDeltaCommand, e);
 
         private void ZoomAndPan_SizeChanged(object sender, SizeChangedEventArgs e) => UpdateViewportSize();
 
