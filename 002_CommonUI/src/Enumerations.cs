@@ -313,8 +313,7 @@ namespace CommonUI
             [LocalizableDescription(nameof(CommonUI.Properties.Resources.RollMode), typeof(CommonUI.Properties.Resources))]
             RollMode,
             [LocalizableDescription(nameof(CommonUI.Properties.Resources.CopyMode), typeof(CommonUI.Properties.Resources))]
-            CopyMode,
-            AssertMode
+            CopyMode
         }
 
 

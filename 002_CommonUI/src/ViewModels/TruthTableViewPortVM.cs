@@ -42,9 +42,9 @@ namespace CommonUI.ViewModels
                 if (selectedCells != value)
                 {
                     selectedCells = value;
-                    // In assert and roll modes, each selection goes straight to the matrix. Any
+                    // In select and roll modes, each selection goes straight to the matrix. Any
                     // item that is not a TruthConfigVM is passed on as null.
-                    if (CellSelectionMode == ECrosspointSelectionMode.AssertMode || CellSelectionMode == ECrosspointSelectionMode.RollMode)
+                    if (CellSelectionMode == ECrosspointSelectionMode.SelectMode || CellSelectionMode == ECrosspointSelectionMode.RollMode)
                     {
                         MatrixVM.HandleMultiCrosspointManipulation(selectedCells.Select(x => x as TruthConfigVM).ToList());
                     }

@@ -57,9 +57,9 @@ namespace CommonUI.ViewModels
                 if (selectedCells != value)
                 {
                     selectedCells = value;
-                    // Assert and Roll modes act on the selection directly. In any other mode,
+                    // Select and Roll modes act on the selection directly. In any other mode,
                     // selections work as copy and paste.
-                    if (CellSelectionMode == ECrosspointSelectionMode.AssertMode || CellSelectionMode == ECrosspointSelectionMode.RollMode)
+                    if (CellSelectionMode == ECrosspointSelectionMode.SelectMode || CellSelectionMode == ECrosspointSelectionMode.RollMode)
                     {
                         MatrixVM.HandleMultiCrosspointManipulation(selectedCells);
                     }
