@@ -18,15 +18,6 @@ namespace Core.Tests
         [Fact]
         public void ConnectsByIpLoadsProductAndDisconnects()
         {
-            // a Kanab unit as USB discovery lists it goes to the Kanab handler, which finds no
-            // such unit plugged in here (it is not refused as an incompatible device)
-            using (var usb = new BusinessManager(true))
-            {
-                var kanab = new CVTableDevice { Name = "Versa", DevicePath = "hid-none", USBDevice = true };
-                kanab.IDNode.Type = (uint)EDeviceTypes.Kanab;
-                Assert.Equal(EErrorCode.kEHNoDeviceFound, usb.ConnectToDevice(kanab, false));
-            }
-
             using var device = new LoopbackDevice();
             using (var seed = new TcpClient("127.0.0.1", device.CommandPort))
             {
@@ -57,6 +48,15 @@ namespace Core.Tests
             Assert.False(manager.IsConnected());
             Assert.True(disconnected);
             Assert.True(closed);
+
+            // a Kanab unit as USB discovery lists it goes to the Kanab handler, which finds no
+            // such unit plugged in here (it is not refused as an incompatible device)
+            using (var usb = new BusinessManager(true))
+            {
+                var kanab = new CVTableDevice { Name = "Versa", DevicePath = "hid-none", USBDevice = true };
+                kanab.IDNode.Type = (uint)EDeviceTypes.Kanab;
+                Assert.Equal(EErrorCode.kEHNoDeviceFound, usb.ConnectToDevice(kanab, false));
+            }
         }
     }
 }
