@@ -4,6 +4,8 @@ using System.Net.Sockets;
 using System.Threading;
 using BusinessModels;
 using Common;
+using Common.Helpers;
+using Common.Web;
 using DmsProtocol_V1;
 using DeviceStandIn;
 using Xunit;
@@ -109,6 +111,21 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void NotifiesOfRequiredFirmwareUpgrade()
+        {
+            // Before any update list was downloaded, the check on entering the plug-in finds nothing.
+            Assert.Empty(FileAccessHelper.GetUpdateData(Path.Combine(Path.GetTempPath(), $"bma360d-{Guid.NewGuid():N}.xml")).Files.File);
+
+            // The local update list names the unit's firmware package and marks it required.
+            UpdateData list = FileAccessHelper.GetUpdateData(Path.Combine("Data", "BMA360Dante", "local-cai-info.xml"));
+            WebFile package = Assert.Single(list.Files.File, f => f.FileType == ExConstants.WEBSITETYPEFIRMWARE && f.CompatibleProductFamilies.Contains(EProductFamily.BMA360D));
+            Assert.True(package.RequiredUpdateCheck);
+            // A unit on 1.1 is behind the package, so the install is started; one on 1.3 is not.
+            Assert.True(AdminUtils.CompareVersion("1.1.0", package.Version) < 0);
+            Assert.False(AdminUtils.CompareVersion("1.3", package.Version) < 0);
+        }
+
+        [Fact]
         public void InstallsFirmwareOnDevice()
         {
             using var device = new LoopbackDevice();
@@ -138,7 +155,8 @@ namespace Core.Tests
             using var device = new LoopbackDevice();
             using var manager = new BusinessManager(true);
             Connect(manager, device);
-            CBMA360DanteMicrophone mic = new CBMA360Dante().BMA360DanteDeviceProps.BMA360DanteMicrophone;
+            // The channel page's microphone strip edits the microphone the unit's configuration holds.
+            CBMA360DanteMicrophone mic = Assert.Single(manager.KrnlManager.GetAllConfig().First().BMA360DanteMicrophones);
 
             // What the microphone channel's beam-width field and its first filter set to none send.
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { LocationID = mic.BFZone[0].LocationID, PropertyID = CBFZone.BeamWidthPropertyID, ObjectData = (byte)2 }));

@@ -26,7 +26,9 @@ namespace BMA360Dante.Models
 
         private void Manager_ProjectPushLiveValuesReadyEvent(object sender, EventArgs e)
         {
-            RefreshData();
+            // RefreshData raises DataModelChanged, whose handlers build the channel controls, so it
+            // runs on the UI thread; this event comes from the device handler's thread.
+            System.Windows.Application.Current?.Dispatcher.Invoke(RefreshData);
             RebuildChannelList?.Invoke(this, EventArgs.Empty);
         }
     }

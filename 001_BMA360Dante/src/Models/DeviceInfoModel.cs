@@ -63,9 +63,10 @@ namespace BMA360Dante.Models
                         Firmware = device.Version
                     });
                 }
-            });
 
-            RaisePropertyChanged(nameof(HardwareInfo));
+                // Raised with the list, so the firmware check it starts runs on the UI thread too.
+                RaisePropertyChanged(nameof(HardwareInfo));
+            });
         }
 
         /// <summary>

@@ -95,12 +95,13 @@ namespace BMA360Dante.Models
                     FirmwareFiles.Add(item);
                     changed = true;
                 }
-            });
 
-            if (changed)
-            {
-                FirmwareFilesChangedEvent?.Invoke(this, EventArgs.Empty);
-            }
+                // Raised on the UI thread, where the firmware check it starts shows its notices.
+                if (changed)
+                {
+                    FirmwareFilesChangedEvent?.Invoke(this, EventArgs.Empty);
+                }
+            });
         }
 
         /// <summary>

@@ -187,6 +187,9 @@ namespace BMA360Dante.ViewModels
                 }
             }
 
+            // The page shows the microphone, beam control and AEC reference controls built above.
+            RaisePropertyChanged(string.Empty);
+
             // Sorts the ungrouped speaker controls by the ObjectID of the last node in their
             // location ID. Group controls are added after the sort, so they always come last in
             // definition order.

@@ -13,6 +13,13 @@ namespace CommonUI.Helpers
         /// <summary>View model type of the property strip of a channel data type.</summary>
         public static Type DataTypeToVMType(EDataType dataType)
         {
+            // The BMA 360 Dante's own channels have no flow-view object type; their strips are named here.
+            switch (dataType)
+            {
+                case EDataType.BMA360_MIC: return typeof(ViewModels.BMA360DanteMicrophoneVM);
+                case EDataType.BMA360_SPEAKER: return typeof(ViewModels.BMA360DanteSpeakerOutputVM);
+                case EDataType.e_CBMA360DAECReference: return typeof(ViewModels.BMA360DAECReferenceVM);
+            }
             return FVItemInfo.PROPERTIES_SUPPORTED_TYPE[dataType.DataTypeToFVObjectType()];
         }
 

@@ -104,10 +104,12 @@ namespace CommonUI.Helpers
 
         private void Element_Unloaded(object sender, RoutedEventArgs e)
         {
+            ViewProvider?.Value.ExitView();
         }
 
         private void Element_Loaded(object sender, RoutedEventArgs e)
         {
+            ViewProvider?.Value.EnterView();
         }
 
         private void CommandManager_RequerySuggested(object sender, EventArgs e)

@@ -83,6 +83,10 @@ namespace CommonUI.Models
                 yield return bmaCTH;
             foreach (CBMA360Microphone bma360 in Config.BMA360Microphones)
                 yield return bma360;
+            foreach (CBMA360DanteMicrophone bma360Dante in Config.BMA360DanteMicrophones)
+                yield return bma360Dante;
+            foreach (CBMA360DAECReference aecReference in Config.BMA360DAECReference)
+                yield return aecReference;
             foreach (CVoiceLift voiceLift in Config.VoiceLifts)
                 yield return voiceLift;
             foreach (CCTKBeamFormingMicrophone ctkBF in Config.CTKBeamformingMicrophones)
@@ -146,6 +150,8 @@ namespace CommonUI.Models
                 yield return bmaCTHSpeaker;
             foreach (CBMA360SpeakerOutput bma360Speaker in Config.BMA360Speakers)
                 yield return bma360Speaker;
+            foreach (CBMA360DanteSpeakerOutput bma360DanteSpeaker in Config.BMA360DanteSpeakers)
+                yield return bma360DanteSpeaker;
             foreach (CCTKSpeakerOutput ctkSpeaker in Config.CTKSpeakerOutput)
                 yield return ctkSpeaker;
             foreach (CTelcoTransmit telcoTransmit in Config.TelcoTransmits)

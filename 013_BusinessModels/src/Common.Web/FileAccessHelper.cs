@@ -75,10 +75,14 @@ namespace Common.Web
         }
 
         /// <summary>
-        /// Reads a catalogue kept on disk.
+        /// Reads a catalogue kept on disk; before any catalogue was downloaded it lists nothing.
         /// </summary>
         public static UpdateData GetUpdateData(string localPath)
         {
+            if (!File.Exists(localPath))
+            {
+                return new UpdateData { Files = new Files(), Products = new Products() };
+            }
             using FileStream stream = File.OpenRead(localPath);
             return Deserialize(stream);
         }
