@@ -56,6 +56,12 @@ namespace BusinessModels
 
                 if (parent == null)
                 {
+                    // A sub-device (a unit's device props) is held in the kernel's device properties.
+                    parent = this._CurrentProject.Kernel.DeviceProperties.GetObject(Id);
+                }
+
+                if (parent == null)
+                {
                     retVal = Common.EErrorCode.kEHNoDeviceFound;
                 }
             }
@@ -544,7 +550,9 @@ namespace BusinessModels
                     {
                         // Returns the first matching subroom in room order; null when no project
                         // is open or nothing matches.
-                        if (subRoom.RoomLocationID.Equals(roomLocID))
+                        // Matched by nodes: an address cut from a config's (its last node dropped)
+                        // keeps the config's TotalSize.
+                        if (subRoom.RoomLocationID.IDNodeEquals(roomLocID.IDNode))
                         {
                             return subRoom;
                         }

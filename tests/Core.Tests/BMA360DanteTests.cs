@@ -155,8 +155,16 @@ namespace Core.Tests
             using var device = new LoopbackDevice();
             using var manager = new BusinessManager(true);
             Connect(manager, device);
-            // The channel page's microphone strip edits the microphone the unit's configuration holds.
-            CBMA360DanteMicrophone mic = Assert.Single(manager.KrnlManager.GetAllConfig().First().BMA360DanteMicrophones);
+            // The channel page reads the unit's configuration and its subroom (the configuration's
+            // address less its last node); the microphone strip edits the configuration's microphone.
+            CConfig config = manager.KrnlManager.GetAllConfig().First();
+            CLocationID subroom = new CLocationID(config.RoomLocationID);
+            subroom.IDNode = subroom.IDNode.Take(subroom.IDNode.Length - 1).ToArray();
+            Assert.NotNull(manager.KrnlManager.GetSubroom(subroom));
+            CBMA360DanteMicrophone mic = Assert.Single(config.BMA360DanteMicrophones);
+            // The AEC reference strip offers the speakers of the unit its channel belongs to.
+            Assert.Equal(EErrorCode.NoError, manager.KrnlManager.GetParent(Assert.Single(config.BMA360DAECReference).LocationID, out object unit));
+            Assert.All(((CBMA360DanteDeviceProps)unit).BMA360DanteSpeaker, s => Assert.NotNull(KernelManager.GetChannelFromConfig(config, s.LocationID)));
 
             // What the microphone channel's beam-width field and its first filter set to none send.
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { LocationID = mic.BFZone[0].LocationID, PropertyID = CBFZone.BeamWidthPropertyID, ObjectData = (byte)2 }));
