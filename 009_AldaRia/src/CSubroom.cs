@@ -2304,6 +2304,17 @@ namespace DmsProtocol_V1
                     }
                 }
             }
+            if (data == null)
+            {
+                for (int i = 0; i < _Macros.Length; i++)
+                {
+                    data = _Macros[i].GetLocalObject(locationid);
+                    if (data != null)
+                    {
+                        break;
+                    }
+                }
+            }
 
             return data;
         }

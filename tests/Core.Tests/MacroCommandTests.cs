@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
+using BusinessModels;
 using DmsProtocol_V1;
 using MacroCommand;
 using MacroCommand.CommandComponents;
@@ -165,6 +166,28 @@ namespace Core.Tests
             CCommand storedWait = CommandConvertor.CreateCCommandFromXElement(CommandConvertor.GetXmlStringFromIcmd(wait), macroLocation);
             CMacroDelaySec readWait = Assert.IsType<CMacroDelaySec>(CommandConvertor.ConvertICmdFromFromXElement(CommandConvertor.ConvertXElementFromCCommand(storedWait)));
             Assert.Equal((ushort)250, readWait.Delay);
+        }
+
+        [Fact]
+        public void EditsProjectMacroThroughMacroEditorCommands()
+        {
+            using BusinessManager manager = new BusinessManager(true);
+            manager.CreateNewProject(Common.EDeviceTypes.BMA360Dante, new CVersion { Major = 1, Minor = 2 });
+            CSubroom subroom = manager.KrnlManager.GetFirstSubroom();
+            manager.SendCommand(new CAddMacroCmd { Macro = new CMacro { Name = "Morning" }, RoomLocationID = subroom.RoomLocationID });
+            CMacro macro = Assert.Single(subroom.Macros);
+            string changed = null;
+            manager.KrnlManager.MacroChangedEvent += (sender, e) => changed = e.MacroName;
+
+            // the editor's commands reach the macro by its room location: its command list, its name, its removal
+            CCommand wait = CommandConvertor.CreateCCommandFromXElement(CommandConvertor.GetXmlStringFromIcmd(new CMacroDelaySec { Delay = 3 }), subroom.Configurations[0].RoomLocationID);
+            manager.SendCommand(CommandConvertor.ConvertIcmdFromCCommand(wait, macro.RoomLocationID));
+            Assert.Same(wait, Assert.Single(macro.Commands));
+            Assert.Equal("Morning", changed);
+            manager.SendCommand(new CSetValueCmd { RoomLocationID = macro.RoomLocationID, PropertyID = CMacro.NamePropertyID, ObjectData = "Evening" });
+            Assert.Equal("Evening", macro.Name);
+            manager.SendCommand(new CDeleteMacroCmd { MacroRoomLocationID = macro.RoomLocationID, RoomLocationID = subroom.RoomLocationID });
+            Assert.Empty(manager.KrnlManager.GetFirstSubroom().Macros);
         }
     }
 }
