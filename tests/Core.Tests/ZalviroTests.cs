@@ -89,5 +89,56 @@ namespace Core.Tests
             Assert.True(newest.RequiredUpdateCheck);
             Assert.False(files.Single(f => f.Version == "3.0.5").RequiredUpdateCheck);
         }
+            [Fact]
+        public void SetsEasyModeMicControlGainAndMute()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
+                // The easy mode control page works on the mic control fader and sends set-value
+                // commands for its gain and mute.
+                CFader fader = ((ZalviroKernelManager)manager.KrnlManager).GetMicControlFader();
+                var changed = new List<string>();
+                fader.PropertyChanged += (s, e) => changed.Add(e.PropertyName);
+
+                manager.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, fader.LocationID, fader.RoomLocationID, CFader.Gain_PropertyID, -6m));
+                manager.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, fader.LocationID, fader.RoomLocationID, CFader.Mute_PropertyID, (byte)1));
+
+                Assert.Equal(-6m, fader.Gain);
+                Assert.Equal(1, fader.Mute);
+                Assert.Contains(nameof(CFader.Gain), changed);
+                Assert.Contains(nameof(CFader.Mute), changed);
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
+
+        [Fact]
+        public void ActivatesGrayBeamsOfBeamFormingControl()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
+                // The channel the easy mode beam and troubleshooting pages work on.
+                var channel = manager.KrnlManager.GetAllocatedChannels(EDataType.e_CBMA360BeamFormingControl).First();
+                var zones = (IBMAZones)channel;
+                CBFZone zone = zones.BFZones[0];
+                manager.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, zone.LocationID, zones.BFZone[0].RoomLocationID, CBFZone.EnablePropertyID, 0));
+                Assert.Equal(0, zone.Enable);
+
+                // What the "activate gray beams" step sends for a disabled zone.
+                manager.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, zone.LocationID, zones.BFZone[0].RoomLocationID, CBFZone.EnablePropertyID, 1));
+
+                Assert.Equal(1, zone.Enable);
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
     }
 }
