@@ -1532,10 +1532,8 @@ namespace DmsProtocol_V1
             eZalviroGen3,
             e_CBMA360AECReference,
             e_CBMA360ANMInput,
-            // The beam-forming control of a Zalviro project is its BMA 360 mic (the channel with the
-            // beam zones); the next member keeps its number.
-            e_CBMA360BeamFormingControl = CTBeamFormingMicrophone,
-            e_CBMA360DAECReference = e_CBMA360ANMInput + 2,
+            e_CBMA360BeamFormingControl,
+            e_CBMA360DAECReference,
             e_CBMA360Input,
             e_CBMA360MainApp,
             e_CBMA360PCChannel,

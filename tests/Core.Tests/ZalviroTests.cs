@@ -124,7 +124,7 @@ namespace Core.Tests
             {
                 manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
                 // The channel the easy mode beam and troubleshooting pages work on.
-                var channel = manager.KrnlManager.GetAllocatedChannels(EDataType.e_CBMA360BeamFormingControl).First();
+                var channel = manager.KrnlManager.GetAllocatedChannels(EDataType.EBMA360Microphone).First();
                 var zones = (IBMAZones)channel;
                 CBFZone zone = zones.BFZones[0];
                 manager.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, zone.LocationID, zones.BFZone[0].RoomLocationID, CBFZone.EnablePropertyID, 0));

@@ -9,7 +9,7 @@ namespace CommonUI.Models
 {
     /// <summary>
     /// Behind the easy mode beam page: the allocated BMA360 beam-forming control channels of the
-    /// project (the same channels the troubleshooting page works on) and the one whose beams are
+    /// project (its BMA 360 mics, the channels with the beam zones, as on the troubleshooting page) and the one whose beams are
     /// shown, first of them to start with; Config is the active configuration they belong to.
     /// </summary>
     public class EasyModeBeamModel : ViewModelBase
@@ -20,7 +20,7 @@ namespace CommonUI.Models
         {
             KernelManager kernelManager = BusinessManager.Manager.KrnlManager;
             Config = new ConfigModel(kernelManager.GetActiveConfig());
-            Channels = kernelManager.GetAllocatedChannels(EDataType.e_CBMA360BeamFormingControl).ToList();
+            Channels = kernelManager.GetAllocatedChannels(EDataType.EBMA360Microphone).ToList();
             _selectedChannel = Channels.FirstOrDefault();
         }
 

@@ -23,7 +23,7 @@ namespace CommonUI.Models.EasyMode
             this.Mode = troubleshootingMode;
             //get bfc channel
             if (BusinessManager.Manager.KrnlManager != null)
-                channel = BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.e_CBMA360BeamFormingControl).First();
+                channel = BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.EBMA360Microphone).First();
         }
 
         public TroubleshootingMode Mode { get; internal set; }
