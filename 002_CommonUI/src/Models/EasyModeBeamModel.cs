@@ -9,8 +9,9 @@ namespace CommonUI.Models
 {
     /// <summary>
     /// Behind the easy mode beam page: the allocated BMA360 beam-forming control channels of the
-    /// project (its BMA 360 mics, the channels with the beam zones, as on the troubleshooting page) and the one whose beams are
-    /// shown, first of them to start with; Config is the active configuration they belong to.
+    /// project (its BMA 360 mics, the channels with the beam zones, as on the troubleshooting
+    /// page) and the one whose beams are shown, first of them to start with; Config is the active
+    /// configuration they belong to.
     /// </summary>
     public class EasyModeBeamModel : ViewModelBase
     {
