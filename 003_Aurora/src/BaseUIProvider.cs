@@ -216,9 +216,8 @@ namespace Aurora
 
         public bool IsAdvancedMode
         {
-            // Because IsEasyModeAvailable returns false, this getter always yields true, whatever
-            // the stored setting is. The setter still writes the stored setting and runs the
-            // toggle handling.
+            // Where easy mode isn't available this getter yields true, whatever the stored setting
+            // is. The setter still writes the stored setting and runs the toggle handling.
             get => Settings.Default.IsAdvancedMode || !IsEasyModeAvailable;
             set
             {
@@ -231,7 +230,7 @@ namespace Aurora
             }
         }
 
-        public bool IsEasyModeAvailable => false;
+        public bool IsEasyModeAvailable => IsProjectLoaded && ActiveProduct == EProduct.Zalviro;
 
         public EViewType LastViewType
         {
