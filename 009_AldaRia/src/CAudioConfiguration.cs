@@ -163,7 +163,7 @@ namespace DmsProtocol_V1
 					}
 				}
 			}
-			return obj;
+			return obj ?? GetObjectByDeviceAddress(locationid);
 		}
 		public override bool SetLocalObject(CLocationID locationid, object obj)
 		{
@@ -204,7 +204,8 @@ namespace DmsProtocol_V1
 		{
 			object val = null;
 			object obj = GetLocalObject(locationid);
-			if (obj != null && obj is CAudioConfiguration)
+			// The configuration's own values and those of the objects it holds are the base's.
+			if (obj != null)
 				val = base.GetValue(locationid, propertyid);
 
 			return val;
@@ -216,9 +217,13 @@ namespace DmsProtocol_V1
 			if (obj != null && obj is CAudioConfiguration)
 			{
 				retVal = base.SetValue(locationid, propertyid, value);
-				// The result is true whenever the location resolves, whatever the base call
+				// The result is true whenever the address is this configuration, whatever the base call
 				// returned.
 				retVal = true;
+			}
+			else if (obj != null)
+			{
+				retVal = base.SetValue(locationid, propertyid, value);
 			}
 			return retVal;
 		}

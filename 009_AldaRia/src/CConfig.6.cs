@@ -253,17 +253,18 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Lookups by room, stack or plain address all resolve through GetLocalObject; a plain
         /// (device) address not on this configuration's path names the channel placed here from
-        /// that device address (an allocated asset or orphan).
+        /// that device address (an allocated asset or orphan) or one of its parts.
         /// </summary>
         public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
-        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid) ?? DmsChannels.FirstOrDefault(o => RoomObjectTree.DeviceAddressOf(o)?.IDNodeEquals(locationid.IDNode) == true); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public bool SetRoomObject(CLocationID locationid, object obj) { return SetLocalObject(locationid, obj); }
         public bool SetObject(CLocationID locationid, object obj) { return SetLocalObject(locationid, obj); }
         /// <summary>
         /// Resolves an address against this configuration's path, matched as a prefix. A shorter
         /// address returns null, an equal one returns this, and a longer one goes to
-        /// GetLocalObjectFromChild. A mismatch in any shared node returns null.
+        /// GetLocalObjectFromChild. A mismatch in any shared node leaves the device addresses of the
+        /// channels held in the DMS form, which lie off this path.
         /// </summary>
         public virtual object GetLocalObject(CLocationID locationid)
         {
@@ -296,7 +297,13 @@ namespace DmsProtocol_V1
                 }
             }
 
-            return obj;
+            return obj ?? GetObjectByDeviceAddress(locationid);
+        }
+
+        /// <summary>The channel held in the DMS form, or one of its parts, at a device address off this configuration's path.</summary>
+        protected object GetObjectByDeviceAddress(CLocationID locationid)
+        {
+            return locationid.IDNode.Length == 0 ? null : DmsChannels.Select(o => o.GetLocalObject(locationid)).FirstOrDefault(found => found != null);
         }
 
         /// <summary>

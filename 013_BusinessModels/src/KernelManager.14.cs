@@ -281,7 +281,7 @@ namespace BusinessModels
 									if (modifiedProperty != null)
 									{
 										RecordAction(new ActionBundle(typeof(SetValueAction), CommandConsumer, c, modifiedProperty, c.ObjectData, config.GetObject(c.LocationID)), c.Boomeranged);
-										success = room.SetValue(c.LocationID, c.PropertyID, c.ObjectData);
+										success = config.SetValue(c.LocationID, c.PropertyID, c.ObjectData);
 									}
 								}
 

@@ -252,6 +252,25 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void AppliesKanabDeviceCommandsToProject()
+        {
+            // A Kanab unit's lines, read as its handler reads them, carry device addresses; the
+            // project's configuration channels take them.
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Kanab, Version1);
+            CCTKBeamFormingMicrophone mic = manager.KrnlManager.GetActiveConfig().CTKBeamformingMicrophones[0];
+            var usb = new DeviceManagers.Torvito.CommandTranslator();
+            foreach (string line in new[] { "#H0 FILTERS 1 V 1 1 3 120", "#H0 MUTE 1 V 1" })
+            {
+                Assert.Equal(EErrorCode.NoError, usb.TranslateCommand(System.Text.Encoding.ASCII.GetBytes(line), out var commands));
+                Assert.Equal(EErrorCode.NoError, manager.KrnlManager.HandleCommand(this, new CommandReceivedEventArgs(Assert.Single(commands))));
+            }
+
+            Assert.Equal(120m, mic.Filter[0].Frequency);
+            Assert.Equal(1, Convert.ToInt32(mic.Mute));
+        }
+
+        [Fact]
         public void SendsSafetyMuteToOpenProject()
         {
             using var manager = new BusinessManager(true);
