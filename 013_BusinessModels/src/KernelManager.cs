@@ -496,8 +496,10 @@ namespace BusinessModels
     public IChannel GetAllocatedChannel(CLocationID locationID)
     {
       // The data type pre-filter narrows the candidates before the full Equals comparison. It
-      // draws on the same subroom that GetAllAllocatedChannels searches.
-      return this.GetAllAllocatedChannels().Where(x => x.LocationID.GetParentDataType() == locationID.GetParentDataType()).FirstOrDefault(x => x.LocationID.Equals(locationID));
+      // draws on the same subroom that GetAllAllocatedChannels searches. A macro line that names
+      // no channel (a wait, or a Kanab default name the line splits at its space) has no address:
+      // no channel, as the callers' ?. expects.
+      return this.GetAllAllocatedChannels().Where(x => x.LocationID.GetParentDataType() == locationID?.GetParentDataType()).FirstOrDefault(x => x.LocationID.Equals(locationID));
     }
 
     public IChannel GetAllocatedChannelByRoomLocationID(CLocationID roomLocationID)

@@ -271,6 +271,21 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void StoresKanabMacroCommandWithoutChannel()
+        {
+            // The macro editor looks up the channel a stored line names; a Kanab default name
+            // ("BT Rx") is split by the line, so the line names no channel.
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Kanab, Version1);
+            var channels = manager.KrnlManager.GetAllAllocatedChannels().ToList();
+            var processor = new MacroCommand.Processor { AllocatedChannels = channels, AllocatedGroups = new System.Collections.Generic.List<CGroup>(), AvailableMacros = new System.Collections.Generic.List<CMacro>() };
+            processor.GenerateSuggestions(MacroCommand.SuggestionsHelper.SuggestionGenerator.SplitBySpaceAndComma("set " + channels[0].Name + " Mute On")).ToList();
+
+            Assert.Null(manager.KrnlManager.GetAllocatedChannel(processor.MacroInfo.CLocationID));
+            Assert.Same(channels[0], manager.KrnlManager.GetAllocatedChannel(channels[0].LocationID));
+        }
+
+        [Fact]
         public void SendsSafetyMuteToOpenProject()
         {
             using var manager = new BusinessManager(true);
