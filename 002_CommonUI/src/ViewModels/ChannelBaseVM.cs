@@ -64,6 +64,20 @@ namespace CommonUI.ViewModels
         /// <summary>Copies the selected channel's gain to the other channels of the strip.</summary>
         public virtual ICommand SyncGainCommand => _syncGainCommand ??= new RelayCommand(param => Model.SyncGain(), param => true);
 
+        /// <summary>Mute of the selected channel (0 or 1), set on the channels of the strip.</summary>
+        public byte Mute
+        {
+            get => Model.Mute;
+            set => Model.Mute = value;
+        }
+
+        public bool MuteIndeterminate => Model.MuteIndeterminate;
+
+        private ICommand _syncMuteCommand;
+
+        /// <summary>Copies the selected channel's mute to the other channels of the strip.</summary>
+        public ICommand SyncMuteCommand => _syncMuteCommand ??= new RelayCommand(param => Model.SyncMute(), param => true);
+
         /// <summary>Sort key of the strip among the selected channels: its name.</summary>
         public string SortValue => Name;
 
