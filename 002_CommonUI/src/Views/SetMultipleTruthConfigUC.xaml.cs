@@ -48,5 +48,7 @@ public partial class SetMultipleTruthConfigUC : UserControl
 	private void OKBtn_Click(object sender, RoutedEventArgs e)
 	{
 		IsOk = true;
+		// The nested dialog hosting this view closes on the choice.
+		Window.GetWindow(this).DialogResult = true;
 	}
 }
