@@ -955,6 +955,7 @@ namespace Aurora.ViewModels
           retValue = this.ActivateKanab;
           break;
         case EProduct.Timp:
+        case EProduct.CP2:
           retValue = this.ActivateTimp;
           break;
         case EProduct.Huddle:
@@ -1106,7 +1107,7 @@ namespace Aurora.ViewModels
         EProduct.Zalviro => EDeviceTypes.Zalviro,
         EProduct.Huddle => EDeviceTypes.Huddle,
         EProduct.Kanab => EDeviceTypes.Kanab,
-        EProduct.Timp => EDeviceTypes.Timp,
+        EProduct.Timp or EProduct.CP2 => EDeviceTypes.Timp,
         EProduct.BMA360Dante => EDeviceTypes.BMA360Dante,
         _ => EDeviceTypes.None
       };
