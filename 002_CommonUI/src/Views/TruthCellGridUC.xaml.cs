@@ -1,6 +1,9 @@
 using DmsProtocol_V1;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
+using CommonUI.Interfaces;
+using CommonUI.ViewModels;
 
 namespace CommonUI.Views;
 /// <summary>
@@ -21,6 +24,18 @@ public partial class TruthCellGridUC : UserControl
 	private void This_Loaded(object sender, RoutedEventArgs e)
 	{
 		(sender as FrameworkElement)?.Focus();
+	}
+
+	/// <summary>
+	/// A click on a cell hands it to the truth table's view port as the selection, which sets or
+	/// toggles its state (as the matrix view's cell click does).
+	/// </summary>
+	private void Cell_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+	{
+		if (DataContext is TruthMatrixVM matrixVM && (sender as FrameworkElement)?.DataContext is TruthConfigVM cell)
+		{
+			matrixVM.ViewPortVM.SelectedCells = new List<IContent> { cell };
+		}
 	}
 
 	private void Rectangle_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
