@@ -285,7 +285,7 @@ namespace BusinessModels
                     && GetDeviceTypeFromDataType(device.IDNode.Type) == EDeviceTypes.Huddle)
                 {
                     _Logger.LogIt(ELogLevels.Debug, "Creating kernel manager for " + EDeviceTypes.Huddle.GetDescriptionFromEnumValue());
-                    OriginalKrnlManager = new CP2KernelManager(this, HistoryManager);
+                    OriginalKrnlManager = new HuddleKernelManager(this, HistoryManager);
                 }
                 else if (rc == EErrorCode.NoError
                     && GetDeviceTypeFromDataType(device.IDNode.Type) == EDeviceTypes.Zalviro)
@@ -649,8 +649,6 @@ namespace BusinessModels
                 case EDeviceTypes.Zalviro:
                     OriginalKrnlManager = new ZalviroKernelManager(this, HistoryManager);
                     break;
-                // CreateNewProject and OpenProject build a Huddle kernel manager for Huddle, while
-                // ConnectToDevice builds a CP2 one for a connected Huddle device.
                 case EDeviceTypes.Huddle:
                     OriginalKrnlManager = new HuddleKernelManager(this, HistoryManager);
                     break;
@@ -1178,7 +1176,7 @@ namespace BusinessModels
             LiveFileReady?.Invoke(sender, e);
 
             // Set the project from the live values so the project change can happen
-            if (KrnlManager.CurrentDeviceType == EDeviceTypes.Timp || KrnlManager.CurrentDeviceType == EDeviceTypes.Zalviro)
+            if (KrnlManager.CurrentDeviceType == EDeviceTypes.Timp || KrnlManager.CurrentDeviceType == EDeviceTypes.Huddle || KrnlManager.CurrentDeviceType == EDeviceTypes.Zalviro)
             {
                 KrnlManager._CurrentProject = new CFileContainerCmd()
                 {
