@@ -38,8 +38,35 @@ public partial class TruthCellGridUC : UserControl
 		}
 	}
 
+	/// <summary>
+	/// A camera's column header keeps, in its Tag, the CameraHeader its clear menu hands to the
+	/// matrix: the camera's name and the header's width and place in the grid.
+	/// </summary>
 	private void Rectangle_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
 	{
+		if (sender is FrameworkElement rectangle && rectangle.IsVisible && rectangle.DataContext is CameraVM camera)
+		{
+			if (rectangle.Tag is not CameraHeader header)
+			{
+				rectangle.Tag = header = new CameraHeader(camera.Name, rectangle.ActualWidth);
+			}
+			var position = rectangle.TranslatePoint(new Point(), CellGrid);
+			header.CameraName = camera.Name;
+			header.TotalColumnWidth = rectangle.ActualWidth;
+			header.Left = position.X;
+			header.Top = position.Y;
+		}
+	}
+
+	/// <summary>
+	/// "Clear all" on a camera's header runs the matrix's clear command for that camera.
+	/// </summary>
+	private void ClearTruthTable_Click(object sender, RoutedEventArgs e)
+	{
+		if (DataContext is TruthMatrixVM matrixVM && (sender as FrameworkElement)?.DataContext is CameraHeader camera)
+		{
+			matrixVM.ClearCommand.Execute(camera);
+		}
 	}
 
 	/// <summary>
