@@ -6,7 +6,7 @@ namespace DmsProtocol_V1
     public class CPeqFilterCmd : CCmdBase
     {
         public CLocationID LocationID { get; set; } = new CLocationID();
-        public CLocationID RoomLocationID { get; set; } = new CLocationID();
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
         public uint GroupID { get; set; }
         public string GroupName { get; set; } = "";
         public decimal Frequency { get; set; }

@@ -360,6 +360,22 @@ namespace Core.Tests
             Assert.Contains("#H0 FILTERS 1 V 3 0 0", lines);
         }
 
+        [Fact]
+        public void SendsEditedKanabChannelFilterToDevice()
+        {
+            // The filter editor changes a filter of the project's microphone and sends it to the
+            // unit as a set-value object; the handler makes the unit's FILTERS line of it.
+            using var manager = new BusinessModels.BusinessManager(true);
+            Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Kanab, new CVersion { Major = 1 }));
+            CFilter filter = manager.KrnlManager.GetActiveConfig().CTKBeamformingMicrophones[0].Filter[0];
+            filter.FilterType = (byte)EFilterType.Peq;
+            var handler = new DeviceManagers.Torvito.KanabDeviceHandler();
+            var result = (EErrorCode)typeof(DeviceManagers.Torvito.KanabDeviceHandler).GetMethod("HandleSetValueObjectFilterCommand", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(handler, new object[] { new CSetValueObjectCmd { ObjectData = filter } });
+            // No HID unit stands in: a line made for the unit is refused only for want of one.
+            Assert.Equal(EErrorCode.NotConnected, result);
+        }
+
             private static CMeter Meter(uint objectId)
         {
             return new CMeter { LocationID = new CLocationID { IDNode = new[] { new CIDNode { ObjectID = objectId, Type = 7 } } } };
