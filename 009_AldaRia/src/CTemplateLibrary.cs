@@ -64,6 +64,9 @@ namespace DmsProtocol_V1
             (Constants.EDataType.CKUsbTransmit, EDeviceTypes.Kanab, ExConstants.GroupHeader_UsbTx),
             (Constants.EDataType.CKBluetoothReceive, EDeviceTypes.Kanab, ExConstants.GroupHeader_BluetoothReceive),
             (Constants.EDataType.CKBluetoothTransmit, EDeviceTypes.Kanab, ExConstants.GroupHeader_BluetoothTransmit),
+            (Constants.EDataType.BMA360_MIC, EDeviceTypes.BMA360Dante, "(BMA 360 Dante) Microphone"),
+            (Constants.EDataType.BMA360_SPEAKER, EDeviceTypes.BMA360Dante, "(BMA 360 Dante) Speaker"),
+            (Constants.EDataType.e_CBMA360DAECReference, EDeviceTypes.BMA360Dante, "(BMA 360 Dante) AEC Reference"),
         };
 
         private List<CC1Template> _C1Template = new List<CC1Template>();

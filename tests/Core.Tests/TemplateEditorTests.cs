@@ -65,6 +65,7 @@ namespace Core.Tests
         [Theory]
         [InlineData(Constants.EDataType.AnalogIO, EDeviceTypes.Zalviro)]
         [InlineData(Constants.EDataType.CKBluetoothReceive, EDeviceTypes.Kanab)]
+        [InlineData(Constants.EDataType.BMA360_MIC, EDeviceTypes.BMA360Dante)]
         public void EditsTemplateThenAppliesOrCancels(Constants.EDataType dataType, EDeviceTypes family)
         {
             var tid = new TemplateIdentifier(dataType, family);
@@ -96,6 +97,9 @@ namespace Core.Tests
                 var channel = (CChannelBase)working.BaseObject;
                 Assert.Equal(EErrorCode.NoError, bm.SendCommand(new CSetValueCmd { GroupName = string.Empty, LocationID = channel.LocationID, RoomLocationID = channel.RoomLocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -6.0M }));
                 Assert.Equal(-6.0M, channel.Gain);
+                // and so does its mute (ChannelBaseModel.Mute)
+                Assert.Equal(EErrorCode.NoError, bm.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, channel.LocationID, channel.RoomLocationID, CChannelBase.MutePropertyID, (byte)1)));
+                Assert.Equal(1, channel.Mute);
                 Assert.False(stored.Equals(working));
                 stored.SetValues(working);
                 Assert.True(stored.Equals(working));
