@@ -368,12 +368,15 @@ namespace Core.Tests
             using var manager = new BusinessModels.BusinessManager(true);
             Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Kanab, new CVersion { Major = 1 }));
             CFilter filter = manager.KrnlManager.GetActiveConfig().CTKBeamformingMicrophones[0].Filter[0];
-            filter.FilterType = (byte)EFilterType.Peq;
             var handler = new DeviceManagers.Torvito.KanabDeviceHandler();
-            var result = (EErrorCode)typeof(DeviceManagers.Torvito.KanabDeviceHandler).GetMethod("HandleSetValueObjectFilterCommand", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(handler, new object[] { new CSetValueObjectCmd { ObjectData = filter } });
-            // No HID unit stands in: a line made for the unit is refused only for want of one.
-            Assert.Equal(EErrorCode.NotConnected, result);
+            var send = typeof(DeviceManagers.Torvito.KanabDeviceHandler).GetMethod("HandleSetValueObjectFilterCommand", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            // Its high pass as the project holds it, then made a PEQ. No HID unit stands in: a
+            // line made for the unit is refused only for want of one (nothing made reads NoError).
+            foreach (EFilterType type in new[] { (EFilterType)filter.FilterType, EFilterType.Peq })
+            {
+                filter.FilterType = (byte)type;
+                Assert.Equal(EErrorCode.NotConnected, (EErrorCode)send.Invoke(handler, new object[] { new CSetValueObjectCmd { ObjectData = filter } }));
+            }
         }
 
             private static CMeter Meter(uint objectId)

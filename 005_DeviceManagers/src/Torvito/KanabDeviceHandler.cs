@@ -1725,6 +1725,9 @@ namespace DeviceManagers.Torvito
                         case EFilterType.HiPass_6dB:
                         case EFilterType.HiPass_12dB:
                         case EFilterType.HiPass_24dB:
+                        case EFilterType.HighPass:
+                        case EFilterType.LowPass:
+                        case EFilterType.BandPass:
                             filterCommand = new CPassFilterCmd() { RoomLocationID = new CLocationID(filter.RoomLocationID), GroupName = string.Empty, Type = (uint)filter.FilterType, Frequency = filter.Frequency, Enable = filter.Enable };
                             break;
                         case EFilterType.LoShelf_6dB:
@@ -1743,6 +1746,9 @@ namespace DeviceManagers.Torvito
                         case EFilterType.LoShelf_12dB_xover:
                         case EFilterType.HiShelf_12dB_xover:
                         case EFilterType.AllPass:
+                        case EFilterType.HighPassCrossover:
+                        case EFilterType.LowPassCrossover:
+                        case EFilterType.BandPassCrossover:
                             filterCommand = new CCrossoverFilterCmd() { RoomLocationID = new CLocationID(filter.RoomLocationID), GroupName = string.Empty, Type = (uint)filter.FilterType, Frequency = filter.Frequency, Slope = (decimal)filter.FilterSlope, FilterSubType = (ushort)filter.FilterSubType, Enable = filter.Enable };
                             break;
                         case EFilterType.Clear:
