@@ -1173,9 +1173,9 @@ namespace BusinessModels
         {
             // A ready live file ends progress tracking for every device type.
             _TrackingProgress = false;
-            LiveFileReady?.Invoke(sender, e);
 
-            // Set the project from the live values so the project change can happen
+            // Set the project from the live values so the project change can happen, before the
+            // shell loads the product's plug-in, which reads the project
             if (KrnlManager.CurrentDeviceType == EDeviceTypes.Timp || KrnlManager.CurrentDeviceType == EDeviceTypes.Huddle || KrnlManager.CurrentDeviceType == EDeviceTypes.Zalviro)
             {
                 KrnlManager._CurrentProject = new CFileContainerCmd()
@@ -1187,6 +1187,7 @@ namespace BusinessModels
                 LiveValuesReceivedChanged?.Invoke(this, null);
                 ProjectChangedEvent?.Invoke(this, new ProjectChangedArgs(this, EProjectStatus.eCreate));
             }
+            LiveFileReady?.Invoke(sender, e);
         }
 
         private void CmdManager_LimitedConnection(object sender, LimitedConnectionEventArgs e)
