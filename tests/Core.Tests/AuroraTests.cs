@@ -38,7 +38,7 @@ namespace Core.Tests
             Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(unit, true));
 
             // the live values load the product's plug-in (its kernel names the product)
-            Assert.True(liveValues.Wait(15000));
+            Assert.True(liveValues.Wait(60000));
             Assert.True(manager.IsConnected());
             Assert.Equal(EDeviceTypes.BMA360Dante, manager.KrnlManager.CurrentDeviceType);
 

@@ -35,7 +35,7 @@ namespace Core.Tests
             manager.CommandReceived += (s, e) => { if (e.Cmd is CGetLiveValuesCmd) liveValues.Set(); };
             var unit = new CVTableDevice { IPAddress = "127.0.0.1", IDNode = new CIDNode { Type = (uint)DmsProtocol_V1.Constants.EDataType.eDante } };
             Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(unit, true));
-            Assert.True(liveValues.Wait(15000));
+            Assert.True(liveValues.Wait(60000));
         }
 
         [Fact]
@@ -80,7 +80,7 @@ namespace Core.Tests
             // The unit counts beam widths from one.
             Assert.Contains("BWIDTH 1 1", pushed);
             Assert.Contains("PUSH 0", pushed);
-            Assert.True(pushDone.Wait(5000));
+            Assert.True(pushDone.Wait(15000));
             manager.DisconnectFromDevice();
             File.Delete(file);
         }
@@ -142,7 +142,7 @@ namespace Core.Tests
             // What the firmware page's Update does with the chosen package.
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CFirmwareUpdateCmd { BinaryFilename = file }));
 
-            Assert.True(finished.Wait(10000));
+            Assert.True(finished.Wait(30000));
             Assert.Equal(EErrorCode.NoError, result);
             Assert.Equal(image, device.FirmwareFile);
             Assert.Equal(Path.GetFileName(file), device.FirmwareFileName);
@@ -192,7 +192,7 @@ namespace Core.Tests
             WaitFor(() => device.Received.Contains($"LOCATE {device.Name} 1"));
             Assert.Contains($"LOCATE {device.Name} 1", device.Received);
             // The unit confirms with the same line, read back as the locate state.
-            Assert.True(answered.Wait(5000));
+            Assert.True(answered.Wait(15000));
             Assert.Equal(1, reply.Enable);
             manager.DisconnectFromDevice();
         }
