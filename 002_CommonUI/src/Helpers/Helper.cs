@@ -10,6 +10,17 @@ namespace CommonUI.Helpers
     public static class Helper
     {
         /// <summary>
+        /// Runs a view model's command from a view's event handler, when there is one and it can run.
+        /// </summary>
+        public static void RunCommand(System.Windows.Input.ICommand command, object parameter)
+        {
+            if (command != null && command.CanExecute(parameter))
+            {
+                command.Execute(parameter);
+            }
+        }
+
+        /// <summary>
         /// The walk is breadth-first and lazy, and the parent itself is never yielded. Logical
         /// children that are not DependencyObjects, such as strings, are skipped. Because this is
         /// an iterator, the null check throws only when enumeration starts.

@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using CommonUI.Helpers;
 using CommonUI.ViewModels;
 
 namespace CommonUI.Views
@@ -38,65 +39,57 @@ namespace CommonUI.Views
             });
         }
 
-        private static void Run(ICommand command, object parameter)
-        {
-            if (command != null && command.CanExecute(parameter))
-            {
-                command.Execute(parameter);
-            }
-        }
+        private void Canvas_Loaded(object sender, RoutedEventArgs e) => Helper.RunCommand(CanvasVM?.CanvasLoadedCommand, mainContentCanvas);
 
-        private void Canvas_Loaded(object sender, RoutedEventArgs e) => Run(CanvasVM?.CanvasLoadedCommand, mainContentCanvas);
+        private void Canvas_MouseMove(object sender, MouseEventArgs e) => Helper.RunCommand(CanvasVM?.MouseMoveEvent, e);
 
-        private void Canvas_MouseMove(object sender, MouseEventArgs e) => Run(CanvasVM?.MouseMoveEvent, e);
+        private void Canvas_MouseLeave(object sender, MouseEventArgs e) => Helper.RunCommand(CanvasVM?.MouseLeaveEvent, e);
 
-        private void Canvas_MouseLeave(object sender, MouseEventArgs e) => Run(CanvasVM?.MouseLeaveEvent, e);
+        private void Canvas_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) => Helper.RunCommand(CanvasVM?.PreviewMouseLeftButtonDownEvent, e);
 
-        private void Canvas_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) => Run(CanvasVM?.PreviewMouseLeftButtonDownEvent, e);
+        private void Canvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e) => Helper.RunCommand(CanvasVM?.MouseLeftButtonDownEvent, e);
 
-        private void Canvas_MouseLeftButtonDown(object sender, MouseButtonEventArgs e) => Run(CanvasVM?.MouseLeftButtonDownEvent, e);
+        private void Canvas_MouseLeftButtonUp(object sender, MouseButtonEventArgs e) => Helper.RunCommand(CanvasVM?.MouseLeftButtonUpEvent, e);
 
-        private void Canvas_MouseLeftButtonUp(object sender, MouseButtonEventArgs e) => Run(CanvasVM?.MouseLeftButtonUpEvent, e);
+        private void Canvas_PreviewMouseRightButtonDown(object sender, MouseButtonEventArgs e) => Helper.RunCommand(CanvasVM?.PreviewMouseRightButtonDownEvent, e);
 
-        private void Canvas_PreviewMouseRightButtonDown(object sender, MouseButtonEventArgs e) => Run(CanvasVM?.PreviewMouseRightButtonDownEvent, e);
-
-        private void Canvas_MouseRightButtonUp(object sender, MouseButtonEventArgs e) => Run(CanvasVM?.MouseRightButtonUpEvent, e);
+        private void Canvas_MouseRightButtonUp(object sender, MouseButtonEventArgs e) => Helper.RunCommand(CanvasVM?.MouseRightButtonUpEvent, e);
 
         private void Canvas_MouseDown(object sender, MouseButtonEventArgs e)
         {
             if (e.ChangedButton == MouseButton.Middle)
             {
-                Run(CanvasVM?.MiddleMouseClickEvent, e);
+                Helper.RunCommand(CanvasVM?.MiddleMouseClickEvent, e);
             }
         }
 
-        private void Canvas_MouseWheel(object sender, MouseWheelEventArgs e) => Run(CanvasVM?.MiddleMouseWheelEvent, e);
+        private void Canvas_MouseWheel(object sender, MouseWheelEventArgs e) => Helper.RunCommand(CanvasVM?.MiddleMouseWheelEvent, e);
 
-        private void Canvas_Drop(object sender, DragEventArgs e) => Run(CanvasVM?.DropEvent, e);
+        private void Canvas_Drop(object sender, DragEventArgs e) => Helper.RunCommand(CanvasVM?.DropEvent, e);
 
-        private void Canvas_DragEnter(object sender, DragEventArgs e) => Run(CanvasVM?.DropEnterEvent, e);
+        private void Canvas_DragEnter(object sender, DragEventArgs e) => Helper.RunCommand(CanvasVM?.DropEnterEvent, e);
 
-        private void Canvas_DragLeave(object sender, DragEventArgs e) => Run(CanvasVM?.DropLeaveEvent, e);
+        private void Canvas_DragLeave(object sender, DragEventArgs e) => Helper.RunCommand(CanvasVM?.DropLeaveEvent, e);
 
-        private void Canvas_DragOver(object sender, DragEventArgs e) => Run(CanvasVM?.DropOverEvent, e);
+        private void Canvas_DragOver(object sender, DragEventArgs e) => Helper.RunCommand(CanvasVM?.DropOverEvent, e);
 
-        private void Canvas_LostFocus(object sender, RoutedEventArgs e) => Run(CanvasVM?.LostFocusCommand, e);
+        private void Canvas_LostFocus(object sender, RoutedEventArgs e) => Helper.RunCommand(CanvasVM?.LostFocusCommand, e);
 
-        private void Canvas_PreviewKeyUp(object sender, KeyEventArgs e) => Run(CanvasVM?.PreviewKeyUpCommand, e);
+        private void Canvas_PreviewKeyUp(object sender, KeyEventArgs e) => Helper.RunCommand(CanvasVM?.PreviewKeyUpCommand, e);
 
-        private void ZoomAndPan_ContentOffsetChanged(object sender, EventArgs e) => Run(CanvasVM?.ContentOffsetChanged, e);
+        private void ZoomAndPan_ContentOffsetChanged(object sender, EventArgs e) => Helper.RunCommand(CanvasVM?.ContentOffsetChanged, e);
 
         private void ZoomAndPan_ContentScaleChanged(object sender, EventArgs e)
         {
             UpdateViewportSize();
-            Run(CanvasVM?.ContentScaleChanged, e);
+            Helper.RunCommand(CanvasVM?.ContentScaleChanged, e);
         }
 
-        private void OverviewCanvas_Loaded(object sender, RoutedEventArgs e) => Run(CanvasVM?.MiniMapContent_LoadedCommand, overviewCanvas);
+        private void OverviewCanvas_Loaded(object sender, RoutedEventArgs e) => Helper.RunCommand(CanvasVM?.MiniMapContent_LoadedCommand, overviewCanvas);
 
-        private void OverviewCanvas_MouseDown(object sender, MouseButtonEventArgs e) => Run(CanvasVM?.OverviewCanvas_MouseDownCommand, overviewCanvas);
+        private void OverviewCanvas_MouseDown(object sender, MouseButtonEventArgs e) => Helper.RunCommand(CanvasVM?.OverviewCanvas_MouseDownCommand, overviewCanvas);
 
-        private void OverviewZoomRectThumb_DragDelta(object sender, System.Windows.Controls.Primitives.DragDeltaEventArgs e) => Run(CanvasVM?.OverviewZoomRectThumb_DragDeltaCommand, e);
+        private void OverviewZoomRectThumb_DragDelta(object sender, System.Windows.Controls.Primitives.DragDeltaEventArgs e) => Helper.RunCommand(CanvasVM?.OverviewZoomRectThumb_DragDeltaCommand, e);
 
         private void ZoomAndPan_SizeChanged(object sender, SizeChangedEventArgs e) => UpdateViewportSize();
 

@@ -2,6 +2,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using CommonUI.Helpers;
 using CommonUI.ViewModels;
 
 namespace CommonUI.Views
@@ -22,14 +23,6 @@ namespace CommonUI.Views
 
         private MatrixVM MatrixVM => DataContext as MatrixVM;
 
-        private static void Run(ICommand command, object parameter)
-        {
-            if (command != null && command.CanExecute(parameter))
-            {
-                command.Execute(parameter);
-            }
-        }
-
         private void Cell_Click(object sender, MouseButtonEventArgs e)
         {
             if (MatrixVM != null)
@@ -47,19 +40,19 @@ namespace CommonUI.Views
             }
         }
 
-        private void Label_Click(object sender, MouseButtonEventArgs e) => Run(MatrixVM?.LabelSingleClickSelectCommand, labelList.SelectedItem);
+        private void Label_Click(object sender, MouseButtonEventArgs e) => Helper.RunCommand(MatrixVM?.LabelSingleClickSelectCommand, labelList.SelectedItem);
 
-        private void Label_DoubleClick(object sender, MouseButtonEventArgs e) => Run(MatrixVM?.LabelDoubleClickSelectedCommand, labelList.SelectedItem);
+        private void Label_DoubleClick(object sender, MouseButtonEventArgs e) => Helper.RunCommand(MatrixVM?.LabelDoubleClickSelectedCommand, labelList.SelectedItem);
 
         private void Label_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.Key == Key.F2)
             {
-                Run(MatrixVM?.NameEditCommand, e);
+                Helper.RunCommand(MatrixVM?.NameEditCommand, e);
             }
             else if (e.Key == Key.Escape)
             {
-                Run(MatrixVM?.EscapeCommand, e);
+                Helper.RunCommand(MatrixVM?.EscapeCommand, e);
             }
         }
     }

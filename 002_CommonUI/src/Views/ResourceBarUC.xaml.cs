@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using CommonUI.Helpers;
 using CommonUI.ViewModels;
 
 namespace CommonUI.Views
@@ -19,18 +20,10 @@ namespace CommonUI.Views
 
         private ResourceBarVM ResourceBarVM => DataContext as ResourceBarVM;
 
-        private static void Run(ICommand command, object parameter)
-        {
-            if (command != null && command.CanExecute(parameter))
-            {
-                command.Execute(parameter);
-            }
-        }
+        private void List_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) => Helper.RunCommand(ResourceBarVM?.PreviewMouseLeftButtonDownCommand, e);
 
-        private void List_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e) => Run(ResourceBarVM?.PreviewMouseLeftButtonDownCommand, e);
+        private void List_MouseMove(object sender, MouseEventArgs e) => Helper.RunCommand(ResourceBarVM?.DrapDropItemsCommand, sender);
 
-        private void List_MouseMove(object sender, MouseEventArgs e) => Run(ResourceBarVM?.DrapDropItemsCommand, sender);
-
-        private void List_GiveFeedback(object sender, GiveFeedbackEventArgs e) => Run(ResourceBarVM?.GiveFeedbackEvent, e);
+        private void List_GiveFeedback(object sender, GiveFeedbackEventArgs e) => Helper.RunCommand(ResourceBarVM?.GiveFeedbackEvent, e);
     }
 }
