@@ -67,43 +67,22 @@ namespace Common.Helpers
 
         /// <summary>
         /// The product of a device's node type (CVTableDevice.IDNode.Type), as the business manager
-        /// sorts devices into kernels: the CP2 and Huddle 353 models are CP2, the Huddle Flip is
-        /// Huddle, Zalviro, Versa (Kanab) and Dante (BMA360Dante); None for any other type. A Kanab
-        /// unit found on USB carries the node type EDeviceTypes.Kanab (Torvito discovery), as
-        /// BusinessManager.ConnectToDevice compares it.
+        /// sorts devices into kernels (BusinessManager.GetDeviceTypeFromDataType): the CP2 (Timp)
+        /// family is CP2; None for any other type.
         /// </summary>
         public static EProduct DeviceTypeToProductType(uint type)
         {
-            if (type == (uint)EDeviceTypes.Kanab)
+            switch (BusinessModels.BusinessManager.GetDeviceTypeFromDataType(type))
             {
-                return EProduct.Kanab;
-            }
-            switch ((EDataType)type)
-            {
-                case EDataType.eCP2NoKnob:
-                case EDataType.eCP2Small:
-                case EDataType.eCP2Large:
-                case EDataType.eCP2Wideo:
-                case EDataType.eHuddleUnited:
-                case EDataType.eCP2Large_W_HHK:
-                case EDataType.eCP2111:
-                case EDataType.eCP2Medium:
-                case EDataType.eCP2ISO:
-                case EDataType.eCP2111_NoKnob:
-                case EDataType.eCP2Small_100:
-                case EDataType.eCP2Small_200_NoKey:
-                case EDataType.eCP2Small_200_WithKey:
-                case EDataType.eCP2Large_W_USBC:
-                case EDataType.eHuddle353Gen3:
-                case EDataType.eHuddle353Gen3WMic:
+                case EDeviceTypes.Timp:
                     return EProduct.CP2;
-                case EDataType.eHuddleFlipGen3:
+                case EDeviceTypes.Huddle:
                     return EProduct.Huddle;
-                case EDataType.eZalviroGen3:
+                case EDeviceTypes.Zalviro:
                     return EProduct.Zalviro;
-                case EDataType.eVersaTouchUnited:
+                case EDeviceTypes.Kanab:
                     return EProduct.Kanab;
-                case EDataType.eDante:
+                case EDeviceTypes.BMA360Dante:
                     return EProduct.BMA360Dante;
                 default:
                     return EProduct.None;
