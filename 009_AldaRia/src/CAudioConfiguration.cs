@@ -214,16 +214,12 @@ namespace DmsProtocol_V1
 		{
 			bool retVal = false;
 			object obj = GetLocalObject(locationid);
-			if (obj != null && obj is CAudioConfiguration)
+			if (obj != null)
 			{
 				retVal = base.SetValue(locationid, propertyid, value);
 				// The result is true whenever the address is this configuration, whatever the base call
 				// returned.
-				retVal = true;
-			}
-			else if (obj != null)
-			{
-				retVal = base.SetValue(locationid, propertyid, value);
+				retVal = retVal || obj is CAudioConfiguration;
 			}
 			return retVal;
 		}
