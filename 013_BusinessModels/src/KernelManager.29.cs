@@ -198,6 +198,8 @@ namespace BusinessModels
             {
                 AddDefaultChannels(device, cp2Props);
                 AssignNamesForTimpDevice(cp2Props);
+                // next in stack order (the order the device list shows and a drag reorders)
+                AssignTimpDID(cp2Props);
             }
             // the device models share no interface that holds SetLocationID
             ((dynamic)device).SetLocationID(ref props);

@@ -497,6 +497,25 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ReordersProjectDevicesByDrag()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            var kernel = Assert.IsType<CP2KernelManager>(manager.KrnlManager);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack B" });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack C" });
+            int orderChanged = 0;
+            kernel.DeviceAllocationOrderChanged += (s, e) => orderChanged++;
+            var first = kernel.GetTimpDevicePropsByStackOrder().First();
+
+            // the device list's drop of its first device below the second (insert index 2) moves it one place down
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CReOrderDeviceCmd { LocationID = first.LocationID, Offset = 1, IsIncrement = true }));
+            Assert.Equal(1, orderChanged);
+            Assert.Equal(new[] { "Rack B", "Rack A", "Rack C" }, kernel.GetTimpDevicePropsByStackOrder().Select(x => x.Name));
+        }
+
+        [Fact]
         public void SavesAndReopensGatingGroups()
         {
             BusinessManager manager = BusinessManager.Manager;
