@@ -516,6 +516,19 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void SetsTelcoCountryFromDeviceSettings()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128T, Name = "Rack T" });
+            var telco = Assert.IsType<CTimp128TDeviceProps>(Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).TelcoProps;
+
+            // the telco settings page sends its picked country (Japan = 6) as the device set-value it builds
+            manager.SendCommand(CommandHelpers.PropertyToDeviceSetValueCommand(string.Empty, telco.LocationID, CTelcoProps.CountryCodePropertyID, (byte)ECountryCode.Japan));
+            Assert.Equal((byte)ECountryCode.Japan, telco.CountryCode);
+        }
+
+        [Fact]
         public void SavesAndReopensGatingGroups()
         {
             BusinessManager manager = BusinessManager.Manager;
