@@ -134,6 +134,37 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void RoutesCrosspointInMatrix()
+        {
+            // the matrix view's crosspoint edits as CrosspointsManagerModel.AddUpdateCrosspoint sends them
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            KernelManager kernel = manager.KrnlManager;
+            CConfig config = kernel.GetActiveConfig();
+            var mic = config.BMA360DanteMicrophones[0];
+            var speaker = config.BMA360DanteSpeakers[0];
+            var changes = new System.Collections.Generic.List<ECrosspointChangeType>();
+            kernel.CrosspointChangedEvent += (s, e) => changes.Add(e.ChangeType);
+            CMatrixCmd Route(short type, decimal attenuation, byte mute) => new CMatrixCmd
+            {
+                RoomLocationID = config.RoomLocationID,
+                Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = speaker.RoomLocationID, CrosspointType = type, Attenuation = attenuation, Mute = mute }
+            };
+
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(Route(1, 0, 0)));
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(Route(3, -6.5m, 1)));
+            var crosspoint = Assert.Single(config.Crosspoints);
+            Assert.Equal((short)3, crosspoint.CrosspointType);
+            Assert.Equal(-6.5m, crosspoint.Attenuation);
+            Assert.Equal((byte)1, crosspoint.Mute);
+
+            // clear all: the cleared crosspoint stays in the matrix with no route
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(Route(0, 0, 0)));
+            Assert.Equal((short)0, Assert.Single(config.Crosspoints).CrosspointType);
+            Assert.Equal(new[] { ECrosspointChangeType.Update, ECrosspointChangeType.Add, ECrosspointChangeType.Add }, changes);
+        }
+
+        [Fact]
         public void UndoesAndRedoesChangesAndTransactions()
         {
             using var manager = new BusinessManager(true);
@@ -494,6 +525,47 @@ namespace Core.Tests
             Assert.True(kernel.CanAllocatePLink(device.LocationID, bma2));
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)bma2, Name = "BMA 1" }));
             Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CBMA2DeviceProps>());
+        }
+
+        [Fact]
+        public void EditsGatingGroupMembersAndSettings()
+        {
+            // the gating group tab's membership and settings commands (GatingGroupDlgModel, GatingGroupPropModel)
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+            CGatingGroup gate = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups());
+            CLocationID mic = gate.MicLocationIDs.First();
+            int members = gate.MicLocationIDs.Length;
+
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CGatingGroupMembershipCmd { AddToList = false, GroupRoomLocationID = gate.RoomLocationID, MemberRoomLocationID = new[] { mic } }));
+            Assert.Equal(members - 1, gate.MicLocationIDs.Length);
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CGatingGroupMembershipCmd { AddToList = true, GroupRoomLocationID = gate.RoomLocationID, MemberRoomLocationID = new[] { mic } }));
+            Assert.True(gate.MicLocationIDs.Last().Equals(mic));
+
+            bool nom = !gate.NOM;
+            manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = gate.RoomLocationID, PropertyID = CGatingGroup.NOMPropertyID, ObjectData = nom });
+            manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = gate.RoomLocationID, PropertyID = CGatingGroup.DuckerAttenuationPropertyID, ObjectData = CGatingGroup.DuckerAttenuationMin });
+            Assert.Equal(nom, gate.NOM);
+            Assert.Equal(CGatingGroup.DuckerAttenuationMin, gate.DuckerAttenuation);
+        }
+
+        [Fact]
+        public void RenamesObjectsInPlaceAndInBulk()
+        {
+            // NameableObjectModel.Name as the naming dialog, bulk naming and in-place rename send it
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+            KernelManager kernel = manager.KrnlManager;
+            var channel = kernel.GetAllAllocatedChannels().OfType<CChannelBase>().First();
+            var ichannel = (IChannel)channel;
+            CGatingGroup gate = Assert.Single(kernel.GetAllocatedGatingGroups());
+            uint name = (uint)NamingComponentProperty.NAMING_COMPONENT_PROP_NAME;
+
+            manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = ichannel.RoomLocationID, LocationID = ichannel.LocationID, ObjectData = "Lectern 01" });
+            manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = gate.RoomLocationID, StackLocationID = gate.StackLocationID, ObjectData = "Table mics" });
+
+            Assert.Equal("Lectern 01", ichannel.Name);
+            Assert.Equal("Table mics", gate.Name);
         }
 
         [Fact]
