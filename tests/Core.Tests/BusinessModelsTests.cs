@@ -531,41 +531,55 @@ namespace Core.Tests
         public void EditsGatingGroupMembersAndSettings()
         {
             // the gating group tab's membership and settings commands (GatingGroupDlgModel, GatingGroupPropModel)
-            using var manager = new BusinessManager(true);
-            manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
-            CGatingGroup gate = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups());
-            CLocationID mic = gate.MicLocationIDs.First();
-            int members = gate.MicLocationIDs.Length;
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                CGatingGroup gate = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups());
+                CLocationID mic = gate.MicLocationIDs.First();
+                int members = gate.MicLocationIDs.Length;
 
-            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CGatingGroupMembershipCmd { AddToList = false, GroupRoomLocationID = gate.RoomLocationID, MemberRoomLocationID = new[] { mic } }));
-            Assert.Equal(members - 1, gate.MicLocationIDs.Length);
-            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CGatingGroupMembershipCmd { AddToList = true, GroupRoomLocationID = gate.RoomLocationID, MemberRoomLocationID = new[] { mic } }));
-            Assert.True(gate.MicLocationIDs.Last().Equals(mic));
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CGatingGroupMembershipCmd { AddToList = false, GroupRoomLocationID = gate.RoomLocationID, MemberRoomLocationID = new[] { mic } }));
+                Assert.Equal(members - 1, gate.MicLocationIDs.Length);
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CGatingGroupMembershipCmd { AddToList = true, GroupRoomLocationID = gate.RoomLocationID, MemberRoomLocationID = new[] { mic } }));
+                Assert.True(gate.MicLocationIDs.Last().Equals(mic));
 
-            bool nom = !gate.NOM;
-            manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = gate.RoomLocationID, PropertyID = CGatingGroup.NOMPropertyID, ObjectData = nom });
-            manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = gate.RoomLocationID, PropertyID = CGatingGroup.DuckerAttenuationPropertyID, ObjectData = CGatingGroup.DuckerAttenuationMin });
-            Assert.Equal(nom, gate.NOM);
-            Assert.Equal(CGatingGroup.DuckerAttenuationMin, gate.DuckerAttenuation);
+                bool nom = !gate.NOM;
+                manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = gate.RoomLocationID, PropertyID = CGatingGroup.NOMPropertyID, ObjectData = nom });
+                manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = gate.RoomLocationID, PropertyID = CGatingGroup.DuckerAttenuationPropertyID, ObjectData = CGatingGroup.DuckerAttenuationMin });
+                Assert.Equal(nom, gate.NOM);
+                Assert.Equal(CGatingGroup.DuckerAttenuationMin, gate.DuckerAttenuation);
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
         }
 
         [Fact]
         public void RenamesObjectsInPlaceAndInBulk()
         {
-            // NameableObjectModel.Name as the naming dialog, bulk naming and in-place rename send it
-            using var manager = new BusinessManager(true);
-            manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
-            KernelManager kernel = manager.KrnlManager;
-            var channel = kernel.GetAllAllocatedChannels().OfType<CChannelBase>().First();
-            var ichannel = (IChannel)channel;
-            CGatingGroup gate = Assert.Single(kernel.GetAllocatedGatingGroups());
+            // NameableObjectModel.Name as the naming dialog, bulk naming and in-place rename send it:
+            // a channel by its LocationID, a gating group by its StackLocationID
             uint name = (uint)NamingComponentProperty.NAMING_COMPONENT_PROP_NAME;
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+                var mic = manager.KrnlManager.GetActiveConfig().BMA360DanteMicrophones[0];
+                manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = mic.RoomLocationID, LocationID = mic.LocationID, ObjectData = "Lectern 01" });
+                Assert.Equal("Lectern 01", mic.Name);
+                manager.CloseProject();
 
-            manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = ichannel.RoomLocationID, LocationID = ichannel.LocationID, ObjectData = "Lectern 01" });
-            manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = gate.RoomLocationID, StackLocationID = gate.StackLocationID, ObjectData = "Table mics" });
-
-            Assert.Equal("Lectern 01", ichannel.Name);
-            Assert.Equal("Table mics", gate.Name);
+                manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                CGatingGroup gate = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups());
+                manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = gate.RoomLocationID, StackLocationID = gate.StackLocationID, ObjectData = "Table mics" });
+                Assert.Equal("Table mics", gate.Name);
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
         }
 
         [Fact]
