@@ -159,6 +159,15 @@ namespace DmsProtocol_V1
             // configuration), so the addresses go to the object the array holds.
             object stored = ((Array)property.GetValue(parent)).GetValue(items.Length);
             CIDNode[] nodes = AddressOf(parent)?.IDNode ?? new CIDNode[0];
+            // An object handed its parent's own address object (a mixer block or reference placed
+            // at the configuration's RoomLocationID) gets a copy, so giving it its node below does
+            // not renumber the parent.
+            PropertyInfo own = stored.GetType().GetProperty("RoomLocationID", BindingFlags.Public | BindingFlags.Instance)
+                ?? stored.GetType().GetProperty("LocationID", BindingFlags.Public | BindingFlags.Instance);
+            if (own != null && own.CanWrite && ReferenceEquals(own.GetValue(stored), AddressOf(parent)))
+            {
+                own.SetValue(stored, new CLocationID(AddressOf(parent)));
+            }
             if (stored.GetType().GetMethod("SetRoomLocationNodes", new[] { typeof(CIDNode[]), typeof(bool) }) != null)
             {
                 Call(stored, "SetRoomLocationNodes", nodes, true);

@@ -583,6 +583,70 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void CreatesMixerBlockAndSetsItsMembers()
+        {
+            // AllocationManager's mixer block drop, then ConfigModel.UpdateMixerBlockMembers' member commands
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            KernelManager kernel = manager.KrnlManager;
+            CConfig config = kernel.GetActiveConfig();
+            var mic = config.BMA360DanteMicrophones[0];
+            var speaker = config.BMA360DanteSpeakers[0];
+            int configNodes = config.RoomLocationID.IDNode.Length;
+
+            // the block is placed at the configuration's own address object, as AllocationManager does
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateMixerBlockCmd
+            {
+                MixerBlock = new CMixerBlock { Name = "Mixer 1", RoomLocationID = config.RoomLocationID, FVDimensions = new[] { new CFVDimension { X = 300, Y = 200, Width = 120, Height = 160 } } }
+            }));
+            CMixerBlock block = Assert.Single(kernel.GetAllocatedMixerBlocks());
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = block.RoomLocationID, PropertyName = "LeftRoomLocationIDs", ObjectData = new[] { mic.RoomLocationID }, ObjectDataLength = 1 }));
+            manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = block.RoomLocationID, PropertyName = "RightRoomLocationIDs", ObjectData = new[] { speaker.RoomLocationID }, ObjectDataLength = 1 });
+
+            Assert.Equal("Mixer 1", block.Name);
+            Assert.Equal(configNodes, config.RoomLocationID.IDNode.Length);
+            Assert.True(Assert.Single(block.LeftRoomLocationIDs).Equals(mic.RoomLocationID));
+            Assert.True(Assert.Single(block.RightRoomLocationIDs).Equals(speaker.RoomLocationID));
+        }
+
+        [Fact]
+        public void MovesNodeOnFlowView()
+        {
+            // DraggingManager.EndMoving stores the node's place through ConfigModel.UpdateObjectFVDimensionByRoomLocation
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            var mic = manager.KrnlManager.GetActiveConfig().BMA360DanteMicrophones[0];
+
+            manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyName = "FVDimensions", ObjectData = new[] { new CFVDimension { X = 420, Y = 180 } }, ObjectDataLength = 1 });
+
+            Assert.Equal(420m, mic.FVDimensions[0].X);
+            Assert.Equal(180m, mic.FVDimensions[0].Y);
+        }
+
+        [Fact]
+        public void AssignsMicToOutputReference()
+        {
+            // the standard reference dialog's assignment (ConfigModel.UpdateMicReferenceLocationID)
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                var channels = manager.KrnlManager.GetAllAllocatedChannels().ToList();
+                var mic = channels.OfType<CHuddleMicrophone>().First();
+                var output = channels.OfType<CHuddleSpeakerOutput>().First();
+
+                manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID(output.RoomLocationID) });
+                Assert.True(mic.ReferenceLocationID.Equals(output.RoomLocationID));
+                manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID() });
+                Assert.False(mic.ReferenceLocationID.Equals(output.RoomLocationID));
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
+
+        [Fact]
         public void SavesAndReopensGatingGroups()
         {
             BusinessManager manager = BusinessManager.Manager;
