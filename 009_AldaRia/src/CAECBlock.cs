@@ -1,7 +1,7 @@
 namespace DmsProtocol_V1
 {
     /// <summary>An acoustic echo canceller block: a channel that sits between a source and its destinations.</summary>
-    public class CAECBlock : CFilterChannelBase
+    public class CAECBlock : CFilterChannelBase, IHaveGate, IHaveAGC, IHaveNoiseCancellation, IHaveMicDelay, IHaveEchoCanceller, IHaveSignalGenerator
     {
         public override Constants.EDataType DataType { get { return Constants.EDataType.AEC_BLOCK; } }
 
@@ -12,6 +12,7 @@ namespace DmsProtocol_V1
         private byte _PushToTalkEnable;
         private decimal _PushToTalkThreshold;
         private byte _AgcAlcMode;
+        private byte _CoarseGain;
 
         // The property IDs of the echo-canceller values, as the microphone that carries the same
         // processing numbers them.
@@ -65,6 +66,13 @@ namespace DmsProtocol_V1
             set { SetProperty(ref _AgcAlcMode, value); }
         }
 
+        /// <summary>The coarse input gain the echo canceller reads, as on the microphone.</summary>
+        public byte CoarseGain
+        {
+            get { return _CoarseGain; }
+            set { SetProperty(ref _CoarseGain, value); }
+        }
+
         public CAutomaticGainControl AGC { get; set; } = new CAutomaticGainControl { ID = 1 };
 
         public CGate Gate { get; set; } = new CGate { ID = 1 };
@@ -72,6 +80,12 @@ namespace DmsProtocol_V1
         public CNoiseCancellation NoiseCancellation { get; set; } = new CNoiseCancellation { ID = 1 };
 
         public CMicDelay MicDelay { get; set; } = new CMicDelay { ID = 1 };
+
+        // The gate's presence and the signal generator that the block's strip and dialogs read, as
+        // the microphone holds them.
+        public CGatePresence GatePresence { get; set; } = new CGatePresence();
+
+        public CSignalGenerator SignalGenerator { get; set; } = new CSignalGenerator { ID = 1 };
 
         public CMeter PreGainMeter { get; } = new CMeter { MeterType = EMeterType.PreGain, Level = -99.0M };
         public CMeter PostGainMeter { get; } = new CMeter { MeterType = EMeterType.PostGain, Level = -99.0M };

@@ -5,10 +5,11 @@ namespace DmsProtocol_V1
     /// filter settings, its twelve beam zones, four filters, AGC, noise cancellation and its
     /// meters. The property IDs are those of the BMA 360's microphone (CBMA360Microphone).
     /// </summary>
-    public class CBMA360DanteMicrophone : CFilterChannelBase, IBMA360Config
+    public class CBMA360DanteMicrophone : CFilterChannelBase, IBMA360Config, IHaveAGC, IHaveNoiseCancellation, IHaveHDEchoCanceller
     {
         private byte _NonLinearProcessing;
         private byte _HDEchoCancelEnable;
+        private byte _HDEchoCancelMode;
         private byte _MuteColor;
         private byte _UnmuteColor;
         private byte _MuteBrightness;
@@ -92,6 +93,13 @@ namespace DmsProtocol_V1
         {
             get { return _HDEchoCancelEnable; }
             set { SetProperty(ref _HDEchoCancelEnable, value); }
+        }
+
+        /// <summary>The echo canceller's mode, as the other HD echo cancellers hold it.</summary>
+        public byte HDEchoCancelMode
+        {
+            get { return _HDEchoCancelMode; }
+            set { SetProperty(ref _HDEchoCancelMode, value); }
         }
 
         public byte MuteColor

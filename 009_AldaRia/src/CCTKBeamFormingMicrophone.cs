@@ -4,7 +4,7 @@ namespace DmsProtocol_V1
     /// The beamforming microphone a Kanab unit carries: its four filters, noise cancellation and
     /// its meters.
     /// </summary>
-    public class CCTKBeamFormingMicrophone : CFilterChannelBase, IHaveCTKBeamForm2DeviceProps, IHaveKHDEchoCanceller
+    public class CCTKBeamFormingMicrophone : CFilterChannelBase, IHaveCTKBeamForm2DeviceProps, IHaveKHDEchoCanceller, IHaveNoiseCancellation
     {
         private byte _CTBFMode;
         private byte _MuteBrightness;

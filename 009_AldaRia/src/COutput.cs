@@ -17,7 +17,7 @@ namespace DmsProtocol_V1
 {
     [DisplayName("Output")]
     [RmrTypeMap(typeof(COutput))]
-    public partial class COutput : IRRoomRObj, IRChannel, IROutput, IWPropertyChannel
+    public partial class COutput : IRRoomRObj, IRChannel, IROutput, IWPropertyChannel, IHaveFilters, IHaveCompressor, IHaveDelay, IHaveGraphicEqualizer, IHaveLimiter
     {
         #region Private Structures
         [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]

@@ -6,6 +6,7 @@ using BusinessModels;
 using BusinessModels.Helpers;
 using Common;
 using Common.Helpers;
+using MacroCommand.CommandComponents;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using UpdateServer;
@@ -519,6 +520,64 @@ namespace Core.Tests
                 manager.CloseProject();
                 File.Delete(file);
             }
+        }
+        [Fact]
+        public void EditsChannelDspBlockThroughItsDialogInterface()
+        {
+            // a DSP block dialog finds its block through the channel's IHave* interface (the BMA 360
+            // Dante mic's noise canceller) and sends the value as its model does
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            IChannel mic = manager.KrnlManager.GetActiveConfig().BMA360DanteMicrophones[0];
+            CNoiseCancellation nc = Assert.IsAssignableFrom<IHaveNoiseCancellation>(mic).NoiseCancellation;
+
+            manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", nc.LocationID, nc.RoomLocationID, CNoiseCancellation.NoiseCancellationLevelPropertyID, (byte)12));
+
+            Assert.Equal((byte)12, nc.NoiseCancellationLevel);
+        }
+
+        [Fact]
+        public void SetsFilterTypePickedByItsName()
+        {
+            // the filter dialog lists the channel's filter kinds by description; the picked name maps
+            // back to EFilterType and the pass filter command sets the channel's filter to it
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            CFilter filter = manager.KrnlManager.GetActiveConfig().BMA360DanteMicrophones[0].Filter[0];
+            string picked = EBMA360DanteFilterType.HighPass.GetDescription();
+            EFilterType type = EnumDescription.ValueOf<EFilterType>(picked);
+
+            manager.SendCommand(new CPassFilterCmd { LocationID = new CLocationID(filter.LocationID), RoomLocationID = new CLocationID(filter.RoomLocationID), Type = (byte)type, Frequency = 1000m, Enable = 1 });
+
+            Assert.Equal((byte)EFilterType.HighPass, filter.FilterType);
+            Assert.Equal(1000m, filter.Frequency);
+            Assert.Equal(EFilterType.None, EnumDescription.ValueOf<EFilterType>(EFilterType.Disabled.GetDescription()));
+        }
+        [Fact]
+        public void SyncsChannelFilterToOtherSelectedChannels()
+        {
+            // a strip's filter sync: the selected channel's filter as XML over a copy of the other
+            // channel's filter (its identity kept), sent as a set-value-object command
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            var speakers = manager.KrnlManager.GetActiveConfig().BMA360DanteSpeakers;
+            CFilter source = speakers[0].Filter[0], target = speakers[1].Filter[0];
+            CLocationID targetAddress = new CLocationID(target.LocationID);
+            manager.SendCommand(new CPeqFilterCmd { LocationID = new CLocationID(source.LocationID), RoomLocationID = new CLocationID(source.RoomLocationID), Frequency = 2500m, FilterGain = 3m, Bandwidth = 0.5m, Enable = 1 });
+
+            var element = new System.Xml.Linq.XElement("Filter");
+            source.ToXml(ref element);
+            element = element.Elements().First();
+            CFilter copy = (CFilter)Activator.CreateInstance(target.GetType(), target);
+            copy.SetValues(target);
+            copy.FromXml(element, string.Empty, true, true);
+            target.CopyPropertiesTo(copy, copy.GetIdentifiers());
+            manager.SendCommand(new CSetValueObjectCmd { ObjectData = copy, LocationID = new CLocationID(copy.LocationID), RoomLocationID = new CLocationID(copy.RoomLocationID), PropertyID = (uint)copy.DataType });
+
+            Assert.Equal((byte)EFilterType.PEQ, target.FilterType);
+            Assert.Equal(2500m, target.Frequency);
+            Assert.Equal(3m, target.FilterGain);
+            Assert.Equal(targetAddress, target.LocationID);
         }
     }
 }

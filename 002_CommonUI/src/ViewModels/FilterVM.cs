@@ -1,5 +1,7 @@
 using CommonUI.Models;
+using CommonUI.Helpers;
 using DmsProtocol_V1;
+using MacroCommand.CommandComponents;
 using System.ComponentModel;
 using System.Windows;
 using ViewModelSupport;
@@ -35,6 +37,20 @@ namespace CommonUI.ViewModels
         public CFilter Filter => Model.Filter;
 
         public byte FilterType => Model.FilterType;
+
+        /// <summary>The type names the channel's filters take (FilterModelHelper's list), for the type picker.</summary>
+        public List<string> AvailableFilterTypes => FilterModelHelper.GetAvailableFilterTypes(Model.SelectedChannel);
+
+        /// <summary>
+        /// The filter type as its name in AvailableFilterTypes. A name picked there sets the type it
+        /// describes: the channel filter enums reuse EFilterType's numbers and descriptions, so the
+        /// EFilterType member with that description gives the type (aliases share their kind's).
+        /// </summary>
+        public string FilterTypeDescription
+        {
+            get => ((EFilterType)FilterType).GetEnumResDescription();
+            set => Model.FilterType = (byte)EnumDescription.ValueOf<EFilterType>(value);
+        }
 
         public decimal Frequency
         {
@@ -126,6 +142,10 @@ namespace CommonUI.ViewModels
         private void Model_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             RaisePropertyChanged(e.PropertyName);
+            if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == nameof(FilterType))
+            {
+                RaisePropertyChanged(nameof(FilterTypeDescription));
+            }
             RaisePropertyChanged(nameof(NodeMargin));
         }
 
