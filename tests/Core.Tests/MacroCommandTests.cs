@@ -145,6 +145,25 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ShowsStoredMacroLineOfRoomChannel()
+        {
+            // A CP2 project's channel, allocated into the configuration, has a five-node room
+            // address; the macro editor shows the line it stored under the channel's name.
+            using BusinessManager manager = new BusinessManager(true);
+            manager.CreateNewProject(Common.EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)DmsProtocol_V1.Constants.EDataType.Tim128 });
+            CTimp128DeviceProps unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
+            manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(unit.Microphones[0].LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Podium" });
+            List<IChannel> channels = manager.KrnlManager.GetAllAllocatedChannels().ToList();
+            List<CGroup> groups = manager.KrnlManager.GetAllocatedGroups().ToList();
+
+            ICmd stored = CommandConvertor.CovertCommandsIntoCSetValueCmd("set Podium Gain 5", channels, groups, manager.KrnlManager.GetKernel());
+
+            Assert.Equal(5, Assert.Single(channels).RoomLocationID.IDNode.Length);
+            Assert.Equal("set Podium Gain 5", CommandConvertor.CovertICmdIntoCommandString(stored, channels, groups, manager.KrnlManager.GetKernel()));
+        }
+
+        [Fact]
         public void ConvertsMacroXmlToCommandsAndBack()
         {
             BuildProject(out List<IChannel> channels);

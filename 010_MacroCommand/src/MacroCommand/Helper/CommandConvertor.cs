@@ -176,12 +176,23 @@ namespace MacroCommand.Helper
                 return stationInputIdAsAString.AppendFormat("{0}",
                                                             groupName).ToString();
             }
-            // Only nodes at positions 2 and 3 add text. Any further nodes are ignored, and
-            // locations shorter than three nodes give an empty name.
-            for (int i = 0; i < locationId.IDNode.Count(); i++)
+            // The allocated channel at this address (its room address, as a macro line compiles
+            // to, or its device address, as a recorded edit holds), or the one whose room address
+            // this location extends, names the line: channel addresses are as long as the product
+            // makes them (five nodes in a room, two or three on a BMA 360 Dante or Kanab unit).
+            IChannel addressedChannel = allocatedChannels.FirstOrDefault(c => c.RoomLocationID.Equals(locationId) || c.LocationID.Equals(locationId)) ?? GetPropertyAssociatedChannel(locationId, allocatedChannels);
+            int firstNode = addressedChannel == null ? 0 : addressedChannel.RoomLocationID.IDNode.Length - 3;
+            if (addressedChannel != null)
+            {
+                propertyname = addressedChannel.Name;
+            }
+            // Past an allocated channel's own address, the next node names its property (read as
+            // position 3); without one, only nodes at positions 2 and 3 add text. Any further
+            // nodes are ignored, and locations shorter than three nodes give an empty name.
+            for (int i = addressedChannel == null ? 0 : addressedChannel.RoomLocationID.IDNode.Length; i < locationId.IDNode.Count(); i++)
             {
                 CLocationID locationName;
-                switch (i)
+                switch (i - firstNode)
                 {
                     // The first three nodes identify the parent channel. The channel is looked up
                     // on a fresh copy, so changing the node array never touches the caller's
