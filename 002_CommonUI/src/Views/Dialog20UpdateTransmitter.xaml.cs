@@ -11,5 +11,11 @@ namespace CommonUI.Views
         {
             InitializeComponent();
         }
+
+        /// <summary>The opened window runs the view model's first step (it moves on to the search).</summary>
+        private void Window_Loaded(object sender, RoutedEventArgs e)
+        {
+            (DataContext as CommonUI.ViewModels.Dialog20UpdateTransmitterVM)?.WindowLoaded.Execute(null);
+        }
     }
 }
