@@ -11,7 +11,7 @@ namespace CommonUI.Controls
     /// <summary>
     /// Interaction logic for UsageInfoDlg.xaml
     /// </summary>
-    public partial class UsageInfoDlg
+    public partial class UsageInfoDlg : INotifyPropertyChanged
     {
         private BusinessModels.KernelManager kernelManager;
         private ObservableCollectionAdv<MyData> _data;
