@@ -645,32 +645,6 @@ namespace Core.Tests
             {
                 manager.CloseProject();
             }
-        public void ReordersProjectDevicesByDrag()
-            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
-            var kernel = Assert.IsType<CP2KernelManager>(manager.KrnlManager);
-            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
-            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack B" });
-            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack C" });
-            int orderChanged = 0;
-            kernel.DeviceAllocationOrderChanged += (s, e) => orderChanged++;
-            var first = kernel.GetTimpDevicePropsByStackOrder().First();
-            // the device list's drop of its first device below the second (insert index 2) moves it one place down
-            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CReOrderDeviceCmd { LocationID = first.LocationID, Offset = 1, IsIncrement = true }));
-            Assert.Equal(1, orderChanged);
-            Assert.Equal(new[] { "Rack B", "Rack A", "Rack C" }, kernel.GetTimpDevicePropsByStackOrder().Select(x => x.Name));
-        }
-
-        [Fact]
-        public void SetsTelcoCountryFromDeviceSettings()
-        {
-            using var manager = new BusinessManager(true);
-            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
-            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128T, Name = "Rack T" });
-            var telco = Assert.IsType<CTimp128TDeviceProps>(Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).TelcoProps;
-
-            // the telco settings page sends its picked country (Japan = 6) as the device set-value it builds
-            manager.SendCommand(CommandHelpers.PropertyToDeviceSetValueCommand(string.Empty, telco.LocationID, CTelcoProps.CountryCodePropertyID, (byte)ECountryCode.Japan));
-            Assert.Equal((byte)ECountryCode.Japan, telco.CountryCode);
         }
 
         [Fact]
@@ -754,6 +728,38 @@ namespace Core.Tests
             Assert.Equal(2500m, target.Frequency);
             Assert.Equal(3m, target.FilterGain);
             Assert.Equal(targetAddress, target.LocationID);
+        }
+
+        [Fact]
+        public void ReordersProjectDevicesByDrag()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            var kernel = Assert.IsType<CP2KernelManager>(manager.KrnlManager);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack B" });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack C" });
+            int orderChanged = 0;
+            kernel.DeviceAllocationOrderChanged += (s, e) => orderChanged++;
+            var first = kernel.GetTimpDevicePropsByStackOrder().First();
+
+            // the device list's drop of its first device below the second (insert index 2) moves it one place down
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CReOrderDeviceCmd { LocationID = first.LocationID, Offset = 1, IsIncrement = true }));
+            Assert.Equal(1, orderChanged);
+            Assert.Equal(new[] { "Rack B", "Rack A", "Rack C" }, kernel.GetTimpDevicePropsByStackOrder().Select(x => x.Name));
+        }
+
+        [Fact]
+        public void SetsTelcoCountryFromDeviceSettings()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128T, Name = "Rack T" });
+            var telco = Assert.IsType<CTimp128TDeviceProps>(Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).TelcoProps;
+
+            // the telco settings page sends its picked country (Japan = 6) as the device set-value it builds
+            manager.SendCommand(CommandHelpers.PropertyToDeviceSetValueCommand(string.Empty, telco.LocationID, CTelcoProps.CountryCodePropertyID, (byte)ECountryCode.Japan));
+            Assert.Equal((byte)ECountryCode.Japan, telco.CountryCode);
         }
     }
 }
