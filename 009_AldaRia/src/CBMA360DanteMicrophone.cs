@@ -5,7 +5,7 @@ namespace DmsProtocol_V1
     /// filter settings, its twelve beam zones, four filters, AGC, noise cancellation and its
     /// meters. The property IDs are those of the BMA 360's microphone (CBMA360Microphone).
     /// </summary>
-    public class CBMA360DanteMicrophone : CFilterChannelBase, IBMA360Config, IHaveAGC, IHaveNoiseCancellation, IHaveHDEchoCanceller
+    public class CBMA360DanteMicrophone : CFilterChannelBase, IBMA360Config, IBMAZones, IHaveAGC, IHaveNoiseCancellation, IHaveHDEchoCanceller
     {
         private byte _NonLinearProcessing;
         private byte _HDEchoCancelEnable;
@@ -272,6 +272,21 @@ namespace DmsProtocol_V1
 
         /// <summary>The zones as a list (the same zone objects as BFZone).</summary>
         public System.Collections.Generic.IList<CBFZone> BFZones { get { return _BFZone; } }
+
+        public CBFZone GetBFZone(uint index)
+        {
+            return index < _BFZone.Length ? _BFZone[index] : null;
+        }
+
+        public bool SetBFZone(uint index, CBFZone obj)
+        {
+            if (index >= _BFZone.Length)
+            {
+                return false;
+            }
+            _BFZone[index] = obj;
+            return true;
+        }
 
         public CMeter PreGainMeter { get; } = new CMeter { MeterType = EMeterType.PreGain, Level = -99.0M };
         public CMeter PostGainMeter { get; } = new CMeter { MeterType = EMeterType.PostGain, Level = -99.0M };

@@ -579,5 +579,22 @@ namespace Core.Tests
             Assert.Equal(3m, target.FilterGain);
             Assert.Equal(targetAddress, target.LocationID);
         }
+        [Fact]
+        public void AddsCustomBeamToBma360DanteMicrophone()
+        {
+            // the custom beam view takes the mic's zones through IBMAZones and allocates the lowest
+            // free zone's bit in AllocatedCustomBeams, as CustomBeamModel.AddBeam sends it
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            var mic = manager.KrnlManager.GetActiveConfig().BMA360DanteMicrophones[0];
+            var zones = Assert.IsAssignableFrom<IBMAZones>(mic).BFZones;
+            Assert.Same(mic.BFZone[0], zones[0]);
+
+            Assert.Equal(0u, mic.AllocatedCustomBeams & 1u);
+            uint allocated = (1u << 0) | mic.AllocatedCustomBeams;
+            manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", mic.LocationID, mic.RoomLocationID, CBMA360Microphone.AllocatedCustomBeamsPropertyID, allocated));
+
+            Assert.Equal(allocated, mic.AllocatedCustomBeams);
+        }
     }
 }

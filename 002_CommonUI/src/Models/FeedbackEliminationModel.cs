@@ -690,7 +690,7 @@ namespace CommonUI.Models
             ChannelType == EChannelType.Template ||
             (!IsAutoSync && !isSync))
         {
-          CFeedbackControlCmd cmd = new()
+          CFeedbackControl cmd = new()
           {
             RoomLocationID = new CLocationID(((IHaveFeedbackElimination)SelectedChannel).FeedbackElimination.RoomLocationID),
             GroupName = GroupName,
@@ -705,7 +705,7 @@ namespace CommonUI.Models
         {
           foreach (CFeedbackElimination feedback in FeedbackEliminators)
           {
-            CFeedbackControlCmd cmd = new()
+            CFeedbackControl cmd = new()
             {
               RoomLocationID = new CLocationID(feedback.RoomLocationID),
               GroupName = GroupName,
