@@ -645,7 +645,12 @@ namespace Core.Tests
             {
                 manager.CloseProject();
             }
+        }
+
+        [Fact]
         public void ReordersProjectDevicesByDrag()
+        {
+            using var manager = new BusinessManager(true);
             manager.CreateNewProject(EDeviceTypes.Timp, Version1);
             var kernel = Assert.IsType<CP2KernelManager>(manager.KrnlManager);
             manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
@@ -654,6 +659,7 @@ namespace Core.Tests
             int orderChanged = 0;
             kernel.DeviceAllocationOrderChanged += (s, e) => orderChanged++;
             var first = kernel.GetTimpDevicePropsByStackOrder().First();
+
             // the device list's drop of its first device below the second (insert index 2) moves it one place down
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CReOrderDeviceCmd { LocationID = first.LocationID, Offset = 1, IsIncrement = true }));
             Assert.Equal(1, orderChanged);
@@ -697,6 +703,7 @@ namespace Core.Tests
                 File.Delete(file);
             }
         }
+
         [Fact]
         public void EditsChannelDspBlockThroughItsDialogInterface()
         {
@@ -729,6 +736,7 @@ namespace Core.Tests
             Assert.Equal(1000m, filter.Frequency);
             Assert.Equal(EFilterType.None, EnumDescription.ValueOf<EFilterType>(EFilterType.Disabled.GetDescription()));
         }
+
         [Fact]
         public void SyncsChannelFilterToOtherSelectedChannels()
         {
@@ -755,6 +763,7 @@ namespace Core.Tests
             Assert.Equal(3m, target.FilterGain);
             Assert.Equal(targetAddress, target.LocationID);
         }
+
         [Fact]
         public void AddsCustomBeamToBma360DanteMicrophone()
         {
