@@ -548,8 +548,10 @@ namespace BusinessModels
 							if (oldObject != null)
 							{
 								RecordAction(new ActionBundle(typeof(SetObjectValueAction), CommandConsumer, c, oldObject, c.ObjectData), c.Boomeranged);
-								// ObjectData must be a CBaseObject, or the cast throws.
-								success = config.SetRoomObject(c.RoomLocationID, (CBaseObject)c.ObjectData);
+								// The object at a room address may be a configuration itself (a cloned
+								// preset's contents), which is no CBaseObject; the configuration takes it
+								// as it is.
+								success = config.SetRoomObject(c.RoomLocationID, c.ObjectData);
 							}
 
 							if (oldObject == null)

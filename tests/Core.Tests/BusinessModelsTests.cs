@@ -286,6 +286,30 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ManagesPresetsOfSubroom()
+        {
+            // The preset bar's commands as PartitionManagerModel sends them: add (clone target),
+            // fill it with the copied preset, make it the subroom's default, delete it.
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            KernelManager kernel = manager.KrnlManager;
+            CSubroom subroom = kernel.GetFirstSubroom();
+            CConfig preset = kernel.GetActiveConfig();
+
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = subroom.RoomLocationID, Name = preset.Name + "_copy" }));
+            CConfig copy = kernel.GetConfig(preset.Name + "_copy");
+            Assert.NotNull(copy);
+            CConfig filled = new CConfig(preset) { Name = copy.Name, IsActive = copy.IsActive, ObjectIndex = copy.ObjectIndex };
+            filled.RoomLocationID.SetValues(copy.RoomLocationID);
+            manager.SendCommand(new CSetValueObjectCmd { RoomLocationID = copy.RoomLocationID, ObjectData = filled, PropertyID = (uint)copy.DataType });
+            manager.SendCommand(new CSetValueCmd { RoomLocationID = subroom.RoomLocationID, PropertyID = CSubroom.DefaultConfigIDPropertyID, ObjectData = kernel.GetConfig(copy.RoomLocationID).ObjectIndex });
+            Assert.Equal(kernel.GetConfig(copy.RoomLocationID).ObjectIndex, (uint)subroom.DefaultConfigID);
+
+            manager.SendCommand(new CDeallocateRoomAssetCmd { AssetLocationID = copy.RoomLocationID, RoomLocationID = subroom.RoomLocationID });
+            Assert.Null(kernel.GetConfig(preset.Name + "_copy"));
+        }
+
+        [Fact]
         public void SendsSafetyMuteToOpenProject()
         {
             using var manager = new BusinessManager(true);

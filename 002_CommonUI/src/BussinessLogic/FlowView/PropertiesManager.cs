@@ -661,7 +661,10 @@ namespace CommonUI.BussinessLogic.FlowView
                 {
                     // Only the first selected camera of the bucket is shown.
                     CCameraProps firstModel = cameraProps.FirstOrDefault() ?? throw new ArgumentException(nameof(cameraProps));
-                    CameraVM cameraVM = new CameraVM(new CameraModel(firstModel, ConfigModel));
+                    // Its gating-group and assignment commands go through the canvas's camera
+                    // manager, as the camera node's settings dialog does.
+                    CameraVM cameraVM = new CameraVM(new CameraModel(firstModel, ConfigModel), CanvasVM.CameraManager);
+                    cameraVM.ShowCameraAssignmentDialogAction += (window, ggLocationID) => CanvasVM.ContextMenuManager.ExecuteAssignGatingGroup(ggLocationID, window);
                     finalList.Add(cameraVM);
                 }
                 if (crosspoints.Count != 0)
