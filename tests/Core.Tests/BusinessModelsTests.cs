@@ -6,6 +6,7 @@ using BusinessModels;
 using BusinessModels.Helpers;
 using Common;
 using Common.Helpers;
+using MacroCommand.CommandComponents;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using UpdateServer;
@@ -131,6 +132,37 @@ namespace Core.Tests
             Assert.Equal(1, crosspointEvents);
             Assert.Equal(2, valueEvents);
             Assert.Equal(2, deviceEvents);
+        }
+
+        [Fact]
+        public void RoutesCrosspointInMatrix()
+        {
+            // the matrix view's crosspoint edits as CrosspointsManagerModel.AddUpdateCrosspoint sends them
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            KernelManager kernel = manager.KrnlManager;
+            CConfig config = kernel.GetActiveConfig();
+            var mic = config.BMA360DanteMicrophones[0];
+            var speaker = config.BMA360DanteSpeakers[0];
+            var changes = new System.Collections.Generic.List<ECrosspointChangeType>();
+            kernel.CrosspointChangedEvent += (s, e) => changes.Add(e.ChangeType);
+            CMatrixCmd Route(short type, decimal attenuation, byte mute) => new CMatrixCmd
+            {
+                RoomLocationID = config.RoomLocationID,
+                Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = speaker.RoomLocationID, CrosspointType = type, Attenuation = attenuation, Mute = mute }
+            };
+
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(Route(1, 0, 0)));
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(Route(3, -6.5m, 1)));
+            var crosspoint = Assert.Single(config.Crosspoints);
+            Assert.Equal((short)3, crosspoint.CrosspointType);
+            Assert.Equal(-6.5m, crosspoint.Attenuation);
+            Assert.Equal((byte)1, crosspoint.Mute);
+
+            // clear all: the cleared crosspoint stays in the matrix with no route
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(Route(0, 0, 0)));
+            Assert.Equal((short)0, Assert.Single(config.Crosspoints).CrosspointType);
+            Assert.Equal(new[] { ECrosspointChangeType.Update, ECrosspointChangeType.Add, ECrosspointChangeType.Add }, changes);
         }
 
         [Fact]
@@ -521,6 +553,138 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void EditsGatingGroupMembersAndSettings()
+        {
+            // the gating group tab's membership and settings commands (GatingGroupDlgModel, GatingGroupPropModel)
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                CGatingGroup gate = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups());
+                CLocationID mic = gate.MicLocationIDs.First();
+                int members = gate.MicLocationIDs.Length;
+
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CGatingGroupMembershipCmd { AddToList = false, GroupRoomLocationID = gate.RoomLocationID, MemberRoomLocationID = new[] { mic } }));
+                Assert.Equal(members - 1, gate.MicLocationIDs.Length);
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CGatingGroupMembershipCmd { AddToList = true, GroupRoomLocationID = gate.RoomLocationID, MemberRoomLocationID = new[] { mic } }));
+                Assert.True(gate.MicLocationIDs.Last().Equals(mic));
+
+                bool nom = !gate.NOM;
+                manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = gate.RoomLocationID, PropertyID = CGatingGroup.NOMPropertyID, ObjectData = nom });
+                manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = gate.RoomLocationID, PropertyID = CGatingGroup.DuckerAttenuationPropertyID, ObjectData = CGatingGroup.DuckerAttenuationMin });
+                Assert.Equal(nom, gate.NOM);
+                Assert.Equal(CGatingGroup.DuckerAttenuationMin, gate.DuckerAttenuation);
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
+
+        [Fact]
+        public void RenamesObjectsInPlaceAndInBulk()
+        {
+            // NameableObjectModel.Name as the naming dialog, bulk naming and in-place rename send it:
+            // a channel by its LocationID, a gating group by its StackLocationID
+            uint name = (uint)NamingComponentProperty.NAMING_COMPONENT_PROP_NAME;
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+                var mic = manager.KrnlManager.GetActiveConfig().BMA360DanteMicrophones[0];
+                manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = mic.RoomLocationID, LocationID = mic.LocationID, ObjectData = "Lectern 01" });
+                Assert.Equal("Lectern 01", mic.Name);
+                manager.CloseProject();
+
+                manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                CGatingGroup gate = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups());
+                manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = gate.RoomLocationID, StackLocationID = gate.StackLocationID, ObjectData = "Table mics" });
+                Assert.Equal("Table mics", gate.Name);
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
+
+        [Fact]
+        public void CreatesMixerBlockAndSetsItsMembers()
+        {
+            // AllocationManager's mixer block drop, then ConfigModel.UpdateMixerBlockMembers' member commands
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            KernelManager kernel = manager.KrnlManager;
+            CConfig config = kernel.GetActiveConfig();
+            var mic = config.BMA360DanteMicrophones[0];
+            var speaker = config.BMA360DanteSpeakers[0];
+            int configNodes = config.RoomLocationID.IDNode.Length;
+
+            // the block is placed at the configuration's own address object, as AllocationManager does
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateMixerBlockCmd
+            {
+                MixerBlock = new CMixerBlock { Name = "Mixer 1", RoomLocationID = config.RoomLocationID, FVDimensions = new[] { new CFVDimension { X = 300, Y = 200, Width = 120, Height = 160 } } }
+            }));
+            CMixerBlock block = Assert.Single(kernel.GetAllocatedMixerBlocks());
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = block.RoomLocationID, PropertyName = "LeftRoomLocationIDs", ObjectData = new[] { mic.RoomLocationID }, ObjectDataLength = 1 }));
+            manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = block.RoomLocationID, PropertyName = "RightRoomLocationIDs", ObjectData = new[] { speaker.RoomLocationID }, ObjectDataLength = 1 });
+
+            Assert.Equal("Mixer 1", block.Name);
+            Assert.Equal(configNodes, config.RoomLocationID.IDNode.Length);
+            Assert.True(Assert.Single(block.LeftRoomLocationIDs).Equals(mic.RoomLocationID));
+            Assert.True(Assert.Single(block.RightRoomLocationIDs).Equals(speaker.RoomLocationID));
+        }
+
+        [Fact]
+        public void MovesNodeOnFlowView()
+        {
+            // DraggingManager.EndMoving stores the node's place through ConfigModel.UpdateObjectFVDimensionByRoomLocation
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            var mic = manager.KrnlManager.GetActiveConfig().BMA360DanteMicrophones[0];
+
+            manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyName = "FVDimensions", ObjectData = new[] { new CFVDimension { X = 420, Y = 180 } }, ObjectDataLength = 1 });
+
+            Assert.Equal(420m, mic.FVDimensions[0].X);
+            Assert.Equal(180m, mic.FVDimensions[0].Y);
+        }
+
+        [Fact]
+        public void AssignsMicToOutputReference()
+        {
+            // the standard reference dialog's assignment (ConfigModel.UpdateMicReferenceLocationID)
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                var channels = manager.KrnlManager.GetAllAllocatedChannels().ToList();
+                var mic = channels.OfType<CHuddleMicrophone>().First();
+                var output = channels.OfType<CHuddleSpeakerOutput>().First();
+
+                manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID(output.RoomLocationID) });
+                Assert.True(mic.ReferenceLocationID.Equals(output.RoomLocationID));
+                manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID() });
+                Assert.False(mic.ReferenceLocationID.Equals(output.RoomLocationID));
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        public void ReordersProjectDevicesByDrag()
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            var kernel = Assert.IsType<CP2KernelManager>(manager.KrnlManager);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack B" });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack C" });
+            int orderChanged = 0;
+            kernel.DeviceAllocationOrderChanged += (s, e) => orderChanged++;
+            var first = kernel.GetTimpDevicePropsByStackOrder().First();
+            // the device list's drop of its first device below the second (insert index 2) moves it one place down
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CReOrderDeviceCmd { LocationID = first.LocationID, Offset = 1, IsIncrement = true }));
+            Assert.Equal(1, orderChanged);
+            Assert.Equal(new[] { "Rack B", "Rack A", "Rack C" }, kernel.GetTimpDevicePropsByStackOrder().Select(x => x.Name));
+        }
+
+        [Fact]
         public void SavesAndReopensGatingGroups()
         {
             BusinessManager manager = BusinessManager.Manager;
@@ -543,6 +707,64 @@ namespace Core.Tests
                 manager.CloseProject();
                 File.Delete(file);
             }
+        }
+        [Fact]
+        public void EditsChannelDspBlockThroughItsDialogInterface()
+        {
+            // a DSP block dialog finds its block through the channel's IHave* interface (the BMA 360
+            // Dante mic's noise canceller) and sends the value as its model does
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            IChannel mic = manager.KrnlManager.GetActiveConfig().BMA360DanteMicrophones[0];
+            CNoiseCancellation nc = Assert.IsAssignableFrom<IHaveNoiseCancellation>(mic).NoiseCancellation;
+
+            manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", nc.LocationID, nc.RoomLocationID, CNoiseCancellation.NoiseCancellationLevelPropertyID, (byte)12));
+
+            Assert.Equal((byte)12, nc.NoiseCancellationLevel);
+        }
+
+        [Fact]
+        public void SetsFilterTypePickedByItsName()
+        {
+            // the filter dialog lists the channel's filter kinds by description; the picked name maps
+            // back to EFilterType and the pass filter command sets the channel's filter to it
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            CFilter filter = manager.KrnlManager.GetActiveConfig().BMA360DanteMicrophones[0].Filter[0];
+            string picked = EBMA360DanteFilterType.HighPass.GetDescription();
+            EFilterType type = EnumDescription.ValueOf<EFilterType>(picked);
+
+            manager.SendCommand(new CPassFilterCmd { LocationID = new CLocationID(filter.LocationID), RoomLocationID = new CLocationID(filter.RoomLocationID), Type = (byte)type, Frequency = 1000m, Enable = 1 });
+
+            Assert.Equal((byte)EFilterType.HighPass, filter.FilterType);
+            Assert.Equal(1000m, filter.Frequency);
+            Assert.Equal(EFilterType.None, EnumDescription.ValueOf<EFilterType>(EFilterType.Disabled.GetDescription()));
+        }
+        [Fact]
+        public void SyncsChannelFilterToOtherSelectedChannels()
+        {
+            // a strip's filter sync: the selected channel's filter as XML over a copy of the other
+            // channel's filter (its identity kept), sent as a set-value-object command
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            var speakers = manager.KrnlManager.GetActiveConfig().BMA360DanteSpeakers;
+            CFilter source = speakers[0].Filter[0], target = speakers[1].Filter[0];
+            CLocationID targetAddress = new CLocationID(target.LocationID);
+            manager.SendCommand(new CPeqFilterCmd { LocationID = new CLocationID(source.LocationID), RoomLocationID = new CLocationID(source.RoomLocationID), Frequency = 2500m, FilterGain = 3m, Bandwidth = 0.5m, Enable = 1 });
+
+            var element = new System.Xml.Linq.XElement("Filter");
+            source.ToXml(ref element);
+            element = element.Elements().First();
+            CFilter copy = (CFilter)Activator.CreateInstance(target.GetType(), target);
+            copy.SetValues(target);
+            copy.FromXml(element, string.Empty, true, true);
+            target.CopyPropertiesTo(copy, copy.GetIdentifiers());
+            manager.SendCommand(new CSetValueObjectCmd { ObjectData = copy, LocationID = new CLocationID(copy.LocationID), RoomLocationID = new CLocationID(copy.RoomLocationID), PropertyID = (uint)copy.DataType });
+
+            Assert.Equal((byte)EFilterType.PEQ, target.FilterType);
+            Assert.Equal(2500m, target.Frequency);
+            Assert.Equal(3m, target.FilterGain);
+            Assert.Equal(targetAddress, target.LocationID);
         }
     }
 }
