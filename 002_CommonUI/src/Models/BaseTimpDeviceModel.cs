@@ -135,6 +135,7 @@ namespace CommonUI.Models
             switch (plinkDeviceProps.DataType)
             {
                 case EDataType.DMS_LOGIC_FB_EXPANDER:
+                case EDataType.PPLINKGPIOEXP:
                     {
                         model = new GPIOExpanderPLinkModel(plinkDeviceProps, this);
                         break;
@@ -146,6 +147,13 @@ namespace CommonUI.Models
                 case EDataType.DMS_TP_CTRL_REMOTE_EZ_DPLINK:
                 case EDataType.DMS_LOGIC_INOUT_EXPANDER:
                 case EDataType.DMS_TP_CTRL_USB_TOUCH_DPLINK:
+                // the P-Link types the compose dialog offers a Timp and their props give
+                case EDataType.PPLINKBMA2:
+                case EDataType.PPLINKD20:
+                case EDataType.PPLINKUSBEXP:
+                case EDataType.PPLINKBMACT:
+                case EDataType.PPLINKBLUETOOTH:
+                case EDataType.PPLINKBMA360:
                     {
                         model = new BasePlinkDeviceModel(plinkDeviceProps, this);
                         break;

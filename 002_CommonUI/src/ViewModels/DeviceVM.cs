@@ -169,7 +169,7 @@ namespace CommonUI.ViewModels
                         // The 8-port USB expander gets the specialised GPIOExpanderPLinkVM. The
                         // same split is repeated in DeviceVM_PropertyChanged, and both places must
                         // stay in step.
-                        if(plinkModel.DataType == EDataType.USBExpander8PortDeviceProps)
+                        if(plinkModel.DataType == EDataType.USBExpander8PortDeviceProps || plinkModel.DataType == EDataType.PPLINKGPIOEXP)
                         {
                             pLinkVMs.Add(new GPIOExpanderPLinkVM(plinkModel, this));
                         }
@@ -422,7 +422,7 @@ namespace CommonUI.ViewModels
                     // split as the PLinkVMs getter.
                     foreach (var plink in DeviceModel.PlinkModels.Where(x => !PLinkVMs.Any(y => y.PLinkDeviceModel == x)).ToList())
                     {
-                        if (plink.DataType == EDataType.USBExpander8PortDeviceProps)
+                        if (plink.DataType == EDataType.USBExpander8PortDeviceProps || plink.DataType == EDataType.PPLINKGPIOEXP)
                         {
                             UIServices.DispatcherExecute(() => { PLinkVMs.Add(new GPIOExpanderPLinkVM(plink, this)); }, priority: System.Windows.Threading.DispatcherPriority.Normal);
                         }

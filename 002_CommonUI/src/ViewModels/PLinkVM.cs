@@ -362,6 +362,7 @@ namespace CommonUI.ViewModels
             switch (this.PLinkDeviceModel.DataType)
             {
                 case EDataType.USBExpanderDeviceProps:
+                case EDataType.PPLINKUSBEXP:
                     var usbExpander = new USBExpanderDevicePropsVM();
                     // First throws when no configuration is marked active, so opening this panel
                     // requires an active configuration.
@@ -371,11 +372,13 @@ namespace CommonUI.ViewModels
                     break;
 
                 case EDataType.USBExpander8PortDeviceProps:
+                case EDataType.PPLINKGPIOEXP:
                     // This is a special case requiring unique UI
                     tab = new GPIOExpanderPLinkVM(this.PLinkDeviceModel, this.ParentDeviceVM);
                     break;
 
                 case EDataType.BluetoothDeviceProps:
+                case EDataType.PPLINKBLUETOOTH:
                     var bt = new BluetoothDevicePropsVM();
                     bt.SetDataModelObjects(this.PLinkDeviceModel.PlinkDeviceProps as CBluetoothDeviceProps);
                     tab = bt;
@@ -403,12 +406,15 @@ namespace CommonUI.ViewModels
             switch(this.PLinkDeviceModel.DataType)
             {
                 case EDataType.USBExpanderDeviceProps:
+                case EDataType.PPLINKUSBEXP:
                     uc = new UsbExpanderDevicePropertiesUC();
                     break;
                 case EDataType.USBExpander8PortDeviceProps:
+                case EDataType.PPLINKGPIOEXP:
                     uc = new GPIOExpanderPropUC();
                     break;
                 case EDataType.BluetoothDeviceProps:
+                case EDataType.PPLINKBLUETOOTH:
                     uc = new BluetoothDevicePropsUC();
                     break;
                 default:
