@@ -535,6 +535,27 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ListsAndLimitsHuddlePLinks()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                var huddle = Assert.Single(manager.KrnlManager.GetAllGeneralDeviceProps());
+                // the device list attaches the Huddle's own P-Links (found under its node) to its device model
+                var plinks = manager.KrnlManager.GetAllPlinkDeviceProps().Where(p => p.LocationID.IDNode[0].Equals(huddle.LocationID.IDNode[0])).ToList();
+                Assert.Contains(plinks, p => p.DataType == EDataType.DATATYPE_BMA_CT_H);
+                // the compose dialog asks about the two kinds it offers a Huddle; each is there once already
+                Assert.False(manager.KrnlManager.CanAllocatePLink(huddle.LocationID, EDataType.DATATYPE_BMA_CT_H));
+                Assert.False(manager.KrnlManager.CanAllocatePLink(huddle.LocationID, EDataType.DATATYPE_BLUETOOTH));
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
+
+        [Fact]
         public void ComposesCP2ProjectWithPLink()
         {
             using var manager = new BusinessManager(true);

@@ -4,8 +4,7 @@ using DmsProtocol_V1;
 namespace CommonUI.Models
 {
     /// <summary>
-    /// Device model without add-on module support. Every add-on operation and IsAddingPLink throw
-    /// NotSupportedException.
+    /// Device model of the BMA 360 Dante unit (the compose dialog offers it no add-on module).
     /// </summary>
     public class BMA360DanteDeviceModel : NoPLinkDeviceModel<CBMA360DanteDeviceProps, BMA360DanteKernelManager>
     {

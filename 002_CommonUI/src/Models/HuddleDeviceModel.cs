@@ -4,8 +4,8 @@ using DmsProtocol_V1;
 namespace CommonUI.Models
 {
     /// <summary>
-    /// Device model of a Huddle device, built like BMA360DanteDeviceModel: without add-on module
-    /// support, so every add-on operation and IsAddingPLink throw NotSupportedException.
+    /// Device model of a Huddle device, built like BMA360DanteDeviceModel; its P-Links (CT-H
+    /// beamformer, Bluetooth) are kept by NoPLinkDeviceModel.
     /// </summary>
     public class HuddleDeviceModel : NoPLinkDeviceModel<CHuddleDeviceProps, HuddleKernelManager>
     {

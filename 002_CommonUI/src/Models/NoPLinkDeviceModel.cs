@@ -15,8 +15,9 @@ using System.ComponentModel;
 namespace CommonUI.Models
 {
     /// <summary>
-    /// Device model without add-on module support (BMA 360 Dante, Huddle, Kanab). Every add-on
-    /// operation and IsAddingPLink throw NotSupportedException. Name and serial number are sent
+    /// Device model of a device without a Timp's module rules (BMA 360 Dante, Huddle, Kanab): its
+    /// add-on modules (the P-Links the compose dialog offers a Huddle or Kanab) are kept as plain
+    /// P-Link models, added through the kernel's sub-device command. Name and serial number are sent
     /// as device set-value commands (CBaseDeviceProps' property IDs, which every device props class
     /// shares).
     /// </summary>
@@ -101,12 +102,9 @@ namespace CommonUI.Models
         /// </summary>
         public bool? IsConnectedAndOffline => false;
 
-        /// <summary>
-        /// Each read returns a new empty list.
-        /// </summary>
-        public IList<IPLinkDeviceModel> PlinkModels => new List<IPLinkDeviceModel>();
+        public IList<IPLinkDeviceModel> PlinkModels { get; } = new List<IPLinkDeviceModel>();
 
-        public bool IsAddingPLink => throw new NotSupportedException();
+        public bool IsAddingPLink { get; private set; }
 
         #endregion Properties
 
@@ -127,22 +125,38 @@ namespace CommonUI.Models
 
         public bool AppendPLinkDevice(IPlinkDeviceProps plinkDeviceProps)
         {
-            throw new NotSupportedException();
+            PlinkModels.Add(new BasePlinkDeviceModel(plinkDeviceProps, this));
+            IsAddingPLink = false;
+            RaisePropertyChanged(nameof(PlinkModels));
+            return true;
         }
 
         public bool ContainsPLink(CLocationID subDevLocationID)
         {
-            throw new NotSupportedException();
+            return PlinkModels.Any(x => x.DeviceLocation.Equals(subDevLocationID));
         }
 
         public bool RemovePLinkDevice(CLocationID subDevLocationID)
         {
-            throw new NotSupportedException();
+            IPLinkDeviceModel model = PlinkModels.FirstOrDefault(x => x.DeviceLocation.Equals(subDevLocationID));
+            if (model != null)
+            {
+                PlinkModels.Remove(model);
+            }
+            RaisePropertyChanged(nameof(PlinkModels));
+            return model != null;
         }
 
         public EErrorCode RequestAddingSubDevice(EDataType subDeviceType)
         {
-            throw new NotSupportedException();
+            // as the Timp device model: the flag holds until the kernel's add reaches AppendPLinkDevice
+            IsAddingPLink = true;
+            return Manager.SendCommand(new CAddSubDeviceCmd
+            {
+                Name = NamingHelper.GetNextPLinkName(subDeviceType, Name, KernelMgr, true),
+                ParentLocationID = DeviceLocation,
+                Type = (uint)subDeviceType
+            });
         }
 
         #endregion Methods

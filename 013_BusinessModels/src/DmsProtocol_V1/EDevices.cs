@@ -3,8 +3,9 @@ namespace DmsProtocol_V1
     /// <summary>
     /// Device kinds the pLink allocation check (KernelManager.CanAllocatePLink) switches on. The
     /// check casts the pLink's EDataType to this enum, so each pLink kind carries the number of its
-    /// EDataType member. Kinds with no EDataType member (the parent boxes the check refuses or
-    /// requires, and the pLinks no data type names) take numbers above the data types.
+    /// EDataType member, and the Huddle box (K2BMA_KH) the node type of a Huddle device. Kinds with
+    /// no EDataType member (the parent boxes the check refuses or requires, and the pLinks no data
+    /// type names) take numbers above the data types.
     /// </summary>
     public enum EDevices : uint
     {
@@ -17,8 +18,8 @@ namespace DmsProtocol_V1
         PUSBExpander = (uint)Constants.EDataType.PPLINKUSBEXP,
         PKBMA2 = (uint)Constants.EDataType.PKBMA2,
         PKUSBExpander = (uint)Constants.EDataType.PKUSBEXT,
-        PBMACT_H = 0x7F000001,
-        PK,
+        PBMACT_H = (uint)Constants.EDataType.PKBMACTD,
+        PK = 0x7F000002,
         PSimpleInputExpander,
         PNVBMA_HMI_110,
         PNone,
@@ -26,7 +27,7 @@ namespace DmsProtocol_V1
         KF,
         BMA2Box,
         K,
-        K2BMA_KH,
-        SimpleBox
+        K2BMA_KH = (uint)Constants.EDataType.HUDDLE_DEVICE_PROPS,
+        SimpleBox = 0x7F00000B
     }
 }
