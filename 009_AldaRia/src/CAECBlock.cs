@@ -3,6 +3,17 @@ namespace DmsProtocol_V1
     /// <summary>An acoustic echo canceller block: a channel that sits between a source and its destinations.</summary>
     public class CAECBlock : CFilterChannelBase
     {
+        public CAECBlock()
+        {
+        }
+
+        /// <summary>A copy of another AEC block's values (its children copied in depth), as paste and
+        /// apply-template build the object they send.</summary>
+        public CAECBlock(CAECBlock other) : this()
+        {
+            SetValues(other);
+        }
+
         public override Constants.EDataType DataType { get { return Constants.EDataType.AEC_BLOCK; } }
 
         private CLocationID _ReferenceLocationID = new CLocationID();

@@ -6,6 +6,17 @@ namespace DmsProtocol_V1
     /// </summary>
     public class CBMA360DAECReference : CChannelBase
     {
+        public CBMA360DAECReference()
+        {
+        }
+
+        /// <summary>A copy of another AEC reference's values (its children copied in depth), as paste and
+        /// apply-template build the object they send.</summary>
+        public CBMA360DAECReference(CBMA360DAECReference other) : this()
+        {
+            SetValues(other);
+        }
+
         private CLocationID _ReferenceLocationID = new CLocationID();
 
         public override Constants.EDataType DataType { get { return Constants.EDataType.e_CBMA360DAECReference; } }

@@ -6,6 +6,17 @@ namespace DmsProtocol_V1
     /// </summary>
     public class CBMA360DanteSpeakerOutput : CFilterChannelBase
     {
+        public CBMA360DanteSpeakerOutput()
+        {
+        }
+
+        /// <summary>A copy of another speaker output's values (its children copied in depth), as paste and
+        /// apply-template build the object they send.</summary>
+        public CBMA360DanteSpeakerOutput(CBMA360DanteSpeakerOutput other) : this()
+        {
+            SetValues(other);
+        }
+
         private byte _Polarity;
 
         public static uint PolarityPropertyID { get { return 95; } }

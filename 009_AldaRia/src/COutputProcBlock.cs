@@ -7,6 +7,17 @@ namespace DmsProtocol_V1
     /// </summary>
     public class COutputProcBlock : CFilterChannelBase, IHaveCompressor, IHaveGraphicEqualizer, IHaveLimiter
     {
+        public COutputProcBlock()
+        {
+        }
+
+        /// <summary>A copy of another output processing block's values (its children copied in depth), as paste and
+        /// apply-template build the object they send.</summary>
+        public COutputProcBlock(COutputProcBlock other) : this()
+        {
+            SetValues(other);
+        }
+
         public override Constants.EDataType DataType { get { return Constants.EDataType.EOutputProcBlock; } }
 
         private byte _Polarity;

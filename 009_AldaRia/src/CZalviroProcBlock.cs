@@ -6,6 +6,17 @@ namespace DmsProtocol_V1
     /// </summary>
     public class CZalviroProcBlock : CFilterChannelBase, IHaveCompressor, IHaveFeedbackElimination
     {
+        public CZalviroProcBlock()
+        {
+        }
+
+        /// <summary>A copy of another processing block's values (its children copied in depth), as paste and
+        /// apply-template build the object they send.</summary>
+        public CZalviroProcBlock(CZalviroProcBlock other) : this()
+        {
+            SetValues(other);
+        }
+
         public override Constants.EDataType DataType { get { return Constants.EDataType.EZalviroProcBlock; } }
 
         private CZalviroDelay _ZalviroDelay = new CZalviroDelay { ID = 1 };

@@ -647,6 +647,32 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void PastesCopiedChannelSettings()
+        {
+            // ChannelHelpers.Copy/Paste as the channel view's and the flow view's copy and paste run them
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            CConfig config = manager.KrnlManager.GetActiveConfig();
+            var source = config.BMA360DanteSpeakers[0];
+            var target = config.BMA360DanteSpeakers[1];
+            string targetName = target.Name;
+            manager.SendCommand(new CSetValueCmd { LocationID = source.LocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -7m });
+
+            var copied = new System.Xml.Linq.XElement("Channel");
+            ((IChannel)source).ToXml(ref copied, "", 0);
+            var pasted = (CChannelBase)Activator.CreateInstance(target.GetType(), target);
+            pasted.SetValues(target);
+            pasted.FromXml(copied.Elements().First(), "", true, true);
+            pasted.RoomLocationID = target.RoomLocationID.CloneLocation();
+            pasted.LocationID = target.LocationID.CloneLocation();
+            pasted.Name = targetName;
+            manager.SendCommand(new CSetValueObjectCmd { ObjectData = pasted, LocationID = new CLocationID(target.LocationID), RoomLocationID = new CLocationID(target.RoomLocationID), PropertyID = (uint)pasted.DataType });
+
+            Assert.Equal(-7m, target.Gain);
+            Assert.Equal(targetName, target.Name);
+        }
+
+        [Fact]
         public void SavesAndReopensGatingGroups()
         {
             BusinessManager manager = BusinessManager.Manager;
