@@ -6,6 +6,7 @@ using BusinessModels;
 using BusinessModels.Helpers;
 using Common;
 using Common.Helpers;
+using MacroCommand.CommandComponents;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using UpdateServer;
@@ -644,6 +645,32 @@ namespace Core.Tests
             {
                 manager.CloseProject();
             }
+        public void ReordersProjectDevicesByDrag()
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            var kernel = Assert.IsType<CP2KernelManager>(manager.KrnlManager);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack B" });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack C" });
+            int orderChanged = 0;
+            kernel.DeviceAllocationOrderChanged += (s, e) => orderChanged++;
+            var first = kernel.GetTimpDevicePropsByStackOrder().First();
+            // the device list's drop of its first device below the second (insert index 2) moves it one place down
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CReOrderDeviceCmd { LocationID = first.LocationID, Offset = 1, IsIncrement = true }));
+            Assert.Equal(1, orderChanged);
+            Assert.Equal(new[] { "Rack B", "Rack A", "Rack C" }, kernel.GetTimpDevicePropsByStackOrder().Select(x => x.Name));
+        }
+
+        [Fact]
+        public void SetsTelcoCountryFromDeviceSettings()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128T, Name = "Rack T" });
+            var telco = Assert.IsType<CTimp128TDeviceProps>(Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).TelcoProps;
+
+            // the telco settings page sends its picked country (Japan = 6) as the device set-value it builds
+            manager.SendCommand(CommandHelpers.PropertyToDeviceSetValueCommand(string.Empty, telco.LocationID, CTelcoProps.CountryCodePropertyID, (byte)ECountryCode.Japan));
+            Assert.Equal((byte)ECountryCode.Japan, telco.CountryCode);
         }
 
         [Fact]
@@ -695,6 +722,64 @@ namespace Core.Tests
                 manager.CloseProject();
                 File.Delete(file);
             }
+        }
+        [Fact]
+        public void EditsChannelDspBlockThroughItsDialogInterface()
+        {
+            // a DSP block dialog finds its block through the channel's IHave* interface (the BMA 360
+            // Dante mic's noise canceller) and sends the value as its model does
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            IChannel mic = manager.KrnlManager.GetActiveConfig().BMA360DanteMicrophones[0];
+            CNoiseCancellation nc = Assert.IsAssignableFrom<IHaveNoiseCancellation>(mic).NoiseCancellation;
+
+            manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", nc.LocationID, nc.RoomLocationID, CNoiseCancellation.NoiseCancellationLevelPropertyID, (byte)12));
+
+            Assert.Equal((byte)12, nc.NoiseCancellationLevel);
+        }
+
+        [Fact]
+        public void SetsFilterTypePickedByItsName()
+        {
+            // the filter dialog lists the channel's filter kinds by description; the picked name maps
+            // back to EFilterType and the pass filter command sets the channel's filter to it
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            CFilter filter = manager.KrnlManager.GetActiveConfig().BMA360DanteMicrophones[0].Filter[0];
+            string picked = EBMA360DanteFilterType.HighPass.GetDescription();
+            EFilterType type = EnumDescription.ValueOf<EFilterType>(picked);
+
+            manager.SendCommand(new CPassFilterCmd { LocationID = new CLocationID(filter.LocationID), RoomLocationID = new CLocationID(filter.RoomLocationID), Type = (byte)type, Frequency = 1000m, Enable = 1 });
+
+            Assert.Equal((byte)EFilterType.HighPass, filter.FilterType);
+            Assert.Equal(1000m, filter.Frequency);
+            Assert.Equal(EFilterType.None, EnumDescription.ValueOf<EFilterType>(EFilterType.Disabled.GetDescription()));
+        }
+        [Fact]
+        public void SyncsChannelFilterToOtherSelectedChannels()
+        {
+            // a strip's filter sync: the selected channel's filter as XML over a copy of the other
+            // channel's filter (its identity kept), sent as a set-value-object command
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            var speakers = manager.KrnlManager.GetActiveConfig().BMA360DanteSpeakers;
+            CFilter source = speakers[0].Filter[0], target = speakers[1].Filter[0];
+            CLocationID targetAddress = new CLocationID(target.LocationID);
+            manager.SendCommand(new CPeqFilterCmd { LocationID = new CLocationID(source.LocationID), RoomLocationID = new CLocationID(source.RoomLocationID), Frequency = 2500m, FilterGain = 3m, Bandwidth = 0.5m, Enable = 1 });
+
+            var element = new System.Xml.Linq.XElement("Filter");
+            source.ToXml(ref element);
+            element = element.Elements().First();
+            CFilter copy = (CFilter)Activator.CreateInstance(target.GetType(), target);
+            copy.SetValues(target);
+            copy.FromXml(element, string.Empty, true, true);
+            target.CopyPropertiesTo(copy, copy.GetIdentifiers());
+            manager.SendCommand(new CSetValueObjectCmd { ObjectData = copy, LocationID = new CLocationID(copy.LocationID), RoomLocationID = new CLocationID(copy.RoomLocationID), PropertyID = (uint)copy.DataType });
+
+            Assert.Equal((byte)EFilterType.PEQ, target.FilterType);
+            Assert.Equal(2500m, target.Frequency);
+            Assert.Equal(3m, target.FilterGain);
+            Assert.Equal(targetAddress, target.LocationID);
         }
     }
 }
