@@ -645,7 +645,12 @@ namespace Core.Tests
             {
                 manager.CloseProject();
             }
+        }
+
+        [Fact]
         public void ReordersProjectDevicesByDrag()
+        {
+            using var manager = new BusinessManager(true);
             manager.CreateNewProject(EDeviceTypes.Timp, Version1);
             var kernel = Assert.IsType<CP2KernelManager>(manager.KrnlManager);
             manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
