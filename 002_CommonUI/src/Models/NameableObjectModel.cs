@@ -18,7 +18,7 @@ namespace CommonUI.Models
 
         public bool IsSelected { get; set; } = true;
 
-        public NameableObjectModel(CBaseObject baseObj, string name, CLocationID objectRoomLocationID,
+        public NameableObjectModel(INotifyPropertyChanged baseObj, string name, CLocationID objectRoomLocationID,
                                    CLocationID locationID)
         {
             Model = baseObj;
@@ -38,7 +38,7 @@ namespace CommonUI.Models
 
         private BusinessModels.KernelManager KernelManager { get; }
 
-        internal CBaseObject Model { get; }
+        internal INotifyPropertyChanged Model { get; }
 
         public string Name
         {
@@ -91,7 +91,7 @@ namespace CommonUI.Models
                     // from the model's own DataType.
                     return (Constants.EDataType)(int)((Model as CGroup).Type);
                 }
-                return Model.DataType;
+                return Model is IChannel channel ? channel.DataType : ((CBaseObject)Model).DataType;
             }
         }
 
@@ -148,7 +148,7 @@ namespace CommonUI.Models
             {
                 // Objects other than channels, gating groups and cameras fall back to their
                 // ObjectIndex.
-                return Model.ObjectIndex;
+                return ((CBaseObject)Model).ObjectIndex;
             }
         }
 

@@ -95,7 +95,7 @@ namespace CommonUI.Models
             NameableObjects.AddRange(allocatedGroups.Select(x => new NameableObjectModel(x as CBaseObject, x.Name,
                     x.RoomLocationID, x.LocationID)));
 
-            NameableObjects.AddRange(allocatedChannels.Select(x => new NameableObjectModel(x as CBaseObject, x.Name,
+            NameableObjects.AddRange(allocatedChannels.Select(x => new NameableObjectModel(x, x.Name,
                     x.RoomLocationID, x.LocationID)));
 
             // Gating groups pass their StackLocationID as the location, which the Name setter
