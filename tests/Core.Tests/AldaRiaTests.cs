@@ -123,5 +123,28 @@ namespace Core.Tests
                 manager.CloseProject();
             }
         }
+
+        [Fact]
+        public void SavesChannelAsTemplateAndAppliesItToAnother()
+        {
+            // SaveAsTemplateVM (TemplateManager.AddTemplate) on one channel, ApplyTemplateVM.Apply on another
+            using var manager = new BusinessModels.BusinessManager(true);
+            manager.CreateNewProject(Common.EDeviceTypes.BMA360Dante, new CVersion { Major = 1, Minor = 2 });
+            CConfig config = manager.KrnlManager.GetActiveConfig();
+            var source = config.BMA360DanteSpeakers[0];
+            var target = config.BMA360DanteSpeakers[1];
+            string targetName = target.Name;
+            source.Gain = -9m;
+            var tid = new TemplateIdentifier(source.DataType, manager.KrnlManager.CurrentDeviceType);
+            var library = new CTemplateLibrary();
+
+            Assert.True(library.AddTemplate((CBaseObject)System.Activator.CreateInstance(source.GetType(), source), tid.DeviceTypes, "Loud", ""));
+            var updated = (CBaseObject)System.Activator.CreateInstance(target.GetType(), target);
+            library.GetTemplate(tid, "Loud").ApplyTemplate(updated);
+            manager.SendCommand(new CSetValueObjectCmd { ObjectData = updated, LocationID = new CLocationID(target.LocationID), RoomLocationID = new CLocationID(target.RoomLocationID), PropertyID = (uint)updated.DataType });
+
+            Assert.Equal(-9m, target.Gain);
+            Assert.Equal(targetName, target.Name);
+        }
     }
 }
