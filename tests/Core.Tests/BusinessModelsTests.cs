@@ -318,6 +318,30 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ManagesPresetsOfSubroom()
+        {
+            // The preset bar's commands as PartitionManagerModel sends them: add (clone target),
+            // fill it with the copied preset, make it the subroom's default, delete it.
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            KernelManager kernel = manager.KrnlManager;
+            CSubroom subroom = kernel.GetFirstSubroom();
+            CConfig preset = kernel.GetActiveConfig();
+
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = subroom.RoomLocationID, Name = preset.Name + "_copy" }));
+            CConfig copy = kernel.GetConfig(preset.Name + "_copy");
+            Assert.NotNull(copy);
+            CConfig filled = new CConfig(preset) { Name = copy.Name, IsActive = copy.IsActive, ObjectIndex = copy.ObjectIndex };
+            filled.RoomLocationID.SetValues(copy.RoomLocationID);
+            manager.SendCommand(new CSetValueObjectCmd { RoomLocationID = copy.RoomLocationID, ObjectData = filled, PropertyID = (uint)copy.DataType });
+            manager.SendCommand(new CSetValueCmd { RoomLocationID = subroom.RoomLocationID, PropertyID = CSubroom.DefaultConfigIDPropertyID, ObjectData = kernel.GetConfig(copy.RoomLocationID).ObjectIndex });
+            Assert.Equal(kernel.GetConfig(copy.RoomLocationID).ObjectIndex, (uint)subroom.DefaultConfigID);
+
+            manager.SendCommand(new CDeallocateRoomAssetCmd { AssetLocationID = copy.RoomLocationID, RoomLocationID = subroom.RoomLocationID });
+            Assert.Null(kernel.GetConfig(preset.Name + "_copy"));
+        }
+
+        [Fact]
         public void SendsSafetyMuteToOpenProject()
         {
             using var manager = new BusinessManager(true);
@@ -648,37 +672,6 @@ namespace Core.Tests
         }
 
         [Fact]
-        public void ReordersProjectDevicesByDrag()
-        {
-            using var manager = new BusinessManager(true);
-            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
-            var kernel = Assert.IsType<CP2KernelManager>(manager.KrnlManager);
-            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
-            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack B" });
-            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack C" });
-            int orderChanged = 0;
-            kernel.DeviceAllocationOrderChanged += (s, e) => orderChanged++;
-            var first = kernel.GetTimpDevicePropsByStackOrder().First();
-            // the device list's drop of its first device below the second (insert index 2) moves it one place down
-            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CReOrderDeviceCmd { LocationID = first.LocationID, Offset = 1, IsIncrement = true }));
-            Assert.Equal(1, orderChanged);
-            Assert.Equal(new[] { "Rack B", "Rack A", "Rack C" }, kernel.GetTimpDevicePropsByStackOrder().Select(x => x.Name));
-        }
-
-        [Fact]
-        public void SetsTelcoCountryFromDeviceSettings()
-        {
-            using var manager = new BusinessManager(true);
-            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
-            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128T, Name = "Rack T" });
-            var telco = Assert.IsType<CTimp128TDeviceProps>(Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).TelcoProps;
-
-            // the telco settings page sends its picked country (Japan = 6) as the device set-value it builds
-            manager.SendCommand(CommandHelpers.PropertyToDeviceSetValueCommand(string.Empty, telco.LocationID, CTelcoProps.CountryCodePropertyID, (byte)ECountryCode.Japan));
-            Assert.Equal((byte)ECountryCode.Japan, telco.CountryCode);
-        }
-
-        [Fact]
         public void PastesCopiedChannelSettings()
         {
             // ChannelHelpers.Copy/Paste as the channel view's and the flow view's copy and paste run them
@@ -785,6 +778,56 @@ namespace Core.Tests
             Assert.Equal(2500m, target.Frequency);
             Assert.Equal(3m, target.FilterGain);
             Assert.Equal(targetAddress, target.LocationID);
+        }
+
+        [Fact]
+        public void ReordersProjectDevicesByDrag()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            var kernel = Assert.IsType<CP2KernelManager>(manager.KrnlManager);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack B" });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack C" });
+            int orderChanged = 0;
+            kernel.DeviceAllocationOrderChanged += (s, e) => orderChanged++;
+            var first = kernel.GetTimpDevicePropsByStackOrder().First();
+
+            // the device list's drop of its first device below the second (insert index 2) moves it one place down
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CReOrderDeviceCmd { LocationID = first.LocationID, Offset = 1, IsIncrement = true }));
+            Assert.Equal(1, orderChanged);
+            Assert.Equal(new[] { "Rack B", "Rack A", "Rack C" }, kernel.GetTimpDevicePropsByStackOrder().Select(x => x.Name));
+        }
+
+        [Fact]
+        public void SetsTelcoCountryFromDeviceSettings()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128T, Name = "Rack T" });
+            var telco = Assert.IsType<CTimp128TDeviceProps>(Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).TelcoProps;
+
+            // the telco settings page sends its picked country (Japan = 6) as the device set-value it builds
+            manager.SendCommand(CommandHelpers.PropertyToDeviceSetValueCommand(string.Empty, telco.LocationID, CTelcoProps.CountryCodePropertyID, (byte)ECountryCode.Japan));
+            Assert.Equal((byte)ECountryCode.Japan, telco.CountryCode);
+        }
+
+        [Fact]
+        public void AddsCustomBeamToBma360DanteMicrophone()
+        {
+            // the custom beam view takes the mic's zones through IBMAZones and allocates the lowest
+            // free zone's bit in AllocatedCustomBeams, as CustomBeamModel.AddBeam sends it
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            var mic = manager.KrnlManager.GetActiveConfig().BMA360DanteMicrophones[0];
+            var zones = Assert.IsAssignableFrom<IBMAZones>(mic).BFZones;
+            Assert.Same(mic.BFZone[0], zones[0]);
+
+            Assert.Equal(0u, mic.AllocatedCustomBeams & 1u);
+            uint allocated = (1u << 0) | mic.AllocatedCustomBeams;
+            manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", mic.LocationID, mic.RoomLocationID, CBMA360Microphone.AllocatedCustomBeamsPropertyID, allocated));
+
+            Assert.Equal(allocated, mic.AllocatedCustomBeams);
         }
     }
 }
