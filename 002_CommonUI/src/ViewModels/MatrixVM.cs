@@ -100,8 +100,9 @@ namespace CommonUI.ViewModels
             .Select(x => x.OutputLabelVM)
             .DistinctBy(x => x.Name);
 
-        public IEnumerable<MatrixLabelVM> InputLabels => ProjectionList.Select(x => x.InputLabelVM);
-        public IEnumerable<MatrixLabelVM> OutputLabels => ProjectionList.Select(x => x.OutputLabelVM);
+        // One label per row and per column: every cell of a row holds the same input label object.
+        public IEnumerable<MatrixLabelVM> InputLabels => ProjectionList.Select(x => x.InputLabelVM).Distinct();
+        public IEnumerable<MatrixLabelVM> OutputLabels => ProjectionList.Select(x => x.OutputLabelVM).Distinct();
 
         internal bool IsAnyChannelSelected => SelectedMatrixLabel != null;
         internal bool IsInputChannelSelectionActive => IsAnyChannelSelected && SelectedMatrixLabel.IsInputChannel;
@@ -466,6 +467,8 @@ namespace CommonUI.ViewModels
                 ProjectionList.ReCompileGrouping = true;
                 ProjectionList.ReloadEntries = true;
                 RaisePropertyChanged(nameof(ProjectionList));
+                RaisePropertyChanged(nameof(InputLabels));
+                RaisePropertyChanged(nameof(OutputLabels));
             }
         }
 

@@ -12,7 +12,8 @@ namespace CommonUI.Views
     /// Clicking cells hands the selected cells to the view port, which routes them by its
     /// selection mode (a second click on a selected cell toggles its crosspoint type, roll mode
     /// toggles at once, several cells open the multi-crosspoint dialog); a double click nudges the
-    /// cell's attenuation. Labels select a channel, a double click shows its properties.
+    /// cell's attenuation. Input and output labels select a channel, a
+    /// double click shows its properties.
     /// </summary>
     public partial class MatrixUC : UserControl
     {
@@ -40,9 +41,9 @@ namespace CommonUI.Views
             }
         }
 
-        private void Label_Click(object sender, MouseButtonEventArgs e) => Helper.RunCommand(MatrixVM?.LabelSingleClickSelectCommand, labelList.SelectedItem);
+        private void Label_Click(object sender, MouseButtonEventArgs e) => Helper.RunCommand(MatrixVM?.LabelSingleClickSelectCommand, ((ListBox)sender).SelectedItem);
 
-        private void Label_DoubleClick(object sender, MouseButtonEventArgs e) => Helper.RunCommand(MatrixVM?.LabelDoubleClickSelectedCommand, labelList.SelectedItem);
+        private void Label_DoubleClick(object sender, MouseButtonEventArgs e) => Helper.RunCommand(MatrixVM?.LabelDoubleClickSelectedCommand, ((ListBox)sender).SelectedItem);
 
         private void Label_KeyUp(object sender, KeyEventArgs e)
         {
