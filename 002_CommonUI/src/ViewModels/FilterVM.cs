@@ -72,9 +72,22 @@ namespace CommonUI.ViewModels
 
         public byte Enable => Model.Enable;
 
-        public byte FilterSlope => Model.FilterSlope;
+        public byte FilterSlope
+        {
+            get => Model.FilterSlope;
+            set => Model.FilterSlope = value;
+        }
 
-        public byte FilterSubType => Model.FilterSubType;
+        public byte FilterSubType
+        {
+            get => Model.FilterSubType;
+            set => Model.FilterSubType = value;
+        }
+
+        /// <summary>Slope and crossover kind names for the pickers a crossover filter shows.</summary>
+        public List<string> FilterSlopes => PropertyHelpers.EnumToResourceStringList(typeof(ENode_Slope));
+
+        public List<string> FilterSubTypes => PropertyHelpers.EnumToResourceStringList(typeof(EHighOrLowPassType));
 
         /// <summary>Whether this is the container's selected filter.</summary>
         public bool Selected
