@@ -781,5 +781,25 @@ namespace Core.Tests
 
             Assert.Equal(allocated, mic.AllocatedCustomBeams);
         }
+        [Fact]
+        public void ForcesIncludedMicGatesOnForFeedbackSetup()
+        {
+            // the feedback eliminator's setup lists the configuration's microphones by their data
+            // type, forces an included mic's gate on through its room address and restores it after
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128 });
+            var unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
+            CConfig config = manager.KrnlManager.GetActiveConfig();
+            manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(unit.Microphones[0].LocationID), RoomLocationID = config.RoomLocationID, Name = "Podium" });
+            var mic = Assert.IsType<CMicrophone>(Assert.Single(KernelManager.GetConfigChannelsByType(config, EDataType.Microphone)));
+            byte gateMode = mic.Gate.GateMode;
+            Assert.NotEqual((byte)EGateMode.ManualOn, gateMode);
+
+            manager.SendCommand(CommandHelpers.PropertyToRoomSetValueCommand(string.Empty, mic.Gate.RoomLocationID, CGate.GateModePropertyID, (byte)EGateMode.ManualOn));
+            Assert.Equal((byte)EGateMode.ManualOn, mic.Gate.GateMode);
+            manager.SendCommand(CommandHelpers.PropertyToRoomSetValueCommand(string.Empty, mic.Gate.RoomLocationID, CGate.GateModePropertyID, gateMode));
+            Assert.Equal(gateMode, mic.Gate.GateMode);
+        }
     }
 }

@@ -23,11 +23,11 @@ namespace CommonUI.Models
             // concrete class.
             switch (this.MicChannel.DataType)
             {
-                case EDataType.eDT_CMicrophone:
+                case EDataType.Microphone:
                     gate = (this.MicChannel as CMicrophone).Gate;
                     break;
 
-                case EDataType.eDT_CStandardMicrophone:
+                case EDataType.StandardMicrophone:
                     gate = (this.MicChannel as CStandardMicrophone).Gate;
                     break;
 
