@@ -465,6 +465,15 @@ namespace CP2
 						case EFileAuditNavigationView.Settings_Proxy_VoIPPhone:
 							result = DeviceAllocationVM.NavigateTo(EViewType.Audit, auditIssue);
 							break;
+						// The VoIP settings issues (auto configuration, proxy): the VoIP settings
+						// tab, whose view model picks the page.
+						case EFileAuditNavigationView.Settings_VOIP_AutoConfiguration:
+						case EFileAuditNavigationView.Settings_Proxy:
+							INavigatableItem voipTab = UIProvider.NavBarItems.FirstOrDefault(x => x.ViewType == EViewType.VoipSettings);
+							if (voipTab != null)
+								UIProvider.ActiveNavigationTab = voipTab;
+							result = VoipSettingsVM.NavigateTo(EViewType.VoipSettings, auditIssue);
+							break;
 					}
 				}
 			}

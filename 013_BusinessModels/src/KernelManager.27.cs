@@ -300,6 +300,9 @@ namespace BusinessModels
                         // The undo entry is recorded before the fields are overwritten, so the
                         // action can capture the previous type, attenuation and mute state.
                         RecordAction(new ActionBundle(typeof(History.UpdateCrosspointAction), CommandConsumer, c, crosspoint), c.Boomeranged);
+                        // A crosspoint whose route was deleted (type -1) and is routed again is
+                        // reported as added, so the flow view draws its route anew.
+                        bool wasRemoved = crosspoint.CrosspointType == -1;
                         crosspoint.CrosspointType = c.Crosspoint.CrosspointType;
                         crosspoint.Attenuation = c.Crosspoint.Attenuation;
                         crosspoint.Mute = c.Crosspoint.Mute;
@@ -312,7 +315,7 @@ namespace BusinessModels
                         }
                         else
                         {
-                            CrosspointChangedEvent?.Invoke(this, new CrosspointChangedEventArgs(crosspoint, ECrosspointChangeType.Update, false));
+                            CrosspointChangedEvent?.Invoke(this, new CrosspointChangedEventArgs(crosspoint, wasRemoved ? ECrosspointChangeType.Add : ECrosspointChangeType.Update, false));
                         }
 
                         res = EErrorCode.DuplicateCrosspoint;

@@ -520,5 +520,153 @@ namespace Core.Tests
                 File.Delete(file);
             }
         }
+
+        /// <summary>
+        /// A CP2 project with one device, and a channel of it allocated to the design as the flow
+        /// view's drop does (CAllocateAssetCmd with the resource's device address and the drop
+        /// position); returns the channel the canvas looks up from the kernel's report.
+        /// </summary>
+        private static IChannel AllocateToDesign(BusinessManager manager, EAllocateResource kind, int index, decimal x)
+        {
+            KernelManager kernel = manager.KrnlManager;
+            CConfig config = kernel.GetActiveConfig();
+            var resource = kernel.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).Where(r => r.AllocateResourceType == kind).ElementAt(index);
+            var asset = (IChannel)kernel.GetKernel().DeviceProperties.GetObject(resource.ResourcesDetails.First().Key);
+            CLocationID reported = null;
+            AssetChangedEventHandler added = (s, e) => reported = e.ObjectLocationID;
+            kernel.AssetChangedEvent += added;
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd
+            {
+                Name = asset.Name,
+                AssetLocationID = resource.ResourcesDetails.First().Key,
+                RoomLocationID = config.RoomLocationID,
+                FVDimensions = new[] { new CFVDimension { X = x, Y = 200 } },
+                Type = (uint)asset.DataType
+            }));
+            kernel.AssetChangedEvent -= added;
+            return Assert.IsAssignableFrom<IChannel>(config.GetObject(reported));
+        }
+
+        [Fact]
+        public void AllocatesDroppedResourceToDesign()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+
+            IChannel mic = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
+
+            // the canvas finds the channel the kernel reports (a CMicrophone, no CChannelBase), placed where it was dropped
+            Assert.Contains(manager.KrnlManager.GetAllAllocatedChannelInActiveConfig(), c => c.RoomLocationID.Equals(mic.RoomLocationID));
+            Assert.Equal(300m, Assert.Single(mic.FVDimensions).X);
+            Assert.DoesNotContain(manager.KrnlManager.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll),
+                r => r.ResourcesDetails.Keys.Any(k => k.Equals(mic.LocationID)) && !r.IsAllocated);
+        }
+
+        [Fact]
+        public void DeletesRouteAndDeallocatesChannel()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            KernelManager kernel = manager.KrnlManager;
+            CConfig config = kernel.GetActiveConfig();
+            IChannel mic = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
+            IChannel output = AllocateToDesign(manager, EAllocateResource.OUTPUT, 0, 900);
+            manager.SendCommand(new CAddCrosspointCmd
+            {
+                RoomLocationID = config.RoomLocationID,
+                Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = output.RoomLocationID, CrosspointType = 1 }
+            });
+            var changes = new System.Collections.Generic.List<ECrosspointChangeType>();
+            CLocationID removed = null;
+            kernel.CrosspointChangedEvent += (s, e) => changes.Add(e.ChangeType);
+            kernel.AssetChangedEvent += (s, e) => { if (e.ChangeType == EAssetChangeType.Removed) removed = e.ObjectLocationID; };
+
+            // the route's delete (RouteManager: the crosspoint with type -1), then the channel's (the Delete key)
+            manager.SendCommand(new CMatrixCmd
+            {
+                Crosspoint = new CCrosspoint(config.Crosspoints.Single()) { CrosspointType = -1 },
+                MatrixCmdType = 1, // RemoveRoute (CommonUI's EMatrixCmdType)
+                RoomLocationID = config.RoomLocationID
+            });
+            Assert.Equal(new[] { ECrosspointChangeType.Remove }, changes);
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CDeallocateAssetCmd { AssetRoomLocationID = mic.RoomLocationID, RoomLocationID = config.RoomLocationID }));
+
+            // the canvas takes off the node it finds under the reported room address
+            Assert.True(mic.RoomLocationID.Equals(removed));
+            Assert.DoesNotContain(kernel.GetAllAllocatedChannelInActiveConfig(), c => c.LocationID.Equals(mic.LocationID));
+        }
+
+        [Fact]
+        public void RoutesDeletedRouteAgain()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            KernelManager kernel = manager.KrnlManager;
+            CConfig config = kernel.GetActiveConfig();
+            IChannel mic = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
+            IChannel output = AllocateToDesign(manager, EAllocateResource.OUTPUT, 0, 900);
+            var changes = new System.Collections.Generic.List<ECrosspointChangeType>();
+            kernel.CrosspointChangedEvent += (s, e) => changes.Add(e.ChangeType);
+            CAddCrosspointCmd Route() => new CAddCrosspointCmd
+            {
+                RoomLocationID = config.RoomLocationID,
+                Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = output.RoomLocationID, CrosspointType = 1 }
+            };
+
+            manager.SendCommand(Route());
+            manager.SendCommand(new CMatrixCmd
+            {
+                Crosspoint = new CCrosspoint(config.Crosspoints.Single()) { CrosspointType = -1 },
+                MatrixCmdType = 1, // RemoveRoute (CommonUI's EMatrixCmdType)
+                RoomLocationID = config.RoomLocationID
+            });
+            // routed again on the canvas: the kept crosspoint comes back as an added route
+            manager.SendCommand(Route());
+
+            Assert.Equal(new[] { ECrosspointChangeType.Add, ECrosspointChangeType.Remove, ECrosspointChangeType.Add }, changes);
+            Assert.Equal((short)1, config.Crosspoints.Single().CrosspointType);
+        }
+
+        [Fact]
+        public void GroupsChannelsAndReordersMembers()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            KernelManager kernel = manager.KrnlManager;
+            CConfig config = kernel.GetActiveConfig();
+            IChannel first = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
+            IChannel second = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 1, 600);
+            var groupChanges = new System.Collections.Generic.List<(CLocationID, EChangeType)>();
+            kernel.GroupChangedEvent += (s, e) => groupChanges.Add((e.ObjectRoomLocationID, e.ChangeType));
+
+            // combine two channels into a group (DraggingManager.RequestCombineChannelsToBecomeGroup)
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddGroupCmd
+            {
+                Name = "Mics",
+                RoomLocationID = config.RoomLocationID,
+                Type = (uint)first.DataType,
+                FVDimensions = new[] { new CFVDimension { X = 300, Y = 200 } },
+                MemberRoomLocationIDs = new[] { first.RoomLocationID, second.RoomLocationID }
+            }));
+            var group = Assert.IsType<CGroup>(config.GetRoomObject(Assert.Single(groupChanges).Item1));
+            string changed = null;
+            group.PropertyChanged += (s, e) => changed = e.PropertyName;
+
+            // move the second member up (FVLazyGroupVM.ReorderMember sends the swapped list)
+            manager.SendCommand(new CAddGroupMembersCmd { GroupRoomLocationID = group.RoomLocationID, MemberRoomLocationIDs = new[] { second.RoomLocationID, first.RoomLocationID } });
+            Assert.Equal(nameof(CGroup.MemberRoomLocationIDs), changed);
+            Assert.True(group.MemberRoomLocationIDs[0].Equals(second.RoomLocationID));
+
+            // take a member out, then ungroup
+            manager.SendCommand(new CDeleteGroupMembersCmd { GroupRoomLocationID = group.RoomLocationID, MemberRoomLocationIDs = new[] { second.RoomLocationID } });
+            Assert.True(Assert.Single(group.MemberRoomLocationIDs).Equals(first.RoomLocationID));
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CDeleteGroupCmd { GroupRoomLocationID = group.RoomLocationID, RoomLocationID = config.RoomLocationID }));
+            Assert.Equal(EChangeType.Removed, groupChanges.Last().Item2);
+            Assert.Empty(config.Groups);
+        }
     }
 }

@@ -36,7 +36,9 @@ namespace CommonUI.BussinessLogic
                 UIServices.SetBusyState();
                 List<CLocationID> addedNodes = new List<CLocationID>();
 
-                if (obj is CChannelBase channel)
+                // A channel: CChannelBase and the model's other channel classes (CMicrophone,
+                // COutput, CFader...) alike; groups and signal generators have their own branches.
+                if (obj is IChannel channel && obj is not CGroup && obj is not CSignalGenerator)
                 {
                     Application.Current.Dispatcher.Invoke((Action)(() =>
                     {

@@ -486,7 +486,7 @@ namespace CommonUI.BussinessLogic
 
         internal void ExecuteCreateRoutingGroup(List<IFVLazyObject> channels)
         {
-            CanvasVM.AllocationManager.CreateResouceByContextMenu(this, EAllocateResource.RoutingGroup, channels);
+            CanvasVM.AllocationManager.CreateResouceByContextMenu(this, EAllocateResource.Group, channels);
         }
 
         internal void ExecuteCreateBoundaryBox()

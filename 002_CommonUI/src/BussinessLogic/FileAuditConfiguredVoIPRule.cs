@@ -85,10 +85,9 @@ namespace CommonUI.BussinessLogic
                     {
                         CVoipPhone voIPPhone = haveVoIPDevice.VoipPhones[i];
                         //If the VoIPPhone is not linked to the changel, ignore it
-                        CChannelBase voIPChannel = allVoIPChannels.FirstOrDefault(channel => channel.LocationID.Equals(haveVoIPDevice.VoipReceives[i].LocationID)) as CChannelBase;
+                        IChannel voIPChannel = allVoIPChannels.FirstOrDefault(channel => channel.LocationID.Equals(haveVoIPDevice.VoipReceives[i].LocationID));
                         // The first allocated channel with the receive's LocationID decides the
-                        // link. A match that is not a CChannelBase becomes null through "as", and
-                        // that phone counts as unlinked.
+                        // link; with none, that phone counts as unlinked.
                         if (null != voIPChannel)
                         {
                             // The phone is recorded as linked before the subroom test. A phone

@@ -147,13 +147,13 @@ namespace CommonUI.Models
         }
 
         /// <summary>
-        /// Replacing Nodes or Routes raises no notification, so bindings keep the old collection.
-        /// Change the existing collection instead.
+        /// Replacing Nodes (the start-up load does) is announced, so the canvas takes the new
+        /// collection; replacing Routes raises no notification, so change that collection instead.
         /// </summary>
         public ObservableCollection<IFVLazyObject> Nodes
         {
             get { return _nodes; }
-            set { _nodes = value; }
+            set { _nodes = value; RaisePropertyChanged(nameof(Nodes)); }
         }
         public ObservableCollection<IFVLazyObject> Routes
         {
