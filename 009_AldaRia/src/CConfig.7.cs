@@ -143,6 +143,15 @@ namespace DmsProtocol_V1
                         return success;
                 }
                 node.Add(childNodeGatingGroups);
+                // The routing groups of the flow view, as the gating groups.
+                System.Xml.Linq.XElement childNodeGroups = new System.Xml.Linq.XElement("Groups");
+                for (uint i0 = 0U; i0 < Groups.Length; ++i0)
+                {
+                    success = Groups[(int)i0].ToXml(ref childNodeGroups, "Groups", i0);
+                    if (!success)
+                        return success;
+                }
+                node.Add(childNodeGroups);
                 node.SetAttributeValue("_SkypeReceivesCount", _SkypeReceivesCount);
                 System.Xml.Linq.XElement childNodeSkypeReceives = new System.Xml.Linq.XElement("SkypeReceives");
                 for (uint i0 = 0U; i0 < _SkypeReceivesCount; ++i0)
@@ -532,6 +541,23 @@ namespace DmsProtocol_V1
                     }
                     node.Add(childNodeDms);
                 }
+                // The flow-view places of the channels whose classes keep none of their own
+                // (IChannel.FVDimensions), by device address, so a reopened design stands where
+                // it was placed.
+                System.Xml.Linq.XElement childNodeFlowViews = new System.Xml.Linq.XElement("ChannelFlowViews");
+                foreach (IChannel channel in BusinessModels.KernelManager.GetAllChannelsFromConfig(this).Where(c => c is not CBaseObject && c.FVDimensions.Length > 0))
+                {
+                    System.Xml.Linq.XElement entry = new System.Xml.Linq.XElement("ChannelFlowView");
+                    success = channel.LocationID.ToXml(ref entry, "Channel");
+                    for (uint i0 = 0U; success && i0 < channel.FVDimensions.Length; ++i0)
+                    {
+                        success = channel.FVDimensions[i0].ToXml(ref entry, "FVDimensions", i0);
+                    }
+                    if (!success)
+                        return success;
+                    childNodeFlowViews.Add(entry);
+                }
+                node.Add(childNodeFlowViews);
                 // Child elements kept from a loaded document go after every known group, so they
                 // always follow the recognised content.
                 foreach (System.Xml.Linq.XElement element in _UnknownNodes)

@@ -289,6 +289,16 @@ using System.ComponentModel;
                             if (!isOk) return isOk;
                         }
                         break;
+                    case "Groups":
+                        Groups = new CGroup[xe.Elements().Count()];
+                        foreach (var xe1 in xe.Elements()) {
+                            arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
+                            if (arrayIndex >= Groups.Length) return false;
+                            Groups[arrayIndex] = new CGroup();
+                            isOk = Groups[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
+                            if (!isOk) return isOk;
+                        }
+                        break;
                     case "UsbReceives":
                     case "UsbReceives_UsbReceive":
                         if (TUsbReceives.Length != _UsbReceivesCount) TUsbReceives = new CUsbReceive[_UsbReceivesCount];
@@ -1048,6 +1058,25 @@ using System.ComponentModel;
                                     break;
                                 default: _UnknownNodes.Add(xe); break;
                             }
+                        }
+                        break;
+                    // Written after the channels (ToXml): each channel's flow-view places.
+                    case "ChannelFlowViews":
+                        foreach (XElement entry in xe.Elements("ChannelFlowView"))
+                        {
+                            CLocationID channelID = new CLocationID();
+                            isOk = channelID.FromXml(entry.Element("Channel_LocationID"), "", isCopy, sendNotifications);
+                            if (!isOk) return isOk;
+                            CFVDimension[] dimensions = entry.Elements("FVDimensions_FVDimension").Select(d => new CFVDimension()).ToArray();
+                            int i0 = 0;
+                            foreach (XElement dimension in entry.Elements("FVDimensions_FVDimension"))
+                            {
+                                isOk = dimensions[i0++].FromXml(dimension, "", isCopy, sendNotifications);
+                                if (!isOk) return isOk;
+                            }
+                            IChannel channel = BusinessModels.KernelManager.GetAllChannelsFromConfig(this).FirstOrDefault(c => c is not CBaseObject && c.LocationID.Equals(channelID));
+                            if (channel != null)
+                                channel.FVDimensions = dimensions;
                         }
                         break;
                     default:

@@ -730,6 +730,48 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void LoadsSavedDesignForFlowView()
+        {
+            // what StartUpManager.Load reads of a reopened project: the allocated channels where
+            // they were placed, the groups with their members, the crosspoints
+            string file = Path.Combine(Path.GetTempPath(), "biz-design-" + Guid.NewGuid().ToString("N") + ".cp2");
+            using var manager = new BusinessManager(true);
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+                manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+                IChannel mic = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
+                IChannel output = AllocateToDesign(manager, EAllocateResource.OUTPUT, 0, 900);
+                CConfig config = manager.KrnlManager.GetActiveConfig();
+                manager.SendCommand(new CAddGroupCmd { Name = "Mics", RoomLocationID = config.RoomLocationID, Type = (uint)mic.DataType, MemberRoomLocationIDs = new[] { mic.RoomLocationID } });
+                manager.SendCommand(new CAddCrosspointCmd
+                {
+                    RoomLocationID = config.RoomLocationID,
+                    Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = output.RoomLocationID, CrosspointType = 1 }
+                });
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
+                KernelManager kernel = manager.KrnlManager;
+                var channels = kernel.GetAllAllocatedChannelInActiveConfig().ToList();
+                IChannel placed = Assert.Single(channels, c => c.RoomLocationID.Equals(output.RoomLocationID));
+                Assert.Equal(900m, Assert.Single(placed.FVDimensions).X);
+                CGroup group = Assert.Single(kernel.GetAllocatedGroups());
+                Assert.True(Assert.Single(group.MemberRoomLocationIDs).Equals(mic.RoomLocationID));
+                Assert.Same(group, kernel.GetActiveConfig().GetRoomObject(group.RoomLocationID));
+                Assert.Contains(channels, c => c.RoomLocationID.Equals(mic.RoomLocationID));
+                CCrosspoint crosspoint = Assert.Single(kernel.GetActiveConfig().Crosspoints);
+                Assert.True(crosspoint.OutputRoomLocationIDEquals(output.RoomLocationID));
+            }
+            finally
+            {
+                manager.CloseProject();
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void AllocatesDroppedResourceToDesign()
         {
             using var manager = new BusinessManager(true);
@@ -773,7 +815,9 @@ namespace Core.Tests
                 RoomLocationID = config.RoomLocationID
             });
             Assert.Equal(new[] { ECrosspointChangeType.Remove }, changes);
-            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CDeallocateAssetCmd { AssetRoomLocationID = mic.RoomLocationID, RoomLocationID = config.RoomLocationID }));
+            // ConfigModel.RemoveChannel finds the channel's configuration by its device address
+            Assert.Same(config, kernel.GetChannelConfig(mic.LocationID));
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CDeallocateAssetCmd { AssetRoomLocationID = mic.RoomLocationID, RoomLocationID = kernel.GetChannelConfig(mic.LocationID).RoomLocationID }));
 
             // the canvas takes off the node it finds under the reported room address
             Assert.True(mic.RoomLocationID.Equals(removed));
