@@ -65,7 +65,7 @@ namespace BusinessModels
             foreach (var gg in gatingGroups)
             {
                 var res = new AllocatableResourceBuilder()
-                            .SetAllocateType(EAllocateResource.GATING_GROUP)
+                            .SetAllocateType(EAllocateResource.GatingGroup)
                             .SetResourcesDetails(new Dictionary<CLocationID, int>())
                             .SetStackLocationID(gg.StackLocationID)
                             .SetIsAllocated(allocatedGatingGroups.Any(g => g.StackLocationID.Equals(gg.StackLocationID)))
@@ -133,7 +133,7 @@ namespace BusinessModels
                 }
 
                 var res = new AllocatableResourceBuilder()
-                            .SetAllocateType(EAllocateResource.CAMERA)
+                            .SetAllocateType(EAllocateResource.Camera)
                             .SetResourcesDetails(new Dictionary<CLocationID, int>() { { cam.LocationID, (int)cam.LocationID.IDNode[^1].ObjectID } })
                             .SetIsAllocated(allocatedCameras.Any(g => g.IsAllocated == true))
                             .SetDeviceID(new CLocationID())
@@ -162,7 +162,7 @@ namespace BusinessModels
                     for (var i = 0; i < virtualReferences.Length; i++)
                     {
                         var res = new AllocatableResourceBuilder()
-                            .SetAllocateType(EAllocateResource.CUSTOM_REFERENCE)
+                            .SetAllocateType(EAllocateResource.VirtualReference)
                             .SetResourcesDetails(new Dictionary<CLocationID, int>() { { virtualReferences[i].LocationID, i } })
                             .SetStackLocationID(null)
                             .SetIsAllocated(allocatedVirtualRefs.Any(vRef => vRef.LocationID.Equals(virtualReferences[i].LocationID)))

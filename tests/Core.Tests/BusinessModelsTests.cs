@@ -342,7 +342,7 @@ namespace Core.Tests
             // the new device's channels are offered, then the camera
             Assert.Equal(12, resources.Count(r => r.AllocateResourceType == EAllocateResource.MIC_AEC));
             Assert.Contains(resources, r => r.HardwareAddressString == "Rack A :: Output_1");
-            var camera = Assert.Single(resources, r => r.AllocateResourceType == EAllocateResource.CAMERA);
+            var camera = Assert.Single(resources, r => r.AllocateResourceType == EAllocateResource.Camera);
             Assert.False(camera.IsAllocated);
 
             // one Bluetooth p-link per device

@@ -391,7 +391,7 @@ namespace CommonUI.BussinessLogic
                             //Gating Group
                             ExecuteAllocateGatingGroup(drop.Key, dimensions);
                             break;
-                        case DmsProtocol_V1.EAllocateResource.VirtualRef:
+                        case DmsProtocol_V1.EAllocateResource.VirtualReference:
                             //Virtual Reference
                             ExecuteAllocateVirtualReference(drop, dimensions, addedTimpDevProps, usedNames);
                             break;
@@ -399,7 +399,7 @@ namespace CommonUI.BussinessLogic
                             //Boundary Box
                             ExecuteAllocateBoundaryBox(drop, usedNames);
                             break;
-                        case DmsProtocol_V1.EAllocateResource.Mixer:
+                        case DmsProtocol_V1.EAllocateResource.MixerBlock:
                             //Mixer Block
                             ExecuteAllocateMixerBlock(dimensions, usedNames);
                             break;

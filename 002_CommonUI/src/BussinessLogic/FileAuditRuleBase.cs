@@ -148,13 +148,17 @@ namespace CommonUI.BussinessLogic
                                         lg.DataType == EDataType.ProcBlock).ToList();
         }
         /// <summary>
-        /// A channel that is not a CChannelBase reads as 0, the same as a real zero gain.
+        /// The model's other channel classes (CMicrophone, CStandardMicrophone, CProcBlock...)
+        /// answer the same gain property through GetValue; a channel with no gain reads as 0, the
+        /// same as a real zero gain.
         /// </summary>
         protected decimal GetGainValue(IChannel channelProp)
         {
             CChannelBase channel = channelProp as CChannelBase;
             if (channel != null)
                 return channel.Gain;
+            if ((channelProp as IRChannel)?.GetValue(channelProp.LocationID, CChannelBase.GainPropertyID) is decimal gain)
+                return gain;
             return 0.0m;
         }
         /// <summary>

@@ -211,7 +211,7 @@ namespace CommonUI.Helpers
 				case EAllocateResource.USB:
 					return ExConstants.GroupHeaderUsb;
 
-				case EAllocateResource.GATING_GROUP:
+				case EAllocateResource.GatingGroup:
 					return ExConstants.GroupHeaderGatingGroup;
 				case EAllocateResource.D20_MIC:
 					return ExConstants.GroupHeaderD20Microphone;
@@ -220,7 +220,7 @@ namespace CommonUI.Helpers
 					return ExConstants.GroupHeaderxUsb;
 				case EAllocateResource.BLUETOOTH:
 					return ExConstants.GroupHeaderBluetooth;
-				case EAllocateResource.CUSTOM_REFERENCE:
+				case EAllocateResource.VirtualReference:
 					return ExConstants.GroupHeaderCustomReference;
 
 				case EAllocateResource.EXP_HDMI_INPUT:
@@ -231,7 +231,7 @@ namespace CommonUI.Helpers
 				case EAllocateResource.ANALOG_IO_RX:
 				case EAllocateResource.ANALOG_IO_TX:
 					return ExConstants.GroupHeaderAnalogIO;
-				case EAllocateResource.CAMERA:
+				case EAllocateResource.Camera:
 					return ExConstants.GroupHeaderCamera;
                 case EAllocateResource.AEC_BLOCK:
 					return ExConstants.GroupHeaderAECBlock;
