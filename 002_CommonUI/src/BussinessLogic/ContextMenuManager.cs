@@ -649,7 +649,7 @@ namespace CommonUI.BussinessLogic
                         // new gating group. Any other ID adds them to the matching existing group.
                         if (selectedOption.ID == 0)
                         {
-                            CanvasVM.AllocationManager.CreateResouceByContextMenu(this, EAllocateResource.WADTVGatingGroup, listNodeTobeAssigning);
+                            CanvasVM.AllocationManager.CreateResouceByContextMenu(this, EAllocateResource.GatingGroup, listNodeTobeAssigning);
                         }
                         else
                         {
