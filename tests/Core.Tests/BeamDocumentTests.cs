@@ -36,6 +36,25 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ShipsBeamDefinitionForEveryPatternItLists()
+        {
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            // The file goes out with Windows line ends, which the program splits on there.
+            string text = File.ReadAllText(Path.Combine("Data", "CommonUI", "BMA360BeamDefinition.txt")).ReplaceLineEndings();
+            var listed = new BeamDefinitionDocument(text);
+            listed.Decode();
+            foreach (var row in listed.Blocks[1].Table.Rows)
+            {
+                // What the DXF export decodes for the mic's coverage pattern.
+                var doc = new BeamDefinitionDocument(text) { Reference = row["Reference"] };
+                doc.Decode();
+                var zones = ((BeamConfigTable)doc.Blocks[2].Table).BeamZones.Where(x => x.InUse && x.Reference == doc.ReferenceNumber);
+                Assert.Equal(int.Parse(row["Beam Count"]), zones.Count());
+                Assert.Equal((ECoveragePattern)int.Parse(row["Shape Index"]), doc.Pattern);
+            }
+        }
+
+        [Fact]
         public void PicksReferenceForPatternAndSize()
         {
             var doc = Decoded();

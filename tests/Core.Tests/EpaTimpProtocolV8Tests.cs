@@ -185,6 +185,23 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void SendsFeedbackEliminatorSetupToUnit()
+        {
+            // What the feedback eliminator dialog's Run Setup sends, for the channel's group.
+            var translator = new EPAT2RoomR { Kernel = RoomProject() };
+            var setup = new CFeedbackControl { GroupName = "Mics", Query = true, FeedbackCommand = (byte)EFeedbackCommand.FEEDBACK_SETUP };
+
+            Assert.True(translator.ConvertToEPA(setup, out List<byte[]> packets, null, out bool notSupported));
+            Assert.False(notSupported);
+            var frame = new CommPacketStruct(Assert.Single(packets));
+            Assert.Equal((uint)EpaPayloadType.FBECmd, frame.CommandType);
+            var fbe = new CFBECmd();
+            fbe.SetEPACommandPayload(frame.PayloadData);
+            Assert.Equal("Mics", fbe.FBE.FBE_GN);
+            Assert.Equal((decimal)EFeedbackCommand.RunSetup, fbe.FBE.FBE_FBEO);
+        }
+
+        [Fact]
         public void ReadsDeviceFilesIntoModel()
         {
             var translator = new EPAT2RoomR();

@@ -146,6 +146,9 @@ namespace RenroNor
                 case EPayloadType.ClearFilter:
                     result = GetEPAForClearFilter(irobj, ref epaPacket, vtable);
                     break;
+                case EPayloadType.FeedbackControl:
+                    result = GetEPAForFeedbackControlCmd(irobj, ref epaPacket, vtable);
+                    break;
                 default:
                     E2RCommon.LogAndThrow(ELogLevels.Error, $"EPayloadType {irobj.PayloadType} not implemented. {nameof(fromMacro)} = {fromMacro}", true);
                     result = false;

@@ -336,6 +336,64 @@ namespace RenroNor
 
         #endregion
 
+        #region Feedback Control
+
+        /// <summary>
+        /// Builds one FBE request packet for a feedback eliminator control command (run or cancel
+        /// setup, read, reset): the command byte goes out as the FBE operation.
+        /// </summary>
+        private bool GetEPAForFeedbackControlCmd(ICmd irobj, ref List<byte[]> epaPacket, CVTable vtable)
+        {
+            bool success = true;
+
+            try
+            {
+                string payload = string.Empty;
+                var robj = irobj as CFeedbackControl;
+                var eobj = new CFBECmd();
+
+                // Addressed as the clear-filter command is: the group name, else the parent
+                // channel's name, else the parent endpoint's type and number.
+                if (robj.GroupName == string.Empty)
+                {
+                    var pLocationID = GetParentLocationID(robj.RoomLocationID, 1);
+                    var cCbase = Kernel.PhysicalRooms[0].GetRoomObject(pLocationID) as CChannelBase;
+                    if (cCbase != null)
+                    {
+                        robj.GroupName = cCbase.Name;
+                    }
+                    else
+                    {
+                        eobj.FBE.FBE_EPT = E2RCommon.GetEPAEndPointTypeFromDms(pLocationID.IDNode[pLocationID.IDNode.Length - 1].Type);
+                        eobj.FBE.FBE_EPN = E2RCommon.GetSepnFromRoomLocationID(pLocationID, Kernel, vtable);
+                    }
+                }
+                eobj.FBE.FBE_GN = robj.GroupName;
+                eobj.FBE.FBE_GNL = eobj.FBE.FBE_GN.Length;
+                eobj.FBE.FBE_FBEO = robj.FeedbackCommand;
+                eobj.GetEPACommandPayload(ref payload);
+
+                var pkt = new CommPacketStruct(Kernel)
+                {
+                    CommandType = (uint)EPATimpProtocol_V8.Constants.EPayloadType.FBECmd,
+                    PacketType = (uint)EPacketType.Request,
+                    PayloadData = payload,
+                    Status = 1,
+                };
+
+                epaPacket.Add(pkt.GetDataStream());
+            }
+            catch (Exception e)
+            {
+                E2RCommon.LogAndThrow(ELogLevels.Error, e.Message);
+                success = false;
+            }
+
+            return success;
+        }
+
+        #endregion
+
         #region Auth Command
 
         /// <summary>
