@@ -271,6 +271,11 @@ namespace DmsProtocol_V1
                 // A beam zone (a child of the BMA 360 Dante microphone) reads its values itself.
                 return zone.GetValue(locationid, propertyid);
             }
+            if (found is CCameraProps camera)
+            {
+                // A device's camera props (no CBaseObject) read their values themselves.
+                return camera.GetValue(locationid, propertyid);
+            }
             CBaseObject target = found as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);
             return property?.GetValue(target);
@@ -278,6 +283,11 @@ namespace DmsProtocol_V1
 
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
+            if (GetLocalObject(locationid) is CCameraProps camera)
+            {
+                // A device's camera props (no CBaseObject) write their values themselves.
+                return camera.SetValue(locationid, propertyid, value);
+            }
             CBaseObject target = GetLocalObject(locationid) as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);
             if (property == null || property.GetSetMethod() == null)

@@ -333,13 +333,18 @@ namespace BusinessModels
             }
             else
             {
-                CBaseObject target = _CurrentProject.Kernel.GetObject(c.DeviceLocationID) as CBaseObject;
+                // The device is looked for in the kernel, then among the project's device
+                // properties, where a CP2 project keeps its units (as object sets look for them).
+                CBaseObject target = (_CurrentProject.Kernel.GetObject(c.DeviceLocationID) ?? _CurrentProject.Kernel.DeviceProperties.GetObject(c.DeviceLocationID)) as CBaseObject;
                 if (target != null && target is ISupportCamera)
                 {
                     CCameraProps cameraProps = target.GetObjectProperty("CameraProps") as CCameraProps;
 
                     cameraProps.SetObjectProperty("GatingGroupStackLocationID", c.GatingGroupStackLocationID);
                     cameraProps.SetObjectProperty("Name", c.Name);
+                    // Marks the device's camera allocated, which the camera count, the device
+                    // association and the deallocation look for (deallocation replaces the props).
+                    cameraProps.SetObjectProperty("IsAllocated", true);
                     cameraProps.Camera.SetObjectProperty("FVDimensions", c.FVDimensions);
                     foreach (var config in GetAllConfig())
                     {

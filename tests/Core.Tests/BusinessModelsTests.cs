@@ -318,6 +318,26 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void AllocatesCameraToUnitAndEditsItsSettings()
+        {
+            // The camera assignment dialog's pick (a CP2 unit) allocates the dropped camera, as
+            // AllocationManager sends it; the settings dialog renames it through its props.
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            KernelManager kernel = manager.KrnlManager;
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            var unit = (CTimp128DeviceProps)Assert.Single(kernel.GetTimpDevicePropsByStackOrder());
+
+            manager.SendCommand(new CAllocateCameraCmd { DeviceLocationID = new CLocationID(unit.LocationID), Name = "Camera 1" });
+
+            Assert.True(kernel.IsDeviceAssociatedWithCamera(unit.LocationID));
+            Assert.Equal("Camera 1", unit.CameraProps.Name);
+            Assert.Single(kernel.GetActiveConfig().Camera);
+            manager.SendCommand(new CSetValueCmd { LocationID = unit.CameraProps.LocationID, PropertyID = CCameraProps.NamePropertyID, ObjectData = "Podium cam" });
+            Assert.Equal("Podium cam", unit.CameraProps.Name);
+        }
+
+        [Fact]
         public void ManagesPresetsOfSubroom()
         {
             // The preset bar's commands as PartitionManagerModel sends them: add (clone target),
@@ -669,7 +689,12 @@ namespace Core.Tests
             {
                 manager.CloseProject();
             }
+        }
+
+        [Fact]
         public void ReordersProjectDevicesByDrag()
+        {
+            using var manager = new BusinessManager(true);
             manager.CreateNewProject(EDeviceTypes.Timp, Version1);
             var kernel = Assert.IsType<CP2KernelManager>(manager.KrnlManager);
             manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
