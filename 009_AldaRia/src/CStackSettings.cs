@@ -250,9 +250,11 @@ namespace DmsProtocol_V1
                 LocationID.GetPayloadData(out payload);
                 LocationID.TotalSize = payload.Header.PayloadLength;
             }
-            // the stack's gating groups are addressed below it
+            // the stack's gating groups and timed events are addressed below it
             foreach (CGatingGroup gatingGroup in GatingGroups)
                 gatingGroup.SetLocationNodes(LocationID.IDNode);
+            foreach (CTimedEvent timedEvent in TimedEvents)
+                timedEvent.SetLocationNodes(LocationID.IDNode);
         }
 
         /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
@@ -273,7 +275,7 @@ namespace DmsProtocol_V1
                     return null;
                 }
             }
-            return (locationid.IDNode.Length > myLocationID.IDNode.Length) ? GatingGroups.Select(g => g.GetLocalObject(locationid)).FirstOrDefault(o => o != null) : this;
+            return (locationid.IDNode.Length > myLocationID.IDNode.Length) ? GatingGroups.Select(g => g.GetLocalObject(locationid)).Concat(TimedEvents.Select(t => t.GetLocalObject(locationid))).FirstOrDefault(o => o != null) : this;
         }
 
         public virtual bool SetLocalObject(CLocationID locationid, object obj)

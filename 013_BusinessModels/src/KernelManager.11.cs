@@ -222,8 +222,8 @@ namespace BusinessModels
 
 				_CurrentProject.Kernel.StackSettings.TimedEvents = timers;
 				// Pushes the stack location nodes down again so the appended event gets its
-				// location under the stack settings.
-				_CurrentProject.Kernel.StackSettings.SetStackLocationNodes(_CurrentProject.Kernel.StackSettings.StackLocationID.IDNode);
+				// location under the stack settings (which keep their own).
+				_CurrentProject.Kernel.StackSettings.SetStackLocationNodes(_CurrentProject.Kernel.StackSettings.StackLocationID.IDNode, false);
 			}
 			else
 			{

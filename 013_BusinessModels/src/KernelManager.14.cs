@@ -758,7 +758,8 @@ namespace BusinessModels
 			// object never reaches it.
 			if (errCode == EErrorCode.ObjNotFoundInKernel)
 			{
-				CBaseObject baseObject = _CurrentProject.Kernel.GetStackObject(c.StackLocationID) as CBaseObject;
+				object stackObject = _CurrentProject.Kernel.GetStackObject(c.StackLocationID);
+				CBaseObject baseObject = stackObject as CBaseObject;
 				if (baseObject != null)
 				{
 					object oldObjectProperty = baseObject.GetObjectProperty(c.PropertyName);
@@ -767,6 +768,14 @@ namespace BusinessModels
 					// After the property write, the object's stack location nodes are set again
 					// from the command's StackLocationID.
 					baseObject.SetStackLocationNodes(c.StackLocationID.IDNode, false);
+				}
+				else if (stackObject is CTimedEvent timedEvent)
+				{
+					// A timed event of the stack settings (no CBaseObject) takes the property the
+					// same way, as the timed-event editor sends each field.
+					object oldObjectProperty = CBaseObject.GetObjectProperty(timedEvent, c.PropertyName);
+					RecordAction(new ActionBundle(typeof(SetValueObjectPropertyAction), CommandConsumer, c, oldObjectProperty, c.ObjectData), c.Boomeranged);
+					success = CBaseObject.SetObjectProperty(timedEvent, c.PropertyName, c.ObjectData);
 				}
 				else
 				{

@@ -338,6 +338,22 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void SchedulesEditsAndDeletesTimedEvents()
+        {
+            // The timed-event editor adds an event, then edits and deletes it by its stack address.
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            CStackSettings stack = manager.KrnlManager.GetKernel().StackSettings;
+            manager.SendCommand(new CAddTimedEventCmd { TimedEvent = new CTimedEvent { Name = "Morning", EventType = 1 } });
+            manager.SendCommand(new CAddTimedEventCmd { TimedEvent = new CTimedEvent { Name = "Noon", EventType = 1 } });
+
+            manager.SendCommand(new CSetValueObjectPropertyCmd { StackLocationID = stack.TimedEvents[1].StackLocationID, PropertyName = "Name", ObjectData = "Evening" });
+            Assert.Equal(new[] { "Morning", "Evening" }, stack.TimedEvents.Select(t => t.Name));
+            manager.SendCommand(new CDeleteTimedEventCmd { StackLocationID = stack.TimedEvents[1].StackLocationID });
+            Assert.Equal("Morning", Assert.Single(stack.TimedEvents).Name);
+        }
+
+        [Fact]
         public void ManagesPresetsOfSubroom()
         {
             // The preset bar's commands as PartitionManagerModel sends them: add (clone target),
