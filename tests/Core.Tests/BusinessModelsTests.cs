@@ -708,21 +708,29 @@ namespace Core.Tests
         }
 
         [Fact]
-        public void ReordersProjectDevicesByDrag()
+        public void PastesCopiedChannelSettings()
         {
+            // ChannelHelpers.Copy/Paste as the channel view's and the flow view's copy and paste run them
             using var manager = new BusinessManager(true);
-            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
-            var kernel = Assert.IsType<CP2KernelManager>(manager.KrnlManager);
-            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
-            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack B" });
-            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack C" });
-            int orderChanged = 0;
-            kernel.DeviceAllocationOrderChanged += (s, e) => orderChanged++;
-            var first = kernel.GetTimpDevicePropsByStackOrder().First();
-            // the device list's drop of its first device below the second (insert index 2) moves it one place down
-            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CReOrderDeviceCmd { LocationID = first.LocationID, Offset = 1, IsIncrement = true }));
-            Assert.Equal(1, orderChanged);
-            Assert.Equal(new[] { "Rack B", "Rack A", "Rack C" }, kernel.GetTimpDevicePropsByStackOrder().Select(x => x.Name));
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            CConfig config = manager.KrnlManager.GetActiveConfig();
+            var source = config.BMA360DanteSpeakers[0];
+            var target = config.BMA360DanteSpeakers[1];
+            string targetName = target.Name;
+            manager.SendCommand(new CSetValueCmd { LocationID = source.LocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -7m });
+
+            var copied = new System.Xml.Linq.XElement("Channel");
+            ((IChannel)source).ToXml(ref copied, "", 0);
+            var pasted = (CChannelBase)Activator.CreateInstance(target.GetType(), target);
+            pasted.SetValues(target);
+            pasted.FromXml(copied.Elements().First(), "", true, true);
+            pasted.RoomLocationID = target.RoomLocationID.CloneLocation();
+            pasted.LocationID = target.LocationID.CloneLocation();
+            pasted.Name = targetName;
+            manager.SendCommand(new CSetValueObjectCmd { ObjectData = pasted, LocationID = new CLocationID(target.LocationID), RoomLocationID = new CLocationID(target.RoomLocationID), PropertyID = (uint)pasted.DataType });
+
+            Assert.Equal(-7m, target.Gain);
+            Assert.Equal(targetName, target.Name);
         }
 
         [Fact]
@@ -806,6 +814,56 @@ namespace Core.Tests
             Assert.Equal(2500m, target.Frequency);
             Assert.Equal(3m, target.FilterGain);
             Assert.Equal(targetAddress, target.LocationID);
+        }
+
+        [Fact]
+        public void ReordersProjectDevicesByDrag()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            var kernel = Assert.IsType<CP2KernelManager>(manager.KrnlManager);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack B" });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack C" });
+            int orderChanged = 0;
+            kernel.DeviceAllocationOrderChanged += (s, e) => orderChanged++;
+            var first = kernel.GetTimpDevicePropsByStackOrder().First();
+
+            // the device list's drop of its first device below the second (insert index 2) moves it one place down
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CReOrderDeviceCmd { LocationID = first.LocationID, Offset = 1, IsIncrement = true }));
+            Assert.Equal(1, orderChanged);
+            Assert.Equal(new[] { "Rack B", "Rack A", "Rack C" }, kernel.GetTimpDevicePropsByStackOrder().Select(x => x.Name));
+        }
+
+        [Fact]
+        public void SetsTelcoCountryFromDeviceSettings()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128T, Name = "Rack T" });
+            var telco = Assert.IsType<CTimp128TDeviceProps>(Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).TelcoProps;
+
+            // the telco settings page sends its picked country (Japan = 6) as the device set-value it builds
+            manager.SendCommand(CommandHelpers.PropertyToDeviceSetValueCommand(string.Empty, telco.LocationID, CTelcoProps.CountryCodePropertyID, (byte)ECountryCode.Japan));
+            Assert.Equal((byte)ECountryCode.Japan, telco.CountryCode);
+        }
+
+        [Fact]
+        public void AddsCustomBeamToBma360DanteMicrophone()
+        {
+            // the custom beam view takes the mic's zones through IBMAZones and allocates the lowest
+            // free zone's bit in AllocatedCustomBeams, as CustomBeamModel.AddBeam sends it
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            var mic = manager.KrnlManager.GetActiveConfig().BMA360DanteMicrophones[0];
+            var zones = Assert.IsAssignableFrom<IBMAZones>(mic).BFZones;
+            Assert.Same(mic.BFZone[0], zones[0]);
+
+            Assert.Equal(0u, mic.AllocatedCustomBeams & 1u);
+            uint allocated = (1u << 0) | mic.AllocatedCustomBeams;
+            manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", mic.LocationID, mic.RoomLocationID, CBMA360Microphone.AllocatedCustomBeamsPropertyID, allocated));
+
+            Assert.Equal(allocated, mic.AllocatedCustomBeams);
         }
     }
 }
