@@ -769,13 +769,14 @@ namespace BusinessModels
 					// from the command's StackLocationID.
 					baseObject.SetStackLocationNodes(c.StackLocationID.IDNode, false);
 				}
-				else if (stackObject is CTimedEvent timedEvent)
+				else if (stackObject != null)
 				{
-					// A timed event of the stack settings (no CBaseObject) takes the property the
-					// same way, as the timed-event editor sends each field.
-					object oldObjectProperty = CBaseObject.GetObjectProperty(timedEvent, c.PropertyName);
+					// A stack object that is no CBaseObject (the kernel, whose project properties
+					// and notes the project page sets; a timed event of the stack settings, whose
+					// fields the timed-event editor sets) takes the property the same way.
+					object oldObjectProperty = CBaseObject.GetObjectProperty(stackObject, c.PropertyName);
 					RecordAction(new ActionBundle(typeof(SetValueObjectPropertyAction), CommandConsumer, c, oldObjectProperty, c.ObjectData), c.Boomeranged);
-					success = CBaseObject.SetObjectProperty(timedEvent, c.PropertyName, c.ObjectData);
+					success = CBaseObject.SetObjectProperty(stackObject, c.PropertyName, c.ObjectData);
 				}
 				else
 				{

@@ -354,6 +354,24 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void AddsAndDeletesProjectPropertiesAndNotes()
+        {
+            // The project page's add and delete send the kernel's whole property or note list
+            // as a stack object property (KernelModel).
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            CKernel kernel = manager.KrnlManager.GetKernel();
+
+            manager.SendCommand(CommandHelpers.CreateStackSetValueObjectPropertyCmd(kernel.StackLocationID, nameof(kernel.UserDefinedProjectProperty), new[] { new CUserDefinedProjectProperty { Name = "Site", PropertyValue = "" } }, 1));
+            manager.SendCommand(CommandHelpers.CreateStackSetValueObjectPropertyCmd(kernel.StackLocationID, nameof(kernel.ProjectNote), new[] { new CProjectNote { Note = "Check mics" } }, 1));
+            Assert.Equal("Site", Assert.Single(kernel.UserDefinedProjectProperty).Name);
+            Assert.Equal("Check mics", Assert.Single(kernel.ProjectNote).Note);
+
+            manager.SendCommand(CommandHelpers.CreateStackSetValueObjectPropertyCmd(kernel.StackLocationID, nameof(kernel.ProjectNote), new CProjectNote[0], 0));
+            Assert.Empty(kernel.ProjectNote);
+        }
+
+        [Fact]
         public void ManagesPresetsOfSubroom()
         {
             // The preset bar's commands as PartitionManagerModel sends them: add (clone target),
