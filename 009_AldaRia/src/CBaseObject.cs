@@ -276,6 +276,11 @@ namespace DmsProtocol_V1
                 // A device's camera props (no CBaseObject) read their values themselves.
                 return camera.GetValue(locationid, propertyid);
             }
+            if (found is CGPIOPin pin)
+            {
+                // So does a device's GPIO pin (no CBaseObject).
+                return pin.GetValue(locationid, propertyid);
+            }
             CBaseObject target = found as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);
             return property?.GetValue(target);
@@ -283,10 +288,16 @@ namespace DmsProtocol_V1
 
         public virtual bool SetValue(CLocationID locationid, uint propertyid, object value)
         {
-            if (GetLocalObject(locationid) is CCameraProps camera)
+            object found = GetLocalObject(locationid);
+            if (found is CCameraProps camera)
             {
                 // A device's camera props (no CBaseObject) write their values themselves.
                 return camera.SetValue(locationid, propertyid, value);
+            }
+            if (found is CGPIOPin pin)
+            {
+                // So does a device's GPIO pin (no CBaseObject).
+                return pin.SetValue(locationid, propertyid, value);
             }
             CBaseObject target = GetLocalObject(locationid) as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);

@@ -104,6 +104,21 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void SetsGPIOPinTypeOfProjectUnit()
+        {
+            // The GPIO window's pin type (GPIOPinModel) is a device set-value on the unit's pin,
+            // a child of the unit's props that is no CBaseObject.
+            using var manager = new BusinessModels.BusinessManager(true);
+            manager.CreateNewProject(Common.EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)DmsProtocol_V1.Constants.EDataType.Tim128, Name = "Rack A" });
+            CGPIOPin pin = manager.KrnlManager.GetTimpDevicePropsByStackOrder().Single().GPIOPin[0];
+
+            manager.SendCommand(CommandHelpers.PropertyToDeviceSetValueCommand(string.Empty, pin.LocationID, CGPIOPin.GPIOPinTypePropertyID, (ushort)1));
+
+            Assert.Equal(1, (int)pin.GPIOPinType);
+        }
+
+        [Fact]
         public void PlacesSignalGeneratorInAutoPlacementList()
         {
             BusinessModels.BusinessManager manager = BusinessModels.BusinessManager.Manager;
