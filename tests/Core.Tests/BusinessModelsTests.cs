@@ -318,6 +318,60 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void AllocatesCameraToUnitAndEditsItsSettings()
+        {
+            // The camera assignment dialog's pick (a CP2 unit) allocates the dropped camera, as
+            // AllocationManager sends it; the settings dialog renames it through its props.
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            KernelManager kernel = manager.KrnlManager;
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            var unit = (CTimp128DeviceProps)Assert.Single(kernel.GetTimpDevicePropsByStackOrder());
+
+            manager.SendCommand(new CAllocateCameraCmd { DeviceLocationID = new CLocationID(unit.LocationID), Name = "Camera 1" });
+
+            Assert.True(kernel.IsDeviceAssociatedWithCamera(unit.LocationID));
+            Assert.Equal("Camera 1", unit.CameraProps.Name);
+            Assert.Single(kernel.GetActiveConfig().Camera);
+            manager.SendCommand(new CSetValueCmd { LocationID = unit.CameraProps.LocationID, PropertyID = CCameraProps.NamePropertyID, ObjectData = "Podium cam" });
+            Assert.Equal("Podium cam", unit.CameraProps.Name);
+        }
+
+        [Fact]
+        public void SchedulesEditsAndDeletesTimedEvents()
+        {
+            // The timed-event editor adds an event, then edits and deletes it by its stack address.
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            CStackSettings stack = manager.KrnlManager.GetKernel().StackSettings;
+            manager.SendCommand(new CAddTimedEventCmd { TimedEvent = new CTimedEvent { Name = "Morning", EventType = 1 } });
+            manager.SendCommand(new CAddTimedEventCmd { TimedEvent = new CTimedEvent { Name = "Noon", EventType = 1 } });
+
+            manager.SendCommand(new CSetValueObjectPropertyCmd { StackLocationID = stack.TimedEvents[1].StackLocationID, PropertyName = "Name", ObjectData = "Evening" });
+            Assert.Equal(new[] { "Morning", "Evening" }, stack.TimedEvents.Select(t => t.Name));
+            manager.SendCommand(new CDeleteTimedEventCmd { StackLocationID = stack.TimedEvents[1].StackLocationID });
+            Assert.Equal("Morning", Assert.Single(stack.TimedEvents).Name);
+        }
+
+        [Fact]
+        public void AddsAndDeletesProjectPropertiesAndNotes()
+        {
+            // The project page's add and delete send the kernel's whole property or note list
+            // as a stack object property (KernelModel).
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            CKernel kernel = manager.KrnlManager.GetKernel();
+
+            manager.SendCommand(CommandHelpers.CreateStackSetValueObjectPropertyCmd(kernel.StackLocationID, nameof(kernel.UserDefinedProjectProperty), new[] { new CUserDefinedProjectProperty { Name = "Site", PropertyValue = "" } }, 1));
+            manager.SendCommand(CommandHelpers.CreateStackSetValueObjectPropertyCmd(kernel.StackLocationID, nameof(kernel.ProjectNote), new[] { new CProjectNote { Note = "Check mics" } }, 1));
+            Assert.Equal("Site", Assert.Single(kernel.UserDefinedProjectProperty).Name);
+            Assert.Equal("Check mics", Assert.Single(kernel.ProjectNote).Note);
+
+            manager.SendCommand(CommandHelpers.CreateStackSetValueObjectPropertyCmd(kernel.StackLocationID, nameof(kernel.ProjectNote), new CProjectNote[0], 0));
+            Assert.Empty(kernel.ProjectNote);
+        }
+
+        [Fact]
         public void ManagesPresetsOfSubroom()
         {
             // The preset bar's commands as PartitionManagerModel sends them: add (clone target),
