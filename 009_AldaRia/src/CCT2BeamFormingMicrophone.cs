@@ -263,7 +263,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 			}
 		}
 		/// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
-		public string Name { get { return ChannelName; } set { ChannelName = value; } }
+		public string Name { get { return ChannelName; } set { ChannelName = value; OnPropertyChanged("Name"); } }
 
 		public string ChannelName
 		{

@@ -389,7 +389,7 @@ namespace DmsProtocol_V1
         ///<para>added default component change value</para>
         /// </remarks>
         /// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
-        public string Name { get { return ChannelName; } set { ChannelName = value; } }
+        public string Name { get { return ChannelName; } set { ChannelName = value; OnPropertyChanged("Name"); } }
 
         public String ChannelName
         {

@@ -379,6 +379,12 @@ namespace DmsProtocol_V1
                 else
                 {
                     obj = target.GetValue(locationid, propertyid);
+                    // The naming property (0, as the rename commands send it) of a channel class
+                    // that keeps its name under its own property id is the channel's Name.
+                    if (obj == null && propertyid == 0 && target is IChannel channel)
+                    {
+                        obj = channel.Name;
+                    }
                 }
             }
 
@@ -418,6 +424,11 @@ namespace DmsProtocol_V1
                     }
                     // Set for any propertyid, including ones no case handles, so true does not
                     // prove a value was written.
+                    bRet = true;
+                }
+                else if (propertyid == 0 && target is IChannel && target.GetValue(locationid, propertyid) == null)
+                {
+                    target.Name = Convert.ToString(value);
                     bRet = true;
                 }
                 else

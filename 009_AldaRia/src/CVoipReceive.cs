@@ -181,7 +181,7 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>The channel's name as callers read it (IChannel.Name); it is the ChannelName.</summary>
-        public string Name { get { return ChannelName; } set { ChannelName = value; } }
+        public string Name { get { return ChannelName; } set { ChannelName = value; OnPropertyChanged("Name"); } }
 
         public string ChannelName
         {

@@ -600,6 +600,10 @@ namespace Core.Tests
                 CGatingGroup gate = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups());
                 manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = gate.RoomLocationID, StackLocationID = gate.StackLocationID, ObjectData = "Table mics" });
                 Assert.Equal("Table mics", gate.Name);
+                // a Huddle channel keeps its name under its own property id (no CBaseObject)
+                var huddleMic = manager.KrnlManager.GetAllAllocatedChannels().OfType<CHuddleMicrophone>().First();
+                manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = huddleMic.RoomLocationID, LocationID = huddleMic.LocationID, ObjectData = "Table 01" });
+                Assert.Equal("Table 01", huddleMic.Name);
             }
             finally
             {
