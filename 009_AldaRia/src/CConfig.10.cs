@@ -1295,6 +1295,10 @@ namespace DmsProtocol_V1
             {
                 obj = GatingGroups.Select(o => o.GetLocalObject(locationid)).FirstOrDefault(found => found != null);
             }
+            if (obj == null)
+            {
+                obj = VirturalReferences.Select(o => o.GetLocalObject(locationid)).FirstOrDefault(found => found != null);
+            }
             // Null here means no configured element claims the identifier. Callers must handle
             // that case.
             return obj;

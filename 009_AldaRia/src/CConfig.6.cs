@@ -300,10 +300,10 @@ namespace DmsProtocol_V1
             return obj ?? GetObjectByDeviceAddress(locationid);
         }
 
-        /// <summary>The channel held in the DMS form, or one of its parts, at a device address off this configuration's path.</summary>
+        /// <summary>The channel held in the DMS form, or one of its parts, or the custom reference taking a device's reference slot, at a device address off this configuration's path.</summary>
         protected object GetObjectByDeviceAddress(CLocationID locationid)
         {
-            return locationid.IDNode.Length == 0 ? null : DmsChannels.Select(o => o.GetLocalObject(locationid)).FirstOrDefault(found => found != null);
+            return locationid.IDNode.Length == 0 ? null : DmsChannels.Select(o => o.GetLocalObject(locationid)).Concat(VirturalReferences.Select(o => o.GetLocalObject(locationid))).FirstOrDefault(found => found != null);
         }
 
         /// <summary>

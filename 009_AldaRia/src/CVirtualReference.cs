@@ -102,8 +102,13 @@ namespace DmsProtocol_V1
 			}
 		}
 
-		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		private CLocationID _RoomLocationID = new CLocationID();
+
+		/// <summary>
+		/// The reference's address in the configuration (below the configuration's room address),
+		/// apart from its LocationID, the device's reference slot it takes.
+		/// </summary>
+		public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
 		private CLocationID _OutputLocationID = new CLocationID();
 
 		/// <summary>The room address of the output the reference is taken from.</summary>
@@ -196,7 +201,8 @@ namespace DmsProtocol_V1
 		}
 
 		/// <summary>
-		/// LocationID is copied into a new instance, so the two objects do not share one path.
+		/// LocationID and RoomLocationID are copied into new instances, so the two objects do not
+		/// share one path.
 		/// </summary>
 		public void SetValues(CVirtualReference virtualreference)
 		{
@@ -205,6 +211,7 @@ namespace DmsProtocol_V1
 			ID = virtualreference.ID;
 			// A fresh copy keeps later edits to the source's path from reaching this object.
 			LocationID = new CLocationID(virtualreference.LocationID);
+			RoomLocationID = new CLocationID(virtualreference.RoomLocationID);
 		}
 
 		/// <summary>
@@ -299,6 +306,21 @@ namespace DmsProtocol_V1
 		}
 
 		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+
+		/// <summary>Same as SetLocationNodes for the room address (the configuration's nodes).</summary>
+		public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true)
+		{
+			if (addNode)
+			{
+				CIDNode[] newnodes = new CIDNode[nodes.Length + 1];
+				Array.Copy(nodes, newnodes, nodes.Length);
+				newnodes[newnodes.Length - 1] = new CIDNode { ObjectID = ID, Type = 0x0412 };
+				RoomLocationID = new CLocationID { VersionNumber = 1, IDNode = newnodes };
+				C1Packet.SPayload payload;
+				RoomLocationID.GetPayloadData(out payload);
+				RoomLocationID.TotalSize = payload.Header.PayloadLength;
+			}
+		}
 		/// <summary>
 		/// Builds this object's location from its parent's node path plus one node for itself (its
 		/// ID and type 0x0412). It does nothing when addNode is false.
@@ -326,12 +348,13 @@ namespace DmsProtocol_V1
 		}
 
 		/// <summary>
-		/// Returns this object when the requested path equals its own. A longer path that starts
-		/// with its own is handed to GetLocalObjectFromChild. Anything else gives null.
+		/// Returns this object when the requested path equals its own or its room address. A longer
+		/// path that starts with its own is handed to GetLocalObjectFromChild. Anything else gives null.
 		/// </summary>
 		public virtual object? GetLocalObject(CLocationID locationid)
 		{
 			object? Obj = null;
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
 			CLocationID LocationID = this.LocationID;
 			// A shorter requested path cannot point at this object or anything below it.
 			if (LocationID.IDNode.Length <= locationid.IDNode.Length)

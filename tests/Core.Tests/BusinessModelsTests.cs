@@ -676,6 +676,38 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void AssignsCustomReferenceToOutput()
+        {
+            // OutputReferenceManager.AddCustomReference: a device's reference slot taken for an output, placed in the preset;
+            // the custom reference dialog then edits it by its room address
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Room");
+                CConfig config = manager.KrnlManager.GetActiveConfig();
+                var slot = new CVirtualReference { ID = 2 };
+                slot.SetLocationNodes(manager.KrnlManager.GetZalviroDeviceProps().First().LocationID.IDNode);
+                var channels = manager.KrnlManager.GetAllAllocatedChannels().ToList();
+                var output = channels.OfType<CBMA360SpeakerOutput>().First();
+                var mic = channels.OfType<CBMA360Microphone>().First();
+
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateVirtualReferenceCmd { VirtualReference = new CVirtualReference
+                {
+                    Name = "Custom 3", LocationID = slot.LocationID, OutputLocationID = output.RoomLocationID, RoomLocationID = config.RoomLocationID, FVDimensions = new CFVDimension[0]
+                } }));
+                CVirtualReference reference = Assert.Single(config.VirturalReferences);
+                Assert.True(reference.LocationID.Equals(slot.LocationID));
+                Assert.True(config.RoomLocationID.IsParentOf(reference.RoomLocationID));
+                manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(reference.RoomLocationID), PropertyName = "ExclusionChannelLocationIDs", ObjectData = new[] { mic.RoomLocationID }, ObjectDataLength = 1 });
+                Assert.True(Assert.Single(reference.ExclusionChannelLocationIDs).Equals(mic.RoomLocationID));
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
+
+        [Fact]
         public void PastesCopiedChannelSettings()
         {
             // ChannelHelpers.Copy/Paste as the channel view's and the flow view's copy and paste run them
