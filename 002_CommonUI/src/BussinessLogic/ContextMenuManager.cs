@@ -789,15 +789,8 @@ namespace CommonUI.BussinessLogic
 
         internal void ExecuteApplyTemplate(List<IChannel> channels)
         {
-            List<CBaseObject> baseObjs = new List<CBaseObject>();
-            foreach (IChannel c in channels)
-            {
-                // This is a direct cast, so every channel must be a CBaseObject or an
-                // InvalidCastException is thrown.
-                CBaseObject b = (CBaseObject)c;
-                baseObjs.Add(b);
-            }
-            ApplyTemplateDlg.ShowApplyDialog(baseObjs, CanvasVM.ConfigModel);
+            // The channels go as IChannel: the CP2, Huddle and Zalviro channel classes are no CBaseObject.
+            ApplyTemplateDlg.ShowApplyDialog(channels, CanvasVM.ConfigModel);
         }
 
         internal void ExecuteSaveAsTemplate(IChannel channel)

@@ -20,7 +20,7 @@ namespace CommonUI.ViewModels
     /// </summary>
     public class ApplyTemplateVM : ViewModelBase
     {
-        private readonly List<CBaseObject> _targets;
+        private readonly List<IChannel> _targets;
         private readonly ConfigModel _configModel;
         private readonly TemplateManager _templateManager;
         private CC1Template _selectedTemplate;
@@ -28,9 +28,9 @@ namespace CommonUI.ViewModels
 
         public event Action<bool> CloseRequested;
 
-        public ApplyTemplateVM(List<CBaseObject> targets, ConfigModel configModel)
+        public ApplyTemplateVM(List<IChannel> targets, ConfigModel configModel)
         {
-            _targets = targets ?? new List<CBaseObject>();
+            _targets = targets ?? new List<IChannel>();
             _configModel = configModel;
             EDeviceTypes deviceType = BusinessManager.Manager.KrnlManager.CurrentDeviceType;
             _templateManager = new TemplateManager();
@@ -65,10 +65,11 @@ namespace CommonUI.ViewModels
         private void Apply()
         {
             var transaction = BusinessManager.Manager.KrnlManager.GetNewTransaction();
-            foreach (CBaseObject target in _targets)
+            foreach (IChannel target in _targets)
             {
-                var updated = (CBaseObject)Activator.CreateInstance(target.GetType(), target);
-                SelectedTemplate.ApplyTemplate(updated);
+                var updated = (IChannel)Activator.CreateInstance(target.GetType(), target);
+                // A template holds a CBaseObject: a channel of another class has no template of its kind.
+                SelectedTemplate.ApplyTemplate(updated as CBaseObject);
                 BusinessManager.Manager.SendCommand(new CSetValueObjectCmd
                 {
                     ObjectData = updated,

@@ -19,7 +19,7 @@ namespace CommonUI.Views
             vm.CloseRequested += result => DialogResult = result;
         }
 
-        public static void ShowApplyDialog(List<CBaseObject> baseObjs, ConfigModel configModel)
+        public static void ShowApplyDialog(List<IChannel> baseObjs, ConfigModel configModel)
         {
             using (ApplyTemplateVM vm = new ApplyTemplateVM(baseObjs, configModel))
             {
