@@ -1299,6 +1299,10 @@ namespace DmsProtocol_V1
             {
                 obj = VirturalReferences.Select(o => o.GetLocalObject(locationid)).FirstOrDefault(found => found != null);
             }
+            if (obj == null)
+            {
+                obj = Groups.Select(o => o.GetLocalObject(locationid)).FirstOrDefault(found => found != null);
+            }
             // Null here means no configured element claims the identifier. Callers must handle
             // that case.
             return obj;

@@ -366,7 +366,7 @@ namespace Core.Tests
             // the new device's channels are offered, then the camera
             Assert.Equal(12, resources.Count(r => r.AllocateResourceType == EAllocateResource.MIC_AEC));
             Assert.Contains(resources, r => r.HardwareAddressString == "Rack A :: Output_1");
-            var camera = Assert.Single(resources, r => r.AllocateResourceType == EAllocateResource.CAMERA);
+            var camera = Assert.Single(resources, r => r.AllocateResourceType == EAllocateResource.Camera);
             Assert.False(camera.IsAllocated);
 
             // one Bluetooth p-link per device
@@ -527,6 +527,27 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = zalviro.LocationID, Type = (uint)analog, Name = "Analog 1" }));
                 var expander = Assert.Single(zalviro.AnalogDeviceProps);
                 Assert.Equal(2, expander.AnalogIOs.Count(io => io.IsInput));
+            }
+            finally
+            {
+                manager.CloseProject();
+            }
+        }
+
+        [Fact]
+        public void ListsAndLimitsHuddlePLinks()
+        {
+            BusinessManager manager = BusinessManager.Manager;
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                var huddle = Assert.Single(manager.KrnlManager.GetAllGeneralDeviceProps());
+                // the device list attaches the Huddle's own P-Links (found under its node) to its device model
+                var plinks = manager.KrnlManager.GetAllPlinkDeviceProps().Where(p => p.LocationID.IDNode[0].Equals(huddle.LocationID.IDNode[0])).ToList();
+                Assert.Contains(plinks, p => p.DataType == EDataType.DATATYPE_BMA_CT_H);
+                // the compose dialog asks about the two kinds it offers a Huddle; each is there once already
+                Assert.False(manager.KrnlManager.CanAllocatePLink(huddle.LocationID, EDataType.DATATYPE_BMA_CT_H));
+                Assert.False(manager.KrnlManager.CanAllocatePLink(huddle.LocationID, EDataType.DATATYPE_BLUETOOTH));
             }
             finally
             {
@@ -757,6 +778,199 @@ namespace Core.Tests
                 File.Delete(file);
             }
         }
+
+        /// <summary>
+        /// A CP2 project with one device, and a channel of it allocated to the design as the flow
+        /// view's drop does (CAllocateAssetCmd with the resource's device address and the drop
+        /// position); returns the channel the canvas looks up from the kernel's report.
+        /// </summary>
+        private static IChannel AllocateToDesign(BusinessManager manager, EAllocateResource kind, int index, decimal x)
+        {
+            KernelManager kernel = manager.KrnlManager;
+            CConfig config = kernel.GetActiveConfig();
+            var resource = kernel.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).Where(r => r.AllocateResourceType == kind).ElementAt(index);
+            var asset = (IChannel)kernel.GetKernel().DeviceProperties.GetObject(resource.ResourcesDetails.First().Key);
+            CLocationID reported = null;
+            AssetChangedEventHandler added = (s, e) => reported = e.ObjectLocationID;
+            kernel.AssetChangedEvent += added;
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd
+            {
+                Name = asset.Name,
+                AssetLocationID = resource.ResourcesDetails.First().Key,
+                RoomLocationID = config.RoomLocationID,
+                FVDimensions = new[] { new CFVDimension { X = x, Y = 200 } },
+                Type = (uint)asset.DataType
+            }));
+            kernel.AssetChangedEvent -= added;
+            return Assert.IsAssignableFrom<IChannel>(config.GetObject(reported));
+        }
+
+        [Fact]
+        public void LoadsSavedDesignForFlowView()
+        {
+            // what StartUpManager.Load reads of a reopened project: the allocated channels where
+            // they were placed, the groups with their members, the crosspoints
+            string file = Path.Combine(Path.GetTempPath(), "biz-design-" + Guid.NewGuid().ToString("N") + ".cp2");
+            using var manager = new BusinessManager(true);
+            try
+            {
+                manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+                manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+                IChannel mic = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
+                IChannel output = AllocateToDesign(manager, EAllocateResource.OUTPUT, 0, 900);
+                CConfig config = manager.KrnlManager.GetActiveConfig();
+                manager.SendCommand(new CAddGroupCmd { Name = "Mics", RoomLocationID = config.RoomLocationID, Type = (uint)mic.DataType, MemberRoomLocationIDs = new[] { mic.RoomLocationID } });
+                manager.SendCommand(new CAddCrosspointCmd
+                {
+                    RoomLocationID = config.RoomLocationID,
+                    Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = output.RoomLocationID, CrosspointType = 1 }
+                });
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
+                KernelManager kernel = manager.KrnlManager;
+                var channels = kernel.GetAllAllocatedChannelInActiveConfig().ToList();
+                IChannel placed = Assert.Single(channels, c => c.RoomLocationID.Equals(output.RoomLocationID));
+                Assert.Equal(900m, Assert.Single(placed.FVDimensions).X);
+                CGroup group = Assert.Single(kernel.GetAllocatedGroups());
+                Assert.True(Assert.Single(group.MemberRoomLocationIDs).Equals(mic.RoomLocationID));
+                Assert.Same(group, kernel.GetActiveConfig().GetRoomObject(group.RoomLocationID));
+                Assert.Contains(channels, c => c.RoomLocationID.Equals(mic.RoomLocationID));
+                CCrosspoint crosspoint = Assert.Single(kernel.GetActiveConfig().Crosspoints);
+                Assert.True(crosspoint.OutputRoomLocationIDEquals(output.RoomLocationID));
+            }
+            finally
+            {
+                manager.CloseProject();
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void AllocatesDroppedResourceToDesign()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+
+            IChannel mic = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
+
+            // the canvas finds the channel the kernel reports (a CMicrophone, no CChannelBase), placed where it was dropped
+            Assert.Contains(manager.KrnlManager.GetAllAllocatedChannelInActiveConfig(), c => c.RoomLocationID.Equals(mic.RoomLocationID));
+            Assert.Equal(300m, Assert.Single(mic.FVDimensions).X);
+            Assert.DoesNotContain(manager.KrnlManager.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll),
+                r => r.ResourcesDetails.Keys.Any(k => k.Equals(mic.LocationID)) && !r.IsAllocated);
+        }
+
+        [Fact]
+        public void DeletesRouteAndDeallocatesChannel()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            KernelManager kernel = manager.KrnlManager;
+            CConfig config = kernel.GetActiveConfig();
+            IChannel mic = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
+            IChannel output = AllocateToDesign(manager, EAllocateResource.OUTPUT, 0, 900);
+            manager.SendCommand(new CAddCrosspointCmd
+            {
+                RoomLocationID = config.RoomLocationID,
+                Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = output.RoomLocationID, CrosspointType = 1 }
+            });
+            var changes = new System.Collections.Generic.List<ECrosspointChangeType>();
+            CLocationID removed = null;
+            kernel.CrosspointChangedEvent += (s, e) => changes.Add(e.ChangeType);
+            kernel.AssetChangedEvent += (s, e) => { if (e.ChangeType == EAssetChangeType.Removed) removed = e.ObjectLocationID; };
+
+            // the route's delete (RouteManager: the crosspoint with type -1), then the channel's (the Delete key)
+            manager.SendCommand(new CMatrixCmd
+            {
+                Crosspoint = new CCrosspoint(config.Crosspoints.Single()) { CrosspointType = -1 },
+                MatrixCmdType = 1, // RemoveRoute (CommonUI's EMatrixCmdType)
+                RoomLocationID = config.RoomLocationID
+            });
+            Assert.Equal(new[] { ECrosspointChangeType.Remove }, changes);
+            // ConfigModel.RemoveChannel finds the channel's configuration by its device address
+            Assert.Same(config, kernel.GetChannelConfig(mic.LocationID));
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CDeallocateAssetCmd { AssetRoomLocationID = mic.RoomLocationID, RoomLocationID = kernel.GetChannelConfig(mic.LocationID).RoomLocationID }));
+
+            // the canvas takes off the node it finds under the reported room address
+            Assert.True(mic.RoomLocationID.Equals(removed));
+            Assert.DoesNotContain(kernel.GetAllAllocatedChannelInActiveConfig(), c => c.LocationID.Equals(mic.LocationID));
+        }
+
+        [Fact]
+        public void RoutesDeletedRouteAgain()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            KernelManager kernel = manager.KrnlManager;
+            CConfig config = kernel.GetActiveConfig();
+            IChannel mic = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
+            IChannel output = AllocateToDesign(manager, EAllocateResource.OUTPUT, 0, 900);
+            var changes = new System.Collections.Generic.List<ECrosspointChangeType>();
+            kernel.CrosspointChangedEvent += (s, e) => changes.Add(e.ChangeType);
+            CAddCrosspointCmd Route() => new CAddCrosspointCmd
+            {
+                RoomLocationID = config.RoomLocationID,
+                Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = output.RoomLocationID, CrosspointType = 1 }
+            };
+
+            manager.SendCommand(Route());
+            manager.SendCommand(new CMatrixCmd
+            {
+                Crosspoint = new CCrosspoint(config.Crosspoints.Single()) { CrosspointType = -1 },
+                MatrixCmdType = 1, // RemoveRoute (CommonUI's EMatrixCmdType)
+                RoomLocationID = config.RoomLocationID
+            });
+            // routed again on the canvas: the kept crosspoint comes back as an added route
+            manager.SendCommand(Route());
+
+            Assert.Equal(new[] { ECrosspointChangeType.Add, ECrosspointChangeType.Remove, ECrosspointChangeType.Add }, changes);
+            Assert.Equal((short)1, config.Crosspoints.Single().CrosspointType);
+        }
+
+        [Fact]
+        public void GroupsChannelsAndReordersMembers()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            KernelManager kernel = manager.KrnlManager;
+            CConfig config = kernel.GetActiveConfig();
+            IChannel first = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
+            IChannel second = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 1, 600);
+            var groupChanges = new System.Collections.Generic.List<(CLocationID, EChangeType)>();
+            kernel.GroupChangedEvent += (s, e) => groupChanges.Add((e.ObjectRoomLocationID, e.ChangeType));
+
+            // combine two channels into a group (DraggingManager.RequestCombineChannelsToBecomeGroup)
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddGroupCmd
+            {
+                Name = "Mics",
+                RoomLocationID = config.RoomLocationID,
+                Type = (uint)first.DataType,
+                FVDimensions = new[] { new CFVDimension { X = 300, Y = 200 } },
+                MemberRoomLocationIDs = new[] { first.RoomLocationID, second.RoomLocationID }
+            }));
+            var group = Assert.IsType<CGroup>(config.GetRoomObject(Assert.Single(groupChanges).Item1));
+            string changed = null;
+            group.PropertyChanged += (s, e) => changed = e.PropertyName;
+
+            // move the second member up (FVLazyGroupVM.ReorderMember sends the swapped list)
+            manager.SendCommand(new CAddGroupMembersCmd { GroupRoomLocationID = group.RoomLocationID, MemberRoomLocationIDs = new[] { second.RoomLocationID, first.RoomLocationID } });
+            Assert.Equal(nameof(CGroup.MemberRoomLocationIDs), changed);
+            Assert.True(group.MemberRoomLocationIDs[0].Equals(second.RoomLocationID));
+
+            // take a member out, then ungroup
+            manager.SendCommand(new CDeleteGroupMembersCmd { GroupRoomLocationID = group.RoomLocationID, MemberRoomLocationIDs = new[] { second.RoomLocationID } });
+            Assert.True(Assert.Single(group.MemberRoomLocationIDs).Equals(first.RoomLocationID));
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CDeleteGroupCmd { GroupRoomLocationID = group.RoomLocationID, RoomLocationID = config.RoomLocationID }));
+            Assert.Equal(EChangeType.Removed, groupChanges.Last().Item2);
+            Assert.Empty(config.Groups);
+        }
+
         [Fact]
         public void EditsChannelDspBlockThroughItsDialogInterface()
         {
@@ -864,6 +1078,26 @@ namespace Core.Tests
             manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", mic.LocationID, mic.RoomLocationID, CBMA360Microphone.AllocatedCustomBeamsPropertyID, allocated));
 
             Assert.Equal(allocated, mic.AllocatedCustomBeams);
+        }
+        [Fact]
+        public void ForcesIncludedMicGatesOnForFeedbackSetup()
+        {
+            // the feedback eliminator's setup lists the configuration's microphones by their data
+            // type, forces an included mic's gate on through its room address and restores it after
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128 });
+            var unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
+            CConfig config = manager.KrnlManager.GetActiveConfig();
+            manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(unit.Microphones[0].LocationID), RoomLocationID = config.RoomLocationID, Name = "Podium" });
+            var mic = Assert.IsType<CMicrophone>(Assert.Single(KernelManager.GetConfigChannelsByType(config, EDataType.Microphone)));
+            byte gateMode = mic.Gate.GateMode;
+            Assert.NotEqual((byte)EGateMode.ManualOn, gateMode);
+
+            manager.SendCommand(CommandHelpers.PropertyToRoomSetValueCommand(string.Empty, mic.Gate.RoomLocationID, CGate.GateModePropertyID, (byte)EGateMode.ManualOn));
+            Assert.Equal((byte)EGateMode.ManualOn, mic.Gate.GateMode);
+            manager.SendCommand(CommandHelpers.PropertyToRoomSetValueCommand(string.Empty, mic.Gate.RoomLocationID, CGate.GateModePropertyID, gateMode));
+            Assert.Equal(gateMode, mic.Gate.GateMode);
         }
     }
 }
