@@ -687,6 +687,17 @@ namespace DmsProtocol_V1
 				{
 					return retval;
 				}
+				// The box's room address and its place on the flow view, so a reopened design
+				// finds it and shows it where it stood.
+				retval = RoomLocationID.ToXml(ref componentboxNode, "RoomLocationID");
+				for (UInt32 i = 0; retval && i < FVDimensions.Length; i++)
+				{
+					retval = FVDimensions[i].ToXml(ref componentboxNode, "FVDimensions", i);
+				}
+				if (!retval)
+				{
+					return retval;
+				}
 				foreach (XElement unknownNode in _UnknownNodes)
 				{
 					componentboxNode.Add(unknownNode);
@@ -756,6 +767,7 @@ namespace DmsProtocol_V1
 				}
 			}
 
+			List<CFVDimension> dimensions = new List<CFVDimension>();
 			foreach (XElement node in rootNode.Nodes())
 			{
 				switch (node.Name.LocalName)
@@ -771,10 +783,26 @@ namespace DmsProtocol_V1
 							return retval;
 						}
 						break;
+					case "RoomLocationID_LocationID":
+						if (!isCopy)
+						{
+							CLocationID roomLocationID = new CLocationID();
+							retval = roomLocationID.FromXml(node, "", isCopy, sendNotifications);
+							RoomLocationID = roomLocationID;
+						}
+						break;
+					case "FVDimensions_FVDimension":
+						dimensions.Add(new CFVDimension());
+						retval = dimensions[dimensions.Count - 1].FromXml(node, "", isCopy, sendNotifications);
+						break;
 					default:
 						_UnknownNodes.Add(node);
 						break;
 				}
+			}
+			if (dimensions.Count > 0)
+			{
+				FVDimensions = dimensions.ToArray();
 			}
 
 			if (!sendNotifications)

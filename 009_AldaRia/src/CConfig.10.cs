@@ -1299,6 +1299,10 @@ namespace DmsProtocol_V1
             {
                 obj = Groups.Select(o => o.GetLocalObject(locationid)).FirstOrDefault(found => found != null);
             }
+            if (obj == null)
+            {
+                obj = ComponentBoxes.FirstOrDefault(o => o.RoomLocationID.IDNode.Length > 0 && o.RoomLocationID.IDNodeEquals(locationid.IDNode));
+            }
             // Null here means no configured element claims the identifier. Callers must handle
             // that case.
             return obj;

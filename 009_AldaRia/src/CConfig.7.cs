@@ -152,6 +152,15 @@ namespace DmsProtocol_V1
                         return success;
                 }
                 node.Add(childNodeGroups);
+                // The boundary boxes of the flow view, as the groups.
+                System.Xml.Linq.XElement childNodeComponentBoxes = new System.Xml.Linq.XElement("ComponentBoxes");
+                for (uint i0 = 0U; i0 < ComponentBoxes.Length; ++i0)
+                {
+                    success = ComponentBoxes[(int)i0].ToXml(ref childNodeComponentBoxes, "ComponentBoxes", i0);
+                    if (!success)
+                        return success;
+                }
+                node.Add(childNodeComponentBoxes);
                 node.SetAttributeValue("_SkypeReceivesCount", _SkypeReceivesCount);
                 System.Xml.Linq.XElement childNodeSkypeReceives = new System.Xml.Linq.XElement("SkypeReceives");
                 for (uint i0 = 0U; i0 < _SkypeReceivesCount; ++i0)

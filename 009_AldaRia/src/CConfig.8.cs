@@ -299,6 +299,16 @@ using System.ComponentModel;
                             if (!isOk) return isOk;
                         }
                         break;
+                    case "ComponentBoxes":
+                        ComponentBoxes = new CComponentBox[xe.Elements().Count()];
+                        foreach (var xe1 in xe.Elements()) {
+                            arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
+                            if (arrayIndex >= ComponentBoxes.Length) return false;
+                            ComponentBoxes[arrayIndex] = new CComponentBox();
+                            isOk = ComponentBoxes[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
+                            if (!isOk) return isOk;
+                        }
+                        break;
                     case "UsbReceives":
                     case "UsbReceives_UsbReceive":
                         if (TUsbReceives.Length != _UsbReceivesCount) TUsbReceives = new CUsbReceive[_UsbReceivesCount];

@@ -332,17 +332,19 @@ public abstract partial class KernelManager : IDisposable
                 // The undo record is captured before SetValues overwrites the crosspoint, so it
                 // can hold the previous values.
                 RecordAction(new ActionBundle(typeof(DmsActionTypes.UpdateCrosspointAction), CommandConsumer, c, xp), c.Boomeranged);
+                // As the add-crosspoint command reports them: an edit is an update, and a
+                // crosspoint whose route was deleted (type -1) and is routed again is an add.
+                bool wasRemoved = xp.CrosspointType == -1;
                 xp.SetValues(c.Crosspoint);
 
                 // A CrosspointType of -1 after the update is reported to listeners as a delete.
-                // Any other type is reported as an add.
                 if (xp.CrosspointType == -1)
                 {
                     CrosspointChangedEvent?.Invoke(this, new CrosspointChangedEventArgs(xp, ECrosspointChangeType.Remove, false));
                 }
                 else
                 {
-                    CrosspointChangedEvent?.Invoke(this, new CrosspointChangedEventArgs(xp, ECrosspointChangeType.Add, false));
+                    CrosspointChangedEvent?.Invoke(this, new CrosspointChangedEventArgs(xp, wasRemoved ? ECrosspointChangeType.Add : ECrosspointChangeType.Update, false));
                 }
             }
             else
@@ -359,7 +361,7 @@ public abstract partial class KernelManager : IDisposable
                     // This assumes the crosspoint just added is now the last item in
                     // config.Crosspoints. Both the undo record and the event use that item.
                     RecordAction(new ActionBundle(typeof(DmsActionTypes.MatrixCommandAction), CommandConsumer, c, config.Crosspoints.Last().RoomLocationID), c.Boomeranged);
-                    CrosspointChangedEvent?.Invoke(this, new CrosspointChangedEventArgs(config.Crosspoints.Last(), ECrosspointChangeType.Update, false));
+                    CrosspointChangedEvent?.Invoke(this, new CrosspointChangedEventArgs(config.Crosspoints.Last(), ECrosspointChangeType.Add, false));
                 }
             }
         }

@@ -162,7 +162,8 @@ namespace Core.Tests
             // clear all: the cleared crosspoint stays in the matrix with no route
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(Route(0, 0, 0)));
             Assert.Equal((short)0, Assert.Single(config.Crosspoints).CrosspointType);
-            Assert.Equal(new[] { ECrosspointChangeType.Update, ECrosspointChangeType.Add, ECrosspointChangeType.Add }, changes);
+            // the flow view draws a route for the new crosspoint only (its handler adds a route per Add)
+            Assert.Equal(new[] { ECrosspointChangeType.Add, ECrosspointChangeType.Update, ECrosspointChangeType.Update }, changes);
         }
 
         [Fact]
@@ -789,6 +790,7 @@ namespace Core.Tests
                     RoomLocationID = config.RoomLocationID,
                     Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = output.RoomLocationID, CrosspointType = 1 }
                 });
+                CComponentBox box = CreateBoundaryBox(manager);
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();
 
@@ -803,12 +805,45 @@ namespace Core.Tests
                 Assert.Contains(channels, c => c.RoomLocationID.Equals(mic.RoomLocationID));
                 CCrosspoint crosspoint = Assert.Single(kernel.GetActiveConfig().Crosspoints);
                 Assert.True(crosspoint.OutputRoomLocationIDEquals(output.RoomLocationID));
+                var reopenedBox = Assert.IsType<CComponentBox>(kernel.GetActiveConfig().GetRoomObject(box.RoomLocationID));
+                Assert.Equal(("Box", 120m), (reopenedBox.Name, Assert.Single(reopenedBox.FVDimensions).X));
             }
             finally
             {
                 manager.CloseProject();
                 File.Delete(file);
             }
+        }
+
+        /// <summary>
+        /// A boundary box placed as the flow view's context menu creates it (AllocationManager's
+        /// CAllocateBoundaryBoxCmd at the configuration's address); returns the box the canvas
+        /// finds under the address the kernel reports.
+        /// </summary>
+        private static CComponentBox CreateBoundaryBox(BusinessManager manager)
+        {
+            CConfig config = manager.KrnlManager.GetActiveConfig();
+            CLocationID reported = null;
+            manager.KrnlManager.BoundaryBoxChangedEvent += (s, e) => reported = e.ObjectRoomLocationID;
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateBoundaryBoxCmd
+            {
+                ComponentBox = new CComponentBox { Name = "Box", Color = "a5acb7", Opacity = 0.8m, RoomLocationID = config.RoomLocationID, FVDimensions = new[] { new CFVDimension { X = 120, Y = 80, Width = 200, Height = 200 } } }
+            }));
+            return Assert.IsType<CComponentBox>(config.GetRoomObject(reported));
+        }
+
+        [Fact]
+        public void CreatesAndDeletesBoundaryBox()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            CConfig config = manager.KrnlManager.GetActiveConfig();
+
+            CComponentBox box = CreateBoundaryBox(manager);
+            Assert.Same(box, Assert.Single(config.ComponentBoxes));
+            // the Delete key's removal (ConfigModel.RemoveBoundaryBox) finds the box by its room address
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CDeallocateBoundaryBoxCmd { ComponentBox = box, RoomLocationID = config.RoomLocationID }));
+            Assert.Empty(config.ComponentBoxes);
         }
 
         [Fact]

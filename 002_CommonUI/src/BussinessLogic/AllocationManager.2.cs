@@ -522,6 +522,7 @@ namespace CommonUI.BussinessLogic
                             case EAllocateResource.AesDanteAnalogIOStack:
                             case EAllocateResource.Group:
                             case EAllocateResource.MixerBlock:
+                            case EAllocateResource.ComponentBox:
                                 // These resources are created unallocated with an empty hardware
                                 // address.
                                 resource = new AllocatableResource(type, "", false);
@@ -558,6 +559,7 @@ namespace CommonUI.BussinessLogic
                                 }
                                 break;
                             case EAllocateResource.MixerBlock:
+                            case EAllocateResource.ComponentBox:
                                 InitResource(new List<IAllocatableResource>() { resource }, customCanvas);
                                 break;
                         }
@@ -615,6 +617,7 @@ namespace CommonUI.BussinessLogic
                     case EAllocateResource.AesDanteAnalogIOStack:
                     case EAllocateResource.Group:
                     case EAllocateResource.MixerBlock:
+                    case EAllocateResource.ComponentBox:
                         SetupDropShadowStackResource(resource, customCanvas, false, ref offsetAllDsPos);
                         break;
                     case EAllocateResource.RxTxAesDante:
@@ -734,6 +737,7 @@ namespace CommonUI.BussinessLogic
                             case EAllocateResource.AesDanteAnalogIOStack:
                             case EAllocateResource.Group:
                             case EAllocateResource.MixerBlock:
+                            case EAllocateResource.ComponentBox:
                                 SetupDropShadowStackResource(resource, customCanvas, true, ref offsetAllDsPos);
                                 break;
                             case EAllocateResource.RxTxAesDante:

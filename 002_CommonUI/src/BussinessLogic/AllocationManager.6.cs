@@ -395,7 +395,7 @@ namespace CommonUI.BussinessLogic
                             //Virtual Reference
                             ExecuteAllocateVirtualReference(drop, dimensions, addedTimpDevProps, usedNames);
                             break;
-                        case DmsProtocol_V1.EAllocateResource.BoundBox:
+                        case DmsProtocol_V1.EAllocateResource.ComponentBox:
                             //Boundary Box
                             ExecuteAllocateBoundaryBox(drop, usedNames);
                             break;

@@ -245,6 +245,12 @@ namespace CommonUI.BussinessLogic
                     pLinkUpLineRequirement[deviceProps.LocationID] = upLineAllocated;
                     pLinkDownLineRequirement[deviceProps.LocationID] = downLineAllocated;
                 }
+                // A resource on no CP2 device (a mixer block, group or boundary box from the
+                // context menu) takes no P-Link lines: it was dropped here and never placed.
+                else if (!returnedList.Contains(res))
+                {
+                    returnedList.Add(res);
+                }
             }
 
             return returnedList;

@@ -491,7 +491,7 @@ namespace CommonUI.BussinessLogic
 
         internal void ExecuteCreateBoundaryBox()
         {
-            CanvasVM.AllocationManager.CreateResouceByContextMenu(this, EAllocateResource.BoundaryBox, null);
+            CanvasVM.AllocationManager.CreateResouceByContextMenu(this, EAllocateResource.ComponentBox, null);
         }
 
         internal void ExecuteRemoveAllMembers(IFVLazyObject gatingGroup)

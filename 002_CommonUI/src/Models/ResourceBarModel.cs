@@ -123,7 +123,7 @@ namespace CommonUI.Models
                     {
                         new AllocatableResource(EAllocateResource.IPGroup,"Mixer Block",false),
                         new AllocatableResource(EAllocateResource.LogicalGrouping, "Group", false),
-                        new AllocatableResource(EAllocateResource.GroupBoundary,"Boundary Box",false)
+                        new AllocatableResource(EAllocateResource.ComponentBox,"Boundary Box",false)
                     };
                 return _groupItems; 
             }

@@ -247,10 +247,10 @@ namespace CommonUI.ViewModels
                         MicRef.TagText = "C";
                     }
                 }
-                else if (relatedObj is CChannelBase)
+                else if (relatedObj is IChannel)
                 {
                     MicRef?.UpdateAssignedState(true);
-                    MicRef?.UpdateTooltip((relatedObj as CChannelBase).Name);
+                    MicRef?.UpdateTooltip((relatedObj as IChannel).Name);
                     if (MicRef != null)
                     {
                         MicRef.TagText = "S";
