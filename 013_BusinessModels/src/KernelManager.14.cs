@@ -758,7 +758,8 @@ namespace BusinessModels
 			// object never reaches it.
 			if (errCode == EErrorCode.ObjNotFoundInKernel)
 			{
-				CBaseObject baseObject = _CurrentProject.Kernel.GetStackObject(c.StackLocationID) as CBaseObject;
+				object stackObject = _CurrentProject.Kernel.GetStackObject(c.StackLocationID);
+				CBaseObject baseObject = stackObject as CBaseObject;
 				if (baseObject != null)
 				{
 					object oldObjectProperty = baseObject.GetObjectProperty(c.PropertyName);
@@ -767,6 +768,15 @@ namespace BusinessModels
 					// After the property write, the object's stack location nodes are set again
 					// from the command's StackLocationID.
 					baseObject.SetStackLocationNodes(c.StackLocationID.IDNode, false);
+				}
+				else if (stackObject != null)
+				{
+					// A stack object that is no CBaseObject (the kernel, whose project properties
+					// and notes the project page sets; a timed event of the stack settings, whose
+					// fields the timed-event editor sets) takes the property the same way.
+					object oldObjectProperty = CBaseObject.GetObjectProperty(stackObject, c.PropertyName);
+					RecordAction(new ActionBundle(typeof(SetValueObjectPropertyAction), CommandConsumer, c, oldObjectProperty, c.ObjectData), c.Boomeranged);
+					success = CBaseObject.SetObjectProperty(stackObject, c.PropertyName, c.ObjectData);
 				}
 				else
 				{
