@@ -202,6 +202,22 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void RunsLiveControlMacroOnUnit()
+        {
+            // What the live control page's Run Macro sends: the unit runs the macro's file by name.
+            var translator = new EPAT2RoomR { Kernel = RoomProject() };
+            var run = new CRunCmd { Name = "Morning", CommandType = 0 };
+
+            Assert.True(translator.ConvertToEPA(run, out List<byte[]> packets, null, out bool notSupported));
+            Assert.False(notSupported);
+            var frame = new CommPacketStruct(Assert.Single(packets));
+            Assert.Equal((uint)EpaPayloadType.MCCFCmd, frame.CommandType);
+            var mccf = new CMCCFCmd();
+            mccf.SetEPACommandPayload(frame.PayloadData);
+            Assert.Equal("Morning", mccf.MCCF.MCCF_PV);
+        }
+
+        [Fact]
         public void ReadsDeviceFilesIntoModel()
         {
             var translator = new EPAT2RoomR();

@@ -149,6 +149,9 @@ namespace RenroNor
                 case EPayloadType.FeedbackControl:
                     result = GetEPAForFeedbackControlCmd(irobj, ref epaPacket, vtable);
                     break;
+                case EPayloadType.RunCommand:
+                    result = GetEPAForRunCmd(irobj, ref epaPacket);
+                    break;
                 default:
                     E2RCommon.LogAndThrow(ELogLevels.Error, $"EPayloadType {irobj.PayloadType} not implemented. {nameof(fromMacro)} = {fromMacro}", true);
                     result = false;

@@ -394,6 +394,47 @@ namespace RenroNor
 
         #endregion
 
+        #region Run Command
+
+        /// <summary>
+        /// Builds one MCCF execute packet for a run command: the unit runs the macro configuration
+        /// file of that name (the macro files are written under the macro's name, and a run inside a
+        /// macro is written as its MCCF line).
+        /// </summary>
+        private bool GetEPAForRunCmd(ICmd irobj, ref List<byte[]> epaPacket)
+        {
+            bool success = true;
+
+            try
+            {
+                string payload = string.Empty;
+                var robj = irobj as CRunCmd;
+                var eobj = new CMCCFCmd();
+                eobj.MCCF.MCCF_PV = robj.Name;
+                eobj.MCCF.MCCF_PVL = robj.Name.Length;
+                eobj.GetEPACommandPayload(ref payload);
+
+                var pkt = new CommPacketStruct(Kernel)
+                {
+                    CommandType = (uint)EPATimpProtocol_V8.Constants.EPayloadType.MCCFCmd,
+                    PacketType = (uint)EPAPacketDirections.Execute,
+                    PayloadData = payload,
+                    Status = 1,
+                };
+
+                epaPacket.Add(pkt.GetDataStream());
+            }
+            catch (Exception e)
+            {
+                E2RCommon.LogAndThrow(ELogLevels.Error, e.Message);
+                success = false;
+            }
+
+            return success;
+        }
+
+        #endregion
+
         #region Auth Command
 
         /// <summary>
