@@ -95,6 +95,8 @@ namespace DmsProtocol_V1
             _CameraPreset[10] = new CCameraPreset();
             _CameraPreset[11] = new CCameraPreset();
             _CameraPreset[12] = new CCameraPreset();
+            // The camera carries these presets into the configurations it is allocated to.
+            _Camera.CameraPreset = _CameraPreset;
 
             // This runs after all thirteen slots exist, so its null checks matter only on later
             // calls.
@@ -564,8 +566,8 @@ namespace DmsProtocol_V1
         public CCamera Camera
         {
             get { return this._Camera; }
-            // The reference is stored as given, not copied.
-            set { this._Camera = value; }
+            // The reference is stored as given, not copied; it carries this object's presets.
+            set { this._Camera = value; this._Camera.CameraPreset = _CameraPreset; }
         }
 
         //Get/Set CameraPreset array
@@ -1623,6 +1625,7 @@ namespace DmsProtocol_V1
                 objnode.SetAttributeValue("LastRanPresetID", _CameraProps.LastRanPresetID);
                 objnode.SetAttributeValue("IsEnabled", _CameraProps.IsEnabled);
                 objnode.SetAttributeValue("Port", _CameraProps.Port);
+                objnode.SetAttributeValue("IsAllocated", _IsAllocated);
 
                 //Load uknown attributes into file (for backward compatibility)
                 foreach (XAttribute attrib in _UnknownAttributes)
@@ -1779,6 +1782,9 @@ namespace DmsProtocol_V1
 
                     case "Port":
                         Port = System.Convert.ToUInt16(attrib.Value);
+                        break;
+                    case "IsAllocated":
+                        IsAllocated = System.Convert.ToBoolean(attrib.Value);
                         break;
                     case "XmlArrayIndex":
                         // This is recognised so it is not retained as an unknown attribute. ToXml

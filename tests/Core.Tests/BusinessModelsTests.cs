@@ -335,6 +335,18 @@ namespace Core.Tests
             Assert.Single(kernel.GetActiveConfig().Camera);
             manager.SendCommand(new CSetValueCmd { LocationID = unit.CameraProps.LocationID, PropertyID = CCameraProps.NamePropertyID, ObjectData = "Podium cam" });
             Assert.Equal("Podium cam", unit.CameraProps.Name);
+
+            // The configuration's camera carries the unit's presets, each at its own address,
+            // which the truth table lists as its rows; a saved project keeps the camera allocated.
+            CCameraPreset[] presets = kernel.GetCameraPresetsInConfig(kernel.GetActiveConfig()).ToArray();
+            Assert.Equal(13, presets.Count(p => p.IsEnabled));
+            Assert.Equal(13, presets.Select(p => p.RoomLocationID.ToString()).Distinct().Count());
+            Assert.True(kernel.DoesPresetBelongToCamera(unit.CameraProps.LocationID, presets[12].LocationID));
+            var saved = new System.Xml.Linq.XElement("Root");
+            Assert.True(unit.CameraProps.ToXml(ref saved));
+            var reopened = new CCameraProps();
+            Assert.True(reopened.FromXml(saved.Elements().Single()));
+            Assert.True(reopened.IsAllocated);
         }
 
         [Fact]
