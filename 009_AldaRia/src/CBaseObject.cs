@@ -281,6 +281,11 @@ namespace DmsProtocol_V1
                 // So does a device's GPIO pin (no CBaseObject).
                 return pin.GetValue(locationid, propertyid);
             }
+            if (found is CCameraPreset preset)
+            {
+                // And a camera's preset (no CBaseObject).
+                return preset.GetValue(locationid, propertyid);
+            }
             CBaseObject target = found as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);
             return property?.GetValue(target);
@@ -298,6 +303,11 @@ namespace DmsProtocol_V1
             {
                 // So does a device's GPIO pin (no CBaseObject).
                 return pin.SetValue(locationid, propertyid, value);
+            }
+            if (found is CCameraPreset preset)
+            {
+                // And a camera's preset (no CBaseObject).
+                return preset.SetValue(locationid, propertyid, value);
             }
             CBaseObject target = GetLocalObject(locationid) as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);

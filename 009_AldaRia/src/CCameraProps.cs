@@ -1626,6 +1626,7 @@ namespace DmsProtocol_V1
                 objnode.SetAttributeValue("IsEnabled", _CameraProps.IsEnabled);
                 objnode.SetAttributeValue("Port", _CameraProps.Port);
                 objnode.SetAttributeValue("IsAllocated", _IsAllocated);
+                objnode.SetAttributeValue("Name", _Name);
 
                 //Load uknown attributes into file (for backward compatibility)
                 foreach (XAttribute attrib in _UnknownAttributes)
@@ -1643,6 +1644,9 @@ namespace DmsProtocol_V1
                     return success;
 
                 if (!(success = Camera.ToXml(ref objnode, "Camera")))
+                    return success;
+
+                if (!(success = GatingGroupStackLocationID.ToXml(ref objnode, "GatingGroupStackLocationID")))
                     return success;
 
                 // Each preset carries its slot number in XmlArrayIndex. FromXml uses it to put the
@@ -1786,6 +1790,9 @@ namespace DmsProtocol_V1
                     case "IsAllocated":
                         IsAllocated = System.Convert.ToBoolean(attrib.Value);
                         break;
+                    case "Name":
+                        Name = System.Convert.ToString(attrib.Value);
+                        break;
                     case "XmlArrayIndex":
                         // This is recognised so it is not retained as an unknown attribute. ToXml
                         // writes it again from its own index argument.
@@ -1814,6 +1821,11 @@ namespace DmsProtocol_V1
                     case "Camera":
                     case "Camera_Camera":
                         if (!(success = Camera.FromXml(node, "", false, true)))
+                            return success;
+                        break;
+
+                    case "GatingGroupStackLocationID_LocationID":
+                        if (!(success = GatingGroupStackLocationID.FromXml(node, "", false, true)))
                             return success;
                         break;
 

@@ -376,6 +376,17 @@ namespace BusinessModels
 					}
 				}
 
+				// A device's camera presets are addressed by their room address (as the preset list sends them).
+				if (modifiedProperty == null)
+				{
+					modifiedProperty = _CurrentProject.Kernel.DeviceProperties.GetRoomValue(c.RoomLocationID, c.PropertyID);
+					if (modifiedProperty != null)
+					{
+						RecordAction(new ActionBundle(typeof(SetValueAction), CommandConsumer, c, modifiedProperty, c.ObjectData, _CurrentProject.Kernel.DeviceProperties.GetRoomObject(c.RoomLocationID)), c.Boomeranged);
+						success = _CurrentProject.Kernel.DeviceProperties.SetRoomValue(c.RoomLocationID, c.PropertyID, c.ObjectData);
+					}
+				}
+
 				if (modifiedProperty == null)
 				{
 					modifiedProperty = _CurrentProject.Kernel.DeviceProperties.GetStackValue(c.StackLocationID, c.PropertyID);

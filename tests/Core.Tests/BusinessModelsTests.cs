@@ -329,7 +329,8 @@ namespace Core.Tests
             manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
             var unit = (CTimp128DeviceProps)Assert.Single(kernel.GetTimpDevicePropsByStackOrder());
 
-            manager.SendCommand(new CAllocateCameraCmd { DeviceLocationID = new CLocationID(unit.LocationID), Name = "Camera 1" });
+            // The gating group the dialog assigns is named by a device address (here the unit's).
+            manager.SendCommand(new CAllocateCameraCmd { DeviceLocationID = new CLocationID(unit.LocationID), Name = "Camera 1", GatingGroupStackLocationID = new CLocationID(unit.LocationID) });
 
             Assert.True(kernel.IsDeviceAssociatedWithCamera(unit.LocationID));
             Assert.Equal("Camera 1", unit.CameraProps.Name);
@@ -343,11 +344,16 @@ namespace Core.Tests
             Assert.Equal(13, presets.Count(p => p.IsEnabled));
             Assert.Equal(13, presets.Select(p => p.RoomLocationID.ToString()).Distinct().Count());
             Assert.True(kernel.DoesPresetBelongToCamera(unit.CameraProps.LocationID, presets[12].LocationID));
+            // A preset is renamed as the preset list sends it: by its room address alone.
+            manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = presets[2].RoomLocationID, PropertyID = CCameraPreset.NamePropertyID, ObjectData = "Lectern" });
+            Assert.Equal("Lectern", unit.CameraProps.CameraPreset[2].Name);
             var saved = new System.Xml.Linq.XElement("Root");
             Assert.True(unit.CameraProps.ToXml(ref saved));
             var reopened = new CCameraProps();
             Assert.True(reopened.FromXml(saved.Elements().Single()));
             Assert.True(reopened.IsAllocated);
+            Assert.Equal("Podium cam", reopened.Name);
+            Assert.Equal(unit.LocationID, reopened.GatingGroupStackLocationID);
         }
 
         [Fact]
