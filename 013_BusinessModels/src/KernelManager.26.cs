@@ -353,11 +353,11 @@ namespace BusinessModels
                         result = EErrorCode.DeviceNotFoundProbablyNotMoved;
                     }
                     break;
-                // These three cases take only a DEVICE parent and allow one entry per parent. They
+                // These three cases take only a DEVICE parent (the Bluetooth a Kanab) and allow one entry per parent. They
                 // set neither Name nor ObjectIndex, and the whole array is replaced by the new
                 // entry.
-                case EDataType.PKBLUETOOTH:
-                    if (addSubDeviceCmd.ParentLocationID.IDNode[0].Type == (uint)EDataType.PPLINKDEVICE)
+                case EDataType.DEVICE_KBLUETOOTH:
+                    if (addSubDeviceCmd.ParentLocationID.IDNode[0].Type == (uint)EDataType.KANAB_DEVICE_PROPS)
                     {
                         if (!_CurrentProject.Kernel.DeviceProperties.BluetoothDevProps.Any(x => x.LocationID.IDNode[0].Equals(addSubDeviceCmd.ParentLocationID.IDNode[0])))
                         {

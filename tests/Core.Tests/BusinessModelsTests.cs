@@ -602,6 +602,17 @@ namespace Core.Tests
                 // the compose dialog asks about the two kinds it offers a Huddle; each is there once already
                 Assert.False(manager.KrnlManager.CanAllocatePLink(huddle.LocationID, EDataType.DATATYPE_BMA_CT_H));
                 Assert.False(manager.KrnlManager.CanAllocatePLink(huddle.LocationID, EDataType.DATATYPE_BLUETOOTH));
+                manager.CloseProject();
+                // a Kanab is offered its Bluetooth: refused while it has one, added again once removed
+                manager.CreateNewProject(EDeviceTypes.Kanab, Version1, "Kanab room");
+                var kanab = manager.KrnlManager.GetKanabDeviceProps();
+                var bluetooth = Assert.Single(manager.KrnlManager.GetAllPlinkDeviceProps(), p => p.DataType == EDataType.DATATYPE_K_BLUETOOTH);
+                Assert.False(manager.KrnlManager.CanAllocatePLink(kanab.LocationID, EDataType.DATATYPE_K_BLUETOOTH));
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CRemoveSubDeviceCmd { LocationID = bluetooth.LocationID }));
+                kanab.Status = 1;
+                Assert.True(manager.KrnlManager.CanAllocatePLink(kanab.LocationID, EDataType.DATATYPE_K_BLUETOOTH));
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = kanab.LocationID, Type = (uint)EDataType.DATATYPE_K_BLUETOOTH, Name = "BT" }));
+                Assert.Contains(manager.KrnlManager.GetAllPlinkDeviceProps(), p => p.DataType == EDataType.DATATYPE_K_BLUETOOTH && p.LocationID.IDNode[0].Equals(kanab.LocationID.IDNode[0]));
             }
             finally
             {
