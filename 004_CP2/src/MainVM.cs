@@ -422,7 +422,9 @@ namespace CP2
 		/// <summary>
 		/// Uses only an IAuditIssue in the first payload item and ignores the view type. It returns
 		/// true only when the target view reports success; views that have no handling here
-		/// return false, and so do gating groups, whose tab is made active instead.
+		/// return false, and so do gating groups, whose tab is made active instead. A jump to the
+		/// partitions without an issue (the checklist's Presets) makes the flow view tab active,
+		/// whose context bar holds the partition manager.
 		/// </summary>
 		public bool NavigateTo(EViewType viewType, params object[] payload)
 		{
@@ -476,6 +478,13 @@ namespace CP2
 							break;
 					}
 				}
+			}
+			else if (viewType == EViewType.Partition)
+			{
+				INavigatableItem flowTab = UIProvider.NavBarItems.FirstOrDefault(x => x.ViewType == EViewType.FlowView);
+				if (flowTab != null)
+					UIProvider.ActiveNavigationTab = flowTab;
+				result = flowTab != null;
 			}
 			return result;
 		}

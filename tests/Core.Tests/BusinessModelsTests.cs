@@ -611,7 +611,7 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CRemoveSubDeviceCmd { LocationID = bluetooth.LocationID }));
                 kanab.Status = 1;
                 Assert.True(manager.KrnlManager.CanAllocatePLink(kanab.LocationID, EDataType.DATATYPE_K_BLUETOOTH));
-                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = kanab.LocationID, Type = (uint)EDataType.DATATYPE_K_BLUETOOTH, Name = "BT" }));
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = kanab.LocationID, Type = (uint)EDataType.DATATYPE_K_BLUETOOTH, Name = NamingHelper.GetNextPLinkName(EDataType.DATATYPE_K_BLUETOOTH, kanab.Name, manager.KrnlManager, true) }));
                 Assert.Contains(manager.KrnlManager.GetAllPlinkDeviceProps(), p => p.DataType == EDataType.DATATYPE_K_BLUETOOTH && p.LocationID.IDNode[0].Equals(kanab.LocationID.IDNode[0]));
             }
             finally

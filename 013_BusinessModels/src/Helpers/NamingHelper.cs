@@ -494,6 +494,7 @@ namespace BusinessModels.Helpers
                         return Common.Constants.BEAMFORMERCT_DEFAULT_NAME;
                     }
                 case EDataType.DMDX_BX2_TIMP_BLUETOOTH:
+                case EDataType.DEVICE_KBLUETOOTH:
                     {
                         return Common.Constants.BLUETOOTH_DEFAULT_NAME;
                     }
