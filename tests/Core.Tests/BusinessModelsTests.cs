@@ -162,7 +162,8 @@ namespace Core.Tests
             // clear all: the cleared crosspoint stays in the matrix with no route
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(Route(0, 0, 0)));
             Assert.Equal((short)0, Assert.Single(config.Crosspoints).CrosspointType);
-            Assert.Equal(new[] { ECrosspointChangeType.Update, ECrosspointChangeType.Add, ECrosspointChangeType.Add }, changes);
+            // the flow view draws a route for the new crosspoint only (its handler adds a route per Add)
+            Assert.Equal(new[] { ECrosspointChangeType.Add, ECrosspointChangeType.Update, ECrosspointChangeType.Update }, changes);
         }
 
         [Fact]
@@ -335,6 +336,18 @@ namespace Core.Tests
             Assert.Single(kernel.GetActiveConfig().Camera);
             manager.SendCommand(new CSetValueCmd { LocationID = unit.CameraProps.LocationID, PropertyID = CCameraProps.NamePropertyID, ObjectData = "Podium cam" });
             Assert.Equal("Podium cam", unit.CameraProps.Name);
+
+            // The configuration's camera carries the unit's presets, each at its own address,
+            // which the truth table lists as its rows; a saved project keeps the camera allocated.
+            CCameraPreset[] presets = kernel.GetCameraPresetsInConfig(kernel.GetActiveConfig()).ToArray();
+            Assert.Equal(13, presets.Count(p => p.IsEnabled));
+            Assert.Equal(13, presets.Select(p => p.RoomLocationID.ToString()).Distinct().Count());
+            Assert.True(kernel.DoesPresetBelongToCamera(unit.CameraProps.LocationID, presets[12].LocationID));
+            var saved = new System.Xml.Linq.XElement("Root");
+            Assert.True(unit.CameraProps.ToXml(ref saved));
+            var reopened = new CCameraProps();
+            Assert.True(reopened.FromXml(saved.Elements().Single()));
+            Assert.True(reopened.IsAllocated);
         }
 
         [Fact]
@@ -890,6 +903,7 @@ namespace Core.Tests
                     RoomLocationID = config.RoomLocationID,
                     Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = output.RoomLocationID, CrosspointType = 1 }
                 });
+                CComponentBox box = CreateBoundaryBox(manager);
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();
 
@@ -904,12 +918,45 @@ namespace Core.Tests
                 Assert.Contains(channels, c => c.RoomLocationID.Equals(mic.RoomLocationID));
                 CCrosspoint crosspoint = Assert.Single(kernel.GetActiveConfig().Crosspoints);
                 Assert.True(crosspoint.OutputRoomLocationIDEquals(output.RoomLocationID));
+                var reopenedBox = Assert.IsType<CComponentBox>(kernel.GetActiveConfig().GetRoomObject(box.RoomLocationID));
+                Assert.Equal(("Box", 120m), (reopenedBox.Name, Assert.Single(reopenedBox.FVDimensions).X));
             }
             finally
             {
                 manager.CloseProject();
                 File.Delete(file);
             }
+        }
+
+        /// <summary>
+        /// A boundary box placed as the flow view's context menu creates it (AllocationManager's
+        /// CAllocateBoundaryBoxCmd at the configuration's address); returns the box the canvas
+        /// finds under the address the kernel reports.
+        /// </summary>
+        private static CComponentBox CreateBoundaryBox(BusinessManager manager)
+        {
+            CConfig config = manager.KrnlManager.GetActiveConfig();
+            CLocationID reported = null;
+            manager.KrnlManager.BoundaryBoxChangedEvent += (s, e) => reported = e.ObjectRoomLocationID;
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateBoundaryBoxCmd
+            {
+                ComponentBox = new CComponentBox { Name = "Box", Color = "a5acb7", Opacity = 0.8m, RoomLocationID = config.RoomLocationID, FVDimensions = new[] { new CFVDimension { X = 120, Y = 80, Width = 200, Height = 200 } } }
+            }));
+            return Assert.IsType<CComponentBox>(config.GetRoomObject(reported));
+        }
+
+        [Fact]
+        public void CreatesAndDeletesBoundaryBox()
+        {
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            CConfig config = manager.KrnlManager.GetActiveConfig();
+
+            CComponentBox box = CreateBoundaryBox(manager);
+            Assert.Same(box, Assert.Single(config.ComponentBoxes));
+            // the Delete key's removal (ConfigModel.RemoveBoundaryBox) finds the box by its room address
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CDeallocateBoundaryBoxCmd { ComponentBox = box, RoomLocationID = config.RoomLocationID }));
+            Assert.Empty(config.ComponentBoxes);
         }
 
         [Fact]
