@@ -309,7 +309,7 @@ namespace DmsProtocol_V1
                 // And a camera's preset (no CBaseObject).
                 return preset.SetValue(locationid, propertyid, value);
             }
-            CBaseObject target = GetLocalObject(locationid) as CBaseObject;
+            CBaseObject target = found as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);
             if (property == null || property.GetSetMethod() == null)
             {

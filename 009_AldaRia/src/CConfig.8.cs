@@ -1072,6 +1072,7 @@ using System.ComponentModel;
                         break;
                     // Written after the channels (ToXml): each channel's flow-view places.
                     case "ChannelFlowViews":
+                        List<IChannel> placedChannels = BusinessModels.KernelManager.GetAllChannelsFromConfig(this).Where(c => c is not CBaseObject).ToList();
                         foreach (XElement entry in xe.Elements("ChannelFlowView"))
                         {
                             CLocationID channelID = new CLocationID();
@@ -1084,7 +1085,7 @@ using System.ComponentModel;
                                 isOk = dimensions[i0++].FromXml(dimension, "", isCopy, sendNotifications);
                                 if (!isOk) return isOk;
                             }
-                            IChannel channel = BusinessModels.KernelManager.GetAllChannelsFromConfig(this).FirstOrDefault(c => c is not CBaseObject && c.LocationID.Equals(channelID));
+                            IChannel channel = placedChannels.FirstOrDefault(c => c.LocationID.Equals(channelID));
                             if (channel != null)
                                 channel.FVDimensions = dimensions;
                         }
