@@ -179,11 +179,17 @@ namespace DeviceStandIn
                         file.Write(data.Buffer, 4, data.Buffer.Length - 4);
                         expected++;
                     }
-                    await transfer.SendAsync(new byte[] { 0, 4, data.Buffer[2], data.Buffer[3] }, 4, data.RemoteEndPoint);
-                    if (block == expected - 1 && data.Buffer.Length - 4 < 512)
+                    // The last (short) block's file is kept before it is acknowledged, so the sender
+                    // finds it stored once the transfer ends.
+                    bool last = block == expected - 1 && data.Buffer.Length - 4 < 512;
+                    if (last)
                     {
                         FirmwareFileName = name;
                         FirmwareFile = file.ToArray();
+                    }
+                    await transfer.SendAsync(new byte[] { 0, 4, data.Buffer[2], data.Buffer[3] }, 4, data.RemoteEndPoint);
+                    if (last)
+                    {
                         break;
                     }
                 }
