@@ -15,9 +15,9 @@ namespace Core.Tests
         {
             var doc = BeamDocumentTests.Decoded();
             var file = Path.Combine(Directory.CreateTempSubdirectory().FullName, "beams.dxf");
+            var inUse = ((BeamConfigTable)doc.Blocks[2].Table).BeamZones.Where(x => x.InUse).ToList();
 
-            Assert.True(DXFBridge.DXFWriter.ExportDxf(doc.Reference, doc.Pattern,
-                ((BeamConfigTable)doc.Blocks[2].Table).BeamZones.Where(x => x.InUse), file, 90, false));
+            Assert.True(DXFBridge.DXFWriter.ExportDxf(doc.Reference, doc.Pattern, inUse, file, 90, false));
 
             // The file as group-code/value pairs, split into entities at each code 0.
             var lines = File.ReadAllLines(file);
@@ -53,6 +53,22 @@ namespace Core.Tests
             var zone3Corners = new[] { (0.0, 0.0), (0.0, -3.0), (3.0, -3.0), (3.0, 1.0), (1.0, 1.0), (1.0, 0.0) };
             Assert.All(zone3, p => Assert.Contains(p, zone3Corners));
             Assert.True(zone3.Count >= 4);
+
+            // Each zone's number icon, turned 90 degrees once: its box (a closed polyline) and its
+            // light-grey fill have the corners of the square of half side the number's height
+            // about (NumX, NumY), turned.
+            var h = double.Parse(Get(entities.First(e => e[0].Value == "TEXT"), 40), CultureInfo.InvariantCulture);
+            var boxes = entities.Select((e, i) => (e, i)).Where(x => x.e[0].Value == "POLYLINE" && Get(x.e, 70) == "9")
+                .Select(x => entities.Skip(x.i + 1).TakeWhile(e => e[0].Value == "VERTEX").Select(e => Point(e, 10)).ToList()).ToList();
+            foreach (var zone in inUse.Where(x => x.Reference.ToString() == doc.Reference))
+            {
+                var corners = new[] { (-1, -1), (-1, 1), (1, 1), (1, -1) }
+                    .Select(c => (Math.Round(-(zone.NumY + c.Item2 * h), 6) + 0.0, Math.Round(zone.NumX + c.Item1 * h, 6) + 0.0)).ToList();
+                Assert.Contains(boxes, b => b.SequenceEqual(corners));
+                var fill = entities.Where(e => e[0].Value == "SOLID" && Get(e, 62) == "9").SelectMany(e => new[] { Point(e, 10), Point(e, 11), Point(e, 12) })
+                    .Where(corners.Contains).Distinct();
+                Assert.Equal(corners.OrderBy(x => x), fill.OrderBy(x => x));
+            }
         }
     }
 }

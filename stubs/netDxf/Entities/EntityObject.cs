@@ -21,6 +21,8 @@ namespace netDxf.Entities
             throw new NotSupportedException(GetType().Name + " cannot be transformed by this stand-in");
         }
 
+        internal virtual EntityObject Copy() => (EntityObject)MemberwiseClone();
+
         internal virtual void Write(DxfCodeWriter writer)
         {
             throw new NotSupportedException(GetType().Name + " is not written by this stand-in");

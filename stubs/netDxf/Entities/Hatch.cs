@@ -18,9 +18,12 @@ namespace netDxf.Entities
 
     public class HatchBoundaryPath
     {
+        /// <summary>
+        /// Keeps its own copies of the edges, so an edge that is also a drawing entity is turned once.
+        /// </summary>
         public HatchBoundaryPath(List<EntityObject> edges)
         {
-            Edges = edges;
+            Edges = edges.Select(x => x.Copy()).ToList();
         }
 
         public List<EntityObject> Edges { get; }

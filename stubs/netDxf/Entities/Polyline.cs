@@ -32,6 +32,8 @@ namespace netDxf.Entities
             }
         }
 
+        internal override EntityObject Copy() => new Polyline(Vertexes.Select(x => x.Position), IsClosed) { Color = Color, Layer = Layer };
+
         internal override void Write(DxfCodeWriter writer)
         {
             WriteStart(writer, "POLYLINE");
