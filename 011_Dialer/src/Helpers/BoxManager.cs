@@ -627,7 +627,7 @@ namespace Dialer.Helpers
                 bool bConnectionIndicatorChanged = false;
                 
                 // In register Or Unregister mode can occur to receive more then one message so split received answer to single commands
-                string[] messages = sMsg.Split(new string[] { "=>", "E=>" }, StringSplitOptions.None);
+                string[] messages = System.Text.RegularExpressions.Regex.Split(sMsg, "=>|(?<![A-Za-z])E=>"); // "E=>" ends a message only where no letter of the reply precedes it
 
 				// The call forwarding flags are reset once per batch. The event raised at the end
 				// therefore reflects only messages parsed from this batch.

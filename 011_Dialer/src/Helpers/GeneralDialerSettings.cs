@@ -104,6 +104,7 @@ namespace Dialer.Helpers
         /// <summary>
         /// EnableDND can be set only from within this assembly.
         /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
         public bool EnableDND { get; internal set; }
 
         public ETheme Theme
