@@ -383,7 +383,6 @@ namespace DmsProtocol_V1
         Invalid,
         LINE_INPUT_RX,
         LogicalGrouping,
-        LorneDexCamera,
         LoudSpeaker,
         LsirChannelInput,
         LsirChannelOutput,

@@ -177,8 +177,8 @@ namespace CommonUI.BussinessLogic
                 {
                     // Cancelling drops all camera shadows from both caches, so unassigned cameras
                     // are never placed.
-                    _resources.SingleObjDS.Remove(EAllocateResource.LorneDexCamera);
-                    _resources.GroupingObjDS.Remove(EAllocateResource.LorneDexCamera);
+                    _resources.SingleObjDS.Remove(EAllocateResource.Camera);
+                    _resources.GroupingObjDS.Remove(EAllocateResource.Camera);
                 }
 
                 // The view model is disposed on both the accept path and the cancel path.
@@ -198,7 +198,7 @@ namespace CommonUI.BussinessLogic
             {
                 foreach (var drop in item.Value)
                 {
-                    if (drop.Key.AllocateResourceType == EAllocateResource.LorneDexCamera)
+                    if (drop.Key.AllocateResourceType == EAllocateResource.Camera)
                     {
                         var cam = drop.Key;
                         // Cameras with no matching stack ID in the dialog result keep their
@@ -218,7 +218,7 @@ namespace CommonUI.BussinessLogic
 
             foreach (var item in _resources.GroupingObjDS)
             {
-                if (item.AllocateType == EAllocateResource.LorneDexCamera)
+                if (item.AllocateType == EAllocateResource.Camera)
                 {
                     foreach (var camRes in item.AllocatableResources)
                     {
@@ -250,7 +250,7 @@ namespace CommonUI.BussinessLogic
             {
                 foreach (var drop in item.Value)
                 {
-                    if (drop.Key.AllocateResourceType == EAllocateResource.LorneDexCamera)
+                    if (drop.Key.AllocateResourceType == EAllocateResource.Camera)
                     {
                         var cam = drop.Key;
                         // Cameras are deduplicated by stack location ID. The single-shadow cache
@@ -267,7 +267,7 @@ namespace CommonUI.BussinessLogic
 
             foreach (var item in _resources.GroupingObjDS)
             {
-                if (item.AllocateType == EAllocateResource.LorneDexCamera)
+                if (item.AllocateType == EAllocateResource.Camera)
                 {
                     foreach (var camRes in item.AllocatableResources)
                     {
@@ -308,7 +308,7 @@ namespace CommonUI.BussinessLogic
                         item.AllocateResourceType == EAllocateResource.Counter ||
                         item.AllocateResourceType == EAllocateResource.DigitalBinaryOutput ||
                         item.AllocateResourceType == EAllocateResource.AnalogOutput ||
-                        item.AllocateResourceType == EAllocateResource.LorneDexCamera || item.IsOrphan)
+                        item.AllocateResourceType == EAllocateResource.Camera || item.IsOrphan)
                     {
                         if (!result.ContainsKey(item.AllocateResourceType))
                         {
