@@ -11,13 +11,12 @@ namespace CommonUI.Views;
 public partial class SetMultipleTruthConfigUC : UserControl
 {
 	/// <summary>
-	/// Reads and writes the selected display string, which is localized text rather than an enum
-	/// value.
+	/// Reads and writes the selected state's enum name; the list shows its localized text.
 	/// </summary>
 	public string TruthConfigState
 	{
-		get => (string)CrosspointTypeCombo.SelectedItem;
-		set => CrosspointTypeCombo.SelectedItem = value;
+		get => (string)CrosspointTypeCombo.SelectedValue;
+		set => CrosspointTypeCombo.SelectedValue = value;
 	}
 	/// <summary>
 	/// Stays false until a button is clicked. OK sets it to true and Cancel sets it back to false.
@@ -31,10 +30,10 @@ public partial class SetMultipleTruthConfigUC : UserControl
 	public SetMultipleTruthConfigUC(ETruthConfigState state)
 	{
 		InitializeComponent();
-		var list = new List<string>();
-		list.Add(Properties.Resources.On);
-		list.Add(Properties.Resources.Off);
-		list.Add(Properties.Resources.Ignored);
+		var list = new List<KeyValuePair<string, string>>();
+		list.Add(new(nameof(ETruthConfigState.VISIBLE), Properties.Resources.On));
+		list.Add(new(nameof(ETruthConfigState.DISABLED), Properties.Resources.Off));
+		list.Add(new(nameof(ETruthConfigState.OVERRIDE), Properties.Resources.Ignored));
 		CrosspointTypeCombo.ItemsSource = list;
 		CrosspointTypeCombo.SelectedIndex = 0;
 		TruthConfigState = state.ToString();
