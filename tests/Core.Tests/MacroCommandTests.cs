@@ -49,6 +49,18 @@ namespace Core.Tests
             List<string> properties = afterChannel.OfType<CmdMultiSelectData>().SelectMany(s => s.PossibleValues).Select(v => v.DisplayName).ToList();
             Assert.Contains("Gain", properties);
             Assert.Contains("Mute", properties);
+
+            // a route from a CP2 unit's mic offers the unit's output as its target
+            using BusinessManager manager = new BusinessManager(true);
+            manager.CreateNewProject(Common.EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)DmsProtocol_V1.Constants.EDataType.Tim128 });
+            CTimp128DeviceProps unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
+            CLocationID room = manager.KrnlManager.GetActiveConfig().RoomLocationID;
+            manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(unit.Microphones[0].LocationID), RoomLocationID = room, Name = "Podium" });
+            manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(unit.Outputs[0].LocationID), RoomLocationID = room, Name = "Speaker" });
+            Processor cp2 = new Processor { AllocatedChannels = manager.KrnlManager.GetAllAllocatedChannels().ToList(), AllocatedGroups = new List<CGroup>(), AvailableMacros = new List<CMacro>() };
+            CmdMultiSelectData targets = Assert.IsType<CmdMultiSelectData>(SuggestionGenerator.ParseAndSuggest("set route Podium", cp2).Last());
+            Assert.Equal("Speaker", Assert.Single(targets.PossibleValues).DisplayName);
         }
 
         [Fact]
@@ -166,7 +178,7 @@ namespace Core.Tests
         [Fact]
         public void ConvertsMacroXmlToCommandsAndBack()
         {
-            BuildProject(out List<IChannel> channels);
+            CKernel kernel = BuildProject(out List<IChannel> channels);
             CLocationID macroLocation = new CLocationID(channels[0].RoomLocationID);
             CSetValueCmd setValue = new CSetValueCmd { LocationID = new CLocationID(channels[0].RoomLocationID), PropertyID = CBluetoothReceive.Gain_PropertyID, ObjectData = "5" };
 
@@ -185,6 +197,12 @@ namespace Core.Tests
             CCommand storedWait = CommandConvertor.CreateCCommandFromXElement(CommandConvertor.GetXmlStringFromIcmd(wait), macroLocation);
             CMacroDelaySec readWait = Assert.IsType<CMacroDelaySec>(CommandConvertor.ConvertICmdFromFromXElement(CommandConvertor.ConvertXElementFromCCommand(storedWait)));
             Assert.Equal((ushort)250, readWait.Delay);
+
+            // the macro editor stores a wait line as the device's delay command: it reads back as a wait
+            XElement editorWait = new XElement("Command");
+            new CMacroDelaySecCmd { Delay = 3 }.ToXml(ref editorWait);
+            ICmd readEditorWait = CommandConvertor.ConvertICmdFromFromXElement(CommandConvertor.ConvertXElementFromCCommand(new CCommand { XmlString = editorWait.ToString() }));
+            Assert.Equal("wait Seconds 3 ", CommandConvertor.CovertICmdIntoCommandString(readEditorWait, channels, new List<CGroup>(), kernel));
         }
 
         [Fact]

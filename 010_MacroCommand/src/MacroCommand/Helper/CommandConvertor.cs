@@ -796,12 +796,12 @@ namespace MacroCommand.Helper
                 cmd = new CSetRelativeValueCmd();
                 cmd.FromXml(returnSetValue.FirstNode as XElement, "", false, true);
             }
-            else if (returnSetValue.Descendants("MacroDelay").Any())
+            else if (returnSetValue.Descendants("MacroDelay").Any() || returnSetValue.Descendants("MacroDelayCmd").Any())
             {
                 cmd = new CMacroDelay();
                 cmd.FromXml(returnSetValue.FirstNode as XElement, "", false, true);
             }
-            else if (returnSetValue.Descendants("MacroDelaySec").Any())
+            else if (returnSetValue.Descendants("MacroDelaySec").Any() || returnSetValue.Descendants("MacroDelaySecCmd").Any())
             {
                 cmd = new CMacroDelaySec();
                 cmd.FromXml(returnSetValue.FirstNode as XElement, "", false, true);

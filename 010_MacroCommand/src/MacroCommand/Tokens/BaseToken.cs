@@ -1341,6 +1341,7 @@ namespace MacroCommand.Tokens
 				case EAllocateResource.LsirChannelOutput:
 				case EAllocateResource.CellularOutput:
 				case EAllocateResource.USBInterfaceOutput:
+				case EAllocateResource.Output:
 					AddToInput = true;
 					AddToOutput = false;
 					AddToGroupOut = true;
