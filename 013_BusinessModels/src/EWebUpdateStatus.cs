@@ -14,7 +14,6 @@ namespace BusinessModels
         Updating,
         Paused,
         Suspending,
-        Ready,
-        Completed
+        Ready
     }
 }

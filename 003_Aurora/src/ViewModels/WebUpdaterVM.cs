@@ -118,7 +118,7 @@ namespace Aurora.ViewModels
                     RaisePropertyChanged(nameof(WebFiles));
                     break;
                 case nameof(WebUpdateModel.UpdateStatus):
-                    if (WebUpdateModel.UpdateStatus == BusinessModels.EWebUpdateStatus.Completed)
+                    if (WebUpdateModel.UpdateStatus == BusinessModels.EWebUpdateStatus.Suspending)
                     {
                         SoftwareVersionCheck();
                     }
