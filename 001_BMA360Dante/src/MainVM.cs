@@ -291,7 +291,7 @@ namespace BMA360Dante
  
                     var file = this.MainModel.UpdateFirmwareModel.FirmwareFiles
                                                 .Where(f => f.Type == (uint)hardware.DeviceType)
-                                                .OrderBy(x => x.Version, new FirmwareVersionComparer()).Where(x => x.Type == (uint)hardware.DeviceType)
+                                                .OrderByDescending(x => x.Version, new FirmwareVersionComparer()).Where(x => x.Type == (uint)hardware.DeviceType)
                                                 .FirstOrDefault();
                     ///IF and only if the matching file is found
                     ///and
