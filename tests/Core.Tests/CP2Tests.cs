@@ -1,11 +1,16 @@
-using System.Linq;
+using System.Collections.Concurrent;
+using System.Text;
+using System.Threading;
 using BusinessModels;
 using BusinessModels.Helpers;
 using Common;
 using Common.Helpers;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
+using DeviceStandIn;
+using EPATimp2RoomR_V9;
 using Xunit;
+using EpaPayloadType = EPATimpProtocol_V8.Constants.EPayloadType;
 
 namespace Core.Tests
 {
@@ -80,6 +85,161 @@ namespace Core.Tests
             // Unit and P-Link versions are each compared with the newest file of their kind.
             Assert.True(unit.Version.CompareVersion("9.2.0") < 0);
             Assert.False(plink.Version.CompareVersion("1.0.0") < 0);
+        }
+    
+        private const string Vbox = "VBOX TABLE - START\nBOX DID,BOX LABEL,BOX MODEL,BOX SERIAL No,BOX VERSION,GLINK ORDER\n1001,Room A,TIMP-016,SN1001,8.6.11.0,1\nVBOX TABLE - END";
+        private const string Network = "NETWORK TABLE - START\nINTERFACE,LINK_STATUS,MAC,IP,SUBNET_MASK,GATEWAY_IP\nETHERNET,1,00:11:22:33:44:55,127.0.0.2,255.0.0.0,127.0.0.1\nNETWORK TABLE - END";
+        private const string PLinks = "PLINK TABLE - START\nBoxName,EPT,EPN\nPLINK TABLE - END\nPLINK TABLE - START\nBoxName,EPT,EPN\nPLINK TABLE - END";
+
+        /// <summary>
+        /// A CP2 unit "Room A" on the stand-in: it logs the program in, answers the connect's table
+        /// requests (one unit, no P-Link, no project) and acknowledges each file chunk it takes
+        /// (the FILERX sent back, done). Every frame it reads is kept in Frames.
+        /// </summary>
+        private sealed class TimpUnit : IDisposable
+        {
+            private readonly List<byte> pending = new List<byte>();
+
+            public TimpUnit()
+            {
+                Device = new LoopbackDevice { AnswerPacket = Answer };
+                DeviceManagers.DeviceAddresses.DevicePort = Device.CommandPort;
+            }
+
+            public LoopbackDevice Device { get; }
+
+            public ConcurrentQueue<CommPacketStruct> Frames { get; } = new ConcurrentQueue<CommPacketStruct>();
+
+            public IEnumerable<EPATimpProtocol_V8.CFILERX> FileChunks(uint fileType) => Frames.Where(f => f.CommandType == (uint)EpaPayloadType.FILERXCmd)
+                .Select(f => { var c = new EPATimpProtocol_V8.CFILERXCmd(); c.SetEPACommandPayload(f.PayloadData); return c.FILERX; })
+                .Where(c => c.FILERX_FT == fileType);
+
+            public void Dispose() => Device.Dispose();
+
+            private byte[] Answer(byte[] chunk)
+            {
+                var answers = new List<byte>();
+                pending.AddRange(chunk);
+                var head = new CommPacketStruct();
+                byte[] data = pending.ToArray();
+                while (data.Length >= head.MinimumPacketLength && head.GetTopPacketHeader(ref data, out int _) && head.FrameLength <= data.Length)
+                {
+                    var frame = new CommPacketStruct(data.Take((int)head.FrameLength).ToArray());
+                    pending.RemoveRange(0, (int)head.FrameLength);
+                    data = pending.ToArray();
+                    Frames.Enqueue(frame);
+                    answers.AddRange(Reply(frame));
+                }
+                return answers.Count > 0 ? answers.ToArray() : null;
+            }
+
+            private static byte[] Reply(CommPacketStruct frame)
+            {
+                switch ((EpaPayloadType)frame.CommandType)
+                {
+                    case EpaPayloadType.AUTHCmd:
+                    case EpaPayloadType.FILERXCmd:
+                        frame.Status = 1;
+                        return frame.GetDataStream();
+                    case EpaPayloadType.FILETXCmd:
+                        var request = new EPATimpProtocol_V8.CFILETXCmd();
+                        request.SetEPACommandPayload(frame.PayloadData);
+                        string file = request.FILETX.FILETX_FN;
+                        var reply = new EPATimpProtocol_V8.CFILETXCmd();
+                        reply.FILETX.FILETX_BXN = "Room A";
+                        reply.FILETX.FILETX_BXNL = reply.FILETX.FILETX_BXN.Length;
+                        reply.FILETX.FILETX_FT = request.FILETX.FILETX_FT;
+                        reply.FILETX.FILETX_FN = file == "network.txt" || file == "PLinkDevices.txt" ? "[Room A]" + file : file;
+                        reply.FILETX.FILETX_FNL = reply.FILETX.FILETX_FN.Length;
+                        reply.FILETX.FILETX_PV = file == "vboxtable.txt" ? Vbox : file == "network.txt" ? Network : file == "PLinkDevices.txt" ? PLinks : string.Empty;
+                        reply.FILETX.FILETX_PVL = reply.FILETX.FILETX_PV.Length;
+                        string payload = string.Empty;
+                        reply.GetEPACommandPayload(ref payload);
+                        frame.PayloadData = payload;
+                        frame.Status = 1;
+                        return frame.GetDataStream();
+                    default:
+                        return Array.Empty<byte>();
+                }
+            }
+        }
+
+        /// <summary>Connects the manager to the unit, which has no project, and waits until the connect ends.</summary>
+        private static void Connect(BusinessManager manager)
+        {
+            var connected = new ManualResetEventSlim();
+            manager.LimitedConnection += (s, e) => connected.Set();
+            var unit = new CVTableDevice { Name = "Room A", IPAddress = "127.0.0.1", UserName = "admin", Password = "secret", Version = "8.6.11.0", SerialNumber = "SN1001" };
+            unit.IDNode.Type = (uint)EDataType.eCP2Small;
+            Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(unit, true));
+            Assert.True(connected.Wait(30000));
+        }
+
+        [Fact]
+        public void PushesProjectToConnectedUnit()
+        {
+            using var unit = new TimpUnit();
+            using var manager = new BusinessManager(true);
+            Connect(manager);
+            // The Equipment and Load tabs list the stack the connect read.
+            Assert.Equal("SN1001", Assert.Single(manager.GetConnectedStackInformation().DeviceProps).SerialNumber);
+
+            // The project the Load tab pushes (MarriageModel.TryPush): a CP2 project's file bytes.
+            using var offline = new BusinessManager(true);
+            offline.CreateNewProject(EDeviceTypes.Timp, Version1, "Board room");
+            offline.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Room A" });
+            byte[] project = manager.KernelToBytes(offline.KrnlManager);
+            File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
+            var pushed = new ManualResetEventSlim();
+            manager.Progress += (s, e) => { if (e.ProgressReason == EPayloadType.SetSystemFile && e.PercentComplete == 100) pushed.Set(); };
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetSystemFileCmd { Name = "*", BinaryFilename = "Board room.pccp2", BinaryBlobDataLength = (uint)project.Length, BinaryBlobData = project }));
+            Assert.True(pushed.Wait(30000));
+            // The last packet of the push is the DNLOAD that tells the unit to take the files.
+            for (int i = 0; i < 500 && unit.Frames.Last().CommandType != (uint)EpaPayloadType.DNLOADCmd; i++) Thread.Sleep(10);
+            Assert.Equal((uint)EpaPayloadType.DNLOADCmd, unit.Frames.Last().CommandType);
+
+            // The unit has the project file's own EPA export as config files, and the project file.
+            Assert.True(PelreTix.C1Packet.TarredXmlToObject(project, out object saved, out int _));
+            var translator = new RenroNor.EPAT2RoomR { Kernel = ((CFileContainerCmd)saved).Kernel };
+            translator.TranslateVboxData(Vbox);
+            string folder = Path.Combine(Path.GetTempPath(), "cp2-push-" + Guid.NewGuid().ToString("N"));
+            Assert.True(translator.CreateCSVFiles(folder));
+            var received = unit.FileChunks(2).GroupBy(c => c.FILERX_FN).ToDictionary(g => g.Key, g => string.Concat(g.Select(c => c.FILERX_PV)));
+            var exported = Directory.GetFiles(folder).ToDictionary(Path.GetFileName, f => Encoding.Latin1.GetString(File.ReadAllBytes(f)));
+            Directory.Delete(folder, true);
+            Assert.Equal(exported.OrderBy(x => x.Key), received.OrderBy(x => x.Key));
+            var projectFile = unit.FileChunks(6).First();
+            Assert.Equal("Board room.pccp2", projectFile.FILERX_FN);
+            Assert.Equal(project.Length.ToString(), projectFile.FILERX_FSIZE);
+        }
+
+        [Fact]
+        public void UpdatesConnectedUnitsFirmware()
+        {
+            using var unit = new TimpUnit();
+            using var manager = new BusinessManager(true);
+            Connect(manager);
+            var finished = new List<EErrorCode>();
+            var done = new ManualResetEventSlim();
+            manager.FirmwareFinishedUpdate += (s, e) => { finished.Add(e.EErrorCode); done.Set(); };
+
+            // A missing package is refused with an error code.
+            Assert.Equal(EErrorCode.FirmwareFileNotFound, manager.SendCommand(new CFirmwareUpdateCmd { BinaryFilename = Path.Combine(Path.GetTempPath(), "no-such-firmware.zip") }));
+
+            // What the firmware page's Update sends: a package of 20000 bytes, not all text.
+            byte[] image = Enumerable.Range(0, 20000).Select(i => (byte)(i % 251 + 1)).ToArray();
+            string file = Path.Combine(Path.GetTempPath(), $"CP2-Firmware-{Guid.NewGuid():N}.zip");
+            File.WriteAllBytes(file, image);
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CFirmwareUpdateCmd { BinaryFilename = file, Version = "9.2.0" }));
+            Assert.True(done.Wait(30000));
+            File.Delete(file);
+
+            // The unit took the package as firmware-bundle chunks and acknowledged each: the update
+            // ended well, and the stack is reset onto the new firmware.
+            Assert.Equal(EErrorCode.NoError, Assert.Single(finished));
+            Assert.Equal(image, Encoding.Latin1.GetBytes(string.Concat(unit.FileChunks(7).Select(c => c.FILERX_PV))));
+            for (int i = 0; i < 500 && unit.Frames.Last().CommandType != (uint)EpaPayloadType.RESETCmd; i++) Thread.Sleep(10);
+            Assert.Equal((uint)EpaPayloadType.RESETCmd, unit.Frames.Last().CommandType);
         }
     }
 }

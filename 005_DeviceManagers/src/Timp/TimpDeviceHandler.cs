@@ -34,6 +34,11 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
     private readonly decimal _FirmwareUpdateMaxSteps = 100;
     private decimal _FirmwareUpdateStep;
     private const string Ver9 = "9";
+    // The update under way, the number of package chunks sent and the number the unit has yet to
+    // acknowledge.
+    private DmsProtocol_V1.CFirmwareUpdateCmd _FirmwareCmd;
+    private int _FirmwareChunks;
+    private int _FirmwareChunksToAcknowledge;
 
     #endregion
 
@@ -64,6 +69,8 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
     private bool _Disconnecting;
     private int _ConnectedVersion;
     private DmsProtocol_V1.CVTable _ConnectedVTable;
+    // The units of the connected stack, rebuilt from the vtable read at connect.
+    private Common.Interfaces.IStack _CurrentStack;
 
     #endregion
 
@@ -86,6 +93,9 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
     private const string _SoftwareDirectoryName = "swcon_dir.txt";
     private const string _LogFileName = "syslog_all.tgz";
     private const string _LiveValuesDownloadName = "live_all.tgz";
+    // The project being pushed and the folder its files are made in.
+    private DmsProtocol_V1.CSetSystemFileCmd _PushCmd;
+    private string _PushFolder;
 
     #endregion
 
@@ -336,6 +346,8 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         _CurrentState = EOnlineStateMachine.Offline;
         _ConnectedDev = null;
         _ConnectedVTable = null;
+        _CurrentStack?.Dispose();
+        _CurrentStack = null;
         _ConnectedVersion = 0;
         _ConnectionStep = 0;
         CancelFirmwareUpdate();
@@ -372,7 +384,17 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             {
                 if (_ConnectedVersion == 8)
                 {
-                    if (_V8Translator.ConvertToEPA(command, out List<byte[]> epaCommands, _ConnectedVTable, out bool queueIt) == true)
+                    // A project push and a firmware update run their state lists.
+                    if (command is DmsProtocol_V1.CSetSystemFileCmd push)
+                    {
+                        _PushCmd = push;
+                        retVal = StartStateList(EOnlineStateMachine.CommittingProject, false);
+                    }
+                    else if (command is DmsProtocol_V1.CFirmwareUpdateCmd firmware)
+                    {
+                        retVal = StartFirmwareUpload(firmware);
+                    }
+                    else if (TranslateToEPA(command, out List<byte[]> epaCommands, out bool queueIt))
                     {
                         foreach (var irobj in epaCommands)
                         {
@@ -436,6 +458,11 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
     public DmsProtocol_V1.CVTableDevice GetConnectedDevice()
     {
         return _ConnectedDev;
+    }
+
+    internal Common.Interfaces.IStack GetConnectedStackInformation()
+    {
+        return _CurrentStack;
     }
 
     #endregion
@@ -659,6 +686,68 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                                                         100,
                                                         DmsProtocol_V1.Constants.EPayloadType.ConnectRequest));
                 break;
+            // A project push: the project's EPA config files and the project file go to the unit
+            // as FILERX chunks, then the DNLOAD prepare tells it to take them. The v8 library has
+            // no packet that deletes files on the unit or names the CSV upload apart, so those
+            // steps only pass on.
+            case EOnlineStateMachine.PrepCommitProjectFiles:
+                PrepCommitProjectFiles();
+                break;
+            case EOnlineStateMachine.TransferCommitProjectFiles:
+                if (TransferCommitProjectFiles())
+                {
+                    AdvanceCommit();
+                }
+                break;
+            case EOnlineStateMachine.TellCommitProjectUpload:
+                if (SendToStack(_PushCmd))
+                {
+                    AdvanceCommit();
+                }
+                else
+                {
+                    EndCommit(Common.EErrorCode.HandlerCommandsNotTranslated);
+                }
+                break;
+            case EOnlineStateMachine.DeleteTftpFiles:
+            case EOnlineStateMachine.DeleteConfigFiles:
+            case EOnlineStateMachine.DeleteSoftwareFiles:
+            case EOnlineStateMachine.TellCsvUpload:
+                AdvanceCommit();
+                break;
+            case EOnlineStateMachine.CommittingProjectDone:
+                // The push goes back up, as the unit has taken the project.
+                QueueCommand(this, _PushCmd);
+                EndCommit(Common.EErrorCode.NoError);
+                break;
+            // A firmware update: the package goes to the unit as FILERX chunks, the DNLOAD prepare
+            // tells it to take them, and the unit's acknowledgements of the chunks end the wait.
+            case EOnlineStateMachine.SendFirmwareToStack:
+                SendFirmwareToStack();
+                break;
+            case EOnlineStateMachine.TellStackAboutFirmware:
+                if (SendToStack(new DmsProtocol_V1.CSetSystemFileCmd { Name = _FirmwareCmd.Name }))
+                {
+                    _CurrentState = GetNextTransitionState();
+                    ThreadPool.QueueUserWorkItem(DoWorkInCurrentState);
+                }
+                else
+                {
+                    EndFirmwareUpdate(Common.EErrorCode.HandlerCommandsNotTranslated);
+                }
+                break;
+            case EOnlineStateMachine.WaitForFirmwareToFinish:
+                FinishFirmwareIfAcknowledged();
+                break;
+            // The stack restarts on the new firmware; the dropped link ends the session.
+            case EOnlineStateMachine.ResetStack:
+                SendToStack(new DmsProtocol_V1.CSystemResetCmd { Name = _FirmwareCmd.Name });
+                break;
+            // A P-Link module's firmware leaves the unit itself running.
+            case EOnlineStateMachine.PlinkFirmwareDone:
+                _InFirmwareUpdate = false;
+                ProcessConnectedState();
+                break;
 
             default:
                 _Logger.LogIt(C1Logger.ELogLevels.Critical, $"Unhandled state {_CurrentState}");
@@ -678,6 +767,11 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         {
             _Logger.LogIt(C1Logger.ELogLevels.Debug, "Connection refused on " + _ConnectedDev.IPAddress);
             DisconnectFromDevice(DmsProtocol_V1.EDisconnectReason.InitialConnectFailed);
+        }
+        else
+        {
+            // Each connection gets a fresh stack, filled once the unit's tables are read.
+            _CurrentStack = new DeviceStack();
         }
     }
 
@@ -1024,6 +1118,15 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                     QueueCommand(this, muteCmd);
                 }
                 break;
+            case EOnlineStateMachine.SendFirmwareToStack:
+            case EOnlineStateMachine.TellStackAboutFirmware:
+            case EOnlineStateMachine.WaitForFirmwareToFinish:
+                var firmwareCmd = irobj as DmsProtocol_V1.CFirmwareUpdateCmd;
+                if (firmwareCmd != null)
+                {
+                    HandleFirmwareReply(firmwareCmd);
+                }
+                break;
             // Replies that arrive before authentication, or after a disconnect, are dropped
             // silently.
             case EOnlineStateMachine.Offline:
@@ -1229,6 +1332,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                     // The table is adopted only after all devices have answered. Later
                     // translations that use it therefore see the complete table.
                     _ConnectedVTable = _V8Translator.VTable;
+                    _CurrentStack?.ParseStack(_ConnectedVTable);
                     _Logger.LogIt(C1Logger.ELogLevels.Debug, "Done getting plink info");
                     _CurrentState = GetNextTransitionState();
                     ThreadPool.QueueUserWorkItem(DoWorkInCurrentState);
@@ -2114,6 +2218,216 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
     #endregion
 
     #region Private Methods
+
+    /// <summary>
+    /// Starts the state list of an operation on the connected unit at its first state. The time of
+    /// the last reply is refreshed so the watchdog does not re-run the first state at once.
+    /// </summary>
+    private Common.EErrorCode StartStateList(EOnlineStateMachine operation, bool plinkdevice)
+    {
+        lock (_TransitionLock)
+        {
+            SetTransitionStates(operation, false, plinkdevice);
+            _StateMachineIndex = 0;
+            _CurrentState = _StateTransitionList[_StateMachineIndex];
+        }
+        _LastTimeCommandReceived = DateTime.Now.Ticks;
+        ThreadPool.QueueUserWorkItem(DoWorkInCurrentState);
+        return Common.EErrorCode.NoError;
+    }
+
+    /// <summary>
+    /// Translates a command into its EPA packets. A command the translator has no packets for
+    /// gives false, not an exception.
+    /// </summary>
+    private bool TranslateToEPA(DmsProtocol_V1.ICmd command, out List<byte[]> epaCommands, out bool queueIt)
+    {
+        try
+        {
+            return _V8Translator.ConvertToEPA(command, out epaCommands, _ConnectedVTable, out queueIt);
+        }
+        catch (ArgumentException e)
+        {
+            _Logger.LogIt(C1Logger.ELogLevels.Error, e.Message);
+            epaCommands = null;
+            queueIt = false;
+            return false;
+        }
+    }
+
+    private bool SendToStack(DmsProtocol_V1.ICmd command)
+    {
+        if (!TranslateToEPA(command, out List<byte[]> epaCommands, out bool queueIt))
+        {
+            _Logger.LogIt(C1Logger.ELogLevels.Critical, $"Failed to translate {command.PayloadType} for the stack");
+            return false;
+        }
+        foreach (var packet in epaCommands)
+        {
+            _Connection.SendCommand(packet);
+        }
+        // A long transfer counts as activity, so the watchdog does not re-run the step.
+        _LastTimeCommandReceived = DateTime.Now.Ticks;
+        return true;
+    }
+
+    /// <summary>
+    /// Makes the files of the pushed project: its EPA config files, written from its kernel for
+    /// the connected stack, and the project file itself, which the next connect reads back.
+    /// </summary>
+    private void PrepCommitProjectFiles()
+    {
+        _PushFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LorneDex", "Temp", "Push" + DateTime.Now.Ticks.ToString(CultureInfo.InvariantCulture));
+        bool ready = PelreTix.C1Packet.TarredXmlToObject(_PushCmd.BinaryBlobData, out object data, out int size) && data is DmsProtocol_V1.CFileContainerCmd;
+        if (ready)
+        {
+            _V8Translator.Kernel = ((DmsProtocol_V1.CFileContainerCmd)data).Kernel;
+            ready = _V8Translator.CreateCSVFiles(_PushFolder);
+        }
+        if (ready)
+        {
+            File.WriteAllBytes(Path.Combine(_PushFolder, _PushCmd.BinaryFilename), _PushCmd.BinaryBlobData);
+            AdvanceCommit();
+        }
+        else
+        {
+            _Logger.LogIt(C1Logger.ELogLevels.Critical, "Could not make the EPA files of the pushed project");
+            EndCommit(Common.EErrorCode.HandlerCommandsNotTranslated);
+        }
+    }
+
+    /// <summary>
+    /// Sends each file of the push as FILERX chunks: the project file as a software file, the
+    /// others as config files.
+    /// </summary>
+    private bool TransferCommitProjectFiles()
+    {
+        foreach (var file in Directory.GetFiles(_PushFolder).OrderBy(f => f, StringComparer.Ordinal))
+        {
+            var fileType = Path.GetFileName(file) == _PushCmd.BinaryFilename ? RenroNor.EPAT2RoomR.EUploadDownloadFileType.Software : RenroNor.EPAT2RoomR.EUploadDownloadFileType.Config;
+            if (!SendToStack(new DmsProtocol_V1.CTransferFileCmd { Name = _PushCmd.Name, ToDevice = true, FileType = (byte)fileType, BinaryFilename = file }))
+            {
+                EndCommit(Common.EErrorCode.HandlerCommandsNotTranslated);
+                return false;
+            }
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// Reports the finished step of the push and goes on to the next.
+    /// </summary>
+    private void AdvanceCommit()
+    {
+        Progress?.Invoke(this, new Common.ProgressEventArgs(
+                                                Common.EErrorCode.NoError,
+                                                _StateMachineIndex + 1,
+                                                _StateTransitionList.Count,
+                                                (decimal)(_StateMachineIndex + 1) / _StateTransitionList.Count * 100,
+                                                DmsProtocol_V1.Constants.EPayloadType.SetSystemFile));
+        _CurrentState = GetNextTransitionState();
+        ThreadPool.QueueUserWorkItem(DoWorkInCurrentState);
+    }
+
+    /// <summary>
+    /// Ends the push with its result and leaves the session connected.
+    /// </summary>
+    private void EndCommit(Common.EErrorCode result)
+    {
+        Progress?.Invoke(this, new Common.ProgressEventArgs(result, 100, 100, 100, DmsProtocol_V1.Constants.EPayloadType.SetSystemFile));
+        ProcessConnectedState();
+    }
+
+    private Common.EErrorCode StartFirmwareUpload(DmsProtocol_V1.CFirmwareUpdateCmd firmware)
+    {
+        if (!File.Exists(firmware.BinaryFilename))
+        {
+            _Logger.LogIt(C1Logger.ELogLevels.Error, $"Firmware file {firmware.BinaryFilename} not found");
+            return Common.EErrorCode.FirmwareFileNotFound;
+        }
+        _FirmwareCmd = firmware;
+        _InFirmwareUpdate = true;
+        return StartStateList(EOnlineStateMachine.FirmwareUpload, firmware.IsPLink);
+    }
+
+    /// <summary>
+    /// Sends the firmware package as FILERX chunks of its bundle kind (the main unit's bundle
+    /// unless the command names another); the unit acknowledges each chunk.
+    /// </summary>
+    private void SendFirmwareToStack()
+    {
+        var transfer = new DmsProtocol_V1.CTransferFileCmd
+        {
+            Name = _FirmwareCmd.Name,
+            ToDevice = true,
+            FileType = _FirmwareCmd.FileType != 0 ? _FirmwareCmd.FileType : (byte)RenroNor.EPAT2RoomR.EUploadDownloadFileType.FirmwareBundle,
+            BinaryFilename = _FirmwareCmd.BinaryFilename
+        };
+        if (!TranslateToEPA(transfer, out List<byte[]> chunks, out bool queueIt) || chunks.Count == 0)
+        {
+            EndFirmwareUpdate(Common.EErrorCode.HandlerCommandsNotTranslated);
+            return;
+        }
+        _FirmwareChunks = chunks.Count;
+        _FirmwareChunksToAcknowledge = chunks.Count;
+        _FirmwareUpdateStep = 0;
+        foreach (var chunk in chunks)
+        {
+            _Connection.SendCommand(chunk);
+            _LastTimeCommandReceived = DateTime.Now.Ticks;
+        }
+        _CurrentState = GetNextTransitionState();
+        ThreadPool.QueueUserWorkItem(DoWorkInCurrentState);
+    }
+
+    /// <summary>
+    /// Each acknowledged chunk moves the update's progress on; a chunk the unit refuses ends the
+    /// update as failed.
+    /// </summary>
+    private void HandleFirmwareReply(DmsProtocol_V1.CFirmwareUpdateCmd reply)
+    {
+        if (!reply.SuccessStatus)
+        {
+            EndFirmwareUpdate(Common.EErrorCode.FirmwareUpdateFailed);
+            return;
+        }
+        int left = Interlocked.Decrement(ref _FirmwareChunksToAcknowledge);
+        if (left >= 0)
+        {
+            _FirmwareUpdateStep = (decimal)(_FirmwareChunks - left) / _FirmwareChunks * _FirmwareUpdateMaxSteps;
+            Progress?.Invoke(this, new Common.ProgressEventArgs(
+                                                    Common.EErrorCode.NoError,
+                                                    _FirmwareUpdateStep,
+                                                    _FirmwareUpdateMaxSteps,
+                                                    _FirmwareUpdateStep / _FirmwareUpdateMaxSteps * 100,
+                                                    DmsProtocol_V1.Constants.EPayloadType.FirmwareUpdate));
+            FinishFirmwareIfAcknowledged();
+        }
+    }
+
+    /// <summary>
+    /// Once the unit has been told and has acknowledged every chunk, the update is finished and
+    /// the last step (reset of the stack, or none for a P-Link module) runs.
+    /// </summary>
+    private void FinishFirmwareIfAcknowledged()
+    {
+        lock (_MultipleResponseLockObject)
+        {
+            if (_CurrentState == EOnlineStateMachine.WaitForFirmwareToFinish && _FirmwareChunksToAcknowledge <= 0)
+            {
+                _CurrentState = GetNextTransitionState();
+                FirmwareFinishedUpdate?.Invoke(this, new Common.FirmwareUpdateEventArgs(Common.EErrorCode.NoError));
+                ThreadPool.QueueUserWorkItem(DoWorkInCurrentState);
+            }
+        }
+    }
+
+    private void EndFirmwareUpdate(Common.EErrorCode result)
+    {
+        _InFirmwareUpdate = false;
+        ProcessConnectedState();
+        FirmwareFinishedUpdate?.Invoke(this, new Common.FirmwareUpdateEventArgs(result));
+    }
 
     /// <summary>
     /// Lists connected devices whose version, with spaces trimmed, matches an entry on the

@@ -510,6 +510,8 @@ namespace RenroNor
                     eobj.FILERX.FILERX_BXN = robj.Name;
                     eobj.FILERX.FILERX_BXNL = eobj.FILERX.FILERX_BXN.Length;
                     eobj.FILERX.FILERX_FT = robj.FileType;
+                    eobj.FILERX.FILERX_FN = Path.GetFileName(robj.BinaryFilename);
+                    eobj.FILERX.FILERX_FNL = eobj.FILERX.FILERX_FN.Length;
 
                     // The raw 16-byte hash is turned into text by UTF-8 decoding, not hex. Bytes
                     // that are not valid UTF-8 become replacement characters.
@@ -1238,9 +1240,10 @@ namespace RenroNor
             return new Tuple<byte, ushort, ushort>(Convert.ToByte(did), Convert.ToUInt16(ept), Convert.ToUInt16(spn));
         }
         /// <summary>
-        /// Removes up to 8192 bytes from the front of the array and returns them decoded as UTF-8.
-        /// The caller's array is replaced with the remainder, which is empty once the last chunk is
-        /// taken.
+        /// Removes up to 8192 bytes from the front of the array and returns them one char per byte
+        /// (Latin-1), as the packet writes each char back as one byte, so a binary file's bytes
+        /// reach the unit unchanged. The caller's array is replaced with the remainder, which is
+        /// empty once the last chunk is taken.
         /// </summary>
         private string GetFirst8K(ref byte[] ary)
         {
@@ -1255,7 +1258,7 @@ namespace RenroNor
             ary = strippedBinFile;
 
             //return the filterblock as a string.
-            return Encoding.UTF8.GetString(filterBlock);
+            return Encoding.Latin1.GetString(filterBlock);
         }
         /// <summary>
         /// returns 0 on error.

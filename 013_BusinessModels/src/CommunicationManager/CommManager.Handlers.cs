@@ -132,6 +132,10 @@ namespace CommunicationManager
             {
                 stack = zalviro.GetConnectedStackInformation();
             }
+            else if (handler is TimpDeviceHandler timp)
+            {
+                stack = timp.GetConnectedStackInformation();
+            }
         }
 
         /// <summary>
