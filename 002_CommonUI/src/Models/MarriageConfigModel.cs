@@ -85,8 +85,9 @@ namespace CommonUI.Models
             // SerialNumberChangedAt.
             _serialNumber = dev.SerialNumber;
             OrderByCounter = deviceOrder;
-            DataType = (EDataType)dev.DataType.DataTypeToDeviceType();
-            DeviceType = DataType.DeviceTypeToDeviceModelName();
+            // A Zalviro unit reports its node type (eZalviroGen3), not its props' data type.
+            DataType = dev.DataType == EDataType.eZalviroDevice ? EDataType.eZalviroGen3 : (EDataType)dev.DataType.DataTypeToDeviceType();
+            DeviceType = dev.DataType.DeviceTypeToDeviceModelName();
             ID = deviceID;
             Plink = MarriageModel.FileKernel.GetAttachedPLinkProps(dev.LocationID).Select(x => new MarriagePLinkInfoModel(this, x)).ToList();
             // Status and SerialNumberList both depend on SerialNumber, so they are tied to its

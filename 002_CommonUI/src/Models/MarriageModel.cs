@@ -41,7 +41,7 @@ namespace CommonUI.Models
 
         internal IList<MarriageConfigModel> ConfigDevices { get; private set; }
 
-        internal IList<MarriageHardwareModel> HardwareDevices { get; private set; }
+        internal IList<MarriageHardwareModel> HardwareDevices { get; private set; } = new List<MarriageHardwareModel>();
 
         private IStack Stack { get; }
 
@@ -69,7 +69,7 @@ namespace CommonUI.Models
         }
 
         /// <summary>
-        /// This returns null until HardwareDevices has been loaded.
+        /// This returns nothing until HardwareDevices has been loaded.
         /// </summary>
         internal IEnumerable<string> GetSerialNumberOptions(DmsProtocol_V1.Constants.EDataType dataType)
         {

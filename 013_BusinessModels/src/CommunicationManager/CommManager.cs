@@ -226,7 +226,8 @@ namespace CommunicationManager
             {
                 GetConnectedStackInformation(connectedHandler, ref stack);
             }
-            return stack;
+            // With no unit connected (or none read yet) the stack lists no unit.
+            return stack ?? new DeviceManagers.Timp.DeviceStack();
         }
 
         private IEnumerable<IDeviceHandler> Select(EDeviceTypes devs)
