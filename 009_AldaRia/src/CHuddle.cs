@@ -58,12 +58,15 @@ namespace DmsProtocol_V1
 			_HuddleDeviceProps.UsbTransmits = All(_UsbTransmitCount, GetUsbTransmit);
 		}
 
-		/// <summary>Every object of one kind, fetched by index up to its count.</summary>
+		/// <summary>
+		/// Every object of one kind, fetched by index up to its count and built again by its copy
+		/// constructor, which gives it its meters and filters (the getter builds it with none).
+		/// </summary>
 		private static T[] All<T>(uint count, Func<ushort, T> get)
 		{
 			T[] all = new T[count];
 			for (ushort index = 0; index < count; index++)
-				all[index] = get(index);
+				all[index] = (T)Activator.CreateInstance(typeof(T), get(index));
 			return all;
 		}
 

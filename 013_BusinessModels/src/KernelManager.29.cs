@@ -233,7 +233,8 @@ namespace BusinessModels
                     Array channels = Array.CreateInstance(list.PropertyType.GetElementType(), (uint)count.GetValue(device));
                     for (ushort i = 0; i < channels.Length; i++)
                     {
-                        channels.SetValue(get.Invoke(device, new object[] { i }), i);
+                        // built again by its copy constructor, which gives it its meters and filters (the model's getter builds it with none)
+                        channels.SetValue(Activator.CreateInstance(list.PropertyType.GetElementType(), get.Invoke(device, new object[] { i })), i);
                     }
                     list.SetValue(holder, channels);
                 }

@@ -459,6 +459,9 @@ namespace Core.Tests
                 Assert.StartsWith("Part_A_", manager.KrnlManager.GetActiveConfig().Name);
                 var huddle = Assert.Single(manager.KrnlManager.GetHuddleDeviceProps());
                 Assert.Single(huddle.BMACTHDeviceProps);
+                // its channels come with the meters and filter list their strips read
+                Assert.NotNull(huddle.HuddleSpeakerOutput[0].PreGainMeter);
+                Assert.Equal(huddle.HuddleMicrophone[0].Filter, huddle.HuddleMicrophone[0].Filters);
                 // the mixer block takes the sources on its left and the destinations on its right
                 var mixer = Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks());
                 Assert.Equal(13, mixer.LeftRoomLocationIDs.Length);

@@ -50,6 +50,10 @@ namespace Core.Tests
             var devices = kernel.GetTimpDevicePropsByStackOrder().ToList();
             Assert.Equal(offered.Select(x => x.DataType).OrderBy(x => x), devices.Select(x => x.DataType).OrderBy(x => x));
             Assert.Equal(devices.Count, devices.Select(x => x.Name).Distinct().Count());
+            // the channels come with the meters and filter list their strips read
+            CMicrophone mic = devices.OfType<CTimp128DeviceProps>().Single().Microphones[0];
+            Assert.NotNull(mic.PreGainMeter);
+            Assert.Equal(mic.Filter, mic.Filters);
         }
 
         [Fact]
