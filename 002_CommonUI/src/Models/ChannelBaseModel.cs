@@ -227,7 +227,8 @@ namespace CommonUI.Models
 		{
 			get
 			{
-				return (SelectedChannel as CChannelBase).Mute;
+				// read by name: the CP2, Huddle and Zalviro channel classes are no CChannelBase
+				return (byte)CBaseObject.GetObjectProperty(SelectedChannel, nameof(Mute));
 			}
 			set
 			{
@@ -237,8 +238,7 @@ namespace CommonUI.Models
 
 		/// <summary>
 		/// True when any channel's mute differs from the first channel's. An empty or
-		/// single-channel list gives false. Every entry must be a CChannelBase, or the foreach cast
-		/// throws.
+		/// single-channel list gives false.
 		/// </summary>
 		public bool MuteIndeterminate
 		{
@@ -247,15 +247,15 @@ namespace CommonUI.Models
 				bool first = true;
 				byte mute = 0;
 
-				foreach (CChannelBase channel in Channels)
+				foreach (IChannel channel in Channels)
 				{
 					if (first)
 					{
-						mute = channel.Mute;
+						mute = (byte)CBaseObject.GetObjectProperty(channel, nameof(Mute));
 						first = false;
 					}
 
-					if (channel.Mute != mute)
+					if ((byte)CBaseObject.GetObjectProperty(channel, nameof(Mute)) != mute)
 					{
 						return true;
 					}
@@ -269,7 +269,7 @@ namespace CommonUI.Models
 		{
 			get
 			{
-				return (SelectedChannel as CChannelBase).Gain;
+				return (decimal)CBaseObject.GetObjectProperty(SelectedChannel, nameof(Gain));
 			}
 			set
 			{
@@ -287,15 +287,15 @@ namespace CommonUI.Models
 				bool first = true;
 				decimal gain = 0;
 
-				foreach (CChannelBase channel in Channels)
+				foreach (IChannel channel in Channels)
 				{
 					if (first)
 					{
-						gain = channel.Gain;
+						gain = (decimal)CBaseObject.GetObjectProperty(channel, nameof(Gain));
 						first = false;
 					}
 
-					if (channel.Gain != gain)
+					if ((decimal)CBaseObject.GetObjectProperty(channel, nameof(Gain)) != gain)
 					{
 						return true;
 					}

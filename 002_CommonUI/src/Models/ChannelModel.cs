@@ -23,7 +23,7 @@ namespace CommonUI.Models
         protected override void Dispose(bool disposing)
         {
             Channels.CollectionChanged -= Channels_CollectionChanged;
-            foreach (CChannelBase channel in Channels)
+            foreach (IChannel channel in Channels)
             {
                 channel.PropertyChanged -= Channel_PropertyChanged;
             }
