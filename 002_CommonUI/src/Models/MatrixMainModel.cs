@@ -237,6 +237,18 @@ namespace CommonUI.Models
                     case EAllocateResource.eRecordCh:
                     case EAllocateResource.eUSBRecordCh:
                     case EAllocateResource.eSpeakerTalkback:
+                    // the destinations the channels of the projects map to (DataTypeToAllocateType)
+                    case EAllocateResource.eAllocateResourceAUXSEND:
+                    case EAllocateResource.eAllocateResourceSPEAKER:
+                    case EAllocateResource.eAllocateResourceLOUDSPEAKER:
+                    case EAllocateResource.eAllocateResourceVOIPSEND:
+                    case EAllocateResource.eAllocateResourceUSBSEND:
+                    case EAllocateResource.eAllocateResourceUSBSENDEXP:
+                    case EAllocateResource.eAllocateResourceHUDDLELINEOUTPUT:
+                    case EAllocateResource.eAllocateResourceBLUETOOTHSEND:
+                    case EAllocateResource.eAllocateResourceBMACTMICREF:
+                    case EAllocateResource.eAllocateResourceBMACTHMICREF:
+                    case EAllocateResource.eAllocateResourceBMA360MICREF:
 						addChannel = true;
 						isInput = false;
 						isOutput = true;
@@ -248,6 +260,26 @@ namespace CommonUI.Models
 					case EAllocateResource.ePhysicalForwardableSerialInputCh:
 					case EAllocateResource.eFPCForwardableSerialInputCh:
                     case EAllocateResource.eUSBPlayBackCh:
+                    // the sources they map to
+                    case EAllocateResource.eAllocateResourceMICROPHONE:
+                    case EAllocateResource.eAllocateResourceSTANDARDMICROPHONE:
+                    case EAllocateResource.eAllocateResourceBMA2MIC:
+                    case EAllocateResource.eAllocateResourceTELCORECEIVE:
+                    case EAllocateResource.eAllocateResourceDANTEINPUT:
+                    case EAllocateResource.eAllocateResourceAUXRECEIVE:
+                    case EAllocateResource.eAllocateResourceVOIPRECEIVE:
+                    case EAllocateResource.eAllocateResourceUSBRECEIVE:
+                    case EAllocateResource.eAllocateResourceD20MIC:
+                    case EAllocateResource.eAllocateResourceUSBRECEIVEEXP:
+                    case EAllocateResource.eAllocateResourceHUDDLEMIC:
+                    case EAllocateResource.eAllocateResourceHUDDLELINEINPUT:
+                    case EAllocateResource.eAllocateResourceBLUETOOTHRECEIVE:
+                    case EAllocateResource.eAllocateResourceBMACTMIC:
+                    case EAllocateResource.eAllocateResourceBMACTHMIC:
+                    case EAllocateResource.eAllocateResourceBMA360MIC:
+                    case EAllocateResource.eAllocateResourceVOICELIFT:
+                    case EAllocateResource.eAllocateResourceHDMIINPUT:
+                    case EAllocateResource.eAllocateResourceSIGGEN:
 						addChannel = true;
 						isInput = true;
 						isOutput = false;
@@ -256,6 +288,14 @@ namespace CommonUI.Models
                     case EAllocateResource.ePostCoreGainPinCh:
 					case EAllocateResource.eCrossPointChRev:
                     case EAllocateResource.eMixerBlockVirtualCh:
+                    // the blocks they map to, routed to and from
+                    case EAllocateResource.eAllocateResourcePROCBLOCK:
+                    case EAllocateResource.eAllocateResourceHUDDLEPROCBLOCK:
+                    case EAllocateResource.eAllocateResourceFADER:
+                    case EAllocateResource.eAllocateResourceMIXERBLOCK:
+                    case EAllocateResource.eAllocateResourceAECBLOCK:
+                    case EAllocateResource.eAllocateResourceOUTPUTPROCBLOCK:
+                    case EAllocateResource.eAllocateResourceBMA360VDXPROCBLOCK:
 						addChannel = true;
 						isInput = true;
 						isOutput = true;
@@ -294,6 +334,7 @@ namespace CommonUI.Models
                     // An analog IO's direction follows IsInput. A group takes the direction of its
                     // first member, and is skipped if that member is not an analog IO.
                     case EAllocateResource.eAnalogIO:
+                    case EAllocateResource.eAllocateResourceANALOGIO:
 						if (channel is CAnalogIO io)
 						{
 							addChannel = true;
