@@ -328,16 +328,19 @@ namespace DmsProtocol_V1
 
         public bool SetObjectProperty(string name, object value) { return SetObjectProperty(this, name, value); }
 
-        /// <summary>Reads a public property by name of any room object (not all are CBaseObjects).</summary>
+        /// <summary>
+        /// Reads a public property by name of any room object (not all are CBaseObjects); a channel
+        /// class that keeps no such property answers through IChannel (FVDimensions).
+        /// </summary>
         public static object GetObjectProperty(object owner, string name)
         {
-            return owner.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance)?.GetValue(owner);
+            return (owner.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance) ?? (owner is IChannel ? typeof(IChannel).GetProperty(name) : null))?.GetValue(owner);
         }
 
-        /// <summary>Writes a public property by name of any room object; false if it has no public setter.</summary>
+        /// <summary>Writes a public property by name of any room object (a channel's through IChannel as above); false if it has no public setter.</summary>
         public static bool SetObjectProperty(object owner, string name, object value)
         {
-            PropertyInfo property = owner.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance);
+            PropertyInfo property = owner.GetType().GetProperty(name, BindingFlags.Public | BindingFlags.Instance) ?? (owner is IChannel ? typeof(IChannel).GetProperty(name) : null);
             if (property == null || property.GetSetMethod() == null)
             {
                 return false;

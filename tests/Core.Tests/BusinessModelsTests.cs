@@ -758,6 +758,13 @@ namespace Core.Tests
 
             Assert.Equal(420m, mic.FVDimensions[0].X);
             Assert.Equal(180m, mic.FVDimensions[0].Y);
+            // a CP2 channel keeps its place through IChannel (its class has no FVDimensions of its own)
+            manager.CloseProject();
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            IChannel cp2Mic = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(cp2Mic.RoomLocationID), PropertyName = "FVDimensions", ObjectData = new[] { new CFVDimension { X = 420, Y = 180 } }, ObjectDataLength = 1 }));
+            Assert.Equal(420m, Assert.Single(cp2Mic.FVDimensions).X);
         }
 
         [Fact]
