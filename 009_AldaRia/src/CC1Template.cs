@@ -19,7 +19,7 @@ namespace DmsProtocol_V1
         private string _Description = string.Empty;
         private Constants.EDataType _TemplateType;
         private uint _DeviceTypes;
-        private CBaseObject _BaseObject;
+        private IChannel _BaseObject;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -35,7 +35,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// A template of the object's data type; the object is stored as given.
         /// </summary>
-        public CC1Template(CBaseObject baseObject, EDeviceTypes deviceTypes, string name, string description) : this()
+        public CC1Template(IChannel baseObject, EDeviceTypes deviceTypes, string name, string description) : this()
         {
             _BaseObject = baseObject;
             _TemplateType = baseObject.DataType;
@@ -84,7 +84,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public uint DeviceTypes => _DeviceTypes;
 
-        public CBaseObject BaseObject
+        public IChannel BaseObject
         {
             get => _BaseObject;
             set
@@ -197,21 +197,26 @@ namespace DmsProtocol_V1
                 return true;
             }
             // The object is made from its class name, as C1Packet does for a zipped file.
-            _BaseObject = C1Packet.GetObjectFromElementName((string)objectNode.Attribute("Type")) as CBaseObject;
+            _BaseObject = C1Packet.GetObjectFromElementName((string)objectNode.Attribute("Type")) as IChannel;
             XElement content = objectNode.Elements().FirstOrDefault();
-            return _BaseObject != null && content != null && _BaseObject.FromXml(content, "", isCopy, sendNotifications);
+            return _BaseObject != null && content != null && ((IRRoomRObj)_BaseObject).FromXml(content, "", isCopy, sendNotifications);
         }
 
         #endregion
 
-        private static CBaseObject CopyOf(CBaseObject source)
+        private static IChannel CopyOf(IChannel source)
         {
+            // a channel class that is no CBaseObject (the CP2 and Huddle ones) copies by its copy constructor
+            if (source is not CBaseObject baseSource)
+            {
+                return (IChannel)Activator.CreateInstance(source.GetType(), source);
+            }
             CBaseObject copy = (CBaseObject)Activator.CreateInstance(source.GetType());
-            copy.SetValues(source);
-            return copy;
+            copy.SetValues(baseSource);
+            return (IChannel)copy;
         }
 
-        private static XElement ObjectXml(CBaseObject baseObject)
+        private static XElement ObjectXml(IChannel baseObject)
         {
             XElement xml = new XElement("BaseObject");
             baseObject?.ToXml(ref xml);

@@ -185,7 +185,7 @@ namespace DmsProtocol_V1
             return true;
         }
 
-        public bool AddTemplate(CBaseObject templateObject, EDeviceTypes deviceTypes, string templateName, string description)
+        public bool AddTemplate(IChannel templateObject, EDeviceTypes deviceTypes, string templateName, string description)
         {
             return AddTemplate(new CC1Template(templateObject, deviceTypes, templateName, description));
         }
@@ -201,7 +201,7 @@ namespace DmsProtocol_V1
             {
                 return false;
             }
-            return AddTemplate(templateObject, tid.DeviceTypes, templateName, description);
+            return AddTemplate((IChannel)templateObject, tid.DeviceTypes, templateName, description);
         }
 
         public void DeleteTemplate(TemplateIdentifier tid, string templateName)

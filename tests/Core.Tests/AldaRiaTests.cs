@@ -153,13 +153,23 @@ namespace Core.Tests
             var tid = new TemplateIdentifier(source.DataType, manager.KrnlManager.CurrentDeviceType);
             var library = new CTemplateLibrary();
 
-            Assert.True(library.AddTemplate((CBaseObject)System.Activator.CreateInstance(source.GetType(), source), tid.DeviceTypes, "Loud", ""));
+            Assert.True(library.AddTemplate((IChannel)System.Activator.CreateInstance(source.GetType(), source), tid.DeviceTypes, "Loud", ""));
             var updated = (CBaseObject)System.Activator.CreateInstance(target.GetType(), target);
             library.GetTemplate(tid, "Loud").ApplyTemplate(updated);
             manager.SendCommand(new CSetValueObjectCmd { ObjectData = updated, LocationID = new CLocationID(target.LocationID), RoomLocationID = new CLocationID(target.RoomLocationID), PropertyID = (uint)updated.DataType });
 
             Assert.Equal(-9m, target.Gain);
             Assert.Equal(targetName, target.Name);
+
+            // a CP2 channel (no CBaseObject) is saved too, and the library's copy keeps its values
+            manager.CloseProject();
+            manager.CreateNewProject(Common.EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)DmsProtocol_V1.Constants.EDataType.Tim128, Name = "Rack A" });
+            CMicrophone mic = manager.KrnlManager.GetTimpDevicePropsByStackOrder().OfType<CTimp128DeviceProps>().Single().Microphones[0];
+            mic.Gain = -9m;
+            var micTid = new TemplateIdentifier(mic.DataType, manager.KrnlManager.CurrentDeviceType);
+            Assert.True(library.AddTemplate(new CMicrophone(mic), micTid.DeviceTypes, "Loud", ""));
+            Assert.Equal(-9m, Assert.IsType<CMicrophone>(new CTemplateLibrary(library).GetTemplate(micTid, "Loud").BaseObject).Gain);
         }
     }
 }

@@ -88,8 +88,8 @@ namespace Core.Tests
                 var working = new CC1Template(stored);
                 var xml = new XElement("TemplateObject");
                 working.BaseObject.ToXml(ref xml);
-                working.BaseObject = Assert.IsAssignableFrom<CBaseObject>(bm.KrnlManager.GetKernel().GetRoomObject(roomLocationID));
-                Assert.True(working.BaseObject.FromXml(xml.Elements().First(), keepPrivateSettings: true));
+                working.BaseObject = Assert.IsAssignableFrom<IChannel>(bm.KrnlManager.GetKernel().GetRoomObject(roomLocationID));
+                Assert.True(((CBaseObject)working.BaseObject).FromXml(xml.Elements().First(), keepPrivateSettings: true));
                 BusinessModels.Helpers.OrphanHelper.SetTemplateOrphanLocationID(working.BaseObject);
                 // opens unedited, though a Versa channel keeps its own name in the project
                 Assert.True(stored.Equals(working));

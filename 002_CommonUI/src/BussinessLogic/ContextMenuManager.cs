@@ -795,8 +795,8 @@ namespace CommonUI.BussinessLogic
 
         internal void ExecuteSaveAsTemplate(IChannel channel)
         {
-            // The cast here is "as", so a channel that is not a CBaseObject is passed on as null.
-            SaveAsTemplateDlg.ShowSaveAsDialog(channel as CBaseObject);
+            // The channel goes as IChannel, as for apply-template: the CP2, Huddle and Zalviro channel classes are no CBaseObject.
+            SaveAsTemplateDlg.ShowSaveAsDialog(channel);
         }
 
         internal void ExecuteHideOrShowRoutes(List<IFVLazyObject> executionGroup, bool isHideRoutes)

@@ -200,7 +200,7 @@ namespace CommonUI.Templates
         /// <param name="tid">The TemplateIdentifier to apply the template value to. If the templateObject is not an array, the InstanceNumber should be *</param>
         /// <param name="templateName">The name of the template</param>
         /// <param name="description">Description of the template.</param>
-        public bool AddTemplate(CBaseObject templateObject, TemplateIdentifier tid, string templateName, string description)
+        public bool AddTemplate(IChannel templateObject, TemplateIdentifier tid, string templateName, string description)
         {
             // An existing template with the same identifier and name is replaced, not kept
             // alongside.
@@ -210,8 +210,8 @@ namespace CommonUI.Templates
             }
             // The type must have a constructor taking an instance of itself. The library then
             // stores a new object, not the caller's instance.
-            var newObject = (CBaseObject)Activator.CreateInstance(templateObject.GetType(), templateObject);
-            newObject.SetValues(templateObject);
+            var newObject = (IChannel)Activator.CreateInstance(templateObject.GetType(), templateObject);
+            newObject.SetValues(templateObject as CBaseObject);
 
             // The orphan location ID and name are set on the new object before it is added.
             BusinessModels.Helpers.OrphanHelper.SetTemplateOrphanLocationID(newObject);

@@ -18,7 +18,7 @@ namespace CommonUI.ViewModels
     /// </summary>
     public class SaveAsTemplateVM : ViewModelBase
     {
-        private readonly CBaseObject _source;
+        private readonly IChannel _source;
         private readonly TemplateIdentifier _tid;
         private string _templateName = string.Empty;
         private string _description = string.Empty;
@@ -26,7 +26,7 @@ namespace CommonUI.ViewModels
 
         public event Action<bool> CloseRequested;
 
-        public SaveAsTemplateVM(CBaseObject source)
+        public SaveAsTemplateVM(IChannel source)
         {
             _source = source;
             _tid = new TemplateIdentifier(source.DataType, BusinessManager.Manager.KrnlManager.CurrentDeviceType);

@@ -19,9 +19,9 @@ namespace CommonUI.Views
         }
 
         /// <summary>
-        /// Nothing is shown for a null object (a channel that is no CBaseObject).
+        /// Nothing is shown for a null channel.
         /// </summary>
-        public static void ShowSaveAsDialog(CBaseObject baseObject)
+        public static void ShowSaveAsDialog(IChannel baseObject)
         {
             if (baseObject == null)
             {

@@ -76,7 +76,7 @@ namespace BusinessModels.Helpers
         /// <summary>
         /// Gives a template's object the location of an orphan of its data type (object ID 0).
         /// </summary>
-        public static void SetTemplateOrphanLocationID(CBaseObject obj)
+        public static void SetTemplateOrphanLocationID(IChannel obj)
         {
             if (obj == null)
             {

@@ -207,10 +207,10 @@ namespace TemplateEditor.ViewModels
             // room object, and then loaded back into that object, keeping its private settings.
             XElement editTemplateXml = new XElement("TemplateObject");
             EditTemplate.BaseObject.ToXml(ref editTemplateXml);
-            EditTemplate.BaseObject = (CBaseObject)kernel.GetRoomObject(templateRoomLocationID);
+            EditTemplate.BaseObject = (IChannel)kernel.GetRoomObject(templateRoomLocationID);
 
             XElement editCopyXml = editTemplateXml.Elements().First();
-            EditTemplate.BaseObject.FromXml(editCopyXml, keepPrivateSettings: true);
+            ((CBaseObject)EditTemplate.BaseObject).FromXml(editCopyXml, keepPrivateSettings: true);
         }
 
         private CLocationID GetTemplateRoomLocationID(ConfigModel config, CC1Template template)
