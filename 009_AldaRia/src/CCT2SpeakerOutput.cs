@@ -881,6 +881,8 @@ namespace DmsProtocol_V1
 							val = this.GainMax; break;
 						case 232:
 							val = this.ModelID; break;
+						case 66310: // the output reference tag (COutput.ReferenceUsedPropertyID)
+							val = this.ReferenceUsed; break;
 					}
 				}
 				else
@@ -925,6 +927,8 @@ namespace DmsProtocol_V1
 							this.GainMax = Convert.ToDecimal(value); break;
 						case 232:
 							this.ModelID = Convert.ToUInt32(value); break;
+						case 66310: // the output reference tag (COutput.ReferenceUsedPropertyID)
+							this.ReferenceUsed = Convert.ToBoolean(value); break;
 					}
 					retVal = true;
 				}

@@ -1274,6 +1274,9 @@ namespace DmsProtocol_V1
                         case 232:
                             obj = this.ModelID;
                             break;
+                        case 66310: // the output reference tag (COutput.ReferenceUsedPropertyID)
+                            obj = this.ReferenceUsed;
+                            break;
                     }
                 }
                 else
@@ -1325,6 +1328,9 @@ namespace DmsProtocol_V1
                             break;
                         case 232:
                             this.ModelID = Convert.ToUInt32(value);
+                            break;
+                        case 66310: // the output reference tag (COutput.ReferenceUsedPropertyID)
+                            this.ReferenceUsed = Convert.ToBoolean(value);
                             break;
                     }
                     // true is returned for any property id here, including unknown ones, and even

@@ -1417,6 +1417,11 @@ namespace DmsProtocol_V1
 						      result = this.ModelID;
 						      break;
 						  }
+						  case 66310: // the output reference tag (COutput.ReferenceUsedPropertyID)
+						  {
+						      result = this.ReferenceUsed;
+						      break;
+						  }
 					}
 				}
 				else
@@ -1481,6 +1486,11 @@ namespace DmsProtocol_V1
 						  case 232:
 						  {
 						      this.ModelID = (System.Convert.ToUInt32(value));
+						      break;
+						  }
+						  case 66310: // the output reference tag (COutput.ReferenceUsedPropertyID)
+						  {
+						      this.ReferenceUsed = (System.Convert.ToBoolean(value));
 						      break;
 						  }
 					}

@@ -161,6 +161,15 @@ namespace DmsProtocol_V1
                         return success;
                 }
                 node.Add(childNodeComponentBoxes);
+                // The custom references of the flow view, as the boxes.
+                System.Xml.Linq.XElement childNodeVirturalReferences = new System.Xml.Linq.XElement("VirturalReferences");
+                for (uint i0 = 0U; i0 < VirturalReferences.Length; ++i0)
+                {
+                    success = VirturalReferences[(int)i0].ToXml(ref childNodeVirturalReferences, "VirturalReferences", i0);
+                    if (!success)
+                        return success;
+                }
+                node.Add(childNodeVirturalReferences);
                 node.SetAttributeValue("_SkypeReceivesCount", _SkypeReceivesCount);
                 System.Xml.Linq.XElement childNodeSkypeReceives = new System.Xml.Linq.XElement("SkypeReceives");
                 for (uint i0 = 0U; i0 < _SkypeReceivesCount; ++i0)

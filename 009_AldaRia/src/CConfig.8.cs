@@ -309,6 +309,16 @@ using System.ComponentModel;
                             if (!isOk) return isOk;
                         }
                         break;
+                    case "VirturalReferences":
+                        VirturalReferences = new CVirtualReference[xe.Elements().Count()];
+                        foreach (var xe1 in xe.Elements()) {
+                            arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
+                            if (arrayIndex >= VirturalReferences.Length) return false;
+                            VirturalReferences[arrayIndex] = new CVirtualReference();
+                            isOk = VirturalReferences[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
+                            if (!isOk) return isOk;
+                        }
+                        break;
                     case "UsbReceives":
                     case "UsbReceives_UsbReceive":
                         if (TUsbReceives.Length != _UsbReceivesCount) TUsbReceives = new CUsbReceive[_UsbReceivesCount];

@@ -516,6 +516,11 @@ namespace DmsProtocol_V1
                             returnval = ModelID;
                             break;
                         }
+                        case 66310: // the output reference tag (COutput.ReferenceUsedPropertyID)
+                        {
+                            returnval = ReferenceUsed;
+                            break;
+                        }
 
                     }
                 }
@@ -558,6 +563,11 @@ namespace DmsProtocol_V1
                         case 232:
                             {
                                 ModelID = Convert.ToUInt32(value);
+                                break;
+                            }
+                        case 66310: // the output reference tag (COutput.ReferenceUsedPropertyID)
+                            {
+                                ReferenceUsed = Convert.ToBoolean(value);
                                 break;
                             }
 

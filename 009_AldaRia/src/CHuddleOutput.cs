@@ -1276,6 +1276,9 @@ namespace DmsProtocol_V1;
                         case 66274:
                             rtn = this.ChannelDeliveryID;
                             break;
+                        case 66310: // the output reference tag (COutput.ReferenceUsedPropertyID)
+                            rtn = this.ReferenceUsed;
+                            break;
                         default:
                             break;
                     }
@@ -1333,6 +1336,9 @@ namespace DmsProtocol_V1;
                             break;
                         case 66274:
                             this.ChannelDeliveryID = Convert.ToUInt32(value);
+                            break;
+                        case 66310: // the output reference tag (COutput.ReferenceUsedPropertyID)
+                            this.ReferenceUsed = Convert.ToBoolean(value);
                             break;
                         default:
                             break;

@@ -1185,6 +1185,11 @@ namespace DmsProtocol_V1
                                 value = ModelID;
                                 break;
                             }
+                        case 66310: // the output reference tag (COutput.ReferenceUsedPropertyID)
+                            {
+                                value = ReferenceUsed;
+                                break;
+                            }
                     }
                 }
                 else
@@ -1256,6 +1261,11 @@ namespace DmsProtocol_V1
                         case 232:
                             {
                                 ModelID = (uint)Convert.ToUInt32(value);
+                                break;
+                            }
+                        case 66310: // the output reference tag (COutput.ReferenceUsedPropertyID)
+                            {
+                                ReferenceUsed = Convert.ToBoolean(value);
                                 break;
                             }
                     }

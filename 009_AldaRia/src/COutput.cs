@@ -2430,6 +2430,9 @@ namespace DmsProtocol_V1
                         case 66136:
                             result = this.ChannelDeliveryID;
                             break;
+                        case 66310: // the output reference tag (ReferenceUsedPropertyID)
+                            result = this.ReferenceUsed;
+                            break;
                     }
                 }
                 else
@@ -2490,6 +2493,9 @@ namespace DmsProtocol_V1
                             break;
                         case 66136:
                             this.ChannelDeliveryID = Convert.ToUInt32(value);
+                            break;
+                        case 66310: // the output reference tag (ReferenceUsedPropertyID)
+                            this.ReferenceUsed = Convert.ToBoolean(value);
                             break;
                     }
 

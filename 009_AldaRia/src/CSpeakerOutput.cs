@@ -1065,6 +1065,9 @@ namespace DmsProtocol_V1
 									case 232: // ModelID
 						propertyValue = ModelID;
 									break;
+									case 66310: // the output reference tag (COutput.ReferenceUsedPropertyID)
+						propertyValue = ReferenceUsed;
+									break;
 					}						
 				}
 				else
@@ -1120,6 +1123,9 @@ namespace DmsProtocol_V1
 						break;
 						case 232:
 							ModelID = Convert.ToUInt32(value);
+						break;
+						case 66310: // the output reference tag (COutput.ReferenceUsedPropertyID)
+							ReferenceUsed = Convert.ToBoolean(value);
 						break;
 					}	
 						// True is returned once this object is the target, whether or not the

@@ -492,6 +492,11 @@ namespace DmsProtocol_V1
 				// If LocationID fails to write, the method returns before the element is added to
 				// rootNode, so no partial node is left in the tree.
 				result = LocationID.ToXml(ref Node, "LocationID");
+				// Its place in the configuration and on the flow view, its output and the channels it
+				// leaves out, so a reopened design keeps the reference as it was.
+				result = result && RoomLocationID.ToXml(ref Node, "RoomLocationID") && OutputLocationID.ToXml(ref Node, "OutputLocationID");
+				for (uint i = 0; result && i < ExclusionChannelLocationIDs.Length; i++) { result = ExclusionChannelLocationIDs[i].ToXml(ref Node, "ExclusionChannelLocationIDs", i); }
+				for (uint i = 0; result && i < FVDimensions.Length; i++) { result = FVDimensions[i].ToXml(ref Node, "FVDimensions", i); }
 				if (!result) { return result; }
 				foreach (var node in _UnknownNodes) { Node.Add(node); }
 				rootNode.Add(Node);
@@ -538,6 +543,8 @@ namespace DmsProtocol_V1
 				}
 			}
 
+			List<CLocationID> exclusions = new List<CLocationID>();
+			List<CFVDimension> dimensions = new List<CFVDimension>();
 			foreach (XElement node in rootNode.Nodes())
 			{
 				switch (node.Name.LocalName)
@@ -549,11 +556,34 @@ namespace DmsProtocol_V1
 						Success = LocationID.FromXml((XElement)node);
 						if (!Success) { return Success; }
 						break;
+					case "RoomLocationID_LocationID":
+						if (isCopy) { continue; }
+						RoomLocationID = new CLocationID();
+						Success = RoomLocationID.FromXml((XElement)node);
+						if (!Success) { return Success; }
+						break;
+					case "OutputLocationID_LocationID":
+						OutputLocationID = new CLocationID();
+						Success = OutputLocationID.FromXml((XElement)node);
+						if (!Success) { return Success; }
+						break;
+					case "ExclusionChannelLocationIDs_LocationID":
+						exclusions.Add(new CLocationID());
+						Success = exclusions[exclusions.Count - 1].FromXml((XElement)node);
+						if (!Success) { return Success; }
+						break;
+					case "FVDimensions_FVDimension":
+						dimensions.Add(new CFVDimension());
+						Success = dimensions[dimensions.Count - 1].FromXml((XElement)node);
+						if (!Success) { return Success; }
+						break;
 					default:
 						_UnknownNodes.Add((XElement)node);
 						break;
 				}
 			}
+			if (exclusions.Count > 0) { ExclusionChannelLocationIDs = exclusions.ToArray(); }
+			if (dimensions.Count > 0) { FVDimensions = dimensions.ToArray(); }
 			if(!sendNotifications) 
 			{
 				_SendNotification = true; 

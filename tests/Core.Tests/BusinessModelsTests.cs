@@ -783,6 +783,9 @@ namespace Core.Tests
                 Assert.True(mic.ReferenceLocationID.Equals(output.RoomLocationID));
                 manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID() });
                 Assert.False(mic.ReferenceLocationID.Equals(output.RoomLocationID));
+                // the output's "+S" tag (ConfigModel.UpdateOutputReferenceUsed)
+                manager.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(output.RoomLocationID), PropertyID = COutput.ReferenceUsedPropertyID, ObjectData = true });
+                Assert.True(output.ReferenceUsed);
             }
             finally
             {
@@ -796,6 +799,7 @@ namespace Core.Tests
             // OutputReferenceManager.AddCustomReference: a device's reference slot taken for an output, placed in the preset;
             // the custom reference dialog then edits it by its room address
             BusinessManager manager = BusinessManager.Manager;
+            string file = Path.Combine(Path.GetTempPath(), "biz-reference-" + Guid.NewGuid().ToString("N") + ".360VDX");
             try
             {
                 manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Room");
@@ -815,10 +819,19 @@ namespace Core.Tests
                 Assert.True(config.RoomLocationID.IsParentOf(reference.RoomLocationID));
                 manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(reference.RoomLocationID), PropertyName = "ExclusionChannelLocationIDs", ObjectData = new[] { mic.RoomLocationID }, ObjectDataLength = 1 });
                 Assert.True(Assert.Single(reference.ExclusionChannelLocationIDs).Equals(mic.RoomLocationID));
+
+                // saved with the design and found again by its room address
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
+                var reopened = Assert.IsType<CVirtualReference>(manager.KrnlManager.GetActiveConfig().GetRoomObject(reference.RoomLocationID));
+                Assert.True(reopened.OutputLocationID.Equals(output.RoomLocationID));
+                Assert.True(Assert.Single(reopened.ExclusionChannelLocationIDs).Equals(mic.RoomLocationID));
             }
             finally
             {
                 manager.CloseProject();
+                File.Delete(file);
             }
         }
 
