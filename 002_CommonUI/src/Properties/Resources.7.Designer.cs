@@ -694,7 +694,7 @@ namespace CommonUI.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Provisioning OK, Plink OK.
+        ///   Looks up a localized string similar to Preset {0} holds no crosspoints, so no audio is routed.
         /// </summary>
         public static string PresetChecks1_Full
         {
@@ -705,7 +705,7 @@ namespace CommonUI.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Pro, Plink.
+        ///   Looks up a localized string similar to Preset {0} has no routes.
         /// </summary>
         public static string PresetChecks1_Short
         {
@@ -716,7 +716,7 @@ namespace CommonUI.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Provisioning OK, No Plink.
+        ///   Looks up a localized string similar to {0} is routed to or from no channel in preset {1}.
         /// </summary>
         public static string PresetChecks2_Full
         {
@@ -727,7 +727,7 @@ namespace CommonUI.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Pro.
+        ///   Looks up a localized string similar to {0} has no routes in preset {1}.
         /// </summary>
         public static string PresetChecks2_Short
         {
@@ -738,7 +738,7 @@ namespace CommonUI.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to No Provisioning, Plink OK.
+        ///   Looks up a localized string similar to Reference {0} has no output or no microphone assigned.
         /// </summary>
         public static string PresetChecks3_Full
         {
@@ -749,7 +749,7 @@ namespace CommonUI.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Plink.
+        ///   Looks up a localized string similar to Reference {0} is not used.
         /// </summary>
         public static string PresetChecks3_Short
         {
@@ -760,7 +760,7 @@ namespace CommonUI.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Pro firmware upgrade possible, Plink without Pro.
+        ///   Looks up a localized string similar to Preset {0} holds a routing loop.
         /// </summary>
         public static string PresetChecks4_Full
         {
@@ -771,7 +771,7 @@ namespace CommonUI.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Pro need to upgrade, Plink OK.
+        ///   Looks up a localized string similar to Preset {0} has circular routing.
         /// </summary>
         public static string PresetChecks4_Short
         {
@@ -793,7 +793,7 @@ namespace CommonUI.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Pro.
+        ///   Looks up a localized string similar to {0} feeds {1}, which has no custom reference.
         /// </summary>
         public static string PresetChecks5_Short
         {
@@ -815,7 +815,7 @@ namespace CommonUI.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Pro needs upgrade.
+        ///   Looks up a localized string similar to Camera {0} is in no gating group.
         /// </summary>
         public static string PresetChecks6_Short
         {

@@ -594,7 +594,7 @@ namespace CommonUI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unallocated P-LINK Device [1].
+        ///   Looks up a localized string similar to No channel of P-LINK device {0} is allocated in the design.
         /// </summary>
         public static string UnallocatedPLinkDevices1_Full {
             get {
@@ -603,7 +603,7 @@ namespace CommonUI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unallocated P-LINK 1.
+        ///   Looks up a localized string similar to Unallocated P-LINK device {0}.
         /// </summary>
         public static string UnallocatedPLinkDevices1_Short {
             get {
@@ -675,7 +675,7 @@ namespace CommonUI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unallocated SFB.
+        ///   Looks up a localized string similar to Unallocated SFB on {0}.
         /// </summary>
         public static string UnallocatedSFB_Short {
             get {
@@ -693,7 +693,7 @@ namespace CommonUI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unallocated VoIP.
+        ///   Looks up a localized string similar to Unallocated VoIP channels on {0}.
         /// </summary>
         public static string UnallocatedVoIPChannels_Short {
             get {
@@ -720,7 +720,7 @@ namespace CommonUI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unconfigured VoIP Device[s].
+        ///   Looks up a localized string similar to VoIP phone {0} on {1} is not configured.
         /// </summary>
         public static string UnconfiguredVoIP_Full {
             get {
@@ -729,7 +729,7 @@ namespace CommonUI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Unconfigured VoIP.
+        ///   Looks up a localized string similar to Unconfigured VoIP phone {0}.
         /// </summary>
         public static string UnconfiguredVoIP_Short {
             get {
@@ -1481,7 +1481,7 @@ namespace CommonUI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to VoIP Auto Configuration Enabled Without Valid Auto Configuration URL.
+        ///   Looks up a localized string similar to VoIP auto configuration is enabled in {0} without a valid auto configuration URL.
         /// </summary>
         public static string VoIPAutoConfigEnableWithoutURL_Full {
             get {
@@ -1490,7 +1490,7 @@ namespace CommonUI.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Invalid VoIP Autoconfiguration URL.
+        ///   Looks up a localized string similar to Invalid VoIP autoconfiguration URL in {0}.
         /// </summary>
         public static string VoIPAutoConfigEnableWithoutURL_Short {
             get {
