@@ -459,6 +459,9 @@ namespace Core.Tests
                 Assert.StartsWith("Part_A_", manager.KrnlManager.GetActiveConfig().Name);
                 var huddle = Assert.Single(manager.KrnlManager.GetHuddleDeviceProps());
                 Assert.Single(huddle.BMACTHDeviceProps);
+                // its channels come with the meters and filter list their strips read
+                Assert.NotNull(huddle.HuddleSpeakerOutput[0].PreGainMeter);
+                Assert.Equal(huddle.HuddleMicrophone[0].Filter, huddle.HuddleMicrophone[0].Filters);
                 // the mixer block takes the sources on its left and the destinations on its right
                 var mixer = Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks());
                 Assert.Equal(13, mixer.LeftRoomLocationIDs.Length);
@@ -755,6 +758,13 @@ namespace Core.Tests
 
             Assert.Equal(420m, mic.FVDimensions[0].X);
             Assert.Equal(180m, mic.FVDimensions[0].Y);
+            // a CP2 channel keeps its place through IChannel (its class has no FVDimensions of its own)
+            manager.CloseProject();
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            IChannel cp2Mic = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(cp2Mic.RoomLocationID), PropertyName = "FVDimensions", ObjectData = new[] { new CFVDimension { X = 420, Y = 180 } }, ObjectDataLength = 1 }));
+            Assert.Equal(420m, Assert.Single(cp2Mic.FVDimensions).X);
         }
 
         [Fact]
@@ -773,6 +783,9 @@ namespace Core.Tests
                 Assert.True(mic.ReferenceLocationID.Equals(output.RoomLocationID));
                 manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID() });
                 Assert.False(mic.ReferenceLocationID.Equals(output.RoomLocationID));
+                // the output's "+S" tag (ConfigModel.UpdateOutputReferenceUsed)
+                manager.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(output.RoomLocationID), PropertyID = COutput.ReferenceUsedPropertyID, ObjectData = true });
+                Assert.True(output.ReferenceUsed);
             }
             finally
             {
@@ -786,6 +799,7 @@ namespace Core.Tests
             // OutputReferenceManager.AddCustomReference: a device's reference slot taken for an output, placed in the preset;
             // the custom reference dialog then edits it by its room address
             BusinessManager manager = BusinessManager.Manager;
+            string file = Path.Combine(Path.GetTempPath(), "biz-reference-" + Guid.NewGuid().ToString("N") + ".360VDX");
             try
             {
                 manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Room");
@@ -805,10 +819,19 @@ namespace Core.Tests
                 Assert.True(config.RoomLocationID.IsParentOf(reference.RoomLocationID));
                 manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(reference.RoomLocationID), PropertyName = "ExclusionChannelLocationIDs", ObjectData = new[] { mic.RoomLocationID }, ObjectDataLength = 1 });
                 Assert.True(Assert.Single(reference.ExclusionChannelLocationIDs).Equals(mic.RoomLocationID));
+
+                // saved with the design and found again by its room address
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
+                var reopened = Assert.IsType<CVirtualReference>(manager.KrnlManager.GetActiveConfig().GetRoomObject(reference.RoomLocationID));
+                Assert.True(reopened.OutputLocationID.Equals(output.RoomLocationID));
+                Assert.True(Assert.Single(reopened.ExclusionChannelLocationIDs).Equals(mic.RoomLocationID));
             }
             finally
             {
                 manager.CloseProject();
+                File.Delete(file);
             }
         }
 
