@@ -1,6 +1,7 @@
 using System.Collections.Concurrent;
 using System.Text;
 using System.Threading;
+using System.Xml.Linq;
 using BusinessModels;
 using BusinessModels.Helpers;
 using Common;
@@ -114,6 +115,12 @@ namespace Core.Tests
                 .Select(f => { var c = new EPATimpProtocol_V8.CFILERXCmd(); c.SetEPACommandPayload(f.PayloadData); return c.FILERX; })
                 .Where(c => c.FILERX_FT == fileType);
 
+            /// <summary>A file as the unit took it (FILERX_PV drops the NULs at a chunk's ends: the PVL chars before the message).</summary>
+            public byte[] ReceivedFile(uint fileType) => Encoding.Latin1.GetBytes(string.Concat(Frames.Where(f => f.CommandType == (uint)EpaPayloadType.FILERXCmd)
+                .Select(f => { var c = new EPATimpProtocol_V8.CFILERXCmd(); c.SetEPACommandPayload(f.PayloadData); return (f.PayloadData, c.FILERX); })
+                .Where(x => x.FILERX.FILERX_FT == fileType)
+                .Select(x => x.PayloadData.Substring(x.PayloadData.Length - 4 - (int)x.FILERX.FILERX_MSGL - (int)x.FILERX.FILERX_PVL, (int)x.FILERX.FILERX_PVL))));
+
             public void Dispose() => Device.Dispose();
 
             private byte[] Answer(byte[] chunk)
@@ -198,7 +205,8 @@ namespace Core.Tests
             for (int i = 0; i < 500 && unit.Frames.Last().CommandType != (uint)EpaPayloadType.DNLOADCmd; i++) Thread.Sleep(10);
             Assert.Equal((uint)EpaPayloadType.DNLOADCmd, unit.Frames.Last().CommandType);
 
-            // The unit has the project file's own EPA export as config files, and the project file.
+            // The unit has the project file's own EPA export as config files, and the project file
+            // as the zipped-XML file container the connect reads back (ProcessProjectFile).
             Assert.True(PelreTix.C1Packet.TarredXmlToObject(project, out object saved, out int _));
             var translator = new RenroNor.EPAT2RoomR { Kernel = ((CFileContainerCmd)saved).Kernel };
             translator.TranslateVboxData(Vbox);
@@ -208,9 +216,11 @@ namespace Core.Tests
             var exported = Directory.GetFiles(folder).ToDictionary(Path.GetFileName, f => Encoding.Latin1.GetString(File.ReadAllBytes(f)));
             Directory.Delete(folder, true);
             Assert.Equal(exported.OrderBy(x => x.Key), received.OrderBy(x => x.Key));
-            var projectFile = unit.FileChunks(6).First();
-            Assert.Equal("Board room.pccp2", projectFile.FILERX_FN);
-            Assert.Equal(project.Length.ToString(), projectFile.FILERX_FSIZE);
+            Assert.Equal("Board room.pccp2", unit.FileChunks(6).First().FILERX_FN);
+            Assert.True(PelreTix.C1Packet.ZippedXmlToObject(unit.ReceivedFile(6), out object stored, out int _));
+            XElement pushedXml = new XElement("Kernel"), storedXml = new XElement("Kernel");
+            Assert.True(((CFileContainerCmd)saved).Kernel.ToXml(ref pushedXml) && ((CFileContainerCmd)stored).Kernel.ToXml(ref storedXml));
+            Assert.Equal(pushedXml.ToString(), storedXml.ToString());
         }
 
         [Fact]

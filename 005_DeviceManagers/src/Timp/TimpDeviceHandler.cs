@@ -2273,7 +2273,8 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
 
     /// <summary>
     /// Makes the files of the pushed project: its EPA config files, written from its kernel for
-    /// the connected stack, and the project file itself, which the next connect reads back.
+    /// the connected stack, and the project file as a zipped-XML file container, the form the
+    /// next connect reads back (ProcessProjectFile).
     /// </summary>
     private void PrepCommitProjectFiles()
     {
@@ -2282,11 +2283,10 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         if (ready)
         {
             _V8Translator.Kernel = ((DmsProtocol_V1.CFileContainerCmd)data).Kernel;
-            ready = _V8Translator.CreateCSVFiles(_PushFolder);
+            ready = _V8Translator.CreateCSVFiles(_PushFolder) && PelreTix.C1Packet.ObjectToZippedXml(data, _PushCmd.BinaryFilename, _PushFolder);
         }
         if (ready)
         {
-            File.WriteAllBytes(Path.Combine(_PushFolder, _PushCmd.BinaryFilename), _PushCmd.BinaryBlobData);
             AdvanceCommit();
         }
         else
