@@ -50,11 +50,13 @@ namespace DmsProtocol_V1
             }
             foreach (CMicrophone o in _Microphones)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.SetRoomLocationNodes(LocationID.IDNode);
             }
             foreach (COutput o in _Outputs)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.SetRoomLocationNodes(LocationID.IDNode);
             }
             foreach (CTelcoReceive o in _TelcoReceives)
             {
@@ -82,7 +84,8 @@ namespace DmsProtocol_V1
             }
             foreach (CFader o in _Faders)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.SetRoomLocationNodes(LocationID.IDNode);
             }
             foreach (CUsbReceive o in _UsbReceives)
             {
@@ -251,6 +254,16 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
+        /// True for a channel with no address off this configuration's path (none yet, or one below
+        /// the same kernel): the room model's own channel, whose LocationID is this path too. A
+        /// unit's channel placed here keeps its address on the unit.
+        /// </summary>
+        private bool IsRoomModelChannel(CLocationID address)
+        {
+            return address.IDNode.Length == 0 || LocationID.IDNode.Length > 0 && address.IDNode[0].Equals(LocationID.IDNode[0]);
+        }
+
+        /// <summary>
         /// Lookups by room, stack or plain address all resolve through GetLocalObject; a plain
         /// (device) address not on this configuration's path names the channel placed here from
         /// that device address (an allocated asset or orphan) or one of its parts.
@@ -300,10 +313,11 @@ namespace DmsProtocol_V1
             return obj ?? GetObjectByDeviceAddress(locationid);
         }
 
-        /// <summary>The channel held in the DMS form, or one of its parts, or the custom reference taking a device's reference slot, at a device address off this configuration's path.</summary>
+        /// <summary>The channel held in the DMS form, or one of its parts, or the custom reference taking a device's reference slot, or a unit's microphone, output or fader placed here, at a device address off this configuration's path.</summary>
         protected object GetObjectByDeviceAddress(CLocationID locationid)
         {
-            return locationid.IDNode.Length == 0 ? null : DmsChannels.Select(o => o.GetLocalObject(locationid)).Concat(VirturalReferences.Select(o => o.GetLocalObject(locationid))).FirstOrDefault(found => found != null);
+            return locationid.IDNode.Length == 0 ? null : DmsChannels.Select(o => o.GetLocalObject(locationid)).Concat(VirturalReferences.Select(o => o.GetLocalObject(locationid)))
+                .Concat(Microphones.Select(o => o.GetLocalObject(locationid))).Concat(Outputs.Select(o => o.GetLocalObject(locationid))).Concat(Faders.Select(o => o.GetLocalObject(locationid))).FirstOrDefault(found => found != null);
         }
 
         /// <summary>

@@ -375,8 +375,13 @@ namespace DmsProtocol_V1
                 }
             }
         }
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+
+        /// <summary>
+        /// The fader's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on the unit.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// Sets the location ID for the object.
@@ -837,6 +842,7 @@ namespace DmsProtocol_V1
             ModelID = fader.ModelID;
             // A new CLocationID is made so that the two faders do not share one location object.
             LocationID = new CLocationID(fader.LocationID);
+            RoomLocationID = new CLocationID(fader.RoomLocationID);
         }
 
         /// <summary>
@@ -1043,6 +1049,9 @@ namespace DmsProtocol_V1
             }
         }
 
+        /// <summary>Gives the fader its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, Constants.EDataType.Fader, ID); } }
+
         /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
         public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
@@ -1050,6 +1059,8 @@ namespace DmsProtocol_V1
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object foundObject = null;
+            // Its room address names this fader too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             CLocationID mylocationid = this.LocationID;
             // A location matches when this fader's node path is a prefix of the requested one. A
             // longer request goes to the child hook, which returns null here.
@@ -1240,6 +1251,9 @@ namespace DmsProtocol_V1
                 ret = LocationID.ToXml(ref oNode, "LocationID");
                 if (ret == false)
                     return ret;
+                ret = RoomLocationID.ToXml(ref oNode, "RoomLocationID");
+                if (ret == false)
+                    return ret;
 
                 // load the unknown nodes
                 foreach (XElement node in this._UnknownNodes)
@@ -1326,6 +1340,11 @@ namespace DmsProtocol_V1
                         // whatever this call asked for.
                         ret = LocationID.FromXml(node, "", false, true);
                         // An early return here skips turning _SendNotification back on.
+                        if (ret == false)
+                            return ret;
+                        break;
+                    case "RoomLocationID_LocationID":
+                        ret = RoomLocationID.FromXml(node, "", false, true);
                         if (ret == false)
                             return ret;
                         break;

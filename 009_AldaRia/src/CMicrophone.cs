@@ -1028,8 +1028,13 @@ namespace DmsProtocol_V1
                 _NoiseCancellation = value;
             }
         }
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+
+        /// <summary>
+        /// The microphone's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on the unit.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         private CLocationID _ReferenceLocationID = new CLocationID();
 
         /// <summary>The room address of the output the channel's echo canceller takes as its reference.</summary>
@@ -2650,6 +2655,7 @@ namespace DmsProtocol_V1
             Gate = new CGate(microphone.Gate);
             NoiseCancellation = new CNoiseCancellation(microphone.NoiseCancellation);
             LocationID = new CLocationID(microphone.LocationID);
+            RoomLocationID = new CLocationID(microphone.RoomLocationID);
             Compressor = new CCompressor(microphone.Compressor);
             MicDelay = new CMicDelay(microphone.MicDelay);
         }
@@ -3065,6 +3071,9 @@ namespace DmsProtocol_V1
             MicDelay.SetLocationNodes(LocationID.IDNode, true);
         }
 
+        /// <summary>Gives the microphone its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, Constants.EDataType.Microphone, ID); } }
+
         /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
         public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
@@ -3074,10 +3083,12 @@ namespace DmsProtocol_V1
         /// of this object's nodes: an equal-length match returns this, a longer one is passed to
         /// the children, and a shorter or diverging one returns null. With own path [A,B], the
         /// request [A,B] gives this, [A,B,C] asks the children, and [A] or [A,X,C] gives null.
+        /// Its room address gives this too.
         /// </summary>
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object retVal = null;
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             CLocationID MyID = LocationID;
             //we can't be closer than us
             if (MyID.IDNode.Length <= locationid.IDNode.Length)
@@ -3457,6 +3468,8 @@ namespace DmsProtocol_V1
                 if (!success) { return success; }
                 success = LocationID.ToXml(ref item, "LocationID");
                 if (!success) { return success; }
+                success = RoomLocationID.ToXml(ref item, "RoomLocationID");
+                if (!success) { return success; }
                 success = Compressor.ToXml(ref item, "Compressor");
                 if (!success) { return success; }
                 success = MicDelay.ToXml(ref item, "MicDelay");
@@ -3635,6 +3648,10 @@ namespace DmsProtocol_V1
                     case "LocationID":
                     case "LocationID_LocationID":
                         success = LocationID.FromXml(element);
+                        if (!success) { return success; }
+                        break;
+                    case "RoomLocationID_LocationID":
+                        success = RoomLocationID.FromXml(element);
                         if (!success) { return success; }
                         break;
                     case "Compressor":

@@ -699,8 +699,13 @@ namespace DmsProtocol_V1
             }
         }
 
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+
+        /// <summary>
+        /// The output's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on the unit.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         private bool _ReferenceUsed;
 
         /// <summary>True when the output is the echo-cancellation reference of some channel.</summary>
@@ -1930,6 +1935,7 @@ namespace DmsProtocol_V1
             Limiter = new CLimiter(output.Limiter);
 
             LocationID = new CLocationID(output.LocationID);
+            RoomLocationID = new CLocationID(output.RoomLocationID);
 
         }
         #endregion
@@ -2282,6 +2288,9 @@ namespace DmsProtocol_V1
             _Limiter.SetLocationNodes(this.LocationID.IDNode);
         }
 
+        /// <summary>Gives the output its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, Constants.EDataType.Output, ID); } }
+
         /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
         public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
@@ -2294,6 +2303,8 @@ namespace DmsProtocol_V1
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object result = null;
+            // Its room address names this output too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             CLocationID current = this.LocationID;
 
             // The requested path matches when this output's path is a prefix of it. An equal
@@ -2562,6 +2573,8 @@ namespace DmsProtocol_V1
                 if (!success) { return success; }
                 success = LocationID.ToXml(ref node, "LocationID");
                 if (!success) { return success; }
+                success = RoomLocationID.ToXml(ref node, "RoomLocationID");
+                if (!success) { return success; }
                 foreach (XElement element in this._UnknownNodes)
                 {
                     node.Add(element);
@@ -2691,6 +2704,9 @@ namespace DmsProtocol_V1
                     case "LocationID":
                     case "LocationID_LocationID":
                         success = this.LocationID.FromXml(node, string.Empty, false, true);
+                        if (success) { break; } else { return success; }
+                    case "RoomLocationID_LocationID":
+                        success = this.RoomLocationID.FromXml(node, string.Empty, false, true);
                         if (success) { break; } else { return success; }
                     default:
                         _UnknownNodes.Add(node);

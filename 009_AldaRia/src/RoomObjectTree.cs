@@ -20,6 +20,18 @@ namespace DmsProtocol_V1
             return property?.GetValue(obj) as CLocationID;
         }
 
+        /// <summary>
+        /// A room address below the given nodes (a configuration's) ending in the object's own
+        /// node, for a channel that keeps it apart from its LocationID on the unit.
+        /// </summary>
+        public static CLocationID RoomAddress(CIDNode[] nodes, Constants.EDataType type, uint id)
+        {
+            CLocationID address = new CLocationID { VersionNumber = 1, IDNode = nodes.Append(new CIDNode { ObjectID = id, Type = (uint)type }).ToArray() };
+            address.GetPayloadData(out PelreTix.C1Packet.SPayload payload);
+            address.TotalSize = payload.Header.PayloadLength;
+            return address;
+        }
+
         private static bool IsAt(object obj, CLocationID locationid)
         {
             CLocationID address = obj == null ? null : AddressOf(obj);

@@ -129,6 +129,33 @@ namespace Core.Tests
             return kernel;
         }
 
+        /// <summary>
+        /// Waits until the translator has filled its property map, which it does in the background
+        /// (the handler makes it long before a unit answers): the stack's safety mute converts only then.
+        /// </summary>
+        private static void AwaitPropertyMap(EPAT2RoomR translator)
+        {
+            var mute = new CSetValueCmd { StackLocationID = translator.Kernel.StackSettings.StackLocationID, PropertyID = CStackSettings.SafetyMutePropertyID, ObjectData = (byte)0 };
+            for (var clock = Stopwatch.StartNew(); !translator.ConvertToEPA(mute, out _, new CVTable(), out _) && clock.ElapsedMilliseconds < 10000;)
+            {
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>A Timp project whose unit's first microphone is placed in the configuration as "Podium".</summary>
+        private static CMicrophone PlaceUnitMicrophone(BusinessManager manager)
+        {
+            manager.CreateNewProject(EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 }, "Board room");
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            var unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
+            unit.Microphones = new[] { new CMicrophone() };
+            object props = unit;
+            new CTimp128().SetLocationID(ref props);
+            CMicrophone mic = unit.Microphones[0];
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(mic.LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Podium" }));
+            return mic;
+        }
+
         [Fact]
         public void ConvertsModelCommandsToEpaPacketsAndBack()
         {
@@ -285,15 +312,9 @@ namespace Core.Tests
         {
             // A Timp project whose unit's microphone the program allocates into the configuration.
             using var manager = new BusinessManager(true);
-            manager.CreateNewProject(EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 }, "Board room");
-            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
-            var unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
-            unit.Microphones = new[] { new CMicrophone() };
-            object props = unit;
-            new CTimp128().SetLocationID(ref props);
-            CMicrophone mic = unit.Microphones[0];
+            CMicrophone mic = PlaceUnitMicrophone(manager);
             CConfig config = manager.KrnlManager.GetActiveConfig();
-            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(mic.LocationID), RoomLocationID = config.RoomLocationID, Name = "Podium" }));
+            CKernel unread = manager.GetActiveProjectClone().Kernel;
             manager.SendCommand(new CSetValueCmd { LocationID = mic.LocationID, PropertyID = CMicrophone.Gain_PropertyID, ObjectData = -6m });
 
             var translator = new EPAT2RoomR { Kernel = manager.GetActiveProjectClone().Kernel };
@@ -306,6 +327,16 @@ namespace Core.Tests
                 // the unit's first microphone is end point 1 of the configuration's file
                 string[] epcf = File.ReadAllLines(Path.Combine(folder, config.Name + "_EPCF"));
                 Assert.Contains("1,1,1,1,-6", epcf);
+
+                // Read back as the unit's live values (its end point table beside the stack and
+                // room tables), they reach the placed microphone of the project as it was before.
+                translator.Kernel = unread;
+                AwaitPropertyMap(translator);
+                Directory.CreateDirectory(Path.Combine(folder, "live"));
+                File.WriteAllLines(Path.Combine(folder, "live", "[Rack A]values.txt"), new[] { "STACK CONFIGURATION TABLE - START", "Block,Parameter,Value", "1,1,0", "STACK CONFIGURATION TABLE - END",
+                    "ROOM CONFIGURATION ACTIVE TABLE - START", "Row,Room,Configuration,Active", $"1,{unread.PhysicalRooms[0].Subrooms[0].Name},{config.Name},1", "ROOM CONFIGURATION ACTIVE TABLE - END" }.Concat(epcf.SkipWhile(l => !l.StartsWith("END POINT"))));
+                Assert.True(translator.TranslateLiveValues(Path.Combine(folder, "live")));
+                Assert.Equal(-6m, translator.Kernel.PhysicalRooms[0].Subrooms[0].Configurations[0].Microphones[0].Gain);
             }
             finally
             {

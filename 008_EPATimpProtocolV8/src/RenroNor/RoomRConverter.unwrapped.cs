@@ -71,7 +71,9 @@ namespace RenroNor
                                         // The value is converted using the data type stored in the
                                         // map key, so the text in field 4 must parse as that type.
                                         object value = ConvertValue(fields[4], key.Item3);
-                                        CBaseObject obj = configuration.GetObject(locationID) as CBaseObject;
+                                        // A unit's channel placed here (a CBaseObject, or a CP2 channel class
+                                        // that shares only SetValue with it).
+                                        dynamic obj = configuration.GetObject(locationID);
 
                                         if (obj is not null)
                                         {
@@ -328,6 +330,17 @@ namespace RenroNor
                         locationID = GetProcBlockLocationID(key, dev, devIndex);
                         break;
 
+                    // The unit's own microphones and line outputs (the map's rows address the
+                    // channel itself, with no block below it).
+                    case EDataType.Microphone:
+                        locationID = ((dynamic)cp2Dev).Microphones[(int)devIndex].LocationID;
+                        break;
+
+                    case EDataType.Output:
+                        locationID = ((dynamic)cp2Dev).Outputs[(int)devIndex].LocationID;
+                        break;
+
+                    case EDataType.Fader:
                     case EDataType.NUMERIC_DMPS_PROD_FADER_ID:
                         // devIndex indexes straight into Faders, so an index at or past its count
                         // throws ArgumentOutOfRangeException.
