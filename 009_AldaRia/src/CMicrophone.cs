@@ -3327,7 +3327,8 @@ namespace DmsProtocol_V1
                         case 154:
                             ID = Convert.ToUInt32(value);
                             break;
-                        //this type has the property 'ChannelName'
+                        //this type has the property 'ChannelName' (also set under 0, the Name ID of the other objects)
+                        case 0:
                         case 195:
                             ChannelName = Convert.ToString(value);
                             break;

@@ -2478,6 +2478,8 @@ namespace DmsProtocol_V1
                         case 154:
                             this.ID = Convert.ToUInt32(value);
                             break;
+                        // The name is also set under 0, the Name ID of the other objects.
+                        case 0:
                         case 195:
                             this.ChannelName = Convert.ToString(value);
                             break;

@@ -1914,9 +1914,12 @@ namespace DmsProtocol_V1
                         case 65582:
                         result = Name;
                         break;
+                        // Mute and gain are also read under 197 and 2, the IDs the channel strip sends.
+                        case 197:
                         case 65583:
                         result = Mute;
                         break;
+                        case 2:
                         case 65584:
                         result = Gain;
                         break;
@@ -1967,9 +1970,12 @@ namespace DmsProtocol_V1
                         case 65582:
                         Name = Convert.ToString(value);
                         break;
+                        // Mute and gain are also set under 197 and 2, the IDs the channel strip sends.
+                        case 197:
                         case 65583:
                         Mute = Convert.ToByte(value);
                         break;
+                        case 2:
                         case 65584:
                         Gain = Convert.ToDecimal(value);
                         break;

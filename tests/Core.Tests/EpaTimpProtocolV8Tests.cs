@@ -1,7 +1,9 @@
 using System.Diagnostics;
+using System.Net.Sockets;
 using BusinessModels;
 using Common;
 using DaldaVan;
+using DeviceStandIn;
 using DmsProtocol_V1;
 using EPATimp2RoomR_V9;
 using EPATimpProtocol_V8;
@@ -305,6 +307,38 @@ namespace Core.Tests
                     Directory.Delete(folder, true);
                 }
             }
+        }
+
+        [Fact]
+        public void EditsPlacedMicrophoneOnUnitAndBack()
+        {
+            // A unit's microphone placed in the configuration keeps its address on the unit.
+            using var manager = new BusinessManager(true);
+            CMicrophone mic = PlaceUnitMicrophone(manager);
+            Assert.True(manager.KrnlManager.GetTimpDevicePropsByStackOrder().Single().LocationID.IsParentOf(mic.LocationID));
+
+            // Connected, the channel strip's and the naming dialog's edits go to the unit through
+            // the Timp handler's translator, which holds the project; the unit (the stand-in)
+            // answers each with the value it took, and that answer is what lands in the project.
+            var translator = new EPAT2RoomR { Kernel = manager.GetActiveProjectClone().Kernel };
+            AwaitPropertyMap(translator);
+            using var device = new LoopbackDevice { AnswerPacket = data => new CommPacketStruct(data) { Status = 1 }.GetDataStream() };
+            using var link = new TcpClient("127.0.0.1", device.CommandPort);
+            foreach (var (property, value, text) in new[] { (CMicrophone.Gain_PropertyID, (object)-6m, "-6"), (CMicrophone.Mute_PropertyID, (byte)1, "1"), (0u, "Lectern", "Lectern") })
+            {
+                var edit = new CSetValueCmd { LocationID = mic.LocationID, RoomLocationID = mic.RoomLocationID, PropertyID = property, ObjectData = value };
+                Assert.True(translator.ConvertToEPA(edit, out List<byte[]> packets, null, out _));
+                link.GetStream().Write(Assert.Single(packets));
+                var answer = new byte[4096];
+                var frame = new CommPacketStruct(answer[..link.GetStream().Read(answer)]);
+                var ep = new CEPCmd();
+                ep.SetEPACommandPayload(frame.PayloadData);
+                Assert.Equal(("Podium", text), (ep.EP.EP_GN, ep.EP.EP_PV));
+
+                Assert.True(translator.ConvertFromEpa(null, frame.GetDataStream(), out ICmd back, out _));
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(back));
+            }
+            Assert.Equal((-6m, (byte)1, "Lectern"), (mic.Gain, mic.Mute, mic.Name));
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using C1Logger;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
@@ -636,6 +637,22 @@ namespace RenroNor
                             {
                                 SuccessStatus = packet.Status == 1
                             };
+                            // Read as the to-unit direction writes it: the group name is the room
+                            // channel's name, block and parameter the map's entry for a property
+                            // of the channel's kind, the value its text.
+                            IChannel channel = Kernel.PhysicalRooms[0].Subrooms.SelectMany(x => x.Configurations).SelectMany(BusinessModels.KernelManager.GetAllChannelsFromConfig).FirstOrDefault(x => x.Name == epaObj.EP.EP_GN);
+                            var key = channel == null ? null : PropertyMap.PropMap.FirstOrDefault(x => x.Key.Item1 != null && x.Key.Item1.Equals(PropertyMap.GetTypeListFromLocationID(channel.LocationID))
+                                && x.Value.Item2 == epaObj.EP.EP_BN && x.Value.Item3 == epaObj.EP.EP_PN).Key;
+                            if (key != null)
+                            {
+                                dmObj.LocationID = new CLocationID(channel.LocationID);
+                                dmObj.RoomLocationID = new CLocationID(channel.RoomLocationID);
+                                dmObj.PropertyIndex = (ushort)key.Item2;
+                                dmObj.PropertyID = key.Item3;
+                                dmObj.ObjectData = key.Item3 == 231U ? $"{EPPT2RoomRCommon.GetCoarseGainFromRoomR(Convert.ToByte(epaObj.EP.EP_PV, _CI))}" : epaObj.EP.EP_PV;
+                                success = true;
+                                commandNotSupported = false;
+                            }
                             irobj = dmObj;
                         }
                         catch (Exception e)

@@ -353,6 +353,8 @@ namespace RenroNor
             yield return Row(EDataType.eChannelMicrophone, CMicrophone.NonLinearProcessing_PropertyID, mic, 2, CTIMP013MicrophoneAEC.AEC_NLP_ParameterNumber);
             yield return Row(EDataType.eChannelMicrophone, CMicrophone.PushToTalkEnable_PropertyID, mic, 2, CTIMP013MicrophoneAEC.AEC_PTT_ParameterNumber);
             yield return Row(EDataType.eChannelMicrophone, CMicrophone.PushToTalkThreshold_PropertyID, mic, 2, CTIMP013MicrophoneAEC.AEC_PTT_THR_ParameterNumber);
+            // The name (the naming dialog's property 0) is the LEVEL block's label.
+            yield return Row(EDataType.eChannelMicrophone, CChannelBase.NamePropertyID, mic, 1, CTIMP013MicrophoneLEVEL.LEVEL_LABEL_ParameterNumber);
 
             // Fader: LEVEL is block 1 (CTIMP013Fader).
             yield return Row(EDataType.eChannelFader, CFader.Gain_PropertyID, CTIMP013Fader.k_IPID, 1, CTIMP013FaderLEVEL.TIMP013FaderLEVEL_LEVEL_GAIN_ParameterNumber);
@@ -367,6 +369,7 @@ namespace RenroNor
             yield return Row(EDataType.eChannelOutput, COutput.MicLineSwitch_PropertyID, CTIMP013Output_Line.k_IPID, 1, CTIMP013Output_LineLEVEL.LEVEL_MICLINE_ParameterNumber);
             yield return Row(EDataType.eChannelOutput, COutput.GainMax_PropertyID, CTIMP013Output_Line.k_IPID, 1, CTIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MAX_GAIN_ParameterNumber);
             yield return Row(EDataType.eChannelOutput, COutput.GainMin_PropertyID, CTIMP013Output_Line.k_IPID, 1, CTIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MIN_GAIN_ParameterNumber);
+            yield return Row(EDataType.eChannelOutput, CChannelBase.NamePropertyID, CTIMP013Output_Line.k_IPID, 1, CTIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_LABEL_ParameterNumber);
 
             // Stack settings: a row of the stack table is (block, parameter) of the stack device
             // (CStackDev: SYSTEM 1, CLOCK 5, SMTP 8, ADMIN 9) under the stack table's prefix. The
