@@ -361,6 +361,8 @@ namespace Core.Tests
                 // the unit's first microphone is end point 1 of the configuration's file
                 string[] epcf = File.ReadAllLines(Path.Combine(folder, config.Name + "_EPCF"));
                 Assert.Contains("1,1,1,1,-6", epcf);
+                // the unit's settings file sets its own settings by CBoxDevUNIT's numbers (SSH is 12)
+                Assert.Contains("BOX,Rack A,1,12,0", File.ReadAllLines(Path.Combine(folder, "Rack A")));
 
                 // Read back as the unit's live values (its end point table beside the stack and
                 // room tables), they reach the placed microphone of the project as it was before.

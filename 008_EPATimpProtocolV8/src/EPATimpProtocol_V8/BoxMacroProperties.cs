@@ -3,22 +3,32 @@ namespace EPATimpProtocol_V8
 	// Parameter numbers of the box-level macro rows that RenroNor's device settings file writes
 	// (RoomRConverter.WriteBoxDevToFile), one enum per property set the writer names. No file
 	// holds their numbers: within each sub-block the writer passes them to
-	// CBoxDev.GetEPAMacroString, they are numbered from 1 in the order it writes them there.
+	// CBoxDev.GetEPAMacroString, they are numbered from 1 in the order it writes them there;
+	// but sub-block 1, the unit, whose rows take CBoxDevUNIT's parameter numbers.
 
-	/// <summary>Box properties: sub-block 1 (model to USB power), 8, 11, 18 and 19.</summary>
+	/// <summary>Box properties: sub-block 1 (the unit), 8, 11, 18 and 19.</summary>
 	public enum BOXPROPERTIES
 	{
-		TIMP_BOX_MODEL = 1,
-		TIMP_BOX_POST_SCRIPT = 2,
+		// The unit's model and serial number; a property the unit holds no parameter for is 0,
+		// which CBoxDevUNIT answers with no row, as it does the two read-only ones.
+		TIMP_BOX_MODEL = 2,
+		TIMP_BOX_POST_SCRIPT = 0,
 		TIMP_SERIAL_NUMBER = 3,
-		TIMP_DOLBY_RMS_ROOM_ID = 4,
-		TIMP_BOX_MONO_SWITCH = 5,
-		TIMP_BOX_TX_PAIR = 6,
-		TIMP_BOX_DATA_SWITCH_1 = 7,
-		TIMP_BOX_DATA_SWITCH_2 = 8,
-		TIMP_BOX_REDUNDANT = 9,
-		TIMP_BOX_PRIORITY = 10,
-		TIMP_USB_POWER = 11,
+		TIMP_DOLBY_RMS_ROOM_ID = 0,
+		TIMP_BOX_MONO_SWITCH = 0,
+		TIMP_BOX_TX_PAIR = 0,
+		TIMP_BOX_DATA_SWITCH_1 = 0,
+		TIMP_BOX_DATA_SWITCH_2 = 0,
+		TIMP_BOX_REDUNDANT = 0,
+		TIMP_BOX_PRIORITY = 0,
+		TIMP_USB_POWER = 0,
+		// The unit's settings CBoxDevUNIT answers with a row.
+		TIMP_VOIP_MODE = 9,
+		TIMP_FTP_ENABLE = 10,
+		TIMP_TELNET_ENABLE = 11,
+		TIMP_SSH_ENABLE = 12,
+		TIMP_USB_MUTE_SYNC = 16,
+		TIMP_HOSTNAME = 17,
 		TIMP_UPGRADE_MODEL = 1,
 		TIMP_BOX_FW_UPGRADE = 1,
 		TIMP_LINK1_SYNCED_FROM_BOX = 1,

@@ -74,6 +74,14 @@ namespace RenroNor
                 boxDev.GetEPAMacroString(strPreset, 1, (int)EPATimpProtocol_V8.BOXPROPERTIES.TIMP_USB_POWER, ref csvStr);
                 MassageMacroStringAndWrite(csvStr, fStream);
 
+                // The unit's own settings (the rows CBoxDevUNIT answers).
+                foreach (var unitSetting in new[] { EPATimpProtocol_V8.BOXPROPERTIES.TIMP_VOIP_MODE, EPATimpProtocol_V8.BOXPROPERTIES.TIMP_FTP_ENABLE, EPATimpProtocol_V8.BOXPROPERTIES.TIMP_TELNET_ENABLE,
+                    EPATimpProtocol_V8.BOXPROPERTIES.TIMP_SSH_ENABLE, EPATimpProtocol_V8.BOXPROPERTIES.TIMP_USB_MUTE_SYNC, EPATimpProtocol_V8.BOXPROPERTIES.TIMP_HOSTNAME })
+                {
+                    boxDev.GetEPAMacroString(strPreset, 1, (uint)unitSetting, ref csvStr);
+                    MassageMacroStringAndWrite(csvStr, fStream);
+                }
+
                 // Huddle device types skip all six GPIO rows. Every other type always gets them.
                 if (IsHuddleDevice(boxDev.RmrType) == false)
                 {
