@@ -247,6 +247,35 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void SendsManualCameraControlAndRFScanToUnit()
+        {
+            // What the camera's manual control and the D20 page's RF scan send, for a CP2 unit's
+            // camera and D20 expander.
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 }, "Board room");
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            var unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
+            unit.D20DeviceProps = new[] { new CD20DeviceProps() };
+            object props = unit;
+            new CTimp128().SetLocationID(ref props);
+            var translator = new EPAT2RoomR { Kernel = manager.GetActiveProjectClone().Kernel };
+
+            Assert.True(translator.ConvertToEPA(new CManualCameraCmd { CameraControlEnum = (byte)ECameraCommand.ZoomTele, LocationID = unit.CameraProps.LocationID, Number = 3 }, out List<byte[]> packets, null, out _));
+            var frame = new CommPacketStruct(Assert.Single(packets));
+            Assert.Equal((uint)EpaPayloadType.VISCACmd, frame.CommandType);
+            var visca = new CVISCACmd();
+            visca.SetEPACommandPayload(frame.PayloadData);
+            Assert.Equal(("Rack A", $"{(byte)ECameraCommand.ZoomTele}", "3"), (visca.VISCA.VISCA_BXN, visca.VISCA.VISCA_CMD, visca.VISCA.VISCA_V1));
+
+            Assert.True(translator.ConvertToEPA(new CRFScanCmd { LocationID = unit.D20DeviceProps[0].LocationID, Enable = 1 }, out packets, null, out _));
+            frame = new CommPacketStruct(Assert.Single(packets));
+            Assert.Equal((uint)EpaPayloadType.RFSCANCmd, frame.CommandType);
+            var scan = new CRFSCANCmd();
+            scan.SetEPACommandPayload(frame.PayloadData);
+            Assert.Equal(75m, scan.RFSCAN.RFSCAN_TOV);
+        }
+
+        [Fact]
         public void ReadsDeviceFilesIntoModel()
         {
             var translator = new EPAT2RoomR();

@@ -122,6 +122,12 @@ namespace RenroNor
                 case EPayloadType.MATRIX:
                     result = GetEPAForMatrixCmd(irobj, ref epaPacket, vtable);
                     break;
+                case EPayloadType.ManualCameraCmd:
+                    result = GetEPAForManualCameraCmd(irobj, ref epaPacket);
+                    break;
+                case EPayloadType.RFScanCmd:
+                    result = GetEPAForRFScanCmd(irobj, ref epaPacket);
+                    break;
                 case EPayloadType.SetRelativeValue:
                     result = GetEPAForSetRelativeValue(irobj, ref epaPacket, vtable);
                     break;

@@ -395,6 +395,90 @@ namespace RenroNor
 
         #endregion
 
+        #region Manual Camera and RF Scan Commands
+
+        /// <summary>
+        /// Builds one VISCA packet for a manual camera command: the box is the unit holding the
+        /// camera, the command its camera command number and the first value its number (for a
+        /// preset, addressed by its location, the preset's ID).
+        /// </summary>
+        private bool GetEPAForManualCameraCmd(ICmd irobj, ref List<byte[]> epaPacket)
+        {
+            bool success = true;
+
+            try
+            {
+                string payload = string.Empty;
+                var robj = irobj as CManualCameraCmd;
+                var eobj = new CVISCACmd();
+                bool preset = robj.CameraControlEnum == (byte)ECameraCommand.PresetSet || robj.CameraControlEnum == (byte)ECameraCommand.PresetRecall;
+                eobj.VISCA.VISCA_BXN = E2RCommon.GetDeviceFromLocationID(robj.LocationID, Kernel).Name;
+                eobj.VISCA.VISCA_BXNL = eobj.VISCA.VISCA_BXN.Length;
+                eobj.VISCA.VISCA_CMD = $"{robj.CameraControlEnum}";
+                eobj.VISCA.VISCA_CMDL = eobj.VISCA.VISCA_CMD.Length;
+                eobj.VISCA.VISCA_V1 = $"{(preset ? robj.LocationID.IDNode.Last().ObjectID : robj.Number)}";
+                eobj.VISCA.VISCA_V1L = eobj.VISCA.VISCA_V1.Length;
+                eobj.GetEPACommandPayload(ref payload);
+
+                var pkt = new CommPacketStruct(Kernel)
+                {
+                    CommandType = (uint)EPATimpProtocol_V8.Constants.EPayloadType.VISCACmd,
+                    PacketType = (uint)EPAPacketDirections.Execute,
+                    PayloadData = payload,
+                    Status = 1,
+                };
+
+                epaPacket.Add(pkt.GetDataStream());
+            }
+            catch (Exception e)
+            {
+                E2RCommon.LogAndThrow(ELogLevels.Error, e.Message);
+                success = false;
+            }
+
+            return success;
+        }
+
+        /// <summary>
+        /// Builds one RFSCAN packet for an RF scan on or off: the end point is the D20 expander the
+        /// scan runs on, numbered on its unit, and the time-out value starts (75) or stops (0) the
+        /// scan as the meter table's does.
+        /// </summary>
+        private bool GetEPAForRFScanCmd(ICmd irobj, ref List<byte[]> epaPacket)
+        {
+            bool success = true;
+
+            try
+            {
+                string payload = string.Empty;
+                var robj = irobj as CRFScanCmd;
+                var eobj = new CRFSCANCmd();
+                eobj.RFSCAN.RFSCAN_TOV = robj.Enable == 1 ? 75 : 0;
+                eobj.RFSCAN.RFSCAN_EPT = (ushort)EPPT2RoomRCommon.EEPT.D20_Microphone_Expander;
+                eobj.RFSCAN.RFSCAN_EPN = EPPT2RoomRCommon.GetSystemNumbering((uint)E2RCommon.GetDeviceFromLocationID(robj.LocationID, Kernel).DID, robj.LocationID.IDNode.Last().ObjectID + 1);
+                eobj.GetEPACommandPayload(ref payload);
+
+                var pkt = new CommPacketStruct(Kernel)
+                {
+                    CommandType = (uint)EPATimpProtocol_V8.Constants.EPayloadType.RFSCANCmd,
+                    PacketType = (uint)EPAPacketDirections.Execute,
+                    PayloadData = payload,
+                    Status = 1,
+                };
+
+                epaPacket.Add(pkt.GetDataStream());
+            }
+            catch (Exception e)
+            {
+                E2RCommon.LogAndThrow(ELogLevels.Error, e.Message);
+                success = false;
+            }
+
+            return success;
+        }
+
+        #endregion
+
         #region Run Command
 
         /// <summary>
