@@ -1,7 +1,9 @@
 using System.Diagnostics;
+using System.Net.Sockets;
 using BusinessModels;
 using Common;
 using DaldaVan;
+using DeviceStandIn;
 using DmsProtocol_V1;
 using EPATimp2RoomR_V9;
 using EPATimpProtocol_V8;
@@ -129,6 +131,33 @@ namespace Core.Tests
             return kernel;
         }
 
+        /// <summary>
+        /// Waits until the translator has filled its property map, which it does in the background
+        /// (the handler makes it long before a unit answers): the stack's safety mute converts only then.
+        /// </summary>
+        private static void AwaitPropertyMap(EPAT2RoomR translator)
+        {
+            var mute = new CSetValueCmd { StackLocationID = translator.Kernel.StackSettings.StackLocationID, PropertyID = CStackSettings.SafetyMutePropertyID, ObjectData = (byte)0 };
+            for (var clock = Stopwatch.StartNew(); !translator.ConvertToEPA(mute, out _, new CVTable(), out _) && clock.ElapsedMilliseconds < 10000;)
+            {
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>A Timp project whose unit's first microphone is placed in the configuration as "Podium".</summary>
+        private static CMicrophone PlaceUnitMicrophone(BusinessManager manager)
+        {
+            manager.CreateNewProject(EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 }, "Board room");
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            var unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
+            unit.Microphones = new[] { new CMicrophone() };
+            object props = unit;
+            new CTimp128().SetLocationID(ref props);
+            CMicrophone mic = unit.Microphones[0];
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(mic.LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Podium" }));
+            return mic;
+        }
+
         [Fact]
         public void ConvertsModelCommandsToEpaPacketsAndBack()
         {
@@ -218,6 +247,35 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void SendsManualCameraControlAndRFScanToUnit()
+        {
+            // What the camera's manual control and the D20 page's RF scan send, for a CP2 unit's
+            // camera and D20 expander.
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 }, "Board room");
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            var unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
+            unit.D20DeviceProps = new[] { new CD20DeviceProps() };
+            object props = unit;
+            new CTimp128().SetLocationID(ref props);
+            var translator = new EPAT2RoomR { Kernel = manager.GetActiveProjectClone().Kernel };
+
+            Assert.True(translator.ConvertToEPA(new CManualCameraCmd { CameraControlEnum = (byte)ECameraCommand.ZoomTele, LocationID = unit.CameraProps.LocationID, Number = 3 }, out List<byte[]> packets, null, out _));
+            var frame = new CommPacketStruct(Assert.Single(packets));
+            Assert.Equal((uint)EpaPayloadType.VISCACmd, frame.CommandType);
+            var visca = new CVISCACmd();
+            visca.SetEPACommandPayload(frame.PayloadData);
+            Assert.Equal(("Rack A", $"{(byte)ECameraCommand.ZoomTele}", "3"), (visca.VISCA.VISCA_BXN, visca.VISCA.VISCA_CMD, visca.VISCA.VISCA_V1));
+
+            Assert.True(translator.ConvertToEPA(new CRFScanCmd { LocationID = unit.D20DeviceProps[0].LocationID, Enable = 1 }, out packets, null, out _));
+            frame = new CommPacketStruct(Assert.Single(packets));
+            Assert.Equal((uint)EpaPayloadType.RFSCANCmd, frame.CommandType);
+            var scan = new CRFSCANCmd();
+            scan.SetEPACommandPayload(frame.PayloadData);
+            Assert.Equal(75m, scan.RFSCAN.RFSCAN_TOV);
+        }
+
+        [Fact]
         public void ReadsDeviceFilesIntoModel()
         {
             var translator = new EPAT2RoomR();
@@ -281,19 +339,45 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void EditsPlacedMicrophoneOnUnitAndBack()
+        {
+            // A unit's microphone placed in the configuration keeps its address on the unit.
+            using var manager = new BusinessManager(true);
+            CMicrophone mic = PlaceUnitMicrophone(manager);
+            Assert.True(manager.KrnlManager.GetTimpDevicePropsByStackOrder().Single().LocationID.IsParentOf(mic.LocationID));
+
+            // Connected, the channel strip's and the naming dialog's edits go to the unit through
+            // the Timp handler's translator, which holds the project; the unit (the stand-in)
+            // answers each with the value it took, and that answer is what lands in the project.
+            var translator = new EPAT2RoomR { Kernel = manager.GetActiveProjectClone().Kernel };
+            AwaitPropertyMap(translator);
+            using var device = new LoopbackDevice { AnswerPacket = data => new CommPacketStruct(data) { Status = 1 }.GetDataStream() };
+            using var link = new TcpClient("127.0.0.1", device.CommandPort);
+            foreach (var (property, value, text) in new[] { (CMicrophone.Gain_PropertyID, (object)-6m, "-6"), (CMicrophone.Mute_PropertyID, (byte)1, "1"), (0u, "Lectern", "Lectern") })
+            {
+                var edit = new CSetValueCmd { LocationID = mic.LocationID, RoomLocationID = mic.RoomLocationID, PropertyID = property, ObjectData = value };
+                Assert.True(translator.ConvertToEPA(edit, out List<byte[]> packets, null, out _));
+                link.GetStream().Write(Assert.Single(packets));
+                var answer = new byte[4096];
+                var frame = new CommPacketStruct(answer[..link.GetStream().Read(answer)]);
+                var ep = new CEPCmd();
+                ep.SetEPACommandPayload(frame.PayloadData);
+                Assert.Equal(("Podium", text), (ep.EP.EP_GN, ep.EP.EP_PV));
+
+                Assert.True(translator.ConvertFromEpa(null, frame.GetDataStream(), out ICmd back, out _));
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(back));
+            }
+            Assert.Equal((-6m, (byte)1, "Lectern"), (mic.Gain, mic.Mute, mic.Name));
+        }
+
+        [Fact]
         public void ExportsRoomChannelOfProjectAsEpaConfig()
         {
             // A Timp project whose unit's microphone the program allocates into the configuration.
             using var manager = new BusinessManager(true);
-            manager.CreateNewProject(EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 }, "Board room");
-            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
-            var unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
-            unit.Microphones = new[] { new CMicrophone() };
-            object props = unit;
-            new CTimp128().SetLocationID(ref props);
-            CMicrophone mic = unit.Microphones[0];
+            CMicrophone mic = PlaceUnitMicrophone(manager);
             CConfig config = manager.KrnlManager.GetActiveConfig();
-            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(mic.LocationID), RoomLocationID = config.RoomLocationID, Name = "Podium" }));
+            CKernel unread = manager.GetActiveProjectClone().Kernel;
             manager.SendCommand(new CSetValueCmd { LocationID = mic.LocationID, PropertyID = CMicrophone.Gain_PropertyID, ObjectData = -6m });
 
             var translator = new EPAT2RoomR { Kernel = manager.GetActiveProjectClone().Kernel };
@@ -306,6 +390,18 @@ namespace Core.Tests
                 // the unit's first microphone is end point 1 of the configuration's file
                 string[] epcf = File.ReadAllLines(Path.Combine(folder, config.Name + "_EPCF"));
                 Assert.Contains("1,1,1,1,-6", epcf);
+                // the unit's settings file sets its own settings by CBoxDevUNIT's numbers (SSH is 12)
+                Assert.Contains("BOX,Rack A,1,12,0", File.ReadAllLines(Path.Combine(folder, "Rack A")));
+
+                // Read back as the unit's live values (its end point table beside the stack and
+                // room tables), they reach the placed microphone of the project as it was before.
+                translator.Kernel = unread;
+                AwaitPropertyMap(translator);
+                Directory.CreateDirectory(Path.Combine(folder, "live"));
+                File.WriteAllLines(Path.Combine(folder, "live", "[Rack A]values.txt"), new[] { "STACK CONFIGURATION TABLE - START", "Block,Parameter,Value", "1,1,0", "STACK CONFIGURATION TABLE - END",
+                    "ROOM CONFIGURATION ACTIVE TABLE - START", "Row,Room,Configuration,Active", $"1,{unread.PhysicalRooms[0].Subrooms[0].Name},{config.Name},1", "ROOM CONFIGURATION ACTIVE TABLE - END" }.Concat(epcf.SkipWhile(l => !l.StartsWith("END POINT"))));
+                Assert.True(translator.TranslateLiveValues(Path.Combine(folder, "live")));
+                Assert.Equal(-6m, translator.Kernel.PhysicalRooms[0].Subrooms[0].Configurations[0].Microphones[0].Gain);
             }
             finally
             {
