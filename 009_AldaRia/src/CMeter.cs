@@ -217,7 +217,7 @@ namespace DmsProtocol_V1
 
         public static UInt32 Level_PropertyID
         {
-            get { return 194; }
+            get { return 191; }
         }
 
         #endregion
@@ -536,12 +536,12 @@ namespace DmsProtocol_V1
                 {
                     switch (propertyid)
                     {
-                        // 154, 194 and 195 match ID_PropertyID, Level_PropertyID and
+                        // 154, 191 and 195 match ID_PropertyID, Level_PropertyID and
                         // MeterType_PropertyID. An unknown id returns null.
                         case 154:
                             retVal = this.ID;
                             break;
-                        case 194:
+                        case 191:
                             retVal = this.Level;
                             break;
                         case 195:
@@ -576,7 +576,7 @@ namespace DmsProtocol_V1
                         case 154:
                             ID = System.Convert.ToUInt32(value);
                             break;
-                        case 194:
+                        case 191:
                             Level = System.Convert.ToDecimal(value);
                             break;
                         case 195:
