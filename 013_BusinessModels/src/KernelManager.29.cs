@@ -196,6 +196,9 @@ namespace BusinessModels
             // named before it joins the device properties, so its own name does not count as taken
             if (props is CCP2DeviceProps cp2Props)
             {
+                // the next free index of its type, as a sub-device gets (GetNextIndexForSubDevice)
+                while (GetAllTimpDeviceProps().Any(x => x.DataType == cp2Props.DataType && x.ObjectID == cp2Props.ObjectID))
+                    cp2Props.ObjectID++;
                 AddDefaultChannels(device, cp2Props);
                 AssignNamesForTimpDevice(cp2Props);
                 // next in stack order (the order the device list shows and a drag reorders)

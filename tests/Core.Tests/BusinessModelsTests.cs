@@ -118,7 +118,11 @@ namespace Core.Tests
             manager.SendCommand(new CSetValueCmd { LocationID = speaker.LocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -4m });
             manager.SendCommand(new CSetValueCmd { LocationID = mic.BFZone[1].LocationID, PropertyID = CBFZone.BeamWidthPropertyID, ObjectData = (byte)2 });
             manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
-            var added = Assert.Single(kernel.GetTimpDevicePropsByStackOrder());
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack B" });
+            var added = kernel.GetTimpDevicePropsByStackOrder().First();
+            // a meter reading from the unit reaches the project's meter
+            manager.SendCommand(new CMeterCmd { Meter = new[] { new CMeter(mic.PreGainMeter) { Level = -20m } } });
+            Assert.Equal(-20m, mic.PreGainMeter.Level);
 
             var crosspoint = Assert.Single(config.Crosspoints);
             Assert.True(crosspoint.InputRoomLocationIDEquals(mic.RoomLocationID));
@@ -127,11 +131,12 @@ namespace Core.Tests
             Assert.Equal((byte)2, mic.BFZone[1].BeamWidth);
             Assert.Equal("Rack A", added.Name);
 
+            // two devices of one model have their own addresses: removing one leaves the other
             manager.SendCommand(new CRemoveDeviceCmd { LocationID = added.LocationID });
-            Assert.Empty(kernel.GetTimpDevicePropsByStackOrder());
+            Assert.Equal("Rack B", Assert.Single(kernel.GetTimpDevicePropsByStackOrder()).Name);
             Assert.Equal(1, crosspointEvents);
             Assert.Equal(2, valueEvents);
-            Assert.Equal(2, deviceEvents);
+            Assert.Equal(3, deviceEvents);
         }
 
         [Fact]
