@@ -267,6 +267,11 @@ namespace Core.Tests
             string first = Assert.Single(kernel.GetTimpDevicePropsByStackOrder()).Name;
             string next = NamingHelper.GetNextTimpDeviceName(EDataType.Tim128, kernel);
             Assert.NotEqual(first, next);
+
+            // a new project's channels are named after their kind
+            manager.CloseProject();
+            manager.CreateNewProject(EDeviceTypes.Zalviro, Version1);
+            Assert.Equal("Dante_Rx_01", manager.KrnlManager.GetActiveConfig().DanteInputs[0].Name);
         }
 
         [Fact]

@@ -787,12 +787,19 @@ namespace BusinessModels.Helpers
             switch (eAllocateRes)
             {
                 case EAllocateResource.AlgMic:
+                case EAllocateResource.eAllocateResourceMICROPHONE:
+                case EAllocateResource.eAllocateResourceSTANDARDMICROPHONE:
+                case EAllocateResource.eAllocateResourceHUDDLEMIC:
                 case EAllocateResource.InHdmiAudioExpander:
                     {
                         groupName = Common.Constants.MicSeedName;
                         break;
                     }
                 case EAllocateResource.AlgBeamFormer:
+                case EAllocateResource.eAllocateResourceBMA2MIC:
+                case EAllocateResource.eAllocateResourceBMACTMIC:
+                case EAllocateResource.eAllocateResourceBMACTHMIC:
+                case EAllocateResource.eAllocateResourceBMA360MIC:
                 case EAllocateResource.AlgMicCt:
                 case EAllocateResource.AlgBeamFormerCT:
                 case EAllocateResource.AlgBeamFormerHuddle:
@@ -802,17 +809,24 @@ namespace BusinessModels.Helpers
                         break;
                     }
                 case EAllocateResource.InBluetooth:
+                case EAllocateResource.eAllocateResourceBLUETOOTHRECEIVE:
+                case EAllocateResource.eAllocateResourceBLUETOOTHSEND:
                 case EAllocateResource.OutBluetooth:
                     {
                         groupName = Common.Constants.BluetoothSeedName;
                         break;
                     }
                 case EAllocateResource.OutVoipMixer:
+                case EAllocateResource.eAllocateResourceVOICELIFT:
                     {
                         groupName = Common.Constants.VoiceLiftSeedName;
                         break;
                     }
                 case EAllocateResource.AlgSpeaker:
+                case EAllocateResource.eAllocateResourceSPEAKER:
+                case EAllocateResource.eAllocateResourceBMACTMICREF:
+                case EAllocateResource.eAllocateResourceBMACTHMICREF:
+                case EAllocateResource.eAllocateResourceBMA360MICREF:
                 case EAllocateResource.AlgSpeakerCTmit:
                 case EAllocateResource.AlgSpeakerCT:
                 case EAllocateResource.AlgSpeakerHuddle:
@@ -823,6 +837,7 @@ namespace BusinessModels.Helpers
                         break;
                     }
                 case EAllocateResource.InDante:
+                case EAllocateResource.eAllocateResourceDANTEINPUT:
                     {
                         groupName = Common.Constants.DanteLineInputSeedName;
                         break;
@@ -833,16 +848,19 @@ namespace BusinessModels.Helpers
                         break;
                     }
                 case EAllocateResource.AlgDialog20:
+                case EAllocateResource.eAllocateResourceD20MIC:
                     {
                         groupName = Common.Constants.D20MicrophoneSeedName;
                         break;
                     }
                 case EAllocateResource.AlgFader:
+                case EAllocateResource.eAllocateResourceFADER:
                     {
                         groupName = Common.Constants.FaderSeedName;
                         break;
                     }
                 case EAllocateResource.InLineInput:
+                case EAllocateResource.eAllocateResourceHUDDLELINEINPUT:
                 case EAllocateResource.InHuddlePoe:
                     {
                         groupName = Common.Constants.LineInputSeedName;
@@ -855,6 +873,8 @@ namespace BusinessModels.Helpers
                         break;
                     }
                 case EAllocateResource.OutLineOutput:
+                case EAllocateResource.eAllocateResourceLOUDSPEAKER:
+                case EAllocateResource.eAllocateResourceHUDDLELINEOUTPUT:
                 case EAllocateResource.OutOutputAec:
                 case EAllocateResource.OutLineOutput2HuddleAux:
                     {
@@ -862,6 +882,9 @@ namespace BusinessModels.Helpers
                         break;
                     }
                 case EAllocateResource.AlgNoiseSuppression:
+                case EAllocateResource.eAllocateResourcePROCBLOCK:
+                case EAllocateResource.eAllocateResourceHUDDLEPROCBLOCK:
+                case EAllocateResource.eAllocateResourceBMA360VDXPROCBLOCK:
                 case EAllocateResource.InDECTRx:
                 case EAllocateResource.AlgNoiseSuppressionHuddle:
                     {
@@ -869,18 +892,26 @@ namespace BusinessModels.Helpers
                         break;
                     }
                 case EAllocateResource.OutTelcoRx:
+                case EAllocateResource.eAllocateResourceTELCORECEIVE:
                 case EAllocateResource.OutTelcoTx:
                     {
                         groupName = Common.Constants.TelcoSeedName;
                         break;
                     }
                 case EAllocateResource.OutUSBRx:
+                // USB is the Huddle's name of the same kind (EAllocateResource)
+                case EAllocateResource.eAllocateResourceUSBRECEIVE:
+                case EAllocateResource.eAllocateResourceUSBRECEIVEEXP:
+                case EAllocateResource.eAllocateResourceUSBSEND:
+                case EAllocateResource.eAllocateResourceUSBSENDEXP:
                 case EAllocateResource.OutUSBTx:
                     {
                         groupName = Common.Constants.USBSeedName;
                         break;
                     }
                 case EAllocateResource.OutVoipRx:
+                case EAllocateResource.eAllocateResourceVOIPRECEIVE:
+                case EAllocateResource.eAllocateResourceVOIPSEND:
                 case EAllocateResource.OutVoipTx:
                     {
                         groupName = Common.Constants.VoipSeedName;
@@ -903,6 +934,7 @@ namespace BusinessModels.Helpers
                         break;
                     }
                 case EAllocateResource.InAnalogInput_Output:
+                case EAllocateResource.eAllocateResourceANALOGIO:
                     {
                         if (isAnalogInput)
                         {
@@ -916,6 +948,7 @@ namespace BusinessModels.Helpers
                         break;
                     }
                 case EAllocateResource.HDMIRx:
+                case EAllocateResource.eAllocateResourceHDMIINPUT:
                     {
                         groupName = Common.Constants.HdmiSeedName;
                         break;
@@ -931,12 +964,15 @@ namespace BusinessModels.Helpers
                         break;
                     }
                 case EAllocateResource.InHuddleAux:
+                case EAllocateResource.eAllocateResourceAUXRECEIVE:
+                case EAllocateResource.eAllocateResourceAUXSEND:
                 case EAllocateResource.OutHuddleAux:
                     {
                         groupName = Common.Constants.HuddleAuxSeedName;
                         break;
                     }
                 case EAllocateResource.AlgMixerBlock:
+                case EAllocateResource.eAllocateResourceMIXERBLOCK:
                     {
                         groupName = Common.Constants.MixerBlockSeedName;
                         break;
@@ -947,6 +983,7 @@ namespace BusinessModels.Helpers
                         break;
                     }
                 case EAllocateResource.AlgAEC:
+                case EAllocateResource.eAllocateResourceAECBLOCK:
                     {
                         groupName = Common.Constants.AECBlockSeedName;
                         break;
@@ -957,17 +994,18 @@ namespace BusinessModels.Helpers
                         break;
                     }
                 case EAllocateResource.OutOutputProcBlock:
+                case EAllocateResource.eAllocateResourceOUTPUTPROCBLOCK:
                     {
                         groupName = Common.Constants.OutputProcBlockSeedName;
                         break;
                     }
                 case EAllocateResource.SignalGenerator:
+                case EAllocateResource.eAllocateResourceSIGGEN:
                     {
                         groupName = Common.Constants.SignalGeneratorSeedName;
                         break;
                     }
                 // These resources deliberately keep the empty seed, the same as unlisted ones.
-                case EAllocateResource.USB:
                 case EAllocateResource.AudioI0:
                 case EAllocateResource.Connector:
                     {
