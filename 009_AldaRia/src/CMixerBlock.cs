@@ -602,6 +602,13 @@ namespace DmsProtocol_V1
                 // If the location fails to serialize, the method returns early and nothing is
                 // added to rootNode.
                 result = LocationID.ToXml(ref newNode, "LocationID");
+                // its place on the flow view, its members and their connectors, so a reopened
+                // design holds the block as it was
+                for (uint i = 0; result && i < FVDimensions.Length; i++) result = FVDimensions[i].ToXml(ref newNode, "FVDimensions", i);
+                for (uint i = 0; result && i < LeftRoomLocationIDs.Length; i++) result = LeftRoomLocationIDs[i].ToXml(ref newNode, "LeftRoomLocationIDs", i);
+                for (uint i = 0; result && i < RightRoomLocationIDs.Length; i++) result = RightRoomLocationIDs[i].ToXml(ref newNode, "RightRoomLocationIDs", i);
+                for (uint i = 0; result && i < LeftMixerBlockConnector.Length; i++) result = LeftMixerBlockConnector[i].ToXml(ref newNode, "LeftMixerBlockConnector", i);
+                for (uint i = 0; result && i < RightMixerBlockConnector.Length; i++) result = RightMixerBlockConnector[i].ToXml(ref newNode, "RightMixerBlockConnector", i);
                 if (!result) return result;
 
                 foreach (XElement node in _UnknownNodes)
@@ -657,6 +664,9 @@ namespace DmsProtocol_V1
                 }
             }
 
+            List<CFVDimension> dimensions = new List<CFVDimension>();
+            List<CLocationID> left = new List<CLocationID>(), right = new List<CLocationID>();
+            List<CMixerBlockConnector> leftConnectors = new List<CMixerBlockConnector>(), rightConnectors = new List<CMixerBlockConnector>();
             foreach (XElement node in rootNode.Nodes())
             {
                 string strLocalName = node.Name.LocalName;
@@ -669,11 +679,33 @@ namespace DmsProtocol_V1
                     result = LocationID.FromXml(node, "", false, true);
                     if (!result) return result;
                 }
+                else if (strLocalName == "FVDimensions_FVDimension")
+                {
+                    dimensions.Add(new CFVDimension());
+                    result = dimensions[^1].FromXml(node, "", isCopy, sendNotifications);
+                }
+                else if (strLocalName == "LeftRoomLocationIDs_LocationID" || strLocalName == "RightRoomLocationIDs_LocationID")
+                {
+                    List<CLocationID> members = strLocalName.StartsWith("Left") ? left : right;
+                    members.Add(new CLocationID());
+                    result = members[^1].FromXml(node, "", false, true);
+                }
+                else if (strLocalName == "LeftMixerBlockConnector_MixerBlockConnector" || strLocalName == "RightMixerBlockConnector_MixerBlockConnector")
+                {
+                    List<CMixerBlockConnector> connectors = strLocalName.StartsWith("Left") ? leftConnectors : rightConnectors;
+                    connectors.Add(new CMixerBlockConnector());
+                    result = connectors[^1].FromXml(node, "", isCopy, sendNotifications);
+                }
                 else
                 {
                     _UnknownNodes.Add(node);
                 }
             }
+            FVDimensions = dimensions.ToArray();
+            LeftRoomLocationIDs = left.ToArray();
+            RightRoomLocationIDs = right.ToArray();
+            LeftMixerBlockConnector = leftConnectors.ToArray();
+            RightMixerBlockConnector = rightConnectors.ToArray();
             if (!sendNotifications)
             {
                 _SendNotification = true;

@@ -570,6 +570,9 @@ namespace Core.Tests
 
                 // the loaded project takes the safety mute on its Zalviro stack, and drops it
                 Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
+                // the mixer block keeps its place and members: easy mode finds the mic control fader
+                Assert.Equal(6280m, Assert.Single(Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks()).FVDimensions).X);
+                Assert.NotNull(((ZalviroKernelManager)manager.KrnlManager).GetMicControlFader());
                 manager.SendSafetyMute(true);
                 Assert.True(manager.KrnlManager.GetSafetyMuteValue());
                 manager.SendSafetyMute(false);
