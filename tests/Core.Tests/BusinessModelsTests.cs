@@ -610,9 +610,12 @@ namespace Core.Tests
                 EDataType analog = ((IPlinkDeviceProps)new CAnalogDeviceProps()).DataType;
                 Assert.True(manager.KrnlManager.CanAllocatePLink(zalviro.LocationID, analog));
 
-                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = zalviro.LocationID, Type = (uint)analog, Name = "Analog 1" }));
+                // named as the dialog's device model names it (ZalviroDeviceModel.RequestAddingSubDevice)
+                string name = NamingHelper.GetNextPLinkName(analog, zalviro.Name, manager.KrnlManager, true);
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = zalviro.LocationID, Type = (uint)analog, Name = name }));
                 var expander = Assert.Single(zalviro.AnalogDeviceProps);
                 Assert.Equal(2, expander.AnalogIOs.Count(io => io.IsInput));
+                Assert.Equal(name, expander.Name);
             }
             finally
             {

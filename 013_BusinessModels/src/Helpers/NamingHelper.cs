@@ -517,10 +517,12 @@ namespace BusinessModels.Helpers
                         return string.Empty;
                     }
                 case EDataType.XAP800_ANALOG_AUDIO_EXPANDER:
+                case EDataType.AnalogIO:
                     {
                         return Common.Constants.ANALOGAUDIOEXPANDER_DEFAULT_NAME;
                     }
                 case EDataType.XAP800_HDMI_AUDIO_EXPANDER:
+                case EDataType.HDMIConfig:
                     {
                         return Common.Constants.HDMIAUDIOEXPANDER_DEFAULT_NAME;
                     }
