@@ -504,10 +504,9 @@ namespace BusinessModels
 
     public IChannel GetAllocatedChannelByRoomLocationID(CLocationID roomLocationID)
     {
-      EDataType type = (EDataType)roomLocationID.IDNode.Last().Type;
-      // Only channels whose DataType matches the data type of the id's last node are searched.
-      // GetConfigChannelsByType throws ArgumentNullException when no config contains the id.
-      return GetConfigChannelsByType(this.GetConfigFromRoomLocationID(roomLocationID), type).FirstOrDefault(x => x.RoomLocationID.Equals(roomLocationID));
+      // Matched by room address alone: an address's node type need not be the channel's data type
+      // (a BMA 360 mic, 1161, stands at 1176). Throws when no config contains the id.
+      return GetAllChannelsFromConfig(this.GetConfigFromRoomLocationID(roomLocationID)).FirstOrDefault(x => x.RoomLocationID.Equals(roomLocationID));
     }
 
     public IEnumerable<IChannel> GetAllocatedChannelByRoomLocationID(IEnumerable<CLocationID> roomLocationIDs)

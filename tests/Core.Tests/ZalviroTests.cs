@@ -64,6 +64,10 @@ namespace Core.Tests
                 var placed = zalviro.AnalogDeviceProps.Single().AnalogIOs.Select(io => kernel.GetBestAutoPlacement(io, ref inputs, ref outputs)[0]).ToList();
 
                 Assert.Equal(placed.Count, placed.Select(d => d.Y).Distinct().Count());
+
+                // the flow view's crosspoints find their ends by room address (CrosspointModel), the BMA 360 mic's too
+                IChannel mic = inputs.First(c => c is CBMA360Microphone);
+                Assert.Same(mic, kernel.GetAllocatedChannelByRoomLocationID(mic.RoomLocationID));
             }
             finally
             {
