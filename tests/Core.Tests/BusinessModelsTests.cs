@@ -118,7 +118,11 @@ namespace Core.Tests
             manager.SendCommand(new CSetValueCmd { LocationID = speaker.LocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -4m });
             manager.SendCommand(new CSetValueCmd { LocationID = mic.BFZone[1].LocationID, PropertyID = CBFZone.BeamWidthPropertyID, ObjectData = (byte)2 });
             manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
-            var added = Assert.Single(kernel.GetTimpDevicePropsByStackOrder());
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack B" });
+            var added = kernel.GetTimpDevicePropsByStackOrder().First();
+            // a meter reading from the unit reaches the project's meter
+            manager.SendCommand(new CMeterCmd { Meter = new[] { new CMeter(mic.PreGainMeter) { Level = -20m } } });
+            Assert.Equal(-20m, mic.PreGainMeter.Level);
 
             var crosspoint = Assert.Single(config.Crosspoints);
             Assert.True(crosspoint.InputRoomLocationIDEquals(mic.RoomLocationID));
@@ -127,11 +131,12 @@ namespace Core.Tests
             Assert.Equal((byte)2, mic.BFZone[1].BeamWidth);
             Assert.Equal("Rack A", added.Name);
 
+            // two devices of one model have their own addresses: removing one leaves the other
             manager.SendCommand(new CRemoveDeviceCmd { LocationID = added.LocationID });
-            Assert.Empty(kernel.GetTimpDevicePropsByStackOrder());
+            Assert.Equal("Rack B", Assert.Single(kernel.GetTimpDevicePropsByStackOrder()).Name);
             Assert.Equal(1, crosspointEvents);
             Assert.Equal(2, valueEvents);
-            Assert.Equal(2, deviceEvents);
+            Assert.Equal(3, deviceEvents);
         }
 
         [Fact]
@@ -262,6 +267,11 @@ namespace Core.Tests
             string first = Assert.Single(kernel.GetTimpDevicePropsByStackOrder()).Name;
             string next = NamingHelper.GetNextTimpDeviceName(EDataType.Tim128, kernel);
             Assert.NotEqual(first, next);
+
+            // a new project's channels are named after their kind
+            manager.CloseProject();
+            manager.CreateNewProject(EDeviceTypes.Zalviro, Version1);
+            Assert.Equal("Dante_Rx_01", manager.KrnlManager.GetActiveConfig().DanteInputs[0].Name);
         }
 
         [Fact]
@@ -563,6 +573,9 @@ namespace Core.Tests
 
                 // the loaded project takes the safety mute on its Zalviro stack, and drops it
                 Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
+                // the mixer block keeps its place and members: easy mode finds the mic control fader
+                Assert.Equal(6280m, Assert.Single(Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks()).FVDimensions).X);
+                Assert.NotNull(((ZalviroKernelManager)manager.KrnlManager).GetMicControlFader());
                 manager.SendSafetyMute(true);
                 Assert.True(manager.KrnlManager.GetSafetyMuteValue());
                 manager.SendSafetyMute(false);
@@ -600,9 +613,12 @@ namespace Core.Tests
                 EDataType analog = ((IPlinkDeviceProps)new CAnalogDeviceProps()).DataType;
                 Assert.True(manager.KrnlManager.CanAllocatePLink(zalviro.LocationID, analog));
 
-                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = zalviro.LocationID, Type = (uint)analog, Name = "Analog 1" }));
+                // named as the dialog's device model names it (ZalviroDeviceModel.RequestAddingSubDevice)
+                string name = NamingHelper.GetNextPLinkName(analog, zalviro.Name, manager.KrnlManager, true);
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = zalviro.LocationID, Type = (uint)analog, Name = name }));
                 var expander = Assert.Single(zalviro.AnalogDeviceProps);
                 Assert.Equal(2, expander.AnalogIOs.Count(io => io.IsInput));
+                Assert.Equal(name, expander.Name);
             }
             finally
             {
