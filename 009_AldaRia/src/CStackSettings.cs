@@ -250,7 +250,8 @@ namespace DmsProtocol_V1
                 LocationID.GetPayloadData(out payload);
                 LocationID.TotalSize = payload.Header.PayloadLength;
             }
-            // the stack's gating groups and timed events are addressed below it
+            // the stack's gating groups, timed events and VoIP settings are addressed below it
+            VoipSettings.SetLocationNodes(LocationID.IDNode);
             foreach (CGatingGroup gatingGroup in GatingGroups)
                 gatingGroup.SetLocationNodes(LocationID.IDNode);
             foreach (CTimedEvent timedEvent in TimedEvents)
@@ -275,7 +276,7 @@ namespace DmsProtocol_V1
                     return null;
                 }
             }
-            return (locationid.IDNode.Length > myLocationID.IDNode.Length) ? GatingGroups.Select(g => g.GetLocalObject(locationid)).Concat(TimedEvents.Select(t => t.GetLocalObject(locationid))).FirstOrDefault(o => o != null) : this;
+            return (locationid.IDNode.Length > myLocationID.IDNode.Length) ? GatingGroups.Select(g => g.GetLocalObject(locationid)).Concat(TimedEvents.Select(t => t.GetLocalObject(locationid))).Append(VoipSettings.GetLocalObject(locationid)).FirstOrDefault(o => o != null) : this;
         }
 
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
@@ -303,6 +304,27 @@ namespace DmsProtocol_V1
                         break;
                     case 177:
                         retVal = this.SafetyMute;
+                        break;
+                    case 66403:
+                        retVal = this.UserName;
+                        break;
+                    case 66404:
+                        retVal = this.Password;
+                        break;
+                    case 66405:
+                        retVal = this.TimeZone;
+                        break;
+                    case 66406:
+                        retVal = this.NTPServer1;
+                        break;
+                    case 66407:
+                        retVal = this.NTPServer2;
+                        break;
+                    case 66408:
+                        retVal = this.UseDaylightSavings;
+                        break;
+                    case 66409:
+                        retVal = this.UseSMTP;
                         break;
                     default:
                         break;

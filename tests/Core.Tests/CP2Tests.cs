@@ -24,7 +24,12 @@ namespace Core.Tests
             Assert.False(manager.IsConnected());
             // A CP2 (Timp) kernel: the stack and VoIP tabs edit its plain stack settings.
             Assert.Equal(EDeviceTypes.Timp, kernel.CurrentDeviceType);
-            Assert.NotNull(kernel.GetKernel().StackSettings?.VoipSettings);
+            CStackSettings stack = kernel.GetKernel().StackSettings;
+            // The stack page's clock edit and the VoIP page's port edit, as their models send them.
+            manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack.StackLocationID, CStackSettings.NTPServer1PropertyID, "ntp.example"));
+            manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack.VoipSettings.StackLocationID, CVoipSettings.StackUdpPortPropertyID, 5070u));
+            Assert.Equal("ntp.example", stack.NTPServer1);
+            Assert.Equal(5070u, stack.VoipSettings.StackUdpPort);
             // Flow, channel, matrix, gating and timer tabs read the active configuration.
             Assert.NotNull(kernel.GetActiveConfig());
         }
