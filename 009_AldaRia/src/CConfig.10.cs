@@ -1297,6 +1297,10 @@ namespace DmsProtocol_V1
             }
             if (obj == null)
             {
+                obj = Camera.Select(o => o.GetLocalObject(locationid)).FirstOrDefault(found => found != null);
+            }
+            if (obj == null)
+            {
                 obj = VirturalReferences.Select(o => o.GetLocalObject(locationid)).FirstOrDefault(found => found != null);
             }
             if (obj == null)

@@ -347,6 +347,10 @@ namespace Core.Tests
             // A preset is renamed as the preset list sends it: by its room address alone.
             manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = presets[2].RoomLocationID, PropertyID = CCameraPreset.NamePropertyID, ObjectData = "Lectern" });
             Assert.Equal("Lectern", unit.CameraProps.CameraPreset[2].Name);
+            // A truth-table cell (a preset against a controller, here the unit) is stored on the configuration's camera.
+            CCamera camera = kernel.GetActiveConfig().Camera[0];
+            manager.SendCommand(new CAddTruthConfigCmd { CameraRoomLocationID = camera.RoomLocationID.CloneLocation(), TruthConfig = new CTruthConfig { CameraPresetRoomLocationID = presets[2].RoomLocationID, ControllerRoomLocationID = new CLocationID(unit.LocationID), TruthConfigState = 1 } });
+            Assert.Single(camera.TruthConfig);
             var saved = new System.Xml.Linq.XElement("Root");
             Assert.True(unit.CameraProps.ToXml(ref saved));
             var reopened = new CCameraProps();
