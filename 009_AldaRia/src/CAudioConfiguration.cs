@@ -188,11 +188,11 @@ namespace DmsProtocol_V1
 					}
 					else
 					{
-						// Values are copied only from another CAudioConfiguration; any other
-						// object type leaves this unchanged and returns false.
-						if (obj is CAudioConfiguration)
+						// Values are copied from any configuration (a cloned preset's contents are a
+						// plain CConfig); any other object type leaves this unchanged and returns false.
+						if (obj is CConfig)
 						{
-							SetValues((CAudioConfiguration)obj);
+							SetValues((CConfig)obj);
 							retVal = true;
 						}
 					}

@@ -320,9 +320,7 @@ namespace DmsProtocol_V1
                 bool ret = true;
                 for (UInt16 i = 0; i < temp.IDNode.Length; ++i)
                 {
-                    // This uses != where GetLocalObject uses Equals, so the two only agree if
-                    // CIDNode gives both the same meaning.
-                    if (temp.IDNode[i] != locationid.IDNode[i])
+                    if (!temp.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         ret = false;
                         break;

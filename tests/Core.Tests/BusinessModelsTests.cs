@@ -404,6 +404,7 @@ namespace Core.Tests
             KernelManager kernel = manager.KrnlManager;
             CSubroom subroom = kernel.GetFirstSubroom();
             CConfig preset = kernel.GetActiveConfig();
+            preset.Crosspoints = new[] { new CCrosspoint { CrosspointType = 1 } };
 
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = subroom.RoomLocationID, Name = preset.Name + "_copy" }));
             CConfig copy = kernel.GetConfig(preset.Name + "_copy");
@@ -411,6 +412,7 @@ namespace Core.Tests
             CConfig filled = new CConfig(preset) { Name = copy.Name, IsActive = copy.IsActive, ObjectIndex = copy.ObjectIndex };
             filled.RoomLocationID.SetValues(copy.RoomLocationID);
             manager.SendCommand(new CSetValueObjectCmd { RoomLocationID = copy.RoomLocationID, ObjectData = filled, PropertyID = (uint)copy.DataType });
+            Assert.Single(kernel.GetConfig(copy.RoomLocationID).Crosspoints);
             manager.SendCommand(new CSetValueCmd { RoomLocationID = subroom.RoomLocationID, PropertyID = CSubroom.DefaultConfigIDPropertyID, ObjectData = kernel.GetConfig(copy.RoomLocationID).ObjectIndex });
             Assert.Equal(kernel.GetConfig(copy.RoomLocationID).ObjectIndex, (uint)subroom.DefaultConfigID);
 
