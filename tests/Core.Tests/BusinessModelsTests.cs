@@ -230,13 +230,14 @@ namespace Core.Tests
             Assert.IsType<MacroRecorderKernelManager>(manager.KrnlManager);
             // while recording, edits go to the recorder's copy of the project, not to the project
             manager.SendCommand(new CSetValueCmd { LocationID = mic.LocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -6m });
+            manager.SendCommand(new CSetValueCmd { LocationID = mic.LocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -8m });
             kernel.EndMacroRecording();
 
             Assert.Same(kernel, manager.KrnlManager);
             Assert.Equal(0m, mic.Gain);
-            // the edit is recorded into the macro as a set-value command on the microphone
+            // the run of edits is recorded into the macro as one set-value command on the microphone, with the last value
             CCommand command = Assert.Single(macro.Commands);
-            Assert.Contains("-6", command.XmlString);
+            Assert.Contains("-8", command.XmlString);
         }
 
         [Fact]

@@ -135,8 +135,9 @@ namespace BusinessModels.History
         }
 
         /// <summary>
-        /// On merge only the new value is taken over; OldValue stays from this entry, so one undo
-        /// returns to the value before the whole run of edits.
+        /// On merge only the new value is taken over (into the command too, which the macro recorder
+        /// writes); OldValue stays from this entry, so one undo returns to the value before the whole
+        /// run of edits.
         /// </summary>
         public override bool TryToMerge(IAction followingAction)
         {
@@ -147,6 +148,7 @@ namespace BusinessModels.History
                 if (CanMerge(followingChannelOnAction))
                 {
                     Value = followingChannelOnAction.Value;
+                    ParentObject.ObjectData = Value;
                     return true;
                 }
 
