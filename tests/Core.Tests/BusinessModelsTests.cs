@@ -63,6 +63,7 @@ namespace Core.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), "biz-project-" + Guid.NewGuid().ToString("N") + ".cp2");
             string kanabFile = Path.ChangeExtension(file, ".vt");
+            string junkFile = Path.ChangeExtension(file, ".CP2");
             using var manager = new BusinessManager(true);
             try
             {
@@ -88,11 +89,16 @@ namespace Core.Tests
 
                 Assert.Equal(EErrorCode.FileNotFound, manager.OpenProject(file + ".missing", EDeviceTypes.Timp));
                 Assert.False(manager.IsProjectOpen);
+                // a file with a project extension that holds no project is refused, and a new project can follow
+                File.WriteAllText(junkFile, new string('x', 1024));
+                Assert.Equal(EErrorCode.OpenFailure, manager.OpenProject(junkFile, EDeviceTypes.Timp));
+                Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Timp, Version1));
             }
             finally
             {
                 File.Delete(file);
                 File.Delete(kanabFile);
+                File.Delete(junkFile);
             }
         }
 

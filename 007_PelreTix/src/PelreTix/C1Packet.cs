@@ -743,7 +743,7 @@ namespace PelreTix
 
         /// <summary>
         /// Reads an object written by ObjectToTarredXml: the first entry of the tar archive holds
-        /// the XML. False when the file holds no entry or no Root element.
+        /// the XML. False when the file is no tar archive, holds no entry or no Root element.
         /// </summary>
         public static bool TarredXmlToObject(string pathToTarredFile, out object obj)
         {
@@ -752,7 +752,14 @@ namespace PelreTix
 
             using (TarInputStream tar = new TarInputStream(File.OpenRead(pathToTarredFile), Encoding.UTF8))
             {
-                if (tar.GetNextEntry() == null)
+                try
+                {
+                    if (tar.GetNextEntry() == null)
+                    {
+                        return false;
+                    }
+                }
+                catch (TarException)
                 {
                     return false;
                 }
