@@ -63,6 +63,7 @@ namespace Core.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), "biz-project-" + Guid.NewGuid().ToString("N") + ".cp2");
             string kanabFile = Path.ChangeExtension(file, ".vt");
+            string junkFile = Path.ChangeExtension(file, ".CP2");
             using var manager = new BusinessManager(true);
             try
             {
@@ -88,11 +89,16 @@ namespace Core.Tests
 
                 Assert.Equal(EErrorCode.FileNotFound, manager.OpenProject(file + ".missing", EDeviceTypes.Timp));
                 Assert.False(manager.IsProjectOpen);
+                // a file with a project extension that holds no project is refused, and a new project can follow
+                File.WriteAllText(junkFile, new string('x', 1024));
+                Assert.Equal(EErrorCode.OpenFailure, manager.OpenProject(junkFile, EDeviceTypes.Timp));
+                Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Timp, Version1));
             }
             finally
             {
                 File.Delete(file);
                 File.Delete(kanabFile);
+                File.Delete(junkFile);
             }
         }
 
@@ -235,13 +241,14 @@ namespace Core.Tests
             Assert.IsType<MacroRecorderKernelManager>(manager.KrnlManager);
             // while recording, edits go to the recorder's copy of the project, not to the project
             manager.SendCommand(new CSetValueCmd { LocationID = mic.LocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -6m });
+            manager.SendCommand(new CSetValueCmd { LocationID = mic.LocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -8m });
             kernel.EndMacroRecording();
 
             Assert.Same(kernel, manager.KrnlManager);
             Assert.Equal(0m, mic.Gain);
-            // the edit is recorded into the macro as a set-value command on the microphone
+            // the run of edits is recorded into the macro as one set-value command on the microphone, with the last value
             CCommand command = Assert.Single(macro.Commands);
-            Assert.Contains("-6", command.XmlString);
+            Assert.Contains("-8", command.XmlString);
         }
 
         [Fact]
@@ -357,6 +364,10 @@ namespace Core.Tests
             // A preset is renamed as the preset list sends it: by its room address alone.
             manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = presets[2].RoomLocationID, PropertyID = CCameraPreset.NamePropertyID, ObjectData = "Lectern" });
             Assert.Equal("Lectern", unit.CameraProps.CameraPreset[2].Name);
+            // A truth-table cell (a preset against a controller, here the unit) is stored on the configuration's camera.
+            CCamera camera = kernel.GetActiveConfig().Camera[0];
+            manager.SendCommand(new CAddTruthConfigCmd { CameraRoomLocationID = camera.RoomLocationID.CloneLocation(), TruthConfig = new CTruthConfig { CameraPresetRoomLocationID = presets[2].RoomLocationID, ControllerRoomLocationID = new CLocationID(unit.LocationID), TruthConfigState = 1 } });
+            Assert.Single(camera.TruthConfig);
             var saved = new System.Xml.Linq.XElement("Root");
             Assert.True(unit.CameraProps.ToXml(ref saved));
             var reopened = new CCameraProps();
@@ -410,6 +421,7 @@ namespace Core.Tests
             KernelManager kernel = manager.KrnlManager;
             CSubroom subroom = kernel.GetFirstSubroom();
             CConfig preset = kernel.GetActiveConfig();
+            preset.Crosspoints = new[] { new CCrosspoint { CrosspointType = 1 } };
 
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = subroom.RoomLocationID, Name = preset.Name + "_copy" }));
             CConfig copy = kernel.GetConfig(preset.Name + "_copy");
@@ -417,6 +429,7 @@ namespace Core.Tests
             CConfig filled = new CConfig(preset) { Name = copy.Name, IsActive = copy.IsActive, ObjectIndex = copy.ObjectIndex };
             filled.RoomLocationID.SetValues(copy.RoomLocationID);
             manager.SendCommand(new CSetValueObjectCmd { RoomLocationID = copy.RoomLocationID, ObjectData = filled, PropertyID = (uint)copy.DataType });
+            Assert.Single(kernel.GetConfig(copy.RoomLocationID).Crosspoints);
             manager.SendCommand(new CSetValueCmd { RoomLocationID = subroom.RoomLocationID, PropertyID = CSubroom.DefaultConfigIDPropertyID, ObjectData = kernel.GetConfig(copy.RoomLocationID).ObjectIndex });
             Assert.Equal(kernel.GetConfig(copy.RoomLocationID).ObjectIndex, (uint)subroom.DefaultConfigID);
 
