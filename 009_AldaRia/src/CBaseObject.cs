@@ -575,7 +575,8 @@ namespace DmsProtocol_V1
                     }
                     else if (IsChildType(itemType) && !itemType.IsAbstract && !itemType.IsInterface)
                     {
-                        object child = Activator.CreateInstance(itemType);
+                        // a channel by its copy constructor, which calls ExtInitializer (meters, filter list)
+                        object child = typeof(IRChannel).IsAssignableFrom(itemType) ? Activator.CreateInstance(itemType, Activator.CreateInstance(itemType)) : Activator.CreateInstance(itemType);
                         retVal &= ChildFromXml(child, node, isCopy, sendNotifications);
                         item = child;
                     }

@@ -74,8 +74,8 @@ namespace DmsProtocol_V1
       _BluetoothDeviceProps.PairName = string.Empty;
       _BluetoothDeviceProps.PairedDeviceName = string.Empty;
       // Both receive slots are filled before SetDefaultValues, which assigns them IDs 0 and 1.
-      _BluetoothReceive[0] = new CBluetoothReceive();
-      _BluetoothReceive[1] = new CBluetoothReceive();
+      _BluetoothReceive[0] = new CBluetoothReceive(new CBluetoothReceive());
+      _BluetoothReceive[1] = new CBluetoothReceive(new CBluetoothReceive());
 
       SetDefaultValues();
     }
@@ -598,7 +598,7 @@ namespace DmsProtocol_V1
         _BluetoothTransmit = value;
       }
     }
-    private CBluetoothTransmit _BluetoothTransmit = new CBluetoothTransmit();
+    private CBluetoothTransmit _BluetoothTransmit = new CBluetoothTransmit(new CBluetoothTransmit());
 
     #region Property Attribute Values
 

@@ -23,7 +23,7 @@ namespace DmsProtocol_V1
         /// and an entry in each of those places.
         /// </summary>
         private SCTHBeamForm2DeviceProps _CTHBeamForm2DeviceProps;
-        private CBMACTHMicrophone _CTHBeamFormingMicrophone = new CBMACTHMicrophone();
+        private CBMACTHMicrophone _CTHBeamFormingMicrophone = new CBMACTHMicrophone(new CBMACTHMicrophone());
         private CLocationID _LocationID = new CLocationID();
         /// <summary>
         /// Fixed at two entries. Index 0 and index 1 are hard-coded in SetDefaultValues, SetValues,
@@ -77,8 +77,8 @@ namespace DmsProtocol_V1
             _CTHBeamForm2DeviceProps.Name = string.Empty;
             _CTHBeamForm2DeviceProps.SerialNumber = string.Empty;
             _CTHBeamForm2DeviceProps.PLinkDeviceTypeName = string.Empty;
-            _CTHSpeakerOutput[0] = new CBMACTHSpeakerOutput();
-            _CTHSpeakerOutput[1] = new CBMACTHSpeakerOutput();
+            _CTHSpeakerOutput[0] = new CBMACTHSpeakerOutput(new CBMACTHSpeakerOutput());
+            _CTHSpeakerOutput[1] = new CBMACTHSpeakerOutput(new CBMACTHSpeakerOutput());
             SetDefaultValues();
         }
 

@@ -95,6 +95,7 @@ using System.ComponentModel;
                     default: _UnknownAttributes.Add(cAttribute); break;
                 }
             }
+            // A channel is built by its copy constructor, which calls ExtInitializer (meters, filter list); the XML is then read into it.
             foreach (var xn in rootNode.Nodes()) {
                 var xe = (XElement)xn;
                 switch (xe.Name.LocalName)
@@ -109,7 +110,7 @@ using System.ComponentModel;
                                 case "Inputs_Input":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= Inputs.Length) return false;
-                                    if (Inputs[arrayIndex] == null) Inputs[arrayIndex] = new CInput();
+                                    if (Inputs[arrayIndex] == null) Inputs[arrayIndex] = new CInput(new CInput());
                                     isOk = Inputs[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -127,7 +128,7 @@ using System.ComponentModel;
                                 case "Microphones_Microphone":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= Microphones.Length) return false;
-                                    if (Microphones[arrayIndex] == null) Microphones[arrayIndex] = new CMicrophone();
+                                    if (Microphones[arrayIndex] == null) Microphones[arrayIndex] = new CMicrophone(new CMicrophone());
                                     isOk = Microphones[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -145,7 +146,7 @@ using System.ComponentModel;
                                 case "Outputs_Output":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= Outputs.Length) return false;
-                                    if (Outputs[arrayIndex] == null) Outputs[arrayIndex] = new COutput();
+                                    if (Outputs[arrayIndex] == null) Outputs[arrayIndex] = new COutput(new COutput());
                                     isOk = Outputs[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -163,7 +164,7 @@ using System.ComponentModel;
                                 case "TelcoReceives_TelcoReceive":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= TelcoReceives.Length) return false;
-                                    if (TelcoReceives[arrayIndex] == null) TelcoReceives[arrayIndex] = new CTelcoReceive();
+                                    if (TelcoReceives[arrayIndex] == null) TelcoReceives[arrayIndex] = new CTelcoReceive(new CTelcoReceive());
                                     isOk = TelcoReceives[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -181,7 +182,7 @@ using System.ComponentModel;
                                 case "TelcoTransmits_TelcoTransmit":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= TelcoTransmits.Length) return false;
-                                    if (TelcoTransmits[arrayIndex] == null) TelcoTransmits[arrayIndex] = new CTelcoTransmit();
+                                    if (TelcoTransmits[arrayIndex] == null) TelcoTransmits[arrayIndex] = new CTelcoTransmit(new CTelcoTransmit());
                                     isOk = TelcoTransmits[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -199,7 +200,7 @@ using System.ComponentModel;
                                 case "SkypeTransmits_VoipTransmit":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= SkypeTransmits.Length) return false;
-                                    if (SkypeTransmits[arrayIndex] == null) SkypeTransmits[arrayIndex] = new CVoipTransmit();
+                                    if (SkypeTransmits[arrayIndex] == null) SkypeTransmits[arrayIndex] = new CVoipTransmit(new CVoipTransmit());
                                     isOk = SkypeTransmits[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -217,7 +218,7 @@ using System.ComponentModel;
                                 case "VoipTransmits_VoipTransmit":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= VoipTransmits.Length) return false;
-                                    if (VoipTransmits[arrayIndex] == null) VoipTransmits[arrayIndex] = new CVoipTransmit();
+                                    if (VoipTransmits[arrayIndex] == null) VoipTransmits[arrayIndex] = new CVoipTransmit(new CVoipTransmit());
                                     isOk = VoipTransmits[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -235,7 +236,7 @@ using System.ComponentModel;
                                 case "UsbTransmits_UsbTransmit":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= TUsbTransmits.Length) return false;
-                                    if (TUsbTransmits[arrayIndex] == null) TUsbTransmits[arrayIndex] = new CUsbTransmit();
+                                    if (TUsbTransmits[arrayIndex] == null) TUsbTransmits[arrayIndex] = new CUsbTransmit(new CUsbTransmit());
                                     isOk = TUsbTransmits[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -253,7 +254,7 @@ using System.ComponentModel;
                                 case "ProcBlocks_ProcBlock":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= ProcBlocks.Length) return false;
-                                    if (ProcBlocks[arrayIndex] == null) ProcBlocks[arrayIndex] = new CProcBlock();
+                                    if (ProcBlocks[arrayIndex] == null) ProcBlocks[arrayIndex] = new CProcBlock(new CProcBlock());
                                     isOk = ProcBlocks[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -271,7 +272,7 @@ using System.ComponentModel;
                                 case "Faders_Fader":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= Faders.Length) return false;
-                                    if (Faders[arrayIndex] == null) Faders[arrayIndex] = new CFader();
+                                    if (Faders[arrayIndex] == null) Faders[arrayIndex] = new CFader(new CFader());
                                     isOk = Faders[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -329,7 +330,7 @@ using System.ComponentModel;
                                 case "UsbReceives_UsbReceive":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= TUsbReceives.Length) return false;
-                                    if (TUsbReceives[arrayIndex] == null) TUsbReceives[arrayIndex] = new CUsbReceive();
+                                    if (TUsbReceives[arrayIndex] == null) TUsbReceives[arrayIndex] = new CUsbReceive(new CUsbReceive());
                                     isOk = TUsbReceives[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -347,7 +348,7 @@ using System.ComponentModel;
                                 case "SkypeReceives_VoipReceive":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= SkypeReceives.Length) return false;
-                                    if (SkypeReceives[arrayIndex] == null) SkypeReceives[arrayIndex] = new CVoipReceive();
+                                    if (SkypeReceives[arrayIndex] == null) SkypeReceives[arrayIndex] = new CVoipReceive(new CVoipReceive());
                                     isOk = SkypeReceives[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -365,7 +366,7 @@ using System.ComponentModel;
                                 case "VoipReceives_VoipReceive":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= VoipReceives.Length) return false;
-                                    if (VoipReceives[arrayIndex] == null) VoipReceives[arrayIndex] = new CVoipReceive();
+                                    if (VoipReceives[arrayIndex] == null) VoipReceives[arrayIndex] = new CVoipReceive(new CVoipReceive());
                                     isOk = VoipReceives[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -383,7 +384,7 @@ using System.ComponentModel;
                                 case "SpeakerOutput_SpeakerOutput":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= SpeakerOutput.Length) return false;
-                                    if (SpeakerOutput[arrayIndex] == null) SpeakerOutput[arrayIndex] = new CSpeakerOutput();
+                                    if (SpeakerOutput[arrayIndex] == null) SpeakerOutput[arrayIndex] = new CSpeakerOutput(new CSpeakerOutput());
                                     isOk = SpeakerOutput[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -401,7 +402,7 @@ using System.ComponentModel;
                                 case "BeamFormingMicrophones_BeamFormingMicrophone":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= BeamFormingMicrophones.Length) return false;
-                                    if (BeamFormingMicrophones[arrayIndex] == null) BeamFormingMicrophones[arrayIndex] = new CBMA2Microphone();
+                                    if (BeamFormingMicrophones[arrayIndex] == null) BeamFormingMicrophones[arrayIndex] = new CBMA2Microphone(new CBMA2Microphone());
                                     isOk = BeamFormingMicrophones[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -455,7 +456,7 @@ using System.ComponentModel;
                                 case "BasicMicrophones_BasicMicrophone":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= BasicMicrophones.Length) return false;
-                                    if (BasicMicrophones[arrayIndex] == null) BasicMicrophones[arrayIndex] = new CBasicMicrophone();
+                                    if (BasicMicrophones[arrayIndex] == null) BasicMicrophones[arrayIndex] = new CBasicMicrophone(new CBasicMicrophone());
                                     isOk = BasicMicrophones[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -532,7 +533,7 @@ using System.ComponentModel;
                                 case "OutputGRs_OutputGR":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= OutputGRs.Length) return false;
-                                    if (OutputGRs[arrayIndex] == null) OutputGRs[arrayIndex] = new COutputGR();
+                                    if (OutputGRs[arrayIndex] == null) OutputGRs[arrayIndex] = new COutputGR(new COutputGR());
                                     isOk = OutputGRs[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -586,7 +587,7 @@ using System.ComponentModel;
                                 case "StandardMicrophone_StandardMicrophone":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= StandardMicrophone.Length) return false;
-                                    if (StandardMicrophone[arrayIndex] == null) StandardMicrophone[arrayIndex] = new CStandardMicrophone();
+                                    if (StandardMicrophone[arrayIndex] == null) StandardMicrophone[arrayIndex] = new CStandardMicrophone(new CStandardMicrophone());
                                     isOk = StandardMicrophone[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -640,7 +641,7 @@ using System.ComponentModel;
                                 case "DialogMicrophones_DialogMicrophone":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= DialogMicrophones.Length) return false;
-                                    if (DialogMicrophones[arrayIndex] == null) DialogMicrophones[arrayIndex] = new CD20Microphone();
+                                    if (DialogMicrophones[arrayIndex] == null) DialogMicrophones[arrayIndex] = new CD20Microphone(new CD20Microphone());
                                     isOk = DialogMicrophones[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -658,7 +659,7 @@ using System.ComponentModel;
                                 case "UsbReceiveExps_UsbReceiveExp":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= UsbReceiveExps.Length) return false;
-                                    if (UsbReceiveExps[arrayIndex] == null) UsbReceiveExps[arrayIndex] = new CUsbReceiveExp();
+                                    if (UsbReceiveExps[arrayIndex] == null) UsbReceiveExps[arrayIndex] = new CUsbReceiveExp(new CUsbReceiveExp());
                                     isOk = UsbReceiveExps[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -676,7 +677,7 @@ using System.ComponentModel;
                                 case "UsbTransmitExps_UsbTransmitExp":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= UsbTransmitExps.Length) return false;
-                                    if (UsbTransmitExps[arrayIndex] == null) UsbTransmitExps[arrayIndex] = new CUsbTransmitExp();
+                                    if (UsbTransmitExps[arrayIndex] == null) UsbTransmitExps[arrayIndex] = new CUsbTransmitExp(new CUsbTransmitExp());
                                     isOk = UsbTransmitExps[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -694,7 +695,7 @@ using System.ComponentModel;
                                 case "HuddleAuxReceives_HuddleAuxReceive":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= HuddleAuxReceives.Length) return false;
-                                    if (HuddleAuxReceives[arrayIndex] == null) HuddleAuxReceives[arrayIndex] = new CAuxReceive();
+                                    if (HuddleAuxReceives[arrayIndex] == null) HuddleAuxReceives[arrayIndex] = new CAuxReceive(new CAuxReceive());
                                     isOk = HuddleAuxReceives[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -712,7 +713,7 @@ using System.ComponentModel;
                                 case "HuddleAuxTransmits_HuddleAuxTransmit":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= HuddleAuxTransmits.Length) return false;
-                                    if (HuddleAuxTransmits[arrayIndex] == null) HuddleAuxTransmits[arrayIndex] = new CAuxTransmit();
+                                    if (HuddleAuxTransmits[arrayIndex] == null) HuddleAuxTransmits[arrayIndex] = new CAuxTransmit(new CAuxTransmit());
                                     isOk = HuddleAuxTransmits[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -730,7 +731,7 @@ using System.ComponentModel;
                                 case "HuddleMicrophones_HuddleMicrophone":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= HuddleMicrophones.Length) return false;
-                                    if (HuddleMicrophones[arrayIndex] == null) HuddleMicrophones[arrayIndex] = new CHuddleMicrophone();
+                                    if (HuddleMicrophones[arrayIndex] == null) HuddleMicrophones[arrayIndex] = new CHuddleMicrophone(new CHuddleMicrophone());
                                     isOk = HuddleMicrophones[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -748,7 +749,7 @@ using System.ComponentModel;
                                 case "HuddleOutputs_HuddleOutput":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= HuddleOutputs.Length) return false;
-                                    if (HuddleOutputs[arrayIndex] == null) HuddleOutputs[arrayIndex] = new CHuddleOutput();
+                                    if (HuddleOutputs[arrayIndex] == null) HuddleOutputs[arrayIndex] = new CHuddleOutput(new CHuddleOutput());
                                     isOk = HuddleOutputs[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -766,7 +767,7 @@ using System.ComponentModel;
                                 case "HuddleLineInputs_HuddleLineInput":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= HuddleLineInputs.Length) return false;
-                                    if (HuddleLineInputs[arrayIndex] == null) HuddleLineInputs[arrayIndex] = new CHuddleLineInput();
+                                    if (HuddleLineInputs[arrayIndex] == null) HuddleLineInputs[arrayIndex] = new CHuddleLineInput(new CHuddleLineInput());
                                     isOk = HuddleLineInputs[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -784,7 +785,7 @@ using System.ComponentModel;
                                 case "HuddleSpeakerOutputs_HuddleSpeakerOutput":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= HuddleSpeakerOutputs.Length) return false;
-                                    if (HuddleSpeakerOutputs[arrayIndex] == null) HuddleSpeakerOutputs[arrayIndex] = new CHuddleSpeakerOutput();
+                                    if (HuddleSpeakerOutputs[arrayIndex] == null) HuddleSpeakerOutputs[arrayIndex] = new CHuddleSpeakerOutput(new CHuddleSpeakerOutput());
                                     isOk = HuddleSpeakerOutputs[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -802,7 +803,7 @@ using System.ComponentModel;
                                 case "BluetoothReceives_BluetoothReceive":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= TBluetoothReceives.Length) return false;
-                                    if (TBluetoothReceives[arrayIndex] == null) TBluetoothReceives[arrayIndex] = new CBluetoothReceive();
+                                    if (TBluetoothReceives[arrayIndex] == null) TBluetoothReceives[arrayIndex] = new CBluetoothReceive(new CBluetoothReceive());
                                     isOk = TBluetoothReceives[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -820,7 +821,7 @@ using System.ComponentModel;
                                 case "BluetoothTransmits_BluetoothTransmit":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= TBluetoothTransmits.Length) return false;
-                                    if (TBluetoothTransmits[arrayIndex] == null) TBluetoothTransmits[arrayIndex] = new CBluetoothTransmit();
+                                    if (TBluetoothTransmits[arrayIndex] == null) TBluetoothTransmits[arrayIndex] = new CBluetoothTransmit(new CBluetoothTransmit());
                                     isOk = TBluetoothTransmits[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -838,7 +839,7 @@ using System.ComponentModel;
                                 case "HuddleProcBlocks_HuddleProcBlock":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= HuddleProcBlocks.Length) return false;
-                                    if (HuddleProcBlocks[arrayIndex] == null) HuddleProcBlocks[arrayIndex] = new CHuddleProcBlock();
+                                    if (HuddleProcBlocks[arrayIndex] == null) HuddleProcBlocks[arrayIndex] = new CHuddleProcBlock(new CHuddleProcBlock());
                                     isOk = HuddleProcBlocks[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -856,7 +857,7 @@ using System.ComponentModel;
                                 case "CTBeamformingMicrophones_CTBeamFormingMicrophone":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= CTBeamformingMicrophones.Length) return false;
-                                    if (CTBeamformingMicrophones[arrayIndex] == null) CTBeamformingMicrophones[arrayIndex] = new CBMACTMicrophone();
+                                    if (CTBeamformingMicrophones[arrayIndex] == null) CTBeamformingMicrophones[arrayIndex] = new CBMACTMicrophone(new CBMACTMicrophone());
                                     isOk = CTBeamformingMicrophones[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -892,7 +893,7 @@ using System.ComponentModel;
                                 case "CTSpeakerOutput_CTSpeakerOutput":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= CTSpeakerOutput.Length) return false;
-                                    if (CTSpeakerOutput[arrayIndex] == null) CTSpeakerOutput[arrayIndex] = new CBMACTSpeakerOutput();
+                                    if (CTSpeakerOutput[arrayIndex] == null) CTSpeakerOutput[arrayIndex] = new CBMACTSpeakerOutput(new CBMACTSpeakerOutput());
                                     isOk = CTSpeakerOutput[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -928,7 +929,7 @@ using System.ComponentModel;
                                 case "CTHBeamformingMicrophones_CTHBeamFormingMicrophone":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= CTHBeamformingMicrophones.Length) return false;
-                                    if (CTHBeamformingMicrophones[arrayIndex] == null) CTHBeamformingMicrophones[arrayIndex] = new CBMACTHMicrophone();
+                                    if (CTHBeamformingMicrophones[arrayIndex] == null) CTHBeamformingMicrophones[arrayIndex] = new CBMACTHMicrophone(new CBMACTHMicrophone());
                                     isOk = CTHBeamformingMicrophones[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -946,7 +947,7 @@ using System.ComponentModel;
                                 case "CTHSpeakerOutput_CTHSpeakerOutput":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= CTHSpeakerOutput.Length) return false;
-                                    if (CTHSpeakerOutput[arrayIndex] == null) CTHSpeakerOutput[arrayIndex] = new CBMACTHSpeakerOutput();
+                                    if (CTHSpeakerOutput[arrayIndex] == null) CTHSpeakerOutput[arrayIndex] = new CBMACTHSpeakerOutput(new CBMACTHSpeakerOutput());
                                     isOk = CTHSpeakerOutput[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -964,7 +965,7 @@ using System.ComponentModel;
                                 case "CT2BeamFormingMicrophone_CT2BeamFormingMicrophone":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= CT2BeamFormingMicrophone.Length) return false;
-                                    if (CT2BeamFormingMicrophone[arrayIndex] == null) CT2BeamFormingMicrophone[arrayIndex] = new CBMA360Microphone();
+                                    if (CT2BeamFormingMicrophone[arrayIndex] == null) CT2BeamFormingMicrophone[arrayIndex] = new CBMA360Microphone(new CBMA360Microphone());
                                     isOk = CT2BeamFormingMicrophone[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -982,7 +983,7 @@ using System.ComponentModel;
                                 case "CT2SpeakerOutput_CT2SpeakerOutput":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= CT2SpeakerOutput.Length) return false;
-                                    if (CT2SpeakerOutput[arrayIndex] == null) CT2SpeakerOutput[arrayIndex] = new CBMA360SpeakerOutput();
+                                    if (CT2SpeakerOutput[arrayIndex] == null) CT2SpeakerOutput[arrayIndex] = new CBMA360SpeakerOutput(new CBMA360SpeakerOutput());
                                     isOk = CT2SpeakerOutput[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -1000,7 +1001,7 @@ using System.ComponentModel;
                                 case "VoiceLifts_VoiceLift":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= VoiceLifts.Length) return false;
-                                    if (VoiceLifts[arrayIndex] == null) VoiceLifts[arrayIndex] = new CVoiceLift();
+                                    if (VoiceLifts[arrayIndex] == null) VoiceLifts[arrayIndex] = new CVoiceLift(new CVoiceLift());
                                     isOk = VoiceLifts[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;
@@ -1036,7 +1037,7 @@ using System.ComponentModel;
                                 case "Dialog360Microphone_Dialog360Microphone":
                                     arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
                                     if (arrayIndex >= Dialog360Microphone.Length) return false;
-                                    if (Dialog360Microphone[arrayIndex] == null) Dialog360Microphone[arrayIndex] = new CDialog360Microphone();
+                                    if (Dialog360Microphone[arrayIndex] == null) Dialog360Microphone[arrayIndex] = new CDialog360Microphone(new CDialog360Microphone());
                                     isOk = Dialog360Microphone[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
                                     if (!isOk) return isOk;
                                     break;

@@ -2713,7 +2713,9 @@ namespace DmsProtocol_V1
                         if (ListNames.Contains(list))
                         {
                             // an item of a channel or sub-device list; the lists are set below
-                            IRRoomRObj item = (IRRoomRObj)Activator.CreateInstance(GetType().GetProperty(list).PropertyType.GetElementType());
+                            // a channel by its copy constructor, which calls ExtInitializer (meters, filter list)
+                            Type type = GetType().GetProperty(list).PropertyType.GetElementType();
+                            IRRoomRObj item = (IRRoomRObj)(typeof(IRChannel).IsAssignableFrom(type) ? Activator.CreateInstance(type, Activator.CreateInstance(type)) : Activator.CreateInstance(type));
                             result = item.FromXml(childNode, "", false, true);
                             (lists.TryGetValue(list, out var read) ? read : lists[list] = new List<IRRoomRObj>()).Add(item);
                             break;

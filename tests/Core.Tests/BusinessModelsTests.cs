@@ -458,7 +458,7 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room"));
                 Assert.StartsWith("Part_A_", manager.KrnlManager.GetActiveConfig().Name);
                 var huddle = Assert.Single(manager.KrnlManager.GetHuddleDeviceProps());
-                Assert.Single(huddle.BMACTHDeviceProps);
+                Assert.NotNull(Assert.Single(huddle.BMACTHDeviceProps).CTHBeamFormingMicrophone.PreGainMeter);
                 // its channels come with the meters and filter list their strips read
                 Assert.NotNull(huddle.HuddleSpeakerOutput[0].PreGainMeter);
                 Assert.Equal(huddle.HuddleMicrophone[0].Filter, huddle.HuddleMicrophone[0].Filters);
@@ -491,6 +491,12 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Huddle));
                 var huddle = Assert.Single(manager.KrnlManager.GetHuddleDeviceProps());
                 Assert.Equal("Mic1", huddle.HuddleMicrophone[0].Name);
+                // the reopened channels carry the meters and filter list their strips read
+                CConfig config = manager.KrnlManager.GetActiveConfig();
+                Assert.Equal(config.HuddleMicrophones[0].Filter, config.HuddleMicrophones[0].Filters);
+                Assert.NotNull(config.HuddleMicrophones[0].PreGainMeter);
+                Assert.NotNull(config.CTHBeamformingMicrophones[0].PreGainMeter);
+                Assert.NotNull(huddle.HuddleMicrophone[0].PreGainMeter);
                 Assert.Equal(2, huddle.HuddleProcBlock.Length);
                 Assert.Single(huddle.BMACTHDeviceProps);
             }
@@ -944,7 +950,11 @@ namespace Core.Tests
                 CGroup group = Assert.Single(kernel.GetAllocatedGroups());
                 Assert.True(Assert.Single(group.MemberRoomLocationIDs).Equals(mic.RoomLocationID));
                 Assert.Same(group, kernel.GetActiveConfig().GetRoomObject(group.RoomLocationID));
-                Assert.Contains(channels, c => c.RoomLocationID.Equals(mic.RoomLocationID));
+                // the reopened channels carry the meters and filter list their strips read
+                var reopenedMic = Assert.IsType<CMicrophone>(Assert.Single(channels, c => c.RoomLocationID.Equals(mic.RoomLocationID)));
+                Assert.Equal(reopenedMic.Filter, reopenedMic.Filters);
+                Assert.Same(reopenedMic.LocationID, reopenedMic.PreGainMeter.LocationID);
+                Assert.NotNull(kernel.GetTimpDevicePropsByStackOrder().OfType<CTimp128DeviceProps>().Single().Microphones[1].PreGainMeter);
                 CCrosspoint crosspoint = Assert.Single(kernel.GetActiveConfig().Crosspoints);
                 Assert.True(crosspoint.OutputRoomLocationIDEquals(output.RoomLocationID));
                 var reopenedBox = Assert.IsType<CComponentBox>(kernel.GetActiveConfig().GetRoomObject(box.RoomLocationID));
