@@ -248,6 +248,9 @@ namespace Core.Tests
 
             Assert.True(new CMicrophone().CanRouteTo(new COutput(), kernel));
             Assert.False(new CMicrophone().CanRouteTo(new CMicrophone(), kernel));
+            // a Telco transmit and a Dante output have their kinds (the matrix lists them by kind)
+            Assert.True(new CMicrophone().CanRouteTo(new CTelcoTransmit(), kernel));
+            Assert.True(new CMicrophone().CanRouteTo(new CDanteOutput(), kernel));
         }
 
         [Fact]

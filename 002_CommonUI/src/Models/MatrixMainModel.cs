@@ -249,6 +249,8 @@ namespace CommonUI.Models
                     case EAllocateResource.eAllocateResourceBMACTMICREF:
                     case EAllocateResource.eAllocateResourceBMACTHMICREF:
                     case EAllocateResource.eAllocateResourceBMA360MICREF:
+                    case EAllocateResource.eAllocateResourceRECORD:
+                    case EAllocateResource.eAllocateResourcePAGEPORT:
 						addChannel = true;
 						isInput = false;
 						isOutput = true;
