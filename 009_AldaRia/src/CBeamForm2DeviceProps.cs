@@ -27,7 +27,7 @@ namespace DmsProtocol_V1
 			public UInt16 VirtualConnectorIndex;
 		}
 		private SBeamForm2DeviceProps _BeamForm2DeviceProps;
-		private CBMA2Microphone _BeamFormingMicrophone = new CBMA2Microphone();
+		private CBMA2Microphone _BeamFormingMicrophone = new CBMA2Microphone(new CBMA2Microphone());
 		private CLocationID _LocationID = new CLocationID();
 
 		protected List<XElement> _UnknownNodes = new List<XElement>();

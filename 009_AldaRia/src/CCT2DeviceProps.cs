@@ -60,7 +60,7 @@ namespace DmsProtocol_V1
         /// </summary>
         SCT2DeviceProps _CT2DeviceProps;
 
-        CBMA360Microphone _CT2BeamFormingMicrophone = new CBMA360Microphone();
+        CBMA360Microphone _CT2BeamFormingMicrophone = new CBMA360Microphone(new CBMA360Microphone());
 
         CLocationID _LocationID = new CLocationID();
 
@@ -103,14 +103,14 @@ namespace DmsProtocol_V1
             _CT2DeviceProps.Name = string.Empty; 
             _CT2DeviceProps.SerialNumber = string.Empty; 
             _CT2DeviceProps.PLinkDeviceTypeName = string.Empty; 
-            _CT2SpeakerOutput[0] = new CBMA360SpeakerOutput(); 
-            _CT2SpeakerOutput[1] = new CBMA360SpeakerOutput(); 
-            _CT2SpeakerOutput[2] = new CBMA360SpeakerOutput(); 
-            _CT2SpeakerOutput[3] = new CBMA360SpeakerOutput();
-            _VoiceLift[0] = new CVoiceLift();
-            _VoiceLift[1] = new CVoiceLift();
-            _VoiceLift[2] = new CVoiceLift();
-            _VoiceLift[3] = new CVoiceLift();
+            _CT2SpeakerOutput[0] = new CBMA360SpeakerOutput(new CBMA360SpeakerOutput()); 
+            _CT2SpeakerOutput[1] = new CBMA360SpeakerOutput(new CBMA360SpeakerOutput()); 
+            _CT2SpeakerOutput[2] = new CBMA360SpeakerOutput(new CBMA360SpeakerOutput()); 
+            _CT2SpeakerOutput[3] = new CBMA360SpeakerOutput(new CBMA360SpeakerOutput());
+            _VoiceLift[0] = new CVoiceLift(new CVoiceLift());
+            _VoiceLift[1] = new CVoiceLift(new CVoiceLift());
+            _VoiceLift[2] = new CVoiceLift(new CVoiceLift());
+            _VoiceLift[3] = new CVoiceLift(new CVoiceLift());
             // This is a virtual call made from the constructor. A derived override runs before the
             // derived constructor body has run.
             SetDefaultValues();
@@ -811,35 +811,35 @@ namespace DmsProtocol_V1
             // A slot can be null after an array setter was given fewer than four elements, so each
             // slot is recreated before it is reset.
             if (_CT2SpeakerOutput[0] == null)
-                _CT2SpeakerOutput[0] = new CBMA360SpeakerOutput();
+                _CT2SpeakerOutput[0] = new CBMA360SpeakerOutput(new CBMA360SpeakerOutput());
             _CT2SpeakerOutput[0].SetDefaultValues();
             CT2SpeakerOutput[0].ID = 0; 
             if (_CT2SpeakerOutput[1] == null)
-                _CT2SpeakerOutput[1] = new CBMA360SpeakerOutput();
+                _CT2SpeakerOutput[1] = new CBMA360SpeakerOutput(new CBMA360SpeakerOutput());
             _CT2SpeakerOutput[1].SetDefaultValues();
             CT2SpeakerOutput[1].ID = 1; 
             if (_CT2SpeakerOutput[2] == null)
-                _CT2SpeakerOutput[2] = new CBMA360SpeakerOutput();
+                _CT2SpeakerOutput[2] = new CBMA360SpeakerOutput(new CBMA360SpeakerOutput());
             _CT2SpeakerOutput[2].SetDefaultValues();
             CT2SpeakerOutput[2].ID = 2; 
             if (_CT2SpeakerOutput[3] == null)
-                _CT2SpeakerOutput[3] = new CBMA360SpeakerOutput();
+                _CT2SpeakerOutput[3] = new CBMA360SpeakerOutput(new CBMA360SpeakerOutput());
             _CT2SpeakerOutput[3].SetDefaultValues();
             CT2SpeakerOutput[3].ID = 3;
             if (_VoiceLift[0] == null)
-                _VoiceLift[0] = new CVoiceLift();
+                _VoiceLift[0] = new CVoiceLift(new CVoiceLift());
             _VoiceLift[0].SetDefaultValues();
             VoiceLift[0].ID = 0;
             if (_VoiceLift[1] == null)
-                _VoiceLift[1] = new CVoiceLift();
+                _VoiceLift[1] = new CVoiceLift(new CVoiceLift());
             _VoiceLift[1].SetDefaultValues();
             VoiceLift[1].ID = 1;
             if (_VoiceLift[2] == null)
-                _VoiceLift[2] = new CVoiceLift();
+                _VoiceLift[2] = new CVoiceLift(new CVoiceLift());
             _VoiceLift[2].SetDefaultValues();
             VoiceLift[2].ID = 2;
             if (_VoiceLift[3] == null)
-                _VoiceLift[3] = new CVoiceLift();
+                _VoiceLift[3] = new CVoiceLift(new CVoiceLift());
             _VoiceLift[3].SetDefaultValues();
             VoiceLift[3].ID = 3;
         }

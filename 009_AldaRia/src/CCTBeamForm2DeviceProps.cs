@@ -35,7 +35,7 @@ namespace DmsProtocol_V1
         
         // Class Member Variables
         private SCTBeamForm2DeviceProps _CTBeamForm2DeviceProps;
-        private CBMACTMicrophone _CTBeamFormingMicrophone = new CBMACTMicrophone();
+        private CBMACTMicrophone _CTBeamFormingMicrophone = new CBMACTMicrophone(new CBMACTMicrophone());
         private CLocationID _LocationID = new CLocationID();
         /// <summary>
         /// Always holds exactly two speaker outputs, indexed 0 and 1, which the loops and the
@@ -53,8 +53,8 @@ namespace DmsProtocol_V1
             _CTBeamForm2DeviceProps.PLinkDeviceTypeName = string.Empty;
             // Both slots are filled before SetDefaultValues runs, because that method writes into
             // each output.
-            _CTSpeakerOutput[0] = new CBMACTSpeakerOutput();
-            _CTSpeakerOutput[1] = new CBMACTSpeakerOutput();
+            _CTSpeakerOutput[0] = new CBMACTSpeakerOutput(new CBMACTSpeakerOutput());
+            _CTSpeakerOutput[1] = new CBMACTSpeakerOutput(new CBMACTSpeakerOutput());
             SetDefaultValues();
         }
         
@@ -1744,13 +1744,13 @@ namespace DmsProtocol_V1
             // entries.
             if ((_CTSpeakerOutput[0] == null))
             {
-                _CTSpeakerOutput[0] = new CBMACTSpeakerOutput();
+                _CTSpeakerOutput[0] = new CBMACTSpeakerOutput(new CBMACTSpeakerOutput());
             }
             _CTSpeakerOutput[0].SetDefaultValues();
             CTSpeakerOutput[0].ID = 0;
             if ((_CTSpeakerOutput[1] == null))
             {
-                _CTSpeakerOutput[1] = new CBMACTSpeakerOutput();
+                _CTSpeakerOutput[1] = new CBMACTSpeakerOutput(new CBMACTSpeakerOutput());
             }
             _CTSpeakerOutput[1].SetDefaultValues();
             CTSpeakerOutput[1].ID = 1;

@@ -94,8 +94,8 @@ namespace DmsProtocol_V1
             _Dialog20DeviceProps.Slot2Name = String.Empty;
             _Dialog20DeviceProps.Slot1TourModeKey = String.Empty;
             _Dialog20DeviceProps.Slot2TourModeKey = String.Empty;
-            _DialogMicrophone[0] = new CD20Microphone();
-            _DialogMicrophone[1] = new CD20Microphone();
+            _DialogMicrophone[0] = new CD20Microphone(new CD20Microphone());
+            _DialogMicrophone[1] = new CD20Microphone(new CD20Microphone());
 
             _Dialog20Transmitter[0] = new CD20Transmitter();
             _Dialog20Transmitter[1] = new CD20Transmitter();
@@ -1300,10 +1300,10 @@ namespace DmsProtocol_V1
             LocationID.SetDefaultValues();
             // Missing children are recreated before being reset. Each child's ID is set equal to
             // its array index, 0 or 1.
-            if (_DialogMicrophone[0] == null) { _DialogMicrophone[0] = new CD20Microphone(); }
+            if (_DialogMicrophone[0] == null) { _DialogMicrophone[0] = new CD20Microphone(new CD20Microphone()); }
             _DialogMicrophone[0].SetDefaultValues();
             DialogMicrophone[0].ID = 0;
-            if (_DialogMicrophone[1] == null) { _DialogMicrophone[1] = new CD20Microphone(); }
+            if (_DialogMicrophone[1] == null) { _DialogMicrophone[1] = new CD20Microphone(new CD20Microphone()); }
             _DialogMicrophone[1].SetDefaultValues();
             DialogMicrophone[1].ID = 1;
             if (_Dialog20Transmitter[0] == null) { _Dialog20Transmitter[0] = new CD20Transmitter(); }

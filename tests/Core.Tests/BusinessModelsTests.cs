@@ -695,7 +695,7 @@ namespace Core.Tests
             Assert.Equal(EDataType.DATATYPE_BMA_CT_HDMI, ((IPlinkDeviceProps)new CHDMIDeviceProps()).DataType);
             Assert.True(kernel.CanAllocatePLink(device.LocationID, bma2));
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)bma2, Name = "BMA 1" }));
-            Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CBMA2DeviceProps>());
+            Assert.NotNull(Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CBMA2DeviceProps>()).BeamFormingMicrophone.PreGainMeter);
         }
 
         [Fact]
