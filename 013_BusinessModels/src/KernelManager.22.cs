@@ -10,9 +10,8 @@ namespace BusinessModels
     public abstract partial class KernelManager : IDisposable
     {
         /// <summary>
-        /// Attaches a motion-sensor record to the temperature-measurement device whose first
-        /// location node equals the record's own first node. The target collection is chosen by the
-        /// sensor type of that first node. Any type not listed in the switch falls through and the
+        /// Attaches a BMA 360 P-Link to the unit whose first location node equals the P-Link's own
+        /// first node. The unit list is chosen by the unit type of that first node. Any type not listed in the switch falls through and the
         /// record is silently dropped. Both sides must have at least one entry in IDNode, or
         /// indexing [0] throws.
         /// </summary>
@@ -26,11 +25,11 @@ namespace BusinessModels
             // nodes of the location are never compared.
             switch ((Constants.EDataType)obj.LocationID.IDNode[0].Type)
             {
-                case Constants.EDataType.RTD1_SENSOR:
+                case Constants.EDataType.Timp012:
 
                     // FirstOrDefault returns null when no device of this type shares the first
                     // location node, and the member access then throws NullReferenceException.
-                    // Callers must add the matching device before its motion-sensor records.
+                    // Callers must add the unit before its P-Links.
                     interpolationArray = _CurrentProject.Kernel.DeviceProperties.Timp012DeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA360DeviceProps;
 
                     // Array.Resize allocates a new array one longer and copies the old elements,
@@ -54,9 +53,9 @@ namespace BusinessModels
                     break;
                 
                 // Every case below follows the same read, grow, append and write-back steps,
-                // differing only in the device collection named for that sensor type. A new sensor
-                // type needs its own case here, or its records are ignored.
-                case Constants.EDataType.RTD2_SENSOR:
+                // differing only in the unit list named for that unit type. A new unit type needs
+                // its own case here, or its P-Links are ignored.
+                case Constants.EDataType.Timp120:
 
                     interpolationArray = _CurrentProject.Kernel.DeviceProperties.Timp120DeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA360DeviceProps;
 
@@ -67,7 +66,7 @@ namespace BusinessModels
 
                     break;
                 
-                case Constants.EDataType.THERMOCOUPLE_SENSOR:
+                case Constants.EDataType.Timp128:
 
                     interpolationArray = _CurrentProject.Kernel.DeviceProperties.Timp128DeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA360DeviceProps;
 
@@ -78,7 +77,7 @@ namespace BusinessModels
 
                     break;
                 
-                case Constants.EDataType.THERMOCOUPLE_D_SENSOR:
+                case Constants.EDataType.Timp128D:
 
                     interpolationArray = _CurrentProject.Kernel.DeviceProperties.Timp128DDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA360DeviceProps;
 
@@ -89,7 +88,7 @@ namespace BusinessModels
 
                     break;
                 
-                case Constants.EDataType.THERMOCOUPLE_SR_SENSOR:
+                case Constants.EDataType.Timp128SR:
 
                     interpolationArray = _CurrentProject.Kernel.DeviceProperties.Timp128SRDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA360DeviceProps;
 
@@ -100,7 +99,7 @@ namespace BusinessModels
 
                     break;
                 
-                case Constants.EDataType.THERMOCOUPLE_SRD_SENSOR:
+                case Constants.EDataType.Timp128SRD:
 
                     interpolationArray = _CurrentProject.Kernel.DeviceProperties.Timp128SRDDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA360DeviceProps;
 
@@ -111,7 +110,7 @@ namespace BusinessModels
 
                     break;
                 
-                case Constants.EDataType.THERMOCOUPLE_T_SENSOR:
+                case Constants.EDataType.Timp128T:
 
                     interpolationArray = _CurrentProject.Kernel.DeviceProperties.Timp128TDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA360DeviceProps;
 
@@ -122,7 +121,7 @@ namespace BusinessModels
 
                     break;
                 
-                case Constants.EDataType.THERMOCOUPLE_TD_SENSOR:
+                case Constants.EDataType.Timp128TD:
 
                     interpolationArray = _CurrentProject.Kernel.DeviceProperties.Timp128TDDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA360DeviceProps;
 
@@ -133,7 +132,7 @@ namespace BusinessModels
 
                     break;
                 
-                case Constants.EDataType.THERMOCOUPLE_V_SENSOR:
+                case Constants.EDataType.Timp128V:
 
                     interpolationArray = _CurrentProject.Kernel.DeviceProperties.Timp128VDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA360DeviceProps;
 
@@ -144,7 +143,7 @@ namespace BusinessModels
 
                     break;
                 
-                case Constants.EDataType.THERMOCOUPLE_VD_SENSOR:
+                case Constants.EDataType.Timp128VD:
 
                     interpolationArray = _CurrentProject.Kernel.DeviceProperties.Timp128VDDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA360DeviceProps;
 
@@ -155,7 +154,7 @@ namespace BusinessModels
 
                     break;
                 
-                case Constants.EDataType.THERMOCOUPLE_VT_SENSOR:
+                case Constants.EDataType.Timp128VT:
 
                     interpolationArray = _CurrentProject.Kernel.DeviceProperties.Timp128VTDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA360DeviceProps;
 
@@ -166,7 +165,7 @@ namespace BusinessModels
 
                     break;
                 
-                case Constants.EDataType.THERMOCOUPLE_VTD_SENSOR:
+                case Constants.EDataType.Timp128VTD:
 
                     interpolationArray = _CurrentProject.Kernel.DeviceProperties.Timp128VTDDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA360DeviceProps;
 
@@ -179,7 +178,7 @@ namespace BusinessModels
                 
                 // The RTD4 family maps to the Timp48 collections, while the thermocouple variants
                 // all map to Timp128 collections with matching suffixes.
-                case Constants.EDataType.RTD4_SENSOR:
+                case Constants.EDataType.Timp48T:
 
                     interpolationArray = _CurrentProject.Kernel.DeviceProperties.Timp48TDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA360DeviceProps;
 
@@ -190,7 +189,7 @@ namespace BusinessModels
 
                     break;
                 
-                case Constants.EDataType.RTD4V_SENSOR:
+                case Constants.EDataType.Timp48V:
 
                     interpolationArray = _CurrentProject.Kernel.DeviceProperties.Timp48VDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA360DeviceProps;
 
@@ -201,7 +200,7 @@ namespace BusinessModels
 
                     break;
 
-                case Constants.EDataType.RTD4V_T_SENSOR:
+                case Constants.EDataType.Timp48VT:
 
                     interpolationArray = _CurrentProject.Kernel.DeviceProperties.Timp48VTDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA360DeviceProps;
 
@@ -212,7 +211,7 @@ namespace BusinessModels
 
                     break;
 
-                case Constants.EDataType.RTD4V_T_D_SENSOR:
+                case Constants.EDataType.Timp48VTD:
 
                     interpolationArray = _CurrentProject.Kernel.DeviceProperties.Timp48VTDDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).BMA360DeviceProps;
 

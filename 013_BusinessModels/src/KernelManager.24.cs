@@ -29,7 +29,7 @@ namespace BusinessModels
                 // parent's array, grow it by one with the expander at the end, and store the new
                 // array back on the parent. A new unit type that takes expanders needs its own
                 // case with all three steps.
-                case Constants.EDataType.en_unit_timp012_Ix2:
+                case Constants.EDataType.Timp012:
                     // A unit whose first IDNode equals the expander's first IDNode must already
                     // exist in this list. Otherwise FirstOrDefault returns null and reading
                     // GPIOExpanderDeviceProps throws. The unit's array must also be non-null,
@@ -50,91 +50,91 @@ namespace BusinessModels
                     // nothing between the two lookups changes the list.
                     _CurrentProject.Kernel.DeviceProperties.Timp012DeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps = newGPIOList;
                     break;
-                case Constants.EDataType.en_unit_timp120_RMx8:
+                case Constants.EDataType.Timp120:
                     newGPIOList = _CurrentProject.Kernel.DeviceProperties.Timp120DeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps;
                     Array.Resize(ref newGPIOList, newGPIOList.Length + 1);
                     newGPIOList[newGPIOList.Length - 1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp120DeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps = newGPIOList;
                     break;
-                case Constants.EDataType.en_unit_timp128_AIAO:
+                case Constants.EDataType.Timp128:
                     newGPIOList = _CurrentProject.Kernel.DeviceProperties.Timp128DeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps;
                     Array.Resize(ref newGPIOList, newGPIOList.Length + 1);
                     newGPIOList[newGPIOList.Length - 1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128DeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps = newGPIOList;
                     break;
-                case Constants.EDataType.en_unit_timp128_AIAO_dn:
+                case Constants.EDataType.Timp128D:
                     newGPIOList = _CurrentProject.Kernel.DeviceProperties.Timp128DDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps;
                     Array.Resize(ref newGPIOList, newGPIOList.Length + 1);
                     newGPIOList[newGPIOList.Length - 1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128DDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps = newGPIOList;
                     break;
-                case Constants.EDataType.en_unit_timp128_AIAOR:
+                case Constants.EDataType.Timp128SR:
                     newGPIOList = _CurrentProject.Kernel.DeviceProperties.Timp128SRDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps;
                     Array.Resize(ref newGPIOList, newGPIOList.Length + 1);
                     newGPIOList[newGPIOList.Length - 1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128SRDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps = newGPIOList;
                     break;
-                case Constants.EDataType.en_unit_timp128_AIAOR_dn:
+                case Constants.EDataType.Timp128SRD:
                     newGPIOList = _CurrentProject.Kernel.DeviceProperties.Timp128SRDDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps;
                     Array.Resize(ref newGPIOList, newGPIOList.Length + 1);
                     newGPIOList[newGPIOList.Length - 1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128SRDDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps = newGPIOList;
                     break;
-                case Constants.EDataType.en_unit_timp128_AO:
+                case Constants.EDataType.Timp128T:
                     newGPIOList = _CurrentProject.Kernel.DeviceProperties.Timp128TDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps;
                     Array.Resize(ref newGPIOList, newGPIOList.Length + 1);
                     newGPIOList[newGPIOList.Length - 1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128TDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps = newGPIOList;
                     break;
-                case Constants.EDataType.en_unit_timp128_AO_dn:
+                case Constants.EDataType.Timp128TD:
                     newGPIOList = _CurrentProject.Kernel.DeviceProperties.Timp128TDDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps;
                     Array.Resize(ref newGPIOList, newGPIOList.Length + 1);
                     newGPIOList[newGPIOList.Length - 1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128TDDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps = newGPIOList;
                     break;
-                case Constants.EDataType.en_unit_timp128_D:
+                case Constants.EDataType.Timp128V:
                     newGPIOList = _CurrentProject.Kernel.DeviceProperties.Timp128VDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps;
                     Array.Resize(ref newGPIOList, newGPIOList.Length + 1);
                     newGPIOList[newGPIOList.Length - 1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128VDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps = newGPIOList;
                     break;
-                case Constants.EDataType.en_unit_timp128_D_dn:
+                case Constants.EDataType.Timp128VD:
                     newGPIOList = _CurrentProject.Kernel.DeviceProperties.Timp128VDDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps;
                     Array.Resize(ref newGPIOList, newGPIOList.Length + 1);
                     newGPIOList[newGPIOList.Length - 1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128VDDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps = newGPIOList;
                     break;
-                case Constants.EDataType.en_unit_timp128_D_t:
+                case Constants.EDataType.Timp128VT:
                     newGPIOList = _CurrentProject.Kernel.DeviceProperties.Timp128VTDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps;
                     Array.Resize(ref newGPIOList, newGPIOList.Length + 1);
                     newGPIOList[newGPIOList.Length - 1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128VTDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps = newGPIOList;
                     break;
-                case Constants.EDataType.en_unit_timp128_D_t_dn:
+                case Constants.EDataType.Timp128VTD:
                     newGPIOList = _CurrentProject.Kernel.DeviceProperties.Timp128VTDDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps;
                     Array.Resize(ref newGPIOList, newGPIOList.Length + 1);
                     newGPIOList[newGPIOList.Length - 1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp128VTDDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps = newGPIOList;
                     break;
-                case Constants.EDataType.en_unit_timp48_DOx6:
+                case Constants.EDataType.Timp48T:
                     newGPIOList = _CurrentProject.Kernel.DeviceProperties.Timp48TDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps;
                     Array.Resize(ref newGPIOList, newGPIOList.Length + 1);
                     newGPIOList[newGPIOList.Length - 1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp48TDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps = newGPIOList;
                     break;
-                case Constants.EDataType.en_unit_timp48_RMx6:
+                case Constants.EDataType.Timp48V:
                     newGPIOList = _CurrentProject.Kernel.DeviceProperties.Timp48VDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps;
                     Array.Resize(ref newGPIOList, newGPIOList.Length + 1);
                     newGPIOList[newGPIOList.Length - 1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp48VDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps = newGPIOList;
                     break;
-                case Constants.EDataType.en_unit_timp48_RMx6_t:
+                case Constants.EDataType.Timp48VT:
                     newGPIOList = _CurrentProject.Kernel.DeviceProperties.Timp48VTDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps;
                     Array.Resize(ref newGPIOList, newGPIOList.Length + 1);
                     newGPIOList[newGPIOList.Length - 1] = obj;
                     _CurrentProject.Kernel.DeviceProperties.Timp48VTDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps = newGPIOList;
                     break;
-                case Constants.EDataType.en_unit_timp48_RMx6_t_dn:
+                case Constants.EDataType.Timp48VTD:
                     newGPIOList = _CurrentProject.Kernel.DeviceProperties.Timp48VTDDeviceProps.FirstOrDefault(x => x.LocationID.IDNode[0].Equals(obj.LocationID.IDNode[0])).GPIOExpanderDeviceProps;
                     Array.Resize(ref newGPIOList, newGPIOList.Length + 1);
                     newGPIOList[newGPIOList.Length - 1] = obj;

@@ -696,6 +696,9 @@ namespace Core.Tests
             Assert.True(kernel.CanAllocatePLink(device.LocationID, bma2));
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)bma2, Name = "BMA 1" }));
             Assert.NotNull(Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CBMA2DeviceProps>()).BeamFormingMicrophone.PreGainMeter);
+            // a BMA 360 is kept on its unit (its allocation matched the unit under other type names)
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)((IPlinkDeviceProps)new CBMA360DeviceProps()).DataType, Name = "BMA 2" }));
+            Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CBMA360DeviceProps>());
         }
 
         [Fact]
