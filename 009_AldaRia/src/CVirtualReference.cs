@@ -312,13 +312,7 @@ namespace DmsProtocol_V1
 		{
 			if (addNode)
 			{
-				CIDNode[] newnodes = new CIDNode[nodes.Length + 1];
-				Array.Copy(nodes, newnodes, nodes.Length);
-				newnodes[newnodes.Length - 1] = new CIDNode { ObjectID = ID, Type = 0x0412 };
-				RoomLocationID = new CLocationID { VersionNumber = 1, IDNode = newnodes };
-				C1Packet.SPayload payload;
-				RoomLocationID.GetPayloadData(out payload);
-				RoomLocationID.TotalSize = payload.Header.PayloadLength;
+				RoomLocationID = RoomObjectTree.RoomAddress(nodes, (Constants.EDataType)0x0412, ID);
 			}
 		}
 		/// <summary>

@@ -95,6 +95,15 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
+        /// The type a connected stack reports for a unit whose props have this data type: its device
+        /// model, but for a Zalviro, which reports its node type (eZalviroGen3).
+        /// </summary>
+        public static Constants.EDataType DataTypeToUnitType(this Constants.EDataType dataType)
+        {
+            return dataType == Constants.EDataType.eZalviroDevice ? Constants.EDataType.eZalviroGen3 : (Constants.EDataType)dataType.DataTypeToDeviceType();
+        }
+
+        /// <summary>
         /// The model name of a device model (Common.Constants' model names: "128T", "Huddle"...);
         /// the model's own name for one that has none.
         /// </summary>

@@ -85,8 +85,7 @@ namespace CommonUI.Models
             // SerialNumberChangedAt.
             _serialNumber = dev.SerialNumber;
             OrderByCounter = deviceOrder;
-            // A Zalviro unit reports its node type (eZalviroGen3), not its props' data type.
-            DataType = dev.DataType == EDataType.eZalviroDevice ? EDataType.eZalviroGen3 : (EDataType)dev.DataType.DataTypeToDeviceType();
+            DataType = dev.DataType.DataTypeToUnitType();
             DeviceType = dev.DataType.DeviceTypeToDeviceModelName();
             ID = deviceID;
             Plink = MarriageModel.FileKernel.GetAttachedPLinkProps(dev.LocationID).Select(x => new MarriagePLinkInfoModel(this, x)).ToList();

@@ -65,10 +65,8 @@ namespace CommonUI.Models
                 if (!string.IsNullOrWhiteSpace(pushDevice.SerialNumber))
                 {
                     // A match needs both the serial and the device type. A serial found on a
-                    // device of another type counts as unmatched. A Zalviro unit reports its node
-                    // type (eZalviroGen3), not its props' data type.
-                    uint unitType = pushDevice.DataType == Constants.EDataType.eZalviroDevice ? (uint)Constants.EDataType.eZalviroGen3 : (uint)pushDevice.DataType.DataTypeToDeviceType();
-                    if (connectedStackInfo.DeviceProps.Where(r => r.SerialNumber == pushDevice.SerialNumber && r.Type == unitType).Count() <= 0)
+                    // device of another type counts as unmatched.
+                    if (connectedStackInfo.DeviceProps.Where(r => r.SerialNumber == pushDevice.SerialNumber && r.Type == (uint)pushDevice.DataType.DataTypeToUnitType()).Count() <= 0)
                     {
                         serialNumbers.Add(new Tuple<string, string>(pushDevice.SerialNumber, pushDevice.Name));
                     }
