@@ -720,17 +720,14 @@ namespace BusinessModels
         }
 
         /// <summary>
-        /// Function to get the list of plink device props objects based on parent device's location iD(1st 2 level)
+        /// Function to get the list of plink device props objects that lie under the parent device's location iD
         /// </summary>
         /// <returns>plink device props under the parent device location</returns>
         public IEnumerable<IPlinkDeviceProps> GetAttachedPLinkProps(CLocationID parentDeviceLocation)
         {
             foreach (IPlinkDeviceProps devProp in this.GetAllPlinkDeviceProps())
             {
-                // Only the first two nodes are compared, so every link device under the same top
-                // two levels matches; both ids need at least two nodes or indexing throws.
-                if (parentDeviceLocation.IDNode[0].Equals(devProp.LocationID.IDNode[0])
-                    && parentDeviceLocation.IDNode[1].Equals(devProp.LocationID.IDNode[1])) 
+                if (parentDeviceLocation.IsParentOf(devProp.LocationID))
                 {
                     yield return devProp;
                 }

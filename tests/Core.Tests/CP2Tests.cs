@@ -204,6 +204,10 @@ namespace Core.Tests
             using var offline = new BusinessManager(true);
             offline.CreateNewProject(EDeviceTypes.Timp, Version1, "Board room");
             offline.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Room A" });
+            // with a D20 on the unit, which the Load tab lists under it (MarriageConfigModel's P-Links)
+            var device = Assert.Single(offline.KrnlManager.GetTimpDevicePropsByStackOrder());
+            Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)EDataType.PPLINKD20, Name = "D20 1" }));
+            Assert.IsType<CD20DeviceProps>(Assert.Single(offline.KrnlManager.GetAttachedPLinkProps(device.LocationID)));
             byte[] project = manager.KernelToBytes(offline.KrnlManager);
             File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
             var pushed = new ManualResetEventSlim();
