@@ -242,6 +242,8 @@ namespace Core.Tests
             using var unit = new TimpUnit();
             using var manager = new BusinessManager(true);
             Connect(manager);
+            // The firmware page offers the CP2 files to the unit the stack lists (TIMP-016: a model of the CP2 family)
+            Assert.Contains(DeviceInfo.TranslateRoomRDeviceToModel(Assert.Single(manager.GetConnectedStackInformation().DeviceProps).DeviceType), DeviceInfo.TimpNRDeviceTypes);
             var finished = new List<EErrorCode>();
             var done = new ManualResetEventSlim();
             manager.FirmwareFinishedUpdate += (s, e) => { finished.Add(e.EErrorCode); done.Set(); };
