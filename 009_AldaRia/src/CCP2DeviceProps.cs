@@ -21,7 +21,8 @@ namespace DmsProtocol_V1
         private CFader[] _Faders = new CFader[0];
         private CProcBlock[] _ProcBlocks = new CProcBlock[0];
         private CGPIOPin[] _GPIOPin = new CGPIOPin[0];
-        private CVirtualReference[] _VirtualReferences = new CVirtualReference[0];
+        // its custom-reference slots: the v8 library's 28 reference blocks (CTIMP013Virtual_ReferenceCount)
+        private CVirtualReference[] _VirtualReferences = CZalviroDeviceProps.Parts<CVirtualReference>(28);
         private CCameraProps _CameraProps = new CCameraProps();
         private CZalviroVoipProps _ZalviroVoipProps = null;
         private CDanteProps _ZalviroDanteProps = null;
@@ -164,7 +165,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// A new Zalviro holds the parts a new project allocates: its BMA 360 microphone with two
         /// speaker outputs, the mic and the speaker control faders, one VoIP line (phone, receive
-        /// and transmit) and two Dante inputs and outputs.
+        /// and transmit), two Dante inputs and outputs, and its 28 custom-reference slots as a CP2 device has.
         /// </summary>
         public CZalviroDeviceProps()
         {
@@ -172,10 +173,11 @@ namespace DmsProtocol_V1
             _Fader = Parts<CFader>(2);
             _ZalviroVoipProps = new CZalviroVoipProps { VoipPhones = Parts<CVoipPhone>(1), VoipReceives = Parts<CVoipReceive>(1), VoipTransmits = Parts<CVoipTransmit>(1) };
             _ZalviroDanteProps = new CDanteProps { DanteInputs = Parts<CDanteInput>(2), DanteOutputs = Parts<CDanteOutput>(2) };
+            _VirtualReferences = Parts<CVirtualReference>(28);
         }
 
         /// <summary>New parts of one kind, each with its index as ID.</summary>
-        private static T[] Parts<T>(int count) where T : new()
+        internal static T[] Parts<T>(int count) where T : new()
         {
             T[] parts = new T[count];
             for (int i = 0; i < count; i++)

@@ -599,7 +599,8 @@ namespace DmsProtocol_V1
 
         /// <summary>
         /// The address of the object's ancestor the given number of generations up (1: its parent,
-        /// e.g. the device of a P-Link unit): a copy without the last nodes.
+        /// e.g. the device of a P-Link unit): a copy without the last nodes, with its own size
+        /// (Equals compares it with the ancestor's address).
         /// </summary>
         public CLocationID GetParentLocationID(int generation = 1)
         {
@@ -607,6 +608,8 @@ namespace DmsProtocol_V1
             CIDNode[] nodes = parent.IDNode;
             Array.Resize(ref nodes, Math.Max(0, nodes.Length - generation));
             parent.IDNode = nodes;
+            parent.GetPayloadData(out C1Packet.SPayload payload);
+            parent.TotalSize = payload.Header.PayloadLength;
             return parent;
         }
 

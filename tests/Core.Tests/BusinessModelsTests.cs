@@ -845,8 +845,7 @@ namespace Core.Tests
             {
                 manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Room");
                 CConfig config = manager.KrnlManager.GetActiveConfig();
-                var slot = new CVirtualReference { ID = 2 };
-                slot.SetLocationNodes(manager.KrnlManager.GetZalviroDeviceProps().First().LocationID.IDNode);
+                var slot = manager.KrnlManager.GetZalviroDeviceProps().First().VirtualReferences[2];
                 var channels = manager.KrnlManager.GetAllAllocatedChannels().ToList();
                 var output = channels.OfType<CBMA360SpeakerOutput>().First();
                 var mic = channels.OfType<CBMA360Microphone>().First();
@@ -868,6 +867,19 @@ namespace Core.Tests
                 var reopened = Assert.IsType<CVirtualReference>(manager.KrnlManager.GetActiveConfig().GetRoomObject(reference.RoomLocationID));
                 Assert.True(reopened.OutputLocationID.Equals(output.RoomLocationID));
                 Assert.True(Assert.Single(reopened.ExclusionChannelLocationIDs).Equals(mic.RoomLocationID));
+
+                // a new CP2 design: the free slot is one of the output's unit (GetNextAvailableCustomReference)
+                manager.CloseProject();
+                manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+                manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+                IChannel cp2Output = AllocateToDesign(manager, EAllocateResource.OUTPUT, 0, 900);
+                CVirtualReference free = manager.KrnlManager.GetAllTimpDeviceProps().Single(d => d.LocationID.Equals(cp2Output.LocationID.GetParentLocationID())).VirtualReferences.First();
+                config = manager.KrnlManager.GetActiveConfig();
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateVirtualReferenceCmd { VirtualReference = new CVirtualReference
+                {
+                    Name = "Custom 1", LocationID = free.LocationID, OutputLocationID = cp2Output.RoomLocationID, RoomLocationID = config.RoomLocationID, FVDimensions = new CFVDimension[0]
+                } }));
+                Assert.IsType<CVirtualReference>(config.GetObject(free.LocationID));
             }
             finally
             {
