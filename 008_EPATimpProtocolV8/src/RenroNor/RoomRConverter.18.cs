@@ -257,6 +257,7 @@ namespace RenroNor
             // Group link indexes start at 1, not 0.
             _GLinkIndex = 1;
             _GLinkAssignmentMapping.Clear();
+            _GLinkAssignmentReferenceMapping.Clear();
             _Groups.Clear();
 
             _Bma2Microphones.Clear();
@@ -298,6 +299,13 @@ namespace RenroNor
             _VirtualRefs.Clear();
             _UserAgents.Clear();
             _VoiceLifts.Clear();
+            _GPIOs.Clear();
+            _GPIOExpInputs.Clear();
+            _GPIOExpOutputs.Clear();
+            _GpioLogicInput.Clear();
+            _GpioOpenCollectorOutput.Clear();
+            _GpioPoweredLogicOutput.Clear();
+            _ProcBlocks.Clear();
 
             // The link index tables are sized from the highest DID or object index, so this must
             // run after the kernel is loaded; with no kernel the tables hold a single entry.

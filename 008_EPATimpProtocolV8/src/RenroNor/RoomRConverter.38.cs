@@ -392,8 +392,8 @@ internal partial class RoomRConverter
         if (timp013List.Count > 0)
         {
             // Dictionary.Add throws if configName is already a key, so each config name can be
-            // parsed only once per converter. This line is outside the per-block try, so that
-            // exception escapes the method.
+            // parsed only once per conversion (InitMemberData empties the table). This line is
+            // outside the per-block try, so that exception escapes the method.
             _ProcBlocks.Add(configName, timp013List);
         }
 
