@@ -1572,9 +1572,10 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
     private void ProcessReceiveQueue()
     {
         byte[] leftOverData = null;
+        bool wholeFrameLeft = false;
         while (_StopReceiveThread == false)
         {
-            if (_ReceiveQueue.Count > 0)
+            if (_ReceiveQueue.Count > 0 || wholeFrameLeft)
             {
                 byte[] data = GetRawDataFromQueue();
                 if (data == null)
@@ -1585,12 +1586,12 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 {
                     _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Got {data.Length} bytes from raw queue");
                 }
-                if (data != null)
+                if (data != null || leftOverData?.Length > 0)
                 {
                     // Leftover bytes must go in front before the start marker is searched for.
                     // Otherwise the tail of a frame split across two chunks would be thrown away
                     // as junk before the marker.
-                    PrependLeftOverV8Data(leftOverData, ref data);
+                    PrependLeftOverV8Data(ref leftOverData, ref data);
                     FindStartOfV8Packet(ref data);
                     // This loop pulls more raw chunks until one whole frame is present.
                     // GetRawDataFromQueue can return null when the queue is momentarily empty, in
@@ -1643,6 +1644,10 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                         }
                     }
                 }
+                // A chunk can hold several frames: when the bytes left after this one hold the
+                // next whole frame, it is taken at once instead of waiting for another chunk.
+                var next = new EPATimp2RoomR_V9.CommPacketStruct();
+                wholeFrameLeft = leftOverData?.Length > 0 && next.GetTopPacketHeader(ref leftOverData, out int _) && next.FrameLength <= leftOverData.Length;
             }
             else
             {
@@ -1692,7 +1697,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         return data;
     }
 
-    private void PrependLeftOverV8Data(byte[] leftOverData, ref byte[] data)
+    private void PrependLeftOverV8Data(ref byte[] leftOverData, ref byte[] data)
     {
         if (leftOverData == null || leftOverData.Length <= 0)
         {
@@ -1702,8 +1707,9 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         _Logger.LogIt(C1Logger.ELogLevels.Debug, $"Prepending {leftOverData.Length} bytes to raw packet data");
         List<byte> everything = new List<byte>();
         everything.AddRange(leftOverData.ToList());
-        everything.AddRange(data.ToList());
+        everything.AddRange(data ?? Array.Empty<byte>());
         data = everything.ToArray();
+        leftOverData = Array.Empty<byte>();
     }
 
     /// <summary>
