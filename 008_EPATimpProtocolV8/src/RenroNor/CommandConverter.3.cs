@@ -663,8 +663,9 @@ namespace RenroNor
                         commandNotSupported = false;
 
                         // On the last packet the accumulated command, holding all the bytes,
-                        // replaces robj for the caller.
+                        // replaces robj for the caller, and the next file starts a new one.
                         robj = _SavedProjectFile;
+                        _SavedProjectFile = null;
                     }
                 }
             }
