@@ -103,12 +103,14 @@ namespace Core.Tests
 
         /// <summary>
         /// A CP2 unit "Room A" on the stand-in: it logs the program in, answers the connect's table
-        /// requests (one unit, no P-Link, no project) and acknowledges each file chunk it takes
-        /// (the FILERX sent back, done). Every frame it reads is kept in Frames.
+        /// requests (one unit, no P-Link, the project file it holds, sent as two packets in one
+        /// write) and acknowledges the chunks of a file it takes once it has the whole file (the
+        /// FILERX sent back, done; all in one write). Every frame it reads is kept in Frames.
         /// </summary>
         private sealed class TimpUnit : IDisposable
         {
             private readonly List<byte> pending = new List<byte>();
+            private readonly List<byte> acknowledgements = new List<byte>();
 
             public TimpUnit()
             {
@@ -117,6 +119,9 @@ namespace Core.Tests
             }
 
             public LoopbackDevice Device { get; }
+
+            /// <summary>The project file the unit holds ("Board room.pccp2"); null for none.</summary>
+            public byte[] Project { get; set; }
 
             public ConcurrentQueue<CommPacketStruct> Frames { get; } = new ConcurrentQueue<CommPacketStruct>();
 
@@ -149,46 +154,73 @@ namespace Core.Tests
                 return answers.Count > 0 ? answers.ToArray() : null;
             }
 
-            private static byte[] Reply(CommPacketStruct frame)
+            private byte[] Reply(CommPacketStruct frame)
             {
                 switch ((EpaPayloadType)frame.CommandType)
                 {
                     case EpaPayloadType.AUTHCmd:
-                    case EpaPayloadType.FILERXCmd:
                         frame.Status = 1;
                         return frame.GetDataStream();
+                    case EpaPayloadType.FILERXCmd:
+                        // A chunk whose length is the size still to come is the file's last.
+                        var chunk = new EPATimpProtocol_V8.CFILERXCmd();
+                        chunk.SetEPACommandPayload(frame.PayloadData);
+                        frame.Status = 1;
+                        acknowledgements.AddRange(frame.GetDataStream());
+                        if (chunk.FILERX.FILERX_FSIZE != chunk.FILERX.FILERX_PVL.ToString())
+                        {
+                            return Array.Empty<byte>();
+                        }
+                        byte[] acks = acknowledgements.ToArray();
+                        acknowledgements.Clear();
+                        return acks;
                     case EpaPayloadType.FILETXCmd:
                         var request = new EPATimpProtocol_V8.CFILETXCmd();
                         request.SetEPACommandPayload(frame.PayloadData);
                         string file = request.FILETX.FILETX_FN;
-                        var reply = new EPATimpProtocol_V8.CFILETXCmd();
-                        reply.FILETX.FILETX_BXN = "Room A";
-                        reply.FILETX.FILETX_BXNL = reply.FILETX.FILETX_BXN.Length;
-                        reply.FILETX.FILETX_FT = request.FILETX.FILETX_FT;
-                        reply.FILETX.FILETX_FN = file == "network.txt" || file == "PLinkDevices.txt" ? "[Room A]" + file : file;
-                        reply.FILETX.FILETX_FNL = reply.FILETX.FILETX_FN.Length;
-                        reply.FILETX.FILETX_PV = file == "vboxtable.txt" ? Vbox : file == "network.txt" ? Network : file == "PLinkDevices.txt" ? PLinks : string.Empty;
-                        reply.FILETX.FILETX_PVL = reply.FILETX.FILETX_PV.Length;
-                        string payload = string.Empty;
-                        reply.GetEPACommandPayload(ref payload);
-                        frame.PayloadData = payload;
-                        frame.Status = 1;
-                        return frame.GetDataStream();
+                        // The project file goes as two packets (seq 1 and 2 of 2) in one write.
+                        if (file == "Board room.pccp2" && Project != null)
+                        {
+                            string bytes = Encoding.Latin1.GetString(Project);
+                            return FileTx(frame, request, file, bytes[..(bytes.Length / 2)], 1, 2).Concat(FileTx(frame, request, file, bytes[(bytes.Length / 2)..], 2, 2)).ToArray();
+                        }
+                        return FileTx(frame, request, file == "network.txt" || file == "PLinkDevices.txt" ? "[Room A]" + file : file,
+                            file == "vboxtable.txt" ? Vbox : file == "network.txt" ? Network : file == "PLinkDevices.txt" ? PLinks : file == "swcon_dir.txt" && Project != null ? "Board room.pccp2," + Project.Length : string.Empty, 0, 0);
                     default:
                         return Array.Empty<byte>();
                 }
             }
+
+            /// <summary>A packet of the file the request asks for: its name as sent, and its bytes (or part of them).</summary>
+            private static byte[] FileTx(CommPacketStruct frame, EPATimpProtocol_V8.CFILETXCmd request, string name, string value, int seq, int maxSeq)
+            {
+                var reply = new EPATimpProtocol_V8.CFILETXCmd();
+                reply.FILETX.FILETX_BXN = "Room A";
+                reply.FILETX.FILETX_BXNL = reply.FILETX.FILETX_BXN.Length;
+                reply.FILETX.FILETX_FT = request.FILETX.FILETX_FT;
+                reply.FILETX.FILETX_FN = name;
+                reply.FILETX.FILETX_FNL = reply.FILETX.FILETX_FN.Length;
+                reply.FILETX.FILETX_SEQ = seq;
+                reply.FILETX.FILETX_MAXSEQ = maxSeq;
+                reply.FILETX.FILETX_PV = value;
+                reply.FILETX.FILETX_PVL = reply.FILETX.FILETX_PV.Length;
+                string payload = string.Empty;
+                reply.GetEPACommandPayload(ref payload);
+                return new CommPacketStruct(frame) { PayloadData = payload, Status = 1 }.GetDataStream();
+            }
         }
 
-        /// <summary>Connects the manager to the unit, which has no project, and waits until the connect ends.</summary>
-        private static void Connect(BusinessManager manager)
+        /// <summary>Connects the manager to the unit and, unless told not to, waits until the connect ends.</summary>
+        private static void Connect(BusinessManager manager, bool untilEnd = true)
         {
             var connected = new ManualResetEventSlim();
-            manager.LimitedConnection += (s, e) => connected.Set();
+            LimitedConnectionEventHandler ended = (s, e) => connected.Set();
+            manager.LimitedConnection += ended;
             var unit = new CVTableDevice { Name = "Room A", IPAddress = "127.0.0.1", UserName = "admin", Password = "secret", Version = "8.6.11.0", SerialNumber = "SN1001" };
             unit.IDNode.Type = (uint)EDataType.eCP2Small;
             Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(unit, true));
-            Assert.True(connected.Wait(30000));
+            Assert.True(!untilEnd || connected.Wait(30000));
+            manager.LimitedConnection -= ended;
         }
 
         [Fact]
@@ -208,11 +240,17 @@ namespace Core.Tests
             File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
             var pushed = new ManualResetEventSlim();
             manager.Progress += (s, e) => { if (e.ProgressReason == EPayloadType.SetSystemFile && e.PercentComplete == 100) pushed.Set(); };
-            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetSystemFileCmd { Name = "*", BinaryFilename = "Board room.pccp2", BinaryBlobDataLength = (uint)project.Length, BinaryBlobData = project }));
-            Assert.True(pushed.Wait(30000));
-            // The last packet of the push is the DNLOAD that tells the unit to take the files.
-            for (int i = 0; i < 500 && unit.Frames.Last().CommandType != (uint)EpaPayloadType.DNLOADCmd; i++) Thread.Sleep(10);
-            Assert.Equal((uint)EpaPayloadType.DNLOADCmd, unit.Frames.Last().CommandType);
+            // Pushed twice in one run: each push reaches the unit.
+            for (int push = 0; push < 2; push++)
+            {
+                unit.Frames.Clear();
+                pushed.Reset();
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetSystemFileCmd { Name = "*", BinaryFilename = "Board room.pccp2", BinaryBlobDataLength = (uint)project.Length, BinaryBlobData = project }));
+                Assert.True(pushed.Wait(30000));
+                // The last packet of the push is the DNLOAD that tells the unit to take the files.
+                for (int i = 0; i < 500 && unit.Frames.LastOrDefault()?.CommandType != (uint)EpaPayloadType.DNLOADCmd; i++) Thread.Sleep(10);
+                Assert.Equal((uint)EpaPayloadType.DNLOADCmd, unit.Frames.Last().CommandType);
+            }
 
             // The unit has the project file's own EPA export as config files, and the project file
             // as the zipped-XML file container the connect reads back (ProcessProjectFile).
@@ -230,6 +268,24 @@ namespace Core.Tests
             XElement pushedXml = new XElement("Kernel"), storedXml = new XElement("Kernel");
             Assert.True(((CFileContainerCmd)saved).Kernel.ToXml(ref pushedXml) && ((CFileContainerCmd)stored).Kernel.ToXml(ref storedXml));
             Assert.Equal(pushedXml.ToString(), storedXml.ToString());
+
+            // Connects (a second after the last, as a user reconnects) read back the project file
+            // the unit holds, sent as two packets in one write: first the one pushed, then an old
+            // project file. Each read-back is its own file: the old one converts, and the connect
+            // goes on to ask for the unit's live values.
+            byte[] pushedFile = unit.ReceivedFile(6);
+            var old = new CFileContainer();
+            old.Kernel.Name = "Old project";
+            foreach (byte[] held in new[] { pushedFile, PelreTix.C1Packet.PacketToByteArray(old.GetPacketData()) })
+            {
+                manager.DisconnectFromDevice();
+                Thread.Sleep(1000);
+                unit.Project = held;
+                Connect(manager, held == pushedFile);
+            }
+            bool AskedForLiveValues() => unit.Frames.Any(f => f.CommandType == (uint)EpaPayloadType.FILETXCmd && f.PayloadData.Contains("live_all.tgz"));
+            for (int i = 0; i < 1000 && !AskedForLiveValues(); i++) Thread.Sleep(10);
+            Assert.True(AskedForLiveValues());
         }
 
         [Fact]
@@ -253,8 +309,9 @@ namespace Core.Tests
             Assert.True(done.Wait(30000));
             File.Delete(file);
 
-            // The unit took the package as firmware-bundle chunks and acknowledged each: the update
-            // ended well, and the stack is reset onto the new firmware.
+            // The unit took the package as firmware-bundle chunks and, once it had them all,
+            // acknowledged them in one write: the update ended well, and the stack is reset onto
+            // the new firmware.
             Assert.Equal(EErrorCode.NoError, Assert.Single(finished));
             Assert.Equal(image, Encoding.Latin1.GetBytes(string.Concat(unit.FileChunks(7).Select(c => c.FILERX_PV))));
             for (int i = 0; i < 500 && unit.Frames.Last().CommandType != (uint)EpaPayloadType.RESETCmd; i++) Thread.Sleep(10);
