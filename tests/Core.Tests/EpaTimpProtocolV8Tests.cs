@@ -151,6 +151,7 @@ namespace Core.Tests
             manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
             var unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
             unit.Microphones = new[] { new CMicrophone() };
+            unit.Faders = new[] { new CFader() };
             object props = unit;
             new CTimp128().SetLocationID(ref props);
             CMicrophone mic = unit.Microphones[0];
@@ -377,8 +378,13 @@ namespace Core.Tests
             using var manager = new BusinessManager(true);
             CMicrophone mic = PlaceUnitMicrophone(manager);
             CConfig config = manager.KrnlManager.GetActiveConfig();
+            // and the unit's fader placed beside it
+            CFader fader = ((CTimp128DeviceProps)manager.KrnlManager.GetTimpDevicePropsByStackOrder().Single()).Faders[0];
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(fader.LocationID), RoomLocationID = config.RoomLocationID, Name = "Volume" }));
             CKernel unread = manager.GetActiveProjectClone().Kernel;
             manager.SendCommand(new CSetValueCmd { LocationID = mic.LocationID, PropertyID = CMicrophone.Gain_PropertyID, ObjectData = -6m });
+            manager.SendCommand(new CSetValueCmd { LocationID = fader.LocationID, PropertyID = CFader.Gain_PropertyID, ObjectData = -20m });
+            manager.SendCommand(new CSetValueCmd { LocationID = fader.LocationID, PropertyID = CFader.Mute_PropertyID, ObjectData = (byte)1 });
 
             var translator = new EPAT2RoomR { Kernel = manager.GetActiveProjectClone().Kernel };
             Assert.True(translator.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "008", "vbox.csv"))));
@@ -390,6 +396,8 @@ namespace Core.Tests
                 // the unit's first microphone is end point 1 of the configuration's file
                 string[] epcf = File.ReadAllLines(Path.Combine(folder, config.Name + "_EPCF"));
                 Assert.Contains("1,1,1,1,-6", epcf);
+                Assert.Contains("10,1,1,1,-20", epcf);
+                Assert.Contains("10,1,1,2,1", epcf);
                 // the unit's settings file sets its own settings by CBoxDevUNIT's numbers (SSH is 12)
                 Assert.Contains("BOX,Rack A,1,12,0", File.ReadAllLines(Path.Combine(folder, "Rack A")));
 
@@ -401,7 +409,9 @@ namespace Core.Tests
                 File.WriteAllLines(Path.Combine(folder, "live", "[Rack A]values.txt"), new[] { "STACK CONFIGURATION TABLE - START", "Block,Parameter,Value", "1,1,0", "STACK CONFIGURATION TABLE - END",
                     "ROOM CONFIGURATION ACTIVE TABLE - START", "Row,Room,Configuration,Active", $"1,{unread.PhysicalRooms[0].Subrooms[0].Name},{config.Name},1", "ROOM CONFIGURATION ACTIVE TABLE - END" }.Concat(epcf.SkipWhile(l => !l.StartsWith("END POINT"))));
                 Assert.True(translator.TranslateLiveValues(Path.Combine(folder, "live")));
-                Assert.Equal(-6m, translator.Kernel.PhysicalRooms[0].Subrooms[0].Configurations[0].Microphones[0].Gain);
+                CConfig read = translator.Kernel.PhysicalRooms[0].Subrooms[0].Configurations[0];
+                Assert.Equal(-6m, read.Microphones[0].Gain);
+                Assert.Equal((-20m, (byte)1), (read.Faders[0].Gain, read.Faders[0].Mute));
             }
             finally
             {

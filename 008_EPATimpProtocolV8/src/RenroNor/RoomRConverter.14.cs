@@ -365,6 +365,7 @@ namespace RenroNor
                     // They therefore return null from this method instead of reaching the default
                     // branch and throwing.
                     case EDataType.Microphone:
+                    case EDataType.Fader:
                     case EDataType.AnalogInputADC:
                     case EDataType.AnalogOutputDAC:
                     case EDataType.Output:
