@@ -254,6 +254,9 @@ namespace Core.Tests
             Assert.Equal(EErrorCode.NoError, handler.ConnectToDevice(new CVTableDevice { Name = "Zalviro", IPAddress = "127.0.0.1", UserName = "admin", Password = "secret", Version = "9.1.0.0" }, true));
             for (int i = 0; i < 500 && device.ReceivedPackets.IsEmpty; i++) Thread.Sleep(10);
 
+            // A package that is gone is refused with an error code.
+            Assert.Equal(EErrorCode.FirmwareFileNotFound, handler.SendCommand(new CFirmwareUpdateCmd { BinaryFilename = file + ".gone", Version = "2.0" }));
+
             // What the firmware page's Update sends with the chosen package.
             Assert.Equal(EErrorCode.NoError, handler.SendCommand(new CFirmwareUpdateCmd { BinaryFilename = file, Version = "2.0" }));
 

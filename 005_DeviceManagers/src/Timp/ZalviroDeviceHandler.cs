@@ -732,6 +732,13 @@ namespace DeviceManagers.Timp
                         //in this case the command has already been sent up by our translator. As an extra measure let's break the connection with
                         // the device in question
                         var cmd = command as CFirmwareUpdateCmd;
+                        // A package file that is gone is refused, as the Timp handler refuses it.
+                        if (cmd.BinaryBlobData == null && !File.Exists(cmd.BinaryFilename))
+                        {
+                            _Logger.Error($"Firmware file {cmd.BinaryFilename} not found");
+                            rc = EErrorCode.FirmwareFileNotFound;
+                            break;
+                        }
                         _InFirmwareUpdate = true;
                         // The cancel flag is cleared here, so a cancel from an earlier update does
                         // not stop this one.
