@@ -152,7 +152,7 @@ namespace DmsProtocol_V1
         private CDanteProps _ZalviroDanteProps = null;
         private CSignalGenerator _SignalGenerator = new CSignalGenerator();
         private CCameraProps _CameraProps = new CCameraProps();
-        private CBMA360Microphone _BMA360Microphone = new CBMA360Microphone();
+        private CBMA360Microphone _BMA360Microphone = new CBMA360Microphone(new CBMA360Microphone());
         private CBMA360SpeakerOutput[] _BMA360SpeakerOutput = new CBMA360SpeakerOutput[0];
         private CFader[] _Fader = new CFader[0];
         private CVoiceLift[] _VoiceLift = new CVoiceLift[0];
@@ -174,13 +174,16 @@ namespace DmsProtocol_V1
             _ZalviroDanteProps = new CDanteProps { DanteInputs = Parts<CDanteInput>(2), DanteOutputs = Parts<CDanteOutput>(2) };
         }
 
-        /// <summary>New parts of one kind, each with its index as ID.</summary>
+        /// <summary>
+        /// New parts of one kind, each with its index as ID. Each is its copy constructor over a
+        /// default, which runs ExtInitializer (the channel's meters and presence).
+        /// </summary>
         private static T[] Parts<T>(int count) where T : new()
         {
             T[] parts = new T[count];
             for (int i = 0; i < count; i++)
             {
-                parts[i] = new T();
+                parts[i] = (T)Activator.CreateInstance(typeof(T), new T());
                 ((dynamic)parts[i]).ID = (uint)i;
             }
             return parts;

@@ -3529,7 +3529,7 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 			this.GatePresence.PropertyChanged -= new PropertyChangedEventHandler(GatePresence_PropertyChanged);
 		}
 		
-		public Constants.EDataType DataType { get { return Constants.EDataType.CTBeamFormingMicrophone; } }
+		public Constants.EDataType DataType { get { return Constants.EDataType.CT2BeamFormingMicrophone; } }
 		/// <summary>
 		/// The getter rebuilds the payload on every read, and any failure in GetPayloadData is not
 		/// reported here.

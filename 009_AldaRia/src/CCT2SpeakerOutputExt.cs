@@ -315,7 +315,7 @@ namespace DmsProtocol_V1
         #region IClipboard Members
         public Constants.EDataType DataType
         {
-            get { return Constants.EDataType.CTSpeakerOutput; }
+            get { return Constants.EDataType.CT2SpeakerOutput; }
         }
 
         private string ClipboardFormatString

@@ -1718,8 +1718,8 @@ namespace DmsProtocol_V1
             // The product names DeviceInfo gives the VT models are their device data types.
             Timp128TV = Tim128VT, Timp128TVD = Tim128VTD, Timp48TV = Tim48VT, Timp48TVD = Tim48VTD,
             // The Zalviro's channel spellings name the types its channels give (its BMA 360 mic and
-            // speaker outputs give the CT types).
-            EBMA360Microphone = CTBeamFormingMicrophone, EBMA360SpeakerOutput = CTSpeakerOutput, EFader = Fader, EDanteInput = DanteInput, EDanteOutput = DanteOutput,
+            // speaker outputs give the CT2 types).
+            EBMA360Microphone = CT2BeamFormingMicrophone, EBMA360SpeakerOutput = CT2SpeakerOutput, EFader = Fader, EDanteInput = DanteInput, EDanteOutput = DanteOutput,
             // m009 (model members CommonUI calls): the delay of a Zalviro processing block.
             EZalviroDelay = 70001,
             // The channel type the VoIP settings look for to tell that a Zalviro phone is allocated; no channel of this model has it yet.

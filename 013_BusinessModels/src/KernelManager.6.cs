@@ -325,7 +325,6 @@ namespace BusinessModels
                 case EDataType.HuddleSpeakerOutput:
                 case EDataType.CTHSpeakerOutput:
                 case EDataType.EBMA360SpeakerOutput:
-                case EDataType.CT2SpeakerOutput:
                 case EDataType.EBoundarySpeakerOutput:
                 case EDataType.Dialog360SpeakerOutput:
                 case EDataType.BMA360_SPEAKER:

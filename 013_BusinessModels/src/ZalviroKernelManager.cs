@@ -556,7 +556,7 @@ namespace BusinessModels
                 case EAllocateResource.ED20Microphone:
                 case EAllocateResource.EMicrophoneInput:
                 case EAllocateResource.EBoundaryMicrophone:
-                case EAllocateResource.eAllocateResourceBMACTMIC:
+                case EAllocateResource.eAllocateResourceBMA360MIC:
                 case EAllocateResource.ELineInput:
                 case EAllocateResource.EInputFunctionsPath:
                 case EAllocateResource.ELevelControlGroup:
@@ -582,7 +582,7 @@ namespace BusinessModels
                 case EAllocateResource.EAnalogOutput:
                 case EAllocateResource.ELineOutput:
                 case EAllocateResource.EBoundarySpeakerOutput:
-                case EAllocateResource.eAllocateResourceBMACTMICREF:
+                case EAllocateResource.eAllocateResourceBMA360MICREF:
                 case EAllocateResource.EOutputFunctionsPath:
                 case EAllocateResource.EStackTest:
                 case EAllocateResource.ECrosspoint:

@@ -552,7 +552,21 @@ namespace Core.Tests
                 // the BMA 360 mic is a mic: it joins the gating group and feeds the mic fader
                 var bma360Mic = Assert.Single(manager.KrnlManager.GetAllAllocatedChannels().OfType<CBMA360Microphone>());
                 Assert.Contains(bma360Mic.RoomLocationID, Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups()).MicLocationIDs);
-                Assert.Contains(config.Crosspoints, cp => cp.InputRoomLocationIDEquals(bma360Mic.RoomLocationID) && cp.OutputRoomLocationIDEquals(((ZalviroKernelManager)manager.KrnlManager).GetMicControlFader().RoomLocationID));
+                CFader micFader = ((ZalviroKernelManager)manager.KrnlManager).GetMicControlFader();
+                Assert.Contains(config.Crosspoints, cp => cp.InputRoomLocationIDEquals(bma360Mic.RoomLocationID) && cp.OutputRoomLocationIDEquals(micFader.RoomLocationID));
+                // the BMA 360 channels give their own kinds, not the BMA CT ones (whose strips and routes take only the BMA CT classes)
+                CBMA360SpeakerOutput speaker = config.BMA360Speakers[0];
+                Assert.True(((IChannel)bma360Mic).CanRouteTo(micFader, manager.KrnlManager));
+                Assert.NotEqual(new CBMACTSpeakerOutput().DataType, speaker.DataType);
+                // each strip finds its channel's meters and sends it a gain
+                Assert.NotNull(bma360Mic.PreGainMeter);
+                Assert.NotNull(speaker.LevelOutMeter);
+                Assert.NotNull(micFader.FaderLevelMeter);
+                foreach (IChannel channel in new IChannel[] { bma360Mic, speaker, micFader })
+                {
+                    manager.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, channel.LocationID, channel.RoomLocationID, CChannelBase.GainPropertyID, -4m));
+                    Assert.Equal(-4m, CBaseObject.GetObjectProperty(channel, "Gain"));
+                }
             }
             finally
             {
