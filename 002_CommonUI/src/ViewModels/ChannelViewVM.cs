@@ -429,9 +429,10 @@ namespace CommonUI.ViewModels
 
                 foreach (DmsProtocol_V1.CGroup group in groups)
                 {
-                    // Event and pro channel groups are not listed, and neither is a group with no
+                    // Event and pro channel groups are not listed, nor Dante groups (the Dante
+                    // channels have no strip, so the page lists none of them), nor a group with no
                     // members.
-                    if(group.Type == (uint)EDataType.Event || group.Type == (uint)EDataType.ProChannel)
+                    if(group.Type == (uint)EDataType.Event || group.Type == (uint)EDataType.ProChannel || group.Type == (uint)EDataType.DanteInput || group.Type == (uint)EDataType.DanteOutput)
                     {
                         continue;
                     }

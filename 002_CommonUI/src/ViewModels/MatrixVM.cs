@@ -475,8 +475,8 @@ namespace CommonUI.ViewModels
         /// <summary>
         /// Builds the properties panel for a channel. For a group, the members are found by
         /// matching room location IDs across all input and output channels, and the first member's
-        /// data type chooses the panel. Returns null for an empty group and for group or IP channel
-        /// data types, so callers must accept null.
+        /// data type chooses the panel. Returns null for an empty group and for group, IP channel
+        /// and Dante data types (no strip), so callers must accept null.
         /// </summary>
         private SelectedChannelVM GetChannelVMFromChannelModel(IChannel channelModel)
         {
@@ -495,7 +495,7 @@ namespace CommonUI.ViewModels
                 else return null;
             }
 
-            if (dataType == EDataType.DT_GROUP || (dataType == EDataType.DT_IP_CHANNEL)) 
+            if (dataType == EDataType.DT_GROUP || (dataType == EDataType.DT_IP_CHANNEL) || dataType == EDataType.DanteInput || dataType == EDataType.DanteOutput) 
                     return null;
 
             var control = Activator.CreateInstance(PropertyHelpers.DataTypeToUCType(dataType)) as UserControl;

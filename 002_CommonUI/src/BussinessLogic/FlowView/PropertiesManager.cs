@@ -501,9 +501,11 @@ namespace CommonUI.BussinessLogic.FlowView
                     {
                         switch (selectedNode.Model.DataType)
                         {
-                            // Signal generator, camera control and unknown channels get no channel
-                            // property view here.
+                            // Signal generator, camera control, Dante and unknown channels get no
+                            // channel property view here.
                             case EDataType.SignalGenerator:
+                            case EDataType.DanteInput:
+                            case EDataType.DanteOutput:
                             case EDataType.CameraControl:
                             case EDataType.Unknown:
                                 break;
@@ -514,9 +516,11 @@ namespace CommonUI.BussinessLogic.FlowView
                     }
                     else if (selectedNode is FVLazyGroupVM gr)
                     {
-                        // Camera control, unknown and DSP groups and empty groups get no group
-                        // view.
+                        // Camera control, unknown, DSP and Dante groups and empty groups get no
+                        // group view.
                         if ((gr.Model as FVGroupModel).GroupDataType != EDataType.CameraControl
+                            && (gr.Model as FVGroupModel).GroupDataType != EDataType.DanteInput
+                            && (gr.Model as FVGroupModel).GroupDataType != EDataType.DanteOutput
                             && (gr.Model as FVGroupModel).GroupDataType != EDataType.Unknown
                             && (gr.Model as FVGroupModel).GroupDataType != EDataType.DSP
                             && (gr.Model as FVGroupModel).MemberCount != 0)
