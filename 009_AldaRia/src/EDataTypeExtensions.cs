@@ -54,6 +54,9 @@ namespace DmsProtocol_V1
                 case Constants.EDataType.CTSpeakerOutput: return EAllocateResource.eAllocateResourceBMACTMICREF;
                 case Constants.EDataType.CTHSpeakerOutput: return EAllocateResource.eAllocateResourceBMACTHMICREF;
                 case Constants.EDataType.CT2SpeakerOutput: return EAllocateResource.eAllocateResourceBMA360MICREF;
+                // the Huddle speaker (EEchoCancellationSpeaker): the routing tables' one destination kind no
+                // other channel gives, beside the Huddle line output's (EEchoCancellationOutput)
+                case Constants.EDataType.HuddleSpeakerOutput: return EAllocateResource.eAllocateResourceAEC;
                 // the kinds CanRouteTo keeps a Telco receive and a Dante input from on their own device
                 case Constants.EDataType.TelcoTransmit: return EAllocateResource.eAllocateResourceRECORD;
                 case Constants.EDataType.DanteOutput: return EAllocateResource.eAllocateResourcePAGEPORT;

@@ -251,6 +251,7 @@ namespace CommonUI.Models
                     case EAllocateResource.eAllocateResourceBMA360MICREF:
                     case EAllocateResource.eAllocateResourceRECORD:
                     case EAllocateResource.eAllocateResourcePAGEPORT:
+                    case EAllocateResource.eAllocateResourceAEC:
 						addChannel = true;
 						isInput = false;
 						isOutput = true;
