@@ -282,6 +282,7 @@ namespace Core.Tests
             manager.CloseProject();
             manager.CreateNewProject(EDeviceTypes.Zalviro, Version1);
             Assert.Equal("Dante_Rx_01", manager.KrnlManager.GetActiveConfig().DanteInputs[0].Name);
+            Assert.Equal("Dante_Tx_01", manager.KrnlManager.GetActiveConfig().DanteOutputs[0].Name);
         }
 
         [Fact]

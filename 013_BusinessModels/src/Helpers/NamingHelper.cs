@@ -845,6 +845,7 @@ namespace BusinessModels.Helpers
                         break;
                     }
                 case EAllocateResource.OutDante:
+                case EAllocateResource.eAllocateResourcePAGEPORT:
                     {
                         groupName = Common.Constants.DanteOutputSeedName;
                         break;
