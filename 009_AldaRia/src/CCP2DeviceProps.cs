@@ -176,7 +176,8 @@ namespace DmsProtocol_V1
 
         /// <summary>
         /// New parts of one kind, each with its index as ID. Each is its copy constructor over a
-        /// default, which runs ExtInitializer (the channel's meters and presence).
+        /// default, which runs the class's ExtInitializer where it has one (the channel's meters
+        /// and presence).
         /// </summary>
         private static T[] Parts<T>(int count) where T : new()
         {
