@@ -282,6 +282,7 @@ namespace Core.Tests
             manager.CloseProject();
             manager.CreateNewProject(EDeviceTypes.Zalviro, Version1);
             Assert.Equal("Dante_Rx_01", manager.KrnlManager.GetActiveConfig().DanteInputs[0].Name);
+            Assert.Equal("Dante_Tx_01", manager.KrnlManager.GetActiveConfig().DanteOutputs[0].Name);
         }
 
         [Fact]
@@ -523,6 +524,13 @@ namespace Core.Tests
                 Assert.NotNull(config.HuddleMicrophones[0].PreGainMeter);
                 Assert.NotNull(config.CTHBeamformingMicrophones[0].PreGainMeter);
                 Assert.NotNull(huddle.HuddleMicrophone[0].PreGainMeter);
+                // the design's route from the aux receive to Speaker 1 is a matrix cell that clears (it sends only where CanRouteTo allows)
+                CHuddleSpeakerOutput speaker = config.HuddleSpeakerOutput[0];
+                CAuxReceive aux = config.AuxReceive[0];
+                Func<CCrosspoint> toSpeaker = () => config.Crosspoints.Single(cp => cp.InputRoomLocationIDEquals(aux.RoomLocationID) && cp.OutputRoomLocationIDEquals(speaker.RoomLocationID));
+                Assert.True(aux.CanRouteTo(speaker, manager.KrnlManager));
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CMatrixCmd { RoomLocationID = config.RoomLocationID, Crosspoint = new CCrosspoint(toSpeaker()) { CrosspointType = 0 } }));
+                Assert.Equal((short)0, toSpeaker().CrosspointType);
                 Assert.Equal(2, huddle.HuddleProcBlock.Length);
                 Assert.Single(huddle.BMACTHDeviceProps);
             }
@@ -552,7 +560,21 @@ namespace Core.Tests
                 // the BMA 360 mic is a mic: it joins the gating group and feeds the mic fader
                 var bma360Mic = Assert.Single(manager.KrnlManager.GetAllAllocatedChannels().OfType<CBMA360Microphone>());
                 Assert.Contains(bma360Mic.RoomLocationID, Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups()).MicLocationIDs);
-                Assert.Contains(config.Crosspoints, cp => cp.InputRoomLocationIDEquals(bma360Mic.RoomLocationID) && cp.OutputRoomLocationIDEquals(((ZalviroKernelManager)manager.KrnlManager).GetMicControlFader().RoomLocationID));
+                CFader micFader = ((ZalviroKernelManager)manager.KrnlManager).GetMicControlFader();
+                Assert.Contains(config.Crosspoints, cp => cp.InputRoomLocationIDEquals(bma360Mic.RoomLocationID) && cp.OutputRoomLocationIDEquals(micFader.RoomLocationID));
+                // the BMA 360 channels give their own kinds, not the BMA CT ones (whose strips and routes take only the BMA CT classes)
+                CBMA360SpeakerOutput speaker = config.BMA360Speakers[0];
+                Assert.True(((IChannel)bma360Mic).CanRouteTo(micFader, manager.KrnlManager));
+                Assert.NotEqual(new CBMACTSpeakerOutput().DataType, speaker.DataType);
+                // each strip finds its channel's meters and sends it a gain
+                Assert.NotNull(bma360Mic.PreGainMeter);
+                Assert.NotNull(speaker.LevelOutMeter);
+                Assert.NotNull(micFader.FaderLevelMeter);
+                foreach (IChannel channel in new IChannel[] { bma360Mic, speaker, micFader })
+                {
+                    manager.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, channel.LocationID, channel.RoomLocationID, CChannelBase.GainPropertyID, -4m));
+                    Assert.Equal(-4m, CBaseObject.GetObjectProperty(channel, "Gain"));
+                }
             }
             finally
             {
