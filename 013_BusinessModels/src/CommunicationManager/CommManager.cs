@@ -18,6 +18,7 @@ namespace CommunicationManager
     public partial class CommManager : IDisposable
     {
         private readonly Dictionary<EDeviceTypes, IDeviceHandler> handlers = new Dictionary<EDeviceTypes, IDeviceHandler>();
+        private readonly object loopBackLock = new object();
         private IDeviceHandler connectedHandler;
         private Action<CVTableDevice> rebootCompletedAction;
         private bool disposedValue;
@@ -185,7 +186,8 @@ namespace CommunicationManager
 
         /// <summary>
         /// Sent to the connected device; with none connected the command comes back at once through
-        /// CommandReceived, marked as boomeranged.
+        /// CommandReceived, marked as boomeranged, one command at a time as the handlers dispatch
+        /// theirs, so commands sent from parallel threads (a matrix sync) reach the project in turn.
         /// </summary>
         public EErrorCode SendCommand(ICmd cmd)
         {
@@ -200,7 +202,10 @@ namespace CommunicationManager
             }
 
             cmd.Boomeranged = true;
-            CommandReceived?.Invoke(this, new CommandReceivedEventArgs(cmd));
+            lock (loopBackLock)
+            {
+                CommandReceived?.Invoke(this, new CommandReceivedEventArgs(cmd));
+            }
             return EErrorCode.NoError;
         }
 
