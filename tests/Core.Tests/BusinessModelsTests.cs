@@ -157,10 +157,10 @@ namespace Core.Tests
             var speaker = config.BMA360DanteSpeakers[0];
             var changes = new System.Collections.Generic.List<ECrosspointChangeType>();
             kernel.CrosspointChangedEvent += (s, e) => changes.Add(e.ChangeType);
-            CMatrixCmd Route(short type, decimal attenuation, byte mute) => new CMatrixCmd
+            CMatrixCmd Route(short type, decimal attenuation, byte mute, CChannelBase output = null) => new CMatrixCmd
             {
                 RoomLocationID = config.RoomLocationID,
-                Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = speaker.RoomLocationID, CrosspointType = type, Attenuation = attenuation, Mute = mute }
+                Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = (output ?? speaker).RoomLocationID, CrosspointType = type, Attenuation = attenuation, Mute = mute }
             };
 
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(Route(1, 0, 0)));
@@ -175,6 +175,17 @@ namespace Core.Tests
             Assert.Equal((short)0, Assert.Single(config.Crosspoints).CrosspointType);
             // the flow view draws a route for the new crosspoint only (its handler adds a route per Add)
             Assert.Equal(new[] { ECrosspointChangeType.Add, ECrosspointChangeType.Update, ECrosspointChangeType.Update }, changes);
+
+            // sync (MatrixMainModel.SyncCrosspoints) sends to several crosspoints from parallel
+            // threads in one transaction: each reaches the project in turn, and all are set
+            int handling = 0, overlaps = 0;
+            kernel.CrosspointChangedEvent += (s, e) => { if (Interlocked.Increment(ref handling) > 1) Interlocked.Increment(ref overlaps); Thread.Sleep(20); Interlocked.Decrement(ref handling); };
+            using (kernel.GetNewTransaction())
+            {
+                config.BMA360DanteSpeakers.AsParallel().ForAll(output => manager.SendCommand(Route(3, -6.5m, 1, output)));
+            }
+            Assert.Equal(0, overlaps);
+            Assert.All(config.BMA360DanteSpeakers, output => Assert.Equal((short)3, Assert.Single(config.Crosspoints, c => c.OutputRoomLocationID.Equals(output.RoomLocationID)).CrosspointType));
         }
 
         [Fact]
