@@ -388,11 +388,23 @@ namespace DmsProtocol_V1
                 currNode.SetAttributeValue("XmlArrayIndex", index);
                 currNode.SetAttributeValue("ID", _StackSettings.ID.ToString(CultureInfo.InvariantCulture));
                 currNode.SetAttributeValue("Name", _StackSettings.Name);
+                currNode.SetAttributeValue("UserName", UserName);
+                currNode.SetAttributeValue("Password", Password);
+                currNode.SetAttributeValue("TimeZone", TimeZone);
+                currNode.SetAttributeValue("NTPServer1", NTPServer1);
+                currNode.SetAttributeValue("NTPServer2", NTPServer2);
+                currNode.SetAttributeValue("UseDaylightSavings", UseDaylightSavings);
+                currNode.SetAttributeValue("UseSMTP", UseSMTP);
                 foreach (XAttribute attrib in this._UnknownAttributes)
                 {
                     currNode.SetAttributeValue(attrib.Name, attrib.Value);
                 }
                 retVal = LocationID.ToXml(ref currNode, "LocationID");
+                if (!retVal)
+                {
+                    return retVal;
+                }
+                retVal = NtpClockMasterLocationID.ToXml(ref currNode, "NtpClockMasterLocationID");
                 if (!retVal)
                 {
                     return retVal;
@@ -444,6 +456,27 @@ namespace DmsProtocol_V1
                     case "Name":
                         Name = System.Convert.ToString(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
                         break;
+                    case "UserName":
+                        UserName = attrib.Value;
+                        break;
+                    case "Password":
+                        Password = attrib.Value;
+                        break;
+                    case "TimeZone":
+                        TimeZone = attrib.Value;
+                        break;
+                    case "NTPServer1":
+                        NTPServer1 = attrib.Value;
+                        break;
+                    case "NTPServer2":
+                        NTPServer2 = attrib.Value;
+                        break;
+                    case "UseDaylightSavings":
+                        UseDaylightSavings = System.Convert.ToBoolean(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
+                    case "UseSMTP":
+                        UseSMTP = System.Convert.ToBoolean(attrib.Value, System.Globalization.CultureInfo.InvariantCulture);
+                        break;
                     case "XmlArrayIndex":
                         break;
                     default:
@@ -458,6 +491,13 @@ namespace DmsProtocol_V1
                     case "LocationID_LocationID":
                     case "LocationID":
                         retVal = LocationID.FromXml(node, "", false);
+                        if (!retVal)
+                        {
+                            return retVal;
+                        }
+                        break;
+                    case "NtpClockMasterLocationID_LocationID":
+                        retVal = NtpClockMasterLocationID.FromXml(node, "", false);
                         if (!retVal)
                         {
                             return retVal;

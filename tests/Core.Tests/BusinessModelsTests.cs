@@ -597,6 +597,11 @@ namespace Core.Tests
             try
             {
                 manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
+                // the stack page's clock and login edits
+                CLocationID stack = manager.KrnlManager.GetKernel().ZalviroStackSettings.StackLocationID;
+                manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack, CStackSettings.NTPServer1PropertyID, "ntp.example"));
+                manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack, CStackSettings.UserNamePropertyID, "admin"));
+                manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack, CStackSettings.PasswordPropertyID, "secret"));
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 // the copy is read into a kernel of its own, whose bytes go to the device
                 KernelManager copy = manager.GetKernelManager(file, EDeviceTypes.Zalviro);
@@ -606,6 +611,9 @@ namespace Core.Tests
 
                 // the loaded project takes the safety mute on its Zalviro stack, and drops it
                 Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
+                // the stack's clock and login settings come back as saved (the time zone is the new project's)
+                CStackSettings reopened = manager.KrnlManager.GetKernel().ZalviroStackSettings;
+                Assert.Equal(new[] { "ntp.example", TimeZoneInfo.Local.Id, "admin", "secret" }, new[] { reopened.NTPServer1, reopened.TimeZone, reopened.UserName, reopened.Password });
                 // the mixer block keeps its place and members: easy mode finds the mic control fader
                 Assert.Equal(6280m, Assert.Single(Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks()).FVDimensions).X);
                 Assert.NotNull(((ZalviroKernelManager)manager.KrnlManager).GetMicControlFader());

@@ -31,13 +31,31 @@ namespace Core.Tests
             // A CP2 (Timp) kernel: the stack and VoIP tabs edit its plain stack settings.
             Assert.Equal(EDeviceTypes.Timp, kernel.CurrentDeviceType);
             CStackSettings stack = kernel.GetKernel().StackSettings;
-            // The stack page's clock edit and the VoIP page's port edit, as their models send them.
+            // The stack page's clock and login edits and the VoIP page's port edit, as their models send them.
             manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack.StackLocationID, CStackSettings.NTPServer1PropertyID, "ntp.example"));
+            manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack.StackLocationID, CStackSettings.UserNamePropertyID, "admin"));
+            manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack.StackLocationID, CStackSettings.PasswordPropertyID, "secret"));
             manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack.VoipSettings.StackLocationID, CVoipSettings.StackUdpPortPropertyID, 5070u));
             Assert.Equal("ntp.example", stack.NTPServer1);
             Assert.Equal(5070u, stack.VoipSettings.StackUdpPort);
             // Flow, channel, matrix, gating and timer tabs read the active configuration.
             Assert.NotNull(kernel.GetActiveConfig());
+
+            // the stack page's clock and login settings (the time zone is the new project's) are saved with the project
+            string file = Path.Combine(Path.GetTempPath(), "cp2-stack-" + Guid.NewGuid().ToString("N") + ".cp2");
+            try
+            {
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
+                CStackSettings reopened = manager.KrnlManager.GetKernel().StackSettings;
+                Assert.Equal(new[] { "ntp.example", TimeZoneInfo.Local.Id, "admin", "secret" }, new[] { reopened.NTPServer1, reopened.TimeZone, reopened.UserName, reopened.Password });
+                Assert.Equal(5070u, reopened.VoipSettings.StackUdpPort);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Fact]
