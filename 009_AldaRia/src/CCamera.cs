@@ -679,8 +679,7 @@ namespace DmsProtocol_V1
                     {   
                         if (locationid.IDNode.Length > localLocationID.IDNode.Length)
                         {   
-                            // Here the child lookup always returns null, so a longer path finds
-                            // nothing unless a derived class overrides it.
+                            // A longer path is one of the camera's truth-table entries.
                             localObj = GetLocalObjectFromChild(locationid);   
                         }
                         else
@@ -1092,7 +1091,7 @@ namespace DmsProtocol_V1
             /// Returns NULL if unable to locate the object.</returns>
             protected virtual object GetLocalObjectFromChild(CLocationID locationid)
             {
-                return null;
+                return Array.Find(TruthConfig, truthConfig => truthConfig.RoomLocationID.Equals(locationid));
             }
         
             /// <summary>	

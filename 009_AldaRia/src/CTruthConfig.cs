@@ -17,6 +17,9 @@ namespace DmsProtocol_V1
         /// <summary>The truth configuration's own room address.</summary>
         public CLocationID RoomLocationID { get; set; } = new CLocationID();
 
+        /// <summary>Gives the entry the room address of its camera plus its own node (type 1193, index).</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, (Constants.EDataType)1193, ObjectIndex); } }
+
 		void ExtInitializer()
 		{
 		}

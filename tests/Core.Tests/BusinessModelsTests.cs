@@ -382,6 +382,13 @@ namespace Core.Tests
             CCamera camera = kernel.GetActiveConfig().Camera[0];
             manager.SendCommand(new CAddTruthConfigCmd { CameraRoomLocationID = camera.RoomLocationID.CloneLocation(), TruthConfig = new CTruthConfig { CameraPresetRoomLocationID = presets[2].RoomLocationID, ControllerRoomLocationID = new CLocationID(unit.LocationID), TruthConfigState = 1 } });
             Assert.Single(camera.TruthConfig);
+            // A second cell set On is stored at its own address (the table finds its cells by it);
+            // Off, a delete by that address as TruthConfigManagerModel sends it, removes that cell only.
+            manager.SendCommand(new CAddTruthConfigCmd { CameraRoomLocationID = camera.RoomLocationID.CloneLocation(), TruthConfig = new CTruthConfig { CameraPresetRoomLocationID = presets[3].RoomLocationID, ControllerRoomLocationID = new CLocationID(unit.LocationID), TruthConfigState = 2 } });
+            Assert.Equal(new short[] { 1, 2 }, camera.TruthConfig.Select(t => t.TruthConfigState));
+            Assert.NotEqual(camera.TruthConfig[0].RoomLocationID, camera.TruthConfig[1].RoomLocationID);
+            manager.SendCommand(new CDeleteTruthConfigCmd { TruthConfigLocationID = camera.TruthConfig[1].RoomLocationID.CloneLocation(), CameraRoomLocationID = camera.RoomLocationID.CloneLocation() });
+            Assert.Equal(presets[2].RoomLocationID, Assert.Single(camera.TruthConfig).CameraPresetRoomLocationID);
             var saved = new System.Xml.Linq.XElement("Root");
             Assert.True(unit.CameraProps.ToXml(ref saved));
             var reopened = new CCameraProps();
