@@ -157,10 +157,10 @@ namespace Core.Tests
             var speaker = config.BMA360DanteSpeakers[0];
             var changes = new System.Collections.Generic.List<ECrosspointChangeType>();
             kernel.CrosspointChangedEvent += (s, e) => changes.Add(e.ChangeType);
-            CMatrixCmd Route(short type, decimal attenuation, byte mute) => new CMatrixCmd
+            CMatrixCmd Route(short type, decimal attenuation, byte mute, CChannelBase output = null) => new CMatrixCmd
             {
                 RoomLocationID = config.RoomLocationID,
-                Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = speaker.RoomLocationID, CrosspointType = type, Attenuation = attenuation, Mute = mute }
+                Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = (output ?? speaker).RoomLocationID, CrosspointType = type, Attenuation = attenuation, Mute = mute }
             };
 
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(Route(1, 0, 0)));
@@ -175,6 +175,17 @@ namespace Core.Tests
             Assert.Equal((short)0, Assert.Single(config.Crosspoints).CrosspointType);
             // the flow view draws a route for the new crosspoint only (its handler adds a route per Add)
             Assert.Equal(new[] { ECrosspointChangeType.Add, ECrosspointChangeType.Update, ECrosspointChangeType.Update }, changes);
+
+            // sync (MatrixMainModel.SyncCrosspoints) sends to several crosspoints from parallel
+            // threads in one transaction: each reaches the project in turn, and all are set
+            int handling = 0, overlaps = 0;
+            kernel.CrosspointChangedEvent += (s, e) => { if (Interlocked.Increment(ref handling) > 1) Interlocked.Increment(ref overlaps); Thread.Sleep(20); Interlocked.Decrement(ref handling); };
+            using (kernel.GetNewTransaction())
+            {
+                config.BMA360DanteSpeakers.AsParallel().ForAll(output => manager.SendCommand(Route(3, -6.5m, 1, output)));
+            }
+            Assert.Equal(0, overlaps);
+            Assert.All(config.BMA360DanteSpeakers, output => Assert.Equal((short)3, Assert.Single(config.Crosspoints, c => c.OutputRoomLocationID.Equals(output.RoomLocationID)).CrosspointType));
         }
 
         [Fact]
@@ -372,6 +383,13 @@ namespace Core.Tests
             CCamera camera = kernel.GetActiveConfig().Camera[0];
             manager.SendCommand(new CAddTruthConfigCmd { CameraRoomLocationID = camera.RoomLocationID.CloneLocation(), TruthConfig = new CTruthConfig { CameraPresetRoomLocationID = presets[2].RoomLocationID, ControllerRoomLocationID = new CLocationID(unit.LocationID), TruthConfigState = 1 } });
             Assert.Single(camera.TruthConfig);
+            // A second cell set On is stored at its own address (the table finds its cells by it);
+            // Off, a delete by that address as TruthConfigManagerModel sends it, removes that cell only.
+            manager.SendCommand(new CAddTruthConfigCmd { CameraRoomLocationID = camera.RoomLocationID.CloneLocation(), TruthConfig = new CTruthConfig { CameraPresetRoomLocationID = presets[3].RoomLocationID, ControllerRoomLocationID = new CLocationID(unit.LocationID), TruthConfigState = 2 } });
+            Assert.Equal(new short[] { 1, 2 }, camera.TruthConfig.Select(t => t.TruthConfigState));
+            Assert.NotEqual(camera.TruthConfig[0].RoomLocationID, camera.TruthConfig[1].RoomLocationID);
+            manager.SendCommand(new CDeleteTruthConfigCmd { TruthConfigLocationID = camera.TruthConfig[1].RoomLocationID.CloneLocation(), CameraRoomLocationID = camera.RoomLocationID.CloneLocation() });
+            Assert.Equal(presets[2].RoomLocationID, Assert.Single(camera.TruthConfig).CameraPresetRoomLocationID);
             var saved = new System.Xml.Linq.XElement("Root");
             Assert.True(unit.CameraProps.ToXml(ref saved));
             var reopened = new CCameraProps();
@@ -608,6 +626,11 @@ namespace Core.Tests
             try
             {
                 manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
+                // the stack page's clock and login edits
+                CLocationID stack = manager.KrnlManager.GetKernel().ZalviroStackSettings.StackLocationID;
+                manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack, CStackSettings.NTPServer1PropertyID, "ntp.example"));
+                manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack, CStackSettings.UserNamePropertyID, "admin"));
+                manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack, CStackSettings.PasswordPropertyID, "secret"));
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 // the copy is read into a kernel of its own, whose bytes go to the device
                 KernelManager copy = manager.GetKernelManager(file, EDeviceTypes.Zalviro);
@@ -617,6 +640,9 @@ namespace Core.Tests
 
                 // the loaded project takes the safety mute on its Zalviro stack, and drops it
                 Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
+                // the stack's clock and login settings come back as saved (the time zone is the new project's)
+                CStackSettings reopened = manager.KrnlManager.GetKernel().ZalviroStackSettings;
+                Assert.Equal(new[] { "ntp.example", TimeZoneInfo.Local.Id, "admin", "secret" }, new[] { reopened.NTPServer1, reopened.TimeZone, reopened.UserName, reopened.Password });
                 // the mixer block keeps its place and members: easy mode finds the mic control fader
                 Assert.Equal(6280m, Assert.Single(Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks()).FVDimensions).X);
                 Assert.NotNull(((ZalviroKernelManager)manager.KrnlManager).GetMicControlFader());
