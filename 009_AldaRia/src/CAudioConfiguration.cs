@@ -198,7 +198,7 @@ namespace DmsProtocol_V1
 					}
 				}
 			}
-			return retVal;
+			return retVal || SetObjectByDeviceAddress(locationid, obj);
 		}
 		public override object GetValue(CLocationID locationid, uint propertyid)
 		{

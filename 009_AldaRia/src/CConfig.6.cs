@@ -320,9 +320,17 @@ namespace DmsProtocol_V1
                 .Concat(Microphones.Select(o => o.GetLocalObject(locationid))).Concat(Outputs.Select(o => o.GetLocalObject(locationid))).Concat(Faders.Select(o => o.GetLocalObject(locationid))).FirstOrDefault(found => found != null);
         }
 
+        /// <summary>Sets the object GetObjectByDeviceAddress finds at a device address off this configuration's path.</summary>
+        protected bool SetObjectByDeviceAddress(CLocationID locationid, object obj)
+        {
+            return locationid.IDNode.Length > 0 && (DmsChannels.Any(o => o.SetLocalObject(locationid, obj)) || VirturalReferences.Any(o => o.SetLocalObject(locationid, obj))
+                || Microphones.Any(o => o.SetLocalObject(locationid, obj)) || Outputs.Any(o => o.SetLocalObject(locationid, obj)) || Faders.Any(o => o.SetLocalObject(locationid, obj)));
+        }
+
         /// <summary>
         /// Same prefix rule as GetLocalObject. An exact match is only accepted when obj is a
-        /// CConfig, whose values are copied into this object; any other obj returns false.
+        /// CConfig, whose values are copied into this object; any other obj returns false. An
+        /// address GetLocalObject resolves by device address is set there.
         /// </summary>
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
@@ -354,7 +362,7 @@ namespace DmsProtocol_V1
                 }
             }
 
-            return bRet;
+            return bRet || SetObjectByDeviceAddress(locationid, obj);
         }
 
         /// <summary>

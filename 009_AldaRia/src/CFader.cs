@@ -1094,6 +1094,8 @@ namespace DmsProtocol_V1
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
             bool hasBeenSet = false;
+            // Its room address names this fader too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             CLocationID mylocationid = this.LocationID;
             if (mylocationid.IDNode.Length <= locationid.IDNode.Length)
             {

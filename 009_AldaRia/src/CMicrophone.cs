@@ -3124,13 +3124,15 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// Uses the same path rule as GetLocalObject. At equal length, only a CMicrophone is
+        /// Uses the same path rule as GetLocalObject. At equal length (or at its room address), only a CMicrophone is
         /// accepted, and it is copied in with SetValues; any other object returns false. Deeper
         /// paths go to the first child that accepts them.
         /// </summary>
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
             bool retStatus = false;
+            // Its room address names this microphone too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             CLocationID MyID = LocationID;
             //we can't be closer than us
             if (MyID.IDNode.Length <= locationid.IDNode.Length)

@@ -2349,6 +2349,8 @@ namespace DmsProtocol_V1
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
             bool result = false;
+            // Its room address names this output too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
 
             CLocationID current = this.LocationID;
 

@@ -1201,19 +1201,39 @@ namespace Core.Tests
             CLocationID targetAddress = new CLocationID(target.LocationID);
             manager.SendCommand(new CPeqFilterCmd { LocationID = new CLocationID(source.LocationID), RoomLocationID = new CLocationID(source.RoomLocationID), Frequency = 2500m, FilterGain = 3m, Bandwidth = 0.5m, Enable = 1 });
 
-            var element = new System.Xml.Linq.XElement("Filter");
-            source.ToXml(ref element);
-            element = element.Elements().First();
-            CFilter copy = (CFilter)Activator.CreateInstance(target.GetType(), target);
-            copy.SetValues(target);
-            copy.FromXml(element, string.Empty, true, true);
-            target.CopyPropertiesTo(copy, copy.GetIdentifiers());
-            manager.SendCommand(new CSetValueObjectCmd { ObjectData = copy, LocationID = new CLocationID(copy.LocationID), RoomLocationID = new CLocationID(copy.RoomLocationID), PropertyID = (uint)copy.DataType });
+            EErrorCode Sync(dynamic from, dynamic to)
+            {
+                var element = new System.Xml.Linq.XElement("Block");
+                from.ToXml(ref element);
+                dynamic copy = Activator.CreateInstance(to.GetType(), to);
+                copy.SetValues(to);
+                copy.FromXml(element.Elements().First(), string.Empty, true, true);
+                Common.ExtensionMethods.CopyPropertiesTo((object)to, (object)copy);
+                return manager.SendCommand(new CSetValueObjectCmd { ObjectData = copy, LocationID = new CLocationID(copy.LocationID), RoomLocationID = new CLocationID(copy.RoomLocationID), PropertyID = (uint)copy.DataType });
+            }
+            Sync(source, target);
 
             Assert.Equal((byte)EFilterType.PEQ, target.FilterType);
             Assert.Equal(2500m, target.Frequency);
             Assert.Equal(3m, target.FilterGain);
             Assert.Equal(targetAddress, target.LocationID);
+
+            // a CP2 unit's microphones and outputs placed in the room: gate and delay go by their unit address
+            manager.CloseProject();
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128 });
+            var unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
+            var placed = unit.Microphones.Take(2).Cast<IChannel>().Concat(unit.Outputs.Take(2)).ToList();
+            placed.ForEach(channel => manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(channel.LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Placed " + placed.IndexOf(channel) }));
+            CMicrophone mic = unit.Microphones[1];
+            CLocationID gateAddress = new CLocationID(mic.Gate.LocationID);
+            unit.Microphones[0].Gate.GateHold = 1.5m;
+            unit.Outputs[0].Delay.DelayTime = 12m;
+            Assert.Equal(EErrorCode.NoError, Sync(unit.Microphones[0].Gate, mic.Gate));
+            Assert.Equal(EErrorCode.NoError, Sync(unit.Outputs[0].Delay, unit.Outputs[1].Delay));
+            Assert.Equal(1.5m, mic.Gate.GateHold);
+            Assert.Equal(gateAddress, mic.Gate.LocationID);
+            Assert.Equal(12m, unit.Outputs[1].Delay.DelayTime);
         }
 
         [Fact]
