@@ -114,7 +114,7 @@ namespace DmsProtocol_V1
         /// <summary>
         /// Loads the template's parameters into the object, which keeps its own location and name.
         /// </summary>
-        public void ApplyTemplate(CBaseObject target)
+        public void ApplyTemplate(IRRoomRObj target)
         {
             if (target == null || BaseObject == null)
             {
@@ -122,7 +122,17 @@ namespace DmsProtocol_V1
             }
             XElement templateXml = new XElement("TemplateObject");
             BaseObject.ToXml(ref templateXml);
-            target.FromXml(templateXml.Elements().First(), keepPrivateSettings: true);
+            if (target is CBaseObject baseTarget)
+            {
+                baseTarget.FromXml(templateXml.Elements().First(), keepPrivateSettings: true);
+                return;
+            }
+            // A channel class of its own (the CP2 and Huddle ones) keeps its ID and names as a copy
+            // (isCopy); its addresses, which the template's XML carries, are given back to it and its blocks.
+            object own = Activator.CreateInstance(target.GetType(), target);
+            target.FromXml(templateXml.Elements().First(), "", true);
+            own.CopyPropertiesTo(target);
+            ((dynamic)target).SetLocationNodes(((IChannel)target).LocationID.IDNode, false);
         }
 
         /// <summary>

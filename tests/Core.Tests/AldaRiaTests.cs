@@ -153,10 +153,14 @@ namespace Core.Tests
             var tid = new TemplateIdentifier(source.DataType, manager.KrnlManager.CurrentDeviceType);
             var library = new CTemplateLibrary();
 
+            void Apply(CC1Template template, IChannel channel)
+            {
+                var updated = (IChannel)System.Activator.CreateInstance(channel.GetType(), channel);
+                template.ApplyTemplate((IRRoomRObj)updated);
+                manager.SendCommand(new CSetValueObjectCmd { ObjectData = updated, LocationID = new CLocationID(channel.LocationID), RoomLocationID = new CLocationID(channel.RoomLocationID), PropertyID = (uint)updated.DataType });
+            }
             Assert.True(library.AddTemplate((IChannel)System.Activator.CreateInstance(source.GetType(), source), tid.DeviceTypes, "Loud", ""));
-            var updated = (CBaseObject)System.Activator.CreateInstance(target.GetType(), target);
-            library.GetTemplate(tid, "Loud").ApplyTemplate(updated);
-            manager.SendCommand(new CSetValueObjectCmd { ObjectData = updated, LocationID = new CLocationID(target.LocationID), RoomLocationID = new CLocationID(target.RoomLocationID), PropertyID = (uint)updated.DataType });
+            Apply(library.GetTemplate(tid, "Loud"), target);
 
             Assert.Equal(-9m, target.Gain);
             Assert.Equal(targetName, target.Name);
@@ -165,11 +169,20 @@ namespace Core.Tests
             manager.CloseProject();
             manager.CreateNewProject(Common.EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 });
             manager.SendCommand(new CAddDeviceCmd { Type = (uint)DmsProtocol_V1.Constants.EDataType.Tim128, Name = "Rack A" });
-            CMicrophone mic = manager.KrnlManager.GetTimpDevicePropsByStackOrder().OfType<CTimp128DeviceProps>().Single().Microphones[0];
+            CMicrophone[] mics = manager.KrnlManager.GetTimpDevicePropsByStackOrder().OfType<CTimp128DeviceProps>().Single().Microphones;
+            CMicrophone mic = mics[0];
             mic.Gain = -9m;
             var micTid = new TemplateIdentifier(mic.DataType, manager.KrnlManager.CurrentDeviceType);
             Assert.True(library.AddTemplate(new CMicrophone(mic), micTid.DeviceTypes, "Loud", ""));
             Assert.Equal(-9m, Assert.IsType<CMicrophone>(new CTemplateLibrary(library).GetTemplate(micTid, "Loud").BaseObject).Gain);
+
+            // and applied to a CP2 mic placed in the room, which keeps its name and addresses
+            manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(mics[1].LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Podium" });
+            CLocationID gateAddress = new CLocationID(mics[1].Gate.LocationID);
+            Apply(library.GetTemplate(micTid, "Loud"), mics[1]);
+            Assert.Equal(-9m, mics[1].Gain);
+            Assert.Equal("Podium", mics[1].Name);
+            Assert.Equal(gateAddress, mics[1].Gate.LocationID);
         }
     }
 }

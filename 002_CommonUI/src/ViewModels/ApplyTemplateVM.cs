@@ -68,8 +68,7 @@ namespace CommonUI.ViewModels
             foreach (IChannel target in _targets)
             {
                 var updated = (IChannel)Activator.CreateInstance(target.GetType(), target);
-                // A template holds a CBaseObject: a channel of another class has no template of its kind.
-                SelectedTemplate.ApplyTemplate(updated as CBaseObject);
+                SelectedTemplate.ApplyTemplate((IRRoomRObj)updated);
                 BusinessManager.Manager.SendCommand(new CSetValueObjectCmd
                 {
                     ObjectData = updated,
