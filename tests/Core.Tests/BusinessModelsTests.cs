@@ -7,6 +7,7 @@ using BusinessModels.Helpers;
 using Common;
 using Common.Helpers;
 using MacroCommand.CommandComponents;
+using MacroCommand.Helper;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using UpdateServer;
@@ -827,6 +828,22 @@ namespace Core.Tests
                 // the output's "+S" tag (ConfigModel.UpdateOutputReferenceUsed)
                 manager.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(output.RoomLocationID), PropertyID = COutput.ReferenceUsedPropertyID, ObjectData = true });
                 Assert.True(output.ReferenceUsed);
+
+                // the echo canceller dialog turns AEC off and push-to-talk on, each under the mic class's number (EchoCancellerModel.SetValue)
+                void SwitchEchoCanceller(IHaveEchoCanceller channel)
+                {
+                    manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", channel.LocationID, channel.RoomLocationID, ModelWalker.GetPropertyId(channel.GetType(), channel, nameof(IHaveEchoCanceller.EchoCancelEnable)), (byte)0));
+                    manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", channel.LocationID, channel.RoomLocationID, ModelWalker.GetPropertyId(channel.GetType(), channel, nameof(IHaveEchoCanceller.PushToTalkEnable)), true));
+                    Assert.Equal((byte)0, channel.EchoCancelEnable);
+                    Assert.Equal((byte)1, channel.PushToTalkEnable);
+                }
+                SwitchEchoCanceller(mic);
+                manager.CloseProject();
+                manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+                manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128 });
+                CMicrophone cp2Mic = ((CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).Microphones[0];
+                manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(cp2Mic.LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Podium" });
+                SwitchEchoCanceller(cp2Mic);
             }
             finally
             {

@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Collections.Specialized;
 using DmsProtocol_V1;
+using MacroCommand.Helper;
 
 namespace CommonUI.Models
 {
@@ -226,9 +227,7 @@ namespace CommonUI.Models
             }
             set
             {
-                // Property IDs here are raw numbers. The matching Sync method must send the same
-                // number as the setter.
-                SetValue(308, value);
+                SetValue(nameof(IHaveEchoCanceller.EchoCancelEnable), value);
             }
         }
 
@@ -264,7 +263,7 @@ namespace CommonUI.Models
             }
             set
             {
-                SetValue(17, value);
+                SetValue(nameof(IHaveEchoCanceller.NonLinearProcessing), value);
             }
         }
 
@@ -298,7 +297,7 @@ namespace CommonUI.Models
             }
             set
             {
-                SetValue(330, value);
+                SetValue(nameof(IHaveEchoCanceller.PushToTalkEnable), value);
             }
         }
 
@@ -332,7 +331,7 @@ namespace CommonUI.Models
             }
             set
             {
-                SetValue(331, value);
+                SetValue(nameof(IHaveEchoCanceller.PushToTalkThreshold), value);
             }
         }
 
@@ -366,7 +365,7 @@ namespace CommonUI.Models
             }
             set
             {
-                SetValue(324, value);
+                SetValue(nameof(IHaveEchoCanceller.RefGain), value);
             }
         }
 
@@ -457,47 +456,48 @@ namespace CommonUI.Models
         /// </summary>
         public void SyncEchoCancelEnable()
         {
-            SetValue(308, EchoCancelEnable, true);
+            SetValue(nameof(IHaveEchoCanceller.EchoCancelEnable), EchoCancelEnable, true);
         }
 
         public void SyncNonLinearProcessing()
         {
-            SetValue(17, NonLinearProcessing, true);
+            SetValue(nameof(IHaveEchoCanceller.NonLinearProcessing), NonLinearProcessing, true);
         }
 
         public void SyncPushToTalkEnable()
         {
-            SetValue(330, PushToTalkEnable, true);
+            SetValue(nameof(IHaveEchoCanceller.PushToTalkEnable), PushToTalkEnable, true);
         }
 
         public void SyncPushToTalkThreshold()
         {
-            SetValue(331, PushToTalkThreshold, true);
+            SetValue(nameof(IHaveEchoCanceller.PushToTalkThreshold), PushToTalkThreshold, true);
         }
 
         public void SyncRefGain()
         {
-            SetValue(324, RefGain, true);
+            SetValue(nameof(IHaveEchoCanceller.RefGain), RefGain, true);
         }
 
         /// <summary>
         /// Routing matches the delay model. Single, Group, Template, or no sync at all send to the
         /// selected channel only. Adhoc with auto-sync or an explicit sync sends one command per
-        /// entry.
+        /// entry. Each channel takes the property under its own class's number (the microphone and
+        /// the Huddle microphone number them apart), found as the macro language finds it.
         /// </summary>
-        private void SetValue(uint propertyID, object value, bool isSync = false)
+        private void SetValue(string propertyName, object value, bool isSync = false)
         {
             ICmd cmd;
             if (ChannelType == EChannelType.StandAlone || ChannelType == EChannelType.Group || ChannelType == EChannelType.Template || (!IsAutoSync && !isSync))
             {
-                cmd = CommandHelpers.PropertyToSetValueCommand(GroupName, (SelectedChannel as IHaveEchoCanceller).LocationID, (SelectedChannel as IHaveEchoCanceller).RoomLocationID, propertyID, value);
+                cmd = CommandHelpers.PropertyToSetValueCommand(GroupName, (SelectedChannel as IHaveEchoCanceller).LocationID, (SelectedChannel as IHaveEchoCanceller).RoomLocationID, ModelWalker.GetPropertyId(SelectedChannel.GetType(), SelectedChannel, propertyName), value);
                 CommandConsumer.SendCommand(cmd);
             }
             else if (ChannelType == EChannelType.Adhoc)
             {
                 foreach (var echocanceller in EchoCancellers)
                 {
-                    cmd = CommandHelpers.PropertyToSetValueCommand(GroupName, echocanceller.LocationID, echocanceller.RoomLocationID, propertyID, value);
+                    cmd = CommandHelpers.PropertyToSetValueCommand(GroupName, echocanceller.LocationID, echocanceller.RoomLocationID, ModelWalker.GetPropertyId(echocanceller.GetType(), echocanceller, propertyName), value);
                     CommandConsumer.SendCommand(cmd);
                 }
             }
