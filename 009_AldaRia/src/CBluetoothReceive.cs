@@ -1510,9 +1510,12 @@ namespace DmsProtocol_V1
                         case (66275):
                             temp = this.Name;
                             break;
+                        // Mute and gain are also read under 197 and 2, the IDs the channel strip sends.
+                        case (197):
                         case (66276):
                             temp = this.Mute;
                             break;
+                        case (2):
                         case (66277):
                             temp = this.Gain;
                             break;
@@ -1575,9 +1578,12 @@ namespace DmsProtocol_V1
                         case (66275):
                             this.Name = Convert.ToString(value);
                             break;
+                        // Mute and gain are also set under 197 and 2, the IDs the channel strip sends.
+                        case (197):
                         case (66276):
                             this.Mute = Convert.ToByte(value);
                             break;
+                        case (2):
                         case (66277):
                             this.Gain = Convert.ToDecimal(value);
                             break;

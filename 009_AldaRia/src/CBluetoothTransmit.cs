@@ -801,7 +801,10 @@ namespace DmsProtocol_V1
                     case 196: { thevalue = ChannelSecondaryName; break; }
                     case 232: { thevalue = ModelID; break; }
                     case 66280: { thevalue = Name; break; }
+                    // Mute and gain are also read under 197 and 2, the IDs the channel strip sends.
+                    case 197:
                     case 66281: { thevalue = Mute; break; }
+                    case 2:
                     case 66282: { thevalue = Gain; break; }
                     case 66283: { thevalue = GainMax; break; }
                     case 66284: { thevalue = GainMin; break; }
@@ -831,7 +834,10 @@ namespace DmsProtocol_V1
                     case 196: { ChannelSecondaryName = Convert.ToString(value); break; }
                     case 232: { ModelID = Convert.ToUInt32(value); break; }
                     case 66280: { Name = Convert.ToString(value); break; }
+                    // Mute and gain are also set under 197 and 2, the IDs the channel strip sends.
+                    case 197:
                     case 66281: { Mute = Convert.ToByte(value); break; }
+                    case 2:
                     case 66282: { Gain = Convert.ToDecimal(value); break; }
                     case 66283: { GainMax = Convert.ToDecimal(value); break; }
                     case 66284: { GainMin = Convert.ToDecimal(value); break; }

@@ -1246,9 +1246,12 @@ namespace DmsProtocol_V1
                         case 65564:
                             val = Name;
                             break;
+                        // Mute and gain are also read under 197 and 2, the IDs the channel strip sends.
+                        case 197:
                         case 65565:
                             val = Mute;
                             break;
+                        case 2:
                         case 65567:
                             val = Gain;
                             break;
@@ -1302,9 +1305,12 @@ namespace DmsProtocol_V1
                         case 65564:
                             Name = Convert.ToString(value);
                             break;
+                        // Mute and gain are also set under 197 and 2, the IDs the channel strip sends.
+                        case 197:
                         case 65565:
                             Mute = Convert.ToByte(value);
                             break;
+                        case 2:
                         case 65567:
                             Gain = Convert.ToDecimal(value);
                             break;

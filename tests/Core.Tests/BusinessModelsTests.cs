@@ -512,6 +512,17 @@ namespace Core.Tests
             {
                 manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
                 Assert.Equal(3, manager.GetActiveProjectClone().Kernel.DeviceProperties.HuddleDeviceProps[0].HuddleMicrophone.Length);
+                var channels = manager.KrnlManager.GetAllAllocatedChannels().ToList();
+                // the USB and Bluetooth strips' gain and mute (ChannelBaseModel.SetValue)
+                foreach (IChannel strip in new IChannel[] { channels.OfType<CUsbTransmit>().First(), channels.OfType<CBluetoothTransmit>().First(), channels.OfType<CBluetoothReceive>().First() })
+                {
+                    manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", strip.LocationID, strip.RoomLocationID, CChannelBase.GainPropertyID, -6m));
+                    manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", strip.LocationID, strip.RoomLocationID, CChannelBase.MutePropertyID, (byte)1));
+                    Assert.Equal((-6m, (byte)1), ((decimal)((dynamic)strip).Gain, (byte)((dynamic)strip).Mute));
+                }
+                // a speaker output tagged "+S"
+                var speaker = channels.OfType<CHuddleSpeakerOutput>().First();
+                manager.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(speaker.RoomLocationID), PropertyID = COutput.ReferenceUsedPropertyID, ObjectData = true });
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();
 
