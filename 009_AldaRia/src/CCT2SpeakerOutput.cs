@@ -959,6 +959,7 @@ namespace DmsProtocol_V1
 				node.SetAttributeValue("ChannelName", this._CT2SpeakerOutput.ChannelName);
 				node.SetAttributeValue("ChannelSecondaryName", this._CT2SpeakerOutput.ChannelSecondaryName);
 				node.SetAttributeValue("Mute", this._CT2SpeakerOutput.Mute);
+				node.SetAttributeValue("ReferenceUsed", this.ReferenceUsed);
 				node.SetAttributeValue("GainMin", this._CT2SpeakerOutput.GainMin);
 				node.SetAttributeValue("GainMax", this._CT2SpeakerOutput.GainMax);
 				node.SetAttributeValue("ModelID", this._CT2SpeakerOutput.ModelID);
@@ -1027,6 +1028,8 @@ namespace DmsProtocol_V1
 						if (!isCopy) this.ChannelSecondaryName = Convert.ToString(attr.Value); break;
 					case "Mute":
 						this.Mute = Convert.ToByte(attr.Value); break;
+					case "ReferenceUsed":
+						this.ReferenceUsed = Convert.ToBoolean(attr.Value); break;
 					case "GainMin":
 						this.GainMin = Convert.ToDecimal(attr.Value, new CultureInfo("en-US")); break;
 					case "GainMax":

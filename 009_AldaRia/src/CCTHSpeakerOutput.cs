@@ -1362,6 +1362,7 @@ namespace DmsProtocol_V1
                 parent.SetAttributeValue("ChannelName", _CTHSpeakerOutput.ChannelName);
                 parent.SetAttributeValue("ChannelSecondaryName", _CTHSpeakerOutput.ChannelSecondaryName);
                 parent.SetAttributeValue("Mute", _CTHSpeakerOutput.Mute);
+                parent.SetAttributeValue("ReferenceUsed", ReferenceUsed);
                 parent.SetAttributeValue("GainMin", _CTHSpeakerOutput.GainMin);
                 parent.SetAttributeValue("GainMax", _CTHSpeakerOutput.GainMax);
                 parent.SetAttributeValue("ModelID", _CTHSpeakerOutput.ModelID);
@@ -1435,6 +1436,9 @@ namespace DmsProtocol_V1
                         break;
                     case "Mute":
                         this.Mute = Convert.ToByte(attr.Value);
+                        break;
+                    case "ReferenceUsed":
+                        this.ReferenceUsed = Convert.ToBoolean(attr.Value);
                         break;
                     case "GainMin":
                         this.GainMin = Convert.ToDecimal(attr.Value, new System.Globalization.CultureInfo("en-US"));

@@ -1523,6 +1523,7 @@ namespace DmsProtocol_V1
 				localRootNode.SetAttributeValue("ChannelName", this._CTSpeakerOutput.ChannelName);
 				localRootNode.SetAttributeValue("ChannelSecondaryName", this._CTSpeakerOutput.ChannelSecondaryName);
 				localRootNode.SetAttributeValue("Mute", this._CTSpeakerOutput.Mute);
+				localRootNode.SetAttributeValue("ReferenceUsed", this.ReferenceUsed);
 				localRootNode.SetAttributeValue("GainMin", this._CTSpeakerOutput.GainMin);
 				localRootNode.SetAttributeValue("GainMax", this._CTSpeakerOutput.GainMax);
 				localRootNode.SetAttributeValue("ModelID", this._CTSpeakerOutput.ModelID);
@@ -1627,6 +1628,11 @@ namespace DmsProtocol_V1
 					case "Mute":
 					{
 					    this.Mute = (System.Convert.ToByte(xat.Value));
+						break;
+					}
+					case "ReferenceUsed":
+					{
+					    this.ReferenceUsed = (System.Convert.ToBoolean(xat.Value));
 						break;
 					}
 					case "GainMin":

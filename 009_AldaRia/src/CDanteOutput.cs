@@ -600,6 +600,7 @@ namespace DmsProtocol_V1
                 xmlTop.SetAttributeValue("ChannelName", _DanteOutput.ChannelName);
                 xmlTop.SetAttributeValue("ChannelSecondaryName", _DanteOutput.ChannelSecondaryName);
                 xmlTop.SetAttributeValue("ModelID", _DanteOutput.ModelID);
+                xmlTop.SetAttributeValue("ReferenceUsed", ReferenceUsed);
 
                 // Write any extra attributes found on read in to be written back out
                 foreach (XAttribute attrib in _UnknownAttributes)
@@ -669,6 +670,11 @@ namespace DmsProtocol_V1
                         {
                             if (!isCopy)
                                 ModelID = Convert.ToUInt32(attrib.Value);
+                            break;
+                        }
+                    case "ReferenceUsed":
+                        {
+                            ReferenceUsed = Convert.ToBoolean(attrib.Value);
                             break;
                         }
                     case "XmlArrayIndex":

@@ -1373,6 +1373,7 @@ namespace DmsProtocol_V1;
                 res.SetAttributeValue("ChannelName", this._HuddleOutput.ChannelName);
                 res.SetAttributeValue("ChannelSecondaryName", this._HuddleOutput.ChannelSecondaryName);
                 res.SetAttributeValue("Mute", this._HuddleOutput.Mute);
+                res.SetAttributeValue("ReferenceUsed", this.ReferenceUsed);
                 res.SetAttributeValue("GainMin", this._HuddleOutput.GainMin);
                 res.SetAttributeValue("GainMax", this._HuddleOutput.GainMax);
                 res.SetAttributeValue("ModelID", this._HuddleOutput.ModelID);
@@ -1438,6 +1439,9 @@ namespace DmsProtocol_V1;
                             break;
                         case "Mute":
                             this.Mute = Convert.ToByte(attr.Value);
+                            break;
+                        case "ReferenceUsed":
+                            this.ReferenceUsed = Convert.ToBoolean(attr.Value);
                             break;
                         case "GainMin":
                             this.GainMin = Convert.ToDecimal(attr.Value, new CultureInfo("en-US"));

@@ -1296,6 +1296,7 @@ namespace DmsProtocol_V1
                 huddlespeakeroutputNode.SetAttributeValue("ChannelName", this._HuddleSpeakerOutput.ChannelName);
                 huddlespeakeroutputNode.SetAttributeValue("ChannelSecondaryName", this._HuddleSpeakerOutput.ChannelSecondaryName);
                 huddlespeakeroutputNode.SetAttributeValue("Mute", this._HuddleSpeakerOutput.Mute);
+                huddlespeakeroutputNode.SetAttributeValue("ReferenceUsed", this.ReferenceUsed);
                 huddlespeakeroutputNode.SetAttributeValue("GainMin", this._HuddleSpeakerOutput.GainMin);
                 huddlespeakeroutputNode.SetAttributeValue("GainMax", this._HuddleSpeakerOutput.GainMax);
                 huddlespeakeroutputNode.SetAttributeValue("ModelID", this._HuddleSpeakerOutput.ModelID);
@@ -1364,6 +1365,9 @@ namespace DmsProtocol_V1
                         break;
                     case "Mute":
                         Mute = Convert.ToByte(attr.Value);
+                        break;
+                    case "ReferenceUsed":
+                        ReferenceUsed = Convert.ToBoolean(attr.Value);
                         break;
                     case "GainMin":
                         GainMin = Convert.ToDecimal(attr.Value, new CultureInfo("en-US"));

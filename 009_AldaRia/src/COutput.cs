@@ -2550,6 +2550,7 @@ namespace DmsProtocol_V1
                 node.SetAttributeValue("ChannelName", this._Output.ChannelName);
                 node.SetAttributeValue("ChannelSecondaryName", this._Output.ChannelSecondaryName);
                 node.SetAttributeValue("Mute", this._Output.Mute);
+                node.SetAttributeValue("ReferenceUsed", this.ReferenceUsed);
                 node.SetAttributeValue("GainMin", this._Output.GainMin);
                 node.SetAttributeValue("GainMax", this._Output.GainMax);
                 node.SetAttributeValue("ModelID", this._Output.ModelID);
@@ -2651,6 +2652,9 @@ namespace DmsProtocol_V1
                         break;
                     case "Mute":
                         this.Mute = Convert.ToByte(attribute.Value);
+                        break;
+                    case "ReferenceUsed":
+                        this.ReferenceUsed = Convert.ToBoolean(attribute.Value);
                         break;
                     case "GainMin":
                         this.GainMin = Convert.ToDecimal(attribute.Value, new CultureInfo("en-US"));

@@ -1164,6 +1164,7 @@ namespace DmsProtocol_V1
 				curNode.SetAttributeValue("ChannelSecondaryName", _SpeakerOutput.ChannelSecondaryName);
 			
 				curNode.SetAttributeValue("Mute", _SpeakerOutput.Mute);
+				curNode.SetAttributeValue("ReferenceUsed", ReferenceUsed);
 			
 				curNode.SetAttributeValue("GainMin", _SpeakerOutput.GainMin);
 			
@@ -1258,6 +1259,9 @@ namespace DmsProtocol_V1
 						break;
 					case "Mute":
 										Mute = Convert.ToByte(item.Value);
+						break;
+					case "ReferenceUsed":
+										ReferenceUsed = Convert.ToBoolean(item.Value);
 						break;
 					case "GainMin":
 										GainMin = Convert.ToDecimal(item.Value, new CultureInfo("en-US"));

@@ -69,6 +69,11 @@ namespace Core.Tests
             try
             {
                 Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Timp, Version1, "Board room"));
+                // a unit's output placed in the room and tagged "+S" (ConfigModel.UpdateOutputReferenceUsed)
+                manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128 });
+                COutput output = ((CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).Outputs[0];
+                manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(output.LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Speaker" });
+                manager.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(output.RoomLocationID), PropertyID = COutput.ReferenceUsedPropertyID, ObjectData = true });
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();
                 Assert.False(manager.IsProjectOpen);
@@ -76,6 +81,7 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
                 Assert.Equal("Board room", manager.GetActiveProjectClone().Kernel.Name);
                 Assert.Equal("Part_A_Preset_1", manager.KrnlManager.GetActiveConfig().Name);
+                Assert.True(Assert.Single(manager.KrnlManager.GetActiveConfig().Outputs).ReferenceUsed);
                 manager.CloseProject();
 
                 // a Kanab project is saved zipped, with its Kanab channels
@@ -537,6 +543,7 @@ namespace Core.Tests
                 Assert.NotNull(huddle.HuddleMicrophone[0].PreGainMeter);
                 Assert.Equal(2, huddle.HuddleProcBlock.Length);
                 Assert.Single(huddle.BMACTHDeviceProps);
+                Assert.True(manager.KrnlManager.GetAllAllocatedChannels().OfType<CHuddleSpeakerOutput>().First().ReferenceUsed);
             }
             finally
             {
