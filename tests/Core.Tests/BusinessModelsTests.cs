@@ -7,6 +7,7 @@ using BusinessModels.Helpers;
 using Common;
 using Common.Helpers;
 using MacroCommand.CommandComponents;
+using MacroCommand.Helper;
 using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using UpdateServer;
@@ -68,6 +69,11 @@ namespace Core.Tests
             try
             {
                 Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Timp, Version1, "Board room"));
+                // a unit's output placed in the room and tagged "+S" (ConfigModel.UpdateOutputReferenceUsed)
+                manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128 });
+                COutput output = ((CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).Outputs[0];
+                manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(output.LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Speaker" });
+                manager.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(output.RoomLocationID), PropertyID = COutput.ReferenceUsedPropertyID, ObjectData = true });
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();
                 Assert.False(manager.IsProjectOpen);
@@ -75,6 +81,7 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
                 Assert.Equal("Board room", manager.GetActiveProjectClone().Kernel.Name);
                 Assert.Equal("Part_A_Preset_1", manager.KrnlManager.GetActiveConfig().Name);
+                Assert.True(Assert.Single(manager.KrnlManager.GetActiveConfig().Outputs).ReferenceUsed);
                 manager.CloseProject();
 
                 // a Kanab project is saved zipped, with its Kanab channels
@@ -530,6 +537,17 @@ namespace Core.Tests
             {
                 manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
                 Assert.Equal(3, manager.GetActiveProjectClone().Kernel.DeviceProperties.HuddleDeviceProps[0].HuddleMicrophone.Length);
+                var channels = manager.KrnlManager.GetAllAllocatedChannels().ToList();
+                // the USB and Bluetooth strips' gain and mute (ChannelBaseModel.SetValue)
+                foreach (IChannel strip in new IChannel[] { channels.OfType<CUsbTransmit>().First(), channels.OfType<CBluetoothTransmit>().First(), channels.OfType<CBluetoothReceive>().First() })
+                {
+                    manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", strip.LocationID, strip.RoomLocationID, CChannelBase.GainPropertyID, -6m));
+                    manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", strip.LocationID, strip.RoomLocationID, CChannelBase.MutePropertyID, (byte)1));
+                    Assert.Equal((-6m, (byte)1), ((decimal)((dynamic)strip).Gain, (byte)((dynamic)strip).Mute));
+                }
+                // a speaker output tagged "+S"
+                var speaker = channels.OfType<CHuddleSpeakerOutput>().First();
+                manager.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(speaker.RoomLocationID), PropertyID = COutput.ReferenceUsedPropertyID, ObjectData = true });
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();
 
@@ -551,6 +569,7 @@ namespace Core.Tests
                 Assert.Equal((short)0, toSpeaker().CrosspointType);
                 Assert.Equal(2, huddle.HuddleProcBlock.Length);
                 Assert.Single(huddle.BMACTHDeviceProps);
+                Assert.True(manager.KrnlManager.GetAllAllocatedChannels().OfType<CHuddleSpeakerOutput>().First().ReferenceUsed);
             }
             finally
             {
@@ -875,6 +894,22 @@ namespace Core.Tests
                 // the output's "+S" tag (ConfigModel.UpdateOutputReferenceUsed)
                 manager.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(output.RoomLocationID), PropertyID = COutput.ReferenceUsedPropertyID, ObjectData = true });
                 Assert.True(output.ReferenceUsed);
+
+                // the echo canceller dialog turns AEC off and push-to-talk on, each under the mic class's number (EchoCancellerModel.SetValue)
+                void SwitchEchoCanceller(IHaveEchoCanceller channel)
+                {
+                    manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", channel.LocationID, channel.RoomLocationID, ModelWalker.GetPropertyId(channel.GetType(), channel, nameof(IHaveEchoCanceller.EchoCancelEnable)), (byte)0));
+                    manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", channel.LocationID, channel.RoomLocationID, ModelWalker.GetPropertyId(channel.GetType(), channel, nameof(IHaveEchoCanceller.PushToTalkEnable)), true));
+                    Assert.Equal((byte)0, channel.EchoCancelEnable);
+                    Assert.Equal((byte)1, channel.PushToTalkEnable);
+                }
+                SwitchEchoCanceller(mic);
+                manager.CloseProject();
+                manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+                manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128 });
+                CMicrophone cp2Mic = ((CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).Microphones[0];
+                manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(cp2Mic.LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Podium" });
+                SwitchEchoCanceller(cp2Mic);
             }
             finally
             {
@@ -1261,19 +1296,39 @@ namespace Core.Tests
             CLocationID targetAddress = new CLocationID(target.LocationID);
             manager.SendCommand(new CPeqFilterCmd { LocationID = new CLocationID(source.LocationID), RoomLocationID = new CLocationID(source.RoomLocationID), Frequency = 2500m, FilterGain = 3m, Bandwidth = 0.5m, Enable = 1 });
 
-            var element = new System.Xml.Linq.XElement("Filter");
-            source.ToXml(ref element);
-            element = element.Elements().First();
-            CFilter copy = (CFilter)Activator.CreateInstance(target.GetType(), target);
-            copy.SetValues(target);
-            copy.FromXml(element, string.Empty, true, true);
-            target.CopyPropertiesTo(copy, copy.GetIdentifiers());
-            manager.SendCommand(new CSetValueObjectCmd { ObjectData = copy, LocationID = new CLocationID(copy.LocationID), RoomLocationID = new CLocationID(copy.RoomLocationID), PropertyID = (uint)copy.DataType });
+            EErrorCode Sync(dynamic from, dynamic to)
+            {
+                var element = new System.Xml.Linq.XElement("Block");
+                from.ToXml(ref element);
+                dynamic copy = Activator.CreateInstance(to.GetType(), to);
+                copy.SetValues(to);
+                copy.FromXml(element.Elements().First(), string.Empty, true, true);
+                Common.ExtensionMethods.CopyPropertiesTo((object)to, (object)copy);
+                return manager.SendCommand(new CSetValueObjectCmd { ObjectData = copy, LocationID = new CLocationID(copy.LocationID), RoomLocationID = new CLocationID(copy.RoomLocationID), PropertyID = (uint)copy.DataType });
+            }
+            Sync(source, target);
 
             Assert.Equal((byte)EFilterType.PEQ, target.FilterType);
             Assert.Equal(2500m, target.Frequency);
             Assert.Equal(3m, target.FilterGain);
             Assert.Equal(targetAddress, target.LocationID);
+
+            // a CP2 unit's microphones and outputs placed in the room: gate and delay go by their unit address
+            manager.CloseProject();
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128 });
+            var unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
+            var placed = unit.Microphones.Take(2).Cast<IChannel>().Concat(unit.Outputs.Take(2)).ToList();
+            placed.ForEach(channel => manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(channel.LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Placed " + placed.IndexOf(channel) }));
+            CMicrophone mic = unit.Microphones[1];
+            CLocationID gateAddress = new CLocationID(mic.Gate.LocationID);
+            unit.Microphones[0].Gate.GateHold = 1.5m;
+            unit.Outputs[0].Delay.DelayTime = 12m;
+            Assert.Equal(EErrorCode.NoError, Sync(unit.Microphones[0].Gate, mic.Gate));
+            Assert.Equal(EErrorCode.NoError, Sync(unit.Outputs[0].Delay, unit.Outputs[1].Delay));
+            Assert.Equal(1.5m, mic.Gate.GateHold);
+            Assert.Equal(gateAddress, mic.Gate.LocationID);
+            Assert.Equal(12m, unit.Outputs[1].Delay.DelayTime);
         }
 
         [Fact]
