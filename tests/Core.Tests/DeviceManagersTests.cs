@@ -97,6 +97,30 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void DiscoversTwoFamiliesTogether()
+        {
+            // One stand-in answers the BMA 360 query and, as a Zalviro unit, the Zalviro query.
+            var zalviro = new CVTableDevice { Name = "Zalviro-StandIn", SerialNumber = "SN0043", MacAddress = "00:11:22:33:44:66" };
+            new EPATimp2RoomR_V9.EPAT2DM().CreateXmlCommand(new CDiscoveryCmd { VTable = new CVTable { VTableDevice = new[] { zalviro } } }, out List<byte[]> packets);
+            using var device = new LoopbackDevice { Announcement = packets[0] };
+            using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                DeviceAddresses.DiscoverListenPort = (ushort)((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            }
+            DeviceAddresses.DiscoverAddress = IPAddress.Loopback;
+            DeviceAddresses.DiscoverSendPort = (ushort)device.DiscoveryPort;
+            using var manager = new BusinessModels.BusinessManager(true);
+
+            // HomeVM's order: the product filter's tick, then the start-up discovery.
+            manager.StartDiscoveringDevices(EDeviceTypes.Zalviro);
+            manager.StartDiscoveringDevices(EDeviceTypes.Kanab | EDeviceTypes.BMA360Dante);
+
+            Assert.True(SpinWait.SpinUntil(() => manager.GetFoundDevices(EDeviceTypes.BMA360Dante).Any() && manager.GetFoundDevices(EDeviceTypes.Zalviro).Any(), 5000));
+            Assert.Equal("Zalviro-StandIn", Assert.Single(manager.GetFoundDevices(EDeviceTypes.Zalviro)).Name);
+            Assert.Equal("BMA360-StandIn", Assert.Single(manager.GetFoundDevices(EDeviceTypes.BMA360Dante)).Name);
+        }
+
+        [Fact]
         public void ConnectsToDeviceSendsCommandAndDisconnects()
         {
             using var device = new LoopbackDevice();

@@ -14,10 +14,10 @@ namespace DeviceManagers.Timp
 {
     /// <summary>
     /// Finds the Timp (v8 EPA) or Zalviro (v9 XML) units: every poll a discovery command goes out
-    /// over UDP to the discovery address and to every address added for direct discovery. Answers
-    /// that translate into a discovery command add or refresh a device; any other command is passed
-    /// on through CommandReceived. A device silent for more than a poll and 5 seconds is reported
-    /// gone.
+    /// over UDP, from the agent's own port, to the discovery address and to every address added for
+    /// direct discovery; the units answer to that port. Answers that translate into a discovery
+    /// command add or refresh a device; any other command is passed on through CommandReceived. A
+    /// device silent for more than a poll and 5 seconds is reported gone.
     /// </summary>
     internal partial class DiscoveryAgent : IDisposable
     {
@@ -60,9 +60,9 @@ namespace DeviceManagers.Timp
             {
                 if (_Client == null)
                 {
-                    _Client = new UdpClient();
-                    _Client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-                    _Client.Client.Bind(new IPEndPoint(IPAddress.Any, DeviceAddresses.DiscoverListenPort));
+                    // A port of its own: the BMA 360 Dante agent holds DiscoverListenPort for
+                    // exclusive use, and the families' discovery runs together.
+                    _Client = new UdpClient(new IPEndPoint(IPAddress.Any, 0));
                     if (IsMulticast(DeviceAddresses.DiscoverAddress))
                     {
                         _Client.JoinMulticastGroup(DeviceAddresses.DiscoverAddress);
