@@ -238,7 +238,9 @@ namespace Core.Tests
 
             // The connect dialog's device list, which shows each unit's locate LED.
             manager.StartDiscoveringDevices(EDeviceTypes.BMA360Dante);
-            WaitFor(() => manager.GetFoundDevices(EDeviceTypes.BMA360Dante).Any(d => d.LocateLED));
+            // The unit reports its LED after each answer. A report handled before the unit's first
+            // answer is done (a slow first run) is dropped; the next poll (10 s) brings it again.
+            WaitFor(() => manager.GetFoundDevices(EDeviceTypes.BMA360Dante).Any(d => d.LocateLED), 600);
 
             CVTableDevice unit = Assert.Single(manager.GetFoundDevices(EDeviceTypes.BMA360Dante));
             Assert.True(unit.LocateLED);

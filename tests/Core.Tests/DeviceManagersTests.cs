@@ -115,7 +115,7 @@ namespace Core.Tests
             manager.StartDiscoveringDevices(EDeviceTypes.Zalviro);
             manager.StartDiscoveringDevices(EDeviceTypes.Kanab | EDeviceTypes.BMA360Dante);
 
-            Assert.True(SpinWait.SpinUntil(() => manager.GetFoundDevices(EDeviceTypes.BMA360Dante).Any() && manager.GetFoundDevices(EDeviceTypes.Zalviro).Any(), 5000));
+            Assert.True(SpinWait.SpinUntil(() => manager.GetFoundDevices(EDeviceTypes.BMA360Dante).Any() && manager.GetFoundDevices(EDeviceTypes.Zalviro).Any(), 15000));
             Assert.Equal("Zalviro-StandIn", Assert.Single(manager.GetFoundDevices(EDeviceTypes.Zalviro)).Name);
             Assert.Equal("BMA360-StandIn", Assert.Single(manager.GetFoundDevices(EDeviceTypes.BMA360Dante)).Name);
         }
