@@ -561,10 +561,10 @@ namespace Core.Tests
                 Assert.NotNull(config.CTHBeamformingMicrophones[0].PreGainMeter);
                 Assert.NotNull(huddle.HuddleMicrophone[0].PreGainMeter);
                 // the design's route from the aux receive to Speaker 1 is a matrix cell that clears (it sends only where CanRouteTo allows)
-                CHuddleSpeakerOutput speaker = config.HuddleSpeakerOutput[0];
+                CHuddleSpeakerOutput speaker1 = config.HuddleSpeakerOutput[0];
                 CAuxReceive aux = config.AuxReceive[0];
-                Func<CCrosspoint> toSpeaker = () => config.Crosspoints.Single(cp => cp.InputRoomLocationIDEquals(aux.RoomLocationID) && cp.OutputRoomLocationIDEquals(speaker.RoomLocationID));
-                Assert.True(aux.CanRouteTo(speaker, manager.KrnlManager));
+                Func<CCrosspoint> toSpeaker = () => config.Crosspoints.Single(cp => cp.InputRoomLocationIDEquals(aux.RoomLocationID) && cp.OutputRoomLocationIDEquals(speaker1.RoomLocationID));
+                Assert.True(aux.CanRouteTo(speaker1, manager.KrnlManager));
                 Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CMatrixCmd { RoomLocationID = config.RoomLocationID, Crosspoint = new CCrosspoint(toSpeaker()) { CrosspointType = 0 } }));
                 Assert.Equal((short)0, toSpeaker().CrosspointType);
                 Assert.Equal(2, huddle.HuddleProcBlock.Length);
