@@ -303,7 +303,9 @@ namespace Core.Tests
             using var manager = new BusinessModels.BusinessManager(true);
             Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Timp, new CVersion { Major = 8 }));
             CSubroom room = manager.KrnlManager.GetKernel().PhysicalRooms[0].Subrooms[0];
-            Thread.Sleep(1000);
+            // the map is published once filled (over a second here)
+            var common = (RenroNor.EPPT2RoomRCommon)typeof(RenroNor.EPAT2RoomR).GetField("_Common", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(translator)!;
+            for (int i = 0; i < 100 && common.PropertyMap == null; i++) Thread.Sleep(100);
             translator.Kernel = manager.KrnlManager.GetKernel();
             translator.VTable = new CVTable();
 
