@@ -11,7 +11,7 @@ namespace DmsProtocol_V1
 
 
 
-    public class CHuddleDeviceProps : CBaseDeviceProps, IRRoomRObj, INotifyPropertyChanged, IDeviceProps, IHaveCommunicationTestProps, IDisposable, IGeneralDeviceProps
+    public class CHuddleDeviceProps : CBaseDeviceProps, IRRoomRObj, INotifyPropertyChanged, IDeviceProps, IHaveCommunicationTestProps, IDisposable, IGeneralDeviceProps, IDeviceNameProps
     {
         #region Structure
 

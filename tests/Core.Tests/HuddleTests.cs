@@ -31,6 +31,8 @@ namespace Core.Tests
                 manager.SendSafetyMute(!manager.KrnlManager.GetSafetyMuteValue());
                 manager.SendSafetyMute(!manager.KrnlManager.GetSafetyMuteValue());
                 Assert.Equal(new[] { true, false }, reported);
+                // the stack settings page lists the unit among its clock masters (StackSettingsModel.GetNtpClockMasterList)
+                Assert.Equal(manager.KrnlManager.GetHuddleDeviceProps().Single().Name, Assert.Single(manager.KrnlManager.GetAllNetworkDeviceProps()).Name);
             }
             finally
             {
