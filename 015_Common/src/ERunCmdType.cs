@@ -1,3 +1,5 @@
+using System.ComponentModel;
+
 namespace Common
 {
 	/// <summary>
@@ -5,6 +7,8 @@ namespace Common
 	/// </summary>
 	public enum ERunCmdType
 	{
+		// A stored run line reads "run Macro <name>" (the file audit links macros by it).
+		[Description("Macro")]
 		MACRO,
 		PRESET
 	}

@@ -153,7 +153,8 @@ namespace Core.Tests
             Assert.Equal("wait MilliSeconds 1.5 ", CommandConvertor.ICmdToText(new CMacroDelay { DelayTime = 1.5m }, channels, groups, kernel));
 
             CRunCmd run = new CRunCmd { Name = "Morning" };
-            Assert.Equal("run MACRO Morning ", CommandConvertor.ICmdToText(run, channels, groups, kernel));
+            // the file audit links two macros that run each other by this line (FileAuditPartitionRule)
+            Assert.Equal("run Macro Morning ", CommandConvertor.ICmdToText(run, channels, groups, kernel));
         }
 
         [Fact]

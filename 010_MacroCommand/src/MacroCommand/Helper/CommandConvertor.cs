@@ -477,7 +477,7 @@ namespace MacroCommand.Helper
                 
                 // Run commands are always written as the macro run type, followed by the macro
                 // name.
-                string commandtype = ERunCmdType.MACRO.ToString();
+                string commandtype = EnumDescription.GetDescription(ERunCmdType.MACRO);
                 returnString.AppendFormat("{0} ", commandtype);
                 returnString.AppendFormat("{0} ", castCommand.Name);
             }
