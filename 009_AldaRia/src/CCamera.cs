@@ -849,6 +849,9 @@ namespace DmsProtocol_V1
                         node.SetAttributeValue(attribute.Name, attribute.Value);
                     }
                     success = LocationID.ToXml(ref node, "LocationID", 0);
+                    // its presets and truth cells, so a reopened design holds the camera as it was
+                    for (uint i = 0; success && i < CameraPreset.Length; i++) success = CameraPreset[i].ToXml(ref node, "CameraPreset", i);
+                    for (uint i = 0; success && i < TruthConfig.Length; i++) success = TruthConfig[i].ToXml(ref node, "TruthConfig", i);
                     // If the location cannot be written, nothing is added to rootNode.
                     if (!success) return success;
                     foreach (XElement unknownNode in _UnknownNodes) { node.Add(unknownNode); }
@@ -875,6 +878,7 @@ namespace DmsProtocol_V1
                 _UnknownAttributes.Clear();
                 _UnknownNodes.Clear();
                 if (!sendNotifications) _SendNotification = false;
+                List<CTruthConfig> truthConfigs = new List<CTruthConfig>();
                 // Attributes and child elements that are not recognized are kept and written back
                 // out by ToXml. The lists are cleared first so that repeated loads do not pile
                 // them up.
@@ -913,9 +917,26 @@ namespace DmsProtocol_V1
                             if (!success)
                                 return success;
                             break;
+                        // A preset fills its slot (a camera props' camera shares its props' presets);
+                        // a truth cell takes its address below the camera, read first.
+                        case "CameraPreset_CameraPreset":
+                            uint slot = Convert.ToUInt32(node.Attribute("XmlArrayIndex").Value);
+                            if (slot >= CameraPreset.Length) CameraPreset = CameraPreset.Append(new CCameraPreset()).ToArray();
+                            success = CameraPreset[slot].FromXml(node, "", isCopy, sendNotifications);
+                            if (!success)
+                                return success;
+                            break;
+                        case "TruthConfig_TruthConfig":
+                            truthConfigs.Add(new CTruthConfig { ObjectIndex = (uint)truthConfigs.Count });
+                            success = truthConfigs[^1].FromXml(node, "", isCopy, sendNotifications);
+                            if (!success)
+                                return success;
+                            truthConfigs[^1].SetRoomLocationNodes(LocationID.IDNode);
+                            break;
                         default: _UnknownNodes.Add(node); break;
                     }
                 }
+                TruthConfig = truthConfigs.ToArray();
                 if (!sendNotifications)
                 {
                     _SendNotification = true;

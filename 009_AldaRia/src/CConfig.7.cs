@@ -143,6 +143,15 @@ namespace DmsProtocol_V1
                         return success;
                 }
                 node.Add(childNodeGatingGroups);
+                // The cameras allocated into the configuration, with their presets and truth cells, as the gating groups.
+                System.Xml.Linq.XElement childNodeCamera = new System.Xml.Linq.XElement("Camera");
+                for (uint i0 = 0U; i0 < Camera.Length; ++i0)
+                {
+                    success = Camera[(int)i0].ToXml(ref childNodeCamera, "Camera", i0);
+                    if (!success)
+                        return success;
+                }
+                node.Add(childNodeCamera);
                 // The routing groups of the flow view, as the gating groups.
                 System.Xml.Linq.XElement childNodeGroups = new System.Xml.Linq.XElement("Groups");
                 for (uint i0 = 0U; i0 < Groups.Length; ++i0)

@@ -290,6 +290,16 @@ using System.ComponentModel;
                             if (!isOk) return isOk;
                         }
                         break;
+                    case "Camera":
+                        Camera = new CCamera[xe.Elements().Count()];
+                        foreach (var xe1 in xe.Elements()) {
+                            arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
+                            if (arrayIndex >= Camera.Length) return false;
+                            Camera[arrayIndex] = new CCamera();
+                            isOk = Camera[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
+                            if (!isOk) return isOk;
+                        }
+                        break;
                     case "Groups":
                         Groups = new CGroup[xe.Elements().Count()];
                         foreach (var xe1 in xe.Elements()) {

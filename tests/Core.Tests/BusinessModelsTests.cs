@@ -404,6 +404,30 @@ namespace Core.Tests
             Assert.True(reopened.IsAllocated);
             Assert.Equal("Podium cam", reopened.Name);
             Assert.Equal(unit.LocationID, reopened.GatingGroupStackLocationID);
+
+            // A second preset renamed and a second cell set On; the saved design reopens with the
+            // configuration's camera as CameraModel finds it, its presets and its truth cells.
+            manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = presets[3].RoomLocationID, PropertyID = CCameraPreset.NamePropertyID, ObjectData = "Door" });
+            manager.SendCommand(new CAddTruthConfigCmd { CameraRoomLocationID = camera.RoomLocationID.CloneLocation(), TruthConfig = new CTruthConfig { CameraPresetRoomLocationID = presets[3].RoomLocationID, ControllerRoomLocationID = new CLocationID(unit.LocationID), TruthConfigState = 1 } });
+            string file = Path.Combine(Path.GetTempPath(), "biz-camera-" + Guid.NewGuid().ToString("N") + ".cp2");
+            try
+            {
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
+                CCameraProps props = ((CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).CameraProps;
+                CCamera reopenedCamera = Assert.Single(manager.KrnlManager.GetActiveConfig().Camera, c => c.LocationID == props.Camera.LocationID);
+                Assert.Equal(new[] { "Lectern", "Door" }, reopenedCamera.CameraPreset.Skip(2).Take(2).Select(p => p.Name));
+                Assert.Equal(new[] { presets[2].RoomLocationID, presets[3].RoomLocationID }, reopenedCamera.TruthConfig.Select(t => t.CameraPresetRoomLocationID));
+                Assert.Equal(new short[] { 1, 1 }, reopenedCamera.TruthConfig.Select(t => t.TruthConfigState));
+                // each cell keeps an address of its own, by which the table turns it Off
+                manager.SendCommand(new CDeleteTruthConfigCmd { TruthConfigLocationID = reopenedCamera.TruthConfig[1].RoomLocationID.CloneLocation(), CameraRoomLocationID = reopenedCamera.RoomLocationID.CloneLocation() });
+                Assert.Equal(presets[2].RoomLocationID, Assert.Single(reopenedCamera.TruthConfig).CameraPresetRoomLocationID);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Fact]
