@@ -264,7 +264,10 @@ namespace DeviceManagers.Timp
 
                 if (cmd is CDiscoveryCmd discovery && discovery.VTable?.VTableDevice?.Length > 0)
                 {
-                    discovery.VTable.VTableDevice[0].IPAddress ??= result.RemoteEndPoint.Address.ToString();
+                    if (string.IsNullOrEmpty(discovery.VTable.VTableDevice[0].IPAddress))
+                    {
+                        discovery.VTable.VTableDevice[0].IPAddress = result.RemoteEndPoint.Address.ToString();
+                    }
                     DeviceArrived(discovery);
                 }
                 else if (cmd != null)
