@@ -1255,7 +1255,10 @@ namespace BusinessModels
                     return EDeviceTypes.BMA360Dante;
 
                 default:
-                    return EDeviceTypes.None;
+                    // A unit found or connected through the v8 translator carries the node type of
+                    // its Timp model (TIMP-016 a Tim120): those units are of the CP2 (Timp) family.
+                    return DeviceInfo.TimpNRDeviceTypes.Contains(DeviceInfo.TranslateRoomRDeviceToModel((EDataType)type))
+                        ? EDeviceTypes.Timp : EDeviceTypes.None;
             }
         }
     }
