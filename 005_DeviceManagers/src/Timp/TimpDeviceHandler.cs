@@ -1530,7 +1530,9 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
     {
         bool isWorking = true;
         DmsProtocol_V1.CFileContainerCmd cmd = null;
-        if (robj.Version == "8")
+        // A version 8 unit holds an old project (a file container packet), which is converted, or
+        // the zipped-XML file container this program pushed to it (PrepCommitProjectFiles).
+        if (robj.Version == "8" && BitConverter.ToUInt64(robj.BinaryBlobData, 0) == PelreTix.C1Packet.PacketSignature)
         {
             FileConverter.ProgressChanged += FileConverter_ProgressChanged;
             if (!FileConverter.ConvertFile(robj.BinaryBlobData, out cmd))
@@ -2279,8 +2281,9 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
 
     /// <summary>
     /// Makes the files of the pushed project: its EPA config files, written from its kernel for
-    /// the connected stack, and the project file as a zipped-XML file container, the form the
-    /// next connect reads back (ProcessProjectFile).
+    /// the connected stack, and the project file as a zipped-XML file container (the old project
+    /// packet drops a CP2 design's unit props), which the next connect reads back as it is, not
+    /// as an old project (ProcessProjectFile).
     /// </summary>
     private void PrepCommitProjectFiles()
     {
