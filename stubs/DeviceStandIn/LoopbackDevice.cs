@@ -3,7 +3,7 @@
 // system picks. A "* DISCOVER" datagram is answered with one DISCOVER line naming the unit (and a
 // LOCATE line when the unit is locating); any
 // other datagram (the query of a unit family that talks packets) is answered with the unit's
-// Announcement, when it has one. On the
+// Announcements, one datagram each (one stand-in answers as units of several families). On the
 // command port every line is recorded; a line that sets a value ("MUTE 1") is stored and sent back
 // as the unit confirms it; a bare query ("MUTE") is answered with the stored value when there is
 // one; "METERS" is answered with one meter line (Meters); "SETTINGS n" is answered with the stored
@@ -72,10 +72,11 @@ namespace DeviceStandIn
         public string Meters { get; set; } = "METERS -20 -30 -40 -50";
 
         /// <summary>
-        /// What the unit sends back to a discovery query that is not "* DISCOVER" (its own
-        /// discovery packet); null for a unit that only answers "* DISCOVER".
+        /// What the unit sends back to a discovery query that is not "* DISCOVER" (the discovery
+        /// packets of the units it answers as, one datagram each); null for a unit that only
+        /// answers "* DISCOVER".
         /// </summary>
-        public byte[] Announcement { get; set; }
+        public byte[][] Announcements { get; set; }
 
         /// <summary>
         /// For a unit that talks binary packets, not lines: each chunk read on the command port goes
@@ -126,10 +127,13 @@ namespace DeviceStandIn
                         await discovery.SendAsync(locate, locate.Length, query.RemoteEndPoint);
                     }
                 }
-                else if (Announcement != null)
+                else if (Announcements != null)
                 {
                     DiscoveryQueries++;
-                    await discovery.SendAsync(Announcement, Announcement.Length, query.RemoteEndPoint);
+                    foreach (byte[] announcement in Announcements)
+                    {
+                        await discovery.SendAsync(announcement, announcement.Length, query.RemoteEndPoint);
+                    }
                 }
             }
         }

@@ -125,7 +125,7 @@ namespace Core.Tests
         /// write) and acknowledges the chunks of a file it takes once it has the whole file (the
         /// FILERX sent back, done; all in one write). Every frame it reads is kept in Frames.
         /// </summary>
-        private sealed class TimpUnit : IDisposable
+        internal sealed class TimpUnit : IDisposable
         {
             private readonly List<byte> pending = new List<byte>();
             private readonly List<byte> acknowledgements = new List<byte>();
@@ -293,21 +293,30 @@ namespace Core.Tests
 
             // Connects (a second after the last, as a user reconnects) read back the project file
             // the unit holds, sent as two packets in one write: first the one pushed, then an old
-            // project file. Each read-back is its own file: the old one converts, and the connect
-            // goes on to ask for the unit's live values.
+            // project file. Each read-back is handed up as the connected project, the pushed one
+            // as it was pushed (its units, channels, names and values) and the old one converted,
+            // and the connect goes on to ask for the unit's live values.
             byte[] pushedFile = unit.ReceivedFile(6);
             var old = new CFileContainer();
             old.Kernel.Name = "Old project";
+            var handedUp = new List<CKernel>();
+            manager.CommandReceived += (s, e) => { if (e.Cmd is CFileContainerCmd file) handedUp.Add(file.Kernel); };
+            bool AskedForLiveValues() => unit.Frames.Any(f => f.CommandType == (uint)EpaPayloadType.FILETXCmd && f.PayloadData.Contains("live_all.tgz"));
             foreach (byte[] held in new[] { pushedFile, PelreTix.C1Packet.PacketToByteArray(old.GetPacketData()) })
             {
                 manager.DisconnectFromDevice();
                 Thread.Sleep(1000);
+                unit.Frames.Clear();
                 unit.Project = held;
-                Connect(manager, held == pushedFile);
+                Connect(manager, false);
+                for (int i = 0; i < 1000 && !AskedForLiveValues(); i++) Thread.Sleep(10);
+                Assert.True(AskedForLiveValues());
             }
-            bool AskedForLiveValues() => unit.Frames.Any(f => f.CommandType == (uint)EpaPayloadType.FILETXCmd && f.PayloadData.Contains("live_all.tgz"));
-            for (int i = 0; i < 1000 && !AskedForLiveValues(); i++) Thread.Sleep(10);
-            Assert.True(AskedForLiveValues());
+            Assert.True(SpinWait.SpinUntil(() => handedUp.Count == 2, 5000));
+            XElement connectedXml = new XElement("Kernel");
+            Assert.True(handedUp[0].ToXml(ref connectedXml));
+            Assert.Equal(pushedXml.ToString(), connectedXml.ToString());
+            Assert.Equal("Old project", handedUp[1].Name);
         }
 
         [Fact]

@@ -99,10 +99,20 @@ namespace Core.Tests
         [Fact]
         public void DiscoversTwoFamiliesTogether()
         {
-            // One stand-in answers the BMA 360 query and, as a Zalviro unit, the Zalviro query.
-            var zalviro = new CVTableDevice { Name = "Zalviro-StandIn", SerialNumber = "SN0043", MacAddress = "00:11:22:33:44:66" };
-            new EPATimp2RoomR_V9.EPAT2DM().CreateXmlCommand(new CDiscoveryCmd { VTable = new CVTable { VTableDevice = new[] { zalviro } } }, out List<byte[]> packets);
-            using var device = new LoopbackDevice { Announcement = packets[0] };
+            // One stand-in answers the BMA 360 query and, as a CP2 unit (TIMP-016) and a Zalviro
+            // unit, the packet queries; neither packet answer names the unit's address.
+            var zalviro = new CVTableDevice { Name = "Zalviro-StandIn", SerialNumber = "SN0043", MacAddress = "00:11:22:33:44:66", Version = "9.1.0.0", IDNode = new CIDNode { Type = (uint)Constants.EDataType.eZalviroGen3 } };
+            var v9 = new EPATimp2RoomR_V9.EPAT2DM();
+            v9.CreateXmlCommand(new CDiscoveryCmd { VTable = new CVTable { VTableDevice = new[] { zalviro } } }, out List<byte[]> packets);
+            var disc = new EPATimpProtocol_V8.CDISCCmd();
+            disc.DISC.DISC_ST = new string('0', 32);
+            disc.DISC.DISC_LEV = 1;
+            disc.DISC.DISC_PV = "SN1001,TIMP-016,00:11:22:33:44:77,8.6.11.0,Room A,1,1";
+            disc.DISC.DISC_PVL = disc.DISC.DISC_PV.Length;
+            string payload = string.Empty;
+            disc.GetEPACommandPayload(ref payload);
+            byte[] cp2 = new EPATimp2RoomR_V9.CommPacketStruct { CommandType = (uint)EpaPayloadType.DISCCmd, PayloadData = payload, Status = 1 }.GetDataStream();
+            using var device = new LoopbackDevice { Announcements = new[] { packets[0], cp2 } };
             using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
                 DeviceAddresses.DiscoverListenPort = (ushort)((IPEndPoint)probe.Client.LocalEndPoint).Port;
@@ -111,13 +121,47 @@ namespace Core.Tests
             DeviceAddresses.DiscoverSendPort = (ushort)device.DiscoveryPort;
             using var manager = new BusinessModels.BusinessManager(true);
 
-            // HomeVM's order: the product filter's tick, then the start-up discovery.
+            // HomeVM's order: the product filter's ticks, then the start-up discovery.
+            manager.StartDiscoveringDevices(EDeviceTypes.Timp);
             manager.StartDiscoveringDevices(EDeviceTypes.Zalviro);
             manager.StartDiscoveringDevices(EDeviceTypes.Kanab | EDeviceTypes.BMA360Dante);
 
-            Assert.True(SpinWait.SpinUntil(() => manager.GetFoundDevices(EDeviceTypes.BMA360Dante).Any() && manager.GetFoundDevices(EDeviceTypes.Zalviro).Any(), 15000));
-            Assert.Equal("Zalviro-StandIn", Assert.Single(manager.GetFoundDevices(EDeviceTypes.Zalviro)).Name);
-            Assert.Equal("BMA360-StandIn", Assert.Single(manager.GetFoundDevices(EDeviceTypes.BMA360Dante)).Name);
+            Assert.True(SpinWait.SpinUntil(() => new[] { EDeviceTypes.Timp, EDeviceTypes.Zalviro, EDeviceTypes.BMA360Dante }.All(t => manager.GetFoundDevices(t).Any()), 15000));
+            // The connection list takes each unit with its address and product (ConnectionModel.AppendDiscoveredDevice).
+            Assert.Equal(new[] { ("BMA360-StandIn", "127.0.0.1", EProduct.BMA360Dante), ("Room A", "127.0.0.1", EProduct.CP2), ("Zalviro-StandIn", "127.0.0.1", EProduct.Zalviro) },
+                manager.GetFoundDevices(EDeviceTypes.All).Select(d => (d.Name, d.IPAddress, Common.Helpers.AdminUtils.DeviceTypeToProductType(d.IDNode.Type))).OrderBy(d => d.Name));
+
+            // A connect from the list reaches the CP2 unit: it logs in, reads the unit's tables and asks for its project.
+            using (var unit = new CP2Tests.TimpUnit())
+            {
+                var ended = new ManualResetEventSlim();
+                manager.LimitedConnection += (s, e) => ended.Set();
+                Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(manager.GetFoundDevices(EDeviceTypes.Timp).Single(), true));
+                Assert.True(ended.Wait(30000));
+                var asked = unit.Frames.Where(f => f.CommandType == (uint)EpaPayloadType.FILETXCmd).Select(f => { var c = new EPATimpProtocol_V8.CFILETXCmd(); c.SetEPACommandPayload(f.PayloadData); return c.FILETX.FILETX_FN; });
+                Assert.Equal((uint)EpaPayloadType.AUTHCmd, unit.Frames.First().CommandType);
+                Assert.Equal(new[] { "vboxtable.txt", "network.txt", "PLinkDevices.txt", "swcon_dir.txt" }, asked.Take(4));
+                manager.DisconnectFromDevice();
+            }
+            Thread.Sleep(1000);
+
+            // and the Zalviro unit, which answers the login and the table request in XML packets.
+            var received = new System.Collections.Concurrent.ConcurrentQueue<ICmd>();
+            using var zalviroUnit = new LoopbackDevice
+            {
+                AnswerPacket = data =>
+                {
+                    v9.CreateCmdFromXmlCmd(data, out ICmd cmd, out string _);
+                    received.Enqueue(cmd);
+                    ICmd reply = cmd is CConnectCmd ? new CConnectCmd { SuccessStatus = true } : cmd is CVTableCmd ? new CVTableCmd { SuccessStatus = true, VTable = new CVTable { VTableDevice = new[] { zalviro } } } : null;
+                    return reply != null && v9.CreateXmlCommand(reply, out List<byte[]> answer) ? answer[0] : null;
+                }
+            };
+            DeviceAddresses.DevicePort = zalviroUnit.CommandPort;
+            Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(manager.GetFoundDevices(EDeviceTypes.Zalviro).Single(), true));
+            Assert.True(SpinWait.SpinUntil(() => received.Any(c => c is CGetSystemFileCmd), 15000));
+            Assert.Equal(new[] { typeof(CConnectCmd), typeof(CVTableCmd), typeof(CGetSystemFileCmd) }, received.Take(3).Select(c => c?.GetType()));
+            manager.DisconnectFromDevice();
         }
 
         [Fact]
