@@ -117,11 +117,11 @@ namespace Core.Tests
     
         private const string Vbox = "VBOX TABLE - START\nBOX DID,BOX LABEL,BOX MODEL,BOX SERIAL No,BOX VERSION,GLINK ORDER\n1001,Room A,TIMP-016,SN1001,8.6.11.0,1\nVBOX TABLE - END";
         private const string Network = "NETWORK TABLE - START\nINTERFACE,LINK_STATUS,MAC,IP,SUBNET_MASK,GATEWAY_IP\nETHERNET,1,00:11:22:33:44:55,127.0.0.2,255.0.0.0,127.0.0.1\nNETWORK TABLE - END";
-        private const string PLinks = "PLINK TABLE - START\nBoxName,EPT,EPN\nPLINK TABLE - END\nPLINK TABLE - START\nBoxName,EPT,EPN\nPLINK TABLE - END";
+        private const string PLinks = "PLINK TABLE - START\nBoxName,EPT,EPN,SerialNo\nD20 1,33,0,SN2001\nPLINK TABLE - END\nPLINK TABLE - START\nBoxName,EPT,EPN\nPLINK TABLE - END";
 
         /// <summary>
         /// A CP2 unit "Room A" on the stand-in: it logs the program in, answers the connect's table
-        /// requests (one unit, no P-Link, the project file it holds, sent as two packets in one
+        /// requests (one unit with a D20, the project file it holds, sent as two packets in one
         /// write) and acknowledges the chunks of a file it takes once it has the whole file (the
         /// FILERX sent back, done; all in one write). Every frame it reads is kept in Frames.
         /// </summary>
@@ -247,8 +247,11 @@ namespace Core.Tests
             using var unit = new TimpUnit();
             using var manager = new BusinessManager(true);
             Connect(manager);
-            // The Equipment and Load tabs list the stack the connect read.
-            Assert.Equal("SN1001", Assert.Single(manager.GetConnectedStackInformation().DeviceProps).SerialNumber);
+            // The Equipment and Load tabs list the stack the connect read, with the unit's D20,
+            // which they read and follow as the unit's vtable P-Link (locate, changes).
+            var listed = Assert.Single(manager.GetConnectedStackInformation().DeviceProps);
+            Assert.Equal("SN1001", listed.SerialNumber);
+            Assert.Equal("SN2001", Assert.IsAssignableFrom<CVTablePlink>(Assert.Single(listed.Plinks)).SerialNumber);
 
             // The project the Load tab pushes (MarriageModel.TryPush): a CP2 project's file bytes.
             using var offline = new BusinessManager(true);
@@ -257,7 +260,9 @@ namespace Core.Tests
             // with a D20 on the unit, which the Load tab lists under it (MarriageConfigModel's P-Links)
             var device = Assert.Single(offline.KrnlManager.GetTimpDevicePropsByStackOrder());
             Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)EDataType.PPLINKD20, Name = "D20 1" }));
-            Assert.IsType<CD20DeviceProps>(Assert.Single(offline.KrnlManager.GetAttachedPLinkProps(device.LocationID)));
+            var d20 = Assert.IsType<CD20DeviceProps>(Assert.Single(offline.KrnlManager.GetAttachedPLinkProps(device.LocationID)));
+            // the Load tab pairs the unit's D20 with it (equal types), so it offers its serial
+            Assert.Equal(((IPlinkDeviceProps)d20).DataType, Assert.Single(listed.Plinks).DataType);
             byte[] project = manager.KernelToBytes(offline.KrnlManager);
             File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
             var pushed = new ManualResetEventSlim();

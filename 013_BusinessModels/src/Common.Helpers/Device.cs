@@ -46,25 +46,22 @@ namespace Common.Helpers
     }
 
     /// <summary>
-    /// A P-Link of a stack unit as the unit's vtable reports it.
+    /// A P-Link of a stack unit as the unit's vtable reports it: a vtable P-Link, as the Load and
+    /// Equipment tabs read it (locate) and follow it (changes).
     /// </summary>
-    public sealed class PLink : IPlink
+    public sealed class PLink : CVTablePlink, IPlink
     {
-        private readonly CVTablePlink _Plink;
-
         public PLink(CVTablePlink plink)
+            : base(plink)
         {
-            _Plink = plink;
         }
 
-        public string Name => _Plink.Name;
+        /// <summary>
+        /// The P-Link's type as the design's P-Link props give it: a v8 unit reports its D20 as
+        /// the D20 microphone expander.
+        /// </summary>
+        public EDataType DataType => Type == (uint)EDataType.ePT_BML_MIC_EXPANDER ? EDataType.PPLINKD20 : (EDataType)Type;
 
-        public EDataType DataType => (EDataType)_Plink.Type;
-
-        public string SerialNumber => _Plink.SerialNumber;
-
-        public int PLinkOrder => _Plink.PLinkOrder;
-
-        public string Version => _Plink.Version;
+        int IPlink.PLinkOrder => PLinkOrder;
     }
 }
