@@ -708,6 +708,8 @@ namespace Core.Tests
                 var expander = Assert.Single(zalviro.AnalogDeviceProps);
                 Assert.Equal(2, expander.AnalogIOs.Count(io => io.IsInput));
                 Assert.Equal(name, expander.Name);
+                // the dialog's device list attaches each P-Link to the device it lies under
+                Assert.All(manager.KrnlManager.GetAllPlinkDeviceProps(), p => Assert.True(zalviro.LocationID.IsParentOf(p.LocationID)));
             }
             finally
             {
@@ -766,6 +768,8 @@ namespace Core.Tests
             // a BMA 360 is kept on its unit (its allocation matched the unit under other type names)
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)((IPlinkDeviceProps)new CBMA360DeviceProps()).DataType, Name = "BMA 2" }));
             Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CBMA360DeviceProps>());
+            // the dialog's device list attaches each P-Link to the device it lies under
+            Assert.All(kernel.GetAllPlinkDeviceProps(), p => Assert.True(device.LocationID.IsParentOf(p.LocationID)));
         }
 
         [Fact]

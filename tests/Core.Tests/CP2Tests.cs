@@ -95,6 +95,9 @@ namespace Core.Tests
             // The GPIO window lists each project device with the GPIO pins of its props.
             var device = Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
             Assert.NotEmpty(device.GPIOPin);
+            // with a D20 on it: the window's device list attaches it to the device it lies under
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)EDataType.PPLINKD20, Name = "D20 1" }));
+            Assert.True(device.LocationID.IsParentOf(Assert.Single(manager.KrnlManager.GetAllPlinkDeviceProps()).LocationID));
         }
 
         [Fact]

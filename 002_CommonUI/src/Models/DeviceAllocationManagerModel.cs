@@ -763,10 +763,9 @@ namespace CommonUI.Models
                 }
                 else
                 {
-                    // Finds device model which matches first 2 indexes
+                    // Finds the device model whose address the P-Link lies under
                     var deviceModel = AllocatedDeviceModels
-                               .Where(x => Equals(x.DeviceLocation.IDNode[0], plinkProps.LocationID.IDNode[0]) &&
-                                           Equals(x.DeviceLocation.IDNode[1], plinkProps.LocationID.IDNode[1]))
+                               .Where(x => x.DeviceLocation.IsParentOf(plinkProps.LocationID))
                                .FirstOrDefault();
                     if (deviceModel != null)
                     {
