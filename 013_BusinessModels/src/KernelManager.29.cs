@@ -104,6 +104,10 @@ namespace BusinessModels
                     props = NewDevice(new CTimp012(), d => d.Timp012DeviceProps, name);
                     properties.Timp012DeviceProps = Append(properties.Timp012DeviceProps, (CTimp012DeviceProps)props);
                     break;
+                case EDataType.Tim120:
+                    props = NewDevice(new CTimp120(), d => d.Timp120DeviceProps, name);
+                    properties.Timp120DeviceProps = Append(properties.Timp120DeviceProps, (CTimp120DeviceProps)props);
+                    break;
                 case EDataType.DT_TIMP_128_DEVICE:
                     props = NewDevice(new CTimp128(), d => d.Timp128DeviceProps, name);
                     properties.Timp128DeviceProps = Append(properties.Timp128DeviceProps, (CTimp128DeviceProps)props);

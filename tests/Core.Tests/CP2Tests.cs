@@ -69,7 +69,7 @@ namespace Core.Tests
 
             // The equipment the dialog offers: one Timp model per EDevice TIMP_* value, added by its
             // props' data type under the next free device name.
-            var offered = new CCP2DeviceProps[] { new CTimp128TDeviceProps(), new CTimp128DeviceProps(), new CTimp48VTDeviceProps() };
+            var offered = new CCP2DeviceProps[] { new CTimp128TDeviceProps(), new CTimp128DeviceProps(), new CTimp48VTDeviceProps(), new CTimp120DeviceProps() };
             foreach (var model in offered)
             {
                 string name = NamingHelper.GetNextTimpDeviceName(model.DataType, kernel);
