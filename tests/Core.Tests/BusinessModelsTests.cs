@@ -612,6 +612,10 @@ namespace Core.Tests
                     manager.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, channel.LocationID, channel.RoomLocationID, CChannelBase.GainPropertyID, -4m));
                     Assert.Equal(-4m, CBaseObject.GetObjectProperty(channel, "Gain"));
                 }
+                // the signal generator placed on the flow view joins the channels the channel tab lists, which leaves it out (no strip)
+                var sigGen = manager.KrnlManager.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).Single(r => r.AllocateResourceType == EAllocateResource.eSignalGens).ResourcesDetails.First().Key;
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { Name = "Signal generator", AssetLocationID = sigGen, RoomLocationID = config.RoomLocationID, FVDimensions = new[] { new CFVDimension { X = 300, Y = 200 } }, Type = (uint)EDataType.SignalGenerator }));
+                Assert.Equal(EDataType.SignalGenerator, Assert.Single(config.SignalGenerators).DataType);
             }
             finally
             {

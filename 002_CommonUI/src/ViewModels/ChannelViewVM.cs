@@ -386,8 +386,9 @@ namespace CommonUI.ViewModels
 
                 foreach (IChannel channel in Model.AllocatedChannels)
                 {
-                    // Event, pro and alarm channels are never listed individually.
-                    if(channel.DataType == EDataType.Event || channel.DataType == EDataType.ProChannel || channel.DataType == EDataType.AlarmChannel)
+                    // Event, pro and alarm channels are never listed individually, nor the signal
+                    // generator (it has no strip).
+                    if(channel.DataType == EDataType.Event || channel.DataType == EDataType.ProChannel || channel.DataType == EDataType.AlarmChannel || channel.DataType == EDataType.SignalGenerator)
                     {
                         continue;
                     }
