@@ -636,6 +636,10 @@ namespace Core.Tests
                     manager.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, channel.LocationID, channel.RoomLocationID, CChannelBase.GainPropertyID, -4m));
                     Assert.Equal(-4m, CBaseObject.GetObjectProperty(channel, "Gain"));
                 }
+                // the signal generator placed on the flow view joins the channels the channel tab lists, which leaves it out (no strip)
+                var sigGen = manager.KrnlManager.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).Single(r => r.AllocateResourceType == EAllocateResource.eSignalGens).ResourcesDetails.First().Key;
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { Name = "Signal generator", AssetLocationID = sigGen, RoomLocationID = config.RoomLocationID, FVDimensions = new[] { new CFVDimension { X = 300, Y = 200 } }, Type = (uint)EDataType.SignalGenerator }));
+                Assert.Equal(EDataType.SignalGenerator, Assert.Single(config.SignalGenerators).DataType);
             }
             finally
             {
@@ -732,6 +736,8 @@ namespace Core.Tests
                 var expander = Assert.Single(zalviro.AnalogDeviceProps);
                 Assert.Equal(2, expander.AnalogIOs.Count(io => io.IsInput));
                 Assert.Equal(name, expander.Name);
+                // the dialog's device list attaches each P-Link to the device it lies under
+                Assert.All(manager.KrnlManager.GetAllPlinkDeviceProps(), p => Assert.True(zalviro.LocationID.IsParentOf(p.LocationID)));
             }
             finally
             {
@@ -790,6 +796,8 @@ namespace Core.Tests
             // a BMA 360 is kept on its unit (its allocation matched the unit under other type names)
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)((IPlinkDeviceProps)new CBMA360DeviceProps()).DataType, Name = "BMA 2" }));
             Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CBMA360DeviceProps>());
+            // the dialog's device list attaches each P-Link to the device it lies under
+            Assert.All(kernel.GetAllPlinkDeviceProps(), p => Assert.True(device.LocationID.IsParentOf(p.LocationID)));
         }
 
         [Fact]
