@@ -158,6 +158,7 @@ namespace Core.Tests
             // the matrix view's crosspoint edits as CrosspointsManagerModel.AddUpdateCrosspoint sends them
             using var manager = new BusinessManager(true);
             manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            manager.HistoryManager.IsStopped = false;
             KernelManager kernel = manager.KrnlManager;
             CConfig config = kernel.GetActiveConfig();
             var mic = config.BMA360DanteMicrophones[0];
@@ -176,12 +177,18 @@ namespace Core.Tests
             Assert.Equal((short)3, crosspoint.CrosspointType);
             Assert.Equal(-6.5m, crosspoint.Attenuation);
             Assert.Equal((byte)1, crosspoint.Mute);
+            // the new route undone and redone is routed again as last set
+            Assert.True(manager.HistoryManager.Undo());
+            Assert.Equal((short)-1, crosspoint.CrosspointType);
+            Assert.True(manager.HistoryManager.Redo());
+            Assert.Equal((short)3, crosspoint.CrosspointType);
+            Assert.Equal(-6.5m, crosspoint.Attenuation);
 
             // clear all: the cleared crosspoint stays in the matrix with no route
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(Route(0, 0, 0)));
             Assert.Equal((short)0, Assert.Single(config.Crosspoints).CrosspointType);
             // the flow view draws a route for the new crosspoint only (its handler adds a route per Add)
-            Assert.Equal(new[] { ECrosspointChangeType.Add, ECrosspointChangeType.Update, ECrosspointChangeType.Update }, changes);
+            Assert.Equal(new[] { ECrosspointChangeType.Add, ECrosspointChangeType.Update, ECrosspointChangeType.Remove, ECrosspointChangeType.Add, ECrosspointChangeType.Update }, changes);
 
             // sync (MatrixMainModel.SyncCrosspoints) sends to several crosspoints from parallel
             // threads in one transaction: each reaches the project in turn, and all are set
@@ -192,6 +199,11 @@ namespace Core.Tests
                 config.BMA360DanteSpeakers.AsParallel().ForAll(output => manager.SendCommand(Route(3, -6.5m, 1, output)));
             }
             Assert.Equal(0, overlaps);
+            Assert.All(config.BMA360DanteSpeakers, output => Assert.Equal((short)3, Assert.Single(config.Crosspoints, c => c.OutputRoomLocationID.Equals(output.RoomLocationID)).CrosspointType));
+            // the sync undone and redone sets its cells again
+            Assert.True(manager.HistoryManager.Undo());
+            Assert.All(config.Crosspoints, c => Assert.True(c.CrosspointType <= 0));
+            Assert.True(manager.HistoryManager.Redo());
             Assert.All(config.BMA360DanteSpeakers, output => Assert.Equal((short)3, Assert.Single(config.Crosspoints, c => c.OutputRoomLocationID.Equals(output.RoomLocationID)).CrosspointType));
         }
 

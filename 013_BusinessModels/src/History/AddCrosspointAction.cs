@@ -13,7 +13,8 @@ namespace BusinessModels.History
         public AddCrosspointAction(ICommandConsumer commandConsumer, CAddCrosspointCmd addCrosspointCmd, CLocationID crosspointRoomLocationID)
         {
             CommandConsumer = commandConsumer;
-            AddCrosspointCmd = addCrosspointCmd;
+            // Redo sends a copy: the kernel keeps the command's own crosspoint, which undo clears.
+            AddCrosspointCmd = new CAddCrosspointCmd { RoomLocationID = addCrosspointCmd.RoomLocationID, Crosspoint = new CCrosspoint(addCrosspointCmd.Crosspoint) };
             CrosspointRoomLocationID = crosspointRoomLocationID;
             // Undo reuses the add command type with a copy of the crosspoint whose switch type is
             // set to undefined, so sending it clears the route.
@@ -49,9 +50,10 @@ namespace BusinessModels.History
         public override bool TryToMerge(IAction followingAction)
         {
             // A later update to the route at the same location is absorbed into this add, leaving
-            // one history entry.
+            // one history entry; redo sends the update's crosspoint.
             if (followingAction is UpdateCrosspointAction actionUpdate && actionUpdate.CrosspointRoomLocationID.Equals(this.CrosspointRoomLocationID))
             {
+                AddCrosspointCmd.Crosspoint = actionUpdate.AddCrosspointCmd.Crosspoint;
                 return true;
             }
 
