@@ -824,7 +824,7 @@ namespace DmsProtocol_V1
 				bool found = true;
 				for (ushort i = 0; i < localLoc.IDNode.Length; i++)
 				{
-					if (localLoc.IDNode[i] != locationid.IDNode[i])
+					if (!localLoc.IDNode[i].Equals(locationid.IDNode[i]))
 					{
 						found = false;
 						break;

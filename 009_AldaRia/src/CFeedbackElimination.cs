@@ -1476,9 +1476,7 @@ namespace DmsProtocol_V1
 				bool isMatch = true;
 				for (UInt16 i = 0; i < thisLocationID.IDNode.Length; i++)
 				{
-					// Comparing two references is significantly faster
-					// than comparing the ID values for each node.
-					if (!ReferenceEquals(thisLocationID.IDNode[i], locationid.IDNode[i]))
+					if (!thisLocationID.IDNode[i].Equals(locationid.IDNode[i]))
 					{
 						isMatch = false;
 						break;

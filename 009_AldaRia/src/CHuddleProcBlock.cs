@@ -1536,7 +1536,7 @@ namespace DmsProtocol_V1
 				bool match = true;
 				for (ushort i = 0; i < localid.IDNode.Length; i++)
 				{
-					if (localid.IDNode[i] != locationid.IDNode[i])
+					if (!localid.IDNode[i].Equals(locationid.IDNode[i]))
 					{
 						match = false;
 						break;

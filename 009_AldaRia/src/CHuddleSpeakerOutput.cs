@@ -1099,9 +1099,7 @@ namespace DmsProtocol_V1
 
                 for (ushort ctr = 0; ctr < myLID.IDNode.Length; ctr++)
                 {
-                    // Path nodes are compared by reference here, while GetLocalObject uses Equals.
-                    // Nodes built separately with equal values do not match in this method.
-                    if (!(ReferenceEquals(myLID.IDNode[ctr], locationid.IDNode[ctr])))
+                    if (!myLID.IDNode[ctr].Equals(locationid.IDNode[ctr]))
                     {
                         match = false;
                         break;

@@ -153,11 +153,11 @@ namespace Core.Tests
             var tid = new TemplateIdentifier(source.DataType, manager.KrnlManager.CurrentDeviceType);
             var library = new CTemplateLibrary();
 
-            void Apply(CC1Template template, IChannel channel)
+            void Apply(CC1Template template, IChannel channel, BusinessModels.BusinessManager through = null)
             {
                 var updated = (IChannel)System.Activator.CreateInstance(channel.GetType(), channel);
                 template.ApplyTemplate((IRRoomRObj)updated);
-                manager.SendCommand(new CSetValueObjectCmd { ObjectData = updated, LocationID = new CLocationID(channel.LocationID), RoomLocationID = new CLocationID(channel.RoomLocationID), PropertyID = (uint)updated.DataType });
+                (through ?? manager).SendCommand(new CSetValueObjectCmd { ObjectData = updated, LocationID = new CLocationID(channel.LocationID), RoomLocationID = new CLocationID(channel.RoomLocationID), PropertyID = (uint)updated.DataType });
             }
             Assert.True(library.AddTemplate((IChannel)System.Activator.CreateInstance(source.GetType(), source), tid.DeviceTypes, "Loud", ""));
             Apply(library.GetTemplate(tid, "Loud"), target);
@@ -183,6 +183,28 @@ namespace Core.Tests
             Assert.Equal(-9m, mics[1].Gain);
             Assert.Equal("Podium", mics[1].Name);
             Assert.Equal(gateAddress, mics[1].Gate.LocationID);
+
+            // a Huddle speaker output and a Zalviro BMA 360 speaker (set up through the program's own manager)
+            BusinessModels.BusinessManager shared = BusinessModels.BusinessManager.Manager;
+            foreach (var family in new[] { Common.EDeviceTypes.Huddle, Common.EDeviceTypes.Zalviro })
+            {
+                try
+                {
+                    shared.CreateNewProject(family, new CVersion { Major = 1, Minor = 2 }, "Room");
+                    config = shared.KrnlManager.GetActiveConfig();
+                    IChannel speaker = family == Common.EDeviceTypes.Huddle ? config.HuddleSpeakerOutput[0] : config.BMA360Speakers[0];
+                    var saved = (IChannel)System.Activator.CreateInstance(speaker.GetType(), speaker);
+                    ((dynamic)saved).Gain = -9m;
+                    var speakerTid = new TemplateIdentifier(saved.DataType, family);
+                    Assert.True(library.AddTemplate(saved, speakerTid.DeviceTypes, "Loud", ""));
+                    Apply(library.GetTemplate(speakerTid, "Loud"), speaker, shared);
+                    Assert.Equal(-9m, (decimal)((dynamic)speaker).Gain);
+                }
+                finally
+                {
+                    shared.CloseProject();
+                }
+            }
         }
     }
 }

@@ -1308,7 +1308,7 @@ namespace Core.Tests
             CLocationID targetAddress = new CLocationID(target.LocationID);
             manager.SendCommand(new CPeqFilterCmd { LocationID = new CLocationID(source.LocationID), RoomLocationID = new CLocationID(source.RoomLocationID), Frequency = 2500m, FilterGain = 3m, Bandwidth = 0.5m, Enable = 1 });
 
-            EErrorCode Sync(dynamic from, dynamic to)
+            EErrorCode Sync(dynamic from, dynamic to, BusinessManager through = null)
             {
                 var element = new System.Xml.Linq.XElement("Block");
                 from.ToXml(ref element);
@@ -1316,7 +1316,7 @@ namespace Core.Tests
                 copy.SetValues(to);
                 copy.FromXml(element.Elements().First(), string.Empty, true, true);
                 Common.ExtensionMethods.CopyPropertiesTo((object)to, (object)copy);
-                return manager.SendCommand(new CSetValueObjectCmd { ObjectData = copy, LocationID = new CLocationID(copy.LocationID), RoomLocationID = new CLocationID(copy.RoomLocationID), PropertyID = (uint)copy.DataType });
+                return (through ?? manager).SendCommand(new CSetValueObjectCmd { ObjectData = copy, LocationID = new CLocationID(copy.LocationID), RoomLocationID = new CLocationID(copy.RoomLocationID), PropertyID = (uint)copy.DataType });
             }
             Sync(source, target);
 
@@ -1330,7 +1330,7 @@ namespace Core.Tests
             manager.CreateNewProject(EDeviceTypes.Timp, Version1);
             manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128 });
             var unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
-            var placed = unit.Microphones.Take(2).Cast<IChannel>().Concat(unit.Outputs.Take(2)).ToList();
+            var placed = unit.Microphones.Take(2).Cast<IChannel>().Concat(unit.Outputs.Take(2)).Concat(unit.ProcBlocks.Take(2)).ToList();
             placed.ForEach(channel => manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(channel.LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Placed " + placed.IndexOf(channel) }));
             CMicrophone mic = unit.Microphones[1];
             CLocationID gateAddress = new CLocationID(mic.Gate.LocationID);
@@ -1341,6 +1341,27 @@ namespace Core.Tests
             Assert.Equal(1.5m, mic.Gate.GateHold);
             Assert.Equal(gateAddress, mic.Gate.LocationID);
             Assert.Equal(12m, unit.Outputs[1].Delay.DelayTime);
+            // a CP2 proc block's feedback eliminator, and a Huddle proc block's delay and compressor
+            unit.ProcBlocks[0].FeedbackElimination.FeedbackGain = 4.5m;
+            Assert.Equal(EErrorCode.NoError, Sync(unit.ProcBlocks[0].FeedbackElimination, unit.ProcBlocks[1].FeedbackElimination));
+            Assert.Equal(4.5m, unit.ProcBlocks[1].FeedbackElimination.FeedbackGain);
+            // (a Huddle unit is set up through the program's own manager)
+            BusinessManager huddle = BusinessManager.Manager;
+            try
+            {
+                huddle.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                CHuddleProcBlock[] blocks = huddle.KrnlManager.GetAllAllocatedChannels().OfType<CHuddleProcBlock>().ToArray();
+                blocks[0].Delay.DelayTime = 12m;
+                blocks[0].HuddleCompressor.Threshold = -20m;
+                Assert.Equal(EErrorCode.NoError, Sync(blocks[0].Delay, blocks[1].Delay, huddle));
+                Assert.Equal(EErrorCode.NoError, Sync(blocks[0].HuddleCompressor, blocks[1].HuddleCompressor, huddle));
+                Assert.Equal(12m, blocks[1].Delay.DelayTime);
+                Assert.Equal(-20m, blocks[1].HuddleCompressor.Threshold);
+            }
+            finally
+            {
+                huddle.CloseProject();
+            }
         }
 
         [Fact]
