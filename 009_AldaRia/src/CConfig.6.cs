@@ -400,10 +400,10 @@ namespace DmsProtocol_V1
                 {
                     obj = target.GetValue(locationid, propertyid);
                     // The naming property (0, as the rename commands send it) of a channel class
-                    // that keeps its name under its own property id is the channel's Name.
-                    if (obj == null && propertyid == 0 && target is IChannel channel)
+                    // or mixer block that keeps its name under its own property id is its Name.
+                    if (obj == null && propertyid == 0 && (target is IChannel || target is CMixerBlock))
                     {
-                        obj = channel.Name;
+                        obj = target.Name;
                     }
                 }
             }
@@ -446,7 +446,7 @@ namespace DmsProtocol_V1
                     // prove a value was written.
                     bRet = true;
                 }
-                else if (propertyid == 0 && target is IChannel && target.GetValue(locationid, propertyid) == null)
+                else if (propertyid == 0 && (target is IChannel || target is CMixerBlock) && target.GetValue(locationid, propertyid) == null)
                 {
                     target.Name = Convert.ToString(value);
                     bRet = true;

@@ -832,6 +832,10 @@ namespace Core.Tests
                 var huddleMic = manager.KrnlManager.GetAllAllocatedChannels().OfType<CHuddleMicrophone>().First();
                 manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = huddleMic.RoomLocationID, LocationID = huddleMic.LocationID, ObjectData = "Table 01" });
                 Assert.Equal("Table 01", huddleMic.Name);
+                // a mixer block renamed in place (NamingManager: an empty LocationID, its room address)
+                CMixerBlock mixer = Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks());
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = mixer.RoomLocationID, LocationID = new CLocationID(), ObjectData = "Main mix", SuccessStatus = true }));
+                Assert.Equal("Main mix", mixer.Name);
             }
             finally
             {
