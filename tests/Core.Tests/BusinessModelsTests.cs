@@ -158,6 +158,7 @@ namespace Core.Tests
             // the matrix view's crosspoint edits as CrosspointsManagerModel.AddUpdateCrosspoint sends them
             using var manager = new BusinessManager(true);
             manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            manager.HistoryManager.IsStopped = false;
             KernelManager kernel = manager.KrnlManager;
             CConfig config = kernel.GetActiveConfig();
             var mic = config.BMA360DanteMicrophones[0];
@@ -176,12 +177,18 @@ namespace Core.Tests
             Assert.Equal((short)3, crosspoint.CrosspointType);
             Assert.Equal(-6.5m, crosspoint.Attenuation);
             Assert.Equal((byte)1, crosspoint.Mute);
+            // the new route undone and redone is routed again as last set
+            Assert.True(manager.HistoryManager.Undo());
+            Assert.Equal((short)-1, crosspoint.CrosspointType);
+            Assert.True(manager.HistoryManager.Redo());
+            Assert.Equal((short)3, crosspoint.CrosspointType);
+            Assert.Equal(-6.5m, crosspoint.Attenuation);
 
             // clear all: the cleared crosspoint stays in the matrix with no route
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(Route(0, 0, 0)));
             Assert.Equal((short)0, Assert.Single(config.Crosspoints).CrosspointType);
             // the flow view draws a route for the new crosspoint only (its handler adds a route per Add)
-            Assert.Equal(new[] { ECrosspointChangeType.Add, ECrosspointChangeType.Update, ECrosspointChangeType.Update }, changes);
+            Assert.Equal(new[] { ECrosspointChangeType.Add, ECrosspointChangeType.Update, ECrosspointChangeType.Remove, ECrosspointChangeType.Add, ECrosspointChangeType.Update }, changes);
 
             // sync (MatrixMainModel.SyncCrosspoints) sends to several crosspoints from parallel
             // threads in one transaction: each reaches the project in turn, and all are set
@@ -192,6 +199,11 @@ namespace Core.Tests
                 config.BMA360DanteSpeakers.AsParallel().ForAll(output => manager.SendCommand(Route(3, -6.5m, 1, output)));
             }
             Assert.Equal(0, overlaps);
+            Assert.All(config.BMA360DanteSpeakers, output => Assert.Equal((short)3, Assert.Single(config.Crosspoints, c => c.OutputRoomLocationID.Equals(output.RoomLocationID)).CrosspointType));
+            // the sync undone and redone sets its cells again
+            Assert.True(manager.HistoryManager.Undo());
+            Assert.All(config.Crosspoints, c => Assert.True(c.CrosspointType <= 0));
+            Assert.True(manager.HistoryManager.Redo());
             Assert.All(config.BMA360DanteSpeakers, output => Assert.Equal((short)3, Assert.Single(config.Crosspoints, c => c.OutputRoomLocationID.Equals(output.RoomLocationID)).CrosspointType));
         }
 
@@ -852,6 +864,10 @@ namespace Core.Tests
                 var huddleMic = manager.KrnlManager.GetAllAllocatedChannels().OfType<CHuddleMicrophone>().First();
                 manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = huddleMic.RoomLocationID, LocationID = huddleMic.LocationID, ObjectData = "Table 01" });
                 Assert.Equal("Table 01", huddleMic.Name);
+                // a mixer block renamed in place (NamingManager: an empty LocationID, its room address)
+                CMixerBlock mixer = Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks());
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = mixer.RoomLocationID, LocationID = new CLocationID(), ObjectData = "Main mix", SuccessStatus = true }));
+                Assert.Equal("Main mix", mixer.Name);
             }
             finally
             {
@@ -1328,7 +1344,7 @@ namespace Core.Tests
             CLocationID targetAddress = new CLocationID(target.LocationID);
             manager.SendCommand(new CPeqFilterCmd { LocationID = new CLocationID(source.LocationID), RoomLocationID = new CLocationID(source.RoomLocationID), Frequency = 2500m, FilterGain = 3m, Bandwidth = 0.5m, Enable = 1 });
 
-            EErrorCode Sync(dynamic from, dynamic to)
+            EErrorCode Sync(dynamic from, dynamic to, BusinessManager through = null)
             {
                 var element = new System.Xml.Linq.XElement("Block");
                 from.ToXml(ref element);
@@ -1336,7 +1352,7 @@ namespace Core.Tests
                 copy.SetValues(to);
                 copy.FromXml(element.Elements().First(), string.Empty, true, true);
                 Common.ExtensionMethods.CopyPropertiesTo((object)to, (object)copy);
-                return manager.SendCommand(new CSetValueObjectCmd { ObjectData = copy, LocationID = new CLocationID(copy.LocationID), RoomLocationID = new CLocationID(copy.RoomLocationID), PropertyID = (uint)copy.DataType });
+                return (through ?? manager).SendCommand(new CSetValueObjectCmd { ObjectData = copy, LocationID = new CLocationID(copy.LocationID), RoomLocationID = new CLocationID(copy.RoomLocationID), PropertyID = (uint)copy.DataType });
             }
             Sync(source, target);
 
@@ -1350,7 +1366,7 @@ namespace Core.Tests
             manager.CreateNewProject(EDeviceTypes.Timp, Version1);
             manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128 });
             var unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
-            var placed = unit.Microphones.Take(2).Cast<IChannel>().Concat(unit.Outputs.Take(2)).ToList();
+            var placed = unit.Microphones.Take(2).Cast<IChannel>().Concat(unit.Outputs.Take(2)).Concat(unit.ProcBlocks.Take(2)).ToList();
             placed.ForEach(channel => manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(channel.LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Placed " + placed.IndexOf(channel) }));
             CMicrophone mic = unit.Microphones[1];
             CLocationID gateAddress = new CLocationID(mic.Gate.LocationID);
@@ -1361,6 +1377,27 @@ namespace Core.Tests
             Assert.Equal(1.5m, mic.Gate.GateHold);
             Assert.Equal(gateAddress, mic.Gate.LocationID);
             Assert.Equal(12m, unit.Outputs[1].Delay.DelayTime);
+            // a CP2 proc block's feedback eliminator, and a Huddle proc block's delay and compressor
+            unit.ProcBlocks[0].FeedbackElimination.FeedbackGain = 4.5m;
+            Assert.Equal(EErrorCode.NoError, Sync(unit.ProcBlocks[0].FeedbackElimination, unit.ProcBlocks[1].FeedbackElimination));
+            Assert.Equal(4.5m, unit.ProcBlocks[1].FeedbackElimination.FeedbackGain);
+            // (a Huddle unit is set up through the program's own manager)
+            BusinessManager huddle = BusinessManager.Manager;
+            try
+            {
+                huddle.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                CHuddleProcBlock[] blocks = huddle.KrnlManager.GetAllAllocatedChannels().OfType<CHuddleProcBlock>().ToArray();
+                blocks[0].Delay.DelayTime = 12m;
+                blocks[0].HuddleCompressor.Threshold = -20m;
+                Assert.Equal(EErrorCode.NoError, Sync(blocks[0].Delay, blocks[1].Delay, huddle));
+                Assert.Equal(EErrorCode.NoError, Sync(blocks[0].HuddleCompressor, blocks[1].HuddleCompressor, huddle));
+                Assert.Equal(12m, blocks[1].Delay.DelayTime);
+                Assert.Equal(-20m, blocks[1].HuddleCompressor.Threshold);
+            }
+            finally
+            {
+                huddle.CloseProject();
+            }
         }
 
         [Fact]
