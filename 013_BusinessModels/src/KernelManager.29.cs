@@ -35,7 +35,7 @@ namespace BusinessModels
 
             Helpers.OrphanHelper.GetObjectLocationID(deviceProps, out CLocationID deviceLocation);
             RecordAction(new ActionBundle(typeof(AddDeviceAction), CommandConsumer, c, deviceLocation), c.Boomeranged);
-            DevicesChangedEvent?.Invoke(this, new DevicesChangedEventArgs(EDeviceLevel.MCHW, deviceLocation, EDevicesChangeType.Add));
+            DevicesChangedEvent?.Invoke(this, new DevicesChangedEventArgs(EDeviceLevel.EPARENT, deviceLocation, EDevicesChangeType.Add));
             return EErrorCode.NoError;
         }
 
@@ -62,7 +62,7 @@ namespace BusinessModels
 
             _CurrentProject.Kernel.RemoveObjectAndChildren(c.LocationID, true);
             RecordAction(new ActionBundle(typeof(RemoveDeviceAction), CommandConsumer, c, (EDataType)((dynamic)device).DataType), c.Boomeranged);
-            DevicesChangedEvent?.Invoke(this, new DevicesChangedEventArgs(EDeviceLevel.MCHW, c.LocationID, EDevicesChangeType.DELETE));
+            DevicesChangedEvent?.Invoke(this, new DevicesChangedEventArgs(EDeviceLevel.EPARENT, c.LocationID, EDevicesChangeType.DELETE));
             return EErrorCode.NoError;
         }
 

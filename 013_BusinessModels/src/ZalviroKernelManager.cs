@@ -1591,7 +1591,7 @@ namespace BusinessModels
             {
                 RecordAction(new ActionBundle(typeof(AddSubDeviceAction), [CommandConsumer, addSubDeviceCmd, newID]), addSubDeviceCmd.Boomeranged);
 
-                OnDevicesChanged(new DevicesChangedEventArgs(Common.EDeviceLevel.EPARENT,
+                OnDevicesChanged(new DevicesChangedEventArgs(Common.EDeviceLevel.ECHILD,
                                                              newID,
                                                              Common.EDevicesChangeType.Add,
                                                              addSubDeviceCmd.ParentLocationID));
