@@ -340,6 +340,13 @@ namespace DmsProtocol_V1
         private CHDMIInput[] _HDMIInputs = new CHDMIInput[0];
         private CHDMIOutput[] _HDMIOutputs = new CHDMIOutput[0];
 
+        /// <summary>A new HDMI expander holds its HDMI inputs and outputs, a stereo pair of each.</summary>
+        public CHDMIDeviceProps()
+        {
+            _HDMIInputs = Enumerable.Range(0, 2).Select(i => new CHDMIInput { ID = (uint)i }).ToArray();
+            _HDMIOutputs = Enumerable.Range(0, 2).Select(i => new CHDMIOutput { ID = (uint)i }).ToArray();
+        }
+
         public override Constants.EDataType DataType { get { return Constants.EDataType.HDMIConfig; } }
 
         public CHDMIInput[] HDMIInputs

@@ -485,31 +485,9 @@ namespace DmsProtocol_V1
 
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
-        private CBMA360Microphone _BMA360Microphone = new CBMA360Microphone();
-
-        /// <summary>The device's beam-forming microphone.</summary>
-        public CBMA360Microphone BMA360Microphone
-        {
-            get { return _BMA360Microphone; }
-            set
-            {
-                _BMA360Microphone = value ?? new CBMA360Microphone();
-                OnPropertyChanged("BMA360Microphone");
-            }
-        }
-
-        private CBMA360SpeakerOutput[] _BMA360SpeakerOutput = new CBMA360SpeakerOutput[0];
-
-        /// <summary>The device's speaker outputs.</summary>
-        public CBMA360SpeakerOutput[] BMA360SpeakerOutput
-        {
-            get { return _BMA360SpeakerOutput; }
-            set
-            {
-                _BMA360SpeakerOutput = value ?? new CBMA360SpeakerOutput[0];
-                OnPropertyChanged("BMA360SpeakerOutput");
-            }
-        }
+        /// <summary>The device's beam-forming microphone and speaker outputs: its CT2 ones, under the names callers use.</summary>
+        public CBMA360Microphone BMA360Microphone { get { return CT2BeamFormingMicrophone; } }
+        public CBMA360SpeakerOutput[] BMA360SpeakerOutput { get { return CT2SpeakerOutput; } }
 
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID

@@ -992,7 +992,7 @@ namespace DmsProtocol_V1
 		public CKBluetoothReceive[] BluetoothReceives { get; set; } = new CKBluetoothReceive[0];
 		public CKBluetoothTransmit[] BluetoothTransmits { get; set; } = new CKBluetoothTransmit[0];
 		/// <summary>
-		/// The channels the configuration holds in the DMS form (Kanab, BMA 360 Dante): they take the
+		/// The channels the configuration holds in the DMS form (Kanab, BMA 360 Dante, the analog and HDMI expanders): they take the
 		/// configuration's room address and are found by it like the other channels.
 		/// </summary>
 		/// <summary>The XML node of each such channel array (the Kanab ones beside the Timp ones of the same name) and its property.</summary>
@@ -1003,6 +1003,7 @@ namespace DmsProtocol_V1
 			{ nameof(CTKBeamformingMicrophones), nameof(CTKBeamformingMicrophones) }, { nameof(CTKSpeakerOutput), nameof(CTKSpeakerOutput) },
 			{ nameof(BMA360DanteMicrophones), nameof(BMA360DanteMicrophones) }, { nameof(BMA360DanteSpeakers), nameof(BMA360DanteSpeakers) },
 			{ nameof(BMA360DAECReference), nameof(BMA360DAECReference) },
+			{ nameof(AnalogIOs), nameof(AnalogIOs) }, { nameof(HDMIInputs), nameof(HDMIInputs) }, { nameof(HDMIOutputs), nameof(HDMIOutputs) },
 		};
 		/// <summary>Reads one such array back from its node, each channel at its XmlArrayIndex.</summary>
 		private bool DmsChannelsFromXml(XElement arrayNode, string propertyName, bool isCopy, bool sendNotifications)

@@ -80,11 +80,11 @@ namespace BusinessModels
                     while (GetPlinkUSBExpanderDeviceProps().Any(x => x.ObjectIndex == nextIndex))
                         nextIndex++;
                     break;
-                case EDataType.DAT_HDMI_DEVICE_PROPS:
+                case EDataType.HDMIConfig:
                     while (_CurrentProject.Kernel.DeviceProperties.ZalviroDeviceProps[0].HDMIDeviceProps.Any(x => x.ObjectIndex == nextIndex))
                         nextIndex++;
                     break;
-                case EDataType.DAT_ANALOG_DEVICE_PROPS:
+                case EDataType.AnalogIO:
                     while (_CurrentProject.Kernel.DeviceProperties.ZalviroDeviceProps[0].AnalogDeviceProps.Any(x => x.ObjectIndex == nextIndex))
                         nextIndex++;
                     break;

@@ -121,7 +121,8 @@ namespace Core.Tests
             int crosspointEvents = 0, valueEvents = 0, deviceEvents = 0;
             kernel.CrosspointChangedEvent += (s, e) => crosspointEvents++;
             kernel.SetValueEvent += (s, e) => valueEvents++;
-            kernel.DevicesChangedEvent += (s, e) => deviceEvents++;
+            // the devices page lists and drops a unit raised on the parent level (DeviceAllocationManagerModel)
+            kernel.DevicesChangedEvent += (s, e) => deviceEvents += e.DeviceLevel == EDeviceLevel.EPARENT ? 1 : 0;
 
             manager.SendCommand(new CAddCrosspointCmd
             {
@@ -694,6 +695,7 @@ namespace Core.Tests
         public void ComposesZalviroProjectWithExpander()
         {
             BusinessManager manager = BusinessManager.Manager;
+            string file = Path.Combine(Path.GetTempPath(), "biz-zalviro-plinks-" + Guid.NewGuid().ToString("N") + ".360VDX");
             try
             {
                 manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
@@ -708,10 +710,49 @@ namespace Core.Tests
                 var expander = Assert.Single(zalviro.AnalogDeviceProps);
                 Assert.Equal(2, expander.AnalogIOs.Count(io => io.IsInput));
                 Assert.Equal(name, expander.Name);
+
+                // the Zalviro's mic takes its first BMA 360 speaker as its reference (the reference dialog, ConfigModel.UpdateMicReferenceLocationID)
+                IChannel zalviroMic = manager.KrnlManager.GetAllAllocatedChannels().OfType<CBMA360Microphone>().Single();
+                CLocationID speakerRoomID = manager.KrnlManager.GetAllAllocatedChannels().First(c => c.DataType == EDataType.CT2SpeakerOutput).RoomLocationID;
+                manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(zalviroMic.RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID(speakerRoomID) });
+
+                // the devices page takes a P-Link on the child level (DeviceAllocationManagerModel), and the
+                // dialog's device model then places its channels (ZalviroDeviceModel.AllocateSubDeviceAssets):
+                // a USB, a second analog, an HDMI and a BMA 360 P-Link, each channel at its own address
+                var levels = new System.Collections.Generic.List<EDeviceLevel>();
+                DevicesChangedEventHandler seen = (s, e) => levels.Add(e.DeviceLevel);
+                manager.KrnlManager.DevicesChangedEvent += seen;
+                foreach (EDataType type in new[] { EDataType.PPLINKUSBEXP, analog, EDataType.HDMIConfig, EDataType.PPLINKBMA360 })
+                    Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = zalviro.LocationID, Type = (uint)type, Name = NamingHelper.GetNextPLinkName(type, zalviro.Name, manager.KrnlManager, true) }));
+                manager.KrnlManager.DevicesChangedEvent -= seen;
+                Assert.Equal(Enumerable.Repeat(EDeviceLevel.ECHILD, 4), levels);
+                var channels = manager.KrnlManager.GetAllPlinkDeviceProps().SelectMany(DevChannelHelper.GetChannelsFromPLinkProps).Where(c => c is not CVoiceLift).ToList();
+                Assert.Equal(new[] { 16, 8, 4, 1, 4 }, new[] { channels.Count(c => c is CUsbReceiveExp || c is CUsbTransmitExp), channels.Count(c => c is CAnalogIO), channels.Count(c => c is CHDMIInput || c is CHDMIOutput), channels.Count(c => c is CBMA360Microphone), channels.Count(c => c is CBMA360SpeakerOutput) });
+                var addresses = channels.Select(c => c.LocationID.ToString()).ToList();
+                Assert.Equal(addresses.Count, addresses.Distinct().Count());
+                CLocationID room = manager.KrnlManager.GetActiveConfig().RoomLocationID;
+                foreach (IChannel channel in channels)
+                    Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = room, Name = channel.DataType + "_" + addresses.IndexOf(channel.LocationID.ToString()), Type = (uint)channel.DataType, IsAnalogInput = (channel as CAnalogIO)?.IsInput ?? false }));
+
+                // a mic added beside a BMA 360 speaker in use as a reference takes it (ZalviroDeviceModel.AssignStandardReference
+                // finds the speaker by its type and gives its first new mic the speaker's room address)
+                IChannel mic = channels.First(manager.KrnlManager.IsAKindOfMic);
+                Assert.True(KernelManager.GetReferenceLocationID(zalviroMic).Equals(speakerRoomID));
+                manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID(speakerRoomID) });
+                Assert.True(KernelManager.GetReferenceLocationID(mic).Equals(speakerRoomID));
+
+                // the placed channels come back with the saved design
+                string[] Placed() => manager.KrnlManager.GetAllAllocatedChannels().Select(c => c.GetType().Name + " " + c.LocationID).OrderBy(x => x).ToArray();
+                string[] placed = Placed();
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
+                Assert.Equal(placed, Placed());
             }
             finally
             {
                 manager.CloseProject();
+                File.Delete(file);
             }
         }
 

@@ -703,9 +703,7 @@ namespace CommonUI.Models
 
         /// <summary>
         /// This runs only when the new channels include a mic and some allocated channel already
-        /// uses the first BMA360 speaker output as its reference. First throws if the new channels
-        /// hold no UCIAudioInput, so any mic-bearing sub device reaching the inner branch must have
-        /// one.
+        /// uses the first BMA360 speaker output as its reference; the first new mic takes it.
         /// </summary>
         private void AssignStandardReference(IEnumerable<IChannel> subDeviceChannels)
         {
@@ -713,14 +711,14 @@ namespace CommonUI.Models
             if (subDeviceChannels.Any(x => KernelMgr.IsAKindOfMic(x)))
             {
                 // check if any BMA360 speakers were added
-                var bma360Speaker = KernelMgr.GetAllAllocatedChannels().FirstOrDefault(x => x.DataType == EDataType.BMA360_SpeakerOutput) as CBMA360SpeakerOutput;
+                var bma360Speaker = KernelMgr.GetAllAllocatedChannels().FirstOrDefault(x => x.DataType == EDataType.CT2SpeakerOutput) as CBMA360SpeakerOutput;
                 if (bma360Speaker != null)
                 {
                     // see if bma360 speakers existed.
                     if (KernelMgr.GetAllAllocatedChannels().Any(x => BusinessModels.KernelManager.GetReferenceLocationID(x)?.Equals(bma360Speaker.RoomLocationID) == true))
                     {
                         // set the references to this location
-                        ConfigModel.UpdateMicReferenceLocationID(subDeviceChannels.First(x => x.DataType == EDataType.UCIAudioInput).RoomLocationID, bma360Speaker.RoomLocationID, BusinessModels.BusinessManager.Manager);
+                        ConfigModel.UpdateMicReferenceLocationID(subDeviceChannels.First(x => KernelMgr.IsAKindOfMic(x)).RoomLocationID, bma360Speaker.RoomLocationID, BusinessModels.BusinessManager.Manager);
                     }
                 }
             }
