@@ -222,6 +222,13 @@ namespace BusinessModels
                         res = EErrorCode.NotImplemented;
                 }
             }
+            if (res == EErrorCode.NoError)
+            {
+                // Each configuration holds its unit's camera itself, as allocation placed it, so the
+                // edits of the camera's presets and truth cells show in every configuration again.
+                foreach (var config in GetAllConfig())
+                    config.Camera = config.Camera.Select(x => GetAllAllocatedCameras().First(p => p.Camera.LocationID == x.LocationID).Camera).ToArray();
+            }
             return res;
         }
         internal EErrorCode SaveProject(string fullFileName, CVersion version)

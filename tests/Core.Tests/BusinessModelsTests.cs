@@ -423,6 +423,9 @@ namespace Core.Tests
                 // each cell keeps an address of its own, by which the table turns it Off
                 manager.SendCommand(new CDeleteTruthConfigCmd { TruthConfigLocationID = reopenedCamera.TruthConfig[1].RoomLocationID.CloneLocation(), CameraRoomLocationID = reopenedCamera.RoomLocationID.CloneLocation() });
                 Assert.Equal(presets[2].RoomLocationID, Assert.Single(reopenedCamera.TruthConfig).CameraPresetRoomLocationID);
+                // a preset renamed after reopen, as the preset list sends it, shows in the configuration's camera
+                manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = reopenedCamera.CameraPreset[4].RoomLocationID, PropertyID = CCameraPreset.NamePropertyID, ObjectData = "Window" });
+                Assert.Equal("Window", reopenedCamera.CameraPreset[4].Name);
             }
             finally
             {
