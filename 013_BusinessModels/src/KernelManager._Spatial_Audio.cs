@@ -94,15 +94,12 @@ namespace BusinessModels
 
             if (this.IsProjectOpen)
             {
-                CLocationID locationId = new CLocationID(id);
-                CIDNode[] nodes = locationId.IDNode;
-                Array.Resize(ref nodes, locationId.IDNode.Length - generation); //to get parent location id
-                locationId.IDNode = nodes;
+                CLocationID locationId = id.GetParentLocationID(generation); //to get parent location id, with its own size
 
                 object parent = this._CurrentProject.Kernel.GetObject(locationId);
                 if (parent == null)
                 {
-                    parent = this._CurrentProject.Kernel.GetRoomObject(locationId);
+                    parent = this._CurrentProject.Kernel.GetRoomObject(locationId) ?? this._CurrentProject.Kernel.DeviceProperties.GetObject(locationId);
                 }
 
                 if (parent != null)

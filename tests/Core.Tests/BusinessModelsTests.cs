@@ -776,6 +776,11 @@ namespace Core.Tests
                 foreach (IChannel channel in channels)
                     Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = room, Name = channel.DataType + "_" + addresses.IndexOf(channel.LocationID.ToString()), Type = (uint)channel.DataType, IsAnalogInput = (channel as CAnalogIO)?.IsInput ?? false }));
 
+                // the dialog's device model finds a placed analog or HDMI P-Link's channels by their parent address
+                // (ZalviroDeviceModel.CreateSubDeviceInitialAllocationCrosspoints, CreateChannelGrouping)
+                foreach (IPlinkDeviceProps plink in manager.KrnlManager.GetAllPlinkDeviceProps().Where(p => p.DataType == analog || p.DataType == EDataType.HDMIConfig))
+                    Assert.Equal(4, manager.KrnlManager.GetAllAllocatedChannels().Count(x => !(x as CBaseObject).IsOrphan() && manager.KrnlManager.GetParentLocationID(x.LocationID, 1)?.Equals(plink.LocationID) == true));
+
                 // a mic added beside a BMA 360 speaker in use as a reference takes it (ZalviroDeviceModel.AssignStandardReference
                 // finds the speaker by its type and gives its first new mic the speaker's room address)
                 IChannel mic = channels.First(manager.KrnlManager.IsAKindOfMic);
