@@ -226,8 +226,9 @@ namespace BusinessModels
             {
                 // Each configuration holds its unit's camera itself, as allocation placed it, so the
                 // edits of the camera's presets and truth cells show in every configuration again.
+                var allocatedCameras = GetAllAllocatedCameras().ToList();
                 foreach (var config in GetAllConfig())
-                    config.Camera = config.Camera.Select(x => GetAllAllocatedCameras().First(p => p.Camera.LocationID == x.LocationID).Camera).ToArray();
+                    config.Camera = config.Camera.Select(x => allocatedCameras.First(p => p.Camera.LocationID == x.LocationID).Camera).ToArray();
             }
             return res;
         }

@@ -73,9 +73,8 @@ namespace CommonUI.Models
                 default:
                     // A connected unit (HardwareModel.DataType) carries its node type (eCP2Small,
                     // eCP2Large...), or from the v8 stack the Timp model its box model is (TIMP-016 a
-                    // Tim120): the units of the CP2 (Timp) family take the CP2 files.
-                    return BusinessManager.GetDeviceTypeFromDataType((uint)dataType) == EDeviceTypes.Timp
-                        || DeviceInfo.TimpNRDeviceTypes.Contains(DeviceInfo.TranslateRoomRDeviceToModel(dataType)) ? EFirmwareType.CP2 : null;
+                    // Tim120), both of the CP2 (Timp) family: those units take the CP2 files.
+                    return BusinessManager.GetDeviceTypeFromDataType((uint)dataType) == EDeviceTypes.Timp ? EFirmwareType.CP2 : null;
             }
         }
 
