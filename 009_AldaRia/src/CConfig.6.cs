@@ -249,7 +249,8 @@ namespace DmsProtocol_V1
             }
             foreach (CBaseObject o in DmsChannels)
             {
-                o.SetRoomLocationNodes(LocationID.IDNode);
+                // a placed channel keeps the room index its allocation gave it (KernelManager.GetNextIndexForRoomChannel)
+                o.SetRoomLocationNodes(o.RoomLocationID.IDNode.Length > 0 ? [.. LocationID.IDNode, o.RoomLocationID.IDNode[^1]] : LocationID.IDNode, o.RoomLocationID.IDNode.Length == 0);
             }
         }
 

@@ -237,6 +237,23 @@ namespace BusinessModels
 
 			return result;
 		}
+		/// <summary>
+		/// The room index a channel placed in the configuration takes when a channel of its kind stands
+		/// at its own index there already (a second expander's, a P-Link's beside its unit's own): the
+		/// lowest its kind leaves free, so each placed channel has a room address of its own. Null
+		/// when its own index is free.
+		/// </summary>
+		private static uint? GetNextIndexForRoomChannel(CConfig config, IChannel channel)
+		{
+			EDataType kind = (EDataType)channel.LocationID.IDNode[^1].Type;
+			bool taken(uint index) => config.GetObject(RoomObjectTree.RoomAddress(config.RoomLocationID.IDNode, kind, index)) != null;
+			if (!taken(channel.ObjectIndex))
+				return null;
+			uint nextIndex = 0;
+			while (taken(nextIndex))
+				nextIndex++;
+			return nextIndex;
+		}
 		EErrorCode HandleAllocateAssetCmd(CAllocateAssetCmd c)
 		{
 			EErrorCode result = EErrorCode.NoError;
@@ -336,12 +353,19 @@ namespace BusinessModels
 
 					if (assetRoomObject == null)
 					{
+						uint? roomIndex = asset is IChannel placing && placing.LocationID.IDNode.Length > 0 ? GetNextIndexForRoomChannel(configuration, placing) : null;
 						if (!configuration.SetRoomObjectByParent(c.RoomLocationID, asset))
 						{
 							result = EErrorCode.Failed;
 						}
 						else
 						{ 
+							// A channel keeping its room address apart takes a new room index there; one whose
+							// room address is its LocationID takes it as its ID.
+							if (roomIndex is uint index && asset is CBaseObject owner)
+								owner.RoomLocationID = RoomObjectTree.RoomAddress(configuration.RoomLocationID.IDNode, owner.DataType, index);
+							else if (roomIndex is uint id && asset is IChannel single && ReferenceEquals(single.RoomLocationID, single.LocationID))
+								((dynamic)asset).ID = id;
 							// Refreshes the room location nodes so the inserted asset gets a
 							// RoomLocationID before AssetRLID is read below.
 							configuration.SetRoomLocationNodes(configuration.RoomLocationID.IDNode);

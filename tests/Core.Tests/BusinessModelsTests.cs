@@ -779,20 +779,28 @@ namespace Core.Tests
                 foreach (IChannel channel in channels)
                     Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = room, Name = channel.DataType + "_" + addresses.IndexOf(channel.LocationID.ToString()), Type = (uint)channel.DataType, IsAnalogInput = (channel as CAnalogIO)?.IsInput ?? false }));
 
-                // the dialog's device model finds a placed analog or HDMI P-Link's channels by their parent address
-                // (ZalviroDeviceModel.CreateSubDeviceInitialAllocationCrosspoints, CreateChannelGrouping)
-                foreach (IPlinkDeviceProps plink in manager.KrnlManager.GetAllPlinkDeviceProps().Where(p => p.DataType == analog || p.DataType == EDataType.HDMIConfig))
-                    Assert.Equal(4, manager.KrnlManager.GetAllAllocatedChannels().Count(x => !(x as CBaseObject).IsOrphan() && manager.KrnlManager.GetParentLocationID(x.LocationID, 1)?.Equals(plink.LocationID) == true));
+                // each placed channel has a room address of its own: a lookup by it finds that channel (a second
+                // expander's analog channels, the BMA 360 P-Link's speakers beside the Zalviro's own)
+                var allocated = manager.KrnlManager.GetAllAllocatedChannels().ToList();
+                Assert.Equal(allocated.Count, allocated.Select(c => c.RoomLocationID.ToString()).Distinct().Count());
+                Assert.All(allocated, c => Assert.Same(c, manager.KrnlManager.GetAllocatedChannelByRoomLocationID(c.RoomLocationID)));
+
+                // the dialog's device model finds each new P-Link's placed channels by its props' channels
+                // (ZalviroDeviceModel.CreateSubDeviceInitialAllocationCrosspoints, CreateChannelGrouping, AssignMicsToGatingGroup)
+                IChannel[] Assets(IPlinkDeviceProps plink) => manager.KrnlManager.GetAllAllocatedChannels().Where(x => !(x as CBaseObject).IsOrphan() && DevChannelHelper.GetChannelsFromPLinkProps(plink).Any(c => c.LocationID.Equals(x.LocationID))).ToArray();
+                foreach (IPlinkDeviceProps plink in manager.KrnlManager.GetAllPlinkDeviceProps())
+                    Assert.Equal(DevChannelHelper.GetChannelsFromPLinkProps(plink).Count(c => c is not CVoiceLift), Assets(plink).Length);
 
                 // a mic added beside a BMA 360 speaker in use as a reference takes it (ZalviroDeviceModel.AssignStandardReference
-                // finds the speaker by its type and gives its first new mic the speaker's room address)
-                IChannel mic = channels.First(manager.KrnlManager.IsAKindOfMic);
+                // finds the speaker by its type and gives the P-Link's first new mic the speaker's room address)
+                IChannel mic = Assets(manager.KrnlManager.GetAllPlinkDeviceProps().Single(p => p.DataType == EDataType.PPLINKBMA360)).First(manager.KrnlManager.IsAKindOfMic);
+                Assert.IsType<CBMA360Microphone>(mic);
                 Assert.True(KernelManager.GetReferenceLocationID(zalviroMic).Equals(speakerRoomID));
                 manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID(speakerRoomID) });
                 Assert.True(KernelManager.GetReferenceLocationID(mic).Equals(speakerRoomID));
 
-                // the placed channels come back with the saved design
-                string[] Placed() => manager.KrnlManager.GetAllAllocatedChannels().Select(c => c.GetType().Name + " " + c.LocationID).OrderBy(x => x).ToArray();
+                // the placed channels come back with the saved design, each at its own room address
+                string[] Placed() => manager.KrnlManager.GetAllAllocatedChannels().Select(c => c.GetType().Name + " " + c.LocationID + " " + c.RoomLocationID).OrderBy(x => x).ToArray();
                 string[] placed = Placed();
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();

@@ -531,9 +531,10 @@ namespace CommonUI.Models
             var pLinkProps = KernelMgr.GetAllPlinkDeviceProps().First(x => x.LocationID.Equals(subdeviceLocation));
             var cConfig = KernelMgr.GetAllConfig().FirstOrDefault();
 
-            // Assets are the non-orphan channels whose level-1 parent is the sub device. A null
-            // parent counts as no match here.
-            var assets = KernelMgr.GetAllAllocatedChannels().Where(x => !(x as CBaseObject).IsOrphan() && KernelMgr.GetParentLocationID(x.LocationID, 1)?.Equals(subdeviceLocation) == true).ToArray();
+            // Assets are the non-orphan placed channels of the sub device's props, matched by
+            // LocationID as ConfigModel.CleanupPlinkResources does: a placed BMA 360, D20 or USB
+            // channel carries its room path as its LocationID, so its parent is no sub device.
+            var assets = KernelMgr.GetAllAllocatedChannels().Where(x => !(x as CBaseObject).IsOrphan() && DevChannelHelper.GetChannelsFromPLinkProps(pLinkProps).Any(c => c.LocationID.Equals(x.LocationID))).ToArray();
 
             // The last clause already restricts the result to VoiceLiftSpeakerDesignationInput or
             // ReverbInput, so the earlier type exclusions remove nothing further. These are the
@@ -729,7 +730,7 @@ namespace CommonUI.Models
             var pLinkProps = KernelMgr.GetAllPlinkDeviceProps().First(x => x.LocationID.Equals(subdeviceLocation));
             var cConfig = KernelMgr.GetAllConfig().FirstOrDefault();
 
-            var assets = KernelMgr.GetAllAllocatedChannels().Where(x => !(x as CBaseObject).IsOrphan() && KernelMgr.GetParentLocationID(x.LocationID, 1).Equals(subdeviceLocation)).ToArray();
+            var assets = KernelMgr.GetAllAllocatedChannels().Where(x => !(x as CBaseObject).IsOrphan() && DevChannelHelper.GetChannelsFromPLinkProps(pLinkProps).Any(c => c.LocationID.Equals(x.LocationID))).ToArray();
 
 
             var inputLocations = KernelMgr.GetAllocatedInputChannelsLocation();
@@ -826,7 +827,7 @@ namespace CommonUI.Models
             var pLinkProps = KernelMgr.GetAllPlinkDeviceProps().First(x => x.LocationID.Equals(subdeviceLocation));
             var cConfig = KernelMgr.GetAllConfig().FirstOrDefault();
 
-            var assets = KernelMgr.GetAllAllocatedChannels().Where(x => !(x as CBaseObject).IsOrphan() && KernelMgr.GetParentLocationID(x.LocationID, 1).Equals(subdeviceLocation)).ToArray();
+            var assets = KernelMgr.GetAllAllocatedChannels().Where(x => !(x as CBaseObject).IsOrphan() && DevChannelHelper.GetChannelsFromPLinkProps(pLinkProps).Any(c => c.LocationID.Equals(x.LocationID))).ToArray();
 
             var micsAssets = assets.Where(x => KernelMgr.IsAKindOfMic(x));
             // Nothing is sent when the sub device has no mics or no gating group exists. Only the
