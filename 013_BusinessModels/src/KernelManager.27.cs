@@ -225,10 +225,11 @@ namespace BusinessModels
             if (res == EErrorCode.NoError)
             {
                 // Each configuration holds its unit's camera itself, as allocation placed it, so the
-                // edits of the camera's presets and truth cells show in every configuration again.
+                // edits of the camera's presets and truth cells show in every configuration again
+                // (a camera whose unit was removed stays as read, as the configuration kept it).
                 var allocatedCameras = GetAllAllocatedCameras().ToList();
                 foreach (var config in GetAllConfig())
-                    config.Camera = config.Camera.Select(x => allocatedCameras.First(p => p.Camera.LocationID == x.LocationID).Camera).ToArray();
+                    config.Camera = config.Camera.Select(x => allocatedCameras.FirstOrDefault(p => p.Camera.LocationID == x.LocationID)?.Camera ?? x).ToArray();
             }
             return res;
         }

@@ -439,6 +439,11 @@ namespace Core.Tests
                 // a preset renamed after reopen, as the preset list sends it, shows in the configuration's camera
                 manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = reopenedCamera.CameraPreset[4].RoomLocationID, PropertyID = CCameraPreset.NamePropertyID, ObjectData = "Window" });
                 Assert.Equal("Window", reopenedCamera.CameraPreset[4].Name);
+                // a unit removed from the devices page (its camera left placed) saves and reopens
+                manager.SendCommand(new CRemoveDeviceCmd { LocationID = new CLocationID(unit.LocationID) });
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
             }
             finally
             {
