@@ -266,6 +266,10 @@ namespace Core.Tests
             var d20 = Assert.IsType<CD20DeviceProps>(Assert.Single(offline.KrnlManager.GetAttachedPLinkProps(device.LocationID)));
             // the Load tab pairs the unit's D20 with it (equal types), so it offers its serial
             Assert.Equal(((IPlinkDeviceProps)d20).DataType, Assert.Single(listed.Plinks).DataType);
+            // and one of the unit's mics placed in the room under a name of its own, its gain set
+            CMicrophone mic = ((CTimp128DeviceProps)device).Microphones[0];
+            offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(mic.LocationID), RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Lectern" });
+            offline.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -5m });
             byte[] project = manager.KernelToBytes(offline.KrnlManager);
             File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
             var pushed = new ManualResetEventSlim();
@@ -320,10 +324,20 @@ namespace Core.Tests
                 for (int i = 0; i < 1000 && !AskedForLiveValues(); i++) Thread.Sleep(10);
                 Assert.True(AskedForLiveValues());
             }
+            // A held file that is no project (no zip, no old project) ends the connect limited, as before.
+            var reasons = new ConcurrentQueue<ELimitedConnection>();
+            manager.LimitedConnection += (s, e) => reasons.Enqueue(e.Reason);
+            manager.DisconnectFromDevice();
+            Thread.Sleep(1000);
+            unit.Project = Encoding.Latin1.GetBytes("no project file");
+            Connect(manager, false);
+            Assert.True(SpinWait.SpinUntil(() => reasons.Contains(ELimitedConnection.ErrorParsingStackXml), 30000));
             Assert.True(SpinWait.SpinUntil(() => handedUp.Count == 2, 5000));
             XElement connectedXml = new XElement("Kernel");
             Assert.True(handedUp[0].ToXml(ref connectedXml));
             Assert.Equal(pushedXml.ToString(), connectedXml.ToString());
+            var handedMic = (CMicrophone)handedUp[0].DeviceProperties.GetObject(mic.LocationID);
+            Assert.Equal(("Lectern", -5m), (handedMic.Name, handedMic.Gain));
             Assert.Equal("Old project", handedUp[1].Name);
         }
 

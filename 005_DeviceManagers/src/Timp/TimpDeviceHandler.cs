@@ -1531,9 +1531,9 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         bool isWorking = true;
         DmsProtocol_V1.CFileContainerCmd cmd = null;
         // A version 8 unit holds an old project (a file container packet), which is converted, or
-        // the zipped-XML file container this program pushed to it (PrepCommitProjectFiles); what is too
-        // short to tell goes to the converter, as before.
-        if (robj.Version == "8" && !(robj.BinaryBlobData?.Length >= 8 && BitConverter.ToUInt64(robj.BinaryBlobData, 0) != PelreTix.C1Packet.PacketSignature))
+        // the zipped-XML file container this program pushed to it (PrepCommitProjectFiles); what is no
+        // zip goes to the converter, as before.
+        if (robj.Version == "8" && !(robj.BinaryBlobData?.Length >= 4 && BitConverter.ToInt32(robj.BinaryBlobData, 0) == ICSharpCode.SharpZipLib.Zip.ZipConstants.LocalHeaderSignature))
         {
             FileConverter.ProgressChanged += FileConverter_ProgressChanged;
             if (!FileConverter.ConvertFile(robj.BinaryBlobData, out cmd))
