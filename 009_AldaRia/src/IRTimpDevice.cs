@@ -970,7 +970,7 @@ namespace DmsProtocol_V1
 			node.ObjectID = _TimpDeviceProps.ObjectID;
 			// The parent type here is ctRealTimeProc, not ctIRTimp. Parts from this variant carry
 			// that tag in their location node.
-			node.Type = (uint)Constants.EDataType.Timp012;
+			node.Type = (uint)Constants.EDataType.Timp120;
 
 			CIDNode[] siblings = new CIDNode[1];
 			siblings[0] = node;

@@ -259,9 +259,11 @@ namespace Core.Tests
             // The project the Load tab pushes (MarriageModel.TryPush): a CP2 project's file bytes.
             using var offline = new BusinessManager(true);
             offline.CreateNewProject(EDeviceTypes.Timp, Version1, "Board room");
-            offline.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Room A" });
+            offline.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim120, Name = "Room A" });
             // with a D20 on the unit, which the Load tab lists under it (MarriageConfigModel's P-Links)
             var device = Assert.Single(offline.KrnlManager.GetTimpDevicePropsByStackOrder());
+            // the Load tab pairs the unit with the design's unit of its model (a TIMP-016 is a TIMP_120)
+            Assert.Equal(listed.DeviceType, device.DataType.DataTypeToUnitType());
             Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)EDataType.PPLINKD20, Name = "D20 1" }));
             var d20 = Assert.IsType<CD20DeviceProps>(Assert.Single(offline.KrnlManager.GetAttachedPLinkProps(device.LocationID)));
             // the Load tab pairs the unit's D20 with it (equal types), so it offers its serial
