@@ -75,6 +75,12 @@ namespace DmsProtocol_V1
             LevelInMeter = new CMeter(LocationID, EMeterType.LevelIn, null) { Level = -99.00M };
         }
 
+        /// <summary>A copy of another HDMI input's values (its meter is its own).</summary>
+        public CHDMIInput(CHDMIInput other) : this()
+        {
+            SetValues(other);
+        }
+
         public override Constants.EDataType DataType { get { return Constants.EDataType.HDMIInput; } }
 
         public CMeter LevelInMeter { get; }
@@ -86,6 +92,12 @@ namespace DmsProtocol_V1
         public CHDMIOutput()
         {
             LevelOutMeter = new CMeter(LocationID, EMeterType.LevelOut, null) { Level = -99.00M };
+        }
+
+        /// <summary>A copy of another HDMI output's values (its meter is its own).</summary>
+        public CHDMIOutput(CHDMIOutput other) : this()
+        {
+            SetValues(other);
         }
 
         private bool _ReferenceUsed;

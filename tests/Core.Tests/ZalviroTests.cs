@@ -53,6 +53,8 @@ namespace Core.Tests
                 var zalviro = kernel.GetZalviroDeviceProps().Single();
                 EDataType analog = ((IPlinkDeviceProps)new CAnalogDeviceProps()).DataType;
                 manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = zalviro.LocationID, Type = (uint)analog, Name = "Analog 1" });
+                EDataType hdmi = ((IPlinkDeviceProps)new CHDMIDeviceProps()).DataType;
+                manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = zalviro.LocationID, Type = (uint)hdmi, Name = "HDMI 1" });
 
                 // What the compose dialog's device model does for each channel of the added
                 // expander: the placed channels of the project (faders, Dante, the BMA 360 mic
@@ -61,7 +63,9 @@ namespace Core.Tests
                 var outputs = kernel.GetAllocatedOutputChannelsLocation();
                 Assert.DoesNotContain(null, inputs);
                 Assert.Contains(inputs, c => c is CBMA360Microphone);
-                var placed = zalviro.AnalogDeviceProps.Single().AnalogIOs.Select(io => kernel.GetBestAutoPlacement(io, ref inputs, ref outputs)[0]).ToList();
+                var hdmiProps = zalviro.HDMIDeviceProps.Single();
+                var expanderChannels = zalviro.AnalogDeviceProps.Single().AnalogIOs.Cast<IChannel>().Concat(hdmiProps.HDMIInputs).Concat(hdmiProps.HDMIOutputs);
+                var placed = expanderChannels.Select(io => kernel.GetBestAutoPlacement(io, ref inputs, ref outputs)[0]).ToList();
 
                 Assert.Equal(placed.Count, placed.Select(d => d.Y).Distinct().Count());
 
