@@ -112,15 +112,16 @@ public class CommandSchedulerBase : IDisposable
     {
         while (!_StopDispatchThread)
         {
-            // When IsAvailable is false the loop ends, the queue is cleared and _DispatchThread is
-            // reset, so the next queued command starts a new thread.
-            if (!_DispatchQueue.IsAvailable)
-            {
-                break;
-            }
-
             lock (_DispatchLockObject)
             {
+                // When IsAvailable is false the thread ends and _DispatchThread is reset under the
+                // lock QueueCommand takes, so the next queued command starts a new thread.
+                if (!_DispatchQueue.IsAvailable)
+                {
+                    _DispatchThread = null;
+                    return;
+                }
+
                 try
                 {
                     if (_DispatchQueue.TryDequeue(out var newEvent))
