@@ -295,7 +295,9 @@ namespace Core.Tests
             CLocationID stackLocation = manager.KrnlManager.GetStackLocationID();
             translator.Kernel = manager.KrnlManager.GetKernel();
             manager.CloseProject();
-            Thread.Sleep(1000);
+            // the map is published once filled (over a second under load)
+            var common = (RenroNor.EPPT2RoomRCommon)typeof(RenroNor.EPAT2RoomR).GetField("_Common", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(translator)!;
+            for (int i = 0; i < 100 && common.PropertyMap == null; i++) Thread.Sleep(100);
 
             // What the safety mute button sends (BusinessManager.SendSafetyMute): the stack's safety mute on.
             var mute = new CSetValueCmd { StackLocationID = stackLocation, PropertyID = CStackSettings.SafetyMutePropertyID, ObjectData = (byte)1 };
