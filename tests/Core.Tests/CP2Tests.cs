@@ -269,7 +269,7 @@ namespace Core.Tests
             // the Load tab pairs the unit's D20 with it (equal types), so it offers its serial
             Assert.Equal(((IPlinkDeviceProps)d20).DataType, Assert.Single(listed.Plinks).DataType);
             // and one of the unit's mics placed in the room under a name of its own, its gain set
-            CMicrophone mic = ((CTimp128DeviceProps)device).Microphones[0];
+            CMicrophone mic = ((CTimp120DeviceProps)device).Microphones[0];
             offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(mic.LocationID), RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Lectern" });
             offline.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -5m });
             byte[] project = manager.KernelToBytes(offline.KrnlManager);
