@@ -531,10 +531,7 @@ namespace CommonUI.Models
             var pLinkProps = KernelMgr.GetAllPlinkDeviceProps().First(x => x.LocationID.Equals(subdeviceLocation));
             var cConfig = KernelMgr.GetAllConfig().FirstOrDefault();
 
-            // Assets are the non-orphan placed channels of the sub device's props, matched by
-            // LocationID as ConfigModel.CleanupPlinkResources does: a placed BMA 360, D20 or USB
-            // channel carries its room path as its LocationID, so its parent is no sub device.
-            var assets = KernelMgr.GetAllAllocatedChannels().Where(x => !(x as CBaseObject).IsOrphan() && DevChannelHelper.GetChannelsFromPLinkProps(pLinkProps).Any(c => c.LocationID.Equals(x.LocationID))).ToArray();
+            var assets = GetPlacedChannels(pLinkProps);
 
             // The last clause already restricts the result to VoiceLiftSpeakerDesignationInput or
             // ReverbInput, so the earlier type exclusions remove nothing further. These are the
@@ -703,6 +700,17 @@ namespace CommonUI.Models
         }
 
         /// <summary>
+        /// The non-orphan placed channels of the sub device's props, matched by LocationID as
+        /// ConfigModel.CleanupPlinkResources does: a placed BMA 360, D20 or USB channel carries its
+        /// room path as its LocationID, so its parent is no sub device.
+        /// </summary>
+        private IChannel[] GetPlacedChannels(IPlinkDeviceProps pLinkProps)
+        {
+            var ownLocations = DevChannelHelper.GetChannelsFromPLinkProps(pLinkProps).Select(c => c.LocationID).ToList();
+            return KernelMgr.GetAllAllocatedChannels().Where(x => !(x as CBaseObject).IsOrphan() && ownLocations.Contains(x.LocationID)).ToArray();
+        }
+
+        /// <summary>
         /// This runs only when the new channels include a mic and some allocated channel already
         /// uses the first BMA360 speaker output as its reference; the first new mic takes it.
         /// </summary>
@@ -730,7 +738,7 @@ namespace CommonUI.Models
             var pLinkProps = KernelMgr.GetAllPlinkDeviceProps().First(x => x.LocationID.Equals(subdeviceLocation));
             var cConfig = KernelMgr.GetAllConfig().FirstOrDefault();
 
-            var assets = KernelMgr.GetAllAllocatedChannels().Where(x => !(x as CBaseObject).IsOrphan() && DevChannelHelper.GetChannelsFromPLinkProps(pLinkProps).Any(c => c.LocationID.Equals(x.LocationID))).ToArray();
+            var assets = GetPlacedChannels(pLinkProps);
 
 
             var inputLocations = KernelMgr.GetAllocatedInputChannelsLocation();
@@ -827,7 +835,7 @@ namespace CommonUI.Models
             var pLinkProps = KernelMgr.GetAllPlinkDeviceProps().First(x => x.LocationID.Equals(subdeviceLocation));
             var cConfig = KernelMgr.GetAllConfig().FirstOrDefault();
 
-            var assets = KernelMgr.GetAllAllocatedChannels().Where(x => !(x as CBaseObject).IsOrphan() && DevChannelHelper.GetChannelsFromPLinkProps(pLinkProps).Any(c => c.LocationID.Equals(x.LocationID))).ToArray();
+            var assets = GetPlacedChannels(pLinkProps);
 
             var micsAssets = assets.Where(x => KernelMgr.IsAKindOfMic(x));
             // Nothing is sent when the sub device has no mics or no gating group exists. Only the
