@@ -372,10 +372,12 @@ namespace DmsProtocol_V1
         private CUsbReceiveExp[] _UsbReceiveExps = new CUsbReceiveExp[0];
         private CUsbTransmitExp[] _UsbTransmitExps = new CUsbTransmitExp[0];
 
-        /// <summary>A new analog expander holds its four analog channels, outputs until the add handler makes the first two inputs.</summary>
+        /// <summary>A new analog expander holds its four analog channels, outputs until the add handler makes the first two inputs, and a stereo pair of USB receives and transmits.</summary>
         public CAnalogDeviceProps()
         {
             _AnalogIOs = Enumerable.Range(0, 4).Select(i => new CAnalogIO { ID = (uint)i, IsInput = false }).ToArray();
+            _UsbReceiveExps = CZalviroDeviceProps.Parts<CUsbReceiveExp>(2);
+            _UsbTransmitExps = CZalviroDeviceProps.Parts<CUsbTransmitExp>(2);
         }
 
         public override Constants.EDataType DataType { get { return Constants.EDataType.AnalogIO; } }

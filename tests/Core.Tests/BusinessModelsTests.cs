@@ -777,12 +777,17 @@ namespace Core.Tests
                 manager.KrnlManager.DevicesChangedEvent -= seen;
                 Assert.Equal(Enumerable.Repeat(EDeviceLevel.ECHILD, 4), levels);
                 var channels = manager.KrnlManager.GetAllPlinkDeviceProps().SelectMany(DevChannelHelper.GetChannelsFromPLinkProps).Where(c => c is not CVoiceLift).ToList();
-                Assert.Equal(new[] { 16, 8, 4, 1, 4 }, new[] { channels.Count(c => c is CUsbReceiveExp || c is CUsbTransmitExp), channels.Count(c => c is CAnalogIO), channels.Count(c => c is CHDMIInput || c is CHDMIOutput), channels.Count(c => c is CBMA360Microphone), channels.Count(c => c is CBMA360SpeakerOutput) });
+                Assert.Equal(new[] { 24, 8, 4, 1, 4 }, new[] { channels.Count(c => c is CUsbReceiveExp || c is CUsbTransmitExp), channels.Count(c => c is CAnalogIO), channels.Count(c => c is CHDMIInput || c is CHDMIOutput), channels.Count(c => c is CBMA360Microphone), channels.Count(c => c is CBMA360SpeakerOutput) });
                 var addresses = channels.Select(c => c.LocationID.ToString()).ToList();
                 Assert.Equal(addresses.Count, addresses.Distinct().Count());
                 CLocationID room = manager.KrnlManager.GetActiveConfig().RoomLocationID;
                 foreach (IChannel channel in channels)
                     Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = room, Name = channel.DataType + "_" + addresses.IndexOf(channel.LocationID.ToString()), Type = (uint)channel.DataType, IsAnalogInput = (channel as CAnalogIO)?.IsInput ?? false }));
+
+                // the flow view's resource bar (ResourceBarModel.UpdateListResources) lists the design's resources,
+                // each analog P-Link's USB channels as one placed resource
+                string[] Resources() => manager.KrnlManager.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).Select(r => r.HardwareAddressString + " " + r.IsAllocated).OrderBy(x => x).ToArray();
+                Assert.All(zalviro.AnalogDeviceProps, a => Assert.Contains(a.Name + " :: USB_1 True", Resources()));
 
                 // each placed channel has a room address of its own: a lookup by it finds that channel (a second
                 // expander's analog channels, the BMA 360 P-Link's speakers beside the Zalviro's own)
@@ -806,11 +811,12 @@ namespace Core.Tests
 
                 // the placed channels come back with the saved design, each at its own room address
                 string[] Placed() => manager.KrnlManager.GetAllAllocatedChannels().Select(c => c.GetType().Name + " " + c.LocationID + " " + c.RoomLocationID).OrderBy(x => x).ToArray();
-                string[] placed = Placed();
+                string[] placed = Placed(), resources = Resources();
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();
                 Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
                 Assert.Equal(placed, Placed());
+                Assert.Equal(resources, Resources());
             }
             finally
             {
