@@ -112,7 +112,7 @@ namespace Core.Tests
             MacroCmdInfo wait = Read("wait Seconds 3");
             Assert.Equal((Common.CommandId.WAIT, Common.TimeDelayUnits.Seconds, (object)(ushort)3), (wait.CommandId, wait.TimeDelayUnits, wait.ObjectData));
 
-            MacroCmdInfo run = Read("run MACRO Morning");
+            MacroCmdInfo run = Read("run Macro Morning");
             Assert.Equal((Common.CommandId.RUN_MACRO, (object)"Morning"), (run.CommandId, run.ObjectData));
         }
 
@@ -155,6 +155,12 @@ namespace Core.Tests
             CRunCmd run = new CRunCmd { Name = "Morning" };
             // the file audit links two macros that run each other by this line (FileAuditPartitionRule)
             Assert.Equal("run Macro Morning ", CommandConvertor.ICmdToText(run, channels, groups, kernel));
+            // the shown line edited to another macro: the editor takes each word only as one offered at its place (MacroCommandVM.IsValidMacroCommand)
+            Processor edit = new Processor { AllocatedChannels = channels, AllocatedGroups = groups, AvailableMacros = new List<CMacro> { new CMacro { Name = "Morning" }, new CMacro { Name = "Noon" } } };
+            string[] words = SuggestionGenerator.SplitBySpaceAndComma(CommandConvertor.ICmdToText(run, channels, groups, kernel).Replace("Morning", "Noon"));
+            List<CmdMultiSelectData> offered = edit.GenerateSuggestions(words).Cast<CmdMultiSelectData>().ToList();
+            Assert.All(words, (word, i) => Assert.Contains(word, offered[i].PossibleValues.Select(v => v.ToString())));
+            Assert.Equal((true, (object)"Noon"), (edit.MacroInfo.ValidCommand, edit.MacroInfo.ObjectData));
         }
 
         [Fact]

@@ -130,7 +130,7 @@ namespace MacroCommand.Tokens
 			CmdMultiSelectData cmd = new CmdMultiSelectData
 			{
 				PossibleValues =
-				{ new ValueLeaf(ERunCmdType.MACRO.ToString()) ,
+				{ new ValueLeaf(EnumDescription.GetDescription(ERunCmdType.MACRO)) ,
 				new ValueLeaf(ERunCmdType.PRESET.ToString())}
 			};
 			cmd.SetSelected(type);
