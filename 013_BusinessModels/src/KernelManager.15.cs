@@ -346,6 +346,11 @@ namespace BusinessModels
                     // association and the deallocation look for (deallocation replaces the props).
                     cameraProps.SetObjectProperty("IsAllocated", true);
                     cameraProps.Camera.SetObjectProperty("FVDimensions", c.FVDimensions);
+                    // Where a placed camera (another unit's) holds the camera's own index, it takes the
+                    // lowest index no placed camera holds, so each camera has a room address of its own.
+                    bool taken(uint index) => GetAllConfig().Any(config => config.Camera.Any(x => x.ObjectIndex == index));
+                    for (uint index = 0; taken(cameraProps.Camera.ObjectIndex); index++)
+                        cameraProps.Camera.ObjectIndex = index;
                     foreach (var config in GetAllConfig())
                     {
                         // The camera is added to every configuration, and the copy just added is

@@ -422,14 +422,24 @@ namespace Core.Tests
             // configuration's camera as CameraModel finds it, its presets and its truth cells.
             manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = presets[3].RoomLocationID, PropertyID = CCameraPreset.NamePropertyID, ObjectData = "Door" });
             manager.SendCommand(new CAddTruthConfigCmd { CameraRoomLocationID = camera.RoomLocationID.CloneLocation(), TruthConfig = new CTruthConfig { CameraPresetRoomLocationID = presets[3].RoomLocationID, ControllerRoomLocationID = new CLocationID(unit.LocationID), TruthConfigState = 1 } });
+            // A second unit's camera placed beside it has a room address of its own, where its preset and cell stay.
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack B" });
+            var unitB = (CTimp128DeviceProps)kernel.GetTimpDevicePropsByStackOrder().Last();
+            manager.SendCommand(new CAllocateCameraCmd { DeviceLocationID = new CLocationID(unitB.LocationID), Name = "Camera 2", GatingGroupStackLocationID = new CLocationID(unitB.LocationID) });
+            CCamera cameraB = kernel.GetActiveConfig().Camera.Last();
+            manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = cameraB.CameraPreset[2].RoomLocationID, PropertyID = CCameraPreset.NamePropertyID, ObjectData = "Aisle" });
+            manager.SendCommand(new CAddTruthConfigCmd { CameraRoomLocationID = cameraB.RoomLocationID.CloneLocation(), TruthConfig = new CTruthConfig { CameraPresetRoomLocationID = cameraB.CameraPreset[2].RoomLocationID, ControllerRoomLocationID = new CLocationID(unitB.LocationID), TruthConfigState = 1 } });
+            Assert.Equal(new[] { 2, 1 }, kernel.GetActiveConfig().Camera.Select(c => c.TruthConfig.Length));
             string file = Path.Combine(Path.GetTempPath(), "biz-camera-" + Guid.NewGuid().ToString("N") + ".cp2");
             try
             {
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();
                 Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
-                CCameraProps props = ((CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).CameraProps;
+                CCameraProps props = ((CTimp128DeviceProps)manager.KrnlManager.GetTimpDevicePropsByStackOrder().First()).CameraProps;
                 CCamera reopenedCamera = Assert.Single(manager.KrnlManager.GetActiveConfig().Camera, c => c.LocationID == props.Camera.LocationID);
+                Assert.Equal(new[] { "Lectern", "Aisle" }, manager.KrnlManager.GetActiveConfig().Camera.Select(c => c.CameraPreset[2].Name));
+                Assert.Equal(new[] { 2, 1 }, manager.KrnlManager.GetActiveConfig().Camera.Select(c => c.TruthConfig.Length));
                 Assert.Equal(new[] { "Lectern", "Door" }, reopenedCamera.CameraPreset.Skip(2).Take(2).Select(p => p.Name));
                 Assert.Equal(new[] { presets[2].RoomLocationID, presets[3].RoomLocationID }, reopenedCamera.TruthConfig.Select(t => t.CameraPresetRoomLocationID));
                 Assert.Equal(new short[] { 1, 1 }, reopenedCamera.TruthConfig.Select(t => t.TruthConfigState));
