@@ -175,7 +175,7 @@ namespace BusinessModels
 					// The undo entry holds the parent, one level up, and the removed object's
 					// DataType, so the sub-device can be recreated; the event is raised only after
 					// removal.
-					RecordAction(new ActionBundle(typeof(RemoveSubDeviceAction), CommandConsumer, c, GetParentLocationID(c.LocationID, 1), (removeObject as CBaseObject).DataType), c.Boomeranged);
+					RecordAction(new ActionBundle(typeof(RemoveSubDeviceAction), CommandConsumer, c, GetParentLocationID(c.LocationID, 1), (removeObject as IPlinkDeviceProps).DataType), c.Boomeranged);
 					DevicesChangedEvent?.Invoke(this, new DevicesChangedEventArgs(EDeviceLevel.ECHILD, c.LocationID, EDevicesChangeType.DELETE));
 				}
 			}

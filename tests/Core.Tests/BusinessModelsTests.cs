@@ -872,6 +872,13 @@ namespace Core.Tests
             Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CBMA360DeviceProps>());
             // the dialog's device list attaches each P-Link to the device it lies under
             Assert.All(kernel.GetAllPlinkDeviceProps(), p => Assert.True(device.LocationID.IsParentOf(p.LocationID)));
+            // a D20 removed on the devices page (DeviceAllocationManagerModel.RemoveSubDevice) is gone, and back on undo
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)EDataType.PPLINKD20, Name = "D20 1" }));
+            manager.HistoryManager.IsStopped = false;
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CRemoveSubDeviceCmd { LocationID = Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CD20DeviceProps>()).LocationID }));
+            Assert.Empty(kernel.GetAllPlinkDeviceProps().OfType<CD20DeviceProps>());
+            Assert.True(manager.HistoryManager.Undo());
+            Assert.True(device.LocationID.IsParentOf(Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CD20DeviceProps>()).LocationID));
         }
 
         [Fact]

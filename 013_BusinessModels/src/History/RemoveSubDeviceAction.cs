@@ -105,7 +105,7 @@ namespace BusinessModels.History
 
         private int GetObjectId(DmsProtocol_V1.CLocationID subDevLocation)
         {
-            return (int)subDevLocation.IDNode[2].ObjectID;
+            return (int)subDevLocation.IDNode.Last().ObjectID;
         }
     }
 }
