@@ -326,14 +326,25 @@ namespace Core.Tests
                 for (int i = 0; i < 1000 && !AskedForLiveValues(); i++) Thread.Sleep(10);
                 Assert.True(AskedForLiveValues());
             }
-            // A held file that is no project (no zip, no old project) ends the connect limited, as before.
+            // A held file that is no project (no zip, no old project; a zip of plain text or of another
+            // object's XML) ends the connect limited, as before.
             var reasons = new ConcurrentQueue<ELimitedConnection>();
             manager.LimitedConnection += (s, e) => reasons.Enqueue(e.Reason);
-            manager.DisconnectFromDevice();
-            Thread.Sleep(1000);
-            unit.Project = Encoding.Latin1.GetBytes("no project file");
-            Connect(manager, false);
-            Assert.True(SpinWait.SpinUntil(() => reasons.Contains(ELimitedConnection.ErrorParsingStackXml), 30000));
+            var textZip = new MemoryStream();
+            using (var zip = new System.IO.Compression.ZipArchive(textZip, System.IO.Compression.ZipArchiveMode.Create, true))
+            using (var writer = new StreamWriter(zip.CreateEntry("Board room.pccp2").Open())) writer.Write("no project file");
+            string other = "cp2-other-" + Guid.NewGuid().ToString("N");
+            Assert.True(PelreTix.C1Packet.ObjectToZippedXml(translator.Kernel, other, Path.GetTempPath()));
+            foreach (byte[] held in new[] { Encoding.Latin1.GetBytes("no project file"), textZip.ToArray(), File.ReadAllBytes(Path.Combine(Path.GetTempPath(), other)) })
+            {
+                reasons.Clear();
+                manager.DisconnectFromDevice();
+                Thread.Sleep(1000);
+                unit.Project = held;
+                Connect(manager, false);
+                Assert.True(SpinWait.SpinUntil(() => reasons.Contains(ELimitedConnection.ErrorParsingStackXml), 30000));
+            }
+            File.Delete(Path.Combine(Path.GetTempPath(), other));
             Assert.True(SpinWait.SpinUntil(() => handedUp.Count == 2, 5000));
             XElement connectedXml = new XElement("Kernel");
             Assert.True(handedUp[0].ToXml(ref connectedXml));

@@ -1544,15 +1544,23 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
         }
         else
         {
-            if (PelreTix.C1Packet.ZippedXmlToObject(robj.BinaryBlobData, out dynamic data, out int size))
+            try
             {
-                // The payload is loaded dynamically. It must really be a file container, or this
-                // cast fails at run time.
-                cmd = data;
-                _V8Translator.Kernel = cmd.Kernel;
+                if (PelreTix.C1Packet.ZippedXmlToObject(robj.BinaryBlobData, out dynamic data, out int size))
+                {
+                    // The payload is loaded dynamically. It must really be a file container, or this
+                    // cast fails at run time.
+                    cmd = data;
+                    _V8Translator.Kernel = cmd.Kernel;
+                }
+                else
+                {
+                    isWorking = false;
+                }
             }
-            else
+            catch (Exception e)
             {
+                _Logger.LogIt(C1Logger.ELogLevels.Critical, "Error processing the project file " + e.Message);
                 isWorking = false;
             }
         }
