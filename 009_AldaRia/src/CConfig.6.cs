@@ -51,12 +51,12 @@ namespace DmsProtocol_V1
             foreach (CMicrophone o in _Microphones)
             {
                 if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
-                o.SetRoomLocationNodes(LocationID.IDNode);
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.Microphone, o.ID);
             }
             foreach (COutput o in _Outputs)
             {
                 if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
-                o.SetRoomLocationNodes(LocationID.IDNode);
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.Output, o.ID);
             }
             foreach (CTelcoReceive o in _TelcoReceives)
             {
@@ -85,7 +85,7 @@ namespace DmsProtocol_V1
             foreach (CFader o in _Faders)
             {
                 if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
-                o.SetRoomLocationNodes(LocationID.IDNode);
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.Fader, o.ID);
             }
             foreach (CUsbReceive o in _UsbReceives)
             {
@@ -252,6 +252,18 @@ namespace DmsProtocol_V1
                 // a placed channel keeps the room index its allocation gave it (KernelManager.GetNextIndexForRoomChannel)
                 o.SetRoomLocationNodes(o.RoomLocationID.IDNode.Length > 0 ? [.. LocationID.IDNode, o.RoomLocationID.IDNode[^1]] : LocationID.IDNode, o.RoomLocationID.IDNode.Length == 0);
             }
+        }
+
+        /// <summary>
+        /// The room address below this configuration's path of a microphone, output or fader placed here:
+        /// a unit's keeps the room index its allocation gave it (KernelManager.GetNextIndexForRoomChannel),
+        /// so two units' channels of one index each keep their own; the room model's own, or one not yet
+        /// addressed, takes its ID.
+        /// </summary>
+        private CLocationID PlacedRoomAddress(IChannel o, Constants.EDataType type, uint id)
+        {
+            CIDNode[] room = o.RoomLocationID.IDNode;
+            return RoomObjectTree.RoomAddress(LocationID.IDNode, type, !IsRoomModelChannel(o.LocationID) && room.Length > 0 ? room[^1].ObjectID : id);
         }
 
         /// <summary>

@@ -366,6 +366,8 @@ namespace BusinessModels
 								owner.RoomLocationID = RoomObjectTree.RoomAddress(configuration.RoomLocationID.IDNode, owner.DataType, index);
 							else if (roomIndex is uint id && asset is IChannel single && ReferenceEquals(single.RoomLocationID, single.LocationID))
 								((dynamic)asset).ID = id;
+							else if (roomIndex is uint room && asset is IChannel unitChannel)
+								((dynamic)asset).RoomLocationID = RoomObjectTree.RoomAddress(configuration.RoomLocationID.IDNode, (EDataType)unitChannel.RoomLocationID.IDNode[^1].Type, room);
 							// Refreshes the room location nodes so the inserted asset gets a
 							// RoomLocationID before AssetRLID is read below.
 							configuration.SetRoomLocationNodes(configuration.RoomLocationID.IDNode);

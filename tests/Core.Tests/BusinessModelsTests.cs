@@ -1172,6 +1172,16 @@ namespace Core.Tests
                 IChannel mic = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
                 IChannel output = AllocateToDesign(manager, EAllocateResource.OUTPUT, 0, 900);
                 CConfig config = manager.KrnlManager.GetActiveConfig();
+                // a second unit's first mic, output and fader placed beside the first unit's: each at a room address of its own, its gain staying on it
+                manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128T, Name = "Rack B" });
+                var (rackA, rackB) = (manager.KrnlManager.GetTimpDevicePropsByStackOrder().OfType<CTimp128DeviceProps>().Single(), manager.KrnlManager.GetTimpDevicePropsByStackOrder().OfType<CTimp128TDeviceProps>().Single());
+                IChannel[] pairs = { rackA.Microphones[0], rackA.Outputs[0], rackA.Faders[0], rackB.Microphones[0], rackB.Outputs[0], rackB.Faders[0] };
+                foreach (IChannel channel in pairs.Where(c => c != mic && c != output))
+                    Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(channel.LocationID), RoomLocationID = config.RoomLocationID, Name = "Pair " + Array.IndexOf(pairs, channel) }));
+                foreach (IChannel channel in pairs)
+                    manager.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(channel.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -1m - Array.IndexOf(pairs, channel) });
+                decimal[] Gains(CConfig placedIn) => pairs.Select(c => (decimal)((dynamic)placedIn.GetObject(c.RoomLocationID)).Gain).ToArray();
+                Assert.Equal(new[] { -1m, -2m, -3m, -4m, -5m, -6m }, Gains(config));
                 manager.SendCommand(new CAddGroupCmd { Name = "Mics", RoomLocationID = config.RoomLocationID, Type = (uint)mic.DataType, MemberRoomLocationIDs = new[] { mic.RoomLocationID } });
                 manager.SendCommand(new CAddCrosspointCmd
                 {
@@ -1185,6 +1195,7 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
                 KernelManager kernel = manager.KrnlManager;
                 var channels = kernel.GetAllAllocatedChannelInActiveConfig().ToList();
+                Assert.Equal(new[] { -1m, -2m, -3m, -4m, -5m, -6m }, Gains(kernel.GetActiveConfig()));
                 IChannel placed = Assert.Single(channels, c => c.RoomLocationID.Equals(output.RoomLocationID));
                 Assert.Equal(900m, Assert.Single(placed.FVDimensions).X);
                 CGroup group = Assert.Single(kernel.GetAllocatedGroups());
