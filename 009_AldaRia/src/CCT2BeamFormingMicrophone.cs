@@ -3646,6 +3646,8 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 				if(!success) { return success; }
 				success = LocationID.ToXml(ref node, "LocationID");
 				if(!success) { return success; }
+				success = ReferenceLocationID.ToXml(ref node, "ReferenceLocationID");
+				if(!success) { return success; }
 				success = BFZone[0].ToXml(ref node, "BFZone", 0);
 				if(!success) { return success; }
 				success = BFZone[1].ToXml(ref node, "BFZone", 1);
@@ -3888,6 +3890,10 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 					case "LocationID":
 						case "LocationID_LocationID":
 						success = LocationID.FromXml((XElement)item);
+						if (!success) { return success; }
+						break;
+					case "ReferenceLocationID_LocationID":
+						success = ReferenceLocationID.FromXml((XElement)item);
 						if (!success) { return success; }
 						break;
 					case "BFZone":

@@ -152,6 +152,15 @@ namespace DmsProtocol_V1
                         return success;
                 }
                 node.Add(childNodeCamera);
+                // The signal generators placed on the flow view, as the cameras.
+                System.Xml.Linq.XElement childNodeSignalGenerators = new System.Xml.Linq.XElement("SignalGenerators");
+                for (uint i0 = 0U; i0 < SignalGenerators.Length; ++i0)
+                {
+                    success = SignalGenerators[(int)i0].ToXml(ref childNodeSignalGenerators, "SignalGenerators", i0);
+                    if (!success)
+                        return success;
+                }
+                node.Add(childNodeSignalGenerators);
                 // The routing groups of the flow view, as the gating groups.
                 System.Xml.Linq.XElement childNodeGroups = new System.Xml.Linq.XElement("Groups");
                 for (uint i0 = 0U; i0 < Groups.Length; ++i0)

@@ -300,6 +300,16 @@ using System.ComponentModel;
                             if (!isOk) return isOk;
                         }
                         break;
+                    case "SignalGenerators":
+                        SignalGenerators = new CSignalGenerator[xe.Elements().Count()];
+                        foreach (var xe1 in xe.Elements()) {
+                            arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
+                            if (arrayIndex >= SignalGenerators.Length) return false;
+                            SignalGenerators[arrayIndex] = new CSignalGenerator();
+                            isOk = SignalGenerators[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
+                            if (!isOk) return isOk;
+                        }
+                        break;
                     case "Groups":
                         Groups = new CGroup[xe.Elements().Count()];
                         foreach (var xe1 in xe.Elements()) {

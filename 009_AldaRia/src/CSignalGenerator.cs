@@ -751,6 +751,8 @@ namespace DmsProtocol_V1
 
                 // If the location fails to serialize, the node is not added to rootNode at all.
                 ret = LocationID.ToXml(ref node, "LocationID");
+                // Its place on the flow view, as a custom reference keeps its own.
+                for (uint i = 0; ret && i < FVDimensions.Length; i++) { ret = FVDimensions[i].ToXml(ref node, "FVDimensions", i); }
                 if (ret == false)
                 {
                     return (ret);
@@ -829,10 +831,19 @@ namespace DmsProtocol_V1
                 }
             }
 
+            List<CFVDimension> dimensions = new List<CFVDimension>();
             foreach (XElement node in rootNode.Nodes())
             {
                 switch (node.Name.LocalName)
                 {
+                    case "FVDimensions_FVDimension":
+                        dimensions.Add(new CFVDimension());
+                        ret = dimensions[dimensions.Count - 1].FromXml(node);
+                        if (ret == false)
+                        {
+                            return (ret);
+                        }
+                        break;
                     //Must use name of the node type so that we can read lists with many of the same type
                     case "LocationID":
                     // Both element names are accepted for the location child.
@@ -852,6 +863,7 @@ namespace DmsProtocol_V1
                         break;
                 }
             }
+            if (dimensions.Count > 0) { FVDimensions = dimensions.ToArray(); }
 
             // One combined event replaces the per-property events that were suppressed above.
             if (sendNotifications == false)

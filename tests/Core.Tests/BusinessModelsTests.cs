@@ -804,13 +804,17 @@ namespace Core.Tests
                 manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID(speakerRoomID) });
                 Assert.True(KernelManager.GetReferenceLocationID(mic).Equals(speakerRoomID));
 
-                // the placed channels come back with the saved design, each at its own room address
-                string[] Placed() => manager.KrnlManager.GetAllAllocatedChannels().Select(c => c.GetType().Name + " " + c.LocationID + " " + c.RoomLocationID).OrderBy(x => x).ToArray();
+                // the placed channels, a signal generator placed on the flow view among them, come back with the
+                // saved design, each at its own room address and place, and both mics keep their reference
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { Name = "Signal generator", AssetLocationID = zalviro.SignalGenerator.LocationID, RoomLocationID = room, FVDimensions = new[] { new CFVDimension { X = 300, Y = 200 } }, Type = (uint)EDataType.SignalGenerator }));
+                string[] Placed() => manager.KrnlManager.GetAllAllocatedChannels().Select(c => c.GetType().Name + " " + c.LocationID + " " + c.RoomLocationID + " " + c.FVDimensions.FirstOrDefault()?.X + " " + KernelManager.GetReferenceLocationID(c)).OrderBy(x => x).ToArray();
                 string[] placed = Placed();
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();
                 Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
                 Assert.Equal(placed, Placed());
+                Assert.Contains(placed, p => p.StartsWith(nameof(CSignalGenerator)) && p.Contains(" 300 "));
+                Assert.Equal(2, placed.Count(p => p.EndsWith(" " + speakerRoomID)));
             }
             finally
             {
