@@ -120,13 +120,13 @@ namespace Core.Tests
     
         private const string Vbox = "VBOX TABLE - START\nBOX DID,BOX LABEL,BOX MODEL,BOX SERIAL No,BOX VERSION,GLINK ORDER\n1001,Room A,TIMP-016,SN1001,8.6.11.0,1\nVBOX TABLE - END";
         private const string Network = "NETWORK TABLE - START\nINTERFACE,LINK_STATUS,MAC,IP,SUBNET_MASK,GATEWAY_IP\nETHERNET,1,00:11:22:33:44:55,127.0.0.2,255.0.0.0,127.0.0.1\nNETWORK TABLE - END";
-        private const string PLinks = "PLINK TABLE - START\nBoxName,EPT,EPN,SerialNo\nD20 1,33,0,SN2001\nPLINK TABLE - END\nPLINK TABLE - START\nBoxName,EPT,EPN\nPLINK TABLE - END";
+        private const string PLinks = "PLINK TABLE - START\nBoxName,EPT,EPN,SerialNo\nD20 1,33,0,SN2001\nUSB 1,34,0,SN2002\nGPIO 1,35,0,SN2003\nBT 1,44,0,SN2004\nPLINK TABLE - END\nPLINK TABLE - START\nBoxName,EPT,EPN\nPLINK TABLE - END";
 
         /// <summary>
         /// A CP2 unit "Room A" on the stand-in: it logs the program in, answers the connect's table
-        /// requests (one unit with a D20, the project file it holds, sent as two packets in one
-        /// write) and acknowledges the chunks of a file it takes once it has the whole file (the
-        /// FILERX sent back, done; all in one write). Every frame it reads is kept in Frames.
+        /// requests (one unit with a D20, USB, GPIO and Bluetooth expander, the project file it holds,
+        /// sent as two packets in one write) and acknowledges the chunks of a file it takes once it has
+        /// the whole file (the FILERX sent back, done; all in one write). Every frame it reads is kept in Frames.
         /// </summary>
         internal sealed class TimpUnit : IDisposable
         {
@@ -250,29 +250,36 @@ namespace Core.Tests
             using var unit = new TimpUnit();
             using var manager = new BusinessManager(true);
             Connect(manager);
-            // The Equipment and Load tabs list the stack the connect read, with the unit's D20,
-            // which they read and follow as the unit's vtable P-Link (locate, changes).
+            // The Equipment and Load tabs list the stack the connect read, with the unit's D20, USB,
+            // GPIO and Bluetooth expanders, which they read and follow as the unit's vtable P-Links (locate, changes).
             var listed = Assert.Single(manager.GetConnectedStackInformation().DeviceProps);
             Assert.Equal("SN1001", listed.SerialNumber);
-            Assert.Equal("SN2001", Assert.IsAssignableFrom<CVTablePlink>(Assert.Single(listed.Plinks)).SerialNumber);
+            Assert.Equal(new[] { "SN2001", "SN2002", "SN2003", "SN2004" }, listed.Plinks.Select(p => Assert.IsAssignableFrom<CVTablePlink>(p).SerialNumber));
 
             // The project the Load tab pushes (MarriageModel.TryPush): a CP2 project's file bytes.
             using var offline = new BusinessManager(true);
             offline.CreateNewProject(EDeviceTypes.Timp, Version1, "Board room");
             offline.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim120, Name = "Room A" });
-            // with a D20 on the unit, which the Load tab lists under it (MarriageConfigModel's P-Links)
+            // with a D20 and a USB expander on the unit, which the Load tab lists under it (MarriageConfigModel's P-Links)
             var device = Assert.Single(offline.KrnlManager.GetTimpDevicePropsByStackOrder());
             // the Load tab pairs the unit with the design's unit of its model (a TIMP-016 is a TIMP_120)
             Assert.Equal(listed.DeviceType, device.DataType.DataTypeToUnitType());
-            Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)EDataType.PPLINKD20, Name = "D20 1" }));
-            var d20 = Assert.IsType<CD20DeviceProps>(Assert.Single(offline.KrnlManager.GetAttachedPLinkProps(device.LocationID)));
-            // the Load tab pairs the unit's D20 with it (equal types), so it offers its serial
-            Assert.Equal(((IPlinkDeviceProps)d20).DataType, Assert.Single(listed.Plinks).DataType);
+            foreach (var (type, name) in new[] { (EDataType.PPLINKD20, "D20 1"), (EDataType.PPLINKUSBEXP, "USB 1") })
+            {
+                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)type, Name = name }));
+            }
             // and one of the unit's mics placed in the room under a name of its own, its gain set
             CMicrophone mic = ((CTimp120DeviceProps)device).Microphones[0];
             offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(mic.LocationID), RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Lectern" });
             offline.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -5m });
             byte[] project = manager.KernelToBytes(offline.KrnlManager);
+            // With the GPIO and Bluetooth expanders too (added after the file pushed below is taken), the Load
+            // tab pairs each of the unit's P-Links with the design's of its type, so it offers their serials and enables Push.
+            foreach (var (type, name) in new[] { (EDataType.PPLINKGPIOEXP, "GPIO 1"), (EDataType.PPLINKBLUETOOTH, "BT 1") })
+            {
+                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)type, Name = name }));
+            }
+            Assert.Equal(offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).Select(p => p.DataType).Order(), listed.Plinks.Select(p => p.DataType).Order());
             File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
             var pushed = new ManualResetEventSlim();
             manager.Progress += (s, e) => { if (e.ProgressReason == EPayloadType.SetSystemFile && e.PercentComplete == 100) pushed.Set(); };

@@ -57,10 +57,17 @@ namespace Common.Helpers
         }
 
         /// <summary>
-        /// The P-Link's type as the design's P-Link props give it: a v8 unit reports its D20 as
-        /// the D20 microphone expander.
+        /// The P-Link's type as the design's P-Link props give it: a v8 unit reports its D20, USB,
+        /// GPIO and Bluetooth expanders by their expander endpoint types.
         /// </summary>
-        public EDataType DataType => Type == (uint)EDataType.ePT_BML_MIC_EXPANDER ? EDataType.PPLINKD20 : (EDataType)Type;
+        public EDataType DataType => (EDataType)Type switch
+        {
+            EDataType.ePT_BML_MIC_EXPANDER => EDataType.PPLINKD20,
+            EDataType.ePT_USB_AUDIO_INTERFACE => EDataType.PPLINKUSBEXP,
+            EDataType.ePT_GPIO_EXPANDER => EDataType.PPLINKGPIOEXP,
+            EDataType.ePT_BML_BLUETOOTH_EXPANDER => EDataType.PPLINKBLUETOOTH,
+            EDataType type => type,
+        };
 
         int IPlink.PLinkOrder => PLinkOrder;
     }
