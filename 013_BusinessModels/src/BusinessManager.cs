@@ -1238,6 +1238,9 @@ namespace BusinessModels
                 case EDataType.eCP2Large_W_USBC:
                 case EDataType.eHuddle353Gen3:
                 case EDataType.eHuddle353Gen3WMic:
+                // A TIMP-027 from the v8 translator carries its box model's code, which is also the
+                // Huddle's node type and names no Timp model (the default below).
+                case EDataType.DMS_SET_DEVICE_TYPE_TIMP_027_BT:
                     return EDeviceTypes.Timp;
 
                 // Only the Flip Gen3 maps to the Huddle family; the other Huddle data types listed

@@ -99,8 +99,8 @@ namespace Core.Tests
         [Fact]
         public void DiscoversTwoFamiliesTogether()
         {
-            // One stand-in answers the BMA 360 query and, as a CP2 unit (TIMP-016) and a Zalviro
-            // unit, the packet queries; neither packet answer names the unit's address.
+            // One stand-in answers the BMA 360 query and, as two CP2 units (TIMP-016, TIMP-027) and a
+            // Zalviro unit, the packet queries; no packet answer names the unit's address.
             var zalviro = new CVTableDevice { Name = "Zalviro-StandIn", SerialNumber = "SN0043", MacAddress = "00:11:22:33:44:66", Version = "9.1.0.0", IDNode = new CIDNode { Type = (uint)Constants.EDataType.eZalviroGen3 } };
             var v9 = new EPATimp2RoomR_V9.EPAT2DM();
             v9.CreateXmlCommand(new CDiscoveryCmd { VTable = new CVTable { VTableDevice = new[] { zalviro } } }, out List<byte[]> packets);
@@ -112,7 +112,11 @@ namespace Core.Tests
             string payload = string.Empty;
             disc.GetEPACommandPayload(ref payload);
             byte[] cp2 = new EPATimp2RoomR_V9.CommPacketStruct { CommandType = (uint)EpaPayloadType.DISCCmd, PayloadData = payload, Status = 1 }.GetDataStream();
-            using var device = new LoopbackDevice { Announcements = new[] { packets[0], cp2 } };
+            disc.DISC.DISC_PV = "SN1002,TIMP-027,00:11:22:33:44:88,8.6.11.0,Room B,1,1";
+            disc.DISC.DISC_PVL = disc.DISC.DISC_PV.Length;
+            disc.GetEPACommandPayload(ref payload);
+            byte[] cp2027 = new EPATimp2RoomR_V9.CommPacketStruct { CommandType = (uint)EpaPayloadType.DISCCmd, PayloadData = payload, Status = 1 }.GetDataStream();
+            using var device = new LoopbackDevice { Announcements = new[] { packets[0], cp2, cp2027 } };
             using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
                 DeviceAddresses.DiscoverListenPort = (ushort)((IPEndPoint)probe.Client.LocalEndPoint).Port;
@@ -126,17 +130,17 @@ namespace Core.Tests
             manager.StartDiscoveringDevices(EDeviceTypes.Zalviro);
             manager.StartDiscoveringDevices(EDeviceTypes.Kanab | EDeviceTypes.BMA360Dante);
 
-            Assert.True(SpinWait.SpinUntil(() => new[] { EDeviceTypes.Timp, EDeviceTypes.Zalviro, EDeviceTypes.BMA360Dante }.All(t => manager.GetFoundDevices(t).Any()), 15000));
+            Assert.True(SpinWait.SpinUntil(() => manager.GetFoundDevices(EDeviceTypes.All).Count() == 4, 15000));
             // The connection list takes each unit with its address and product (ConnectionModel.AppendDiscoveredDevice).
-            Assert.Equal(new[] { ("BMA360-StandIn", "127.0.0.1", EProduct.BMA360Dante), ("Room A", "127.0.0.1", EProduct.CP2), ("Zalviro-StandIn", "127.0.0.1", EProduct.Zalviro) },
+            Assert.Equal(new[] { ("BMA360-StandIn", "127.0.0.1", EProduct.BMA360Dante), ("Room A", "127.0.0.1", EProduct.CP2), ("Room B", "127.0.0.1", EProduct.CP2), ("Zalviro-StandIn", "127.0.0.1", EProduct.Zalviro) },
                 manager.GetFoundDevices(EDeviceTypes.All).Select(d => (d.Name, d.IPAddress, Common.Helpers.AdminUtils.DeviceTypeToProductType(d.IDNode.Type))).OrderBy(d => d.Name));
 
-            // A connect from the list reaches the CP2 unit: it logs in, reads the unit's tables and asks for its project.
+            // A connect from the list reaches a CP2 unit (the TIMP-027, as a TIMP-016): it logs in, reads the unit's tables and asks for its project.
             using (var unit = new CP2Tests.TimpUnit())
             {
                 var ended = new ManualResetEventSlim();
                 manager.LimitedConnection += (s, e) => ended.Set();
-                Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(manager.GetFoundDevices(EDeviceTypes.Timp).Single(), true));
+                Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(manager.GetFoundDevices(EDeviceTypes.Timp).Single(d => d.Name == "Room B"), true));
                 Assert.True(ended.Wait(30000));
                 var asked = unit.Frames.Where(f => f.CommandType == (uint)EpaPayloadType.FILETXCmd).Select(f => { var c = new EPATimpProtocol_V8.CFILETXCmd(); c.SetEPACommandPayload(f.PayloadData); return c.FILETX.FILETX_FN; });
                 Assert.Equal((uint)EpaPayloadType.AUTHCmd, unit.Frames.First().CommandType);
