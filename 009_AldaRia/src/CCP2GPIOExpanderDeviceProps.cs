@@ -1533,6 +1533,9 @@ namespace DmsProtocol_V1
                 _GPIOPin[23] = new CGPIOPin();
             _GPIOPin[23].SetDefaultValues();
             GPIOPin[23].ID = 23;
+            // The first 12 pins are the expander's logic inputs (type 2), the next 12 its open-collector outputs.
+            for (int i = 0; i < PlinkDeviceInfo.GPIO_LOGIC_INPUTS_CP2_GPIO_EXPANDER; i++)
+                GPIOPin[i].GPIOPinType = 2;
             SerialPort.SetDefaultValues();
             // The serial port is given ID 1 after its defaults are applied.
             SerialPort.ID = 1;

@@ -1482,9 +1482,11 @@ namespace DmsProtocol_V1
             ePT_FADER,
             ePT_FILTER,
             ePT_GAIN,
-            ePT_GPIO,
-            ePT_GPIO_EXPANDER,
-            ePT_HEADSET,
+            // The converter reads a location node's type as its ePT kind: a GPIO pin's node (1079)
+            // and a CP2 GPIO expander's; the members after them keep their numbers.
+            ePT_GPIO = 1079,
+            ePT_GPIO_EXPANDER = CP2GPIOExpanderDeviceProps,
+            ePT_HEADSET = ePT_GAIN + 3,
             ePT_HEADSET_OUTPUT,
             ePT_HEADSET_PROCESSING,
             ePT_HEADSET_SPEAKER,

@@ -260,11 +260,11 @@ namespace Core.Tests
             using var offline = new BusinessManager(true);
             offline.CreateNewProject(EDeviceTypes.Timp, Version1, "Board room");
             offline.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim120, Name = "Room A" });
-            // with a D20 and a USB expander on the unit, which the Load tab lists under it (MarriageConfigModel's P-Links)
+            // with a D20, a USB, a GPIO and a Bluetooth expander on the unit, which the Load tab lists under it (MarriageConfigModel's P-Links)
             var device = Assert.Single(offline.KrnlManager.GetTimpDevicePropsByStackOrder());
             // the Load tab pairs the unit with the design's unit of its model (a TIMP-016 is a TIMP_120)
             Assert.Equal(listed.DeviceType, device.DataType.DataTypeToUnitType());
-            foreach (var (type, name) in new[] { (EDataType.PPLINKD20, "D20 1"), (EDataType.PPLINKUSBEXP, "USB 1") })
+            foreach (var (type, name) in new[] { (EDataType.PPLINKD20, "D20 1"), (EDataType.PPLINKUSBEXP, "USB 1"), (EDataType.PPLINKGPIOEXP, "GPIO 1"), (EDataType.PPLINKBLUETOOTH, "BT 1") })
             {
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)type, Name = name }));
             }
@@ -273,12 +273,7 @@ namespace Core.Tests
             offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(mic.LocationID), RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Lectern" });
             offline.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -5m });
             byte[] project = manager.KernelToBytes(offline.KrnlManager);
-            // With the GPIO and Bluetooth expanders too (added after the file pushed below is taken), the Load
-            // tab pairs each of the unit's P-Links with the design's of its type, so it offers their serials and enables Push.
-            foreach (var (type, name) in new[] { (EDataType.PPLINKGPIOEXP, "GPIO 1"), (EDataType.PPLINKBLUETOOTH, "BT 1") })
-            {
-                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)type, Name = name }));
-            }
+            // The Load tab pairs each of the unit's P-Links with the design's of its type, so it offers their serials and enables Push.
             Assert.Equal(offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).Select(p => p.DataType).Order(), listed.Plinks.Select(p => p.DataType).Order());
             File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
             var pushed = new ManualResetEventSlim();
@@ -306,6 +301,8 @@ namespace Core.Tests
             var exported = Directory.GetFiles(folder).ToDictionary(Path.GetFileName, f => Encoding.Latin1.GetString(File.ReadAllBytes(f)));
             Directory.Delete(folder, true);
             Assert.Equal(exported.OrderBy(x => x.Key), received.OrderBy(x => x.Key));
+            // among them the GPIO expander's pins as expander pins: its 12 logic inputs (EPT 31) and 12 outputs (EPT 32)
+            Assert.True(received["GPIOTable"].Contains("\n31,12,1,1,") && received["GPIOTable"].Contains("\n32,12,1,1,"));
             Assert.Equal("Board room.pccp2", unit.FileChunks(6).First().FILERX_FN);
             Assert.True(PelreTix.C1Packet.ZippedXmlToObject(unit.ReceivedFile(6), out object stored, out int _));
             XElement pushedXml = new XElement("Kernel"), storedXml = new XElement("Kernel");
