@@ -77,8 +77,10 @@ namespace BusinessModels
         /// </summary>
         public void Update(AllocatableResource other)
         {
+            // Copied first: the resource bar updates a newly added entry from itself.
+            var details = new Dictionary<CLocationID, int>(other.ResourcesDetails);
             ResourcesDetails.Clear();
-            foreach (var detail in other.ResourcesDetails)
+            foreach (var detail in details)
             {
                 ResourcesDetails[detail.Key] = detail.Value;
             }

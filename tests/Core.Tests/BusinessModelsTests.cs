@@ -831,6 +831,17 @@ namespace Core.Tests
                 Assert.Equal(resources, Resources());
                 Assert.Contains(placed, p => p.StartsWith(nameof(CSignalGenerator)) && p.Contains(" 300 "));
                 Assert.Equal(2, placed.Count(p => p.EndsWith(" " + speakerRoomID)));
+
+                // the bar refreshes each entry in place from the new list (RefreshMasterListViewList; a new entry from itself):
+                // the placed signal generator reads placed, a P-Link's USB entry reads free once its channels are deleted
+                AllocatableResource[] Bar() => manager.KrnlManager.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).Cast<AllocatableResource>().ToArray();
+                Assert.True(Bar().Single(r => r.AllocateResourceType == EAllocateResource.eSignalGens).IsAllocated);
+                var usb = Bar().First(r => r.AllocateResourceType == EAllocateResource.USBDownlevel && r.IsAllocated);
+                usb.Update(usb);
+                foreach (IChannel c in manager.KrnlManager.GetAllAllocatedChannels().Where(c => usb.ResourcesDetails.Keys.Any(k => k.Equals(c.LocationID))).ToList())
+                    Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CDeallocateAssetCmd { AssetRoomLocationID = c.RoomLocationID, RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID }));
+                usb.Update(Bar().Single(r => r.IDofDevice.Equals(usb.IDofDevice) && r.ResourcesDetails.Count == usb.ResourcesDetails.Count && r.HardwareAddressString == usb.HardwareAddressString));
+                Assert.False(usb.IsAllocated);
             }
             finally
             {
