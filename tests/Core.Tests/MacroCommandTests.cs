@@ -220,6 +220,12 @@ namespace Core.Tests
             CSubroom subroom = manager.KrnlManager.GetFirstSubroom();
             manager.SendCommand(new CAddMacroCmd { Macro = new CMacro { Name = "Morning" }, RoomLocationID = subroom.RoomLocationID });
             CMacro macro = Assert.Single(subroom.Macros);
+            // the editor's processor (MacroCommandVM.ForceAssist) offers the design's presets after "run PRESET" and takes a line naming one
+            Processor editor = new Processor { AllocatedChannels = manager.KrnlManager.GetAllAllocatedChannels().ToList(), AllocatedGroups = manager.KrnlManager.GetAllocatedGroups().ToList(), CKernel = manager.KrnlManager.GetKernel(), AvailableMacros = subroom.Macros.ToList() };
+            string[] words = { "run", "PRESET", subroom.Configurations[0].Name };
+            List<CmdMultiSelectData> offered = editor.GenerateSuggestions(words).Cast<CmdMultiSelectData>().ToList();
+            Assert.Equal(subroom.Configurations.Select(c => c.Name), offered[2].PossibleValues.Select(v => v.ToString()));
+            Assert.Equal((true, (object)words[2]), (editor.MacroInfo.ValidCommand, editor.MacroInfo.ObjectData));
             string changed = null;
             manager.KrnlManager.MacroChangedEvent += (sender, e) => changed = e.MacroName;
 

@@ -292,7 +292,7 @@ namespace CommonUI.ViewModels
 
         /// <summary>
         /// Builds suggestions for cmd with a new Processor loaded with the allocated channels, the
-        /// groups and the first subroom's macros. Returns null when a multi-token command fails
+        /// groups, the project's kernel (its presets) and the first subroom's macros. Returns null when a multi-token command fails
         /// validation.
         /// </summary>
         private ObservableCollection<string> ForceAssist(string cmd)
@@ -302,6 +302,7 @@ namespace CommonUI.ViewModels
             KernelManager kernelMgr = BusinessManager.Manager.KrnlManager;
             proc.AllocatedChannels = kernelMgr.GetAllAllocatedChannels().ToList();
             proc.AllocatedGroups = kernelMgr.GetAllocatedGroups().ToList();
+            proc.CKernel = kernelMgr.GetKernel();
             proc.AvailableMacros = new List<DmsProtocol_V1.CMacro>();
             foreach (var item in this.kernelMgr.GetFirstSubroom().Macros)
             {

@@ -31,7 +31,7 @@ namespace MacroCommand
 		}
 
 		internal BaseToken Root { get; private set; }
-		internal CKernel CKernel { get; set; }
+		public CKernel CKernel { get; set; }
 
 		public List<CGroup> AllocatedGroups { get; set; }
 		public List<IChannel> AllocatedChannels { get; set; }

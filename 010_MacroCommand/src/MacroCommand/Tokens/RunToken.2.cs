@@ -8,8 +8,9 @@ namespace MacroCommand.Tokens
 	partial class RunToken
 	{
 		/// <summary>
-		/// The presets of every subroom of the processor's project, in natural name order. With no
-		/// project this returns null and leaves ERunCmdType unchanged, as the macro list does.
+		/// The presets (the configurations, as the preset list shows them) of every subroom of the
+		/// processor's project, in natural name order. With no project this returns null and leaves
+		/// ERunCmdType unchanged, as the macro list does.
 		/// </summary>
 		private List<IdLeaf> GeneratePresetsTimp()
 		{
@@ -25,7 +26,7 @@ namespace MacroCommand.Tokens
 			{
 				foreach (CSubroom subroom in room.Subrooms ?? new CSubroom[0])
 				{
-					foreach (CPreset preset in subroom.Presets ?? new CPreset[0])
+					foreach (CConfig preset in subroom.Configurations ?? new CConfig[0])
 					{
 						runOptions.Add(new IdLeaf(preset.Name));
 					}
