@@ -302,6 +302,7 @@ namespace CommonUI.ViewModels
             this.processor = new Processor();
             processor.AllocatedChannels = krnlManager.GetAllAllocatedChannels().ToList();
             processor.AllocatedGroups = krnlManager.GetAllocatedGroups().ToList();
+            processor.CKernel = krnlManager.GetKernel();
             processor.AvailableMacros = new List<CMacro>();
             foreach (var macro in krnlManager.GetFirstSubroom().Macros)
             {
