@@ -215,9 +215,9 @@ namespace RenroNor
                     switch ((EGPIOPinType)pin.GPIOPinType)
                     {
                         case EGPIOPinType.LogicInput:
-                            // Dictionary.Add throws on a sepn already present, so each logic input
-                            // must resolve to a distinct sepn.
-                            _GpioLogicInput.Add(sepn, pin);
+                            // Keyed with 31 apart from the unit's inputs (21); a second expander's
+                            // input of the same sepn replaces the first here, its row still goes out.
+                            _GpioLogicInput[new Tuple<uint, uint>(31, sepn)] = pin;
                             // Setup EXP Object for .csv export.
                             tempInput.ID = Convert.ToUInt32(sepn);
                             tempInput.RmrLabel = pin.Name;
@@ -235,8 +235,8 @@ namespace RenroNor
                         case EGPIOPinType.OpenCollectorOutput:
                             // Plink open-collector outputs are keyed with 32 and standard ones
                             // with 21, so the same sepn from both paths does not collide in this
-                            // map.
-                            _GpioOpenCollectorOutput.Add(new Tuple<uint, uint>(32, sepn), pin);
+                            // map; a second expander's output of the same sepn replaces the first.
+                            _GpioOpenCollectorOutput[new Tuple<uint, uint>(32, sepn)] = pin;
                             // Setup EXP Object for .csv export.
                             tempOutput.ID = Convert.ToUInt32(sepn);
                             tempOutput.RmrLabel = pin.Name;
@@ -281,7 +281,7 @@ namespace RenroNor
                 switch ((EGPIOPinType)pin.GPIOPinType)
                 {
                     case EGPIOPinType.LogicInput:
-                        _GpioLogicInput.Add(pinSepn, pin);
+                        _GpioLogicInput.Add(new Tuple<uint, uint>(21, pinSepn), pin);
                         // Setup EPA Object for .csv export.
                         tempDt.ID = Convert.ToUInt32(pinSepn);
                         tempDt.RmrLabel = pin.Name;
