@@ -215,9 +215,9 @@ namespace RenroNor
                     switch ((EGPIOPinType)pin.GPIOPinType)
                     {
                         case EGPIOPinType.LogicInput:
-                            // Keyed with 31 apart from the unit's inputs (21); a second expander's
-                            // input of the same sepn replaces the first here, its row still goes out.
-                            _GpioLogicInput[new Tuple<uint, uint>(31, sepn)] = pin;
+                            // A unit input or another expander's input on the same sepn is
+                            // replaced here; each pin's row still goes out from the lists.
+                            _GpioLogicInput[sepn] = pin;
                             // Setup EXP Object for .csv export.
                             tempInput.ID = Convert.ToUInt32(sepn);
                             tempInput.RmrLabel = pin.Name;
@@ -281,7 +281,7 @@ namespace RenroNor
                 switch ((EGPIOPinType)pin.GPIOPinType)
                 {
                     case EGPIOPinType.LogicInput:
-                        _GpioLogicInput.Add(new Tuple<uint, uint>(21, pinSepn), pin);
+                        _GpioLogicInput[pinSepn] = pin;
                         // Setup EPA Object for .csv export.
                         tempDt.ID = Convert.ToUInt32(pinSepn);
                         tempDt.RmrLabel = pin.Name;

@@ -273,10 +273,9 @@ namespace RenroNor
         private readonly List<CTIMP013GPIO_Exp_Input> _GPIOExpInputs = new();
         private readonly List<CTIMP013GPIO_Exp_Output> _GPIOExpOutputs = new();
         /// <summary>
-        /// Keyed by endpoint kind (21 for the unit's pins, 31 for an expander's) and pin number, like
-        /// the open-collector outputs; a second expander's input on the same number replaces the first.
+        /// Keyed by pin number; a second input on the same pin replaces the first.
         /// </summary>
-        private readonly Dictionary<Tuple<uint, uint>, CGPIOPin> _GpioLogicInput = new();
+        private readonly Dictionary<uint, CGPIOPin> _GpioLogicInput = new();
         /// <summary>
         /// Open-collector outputs are keyed by a pair of values, so the same pin number may appear
         /// once per distinct first value.
