@@ -326,11 +326,11 @@ namespace DmsProtocol_V1
             return obj ?? GetObjectByDeviceAddress(locationid);
         }
 
-        /// <summary>The channel held in the DMS form, or one of its parts, or the custom reference taking a device's reference slot, or a unit's microphone, output or fader placed here, at a device address off this configuration's path.</summary>
+        /// <summary>The channel held in the DMS form, or one of its parts, or the custom reference taking a device's reference slot, or a unit's microphone, output, fader or signal generator placed here, at a device address off this configuration's path.</summary>
         protected object GetObjectByDeviceAddress(CLocationID locationid)
         {
             return locationid.IDNode.Length == 0 ? null : DmsChannels.Select(o => o.GetLocalObject(locationid)).Concat(VirturalReferences.Select(o => o.GetLocalObject(locationid)))
-                .Concat(Microphones.Select(o => o.GetLocalObject(locationid))).Concat(Outputs.Select(o => o.GetLocalObject(locationid))).Concat(Faders.Select(o => o.GetLocalObject(locationid))).FirstOrDefault(found => found != null);
+                .Concat(Microphones.Select(o => o.GetLocalObject(locationid))).Concat(Outputs.Select(o => o.GetLocalObject(locationid))).Concat(Faders.Select(o => o.GetLocalObject(locationid))).Concat(SignalGenerators.Select(o => o.GetLocalObject(locationid))).FirstOrDefault(found => found != null);
         }
 
         /// <summary>Sets the object GetObjectByDeviceAddress finds at a device address off this configuration's path.</summary>

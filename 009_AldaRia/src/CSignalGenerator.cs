@@ -740,6 +740,7 @@ namespace DmsProtocol_V1
                 node.SetAttributeValue("ID", _SignalGenerator.ID);
                 node.SetAttributeValue("Enable", _SignalGenerator.Enable);
                 node.SetAttributeValue("Amplitude", _SignalGenerator.Amplitude);
+                node.SetAttributeValue("Name", Name);
 
                 //Add Unknown attributes back in for expandability
                 foreach (XAttribute attrib in _UnknownAttributes)
@@ -816,6 +817,14 @@ namespace DmsProtocol_V1
                     
                     case "Amplitude":
                         Amplitude = Convert.ToDecimal(attrib.Value,new System.Globalization.CultureInfo("en-US"));
+                        break;
+
+                    case "Name":
+                        // In a copy the existing Name is kept, as the ID.
+                        if (isCopy == false)
+                        {
+                            Name = attrib.Value;
+                        }
                         break;
                     
                     case "XmlArrayIndex":

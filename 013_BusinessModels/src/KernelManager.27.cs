@@ -226,10 +226,14 @@ namespace BusinessModels
             {
                 // Each configuration holds its unit's camera itself, as allocation placed it, so the
                 // edits of the camera's presets and truth cells show in every configuration again
-                // (a camera whose unit was removed stays as read, as the configuration kept it).
+                // (a camera whose unit was removed stays as read, as the configuration kept it); so
+                // too its unit's signal generator, which the properties dialog's values reach.
                 var allocatedCameras = GetAllAllocatedCameras().ToList();
                 foreach (var config in GetAllConfig())
+                {
                     config.Camera = config.Camera.Select(x => allocatedCameras.FirstOrDefault(p => p.Camera.LocationID == x.LocationID)?.Camera ?? x).ToArray();
+                    config.SignalGenerators = config.SignalGenerators.Select(x => _CurrentProject.Kernel.DeviceProperties.GetObject(x.LocationID) as CSignalGenerator ?? x).ToArray();
+                }
             }
             return res;
         }

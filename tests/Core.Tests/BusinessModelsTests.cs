@@ -823,14 +823,24 @@ namespace Core.Tests
                 // saved design, each at its own room address and place, and both mics keep their reference
                 Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { Name = "Signal generator", AssetLocationID = zalviro.SignalGenerator.LocationID, RoomLocationID = room, FVDimensions = new[] { new CFVDimension { X = 300, Y = 200 } }, Type = (uint)EDataType.SignalGenerator }));
                 string[] Placed() => manager.KrnlManager.GetAllAllocatedChannels().Select(c => c.GetType().Name + " " + c.LocationID + " " + c.RoomLocationID + " " + c.FVDimensions.FirstOrDefault()?.X + " " + KernelManager.GetReferenceLocationID(c)).OrderBy(x => x).ToArray();
+                // the flow view's drag writes its place by its room address (DraggingManager, ConfigModel.UpdateObjectFVDimensionByRoomLocation)
+                CSignalGenerator Generator() => manager.KrnlManager.GetActiveConfig().SignalGenerators.Single();
+                void Drag(int x) => Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(Generator().RoomLocationID), PropertyName = "FVDimensions", ObjectData = new[] { new CFVDimension { X = x, Y = 200 } }, ObjectDataLength = 1 }));
+                void Reopen() { Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1)); manager.CloseProject(); Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro)); }
+                Drag(310);
                 string[] placed = Placed(), resources = Resources();
-                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
-                manager.CloseProject();
-                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
+                Reopen();
                 Assert.Equal(placed, Placed());
                 Assert.Equal(resources, Resources());
-                Assert.Contains(placed, p => p.StartsWith(nameof(CSignalGenerator)) && p.Contains(" 300 "));
+                Assert.Contains(placed, p => p.StartsWith(nameof(CSignalGenerator)) && p.Contains(" 310 "));
                 Assert.Equal(2, placed.Count(p => p.EndsWith(" " + speakerRoomID)));
+                // reopened, it keeps its name, is the unit's generator again, takes the dialog's value (StandaloneSignalGeneratorModel.SetValue) and a drag
+                Assert.Equal("Signal generator", Generator().Name);
+                Assert.Same(manager.KrnlManager.GetZalviroDeviceProps().Single().SignalGenerator, Generator());
+                manager.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, Generator().LocationID, Generator().RoomLocationID, CSignalGenerator.EnablePropertyID, (byte)1));
+                Drag(320);
+                Reopen();
+                Assert.Equal((1, 320m), ((int)Generator().Enable, Generator().FVDimensions[0].X));
             }
             finally
             {
