@@ -193,6 +193,8 @@ namespace DmsProtocol_V1
 						if (obj is CConfig)
 						{
 							SetValues((CConfig)obj);
+							// its channels and routes come with the source's addresses: put them under this one's
+							SetLocationNodes(LocationID.IDNode, false);
 							retVal = true;
 						}
 					}

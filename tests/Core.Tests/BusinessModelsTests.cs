@@ -506,6 +506,8 @@ namespace Core.Tests
             CSubroom subroom = kernel.GetFirstSubroom();
             CConfig preset = kernel.GetActiveConfig();
             preset.Crosspoints = new[] { new CCrosspoint { CrosspointType = 1 } };
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            var mic = (CMicrophone)AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
 
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = subroom.RoomLocationID, Name = preset.Name + "_copy" }));
             CConfig copy = kernel.GetConfig(preset.Name + "_copy");
@@ -514,6 +516,10 @@ namespace Core.Tests
             filled.RoomLocationID.SetValues(copy.RoomLocationID);
             manager.SendCommand(new CSetValueObjectCmd { RoomLocationID = copy.RoomLocationID, ObjectData = filled, PropertyID = (uint)copy.DataType });
             Assert.Single(kernel.GetConfig(copy.RoomLocationID).Crosspoints);
+            // a gain set on the copy's mic (at its room address) stays on the copy
+            CMicrophone copyMic = kernel.GetConfig(copy.RoomLocationID).Microphones[0];
+            manager.SendCommand(new CSetValueCmd { RoomLocationID = copyMic.RoomLocationID, PropertyID = CMicrophone.Gain_PropertyID, ObjectData = -3m });
+            Assert.Equal((-3m, 0m), (copyMic.Gain, mic.Gain));
             manager.SendCommand(new CSetValueCmd { RoomLocationID = subroom.RoomLocationID, PropertyID = CSubroom.DefaultConfigIDPropertyID, ObjectData = kernel.GetConfig(copy.RoomLocationID).ObjectIndex });
             Assert.Equal(kernel.GetConfig(copy.RoomLocationID).ObjectIndex, (uint)subroom.DefaultConfigID);
 
