@@ -193,14 +193,27 @@ namespace DmsProtocol_V1
 						if (obj is CConfig)
 						{
 							SetValues((CConfig)obj);
-							// its channels and routes come with the source's addresses: put them under this one's
+							// its channels and routes come with the source's addresses: put them, and the
+							// routes' ends, under this one's
 							SetLocationNodes(LocationID.IDNode, false);
+							foreach (CCrosspoint crosspoint in Crosspoints)
+							{
+								crosspoint.InputRoomLocationID = PlacedHere(crosspoint.InputRoomLocationID);
+								crosspoint.OutputRoomLocationID = PlacedHere(crosspoint.OutputRoomLocationID);
+							}
 							retVal = true;
 						}
 					}
 				}
 			}
 			return retVal || SetObjectByDeviceAddress(locationid, obj);
+		}
+		/// <summary>The room address of a channel placed in another configuration of this subroom, as placed in this one.</summary>
+		private CLocationID PlacedHere(CLocationID address)
+		{
+			CIDNode[] path = LocationID.IDNode;
+			return address.IDNode.Length == path.Length + 1 && address.IDNode.Take(path.Length - 1).SequenceEqual(path.Take(path.Length - 1))
+				? RoomObjectTree.RoomAddress(path, (Constants.EDataType)address.IDNode[^1].Type, address.IDNode[^1].ObjectID) : address;
 		}
 		public override object GetValue(CLocationID locationid, uint propertyid)
 		{

@@ -508,6 +508,8 @@ namespace Core.Tests
             preset.Crosspoints = new[] { new CCrosspoint { CrosspointType = 1 } };
             manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
             var mic = (CMicrophone)AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
+            IChannel output = AllocateToDesign(manager, EAllocateResource.OUTPUT, 0, 400);
+            manager.SendCommand(new CMatrixCmd { RoomLocationID = preset.RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = output.RoomLocationID, CrosspointType = 1 } });
 
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = subroom.RoomLocationID, Name = preset.Name + "_copy" }));
             CConfig copy = kernel.GetConfig(preset.Name + "_copy");
@@ -515,11 +517,13 @@ namespace Core.Tests
             CConfig filled = new CConfig(preset) { Name = copy.Name, IsActive = copy.IsActive, ObjectIndex = copy.ObjectIndex };
             filled.RoomLocationID.SetValues(copy.RoomLocationID);
             manager.SendCommand(new CSetValueObjectCmd { RoomLocationID = copy.RoomLocationID, ObjectData = filled, PropertyID = (uint)copy.DataType });
-            Assert.Single(kernel.GetConfig(copy.RoomLocationID).Crosspoints);
+            Assert.Equal(2, kernel.GetConfig(copy.RoomLocationID).Crosspoints.Length);
             // a gain set on the copy's mic (at its room address) stays on the copy
             CMicrophone copyMic = kernel.GetConfig(copy.RoomLocationID).Microphones[0];
             manager.SendCommand(new CSetValueCmd { RoomLocationID = copyMic.RoomLocationID, PropertyID = CMicrophone.Gain_PropertyID, ObjectData = -3m });
             Assert.Equal((-3m, 0m), (copyMic.Gain, mic.Gain));
+            // and the copy's route joins the copy's own mic, so the matrix shows it on the copy
+            Assert.Contains(kernel.GetConfig(copy.RoomLocationID).Crosspoints, x => x.InputRoomLocationIDEquals(copyMic.RoomLocationID));
             manager.SendCommand(new CSetValueCmd { RoomLocationID = subroom.RoomLocationID, PropertyID = CSubroom.DefaultConfigIDPropertyID, ObjectData = kernel.GetConfig(copy.RoomLocationID).ObjectIndex });
             Assert.Equal(kernel.GetConfig(copy.RoomLocationID).ObjectIndex, (uint)subroom.DefaultConfigID);
 
