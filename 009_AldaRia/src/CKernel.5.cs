@@ -802,10 +802,11 @@ namespace DmsProtocol_V1
             }
         }
     
-        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
+        /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject; a plain
+        /// address also finds a unit or P-Link in DeviceProperties, whose addresses have no kernel node.</summary>
         public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
-        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
+        public object GetObject(CLocationID locationid) { return GetLocalObject(locationid) ?? DeviceProperties.GetObject(locationid); }
         /// <summary>
         /// Resolves a location path relative to this kernel. It returns null if this kernel's path
         /// is longer than the requested one, or if any of this kernel's nodes differs from the same

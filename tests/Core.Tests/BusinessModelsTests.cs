@@ -892,13 +892,40 @@ namespace Core.Tests
             Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CBMA360DeviceProps>());
             // the dialog's device list attaches each P-Link to the device it lies under
             Assert.All(kernel.GetAllPlinkDeviceProps(), p => Assert.True(device.LocationID.IsParentOf(p.LocationID)));
-            // a D20 removed on the devices page (DeviceAllocationManagerModel.RemoveSubDevice) is gone, and back on undo
+            // a D20 with its mic placed, removed on the devices page (DeviceAllocationManagerModel.RemoveSubDevice), is gone with its
+            // mic freed, and back on undo; a removed unit (RemoveDevice) frees its placed channels, and is back with them on undo
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)EDataType.PPLINKD20, Name = "D20 1" }));
+            CLocationID room = kernel.GetActiveConfig().RoomLocationID;
+            IChannel unitMic = DevChannelHelper.GetChannelsFromCP2Props(device).OfType<CMicrophone>().First();
+            foreach (IChannel channel in new[] { unitMic, DevChannelHelper.GetChannelsFromPLinkProps(Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CD20DeviceProps>())).OfType<CD20Microphone>().First() })
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = room, Name = "Handheld", Type = (uint)channel.DataType }));
+            string[] Placed() => kernel.GetAllAllocatedChannels().Select(c => c.LocationID.ToString()).ToArray();
+            string[] unitMicOnly = { unitMic.LocationID.ToString() };
             manager.HistoryManager.IsStopped = false;
-            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CRemoveSubDeviceCmd { LocationID = Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CD20DeviceProps>()).LocationID }));
+            // the model's Core path: the kernel lookup, the props' placed channels freed (ConfigModel.Cleanup*Resources), the remove
+            void Remove(CLocationID at, bool unit)
+            {
+                var transaction = kernel.GetNewTransaction();
+                object found = kernel.GetKernel().GetObject(at);
+                var own = (found is CCP2DeviceProps cp2 ? DevChannelHelper.GetChannelsFromCP2Props(cp2) : found is IPlinkDeviceProps plink ? DevChannelHelper.GetChannelsFromPLinkProps(plink) : new IChannel[0]).Select(c => c.LocationID).ToList();
+                foreach (IChannel channel in kernel.GetAllAllocatedChannels().Where(x => own.Contains(x.LocationID)).ToList())
+                    manager.SendCommand(new CDeallocateAssetCmd { AssetRoomLocationID = channel.RoomLocationID, RoomLocationID = room });
+                foreach (IPlinkDeviceProps sub in (found as CCP2DeviceProps)?.GetCP2PlinkDeviceProps().ToList() ?? new())
+                    Remove(sub.LocationID, false);
+                manager.SendCommand(unit ? new CRemoveDeviceCmd { LocationID = at } : new CRemoveSubDeviceCmd { LocationID = at });
+                manager.SendCommand(new CBulkOperationCmd { BulkOpMode = 0, ObjectData = transaction });
+            }
+            Remove(Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CD20DeviceProps>()).LocationID, false);
             Assert.Empty(kernel.GetAllPlinkDeviceProps().OfType<CD20DeviceProps>());
+            Assert.Equal(unitMicOnly, Placed());
             Assert.True(manager.HistoryManager.Undo());
             Assert.True(device.LocationID.IsParentOf(Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CD20DeviceProps>()).LocationID));
+            Remove(device.LocationID, true);
+            Assert.Empty(kernel.GetAllTimpDeviceProps());
+            Assert.Empty(Placed());
+            Assert.True(manager.HistoryManager.Undo());
+            Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CD20DeviceProps>());
+            Assert.Equal(unitMicOnly, Placed());
         }
 
         [Fact]

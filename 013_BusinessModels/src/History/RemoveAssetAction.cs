@@ -39,7 +39,8 @@ namespace BusinessModels.History
                 this.AssetName = vr.Name;
                 this.AllocateAssetCmd.FVDimensions = vr.FVDimensions;
             }
-            else if (asset is CChannelBase channel)
+            // every model channel is an IChannel (a mic is no CChannelBase), as the allocation takes it
+            else if (asset is IChannel channel)
             {
                 this.AllocateAssetCmd.AssetLocationID = channel.LocationID;
                 this.AssetName = channel.Name;
