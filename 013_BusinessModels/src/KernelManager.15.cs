@@ -333,9 +333,8 @@ namespace BusinessModels
             }
             else
             {
-                // The device is looked for in the kernel, then among the project's device
-                // properties, where a CP2 project keeps its units (as object sets look for them).
-                CBaseObject target = (_CurrentProject.Kernel.GetObject(c.DeviceLocationID) ?? _CurrentProject.Kernel.DeviceProperties.GetObject(c.DeviceLocationID)) as CBaseObject;
+                // The kernel's lookup also finds a CP2 project's units among its device properties.
+                CBaseObject target = _CurrentProject.Kernel.GetObject(c.DeviceLocationID) as CBaseObject;
                 if (target != null && target is ISupportCamera)
                 {
                     CCameraProps cameraProps = target.GetObjectProperty("CameraProps") as CCameraProps;
