@@ -275,7 +275,8 @@ namespace BusinessModels
 								}
 
 								//On cherche dans la Config
-								if (modifiedProperty == null)
+								// by unit address only when no configuration answers the room address (a cloned preset's channels share their unit addresses with the source's)
+								if (modifiedProperty == null && !GetAllConfig().Any(o => o.GetRoomValue(c.RoomLocationID, c.PropertyID) != null))
 								{
 									modifiedProperty = config.GetValue(c.LocationID, c.PropertyID);
 									if (modifiedProperty != null)

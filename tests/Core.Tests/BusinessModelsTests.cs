@@ -522,6 +522,19 @@ namespace Core.Tests
             CMicrophone copyMic = kernel.GetConfig(copy.RoomLocationID).Microphones[0];
             manager.SendCommand(new CSetValueCmd { RoomLocationID = copyMic.RoomLocationID, PropertyID = CMicrophone.Gain_PropertyID, ObjectData = -3m });
             Assert.Equal((-3m, 0m), (copyMic.Gain, mic.Gain));
+            // as its strip sends them (unit and room address, ChannelBaseModel.SetValue), a gain and a mute stay on the copy, after reopening too
+            var copyOut = (COutput)kernel.GetConfig(copy.RoomLocationID).Outputs[0];
+            manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", copyMic.LocationID, copyMic.RoomLocationID, CChannelBase.GainPropertyID, -9m));
+            manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", copyOut.LocationID, copyOut.RoomLocationID, CChannelBase.MutePropertyID, (byte)1));
+            string file = Path.Combine(Path.GetTempPath(), "biz-clone-" + Guid.NewGuid().ToString("N") + ".cp2");
+            Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+            manager.CloseProject();
+            Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
+            File.Delete(file);
+            kernel = manager.KrnlManager;
+            CConfig source = kernel.GetConfig(preset.Name), clone = kernel.GetConfig(copy.Name);
+            Assert.Equal((-9m, 0m, (byte)1, (byte)0), (clone.Microphones[0].Gain, source.Microphones[0].Gain, clone.Outputs[0].Mute, source.Outputs[0].Mute));
+            subroom = kernel.GetFirstSubroom();
             // and the copy's route joins the copy's own mic, so the matrix shows it on the copy
             Assert.Contains(kernel.GetConfig(copy.RoomLocationID).Crosspoints, x => x.InputRoomLocationIDEquals(copyMic.RoomLocationID));
             manager.SendCommand(new CSetValueCmd { RoomLocationID = subroom.RoomLocationID, PropertyID = CSubroom.DefaultConfigIDPropertyID, ObjectData = kernel.GetConfig(copy.RoomLocationID).ObjectIndex });
