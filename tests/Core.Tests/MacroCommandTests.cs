@@ -221,11 +221,29 @@ namespace Core.Tests
             manager.SendCommand(new CAddMacroCmd { Macro = new CMacro { Name = "Morning" }, RoomLocationID = subroom.RoomLocationID });
             CMacro macro = Assert.Single(subroom.Macros);
             // the editor's processor (MacroCommandVM.ForceAssist) offers the design's presets after "run PRESET" and takes a line naming one
-            Processor editor = new Processor { AllocatedChannels = manager.KrnlManager.GetAllAllocatedChannels().ToList(), AllocatedGroups = manager.KrnlManager.GetAllocatedGroups().ToList(), CKernel = manager.KrnlManager.GetKernel(), AvailableMacros = subroom.Macros.ToList() };
+            Processor EditorProcessor() => new Processor { AllocatedChannels = manager.KrnlManager.GetAllAllocatedChannels().ToList(), AllocatedGroups = manager.KrnlManager.GetAllocatedGroups().ToList(), CKernel = manager.KrnlManager.GetKernel(), AvailableMacros = subroom.Macros.ToList() };
+            Processor editor = EditorProcessor();
             string[] words = { "run", "PRESET", subroom.Configurations[0].Name };
             List<CmdMultiSelectData> offered = editor.GenerateSuggestions(words).Cast<CmdMultiSelectData>().ToList();
             Assert.Equal(subroom.Configurations.Select(c => c.Name), offered[2].PossibleValues.Select(v => v.ToString()));
             Assert.Equal((true, (object)words[2]), (editor.MacroInfo.ValidCommand, editor.MacroInfo.ObjectData));
+            // stored as the editor stores a run line (CRunCmd.CommandType is the processor's run type, 1 for a preset), it reads back as typed,
+            // and a processor set up as the editor's or the wizard's takes that text unchanged and opens on the preset (or macro)
+            Assert.Equal(Common.ERunCmdType.PRESET, editor.MacroInfo.ERunCmdType);
+            foreach (string[] run in new[] { words, new[] { "run", "Macro", "Morning" } })
+            {
+                Processor typed = EditorProcessor();
+                typed.GenerateSuggestions(run).ToList();
+                XElement line = new XElement("Command");
+                new CRunCmd { Name = run[2], CommandType = (uint)typed.MacroInfo.ERunCmdType }.ToXml(ref line);
+                ICmd stored = CommandConvertor.ConvertICmdFromFromXElement(CommandConvertor.ConvertXElementFromCCommand(new CCommand { XmlString = line.ToString() }));
+                string text = CommandConvertor.CovertICmdIntoCommandString(stored, new List<IChannel>(), new List<CGroup>(), manager.KrnlManager.GetKernel());
+                Assert.Equal(string.Join(" ", run) + " ", text);
+                Processor reopened = EditorProcessor();
+                List<CmdMultiSelectData> shown = reopened.GenerateSuggestions(SuggestionGenerator.SplitBySpaceAndComma(text)).Cast<CmdMultiSelectData>().ToList();
+                Assert.Equal(run, shown.Select(s => s.SelectedValue?.ToString()));
+                Assert.True(reopened.MacroInfo.ValidCommand);
+            }
             string changed = null;
             manager.KrnlManager.MacroChangedEvent += (sender, e) => changed = e.MacroName;
 

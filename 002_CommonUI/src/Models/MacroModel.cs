@@ -436,8 +436,9 @@ namespace CommonUI.Models
         {
             CRunCmd macroDelaySecCmd = new CRunCmd();
 
-            // ObjectData carries the name of the macro to run and must not be null.
+            // ObjectData carries the name of the macro or preset to run and must not be null.
             macroDelaySecCmd.Name = macroCmdInfo.ObjectData.ToString();
+            macroDelaySecCmd.CommandType = (uint)macroCmdInfo.ERunCmdType;
 
             XElement xElement = new XElement("Command");
             macroDelaySecCmd.ToXml(ref xElement);

@@ -93,6 +93,7 @@ namespace CommonUI.ViewModels
                 krnlManager.GetAllAllocatedChannels().ToList();
             processor.AllocatedGroups =
                 krnlManager.GetAllocatedGroups().ToList();
+            processor.CKernel = krnlManager.GetKernel();
             processor.AvailableMacros = new List<CMacro>();
             foreach (var macro in krnlManager.GetFirstSubroom().Macros)
             {

@@ -528,13 +528,14 @@ namespace CommonUI.ViewModels
         }
 
         /// <summary>
-        /// The macro to run is named by the text of ObjectData.
+        /// The macro or preset to run is named by the text of ObjectData, its run type by ERunCmdType.
         /// </summary>
         private CCommand GetCRunCommand(MacroCmdInfo macroCmdInfo, uint commandIndex)
         {
             CCommand cmd1 = null;
             CRunCmd cmd = new CRunCmd();
             cmd.Name = macroCmdInfo.ObjectData.ToString();
+            cmd.CommandType = (uint)macroCmdInfo.ERunCmdType;
             XElement ele = new XElement("Command");
             cmd.ToXml(ref ele, "", 0);
             cmd1 = new CCommand { XmlString = ele.ToString() };

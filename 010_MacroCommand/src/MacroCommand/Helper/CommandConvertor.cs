@@ -475,9 +475,8 @@ namespace MacroCommand.Helper
             {
                 returnString.AppendFormat("{0} ", EnumDescription.GetDescription((CommandId)CommandId.RUN_MACRO));
                 
-                // Run commands are always written as the macro run type, followed by the macro
-                // name.
-                string commandtype = EnumDescription.GetDescription(ERunCmdType.MACRO);
+                // The run type (0 a macro, 1 a preset) is written, followed by the name.
+                string commandtype = EnumDescription.GetDescription((ERunCmdType)castCommand.CommandType);
                 returnString.AppendFormat("{0} ", commandtype);
                 returnString.AppendFormat("{0} ", castCommand.Name);
             }
