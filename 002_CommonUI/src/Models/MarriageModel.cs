@@ -655,6 +655,8 @@ namespace CommonUI.Models
                         marryHplink.SetConfigSerialNumber(plink.ConfigSerialNumber);
                     }
                 }
+                // The page's Push re-checks the pairing on this notice (MarriageVM.CanPushConfiguration).
+                RaisePropertyChanged(nameof(IsAllOk));
             }
         }
 
@@ -679,6 +681,7 @@ namespace CommonUI.Models
                         SerialNumberMatchChanged(plink2);
                     }
                 }
+                RaisePropertyChanged(nameof(IsAllOk));
             }
         }
 
