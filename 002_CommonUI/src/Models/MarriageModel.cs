@@ -279,7 +279,7 @@ namespace CommonUI.Models
                         }
                     }
                 }
-
+                RaisePropertyChanged(nameof(IsAllOk));
             }
         }
 
@@ -313,7 +313,7 @@ namespace CommonUI.Models
                         }
                     }
                 }
-
+                RaisePropertyChanged(nameof(IsAllOk));
             }
         }
 
