@@ -425,8 +425,10 @@ namespace DmsProtocol_V1
             CmdID = command.CmdID;
             CmdLength = command.CmdLength;
             // A new CLocationID is built from the source, so later changes to either record's
-            // location do not affect the other. XCmd and the unknown XML lists are not copied.
+            // location do not affect the other. XCmd (the stored command) is copied as its text;
+            // the unknown XML lists are not copied.
             LocationID = new CLocationID(command.LocationID);
+            XmlString = command.XmlString;
         } //CCommand.SetValues
         
         // This will compare two classes and see if they are equal

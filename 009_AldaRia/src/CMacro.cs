@@ -246,15 +246,13 @@ namespace DmsProtocol_V1
         //Macro.LocationID Property
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
-        private CCommand[] _Commands = new CCommand[0];
-
-        /// <summary>The macro's commands, in the order they run.</summary>
+        /// <summary>The macro's commands, in the order they run: its BinaryCommands, which it saves and copies.</summary>
         public CCommand[] Commands
         {
-            get { return _Commands; }
+            get { return BinaryCommands; }
             set
             {
-                _Commands = value ?? new CCommand[0];
+                BinaryCommands = value ?? new CCommand[0];
                 OnPropertyChanged("Commands");
             }
         }

@@ -511,6 +511,7 @@ namespace DmsProtocol_V1
         public static uint DefaultConfigIDPropertyID { get { return DefaultAudioConfigID_PropertyID; } }
 
         private CMacro[] _Macros = new CMacro[0];
+        private uint _MacrosCount;
 
         /// <summary>The macros of the subroom.</summary>
         public CMacro[] Macros
@@ -519,6 +520,7 @@ namespace DmsProtocol_V1
             set
             {
                 _Macros = value ?? new CMacro[0];
+                _MacrosCount = (uint)_Macros.Length;
                 if (_SendNotification)
                 {
                     OnPropertyChanged("Macros");
@@ -1128,6 +1130,11 @@ namespace DmsProtocol_V1
             for(int FlowViewDataObjs_i = 0; FlowViewDataObjs_i < _FlowViewDataObjs.Length; FlowViewDataObjs_i++)
             {
                 FlowViewDataObjs[FlowViewDataObjs_i] = new CFVData(subroom.FlowViewDataObjs[FlowViewDataObjs_i]);
+            }
+            Macros = new CMacro[subroom.Macros.Length];
+            for(int Macros_i = 0; Macros_i < _Macros.Length; Macros_i++)
+            {
+                Macros[Macros_i] = new CMacro(subroom.Macros[Macros_i]);
             }
         }
 
@@ -1758,6 +1765,14 @@ namespace DmsProtocol_V1
                 if (retVal == false) return retVal;
             }
             subroomNode.Add(FlowViewDataObjsNode);
+            subroomNode.SetAttributeValue("_MacrosCount", _MacrosCount);
+            XElement MacrosNode = new XElement("Macros");
+            for (uint i = 0; i < _MacrosCount; i++)
+            {
+                retVal = Macros[i].ToXml(ref MacrosNode, "Macros", i);
+                if (retVal == false) return retVal;
+            }
+            subroomNode.Add(MacrosNode);
 
 
             //add any unknown nodes
@@ -1873,6 +1888,11 @@ namespace DmsProtocol_V1
                             _FlowViewDataObjsCount = Convert.ToUInt32(attrib.Value);
                             break;
                         }
+                    case ("_MacrosCount"):
+                        {
+                            _MacrosCount = Convert.ToUInt32(attrib.Value);
+                            break;
+                        }
                     case ("XmlArrayIndex"):
                         {
                             index = Convert.ToUInt32(attrib.Value);
@@ -1970,6 +1990,33 @@ namespace DmsProtocol_V1
                                         FlowViewDataObjs[index] = new CFVData();
                                     }
                                     retVal = FlowViewDataObjs[index].FromXml(flowViewDataObjsTmpNode, "", isCopy, sendNotifications);
+                                    if (retVal == false) return retVal;
+                                }
+                                else
+                                {
+                                    _UnknownNodes.Add(tmpNode);
+                                }
+                            }
+                            break;
+                        }
+                    case ("Macros"):
+                    case ("Macros_Macro"):
+                        {
+                            if (Macros.Length != _MacrosCount)
+                            {
+                                Macros = new CMacro[_MacrosCount];
+                            }
+                            foreach (XNode macrosNode in tmpNode.Nodes())
+                            {
+                                XElement macrosTmpNode = (XElement)macrosNode;
+                                if (macrosTmpNode.Name.LocalName == "Macros" || macrosTmpNode.Name.LocalName == "Macros_Macro")
+                                {
+                                    index = Convert.ToUInt32(macrosTmpNode.Attributes("XmlArrayIndex").FirstOrDefault().Value);
+                                    if (Macros[index] == null)
+                                    {
+                                        Macros[index] = new CMacro();
+                                    }
+                                    retVal = Macros[index].FromXml(macrosTmpNode, "", isCopy, sendNotifications);
                                     if (retVal == false) return retVal;
                                 }
                                 else

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Xml.Linq;
 using BusinessModels;
 using BusinessModels.Helpers;
 using Common;
@@ -74,6 +75,13 @@ namespace Core.Tests
                 COutput output = ((CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).Outputs[0];
                 manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(output.LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Speaker" });
                 manager.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(output.RoomLocationID), PropertyID = COutput.ReferenceUsedPropertyID, ObjectData = true });
+                // two macros as the macro editor stores them (MacroCommandVM): one mutes the speaker and runs the other
+                string Line(ICmd cmd) { XElement ele = new XElement("Command"); cmd.ToXml(ref ele, "", 0); return ele.ToString(); }
+                string[] lines = { Line(new CSetValueCmd { RoomLocationID = new CLocationID(output.RoomLocationID), PropertyID = COutput.Mute_PropertyID, ObjectData = true }), Line(new CRunCmd { Name = "Morning" }) };
+                CSubroom subroom = manager.KrnlManager.GetFirstSubroom();
+                manager.SendCommand(new CAddMacroCmd { Macro = new CMacro { Name = "Morning" }, RoomLocationID = subroom.RoomLocationID });
+                manager.SendCommand(new CAddMacroCmd { Macro = new CMacro { Name = "Lecture" }, RoomLocationID = subroom.RoomLocationID });
+                manager.SendCommand(new CUpdateMacroCmd { Commands = lines.Select(x => new CCommand { XmlString = x }).ToArray(), MacroRoomLocationID = subroom.Macros[1].RoomLocationID });
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();
                 Assert.False(manager.IsProjectOpen);
@@ -82,6 +90,13 @@ namespace Core.Tests
                 Assert.Equal("Board room", manager.GetActiveProjectClone().Kernel.Name);
                 Assert.Equal("Part_A_Preset_1", manager.KrnlManager.GetActiveConfig().Name);
                 Assert.True(Assert.Single(manager.KrnlManager.GetActiveConfig().Outputs).ReferenceUsed);
+                // the macros come back with their lines, also in the translator's copy of the kernel that the push reads (EPAT2RoomR.Kernel)
+                foreach (CKernel kernel in new[] { manager.KrnlManager.GetKernel(), new RenroNor.EPAT2RoomR { Kernel = manager.KrnlManager.GetKernel() }.Kernel })
+                {
+                    CMacro[] macros = kernel.PhysicalRooms[0].Subrooms[0].Macros;
+                    Assert.Equal(new[] { "Morning", "Lecture" }, macros.Select(m => m.Name));
+                    Assert.Equal(lines, macros[1].Commands.Select(c => c.XmlString));
+                }
                 manager.CloseProject();
 
                 // a Kanab project is saved zipped, with its Kanab channels
