@@ -286,6 +286,11 @@ namespace DmsProtocol_V1
                 // And a camera's preset (no CBaseObject).
                 return preset.GetValue(locationid, propertyid);
             }
+            if (found is CGPIOExpanderDeviceProps expander)
+            {
+                // And a unit's GPIO expander (no CBaseObject).
+                return expander.GetValue(locationid, propertyid);
+            }
             CBaseObject target = found as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);
             return property?.GetValue(target);
@@ -308,6 +313,11 @@ namespace DmsProtocol_V1
             {
                 // And a camera's preset (no CBaseObject).
                 return preset.SetValue(locationid, propertyid, value);
+            }
+            if (found is CGPIOExpanderDeviceProps expander)
+            {
+                // And a unit's GPIO expander (no CBaseObject).
+                return expander.SetValue(locationid, propertyid, value);
             }
             CBaseObject target = found as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);

@@ -274,6 +274,10 @@ namespace Core.Tests
             CMicrophone mic = ((CTimp120DeviceProps)device).Microphones[0];
             offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(mic.LocationID), RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Lectern" });
             offline.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -5m });
+            // the unit and each GPIO expander given the serial picked on the Load tab (MarriageModel.SyncSerialNumbers)
+            device.SerialNumber = "SN1001";
+            var expanders = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CGPIOExpanderDeviceProps>().ToArray();
+            (expanders[0].SerialNumber, expanders[1].SerialNumber) = ("SN2003", "SN2005");
             byte[] project = manager.KernelToBytes(offline.KrnlManager);
             // The Load tab pairs each of the unit's P-Links with the design's of its type, so it offers their serials and enables Push.
             Assert.Equal(offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).Select(p => p.DataType).Order(), listed.Plinks.Select(p => p.DataType).Order());
@@ -307,6 +311,10 @@ namespace Core.Tests
             // and the unit's first pin as its logic input (EPT 21, pin mode 1)
             Assert.Equal((2, 2), (received["GPIOTable"].Split("\n31,12,1,1,").Length - 1, received["GPIOTable"].Split("\n32,12,1,1,").Length - 1));
             Assert.Contains("\n21,1,1,1,1", received["GPIOTable"]);
+            // and the allocation's expander pin rows name the expander's serial, not the unit's
+            var pinRows = received["GlobalAllocation.txt"].Split('\n').Where(r => r.StartsWith("31,") || r.StartsWith("32,")).ToArray();
+            Assert.NotEmpty(pinRows);
+            Assert.All(pinRows, r => Assert.Contains(r.Split(',')[3], new[] { "SN2003", "SN2005" }));
             Assert.Equal("Board room.pccp2", unit.FileChunks(6).First().FILERX_FN);
             Assert.True(PelreTix.C1Packet.ZippedXmlToObject(unit.ReceivedFile(6), out object stored, out int _));
             XElement pushedXml = new XElement("Kernel"), storedXml = new XElement("Kernel");
