@@ -274,6 +274,18 @@ namespace Core.Tests
             CMicrophone mic = ((CTimp120DeviceProps)device).Microphones[0];
             offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(mic.LocationID), RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Lectern" });
             offline.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -5m });
+            // and two macros, their commands stored as the macro editor and the recorder store them (wrapped in <Command>):
+            // "Morning" sets the mic's gain, runs the macro "Evening" and runs the preset; "Evening" is recorded from a gain edit of the mic
+            CSubroom room = offline.KrnlManager.GetFirstSubroom();
+            string preset = room.Configurations[0].Name;
+            foreach (string name in new[] { "Morning", "Evening" }) offline.SendCommand(new CAddMacroCmd { Macro = new CMacro { Name = name }, RoomLocationID = room.RoomLocationID });
+            CCommand Line(CCmdBase cmd) { var xml = new XElement("Command"); cmd.ToXml(ref xml); return new CCommand { XmlString = xml.ToString() }; }
+            offline.SendCommand(new CUpdateMacroCmd { MacroRoomLocationID = room.Macros[0].RoomLocationID, Commands = new[] { Line(new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -3m }),
+                Line(new CRunCmd { Name = "Evening" }), Line(new CRunCmd { Name = preset, CommandType = (uint)ERunCmdType.PRESET }) } });
+            KernelManager designer = offline.KrnlManager;
+            designer.InitMacroRecording(room.Macros[1]);
+            offline.SendCommand(new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -8m });
+            designer.EndMacroRecording();
             byte[] project = manager.KernelToBytes(offline.KrnlManager);
             // The Load tab pairs each of the unit's P-Links with the design's of its type, so it offers their serials and enables Push.
             Assert.Equal(offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).Select(p => p.DataType).Order(), listed.Plinks.Select(p => p.DataType).Order());
@@ -307,6 +319,24 @@ namespace Core.Tests
             // and the unit's first pin as its logic input (EPT 21, pin mode 1)
             Assert.Equal((2, 2), (received["GPIOTable"].Split("\n31,12,1,1,").Length - 1, received["GPIOTable"].Split("\n32,12,1,1,").Length - 1));
             Assert.Contains("\n21,1,1,1,1", received["GPIOTable"]);
+            // each macro's file with its lines: the set-value as an EP line, the macro run as the MCCF line of the
+            // file "Evening", the preset run as the EPCF line of the preset's endpoint file; the recorded edit
+            string[] morning = received["Morning"].Split('\n').Select(l => l.Trim()).ToArray();
+            Assert.Contains("EP,Lectern,1,1,-3", morning);
+            Assert.Contains("MCCF,Evening", morning);
+            Assert.Contains($"EPCF,{preset}_EPCF", morning);
+            Assert.True(received.ContainsKey(preset + "_EPCF"));
+            Assert.Contains(received["Evening"].Split('\n'), l => l.Trim() == "EP,Lectern,1,1,-8");
+            // The translator reads a preset run's EPCF back as the run of that preset (type 1).
+            Assert.True(translator.ConvertToEPA(new CRunCmd { Name = preset, CommandType = (uint)ERunCmdType.PRESET }, out List<byte[]> presetRun, null, out bool _));
+            Assert.True(translator.ConvertFromEpa(null, Assert.Single(presetRun), out ICmd readBack, out bool _));
+            Assert.Equal((preset, 1u), (((CRunCmd)readBack).Name, ((CRunCmd)readBack).CommandType));
+            // Live control's Run Macro (LiveControlModel.RunSelectedMacro) names a file the unit has.
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CRunCmd { Name = "Morning", CommandType = 0 }));
+            Assert.True(SpinWait.SpinUntil(() => unit.Frames.Any(f => f.CommandType == (uint)EpaPayloadType.MCCFCmd), 5000));
+            var run = new EPATimpProtocol_V8.CMCCFCmd();
+            run.SetEPACommandPayload(unit.Frames.First(f => f.CommandType == (uint)EpaPayloadType.MCCFCmd).PayloadData);
+            Assert.True(received.ContainsKey(run.MCCF.MCCF_PV));
             Assert.Equal("Board room.pccp2", unit.FileChunks(6).First().FILERX_FN);
             Assert.True(PelreTix.C1Packet.ZippedXmlToObject(unit.ReceivedFile(6), out object stored, out int _));
             XElement pushedXml = new XElement("Kernel"), storedXml = new XElement("Kernel");

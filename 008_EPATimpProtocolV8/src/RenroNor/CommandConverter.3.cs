@@ -206,6 +206,9 @@ namespace RenroNor
                     case EpaPayloadType.FILERXCmd:
                         result = GetDMForFILERXCmd(commPacket, out irobj, out commandNotSupported);
                         break;
+                    case EpaPayloadType.EPCFCmd:
+                        result = GetDMForEPCFCmd(commPacket, out irobj, out commandNotSupported);
+                        break;
                     case EpaPayloadType.FILETXCmd:
                         result = GetDMForFILETXCmd(commPacket, out irobj, out commandNotSupported);
                         break;

@@ -482,9 +482,11 @@ namespace RenroNor
         #region Run Command
 
         /// <summary>
-        /// Builds one MCCF execute packet for a run command: the unit runs the macro configuration
-        /// file of that name (the macro files are written under the macro's name, and a run inside a
-        /// macro is written as its MCCF line).
+        /// Builds one execute packet for a run command. A run of a preset (command type 1, as
+        /// GetDMForEPCFCmd reads an EPCF back) is an EPCF packet: the unit loads the preset's
+        /// endpoint file. Any other run is an MCCF packet: the unit runs the macro configuration
+        /// file of that name (the macro files are written under the macro's name). A run inside a
+        /// macro is written as its EPCF or MCCF line.
         /// </summary>
         private bool GetEPAForRunCmd(ICmd irobj, ref List<byte[]> epaPacket)
         {
@@ -494,14 +496,25 @@ namespace RenroNor
             {
                 string payload = string.Empty;
                 var robj = irobj as CRunCmd;
-                var eobj = new CMCCFCmd();
-                eobj.MCCF.MCCF_PV = robj.Name;
-                eobj.MCCF.MCCF_PVL = robj.Name.Length;
-                eobj.GetEPACommandPayload(ref payload);
+                bool preset = robj.CommandType == (uint)EPPT2RoomRCommon.ERunCmdType.Preset;
+                if (preset)
+                {
+                    var epcf = new CEPCFCmd();
+                    epcf.EPCF.EPCF_PV = robj.Name;
+                    epcf.EPCF.EPCF_PVL = robj.Name.Length;
+                    epcf.GetEPACommandPayload(ref payload);
+                }
+                else
+                {
+                    var eobj = new CMCCFCmd();
+                    eobj.MCCF.MCCF_PV = robj.Name;
+                    eobj.MCCF.MCCF_PVL = robj.Name.Length;
+                    eobj.GetEPACommandPayload(ref payload);
+                }
 
                 var pkt = new CommPacketStruct(Kernel)
                 {
-                    CommandType = (uint)EPATimpProtocol_V8.Constants.EPayloadType.MCCFCmd,
+                    CommandType = (uint)(preset ? EPATimpProtocol_V8.Constants.EPayloadType.EPCFCmd : EPATimpProtocol_V8.Constants.EPayloadType.MCCFCmd),
                     PacketType = (uint)EPAPacketDirections.Execute,
                     PayloadData = payload,
                     Status = 1,

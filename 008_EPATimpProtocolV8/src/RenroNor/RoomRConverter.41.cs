@@ -192,7 +192,9 @@ namespace RenroNor
 					foreach (CCommand command in macro.Commands)
 					{
 						var xml = XElement.Parse(command.XmlString);
-						dynamic pkt = PelreTix.C1Packet.GetObjectFromElementName(xml.Name.ToString());
+						// A stored command is wrapped in a root element (<Command>); the command is its first
+						// node, named after its class without the leading "C".
+						dynamic pkt = PelreTix.C1Packet.GetObjectFromElementName("C" + (xml.FirstNode as XElement).Name.LocalName);
 						pkt.FromXml(xml.FirstNode as XElement);
 
 						string macroString = string.Empty;

@@ -46,12 +46,6 @@ namespace RenroNor
                             break;
 
                         case EPATimpProtocol_V8.Constants.EPayloadType.MCCFCmd:
-                            ICmd cmcmd;
-                            bool vf;
-
-                            CommandConverter.ConvertFromEpa(VTable, packet, out cmcmd, out vf);
-                            CRunCmd runcmd = (CRunCmd)cmcmd;
-
                             CMCCFCmd mccf = new CMCCFCmd();
                             mccf.SetEPACommandPayload(cps.PayloadData);
                             // Unlike the EPCF and MTCF cases, this value gets no closing "_MCCF"
@@ -156,10 +150,11 @@ namespace RenroNor
                         Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>,
                        uint, uint> epitym = new Tuple<Tuple<EDataType, EDataType,
                                 EDataType, EDataType, EDataType>, uint, uint>
-                                (PropertyMap.GetTypeListFromLocationID(robj.RoomLocationID),
+                                (PropertyMap.GetTypeListFromLocationID(robj.LocationID),
                                 (uint)robj.ObjectIndex, robj.PropertyID);
 
-                        // The lookup key is the location's type list, the object index and the
+                        // The lookup key is the unit location's type list (as CopySetValueCmdToEPCmd
+                        // keys it; the room location names the endpoint), the object index and the
                         // property ID. Item2 and Item3 of the result are written as the block and
                         // parameter numbers.
                         Tuple<uint, uint, uint> epaprop = PropertyMap.PropMap[epitym];
