@@ -281,6 +281,11 @@ namespace DmsProtocol_V1
                 // So does a device's GPIO pin (no CBaseObject).
                 return pin.GetValue(locationid, propertyid);
             }
+            if (found is CD20DeviceProps d20)
+            {
+                // And a unit's D20 (no CBaseObject).
+                return d20.GetValue(locationid, propertyid);
+            }
             if (found is CCameraPreset preset)
             {
                 // And a camera's preset (no CBaseObject).

@@ -120,7 +120,7 @@ namespace Core.Tests
     
         private const string Vbox = "VBOX TABLE - START\nBOX DID,BOX LABEL,BOX MODEL,BOX SERIAL No,BOX VERSION,GLINK ORDER\n1001,Room A,TIMP-016,SN1001,8.6.11.0,1\nVBOX TABLE - END";
         private const string Network = "NETWORK TABLE - START\nINTERFACE,LINK_STATUS,MAC,IP,SUBNET_MASK,GATEWAY_IP\nETHERNET,1,00:11:22:33:44:55,127.0.0.2,255.0.0.0,127.0.0.1\nNETWORK TABLE - END";
-        private const string PLinks = "PLINK TABLE - START\nBoxName,EPT,EPN,SerialNo\nD20 1,33,0,SN2001\nUSB 1,34,0,SN2002\nGPIO 1,35,0,SN2003\nBT 1,44,0,SN2004\nGPIO 2,35,1,SN2005\nPLINK TABLE - END\nPLINK TABLE - START\nBoxName,EPT,EPN\nPLINK TABLE - END";
+        private const string PLinks = "PLINK TABLE - START\nBoxName,EPT,EPN,SerialNo\nD20 1,33,0,SN2001\nUSB 1,34,0,SN2002\nGPIO 1,35,0,SN2003\nBT 1,44,0,SN2004\nGPIO 2,35,1,SN2005\nD20 2,33,1,SN2006\nPLINK TABLE - END\nPLINK TABLE - START\nBoxName,EPT,EPN\nPLINK TABLE - END";
 
         /// <summary>
         /// A CP2 unit "Room A" on the stand-in: it logs the program in, answers the connect's table
@@ -254,7 +254,7 @@ namespace Core.Tests
             // GPIO and Bluetooth expanders, which they read and follow as the unit's vtable P-Links (locate, changes).
             var listed = Assert.Single(manager.GetConnectedStackInformation().DeviceProps);
             Assert.Equal("SN1001", listed.SerialNumber);
-            Assert.Equal(new[] { "SN2001", "SN2002", "SN2003", "SN2004", "SN2005" }, listed.Plinks.Select(p => Assert.IsAssignableFrom<CVTablePlink>(p).SerialNumber));
+            Assert.Equal(new[] { "SN2001", "SN2002", "SN2003", "SN2004", "SN2005", "SN2006" }, listed.Plinks.Select(p => Assert.IsAssignableFrom<CVTablePlink>(p).SerialNumber));
 
             // The project the Load tab pushes (MarriageModel.TryPush): a CP2 project's file bytes.
             using var offline = new BusinessManager(true);
@@ -264,9 +264,16 @@ namespace Core.Tests
             var device = Assert.Single(offline.KrnlManager.GetTimpDevicePropsByStackOrder());
             // the Load tab pairs the unit with the design's unit of its model (a TIMP-016 is a TIMP_120)
             Assert.Equal(listed.DeviceType, device.DataType.DataTypeToUnitType());
-            foreach (var (type, name) in new[] { (EDataType.PPLINKD20, "D20 1"), (EDataType.PPLINKUSBEXP, "USB 1"), (EDataType.PPLINKGPIOEXP, "GPIO 1"), (EDataType.PPLINKBLUETOOTH, "BT 1"), (EDataType.PPLINKGPIOEXP, "GPIO 2") })
+            foreach (var (type, name) in new[] { (EDataType.PPLINKD20, "D20 1"), (EDataType.PPLINKUSBEXP, "USB 1"), (EDataType.PPLINKGPIOEXP, "GPIO 1"), (EDataType.PPLINKBLUETOOTH, "BT 1"), (EDataType.PPLINKGPIOEXP, "GPIO 2"), (EDataType.PPLINKD20, "D20 2") })
             {
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)type, Name = name }));
+            }
+            // each D20 given the serial picked on the Load tab (MarriageModel.SyncSerialNumbers), its first mic placed in the room
+            var d20s = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CD20DeviceProps>().ToArray();
+            for (int i = 0; i < 2; i++)
+            {
+                d20s[i].SerialNumber = new[] { "SN2001", "SN2006" }[i];
+                offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = d20s[i].D20Microphone[0].LocationID, RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = $"Handheld {i + 1}" });
             }
             // and the unit's first pin set to logic input (2) as the GPIO window sets it (GPIOPinModel)
             offline.SendCommand(CommandHelpers.PropertyToDeviceSetValueCommand(string.Empty, device.GPIOPin[0].LocationID, CGPIOPin.GPIOPinTypePropertyID, (ushort)2));
@@ -303,6 +310,8 @@ namespace Core.Tests
             var exported = Directory.GetFiles(folder).ToDictionary(Path.GetFileName, f => Encoding.Latin1.GetString(File.ReadAllBytes(f)));
             Directory.Delete(folder, true);
             Assert.Equal(exported.OrderBy(x => x.Key), received.OrderBy(x => x.Key));
+            // among them each D20 mic's allocation row, numbered by its D20 and naming its D20's serial
+            Assert.Equal(new[] { "28,1,Handheld 1,SN2001", "28,2,Handheld 2,SN2006" }, received["GlobalAllocation.txt"].Split('\n').Where(r => r.StartsWith("28,")).Select(r => string.Join(",", r.Split(',').Take(4))));
             // among them each GPIO expander's pins as expander pins: its 12 logic inputs (EPT 31) and 12 outputs (EPT 32),
             // and the unit's first pin as its logic input (EPT 21, pin mode 1)
             Assert.Equal((2, 2), (received["GPIOTable"].Split("\n31,12,1,1,").Length - 1, received["GPIOTable"].Split("\n32,12,1,1,").Length - 1));

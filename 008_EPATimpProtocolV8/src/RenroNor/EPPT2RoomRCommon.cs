@@ -959,7 +959,7 @@ namespace RenroNor
                 num = iDNode[iDNode.Length - 1].ObjectID + 1;
                 return;
             }
-            else if (iDNode[iDNode.Length - 1].Type == (uint)EDataType.ePT_D20_MICROPHONE)
+            else if (iDNode[iDNode.Length - 1].Type == (uint)EDataType.ePT_D20_MICROPHONE || iDNode[iDNode.Length - 1].Type == (uint)EDataType.DialogMicrophone)
             {
                 num += 1;
                 return;
@@ -1069,6 +1069,22 @@ namespace RenroNor
                     return found;
             }
             return null;
+        }
+
+        /// <summary>
+        /// A D20 microphone placed in the room keeps one address, its room address. Its unit address,
+        /// where its unit, its D20's serial number and its own number are found, is its D20's address
+        /// and its place there. Any other address is given back as it is.
+        /// </summary>
+        public CLocationID GetD20MicrophoneUnitLocationID(CLocationID locId, CKernel kernel)
+        {
+            foreach (CD20DeviceProps d20 in kernel.DeviceProperties.GetChildren().OfType<CBaseObject>().SelectMany(x => x.GetChildren()).OfType<CD20DeviceProps>())
+            {
+                int index = Array.FindIndex(d20.D20Microphone, x => x.LocationID.Equals(locId));
+                if (index >= 0)
+                    return new CLocationID(d20.LocationID) { IDNode = d20.LocationID.IDNode.Append(new CIDNode { Type = locId.IDNode[^1].Type, ObjectID = (uint)index }).ToArray() };
+            }
+            return locId;
         }
         /// <summary>
         /// Converts the name of the group to system numbering.
