@@ -281,11 +281,6 @@ namespace DmsProtocol_V1
                 // So does a device's GPIO pin (no CBaseObject).
                 return pin.GetValue(locationid, propertyid);
             }
-            if (found is CD20DeviceProps d20)
-            {
-                // And a unit's D20 (no CBaseObject).
-                return d20.GetValue(locationid, propertyid);
-            }
             if (found is CCameraPreset preset)
             {
                 // And a camera's preset (no CBaseObject).
@@ -295,6 +290,11 @@ namespace DmsProtocol_V1
             {
                 // And a unit's GPIO expander (no CBaseObject).
                 return expander.GetValue(locationid, propertyid);
+            }
+            if (found is CD20DeviceProps d20)
+            {
+                // And a unit's D20 (no CBaseObject).
+                return d20.GetValue(locationid, propertyid);
             }
             CBaseObject target = found as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);
@@ -323,6 +323,11 @@ namespace DmsProtocol_V1
             {
                 // And a unit's GPIO expander (no CBaseObject).
                 return expander.SetValue(locationid, propertyid, value);
+            }
+            if (found is CD20DeviceProps d20)
+            {
+                // And a unit's D20 (no CBaseObject).
+                return d20.SetValue(locationid, propertyid, value);
             }
             CBaseObject target = found as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);
