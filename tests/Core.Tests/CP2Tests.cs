@@ -281,6 +281,10 @@ namespace Core.Tests
             CMicrophone mic = ((CTimp120DeviceProps)device).Microphones[0];
             offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(mic.LocationID), RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Lectern" });
             offline.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -5m });
+            // and the second D20's placed mic routed in the matrix (CrosspointsManagerModel.AddUpdateCrosspoint) to the unit's first fader, placed too
+            CFader fader = ((CTimp120DeviceProps)device).Faders[0];
+            offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(fader.LocationID), RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Fader" });
+            Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = d20s[1].D20Microphone[0].RoomLocationID, OutputRoomLocationID = fader.RoomLocationID, CrosspointType = 1 } }));
             // the unit and each GPIO expander given the serial picked on the Load tab (MarriageModel.SyncSerialNumbers)
             device.SerialNumber = "SN1001";
             var expanders = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CGPIOExpanderDeviceProps>().ToArray();
@@ -328,6 +332,9 @@ namespace Core.Tests
             Assert.Equal(exported.OrderBy(x => x.Key), received.OrderBy(x => x.Key));
             // among them each D20 mic's allocation row, numbered by its D20 and naming its D20's serial
             Assert.Equal(new[] { "28,1,Handheld 1,SN2001", "28,2,Handheld 2,SN2006" }, received["GlobalAllocation.txt"].Split('\n').Where(r => r.StartsWith("28,")).Select(r => string.Join(",", r.Split(',').Take(4))));
+            // and the preset's matrix row for the routed D20 mic, its input numbered as in its allocation row (2)
+            string[] matrix = received[preset + "_MTCF"].Split('\n');
+            Assert.Equal("2", matrix[Array.IndexOf(matrix, "EPTI,EPNI,EPTO,EPNO,CPE,CPAT,CPAV") + 1].Split(',')[1]);
             // among them each GPIO expander's pins as expander pins: its 12 logic inputs (EPT 31) and 12 outputs (EPT 32),
             // and the unit's first pin as its logic input (EPT 21, pin mode 1)
             Assert.Equal((2, 2), (received["GPIOTable"].Split("\n31,12,1,1,").Length - 1, received["GPIOTable"].Split("\n32,12,1,1,").Length - 1));

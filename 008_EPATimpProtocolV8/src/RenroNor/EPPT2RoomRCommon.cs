@@ -859,7 +859,7 @@ namespace RenroNor
             {
                 if (rmObj is IChannel)
                 {
-                    deviceLocationID = ((IChannel)rmObj).LocationID;
+                    deviceLocationID = GetD20MicrophoneUnitLocationID(((IChannel)rmObj).LocationID, kernel);
                 }
                 else if (rmObj is CVirtualReference)
                 {
@@ -900,6 +900,7 @@ namespace RenroNor
                         case EDataType.ePT_BML_MIC_EXPANDER:
                         case EDataType.ePT_GPIO_EXPANDER:
                         case EDataType.ePT_D20_MICROPHONE:
+                        case EDataType.DialogMicrophone:
                         case EDataType.ePT_DIGITAL_SPEAKER:
                         case EDataType.ePT_USB_AUDIO_INTERFACE:
                         case EDataType.ePT_USB_AUDIO_INTERFACE_RX:
