@@ -206,6 +206,8 @@ namespace BusinessModels
 
 			if (IsProjectOpen)
 			{
+				// by unit address only when no configuration answers the room address (a cloned preset's channels share their unit addresses with the source's)
+				bool roomAnswered = GetAllConfig().Any(o => o.GetRoomValue(c.RoomLocationID, c.PropertyID) != null);
 				foreach (CPhysicalRoom room in _CurrentProject.Kernel.PhysicalRooms)
 				{
 					foreach (CSubroom subRoom in room.Subrooms)
@@ -275,8 +277,7 @@ namespace BusinessModels
 								}
 
 								//On cherche dans la Config
-								// by unit address only when no configuration answers the room address (a cloned preset's channels share their unit addresses with the source's)
-								if (modifiedProperty == null && !GetAllConfig().Any(o => o.GetRoomValue(c.RoomLocationID, c.PropertyID) != null))
+								if (modifiedProperty == null && !roomAnswered)
 								{
 									modifiedProperty = config.GetValue(c.LocationID, c.PropertyID);
 									if (modifiedProperty != null)
