@@ -116,7 +116,7 @@ namespace DmsProtocol_V1
             return node;
         }
 
-        private static object ElementToObject(XElement node, Type declared)
+        private static object ElementToObject(XElement node, Type declared, ref bool ok)
         {
             string typeName = (string)node.Attribute("Type");
             Type t = typeName != null ? (typeof(CCmdBase).Assembly.GetType(typeName) ?? Type.GetType(typeName)) : null;
@@ -138,7 +138,7 @@ namespace DmsProtocol_V1
                 Array array = Array.CreateInstance(t.GetElementType(), items.Length);
                 for (int i = 0; i < items.Length; i++)
                 {
-                    array.SetValue(ElementToObject(items[i], t.GetElementType()), i);
+                    array.SetValue(ElementToObject(items[i], t.GetElementType(), ref ok), i);
                 }
                 return array;
             }
@@ -146,7 +146,7 @@ namespace DmsProtocol_V1
             XElement child = node.Elements().FirstOrDefault();
             if (child != null)
             {
-                if (obj is IRRoomRObj roomObj) { roomObj.FromXml(child); }
+                if (obj is IRRoomRObj roomObj) { ok &= roomObj.FromXml(child); }
                 else if (obj is IROblaLixObj other) { other.FromXml(child); }
             }
             return obj;
@@ -232,7 +232,7 @@ namespace DmsProtocol_V1
                 }
                 else if (props.TryGetValue(key, out PropertyInfo p))
                 {
-                    p.SetValue(this, ElementToObject(node, p.PropertyType));
+                    p.SetValue(this, ElementToObject(node, p.PropertyType, ref retVal));
                 }
                 else
                 {

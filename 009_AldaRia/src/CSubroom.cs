@@ -2012,6 +2012,7 @@ namespace DmsProtocol_V1
                                 if (macrosTmpNode.Name.LocalName == "Macros" || macrosTmpNode.Name.LocalName == "Macros_Macro")
                                 {
                                     index = Convert.ToUInt32(macrosTmpNode.Attributes("XmlArrayIndex").FirstOrDefault().Value);
+                                    if (index >= Macros.Length) return false;
                                     if (Macros[index] == null)
                                     {
                                         Macros[index] = new CMacro();

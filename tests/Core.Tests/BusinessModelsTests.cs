@@ -111,6 +111,9 @@ namespace Core.Tests
 
                 Assert.Equal(EErrorCode.FileNotFound, manager.OpenProject(file + ".missing", EDeviceTypes.Timp));
                 Assert.False(manager.IsProjectOpen);
+                // a saved project whose macro index is past the macro count is refused
+                File.WriteAllText(junkFile, File.ReadAllText(file, System.Text.Encoding.Latin1).Replace("XmlArrayIndex=\"1\" Name=\"Lecture\"", "XmlArrayIndex=\"2\" Name=\"Lecture\""), System.Text.Encoding.Latin1);
+                Assert.Equal(EErrorCode.OpenFailure, manager.OpenProject(junkFile, EDeviceTypes.Timp));
                 // a file with a project extension that holds no project is refused, and a new project can follow
                 File.WriteAllText(junkFile, new string('x', 1024));
                 Assert.Equal(EErrorCode.OpenFailure, manager.OpenProject(junkFile, EDeviceTypes.Timp));
