@@ -153,7 +153,8 @@ namespace DmsProtocol_V1
             }
             foreach (CD20Microphone o in _DialogMicrophones)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.DialogMicrophone, o.ID);
             }
             foreach (CUsbReceiveExp o in _UsbReceiveExps)
             {
@@ -255,7 +256,7 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// The room address below this configuration's path of a microphone, output or fader placed here:
+        /// The room address below this configuration's path of a microphone, D20 mic, output or fader placed here:
         /// a unit's keeps the room index its allocation gave it (KernelManager.GetNextIndexForRoomChannel),
         /// so two units' channels of one index each keep their own; the room model's own, or one not yet
         /// addressed, takes its ID.
@@ -326,18 +327,18 @@ namespace DmsProtocol_V1
             return obj ?? GetObjectByDeviceAddress(locationid);
         }
 
-        /// <summary>The channel held in the DMS form, or one of its parts, or the custom reference taking a device's reference slot, or a unit's microphone, output, fader or signal generator placed here, at a device address off this configuration's path.</summary>
+        /// <summary>The channel held in the DMS form, or one of its parts, or the custom reference taking a device's reference slot, or a unit's microphone, D20 mic, output, fader or signal generator placed here, at a device address off this configuration's path.</summary>
         protected object GetObjectByDeviceAddress(CLocationID locationid)
         {
             return locationid.IDNode.Length == 0 ? null : DmsChannels.Select(o => o.GetLocalObject(locationid)).Concat(VirturalReferences.Select(o => o.GetLocalObject(locationid)))
-                .Concat(Microphones.Select(o => o.GetLocalObject(locationid))).Concat(Outputs.Select(o => o.GetLocalObject(locationid))).Concat(Faders.Select(o => o.GetLocalObject(locationid))).Concat(SignalGenerators.Select(o => o.GetLocalObject(locationid))).FirstOrDefault(found => found != null);
+                .Concat(Microphones.Select(o => o.GetLocalObject(locationid))).Concat(Outputs.Select(o => o.GetLocalObject(locationid))).Concat(Faders.Select(o => o.GetLocalObject(locationid))).Concat(SignalGenerators.Select(o => o.GetLocalObject(locationid))).Concat(DialogMicrophones.Select(o => o.GetLocalObject(locationid))).FirstOrDefault(found => found != null);
         }
 
         /// <summary>Sets the object GetObjectByDeviceAddress finds at a device address off this configuration's path.</summary>
         protected bool SetObjectByDeviceAddress(CLocationID locationid, object obj)
         {
             return locationid.IDNode.Length > 0 && (DmsChannels.Any(o => o.SetLocalObject(locationid, obj)) || VirturalReferences.Any(o => o.SetLocalObject(locationid, obj))
-                || Microphones.Any(o => o.SetLocalObject(locationid, obj)) || Outputs.Any(o => o.SetLocalObject(locationid, obj)) || Faders.Any(o => o.SetLocalObject(locationid, obj)));
+                || Microphones.Any(o => o.SetLocalObject(locationid, obj)) || Outputs.Any(o => o.SetLocalObject(locationid, obj)) || Faders.Any(o => o.SetLocalObject(locationid, obj)) || DialogMicrophones.Any(o => o.SetLocalObject(locationid, obj)));
         }
 
         /// <summary>

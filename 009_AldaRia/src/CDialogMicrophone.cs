@@ -340,8 +340,12 @@ namespace DmsProtocol_V1
             }
         }
 
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+        /// <summary>
+        /// The microphone's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on its D20. The stack address is the LocationID.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// This is the LocationID that is unique to Microphone. It contains a list of IDNodes starting with the system ID goes to each local parent
@@ -521,6 +525,7 @@ namespace DmsProtocol_V1
             // LocationID and Gate are copied into new instances, so later changes to the source do
             // not show up here. This replaces the meter-bound LocationID reference with a new one.
             LocationID = new CLocationID(dialogmicrophone.LocationID);
+            RoomLocationID = new CLocationID(dialogmicrophone.RoomLocationID);
             Gate = new CGate(dialogmicrophone.Gate);
         }
 
@@ -763,6 +768,8 @@ namespace DmsProtocol_V1
         }
 
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+        /// <summary>Gives the microphone its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, Constants.EDataType.DialogMicrophone, ID); } }
         /// <summary>
         /// Adds on ID nodes to the location id. NOTE: this updates/adds more nodes
         /// to mark the entire path to this object not just one location
@@ -809,6 +816,8 @@ namespace DmsProtocol_V1
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object returnObj = null;
+            // Its room address names this microphone too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             CLocationID myLocationID = LocationID;
 
             // compare the ids until they are different or the end is reached
@@ -847,6 +856,7 @@ namespace DmsProtocol_V1
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
             bool succeeded = false;
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             CLocationID myLocationID = LocationID;
 
             // compare the ids until they are different or the end is reached
@@ -1020,6 +1030,9 @@ namespace DmsProtocol_V1
                 status = LocationID.ToXml(ref node, "LocationID");
                 if(!status)
                     return status;
+                status = RoomLocationID.ToXml(ref node, "RoomLocationID");
+                if(!status)
+                    return status;
                 status = Gate.ToXml(ref node, "Gate");
                 if(!status)
                     return status;
@@ -1139,6 +1152,13 @@ namespace DmsProtocol_V1
                             // Child loads ignore isCopy and sendNotifications, and an early return
                             // here leaves _SendNotification false if it was cleared.
                             status = LocationID.FromXml(e);
+                            if(!status)
+                                return status;
+                            break;
+                        }
+                    case "RoomLocationID_LocationID":
+                        {
+                            status = RoomLocationID.FromXml(e);
                             if(!status)
                                 return status;
                             break;

@@ -959,7 +959,7 @@ namespace Core.Tests
             foreach (IChannel channel in new[] { unitMic, DevChannelHelper.GetChannelsFromPLinkProps(Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CD20DeviceProps>())).OfType<CD20Microphone>().First() })
                 Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = room, Name = "Handheld", Type = (uint)channel.DataType }));
             string[] Placed() => kernel.GetAllAllocatedChannels().Select(c => c.LocationID.ToString()).ToArray();
-            string[] unitMicOnly = { unitMic.LocationID.ToString() };
+            string[] unitMicOnly = { unitMic.LocationID.ToString() }, bothPlaced = Placed();
             manager.HistoryManager.IsStopped = false;
             // the model's Core path: the kernel lookup, the props' placed channels freed (ConfigModel.Cleanup*Resources), the remove
             void Remove(CLocationID at, bool unit)
@@ -984,7 +984,33 @@ namespace Core.Tests
             Assert.Empty(Placed());
             Assert.True(manager.HistoryManager.Undo());
             Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CD20DeviceProps>());
-            Assert.Equal(unitMicOnly, Placed());
+            Assert.Equal(bothPlaced, Placed());
+            // the D20's mic dropped from the bar (AllocationManager.SendCommandToAllocateChannel), deleted (ConfigModel.RemoveChannel) and
+            // dropped again is placed, also once its placing is undone, and after save and reopen, where it stands at its D20's mic's address
+            AllocatableResource D20Entry() => kernel.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).Cast<AllocatableResource>().First(r => r.AllocateResourceType == EAllocateResource.D20MicUplevel);
+            void Drop() { CLocationID key = D20Entry().ResourcesDetails.Keys.First(); if (kernel.GetKernel().DeviceProperties.GetObject(key) is IChannel mic) manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = key, RoomLocationID = room, Name = "Handheld", Type = (uint)mic.DataType }); }
+            void Delete() => manager.SendCommand(new CDeallocateAssetCmd { AssetRoomLocationID = Assert.Single(kernel.GetActiveConfig().D20Microphones).RoomLocationID, RoomLocationID = room });
+            bool IsPlaced() => D20Entry().IsAllocated && kernel.GetActiveConfig().D20Microphones.Length == 1;
+            Assert.True(IsPlaced());
+            Delete();
+            Assert.False(IsPlaced());
+            Drop();
+            Assert.True(IsPlaced());
+            Assert.True(manager.HistoryManager.Undo());
+            Assert.False(IsPlaced());
+            Drop();
+            Assert.True(IsPlaced());
+            string file = Path.Combine(Path.GetTempPath(), "biz-d20-" + Guid.NewGuid().ToString("N") + ".cp2");
+            Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+            manager.CloseProject();
+            Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
+            File.Delete(file);
+            (kernel, room) = (manager.KrnlManager, manager.KrnlManager.GetActiveConfig().RoomLocationID);
+            Assert.Same(Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CD20DeviceProps>()).D20Microphone[0], kernel.GetKernel().DeviceProperties.GetObject(Assert.Single(kernel.GetActiveConfig().D20Microphones).LocationID));
+            Assert.True(IsPlaced());
+            Delete();
+            Drop();
+            Assert.True(IsPlaced());
         }
 
         [Fact]

@@ -1073,7 +1073,7 @@ namespace RenroNor
         }
 
         /// <summary>
-        /// A D20 microphone placed in the room keeps one address, its room address. Its unit address,
+        /// A D20 microphone placed in the room keeps its unit address apart from its room address. Its unit address,
         /// where its unit, its D20's serial number and its own number are found, is its D20's address
         /// and its place there. Any other address is given back as it is.
         /// </summary>

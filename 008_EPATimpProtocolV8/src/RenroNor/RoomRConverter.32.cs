@@ -115,7 +115,7 @@ namespace RenroNor
                     // The device, the serial number and the ID are resolved first. Both the uplink
                     // key and the per-device counter depend on them, and a failed lookup skips the
                     // item before any channel is reserved.
-                    // A placed microphone's address is its room address, so they are looked up at its unit address.
+                    // They are looked up at the microphone's unit address.
                     CLocationID location = E2RCommon.GetD20MicrophoneUnitLocationID(dialogMicrophone.LocationID, Kernel);
                     var device = E2RCommon.GetDeviceFromLocationID(location, Kernel);
                     string sn = GetSerialNumberFromParent(location, Kernel);
