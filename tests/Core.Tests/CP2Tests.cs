@@ -285,6 +285,10 @@ namespace Core.Tests
             CFader fader = ((CTimp120DeviceProps)device).Faders[0];
             offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(fader.LocationID), RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Fader" });
             Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = d20s[1].D20Microphone[0].RoomLocationID, OutputRoomLocationID = fader.RoomLocationID, CrosspointType = 1 } }));
+            // and the mic routed to the unit's USB transmit, placed too
+            CUsbTransmit usbOut = device.UsbTransmits[0];
+            offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(usbOut.LocationID), RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = "USB out" });
+            Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = usbOut.RoomLocationID, CrosspointType = 1 } }));
             // the unit and each GPIO expander given the serial picked on the Load tab (MarriageModel.SyncSerialNumbers)
             device.SerialNumber = "SN1001";
             var expanders = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CGPIOExpanderDeviceProps>().ToArray();
@@ -335,6 +339,8 @@ namespace Core.Tests
             // and the preset's matrix row for the routed D20 mic, its input numbered as in its allocation row (2)
             string[] matrix = received[preset + "_MTCF"].Split('\n');
             Assert.Equal("2", matrix[Array.IndexOf(matrix, "EPTI,EPNI,EPTO,EPNO,CPE,CPAT,CPAV") + 1].Split(',')[1]);
+            // each route with its kinds' endpoint types (D20_Microphone 28 -> Fader 10, Microphone 1 -> USB_Tx 15)
+            Assert.Equal(new[] { "28,2,10,1", "1,1,15,1" }, matrix.SkipWhile(r => !r.StartsWith("EPTI,")).Skip(1).TakeWhile(r => r.Contains(',')).Select(r => string.Join(",", r.Split(',').Take(4))));
             // among them each GPIO expander's pins as expander pins: its 12 logic inputs (EPT 31) and 12 outputs (EPT 32),
             // and the unit's first pin as its logic input (EPT 21, pin mode 1)
             Assert.Equal((2, 2), (received["GPIOTable"].Split("\n31,12,1,1,").Length - 1, received["GPIOTable"].Split("\n32,12,1,1,").Length - 1));

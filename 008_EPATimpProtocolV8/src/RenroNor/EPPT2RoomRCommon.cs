@@ -900,7 +900,6 @@ namespace RenroNor
                         case EDataType.ePT_BML_MIC_EXPANDER:
                         case EDataType.ePT_GPIO_EXPANDER:
                         case EDataType.ePT_D20_MICROPHONE:
-                        case EDataType.DialogMicrophone:
                         case EDataType.ePT_DIGITAL_SPEAKER:
                         case EDataType.ePT_USB_AUDIO_INTERFACE:
                         case EDataType.ePT_USB_AUDIO_INTERFACE_RX:
@@ -960,7 +959,7 @@ namespace RenroNor
                 num = iDNode[iDNode.Length - 1].ObjectID + 1;
                 return;
             }
-            else if (iDNode[iDNode.Length - 1].Type == (uint)EDataType.ePT_D20_MICROPHONE || iDNode[iDNode.Length - 1].Type == (uint)EDataType.DialogMicrophone)
+            else if (iDNode[iDNode.Length - 1].Type == (uint)EDataType.ePT_D20_MICROPHONE)
             {
                 num += 1;
                 return;

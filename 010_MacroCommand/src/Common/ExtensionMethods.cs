@@ -16,7 +16,8 @@ namespace Common
 		/// </summary>
 		public static EAllocateResource DataTypeToAllocateType(EDataType dataType)
 		{
-			return Enum.TryParse(dataType.ToString(), out EAllocateResource allocateType) ? allocateType : default;
+			// A code has several names (ToString gives any one of them): the first name that is also a kind's.
+			return Enum.GetNames<EDataType>().Where(name => Enum.Parse<EDataType>(name) == dataType).Select(name => Enum.TryParse(name, out EAllocateResource kind) ? kind : (EAllocateResource?)null).FirstOrDefault(kind => kind != null) ?? default;
 		}
 
 		/// <summary>
