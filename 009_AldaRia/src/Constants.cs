@@ -1482,8 +1482,9 @@ namespace DmsProtocol_V1
             ePT_FADER = Fader,
             ePT_FILTER = ePT_EQ + 2,
             ePT_GAIN,
-            // The converter reads a location node's type as its ePT kind: a GPIO pin's node (1079)
-            // and a CP2 GPIO expander's; the members after them keep their numbers.
+            // The converter reads a location node's type as its ePT kind: each kind whose channel or
+            // device a design holds has its node's type (a GPIO pin's 1079, a mic's 1005...); the
+            // kinds with no model type keep their numbers.
             ePT_GPIO = 1079,
             ePT_GPIO_EXPANDER = CP2GPIOExpanderDeviceProps,
             ePT_HEADSET = ePT_GAIN + 3,
