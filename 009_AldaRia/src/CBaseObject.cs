@@ -296,6 +296,16 @@ namespace DmsProtocol_V1
                 // And a unit's D20 (no CBaseObject).
                 return d20.GetValue(locationid, propertyid);
             }
+            if (found is CUSBExpanderDeviceProps usb)
+            {
+                // And a unit's USB expander (no CBaseObject).
+                return usb.GetValue(locationid, propertyid);
+            }
+            if (found is CBluetoothDeviceProps bt)
+            {
+                // And a unit's Bluetooth expander (no CBaseObject).
+                return bt.GetValue(locationid, propertyid);
+            }
             CBaseObject target = found as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);
             return property?.GetValue(target);
@@ -328,6 +338,16 @@ namespace DmsProtocol_V1
             {
                 // And a unit's D20 (no CBaseObject).
                 return d20.SetValue(locationid, propertyid, value);
+            }
+            if (found is CUSBExpanderDeviceProps usb)
+            {
+                // And a unit's USB expander (no CBaseObject).
+                return usb.SetValue(locationid, propertyid, value);
+            }
+            if (found is CBluetoothDeviceProps bt)
+            {
+                // And a unit's Bluetooth expander (no CBaseObject).
+                return bt.SetValue(locationid, propertyid, value);
             }
             CBaseObject target = found as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);

@@ -289,6 +289,14 @@ namespace Core.Tests
             device.SerialNumber = "SN1001";
             var expanders = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CGPIOExpanderDeviceProps>().ToArray();
             (expanders[0].SerialNumber, expanders[1].SerialNumber) = ("SN2003", "SN2005");
+            // and the USB expander's first input and output and the Bluetooth expander's first input and its output placed
+            // (ConfigModel.AllocateChannel), each expander given its serial, the USB input routed to the USB output
+            var usb = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CUSBExpanderDeviceProps>().Single();
+            var bt = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CBluetoothDeviceProps>().Single();
+            (usb.SerialNumber, bt.SerialNumber) = ("SN2002", "SN2004");
+            foreach (var (channel, name) in new (IChannel, string)[] { (usb.UsbReceiveExp[0], "USB in"), (usb.UsbTransmitExp[0], "USB out"), (bt.BluetoothReceive[0], "BT in"), (bt.BluetoothTransmit, "BT out") })
+                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = name, Type = (uint)channel.DataType }));
+            Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = usb.UsbReceiveExp[0].RoomLocationID, OutputRoomLocationID = usb.UsbTransmitExp[0].RoomLocationID, CrosspointType = 1 } }));
             // and two macros, their commands stored as the macro editor and the recorder store them (wrapped in <Command>):
             // "Morning" sets the mic's gain, runs the macro "Evening" and runs the preset; "Evening" is recorded from a gain edit of the mic
             CSubroom room = offline.KrnlManager.GetFirstSubroom();
@@ -335,6 +343,8 @@ namespace Core.Tests
             // and the preset's matrix row for the routed D20 mic, its input numbered as in its allocation row (2)
             string[] matrix = received[preset + "_MTCF"].Split('\n');
             Assert.Equal("2", matrix[Array.IndexOf(matrix, "EPTI,EPNI,EPTO,EPNO,CPE,CPAT,CPAV") + 1].Split(',')[1]);
+            // and a row for the routed USB expander input and output
+            Assert.Equal(2, matrix.SkipWhile(l => !l.StartsWith("EPTI")).Skip(1).TakeWhile(l => !l.StartsWith("MATRIX")).Count());
             // among them each GPIO expander's pins as expander pins: its 12 logic inputs (EPT 31) and 12 outputs (EPT 32),
             // and the unit's first pin as its logic input (EPT 21, pin mode 1)
             Assert.Equal((2, 2), (received["GPIOTable"].Split("\n31,12,1,1,").Length - 1, received["GPIOTable"].Split("\n32,12,1,1,").Length - 1));
@@ -343,6 +353,9 @@ namespace Core.Tests
             var pinRows = received["GlobalAllocation.txt"].Split('\n').Where(r => r.StartsWith("31,") || r.StartsWith("32,")).ToArray();
             Assert.NotEmpty(pinRows);
             Assert.All(pinRows, r => Assert.Contains(r.Split(',')[3], new[] { "SN2003", "SN2005" }));
+            // and the USB expander's rows (its input 29, output 30, itself 34) name its serial, the Bluetooth expander's (42, 43, 44) its own
+            var expanderRows = received["GlobalAllocation.txt"].Split('\n').Select(r => r.Split(',')).Where(r => new[] { "29", "30", "34", "42", "43", "44" }.Contains(r[0]));
+            Assert.Equal(new[] { "29,SN2002", "30,SN2002", "34,SN2002", "42,SN2004", "43,SN2004", "44,SN2004" }, expanderRows.Select(r => r[0] + "," + r[3]));
             // each macro's file with its lines: the set-value as an EP line, the macro run as the MCCF line of the
             // file "Evening", the preset run as the EPCF line of the preset's endpoint file; the recorded edit
             string[] morning = received["Morning"].Split('\n').Select(l => l.Trim()).ToArray();

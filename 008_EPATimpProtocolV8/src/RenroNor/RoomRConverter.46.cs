@@ -337,7 +337,7 @@ namespace RenroNor
                     {
                         uint room_num = GetRoomNumber(pre_part, usb_exp_rxs.Key);
                         Tuple<ushort, uint> key = new((ushort)ERoomR_Obj_Type.USB_Exp_Rx, item.ID);
-                        Tuple<string, string, uint, string> value = new(item.RmrLabel, string.Empty, room_num, pair.Value.Item2);
+                        Tuple<string, string, uint, string> value = new(item.RmrLabel, item.TIMP013USB_Exp_RxEXP.TIMP013USB_Exp_RxEXP_EXP_SN, room_num, pair.Value.Item2);
                         smallest.TryAdd(key, value);
                     }
                 }
@@ -351,7 +351,7 @@ namespace RenroNor
                     {
                         uint room_num = GetRoomNumber(pre_part, usb_exp_txs.Key);
                         Tuple<ushort, uint> key = new((ushort)ERoomR_Obj_Type.USB_Exp_Tx, item.ID);
-                        Tuple<string, string, uint, string> value = new(item.RmrLabel, string.Empty, room_num, pair.Value.Item2);
+                        Tuple<string, string, uint, string> value = new(item.RmrLabel, item.TIMP013USB_Exp_TxEXP.TIMP013USB_Exp_TxEXP_EXP_SN, room_num, pair.Value.Item2);
                         smallest.TryAdd(key, value);
                     }
                 }
