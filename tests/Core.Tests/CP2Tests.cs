@@ -125,7 +125,7 @@ namespace Core.Tests
         /// <summary>
         /// A CP2 unit "Room A" on the stand-in: it logs the program in, answers the connect's table
         /// requests (one unit with a D20, USB, GPIO and Bluetooth expander, the project file it holds,
-        /// sent as two packets in one write) and acknowledges the chunks of a file it takes once it has
+        /// sent as two packets or more in one write) and acknowledges the chunks of a file it takes once it has
         /// the whole file (the FILERX sent back, done; all in one write). Every frame it reads is kept in Frames.
         /// </summary>
         internal sealed class TimpUnit : IDisposable
@@ -199,11 +199,13 @@ namespace Core.Tests
                         var request = new EPATimpProtocol_V8.CFILETXCmd();
                         request.SetEPACommandPayload(frame.PayloadData);
                         string file = request.FILETX.FILETX_FN;
-                        // The project file goes as two packets (seq 1 and 2 of 2) in one write.
+                        // The project file goes as two packets or more (each within the 4-digit PVL) in one write.
                         if (file == "Board room.pccp2" && Project != null)
                         {
                             string bytes = Encoding.Latin1.GetString(Project);
-                            return FileTx(frame, request, file, bytes[..(bytes.Length / 2)], 1, 2).Concat(FileTx(frame, request, file, bytes[(bytes.Length / 2)..], 2, 2)).ToArray();
+                            int count = Math.Max(2, (bytes.Length + 9998) / 9999);
+                            string[] parts = bytes.Chunk((bytes.Length + count - 1) / count).Select(c => new string(c)).ToArray();
+                            return parts.SelectMany((part, i) => FileTx(frame, request, file, part, i + 1, parts.Length)).ToArray();
                         }
                         return FileTx(frame, request, file == "network.txt" || file == "PLinkDevices.txt" ? "[Room A]" + file : file,
                             file == "vboxtable.txt" ? Vbox : file == "network.txt" ? Network : file == "PLinkDevices.txt" ? PLinks : file == "swcon_dir.txt" && Project != null ? "Board room.pccp2," + Project.Length : string.Empty, 0, 0);
@@ -293,6 +295,14 @@ namespace Core.Tests
             device.SerialNumber = "SN1001";
             var expanders = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CGPIOExpanderDeviceProps>().ToArray();
             (expanders[0].SerialNumber, expanders[1].SerialNumber) = ("SN2003", "SN2005");
+            // and the USB expander's first input and output and the Bluetooth expander's first input and its output placed
+            // (ConfigModel.AllocateChannel), each expander given its serial, the USB input routed to the USB output
+            var usb = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CUSBExpanderDeviceProps>().Single();
+            var bt = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CBluetoothDeviceProps>().Single();
+            (usb.SerialNumber, bt.SerialNumber) = ("SN2002", "SN2004");
+            foreach (var (channel, name) in new (IChannel, string)[] { (usb.UsbReceiveExp[0], "USB in"), (usb.UsbTransmitExp[0], "USB out"), (bt.BluetoothReceive[0], "BT in"), (bt.BluetoothTransmit, "BT out") })
+                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = name, Type = (uint)channel.DataType }));
+            Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = usb.UsbReceiveExp[0].RoomLocationID, OutputRoomLocationID = usb.UsbTransmitExp[0].RoomLocationID, CrosspointType = 1 } }));
             // and two macros, their commands stored as the macro editor and the recorder store them (wrapped in <Command>):
             // "Morning" sets the mic's gain, runs the macro "Evening" and runs the preset; "Evening" is recorded from a gain edit of the mic
             CSubroom room = offline.KrnlManager.GetFirstSubroom();
@@ -339,8 +349,8 @@ namespace Core.Tests
             // and the preset's matrix row for the routed D20 mic, its input numbered as in its allocation row (2)
             string[] matrix = received[preset + "_MTCF"].Split('\n');
             Assert.Equal("2", matrix[Array.IndexOf(matrix, "EPTI,EPNI,EPTO,EPNO,CPE,CPAT,CPAV") + 1].Split(',')[1]);
-            // each route with its kinds' endpoint types (D20_Microphone 28 -> Fader 10, Microphone 1 -> USB_Tx 15)
-            Assert.Equal(new[] { "28,2,10,1", "1,1,15,1" }, matrix.SkipWhile(r => !r.StartsWith("EPTI,")).Skip(1).TakeWhile(r => r.Contains(',')).Select(r => string.Join(",", r.Split(',').Take(4))));
+            // each route with its kinds' endpoint types (D20_Microphone 28 -> Fader 10, Microphone 1 -> USB_Tx 15, USB_Expander_Rx 29 -> USB_Expander_Tx 30)
+            Assert.Equal(new[] { "28,2,10,1", "1,1,15,1", "29,1,30,1" }, matrix.SkipWhile(r => !r.StartsWith("EPTI,")).Skip(1).TakeWhile(r => r.Contains(',')).Select(r => string.Join(",", r.Split(',').Take(4))));
             // among them each GPIO expander's pins as expander pins: its 12 logic inputs (EPT 31) and 12 outputs (EPT 32),
             // and the unit's first pin as its logic input (EPT 21, pin mode 1)
             Assert.Equal((2, 2), (received["GPIOTable"].Split("\n31,12,1,1,").Length - 1, received["GPIOTable"].Split("\n32,12,1,1,").Length - 1));
@@ -349,6 +359,9 @@ namespace Core.Tests
             var pinRows = received["GlobalAllocation.txt"].Split('\n').Where(r => r.StartsWith("31,") || r.StartsWith("32,")).ToArray();
             Assert.NotEmpty(pinRows);
             Assert.All(pinRows, r => Assert.Contains(r.Split(',')[3], new[] { "SN2003", "SN2005" }));
+            // and the USB expander's rows (its input 29, output 30, itself 34) name its serial, the Bluetooth expander's (42, 43, 44) its own
+            var expanderRows = received["GlobalAllocation.txt"].Split('\n').Select(r => r.Split(',')).Where(r => new[] { "29", "30", "34", "42", "43", "44" }.Contains(r[0]));
+            Assert.Equal(new[] { "29,SN2002", "30,SN2002", "34,SN2002", "42,SN2004", "43,SN2004", "44,SN2004" }, expanderRows.Select(r => r[0] + "," + r[3]));
             // each macro's file with its lines: the set-value as an EP line, the macro run as the MCCF line of the
             // file "Evening", the preset run as the EPCF line of the preset's endpoint file; the recorded edit
             string[] morning = received["Morning"].Split('\n').Select(l => l.Trim()).ToArray();
@@ -374,7 +387,7 @@ namespace Core.Tests
             Assert.Equal(pushedXml.ToString(), storedXml.ToString());
 
             // Connects (a second after the last, as a user reconnects) read back the project file
-            // the unit holds, sent as two packets in one write: first the one pushed, then an old
+            // the unit holds, sent as two packets or more in one write: first the one pushed, then an old
             // project file. Each read-back is handed up as the connected project, the pushed one
             // as it was pushed (its units, channels, names and values) and the old one converted,
             // and the connect goes on to ask for the unit's live values.
