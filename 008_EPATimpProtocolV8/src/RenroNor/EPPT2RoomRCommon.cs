@@ -859,7 +859,7 @@ namespace RenroNor
             {
                 if (rmObj is IChannel)
                 {
-                    deviceLocationID = GetD20MicrophoneUnitLocationID(((IChannel)rmObj).LocationID, kernel);
+                    deviceLocationID = ((IChannel)rmObj).LocationID;
                 }
                 else if (rmObj is CVirtualReference)
                 {
@@ -1094,21 +1094,6 @@ namespace RenroNor
             return (expander as IPlinkDeviceProps)?.LocationID ?? locId;
         }
 
-        /// <summary>
-        /// A D20 microphone placed in the room keeps its unit address apart from its room address. Its unit address,
-        /// where its unit, its D20's serial number and its own number are found, is its D20's address
-        /// and its place there. Any other address is given back as it is.
-        /// </summary>
-        public CLocationID GetD20MicrophoneUnitLocationID(CLocationID locId, CKernel kernel)
-        {
-            foreach (CD20DeviceProps d20 in kernel.DeviceProperties.GetChildren().OfType<CBaseObject>().SelectMany(x => x.GetChildren()).OfType<CD20DeviceProps>())
-            {
-                int index = Array.FindIndex(d20.D20Microphone, x => x.LocationID.Equals(locId));
-                if (index >= 0)
-                    return new CLocationID(d20.LocationID) { IDNode = d20.LocationID.IDNode.Append(new CIDNode { Type = locId.IDNode[^1].Type, ObjectID = (uint)index }).ToArray() };
-            }
-            return locId;
-        }
         /// <summary>
         /// Converts the name of the group to system numbering.
         /// This function digs in to the kernel to find the group entry associated with the group name

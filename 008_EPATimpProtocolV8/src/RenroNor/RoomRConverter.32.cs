@@ -115,11 +115,9 @@ namespace RenroNor
                     // The device, the serial number and the ID are resolved first. Both the uplink
                     // key and the per-device counter depend on them, and a failed lookup skips the
                     // item before any channel is reserved.
-                    // They are looked up at the microphone's unit address.
-                    CLocationID location = E2RCommon.GetD20MicrophoneUnitLocationID(dialogMicrophone.LocationID, Kernel);
-                    var device = E2RCommon.GetDeviceFromLocationID(location, Kernel);
-                    string sn = GetSerialNumberFromParent(location, Kernel);
-                    ushort id = E2RCommon.GetPlinkSepnFromVTable(location, sn, VTable);
+                    var device = E2RCommon.GetDeviceFromLocationID(dialogMicrophone.LocationID, Kernel);
+                    string sn = GetSerialNumberFromParent(dialogMicrophone.LocationID, Kernel);
+                    ushort id = E2RCommon.GetPlinkSepnFromVTable(dialogMicrophone.LocationID, sn, VTable);
                     var d20MicInput = new CTIMP013D20Microphone
                     {
                         ID = id,
