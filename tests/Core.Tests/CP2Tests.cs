@@ -380,6 +380,14 @@ namespace Core.Tests
             var run = new EPATimpProtocol_V8.CMCCFCmd();
             run.SetEPACommandPayload(unit.Frames.First(f => f.CommandType == (uint)EpaPayloadType.MCCFCmd).PayloadData);
             Assert.True(received.ContainsKey(run.MCCF.MCCF_PV));
+            // The mic's filter edits as its filter view sends them (FilterModel.SendFilterCommand: a pass and a crossover filter,
+            // no group) reach the unit addressed by the mic's endpoint type and number (Microphone 1, mic 1), not 0
+            CFilter micFilter = ((IHaveFilters)mic).Filters[0];
+            foreach (ICmd edit in new ICmd[] { new CPassFilterCmd { LocationID = new CLocationID(micFilter.LocationID), RoomLocationID = new CLocationID(micFilter.RoomLocationID), GroupName = string.Empty, Type = (uint)EFilterType.eFT_Pass12dB, Frequency = 1000m, Enable = 1 },
+                new CCrossoverFilterCmd { LocationID = new CLocationID(micFilter.LocationID), RoomLocationID = new CLocationID(micFilter.RoomLocationID), GroupName = string.Empty, Type = (uint)EFilterType.HighPassCrossover, Frequency = 1000m, Enable = 1 } })
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(edit));
+            Assert.True(SpinWait.SpinUntil(() => unit.Frames.Count(f => f.CommandType == (uint)EpaPayloadType.FILTERCmd) == 2, 5000));
+            Assert.All(unit.Frames.Where(f => f.CommandType == (uint)EpaPayloadType.FILTERCmd), f => { var c = new EPATimpProtocol_V8.CFILTERCmd(); c.SetEPACommandPayload(f.PayloadData); Assert.Equal((1m, 1m, 1m), (c.FILTER.FILTER_EPT, c.FILTER.FILTER_EPN, c.FILTER.FILTER_FN)); });
             Assert.Equal("Board room.pccp2", unit.FileChunks(6).First().FILERX_FN);
             Assert.True(PelreTix.C1Packet.ZippedXmlToObject(unit.ReceivedFile(6), out object stored, out int _));
             XElement pushedXml = new XElement("Kernel"), storedXml = new XElement("Kernel");

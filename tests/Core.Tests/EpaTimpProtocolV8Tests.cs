@@ -381,6 +381,10 @@ namespace Core.Tests
             // and the unit's fader placed beside it
             CFader fader = ((CTimp128DeviceProps)manager.KrnlManager.GetTimpDevicePropsByStackOrder().Single()).Faders[0];
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(fader.LocationID), RoomLocationID = config.RoomLocationID, Name = "Volume" }));
+            // and the unit's first output placed, the mic routed to it in the matrix (CrosspointsManagerModel.AddUpdateCrosspoint)
+            IChannel output = ((CTimp128DeviceProps)manager.KrnlManager.GetTimpDevicePropsByStackOrder().Single()).Outputs[0];
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(output.LocationID), RoomLocationID = config.RoomLocationID, Name = "Speakers" }));
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CMatrixCmd { RoomLocationID = config.RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = output.RoomLocationID, CrosspointType = 1 } }));
             CKernel unread = manager.GetActiveProjectClone().Kernel;
             manager.SendCommand(new CSetValueCmd { LocationID = mic.LocationID, PropertyID = CMicrophone.Gain_PropertyID, ObjectData = -6m });
             manager.SendCommand(new CSetValueCmd { LocationID = fader.LocationID, PropertyID = CFader.Gain_PropertyID, ObjectData = -20m });
@@ -398,6 +402,9 @@ namespace Core.Tests
                 Assert.Contains("1,1,1,1,-6", epcf);
                 Assert.Contains("10,1,1,1,-20", epcf);
                 Assert.Contains("10,1,1,2,1", epcf);
+                // the configuration's matrix routes the mic to the output with their kinds' endpoint types (Microphone 1 -> Output_Line 7)
+                string[] matrix = File.ReadAllLines(Path.Combine(folder, config.Name + "_MTCF"));
+                Assert.Equal("1,1,7,1", string.Join(",", matrix[Array.IndexOf(matrix, "EPTI,EPNI,EPTO,EPNO,CPE,CPAT,CPAV") + 1].Split(',').Take(4)));
                 // the unit's settings file sets its own settings by CBoxDevUNIT's numbers (SSH is 12)
                 Assert.Contains("BOX,Rack A,1,12,0", File.ReadAllLines(Path.Combine(folder, "Rack A")));
 

@@ -854,6 +854,7 @@ namespace RenroNor
             CLocationID deviceLocationID = null;
             //Get the parent room channel object. 
             dynamic rmObj = kernel.PhysicalRooms[0].GetRoomObject(roomLocationID);
+            rmObj ??= kernel.DeviceProperties.GetObject(roomLocationID); // a channel's filter is addressed by its unit address
             //Get the parent room channel object's device object.
             if (rmObj != null)
             {
