@@ -17,7 +17,9 @@ namespace Common
 		public static EAllocateResource DataTypeToAllocateType(EDataType dataType)
 		{
 			// A code has several names (ToString gives any one of them): the first name that is also a kind's.
-			return Enum.GetNames<EDataType>().Where(name => Enum.Parse<EDataType>(name) == dataType).Select(name => Enum.TryParse(name, out EAllocateResource kind) ? kind : (EAllocateResource?)null).FirstOrDefault(kind => kind != null) ?? default;
+			// GetNames and GetValues list the names and their codes in one order.
+			EDataType[] codes = Enum.GetValues<EDataType>();
+			return Enum.GetNames<EDataType>().Where((name, i) => codes[i] == dataType).Select(name => Enum.TryParse(name, out EAllocateResource kind) ? kind : (EAllocateResource?)null).FirstOrDefault(kind => kind != null) ?? default;
 		}
 
 		/// <summary>
