@@ -227,8 +227,9 @@ namespace DmsProtocol_V1
                     OnPropertyChanged("CmdLength");
             } //set
         } //CmdLength
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        /// <summary>Room and stack addresses are the LocationID under the names callers use. A room address
+        /// given is copied: SetLocationNodes rewrites this record's own LocationID in place.</summary>
+        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value?.CloneLocation(); } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {

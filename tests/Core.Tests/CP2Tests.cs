@@ -309,8 +309,21 @@ namespace Core.Tests
             string preset = room.Configurations[0].Name;
             foreach (string name in new[] { "Morning", "Evening" }) offline.SendCommand(new CAddMacroCmd { Macro = new CMacro { Name = name }, RoomLocationID = room.RoomLocationID });
             CCommand Line(CCmdBase cmd) { var xml = new XElement("Command"); cmd.ToXml(ref xml); return new CCommand { XmlString = xml.ToString() }; }
-            offline.SendCommand(new CUpdateMacroCmd { MacroRoomLocationID = room.Macros[0].RoomLocationID, Commands = new[] { Line(new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -3m }),
+            // the gain line typed as the editor stores it (MacroModel.AddMacroCommand), the preset's address given as its classification;
+            // first a route line typed in its place (the editor stores it as a <Crosspoint>), then replaced by the gain line
+            CLocationID presetAt = new CLocationID(room.Configurations[0].RoomLocationID);
+            XElement route = new XElement("Command");
+            new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = usbOut.RoomLocationID, CrosspointType = 1 }.ToXml(ref route);
+            offline.SendCommand(new CUpdateMacroCmd { MacroRoomLocationID = room.Macros[0].RoomLocationID, Commands = new[] { new CCommand { XmlString = route.ToString(), RoomLocationID = room.Configurations[0].RoomLocationID } } });
+            CCommand gainLine = Line(new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -3m });
+            gainLine.RoomLocationID = room.Configurations[0].RoomLocationID;
+            offline.SendCommand(new CUpdateMacroCmd { MacroRoomLocationID = room.Macros[0].RoomLocationID, Commands = new[] { gainLine,
                 Line(new CRunCmd { Name = "Evening" }), Line(new CRunCmd { Name = preset, CommandType = (uint)ERunCmdType.PRESET }) } });
+            // the preset keeps its address, and a mic placed after the typing is placed under it
+            Assert.True(room.Configurations[0].RoomLocationID.Equals(presetAt));
+            CMicrophone podium = ((CTimp120DeviceProps)device).Microphones[1];
+            Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(podium.LocationID), RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Podium" }));
+            Assert.Equal(presetAt.IDNode, podium.RoomLocationID.IDNode.Take(presetAt.IDNode.Length));
             KernelManager designer = offline.KrnlManager;
             designer.InitMacroRecording(room.Macros[1]);
             offline.SendCommand(new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -8m });
