@@ -300,9 +300,11 @@ namespace Core.Tests
             var usb = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CUSBExpanderDeviceProps>().Single();
             var bt = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CBluetoothDeviceProps>().Single();
             (usb.SerialNumber, bt.SerialNumber) = ("SN2002", "SN2004");
-            foreach (var (channel, name) in new (IChannel, string)[] { (usb.UsbReceiveExp[0], "USB in"), (usb.UsbTransmitExp[0], "USB out"), (bt.BluetoothReceive[0], "BT in"), (bt.BluetoothTransmit, "BT out") })
+            foreach (var (channel, name) in new (IChannel, string)[] { (usb.UsbReceiveExp[0], "USB in"), (usb.UsbTransmitExp[0], "USB out"), (bt.BluetoothReceive[0], "BT in"), (bt.BluetoothTransmit, "BT out"), (usb.UsbReceiveExp[1], "USB in 2"), (usb.UsbTransmitExp[1], "USB out 2"), (bt.BluetoothReceive[1], "BT in 2") })
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = name, Type = (uint)channel.DataType }));
-            Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = usb.UsbReceiveExp[0].RoomLocationID, OutputRoomLocationID = usb.UsbTransmitExp[0].RoomLocationID, CrosspointType = 1 } }));
+            // and each expander's second input routed apart: the USB one to the USB output 2, the Bluetooth one to the fader
+            foreach (var (input, output) in new (IChannel, IChannel)[] { (usb.UsbReceiveExp[0], usb.UsbTransmitExp[0]), (usb.UsbReceiveExp[1], usb.UsbTransmitExp[1]), (bt.BluetoothReceive[1], fader) })
+                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = input.RoomLocationID, OutputRoomLocationID = output.RoomLocationID, CrosspointType = 1 } }));
             // and two macros, their commands stored as the macro editor and the recorder store them (wrapped in <Command>):
             // "Morning" sets the mic's gain, runs the macro "Evening" and runs the preset; "Evening" is recorded from a gain edit of the mic
             CSubroom room = offline.KrnlManager.GetFirstSubroom();
@@ -350,7 +352,7 @@ namespace Core.Tests
             string[] matrix = received[preset + "_MTCF"].Split('\n');
             Assert.Equal("2", matrix[Array.IndexOf(matrix, "EPTI,EPNI,EPTO,EPNO,CPE,CPAT,CPAV") + 1].Split(',')[1]);
             // each route with its kinds' endpoint types (D20_Microphone 28 -> Fader 10, Microphone 1 -> USB_Tx 15, USB_Expander_Rx 29 -> USB_Expander_Tx 30)
-            Assert.Equal(new[] { "28,2,10,1", "1,1,15,1", "29,1,30,1" }, matrix.SkipWhile(r => !r.StartsWith("EPTI,")).Skip(1).TakeWhile(r => r.Contains(',')).Select(r => string.Join(",", r.Split(',').Take(4))));
+            Assert.Equal(new[] { "28,2,10,1", "1,1,15,1", "29,1,30,1", "29,2,30,2", "42,2,10,1" }, matrix.SkipWhile(r => !r.StartsWith("EPTI,")).Skip(1).TakeWhile(r => r.Contains(',')).Select(r => string.Join(",", r.Split(',').Take(4))));
             // among them each GPIO expander's pins as expander pins: its 12 logic inputs (EPT 31) and 12 outputs (EPT 32),
             // and the unit's first pin as its logic input (EPT 21, pin mode 1)
             Assert.Equal((2, 2), (received["GPIOTable"].Split("\n31,12,1,1,").Length - 1, received["GPIOTable"].Split("\n32,12,1,1,").Length - 1));
@@ -361,7 +363,7 @@ namespace Core.Tests
             Assert.All(pinRows, r => Assert.Contains(r.Split(',')[3], new[] { "SN2003", "SN2005" }));
             // and the USB expander's rows (its input 29, output 30, itself 34) name its serial, the Bluetooth expander's (42, 43, 44) its own
             var expanderRows = received["GlobalAllocation.txt"].Split('\n').Select(r => r.Split(',')).Where(r => new[] { "29", "30", "34", "42", "43", "44" }.Contains(r[0]));
-            Assert.Equal(new[] { "29,SN2002", "30,SN2002", "34,SN2002", "42,SN2004", "43,SN2004", "44,SN2004" }, expanderRows.Select(r => r[0] + "," + r[3]));
+            Assert.Equal(new[] { "29,1,SN2002", "29,2,SN2002", "30,1,SN2002", "30,2,SN2002", "34,1,SN2002", "42,1,SN2004", "42,2,SN2004", "43,1,SN2004", "44,1,SN2004" }, expanderRows.Select(r => r[0] + "," + r[1] + "," + r[3]));
             // each macro's file with its lines: the set-value as an EP line, the macro run as the MCCF line of the
             // file "Evening", the preset run as the EPCF line of the preset's endpoint file; the recorded edit
             string[] morning = received["Morning"].Split('\n').Select(l => l.Trim()).ToArray();
