@@ -309,8 +309,11 @@ namespace Core.Tests
             string preset = room.Configurations[0].Name;
             foreach (string name in new[] { "Morning", "Evening" }) offline.SendCommand(new CAddMacroCmd { Macro = new CMacro { Name = name }, RoomLocationID = room.RoomLocationID });
             CCommand Line(CCmdBase cmd) { var xml = new XElement("Command"); cmd.ToXml(ref xml); return new CCommand { XmlString = xml.ToString() }; }
+            // and a route line as the editor stores "set route Lectern Fader MUTE 0 Mute Off" (MacroModel.GetAddCrossPointCmdCommand): its crosspoint alone
+            var route = new XElement("Command");
+            new CCrosspoint { CrosspointType = (byte)CrosspointType.MUTE, InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = fader.RoomLocationID, Mute = 0 }.ToXml(ref route);
             offline.SendCommand(new CUpdateMacroCmd { MacroRoomLocationID = room.Macros[0].RoomLocationID, Commands = new[] { Line(new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -3m }),
-                Line(new CRunCmd { Name = "Evening" }), Line(new CRunCmd { Name = preset, CommandType = (uint)ERunCmdType.PRESET }) } });
+                Line(new CRunCmd { Name = "Evening" }), Line(new CRunCmd { Name = preset, CommandType = (uint)ERunCmdType.PRESET }), new CCommand { XmlString = route.ToString() } } });
             KernelManager designer = offline.KrnlManager;
             designer.InitMacroRecording(room.Macros[1]);
             offline.SendCommand(new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -8m });
@@ -368,6 +371,7 @@ namespace Core.Tests
             Assert.Contains("EP,Lectern,1,1,-3", morning);
             Assert.Contains("MCCF,Evening", morning);
             Assert.Contains($"EPCF,{preset}_EPCF", morning);
+            Assert.Contains("MT,Lectern,Fader,1,0,1", morning);
             Assert.True(received.ContainsKey(preset + "_EPCF"));
             Assert.Contains(received["Evening"].Split('\n'), l => l.Trim() == "EP,Lectern,1,1,-8");
             // The translator reads a preset run's EPCF back as the run of that preset (type 1).

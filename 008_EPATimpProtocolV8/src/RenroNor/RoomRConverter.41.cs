@@ -196,6 +196,8 @@ namespace RenroNor
 						// node, named after its class without the leading "C".
 						dynamic pkt = PelreTix.C1Packet.GetObjectFromElementName("C" + (xml.FirstNode as XElement).Name.LocalName);
 						pkt.FromXml(xml.FirstNode as XElement);
+						// A route line (the editor's set route) is stored as its crosspoint alone; it goes out as that crosspoint's matrix line.
+						if (pkt is CCrosspoint) pkt = new CMatrixCmd { Crosspoint = pkt };
 
 						string macroString = string.Empty;
 						// status is overwritten for every command, so a later success hides an
