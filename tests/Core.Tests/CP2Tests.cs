@@ -311,16 +311,15 @@ namespace Core.Tests
             string preset = room.Configurations[0].Name;
             foreach (string name in new[] { "Morning", "Evening" }) offline.SendCommand(new CAddMacroCmd { Macro = new CMacro { Name = name }, RoomLocationID = room.RoomLocationID });
             CCommand Line(CCmdBase cmd) { var xml = new XElement("Command"); cmd.ToXml(ref xml); return new CCommand { XmlString = xml.ToString() }; }
-            // the gain line typed as the editor stores it (MacroModel.AddMacroCommand), the preset's address given as its classification;
-            // first a route line typed in its place (the editor stores it as a <Crosspoint>), then replaced by the gain line
+            // the gain line and a route line typed as the editor stores them (MacroModel.AddMacroCommand, GetAddCrossPointCmdCommand for
+            // "set route Lectern Fader MUTE 0 Mute Off": its crosspoint alone), the preset's address given as their classification
             CLocationID presetAt = new CLocationID(room.Configurations[0].RoomLocationID);
-            XElement route = new XElement("Command");
-            new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = usbOut.RoomLocationID, CrosspointType = 1 }.ToXml(ref route);
-            offline.SendCommand(new CUpdateMacroCmd { MacroRoomLocationID = room.Macros[0].RoomLocationID, Commands = new[] { new CCommand { XmlString = route.ToString(), RoomLocationID = room.Configurations[0].RoomLocationID } } });
+            var route = new XElement("Command");
+            new CCrosspoint { CrosspointType = (byte)CrosspointType.MUTE, InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = fader.RoomLocationID, Mute = 0 }.ToXml(ref route);
             CCommand gainLine = Line(new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -3m });
             gainLine.RoomLocationID = room.Configurations[0].RoomLocationID;
             offline.SendCommand(new CUpdateMacroCmd { MacroRoomLocationID = room.Macros[0].RoomLocationID, Commands = new[] { gainLine,
-                Line(new CRunCmd { Name = "Evening" }), Line(new CRunCmd { Name = preset, CommandType = (uint)ERunCmdType.PRESET }) } });
+                Line(new CRunCmd { Name = "Evening" }), Line(new CRunCmd { Name = preset, CommandType = (uint)ERunCmdType.PRESET }), new CCommand { XmlString = route.ToString(), RoomLocationID = room.Configurations[0].RoomLocationID } } });
             // the preset keeps its address, and a mic placed after the typing is placed under it
             Assert.True(room.Configurations[0].RoomLocationID.Equals(presetAt));
             CMicrophone podium = ((CTimp120DeviceProps)device).Microphones[1];
@@ -383,6 +382,7 @@ namespace Core.Tests
             Assert.Contains("EP,Lectern,1,1,-3", morning);
             Assert.Contains("MCCF,Evening", morning);
             Assert.Contains($"EPCF,{preset}_EPCF", morning);
+            Assert.Contains("MT,Lectern,Fader,1,0,1", morning);
             Assert.True(received.ContainsKey(preset + "_EPCF"));
             Assert.Contains(received["Evening"].Split('\n'), l => l.Trim() == "EP,Lectern,1,1,-8");
             // The translator reads a preset run's EPCF back as the run of that preset (type 1).
