@@ -80,7 +80,8 @@ namespace DmsProtocol_V1
             }
             foreach (CProcBlock o in _ProcBlocks)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.ProcBlock, o.ID);
             }
             foreach (CFader o in _Faders)
             {
@@ -101,7 +102,8 @@ namespace DmsProtocol_V1
             }
             foreach (CSpeakerOutput o in _SpeakerOutput)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.SpeakerOutput, o.ID);
             }
             foreach (CBMA2Microphone o in _BeamFormingMicrophones)
             {
@@ -121,7 +123,8 @@ namespace DmsProtocol_V1
             }
             foreach (CDanteInput o in _DanteInput)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.DanteInput, o.ID);
             }
             foreach (COutputRef o in _AECRefs)
             {
@@ -137,11 +140,13 @@ namespace DmsProtocol_V1
             }
             foreach(CDanteOutput o in _DanteOutput)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.DanteOutput, o.ID);
             }
             foreach (CStandardMicrophone o in _StandardMicrophone)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.StandardMicrophone, o.ID);
             }
             foreach (COutputRefCustomProps o in _OutputRefCustomPropsArray)
             {
@@ -331,14 +336,16 @@ namespace DmsProtocol_V1
         protected object GetObjectByDeviceAddress(CLocationID locationid)
         {
             return locationid.IDNode.Length == 0 ? null : DmsChannels.Select(o => o.GetLocalObject(locationid)).Concat(VirturalReferences.Select(o => o.GetLocalObject(locationid)))
-                .Concat(Microphones.Select(o => o.GetLocalObject(locationid))).Concat(Outputs.Select(o => o.GetLocalObject(locationid))).Concat(Faders.Select(o => o.GetLocalObject(locationid))).Concat(SignalGenerators.Select(o => o.GetLocalObject(locationid))).Concat(DialogMicrophones.Select(o => o.GetLocalObject(locationid))).FirstOrDefault(found => found != null);
+                .Concat(Microphones.Select(o => o.GetLocalObject(locationid))).Concat(Outputs.Select(o => o.GetLocalObject(locationid))).Concat(Faders.Select(o => o.GetLocalObject(locationid))).Concat(SignalGenerators.Select(o => o.GetLocalObject(locationid))).Concat(DialogMicrophones.Select(o => o.GetLocalObject(locationid)))
+                .Concat(StandardMicrophone.Select(o => o.GetLocalObject(locationid))).Concat(SpeakerOutput.Select(o => o.GetLocalObject(locationid))).Concat(ProcBlocks.Select(o => (object)o.GetLocalObject(locationid))).Concat(DanteInput.Select(o => o.GetLocalObject(locationid))).Concat(DanteOutput.Select(o => o.GetLocalObject(locationid))).FirstOrDefault(found => found != null);
         }
 
         /// <summary>Sets the object GetObjectByDeviceAddress finds at a device address off this configuration's path.</summary>
         protected bool SetObjectByDeviceAddress(CLocationID locationid, object obj)
         {
             return locationid.IDNode.Length > 0 && (DmsChannels.Any(o => o.SetLocalObject(locationid, obj)) || VirturalReferences.Any(o => o.SetLocalObject(locationid, obj))
-                || Microphones.Any(o => o.SetLocalObject(locationid, obj)) || Outputs.Any(o => o.SetLocalObject(locationid, obj)) || Faders.Any(o => o.SetLocalObject(locationid, obj)) || DialogMicrophones.Any(o => o.SetLocalObject(locationid, obj)));
+                || Microphones.Any(o => o.SetLocalObject(locationid, obj)) || Outputs.Any(o => o.SetLocalObject(locationid, obj)) || Faders.Any(o => o.SetLocalObject(locationid, obj)) || DialogMicrophones.Any(o => o.SetLocalObject(locationid, obj))
+                || StandardMicrophone.Any(o => o.SetLocalObject(locationid, obj)) || SpeakerOutput.Any(o => o.SetLocalObject(locationid, obj)) || ProcBlocks.Any(o => (bool)o.SetLocalObject(locationid, obj)) || DanteInput.Any(o => o.SetLocalObject(locationid, obj)) || DanteOutput.Any(o => o.SetLocalObject(locationid, obj)));
         }
 
         /// <summary>

@@ -128,8 +128,12 @@ namespace DmsProtocol_V1
       }
     }
 
-    /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-    public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+    private CLocationID _RoomLocationID = new CLocationID();
+    /// <summary>
+    /// The input's address in the configuration it is placed in (below the configuration's
+    /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+    /// </summary>
+    public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
     public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
     public CLocationID LocationID
     {
@@ -195,6 +199,7 @@ namespace DmsProtocol_V1
       ChannelSecondaryName = danteinput.ChannelSecondaryName;
       ModelID = danteinput.ModelID;
       LocationID = new CLocationID(danteinput.LocationID);
+      RoomLocationID = new CLocationID(danteinput.RoomLocationID);
     }
 
 
@@ -331,6 +336,8 @@ namespace DmsProtocol_V1
     }
 
     public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+    /// <summary>Gives the input its room address below the configuration's nodes.</summary>
+    public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, Constants.EDataType.DanteInput, ID); } }
     public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
     {
       if (true == addNode)
@@ -362,6 +369,8 @@ namespace DmsProtocol_V1
     public virtual object GetLocalObject(CLocationID locationid)
     {
       object obj = null;
+      // Its room address names this input too.
+      if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
       CLocationID thisLoc = LocationID;
 
       // This object matches when its location path is a prefix of the requested path. An
@@ -397,6 +406,7 @@ namespace DmsProtocol_V1
     public virtual bool SetLocalObject(CLocationID locationid, object obj)
     {
       bool isSuccess = false;
+      if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
       CLocationID thisLoc = LocationID;
 
       if (thisLoc.IDNode.Length <= locationid.IDNode.Length)
@@ -509,6 +519,8 @@ namespace DmsProtocol_V1
         // rootNode.
         isValid = LocationID.ToXml(ref thisNode, "LocationID");
         if (false == isValid) { return isValid; }
+        isValid = RoomLocationID.ToXml(ref thisNode, "RoomLocationID");
+        if (false == isValid) { return isValid; }
 
         foreach (XElement e in _UnknownNodes) { thisNode.Add(e); }
 
@@ -558,6 +570,11 @@ namespace DmsProtocol_V1
         {
           isValid = LocationID.FromXml(elem);
           // An early return here skips turning notifications back on.
+          if (isValid == false) { return isValid; }
+        }
+        else if (ElementName == "RoomLocationID_LocationID")
+        {
+          isValid = RoomLocationID.FromXml(elem);
           if (isValid == false) { return isValid; }
         }
         else

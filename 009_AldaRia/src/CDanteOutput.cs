@@ -147,8 +147,12 @@ namespace DmsProtocol_V1
                     OnPropertyChanged("ModelID");
             }
         }
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+        /// <summary>
+        /// The output's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         private bool _ReferenceUsed;
 
         /// <summary>True when the output is the echo-cancellation reference of some channel.</summary>
@@ -236,6 +240,7 @@ namespace DmsProtocol_V1
             // LocationID is copied into a new instance rather than shared, so later changes to the
             // source's location do not affect this object.
             LocationID = new CLocationID(danteoutput.LocationID);
+            RoomLocationID = new CLocationID(danteoutput.RoomLocationID);
         }
         /// <summary>
         /// Equality compares all four fields plus LocationID. GetHashCode still uses reference
@@ -385,6 +390,8 @@ namespace DmsProtocol_V1
         #endregion Payload
         #region Location
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+        /// <summary>Gives the output its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, Constants.EDataType.DanteOutput, ID); } }
         /// <summary>
         /// Appends this object's own node (ID and DanteOutput type) to the parent path, then
         /// recomputes TotalSize from the serialized location. The node captures ID as it is now, so
@@ -419,6 +426,8 @@ namespace DmsProtocol_V1
         public virtual object GetLocalObject(CLocationID locationid)
         {
             object returnvalue = null;
+            // Its room address names this output too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             CLocationID myid = LocationID;
             // A location path matches when this object's path is a prefix of it. A longer path is
             // passed to a child, and an equal path means this object.
@@ -450,6 +459,7 @@ namespace DmsProtocol_V1
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
             bool returnvalue = false;
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             CLocationID myid = LocationID;
             if (myid.IDNode.Length <= locationid.IDNode.Length)
             {
@@ -615,6 +625,9 @@ namespace DmsProtocol_V1
                 returnvalue = LocationID.ToXml(ref xmlTop, "LocationID", 0);
                 if (!returnvalue)
                     return returnvalue;
+                returnvalue = RoomLocationID.ToXml(ref xmlTop, "RoomLocationID", 0);
+                if (!returnvalue)
+                    return returnvalue;
                 
                 // Write any extra nodes found on read in to be written back out
                 foreach (XElement node in _UnknownNodes)
@@ -704,6 +717,13 @@ namespace DmsProtocol_V1
                             // The location is always read in full with notifications on, whatever
                             // isCopy and sendNotifications say.
                             returnvalue = LocationID.FromXml(node, "", false);
+                            if (!returnvalue)
+                                return returnvalue;
+                            break;
+                        }
+                    case "RoomLocationID_LocationID":
+                        {
+                            returnvalue = RoomLocationID.FromXml(node, "", false);
                             if (!returnvalue)
                                 return returnvalue;
                             break;

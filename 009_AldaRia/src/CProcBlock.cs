@@ -730,8 +730,12 @@ namespace DmsProtocol_V1
             }
         }
 
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+        /// <summary>
+        /// The block's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// LocationID
@@ -1928,6 +1932,7 @@ namespace DmsProtocol_V1
             FeedbackElimination = new CFeedbackElimination(procblock.FeedbackElimination);
             DelayObject = new CDelay(procblock.DelayObject);
             LocationID = new CLocationID(procblock.LocationID);
+            RoomLocationID = new CLocationID(procblock.RoomLocationID);
         }
 
         /// <summary>
@@ -2353,6 +2358,8 @@ namespace DmsProtocol_V1
         }
                 
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+        /// <summary>Gives the block its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, Constants.EDataType.ProcBlock, ID); } }
         /// <summary>
         /// SetLocationNodes
         /// </summary>
@@ -2411,6 +2418,8 @@ namespace DmsProtocol_V1
         public virtual dynamic GetLocalObject(CLocationID locationid)
         {
             dynamic obj = null;
+            // Its room address names this block too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
 
             // Matches when this channel's node chain is a prefix of the requested one. An equal
             // length means this object itself; a longer one is searched in the children. A shorter
@@ -2459,6 +2468,7 @@ namespace DmsProtocol_V1
         public virtual bool SetLocalObject(CLocationID locationid, dynamic obj)
         {
             bool status = false;
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
 
             CLocationID tempid = LocationID;
 
@@ -2798,6 +2808,11 @@ namespace DmsProtocol_V1
                 {
                     return (status);
                 }
+                status = RoomLocationID.ToXml(ref ltClassNode, "RoomLocationID", 0);
+                if (status == false)
+                {
+                    return (status);
+                }
 
 
                 //Add unknown nodes
@@ -2949,6 +2964,13 @@ namespace DmsProtocol_V1
                     case "LocationID":
                     case "LocationID_LocationID":
                         status = LocationID.FromXml(it, "", false, true);
+                        if (status == false)
+                        {
+                            return (status);
+                        }
+                        break;
+                    case "RoomLocationID_LocationID":
+                        status = RoomLocationID.FromXml(it, "", false, true);
                         if (status == false)
                         {
                             return (status);

@@ -443,8 +443,12 @@ namespace DmsProtocol_V1
 			}
 		}
 
-		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		private CLocationID _RoomLocationID = new CLocationID();
+		/// <summary>
+		/// The output's address in the configuration it is placed in (below the configuration's
+		/// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+		/// </summary>
+		public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
 		private bool _ReferenceUsed;
 
 		/// <summary>True when the output is the echo-cancellation reference of some channel.</summary>
@@ -643,6 +647,7 @@ namespace DmsProtocol_V1
 			GraphicEqualizer = new CGraphicEqualizer(speakeroutput.GraphicEqualizer);
 			Limiter = new CLimiter(speakeroutput.Limiter);
 			LocationID = new CLocationID(speakeroutput.LocationID);
+			RoomLocationID = new CLocationID(speakeroutput.RoomLocationID);
 		}
 
 		public override bool Equals(object other)
@@ -886,6 +891,8 @@ namespace DmsProtocol_V1
 
 		// Set the location id nodes
 		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+		/// <summary>Gives the output its room address below the configuration's nodes.</summary>
+		public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, Constants.EDataType.SpeakerOutput, ID); } }
 		public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
 		{
 			// The new path is the parent path with this channel's node (its ID and the
@@ -940,6 +947,8 @@ namespace DmsProtocol_V1
 		public virtual object GetLocalObject(CLocationID locationid)
 		{
 			object obj = null;
+			// Its room address names this output too.
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
 			CLocationID currentLocationId = LocationID;
 
 			// A match requires this object's path to be a prefix of the requested one. A shorter
@@ -984,6 +993,7 @@ namespace DmsProtocol_V1
 		public virtual bool SetLocalObject(CLocationID locationid, object obj)
 		{
 			bool status = false;
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
 			CLocationID currentLocationId = LocationID;
 
 			if (currentLocationId.IDNode.Length <= locationid.IDNode.Length)
@@ -1200,6 +1210,8 @@ namespace DmsProtocol_V1
 				if (!status) return status;
 				status = LocationID.ToXml(ref curNode, "LocationID", 0);
 				if (!status) return status;
+				status = RoomLocationID.ToXml(ref curNode, "RoomLocationID", 0);
+				if (!status) return status;
 
 				// Add unknown nodes
 				foreach(XElement node in _UnknownNodes)
@@ -1324,6 +1336,10 @@ namespace DmsProtocol_V1
 						status = LocationID.FromXml(node, "", false, true);
 						if (!status) return status;
                         break;
+					case "RoomLocationID_LocationID":
+						status = RoomLocationID.FromXml(node, "", false, true);
+						if (!status) return status;
+						break;
 						default:
 						_UnknownNodes.Add(node);
 						break;

@@ -962,8 +962,12 @@ namespace DmsProtocol_V1
             set { _Gate = value; }
         }
 
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+        /// <summary>
+        /// The microphone's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on its unit.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         private CLocationID _ReferenceLocationID = new CLocationID();
 
         /// <summary>The room address of the output the channel's echo canceller takes as its reference.</summary>
@@ -1304,6 +1308,7 @@ namespace DmsProtocol_V1
             this.SignalGenerator = new CSignalGenerator(standardmicrophone.SignalGenerator);
             this.Gate = new CGate(standardmicrophone.Gate);
             this.LocationID = new CLocationID(standardmicrophone.LocationID);
+            this.RoomLocationID = new CLocationID(standardmicrophone.RoomLocationID);
             this.MicDelay = new CMicDelay(standardmicrophone.MicDelay);
         }
 
@@ -1665,6 +1670,8 @@ namespace DmsProtocol_V1
         }
 
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+        /// <summary>Gives the microphone its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, Constants.EDataType.StandardMicrophone, ID); } }
         /// <summary>
         /// Sets the location identifiers.
         /// </summary>
@@ -1727,6 +1734,8 @@ namespace DmsProtocol_V1
             // locationid. An equal length means this object; a longer one is searched among the
             // children; a shorter or mismatching one gives null.
             object obj = null;
+            // Its room address names this microphone too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             CLocationID currentlocationid = this.LocationID;
             if(currentlocationid.IDNode.Length <= locationid.IDNode.Length)
             {
@@ -1764,6 +1773,7 @@ namespace DmsProtocol_V1
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
             bool success = false;
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             CLocationID currentlocationid = this.LocationID;
             // The same prefix rule as GetLocalObject. An exact match accepts only a
             // CStandardMicrophone, whose values are copied in through SetValues.
@@ -2054,6 +2064,11 @@ namespace DmsProtocol_V1
                 {
                     return success;
                 }
+                success = RoomLocationID.ToXml(ref standardmicrophoneNode, "RoomLocationID", 0);
+                if(!success)
+                {
+                    return success;
+                }
                 success = MicDelay.ToXml(ref standardmicrophoneNode, "MicDelay", 0);
                 if(!success)
                 {
@@ -2213,6 +2228,13 @@ namespace DmsProtocol_V1
                     case "LocationID_LocationID":
                     case "LocationID":
                     success = LocationID.FromXml(node);
+                    if(!success)
+                    {
+                        return success;
+                    }
+                    break;
+                    case "RoomLocationID_LocationID":
+                    success = RoomLocationID.FromXml(node);
                     if(!success)
                     {
                         return success;

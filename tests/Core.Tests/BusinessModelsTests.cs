@@ -990,19 +990,36 @@ namespace Core.Tests
             Assert.Equal(bothPlaced, Placed());
             // the D20's mic dropped from the bar (AllocationManager.SendCommandToAllocateChannel), deleted (ConfigModel.RemoveChannel) and
             // dropped again is placed, also once its placing is undone, and after save and reopen, where it stands at its D20's mic's address
-            AllocatableResource D20Entry() => kernel.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).Cast<AllocatableResource>().First(r => r.AllocateResourceType == EAllocateResource.D20MicUplevel);
-            void Drop() { CLocationID key = D20Entry().ResourcesDetails.Keys.First(); if (kernel.GetKernel().DeviceProperties.GetObject(key) is IChannel mic) manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = key, RoomLocationID = room, Name = "Handheld", Type = (uint)mic.DataType }); }
-            void Delete() => manager.SendCommand(new CDeallocateAssetCmd { AssetRoomLocationID = Assert.Single(kernel.GetActiveConfig().D20Microphones).RoomLocationID, RoomLocationID = room });
-            bool IsPlaced() => D20Entry().IsAllocated && kernel.GetActiveConfig().D20Microphones.Length == 1;
-            Assert.True(IsPlaced());
-            Delete();
-            Assert.False(IsPlaced());
-            Drop();
-            Assert.True(IsPlaced());
+            AllocatableResource Entry(EAllocateResource kind) => kernel.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).Cast<AllocatableResource>().First(r => r.AllocateResourceType == kind);
+            void Drop(EAllocateResource kind) { CLocationID key = Entry(kind).ResourcesDetails.Keys.First(); if (kernel.GetKernel().DeviceProperties.GetObject(key) is IChannel mic) manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = key, RoomLocationID = room, Name = kind.ToString(), Type = (uint)mic.DataType }); }
+            IChannel[] PlacedAt(EAllocateResource kind) => kernel.GetAllAllocatedChannels().Where(c => c.LocationID.Equals(Entry(kind).ResourcesDetails.Keys.First())).ToArray();
+            void Delete(EAllocateResource kind) => manager.SendCommand(new CDeallocateAssetCmd { AssetRoomLocationID = Assert.Single(PlacedAt(kind)).RoomLocationID, RoomLocationID = room });
+            // (placed: the bar reads it placed, once, at its address on its unit)
+            bool IsPlaced(EAllocateResource kind) => Entry(kind).IsAllocated && PlacedAt(kind).Length == 1 && kernel.GetAllTimpDeviceProps().Any(d => d.LocationID.IsParentOf(PlacedAt(kind)[0].LocationID));
+            EAllocateResource d20 = EAllocateResource.D20MicUplevel;
+            Assert.True(IsPlaced(d20));
+            Delete(d20);
+            Assert.False(IsPlaced(d20));
+            Drop(d20);
+            Assert.True(IsPlaced(d20));
             Assert.True(manager.HistoryManager.Undo());
-            Assert.False(IsPlaced());
-            Drop();
-            Assert.True(IsPlaced());
+            Assert.False(IsPlaced(d20));
+            Drop(d20);
+            Assert.True(IsPlaced(d20));
+            // so is each other kind the bar offers a CP2 unit that a TIMP-128SRD (standard mic, processing block, Dante in and out)
+            // or a TIMP-48VTD (speaker output) has: placed, deleted and dropped again, and after reopen below
+            foreach (var (type, name) in new[] { (EDataType.Tim128SRD, "Rack B"), (EDataType.Tim48VTD, "Rack C") })
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddDeviceCmd { Type = (uint)type, Name = name }));
+            EAllocateResource[] kinds = { EAllocateResource.STANDARD_MIC, EAllocateResource.SPEAKER_OUT, EAllocateResource.PROCESSING_BLOCK, EAllocateResource.DANTE_LINE_IN, EAllocateResource.DANTE_OUTPUT };
+            foreach (EAllocateResource kind in kinds)
+            {
+                Drop(kind);
+                Assert.True(IsPlaced(kind), kind + " placed");
+                Delete(kind);
+                Assert.False(IsPlaced(kind));
+                Drop(kind);
+                Assert.True(IsPlaced(kind), kind + " placed again");
+            }
             string file = Path.Combine(Path.GetTempPath(), "biz-d20-" + Guid.NewGuid().ToString("N") + ".cp2");
             Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
             manager.CloseProject();
@@ -1010,10 +1027,13 @@ namespace Core.Tests
             File.Delete(file);
             (kernel, room) = (manager.KrnlManager, manager.KrnlManager.GetActiveConfig().RoomLocationID);
             Assert.Same(Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CD20DeviceProps>()).D20Microphone[0], kernel.GetKernel().DeviceProperties.GetObject(Assert.Single(kernel.GetActiveConfig().D20Microphones).LocationID));
-            Assert.True(IsPlaced());
-            Delete();
-            Drop();
-            Assert.True(IsPlaced());
+            foreach (EAllocateResource kind in kinds.Append(d20))
+            {
+                Assert.True(IsPlaced(kind), kind + " placed after reopen");
+                Delete(kind);
+                Drop(kind);
+                Assert.True(IsPlaced(kind), kind + " placed again after reopen");
+            }
         }
 
         [Fact]
