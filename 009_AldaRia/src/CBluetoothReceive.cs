@@ -473,8 +473,12 @@ namespace DmsProtocol_V1
         }
         #endregion
         #region LocationID
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+        /// <summary>
+        /// The channel's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         /// <summary>
         /// Logical unique identification for an object.
@@ -1125,6 +1129,7 @@ namespace DmsProtocol_V1
             // The location is copied rather than shared, so later edits to the source's location
             // do not affect this object.
             LocationID = new CLocationID(bluetoothreceive.LocationID);
+            RoomLocationID = new CLocationID(bluetoothreceive.RoomLocationID);
         }
 
         /// <summary>
@@ -1354,6 +1359,8 @@ namespace DmsProtocol_V1
         #region Location Methods
 
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+        /// <summary>Gives the channel its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             if (addNode)
@@ -1391,6 +1398,8 @@ namespace DmsProtocol_V1
         /// <returns> The object if it was found, null if it could not be found.</returns>
         public virtual object GetLocalObject(CLocationID locationid)
         {
+            // Its room address names this channel too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             object tempObj = null;
             CLocationID tempID = this.LocationID;
 
@@ -1438,6 +1447,7 @@ namespace DmsProtocol_V1
         /// <returns> True if the object was replaced, false if it could not be.</returns>
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             bool found = false;
             CLocationID tempID = this.LocationID;
 
@@ -1642,6 +1652,7 @@ namespace DmsProtocol_V1
                 }
 
                 success = LocationID.ToXml(ref root, "LocationID", 0);
+                success &= RoomLocationID.ToXml(ref root, "RoomLocationID");
                 // If the location fails to serialize, the method returns early and the element is
                 // not attached to rootNode.
                 if (!success) { return success; }
@@ -1738,6 +1749,10 @@ namespace DmsProtocol_V1
                 string n = e.Name.LocalName;
                 switch (n)
                 {
+                    case "RoomLocationID_LocationID":
+                        success = RoomLocationID.FromXml(e, "", false, true);
+                        if (!success) { return success; }
+                        break;
                     case "LocationID":
                     case "LocationID_LocationID":
                         // The location is always parsed with notifications on and is not treated

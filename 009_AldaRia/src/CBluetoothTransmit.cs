@@ -371,8 +371,12 @@ namespace DmsProtocol_V1
             }
         }
 
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+        /// <summary>
+        /// The channel's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
@@ -504,6 +508,7 @@ namespace DmsProtocol_V1
             GainMin = bluetoothtransmit.GainMin;
 
             LocationID = new CLocationID(bluetoothtransmit.LocationID);
+            RoomLocationID = new CLocationID(bluetoothtransmit.RoomLocationID);
         }
 
         public override bool Equals(object other)
@@ -677,6 +682,8 @@ namespace DmsProtocol_V1
         }
 
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+        /// <summary>Gives the channel its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             if (addNode)
@@ -710,6 +717,8 @@ namespace DmsProtocol_V1
         public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
+            // Its room address names this channel too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             object localitem = null;
             CLocationID locid = LocationID;
             bool lastidmatched = true;
@@ -746,6 +755,7 @@ namespace DmsProtocol_V1
 
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             bool status = false;
             CLocationID locid = LocationID;
             bool lastidmatched = true;
@@ -889,6 +899,7 @@ namespace DmsProtocol_V1
                 }
 
                 status = LocationID.ToXml(ref bluetoothtransmitNode, "LocationID");
+                status &= RoomLocationID.ToXml(ref bluetoothtransmitNode, "RoomLocationID");
                 if (!status) { return status; }
 
                 foreach (var node in _UnknownNodes)
@@ -996,6 +1007,7 @@ namespace DmsProtocol_V1
             // throws on those, and unlike in SetPayloadData nothing here catches it.
             foreach (XElement bluetoothtransmitNode in rootNode.Nodes())
             {
+                if (bluetoothtransmitNode.Name.LocalName == "RoomLocationID_LocationID") { status = RoomLocationID.FromXml(bluetoothtransmitNode, "", false, true); if (!status) { return status; } continue; }
                 if (bluetoothtransmitNode.Name.LocalName == "LocationID" ||
                     bluetoothtransmitNode.Name.LocalName == "LocationID_LocationID")
                 {

@@ -60,23 +60,28 @@ namespace DmsProtocol_V1
             }
             foreach (CTelcoReceive o in _TelcoReceives)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.TelcoReceive, o.ID);
             }
             foreach (CTelcoTransmit o in _TelcoTransmits)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.TelcoTransmit, o.ID);
             }
             foreach (CVoipTransmit o in _SkypeTransmits)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.VoipTransmit, o.ID);
             }
             foreach (CVoipTransmit o in _VoipTransmits)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.VoipTransmit, o.ID);
             }
             foreach (CUsbTransmit o in _UsbTransmits)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.UsbTransmit, o.ID);
             }
             foreach (CProcBlock o in _ProcBlocks)
             {
@@ -89,15 +94,18 @@ namespace DmsProtocol_V1
             }
             foreach (CUsbReceive o in _UsbReceives)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.UsbReceive, o.ID);
             }
             foreach (CVoipReceive o in _SkypeReceives)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.VoipReceive, o.ID);
             }
             foreach (CVoipReceive o in _VoipReceives)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.VoipReceive, o.ID);
             }
             foreach (CSpeakerOutput o in _SpeakerOutput)
             {
@@ -158,11 +166,13 @@ namespace DmsProtocol_V1
             }
             foreach (CUsbReceiveExp o in _UsbReceiveExps)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.UsbReceiveExp, o.ID);
             }
             foreach (CUsbTransmitExp o in _UsbTransmitExps)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.UsbTransmitExp, o.ID);
             }
             foreach (CAuxReceive o in _HuddleAuxReceives)
             {
@@ -190,11 +200,13 @@ namespace DmsProtocol_V1
             }
             foreach (CBluetoothReceive o in _BluetoothReceives)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.BluetoothReceive, o.ID);
             }
             foreach (CBluetoothTransmit o in _BluetoothTransmits)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.BluetoothTransmit, o.ID);
             }
             foreach (CHuddleProcBlock o in _HuddleProcBlocks)
             {
@@ -331,6 +343,8 @@ namespace DmsProtocol_V1
         protected object GetObjectByDeviceAddress(CLocationID locationid)
         {
             return locationid.IDNode.Length == 0 ? null : DmsChannels.Select(o => o.GetLocalObject(locationid)).Concat(VirturalReferences.Select(o => o.GetLocalObject(locationid)))
+                // or a unit's USB, Bluetooth, telco or VoIP channel placed here
+                .Concat(TelcoReceives.Select(o => o.GetLocalObject(locationid))).Concat(TelcoTransmits.Select(o => o.GetLocalObject(locationid))).Concat(SkypeTransmits.Select(o => o.GetLocalObject(locationid))).Concat(VoipTransmits.Select(o => o.GetLocalObject(locationid))).Concat(TUsbTransmits.Select(o => o.GetLocalObject(locationid))).Concat(TUsbReceives.Select(o => o.GetLocalObject(locationid))).Concat(SkypeReceives.Select(o => o.GetLocalObject(locationid))).Concat(VoipReceives.Select(o => o.GetLocalObject(locationid))).Concat(UsbReceiveExps.Select(o => o.GetLocalObject(locationid))).Concat(UsbTransmitExps.Select(o => o.GetLocalObject(locationid))).Concat(TBluetoothReceives.Select(o => o.GetLocalObject(locationid))).Concat(TBluetoothTransmits.Select(o => o.GetLocalObject(locationid)))
                 .Concat(Microphones.Select(o => o.GetLocalObject(locationid))).Concat(Outputs.Select(o => o.GetLocalObject(locationid))).Concat(Faders.Select(o => o.GetLocalObject(locationid))).Concat(SignalGenerators.Select(o => o.GetLocalObject(locationid))).Concat(DialogMicrophones.Select(o => o.GetLocalObject(locationid))).FirstOrDefault(found => found != null);
         }
 
@@ -338,6 +352,7 @@ namespace DmsProtocol_V1
         protected bool SetObjectByDeviceAddress(CLocationID locationid, object obj)
         {
             return locationid.IDNode.Length > 0 && (DmsChannels.Any(o => o.SetLocalObject(locationid, obj)) || VirturalReferences.Any(o => o.SetLocalObject(locationid, obj))
+                || TelcoReceives.Any(o => o.SetLocalObject(locationid, obj)) || TelcoTransmits.Any(o => o.SetLocalObject(locationid, obj)) || SkypeTransmits.Any(o => o.SetLocalObject(locationid, obj)) || VoipTransmits.Any(o => o.SetLocalObject(locationid, obj)) || TUsbTransmits.Any(o => o.SetLocalObject(locationid, obj)) || TUsbReceives.Any(o => o.SetLocalObject(locationid, obj)) || SkypeReceives.Any(o => o.SetLocalObject(locationid, obj)) || VoipReceives.Any(o => o.SetLocalObject(locationid, obj)) || UsbReceiveExps.Any(o => o.SetLocalObject(locationid, obj)) || UsbTransmitExps.Any(o => o.SetLocalObject(locationid, obj)) || TBluetoothReceives.Any(o => o.SetLocalObject(locationid, obj)) || TBluetoothTransmits.Any(o => o.SetLocalObject(locationid, obj))
                 || Microphones.Any(o => o.SetLocalObject(locationid, obj)) || Outputs.Any(o => o.SetLocalObject(locationid, obj)) || Faders.Any(o => o.SetLocalObject(locationid, obj)) || DialogMicrophones.Any(o => o.SetLocalObject(locationid, obj)));
         }
 

@@ -637,8 +637,12 @@ namespace DmsProtocol_V1
         #endregion
         
         #region LocationID
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+        /// <summary>
+        /// The channel's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
@@ -699,6 +703,7 @@ namespace DmsProtocol_V1
             // source object's children do not reach this one.
             NoiseCancellation = new CNoiseCancellation(telcoreceive.NoiseCancellation);
             LocationID = new CLocationID(telcoreceive.LocationID);
+            RoomLocationID = new CLocationID(telcoreceive.RoomLocationID);
         }
 
         public override bool Equals(Object other)
@@ -938,6 +943,8 @@ namespace DmsProtocol_V1
         }
 
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+        /// <summary>Gives the channel its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
         /// <summary>
         /// The location path is the caller's nodes plus one node for this object (its ID, type
         /// 1006); the noise-cancellation child then extends the resulting path.
@@ -980,6 +987,8 @@ namespace DmsProtocol_V1
         public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
+            // Its room address names this channel too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             object obj = null;
 
             CLocationID ObjLocationID = this.LocationID;
@@ -1018,6 +1027,7 @@ namespace DmsProtocol_V1
         
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             bool returnValue = false;
 
             CLocationID ObjLocationID = this.LocationID;
@@ -1217,6 +1227,7 @@ namespace DmsProtocol_V1
 
                 //Serialize the LocationID property
                 returnValue = LocationID.ToXml(ref ChildNode,"LocationID");
+                returnValue &= RoomLocationID.ToXml(ref ChildNode, "RoomLocationID");
                 if (!returnValue)
                 {
                     return returnValue;
@@ -1317,6 +1328,10 @@ namespace DmsProtocol_V1
                         // An early return here leaves _SendNotification false if notifications
                         // were turned off above.
                         if (!returnValue) {return returnValue;}
+                        break;
+                    case "RoomLocationID_LocationID":
+                        returnValue = RoomLocationID.FromXml(node, "", false, true);
+                        if (!returnValue) { return returnValue; }
                         break;
                     case "LocationID":
                     case "LocationID_LocationID":

@@ -327,8 +327,12 @@ namespace DmsProtocol_V1
 		}
          
 
-		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		private CLocationID _RoomLocationID = new CLocationID();
+		/// <summary>
+		/// The channel's address in the configuration it is placed in (below the configuration's
+		/// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+		/// </summary>
+		public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
 		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
@@ -397,6 +401,7 @@ namespace DmsProtocol_V1
 			// LocationID is copied into a new instance instead of sharing the other object's
 			// reference.
 			LocationID = new CLocationID(telcotransmit.LocationID);
+			RoomLocationID = new CLocationID(telcotransmit.RoomLocationID);
 		}
 
 		public override bool Equals(object other)
@@ -584,6 +589,8 @@ namespace DmsProtocol_V1
 			return bSuccess;
 		}
 		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+		/// <summary>Gives the channel its room address below the configuration's nodes.</summary>
+		public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
 		public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
 		{
 			if (addNode)
@@ -625,6 +632,8 @@ namespace DmsProtocol_V1
 		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		public virtual object GetLocalObject(CLocationID locationid)
 		{
+			// Its room address names this channel too.
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
 			object localobj = null;
 
 			var localid = LocationID;
@@ -660,6 +669,7 @@ namespace DmsProtocol_V1
 
 		public virtual bool SetLocalObject(CLocationID locationid,object obj)
 		{
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
 			var success = false;
 			var localid = LocationID;
 
@@ -830,6 +840,7 @@ namespace DmsProtocol_V1
 
 				// If LocationID fails to serialise, nothing is added to rootNode.
 				success  = LocationID.ToXml(ref parentNode, "LocationID");
+				success &= RoomLocationID.ToXml(ref parentNode, "RoomLocationID");
 				if (!success)
 				{
 					return success;
@@ -917,6 +928,10 @@ namespace DmsProtocol_V1
 				
 				switch (NodeName)
 				{
+					case "RoomLocationID_LocationID":
+						success = RoomLocationID.FromXml(element, "", false, true);
+						if (!success) { return success; }
+						break;
 					case "LocationID":
 					case "LocationID_LocationID":
 						// LocationID is always read in full with notifications on, even when

@@ -389,8 +389,12 @@ namespace DmsProtocol_V1
                     OnPropertyChanged("GainMin");
             }
         }
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+        /// <summary>
+        /// The channel's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
@@ -1574,6 +1578,7 @@ namespace DmsProtocol_V1
             // Takes a copy of the other object's location, so the two objects do not share one
             // instance.
             LocationID = new CLocationID( usbreceive.LocationID );
+            RoomLocationID = new CLocationID(usbreceive.RoomLocationID);
         }
 
         public override bool Equals(Object other)
@@ -1766,6 +1771,8 @@ namespace DmsProtocol_V1
         #region Location Methods ------------------------------------------------------------
 
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+        /// <summary>Gives the channel its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
         /// <summary>
         /// Builds this object's location path by copying the parent path and appending a node for
         /// this object: its ID, with type 1015. For example, a parent path of length 2 becomes
@@ -1810,6 +1817,8 @@ namespace DmsProtocol_V1
         /// </summary>
         public virtual Object GetLocalObject(CLocationID locationid)
         {
+            // Its room address names this channel too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             Object result = null;
 
             // check if locationid is for me or for my children
@@ -1849,6 +1858,7 @@ namespace DmsProtocol_V1
 
 		public virtual Boolean SetLocalObject(CLocationID locationid, Object obj)
         {
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             bool result = false;
 
             // check if locationid is for me or for my children
@@ -2043,6 +2053,7 @@ namespace DmsProtocol_V1
                 // If the location fails to serialise, the method returns before the node is added
                 // to rootNode.
                 result = LocationID.ToXml(ref node, "LocationID");
+                result &= RoomLocationID.ToXml(ref node, "RoomLocationID");
                 if( result == false ) return result;
   
 								// Add any unknown nodes back in
@@ -2138,6 +2149,10 @@ namespace DmsProtocol_V1
                 nm = child.Name.LocalName;
                 switch (nm)
                 {
+                    case "RoomLocationID_LocationID":
+                        result = RoomLocationID.FromXml(child, "", false, true);
+                        if (!result) { return result; }
+                        break;
                     case "LocationID":
                       // A failed location read returns immediately, and the notification restore
                       // below is skipped.

@@ -153,6 +153,8 @@ namespace DmsProtocol_V1
 
         public override Object GetLocalObject(CLocationID locationid)
         {
+            // Its room address names this channel too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             Object ret = null;
             var myLocId = LocationID;
             // A target path shorter than this object's path can never match, so null is returned
@@ -189,6 +191,7 @@ namespace DmsProtocol_V1
 
         public override bool SetLocalObject(CLocationID locationid, Object obj)
         {
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             bool ret = false;
             var myLocId = LocationID;
             if (myLocId.IDNode.Length <= locationid.IDNode.Length)

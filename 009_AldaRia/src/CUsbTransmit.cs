@@ -878,8 +878,12 @@ namespace DmsProtocol_V1
         #endregion
         #endregion
         #region LocationID
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+        /// <summary>
+        /// The channel's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
@@ -927,6 +931,7 @@ namespace DmsProtocol_V1
             GainMin = usbtransmit.GainMin;
 			// A new LocationID is built so the two objects do not share path nodes.
 			LocationID = new CLocationID(usbtransmit.LocationID);
+			RoomLocationID = new CLocationID(usbtransmit.RoomLocationID);
 		}
 
 		public override bool Equals(object other)
@@ -1110,6 +1115,8 @@ namespace DmsProtocol_V1
             return val;
         }
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+        /// <summary>Gives the channel its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
         /// <summary>
         /// Appends this object's node, with its ID and type 1009, after the parent path. Set
         /// addNode to false to leave LocationID untouched.
@@ -1150,6 +1157,8 @@ namespace DmsProtocol_V1
         /// </summary>
         public virtual object GetLocalObject(CLocationID locationid)
         {
+            // Its room address names this channel too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             object obj = null;
             CLocationID thislocationid = LocationID;
 
@@ -1186,6 +1195,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             bool val = false;
             CLocationID thislocationid = LocationID;
 
@@ -1362,6 +1372,7 @@ namespace DmsProtocol_V1
                     currentNode.SetAttributeValue(attribute.Name, attribute.Value);
                 }
                 val &= LocationID.ToXml(ref currentNode, "LocationID");
+                val &= RoomLocationID.ToXml(ref currentNode, "RoomLocationID");
 
                 // Returns before rootNode.Add, so a failed LocationID leaves the root untouched.
                 if (!val) { return val; }
@@ -1445,6 +1456,7 @@ namespace DmsProtocol_V1
                 nodename = currentNode.Name.LocalName;
 
                 // Both element names are accepted for the location node.
+                if (nodename == "RoomLocationID_LocationID") { val = RoomLocationID.FromXml(currentNode, "", false, true); if (!val) { return val; } continue; }
                 if (nodename == "LocationID" || nodename == "LocationID_LocationID")
                 {
                     // A failed location load returns at once, so the notification flag set above

@@ -189,6 +189,8 @@ namespace DmsProtocol_V1
         /// </summary>
         public override object GetLocalObject(CLocationID locationid)
         {
+            // Its room address names this channel too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             object returnValue = null;
             CLocationID thisId = this.LocationID;
             
@@ -221,6 +223,7 @@ namespace DmsProtocol_V1
         
         public override bool SetLocalObject(CLocationID locationid, object obj)
         {
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             bool retVal = false;
             CLocationID LThisId = this.LocationID;
             

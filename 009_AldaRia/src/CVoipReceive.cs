@@ -320,8 +320,12 @@ namespace DmsProtocol_V1
             }
         }
 
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+        /// <summary>
+        /// The channel's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
         {
@@ -454,6 +458,7 @@ namespace DmsProtocol_V1
             ModelID = voipreceive.ModelID;
             // The location is deep-copied, so the two channels do not share one CLocationID.
             LocationID = new CLocationID(voipreceive.LocationID);
+            RoomLocationID = new CLocationID(voipreceive.RoomLocationID);
         }
 
         public override bool Equals(object other)
@@ -616,6 +621,8 @@ namespace DmsProtocol_V1
         }
 
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+        /// <summary>Gives the channel its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
         /// <summary>
         /// Extends the parent path with this object's own node, ID first, type 1016, and stores it
         /// as this channel's location.
@@ -666,6 +673,8 @@ namespace DmsProtocol_V1
         /// </summary>
         public virtual object GetLocalObject(CLocationID locationid)
         {
+            // Its room address names this channel too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             object retVal = null;
 
             CLocationID myLoc = LocationID;
@@ -706,6 +715,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             var retVal = false;
 
             CLocationID myLoc = LocationID;
@@ -879,6 +889,7 @@ namespace DmsProtocol_V1
 
                 // If the location fails to serialise, the element is not added to rootNode.
                 retVal = LocationID.ToXml(ref root, "LocationID");
+                retVal &= RoomLocationID.ToXml(ref root, "RoomLocationID");
                 if (retVal == false)
                 {
                     return retVal;
@@ -973,6 +984,7 @@ namespace DmsProtocol_V1
                 str = element.Name.LocalName;
                 // Accepts both the plain name and the prefixed form produced by ToXml with a name
                 // argument.
+                if (str == "RoomLocationID_LocationID") { retVal = RoomLocationID.FromXml(element, "", false, true); if (!retVal) { return retVal; } continue; }
                 if (str == "LocationID" || str == "LocationID_LocationID")
                 {
                     retVal = LocationID.FromXml(element);

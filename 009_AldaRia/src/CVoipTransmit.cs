@@ -438,8 +438,12 @@ namespace DmsProtocol_V1
 		public static string ModelID_Description { get { return "ID of the parent object (logical component for example)"; } }
 		public static UInt32 ModelID_PropertyID { get { return 232; } }
 
-		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		private CLocationID _RoomLocationID = new CLocationID();
+		/// <summary>
+		/// The channel's address in the configuration it is placed in (below the configuration's
+		/// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+		/// </summary>
+		public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
 		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID{get{return _LocationID;} set{_LocationID = value;}}
 		#endregion Properties
@@ -474,6 +478,7 @@ namespace DmsProtocol_V1
             // A new CLocationID is made, so the two objects do not share the same location
             // instance.
             LocationID = new CLocationID(voiptransmit.LocationID);
+            RoomLocationID = new CLocationID(voiptransmit.RoomLocationID);
         }
 
 		#pragma warning disable CS0618 // Obsolete Warning - CS0618
@@ -675,6 +680,8 @@ namespace DmsProtocol_V1
 		}
 
 		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+		/// <summary>Gives the channel its room address below the configuration's nodes.</summary>
+		public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
 		/// <summary>
 		/// This appends this object's own node (ID, VoipTransmit type) to the parent's path. For
 		/// example, a 2-node parent path becomes a 3-node LocationID.
@@ -714,6 +721,8 @@ namespace DmsProtocol_V1
 		/// </summary>
 		public virtual object GetLocalObject(CLocationID locationid)
 		{
+			// Its room address names this channel too.
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
 			object obj = null;
 			CLocationID LocationID = this.LocationID;
 			// A request shorter than this object's own path can never match, so it returns null.
@@ -745,6 +754,7 @@ namespace DmsProtocol_V1
 
 		public virtual bool SetLocalObject(CLocationID locationid, object obj)
 		{
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = this.LocationID; }
 			bool success = false;
 			CLocationID LocationID = this.LocationID;
 			if(LocationID.IDNode.Length <= locationid.IDNode.Length)
@@ -910,6 +920,7 @@ namespace DmsProtocol_V1
 				// On failure, the element has not been added to rootNode yet, so rootNode is left
 				// unchanged.
 				success = LocationID.ToXml(ref element, "LocationID");
+				success &= RoomLocationID.ToXml(ref element, "RoomLocationID");
 				if(!success)
 				{
 					return success;
@@ -1001,6 +1012,10 @@ namespace DmsProtocol_V1
 			{
 				switch(element.Name.LocalName)
 				{
+					case "RoomLocationID_LocationID":
+						success = RoomLocationID.FromXml(element, "", false, true);
+						if (!success) { return success; }
+						break;
 					case "LocationID":
 					case "LocationID_LocationID":
 					// Both element names are accepted for the location. A failure returns at once,

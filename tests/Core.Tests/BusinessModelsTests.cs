@@ -1014,6 +1014,33 @@ namespace Core.Tests
             Delete();
             Drop();
             Assert.True(IsPlaced());
+            // so each USB, Bluetooth, telco or VoIP channel the bar offers (the unit's, a USB expander's input and output, a Bluetooth
+            // expander's receive and transmit): placed, deleted and dropped again, also after save and reopen, it stays at its unit address
+            foreach (EDataType plink in new[] { EDataType.PPLINKUSBEXP, EDataType.PPLINKBLUETOOTH })
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = kernel.GetTimpDevicePropsByStackOrder().Single().LocationID, Type = (uint)plink, Name = plink.ToString() }));
+            CLocationID[] Keys() => kernel.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).Cast<AllocatableResource>().SelectMany(r => r.ResourcesDetails.Keys).ToArray();
+            IChannel[] Offered() => DevChannelHelper.GetChannelsFromCP2Props(kernel.GetTimpDevicePropsByStackOrder().Single()).Concat(kernel.GetAllPlinkDeviceProps().SelectMany(DevChannelHelper.GetChannelsFromPLinkProps))
+                .Where(c => c is CUsbReceive or CUsbTransmit or CBluetoothReceive or CBluetoothTransmit or CTelcoReceive or CTelcoTransmit or CVoipReceive or CVoipTransmit && Keys().Any(k => k.Equals(c.LocationID))).GroupBy(c => c.GetType()).Select(g => g.First()).ToArray();
+            void DropAt(IChannel c) { CLocationID key = Keys().First(k => k.Equals(c.LocationID)); if (kernel.GetKernel().DeviceProperties.GetObject(key) is IChannel found) manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = key, RoomLocationID = room, Name = found.DataType.ToString(), Type = (uint)found.DataType }); }
+            bool PlacedAt(IChannel c) => kernel.GetAllAllocatedChannels().Any(x => x.LocationID.Equals(c.LocationID)) && kernel.GetKernel().DeviceProperties.GetObject(c.LocationID) is IChannel;
+            Assert.Superset(new[] { typeof(CUsbReceiveExp), typeof(CUsbTransmitExp), typeof(CBluetoothReceive), typeof(CBluetoothTransmit) }.ToHashSet(), Offered().Select(c => c.GetType()).ToHashSet());
+            for (int pass = 0; pass < 2; pass++)
+            {
+                foreach (IChannel c in Offered())
+                {
+                    if (pass == 0) DropAt(c);
+                    Assert.True(PlacedAt(c), c.GetType().Name);
+                    manager.SendCommand(new CDeallocateAssetCmd { AssetRoomLocationID = kernel.GetAllAllocatedChannels().First(x => x.LocationID.Equals(c.LocationID)).RoomLocationID, RoomLocationID = room });
+                    Assert.False(PlacedAt(c));
+                    DropAt(c);
+                    Assert.True(PlacedAt(c), c.GetType().Name);
+                }
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
+                File.Delete(file);
+                (kernel, room) = (manager.KrnlManager, manager.KrnlManager.GetActiveConfig().RoomLocationID);
+            }
         }
 
         [Fact]

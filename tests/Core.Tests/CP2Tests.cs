@@ -315,6 +315,11 @@ namespace Core.Tests
             designer.InitMacroRecording(room.Macros[1]);
             offline.SendCommand(new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -8m });
             designer.EndMacroRecording();
+            // and the preset cloned as the preset bar clones it (PartitionManagerModel: a new preset, filled with a copy of the preset)
+            Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = room.RoomLocationID, Name = preset + "_copy" }));
+            CConfig copy = designer.GetConfig(preset + "_copy"), filled = new CConfig(designer.GetConfig(preset)) { Name = copy.Name, IsActive = copy.IsActive, ObjectIndex = copy.ObjectIndex };
+            filled.RoomLocationID.SetValues(copy.RoomLocationID);
+            Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CSetValueObjectCmd { RoomLocationID = copy.RoomLocationID, ObjectData = filled, PropertyID = (uint)copy.DataType }));
             byte[] project = manager.KernelToBytes(offline.KrnlManager);
             // The Load tab pairs each of the unit's P-Links with the design's of its type, so it offers their serials and enables Push.
             Assert.Equal(offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).Select(p => p.DataType).Order(), listed.Plinks.Select(p => p.DataType).Order());
@@ -351,6 +356,8 @@ namespace Core.Tests
             Assert.Equal("2", matrix[Array.IndexOf(matrix, "EPTI,EPNI,EPTO,EPNO,CPE,CPAT,CPAV") + 1].Split(',')[1]);
             // each route with its kinds' endpoint types (D20_Microphone 28 -> Fader 10, Microphone 1 -> USB_Tx 15, USB_Expander_Rx 29 -> USB_Expander_Tx 30)
             Assert.Equal(new[] { "28,2,10,1", "1,1,15,1", "29,1,30,1" }, matrix.SkipWhile(r => !r.StartsWith("EPTI,")).Skip(1).TakeWhile(r => r.Contains(',')).Select(r => string.Join(",", r.Split(',').Take(4))));
+            // and the cloned preset's the same routes
+            Assert.Equal(new[] { "28,2,10,1", "1,1,15,1", "29,1,30,1" }, received[preset + "_copy_MTCF"].Split('\n').SkipWhile(r => !r.StartsWith("EPTI,")).Skip(1).TakeWhile(r => r.Contains(',')).Select(r => string.Join(",", r.Split(',').Take(4))));
             // among them each GPIO expander's pins as expander pins: its 12 logic inputs (EPT 31) and 12 outputs (EPT 32),
             // and the unit's first pin as its logic input (EPT 21, pin mode 1)
             Assert.Equal((2, 2), (received["GPIOTable"].Split("\n31,12,1,1,").Length - 1, received["GPIOTable"].Split("\n32,12,1,1,").Length - 1));

@@ -26,6 +26,8 @@ namespace Core.Tests
             CBluetoothDeviceProps device = new CBluetoothDeviceProps { ID = 1, BluetoothReceive = new[] { btIn, btIn2 }, BluetoothTransmit = btOut };
             CKernel kernel = new CKernel { Name = "Project", BluetoothDeviceProps = new[] { device } };
             kernel.SetLocationNodes(new CIDNode[0]);
+            // allocated, so each has its room address apart from its unit address (as placing gives it)
+            btIn.SetRoomLocationNodes(new CIDNode[0]); btIn2.SetRoomLocationNodes(new CIDNode[0]); btOut.SetRoomLocationNodes(new CIDNode[0]);
             channels = new List<IChannel> { btIn, btOut, btIn2 };
             return kernel;
         }
@@ -107,7 +109,7 @@ namespace Core.Tests
             MacroCmdInfo route = Read("set route BtIn BtOut MUTE -6.5 Mute On");
             Assert.Equal((Common.CommandId.eSet, Common.CommandTokenType.CmdToken_Cmd_CMatrixSetCrosspointCmd), (route.CommandId, route.CommandTokenType));
             Assert.Equal((Common.CrosspointType.MUTE, -6.5m, true), (route.RouteInfo.ECrosspointType, route.RouteInfo.Attenuation, route.RouteInfo.Mute));
-            Assert.True(route.OutputChannelCLocationID.Equals(channels[1].LocationID));
+            Assert.True(route.OutputChannelCLocationID.Equals(channels[1].RoomLocationID));
 
             MacroCmdInfo wait = Read("wait Seconds 3");
             Assert.Equal((Common.CommandId.WAIT, Common.TimeDelayUnits.Seconds, (object)(ushort)3), (wait.CommandId, wait.TimeDelayUnits, wait.ObjectData));

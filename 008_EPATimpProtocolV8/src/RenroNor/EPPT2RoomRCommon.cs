@@ -1086,7 +1086,7 @@ namespace RenroNor
         }
 
         /// <summary>
-        /// A USB or Bluetooth expander's channel placed in the room keeps one address, its room address:
+        /// A USB or Bluetooth expander's channel, found by its unit address:
         /// its serial number is found at its expander's address. Any other address is given back as it is.
         /// </summary>
         public CLocationID GetExpanderLocationIDOfChannel(CLocationID locId, CKernel kernel)
