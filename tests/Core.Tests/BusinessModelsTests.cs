@@ -991,12 +991,13 @@ namespace Core.Tests
             // the D20's mic dropped from the bar (AllocationManager.SendCommandToAllocateChannel), deleted (ConfigModel.RemoveChannel) and
             // dropped again is placed, also once its placing is undone, and after save and reopen, where it stands at its D20's mic's address
             AllocatableResource Entry(EAllocateResource kind) => kernel.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).Cast<AllocatableResource>().First(r => r.AllocateResourceType == kind);
-            void Drop(EAllocateResource kind) { CLocationID key = Entry(kind).ResourcesDetails.Keys.First(); if (kernel.GetKernel().DeviceProperties.GetObject(key) is IChannel mic) manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = key, RoomLocationID = room, Name = kind.ToString(), Type = (uint)mic.DataType }); }
-            IChannel[] PlacedAt(EAllocateResource kind) => kernel.GetAllAllocatedChannels().Where(c => c.LocationID.Equals(Entry(kind).ResourcesDetails.Keys.First())).ToArray();
-            void Delete(EAllocateResource kind) => manager.SendCommand(new CDeallocateAssetCmd { AssetRoomLocationID = Assert.Single(PlacedAt(kind)).RoomLocationID, RoomLocationID = room });
-            // (placed: the bar reads it placed, once, at its address on its unit)
-            bool IsPlaced(EAllocateResource kind) => Entry(kind).IsAllocated && PlacedAt(kind).Length == 1 && kernel.GetAllTimpDeviceProps().Any(d => d.LocationID.IsParentOf(PlacedAt(kind)[0].LocationID));
-            EAllocateResource d20 = EAllocateResource.D20MicUplevel;
+            CLocationID[] Keys() => kernel.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).Cast<AllocatableResource>().SelectMany(r => r.ResourcesDetails.Keys).ToArray();
+            void Drop(CLocationID key) { if (kernel.GetKernel().DeviceProperties.GetObject(key) is IChannel found) manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = key, RoomLocationID = room, Name = found.DataType.ToString(), Type = (uint)found.DataType }); }
+            IChannel[] PlacedAt(CLocationID key) => kernel.GetAllAllocatedChannels().Where(c => c.LocationID.Equals(key)).ToArray();
+            void Delete(CLocationID key) => manager.SendCommand(new CDeallocateAssetCmd { AssetRoomLocationID = Assert.Single(PlacedAt(key)).RoomLocationID, RoomLocationID = room });
+            // (placed: the bar still offers it at its address on its unit, and reads it placed there, once)
+            bool IsPlaced(CLocationID key) => Keys().Any(k => k.Equals(key)) && PlacedAt(key).Length == 1;
+            CLocationID d20 = Entry(EAllocateResource.D20MicUplevel).ResourcesDetails.Keys.First();
             Assert.True(IsPlaced(d20));
             Delete(d20);
             Assert.False(IsPlaced(d20));
@@ -1006,19 +1007,26 @@ namespace Core.Tests
             Assert.False(IsPlaced(d20));
             Drop(d20);
             Assert.True(IsPlaced(d20));
-            // so is each other kind the bar offers a CP2 unit that a TIMP-128SRD (standard mic, processing block, Dante in and out)
+            // so is each other kind the bar offers a CP2 unit: the unit's USB receive and transmit, a USB expander's input and output,
+            // a Bluetooth expander's receive and transmit, and what a TIMP-128SRD (standard mic, processing block, Dante in and out)
             // or a TIMP-48VTD (speaker output) has: placed, deleted and dropped again, and after reopen below
+            foreach (EDataType plink in new[] { EDataType.PPLINKUSBEXP, EDataType.PPLINKBLUETOOTH })
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = kernel.GetTimpDevicePropsByStackOrder().Single().LocationID, Type = (uint)plink, Name = plink.ToString() }));
+            CLocationID[] usbAndBluetooth = DevChannelHelper.GetChannelsFromCP2Props(kernel.GetTimpDevicePropsByStackOrder().Single()).Concat(kernel.GetAllPlinkDeviceProps().SelectMany(DevChannelHelper.GetChannelsFromPLinkProps))
+                .Where(c => c is CUsbReceive or CUsbTransmit or CBluetoothReceive or CBluetoothTransmit && Keys().Any(k => k.Equals(c.LocationID))).GroupBy(c => c.GetType()).Select(g => g.First().LocationID).ToArray();
+            Assert.Equal(6, usbAndBluetooth.Length);
             foreach (var (type, name) in new[] { (EDataType.Tim128SRD, "Rack B"), (EDataType.Tim48VTD, "Rack C") })
                 Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddDeviceCmd { Type = (uint)type, Name = name }));
-            EAllocateResource[] kinds = { EAllocateResource.STANDARD_MIC, EAllocateResource.SPEAKER_OUT, EAllocateResource.PROCESSING_BLOCK, EAllocateResource.DANTE_LINE_IN, EAllocateResource.DANTE_OUTPUT };
-            foreach (EAllocateResource kind in kinds)
+            CLocationID[] keys = new[] { EAllocateResource.STANDARD_MIC, EAllocateResource.SPEAKER_OUT, EAllocateResource.PROCESSING_BLOCK, EAllocateResource.DANTE_LINE_IN, EAllocateResource.DANTE_OUTPUT }
+                .Select(kind => Entry(kind).ResourcesDetails.Keys.First()).Concat(usbAndBluetooth).ToArray();
+            foreach (CLocationID key in keys)
             {
-                Drop(kind);
-                Assert.True(IsPlaced(kind), kind + " placed");
-                Delete(kind);
-                Assert.False(IsPlaced(kind));
-                Drop(kind);
-                Assert.True(IsPlaced(kind), kind + " placed again");
+                Drop(key);
+                Assert.True(IsPlaced(key), kernel.GetKernel().DeviceProperties.GetObject(key) + " placed");
+                Delete(key);
+                Assert.False(IsPlaced(key));
+                Drop(key);
+                Assert.True(IsPlaced(key), kernel.GetKernel().DeviceProperties.GetObject(key) + " placed again");
             }
             string file = Path.Combine(Path.GetTempPath(), "biz-d20-" + Guid.NewGuid().ToString("N") + ".cp2");
             Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
@@ -1027,12 +1035,12 @@ namespace Core.Tests
             File.Delete(file);
             (kernel, room) = (manager.KrnlManager, manager.KrnlManager.GetActiveConfig().RoomLocationID);
             Assert.Same(Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CD20DeviceProps>()).D20Microphone[0], kernel.GetKernel().DeviceProperties.GetObject(Assert.Single(kernel.GetActiveConfig().D20Microphones).LocationID));
-            foreach (EAllocateResource kind in kinds.Append(d20))
+            foreach (CLocationID key in keys.Append(d20))
             {
-                Assert.True(IsPlaced(kind), kind + " placed after reopen");
-                Delete(kind);
-                Drop(kind);
-                Assert.True(IsPlaced(kind), kind + " placed again after reopen");
+                Assert.True(IsPlaced(key), key + " placed after reopen");
+                Delete(key);
+                Drop(key);
+                Assert.True(IsPlaced(key), key + " placed again after reopen");
             }
         }
 

@@ -331,8 +331,7 @@ namespace Core.Tests
             designer.EndMacroRecording();
             // and a TIMP-128SRD and a TIMP-48VTD on the stack, each given its serial; in a second preset added from the preset bar,
             // one channel of each other kind the bar offers placed (standard mic, speaker output, Dante in, processing block, Dante out)
-            // and routed on as listed, but the speaker output to the Dante in; that preset cloned as the preset bar clones it
-            // (PartitionManagerModel.ExecuteCloneConfigCommand, then its CloneConfig event)
+            // and routed on as listed, but the speaker output to the Dante in
             foreach (var (type, name, sn) in new[] { (EDataType.Tim128SRD, "Room B", "SN1002"), (EDataType.Tim48VTD, "Room C", "SN1003") })
             {
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddDeviceCmd { Type = (uint)type, Name = name }));
@@ -350,10 +349,14 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = second, Name = channel.DataType.ToString(), Type = (uint)channel.DataType }));
             foreach (int i in new[] { 0, 2, 3 })
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = second, Crosspoint = new CCrosspoint { InputRoomLocationID = others[i].RoomLocationID, OutputRoomLocationID = others[i + 1].RoomLocationID, CrosspointType = 1 } }));
-            Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = room.RoomLocationID, Name = "Second_copy" }));
-            CConfig copy = offline.KrnlManager.GetConfig("Second_copy"), filled = new CConfig(offline.KrnlManager.GetConfig("Second")) { Name = copy.Name, IsActive = copy.IsActive, ObjectIndex = copy.ObjectIndex };
-            filled.RoomLocationID.SetValues(copy.RoomLocationID);
-            Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CSetValueObjectCmd { RoomLocationID = copy.RoomLocationID, ObjectData = filled, PropertyID = (uint)copy.DataType }));
+            // and both presets cloned as the preset bar clones them (PartitionManagerModel.ExecuteCloneConfigCommand, then its CloneConfig event)
+            foreach (string name in new[] { preset, "Second" })
+            {
+                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = room.RoomLocationID, Name = name + "_copy" }));
+                CConfig copy = designer.GetConfig(name + "_copy"), filled = new CConfig(designer.GetConfig(name)) { Name = copy.Name, IsActive = copy.IsActive, ObjectIndex = copy.ObjectIndex };
+                filled.RoomLocationID.SetValues(copy.RoomLocationID);
+                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CSetValueObjectCmd { RoomLocationID = copy.RoomLocationID, ObjectData = filled, PropertyID = (uint)copy.DataType }));
+            }
             byte[] project = manager.KernelToBytes(offline.KrnlManager);
             // The Load tab pairs each of the unit's P-Links with the design's of its type, so it offers their serials and enables Push.
             Assert.Equal(offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).Select(p => p.DataType).Order(), listed.Plinks.Select(p => p.DataType).Order());
@@ -389,7 +392,9 @@ namespace Core.Tests
             string[] matrix = received[preset + "_MTCF"].Split('\n');
             Assert.Equal("2", matrix[Array.IndexOf(matrix, "EPTI,EPNI,EPTO,EPNO,CPE,CPAT,CPAV") + 1].Split(',')[1]);
             // each route with its kinds' endpoint types (D20_Microphone 28 -> Fader 10, Microphone 1 -> USB_Tx 15, USB_Expander_Rx 29 -> USB_Expander_Tx 30)
-            Assert.Equal(new[] { "28,2,10,1", "1,1,15,1", "29,1,30,1", "29,2,30,2", "42,2,10,1" }, matrix.SkipWhile(r => !r.StartsWith("EPTI,")).Skip(1).TakeWhile(r => r.Contains(',')).Select(r => string.Join(",", r.Split(',').Take(4))));
+            // in the preset and in its clone
+            foreach (string name in new[] { preset, preset + "_copy" })
+                Assert.Equal(new[] { "28,2,10,1", "1,1,15,1", "29,1,30,1", "29,2,30,2", "42,2,10,1" }, received[name + "_MTCF"].Split('\n').SkipWhile(r => !r.StartsWith("EPTI,")).Skip(1).TakeWhile(r => r.Contains(',')).Select(r => string.Join(",", r.Split(',').Take(4))));
             // and the second preset's and its clone's, with the other kinds' endpoint types and numbers (SR_Microphone 24 -> Speaker 8,
             // Dante_Rx 25 -> Processing 9 -> Dante_Tx 26; the TIMP-128SRD's first channels 101, the TIMP-48VTD's 201)
             foreach (string name in new[] { "Second", "Second_copy" })
