@@ -303,6 +303,8 @@ namespace Core.Tests
             foreach (var (channel, name) in new (IChannel, string)[] { (usb.UsbReceiveExp[0], "USB in"), (usb.UsbTransmitExp[0], "USB out"), (bt.BluetoothReceive[0], "BT in"), (bt.BluetoothTransmit, "BT out") })
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = name, Type = (uint)channel.DataType }));
             Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = usb.UsbReceiveExp[0].RoomLocationID, OutputRoomLocationID = usb.UsbTransmitExp[0].RoomLocationID, CrosspointType = 1 } }));
+            // The naming dialogs (NamingModel) list the placed channels by their types, which ChannelHelpers names by these members.
+            Assert.Equal(new[] { EDataType.MICROPHONE, EDataType.FADER, EDataType.USB_TX, EDataType.D20_MIC, EDataType.EXP_USB_RX, EDataType.EXP_USB_TX, EDataType.BLUETOOTH_RX, EDataType.BLUETOOTH_TX }.Order(), offline.KrnlManager.GetAllAllocatedChannels().Select(c => c.DataType).Distinct().Order());
             // and two macros, their commands stored as the macro editor and the recorder store them (wrapped in <Command>):
             // "Morning" sets the mic's gain, runs the macro "Evening" and runs the preset; "Evening" is recorded from a gain edit of the mic
             CSubroom room = offline.KrnlManager.GetFirstSubroom();

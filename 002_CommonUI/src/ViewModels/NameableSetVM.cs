@@ -26,6 +26,9 @@ namespace CommonUI.ViewModels
 
         public EDataType DataType { get; }
 
+        /// <summary>The set's header: its type as the bulk naming choice names it.</summary>
+        public string DataTypeName => Converters.DataTypeToNameableConverter.ToLocalizedString(DataType);
+
         public IList<NameableObjectVM> AllNameableObjects { get; }
 
         /// <summary>

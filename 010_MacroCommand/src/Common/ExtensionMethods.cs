@@ -16,10 +16,9 @@ namespace Common
 		/// </summary>
 		public static EAllocateResource DataTypeToAllocateType(EDataType dataType)
 		{
-			// A code has several names (ToString gives any one of them): the first name that is also a kind's.
-			// GetNames and GetValues list the names and their codes in one order.
-			EDataType[] codes = Enum.GetValues<EDataType>();
-			return Enum.GetNames<EDataType>().Where((name, i) => codes[i] == dataType).Select(name => Enum.TryParse(name, out EAllocateResource kind) ? kind : (EAllocateResource?)null).FirstOrDefault(kind => kind != null) ?? default;
+			// A code has several names (ToString gives any one of them): the first name, in the enum's
+			// order (the data model's names come first), that is also a kind's.
+			return typeof(EDataType).GetFields(BindingFlags.Public | BindingFlags.Static).Where(field => (EDataType)field.GetValue(null) == dataType).Select(field => Enum.TryParse(field.Name, out EAllocateResource kind) ? kind : (EAllocateResource?)null).FirstOrDefault(kind => kind != null) ?? default;
 		}
 
 		/// <summary>
