@@ -305,6 +305,8 @@ namespace Core.Tests
             // and each expander's second input routed apart: the USB one to the USB output 2, the Bluetooth one to the fader
             foreach (var (input, output) in new (IChannel, IChannel)[] { (usb.UsbReceiveExp[0], usb.UsbTransmitExp[0]), (usb.UsbReceiveExp[1], usb.UsbTransmitExp[1]), (bt.BluetoothReceive[1], fader) })
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = input.RoomLocationID, OutputRoomLocationID = output.RoomLocationID, CrosspointType = 1 } }));
+            // The naming dialogs (NamingModel) list the placed channels by their types, which ChannelHelpers names by these members.
+            Assert.Equal(new[] { EDataType.MICROPHONE, EDataType.FADER, EDataType.USB_TX, EDataType.D20_MIC, EDataType.EXP_USB_RX, EDataType.EXP_USB_TX, EDataType.BLUETOOTH_RX, EDataType.BLUETOOTH_TX }.Order(), offline.KrnlManager.GetAllAllocatedChannels().Select(c => c.DataType).Distinct().Order());
             // and two macros, their commands stored as the macro editor and the recorder store them (wrapped in <Command>):
             // "Morning" sets the mic's gain, runs the macro "Evening" and runs the preset; "Evening" is recorded from a gain edit of the mic
             CSubroom room = offline.KrnlManager.GetFirstSubroom();
