@@ -273,7 +273,7 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// The room address below this configuration's path of a microphone, D20 mic, output or fader placed here:
+        /// The room address below this configuration's path of a channel placed here (a microphone, D20 mic, output, fader or other kind the resource bar places):
         /// a unit's keeps the room index its allocation gave it (KernelManager.GetNextIndexForRoomChannel),
         /// so two units' channels of one index each keep their own; the room model's own, or one not yet
         /// addressed, takes its ID.
@@ -344,11 +344,10 @@ namespace DmsProtocol_V1
             return obj ?? GetObjectByDeviceAddress(locationid);
         }
 
-        /// <summary>The channel held in the DMS form, or one of its parts, or the custom reference taking a device's reference slot, or a unit's microphone, D20 mic, output, fader or signal generator placed here, at a device address off this configuration's path.</summary>
+        /// <summary>The channel held in the DMS form, or one of its parts, or the custom reference taking a device's reference slot, or a unit's channel placed here (microphone, D20 mic, output, fader, signal generator, or other kind the resource bar places), at a device address off this configuration's path.</summary>
         protected object GetObjectByDeviceAddress(CLocationID locationid)
         {
             return locationid.IDNode.Length == 0 ? null : DmsChannels.Select(o => o.GetLocalObject(locationid)).Concat(VirturalReferences.Select(o => o.GetLocalObject(locationid)))
-                // or a unit's USB, Bluetooth, telco or VoIP channel placed here
                 .Concat(TelcoReceives.Select(o => o.GetLocalObject(locationid))).Concat(TelcoTransmits.Select(o => o.GetLocalObject(locationid))).Concat(SkypeTransmits.Select(o => o.GetLocalObject(locationid))).Concat(VoipTransmits.Select(o => o.GetLocalObject(locationid))).Concat(TUsbTransmits.Select(o => o.GetLocalObject(locationid))).Concat(TUsbReceives.Select(o => o.GetLocalObject(locationid))).Concat(SkypeReceives.Select(o => o.GetLocalObject(locationid))).Concat(VoipReceives.Select(o => o.GetLocalObject(locationid))).Concat(UsbReceiveExps.Select(o => o.GetLocalObject(locationid))).Concat(UsbTransmitExps.Select(o => o.GetLocalObject(locationid))).Concat(TBluetoothReceives.Select(o => o.GetLocalObject(locationid))).Concat(TBluetoothTransmits.Select(o => o.GetLocalObject(locationid)))
                 .Concat(Microphones.Select(o => o.GetLocalObject(locationid))).Concat(Outputs.Select(o => o.GetLocalObject(locationid))).Concat(Faders.Select(o => o.GetLocalObject(locationid))).Concat(SignalGenerators.Select(o => o.GetLocalObject(locationid))).Concat(DialogMicrophones.Select(o => o.GetLocalObject(locationid)))
                 .Concat(StandardMicrophone.Select(o => o.GetLocalObject(locationid))).Concat(SpeakerOutput.Select(o => o.GetLocalObject(locationid))).Concat(ProcBlocks.Select(o => (object)o.GetLocalObject(locationid))).Concat(DanteInput.Select(o => o.GetLocalObject(locationid))).Concat(DanteOutput.Select(o => o.GetLocalObject(locationid))).FirstOrDefault(found => found != null);

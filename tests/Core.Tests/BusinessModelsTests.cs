@@ -1009,16 +1009,16 @@ namespace Core.Tests
             Assert.True(IsPlaced(d20));
             // so is each other kind the bar offers a CP2 unit: the unit's USB receive and transmit, a USB expander's input and output,
             // a Bluetooth expander's receive and transmit, and what a TIMP-128SRD (standard mic, processing block, Dante in and out)
-            // or a TIMP-48VTD (speaker output) has: placed, deleted and dropped again, and after reopen below
+            // or a TIMP-48VTD (speaker output, telco receive and transmit) has: placed, deleted and dropped again, and after reopen below
             foreach (EDataType plink in new[] { EDataType.PPLINKUSBEXP, EDataType.PPLINKBLUETOOTH })
                 Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = kernel.GetTimpDevicePropsByStackOrder().Single().LocationID, Type = (uint)plink, Name = plink.ToString() }));
-            CLocationID[] usbAndBluetooth = DevChannelHelper.GetChannelsFromCP2Props(kernel.GetTimpDevicePropsByStackOrder().Single()).Concat(kernel.GetAllPlinkDeviceProps().SelectMany(DevChannelHelper.GetChannelsFromPLinkProps))
-                .Where(c => c is CUsbReceive or CUsbTransmit or CBluetoothReceive or CBluetoothTransmit && Keys().Any(k => k.Equals(c.LocationID))).GroupBy(c => c.GetType()).Select(g => g.First().LocationID).ToArray();
-            Assert.Equal(6, usbAndBluetooth.Length);
             foreach (var (type, name) in new[] { (EDataType.Tim128SRD, "Rack B"), (EDataType.Tim48VTD, "Rack C") })
                 Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddDeviceCmd { Type = (uint)type, Name = name }));
+            CLocationID[] offered = kernel.GetTimpDevicePropsByStackOrder().SelectMany(d => DevChannelHelper.GetChannelsFromCP2Props(d)).Concat(kernel.GetAllPlinkDeviceProps().SelectMany(DevChannelHelper.GetChannelsFromPLinkProps))
+                .Where(c => c is CUsbReceive or CUsbTransmit or CBluetoothReceive or CBluetoothTransmit or CTelcoReceive or CTelcoTransmit or CVoipReceive or CVoipTransmit && Keys().Any(k => k.Equals(c.LocationID))).GroupBy(c => c.GetType()).Select(g => g.First().LocationID).ToArray();
+            Assert.Equal(8, offered.Length);
             CLocationID[] keys = new[] { EAllocateResource.STANDARD_MIC, EAllocateResource.SPEAKER_OUT, EAllocateResource.PROCESSING_BLOCK, EAllocateResource.DANTE_LINE_IN, EAllocateResource.DANTE_OUTPUT }
-                .Select(kind => Entry(kind).ResourcesDetails.Keys.First()).Concat(usbAndBluetooth).ToArray();
+                .Select(kind => Entry(kind).ResourcesDetails.Keys.First()).Concat(offered).ToArray();
             foreach (CLocationID key in keys)
             {
                 Drop(key);

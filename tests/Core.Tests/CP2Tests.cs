@@ -332,8 +332,9 @@ namespace Core.Tests
             offline.SendCommand(new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -8m });
             designer.EndMacroRecording();
             // and a TIMP-128SRD and a TIMP-48VTD on the stack, each given its serial; in a second preset added from the preset bar,
-            // one channel of each other kind the bar offers placed (standard mic, speaker output, Dante in, processing block, Dante out)
-            // and routed on as listed, but the speaker output to the Dante in
+            // one channel of each other kind the bar offers placed (standard mic, speaker output, Dante in, processing block, Dante out,
+            // telco receive, output, telco transmit) and routed: standard mic -> speaker output and telco transmit, Dante in -> processing
+            // block -> Dante out, telco receive -> output
             foreach (var (type, name, sn) in new[] { (EDataType.Tim128SRD, "Room B", "SN1002"), (EDataType.Tim48VTD, "Room C", "SN1003") })
             {
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddDeviceCmd { Type = (uint)type, Name = name }));
@@ -341,7 +342,8 @@ namespace Core.Tests
             }
             var (srd, vtd) = (offline.KrnlManager.GetTimpDevicePropsByStackOrder().Single(d => d.DataType == EDataType.Tim128SRD), offline.KrnlManager.GetTimpDevicePropsByStackOrder().Single(d => d.DataType == EDataType.Tim48VTD));
             IChannel[] others = { DevChannelHelper.GetStandardMicsFromCP2DeviceProps(srd)[0], DevChannelHelper.GetSpeakerOutputsFromCP2DeviceProps(vtd)[0], DevChannelHelper.GetDantePropsFromCP2DeviceProps(srd).DanteInputs[0],
-                DevChannelHelper.GetProcessingBlocksFromCP2DeviceProps(srd)[0], DevChannelHelper.GetDantePropsFromCP2DeviceProps(srd).DanteOutputs[0] };
+                DevChannelHelper.GetProcessingBlocksFromCP2DeviceProps(srd)[0], DevChannelHelper.GetDantePropsFromCP2DeviceProps(srd).DanteOutputs[0],
+                DevChannelHelper.GetTelcoPropsFromCP2DeviceProps(vtd).TelcoReceive, DevChannelHelper.GetOutputsFromCP2DeviceProps(vtd)[0], DevChannelHelper.GetTelcoPropsFromCP2DeviceProps(vtd).TelcoTransmit };
             Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = room.RoomLocationID, Name = "Second" }));
             CLocationID second = offline.KrnlManager.GetConfig("Second").RoomLocationID;
             // (selected on the bar: PartitionManagerModel.SelectedConfig)
@@ -349,8 +351,8 @@ namespace Core.Tests
                 offline.SendCommand(new CSetValueCmd { RoomLocationID = config.RoomLocationID, PropertyID = CConfig.IsActivePropertyID, ObjectData = config.RoomLocationID.Equals(second) });
             foreach (IChannel channel in others)
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = second, Name = channel.DataType.ToString(), Type = (uint)channel.DataType }));
-            foreach (int i in new[] { 0, 2, 3 })
-                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = second, Crosspoint = new CCrosspoint { InputRoomLocationID = others[i].RoomLocationID, OutputRoomLocationID = others[i + 1].RoomLocationID, CrosspointType = 1 } }));
+            foreach (var (i, o) in new[] { (0, 1), (2, 3), (3, 4), (5, 6), (0, 7) })
+                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = second, Crosspoint = new CCrosspoint { InputRoomLocationID = others[i].RoomLocationID, OutputRoomLocationID = others[o].RoomLocationID, CrosspointType = 1 } }));
             // and both presets cloned as the preset bar clones them (PartitionManagerModel.ExecuteCloneConfigCommand, then its CloneConfig event)
             foreach (string name in new[] { preset, "Second" })
             {
@@ -398,9 +400,9 @@ namespace Core.Tests
             foreach (string name in new[] { preset, preset + "_copy" })
                 Assert.Equal(new[] { "28,2,10,1", "1,1,15,1", "29,1,30,1", "29,2,30,2", "42,2,10,1" }, received[name + "_MTCF"].Split('\n').SkipWhile(r => !r.StartsWith("EPTI,")).Skip(1).TakeWhile(r => r.Contains(',')).Select(r => string.Join(",", r.Split(',').Take(4))));
             // and the second preset's and its clone's, with the other kinds' endpoint types and numbers (SR_Microphone 24 -> Speaker 8,
-            // Dante_Rx 25 -> Processing 9 -> Dante_Tx 26; the TIMP-128SRD's first channels 101, the TIMP-48VTD's 201)
+            // Dante_Rx 25 -> Processing 9 -> Dante_Tx 26, Telco_Rx 3 -> Output 7, SR_Microphone -> Telco_Tx 4; the TIMP-128SRD's first channels 101, the TIMP-48VTD's 201)
             foreach (string name in new[] { "Second", "Second_copy" })
-                Assert.Equal(new[] { "24,101,8,201", "25,101,9,101", "9,101,26,101" }, received[name + "_MTCF"].Split('\n').SkipWhile(r => !r.StartsWith("EPTI,")).Skip(1).TakeWhile(r => r.Contains(',')).Select(r => string.Join(",", r.Split(',').Take(4))));
+                Assert.Equal(new[] { "24,101,8,201", "25,101,9,101", "9,101,26,101", "3,201,7,201", "24,101,4,201" }, received[name + "_MTCF"].Split('\n').SkipWhile(r => !r.StartsWith("EPTI,")).Skip(1).TakeWhile(r => r.Contains(',')).Select(r => string.Join(",", r.Split(',').Take(4))));
             // among them each GPIO expander's pins as expander pins: its 12 logic inputs (EPT 31) and 12 outputs (EPT 32),
             // and the unit's first pin as its logic input (EPT 21, pin mode 1)
             Assert.Equal((2, 2), (received["GPIOTable"].Split("\n31,12,1,1,").Length - 1, received["GPIOTable"].Split("\n32,12,1,1,").Length - 1));

@@ -1055,8 +1055,8 @@ namespace RenroNor
                 loc.IDNode = nodes;
                 childObj = kernel.DeviceProperties.GetObject(loc) as CBaseDeviceProps;
             }
-            // An allocated channel keeps one address, its room address: its device is the one
-            // holding the channel at that address.
+            // A channel whose kind keeps one address (its room address) when placed: its device is
+            // the one holding the channel at that address.
             return childObj ?? GetDeviceHoldingChannel(kernel.DeviceProperties, locId, null);
         }
 
