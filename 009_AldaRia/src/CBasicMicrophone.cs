@@ -2179,6 +2179,7 @@ namespace DmsProtocol_V1
 						case 0x0000009A:
 							retVal = this.ID;
 							break;
+						case 0:    // Name ID of the other objects, read by the translator to name a route's end
 						case 0x000000C3:
 							retVal = this.ChannelName;
 							break;

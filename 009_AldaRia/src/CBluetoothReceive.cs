@@ -1517,6 +1517,7 @@ namespace DmsProtocol_V1
                         case (232):
                             temp = this.ModelID;
                             break;
+                        case 0:    // Name ID of the other objects, read by the translator to name a route's end
                         case (66275):
                             temp = this.Name;
                             break;

@@ -810,6 +810,7 @@ namespace DmsProtocol_V1
                     case 195: { thevalue = ChannelName; break; }
                     case 196: { thevalue = ChannelSecondaryName; break; }
                     case 232: { thevalue = ModelID; break; }
+                    case 0:    // Name ID of the other objects, read by the translator to name a route's end
                     case 66280: { thevalue = Name; break; }
                     // Mute and gain are also read under 197 and 2, the IDs the channel strip sends.
                     case 197:

@@ -454,6 +454,7 @@ namespace DmsProtocol_V1
             // These case numbers are the decimal forms of the *_PropertyID constants: 0x9A, 0xC3,
             // 0xC4 and 0xE8.
             case 154: { /* ID is a value that will uniquely identify an object. */ value = ID; break; }
+            case 0:    // Name ID of the other objects, read by the translator to name a route's end
             case 195: { /* Channel name property with max len 64 */ value = ChannelName; break; }
             case 196: { /* Secondary name of a channel */ value = ChannelSecondaryName; break; }
             case 232: { /* ID of the parent object (logical component for example) */ value = ModelID; break; }

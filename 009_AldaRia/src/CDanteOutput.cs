@@ -511,6 +511,7 @@ namespace DmsProtocol_V1
                             returnval = ID;
                             break;
                         }
+                        case 0:    // Name ID of the other objects, read by the translator to name a route's end
                         case 195:
                         {
                             returnval = ChannelName;

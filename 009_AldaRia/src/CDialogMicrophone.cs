@@ -915,6 +915,7 @@ namespace DmsProtocol_V1
                         case 154: // ID
                             v = ID;
                             break;
+                        case 0:    // Name ID of the other objects, read by the translator to name a route's end
                         case 195: // ChannelName
                             v = ChannelName;
                             break;

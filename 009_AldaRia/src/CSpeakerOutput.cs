@@ -1057,6 +1057,7 @@ namespace DmsProtocol_V1
 									case 154: // ID
 						propertyValue = ID;
 									break;
+									case 0:    // Name ID of the other objects, read by the translator to name a route's end
 									case 195: // ChannelName
 						propertyValue = ChannelName;
 									break;

@@ -1086,6 +1086,7 @@ namespace DmsProtocol_V1
                         case 154:
                             returnValue = ID;
                             break;
+                        case 0:    // Name ID of the other objects, read by the translator to name a route's end
                         case 195:
                             returnValue = ChannelName;
                             break;

@@ -727,6 +727,7 @@ namespace DmsProtocol_V1
 						case 154:
 							val = ID;
 							break;
+						case 0:    // Name ID of the other objects, read by the translator to name a route's end
 						case 195:
 							val = ChannelName;
 							break;

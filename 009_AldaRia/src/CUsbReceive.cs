@@ -1921,6 +1921,7 @@ namespace DmsProtocol_V1
                         case 232:
                         result = ModelID;
                         break;
+                        case 0:    // Name ID of the other objects, read by the translator to name a route's end
                         case 65582:
                         result = Name;
                         break;

@@ -1253,6 +1253,7 @@ namespace DmsProtocol_V1
                         case 232:
                             val = ModelID;
                             break;
+                        case 0:    // Name ID of the other objects, read by the translator to name a route's end
                         case 65564:
                             val = Name;
                             break;

@@ -810,6 +810,7 @@ namespace DmsProtocol_V1
 						case 154://ID
 							returnValue = ID;
 							break;
+						case 0:    // Name ID of the other objects, read by the translator to name a route's end
 						case 195://ChannelName
 							returnValue = ChannelName;
 							break;

@@ -318,10 +318,13 @@ namespace Core.Tests
             CLocationID presetAt = new CLocationID(room.Configurations[0].RoomLocationID);
             var route = new XElement("Command");
             new CCrosspoint { CrosspointType = (byte)CrosspointType.MUTE, InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = fader.RoomLocationID, Mute = 0 }.ToXml(ref route);
+            var usbRoute = new XElement("Command");  // and one from the placed USB expander input to its output
+            new CCrosspoint { CrosspointType = (byte)CrosspointType.MUTE, InputRoomLocationID = usb.UsbReceiveExp[0].RoomLocationID, OutputRoomLocationID = usb.UsbTransmitExp[0].RoomLocationID, Mute = 0 }.ToXml(ref usbRoute);
             CCommand gainLine = Line(new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -3m });
             gainLine.RoomLocationID = room.Configurations[0].RoomLocationID;
             offline.SendCommand(new CUpdateMacroCmd { MacroRoomLocationID = room.Macros[0].RoomLocationID, Commands = new[] { gainLine,
-                Line(new CRunCmd { Name = "Evening" }), Line(new CRunCmd { Name = preset, CommandType = (uint)ERunCmdType.PRESET }), new CCommand { XmlString = route.ToString(), RoomLocationID = room.Configurations[0].RoomLocationID } } });
+                Line(new CRunCmd { Name = "Evening" }), Line(new CRunCmd { Name = preset, CommandType = (uint)ERunCmdType.PRESET }), new CCommand { XmlString = route.ToString(), RoomLocationID = room.Configurations[0].RoomLocationID },
+                new CCommand { XmlString = usbRoute.ToString(), RoomLocationID = room.Configurations[0].RoomLocationID } } });
             // the preset keeps its address, and a mic placed after the typing is placed under it
             Assert.True(room.Configurations[0].RoomLocationID.Equals(presetAt));
             CMicrophone podium = ((CTimp120DeviceProps)device).Microphones[1];
@@ -421,6 +424,7 @@ namespace Core.Tests
             Assert.Contains("MCCF,Evening", morning);
             Assert.Contains($"EPCF,{preset}_EPCF", morning);
             Assert.Contains("MT,Lectern,Fader,1,0,1", morning);
+            Assert.Contains("MT,USB in,USB out,1,0,1", morning);
             Assert.True(received.ContainsKey(preset + "_EPCF"));
             Assert.Contains(received["Evening"].Split('\n'), l => l.Trim() == "EP,Lectern,1,1,-8");
             // The translator reads a preset run's EPCF back as the run of that preset (type 1).
