@@ -1067,33 +1067,10 @@ namespace RenroNor
             {
                 if (child is IChannel channel && channel.LocationID.Equals(locId))
                     return device;
-                // So is a channel of the device's USB or Bluetooth expander (no CBaseObject).
-                if (ExpanderChannels(child).Any(x => x.LocationID.Equals(locId)))
-                    return device;
                 if (child is CBaseObject obj && GetDeviceHoldingChannel(obj, locId, device) is CBaseDeviceProps found)
                     return found;
             }
             return null;
-        }
-
-        /// <summary>The channels of a unit's USB or Bluetooth expander; none for any other object.</summary>
-        private static IEnumerable<IChannel> ExpanderChannels(object expander)
-        {
-            if (expander is CUSBExpanderDeviceProps usb)
-                return usb.UsbReceiveExp.Concat<IChannel>(usb.UsbTransmitExp);
-            if (expander is CBluetoothDeviceProps bt)
-                return bt.BluetoothReceive.Append<IChannel>(bt.BluetoothTransmit);
-            return Enumerable.Empty<IChannel>();
-        }
-
-        /// <summary>
-        /// A USB or Bluetooth expander's channel, found by its unit address:
-        /// its serial number is found at its expander's address. Any other address is given back as it is.
-        /// </summary>
-        public CLocationID GetExpanderLocationIDOfChannel(CLocationID locId, CKernel kernel)
-        {
-            object expander = kernel.DeviceProperties.GetChildren().OfType<CBaseObject>().SelectMany(x => x.GetChildren()).FirstOrDefault(x => ExpanderChannels(x).Any(c => c.LocationID.Equals(locId)));
-            return (expander as IPlinkDeviceProps)?.LocationID ?? locId;
         }
 
         /// <summary>

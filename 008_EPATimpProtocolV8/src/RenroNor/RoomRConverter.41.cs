@@ -157,11 +157,11 @@ namespace RenroNor
 		/// <summary>
 		/// Walks up the location path, dropping the last node each time, until property 108 is a
 		/// string. Returns null when no ancestor, including the empty path, has one. The copy keeps
-		/// the caller's locationID unchanged. A placed expander channel's walk starts at its expander.
+		/// the caller's locationID unchanged.
 		/// </summary>
 		string GetSerialNumberFromParent(CLocationID locationID, CKernel kernel)
 		{
-			var deepCopyLocationID = new CLocationID(E2RCommon.GetExpanderLocationIDOfChannel(locationID, kernel));
+			var deepCopyLocationID = new CLocationID(locationID);
 			var serialNum = kernel.DeviceProperties.GetValue(deepCopyLocationID, 108) as string;
 
 			while (serialNum == null && deepCopyLocationID.IDNode.Length > 0)
