@@ -329,6 +329,21 @@ namespace Core.Tests
                 Assert.Contains(vbox, l => l.Contains("HUD-001,SN1002,255,2,Room B"));
                 Assert.Contains("1,,Config,", File.ReadAllLines(Path.Combine(folder, "RoomDividerStateTable.txt")));
                 Assert.True(File.Exists(Path.Combine(folder, "BMA360BeamDefinition.txt")));
+
+                // A TIMP-128T and a TIMP-128TD design go out under their own box models (TIMP-012, TIMP-013), no product logged as unknown.
+                var logged = new List<string>();
+                C1Logger.LogBroadcastEventHandler log = (level, message) => logged.Add(message);
+                C1Logger.Logger.Log.LogBroadcastEvent += log;
+                foreach (EDataType type in new[] { EDataType.Tim128T, EDataType.Tim128TD })
+                {
+                    using var manager = new BusinessManager(true);
+                    manager.CreateNewProject(EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 }, "Board room");
+                    manager.SendCommand(new CAddDeviceCmd { Type = (uint)type, Name = "Rack A" });
+                    var export = new EPAT2RoomR { Kernel = manager.GetActiveProjectClone().Kernel };
+                    Assert.True(export.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "008", "vbox.csv"))) && export.CreateCSVFiles(folder));
+                }
+                C1Logger.Logger.Log.LogBroadcastEvent -= log;
+                Assert.DoesNotContain(logged, m => m.Contains("not implemented"));
             }
             finally
             {

@@ -73,13 +73,13 @@ namespace RenroNor
 
     /// <summary>
     /// Model device-type codes of the three boxes whose device props RenroNor exports without a
-    /// literal code; they sit in the gaps the other boxes leave (128SRD is 60013, 128VT 60018).
+    /// literal code: the node types their device classes stamp (Constants Tim128SR, Tim128T, Tim128TD).
     /// </summary>
     public enum EEPABoxModel : uint
     {
         TIMP128SR = 60012,
-        TIMP128T = 60016,
-        TIMP128TD = 60017
+        TIMP128T = 60003,
+        TIMP128TD = 60007
     }
 
     /// <summary>
