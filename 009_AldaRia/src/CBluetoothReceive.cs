@@ -1586,6 +1586,7 @@ namespace DmsProtocol_V1
                         case (232):
                             this.ModelID = Convert.ToUInt32(value);
                             break;
+                        case 0:    // Name ID of the other objects, as GetValue answers it
                         case (66275):
                             this.Name = Convert.ToString(value);
                             break;

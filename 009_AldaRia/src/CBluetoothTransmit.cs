@@ -844,6 +844,7 @@ namespace DmsProtocol_V1
                     case 195: { ChannelName = Convert.ToString(value); break; }
                     case 196: { ChannelSecondaryName = Convert.ToString(value); break; }
                     case 232: { ModelID = Convert.ToUInt32(value); break; }
+                    case 0:    // Name ID of the other objects, as GetValue answers it
                     case 66280: { Name = Convert.ToString(value); break; }
                     // Mute and gain are also set under 197 and 2, the IDs the channel strip sends.
                     case 197:

@@ -1978,6 +1978,7 @@ namespace DmsProtocol_V1
                         case 232:
                         ModelID = Convert.ToUInt32(value);
                         break;
+                        case 0:    // Name ID of the other objects, as GetValue answers it
                         case 65582:
                         Name = Convert.ToString(value);
                         break;

@@ -1313,6 +1313,7 @@ namespace DmsProtocol_V1
                         case 232:
                             ModelID = Convert.ToUInt32(value);
                             break;
+                        case 0:    // Name ID of the other objects, as GetValue answers it
                         case 65564:
                             Name = Convert.ToString(value);
                             break;

@@ -1007,6 +1007,9 @@ namespace Core.Tests
             Assert.False(IsPlaced(d20));
             Drop(d20);
             Assert.True(IsPlaced(d20));
+            // each placed kind renamed as the flow view (NamingManager) and bulk naming send it, property 0 at its room address; kept after reopen below
+            void Rename(CLocationID key) => Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { PropertyID = 0, LocationID = key, RoomLocationID = Assert.Single(PlacedAt(key)).RoomLocationID, ObjectData = "Renamed " + key, SuccessStatus = true }));
+            Rename(d20);
             // so is each other kind the bar offers a CP2 unit: the unit's USB receive and transmit, a USB expander's input and output,
             // a Bluetooth expander's receive and transmit, and what a TIMP-128SRD (standard mic, processing block, Dante in and out)
             // or a TIMP-48VTD (speaker output, telco receive and transmit) has: placed, deleted and dropped again, and after reopen below
@@ -1019,6 +1022,7 @@ namespace Core.Tests
             Assert.Equal(8, offered.Length);
             CLocationID[] keys = new[] { EAllocateResource.STANDARD_MIC, EAllocateResource.SPEAKER_OUT, EAllocateResource.PROCESSING_BLOCK, EAllocateResource.DANTE_LINE_IN, EAllocateResource.DANTE_OUTPUT }
                 .Select(kind => Entry(kind).ResourcesDetails.Keys.First()).Concat(offered).ToArray();
+            keys = keys.Append(Entry(EAllocateResource.FADER).ResourcesDetails.Keys.First()).ToArray();  // and a fader
             foreach (CLocationID key in keys)
             {
                 Drop(key);
@@ -1027,6 +1031,7 @@ namespace Core.Tests
                 Assert.False(IsPlaced(key));
                 Drop(key);
                 Assert.True(IsPlaced(key), kernel.GetKernel().DeviceProperties.GetObject(key) + " placed again");
+                Rename(key);
             }
             string file = Path.Combine(Path.GetTempPath(), "biz-d20-" + Guid.NewGuid().ToString("N") + ".cp2");
             Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
@@ -1038,6 +1043,7 @@ namespace Core.Tests
             foreach (CLocationID key in keys.Append(d20))
             {
                 Assert.True(IsPlaced(key), key + " placed after reopen");
+                Assert.Equal("Renamed " + key, Assert.Single(PlacedAt(key)).Name);
                 Delete(key);
                 Drop(key);
                 Assert.True(IsPlaced(key), key + " placed again after reopen");

@@ -302,6 +302,8 @@ namespace Core.Tests
             (usb.SerialNumber, bt.SerialNumber) = ("SN2002", "SN2004");
             foreach (var (channel, name) in new (IChannel, string)[] { (usb.UsbReceiveExp[0], "USB in"), (usb.UsbTransmitExp[0], "USB out"), (bt.BluetoothReceive[0], "BT in"), (bt.BluetoothTransmit, "BT out"), (usb.UsbReceiveExp[1], "USB in 2"), (usb.UsbTransmitExp[1], "USB out 2"), (bt.BluetoothReceive[1], "BT in 2") })
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Name = name, Type = (uint)channel.DataType }));
+            // and the Bluetooth output renamed in the flow view (NamingManager: property 0 at both addresses)
+            Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CSetValueCmd { PropertyID = 0, LocationID = bt.BluetoothTransmit.LocationID, RoomLocationID = bt.BluetoothTransmit.RoomLocationID, ObjectData = "Far end", SuccessStatus = true }));
             // and each expander's second input routed apart: the USB one to the USB output 2, the Bluetooth one to the fader
             foreach (var (input, output) in new (IChannel, IChannel)[] { (usb.UsbReceiveExp[0], usb.UsbTransmitExp[0]), (usb.UsbReceiveExp[1], usb.UsbTransmitExp[1]), (bt.BluetoothReceive[1], fader) })
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = offline.KrnlManager.GetActiveConfig().RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = input.RoomLocationID, OutputRoomLocationID = output.RoomLocationID, CrosspointType = 1 } }));
@@ -417,6 +419,8 @@ namespace Core.Tests
             // and the USB expander's rows (its input 29, output 30, itself 34) name its serial, the Bluetooth expander's (42, 43, 44) its own
             var expanderRows = received["GlobalAllocation.txt"].Split('\n').Select(r => r.Split(',')).Where(r => new[] { "29", "30", "34", "42", "43", "44" }.Contains(r[0]));
             Assert.Equal(new[] { "29,1,SN2002", "29,2,SN2002", "30,1,SN2002", "30,2,SN2002", "34,1,SN2002", "42,1,SN2004", "42,2,SN2004", "43,1,SN2004", "44,1,SN2004" }, expanderRows.Select(r => r[0] + "," + r[1] + "," + r[3]));
+            // and the renamed Bluetooth output's LEVEL label (parameter 7) under its new name
+            Assert.Contains("43,1,1,7,Far end", received[preset + "_EPCF"].Split('\n').Select(l => l.Trim()));
             // each macro's file with its lines: the set-value as an EP line, the macro run as the MCCF line of the
             // file "Evening", the preset run as the EPCF line of the preset's endpoint file; the recorded edit
             string[] morning = received["Morning"].Split('\n').Select(l => l.Trim()).ToArray();
