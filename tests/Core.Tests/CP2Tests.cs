@@ -356,6 +356,13 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = second, Name = channel.DataType.ToString(), Type = (uint)channel.DataType }));
             foreach (var (i, o) in new[] { (0, 1), (2, 3), (3, 4), (5, 6), (0, 7) })
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = second, Crosspoint = new CCrosspoint { InputRoomLocationID = others[i].RoomLocationID, OutputRoomLocationID = others[o].RoomLocationID, CrosspointType = 1 } }));
+            // and the unit's USB receive placed there too; "Morning" also sets gain and mute of it, of the USB expander's input 2, of the
+            // Bluetooth input and of the telco receive, under the IDs the macro editor gives each kind (MacroCmdInfo.PropertyId)
+            Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = device.UsbReceives[0].LocationID, RoomLocationID = second, Name = "USB rx", Type = (uint)device.UsbReceives[0].DataType }));
+            var levels = new (IChannel, uint, uint)[] { (usb.UsbReceiveExp[1], CUsbReceive.Gain_PropertyID, CUsbReceive.Mute_PropertyID), (bt.BluetoothReceive[0], CBluetoothReceive.Gain_PropertyID, CBluetoothReceive.Mute_PropertyID),
+                (device.UsbReceives[0], CUsbReceive.Gain_PropertyID, CUsbReceive.Mute_PropertyID), (others[5], CTelcoReceive.Gain_PropertyID, CTelcoReceive.Mute_PropertyID) };
+            offline.SendCommand(new CUpdateMacroCmd { MacroRoomLocationID = room.Macros[0].RoomLocationID, Commands = room.Macros[0].Commands.Concat(levels.SelectMany(l => new[] { (l.Item2, (object)-2m), (l.Item3, (byte)1) }
+                .Select(p => Line(new CSetValueCmd { LocationID = new CLocationID(l.Item1.LocationID), RoomLocationID = new CLocationID(l.Item1.RoomLocationID), PropertyID = p.Item1, ObjectData = p.Item2 })))).ToArray() });
             // and both presets cloned as the preset bar clones them (PartitionManagerModel.ExecuteCloneConfigCommand, then its CloneConfig event)
             foreach (string name in new[] { preset, "Second" })
             {
@@ -387,6 +394,7 @@ namespace Core.Tests
             Assert.True(PelreTix.C1Packet.TarredXmlToObject(project, out object saved, out int _));
             var translator = new RenroNor.EPAT2RoomR { Kernel = ((CFileContainerCmd)saved).Kernel };
             translator.TranslateVboxData(Vbox);
+            EpaTimpProtocolV8Tests.AwaitPropertyMap(translator);
             string folder = Path.Combine(Path.GetTempPath(), "cp2-push-" + Guid.NewGuid().ToString("N"));
             Assert.True(translator.CreateCSVFiles(folder));
             var received = unit.FileChunks(2).GroupBy(c => c.FILERX_FN).ToDictionary(g => g.Key, g => string.Concat(g.Select(c => c.FILERX_PV)));
@@ -445,6 +453,14 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, manager.SendCommand(edit));
             Assert.True(SpinWait.SpinUntil(() => unit.Frames.Count(f => f.CommandType == (uint)EpaPayloadType.FILTERCmd) == 2, 5000));
             Assert.All(unit.Frames.Where(f => f.CommandType == (uint)EpaPayloadType.FILTERCmd), f => { var c = new EPATimpProtocol_V8.CFILTERCmd(); c.SetEPACommandPayload(f.PayloadData); Assert.Equal((1m, 1m, 1m), (c.FILTER.FILTER_EPT, c.FILTER.FILTER_EPN, c.FILTER.FILTER_FN)); });
+            // "Morning" has one EP line for each of those gains and mutes, and a gain edit of each on its strip (ChannelBaseModel.Gain)
+            // reaches the unit as an EP command naming the channel
+            foreach (var (channel, _, _) in levels)
+            {
+                Assert.Equal(2, morning.Count(l => l.StartsWith($"EP,{channel.Name},1,")));
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(channel.LocationID), RoomLocationID = new CLocationID(channel.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -4m }));
+                Assert.True(SpinWait.SpinUntil(() => unit.Frames.Any(f => { var ep = new EPATimpProtocol_V8.CEPCmd(); if (f.CommandType == (uint)EpaPayloadType.EPCmd) ep.SetEPACommandPayload(f.PayloadData); return (ep.EP.EP_GN, ep.EP.EP_PV) == (channel.Name, "-4"); }), 5000));
+            }
             Assert.Equal("Board room.pccp2", unit.FileChunks(6).First().FILERX_FN);
             Assert.True(PelreTix.C1Packet.ZippedXmlToObject(unit.ReceivedFile(6), out object stored, out int _));
             XElement pushedXml = new XElement("Kernel"), storedXml = new XElement("Kernel");

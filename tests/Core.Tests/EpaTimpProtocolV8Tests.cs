@@ -135,7 +135,7 @@ namespace Core.Tests
         /// Waits until the translator has filled its property map, which it does in the background
         /// (the handler makes it long before a unit answers): the stack's safety mute converts only then.
         /// </summary>
-        private static void AwaitPropertyMap(EPAT2RoomR translator)
+        internal static void AwaitPropertyMap(EPAT2RoomR translator)
         {
             var mute = new CSetValueCmd { StackLocationID = translator.Kernel.StackSettings.StackLocationID, PropertyID = CStackSettings.SafetyMutePropertyID, ObjectData = (byte)0 };
             for (var clock = Stopwatch.StartNew(); !translator.ConvertToEPA(mute, out _, new CVTable(), out _) && clock.ElapsedMilliseconds < 10000;)

@@ -123,6 +123,8 @@ namespace RenroNor
             settings.Timp128VTDDeviceProps.Microphones = new CMicrophone[] { new CMicrophone() };
             settings.Timp128VTDDeviceProps.Outputs = new COutput[] { new COutput() };
             settings.Timp128VTDDeviceProps.Faders = new CFader[] { new CFader() };
+            settings.Timp128VTDDeviceProps.UsbReceives = new CUsbReceive[] { new CUsbReceive() };
+            settings.Timp128VTDDeviceProps.UsbTransmits = new CUsbTransmit[] { new CUsbTransmit() };
 
             // SetLocationID takes its argument by ref as object, so the props are passed through a
             // local of that type.
@@ -370,6 +372,26 @@ namespace RenroNor
             yield return Row(EDataType.eChannelOutput, COutput.GainMax_PropertyID, CTIMP013Output_Line.k_IPID, 1, CTIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MAX_GAIN_ParameterNumber);
             yield return Row(EDataType.eChannelOutput, COutput.GainMin_PropertyID, CTIMP013Output_Line.k_IPID, 1, CTIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MIN_GAIN_ParameterNumber);
             yield return Row(EDataType.eChannelOutput, CChannelBase.NamePropertyID, CTIMP013Output_Line.k_IPID, 1, CTIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_LABEL_ParameterNumber);
+
+            // USB, USB expander, Bluetooth expander and telco channels: LEVEL is block 1 of each (CTIMP013USB_Rx, CTIMP013USB_Tx,
+            // CTIMP013USB_Exp_Rx, CTIMP013USB_Exp_Tx, CTIMP013Bluetooth_Exp_Rx, CTIMP013Bluetooth_Exp_Tx, CTIMP013Telco_Rx,
+            // CTIMP013Telco_Tx). The macro editor sends gain and mute under the kind's own IDs, the channel strip under 2 and 197.
+            foreach (var (channel, ept, gainID, muteID, gain, mute, label) in new[] {
+                (EDataType.eChannelUsbReceive, (uint)CTIMP013USB_Rx.k_IPID, CUsbReceive.Gain_PropertyID, CUsbReceive.Mute_PropertyID, CTIMP013USB_RxLEVEL.TIMP013USB_RxLEVEL_LEVEL_GAIN_ParameterNumber, CTIMP013USB_RxLEVEL.TIMP013USB_RxLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP013USB_RxLEVEL.TIMP013USB_RxLEVEL_LEVEL_LABEL_ParameterNumber),
+                (EDataType.eChannelUsbTransmit, CTIMP013USB_Tx.k_IPID, CUsbTransmit.Gain_PropertyID, CUsbTransmit.Mute_PropertyID, DaldaVan.CTIMP013USB_TxLEVEL.TIMP013USB_TxLEVEL_LEVEL_GAIN_ParameterNumber, DaldaVan.CTIMP013USB_TxLEVEL.TIMP013USB_TxLEVEL_LEVEL_MUTE_ParameterNumber, DaldaVan.CTIMP013USB_TxLEVEL.TIMP013USB_TxLEVEL_LEVEL_LABEL_ParameterNumber),
+                (EDataType.eChannelUsbReceiveExp, CTIMP013USB_Exp_Rx.k_IPID, CUsbReceive.Gain_PropertyID, CUsbReceive.Mute_PropertyID, CTIMP013USB_Exp_RxLEVEL.TIMP013USB_Exp_RxLEVEL_LEVEL_GAIN_ParameterNumber, CTIMP013USB_Exp_RxLEVEL.TIMP013USB_Exp_RxLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP013USB_Exp_RxLEVEL.TIMP013USB_Exp_RxLEVEL_LEVEL_LABEL_ParameterNumber),
+                (EDataType.eChannelUsbTransmitExp, CTIMP013USB_Exp_Tx.k_IPID, CUsbTransmit.Gain_PropertyID, CUsbTransmit.Mute_PropertyID, CTIMP013USB_Exp_TxLEVEL.TIMP013USB_Exp_TxLEVEL_LEVEL_GAIN_ParameterNumber, CTIMP013USB_Exp_TxLEVEL.TIMP013USB_Exp_TxLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP013USB_Exp_TxLEVEL.TIMP013USB_Exp_TxLEVEL_LEVEL_LABEL_ParameterNumber),
+                (EDataType.eChannelBluetoothReceive, (uint)ERoomR_Obj_Type.Bluetooth_Rx, CBluetoothReceive.Gain_PropertyID, CBluetoothReceive.Mute_PropertyID, CTIMP013Bluetooth_Exp_RxLEVEL.TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_GAIN_ParameterNumber, CTIMP013Bluetooth_Exp_RxLEVEL.TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP013Bluetooth_Exp_RxLEVEL.TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_LABEL_ParameterNumber),
+                (EDataType.eChannelBluetoothTransmit, (uint)ERoomR_Obj_Type.Bluetooth_Tx, CBluetoothTransmit.Gain_PropertyID, CBluetoothTransmit.Mute_PropertyID, CTIMP013Bluetooth_Exp_TxLEVEL.TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_GAIN_ParameterNumber, CTIMP013Bluetooth_Exp_TxLEVEL.TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP013Bluetooth_Exp_TxLEVEL.TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_LABEL_ParameterNumber),
+                (EDataType.eChannelTelcoReceive, CTIMP013Telco_Rx.k_IPID, CTelcoReceive.Gain_PropertyID, CTelcoReceive.Mute_PropertyID, CTIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_GAIN_ParameterNumber, CTIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_LABEL_ParameterNumber),
+                (EDataType.eChannelTelcoTransmit, DaldaVan.CTIMP013Telco_Tx.k_IPID, CTelcoTransmit.Gain_PropertyID, CTelcoTransmit.Mute_PropertyID, CTIMP013Telco_TxLEVEL.TIMP013Telco_TxLEVEL_LEVEL_GAIN_ParameterNumber, CTIMP013Telco_TxLEVEL.TIMP013Telco_TxLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP013Telco_TxLEVEL.TIMP013Telco_TxLEVEL_LEVEL_LABEL_ParameterNumber) })
+            {
+                foreach (uint id in new[] { gainID, CChannelBase.GainPropertyID }.Distinct())
+                    yield return Row(channel, id, ept, 1, gain);
+                foreach (uint id in new[] { muteID, CChannelBase.MutePropertyID }.Distinct())
+                    yield return Row(channel, id, ept, 1, mute);
+                yield return Row(channel, CChannelBase.NamePropertyID, ept, 1, label);
+            }
 
             // Stack settings: a row of the stack table is (block, parameter) of the stack device
             // (CStackDev: SYSTEM 1, CLOCK 5, SMTP 8, ADMIN 9) under the stack table's prefix. The
