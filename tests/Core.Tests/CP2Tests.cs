@@ -445,6 +445,11 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, manager.SendCommand(edit));
             Assert.True(SpinWait.SpinUntil(() => unit.Frames.Count(f => f.CommandType == (uint)EpaPayloadType.FILTERCmd) == 2, 5000));
             Assert.All(unit.Frames.Where(f => f.CommandType == (uint)EpaPayloadType.FILTERCmd), f => { var c = new EPATimpProtocol_V8.CFILTERCmd(); c.SetEPACommandPayload(f.PayloadData); Assert.Equal((1m, 1m, 1m), (c.FILTER.FILTER_EPT, c.FILTER.FILTER_EPN, c.FILTER.FILTER_FN)); });
+            // Gain edits of the placed standard mic, speaker output and processing block (their strips) reach the unit as their LEVEL gains (block 1, parameter 1)
+            foreach (IChannel channel in new[] { others[0], others[1], others[3] })
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(channel.LocationID), RoomLocationID = new CLocationID(channel.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -1m }));
+            Assert.True(SpinWait.SpinUntil(() => unit.Frames.Count(f => f.CommandType == (uint)EpaPayloadType.EPCmd) == 3, 5000));
+            Assert.Equal(new[] { "eStandardMicrophone,1,1", "SpeakerOutput,1,1", "PROC_BLOCK,1,1" }, unit.Frames.Where(f => f.CommandType == (uint)EpaPayloadType.EPCmd).Select(f => { var c = new EPATimpProtocol_V8.CEPCmd(); c.SetEPACommandPayload(f.PayloadData); return $"{c.EP.EP_GN},{c.EP.EP_BN},{c.EP.EP_PN}"; }));
             Assert.Equal("Board room.pccp2", unit.FileChunks(6).First().FILERX_FN);
             Assert.True(PelreTix.C1Packet.ZippedXmlToObject(unit.ReceivedFile(6), out object stored, out int _));
             XElement pushedXml = new XElement("Kernel"), storedXml = new XElement("Kernel");

@@ -123,6 +123,9 @@ namespace RenroNor
             settings.Timp128VTDDeviceProps.Microphones = new CMicrophone[] { new CMicrophone() };
             settings.Timp128VTDDeviceProps.Outputs = new COutput[] { new COutput() };
             settings.Timp128VTDDeviceProps.Faders = new CFader[] { new CFader() };
+            settings.Timp128VTDDeviceProps.ProcBlocks = new CProcBlock[] { new CProcBlock() };
+            settings.Timp128VTDDeviceProps.DanteProps.DanteInputs = new CDanteInput[] { new CDanteInput() };
+            settings.Timp128VTDDeviceProps.DanteProps.DanteOutputs = new CDanteOutput[] { new CDanteOutput() };
 
             // SetLocationID takes its argument by ref as object, so the props are passed through a
             // local of that type.
@@ -142,10 +145,12 @@ namespace RenroNor
             // Speaker outputs come from this model, and standard microphones come from the one
             // after it, since the main settings object does not supply them.
             CTimp48T timp = new CTimp48T();
+            timp.Timp48TDeviceProps.SpeakerOutputs = new CSpeakerOutput[] { new CSpeakerOutput() };
             temp = timp.Timp48TDeviceProps;
             timp.SetLocationID(ref temp);
 
             CTimp128SR sr = new CTimp128SR();
+            sr.Timp128SRDeviceProps.StandardMicrophones = new CStandardMicrophone[] { new CStandardMicrophone() };
             temp = sr.Timp128SRDeviceProps;
             sr.SetLocationID(ref temp);
 
@@ -394,6 +399,25 @@ namespace RenroNor
             yield return Row(EDataType.eChannelSerialPort, CSerialPort.FlowControl_PropertyID, (uint)ERoomR_Obj_Type.GPIO_Exp_DEV, 2, CTIMP013GPIO_ExpSERIAL_PORT.TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL_ParameterNumber, EDataType.eChannelGPIOExpanderDevice);
             yield return Row(EDataType.eChannelSerialPort, CSerialPort.Echo_PropertyID, (uint)ERoomR_Obj_Type.GPIO_Exp_DEV, 2, CTIMP013GPIO_ExpSERIAL_PORT.TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO_ParameterNumber, EDataType.eChannelGPIOExpanderDevice);
             yield return Row(EDataType.eChannelSerialPort, CSerialPort.Enable_PropertyID, (uint)ERoomR_Obj_Type.GPIO_Exp_DEV, 2, CTIMP013GPIO_ExpSERIAL_PORT.TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE_ParameterNumber, EDataType.eChannelGPIOExpanderDevice);
+
+            // The other kinds the resource bar places on a CP2 unit: gain, mute and name (label) of
+            // each kind's LEVEL block (block 1), where the block holds them (the Dante blocks hold
+            // mute and label, and the Dante channels have no gain or mute).
+            yield return Row(EDataType.eChannelFader, CChannelBase.NamePropertyID, CTIMP013Fader.k_IPID, 1, CTIMP013FaderLEVEL.TIMP013FaderLEVEL_LEVEL_LABEL_ParameterNumber);
+            yield return Row(EDataType.eChannelStandardMicrophone, CStandardMicrophone.Gain_PropertyID, CTIMP018SRMicrophone.k_IPID, 1, CTIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE_ParameterNumber);
+            yield return Row(EDataType.eChannelStandardMicrophone, CStandardMicrophone.Mute_PropertyID, CTIMP018SRMicrophone.k_IPID, 1, CTIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE_ParameterNumber);
+            yield return Row(EDataType.eChannelStandardMicrophone, CChannelBase.NamePropertyID, CTIMP018SRMicrophone.k_IPID, 1, CTIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_LABEL_ParameterNumber);
+            yield return Row(EDataType.eChannelSpeakerOutput, CSpeakerOutput.Gain_PropertyID, CTIMP017Speaker.k_IPID, 1, CTIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_GAIN_ParameterNumber);
+            yield return Row(EDataType.eChannelSpeakerOutput, CSpeakerOutput.Mute_PropertyID, CTIMP017Speaker.k_IPID, 1, CTIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_MUTE_ParameterNumber);
+            yield return Row(EDataType.eChannelSpeakerOutput, CChannelBase.NamePropertyID, CTIMP017Speaker.k_IPID, 1, CTIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_LABEL_ParameterNumber);
+            yield return Row(EDataType.eChannelProcBlock, CProcBlock.Gain_PropertyID, CTIMP013Processing.k_IPID, 1, CTIMP013ProcessingLEVEL.TIMP013ProcessingLEVEL_LEVEL_GAIN_ParameterNumber);
+            yield return Row(EDataType.eChannelProcBlock, CProcBlock.Mute_PropertyID, CTIMP013Processing.k_IPID, 1, CTIMP013ProcessingLEVEL.TIMP013ProcessingLEVEL_LEVEL_MUTE_ParameterNumber);
+            yield return Row(EDataType.eChannelProcBlock, CChannelBase.NamePropertyID, CTIMP013Processing.k_IPID, 1, CTIMP013ProcessingLEVEL.TIMP013ProcessingLEVEL_LEVEL_LABEL_ParameterNumber);
+            yield return Row(EDataType.eChannelDanteInput, CChannelBase.NamePropertyID, CTIMP013Dante_Rx.k_IPID, 1, CTIMP013Dante_RxLEVEL.TIMP013Dante_RxLEVEL_LEVEL_LABEL_ParameterNumber);
+            yield return Row(EDataType.eChannelDanteOutput, CChannelBase.NamePropertyID, CTIMP013Dante_Tx.k_IPID, 1, CTIMP013Dante_TxLEVEL.TIMP013Dante_TxLEVEL_LEVEL_LABEL_ParameterNumber);
+            yield return Row(EDataType.eChannelD20Microphone, CD20Microphone.Gain_PropertyID, CTIMP013D20Microphone.k_IPID, 1, CTIMP013D20MicrophoneLEVEL.TIMP013D20MicrophoneLEVEL_LEVEL_GAIN_ParameterNumber);
+            yield return Row(EDataType.eChannelD20Microphone, CD20Microphone.Mute_PropertyID, CTIMP013D20Microphone.k_IPID, 1, CTIMP013D20MicrophoneLEVEL.TIMP013D20MicrophoneLEVEL_LEVEL_MUTE_ParameterNumber);
+            yield return Row(EDataType.eChannelD20Microphone, CChannelBase.NamePropertyID, CTIMP013D20Microphone.k_IPID, 1, CTIMP013D20MicrophoneLEVEL.TIMP013D20MicrophoneLEVEL_LEVEL_LABEL_ParameterNumber);
         }
 
         private static Tuple<EDataType, EDataType, uint, uint, uint, uint> Row(EDataType channel, uint propertyID, uint ept, uint block, uint parameter, EDataType parent = EDataType.Invalid)
