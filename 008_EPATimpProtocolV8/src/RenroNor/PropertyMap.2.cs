@@ -125,6 +125,9 @@ namespace RenroNor
             settings.Timp128VTDDeviceProps.Faders = new CFader[] { new CFader() };
             settings.Timp128VTDDeviceProps.UsbReceives = new CUsbReceive[] { new CUsbReceive() };
             settings.Timp128VTDDeviceProps.UsbTransmits = new CUsbTransmit[] { new CUsbTransmit() };
+            settings.Timp128VTDDeviceProps.ProcBlocks = new CProcBlock[] { new CProcBlock() };
+            settings.Timp128VTDDeviceProps.DanteProps.DanteInputs = new CDanteInput[] { new CDanteInput() };
+            settings.Timp128VTDDeviceProps.DanteProps.DanteOutputs = new CDanteOutput[] { new CDanteOutput() };
 
             // SetLocationID takes its argument by ref as object, so the props are passed through a
             // local of that type.
@@ -144,10 +147,12 @@ namespace RenroNor
             // Speaker outputs come from this model, and standard microphones come from the one
             // after it, since the main settings object does not supply them.
             CTimp48T timp = new CTimp48T();
+            timp.Timp48TDeviceProps.SpeakerOutputs = new CSpeakerOutput[] { new CSpeakerOutput() };
             temp = timp.Timp48TDeviceProps;
             timp.SetLocationID(ref temp);
 
             CTimp128SR sr = new CTimp128SR();
+            sr.Timp128SRDeviceProps.StandardMicrophones = new CStandardMicrophone[] { new CStandardMicrophone() };
             temp = sr.Timp128SRDeviceProps;
             sr.SetLocationID(ref temp);
 
@@ -373,9 +378,10 @@ namespace RenroNor
             yield return Row(EDataType.eChannelOutput, COutput.GainMin_PropertyID, CTIMP013Output_Line.k_IPID, 1, CTIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_MIN_GAIN_ParameterNumber);
             yield return Row(EDataType.eChannelOutput, CChannelBase.NamePropertyID, CTIMP013Output_Line.k_IPID, 1, CTIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_LABEL_ParameterNumber);
 
-            // USB, USB expander, Bluetooth expander and telco channels: LEVEL is block 1 of each (CTIMP013USB_Rx, CTIMP013USB_Tx,
-            // CTIMP013USB_Exp_Rx, CTIMP013USB_Exp_Tx, CTIMP013Bluetooth_Exp_Rx, CTIMP013Bluetooth_Exp_Tx, CTIMP013Telco_Rx,
-            // CTIMP013Telco_Tx). The macro editor sends gain and mute under the kind's own IDs, the channel strip under 2 and 197.
+            // USB, USB expander, Bluetooth expander, telco, standard mic, speaker output, processing block and D20 mic channels:
+            // LEVEL is block 1 of each (CTIMP013USB_Rx, CTIMP013USB_Tx, CTIMP013USB_Exp_Rx, CTIMP013USB_Exp_Tx, CTIMP013Bluetooth_Exp_Rx,
+            // CTIMP013Bluetooth_Exp_Tx, CTIMP013Telco_Rx, CTIMP013Telco_Tx, CTIMP018SRMicrophone, CTIMP017Speaker, CTIMP013Processing,
+            // CTIMP013D20Microphone). The macro editor sends gain and mute under the kind's own IDs, the channel strip under 2 and 197.
             foreach (var (channel, ept, gainID, muteID, gain, mute, label) in new[] {
                 (EDataType.eChannelUsbReceive, (uint)CTIMP013USB_Rx.k_IPID, CUsbReceive.Gain_PropertyID, CUsbReceive.Mute_PropertyID, CTIMP013USB_RxLEVEL.TIMP013USB_RxLEVEL_LEVEL_GAIN_ParameterNumber, CTIMP013USB_RxLEVEL.TIMP013USB_RxLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP013USB_RxLEVEL.TIMP013USB_RxLEVEL_LEVEL_LABEL_ParameterNumber),
                 (EDataType.eChannelUsbTransmit, CTIMP013USB_Tx.k_IPID, CUsbTransmit.Gain_PropertyID, CUsbTransmit.Mute_PropertyID, DaldaVan.CTIMP013USB_TxLEVEL.TIMP013USB_TxLEVEL_LEVEL_GAIN_ParameterNumber, DaldaVan.CTIMP013USB_TxLEVEL.TIMP013USB_TxLEVEL_LEVEL_MUTE_ParameterNumber, DaldaVan.CTIMP013USB_TxLEVEL.TIMP013USB_TxLEVEL_LEVEL_LABEL_ParameterNumber),
@@ -384,7 +390,11 @@ namespace RenroNor
                 (EDataType.eChannelBluetoothReceive, (uint)ERoomR_Obj_Type.Bluetooth_Rx, CBluetoothReceive.Gain_PropertyID, CBluetoothReceive.Mute_PropertyID, CTIMP013Bluetooth_Exp_RxLEVEL.TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_GAIN_ParameterNumber, CTIMP013Bluetooth_Exp_RxLEVEL.TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP013Bluetooth_Exp_RxLEVEL.TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_LABEL_ParameterNumber),
                 (EDataType.eChannelBluetoothTransmit, (uint)ERoomR_Obj_Type.Bluetooth_Tx, CBluetoothTransmit.Gain_PropertyID, CBluetoothTransmit.Mute_PropertyID, CTIMP013Bluetooth_Exp_TxLEVEL.TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_GAIN_ParameterNumber, CTIMP013Bluetooth_Exp_TxLEVEL.TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP013Bluetooth_Exp_TxLEVEL.TIMP013Bluetooth_Exp_TxLEVEL_LEVEL_LABEL_ParameterNumber),
                 (EDataType.eChannelTelcoReceive, CTIMP013Telco_Rx.k_IPID, CTelcoReceive.Gain_PropertyID, CTelcoReceive.Mute_PropertyID, CTIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_GAIN_ParameterNumber, CTIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_LABEL_ParameterNumber),
-                (EDataType.eChannelTelcoTransmit, DaldaVan.CTIMP013Telco_Tx.k_IPID, CTelcoTransmit.Gain_PropertyID, CTelcoTransmit.Mute_PropertyID, CTIMP013Telco_TxLEVEL.TIMP013Telco_TxLEVEL_LEVEL_GAIN_ParameterNumber, CTIMP013Telco_TxLEVEL.TIMP013Telco_TxLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP013Telco_TxLEVEL.TIMP013Telco_TxLEVEL_LEVEL_LABEL_ParameterNumber) })
+                (EDataType.eChannelTelcoTransmit, DaldaVan.CTIMP013Telco_Tx.k_IPID, CTelcoTransmit.Gain_PropertyID, CTelcoTransmit.Mute_PropertyID, CTIMP013Telco_TxLEVEL.TIMP013Telco_TxLEVEL_LEVEL_GAIN_ParameterNumber, CTIMP013Telco_TxLEVEL.TIMP013Telco_TxLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP013Telco_TxLEVEL.TIMP013Telco_TxLEVEL_LEVEL_LABEL_ParameterNumber),
+                (EDataType.eChannelStandardMicrophone, CTIMP018SRMicrophone.k_IPID, CStandardMicrophone.Gain_PropertyID, CStandardMicrophone.Mute_PropertyID, CTIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE_ParameterNumber, CTIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_LABEL_ParameterNumber),
+                (EDataType.eChannelSpeakerOutput, CTIMP017Speaker.k_IPID, CSpeakerOutput.Gain_PropertyID, CSpeakerOutput.Mute_PropertyID, CTIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_GAIN_ParameterNumber, CTIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_LABEL_ParameterNumber),
+                (EDataType.eChannelProcBlock, CTIMP013Processing.k_IPID, CProcBlock.Gain_PropertyID, CProcBlock.Mute_PropertyID, CTIMP013ProcessingLEVEL.TIMP013ProcessingLEVEL_LEVEL_GAIN_ParameterNumber, CTIMP013ProcessingLEVEL.TIMP013ProcessingLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP013ProcessingLEVEL.TIMP013ProcessingLEVEL_LEVEL_LABEL_ParameterNumber),
+                (EDataType.eChannelD20Microphone, CTIMP013D20Microphone.k_IPID, CD20Microphone.Gain_PropertyID, CD20Microphone.Mute_PropertyID, CTIMP013D20MicrophoneLEVEL.TIMP013D20MicrophoneLEVEL_LEVEL_GAIN_ParameterNumber, CTIMP013D20MicrophoneLEVEL.TIMP013D20MicrophoneLEVEL_LEVEL_MUTE_ParameterNumber, CTIMP013D20MicrophoneLEVEL.TIMP013D20MicrophoneLEVEL_LEVEL_LABEL_ParameterNumber) })
             {
                 foreach (uint id in new[] { gainID, CChannelBase.GainPropertyID }.Distinct())
                     yield return Row(channel, id, ept, 1, gain);
@@ -392,6 +402,10 @@ namespace RenroNor
                     yield return Row(channel, id, ept, 1, mute);
                 yield return Row(channel, CChannelBase.NamePropertyID, ept, 1, label);
             }
+            // The fader's and the Dante channels' name: their LEVEL blocks' label (the Dante blocks hold mute and label, the Dante channels no gain or mute).
+            yield return Row(EDataType.eChannelFader, CChannelBase.NamePropertyID, CTIMP013Fader.k_IPID, 1, CTIMP013FaderLEVEL.TIMP013FaderLEVEL_LEVEL_LABEL_ParameterNumber);
+            yield return Row(EDataType.eChannelDanteInput, CChannelBase.NamePropertyID, CTIMP013Dante_Rx.k_IPID, 1, CTIMP013Dante_RxLEVEL.TIMP013Dante_RxLEVEL_LEVEL_LABEL_ParameterNumber);
+            yield return Row(EDataType.eChannelDanteOutput, CChannelBase.NamePropertyID, CTIMP013Dante_Tx.k_IPID, 1, CTIMP013Dante_TxLEVEL.TIMP013Dante_TxLEVEL_LEVEL_LABEL_ParameterNumber);
 
             // Stack settings: a row of the stack table is (block, parameter) of the stack device
             // (CStackDev: SYSTEM 1, CLOCK 5, SMTP 8, ADMIN 9) under the stack table's prefix. The
