@@ -307,14 +307,18 @@ namespace RenroNor
         /// </summary>
         internal void InitPropertyMapDictionary()
         {
-            foreach (var row in MapRows())
+            // One sample (a whole device model to build) serves all rows of its channel and parent type.
+            foreach (var rows in MapRows().GroupBy(row => (row.Item1, row.Item2)))
             {
                 // The sample types share LocationID by name, not by one base class.
-                object sample = GetChannelFromDataType(row.Item1, row.Item2);
+                object sample = GetChannelFromDataType(rows.Key.Item1, rows.Key.Item2);
                 var locationID = (CLocationID)sample.GetPropertyByName("LocationID").GetValue(sample);
-                var key = new Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint>(
-                    GetTypeListFromLocationID(locationID), 0u, row.Item3);
-                PropMap[key] = new Tuple<uint, uint, uint>(row.Item4, row.Item5, row.Item6);
+                foreach (var row in rows)
+                {
+                    var key = new Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint>(
+                        GetTypeListFromLocationID(locationID), 0u, row.Item3);
+                    PropMap[key] = new Tuple<uint, uint, uint>(row.Item4, row.Item5, row.Item6);
+                }
             }
 
             // The stack and box tables' other rows (parameters of the stack and box devices with
