@@ -379,7 +379,10 @@ namespace Core.Tests
             File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
             var pushed = new ManualResetEventSlim();
             manager.Progress += (s, e) => { if (e.ProgressReason == EPayloadType.SetSystemFile && e.PercentComplete == 100) pushed.Set(); };
-            // Pushed twice in one run: each push reaches the unit.
+            // Pushed twice in one run: each push reaches the unit, the unit's replies to it logged as no command left untranslated.
+            var logged = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            C1Logger.LogBroadcastEventHandler log = (level, message) => logged.Enqueue(message);
+            C1Logger.Logger.Log.LogBroadcastEvent += log;
             for (int push = 0; push < 2; push++)
             {
                 unit.Frames.Clear();
@@ -390,6 +393,8 @@ namespace Core.Tests
                 for (int i = 0; i < 500 && unit.Frames.LastOrDefault()?.CommandType != (uint)EpaPayloadType.DNLOADCmd; i++) Thread.Sleep(10);
                 Assert.Equal((uint)EpaPayloadType.DNLOADCmd, unit.Frames.Last().CommandType);
             }
+            C1Logger.Logger.Log.LogBroadcastEvent -= log;
+            Assert.DoesNotContain(logged, m => m.Contains("not implemented for translation"));
 
             // The unit has the project file's own EPA export as config files, and the project file
             // as the zipped-XML file container the connect reads back (ProcessProjectFile).

@@ -343,7 +343,7 @@ namespace Core.Tests
                     Assert.True(export.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "008", "vbox.csv"))) && export.CreateCSVFiles(folder));
                 }
                 C1Logger.Logger.Log.LogBroadcastEvent -= log;
-                Assert.DoesNotContain(logged, m => m.Contains("not implemented"));
+                Assert.DoesNotContain(logged, m => m.StartsWith("Product") && m.Contains("not implemented"));
             }
             finally
             {

@@ -1128,10 +1128,19 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 }
                 break;
             // Replies that arrive before authentication, or after a disconnect, are dropped
-            // silently.
+            // silently; so are the unit's replies to a project push's files, as the push goes on by its own steps.
             case EOnlineStateMachine.Offline:
             case EOnlineStateMachine.Connecting:
             case EOnlineStateMachine.ConnectingV8:
+            case EOnlineStateMachine.CommittingProject:
+            case EOnlineStateMachine.PrepCommitProjectFiles:
+            case EOnlineStateMachine.DeleteTftpFiles:
+            case EOnlineStateMachine.DeleteConfigFiles:
+            case EOnlineStateMachine.DeleteSoftwareFiles:
+            case EOnlineStateMachine.TransferCommitProjectFiles:
+            case EOnlineStateMachine.TellCommitProjectUpload:
+            case EOnlineStateMachine.TellCsvUpload:
+            case EOnlineStateMachine.CommittingProjectDone:
                 break;
             default:
                 _Logger.LogIt(C1Logger.ELogLevels.Critical, $"Command {irobj.PayloadType} not implemented for translation");
