@@ -331,8 +331,8 @@ namespace Core.Tests
                 Assert.True(File.Exists(Path.Combine(folder, "BMA360BeamDefinition.txt")));
 
                 // A TIMP-128T and a TIMP-128TD design go out under their own box models (TIMP-012, TIMP-013), no product logged as unknown.
-                var logged = new List<string>();
-                C1Logger.LogBroadcastEventHandler log = (level, message) => logged.Add(message);
+                var logged = new System.Collections.Concurrent.ConcurrentQueue<string>();
+                C1Logger.LogBroadcastEventHandler log = (level, message) => logged.Enqueue(message);
                 C1Logger.Logger.Log.LogBroadcastEvent += log;
                 foreach (EDataType type in new[] { EDataType.Tim128T, EDataType.Tim128TD })
                 {
