@@ -312,11 +312,10 @@ namespace RenroNor
             {
                 // The sample types share LocationID by name, not by one base class.
                 object sample = GetChannelFromDataType(rows.Key.Item1, rows.Key.Item2);
-                var locationID = (CLocationID)sample.GetPropertyByName("LocationID").GetValue(sample);
+                var typeList = GetTypeListFromLocationID((CLocationID)sample.GetPropertyByName("LocationID").GetValue(sample));
                 foreach (var row in rows)
                 {
-                    var key = new Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint>(
-                        GetTypeListFromLocationID(locationID), 0u, row.Item3);
+                    var key = new Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint>(typeList, 0u, row.Item3);
                     PropMap[key] = new Tuple<uint, uint, uint>(row.Item4, row.Item5, row.Item6);
                 }
             }
