@@ -314,6 +314,11 @@ namespace DmsProtocol_V1
         private CSpeakerOutput[] _SpeakerOutputs = new CSpeakerOutput[0];
         private CTelcoProps _TelcoProps = new CTelcoProps();
 
+        public CTimp48TDeviceProps()
+        {
+            VoipProps = new CVoipProps();
+        }
+
         public override Constants.EDataType DataType { get { return Constants.EDataType.Tim48T; } }
 
         public CMicrophone[] Microphones

@@ -340,7 +340,8 @@ namespace Core.Tests
             // one channel of each other kind the bar offers placed (standard mic, speaker output, Dante in, processing block, Dante out,
             // telco receive, output, telco transmit) and routed: standard mic -> speaker output and telco transmit, Dante in -> processing
             // block -> Dante out, telco receive -> output
-            foreach (var (type, name, sn) in new[] { (EDataType.Tim128SRD, "Room B", "SN1002"), (EDataType.Tim48VTD, "Room C", "SN1003") })
+            // (and a TIMP-48T, which has no VoIP but whose unit file the export gives VoIP port values)
+            foreach (var (type, name, sn) in new[] { (EDataType.Tim128SRD, "Room B", "SN1002"), (EDataType.Tim48VTD, "Room C", "SN1003"), (EDataType.Tim48T, "Room D", "SN1004") })
             {
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddDeviceCmd { Type = (uint)type, Name = name }));
                 offline.KrnlManager.GetTimpDevicePropsByStackOrder().Single(d => d.DataType == type).SerialNumber = sn;
