@@ -480,7 +480,7 @@ namespace DmsProtocol_V1
           switch (propertyid)
           {
             case 154: { /* ID is a value that will uniquely identify an object. */ ID = Convert.ToUInt32(value); break; }
-            case 0:    // Name ID of the other objects, as GetValue answers it
+            case 0: { /* Name ID of the other objects: set through Name, which raises "Name" */ Name = Convert.ToString(value); break; }
             case 195: { /* Channel name property with max len 64 */ ChannelName = Convert.ToString(value); break; }
             case 196: { /* Secondary name of a channel */ ChannelSecondaryName = Convert.ToString(value); break; }
             case 232: { /* ID of the parent object (logical component for example) */ ModelID = Convert.ToUInt32(value); break; }

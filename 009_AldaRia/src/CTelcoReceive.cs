@@ -1147,7 +1147,7 @@ namespace DmsProtocol_V1
                         case 154:
                             ID = System.Convert.ToUInt32(value);
                             break;
-                        case 0:    // Name ID of the other objects, as GetValue answers it
+                        case 0: Name = System.Convert.ToString(value); break;    // Name ID of the other objects: set through Name, which raises "Name"
                         case 195:
                             ChannelName = System.Convert.ToString(value);
                             break;
