@@ -3329,8 +3329,8 @@ namespace DmsProtocol_V1
                         case 154:
                             ID = Convert.ToUInt32(value);
                             break;
-                        //this type has the property 'ChannelName' (also set under 0, the Name ID of the other objects)
-                        case 0:
+                        //this type has the property 'ChannelName' (also set under 0, the Name ID of the other objects, through Name, which raises "Name")
+                        case 0: Name = Convert.ToString(value); break;
                         case 195:
                             ChannelName = Convert.ToString(value);
                             break;

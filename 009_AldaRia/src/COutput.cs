@@ -2483,8 +2483,8 @@ namespace DmsProtocol_V1
                         case 154:
                             this.ID = Convert.ToUInt32(value);
                             break;
-                        // The name is also set under 0, the Name ID of the other objects.
-                        case 0:
+                        // The name is also set under 0, the Name ID of the other objects, through Name, which raises "Name".
+                        case 0: this.Name = Convert.ToString(value); break;
                         case 195:
                             this.ChannelName = Convert.ToString(value);
                             break;

@@ -1008,8 +1008,16 @@ namespace Core.Tests
             Drop(d20);
             Assert.True(IsPlaced(d20));
             // each placed kind renamed as the flow view (NamingManager) and bulk naming send it, property 0 at its room address; kept after reopen below
-            void Rename(CLocationID key) => Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { PropertyID = 0, LocationID = key, RoomLocationID = Assert.Single(PlacedAt(key)).RoomLocationID, ObjectData = "Renamed " + key, SuccessStatus = true }));
+            // and says its Name changed, which the naming dialog (NameableObjectModel) and the flow view's label refresh on
+            void Rename(CLocationID key)
+            {
+                var raised = new List<string>();
+                Assert.Single(PlacedAt(key)).PropertyChanged += (_, e) => raised.Add(e.PropertyName);
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { PropertyID = 0, LocationID = key, RoomLocationID = Assert.Single(PlacedAt(key)).RoomLocationID, ObjectData = "Renamed " + key, SuccessStatus = true }));
+                Assert.True(raised.Contains("Name"), PlacedAt(key)[0].GetType().Name + " raised Name");
+            }
             Rename(d20);
+            Rename(unitMic.LocationID);
             // so is each other kind the bar offers a CP2 unit: the unit's USB receive and transmit, a USB expander's input and output,
             // a Bluetooth expander's receive and transmit, and what a TIMP-128SRD (standard mic, processing block, Dante in and out)
             // or a TIMP-48VTD (speaker output, telco receive and transmit) has: placed, deleted and dropped again, and after reopen below
@@ -1023,6 +1031,7 @@ namespace Core.Tests
             CLocationID[] keys = new[] { EAllocateResource.STANDARD_MIC, EAllocateResource.SPEAKER_OUT, EAllocateResource.PROCESSING_BLOCK, EAllocateResource.DANTE_LINE_IN, EAllocateResource.DANTE_OUTPUT }
                 .Select(kind => Entry(kind).ResourcesDetails.Keys.First()).Concat(offered).ToArray();
             keys = keys.Append(Entry(EAllocateResource.FADER).ResourcesDetails.Keys.First()).ToArray();  // and a fader
+            keys = keys.Append(Entry(EAllocateResource.OUTPUT).ResourcesDetails.Keys.First()).ToArray();  // and the unit's output
             foreach (CLocationID key in keys)
             {
                 Drop(key);
