@@ -2242,7 +2242,7 @@ namespace DmsProtocol_V1
 						case 0x0000009A:
 							this.ID = Convert.ToUInt32(value);
 							break;
-						case 0: Name = Convert.ToString(value); break;    // Name ID of the other objects, set through Name, which raises "Name"
+						case 0: Name = Convert.ToString(value); break;    // Name ID of the other objects: set through Name, which raises "Name"
 						case 0x000000C3:
 							this.ChannelName = Convert.ToString(value);
 							break;

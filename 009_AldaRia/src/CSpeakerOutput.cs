@@ -1117,7 +1117,7 @@ namespace DmsProtocol_V1
 						case 154:
 							ID = Convert.ToUInt32(value);
 						break;
-						case 0: Name = Convert.ToString(value); break;    // Name ID of the other objects, set through Name, which raises "Name"
+						case 0: Name = Convert.ToString(value); break;    // Name ID of the other objects: set through Name, which raises "Name"
 						case 195:
 							ChannelName = Convert.ToString(value);
 						break;
