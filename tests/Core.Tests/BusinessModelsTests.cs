@@ -1011,10 +1011,10 @@ namespace Core.Tests
             // and says its Name changed, which the naming dialog (NameableObjectModel) and the flow view's label refresh on
             void Rename(CLocationID key)
             {
-                var raised = new List<string>();
-                Assert.Single(PlacedAt(key)).PropertyChanged += (_, e) => raised.Add(e.PropertyName);
-                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { PropertyID = 0, LocationID = key, RoomLocationID = Assert.Single(PlacedAt(key)).RoomLocationID, ObjectData = "Renamed " + key, SuccessStatus = true }));
-                Assert.True(raised.Contains("Name"), PlacedAt(key)[0].GetType().Name + " raised Name");
+                var (placed, raised) = (Assert.Single(PlacedAt(key)), new List<string>());
+                placed.PropertyChanged += (_, e) => raised.Add(e.PropertyName);
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { PropertyID = 0, LocationID = key, RoomLocationID = placed.RoomLocationID, ObjectData = "Renamed " + key, SuccessStatus = true }));
+                Assert.True(raised.Contains("Name"), placed.GetType().Name + " raised Name");
             }
             Rename(d20);
             Rename(unitMic.LocationID);
