@@ -1111,6 +1111,24 @@ namespace Core.Tests
                 var huddleMic = manager.KrnlManager.GetAllAllocatedChannels().OfType<CHuddleMicrophone>().First();
                 manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = huddleMic.RoomLocationID, LocationID = huddleMic.LocationID, ObjectData = "Table 01" });
                 Assert.Equal("Table 01", huddleMic.Name);
+                // renames of three different channels in a row, as the naming dialog sends them, undo one by one in reverse and
+                // redo one by one, each channel taking its own name back
+                manager.HistoryManager.IsStopped = false;
+                IChannel[] renamed = { huddleMic, manager.KrnlManager.GetAllAllocatedChannels().OfType<CHuddleSpeakerOutput>().First(), manager.KrnlManager.GetAllAllocatedChannels().OfType<CHuddleLineInput>().First() };
+                string[] before = renamed.Select(c => c.Name).ToArray(), after = { "Lectern68", "Ceiling68", "Line68" };
+                for (int i = 0; i < 3; i++)
+                    manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = renamed[i].RoomLocationID, LocationID = renamed[i].LocationID, ObjectData = after[i] });
+                for (int i = 2; i >= 0; i--)
+                {
+                    Assert.True(manager.HistoryManager.Undo());
+                    Assert.Equal(after.Take(i).Concat(before.Skip(i)), renamed.Select(c => c.Name));
+                }
+                for (int i = 1; i <= 3; i++)
+                {
+                    Assert.True(manager.HistoryManager.Redo());
+                    Assert.Equal(after.Take(i).Concat(before.Skip(i)), renamed.Select(c => c.Name));
+                }
+                manager.HistoryManager.IsStopped = true;
                 // a mixer block renamed in place (NamingManager: an empty LocationID, its room address)
                 CMixerBlock mixer = Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks());
                 Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = mixer.RoomLocationID, LocationID = new CLocationID(), ObjectData = "Main mix", SuccessStatus = true }));

@@ -58,9 +58,9 @@ namespace CommonUI.Models
                         ObjectData = value
                     };
 
-                    // Channels are addressed through LocationID, every other object through
-                    // StackLocationID. Both take the same stored LocationID.
-                    if (Model is CChannelBase)
+                    // Channels (every IChannel but a group) are addressed through LocationID, every
+                    // other object through StackLocationID. Both take the same stored LocationID.
+                    if (Model is IChannel && IsGroup == false)
                     {
                         cmd.LocationID = LocationID;
                     }
