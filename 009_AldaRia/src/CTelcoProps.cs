@@ -69,21 +69,22 @@ namespace DmsProtocol_V1
         public decimal AudibleConnectLevel { get { return _TelcoConfig.AudibleConnectLevel; } set { _TelcoConfig.AudibleConnectLevel = value; OnPropertyChanged("AudibleConnectLevel"); } }
         public byte AudibleConnectEnable { get { return _AudibleConnectEnable; } set { SetProperty(ref _AudibleConnectEnable, value); } }
 
-        private CTelcoReceive _TelcoReceive = new CTelcoReceive();
-        private CTelcoTransmit _TelcoTransmit = new CTelcoTransmit();
+        // The channels are built by their copy constructors over a default, which call ExtInitializer (meters).
+        private CTelcoReceive _TelcoReceive = new CTelcoReceive(new CTelcoReceive());
+        private CTelcoTransmit _TelcoTransmit = new CTelcoTransmit(new CTelcoTransmit());
 
         /// <summary>The telco interface's receive channel.</summary>
         public CTelcoReceive TelcoReceive
         {
             get { return _TelcoReceive; }
-            set { SetProperty(ref _TelcoReceive, value ?? new CTelcoReceive()); }
+            set { SetProperty(ref _TelcoReceive, value ?? new CTelcoReceive(new CTelcoReceive())); }
         }
 
         /// <summary>The telco interface's transmit channel.</summary>
         public CTelcoTransmit TelcoTransmit
         {
             get { return _TelcoTransmit; }
-            set { SetProperty(ref _TelcoTransmit, value ?? new CTelcoTransmit()); }
+            set { SetProperty(ref _TelcoTransmit, value ?? new CTelcoTransmit(new CTelcoTransmit())); }
         }
     }
 }

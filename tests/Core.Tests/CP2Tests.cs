@@ -359,6 +359,13 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = second, Name = channel.DataType.ToString(), Type = (uint)channel.DataType }));
             foreach (var (i, o) in new[] { (0, 1), (2, 3), (3, 4), (5, 6), (0, 7) })
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = second, Crosspoint = new CCrosspoint { InputRoomLocationID = others[i].RoomLocationID, OutputRoomLocationID = others[o].RoomLocationID, CrosspointType = 1 } }));
+            // the placed telco receive and transmit of this never-saved design open on their strips: a gain set as the strips send it
+            // (ChannelBaseModel.SetValue) is taken, and the meters the strips read stand at their floor (-99) on the channel's address
+            var (telcoRx, telcoTx) = (designer.GetAllAllocatedChannels().OfType<CTelcoReceive>().Single(), designer.GetAllAllocatedChannels().OfType<CTelcoTransmit>().Single());
+            foreach (IChannel channel in new IChannel[] { telcoRx, telcoTx })
+                Assert.Equal(EErrorCode.NoError, offline.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, channel.LocationID, channel.RoomLocationID, CChannelBase.GainPropertyID, -6m)));
+            Assert.Equal((-6m, -6m, -99m, -99m, -99m, -99m), (telcoRx.Gain, telcoTx.Gain, telcoRx.PreGainMeter.Level, telcoRx.PostGainMeter.Level, telcoTx.PostGainMeter.Level, telcoTx.OutputMeter.Level));
+            Assert.Equal(new[] { telcoRx.LocationID, telcoRx.LocationID, telcoTx.LocationID, telcoTx.LocationID }.Select(l => l.ToString()), new[] { telcoRx.PreGainMeter, telcoRx.PostGainMeter, telcoTx.PostGainMeter, telcoTx.OutputMeter }.Select(m => m.LocationID.ToString()));
             // and the unit's USB receive placed there too; "Morning" also sets gain and mute of it, of the USB expander's input 2, of the
             // Bluetooth input and of the telco receive, under the IDs the macro editor gives each kind (MacroCmdInfo.PropertyId)
             Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = device.UsbReceives[0].LocationID, RoomLocationID = second, Name = "USB rx", Type = (uint)device.UsbReceives[0].DataType }));
