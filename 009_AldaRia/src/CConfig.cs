@@ -1018,6 +1018,7 @@ namespace DmsProtocol_V1
 				if (arrayIndex >= channels.Length) return false;
 				CBaseObject channel = (CBaseObject)Activator.CreateInstance(channelType);
 				if (!channel.FromXml(node, "", isCopy, sendNotifications)) return false;
+				channel.SetLocationNodes(channel.LocationID.IDNode, false); // addresses its meters as a build does
 				channels.SetValue(channel, arrayIndex);
 			}
 			property.SetValue(this, channels);

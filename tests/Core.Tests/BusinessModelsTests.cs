@@ -169,6 +169,18 @@ namespace Core.Tests
             Assert.Equal(1, crosspointEvents);
             Assert.Equal(2, valueEvents);
             Assert.Equal(3, deviceEvents);
+
+            // saved, closed and reopened, the design's mic, speakers and AEC reference take the unit's readings at the same addresses
+            CMeter[] Meters(CConfig c) => new[] { c.BMA360DanteMicrophones[0].PreGainMeter, c.BMA360DanteMicrophones[0].PostGainMeter, c.BMA360DanteMicrophones[0].PostProcessMeter, c.BMA360DanteMicrophones[0].ERLMeter, c.BMA360DanteMicrophones[0].ERLEMeter }
+                .Concat(c.BMA360DanteSpeakers.Select(s => s.LevelOutMeter)).Append(c.BMA360DAECReference[0].PostGainMeter).ToArray();
+            CMeter[] readings = Meters(config).Select((m, i) => new CMeter(m) { Level = -30m - i }).ToArray();
+            string file = Path.Combine(Path.GetTempPath(), "biz-meters-" + Guid.NewGuid().ToString("N") + ".cp2");
+            Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+            manager.CloseProject();
+            Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.BMA360Dante));
+            File.Delete(file);
+            manager.SendCommand(new CMeterCmd { Meter = readings });
+            Assert.Equal(readings.Select(r => r.Level), Meters(manager.KrnlManager.GetActiveConfig()).Select(m => m.Level));
         }
 
         [Fact]
