@@ -1128,6 +1128,18 @@ namespace Core.Tests
                     Assert.True(manager.HistoryManager.Redo());
                     Assert.Equal(after.Take(i).Concat(before.Skip(i)), renamed.Select(c => c.Name));
                 }
+                // two groups renamed in a row, as the naming dialog (StackLocationID) and the flow view (an empty LocationID) send
+                // them, land by their room addresses and undo and redo one by one, each group taking its own name back
+                CConfig huddle = manager.KrnlManager.GetActiveConfig();
+                manager.SendCommand(new CAddGroupCmd { Name = "Back", RoomLocationID = huddle.RoomLocationID });
+                manager.SendCommand(new CAddGroupCmd { Name = "Front", RoomLocationID = huddle.RoomLocationID });
+                manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = huddle.Groups[0].RoomLocationID, StackLocationID = huddle.Groups[0].LocationID, ObjectData = "Back68" });
+                manager.SendCommand(new CSetValueCmd { PropertyID = name, RoomLocationID = huddle.Groups[1].RoomLocationID, LocationID = new CLocationID(), ObjectData = "Front68" });
+                foreach (var (undo, names) in new[] { (true, "Back68 Front"), (true, "Back Front"), (false, "Back68 Front"), (false, "Back68 Front68") })
+                {
+                    Assert.True(undo ? manager.HistoryManager.Undo() : manager.HistoryManager.Redo());
+                    Assert.Equal(names, string.Join(" ", huddle.Groups.Select(g => g.Name)));
+                }
                 manager.HistoryManager.IsStopped = true;
                 // a mixer block renamed in place (NamingManager: an empty LocationID, its room address)
                 CMixerBlock mixer = Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks());

@@ -157,14 +157,15 @@ namespace BusinessModels.History
         }
 
         /// <summary>
-        /// Edits merge only when both location and property ID match; the values themselves are not
-        /// compared.
+        /// Edits merge only when LocationID, RoomLocationID and property ID all match, so renames sent
+        /// by room address alone (groups, gating groups) merge only for the same object; the values
+        /// themselves are not compared.
         /// </summary>
         public override bool CanMerge(IAction followingAction)
         {
             SetValueAction followingChannelOnAction = followingAction as SetValueAction;
 
-            if (followingChannelOnAction != null && followingChannelOnAction.ParentObject.LocationID.Equals(ParentObject.LocationID) && followingChannelOnAction.ParentObject.PropertyID == ParentObject.PropertyID)
+            if (followingChannelOnAction != null && followingChannelOnAction.ParentObject.LocationID.Equals(ParentObject.LocationID) && followingChannelOnAction.ParentObject.RoomLocationID == ParentObject.RoomLocationID && followingChannelOnAction.ParentObject.PropertyID == ParentObject.PropertyID)
             {
                 return true;
             }
@@ -172,8 +173,8 @@ namespace BusinessModels.History
         }
 
         /// <summary>
-        /// True when the following edit brings the same location and property back to this entry's
-        /// starting value, so the pair adds up to no change. Two nulls count as equal.
+        /// True when the following edit brings the same LocationID, RoomLocationID and property back
+        /// to this entry's starting value, so the pair adds up to no change. Two nulls count as equal.
         /// </summary>
         public override bool IsOnInitialState(IAction followingAction, bool ignoreInitialState)
         {
@@ -183,7 +184,7 @@ namespace BusinessModels.History
             }
 
             SetValueAction followingChannelOnAction = followingAction as SetValueAction;
-            if (followingChannelOnAction != null && followingChannelOnAction.ParentObject.LocationID.Equals(ParentObject.LocationID) &&
+            if (followingChannelOnAction != null && followingChannelOnAction.ParentObject.LocationID.Equals(ParentObject.LocationID) && followingChannelOnAction.ParentObject.RoomLocationID == ParentObject.RoomLocationID &&
                 followingChannelOnAction.ParentObject.PropertyID == ParentObject.PropertyID)
             {
                 if (followingChannelOnAction.Value == null && OldValue == null)
