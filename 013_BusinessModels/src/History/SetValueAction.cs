@@ -173,8 +173,9 @@ namespace BusinessModels.History
         }
 
         /// <summary>
-        /// True when the following edit brings the same LocationID, RoomLocationID and property back
-        /// to this entry's starting value, so the pair adds up to no change. Two nulls count as equal.
+        /// True when the following edit, one that could merge with this entry (same LocationID,
+        /// RoomLocationID and property), brings it back to this entry's starting value, so the pair
+        /// adds up to no change. Two nulls count as equal.
         /// </summary>
         public override bool IsOnInitialState(IAction followingAction, bool ignoreInitialState)
         {
@@ -184,8 +185,7 @@ namespace BusinessModels.History
             }
 
             SetValueAction followingChannelOnAction = followingAction as SetValueAction;
-            if (followingChannelOnAction != null && followingChannelOnAction.ParentObject.LocationID.Equals(ParentObject.LocationID) && followingChannelOnAction.ParentObject.RoomLocationID == ParentObject.RoomLocationID &&
-                followingChannelOnAction.ParentObject.PropertyID == ParentObject.PropertyID)
+            if (CanMerge(followingAction))
             {
                 if (followingChannelOnAction.Value == null && OldValue == null)
                 {
