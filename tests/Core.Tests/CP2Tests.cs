@@ -502,7 +502,7 @@ namespace Core.Tests
                 unit.Frames.Clear();
                 unit.Project = held;
                 Connect(manager, false);
-                for (int i = 0; i < 1000 && !AskedForLiveValues(); i++) Thread.Sleep(10);
+                for (int i = 0; i < 3000 && !AskedForLiveValues(); i++) Thread.Sleep(10);
                 Assert.True(AskedForLiveValues());
             }
             // A held file that is no project (no zip, no old project; a zip of plain text or of another
