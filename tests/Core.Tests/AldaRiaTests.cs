@@ -149,6 +149,7 @@ namespace Core.Tests
             var source = config.BMA360DanteSpeakers[0];
             var target = config.BMA360DanteSpeakers[1];
             string targetName = target.Name;
+            CLocationID filterAddress = new CLocationID(target.Filter[1].LocationID);
             source.Gain = -9m;
             var tid = new TemplateIdentifier(source.DataType, manager.KrnlManager.CurrentDeviceType);
             var library = new CTemplateLibrary();
@@ -164,6 +165,7 @@ namespace Core.Tests
 
             Assert.Equal(-9m, target.Gain);
             Assert.Equal(targetName, target.Name);
+            Assert.Equal(filterAddress, target.Filter[1].LocationID); // not the template's (the source's), so a filter edit lands on the target
 
             // a CP2 channel (no CBaseObject) is saved too, and the library's copy keeps its values
             manager.CloseProject();
