@@ -445,7 +445,7 @@ namespace BusinessModels
 				{
 					c.ComponentBox.ObjectIndex = GetNextIndexForComponentBox(config);
 
-					if (!config.SetRoomObjectByParent(c.ComponentBox.RoomLocationID, c.ComponentBox))
+					if (!config.SetRoomObjectByParent(c.ComponentBox.RoomLocationID, new CComponentBox(c.ComponentBox) { FVDimensions = c.ComponentBox.FVDimensions }))
 					{
 						result = EErrorCode.Failed;//Failed to Set Component Box's Node Properties
 					}
@@ -520,7 +520,7 @@ namespace BusinessModels
 				{
 					c.MixerBlock.ObjectIndex = GetNextIndexForMixerBlock();
 
-					if (!config.SetRoomObjectByParent(c.MixerBlock.RoomLocationID, c.MixerBlock))
+					if (!config.SetRoomObjectByParent(c.MixerBlock.RoomLocationID, new CMixerBlock(c.MixerBlock)))
 					{
 						result = EErrorCode.Failed;//Failed to Set MXB's Node Properties
 					}

@@ -1170,6 +1170,7 @@ namespace Core.Tests
             // AllocationManager's mixer block drop, then ConfigModel.UpdateMixerBlockMembers' member commands
             using var manager = new BusinessManager(true);
             manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            manager.HistoryManager.IsStopped = false;
             KernelManager kernel = manager.KrnlManager;
             CConfig config = kernel.GetActiveConfig();
             var mic = config.BMA360DanteMicrophones[0];
@@ -1181,6 +1182,10 @@ namespace Core.Tests
             {
                 MixerBlock = new CMixerBlock { Name = "Mixer 1", RoomLocationID = config.RoomLocationID, FVDimensions = new[] { new CFVDimension { X = 300, Y = 200, Width = 120, Height = 160 } } }
             }));
+            // Undo of the create removes the block, Redo makes it again
+            manager.HistoryManager.Undo();
+            Assert.Empty(kernel.GetAllocatedMixerBlocks());
+            manager.HistoryManager.Redo();
             CMixerBlock block = Assert.Single(kernel.GetAllocatedMixerBlocks());
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = block.RoomLocationID, PropertyName = "LeftRoomLocationIDs", ObjectData = new[] { mic.RoomLocationID }, ObjectDataLength = 1 }));
             manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = block.RoomLocationID, PropertyName = "RightRoomLocationIDs", ObjectData = new[] { speaker.RoomLocationID }, ObjectDataLength = 1 });
@@ -1467,10 +1472,16 @@ namespace Core.Tests
         {
             using var manager = new BusinessManager(true);
             manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            manager.HistoryManager.IsStopped = false;
             CConfig config = manager.KrnlManager.GetActiveConfig();
 
             CComponentBox box = CreateBoundaryBox(manager);
             Assert.Same(box, Assert.Single(config.ComponentBoxes));
+            // Undo of the create removes the box, Redo makes it again
+            manager.HistoryManager.Undo();
+            Assert.Empty(config.ComponentBoxes);
+            manager.HistoryManager.Redo();
+            box = Assert.Single(config.ComponentBoxes);
             // the Delete key's removal (ConfigModel.RemoveBoundaryBox) finds the box by its room address
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CDeallocateBoundaryBoxCmd { ComponentBox = box, RoomLocationID = config.RoomLocationID }));
             Assert.Empty(config.ComponentBoxes);
