@@ -1332,6 +1332,30 @@ namespace Core.Tests
 
             Assert.Equal(-7m, target.Gain);
             Assert.Equal(targetName, target.Name);
+
+            // onto a CP2 mic (a channel class of its own, no CChannelBase), in the flow view's bulk transaction: the copy
+            // loads the settings, keeps its name and takes its own addresses back; one undo step
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+            CMicrophone[] mics = ((CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).Microphones;
+            foreach (int i in new[] { 0, 1 })
+                manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(mics[i].LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Mic_Rack A_0" + (i + 1) });
+            mics[0].Gain = -7m;
+            copied = new System.Xml.Linq.XElement("Channel");
+            ((IChannel)mics[0]).ToXml(ref copied, "", 0);
+            CLocationID gate = new CLocationID(mics[1].Gate.LocationID);
+            manager.HistoryManager.IsStopped = false;
+            var transaction = manager.KrnlManager.GetNewTransaction();
+            var own = (IChannel)Activator.CreateInstance(mics[1].GetType(), mics[1]);
+            ((IRRoomRObj)own).FromXml(copied.Elements().First(), "", true, true);
+            mics[1].CopyPropertiesTo(own);
+            ((dynamic)own).SetLocationNodes(mics[1].LocationID.IDNode, false);
+            manager.SendCommand(new CSetValueObjectCmd { ObjectData = own, LocationID = new CLocationID(mics[1].LocationID), RoomLocationID = new CLocationID(mics[1].RoomLocationID), PropertyID = (uint)own.DataType });
+            manager.SendCommand(new CBulkOperationCmd { BulkOpMode = 0, ObjectData = transaction });
+            Assert.Equal(-7m, mics[1].Gain);
+            Assert.Equal("Mic_Rack A_02", mics[1].Name);
+            Assert.Equal(gate, mics[1].Gate.LocationID);
+            Assert.Single(manager.HistoryManager.ActionManager.EnumUndoableActions());
         }
 
         [Fact]

@@ -331,7 +331,17 @@ namespace CommonUI.Helpers
 			{
 				// Builds a fresh object of the target's runtime type instead of editing the
 				// target, and sends that object as a command.
-				var channel = (CChannelBase) (Activator.CreateInstance(c.GetType(), (CChannelBase)c));
+				var own = (IChannel)Activator.CreateInstance(c.GetType(), c);
+				if (own is not CChannelBase channel)
+				{
+					// A channel class of its own (the CP2 and Huddle ones) loads the settings as a copy,
+					// which keeps its name, and takes its own addresses back, as CC1Template.ApplyTemplate does.
+					((IRRoomRObj)own).FromXml(xml, "", true, true);
+					c.CopyPropertiesTo(own);
+					((dynamic)own).SetLocationNodes(c.LocationID.IDNode, false);
+					commandConsumer.SendCommand(new CSetValueObjectCmd { ObjectData = own, LocationID = new CLocationID(c.LocationID), RoomLocationID = new CLocationID(c.RoomLocationID), PropertyID = (uint)own.DataType });
+					continue;
+				}
 				// Order matters. The target's values go in first, then FromXml overlays the pasted
 				// settings, then the fields below restore the target's locations, dimensions and
 				// name, so those never come from the copied channel.
