@@ -1361,6 +1361,10 @@ namespace Core.Tests
             Assert.Equal("Mic_Rack A_02", mics[1].Name);
             Assert.Equal(gate, mics[1].Gate.LocationID);
             Assert.Single(manager.HistoryManager.ActionManager.EnumUndoableActions());
+            manager.HistoryManager.Undo();
+            Assert.Equal(0m, mics[1].Gain);
+            manager.HistoryManager.Redo();
+            Assert.Equal(-7m, mics[1].Gain);
         }
 
         [Fact]

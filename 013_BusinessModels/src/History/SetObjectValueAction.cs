@@ -78,7 +78,8 @@ namespace BusinessModels.History
         {
             if (!(oldValue is DmsProtocol_V1.CChannelBase))
             {
-                this.OldValue = oldValue;
+                // a channel class of its own (the CP2 and Huddle ones) is copied too: the live one takes the new values
+                this.OldValue = oldValue is DmsProtocol_V1.IRChannel ? Activator.CreateInstance(oldValue.GetType(), oldValue) : oldValue;
             }
         }
 
