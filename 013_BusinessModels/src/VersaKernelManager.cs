@@ -184,6 +184,7 @@ namespace BusinessModels
             defaultConfig.CTKSpeakerOutput = new CCTKSpeakerOutput[] { new CCTKSpeakerOutput(fake.CTKBeamForm2DeviceProps.CTKSpeakerOutput[0]), new CCTKSpeakerOutput(fake.CTKBeamForm2DeviceProps.CTKSpeakerOutput[1]) };
             defaultConfig.UsbReceives = new CKUsbReceive[] { new CKUsbReceive(fake.KUSBExpanderDeviceProps.KUsbReceive) };
             defaultConfig.UsbTransmits = new CKUsbTransmit[] { new CKUsbTransmit(fake.KUSBExpanderDeviceProps.KUsbTransmit) };
+            foreach (CBaseObject channel in GetAllChannelsFromConfig(defaultConfig)) { channel.SetLocationNodes(channel.LocationID.IDNode, false); } // addresses the copies' meters, as a reopened design's are
 
             // This group holds both speaker outputs, is named with the plural of the speaker
             // default name, and belongs to subroom 0.

@@ -383,6 +383,30 @@ namespace Core.Tests
 
             Assert.Equal(120m, mic.Filter[0].Frequency);
             Assert.Equal(1, Convert.ToInt32(mic.Mute));
+
+            // the unit's meter lines (CTK mic and speakers, USB, Bluetooth) move the design's 13 meters, new and reopened; a word for a level throws nothing
+            CMeter[] Meters(CConfig c) => new[] { c.CTKBeamformingMicrophones[0].PreGainMeter, c.CTKBeamformingMicrophones[0].PostGainMeter, c.CTKBeamformingMicrophones[0].PostProcessMeter, c.CTKBeamformingMicrophones[0].ERLMeter, c.CTKBeamformingMicrophones[0].ERLEMeter,
+                c.CTKSpeakerOutput[0].PostGainMeter, c.CTKSpeakerOutput[1].PostGainMeter, c.UsbReceives[0].PreGainMeter, c.UsbReceives[0].PostGainMeter, c.UsbTransmits[0].PostGainMeter, c.BluetoothReceives[0].PreGainMeter, c.BluetoothReceives[0].PostGainMeter, c.BluetoothTransmits[0].PostGainMeter };
+            string Levels(int from, int count) => string.Join(" ", Enumerable.Range(from, count).Select(i => -i));
+            void Read(params string[] lines)
+            {
+                foreach (string line in lines)
+                {
+                    Assert.Equal(EErrorCode.NoError, usb.TranslateCommand(System.Text.Encoding.ASCII.GetBytes(line), out var commands));
+                    commands.ForEach(command => manager.KrnlManager.HandleCommand(this, new CommandReceivedEventArgs(command)));
+                }
+            }
+            string file = Path.Combine(Path.GetTempPath(), "biz-kanab-meters-" + Guid.NewGuid().ToString("N") + ".vt");
+            foreach (int from in new[] { 10, 40 })
+            {
+                Read($"#H0 LVL 1 V 1 {Levels(from, 5)} 0", $"#H0 LVL 1 S 1 {Levels(from + 5, 2)} 0", $"#U0 LVL 1 U 1 {Levels(from + 7, 3)} 0", $"#B1 LVL 1 L 1 {Levels(from + 10, 3)} 0");
+                Assert.Equal(Enumerable.Range(from, 13).Select(i => (decimal)-i), Meters(manager.KrnlManager.GetActiveConfig()).Select(m => m.Level));
+                Read("#H0 LVL 1 V 1 x -1 -1 -1 -1 0", "#H0 LVL 1 S 1 x -1 0", "#U0 LVL 1 U 1 x -1 -1 0");
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Kanab));
+            }
+            File.Delete(file);
         }
 
         [Fact]

@@ -746,6 +746,8 @@ namespace DeviceManagers.Torvito
                     case Constants.EDataType.CTKBeamForm2DeviceProps:
                     case Constants.EDataType.CTKBeamForm3DeviceProps:
                     case Constants.EDataType.CtkBeamformCTK24DeviceProps:
+                    case Constants.EDataType.CCTKBeamFormingMicrophone:
+                    case Constants.EDataType.CCTKSpeakerOutput:
                         SetupMetersForCTK(vals, ref valueIndex, mcmd, apcmd);
                         break;
                 }
