@@ -615,8 +615,7 @@ namespace BusinessModels
                         X = (decimal)groupX,
                         Y = (decimal)otherDeviceY
                 } },
-                // a copy: the block takes its own node onto this address, which is not the configuration's
-                RoomLocationID = new CLocationID(config.RoomLocationID)
+                RoomLocationID = config.RoomLocationID
             };
 
             var addMixer = new CAllocateMixerBlockCmd()

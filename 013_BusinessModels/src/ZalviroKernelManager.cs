@@ -149,8 +149,7 @@ namespace BusinessModels
                 Name = NamingHelper.GetDefaultObjectName(Common.Constants.MixerBlockSeedName,
                             Constants.EDataType.EMixerBlock, 1, usedNames, true),
                 FVDimensions = [new CFVDimension() { X = (decimal)(defaultMicX + defaultSpeakerX) / 2, Y = (decimal)(defaultMicY + defaultSpeakerY) / 2 }],
-                // a copy: the block takes its own node onto this address, which is not the configuration's
-                RoomLocationID = new CLocationID(firstConfig.RoomLocationID)
+                RoomLocationID = firstConfig.RoomLocationID
             };
             var cmdMixerBlock = new CAllocateMixerBlockCmd() { MixerBlock = mixerBlock };
             HandleCommand(this, new CommandReceivedEventArgs(cmdMixerBlock));
