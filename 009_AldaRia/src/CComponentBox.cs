@@ -516,6 +516,7 @@ namespace DmsProtocol_V1
 			Color = componentbox.Color;
 			// The label position is copied into a new instance, so the two boxes do not share one.
 			LabelPosition = new CFVPosition(componentbox.LabelPosition);
+			FVDimensions = (CFVDimension[])componentbox.FVDimensions.Clone();
 		}
 
 		public override bool Equals(object other)

@@ -445,7 +445,7 @@ namespace BusinessModels
 				{
 					c.ComponentBox.ObjectIndex = GetNextIndexForComponentBox(config);
 
-					if (!config.SetRoomObjectByParent(c.ComponentBox.RoomLocationID, new CComponentBox(c.ComponentBox) { FVDimensions = c.ComponentBox.FVDimensions }))
+					if (!config.SetRoomObjectByParent(c.ComponentBox.RoomLocationID, new CComponentBox(c.ComponentBox)))
 					{
 						result = EErrorCode.Failed;//Failed to Set Component Box's Node Properties
 					}
