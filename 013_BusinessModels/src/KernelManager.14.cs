@@ -748,12 +748,12 @@ namespace BusinessModels
 				}
 				else if (c.LocationID.IDNode.Length > 0)
 				{
-					CBaseObject baseObject = _CurrentProject.Kernel.GetObject(c.LocationID) as CBaseObject;
-					if (baseObject != null)
+					// a camera's props (no CBaseObject) keep its gating group; an object found without the property is left to the fallback
+					object baseObject = _CurrentProject.Kernel.GetObject(c.LocationID);
+					if (baseObject != null && CBaseObject.GetObjectProperty(baseObject, c.PropertyName) is object oldObjectProperty)
 					{
-						object oldObjectProperty = baseObject.GetObjectProperty(c.PropertyName);
 						RecordAction(new ActionBundle(typeof(SetValueObjectPropertyAction), CommandConsumer, c, oldObjectProperty, c.ObjectData), c.Boomeranged);
-						success = baseObject.SetObjectProperty(c.PropertyName, c.ObjectData);
+						success = CBaseObject.SetObjectProperty(baseObject, c.PropertyName, c.ObjectData);
 					}
 				}
 			}

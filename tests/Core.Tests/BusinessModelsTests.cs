@@ -1351,6 +1351,37 @@ namespace Core.Tests
                 var reopened = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups());
                 Assert.Equal(saved.LocationID, reopened.LocationID);
                 Assert.Equal(members, reopened.MicLocationIDs.Length);
+                manager.CloseProject();
+
+                // a Zalviro camera placed in the gating group, taken out (Remove from gating group, Remove all cameras) and assigned
+                // again (ExecuteAssignGatingGroup), each in its transaction with the command ConfigModel.UpdateCameraPropsGatingGroupLocationID builds
+                manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
+                CLocationID gate = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups()).StackLocationID, none = new CLocationID();
+                CCameraProps Camera() => Assert.Single(manager.KrnlManager.GetZalviroDeviceProps()).CameraProps;
+                manager.SendCommand(new CAllocateCameraCmd { DeviceLocationID = new CLocationID(Assert.Single(manager.KrnlManager.GetZalviroDeviceProps()).LocationID), Name = "Camera 1", GatingGroupStackLocationID = gate });
+                manager.HistoryManager.IsStopped = false;
+                void Gate(CLocationID to)
+                {
+                    var transaction = manager.KrnlManager.GetNewTransaction();
+                    manager.SendCommand(new CSetValueObjectPropertyCmd { LocationID = Camera().LocationID, PropertyName = "GatingGroupStackLocationID", ObjectData = new CLocationID(to) });
+                    manager.SendCommand(new CBulkOperationCmd { BulkOpMode = 0, ObjectData = transaction });
+                }
+                foreach (CLocationID to in new[] { none, gate })
+                {
+                    Gate(to);
+                    Assert.Equal(to, Camera().GatingGroupStackLocationID);
+                    Assert.True(manager.HistoryManager.Undo());
+                    Assert.Equal(to == gate ? none : gate, Camera().GatingGroupStackLocationID);
+                    Assert.True(manager.HistoryManager.Redo());
+                    Assert.Equal(to, Camera().GatingGroupStackLocationID);
+                }
+                manager.HistoryManager.IsStopped = true;
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
+                Assert.Equal(gate, Camera().GatingGroupStackLocationID);
+                Gate(none);
+                Assert.Equal(none, Camera().GatingGroupStackLocationID);
             }
             finally
             {

@@ -374,7 +374,7 @@ public class GatingGroupManager : SimpleViewModelBase, INavigator
         if (camera is FVLazyCameraVM cameraVM)
         {
             // Writes a default CLocationID as the camera's gating group location.
-            ConfigModel.UpdateCameraPropsGatingGroupLocationID(cameraVM.Model.RoomLocationID, new CLocationID(), BusinessManager.Manager);
+            ConfigModel.UpdateCameraPropsGatingGroupLocationID(cameraVM.Model.LocationID, new CLocationID(), BusinessManager.Manager);
         }
     }
 
