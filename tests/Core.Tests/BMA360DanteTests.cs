@@ -173,6 +173,27 @@ namespace Core.Tests
             WaitFor(() => device.Received.Contains("FILTERS 1 V 1 0 0"));
             Assert.Contains("BWIDTH 1 3", device.Received);
             Assert.Contains("FILTERS 1 V 1 0 0", device.Received);
+
+            // Templates saved from speaker 1 and from the microphone, applied as ApplyTemplateVM.Apply does:
+            // the first to speakers 3 and 2, the second to the microphone (its AGC is no CBaseObject).
+            var library = new CTemplateLibrary();
+            void Apply(IChannel source, params IChannel[] targets)
+            {
+                var tid = new TemplateIdentifier(source.DataType, manager.KrnlManager.CurrentDeviceType);
+                Assert.True(library.AddTemplate(source, tid.DeviceTypes, "Loud", ""));
+                foreach (IChannel target in targets)
+                {
+                    var updated = (IChannel)Activator.CreateInstance(target.GetType(), target);
+                    library.GetTemplate(tid, "Loud").ApplyTemplate((IRRoomRObj)updated);
+                    Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueObjectCmd { ObjectData = updated, LocationID = new CLocationID(target.LocationID), RoomLocationID = new CLocationID(target.RoomLocationID), PropertyID = (uint)updated.DataType }));
+                }
+            }
+            CBMA360DanteSpeakerOutput[] speakers = config.BMA360DanteSpeakers;
+            Apply(new CBMA360DanteSpeakerOutput(speakers[0]) { Gain = -9m }, speakers[2], speakers[1]);
+            Apply(new CBMA360DanteMicrophone(mic) { Gain = -4m }, mic);
+            WaitFor(() => mic.Gain == -4m);
+            Assert.Equal(new[] { "GAIN 3 S -9", "GAIN 2 S -9", "GAIN 1 V -4" }, device.Received.Where(l => l.StartsWith("GAIN ")));
+            Assert.Equal(new[] { -9m, -9m }, new[] { speakers[2].Gain, speakers[1].Gain });
             manager.DisconnectFromDevice();
         }
 

@@ -456,6 +456,10 @@ namespace Core.Tests
                 filter.FilterType = (byte)type;
                 Assert.Equal(EErrorCode.NotConnected, (EErrorCode)send.Invoke(handler, new object[] { new CSetValueObjectCmd { ObjectData = filter } }));
             }
+            // A template applied to the speaker sends the whole channel as a set-value object.
+            CCTKSpeakerOutput speaker = manager.KrnlManager.GetActiveConfig().CTKSpeakerOutput[0];
+            var sendObject = typeof(DeviceManagers.Torvito.KanabDeviceHandler).GetMethod("HandleSetValueObjectCommand", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Assert.Equal(EErrorCode.NotConnected, (EErrorCode)sendObject.Invoke(handler, new object[] { new CSetValueObjectCmd { ObjectData = speaker, LocationID = speaker.LocationID, RoomLocationID = speaker.RoomLocationID } }));
         }
 
             private static CMeter Meter(uint objectId)

@@ -1345,7 +1345,7 @@ namespace DeviceManagers.BMA360Dante
                 }
 
                 PropertyInfo[] childProps = objType.GetProperties();
-                PropertyInfo[] baseProps = objType.BaseType.GetProperties();
+                PropertyInfo[] baseProps = objType.GetProperties(BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy);
 
                 //Find properties of class that are not Meter collections 1st time through
                 var childPropList = childProps
@@ -1354,6 +1354,7 @@ namespace DeviceManagers.BMA360Dante
                     p.Name.Equals("PresenceValue", StringComparison.InvariantCulture) == false &&
                     p.Name.Equals("ObjectIndex", StringComparison.InvariantCulture) == false &&
                     p.Name.Equals("Name", StringComparison.InvariantCulture) == false &&
+                    p.PropertyType.BaseType != null &&
                     p.PropertyType.BaseType.Name.Equals("CMeter", StringComparison.InvariantCulture) == false &&
                     p.PropertyType.BaseType.Name.Contains("Collection", StringComparison.InvariantCulture) == false &&
                     p.PropertyType.IsClass == false)
@@ -1423,7 +1424,7 @@ namespace DeviceManagers.BMA360Dante
                         Array arr = (Array)prop.GetValue(setVal.ObjectData);
                         for (int i = 0; i < arr.Length; i++)
                         {
-                            CBaseObject obj = (CBaseObject)arr.GetValue(i);
+                            CBaseObject obj = arr.GetValue(i) as CBaseObject;
                             if (obj != null)
                             {
                                 // A copy is built through the type's copy constructor, so every
@@ -1451,7 +1452,7 @@ namespace DeviceManagers.BMA360Dante
                     }
                     else
                     {
-                        CBaseObject obj = (CBaseObject)prop.GetValue(setVal.ObjectData);
+                        CBaseObject obj = prop.GetValue(setVal.ObjectData) as CBaseObject;
                         if (obj != null)
                         {
                             CBaseObject copyObj = (CBaseObject)Activator.CreateInstance(obj.GetType(), obj);

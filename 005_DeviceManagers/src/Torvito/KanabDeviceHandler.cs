@@ -1580,13 +1580,14 @@ namespace DeviceManagers.Torvito
                 else
                 {
                     PropertyInfo[] propertiesInfo = t.GetProperties();
-                    PropertyInfo[] propertiesInfo2 = t.BaseType.GetProperties();
+                    PropertyInfo[] propertiesInfo2 = t.GetProperties(BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy);
                     //For EDataTypes
                     foreach (var prop in propertiesInfo.Where(p => p.CanWrite
                                                                 && !p.PropertyType.Name.Equals("CLocationID", StringComparison.InvariantCulture)
                                                                 && !p.Name.Equals("PresenceValue", StringComparison.InvariantCulture)
                                                                 && !p.Name.Equals("ObjectIndex", StringComparison.InvariantCulture)
                                                                 && !p.Name.Equals("Name", StringComparison.InvariantCulture)
+                                                                && p.PropertyType.BaseType != null
                                                                 && !p.PropertyType.BaseType.Name.Equals("CMeter", StringComparison.InvariantCulture)
                                                                 && !p.PropertyType.BaseType.Name.Contains("Collection", StringComparison.InvariantCulture)
                                                                 && (p.PropertyType.IsClass == false)).ToList())
@@ -1650,7 +1651,7 @@ namespace DeviceManagers.Torvito
                             Array ary = (Array)prop.GetValue(svoCmd.ObjectData);
                             for (int aryIndex = 0; aryIndex < ary.Length; aryIndex++)
                             {
-                                CBaseObject obj = (CBaseObject)ary.GetValue(aryIndex);
+                                CBaseObject obj = ary.GetValue(aryIndex) as CBaseObject;
                                 if (obj != null)
                                 {
                                     //DCSPDNA-2557 - DWR when sending filters over in this manner.
@@ -1677,7 +1678,7 @@ namespace DeviceManagers.Torvito
                         }
                         else
                         {
-                            CBaseObject obj = (CBaseObject)prop.GetValue(svoCmd.ObjectData);
+                            CBaseObject obj = prop.GetValue(svoCmd.ObjectData) as CBaseObject;
                             if (obj != null)
                             {
                                 ////DCSPDNA-2557 - DWR when sending filters over in this manner.
