@@ -32,7 +32,7 @@ namespace Core.Tests
             }
             DeviceManagers.DeviceAddresses.DevicePort = device.CommandPort;
             var liveValues = new ManualResetEventSlim();
-            manager.CommandReceived += (s, e) => { if (e.Cmd is CGetLiveValuesCmd) liveValues.Set(); };
+            manager.CommandReceived += (s, e) => { if (e.Cmd is CGetLiveValuesCmd && !e.Cmd.Boomeranged) liveValues.Set(); };
             var unit = new CVTableDevice { IPAddress = "127.0.0.1", IDNode = new CIDNode { Type = (uint)DmsProtocol_V1.Constants.EDataType.eDante } };
             Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(unit, true));
             Assert.True(liveValues.Wait(60000));
@@ -168,32 +168,51 @@ namespace Core.Tests
 
             // What the microphone channel's beam-width field and its first filter set to none send.
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { LocationID = mic.BFZone[0].LocationID, PropertyID = CBFZone.BeamWidthPropertyID, ObjectData = (byte)2 }));
-            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CClearFilterCmd { LocationID = mic.Filter[0].LocationID }));
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CClearFilterCmd { LocationID = new CLocationID(mic.Filter[0].LocationID) }));
 
             WaitFor(() => device.Received.Contains("FILTERS 1 V 1 0 0"));
             Assert.Contains("BWIDTH 1 3", device.Received);
             Assert.Contains("FILTERS 1 V 1 0 0", device.Received);
 
-            // Templates saved from speaker 1 and from the microphone, applied as ApplyTemplateVM.Apply does:
-            // the first to speakers 3 and 2, the second to the microphone (its AGC is no CBaseObject).
+            // Templates saved from speaker 1 and from the microphone, applied as ApplyTemplateVM.Apply does
+            // (in one transaction, closed by a bulk-operation stop): the first to speakers 3 and 2, the
+            // second to the microphone (its AGC is no CBaseObject).
+            manager.HistoryManager.IsStopped = false;
             var library = new CTemplateLibrary();
             void Apply(IChannel source, params IChannel[] targets)
             {
                 var tid = new TemplateIdentifier(source.DataType, manager.KrnlManager.CurrentDeviceType);
                 Assert.True(library.AddTemplate(source, tid.DeviceTypes, "Loud", ""));
+                var transaction = manager.KrnlManager.GetNewTransaction();
                 foreach (IChannel target in targets)
                 {
                     var updated = (IChannel)Activator.CreateInstance(target.GetType(), target);
                     library.GetTemplate(tid, "Loud").ApplyTemplate((IRRoomRObj)updated);
                     Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueObjectCmd { ObjectData = updated, LocationID = new CLocationID(target.LocationID), RoomLocationID = new CLocationID(target.RoomLocationID), PropertyID = (uint)updated.DataType }));
                 }
+                manager.SendCommand(new CBulkOperationCmd { BulkOpMode = 0, ObjectData = transaction });
             }
             CBMA360DanteSpeakerOutput[] speakers = config.BMA360DanteSpeakers;
+            decimal[] Gains() => new[] { config.BMA360DanteSpeakers[2].Gain, config.BMA360DanteSpeakers[1].Gain, config.BMA360DanteMicrophones[0].Gain };
             Apply(new CBMA360DanteSpeakerOutput(speakers[0]) { Gain = -9m }, speakers[2], speakers[1]);
             Apply(new CBMA360DanteMicrophone(mic) { Gain = -4m }, mic);
-            WaitFor(() => mic.Gain == -4m);
+            WaitFor(() => device.Received.Contains("GAIN 1 V -4"));
             Assert.Equal(new[] { "GAIN 3 S -9", "GAIN 2 S -9", "GAIN 1 V -4" }, device.Received.Where(l => l.StartsWith("GAIN ")));
-            Assert.Equal(new[] { -9m, -9m }, new[] { speakers[2].Gain, speakers[1].Gain });
+            Assert.Equal(new[] { -9m, -9m, -4m }, Gains());
+            // each target's filters at its own channel
+            Assert.Equal(new[] { "FILTERS 3 S 1 0 0", "FILTERS 3 S 2 0 0", "FILTERS 3 S 3 0 0", "FILTERS 3 S 4 0 0", "FILTERS 2 S 1 0 0", "FILTERS 2 S 2 0 0", "FILTERS 2 S 3 0 0", "FILTERS 2 S 4 0 0" }, device.Received.Where(l => l.StartsWith("FILTERS ") && l.Contains(" S ")));
+            // One undo step for each template applied: the microphone's, then both speakers'; the unit
+            // gets the old values' lines, and a next transaction opens.
+            for (int step = 0; step < 2; step++)
+            {
+                Assert.True(manager.HistoryManager.CanUndo);
+                Assert.True(manager.HistoryManager.Undo());
+            }
+            Assert.False(manager.HistoryManager.CanUndo);
+            WaitFor(() => device.Received.Count(l => l.StartsWith("GAIN ")) == 6 && Gains().All(g => g == 0m), 2400);
+            Assert.Equal(new[] { "GAIN 1 V 0.000", "GAIN 2 S 0.000", "GAIN 3 S 0.000" }, device.Received.Where(l => l.StartsWith("GAIN ")).Skip(3));
+            Assert.Equal(new[] { 0m, 0m, 0m }, Gains());
+            Assert.NotNull(manager.KrnlManager.GetNewTransaction());
             manager.DisconnectFromDevice();
         }
 

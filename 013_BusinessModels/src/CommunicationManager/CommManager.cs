@@ -11,9 +11,9 @@ namespace CommunicationManager
     /// <summary>
     /// The link from the business layer to the device handlers: one handler per device family,
     /// discovery and cancel calls routed to the families asked for, one connected device at a
-    /// time, and the handlers' events raised as its own. With no device connected a command sent
-    /// comes straight back through CommandReceived, marked as boomeranged, so an offline project
-    /// is edited the same way as a connected one.
+    /// time, and the handlers' events raised as its own. A command sent comes straight back
+    /// through CommandReceived, marked as boomeranged, connected or not, so an offline project is
+    /// edited (and its edits recorded for undo) the same way as a connected one.
     /// </summary>
     public partial class CommManager : IDisposable
     {
@@ -185,9 +185,10 @@ namespace CommunicationManager
         }
 
         /// <summary>
-        /// Sent to the connected device; with none connected the command comes back at once through
-        /// CommandReceived, marked as boomeranged, one command at a time as the handlers dispatch
-        /// theirs, so commands sent from parallel threads (a matrix sync) reach the project in turn.
+        /// The command comes back at once through CommandReceived, marked as boomeranged, one command
+        /// at a time as the handlers dispatch theirs, so commands sent from parallel threads (a matrix
+        /// sync) reach the project in turn; then it goes to the connected device, if any. The project
+        /// takes it first, so the device's echo of it does not become the undo step's old value.
         /// </summary>
         public EErrorCode SendCommand(ICmd cmd)
         {
@@ -196,17 +197,12 @@ namespace CommunicationManager
                 return EErrorCode.ERRCODE_INVALID_NULL_PARAMETER;
             }
 
-            if (IsConnected)
-            {
-                return connectedHandler.SendCommand(cmd, false);
-            }
-
             cmd.Boomeranged = true;
             lock (loopBackLock)
             {
                 CommandReceived?.Invoke(this, new CommandReceivedEventArgs(cmd));
             }
-            return EErrorCode.NoError;
+            return IsConnected ? connectedHandler.SendCommand(cmd, false) : EErrorCode.NoError;
         }
 
         public IEnumerable<CVTableDevice> GetFWUpMustDevices()
