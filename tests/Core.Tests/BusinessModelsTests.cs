@@ -1152,6 +1152,8 @@ namespace Core.Tests
                     Assert.True(undo ? manager.HistoryManager.Undo() : manager.HistoryManager.Redo());
                     Assert.Equal(names, string.Join(" ", huddle.Groups.Select(g => g.Name)));
                 }
+                // a group renamed in place to another group's name is refused (FVNodeBaseVM.EditingName's check)
+                Assert.Equal(EErrorCode.NAME_NOT_UNIQUE, NameValidation.ValidateChannelName(huddle, "Front68", "back68", false));
                 manager.HistoryManager.IsStopped = true;
                 // a mixer block renamed in place (NamingManager: an empty LocationID, its room address)
                 CMixerBlock mixer = Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks());
@@ -1189,6 +1191,11 @@ namespace Core.Tests
             Assert.Equal(configNodes, config.RoomLocationID.IDNode.Length);
             Assert.True(Assert.Single(block.LeftRoomLocationIDs).Equals(mic.RoomLocationID));
             Assert.True(Assert.Single(block.RightRoomLocationIDs).Equals(speaker.RoomLocationID));
+            // Create > Mixer block twice, named as AllocationManager.ExecuteAllocateMixerBlock names it: a block under a free name each time
+            for (int i = 0; i < 2; i++)
+                manager.SendCommand(new CAllocateMixerBlockCmd { MixerBlock = new CMixerBlock { Name = NamingHelper.GetDefaultObjectName(Common.Constants.MixerBlockSeedName,
+                    EDataType.Components_MixerBlock, 1, NameValidation.GetAllUsedNames(kernel.GetKernel()).ToList()), RoomLocationID = config.RoomLocationID } });
+            Assert.Equal(3, kernel.GetAllocatedMixerBlocks().Select(b => b.Name).Distinct().Count());
         }
 
         [Fact]
@@ -1474,6 +1481,11 @@ namespace Core.Tests
             // the Delete key's removal (ConfigModel.RemoveBoundaryBox) finds the box by its room address
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CDeallocateBoundaryBoxCmd { ComponentBox = box, RoomLocationID = config.RoomLocationID }));
             Assert.Empty(config.ComponentBoxes);
+            // Create boundary box twice, named as AllocationManager.ExecuteAllocateBoundaryBox names it: a box under a free name each time
+            for (int i = 0; i < 2; i++)
+                manager.SendCommand(new CAllocateBoundaryBoxCmd { ComponentBox = new CComponentBox { Name = NamingHelper.GetDefaultObjectName(Common.Constants.BoundaryBoxDefaultName,
+                    EDataType.Components, 1, NameValidation.GetAllUsedNames(manager.KrnlManager.GetKernel()).ToList()), RoomLocationID = config.RoomLocationID } });
+            Assert.Equal(2, config.ComponentBoxes.Select(b => b.Name).Distinct().Count());
         }
 
         [Fact]
@@ -1574,16 +1586,22 @@ namespace Core.Tests
             var groupChanges = new System.Collections.Generic.List<(CLocationID, EChangeType)>();
             kernel.GroupChangedEvent += (s, e) => groupChanges.Add((e.ObjectRoomLocationID, e.ChangeType));
 
-            // combine two channels into a group (DraggingManager.RequestCombineChannelsToBecomeGroup)
+            // combine two channels into a group (DraggingManager.RequestCombineChannelsToBecomeGroup, named as it names it)
+            string CombinedName(IChannel target) => NamingHelper.GetDefaultObjectName(NamingHelper.GetPrefixGroupName(target.DataType.DataTypeToAllocateType()) + Common.Constants.GroupSeedName,
+                EDataType.Group, 1, NameValidation.GetAllUsedNames(kernel.GetKernel()).ToList(), seedAlsoCheck: true);
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddGroupCmd
             {
-                Name = "Mics",
+                Name = CombinedName(first),
                 RoomLocationID = config.RoomLocationID,
                 Type = (uint)first.DataType,
                 FVDimensions = new[] { new CFVDimension { X = 300, Y = 200 } },
                 MemberRoomLocationIDs = new[] { first.RoomLocationID, second.RoomLocationID }
             }));
             var group = Assert.IsType<CGroup>(config.GetRoomObject(Assert.Single(groupChanges).Item1));
+            // two outputs combined the same way make a second group under a free name
+            IChannel[] outputs = { AllocateToDesign(manager, EAllocateResource.OUTPUT, 0, 900), AllocateToDesign(manager, EAllocateResource.OUTPUT, 1, 1200) };
+            manager.SendCommand(new CAddGroupCmd { Name = CombinedName(outputs[0]), RoomLocationID = config.RoomLocationID, Type = (uint)outputs[0].DataType, MemberRoomLocationIDs = outputs.Select(o => o.RoomLocationID).ToArray() });
+            Assert.Equal(2, config.Groups.Select(g => g.Name).Distinct().Count());
             string changed = null;
             group.PropertyChanged += (s, e) => changed = e.PropertyName;
 
@@ -1597,7 +1615,7 @@ namespace Core.Tests
             Assert.True(Assert.Single(group.MemberRoomLocationIDs).Equals(first.RoomLocationID));
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CDeleteGroupCmd { GroupRoomLocationID = group.RoomLocationID, RoomLocationID = config.RoomLocationID }));
             Assert.Equal(EChangeType.Removed, groupChanges.Last().Item2);
-            Assert.Empty(config.Groups);
+            Assert.DoesNotContain(group, config.Groups);
         }
 
         [Fact]

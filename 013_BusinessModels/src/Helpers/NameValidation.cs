@@ -42,7 +42,7 @@ namespace BusinessModels.Helpers
         }
 
         /// <summary>
-        /// The kernel-level names and the names of every channel in every configuration.
+        /// The kernel-level names and the names of every named object in every configuration.
         /// </summary>
         public static IEnumerable<string> GetAllUsedNames(CKernel kernel)
         {
@@ -54,15 +54,24 @@ namespace BusinessModels.Helpers
             var channels = (kernel.PhysicalRooms ?? Array.Empty<CPhysicalRoom>())
                 .SelectMany(room => room.Subrooms ?? Array.Empty<CSubroom>())
                 .SelectMany(subroom => subroom.Configurations ?? Array.Empty<CConfig>())
-                .SelectMany(KernelManager.GetAllChannelsFromConfig)
-                .Select(channel => channel.Name);
+                .SelectMany(GetConfigUsedNames);
             return GetKernelLevelUsedNames(kernel).Concat(channels.Where(n => !string.IsNullOrEmpty(n))).ToList();
         }
 
         public static EErrorCode ValidateChannelName(CConfig config, string oldName, string newName, bool allowSpaces)
         {
-            var used = config == null ? Enumerable.Empty<string>() : KernelManager.GetAllChannelsFromConfig(config).Select(channel => channel.Name);
+            var used = config == null ? Enumerable.Empty<string>() : GetConfigUsedNames(config);
             return ValidateChannelName(used, oldName, newName, allowSpaces);
+        }
+
+        /// <summary>
+        /// The names of the configuration's channels, groups, gating groups, mixer blocks and boundary boxes.
+        /// </summary>
+        private static IEnumerable<string> GetConfigUsedNames(CConfig config)
+        {
+            return KernelManager.GetAllChannelsFromConfig(config).Select(channel => channel.Name)
+                .Concat(config.Groups.Select(g => g.Name)).Concat(config.GatingGroups.Select(g => g.Name))
+                .Concat(config.MixerBlocks.Select(m => m.Name)).Concat(config.ComponentBoxes.Select(b => b.Name));
         }
 
         public static EErrorCode ValidateChannelName(IEnumerable<string> usedNames, string oldName, string newName, bool allowSpaces)
