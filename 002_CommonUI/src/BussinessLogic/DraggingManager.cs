@@ -1289,7 +1289,7 @@ namespace CommonUI.BussinessLogic
                     }};
                     // Only nodes with a stored dimension whose position or size differs from the
                     // canvas are written. A node with no stored dimension is skipped.
-                    CFVDimension[] currentRefNodeFVDimension = (node.Model as FVNodeBase).RefNode.GetObjectProperty("FVDimensions") as CFVDimension[];
+                    CFVDimension[] currentRefNodeFVDimension = CBaseObject.GetObjectProperty((object)(node.Model as FVNodeBase).RefNode, "FVDimensions") as CFVDimension[];
                     if (currentRefNodeFVDimension != null && currentRefNodeFVDimension.Length > 0)
                     {
                         bool isNeedUpdate = false;
