@@ -1359,15 +1359,18 @@ namespace Core.Tests
             var copied = new System.Xml.Linq.XElement("Channel");
             ((IChannel)source).ToXml(ref copied, "", 0);
             var pasted = (CChannelBase)Activator.CreateInstance(target.GetType(), target);
+            CLocationID filterAddress = new CLocationID(target.Filter[1].LocationID);
             pasted.SetValues(target);
-            pasted.FromXml(copied.Elements().First(), "", true, true);
+            pasted.FromXml(copied.Elements().First(), true);
             pasted.RoomLocationID = target.RoomLocationID.CloneLocation();
             pasted.LocationID = target.LocationID.CloneLocation();
+            pasted.SetLocationNodes(pasted.LocationID.IDNode, false);
             pasted.Name = targetName;
             manager.SendCommand(new CSetValueObjectCmd { ObjectData = pasted, LocationID = new CLocationID(target.LocationID), RoomLocationID = new CLocationID(target.RoomLocationID), PropertyID = (uint)pasted.DataType });
 
             Assert.Equal(-7m, target.Gain);
             Assert.Equal(targetName, target.Name);
+            Assert.Equal(filterAddress, target.Filter[1].LocationID); // a filter edit lands on the target, not the source
 
             // onto a CP2 mic (a channel class of its own, no CChannelBase), in the flow view's bulk transaction: the copy
             // loads the settings, keeps its name and takes its own addresses back; one undo step

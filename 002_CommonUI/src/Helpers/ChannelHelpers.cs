@@ -346,10 +346,11 @@ namespace CommonUI.Helpers
 				// settings, then the fields below restore the target's locations, dimensions and
 				// name, so those never come from the copied channel.
 				channel.SetValues((CBaseObject)c);
-				channel.FromXml(xml, "", true, true);
+				channel.FromXml(xml, true);
 				// Location IDs are cloned so the new object does not share them with the target.
 				channel.RoomLocationID = c.RoomLocationID.CloneLocation();
 				channel.LocationID = c.LocationID.CloneLocation();
+				channel.SetLocationNodes(channel.LocationID.IDNode, false); // its blocks take its own addresses
 				channel.FVDimensions = c.FVDimensions;
 				channel.Name = c.Name;
 
