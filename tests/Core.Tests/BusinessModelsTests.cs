@@ -1176,6 +1176,8 @@ namespace Core.Tests
                     Assert.True(undo ? manager.HistoryManager.Undo() : manager.HistoryManager.Redo());
                     Assert.Equal(names, string.Join(" ", huddle.Groups.Select(g => g.Name)));
                 }
+                // a group renamed in place to another group's name is refused (FVNodeBaseVM.EditingName's check)
+                Assert.Equal(EErrorCode.NAME_NOT_UNIQUE, NameValidation.ValidateChannelName(huddle, "Front68", "back68", false));
                 manager.HistoryManager.IsStopped = true;
                 // a mixer block renamed in place (NamingManager: an empty LocationID, its room address)
                 CMixerBlock mixer = Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks());
@@ -1218,6 +1220,11 @@ namespace Core.Tests
             Assert.Equal(configNodes, config.RoomLocationID.IDNode.Length);
             Assert.True(Assert.Single(block.LeftRoomLocationIDs).Equals(mic.RoomLocationID));
             Assert.True(Assert.Single(block.RightRoomLocationIDs).Equals(speaker.RoomLocationID));
+            // Create > Mixer block twice, named as AllocationManager.ExecuteAllocateMixerBlock names it: a block under a free name each time
+            for (int i = 0; i < 2; i++)
+                manager.SendCommand(new CAllocateMixerBlockCmd { MixerBlock = new CMixerBlock { Name = NamingHelper.GetDefaultObjectName(Common.Constants.MixerBlockSeedName,
+                    EDataType.Components_MixerBlock, 1, NameValidation.GetAllUsedNames(kernel.GetKernel()).ToList()), RoomLocationID = config.RoomLocationID } });
+            Assert.Equal(3, kernel.GetAllocatedMixerBlocks().Select(b => b.Name).Distinct().Count());
         }
 
         [Fact]
@@ -1352,15 +1359,18 @@ namespace Core.Tests
             var copied = new System.Xml.Linq.XElement("Channel");
             ((IChannel)source).ToXml(ref copied, "", 0);
             var pasted = (CChannelBase)Activator.CreateInstance(target.GetType(), target);
+            CLocationID filterAddress = new CLocationID(target.Filter[1].LocationID);
             pasted.SetValues(target);
-            pasted.FromXml(copied.Elements().First(), "", true, true);
+            pasted.FromXml(copied.Elements().First(), true);
             pasted.RoomLocationID = target.RoomLocationID.CloneLocation();
             pasted.LocationID = target.LocationID.CloneLocation();
+            pasted.SetLocationNodes(pasted.LocationID.IDNode, false);
             pasted.Name = targetName;
             manager.SendCommand(new CSetValueObjectCmd { ObjectData = pasted, LocationID = new CLocationID(target.LocationID), RoomLocationID = new CLocationID(target.RoomLocationID), PropertyID = (uint)pasted.DataType });
 
             Assert.Equal(-7m, target.Gain);
             Assert.Equal(targetName, target.Name);
+            Assert.Equal(filterAddress, target.Filter[1].LocationID); // a filter edit lands on the target, not the source
 
             // onto a CP2 mic (a channel class of its own, no CChannelBase), in the flow view's bulk transaction: the copy
             // loads the settings, keeps its name and takes its own addresses back; one undo step
@@ -1568,6 +1578,11 @@ namespace Core.Tests
             // the Delete key's removal (ConfigModel.RemoveBoundaryBox) finds the box by its room address
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CDeallocateBoundaryBoxCmd { ComponentBox = box, RoomLocationID = config.RoomLocationID }));
             Assert.Empty(config.ComponentBoxes);
+            // Create boundary box twice, named as AllocationManager.ExecuteAllocateBoundaryBox names it: a box under a free name each time
+            for (int i = 0; i < 2; i++)
+                manager.SendCommand(new CAllocateBoundaryBoxCmd { ComponentBox = new CComponentBox { Name = NamingHelper.GetDefaultObjectName(Common.Constants.BoundaryBoxDefaultName,
+                    EDataType.Components, 1, NameValidation.GetAllUsedNames(manager.KrnlManager.GetKernel()).ToList()), RoomLocationID = config.RoomLocationID } });
+            Assert.Equal(2, config.ComponentBoxes.Select(b => b.Name).Distinct().Count());
         }
 
         [Fact]
@@ -1668,16 +1683,22 @@ namespace Core.Tests
             var groupChanges = new System.Collections.Generic.List<(CLocationID, EChangeType)>();
             kernel.GroupChangedEvent += (s, e) => groupChanges.Add((e.ObjectRoomLocationID, e.ChangeType));
 
-            // combine two channels into a group (DraggingManager.RequestCombineChannelsToBecomeGroup)
+            // combine two channels into a group (DraggingManager.RequestCombineChannelsToBecomeGroup, named as it names it)
+            string CombinedName(IChannel target) => NamingHelper.GetDefaultObjectName(NamingHelper.GetPrefixGroupName(target.DataType.DataTypeToAllocateType()) + Common.Constants.GroupSeedName,
+                EDataType.Group, 1, NameValidation.GetAllUsedNames(kernel.GetKernel()).ToList(), seedAlsoCheck: true);
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddGroupCmd
             {
-                Name = "Mics",
+                Name = CombinedName(first),
                 RoomLocationID = config.RoomLocationID,
                 Type = (uint)first.DataType,
                 FVDimensions = new[] { new CFVDimension { X = 300, Y = 200 } },
                 MemberRoomLocationIDs = new[] { first.RoomLocationID, second.RoomLocationID }
             }));
             var group = Assert.IsType<CGroup>(config.GetRoomObject(Assert.Single(groupChanges).Item1));
+            // two outputs combined the same way make a second group under a free name
+            IChannel[] outputs = { AllocateToDesign(manager, EAllocateResource.OUTPUT, 0, 900), AllocateToDesign(manager, EAllocateResource.OUTPUT, 1, 1200) };
+            manager.SendCommand(new CAddGroupCmd { Name = CombinedName(outputs[0]), RoomLocationID = config.RoomLocationID, Type = (uint)outputs[0].DataType, MemberRoomLocationIDs = outputs.Select(o => o.RoomLocationID).ToArray() });
+            Assert.Equal(2, config.Groups.Select(g => g.Name).Distinct().Count());
             string changed = null;
             group.PropertyChanged += (s, e) => changed = e.PropertyName;
 
@@ -1691,7 +1712,7 @@ namespace Core.Tests
             Assert.True(Assert.Single(group.MemberRoomLocationIDs).Equals(first.RoomLocationID));
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CDeleteGroupCmd { GroupRoomLocationID = group.RoomLocationID, RoomLocationID = config.RoomLocationID }));
             Assert.Equal(EChangeType.Removed, groupChanges.Last().Item2);
-            Assert.Empty(config.Groups);
+            Assert.DoesNotContain(group, config.Groups);
         }
 
         [Fact]
