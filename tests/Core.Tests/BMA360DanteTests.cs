@@ -224,7 +224,7 @@ namespace Core.Tests
             Connect(manager, device);
             var answered = new ManualResetEventSlim();
             CIdentifyCmd reply = null;
-            manager.CommandReceived += (s, e) => { if (e.Cmd is CIdentifyCmd id) { reply = id; answered.Set(); } };
+            manager.CommandReceived += (s, e) => { if (e.Cmd is CIdentifyCmd id && !id.Boomeranged) { reply = id; answered.Set(); } };
 
             // What the device page's Locate sends to the connected unit.
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CIdentifyCmd { Name = device.Name, Enable = 1, IPAddress = "127.0.0.1" }));
