@@ -1757,6 +1757,7 @@ namespace Core.Tests
             var speakers = manager.KrnlManager.GetActiveConfig().BMA360DanteSpeakers;
             CFilter source = speakers[0].Filter[0], target = speakers[1].Filter[0];
             CLocationID targetAddress = new CLocationID(target.LocationID);
+            decimal oldFrequency = target.Frequency;
             manager.SendCommand(new CPeqFilterCmd { LocationID = new CLocationID(source.LocationID), RoomLocationID = new CLocationID(source.RoomLocationID), Frequency = 2500m, FilterGain = 3m, Bandwidth = 0.5m, Enable = 1 });
 
             EErrorCode Sync(dynamic from, dynamic to, BusinessManager through = null)
@@ -1769,12 +1770,18 @@ namespace Core.Tests
                 Common.ExtensionMethods.CopyPropertiesTo((object)to, (object)copy);
                 return (through ?? manager).SendCommand(new CSetValueObjectCmd { ObjectData = copy, LocationID = new CLocationID(copy.LocationID), RoomLocationID = new CLocationID(copy.RoomLocationID), PropertyID = (uint)copy.DataType });
             }
+            manager.HistoryManager.IsStopped = false;
             Sync(source, target);
 
             Assert.Equal((byte)EFilterType.PEQ, target.FilterType);
             Assert.Equal(2500m, target.Frequency);
             Assert.Equal(3m, target.FilterGain);
             Assert.Equal(targetAddress, target.LocationID);
+            // undo gives the target its old values back (the live block took the new ones), redo the new
+            manager.HistoryManager.Undo();
+            Assert.Equal(oldFrequency, target.Frequency);
+            manager.HistoryManager.Redo();
+            Assert.Equal(2500m, target.Frequency);
 
             // a CP2 unit's microphones and outputs placed in the room: gate and delay go by their unit address
             manager.CloseProject();
@@ -1792,6 +1799,22 @@ namespace Core.Tests
             Assert.Equal(1.5m, mic.Gate.GateHold);
             Assert.Equal(gateAddress, mic.Gate.LocationID);
             Assert.Equal(12m, unit.Outputs[1].Delay.DelayTime);
+            // a gate, compressor and limiter sync undone and redone
+            unit.Microphones[0].Gate.GateHold = 2.5m;
+            unit.Outputs[0].Compressor.Threshold = -12m;
+            unit.Outputs[0].Limiter.Threshold = -6m;
+            var (compressor, limiter) = (unit.Outputs[1].Compressor, unit.Outputs[1].Limiter);
+            var old = (compressor.Threshold, limiter.Threshold);
+            Sync(unit.Outputs[0].Limiter, limiter);
+            Sync(unit.Microphones[0].Gate, mic.Gate);
+            Sync(unit.Outputs[0].Compressor, compressor);
+            Assert.Equal((2.5m, -12m, -6m), (mic.Gate.GateHold, compressor.Threshold, limiter.Threshold));
+            for (int step = 0; step < 3; step++)
+                manager.HistoryManager.Undo();
+            Assert.Equal((1.5m, old.Item1, old.Item2), (mic.Gate.GateHold, compressor.Threshold, limiter.Threshold));
+            for (int step = 0; step < 3; step++)
+                manager.HistoryManager.Redo();
+            Assert.Equal((2.5m, -12m, -6m), (mic.Gate.GateHold, compressor.Threshold, limiter.Threshold));
             // a CP2 proc block's feedback eliminator, and a Huddle proc block's delay and compressor
             unit.ProcBlocks[0].FeedbackElimination.FeedbackGain = 4.5m;
             Assert.Equal(EErrorCode.NoError, Sync(unit.ProcBlocks[0].FeedbackElimination, unit.ProcBlocks[1].FeedbackElimination));

@@ -27,8 +27,8 @@ namespace BusinessModels.History
             this.CommandConsumer = commandConsumer;
 
             this.ParentObject = parentObject;
-            // These two calls together set OldValue: a copy for channel values, the given object
-            // for anything else.
+            // These two calls together set OldValue: a copy for channel and other data-model values,
+            // the given object for anything else.
             DeepCopyOldObject(oldValue);
             CheckAndSetOldValue(oldValue);
             this.Value = newValue;
@@ -78,8 +78,8 @@ namespace BusinessModels.History
         {
             if (!(oldValue is DmsProtocol_V1.CChannelBase))
             {
-                // a channel class of its own (the CP2 and Huddle ones) is copied too: the live one takes the new values
-                this.OldValue = oldValue is DmsProtocol_V1.IRChannel ? Activator.CreateInstance(oldValue.GetType(), oldValue) : oldValue;
+                // any other data-model object (a channel class of its own, a block, a preset) is copied too: the live one takes the new values
+                this.OldValue = oldValue is DmsProtocol_V1.IRRoomRObj ? Activator.CreateInstance(oldValue.GetType(), oldValue) : oldValue;
             }
         }
 
