@@ -662,7 +662,8 @@ namespace DmsProtocol_V1
 
         /// <summary>
         /// Reads the values from XML but, with keepPrivateSettings, keeps this object's own ID,
-        /// addresses and name: a template's values loaded into a channel.
+        /// addresses and name, and gives its rebuilt children addresses below its own: a template's
+        /// or a pasted channel's values loaded into a channel.
         /// </summary>
         public bool FromXml(XElement rootNode, bool keepPrivateSettings)
         {
@@ -678,6 +679,7 @@ namespace DmsProtocol_V1
             ID = id;
             LocationID = locationID;
             RoomLocationID = roomLocationID;
+            SetLocationNodes(LocationID.IDNode, false);
             if (name != null)
             {
                 SetObjectProperty("Name", name);

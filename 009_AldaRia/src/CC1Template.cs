@@ -125,7 +125,6 @@ namespace DmsProtocol_V1
             if (target is CBaseObject baseTarget)
             {
                 baseTarget.FromXml(templateXml.Elements().First(), keepPrivateSettings: true);
-                baseTarget.SetLocationNodes(baseTarget.LocationID.IDNode, false); // its blocks take its own addresses
                 return;
             }
             // A channel class of its own (the CP2 and Huddle ones) keeps its ID and names as a copy

@@ -1364,7 +1364,6 @@ namespace Core.Tests
             pasted.FromXml(copied.Elements().First(), true);
             pasted.RoomLocationID = target.RoomLocationID.CloneLocation();
             pasted.LocationID = target.LocationID.CloneLocation();
-            pasted.SetLocationNodes(pasted.LocationID.IDNode, false);
             pasted.Name = targetName;
             manager.SendCommand(new CSetValueObjectCmd { ObjectData = pasted, LocationID = new CLocationID(target.LocationID), RoomLocationID = new CLocationID(target.RoomLocationID), PropertyID = (uint)pasted.DataType });
 

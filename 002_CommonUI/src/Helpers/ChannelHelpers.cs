@@ -350,7 +350,6 @@ namespace CommonUI.Helpers
 				// Location IDs are cloned so the new object does not share them with the target.
 				channel.RoomLocationID = c.RoomLocationID.CloneLocation();
 				channel.LocationID = c.LocationID.CloneLocation();
-				channel.SetLocationNodes(channel.LocationID.IDNode, false); // its blocks take its own addresses
 				channel.FVDimensions = c.FVDimensions;
 				channel.Name = c.Name;
 
