@@ -117,7 +117,9 @@ namespace ProjectFileConverter
                 {
                     CConfig config = subroom.AudioConfigurations[c];
                     CAudioConfiguration aconfig = oldRoom.Subrooms[s].AudioConfigurations[c];
-                    config.Groups = config.Groups.Concat(groups.Select(x => ConvertGroup(x, config, aconfig)).Where(x => x != null)).ToArray();
+                    // each group is added and addressed below the configuration as one made in the program (KernelManager.HandleAddGroupCmd)
+                    foreach (CGroup converted in groups.Select(x => ConvertGroup(x, config, aconfig)).Where(x => x != null))
+                        config.SetRoomObjectByParent(config.RoomLocationID, converted);
                 }
             }
             room.ComponentGroups = new CComponentGroup[0];

@@ -35,6 +35,18 @@ namespace Core.Tests
             FileConverter.ProgressChanged += handler;
             bool converted = FileConverter.ConvertFile(path, out CFileContainerCmd cmd);
             FileConverter.ProgressChanged -= handler;
+            // opened in the program, the group is renamed as the flow view renames it (GroupModel), then undone and redone
+            using var manager = new BusinessModels.BusinessManager(true);
+            manager.OpenProject(path, Common.EDeviceTypes.Timp);
+            manager.HistoryManager.IsStopped = false;
+            CGroup mics = manager.KrnlManager.GetAllConfig().Single().Groups[0];
+            manager.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, mics.LocationID, mics.RoomLocationID, CGroup.NamePropertyID, "MicsA"));
+            var names = new List<string> { mics.Name };
+            manager.HistoryManager.Undo();
+            names.Add(mics.Name);
+            manager.HistoryManager.Redo();
+            names.Add(mics.Name);
+            Assert.Equal(new[] { "MicsA", "Mics", "MicsA" }, names);
             File.Delete(path);
 
             Assert.True(converted);
