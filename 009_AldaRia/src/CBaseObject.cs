@@ -662,7 +662,7 @@ namespace DmsProtocol_V1
 
         /// <summary>
         /// Reads the values from XML but, with keepPrivateSettings, keeps this object's own ID,
-        /// addresses and name, and gives its rebuilt children addresses below its own: a template's
+        /// addresses, name and flow-view place, and gives its rebuilt children addresses below its own: a template's
         /// or a pasted channel's values loaded into a channel.
         /// </summary>
         public bool FromXml(XElement rootNode, bool keepPrivateSettings)
@@ -675,6 +675,7 @@ namespace DmsProtocol_V1
             CLocationID locationID = LocationID;
             CLocationID roomLocationID = RoomLocationID;
             object name = GetObjectProperty("Name");
+            object dimensions = GetObjectProperty("FVDimensions");
             bool retVal = FromXml(rootNode);
             ID = id;
             LocationID = locationID;
@@ -684,6 +685,7 @@ namespace DmsProtocol_V1
             {
                 SetObjectProperty("Name", name);
             }
+            SetObjectProperty("FVDimensions", dimensions);
             return retVal;
         }
 

@@ -230,9 +230,9 @@ namespace DmsProtocol_V1
         {
             XElement xml = new XElement("BaseObject");
             baseObject?.ToXml(ref xml);
-            // The room address is where an editor placed the object, and the object's name is the
-            // channel's own (ApplyTemplate keeps both): no values of the template.
-            xml.Descendants().Where(e => e.Name.LocalName.StartsWith("RoomLocationID")).Remove();
+            // The room address is where an editor placed the object, and the object's name and
+            // flow-view place are the channel's own (ApplyTemplate keeps them): no values of the template.
+            xml.Descendants().Where(e => e.Name.LocalName.StartsWith("RoomLocationID") || e.Name.LocalName.StartsWith("FVDimensions")).Remove();
             xml.Elements().Attributes("Name").Remove();
             return xml;
         }

@@ -151,6 +151,8 @@ namespace Core.Tests
             string targetName = target.Name;
             CLocationID filterAddress = new CLocationID(target.Filter[1].LocationID);
             source.Gain = -9m;
+            source.FVDimensions = [new CFVDimension { X = 100, Y = 50 }];
+            target.FVDimensions = [new CFVDimension { X = 700, Y = 300 }];
             var tid = new TemplateIdentifier(source.DataType, manager.KrnlManager.CurrentDeviceType);
             var library = new CTemplateLibrary();
 
@@ -166,6 +168,7 @@ namespace Core.Tests
             Assert.Equal(-9m, target.Gain);
             Assert.Equal(targetName, target.Name);
             Assert.Equal(filterAddress, target.Filter[1].LocationID); // not the template's (the source's), so a filter edit lands on the target
+            Assert.Equal(700m, target.FVDimensions.Single().X); // and the node stays where it was on the flow view
 
             // a CP2 channel (no CBaseObject) is saved too, and the library's copy keeps its values
             manager.CloseProject();

@@ -73,6 +73,7 @@ namespace Core.Tests
             Assert.True(library.CreateTemplate(tid, "Lobby", ""));
             CC1Template stored = library.GetTemplate(tid, "Lobby");
             BusinessModels.Helpers.OrphanHelper.SetTemplateOrphanLocationID(stored.BaseObject);
+            stored.BaseObject.FVDimensions = [new CFVDimension { X = 100, Y = 50 }]; // saved from a placed channel
             var bm = BusinessManager.Manager;
             bm.CloseProject();
             Assert.Equal(EErrorCode.NoError, bm.CreateNewProject(family, new CVersion() { Major = 1 }, string.Empty));
