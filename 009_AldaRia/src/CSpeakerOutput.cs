@@ -960,8 +960,6 @@ namespace DmsProtocol_V1
 
 				for (ushort i = 0; i < currentLocationId.IDNode.Length; i++)
 				{
-					// Path nodes are compared with Equals here. SetLocalObject compares them with
-					// ReferenceEquals instead.
 					if (!currentLocationId.IDNode[i].Equals(locationid.IDNode[i]))
 					{
 						validId = false;
@@ -1003,7 +1001,7 @@ namespace DmsProtocol_V1
 
 				for (ushort i = 0; i < currentLocationId.IDNode.Length; i++)
 				{
-					if (!ReferenceEquals(currentLocationId.IDNode[i], locationid.IDNode[i]))
+					if (!currentLocationId.IDNode[i].Equals(locationid.IDNode[i]))
 					{
 						validId = false;
 						break;

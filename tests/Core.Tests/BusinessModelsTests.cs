@@ -1818,6 +1818,18 @@ namespace Core.Tests
             unit.ProcBlocks[0].FeedbackElimination.FeedbackGain = 4.5m;
             Assert.Equal(EErrorCode.NoError, Sync(unit.ProcBlocks[0].FeedbackElimination, unit.ProcBlocks[1].FeedbackElimination));
             Assert.Equal(4.5m, unit.ProcBlocks[1].FeedbackElimination.FeedbackGain);
+            // a TIMP-48VTD's speaker outputs placed: the delay goes by its room address, in one undo step
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim48VTD });
+            var speakerOutputs = manager.KrnlManager.GetTimpDevicePropsByStackOrder().OfType<CTimp48VTDDeviceProps>().Single().SpeakerOutputs;
+            speakerOutputs.Take(2).ToList().ForEach(s => manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(s.LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Speaker " + s.ID }));
+            speakerOutputs[0].Delay.DelayTime = 12m;
+            int undoSteps = manager.HistoryManager.ActionManager.EnumUndoableActions().Count();
+            Assert.Equal(EErrorCode.NoError, Sync(speakerOutputs[0].Delay, speakerOutputs[1].Delay));
+            Assert.Equal((12m, undoSteps + 1), (speakerOutputs[1].Delay.DelayTime, manager.HistoryManager.ActionManager.EnumUndoableActions().Count()));
+            manager.HistoryManager.Undo();
+            Assert.Equal(0m, speakerOutputs[1].Delay.DelayTime);
+            manager.HistoryManager.Redo();
+            Assert.Equal(12m, speakerOutputs[1].Delay.DelayTime);
             // (a Huddle unit is set up through the program's own manager)
             BusinessManager huddle = BusinessManager.Manager;
             try
