@@ -299,6 +299,9 @@ namespace DmsProtocol_V1
             _CaCert.SetLocationNodes(LocationID.IDNode); 
             _ClientCert.SetLocationNodes(LocationID.IDNode);
             _PrivateKey.SetLocationNodes(LocationID.IDNode);
+            // each certificate takes its slot (1 to 3) as its node's ID, so the three addresses differ
+            _ClientCert.LocationID.IDNode[^1].ObjectID = 2;
+            _PrivateKey.LocationID.IDNode[^1].ObjectID = 3;
         }
 
         /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>

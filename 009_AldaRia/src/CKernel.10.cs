@@ -662,6 +662,12 @@ namespace DmsProtocol_V1
                 retVal = this._StackSettingsObj.SetLocalObject(locationid, obj);
             }
 
+            // a Zalviro project keeps its stack settings apart
+            if (!retVal)
+            {
+                retVal = this._ZalviroStackSettings.SetLocalObject(locationid, obj);
+            }
+
             // check the _ControllerAllocationObjArray array
             if (!retVal)
             {

@@ -250,8 +250,9 @@ namespace DmsProtocol_V1
                 LocationID.GetPayloadData(out payload);
                 LocationID.TotalSize = payload.Header.PayloadLength;
             }
-            // the stack's gating groups, timed events and VoIP settings are addressed below it
+            // the stack's gating groups, timed events, VoIP and 802.1X settings are addressed below it
             VoipSettings.SetLocationNodes(LocationID.IDNode);
+            DotOneX.SetLocationNodes(LocationID.IDNode);
             foreach (CGatingGroup gatingGroup in GatingGroups)
                 gatingGroup.SetLocationNodes(LocationID.IDNode);
             foreach (CTimedEvent timedEvent in TimedEvents)
@@ -276,7 +277,7 @@ namespace DmsProtocol_V1
                     return null;
                 }
             }
-            return (locationid.IDNode.Length > myLocationID.IDNode.Length) ? GatingGroups.Select(g => g.GetLocalObject(locationid)).Concat(TimedEvents.Select(t => t.GetLocalObject(locationid))).Append(VoipSettings.GetLocalObject(locationid)).FirstOrDefault(o => o != null) : this;
+            return (locationid.IDNode.Length > myLocationID.IDNode.Length) ? GatingGroups.Select(g => g.GetLocalObject(locationid)).Concat(TimedEvents.Select(t => t.GetLocalObject(locationid))).Append(VoipSettings.GetLocalObject(locationid)).Append(DotOneX.GetLocalObject(locationid)).FirstOrDefault(o => o != null) : this;
         }
 
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
@@ -286,7 +287,8 @@ namespace DmsProtocol_V1
                 SetValues((CStackSettings)obj);
                 return true;
             }
-            return false;
+            // a certificate of the VoIP or 802.1X settings is set by its holder
+            return VoipSettings.SetLocalObject(locationid, obj) || DotOneX.SetLocalObject(locationid, obj);
         }
 
         public virtual object GetValue(CLocationID locationid, uint propertyid)
@@ -414,6 +416,11 @@ namespace DmsProtocol_V1
                 {
                     return retVal;
                 }
+                retVal = DotOneX.ToXml(ref currNode, "DotOneX");
+                if (!retVal)
+                {
+                    return retVal;
+                }
                 XElement gatingGroupsNode = new XElement("GatingGroups");
                 for (uint i = 0; i < GatingGroups.Length; i++)
                 {
@@ -510,6 +517,13 @@ namespace DmsProtocol_V1
                             return retVal;
                         }
                         break;
+                    case "DotOneX_DotOneX":
+                        retVal = DotOneX.FromXml(node, "", isCopy, sendNotifications);
+                        if (!retVal)
+                        {
+                            return retVal;
+                        }
+                        break;
                     case "GatingGroups":
                         GatingGroups = node.Elements().Select(_ => new CGatingGroup()).ToArray();
                         foreach (XElement groupNode in node.Elements())
@@ -526,6 +540,9 @@ namespace DmsProtocol_V1
                         break;
                 }
             }
+            // the certificates of a file saved before they had their own addresses take them
+            VoipSettings.SetLocationNodes(LocationID.IDNode);
+            DotOneX.SetLocationNodes(LocationID.IDNode);
             if (!sendNotifications)
             {
                 _SendNotification = true;

@@ -5882,9 +5882,12 @@ namespace DmsProtocol_V1
 			}
 			_SipPrivateCertificate.SetLocationNodes(LocationID.IDNode, true);
 			_SipPublicCertificate.SetLocationNodes(LocationID.IDNode, true);
-			foreach (CCertificate item in _CaCertificates)
+			// each certificate takes its slot (private 1, public 2, CA 3 to 7) as its node's ID, so the addresses differ
+			_SipPublicCertificate.LocationID.IDNode[^1].ObjectID = 2;
+			for (int i = 0; i < _CaCertificates.Length; i++)
 			{
-				item.SetLocationNodes(LocationID.IDNode, true);
+				_CaCertificates[i].SetLocationNodes(LocationID.IDNode, true);
+				_CaCertificates[i].LocationID.IDNode[^1].ObjectID = (uint)i + 3;
 			}
 		}
 		

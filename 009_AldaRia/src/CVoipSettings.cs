@@ -46,7 +46,6 @@ namespace DmsProtocol_V1
         private byte _SecondaryTransportType = 0;
         private bool _SecondaryObpEnable = false;
         private string _VoipAutoConfigUrl = "";
-        private CCertificate[] _Certificates = new CCertificate[] { new CCertificate(), new CCertificate(), new CCertificate(), new CCertificate(), new CCertificate(), new CCertificate(), new CCertificate() };
 
         public CVoipSettings()
         {
@@ -58,7 +57,6 @@ namespace DmsProtocol_V1
             {
                 property.SetValue(this, property.GetValue(voipsettings));
             }
-            Certificates = voipsettings.Certificates.Select(c => new CCertificate(c)).ToArray();
         }
 
         // Ranges of the added values: ports 0 to 65535 in steps of 1, names and addresses up to
@@ -269,10 +267,10 @@ namespace DmsProtocol_V1
             set { _VoipAutoConfigUrl = value ?? ""; OnChanged("VoipAutoConfigUrl"); }
         }
 
+        /// <summary>CVoipBase's own certificates (addressed, saved and copied there), in the order above.</summary>
         public CCertificate[] Certificates
         {
-            get { return _Certificates; }
-            set { _Certificates = value ?? new CCertificate[0]; OnChanged("Certificates"); }
+            get { return new[] { SipPrivateCertificate, SipPublicCertificate }.Concat(CaCertificates).ToArray(); }
         }
 
         /// <summary>Sets one value of these settings by its property ID (the added values here, the rest through CVoipBase).</summary>
@@ -298,7 +296,7 @@ namespace DmsProtocol_V1
             return property == null ? base.GetValue(locationid, propertyid) : property.GetValue(this);
         }
 
-        /// <summary>Writes the CVoipBase element with the added values as attributes and the certificates as children.</summary>
+        /// <summary>Writes the CVoipBase element (with the certificates) and the added values as attributes.</summary>
         public override bool ToXml(ref XElement rootNode, string name = "", uint index = 0)
         {
             XElement holder = new XElement("Holder");
@@ -312,15 +310,11 @@ namespace DmsProtocol_V1
             {
                 node.SetAttributeValue(property.Name, Convert.ToString(property.GetValue(this), CultureInfo.InvariantCulture));
             }
-            for (int i = 0; i < Certificates.Length && result; i++)
-            {
-                result = Certificates[i].ToXml(ref node, "Certificates", (uint)i);
-            }
             rootNode.Add(node);
             return result;
         }
 
-        /// <summary>Reads what ToXml writes; the added values and certificates are not kept as unknown items.</summary>
+        /// <summary>Reads what ToXml writes, and the certificates older files wrote apart; neither is kept as unknown items.</summary>
         public override bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
         {
             bool result = base.FromXml(rootNode, name, isCopy, sendNotifications);

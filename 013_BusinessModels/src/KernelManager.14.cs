@@ -612,7 +612,7 @@ namespace BusinessModels
 					if (modifiedProperty != null)
 					{
 						RecordAction(new ActionBundle(typeof(SetObjectValueAction), CommandConsumer, c, modifiedProperty, c.ObjectData), c.Boomeranged);
-						success = _CurrentProject.Kernel.SetStackObject(c.StackLocationID, (CBaseObject)c.ObjectData);
+						success = _CurrentProject.Kernel.SetStackObject(c.StackLocationID, c.ObjectData);
 					}
 				}
 

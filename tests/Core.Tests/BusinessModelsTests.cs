@@ -786,6 +786,12 @@ namespace Core.Tests
                 manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack, CStackSettings.NTPServer1PropertyID, "ntp.example"));
                 manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack, CStackSettings.UserNamePropertyID, "admin"));
                 manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack, CStackSettings.PasswordPropertyID, "secret"));
+                // the stack page's 802.1X certificates, each to its own slot as the page's model sends it
+                CDotOneX dotOneX = manager.KrnlManager.GetKernel().ZalviroStackSettings.DotOneX;
+                string[] names = { "ca.crt", "client.crt", "client.key" };
+                foreach (var (slot, name) in dotOneX.Certificate.Zip(names))
+                    manager.SendCommand(new CSetValueObjectCmd { ObjectData = new CCertificate { Name = name, StackLocationID = new CLocationID(slot.StackLocationID) }, StackLocationID = new CLocationID(slot.StackLocationID), PropertyID = (uint)EDataType.Certificate });
+                Assert.Equal(names, dotOneX.Certificate.Select(c => c.Name));
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 // the copy is read into a kernel of its own, whose bytes go to the device
                 KernelManager copy = manager.GetKernelManager(file, EDeviceTypes.Zalviro);
@@ -798,6 +804,7 @@ namespace Core.Tests
                 // the stack's clock and login settings come back as saved (the time zone is the new project's)
                 CStackSettings reopened = manager.KrnlManager.GetKernel().ZalviroStackSettings;
                 Assert.Equal(new[] { "ntp.example", TimeZoneInfo.Local.Id, "admin", "secret" }, new[] { reopened.NTPServer1, reopened.TimeZone, reopened.UserName, reopened.Password });
+                Assert.Equal(names, reopened.DotOneX.Certificate.Select(c => c.Name));
                 // the mixer block keeps its place and members: easy mode finds the mic control fader
                 Assert.Equal(6280m, Assert.Single(Assert.Single(manager.KrnlManager.GetAllocatedMixerBlocks()).FVDimensions).X);
                 Assert.NotNull(((ZalviroKernelManager)manager.KrnlManager).GetMicControlFader());

@@ -38,6 +38,19 @@ namespace Core.Tests
             manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack.VoipSettings.StackLocationID, CVoipSettings.StackUdpPortPropertyID, 5070u));
             Assert.Equal("ntp.example", stack.NTPServer1);
             Assert.Equal(5070u, stack.VoipSettings.StackUdpPort);
+            // the stack page's 802.1X certificates and the VoIP page's CA and public certificates, as their models send them: each its own slot, one undo step each, Clear empties one
+            manager.HistoryManager.IsStopped = false;
+            CCertificate[] slots = { stack.DotOneX.CaCert, stack.DotOneX.ClientCert, stack.DotOneX.PrivateKey, stack.VoipSettings.Certificates[2], stack.VoipSettings.Certificates[1] };
+            string[] names = { "ca.crt", "client.crt", "client.key", "sip-ca.crt", "sip.crt" };
+            void SetCert(CCertificate slot, string name) => manager.SendCommand(new CSetValueObjectCmd { ObjectData = new CCertificate { Name = name, StackLocationID = new CLocationID(slot.StackLocationID) }, StackLocationID = new CLocationID(slot.StackLocationID), PropertyID = (uint)EDataType.Certificate });
+            foreach (var (slot, name) in slots.Zip(names)) SetCert(slot, name);
+            Assert.Equal(names, slots.Select(c => c.Name));
+            manager.HistoryManager.Undo();
+            Assert.Equal(names[..4].Append(""), slots.Select(c => c.Name));
+            SetCert(slots[4], "sip.crt");
+            SetCert(slots[0], "");
+            Assert.Equal(names[1..].Prepend(""), slots.Select(c => c.Name));
+            SetCert(slots[0], "ca.crt");
             // Flow, channel, matrix, gating and timer tabs read the active configuration.
             Assert.NotNull(kernel.GetActiveConfig());
 
@@ -51,6 +64,7 @@ namespace Core.Tests
                 CStackSettings reopened = manager.KrnlManager.GetKernel().StackSettings;
                 Assert.Equal(new[] { "ntp.example", TimeZoneInfo.Local.Id, "admin", "secret" }, new[] { reopened.NTPServer1, reopened.TimeZone, reopened.UserName, reopened.Password });
                 Assert.Equal(5070u, reopened.VoipSettings.StackUdpPort);
+                Assert.Equal(names, new[] { reopened.DotOneX.CaCert, reopened.DotOneX.ClientCert, reopened.DotOneX.PrivateKey, reopened.VoipSettings.Certificates[2], reopened.VoipSettings.Certificates[1] }.Select(c => c.Name));
             }
             finally
             {
