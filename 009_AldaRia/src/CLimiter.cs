@@ -851,7 +851,7 @@ namespace DmsProtocol_V1
                 bool isValid = true;
                 for (ushort id = 0; id < location.IDNode.Length; id++)
                 {
-                    if (location.IDNode[id] != locationid.IDNode[id])
+                    if (!location.IDNode[id].Equals(locationid.IDNode[id]))
                     {
                         isValid = false;
                         break;

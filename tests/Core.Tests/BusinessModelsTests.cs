@@ -1811,9 +1811,11 @@ namespace Core.Tests
             unit.Outputs[0].Limiter.Threshold = -6m;
             var (compressor, limiter) = (unit.Outputs[1].Compressor, unit.Outputs[1].Limiter);
             var old = (compressor.Threshold, limiter.Threshold);
+            int stepsBefore = manager.HistoryManager.ActionManager.EnumUndoableActions().Count();
             Sync(unit.Outputs[0].Limiter, limiter);
             Sync(unit.Microphones[0].Gate, mic.Gate);
             Sync(unit.Outputs[0].Compressor, compressor);
+            Assert.Equal(stepsBefore + 3, manager.HistoryManager.ActionManager.EnumUndoableActions().Count()); // one step a sync
             Assert.Equal((2.5m, -12m, -6m), (mic.Gate.GateHold, compressor.Threshold, limiter.Threshold));
             for (int step = 0; step < 3; step++)
                 manager.HistoryManager.Undo();
