@@ -51,6 +51,10 @@ namespace Core.Tests
             SetCert(slots[0], "");
             Assert.Equal(names[1..].Prepend(""), slots.Select(c => c.Name));
             SetCert(slots[0], "ca.crt");
+            // a VoIP port edit after a pick is a step of its own
+            manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand("", stack.VoipSettings.StackLocationID, CVoipSettings.StackUdpPortPropertyID, 5080u));
+            manager.HistoryManager.Undo();
+            Assert.Equal((5070u, "ca.crt"), (stack.VoipSettings.StackUdpPort, slots[0].Name));
             // Flow, channel, matrix, gating and timer tabs read the active configuration.
             Assert.NotNull(kernel.GetActiveConfig());
 

@@ -430,8 +430,8 @@ namespace CommonUI.Models
             var caCert = new CCertificate()
             {
                 Name = name,
-                CertificateData = data,
                 CertificateDataLength = (uint)data.Length,
+                CertificateData = data,
                 StackLocationID = new CLocationID(DotOneX.Certificate[CaCertIndex].StackLocationID)
             };
             SetCertificateObject(caCert);
@@ -466,8 +466,8 @@ namespace CommonUI.Models
             var clientCert = new CCertificate()
             {
                 Name = name,
-                CertificateData = data,
                 CertificateDataLength = (uint)data.Length,
+                CertificateData = data,
                 StackLocationID = new CLocationID(DotOneX.Certificate[ClientCertIndex].StackLocationID)
             };
             SetCertificateObject(clientCert);
@@ -499,8 +499,8 @@ namespace CommonUI.Models
             var privateKey = new CCertificate()
             {
                 Name = name,
-                CertificateData = data,
                 CertificateDataLength = (uint)data.Length,
+                CertificateData = data,
                 StackLocationID = new CLocationID(DotOneX.Certificate[PrivateKeyIndex].StackLocationID)
             };
             SetCertificateObject(privateKey);

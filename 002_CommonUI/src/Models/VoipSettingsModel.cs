@@ -1129,8 +1129,8 @@ public class VoipSettingsModel: ViewModelBase
     var cert_new = new CCertificate
     {
       Name = name,
-      CertificateData = data,
       CertificateDataLength = (uint)data.Length,
+      CertificateData = data,
       StackLocationID = new CLocationID(VoipSettings.Certificates[PrivateCertIndex].StackLocationID)
     };
 
@@ -1167,8 +1167,8 @@ public class VoipSettingsModel: ViewModelBase
     var cert_new = new CCertificate
     {
       Name = name,
-      CertificateData = data,
       CertificateDataLength = (uint)data.Length,
+      CertificateData = data,
       StackLocationID = new CLocationID(VoipSettings.Certificates[PublicCertIndex].StackLocationID)
     };
 
@@ -1205,8 +1205,8 @@ public class VoipSettingsModel: ViewModelBase
     var cert_new = new CCertificate
     {
       Name = name,
-      CertificateData = data,
       CertificateDataLength = (uint)data.Length,
+      CertificateData = data,
       StackLocationID = new CLocationID(VoipSettings.Certificates[offset_index].StackLocationID)
     };
 

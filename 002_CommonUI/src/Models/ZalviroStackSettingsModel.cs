@@ -492,7 +492,7 @@ namespace CommonUI.Models
 
             // Built on the existing CA slot's location, so the device replaces that slot. The
             // length is taken from data.
-            CCertificate cert = new CCertificate { Name = name, CertificateData = data, CertificateDataLength = (uint)data.Length, StackLocationID = new CLocationID(DotOneX.Certificate[CaCertIndex].StackLocationID) };
+            CCertificate cert = new CCertificate { Name = name, CertificateDataLength = (uint)data.Length, CertificateData = data, StackLocationID = new CLocationID(DotOneX.Certificate[CaCertIndex].StackLocationID) };
 
             SetCertificateObject(cert);
         }
@@ -524,7 +524,7 @@ namespace CommonUI.Models
             if (data == null)
                 throw new System.ArgumentNullException(nameof(data));
 
-            CCertificate cert = new CCertificate { Name = name, CertificateData = data, CertificateDataLength = (uint)data.Length, StackLocationID = new CLocationID(DotOneX.Certificate[ClientCertIndex].StackLocationID) };
+            CCertificate cert = new CCertificate { Name = name, CertificateDataLength = (uint)data.Length, CertificateData = data, StackLocationID = new CLocationID(DotOneX.Certificate[ClientCertIndex].StackLocationID) };
 
             SetCertificateObject(cert);
         }
@@ -553,7 +553,7 @@ namespace CommonUI.Models
             if (data == null)
                 throw new System.ArgumentNullException(nameof(data));
 
-            CCertificate cert = new CCertificate { Name = name, CertificateData = data, CertificateDataLength = (uint)data.Length, StackLocationID = new CLocationID(DotOneX.Certificate[PrivateKeyIndex].StackLocationID) };
+            CCertificate cert = new CCertificate { Name = name, CertificateDataLength = (uint)data.Length, CertificateData = data, StackLocationID = new CLocationID(DotOneX.Certificate[PrivateKeyIndex].StackLocationID) };
 
             SetCertificateObject(cert);
         }

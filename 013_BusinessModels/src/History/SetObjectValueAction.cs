@@ -88,7 +88,7 @@ namespace BusinessModels.History
             // Merging takes SetValueAction steps on the same location, while the no-op check below
             // looks for SetObjectValueAction; only the new value is replaced, so undo keeps the
             // first old value.
-            if ((followingAction as SetValueAction) is SetValueAction setValueAction && setValueAction.ParentObject.LocationID.Equals(this.ParentObject.LocationID))
+            if ((followingAction as SetValueAction) is SetValueAction setValueAction && setValueAction.ParentObject.LocationID.Equals(this.ParentObject.LocationID) && setValueAction.ParentObject.StackLocationID.Equals(this.ParentObject.StackLocationID))
             {
                 // Si pareil donc c'est le meme objet on set alors seulement la nouvelle value !
                 this.Value = setValueAction.Value;
