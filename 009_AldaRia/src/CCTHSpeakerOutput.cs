@@ -1208,9 +1208,7 @@ namespace DmsProtocol_V1
                 bool compMatch = true;
                 for (ushort i = 0; i < locId.IDNode.Length; i++)
                 {
-                    // This compares with != where GetLocalObject uses Equals. If CIDNode is a
-                    // reference type without an overloaded operator, these two can disagree.
-                    if (locId.IDNode[i] != locationid.IDNode[i])
+                    if (!locId.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         compMatch = false;
                         break;

@@ -1851,6 +1851,11 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, Sync(blocks[0].HuddleCompressor, blocks[1].HuddleCompressor, huddle));
                 Assert.Equal(12m, blocks[1].Delay.DelayTime);
                 Assert.Equal(-20m, blocks[1].HuddleCompressor.Threshold);
+                // and a BMA CT-H speaker output's filter, found by its copied room address
+                CBMACTHSpeakerOutput[] cth = huddle.KrnlManager.GetActiveConfig().CTHSpeakerOutput;
+                cth[0].Filter[0].Frequency = 2500m;
+                Sync(cth[0].Filter[0], cth[1].Filter[0], huddle);
+                Assert.Equal(2500m, cth[1].Filter[0].Frequency);
             }
             finally
             {
