@@ -343,7 +343,7 @@ namespace DmsProtocol_V1
         private static IEnumerable<PropertyInfo> AddedProperties()
         {
             return typeof(CVoipSettings).GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
-                .Where(p => p.CanWrite && p.PropertyType != typeof(CCertificate[]));
+                .Where(p => p.CanWrite);
         }
 
         private static PropertyInfo AddedPropertyByID(uint propertyid)
