@@ -635,9 +635,9 @@ namespace CommonUI.BussinessLogic.FlowView
                         // for the rest of this bucket.
                         continue;
                     }
-                    // More than one channel in the bucket is edited as a group, and a single one
-                    // as standalone.
-                    cbVM.SetDataModelObjects(channels, this.ConfigModel, Enumerations.EUseContext.Normal, channels.Count > 1 ? ChannelBaseModel.EChannelType.Group : ChannelBaseModel.EChannelType.StandAlone);
+                    // More than one channel in the bucket is edited as an ad hoc selection, and a
+                    // single one as standalone.
+                    cbVM.SetDataModelObjects(channels, this.ConfigModel, Enumerations.EUseContext.Normal, channels.Count > 1 ? ChannelBaseModel.EChannelType.Adhoc : ChannelBaseModel.EChannelType.StandAlone);
                     finalList.Add(cbVM);
                 }
                 if (gatingGroups.Count != 0)
