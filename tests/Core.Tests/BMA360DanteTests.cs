@@ -284,6 +284,18 @@ namespace Core.Tests
 
             CVTableDevice unit = Assert.Single(manager.GetFoundDevices(EDeviceTypes.BMA360Dante));
             Assert.True(unit.LocateLED);
+
+            // The list's Locate on the found unit (VTableDeviceModel.LocateState): an identify
+            // command through discovery to the unit's family; the unit's answer is its LED state.
+            EDeviceTypes family = BusinessManager.GetDeviceTypeFromDataType(unit.IDNode.Type);
+            manager.SendCommandThroughDiscovery(family, new CIdentifyCmd { Enable = 0, SerialNumber = unit.SerialNumber, IPAddress = unit.IPAddress, Name = unit.Name });
+            WaitFor(() => !unit.LocateLED);
+            Assert.False(device.Locating);
+            Assert.False(unit.LocateLED);
+            manager.SendCommandThroughDiscovery(family, new CIdentifyCmd { Enable = 1, SerialNumber = unit.SerialNumber, IPAddress = unit.IPAddress, Name = unit.Name });
+            WaitFor(() => unit.LocateLED);
+            Assert.True(device.Locating);
+            Assert.True(unit.LocateLED);
             manager.StopDiscoveringDevices(EDeviceTypes.BMA360Dante);
         }
     }

@@ -446,7 +446,7 @@ namespace DeviceManagers.BMA360Dante
                 List<byte[]> data = null;
 
                 //Translate the Agent
-                if (cmd.PayloadType == Constants.EPayloadType.Discovery)
+                if (cmd.PayloadType == Constants.EPayloadType.Identify)
                 {
                     _Translator.TranslateCommand(cmd, out data);
                 }
@@ -470,8 +470,7 @@ namespace DeviceManagers.BMA360Dante
                     }
                     catch (Exception e)
                     {
-                        // The cast assumes every discovery-type command is a CIdentifyCmd. Any
-                        // other type throws InvalidCastException inside this handler.
+                        // Only identify commands are translated, so the cast holds.
                         _Log.Error($"Sending {cmd.PayloadType} threw exception {e}. IP Address = {((CIdentifyCmd)cmd).IPAddress}");
                     }
                 }
