@@ -501,6 +501,7 @@ namespace CommonUI.ViewModels
             {
                 MainViewSelectedLogViewer = LogViewerViewModels[index - 1];
             }
+            foreach (LogViewerVM lovVM in LogViewerViewModels) lovVM.UpdateContextmenuVisiblity();
         }
 
         public void CloseAllButThisHandler(LogViewerVM logViewerVM)
@@ -722,6 +723,7 @@ namespace CommonUI.ViewModels
                 LogViewerViewModels.Insert(LogViewerViewModels.Count - 1, viewer);
                 RaisePropertyChanged("LogViewerViewModels");
                 MainViewSelectedLogViewer = viewer;
+                foreach (LogViewerVM lovVM in LogViewerViewModels) lovVM.UpdateContextmenuVisiblity();
             }
             else
             {
