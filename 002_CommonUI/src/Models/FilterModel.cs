@@ -100,9 +100,9 @@ namespace CommonUI.Models
                 // FrequencyMin or FrequencyMax here.
                 value = PropertyHelpers.RoundInc(value, 0.01m);
                 this._FilterCache.Frequency = value;
-                this.Filter.Frequency = value;
-
                 this.SendFilterCommand();
+
+                this.Filter.Frequency = value;
             }
         }
 
@@ -118,9 +118,9 @@ namespace CommonUI.Models
                 // FilterGainMax here.
                 value = PropertyHelpers.RoundInc(value, 0.01m);
                 this._FilterCache.FilterGain = value;
-                this.Filter.FilterGain = value;
-
                 this.SendFilterCommand();
+
+                this.Filter.FilterGain = value;
             }
         }
 
@@ -135,9 +135,9 @@ namespace CommonUI.Models
                 // Unlike frequency and gain, bandwidth is stored as given, although
                 // BandwidthIncrement is 0.001.
                 this._FilterCache.Bandwidth = value;
-                this.Filter.Bandwidth = value;
-
                 this.SendFilterCommand();
+
+                this.Filter.Bandwidth = value;
             }
         }
 
