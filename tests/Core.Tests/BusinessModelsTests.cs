@@ -66,6 +66,7 @@ namespace Core.Tests
             string file = Path.Combine(Path.GetTempPath(), "biz-project-" + Guid.NewGuid().ToString("N") + ".cp2");
             string kanabFile = Path.ChangeExtension(file, ".vt");
             string junkFile = Path.ChangeExtension(file, ".CP2");
+            string danteFile = Path.ChangeExtension(file, ".bma");
             using var manager = new BusinessManager(true);
             try
             {
@@ -118,11 +119,36 @@ namespace Core.Tests
                 File.WriteAllText(junkFile, new string('x', 1024));
                 Assert.Equal(EErrorCode.OpenFailure, manager.OpenProject(junkFile, EDeviceTypes.Timp));
                 Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Timp, Version1));
+                // a BMA 360 Dante project (saved zipped) with a speaker's index edited past the speaker count, and its zip cut short and
+                // altered so its first block reads as a tar header of negative size, are refused with nothing left open; the good file opens after
+                manager.CloseProject();
+                manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(danteFile, Version1));
+                manager.CloseProject();
+                File.Copy(danteFile, junkFile, true);
+                using (var zip = System.IO.Compression.ZipFile.Open(junkFile, System.IO.Compression.ZipArchiveMode.Update))
+                using (Stream entry = zip.Entries.Single().Open())
+                {
+                    XDocument xml = XDocument.Load(entry);
+                    xml.Descendants("BMA360DanteSpeakers").Single().Elements().Last().SetAttributeValue("XmlArrayIndex", 9);
+                    entry.SetLength(0);
+                    xml.Save(entry);
+                }
+                byte[] cut = File.ReadAllBytes(danteFile).Take(1024).ToArray();
+                Array.Fill(cut, (byte)0xFF, 124, 12);
+                foreach (byte[] damaged in new[] { File.ReadAllBytes(junkFile), cut })
+                {
+                    File.WriteAllBytes(junkFile, damaged);
+                    Assert.Equal(EErrorCode.OpenFailure, manager.OpenProject(junkFile, EDeviceTypes.BMA360Dante));
+                    Assert.False(manager.IsProjectOpen);
+                }
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(danteFile, EDeviceTypes.BMA360Dante));
             }
             finally
             {
                 File.Delete(file);
                 File.Delete(kanabFile);
+                File.Delete(danteFile);
                 File.Delete(junkFile);
             }
         }
@@ -1788,6 +1814,14 @@ namespace Core.Tests
             Assert.Equal(oldFrequency, target.Frequency);
             manager.HistoryManager.Redo();
             Assert.Equal(2500m, target.Frequency);
+            // a whole-filter set, then a value edit on that filter: one step, whose redo gives the edited value
+            source.Frequency = 2000m;
+            Sync(source, target);
+            manager.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, target.LocationID, target.RoomLocationID, CFilter.Frequency_PropertyID, 3000m));
+            manager.HistoryManager.Undo();
+            Assert.Equal(2500m, target.Frequency);
+            manager.HistoryManager.Redo();
+            Assert.Equal((3000m, 3m), (target.Frequency, target.FilterGain));
 
             // a CP2 unit's microphones and outputs placed in the room: gate and delay go by their unit address
             manager.CloseProject();
@@ -1839,6 +1873,20 @@ namespace Core.Tests
             Assert.Equal(0m, speakerOutputs[1].Delay.DelayTime);
             manager.HistoryManager.Redo();
             Assert.Equal(12m, speakerOutputs[1].Delay.DelayTime);
+            // then the target's delay set in its own dialog: one step with the sync, whose redo gives the typed value, and a later gain edit records its own step
+            speakerOutputs[0].Delay.DelayTime = 25m;
+            Sync(speakerOutputs[0].Delay, speakerOutputs[1].Delay);
+            CDelay delay = speakerOutputs[1].Delay;
+            manager.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, delay.LocationID, delay.RoomLocationID, CDelay.DelayTimePropertyID, 30m));
+            manager.HistoryManager.Undo();
+            Assert.Equal(12m, delay.DelayTime);
+            manager.HistoryManager.Redo();
+            Assert.Equal(30m, delay.DelayTime);
+            decimal gain = speakerOutputs[1].Gain;
+            manager.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, speakerOutputs[1].LocationID, speakerOutputs[1].RoomLocationID, CChannelBase.GainPropertyID, gain - 3m));
+            Assert.Equal(gain - 3m, speakerOutputs[1].Gain);
+            manager.HistoryManager.Undo();
+            Assert.Equal((gain, 30m), (speakerOutputs[1].Gain, delay.DelayTime));
             // (a Huddle unit is set up through the program's own manager)
             BusinessManager huddle = BusinessManager.Manager;
             try

@@ -759,7 +759,8 @@ namespace PelreTix
                         return false;
                     }
                 }
-                catch (TarException)
+                // a block that is no tar header (a zip's first bytes) may also read as a negative size or a time before 1970
+                catch (Exception e) when (e is TarException || e is ArgumentOutOfRangeException)
                 {
                     return false;
                 }

@@ -86,12 +86,16 @@ namespace BusinessModels.History
         public override bool TryToMerge(IAction followingAction)
         {
             // Merging takes SetValueAction steps on the same location, while the no-op check below
-            // looks for SetObjectValueAction; only the new value is replaced, so undo keeps the
-            // first old value.
-            if ((followingAction as SetValueAction) is SetValueAction setValueAction && setValueAction.ParentObject.LocationID.Equals(this.ParentObject.LocationID) && setValueAction.ParentObject.StackLocationID.Equals(this.ParentObject.StackLocationID))
+            // looks for SetObjectValueAction; the edit is set into a copy of the new object (redo
+            // sends the whole object), so undo keeps the first old value.
+            if ((followingAction as SetValueAction) is SetValueAction setValueAction && setValueAction.ParentObject.LocationID.Equals(this.ParentObject.LocationID) && setValueAction.ParentObject.StackLocationID.Equals(this.ParentObject.StackLocationID)
+                && this.Value is DmsProtocol_V1.IRBaseObj whole)
             {
-                // Si pareil donc c'est le meme objet on set alors seulement la nouvelle value !
-                this.Value = setValueAction.Value;
+                // an edit the copy does not take (another address form) records its own step
+                dynamic edited = Activator.CreateInstance(whole.GetType(), whole);
+                if (!edited.SetValue(setValueAction.ParentObject.LocationID, setValueAction.ParentObject.PropertyID, setValueAction.Value))
+                    return false;
+                this.Value = edited;
                 return true;
             }
             return false;
