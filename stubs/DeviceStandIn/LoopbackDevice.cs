@@ -4,7 +4,8 @@
 // LOCATE line when the unit is locating); a "LOCATE name 1" (or 0) datagram sets the LED and is
 // sent back as the unit confirms it; any
 // other datagram (the query of a unit family that talks packets) is answered with the unit's
-// Announcements, one datagram each (one stand-in answers as units of several families). On the
+// Announcements, one datagram each (one stand-in answers as units of several families), or with
+// what AnswerDiscoveryPacket gives for it (a packet unit's locate: its announcement carrying the LED). On the
 // command port every line is recorded; a line that sets a value ("MUTE 1") is stored and sent back
 // as the unit confirms it; a bare query ("MUTE") is answered with the stored value when there is
 // one; "METERS" is answered with one meter line (Meters); "SETTINGS n" is answered with the stored
@@ -80,6 +81,12 @@ namespace DeviceStandIn
         public byte[][] Announcements { get; set; }
 
         /// <summary>
+        /// For units that talk packets: each discovery datagram that is not "* DISCOVER" goes to
+        /// this, and what it returns (when not null) is sent back in place of the Announcements.
+        /// </summary>
+        public Func<byte[], byte[][]> AnswerDiscoveryPacket { get; set; }
+
+        /// <summary>
         /// For a unit that talks binary packets, not lines: each chunk read on the command port goes
         /// to ReceivedPackets and to this, and what it returns (when not null) is sent back.
         /// </summary>
@@ -140,7 +147,7 @@ namespace DeviceStandIn
                 else if (Announcements != null)
                 {
                     DiscoveryQueries++;
-                    foreach (byte[] announcement in Announcements)
+                    foreach (byte[] announcement in AnswerDiscoveryPacket?.Invoke(query.Buffer) ?? Announcements)
                     {
                         await discovery.SendAsync(announcement, announcement.Length, query.RemoteEndPoint);
                     }

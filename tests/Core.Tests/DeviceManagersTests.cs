@@ -135,6 +135,39 @@ namespace Core.Tests
             Assert.Equal(new[] { ("BMA360-StandIn", "127.0.0.1", EProduct.BMA360Dante), ("Room A", "127.0.0.1", EProduct.CP2), ("Room B", "127.0.0.1", EProduct.CP2), ("Zalviro-StandIn", "127.0.0.1", EProduct.Zalviro) },
                 manager.GetFoundDevices(EDeviceTypes.All).Select(d => (d.Name, d.IPAddress, Common.Helpers.AdminUtils.DeviceTypeToProductType(d.IDNode.Type))).OrderBy(d => d.Name));
 
+            // The list's Locate on a found unit (VTableDeviceModel.LocateState): an identify command
+            // through discovery to the unit's family (from its IDNode, as the view model derives it).
+            // The unit then announces itself with its LED: a CP2 in its discovery line's 8th field,
+            // a Zalviro in its LocateLED, which the found unit's toggle shows.
+            device.AnswerDiscoveryPacket = data =>
+            {
+                var frame = new EPATimp2RoomR_V9.CommPacketStruct(data);
+                if (frame.CommandType == (uint)EpaPayloadType.EPCmd)
+                {
+                    var locate = new EPATimpProtocol_V8.CEPCmd();
+                    locate.SetEPACommandPayload(frame.PayloadData);
+                    disc.DISC.DISC_PV = $"SN1001,TIMP-016,00:11:22:33:44:77,8.6.11.0,{locate.EP.EP_GN},1,1,{locate.EP.EP_PV}";
+                    disc.DISC.DISC_PVL = disc.DISC.DISC_PV.Length;
+                    disc.GetEPACommandPayload(ref payload);
+                    cp2 = new EPATimp2RoomR_V9.CommPacketStruct { CommandType = (uint)EpaPayloadType.DISCCmd, PayloadData = payload, Status = 1 }.GetDataStream();
+                }
+                else if (frame.CommandType != (uint)EpaPayloadType.DISCCmd && new EPATimp2RoomR_V9.EPAT2DM().CreateCmdFromXmlCmd(data, out ICmd cmd, out string _) && cmd is CIdentifyCmd identify)
+                {
+                    zalviro.LocateLED = identify.Enable != 0;
+                    new EPATimp2RoomR_V9.EPAT2DM().CreateXmlCommand(new CDiscoveryCmd { VTable = new CVTable { VTableDevice = new[] { zalviro } } }, out packets);
+                }
+                return device.Announcements = new[] { packets[0], cp2, cp2027 };
+            };
+            foreach (CVTableDevice found in new[] { manager.GetFoundDevices(EDeviceTypes.Timp).Single(d => d.Name == "Room A"), manager.GetFoundDevices(EDeviceTypes.Zalviro).Single() })
+            {
+                EDeviceTypes family = BusinessModels.BusinessManager.GetDeviceTypeFromDataType(found.IDNode.Type);
+                manager.SendCommandThroughDiscovery(family, new CIdentifyCmd { Enable = 1, SerialNumber = found.SerialNumber, IPAddress = found.IPAddress, Name = found.Name });
+                Assert.True(SpinWait.SpinUntil(() => found.LocateLED, 5000), found.Name);
+                manager.SendCommandThroughDiscovery(family, new CIdentifyCmd { Enable = 0, SerialNumber = found.SerialNumber, IPAddress = found.IPAddress, Name = found.Name });
+                Assert.True(SpinWait.SpinUntil(() => !found.LocateLED, 5000), found.Name);
+            }
+            Assert.False(manager.GetFoundDevices(EDeviceTypes.Timp).Single(d => d.Name == "Room B").LocateLED);
+
             // A connect from the list reaches a CP2 unit (the TIMP-027, as a TIMP-016): it logs in, reads the unit's tables and asks for its project.
             using (var unit = new CP2Tests.TimpUnit())
             {

@@ -300,6 +300,7 @@ namespace DeviceManagers.Timp
                 known.Version = found.Version;
                 known.Name = found.Name;
                 known.SerialNumber = found.SerialNumber;
+                known.LocateLED = found.LocateLED;
                 _FoundDevices[known] = true;
             }
 
