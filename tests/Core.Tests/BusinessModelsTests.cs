@@ -119,7 +119,7 @@ namespace Core.Tests
                 File.WriteAllText(junkFile, new string('x', 1024));
                 Assert.Equal(EErrorCode.OpenFailure, manager.OpenProject(junkFile, EDeviceTypes.Timp));
                 Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Timp, Version1));
-                // a BMA 360 Dante project (saved zipped) with a speaker's index edited past the speaker count, and its zip cut short and
+                // a BMA 360 Dante project (saved zipped) with a speaker's index edited past the speaker count, and the Kanab zip cut short and
                 // altered so its first block reads as a tar header of negative size, are refused with nothing left open; the good file opens after
                 manager.CloseProject();
                 manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
@@ -134,12 +134,12 @@ namespace Core.Tests
                     entry.SetLength(0);
                     xml.Save(entry);
                 }
-                byte[] cut = File.ReadAllBytes(danteFile).Take(1024).ToArray();
+                byte[] cut = File.ReadAllBytes(kanabFile).Take(1024).ToArray();
                 Array.Fill(cut, (byte)0xFF, 124, 12);
-                foreach (byte[] damaged in new[] { File.ReadAllBytes(junkFile), cut })
+                foreach ((byte[] damaged, EDeviceTypes family) in new[] { (File.ReadAllBytes(junkFile), EDeviceTypes.BMA360Dante), (cut, EDeviceTypes.Kanab) })
                 {
                     File.WriteAllBytes(junkFile, damaged);
-                    Assert.Equal(EErrorCode.OpenFailure, manager.OpenProject(junkFile, EDeviceTypes.BMA360Dante));
+                    Assert.Equal(EErrorCode.OpenFailure, manager.OpenProject(junkFile, family));
                     Assert.False(manager.IsProjectOpen);
                 }
                 Assert.Equal(EErrorCode.NoError, manager.OpenProject(danteFile, EDeviceTypes.BMA360Dante));
