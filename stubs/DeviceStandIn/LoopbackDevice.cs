@@ -122,7 +122,8 @@ namespace DeviceStandIn
                 {
                     return;
                 }
-                if (Encoding.ASCII.GetString(query.Buffer).Trim('\0').Trim() == "* DISCOVER")
+                string line = Encoding.ASCII.GetString(query.Buffer).Trim('\0').Trim();
+                if (line == "* DISCOVER")
                 {
                     DiscoveryQueries++;
                     byte[] reply = Encoding.ASCII.GetBytes($"DISCOVER NAME {Name} IPADDR 127.0.0.1 SERIAL {Serial} VER {Version} MACADDR {Mac}{Environment.NewLine}");
@@ -135,11 +136,10 @@ namespace DeviceStandIn
                         await discovery.SendAsync(locate, locate.Length, query.RemoteEndPoint);
                     }
                 }
-                else if (Encoding.ASCII.GetString(query.Buffer).StartsWith("LOCATE "))
+                else if (line.StartsWith("LOCATE "))
                 {
                     // The list's Locate of a found unit ("LOCATE name 1"): the LED follows it and the
                     // line comes back as the unit confirms it, as on the command port.
-                    string line = Encoding.ASCII.GetString(query.Buffer).Trim('\0').Trim();
                     Locating = !line.EndsWith(" 0");
                     byte[] locate = Encoding.ASCII.GetBytes(line + Environment.NewLine);
                     await discovery.SendAsync(locate, locate.Length, query.RemoteEndPoint);
