@@ -501,7 +501,10 @@ namespace CommonUI.ViewModels
             {
                 MainViewSelectedLogViewer = LogViewerViewModels[index - 1];
             }
-            foreach (LogViewerVM lovVM in LogViewerViewModels) lovVM.UpdateContextmenuVisiblity();
+            foreach (LogViewerVM lovVM in LogViewerViewModels)
+            {
+                lovVM.UpdateContextmenuVisiblity();
+            }
         }
 
         public void CloseAllButThisHandler(LogViewerVM logViewerVM)
@@ -723,7 +726,10 @@ namespace CommonUI.ViewModels
                 LogViewerViewModels.Insert(LogViewerViewModels.Count - 1, viewer);
                 RaisePropertyChanged("LogViewerViewModels");
                 MainViewSelectedLogViewer = viewer;
-                foreach (LogViewerVM lovVM in LogViewerViewModels) lovVM.UpdateContextmenuVisiblity();
+                foreach (LogViewerVM lovVM in LogViewerViewModels)
+                {
+                    lovVM.UpdateContextmenuVisiblity();
+                }
             }
             else
             {
