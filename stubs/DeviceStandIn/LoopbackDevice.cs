@@ -1,7 +1,7 @@
 // Stand-in for a BMA 360 Dante unit on the network (the device itself is not rebuilt): a UDP
 // discovery responder and a line-based ASCII TCP command port, both on 127.0.0.1 with ports the
 // system picks. A "* DISCOVER" datagram is answered with one DISCOVER line naming the unit (and a
-// LOCATE line when the unit is locating); a "LOCATE name 1" (or 0) datagram sets the LED and is
+// LOCATE line when the unit is locating); a "LOCATE name 1" (or 0) datagram naming the unit sets its LED and is
 // sent back as the unit confirms it; any
 // other datagram (the query of a unit family that talks packets) is answered with the unit's
 // Announcements, one datagram each (one stand-in answers as units of several families), or with
@@ -138,8 +138,12 @@ namespace DeviceStandIn
                 }
                 else if (line.StartsWith("LOCATE "))
                 {
-                    // The list's Locate of a found unit ("LOCATE name 1"): the LED follows it and the
-                    // line comes back as the unit confirms it, as on the command port.
+                    // The list's Locate of a found unit ("LOCATE name 1"): the unit it names takes it, its
+                    // LED follows it and the line comes back as the unit confirms it, as on the command port.
+                    if (line.Split(' ')[1] != Name)
+                    {
+                        continue;
+                    }
                     Locating = !line.EndsWith(" 0");
                     byte[] locate = Encoding.ASCII.GetBytes(line + Environment.NewLine);
                     await discovery.SendAsync(locate, locate.Length, query.RemoteEndPoint);

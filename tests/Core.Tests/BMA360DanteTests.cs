@@ -267,35 +267,64 @@ namespace Core.Tests
         [Fact]
         public void ShowsLocateStateOfDiscoveredUnit()
         {
-            using var device = new LoopbackDevice { Locating = true };
+            using var hall = new LoopbackDevice("Hall-360", "SN0361", mac: "00:11:22:33:44:61") { Locating = true };
+            using var annex = new LoopbackDevice("Annex-360", "SN0362", mac: "00:11:22:33:44:62");
+            // The discovery group both units are in: each datagram the program sends reaches both,
+            // and their answers go back to the program.
+            using var group = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
+            int[] units = { hall.DiscoveryPort, annex.DiscoveryPort };
+            _ = Task.Run(async () =>
+            {
+                IPEndPoint program = null;
+                while (true)
+                {
+                    UdpReceiveResult got = await group.ReceiveAsync();
+                    program = units.Contains(got.RemoteEndPoint.Port) ? program : got.RemoteEndPoint;
+                    foreach (IPEndPoint to in units.Contains(got.RemoteEndPoint.Port) ? new[] { program } : units.Select(p => new IPEndPoint(IPAddress.Loopback, p)))
+                    {
+                        await group.SendAsync(got.Buffer, got.Buffer.Length, to);
+                    }
+                }
+            });
             using (var probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
                 DeviceManagers.DeviceAddresses.DiscoverListenPort = (ushort)((IPEndPoint)probe.Client.LocalEndPoint).Port;
             }
             DeviceManagers.DeviceAddresses.DiscoverAddress = IPAddress.Loopback;
-            DeviceManagers.DeviceAddresses.DiscoverSendPort = (ushort)device.DiscoveryPort;
+            DeviceManagers.DeviceAddresses.DiscoverSendPort = (ushort)((IPEndPoint)group.Client.LocalEndPoint).Port;
             using var manager = new BusinessManager(true);
 
             // The connect dialog's device list, which shows each unit's locate LED.
             manager.StartDiscoveringDevices(EDeviceTypes.BMA360Dante);
             // The unit reports its LED after each answer. A report handled before the unit's first
             // answer is done (a slow first run) is dropped; the next poll (10 s) brings it again.
-            WaitFor(() => manager.GetFoundDevices(EDeviceTypes.BMA360Dante).Any(d => d.LocateLED), 600);
+            WaitFor(() => manager.GetFoundDevices(EDeviceTypes.BMA360Dante).Count() == 2 && manager.GetFoundDevices(EDeviceTypes.BMA360Dante).Any(d => d.LocateLED), 600);
 
-            CVTableDevice unit = Assert.Single(manager.GetFoundDevices(EDeviceTypes.BMA360Dante));
+            CVTableDevice unit = manager.GetFoundDevices(EDeviceTypes.BMA360Dante).Single(d => d.Name == "Hall-360");
+            CVTableDevice other = manager.GetFoundDevices(EDeviceTypes.BMA360Dante).Single(d => d.Name == "Annex-360");
             Assert.True(unit.LocateLED);
 
             // The list's Locate on the found unit (VTableDeviceModel.LocateState): an identify
-            // command through discovery to the unit's family; the unit's answer is its LED state.
+            // command through discovery to the unit's family; the unit it names answers with its LED
+            // state, and only it.
             EDeviceTypes family = BusinessManager.GetDeviceTypeFromDataType(unit.IDNode.Type);
             manager.SendCommandThroughDiscovery(family, new CIdentifyCmd { Enable = 0, SerialNumber = unit.SerialNumber, IPAddress = unit.IPAddress, Name = unit.Name });
             WaitFor(() => !unit.LocateLED);
-            Assert.False(device.Locating);
+            Assert.False(hall.Locating);
             Assert.False(unit.LocateLED);
             manager.SendCommandThroughDiscovery(family, new CIdentifyCmd { Enable = 1, SerialNumber = unit.SerialNumber, IPAddress = unit.IPAddress, Name = unit.Name });
             WaitFor(() => unit.LocateLED);
-            Assert.True(device.Locating);
+            Assert.True(hall.Locating);
             Assert.True(unit.LocateLED);
+            // The other unit's next answer (a LOCATE line would follow it within 100 ms) leaves it off.
+            int queries = annex.DiscoveryQueries;
+            WaitFor(() => annex.DiscoveryQueries > queries, 600);
+            WaitFor(() => other.LocateLED, 40);
+            Assert.False(annex.Locating);
+            Assert.False(other.LocateLED);
+            manager.SendCommandThroughDiscovery(family, new CIdentifyCmd { Enable = 0, SerialNumber = unit.SerialNumber, IPAddress = unit.IPAddress, Name = unit.Name });
+            WaitFor(() => !unit.LocateLED);
+            Assert.False(other.LocateLED);
             manager.StopDiscoveringDevices(EDeviceTypes.BMA360Dante);
         }
     }
