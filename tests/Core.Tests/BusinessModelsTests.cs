@@ -294,6 +294,21 @@ namespace Core.Tests
             manager.HistoryManager.Redo();
             Assert.Equal(-3m, mic.Gain);
             Assert.Equal(-2m, speaker.Gain);
+
+            // on a new CP2 design, two project properties renamed in a row from their name boxes (KernelModel sends a
+            // rename to the property's stack address alone) are two steps, undone and redone one by one
+            manager.CloseProject();
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.HistoryManager.IsStopped = false;
+            CKernel design = manager.KrnlManager.GetKernel();
+            manager.SendCommand(CommandHelpers.CreateStackSetValueObjectPropertyCmd(design.StackLocationID, nameof(design.UserDefinedProjectProperty), new[] { new CUserDefinedProjectProperty { Name = "Room" }, new CUserDefinedProjectProperty { Name = "Owner", ObjectIndex = 1 } }, 2));
+            manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand(string.Empty, design.UserDefinedProjectProperty[0].StackLocationID, CUserDefinedProjectProperty.NamePropertyID, "Meeting room"));
+            manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand(string.Empty, design.UserDefinedProjectProperty[1].StackLocationID, CUserDefinedProjectProperty.NamePropertyID, "Contact"));
+            foreach (var (undo, names) in new[] { (true, "Meeting room,Owner"), (true, "Room,Owner"), (false, "Meeting room,Owner"), (false, "Meeting room,Contact") })
+            {
+                Assert.True(undo ? manager.HistoryManager.Undo() : manager.HistoryManager.Redo());
+                Assert.Equal(names, string.Join(",", design.UserDefinedProjectProperty.Select(p => p.Name)));
+            }
         }
 
         [Fact]

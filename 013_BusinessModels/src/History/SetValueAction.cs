@@ -157,15 +157,18 @@ namespace BusinessModels.History
         }
 
         /// <summary>
-        /// Edits merge only when LocationID, RoomLocationID and property ID all match, so renames sent
-        /// by room address alone (groups, gating groups) merge only for the same object; the values
-        /// themselves are not compared.
+        /// Edits merge only when LocationID, RoomLocationID and property ID all match and neither
+        /// carries a StackLocationID other than the other's, so renames sent by room address alone
+        /// (groups, gating groups) or by stack address alone (project properties) merge only for the
+        /// same object, while a gate renamed with its StackLocationID and then without one still
+        /// merges; the values themselves are not compared.
         /// </summary>
         public override bool CanMerge(IAction followingAction)
         {
             SetValueAction followingChannelOnAction = followingAction as SetValueAction;
 
-            if (followingChannelOnAction != null && followingChannelOnAction.ParentObject.LocationID.Equals(ParentObject.LocationID) && followingChannelOnAction.ParentObject.RoomLocationID == ParentObject.RoomLocationID && followingChannelOnAction.ParentObject.PropertyID == ParentObject.PropertyID)
+            if (followingChannelOnAction != null && followingChannelOnAction.ParentObject.LocationID.Equals(ParentObject.LocationID) && followingChannelOnAction.ParentObject.RoomLocationID == ParentObject.RoomLocationID && followingChannelOnAction.ParentObject.PropertyID == ParentObject.PropertyID &&
+                (followingChannelOnAction.ParentObject.StackLocationID == ParentObject.StackLocationID || !(followingChannelOnAction.ParentObject.StackLocationID?.IDNode.Length > 0 && ParentObject.StackLocationID?.IDNode.Length > 0)))
             {
                 return true;
             }
@@ -174,8 +177,8 @@ namespace BusinessModels.History
 
         /// <summary>
         /// True when the following edit, one that could merge with this entry (same LocationID,
-        /// RoomLocationID and property), brings it back to this entry's starting value, so the pair
-        /// adds up to no change. Two nulls count as equal.
+        /// RoomLocationID and property, no other StackLocationID), brings it back to this entry's
+        /// starting value, so the pair adds up to no change. Two nulls count as equal.
         /// </summary>
         public override bool IsOnInitialState(IAction followingAction, bool ignoreInitialState)
         {
