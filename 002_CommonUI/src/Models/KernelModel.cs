@@ -314,9 +314,6 @@ namespace CommonUI.Models
             CUserDefinedProjectProperty? udpp = Kernel.UserDefinedProjectProperty.Where(x => x.Name.Equals(name, StringComparison.OrdinalIgnoreCase))?.FirstOrDefault();
             if (udpp != null)
             {
-                // Unlike the rename, this also writes the value straight onto the kernel's item as
-                // well as sending the command.
-                udpp.PropertyValue = value;
                 SetObjectValue(udpp.StackLocationID, CUserDefinedProjectProperty.PropertyValuePropertyID, value);
             }
         }
