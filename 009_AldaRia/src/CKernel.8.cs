@@ -1554,6 +1554,12 @@ namespace DmsProtocol_V1
                     }
                 }
 
+             // the user-defined project properties read take their addresses below the kernel, as a new design's have them
+             foreach (CUserDefinedProjectProperty property in UserDefinedProjectProperties)
+                {
+                 property?.SetLocationNodes(LocationID.IDNode);
+                }
+
              if (!sendNotifications)
                 {
                  _SendNotification = true;

@@ -83,6 +83,9 @@ namespace Core.Tests
                 manager.SendCommand(new CAddMacroCmd { Macro = new CMacro { Name = "Morning" }, RoomLocationID = subroom.RoomLocationID });
                 manager.SendCommand(new CAddMacroCmd { Macro = new CMacro { Name = "Lecture" }, RoomLocationID = subroom.RoomLocationID });
                 manager.SendCommand(new CUpdateMacroCmd { Commands = lines.Select(x => new CCommand { XmlString = x }).ToArray(), MacroRoomLocationID = subroom.Macros[1].RoomLocationID });
+                // three project properties, as the project page adds them (KernelModel.AddUserDefinedProjectProperty)
+                CUserDefinedProjectProperty[] added = new[] { "Room", "Owner", "Floor" }.Select((n, i) => new CUserDefinedProjectProperty { Name = n, PropertyValue = "", ObjectIndex = (uint)i }).ToArray();
+                manager.SendCommand(CommandHelpers.CreateStackSetValueObjectPropertyCmd(manager.KrnlManager.GetKernel().StackLocationID, nameof(CKernel.UserDefinedProjectProperty), added, 3));
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();
                 Assert.False(manager.IsProjectOpen);
@@ -98,6 +101,25 @@ namespace Core.Tests
                     Assert.Equal(new[] { "Morning", "Lecture" }, macros.Select(m => m.Name));
                     Assert.Equal(lines, macros[1].Commands.Select(c => c.XmlString));
                 }
+                // after reopen a property renamed and another's value edited at their stack addresses (KernelModel) land, one undo step each, and are kept
+                (string, string)[] Properties() => manager.KrnlManager.GetKernel().UserDefinedProjectProperty.Select(p => (p.Name, p.PropertyValue)).ToArray();
+                void Edit(int index, uint propertyID, string value) => manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand(string.Empty, manager.KrnlManager.GetKernel().UserDefinedProjectProperty[index].StackLocationID, propertyID, value));
+                manager.HistoryManager.IsStopped = false;
+                Edit(2, CUserDefinedProjectProperty.NamePropertyID, "Level");
+                Edit(1, CUserDefinedProjectProperty.PropertyValuePropertyID, "Facilities");
+                (string, string)[] edited = { ("Room", ""), ("Owner", "Facilities"), ("Level", "") };
+                Assert.Equal(edited, Properties());
+                Assert.Equal(2, manager.HistoryManager.ActionManager.EnumUndoableActions().Count());
+                Assert.True(manager.HistoryManager.Undo());
+                Assert.Equal(new[] { ("Room", ""), ("Owner", ""), ("Level", "") }, Properties());
+                Assert.True(manager.HistoryManager.Undo());
+                Assert.Equal(new[] { ("Room", ""), ("Owner", ""), ("Floor", "") }, Properties());
+                Assert.True(manager.HistoryManager.Redo() && manager.HistoryManager.Redo());
+                Assert.Equal(edited, Properties());
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
+                Assert.Equal(edited, Properties());
                 manager.CloseProject();
 
                 // a Kanab project is saved zipped, with its Kanab channels
