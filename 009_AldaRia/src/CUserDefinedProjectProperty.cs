@@ -137,11 +137,12 @@ namespace DmsProtocol_V1
                 if (_SendNotification)
                 {
                     OnPropertyChanged("PropertyName");
+                    OnPropertyChanged("Name");
                 }
             }
         }
         
-        /// <summary>The property's name (PropertyName).</summary>
+        /// <summary>The property's name (PropertyName); a change is announced under both names.</summary>
         public string Name
         {
             get { return PropertyName; }
