@@ -572,6 +572,9 @@ namespace CommonUI.ViewModels
                 RaisePropertyChanged("SpliterVisibility");
                 FirstColumnGridLengthWidth = new GridLength(100, GridUnitType.Star);
                 RaisePropertyChanged("FirstColumnGridLengthWidth");
+                // The empty compare pane is hidden, so the main pane becomes the active one.
+                MainTabControlThickness = new Thickness(3);
+                CompareViewTabControlThickness = new Thickness(0);
             }
         }
 
@@ -591,6 +594,9 @@ namespace CommonUI.ViewModels
             {
                 GridLengthWidth = new GridLength(0, GridUnitType.Pixel);
                 RaisePropertyChanged("GridLengthWidth");
+                // The empty compare pane is hidden, so the main pane becomes the active one.
+                MainTabControlThickness = new Thickness(3);
+                CompareViewTabControlThickness = new Thickness(0);
             }
             foreach (LogViewerVM lovVM in LogViewerViewModels)
             {

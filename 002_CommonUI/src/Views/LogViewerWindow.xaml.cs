@@ -1,3 +1,4 @@
+using CommonUI.ViewModels;
 using System.Windows;
 
 namespace CommonUI.Views
@@ -10,6 +11,17 @@ namespace CommonUI.Views
         public LogViewerWindow()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// A click or focus in a pane makes it the active one (border 3, the other 0), the pane
+        /// the toolbar acts on.
+        /// </summary>
+        private void TabControl_Activated(object sender, RoutedEventArgs e)
+        {
+            LogViewerWindowVM viewModel = (LogViewerWindowVM)DataContext;
+            viewModel.MainTabControlThickness = new Thickness(sender == MainTabControl ? 3 : 0);
+            viewModel.CompareViewTabControlThickness = new Thickness(sender == MainTabControl ? 0 : 3);
         }
     }
 }
