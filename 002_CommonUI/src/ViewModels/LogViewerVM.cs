@@ -342,6 +342,8 @@ namespace CommonUI.ViewModels
             {
                 Model.Header = value;
                 RaisePropertyChanged(nameof(Header));
+                // The context menu is shown or hidden by the header ("+" has none).
+                RaisePropertyChanged(nameof(ContextMenuVisiblity));
             }
         }
 

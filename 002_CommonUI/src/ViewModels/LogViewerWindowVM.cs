@@ -47,6 +47,11 @@ namespace CommonUI.ViewModels
 
         private LogViewerVM otherViewSelectedLogViewer;
 
+        /// <summary>
+        /// Number in the header of the last tab made: the first tab is LogViewer1, and each tab
+        /// made from "+" takes the next number.
+        /// </summary>
+        private int lastTabNumber = 1;
 
 
         private ObservableCollection<LogViewerVM> logViewerViewModels;
@@ -233,6 +238,20 @@ namespace CommonUI.ViewModels
             }
             set
             {
+                // Picking "+" turns it into a new empty tab, headed as the first tab is, with a new
+                // "+" after it; the selection stays on the picked item. The tab control also moves
+                // to "+" when the selected tab before it is removed (the tab selected before is
+                // then gone from the list), and that makes no tab.
+                if (value == AddIconVM && LogViewerViewModels.Contains(mainViewSelectedLogViewer))
+                {
+                    value.Header = "LogViewer" + ++lastTabNumber;
+                    _LogViewerVM = CreateAddTab();
+                    LogViewerViewModels.Add(AddIconVM);
+                    foreach (LogViewerVM lovVM in LogViewerViewModels)
+                    {
+                        lovVM.UpdateContextmenuVisiblity();
+                    }
+                }
                 mainViewSelectedLogViewer = value;
                 RaisePropertyChanged("MainViewSelectedLogViewer");
             }
@@ -360,8 +379,8 @@ namespace CommonUI.ViewModels
         }
 
         /// <summary>
-        /// One "+" tab per process, held in a static field. It is created with the window view
-        /// model that first reads this property.
+        /// The "+" tab, held in a static field. It is created with the window view model that
+        /// first reads this property, and again when selecting "+" makes it a regular tab.
         /// </summary>
         public LogViewerVM AddIconVM
         {
