@@ -331,6 +331,21 @@ namespace Core.Tests
                 Assert.True(undo ? manager.HistoryManager.Undo() : manager.HistoryManager.Redo());
                 Assert.Equal(names, string.Join(",", design.UserDefinedProjectProperty.Select(p => p.Name)));
             }
+
+            // Add property, then Add note (KernelModel sends each whole list to the kernel's stack address) are two steps;
+            // two property adds then a delete after them stay one step; all undone and redone one by one with no throw
+            void Send(string list, object value, int count) => manager.SendCommand(CommandHelpers.CreateStackSetValueObjectPropertyCmd(design.StackLocationID, list, value, (uint)count));
+            void AddProperty(string name) => Send(nameof(design.UserDefinedProjectProperty), design.UserDefinedProjectProperty.Select(p => new CUserDefinedProjectProperty(p)).Append(new CUserDefinedProjectProperty { Name = name, ObjectIndex = (uint)design.UserDefinedProjectProperty.Length }).ToArray(), design.UserDefinedProjectProperty.Length + 1);
+            AddProperty("Site");
+            Send(nameof(design.ProjectNote), new[] { new CProjectNote { Note = "Kick-off" } }, 1);
+            AddProperty("Floor");
+            AddProperty("Phone");
+            Send(nameof(design.UserDefinedProjectProperty), design.UserDefinedProjectProperty.Where(p => p.Name != "Floor").ToArray(), 4);
+            foreach (var (undo, names, notes) in new[] { (true, "Meeting room,Contact,Site", 1), (true, "Meeting room,Contact,Site", 0), (true, "Meeting room,Contact", 0), (false, "Meeting room,Contact,Site", 0), (false, "Meeting room,Contact,Site", 1), (false, "Meeting room,Contact,Site,Phone", 1) })
+            {
+                Assert.True(undo ? manager.HistoryManager.Undo() : manager.HistoryManager.Redo());
+                Assert.Equal((names, notes), (string.Join(",", design.UserDefinedProjectProperty.Select(p => p.Name)), design.ProjectNote.Length));
+            }
         }
 
         [Fact]

@@ -53,15 +53,16 @@ namespace BusinessModels.History
         }
 
         /// <summary>
-        /// Dimension arrays merge only when both stack and room IDs match; other values merge when
-        /// either one matches, which lets edits on the same stack but different rooms merge.
+        /// Only edits of the same property merge. Dimension arrays merge only when both stack and
+        /// room IDs match; other values merge when either one matches, which lets edits on the same
+        /// stack but different rooms merge.
         /// </summary>
         public override bool TryToMerge(IAction followingAction)
         {
             bool ret = false;
 
             SetValueObjectPropertyAction followingSetValueObjectPropAction = followingAction as SetValueObjectPropertyAction;
-            if (followingSetValueObjectPropAction != null)
+            if (followingSetValueObjectPropAction != null && followingSetValueObjectPropAction.ParentObject.PropertyName == ParentObject.PropertyName)
             {
                 if (Value is CFVDimension[])
                 {
@@ -99,7 +100,7 @@ namespace BusinessModels.History
 
             SetValueObjectPropertyAction followingChannelOnAction = followingAction as SetValueObjectPropertyAction;
 
-            if (followingChannelOnAction != null && followingChannelOnAction.Value != null && followingChannelOnAction.Value.Equals(OldValue))
+            if (followingChannelOnAction != null && followingChannelOnAction.ParentObject.PropertyName == ParentObject.PropertyName && followingChannelOnAction.Value != null && followingChannelOnAction.Value.Equals(OldValue))
             {
                 if (Value is CFVDimension[])
                 {
