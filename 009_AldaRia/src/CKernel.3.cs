@@ -504,12 +504,15 @@ namespace DmsProtocol_V1
 				BeamForm2DeviceProps[i] = new CBMA2DeviceProps(kernel.BeamForm2DeviceProps[i]);
 			}
 
-			UserDefinedProjectProperties = new CUserDefinedProjectProperty[kernel.UserDefinedProjectProperties.Length];
+			// The copies are built first and then set, so the setter addresses them below this kernel.
+			CUserDefinedProjectProperty[] properties = new CUserDefinedProjectProperty[kernel.UserDefinedProjectProperties.Length];
 
-			for (int i = 0; i < UserDefinedProjectProperties.Length; i++)
+			for (int i = 0; i < properties.Length; i++)
 			{
-				UserDefinedProjectProperties[i] = new CUserDefinedProjectProperty(kernel.UserDefinedProjectProperties[i]);
+				properties[i] = new CUserDefinedProjectProperty(kernel.UserDefinedProjectProperties[i]);
 			}
+
+			UserDefinedProjectProperties = properties;
 
 			ProjectNotes = new CProjectNote[kernel.ProjectNotes.Length];
 

@@ -182,7 +182,14 @@ namespace Core.Tests
             }
             Thread.Sleep(1000);
 
-            // and the Zalviro unit, which answers the login and the table request in XML packets.
+            // and the Zalviro unit, which answers the login, the table request and, with its design holding Room and Owner, the project and live file requests in XML packets.
+            using var designer = new BusinessModels.BusinessManager(true);
+            designer.CreateNewProject(EDeviceTypes.Zalviro, new CVersion { Major = 1, Minor = 2 }, "Zalviro room");
+            var held = new[] { "Room", "Owner" }.Select((n, i) => new CUserDefinedProjectProperty { Name = n, PropertyValue = "", ObjectIndex = (uint)i }).ToArray();
+            designer.SendCommand(CommandHelpers.CreateStackSetValueObjectPropertyCmd(designer.KrnlManager.GetKernel().StackLocationID, nameof(CKernel.UserDefinedProjectProperty), held, 2));
+            var gzipped = new MemoryStream();
+            using (var zip = new GZipOutputStream(gzipped)) zip.Write(designer.KernelToBytes(designer.KrnlManager));
+            byte[] design = gzipped.ToArray();
             var received = new System.Collections.Concurrent.ConcurrentQueue<ICmd>();
             using var zalviroUnit = new LoopbackDevice
             {
@@ -190,7 +197,9 @@ namespace Core.Tests
                 {
                     v9.CreateCmdFromXmlCmd(data, out ICmd cmd, out string _);
                     received.Enqueue(cmd);
-                    ICmd reply = cmd is CConnectCmd ? new CConnectCmd { SuccessStatus = true } : cmd is CVTableCmd ? new CVTableCmd { SuccessStatus = true, VTable = new CVTable { VTableDevice = new[] { zalviro } } } : null;
+                    ICmd reply = cmd is CConnectCmd ? new CConnectCmd { SuccessStatus = true } : cmd is CVTableCmd ? new CVTableCmd { SuccessStatus = true, VTable = new CVTable { VTableDevice = new[] { zalviro } } }
+                        : cmd is CGetSystemFileCmd ? new CGetSystemFileCmd { BinaryFilename = "Zalviro room.tgz", BinaryBlobData = design, BinaryBlobDataLength = (uint)design.Length }
+                        : cmd is CGetLiveValuesCmd ? new CGetLiveValuesCmd { BinaryFilename = "live_all.tgz", BinaryBlobData = design, BinaryBlobDataLength = (uint)design.Length } : null;
                     return reply != null && v9.CreateXmlCommand(reply, out List<byte[]> answer) ? answer[0] : null;
                 }
             };
@@ -198,6 +207,22 @@ namespace Core.Tests
             Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(manager.GetFoundDevices(EDeviceTypes.Zalviro).Single(), true));
             Assert.True(SpinWait.SpinUntil(() => received.Any(c => c is CGetSystemFileCmd), 15000));
             Assert.Equal(new[] { typeof(CConnectCmd), typeof(CVTableCmd), typeof(CGetSystemFileCmd) }, received.Take(3).Select(c => c?.GetType()));
+            // The design taken on connect: Owner renamed and its value edited at its stack address, as the project page sends them (KernelModel), one undo step each.
+            Assert.True(SpinWait.SpinUntil(() => manager.LiveValuesReceived, 15000));
+            CKernel taken = manager.KrnlManager.GetKernel();
+            (string, string)[] Properties() => taken.UserDefinedProjectProperty.Select(p => (p.Name, p.PropertyValue)).ToArray();
+            void Edit(uint propertyID, string value) => manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand(string.Empty, taken.UserDefinedProjectProperty[1].StackLocationID, propertyID, value));
+            manager.HistoryManager.IsStopped = false;
+            Edit(CUserDefinedProjectProperty.NamePropertyID, "Tenant");
+            Edit(CUserDefinedProjectProperty.PropertyValuePropertyID, "Facilities");
+            Assert.Equal(new[] { ("Room", ""), ("Tenant", "Facilities") }, Properties());
+            Assert.Equal(2, manager.HistoryManager.ActionManager.EnumUndoableActions().Count());
+            Assert.True(manager.HistoryManager.Undo());
+            Assert.Equal(new[] { ("Room", ""), ("Tenant", "") }, Properties());
+            Assert.True(manager.HistoryManager.Undo());
+            Assert.Equal(new[] { ("Room", ""), ("Owner", "") }, Properties());
+            Assert.True(manager.HistoryManager.Redo() && manager.HistoryManager.Redo());
+            Assert.Equal(new[] { ("Room", ""), ("Tenant", "Facilities") }, Properties());
             manager.DisconnectFromDevice();
         }
 
