@@ -250,9 +250,11 @@ namespace DmsProtocol_V1
                 LocationID.GetPayloadData(out payload);
                 LocationID.TotalSize = payload.Header.PayloadLength;
             }
-            // the stack's gating groups, timed events, VoIP and 802.1X settings are addressed below it
+            // the stack's gating groups, timed events, VoIP, 802.1X, SNMP and SMTP settings are addressed below it
             VoipSettings.SetLocationNodes(LocationID.IDNode);
             DotOneX.SetLocationNodes(LocationID.IDNode);
+            SNMPSettings.SetLocationNodes(LocationID.IDNode);
+            SMTP.SetLocationNodes(LocationID.IDNode);
             foreach (CGatingGroup gatingGroup in GatingGroups)
                 gatingGroup.SetLocationNodes(LocationID.IDNode);
             foreach (CTimedEvent timedEvent in TimedEvents)
@@ -277,7 +279,7 @@ namespace DmsProtocol_V1
                     return null;
                 }
             }
-            return (locationid.IDNode.Length > myLocationID.IDNode.Length) ? GatingGroups.Select(g => g.GetLocalObject(locationid)).Concat(TimedEvents.Select(t => t.GetLocalObject(locationid))).Append(VoipSettings.GetLocalObject(locationid)).Append(DotOneX.GetLocalObject(locationid)).FirstOrDefault(o => o != null) : this;
+            return (locationid.IDNode.Length > myLocationID.IDNode.Length) ? GatingGroups.Select(g => g.GetLocalObject(locationid)).Concat(TimedEvents.Select(t => t.GetLocalObject(locationid))).Append(VoipSettings.GetLocalObject(locationid)).Append(DotOneX.GetLocalObject(locationid)).Append(SNMPSettings.GetLocalObject(locationid)).Append(SMTP.GetLocalObject(locationid)).FirstOrDefault(o => o != null) : this;
         }
 
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
@@ -287,8 +289,8 @@ namespace DmsProtocol_V1
                 SetValues((CStackSettings)obj);
                 return true;
             }
-            // a certificate of the VoIP or 802.1X settings is set by its holder
-            return VoipSettings.SetLocalObject(locationid, obj) || DotOneX.SetLocalObject(locationid, obj);
+            // a certificate of the VoIP or 802.1X settings is set by its holder, the SNMP and SMTP settings by themselves
+            return VoipSettings.SetLocalObject(locationid, obj) || DotOneX.SetLocalObject(locationid, obj) || SNMPSettings.SetLocalObject(locationid, obj) || SMTP.SetLocalObject(locationid, obj);
         }
 
         public virtual object GetValue(CLocationID locationid, uint propertyid)
@@ -421,6 +423,16 @@ namespace DmsProtocol_V1
                 {
                     return retVal;
                 }
+                retVal = SNMPSettings.ToXml(ref currNode, "SNMPSettings");
+                if (!retVal)
+                {
+                    return retVal;
+                }
+                retVal = SMTP.ToXml(ref currNode, "SMTP");
+                if (!retVal)
+                {
+                    return retVal;
+                }
                 XElement gatingGroupsNode = new XElement("GatingGroups");
                 for (uint i = 0; i < GatingGroups.Length; i++)
                 {
@@ -524,6 +536,20 @@ namespace DmsProtocol_V1
                             return retVal;
                         }
                         break;
+                    case "SNMPSettings_SNMPSettings":
+                        retVal = SNMPSettings.FromXml(node, "", isCopy, sendNotifications);
+                        if (!retVal)
+                        {
+                            return retVal;
+                        }
+                        break;
+                    case "SMTP_SMTP":
+                        retVal = SMTP.FromXml(node, "", isCopy, sendNotifications);
+                        if (!retVal)
+                        {
+                            return retVal;
+                        }
+                        break;
                     case "GatingGroups":
                         GatingGroups = node.Elements().Select(_ => new CGatingGroup()).ToArray();
                         foreach (XElement groupNode in node.Elements())
@@ -540,9 +566,11 @@ namespace DmsProtocol_V1
                         break;
                 }
             }
-            // the certificates of a file saved before they had their own addresses take them
+            // the certificates, SNMP and SMTP settings of a file saved before they had their own addresses take them
             VoipSettings.SetLocationNodes(LocationID.IDNode);
             DotOneX.SetLocationNodes(LocationID.IDNode);
+            SNMPSettings.SetLocationNodes(LocationID.IDNode);
+            SMTP.SetLocationNodes(LocationID.IDNode);
             if (!sendNotifications)
             {
                 _SendNotification = true;

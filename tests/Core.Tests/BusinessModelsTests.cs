@@ -116,10 +116,27 @@ namespace Core.Tests
                 Assert.Equal(new[] { ("Room", ""), ("Owner", ""), ("Floor", "") }, Properties());
                 Assert.True(manager.HistoryManager.Redo() && manager.HistoryManager.Redo());
                 Assert.Equal(edited, Properties());
+                // the stack page's SNMP and SMTP fields, each sent to its object's own stack address (StackSettingsModel), land one undo step each; a 33-character community is ignored
+                CStackSettings Stack() => manager.KrnlManager.GetKernel().StackSettings;
+                (string, int, string, string) Fields() => (Stack().SNMPSettings.PublicCommunity, Stack().SNMPSettings.ManagerPort, Stack().SMTP.EmailGroup, Stack().SMTP.EmailRoute);
+                void Page(CLocationID at, uint propertyID, object value) => manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand(string.Empty, at, propertyID, value));
+                var (before, typed) = (Fields(), ("room", 1620, "av-team", "mail.example"));
+                Page(Stack().SNMPSettings.StackLocationID, CSNMPSettings.PublicCommunityPropertyID, "room");
+                Page(Stack().SNMPSettings.StackLocationID, CSNMPSettings.ManagerPortPropertyID, 1620);
+                Page(Stack().SMTP.StackLocationID, CSMTP.EmailGroupPropertyID, "av-team");
+                Page(Stack().SMTP.StackLocationID, CSMTP.EmailRoutePropertyID, "mail.example");
+                Assert.Equal(typed, Fields());
+                Assert.Equal(6, manager.HistoryManager.ActionManager.EnumUndoableActions().Count());
+                Assert.True(manager.HistoryManager.Undo() && manager.HistoryManager.Undo() && manager.HistoryManager.Undo());
+                Assert.Equal((typed.Item1, before.Item2, before.Item3, before.Item4), Fields());
+                Assert.True(manager.HistoryManager.Redo() && manager.HistoryManager.Redo() && manager.HistoryManager.Redo());
+                Page(Stack().SNMPSettings.StackLocationID, CSNMPSettings.PublicCommunityPropertyID, new string('c', 33));
+                Assert.Equal(typed, Fields());
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();
                 Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
                 Assert.Equal(edited, Properties());
+                Assert.Equal(typed, Fields());
                 manager.CloseProject();
 
                 // a Kanab project is saved zipped, with its Kanab channels
