@@ -201,7 +201,7 @@ namespace DmsProtocol_V1
 		}
 
 		/// <summary>
-		/// LocationID and RoomLocationID are copied into new instances, so the two objects do not
+		/// The addresses and places are copied into new instances, so the two objects do not
 		/// share one path.
 		/// </summary>
 		public void SetValues(CVirtualReference virtualreference)
@@ -212,6 +212,9 @@ namespace DmsProtocol_V1
 			// A fresh copy keeps later edits to the source's path from reaching this object.
 			LocationID = new CLocationID(virtualreference.LocationID);
 			RoomLocationID = new CLocationID(virtualreference.RoomLocationID);
+			OutputLocationID = new CLocationID(virtualreference.OutputLocationID);
+			ExclusionChannelLocationIDs = virtualreference.ExclusionChannelLocationIDs.Select(x => new CLocationID(x)).ToArray();
+			FVDimensions = virtualreference.FVDimensions.Select(x => new CFVDimension(x)).ToArray();
 		}
 
 		/// <summary>

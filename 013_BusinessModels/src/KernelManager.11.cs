@@ -660,13 +660,14 @@ namespace BusinessModels
 			CConfig config = _CurrentProject.Kernel.GetRoomObject(c.VirtualReference.RoomLocationID) as CConfig;
 			if (config != null)
 			{
+				c.VirtualReference.ObjectIndex = GetNextIndexForVirtualReference(config);
 				// A virtual reference counts as a duplicate only when both its LocationID and its
 				// OutputLocationID match an existing one.
 				if (config.VirturalReferences.FirstOrDefault(x => x.LocationID == c.VirtualReference.LocationID && x.OutputLocationID == c.VirtualReference.OutputLocationID) != null)
 				{
 					result = EErrorCode.ItemAlreadyExists;//Virtual Reference with same Location ID already created
 				}
-				else if (!config.SetRoomObjectByParent(c.VirtualReference.RoomLocationID, c.VirtualReference))
+				else if (!config.SetRoomObjectByParent(c.VirtualReference.RoomLocationID, new CVirtualReference(c.VirtualReference)))
 				{
 					result = EErrorCode.Failed;//Failed to Set Virtual Reference's Node Properties
 				}

@@ -198,6 +198,14 @@ namespace BusinessModels
         }
 
         /// <summary>
+        /// Virtual reference indexes are scoped to the given configuration only.
+        /// </summary>
+        private static uint GetNextIndexForVirtualReference(CConfig config)
+        {
+            return GetNextUniqueId(config.VirturalReferences.Select(x => x.ObjectIndex));
+        }
+
+        /// <summary>
         /// This is an iterator, so nothing is read until the caller enumerates it, and it reflects
         /// the device lists as they are at that moment. Only the Timp model lists are walked.
         /// Huddle, Kanab and Zalviro devices contribute no BMA2 entries here. Entries come grouped by

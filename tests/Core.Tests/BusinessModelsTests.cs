@@ -1438,6 +1438,49 @@ namespace Core.Tests
                     Name = "Custom 1", LocationID = free.LocationID, OutputLocationID = cp2Output.RoomLocationID, RoomLocationID = config.RoomLocationID, FVDimensions = new CFVDimension[0]
                 } }));
                 Assert.IsType<CVirtualReference>(config.GetObject(free.LocationID));
+
+                // a second reference on that output and one on a second output; each dialog's output pick and exclusions
+                // (OutputCustomReferenceDialogVM, sent to its RoomLocationID) land on its own reference, one step each
+                IChannel cp2Output2 = AllocateToDesign(manager, EAllocateResource.OUTPUT, 1, 1000);
+                IChannel mic1 = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300), mic2 = AllocateToDesign(manager, EAllocateResource.MIC_AEC, 1, 400);
+                var slots = manager.KrnlManager.GetAllTimpDeviceProps().Single(d => d.LocationID.Equals(cp2Output.LocationID.GetParentLocationID())).VirtualReferences;
+                manager.HistoryManager.IsStopped = false;
+                foreach ((int index, IChannel on) in new[] { (1, cp2Output), (4, cp2Output2) })
+                    Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateVirtualReferenceCmd { VirtualReference = new CVirtualReference
+                    {
+                        Name = "Custom " + index, LocationID = slots[index].LocationID, OutputLocationID = on.RoomLocationID, RoomLocationID = config.RoomLocationID, FVDimensions = new CFVDimension[0]
+                    } }));
+                manager.HistoryManager.Undo();
+                Assert.Equal(2, config.VirturalReferences.Length);
+                manager.HistoryManager.Redo();
+                CVirtualReference[] refs = config.VirturalReferences;
+                Assert.Equal(3, refs.Length);
+                Assert.All(refs, r => Assert.Same(r, config.GetRoomObject(r.RoomLocationID)));
+                foreach ((CVirtualReference r, IChannel to, IChannel left) in new[] { (refs[1], cp2Output2, mic1), (refs[2], cp2Output, mic2) })
+                {
+                    manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(r.RoomLocationID), PropertyName = "OutputLocationID", ObjectData = new CLocationID(to.RoomLocationID) });
+                    manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(r.RoomLocationID), PropertyName = "ExclusionChannelLocationIDs", ObjectData = new[] { left.RoomLocationID }, ObjectDataLength = 1 });
+                }
+                void Kept(CConfig at, params (IChannel to, IChannel left)[] expected)
+                {
+                    for (int i = 0; i < 3; i++)
+                    {
+                        var r = Assert.IsType<CVirtualReference>(at.GetRoomObject(refs[i].RoomLocationID));
+                        Assert.True(r.OutputLocationID.Equals(expected[i].to.RoomLocationID));
+                        Assert.Equal(expected[i].left?.RoomLocationID, r.ExclusionChannelLocationIDs.SingleOrDefault());
+                    }
+                }
+                Kept(config, (cp2Output, null), (cp2Output2, mic1), (cp2Output, mic2));
+                for (int i = 0; i < 4; i++) manager.HistoryManager.Undo();
+                Kept(config, (cp2Output, null), (cp2Output, null), (cp2Output2, null));
+                for (int i = 0; i < 4; i++) manager.HistoryManager.Redo();
+                Kept(config, (cp2Output, null), (cp2Output2, mic1), (cp2Output, mic2));
+
+                // kept after save and reopen
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
+                Kept(manager.KrnlManager.GetActiveConfig(), (cp2Output, null), (cp2Output2, mic1), (cp2Output, mic2));
             }
             finally
             {
