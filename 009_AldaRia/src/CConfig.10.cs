@@ -1311,6 +1311,10 @@ namespace DmsProtocol_V1
             {
                 obj = ComponentBoxes.FirstOrDefault(o => o.RoomLocationID.IDNode.Length > 0 && o.RoomLocationID.IDNodeEquals(locationid.IDNode));
             }
+            if (obj == null)
+            {
+                obj = FVLines.FirstOrDefault(o => o.RoomLocationID.IDNode.Length > 0 && o.RoomLocationID.IDNodeEquals(locationid.IDNode));
+            }
             // Null here means no configured element claims the identifier. Callers must handle
             // that case.
             return obj;

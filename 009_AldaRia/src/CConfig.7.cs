@@ -188,6 +188,15 @@ namespace DmsProtocol_V1
                         return success;
                 }
                 node.Add(childNodeVirturalReferences);
+                // The lines of the flow view's routes with their elbows, as the references.
+                System.Xml.Linq.XElement childNodeFVLines = new System.Xml.Linq.XElement("FVLines");
+                for (uint i0 = 0U; i0 < FVLines.Length; ++i0)
+                {
+                    success = FVLines[(int)i0].ToXml(ref childNodeFVLines, "FVLines", i0);
+                    if (!success)
+                        return success;
+                }
+                node.Add(childNodeFVLines);
                 node.SetAttributeValue("_SkypeReceivesCount", _SkypeReceivesCount);
                 System.Xml.Linq.XElement childNodeSkypeReceives = new System.Xml.Linq.XElement("SkypeReceives");
                 for (uint i0 = 0U; i0 < _SkypeReceivesCount; ++i0)

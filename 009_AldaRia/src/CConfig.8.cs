@@ -340,6 +340,16 @@ using System.ComponentModel;
                             if (!isOk) return isOk;
                         }
                         break;
+                    case "FVLines":
+                        FVLines = new CFVLine[xe.Elements().Count()];
+                        foreach (var xe1 in xe.Elements()) {
+                            arrayIndex = Convert.ToUInt32(xe1.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
+                            if (arrayIndex >= FVLines.Length) return false;
+                            FVLines[arrayIndex] = new CFVLine();
+                            isOk = FVLines[arrayIndex].FromXml(xe1, "", isCopy, sendNotifications);
+                            if (!isOk) return isOk;
+                        }
+                        break;
                     case "UsbReceives":
                     case "UsbReceives_UsbReceive":
                         if (TUsbReceives.Length != _UsbReceivesCount) TUsbReceives = new CUsbReceive[_UsbReceivesCount];

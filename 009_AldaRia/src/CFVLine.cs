@@ -519,6 +519,7 @@ namespace DmsProtocol_V1
                 node.SetAttributeValue("OutputRoutableType", _FVLine.OutputRoutableType);
                 node.SetAttributeValue("InputChannelID", _FVLine.InputChannelID);
                 node.SetAttributeValue("OutputChannelID", _FVLine.OutputChannelID);
+                node.SetAttributeValue("ObjectIndex", _ObjectIndex);
                 foreach (XAttribute attr in _UnknownAttributes)
                 {
                     node.SetAttributeValue(attr.Name, attr.Value);
@@ -531,6 +532,11 @@ namespace DmsProtocol_V1
                     if (!ret) { return ret; }
                 }
                 node.Add(subnode);
+                // The line's room address and the addresses of its ends, so a reopened design finds
+                // the line and its route takes it again.
+                ret = RoomLocationID.ToXml(ref node, "RoomLocationID") && LeftLocationID.ToXml(ref node, "LeftLocationID") && RightLocationID.ToXml(ref node, "RightLocationID")
+                    && LeftParentRoomLocationID.ToXml(ref node, "LeftParentRoomLocationID") && RightParentRoomLocationID.ToXml(ref node, "RightParentRoomLocationID");
+                if (!ret) { return ret; }
                 foreach (XElement subnode2 in _UnknownNodes)
                 {
                     node.Add(subnode2);
@@ -567,6 +573,7 @@ namespace DmsProtocol_V1
                     case "InputChannelID": { InputChannelID = Convert.ToUInt32(attribute.Value); break; }
                     case "OutputChannelID": { OutputChannelID = Convert.ToUInt32(attribute.Value); break; }
                     case "_ElbowPositionsCount": { _ElbowPositionsCount = Convert.ToUInt32(attribute.Value); break; }
+                    case "ObjectIndex": { ObjectIndex = Convert.ToUInt32(attribute.Value); break; }
                     case "XmlArrayIndex": { index = Convert.ToUInt32(attribute.Value); break; }
                     default: { _UnknownAttributes.Add(attribute); break; }
                 }
@@ -594,6 +601,21 @@ namespace DmsProtocol_V1
                         {
                             _UnknownNodes.Add(subnode);
                         }
+                    }
+                }
+                else if (nodeName.EndsWith("LocationID_LocationID"))
+                {
+                    CLocationID address = new CLocationID();
+                    ret = address.FromXml(subnode, "", isCopy, sendNotifications);
+                    if (!ret) { return ret; }
+                    switch (nodeName)
+                    {
+                        case "RoomLocationID_LocationID": { RoomLocationID = address; break; }
+                        case "LeftLocationID_LocationID": { LeftLocationID = address; break; }
+                        case "RightLocationID_LocationID": { RightLocationID = address; break; }
+                        case "LeftParentRoomLocationID_LocationID": { LeftParentRoomLocationID = address; break; }
+                        case "RightParentRoomLocationID_LocationID": { RightParentRoomLocationID = address; break; }
+                        default: { _UnknownNodes.Add(subnode); break; }
                     }
                 }
                 else

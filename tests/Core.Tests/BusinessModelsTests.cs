@@ -1614,7 +1614,30 @@ namespace Core.Tests
                     RoomLocationID = config.RoomLocationID,
                     Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = output.RoomLocationID, CrosspointType = 1 }
                 });
+                // two routes' lines allocated as FVResourceInitializer.GetCFVLineToGenerateRoute allocates them (the grouped mic's from its
+                // group), their elbows set as FlowRouteVM.UpdateCustomLineElbowToStack sets them (ConfigModel.UpdateFVLineElbow): one step each, Undo/Redo
+                manager.HistoryManager.IsStopped = false;
+                CFVLine Route(IChannel from, IChannel to, CLocationID fromGroup) { var line = new CFVLine { RoomLocationID = config.RoomLocationID, LeftRoomLocationID = from.RoomLocationID, RightRoomLocationID = to.RoomLocationID, LeftParentRoomLocationID = fromGroup, RightParentRoomLocationID = new CLocationID(), ElbowPositions = [] }; manager.SendCommand(new CAllocateFVLineCmd { FVLine = line }); return line; }
+                void Elbows(CLocationID line, decimal x) => manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(line), PropertyName = nameof(CFVLine.ElbowPositions), ObjectData = new[] { new CFVPosition { X = x, Y = 40 } }, ObjectDataLength = 1 });
+                void Bend(CFVLine line, decimal x)
+                {
+                    Elbows(line.RoomLocationID, x);
+                    Assert.True(manager.HistoryManager.Undo());
+                    Assert.Empty(line.ElbowPositions);
+                    Assert.True(manager.HistoryManager.Redo());
+                    Assert.Equal(x, Assert.Single(line.ElbowPositions).X);
+                }
+                CLocationID mics = manager.KrnlManager.GetAllocatedGroups().Single().RoomLocationID;
+                var (micLine, rackBLine) = (Route(mic, output, mics), Route(pairs[3], pairs[4], new CLocationID()));
+                Bend(micLine, 500m);
+                // a step between the two bends: two edits of one property in a row merge (SetValueObjectPropertyAction.TryToMerge, left as it is)
                 CComponentBox box = CreateBoundaryBox(manager);
+                Bend(rackBLine, 700m);
+                // elbows sent to a room address below the configuration that holds no line change nothing and make no step: Undo takes back the second bend
+                Elbows(RoomObjectTree.RoomAddress(config.RoomLocationID.IDNode, EDataType.FVLine, 9), 100m);
+                Assert.True(manager.HistoryManager.Undo());
+                Assert.Equal((500m, 0), (micLine.ElbowPositions[0].X, rackBLine.ElbowPositions.Length));
+                Assert.True(manager.HistoryManager.Redo());
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();
 
@@ -1636,6 +1659,17 @@ namespace Core.Tests
                 Assert.True(crosspoint.OutputRoomLocationIDEquals(output.RoomLocationID));
                 var reopenedBox = Assert.IsType<CComponentBox>(kernel.GetActiveConfig().GetRoomObject(box.RoomLocationID));
                 Assert.Equal(("Box", 120m), (reopenedBox.Name, Assert.Single(reopenedBox.FVDimensions).X));
+                // each reopened route finds its line as GetCFVLineToGenerateRoute looks it up, with its own elbows, at its room address
+                foreach (var (from, to, fromGroup, x) in new[] { (mic, output, mics, 500m), (pairs[3], pairs[4], new CLocationID(), 700m) })
+                {
+                    CFVLine line = Assert.Single(kernel.GetActiveConfig().FVLines, l => l.LeftRoomLocationID.Equals(from.RoomLocationID) && l.RightRoomLocationID.Equals(to.RoomLocationID)
+                        && l.LeftParentRoomLocationID.Equals(fromGroup) && l.RightParentRoomLocationID.Equals(new CLocationID()));
+                    Assert.Equal(x, Assert.Single(line.ElbowPositions).X);
+                    Assert.Same(line, kernel.GetActiveConfig().GetRoomObject(line.RoomLocationID));
+                }
+                // a route drawn after reopening gets a room address of its own
+                CFVLine drawn = Route(pairs[2], output, new CLocationID());
+                Assert.Single(kernel.GetActiveConfig().FVLines, l => l.RoomLocationID.Equals(drawn.RoomLocationID));
             }
             finally
             {
