@@ -201,6 +201,11 @@ namespace DmsProtocol_V1
 								crosspoint.InputRoomLocationID = PlacedHere(crosspoint.InputRoomLocationID);
 								crosspoint.OutputRoomLocationID = PlacedHere(crosspoint.OutputRoomLocationID);
 							}
+							// and so are the room objects' own addresses and those they name (members, mics, line ends)
+							foreach (object member in Groups.Concat<object>(GatingGroups).Concat(ComponentBoxes).Concat(VirturalReferences).Concat(FVLines))
+								foreach (var address in member.GetType().GetProperties().Where(p => p.CanWrite && p.GetIndexParameters().Length == 0))
+									if (address.GetValue(member) is CLocationID one) address.SetValue(member, PlacedHere(one));
+									else if (address.GetValue(member) is CLocationID[] many) address.SetValue(member, many.Select(PlacedHere).ToArray());
 							retVal = true;
 						}
 					}

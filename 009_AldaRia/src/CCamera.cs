@@ -423,6 +423,10 @@ namespace DmsProtocol_V1
                 // A new CLocationID is built from the source's instead of sharing the source's
                 // reference.
                 LocationID = new CLocationID(camera.LocationID);
+                FVDimensions = camera.FVDimensions.Select(d => new CFVDimension(d)).ToArray();
+                CameraPreset = camera.CameraPreset;
+                TruthConfig = camera.TruthConfig.Select(t => new CTruthConfig(t) { ObjectIndex = t.ObjectIndex, RoomLocationID = new CLocationID(t.RoomLocationID) }).ToArray();
+                LastRanPresetRoomLocationID = new CLocationID(camera.LastRanPresetRoomLocationID);
             }
             
             /// <summary>	

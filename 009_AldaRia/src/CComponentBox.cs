@@ -517,6 +517,7 @@ namespace DmsProtocol_V1
 			// The label position is copied into a new instance, so the two boxes do not share one.
 			LabelPosition = new CFVPosition(componentbox.LabelPosition);
 			FVDimensions = (CFVDimension[])componentbox.FVDimensions.Clone();
+			RoomLocationID = new CLocationID(componentbox.RoomLocationID);
 		}
 
 		public override bool Equals(object other)

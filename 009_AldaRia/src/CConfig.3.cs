@@ -307,6 +307,19 @@ namespace DmsProtocol_V1
         }
         DmsChannelsFromXml(childNodeDms, arrayName.Value, false, true);
       }
+      // The room objects, each through its own type's constructor that takes the source item.
+      Groups = config.Groups.Select(o => new CGroup(o)).ToArray();
+      GatingGroups = config.GatingGroups.Select(o => new CGatingGroup(o)).ToArray();
+      Camera = config.Camera.Select(o => new CCamera(o)).ToArray();
+      SignalGenerators = config.SignalGenerators.Select(o => new CSignalGenerator(o)).ToArray();
+      ComponentBoxes = config.ComponentBoxes.Select(o => new CComponentBox(o)).ToArray();
+      VirturalReferences = config.VirturalReferences.Select(o => new CVirtualReference(o)).ToArray();
+      FVLines = config.FVLines.Select(o => new CFVLine(o)).ToArray();
+      // The flow-view places of the channels whose classes keep none of their own, as ToXml writes them.
+      foreach ((IChannel channel, IChannel source) in BusinessModels.KernelManager.GetAllChannelsFromConfig(this).Zip(BusinessModels.KernelManager.GetAllChannelsFromConfig(config)).Where(c => c.First is not CBaseObject))
+      {
+        channel.FVDimensions = source.FVDimensions.Select(d => new CFVDimension(d)).ToArray();
+      }
     }
 
     /// <summary>

@@ -337,6 +337,12 @@ namespace DmsProtocol_V1
             ElbowPositions = new CFVPosition[fvline.ElbowPositions.Length];
             for (int i = 0; i < ElbowPositions.Length; ++i)
                 ElbowPositions[i] = new CFVPosition(fvline.ElbowPositions[i]);
+            ObjectIndex = fvline.ObjectIndex;
+            RoomLocationID = new CLocationID(fvline.RoomLocationID);
+            LeftLocationID = new CLocationID(fvline.LeftLocationID);
+            RightLocationID = new CLocationID(fvline.RightLocationID);
+            LeftParentRoomLocationID = new CLocationID(fvline.LeftParentRoomLocationID);
+            RightParentRoomLocationID = new CLocationID(fvline.RightParentRoomLocationID);
         }
 
         /// <summary>

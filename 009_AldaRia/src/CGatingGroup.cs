@@ -325,6 +325,9 @@ namespace DmsProtocol_V1
             // A new copy is made so the two objects never share one location instance.
             LocationID = new CLocationID(gatinggroup.LocationID);
             GatingGroupProps = new CGatingGroupProps(gatinggroup.GatingGroupProps);
+            FVDimensions = gatinggroup.FVDimensions.Select(d => new CFVDimension(d)).ToArray();
+            MicLocationIDs = gatinggroup.MicLocationIDs.Select(l => new CLocationID(l)).ToArray();
+            LastMicRoomLocationID = new CLocationID(gatinggroup.LastMicRoomLocationID);
         }
 
         /// <summary>

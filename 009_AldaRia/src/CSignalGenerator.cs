@@ -378,6 +378,8 @@ namespace DmsProtocol_V1
             // The location is copied into a new CLocationID rather than shared with the source
             // object.
             LocationID = new CLocationID(signalgenerator.LocationID);
+            Name = signalgenerator.Name;
+            FVDimensions = signalgenerator.FVDimensions.Select(d => new CFVDimension(d)).ToArray();
         }
 
         public override bool Equals(Object other)

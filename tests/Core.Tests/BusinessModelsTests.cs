@@ -659,14 +659,28 @@ namespace Core.Tests
             var mic = (CMicrophone)AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
             IChannel output = AllocateToDesign(manager, EAllocateResource.OUTPUT, 0, 400);
             manager.SendCommand(new CMatrixCmd { RoomLocationID = preset.RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = mic.RoomLocationID, OutputRoomLocationID = output.RoomLocationID, CrosspointType = 1 } });
+            // a routing group of the mic, the route's line, the unit's camera and a boundary box
+            manager.SendCommand(new CAddGroupCmd { Name = "Mics", RoomLocationID = preset.RoomLocationID, Type = (uint)mic.DataType, MemberRoomLocationIDs = new[] { mic.RoomLocationID } });
+            manager.SendCommand(new CAllocateFVLineCmd { FVLine = new CFVLine { RoomLocationID = preset.RoomLocationID, LeftRoomLocationID = mic.RoomLocationID, RightRoomLocationID = output.RoomLocationID } });
+            CLocationID unit = kernel.GetTimpDevicePropsByStackOrder().Single().LocationID;
+            manager.SendCommand(new CAllocateCameraCmd { DeviceLocationID = new CLocationID(unit), Name = "Camera 1", GatingGroupStackLocationID = new CLocationID(unit) });
+            CreateBoundaryBox(manager);
 
-            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = subroom.RoomLocationID, Name = preset.Name + "_copy" }));
-            CConfig copy = kernel.GetConfig(preset.Name + "_copy");
-            Assert.NotNull(copy);
-            CConfig filled = new CConfig(preset) { Name = copy.Name, IsActive = copy.IsActive, ObjectIndex = copy.ObjectIndex };
-            filled.RoomLocationID.SetValues(copy.RoomLocationID);
-            manager.SendCommand(new CSetValueObjectCmd { RoomLocationID = copy.RoomLocationID, ObjectData = filled, PropertyID = (uint)copy.DataType });
+            CConfig Clone(CConfig source)
+            {
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = kernel.GetFirstSubroom().RoomLocationID, Name = source.Name + "_copy" }));
+                CConfig target = kernel.GetConfig(source.Name + "_copy");
+                CConfig filled = new CConfig(source) { Name = target.Name, IsActive = target.IsActive, ObjectIndex = target.ObjectIndex };
+                filled.RoomLocationID.SetValues(target.RoomLocationID);
+                manager.SendCommand(new CSetValueObjectCmd { RoomLocationID = target.RoomLocationID, ObjectData = filled, PropertyID = (uint)target.DataType });
+                return target;
+            }
+            CConfig copy = Clone(preset);
             Assert.Equal(2, kernel.GetConfig(copy.RoomLocationID).Crosspoints.Length);
+            // the copy keeps them and its mic's place; its group and line join the copy's mic, and its group is renamed there as GroupModel sends it
+            Assert.Equal((1, 13, 1, 300m), (copy.Groups.Length, copy.Camera.Single().CameraPreset.Length, copy.ComponentBoxes.Count(b => copy.RoomLocationID.IsParentOf(b.RoomLocationID)), ((IChannel)copy.Microphones[0]).FVDimensions.Single().X));
+            Assert.True(copy.Groups[0].MemberRoomLocationIDs.Single().Equals(copy.Microphones[0].RoomLocationID) && copy.FVLines.Single().LeftRoomLocationID.Equals(copy.Microphones[0].RoomLocationID));
+            manager.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, copy.Groups[0].LocationID, copy.Groups[0].RoomLocationID, CGroup.NamePropertyID, "Copy mics"));
             // a gain set on the copy's mic (at its room address) stays on the copy
             CMicrophone copyMic = kernel.GetConfig(copy.RoomLocationID).Microphones[0];
             manager.SendCommand(new CSetValueCmd { RoomLocationID = copyMic.RoomLocationID, PropertyID = CMicrophone.Gain_PropertyID, ObjectData = -3m });
@@ -683,6 +697,7 @@ namespace Core.Tests
             kernel = manager.KrnlManager;
             CConfig source = kernel.GetConfig(preset.Name), clone = kernel.GetConfig(copy.Name);
             Assert.Equal((-9m, 0m, (byte)1, (byte)0), (clone.Microphones[0].Gain, source.Microphones[0].Gain, clone.Outputs[0].Mute, source.Outputs[0].Mute));
+            Assert.Equal(("Copy mics", "Mics"), (clone.Groups[0].Name, source.Groups[0].Name));
             subroom = kernel.GetFirstSubroom();
             // and the copy's route joins the copy's own mic, so the matrix shows it on the copy
             Assert.Contains(kernel.GetConfig(copy.RoomLocationID).Crosspoints, x => x.InputRoomLocationIDEquals(copyMic.RoomLocationID));
@@ -691,6 +706,21 @@ namespace Core.Tests
 
             manager.SendCommand(new CDeallocateRoomAssetCmd { AssetLocationID = copy.RoomLocationID, RoomLocationID = subroom.RoomLocationID });
             Assert.Null(kernel.GetConfig(preset.Name + "_copy"));
+
+            // a Zalviro preset's copy keeps its routing groups, signal generator and gating group, whose mics are the copy's own; a mic taken out of that gating group (ConfigModel) leaves the copy's only, after reopening too
+            manager.CloseProject();
+            manager.CreateNewProject(EDeviceTypes.Zalviro, Version1);
+            kernel = manager.KrnlManager;
+            manager.SendCommand(new CAllocateAssetCmd { Name = "Tone", AssetLocationID = kernel.GetZalviroDeviceProps().Single().SignalGenerator.LocationID, RoomLocationID = kernel.GetActiveConfig().RoomLocationID, FVDimensions = new[] { new CFVDimension { X = 300, Y = 200 } }, Type = (uint)EDataType.SignalGenerator });
+            copy = Clone(preset = kernel.GetActiveConfig());
+            CGatingGroup gate = Assert.Single(copy.GatingGroups);
+            Assert.Equal((3, 3, "Tone", 300m), (copy.Groups.Length, gate.MicLocationIDs.Count(m => copy.RoomLocationID.IsParentOf(m) && copy.GetRoomObject(m) is IChannel), copy.SignalGenerators.Single().Name, copy.SignalGenerators[0].FVDimensions.Single().X));
+            manager.SendCommand(new CGatingGroupMembershipCmd { AddToList = false, GroupRoomLocationID = gate.RoomLocationID, MemberRoomLocationID = new[] { gate.MicLocationIDs[0] } });
+            Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+            manager.CloseProject();
+            Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
+            File.Delete(file);
+            Assert.Equal((2, 3), (manager.KrnlManager.GetConfig(copy.Name).GatingGroups[0].MicLocationIDs.Length, manager.KrnlManager.GetConfig(preset.Name).GatingGroups[0].MicLocationIDs.Length));
         }
 
         [Fact]

@@ -187,6 +187,8 @@ namespace Core.Tests
             designer.CreateNewProject(EDeviceTypes.Zalviro, new CVersion { Major = 1, Minor = 2 }, "Zalviro room");
             var held = new[] { "Room", "Owner" }.Select((n, i) => new CUserDefinedProjectProperty { Name = n, PropertyValue = "", ObjectIndex = (uint)i }).ToArray();
             designer.SendCommand(CommandHelpers.CreateStackSetValueObjectPropertyCmd(designer.KrnlManager.GetKernel().StackLocationID, nameof(CKernel.UserDefinedProjectProperty), held, 2));
+            CConfig designed = designer.KrnlManager.GetActiveConfig();
+            designer.SendCommand(new CAddGroupCmd { Name = "Talkers", RoomLocationID = designed.RoomLocationID, FVDimensions = new[] { new CFVDimension { X = 40, Y = 40 } } });
             var gzipped = new MemoryStream();
             using (var zip = new GZipOutputStream(gzipped)) zip.Write(designer.KernelToBytes(designer.KrnlManager));
             byte[] design = gzipped.ToArray();
@@ -210,6 +212,11 @@ namespace Core.Tests
             // The design taken on connect: Owner renamed and its value edited at its stack address, as the project page sends them (KernelModel), one undo step each.
             Assert.True(SpinWait.SpinUntil(() => manager.LiveValuesReceived, 15000));
             CKernel taken = manager.KrnlManager.GetKernel();
+            // it keeps the design's routing groups, its gating group with its mics and the channels' flow-view places
+            CConfig takenConfig = manager.KrnlManager.GetActiveConfig();
+            Assert.Equal(designed.Groups.Select(g => g.Name), takenConfig.Groups.Select(g => g.Name));
+            Assert.Equal(designed.GatingGroups.Single().MicLocationIDs, Assert.Single(takenConfig.GatingGroups).MicLocationIDs);
+            Assert.Equal(BusinessModels.KernelManager.GetAllChannelsFromConfig(designed).Count(c => c.FVDimensions.Length > 0), BusinessModels.KernelManager.GetAllChannelsFromConfig(takenConfig).Count(c => c.FVDimensions.Length > 0));
             (string, string)[] Properties() => taken.UserDefinedProjectProperty.Select(p => (p.Name, p.PropertyValue)).ToArray();
             void Edit(uint propertyID, string value) => manager.SendCommand(CommandHelpers.PropertyToStackSetValueCommand(string.Empty, taken.UserDefinedProjectProperty[1].StackLocationID, propertyID, value));
             manager.HistoryManager.IsStopped = false;
