@@ -1702,9 +1702,8 @@ namespace Core.Tests
                 }
                 CLocationID mics = manager.KrnlManager.GetAllocatedGroups().Single().RoomLocationID;
                 var (micLine, rackBLine) = (Route(mic, output, mics), Route(pairs[3], pairs[4], new CLocationID()));
-                Bend(micLine, 500m);
-                // a step between the two bends: two edits of one property in a row merge (SetValueObjectPropertyAction.TryToMerge, left as it is)
                 CComponentBox box = CreateBoundaryBox(manager);
+                Bend(micLine, 500m);
                 Bend(rackBLine, 700m);
                 // elbows sent to a room address below the configuration that holds no line change nothing and make no step: Undo takes back the second bend
                 Elbows(RoomObjectTree.RoomAddress(config.RoomLocationID.IDNode, EDataType.FVLine, 9), 100m);

@@ -53,9 +53,9 @@ namespace BusinessModels.History
         }
 
         /// <summary>
-        /// Only edits of the same property merge. Dimension arrays merge only when both stack and
-        /// room IDs match; other values merge when either one matches, which lets edits on the same
-        /// stack but different rooms merge.
+        /// Only edits of the same property merge. Dimension and elbow arrays merge only when both
+        /// stack and room IDs match; other values merge when either one matches, which lets edits on
+        /// the same stack but different rooms merge.
         /// </summary>
         public override bool TryToMerge(IAction followingAction)
         {
@@ -64,7 +64,7 @@ namespace BusinessModels.History
             SetValueObjectPropertyAction followingSetValueObjectPropAction = followingAction as SetValueObjectPropertyAction;
             if (followingSetValueObjectPropAction != null && followingSetValueObjectPropAction.ParentObject.PropertyName == ParentObject.PropertyName)
             {
-                if (Value is CFVDimension[])
+                if (Value is CFVDimension[] || Value is CFVPosition[])
                 {
                     if (followingSetValueObjectPropAction.ParentObject.StackLocationID.Equals(ParentObject.StackLocationID) &&
                         followingSetValueObjectPropAction.ParentObject.RoomLocationID.Equals(ParentObject.RoomLocationID))
@@ -102,7 +102,7 @@ namespace BusinessModels.History
 
             if (followingChannelOnAction != null && followingChannelOnAction.ParentObject.PropertyName == ParentObject.PropertyName && followingChannelOnAction.Value != null && followingChannelOnAction.Value.Equals(OldValue))
             {
-                if (Value is CFVDimension[])
+                if (Value is CFVDimension[] || Value is CFVPosition[])
                 {
                     if (followingChannelOnAction.ParentObject.StackLocationID.Equals(ParentObject.StackLocationID) &&
                         followingChannelOnAction.ParentObject.RoomLocationID.Equals(ParentObject.RoomLocationID))
