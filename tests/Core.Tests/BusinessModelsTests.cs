@@ -1391,6 +1391,9 @@ namespace Core.Tests
                 var channels = manager.KrnlManager.GetAllAllocatedChannels().ToList();
                 var mic = channels.OfType<CHuddleMicrophone>().First();
                 var output = channels.OfType<CHuddleSpeakerOutput>().First();
+                // the dialog lists the mics and outputs by the kinds they carry (the flow view's reference kinds)
+                Assert.Contains(mic, manager.KrnlManager.GetAllocatedChannels(EDataType.HuddleMicrophone));
+                Assert.Contains(output, manager.KrnlManager.GetAllocatedChannels(EDataType.HuddleSpeakerOutput));
 
                 manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(mic.RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID(output.RoomLocationID) });
                 Assert.True(mic.ReferenceLocationID.Equals(output.RoomLocationID));
@@ -1444,6 +1447,9 @@ namespace Core.Tests
                 } }));
                 CVirtualReference reference = Assert.Single(config.VirturalReferences);
                 Assert.True(reference.LocationID.Equals(slot.LocationID));
+                // the dialog lists the mics by their kind and the outputs of the reference's unit (stack address node 0)
+                Assert.Contains(mic, manager.KrnlManager.GetAllocatedChannels(EDataType.CT2BeamFormingMicrophone));
+                Assert.Contains(manager.KrnlManager.GetAllocatedChannels(EDataType.DanteOutput), c => c.LocationID.IDNode[0].Equals(reference.LocationID.IDNode[0]));
                 Assert.True(config.RoomLocationID.IsParentOf(reference.RoomLocationID));
                 manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(reference.RoomLocationID), PropertyName = "ExclusionChannelLocationIDs", ObjectData = new[] { mic.RoomLocationID }, ObjectDataLength = 1 });
                 Assert.True(Assert.Single(reference.ExclusionChannelLocationIDs).Equals(mic.RoomLocationID));
@@ -1468,6 +1474,7 @@ namespace Core.Tests
                     Name = "Custom 1", LocationID = free.LocationID, OutputLocationID = cp2Output.RoomLocationID, RoomLocationID = config.RoomLocationID, FVDimensions = new CFVDimension[0]
                 } }));
                 Assert.IsType<CVirtualReference>(config.GetObject(free.LocationID));
+                Assert.True(cp2Output.LocationID.IDNode[0].Equals(free.LocationID.IDNode[0]));
 
                 // a second reference on that output and one on a second output; each dialog's output pick and exclusions
                 // (OutputCustomReferenceDialogVM, sent to its RoomLocationID) land on its own reference, one step each

@@ -117,16 +117,7 @@ namespace CommonUI.Models
 
             var gatingGroups = KernelMgr.GetAllocatedGatingGroups().ToList();
 
-            micList.AddRange(KernelMgr.GetAllocatedChannels(Constants.EDataType.Mic));
-            micList.AddRange(KernelMgr.GetAllocatedChannels(Constants.EDataType.MicV2));
-            micList.AddRange(KernelMgr.GetAllocatedChannels(Constants.EDataType.DekoceptorAudioChannel));
-            micList.AddRange(KernelMgr.GetAllocatedChannels(Constants.EDataType.AESChannelInput));
-            micList.AddRange(KernelMgr.GetAllocatedChannels(Constants.EDataType.OvationNetworkMic));
-            micList.AddRange(KernelMgr.GetAllocatedChannels(Constants.EDataType.OvationNetworkRadioMic));
-            micList.AddRange(KernelMgr.GetAllocatedChannels(Constants.EDataType.OvationNetworkMicV1_3));
-            micList.AddRange(KernelMgr.GetAllocatedChannels(Constants.EDataType.MicCamGatingGroup));
-            micList.AddRange(KernelMgr.GetAllocatedChannels(Constants.EDataType.MicCamPeripheralGatingGroup));
-            micList.AddRange(KernelMgr.GetAllocatedChannels(Constants.EDataType.DesktopGatingGrp));
+            micList.AddRange(KernelMgr.GetAllAllocatedChannels().Where(c => c.DataType.DataTypeToFVObjectType().IsGatingGroupSupported()));
 
             foreach (var mic in micList)
             {

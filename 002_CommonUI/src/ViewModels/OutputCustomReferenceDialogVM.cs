@@ -214,16 +214,9 @@ namespace CommonUI.ViewModels
             var allocatedMicAssignedToVirtualRef = new List<IChannel>();
 
             var availChannels = new List<IChannel>();
-            // Mic candidates are allocated channels of these eight data types. A channel counts as
-            // assigned when its reference location equals this reference's RoomLocationID.
-            availChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.T_BOOL));
-            availChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.T_LONG));
-            availChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.T_REAL));
-            availChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.T_TEXT));
-            availChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.T_BYTE));
-            availChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.T_WORD));
-            availChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.T_DWORD));
-            availChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.T_DATETIME));
+            // Mic candidates are allocated channels of the kinds that take a reference. A channel
+            // counts as assigned when its reference location equals this reference's RoomLocationID.
+            availChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllAllocatedChannels().Where(c => c.DataType.DataTypeToFVObjectType().IsMicReferenceTagSupported()));
 
             foreach (var ch in availChannels)
             {
@@ -247,26 +240,20 @@ namespace CommonUI.ViewModels
             List<IChannel> matchedChannels = new List<IChannel>();
             List<IChannel> allocatedOtuputChannels = new List<IChannel>();
 
-            allocatedOtuputChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.T_BOOLEAN));
-            allocatedOtuputChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.T_IPADDRESS));
-            allocatedOtuputChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.T_STRING));
-            allocatedOtuputChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.T_9BYTES));
-            allocatedOtuputChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.T_SERIAL));
-            allocatedOtuputChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.T_ANALOG_IO).Where(c =>
+            allocatedOtuputChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllAllocatedChannels().Where(c => c.DataType.DataTypeToFVObjectType().IsOutputReferenceTagSupported()));
+            allocatedOtuputChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.ANALOG_IO).Where(c =>
             {
                 CAnalogIO analogIO = c as CAnalogIO;
                 // Analog IO channels qualify as outputs only when they are CAnalogIO and not
                 // inputs. Any other object under that type is skipped.
                 return analogIO == null ? false : !analogIO.IsInput;
             }));
-            allocatedOtuputChannels.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.TR_GENERIC_OBJECT)); 
 
             foreach (var ch in allocatedOtuputChannels)
             {
-                // An output qualifies only when its second LocationID node matches the reference's
-                // second node, or when it is an orphan. All other outputs never appear in the
-                // list.
-                if (ch.LocationID.IDNode[1].Equals(VirtualReference.LocationID.IDNode[1]) || BusinessModels.Helpers.OrphanHelper.IsOrphan(ch as CBaseObject))
+                // An output qualifies only when its first LocationID node (its unit) matches the
+                // reference's, or when it is an orphan. All other outputs never appear in the list.
+                if (ch.LocationID.IDNode[0].Equals(VirtualReference.LocationID.IDNode[0]) || BusinessModels.Helpers.OrphanHelper.IsOrphan(ch as CBaseObject))
                 {
                     matchedChannels.Add(ch);
                 }

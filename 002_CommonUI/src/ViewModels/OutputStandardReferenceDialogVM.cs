@@ -98,16 +98,10 @@ namespace CommonUI.ViewModels
         {
             List<IChannel> allocatedMicAssignedToStdRef = new List<IChannel>();
             var allMics = new List<IChannel>();
-            allMics.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.SoftChannel));
-            allMics.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.InhouseChannel));
-            allMics.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.DaisyChainedChannel));
-            allMics.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.IRMXChannel));
-            allMics.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.CUStarChannel));
-            allMics.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.DicentisChannel));
-            allMics.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.DanteChannel));
-            // Adapter channels are taken here without the IsInput filter that LoadAvailableOutputs
+            allMics.AddRange(BusinessManager.Manager.KrnlManager.GetAllAllocatedChannels().Where(c => c.DataType.DataTypeToFVObjectType().IsMicReferenceTagSupported()));
+            // Analog IO channels are taken here without the IsInput filter that LoadAvailableOutputs
             // applies.
-            allMics.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.DM2WADAPTERChannel));
+            allMics.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.ANALOG_IO));
 
             foreach (var mic in allMics)
             {
@@ -150,17 +144,10 @@ namespace CommonUI.ViewModels
         private void LoadAvailableOutputs()
         {
             List<IChannel> allocatedOutput = new List<IChannel>();
-            allocatedOutput.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.DiscreteAnalogOutput));
-            allocatedOutput.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.InhouseOutput));
-            allocatedOutput.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.VirtualOutput));
-            allocatedOutput.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.AmpOutput));
-            allocatedOutput.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.CUStarOutput));
-            allocatedOutput.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.BosnyanOutput));
-            allocatedOutput.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.BiampOutput));
-            allocatedOutput.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.CalranexTelePresenceChannel));
-            // Adapter channels count as outputs only when they are CAnalogIO with IsInput false.
+            allocatedOutput.AddRange(BusinessManager.Manager.KrnlManager.GetAllAllocatedChannels().Where(c => c.DataType.DataTypeToFVObjectType().IsOutputReferenceTagSupported()));
+            // Analog IO channels count as outputs only when they are CAnalogIO with IsInput false.
             // Any other type fails the pattern and is left out.
-            allocatedOutput.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.DM2WADAPTERChannel).Where(c => (c as CAnalogIO) is { IsInput: false }));
+            allocatedOutput.AddRange(BusinessManager.Manager.KrnlManager.GetAllocatedChannels(EDataType.ANALOG_IO).Where(c => (c as CAnalogIO) is { IsInput: false }));
             AssignedOutputChannelName = allocatedOutput.FirstOrDefault(output => output.RoomLocationID.Equals(AssignedOutputChannelID)).Name;
             Title = AssignedOutputChannelName + " " + Resources.StandardReference + " " + Resources.Settings;
         }
