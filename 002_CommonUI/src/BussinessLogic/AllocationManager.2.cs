@@ -145,7 +145,7 @@ namespace CommonUI.BussinessLogic
                                     // Same BMA360 association rule as for standalone channels: the
                                     // first microphone under the parent is linked, or nothing is
                                     // linked if there is none.
-                                    if (fVLazyChannelVM.DataType == EDataType.BMA360SpeakerInput)
+                                    if (fVLazyChannelVM.DataType == EDataType.VoiceLift)
                                     {
                                         var microphoneChannel =
                                             CanvasVM.Model.Nodes
@@ -393,10 +393,10 @@ namespace CommonUI.BussinessLogic
             // Orphan channels never get a BMA360 association line.
             if (!(channel as CBaseObject).IsOrphan())
             {
-                // A BMA360 speaker input copies the association visibility of the first microphone
+                // A voice lift copies the association visibility of the first microphone
                 // under the same parent and gets a line to it. With no microphone, no line is
                 // drawn.
-                if (channel.DataType == EDataType.BMA360SpeakerInput)
+                if (channel.DataType == EDataType.VoiceLift)
                 {
                     var microphoneChannel = CanvasVM.Model.Nodes
                                                     .GetAllChannelsByParentID(

@@ -2302,10 +2302,10 @@ namespace CommonUI.BussinessLogic
             }
 
             // When any channel is selected, the channels alone decide the result and the groups
-            // are not examined. Every channel must be a line input or a rebroadcast input.
+            // are not examined. Every channel must be a BMA360 microphone or a voice lift.
             if (_selectedChannels.Count > 0)
             {
-                if (_selectedChannels.Any(channel => channel.Model.DataType != EDataType.LineInputChannel && channel.Model.DataType != EDataType.RebroadcastInputChannel))
+                if (_selectedChannels.Any(channel => channel.Model.DataType != EDataType.CT2BeamFormingMicrophone && channel.Model.DataType != EDataType.VoiceLift))
                 {
                     return false;
                 }
@@ -2319,10 +2319,10 @@ namespace CommonUI.BussinessLogic
             if (_selectedRoutingGroups.Count > 0)
             {
                 // Every group must be an FVLazyGroupVM with children, and its group data type must
-                // be line input or rebroadcast input.
+                // be a BMA360 microphone or a voice lift.
                 if (_selectedRoutingGroups.Any(group => !(group is FVLazyGroupVM) || !(group as FVLazyGroupVM).HasChild()
-                     || !((group as FVLazyGroupVM).GroupDataType == EDataType.LineInputChannel
-                     || (group as FVLazyGroupVM).GroupDataType == EDataType.RebroadcastInputChannel)))
+                     || !((group as FVLazyGroupVM).GroupDataType == EDataType.CT2BeamFormingMicrophone
+                     || (group as FVLazyGroupVM).GroupDataType == EDataType.VoiceLift)))
                 {
                     return false;
                 }

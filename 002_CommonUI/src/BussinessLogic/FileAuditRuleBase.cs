@@ -141,10 +141,10 @@ namespace CommonUI.BussinessLogic
                                         lg.DataType == EDataType.Microphone ||
                                         lg.DataType == EDataType.StandardMicrophone ||
                                         lg.DataType == EDataType.HuddleMicrophone ||
-                                        lg.DataType == EDataType.CTMicrophone ||
-                                        lg.DataType == EDataType.CTHMicrophone ||
+                                        lg.DataType == EDataType.CTBeamFormingMicrophone ||
+                                        lg.DataType == EDataType.CTHBeamFormingMicrophone ||
                                         lg.DataType == EDataType.DualBMA360Mic ||
-                                        lg.DataType == EDataType.CT2Microphone ||
+                                        lg.DataType == EDataType.CT2BeamFormingMicrophone ||
                                         lg.DataType == EDataType.ProcBlock).ToList();
         }
         /// <summary>

@@ -76,7 +76,7 @@ namespace CommonUI.BussinessLogic
                 switch (pLink.DataType)
                 {
                     case (EDataType.PLinkConnection):
-                    case (EDataType.CT2PLinkConnection):
+                    case (EDataType.PPLINKBMA360):
                     case (EDataType.CT2BPLinkConnection):
                         {
                             // Pairs each connection type with the mic and speaker type expected
@@ -84,9 +84,9 @@ namespace CommonUI.BussinessLogic
                             // match these three branches.
                             EDataType micType = EDataType.Undefined;
                             EDataType speakerType = EDataType.Undefined;
-                            if (pLink.DataType == EDataType.CT2PLinkConnection)
+                            if (pLink.DataType == EDataType.PPLINKBMA360)
                             {
-                                micType = EDataType.CT2Microphone;
+                                micType = EDataType.CT2BeamFormingMicrophone;
                                 speakerType = EDataType.CT2SpeakerOutput;
 
                             }
@@ -267,14 +267,14 @@ namespace CommonUI.BussinessLogic
                 switch (pLink.DataType)
                 {
                     case (EDataType.PLinkConnection):
-                    case (EDataType.CT2PLinkConnection):
+                    case (EDataType.PPLINKBMA360):
                     case (EDataType.CT2BPLinkConnection):
                         {
                             EDataType micType = EDataType.Undefined;
                             EDataType speakerType = EDataType.Undefined;
-                            if (pLink.DataType == EDataType.CT2PLinkConnection)
+                            if (pLink.DataType == EDataType.PPLINKBMA360)
                             {
-                                micType = EDataType.CT2Microphone;
+                                micType = EDataType.CT2BeamFormingMicrophone;
                                 speakerType = EDataType.CT2SpeakerOutput;
 
                             }

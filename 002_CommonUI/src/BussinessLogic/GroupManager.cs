@@ -248,10 +248,10 @@ namespace CommonUI.BussinessLogic
                                     toBeAddedChannel = FVResourceInitializer.CreateMemberChannel(memberChannel, CanvasVM, "");
                                     group.AddMember(toBeAddedChannel);
 
-                                    // A VBMA360 member is linked to the first BMA360Microphone
+                                    // A voice lift member is linked to the first BMA360Microphone
                                     // channel under the same parent location and takes its
                                     // association visibility.
-                                    if (memberChannel.DataType == EDataType.VBMA360Microphone)
+                                    if (memberChannel.DataType == EDataType.VoiceLift)
                                     {
                                         var parentAECChannel = CanvasVM.Model.Nodes.GetAllChannelsByParentID(FVResourceInitializer.GetParentLocationID(memberChannel.LocationID), EFVObjectType.BMA360Microphone)
                                             .FirstOrDefault();
