@@ -1003,6 +1003,14 @@ namespace Core.Tests
                 foreach (IChannel channel in channels)
                     Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = room, Name = channel.DataType + "_" + addresses.IndexOf(channel.LocationID.ToString()), Type = (uint)channel.DataType, IsAnalogInput = (channel as CAnalogIO)?.IsInput ?? false }));
 
+                // the flow view tells a placed analog IO by its kind and direction (FVChannelModel), and redraws one the
+                // channel page switches (AnalogIOModel.IsInput) when it reports IsInput (FVLazyChannelVM)
+                CAnalogIO io = manager.KrnlManager.GetAllAllocatedChannels().OfType<CAnalogIO>().First(c => c.IsInput);
+                var reported = new System.Collections.Generic.List<string>();
+                io.PropertyChanged += (s, e) => reported.Add(e.PropertyName);
+                manager.SendCommand(CommandHelpers.PropertyToSetValueCommand(string.Empty, io.LocationID, io.RoomLocationID, CAnalogIO.IsInputPropertyID, false));
+                Assert.Equal((EDataType.ANALOG_IO, false, true), (io.DataType, io.IsInput, reported.Contains(nameof(CAnalogIO.IsInput))));
+
                 // the flow view's resource bar (ResourceBarModel.UpdateListResources) lists the design's resources,
                 // each analog P-Link's USB channels as one placed resource
                 string[] Resources() => manager.KrnlManager.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).Select(r => r.HardwareAddressString + " " + r.IsAllocated).OrderBy(x => x).ToArray();

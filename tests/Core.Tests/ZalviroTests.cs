@@ -72,6 +72,11 @@ namespace Core.Tests
                 // the flow view's crosspoints find their ends by room address (CrosspointModel), the BMA 360 mic's too
                 IChannel mic = inputs.First(c => c is CBMA360Microphone);
                 Assert.Same(mic, kernel.GetAllocatedChannelByRoomLocationID(mic.RoomLocationID));
+
+                // opening the flow view places each P-Link's channels by the kind its props carry (StartUpManager.UpdateFVDimensionByRoomLocation)
+                foreach (var (type, name) in new[] { (EDataType.PPLINKUSBEXP, "USB 1"), (EDataType.PPLINKBLUETOOTH, "Bluetooth 1"), (EDataType.PPLINKBMA360, "BMA 360 1") })
+                    manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = zalviro.LocationID, Type = (uint)type, Name = name });
+                Assert.Equal(new[] { EDataType.ANALOG_IO, EDataType.PPLINKUSBEXP, EDataType.PPLINKBLUETOOTH, EDataType.PPLINKBMA360 }, new[] { typeof(CAnalogDeviceProps), typeof(CUSBExpanderDeviceProps), typeof(CBluetoothDeviceProps), typeof(CBMA360DeviceProps) }.Select(t => kernel.GetAllPlinkDeviceProps().Single(p => p.GetType() == t).DataType));
             }
             finally
             {

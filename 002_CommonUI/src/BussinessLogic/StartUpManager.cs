@@ -72,7 +72,7 @@ namespace CommonUI.BussinessLogic
 
             switch (matchingPlink.DataType)
             {
-                case EDataType.T_DEV_AML_CFG:
+                case EDataType.ANALOG_IO:
                     if (matchingPlink is not CAnalogDeviceProps analogDev)
                     {
                         break;
@@ -151,7 +151,7 @@ namespace CommonUI.BussinessLogic
                         }
                     }
                     break;
-                case EDataType.T_DEV_DM_USB:
+                case EDataType.PPLINKUSBEXP:
                     if (matchingPlink is not CUSBExpanderDeviceProps usbExpanderDevice)
                     {
                         break;
@@ -200,7 +200,7 @@ namespace CommonUI.BussinessLogic
                     }
                     break;
 
-                case EDataType.T_DEV_BLUETOOTH:
+                case EDataType.PPLINKBLUETOOTH:
                     if (matchingPlink is not CBluetoothDeviceProps bluetoothDeviceProps)
                     {
                         break;
@@ -239,7 +239,7 @@ namespace CommonUI.BussinessLogic
                     }
                     ConfigModel.UpdateObjectFVDimensionByRoomLocation(channel.RoomLocationID, km.GetBestAutoPlacement(bluetoothDeviceProps.BluetoothTransmit, ref originalInputsLocation, ref originalOutputsLocation), BusinessManager.Manager);
                     break;
-                case EDataType.T_DEV_BMA360:
+                case EDataType.PPLINKBMA360:
                     if (matchingPlink is not CBMA360DeviceProps bMA360DeviceProps)
                     {
                         break;

@@ -46,7 +46,7 @@ namespace CommonUI.Models
             // Set Hardware Address
             HardwareAddress = hardwareAddress;
             
-            if(refChannel.DataType == Constants.EDataType.eDataType_AnalogIO)
+            if(refChannel.DataType == Constants.EDataType.ANALOG_IO)
             {
                 // If the data type is AnalogIO but the object is not a CAnalogIO, FVObjectType is
                 // left at its default.

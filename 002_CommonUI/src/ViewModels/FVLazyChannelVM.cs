@@ -357,7 +357,7 @@ namespace CommonUI.ViewModels
                 // Only analog I/O channels switch type, and IsAnalogInput picks AnalogInput or
                 // AnalogOutput. The owner takes the same type so the group's thumbnail matches its
                 // member.
-                if (DataType == EDataType.kDt_AnalogIO)
+                if (DataType == EDataType.ANALOG_IO)
                 {
                     EFVObjectType fvType = FVObjectType;
 

@@ -211,20 +211,20 @@ namespace CommonUI.ViewModels
 
         internal bool IsGroupFullAnalogInput()
         {
-            if (GroupDataType == EDataType.AnalogInput)
+            if (GroupDataType == EDataType.ANALOG_IO)
             {
-                // TrueForAll is true for an empty list. An empty AnalogInput group therefore
+                // TrueForAll is true for an empty list. An empty analog IO group therefore
                 // counts as both full input and full output and reports both connectors.
-                return Members.ToList().TrueForAll(channel => channel.DataType == EDataType.AnalogInput && channel.IsAnalogInput);
+                return Members.ToList().TrueForAll(channel => channel.DataType == EDataType.ANALOG_IO && channel.IsAnalogInput);
             }
 
             return false;
         }
         internal bool IsGroupFullAnalogOutput()
         {
-            if (GroupDataType == EDataType.AnalogInput)
+            if (GroupDataType == EDataType.ANALOG_IO)
             {
-                return Members.ToList().TrueForAll(channel => channel.DataType == EDataType.AnalogInput && !channel.IsAnalogInput);
+                return Members.ToList().TrueForAll(channel => channel.DataType == EDataType.ANALOG_IO && !channel.IsAnalogInput);
             }
 
             return false;
@@ -589,13 +589,13 @@ namespace CommonUI.ViewModels
             return false;
         }
         /// <summary>
-        /// For AnalogInput groups, the connectors follow the members. An input connector needs all
+        /// For analog IO groups, the connectors follow the members. An input connector needs all
         /// members to be analog outputs, and an output connector needs all of them to be analog
         /// inputs.
         /// </summary>
         private bool ValidateGroupHasInputConnector()
         {
-            if (this.GroupDataType == EDataType.AnalogInput)
+            if (this.GroupDataType == EDataType.ANALOG_IO)
             {
                 return IsGroupFullAnalogOutput();
             }
@@ -607,7 +607,7 @@ namespace CommonUI.ViewModels
 
         private bool ValidateGroupHasOutputConnector()
         {
-            if (this.GroupDataType == EDataType.AnalogInput)
+            if (this.GroupDataType == EDataType.ANALOG_IO)
             {
                 return IsGroupFullAnalogInput();
             }
