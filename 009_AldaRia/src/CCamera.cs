@@ -853,9 +853,10 @@ namespace DmsProtocol_V1
                         node.SetAttributeValue(attribute.Name, attribute.Value);
                     }
                     success = LocationID.ToXml(ref node, "LocationID", 0);
-                    // its presets and truth cells, so a reopened design holds the camera as it was
+                    // its presets, truth cells and flow-view place, so a reopened design holds the camera as it was
                     for (uint i = 0; success && i < CameraPreset.Length; i++) success = CameraPreset[i].ToXml(ref node, "CameraPreset", i);
                     for (uint i = 0; success && i < TruthConfig.Length; i++) success = TruthConfig[i].ToXml(ref node, "TruthConfig", i);
+                    for (uint i = 0; success && i < FVDimensions.Length; i++) success = FVDimensions[i].ToXml(ref node, "FVDimensions", i);
                     // If the location cannot be written, nothing is added to rootNode.
                     if (!success) return success;
                     foreach (XElement unknownNode in _UnknownNodes) { node.Add(unknownNode); }
@@ -883,6 +884,7 @@ namespace DmsProtocol_V1
                 _UnknownNodes.Clear();
                 if (!sendNotifications) _SendNotification = false;
                 List<CTruthConfig> truthConfigs = new List<CTruthConfig>();
+                List<CFVDimension> dimensions = new List<CFVDimension>();
                 // Attributes and child elements that are not recognized are kept and written back
                 // out by ToXml. The lists are cleared first so that repeated loads do not pile
                 // them up.
@@ -937,10 +939,17 @@ namespace DmsProtocol_V1
                                 return success;
                             truthConfigs[^1].SetRoomLocationNodes(LocationID.IDNode);
                             break;
+                        case "FVDimensions_FVDimension":
+                            dimensions.Add(new CFVDimension());
+                            success = dimensions[^1].FromXml(node);
+                            if (!success)
+                                return success;
+                            break;
                         default: _UnknownNodes.Add(node); break;
                     }
                 }
                 TruthConfig = truthConfigs.ToArray();
+                FVDimensions = dimensions.ToArray();
                 if (!sendNotifications)
                 {
                     _SendNotification = true;

@@ -793,6 +793,13 @@ namespace DmsProtocol_V1
                     }
                 }
                 gatinggroup.Add(micLocationIDs);
+                // Its gating settings, last mic and flow-view place, so a reopened design keeps them.
+                result = GatingGroupProps.ToXml(ref gatinggroup, "GatingGroupProps") && LastMicRoomLocationID.ToXml(ref gatinggroup, "LastMicRoomLocationID");
+                for (uint i = 0; result && i < FVDimensions.Length; i++) { result = FVDimensions[i].ToXml(ref gatinggroup, "FVDimensions", i); }
+                if (!result)
+                {
+                    return result;
+                }
 
                 foreach (XElement unknownNode in _UnknownNodes)
                 {
@@ -870,6 +877,7 @@ namespace DmsProtocol_V1
                 }
             }
 
+            List<CFVDimension> dimensions = new List<CFVDimension>();
             // Nodes() also yields non-element nodes such as text or comments, which the element
             // cast in this loop cannot handle.
             foreach (XElement node in rootNode.Nodes())
@@ -890,11 +898,25 @@ namespace DmsProtocol_V1
                 {
                     MicLocationIDs = node.Elements().Select(micNode => { CLocationID micLocationID = new CLocationID(); micLocationID.FromXml(micNode); return micLocationID; }).ToArray();
                 }
+                else if (nodeName == "GatingGroupProps_GatingGroupProps")
+                {
+                    GatingGroupProps.FromXml(node, "", isCopy, sendNotifications);
+                }
+                else if (nodeName == "LastMicRoomLocationID_LocationID")
+                {
+                    LastMicRoomLocationID.FromXml(node);
+                }
+                else if (nodeName == "FVDimensions_FVDimension")
+                {
+                    dimensions.Add(new CFVDimension());
+                    dimensions[^1].FromXml(node);
+                }
                 else
                 {
                     _UnknownNodes.Add(node);
                 }
             }
+            FVDimensions = dimensions.ToArray();
 
             if (!sendNotifications)
             {

@@ -1582,9 +1582,19 @@ namespace Core.Tests
             string file = Path.Combine(Path.GetTempPath(), "biz-gating-" + Guid.NewGuid().ToString("N") + ".hdl");
             try
             {
+                // the settings as GatingGroupPropertiesVM/Model send them (a member picked as last mic) and the flow view's move
+                void Set(CGatingGroup g, int lastMic)
+                {
+                    foreach (var (id, value) in new (uint, object)[] { (CGatingGroup.MaxMicsPropertyID, (byte)2), (CGatingGroup.NOMPropertyID, false), (CGatingGroup.FirstMicPriorityEnablePropertyID, 0), (CGatingGroup.DuckerChairmanEnablePropertyID, 1), (CGatingGroup.DuckerAttenuationPropertyID, -50m) })
+                        manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = g.RoomLocationID, PropertyID = id, ObjectData = value });
+                    manager.SendCommand(new CSetValueObjectPropertyCmd { LocationID = new CLocationID(), RoomLocationID = g.RoomLocationID, PropertyName = nameof(CGatingGroup.LastMicRoomLocationID), ObjectData = new CLocationID(g.MicLocationIDs[lastMic]) });
+                    manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(g.RoomLocationID), PropertyName = "FVDimensions", ObjectData = new[] { new CFVDimension { X = 700, Y = 90 } }, ObjectDataLength = 1 });
+                }
+                void Kept(CGatingGroup g, int lastMic) => Assert.Equal(((byte)2, false, (byte)0, (byte)1, -50m, g.MicLocationIDs[lastMic], 700m), (g.MaxMics, g.NOM, g.FirstMicPriorityEnable, g.DuckerChairmanEnable, g.DuckerAttenuation, g.LastMicRoomLocationID, g.FVDimensions.Single().X));
                 manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
                 var saved = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups());
                 int members = saved.MicLocationIDs.Length;
+                Set(saved, 1);
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();
 
@@ -1592,6 +1602,7 @@ namespace Core.Tests
                 var reopened = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups());
                 Assert.Equal(saved.LocationID, reopened.LocationID);
                 Assert.Equal(members, reopened.MicLocationIDs.Length);
+                Kept(reopened, 1);
                 manager.CloseProject();
 
                 // a Zalviro camera placed in the gating group, taken out (Remove from gating group, Remove all cameras) and assigned
@@ -1599,7 +1610,7 @@ namespace Core.Tests
                 manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
                 CLocationID gate = Assert.Single(manager.KrnlManager.GetAllocatedGatingGroups()).StackLocationID, none = new CLocationID();
                 CCameraProps Camera() => Assert.Single(manager.KrnlManager.GetZalviroDeviceProps()).CameraProps;
-                manager.SendCommand(new CAllocateCameraCmd { DeviceLocationID = new CLocationID(Assert.Single(manager.KrnlManager.GetZalviroDeviceProps()).LocationID), Name = "Camera 1", GatingGroupStackLocationID = gate });
+                manager.SendCommand(new CAllocateCameraCmd { DeviceLocationID = new CLocationID(Assert.Single(manager.KrnlManager.GetZalviroDeviceProps()).LocationID), Name = "Camera 1", GatingGroupStackLocationID = gate, FVDimensions = new[] { new CFVDimension { X = 500, Y = 300 } } });
                 manager.HistoryManager.IsStopped = false;
                 void Gate(CLocationID to)
                 {
@@ -1617,9 +1628,22 @@ namespace Core.Tests
                     Assert.Equal(to, Camera().GatingGroupStackLocationID);
                 }
                 manager.HistoryManager.IsStopped = true;
+                // the group set and moved, the camera moved (LayoutManager: by its room address), then the preset cloned as the preset bar fills it
+                CConfig preset = manager.KrnlManager.GetActiveConfig();
+                Set(preset.GatingGroups[0], 2);
+                manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(preset.Camera[0].RoomLocationID), PropertyName = "FVDimensions", ObjectData = new[] { new CFVDimension { X = 520, Y = 300 } }, ObjectDataLength = 1 });
+                manager.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = manager.KrnlManager.GetFirstSubroom().RoomLocationID, Name = "Copy" });
+                CConfig target = manager.KrnlManager.GetConfig("Copy"), filled = new CConfig(preset) { Name = target.Name, IsActive = target.IsActive, ObjectIndex = target.ObjectIndex };
+                filled.RoomLocationID.SetValues(target.RoomLocationID);
+                manager.SendCommand(new CSetValueObjectCmd { RoomLocationID = target.RoomLocationID, ObjectData = filled, PropertyID = (uint)target.DataType });
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();
                 Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
+                foreach (CConfig config in new[] { manager.KrnlManager.GetConfig(preset.Name), manager.KrnlManager.GetConfig("Copy") })
+                {
+                    Kept(config.GatingGroups[0], 2);
+                    Assert.Equal(520m, config.Camera.Single().FVDimensions.Single().X);
+                }
                 Assert.Equal(gate, Camera().GatingGroupStackLocationID);
                 Gate(none);
                 Assert.Equal(none, Camera().GatingGroupStackLocationID);
