@@ -1289,7 +1289,8 @@ namespace CommonUI.BussinessLogic
                     }};
                     // Only nodes with a stored dimension whose position or size differs from the
                     // canvas are written. A node with no stored dimension is skipped.
-                    CFVDimension[] currentRefNodeFVDimension = CBaseObject.GetObjectProperty((object)(node.Model as FVNodeBase).RefNode, "FVDimensions") as CFVDimension[];
+                    // A camera's place is kept on the configuration's camera (FVCameraModel.Camera), not on its props.
+                    CFVDimension[] currentRefNodeFVDimension = CBaseObject.GetObjectProperty((node.Model as FVCameraModel)?.Camera ?? (object)(node.Model as FVNodeBase).RefNode, "FVDimensions") as CFVDimension[];
                     if (currentRefNodeFVDimension != null && currentRefNodeFVDimension.Length > 0)
                     {
                         bool isNeedUpdate = false;
@@ -1301,17 +1302,9 @@ namespace CommonUI.BussinessLogic
 
                         if (isNeedUpdate)
                         {
-                            // Cameras are written by LocationID. Every other node is written by
+                            // Every node, a camera too (its configuration camera's room address), is written by
                             // RoomLocationID.
-                            FVCameraModel camera = node.Model as FVCameraModel;
-                            if (camera != null)
-                            {
-                                ConfigModel.UpdateObjectFVDimensionByLocation(camera.LocationID, definedFVDimension, BusinessManager.Manager);
-                            }
-                            else
-                            {
-                                ConfigModel.UpdateObjectFVDimensionByRoomLocation(node.Model.RoomLocationID, definedFVDimension, BusinessManager.Manager);
-                            }
+                            ConfigModel.UpdateObjectFVDimensionByRoomLocation(node.Model.RoomLocationID, definedFVDimension, BusinessManager.Manager);
                         }
                     }
                 }
