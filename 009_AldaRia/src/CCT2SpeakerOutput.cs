@@ -311,8 +311,12 @@ namespace DmsProtocol_V1
 			}
 		}
 
-		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		private CLocationID _RoomLocationID = new CLocationID();
+		/// <summary>
+		/// The output's address in the configuration it is placed in (below the configuration's
+		/// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+		/// </summary>
+		public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
 		private bool _ReferenceUsed;
 
 		/// <summary>True when the output is the echo-cancellation reference of some channel.</summary>
@@ -536,6 +540,7 @@ namespace DmsProtocol_V1
 			this.GainMax = ct2speakeroutput.GainMax;
 			this.ModelID = ct2speakeroutput.ModelID;
 			this.LocationID = new CLocationID(ct2speakeroutput.LocationID);
+			this.RoomLocationID = new CLocationID(ct2speakeroutput.RoomLocationID);
 			this.Filter[0] = new CFilter(ct2speakeroutput.Filter[0]);
 			this.Filter[1] = new CFilter(ct2speakeroutput.Filter[1]);
 			this.Filter[2] = new CFilter(ct2speakeroutput.Filter[2]);
@@ -742,6 +747,8 @@ namespace DmsProtocol_V1
 		}
 
 		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+		/// <summary>Gives the output its room address below the configuration's nodes, of the type its own node has.</summary>
+		public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, Constants.EDataType.ePT_BML_360_LOUDSPEAKER, ID); } }
 		/// <summary>
 		/// Appends this channel's own node (its ID and type 0x04a1) to the parent path, so a parent
 		/// path of two nodes gives three. Run this again after ID changes, since the node holds the
@@ -788,6 +795,8 @@ namespace DmsProtocol_V1
 		public virtual object GetLocalObject(CLocationID locationid)
 		{
 			object localObj = null;
+			// Its room address names this output too.
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
 
 			CLocationID localLoc = this.LocationID;
 			if (localLoc.IDNode.Length <= locationid.IDNode.Length)
@@ -817,6 +826,7 @@ namespace DmsProtocol_V1
 		public virtual bool SetLocalObject(CLocationID locationid, object obj)
 		{
 			bool retVal = false;
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
 
 			CLocationID localLoc = this.LocationID;
 			if (localLoc.IDNode.Length <= locationid.IDNode.Length)
@@ -972,6 +982,8 @@ namespace DmsProtocol_V1
 				// Any child failure returns at once, and nothing is added to rootNode.
 				retVal = this.LocationID.ToXml(ref node, "LocationID");
 				if (!retVal) return retVal;
+				retVal = this.RoomLocationID.ToXml(ref node, "RoomLocationID");
+				if (!retVal) return retVal;
 				// Filter 0 relies on the default index of 0.
 				retVal = this.Filter[0].ToXml(ref node, "Filter");
 				if (!retVal) return retVal;
@@ -1055,6 +1067,10 @@ namespace DmsProtocol_V1
 					// Both the plain and the prefixed child names are accepted.
 					case "LocationID_LocationID":
 						retVal = this.LocationID.FromXml(childNode);
+						if (!retVal) return retVal;
+						break;
+					case "RoomLocationID_LocationID":
+						retVal = this.RoomLocationID.FromXml(childNode);
 						if (!retVal) return retVal;
 						break;
 					case "Filter":

@@ -1511,6 +1511,18 @@ namespace Core.Tests
                 manager.CloseProject();
                 Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
                 Kept(manager.KrnlManager.GetActiveConfig(), (cp2Output, null), (cp2Output2, mic1), (cp2Output, mic2));
+
+                // a BMA 360 P-Link's speaker placed there keeps its address on the P-Link beside its room address, reopened too
+                KernelManager kernel = manager.KrnlManager;
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = kernel.GetAllTimpDeviceProps().Single().LocationID, Type = (uint)EDataType.PPLINKBMA360, Name = "BMA 360" }));
+                var bma360 = kernel.GetAllPlinkDeviceProps().OfType<CBMA360DeviceProps>().Single();
+                CBMA360SpeakerOutput speaker = bma360.BMA360SpeakerOutput[0];
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = speaker.LocationID, RoomLocationID = kernel.GetActiveConfig().RoomLocationID, Name = "Ceiling", Type = (uint)speaker.DataType }));
+                Assert.True(speaker.LocationID.GetParentLocationID(1).Equals(bma360.LocationID) && kernel.GetActiveConfig().RoomLocationID.IsParentOf(speaker.RoomLocationID));
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Timp));
+                Assert.True(Assert.IsType<CBMA360SpeakerOutput>(manager.KrnlManager.GetActiveConfig().GetObject(speaker.LocationID)).RoomLocationID.Equals(speaker.RoomLocationID));
             }
             finally
             {

@@ -349,10 +349,9 @@ namespace CommonUI.BussinessLogic
             // nothing and returns null with nextAvailableNumber left at -1.
             CVirtualReference[] virtualRefBase = new CVirtualReference[0];
             List<IPlinkDeviceProps> list = new List<IPlinkDeviceProps>();
-            if (CanvasVM.CurrentActiveDevice == EDeviceTypes.DmTx48)
+            if (CanvasVM.CurrentActiveDevice == EDeviceTypes.Zalviro)
             {
-                // For DmTx48 only the first Zalviro device is consulted, regardless of which channel
-                // is passed.
+                // Only the first Zalviro device is consulted, regardless of which channel is passed.
                 var zalviro = CanvasVM.KernelManager.GetZalviroDeviceProps().ToList().FirstOrDefault();
                 if (zalviro != null)
                 {
@@ -450,7 +449,7 @@ namespace CommonUI.BussinessLogic
                     }
                 }
             }
-            else if (CanvasVM.CurrentActiveDevice == EDeviceTypes.DmTx48)
+            else if (CanvasVM.CurrentActiveDevice == EDeviceTypes.Zalviro)
             {
                 startIndex = 0;
                 endIndex = 3;
