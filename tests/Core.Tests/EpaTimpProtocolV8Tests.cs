@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.Net.Sockets;
 using BusinessModels;
+using BusinessModels.Helpers;
 using Common;
 using DaldaVan;
 using DeviceStandIn;
@@ -344,6 +345,45 @@ namespace Core.Tests
                 }
                 C1Logger.Logger.Log.LogBroadcastEvent -= log;
                 Assert.DoesNotContain(logged, m => m.StartsWith("Product") && m.Contains("not implemented"));
+
+                // A CP2 design with two routing groups, two placed mics and two placed outputs (ConfigModel.AllocateChannel) each
+                // combined as the flow view combines channels (DraggingManager.RequestCombineChannelsToBecomeGroup), pushed to a
+                // connected unit (MarriageModel.TryPush): the push writes each group's table with its members, as the export does.
+                using var unit = new CP2Tests.TimpUnit();
+                using var connection = new BusinessManager(true);
+                var connected = new ManualResetEventSlim();
+                connection.LimitedConnection += (s, e) => connected.Set();
+                var box = new CVTableDevice { Name = "Room A", IPAddress = "127.0.0.1", UserName = "admin", Password = "secret", Version = "8.6.11.0", SerialNumber = "SN1001" };
+                box.IDNode.Type = (uint)EDataType.eCP2Small;
+                Assert.Equal(EErrorCode.NoError, connection.ConnectToDevice(box, true));
+                Assert.True(connected.Wait(30000));
+                using var offline = new BusinessManager(true);
+                offline.CreateNewProject(EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 }, "Board room");
+                offline.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
+                var device = (CCP2DeviceProps)Assert.Single(offline.KrnlManager.GetTimpDevicePropsByStackOrder());
+                CConfig config = offline.KrnlManager.GetActiveConfig();
+                foreach (var (name, members) in new (string, IChannel[])[] { ("Mics", DevChannelHelper.GetMicsFromCP2DeviceProps(device)[..2]), ("Speakers", DevChannelHelper.GetOutputsFromCP2DeviceProps(device)[..2]) })
+                {
+                    for (int i = 0; i < members.Length; i++)
+                        Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = members[i].LocationID, RoomLocationID = config.RoomLocationID, Name = name + " " + i, Type = (uint)members[i].DataType }));
+                    Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddGroupCmd { Name = name, RoomLocationID = config.RoomLocationID, Type = (uint)members[0].DataType, MemberRoomLocationIDs = members.Select(m => m.RoomLocationID).ToArray() }));
+                }
+                byte[] design = connection.KernelToBytes(offline.KrnlManager);
+                var pushed = new ManualResetEventSlim();
+                connection.Progress += (s, e) => { if (e.ProgressReason == EPayloadType.SetSystemFile && e.PercentComplete == 100) pushed.Set(); };
+                Assert.Equal(EErrorCode.NoError, connection.SendCommand(new CSetSystemFileCmd { Name = "*", BinaryFilename = "Board room.pccp2", BinaryBlobDataLength = (uint)design.Length, BinaryBlobData = design }));
+                Assert.True(pushed.Wait(30000) && SpinWait.SpinUntil(() => unit.Frames.LastOrDefault()?.CommandType == (uint)EpaPayloadType.DNLOADCmd, 5000));
+                var received = unit.FileChunks(2).GroupBy(c => c.FILERX_FN).ToDictionary(g => g.Key, g => string.Concat(g.Select(c => c.FILERX_PV)));
+                // the export of the pushed design for the unit's stack (its box alone)
+                Assert.True(PelreTix.C1Packet.TarredXmlToObject(design, out object saved, out int _));
+                var pushedProject = new EPAT2RoomR { Kernel = ((CFileContainerCmd)saved).Kernel };
+                Assert.True(pushedProject.TranslateVboxData(string.Join("\n", File.ReadLines(Path.Combine("Data", "008", "vbox.csv")).Where(l => !l.Contains("Room B")))));
+                AwaitPropertyMap(pushedProject);
+                Assert.True(pushedProject.CreateCSVFiles(Path.Combine(folder, "push")));
+                Assert.Equal(Directory.GetFiles(Path.Combine(folder, "push")).ToDictionary(Path.GetFileName, f => System.Text.Encoding.Latin1.GetString(File.ReadAllBytes(f))).OrderBy(x => x.Key), received.OrderBy(x => x.Key));
+                // each group's table lists its members by endpoint type and number (Microphone 1, Output_Line 7)
+                foreach (var (name, rows) in new[] { ("Mics", new[] { "1,1", "1,2" }), ("Speakers", new[] { "7,1", "7,2" }) })
+                    Assert.Equal(rows, received[name].Split('\n').Select(r => r.Trim()).SkipWhile(r => r != "EPT,EPN").Skip(1).TakeWhile(r => r.Contains(',')));
             }
             finally
             {

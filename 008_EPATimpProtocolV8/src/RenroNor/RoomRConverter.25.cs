@@ -146,7 +146,7 @@ namespace RenroNor
                     foreach (var groupMember in groupObject.MemberRoomLocationIDs)
                     {
                         // Get Device in Room.
-                        var channel = (object)Kernel.PhysicalRooms[0].GetRoomObject(groupMember) as CChannelBase;
+                        var channel = (object)Kernel.PhysicalRooms[0].GetRoomObject(groupMember) as IChannel;
 
                         // Members that are not channels, or that have no converted channel under
                         // the same name, are skipped silently rather than failing the group.
