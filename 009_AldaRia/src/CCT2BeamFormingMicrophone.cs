@@ -1165,8 +1165,12 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 			get { return _NoiseCancellation; }
 			set { _NoiseCancellation = value; }
 		}
-		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		private CLocationID _RoomLocationID = new CLocationID();
+		/// <summary>
+		/// The mic's address in the configuration it is placed in (below the configuration's
+		/// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+		/// </summary>
+		public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
 		private CLocationID _ReferenceLocationID = new CLocationID();
 
 		/// <summary>The room address of the output the channel's echo canceller takes as its reference.</summary>
@@ -1820,6 +1824,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 			Gate = new CGate(ct2beamformingmicrophone.Gate);
 			NoiseCancellation = new CNoiseCancellation(ct2beamformingmicrophone.NoiseCancellation);
 			LocationID = new CLocationID(ct2beamformingmicrophone.LocationID);
+			RoomLocationID = new CLocationID(ct2beamformingmicrophone.RoomLocationID);
 			BFZone[0] = new CBFZone(ct2beamformingmicrophone.BFZone[0]);
 			BFZone[1] = new CBFZone(ct2beamformingmicrophone.BFZone[1]);
 			BFZone[2] = new CBFZone(ct2beamformingmicrophone.BFZone[2]);
@@ -2359,6 +2364,8 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 			return success;
 		}
 		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+		/// <summary>Gives the mic its room address below the configuration's nodes.</summary>
+		public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
 		/// <summary>
 		/// A node for this object is appended to the parent's path. It uses the object's own ID and
 		/// type 1176. The result is stored with VersionNumber 1 and a TotalSize taken from the
@@ -2415,6 +2422,8 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 		/// </summary>
 		public virtual object GetLocalObject(CLocationID locationid)
 		{
+			// Its room address names this mic too.
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
 			object retObj = null;
 
 			CLocationID localLocation = this.LocationID;
@@ -2453,6 +2462,7 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 		/// </summary>
 		public virtual bool SetLocalObject(CLocationID locationid, Object obj)
 		{
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
 			bool success = false;
 			CLocationID localLocation = this.LocationID;
 
@@ -3646,6 +3656,8 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 				if(!success) { return success; }
 				success = LocationID.ToXml(ref node, "LocationID");
 				if(!success) { return success; }
+				success = RoomLocationID.ToXml(ref node, "RoomLocationID");
+				if(!success) { return success; }
 				success = ReferenceLocationID.ToXml(ref node, "ReferenceLocationID");
 				if(!success) { return success; }
 				success = BFZone[0].ToXml(ref node, "BFZone", 0);
@@ -3890,6 +3902,10 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 					case "LocationID":
 						case "LocationID_LocationID":
 						success = LocationID.FromXml((XElement)item);
+						if (!success) { return success; }
+						break;
+					case "RoomLocationID_LocationID":
+						success = RoomLocationID.FromXml((XElement)item);
 						if (!success) { return success; }
 						break;
 					case "ReferenceLocationID_LocationID":

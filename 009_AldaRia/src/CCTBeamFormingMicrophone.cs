@@ -1300,8 +1300,12 @@ namespace DmsProtocol_V1
             }
         }
 
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+        /// <summary>
+        /// The mic's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         private CLocationID _ReferenceLocationID = new CLocationID();
 
         /// <summary>The room address of the output the channel's echo canceller takes as its reference.</summary>
@@ -3878,6 +3882,7 @@ namespace DmsProtocol_V1
             Gate = new CGate(ctbeamformingmicrophone.Gate);
             NoiseCancellation = new CNoiseCancellation(ctbeamformingmicrophone.NoiseCancellation);
             LocationID = new CLocationID(ctbeamformingmicrophone.LocationID);
+            RoomLocationID = new CLocationID(ctbeamformingmicrophone.RoomLocationID);
             BFZone[0] = new CBFZone(ctbeamformingmicrophone.BFZone[0]);
             BFZone[1] = new CBFZone(ctbeamformingmicrophone.BFZone[1]);
             BFZone[2] = new CBFZone(ctbeamformingmicrophone.BFZone[2]);
@@ -4229,6 +4234,8 @@ namespace DmsProtocol_V1
 
 
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+        /// <summary>Gives the mic its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
         /// <summary>
         /// Ext function to set up nodes pointing to this object
         /// </summary>
@@ -4291,6 +4298,8 @@ namespace DmsProtocol_V1
         /// <returns><see cref="object"/> specified by locationid</returns>
         public virtual object GetLocalObject(CLocationID locationid)
         {
+            // Its room address names this mic too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             object obj = null;
             CLocationID curLocID = this.LocationID;
             // This is a prefix match. Suppose this object's path is [A,B]. A query of [A,B]
@@ -4333,6 +4342,7 @@ namespace DmsProtocol_V1
         /// <returns>boolean indicating success</returns>
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             bool success = false;
             CLocationID curLocID = this.LocationID;
             if (curLocID.IDNode.Length <= locationid.IDNode.Length)
@@ -4637,6 +4647,11 @@ namespace DmsProtocol_V1
                     {
                         return success;
                     }
+                    success = this.RoomLocationID.ToXml(ref thisObject, "RoomLocationID");
+                    if (!success)
+                    {
+                        return success;
+                    }
                 //BFZone
                     success = this.BFZone[0].ToXml(ref thisObject, "BFZone", 0);
                     if (!success)
@@ -4834,6 +4849,13 @@ namespace DmsProtocol_V1
                     case "LocationID":
                     case "LocationID_LocationID":
                         success = this.LocationID.FromXml(element, "", false, true);
+                        if (!success)
+                        {
+                            return success;
+                        }
+                        break;
+                    case "RoomLocationID_LocationID":
+                        success = this.RoomLocationID.FromXml(element, "", false, true);
                         if (!success)
                         {
                             return success;

@@ -1122,8 +1122,12 @@ namespace DmsProtocol_V1
             }
         }
 
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+        /// <summary>
+        /// The mic's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         private CLocationID _ReferenceLocationID = new CLocationID();
 
         /// <summary>The room address of the output the channel's echo canceller takes as its reference.</summary>
@@ -3849,6 +3853,7 @@ namespace DmsProtocol_V1
             this.Gate = new CGate(cthbeamformingmicrophone.Gate);
             this.NoiseCancellation = new CNoiseCancellation(cthbeamformingmicrophone.NoiseCancellation);
             this.LocationID = new CLocationID(cthbeamformingmicrophone.LocationID);
+            this.RoomLocationID = new CLocationID(cthbeamformingmicrophone.RoomLocationID);
             this.BFZone[0] = new CBFZone(cthbeamformingmicrophone.BFZone[0]);
             this.BFZone[1] = new CBFZone(cthbeamformingmicrophone.BFZone[1]);
             this.BFZone[2] = new CBFZone(cthbeamformingmicrophone.BFZone[2]);
@@ -4192,6 +4197,8 @@ namespace DmsProtocol_V1
         }
 
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+        /// <summary>Gives the mic its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
         /// <summary>
         /// Set Location node function.
         /// </summary>
@@ -4249,6 +4256,8 @@ namespace DmsProtocol_V1
         /// <returns>The local object or null.</returns>
         public virtual object GetLocalObject(CLocationID locationid)
         {
+            // Its room address names this mic too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             object ret = null;
             CLocationID myLocationID = this.LocationID;
             // A location matches this object when this object's path is a prefix of the requested
@@ -4292,6 +4301,7 @@ namespace DmsProtocol_V1
         /// <returns>True or false.</returns>
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             bool ret = false;
             CLocationID myLocationID = this.LocationID;
             if (myLocationID.IDNode.Length <= locationid.IDNode.Length)
@@ -4774,6 +4784,12 @@ namespace DmsProtocol_V1
                     return ret;
                 }
 
+                ret = this.RoomLocationID.ToXml(ref thisNode, "RoomLocationID");
+                if (!ret)
+                {
+                    return ret;
+                }
+
                 ret = this.BFZone[0].ToXml(ref thisNode, "BFZone", 0);
                 if (!ret)
                 {
@@ -5063,6 +5079,16 @@ namespace DmsProtocol_V1
                     case "LocationID_LocationID":
                     {
                         ret = this.LocationID.FromXml(childNode, string.Empty, false, true);
+                        if (!ret)
+                        {
+                            return ret;
+                        }
+
+                        break;
+                    }
+                    case "RoomLocationID_LocationID":
+                    {
+                        ret = this.RoomLocationID.FromXml(childNode, string.Empty, false, true);
                         if (!ret)
                         {
                             return ret;

@@ -740,8 +740,12 @@ namespace DmsProtocol_V1
 		    set { _Gate = value; }
 	    }
 	
-	    /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-	    public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+	    private CLocationID _RoomLocationID = new CLocationID();
+	    /// <summary>
+	    /// The voice lift's address in the configuration it is placed in (below the configuration's
+	    /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+	    /// </summary>
+	    public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
 	    public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 	    public CLocationID LocationID
 	    {
@@ -891,6 +895,7 @@ namespace DmsProtocol_V1
 		    RouteType = voicelift.RouteType;
 		    Gate = new CGate(voicelift.Gate);
 		    LocationID = new CLocationID(voicelift.LocationID);
+		    RoomLocationID = new CLocationID(voicelift.RoomLocationID);
 		    Zone[0] = new CZone(voicelift.Zone[0]);
 		    Zone[1] = new CZone(voicelift.Zone[1]);
 		    Zone[2] = new CZone(voicelift.Zone[2]);
@@ -1273,6 +1278,8 @@ namespace DmsProtocol_V1
 	    }
 	
 	    public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+	    /// <summary>Gives the voice lift its room address below the configuration's nodes.</summary>
+	    public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
 	    public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
 	    {
 		    if (addNode)
@@ -1312,6 +1319,8 @@ namespace DmsProtocol_V1
 	    public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 	    public virtual object GetLocalObject(CLocationID locationid)
 	    {
+		    // Its room address names this voice lift too.
+		    if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
 		    object obj = null;
 		    CLocationID myLocationID = LocationID;
 		    // A path shorter than ours cannot point at us or a child, so it yields null. For
@@ -1347,6 +1356,7 @@ namespace DmsProtocol_V1
 	
 	    public virtual bool SetLocalObject(CLocationID locationid, object obj)
 	    {
+		    if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
 		    bool set = false;
 		    CLocationID myLocationID = LocationID;
 		    if (myLocationID.IDNode.Length<= locationid.IDNode.Length)
@@ -1515,6 +1525,11 @@ namespace DmsProtocol_V1
 			    {
 				    return Ok;
 			    }
+			    Ok = RoomLocationID.ToXml(ref xe, "RoomLocationID");
+			    if (!Ok)
+			    {
+				    return Ok;
+			    }
 			    // Zone 0 relies on the default index 0. FromXml routes each zone element by this
 			    // XmlArrayIndex.
 			    Ok = Zone[0].ToXml(ref xe, "Zone");
@@ -1673,6 +1688,13 @@ namespace DmsProtocol_V1
 				    case "LocationID":
 				    case "LocationID_LocationID":
                         Ok = LocationID.FromXml(temp, "", false, true);
+					    if (!Ok)
+					    {
+						    return Ok;
+					    }
+					    break;
+				    case "RoomLocationID_LocationID":
+					    Ok = RoomLocationID.FromXml(temp, "", false, true);
 					    if (!Ok)
 					    {
 						    return Ok;

@@ -1040,6 +1040,8 @@ namespace Core.Tests
                 string[] placed = Placed(), resources = Resources();
                 Reopen();
                 Assert.Equal(placed, Placed());
+                // the BMA 360 P-Link's mic keeps its stack address under its P-Link beside its room address in the preset
+                Assert.Single(manager.KrnlManager.GetAllAllocatedChannels().OfType<CBMA360Microphone>(), m => manager.KrnlManager.GetAllPlinkDeviceProps().Single(p => p.DataType == EDataType.PPLINKBMA360).LocationID.IsParentOf(m.LocationID) && room.IsParentOf(m.RoomLocationID));
                 Assert.Equal(resources, Resources());
                 Assert.Contains(placed, p => p.StartsWith(nameof(CSignalGenerator)) && p.Contains(" 310 "));
                 Assert.Equal(2, placed.Count(p => p.EndsWith(" " + speakerRoomID)));

@@ -73,13 +73,13 @@ namespace CommonUI.BussinessLogic
 
                 #region Checking presets
                 // Key: Physical ID of channel object ; Value : Gain
-                Dictionary<CLocationID, decimal> channelIDWithGain = new Dictionary<CLocationID, decimal>();
+                Dictionary<CLocationID, decimal> channelIDWithGain = new Dictionary<CLocationID, decimal>(new LocationIDComparer());
 
                 // Key: Physical ID of channel object ; Value : Gate Mode 
-                Dictionary<CLocationID, byte> channelIDWithGateMode = new Dictionary<CLocationID, byte>();
+                Dictionary<CLocationID, byte> channelIDWithGateMode = new Dictionary<CLocationID, byte>(new LocationIDComparer());
 
                 // Key: Physical ID of channel object ; Value : Line Input
-                Dictionary<CLocationID, bool> channelIDWithLineInput = new Dictionary<CLocationID, bool>();
+                Dictionary<CLocationID, bool> channelIDWithLineInput = new Dictionary<CLocationID, bool>(new LocationIDComparer());
 
                 // The reference dictionaries are created per subroom, so presets are compared only
                 // within one subroom. The first preset in Configurations order that holds a

@@ -116,9 +116,9 @@ namespace CommonUI.BussinessLogic
                                 foreach (DmsProtocol_V1.IChannel channel in connectedChannelSpeakers)
                                 {
                                     object printerParent;
-                                    // Looks up the parent at level IDNode.Length - 2, which is 3
-                                    // for a five-node ID. Only a CSubroom result is used.
-                                    kernel.GetParent(channel.RoomLocationID, out printerParent, channel.RoomLocationID.IDNode.Length - 2); // Get Subroom
+                                    // Looks up the parent two levels up (the channel's preset, then
+                                    // its subroom). Only a CSubroom result is used.
+                                    kernel.GetParent(channel.RoomLocationID, out printerParent, 2); // Get Subroom
 
                                     var subroom = printerParent as CSubroom;
                                     if (subroom != null)
@@ -304,7 +304,7 @@ namespace CommonUI.BussinessLogic
                                 foreach (DmsProtocol_V1.IChannel channel in connectedChannelSpeakers)
                                 {
                                     object printerParent;
-                                    kernel.GetParent(channel.RoomLocationID, out printerParent, channel.RoomLocationID.IDNode.Length - 2); // Get Subroom
+                                    kernel.GetParent(channel.RoomLocationID, out printerParent, 2); // Get Subroom
 
                                     var subroom = printerParent as CSubroom;
                                     if (subroom != null)

@@ -84,7 +84,7 @@ namespace CommonUI.Models
         public abstract EFVObjectType FVObjectType { get; set; }
 
         /// <summary>The data type of the data-model object (RefNode).</summary>
-        public virtual Constants.EDataType DataType => RefNode is CBaseObject baseObject ? baseObject.DataType : Constants.EDataType.Unknown;
+        public virtual Constants.EDataType DataType => RefNode is CBaseObject baseObject ? baseObject.DataType : RefNode is IChannel channel ? channel.DataType : Constants.EDataType.Unknown;
 
         /// <summary>Left and top of the whole node (body with its side parts) on the canvas.</summary>
         public double X => Skeleton.Bound.X;
