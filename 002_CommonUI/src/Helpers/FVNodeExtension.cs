@@ -199,7 +199,8 @@ namespace CommonUI.Helpers
         }
 
         /// <summary>
-        /// Same as the method above, but compares the full ID returned by GetParentLocationID(…, 1)
+        /// Same as the method above, but compares the nodes of the ID returned by GetParentLocationID(…, 1)
+        /// (not its size, which a parent address built by CLocationID.GetParentLocationID has of its own)
         /// instead of a single path element.
         /// </summary>
         public static System.Collections.Generic.List<FVLazyChannelVM> GetAllChannelsByParentID(this ObservableCollection<IFVLazyObject> nodes, DmsProtocol_V1.CLocationID parentID, EFVObjectType type = EFVObjectType.None)
@@ -213,12 +214,12 @@ namespace CommonUI.Helpers
                 {
                     members.AddRange(
                         lazyGroup.Members
-                            .Where(n => n is not null && FVResourceInitializer.GetParentLocationID(n.Model.LocationID, 1).Equals(parentID))
+                            .Where(n => n is not null && FVResourceInitializer.GetParentLocationID(n.Model.LocationID, 1).IDNodeEquals(parentID.IDNode))
                             .ToList());
                 }
             }
 
-            members.AddRange(nodes.Where(n => n is FVLazyChannelVM lazyChannelVM && FVResourceInitializer.GetParentLocationID(lazyChannelVM.Model.LocationID, 1).Equals(parentID)).ToList());
+            members.AddRange(nodes.Where(n => n is FVLazyChannelVM lazyChannelVM && FVResourceInitializer.GetParentLocationID(lazyChannelVM.Model.LocationID, 1).IDNodeEquals(parentID.IDNode)).ToList());
             if (type != EFVObjectType.None)
             {
                 return
