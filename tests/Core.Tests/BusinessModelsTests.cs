@@ -666,16 +666,7 @@ namespace Core.Tests
             manager.SendCommand(new CAllocateCameraCmd { DeviceLocationID = new CLocationID(unit), Name = "Camera 1", GatingGroupStackLocationID = new CLocationID(unit) });
             CreateBoundaryBox(manager);
 
-            CConfig Clone(CConfig source)
-            {
-                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = kernel.GetFirstSubroom().RoomLocationID, Name = source.Name + "_copy" }));
-                CConfig target = kernel.GetConfig(source.Name + "_copy");
-                CConfig filled = new CConfig(source) { Name = target.Name, IsActive = target.IsActive, ObjectIndex = target.ObjectIndex };
-                filled.RoomLocationID.SetValues(target.RoomLocationID);
-                manager.SendCommand(new CSetValueObjectCmd { RoomLocationID = target.RoomLocationID, ObjectData = filled, PropertyID = (uint)target.DataType });
-                return target;
-            }
-            CConfig copy = Clone(preset);
+            CConfig copy = ClonePreset(manager, preset);
             Assert.Equal(2, kernel.GetConfig(copy.RoomLocationID).Crosspoints.Length);
             // the copy keeps them and its mic's place; its group and line join the copy's mic, and its group is renamed there as GroupModel sends it
             Assert.Equal((1, 13, 1, 300m), (copy.Groups.Length, copy.Camera.Single().CameraPreset.Length, copy.ComponentBoxes.Count(b => copy.RoomLocationID.IsParentOf(b.RoomLocationID)), ((IChannel)copy.Microphones[0]).FVDimensions.Single().X));
@@ -712,7 +703,7 @@ namespace Core.Tests
             manager.CreateNewProject(EDeviceTypes.Zalviro, Version1);
             kernel = manager.KrnlManager;
             manager.SendCommand(new CAllocateAssetCmd { Name = "Tone", AssetLocationID = kernel.GetZalviroDeviceProps().Single().SignalGenerator.LocationID, RoomLocationID = kernel.GetActiveConfig().RoomLocationID, FVDimensions = new[] { new CFVDimension { X = 300, Y = 200 } }, Type = (uint)EDataType.SignalGenerator });
-            copy = Clone(preset = kernel.GetActiveConfig());
+            copy = ClonePreset(manager, preset = kernel.GetActiveConfig());
             CGatingGroup gate = Assert.Single(copy.GatingGroups);
             Assert.Equal((3, 3, "Tone", 300m), (copy.Groups.Length, gate.MicLocationIDs.Count(m => copy.RoomLocationID.IsParentOf(m) && copy.GetRoomObject(m) is IChannel), copy.SignalGenerators.Single().Name, copy.SignalGenerators[0].FVDimensions.Single().X));
             manager.SendCommand(new CGatingGroupMembershipCmd { AddToList = false, GroupRoomLocationID = gate.RoomLocationID, MemberRoomLocationID = new[] { gate.MicLocationIDs[0] } });
@@ -1661,14 +1652,11 @@ namespace Core.Tests
                 CConfig preset = manager.KrnlManager.GetActiveConfig();
                 Set(preset.GatingGroups[0], 2);
                 manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(preset.Camera[0].RoomLocationID), PropertyName = "FVDimensions", ObjectData = new[] { new CFVDimension { X = 520, Y = 300 } }, ObjectDataLength = 1 });
-                manager.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = manager.KrnlManager.GetFirstSubroom().RoomLocationID, Name = "Copy" });
-                CConfig target = manager.KrnlManager.GetConfig("Copy"), filled = new CConfig(preset) { Name = target.Name, IsActive = target.IsActive, ObjectIndex = target.ObjectIndex };
-                filled.RoomLocationID.SetValues(target.RoomLocationID);
-                manager.SendCommand(new CSetValueObjectCmd { RoomLocationID = target.RoomLocationID, ObjectData = filled, PropertyID = (uint)target.DataType });
+                CConfig copy = ClonePreset(manager, preset);
                 Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
                 manager.CloseProject();
                 Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
-                foreach (CConfig config in new[] { manager.KrnlManager.GetConfig(preset.Name), manager.KrnlManager.GetConfig("Copy") })
+                foreach (CConfig config in new[] { manager.KrnlManager.GetConfig(preset.Name), manager.KrnlManager.GetConfig(copy.Name) })
                 {
                     Kept(config.GatingGroups[0], 2);
                     Assert.Equal(520m, config.Camera.Single().FVDimensions.Single().X);
@@ -1808,6 +1796,17 @@ namespace Core.Tests
         /// CAllocateBoundaryBoxCmd at the configuration's address); returns the box the canvas
         /// finds under the address the kernel reports.
         /// </summary>
+        /// <summary>A preset cloned as the preset bar does it (PartitionManagerModel): a new preset added, then filled with a copy of the source.</summary>
+        private static CConfig ClonePreset(BusinessManager manager, CConfig source)
+        {
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = manager.KrnlManager.GetFirstSubroom().RoomLocationID, Name = source.Name + "_copy" }));
+            CConfig target = manager.KrnlManager.GetConfig(source.Name + "_copy");
+            CConfig filled = new CConfig(source) { Name = target.Name, IsActive = target.IsActive, ObjectIndex = target.ObjectIndex };
+            filled.RoomLocationID.SetValues(target.RoomLocationID);
+            manager.SendCommand(new CSetValueObjectCmd { RoomLocationID = target.RoomLocationID, ObjectData = filled, PropertyID = (uint)target.DataType });
+            return target;
+        }
+
         private static CComponentBox CreateBoundaryBox(BusinessManager manager)
         {
             CConfig config = manager.KrnlManager.GetActiveConfig();
