@@ -787,19 +787,6 @@ namespace CommonUI.Models
                 channel.FVDimensions[0].Y == 1);
         }
 
-        public static void UpdateObjectFVDimensionByLocation(CLocationID id, CFVDimension[] fVDimensions, BusinessManager businessManager)
-        {
-            CSetValueObjectPropertyCmd cmd = new CSetValueObjectPropertyCmd
-            {
-                LocationID = new CLocationID(id),
-                PropertyName = "FVDimensions",
-                ObjectData = fVDimensions,
-                ObjectDataLength = (uint)fVDimensions.Length
-            };
-
-            businessManager.SendCommand(cmd);
-        }
-
         public static void UpdateVirtualReferenceOutputLocationID(CLocationID id, CLocationID newValue, BusinessManager businessManager)
         {
             CSetValueObjectPropertyCmd cmd = new CSetValueObjectPropertyCmd
