@@ -106,7 +106,7 @@ namespace CommonUI.ViewModels
             foreach (var mic in allMics)
             {
                 // A mic counts as assigned when its reference location equals this output's ID.
-                if (BusinessModels.KernelManager.GetReferenceLocationID(mic).Equals(AssignedOutputChannelID))
+                if (Equals(BusinessModels.KernelManager.GetReferenceLocationID(mic), AssignedOutputChannelID))
                 {
                     allocatedMicAssignedToStdRef.Add(mic);
                 }
