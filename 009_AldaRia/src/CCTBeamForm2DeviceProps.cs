@@ -454,31 +454,9 @@ namespace DmsProtocol_V1
         }
         /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
         public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
-        private CBMACTMicrophone _BMACTMicrophone = new CBMACTMicrophone();
-
-        /// <summary>The device's beam-forming microphone.</summary>
-        public CBMACTMicrophone BMACTMicrophone
-        {
-            get { return _BMACTMicrophone; }
-            set
-            {
-                _BMACTMicrophone = value ?? new CBMACTMicrophone();
-                OnPropertyChanged("BMACTMicrophone");
-            }
-        }
-
-        private CBMACTSpeakerOutput[] _BMACTSpeakerOutput = new CBMACTSpeakerOutput[0];
-
-        /// <summary>The device's speaker outputs.</summary>
-        public CBMACTSpeakerOutput[] BMACTSpeakerOutput
-        {
-            get { return _BMACTSpeakerOutput; }
-            set
-            {
-                _BMACTSpeakerOutput = value ?? new CBMACTSpeakerOutput[0];
-                OnPropertyChanged("BMACTSpeakerOutput");
-            }
-        }
+        /// <summary>The beam-forming microphone and the speaker outputs under the names callers use.</summary>
+        public CBMACTMicrophone BMACTMicrophone { get { return CTBeamFormingMicrophone; } set { CTBeamFormingMicrophone = value; } }
+        public CBMACTSpeakerOutput[] BMACTSpeakerOutput { get { return CTSpeakerOutput; } set { CTSpeakerOutput = value; } }
 
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
