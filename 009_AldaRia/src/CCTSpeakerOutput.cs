@@ -300,8 +300,12 @@ namespace DmsProtocol_V1
 				}
 			}
 		}
-		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		private CLocationID _RoomLocationID = new CLocationID();
+		/// <summary>
+		/// The output's address in the configuration it is placed in (below the configuration's
+		/// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+		/// </summary>
+		public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
 		private bool _ReferenceUsed;
 
 		/// <summary>True when the output is the echo-cancellation reference of some channel.</summary>
@@ -1042,6 +1046,7 @@ namespace DmsProtocol_V1
 			// Location and filters are deep-copied through copy constructors, so the two objects
 			// never share child instances.
 			this.LocationID = new CLocationID(ctspeakeroutput.LocationID);
+			this.RoomLocationID = new CLocationID(ctspeakeroutput.RoomLocationID);
 			// Assigning through the Filter getter replaces array slots, but the Filters observable
 			// collection keeps references to the old instances.
 			this.Filter[0] = new CFilter(ctspeakeroutput.Filter[0]);
@@ -1291,6 +1296,8 @@ namespace DmsProtocol_V1
 				filt.SetLocationNodes(LocationID.IDNode, true); 			
 			}
 		}
+		/// <summary>Gives the output its room address below the configuration's nodes.</summary>
+		public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
 		/// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
 		public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
@@ -1298,6 +1305,8 @@ namespace DmsProtocol_V1
 		public virtual object GetLocalObject(CLocationID locationid)
 		{
 			object target = null;
+			// Its room address names this output too.
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
 			
 			CLocationID mylocationid = this.LocationID;
 			
@@ -1331,6 +1340,7 @@ namespace DmsProtocol_V1
 		public virtual bool SetLocalObject(CLocationID locationid, object obj)
 		{
 			bool result = false;
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
 			
 			CLocationID mylocationid = this.LocationID;
 			
@@ -1537,6 +1547,11 @@ namespace DmsProtocol_V1
 				{
 					return result;
 				}
+				result = this.RoomLocationID.ToXml(ref localRootNode, "RoomLocationID");
+				if (!result)
+				{
+					return result;
+				}
 				// Filter 0 relies on the default index 0. The index written here is what FromXml
 				// uses to place each filter.
 				result = Filter[0].ToXml(ref localRootNode, "Filter");
@@ -1681,6 +1696,10 @@ namespace DmsProtocol_V1
 						}
 						break;
 					}
+					case "RoomLocationID_LocationID":
+						result = RoomLocationID.FromXml(element);
+						if (!result) return result;
+						break;
 					case "Filter":
 					case "Filter_Filter":
 					{

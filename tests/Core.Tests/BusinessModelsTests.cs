@@ -1201,13 +1201,13 @@ namespace Core.Tests
                 .Select(kind => Entry(kind).ResourcesDetails.Keys.First()).Concat(offered).ToArray();
             keys = keys.Append(Entry(EAllocateResource.FADER).ResourcesDetails.Keys.First()).ToArray();  // and a fader
             keys = keys.Append(Entry(EAllocateResource.OUTPUT).ResourcesDetails.Keys.First()).ToArray();  // and the unit's output
-            // and a BMA CT P-Link's mic, offered with both speakers at the P-Link's own channels' addresses
+            // and a BMA CT P-Link's mic and both speakers, offered at the P-Link's own channels' addresses
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = kernel.GetTimpDevicePropsByStackOrder().First().LocationID, Type = (uint)((IPlinkDeviceProps)new CBMACTDeviceProps()).DataType, Name = "BMA CT" }));
             CBMACTDeviceProps bmaCT = Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CBMACTDeviceProps>());
             string[] bmaCTAt = new[] { bmaCT.CTBeamFormingMicrophone.LocationID, bmaCT.CTSpeakerOutput[0].LocationID, bmaCT.CTSpeakerOutput[1].LocationID }.Select(k => k.ToString()).ToArray();
             CLocationID[] bmaCTKeys = kernel.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).Cast<AllocatableResource>().Where(r => r.AllocateResourceType is EAllocateResource.BMACTMicUplevel or EAllocateResource.BMACTSpeakerDownLevel).SelectMany(r => r.ResourcesDetails.Keys).ToArray();
             Assert.Equal(bmaCTAt, bmaCTKeys.Select(k => k.ToString()));
-            keys = keys.Append(bmaCTKeys[0]).ToArray();
+            keys = keys.Concat(bmaCTKeys).ToArray();
             foreach (CLocationID key in keys)
             {
                 Drop(key);
