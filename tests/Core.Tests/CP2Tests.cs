@@ -138,7 +138,7 @@ namespace Core.Tests
     
         private const string Vbox = "VBOX TABLE - START\nBOX DID,BOX LABEL,BOX MODEL,BOX SERIAL No,BOX VERSION,GLINK ORDER\n1001,Room A,TIMP-016,SN1001,8.6.11.0,1\nVBOX TABLE - END";
         private const string Network = "NETWORK TABLE - START\nINTERFACE,LINK_STATUS,MAC,IP,SUBNET_MASK,GATEWAY_IP\nETHERNET,1,00:11:22:33:44:55,127.0.0.2,255.0.0.0,127.0.0.1\nNETWORK TABLE - END";
-        private const string PLinks = "PLINK TABLE - START\nBoxName,EPT,EPN,SerialNo\nD20 1,33,0,SN2001\nUSB 1,34,0,SN2002\nGPIO 1,35,0,SN2003\nBT 1,44,0,SN2004\nGPIO 2,35,1,SN2005\nD20 2,33,1,SN2006\nPLINK TABLE - END\nPLINK TABLE - START\nBoxName,EPT,EPN\nPLINK TABLE - END";
+        private const string PLinks = "PLINK TABLE - START\nBoxName,EPT,EPN,SerialNo\nD20 1,33,0,SN2001\nUSB 1,34,0,SN2002\nGPIO 1,35,0,SN2003\nBT 1,44,0,SN2004\nGPIO 2,35,1,SN2005\nD20 2,33,1,SN2006\nBMA 360 1,48,1,B360-0050\nBMA CT 1,45,1,BCT-0001\nPLINK TABLE - END\nPLINK TABLE - START\nBoxName,EPT,EPN\nPLINK TABLE - END";
 
         /// <summary>
         /// A CP2 unit "Room A" on the stand-in: it logs the program in, answers the connect's table
@@ -274,7 +274,7 @@ namespace Core.Tests
             // GPIO and Bluetooth expanders, which they read and follow as the unit's vtable P-Links (locate, changes).
             var listed = Assert.Single(manager.GetConnectedStackInformation().DeviceProps);
             Assert.Equal("SN1001", listed.SerialNumber);
-            Assert.Equal(new[] { "SN2001", "SN2002", "SN2003", "SN2004", "SN2005", "SN2006" }, listed.Plinks.Select(p => Assert.IsAssignableFrom<CVTablePlink>(p).SerialNumber));
+            Assert.Equal(new[] { "SN2001", "SN2002", "SN2003", "SN2004", "SN2005", "SN2006", "B360-0050", "BCT-0001" }, listed.Plinks.Select(p => Assert.IsAssignableFrom<CVTablePlink>(p).SerialNumber));
 
             // The project the Load tab pushes (MarriageModel.TryPush): a CP2 project's file bytes.
             using var offline = new BusinessManager(true);
@@ -400,8 +400,14 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CSetValueObjectCmd { RoomLocationID = copy.RoomLocationID, ObjectData = filled, PropertyID = (uint)copy.DataType }));
             }
             byte[] project = manager.KernelToBytes(offline.KrnlManager);
-            // The Load tab pairs each of the unit's P-Links with the design's of its type, so it offers their serials and enables Push.
+            // With a BMA 360 and a BMA CT P-Link too (added after the file pushed below is taken), which the unit reports by their
+            // beamforming mics' endpoint types (48, 45), the Load tab pairs each of the unit's P-Links with the design's of its
+            // type (MarriageModel.GetAlternativeConfigPLinkChoices), so it offers their serials and enables Push.
+            foreach (var (type, name) in new[] { (EDataType.PPLINKBMA360, "BMA 360 1"), (EDataType.PPLINKBMACT, "BMA CT 1") })
+                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)type, Name = name }));
             Assert.Equal(offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).Select(p => p.DataType).Order(), listed.Plinks.Select(p => p.DataType).Order());
+            // the BMA 360 row is offered its own P-Link's serial alone
+            Assert.Equal("B360-0050", Assert.Single(listed.Plinks, p => p.DataType == EDataType.PPLINKBMA360).SerialNumber);
             File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
             var pushed = new ManualResetEventSlim();
             manager.Progress += (s, e) => { if (e.ProgressReason == EPayloadType.SetSystemFile && e.PercentComplete == 100) pushed.Set(); };

@@ -58,7 +58,8 @@ namespace Common.Helpers
 
         /// <summary>
         /// The P-Link's type as the design's P-Link props give it: a v8 unit reports its D20, USB,
-        /// GPIO and Bluetooth expanders by their expander endpoint types.
+        /// GPIO and Bluetooth expanders by their expander endpoint types, its BMA 360 and BMA CT
+        /// P-Links by their beamforming mics' endpoint types.
         /// </summary>
         public EDataType DataType => (EDataType)Type switch
         {
@@ -66,6 +67,8 @@ namespace Common.Helpers
             EDataType.ePT_USB_AUDIO_INTERFACE => EDataType.PPLINKUSBEXP,
             EDataType.ePT_GPIO_EXPANDER => EDataType.PPLINKGPIOEXP,
             EDataType.ePT_BML_BLUETOOTH_EXPANDER => EDataType.PPLINKBLUETOOTH,
+            EDataType.ePT_BML_360_AUDIO_BEAMFORMING_MIC => EDataType.PPLINKBMA360,
+            EDataType.ePT_BML_CT_RECEIVER => EDataType.PPLINKBMACT,
             EDataType type => type,
         };
 
