@@ -306,6 +306,11 @@ namespace DmsProtocol_V1
                 // And a unit's Bluetooth expander (no CBaseObject).
                 return bt.GetValue(locationid, propertyid);
             }
+            if (found is CBMA360DeviceProps bma360)
+            {
+                // And a unit's BMA 360 P-Link (no CBaseObject).
+                return bma360.GetValue(locationid, propertyid);
+            }
             CBaseObject target = found as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);
             return property?.GetValue(target);

@@ -362,12 +362,20 @@ namespace Core.Tests
                 offline.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128, Name = "Rack A" });
                 var device = (CCP2DeviceProps)Assert.Single(offline.KrnlManager.GetTimpDevicePropsByStackOrder());
                 CConfig config = offline.KrnlManager.GetActiveConfig();
-                foreach (var (name, members) in new (string, IChannel[])[] { ("Mics", DevChannelHelper.GetMicsFromCP2DeviceProps(device)[..2]), ("Speakers", DevChannelHelper.GetOutputsFromCP2DeviceProps(device)[..2]) })
+                // and, the unit given its serial, a BMA 360 P-Link given the serial picked on the Load tab, its mic and voice lift placed and its two speakers grouped
+                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)EDataType.PPLINKBMA360, Name = "BMA 360" }));
+                var bma360 = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CBMA360DeviceProps>().Single();
+                (device.SerialNumber, bma360.SerialNumber) = ("SN1001", "B360-0050");
+                foreach (IChannel channel in new IChannel[] { bma360.BMA360Microphone, bma360.VoiceLift[0] })
+                    Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = config.RoomLocationID, Name = channel.DataType.ToString(), Type = (uint)channel.DataType }));
+                foreach (var (name, members) in new (string, IChannel[])[] { ("Mics", DevChannelHelper.GetMicsFromCP2DeviceProps(device)[..2]), ("Speakers", DevChannelHelper.GetOutputsFromCP2DeviceProps(device)[..2]), ("Ceiling", bma360.BMA360SpeakerOutput[..2]) })
                 {
                     for (int i = 0; i < members.Length; i++)
                         Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = members[i].LocationID, RoomLocationID = config.RoomLocationID, Name = name + " " + i, Type = (uint)members[i].DataType }));
                     Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddGroupCmd { Name = name, RoomLocationID = config.RoomLocationID, Type = (uint)members[0].DataType, MemberRoomLocationIDs = members.Select(m => m.RoomLocationID).ToArray() }));
                 }
+                // the unit's first mic routed to the P-Link's second speaker
+                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = config.RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = DevChannelHelper.GetMicsFromCP2DeviceProps(device)[0].RoomLocationID, OutputRoomLocationID = bma360.BMA360SpeakerOutput[1].RoomLocationID, CrosspointType = 1 } }));
                 byte[] design = connection.KernelToBytes(offline.KrnlManager);
                 var pushed = new ManualResetEventSlim();
                 connection.Progress += (s, e) => { if (e.ProgressReason == EPayloadType.SetSystemFile && e.PercentComplete == 100) pushed.Set(); };
@@ -381,9 +389,13 @@ namespace Core.Tests
                 AwaitPropertyMap(pushedProject);
                 Assert.True(pushedProject.CreateCSVFiles(Path.Combine(folder, "push")));
                 Assert.Equal(Directory.GetFiles(Path.Combine(folder, "push")).ToDictionary(Path.GetFileName, f => System.Text.Encoding.Latin1.GetString(File.ReadAllBytes(f))).OrderBy(x => x.Key), received.OrderBy(x => x.Key));
-                // each group's table lists its members by endpoint type and number (Microphone 1, Output_Line 7)
-                foreach (var (name, rows) in new[] { ("Mics", new[] { "1,1", "1,2" }), ("Speakers", new[] { "7,1", "7,2" }) })
+                // each group's table lists its members by endpoint type and number (Microphone 1, Output_Line 7), the P-Link's
+                // speakers (Bma360_Speaker 49) each under its own number, in their group's and in each one's own file
+                foreach (var (name, rows) in new[] { ("Mics", new[] { "1,1", "1,2" }), ("Speakers", new[] { "7,1", "7,2" }), ("Ceiling", new[] { "49,1", "49,2" }), ("Ceiling 0", new[] { "49,1" }), ("Ceiling 1", new[] { "49,2" }) })
                     Assert.Equal(rows, received[name].Split('\n').Select(r => r.Trim()).SkipWhile(r => r != "EPT,EPN").Skip(1).TakeWhile(r => r.Contains(',')));
+                // the route goes out to the second speaker's number, and the P-Link's mic (48), speakers and voice lift (52) rows name its serial
+                Assert.Contains("1,1,49,2,", received[config.Name + "_MTCF"]);
+                Assert.Equal(new[] { "48,1,B360-0050", "49,1,B360-0050", "49,2,B360-0050", "52,1,B360-0050" }, received["GlobalAllocation.txt"].Split('\n').Select(r => r.Split(',')).Where(r => r[0] is "48" or "49" or "52").Select(r => r[0] + "," + r[1] + "," + r[3]));
             }
             finally
             {
