@@ -1987,6 +1987,35 @@ namespace Core.Tests
             manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", nc.LocationID, nc.RoomLocationID, CNoiseCancellation.NoiseCancellationLevelPropertyID, (byte)12));
 
             Assert.Equal((byte)12, nc.NoiseCancellationLevel);
+
+            // a CP2 preset with a mic, cloned by the preset bar and the clone made active: a gate and an AGC edit on the clone's mic, as their dialogs send them, land on the clone alone, with Undo/Redo there; with the source active, on the source alone
+            manager.CloseProject();
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.HistoryManager.IsStopped = false;
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128 });
+            AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300);
+            CConfig original = manager.KrnlManager.GetActiveConfig();
+            CConfig[] presets = { original, manager.KrnlManager.GetConfig(ClonePreset(manager, original).RoomLocationID) };
+            CMicrophone[] mics = presets.Select(p => p.Microphones[0]).ToArray();
+            void Edit(int preset, decimal value)
+            {
+                manager.SendCommand(new CSetValueCmd { RoomLocationID = presets[1 - preset].RoomLocationID, PropertyID = CConfig.IsActivePropertyID, ObjectData = false });
+                manager.SendCommand(new CSetValueCmd { RoomLocationID = presets[preset].RoomLocationID, PropertyID = CConfig.IsActivePropertyID, ObjectData = true });
+                manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", mics[preset].Gate.LocationID, mics[preset].Gate.RoomLocationID, CGate.OffAttenuationPropertyID, value));
+                manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("", mics[preset].AGC.LocationID, mics[preset].AGC.RoomLocationID, CAutomaticGainControl.Target_PropertyID, -value));
+            }
+            (decimal, decimal, decimal, decimal) Values() => (mics[0].Gate.OffAttenuation, mics[0].AGC.Target, mics[1].Gate.OffAttenuation, mics[1].AGC.Target);
+            var before = Values();
+            Edit(1, 12m);
+            Assert.Equal((before.Item1, before.Item2, 12m, -12m), Values());
+            manager.HistoryManager.Undo();
+            manager.HistoryManager.Undo();
+            Assert.Equal(before, Values());
+            manager.HistoryManager.Redo();
+            manager.HistoryManager.Redo();
+            Assert.Equal((before.Item1, before.Item2, 12m, -12m), Values());
+            Edit(0, 15m);
+            Assert.Equal((15m, -15m, 12m, -12m), Values());
         }
 
         [Fact]
