@@ -401,6 +401,13 @@ namespace Core.Tests
             using var manager = new BusinessManager(true);
             CMicrophone mic = PlaceUnitMicrophone(manager);
             Assert.True(manager.KrnlManager.GetTimpDevicePropsByStackOrder().Single().LocationID.IsParentOf(mic.LocationID));
+            // and a BMA 360 P-Link's mic and two speakers placed beside it
+            var unit = manager.KrnlManager.GetTimpDevicePropsByStackOrder().Single();
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = unit.LocationID, Type = (uint)EDataType.PPLINKBMA360, Name = "BMA 360" }));
+            var bma360 = manager.KrnlManager.GetAttachedPLinkProps(unit.LocationID).OfType<CBMA360DeviceProps>().Single();
+            IChannel[] plinkChannels = { bma360.BMA360Microphone, bma360.BMA360SpeakerOutput[0], bma360.BMA360SpeakerOutput[1] };
+            foreach (IChannel channel in plinkChannels)
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = channel.DataType.ToString(), Type = (uint)channel.DataType }));
 
             // Connected, the channel strip's and the naming dialog's edits go to the unit through
             // the Timp handler's translator, which holds the project; the unit (the stand-in)
@@ -424,6 +431,15 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, manager.SendCommand(back));
             }
             Assert.Equal((-6m, (byte)1, "Lectern"), (mic.Gain, mic.Mute, mic.Name));
+            // The P-Link's mic and speakers take gain and mute as their strips send them (2 and 197): one EP each, to their LEVEL block's gain and mute.
+            foreach (IChannel channel in plinkChannels.Select(c => manager.KrnlManager.GetAllocatedChannel(c.LocationID)))
+                foreach (var (property, value, parameter) in new[] { (CChannelBase.GainPropertyID, (object)-7m, 1m), (CChannelBase.MutePropertyID, (byte)1, 2m) })
+                {
+                    Assert.True(translator.ConvertToEPA(new CSetValueCmd { LocationID = channel.LocationID, RoomLocationID = channel.RoomLocationID, PropertyID = property, ObjectData = value }, out List<byte[]> packets, null, out _));
+                    var ep = new CEPCmd();
+                    ep.SetEPACommandPayload(new CommPacketStruct(Assert.Single(packets)).PayloadData);
+                    Assert.Equal((1m, parameter, $"{value}"), (ep.EP.EP_BN, ep.EP.EP_PN, ep.EP.EP_PV));
+                }
         }
 
         [Fact]

@@ -131,6 +131,35 @@ namespace Core.Tests
             Assert.True(setValue.LocationID.Equals(channels[0].RoomLocationID));
 
             Assert.Null(CommandConvertor.CovertCommandsIntoCSetValueCmd("set BtIn Gain", channels, new List<CGroup>(), kernel));
+
+            // A CP2 design's macro with "setrelative" lines on two placed channels, stored as the macro editor stores them
+            // (MacroModel.GetCSetRelativeValueCmdCommand: the channel's unit address as RoomLocationID), exports whole, each line as a relative value.
+            using BusinessManager manager = new BusinessManager(true);
+            manager.CreateNewProject(Common.EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 });
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)DmsProtocol_V1.Constants.EDataType.Tim128 });
+            CTimp128DeviceProps unit = (CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder());
+            CSubroom room = manager.KrnlManager.GetFirstSubroom();
+            foreach (var (at, name) in new[] { (unit.Microphones[0].LocationID, "Podium"), (unit.Outputs[0].LocationID, "Speaker") })
+                manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(at), RoomLocationID = room.Configurations[0].RoomLocationID, Name = name });
+            manager.SendCommand(new CAddMacroCmd { Macro = new CMacro { Name = "Louder" }, RoomLocationID = room.RoomLocationID });
+            CCommand Stored(string line)
+            {
+                Processor processor = new Processor { AllocatedChannels = manager.KrnlManager.GetAllAllocatedChannels().ToList(), AllocatedGroups = new List<CGroup>(), AvailableMacros = new List<CMacro>() };
+                processor.GenerateSuggestions(SuggestionGenerator.SplitBySpaceAndComma(line)).ToList();
+                MacroCmdInfo info = processor.MacroInfo;
+                var xml = new XElement("Command");
+                new CSetRelativeValueCmd { RoomLocationID = info.CLocationID, PropertyID = info.PropertyId, ObjectData = info.ObjectData, GroupName = info.Groupname }.ToXml(ref xml);
+                return new CCommand { XmlString = xml.ToString(), RoomLocationID = room.Configurations[0].RoomLocationID };
+            }
+            manager.SendCommand(new CUpdateMacroCmd { MacroRoomLocationID = room.Macros[0].RoomLocationID, Commands = new[] { Stored("setrelative Podium Gain 3"), Stored("setrelative Speaker Gain -2") } });
+            var translator = new RenroNor.EPAT2RoomR { Kernel = manager.GetActiveProjectClone().Kernel };
+            Assert.True(translator.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "008", "vbox.csv"))));
+            EpaTimpProtocolV8Tests.AwaitPropertyMap(translator);
+            File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
+            string folder = Path.Combine(Path.GetTempPath(), "macro-rel-" + Guid.NewGuid().ToString("N"));
+            Assert.True(translator.CreateCSVFiles(folder));
+            Assert.Equal(new[] { "EP,1,1,1,1,3,R", "EP,7,1,1,1,-2,R" }, File.ReadAllLines(Path.Combine(folder, "Louder")).Where(l => l.EndsWith(",R")));
+            Directory.Delete(folder, true);
         }
 
         [Fact]

@@ -595,13 +595,14 @@ namespace RenroNor
         internal void CopySetRelativeValueCmdToEPRCmd(CSetRelativeValueCmd robj, ref CEPRCmd eobj, CVTable vtable)
         {
 
-            // Only the first physical room is searched. A location that does not resolve to a
-            // CChannelBase leaves ennChannelBase null, and the next statement then throws.
-            CChannelBase ennChannelBase = Kernel.PhysicalRooms[0].GetRoomObject(robj.RoomLocationID) as CChannelBase;
+            // Only the first physical room is searched; the macro editor addresses the channel by
+            // its unit address, which the unit's objects answer. A location that resolves to no
+            // channel leaves channel null, and the next statement then throws.
+            IChannel channel = (Kernel.PhysicalRooms[0].GetRoomObject(robj.RoomLocationID) ?? Kernel.DeviceProperties.GetObject(robj.RoomLocationID)) as IChannel;
 
             Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint> tmpAsset = new Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint>
                     (
-                        PropertyMap.GetTypeListFromLocationID(ennChannelBase.LocationID),
+                        PropertyMap.GetTypeListFromLocationID(channel.LocationID),
                         (uint)robj.ObjectIndex,
                         robj.PropertyID
                     );
