@@ -202,10 +202,13 @@ namespace DmsProtocol_V1
 								crosspoint.OutputRoomLocationID = PlacedHere(crosspoint.OutputRoomLocationID);
 							}
 							// and so are the room objects' own addresses and those they name (members, mics, line ends)
-							foreach (object member in Groups.Concat<object>(GatingGroups).Concat(ComponentBoxes).Concat(VirturalReferences).Concat(FVLines))
+							foreach (object member in Groups.Concat<object>(GatingGroups).Concat(ComponentBoxes).Concat(VirturalReferences).Concat(FVLines).Concat(SignalGenerators))
 								foreach (var address in member.GetType().GetProperties().Where(p => p.CanWrite && p.GetIndexParameters().Length == 0))
 									if (address.GetValue(member) is CLocationID one) address.SetValue(member, PlacedHere(one));
 									else if (address.GetValue(member) is CLocationID[] many) address.SetValue(member, many.Select(PlacedHere).ToArray());
+							// and the outputs the mics take as their reference
+							foreach (CLocationID reference in BusinessModels.KernelManager.GetAllChannelsFromConfig(this).Select(BusinessModels.KernelManager.GetReferenceLocationID).OfType<CLocationID>())
+								reference.IDNode = PlacedHere(reference).IDNode;
 							retVal = true;
 						}
 					}

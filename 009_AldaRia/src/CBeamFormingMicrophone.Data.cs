@@ -1979,6 +1979,7 @@ namespace DmsProtocol_V1
             this.NoiseCancellation = new CNoiseCancellation(beamformingmicrophone.NoiseCancellation);
             // LocationID is copied too, so afterwards this object reports the source's path.
             this.LocationID = new CLocationID(beamformingmicrophone.LocationID);
+            this.ReferenceLocationID = new CLocationID(beamformingmicrophone.ReferenceLocationID);
             this.BFZone[0] = new CBFZone(beamformingmicrophone.BFZone[0]);
             this.BFZone[1] = new CBFZone(beamformingmicrophone.BFZone[1]);
             this.BFZone[2] = new CBFZone(beamformingmicrophone.BFZone[2]);

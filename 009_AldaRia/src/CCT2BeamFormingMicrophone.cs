@@ -1825,6 +1825,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 			NoiseCancellation = new CNoiseCancellation(ct2beamformingmicrophone.NoiseCancellation);
 			LocationID = new CLocationID(ct2beamformingmicrophone.LocationID);
 			RoomLocationID = new CLocationID(ct2beamformingmicrophone.RoomLocationID);
+			ReferenceLocationID = new CLocationID(ct2beamformingmicrophone.ReferenceLocationID);
 			BFZone[0] = new CBFZone(ct2beamformingmicrophone.BFZone[0]);
 			BFZone[1] = new CBFZone(ct2beamformingmicrophone.BFZone[1]);
 			BFZone[2] = new CBFZone(ct2beamformingmicrophone.BFZone[2]);

@@ -3883,6 +3883,7 @@ namespace DmsProtocol_V1
             NoiseCancellation = new CNoiseCancellation(ctbeamformingmicrophone.NoiseCancellation);
             LocationID = new CLocationID(ctbeamformingmicrophone.LocationID);
             RoomLocationID = new CLocationID(ctbeamformingmicrophone.RoomLocationID);
+            ReferenceLocationID = new CLocationID(ctbeamformingmicrophone.ReferenceLocationID);
             BFZone[0] = new CBFZone(ctbeamformingmicrophone.BFZone[0]);
             BFZone[1] = new CBFZone(ctbeamformingmicrophone.BFZone[1]);
             BFZone[2] = new CBFZone(ctbeamformingmicrophone.BFZone[2]);

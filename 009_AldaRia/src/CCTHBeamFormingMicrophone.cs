@@ -3854,6 +3854,7 @@ namespace DmsProtocol_V1
             this.NoiseCancellation = new CNoiseCancellation(cthbeamformingmicrophone.NoiseCancellation);
             this.LocationID = new CLocationID(cthbeamformingmicrophone.LocationID);
             this.RoomLocationID = new CLocationID(cthbeamformingmicrophone.RoomLocationID);
+            this.ReferenceLocationID = new CLocationID(cthbeamformingmicrophone.ReferenceLocationID);
             this.BFZone[0] = new CBFZone(cthbeamformingmicrophone.BFZone[0]);
             this.BFZone[1] = new CBFZone(cthbeamformingmicrophone.BFZone[1]);
             this.BFZone[2] = new CBFZone(cthbeamformingmicrophone.BFZone[2]);

@@ -2656,6 +2656,7 @@ namespace DmsProtocol_V1
             NoiseCancellation = new CNoiseCancellation(microphone.NoiseCancellation);
             LocationID = new CLocationID(microphone.LocationID);
             RoomLocationID = new CLocationID(microphone.RoomLocationID);
+            ReferenceLocationID = new CLocationID(microphone.ReferenceLocationID);
             Compressor = new CCompressor(microphone.Compressor);
             MicDelay = new CMicDelay(microphone.MicDelay);
         }

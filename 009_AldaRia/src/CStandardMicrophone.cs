@@ -1309,6 +1309,7 @@ namespace DmsProtocol_V1
             this.Gate = new CGate(standardmicrophone.Gate);
             this.LocationID = new CLocationID(standardmicrophone.LocationID);
             this.RoomLocationID = new CLocationID(standardmicrophone.RoomLocationID);
+            this.ReferenceLocationID = new CLocationID(standardmicrophone.ReferenceLocationID);
             this.MicDelay = new CMicDelay(standardmicrophone.MicDelay);
         }
 

@@ -1073,6 +1073,7 @@ namespace DmsProtocol_V1
         this.Gate = new CGate(huddlemicrophone.Gate);
         this.NoiseCancellation = new CNoiseCancellation(huddlemicrophone.NoiseCancellation);
         this.LocationID = new CLocationID(huddlemicrophone.LocationID);
+        this.ReferenceLocationID = new CLocationID(huddlemicrophone.ReferenceLocationID);
         this.Compressor = new CCompressor(huddlemicrophone.Compressor);
         this.Delay = new CDelay(huddlemicrophone.Delay);
     }

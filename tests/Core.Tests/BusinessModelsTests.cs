@@ -707,11 +707,19 @@ namespace Core.Tests
             CGatingGroup gate = Assert.Single(copy.GatingGroups);
             Assert.Equal((3, 3, "Tone", 300m), (copy.Groups.Length, gate.MicLocationIDs.Count(m => copy.RoomLocationID.IsParentOf(m) && copy.GetRoomObject(m) is IChannel), copy.SignalGenerators.Single().Name, copy.SignalGenerators[0].FVDimensions.Single().X));
             manager.SendCommand(new CGatingGroupMembershipCmd { AddToList = false, GroupRoomLocationID = gate.RoomLocationID, MemberRoomLocationID = new[] { gate.MicLocationIDs[0] } });
+            // with the copy made active (the preset bar), its signal generator dragged on the flow view (DraggingManager: by its room address) moves alone, one step
+            foreach (CConfig config in new[] { preset, copy })
+                manager.SendCommand(new CSetValueCmd { RoomLocationID = config.RoomLocationID, PropertyID = CConfig.IsActivePropertyID, ObjectData = config == copy });
+            manager.HistoryManager.IsStopped = false;
+            manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(copy.SignalGenerators[0].RoomLocationID), PropertyName = "FVDimensions", ObjectData = new[] { new CFVDimension { X = 610, Y = 200 } }, ObjectDataLength = 1 });
+            Assert.Equal((1, 610m, 300m), (manager.HistoryManager.ActionManager.EnumUndoableActions().Count(), copy.SignalGenerators[0].FVDimensions[0].X, preset.SignalGenerators[0].FVDimensions[0].X));
+            manager.HistoryManager.IsStopped = true;
             Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
             manager.CloseProject();
             Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
             File.Delete(file);
             Assert.Equal((2, 3), (manager.KrnlManager.GetConfig(copy.Name).GatingGroups[0].MicLocationIDs.Length, manager.KrnlManager.GetConfig(preset.Name).GatingGroups[0].MicLocationIDs.Length));
+            Assert.Equal((610m, 300m), (manager.KrnlManager.GetConfig(copy.Name).SignalGenerators[0].FVDimensions[0].X, manager.KrnlManager.GetConfig(preset.Name).SignalGenerators[0].FVDimensions[0].X));
         }
 
         [Fact]
@@ -1419,6 +1427,38 @@ namespace Core.Tests
                 CMicrophone cp2Mic = ((CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).Microphones[0];
                 manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(cp2Mic.LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Podium" });
                 SwitchEchoCanceller(cp2Mic);
+
+                // a Zalviro mic's reference is kept in the preset bar's clone, where it names the clone's own speaker, and in the design taken on connect (BusinessManager: a new CKernel of the unit's)
+                manager.CloseProject();
+                manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
+                CConfig preset = manager.KrnlManager.GetActiveConfig();
+                IChannel Mic(CConfig config) => KernelManager.GetAllChannelsFromConfig(config).OfType<CBMA360Microphone>().Single();
+                bool Referenced(CConfig config) => KernelManager.GetReferenceLocationID(Mic(config)).Equals(KernelManager.GetAllChannelsFromConfig(config).First(c => c.DataType == EDataType.CT2SpeakerOutput).RoomLocationID);
+                manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(Mic(preset).RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID(KernelManager.GetAllChannelsFromConfig(preset).First(c => c.DataType == EDataType.CT2SpeakerOutput).RoomLocationID) });
+                CConfig copy = ClonePreset(manager, preset);
+                Assert.True(Referenced(preset) && Referenced(copy));
+                var gzipped = new MemoryStream();
+                using (var zip = new ICSharpCode.SharpZipLib.GZip.GZipOutputStream(gzipped)) zip.Write(manager.KernelToBytes(manager.KrnlManager));
+                byte[] design = gzipped.ToArray();
+                var zalviro = new CVTableDevice { Name = "Zalviro", IPAddress = "127.0.0.1", Version = "9.1.0.0", IDNode = new CIDNode { Type = (uint)EDataType.eZalviroGen3 } };
+                var v9 = new EPATimp2RoomR_V9.EPAT2DM();
+                using var unit = new DeviceStandIn.LoopbackDevice
+                {
+                    AnswerPacket = data =>
+                    {
+                        v9.CreateCmdFromXmlCmd(data, out ICmd cmd, out string _);
+                        ICmd reply = cmd is CConnectCmd ? new CConnectCmd { SuccessStatus = true } : cmd is CVTableCmd ? new CVTableCmd { SuccessStatus = true, VTable = new CVTable { VTableDevice = new[] { zalviro } } }
+                            : cmd is CGetSystemFileCmd ? new CGetSystemFileCmd { BinaryFilename = "Zalviro room.tgz", BinaryBlobData = design, BinaryBlobDataLength = (uint)design.Length }
+                            : cmd is CGetLiveValuesCmd ? new CGetLiveValuesCmd { BinaryFilename = "live_all.tgz", BinaryBlobData = design, BinaryBlobDataLength = (uint)design.Length } : null;
+                        return reply != null && v9.CreateXmlCommand(reply, out System.Collections.Generic.List<byte[]> answer) ? answer[0] : null;
+                    }
+                };
+                DeviceManagers.DeviceAddresses.DevicePort = unit.CommandPort;
+                using var connected = new BusinessManager(true);
+                Assert.Equal(EErrorCode.NoError, connected.ConnectToDevice(zalviro, true));
+                Assert.True(SpinWait.SpinUntil(() => connected.LiveValuesReceived, 15000));
+                Assert.True(Referenced(connected.KrnlManager.GetConfig(preset.Name)) && Referenced(connected.KrnlManager.GetConfig(copy.Name)));
+                connected.DisconnectFromDevice();
             }
             finally
             {
