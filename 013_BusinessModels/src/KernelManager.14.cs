@@ -552,7 +552,8 @@ namespace BusinessModels
 				{
 					foreach (CSubroom subRoom in room.Subrooms)
 					{
-						foreach (CConfig config in subRoom.Configurations)
+						// the active preset first, as HandleSetValueCmd: a block synced as a whole object lands on the preset that shows it
+						foreach (CConfig config in subRoom.Configurations.OrderBy(o => !o.IsActive))
 						{
 
 							// Each configuration is tried at the room location first and then at

@@ -2064,6 +2064,12 @@ namespace Core.Tests
             Assert.Equal((before.Item1, before.Item2, 12m, -12m), Values());
             Edit(0, 15m);
             Assert.Equal((15m, -15m, 12m, -12m), Values());
+            // a gate synced as a whole object (MicrophoneModel.SyncGate: a copy of the target's gate at its addresses) on the active clone lands on the clone alone, with Undo there
+            Edit(1, 12m);
+            manager.SendCommand(new CSetValueObjectCmd { ObjectData = new CGate(mics[1].Gate) { GateHold = 2m }, LocationID = new CLocationID(mics[1].Gate.LocationID), RoomLocationID = new CLocationID(mics[1].Gate.RoomLocationID), PropertyID = (uint)mics[1].Gate.DataType });
+            Assert.Equal((CGate.GateHold_Default, 2m), (mics[0].Gate.GateHold, mics[1].Gate.GateHold));
+            manager.HistoryManager.Undo();
+            Assert.Equal((CGate.GateHold_Default, CGate.GateHold_Default), (mics[0].Gate.GateHold, mics[1].Gate.GateHold));
         }
 
         [Fact]
