@@ -163,7 +163,8 @@ namespace DmsProtocol_V1
 					}
 				}
 			}
-			return obj ?? GetObjectByDeviceAddress(locationid);
+			// a cloned preset's camera keeps the source camera's address, by which the flow view drags it
+			return obj ?? GetObjectByDeviceAddress(locationid) ?? Camera.FirstOrDefault(o => o.LocationID == locationid);
 		}
 		public override bool SetLocalObject(CLocationID locationid, object obj)
 		{

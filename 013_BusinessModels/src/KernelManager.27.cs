@@ -227,11 +227,13 @@ namespace BusinessModels
                 // Each configuration holds its unit's camera itself, as allocation placed it, so the
                 // edits of the camera's presets and truth cells show in every configuration again
                 // (a camera whose unit was removed stays as read, as the configuration kept it); so
-                // too its unit's signal generator, which the properties dialog's values reach.
+                // too its unit's signal generator, which the properties dialog's values reach. A camera
+                // moved apart in a cloned preset keeps its own place on a copy sharing the unit camera's
+                // presets, as the clone held it.
                 var allocatedCameras = GetAllAllocatedCameras().ToList();
                 foreach (var config in GetAllConfig())
                 {
-                    config.Camera = config.Camera.Select(x => allocatedCameras.FirstOrDefault(p => p.Camera.LocationID == x.LocationID)?.Camera ?? x).ToArray();
+                    config.Camera = config.Camera.Select(x => allocatedCameras.FirstOrDefault(p => p.Camera.LocationID == x.LocationID)?.Camera is CCamera unit ? (unit.FVDimensions.SequenceEqual(x.FVDimensions) ? unit : new CCamera(unit) { FVDimensions = x.FVDimensions }) : x).ToArray();
                     config.SignalGenerators = config.SignalGenerators.Select(x => _CurrentProject.Kernel.DeviceProperties.GetObject(x.LocationID) as CSignalGenerator ?? x).ToArray();
                 }
             }

@@ -703,6 +703,7 @@ namespace Core.Tests
             manager.CreateNewProject(EDeviceTypes.Zalviro, Version1);
             kernel = manager.KrnlManager;
             manager.SendCommand(new CAllocateAssetCmd { Name = "Tone", AssetLocationID = kernel.GetZalviroDeviceProps().Single().SignalGenerator.LocationID, RoomLocationID = kernel.GetActiveConfig().RoomLocationID, FVDimensions = new[] { new CFVDimension { X = 300, Y = 200 } }, Type = (uint)EDataType.SignalGenerator });
+            manager.SendCommand(new CAllocateCameraCmd { DeviceLocationID = new CLocationID(kernel.GetZalviroDeviceProps().Single().LocationID), Name = "Camera 1", GatingGroupStackLocationID = new CLocationID(), FVDimensions = new[] { new CFVDimension { X = 500, Y = 300 } } });
             copy = ClonePreset(manager, preset = kernel.GetActiveConfig());
             CGatingGroup gate = Assert.Single(copy.GatingGroups);
             Assert.Equal((3, 3, "Tone", 300m), (copy.Groups.Length, gate.MicLocationIDs.Count(m => copy.RoomLocationID.IsParentOf(m) && copy.GetRoomObject(m) is IChannel), copy.SignalGenerators.Single().Name, copy.SignalGenerators[0].FVDimensions.Single().X));
@@ -713,6 +714,14 @@ namespace Core.Tests
             manager.HistoryManager.IsStopped = false;
             manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(copy.SignalGenerators[0].RoomLocationID), PropertyName = "FVDimensions", ObjectData = new[] { new CFVDimension { X = 610, Y = 200 } }, ObjectDataLength = 1 });
             Assert.Equal((1, 610m, 300m), (manager.HistoryManager.ActionManager.EnumUndoableActions().Count(), copy.SignalGenerators[0].FVDimensions[0].X, preset.SignalGenerators[0].FVDimensions[0].X));
+            // and so does its camera (the clone's camera, as FVCameraModel finds it, by its room address), with Undo/Redo there
+            manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(copy.Camera[0].RoomLocationID), PropertyName = "FVDimensions", ObjectData = new[] { new CFVDimension { X = 800, Y = 300 } }, ObjectDataLength = 1 });
+            (int, decimal, decimal) Cameras() => (manager.HistoryManager.ActionManager.EnumUndoableActions().Count(), copy.Camera[0].FVDimensions[0].X, preset.Camera[0].FVDimensions[0].X);
+            Assert.Equal((2, 800m, 500m), Cameras());
+            manager.HistoryManager.Undo();
+            Assert.Equal((1, 500m, 500m), Cameras());
+            manager.HistoryManager.Redo();
+            Assert.Equal((2, 800m, 500m), Cameras());
             manager.HistoryManager.IsStopped = true;
             Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
             manager.CloseProject();
@@ -720,6 +729,11 @@ namespace Core.Tests
             File.Delete(file);
             Assert.Equal((2, 3), (manager.KrnlManager.GetConfig(copy.Name).GatingGroups[0].MicLocationIDs.Length, manager.KrnlManager.GetConfig(preset.Name).GatingGroups[0].MicLocationIDs.Length));
             Assert.Equal((610m, 300m), (manager.KrnlManager.GetConfig(copy.Name).SignalGenerators[0].FVDimensions[0].X, manager.KrnlManager.GetConfig(preset.Name).SignalGenerators[0].FVDimensions[0].X));
+            CCamera[] reopened = { manager.KrnlManager.GetConfig(copy.Name).Camera[0], manager.KrnlManager.GetConfig(preset.Name).Camera[0] };
+            Assert.Equal((800m, 500m), (reopened[0].FVDimensions[0].X, reopened[1].FVDimensions[0].X));
+            // a camera preset renamed as the preset list sends it (by its room address) shows in both presets' cameras
+            manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = reopened[1].CameraPreset[2].RoomLocationID, PropertyID = CCameraPreset.NamePropertyID, ObjectData = "Lectern" });
+            Assert.Equal(("Lectern", "Lectern"), (reopened[0].CameraPreset[2].Name, reopened[1].CameraPreset[2].Name));
         }
 
         [Fact]
