@@ -2527,6 +2527,7 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 						case 154:
 							retData = ID;
 							break;
+						case 0:    // Name ID of the other objects, read by the translator to name the channel (a live edit's group, a route's end)
 						case 195:
 							retData = ChannelName;
 							break;
@@ -2674,6 +2675,7 @@ _BFZone[11].GetPayloadData(out BFZone11Payload);
 						case 154:
 							ID = Convert.ToUInt32( value );
 							break;
+						case 0: Name = Convert.ToString( value ); break;    // Name ID of the other objects: set through Name, which raises "Name"
 						case 195:
 							ChannelName = Convert.ToString( value );
 							break;

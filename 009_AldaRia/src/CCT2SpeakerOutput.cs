@@ -879,6 +879,7 @@ namespace DmsProtocol_V1
 							val = this.Polarity; break;
 						case 154:
 							val = this.ID; break;
+						case 0:    // Name ID of the other objects, read by the translator to name the channel (a live edit's group, a route's end)
 						case 195:
 							val = this.ChannelName; break;
 						case 196:
@@ -925,6 +926,7 @@ namespace DmsProtocol_V1
 							this.Polarity = Convert.ToByte(value); break;
 						case 154:
 							this.ID = Convert.ToUInt32(value); break;
+						case 0: this.Name = Convert.ToString(value); break;    // Name ID of the other objects: set through Name, which raises "Name"
 						case 195:
 							this.ChannelName = Convert.ToString(value); break;
 						case 196:

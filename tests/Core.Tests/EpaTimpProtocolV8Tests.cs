@@ -443,15 +443,18 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, manager.SendCommand(back));
             }
             Assert.Equal((-6m, (byte)1, "Lectern"), (mic.Gain, mic.Mute, mic.Name));
-            // The P-Link's mic and speakers take gain and mute as their strips send them (2 and 197): one EP each, to their LEVEL block's gain and mute.
+            // The P-Link's mic and speakers take gain and mute as their strips send them (2 and 197): one EP each, naming the channel, to their LEVEL block's gain and mute.
             foreach (IChannel channel in plinkChannels.Select(c => manager.KrnlManager.GetAllocatedChannel(c.LocationID)))
                 foreach (var (property, value, parameter) in new[] { (CChannelBase.GainPropertyID, (object)-7m, 1m), (CChannelBase.MutePropertyID, (byte)1, 2m) })
                 {
                     Assert.True(translator.ConvertToEPA(new CSetValueCmd { LocationID = channel.LocationID, RoomLocationID = channel.RoomLocationID, PropertyID = property, ObjectData = value }, out List<byte[]> packets, null, out _));
                     var ep = new CEPCmd();
                     ep.SetEPACommandPayload(new CommPacketStruct(Assert.Single(packets)).PayloadData);
-                    Assert.Equal((1m, parameter, $"{value}"), (ep.EP.EP_BN, ep.EP.EP_PN, ep.EP.EP_PV));
+                    Assert.Equal((channel.Name, 1m, parameter, $"{value}"), (ep.EP.EP_GN, ep.EP.EP_BN, ep.EP.EP_PN, ep.EP.EP_PV));
                 }
+            // and each takes a new name as the flow view sends it (property 0 at both addresses)
+            foreach (var (channel, i) in plinkChannels.Select((c, i) => (manager.KrnlManager.GetAllocatedChannel(c.LocationID), i)))
+                Assert.Equal((EErrorCode.NoError, $"Ceiling {i}"), (manager.SendCommand(new CSetValueCmd { PropertyID = 0, LocationID = channel.LocationID, RoomLocationID = channel.RoomLocationID, ObjectData = $"Ceiling {i}", SuccessStatus = true }), channel.Name));
         }
 
         [Fact]
