@@ -311,6 +311,11 @@ namespace DmsProtocol_V1
                 // And a unit's BMA 360 P-Link (no CBaseObject).
                 return bma360.GetValue(locationid, propertyid);
             }
+            if (found is CBMACTDeviceProps bmaCT)
+            {
+                // And a unit's BMA CT P-Link (no CBaseObject).
+                return bmaCT.GetValue(locationid, propertyid);
+            }
             CBaseObject target = found as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);
             return property?.GetValue(target);

@@ -365,8 +365,11 @@ namespace Core.Tests
                 // and, the unit given its serial, a BMA 360 P-Link given the serial picked on the Load tab, its mic and voice lift placed and its two speakers grouped
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)EDataType.PPLINKBMA360, Name = "BMA 360" }));
                 var bma360 = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CBMA360DeviceProps>().Single();
-                (device.SerialNumber, bma360.SerialNumber) = ("SN1001", "B360-0050");
-                foreach (IChannel channel in new IChannel[] { bma360.BMA360Microphone, bma360.VoiceLift[0] })
+                // and a BMA CT P-Link (BCT-0001), its mic and both speakers placed
+                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)((IPlinkDeviceProps)new CBMACTDeviceProps()).DataType, Name = "BMA CT" }));
+                var bmaCT = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CBMACTDeviceProps>().Single();
+                (device.SerialNumber, bma360.SerialNumber, bmaCT.SerialNumber) = ("SN1001", "B360-0050", "BCT-0001");
+                foreach (IChannel channel in new IChannel[] { bma360.BMA360Microphone, bma360.VoiceLift[0], bmaCT.CTBeamFormingMicrophone, bmaCT.CTSpeakerOutput[0], bmaCT.CTSpeakerOutput[1] })
                     Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAllocateAssetCmd { AssetLocationID = channel.LocationID, RoomLocationID = config.RoomLocationID, Name = channel.DataType.ToString(), Type = (uint)channel.DataType }));
                 foreach (var (name, members) in new (string, IChannel[])[] { ("Mics", DevChannelHelper.GetMicsFromCP2DeviceProps(device)[..2]), ("Speakers", DevChannelHelper.GetOutputsFromCP2DeviceProps(device)[..2]), ("Ceiling", bma360.BMA360SpeakerOutput[..2]) })
                 {
@@ -376,6 +379,8 @@ namespace Core.Tests
                 }
                 // the unit's first mic routed to the P-Link's second speaker
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = config.RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = DevChannelHelper.GetMicsFromCP2DeviceProps(device)[0].RoomLocationID, OutputRoomLocationID = bma360.BMA360SpeakerOutput[1].RoomLocationID, CrosspointType = 1 } }));
+                // and the unit's first mic routed to the BMA CT's second speaker
+                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CMatrixCmd { RoomLocationID = config.RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = DevChannelHelper.GetMicsFromCP2DeviceProps(device)[0].RoomLocationID, OutputRoomLocationID = offline.KrnlManager.GetAllocatedChannel(bmaCT.CTSpeakerOutput[1].LocationID).RoomLocationID, CrosspointType = 1 } }));
                 byte[] design = connection.KernelToBytes(offline.KrnlManager);
                 var pushed = new ManualResetEventSlim();
                 connection.Progress += (s, e) => { if (e.ProgressReason == EPayloadType.SetSystemFile && e.PercentComplete == 100) pushed.Set(); };
@@ -395,7 +400,9 @@ namespace Core.Tests
                     Assert.Equal(rows, received[name].Split('\n').Select(r => r.Trim()).SkipWhile(r => r != "EPT,EPN").Skip(1).TakeWhile(r => r.Contains(',')));
                 // the route goes out to the second speaker's number, and the P-Link's mic (48), speakers and voice lift (52) rows name its serial
                 Assert.Contains("1,1,49,2,", received[config.Name + "_MTCF"]);
-                Assert.Equal(new[] { "48,1,B360-0050", "49,1,B360-0050", "49,2,B360-0050", "52,1,B360-0050" }, received["GlobalAllocation.txt"].Split('\n').Select(r => r.Split(',')).Where(r => r[0] is "48" or "49" or "52").Select(r => r[0] + "," + r[1] + "," + r[3]));
+                // and so do the BMA CT's mic (45) and speakers (47), the route going to its second speaker's own number
+                Assert.Contains("1,1,47,2,", received[config.Name + "_MTCF"]);
+                Assert.Equal(new[] { "45,1,BCT-0001", "47,1,BCT-0001", "47,2,BCT-0001", "48,1,B360-0050", "49,1,B360-0050", "49,2,B360-0050", "52,1,B360-0050" }, received["GlobalAllocation.txt"].Split('\n').Select(r => r.Split(',')).Where(r => r[0] is "45" or "47" or "48" or "49" or "52").Select(r => r[0] + "," + r[1] + "," + r[3]).Order());
             }
             finally
             {
