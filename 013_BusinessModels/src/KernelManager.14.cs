@@ -212,8 +212,8 @@ namespace BusinessModels
 				{
 					foreach (CSubroom subRoom in room.Subrooms)
 					{
-						// the active preset first: a block's room address is its unit address, alike in every preset of the subroom, so its edit lands on the preset that shows it; a group-name edit keeps the presets' order
-						foreach (CConfig config in subRoom.Configurations.OrderBy(o => !String.IsNullOrEmpty(c.GroupName) || !o.IsActive))
+						// the active preset first: a block's room address is its unit address, alike in every preset of the subroom, and a clone keeps its source's group names, so an edit lands on the preset that shows it
+						foreach (CConfig config in subRoom.Configurations.OrderBy(o => !o.IsActive))
 						{
 							// With a group name set, only that group's members in each
 							// configuration are changed, and the search stops at the first

@@ -2084,6 +2084,22 @@ namespace Core.Tests
             Assert.Equal((CGate.GateHold_Default, 2m), (mics[0].Gate.GateHold, mics[1].Gate.GateHold));
             manager.HistoryManager.Undo();
             Assert.Equal((CGate.GateHold_Default, CGate.GateHold_Default), (mics[0].Gate.GateHold, mics[1].Gate.GateHold));
+            // two mics combined into a group, the preset cloned and the clone active: the group strip's gain (ChannelBaseModel.SetValue: the group's name, the clone member's addresses) lands on the clone's members, with Undo there
+            manager.CloseProject();
+            manager.CreateNewProject(EDeviceTypes.Timp, Version1);
+            manager.HistoryManager.IsStopped = false;
+            manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128 });
+            original = manager.KrnlManager.GetActiveConfig();
+            IChannel[] members = { AllocateToDesign(manager, EAllocateResource.MIC_AEC, 0, 300), AllocateToDesign(manager, EAllocateResource.MIC_AEC, 1, 600) };
+            manager.SendCommand(new CAddGroupCmd { Name = "Mics", RoomLocationID = original.RoomLocationID, Type = (uint)members[0].DataType, MemberRoomLocationIDs = members.Select(m => m.RoomLocationID).ToArray() });
+            CConfig clone = manager.KrnlManager.GetConfig(ClonePreset(manager, original).RoomLocationID);
+            foreach (CConfig config in new[] { original, clone })
+                manager.SendCommand(new CSetValueCmd { RoomLocationID = config.RoomLocationID, PropertyID = CConfig.IsActivePropertyID, ObjectData = config == clone });
+            mics = clone.Microphones.Concat(original.Microphones).ToArray();
+            manager.SendCommand(CommandHelpers.PropertyToSetValueCommand("Mics", mics[0].LocationID, mics[0].RoomLocationID, CChannelBase.GainPropertyID, -5m));
+            Assert.Equal(new[] { -5m, -5m, 0m, 0m }, mics.Select(m => m.Gain));
+            manager.HistoryManager.Undo();
+            Assert.All(mics, m => Assert.Equal(0m, m.Gain));
         }
 
         [Fact]
