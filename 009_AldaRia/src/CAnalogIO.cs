@@ -63,6 +63,15 @@ namespace DmsProtocol_V1
             set { SetProperty(ref _ReferenceUsed, value); }
         }
 
+        private CLocationID _ReferenceLocationID = new CLocationID();
+
+        /// <summary>The room address of the output the IO takes as its echo reference (the standard reference dialog).</summary>
+        public CLocationID ReferenceLocationID
+        {
+            get { return _ReferenceLocationID; }
+            set { SetProperty(ref _ReferenceLocationID, value ?? new CLocationID()); }
+        }
+
         public CMeter LevelInMeter { get; }
         public CMeter LevelOutMeter { get; }
     }

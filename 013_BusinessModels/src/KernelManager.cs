@@ -884,6 +884,12 @@ namespace BusinessModels
       {
         return bACTMic.ReferenceLocationID;
       }
+
+      var analogIO = channel as CAnalogIO;
+      if (analogIO != null)
+      {
+        return analogIO.ReferenceLocationID;
+      }
       return null;
     }
 

@@ -1481,6 +1481,37 @@ namespace Core.Tests
                 Assert.True(SpinWait.SpinUntil(() => connected.LiveValuesReceived, 15000));
                 Assert.True(Referenced(connected.KrnlManager.GetConfig(preset.Name)) && Referenced(connected.KrnlManager.GetConfig(copy.Name)));
                 connected.DisconnectFromDevice();
+
+                // a Zalviro with two analog P-Links: the dialog lists their IOs among the mics and ticks one to the speaker, history on; one step, shown assigned, kept in a clone and after reopen
+                manager.CloseProject();
+                manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
+                var unitProps = manager.KrnlManager.GetZalviroDeviceProps().Single();
+                for (int i = 1; i <= 2; i++)
+                    manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = unitProps.LocationID, Type = (uint)EDataType.ANALOG_IO, Name = "Analog " + i });
+                foreach (CAnalogIO analog in unitProps.AnalogDeviceProps.SelectMany(a => a.AnalogIOs).ToList())
+                    Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = analog.LocationID, RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "AnalogIn_" + analog.ID, Type = (uint)analog.DataType, IsAnalogInput = analog.IsInput }));
+                preset = manager.KrnlManager.GetActiveConfig();
+                IChannel Io(CConfig config) => KernelManager.GetAllChannelsFromConfig(config).OfType<CAnalogIO>().First(c => c.IsInput);
+                CLocationID Speaker(CConfig config) => KernelManager.GetAllChannelsFromConfig(config).First(c => c.DataType == EDataType.CT2SpeakerOutput).RoomLocationID;
+                bool Ticked(CConfig config) => Speaker(config).Equals(KernelManager.GetReferenceLocationID(Io(config)));
+                Assert.Contains(Io(preset), manager.KrnlManager.GetAllocatedChannels(EDataType.ANALOG_IO));
+                manager.HistoryManager.IsStopped = false;
+                manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(Io(preset).RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID(Speaker(preset)) });
+                Assert.True(Ticked(preset));
+                Assert.Single(KernelManager.GetAllChannelsFromConfig(preset).OfType<CAnalogIO>(), c => Speaker(preset).Equals(KernelManager.GetReferenceLocationID(c)));
+                manager.HistoryManager.Undo();
+                Assert.False(Ticked(preset));
+                manager.HistoryManager.Redo();
+                Assert.True(Ticked(preset) && Ticked(ClonePreset(manager, preset)));
+                string file = Path.Combine(Path.GetTempPath(), "biz-analog-reference-" + Guid.NewGuid().ToString("N") + ".360VDX");
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
+                File.Delete(file);
+                Assert.True(Ticked(manager.KrnlManager.GetConfig(preset.Name)) && Ticked(manager.KrnlManager.GetConfig(preset.Name + "_copy")));
+                // unticked, its removal lands
+                manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(Io(manager.KrnlManager.GetActiveConfig()).RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID() });
+                Assert.False(Ticked(manager.KrnlManager.GetActiveConfig()));
             }
             finally
             {
