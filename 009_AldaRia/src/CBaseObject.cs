@@ -354,6 +354,16 @@ namespace DmsProtocol_V1
                 // And a unit's Bluetooth expander (no CBaseObject).
                 return bt.SetValue(locationid, propertyid, value);
             }
+            if (found is CBMA360DeviceProps bma360)
+            {
+                // And a unit's BMA 360 P-Link (no CBaseObject).
+                return bma360.SetValue(locationid, propertyid, value);
+            }
+            if (found is CBMACTDeviceProps bmaCT)
+            {
+                // And a unit's BMA CT P-Link (no CBaseObject).
+                return bmaCT.SetValue(locationid, propertyid, value);
+            }
             CBaseObject target = found as CBaseObject;
             PropertyInfo property = target?.PropertyByID(propertyid);
             if (property == null || property.GetSetMethod() == null)

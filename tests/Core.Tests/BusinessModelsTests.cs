@@ -1240,6 +1240,13 @@ namespace Core.Tests
                 Assert.True(IsPlaced(key), kernel.GetKernel().DeviceProperties.GetObject(key) + " placed again");
                 Rename(key);
             }
+            // a serial and a name typed in a BMA 360 and a BMA CT P-Link's window (BasePlinkDeviceModel: 108 and 0 at the P-Link's address) land there
+            foreach (var (plink, serial) in new (IPlinkDeviceProps, string)[] { (kernel.GetAllPlinkDeviceProps().OfType<CBMA360DeviceProps>().Single(), "B360-0050"), (bmaCT, "BCT-0050") })
+            {
+                foreach (var (id, value) in new[] { (IPlinkDeviceProps.SerialNumberPropertyID, serial), (IPlinkDeviceProps.NamePropertyID, "Ceiling " + serial) })
+                    Assert.Equal(EErrorCode.NoError, manager.SendCommand(CommandHelpers.PropertyToDeviceSetValueCommand(string.Empty, plink.LocationID, id, value)));
+                Assert.Equal((serial, "Ceiling " + serial), (plink.SerialNumber, plink.Name));
+            }
             string file = Path.Combine(Path.GetTempPath(), "biz-d20-" + Guid.NewGuid().ToString("N") + ".cp2");
             Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
             manager.CloseProject();
