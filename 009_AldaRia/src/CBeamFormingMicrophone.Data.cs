@@ -2741,6 +2741,12 @@ namespace DmsProtocol_V1
                     return valid;
                 }
 
+                valid = this.ReferenceLocationID.ToXml(ref thisNode, "ReferenceLocationID", 0);
+                if (!valid)
+                {
+                    return valid;
+                }
+
                 valid = this.BFZone[0].ToXml(ref thisNode, "BFZone", 0); 		// get the BFZone xml data
                 if (!valid)
                 {
@@ -2947,6 +2953,13 @@ namespace DmsProtocol_V1
                     case "LocationID":
                     case "LocationID_LocationID":
                         valid = this.LocationID.FromXml(node, "", false);									// get the LocationID xml data
+                        if (!valid)
+                        {
+                            return valid;
+                        }
+                        break;
+                    case "ReferenceLocationID_LocationID":
+                        valid = this.ReferenceLocationID.FromXml(node, "", false);
                         if (!valid)
                         {
                             return valid;

@@ -4653,6 +4653,11 @@ namespace DmsProtocol_V1
                     {
                         return success;
                     }
+                    success = this.ReferenceLocationID.ToXml(ref thisObject, "ReferenceLocationID");
+                    if (!success)
+                    {
+                        return success;
+                    }
                 //BFZone
                     success = this.BFZone[0].ToXml(ref thisObject, "BFZone", 0);
                     if (!success)
@@ -4857,6 +4862,13 @@ namespace DmsProtocol_V1
                         break;
                     case "RoomLocationID_LocationID":
                         success = this.RoomLocationID.FromXml(element, "", false, true);
+                        if (!success)
+                        {
+                            return success;
+                        }
+                        break;
+                    case "ReferenceLocationID_LocationID":
+                        success = this.ReferenceLocationID.FromXml(element, "", false, true);
                         if (!success)
                         {
                             return success;

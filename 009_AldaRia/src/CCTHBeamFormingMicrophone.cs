@@ -4791,6 +4791,12 @@ namespace DmsProtocol_V1
                     return ret;
                 }
 
+                ret = this.ReferenceLocationID.ToXml(ref thisNode, "ReferenceLocationID");
+                if (!ret)
+                {
+                    return ret;
+                }
+
                 ret = this.BFZone[0].ToXml(ref thisNode, "BFZone", 0);
                 if (!ret)
                 {
@@ -5090,6 +5096,16 @@ namespace DmsProtocol_V1
                     case "RoomLocationID_LocationID":
                     {
                         ret = this.RoomLocationID.FromXml(childNode, string.Empty, false, true);
+                        if (!ret)
+                        {
+                            return ret;
+                        }
+
+                        break;
+                    }
+                    case "ReferenceLocationID_LocationID":
+                    {
+                        ret = this.ReferenceLocationID.FromXml(childNode, string.Empty, false, true);
                         if (!ret)
                         {
                             return ret;

@@ -3474,6 +3474,8 @@ namespace DmsProtocol_V1
                 if (!success) { return success; }
                 success = RoomLocationID.ToXml(ref item, "RoomLocationID");
                 if (!success) { return success; }
+                success = ReferenceLocationID.ToXml(ref item, "ReferenceLocationID");
+                if (!success) { return success; }
                 success = Compressor.ToXml(ref item, "Compressor");
                 if (!success) { return success; }
                 success = MicDelay.ToXml(ref item, "MicDelay");
@@ -3656,6 +3658,10 @@ namespace DmsProtocol_V1
                         break;
                     case "RoomLocationID_LocationID":
                         success = RoomLocationID.FromXml(element);
+                        if (!success) { return success; }
+                        break;
+                    case "ReferenceLocationID_LocationID":
+                        success = ReferenceLocationID.FromXml(element);
                         if (!success) { return success; }
                         break;
                     case "Compressor":

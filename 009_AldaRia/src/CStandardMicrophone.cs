@@ -2072,6 +2072,11 @@ namespace DmsProtocol_V1
                 {
                     return success;
                 }
+                success = ReferenceLocationID.ToXml(ref standardmicrophoneNode, "ReferenceLocationID", 0);
+                if(!success)
+                {
+                    return success;
+                }
                 success = MicDelay.ToXml(ref standardmicrophoneNode, "MicDelay", 0);
                 if(!success)
                 {
@@ -2238,6 +2243,13 @@ namespace DmsProtocol_V1
                     break;
                     case "RoomLocationID_LocationID":
                     success = RoomLocationID.FromXml(node);
+                    if(!success)
+                    {
+                        return success;
+                    }
+                    break;
+                    case "ReferenceLocationID_LocationID":
+                    success = ReferenceLocationID.FromXml(node);
                     if(!success)
                     {
                         return success;

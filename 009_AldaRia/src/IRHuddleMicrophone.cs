@@ -1946,6 +1946,11 @@ namespace DmsProtocol_V1
             {
                 return retValue;
             }
+            retValue = this._ReferenceLocationID.ToXml(ref curRootNode, "ReferenceLocationID", 0);
+            if (!retValue)
+            {
+                return retValue;
+            }
             retValue = this._Compressor.ToXml(ref curRootNode, "Compressor", 0);
             if (!retValue)
             {
@@ -2185,6 +2190,15 @@ namespace DmsProtocol_V1
                 case "LocationID":
                 {
                     retValue = this._LocationID.FromXml(curSubNode, "", false, true);
+                    if (!retValue )
+                    {
+                        return retValue;
+                    }
+                    break;
+                }
+                case "ReferenceLocationID_LocationID":
+                {
+                    retValue = this._ReferenceLocationID.FromXml(curSubNode, "", false, true);
                     if (!retValue )
                     {
                         return retValue;

@@ -1481,6 +1481,46 @@ namespace Core.Tests
                 Assert.True(SpinWait.SpinUntil(() => connected.LiveValuesReceived, 15000));
                 Assert.True(Referenced(connected.KrnlManager.GetConfig(preset.Name)) && Referenced(connected.KrnlManager.GetConfig(copy.Name)));
                 connected.DisconnectFromDevice();
+
+                // CP2's Lectern, Podium and BMA CT P-Link mic and Huddle's mics keep their references after save and reopen, in source and clone,
+                // and in the design a CP2 or Huddle unit hands back on connect (the file container as TimpDeviceHandler.PrepCommitProjectFiles zips it and ProcessProjectFile reads it)
+                string file = Path.Combine(Path.GetTempPath(), "biz-micref-" + Guid.NewGuid().ToString("N"));
+                foreach (EDeviceTypes family in new[] { EDeviceTypes.Timp, EDeviceTypes.Huddle })
+                {
+                    manager.CloseProject();
+                    manager.CreateNewProject(family, Version1, "Room");
+                    KernelManager kernel = manager.KrnlManager;
+                    IChannel target = kernel.GetAllAllocatedChannels().OfType<CHuddleSpeakerOutput>().FirstOrDefault();
+                    if (family == EDeviceTypes.Timp)
+                    {
+                        manager.SendCommand(new CAddDeviceCmd { Type = (uint)EDataType.Tim128 });
+                        var tim = (CTimp128DeviceProps)kernel.GetTimpDevicePropsByStackOrder().Single();
+                        manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = tim.LocationID, Type = (uint)EDataType.PPLINKBMACT, Name = "BMA CT" });
+                        foreach ((IChannel asset, string name) in new (IChannel, string)[] { (tim.Microphones[0], "Lectern"), (tim.Microphones[1], "Podium"), (kernel.GetAllPlinkDeviceProps().OfType<CBMACTDeviceProps>().Single().CTBeamFormingMicrophone, "Ceiling") })
+                            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(asset.LocationID), RoomLocationID = kernel.GetActiveConfig().RoomLocationID, Name = name, Type = (uint)asset.DataType }));
+                        target = AllocateToDesign(manager, EAllocateResource.OUTPUT, 0, 900);
+                    }
+                    CConfig source = kernel.GetActiveConfig();
+                    var mics = KernelManager.GetAllChannelsFromConfig(source).Where(c => KernelManager.GetReferenceLocationID(c) != null).ToList();
+                    Assert.Equal(family == EDeviceTypes.Timp ? 3 : 4, mics.Count);
+                    foreach (IChannel m in mics)
+                        manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(m.RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID(target.RoomLocationID) });
+                    string clone = ClonePreset(manager, source).Name;
+                    int at = KernelManager.GetAllChannelsFromConfig(source).ToList().IndexOf(target);
+                    void Kept(params CConfig[] configs)
+                    {
+                        foreach (var channels in configs.Select(c => KernelManager.GetAllChannelsFromConfig(c).ToList()))
+                            Assert.Equal(mics.Count, channels.Count(c => KernelManager.GetReferenceLocationID(c)?.Equals(channels[at].RoomLocationID) == true));
+                    }
+                    Assert.True(PelreTix.C1Packet.TarredXmlToObject(manager.KernelToBytes(kernel), out object pushed, out int _) && PelreTix.C1Packet.ObjectToZippedXml(pushed, Path.GetFileName(file), Path.GetTempPath()));
+                    Assert.True(PelreTix.C1Packet.ZippedXmlToObject(File.ReadAllBytes(file), out dynamic taken, out int _));
+                    Kept(((CFileContainerCmd)taken).Kernel.PhysicalRooms.SelectMany(r => r.Subrooms).SelectMany(s => s.Configurations).ToArray());
+                    Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                    manager.CloseProject();
+                    Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, family));
+                    Kept(manager.KrnlManager.GetConfig(source.Name), manager.KrnlManager.GetConfig(clone));
+                }
+                File.Delete(file);
             }
             finally
             {
