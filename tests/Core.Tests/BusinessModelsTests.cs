@@ -1224,7 +1224,7 @@ namespace Core.Tests
             keys = keys.Append(Entry(EAllocateResource.FADER).ResourcesDetails.Keys.First()).ToArray();  // and a fader
             keys = keys.Append(Entry(EAllocateResource.OUTPUT).ResourcesDetails.Keys.First()).ToArray();  // and the unit's output
             // and a BMA CT P-Link's mic and both speakers, offered at the P-Link's own channels' addresses
-            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = kernel.GetTimpDevicePropsByStackOrder().First().LocationID, Type = (uint)((IPlinkDeviceProps)new CBMACTDeviceProps()).DataType, Name = "BMA CT" }));
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = kernel.GetTimpDevicePropsByStackOrder().First().LocationID, Type = (uint)EDataType.PPLINKBMACT, Name = "BMA CT" }));
             CBMACTDeviceProps bmaCT = Assert.Single(kernel.GetAllPlinkDeviceProps().OfType<CBMACTDeviceProps>());
             string[] bmaCTAt = new[] { bmaCT.CTBeamFormingMicrophone.LocationID, bmaCT.CTSpeakerOutput[0].LocationID, bmaCT.CTSpeakerOutput[1].LocationID }.Select(k => k.ToString()).ToArray();
             CLocationID[] bmaCTKeys = kernel.GetAllocatableResourcesAvailable(EResourceBarMode.ShowAll).Cast<AllocatableResource>().Where(r => r.AllocateResourceType is EAllocateResource.BMACTMicUplevel or EAllocateResource.BMACTSpeakerDownLevel).SelectMany(r => r.ResourcesDetails.Keys).ToArray();
@@ -1462,8 +1462,8 @@ namespace Core.Tests
                 manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
                 CConfig preset = manager.KrnlManager.GetActiveConfig();
                 IChannel Mic(CConfig config) => KernelManager.GetAllChannelsFromConfig(config).OfType<CBMA360Microphone>().Single();
-                bool Referenced(CConfig config) => KernelManager.GetReferenceLocationID(Mic(config)).Equals(KernelManager.GetAllChannelsFromConfig(config).First(c => c.DataType == EDataType.CT2SpeakerOutput).RoomLocationID);
-                manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(Mic(preset).RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID(KernelManager.GetAllChannelsFromConfig(preset).First(c => c.DataType == EDataType.CT2SpeakerOutput).RoomLocationID) });
+                bool Referenced(CConfig config) => KernelManager.GetReferenceLocationID(Mic(config)).Equals(Speaker(config));
+                manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(Mic(preset).RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID(Speaker(preset)) });
                 CConfig copy = ClonePreset(manager, preset);
                 Assert.True(Referenced(preset) && Referenced(copy));
                 var gzipped = new MemoryStream();

@@ -366,7 +366,7 @@ namespace Core.Tests
                 Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)EDataType.PPLINKBMA360, Name = "BMA 360" }));
                 var bma360 = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CBMA360DeviceProps>().Single();
                 // and a BMA CT P-Link (BCT-0001), its mic and both speakers placed
-                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)((IPlinkDeviceProps)new CBMACTDeviceProps()).DataType, Name = "BMA CT" }));
+                Assert.Equal(EErrorCode.NoError, offline.SendCommand(new CAddSubDeviceCmd { ParentLocationID = device.LocationID, Type = (uint)EDataType.PPLINKBMACT, Name = "BMA CT" }));
                 var bmaCT = offline.KrnlManager.GetAttachedPLinkProps(device.LocationID).OfType<CBMACTDeviceProps>().Single();
                 (device.SerialNumber, bma360.SerialNumber, bmaCT.SerialNumber) = ("SN1001", "B360-0050", "BCT-0001");
                 foreach (IChannel channel in new IChannel[] { bma360.BMA360Microphone, bma360.VoiceLift[0], bmaCT.CTBeamFormingMicrophone, bmaCT.CTSpeakerOutput[0], bmaCT.CTSpeakerOutput[1] })
