@@ -189,7 +189,7 @@ namespace RenroNor
 
       if (deviceObj != null)
       {
-        clockMaster = Convert.ToByte(((CCP2DeviceProps)deviceObj).DID);
+        clockMaster = Convert.ToByte(((CBaseDeviceProps)deviceObj).DID);
       }
 
       return clockMaster;
