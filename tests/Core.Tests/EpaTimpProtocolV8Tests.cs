@@ -403,6 +403,43 @@ namespace Core.Tests
                 // and so do the BMA CT's mic (45) and speakers (47), the route going to its second speaker's own number
                 Assert.Contains("1,1,47,2,", received[config.Name + "_MTCF"]);
                 Assert.Equal(new[] { "45,1,BCT-0001", "47,1,BCT-0001", "47,2,BCT-0001", "48,1,B360-0050", "49,1,B360-0050", "49,2,B360-0050", "52,1,B360-0050" }, received["GlobalAllocation.txt"].Split('\n').Select(r => r.Split(',')).Where(r => r[0] is "45" or "47" or "48" or "49" or "52").Select(r => r[0] + "," + r[1] + "," + r[3]).Order());
+
+                // A new Huddle design (nothing changed), its unit given the serial of the connected HUD-001 unit (the stand-in's unit
+                // answering its vbox table as a Huddle), pushed as the Load tab pushes (MarriageModel.TryPush): the push completes,
+                // the unit takes the design's export, and beside the Huddle's mics (38) and speaker (41) its built-in CT-H mic goes
+                // out as 50,1 naming the unit's serial, matched to its CT-H's record (not 50,0).
+                using var hpUnit = new CP2Tests.TimpUnit();
+                var hpAnswer = hpUnit.Device.AnswerPacket;
+                hpUnit.Device.AnswerPacket = d => hpAnswer(d) is byte[] a ? System.Text.Encoding.Latin1.GetBytes(System.Text.Encoding.Latin1.GetString(a).Replace("TIMP-016,SN1001", "HUD-001,HUD0001")) : null;
+                using var hpConnection = new BusinessManager(true);
+                var hpConnected = new ManualResetEventSlim();
+                hpConnection.LimitedConnection += (s, e) => hpConnected.Set();
+                var hpBox = new CVTableDevice { Name = "Room A", IPAddress = "127.0.0.1", UserName = "admin", Password = "secret", Version = "8.6.11.0", SerialNumber = "HUD0001" };
+                hpBox.IDNode.Type = (uint)EDataType.ModelPTX60022;
+                Assert.Equal(EErrorCode.NoError, hpConnection.ConnectToDevice(hpBox, true));
+                Assert.True(hpConnected.Wait(30000));
+                var hpOffline = BusinessManager.Manager;
+                Assert.Equal(EErrorCode.NoError, hpOffline.CreateNewProject(EDeviceTypes.Huddle, new CVersion { Major = 8 }, "Huddle room"));
+                Assert.Single(hpOffline.KrnlManager.GetHuddleDeviceProps()).SerialNumber = "HUD0001";
+                // The CT-H speakers the default Huddle places are unplaced, as the flow view deletes channels: until they have a
+                // room address of their own (issue 106 item 1) their export throws (RoomRConverter.31.cs ParseBmaCTHSpeakers).
+                // The integrator places them back once item 1 is merged.
+                foreach (IChannel hpSpeaker in hpOffline.KrnlManager.GetAllAllocatedChannels().OfType<CBMACTHSpeakerOutput>().ToList())
+                    Assert.Equal(EErrorCode.NoError, hpOffline.SendCommand(new CDeallocateAssetCmd { AssetRoomLocationID = hpSpeaker.RoomLocationID, RoomLocationID = hpOffline.KrnlManager.GetActiveConfig().RoomLocationID }));
+                byte[] hpDesign = hpConnection.KernelToBytes(hpOffline.KrnlManager);
+                hpOffline.CloseProject();
+                var hpPushed = new ManualResetEventSlim();
+                hpConnection.Progress += (s, e) => { if (e.ProgressReason == EPayloadType.SetSystemFile && e.PercentComplete == 100) hpPushed.Set(); };
+                Assert.Equal(EErrorCode.NoError, hpConnection.SendCommand(new CSetSystemFileCmd { Name = "*", BinaryFilename = "Huddle room.hdl", BinaryBlobDataLength = (uint)hpDesign.Length, BinaryBlobData = hpDesign }));
+                Assert.True(hpPushed.Wait(30000) && SpinWait.SpinUntil(() => hpUnit.Frames.LastOrDefault()?.CommandType == (uint)EpaPayloadType.DNLOADCmd, 5000));
+                var hpReceived = hpUnit.FileChunks(2).GroupBy(c => c.FILERX_FN).ToDictionary(g => g.Key, g => string.Concat(g.Select(c => c.FILERX_PV)));
+                Assert.True(PelreTix.C1Packet.TarredXmlToObject(hpDesign, out object hpSaved, out int _));
+                var hpExport = new EPAT2RoomR { Kernel = ((CFileContainerCmd)hpSaved).Kernel };
+                Assert.True(hpExport.TranslateVboxData("VBOX TABLE - START\nBOX DID,BOX LABEL,BOX MODEL,BOX SERIAL No,BOX VERSION,GLINK ORDER\n1001,Room A,HUD-001,HUD0001,8.6.11.0,1\nVBOX TABLE - END"));
+                AwaitPropertyMap(hpExport);
+                Assert.True(hpExport.CreateCSVFiles(Path.Combine(folder, "hp")));
+                Assert.Equal(Directory.GetFiles(Path.Combine(folder, "hp")).ToDictionary(Path.GetFileName, f => System.Text.Encoding.Latin1.GetString(File.ReadAllBytes(f))).OrderBy(x => x.Key), hpReceived.OrderBy(x => x.Key));
+                Assert.Equal(new[] { "38,1,Mic1,", "38,2,Mic2,", "41,1,Speaker1,", "50,1,BMA_CTH,HUD0001" }, hpReceived["GlobalAllocation.txt"].Split('\n').Select(r => r.Trim().Split(',')).Where(r => r is ["38", "1" or "2", ..] or ["41", "1", ..] or ["50", ..]).Select(r => string.Join(",", r[..4])));
             }
             finally
             {

@@ -878,7 +878,7 @@ namespace RenroNor
                     },
                     HUD001CTH_Beamforming_MicEXP = new CHUD001CTH_Beamforming_MicEXP
                     {
-                        HUD001CTH_Beamforming_MicEXP_EXP_SN = bMACTHDeviceProp.SerialNumber
+                        HUD001CTH_Beamforming_MicEXP_EXP_SN = GetSerialNumberFromParent(bMACTHDeviceProp.LocationID, Kernel)
                     }
                 };
 
