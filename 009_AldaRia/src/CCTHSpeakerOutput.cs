@@ -315,8 +315,12 @@ namespace DmsProtocol_V1
             }
         }
         
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+        /// <summary>
+        /// The output's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         private bool _ReferenceUsed;
 
         /// <summary>True when the output is the echo-cancellation reference of some channel.</summary>
@@ -926,6 +930,7 @@ namespace DmsProtocol_V1
             this.GainMax = cthspeakeroutput.GainMax;
             this.ModelID = cthspeakeroutput.ModelID;
             this.LocationID = new CLocationID(cthspeakeroutput.LocationID);
+            this.RoomLocationID = new CLocationID(cthspeakeroutput.RoomLocationID);
             // This makes deep copies of LocationID and each filter, so the source and this object
             // never share child instances.
             this.Filter[0] = new CFilter(cthspeakeroutput.Filter[0]);
@@ -1163,12 +1168,16 @@ namespace DmsProtocol_V1
             foreach (CFilter barrayelem in _Filter) barrayelem.SetLocationNodes(this.LocationID.IDNode, true);
         }
 
+        /// <summary>Gives the output its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
         /// <summary>Lookups by room, stack or plain address all resolve through GetLocalObject.</summary>
         public object GetRoomObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetStackObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
+            // Its room address names this output too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             object obj = null;
             CLocationID locid = LocationID;
             // The request path must start with this object's full path. An equal length resolves
@@ -1201,6 +1210,7 @@ namespace DmsProtocol_V1
         
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             bool bRet = false;
             CLocationID locId = LocationID;
             if (locId.IDNode.Length <= locationid.IDNode.Length)
@@ -1375,6 +1385,8 @@ namespace DmsProtocol_V1
                 // added to rootNode.
                 retVal = LocationID.ToXml(ref parent, "LocationID");
                 if (!retVal) return retVal;
+                retVal = RoomLocationID.ToXml(ref parent, "RoomLocationID");
+                if (!retVal) return retVal;
                 retVal = Filter[0].ToXml(ref parent, "Filter", 0);
                 if (!retVal) return retVal;
                 retVal = Filter[1].ToXml(ref parent, "Filter", 1);
@@ -1471,6 +1483,10 @@ namespace DmsProtocol_V1
                         break;
                     case "LocationID":
                         retVal = LocationID.FromXml(node, "", false, true);
+                        if (!retVal) return retVal;
+                        break;
+                    case "RoomLocationID_LocationID":
+                        retVal = RoomLocationID.FromXml(node, "", false, true);
                         if (!retVal) return retVal;
                         break;
                     case "Filter_Filter":

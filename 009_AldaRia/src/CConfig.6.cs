@@ -242,7 +242,8 @@ namespace DmsProtocol_V1
             }
             foreach (CBMACTHSpeakerOutput o in _CTHSpeakerOutput)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.CTHSpeakerOutput, o.ID);
             }
             foreach(CBMA360Microphone o in _CT2BeamFormingMicrophone)
             {
@@ -357,7 +358,7 @@ namespace DmsProtocol_V1
                 .Concat(TelcoReceives.Select(o => o.GetLocalObject(locationid))).Concat(TelcoTransmits.Select(o => o.GetLocalObject(locationid))).Concat(SkypeTransmits.Select(o => o.GetLocalObject(locationid))).Concat(VoipTransmits.Select(o => o.GetLocalObject(locationid))).Concat(TUsbTransmits.Select(o => o.GetLocalObject(locationid))).Concat(TUsbReceives.Select(o => o.GetLocalObject(locationid))).Concat(SkypeReceives.Select(o => o.GetLocalObject(locationid))).Concat(VoipReceives.Select(o => o.GetLocalObject(locationid))).Concat(UsbReceiveExps.Select(o => o.GetLocalObject(locationid))).Concat(UsbTransmitExps.Select(o => o.GetLocalObject(locationid))).Concat(TBluetoothReceives.Select(o => o.GetLocalObject(locationid))).Concat(TBluetoothTransmits.Select(o => o.GetLocalObject(locationid)))
                 .Concat(Microphones.Select(o => o.GetLocalObject(locationid))).Concat(Outputs.Select(o => o.GetLocalObject(locationid))).Concat(Faders.Select(o => o.GetLocalObject(locationid))).Concat(SignalGenerators.Select(o => o.GetLocalObject(locationid))).Concat(DialogMicrophones.Select(o => o.GetLocalObject(locationid)))
                 .Concat(StandardMicrophone.Select(o => o.GetLocalObject(locationid))).Concat(SpeakerOutput.Select(o => o.GetLocalObject(locationid))).Concat(ProcBlocks.Select(o => (object)o.GetLocalObject(locationid))).Concat(DanteInput.Select(o => o.GetLocalObject(locationid))).Concat(DanteOutput.Select(o => o.GetLocalObject(locationid)))
-                .Concat(CTBeamformingMicrophones.Select(o => o.GetLocalObject(locationid))).Concat(CTHBeamformingMicrophones.Select(o => o.GetLocalObject(locationid))).Concat(CT2BeamFormingMicrophone.Select(o => o.GetLocalObject(locationid))).Concat(VoiceLifts.Select(o => o.GetLocalObject(locationid))).Concat(BMA360Speakers.Select(o => o.GetLocalObject(locationid))).Concat(BMACTSpeakers.Select(o => o.GetLocalObject(locationid))).FirstOrDefault(found => found != null);
+                .Concat(CTBeamformingMicrophones.Select(o => o.GetLocalObject(locationid))).Concat(CTHBeamformingMicrophones.Select(o => o.GetLocalObject(locationid))).Concat(CT2BeamFormingMicrophone.Select(o => o.GetLocalObject(locationid))).Concat(VoiceLifts.Select(o => o.GetLocalObject(locationid))).Concat(BMA360Speakers.Select(o => o.GetLocalObject(locationid))).Concat(BMACTSpeakers.Select(o => o.GetLocalObject(locationid))).Concat(CTHSpeakerOutput.Select(o => o.GetLocalObject(locationid))).FirstOrDefault(found => found != null);
         }
 
         /// <summary>Sets the object GetObjectByDeviceAddress finds at a device address off this configuration's path.</summary>
@@ -367,7 +368,7 @@ namespace DmsProtocol_V1
                 || TelcoReceives.Any(o => o.SetLocalObject(locationid, obj)) || TelcoTransmits.Any(o => o.SetLocalObject(locationid, obj)) || SkypeTransmits.Any(o => o.SetLocalObject(locationid, obj)) || VoipTransmits.Any(o => o.SetLocalObject(locationid, obj)) || TUsbTransmits.Any(o => o.SetLocalObject(locationid, obj)) || TUsbReceives.Any(o => o.SetLocalObject(locationid, obj)) || SkypeReceives.Any(o => o.SetLocalObject(locationid, obj)) || VoipReceives.Any(o => o.SetLocalObject(locationid, obj)) || UsbReceiveExps.Any(o => o.SetLocalObject(locationid, obj)) || UsbTransmitExps.Any(o => o.SetLocalObject(locationid, obj)) || TBluetoothReceives.Any(o => o.SetLocalObject(locationid, obj)) || TBluetoothTransmits.Any(o => o.SetLocalObject(locationid, obj))
                 || Microphones.Any(o => o.SetLocalObject(locationid, obj)) || Outputs.Any(o => o.SetLocalObject(locationid, obj)) || Faders.Any(o => o.SetLocalObject(locationid, obj)) || DialogMicrophones.Any(o => o.SetLocalObject(locationid, obj))
                 || StandardMicrophone.Any(o => o.SetLocalObject(locationid, obj)) || SpeakerOutput.Any(o => o.SetLocalObject(locationid, obj)) || ProcBlocks.Any(o => (bool)o.SetLocalObject(locationid, obj)) || DanteInput.Any(o => o.SetLocalObject(locationid, obj)) || DanteOutput.Any(o => o.SetLocalObject(locationid, obj))
-                || CTBeamformingMicrophones.Any(o => o.SetLocalObject(locationid, obj)) || CTHBeamformingMicrophones.Any(o => o.SetLocalObject(locationid, obj)) || CT2BeamFormingMicrophone.Any(o => o.SetLocalObject(locationid, obj)) || VoiceLifts.Any(o => o.SetLocalObject(locationid, obj)) || BMA360Speakers.Any(o => o.SetLocalObject(locationid, obj)) || BMACTSpeakers.Any(o => o.SetLocalObject(locationid, obj)));
+                || CTBeamformingMicrophones.Any(o => o.SetLocalObject(locationid, obj)) || CTHBeamformingMicrophones.Any(o => o.SetLocalObject(locationid, obj)) || CT2BeamFormingMicrophone.Any(o => o.SetLocalObject(locationid, obj)) || VoiceLifts.Any(o => o.SetLocalObject(locationid, obj)) || BMA360Speakers.Any(o => o.SetLocalObject(locationid, obj)) || BMACTSpeakers.Any(o => o.SetLocalObject(locationid, obj)) || CTHSpeakerOutput.Any(o => o.SetLocalObject(locationid, obj)));
         }
 
         /// <summary>

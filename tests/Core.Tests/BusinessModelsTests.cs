@@ -840,6 +840,15 @@ namespace Core.Tests
                 Assert.Equal(2, huddle.HuddleProcBlock.Length);
                 Assert.Single(huddle.BMACTHDeviceProps);
                 Assert.True(manager.KrnlManager.GetAllAllocatedChannels().OfType<CHuddleSpeakerOutput>().First().ReferenceUsed);
+                // cths: the BMA CT-H's placed speakers keep their unit addresses (below the CT-H's) apart from their room
+                // addresses (below the configuration's), and both after a further save and reopen
+                CBMACTHSpeakerOutput[] cthsSpeakers = config.CTHSpeakerOutput;
+                Assert.All(cthsSpeakers, s => Assert.True(huddle.BMACTHDeviceProps[0].LocationID.IsParentOf(s.LocationID) && config.RoomLocationID.IsParentOf(s.RoomLocationID)));
+                string[] cthsAddresses = cthsSpeakers.SelectMany(s => new[] { s.LocationID, s.RoomLocationID }).Select(l => l.ToString()).ToArray();
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Huddle));
+                Assert.Equal(cthsAddresses, manager.KrnlManager.GetActiveConfig().CTHSpeakerOutput.SelectMany(s => new[] { s.LocationID, s.RoomLocationID }).Select(l => l.ToString()));
             }
             finally
             {

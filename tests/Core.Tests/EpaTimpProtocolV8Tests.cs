@@ -403,6 +403,19 @@ namespace Core.Tests
                 // and so do the BMA CT's mic (45) and speakers (47), the route going to its second speaker's own number
                 Assert.Contains("1,1,47,2,", received[config.Name + "_MTCF"]);
                 Assert.Equal(new[] { "45,1,BCT-0001", "47,1,BCT-0001", "47,2,BCT-0001", "48,1,B360-0050", "49,1,B360-0050", "49,2,B360-0050", "52,1,B360-0050" }, received["GlobalAllocation.txt"].Split('\n').Select(r => r.Split(',')).Where(r => r[0] is "45" or "47" or "48" or "49" or "52").Select(r => r[0] + "," + r[1] + "," + r[3]).Order());
+                // cths: a new Huddle design (its default places the BMA CT-H's two speakers), exported for a HUD-001 unit as the
+                // push makes its files (TimpDeviceHandler.PrepCommitProjectFiles), succeeds, and the CT-H speakers (BmaCTH_Speaker 51)
+                // go out each under its own number
+                BusinessManager cthsManager = BusinessManager.Manager;
+                cthsManager.CreateNewProject(EDeviceTypes.Huddle, new CVersion { Major = 1, Minor = 2 }, "Huddle room");
+                byte[] cthsDesign = connection.KernelToBytes(cthsManager.KrnlManager);
+                cthsManager.CloseProject();
+                Assert.True(PelreTix.C1Packet.TarredXmlToObject(cthsDesign, out object cthsSaved, out int _));
+                var cthsExport = new EPAT2RoomR { Kernel = ((CFileContainerCmd)cthsSaved).Kernel };
+                Assert.True(cthsExport.TranslateVboxData(string.Join("\n", File.ReadLines(Path.Combine("Data", "008", "vbox.csv")).Where(l => !l.Contains("Room A")))));
+                AwaitPropertyMap(cthsExport);
+                Assert.True(cthsExport.CreateCSVFiles(Path.Combine(folder, "cths")));
+                Assert.Equal(new[] { "51,1", "51,2" }, File.ReadLines(Path.Combine(folder, "cths", "GlobalAllocation.txt")).Select(r => r.Split(',')).Where(r => r[0] == "51").Select(r => r[0] + "," + r[1]));
             }
             finally
             {

@@ -947,7 +947,7 @@ namespace RenroNor
         /// Replaces or adjusts the child index for types whose index does not come from parent *
         /// multiplier + child. A beamforming-mic or mic-expander leaf uses its own ObjectID + 1,
         /// and a D20 microphone, a USB expander input or output, a Bluetooth expander receive and a
-        /// BMA 360 or BMA CT loudspeaker add 1 to the computed index.
+        /// BMA 360, BMA CT or BMA CT-H loudspeaker add 1 to the computed index.
         /// </summary>
         private void HandleExceptions(CIDNode[] iDNode, ref decimal num)
         {
@@ -961,7 +961,7 @@ namespace RenroNor
                 num = iDNode[iDNode.Length - 1].ObjectID + 1;
                 return;
             }
-            else if (iDNode[iDNode.Length - 1].Type is (uint)EDataType.ePT_D20_MICROPHONE or (uint)EDataType.ePT_USB_AUDIO_INTERFACE_RX or (uint)EDataType.ePT_USB_AUDIO_INTERFACE_TX or (uint)EDataType.ePT_BML_BLUETOOTH_AUDIO_RX or (uint)EDataType.ePT_BML_360_LOUDSPEAKER or (uint)EDataType.ePT_BML_CT_SPEAKER)
+            else if (iDNode[iDNode.Length - 1].Type is (uint)EDataType.ePT_D20_MICROPHONE or (uint)EDataType.ePT_USB_AUDIO_INTERFACE_RX or (uint)EDataType.ePT_USB_AUDIO_INTERFACE_TX or (uint)EDataType.ePT_BML_BLUETOOTH_AUDIO_RX or (uint)EDataType.ePT_BML_360_LOUDSPEAKER or (uint)EDataType.ePT_BML_CT_SPEAKER or (uint)EDataType.ePT_BML_SPEAKER)
             {
                 num += 1;
                 return;
