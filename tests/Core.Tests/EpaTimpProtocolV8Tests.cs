@@ -407,7 +407,7 @@ namespace Core.Tests
                 // A new Huddle design (nothing changed), its unit given the serial of the connected HUD-001 unit (the stand-in's unit
                 // answering its vbox table as a Huddle), pushed as the Load tab pushes (MarriageModel.TryPush): the push completes,
                 // the unit takes the design's export, and beside the Huddle's mics (38) and speaker (41) its built-in CT-H mic goes
-                // out as 50,1 naming the unit's serial, matched to its CT-H's record (not 50,0).
+                // out as 50,1 naming the unit's serial, matched to its CT-H's record (not 50,0), and its two speakers (51) each under its own number.
                 using var hpUnit = new CP2Tests.TimpUnit();
                 var hpAnswer = hpUnit.Device.AnswerPacket;
                 hpUnit.Device.AnswerPacket = d => hpAnswer(d) is byte[] a ? System.Text.Encoding.Latin1.GetBytes(System.Text.Encoding.Latin1.GetString(a).Replace("TIMP-016,SN1001", "HUD-001,HUD0001")) : null;
@@ -421,11 +421,6 @@ namespace Core.Tests
                 var hpOffline = BusinessManager.Manager;
                 Assert.Equal(EErrorCode.NoError, hpOffline.CreateNewProject(EDeviceTypes.Huddle, new CVersion { Major = 8 }, "Huddle room"));
                 Assert.Single(hpOffline.KrnlManager.GetHuddleDeviceProps()).SerialNumber = "HUD0001";
-                // The CT-H speakers the default Huddle places are unplaced, as the flow view deletes channels: until they have a
-                // room address of their own (issue 106 item 1) their export throws (RoomRConverter.31.cs ParseBmaCTHSpeakers).
-                // The integrator places them back once item 1 is merged.
-                foreach (IChannel hpSpeaker in hpOffline.KrnlManager.GetAllAllocatedChannels().OfType<CBMACTHSpeakerOutput>().ToList())
-                    Assert.Equal(EErrorCode.NoError, hpOffline.SendCommand(new CDeallocateAssetCmd { AssetRoomLocationID = hpSpeaker.RoomLocationID, RoomLocationID = hpOffline.KrnlManager.GetActiveConfig().RoomLocationID }));
                 byte[] hpDesign = hpConnection.KernelToBytes(hpOffline.KrnlManager);
                 hpOffline.CloseProject();
                 var hpPushed = new ManualResetEventSlim();
@@ -439,7 +434,7 @@ namespace Core.Tests
                 AwaitPropertyMap(hpExport);
                 Assert.True(hpExport.CreateCSVFiles(Path.Combine(folder, "hp")));
                 Assert.Equal(Directory.GetFiles(Path.Combine(folder, "hp")).ToDictionary(Path.GetFileName, f => System.Text.Encoding.Latin1.GetString(File.ReadAllBytes(f))).OrderBy(x => x.Key), hpReceived.OrderBy(x => x.Key));
-                Assert.Equal(new[] { "38,1,Mic1,", "38,2,Mic2,", "41,1,Speaker1,", "50,1,BMA_CTH,HUD0001" }, hpReceived["GlobalAllocation.txt"].Split('\n').Select(r => r.Trim().Split(',')).Where(r => r is ["38", "1" or "2", ..] or ["41", "1", ..] or ["50", ..]).Select(r => string.Join(",", r[..4])));
+                Assert.Equal(new[] { "38,1,Mic1,", "38,2,Mic2,", "41,1,Speaker1,", "50,1,BMA_CTH,HUD0001", "51,1,BMA_CTH_Speaker1,HUD0001", "51,2,BMA_CTH_Speaker2,HUD0001" }, hpReceived["GlobalAllocation.txt"].Split('\n').Select(r => r.Trim().Split(',')).Where(r => r is ["38", "1" or "2", ..] or ["41", "1", ..] or ["50" or "51", ..]).Select(r => string.Join(",", r[..4])));
             }
             finally
             {
