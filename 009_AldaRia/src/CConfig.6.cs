@@ -181,27 +181,33 @@ namespace DmsProtocol_V1
             }
             foreach (CAuxReceive o in _HuddleAuxReceives)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.HuddleAuxReceive, o.ID);
             }
             foreach (CAuxTransmit o in _HuddleAuxTransmits)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.HuddleAuxTransmit, o.ID);
             }
             foreach (CHuddleMicrophone o in _HuddleMicrophones)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.HuddleMicrophone, o.ID);
             }
             foreach (CHuddleOutput o in _HuddleOutputs)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.HuddleOutput, o.ID);
             }
             foreach (CHuddleLineInput o in _HuddleLineInputs)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.HuddleLineInput, o.ID);
             }
             foreach (CHuddleSpeakerOutput o in _HuddleSpeakerOutputs)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.HuddleSpeakerOutput, o.ID);
             }
             foreach (CBluetoothReceive o in _BluetoothReceives)
             {
@@ -215,7 +221,8 @@ namespace DmsProtocol_V1
             }
             foreach (CHuddleProcBlock o in _HuddleProcBlocks)
             {
-                o.SetLocationNodes(LocationID.IDNode);
+                if (IsRoomModelChannel(o.LocationID)) { o.SetLocationNodes(LocationID.IDNode); }
+                o.RoomLocationID = PlacedRoomAddress(o, Constants.EDataType.HuddleProcBlock, o.ID);
             }
             foreach (CBMACTMicrophone o in _CTBeamformingMicrophones)
             {
@@ -354,6 +361,8 @@ namespace DmsProtocol_V1
         protected object GetObjectByDeviceAddress(CLocationID locationid)
         {
             return locationid.IDNode.Length == 0 ? null : DmsChannels.Select(o => o.GetLocalObject(locationid)).Concat(VirturalReferences.Select(o => o.GetLocalObject(locationid)))
+                // or a Huddle unit's channel or processing block placed here
+                .Concat(HuddleMicrophone.Select(o => o.GetLocalObject(locationid))).Concat(HuddleLineInput.Select(o => o.GetLocalObject(locationid))).Concat(HuddleOutput.Select(o => o.GetLocalObject(locationid))).Concat(HuddleSpeakerOutput.Select(o => o.GetLocalObject(locationid))).Concat(HuddleProcBlock.Select(o => o.GetLocalObject(locationid))).Concat(AuxReceive.Select(o => o.GetLocalObject(locationid))).Concat(AuxTransmit.Select(o => o.GetLocalObject(locationid)))
                 .Concat(TelcoReceives.Select(o => o.GetLocalObject(locationid))).Concat(TelcoTransmits.Select(o => o.GetLocalObject(locationid))).Concat(SkypeTransmits.Select(o => o.GetLocalObject(locationid))).Concat(VoipTransmits.Select(o => o.GetLocalObject(locationid))).Concat(TUsbTransmits.Select(o => o.GetLocalObject(locationid))).Concat(TUsbReceives.Select(o => o.GetLocalObject(locationid))).Concat(SkypeReceives.Select(o => o.GetLocalObject(locationid))).Concat(VoipReceives.Select(o => o.GetLocalObject(locationid))).Concat(UsbReceiveExps.Select(o => o.GetLocalObject(locationid))).Concat(UsbTransmitExps.Select(o => o.GetLocalObject(locationid))).Concat(TBluetoothReceives.Select(o => o.GetLocalObject(locationid))).Concat(TBluetoothTransmits.Select(o => o.GetLocalObject(locationid)))
                 .Concat(Microphones.Select(o => o.GetLocalObject(locationid))).Concat(Outputs.Select(o => o.GetLocalObject(locationid))).Concat(Faders.Select(o => o.GetLocalObject(locationid))).Concat(SignalGenerators.Select(o => o.GetLocalObject(locationid))).Concat(DialogMicrophones.Select(o => o.GetLocalObject(locationid)))
                 .Concat(StandardMicrophone.Select(o => o.GetLocalObject(locationid))).Concat(SpeakerOutput.Select(o => o.GetLocalObject(locationid))).Concat(ProcBlocks.Select(o => (object)o.GetLocalObject(locationid))).Concat(DanteInput.Select(o => o.GetLocalObject(locationid))).Concat(DanteOutput.Select(o => o.GetLocalObject(locationid)))
@@ -364,6 +373,7 @@ namespace DmsProtocol_V1
         protected bool SetObjectByDeviceAddress(CLocationID locationid, object obj)
         {
             return locationid.IDNode.Length > 0 && (DmsChannels.Any(o => o.SetLocalObject(locationid, obj)) || VirturalReferences.Any(o => o.SetLocalObject(locationid, obj))
+                || HuddleMicrophone.Any(o => o.SetLocalObject(locationid, obj)) || HuddleLineInput.Any(o => o.SetLocalObject(locationid, obj)) || HuddleOutput.Any(o => o.SetLocalObject(locationid, obj)) || HuddleSpeakerOutput.Any(o => o.SetLocalObject(locationid, obj)) || HuddleProcBlock.Any(o => o.SetLocalObject(locationid, obj)) || AuxReceive.Any(o => o.SetLocalObject(locationid, obj)) || AuxTransmit.Any(o => o.SetLocalObject(locationid, obj))
                 || TelcoReceives.Any(o => o.SetLocalObject(locationid, obj)) || TelcoTransmits.Any(o => o.SetLocalObject(locationid, obj)) || SkypeTransmits.Any(o => o.SetLocalObject(locationid, obj)) || VoipTransmits.Any(o => o.SetLocalObject(locationid, obj)) || TUsbTransmits.Any(o => o.SetLocalObject(locationid, obj)) || TUsbReceives.Any(o => o.SetLocalObject(locationid, obj)) || SkypeReceives.Any(o => o.SetLocalObject(locationid, obj)) || VoipReceives.Any(o => o.SetLocalObject(locationid, obj)) || UsbReceiveExps.Any(o => o.SetLocalObject(locationid, obj)) || UsbTransmitExps.Any(o => o.SetLocalObject(locationid, obj)) || TBluetoothReceives.Any(o => o.SetLocalObject(locationid, obj)) || TBluetoothTransmits.Any(o => o.SetLocalObject(locationid, obj))
                 || Microphones.Any(o => o.SetLocalObject(locationid, obj)) || Outputs.Any(o => o.SetLocalObject(locationid, obj)) || Faders.Any(o => o.SetLocalObject(locationid, obj)) || DialogMicrophones.Any(o => o.SetLocalObject(locationid, obj))
                 || StandardMicrophone.Any(o => o.SetLocalObject(locationid, obj)) || SpeakerOutput.Any(o => o.SetLocalObject(locationid, obj)) || ProcBlocks.Any(o => (bool)o.SetLocalObject(locationid, obj)) || DanteInput.Any(o => o.SetLocalObject(locationid, obj)) || DanteOutput.Any(o => o.SetLocalObject(locationid, obj))

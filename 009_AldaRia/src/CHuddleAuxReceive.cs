@@ -383,8 +383,12 @@ namespace DmsProtocol_V1
         }
       }
 
-      /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-      public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+      private CLocationID _RoomLocationID = new CLocationID();
+      /// <summary>
+      /// The channel's address in the configuration it is placed in (below the configuration's
+      /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+      /// </summary>
+      public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
       public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
       /// <summary>
       /// LocationID property</summary>
@@ -1172,6 +1176,7 @@ namespace DmsProtocol_V1
         // SetValues replaces _LocationID with a new instance. Meters created earlier in
         // ExtInitializer still hold the old instance.
         LocationID = new CLocationID(huddleauxreceive.LocationID);
+        RoomLocationID = new CLocationID(huddleauxreceive.RoomLocationID);
       }
 
       /// <summary>
@@ -1359,6 +1364,8 @@ namespace DmsProtocol_V1
       }
 
       public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+      /// <summary>Gives the channel its room address below the configuration's nodes.</summary>
+      public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
       /// <summary>
       /// Get free node details and set them into tNode</summary>
       public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
@@ -1396,6 +1403,8 @@ namespace DmsProtocol_V1
       /// this function gets the local object based on the Location ID</summary>
       public virtual object GetLocalObject(CLocationID locationid)
       {
+        // Its room address names this channel too.
+        if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
         object localObject = null;
 
         // A request matches when this object's path is a prefix of the requested path. An equal
@@ -1435,6 +1444,7 @@ namespace DmsProtocol_V1
       /// this function sets the local object based on the Location ID</summary>
       public virtual bool SetLocalObject(CLocationID locationid, object obj)
       {
+        if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
         bool isLocal = false;
         if (LocationID.IDNode.Length <= locationid.IDNode.Length)
         {
@@ -1663,6 +1673,7 @@ namespace DmsProtocol_V1
           // If the LocationID fails to serialize, the method returns early, and nothing is added
           // to rootNode.
           bRetVal = LocationID.ToXml(ref HuddleAuxReceiveNode, "LocationID");
+          bRetVal &= RoomLocationID.ToXml(ref HuddleAuxReceiveNode, "RoomLocationID");
           if (!bRetVal)
           {
             return bRetVal;
@@ -1800,6 +1811,10 @@ namespace DmsProtocol_V1
         {
           switch (node.Name.LocalName)
           {
+            case "RoomLocationID_LocationID":
+              bRetVal = RoomLocationID.FromXml(node, "", false, true);
+              if (!bRetVal) { return bRetVal; }
+              break;
             case "LocationID":
             case "LocationID_LocationID":
             {

@@ -257,8 +257,12 @@ public class CAuxTransmit :
             }
         }
     }
-    /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-    public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+    private CLocationID _RoomLocationID = new CLocationID();
+    /// <summary>
+    /// The channel's address in the configuration it is placed in (below the configuration's
+    /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+    /// </summary>
+    public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
     public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
     public CLocationID LocationID
     {
@@ -866,6 +870,7 @@ public class CAuxTransmit :
         CLocationID temp_var = huddleauxtransmit.LocationID;
         // The location is deep-copied, so the two objects do not share one CLocationID.
         LocationID = new CLocationID(temp_var);
+        RoomLocationID = new CLocationID(huddleauxtransmit.RoomLocationID);
     }
 
     /// <summary>
@@ -1032,6 +1037,8 @@ public class CAuxTransmit :
         return returnValue;
     }
     public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+    /// <summary>Gives the channel its room address below the configuration's nodes.</summary>
+    public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
     public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
     {
         if (addNode)
@@ -1056,6 +1063,8 @@ public class CAuxTransmit :
     }
     public virtual object? GetLocalObject(CLocationID locationid)
     {
+        // Its room address names this channel too.
+        if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
         object? returnObject = null;
         CLocationID tempLocationid = LocationID;
         // Matching is by prefix. The request must be at least as deep as this object's path and
@@ -1083,6 +1092,7 @@ public class CAuxTransmit :
     }
     public virtual bool SetLocalObject(CLocationID locationid, object? obj)
     {
+        if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
         bool returnValue = false;
         CLocationID tempLocationid = LocationID;
         if (tempLocationid.IDNode.Length <= locationid.IDNode.Length)
@@ -1266,6 +1276,7 @@ public class CAuxTransmit :
                 tempElement.SetAttributeValue(attribute.Name, attribute.Value);
             }
             returnValue = LocationID.ToXml(ref tempElement, "LocationID", 0);
+            returnValue &= RoomLocationID.ToXml(ref tempElement, "RoomLocationID", 0);
             // A LocationID failure returns early, and tempElement is never added to rootNode.
             if (!returnValue)
                 return returnValue;
@@ -1362,6 +1373,7 @@ public class CAuxTransmit :
         foreach (XElement nodeXml in rootNode.Nodes())
         {
             string nodeName = nodeXml.Name.LocalName;
+            if (nodeName == "RoomLocationID_LocationID") { returnValue = RoomLocationID.FromXml(nodeXml, "", false, true); if (!returnValue) return returnValue; continue; }
             if (nodeName == "LocationID" || nodeName == "LocationID_LocationID")
             {
                 returnValue = LocationID.FromXml(nodeXml);

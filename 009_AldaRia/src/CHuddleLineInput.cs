@@ -297,8 +297,12 @@ namespace DmsProtocol_V1
 				_SignalGenerator = value;
 			}
 		}
-		/// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-		public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+		private CLocationID _RoomLocationID = new CLocationID();
+		/// <summary>
+		/// The channel's address in the configuration it is placed in (below the configuration's
+		/// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+		/// </summary>
+		public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
 		public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
 		public CLocationID LocationID
 		{
@@ -854,6 +858,7 @@ namespace DmsProtocol_V1
 			// the source object do not leak into this one.
 			SignalGenerator = new CSignalGenerator(huddlelineinput.SignalGenerator);
 			LocationID = new CLocationID(huddlelineinput.LocationID);
+			RoomLocationID = new CLocationID(huddlelineinput.RoomLocationID);
 		}
 		public override bool Equals(object other)
 		{
@@ -1000,6 +1005,8 @@ namespace DmsProtocol_V1
 		}
 
 		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+		/// <summary>Gives the channel its room address below the configuration's nodes.</summary>
+		public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
 		/// <summary>
 		/// This appends this object's node to the parent's path and stores the result as
 		/// LocationID. TotalSize is recomputed from the serialized length, so it needs the new node
@@ -1042,6 +1049,8 @@ namespace DmsProtocol_V1
 		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		public virtual object GetLocalObject(CLocationID locationid)
 		{
+			// Its room address names this channel too.
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
 			object result = null;
 			CLocationID ourlocationid = LocationID;
 			// is this object the node we are trying to find, or is the node one of our children, or is it unrelated?
@@ -1075,6 +1084,7 @@ namespace DmsProtocol_V1
 		}
 		public virtual bool SetLocalObject(CLocationID locationid, object obj)
 		{
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
 			bool result = false;
 			CLocationID ourlocationid = LocationID;
 			// is this object the node we are trying to find, or is the node one of our children, or is it unrelated?
@@ -1195,6 +1205,7 @@ namespace DmsProtocol_V1
 				result = SignalGenerator.ToXml(ref objectNode, "SignalGenerator");
 				if (!result) return result;
 				result = LocationID.ToXml(ref objectNode, "LocationID");
+				result &= RoomLocationID.ToXml(ref objectNode, "RoomLocationID");
 				if (!result) return result;
 				foreach (XElement node in _UnknownNodes)
 				{
@@ -1256,6 +1267,10 @@ namespace DmsProtocol_V1
 						result = SignalGenerator.FromXml(node, "", false, true);
 						// An early return here skips the block that turns notifications back on,
 						// so they stay off when sendNotifications was false.
+						if (!result) return result;
+						break;
+					case "RoomLocationID_LocationID":
+						result = RoomLocationID.FromXml(node, "", false, true);
 						if (!result) return result;
 						break;
 					case "LocationID":

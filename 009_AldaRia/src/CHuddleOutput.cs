@@ -819,8 +819,12 @@ namespace DmsProtocol_V1;
         get { return _Limiter; }
         set { _Limiter = value; }
     }
-            /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-            public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+            private CLocationID _RoomLocationID = new CLocationID();
+            /// <summary>
+            /// The channel's address in the configuration it is placed in (below the configuration's
+            /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+            /// </summary>
+            public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
             private bool _ReferenceUsed;
 
             /// <summary>True when the output is the echo-cancellation reference of some channel.</summary>
@@ -885,6 +889,7 @@ namespace DmsProtocol_V1;
             this.GraphicEqualizer = new CGraphicEqualizer(huddleoutput.GraphicEqualizer);
             this.Limiter = new CLimiter(huddleoutput.Limiter);
             this.LocationID = new CLocationID(huddleoutput.LocationID);
+            this.RoomLocationID = new CLocationID(huddleoutput.RoomLocationID);
         }
 
 		public override bool Equals(object other)
@@ -1110,6 +1115,8 @@ namespace DmsProtocol_V1;
         }
 
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+        /// <summary>Gives the channel its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
         public virtual void SetLocationNodes(CIDNode[] nodes, bool addNode = true)
         {
             // replace our node with this one
@@ -1151,6 +1158,8 @@ namespace DmsProtocol_V1;
         public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
+            // Its room address names this channel too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             object rtn = null;
 
             // Find this object.
@@ -1191,6 +1200,7 @@ namespace DmsProtocol_V1;
 
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             bool rtn = false;
 
             // Find this object.
@@ -1390,6 +1400,7 @@ namespace DmsProtocol_V1;
                 rtnbool = Limiter.ToXml(ref res, "Limiter");
                 if (!rtnbool) return rtnbool;
                 rtnbool = LocationID.ToXml(ref res, "LocationID");
+                rtnbool &= RoomLocationID.ToXml(ref res, "RoomLocationID");
                 if (!rtnbool) return rtnbool;
                 // Nodes we didn't recognize.
                 foreach (XElement node in _UnknownNodes)
@@ -1482,6 +1493,10 @@ namespace DmsProtocol_V1;
                     case "Limiter":
                     case "Limiter_Limiter":
                         rtnbool = Limiter.FromXml(node, "", false, true);
+                        if (!rtnbool) return rtnbool;
+                        break;
+                    case "RoomLocationID_LocationID":
+                        rtnbool = RoomLocationID.FromXml(node, "", false, true);
                         if (!rtnbool) return rtnbool;
                         break;
                     case "LocationID":

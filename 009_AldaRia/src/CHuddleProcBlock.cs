@@ -483,8 +483,12 @@ namespace DmsProtocol_V1
 			}
 		}
 		
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+        /// <summary>
+        /// The block's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         public CLocationID StackLocationID { get { return LocationID; } set { LocationID = value; } }
         public CLocationID LocationID
 		{
@@ -1119,6 +1123,7 @@ namespace DmsProtocol_V1
 			this.HuddleCompressor = new CHuddleCompressor(huddleprocblock.HuddleCompressor);
 			this.DelayObject = new CDelay(huddleprocblock.DelayObject);
 			this.LocationID = new CLocationID(huddleprocblock.LocationID);
+			this.RoomLocationID = new CLocationID(huddleprocblock.RoomLocationID);
 		}
         
 		public override bool Equals(object other)
@@ -1439,6 +1444,8 @@ namespace DmsProtocol_V1
 		}
 
 		public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+		/// <summary>Gives the block its room address below the configuration's nodes.</summary>
+		public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
 		/// <summary>
 		/// Builds this block's location path by appending its own node (ID, type 1157) to the
 		/// parent's path. For example, a parent path [A] becomes [A, this]. Each child then
@@ -1489,6 +1496,8 @@ namespace DmsProtocol_V1
 		public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
 		public virtual object GetLocalObject(CLocationID locationid)
 		{
+			// Its room address names this block too.
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
 			object retObj = null;
 
 			CLocationID localid = this.LocationID;
@@ -1526,6 +1535,7 @@ namespace DmsProtocol_V1
         
 		public virtual bool SetLocalObject(CLocationID locationid, object obj)
 		{
+			if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
 			bool retBool = false;
 
 			CLocationID localid = this.LocationID;
@@ -1735,6 +1745,7 @@ namespace DmsProtocol_V1
 				retBool = DelayObject.ToXml(ref myRoot, "DelayObject", 0);
 				if (retBool == false) { return retBool; }
 				retBool = LocationID.ToXml(ref myRoot, "LocationID", 0);
+				retBool &= RoomLocationID.ToXml(ref myRoot, "RoomLocationID", 0);
 				if (retBool == false) { return retBool; }
 
 				// Extra nodes
@@ -1845,6 +1856,10 @@ namespace DmsProtocol_V1
 					case "DelayObject":
 					case "DelayObject_Delay":
 						retBool = DelayObject.FromXml(element, "", false, true);
+						if (retBool == false) { return retBool; }
+						break;
+					case "RoomLocationID_LocationID":
+						retBool = RoomLocationID.FromXml(element, "", false, true);
 						if (retBool == false) { return retBool; }
 						break;
 					case "LocationID":

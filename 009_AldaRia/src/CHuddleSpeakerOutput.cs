@@ -354,8 +354,12 @@ namespace DmsProtocol_V1
             set { this._Limiter = value; }
         }
 
-        /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-        public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+        private CLocationID _RoomLocationID = new CLocationID();
+        /// <summary>
+        /// The channel's address in the configuration it is placed in (below the configuration's
+        /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+        /// </summary>
+        public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
         private bool _ReferenceUsed;
 
         /// <summary>True when the output is the echo-cancellation reference of some channel.</summary>
@@ -835,6 +839,7 @@ namespace DmsProtocol_V1
             GraphicEqualizer = new CGraphicEqualizer(huddlespeakeroutput.GraphicEqualizer);
             Limiter = new CLimiter(huddlespeakeroutput.Limiter);
             LocationID = new CLocationID(huddlespeakeroutput.LocationID);
+            RoomLocationID = new CLocationID(huddlespeakeroutput.RoomLocationID);
         }
 
         /// <summary>
@@ -1021,6 +1026,8 @@ namespace DmsProtocol_V1
         }
 
         public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+        /// <summary>Gives the channel its room address below the configuration's nodes.</summary>
+        public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
         /// <summary>
         /// With addNode set, this object's node (ID, type 1154) is appended to the parent path. The
         /// children then receive the extended path.
@@ -1058,6 +1065,8 @@ namespace DmsProtocol_V1
         public object GetObject(CLocationID locationid) { return GetLocalObject(locationid); }
         public virtual object GetLocalObject(CLocationID locationid)
         {
+            // Its room address names this channel too.
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
             object obj = null;
             CLocationID myLID = this.LocationID;
 
@@ -1090,6 +1099,7 @@ namespace DmsProtocol_V1
 
         public virtual bool SetLocalObject(CLocationID locationid, object obj)
         {
+            if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
             bool success = false;
             CLocationID myLID = this.LocationID;
 
@@ -1309,6 +1319,7 @@ namespace DmsProtocol_V1
                 status = Limiter.ToXml(ref huddlespeakeroutputNode, "Limiter");
 		if(!status) return status;
                 status = LocationID.ToXml(ref huddlespeakeroutputNode, "LocationID");
+                status &= RoomLocationID.ToXml(ref huddlespeakeroutputNode, "RoomLocationID");
 		if(!status) return status;
 
                 foreach(XElement xnode in _UnknownNodes)
@@ -1406,6 +1417,10 @@ namespace DmsProtocol_V1
                     case "Limiter":
                     case "Limiter_Limiter":
                         status = Limiter.FromXml(element, "", false, true);
+                        if(status) break;
+                        return status;
+                    case "RoomLocationID_LocationID":
+                        status = RoomLocationID.FromXml(element, "", false, true);
                         if(status) break;
                         return status;
                     case "LocationID":

@@ -581,8 +581,12 @@ namespace DmsProtocol_V1
         }
     }
     private CLocationID _LocationID = new CLocationID();
-    /// <summary>Room and stack addresses are the LocationID under the names callers use.</summary>
-    public CLocationID RoomLocationID { get { return LocationID; } set { LocationID = value; } }
+    private CLocationID _RoomLocationID = new CLocationID();
+    /// <summary>
+    /// The channel's address in the configuration it is placed in (below the configuration's
+    /// room address), apart from its LocationID, its address on its unit. The stack address is the LocationID.
+    /// </summary>
+    public CLocationID RoomLocationID { get { return _RoomLocationID; } set { _RoomLocationID = value ?? new CLocationID(); } }
     private CLocationID _ReferenceLocationID = new CLocationID();
 
     /// <summary>The room address of the output the channel's echo canceller takes as its reference.</summary>
@@ -1073,6 +1077,7 @@ namespace DmsProtocol_V1
         this.Gate = new CGate(huddlemicrophone.Gate);
         this.NoiseCancellation = new CNoiseCancellation(huddlemicrophone.NoiseCancellation);
         this.LocationID = new CLocationID(huddlemicrophone.LocationID);
+        this.RoomLocationID = new CLocationID(huddlemicrophone.RoomLocationID);
         this.ReferenceLocationID = new CLocationID(huddlemicrophone.ReferenceLocationID);
         this.Compressor = new CCompressor(huddlemicrophone.Compressor);
         this.Delay = new CDelay(huddlemicrophone.Delay);
@@ -1476,6 +1481,8 @@ namespace DmsProtocol_V1
     }
     
     public void SetStackLocationNodes(CIDNode[] nodes, bool addNode = true) { SetLocationNodes(nodes, addNode); }
+    /// <summary>Gives the channel its room address below the configuration's nodes.</summary>
+    public void SetRoomLocationNodes(CIDNode[] nodes, bool addNode = true) { if (addNode) { RoomLocationID = RoomObjectTree.RoomAddress(nodes, DataType, ID); } }
     /// <summary>
     /// Builds this object's location path by appending its own node (ObjectID = ID, Type = 1151) to
     /// the parent's path, then passes the new path down to every child. ID must already be set
@@ -1528,6 +1535,8 @@ namespace DmsProtocol_V1
     /// </summary>
     public virtual object GetLocalObject(CLocationID locationid)
     {
+        // Its room address names this channel too.
+        if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { return this; }
         object retValue = null;
         CLocationID localID = this.LocationID;
         // A path shorter than this object's own path can never match.
@@ -1565,6 +1574,7 @@ namespace DmsProtocol_V1
     /// </summary>
     public virtual bool SetLocalObject(CLocationID locationid, object obj)
     {
+        if (RoomLocationID.IDNode.Length > 0 && RoomLocationID.IDNodeEquals(locationid.IDNode)) { locationid = LocationID; }
         bool retValue = false;
         CLocationID localID = this.LocationID;
         if (localID.IDNode.Length <= locationid.IDNode.Length)
@@ -1942,6 +1952,7 @@ namespace DmsProtocol_V1
                 return retValue;
             }
             retValue = this._LocationID.ToXml(ref curRootNode, "LocationID", 0);
+            retValue &= this._RoomLocationID.ToXml(ref curRootNode, "RoomLocationID", 0);
             if (!retValue)
             {
                 return retValue;
@@ -2190,6 +2201,15 @@ namespace DmsProtocol_V1
                 case "LocationID":
                 {
                     retValue = this._LocationID.FromXml(curSubNode, "", false, true);
+                    if (!retValue )
+                    {
+                        return retValue;
+                    }
+                    break;
+                }
+                case "RoomLocationID_LocationID":
+                {
+                    retValue = this._RoomLocationID.FromXml(curSubNode, "", false, true);
                     if (!retValue )
                     {
                         return retValue;

@@ -840,6 +840,26 @@ namespace Core.Tests
                 Assert.Equal(2, huddle.HuddleProcBlock.Length);
                 Assert.Single(huddle.BMACTHDeviceProps);
                 Assert.True(manager.KrnlManager.GetAllAllocatedChannels().OfType<CHuddleSpeakerOutput>().First().ReferenceUsed);
+                // a new Huddle design whose preset is cloned as the preset bar clones it, saved and reopened: each Huddle kind's channel keeps
+                // its unit address (where the unit holds a channel of its kind) and its own room address, in source and clone; a rename of
+                // the clone's Mic1 as the flow view sends it (property 0 at both addresses) renames the clone's Mic1 alone
+                manager.CloseProject();
+                manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                string hkSource = manager.KrnlManager.GetActiveConfig().Name, hkClone = ClonePreset(manager, manager.KrnlManager.GetActiveConfig()).Name;
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Huddle));
+                CHuddleDeviceProps hkUnit = Assert.Single(manager.KrnlManager.GetHuddleDeviceProps());
+                foreach (CConfig hkPreset in new[] { hkSource, hkClone }.Select(n => manager.KrnlManager.GetConfig(n)))
+                    foreach (IChannel hkChannel in new IChannel[] { hkPreset.HuddleMicrophone[0], hkPreset.HuddleLineInput[0], hkPreset.HuddleOutput[0], hkPreset.HuddleSpeakerOutput[0], hkPreset.HuddleProcBlock[0], hkPreset.AuxReceive[0], hkPreset.AuxTransmit[0] })
+                    {
+                        Assert.IsType(hkChannel.GetType(), hkUnit.GetObject(hkChannel.LocationID));
+                        Assert.True(hkPreset.RoomLocationID.IsParentOf(hkChannel.RoomLocationID));
+                        Assert.Same(hkChannel, hkPreset.GetRoomObject(hkChannel.RoomLocationID));
+                    }
+                IChannel hkMic = manager.KrnlManager.GetConfig(hkClone).HuddleMicrophone[0];
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { PropertyID = 0, LocationID = hkMic.LocationID, RoomLocationID = hkMic.RoomLocationID, ObjectData = "Guest", SuccessStatus = true }));
+                Assert.Equal(("Guest", "Mic1", "Mic1"), (hkMic.Name, manager.KrnlManager.GetConfig(hkSource).HuddleMicrophone[0].Name, hkUnit.HuddleMicrophone[0].Name));
             }
             finally
             {

@@ -403,6 +403,33 @@ namespace Core.Tests
                 // and so do the BMA CT's mic (45) and speakers (47), the route going to its second speaker's own number
                 Assert.Contains("1,1,47,2,", received[config.Name + "_MTCF"]);
                 Assert.Equal(new[] { "45,1,BCT-0001", "47,1,BCT-0001", "47,2,BCT-0001", "48,1,B360-0050", "49,1,B360-0050", "49,2,B360-0050", "52,1,B360-0050" }, received["GlobalAllocation.txt"].Split('\n').Select(r => r.Split(',')).Where(r => r[0] is "45" or "47" or "48" or "49" or "52").Select(r => r[0] + "," + r[1] + "," + r[3]).Order());
+                // A new Huddle design (through BusinessManager.Manager, which the Huddle kernel manager names its P-Link by) whose preset is
+                // cloned as the preset bar clones it, exported as the push makes its files (TimpDeviceHandler.PrepCommitProjectFiles): both
+                // presets' rows name Mic1 38,1, Mic2 38,2 and Speaker1 41,1. Its CT-H speakers are unplaced (deleted as the flow view deletes
+                // channels) until issue 106 item 1 gives them a room address of their own: placed, they make the export throw elsewhere.
+                BusinessManager hkManager = BusinessManager.Manager;
+                try
+                {
+                    hkManager.CreateNewProject(EDeviceTypes.Huddle, new CVersion { Major = 1, Minor = 2 }, "Huddle room");
+                    CConfig hkSource = hkManager.KrnlManager.GetActiveConfig();
+                    foreach (CBMACTHSpeakerOutput hkSpeaker in hkSource.CTHSpeakerOutput.ToArray())
+                        Assert.Equal(EErrorCode.NoError, hkManager.SendCommand(new CDeallocateAssetCmd { AssetRoomLocationID = hkSpeaker.RoomLocationID, RoomLocationID = hkSource.RoomLocationID }));
+                    Assert.Equal(EErrorCode.NoError, hkManager.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = hkManager.KrnlManager.GetFirstSubroom().RoomLocationID, Name = hkSource.Name + "_copy" }));
+                    CConfig hkCopy = hkManager.KrnlManager.GetConfig(hkSource.Name + "_copy"), hkFilled = new CConfig(hkSource) { Name = hkCopy.Name, IsActive = hkCopy.IsActive, ObjectIndex = hkCopy.ObjectIndex };
+                    hkFilled.RoomLocationID.SetValues(hkCopy.RoomLocationID);
+                    Assert.Equal(EErrorCode.NoError, hkManager.SendCommand(new CSetValueObjectCmd { RoomLocationID = hkCopy.RoomLocationID, ObjectData = hkFilled, PropertyID = (uint)hkCopy.DataType }));
+                    Assert.True(PelreTix.C1Packet.TarredXmlToObject(hkManager.KernelToBytes(hkManager.KrnlManager), out object hkSaved, out int _));
+                    var hkExport = new EPAT2RoomR { Kernel = ((CFileContainerCmd)hkSaved).Kernel };
+                    Assert.True(hkExport.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "008", "vbox.csv"))));
+                    AwaitPropertyMap(hkExport);
+                    Assert.True(hkExport.CreateCSVFiles(Path.Combine(folder, "huddle")));
+                    foreach (string hkPreset in new[] { hkSource.Name, hkCopy.Name })
+                        Assert.Subset(File.ReadAllLines(Path.Combine(folder, "huddle", hkPreset + "_EPCF")).ToHashSet(), new HashSet<string> { "38,1,1,10,Mic1", "38,2,1,10,Mic2", "41,1,1,9,Speaker1" });
+                }
+                finally
+                {
+                    hkManager.CloseProject();
+                }
             }
             finally
             {
