@@ -404,10 +404,11 @@ namespace Core.Tests
                 Assert.Contains("1,1,47,2,", received[config.Name + "_MTCF"]);
                 Assert.Equal(new[] { "45,1,BCT-0001", "47,1,BCT-0001", "47,2,BCT-0001", "48,1,B360-0050", "49,1,B360-0050", "49,2,B360-0050", "52,1,B360-0050" }, received["GlobalAllocation.txt"].Split('\n').Select(r => r.Split(',')).Where(r => r[0] is "45" or "47" or "48" or "49" or "52").Select(r => r[0] + "," + r[1] + "," + r[3]).Order());
 
-                // A new Huddle design (nothing changed), its unit given the serial of the connected HUD-001 unit (the stand-in's unit
+                // A new Huddle design whose preset is cloned as the preset bar clones it, its unit given the serial of the connected HUD-001 unit (the stand-in's unit
                 // answering its vbox table as a Huddle), pushed as the Load tab pushes (MarriageModel.TryPush): the push completes,
                 // the unit takes the design's export, and beside the Huddle's mics (38) and speaker (41) its built-in CT-H mic goes
-                // out as 50,1 naming the unit's serial, matched to its CT-H's record (not 50,0), and its two speakers (51) each under its own number.
+                // out as 50,1 naming the unit's serial, matched to its CT-H's record (not 50,0), and its two speakers (51) each under its own number;
+                // both presets' rows name Mic1 38,1, Mic2 38,2 and Speaker1 41,1.
                 using var hpUnit = new CP2Tests.TimpUnit();
                 var hpAnswer = hpUnit.Device.AnswerPacket;
                 hpUnit.Device.AnswerPacket = d => hpAnswer(d) is byte[] a ? System.Text.Encoding.Latin1.GetBytes(System.Text.Encoding.Latin1.GetString(a).Replace("TIMP-016,SN1001", "HUD-001,HUD0001")) : null;
@@ -421,6 +422,11 @@ namespace Core.Tests
                 var hpOffline = BusinessManager.Manager;
                 Assert.Equal(EErrorCode.NoError, hpOffline.CreateNewProject(EDeviceTypes.Huddle, new CVersion { Major = 8 }, "Huddle room"));
                 Assert.Single(hpOffline.KrnlManager.GetHuddleDeviceProps()).SerialNumber = "HUD0001";
+                CConfig hpSource = hpOffline.KrnlManager.GetActiveConfig();
+                Assert.Equal(EErrorCode.NoError, hpOffline.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = hpOffline.KrnlManager.GetFirstSubroom().RoomLocationID, Name = hpSource.Name + "_copy" }));
+                CConfig hpCopy = hpOffline.KrnlManager.GetConfig(hpSource.Name + "_copy"), hpFilled = new CConfig(hpSource) { Name = hpCopy.Name, IsActive = hpCopy.IsActive, ObjectIndex = hpCopy.ObjectIndex };
+                hpFilled.RoomLocationID.SetValues(hpCopy.RoomLocationID);
+                Assert.Equal(EErrorCode.NoError, hpOffline.SendCommand(new CSetValueObjectCmd { RoomLocationID = hpCopy.RoomLocationID, ObjectData = hpFilled, PropertyID = (uint)hpCopy.DataType }));
                 byte[] hpDesign = hpConnection.KernelToBytes(hpOffline.KrnlManager);
                 hpOffline.CloseProject();
                 var hpPushed = new ManualResetEventSlim();
@@ -435,6 +441,8 @@ namespace Core.Tests
                 Assert.True(hpExport.CreateCSVFiles(Path.Combine(folder, "hp")));
                 Assert.Equal(Directory.GetFiles(Path.Combine(folder, "hp")).ToDictionary(Path.GetFileName, f => System.Text.Encoding.Latin1.GetString(File.ReadAllBytes(f))).OrderBy(x => x.Key), hpReceived.OrderBy(x => x.Key));
                 Assert.Equal(new[] { "38,1,Mic1,", "38,2,Mic2,", "41,1,Speaker1,", "50,1,BMA_CTH,HUD0001", "51,1,BMA_CTH_Speaker1,HUD0001", "51,2,BMA_CTH_Speaker2,HUD0001" }, hpReceived["GlobalAllocation.txt"].Split('\n').Select(r => r.Trim().Split(',')).Where(r => r is ["38", "1" or "2", ..] or ["41", "1", ..] or ["50" or "51", ..]).Select(r => string.Join(",", r[..4])));
+                foreach (string hpPreset in new[] { hpSource.Name, hpCopy.Name })
+                    Assert.Subset(hpReceived[hpPreset + "_EPCF"].Split('\n').Select(r => r.Trim()).ToHashSet(), new HashSet<string> { "38,1,1,10,Mic1", "38,2,1,10,Mic2", "41,1,1,9,Speaker1" });
             }
             finally
             {
