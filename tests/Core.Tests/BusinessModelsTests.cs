@@ -1966,13 +1966,13 @@ namespace Core.Tests
         /// finds under the address the kernel reports.
         /// </summary>
         /// <summary>A preset cloned as the preset bar does it (PartitionManagerModel): a new preset added, then filled with a copy of the source.</summary>
-        private static CConfig ClonePreset(BusinessManager manager, CConfig source)
+        internal static CConfig ClonePreset(BusinessManager manager, CConfig source)
         {
             Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = manager.KrnlManager.GetFirstSubroom().RoomLocationID, Name = source.Name + "_copy" }));
             CConfig target = manager.KrnlManager.GetConfig(source.Name + "_copy");
             CConfig filled = new CConfig(source) { Name = target.Name, IsActive = target.IsActive, ObjectIndex = target.ObjectIndex };
             filled.RoomLocationID.SetValues(target.RoomLocationID);
-            manager.SendCommand(new CSetValueObjectCmd { RoomLocationID = target.RoomLocationID, ObjectData = filled, PropertyID = (uint)target.DataType });
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueObjectCmd { RoomLocationID = target.RoomLocationID, ObjectData = filled, PropertyID = (uint)target.DataType }));
             return target;
         }
 

@@ -422,11 +422,7 @@ namespace Core.Tests
                 var hpOffline = BusinessManager.Manager;
                 Assert.Equal(EErrorCode.NoError, hpOffline.CreateNewProject(EDeviceTypes.Huddle, new CVersion { Major = 8 }, "Huddle room"));
                 Assert.Single(hpOffline.KrnlManager.GetHuddleDeviceProps()).SerialNumber = "HUD0001";
-                CConfig hpSource = hpOffline.KrnlManager.GetActiveConfig();
-                Assert.Equal(EErrorCode.NoError, hpOffline.SendCommand(new CAllocateRoomAssetCmd { Type = (ushort)EDataType.Configuration, RoomLocationID = hpOffline.KrnlManager.GetFirstSubroom().RoomLocationID, Name = hpSource.Name + "_copy" }));
-                CConfig hpCopy = hpOffline.KrnlManager.GetConfig(hpSource.Name + "_copy"), hpFilled = new CConfig(hpSource) { Name = hpCopy.Name, IsActive = hpCopy.IsActive, ObjectIndex = hpCopy.ObjectIndex };
-                hpFilled.RoomLocationID.SetValues(hpCopy.RoomLocationID);
-                Assert.Equal(EErrorCode.NoError, hpOffline.SendCommand(new CSetValueObjectCmd { RoomLocationID = hpCopy.RoomLocationID, ObjectData = hpFilled, PropertyID = (uint)hpCopy.DataType }));
+                CConfig hpSource = hpOffline.KrnlManager.GetActiveConfig(), hpCopy = BusinessModelsTests.ClonePreset(hpOffline, hpSource);
                 byte[] hpDesign = hpConnection.KernelToBytes(hpOffline.KrnlManager);
                 hpOffline.CloseProject();
                 var hpPushed = new ManualResetEventSlim();
