@@ -929,6 +929,7 @@ namespace DmsProtocol_V1
             this.GainMin = cthspeakeroutput.GainMin;
             this.GainMax = cthspeakeroutput.GainMax;
             this.ModelID = cthspeakeroutput.ModelID;
+            this.ReferenceUsed = cthspeakeroutput.ReferenceUsed;
             this.LocationID = new CLocationID(cthspeakeroutput.LocationID);
             this.RoomLocationID = new CLocationID(cthspeakeroutput.RoomLocationID);
             // This makes deep copies of LocationID and each filter, so the source and this object

@@ -883,6 +883,7 @@ namespace DmsProtocol_V1;
             this.GainMax = huddleoutput.GainMax;
             this.ModelID = huddleoutput.ModelID;
             this.ChannelDeliveryID = huddleoutput.ChannelDeliveryID;
+            this.ReferenceUsed = huddleoutput.ReferenceUsed;
 
             // The sub-objects are deep-copied, so the source and this instance never share
             // equalizer, limiter or location objects.

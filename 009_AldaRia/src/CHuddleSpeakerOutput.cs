@@ -833,6 +833,7 @@ namespace DmsProtocol_V1
             this.GainMin = huddlespeakeroutput.GainMin;
             this.GainMax = huddlespeakeroutput.GainMax;
             this.ModelID = huddlespeakeroutput.ModelID;
+            this.ReferenceUsed = huddlespeakeroutput.ReferenceUsed;
             // Children are replaced with copies rather than shared, so later edits to the source
             // do not reach this object. Meters created in ExtInitializer keep the previous
             // LocationID instance.

@@ -869,6 +869,29 @@ namespace Core.Tests
                 IChannel hkMic = manager.KrnlManager.GetConfig(hkClone).HuddleMicrophone[0];
                 Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { PropertyID = 0, LocationID = hkMic.LocationID, RoomLocationID = hkMic.RoomLocationID, ObjectData = "Guest", SuccessStatus = true }));
                 Assert.Equal(("Guest", "Mic1", "Mic1"), (hkMic.Name, manager.KrnlManager.GetConfig(hkSource).HuddleMicrophone[0].Name, hkUnit.HuddleMicrophone[0].Name));
+                // hs: "+S" on Output1, Speaker1 and BMA_CTH_Speaker1 of a new Huddle design as the flow view sends it, then the preset cloned:
+                // each output of the clone takes the source's "+S" state; "+S" removed on the clone's Speaker1 changes the clone alone, with
+                // Undo/Redo; both presets keep their own state through save and reopen
+                manager.CloseProject();
+                manager.CreateNewProject(EDeviceTypes.Huddle, Version1, "Huddle room");
+                CConfig hsSource = manager.KrnlManager.GetActiveConfig();
+                Action<IChannel, bool> hsTag = (o, on) => Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(o.RoomLocationID), PropertyID = COutput.ReferenceUsedPropertyID, ObjectData = on }));
+                Func<string, string> hsTagged = n => { CConfig c = manager.KrnlManager.GetConfig(n); return string.Join(" ", c.HuddleOutput.Cast<IChannel>().Concat(c.HuddleSpeakerOutput).Concat(c.CTHSpeakerOutput).Where(o => (bool)((dynamic)o).ReferenceUsed).Select(o => o.Name)); };
+                foreach (IChannel hsOutput in new IChannel[] { hsSource.HuddleOutput[0], hsSource.HuddleSpeakerOutput[0], hsSource.CTHSpeakerOutput[0] })
+                    hsTag(hsOutput, true);
+                string hsClone = ClonePreset(manager, hsSource).Name, hsAll = "Output1 Speaker1 BMA_CTH_Speaker1", hsUntagged = "Output1 BMA_CTH_Speaker1";
+                Assert.Equal((hsAll, hsAll), (hsTagged(hsSource.Name), hsTagged(hsClone)));
+                manager.HistoryManager.IsStopped = false;
+                hsTag(manager.KrnlManager.GetConfig(hsClone).HuddleSpeakerOutput[0], false);
+                Assert.Equal((hsAll, hsUntagged), (hsTagged(hsSource.Name), hsTagged(hsClone)));
+                Assert.True(manager.HistoryManager.Undo());
+                Assert.Equal((hsAll, hsAll), (hsTagged(hsSource.Name), hsTagged(hsClone)));
+                Assert.True(manager.HistoryManager.Redo());
+                manager.HistoryManager.IsStopped = true;
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Huddle));
+                Assert.Equal((hsAll, hsUntagged), (hsTagged(hsSource.Name), hsTagged(hsClone)));
             }
             finally
             {
