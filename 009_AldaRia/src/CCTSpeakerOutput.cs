@@ -1043,6 +1043,7 @@ namespace DmsProtocol_V1
 			this.GainMin  = ctspeakeroutput.GainMin;
 			this.GainMax  = ctspeakeroutput.GainMax;
 			this.ModelID  = ctspeakeroutput.ModelID;
+			this.ReferenceUsed = ctspeakeroutput.ReferenceUsed;
 			// Location and filters are deep-copied through copy constructors, so the two objects
 			// never share child instances.
 			this.LocationID = new CLocationID(ctspeakeroutput.LocationID);

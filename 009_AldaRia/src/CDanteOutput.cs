@@ -237,6 +237,7 @@ namespace DmsProtocol_V1
             ChannelName = danteoutput.ChannelName;
             ChannelSecondaryName = danteoutput.ChannelSecondaryName;
             ModelID = danteoutput.ModelID;
+            ReferenceUsed = danteoutput.ReferenceUsed;
             // LocationID is copied into a new instance rather than shared, so later changes to the
             // source's location do not affect this object.
             LocationID = new CLocationID(danteoutput.LocationID);

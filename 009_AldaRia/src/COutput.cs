@@ -1918,6 +1918,7 @@ namespace DmsProtocol_V1
             ModelID = output.ModelID;
             MicLineSwitch = output.MicLineSwitch;
             ChannelDeliveryID = output.ChannelDeliveryID;
+            ReferenceUsed = output.ReferenceUsed;
 
             // Sub-objects are copied through their copy constructors, so this output never shares
             // filter, compressor, delay, equalizer, limiter or location instances with the source.

@@ -634,6 +634,7 @@ namespace DmsProtocol_V1
 			GainMin = speakeroutput.GainMin;
 			GainMax = speakeroutput.GainMax;
 			ModelID = speakeroutput.ModelID;
+			ReferenceUsed = speakeroutput.ReferenceUsed;
 
 			// The copy constructors give this object its own filter and sub-object instances, so
 			// later edits to the source do not reach it.

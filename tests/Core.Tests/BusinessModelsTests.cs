@@ -76,6 +76,22 @@ namespace Core.Tests
                 COutput output = ((CTimp128DeviceProps)Assert.Single(manager.KrnlManager.GetTimpDevicePropsByStackOrder())).Outputs[0];
                 manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(output.LocationID), RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Speaker" });
                 manager.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(output.RoomLocationID), PropertyID = COutput.ReferenceUsedPropertyID, ObjectData = true });
+                // a BMA CT P-Link's two speakers placed, the first tagged "+S": the preset bar's clone keeps each output's tag, and "+S" removed on the clone's unit output is the clone's alone, with Undo/Redo
+                manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = manager.KrnlManager.GetTimpDevicePropsByStackOrder().Single().LocationID, Type = (uint)EDataType.PPLINKBMACT, Name = "BMA CT" });
+                foreach (CBMACTSpeakerOutput cpSpeaker in manager.KrnlManager.GetAllPlinkDeviceProps().OfType<CBMACTDeviceProps>().Single().CTSpeakerOutput)
+                    manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = cpSpeaker.LocationID, RoomLocationID = manager.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Ceiling", Type = (uint)cpSpeaker.DataType });
+                bool[] CpTags(params CConfig[] configs) => configs.SelectMany(c => c.Outputs.Select(o => o.ReferenceUsed).Concat(c.CTSpeakerOutput.Select(o => o.ReferenceUsed))).ToArray();
+                void CpTag(IChannel channel, bool used) => manager.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(channel.RoomLocationID), PropertyID = COutput.ReferenceUsedPropertyID, ObjectData = used });
+                CConfig cpSource = manager.KrnlManager.GetActiveConfig();
+                CpTag(cpSource.CTSpeakerOutput[0], true);
+                CConfig cpClone = ClonePreset(manager, cpSource);
+                bool[] cpTagged = { true, true, false }, cpUntagged = { false, true, false };
+                Assert.Equal(cpTagged.Concat(cpTagged), CpTags(cpSource, cpClone));
+                manager.HistoryManager.IsStopped = false;
+                CpTag(cpClone.Outputs[0], false);
+                Assert.Equal(cpTagged.Concat(cpUntagged), CpTags(cpSource, cpClone));
+                Assert.True(manager.HistoryManager.Undo() && CpTags(cpClone).SequenceEqual(cpTagged) && manager.HistoryManager.Redo());
+                Assert.Equal(cpTagged.Concat(cpUntagged), CpTags(cpSource, cpClone));
                 // two macros as the macro editor stores them (MacroCommandVM): one mutes the speaker and runs the other
                 string Line(ICmd cmd) { XElement ele = new XElement("Command"); cmd.ToXml(ref ele, "", 0); return ele.ToString(); }
                 string[] lines = { Line(new CSetValueCmd { RoomLocationID = new CLocationID(output.RoomLocationID), PropertyID = COutput.Mute_PropertyID, ObjectData = true }), Line(new CRunCmd { Name = "Morning" }) };
@@ -94,6 +110,7 @@ namespace Core.Tests
                 Assert.Equal("Board room", manager.GetActiveProjectClone().Kernel.Name);
                 Assert.Equal("Part_A_Preset_1", manager.KrnlManager.GetActiveConfig().Name);
                 Assert.True(Assert.Single(manager.KrnlManager.GetActiveConfig().Outputs).ReferenceUsed);
+                Assert.Equal(cpTagged.Concat(cpUntagged), CpTags(manager.KrnlManager.GetConfig(cpSource.Name), manager.KrnlManager.GetConfig(cpClone.Name)));
                 // the macros come back with their lines, also in the translator's copy of the kernel that the push reads (EPAT2RoomR.Kernel)
                 foreach (CKernel kernel in new[] { manager.KrnlManager.GetKernel(), new RenroNor.EPAT2RoomR { Kernel = manager.KrnlManager.GetKernel() }.Kernel })
                 {
