@@ -17,6 +17,7 @@ namespace DmsProtocol_V1
         public static uint PhantomPowerEnablePropertyID { get { return 65940; } }
         public static uint CoarseGainPropertyID { get { return 231; } }
         public static uint MicLineSwitchPropertyID { get { return 66401; } }
+        public static uint ReferenceUsedPropertyID { get { return COutput.ReferenceUsedPropertyID; } }
 
         public CAnalogIO()
         {

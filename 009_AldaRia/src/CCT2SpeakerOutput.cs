@@ -539,6 +539,7 @@ namespace DmsProtocol_V1
 			this.GainMin = ct2speakeroutput.GainMin;
 			this.GainMax = ct2speakeroutput.GainMax;
 			this.ModelID = ct2speakeroutput.ModelID;
+			this.ReferenceUsed = ct2speakeroutput.ReferenceUsed;
 			this.LocationID = new CLocationID(ct2speakeroutput.LocationID);
 			this.RoomLocationID = new CLocationID(ct2speakeroutput.RoomLocationID);
 			this.Filter[0] = new CFilter(ct2speakeroutput.Filter[0]);

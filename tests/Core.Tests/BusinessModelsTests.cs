@@ -1588,6 +1588,32 @@ namespace Core.Tests
                 // unticked, its removal lands
                 manager.SendCommand(new CSetValueObjectPropertyCmd { RoomLocationID = new CLocationID(Io(manager.KrnlManager.GetActiveConfig()).RoomLocationID), PropertyName = "ReferenceLocationID", ObjectData = new CLocationID() });
                 Assert.False(Ticked(manager.KrnlManager.GetActiveConfig()));
+
+                // "+S" in the preset bar's clone of a new Zalviro design (its outputs: two BMA 360 speakers, the first tagged by the default design, two Dante outputs,
+                // an analog P-Link IO set as an output and tagged as the flow view does); removed on the clone alone, with Undo/Redo; each preset's own after reopen
+                manager.CloseProject();
+                manager.CreateNewProject(EDeviceTypes.Zalviro, Version1, "Zalviro room");
+                manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = manager.KrnlManager.GetZalviroDeviceProps().Single().LocationID, Type = (uint)EDataType.ANALOG_IO, Name = "Analog" });
+                CAnalogIO zsIo = manager.KrnlManager.GetZalviroDeviceProps().Single().AnalogDeviceProps.Single().AnalogIOs[0];
+                CConfig zsSource = manager.KrnlManager.GetActiveConfig();
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAllocateAssetCmd { AssetLocationID = zsIo.LocationID, RoomLocationID = zsSource.RoomLocationID, Name = "AnalogOut", Type = (uint)zsIo.DataType, IsAnalogInput = false }));
+                void zsTag(IChannel output, bool value) => manager.SendCommand(new CSetValueCmd { RoomLocationID = new CLocationID(output.RoomLocationID), PropertyID = COutput.ReferenceUsedPropertyID, ObjectData = value });
+                string zsTags(CConfig c) => string.Join(",", KernelManager.GetAllChannelsFromConfig(c).Select(ch => ch.GetType().GetProperty("ReferenceUsed")?.GetValue(ch)).OfType<bool>());
+                zsTag(KernelManager.GetAllChannelsFromConfig(zsSource).OfType<CAnalogIO>().Single(c => !c.IsInput), true);
+                CConfig zsClone = ClonePreset(manager, zsSource);
+                Assert.Equal(("True,False,False,False,True", "True,False,False,False,True"), (zsTags(zsSource), zsTags(zsClone)));
+                manager.HistoryManager.IsStopped = false;
+                zsTag(KernelManager.GetAllChannelsFromConfig(zsClone).OfType<CBMA360SpeakerOutput>().First(), false);
+                Assert.Equal(("True,False,False,False,True", "False,False,False,False,True"), (zsTags(zsSource), zsTags(zsClone)));
+                manager.HistoryManager.Undo();
+                Assert.Equal("True,False,False,False,True", zsTags(zsClone));
+                manager.HistoryManager.Redo();
+                file = Path.Combine(Path.GetTempPath(), "biz-output-reference-" + Guid.NewGuid().ToString("N") + ".360VDX");
+                Assert.Equal(EErrorCode.NoError, manager.SaveProject(file, Version1));
+                manager.CloseProject();
+                Assert.Equal(EErrorCode.NoError, manager.OpenProject(file, EDeviceTypes.Zalviro));
+                File.Delete(file);
+                Assert.Equal(("True,False,False,False,True", "False,False,False,False,True"), (zsTags(manager.KrnlManager.GetConfig(zsSource.Name)), zsTags(manager.KrnlManager.GetConfig(zsClone.Name))));
             }
             finally
             {
