@@ -112,6 +112,8 @@ namespace DmsProtocol_V1
 
         private bool _ReferenceUsed;
 
+        public static uint ReferenceUsedPropertyID { get { return COutput.ReferenceUsedPropertyID; } }
+
         public override Constants.EDataType DataType { get { return Constants.EDataType.HDMIOutput; } }
 
         /// <summary>True when the output is the echo-cancellation reference of some channel.</summary>
