@@ -887,6 +887,9 @@ namespace DmsProtocol_V1
             LastRanPresetID = (uint)cameraprops.LastRanPresetID;
             IsEnabled = (bool)cameraprops.IsEnabled;
             Port = (ushort)cameraprops.Port;
+            IsAllocated = cameraprops.IsAllocated;
+            Name = cameraprops.Name;
+            GatingGroupStackLocationID = new CLocationID(cameraprops.GatingGroupStackLocationID);
 
 
             // Children are deep-copied through their copy constructors, so the two objects share

@@ -596,6 +596,16 @@ namespace Core.Tests
             manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = cameraB.CameraPreset[2].RoomLocationID, PropertyID = CCameraPreset.NamePropertyID, ObjectData = "Aisle" });
             manager.SendCommand(new CAddTruthConfigCmd { CameraRoomLocationID = cameraB.RoomLocationID.CloneLocation(), TruthConfig = new CTruthConfig { CameraPresetRoomLocationID = cameraB.CameraPreset[2].RoomLocationID, ControllerRoomLocationID = new CLocationID(unitB.LocationID), TruthConfigState = 1 } });
             Assert.Equal(new[] { 2, 1 }, kernel.GetActiveConfig().Camera.Select(c => c.TruthConfig.Length));
+            // The design is installed as the connect installs the unit's (new CKernel, BusinessManager.cs:1166):
+            // the rest of this test runs on the copy. Both cameras stay allocated under their names and
+            // gating groups, and a second camera on a unit is still refused.
+            kernel._CurrentProject = new CFileContainerCmd { Kernel = new CKernel(kernel.GetKernel()) };
+            CCameraProps[] tkCameras = kernel.GetAllAllocatedCameras().ToArray();
+            Assert.Equal(new[] { "Podium cam", "Camera 2" }, tkCameras.Select(c => c.Name));
+            Assert.NotSame(unit.CameraProps, tkCameras[0]);
+            Assert.Equal(new[] { unit.LocationID, unitB.LocationID }, tkCameras.Select(c => c.GatingGroupStackLocationID));
+            manager.SendCommand(new CAllocateCameraCmd { DeviceLocationID = new CLocationID(unit.LocationID), Name = "Camera 3", GatingGroupStackLocationID = new CLocationID(unit.LocationID) });
+            Assert.Equal(new[] { "Podium cam", "Camera 2" }, kernel.GetAllAllocatedCameras().Select(c => c.Name));
             string file = Path.Combine(Path.GetTempPath(), "biz-camera-" + Guid.NewGuid().ToString("N") + ".cp2");
             try
             {
