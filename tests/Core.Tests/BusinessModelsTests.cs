@@ -596,6 +596,38 @@ namespace Core.Tests
             manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = cameraB.CameraPreset[2].RoomLocationID, PropertyID = CCameraPreset.NamePropertyID, ObjectData = "Aisle" });
             manager.SendCommand(new CAddTruthConfigCmd { CameraRoomLocationID = cameraB.RoomLocationID.CloneLocation(), TruthConfig = new CTruthConfig { CameraPresetRoomLocationID = cameraB.CameraPreset[2].RoomLocationID, ControllerRoomLocationID = new CLocationID(unitB.LocationID), TruthConfigState = 1 } });
             Assert.Equal(new[] { 2, 1 }, kernel.GetActiveConfig().Camera.Select(c => c.TruthConfig.Length));
+            // rm: Delete on a camera node, sent as DeallocationManager sends it (the unit's address with its size),
+            // removes it in one undo step, on a Zalviro and on both CP2 units; undone (both CP2 removals), each camera
+            // is back at its own room index with its settings, presets and cells, and Redo/Undo again keeps them.
+            // The node's address alone (no size) removes nothing.
+            manager.SendCommand(new CSetValueCmd { LocationID = unit.CameraProps.LocationID, PropertyID = CCameraProps.IPAddressPropertyID, ObjectData = "127.0.0.5" });
+            manager.SendCommand(new CSetValueCmd { LocationID = unitB.CameraProps.LocationID, PropertyID = CCameraProps.DelayPropertyID, ObjectData = (ushort)7 });
+            using var rmZalviro = new BusinessManager(true);
+            rmZalviro.CreateNewProject(EDeviceTypes.Zalviro, Version1);
+            rmZalviro.SendCommand(new CAllocateCameraCmd { DeviceLocationID = new CLocationID(rmZalviro.KrnlManager.GetZalviroDeviceProps().Single().LocationID), Name = "Camera 1", GatingGroupStackLocationID = new CLocationID() });
+            foreach (BusinessManager rmManager in new[] { rmZalviro, manager })
+            {
+                KernelManager rmKernel = rmManager.KrnlManager;
+                string rmCameras() => string.Join("|", rmKernel.GetAllAllocatedCameras().Select(p => (p.Name, p.GatingGroupStackLocationID, p.IPAddress, p.Delay) + string.Join(",", rmKernel.GetActiveConfig().Camera.Where(c => c.LocationID == p.Camera.LocationID)
+                    .Select(c => (c.RoomLocationID, string.Join("/", c.CameraPreset.Select(x => x.Name)), string.Join("/", c.TruthConfig.Select(t => (t.CameraPresetRoomLocationID, t.TruthConfigState))))))));
+                string rmBefore = rmCameras();
+                CCameraProps[] rmProps = rmKernel.GetAllAllocatedCameras().ToArray();
+                rmManager.HistoryManager.IsStopped = false;
+                rmManager.SendCommand(new CDeAllocateCameraCmd { DeviceLocationID = new CLocationID { IDNode = rmProps[0].LocationID.IDNode.SkipLast(1).ToArray() } });
+                Assert.Equal((rmBefore, 0), (rmCameras(), rmManager.HistoryManager.ActionManager.EnumUndoableActions().Count()));
+                foreach (CCameraProps rmCamera in rmProps)
+                    rmManager.SendCommand(new CDeAllocateCameraCmd { DeviceLocationID = rmCamera.LocationID.GetParentLocationID() });
+                Assert.Equal((0, rmProps.Length), (rmKernel.GetAllAllocatedCameras().Count(), rmManager.HistoryManager.ActionManager.EnumUndoableActions().Count()));
+                Assert.All(rmProps, _ => Assert.True(rmManager.HistoryManager.Undo()));
+                Assert.Equal(rmBefore, rmCameras());
+                Assert.All(rmProps, _ => Assert.True(rmManager.HistoryManager.Redo()));
+                Assert.All(rmProps, _ => Assert.True(rmManager.HistoryManager.Undo()));
+                Assert.Equal(rmBefore, rmCameras());
+            }
+            // a single removal undone puts the second unit's camera last again, where it was placed
+            manager.SendCommand(new CDeAllocateCameraCmd { DeviceLocationID = unitB.CameraProps.LocationID.GetParentLocationID() });
+            Assert.True(manager.HistoryManager.Undo());
+            manager.HistoryManager.IsStopped = true;
             // The design is installed as the connect installs the unit's (new CKernel, BusinessManager.cs:1166):
             // the rest of this test runs on the copy. Both cameras stay allocated under their names and
             // gating groups, and a second camera on a unit is still refused.

@@ -189,7 +189,7 @@ namespace CommonUI.BussinessLogic
                     case FVLazyCameraVM camera:
                         manager.SendCommand(new CDeAllocateCameraCmd
                         {
-                            DeviceLocationID = new CLocationID(camera.Model.DeviceLocationID)
+                            DeviceLocationID = camera.Model.LocationID.GetParentLocationID()
                         });
                         break;
                     case FVLazyTagVM tag:

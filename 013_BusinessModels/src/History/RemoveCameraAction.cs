@@ -52,7 +52,11 @@ namespace BusinessModels.History
         protected override void UnExecuteCore()
         {
             // The camera has to be allocated first, because every following command addresses
-            // properties and objects that the allocate creates again.
+            // properties and objects that the allocate creates again. The unit's camera takes its old
+            // room index (the allocate keeps it where no placed camera holds it), at which the presets
+            // and truth configs below are replayed.
+            if ((CommandConsumer as BusinessManager).KrnlManager.GetKernel().GetObject(AllocateCameraCmd.DeviceLocationID) is ISupportCamera unit)
+                unit.CameraProps.Camera.ObjectIndex = CameraItem.CameraProps.Camera.ObjectIndex;
             CommandConsumer.SendCommand(AllocateCameraCmd);
 
             // IP address, delay, VISCA mode and enabled state are not part of the allocate
