@@ -1161,10 +1161,7 @@ namespace BusinessModels
         {
             // Each live values update replaces the current project with a new kernel built from
             // the received data.
-            KrnlManager._CurrentProject = new CFileContainerCmd()
-            {
-                Kernel = new CKernel(e.Kernel)
-            };
+            KrnlManager.TakeProject(e.Kernel);
             LiveValuesUpdate?.Invoke(sender, e);
             ProjectChangedEvent?.Invoke(this, new ProjectChangedArgs(this, EProjectStatus.eCreate));
         }
@@ -1178,10 +1175,7 @@ namespace BusinessModels
             // shell loads the product's plug-in, which reads the project
             if (KrnlManager.CurrentDeviceType == EDeviceTypes.Timp || KrnlManager.CurrentDeviceType == EDeviceTypes.Huddle || KrnlManager.CurrentDeviceType == EDeviceTypes.Zalviro)
             {
-                KrnlManager._CurrentProject = new CFileContainerCmd()
-                {
-                    Kernel = new CKernel(e.Kernel)
-                };
+                KrnlManager.TakeProject(e.Kernel);
                 LiveValuesUpdate?.Invoke(sender, e);
                 LiveValuesReceived = true;
                 LiveValuesReceivedChanged?.Invoke(this, null);

@@ -224,20 +224,32 @@ namespace BusinessModels
             }
             if (res == EErrorCode.NoError)
             {
-                // Each configuration holds its unit's camera itself, as allocation placed it, so the
-                // edits of the camera's presets and truth cells show in every configuration again
-                // (a camera whose unit was removed stays as read, as the configuration kept it); so
-                // too its unit's signal generator, which the properties dialog's values reach. A camera
-                // moved apart in a cloned preset keeps its own place on a copy sharing the unit camera's
-                // presets, as the clone held it.
-                var allocatedCameras = GetAllAllocatedCameras().ToList();
-                foreach (var config in GetAllConfig())
-                {
-                    config.Camera = config.Camera.Select(x => allocatedCameras.FirstOrDefault(p => p.Camera.LocationID == x.LocationID)?.Camera is CCamera unit ? (unit.FVDimensions.SequenceEqual(x.FVDimensions) ? unit : new CCamera(unit) { FVDimensions = x.FVDimensions }) : x).ToArray();
-                    config.SignalGenerators = config.SignalGenerators.Select(x => _CurrentProject.Kernel.DeviceProperties.GetObject(x.LocationID) as CSignalGenerator ?? x).ToArray();
-                }
+                TieUpConfigs();
             }
             return res;
+        }
+        // A design taken from a unit on connect: a copy of its kernel, tied up as an opened design, in
+        // a container carrying the version its file was saved with, as a new design's carries the one
+        // it was made with (KernelToBytes saves under it).
+        internal void TakeProject(CKernel kernel)
+        {
+            _CurrentProject = new CFileContainerCmd { Kernel = new CKernel(kernel), Version = new CVersion(kernel.CurrentVersion) };
+            TieUpConfigs();
+        }
+        private void TieUpConfigs()
+        {
+            // Each configuration holds its unit's camera itself, as allocation placed it, so the
+            // edits of the camera's presets and truth cells show in every configuration again
+            // (a camera whose unit was removed stays as read, as the configuration kept it); so
+            // too its unit's signal generator, which the properties dialog's values reach. A camera
+            // moved apart in a cloned preset keeps its own place on a copy sharing the unit camera's
+            // presets, as the clone held it.
+            var allocatedCameras = GetAllAllocatedCameras().ToList();
+            foreach (var config in GetAllConfig())
+            {
+                config.Camera = config.Camera.Select(x => allocatedCameras.FirstOrDefault(p => p.Camera.LocationID == x.LocationID)?.Camera is CCamera unit ? (unit.FVDimensions.SequenceEqual(x.FVDimensions) ? unit : new CCamera(unit) { FVDimensions = x.FVDimensions }) : x).ToArray();
+                config.SignalGenerators = config.SignalGenerators.Select(x => _CurrentProject.Kernel.DeviceProperties.GetObject(x.LocationID) as CSignalGenerator ?? x).ToArray();
+            }
         }
         internal EErrorCode SaveProject(string fullFileName, CVersion version)
         {

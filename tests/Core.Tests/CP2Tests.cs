@@ -514,6 +514,31 @@ namespace Core.Tests
             // as it was pushed (its units, channels, names and values) and the old one converted,
             // and the connect goes on to ask for the unit's live values.
             byte[] pushedFile = unit.ReceivedFile(6);
+            // Issue 115: the design with a camera on its unit, taken as the connect takes it (CmdManager_LiveFileReady): preset 4
+            // renamed as the preset list sends it shows in the list, the copy sharing no preset with the kernel it was copied from;
+            // saved, read as the Load tab reads the file (MarriageModel.InitConfig) and pushed (TryPush), it sends the file's project.
+            offline.SendCommand(new CAllocateCameraCmd { DeviceLocationID = new CLocationID(device.LocationID), Name = "Cam Front", GatingGroupStackLocationID = new CLocationID(device.LocationID) });
+            manager.KrnlManager.TakeProject(offline.KrnlManager.GetKernel());
+            CCamera tkListed = Assert.Single(manager.KrnlManager.GetActiveConfig().Camera);
+            Assert.Empty(manager.KrnlManager.GetAllCameraPresets().Concat(manager.KrnlManager.GetAllAllocatedCameras().SelectMany(c => c.CameraPreset)).Intersect(offline.KrnlManager.GetAllCameraPresets(), ReferenceEqualityComparer.Instance));
+            manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = tkListed.CameraPreset[4].RoomLocationID, PropertyID = CCameraPreset.NamePropertyID, ObjectData = "Door" });
+            Assert.Equal(("Door", ""), (tkListed.CameraPreset[4].Name, offline.KrnlManager.GetActiveConfig().Camera[0].CameraPreset[4].Name));
+            string tkFile = Path.Combine(Path.GetTempPath(), "cp2-taken-" + Guid.NewGuid().ToString("N") + ".cp2");
+            Assert.Equal((EErrorCode.VersionNumberInvalid, false), (manager.SaveProject(tkFile, new CVersion()), File.Exists(tkFile)));  // an all-zero version is refused
+            Assert.Equal(EErrorCode.NoError, manager.SaveProject(tkFile, Version1));
+            KernelManager tkLoaded = manager.GetKernelManager(tkFile, EDeviceTypes.Timp);
+            byte[] tkBytes = manager.KernelToBytes(tkLoaded);
+            Assert.NotEmpty(tkBytes);
+            Assert.True(PelreTix.C1Packet.TarredXmlToObject(tkFile, out object tkOwn));
+            File.Delete(tkFile);
+            unit.Frames.Clear();
+            pushed.Reset();
+            Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetSystemFileCmd { Name = "*", BinaryFilename = "Board room.pccp2", BinaryBlobDataLength = (uint)tkBytes.Length, BinaryBlobData = tkBytes }));
+            Assert.True(pushed.Wait(30000) && SpinWait.SpinUntil(() => unit.Frames.LastOrDefault()?.CommandType == (uint)EpaPayloadType.DNLOADCmd, 5000));
+            Assert.True(PelreTix.C1Packet.ZippedXmlToObject(unit.ReceivedFile(6), out object tkStored, out int _));
+            XElement tkStoredXml = new XElement("Kernel"), tkFileXml = new XElement("Kernel");
+            Assert.True(((CFileContainerCmd)tkStored).Kernel.ToXml(ref tkStoredXml) && ((CFileContainerCmd)tkOwn).Kernel.ToXml(ref tkFileXml));
+            Assert.Equal(tkFileXml.ToString(), tkStoredXml.ToString());
             var old = new CFileContainer();
             old.Kernel.Name = "Old project";
             var handedUp = new List<CKernel>();

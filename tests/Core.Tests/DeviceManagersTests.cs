@@ -189,6 +189,7 @@ namespace Core.Tests
             designer.SendCommand(CommandHelpers.CreateStackSetValueObjectPropertyCmd(designer.KrnlManager.GetKernel().StackLocationID, nameof(CKernel.UserDefinedProjectProperty), held, 2));
             CConfig designed = designer.KrnlManager.GetActiveConfig();
             designer.SendCommand(new CAddGroupCmd { Name = "Talkers", RoomLocationID = designed.RoomLocationID, FVDimensions = new[] { new CFVDimension { X = 40, Y = 40 } } });
+            designer.SendCommand(new CAllocateCameraCmd { DeviceLocationID = new CLocationID(designer.KrnlManager.GetZalviroDeviceProps().Single().LocationID), Name = "Camera 1", GatingGroupStackLocationID = new CLocationID() });
             var gzipped = new MemoryStream();
             using (var zip = new GZipOutputStream(gzipped)) zip.Write(designer.KernelToBytes(designer.KrnlManager));
             byte[] design = gzipped.ToArray();
@@ -230,6 +231,22 @@ namespace Core.Tests
             Assert.Equal(new[] { ("Room", ""), ("Owner", "") }, Properties());
             Assert.True(manager.HistoryManager.Redo() && manager.HistoryManager.Redo());
             Assert.Equal(new[] { ("Room", ""), ("Tenant", "Facilities") }, Properties());
+            // Issue 115: the design's "Camera 1": preset 4 renamed as the preset list sends it (its room address) shows in the list
+            // (the configuration's camera) and on the unit camera, one undo step.
+            CCameraProps tkUnit = manager.KrnlManager.GetZalviroDeviceProps().Single().CameraProps;
+            CCamera tkListed = Assert.Single(manager.KrnlManager.GetActiveConfig().Camera);
+            manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(), RoomLocationID = tkListed.CameraPreset[4].RoomLocationID, PropertyID = CCameraPreset.NamePropertyID, ObjectData = "Door" });
+            Assert.Equal(("Door", "Door"), (tkListed.CameraPreset[4].Name, tkUnit.CameraPreset[4].Name));
+            Assert.True(manager.HistoryManager.Undo());
+            Assert.Equal(("", ""), (tkListed.CameraPreset[4].Name, tkUnit.CameraPreset[4].Name));
+            Assert.True(manager.HistoryManager.Redo());
+            Assert.Equal(("Door", "Door"), (tkListed.CameraPreset[4].Name, tkUnit.CameraPreset[4].Name));
+            // The taken design's bytes (what the Load tab pushes) read back as its own project, under the version the design was saved with.
+            Assert.True(PelreTix.C1Packet.TarredXmlToObject(manager.KernelToBytes(manager.KrnlManager), out object tkRead, out int _));
+            System.Xml.Linq.XElement tkPushedXml = new("Kernel"), tkTakenXml = new("Kernel");
+            Assert.True(((CFileContainerCmd)tkRead).Kernel.ToXml(ref tkPushedXml) && taken.ToXml(ref tkTakenXml));
+            Assert.Equal(tkTakenXml.ToString(), tkPushedXml.ToString());
+            Assert.Equal(new CVersion { Major = 1, Minor = 2 }, ((CFileContainerCmd)tkRead).Kernel.CurrentVersion);
             manager.DisconnectFromDevice();
         }
 
