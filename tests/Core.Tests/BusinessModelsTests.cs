@@ -628,10 +628,10 @@ namespace Core.Tests
             manager.SendCommand(new CDeAllocateCameraCmd { DeviceLocationID = unitB.CameraProps.LocationID.GetParentLocationID() });
             Assert.True(manager.HistoryManager.Undo());
             manager.HistoryManager.IsStopped = true;
-            // The design is installed as the connect installs the unit's (new CKernel, BusinessManager.cs:1166):
+            // The design is installed as the connect installs the unit's (TakeProject, BusinessManager.cs:1164):
             // the rest of this test runs on the copy. Both cameras stay allocated under their names and
             // gating groups, and a second camera on a unit is still refused.
-            kernel._CurrentProject = new CFileContainerCmd { Kernel = new CKernel(kernel.GetKernel()) };
+            kernel.TakeProject(kernel.GetKernel());
             CCameraProps[] tkCameras = kernel.GetAllAllocatedCameras().ToArray();
             Assert.Equal(new[] { "Podium cam", "Camera 2" }, tkCameras.Select(c => c.Name));
             Assert.NotSame(unit.CameraProps, tkCameras[0]);
