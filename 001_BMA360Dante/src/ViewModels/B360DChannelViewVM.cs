@@ -111,7 +111,7 @@ namespace BMA360Dante.ViewModels
         /// <summary>
         /// Rebuilds every channel control from scratch. The old speaker view models are disposed
         /// first so they stop receiving updates. The microphone and AEC reference controls are not
-        /// in the collection and are simply replaced when found again.
+        /// in the collection; their old view models are disposed when they are replaced.
         /// </summary>
         public void BuildVisibleChannels()
         {
@@ -169,6 +169,8 @@ namespace BMA360Dante.ViewModels
                     }
                     else if (channel.DataType == DM.Constants.EDataType.BMA360_MIC)
                     {
+                        B360DMicrophoneVM?.Dispose();
+                        (ExternalBeamControl?.DataContext as IDisposable)?.Dispose();
                         B360DMicrophoneUC = uc;
                         B360DMicrophoneVM = (ChannelBaseVM)B360DMicrophoneUC.DataContext;
 
@@ -181,6 +183,7 @@ namespace BMA360Dante.ViewModels
                     }
                     else if (channel.DataType == DM.Constants.EDataType.e_CBMA360DAECReference)
                     {
+                        BMA360DAECReferenceVM?.Dispose();
                         BMA360DAECReferenceUC = uc;
                         BMA360DAECReferenceVM = (ChannelBaseVM)BMA360DAECReferenceUC.DataContext;
                     }
