@@ -158,17 +158,18 @@ namespace CommonUI.BussinessLogic
                     {
                         _resources.CurrentAllocationProcess = EAllocationProcess.AllocateByGrouping;
                         _resources.AllocationProcessTargetObject = null;
+                        return true;
                     }
                 }
             }
             else
             {
                 // On free space, a group for combined channels needs two or more resources and no
-                // Ctrl. Otherwise the process stays InvalidAllocation, yet the bounds check below
+                // Ctrl. Otherwise the process is AllocateStandalone, and the bounds check below
                 // still decides the return value.
                 _resources.CurrentAllocationProcess = (noCtrlIsDowned && (_resources.AllocatingResources.Count > 1))
                     ? EAllocationProcess.AllocateGroupForCombinedChannels
-                    : EAllocationProcess.InvalidAllocation;
+                    : EAllocationProcess.AllocateStandalone;
 
                 // The canvas spans 0 to 12000 on both axes, edges included. For example, a bound
                 // at X 11900 that is 200 wide has Right 12100 and is rejected.
