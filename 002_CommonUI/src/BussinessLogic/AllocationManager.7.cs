@@ -362,6 +362,7 @@ namespace CommonUI.BussinessLogic
                 }
                 else
                 { 
+                    CanvasVM.ConfigModel.SendBulkOpTransactionStopCommand(trans);
                     return; // didn't check anything, don't matry
                 } 
             }
@@ -412,6 +413,7 @@ namespace CommonUI.BussinessLogic
                                     orphans.Remove(o);
                                     break;
                                 }
+                                orphanChannel = null;
                             }
 
                             if (orphanChannel != null)
