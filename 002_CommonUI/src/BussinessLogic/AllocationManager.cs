@@ -190,7 +190,7 @@ namespace CommonUI.BussinessLogic
                 CCP2DeviceProps deviceProps = timps.FirstOrDefault(timp => timp.LocationID.Equals(res.IDofDevice));
                 if (deviceProps != null)
                 {
-                    Tuple<int, int> totalPLinkLineCount = BusinessManager.Manager.KrnlManager.GetPLinkAllocationCount(deviceProps.LocationID, out _, out _);
+                    Tuple<int, int> totalPLinkLineCount = BusinessManager.Manager.KrnlManager.GetPLinkAllocationCount(deviceProps.LocationID, out Tuple<int, int> maxPLinkLineCount, out _);
 
                     int upLineAllocated = 0;
                     int downLineAllocated = 0;
@@ -221,7 +221,7 @@ namespace CommonUI.BussinessLogic
                     upLineAllocated += GetPLinkUpRequirementForAllocation(res.AllocateResourceType);
                     downLineAllocated += GetPLinkDownRequirementForAllocation(res.AllocateResourceType);
 
-                    if (totalCLinkRequirement > totalPortCount || upLineAllocated > totalPLinkLineCount.Item1 || downLineAllocated > totalPLinkLineCount.Item2)
+                    if (totalCLinkRequirement > totalPortCount || upLineAllocated > maxPLinkLineCount.Item1 || downLineAllocated > maxPLinkLineCount.Item2)
                     {
                         if (!unableToBeAllocated.Contains(res))
                         {
