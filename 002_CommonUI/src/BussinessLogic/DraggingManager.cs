@@ -190,7 +190,7 @@ namespace CommonUI.BussinessLogic
             // Both merge checks need exactly one non-tag item: a real channel dropped on an
             // orphan, or the reverse.
             bool isNormalSelection = refineList.Count == 1;
-            bool isRealChannel = !(refineList.First() as FVNodeBaseVM).IsOrphan;
+            bool isRealChannel = isNormalSelection && !(refineList.First() as FVNodeBaseVM).IsOrphan;
 
             EFVObjectType uniqueDataType;
             if (!refineList.IsUniqueFVObjectType(out uniqueDataType) || !isNormalSelection || !isRealChannel)
@@ -220,7 +220,7 @@ namespace CommonUI.BussinessLogic
             List<IFVLazyObject> refineList = selectedCollection.Where(node => !node.Model.IsTag()).ToList();
 
             bool isNormalSelection = refineList.Count == 1;
-            bool isOrphanChannel = (refineList.First() as FVNodeBaseVM).IsOrphan;
+            bool isOrphanChannel = isNormalSelection && (refineList.First() as FVNodeBaseVM).IsOrphan;
 
             EFVObjectType uniqueDataType;
             if (!refineList.IsUniqueFVObjectType(out uniqueDataType) || !isNormalSelection || !isOrphanChannel)
@@ -632,7 +632,7 @@ namespace CommonUI.BussinessLogic
                 CDeleteGroupMembersCmd cmd = new CDeleteGroupMembersCmd
                 {
                     GroupRoomLocationID = targetGroup.Model.RoomLocationID,
-                    MemberRoomLocationIDs = memberChannels.Select(x => x.Model.RoomLocationID).ToArray()
+                    MemberRoomLocationIDs = uniqueItems.Select(x => x.Model.RoomLocationID).ToArray()
                 };
                 BusinessManager.Manager.SendCommand(cmd);
             }
@@ -2395,7 +2395,7 @@ namespace CommonUI.BussinessLogic
 
         private bool IsAssigningCustomReferenceToOutput(IFVLazyObject targetItem, List<IFVLazyObject> selectedCollection)
         {
-            if (selectedCollection.Where(node => node is FVLazyCustomReferenceVM).ToList().TrueForAll(node => node is FVLazyCustomReferenceVM))
+            if (selectedCollection.Where(node => !node.Model.IsTag()).ToList().TrueForAll(node => node is FVLazyCustomReferenceVM))
             {
                 // The drag must have started on a custom reference, and the drop must be on a
                 // single output channel or on an expanded group's member row.
