@@ -208,7 +208,8 @@ namespace CommonUI.BussinessLogic
             EFVObjectType.HuddleProcBlock,
             EFVObjectType.BMA360SpeakerOutput,
             EFVObjectType.HDMIOutput, 
-            EFVObjectType.AnalogIO
+            EFVObjectType.AnalogIO,
+            EFVObjectType.AnalogOutput
         };
 
         /// <summary>
