@@ -204,7 +204,7 @@ namespace CommonUI.BussinessLogic
                                         // Only the virtual reference that matches both the mic's
                                         // reference and this output applies. With no match,
                                         // nothing is reported.
-                                        CVirtualReference virtRef = virtRefs.FirstOrDefault((vr) => microphone.ReferenceLocationID.Equals(vr.RoomLocationID) && vr.OutputLocationID.Equals(outputNode.ID));
+                                        CVirtualReference virtRef = virtRefs.FirstOrDefault((vr) => microphone.ReferenceLocationID != null && microphone.ReferenceLocationID.Equals(vr.RoomLocationID) && vr.OutputLocationID.Equals(outputNode.ID));
 
                                         if (virtRef == null)
                                             continue;
