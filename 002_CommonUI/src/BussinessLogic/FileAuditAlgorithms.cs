@@ -57,6 +57,10 @@ namespace CommonUI.BussinessLogic
                 var lastNode = pathSoFar.Peek();
                 foreach (var neighbor in lastNode.Neighborhoods)
                 {
+                    if (neighbor == null)
+                    {
+                        continue;
+                    }
                     /* if you visited here before, it was along this very
                      * same path, from start to finish. */
                     if (pathSoFar.Contains(neighbor))
@@ -113,7 +117,7 @@ namespace CommonUI.BussinessLogic
 
                     foreach (var destNode in startNode.Neighborhoods)
                     {
-                        if (!vistedNodeIDs.Contains(destNode.ID))
+                        if (destNode != null && !vistedNodeIDs.Contains(destNode.ID))
                         {
                             localpaths.Add(destNode);
                             FindAllPathsBetweenTwoNodes(destNode, endNode, vistedNodeIDs, localpaths, allPaths);
