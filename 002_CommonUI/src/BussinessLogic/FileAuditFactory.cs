@@ -101,6 +101,14 @@ namespace CommonUI.BussinessLogic
             // _completed is reset per run, while _total is fixed when the rules are loaded.
             _completed = 0;
 
+            if (_auditJobs.Count == 0)
+            {
+                _tokenSource = null;
+                UpdateAuditLastRanTimeStamp();
+                OnAuditFinished?.Invoke(this, null);
+                return true;
+            }
+
             // A copy of the list is passed, so a later LoadAuditJob does not alter the queued
             // jobs. Execute returns at once and the rules run in the background.
             _executor.Execute(_auditJobs.ToList(), _tokenSource.Token, payloads);
@@ -167,18 +175,18 @@ namespace CommonUI.BussinessLogic
 
             // Done can be raised from several pool threads at once, so the count is incremented
             // atomically.
-            Interlocked.Increment(ref _completed);
+            var completed = Interlocked.Increment(ref _completed);
 
             // track it for Audit Setting to refresh
             var rule = sender as IAuditRule;
             if (rule != null)
                 _trackedRules[rule.ID] = rule.Status;
 
-            OnProgressChangedHandler?.Invoke(sender as IAuditRule, _completed, _total);
+            OnProgressChangedHandler?.Invoke(sender as IAuditRule, completed, _total);
 
             // Once every job has reported, clear the token so StartAudit can run again. Then stamp
             // the time and signal the finish.
-            if (_completed == _total)
+            if (completed == _total)
             {
                 _tokenSource = null;
                 UpdateAuditLastRanTimeStamp();
