@@ -236,7 +236,7 @@ namespace CommonUI.BussinessLogic.FlowView
                             // The group is found by matching its first member's LocationID to this
                             // VM's selected channel, so only groups with at least one member can
                             // match.
-                            var fvLazyGroupVM = nodes.Where(node => node is FVLazyGroupVM fvLazyGroupVM && fvLazyGroupVM.Members[0].Model.LocationID == channelVM.SelectedChannel.LocationID).FirstOrDefault();
+                            var fvLazyGroupVM = nodes.Where(node => node is FVLazyGroupVM fvLazyGroupVM && fvLazyGroupVM.Members.Any() && fvLazyGroupVM.Members[0].Model.LocationID == channelVM.SelectedChannel.LocationID).FirstOrDefault();
                             if (fvLazyGroupVM != null)
                             {
                                 selectedGroup = (fvLazyGroupVM.Model as FVGroupModel).RefNode as CGroup;
@@ -771,7 +771,7 @@ namespace CommonUI.BussinessLogic.FlowView
             {
                 foreach (var obj in objs)
                 {
-                    if (obj.Model is FVChannelModel model)
+                    if (obj.Model is FVChannelModel model && model.GatingGroupVM != null)
                     {
                         this.CanvasVM.GatingGroupManager.RemoveMember(model, model.GatingGroup.RoomLocationID, false);
                     }
@@ -887,7 +887,7 @@ namespace CommonUI.BussinessLogic.FlowView
         {
             var findObj = objs.Where(obj => (obj.Model as FVChannelModel) != null
                             && (obj.Model as FVChannelModel).LocationID == channelVM.SelectedChannel.LocationID).FirstOrDefault();
-            return findObj != null && (findObj as FVChannelModel).GatingGroupVM != null;
+            return findObj != null && (findObj.Model as FVChannelModel).GatingGroupVM != null;
         }
         private bool GetLineInputValueFormPropertiesObject(ChannelBaseVM channelBaseVM, List<IFVLazyObject> objs)
         {
