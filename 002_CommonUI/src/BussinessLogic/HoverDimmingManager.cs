@@ -96,7 +96,10 @@ namespace CommonUI.BussinessLogic
         private void MainWindow_Deactivated(object sender, EventArgs e)
         {
             // Save the state before collapsing, or the restore would only ever see false.
-            HoverDimming.SavedExpansionState = HoverDimming.IsExpanded;
+            if (HoverDimming.SavedExpansionState == null || HoverDimming.IsExpanded)
+            {
+                HoverDimming.SavedExpansionState = HoverDimming.IsExpanded;
+            }
             HoverDimming.IsExpanded = false;
         }
         private void MainWindow_StateChanged(object sender, EventArgs e)
@@ -106,7 +109,10 @@ namespace CommonUI.BussinessLogic
             switch (state)
             {
                 case WindowState.Minimized:
-                    HoverDimming.SavedExpansionState = HoverDimming.IsExpanded;
+                    if (HoverDimming.SavedExpansionState == null || HoverDimming.IsExpanded)
+                    {
+                        HoverDimming.SavedExpansionState = HoverDimming.IsExpanded;
+                    }
                     HoverDimming.IsExpanded = false;
                     break;
                 // Both Maximized and Normal count as visible again and restore the saved
