@@ -763,7 +763,12 @@ namespace CommonUI.BussinessLogic
             //Insert the dragging connectors to proper position
             newMxbMemberIDs.InsertRange(targetIndex, draggingConnectorMemberIDsInOrder);
             var oldMemberIDs = targetMxb.GetMemberIDs(side).ToList();
-            CanvasExtension.AreTwoListCLocationIDEquals(newMxbMemberIDs, oldMemberIDs);
+            if (!CanvasExtension.AreTwoListCLocationIDEquals(newMxbMemberIDs, oldMemberIDs))
+            {
+                MixerBlockMemberIDsReorderedHandler(targetMxb, newMxbMemberIDs, side);
+                bool isLeft = side == EConnectorPosition.Left;
+                SendCmdUpdateMxbMemberIDs(isLeft ? newMxbMemberIDs : null, isLeft ? null : newMxbMemberIDs, targetMxb.Model.RoomLocationID, isLeft, !isLeft);
+            }
         }
 
         /// <summary>
