@@ -79,12 +79,12 @@ namespace CommonUI.BussinessLogic
                     await Task.Delay(300).ConfigureAwait(true);
                 }
 
-                _sourceItem = targetItem;
-
-                if (!_sourceItem.IsSelected)
+                if (CanvasVM.CanvasStateManager.IsNoneState || !targetItem.IsSelected)
                 {
                     return;
                 }
+
+                _sourceItem = targetItem;
 
                 _sourceItem.IsNameInEditMode = true;
                 _sourceItem.EditingName = _sourceItem.Name;
@@ -108,6 +108,7 @@ namespace CommonUI.BussinessLogic
         {
             if (_sourceItem == null)
             {
+                CanvasVM.CanvasStateManager.ResetFromState(EFVRootState.NamingMode);
                 return;
             }
             
@@ -277,13 +278,13 @@ namespace CommonUI.BussinessLogic
             {
                 foreach(var cmd in macro.Commands)
                 {
-                    // The GroupName attribute only decides which commands change. Replace then
-                    // substitutes every occurrence of the old name anywhere in that command's XML.
+                    // The GroupName attribute decides which commands change, and only that
+                    // attribute is rewritten in the command's XML.
                     var tempString = string.Format("GroupName=\"{0}\"", oldGroupName);
 
                     if (cmd.XmlString.Contains(tempString))
                     {
-                        string str = cmd.XmlString.Replace(oldGroupName, newGroupName);
+                        string str = cmd.XmlString.Replace(tempString, string.Format("GroupName=\"{0}\"", newGroupName));
                         cmd.XmlString = str;
                     }
                 }
