@@ -65,6 +65,7 @@ internal class NodeGeolocationAIManager : IDisposable
         // Only valid results compete, and the smallest TotalSteps wins. OrderBy is stable, so at
         // equal distance a straight direction beats a diagonal.
         var nearestValidNodeGeolocationAI = _nodeGeolocationAIs.Where(n => n.IsValid).ToList().OrderBy(n => n.TotalSteps).FirstOrDefault();
+        if (nearestValidNodeGeolocationAI == null) return new Vector();
         var originalRect = BoundaryOfSelectedNode(0, 0, EDirection.None);
         var nearestValidRect = new Rect();
         switch (nearestValidNodeGeolocationAI.Direction)
