@@ -70,7 +70,7 @@ namespace CommonUI.BussinessLogic
         internal void DeselectAllExceptMxbConnector(FVMixerBlockConnectorVM baseConnector)
         {
             List<FlowRouteVM> memberLinesNeedReserve = new List<FlowRouteVM>();
-            foreach (IFVLazyObject selectedObj in _resource.SelectedNodes.Values)
+            foreach (IFVLazyObject selectedObj in _resource.SelectedNodes.Values.ToList())
             {
                 FVMixerBlockConnectorVM selectedMixerBlockConnector = selectedObj as FVMixerBlockConnectorVM;
                 if (selectedMixerBlockConnector != null)
@@ -98,7 +98,7 @@ namespace CommonUI.BussinessLogic
                     _resource.RemoveFromSelectionResource(selectedObj);
                 }
             }
-            foreach (IFVLazyObject selectedObj in _resource.SelectedRoutes.Values)
+            foreach (IFVLazyObject selectedObj in _resource.SelectedRoutes.Values.ToList())
             {
                 // Member lines of kept connectors stay selected. Every other route is deselected.
                 if (!memberLinesNeedReserve.Contains(selectedObj) && selectedObj is IFVSelectable)
@@ -111,7 +111,7 @@ namespace CommonUI.BussinessLogic
 
         internal void DeselectAllMxbConnector()
         {
-            foreach (IFVLazyObject selectedObj in _resource.SelectedNodes.Values)
+            foreach (IFVLazyObject selectedObj in _resource.SelectedNodes.Values.ToList())
             {
                 FVMixerBlockConnectorVM selectedMixerBlockConnector = selectedObj as FVMixerBlockConnectorVM;
                 if (selectedMixerBlockConnector != null)
@@ -483,7 +483,7 @@ namespace CommonUI.BussinessLogic
             FilterAreaSelectableMxbConnector(allNodeTouchWithRect);
 
             // Deselect unselectable objects
-            foreach (IFVLazyObject lazyItem in _resource.SelectedNodes.Values)
+            foreach (IFVLazyObject lazyItem in _resource.SelectedNodes.Values.ToList())
             {
                 if (!allNodeTouchWithRect.Contains(lazyItem))
                 {
