@@ -45,12 +45,12 @@ namespace CommonUI.Controls
 
 			}
 
-			// For example, 0 to 10 at frequency 2 gives 6, which drops to 5 because the range
-			// divides evenly. The loop then draws 6 labels, 0 through 10.
+			// For example, 0 to 10 at frequency 2 gives 6, which drops to 5 because the loop
+			// bound is inclusive. The loop then draws 6 labels, 0 through 10.
 			int tickCount = (int)((Maximum - Minimum) / TickFrequency) + 1;
 
 			// Avoids overdraw
-			if ((Maximum - Minimum) % TickFrequency == 0)
+			if (tickCount > 0)
 			{
 				tickCount--;
 			}
@@ -78,7 +78,7 @@ namespace CommonUI.Controls
 				}
 				else
 				{
-					drawingContext.DrawText(text, new Point(ActualWidth + 2, (tickCount - i) * dy - text.Height / 2 + (MyThumb != null ? MyThumb.ActualHeight / 2 : 0)));
+					drawingContext.DrawText(text, new Point(ActualWidth + 2, (TargetSize.Height - i * dy) - text.Height / 2 + (MyThumb != null ? MyThumb.ActualHeight / 2 : 0)));
 				}
 			}
 		}
