@@ -334,7 +334,7 @@ namespace CommonUI.Controls
                 typeof(double),
                 typeof(CompressorGraph),
                 new FrameworkPropertyMetadata(
-                    0.0,
+                    1.0,
                     OnRatioChange,
                     CoerceRatio));
 
