@@ -141,7 +141,7 @@ namespace CommonUI.Controls
 
 
         /// <summary>
-        /// Only Add and Remove keep the route list in step. After other kinds of change,
+        /// Add, Remove and Reset keep the route list in step. After other kinds of change,
         /// ReIndexQuadTreeRoute rebuilds it from Routes.
         /// </summary>
         private void Routes_CollectionChanged(System.Object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
@@ -168,6 +168,15 @@ namespace CommonUI.Controls
                             
                             this.RemoveVisual(item);
                         }
+                        break;
+                    }
+                case NotifyCollectionChangedAction.Reset:
+                    {
+                        foreach (dynamic item in _quadtreeRoute)
+                        {
+                            this.RemoveVisual(item);
+                        }
+                        InitRouteQuadtree();
                         break;
                     }
             }
