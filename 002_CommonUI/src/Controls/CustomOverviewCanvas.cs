@@ -27,6 +27,7 @@ namespace CommonUI.Controls
         public static readonly DependencyProperty MiniMapOwnerProperty = DependencyProperty.Register("MiniMapOwner",
             typeof(ZoomAndPanControl), typeof(CustomOverviewCanvas), new PropertyMetadata(null));
 
+        private readonly List<UIElement> _thumbnails = new List<UIElement>();
 
         internal void Dispose()
         {
@@ -60,6 +61,7 @@ namespace CommonUI.Controls
             if (d is CustomOverviewCanvas ft)
             {
                 if (e.OldValue != null) ft.UnsubcribleEvent(e.OldValue);
+                ft.ClearThumbnails();
                 if (e.NewValue != null)
                 {
                     // The cast needs the value to implement non-generic IList as well as
@@ -96,7 +98,10 @@ namespace CommonUI.Controls
                     break;
                 case NotifyCollectionChangedAction.Replace:
                 case NotifyCollectionChangedAction.Move:
+                    break;
                 case NotifyCollectionChangedAction.Reset:
+                    ClearThumbnails();
+                    AddItem((IList) sender);
                     break;
             }
         }
@@ -105,7 +110,10 @@ namespace CommonUI.Controls
         {
             foreach (object item in oldItems)
                 if (item is IFVThumbnail thumbnail && thumbnail.Thumbnail != null)
+                {
                     Children.Remove(thumbnail.Thumbnail);
+                    _thumbnails.Remove(thumbnail.Thumbnail);
+                }
 
             if (MiniMapOwner == null) return;
             MiniMapOwner.ZoomTo(GetTheCanvasFullView());
@@ -122,12 +130,24 @@ namespace CommonUI.Controls
                 if (item is IFVThumbnail thumbnail && thumbnail.IsSupportThumbnail)
                 {
                     Children.Add(thumbnail.CreateThumbnail());
+                    _thumbnails.Add(thumbnail.Thumbnail);
                     SetLeft(thumbnail.Thumbnail, ((dynamic) item).Model.X);
                     SetTop(thumbnail.Thumbnail, ((dynamic) item).Model.Y);
                 }
 
             if (MiniMapOwner == null) return;
             MiniMapOwner.ZoomTo(GetTheCanvasFullView());
+        }
+
+        /// <summary>
+        /// Removes only the thumbnails added here; other children, such as the viewport thumb of
+        /// the markup, stay.
+        /// </summary>
+        private void ClearThumbnails()
+        {
+            foreach (UIElement thumbnail in _thumbnails)
+                Children.Remove(thumbnail);
+            _thumbnails.Clear();
         }
 
         #endregion
