@@ -106,6 +106,11 @@ namespace CommonUI.Controls
             }
 
             Grid grid = (Grid)obj;
+            if (GetOptiomalRowCount(grid) < 0)
+            {
+                return;
+            }
+
             // Cleared first so that repeated changes replace the definitions instead of appending
             // to them.
             grid.RowDefinitions.Clear();
@@ -138,6 +143,11 @@ namespace CommonUI.Controls
             }
 
             Grid grid = (Grid)obj;
+            if (GetOptimalColumnCount(grid) < 0)
+            {
+                return;
+            }
+
             grid.ColumnDefinitions.Clear();
 
             // Columns after the first use the same ItemHeight-based weight as the rows.
