@@ -33,12 +33,14 @@ namespace CommonUI.Controls
             : base(adornedElement)
       {
          this.Container = new ContentPresenter();
+         this.AddVisualChild(this.Container);
       }
 
       public HoverAdorner(UIElement adornedElement, EAdornerPosition adornerPosition) 
          : base(adornedElement)
       {
          this.Container = new ContentPresenter();
+         this.AddVisualChild(this.Container);
          this.AdornerPosition = adornerPosition;
       }
 
@@ -49,6 +51,7 @@ namespace CommonUI.Controls
          {
             Content = adorner
          };
+         this.AddVisualChild(this.Container);
          this.AdornerPosition = adornerPosition;
       }
 
