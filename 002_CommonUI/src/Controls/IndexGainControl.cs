@@ -34,7 +34,22 @@ namespace CommonUI.Controls
         /// The list of allowed steps. Value only ever holds one of these entries while the list is
         /// non-empty. Order is free, and Index refers to positions in this list.
         /// </summary>
-        public static DependencyProperty ValuesProperty = DependencyProperty.Register("Values", typeof(DoubleCollection), typeof(IndexGainControl));
+        public static DependencyProperty ValuesProperty = DependencyProperty.Register("Values", typeof(DoubleCollection), typeof(IndexGainControl),
+            new PropertyMetadata(null, OnValuesPropertyChanged));
+
+        private static void OnValuesPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            IndexGainControl ctrl = (IndexGainControl)d;
+            int iMinimum = 0;
+            if (ctrl.Values != null && ctrl.Values.Count > 0)
+            {
+                iMinimum = ctrl.Values.Count - 1;
+            }
+            ctrl.SetValue(IndexMinimumPropertyKey, iMinimum);
+            ctrl.SetValue(IndexMaximumPropertyKey, 0);
+            ctrl.InvalidateProperty(IndexProperty);
+            ctrl.InvalidateProperty(ValueProperty);
+        }
 
 
         [Category("Common Properties")]
@@ -88,7 +103,7 @@ namespace CommonUI.Controls
             {
                 ctrl._IndexUpdating = true;
                 // IndexMaximum is the lower bound and IndexMinimum the upper one. OnApplyTemplate
-                // sets them to 0 and Values.Count - 1, so with five entries Index stays within
+                // and each change of Values set them to 0 and Values.Count - 1, so with five entries Index stays within
                 // 0..4. Until then both are 0 and every index coerces to 0.
                 if ((int)value < ctrl.IndexMaximum)
                 {
@@ -372,8 +387,8 @@ namespace CommonUI.Controls
             SetValue(IndexMinimumPropertyKey, iMinimum);
             SetValue(IndexMaximumPropertyKey, 0);
 
-            // Values has no change callback, so this is where Index and Value are first clamped
-            // and snapped against the current list.
+            // Index and Value are clamped and snapped here against the current list, as they
+            // are whenever Values changes.
             InvalidateProperty(IndexProperty);
             InvalidateProperty(ValueProperty);
         }
