@@ -359,7 +359,7 @@ namespace CommonUI.Controls
 				value = rangeSlider.MaxIndex + 1;
 			}
 
-			rangeSlider.MinIndexValue = rangeSlider.Values[(int)value];
+			rangeSlider.MinIndexValue = rangeSlider.Values[Math.Min((int)value, rangeSlider.Values.Count - 1)];
 
 			rangeSlider._MinIndexUpdating = false;
 
@@ -392,7 +392,7 @@ namespace CommonUI.Controls
 			rangeSlider._MinIndexValueUpdating = true;
 
 			rangeSlider.MinIndex = rangeSlider.GetNearestIndexByValue((double)value);
-			value = rangeSlider.Values[rangeSlider.MinIndex];
+			value = rangeSlider.Values[Math.Min(rangeSlider.MinIndex, rangeSlider.Values.Count - 1)];
 
 			rangeSlider._MinIndexValueUpdating = false;
 
@@ -908,6 +908,9 @@ namespace CommonUI.Controls
 
 			_minimumThumb.DragDelta += new DragDeltaEventHandler(MinimumThumbDragDelta);
 			_maximumThumb.DragDelta += new DragDeltaEventHandler(MaximumThumbDragDelta);
+			_centerThumb.DragDelta += new DragDeltaEventHandler(CenterThumbDragDelta);
+			_centerThumb.MouseEnter += _centerThumb_MouseEnter;
+			_centerThumb.MouseLeave += _centerThumb_MouseLeave;
 
 			_minimumThumb.MouseEnter += _minimumThumb_MouseEnter;
 			_minimumThumb.MouseLeave += _minimumThumb_MouseLeave;
@@ -992,15 +995,15 @@ namespace CommonUI.Controls
 			// Stopping before Start restarts the one-second countdown, so the hint stays one
 			// second after the last key, and only when there is content.
 			closeMaxAdornerTimer.Stop();
-			// The lookup made when the template was applied may have found no layer; the adorner
+			// The lookup made when the template was applied may have found no layer; the thumb
 			// is tried instead.
 			if (_adornerLayer == null)
 			{
-				_adornerLayer = AdornerLayer.GetAdornerLayer(_maxAdorner);
+				_adornerLayer = AdornerLayer.GetAdornerLayer(_maximumThumb);
 			}
 			HoverAdorner.RemoveAdorners(_maximumThumb);
 			HoverAdorner.RemoveAdorners(_minimumThumb);
-			_adornerLayer.Add(_maxAdorner);
+			_adornerLayer?.Add(_maxAdorner);
 			if (MaximumThumbAdornerContent != null)
 			{
 				MaximumThumbAdornerContent.Visibility = Visibility.Visible;
@@ -1031,11 +1034,11 @@ namespace CommonUI.Controls
 			closeMinAdornerTimer.Stop();
 			if (_adornerLayer == null)
 			{
-				_adornerLayer = AdornerLayer.GetAdornerLayer(_minAdorner);
+				_adornerLayer = AdornerLayer.GetAdornerLayer(_minimumThumb);
 			}
 			HoverAdorner.RemoveAdorners(_maximumThumb);
 			HoverAdorner.RemoveAdorners(_minimumThumb);
-			_adornerLayer.Add(_minAdorner);
+			_adornerLayer?.Add(_minAdorner);
 			if (MinimumThumbAdornerContent != null)
 			{
 				MinimumThumbAdornerContent.Visibility = Visibility.Visible;
