@@ -27,8 +27,8 @@ namespace CommonUI.Controls
         [Category("Common Properties")]
         public DoubleCollection TickLabelValues
         {
-            get { return (DoubleCollection)GetValue(ValuesProperty); }
-            set { SetValue(ValuesProperty, value); }
+            get { return (DoubleCollection)GetValue(TickLabelValuesProperty); }
+            set { SetValue(TickLabelValuesProperty, value); }
         }
 
         /// <summary>
@@ -66,10 +66,10 @@ namespace CommonUI.Controls
                         }
                     }
                     // iTicks is the index of the top tick. Example: Minimum 0, Maximum 10,
-                    // TickFrequency 2 gives 10/2+1 = 6; the exact division drops it to 5, so
+                    // TickFrequency 2 gives 10/2+1 = 6; a step past Maximum drops it to 5, so
                     // indexes 0..5 label 0 to 10.
                     int iTicks = (int)((Maximum - Minimum) / TickFrequency) + 1;
-                    if ((Maximum - Minimum) % (TickFrequency) == 0)
+                    if (iTicks * TickFrequency > Maximum - Minimum)
                         iTicks--;
                     // Pixels per tick step; with a 100 px usable height and the values above,
                     // 100*2/10 = 20.
@@ -103,11 +103,11 @@ namespace CommonUI.Controls
                                 VisualTreeHelper.GetDpi(this).PixelsPerDip);
 
                             // x sits just past the bar's right edge and y is centred on the tick.
-                            // Unreversed, index iTicks is at the top and index 0 at the bottom.
+                            // Unreversed, index 0 is at the bottom and indexes count upwards.
                             if (IsDirectionReversed)
                                 drawingContext.DrawText(ft, new Point(ActualWidth + 2, (tick * scale) - ft.Height / 2 + thumbCenter));
                             else
-                                drawingContext.DrawText(ft, new Point(ActualWidth + 2, ((iTicks - tick) * scale) - ft.Height / 2 + thumbCenter));
+                                drawingContext.DrawText(ft, new Point(ActualWidth + 2, (size.Height - tick * scale) - ft.Height / 2 + thumbCenter));
                         }
                     }
                     else
@@ -131,7 +131,7 @@ namespace CommonUI.Controls
                             if (IsDirectionReversed)
                                 drawingContext.DrawText(ft, new Point(ActualWidth + 2, (i * scale) - ft.Height / 2 + thumbCenter));
                             else
-                                drawingContext.DrawText(ft, new Point(ActualWidth + 2, ((iTicks - i) * scale) - ft.Height / 2 + thumbCenter));
+                                drawingContext.DrawText(ft, new Point(ActualWidth + 2, (size.Height - i * scale) - ft.Height / 2 + thumbCenter));
                         }
                     }
 
