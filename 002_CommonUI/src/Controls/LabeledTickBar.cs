@@ -54,9 +54,9 @@ namespace CommonUI.Controls
                         }
                     }
                     // Example: Minimum 0, Maximum 100, TickFrequency 20 gives 100/20+1 = 6,
-                    // reduced to 5 by the exact division; the loop then labels 0, 20, ..., 100.
+                    // reduced to 5 since label 120 would pass Maximum; the loop then labels 0, 20, ..., 100.
                     int iTicks = (int)((Maximum - Minimum) / TickFrequency) + 1;
-                    if ((Maximum - Minimum) % (TickFrequency) == 0)
+                    if (Minimum + TickFrequency * iTicks > Maximum)
                         iTicks--;
                     double scale = size.Height * TickFrequency / (Maximum - Minimum);
                     FormattedText ft = null;
@@ -75,12 +75,12 @@ namespace CommonUI.Controls
                                 10, 
                                 Fill, 
                                 VisualTreeHelper.GetDpi(this).PixelsPerDip);
-                            // Unreversed, index iTicks is drawn at the top and index 0 at the
-                            // bottom; reversed, index 0 is at the top.
+                            // Unreversed, index 0 is drawn at the bottom and higher indexes
+                            // above it; reversed, index 0 is at the top.
                             if (IsDirectionReversed)
                                 drawingContext.DrawText(ft, new Point(ActualWidth + 2, (tick * scale) - ft.Height / 2 + thumbCenter));
                             else
-                                drawingContext.DrawText(ft, new Point(ActualWidth + 2, ((iTicks - tick) * scale) - ft.Height / 2 + thumbCenter));
+                                drawingContext.DrawText(ft, new Point(ActualWidth + 2, (size.Height - tick * scale) - ft.Height / 2 + thumbCenter));
                         }
                     }
                     else
@@ -98,7 +98,7 @@ namespace CommonUI.Controls
                             if (IsDirectionReversed)
                                 drawingContext.DrawText(ft, new Point(ActualWidth + 2, (i * scale) - ft.Height / 2 + thumbCenter));
                             else
-                                drawingContext.DrawText(ft, new Point(ActualWidth + 2, ((iTicks - i) * scale) - ft.Height / 2 + thumbCenter));
+                                drawingContext.DrawText(ft, new Point(ActualWidth + 2, (size.Height - i * scale) - ft.Height / 2 + thumbCenter));
                         }
                     }
 
