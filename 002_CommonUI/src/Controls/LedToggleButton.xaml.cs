@@ -118,14 +118,18 @@ namespace CommonUI.Controls
             set { SetValue(ActiveStateProperty, value); }
         }
         /// <summary>
-        /// Only Indeterminate touches the overlay and leaves the LED colour as it was; Off and On
-        /// change just the LED colour.
+        /// Indeterminate shows the overlay and leaves the LED colour as it was; leaving it clears
+        /// the overlay. Off and On change the LED colour.
         /// </summary>
         private static void OnActiveStateChange(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             LedToggleButton _this = sender as LedToggleButton;
             if (_this != null)
             {
+                if ((ControlsCommon.EActiveState)e.OldValue == ControlsCommon.EActiveState.Indeterminate)
+                {
+                    _this.Indeterminate = false;
+                }
                 switch ((ControlsCommon.EActiveState)e.NewValue)
                 {
                     case ControlsCommon.EActiveState.Off:
