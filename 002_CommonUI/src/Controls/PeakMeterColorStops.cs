@@ -38,6 +38,7 @@ namespace CommonUI.Controls {
         /// </summary>
         public PeakMeterColorStops() {
             Loaded += Meter_Loaded;
+            Unloaded += Meter_Unloaded;
             _peakTimer.Tick += _peakTimer_Tick;
             // With the defaults (IsPeakEnabled true, IsActive true, PeakLevel -99), this evaluates
             // to false. The peak therefore starts hidden until a peak above PEAK_MINIMUM arrives.
@@ -1067,6 +1068,16 @@ namespace CommonUI.Controls {
             _peakTimer.Interval =
                 TimeSpan.FromSeconds(this.PeakHoldTime);
             _peakTimer.Start();
+        }
+
+        /// <summary>
+        /// Stops the peak timer while the meter is out of the visual tree. Meter_Loaded starts it
+        /// again when the meter is loaded once more.
+        /// </summary>
+        private void Meter_Unloaded(
+            object sender,
+            RoutedEventArgs e) {
+            _peakTimer.Stop();
         }
         #endregion
 
