@@ -59,7 +59,7 @@ namespace CommonUI.Controls
 
             // A channel number absent from ScanModel.Table makes the bar transparent instead of
             // failing on the lookup.
-            if (!data.ScanModel.Table.ContainsKey(data.ChannelNumber))
+            if (data == null || !data.ScanModel.Table.ContainsKey(data.ChannelNumber))
             {
                 obj.Color = _transparent;
                 return;
