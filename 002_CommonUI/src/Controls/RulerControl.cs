@@ -44,7 +44,7 @@ namespace CommonUI.Controls
 
         public static readonly DependencyProperty ContentScaleProperty = 
             DependencyProperty.Register("ContentScale", typeof(double), typeof(RulerControl),
-                                        new UIPropertyMetadata(1.0));
+                                        new FrameworkPropertyMetadata(1.0, FrameworkPropertyMetadataOptions.AffectsRender));
 
         public double ContentScale 
         {
@@ -87,9 +87,8 @@ namespace CommonUI.Controls
                                         new UIPropertyMetadata(OnCurrentValueChanged));
 
         /// <summary>
-        /// Bindings and animations write the property without going through the CLR setter. Routing
-        /// through the setter makes sure PaintPath runs. Writing the same value again raises no
-        /// second change, so this does not loop.
+        /// Bindings and animations write the property without going through the CLR setter. Calling
+        /// PaintPath here makes sure the marker follows them without replacing the binding.
         /// </summary>
         public static void OnCurrentValueChanged(DependencyObject obj,
                                                             DependencyPropertyChangedEventArgs args)
@@ -97,7 +96,7 @@ namespace CommonUI.Controls
             RulerControl ruler = obj as RulerControl;
             if (ruler != null)
             {
-                ruler.CurrentValue = Convert.ToDouble(args.NewValue);
+                ruler.PaintPath();
             }
         }
 
@@ -113,7 +112,7 @@ namespace CommonUI.Controls
 
         public static readonly DependencyProperty StartValueProperty = 
             DependencyProperty.Register("StartValue", typeof(double), typeof(RulerControl), 
-                                        new UIPropertyMetadata(-25.0));
+                                        new FrameworkPropertyMetadata(-25.0, FrameworkPropertyMetadataOptions.AffectsRender));
 
         public double StartValue
         {
@@ -123,7 +122,7 @@ namespace CommonUI.Controls
 
         public static readonly DependencyProperty EndValueProperty =
            DependencyProperty.Register("EndValue", typeof(double), typeof(RulerControl),
-                                       new UIPropertyMetadata(25.0));
+                                       new FrameworkPropertyMetadata(25.0, FrameworkPropertyMetadataOptions.AffectsRender));
 
         public double EndValue
         {
@@ -268,8 +267,11 @@ namespace CommonUI.Controls
             double value = (CurrentValue - StartValue);
 
             // Adds half the gap between the parent's width and this control's width to center
-            // within the parent. Parent must already be set, since this also runs from the
-            // CurrentValue setter.
+            // within the parent. Without a parent yet, painting waits for the Loaded handler.
+            if (Parent == null)
+            {
+                return;
+            }
             double leftValue = (ActualWidth / (EndValue - StartValue)) * (value) + 
                                             ((double)Parent.GetValue(ActualWidthProperty) - ActualWidth)/2;
 
