@@ -54,6 +54,11 @@ namespace CommonUI.Controls
             // InactiveStatusBrush supplies the strip's starting color.
             var state = (EActiveState)e.NewValue;
 
+            if ((EActiveState)e.OldValue == EActiveState.Indeterminate)
+            {
+                o.Indeterminate = false;
+            }
+
             switch (state)
             {
                 case EActiveState.Off:
