@@ -53,7 +53,7 @@ namespace CommonUI.Controls
 
         private void TimedTextBlock_Unloaded(object sender, RoutedEventArgs e)
         {
-            this.Loaded -= this.TimedTextBlock_Loaded;
+            this._timer.Stop();
             this.Unloaded -= this.TimedTextBlock_Unloaded;
             this._timer.Tick -= this.Timer_Tick;
             this.notifier.ValueChanged -= this.OnValueChanged;
