@@ -14,9 +14,8 @@ namespace CommonUI.Helpers
 {
     /// <summary>
     /// View model bound as the DataContext of a MessageDialog, plus static Show helpers that build
-    /// one instance per call. The open dialog is kept in a thread-static field rather than on the
-    /// instance, so the button commands close whichever dialog was last created on the thread that
-    /// runs them.
+    /// one instance per call. Each instance also keeps the dialog it is bound to, so the button
+    /// commands close that dialog.
     /// </summary>
     public class C1MessageBox : INotifyPropertyChanged
     {
@@ -116,6 +115,11 @@ namespace CommonUI.Helpers
         /// The Close command
         /// </summary>
         private ICommand _closeCommand;
+
+        /// <summary>
+        /// The dialog this instance is bound to
+        /// </summary>
+        private MessageDialog _dialog;
         #endregion
 
         #region Constructor
@@ -465,7 +469,7 @@ namespace CommonUI.Helpers
                         // Result is set before Close because ShowDialog returns once the window
                         // closes, and Show then reads Result.
                         this.Result = MessageBoxResult.Yes;
-                        _messageBox.Close();
+                        this._dialog.Close();
                     });
                 }
 
@@ -485,7 +489,7 @@ namespace CommonUI.Helpers
                     this._noCommand = new DelegateCommand(() =>
                     {
                         this.Result = MessageBoxResult.No;
-                        _messageBox.Close();
+                        this._dialog.Close();
                     });
                 }
 
@@ -505,7 +509,7 @@ namespace CommonUI.Helpers
                     this._cancelCommand = new DelegateCommand(() =>
                     {
                         this.Result = MessageBoxResult.Cancel;
-                        _messageBox.Close();
+                        this._dialog.Close();
                     });
                 }
 
@@ -525,7 +529,7 @@ namespace CommonUI.Helpers
                     this._okCommand = new DelegateCommand(() =>
                     {
                         this.Result = MessageBoxResult.OK;
-                        _messageBox.Close();
+                        this._dialog.Close();
                     });
                 }
 
@@ -547,7 +551,7 @@ namespace CommonUI.Helpers
                         // The close command reports Cancel, so callers cannot tell it apart from
                         // the Cancel button.
                         this.Result = MessageBoxResult.Cancel;
-                        _messageBox.Close();
+                        this._dialog.Close();
                     });
                 }
 
@@ -1034,8 +1038,8 @@ namespace CommonUI.Helpers
             if (System.Windows.Application.Current == null)
                 return MessageBoxResult.None;
             
-            // Stored in the thread-static field so that the commands of this call's view model
-            // close this dialog.
+            // Stored in the thread-static field; this call's view model also keeps it so that its
+            // commands close this dialog.
             _messageBox = new MessageDialog() { Owner = owner };
             if (_messageBox.Owner == null)
             {
@@ -1055,6 +1059,7 @@ namespace CommonUI.Helpers
             // The constructor applies defaultResult, but the button-specific rules below override
             // it.
             C1MessageBox messageBoxInformation = new C1MessageBox(title, message, details, button, image, defaultResult, showAgain);
+            messageBoxInformation._dialog = _messageBox;
             _messageBox.DataContext = messageBoxInformation;
             // This is 0 when no timeout is passed.
             _messageBox.TimeLimitInSeconds = timeout;
@@ -1119,6 +1124,7 @@ namespace CommonUI.Helpers
             };            
 
             C1MessageBox messageBoxInformation = new C1MessageBox(title, message, details, button, image, defaultResult, showAgain);
+            messageBoxInformation._dialog = _messageBox;
             _messageBox.DataContext = messageBoxInformation;
             if (button == MessageBoxButton.OKCancel)
             {
