@@ -53,9 +53,9 @@ namespace CommonUI.Helpers
         /// </summary>
         internal XmlNode GetDefaultCheckListNode()
         {
-            foreach (XmlNode xn1 in xmlNodes[0].ChildNodes)
+            foreach (XmlNode xn1 in xmlDocument.DocumentElement.ChildNodes)
             {
-                if (xn1.Attributes["version"].Value.ToUpperInvariant().Equals(version.ToUpperInvariant()))
+                if (xn1.Attributes != null && xn1.Attributes["version"] != null && xn1.Attributes["version"].Value.ToUpperInvariant().Equals(version.ToUpperInvariant()))
                 {
                     return xn1;
                 }
@@ -93,7 +93,7 @@ namespace CommonUI.Helpers
         {
             if (root != null)
             {
-                if (root.Attributes["id"] != null && root.Attributes["id"].Value == itemId)
+                if (root.Attributes != null && root.Attributes["id"] != null && root.Attributes["id"].Value == itemId)
                 {
                     return root;
                 }
