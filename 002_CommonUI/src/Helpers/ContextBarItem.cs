@@ -33,7 +33,7 @@ namespace CommonUI.Helpers
         {
           try
           {
-            visible = func.Invoke();
+            visible = visible && func.Invoke();
           }
           catch
           {
