@@ -70,7 +70,8 @@ namespace CommonUI.Helpers
             // ObservableCollection<Banner>. Without it the lookup is null and this line throws.
             foreach (var item in (ObservableCollection<Banner>)propertyInfo.GetValue(window.DataContext))
             {
-                banners.Add(item);
+                if (!banners.Any(b => b.Element == item.Element))
+                    banners.Add(item);
             }
 
             // OrderBy is stable, so banners with equal Index keep their order: tagged elements
