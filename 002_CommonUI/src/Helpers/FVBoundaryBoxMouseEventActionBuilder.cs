@@ -54,7 +54,7 @@ namespace CommonUI.Helpers
                         // Here OriginalSource is not a FrameworkElement, so the check starts from
                         // its Parent instead.
                         var fe2 = ((dynamic)((RoutedEventArgs)e).OriginalSource).Parent as FrameworkElement;
-                        if (fe2 != null && ((dynamic)fe2.TemplatedParent).TemplatedParent is EditableTextBlockUC)
+                        if (fe2 != null && fe2.TemplatedParent != null && ((dynamic)fe2.TemplatedParent).TemplatedParent is EditableTextBlockUC)
                         {
                             actions.Add(EFVMouseEventAction.ProcessSingleClick);
                             isSelectableAction = true;
@@ -178,7 +178,7 @@ namespace CommonUI.Helpers
                     {
                         if (((dynamic)((RoutedEventArgs)e).OriginalSource).Parent is FrameworkElement parentElement)
                         {
-                            if (((dynamic)parentElement.TemplatedParent).TemplatedParent is EditableTextBlockUC)
+                            if (parentElement.TemplatedParent != null && ((dynamic)parentElement.TemplatedParent).TemplatedParent is EditableTextBlockUC)
                             {
                                 isMouseDownToolElement = true;
                             }
