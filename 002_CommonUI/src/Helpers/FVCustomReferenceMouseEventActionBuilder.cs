@@ -332,7 +332,7 @@ namespace CommonUI.Helpers
                     }
                     // While this block's name is being edited, no context menu is added and the
                     // event is reported handled, so no menu opens over the name being edited.
-                    if (CanvasVM.CanvasStateManager.IsOnNamingMode && cr.IsNameInEditMode)
+                    if (CanvasVM.CanvasStateManager.IsOnNamingMode && cr != null && cr.IsNameInEditMode)
                     {
                         isEventHandled = true;
                     }
