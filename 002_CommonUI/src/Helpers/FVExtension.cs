@@ -14,7 +14,7 @@ namespace CommonUI.Helpers {
     public static class FVExtension {
         public static bool IsValid(this ECrosspointType crosspointType, EFVObjectType dataType) {
             List<ECrosspointType> crosspointTypes = FVExtension.GetSupportedCrosspointType(dataType);
-            return crosspointTypes.Contains(crosspointType);
+            return crosspointTypes != null && crosspointTypes.Contains(crosspointType);
         }
 
         /// <summary>
