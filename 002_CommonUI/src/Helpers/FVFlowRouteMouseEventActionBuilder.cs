@@ -38,7 +38,6 @@ namespace CommonUI.Helpers
         protected override (bool, List<EFVMouseEventAction>) GenerateActions_LeftDown(MouseEventArgs? e)
         {
             bool isEventHandled = false;
-            bool isNeedSetHandled = false;
             var resultActions = new List<EFVMouseEventAction>();
             if (e != null)
             {
@@ -59,7 +58,7 @@ namespace CommonUI.Helpers
                 }
             }
 
-            if (!isNeedSetHandled)
+            if (isEventHandled)
             {
                 if (e is MouseButtonEventArgs arg2 && arg2.ClickCount == 2)
                 {
