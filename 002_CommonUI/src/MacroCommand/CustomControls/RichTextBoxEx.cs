@@ -241,7 +241,7 @@ namespace MacroCommand.CustomControls
                 // inserted.
                 this.Text = this.Text.Remove(this.Text.Length - sbLastWords.Length, sbLastWords.Length);
 
-                TextPointer pos = this.CaretPosition.GetPositionAtOffset(this.Text.Length);
+                TextPointer pos = this.Document.ContentEnd.GetInsertionPosition(LogicalDirection.Backward);
                 if (pos != null)
                 {
                     this.CaretPosition = pos;
@@ -305,7 +305,8 @@ namespace MacroCommand.CustomControls
                     // Rebuilds the buffer from the last space-separated word, because focus may
                     // have been in the list while typing.
                     sbLastWords.Append(this.GetLastSubstring());
-                    this.InsertAssistWord();
+                    if (this.popUp.IsOpen)
+                        this.InsertAssistWord();
                     this.Focus();
                     this.GetBindingExpression(RichTextBox.TextProperty).UpdateSource();
                     break;
