@@ -72,7 +72,7 @@ namespace MacroCommand.TemplateSelector
             }
             else
             {
-                valueType = item.GetType();
+                valueType = item?.GetType();
             }
 
             // Enum types and EnumerationValueLeaf share one editor.
