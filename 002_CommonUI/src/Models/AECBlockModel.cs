@@ -63,7 +63,10 @@ namespace CommonUI.Models
             // finishes.
             System.Windows.Application.Current.Dispatcher.Invoke(delegate
             {
-                UpdateAllocatedSpeakers();
+                if (SelectedChannel != null)
+                {
+                    UpdateAllocatedSpeakers();
+                }
             });
         }
 
@@ -762,7 +765,7 @@ namespace CommonUI.Models
                 // The getter keeps returning the channel's value until the channel's
                 // ReferenceLocationID changes, and Channel_PropertyChanged then raises
                 // SelectedReference.
-                if (!this.ReferenceLocationID.Equals(value))
+                if (!(this.ReferenceLocationID ?? new CLocationID()).Equals(value))
                 {
                     SendSetValueObjectPropertyCmd("ReferenceLocationID", value);
                 }
@@ -859,8 +862,8 @@ namespace CommonUI.Models
                 ReferenceChannel tmpCh = _AllocatedSpeakers.Where(c => c.LocationID.Equals(removeSpeaker.LocationID)).First();
 
                 // The removal list also holds the None entry, because its empty location ID never
-                // matches an allocated speaker. This check keeps the None entry, so the list
-                // always has an item at index 0 to fall back to.
+                // matches an allocated speaker. This check keeps the None entry, which the
+                // fallback below chooses.
                 if (tmpCh != null && !tmpCh.LocationID.Equals(new CLocationID()))
                 {
                     _AllocatedSpeakers.Remove(tmpCh);
@@ -899,9 +902,9 @@ namespace CommonUI.Models
             {
                 // The getter returns null when the channel's reference ID is no longer in the
                 // list, for example after the speaker it named was removed. In that case, or when
-                // it is None, the first entry after sorting is chosen. The ReferenceLocationID
+                // it is None, the None entry is chosen. The ReferenceLocationID
                 // setter sends a command only if that entry's ID differs from the current one.
-                SelectedReference = _AllocatedSpeakers[0];
+                SelectedReference = _AllocatedSpeakers.First(c => c.LocationID.Equals(new CLocationID()));
             }
         }
 
