@@ -226,6 +226,8 @@ namespace CommonUI.Models
                             WeeklyThursdayChecked = timedEvtModel.WeeklyRecurrenceDays[4];
                             WeeklyFridayChecked = timedEvtModel.WeeklyRecurrenceDays[5];
                             WeeklySaturdayChecked = timedEvtModel.WeeklyRecurrenceDays[6];
+                            // Stored one-based; the index is zero-based.
+                            WeeklyRecurrenceIndex = (int)timedEvtModel.WeeklyRecurrence - 1;
                             WeeklyChecked = true;
                             AllowStartDate = false;
                             break;
