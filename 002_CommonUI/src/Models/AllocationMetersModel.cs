@@ -199,9 +199,8 @@ namespace CommonUI.Models
             get
             {
                 // Shows "--" until a device exists. Integer division truncates, so 7 used of 16
-                // gives 700 / 16 = 43%. With devices present, CLinkMaximum must not be 0, or this
-                // throws DivideByZeroException.
-                if (Devices != null && Devices.Any())
+                // gives 700 / 16 = 43%. While CLinkMaximum is 0, this also shows "--".
+                if (Devices != null && Devices.Any() && CLinkMaximum != 0)
                     return (CLinkUsed * 100 / CLinkMaximum).ToString() + "%";
                 else
                     return "--";
