@@ -170,7 +170,11 @@ namespace CommonUI.Models
                 configChannels.Add(cmModel);
             }
 
-            // Templates have no parent device, so DevProps is left alone and the device properties
+            if (DevProps != null)
+                DevProps.PropertyChanged -= DevProps_PropertyChanged;
+            DevProps = null;
+
+            // Templates have no parent device, so DevProps stays null and the device properties
             // fall back to defaults.
             if (ChannelType != EChannelType.Template)
             {
@@ -717,7 +721,7 @@ namespace CommonUI.Models
 
         public void SyncLedBlinkMode()
         {
-            SetValue(CBMA2Microphone.LedBlinkModePropertyID, LedBlinkMode);
+            SetValue(CBMA2Microphone.LedBlinkModePropertyID, LedBlinkMode, true);
         }
         #endregion
 
