@@ -600,7 +600,7 @@ namespace CommonUI.Models
     {
       for (int i = 0; i < (SelectedChannel as CBMA360DanteMicrophone).BFZone.Length; i++)
       {
-        for (int j = 1; j < Channels.Count; j++)
+        for (int j = 0; j < Channels.Count; j++)
         {
           if ((Channels[j] as CBMA360DanteMicrophone).BFZone[i].Enable
             != (SelectedChannel as CBMA360DanteMicrophone).BFZone[i].Enable ||
@@ -887,7 +887,7 @@ namespace CommonUI.Models
           if (channel.RoomLocationID.Equals(SelectedChannel.RoomLocationID) || channel.LocationID.Equals(SelectedChannel.LocationID))
             continue;
 
-          CFilter clone = Activator.CreateInstance((channel as IBMAZones).BFZone[i].GetType(), (channel as IBMAZones).BFZone[i]) as CFilter;
+          CBFZone clone = Activator.CreateInstance((channel as IBMAZones).BFZone[i].GetType(), (channel as IBMAZones).BFZone[i]) as CBFZone;
           clone.SetValues((channel as IBMAZones).BFZone[i]);
           clone.FromXml(element);
           (channel as IBMAZones).BFZone[i].CopyPropertiesTo(clone, clone.GetIdentifiers());
