@@ -753,7 +753,7 @@ public class BMA360MicrophoneModel : ChannelModel
     {
         for (int i = 0; i < ((SelectedChannel as CBMA360Microphone).BFZone.Length); i++)
         {
-            for (int n = 1; n < Channels.Count; n++)
+            for (int n = 0; n < Channels.Count; n++)
             {
                 if ((Channels[n] as CBMA360Microphone).BFZone[i].Enable !=
                     (SelectedChannel as CBMA360Microphone).BFZone[i].Enable ||
@@ -1085,7 +1085,7 @@ public class BMA360MicrophoneModel : ChannelModel
                     audio.LocationID.Equals(SelectedChannel.LocationID) == false)
                 {
                     var newValue =
-                        (CFilter)Activator.CreateInstance(
+                        (CBFZone)Activator.CreateInstance(
                             audio.BFZone[i].GetType(), audio.BFZone[i]);
                     newValue.SetValues(audio.BFZone[i]);
                     newValue.FromXml(element, "", true, true);
