@@ -418,6 +418,10 @@ namespace CommonUI.Models
             foreach (IBMACTConfig ch in this.configChannels)
             {
                 ((INotifyPropertyChanged)ch).PropertyChanged -= new PropertyChangedEventHandler(this.Channel_PropertyChanged);
+                foreach (var zone in ((IBMAZones)ch).BFZones)
+                {
+                    zone.PropertyChanged -= new PropertyChangedEventHandler(this.Zone_PropertyChanged);
+                }
             }
             this.configChannels.Clear();
             foreach (var ch in this.Channels)
@@ -425,11 +429,16 @@ namespace CommonUI.Models
                 IBMACTConfig c = (IBMACTConfig)ch;
                 this.configChannels.Add(c);
             }
+            if (DevProps != null)
+            {
+                ((INotifyPropertyChanged)DevProps).PropertyChanged -= new PropertyChangedEventHandler(this.DevProps_PropertyChanged);
+                DevProps = null;
+            }
             // Templates have no parent device, so DevProps is not looked up for them.
             if (ChannelType != EChannelType.Template)
             {
                 // Only a parent that is an IBMACTDeviceProps is used. Any other parent, or a
-                // failed lookup, leaves DevProps unchanged.
+                // failed lookup, leaves DevProps null.
                 if (KernelMgr.GetParent(this.SelectedChannel.LocationID, out var parent, 1) == EErrorCode.NoError)
                 {
                     if (parent is IBMACTDeviceProps bma2Dev)
