@@ -38,8 +38,11 @@ namespace CommonUI.Models
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
-			( (CBMACTHSpeakerOutput)SelectedChannel ).PreGainMeter.PropertyChanged -= PreGainMeter_PropertyChanged;
-			( (CBMACTHSpeakerOutput)SelectedChannel ).LevelOutMeter.PropertyChanged -= LevelOutMeter_PropertyChanged;
+			if ( SelectedChannel != null )
+			{
+				( (CBMACTHSpeakerOutput)SelectedChannel ).PreGainMeter.PropertyChanged -= PreGainMeter_PropertyChanged;
+				( (CBMACTHSpeakerOutput)SelectedChannel ).LevelOutMeter.PropertyChanged -= LevelOutMeter_PropertyChanged;
+			}
 
 			Deactivate();
 
