@@ -509,13 +509,13 @@ namespace CommonUI.Models
 
         private bool AreBFZonesIndeterminate()
         {
-            // Only the Enable flag of each zone is compared, and always against the selected
+            // Only the Enable flag of each zone is compared, and always against the first
             // channel. Every channel needs at least as many zones as the selected one.
             for (int index = 0; index < ((CBMACTMicrophone)SelectedChannel).BFZone.Length; index++)
             {
                 for (int i = 1; i < Channels.Count; i++)
                 {
-                    if (((CBMACTMicrophone)Channels[i]).BFZone[index].Enable != ((CBMACTMicrophone)SelectedChannel).BFZone[index].Enable)
+                    if (((CBMACTMicrophone)Channels[i]).BFZone[index].Enable != ((CBMACTMicrophone)Channels[0]).BFZone[index].Enable)
                     {
                         return true;
                     }
@@ -730,7 +730,7 @@ namespace CommonUI.Models
                 {
                     if (!c.RoomLocationID.Equals(SelectedChannel.RoomLocationID) && !c.LocationID.Equals(SelectedChannel.LocationID))
                     {
-                        var obj = (CFilter)Activator.CreateInstance(((CBMACTMicrophone)c).BFZone[i].GetType(), ((CBMACTMicrophone)c).BFZone[i]);
+                        var obj = (CBFZone)Activator.CreateInstance(((CBMACTMicrophone)c).BFZone[i].GetType(), ((CBMACTMicrophone)c).BFZone[i]);
                         obj.SetValues(((CBMACTMicrophone)c).BFZone[i]);
                         obj.FromXml(element, "", true, true);
                         ((CBMACTMicrophone)c).BFZone[i].CopyPropertiesTo(obj, obj.GetIdentifiers());
