@@ -27,8 +27,11 @@ namespace CommonUI.Models
 
         protected override void Dispose(bool disposing)
         {
-            ((SelectedChannel as CBMACTSpeakerOutput).PreGainMeter as CBaseObject).PropertyChanged -= PreGainMeter_PropertyChanged;
-            ((SelectedChannel as CBMACTSpeakerOutput).LevelOutMeter as CBaseObject).PropertyChanged -= LevelOutMeter_PropertyChanged;
+            if (SelectedChannel != null)
+            {
+                ((SelectedChannel as CBMACTSpeakerOutput).PreGainMeter as CBaseObject).PropertyChanged -= PreGainMeter_PropertyChanged;
+                ((SelectedChannel as CBMACTSpeakerOutput).LevelOutMeter as CBaseObject).PropertyChanged -= LevelOutMeter_PropertyChanged;
+            }
 
             Deactivate();
 
