@@ -189,7 +189,7 @@ namespace CommonUI.Models
             }
             // Raised even when no module matched the location.
             RaisePropertyChanged("PlinkModels");
-            return false;
+            return model != null;
         }
 
         public EErrorCode RequestAddingSubDevice(EDataType subDevDataType)
