@@ -149,11 +149,17 @@ namespace CommonUI.Models
                     case "X":
                         RaisePropertyChanged("X");
                         RaisePropertyChanged("XMeasurementUnit");
+                        RaisePropertyChanged("XPixels");
+                        RaisePropertyChanged("XYPixelPoint");
+                        RaisePropertyChanged("PopupText");
                         RequestDrawItem();
                         break;
                     case "Y":
                         RaisePropertyChanged("Y");
                         RaisePropertyChanged("YMeasurementUnit");
+                        RaisePropertyChanged("YPixels");
+                        RaisePropertyChanged("XYPixelPoint");
+                        RaisePropertyChanged("PopupText");
                         RequestDrawItem();
                         break;
                     default:
