@@ -42,7 +42,10 @@ namespace CommonUI.Models
 
         protected override void Dispose(bool disposing)
         {
-            (SelectedChannel as CBluetoothReceive).PostGainMeter.PropertyChanged -= PostGainMeter_PropertyChanged;
+            if (SelectedChannel is CBluetoothReceive receiveChannel)
+            {
+                receiveChannel.PostGainMeter.PropertyChanged -= PostGainMeter_PropertyChanged;
+            }
 
             // Runs before base disposal, after the meter handler is unhooked.
             Deactivate();
