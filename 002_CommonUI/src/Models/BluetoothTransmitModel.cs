@@ -42,7 +42,10 @@ namespace CommonUI.Models
 
         protected override void Dispose(bool disposing)
         {
-            (SelectedChannel as CBluetoothTransmit).PostGainMeter.PropertyChanged -= PostGainMeter_PropertyChanged;
+            if (SelectedChannel != null)
+            {
+                (SelectedChannel as CBluetoothTransmit).PostGainMeter.PropertyChanged -= PostGainMeter_PropertyChanged;
+            }
 
             // Called after the meter handler is removed and before base disposal.
             Deactivate();
