@@ -598,11 +598,10 @@ namespace CommonUI.Models
         {
             
             // Only each zone's Enable is compared, and it is checked against the selected channel,
-            // not channel 0. Other zone settings never make this true. The loop starts at index 1,
-            // so a channel held at index 0 is not compared.
+            // not channel 0. Other zone settings never make this true.
             for (int k = 0; k < ((CBMA2Microphone)SelectedChannel).BFZone.Length; k++)
             {
-                for (int i = 1; i < Channels.Count; i++)
+                for (int i = 0; i < Channels.Count; i++)
                 {
                     if (((CBMA2Microphone)Channels[i]).BFZone[k].Enable != ((CBMA2Microphone)SelectedChannel).BFZone[k].Enable)
                     {
@@ -928,7 +927,7 @@ namespace CommonUI.Models
                     // This if structure ensures the selected channel is not overwritten
                     if (!channel.RoomLocationID.Equals(SelectedChannel.RoomLocationID) && !channel.LocationID.Equals(SelectedChannel.LocationID))
                     {
-                        var tempObject = (CFilter)Activator.CreateInstance(((IBMAZones)channel).BFZone[i].GetType(), ((IBMAZones)channel).BFZone[i]);
+                        var tempObject = (CBFZone)Activator.CreateInstance(((IBMAZones)channel).BFZone[i].GetType(), ((IBMAZones)channel).BFZone[i]);
                         tempObject.SetValues(((IBMAZones)channel).BFZone[i]);
                         tempObject.FromXml(zoneXml);
 
