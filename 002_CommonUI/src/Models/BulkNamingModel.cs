@@ -111,7 +111,7 @@ namespace CommonUI.Models
         #region Methods
 
         /// <summary>
-        /// Names are assigned in enumeration order with one counter for the whole selection.
+        /// Names are assigned in enumeration order with one counter per configuration.
         /// BaseName "Mic" and BaseNumber 1 give "Mic01", "Mic02"; "D2" only pads to two digits, so
         /// 100 gives "Mic100".
         /// </summary>
@@ -128,12 +128,15 @@ namespace CommonUI.Models
                 // Sort items based on device stack order and then connector index
                 selectedList = selectedList.OrderBy(x => x.GetParentDeviceStackOrder()).ThenBy(y => y.GetConnectorIndex());
             }
-            int currentNumber = BaseNumber;
-            foreach (var item in selectedList)
+            foreach (var group in selectedList.GroupBy(p => p.ParentConfig))
             {
-                // Each Name assignment sends its own set-value command. The bulk-operation command
-                // carrying the transaction follows once every item has been named.
-                item.Name = BaseName + (currentNumber++).ToString("D2");
+                int currentNumber = BaseNumber;
+                foreach (var item in group)
+                {
+                    // Each Name assignment sends its own set-value command. The bulk-operation command
+                    // carrying the transaction follows once every item has been named.
+                    item.Name = BaseName + (currentNumber++).ToString("D2");
+                }
             }
             var cmd = new CBulkOperationCmd()
             {
