@@ -23,16 +23,19 @@ namespace CommonUI.Models
         #region Overrides
 
         /// <summary>
-        /// SelectedChannel must be set and be a CCTKBeamFormingMicrophone here, because its five
-        /// meters are unhooked before anything else.
+        /// When SelectedChannel is set it must be a CCTKBeamFormingMicrophone here, because its
+        /// five meters are unhooked before anything else.
         /// </summary>
         protected override void Dispose (bool disposing)
         {
-            ((SelectedChannel as CCTKBeamFormingMicrophone).PreGainMeter as CBaseObject).PropertyChanged -= PreGainMeter_PropertyChanged;
-            ((SelectedChannel as CCTKBeamFormingMicrophone).PostGainMeter as CBaseObject).PropertyChanged -= PostGainMeter_PropertyChanged;
-            ((SelectedChannel as CCTKBeamFormingMicrophone).PostProcessMeter as CBaseObject).PropertyChanged -= PostProcessMeter_PropertyChanged;
-            ((SelectedChannel as CCTKBeamFormingMicrophone).ERLMeter as CBaseObject).PropertyChanged -= ERLMeter_PropertyChanged;
-            ((SelectedChannel as CCTKBeamFormingMicrophone).ERLEMeter as CBaseObject).PropertyChanged -= ERLEMeter_PropertyChanged;
+            if (SelectedChannel != null)
+            {
+                ((SelectedChannel as CCTKBeamFormingMicrophone).PreGainMeter as CBaseObject).PropertyChanged -= PreGainMeter_PropertyChanged;
+                ((SelectedChannel as CCTKBeamFormingMicrophone).PostGainMeter as CBaseObject).PropertyChanged -= PostGainMeter_PropertyChanged;
+                ((SelectedChannel as CCTKBeamFormingMicrophone).PostProcessMeter as CBaseObject).PropertyChanged -= PostProcessMeter_PropertyChanged;
+                ((SelectedChannel as CCTKBeamFormingMicrophone).ERLMeter as CBaseObject).PropertyChanged -= ERLMeter_PropertyChanged;
+                ((SelectedChannel as CCTKBeamFormingMicrophone).ERLEMeter as CBaseObject).PropertyChanged -= ERLEMeter_PropertyChanged;
+            }
 
             Deactivate ();
 
