@@ -33,12 +33,15 @@ namespace CommonUI.Models
         #region Overrides
 
         /// <summary>
-        /// SelectedChannel must be a non-null CCTKSpeakerOutput here, because its post-gain meter
-        /// is unhooked first.
+        /// When SelectedChannel is set it must be a CCTKSpeakerOutput here, because its post-gain
+        /// meter is unhooked first.
         /// </summary>
         protected override void Dispose (bool disposing)
         {
-            (((CCTKSpeakerOutput)SelectedChannel).PostGainMeter as CBaseObject).PropertyChanged -= PostGainMeter_PropertyChanged;
+            if (SelectedChannel != null)
+            {
+                (((CCTKSpeakerOutput)SelectedChannel).PostGainMeter as CBaseObject).PropertyChanged -= PostGainMeter_PropertyChanged;
+            }
 
             Deactivate ();
 
