@@ -1,6 +1,7 @@
 using CommonUI.Helpers;
 using CommonUI.Interfaces;
 using CommonUI.ViewModels;
+using System;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -91,8 +92,8 @@ namespace CommonUI.Models
         /// </summary>
         public Rect ViewPortRectOnTheCustomCanvas => new Rect(ContentOffsetX - 6000 < 0 ? 0 : ContentOffsetX - 6000,
              ContentOffsetY - 6000 < 0 ? 0 : ContentOffsetY - 6000,
-             ContentViewportWidth + (ContentOffsetX - 6000),
-             ContentViewportHeight + (ContentOffsetY - 6000));
+             Math.Max(0, ContentViewportWidth + Math.Min(0, ContentOffsetX - 6000)),
+             Math.Max(0, ContentViewportHeight + Math.Min(0, ContentOffsetY - 6000)));
 
         public double Ratio
         {
@@ -195,7 +196,7 @@ namespace CommonUI.Models
                 // before the new size is stored. The offset setter updates the minimap as well.
                 if(ContentOffsetX - 6000 + value > 12000)
                 {
-                    ContentOffsetX = 12000 - value;
+                    ContentOffsetX = 6000 + 12000 - value;
                 }
                 _contentViewportWidth = value;
                 MiniMap.ViewportWidth = value;
@@ -211,7 +212,7 @@ namespace CommonUI.Models
             {
                 if (ContentOffsetY - 6000 + value > 12000)
                 {
-                    ContentOffsetY = 12000 - value;
+                    ContentOffsetY = 6000 + 12000 - value;
                 }
                 _contentViewportHeight = value;
                 MiniMap.ViewportHeight = value;
