@@ -461,7 +461,12 @@ namespace CommonUI.Models
 				Group.PropertyChanged += new PropertyChangedEventHandler(Group_PropertyChanged);
 			}
 
-			Channels.Clear();
+			// Removed one at a time, since Clear raises a reset with no old items and the
+			// collection handlers (here and in derived models) would detach nothing.
+			while (Channels.Count > 0)
+			{
+				Channels.RemoveAt(Channels.Count - 1);
+			}
 
 			foreach (IChannel channel in dataModels)
 			{
