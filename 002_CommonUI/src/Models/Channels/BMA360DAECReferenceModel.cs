@@ -102,7 +102,7 @@ namespace CommonUI.Models.Channels
             get => ((CBMA360DAECReference)this.SelectedChannel).ReferenceLocationID;
             set
             {
-                if (!this.ReferenceLocationID.Equals(value))
+                if (!(this.ReferenceLocationID ?? new CLocationID()).Equals(value))
                 {
                     this.SendSetValueObjectPropertyCmd("ReferenceLocationID", value);
                 }
@@ -149,6 +149,8 @@ namespace CommonUI.Models.Channels
         /// </summary>
         private void UpdateAllocatedSpeakers()
         {
+            if (this.SelectedChannel == null)
+                return;
             var selectedRef = this.SelectedReference;
             if (_AllocatedSpeakers == null)
             {
@@ -205,8 +207,8 @@ namespace CommonUI.Models.Channels
             // Make sure selected reference is in the allocated speakers
             if (this.SelectedReference == null || this.SelectedReference.LocationID.Equals(new CLocationID()))
             {
-                // When nothing is selected, whichever entry sorts first becomes the selection.
-                this.SelectedReference = _AllocatedSpeakers[0];
+                // When nothing is selected, the none entry becomes the selection.
+                this.SelectedReference = _AllocatedSpeakers.First(c => c.LocationID.Equals(new CLocationID()));
             }
 
         }
