@@ -366,10 +366,9 @@ namespace CommonUI.Models
 
             IList<EFileAuditRule> rules = AuditTable.GetAuditRulesBasedOnStage(stage);
             AuditFactoryInstance.LoadAuditJob(rules.ToList());
-            AuditFactoryInstance.StartAudit(Array.Empty<object>());
-            // Running is raised after StartAudit returns, so a quick finish can raise Completed
-            // and Idle first.
+            // Running is raised before StartAudit, so it always precedes Completed and Idle.
             AuditStateChangedEvent?.Invoke(EAuditState.Running, null);
+            AuditFactoryInstance.StartAudit(Array.Empty<object>());
         }
         #endregion
         #endregion
@@ -379,6 +378,7 @@ namespace CommonUI.Models
         {
             // Detaches from the data model so its changes no longer reach this instance.
             DataModel.PropertyChanged -= DataModel_PropertyChanged;
+            KernelMgr.CheckListChangedEvent -= KernelMgr_CheckListChangedEvent;
             base.Dispose(disposing);
         }
         #endregion
