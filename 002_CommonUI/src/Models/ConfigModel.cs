@@ -1168,9 +1168,9 @@ namespace CommonUI.Models
 
             foreach (CCamera camera in config.Camera)
             {
-                // Reassigned for each camera, so the result is built from the last camera in
+                // Appended for each camera, so the result is built from every camera in
                 // config.Camera.
-                cTruthConfigs = GetTruthConfigsOfPrimaryController(controllerRoomLocationID, camera);
+                cTruthConfigs = cTruthConfigs.Concat(GetTruthConfigsOfPrimaryController(controllerRoomLocationID, camera));
 
                 // This is for BMA3XX use case where if the truth config is set on the beamformer mixer
                 //thn the camera will also select the truth config if autotracking is active
