@@ -104,6 +104,12 @@ namespace CommonUI.Models
                         RaisePropertyChanged("Slot2TransmitterOutputMute");
                     }
                     break;
+                case "TransmitterOutputLevel":
+                    {
+                        RaisePropertyChanged("Slot1TransmitterOutputLevel");
+                        RaisePropertyChanged("Slot2TransmitterOutputLevel");
+                    }
+                    break;
             }
         }
         private void Transsmitter_PropertyChanged(object sender, PropertyChangedEventArgs e)
