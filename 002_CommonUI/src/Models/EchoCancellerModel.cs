@@ -36,13 +36,16 @@ namespace CommonUI.Models
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            (SelectedChannel as IHaveEchoCanceller).ERLMeter.PropertyChanged -= ERLMeter_PropertyChanged;
-            (SelectedChannel as IHaveEchoCanceller).ERLEMeter.PropertyChanged -= ERLEMeter_PropertyChanged;
-            (SelectedChannel as IHaveEchoCanceller).PreGainMeter.PropertyChanged -= PreGainMeter_PropertyChanged;
-
-            if (this.AreMetersAvailable)
+            if (SelectedChannel != null)
             {
-                EnableMeters(false, SelectedChannel);
+                (SelectedChannel as IHaveEchoCanceller).ERLMeter.PropertyChanged -= ERLMeter_PropertyChanged;
+                (SelectedChannel as IHaveEchoCanceller).ERLEMeter.PropertyChanged -= ERLEMeter_PropertyChanged;
+                (SelectedChannel as IHaveEchoCanceller).PreGainMeter.PropertyChanged -= PreGainMeter_PropertyChanged;
+
+                if (this.AreMetersAvailable)
+                {
+                    EnableMeters(false, SelectedChannel);
+                }
             }
             this.EchoCancellers.CollectionChanged -= new NotifyCollectionChangedEventHandler(EchoCancellers_CollectionChanged);
             // Each entry is unhooked here because the collection handler only sees explicit
@@ -193,7 +196,10 @@ namespace CommonUI.Models
             base.SelectedChannelChanged(oldChannel, newChannel);
             // Recomputed on every selection change because the range depends on the coarse gain of
             // the channel now selected.
-            SetPreGainMeterRange();
+            if (newChannel != null)
+            {
+                SetPreGainMeterRange();
+            }
         }
         protected void EnableMeters(bool enable, IChannel channel)
         {
