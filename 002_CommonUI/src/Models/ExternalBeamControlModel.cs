@@ -434,7 +434,7 @@ namespace CommonUI.Models
             // Selecting a channel with custom beams off sends a command to turn them on.
             // IsCustomBeams reads the channel, so it stays false until the channel reports the
             // change.
-            if (!IsCustomBeams)
+            if (SelectedChannel is not null && !IsCustomBeams)
             {
                 IsCustomBeams = true;
             }
@@ -569,6 +569,7 @@ namespace CommonUI.Models
             {
                 var finalFilePath = resourceFilePath;
                 Logger.Log.LogIt(ELogLevels.Debug, $"Reading BMA360BeamDefinition.txt at: {finalFilePath}");
+                SizePatternDictionary.Clear();
 
                 try
                 {
