@@ -50,7 +50,7 @@ namespace CommonUI.Models
       // never attached twice.
       if (oldChannel is not null && !oldChannel.Equals(newChannel))
       {
-        if (oldChannel is CFader oldFader)
+        if (oldChannel is CFader oldFader && oldFader.FaderLevelMeter is not null)
         {
           oldFader.FaderLevelMeter!.PropertyChanged -= FaderLevelMeter_PropertyChanged;
         }
@@ -61,9 +61,9 @@ namespace CommonUI.Models
         }
       }
 
-      if (newChannel is not null)
+      if (newChannel is not null && !ReferenceEquals(newChannel, oldChannel))
       {
-        if (newChannel is CFader newFader)
+        if (newChannel is CFader newFader && newFader.FaderLevelMeter is not null)
         {
           newFader.FaderLevelMeter!.PropertyChanged += FaderLevelMeter_PropertyChanged;
         }
@@ -86,8 +86,8 @@ namespace CommonUI.Models
         throw new ArgumentNullException("channel");
       }
 
-      // Channels that are not faders send no meter command.
-      if (channel is CFader fader)
+      // Channels that are not faders, or faders without a meter, send no meter command.
+      if (channel is CFader fader && fader.FaderLevelMeter is not null)
       {
         CMeterCmd cmd = new()
         {
