@@ -257,8 +257,10 @@ namespace CommonUI.Models
                 this._antiDuplicateIssueFound.Add(detectedIssue);
                 // The duplicate list is the only record used to reject repeats. An issue with no
                 // matching group, or one already recorded, is ignored.
-                this._queueIssueFound.Enqueue(detectedIssue);
-                g.AddNewIssue(detectedIssue);
+                if (this._dispatcherTimer.IsEnabled)
+                    this._queueIssueFound.Enqueue(detectedIssue);
+                else
+                    g.AddNewIssue(detectedIssue);
             }
         }
 
@@ -302,6 +304,13 @@ namespace CommonUI.Models
             // nor re-enables the button. It is set before the rules start, so a run that finishes
             // at once (OnAuditFinished clears it) is not marked as running again afterwards.
             this._executingAudit = true;
+            // The closing handler detaches these; a reopened dialog attaches them again.
+            this._audit.OnAuditFinished -= this.Audit_OnAuditFinished;
+            this._audit.OnIssueFound -= this.Audit_OnIssueFound;
+            this._audit.OnProgressChangedHandler -= this.Audit_OnProgressChangedHandler;
+            this._audit.OnAuditFinished += this.Audit_OnAuditFinished;
+            this._audit.OnIssueFound += this.Audit_OnIssueFound;
+            this._audit.OnProgressChangedHandler += this.Audit_OnProgressChangedHandler;
             this._audit.StartAudit();
             this._dispatcherTimer.Start();
 
@@ -471,6 +480,9 @@ namespace CommonUI.Models
         internal void AuditDialogClosingHandler()
         {
             this.ForceToCloseAudit();
+            this._audit.OnAuditFinished -= this.Audit_OnAuditFinished;
+            this._audit.OnIssueFound -= this.Audit_OnIssueFound;
+            this._audit.OnProgressChangedHandler -= this.Audit_OnProgressChangedHandler;
         }
 
         /// <summary>
