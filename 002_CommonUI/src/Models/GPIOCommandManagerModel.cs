@@ -25,9 +25,9 @@ public class GPIOCommandManagerModel : SimpleViewModelBase
 
     internal GPIOPinModel GPIOPinModel { get; }
 
-    public bool IsReferenceHighIndeterminate => this.Configurations.GroupBy(x => x.HighCommand.XmlString).Count() > 0;
+    public bool IsReferenceHighIndeterminate => this.Configurations.GroupBy(x => x.HighCommand.XmlString).Count() > 1;
 
-    public bool IsReferenceLowIndeterminate => this.Configurations.GroupBy(x => x.LowCommand.XmlString).Count() > 0;
+    public bool IsReferenceLowIndeterminate => this.Configurations.GroupBy(x => x.LowCommand.XmlString).Count() > 1;
 
     public GPIOCmdModel Reference
     {
