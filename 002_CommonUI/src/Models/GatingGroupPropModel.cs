@@ -30,7 +30,7 @@ namespace CommonUI.Models
 
         #region Properties
 
-        public List<string> LastMicPriorityList { get; } = new List<string>();
+        public List<string> LastMicPriorityList { get; private set; } = new List<string>();
 
         #endregion Properties
 
@@ -72,6 +72,12 @@ namespace CommonUI.Models
                     {
                         FetchMemberMicList();
                         RefreshCameraControl();
+
+                        // A new list, so the bound combo reloads its items.
+                        LastMicPriorityList = new List<string> { Properties.Resources.Off, Properties.Resources.LastOn };
+                        LastMicPriorityList.AddRange(MicList.Select(x => x.Name));
+                        RaisePropertyChanged(nameof(LastMicPriorityList));
+                        RaisePropertyChanged("SelectedLastMicPriorityIndex");
                     });
                     break;
 
@@ -266,15 +272,15 @@ namespace CommonUI.Models
         }
 
         /// <summary>
-        /// List layout: 0 is Off, 1 is LastOn, and 2 onward are members in MicLocationIDs order. A
-        /// chosen member mic gives its position plus 2. Otherwise the index is derived from
-        /// LastMic.
+        /// List layout: 0 is Off, 1 is LastOn, and 2 onward are the members with an allocated
+        /// channel, in MicLocationIDs order. A chosen member mic gives its position among them
+        /// plus 2. Otherwise the index is derived from LastMic.
         /// </summary>
         public int SelectedLastMicPriorityIndex
         {
             get
             {
-                int index = Array.FindIndex(GatingGroup.MicLocationIDs, x => x.Equals(LastMicRoomLocationID));
+                int index = GetListedMicLocationIDs().FindIndex(x => x.Equals(LastMicRoomLocationID));
 
                 if (index == -1)
                 {
@@ -293,38 +299,43 @@ namespace CommonUI.Models
             {
                 Transaction transaction = KernelMgr.GetNewTransaction();
 
-                if (IsRangeJump(value))
+                try
                 {
-                    // Choosing a specific mic (index 2 or above) also sets LastMic to LastOn.
-                    uint enumValue = value == 0 ? (uint)ELastPriorityMicValue.Off : (uint)ELastPriorityMicValue.LastOn;
-                    CSetValueCmd cmd = new CSetValueCmd()
+                    if (IsRangeJump(value))
                     {
-                        LocationID = new CLocationID(),
-                        RoomLocationID = GatingGroup.RoomLocationID,
-                        PropertyID = CGatingGroup.LastMicPropertyID,
-                        ObjectData = enumValue
-                    };
+                        // Choosing a specific mic (index 2 or above) also sets LastMic to LastOn.
+                        uint enumValue = value == 0 ? (uint)ELastPriorityMicValue.Off : (uint)ELastPriorityMicValue.LastOn;
+                        CSetValueCmd cmd = new CSetValueCmd()
+                        {
+                            LocationID = new CLocationID(),
+                            RoomLocationID = GatingGroup.RoomLocationID,
+                            PropertyID = CGatingGroup.LastMicPropertyID,
+                            ObjectData = enumValue
+                        };
 
-                    BusinessManager.Manager.SendCommand(cmd);
+                        BusinessManager.Manager.SendCommand(cmd);
+                    }
+
+                    // Indexes 0 and 1 clear the chosen mic with an empty CLocationID.
+                    CLocationID micLocationID = GetMicLocBasedOnIndex(value);
+
+                    if (LastMicRoomLocationID != micLocationID)
+                    {
+                        CSetValueObjectPropertyCmd setValueObjectProperyCommand = new CSetValueObjectPropertyCmd
+                        {
+                            LocationID = new CLocationID(),
+                            RoomLocationID = GatingGroup.RoomLocationID,
+                            PropertyName = "LastMicRoomLocationID",
+                            ObjectData = micLocationID
+                        };
+
+                        BusinessManager.Manager.SendCommand(setValueObjectProperyCommand);
+                    }
                 }
-
-                // Indexes 0 and 1 clear the chosen mic with an empty CLocationID.
-                CLocationID micLocationID = GetMicLocBasedOnIndex(value);
-
-                if (LastMicRoomLocationID != micLocationID)
+                finally
                 {
-                    CSetValueObjectPropertyCmd setValueObjectProperyCommand = new CSetValueObjectPropertyCmd
-                    {
-                        LocationID = new CLocationID(),
-                        RoomLocationID = GatingGroup.RoomLocationID,
-                        PropertyName = "LastMicRoomLocationID",
-                        ObjectData = micLocationID
-                    };
-
-                    BusinessManager.Manager.SendCommand(setValueObjectProperyCommand);
+                    ConfigModel.SendBulkOpTransactionStopCommand(transaction, BusinessMgr);
                 }
-
-                ConfigModel.SendBulkOpTransactionStopCommand(transaction, BusinessMgr);
             }
         }
 
@@ -446,8 +457,15 @@ namespace CommonUI.Models
             else
             {
                 // An index past the member list throws.
-                return GatingGroup.MicLocationIDs[index - 2];
+                return GetListedMicLocationIDs()[index - 2];
             }
+        }
+
+        private List<CLocationID> GetListedMicLocationIDs()
+        {
+            return GatingGroup.MicLocationIDs
+                .Where(x => KernelMgr.GetAllocatedChannelByRoomLocationID(x) is not null)
+                .ToList();
         }
 
 
@@ -456,8 +474,8 @@ namespace CommonUI.Models
         #region Internal Functions
 
         /// <summary>
-        /// Must run once, after construction. Nothing clears LastMicPriorityList, so a second call
-        /// appends duplicate entries. FetchMemberMicList must run first, because the mic names are
+        /// Must run once, after construction. This method does not clear LastMicPriorityList, so a
+        /// second call appends duplicate entries. FetchMemberMicList must run first, because the mic names are
         /// read from MicList.
         /// </summary>
         internal void InitDefaultValue()
