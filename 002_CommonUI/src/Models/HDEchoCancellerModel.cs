@@ -39,12 +39,15 @@ namespace CommonUI.Models
 		protected override void Dispose(bool disposing)
 		{
 			// Unregister from model children notifications.
-			((IHaveHDEchoCanceller) SelectedChannel).ERLMeter.PropertyChanged -= ERLMeter_PropertyChanged;
-			((IHaveHDEchoCanceller)SelectedChannel).ERLEMeter.PropertyChanged -= ERLEMeter_PropertyChanged;
+			if (SelectedChannel != null)
+			{
+				((IHaveHDEchoCanceller) SelectedChannel).ERLMeter.PropertyChanged -= ERLMeter_PropertyChanged;
+				((IHaveHDEchoCanceller)SelectedChannel).ERLEMeter.PropertyChanged -= ERLEMeter_PropertyChanged;
+			}
 
 			// Metering was enabled for the selected channel when it was chosen, so it is turned
 			// off here before teardown.
-			if (AreMetersAvailable)
+			if (AreMetersAvailable && SelectedChannel != null)
 			{
 				EnableMeters(false, SelectedChannel);
 			}
