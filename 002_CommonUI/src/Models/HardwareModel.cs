@@ -202,7 +202,7 @@ namespace CommonUI.Models
             {
                 var parts = FirmwareVersion.Split('.');
                 var retval = 0;
-                if (parts.Length > 3)
+                if (parts.Length > 2)
                 {
                     int.TryParse(parts[2], out retval);
                 }
@@ -216,7 +216,7 @@ namespace CommonUI.Models
             {
                 var parts = FirmwareVersion.Split('.');
                 var retval = 0;
-                if (parts.Length > 4)
+                if (parts.Length > 3)
                 {
                     int.TryParse(parts[3], out retval);
                 }
