@@ -39,7 +39,10 @@ public class HuddleLineInputModel : ChannelModel
     /// <param name="disposing">True to unregister event handlers</param>
     protected override void Dispose(bool disposing)
     {
-        ((CHuddleLineInput)this.SelectedChannel).PostGainMeter.PropertyChanged -= this.PostGainMeter_PropertyChanged;
+        if (this.SelectedChannel != null)
+        {
+            ((CHuddleLineInput)this.SelectedChannel).PostGainMeter.PropertyChanged -= this.PostGainMeter_PropertyChanged;
+        }
         // Runs after the selected channel's meter handler is removed and before the base class is
         // disposed.
         this.Deactivate();
