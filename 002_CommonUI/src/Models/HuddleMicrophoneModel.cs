@@ -700,6 +700,7 @@ namespace CommonUI.Models
             {
                 bool first = true;
                 byte agcAlcMode = 0;
+                byte agcEnable = 0;
                 decimal agcGain = 0;
                 decimal agcTarget = 0;
                 ushort agcAttack = 0;
@@ -713,6 +714,7 @@ namespace CommonUI.Models
                         // counts toward this flag. That is why SyncAGC calls SyncAgcAlcMode after
                         // sending the AGC objects.
                         agcAlcMode = mic.AgcAlcMode;
+                        agcEnable = mic.AGC.Enable;
                         agcGain = mic.AGC.Gain;
                         agcTarget = mic.AGC.Target;
                         agcAttack = mic.AGC.Attack;
@@ -721,6 +723,7 @@ namespace CommonUI.Models
                     }
 
                     if(mic.AgcAlcMode != agcAlcMode ||
+                        mic.AGC.Enable != agcEnable ||
                         mic.AGC.Gain != agcGain ||
                         mic.AGC.Target != agcTarget ||
                         mic.AGC.Attack != agcAttack ||
