@@ -31,7 +31,9 @@ namespace CommonUI.Models {
         /// SelectedChannelChanged attached, before the base class releases its resources.
         /// </summary>
         protected override void Dispose(bool disposing) {
-            (SelectedChannel as CHuddleProcBlock).ProcLevelMeter.PropertyChanged -= ProcLevelMeter_PropertyChanged;
+            if (SelectedChannel is CHuddleProcBlock selected) {
+                selected.ProcLevelMeter.PropertyChanged -= ProcLevelMeter_PropertyChanged;
+            }
             Deactivate();
             Channels.CollectionChanged -= Channels_CollectionChanged;
             foreach (CHuddleProcBlock ch in Channels) {
