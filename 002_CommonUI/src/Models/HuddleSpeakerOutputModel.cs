@@ -43,9 +43,12 @@ namespace CommonUI.Models
         protected override void Dispose(bool disposing)
         {
             // unsubscribe from meter events
-            ((CHuddleSpeakerOutput)this.SelectedChannel).PreGainMeter.PropertyChanged -= this.PreGainMeter_PropertyChanged;
-            ((CHuddleSpeakerOutput)this.SelectedChannel).PostGainMeter.PropertyChanged -= this.PostGainMeter_PropertyChanged;
-            ((CHuddleSpeakerOutput)this.SelectedChannel).PostProcessMeter.PropertyChanged -= this.PostProcessMeter_PropertyChanged;
+            if (this.SelectedChannel != null)
+            {
+                ((CHuddleSpeakerOutput)this.SelectedChannel).PreGainMeter.PropertyChanged -= this.PreGainMeter_PropertyChanged;
+                ((CHuddleSpeakerOutput)this.SelectedChannel).PostGainMeter.PropertyChanged -= this.PostGainMeter_PropertyChanged;
+                ((CHuddleSpeakerOutput)this.SelectedChannel).PostProcessMeter.PropertyChanged -= this.PostProcessMeter_PropertyChanged;
+            }
 
             // ensure meters are disabled
             this.Deactivate();
