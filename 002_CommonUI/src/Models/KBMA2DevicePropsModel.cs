@@ -399,9 +399,16 @@ public class KBMA2DevicePropsModel : ExtendedChannelModel
         }
         else if (ChannelType == EChannelType.Adhoc)
         {
+            var zoneIndex = 0;
+            foreach (var zone in ((IHaveKBMA2DeviceProps)SelectedChannel).BFZone)
+            {
+                if (zone.LocationID.Equals(locationID))
+                    break;
+                zoneIndex++;
+            }
             foreach (IHaveKBMA2DeviceProps channel in DeviceProperties)
             {
-                var command = CommandHelpers.PropertyToDeviceSetValueCommand(GroupName, locationID, 99, value);
+                var command = CommandHelpers.PropertyToDeviceSetValueCommand(GroupName, channel.BFZone[zoneIndex].LocationID, 99, value);
                 CommandConsumer.SendCommand(command);
             }
         }
