@@ -25,8 +25,11 @@ namespace CommonUI.Models
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            ((SelectedChannel as CKUsbReceive).PreGainMeter as CMeter).PropertyChanged -= PreGainMeter_PropertyChanged;
-            ((SelectedChannel as CKUsbReceive).PostGainMeter as CMeter).PropertyChanged -= PostGainMeter_PropertyChanged;
+            if (SelectedChannel != null)
+            {
+                ((SelectedChannel as CKUsbReceive).PreGainMeter as CMeter).PropertyChanged -= PreGainMeter_PropertyChanged;
+                ((SelectedChannel as CKUsbReceive).PostGainMeter as CMeter).PropertyChanged -= PostGainMeter_PropertyChanged;
+            }
 
             Deactivate();
 
