@@ -25,7 +25,10 @@ namespace CommonUI.Models
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            ((SelectedChannel as CKUsbTransmit).PostGainMeter as CMeter).PropertyChanged -= PostGainMeter_PropertyChanged;
+            if (SelectedChannel != null)
+            {
+                ((SelectedChannel as CKUsbTransmit).PostGainMeter as CMeter).PropertyChanged -= PostGainMeter_PropertyChanged;
+            }
 
             Deactivate();
 
