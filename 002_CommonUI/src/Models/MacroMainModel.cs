@@ -70,8 +70,8 @@ namespace CommonUI.Models
 
         public void DeleteMacro(string macroName)
         {
-            // Looks up the first macro with this name in the kernel's first subroom.
-            CMacro macro = kernelMgr.GetFirstSubroom().Macros.FirstOrDefault(item => item.Name == macroName);
+            // Looks up the first macro with this name in this model's subroom.
+            CMacro macro = Subroom.Macros.FirstOrDefault(item => item.Name == macroName);
 
             // The macro's own location selects what to delete; RoomLocationID carries this model's
             // subroom.
@@ -86,7 +86,11 @@ namespace CommonUI.Models
 
         public void UpdateMacro(string oldMacroName, string newMacroName, string description)
         {
-            CMacro macro = kernelMgr.GetFirstSubroom().Macros.FirstOrDefault(item => item.Name == oldMacroName);
+            CMacro macro = Subroom.Macros.FirstOrDefault(item => item.Name == oldMacroName);
+            if (macro == null)
+            {
+                return;
+            }
 
             // The name and the description are sent as two separate set-value commands to the
             // macro's location, with the name first.
