@@ -158,6 +158,7 @@ namespace CommonUI.Models
         protected override void Dispose(bool disposing)
         {
             DataModel.PropertyChanged -= DataModel_PropertyChanged;
+            kernelMgr.MacroChangedEvent -= KernelMgr_MacroChangedEvent;
             base.Dispose(disposing);
         }
 
