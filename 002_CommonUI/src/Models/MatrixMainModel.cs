@@ -225,6 +225,7 @@ namespace CommonUI.Models
                     case EAllocateResource.eMIoSerialGroup:
 						addChannel = true;
 						isInput = true;
+						isOutput = true;
 						break;
 
 					case EAllocateResource.eAudioOutputCh:
