@@ -144,7 +144,7 @@ namespace CommonUI.Models
         public int Compare(EDataType dtype1, EDataType dtype2)
         {
             if (dtype1 == dtype2)
-                return 1;
+                return 0;
             else if (dtype1 == EDataType.DATA_SPEAKER)
                 return -1;
             else if (dtype2 == EDataType.DATA_SPEAKER)
@@ -185,31 +185,36 @@ namespace CommonUI.Models
                 return 1;
             else if (dtype1 == EDataType.DATA_MATRIX_ANALOG_AUDIO_INPUT_GROUP
                         || dtype1 == EDataType.DATA_MATRIX_ANALOG_AUDIO_OUTPUT_GROUP)
-                return -1;
+                return (dtype2 == EDataType.DATA_MATRIX_ANALOG_AUDIO_INPUT_GROUP
+                        || dtype2 == EDataType.DATA_MATRIX_ANALOG_AUDIO_OUTPUT_GROUP) ? 0 : -1;
             else if (dtype2 == EDataType.DATA_MATRIX_ANALOG_AUDIO_INPUT_GROUP
                         || dtype2 == EDataType.DATA_MATRIX_ANALOG_AUDIO_OUTPUT_GROUP)
                 return 1;
             else if (dtype1 == EDataType.DATA_MATRIX_DIGITAL_VIDEO_INPUT
                         || dtype1 == EDataType.DATA_MATRIX_DIGITAL_VIDEO_OUTPUT)
-                return -1;
+                return (dtype2 == EDataType.DATA_MATRIX_DIGITAL_VIDEO_INPUT
+                        || dtype2 == EDataType.DATA_MATRIX_DIGITAL_VIDEO_OUTPUT) ? 0 : -1;
             else if (dtype2 == EDataType.DATA_MATRIX_DIGITAL_VIDEO_INPUT
                         || dtype2 == EDataType.DATA_MATRIX_DIGITAL_VIDEO_OUTPUT)
                 return 1;
             else if (dtype1 == EDataType.DATA_MATRIX_ANALOG_VIDEO_INPUT
                         || dtype1 == EDataType.DATA_MATRIX_ANALOG_VIDEO_OUTPUT)
-                return -1;
+                return (dtype2 == EDataType.DATA_MATRIX_ANALOG_VIDEO_INPUT
+                        || dtype2 == EDataType.DATA_MATRIX_ANALOG_VIDEO_OUTPUT) ? 0 : -1;
             else if (dtype2 == EDataType.DATA_MATRIX_ANALOG_VIDEO_INPUT
                         || dtype2 == EDataType.DATA_MATRIX_ANALOG_VIDEO_OUTPUT)
                 return 1;
             else if (dtype1 == EDataType.DATA_MATRIX_GATING_OUTPUT
                         || dtype1 == EDataType.DATA_MATRIX_GATING_INPUT)
-                return -1;
+                return (dtype2 == EDataType.DATA_MATRIX_GATING_OUTPUT
+                        || dtype2 == EDataType.DATA_MATRIX_GATING_INPUT) ? 0 : -1;
             else if (dtype2 == EDataType.DATA_MATRIX_GATING_OUTPUT
                         || dtype2 == EDataType.DATA_MATRIX_GATING_INPUT)
                 return 1;
             else if (dtype1 == EDataType.DATA_TP_PROTOCOL_DISPLAY
                         || dtype1 == EDataType.DATA_R_PROTOCOL_DISPLAY)
-                return -1;
+                return (dtype2 == EDataType.DATA_TP_PROTOCOL_DISPLAY
+                        || dtype2 == EDataType.DATA_R_PROTOCOL_DISPLAY) ? 0 : -1;
             else if (dtype2 == EDataType.DATA_TP_PROTOCOL_DISPLAY
                         || dtype2 == EDataType.DATA_R_PROTOCOL_DISPLAY)
                 return 1;
@@ -264,11 +269,11 @@ namespace CommonUI.Models
             else if (dtype1 == EDataType.DATA_DCS_ZONE_INDICATOR)
                 return -1;
             else if (dtype1 == EDataType.DATA_DCS_APS_DISPLAY)
-                return 1;
+                return dtype2 == EDataType.DATA_DCS_ZONE_INDICATOR ? 1 : -1;
             else if (dtype2 == EDataType.DATA_DCS_ZONE_INDICATOR)
-                return -1;
-            else
                 return 1;
+            else
+                return dtype2 == EDataType.DATA_DCS_APS_DISPLAY ? 1 : 0;
         }
     }
 }
