@@ -649,6 +649,7 @@ namespace CommonUI.Models
             DeviceModel = deviceModel ?? throw new ArgumentNullException("deviceModel");
 
             // get device properties
+            GeneralDeviceProps = null;
             if (DeviceModel is BaseTimpDeviceModel deviceTimp)
             {
                 GeneralDeviceProps = deviceTimp.DeviceProps;
@@ -681,6 +682,8 @@ namespace CommonUI.Models
                     VoipVlanEthernetValue.PropertyChanged += VoipVlanEthernetValues_PropertyChanged;
                 }
             }
+
+            RaisePropertyChanged(string.Empty);
         }
 
         #endregion
