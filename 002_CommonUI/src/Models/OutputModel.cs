@@ -31,9 +31,11 @@ namespace CommonUI.Models {
 		#region Dtor
 		#region Protected Methods
 		protected override void Dispose(bool disposing) {
-			((CMeter)((COutput)SelectedChannel).PreGainMeter).PropertyChanged -= PreGainMeter_PropertyChanged;
-			((CMeter)((COutput)SelectedChannel).PostGainMeter).PropertyChanged -= PostGainMeter_PropertyChanged;
-			((CMeter)((COutput)SelectedChannel).PostProcessMeter).PropertyChanged -= PostProcessMeter_PropertyChanged;
+			if (SelectedChannel != null) {
+				((CMeter)((COutput)SelectedChannel).PreGainMeter).PropertyChanged -= PreGainMeter_PropertyChanged;
+				((CMeter)((COutput)SelectedChannel).PostGainMeter).PropertyChanged -= PostGainMeter_PropertyChanged;
+				((CMeter)((COutput)SelectedChannel).PostProcessMeter).PropertyChanged -= PostProcessMeter_PropertyChanged;
+			}
 
 			Deactivate();
 			Channels.CollectionChanged -= Channels_CollectionChanged;
