@@ -171,7 +171,7 @@ namespace CommonUI.Models
                 if (this.Version != null)
                 {
                     string[] parts = this.Version.Split('.');
-                    if (parts.Length > 3)
+                    if (parts.Length > 2)
                     {
                         int.TryParse(parts[2], out retval);
                     }
@@ -189,7 +189,7 @@ namespace CommonUI.Models
                 if (this.Version != null)
                 {
                     string[] parts = this.Version.Split('.');
-                    if (parts.Length > 4)
+                    if (parts.Length > 3)
                     {
                         int.TryParse(parts[3], out retval);
                     }
