@@ -1897,7 +1897,12 @@ namespace CommonUI.Models
 			foreach (var a in connAffS)
 				others.Remove(a);
 
-			others.AddRange(_reservedNames);
+			// The section's own original name is not reserved against itself.
+			var reserved = _reservedNames.ToList();
+			var slot = _atomicWorkingSubroomsPartName.FindIndex(p => srId.Equals(p.SubroomID));
+			if (slot >= 0 && slot < reserved.Count - 1 && affectedSubrooms.Values.Any(m => m.IsAtomic && !m.IsNew))
+				reserved.RemoveAt(slot);
+			others.AddRange(reserved);
 			//build potiencial name according to the current candidate
 			var candidates = RebuildTheCandidateName(candidate, srId, affectedSubrooms);
 
