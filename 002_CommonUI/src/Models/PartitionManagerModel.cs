@@ -174,7 +174,7 @@ namespace CommonUI.Models
                     }
                     else
                     {
-                        SelectedConfig = ConfigList.First();
+                        SelectedConfig = ConfigList.FirstOrDefault();
                     }
                     _sendCommand = true;
                 }
@@ -272,9 +272,13 @@ namespace CommonUI.Models
                         {
                             SendCommandUpdateObjectProps(cfg.RoomLocationID, CConfig.IsActivePropertyID, false);
                         }
-                        // Requires the selected subroom to exist in the kernel with at least one
-                        // configuration. Its first configuration becomes the active preset.
-                        SendCommandUpdateObjectProps(subroom.Configurations.First().RoomLocationID, CConfig.IsActivePropertyID, true);
+                        // If the selected subroom exists in the kernel and has configurations,
+                        // its first configuration becomes the active preset.
+                        CConfig firstConfig = subroom?.Configurations.FirstOrDefault();
+                        if (firstConfig != null)
+                        {
+                            SendCommandUpdateObjectProps(firstConfig.RoomLocationID, CConfig.IsActivePropertyID, true);
+                        }
                         ConfigModel.SendBulkOpTransactionStopCommand(transaction);
                     }
                 }
