@@ -40,13 +40,16 @@ namespace CommonUI.Models
         }
 
         /// <summary>
-        /// SelectedChannel must be non-null here, since its level meter is unhooked before anything
-        /// else. The meter is unhooked first, then Deactivate runs, then the per-channel handlers
-        /// are removed, and base.Dispose runs last.
+        /// When a channel is selected, its level meter is unhooked before anything else. The meter
+        /// is unhooked first, then Deactivate runs, then the per-channel handlers are removed, and
+        /// base.Dispose runs last.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            ((CProcBlock)SelectedChannel).ProcLevelMeter.PropertyChanged -= ProcLevelMeter_PropertyChanged;
+            if (SelectedChannel != null)
+            {
+                ((CProcBlock)SelectedChannel).ProcLevelMeter.PropertyChanged -= ProcLevelMeter_PropertyChanged;
+            }
             Deactivate();
 
             // Unhook the collection before walking it, so that channels added during teardown are
