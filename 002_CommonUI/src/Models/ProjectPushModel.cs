@@ -219,9 +219,10 @@ namespace CommonUI.Models
                                     );
                                 }
                             }
+                        }
 
-                            // Plinks are scanned only when a firmware file was found for their
-                            // host device, because this block sits inside that check.
+                            // Plinks are scanned for every connected device, whether or not a
+                            // firmware file was found for their host device.
                             if (connectedDevice.Plinks != null && connectedDevice.Plinks.Count() > 0)
                             {
                                 foreach (Common.Interfaces.IPlink plink in connectedDevice.Plinks.Where(r => !string.IsNullOrEmpty(r.Version)).Cast<Common.Interfaces.IPlink>())
@@ -254,7 +255,6 @@ namespace CommonUI.Models
                                     }
                                 }
                             }
-                        }
                     }
                 }
 
@@ -474,13 +474,13 @@ namespace CommonUI.Models
                     var oldDevice = _RunningKernelManager.GetAllGeneralDeviceProps().Where(r => r.SerialNumber == dev.SerialNumber).FirstOrDefault();
                     if (oldDevice != null)
                     {
-                        // Each matched device must have at least two Ethernet entries in both
-                        // kernels, because First throws on a shorter array.
+                        // Each matched device must have at least one Ethernet entry in both
+                        // kernels. The second NIC is compared only when both kernels have one.
                         var oldNic1 = oldDevice.EthernetValues.First();
-                        var oldNic2 = oldDevice.EthernetValues.Skip(1).First();
+                        var oldNic2 = oldDevice.EthernetValues.Skip(1).FirstOrDefault();
 
                         var newNic1 = dev.EthernetValues.First();
-                        var newNic2 = dev.EthernetValues.Skip(1).First();
+                        var newNic2 = dev.EthernetValues.Skip(1).FirstOrDefault();
 
                         if (!newNic1.DHCPEnable && !oldNic1.DHCPEnable && newNic1.IPAddress != oldNic1.IPAddress)
                         {
@@ -491,7 +491,7 @@ namespace CommonUI.Models
                             break;
                         }
 
-                        if (!newNic2.DHCPEnable && !oldNic2.DHCPEnable && newNic2.IPAddress != oldNic2.IPAddress)
+                        if (newNic2 != null && oldNic2 != null && !newNic2.DHCPEnable && !oldNic2.DHCPEnable && newNic2.IPAddress != oldNic2.IPAddress)
                         {
                             log.LogIt(ELogLevels.Warning, $"Static IP addresses do not match for nic2 {dev.Name} {dev.SerialNumber} {newNic2.IPAddress}!={oldNic2.IPAddress}");
                             pushRequired = true;
@@ -505,7 +505,7 @@ namespace CommonUI.Models
                             break;
                         }
 
-                        if (!newNic2.DHCPEnable && oldNic2.DHCPEnable)
+                        if (newNic2 != null && oldNic2 != null && !newNic2.DHCPEnable && oldNic2.DHCPEnable)
                         {
                             log.LogIt(ELogLevels.Info, $"New Static IP addresses Existing is DHCP on nic2 {dev.Name} {dev.SerialNumber}");
                             pushRequired = true;
@@ -519,7 +519,7 @@ namespace CommonUI.Models
                             break;
                         }
 
-                        if (newNic2.DHCPEnable && !oldNic2.DHCPEnable)
+                        if (newNic2 != null && oldNic2 != null && newNic2.DHCPEnable && !oldNic2.DHCPEnable)
                         {
                             log.LogIt(ELogLevels.Info, $"New DHCP IP addresses Existing is Static nic2 {dev.Name} {dev.SerialNumber}");
                             pushRequired = true;
