@@ -437,6 +437,7 @@ namespace CommonUI.Models
             // The default is the second entry, 5. Assigning the field bypasses the setter, so
             // nothing is notified.
             timeout = (uint)(timerList[1]);
+            UpdateSpectrum();
             _random = new Random();
         }
 
@@ -452,15 +453,13 @@ namespace CommonUI.Models
         {
             try
             {
-                // For each position i, the marker at i moves to the current index of the marker
-                // numbered channelOrder[i]. A short or unknown saved order throws part way, and
-                // the catch leaves the partial order in place.
+                // For each position i, the marker numbered channelOrder[i] moves to position i. A
+                // short or unknown saved order throws part way, and the catch leaves the partial
+                // order in place.
                 for (int i = 0; i < (!IsNarrow ? 8 : 16); i++)
                 {
                     int pivot = Markers.IndexOf(Markers.Single(x => x.Number == channelOrder[i]));
-                    var c = Markers[i];
-                    Markers.RemoveAt(i);
-                    Markers.Insert(pivot, c);
+                    Markers.Move(pivot, i);
                 }
             }
             catch (Exception e)
@@ -499,12 +498,10 @@ namespace CommonUI.Models
 
             for (int i = 0; i < orderedDescending.Count; i++)
             {
-                // Each step moves the marker at position i to the current position of the i-th
-                // ranked marker. Bound views see one remove and one insert per step.
+                // Each step moves the i-th ranked marker from its current position to position i.
+                // Bound views see one move per step.
                 int pivot = Markers.IndexOf(orderedDescending[i]);
-                ChannelMarker cm = Markers[i];
-                Markers.RemoveAt(i);
-                Markers.Insert(pivot, cm);
+                Markers.Move(pivot, i);
             }
         }
 
@@ -568,7 +565,8 @@ namespace CommonUI.Models
         private async void DaytonaOfflineScan()
         {
             IsScanning = true;
-            while (!_token.IsCancellationRequested)
+            var token = _token.Token;
+            while (!token.IsCancellationRequested)
             {
                 for (var i = 0; i < maxChannelNumber; i++)
                 {
@@ -588,11 +586,12 @@ namespace CommonUI.Models
                 }
                 UpdateTableOrder();
 
-                // ConfigureAwait(false) resumes on a thread-pool thread. Later sweeps and the
-                // closing IsScanning = false run there.
-                await Task.Delay(DaytonaInterval).ConfigureAwait(false);
+                // The await resumes on the caller's context. Later sweeps and the closing
+                // IsScanning update run there.
+                await Task.Delay(DaytonaInterval);
             }
-            IsScanning = false;
+            // A run started while this one waited keeps IsScanning set.
+            IsScanning = !_token.IsCancellationRequested;
         }
 
         protected override void Dispose(bool disposing)
