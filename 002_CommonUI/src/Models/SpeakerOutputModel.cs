@@ -306,11 +306,14 @@ namespace CommonUI.Models
 
 		protected override void Dispose(bool disposing)
 		{
-			(SelectedChannel as CSpeakerOutput).PreGainMeter.PropertyChanged -= new PropertyChangedEventHandler(PreGainMeter_PropertyChanged);
+			if (SelectedChannel != null)
+			{
+				(SelectedChannel as CSpeakerOutput).PreGainMeter.PropertyChanged -= new PropertyChangedEventHandler(PreGainMeter_PropertyChanged);
 
-			(SelectedChannel as CSpeakerOutput).PostGainMeter.PropertyChanged -= new PropertyChangedEventHandler(PostGainMeter_PropertyChanged);
+				(SelectedChannel as CSpeakerOutput).PostGainMeter.PropertyChanged -= new PropertyChangedEventHandler(PostGainMeter_PropertyChanged);
 
-			(SelectedChannel as CSpeakerOutput).PostProcessMeter.PropertyChanged -= new PropertyChangedEventHandler(PostProcessMeter_PropertyChanged);
+				(SelectedChannel as CSpeakerOutput).PostProcessMeter.PropertyChanged -= new PropertyChangedEventHandler(PostProcessMeter_PropertyChanged);
+			}
 
 			Deactivate();
 
