@@ -312,7 +312,7 @@ namespace CommonUI.Models
         }
         public uint EmailRouteMax
         {
-            get { return CSMTP.EmailGroupMax; }
+            get { return CSMTP.EmailRoute_Max; }
         }
         #endregion SMTP Settings
 
