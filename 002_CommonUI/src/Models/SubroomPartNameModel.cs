@@ -115,8 +115,8 @@ namespace CommonUI.Models
 
         private string Validate(string propertyName)
         {
-            // Only the "PartitionName" column is checked. Every other column reports no error.
-            if (propertyName != "PartitionName")
+            // Only the "SubroomName" column is checked. Every other column reports no error.
+            if (propertyName != nameof(SubroomName))
                 return string.Empty;
 
             // While the name is invalid, the message from the last assignment is returned without
