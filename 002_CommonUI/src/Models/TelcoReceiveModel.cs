@@ -15,7 +15,7 @@ public class TelcoReceiveModel : ChannelModel {
 	}
 
 	/// <summary>
-	/// SelectedChannel must be non-null here, or the casts below throw. Meters are deactivated
+	/// Meter handlers are detached from the selected channel, if any. Meters are deactivated
 	/// before the base disposal runs.
 	/// </summary>
 	protected override void Dispose(bool disposing) {
@@ -24,8 +24,10 @@ public class TelcoReceiveModel : ChannelModel {
 			aChannel.NoiseCancellation.PropertyChanged -= NoiseCancellation_PropertyChanged;
 		}
 
-		((SelectedChannel as DmsProtocol_V1.CTelcoReceive)!).PreGainMeter.PropertyChanged -= PreGainMeter_PropertyChanged;
-		((SelectedChannel as DmsProtocol_V1.CTelcoReceive)!).PostGainMeter.PropertyChanged -= PostGainMeter_PropertyChanged;
+		if (SelectedChannel is DmsProtocol_V1.CTelcoReceive aSelected) {
+			aSelected.PreGainMeter.PropertyChanged -= PreGainMeter_PropertyChanged;
+			aSelected.PostGainMeter.PropertyChanged -= PostGainMeter_PropertyChanged;
+		}
 		Deactivate();
 		base.Dispose(disposing);
 	}
