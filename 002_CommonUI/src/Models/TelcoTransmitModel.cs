@@ -8,11 +8,13 @@ public class TelcoTransmitModel : ChannelModel {
 	}
 
 	/// <summary>
-	/// SelectedChannel must be non-null here, or the casts throw.
+	/// The meter handlers are removed only when a channel is selected.
 	/// </summary>
 	protected override void Dispose(bool disposing) {
-		(SelectedChannel as DmsProtocol_V1.CTelcoTransmit)!.PostGainMeter.PropertyChanged -= PostGainMeter_PropertyChanged;
-		(SelectedChannel as DmsProtocol_V1.CTelcoTransmit)!.PostLimiterMeter.PropertyChanged -= PostLimiterMeter_PropertyChanged;
+		if (SelectedChannel != null) {
+			(SelectedChannel as DmsProtocol_V1.CTelcoTransmit)!.PostGainMeter.PropertyChanged -= PostGainMeter_PropertyChanged;
+			(SelectedChannel as DmsProtocol_V1.CTelcoTransmit)!.PostLimiterMeter.PropertyChanged -= PostLimiterMeter_PropertyChanged;
+		}
 		Deactivate();
 		base.Dispose(disposing);
 	}
