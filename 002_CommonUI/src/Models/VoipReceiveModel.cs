@@ -22,7 +22,10 @@ namespace CommonUI.Models
         protected override void Dispose(bool disposing)
         {
             // Unsubscribe
-            ((CVoipReceive)SelectedChannel).LevelInMeter.PropertyChanged -= this.LevelInMeter_PropertyChanged;
+            if (SelectedChannel != null)
+            {
+                ((CVoipReceive)SelectedChannel).LevelInMeter.PropertyChanged -= this.LevelInMeter_PropertyChanged;
+            }
 
             base.Dispose(disposing);
         }
