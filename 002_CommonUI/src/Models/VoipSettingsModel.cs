@@ -77,6 +77,8 @@ public class VoipSettingsModel: ViewModelBase
       }
     }
 
+    KernelMgr.AssetChangedEvent -= KernelMgr_AssetChangedEvent;
+
     base.Dispose(disposing);
   }
   private void VoipSettings_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
@@ -152,8 +154,8 @@ public class VoipSettingsModel: ViewModelBase
   /// </summary>
   public byte MaxDNSDomains
   {
-    // The value is read from MaxDNSServers but written through MaxDNSDomainsPropertyID.
-    get { return VoipSettings.MaxDNSServers; }
+    // The value is read from MaxDNSDomains and written through MaxDNSDomainsPropertyID.
+    get { return VoipSettings.MaxDNSDomains; }
     set { SetValue(CVoipSettings.MaxDNSDomainsPropertyID, value); }
   }
   public byte MaxDNSDomainsMax
