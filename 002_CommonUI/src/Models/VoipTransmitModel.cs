@@ -23,7 +23,10 @@ namespace CommonUI.Models
         protected override void Dispose(bool disposing)
         {
             // Unsubscribe
-            ((CVoipTransmit)SelectedChannel).LevelOutMeter.PropertyChanged -= this.LevelOutMeter_PropertyChanged;
+            if (SelectedChannel != null)
+            {
+                ((CVoipTransmit)SelectedChannel).LevelOutMeter.PropertyChanged -= this.LevelOutMeter_PropertyChanged;
+            }
 
             base.Dispose(disposing);
         }
