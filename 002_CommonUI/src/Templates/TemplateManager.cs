@@ -96,6 +96,10 @@ namespace CommonUI.Templates
         public bool ImportTemplateFile(string filePath, List<Tuple<string, TemplateIdentifier>> templateTupleList, bool replaceDuplicates, bool skipDuplicates, string appendToDuplicates = "_copy")
         {
             var secondaryTemplates = ImportTemplateLibrary(filePath);
+            if (secondaryTemplates == null)
+            {
+                return false;
+            }
             // The result reports whether the file held any templates at all, not how many were
             // imported.
             var countOfNumberOfTemplates = secondaryTemplates.GetAllTemplates();
@@ -352,7 +356,7 @@ namespace CommonUI.Templates
                 if (File.Exists(filePath))
                 {
                     // FileMode.Open requires the file to exist, which the check above ensures.
-                    fs = new FileStream(filePath, FileMode.Open);
+                    fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
                     byte[] fileBytes = new byte[fs.Length];
                     var filesReadCount = fs.Read(fileBytes, 0, (int)fs.Length);
 
@@ -390,9 +394,9 @@ namespace CommonUI.Templates
             }
             catch (Exception e)
             {
-                // Any exception is logged and yields an empty library rather than null.
+                // Any exception is logged and yields null, like the other failed reads.
                 C1Logger.Logger.Log.LogIt(C1Logger.ELogLevels.Error, "Something failed: " + e.ToString());
-                newTemplates = new CTemplateLibrary();
+                return null;
             }
             finally
             {
