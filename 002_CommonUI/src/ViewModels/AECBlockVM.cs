@@ -257,7 +257,8 @@ namespace CommonUI.ViewModels
                                    );
 
 
-            this.Dialog = new PropertyDialog() { Title = title };
+            var dialog = new PropertyDialog() { Title = title };
+            this.Dialog = dialog;
             this.Dialog.presenter.Content = uc;
             // Paired with the removal in Dialog_Closed.
             this.Dialog.Closed += new EventHandler(Dialog_Closed);
@@ -268,23 +269,25 @@ namespace CommonUI.ViewModels
             System.Windows.Application.Current.Dispatcher.BeginInvoke(
                 new Action(() =>
                 {
-                    // This reads this.Dialog when the queued action runs, not when it was queued,
-                    // so the field must still hold this dialog at idle time.
-                    this.Dialog.ShowDialog();
+                    // Shows the dialog created by this call, even if the field has since changed.
+                    dialog.ShowDialog();
                 }),
                 System.Windows.Threading.DispatcherPriority.ApplicationIdle,
                 null);
         }
 
         /// <summary>
-        /// Unhooks the handler and drops the reference so the closed window is not kept alive by
-        /// this VM. The null check makes a repeated call do nothing.
+        /// Unhooks the handler from the closed window and drops the reference if it is the current
+        /// dialog, so the closed window is not kept alive by this VM. A repeated call does nothing.
         /// </summary>
         private void Dialog_Closed(object sender, EventArgs e)
         {
-            if (this.Dialog != null)
+            var window = sender as System.Windows.Window;
+            if (window != null)
+                window.Closed -= Dialog_Closed;
+
+            if (this.Dialog != null && ReferenceEquals(this.Dialog, sender))
             {
-                this.Dialog.Closed -= Dialog_Closed;
                 this.Dialog = null;
             }
         }
