@@ -109,10 +109,10 @@ namespace CommonUI.ViewModels
                             sc2 = c2.MessageText;
                             break;
                         case "DateTime":
-                            // Dates are compared as their string form, so the order follows the
-                            // text, not the time.
-                            sc1 = c1.DateTime.ToString();
-                            sc2 = c2.DateTime.ToString();
+                            // Dates are compared in their sortable round-trip string form, so the
+                            // text order follows the time.
+                            sc1 = c1.DateTime.ToString("o");
+                            sc2 = c2.DateTime.ToString("o");
                             break;
                     }
 
