@@ -65,6 +65,8 @@ namespace CommonUI.ViewModels
                     // of their own.
                     RaisePropertyChanged(nameof(ChannelColor));
                     RaisePropertyChanged(nameof(IsInputRB));
+                    RaisePropertyChanged(nameof(IsLevelInputAvailable));
+                    RaisePropertyChanged(nameof(IsLevelOutMeterAvailable));
                     break;
                 case nameof(Channels):
                     // IsStandalone depends on group membership and channel type, so it is
