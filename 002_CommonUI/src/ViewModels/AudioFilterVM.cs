@@ -60,22 +60,22 @@ namespace CommonUI.ViewModels
 
         /// <summary>
         /// Adds one FilterContainerVM per entry in FilterChannels. Each is built with the same
-        /// shared Graph, the channel list, the selected channel, and the model's sync, type and
+        /// shared Graph, the channel list, its own channel, and the model's sync, type and
         /// group settings.
         /// </summary>
         private void AudioFilterVM_DataModelObjectsChangedEvent(object sender, IChannel selectedChannel)
         {
             // Create the FilterChannel/FilterContainer tabs
-            foreach (var tab in (Model as Models.AudioFilterModel).FilterChannels.Cast<IHaveFilters>().Select(channel => new { channel, filterContainer = new FilterContainerVM((Model as Models.AudioFilterModel).FilterChannels, (IHaveFilters)selectedChannel, Graph, Model.IsAutoSync, ChannelType, (Model as Models.AudioFilterModel).GroupName) }))
+            foreach (var tab in (Model as Models.AudioFilterModel).FilterChannels.Cast<IHaveFilters>().Select(channel => new { channel, filterContainer = new FilterContainerVM((Model as Models.AudioFilterModel).FilterChannels, channel, Graph, Model.IsAutoSync, ChannelType, (Model as Models.AudioFilterModel).GroupName) }))
             {
                 FilterGroups.Add(tab.filterContainer);
             }
 
-            // Selects the first group only while nothing is selected, so a repeated event leaves
-            // the user's current tab alone.
+            // Selects the selected channel's group (else the first) only while nothing is selected,
+            // so a repeated event leaves the user's current tab alone.
             if (FilterGroups.Count > 0 && SelectedFilterGroup == null)
             {
-                SelectedFilterGroup = FilterGroups[0];
+                SelectedFilterGroup = FilterGroups.FirstOrDefault(g => g._SelectedChannel == selectedChannel) ?? FilterGroups[0];
             }
         }
 
