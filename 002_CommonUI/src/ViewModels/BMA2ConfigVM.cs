@@ -22,8 +22,8 @@ namespace CommonUI.ViewModels
     public class BMA2ConfigVM : ExtendedChannelVM, IDataErrorInfo
     {
         /// <summary>
-        /// Text last assigned through EditName; null until the first edit, which is what makes the
-        /// getter fall back to the model name.
+        /// Text last assigned through EditName; null until the first edit and again after the model
+        /// name changes, which is what makes the getter fall back to the model name.
         /// </summary>
         private string _EditName;
 
@@ -63,6 +63,7 @@ namespace CommonUI.ViewModels
             // must refresh whenever the model name changes.
             if (e.PropertyName == "Name")
             {
+                _EditName = null;
                 RaisePropertyChanged("EditName");
             }
             // This is the only place IsZone6Available is announced besides plain forwarding, so it
@@ -473,8 +474,8 @@ namespace CommonUI.ViewModels
         {
             get
             {
-                // Before the first edit the model name is shown. After any edit the typed text is
-                // returned, even when it failed validation. The box therefore keeps showing what
+                // Before the first edit the model name is shown. After an edit the typed text is
+                // returned until the model name changes, even when it failed validation. The box therefore keeps showing what
                 // the user entered while the model keeps its last valid name.
                 if (_EditName == null)
                 {
