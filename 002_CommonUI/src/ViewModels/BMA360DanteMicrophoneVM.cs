@@ -90,7 +90,7 @@ namespace CommonUI.ViewModels
 
         public byte NoiseCancellationStatus => ((BMA360DanteMicrophoneModel)Model).NoiseCancellationStatus;
 
-        public bool NoiseCancellationIndeterminate => ((BMA360DanteMicrophoneModel)Model).HDEchoCancellerIndeterminate;
+        public bool NoiseCancellationIndeterminate => ((BMA360DanteMicrophoneModel)Model).NoiseCancellationIndeterminate;
 
         public byte FilterStatus => ((BMA360DanteMicrophoneModel)Model).FilterStatus;
 
