@@ -108,7 +108,7 @@ namespace CommonUI.ViewModels
         {
             get
             {
-                return (Model as BMA360MicrophoneModel).HDEchoCancellerIndeterminate;
+                return (Model as BMA360MicrophoneModel).NoiseCancellationIndeterminate;
             }
         }
 
