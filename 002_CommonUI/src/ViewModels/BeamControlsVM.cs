@@ -120,7 +120,10 @@ namespace CommonUI.ViewModels
                 if (value == 0)
                     return;
 
-                _InternalHeight = value;
+                if (_BMA360ConfigVM.MeasurementUnits == 0)
+                    _InternalHeight = value;
+                else
+                    _InternalHeight = Helpers.Converters.ConvertMeterToFeet(value);
                 base.RaisePropertyChanged("InternalHeightStr");
             }
         }
