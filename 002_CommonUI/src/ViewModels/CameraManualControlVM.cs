@@ -419,8 +419,12 @@ namespace CommonUI.ViewModels
     /// </summary>
     void ExecuteSavePresetCommand()
     {
-      // A preset must be selected because SelectedCameraPreset is dereferenced here. Saving sends
+      // Nothing is saved while no preset is selected. Saving sends
       // the preset's RoomLocationID with Number 0x00, unlike recall, which sends a position.
+      if (this.SelectedCameraPreset == null)
+      {
+        return;
+      }
       SendCommand(ECameraCommand.PRESET_RECORD, this.SelectedCameraPreset.RoomLocationID);
     }
 
