@@ -1212,7 +1212,7 @@ namespace CommonUI.ViewModels
         {
             bool navigated = false;
             
-            if (viewType == Enumerations.EViewType.GatingGroup)
+            if (viewType == Enumerations.EViewType.GatingGroup && this.FlowViewVM != null)
             {
                 navigated = this.FlowViewVM.NavigateTo(viewType, payload);
             }
