@@ -88,13 +88,6 @@ namespace CommonUI.ViewModels
 
         private void Model_DataModelChanged(object sender, EventArgs e)
         {
-            // Invoke runs the rebuild on the UI thread, which owns the bound collections, and
-            // waits for it to finish before EditMode is set below.
-            Application.Current.Dispatcher.Invoke(() =>
-            {
-                UpdateAvailableChannels(false);
-            }, DispatcherPriority.Normal);
-
             // Macro recording takes precedence over connection state.
             if(Model.IsMacroRecord)
             {
@@ -108,6 +101,13 @@ namespace CommonUI.ViewModels
             {
                 EditMode = DmsProtocol_V1.EEditMode.Offline;
             }
+
+            // Invoke runs the rebuild on the UI thread, which owns the bound collections, and
+            // waits for it to finish. EditMode is set above so the rebuilt entries use it.
+            Application.Current.Dispatcher.Invoke(() =>
+            {
+                UpdateAvailableChannels(false);
+            }, DispatcherPriority.Normal);
         }
 
         /// <summary>
@@ -509,10 +509,18 @@ namespace CommonUI.ViewModels
             IEnumerable<AvailableChannelVM> groupedAvailableChannelItems;
 
             // Clear raises a Reset notification with no OldItems, so
-            // SelectedChannels_CollectionChanged releases nothing here. Each panel is disposed
+            // SelectedChannels_CollectionChanged releases nothing here. Each panel is released
             // explicitly before the collection is emptied.
             foreach (SelectedChannelVM item in SelectedChannels)
             {
+                item.VM.Deactivate();
+
+                if (item.VM.Dialog != null)
+                {
+                    item.VM.Dialog.Close();
+                    item.VM.Dialog = null;
+                }
+
                 item.VM.Dispose();
             }
 
@@ -644,7 +652,7 @@ namespace CommonUI.ViewModels
                             ChannelBaseVM channelVM = (ChannelBaseVM)Activator.CreateInstance(PropertyHelpers.DataTypeToVMType(item.DataType));
                             channelUC.DataContext = channelVM ?? throw new NullReferenceException();
                             List<IChannel> channelData = new() { item.Channel };
-                            channelVM.SetDataModelObjects(channelData, Model.Config, Model.UseContext, ChannelBaseModel.EChannelType.StandAlone);
+                            channelVM.SetDataModelObjects(channelData, Model.Config, Model.UseContext, ChannelBaseModel.EChannelType.Adhoc);
 
                             SelectedChannelVM selectedChannel = new (channelVM, channelUC, null);
 
@@ -948,6 +956,7 @@ namespace CommonUI.ViewModels
                     // Replacing the collection and raising the change makes bindings re-read the
                     // whole list.
                     AvailableChannels = new ObservableCollection<AvailableChannelVM>(AvailableChannels);
+                    AvailableChannels.CollectionChanged += AvailableChannelVMs_CollectionChanged;
                     RaisePropertyChanged(nameof(AvailableChannels));
                     objectFound = true;
                 }
