@@ -132,8 +132,10 @@ namespace CommonUI.ViewModels
             }
             else
             {
-                CheckListItems.AsParallel()
-                              .ForAll(x => x.IsExpanded = true);
+                foreach (var x in CheckListItems)
+                {
+                    x.IsExpanded = true;
+                }
             }
             RaisePropertyChanged(nameof(CollapseExpandToggleText));
         }
