@@ -330,9 +330,21 @@ namespace CommonUI.ViewModels
                         cmdViewModel.PropertyChanged += Data_PropertyChanged;
                     }
                 }
+                else
+                {
+                    foreach (var cmdViewModel in CmdTokens)
+                    {
+                        cmdViewModel.PropertyChanged += Data_PropertyChanged;
+                    }
+                }
             }
             catch (Exception)
             {
+                foreach (var cmdViewModel in CmdTokens)
+                {
+                    cmdViewModel.PropertyChanged -= Data_PropertyChanged;
+                    cmdViewModel.PropertyChanged += Data_PropertyChanged;
+                }
             }
         }
         #region MacroArgument Sets
@@ -340,6 +352,7 @@ namespace CommonUI.ViewModels
         public static object GetValueArrayFromString(string val, byte propertyTypeId)
         {
             val = val.Trim();
+            bool isHex = val.StartsWith("0x", StringComparison.InvariantCulture);
             val = val.Replace("0x", "", StringComparison.InvariantCulture);
             object value = null;
             if ((DmsProtocol_V1.Constants.EDataType)propertyTypeId == DmsProtocol_V1.Constants.EDataType.UTF8_String)
@@ -357,25 +370,25 @@ namespace CommonUI.ViewModels
                     case DmsProtocol_V1.Constants.EDataType.UTF8V:
                         break;
                     case Constants.EDataType.UInt_8:
-                        value = Convert.ToByte(val, new CultureInfo("en-US"));
+                        value = isHex ? Convert.ToByte(val, 16) : Convert.ToByte(val, new CultureInfo("en-US"));
                         break;
                     case Constants.EDataType.UInt_16:
-                        value = Convert.ToUInt16(val, new CultureInfo("en-US"));
+                        value = isHex ? Convert.ToUInt16(val, 16) : Convert.ToUInt16(val, new CultureInfo("en-US"));
                         break;
                     case Constants.EDataType.UInt_32:
-                        value = Convert.ToUInt32(val, new CultureInfo("en-US"));
+                        value = isHex ? Convert.ToUInt32(val, 16) : Convert.ToUInt32(val, new CultureInfo("en-US"));
                         break;
                     case Constants.EDataType.UInt_64:
-                        value = Convert.ToUInt64(val, new CultureInfo("en-US"));
+                        value = isHex ? Convert.ToUInt64(val, 16) : Convert.ToUInt64(val, new CultureInfo("en-US"));
                         break;
                     case Constants.EDataType.Int_16:
-                        value = Convert.ToInt16(val, new CultureInfo("en-US"));
+                        value = isHex ? Convert.ToInt16(val, 16) : Convert.ToInt16(val, new CultureInfo("en-US"));
                         break;
                     case Constants.EDataType.Int_32:
-                        value = Convert.ToInt32(val, new CultureInfo("en-US"));
+                        value = isHex ? Convert.ToInt32(val, 16) : Convert.ToInt32(val, new CultureInfo("en-US"));
                         break;
                     case Constants.EDataType.Int_64:
-                        value = Convert.ToInt64(val, new CultureInfo("en-US"));
+                        value = isHex ? Convert.ToInt64(val, 16) : Convert.ToInt64(val, new CultureInfo("en-US"));
                         break;
                     case Constants.EDataType.Float:
                         value = Convert.ToSingle(val, new CultureInfo("en-US"));
