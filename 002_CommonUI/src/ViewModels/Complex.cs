@@ -24,15 +24,18 @@ namespace CommonUI.ViewModels
       Complex c = new Complex(0, 0);
 
       if (arg2 == 0)
-        return c;
+        return new Complex(1, 0);
 
-      // Raises to a power by repeated multiplication. c starts as a1 and is multiplied arg2 - 1
-      // more times, so arg2 = 3 gives a1 * a1 * a1.
+      // Raises to a power by repeated multiplication. c starts as a1 and is multiplied |arg2| - 1
+      // more times, so arg2 = 3 gives a1 * a1 * a1. A negative arg2 then takes the reciprocal.
       c = a1;
       // c *= a1 goes through operator *, which returns a new instance. So a1 is never modified,
       // although c starts as the same reference.
-      for (i = 1; i < arg2; i++)
+      for (i = 1; i < Math.Abs(arg2); i++)
         c *= a1;
+
+      if (arg2 < 0)
+        c = new Complex(1, 0) / c;
 
       return c;
     }
