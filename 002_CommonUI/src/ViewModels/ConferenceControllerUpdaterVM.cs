@@ -138,6 +138,7 @@ namespace CommonUI.ViewModels
             }
             else
             {
+                RaisePropertyChanged("LogContent");
                 _logPrinterTimer.Stop();
             }
         }
@@ -778,8 +779,14 @@ namespace CommonUI.ViewModels
 
             var DmsFirmwareFilePath = GetTemporaryDirectory();
 
+            try
             {
                 ExtractZipFile(filename, string.Empty, DmsFirmwareFilePath);
+            }
+            catch (Exception ex)
+            {
+                C1MessageBox.Show(ex.Message, Resources.ConferenceControllerUpdaterTitle, MessageBoxButton.OK, MessageBoxImage.Error);
+                return;
             }
 
             // EnumerateFiles looks only at the top level, so anything the archive places in
@@ -831,8 +838,8 @@ namespace CommonUI.ViewModels
         }
 
         /// <summary>
-        /// Every exception is swallowed, so a bad archive or failed write leaves a partial or empty
-        /// folder and the caller gets no error. Directory entries and entries whose path resolves
+        /// Any exception is passed on to the caller, and a bad archive or failed write may leave a
+        /// partial or empty folder. Directory entries and entries whose path resolves
         /// outside outFolder are skipped.
         /// </summary>
         public void ExtractZipFile(string archiveFilenameIn, string password, string outFolder)
@@ -884,6 +891,7 @@ namespace CommonUI.ViewModels
             }
             catch
             {
+                throw;
             }
             finally
             {
