@@ -297,8 +297,8 @@ namespace CommonUI.ViewModels
         }
 
         /// <summary>
-        /// Raises every bound value except the indeterminate and Enable flags, which only update
-        /// through their own Model changes.
+        /// Raises every bound value except the indeterminate flags, which only update through their
+        /// own Model changes.
         /// </summary>
         private void RefreshUI()
         {
@@ -310,6 +310,10 @@ namespace CommonUI.ViewModels
             RaisePropertyChanged("IsNoneGatedType");
             RaisePropertyChanged("IsPreAECType");
             RaisePropertyChanged("IsCrosspointType");
+            RaisePropertyChanged("EnableGated");
+            RaisePropertyChanged("EnableNonGated");
+            RaisePropertyChanged("EnablePreAEC");
+            RaisePropertyChanged("EnableCrosspoint");
         }
         #endregion Methods
     }
