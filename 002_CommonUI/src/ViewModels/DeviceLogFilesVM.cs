@@ -120,12 +120,13 @@ namespace CommonUI.ViewModels
 
 					try
 					{
-						// Any exception from starting the retrieval is discarded here, and
+						// Any exception from starting the retrieval is shown to the user here, and
 						// DefaultDirToDumpLogs keeps the new folder.
 						_Model.ExecuteRetrieveDeviceLog();
 					}
-					catch (Exception)
+					catch (Exception ex)
 					{
+						C1MessageBox.Show(ex.Message);
 					}
 			}
 		}
