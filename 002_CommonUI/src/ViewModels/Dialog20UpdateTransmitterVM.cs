@@ -167,8 +167,8 @@ namespace CommonUI.ViewModels
         void OnFindingDeviceTimerEvent(object source, System.Timers.ElapsedEventArgs e)
         {
             FindingDeviceTimeSpent += ((System.Timers.Timer)source).Interval;
-            // The equality test works because 10 added in double stays exact and lands on 15000.
-            if (FindingDeviceTimeSpent == TIMEOUT)
+            // The limit is reached once the accumulated time is at or past 15000.
+            if (FindingDeviceTimeSpent >= TIMEOUT)
             {
                 privateCancel?.Cancel();
             }
