@@ -36,6 +36,7 @@ namespace CommonUI.ViewModels
 			{
 				case "TimeZone":
 					_TimeZoneCache = Model.TimeZone;
+					RaisePropertyChanged("SelectedTimeZoneInfo");
 					break;
 
 				case "UseDaylightSavings":
@@ -45,6 +46,7 @@ namespace CommonUI.ViewModels
 
 				case "DeviceChanged":
 					ReinitializeNtpMaster();
+					RaisePropertyChanged("NtpClockMasterList");
 					break;
 
 				case "NtpClockMaster":
