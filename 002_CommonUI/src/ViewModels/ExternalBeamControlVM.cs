@@ -874,7 +874,7 @@ namespace CommonUI.ViewModels
          double coverageX;
          double coverageY;
 
-         this.GetSizePatternResourcesByReference(CoveragePatternID.ToString(CultureInfo.InvariantCulture), out pattern, out patternID, out size, out beamCount, out sizeID,
+         this.GetSizePatternResourcesByReference(CoveragePatternID.ToString(CultureInfo.InvariantCulture), out pattern, out patternID, out size, out sizeID, out beamCount,
             out refHeight, out coverageX, out coverageY);
 
          // Resets DimensionX/Y to the unscaled pattern dimensions and recomputes the scalers from
