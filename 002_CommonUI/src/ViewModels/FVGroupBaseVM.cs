@@ -48,7 +48,7 @@ namespace CommonUI.ViewModels
         }
         public virtual void AddMember(CLocationID id)
         {
-            if (this.Model.Members.All((mem) => { return !mem.Model.RoomLocationID.Equals(id); }))
+            if (!this.Model.MemberIDs.Contains(id))
             {
                 this.Model.MemberIDs.Add(id);
             }
