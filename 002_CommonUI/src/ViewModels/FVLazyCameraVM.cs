@@ -115,8 +115,15 @@ namespace CommonUI.ViewModels
         /// </summary>
         private void UpdateGatingGroupAssignmentVisual()
         {
-            // With no stack location ID the index is left untouched, so it keeps -1 from
-            // construction or its last assigned value.
+            // With no stack location ID the camera is unassigned, so the index becomes -1.
+            if (GatingGroupStackLocationID == null)
+            {
+                Application.Current.Dispatcher.Invoke(() =>
+                {
+                    AssignedGatingGroupIndex = -1;
+                });
+            }
+
             if (GatingGroupStackLocationID != null)
             {
                 CGatingGroup assignedGatingGroup = Model.ConfigModel.Config.GatingGroups.FirstOrDefault
