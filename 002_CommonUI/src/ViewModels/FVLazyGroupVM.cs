@@ -113,7 +113,7 @@ namespace CommonUI.ViewModels
                     {
                         foreach (var item in Members)
                         {
-                            if (item.MicRef.IsAssigned != firstMicRef.IsAssigned ||
+                            if (item.MicRef?.IsAssigned != firstMicRef.IsAssigned ||
                                 !item.Model.ReferenceLocationID.Equals(Members[0].Model.ReferenceLocationID))
                             {
                                 if (MicRef != null)
@@ -126,7 +126,7 @@ namespace CommonUI.ViewModels
 
                 if (MicRef != null && Members.Any())
                 {
-                    MicRef.TagText = Members[0].MicRef.TagText;
+                    MicRef.TagText = Members[0].MicRef?.TagText ?? "";
                 }
 
                 return false;
