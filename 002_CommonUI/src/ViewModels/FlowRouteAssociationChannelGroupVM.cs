@@ -28,13 +28,13 @@ namespace CommonUI.ViewModels
         }
         /// <summary>
         /// Does not consult the base check. It needs the channel displayable, the group collapsed
-        /// and the channel showing associations; the group's own association flag is not read.
+        /// and both the channel and the group showing associations.
         /// </summary>
         public override bool CanDisplay
         {
             get
             {
-                if(_channel.CanDisplay && !_group.IsExpanded && _channel.IsShowBMA360Association)
+                if(_channel.CanDisplay && !_group.IsExpanded && _channel.IsShowBMA360Association && _group.IsShowBMA360Association)
                 {
                     return true;
                 }
