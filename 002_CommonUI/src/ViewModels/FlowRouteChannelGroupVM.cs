@@ -33,7 +33,7 @@ namespace CommonUI.ViewModels
         {
             get
             {
-                // AbleToVisible is cleared by UpdateCrosspointState when every child is None,
+                // AbleToVisible is cleared by UpdateCrosspointState when every child is None or Clear,
                 // which hides the summary line.
                 return _channel.CanDisplay && !_group.IsExpanded && AbleToVisible && base.CanDisplay;
             }
@@ -91,7 +91,7 @@ namespace CommonUI.ViewModels
 
         /// <summary>
         /// The line is made visible before the children are compared. Mixed types return early and
-        /// keep it visible; only an all-None set collapses it and clears AbleToVisible.
+        /// keep it visible; only an all-None or all-Clear set collapses it and clears AbleToVisible.
         /// </summary>
         private void UpdateCrosspointState()
         {
@@ -114,7 +114,7 @@ namespace CommonUI.ViewModels
                         return;
                     }
                 }
-                if (firstCross == Enumerations.ECrosspointType.None && View != null)
+                if ((firstCross == Enumerations.ECrosspointType.None || firstCross == Enumerations.ECrosspointType.Clear) && View != null)
                 {
                     View.Visibility = Visibility.Collapsed;
                     AbleToVisible = false;
