@@ -191,11 +191,28 @@ namespace CommonUI.ViewModels
                 {
                     if(BusinessManager.Manager.KrnlManager != null)
                     {
+                        var oldCanvasVM = CanvasSection?.DataContext as CanvasVM;
+                        var resourceBarVM = ResourcesSection?.DataContext as ResourceBarVM;
+                        if (oldCanvasVM != null)
+                        {
+                            if (resourceBarVM != null)
+                            {
+                                resourceBarVM.Model.ResourceBarUpdatedEvt -= oldCanvasVM.ResourceBarUpdatedHandler;
+                            }
+                            oldCanvasVM.Dispose();
+                        }
+
                         CanvasSection = new CommonUI.Views.CanvasUC();
                         var canvasVM = new CanvasVM(this);
                     
                         CanvasSection.DataContext = canvasVM;
                         canvasVM.StartUpManager.Load((CanvasSection as CanvasUC).mainContentCanvas);
+
+                        if (resourceBarVM != null)
+                        {
+                            resourceBarVM.Model.ResourceBarUpdatedEvt += canvasVM.ResourceBarUpdatedHandler;
+                        }
+                        RaisePropertyChanged("CanvasSection");
                     }
                 }), System.Windows.Threading.DispatcherPriority.Normal, null);
             }            
