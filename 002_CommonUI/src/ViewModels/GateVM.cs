@@ -165,7 +165,7 @@ namespace CommonUI.ViewModels
 
         public bool DecayRateIndeterminate
         {
-            get { return (Model as GateModel).GateModeIndeterminate; }
+            get { return (Model as GateModel).DecayRateIndeterminate; }
         }
 
         public List<string> DecayRateList
