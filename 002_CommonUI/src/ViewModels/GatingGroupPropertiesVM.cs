@@ -168,9 +168,9 @@ namespace CommonUI.ViewModels
             get
             {
                 // The list layout is index 0 for Off, index 1 for LastOn, and then one entry per
-                // mic in MicLocationIDs order from index 2 on. When no mic matches the stored
+                // allocated mic in MicLocationIDs order from index 2 on. When no mic matches the stored
                 // location, the index comes from the LastMic enum value instead.
-                var locIndex = Array.FindIndex(Model.GatingGroup.MicLocationIDs, x => x.Equals(Model.LastMicRoomLocationID));
+                var locIndex = GetListedMicLocationIDs().FindIndex(x => x.Equals(Model.LastMicRoomLocationID));
 
                 if (locIndex == -1)
                 {
@@ -179,7 +179,7 @@ namespace CommonUI.ViewModels
                 }
                 else
                 {
-                    // A match at position 2 in MicLocationIDs becomes list index 4.
+                    // A match at position 2 among the allocated mics becomes list index 4.
                     locIndex = locIndex + 2;
                     return locIndex;
                 }
@@ -191,40 +191,45 @@ namespace CommonUI.ViewModels
                 // The transaction is opened before either command, so the on/off change and the
                 // mic choice are closed together by the bulk stop at the end.
                 Transaction transClone = KernelMgr.GetNewTransaction();
-                
-                // The LastMic value is sent only when the choice crosses between Off and the "on"
-                // entries. Index 0 sends Off, and any other index sends LastOn.
-                if (IsRangeJump(value))
+                try
                 {
-                    uint lastMicpriority = (uint)((value == 0) ? ELastPriorityMicValue.Off : ELastPriorityMicValue.LastOn);
-                    CSetValueCmd cmd = new CSetValueCmd
+                    // The LastMic value is sent only when the choice crosses between Off and the "on"
+                    // entries. Index 0 sends Off, and any other index sends LastOn.
+                    if (IsRangeJump(value))
                     {
+                        uint lastMicpriority = (uint)((value == 0) ? ELastPriorityMicValue.Off : ELastPriorityMicValue.LastOn);
+                        CSetValueCmd cmd = new CSetValueCmd
+                        {
+                            LocationID = new CLocationID(),
+                            RoomLocationID = Model.GatingGroup.RoomLocationID,
+                            PropertyID = CGatingGroup.LastMicPropertyID,
+                            ObjectData = lastMicpriority
+                        };
+                        BusinessManager.Manager.SendCommand(cmd);
+                    }
+
+                    // Indices 0 and 1 give an empty location, so choosing Off or LastOn clears any
+                    // mic-specific choice.
+                    CLocationID locationID = GetMicLocBasedOnIndex(value);
+
+                    // The location is sent only when it differs, so picking an entry that is already
+                    // selected sends nothing beyond the transaction stop.
+                    if (Model.LastMicRoomLocationID != locationID)
+                    {
+                        CSetValueObjectPropertyCmd cmd = new CSetValueObjectPropertyCmd
+                        {
                         LocationID = new CLocationID(),
                         RoomLocationID = Model.GatingGroup.RoomLocationID,
-                        PropertyID = CGatingGroup.LastMicPropertyID,
-                        ObjectData = lastMicpriority
-                    };
-                    BusinessManager.Manager.SendCommand(cmd);
+                        PropertyName = nameof(CGatingGroup.LastMicRoomLocationID),
+                        ObjectData = locationID
+                        };
+                        BusinessManager.Manager.SendCommand(cmd);
+                    }
                 }
-
-                // Indices 0 and 1 give an empty location, so choosing Off or LastOn clears any
-                // mic-specific choice.
-                CLocationID locationID = GetMicLocBasedOnIndex(value);
-
-                // The location is sent only when it differs, so picking an entry that is already
-                // selected sends nothing beyond the transaction stop.
-                if (Model.LastMicRoomLocationID != locationID)
+                finally
                 {
-                    CSetValueObjectPropertyCmd cmd = new CSetValueObjectPropertyCmd
-                    {
-                    LocationID = new CLocationID(),
-                    RoomLocationID = Model.GatingGroup.RoomLocationID,
-                    PropertyName = nameof(CGatingGroup.LastMicRoomLocationID),
-                    ObjectData = locationID
-                    };
-                    BusinessManager.Manager.SendCommand(cmd);
+                    ConfigModel.SendBulkOpTransactionStopCommand(transClone, CommandConsumer);
                 }
-                ConfigModel.SendBulkOpTransactionStopCommand(transClone, CommandConsumer);
             }
         }
         public bool IsMultipleProperties { get; set; }
@@ -543,7 +548,14 @@ namespace CommonUI.ViewModels
                 return new CLocationID();
             }
 
-            return Model.GatingGroup.MicLocationIDs[index - 2];
+            return GetListedMicLocationIDs()[index - 2];
+        }
+
+        private List<CLocationID> GetListedMicLocationIDs()
+        {
+            return Model.GatingGroup.MicLocationIDs
+                .Where(x => KernelMgr.GetAllocatedChannelByRoomLocationID(x) != null)
+                .ToList();
         }
 
         /// <summary>
@@ -597,8 +609,9 @@ namespace CommonUI.ViewModels
             switch (e.PropertyName)
             {
                 // Data model names that differ from the view model names are mapped here. A
-                // MaxMics change also refreshes the list of choices. Any other name is forwarded
-                // unchanged, so such view model properties must share the data model's name.
+                // MaxMics change also refreshes the list of choices, and a member change rebuilds
+                // the last-mic list. Any other name is forwarded unchanged, so such view model
+                // properties must share the data model's name.
                 case nameof(CGatingGroup.NOM):
                     RaisePropertyChanged(nameof(NOMCheckBoxChecked));
                     break;
@@ -607,6 +620,13 @@ namespace CommonUI.ViewModels
                     break;
                 case nameof(CGatingGroup.LastMic):
                 case nameof(CGatingGroup.LastMicRoomLocationID):
+                    RaisePropertyChanged(nameof(SelectedLastMicPriorityIndex));
+                    break;
+                case nameof(CGatingGroup.MicLocationIDs):
+                    // A new list, so the bound combo reloads its items.
+                    LastMicPriorityList = new List<string>();
+                    LoadDefaultValue();
+                    RaisePropertyChanged(nameof(LastMicPriorityList));
                     RaisePropertyChanged(nameof(SelectedLastMicPriorityIndex));
                     break;
                 case nameof(CGatingGroup.MaxMics):
