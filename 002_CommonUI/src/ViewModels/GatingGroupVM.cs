@@ -290,6 +290,12 @@ namespace CommonUI.ViewModels
                 }
                 else
                 {
+                    // The selected wrapper stays alive because the selection still refers to it.
+                    foreach (var oldItem in _gatingGroupList)
+                    {
+                        if (!ReferenceEquals(oldItem, _selectedGatingGroupItem))
+                            oldItem.Dispose();
+                    }
                     _gatingGroupList.Clear();
                 }
 
@@ -338,6 +344,9 @@ namespace CommonUI.ViewModels
                 // The change notifications are still raised.
                 if(value != null)
                 {
+                    if (_selectedGatingGroupItem != null && !ReferenceEquals(_selectedGatingGroupItem, value) && _gatingGroupList != null
+                        && !_gatingGroupList.Any(x => ReferenceEquals(x, _selectedGatingGroupItem)))
+                        _selectedGatingGroupItem.Dispose();
                     _selectedGatingGroupItem = value;
                     if(value != null)
                         value.Refresh();
