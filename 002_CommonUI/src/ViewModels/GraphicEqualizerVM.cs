@@ -86,6 +86,11 @@ namespace CommonUI.ViewModels
 
         void UpdateEQBandVMs()
         {
+            foreach (EQBandVM oldBand in EQBandVMs)
+            {
+                oldBand.PropertyChanged -= EQBand_PropertyChanged;
+                oldBand.Dispose();
+            }
             EQBandVMs.Clear();
             // The selected channel must implement IHaveGraphicEqualizer, because the explicit cast
             // throws otherwise. The band count follows its EQBand array, so an empty array leaves
