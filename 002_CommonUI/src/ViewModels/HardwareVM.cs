@@ -211,6 +211,7 @@ namespace CommonUI.ViewModels
             if (e.PropertyName == "PlinkInfo")
             {
                 PlinkInfo = Model.PlinkInfo.Select(x => new PLinkInfoVM(x)).ToList();
+                RaisePropertyChanged(nameof(PlinkVisible));
             }
 
             // Model property names are passed through unchanged, so a binding to this VM only
