@@ -163,7 +163,7 @@ namespace CommonUI.ViewModels
 
         public bool NoiseCancellationIndeterminate
         {
-            get { return ((HuddleMicrophoneModel)Model).EchoCancellerIndeterminate; }
+            get { return ((HuddleMicrophoneModel)Model).NoiseCancellationIndeterminate; }
         }
 
         public byte FilterStatus
