@@ -54,7 +54,7 @@ namespace CommonUI.ViewModels
         /// <summary>
         /// Expression-bodied, so the list is rebuilt from the enum on every read.
         /// </summary>
-        public static List<String> BFModeList => PropertyHelpers.EnumToResourceStringList( typeof(EBFMode) );
+        public static List<String> BFModeList => PropertyHelpers.EnumToResourceStringList( typeof(EBFMMountStyle) );
 
         /// <summary>
         /// Indeterminate flags come straight from the model and are refreshed by the same
@@ -88,7 +88,7 @@ namespace CommonUI.ViewModels
         }
         public bool LedBlinkModeIndeterminate => ((KBMA2DevicePropsModel)Model).LedBlinkModeIndeterminate;
     
-        public static List<String> LedBlinkModeList => PropertyHelpers.EnumToResourceStringList( typeof(EBFMBrightness) );
+        public static List<String> LedBlinkModeList => PropertyHelpers.EnumToResourceStringList( typeof(EBFMMuteLEDMode) );
 
         /// <summary>
         /// Same description round-trip as SelectedBFMode, applied to LedBlinkMode.
@@ -191,6 +191,7 @@ namespace CommonUI.ViewModels
             {
                 case "BFMode":
                     RaisePropertyChanged("SelectedBFMode");
+                    RaisePropertyChanged("IsZone6Visible");
                     break;
 
                 case "LedBlinkMode":
