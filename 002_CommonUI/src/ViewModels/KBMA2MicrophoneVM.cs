@@ -79,7 +79,7 @@ namespace CommonUI.ViewModels
 
         public bool NoiseCancellationIndeterminate
         {
-            get { return ((KBMA2MicrophoneModel)this.Model).HDEchoCancellerIndeterminate; }
+            get { return ((KBMA2MicrophoneModel)this.Model).NoiseCancellationIndeterminate; }
         }
 
         public byte FilterStatus
