@@ -1094,6 +1094,8 @@ namespace CommonUI.ViewModels
             MessageFilters.Clear();
             LoggerLevelFilters.Clear();
             HostFilters.Clear();
+            ApplicationFilters.Clear();
+            VersionFilters.Clear();
             this.RaisePropertyChanged(nameof(CustomerFilters));
             this.RaisePropertyChanged(nameof(DateFilters));
             this.RaisePropertyChanged(nameof(MessageFilters));
@@ -1359,9 +1361,8 @@ namespace CommonUI.ViewModels
         {
             Microsoft.Win32.OpenFileDialog openFile = new Microsoft.Win32.OpenFileDialog();
             openFile.Multiselect = true;
-            // The entry list is emptied before the dialog is shown. RefreshLogMessages then
-            // rebuilds it from every file held in the model.
-            LogMessages.Clear();
+            // The entry list is emptied once the dialog returns a selection. RefreshLogMessages
+            // then rebuilds it from every file held in the model.
             openFile.Filter = "Log Files(*.txt;*.dlog;)|*.txt;*.dlog|txt files|*.txt|Device files|*.dlog";
             // FilterIndex is one-based, so 1 selects the first entry, which shows both .txt and
             // .dlog files.
@@ -1376,6 +1377,7 @@ namespace CommonUI.ViewModels
                 {
                     Model.ReadLogFiles(fileName);
                 }
+                LogMessages.Clear();
                 RefreshLogMessages();
             }
 
@@ -1397,6 +1399,7 @@ namespace CommonUI.ViewModels
         public void LoadLogFile(string filePath)
         {
             Model.ReadLogFiles(filePath);
+            LogMessages.Clear();
             RefreshLogMessages();
         }
 
