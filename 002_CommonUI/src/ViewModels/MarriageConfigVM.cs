@@ -33,6 +33,7 @@ namespace CommonUI.ViewModels
             this.Register(nameof(Status), () => RaisePropertyChanged(nameof(StatusDisplayTextColor)));
             this.Register(nameof(Status), () => RaisePropertyChanged(nameof(StatusDisplayColor)));
             this.Register(nameof(Status), RaisePLinkStatusChange);
+            this.Register(nameof(Plink), () => RaisePropertyChanged(nameof(PlinkVisible)));
         }
 
         MarriageConfigModel Model { get; }
