@@ -144,7 +144,7 @@ namespace CommonUI.ViewModels
             // not offered as holders to later entries.
             var nodes = MatrixTree.RootNodes.ToArray();
 
-            foreach (var crosspointEntry in this.Where(x => x.IsPartialGroup))
+            foreach (var crosspointEntry in this.Where(x => x.IsPartialGroup && !x.IsTrueGroup))
             {
                 bool foundHolder = false;
 
@@ -185,12 +185,16 @@ namespace CommonUI.ViewModels
                 var outputIds = root.Value.CrosspointVM.CrosspointModel.OutPutMembersHash;
 
                 // Every input–output pair of a root becomes a key. A root with inputs {1, 2} and
-                // output {7} gives (1,7) and (2,7). Add throws if two roots cover the same pair.
+                // output {7} gives (1,7) and (2,7). If two roots cover the same pair, the first root keeps it.
                 foreach (var inPutId in inPutIds)
                 {
                     foreach (var outputId in outputIds)
                     {
-                        groupedInOut.Add(new Tuple<ulong, ulong>(inPutId, outputId), root);
+                        var key = new Tuple<ulong, ulong>(inPutId, outputId);
+                        if (!groupedInOut.ContainsKey(key))
+                        {
+                            groupedInOut.Add(key, root);
+                        }
                     }
                     
                 }
