@@ -1,6 +1,7 @@
 using CommonUI.Helpers;
 using static CommonUI.Enumerations;
 using System;
+using System.Collections.Generic;
 using HuddleTypeConstant = DmsProtocol_V1.EAllocateResource;
 using static DmsProtocol_V1.EAllocateResource;
 using static CommonUI.Enumerations.EChannelSortBy;
@@ -12,7 +13,7 @@ namespace CommonUI.ViewModels
     /// ordinally instead of through NaturalComparer2, and a different set of routable types is
     /// ranked.
     /// </summary>
-    public class NaturalHuddleMatrixComparer : NaturalMatrixComparer
+    public class NaturalHuddleMatrixComparer : NaturalMatrixComparer, IComparer<MatrixLabelVM>
     {
         private readonly NaturalComparer2 naturalComparer;
         private EChannelSortBy _SortType;
@@ -24,9 +25,9 @@ namespace CommonUI.ViewModels
 
 
         /// <summary>
-        /// This hides the base Compare rather than overriding it. It runs only when called through
-        /// a NaturalHuddleMatrixComparer reference. A call through IComparer&lt;MatrixLabelVM&gt;
-        /// or a NaturalMatrixComparer reference runs the base method.
+        /// This hides the base Compare rather than overriding it. It runs when called through
+        /// a NaturalHuddleMatrixComparer or IComparer&lt;MatrixLabelVM&gt; reference. A call
+        /// through a NaturalMatrixComparer reference runs the base method.
         /// </summary>
         public new int Compare(MatrixLabelVM x, MatrixLabelVM y)
         {
@@ -101,12 +102,12 @@ namespace CommonUI.ViewModels
                 }
                 else
                 {
-                    // Equal names return -1, so two groups of the same type never compare as
-                    // equal.
-                    if (string.Compare(x.Name, y.Name, StringComparison.Ordinal) <= 0)
+                    // Equal names return 0, so two groups of the same type with the same name
+                    // compare as equal.
+                    if (string.Compare(x.Name, y.Name, StringComparison.Ordinal) < 0)
                         return -1;
                     else
-                        return 1;
+                        return string.Compare(x.Name, y.Name, StringComparison.Ordinal) > 0 ? 1 : 0;
                 }
             }
 
