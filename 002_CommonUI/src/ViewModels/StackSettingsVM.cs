@@ -80,6 +80,7 @@ namespace CommonUI.ViewModels
             {
                 case "TimeZone":
                     _TimeZoneCache = Model.TimeZone;
+                    this.RaisePropertyChanged("SelectedTimeZoneInfo");
                     break;
                 case "Password":
                     _PasswordCache = Model.Password;
@@ -92,6 +93,7 @@ namespace CommonUI.ViewModels
                 // default master.
                 case "DeviceChanged":
                     ReinitializeNtpMaster();
+                    this.RaisePropertyChanged("NtpClockMasterList");
                     break;
                 case "NtpClockMaster":
                     _NtpClockMasterCache = Model.NtpClockMaster;
@@ -510,7 +512,7 @@ namespace CommonUI.ViewModels
 
         public uint EmailRouteMax
         {
-            get { return Model.EmailGroupMax; }
+            get { return Model.EmailRouteMax; }
         }
 
         public byte DotOneXEnable
