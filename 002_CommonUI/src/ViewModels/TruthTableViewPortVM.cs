@@ -57,7 +57,7 @@ namespace CommonUI.ViewModels
                         if (copyBaseCell == null)
                         {
                             //Copy base
-                            if (value.Any())
+                            if (value?.Any() ?? false)
                             {
                                 copyBaseCell = value.First();
                             }
