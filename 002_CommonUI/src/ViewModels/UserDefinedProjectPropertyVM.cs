@@ -219,7 +219,7 @@ namespace CommonUI.ViewModels
             {
                 _PropertyValueCache = value;
                 // Unlike Name, a value edit is written to the model straight away.
-                GetKernelModel().SetUserDefinedProjectPropertyPropertyValue(Name, value);
+                GetKernelModel().SetUserDefinedProjectPropertyPropertyValue(UserDefinedProjectProperty.Name, value);
             }
         }
 
