@@ -63,7 +63,8 @@ namespace Aurora.Helpers
 
                 foreach (var tempItem in tempBanners)
                 {
-                    baseUIProvider.TipsItems.Add(tempItem);
+                    if (!baseUIProvider.TipsItems.Any(b => b.Element == tempItem.Element))
+                        baseUIProvider.TipsItems.Add(tempItem);
                 }
                 // The list is replaced by a new collection sorted by Index, not sorted in place.
                 // Anything bound to the old collection instance will not see the change unless the
