@@ -67,7 +67,7 @@ namespace CommonUI.ViewModels
                         return;
                     }
                 }
-                if (firstCross == Enumerations.ECrosspointType.None && View != null)
+                if ((firstCross == Enumerations.ECrosspointType.None || firstCross == Enumerations.ECrosspointType.Clear) && View != null)
                 {
                     View.Visibility = Visibility.Collapsed;
                     AbleToVisible = false;
