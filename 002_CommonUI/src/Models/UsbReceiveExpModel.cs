@@ -28,12 +28,15 @@ namespace CommonUI.Models
         #region Protected Methods
 
 		/// <summary>
-		/// Assumes a channel is selected. The meter handler is removed before Deactivate and base
+		/// The selected channel's meter handler, if any, is removed before Deactivate and base
 		/// disposal, so level updates arriving during teardown no longer raise LevelInMeterLevel.
 		/// </summary>
 		protected override void Dispose(bool disposing)
         {
-            ((CUsbReceiveExp)SelectedChannel).LevelInMeter.PropertyChanged -= LevelInMeter_PropertyChanged;
+            if (SelectedChannel != null)
+            {
+                ((CUsbReceiveExp)SelectedChannel).LevelInMeter.PropertyChanged -= LevelInMeter_PropertyChanged;
+            }
 
             Deactivate();
             base.Dispose(disposing);
