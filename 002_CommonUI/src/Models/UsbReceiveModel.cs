@@ -28,12 +28,15 @@ namespace CommonUI.Models
         #region Protected Methods
 
 		/// <summary>
-		/// Assumes a channel is selected. The handler is removed first, so level updates during
+		/// The selected channel's handler, if any, is removed first, so level updates during
 		/// teardown stop raising LevelInMeterLevel.
 		/// </summary>
 		protected override void Dispose(bool disposing)
         {
-            ((CUsbReceive)SelectedChannel).LevelInMeter.PropertyChanged -= LevelInMeter_PropertyChanged;
+            if (SelectedChannel != null)
+            {
+                ((CUsbReceive)SelectedChannel).LevelInMeter.PropertyChanged -= LevelInMeter_PropertyChanged;
+            }
 
             Deactivate();
             base.Dispose(disposing);
