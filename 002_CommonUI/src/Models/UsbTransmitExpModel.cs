@@ -28,12 +28,15 @@ namespace CommonUI.Models
         #region Protected Methods
 
 		/// <summary>
-		/// Assumes a channel is selected. The meter handler is removed before Deactivate and base
+		/// The selected channel's meter handler, if any, is removed before Deactivate and base
 		/// disposal, so late level updates no longer raise LevelOutMeterLevel.
 		/// </summary>
 		protected override void Dispose(bool disposing)
         {
-            ((CUsbTransmitExp)SelectedChannel).LevelOutMeter.PropertyChanged -= LevelOutMeter_PropertyChanged;
+            if (SelectedChannel != null)
+            {
+                ((CUsbTransmitExp)SelectedChannel).LevelOutMeter.PropertyChanged -= LevelOutMeter_PropertyChanged;
+            }
 
             Deactivate();
             base.Dispose(disposing);
