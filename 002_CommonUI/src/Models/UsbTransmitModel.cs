@@ -28,12 +28,15 @@ namespace CommonUI.Models
         #region Protected Methods
 
 		/// <summary>
-		/// Assumes a channel is selected. The handler is removed first, so level updates during
+		/// The selected channel's handler, if any, is removed first, so level updates during
 		/// teardown stop raising LevelOutMeterLevel.
 		/// </summary>
 		protected override void Dispose(bool disposing)
         {
-            ((CUsbTransmit)SelectedChannel).LevelOutMeter.PropertyChanged -= LevelOutMeter_PropertyChanged;
+            if (SelectedChannel != null)
+            {
+                ((CUsbTransmit)SelectedChannel).LevelOutMeter.PropertyChanged -= LevelOutMeter_PropertyChanged;
+            }
 
             Deactivate();
             base.Dispose(disposing);
