@@ -11,12 +11,15 @@ namespace CommonUI.Models
         {}
 
         /// <summary>
-        /// SelectedChannel must be set when disposing, since it is cast and dereferenced to detach
-        /// the meter handler before deactivating.
+        /// The selected channel's meter handler, when a channel is selected, is detached before
+        /// deactivating.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-           ((CAuxTransmit)this.SelectedChannel).LevelOutMeter.PropertyChanged -= this.LevelOutMeter_PropertyChanged;
+            if (this.SelectedChannel != null)
+            {
+                ((CAuxTransmit)this.SelectedChannel).LevelOutMeter.PropertyChanged -= this.LevelOutMeter_PropertyChanged;
+            }
             this.Deactivate();
 
             base.Dispose(disposing);
