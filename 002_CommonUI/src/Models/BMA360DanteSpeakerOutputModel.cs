@@ -46,7 +46,10 @@ namespace CommonUI.Models
         protected override void Dispose(bool disposing)
         {
             //Disable Meters
-            (SelectedChannel as CBMA360DanteSpeakerOutput).LevelOutMeter.PropertyChanged -= LevelOutMeter_PropertyChanged;
+            if (SelectedChannel != null)
+            {
+                (SelectedChannel as CBMA360DanteSpeakerOutput).LevelOutMeter.PropertyChanged -= LevelOutMeter_PropertyChanged;
+            }
             Deactivate();
 
             Channels.CollectionChanged -= Channels_CollectionChanged;
