@@ -47,8 +47,11 @@ namespace CommonUI.Models
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            ((CBMA360SpeakerOutput)SelectedChannel).PreGainMeter.PropertyChanged -= new PropertyChangedEventHandler(PreGainMeter_PropertyChanged);
-            ((CBMA360SpeakerOutput)SelectedChannel).LevelOutMeter.PropertyChanged -= new PropertyChangedEventHandler(LevelOutMeter_PropertyChanged);
+            if (SelectedChannel != null)
+            {
+                ((CBMA360SpeakerOutput)SelectedChannel).PreGainMeter.PropertyChanged -= new PropertyChangedEventHandler(PreGainMeter_PropertyChanged);
+                ((CBMA360SpeakerOutput)SelectedChannel).LevelOutMeter.PropertyChanged -= new PropertyChangedEventHandler(LevelOutMeter_PropertyChanged);
+            }
             // Deactivate runs before the kernel events are dropped, and base.Dispose runs last.
             Deactivate();
             Channels.CollectionChanged -= Channels_CollectionChanged;
