@@ -26,8 +26,11 @@ namespace CommonUI.Models
 	protected override void Dispose(bool disposing)
 	{
 	    // unsubscribe from meter events
-	    ((CKBluetoothReceive)this.SelectedChannel).PreGainMeter.PropertyChanged -= this.PreGainMeter_PropertyChanged;
-	    ((CKBluetoothReceive)this.SelectedChannel).PostGainMeter.PropertyChanged -= this.PostGainMeter_PropertyChanged;
+	    if (this.SelectedChannel != null)
+	    {
+		((CKBluetoothReceive)this.SelectedChannel).PreGainMeter.PropertyChanged -= this.PreGainMeter_PropertyChanged;
+		((CKBluetoothReceive)this.SelectedChannel).PostGainMeter.PropertyChanged -= this.PostGainMeter_PropertyChanged;
+	    }
 
 	    // ensure meters are disabled
 	    this.Deactivate();
