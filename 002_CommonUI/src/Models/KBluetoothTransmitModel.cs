@@ -26,7 +26,10 @@ namespace CommonUI.Models
 	protected override void Dispose(bool disposing)
 	{
 	    // unsubscribe from meter events
-	    ((CKBluetoothTransmit)this.SelectedChannel).PostGainMeter.PropertyChanged -= this.PostGainMeter_PropertyChanged;
+	    if (this.SelectedChannel != null)
+	    {
+		((CKBluetoothTransmit)this.SelectedChannel).PostGainMeter.PropertyChanged -= this.PostGainMeter_PropertyChanged;
+	    }
 
 	    // ensure meters are disabled
 	    this.Deactivate();
