@@ -38,9 +38,10 @@ namespace CommonUI.Models
 
 		protected override void Dispose(bool disposing)
 		{
-			(SelectedChannel as CZalviroProcBlock).ProcLevelMeter.PropertyChanged -= ProcLevelMeter_PropertyChanged;
-			// SelectedChannel must still be set here, since its meter handler is removed without a
-			// null check.
+			if (SelectedChannel != null)
+			{
+				(SelectedChannel as CZalviroProcBlock).ProcLevelMeter.PropertyChanged -= ProcLevelMeter_PropertyChanged;
+			}
 			Deactivate();
 
 			Channels.CollectionChanged -= Channels_CollectionChanged;
