@@ -41,10 +41,13 @@ namespace CommonUI.Models
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            ((SelectedChannel as IHaveKHDEchoCanceller).ERLMeter as CMeter).PropertyChanged -= ERLMeter_PropertyChanged;
-            ((SelectedChannel as IHaveKHDEchoCanceller).ERLEMeter as CMeter).PropertyChanged -= ERLEMeter_PropertyChanged;
+            if (SelectedChannel != null)
+            {
+                ((SelectedChannel as IHaveKHDEchoCanceller).ERLMeter as CMeter).PropertyChanged -= ERLMeter_PropertyChanged;
+                ((SelectedChannel as IHaveKHDEchoCanceller).ERLEMeter as CMeter).PropertyChanged -= ERLEMeter_PropertyChanged;
+            }
 
-            if (AreMetersAvailable)
+            if (AreMetersAvailable && SelectedChannel != null)
             {
                 EnableMeters(false, SelectedChannel);
             }
