@@ -108,21 +108,21 @@ namespace CommonUI.BussinessLogic
         {
             foreach (CMicrophone microphone in config.Microphones)
             {
-                if (microphone.ReferenceLocationID.Equals(virtualReference.RoomLocationID))
+                if (microphone.ReferenceLocationID != null && microphone.ReferenceLocationID.Equals(virtualReference.RoomLocationID))
                 {
                     return true;
                 }
             }
             foreach (CStandardMicrophone standard in config.StandardMicrophones)
             {
-                if (standard.ReferenceLocationID.Equals(virtualReference.RoomLocationID))
+                if (standard.ReferenceLocationID != null && standard.ReferenceLocationID.Equals(virtualReference.RoomLocationID))
                 {
                     return true;
                 }
             }
             foreach (CHuddleMicrophone huddle in config.HuddleMicrophone)
             {
-                if (huddle.ReferenceLocationID.Equals(virtualReference.RoomLocationID))
+                if (huddle.ReferenceLocationID != null && huddle.ReferenceLocationID.Equals(virtualReference.RoomLocationID))
                 {
                     return true;
                 }
