@@ -47,7 +47,12 @@ namespace CommonUI.Models
             IsAutoSync = isAutoSync;
             ChannelType = groupType;
             GroupName = groupName;
-            Channels.Clear();
+            // Removed one at a time, since Clear raises a reset with no old items and the
+            // collection handlers of derived models would detach nothing.
+            while (Channels.Count > 0)
+            {
+                Channels.RemoveAt(Channels.Count - 1);
+            }
 
             foreach (IChannel dataModel in dataModels)
             {
