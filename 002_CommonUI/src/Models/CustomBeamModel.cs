@@ -238,6 +238,9 @@ namespace CommonUI.Models
 			{
 				ConfigChannels.Add(config);
 			}
+			if (DevProps != null)
+				DevProps.PropertyChanged -= DevProps_PropertyChanged;
+			DevProps = null;
 			if (ChannelType != EChannelType.Template)
 			{
 				// Template channels skip the parent lookup. Either device props type forwards its
