@@ -217,7 +217,7 @@ namespace CommonUI.Models
                 plinkModels.Remove(plinkModel);
             }
             RaisePropertyChanged(nameof(PlinkModels));
-            return false;
+            return plinkModel != null;
         }
 
         /// <summary>
