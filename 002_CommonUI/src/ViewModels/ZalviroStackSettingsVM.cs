@@ -67,6 +67,7 @@ namespace CommonUI.ViewModels
             switch(e.PropertyName){
                 case "TimeZone":
                     _TimeZoneCache = Model.TimeZone;
+                    RaisePropertyChanged(nameof(SelectedTimeZoneInfo));
                     break;
                 case "Password":
                     _PasswordCache = Model.Password;
@@ -79,6 +80,7 @@ namespace CommonUI.ViewModels
                     // Rebuilds the clock master list and may pick a default master, which is
                     // written to the model.
                     ReinitializeNtpMaster();
+                    RaisePropertyChanged(nameof(NtpClockMasterList));
                     break;
                 case "NtpClockMaster":
                     _NtpClockMasterCache = Model.NtpClockMaster;
