@@ -960,14 +960,15 @@ namespace MacroCommand.Tokens
 		}
 
 		/// <summary>
-		/// Parses text into the boxed type named by propertyTypeId. Every "0x" is removed, but the
-		/// digits are still parsed as decimal, so "0x10" gives 10 and not 16. For non-string types,
+		/// Parses text into the boxed type named by propertyTypeId. Every "0x" is removed, and a
+		/// whole number that started with "0x" is parsed as hexadecimal. For non-string types,
 		/// "NA" or empty text becomes 0. Type ids not listed give null, and bad text throws from
 		/// Convert.
 		/// </summary>
 		public static object GetValueArrayFromString(string val, byte propertyTypeId)
 		{
 			val = val.Trim();
+			bool isHex = val.StartsWith("0x", System.StringComparison.InvariantCulture);
 			val = val.Replace("0x", "", System.StringComparison.InvariantCulture);
 			object numericVal = null;
 
@@ -989,25 +990,25 @@ namespace MacroCommand.Tokens
 				switch ((EDataType)propertyTypeId)
 				{
 					case (EDataType.UInt_8):
-						numericVal = Convert.ToByte(val, new CultureInfo("en-US"));
+						numericVal = isHex ? Convert.ToByte(val, 16) : Convert.ToByte(val, new CultureInfo("en-US"));
 						break;
 					case (EDataType.UInt_16):
-						numericVal = Convert.ToUInt16(val, new CultureInfo("en-US"));
+						numericVal = isHex ? Convert.ToUInt16(val, 16) : Convert.ToUInt16(val, new CultureInfo("en-US"));
 						break;
 					case (EDataType.UInt_32):
-						numericVal = Convert.ToUInt32(val, new CultureInfo("en-US"));
+						numericVal = isHex ? Convert.ToUInt32(val, 16) : Convert.ToUInt32(val, new CultureInfo("en-US"));
 						break;
 					case (EDataType.UInt_64):
-						numericVal = Convert.ToUInt64(val, new CultureInfo("en-US"));
+						numericVal = isHex ? Convert.ToUInt64(val, 16) : Convert.ToUInt64(val, new CultureInfo("en-US"));
 						break;
 					case (EDataType.Int_16):
-						numericVal = Convert.ToInt16(val, new CultureInfo("en-US"));
+						numericVal = isHex ? Convert.ToInt16(val, 16) : Convert.ToInt16(val, new CultureInfo("en-US"));
 						break;
 					case (EDataType.Int_32):
-						numericVal = Convert.ToInt32(val, new CultureInfo("en-US"));
+						numericVal = isHex ? Convert.ToInt32(val, 16) : Convert.ToInt32(val, new CultureInfo("en-US"));
 						break;
 					case (EDataType.Int_64):
-						numericVal = Convert.ToInt64(val, new CultureInfo("en-US"));
+						numericVal = isHex ? Convert.ToInt64(val, 16) : Convert.ToInt64(val, new CultureInfo("en-US"));
 						break;
 					case (EDataType.Float):
 						numericVal = Convert.ToSingle(val, new CultureInfo("en-US"));
