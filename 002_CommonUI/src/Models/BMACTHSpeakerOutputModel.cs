@@ -314,7 +314,7 @@ namespace CommonUI.Models
 		}
 		public void SyncPolarity()
 		{
-			SetValue(CBMACTHSpeakerOutput.PolarityPropertyID, this.Polarity, false);
+			SetValue(CBMACTHSpeakerOutput.PolarityPropertyID, this.Polarity, true);
 		}
     }
 }
