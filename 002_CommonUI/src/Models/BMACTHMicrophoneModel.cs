@@ -527,7 +527,7 @@ namespace CommonUI.Models
             {
                 for (int channelCntr = 1; channelCntr < Channels.Count; channelCntr++)
                 {
-                    if (!ReferenceEquals((Channels[channelCntr] as CBMACTHMicrophone).BFZone[index], (SelectedChannel as CBMACTHMicrophone).BFZone[index]))
+                    if (!ReferenceEquals((Channels[channelCntr] as CBMACTHMicrophone).BFZone[index], (Channels[0] as CBMACTHMicrophone).BFZone[index]))
                     {
                         return true;
                     }
@@ -734,7 +734,7 @@ namespace CommonUI.Models
                 {
                     if (!channel.RoomLocationID.Equals(SelectedChannel.RoomLocationID) && !channel.LocationID.Equals(SelectedChannel.LocationID))
                     {
-                        CFilter channelBfZone = (CFilter)Activator.CreateInstance((channel as IBMAZones).BFZone[index].GetType(), (channel as IBMAZones).BFZone[index]);
+                        CBFZone channelBfZone = (CBFZone)Activator.CreateInstance((channel as IBMAZones).BFZone[index].GetType(), (channel as IBMAZones).BFZone[index]);
                         channelBfZone.SetValues((channel as IBMAZones).BFZone[index]);
                         channelBfZone.FromXml(sourceBfZoneXmlElement, string.Empty, true, true);
                         (channel as IBMAZones).BFZone[index].CopyPropertiesTo(channelBfZone, channelBfZone.GetIdentifiers());
