@@ -557,7 +557,7 @@ namespace CommonUI.Models
             {
                 for (int j = 1; j < Channels.Count; j++)
                 {
-                    if ((Channels[j] as CKBMA2Microphone).BFZone[i] != (SelectedChannel as CKBMA2Microphone).BFZone[i])
+                    if ((Channels[j] as CKBMA2Microphone).BFZone[i] != (Channels[0] as CKBMA2Microphone).BFZone[i])
                     {
                         return true;
                     }
@@ -768,7 +768,7 @@ namespace CommonUI.Models
                 {
                     if (!channel.RoomLocationID.Equals(SelectedChannel.RoomLocationID) && !channel.LocationID.Equals(SelectedChannel.LocationID))
                     {
-                        CFilter serializableSourceObject = (CFilter)Activator.CreateInstance((channel as IBMAZones).BFZone[i].GetType(), (channel as IBMAZones).BFZone[i]);
+                        CBFZone serializableSourceObject = (CBFZone)Activator.CreateInstance((channel as IBMAZones).BFZone[i].GetType(), (channel as IBMAZones).BFZone[i]);
                         serializableSourceObject.SetValues((channel as IBMAZones).BFZone[i]);
                         serializableSourceObject.FromXml(element, string.Empty);
                         (channel as IBMAZones).BFZone[i].CopyPropertiesTo(serializableSourceObject);
