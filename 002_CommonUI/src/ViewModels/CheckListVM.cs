@@ -213,12 +213,14 @@ namespace CommonUI.ViewModels
         }
 
         /// <summary>
-        /// Undoes the owner disabling done in LoadAuditDiag when the issue dialog closes.
+        /// Undoes the owner disabling done in LoadAuditDiag when the issue dialog closes, and
+        /// detaches the dialog's model from the shared audit factory.
         /// </summary>
         void AuditDiag_Closing(object? sender, CancelEventArgs e)
         {
             (sender as Window).Owner.IsEnabled = true;
             (sender as Window).Owner.Activate();
+            ((sender as Window).DataContext as FileAuditVM)?.Model.AuditDialogClosingHandler();
         }
 
         public void LoadDefaults()
