@@ -13,6 +13,7 @@ using DmsProtocol_V1;
 using static DmsProtocol_V1.Constants;
 using UpdateServer;
 using Xunit;
+using static CommonUI.BussinessLogic.FileAuditAlgorithms;
 
 namespace Core.Tests
 {
@@ -318,6 +319,25 @@ namespace Core.Tests
             Assert.All(config.Crosspoints, c => Assert.True(c.CrosspointType <= 0));
             Assert.True(manager.HistoryManager.Redo());
             Assert.All(config.BMA360DanteSpeakers, output => Assert.Equal((short)3, Assert.Single(config.Crosspoints, c => c.OutputRoomLocationID.Equals(output.RoomLocationID)).CrosspointType));
+        }
+
+        [Fact]
+        public void AuditsRoutingPastCrosspointToUnlistedChannel()
+        {
+            // the file audit's routing graph (FileAuditPresetRule, FileAuditAECRule) of a design with a crosspoint to a channel not in the list handed over
+            using var manager = new BusinessManager(true);
+            manager.CreateNewProject(EDeviceTypes.BMA360Dante, Version1);
+            CConfig config = manager.KrnlManager.GetActiveConfig();
+            CLocationID mic = config.BMA360DanteMicrophones[0].RoomLocationID, speaker = config.BMA360DanteSpeakers[0].RoomLocationID, unlisted = config.BMA360DanteSpeakers[1].RoomLocationID;
+            foreach (var (input, output) in new[] { (mic, unlisted), (mic, speaker), (speaker, mic) })
+            {
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddCrosspointCmd { RoomLocationID = config.RoomLocationID, Crosspoint = new CCrosspoint { InputRoomLocationID = input, OutputRoomLocationID = output, CrosspointType = 1 } }));
+            }
+
+            DirectedGraphHelper.PrepareResources(KernelManager.GetAllChannelsFromConfig(config).Where(c => !c.RoomLocationID.Equals(unlisted)), config.Crosspoints, out var nodes);
+            var micNode = nodes.Single(n => n.ID.Equals(mic));
+            Assert.Equal(new[] { mic, speaker, mic }, Assert.Single(DirectedGraphHelper.FindCycles(micNode)).Select(n => n.ID));
+            Assert.Equal(new[] { mic, speaker }, Assert.Single(DirectedGraphHelper.FindAllPathsBetweenTwoNodes(micNode, nodes.Single(n => n.ID.Equals(speaker)))).Select(n => n.ID));
         }
 
         [Fact]
