@@ -229,6 +229,10 @@ namespace CommonUI.Models
 			foreach (IBMA360Config config in ConfigChannels)
 			{
 				config.PropertyChanged -= Channel_PropertyChanged;
+				foreach (CBFZone zone in ((IBMAZones)config).BFZones)
+				{
+					zone.PropertyChanged -= Zone_PropertyChanged;
+				}
 			}
 
 			// Clear raises a Reset without OldItems, so ConfigChannels_CollectionChanged detaches
