@@ -39,16 +39,7 @@ namespace CommonUI.Controls
 
         private static void OnValuesPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            IndexGainControl ctrl = (IndexGainControl)d;
-            int iMinimum = 0;
-            if (ctrl.Values != null && ctrl.Values.Count > 0)
-            {
-                iMinimum = ctrl.Values.Count - 1;
-            }
-            ctrl.SetValue(IndexMinimumPropertyKey, iMinimum);
-            ctrl.SetValue(IndexMaximumPropertyKey, 0);
-            ctrl.InvalidateProperty(IndexProperty);
-            ctrl.InvalidateProperty(ValueProperty);
+            ((IndexGainControl)d).UpdateIndexBounds();
         }
 
 
@@ -373,7 +364,15 @@ namespace CommonUI.Controls
             _labelMin = EnforceInstance<Label>("PART_labelMin");
             _labelMax = EnforceInstance<Label>("PART_labelMax");
             _rangeSlider = EnforceInstance<IndexGainControl>("PART_RangeSlider");
+            UpdateIndexBounds();
+        }
 
+        /// <summary>
+        /// Sets the index bounds from Values and clamps Index and Value against them, when the
+        /// template is applied and whenever Values changes.
+        /// </summary>
+        private void UpdateIndexBounds()
+        {
             // Null or empty Values gives an upper index bound of 0 rather than -1.
             int iMinimum = 0;
             if (Values != null)
@@ -387,8 +386,7 @@ namespace CommonUI.Controls
             SetValue(IndexMinimumPropertyKey, iMinimum);
             SetValue(IndexMaximumPropertyKey, 0);
 
-            // Index and Value are clamped and snapped here against the current list, as they
-            // are whenever Values changes.
+            // Index and Value are clamped and snapped here against the current list.
             InvalidateProperty(IndexProperty);
             InvalidateProperty(ValueProperty);
         }
