@@ -305,12 +305,7 @@ namespace CommonUI.Models
             // at once (OnAuditFinished clears it) is not marked as running again afterwards.
             this._executingAudit = true;
             // The closing handler detaches these; a reopened dialog attaches them again.
-            this._audit.OnAuditFinished -= this.Audit_OnAuditFinished;
-            this._audit.OnIssueFound -= this.Audit_OnIssueFound;
-            this._audit.OnProgressChangedHandler -= this.Audit_OnProgressChangedHandler;
-            this._audit.OnAuditFinished += this.Audit_OnAuditFinished;
-            this._audit.OnIssueFound += this.Audit_OnIssueFound;
-            this._audit.OnProgressChangedHandler += this.Audit_OnProgressChangedHandler;
+            this.AttachAuditHandlers();
             this._audit.StartAudit();
             this._dispatcherTimer.Start();
 
@@ -480,9 +475,7 @@ namespace CommonUI.Models
         internal void AuditDialogClosingHandler()
         {
             this.ForceToCloseAudit();
-            this._audit.OnAuditFinished -= this.Audit_OnAuditFinished;
-            this._audit.OnIssueFound -= this.Audit_OnIssueFound;
-            this._audit.OnProgressChangedHandler -= this.Audit_OnProgressChangedHandler;
+            this.DetachAuditHandlers();
         }
 
         /// <summary>
@@ -526,12 +519,28 @@ namespace CommonUI.Models
         {
             // Every instance shares FileAuditFactory.Default and adds its own handlers to it.
             this._audit = FileAuditFactory.Default;
-            this._audit.OnAuditFinished += this.Audit_OnAuditFinished;
-            this._audit.OnIssueFound += this.Audit_OnIssueFound;
-            this._audit.OnProgressChangedHandler += this.Audit_OnProgressChangedHandler;
+            this.AttachAuditHandlers();
             this._dispatcherTimer.Tick += this.DispatcherTimer_Tick;
             // A 500 ms interval with up to 151 issues per tick moves about 300 issues per second.
             this._dispatcherTimer.Interval = new TimeSpan(days: 0, hours: 0, minutes: 0, seconds: 0, milliseconds: 500);
+        }
+
+        /// <summary>
+        /// Adds this instance's handlers to the shared audit factory, once.
+        /// </summary>
+        private void AttachAuditHandlers()
+        {
+            this.DetachAuditHandlers();
+            this._audit.OnAuditFinished += this.Audit_OnAuditFinished;
+            this._audit.OnIssueFound += this.Audit_OnIssueFound;
+            this._audit.OnProgressChangedHandler += this.Audit_OnProgressChangedHandler;
+        }
+
+        private void DetachAuditHandlers()
+        {
+            this._audit.OnAuditFinished -= this.Audit_OnAuditFinished;
+            this._audit.OnIssueFound -= this.Audit_OnIssueFound;
+            this._audit.OnProgressChangedHandler -= this.Audit_OnProgressChangedHandler;
         }
 
         #endregion Private Method
