@@ -324,27 +324,17 @@ namespace CommonUI.ViewModels
                         CmdTokens = new ObservableCollectionAdv<ICmdViewModel>(suggestions);
                         processor.MacroInfo.CommandString = CmdEditorHelper.EnumerableICmdViewModelToString(CmdTokens);
                     }
-
-                    foreach (var cmdViewModel in CmdTokens)
-                    {
-                        cmdViewModel.PropertyChanged += Data_PropertyChanged;
-                    }
-                }
-                else
-                {
-                    foreach (var cmdViewModel in CmdTokens)
-                    {
-                        cmdViewModel.PropertyChanged += Data_PropertyChanged;
-                    }
                 }
             }
             catch (Exception)
             {
-                foreach (var cmdViewModel in CmdTokens)
-                {
-                    cmdViewModel.PropertyChanged -= Data_PropertyChanged;
-                    cmdViewModel.PropertyChanged += Data_PropertyChanged;
-                }
+            }
+
+            // The tokens shown now, new suggestions or the ones kept after no suggestion or an
+            // error, take edits again.
+            foreach (var cmdViewModel in CmdTokens)
+            {
+                cmdViewModel.PropertyChanged += Data_PropertyChanged;
             }
         }
         #region MacroArgument Sets
