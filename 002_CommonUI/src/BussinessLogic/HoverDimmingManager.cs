@@ -88,6 +88,19 @@ namespace CommonUI.BussinessLogic
         #endregion
 
 
+        /// <summary>
+        /// Saves the state before collapsing, or the restore would only ever see false. A second
+        /// collapse (the window both deactivated and minimized) keeps a saved true.
+        /// </summary>
+        private void CollapseKeepingSavedState()
+        {
+            if (HoverDimming.SavedExpansionState == null || HoverDimming.IsExpanded)
+            {
+                HoverDimming.SavedExpansionState = HoverDimming.IsExpanded;
+            }
+            HoverDimming.IsExpanded = false;
+        }
+
         #region Events cascade
         private void MainWindow_MouseDown(object sender, EventArgs e)
         {
@@ -95,12 +108,7 @@ namespace CommonUI.BussinessLogic
         }
         private void MainWindow_Deactivated(object sender, EventArgs e)
         {
-            // Save the state before collapsing, or the restore would only ever see false.
-            if (HoverDimming.SavedExpansionState == null || HoverDimming.IsExpanded)
-            {
-                HoverDimming.SavedExpansionState = HoverDimming.IsExpanded;
-            }
-            HoverDimming.IsExpanded = false;
+            CollapseKeepingSavedState();
         }
         private void MainWindow_StateChanged(object sender, EventArgs e)
         {
@@ -109,11 +117,7 @@ namespace CommonUI.BussinessLogic
             switch (state)
             {
                 case WindowState.Minimized:
-                    if (HoverDimming.SavedExpansionState == null || HoverDimming.IsExpanded)
-                    {
-                        HoverDimming.SavedExpansionState = HoverDimming.IsExpanded;
-                    }
-                    HoverDimming.IsExpanded = false;
+                    CollapseKeepingSavedState();
                     break;
                 // Both Maximized and Normal count as visible again and restore the saved
                 // expansion.
