@@ -104,10 +104,7 @@ namespace CommonUI.ViewModels
                 {
                     // Equal names return 0, so two groups of the same type with the same name
                     // compare as equal.
-                    if (string.Compare(x.Name, y.Name, StringComparison.Ordinal) < 0)
-                        return -1;
-                    else
-                        return string.Compare(x.Name, y.Name, StringComparison.Ordinal) > 0 ? 1 : 0;
+                    return Math.Sign(string.Compare(x.Name, y.Name, StringComparison.Ordinal));
                 }
             }
 
