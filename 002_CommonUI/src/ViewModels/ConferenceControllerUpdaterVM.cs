@@ -889,10 +889,6 @@ namespace CommonUI.ViewModels
                     }
                 }
             }
-            catch
-            {
-                throw;
-            }
             finally
             {
                 if (zf != null)
