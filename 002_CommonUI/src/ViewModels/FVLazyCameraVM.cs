@@ -115,15 +115,6 @@ namespace CommonUI.ViewModels
         /// </summary>
         private void UpdateGatingGroupAssignmentVisual()
         {
-            // With no stack location ID the camera is unassigned, so the index becomes -1.
-            if (GatingGroupStackLocationID == null)
-            {
-                Application.Current.Dispatcher.Invoke(() =>
-                {
-                    AssignedGatingGroupIndex = -1;
-                });
-            }
-
             if (GatingGroupStackLocationID != null)
             {
                 CGatingGroup assignedGatingGroup = Model.ConfigModel.Config.GatingGroups.FirstOrDefault
@@ -149,7 +140,15 @@ namespace CommonUI.ViewModels
                         AssignedGatingGroupIndex = -1;
                     });
                 }
-            }         
+            }
+            else
+            {
+                // With no stack location ID the camera is unassigned, so the index becomes -1.
+                Application.Current.Dispatcher.Invoke(() =>
+                {
+                    AssignedGatingGroupIndex = -1;
+                });
+            }
         }
 
         internal void SyncLocationWithRefNode()
