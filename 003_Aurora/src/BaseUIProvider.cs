@@ -461,6 +461,7 @@ namespace Aurora
                     RaisePropertyChanged(nameof(ContextBarItems));
                     break;
                 case ERebuildType.ContextBarAndActiveTab:
+                    RaisePropertyChanged(nameof(ContextBarItems));
                     RaisePropertyChanged(nameof(ActiveNavigationTab));
                     break;
                 case ERebuildType.Settings:
