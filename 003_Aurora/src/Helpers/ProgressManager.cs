@@ -23,7 +23,7 @@ namespace Aurora.Helpers
     public class ProgressManager
     {
         private static readonly object _progLockObject = new object();
-        private volatile bool hideProgress = true;
+        private static volatile bool hideProgress = true;
         private volatile bool shutDown;
 
         private readonly Timer watchDog = new Timer();
@@ -33,6 +33,7 @@ namespace Aurora.Helpers
         /// dialog is open, and ProcessQueue depends on that after ShowProgress.
         /// </summary>
         private static IProgressContext dialogContext;
+        private static ProgressManager dialogOwner;
         private readonly Queue<ProgressEventArgs> progressQueue = new Queue<ProgressEventArgs>();
 
         /// <summary>
@@ -47,7 +48,7 @@ namespace Aurora.Helpers
 
             Application.Current.MainWindow.IsEnabledChanged += MainWindow_IsEnabledChanged;
 
-            // The polling loop runs on a pool thread and sends each dequeue to the UI dispatcher,
+            // The polling loop runs on a pool thread and sends each dequeued item to the UI dispatcher,
             // so ProcessQueue and every dialog call run on the UI thread. After the Sleep(10) it
             // rechecks shutDown, so Cleanup stops it within about one poll.
             Task.Run(() =>
@@ -56,13 +57,22 @@ namespace Aurora.Helpers
 
                 while (!shutDown)
                 {
-                    if (progressQueue.Count > 0)
+                    ProgressEventArgs next = null;
+                    lock (_progLockObject)
                     {
-                        // The Dequeue runs inside the dispatched delegate, outside
-                        // _progLockObject, while ManageProgress enqueues under that lock.
+                        if (progressQueue.Count > 0)
+                        {
+                            next = progressQueue.Dequeue();
+                        }
+                    }
+
+                    if (next != null)
+                    {
+                        // The Dequeue runs on this thread under _progLockObject, the same lock
+                        // ManageProgress enqueues under.
                         UIServices.DispatcherExecute(() =>
                         {
-                            ProcessQueue(progressQueue.Dequeue());
+                            ProcessQueue(next);
                         }, DispatcherPriority.Send);
                     }
                     else
@@ -85,7 +95,7 @@ namespace Aurora.Helpers
                 return;
             }
 
-            // The lock covers only the enqueue. The dequeue in the loop above does not take it.
+            // The dequeue in the loop above takes the same lock.
             lock (_progLockObject)
             {
                 progressQueue.Enqueue(args);
@@ -365,6 +375,7 @@ namespace Aurora.Helpers
                     Thread.Sleep(100);
                 }
 
+                dialogOwner = this;
                 dialogContext.Current.CancelEvent += DialogContext_CancelEvent;
             }
         }
@@ -414,7 +425,7 @@ namespace Aurora.Helpers
                         Thread.Sleep(100);
                     }
 
-                    dialogContext.Current.CancelEvent -= DialogContext_CancelEvent;
+                    dialogContext.Current.CancelEvent -= dialogOwner.DialogContext_CancelEvent;
                     dialogContext = null;
                 }
             }
