@@ -37,8 +37,8 @@ namespace Aurora.Models
             FamilyProductCollection = new FamilyCollection();
             // Chains notifications: a change to either collection's AllEntries re-raises
             // AllDevices, which in turn re-raises AnyDeviceAvailable.
-            this.Register(nameof(DeviceCollection.AllEntries), () => RaisePropertyChanged(nameof(AllDevices)));
-            this.Register(nameof(FamilyCollection.AllEntries), () => RaisePropertyChanged(nameof(AllDevices)));
+            DirectProductCollection.Register(nameof(DeviceCollection.AllEntries), () => RaisePropertyChanged(nameof(AllDevices)));
+            FamilyProductCollection.Register(nameof(FamilyCollection.AllEntries), () => RaisePropertyChanged(nameof(AllDevices)));
             this.Register(nameof(AllDevices), () => RaisePropertyChanged(nameof(AnyDeviceAvailable)));
         }
 
