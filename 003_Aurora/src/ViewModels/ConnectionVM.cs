@@ -822,6 +822,13 @@ namespace Aurora.ViewModels
 
     private void ConnectionModel_IncomingDeviceEvent(object sender, Common.DeviceArrivalEventArgs e)
     {
+      // Events raised on the UI thread are handled on a worker thread, so the UI thread never waits
+      // on the lock while a worker waits on the dispatcher.
+      if (UIServices.IsCurrentThreadLegalForUI())
+      {
+        Task.Run(() => this.ConnectionModel_IncomingDeviceEvent(sender, e));
+        return;
+      }
       lock (_DevConLockObject)
       {
         // Marshals a no-op to the dispatcher at Normal priority while the lock is held, so any UI
@@ -846,6 +853,7 @@ namespace Aurora.ViewModels
             {
               Settings.Default.LastDevice = string.Empty;
               Settings.Default.IsOnAutoConnect = false;
+              return;
             }
             if (this.IsLastConnectedDevice(deviceVM))
             {
