@@ -75,7 +75,7 @@ namespace Aurora.ViewModels
                     {
                         Add(new VTableDeviceVM(devBundle.Item1));
                     }
-                    else
+                    else if (!devBundle.Item2)
                     {
                         // Only the first wrapper built on that model is removed. If there is none,
                         // nothing happens.
