@@ -109,9 +109,9 @@ namespace Aurora.ViewModels
             {
                 // If the OS culture matches a supported language, it is used and saved. Otherwise
                 // the code falls back to English, which must exist in ELanguage.
-                if (CultureList.Any(c => c.CultureInfo == System.Globalization.CultureInfo.CurrentCulture))
+                if (CultureList.Any(c => System.Globalization.CultureInfo.CurrentCulture.Equals(c.CultureInfo)))
                 {
-                    CultureHelper culture = CultureList.Where(c => c.CultureInfo == System.Globalization.CultureInfo.CurrentCulture).First();
+                    CultureHelper culture = CultureList.Where(c => System.Globalization.CultureInfo.CurrentCulture.Equals(c.CultureInfo)).First();
                     Settings.Default.ActiveLanguage = EnumDescription.GetDescription(culture.ELanguage);
                     Settings.Default.Save();
                     activeLanguage = culture.ELanguage;
@@ -865,6 +865,10 @@ namespace Aurora.ViewModels
                     {
                         vIndex2 = file.Name.IndexOf(".zip");
                     }
+                    if (vIndex < 2 || vIndex2 < vIndex || !Version.TryParse(file.Name[vIndex..vIndex2], out _))
+                    {
+                        continue;
+                    }
                     string version = file.Name[vIndex..vIndex2];
                     
                     Tuple <Version, FileInfo > projectFileVersion= new Tuple<Version, FileInfo>(Version.Parse(version), file);
@@ -908,10 +912,13 @@ namespace Aurora.ViewModels
             foreach (FileInfo file in files)
             {
                 // Every name here must contain "_V" and ".exe". Example: "Setup_V2.1.0.exe" gives
-                // the range 8..13, which is "2.1.0". A name without this shape makes the range or
-                // Version.Parse throw.
+                // the range 8..13, which is "2.1.0". A name without this shape is skipped.
                 int vIndex = file.Name.IndexOf("_V") + 2;
                 int vIndex2 = file.Name.IndexOf(".exe");
+                if (vIndex < 2 || vIndex2 < vIndex || !Version.TryParse(file.Name[vIndex..vIndex2], out _))
+                {
+                    continue;
+                }
                 string version = file.Name[vIndex..vIndex2];
 
                 Tuple<Version, FileInfo> projectFileVersion = new Tuple<Version, FileInfo>(Version.Parse(version), file);
@@ -922,7 +929,10 @@ namespace Aurora.ViewModels
             // Tuples sort by Version first, so after sorting the newest installer is last and is
             // removed from the delete list.
             projectFiles.Sort();
-            projectFiles.RemoveAt(projectFiles.Count - 1); //keeping the last version
+            if (projectFiles.Count > 0)
+            {
+                projectFiles.RemoveAt(projectFiles.Count - 1); //keeping the last version
+            }
             
             foreach (Tuple<Version, FileInfo> tuple in projectFiles)
             {
