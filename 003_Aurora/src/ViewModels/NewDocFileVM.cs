@@ -71,7 +71,8 @@ namespace Aurora.ViewModels
                         param =>
                         {
                             ExecuteFinishCommand(param);
-                        }
+                        },
+                        param => CanExecuteFinishCommand()
                     );
                 return finishCommand;
             }
