@@ -42,9 +42,9 @@ namespace Aurora.ViewModels
         {
             if (e.PropertyName == nameof(ProductCollection))
             {
-                // Raised with null event args, so handlers must not read e. It fires only when the
+                // Raised as a Reset, so handlers refresh the whole view. It fires only when the
                 // ProductCollection property changes.
-                CollectionChanged?.Invoke(this, null);
+                CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
             }
         } 
         #endregion // CollectionChanged
