@@ -291,7 +291,8 @@ namespace CP2.Models
                     MemberRoomLocationIDs = new CLocationID[]
                     {
                         newConfig.Outputs[0].RoomLocationID,
-                        newConfig.Outputs[1].RoomLocationID
+                        newConfig.Outputs[1].RoomLocationID,
+                        newConfig.Outputs[2].RoomLocationID
                     },
                 };
 
@@ -311,7 +312,8 @@ namespace CP2.Models
                     MemberRoomLocationIDs = new CLocationID[]
                     {
                         newConfig.ProcBlocks[0].RoomLocationID,
-                        newConfig.ProcBlocks[1].RoomLocationID
+                        newConfig.ProcBlocks[1].RoomLocationID,
+                        newConfig.ProcBlocks[2].RoomLocationID
                     },
                 };
 
@@ -330,7 +332,8 @@ namespace CP2.Models
                     MemberRoomLocationIDs = new CLocationID[]
                     {
                         newConfig.Faders[0].RoomLocationID,
-                        newConfig.Faders[1].RoomLocationID
+                        newConfig.Faders[1].RoomLocationID,
+                        newConfig.Faders[2].RoomLocationID
                     },
                 };
 
@@ -352,7 +355,8 @@ namespace CP2.Models
                     MemberRoomLocationIDs = new CLocationID[]
                     {
                         newConfig.BMACTMicrophones[0].RoomLocationID,
-                        newConfig.BMACTMicrophones[1].RoomLocationID
+                        newConfig.BMACTMicrophones[1].RoomLocationID,
+                        newConfig.BMACTMicrophones[2].RoomLocationID
                     },
                 };
 
@@ -371,7 +375,8 @@ namespace CP2.Models
                     MemberRoomLocationIDs = new CLocationID[]
                     {
                         newConfig.BMACTSpeakers[0].RoomLocationID,
-                        newConfig.BMACTSpeakers[1].RoomLocationID
+                        newConfig.BMACTSpeakers[1].RoomLocationID,
+                        newConfig.BMACTSpeakers[2].RoomLocationID
                     },
                 };
 
@@ -390,7 +395,8 @@ namespace CP2.Models
                     MemberRoomLocationIDs = new CLocationID[]
                     {
                         newConfig.D20Microphones[0].RoomLocationID,
-                        newConfig.D20Microphones[1].RoomLocationID
+                        newConfig.D20Microphones[1].RoomLocationID,
+                        newConfig.D20Microphones[2].RoomLocationID
                     },
                 };
                 #endregion
