@@ -58,61 +58,61 @@ namespace DeviceManagers.BMA360Dante
             cmd.Meter[0] = new CMeter
             {
                 LocationID = _Dev.BMA360DanteDeviceProps.BMA360DanteMicrophone.PreGainMeter.LocationID,
-                Level = Convert.ToDecimal(vals[(int)EMeterIndex.BmaPreGain])
+                Level = Convert.ToDecimal(vals[(int)EMeterIndex.BmaPreGain], _Culture)
             };
 
             cmd.Meter[1] = new CMeter
             {
                 LocationID = _Dev.BMA360DanteDeviceProps.BMA360DanteMicrophone.PostGainMeter.LocationID,
-                Level = Convert.ToDecimal(vals[(int)EMeterIndex.BmaPostGain])
+                Level = Convert.ToDecimal(vals[(int)EMeterIndex.BmaPostGain], _Culture)
             };
 
             cmd.Meter[2] = new CMeter
             {
                 LocationID = _Dev.BMA360DanteDeviceProps.BMA360DanteMicrophone.PostProcessMeter.LocationID,
-                Level = Convert.ToDecimal(vals[(int)EMeterIndex.BmaPostProcessing])
+                Level = Convert.ToDecimal(vals[(int)EMeterIndex.BmaPostProcessing], _Culture)
             };
 
             cmd.Meter[3] = new CMeter
             {
                 LocationID = _Dev.BMA360DanteDeviceProps.BMA360DanteMicrophone.ERLMeter.LocationID,
-                Level = Convert.ToDecimal(vals[(int)EMeterIndex.BmaErl])
+                Level = Convert.ToDecimal(vals[(int)EMeterIndex.BmaErl], _Culture)
             };
 
             cmd.Meter[4] = new CMeter
             {
                 LocationID = _Dev.BMA360DanteDeviceProps.BMA360DanteMicrophone.ERLEMeter.LocationID,
-                Level = Convert.ToDecimal(vals[(int)EMeterIndex.BmaErle])
+                Level = Convert.ToDecimal(vals[(int)EMeterIndex.BmaErle], _Culture)
             };
 
             cmd.Meter[5] = new CMeter
             {
                 LocationID = _Dev.BMA360DanteDeviceProps.BMA360DanteSpeaker[0].LevelOutMeter.LocationID,
-                Level = Convert.ToDecimal(vals[(int)EMeterIndex.Speaker1PostGain])
+                Level = Convert.ToDecimal(vals[(int)EMeterIndex.Speaker1PostGain], _Culture)
             };
 
             cmd.Meter[6] = new CMeter
             {
                 LocationID = _Dev.BMA360DanteDeviceProps.BMA360DanteSpeaker[1].LevelOutMeter.LocationID,
-                Level = Convert.ToDecimal(vals[(int)EMeterIndex.Speaker2PostGain])
+                Level = Convert.ToDecimal(vals[(int)EMeterIndex.Speaker2PostGain], _Culture)
             };
 
             cmd.Meter[7] = new CMeter
             {
                 LocationID = _Dev.BMA360DanteDeviceProps.BMA360DanteSpeaker[2].LevelOutMeter.LocationID,
-                Level = Convert.ToDecimal(vals[(int)EMeterIndex.Speaker3PostGain])
+                Level = Convert.ToDecimal(vals[(int)EMeterIndex.Speaker3PostGain], _Culture)
             };
 
             cmd.Meter[8] = new CMeter
             {
                 LocationID = _Dev.BMA360DanteDeviceProps.BMA360DanteSpeaker[3].LevelOutMeter.LocationID,
-                Level = Convert.ToDecimal(vals[(int)EMeterIndex.Speaker4PostGain])
+                Level = Convert.ToDecimal(vals[(int)EMeterIndex.Speaker4PostGain], _Culture)
             };
 
             cmd.Meter[9] = new CMeter
             {
                 LocationID = _Dev.BMA360DanteDeviceProps.BMA360DAECReference.PostGainMeter.LocationID,
-                Level = Convert.ToDecimal(vals[(int)EMeterIndex.AecReferencePostGain])
+                Level = Convert.ToDecimal(vals[(int)EMeterIndex.AecReferencePostGain], _Culture)
             };
 
             // The mic status field is parsed as decimal text, while the beam and speaker status
