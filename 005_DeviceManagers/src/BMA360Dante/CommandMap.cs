@@ -336,7 +336,7 @@ namespace DeviceManagers.BMA360Dante
             {
                 index++;
                 List<KeyValuePair<Tuple<CLocationID, uint, Constants.EPayloadType, bool>, List<string>>> curV =
-                    vCmdMap.Where(x => x.Value.Count > index && x.Value[index].Equals(vals[index])).Select(x => x).ToList();
+                    vCmdMap.Where(x => x.Value.Count > index && vals.Count > index && x.Value[index].Equals(vals[index])).Select(x => x).ToList();
                 if (curV.Count <= 0)
                 { break; }
 
@@ -360,16 +360,14 @@ namespace DeviceManagers.BMA360Dante
             List<KeyValuePair<Tuple<CLocationID, uint, Constants.EPayloadType, bool>, List<string>>> vPropMap =
                 PropMap.Where(x => x.Value[index].Equals(vals[index])).Select(x => x).ToList();
             // Only the first entry's key count is used once a single candidate remains; when
-            // several entries survive to the end, the index stays 0 and the caller gets every
-            // match.
+            // none remains, the index stays 0 and the caller tries the command map.
             while (vPropMap.Count > 1)
             {
                 index++;
                 List<KeyValuePair<Tuple<CLocationID, uint, Constants.EPayloadType, bool>, List<string>>> curV;
-                // Unlike the command-map search, this narrowing has no length check, so every
-                // surviving entry must have a word at this index, and the reply line must have as
-                // many words as the keys compared.
-                curV = vPropMap.Where(x => x.Value[index].Equals(vals[index])).Select(x => x).ToList();
+                // Entries without a word at this index, or a reply line without one, drop out of
+                // the narrowing.
+                curV = vPropMap.Where(x => x.Value.Count > index && vals.Count > index && x.Value[index].Equals(vals[index])).Select(x => x).ToList();
                 vPropMap = curV;
             }
             if (vPropMap.Count == 1)
