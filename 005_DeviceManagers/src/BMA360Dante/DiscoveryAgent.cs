@@ -235,7 +235,14 @@ namespace DeviceManagers.BMA360Dante
 
                 if (!close)
                 {
-                    request.client.BeginReceive(Receive, request);
+                    try
+                    {
+                        request.client.BeginReceive(Receive, request);
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                        // The socket was closed by a rebind; its replacement has its own read.
+                    }
                 }
 
                 try
