@@ -16,6 +16,8 @@ namespace DeviceManagers.BMA360Dante
         private readonly Timer _Timer = new Timer(_TimerInterval);
         private const double _TimerInterval = 150;
         private bool disposedValue;
+        private volatile bool _MetersActive;
+        private readonly object _TimerLock = new object();
 
         public event SendMeterCommandDelegate SendMeter;
 
@@ -47,6 +49,7 @@ namespace DeviceManagers.BMA360Dante
 
         public void AddMeterCommand(CMeterCmd cmd)
         {
+            _MetersActive = true;
             if (!_Timer.Enabled)
             {
                 _Timer.Start();
@@ -55,26 +58,36 @@ namespace DeviceManagers.BMA360Dante
 
         public void RemoveMeterCommand(CMeterCmd cmd)
         {
-            _Timer.Stop();
+            StopAllMeters();
         }
 
         public void StopAllMeters()
         {
-            _Timer.Stop();
+            lock (_TimerLock)
+            {
+                _MetersActive = false;
+                _Timer.Stop();
+            }
         }
 
         private void Timer_Elapsed(object sender, ElapsedEventArgs e)
         {
             // The timer is stopped during the send, so a slow handler cannot overlap the next
-            // tick. It is started again even if the handler throws, which also restarts it after a
-            // Stop call made during the send.
+            // tick. It is started again even if the handler throws, unless meters were stopped
+            // during the send.
             _Timer?.Stop();
             try
             {
                 SendMeter?.Invoke(Constants.EDataType.MicrophonePingMeter, true);
             }
             catch { }
-            _Timer.Start();
+            lock (_TimerLock)
+            {
+                if (_MetersActive)
+                {
+                    _Timer.Start();
+                }
+            }
         }
     }
 }
