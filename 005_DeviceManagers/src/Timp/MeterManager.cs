@@ -264,6 +264,7 @@ namespace DeviceManagers.Timp
             {
                 _Logger.MeterDebug($"Adding {cmd.Meter.Length} meters to firmware");
                 cmd.Meter = _Meters.ToArray();
+                cmd.Count = (ushort)cmd.Meter.Length;
                 SendMeter?.Invoke(cmd);
             }
 
