@@ -311,6 +311,7 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
             // Gives the watchdog a fresh starting time. Otherwise a stale time from an earlier
             // session could trigger an instant re-run of Connecting.
             _LastTimeCommandReceived = DateTime.Now.Ticks;
+            _Watchdog.Start();
             // The state is set before the work is queued, because DoWorkInCurrentState reads the
             // field and not a parameter.
             _CurrentState = _StateTransitionList[_StateMachineIndex];
@@ -1615,8 +1616,8 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                     FindStartOfV8Packet(ref data);
                     // This loop pulls more raw chunks until one whole frame is present.
                     // GetRawDataFromQueue can return null when the queue is momentarily empty, in
-                    // which case the loop just checks the same buffer again.
-                    while (!HaveWholeV8Packet(ref data, ref leftOverData))
+                    // which case the loop waits briefly and checks the same buffer again.
+                    while (!_StopReceiveThread && !HaveWholeV8Packet(ref data, ref leftOverData))
                     {
                         var newData = GetRawDataFromQueue();
                         if (newData != null && newData.Length > 0)
@@ -1638,6 +1639,10 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                                 Array.Copy(newData, 0, data, 0, newData.Length);
                                 FindStartOfV8Packet(ref data);
                             }
+                        }
+                        else
+                        {
+                            Thread.Sleep(1);
                         }
 
                         // Both buffers empty means the header could not be read or no marker was
@@ -2233,8 +2238,8 @@ internal class TimpDeviceHandler : CommandSchedulerBase, IDeviceHandler
                 break;
         }
 
-        // While a disconnect is in progress the timer stays stopped. Nothing restarts it here
-        // after that, because this handler does not run again once the timer is off.
+        // While a disconnect is in progress the timer stays stopped; the next ConnectToDevice
+        // starts it again.
         if (!_Disconnecting)
         {
             _Watchdog.Start();
