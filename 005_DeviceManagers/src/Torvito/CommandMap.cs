@@ -249,8 +249,9 @@ namespace DeviceManagers.Torvito
         public static object GetValueArrayFromString(string val, byte propertyTypeId)
         {
             val = val.Trim();
-            // All "0x" occurrences are removed before parsing. The result is still parsed with the
-            // decimal Convert overloads.
+            // All "0x" occurrences are removed before parsing. A value that started with "0x" is
+            // parsed as hexadecimal for the integer types.
+            var isHex = val.StartsWith("0x", StringComparison.InvariantCulture);
             val = val.Replace("0x", "", StringComparison.InvariantCulture); //Remove 0x so we can interpret as a hex number
             object returnValue = null;
 
@@ -276,31 +277,31 @@ namespace DeviceManagers.Torvito
                 switch ((Constants.EDataType)propertyTypeId)
                 {
                     case Constants.EDataType.UOInt8:
-                        returnValue = Convert.ToByte(val, new CultureInfo("en-US"));
+                        returnValue = isHex ? Convert.ToByte(val, 16) : Convert.ToByte(val, new CultureInfo("en-US"));
                         break;
 
                     case Constants.EDataType.UOInt16:
-                        returnValue = Convert.ToUInt16(val, new CultureInfo("en-US"));
+                        returnValue = isHex ? Convert.ToUInt16(val, 16) : Convert.ToUInt16(val, new CultureInfo("en-US"));
                         break;
 
                     case Constants.EDataType.UOInt32:
-                        returnValue = Convert.ToUInt32(val, new CultureInfo("en-US"));
+                        returnValue = isHex ? Convert.ToUInt32(val, 16) : Convert.ToUInt32(val, new CultureInfo("en-US"));
                         break;
 
                     case Constants.EDataType.UOInt64:
-                        returnValue = Convert.ToUInt64(val, new CultureInfo("en-US"));
+                        returnValue = isHex ? Convert.ToUInt64(val, 16) : Convert.ToUInt64(val, new CultureInfo("en-US"));
                         break;
 
                     case Constants.EDataType.SOInt16:
-                        returnValue = Convert.ToInt16(val, new CultureInfo("en-US"));
+                        returnValue = isHex ? Convert.ToInt16(val, 16) : Convert.ToInt16(val, new CultureInfo("en-US"));
                         break;
 
                     case Constants.EDataType.SOInt32:
-                        returnValue = Convert.ToInt32(val, new CultureInfo("en-US"));
+                        returnValue = isHex ? Convert.ToInt32(val, 16) : Convert.ToInt32(val, new CultureInfo("en-US"));
                         break;
 
                     case Constants.EDataType.SOInt64:
-                        returnValue = Convert.ToInt64(val, new CultureInfo("en-US"));
+                        returnValue = isHex ? Convert.ToInt64(val, 16) : Convert.ToInt64(val, new CultureInfo("en-US"));
                         break;
 
                     case Constants.EDataType.Float:
