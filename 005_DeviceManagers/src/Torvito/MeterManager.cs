@@ -87,9 +87,12 @@ namespace DeviceManagers.Torvito
             {
                 SendMeter?.Invoke(type, false);
             }
-            if (!_MeterCommandList.Any())
+            lock (_LockObject)
             {
-                _Timer.Enabled = false;
+                if (!_MeterCommandList.Any())
+                {
+                    _Timer.Enabled = false;
+                }
             }
         }
 
@@ -105,12 +108,13 @@ namespace DeviceManagers.Torvito
             }
             lock (_LockObject)
             {
+                _Timer.Stop();
                 foreach (var meter in _MeterCommandList)
                 {
                     _Logger.LogIt(C1Logger.ELogLevels.Info, $"stopping meter {meter}");
-                    SendMeter?.Invoke(meter.Key, false);
                     // ConcurrentDictionary allows removal while it is being enumerated.
                     _MeterCommandList.Remove(meter.Key, out var _);
+                    SendMeter?.Invoke(meter.Key, false);
                 }
             }
         }
@@ -136,22 +140,35 @@ namespace DeviceManagers.Torvito
             // Stopped while resending so ticks cannot overlap. Restarting afterwards puts the next
             // tick 60 seconds after this one finishes.
             _Timer?.Stop();
-            // Handler exceptions are swallowed so the timer is always restarted.
+            // Handler exceptions are swallowed so the timer is restarted while meters remain.
             try
             {
                 foreach (var meter in _MeterCommandList)
                 {
                     _Logger.LogIt(C1Logger.ELogLevels.Info, $"Resending meter {meter}");
                     SendMeter?.Invoke(meter.Key, true);
+                    // A meter removed during this send has had its disable sent; it is sent again
+                    // so that this enable is not the last word.
+                    if (!_MeterCommandList.ContainsKey(meter.Key))
+                    {
+                        SendMeter?.Invoke(meter.Key, false);
+                    }
                 }
             }
             catch
             { }
-            if (_Timer.Interval < _NormalInterval)
+            lock (_LockObject)
             {
-                _Timer.Interval = _NormalInterval;
+                if (_MeterCommandList.IsEmpty)
+                {
+                    return;
+                }
+                if (_Timer.Interval < _NormalInterval)
+                {
+                    _Timer.Interval = _NormalInterval;
+                }
+                _Timer?.Start();
             }
-            _Timer?.Start();
         }
     }
 }
