@@ -96,28 +96,28 @@ namespace DXFBridge
                 Vector3.Zero,
                 new Vector3(0.05, 0.1, 0),
                 new Vector3(0.1, 0, 0)
-            }, false);
+            }, true);
             led1Polyline.Color = AciColor.Blue;
             var led2Polyline = new Polyline(new List<Vector3>
             {
                 Vector3.Zero,
                 new Vector3(0.05, 0.1, 0),
                 new Vector3(0.1, 0, 0)
-            }, false);
+            }, true);
             led2Polyline.Color = AciColor.Blue;
             var led3Polyline = new Polyline(new List<Vector3>
             {
                 Vector3.Zero,
                 new Vector3(0.05, 0.1, 0),
                 new Vector3(0.1, 0, 0)
-            }, false);
+            }, true);
             led3Polyline.Color = AciColor.Blue;
             var led4Polyline = new Polyline(new List<Vector3>
             {
                 Vector3.Zero,
                 new Vector3(0.05, 0.1, 0),
                 new Vector3(0.1, 0, 0)
-            }, false);
+            }, true);
             led4Polyline.Color = AciColor.Blue;
 
             // The identity matrix plus an offset is a pure translation that moves the triangle's
