@@ -211,8 +211,8 @@ namespace DXFBridge
             else
             {
                 this.outerArc = new Arc(new Vector2(0, 0), this.Radius,
-                    ToRad(this.BeamZone.StartAngle),
-                    ToRad(this.BeamZone.StartAngle + this.BeamZone.CentralAngle));
+                    this.BeamZone.StartAngle,
+                    this.BeamZone.StartAngle + this.BeamZone.CentralAngle);
                 this.startLine = new Line(new Vector2(0, 0), PointAtAnAngle(ToRad(this.BeamZone.StartAngle), this.Radius));
                 this.endLine = new Line(new Vector2(0, 0), PointAtAnAngle(ToRad(this.BeamZone.StartAngle + this.BeamZone.CentralAngle), this.Radius));
 
@@ -225,8 +225,8 @@ namespace DXFBridge
                     pointList.Add(startLine.EndPoint);
                     pointList.AddRange(
                         this.GetPointsOfArch(100, 
-                        outerArc.StartAngle, 
-                        outerArc.EndAngle, 
+                        ToRad(this.BeamZone.StartAngle), 
+                        ToRad(this.BeamZone.StartAngle + this.BeamZone.CentralAngle), 
                         this.Radius, 
                         outerArc.Center.X, 
                         outerArc.Center.Y));
@@ -251,8 +251,8 @@ namespace DXFBridge
                     pointList.Add(startAdditionalLine.EndPoint);
                     pointList.AddRange(
                         this.GetPointsOfArch(100,
-                        outerArc.StartAngle,
-                        outerArc.EndAngle,
+                        ToRad(this.BeamZone.StartAngle),
+                        ToRad(this.BeamZone.StartAngle + this.BeamZone.CentralAngle),
                         this.Radius,
                         outerArc.Center.X,
                         outerArc.Center.Y));
