@@ -676,7 +676,7 @@ namespace EPATimp2RoomR_V9
 			// enough, otherwise the array's last byte. Example: a 73-byte frame with no payload
 			// expects the end byte at index 72. A FrameLength of 0 wraps as uint and falls back to
 			// the last byte.
-			length = (FrameLength - 1 <= dataStream.Length) ? (Int32)(FrameLength - 1) : dataStream.Length - 1;
+			length = (FrameLength - 1 < dataStream.Length) ? (Int32)(FrameLength - 1) : dataStream.Length - 1;
 
 			if (retVal)
 			{
@@ -706,7 +706,7 @@ namespace EPATimp2RoomR_V9
 			}
 			else
 			{
-				_Logger.Error($"Last byte was not end of packet. It was {dataStream[length]}");
+				_Logger.Error($"End of frame not checked. Last error = {LastError}");
 			}
 
 			// Past the 14-byte header, the fields sit at fixed offsets: addresses at 14 and 30,
