@@ -357,8 +357,8 @@ namespace EPATimp2RoomR_V9
             _Logger.Debug($"Processing command packet {(EPayloadType)pct.XML.XML_XCI}, {pct.XML.XML_CUR} of {pct.XML.XML_MAX}");
 
             // This is set just before CanStich, so the XCI match inside CanStich always holds here
-            // and only curLenth < XML_MAX decides. A single 1-of-1 packet also goes through the
-            // stitch path.
+            // and only XML_CUR == 1 or curLenth < XML_MAX decides. A single 1-of-1 packet also goes
+            // through the stitch path.
             _Aggregator.CurrentPayloadType = pct.XML.XML_XCI;
             if (_Aggregator.CanStich(pct.XML))
             {

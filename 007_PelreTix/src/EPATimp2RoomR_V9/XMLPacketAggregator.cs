@@ -45,9 +45,9 @@ namespace EPATimp2RoomR_V9
                 }
             }
 
-            // Accepts a chunk only while the last stored position is below the sequence's chunk
-            // count.
-            return (curLenth < xML.XML_MAX);
+            // Accepts chunk 1 at any time; other chunks only while the last stored position is
+            // below the sequence's chunk count.
+            return (xML.XML_CUR == 1 || curLenth < xML.XML_MAX);
         }
         
         internal bool Stitch(EpaXmlParameters xML)
