@@ -335,7 +335,7 @@ namespace PelreTix
         public static string ConvertNumberToString(decimal number, UInt32 padding, int numberLength)
         {
             string formattedNumber = string.Format(new CultureInfo("en-US"), "{0}", number);
-            formattedNumber = formattedNumber.Substring(0, (int)Math.Min(padding, numberLength));
+            formattedNumber = formattedNumber.Substring(0, Math.Min((int)Math.Min(padding, numberLength), formattedNumber.Length));
 
             //remove trailing zeros and comma
             while (formattedNumber.Contains(".") && (formattedNumber[formattedNumber.Length - 1] == '0' || formattedNumber[formattedNumber.Length - 1] == '.'))
@@ -367,7 +367,7 @@ namespace PelreTix
                 }
                 else
                 {
-                    number = Convert.ToDecimal(value);
+                    number = Convert.ToDecimal(value, new CultureInfo("en-US"));
                 }
             }
             return number;
