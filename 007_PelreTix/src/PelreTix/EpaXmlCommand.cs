@@ -78,7 +78,7 @@ namespace PelreTix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(_XML.XML_XCI, _XML.XML_CUR, _XML.XML_MAX, _XML.XML_ZIP, _XML.XML_MSGL, _XML.ID);
         }
 
         #region Is Valid
