@@ -550,9 +550,9 @@ namespace DaldaVan
 			payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicLEVEL_LEVEL_MUTE, HUD001Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize, HUD001Beamforming_MicLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicLEVEL_LEVEL_MAX_GAIN, HUD001Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, HUD001Beamforming_MicLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicLEVEL_LEVEL_MIN_GAIN, HUD001Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, HUD001Beamforming_MicLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			// The label is appended as it stands, while the reader takes exactly 129 characters
+			// The label is padded with NUL characters to the 129 characters the reader takes
 			// for it.
-			payload += HUD001Beamforming_MicLEVEL_LEVEL_LABEL;
+			payload += HUD001Beamforming_MicLEVEL_LEVEL_LABEL.PadRight((int)HUD001Beamforming_MicLEVEL_LEVEL_LABEL_MaxParameterSize, (char)0);
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
