@@ -412,8 +412,8 @@ namespace DaldaVan
             payload += C1Packet.ConvertNumberToString(this.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MUTE, HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MUTE_MaxParameterSize, this.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN, HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN, HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended as-is and is not padded to its 129-character width.
-            payload += this.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_LABEL;
+            // The label is padded with NUL characters to its 129-character width.
+            payload += this.HUD001Bluetooth_Exp_RxLEVEL_LEVEL_LABEL.PadRight((int)HUD001Bluetooth_Exp_RxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
