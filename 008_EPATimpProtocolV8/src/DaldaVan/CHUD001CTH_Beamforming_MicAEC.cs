@@ -380,7 +380,14 @@ namespace DaldaVan
         /// </summary>        
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _HUD001CTH_Beamforming_MicAEC.HUD001CTH_Beamforming_MicAEC_AEC_ENABLE.GetHashCode();
+                hash = hash * 31 + _HUD001CTH_Beamforming_MicAEC.ID.GetHashCode();
+                hash = hash * 31 + (_HUD001CTH_Beamforming_MicAEC.RmrLabel == null ? 0 : _HUD001CTH_Beamforming_MicAEC.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_HUD001CTH_Beamforming_MicAEC.RmrType == null ? 0 : _HUD001CTH_Beamforming_MicAEC.RmrType.GetHashCode());
+                return hash;
+            }
         }
 
         /// <summary>
