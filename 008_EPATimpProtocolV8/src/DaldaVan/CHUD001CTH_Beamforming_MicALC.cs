@@ -377,7 +377,15 @@ namespace DaldaVan
         /// </summary>        
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _HUD001CTH_Beamforming_MicALC.HUD001CTH_Beamforming_MicALC_ALC_ENABLE.GetHashCode();
+                hash = hash * 31 + _HUD001CTH_Beamforming_MicALC.ID.GetHashCode();
+                hash = hash * 31 + (_HUD001CTH_Beamforming_MicALC.RmrLabel == null ? 0 : _HUD001CTH_Beamforming_MicALC.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_HUD001CTH_Beamforming_MicALC.RmrType == null ? 0 : _HUD001CTH_Beamforming_MicALC.RmrType.GetHashCode());
+                return hash;
+            }
         }
 
         /// <summary>
