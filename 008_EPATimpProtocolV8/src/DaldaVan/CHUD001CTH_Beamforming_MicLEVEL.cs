@@ -743,9 +743,9 @@ namespace DaldaVan
             payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_MicLEVEL_LEVEL_MUTE, HUD001CTH_Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize, HUD001CTH_Beamforming_MicLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_MicLEVEL_LEVEL_MAX_GAIN, HUD001CTH_Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, HUD001CTH_Beamforming_MicLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_MicLEVEL_LEVEL_MIN_GAIN, HUD001CTH_Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, HUD001CTH_Beamforming_MicLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended as it stands, not padded to 129, while the parser always reads
-            // 129 characters, so the caller must pad or the read will fail.
-            payload += HUD001CTH_Beamforming_MicLEVEL_LEVEL_LABEL;
+            // The label is padded with NUL characters to 129, matching the fixed 129-character
+            // block the parser reads.
+            payload += HUD001CTH_Beamforming_MicLEVEL_LEVEL_LABEL.PadRight((int)HUD001CTH_Beamforming_MicLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }//End GetCommandPayload
         
         //SetEPACommandPayload Function
