@@ -417,7 +417,21 @@ namespace DaldaVan
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _HUD001CTH_Beamforming_SpeakerFILTER_3.HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE.GetHashCode();
+				hash = hash * 31 + (_HUD001CTH_Beamforming_SpeakerFILTER_3.HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_FCY ?? "").GetHashCode();
+				hash = hash * 31 + (_HUD001CTH_Beamforming_SpeakerFILTER_3.HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN ?? "").GetHashCode();
+				hash = hash * 31 + (_HUD001CTH_Beamforming_SpeakerFILTER_3.HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE ?? "").GetHashCode();
+				hash = hash * 31 + (_HUD001CTH_Beamforming_SpeakerFILTER_3.HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SFT ?? "").GetHashCode();
+				hash = hash * 31 + (_HUD001CTH_Beamforming_SpeakerFILTER_3.HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_BW ?? "").GetHashCode();
+				hash = hash * 31 + _HUD001CTH_Beamforming_SpeakerFILTER_3.HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE.GetHashCode();
+				hash = hash * 31 + _HUD001CTH_Beamforming_SpeakerFILTER_3.ID.GetHashCode();
+				hash = hash * 31 + (_HUD001CTH_Beamforming_SpeakerFILTER_3.RmrLabel ?? "").GetHashCode();
+				hash = hash * 31 + (_HUD001CTH_Beamforming_SpeakerFILTER_3.RmrType ?? "").GetHashCode();
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
@@ -529,8 +543,8 @@ namespace DaldaVan
 		
 		/// <summary>
 		/// Appends in parameter-number order, and SetEPACommandPayload reads back in the same
-		/// order. String fields are added as stored, with no padding. A round trip lines up only
-		/// when each string fills its full width (FCY 10, GAIN 7, SLOPE 7, SFT 3, BW 7).
+		/// order. String fields are padded with NUL to their full width (FCY 10, GAIN 7, SLOPE 7,
+		/// SFT 3, BW 7).
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
@@ -538,23 +552,23 @@ namespace DaldaVan
 			// value.
 			payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE, HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE_MaxParameterSize, HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE.ToString().Length);
 			
-			payload += HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_FCY;
+			payload += HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_FCY.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
 			
-			payload += HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN;
+			payload += HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
 			
-			payload += HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE;
+			payload += HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
 			
-			payload += HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SFT;
+			payload += HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SFT.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
 			
-			payload += HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_BW;
+			payload += HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_BW.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 			
 			payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE, HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE_MaxParameterSize, HUD001CTH_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE.ToString().Length);
 		}
 		
 		/// <summary>
-		/// Reads fixed-width fields in the same order GetEPACommandPayload writes them. When every
-		/// field takes its full width, the offsets are TYPE 0, FCY 3, GAIN 13, SLOPE 20, SFT 27, BW
-		/// 30 and ENABLE 37, for a total of 43 characters.
+		/// Reads fixed-width fields in the same order GetEPACommandPayload writes them. The offsets
+		/// are TYPE 0, FCY 3, GAIN 13, SLOPE 20, SFT 27, BW 30 and ENABLE 37, for a total of 43
+		/// characters.
 		/// </summary>
 		public virtual void SetEPACommandPayload(string payload)
 		{
