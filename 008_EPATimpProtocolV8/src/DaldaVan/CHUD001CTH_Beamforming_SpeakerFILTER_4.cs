@@ -744,18 +744,18 @@ namespace DaldaVan
 
 		/// <summary>
 		/// Appends to the existing payload in parameter order. The numeric fields go through
-		/// C1Packet.ConvertNumberToString with their maximum sizes. The string fields are appended
-		/// exactly as stored.
+		/// C1Packet.ConvertNumberToString with their maximum sizes. The string fields are padded
+		/// with NUL characters to their maximum sizes.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 		
 			payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE, HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize, HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE.ToString().Length); ;
-			payload += HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_FCY;
-			payload += HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN;
-			payload += HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE;
-			payload += HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_SFT;
-			payload += HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_BW;
+			payload += HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_FCY.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+			payload += HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+			payload += HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+			payload += HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_SFT.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+			payload += HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_BW.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE, HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize, HUD001CTH_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE.ToString().Length); ;
 		}
 
