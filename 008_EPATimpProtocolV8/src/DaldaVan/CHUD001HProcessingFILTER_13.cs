@@ -426,20 +426,19 @@ namespace DaldaVan
         /// <summary>
         /// Appends to the existing payload rather than replacing it, so the caller can chain
         /// several blocks into one string. The numeric fields are padded to their MaxParameterSize
-        /// by ConvertNumberToString. The string fields are appended as they are, with no padding
-        /// added here.
+        /// by ConvertNumberToString. The string fields are padded with NUL characters to their
+        /// MaxParameterSize.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_13_FILTER_13_TYPE, HUD001HProcessingFILTER_13_FILTER_13_TYPE_MaxParameterSize, HUD001HProcessingFILTER_13_FILTER_13_TYPE.ToString().Length);
             // The reader expects these string fields at full width: 10, 7, 7, 3 and 7 characters.
-            // A shorter value written here moves every later field for a reader that uses those
-            // fixed widths.
-            payload += HUD001HProcessingFILTER_13_FILTER_13_FCY;
-            payload += HUD001HProcessingFILTER_13_FILTER_13_GAIN;
-            payload += HUD001HProcessingFILTER_13_FILTER_13_SLOPE;
-            payload += HUD001HProcessingFILTER_13_FILTER_13_SFT;
-            payload += HUD001HProcessingFILTER_13_FILTER_13_BW;
+            // A shorter value is padded with NUL characters, which the reader trims.
+            payload += HUD001HProcessingFILTER_13_FILTER_13_FCY.PadRight((int)HUD001HProcessingFILTER_13_FILTER_13_FCY_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_13_FILTER_13_GAIN.PadRight((int)HUD001HProcessingFILTER_13_FILTER_13_GAIN_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_13_FILTER_13_SLOPE.PadRight((int)HUD001HProcessingFILTER_13_FILTER_13_SLOPE_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_13_FILTER_13_SFT.PadRight((int)HUD001HProcessingFILTER_13_FILTER_13_SFT_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_13_FILTER_13_BW.PadRight((int)HUD001HProcessingFILTER_13_FILTER_13_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_13_FILTER_13_ENABLE, HUD001HProcessingFILTER_13_FILTER_13_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_13_FILTER_13_ENABLE.ToString().Length);
         }
 
