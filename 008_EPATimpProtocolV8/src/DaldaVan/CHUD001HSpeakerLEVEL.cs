@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using PelreTix;
@@ -279,13 +280,13 @@ namespace DaldaVan
 
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-				// The decimal values are formatted with the current culture, so the decimal
-				// separator depends on the locale.
-				configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, HUD001HSpeakerLEVEL_LEVEL_GAIN);
+				// The decimal values are formatted with the invariant culture, so the decimal
+				// separator is always a period.
+				configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, HUD001HSpeakerLEVEL_LEVEL_GAIN);
 				configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, HUD001HSpeakerLEVEL_LEVEL_MUTE);
 				configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, HUD001HSpeakerLEVEL_LEVEL_POLARITY);
-				configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, HUD001HSpeakerLEVEL_LEVEL_MAX_GAIN);
-				configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, HUD001HSpeakerLEVEL_LEVEL_MIN_GAIN);
+				configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, HUD001HSpeakerLEVEL_LEVEL_MAX_GAIN);
+				configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, HUD001HSpeakerLEVEL_LEVEL_MIN_GAIN);
 				configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)9, HUD001HSpeakerLEVEL_LEVEL_LABEL);
 		}
 		public virtual void GetEPAGroupConfigString(ref string configString)
