@@ -312,7 +312,15 @@ namespace DaldaVan
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _HUD002Dialog360_BmaEBUSS.HUD002Dialog360_BmaEBUSS_EBUSS_CHAN.GetHashCode();
+				hash = hash * 31 + _HUD002Dialog360_BmaEBUSS.ID.GetHashCode();
+				hash = hash * 31 + (_HUD002Dialog360_BmaEBUSS.RmrLabel == null ? 0 : _HUD002Dialog360_BmaEBUSS.RmrLabel.GetHashCode());
+				hash = hash * 31 + (_HUD002Dialog360_BmaEBUSS.RmrType == null ? 0 : _HUD002Dialog360_BmaEBUSS.RmrType.GetHashCode());
+				return hash;
+			}
 		}
 		
 		
