@@ -364,7 +364,16 @@ namespace DaldaVan
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + (_HUD002Dialog360_BmaEXP.HUD002Dialog360_BmaEXP_EXP_SN == null ? 0 : _HUD002Dialog360_BmaEXP.HUD002Dialog360_BmaEXP_EXP_SN.GetHashCode());
+				hash = hash * 31 + _HUD002Dialog360_BmaEXP.HUD002Dialog360_BmaEXP_EXP_DISABLE.GetHashCode();
+				hash = hash * 31 + _HUD002Dialog360_BmaEXP.ID.GetHashCode();
+				hash = hash * 31 + (_HUD002Dialog360_BmaEXP.RmrLabel == null ? 0 : _HUD002Dialog360_BmaEXP.RmrLabel.GetHashCode());
+				hash = hash * 31 + (_HUD002Dialog360_BmaEXP.RmrType == null ? 0 : _HUD002Dialog360_BmaEXP.RmrType.GetHashCode());
+				return hash;
+			}
 		}
 		
 		
@@ -418,9 +427,9 @@ namespace DaldaVan
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			
-			// The serial is appended as stored, without padding to 32 characters. The flag's
+			// The serial is appended padded with NUL to 32 characters. The flag's
 			// digits follow directly.
-			payload += HUD002Dialog360_BmaEXP_EXP_SN;
+			payload += HUD002Dialog360_BmaEXP_EXP_SN.PadRight((int)(32), '\0');
 
 			payload += C1Packet.ConvertNumberToString( (decimal)HUD002Dialog360_BmaEXP_EXP_DISABLE, HUD002Dialog360_BmaEXP_EXP_DISABLE_MaxParameterSize, HUD002Dialog360_BmaEXP_EXP_DISABLE.ToString().Length);
 		}
