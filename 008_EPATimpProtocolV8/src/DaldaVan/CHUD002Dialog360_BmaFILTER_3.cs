@@ -658,13 +658,13 @@ namespace DaldaVan
             // Passes the type, its field width of 3 and its digit count. For type 11 the digit
             // count is 2.
             payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaFILTER_3_FILTER_3_TYPE, HUD002Dialog360_BmaFILTER_3_FILTER_3_TYPE_MaxParameterSize, HUD002Dialog360_BmaFILTER_3_FILTER_3_TYPE.ToString().Length);
-            // The string fields are appended exactly as stored, without padding. Each one adds
-            // only as many characters as it currently holds.
-            payload += HUD002Dialog360_BmaFILTER_3_FILTER_3_FCY;
-            payload += HUD002Dialog360_BmaFILTER_3_FILTER_3_GAIN;
-            payload += HUD002Dialog360_BmaFILTER_3_FILTER_3_SLOPE;
-            payload += HUD002Dialog360_BmaFILTER_3_FILTER_3_SFT;
-            payload += HUD002Dialog360_BmaFILTER_3_FILTER_3_BW;
+            // The string fields are padded with NUL characters to their field widths. Each one
+            // adds exactly its field width.
+            payload += HUD002Dialog360_BmaFILTER_3_FILTER_3_FCY.PadRight((int)HUD002Dialog360_BmaFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+            payload += HUD002Dialog360_BmaFILTER_3_FILTER_3_GAIN.PadRight((int)HUD002Dialog360_BmaFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload += HUD002Dialog360_BmaFILTER_3_FILTER_3_SLOPE.PadRight((int)HUD002Dialog360_BmaFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload += HUD002Dialog360_BmaFILTER_3_FILTER_3_SFT.PadRight((int)HUD002Dialog360_BmaFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+            payload += HUD002Dialog360_BmaFILTER_3_FILTER_3_BW.PadRight((int)HUD002Dialog360_BmaFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
             // Passes the enable state, its field width of 6 and its digit count, which is 1 for 0
             // to 2.
             payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaFILTER_3_FILTER_3_ENABLE, HUD002Dialog360_BmaFILTER_3_FILTER_3_ENABLE_MaxParameterSize, HUD002Dialog360_BmaFILTER_3_FILTER_3_ENABLE.ToString().Length);
