@@ -730,7 +730,26 @@ namespace DaldaVan
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + this._LOG.LOG_BXNL.GetHashCode();
+				hash = hash * 31 + (this._LOG.LOG_BXN ?? string.Empty).GetHashCode();
+				hash = hash * 31 + this._LOG.LOG_HDLRL.GetHashCode();
+				hash = hash * 31 + (this._LOG.LOG_HDLR ?? string.Empty).GetHashCode();
+				hash = hash * 31 + this._LOG.LOG_LLNL.GetHashCode();
+				hash = hash * 31 + (this._LOG.LOG_LLN ?? string.Empty).GetHashCode();
+				hash = hash * 31 + this._LOG.LOG_DNL.GetHashCode();
+				hash = hash * 31 + (this._LOG.LOG_DN ?? string.Empty).GetHashCode();
+				hash = hash * 31 + this._LOG.LOG_ENL.GetHashCode();
+				hash = hash * 31 + (this._LOG.LOG_EN ?? string.Empty).GetHashCode();
+				hash = hash * 31 + this._LOG.LOG_MSGL.GetHashCode();
+				hash = hash * 31 + (this._LOG.LOG_MSG ?? string.Empty).GetHashCode();
+				hash = hash * 31 + this._LOG.ID.GetHashCode();
+				hash = hash * 31 + (this._LOG.RmrLabel ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (this._LOG.RmrType ?? string.Empty).GetHashCode();
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
