@@ -62,7 +62,8 @@ namespace DaldaVan
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // CRFSCANLEVEL keeps the object hash, so hash fields that CRFSCANLEVEL.Equals compares.
+            return _RFSCANLEVEL != null ? HashCode.Combine(_RFSCANLEVEL.ID, _RFSCANLEVEL.RFSCANLEVEL_TOV, _RFSCANLEVEL.RFSCANLEVEL_EPT, _RFSCANLEVEL.RFSCANLEVEL_EPN) : 0;
         }
 
 		public virtual bool IsValid()
