@@ -419,7 +419,20 @@ namespace DaldaVan
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPT.GetHashCode();
+                hash = hash * 31 + _SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPN.GetHashCode();
+                hash = hash * 31 + _SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_SVL.GetHashCode();
+                hash = hash * 31 + (_SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_SV?.GetHashCode() ?? 0);
+                hash = hash * 31 + _SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_MSGL.GetHashCode();
+                hash = hash * 31 + (_SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_MSG?.GetHashCode() ?? 0);
+                hash = hash * 31 + _SYSTEMCHECKSTATS.ID.GetHashCode();
+                hash = hash * 31 + (_SYSTEMCHECKSTATS.RmrLabel?.GetHashCode() ?? 0);
+                hash = hash * 31 + (_SYSTEMCHECKSTATS.RmrType?.GetHashCode() ?? 0);
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
