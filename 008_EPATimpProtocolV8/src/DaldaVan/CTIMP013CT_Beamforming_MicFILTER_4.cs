@@ -490,13 +490,13 @@ namespace DaldaVan
 			// The numeric type is converted to text within its 3-character maximum size. The
 			// current digit count is passed alongside that size.
 			payload = payload + C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_TYPE, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_TYPE.ToString().Length);
-			// The string fields are appended as they are held. The setters only guarantee that
+			// The string fields are NUL-padded to their maximum size. The setters only guarantee that
 			// each one fits within its maximum size.
-			payload = payload + TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY;
-			payload = payload + TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN;
-			payload = payload + TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE;
-			payload = payload + TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT;
-			payload = payload + TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW;
+			payload = payload + TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY.PadRight((int)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+			payload = payload + TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+			payload = payload + TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+			payload = payload + TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT.PadRight((int)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+			payload = payload + TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW.PadRight((int)TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 			// Enable is written through the same number-to-string conversion as type, with its
 			// 6-character size.
 			payload = payload + C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE.ToString().Length);
