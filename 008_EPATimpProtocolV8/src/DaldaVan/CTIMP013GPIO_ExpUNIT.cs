@@ -468,11 +468,11 @@ IsValidID(_TIMP013GPIO_ExpUNIT.ID) || IsValidRmrLabel(_TIMP013GPIO_ExpUNIT.RmrLa
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-        	// Fields are appended as they are, with no padding to 32 characters. Use this output
-        	// with the fixed-offset reader below only if each field is exactly 32 characters long.
-        	payload += TIMP013GPIO_ExpUNIT_UNIT_MODEL;
-        	payload += TIMP013GPIO_ExpUNIT_UNIT_SN;
-        	payload += TIMP013GPIO_ExpUNIT_UNIT_PCB_NUMBER;
+        	// Each field is padded with NUL to 32 characters, so the fixed-offset reader below
+        	// can split the output.
+        	payload += TIMP013GPIO_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP013GPIO_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+        	payload += TIMP013GPIO_ExpUNIT_UNIT_SN.PadRight((int)TIMP013GPIO_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+        	payload += TIMP013GPIO_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP013GPIO_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
         }
 
         /// <summary>
