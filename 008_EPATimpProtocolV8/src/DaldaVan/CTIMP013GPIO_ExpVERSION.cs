@@ -463,11 +463,11 @@ IsValidID(_TIMP013GPIO_ExpVERSION.ID) || IsValidRmrLabel(_TIMP013GPIO_ExpVERSION
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-        	// Strings are appended without padding. Only fields of exactly 128 characters line up
+        	// Strings are padded with NUL characters to their fixed width, so each field lines up
         	// with the offsets the reader expects.
-        	payload += TIMP013GPIO_ExpVERSION_VERSION_MDO;
-        	payload += TIMP013GPIO_ExpVERSION_VERSION_APP;
-        	payload += TIMP013GPIO_ExpVERSION_VERSION_FPGA;
+        	payload += TIMP013GPIO_ExpVERSION_VERSION_MDO.PadRight((int)TIMP013GPIO_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+        	payload += TIMP013GPIO_ExpVERSION_VERSION_APP.PadRight((int)TIMP013GPIO_ExpVERSION_VERSION_APP_MaxParameterSize, '\0');
+        	payload += TIMP013GPIO_ExpVERSION_VERSION_FPGA.PadRight((int)TIMP013GPIO_ExpVERSION_VERSION_FPGA_MaxParameterSize, '\0');
         }
 
         /// <summary>
