@@ -205,11 +205,19 @@ namespace DaldaVan
     }
 
     /// <summary>
-    /// The hash uses reference identity, even though Equals compares values.
+    /// The hash uses the ID, label and type values, which Equals compares too. The level child is
+    /// left out, so equal links still hash alike.
     /// </summary>
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      unchecked
+      {
+        int hash = 17;
+        hash = hash * 31 + _TIMP013PLink_In.ID.GetHashCode();
+        hash = hash * 31 + (_TIMP013PLink_In.RmrLabel == null ? 0 : _TIMP013PLink_In.RmrLabel.GetHashCode());
+        hash = hash * 31 + (_TIMP013PLink_In.RmrType == null ? 0 : _TIMP013PLink_In.RmrType.GetHashCode());
+        return hash;
+      }
     }
 
     /// <summary>
