@@ -657,17 +657,17 @@ namespace DaldaVan
             paramString = C1Packet.ConvertNumberToString(FILTER_8_TYPE, FILTER_8_TYPE_MaxParameterSize, FILTER_8_TYPE.ToString().Length);
             payload += paramString;
             
-            // String fields are appended as stored. The reader expects each one to take its full
-            // MaxParameterSize slot, with NUL characters as padding.
-            payload += FILTER_8_FCY;
+            // String fields are padded to their full MaxParameterSize slot with NUL characters,
+            // as the reader expects.
+            payload += FILTER_8_FCY.PadRight((int)FILTER_8_FCY_MaxParameterSize, '\0');
             
-            payload += FILTER_8_GAIN;
+            payload += FILTER_8_GAIN.PadRight((int)FILTER_8_GAIN_MaxParameterSize, '\0');
             
-            payload += FILTER_8_SLOPE;
+            payload += FILTER_8_SLOPE.PadRight((int)FILTER_8_SLOPE_MaxParameterSize, '\0');
             
-            payload += FILTER_8_SFT;
+            payload += FILTER_8_SFT.PadRight((int)FILTER_8_SFT_MaxParameterSize, '\0');
             
-            payload += FILTER_8_BW;
+            payload += FILTER_8_BW.PadRight((int)FILTER_8_BW_MaxParameterSize, '\0');
             
             // Enable is the last field, 6 characters wide.
             paramString = C1Packet.ConvertNumberToString(FILTER_8_ENABLE, FILTER_8_ENABLE_MaxParameterSize, FILTER_8_ENABLE.ToString().Length);
