@@ -572,8 +572,8 @@ namespace DaldaVan
             payload += C1Packet.ConvertNumberToString(TIMP013USB_TxLEVEL_LEVEL_MUTE, TIMP013USB_TxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013USB_TxLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013USB_TxLEVEL_LEVEL_MAX_GAIN, TIMP013USB_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013USB_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013USB_TxLEVEL_LEVEL_MIN_GAIN, TIMP013USB_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013USB_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended as-is, with no padding.
-            payload += TIMP013USB_TxLEVEL_LEVEL_LABEL;
+            // The label is padded with NUL characters to its fixed width.
+            payload += TIMP013USB_TxLEVEL_LEVEL_LABEL.PadRight((int)TIMP013USB_TxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
         /// <summary>
         /// SetEPACommandPayload
