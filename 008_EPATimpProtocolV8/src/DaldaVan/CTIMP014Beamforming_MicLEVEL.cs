@@ -511,7 +511,7 @@ namespace DaldaVan
 			payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicLEVEL_LEVEL_MUTE, TIMP014Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014Beamforming_MicLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicLEVEL_LEVEL_MAX_GAIN, TIMP014Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014Beamforming_MicLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN, TIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			payload += TIMP014Beamforming_MicLEVEL_LEVEL_LABEL;
+			payload += TIMP014Beamforming_MicLEVEL_LEVEL_LABEL.PadRight((int)TIMP014Beamforming_MicLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 
 		/// <summary>
