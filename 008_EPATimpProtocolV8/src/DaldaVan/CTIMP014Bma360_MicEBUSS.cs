@@ -218,7 +218,15 @@ public static uint TIMP014Bma360_MicEBUSS_EBUSS_CHAN_ParameterNumber => 1;
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _TIMP014Bma360_MicEBUSS.TIMP014Bma360_MicEBUSS_EBUSS_CHAN.GetHashCode();
+				hash = hash * 31 + _TIMP014Bma360_MicEBUSS.ID.GetHashCode();
+				hash = hash * 31 + (_TIMP014Bma360_MicEBUSS.RmrLabel != null ? _TIMP014Bma360_MicEBUSS.RmrLabel.GetHashCode() : 0);
+				hash = hash * 31 + (_TIMP014Bma360_MicEBUSS.RmrType != null ? _TIMP014Bma360_MicEBUSS.RmrType.GetHashCode() : 0);
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
