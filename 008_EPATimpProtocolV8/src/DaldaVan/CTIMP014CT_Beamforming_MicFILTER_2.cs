@@ -749,16 +749,16 @@ newValue = 0;
             // of the value, e.g. TYPE 11 has 2 digits.
             payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_TYPE, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
                         
-            // The string fields are appended as stored, without padding to their MaxParameterSize.
-            payload += TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_FCY;
+            // The string fields are padded with NUL characters to their MaxParameterSize.
+            payload += TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_FCY.PadRight((int)TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
                         
-            payload += TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_GAIN;
+            payload += TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
                         
-            payload += TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE;
+            payload += TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
                         
-            payload += TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_SFT;
+            payload += TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_SFT.PadRight((int)TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
                         
-            payload += TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_BW;
+            payload += TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_BW.PadRight((int)TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
                         
             payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP014CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
                     }
