@@ -4,6 +4,7 @@ using System.ComponentModel;
 using PelreTix;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
+using System.Globalization;
 
 namespace DaldaVan
 {
@@ -688,12 +689,12 @@ namespace DaldaVan
 			// One CRLF-terminated line per parameter, shaped as prefix, subblock 1, parameter
 			// number, value. For example, with ID 42 and a fine gain of -6.5 the line is
 			// "1,42,1,1,-6.5". Parameters 5 and 6 have no field and are skipped.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)1, TIMP014MicrophoneLEVEL_LEVEL_GAIN_FINE);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)1, TIMP014MicrophoneLEVEL_LEVEL_GAIN_FINE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)2, TIMP014MicrophoneLEVEL_LEVEL_MUTE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)3, TIMP014MicrophoneLEVEL_LEVEL_PHAN_PWR);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)4, TIMP014MicrophoneLEVEL_LEVEL_GAIN_COARSE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)7, TIMP014MicrophoneLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)8, TIMP014MicrophoneLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)7, TIMP014MicrophoneLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)8, TIMP014MicrophoneLEVEL_LEVEL_MIN_GAIN);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)9, TIMP014MicrophoneLEVEL_LEVEL_DIG_SRC);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, (ushort)10, TIMP014MicrophoneLEVEL_LEVEL_LABEL);
 		}
@@ -784,11 +785,11 @@ namespace DaldaVan
 			payload += C1Packet.ConvertNumberToString(TIMP014MicrophoneLEVEL_LEVEL_GAIN_COARSE, TIMP014MicrophoneLEVEL_LEVEL_GAIN_COARSE_MaxParameterSize, TIMP014MicrophoneLEVEL_LEVEL_GAIN_COARSE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014MicrophoneLEVEL_LEVEL_MAX_GAIN, TIMP014MicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014MicrophoneLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014MicrophoneLEVEL_LEVEL_MIN_GAIN, TIMP014MicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014MicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			// The strings are appended as they stand, with no padding to 129 characters, while the
-			// numbers above are written at their fixed widths. The matching reader expects each
-			// string to fill exactly 129 characters.
-			payload += TIMP014MicrophoneLEVEL_LEVEL_DIG_SRC;
-			payload += TIMP014MicrophoneLEVEL_LEVEL_LABEL;
+			// The strings are padded with NULs to 129 characters, like the numbers above that are
+			// written at their fixed widths. The matching reader expects each string to fill
+			// exactly 129 characters.
+			payload += TIMP014MicrophoneLEVEL_LEVEL_DIG_SRC.PadRight((int)TIMP014MicrophoneLEVEL_LEVEL_DIG_SRC_MaxParameterSize, '\0');
+			payload += TIMP014MicrophoneLEVEL_LEVEL_LABEL.PadRight((int)TIMP014MicrophoneLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
