@@ -781,7 +781,7 @@ namespace DaldaVan
 				isValid = false;
 			}
 			// If step value is defined, check it
-			else if ((timp014processingfbe_fbe_q - 5) % 5 != 0 && timp014processingfbe_fbe_q != 10)
+			else if ((timp014processingfbe_fbe_q - 5) % 1 != 0 && timp014processingfbe_fbe_q != 10)
 			{
 				isValid = false;
 			}
