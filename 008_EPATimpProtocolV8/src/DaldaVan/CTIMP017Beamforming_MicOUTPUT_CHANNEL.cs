@@ -212,10 +212,12 @@ public class CTIMP017Beamforming_MicOUTPUT_CHANNEL: INotifyPropertyChanged
     
     public override int GetHashCode()
     {
-        // The hash comes from object identity, while Equals compares field values. Two equal
-        // instances can therefore hash differently, so a hash-based collection will not treat them
-        // as equal.
-        return base.GetHashCode();
+        // The hash comes from the same field values that Equals compares, so equal instances hash
+        // alike.
+        return HashCode.Combine(_TIMP017Beamforming_MicOUTPUT_CHANNEL.TIMP017Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER,
+                                _TIMP017Beamforming_MicOUTPUT_CHANNEL.ID,
+                                _TIMP017Beamforming_MicOUTPUT_CHANNEL.RmrLabel,
+                                _TIMP017Beamforming_MicOUTPUT_CHANNEL.RmrType);
     }
 
     #endregion
