@@ -339,7 +339,7 @@ namespace DaldaVan {
 
 			// Add each parameter, converting numbers to strings along the way
 			payload += C1Packet.ConvertNumberToString(TIMP017Bluetooth_ExpLEVEL_LEVEL_LED, TIMP017Bluetooth_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP017Bluetooth_ExpLEVEL_LEVEL_LED.ToString().Length);
-			payload += TIMP017Bluetooth_ExpLEVEL_LEVEL_LABEL;
+			payload += TIMP017Bluetooth_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP017Bluetooth_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 		public virtual void SetEPACommandPayload(String payload) {
 
