@@ -576,8 +576,8 @@ namespace DaldaVan
             payload += C1Packet.ConvertNumberToString(TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MUTE, TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN, TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN, TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended as it stands, with no padding to the 129 character field size.
-            payload += TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_LABEL;
+            // The label is padded with NUL characters to the 129 character field size.
+            payload += TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_LABEL.PadRight((int)TIMP017Bluetooth_Exp_RxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
