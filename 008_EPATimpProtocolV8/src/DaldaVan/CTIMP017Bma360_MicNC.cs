@@ -201,7 +201,15 @@ public class CTIMP017Bma360_MicNC : INotifyPropertyChanged
 	
 	public override int GetHashCode()
     {
-        return base.GetHashCode();
+        unchecked
+        {
+            int hash = _TIMP017Bma360_MicNC.TIMP017Bma360_MicNC_NC_ENABLE.GetHashCode();
+            hash = hash * 31 + _TIMP017Bma360_MicNC.TIMP017Bma360_MicNC_NC_DEPTH.GetHashCode();
+            hash = hash * 31 + _TIMP017Bma360_MicNC.ID.GetHashCode();
+            hash = hash * 31 + (_TIMP017Bma360_MicNC.RmrLabel == null ? 0 : _TIMP017Bma360_MicNC.RmrLabel.GetHashCode());
+            hash = hash * 31 + (_TIMP017Bma360_MicNC.RmrType == null ? 0 : _TIMP017Bma360_MicNC.RmrType.GetHashCode());
+            return hash;
+        }
     }
 	
 	public virtual bool IsValid()
