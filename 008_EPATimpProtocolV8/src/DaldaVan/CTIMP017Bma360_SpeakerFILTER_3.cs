@@ -620,7 +620,21 @@ namespace DaldaVan
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP017Bma360_SpeakerFILTER_3.TIMP017Bma360_SpeakerFILTER_3_FILTER_3_TYPE.GetHashCode();
+                hash = hash * 31 + (_TIMP017Bma360_SpeakerFILTER_3.TIMP017Bma360_SpeakerFILTER_3_FILTER_3_FCY ?? "").GetHashCode();
+                hash = hash * 31 + (_TIMP017Bma360_SpeakerFILTER_3.TIMP017Bma360_SpeakerFILTER_3_FILTER_3_GAIN ?? "").GetHashCode();
+                hash = hash * 31 + (_TIMP017Bma360_SpeakerFILTER_3.TIMP017Bma360_SpeakerFILTER_3_FILTER_3_SLOPE ?? "").GetHashCode();
+                hash = hash * 31 + (_TIMP017Bma360_SpeakerFILTER_3.TIMP017Bma360_SpeakerFILTER_3_FILTER_3_SFT ?? "").GetHashCode();
+                hash = hash * 31 + (_TIMP017Bma360_SpeakerFILTER_3.TIMP017Bma360_SpeakerFILTER_3_FILTER_3_BW ?? "").GetHashCode();
+                hash = hash * 31 + _TIMP017Bma360_SpeakerFILTER_3.TIMP017Bma360_SpeakerFILTER_3_FILTER_3_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP017Bma360_SpeakerFILTER_3.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP017Bma360_SpeakerFILTER_3.RmrLabel ?? "").GetHashCode();
+                hash = hash * 31 + (_TIMP017Bma360_SpeakerFILTER_3.RmrType ?? "").GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
@@ -734,18 +748,17 @@ namespace DaldaVan
         /// <summary>
         /// Appends the parameters to payload in the order SetEPACommandPayload reads them
         /// back. The two byte fields are written through C1Packet.ConvertNumberToString with their
-        /// MaxParameterSize widths, 3 and 6. The string fields are appended as they are stored, so
-        /// the reader only finds the later fields at the right offsets if each string fills its
-        /// full width.
+        /// MaxParameterSize widths, 3 and 6. The string fields are padded with NUL characters to
+        /// their full width, so the reader finds the later fields at the right offsets.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_SpeakerFILTER_3_FILTER_3_TYPE, TIMP017Bma360_SpeakerFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP017Bma360_SpeakerFILTER_3_FILTER_3_TYPE.ToString().Length);
-            payload = payload + TIMP017Bma360_SpeakerFILTER_3_FILTER_3_FCY;
-            payload = payload + TIMP017Bma360_SpeakerFILTER_3_FILTER_3_GAIN;
-            payload = payload + TIMP017Bma360_SpeakerFILTER_3_FILTER_3_SLOPE;
-            payload = payload + TIMP017Bma360_SpeakerFILTER_3_FILTER_3_SFT;
-            payload = payload + TIMP017Bma360_SpeakerFILTER_3_FILTER_3_BW;
+            payload = payload + TIMP017Bma360_SpeakerFILTER_3_FILTER_3_FCY.PadRight((int)TIMP017Bma360_SpeakerFILTER_3_FILTER_3_FCY_MaxParameterSize, (char)0);
+            payload = payload + TIMP017Bma360_SpeakerFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP017Bma360_SpeakerFILTER_3_FILTER_3_GAIN_MaxParameterSize, (char)0);
+            payload = payload + TIMP017Bma360_SpeakerFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP017Bma360_SpeakerFILTER_3_FILTER_3_SLOPE_MaxParameterSize, (char)0);
+            payload = payload + TIMP017Bma360_SpeakerFILTER_3_FILTER_3_SFT.PadRight((int)TIMP017Bma360_SpeakerFILTER_3_FILTER_3_SFT_MaxParameterSize, (char)0);
+            payload = payload + TIMP017Bma360_SpeakerFILTER_3_FILTER_3_BW.PadRight((int)TIMP017Bma360_SpeakerFILTER_3_FILTER_3_BW_MaxParameterSize, (char)0);
             payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_SpeakerFILTER_3_FILTER_3_ENABLE, TIMP017Bma360_SpeakerFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP017Bma360_SpeakerFILTER_3_FILTER_3_ENABLE.ToString().Length);
         }
 
