@@ -558,8 +558,8 @@ namespace DaldaVan
             payload += C1Packet.ConvertNumberToString(this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY, TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN, TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN, TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended as it is, with no padding to its 129-character size.
-            payload += this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL;
+            // The label is padded with '\0' to its 129-character size.
+            payload += this.TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL.PadRight((int)TIMP017CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
