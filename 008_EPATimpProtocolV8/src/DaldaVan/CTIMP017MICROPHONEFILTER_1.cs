@@ -968,15 +968,13 @@ namespace DaldaVan
             // of 3 and the digit count of the value. A TYPE of 5, for example, is passed with a
             // length of 1.
             payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneFILTER_1_FILTER_1_TYPE, TIMP017MicrophoneFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017MicrophoneFILTER_1_FILTER_1_TYPE.ToString().Length);
-            // String fields are appended as they stand, with no padding. A value shorter than its
-            // maximum size makes the payload shorter than the length reported by
-            // GetEPAPayloadLength, and SetEPACommandPayload would then read the following fields
-            // from the wrong offsets.
-            payload += TIMP017MicrophoneFILTER_1_FILTER_1_FCY;
-            payload += TIMP017MicrophoneFILTER_1_FILTER_1_GAIN;
-            payload += TIMP017MicrophoneFILTER_1_FILTER_1_SLOPE;
-            payload += TIMP017MicrophoneFILTER_1_FILTER_1_SFT;
-            payload += TIMP017MicrophoneFILTER_1_FILTER_1_BW;
+            // String fields are padded with NUL characters to their maximum size, so each one
+            // fills the fixed width that SetEPACommandPayload reads and trims.
+            payload += TIMP017MicrophoneFILTER_1_FILTER_1_FCY.PadRight((int)TIMP017MicrophoneFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+            payload += TIMP017MicrophoneFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP017MicrophoneFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload += TIMP017MicrophoneFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP017MicrophoneFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP017MicrophoneFILTER_1_FILTER_1_SFT.PadRight((int)TIMP017MicrophoneFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+            payload += TIMP017MicrophoneFILTER_1_FILTER_1_BW.PadRight((int)TIMP017MicrophoneFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneFILTER_1_FILTER_1_ENABLE, TIMP017MicrophoneFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017MicrophoneFILTER_1_FILTER_1_ENABLE.ToString().Length);
     	}
 
