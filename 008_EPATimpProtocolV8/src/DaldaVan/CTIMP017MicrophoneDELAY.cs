@@ -3,6 +3,7 @@ using System.Xml.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using System.Globalization;
 using PelreTix;
 
 namespace DaldaVan
@@ -277,9 +278,9 @@ namespace DaldaVan
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 13, ((ushort) (CTIMP017MicrophoneDELAY.TIMP017MicrophoneDELAY_DELAY_ENABLE_ParameterNumber)), TIMP017MicrophoneDELAY_DELAY_ENABLE);
-			// The delay uses decimal formatting under the current culture, so a value of 2.5
+			// The delay uses invariant decimal formatting, so a value of 2.5
 			// prints as "2.5".
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 13, ((ushort) (CTIMP017MicrophoneDELAY.TIMP017MicrophoneDELAY_DELAY_VALUE_ParameterNumber)), TIMP017MicrophoneDELAY_DELAY_VALUE);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort) 13, ((ushort) (CTIMP017MicrophoneDELAY.TIMP017MicrophoneDELAY_DELAY_VALUE_ParameterNumber)), TIMP017MicrophoneDELAY_DELAY_VALUE);
 		}
 
 		// This call adds the subblock number only, used to return an offline value to 0 for example.
