@@ -392,7 +392,16 @@ using PelreTix;
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + this._TIMP017MicrophoneNC.TIMP017MicrophoneNC_NC_ENABLE.GetHashCode();
+                hash = hash * 31 + this._TIMP017MicrophoneNC.TIMP017MicrophoneNC_NC_DEPTH.GetHashCode();
+                hash = hash * 31 + this._TIMP017MicrophoneNC.ID.GetHashCode();
+                hash = hash * 31 + (this._TIMP017MicrophoneNC.RmrLabel ?? string.Empty).GetHashCode();
+                hash = hash * 31 + (this._TIMP017MicrophoneNC.RmrType ?? string.Empty).GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
