@@ -303,6 +303,7 @@ namespace DaldaVan
 			bool retval = true;
 
 			retval &= (other is CTIMP017USB_ExpLEVEL);
+			if (!retval) return false;
  
 			retval &= (this._TIMP017USB_ExpLEVEL.TIMP017USB_ExpLEVEL_LEVEL_LED == ((CTIMP017USB_ExpLEVEL)other)._TIMP017USB_ExpLEVEL.TIMP017USB_ExpLEVEL_LEVEL_LED);
 			retval &= (this._TIMP017USB_ExpLEVEL.TIMP017USB_ExpLEVEL_LEVEL_LABEL == ((CTIMP017USB_ExpLEVEL)other)._TIMP017USB_ExpLEVEL.TIMP017USB_ExpLEVEL_LEVEL_LABEL);
@@ -408,12 +409,12 @@ namespace DaldaVan
 
 		/// <summary>
 		/// The LED is written in its 3-wide slot, and its decimal digit count is passed too. The
-		/// label text is appended after it.
+		/// label text is appended after it, padded with NULs to its 129-wide slot.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP017USB_ExpLEVEL_LEVEL_LED, TIMP017USB_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP017USB_ExpLEVEL_LEVEL_LED.ToString().Length); // TIMP017USB_ExpLEVEL_LEVEL_LED
-			payload += TIMP017USB_ExpLEVEL_LEVEL_LABEL; // TIMP017USB_ExpLEVEL_LEVEL_LABEL
+			payload += TIMP017USB_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP017USB_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0'); // TIMP017USB_ExpLEVEL_LEVEL_LABEL
 		}
 
 		/// <summary>
