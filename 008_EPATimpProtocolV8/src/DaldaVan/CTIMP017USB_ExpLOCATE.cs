@@ -352,6 +352,7 @@ namespace DaldaVan
 			bool retval = true;
 
 			retval &= (other is CTIMP017USB_ExpLOCATE);
+			if (retval == false) { return false; }
  
 			retval &= (this._TIMP017USB_ExpLOCATE.TIMP017USB_ExpLOCATE_LOCATE_MODE == ((CTIMP017USB_ExpLOCATE)other)._TIMP017USB_ExpLOCATE.TIMP017USB_ExpLOCATE_LOCATE_MODE);
 			retval &= (this._TIMP017USB_ExpLOCATE.TIMP017USB_ExpLOCATE_LOCATE_TIMEOUT == ((CTIMP017USB_ExpLOCATE)other)._TIMP017USB_ExpLOCATE.TIMP017USB_ExpLOCATE_LOCATE_TIMEOUT);
