@@ -285,14 +285,13 @@ namespace DaldaVan
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Appends the five version texts with no padding or separators, so the output is only
-            // 640 chars wide when every text fills its 128-char slot; shorter texts shift the
-            // later fields.
-            payload = payload + this.TIMP018Bluetooth_ExpVERSION_VERSION_MDO;
-            payload = payload + this.TIMP018Bluetooth_ExpVERSION_VERSION_BASE;
-            payload = payload + this.TIMP018Bluetooth_ExpVERSION_VERSION_APP1;
-            payload = payload + this.TIMP018Bluetooth_ExpVERSION_VERSION_APP2;
-            payload = payload + this.TIMP018Bluetooth_ExpVERSION_VERSION_WRAP;
+            // Appends the five version texts, each NUL-padded to its 128-char slot, so the output
+            // is 640 chars wide and every field starts at its fixed offset.
+            payload = payload + this.TIMP018Bluetooth_ExpVERSION_VERSION_MDO.PadRight((int)TIMP018Bluetooth_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+            payload = payload + this.TIMP018Bluetooth_ExpVERSION_VERSION_BASE.PadRight((int)TIMP018Bluetooth_ExpVERSION_VERSION_BASE_MaxParameterSize, '\0');
+            payload = payload + this.TIMP018Bluetooth_ExpVERSION_VERSION_APP1.PadRight((int)TIMP018Bluetooth_ExpVERSION_VERSION_APP1_MaxParameterSize, '\0');
+            payload = payload + this.TIMP018Bluetooth_ExpVERSION_VERSION_APP2.PadRight((int)TIMP018Bluetooth_ExpVERSION_VERSION_APP2_MaxParameterSize, '\0');
+            payload = payload + this.TIMP018Bluetooth_ExpVERSION_VERSION_WRAP.PadRight((int)TIMP018Bluetooth_ExpVERSION_VERSION_WRAP_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
