@@ -340,7 +340,7 @@ namespace DaldaVan
 
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
-			// Cleared first, so a sub-block number with no matching case, such as 0, 7 or 11 and
+			// Cleared first, so a sub-block number with no matching case, such as 0 or 11 and
 			// above, returns an empty string.
 			macrostring = String.Empty;
 			// Prefix for the child's macro. For example, prefix "P", sub-block 2 and parameter 5
@@ -349,7 +349,8 @@ namespace DaldaVan
 			switch(subBlockNumber)
 			{
 			case 7:
-				//Processing for ENT marker
+				//Processing for LIMITER marker
+				_TIMP018Output_LineLIMITER.GetEPAMacroString(ixdezoMacroString, subBlockNumber, parameterNumber, ref macrostring);
 				break;
 			case 1:
 				//Processing for LEVEL marker
