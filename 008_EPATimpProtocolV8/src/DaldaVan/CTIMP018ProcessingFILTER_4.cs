@@ -827,15 +827,15 @@ namespace DaldaVan
 			// TIMP018ProcessingFILTER_4_FILTER_4_TYPE
 			payload += C1Packet.ConvertNumberToString( TIMP018ProcessingFILTER_4_FILTER_4_TYPE, TIMP018ProcessingFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_4_FILTER_4_TYPE.ToString().Length);
 			// TIMP018ProcessingFILTER_4_FILTER_4_FCY
-			payload += TIMP018ProcessingFILTER_4_FILTER_4_FCY;
+			payload += TIMP018ProcessingFILTER_4_FILTER_4_FCY.PadRight((int)TIMP018ProcessingFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
 			// TIMP018ProcessingFILTER_4_FILTER_4_GAIN
-			payload += TIMP018ProcessingFILTER_4_FILTER_4_GAIN;
+			payload += TIMP018ProcessingFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP018ProcessingFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
 			// TIMP018ProcessingFILTER_4_FILTER_4_SLOPE
-			payload += TIMP018ProcessingFILTER_4_FILTER_4_SLOPE;
+			payload += TIMP018ProcessingFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP018ProcessingFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
 			// TIMP018ProcessingFILTER_4_FILTER_4_SFT
-			payload += TIMP018ProcessingFILTER_4_FILTER_4_SFT;
+			payload += TIMP018ProcessingFILTER_4_FILTER_4_SFT.PadRight((int)TIMP018ProcessingFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
 			// TIMP018ProcessingFILTER_4_FILTER_4_BW
-			payload += TIMP018ProcessingFILTER_4_FILTER_4_BW;
+			payload += TIMP018ProcessingFILTER_4_FILTER_4_BW.PadRight((int)TIMP018ProcessingFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 			// TIMP018ProcessingFILTER_4_FILTER_4_ENABLE
 			payload += C1Packet.ConvertNumberToString( TIMP018ProcessingFILTER_4_FILTER_4_ENABLE, TIMP018ProcessingFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_4_FILTER_4_ENABLE.ToString().Length);
 		}
