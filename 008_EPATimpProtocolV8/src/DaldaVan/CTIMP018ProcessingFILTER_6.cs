@@ -889,15 +889,15 @@ IsValidRmrType(_TIMP018ProcessingFILTER_6.RmrType));
             // TIMP018ProcessingFILTER_6_FILTER_6_TYPE
             payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_6_FILTER_6_TYPE, TIMP018ProcessingFILTER_6_FILTER_6_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_6_FILTER_6_TYPE.ToString().Length);
             // TIMP018ProcessingFILTER_6_FILTER_6_FCY
-            payload += TIMP018ProcessingFILTER_6_FILTER_6_FCY;
+            payload += TIMP018ProcessingFILTER_6_FILTER_6_FCY.PadRight((int)TIMP018ProcessingFILTER_6_FILTER_6_FCY_MaxParameterSize, '\0');
             // TIMP018ProcessingFILTER_6_FILTER_6_GAIN
-            payload += TIMP018ProcessingFILTER_6_FILTER_6_GAIN;
+            payload += TIMP018ProcessingFILTER_6_FILTER_6_GAIN.PadRight((int)TIMP018ProcessingFILTER_6_FILTER_6_GAIN_MaxParameterSize, '\0');
             // TIMP018ProcessingFILTER_6_FILTER_6_SLOPE
-            payload += TIMP018ProcessingFILTER_6_FILTER_6_SLOPE;
+            payload += TIMP018ProcessingFILTER_6_FILTER_6_SLOPE.PadRight((int)TIMP018ProcessingFILTER_6_FILTER_6_SLOPE_MaxParameterSize, '\0');
             // TIMP018ProcessingFILTER_6_FILTER_6_SFT
-            payload += TIMP018ProcessingFILTER_6_FILTER_6_SFT;
+            payload += TIMP018ProcessingFILTER_6_FILTER_6_SFT.PadRight((int)TIMP018ProcessingFILTER_6_FILTER_6_SFT_MaxParameterSize, '\0');
             // TIMP018ProcessingFILTER_6_FILTER_6_BW
-            payload += TIMP018ProcessingFILTER_6_FILTER_6_BW;
+            payload += TIMP018ProcessingFILTER_6_FILTER_6_BW.PadRight((int)TIMP018ProcessingFILTER_6_FILTER_6_BW_MaxParameterSize, '\0');
             // TIMP018ProcessingFILTER_6_FILTER_6_ENABLE
             payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_6_FILTER_6_ENABLE, TIMP018ProcessingFILTER_6_FILTER_6_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_6_FILTER_6_ENABLE.ToString().Length);
         }
