@@ -516,17 +516,17 @@ namespace DaldaVan
 
 		/// <summary>
 		/// Numbers are written through C1Packet at their MaxParameterSize width (3 for TYPE, 6 for
-		/// ENABLE). The text fields are appended exactly as stored, and this method adds no
-		/// padding.
+		/// ENABLE). The text fields are padded with NUL characters to their MaxParameterSize
+		/// width.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneFILTER_1_FILTER_1_TYPE, TIMP018SRMicrophoneFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP018SRMicrophoneFILTER_1_FILTER_1_TYPE.ToString().Length);
-			payload += TIMP018SRMicrophoneFILTER_1_FILTER_1_FCY;
-			payload += TIMP018SRMicrophoneFILTER_1_FILTER_1_GAIN;
-			payload += TIMP018SRMicrophoneFILTER_1_FILTER_1_SLOPE;
-			payload += TIMP018SRMicrophoneFILTER_1_FILTER_1_SFT;
-			payload += TIMP018SRMicrophoneFILTER_1_FILTER_1_BW;
+			payload += TIMP018SRMicrophoneFILTER_1_FILTER_1_FCY.PadRight((int)TIMP018SRMicrophoneFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+			payload += TIMP018SRMicrophoneFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP018SRMicrophoneFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+			payload += TIMP018SRMicrophoneFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP018SRMicrophoneFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP018SRMicrophoneFILTER_1_FILTER_1_SFT.PadRight((int)TIMP018SRMicrophoneFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+			payload += TIMP018SRMicrophoneFILTER_1_FILTER_1_BW.PadRight((int)TIMP018SRMicrophoneFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneFILTER_1_FILTER_1_ENABLE, TIMP018SRMicrophoneFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP018SRMicrophoneFILTER_1_FILTER_1_ENABLE.ToString().Length);
 		}
 
