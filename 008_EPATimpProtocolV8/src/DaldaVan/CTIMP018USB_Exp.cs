@@ -392,7 +392,13 @@ namespace DaldaVan
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return (base.GetHashCode());
+            unchecked
+            {
+                int hash = (int)_TIMP018USB_Exp.ID;
+                hash = (hash * 31) + (_TIMP018USB_Exp.RmrLabel == null ? 0 : _TIMP018USB_Exp.RmrLabel.GetHashCode());
+                hash = (hash * 31) + (_TIMP018USB_Exp.RmrType == null ? 0 : _TIMP018USB_Exp.RmrType.GetHashCode());
+                return hash;
+            }
         }
 
         /// <summary>
