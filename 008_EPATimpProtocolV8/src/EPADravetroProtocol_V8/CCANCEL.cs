@@ -446,25 +446,32 @@ namespace EPADravetroProtocol_V8
         {
             int indexIntoPayload = 0;
             // ConvertStringToNumber advances indexIntoPayload past the 4-character length field.
-            this.CANCEL_CMDL = C1Packet.ConvertStringToNumber(payload, ref indexIntoPayload, CCANCEL.CANCEL_CMDL_MaxParameterSize);
+            decimal cancel_cmdl = C1Packet.ConvertStringToNumber(payload, ref indexIntoPayload, CCANCEL.CANCEL_CMDL_MaxParameterSize);
+            this.CANCEL_CMDL = cancel_cmdl;
             int length = 0;
-            // The value comes from the property after clamping and validation. A rejected decode
-            // leaves the previous length here, and the Substring then uses that stale count.
-            System.Convert.ToInt32(length = System.Convert.ToInt32(this.CANCEL_CMDL));
-            // Substring throws when the length runs past the end of the payload or is negative.
+            // The value comes from the decoded field, limited to the characters that remain.
+            System.Convert.ToInt32(length = GetFieldLength(payload, indexIntoPayload, cancel_cmdl));
             // Trailing and leading NUL padding is stripped.
             this.CANCEL_CMD = payload.Substring(indexIntoPayload,length).Trim('\0');
             // The index advances by the declared length, not the trimmed length, so padding bytes
             // are skipped correctly.
             indexIntoPayload += length;
-            this.CANCEL_PVL = C1Packet.ConvertStringToNumber(payload, ref indexIntoPayload, CCANCEL.CANCEL_PVL_MaxParameterSize);
-            System.Convert.ToInt32(length = System.Convert.ToInt32(this.CANCEL_PVL));
+            decimal cancel_pvl = C1Packet.ConvertStringToNumber(payload, ref indexIntoPayload, CCANCEL.CANCEL_PVL_MaxParameterSize);
+            this.CANCEL_PVL = cancel_pvl;
+            System.Convert.ToInt32(length = GetFieldLength(payload, indexIntoPayload, cancel_pvl));
             this.CANCEL_PV = payload.Substring(indexIntoPayload,length).Trim('\0');
             indexIntoPayload += length;
-            this.CANCEL_MSGL = C1Packet.ConvertStringToNumber(payload, ref indexIntoPayload, CCANCEL.CANCEL_MSGL_MaxParameterSize);
-            System.Convert.ToInt32(length = System.Convert.ToInt32(this.CANCEL_MSGL));
+            decimal cancel_msgl = C1Packet.ConvertStringToNumber(payload, ref indexIntoPayload, CCANCEL.CANCEL_MSGL_MaxParameterSize);
+            this.CANCEL_MSGL = cancel_msgl;
+            System.Convert.ToInt32(length = GetFieldLength(payload, indexIntoPayload, cancel_msgl));
             this.CANCEL_MSG = payload.Substring(indexIntoPayload,length).Trim('\0');
             indexIntoPayload += length;
+        }
+
+        private static int GetFieldLength(string payload, int indexIntoPayload, decimal declaredLength)
+        {
+            int available = Math.Max(0, payload.Length - indexIntoPayload);
+            return Math.Max(0, Math.Min(System.Convert.ToInt32(declaredLength), available));
         }
         /// <summary>
         /// Calling this with false silences all property notifications from this object until it is
