@@ -82,7 +82,8 @@ namespace EPADravetroProtocol_V8
 
     public override int GetHashCode()
     {
-     return base.GetHashCode();
+     // CENG keeps the object hash, so hash fields that CENG.Equals compares.
+     return _ENG == null ? 0 : HashCode.Combine(_ENG.ID, _ENG.ENG_BXN, _ENG.ENG_PV, _ENG.ENG_MSG);
     }
 
 
