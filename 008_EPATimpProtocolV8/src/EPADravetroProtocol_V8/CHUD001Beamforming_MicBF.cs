@@ -1247,13 +1247,12 @@ switch (subBlockNumber)
             payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicBF_BF_ZONE_4, HUD001Beamforming_MicBF_BF_ZONE_4_MaxParameterSize, HUD001Beamforming_MicBF_BF_ZONE_4.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicBF_BF_ZONE_5, HUD001Beamforming_MicBF_BF_ZONE_5_MaxParameterSize, HUD001Beamforming_MicBF_BF_ZONE_5.ToString().Length);
             payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicBF_BF_ZONE_6, HUD001Beamforming_MicBF_BF_ZONE_6_MaxParameterSize, HUD001Beamforming_MicBF_BF_ZONE_6.ToString().Length);
-            // The string fields are appended as they are, with no padding to MaxParameterSize,
-            // while SetEPACommandPayload reads fixed-width slots of 200, 200, 13 and 13
-            // characters.
-            payload += HUD001Beamforming_MicBF_BF_MUTE_ON;
-            payload += HUD001Beamforming_MicBF_BF_MUTE_OFF;
-            payload += HUD001Beamforming_MicBF_BF_SER_NUMBER;
-            payload += HUD001Beamforming_MicBF_BF_PCB_NUMBER;
+            // The string fields are padded with NUL to MaxParameterSize, matching the
+            // fixed-width slots of 200, 200, 13 and 13 characters that SetEPACommandPayload reads.
+            payload += HUD001Beamforming_MicBF_BF_MUTE_ON.PadRight((int)HUD001Beamforming_MicBF_BF_MUTE_ON_MaxParameterSize, '\0');
+            payload += HUD001Beamforming_MicBF_BF_MUTE_OFF.PadRight((int)HUD001Beamforming_MicBF_BF_MUTE_OFF_MaxParameterSize, '\0');
+            payload += HUD001Beamforming_MicBF_BF_SER_NUMBER.PadRight((int)HUD001Beamforming_MicBF_BF_SER_NUMBER_MaxParameterSize, '\0');
+            payload += HUD001Beamforming_MicBF_BF_PCB_NUMBER.PadRight((int)HUD001Beamforming_MicBF_BF_PCB_NUMBER_MaxParameterSize, '\0');
         }
 
         /// <summary>
