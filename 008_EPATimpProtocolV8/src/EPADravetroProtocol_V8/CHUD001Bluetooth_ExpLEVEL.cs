@@ -408,7 +408,16 @@ namespace EPADravetroProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + this._HUD001Bluetooth_ExpLEVEL.HUD001Bluetooth_ExpLEVEL_LEVEL_LED.GetHashCode();
+                hash = hash * 31 + (this._HUD001Bluetooth_ExpLEVEL.HUD001Bluetooth_ExpLEVEL_LEVEL_LABEL == null ? 0 : this._HUD001Bluetooth_ExpLEVEL.HUD001Bluetooth_ExpLEVEL_LEVEL_LABEL.GetHashCode());
+                hash = hash * 31 + this._HUD001Bluetooth_ExpLEVEL.ID.GetHashCode();
+                hash = hash * 31 + (this._HUD001Bluetooth_ExpLEVEL.RmrLabel == null ? 0 : this._HUD001Bluetooth_ExpLEVEL.RmrLabel.GetHashCode());
+                hash = hash * 31 + (this._HUD001Bluetooth_ExpLEVEL.RmrType == null ? 0 : this._HUD001Bluetooth_ExpLEVEL.RmrType.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
