@@ -409,15 +409,14 @@ namespace EPADravetroProtocol_V8 {
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Appends to whatever the caller already placed in payload, without padding or
-            // separators. SetEPACommandPayload reads fixed 128-character slots, so a round trip
-            // only lines up when every value is exactly 128 characters; the caller has to pad
-            // otherwise.
-            payload += this.HUD001Bluetooth_ExpVERSION_VERSION_MDO;
-            payload += this.HUD001Bluetooth_ExpVERSION_VERSION_BASE;
-            payload += this.HUD001Bluetooth_ExpVERSION_VERSION_APP1;
-            payload += this.HUD001Bluetooth_ExpVERSION_VERSION_APP2;
-            payload += this.HUD001Bluetooth_ExpVERSION_VERSION_WRAP;
+            // Appends to whatever the caller already placed in payload, without separators. Each
+            // value is padded with NUL characters to its fixed 128-character slot, matching the
+            // layout that SetEPACommandPayload reads.
+            payload += this.HUD001Bluetooth_ExpVERSION_VERSION_MDO.PadRight((int)HUD001Bluetooth_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+            payload += this.HUD001Bluetooth_ExpVERSION_VERSION_BASE.PadRight((int)HUD001Bluetooth_ExpVERSION_VERSION_BASE_MaxParameterSize, '\0');
+            payload += this.HUD001Bluetooth_ExpVERSION_VERSION_APP1.PadRight((int)HUD001Bluetooth_ExpVERSION_VERSION_APP1_MaxParameterSize, '\0');
+            payload += this.HUD001Bluetooth_ExpVERSION_VERSION_APP2.PadRight((int)HUD001Bluetooth_ExpVERSION_VERSION_APP2_MaxParameterSize, '\0');
+            payload += this.HUD001Bluetooth_ExpVERSION_VERSION_WRAP.PadRight((int)HUD001Bluetooth_ExpVERSION_VERSION_WRAP_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
