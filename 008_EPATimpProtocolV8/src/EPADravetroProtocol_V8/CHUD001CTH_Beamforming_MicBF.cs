@@ -1013,11 +1013,11 @@ namespace EPADravetroProtocol_V8
             payload = payload + C1Packet.ConvertNumberToString(this.HUD001CTH_Beamforming_MicBF_BF_ZONE_4, HUD001CTH_Beamforming_MicBF_BF_ZONE_4_MaxParameterSize, this.HUD001CTH_Beamforming_MicBF_BF_ZONE_4.ToString().Length); 
             payload = payload + C1Packet.ConvertNumberToString(this.HUD001CTH_Beamforming_MicBF_BF_ZONE_5, HUD001CTH_Beamforming_MicBF_BF_ZONE_5_MaxParameterSize, this.HUD001CTH_Beamforming_MicBF_BF_ZONE_5.ToString().Length); 
             payload = payload + C1Packet.ConvertNumberToString(this.HUD001CTH_Beamforming_MicBF_BF_ZONE_6, HUD001CTH_Beamforming_MicBF_BF_ZONE_6_MaxParameterSize, this.HUD001CTH_Beamforming_MicBF_BF_ZONE_6.ToString().Length); 
-            // The four text fields are appended as they are, with no padding added in this method.
-            payload = payload + this.HUD001CTH_Beamforming_MicBF_BF_MUTE_ON;
-            payload = payload + this.HUD001CTH_Beamforming_MicBF_BF_MUTE_OFF;
-            payload = payload + this.HUD001CTH_Beamforming_MicBF_BF_SER_NUMBER;
-            payload = payload + this.HUD001CTH_Beamforming_MicBF_BF_PCB_NUMBER;
+            // The four text fields are padded with NUL characters to their fixed widths.
+            payload = payload + this.HUD001CTH_Beamforming_MicBF_BF_MUTE_ON.PadRight((int)HUD001CTH_Beamforming_MicBF_BF_MUTE_ON_MaxParameterSize, '\0');
+            payload = payload + this.HUD001CTH_Beamforming_MicBF_BF_MUTE_OFF.PadRight((int)HUD001CTH_Beamforming_MicBF_BF_MUTE_OFF_MaxParameterSize, '\0');
+            payload = payload + this.HUD001CTH_Beamforming_MicBF_BF_SER_NUMBER.PadRight((int)HUD001CTH_Beamforming_MicBF_BF_SER_NUMBER_MaxParameterSize, '\0');
+            payload = payload + this.HUD001CTH_Beamforming_MicBF_BF_PCB_NUMBER.PadRight((int)HUD001CTH_Beamforming_MicBF_BF_PCB_NUMBER_MaxParameterSize, '\0');
         }
 
         /// <summary>
