@@ -825,15 +825,15 @@ string rmrtype = value;
 		public virtual void GetEPACommandPayload(ref string payload) 
 		{
 			// Numbers go through C1Packet with their reserved width and their current digit count.
-			// The string fields that follow are appended as they are.
+			// The string fields that follow are padded with NUL to their reserved width.
 			payload += C1Packet.ConvertNumberToString(this.HUD001HMicrophoneFILTER_3_FILTER_3_TYPE, HUD001HMicrophoneFILTER_3_FILTER_3_TYPE_MaxParameterSize, this.HUD001HMicrophoneFILTER_3_FILTER_3_TYPE.ToString().Length);
 			// SetEPACommandPayload reads this field as exactly 10 characters and the next ones as
 			// 7, 7, 3 and 7. The order here must stay the same as the order there.
-			payload += this.HUD001HMicrophoneFILTER_3_FILTER_3_FCY;
-			payload += this.HUD001HMicrophoneFILTER_3_FILTER_3_GAIN;
-			payload += this.HUD001HMicrophoneFILTER_3_FILTER_3_SLOPE;
-			payload += this.HUD001HMicrophoneFILTER_3_FILTER_3_SFT;
-			payload += this.HUD001HMicrophoneFILTER_3_FILTER_3_BW;
+			payload += this.HUD001HMicrophoneFILTER_3_FILTER_3_FCY.PadRight((int)HUD001HMicrophoneFILTER_3_FILTER_3_FCY_MaxParameterSize, '\x0000');
+			payload += this.HUD001HMicrophoneFILTER_3_FILTER_3_GAIN.PadRight((int)HUD001HMicrophoneFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\x0000');
+			payload += this.HUD001HMicrophoneFILTER_3_FILTER_3_SLOPE.PadRight((int)HUD001HMicrophoneFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\x0000');
+			payload += this.HUD001HMicrophoneFILTER_3_FILTER_3_SFT.PadRight((int)HUD001HMicrophoneFILTER_3_FILTER_3_SFT_MaxParameterSize, '\x0000');
+			payload += this.HUD001HMicrophoneFILTER_3_FILTER_3_BW.PadRight((int)HUD001HMicrophoneFILTER_3_FILTER_3_BW_MaxParameterSize, '\x0000');
 			payload += C1Packet.ConvertNumberToString(this.HUD001HMicrophoneFILTER_3_FILTER_3_ENABLE, HUD001HMicrophoneFILTER_3_FILTER_3_ENABLE_MaxParameterSize, this.HUD001HMicrophoneFILTER_3_FILTER_3_ENABLE.ToString().Length);
 		}
 		/// <summary>
