@@ -4,6 +4,7 @@ using PelreTix;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.ComponentModel;
+using System.Globalization;
 
 namespace EPADravetroProtocol_V8
 {
@@ -580,13 +581,13 @@ public class CHUD001HMicrophoneLEVEL : INotifyPropertyChanged
     /// </summary>
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
-        // The decimal is formatted with string.Format under the current culture.
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1,  (ushort) 1, this.HUD001HMicrophoneLEVEL_LEVEL_GAIN_FINE);
+        // The decimals are formatted with string.Format under the invariant culture.
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1,  (ushort) 1, this.HUD001HMicrophoneLEVEL_LEVEL_GAIN_FINE);
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1,  (ushort) 2, this.HUD001HMicrophoneLEVEL_LEVEL_MUTE);
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1,  (ushort) 3, this.HUD001HMicrophoneLEVEL_LEVEL_PHAN_PWR);
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1,  (ushort) 4, this.HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1,  (ushort) 7, this.HUD001HMicrophoneLEVEL_LEVEL_MAX_GAIN);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1,  (ushort) 8, this.HUD001HMicrophoneLEVEL_LEVEL_MIN_GAIN);
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1,  (ushort) 7, this.HUD001HMicrophoneLEVEL_LEVEL_MAX_GAIN);
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1,  (ushort) 8, this.HUD001HMicrophoneLEVEL_LEVEL_MIN_GAIN);
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort) 10, this.HUD001HMicrophoneLEVEL_LEVEL_LABEL);
     }
     /// <summary>
@@ -647,8 +648,8 @@ public class CHUD001HMicrophoneLEVEL : INotifyPropertyChanged
         payload += C1Packet.ConvertNumberToString(this.HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE, HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE_MaxParameterSize, this.HUD001HMicrophoneLEVEL_LEVEL_GAIN_COARSE.ToString().Length);
         payload += C1Packet.ConvertNumberToString(this.HUD001HMicrophoneLEVEL_LEVEL_MAX_GAIN, HUD001HMicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.HUD001HMicrophoneLEVEL_LEVEL_MAX_GAIN.ToString().Length);
         payload += C1Packet.ConvertNumberToString(this.HUD001HMicrophoneLEVEL_LEVEL_MIN_GAIN, HUD001HMicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.HUD001HMicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-        // The label is appended exactly as stored.
-        payload += this.HUD001HMicrophoneLEVEL_LEVEL_LABEL;
+        // The label is appended padded with '\0' to its fixed field width.
+        payload += this.HUD001HMicrophoneLEVEL_LEVEL_LABEL.PadRight((int)HUD001HMicrophoneLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
     }
     /// <summary>
     /// Reads fixed-width fields in order, advancing index by way of C1Packet.ConvertStringToNumber.
