@@ -70,7 +70,9 @@ namespace EPADravetroProtocol_V8
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			// Equal blocks must hash alike, and CSYSTEMCHECK keeps the object hash, so all
+			// commands share one hash code and Equals decides.
+			return 0;
 		}
 		
 		public virtual bool IsValid()
