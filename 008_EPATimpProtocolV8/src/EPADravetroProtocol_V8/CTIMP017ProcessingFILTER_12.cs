@@ -596,7 +596,18 @@ namespace EPADravetroProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(
+                HashCode.Combine(
+                    _DRAVETRO017ProcessingFILTER_12.DRAVETRO017ProcessingFILTER_12_FILTER_12_TYPE,
+                    _DRAVETRO017ProcessingFILTER_12.DRAVETRO017ProcessingFILTER_12_FILTER_12_FCY,
+                    _DRAVETRO017ProcessingFILTER_12.DRAVETRO017ProcessingFILTER_12_FILTER_12_GAIN,
+                    _DRAVETRO017ProcessingFILTER_12.DRAVETRO017ProcessingFILTER_12_FILTER_12_SLOPE,
+                    _DRAVETRO017ProcessingFILTER_12.DRAVETRO017ProcessingFILTER_12_FILTER_12_SFT,
+                    _DRAVETRO017ProcessingFILTER_12.DRAVETRO017ProcessingFILTER_12_FILTER_12_BW,
+                    _DRAVETRO017ProcessingFILTER_12.DRAVETRO017ProcessingFILTER_12_FILTER_12_ENABLE,
+                    _DRAVETRO017ProcessingFILTER_12.ID),
+                _DRAVETRO017ProcessingFILTER_12.RmrLabel,
+                _DRAVETRO017ProcessingFILTER_12.RmrType);
         }
 
         /// <summary>
