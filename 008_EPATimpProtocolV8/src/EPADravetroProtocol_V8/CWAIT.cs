@@ -3,6 +3,7 @@ using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using System.Globalization;
 using PelreTix;
 
 namespace EPADravetroProtocol_V8
@@ -386,9 +387,9 @@ public class CWAIT : INotifyPropertyChanged
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
 	// Each line reads "<prefix>0,<param>,<value>". For example, ID 1 with delay 2.5 gives
-	// "0,1,0,0,2.5". The numbers use the current culture's decimal separator.
-	configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)0, WAIT_DLY);
-	configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)1, WAIT_MSGL);
+	// "0,1,0,0,2.5". The numbers always use a period as the decimal separator.
+	configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)0, WAIT_DLY);
+	configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)1, WAIT_MSGL);
 	// The message is written as is, so a comma or newline inside it becomes part of this config
 	// line.
 	configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)2, WAIT_MSG);
