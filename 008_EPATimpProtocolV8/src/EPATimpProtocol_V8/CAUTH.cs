@@ -523,13 +523,13 @@ namespace EPATimpProtocol_V8
         /// <param name="payloadLength">Out parameter for the payload length</param>
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
-            // The string parameters have size 0, so this totals 8 (two 4-byte lengths) and
-            // excludes the text of AUTH_PV and AUTH_MSG.
+            // The string parameters have size 0, so the text of AUTH_PV and AUTH_MSG is added to
+            // the two 4-byte lengths.
             uint payloadLengthVal =
                 AUTH_PVL_MaxParameterSize +
-                AUTH_PV_MaxParameterSize +
+                AUTH_PV_MaxParameterSize + (uint)AUTH_PV.Length +
                 AUTH_MSGL_MaxParameterSize +
-                AUTH_MSG_MaxParameterSize +
+                AUTH_MSG_MaxParameterSize + (uint)AUTH_MSG.Length +
                 ID_MaxParameterSize +
                 0;
 
