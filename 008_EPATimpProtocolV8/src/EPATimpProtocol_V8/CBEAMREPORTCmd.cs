@@ -79,7 +79,8 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // CBEAMREPORT keeps the object hash, so hash fields that CBEAMREPORT.Equals compares.
+            return _BEAMREPORT == null ? 0 : HashCode.Combine(_BEAMREPORT.ID, _BEAMREPORT.BEAMREPORT_BXN, _BEAMREPORT.BEAMREPORT_TOV, _BEAMREPORT.BEAMREPORT_RN);
         }
 
         public virtual bool IsValid()
