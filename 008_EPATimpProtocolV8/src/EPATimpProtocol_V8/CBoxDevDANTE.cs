@@ -727,21 +727,21 @@ namespace EPATimpProtocol_V8
         }
 
         /// <summary>
-        /// Appends the values in payload order, as they are stored. SetEPACommandPayload reads this
+        /// Appends the values in payload order, each padded with NUL to its fixed width. SetEPACommandPayload reads this
         /// order back by the fixed offsets.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += this.DANTE_MAC_ADDRESS1;
-            payload += this.DANTE_MAC_ADDRESS2;
-            payload += this.DANTE_IP_ADDRESS1;
-            payload += this.DANTE_IP_ADDRESS2;
-            payload += this.DANTE_LINK_STATUS1;
-            payload += this.DANTE_LINK_STATUS2;
-            payload += this.DANTE_BDNAME1;
-            payload += this.DANTE_CHANNELS;
-            payload += this.DANTE_DEFAULT;
-            payload += this.DANTE_RESET;
+            payload += this.DANTE_MAC_ADDRESS1.PadRight((int)CBoxDevDANTE.DANTE_MAC_ADDRESS1_MaxParameterSize, '\0');
+            payload += this.DANTE_MAC_ADDRESS2.PadRight((int)CBoxDevDANTE.DANTE_MAC_ADDRESS2_MaxParameterSize, '\0');
+            payload += this.DANTE_IP_ADDRESS1.PadRight((int)CBoxDevDANTE.DANTE_IP_ADDRESS1_MaxParameterSize, '\0');
+            payload += this.DANTE_IP_ADDRESS2.PadRight((int)CBoxDevDANTE.DANTE_IP_ADDRESS2_MaxParameterSize, '\0');
+            payload += this.DANTE_LINK_STATUS1.PadRight((int)CBoxDevDANTE.DANTE_LINK_STATUS1_MaxParameterSize, '\0');
+            payload += this.DANTE_LINK_STATUS2.PadRight((int)CBoxDevDANTE.DANTE_LINK_STATUS2_MaxParameterSize, '\0');
+            payload += this.DANTE_BDNAME1.PadRight((int)CBoxDevDANTE.DANTE_BDNAME1_MaxParameterSize, '\0');
+            payload += this.DANTE_CHANNELS.PadRight((int)CBoxDevDANTE.DANTE_CHANNELS_MaxParameterSize, '\0');
+            payload += this.DANTE_DEFAULT.PadRight((int)CBoxDevDANTE.DANTE_DEFAULT_MaxParameterSize, '\0');
+            payload += this.DANTE_RESET.PadRight((int)CBoxDevDANTE.DANTE_RESET_MaxParameterSize, '\0');
         }
 
         /// <summary>
