@@ -792,25 +792,25 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref String payload)
         {
             // Numeric fields go through ConvertNumberToString with their width constant. String
-            // fields are appended as they are, with no padding. The method appends to payload, so
+            // fields are padded with NUL up to their width constant. The method appends to payload, so
             // the caller must start it empty or with a wanted prefix.
             payload += C1Packet.ConvertNumberToString(ETHERNET_PORT_DHCP_ENABLE, ETHERNET_PORT_DHCP_ENABLE_MaxParameterSize, System.Convert.ToInt32(ETHERNET_PORT_DHCP_ENABLE.ToString().Length));
-            payload += ETHERNET_PORT_STATIC_IP;
-            payload += ETHERNET_PORT_STATIC_SUBNET;
-            payload += ETHERNET_PORT_STATIC_GATEWAY;
-            payload += ETHERNET_PORT_STATIC_DNS;
-            payload += ETHERNET_PORT_STATIC_ALT_DNS;
-            payload += ETHERNET_PORT_STATIC_DOMAIN_NAME;
+            payload += ETHERNET_PORT_STATIC_IP.PadRight(System.Convert.ToInt32(ETHERNET_PORT_STATIC_IP_MaxParameterSize), '\0');
+            payload += ETHERNET_PORT_STATIC_SUBNET.PadRight(System.Convert.ToInt32(ETHERNET_PORT_STATIC_SUBNET_MaxParameterSize), '\0');
+            payload += ETHERNET_PORT_STATIC_GATEWAY.PadRight(System.Convert.ToInt32(ETHERNET_PORT_STATIC_GATEWAY_MaxParameterSize), '\0');
+            payload += ETHERNET_PORT_STATIC_DNS.PadRight(System.Convert.ToInt32(ETHERNET_PORT_STATIC_DNS_MaxParameterSize), '\0');
+            payload += ETHERNET_PORT_STATIC_ALT_DNS.PadRight(System.Convert.ToInt32(ETHERNET_PORT_STATIC_ALT_DNS_MaxParameterSize), '\0');
+            payload += ETHERNET_PORT_STATIC_DOMAIN_NAME.PadRight(System.Convert.ToInt32(ETHERNET_PORT_STATIC_DOMAIN_NAME_MaxParameterSize), '\0');
             // The update flag is written with a width constant of 0.
             payload += C1Packet.ConvertNumberToString(ETHERNET_PORT_UPDATE, ETHERNET_PORT_UPDATE_MaxParameterSize, System.Convert.ToInt32(ETHERNET_PORT_UPDATE.ToString().Length));
             payload += ETHERNET_PORT_MAC;
             payload += ETHERNET_PORT_IP;
             payload += ETHERNET_PORT_LINK_STATUS;
-            payload += ETHERNET_PORT_SUBNET;
-            payload += ETHERNET_PORT_GATEWAY;
-            payload += ETHERNET_PORT_DNS;
-            payload += ETHERNET_PORT_ALT_DNS;
-            payload += ETHERNET_PORT_DOMAIN_NAME;
+            payload += ETHERNET_PORT_SUBNET.PadRight(System.Convert.ToInt32(ETHERNET_PORT_SUBNET_MaxParameterSize), '\0');
+            payload += ETHERNET_PORT_GATEWAY.PadRight(System.Convert.ToInt32(ETHERNET_PORT_GATEWAY_MaxParameterSize), '\0');
+            payload += ETHERNET_PORT_DNS.PadRight(System.Convert.ToInt32(ETHERNET_PORT_DNS_MaxParameterSize), '\0');
+            payload += ETHERNET_PORT_ALT_DNS.PadRight(System.Convert.ToInt32(ETHERNET_PORT_ALT_DNS_MaxParameterSize), '\0');
+            payload += ETHERNET_PORT_DOMAIN_NAME.PadRight(System.Convert.ToInt32(ETHERNET_PORT_DOMAIN_NAME_MaxParameterSize), '\0');
         }
         /// <summary>
         /// Sets the value of the object, using the payload.
