@@ -278,7 +278,17 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _BoxDevLOCATE.BoxDevLOCATE_LOCATE_MODE.GetHashCode();
+                hash = hash * 31 + _BoxDevLOCATE.BoxDevLOCATE_LOCATE_TIMEOUT.GetHashCode();
+                hash = hash * 31 + _BoxDevLOCATE.BoxDevLOCATE_LOCATE_ENABLE.GetHashCode();
+                hash = hash * 31 + _BoxDevLOCATE.ID.GetHashCode();
+                hash = hash * 31 + (_BoxDevLOCATE.RmrLabel == null ? 0 : _BoxDevLOCATE.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_BoxDevLOCATE.RmrType == null ? 0 : _BoxDevLOCATE.RmrType.GetHashCode());
+                return hash;
+            }
         }
 
         /// <summary>
