@@ -298,7 +298,7 @@ namespace EPATimpProtocol_V8
 		  /// </summary>
 		  /// <returns>Returns the Hashcode</returns>
 		  public override int GetHashCode() {
-				return base.GetHashCode();
+				return HashCode.Combine(_BoxDevNOTIFICATION.NOTIFICATION_BUTTON, _BoxDevNOTIFICATION.ID, _BoxDevNOTIFICATION.RmrLabel, _BoxDevNOTIFICATION.RmrType);
 		  }
 
 		  /// <summary>
