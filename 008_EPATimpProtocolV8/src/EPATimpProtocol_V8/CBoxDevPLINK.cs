@@ -284,7 +284,7 @@ namespace EPATimpProtocol_V8
 		  /// </summary>
 		  /// <returns>Returns the Hashcode</returns>
 		  public override int GetHashCode() {
-				return base.GetHashCode();
+				return HashCode.Combine(_BoxDevPLINK.PLINK_LONG_DISTANCE, _BoxDevPLINK.ID, _BoxDevPLINK.RmrLabel, _BoxDevPLINK.RmrType);
 		  }
 
 		  /// <summary>
