@@ -227,7 +227,15 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (_BoxDevRSVD2.RSVD2_RESERVED ?? string.Empty).GetHashCode();
+                hash = hash * 31 + _BoxDevRSVD2.ID.GetHashCode();
+                hash = hash * 31 + (_BoxDevRSVD2.RmrLabel ?? string.Empty).GetHashCode();
+                hash = hash * 31 + (_BoxDevRSVD2.RmrType ?? string.Empty).GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
