@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -221,7 +222,7 @@ public class CBoxDevRSVD5 : INotifyPropertyChanged
 
     public override int GetHashCode()
     {
-        return base.GetHashCode();
+        return HashCode.Combine(_BoxDevRSVD5.RSVD5_RESERVED, _BoxDevRSVD5.ID, _BoxDevRSVD5.RmrLabel, _BoxDevRSVD5.RmrType);
     }
 
     public virtual bool IsValid()
