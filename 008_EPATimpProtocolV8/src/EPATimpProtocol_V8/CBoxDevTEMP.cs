@@ -258,11 +258,20 @@ namespace EPATimpProtocol_V8
 		}
 		
 		/// <summary>
-		/// Equality compares field values, while the hash comes from the object reference.
+		/// Equality compares field values, and the hash is built from the same field values.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + (_BoxDevTEMP.TEMP_LOCAL == null ? 0 : _BoxDevTEMP.TEMP_LOCAL.GetHashCode());
+				hash = hash * 31 + (_BoxDevTEMP.TEMP_REMOTE == null ? 0 : _BoxDevTEMP.TEMP_REMOTE.GetHashCode());
+				hash = hash * 31 + _BoxDevTEMP.ID.GetHashCode();
+				hash = hash * 31 + (_BoxDevTEMP.RmrLabel == null ? 0 : _BoxDevTEMP.RmrLabel.GetHashCode());
+				hash = hash * 31 + (_BoxDevTEMP.RmrType == null ? 0 : _BoxDevTEMP.RmrType.GetHashCode());
+				return hash;
+			}
 		}
 		
 		public virtual bool IsValid()
