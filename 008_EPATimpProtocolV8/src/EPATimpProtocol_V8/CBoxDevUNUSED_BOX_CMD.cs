@@ -406,9 +406,9 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(UNUSED_BOX_CMD_DUMMY1, UNUSED_BOX_CMD_DUMMY1_MaxParameterSize, UNUSED_BOX_CMD_DUMMY1.ToString().Length);
-			payload += UNUSED_BOX_CMD_DUMMY2;
-			payload += UNUSED_BOX_CMD_DUMMY3;
-			payload += UNUSED_BOX_CMD_DUMMY4;
+			payload += UNUSED_BOX_CMD_DUMMY2.PadRight((int)UNUSED_BOX_CMD_DUMMY2_MaxParameterSize, '\0');
+			payload += UNUSED_BOX_CMD_DUMMY3.PadRight((int)UNUSED_BOX_CMD_DUMMY3_MaxParameterSize, '\0');
+			payload += UNUSED_BOX_CMD_DUMMY4.PadRight((int)UNUSED_BOX_CMD_DUMMY4_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(UNUSED_BOX_CMD_DUMMY5, UNUSED_BOX_CMD_DUMMY5_MaxParameterSize, UNUSED_BOX_CMD_DUMMY5.ToString().Length);
 		}
 
