@@ -574,12 +574,12 @@ namespace EPATimpProtocol_V8
 
         /// <summary>
         /// Field order here must match SetEPACommandPayload: mode, IP, preset, delay, enable, port.
-        /// The IP is appended as is, without padding to its 20-character width.
+        /// The IP is padded with NULs to its 20-character width.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload = payload + C1Packet.ConvertNumberToString(VISCA_MODE, VISCA_MODE_MaxParameterSize, VISCA_MODE.ToString().Length);
-            payload = payload + VISCA_IP;
+            payload = payload + VISCA_IP.PadRight((int)VISCA_IP_MaxParameterSize, '\0');
             payload = payload + C1Packet.ConvertNumberToString(VISCA_ACTIVE_PRESET, VISCA_ACTIVE_PRESET_MaxParameterSize, VISCA_ACTIVE_PRESET.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(VISCA_SWITCH_DELAY, VISCA_SWITCH_DELAY_MaxParameterSize, VISCA_SWITCH_DELAY.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(VISCA_ENABLE, VISCA_ENABLE_MaxParameterSize, VISCA_ENABLE.ToString().Length);
