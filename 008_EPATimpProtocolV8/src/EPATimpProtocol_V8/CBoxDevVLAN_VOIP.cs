@@ -1009,19 +1009,20 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(this.VLAN_VOIP_LLDP_ENABLE, VLAN_VOIP_LLDP_ENABLE_MaxParameterSize, this.VLAN_VOIP_LLDP_ENABLE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.VLAN_VOIP_ID, VLAN_VOIP_ID_MaxParameterSize, this.VLAN_VOIP_ID.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.VLAN_VOIP_PRIORITY, VLAN_VOIP_PRIORITY_MaxParameterSize, this.VLAN_VOIP_PRIORITY.ToString().Length);
-            payload += this.VLAN_VOIP_STATIC_IP;
-            payload += this.VLAN_VOIP_STATIC_SUBNET;
-            payload += this.VLAN_VOIP_STATIC_GATEWAY;
-            payload += this.VLAN_VOIP_STATIC_DNS;
-            payload += this.VLAN_VOIP_STATIC_ALT_DNS;
+            payload += this.VLAN_VOIP_STATIC_IP.PadRight((int)VLAN_VOIP_STATIC_IP_MaxParameterSize, '\0');
+            payload += this.VLAN_VOIP_STATIC_SUBNET.PadRight((int)VLAN_VOIP_STATIC_SUBNET_MaxParameterSize, '\0');
+            payload += this.VLAN_VOIP_STATIC_GATEWAY.PadRight((int)VLAN_VOIP_STATIC_GATEWAY_MaxParameterSize, '\0');
+            payload += this.VLAN_VOIP_STATIC_DNS.PadRight((int)VLAN_VOIP_STATIC_DNS_MaxParameterSize, '\0');
+            payload += this.VLAN_VOIP_STATIC_ALT_DNS.PadRight((int)VLAN_VOIP_STATIC_ALT_DNS_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(this.VLAN_VOIP_DHCP_ENABLE, VLAN_VOIP_DHCP_ENABLE_MaxParameterSize, this.VLAN_VOIP_DHCP_ENABLE.ToString().Length);
             payload += this.VLAN_VOIP_IP;
-            // Strings are appended as they stand, with no padding or length prefix added here.
+            // IP and link status have size 0 and hold only "", so they add nothing; the other
+            // strings are padded with '\0' to their slot width, with no length prefix added here.
             payload += this.VLAN_VOIP_LINK_STATUS;
-            payload += this.VLAN_VOIP_SUBNET;
-            payload += this.VLAN_VOIP_GATEWAY;
-            payload += this.VLAN_VOIP_DNS;
-            payload += this.VLAN_VOIP_ALT_DNS;
+            payload += this.VLAN_VOIP_SUBNET.PadRight((int)VLAN_VOIP_SUBNET_MaxParameterSize, '\0');
+            payload += this.VLAN_VOIP_GATEWAY.PadRight((int)VLAN_VOIP_GATEWAY_MaxParameterSize, '\0');
+            payload += this.VLAN_VOIP_DNS.PadRight((int)VLAN_VOIP_DNS_MaxParameterSize, '\0');
+            payload += this.VLAN_VOIP_ALT_DNS.PadRight((int)VLAN_VOIP_ALT_DNS_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(this.VLAN_VOIP_UNIQUE_MAC, VLAN_VOIP_UNIQUE_MAC_MaxParameterSize, this.VLAN_VOIP_UNIQUE_MAC.ToString().Length);
         }
 
