@@ -526,7 +526,19 @@ using PelreTix;
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = (hash * 31) + _BoxDevVOIP_CONNECT.VOIP_CONNECT_PORT.GetHashCode();
+                hash = (hash * 31) + _BoxDevVOIP_CONNECT.VOIP_CONNECT_VLAN.GetHashCode();
+                hash = (hash * 31) + _BoxDevVOIP_CONNECT.VOIP_CONNECT_UPDATE.GetHashCode();
+                hash = (hash * 31) + (_BoxDevVOIP_CONNECT.VOIP_CONNECT_IP == null ? 0 : _BoxDevVOIP_CONNECT.VOIP_CONNECT_IP.GetHashCode());
+                hash = (hash * 31) + (_BoxDevVOIP_CONNECT.VOIP_CONNECT_LINK_STATUS == null ? 0 : _BoxDevVOIP_CONNECT.VOIP_CONNECT_LINK_STATUS.GetHashCode());
+                hash = (hash * 31) + _BoxDevVOIP_CONNECT.ID.GetHashCode();
+                hash = (hash * 31) + (_BoxDevVOIP_CONNECT.RmrLabel == null ? 0 : _BoxDevVOIP_CONNECT.RmrLabel.GetHashCode());
+                hash = (hash * 31) + (_BoxDevVOIP_CONNECT.RmrType == null ? 0 : _BoxDevVOIP_CONNECT.RmrType.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
