@@ -779,22 +779,22 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(VOIP_PORT_DHCP_ENABLE, VOIP_PORT_DHCP_ENABLE_MaxParameterSize, VOIP_PORT_DHCP_ENABLE.ToString().Length);
             // String fields are appended in the same order in which SetEPACommandPayload reads
             // them.
-            payload += VOIP_PORT_STATIC_IP;
-            payload += VOIP_PORT_STATIC_SUBNET;
-            payload += VOIP_PORT_STATIC_GATEWAY;
-            payload += VOIP_PORT_STATIC_DNS;
-            payload += VOIP_PORT_STATIC_ALT_DNS;
-            payload += VOIP_PORT_STATIC_DOMAIN_NAME;
+            payload += VOIP_PORT_STATIC_IP.PadRight(20, '\0');
+            payload += VOIP_PORT_STATIC_SUBNET.PadRight(20, '\0');
+            payload += VOIP_PORT_STATIC_GATEWAY.PadRight(20, '\0');
+            payload += VOIP_PORT_STATIC_DNS.PadRight(20, '\0');
+            payload += VOIP_PORT_STATIC_ALT_DNS.PadRight(20, '\0');
+            payload += VOIP_PORT_STATIC_DOMAIN_NAME.PadRight(50, '\0');
             // MAC, IP and link status can only hold the empty string, so these three appends add
             // no characters.
             payload += VOIP_PORT_MAC;
             payload += VOIP_PORT_IP;
             payload += VOIP_PORT_LINK_STATUS;
-            payload += VOIP_PORT_SUBNET;
-            payload += VOIP_PORT_GATEWAY;
-            payload += VOIP_PORT_DNS;
-            payload += VOIP_PORT_ALT_DNS;
-            payload += VOIP_PORT_DOMAIN_NAME;
+            payload += VOIP_PORT_SUBNET.PadRight(20, '\0');
+            payload += VOIP_PORT_GATEWAY.PadRight(20, '\0');
+            payload += VOIP_PORT_DNS.PadRight(20, '\0');
+            payload += VOIP_PORT_ALT_DNS.PadRight(20, '\0');
+            payload += VOIP_PORT_DOMAIN_NAME.PadRight(50, '\0');
             // The update flag goes last with size 0, matching the read in SetEPACommandPayload.
             payload += C1Packet.ConvertNumberToString(VOIP_PORT_UPDATE, VOIP_PORT_UPDATE_MaxParameterSize, VOIP_PORT_UPDATE.ToString().Length);
         }
