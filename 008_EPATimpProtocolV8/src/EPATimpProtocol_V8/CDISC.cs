@@ -545,12 +545,12 @@ namespace EPATimpProtocol_V8
 
     /// <summary>
     /// Appends in parameter order 0..6, which SetEPACommandPayload reads back in the same order.
-    /// The string fields are written as they stand.
+    /// DISC_ST is padded with NUL to its fixed size; the other string fields are written as they stand.
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload)
     {
         payload += C1Packet.ConvertNumberToString(DISC_PA, DISC_PA_MaxParameterSize, Convert.ToString(DISC_PA).Length);
-        payload += DISC_ST;
+        payload += DISC_ST.PadRight((int)DISC_ST_MaxParameterSize, '\0');
         payload += C1Packet.ConvertNumberToString(DISC_LEV, DISC_LEV_MaxParameterSize, Convert.ToString(DISC_LEV).Length);
         payload += C1Packet.ConvertNumberToString(DISC_PVL, DISC_PVL_MaxParameterSize, Convert.ToString(DISC_PVL).Length);
         payload += DISC_PV;
