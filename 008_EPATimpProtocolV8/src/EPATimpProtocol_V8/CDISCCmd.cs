@@ -67,7 +67,8 @@ namespace EPATimpProtocol_V8
 
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      // CDISC keeps the object hash, so hash fields that CDISC.Equals compares.
+      return this._DISC == null ? 0 : HashCode.Combine(this._DISC.ID, this._DISC.DISC_PA, this._DISC.DISC_ST, this._DISC.DISC_LEV);
     }
 
     public virtual bool IsValid()
