@@ -4,6 +4,7 @@ using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using System.ComponentModel;
+using System.Globalization;
 using PelreTix;
 
 namespace EPATimpProtocol_V8
@@ -665,12 +666,28 @@ namespace EPATimpProtocol_V8
         }
 
         /// <summary>
-        /// Uses the identity hash from the base object while Equals compares values. Two CEPs that
-        /// are equal can therefore hash differently.
+        /// Combines the same fields that Equals compares, so two CEPs that are equal hash the same.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _EP.EP_EPT.GetHashCode();
+                hash = hash * 31 + _EP.EP_EPN.GetHashCode();
+                hash = hash * 31 + _EP.EP_GNL.GetHashCode();
+                hash = hash * 31 + (_EP.EP_GN ?? String.Empty).GetHashCode();
+                hash = hash * 31 + _EP.EP_BN.GetHashCode();
+                hash = hash * 31 + _EP.EP_PN.GetHashCode();
+                hash = hash * 31 + _EP.EP_PVL.GetHashCode();
+                hash = hash * 31 + (_EP.EP_PV ?? String.Empty).GetHashCode();
+                hash = hash * 31 + _EP.EP_MSGL.GetHashCode();
+                hash = hash * 31 + (_EP.EP_MSG ?? String.Empty).GetHashCode();
+                hash = hash * 31 + _EP.ID.GetHashCode();
+                hash = hash * 31 + (_EP.RmrLabel ?? String.Empty).GetHashCode();
+                hash = hash * 31 + (_EP.RmrType ?? String.Empty).GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
@@ -707,20 +724,20 @@ namespace EPATimpProtocol_V8
         /// "&lt;beginning&gt;0,&lt;param&gt;,&lt;value&gt;" followed by CRLF, using parameter
         /// numbers 0 to 9. ID, RmrLabel and RmrType are not written. The text is added to
         /// configString, so the caller has to start it off at empty or at the text it wants to
-        /// keep. Values are formatted with the current culture.
+        /// keep. Values are formatted with the invariant culture.
         /// </summary>
         public virtual void GetEPAConfigString(String configBeginning, ref String configString)
         {
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, EP_EPT);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, EP_EPN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, EP_GNL);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, EP_GN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, EP_BN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, EP_PN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, EP_PVL);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)7, EP_PV);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)8, EP_MSGL);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)9, EP_MSG);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)0, EP_EPT);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)1, EP_EPN);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)2, EP_GNL);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)3, EP_GN);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)4, EP_BN);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)5, EP_PN);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)6, EP_PVL);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)7, EP_PV);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)8, EP_MSGL);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)0, (UInt16)9, EP_MSG);
         }
 
 		public virtual void GetEPAGroupConfigString(ref String configString)
@@ -837,37 +854,49 @@ namespace EPATimpProtocol_V8
 			// two calls the other way round would shift every field after them.
 			EP_EPT = C1Packet.ConvertStringToNumber(payload, ref eppayloadIndex, EP_EPT_MaxParameterSize);
 			EP_EPN = C1Packet.ConvertStringToNumber(payload, ref eppayloadIndex, EP_EPN_MaxParameterSize);
-			EP_GNL = C1Packet.ConvertStringToNumber(payload, ref eppayloadIndex, EP_GNL_MaxParameterSize);
+			decimal gnLength = C1Packet.ConvertStringToNumber(payload, ref eppayloadIndex, EP_GNL_MaxParameterSize);
+			EP_GNL = gnLength;
 
 			Int32 payloadSize = 0;   // encompasses text & wchar sizes 
 			// Convert.ToInt32 rounds a fractional length to the nearest whole number, with halves
 			// going to the even neighbour, so 2.5 reads 2 characters and 3.5 reads 4. A negative
-			// length makes Substring throw ArgumentOutOfRangeException, and so does a length that
-			// runs past the end of the payload.
-			payloadSize = Convert.ToInt32(EP_GNL);
+			// length reads nothing, and a length that runs past the end of the payload reads only
+			// what remains.
+			payloadSize = GetPayloadTextLength(gnLength, payload, eppayloadIndex);
 
-			// Reads exactly EP_GNL characters as EP_GN and then strips trailing and leading '\0'
-			// padding. The length was just parsed into EP_GNL, which the setter clamps to
-			// -999..9999, so a value past 9999 still reads only 9999 characters and the following
-			// fields come out of step with the payload.
+			// Reads the parsed length as EP_GN and then strips trailing and leading '\0' padding.
+			// The length is taken as parsed rather than from the EP_GNL setter, so clamping or a
+			// refused value there does not move the following fields out of step.
 			EP_GN = payload.Substring(eppayloadIndex, payloadSize).Trim('\0');
 			// Strings carry no width field of their own, so the index has to be moved on by hand
 			// by the length read above.
 			eppayloadIndex += payloadSize;
 			EP_BN = C1Packet.ConvertStringToNumber(payload, ref eppayloadIndex, EP_BN_MaxParameterSize);
 			EP_PN = C1Packet.ConvertStringToNumber(payload, ref eppayloadIndex, EP_PN_MaxParameterSize);
-			EP_PVL = C1Packet.ConvertStringToNumber(payload, ref eppayloadIndex, EP_PVL_MaxParameterSize);
+			decimal pvLength = C1Packet.ConvertStringToNumber(payload, ref eppayloadIndex, EP_PVL_MaxParameterSize);
+			EP_PVL = pvLength;
 
-			payloadSize = Convert.ToInt32(EP_PVL);
+			payloadSize = GetPayloadTextLength(pvLength, payload, eppayloadIndex);
 
 			EP_PV = payload.Substring(eppayloadIndex, payloadSize).Trim('\0');
 			eppayloadIndex += payloadSize;
-			EP_MSGL = C1Packet.ConvertStringToNumber(payload, ref eppayloadIndex, EP_MSGL_MaxParameterSize);
+			decimal msgLength = C1Packet.ConvertStringToNumber(payload, ref eppayloadIndex, EP_MSGL_MaxParameterSize);
+			EP_MSGL = msgLength;
 
-			payloadSize = Convert.ToInt32(EP_MSGL);
+			payloadSize = GetPayloadTextLength(msgLength, payload, eppayloadIndex);
 
 			EP_MSG = payload.Substring(eppayloadIndex, payloadSize).Trim('\0');
 			eppayloadIndex += payloadSize;
+		}
+
+		private static int GetPayloadTextLength(decimal length, String payload, int index)
+		{
+			decimal remaining = Math.Max(0, payload.Length - index);
+			if(length < 0)
+				length = 0;
+			if(length > remaining)
+				length = remaining;
+			return Convert.ToInt32(length);
 		}
 
         #endregion
