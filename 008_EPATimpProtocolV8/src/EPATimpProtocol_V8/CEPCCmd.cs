@@ -56,9 +56,8 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            // Uses the identity hash while Equals compares contents, so equal commands can hash
-            // differently and should not be used as dictionary keys.
-            return base.GetHashCode();
+            // CEPC keeps the object hash, so hash fields that CEPC.Equals compares.
+            return _EPC == null ? 0 : HashCode.Combine(_EPC.ID, _EPC.EPC_EPT, _EPC.EPC_EPN, _EPC.EPC_BN, _EPC.EPC_PN);
         }
 
         // Checks to see if enough information has been provided to be valid.
