@@ -269,7 +269,18 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return (base.GetHashCode());
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _EPCF.EPCF_PVL.GetHashCode();
+                hash = hash * 31 + _EPCF.EPCF_PV.GetHashCode();
+                hash = hash * 31 + _EPCF.EPCF_MSGL.GetHashCode();
+                hash = hash * 31 + _EPCF.EPCF_MSG.GetHashCode();
+                hash = hash * 31 + _EPCF.ID.GetHashCode();
+                hash = hash * 31 + _EPCF.RmrLabel.GetHashCode();
+                hash = hash * 31 + _EPCF.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         // Checks to see if enough information has been provided to be valid.
