@@ -62,7 +62,8 @@ namespace EPATimpProtocol_V8
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			// CEPO keeps the object hash, so hash fields that CEPO.Equals compares.
+			return (_EPO == null) ? 0 : HashCode.Combine(_EPO.ID, _EPO.EPO_EPT, _EPO.EPO_EPN, _EPO.EPO_BN, _EPO.EPO_PN);
 		}
 		public virtual bool IsValid()
 		{
