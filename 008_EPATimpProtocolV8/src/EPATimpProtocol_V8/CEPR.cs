@@ -589,8 +589,8 @@ namespace EPATimpProtocol_V8
 		{
 			uint length = 0;
 
-			// Text fields have MaxParameterSize 0, so this is a fixed 2+4+4+4+2+4+4 = 24 and never
-			// counts the text itself.
+			// Text fields have MaxParameterSize 0, so the fixed 2+4+4+4+2+4+4 = 24 is followed by
+			// the length of the text itself.
 			length +=
 				 (EPR_EPT_MaxParameterSize) +
 				 (EPR_EPN_MaxParameterSize) +
@@ -603,7 +603,7 @@ namespace EPATimpProtocol_V8
 				 (EPR_MSGL_MaxParameterSize) +
 				 (EPR_MSG_MaxParameterSize) +
 				 (ID_MaxParameterSize) +
-				 (0);
+				 (uint)(EPR_GN.Length + EPR_PV.Length + EPR_MSG.Length);
 			payloadLength = string.Format("{0}", length);
 
 		}
