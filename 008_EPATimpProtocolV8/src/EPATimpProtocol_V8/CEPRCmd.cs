@@ -53,12 +53,12 @@ namespace EPATimpProtocol_V8
                 && _EPR.Equals(((CEPRCmd)other)._EPR);
         }
         /// <summary>
-        /// Equals compares the wrapped records, but the hash comes from object identity, so two
-        /// equal commands can hash differently.
+        /// Equals compares the wrapped records. CEPR keeps the object hash, so the hash comes from
+        /// fields that CEPR.Equals compares, and two equal commands hash alike.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _EPR == null ? 0 : HashCode.Combine(_EPR.ID, _EPR.EPR_EPT, _EPR.EPR_EPN, _EPR.EPR_BN, _EPR.EPR_PN);
         }
         public virtual bool IsValid()
         {
