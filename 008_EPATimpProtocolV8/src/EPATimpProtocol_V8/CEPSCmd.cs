@@ -52,11 +52,12 @@ namespace EPATimpProtocol_V8
                 && _EPS.Equals(((CEPSCmd)other)._EPS);
         }
         /// <summary>
-        /// Equals compares the wrapped records, but the hash comes from object identity.
+        /// Equals compares the wrapped records. CEPS keeps the object hash, so the hash comes from
+        /// fields that CEPS.Equals compares.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _EPS == null ? 0 : HashCode.Combine(_EPS.ID, _EPS.EPS_EPT, _EPS.EPS_EPN, _EPS.EPS_GN);
         }
         public virtual bool IsValid()
         {
