@@ -555,7 +555,24 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _EPSYNC.EPSYNC_EPT.GetHashCode();
+                hash = hash * 31 + _EPSYNC.EPSYNC_EPN.GetHashCode();
+                hash = hash * 31 + _EPSYNC.EPSYNC_GNL.GetHashCode();
+                hash = hash * 31 + (_EPSYNC.EPSYNC_GN == null ? 0 : _EPSYNC.EPSYNC_GN.GetHashCode());
+                hash = hash * 31 + _EPSYNC.EPSYNC_BN.GetHashCode();
+                hash = hash * 31 + _EPSYNC.EPSYNC_PN.GetHashCode();
+                hash = hash * 31 + _EPSYNC.EPSYNC_PVL.GetHashCode();
+                hash = hash * 31 + (_EPSYNC.EPSYNC_PV == null ? 0 : _EPSYNC.EPSYNC_PV.GetHashCode());
+                hash = hash * 31 + _EPSYNC.EPSYNC_MSGL.GetHashCode();
+                hash = hash * 31 + (_EPSYNC.EPSYNC_MSG == null ? 0 : _EPSYNC.EPSYNC_MSG.GetHashCode());
+                hash = hash * 31 + _EPSYNC.ID.GetHashCode();
+                hash = hash * 31 + (_EPSYNC.RmrLabel == null ? 0 : _EPSYNC.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_EPSYNC.RmrType == null ? 0 : _EPSYNC.RmrType.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
