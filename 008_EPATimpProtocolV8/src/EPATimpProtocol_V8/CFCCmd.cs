@@ -66,9 +66,8 @@ public class CFCCmd
 
     public override int GetHashCode()
     {
-        // Uses reference identity, so equal commands can hash differently; don't use this type as
-        // a dictionary key by value.
-        return base.GetHashCode();
+        // CFC keeps the object hash, so hash fields that CFC.Equals compares.
+        return _FC == null ? 0 : HashCode.Combine(_FC.ID, _FC.FC_EPT, _FC.FC_EPN, _FC.FC_FN);
     }
 
     public virtual bool IsValid()
