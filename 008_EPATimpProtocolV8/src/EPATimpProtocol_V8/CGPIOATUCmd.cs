@@ -69,7 +69,8 @@ namespace EPATimpProtocol_V8
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // CGPIOATU keeps the object hash, so hash fields that CGPIOATU.Equals compares.
+            return _GPIOATU == null ? 0 : HashCode.Combine(_GPIOATU.ID, _GPIOATU.GPIOATU_MSGL, _GPIOATU.GPIOATU_MSG);
         }
 
         //Return true if everything is OK.
