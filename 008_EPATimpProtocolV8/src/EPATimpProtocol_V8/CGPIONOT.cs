@@ -459,7 +459,20 @@ public  class CGPIONOT : INotifyPropertyChanged
         // override object.GetHashCode
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _GPIONOT.GPIONOT_BXNL.GetHashCode();
+                hash = hash * 31 + _GPIONOT.GPIONOT_BXN.GetHashCode();
+                hash = hash * 31 + _GPIONOT.GPIONOT_PVL.GetHashCode();
+                hash = hash * 31 + _GPIONOT.GPIONOT_PV.GetHashCode();
+                hash = hash * 31 + _GPIONOT.GPIONOT_MSGL.GetHashCode();
+                hash = hash * 31 + _GPIONOT.GPIONOT_MSG.GetHashCode();
+                hash = hash * 31 + _GPIONOT.ID.GetHashCode();
+                hash = hash * 31 + _GPIONOT.RmrLabel.GetHashCode();
+                hash = hash * 31 + _GPIONOT.RmrType.GetHashCode();
+                return hash;
+            }
         }
         public virtual bool IsValid()
         {
