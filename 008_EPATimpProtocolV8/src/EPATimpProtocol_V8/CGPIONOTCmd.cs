@@ -80,9 +80,8 @@ public  class CGPIONOTCmd
         // override object.GetHashCode
         public override int GetHashCode()
         {
-            // Reference-based hash paired with content-based Equals; equal commands need not hash
-            // alike.
-            return base.GetHashCode();
+            // The sub-block's value hash, as Equals compares the sub-blocks.
+            return _GPIONOT.GetHashCode();
         }
 
         public virtual bool IsValid()
