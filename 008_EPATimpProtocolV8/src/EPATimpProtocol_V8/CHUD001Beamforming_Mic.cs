@@ -808,9 +808,9 @@ namespace EPATimpProtocol_V8
 			// passed on to the chosen sub-block.
 			string preText  = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-			// Sub-block number 13 is the number this record uses for its own header, so requests
-			// for it produce no macro text here.
-			if(subBlockNumber != 13)
+			// Sub-block numbers 1 to 19 each name one of this record's sub-blocks, including 13
+			// for FILTER_4.
+			if(subBlockNumber >= 1 && subBlockNumber <= 19)
 			{
 				// Each sub-block number maps to one sub-block, in the same order the config string
 				// writes them.
