@@ -368,9 +368,9 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-			// The serial is appended as is, without padding to 32 characters, so a shorter serial
-			// moves the disable flag to an earlier offset than SetEPACommandPayload expects.
-			payload += HUD001Beamforming_MicEXP_EXP_SN;
+			// The serial is padded with NUL characters to 32 characters, so the disable flag sits
+			// at the offset SetEPACommandPayload expects.
+			payload += HUD001Beamforming_MicEXP_EXP_SN.PadRight((int)HUD001Beamforming_MicEXP_EXP_SN_MaxParameterSize, '\0');
 
             payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicEXP_EXP_DISABLE, HUD001Beamforming_MicEXP_EXP_DISABLE_MaxParameterSize, HUD001Beamforming_MicEXP_EXP_DISABLE.ToString().Length);
        	}
