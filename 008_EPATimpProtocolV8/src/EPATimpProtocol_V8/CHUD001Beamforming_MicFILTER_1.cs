@@ -907,18 +907,17 @@ namespace EPATimpProtocol_V8
 
 		/// <summary>
 		/// Appends to the existing payload rather than replacing it. The numeric fields are passed
-		/// with their max width. The string fields are appended as they stand with no padding, so a
-		/// short value shifts every later field against the fixed offsets SetEPACommandPayload
-		/// reads.
+		/// with their max width. The string fields are padded with NUL to their max width, so they
+		/// match the fixed offsets SetEPACommandPayload reads.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicFILTER_1_FILTER_1_TYPE,HUD001Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize,HUD001Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
-			payload += HUD001Beamforming_MicFILTER_1_FILTER_1_FCY;
-			payload += HUD001Beamforming_MicFILTER_1_FILTER_1_GAIN;
-			payload += HUD001Beamforming_MicFILTER_1_FILTER_1_SLOPE;
-			payload += HUD001Beamforming_MicFILTER_1_FILTER_1_SFT;
-			payload += HUD001Beamforming_MicFILTER_1_FILTER_1_BW;
+			payload += HUD001Beamforming_MicFILTER_1_FILTER_1_FCY.PadRight((int)HUD001Beamforming_MicFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+			payload += HUD001Beamforming_MicFILTER_1_FILTER_1_GAIN.PadRight((int)HUD001Beamforming_MicFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+			payload += HUD001Beamforming_MicFILTER_1_FILTER_1_SLOPE.PadRight((int)HUD001Beamforming_MicFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+			payload += HUD001Beamforming_MicFILTER_1_FILTER_1_SFT.PadRight((int)HUD001Beamforming_MicFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+			payload += HUD001Beamforming_MicFILTER_1_FILTER_1_BW.PadRight((int)HUD001Beamforming_MicFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(HUD001Beamforming_MicFILTER_1_FILTER_1_ENABLE,HUD001Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize,HUD001Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
 
 		}
