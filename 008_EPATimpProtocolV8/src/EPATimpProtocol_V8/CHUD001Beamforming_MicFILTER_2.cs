@@ -480,18 +480,18 @@ namespace EPATimpProtocol_V8
 
     /// <summary>
     /// Appends the fields in parameter-number order. TYPE and ENABLE go through
-    /// C1Packet.ConvertNumberToString with their widths of 3 and 6. The five strings are appended
-    /// as they are, with no padding, so a value shorter than its MaxParameterSize shifts every
-    /// later field when SetEPACommandPayload reads it back.
+    /// C1Packet.ConvertNumberToString with their widths of 3 and 6. The five strings are padded
+    /// with NUL characters to their MaxParameterSize widths, which SetEPACommandPayload strips
+    /// when it reads them back.
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload)
     {
       payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicFILTER_2_FILTER_2_TYPE, HUD001Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, HUD001Beamforming_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
-      payload += HUD001Beamforming_MicFILTER_2_FILTER_2_FCY;
-      payload += HUD001Beamforming_MicFILTER_2_FILTER_2_GAIN;
-      payload += HUD001Beamforming_MicFILTER_2_FILTER_2_SLOPE;
-      payload += HUD001Beamforming_MicFILTER_2_FILTER_2_SFT;
-      payload += HUD001Beamforming_MicFILTER_2_FILTER_2_BW;
+      payload += HUD001Beamforming_MicFILTER_2_FILTER_2_FCY.PadRight((int)HUD001Beamforming_MicFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+      payload += HUD001Beamforming_MicFILTER_2_FILTER_2_GAIN.PadRight((int)HUD001Beamforming_MicFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+      payload += HUD001Beamforming_MicFILTER_2_FILTER_2_SLOPE.PadRight((int)HUD001Beamforming_MicFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+      payload += HUD001Beamforming_MicFILTER_2_FILTER_2_SFT.PadRight((int)HUD001Beamforming_MicFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+      payload += HUD001Beamforming_MicFILTER_2_FILTER_2_BW.PadRight((int)HUD001Beamforming_MicFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
       payload += C1Packet.ConvertNumberToString((decimal)HUD001Beamforming_MicFILTER_2_FILTER_2_ENABLE, HUD001Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, HUD001Beamforming_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
     }
 
