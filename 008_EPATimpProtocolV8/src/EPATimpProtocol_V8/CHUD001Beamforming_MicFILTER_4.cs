@@ -687,16 +687,16 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Appends to the existing payload in parameter order 1 to 7. TYPE and ENABLE go through
         /// the C1Packet number formatter with their MaxParameterSize. The string fields are
-        /// appended exactly as stored.
+        /// padded with NUL characters to their MaxParameterSize.
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         {
             payload = payload + C1Packet.ConvertNumberToString(HUD001Beamforming_MicFILTER_4_FILTER_4_TYPE, HUD001Beamforming_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize, HUD001Beamforming_MicFILTER_4_FILTER_4_TYPE.ToString().Length);
-            payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_FCY;
-            payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_GAIN;
-            payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_SLOPE;
-            payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_SFT;
-            payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_BW;
+            payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_FCY.PadRight((Int32)HUD001Beamforming_MicFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+            payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_GAIN.PadRight((Int32)HUD001Beamforming_MicFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+            payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_SLOPE.PadRight((Int32)HUD001Beamforming_MicFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+            payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_SFT.PadRight((Int32)HUD001Beamforming_MicFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+            payload = payload + HUD001Beamforming_MicFILTER_4_FILTER_4_BW.PadRight((Int32)HUD001Beamforming_MicFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
             payload = payload + C1Packet.ConvertNumberToString(HUD001Beamforming_MicFILTER_4_FILTER_4_ENABLE, HUD001Beamforming_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize, HUD001Beamforming_MicFILTER_4_FILTER_4_ENABLE.ToString().Length);
         }
 
