@@ -371,7 +371,10 @@ public class CHUD001Beamforming_MicINPUT_CHANNEL : System.ComponentModel.INotify
     */
     public override int GetHashCode()
 	{
-		return base.GetHashCode();
+		return HashCode.Combine(_HUD001Beamforming_MicINPUT_CHANNEL.HUD001Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER,
+			_HUD001Beamforming_MicINPUT_CHANNEL.ID,
+			_HUD001Beamforming_MicINPUT_CHANNEL.RmrLabel,
+			_HUD001Beamforming_MicINPUT_CHANNEL.RmrType);
 	}	// GetHashCode
 
     public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
