@@ -463,12 +463,11 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The strings are appended without padding, so the result is only 96 characters long
-            // when each field is exactly 32 characters. A reader expecting fixed fields would
-            // otherwise lose alignment.
-            payload += HUD001Beamforming_MicUNIT_UNIT_MODEL;
-            payload += HUD001Beamforming_MicUNIT_UNIT_SN;
-            payload += HUD001Beamforming_MicUNIT_UNIT_PCB_NUMBER;
+            // Each string is padded with NUL characters to 32, so the result is always 96
+            // characters long and matches the fixed fields read by SetEPACommandPayload.
+            payload += HUD001Beamforming_MicUNIT_UNIT_MODEL.PadRight(32, '\0');
+            payload += HUD001Beamforming_MicUNIT_UNIT_SN.PadRight(32, '\0');
+            payload += HUD001Beamforming_MicUNIT_UNIT_PCB_NUMBER.PadRight(32, '\0');
         }
         /// <summary>
         /// This expects at least 96 characters; Substring throws ArgumentOutOfRangeException on a
