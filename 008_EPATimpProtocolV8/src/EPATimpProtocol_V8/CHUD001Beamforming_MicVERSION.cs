@@ -557,11 +557,11 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The strings are appended without padding. The result is only 384 characters long
-            // when every version field already fills its 128-character slot.
-            payload = payload + HUD001Beamforming_MicVERSION_VERSION_MDO;
-            payload = payload + HUD001Beamforming_MicVERSION_VERSION_APP;
-            payload = payload + HUD001Beamforming_MicVERSION_VERSION_FPGA;
+            // Each string is padded with NUL characters to its 128-character slot, so the result
+            // is 384 characters long.
+            payload = payload + HUD001Beamforming_MicVERSION_VERSION_MDO.PadRight((int)HUD001Beamforming_MicVERSION_VERSION_MDO_MaxParameterSize, '\0');
+            payload = payload + HUD001Beamforming_MicVERSION_VERSION_APP.PadRight((int)HUD001Beamforming_MicVERSION_VERSION_APP_MaxParameterSize, '\0');
+            payload = payload + HUD001Beamforming_MicVERSION_VERSION_FPGA.PadRight((int)HUD001Beamforming_MicVERSION_VERSION_FPGA_MaxParameterSize, '\0');
         }
 
         /// <summary>
