@@ -437,9 +437,9 @@ public class CHUD001Bluetooth_ExpUNIT : INotifyPropertyChanged
     /// </param >
     public virtual void GetEPACommandPayload(ref string payload)
     {
-        payload += this.HUD001Bluetooth_ExpUNIT_UNIT_MODEL;
-        payload += this.HUD001Bluetooth_ExpUNIT_UNIT_SN;
-        payload += this.HUD001Bluetooth_ExpUNIT_UNIT_PCB_NUMBER;
+        payload += this.HUD001Bluetooth_ExpUNIT_UNIT_MODEL.PadRight((int)HUD001Bluetooth_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+        payload += this.HUD001Bluetooth_ExpUNIT_UNIT_SN.PadRight((int)HUD001Bluetooth_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+        payload += this.HUD001Bluetooth_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)HUD001Bluetooth_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
     }
 
     /// <summary >
