@@ -351,9 +351,16 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public override int GetHashCode()
         {
-            // The hash code comes from object identity, so two instances that are Equal can hash
-            // differently. Hash-based collections will treat them as distinct keys.
-            return base.GetHashCode();
+            // The hash code comes from the same four fields that Equals compares.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _HUD001Bluetooth_Exp_RxINPUT_CHANNEL.HUD001Bluetooth_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.GetHashCode();
+                hash = hash * 31 + _HUD001Bluetooth_Exp_RxINPUT_CHANNEL.ID.GetHashCode();
+                hash = hash * 31 + (_HUD001Bluetooth_Exp_RxINPUT_CHANNEL.RmrLabel == null ? 0 : _HUD001Bluetooth_Exp_RxINPUT_CHANNEL.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_HUD001Bluetooth_Exp_RxINPUT_CHANNEL.RmrType == null ? 0 : _HUD001Bluetooth_Exp_RxINPUT_CHANNEL.RmrType.GetHashCode());
+                return hash;
+            }
         }
 
         /// <summary>
