@@ -738,9 +738,9 @@ public class CHUD001Bluetooth_Exp_TxLEVEL : INotifyPropertyChanged
 		payload += C1Packet.ConvertNumberToString(HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MUTE, HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MUTE_MaxParameterSize, HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MUTE.ToString().Length);
 		payload += C1Packet.ConvertNumberToString(HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN, HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 		payload += C1Packet.ConvertNumberToString(HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN, HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, HUD001Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-		// The label is appended as it stands, while the reader expects a 129-character slot after
-		// the numeric fields.
-		payload += HUD001Bluetooth_Exp_TxLEVEL_LEVEL_LABEL;
+		// The label is NUL-padded to its 129-character slot, which the reader expects after the
+		// numeric fields.
+		payload += HUD001Bluetooth_Exp_TxLEVEL_LEVEL_LABEL.PadRight((int)HUD001Bluetooth_Exp_TxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 	}
 
 	/// <summary>
