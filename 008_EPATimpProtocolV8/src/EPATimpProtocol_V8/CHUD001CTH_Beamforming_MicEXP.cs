@@ -290,7 +290,7 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // EXP_SN
-            payload += HUD001CTH_Beamforming_MicEXP_EXP_SN;
+            payload += HUD001CTH_Beamforming_MicEXP_EXP_SN.PadRight((int)HUD001CTH_Beamforming_MicEXP_EXP_SN_MaxParameterSize, '\0');
             // EXP_DISABLE
             payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_MicEXP_EXP_DISABLE, HUD001CTH_Beamforming_MicEXP_EXP_DISABLE_MaxParameterSize, HUD001CTH_Beamforming_MicEXP_EXP_DISABLE.ToString().Length);
         }
