@@ -669,14 +669,13 @@ namespace EPATimpProtocol_V8
 			// TYPE and ENABLE are written as numbers padded to their MaxParameterSize width, 3 and
 			// 6 characters, so a value like 5 takes 3 characters rather than 1.
 			payload += C1Packet.ConvertNumberToString(this.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_TYPE, HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, this.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
-			// String fields are appended as stored, without padding, so the payload only has the
-			// fixed layout SetEPACommandPayload expects when each string is exactly its full
-			// width; the setters accept shorter strings, including empty ones.
-			payload += this.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_FCY;
-			payload += this.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_GAIN;
-			payload += this.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_SLOPE;
-			payload += this.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_SFT;
-			payload += this.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_BW;
+			// String fields are right-padded with NUL to their MaxParameterSize width, so the
+			// payload keeps the fixed layout SetEPACommandPayload expects even for shorter strings.
+			payload += this.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_FCY.PadRight((int)HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+			payload += this.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_GAIN.PadRight((int)HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+			payload += this.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_SLOPE.PadRight((int)HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+			payload += this.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_SFT.PadRight((int)HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+			payload += this.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_BW.PadRight((int)HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(this.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_ENABLE, HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, this.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
 		}
 
