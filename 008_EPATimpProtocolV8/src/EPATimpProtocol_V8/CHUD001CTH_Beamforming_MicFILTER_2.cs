@@ -676,9 +676,9 @@ namespace EPATimpProtocol_V8
 			payloadLength = String.Format("{0}",((UInt32)payloadLengthBeforeConvert));
 		}
 		/// <summary>
-		/// The field order here must match SetEPACommandPayload. The string fields are appended as
-		/// they are, so the receiver's fixed-width reads expect each string to fill its
-		/// MaxParameterSize. This appends to payload rather than replacing it.
+		/// The field order here must match SetEPACommandPayload. The string fields are padded with
+		/// NUL to their MaxParameterSize, so each one fills the receiver's fixed-width read.
+		/// This appends to payload rather than replacing it.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
@@ -686,11 +686,11 @@ namespace EPATimpProtocol_V8
 			// TYPE is formatted through C1Packet with a width of 3, and the current digit count is
 			// passed in as well.
 			payload += C1Packet.ConvertNumberToString((decimal)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE, HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
-			payload += HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_FCY;
-			payload += HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_GAIN;
-			payload += HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SLOPE;
-			payload += HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SFT;
-			payload += HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_BW;
+			payload += HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_FCY.PadRight((int)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+			payload += HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_GAIN.PadRight((int)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+			payload += HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SLOPE.PadRight((int)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+			payload += HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SFT.PadRight((int)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+			payload += HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_BW.PadRight((int)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString((decimal)HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE, HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
 		}
 		/// <summary>
