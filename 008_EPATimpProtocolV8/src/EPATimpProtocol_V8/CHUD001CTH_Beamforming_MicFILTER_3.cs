@@ -721,14 +721,14 @@ using PelreTix;
             // current digit count is passed alongside, so the helper receives both the field width
             // and the length of the text to place in it.
             payload += C1Packet.ConvertNumberToString(this.HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_TYPE, HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, this.HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
-            // The string fields are appended exactly as stored, with no padding in this method.
-            // SetEPACommandPayload reads them back at fixed widths of 10, 7, 7, 3 and 7. The two
-            // agree only when each stored string already fills its width.
-            payload += this.HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_FCY;
-            payload += this.HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_GAIN;
-            payload += this.HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_SLOPE;
-            payload += this.HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_SFT;
-            payload += this.HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_BW;
+            // The string fields are padded on the right with NUL characters to their fixed widths.
+            // SetEPACommandPayload reads them back at fixed widths of 10, 7, 7, 3 and 7 and trims
+            // the NUL padding.
+            payload += this.HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_FCY.PadRight((int)HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+            payload += this.HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_GAIN.PadRight((int)HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload += this.HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_SLOPE.PadRight((int)HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload += this.HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_SFT.PadRight((int)HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+            payload += this.HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_BW.PadRight((int)HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
             // ENABLE is written with a width of 6, the same width SetEPACommandPayload uses to
             // read it back.
             payload += C1Packet.ConvertNumberToString(this.HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_ENABLE, HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, this.HUD001CTH_Beamforming_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
