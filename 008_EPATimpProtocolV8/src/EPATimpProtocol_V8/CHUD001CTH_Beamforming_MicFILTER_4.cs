@@ -601,17 +601,17 @@ namespace EPATimpProtocol_V8
 
 		/// <summary>
 		/// Field order here must match SetEPACommandPayload. The numeric fields are written at
-		/// their MaxParameterSize widths. The string fields are appended as stored, and the reader
-		/// expects them at 10, 7, 7, 3 and 7 characters.
+		/// their MaxParameterSize widths. The string fields are padded with NUL to 10, 7, 7, 3 and
+		/// 7 characters, the widths the reader expects.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload = payload + C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_TYPE, HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize, HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_TYPE.ToString().Length);
-			payload = payload + HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_FCY;
-			payload = payload + HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_GAIN;
-			payload = payload + HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_SLOPE;
-			payload = payload + HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_SFT;
-			payload = payload + HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_BW;
+			payload = payload + HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_FCY.PadRight(10, '\0');
+			payload = payload + HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_GAIN.PadRight(7, '\0');
+			payload = payload + HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_SLOPE.PadRight(7, '\0');
+			payload = payload + HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_SFT.PadRight(3, '\0');
+			payload = payload + HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_BW.PadRight(7, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_ENABLE, HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize, HUD001CTH_Beamforming_MicFILTER_4_FILTER_4_ENABLE.ToString().Length);
 
 		}
