@@ -380,8 +380,9 @@ namespace DeviceManagers.BMA360Dante
         public static object GetValueFromString(string val, byte propertyTypeId = (byte)Constants.EDataType.NONE)
         {
             val = val.Trim();
-            // Every "0x" is removed before the value is parsed, so hex-looking text is then read
-            // as decimal digits.
+            // Every "0x" is removed before the value is parsed. A value that started with "0x" is
+            // parsed as hexadecimal for the integer types.
+            var isHex = val.StartsWith("0x", StringComparison.InvariantCulture);
             val = val.Replace("0x", "");
 
             if (propertyTypeId == (byte)Constants.EDataType.NONE)
@@ -399,19 +400,19 @@ namespace DeviceManagers.BMA360Dante
                 case Constants.EDataType.UINT_8:            // BYTE
                     // Parsing a byte through decimal lets replies like "3.0" be read. Fractions
                     // are rounded, and out-of-range values throw.
-                    return Convert.ToByte(Convert.ToDecimal(val, _Culture), _Culture);
+                    return isHex ? Convert.ToByte(val, 16) : Convert.ToByte(Convert.ToDecimal(val, _Culture), _Culture);
                 case Constants.EDataType.UINT_16:           // UINT16
-                    return Convert.ToUInt16(val, _Culture);
+                    return isHex ? Convert.ToUInt16(val, 16) : Convert.ToUInt16(val, _Culture);
                 case Constants.EDataType.UINT_32:           // UINT32
-                    return Convert.ToUInt32(val, _Culture);
+                    return isHex ? Convert.ToUInt32(val, 16) : Convert.ToUInt32(val, _Culture);
                 case Constants.EDataType.UINT_64:           // UINT64
-                    return Convert.ToUInt64(val, _Culture);
+                    return isHex ? Convert.ToUInt64(val, 16) : Convert.ToUInt64(val, _Culture);
                 case Constants.EDataType.INT_16:            // INT16
-                    return Convert.ToInt16(val, _Culture);
+                    return isHex ? Convert.ToInt16(val, 16) : Convert.ToInt16(val, _Culture);
                 case Constants.EDataType.INT_32:            // INT32
-                    return Convert.ToInt32(val, _Culture);
+                    return isHex ? Convert.ToInt32(val, 16) : Convert.ToInt32(val, _Culture);
                 case Constants.EDataType.INT_64:            // INT64
-                    return Convert.ToInt64(val, _Culture);
+                    return isHex ? Convert.ToInt64(val, 16) : Convert.ToInt64(val, _Culture);
                 case Constants.EDataType.FLOAT_32:          // FLOAT32
                     return Convert.ToSingle(val, _Culture);
                 case Constants.EDataType.BOOLEAN:           // Boolean
