@@ -1677,7 +1677,7 @@ namespace DeviceManagers.Timp
                             // byte starts a packet.
                             FindStartOfV9Packet(ref data);
                             // Ensure we have a whole packet before trying to examine it.
-                            while (!HaveWholeV9Packet(ref data, ref leftOverData))
+                            while (!_StopReceiveThread && !HaveWholeV9Packet(ref data, ref leftOverData))
                             {
                                 var moreData = GetRawDataFromQueue();
                                 if (moreData != null && moreData.Length > 0)
@@ -1699,7 +1699,10 @@ namespace DeviceManagers.Timp
                                     }
                                 }
                                 else
+                                {
                                     _Logger.Debug("Tried to get more data. Couldn't.");
+                                    Thread.Sleep(1);
+                                }
                                 if ((data == null || data.Length == 0) &&
                                     (leftOverData == null || leftOverData.Length == 0))
                                     break;
