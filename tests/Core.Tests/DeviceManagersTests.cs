@@ -481,6 +481,9 @@ namespace Core.Tests
             Assert.Equal(mic.LocationID, reply.LocationID);
             Assert.Equal(CChannelBase.MutePropertyID, reply.PropertyID);
             Assert.Equal(1, Convert.ToInt32(reply.ObjectData));
+            // A bare talker-height line (its keys name a beam zone next) is no command.
+            Assert.Equal(EErrorCode.NoError, translator.TranslateCommand(Encoding.ASCII.GetBytes("TLKHEIGHT" + Environment.NewLine), out List<ICmd> none));
+            Assert.Empty(none);
 
             // A USB unit: the same kind of line, answered in a zero-padded HID input report.
             var usb = new DeviceManagers.Torvito.CommandTranslator();
@@ -567,6 +570,7 @@ namespace Core.Tests
             Assert.Equal(4, sent.Count);
             // An add goes to the device with every meter subscribed; a remove with the ones dropped.
             Assert.Equal(new[] { a, b }, sent[1].Meter);
+            Assert.Equal(2u, sent[1].Count);
             Assert.Equal(1u, sent[2].Meter[0].LocationID.IDNode[0].ObjectID);
             Assert.Equal(0, sent[3].Enable);
 

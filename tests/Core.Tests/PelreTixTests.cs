@@ -47,6 +47,8 @@ namespace Core.Tests
                 + C1Packet.ConvertNumberToString(-42, 5, 3)
                 + C1Packet.ConvertNumberToString(1.5m, 5, 3);
             Assert.Equal("00123-0042001.5", text);
+            // a number shorter than its field
+            Assert.Equal("0005", C1Packet.ConvertNumberToString(5, 4, 7));
 
             int index = 0;
             Assert.Equal(123m, C1Packet.ConvertStringToNumber(text, ref index, 5));
@@ -88,6 +90,8 @@ namespace Core.Tests
             Assert.Equal(7u, back.Response);
             Assert.Equal("<A/>42", back.PayloadData);
 
+            // A frame cut off before its end byte is refused.
+            Assert.False(back.SetDataFromStream(frame[..^1]));
             frame[frame.Length - 1] = 0;
             Assert.False(back.SetDataFromStream(frame));
             Assert.Equal(CommPacketStruct.EErrorCodes.InvalidLastByte, back.LastError);
