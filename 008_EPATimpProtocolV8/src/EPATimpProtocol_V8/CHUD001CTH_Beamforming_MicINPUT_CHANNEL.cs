@@ -281,7 +281,14 @@ namespace EPATimpProtocol_V8
         //! @returns unique hash for the class.
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _HUD001CTH_Beamforming_MicINPUT_CHANNEL.HUD001CTH_Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.GetHashCode();
+                hash = hash * 31 + _HUD001CTH_Beamforming_MicINPUT_CHANNEL.ID.GetHashCode();
+                hash = hash * 31 + (_HUD001CTH_Beamforming_MicINPUT_CHANNEL.RmrLabel == null ? 0 : _HUD001CTH_Beamforming_MicINPUT_CHANNEL.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_HUD001CTH_Beamforming_MicINPUT_CHANNEL.RmrType == null ? 0 : _HUD001CTH_Beamforming_MicINPUT_CHANNEL.RmrType.GetHashCode());
+                return hash;
+            }
         }
 
         //! Check if any property is valid
