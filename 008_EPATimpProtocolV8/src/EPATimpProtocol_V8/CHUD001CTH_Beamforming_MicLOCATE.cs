@@ -343,7 +343,17 @@ namespace EPATimpProtocol_V8
         }	
         public override int GetHashCode() 	
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _HUD001CTH_Beamforming_MicLOCATE.HUD001CTH_Beamforming_MicLOCATE_LOCATE_MODE.GetHashCode();
+                hash = hash * 31 + _HUD001CTH_Beamforming_MicLOCATE.HUD001CTH_Beamforming_MicLOCATE_LOCATE_TIMEOUT.GetHashCode();
+                hash = hash * 31 + _HUD001CTH_Beamforming_MicLOCATE.HUD001CTH_Beamforming_MicLOCATE_LOCATE_ENABLE.GetHashCode();
+                hash = hash * 31 + _HUD001CTH_Beamforming_MicLOCATE.ID.GetHashCode();
+                hash = hash * 31 + (_HUD001CTH_Beamforming_MicLOCATE.RmrLabel == null ? 0 : _HUD001CTH_Beamforming_MicLOCATE.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_HUD001CTH_Beamforming_MicLOCATE.RmrType == null ? 0 : _HUD001CTH_Beamforming_MicLOCATE.RmrType.GetHashCode());
+                return hash;
+            }
         }
         public virtual bool IsValid()	
         {
