@@ -598,9 +598,9 @@ namespace EPATimpProtocol_V8
         {
             // The three strings are appended first and in this order, because SetEPACommandPayload
             // reads them back by position.
-            payload += HUD001CTH_Beamforming_MicUNIT_UNIT_MODEL;
-            payload += HUD001CTH_Beamforming_MicUNIT_UNIT_SN;
-            payload += HUD001CTH_Beamforming_MicUNIT_UNIT_PCB_NUMBER;
+            payload += HUD001CTH_Beamforming_MicUNIT_UNIT_MODEL.PadRight((int)HUD001CTH_Beamforming_MicUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+            payload += HUD001CTH_Beamforming_MicUNIT_UNIT_SN.PadRight((int)HUD001CTH_Beamforming_MicUNIT_UNIT_SN_MaxParameterSize, '\0');
+            payload += HUD001CTH_Beamforming_MicUNIT_UNIT_PCB_NUMBER.PadRight((int)HUD001CTH_Beamforming_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
             // Each byte is written as a decimal in a field of the metadata width of 6, and the
             // value's own digit count is passed along. For example, a power of 20 is passed with
             // length 2.
