@@ -664,16 +664,15 @@ namespace EPATimpProtocol_V8
 		/// <param Name="payload">\The byte array of values that represent the payload</param>  
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// The string fields are appended as they are, with no padding to their
-			// MaxParameterSize. A short value such as an FCY of "1000" adds 4 characters, not 10,
-			// so SetEPACommandPayload reads later fields at the wrong offsets unless the caller
-			// pads them.
+			// The string fields are padded with NUL characters to their MaxParameterSize. A short
+			// value such as an FCY of "1000" still takes 10 characters, so SetEPACommandPayload
+			// reads later fields at the right offsets.
 			payload += C1Packet.ConvertNumberToString((decimal)HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE, HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length);
-			payload += HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_FCY;
-			payload += HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN;
-			payload += HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE;
-			payload += HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_SFT;
-			payload += HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_BW;
+			payload += HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_FCY.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+			payload += HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+			payload += HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+			payload += HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_SFT.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+			payload += HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_BW.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 			// ENABLE takes a 6-character slot even though its values only go from 0 to 2. This
 			// must stay equal to ENABLE_MaxParameterSize so the reader stays in step.
 			payload += C1Packet.ConvertNumberToString((decimal)HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE, HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, HUD001CTH_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length);
