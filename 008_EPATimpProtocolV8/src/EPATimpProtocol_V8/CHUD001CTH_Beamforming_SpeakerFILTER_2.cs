@@ -706,16 +706,16 @@ namespace EPATimpProtocol_V8 {
         
         public virtual void GetEPACommandPayload(ref string payload) {
             // The numeric fields are formatted by C1Packet using their maximum size. The string
-            // fields are appended exactly as stored, with no padding. The payload is appended to
+            // fields are padded with NUL characters to their maximum size. The payload is appended to
             // whatever the caller passes in.
             payload = (payload + C1Packet.ConvertNumberToString((decimal)this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE, HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize/* MaxParamterSize */, this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length));
             // Field order must stay TYPE, FCY, GAIN, SLOPE, SFT, BW, ENABLE, because
             // SetEPACommandPayload reads them back in this order.
-            payload = (payload + this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_FCY);
-            payload = (payload + this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN);
-            payload = (payload + this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE);
-            payload = (payload + this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_SFT);
-            payload = (payload + this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_BW);
+            payload = (payload + this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_FCY.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0'));
+            payload = (payload + this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0'));
+            payload = (payload + this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0'));
+            payload = (payload + this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_SFT.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0'));
+            payload = (payload + this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_BW.PadRight((int)HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_BW_MaxParameterSize, '\0'));
             payload = (payload + C1Packet.ConvertNumberToString((decimal)this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE, HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize/* MaxParamterSize */, this.HUD001CTH_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length));
         }
         
