@@ -495,7 +495,7 @@ namespace EPATimpProtocol_V8
 
     /// <summary>
     /// The field order and widths must match SetEPACommandPayload, which reads the fields back in
-    /// this same sequence. The label is appended as it is.
+    /// this same sequence. The label is padded with NUL characters to its full width.
     /// </summary>
     public virtual void GetEPACommandPayload(ref String payload)
     {
@@ -504,7 +504,7 @@ namespace EPATimpProtocol_V8
       payload += C1Packet.ConvertNumberToString((Decimal)HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
       payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN.ToString().Length);
       payload += C1Packet.ConvertNumberToString(HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-      payload += HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_LABEL;
+      payload += HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_LABEL.PadRight((Int32)HUD001CTH_Beamforming_SpeakerLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
     }
 
     /// <summary>
