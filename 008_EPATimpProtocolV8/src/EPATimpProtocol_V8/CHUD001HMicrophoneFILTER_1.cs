@@ -776,16 +776,15 @@ namespace EPATimpProtocol_V8
             // The type is written as a number padded to its maximum width of 3. The third argument
             // is the digit count of the current value, for example 1 for type 7 and 2 for type 11.
             payload +=  C1Packet.ConvertNumberToString((decimal)HUD001HMicrophoneFILTER_1_FILTER_1_TYPE, HUD001HMicrophoneFILTER_1_FILTER_1_TYPE_MaxParameterSize, HUD001HMicrophoneFILTER_1_FILTER_1_TYPE.ToString().Length);
-            // The string fields are appended exactly as stored. This method adds no padding to
-            // them, so a value shorter than its field width shifts every later field relative to
+            // The string fields are padded with NUL to their field widths, so every field sits at
             // the fixed offsets that SetEPACommandPayload reads.
-            payload +=  HUD001HMicrophoneFILTER_1_FILTER_1_FCY;
-            payload +=  HUD001HMicrophoneFILTER_1_FILTER_1_GAIN;
-            payload +=  HUD001HMicrophoneFILTER_1_FILTER_1_SLOPE;
-            payload +=  HUD001HMicrophoneFILTER_1_FILTER_1_SFT;
-            payload +=  HUD001HMicrophoneFILTER_1_FILTER_1_BW;
-            // Enable is padded to a width of 6, so a full payload with every string at its maximum
-            // length is 3+10+7+7+3+7+6 = 43 characters. That is the same figure
+            payload +=  HUD001HMicrophoneFILTER_1_FILTER_1_FCY.PadRight(10, '\0');
+            payload +=  HUD001HMicrophoneFILTER_1_FILTER_1_GAIN.PadRight(7, '\0');
+            payload +=  HUD001HMicrophoneFILTER_1_FILTER_1_SLOPE.PadRight(7, '\0');
+            payload +=  HUD001HMicrophoneFILTER_1_FILTER_1_SFT.PadRight(3, '\0');
+            payload +=  HUD001HMicrophoneFILTER_1_FILTER_1_BW.PadRight(7, '\0');
+            // Enable is padded to a width of 6, so a full payload is always
+            // 3+10+7+7+3+7+6 = 43 characters. That is the same figure
             // GetEPAPayloadLength reports.
             payload +=  C1Packet.ConvertNumberToString((decimal)HUD001HMicrophoneFILTER_1_FILTER_1_ENABLE, HUD001HMicrophoneFILTER_1_FILTER_1_ENABLE_MaxParameterSize, HUD001HMicrophoneFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
