@@ -667,7 +667,20 @@ this.RmrType = hud001hmicrophonefilter_4.RmrType;
         /// A 32-bit signed integer that is the hash code for this instance.
         /// </returns>
         public override Int32 GetHashCode() {
-            return base.GetHashCode();
+            unchecked {
+                int hash = 17;
+                hash = hash * 31 + this._HUD001HMicrophoneFILTER_4.HUD001HMicrophoneFILTER_4_FILTER_4_TYPE.GetHashCode();
+                hash = hash * 31 + (this._HUD001HMicrophoneFILTER_4.HUD001HMicrophoneFILTER_4_FILTER_4_FCY == null ? 0 : this._HUD001HMicrophoneFILTER_4.HUD001HMicrophoneFILTER_4_FILTER_4_FCY.GetHashCode());
+                hash = hash * 31 + (this._HUD001HMicrophoneFILTER_4.HUD001HMicrophoneFILTER_4_FILTER_4_GAIN == null ? 0 : this._HUD001HMicrophoneFILTER_4.HUD001HMicrophoneFILTER_4_FILTER_4_GAIN.GetHashCode());
+                hash = hash * 31 + (this._HUD001HMicrophoneFILTER_4.HUD001HMicrophoneFILTER_4_FILTER_4_SLOPE == null ? 0 : this._HUD001HMicrophoneFILTER_4.HUD001HMicrophoneFILTER_4_FILTER_4_SLOPE.GetHashCode());
+                hash = hash * 31 + (this._HUD001HMicrophoneFILTER_4.HUD001HMicrophoneFILTER_4_FILTER_4_SFT == null ? 0 : this._HUD001HMicrophoneFILTER_4.HUD001HMicrophoneFILTER_4_FILTER_4_SFT.GetHashCode());
+                hash = hash * 31 + (this._HUD001HMicrophoneFILTER_4.HUD001HMicrophoneFILTER_4_FILTER_4_BW == null ? 0 : this._HUD001HMicrophoneFILTER_4.HUD001HMicrophoneFILTER_4_FILTER_4_BW.GetHashCode());
+                hash = hash * 31 + this._HUD001HMicrophoneFILTER_4.HUD001HMicrophoneFILTER_4_FILTER_4_ENABLE.GetHashCode();
+                hash = hash * 31 + this._HUD001HMicrophoneFILTER_4.ID.GetHashCode();
+                hash = hash * 31 + (this._HUD001HMicrophoneFILTER_4.RmrLabel == null ? 0 : this._HUD001HMicrophoneFILTER_4.RmrLabel.GetHashCode());
+                hash = hash * 31 + (this._HUD001HMicrophoneFILTER_4.RmrType == null ? 0 : this._HUD001HMicrophoneFILTER_4.RmrType.GetHashCode());
+                return hash;
+            }
         }
         
         /// <summary>
