@@ -3,6 +3,7 @@ namespace EPATimpProtocol_V8
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
+    using System.Globalization;
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
     using PelreTix;
@@ -766,18 +767,18 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            // Each line ends in CRLF. string.Format uses the current culture, so decimal values
-            // take that culture's decimal separator.
+            // Each line ends in CRLF. Decimal values are formatted with the invariant culture, so
+            // they always use a point as the decimal separator.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)1, HUD001HMicrophoneGATING_GATING_GROUP);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)2, HUD001HMicrophoneGATING_GATING_NONE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)3, HUD001HMicrophoneGATING_GATING_MODE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)4, HUD001HMicrophoneGATING_GATING_CHAIRMAN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)5, HUD001HMicrophoneGATING_GATING_PA_ADAPT);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)6, HUD001HMicrophoneGATING_GATING_ADAPT_AMB);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)7, HUD001HMicrophoneGATING_GATING_AMB_LEVEL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)8, HUD001HMicrophoneGATING_GATING_OFF_ATTEN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)9, HUD001HMicrophoneGATING_GATING_GATE_RATIO);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)10, HUD001HMicrophoneGATING_GATING_HOLD_TIME);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)7, HUD001HMicrophoneGATING_GATING_AMB_LEVEL);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)8, HUD001HMicrophoneGATING_GATING_OFF_ATTEN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)9, HUD001HMicrophoneGATING_GATING_GATE_RATIO);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)10, HUD001HMicrophoneGATING_GATING_HOLD_TIME);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)11, HUD001HMicrophoneGATING_GATING_DECAY_RATE);
             // The status is written as line 12 even when it is empty, which leaves a trailing
             // comma before the CRLF.
