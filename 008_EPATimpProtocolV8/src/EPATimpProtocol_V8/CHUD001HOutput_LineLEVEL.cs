@@ -652,8 +652,8 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(HUD001HOutput_LineLEVEL_LEVEL_POLARITY, HUD001HOutput_LineLEVEL_LEVEL_POLARITY_MaxParameterSize, HUD001HOutput_LineLEVEL_LEVEL_POLARITY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD001HOutput_LineLEVEL_LEVEL_MAX_GAIN, HUD001HOutput_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, HUD001HOutput_LineLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD001HOutput_LineLEVEL_LEVEL_MIN_GAIN, HUD001HOutput_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, HUD001HOutput_LineLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended as is, without padding to its 129-character field.
-            payload += HUD001HOutput_LineLEVEL_LEVEL_LABEL;
+            // The label is padded with NUL characters to its 129-character field.
+            payload += HUD001HOutput_LineLEVEL_LEVEL_LABEL.PadRight((int)HUD001HOutput_LineLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
