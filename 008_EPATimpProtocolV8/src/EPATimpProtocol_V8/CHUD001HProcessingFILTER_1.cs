@@ -514,17 +514,17 @@ namespace EPATimpProtocol_V8
     /// <summary>
     /// Appends to the existing payload and does not clear it first, so the caller must pass an
     /// empty string to get this block alone. The numeric fields go through C1Packet with their
-    /// MaxParameterSize widths. The text fields are appended exactly as stored, with no padding
-    /// added here.
+    /// MaxParameterSize widths. The text fields are padded with NUL characters to their
+    /// MaxParameterSize widths.
     /// </summary>
     public virtual void GetEPACommandPayload( ref string payload )
     {
       payload += C1Packet.ConvertNumberToString( HUD001HProcessingFILTER_1_FILTER_1_TYPE , HUD001HProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize , HUD001HProcessingFILTER_1_FILTER_1_TYPE.ToString().Length );
-      payload += HUD001HProcessingFILTER_1_FILTER_1_FCY;
-      payload += HUD001HProcessingFILTER_1_FILTER_1_GAIN;
-      payload += HUD001HProcessingFILTER_1_FILTER_1_SLOPE;
-      payload += HUD001HProcessingFILTER_1_FILTER_1_SFT;
-      payload += HUD001HProcessingFILTER_1_FILTER_1_BW;
+      payload += HUD001HProcessingFILTER_1_FILTER_1_FCY.PadRight( (int)HUD001HProcessingFILTER_1_FILTER_1_FCY_MaxParameterSize , '\0' );
+      payload += HUD001HProcessingFILTER_1_FILTER_1_GAIN.PadRight( (int)HUD001HProcessingFILTER_1_FILTER_1_GAIN_MaxParameterSize , '\0' );
+      payload += HUD001HProcessingFILTER_1_FILTER_1_SLOPE.PadRight( (int)HUD001HProcessingFILTER_1_FILTER_1_SLOPE_MaxParameterSize , '\0' );
+      payload += HUD001HProcessingFILTER_1_FILTER_1_SFT.PadRight( (int)HUD001HProcessingFILTER_1_FILTER_1_SFT_MaxParameterSize , '\0' );
+      payload += HUD001HProcessingFILTER_1_FILTER_1_BW.PadRight( (int)HUD001HProcessingFILTER_1_FILTER_1_BW_MaxParameterSize , '\0' );
       payload += C1Packet.ConvertNumberToString( HUD001HProcessingFILTER_1_FILTER_1_ENABLE , HUD001HProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize , HUD001HProcessingFILTER_1_FILTER_1_ENABLE.ToString().Length );
     }
 
