@@ -766,18 +766,18 @@ CHUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_TYPE_MaxParamet
 
         /// <summary>
         /// Appends to payload in parameter order. The numeric fields are formatted by C1Packet to
-        /// their fixed widths (3 and 6). The strings are added as stored. This order has to stay in
+        /// their fixed widths (3 and 6). The strings are padded with NUL to their fixed widths. This order has to stay in
         /// step with SetEPACommandPayload.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // START OF GetReadPayload
             payload += C1Packet.ConvertNumberToString(this.HUD001HProcessingFILTER_10_FILTER_10_TYPE, CHUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_TYPE_MaxParameterSize, this.HUD001HProcessingFILTER_10_FILTER_10_TYPE.ToString().Length);
-            payload += 							 this.HUD001HProcessingFILTER_10_FILTER_10_FCY;
-            payload += 							 this.HUD001HProcessingFILTER_10_FILTER_10_GAIN;
-            payload += 							 this.HUD001HProcessingFILTER_10_FILTER_10_SLOPE;
-            payload += 							 this.HUD001HProcessingFILTER_10_FILTER_10_SFT;
-            payload += 							 this.HUD001HProcessingFILTER_10_FILTER_10_BW;
+            payload += 							 this.HUD001HProcessingFILTER_10_FILTER_10_FCY.PadRight((int)CHUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_FCY_MaxParameterSize, '\0');
+            payload += 							 this.HUD001HProcessingFILTER_10_FILTER_10_GAIN.PadRight((int)CHUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_GAIN_MaxParameterSize, '\0');
+            payload += 							 this.HUD001HProcessingFILTER_10_FILTER_10_SLOPE.PadRight((int)CHUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_SLOPE_MaxParameterSize, '\0');
+            payload += 							 this.HUD001HProcessingFILTER_10_FILTER_10_SFT.PadRight((int)CHUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_SFT_MaxParameterSize, '\0');
+            payload += 							 this.HUD001HProcessingFILTER_10_FILTER_10_BW.PadRight((int)CHUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(this.HUD001HProcessingFILTER_10_FILTER_10_ENABLE, CHUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_ENABLE_MaxParameterSize, this.HUD001HProcessingFILTER_10_FILTER_10_ENABLE.ToString().Length);
             // END OF GetReadPayload
         }
