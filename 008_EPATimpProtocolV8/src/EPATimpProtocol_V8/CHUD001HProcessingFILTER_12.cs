@@ -233,16 +233,16 @@ namespace EPATimpProtocol_V8
 		/// <summary>
 		/// Appends to the existing payload rather than replacing it, so callers can concatenate
 		/// several blocks. TYPE and ENABLE are written through the number converter with their
-		/// maximum sizes of 3 and 6. The string fields are appended as they stand.
+		/// maximum sizes of 3 and 6. The string fields are padded with '\0' to their slot widths.
 		/// </summary>
 		public virtual void GetEPACommandPayload( ref String payload )
 		{
 			payload += C1Packet.ConvertNumberToString((decimal)HUD001HProcessingFILTER_12_FILTER_12_TYPE, HUD001HProcessingFILTER_12_FILTER_12_TYPE_MaxParameterSize, HUD001HProcessingFILTER_12_FILTER_12_TYPE.ToString().Length);
-			payload += HUD001HProcessingFILTER_12_FILTER_12_FCY;
-			payload += HUD001HProcessingFILTER_12_FILTER_12_GAIN;
-			payload += HUD001HProcessingFILTER_12_FILTER_12_SLOPE;
-			payload += HUD001HProcessingFILTER_12_FILTER_12_SFT;
-			payload += HUD001HProcessingFILTER_12_FILTER_12_BW;
+			payload += HUD001HProcessingFILTER_12_FILTER_12_FCY.PadRight((int)HUD001HProcessingFILTER_12_FILTER_12_FCY_MaxParameterSize, '\0');
+			payload += HUD001HProcessingFILTER_12_FILTER_12_GAIN.PadRight((int)HUD001HProcessingFILTER_12_FILTER_12_GAIN_MaxParameterSize, '\0');
+			payload += HUD001HProcessingFILTER_12_FILTER_12_SLOPE.PadRight((int)HUD001HProcessingFILTER_12_FILTER_12_SLOPE_MaxParameterSize, '\0');
+			payload += HUD001HProcessingFILTER_12_FILTER_12_SFT.PadRight((int)HUD001HProcessingFILTER_12_FILTER_12_SFT_MaxParameterSize, '\0');
+			payload += HUD001HProcessingFILTER_12_FILTER_12_BW.PadRight((int)HUD001HProcessingFILTER_12_FILTER_12_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString((decimal)HUD001HProcessingFILTER_12_FILTER_12_ENABLE, HUD001HProcessingFILTER_12_FILTER_12_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_12_FILTER_12_ENABLE.ToString().Length);
 		}
 
