@@ -1027,7 +1027,7 @@ namespace EPATimpProtocol_V8
             {
                 // Numeric fields go through C1Packet with their maximum width (3 for type, 6 for
                 // enable) and their current digit count; for example, type 7 has ToString().Length
-                // 1. The string fields below are appended exactly as stored, in the same order
+                // 1. The string fields below are padded to their widths, in the same order
                 // that SetEPACommandPayload reads them back.
                 payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_14_FILTER_14_TYPE, 
                     HUD001HProcessingFILTER_14_FILTER_14_TYPE_MaxParameterSize,
@@ -1035,16 +1035,16 @@ namespace EPATimpProtocol_V8
 
 
                 // The setters have already limited each string to its maximum length (10, 7, 7, 3,
-                // 7). This method adds no padding of its own.
-                payload += HUD001HProcessingFILTER_14_FILTER_14_FCY;
+                // 7). Each string is padded with '\0' to that length here.
+                payload += HUD001HProcessingFILTER_14_FILTER_14_FCY.PadRight((int)HUD001HProcessingFILTER_14_FILTER_14_FCY_MaxParameterSize, '\0');
 
-                payload += HUD001HProcessingFILTER_14_FILTER_14_GAIN;
+                payload += HUD001HProcessingFILTER_14_FILTER_14_GAIN.PadRight((int)HUD001HProcessingFILTER_14_FILTER_14_GAIN_MaxParameterSize, '\0');
 
-                payload += HUD001HProcessingFILTER_14_FILTER_14_SLOPE;
+                payload += HUD001HProcessingFILTER_14_FILTER_14_SLOPE.PadRight((int)HUD001HProcessingFILTER_14_FILTER_14_SLOPE_MaxParameterSize, '\0');
 
-                payload += HUD001HProcessingFILTER_14_FILTER_14_SFT;
+                payload += HUD001HProcessingFILTER_14_FILTER_14_SFT.PadRight((int)HUD001HProcessingFILTER_14_FILTER_14_SFT_MaxParameterSize, '\0');
 
-                payload += HUD001HProcessingFILTER_14_FILTER_14_BW;
+                payload += HUD001HProcessingFILTER_14_FILTER_14_BW.PadRight((int)HUD001HProcessingFILTER_14_FILTER_14_BW_MaxParameterSize, '\0');
 
                 payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_14_FILTER_14_ENABLE, 
                     HUD001HProcessingFILTER_14_FILTER_14_ENABLE_MaxParameterSize,
