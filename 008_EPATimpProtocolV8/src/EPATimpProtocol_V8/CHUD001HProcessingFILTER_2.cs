@@ -764,17 +764,17 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Fields are appended in ParameterNumber order, and SetEPACommandPayload reads them back
         /// in that same order. Reordering one side breaks the exchange. The string fields are
-        /// appended as stored, while the reader expects each one to fill exactly its
-        /// MaxParameterSize characters.
+        /// padded with '\0' so each one fills exactly its MaxParameterSize characters, as the
+        /// reader expects.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_2_FILTER_2_TYPE, HUD001HProcessingFILTER_2_FILTER_2_TYPE_MaxParameterSize, HUD001HProcessingFILTER_2_FILTER_2_TYPE.ToString().Length);
-            payload += HUD001HProcessingFILTER_2_FILTER_2_FCY;
-            payload += HUD001HProcessingFILTER_2_FILTER_2_GAIN;
-            payload += HUD001HProcessingFILTER_2_FILTER_2_SLOPE;
-            payload += HUD001HProcessingFILTER_2_FILTER_2_SFT;
-            payload += HUD001HProcessingFILTER_2_FILTER_2_BW;
+            payload += HUD001HProcessingFILTER_2_FILTER_2_FCY.PadRight((int)HUD001HProcessingFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_2_FILTER_2_GAIN.PadRight((int)HUD001HProcessingFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_2_FILTER_2_SLOPE.PadRight((int)HUD001HProcessingFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_2_FILTER_2_SFT.PadRight((int)HUD001HProcessingFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_2_FILTER_2_BW.PadRight((int)HUD001HProcessingFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_2_FILTER_2_ENABLE, HUD001HProcessingFILTER_2_FILTER_2_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
 
