@@ -696,15 +696,14 @@ namespace EPATimpProtocol_V8
             // TYPE is written in a width of 3 and ENABLE in a width of 6, matching their
             // MaxParameterSize and the widths SetEPACommandPayload reads back.
             payload += C1Packet.ConvertNumberToString(this.HUD001HProcessingFILTER_3_FILTER_3_TYPE, HUD001HProcessingFILTER_3_FILTER_3_TYPE_MaxParameterSize, this.HUD001HProcessingFILTER_3_FILTER_3_TYPE.ToString().Length);
-            // The text fields are appended exactly as stored, with no padding. The length checks
-            // in the setters only cap each field (FCY at 10, GAIN at 7, and so on). A value
-            // shorter than its width therefore yields a shorter payload than SetEPACommandPayload
-            // reads back, unless callers pad it first.
-            payload += this.HUD001HProcessingFILTER_3_FILTER_3_FCY;
-            payload += this.HUD001HProcessingFILTER_3_FILTER_3_GAIN;
-            payload += this.HUD001HProcessingFILTER_3_FILTER_3_SLOPE;
-            payload += this.HUD001HProcessingFILTER_3_FILTER_3_SFT;
-            payload += this.HUD001HProcessingFILTER_3_FILTER_3_BW;
+            // The text fields are padded with '\0' to their full width. The length checks in the
+            // setters only cap each field (FCY at 10, GAIN at 7, and so on), so the padding keeps
+            // the payload at the width SetEPACommandPayload reads back.
+            payload += this.HUD001HProcessingFILTER_3_FILTER_3_FCY.PadRight((int)HUD001HProcessingFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+            payload += this.HUD001HProcessingFILTER_3_FILTER_3_GAIN.PadRight((int)HUD001HProcessingFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload += this.HUD001HProcessingFILTER_3_FILTER_3_SLOPE.PadRight((int)HUD001HProcessingFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload += this.HUD001HProcessingFILTER_3_FILTER_3_SFT.PadRight((int)HUD001HProcessingFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+            payload += this.HUD001HProcessingFILTER_3_FILTER_3_BW.PadRight((int)HUD001HProcessingFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(this.HUD001HProcessingFILTER_3_FILTER_3_ENABLE, HUD001HProcessingFILTER_3_FILTER_3_ENABLE_MaxParameterSize, this.HUD001HProcessingFILTER_3_FILTER_3_ENABLE.ToString().Length);
         }
         public virtual void SetEPACommandPayload(string payload)
