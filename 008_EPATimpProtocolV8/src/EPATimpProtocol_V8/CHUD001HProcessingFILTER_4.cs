@@ -554,16 +554,16 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Appends to the caller's string rather than replacing it, so several blocks can be joined
         /// into one payload. The two numbers go through C1Packet.ConvertNumberToString with their
-        /// MaxParameterSize. The five strings are appended as they are stored.
+        /// MaxParameterSize. The five strings are padded with '\0' to their MaxParameterSize.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString((decimal)HUD001HProcessingFILTER_4_FILTER_4_TYPE, HUD001HProcessingFILTER_4_FILTER_4_TYPE_MaxParameterSize, HUD001HProcessingFILTER_4_FILTER_4_TYPE.ToString().Length);
-            payload += HUD001HProcessingFILTER_4_FILTER_4_FCY;
-            payload += HUD001HProcessingFILTER_4_FILTER_4_GAIN;
-            payload += HUD001HProcessingFILTER_4_FILTER_4_SLOPE;
-            payload += HUD001HProcessingFILTER_4_FILTER_4_SFT;
-            payload += HUD001HProcessingFILTER_4_FILTER_4_BW;
+            payload += HUD001HProcessingFILTER_4_FILTER_4_FCY.PadRight((int)HUD001HProcessingFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_4_FILTER_4_GAIN.PadRight((int)HUD001HProcessingFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_4_FILTER_4_SLOPE.PadRight((int)HUD001HProcessingFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_4_FILTER_4_SFT.PadRight((int)HUD001HProcessingFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_4_FILTER_4_BW.PadRight((int)HUD001HProcessingFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString((decimal)HUD001HProcessingFILTER_4_FILTER_4_ENABLE, HUD001HProcessingFILTER_4_FILTER_4_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_4_FILTER_4_ENABLE.ToString().Length);
         }
 
