@@ -596,13 +596,13 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPACommandPayload(ref string payload)
     {
       // Only type and enable are converted with C1Packet using their MaxParameterSize (3 and 6).
-      // The text fields are appended as they are stored, so each adds exactly its current length.
+      // The text fields are padded with NUL characters to their MaxParameterSize.
       payload += C1Packet.ConvertNumberToString(this.HUD001HProcessingFILTER_6_FILTER_6_TYPE, HUD001HProcessingFILTER_6_FILTER_6_TYPE_MaxParameterSize, this.HUD001HProcessingFILTER_6_FILTER_6_TYPE.ToString().Length);
-      payload += this.HUD001HProcessingFILTER_6_FILTER_6_FCY;
-      payload += this.HUD001HProcessingFILTER_6_FILTER_6_GAIN;
-      payload += this.HUD001HProcessingFILTER_6_FILTER_6_SLOPE;
-      payload += this.HUD001HProcessingFILTER_6_FILTER_6_SFT;
-      payload += this.HUD001HProcessingFILTER_6_FILTER_6_BW;
+      payload += this.HUD001HProcessingFILTER_6_FILTER_6_FCY.PadRight((int)HUD001HProcessingFILTER_6_FILTER_6_FCY_MaxParameterSize, '\0');
+      payload += this.HUD001HProcessingFILTER_6_FILTER_6_GAIN.PadRight((int)HUD001HProcessingFILTER_6_FILTER_6_GAIN_MaxParameterSize, '\0');
+      payload += this.HUD001HProcessingFILTER_6_FILTER_6_SLOPE.PadRight((int)HUD001HProcessingFILTER_6_FILTER_6_SLOPE_MaxParameterSize, '\0');
+      payload += this.HUD001HProcessingFILTER_6_FILTER_6_SFT.PadRight((int)HUD001HProcessingFILTER_6_FILTER_6_SFT_MaxParameterSize, '\0');
+      payload += this.HUD001HProcessingFILTER_6_FILTER_6_BW.PadRight((int)HUD001HProcessingFILTER_6_FILTER_6_BW_MaxParameterSize, '\0');
       payload += C1Packet.ConvertNumberToString(this.HUD001HProcessingFILTER_6_FILTER_6_ENABLE, HUD001HProcessingFILTER_6_FILTER_6_ENABLE_MaxParameterSize, this.HUD001HProcessingFILTER_6_FILTER_6_ENABLE.ToString().Length);
     }
 
