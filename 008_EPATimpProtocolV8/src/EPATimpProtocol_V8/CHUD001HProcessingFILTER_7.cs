@@ -460,11 +460,11 @@ namespace EPATimpProtocol_V8
 			// Fields are appended in parameter-number order, 1 to 7. SetEPACommandPayload reads
 			// them back in this same order.
 			payload = payload + C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_7_FILTER_7_TYPE, HUD001HProcessingFILTER_7_FILTER_7_TYPE_MaxParameterSize, HUD001HProcessingFILTER_7_FILTER_7_TYPE.ToString().Length); 
-			payload = payload + HUD001HProcessingFILTER_7_FILTER_7_FCY; 
-			payload = payload + HUD001HProcessingFILTER_7_FILTER_7_GAIN; 
-			payload = payload + HUD001HProcessingFILTER_7_FILTER_7_SLOPE; 
-			payload = payload + HUD001HProcessingFILTER_7_FILTER_7_SFT; 
-			payload = payload + HUD001HProcessingFILTER_7_FILTER_7_BW; 
+			payload = payload + HUD001HProcessingFILTER_7_FILTER_7_FCY.PadRight((int)HUD001HProcessingFILTER_7_FILTER_7_FCY_MaxParameterSize, '\0'); 
+			payload = payload + HUD001HProcessingFILTER_7_FILTER_7_GAIN.PadRight((int)HUD001HProcessingFILTER_7_FILTER_7_GAIN_MaxParameterSize, '\0'); 
+			payload = payload + HUD001HProcessingFILTER_7_FILTER_7_SLOPE.PadRight((int)HUD001HProcessingFILTER_7_FILTER_7_SLOPE_MaxParameterSize, '\0'); 
+			payload = payload + HUD001HProcessingFILTER_7_FILTER_7_SFT.PadRight((int)HUD001HProcessingFILTER_7_FILTER_7_SFT_MaxParameterSize, '\0'); 
+			payload = payload + HUD001HProcessingFILTER_7_FILTER_7_BW.PadRight((int)HUD001HProcessingFILTER_7_FILTER_7_BW_MaxParameterSize, '\0'); 
 			payload = payload + C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_7_FILTER_7_ENABLE, HUD001HProcessingFILTER_7_FILTER_7_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_7_FILTER_7_ENABLE.ToString().Length); 
 		}
 
