@@ -746,18 +746,17 @@ namespace EPATimpProtocol_V8
 
         /// <summary>
         /// Appends to the caller's string rather than replacing it, so several blocks can be
-        /// chained into one payload. Text fields go out at their current length, not padded to
-        /// their maximum width, so the result only matches the fixed layout SetEPACommandPayload
-        /// reads when each text already fills its width.
+        /// chained into one payload. Text fields are padded with NULs to their maximum width, so
+        /// the result matches the fixed layout SetEPACommandPayload reads.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_8_FILTER_8_TYPE, HUD001HProcessingFILTER_8_FILTER_8_TYPE_MaxParameterSize, HUD001HProcessingFILTER_8_FILTER_8_TYPE.ToString().Length);
-            payload += HUD001HProcessingFILTER_8_FILTER_8_FCY;
-            payload += HUD001HProcessingFILTER_8_FILTER_8_GAIN;
-            payload += HUD001HProcessingFILTER_8_FILTER_8_SLOPE;
-            payload += HUD001HProcessingFILTER_8_FILTER_8_SFT;
-            payload += HUD001HProcessingFILTER_8_FILTER_8_BW;
+            payload += HUD001HProcessingFILTER_8_FILTER_8_FCY.PadRight((int)HUD001HProcessingFILTER_8_FILTER_8_FCY_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_8_FILTER_8_GAIN.PadRight((int)HUD001HProcessingFILTER_8_FILTER_8_GAIN_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_8_FILTER_8_SLOPE.PadRight((int)HUD001HProcessingFILTER_8_FILTER_8_SLOPE_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_8_FILTER_8_SFT.PadRight((int)HUD001HProcessingFILTER_8_FILTER_8_SFT_MaxParameterSize, '\0');
+            payload += HUD001HProcessingFILTER_8_FILTER_8_BW.PadRight((int)HUD001HProcessingFILTER_8_FILTER_8_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_8_FILTER_8_ENABLE, HUD001HProcessingFILTER_8_FILTER_8_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_8_FILTER_8_ENABLE.ToString().Length);
         }
 
