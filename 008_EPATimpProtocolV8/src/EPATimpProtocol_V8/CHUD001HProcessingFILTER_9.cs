@@ -776,15 +776,15 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPACommandPayload(ref string payload)
     {
       // Numeric fields are converted to fixed width by C1Packet using their MaxParameterSize (3
-      // for TYPE, 6 for ENABLE). The text fields are appended as they are and are not padded here,
-      // so a value shorter than its width yields a payload SetEPACommandPayload cannot read back
-      // at the same offsets.
+      // for TYPE, 6 for ENABLE). The text fields are padded with NUL characters to their
+      // MaxParameterSize, which SetEPACommandPayload trims when it reads them back at the same
+      // offsets.
       payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_9_FILTER_9_TYPE, HUD001HProcessingFILTER_9_FILTER_9_TYPE_MaxParameterSize, HUD001HProcessingFILTER_9_FILTER_9_TYPE.ToString().Length);
-      payload += HUD001HProcessingFILTER_9_FILTER_9_FCY;
-      payload += HUD001HProcessingFILTER_9_FILTER_9_GAIN;
-      payload += HUD001HProcessingFILTER_9_FILTER_9_SLOPE;
-      payload += HUD001HProcessingFILTER_9_FILTER_9_SFT;
-      payload += HUD001HProcessingFILTER_9_FILTER_9_BW;
+      payload += HUD001HProcessingFILTER_9_FILTER_9_FCY.PadRight((int)HUD001HProcessingFILTER_9_FILTER_9_FCY_MaxParameterSize, '\0');
+      payload += HUD001HProcessingFILTER_9_FILTER_9_GAIN.PadRight((int)HUD001HProcessingFILTER_9_FILTER_9_GAIN_MaxParameterSize, '\0');
+      payload += HUD001HProcessingFILTER_9_FILTER_9_SLOPE.PadRight((int)HUD001HProcessingFILTER_9_FILTER_9_SLOPE_MaxParameterSize, '\0');
+      payload += HUD001HProcessingFILTER_9_FILTER_9_SFT.PadRight((int)HUD001HProcessingFILTER_9_FILTER_9_SFT_MaxParameterSize, '\0');
+      payload += HUD001HProcessingFILTER_9_FILTER_9_BW.PadRight((int)HUD001HProcessingFILTER_9_FILTER_9_BW_MaxParameterSize, '\0');
       payload += C1Packet.ConvertNumberToString(HUD001HProcessingFILTER_9_FILTER_9_ENABLE, HUD001HProcessingFILTER_9_FILTER_9_ENABLE_MaxParameterSize, HUD001HProcessingFILTER_9_FILTER_9_ENABLE.ToString().Length);
 
       return;
