@@ -450,7 +450,7 @@ public class CHUD001HProcessingLEVEL : INotifyPropertyChanged
             _HUD001HProcessingLEVEL.RmrType == ((CHUD001HProcessingLEVEL)other)._HUD001HProcessingLEVEL.RmrType;
     }
 
-    public override int GetHashCode() { return base.GetHashCode(); }
+    public override int GetHashCode() { return _HUD001HProcessingLEVEL.HUD001HProcessingLEVEL_LEVEL_GAIN.GetHashCode() ^ _HUD001HProcessingLEVEL.HUD001HProcessingLEVEL_LEVEL_MUTE.GetHashCode() ^ _HUD001HProcessingLEVEL.HUD001HProcessingLEVEL_LEVEL_MAX_GAIN.GetHashCode() ^ _HUD001HProcessingLEVEL.HUD001HProcessingLEVEL_LEVEL_MIN_GAIN.GetHashCode() ^ (_HUD001HProcessingLEVEL.HUD001HProcessingLEVEL_LEVEL_LABEL ?? "").GetHashCode() ^ _HUD001HProcessingLEVEL.ID.GetHashCode() ^ (_HUD001HProcessingLEVEL.RmrLabel ?? "").GetHashCode() ^ (_HUD001HProcessingLEVEL.RmrType ?? "").GetHashCode(); }
 
     public virtual bool IsValid()
     {
@@ -558,7 +558,7 @@ public class CHUD001HProcessingLEVEL : INotifyPropertyChanged
         payload += C1Packet.ConvertNumberToString((decimal)HUD001HProcessingLEVEL_LEVEL_MUTE, HUD001HProcessingLEVEL_LEVEL_MUTE_MaxParameterSize, HUD001HProcessingLEVEL_LEVEL_MUTE.ToString().Length);
         payload += C1Packet.ConvertNumberToString(HUD001HProcessingLEVEL_LEVEL_MAX_GAIN, HUD001HProcessingLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, HUD001HProcessingLEVEL_LEVEL_MAX_GAIN.ToString().Length);
         payload += C1Packet.ConvertNumberToString(HUD001HProcessingLEVEL_LEVEL_MIN_GAIN, HUD001HProcessingLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, HUD001HProcessingLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-        payload += HUD001HProcessingLEVEL_LEVEL_LABEL;
+        payload += HUD001HProcessingLEVEL_LEVEL_LABEL.PadRight((int)HUD001HProcessingLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
     }
 
     /// <summary>
