@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using PelreTix;
@@ -778,21 +779,20 @@ public class CHUD001HSpeakerGRAPHICEQ : INotifyPropertyChanged
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
         // Each line is prefix, sub block 6, parameter number and value, ending in CR LF; decimals
-        // are formatted with the current culture, so the decimal separator depends on the
-        // machine's locale.
+        // are formatted with the invariant culture, so the decimal separator is always a point.
         configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_ENABLE_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_ENABLE);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
         // Only the enable flag and the ten gains are written; ID, RmrLabel and RmrType are not
         // emitted as parameter lines.
-        configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
+        configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6, (ushort)HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10_ParameterNumber, HUD001HSpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
     }
 
     /// <summary>
