@@ -599,9 +599,8 @@ namespace EPATimpProtocol_V8
 
         /// <summary>
         /// Appends to the existing payload, so the caller sets the starting content. Each number is
-        /// padded to its MaxParameterSize. The label is appended as it stands with no padding, so
-        /// the payload is shorter than GetEPAPayloadLength unless the label already fills 129
-        /// characters.
+        /// padded to its MaxParameterSize. The label is padded with NUL characters to 129
+        /// characters, so the payload matches GetEPAPayloadLength.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -609,9 +608,9 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(HUD001Input_LineLEVEL_LEVEL_MUTE, HUD001Input_LineLEVEL_LEVEL_MUTE_MaxParameterSize, HUD001Input_LineLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD001Input_LineLEVEL_LEVEL_MAX_GAIN, HUD001Input_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, HUD001Input_LineLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD001Input_LineLEVEL_LEVEL_MIN_GAIN, HUD001Input_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, HUD001Input_LineLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is not escaped or padded, and null characters are trimmed only when
-            // reading it back.
-            payload += HUD001Input_LineLEVEL_LEVEL_LABEL;
+            // The label is not escaped. It is padded with null characters, which are trimmed
+            // when reading it back.
+            payload += HUD001Input_LineLEVEL_LEVEL_LABEL.PadRight(129, '\0');
         }
 
         /// <summary>
