@@ -655,9 +655,9 @@ namespace EPATimpProtocol_V8
 			configString                                   = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((uint)2), ((uint)1), HUD001Input_LineSIG_GEN_SIG_GEN_TYPE);
 			configString                                   = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((uint)2), ((uint)2), HUD001Input_LineSIG_GEN_SIG_GEN_FCY);
 			configString                                   = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((uint)2), ((uint)3), HUD001Input_LineSIG_GEN_SIG_GEN_ENABLE);
-			// The decimal gain is formatted with the current culture, so its decimal separator
-			// follows the thread culture.
-			configString                                   = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((uint)2), ((uint)4), HUD001Input_LineSIG_GEN_SIG_GEN_GAIN);
+			// The decimal gain is formatted with the invariant culture, so its decimal separator
+			// is always a period.
+			configString                                   = configString + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((uint)2), ((uint)4), HUD001Input_LineSIG_GEN_SIG_GEN_GAIN);
 		}
 		#endregion
 
