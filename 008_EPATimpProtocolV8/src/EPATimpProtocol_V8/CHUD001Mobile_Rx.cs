@@ -316,7 +316,9 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _HUD001Mobile_Rx.ID.GetHashCode() ^
+				(_HUD001Mobile_Rx.RmrLabel ?? string.Empty).GetHashCode() ^
+				(_HUD001Mobile_Rx.RmrType ?? string.Empty).GetHashCode();
 		}
 		#endregion
 
