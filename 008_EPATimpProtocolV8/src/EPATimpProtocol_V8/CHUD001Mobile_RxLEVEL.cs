@@ -661,7 +661,7 @@ namespace EPATimpProtocol_V8
 
 		/// <summary>
 		/// Fields are appended in the same order SetEPACommandPayload reads them. The label is
-		/// appended as is, with no padding to 129 characters.
+		/// padded with NUL characters to 129 characters.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
@@ -669,7 +669,7 @@ namespace EPATimpProtocol_V8
 			payload += C1Packet.ConvertNumberToString(HUD001Mobile_RxLEVEL_LEVEL_MUTE, HUD001Mobile_RxLEVEL_LEVEL_MUTE_MaxParameterSize, HUD001Mobile_RxLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(HUD001Mobile_RxLEVEL_LEVEL_MAX_GAIN, HUD001Mobile_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, HUD001Mobile_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(HUD001Mobile_RxLEVEL_LEVEL_MIN_GAIN, HUD001Mobile_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, HUD001Mobile_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			payload += HUD001Mobile_RxLEVEL_LEVEL_LABEL;
+			payload += HUD001Mobile_RxLEVEL_LEVEL_LABEL.PadRight((int)HUD001Mobile_RxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 
 		/// <summary>
