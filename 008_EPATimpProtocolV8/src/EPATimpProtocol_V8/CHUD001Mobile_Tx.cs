@@ -318,7 +318,14 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _HUD001Mobile_Tx.ID.GetHashCode();
+                hash = hash * 31 + (_HUD001Mobile_Tx.RmrLabel?.GetHashCode() ?? 0);
+                hash = hash * 31 + (_HUD001Mobile_Tx.RmrType?.GetHashCode() ?? 0);
+                return hash;
+            }
         }
 
 
