@@ -657,7 +657,7 @@ namespace EPATimpProtocol_V8
 		}
 		/// <summary>
 		/// Each number is handed to C1Packet together with its maximum size and its current text
-		/// length. The label is appended last, as written.
+		/// length. The label is appended last, padded with NUL characters to 129 characters.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
@@ -665,7 +665,7 @@ namespace EPATimpProtocol_V8
 			payload += C1Packet.ConvertNumberToString(HUD001Mobile_TxLEVEL_LEVEL_MUTE, HUD001Mobile_TxLEVEL_LEVEL_MUTE_MaxParameterSize, HUD001Mobile_TxLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(HUD001Mobile_TxLEVEL_LEVEL_MAX_GAIN, HUD001Mobile_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, HUD001Mobile_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(HUD001Mobile_TxLEVEL_LEVEL_MIN_GAIN, HUD001Mobile_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, HUD001Mobile_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			payload += HUD001Mobile_TxLEVEL_LEVEL_LABEL;		
+			payload += HUD001Mobile_TxLEVEL_LEVEL_LABEL.PadRight((int)HUD001Mobile_TxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}// GetEPACommandPayload()
 		/// <summary>
 		/// Fields are read in the same order and with the same sizes that GetEPACommandPayload
