@@ -294,9 +294,9 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // This appends the label at its current length with no padding, so the piece may be
-            // shorter than the 129 characters reported by GetEPAPayloadLength.
-            payload += HUD001PLink_OutLEVEL_LEVEL_LABEL;
+            // This appends the label padded with NUL characters to the 129 characters reported by
+            // GetEPAPayloadLength.
+            payload += HUD001PLink_OutLEVEL_LEVEL_LABEL.PadRight((int)HUD001PLink_OutLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <remarks> 
