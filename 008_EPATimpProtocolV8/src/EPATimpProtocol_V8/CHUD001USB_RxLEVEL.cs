@@ -288,9 +288,21 @@ namespace EPATimpProtocol_V8
 		
 		public override int GetHashCode()
 		{
-		    // Equals compares field values, but the hash comes from object identity. Two equal
-		    // instances can therefore hash differently in dictionaries and sets.
-		    return base.GetHashCode();
+		    // The hash is built from the same fields that Equals compares, so equal instances
+		    // hash alike.
+		    unchecked
+		    {
+		        int hash = 17;
+		        hash = hash * 31 + _HUD001USB_RxLEVEL.HUD001USB_RxLEVEL_LEVEL_GAIN.GetHashCode();
+		        hash = hash * 31 + _HUD001USB_RxLEVEL.HUD001USB_RxLEVEL_LEVEL_MUTE.GetHashCode();
+		        hash = hash * 31 + _HUD001USB_RxLEVEL.HUD001USB_RxLEVEL_LEVEL_MAX_GAIN.GetHashCode();
+		        hash = hash * 31 + _HUD001USB_RxLEVEL.HUD001USB_RxLEVEL_LEVEL_MIN_GAIN.GetHashCode();
+		        hash = hash * 31 + (_HUD001USB_RxLEVEL.HUD001USB_RxLEVEL_LEVEL_LABEL == null ? 0 : _HUD001USB_RxLEVEL.HUD001USB_RxLEVEL_LEVEL_LABEL.GetHashCode());
+		        hash = hash * 31 + _HUD001USB_RxLEVEL.ID.GetHashCode();
+		        hash = hash * 31 + (_HUD001USB_RxLEVEL.RmrLabel == null ? 0 : _HUD001USB_RxLEVEL.RmrLabel.GetHashCode());
+		        hash = hash * 31 + (_HUD001USB_RxLEVEL.RmrType == null ? 0 : _HUD001USB_RxLEVEL.RmrType.GetHashCode());
+		        return hash;
+		    }
 		}
 
 		public virtual Boolean IsValid()
@@ -380,13 +392,13 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref String payload)
 		{
 			// The number fields are written in the order gain, mute, max gain, min gain, and each
-			// is limited to its MaxParameterSize width. The label is appended unpadded, so its
-			// length depends on the text.
+			// is limited to its MaxParameterSize width. The label is padded with NULs to its
+			// fixed 129-character width.
 			payload += C1Packet.ConvertNumberToString(HUD001USB_RxLEVEL_LEVEL_GAIN, HUD001USB_RxLEVEL_LEVEL_GAIN_MaxParameterSize, HUD001USB_RxLEVEL_LEVEL_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(HUD001USB_RxLEVEL_LEVEL_MUTE, HUD001USB_RxLEVEL_LEVEL_MUTE_MaxParameterSize, HUD001USB_RxLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(HUD001USB_RxLEVEL_LEVEL_MAX_GAIN, HUD001USB_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, HUD001USB_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(HUD001USB_RxLEVEL_LEVEL_MIN_GAIN, HUD001USB_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, HUD001USB_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			payload += HUD001USB_RxLEVEL_LEVEL_LABEL;
+			payload += HUD001USB_RxLEVEL_LEVEL_LABEL.PadRight(129, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(String payload)
