@@ -1736,10 +1736,10 @@ namespace EPATimpProtocol_V8
 			payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaBF_BF_ZONE_12_MUTE, HUD002Dialog360_BmaBF_BF_ZONE_12_MUTE_MaxParameterSize, HUD002Dialog360_BmaBF_BF_ZONE_12_MUTE.ToString().Length);
 			// The strings follow the 25 numbers in this order: mute-on, mute-off, serial number,
 			// board number. This is the same order SetEPACommandPayload reads them in.
-			payload += HUD002Dialog360_BmaBF_BF_MUTE_ON;
-			payload += HUD002Dialog360_BmaBF_BF_MUTE_OFF;
-			payload += HUD002Dialog360_BmaBF_BF_SER_NUMBER;
-			payload += HUD002Dialog360_BmaBF_BF_PCB_NUMBER;
+			payload += HUD002Dialog360_BmaBF_BF_MUTE_ON.PadRight((int)HUD002Dialog360_BmaBF_BF_MUTE_ON_MaxParameterSize, '\0');
+			payload += HUD002Dialog360_BmaBF_BF_MUTE_OFF.PadRight((int)HUD002Dialog360_BmaBF_BF_MUTE_OFF_MaxParameterSize, '\0');
+			payload += HUD002Dialog360_BmaBF_BF_SER_NUMBER.PadRight((int)HUD002Dialog360_BmaBF_BF_SER_NUMBER_MaxParameterSize, '\0');
+			payload += HUD002Dialog360_BmaBF_BF_PCB_NUMBER.PadRight((int)HUD002Dialog360_BmaBF_BF_PCB_NUMBER_MaxParameterSize, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
