@@ -552,18 +552,18 @@ namespace EPATimpProtocol_V8 {
 
     /// <summary>
     /// Appends to the caller's string instead of replacing it, so several blocks can be chained
-    /// into one payload. Text fields are appended as stored. SetEPACommandPayload reads them back
+    /// into one payload. Text fields are padded with trailing NULs to their widths. SetEPACommandPayload reads them back
     /// at fixed widths of 10, 7, 7, 3 and 7 characters.
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload) {
       // TYPE and ENABLE are written as numbers in fields of MaxParameterSize characters, 3 and 6.
       // The digit count of the value is passed alongside.
       payload = payload + C1Packet.ConvertNumberToString((decimal)HUD002Dialog360_BmaFILTER_1_FILTER_1_TYPE, HUD002Dialog360_BmaFILTER_1_FILTER_1_TYPE_MaxParameterSize, HUD002Dialog360_BmaFILTER_1_FILTER_1_TYPE.ToString().Length);
-      payload = payload + HUD002Dialog360_BmaFILTER_1_FILTER_1_FCY;
-      payload = payload + HUD002Dialog360_BmaFILTER_1_FILTER_1_GAIN;
-      payload = payload + HUD002Dialog360_BmaFILTER_1_FILTER_1_SLOPE;
-      payload = payload + HUD002Dialog360_BmaFILTER_1_FILTER_1_SFT;
-      payload = payload + HUD002Dialog360_BmaFILTER_1_FILTER_1_BW;
+      payload = payload + HUD002Dialog360_BmaFILTER_1_FILTER_1_FCY.PadRight((int)HUD002Dialog360_BmaFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+      payload = payload + HUD002Dialog360_BmaFILTER_1_FILTER_1_GAIN.PadRight((int)HUD002Dialog360_BmaFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+      payload = payload + HUD002Dialog360_BmaFILTER_1_FILTER_1_SLOPE.PadRight((int)HUD002Dialog360_BmaFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+      payload = payload + HUD002Dialog360_BmaFILTER_1_FILTER_1_SFT.PadRight((int)HUD002Dialog360_BmaFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+      payload = payload + HUD002Dialog360_BmaFILTER_1_FILTER_1_BW.PadRight((int)HUD002Dialog360_BmaFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
       payload = payload + C1Packet.ConvertNumberToString((decimal)HUD002Dialog360_BmaFILTER_1_FILTER_1_ENABLE, HUD002Dialog360_BmaFILTER_1_FILTER_1_ENABLE_MaxParameterSize, HUD002Dialog360_BmaFILTER_1_FILTER_1_ENABLE.ToString().Length);
     }
 
