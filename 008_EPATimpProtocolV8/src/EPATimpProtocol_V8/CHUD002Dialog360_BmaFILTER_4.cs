@@ -1124,14 +1124,14 @@ namespace EPATimpProtocol_V8
             // digit count, for example 2 for a TYPE of 11.
             payload = (payload 
                         + C1Packet.ConvertNumberToString(this.HUD002Dialog360_BmaFILTER_4_FILTER_4_TYPE, CHUD002Dialog360_BmaFILTER_4.HUD002Dialog360_BmaFILTER_4_FILTER_4_TYPE_MaxParameterSize, this.HUD002Dialog360_BmaFILTER_4_FILTER_4_TYPE.ToString().Length));
-            // The string fields are appended as stored, in the order SetEPACommandPayload reads
+            // The string fields are appended padded with NUL to their widths, in the order SetEPACommandPayload reads
             // them back. The setters already keep each within its width: FCY 10, GAIN 7, SLOPE 7,
             // SFT 3, BW 7.
-            payload = (payload + this.HUD002Dialog360_BmaFILTER_4_FILTER_4_FCY);
-            payload = (payload + this.HUD002Dialog360_BmaFILTER_4_FILTER_4_GAIN);
-            payload = (payload + this.HUD002Dialog360_BmaFILTER_4_FILTER_4_SLOPE);
-            payload = (payload + this.HUD002Dialog360_BmaFILTER_4_FILTER_4_SFT);
-            payload = (payload + this.HUD002Dialog360_BmaFILTER_4_FILTER_4_BW);
+            payload = (payload + this.HUD002Dialog360_BmaFILTER_4_FILTER_4_FCY.PadRight((int)CHUD002Dialog360_BmaFILTER_4.HUD002Dialog360_BmaFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0'));
+            payload = (payload + this.HUD002Dialog360_BmaFILTER_4_FILTER_4_GAIN.PadRight((int)CHUD002Dialog360_BmaFILTER_4.HUD002Dialog360_BmaFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0'));
+            payload = (payload + this.HUD002Dialog360_BmaFILTER_4_FILTER_4_SLOPE.PadRight((int)CHUD002Dialog360_BmaFILTER_4.HUD002Dialog360_BmaFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0'));
+            payload = (payload + this.HUD002Dialog360_BmaFILTER_4_FILTER_4_SFT.PadRight((int)CHUD002Dialog360_BmaFILTER_4.HUD002Dialog360_BmaFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0'));
+            payload = (payload + this.HUD002Dialog360_BmaFILTER_4_FILTER_4_BW.PadRight((int)CHUD002Dialog360_BmaFILTER_4.HUD002Dialog360_BmaFILTER_4_FILTER_4_BW_MaxParameterSize, '\0'));
             // ENABLE is written with field width 6 and its digit count. That count is always 1,
             // because the setter keeps ENABLE in 0 to 2.
             payload = (payload 
