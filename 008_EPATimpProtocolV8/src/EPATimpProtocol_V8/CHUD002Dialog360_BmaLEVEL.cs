@@ -510,8 +510,8 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaLEVEL_LEVEL_MUTE, HUD002Dialog360_BmaLEVEL_LEVEL_MUTE_MaxParameterSize, HUD002Dialog360_BmaLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaLEVEL_LEVEL_MAX_GAIN, HUD002Dialog360_BmaLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, HUD002Dialog360_BmaLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD002Dialog360_BmaLEVEL_LEVEL_MIN_GAIN, HUD002Dialog360_BmaLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, HUD002Dialog360_BmaLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended as is, without padding to its 129-character width.
-            payload += HUD002Dialog360_BmaLEVEL_LEVEL_LABEL;
+            // The label is padded with NUL characters to its 129-character width.
+            payload += HUD002Dialog360_BmaLEVEL_LEVEL_LABEL.PadRight((int)HUD002Dialog360_BmaLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
         /// <summary>
         /// Methods to parse the command packet payload and update the object
