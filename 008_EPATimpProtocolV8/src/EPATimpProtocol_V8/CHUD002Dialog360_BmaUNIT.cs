@@ -895,9 +895,9 @@ namespace EPATimpProtocol_V8 {
     /// the parameter numbers 1 to 7.
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload) {
-      payload = payload + HUD002Dialog360_BmaUNIT_UNIT_MODEL;
-      payload = payload + HUD002Dialog360_BmaUNIT_UNIT_SN;
-      payload = payload + HUD002Dialog360_BmaUNIT_UNIT_PCB_NUMBER;
+      payload = payload + HUD002Dialog360_BmaUNIT_UNIT_MODEL.PadRight(32, '\0');
+      payload = payload + HUD002Dialog360_BmaUNIT_UNIT_SN.PadRight(32, '\0');
+      payload = payload + HUD002Dialog360_BmaUNIT_UNIT_PCB_NUMBER.PadRight(32, '\0');
       // Each number is written with its 6-character MaxParameterSize and the length of its own
       // decimal text, so for power 90 the length argument is 2.
       payload = payload + C1Packet.ConvertNumberToString(HUD002Dialog360_BmaUNIT_UNIT_SWITCH, HUD002Dialog360_BmaUNIT_UNIT_SWITCH_MaxParameterSize, HUD002Dialog360_BmaUNIT_UNIT_SWITCH.ToString().Length);
