@@ -388,7 +388,12 @@ namespace EPATimpProtocol_V8
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode ();
+			return _HUD002Dialog360_BmaVERSION.HUD002Dialog360_BmaVERSION_VERSION_MDO.GetHashCode () ^
+				( _HUD002Dialog360_BmaVERSION.HUD002Dialog360_BmaVERSION_VERSION_APP.GetHashCode () * 31 ) ^
+				( _HUD002Dialog360_BmaVERSION.HUD002Dialog360_BmaVERSION_VERSION_FPGA.GetHashCode () * 61 ) ^
+				_HUD002Dialog360_BmaVERSION.ID.GetHashCode () ^
+				_HUD002Dialog360_BmaVERSION.RmrLabel.GetHashCode () ^
+				_HUD002Dialog360_BmaVERSION.RmrType.GetHashCode ();
 		}
 
 		public virtual bool IsValid()
@@ -455,11 +460,11 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// Appends the three texts in parameter order, exactly as stored, with no separators or
-			// padding.
-			payload = payload + this.HUD002Dialog360_BmaVERSION_VERSION_MDO;
-			payload = payload + this.HUD002Dialog360_BmaVERSION_VERSION_APP;
-			payload = payload + this.HUD002Dialog360_BmaVERSION_VERSION_FPGA;
+			// Appends the three texts in parameter order, with no separators, each NUL-padded to
+			// its 128-character slot.
+			payload = payload + this.HUD002Dialog360_BmaVERSION_VERSION_MDO.PadRight(128, '\0');
+			payload = payload + this.HUD002Dialog360_BmaVERSION_VERSION_APP.PadRight(128, '\0');
+			payload = payload + this.HUD002Dialog360_BmaVERSION_VERSION_FPGA.PadRight(128, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
