@@ -734,8 +734,8 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The serial is appended at its stored length, at most 32 characters.
-            payload += HUD002Dialog360_SpeakerEXP_EXP_SN;
+            // The serial is appended padded with NULs to 32 characters.
+            payload += HUD002Dialog360_SpeakerEXP_EXP_SN.PadRight((int)HUD002Dialog360_SpeakerEXP_EXP_SN_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
