@@ -693,16 +693,16 @@ namespace EPATimpProtocol_V8
 		/// <summary>
 		/// Appends to the caller's string rather than replacing it. The order TYPE, FCY, GAIN,
 		/// SLOPE, SFT, BW, ENABLE must stay in step with SetEPACommandPayload. The strings are
-		/// appended as they stand, with no padding added here.
+		/// padded with NUL characters to their full field widths.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(HUD002Dialog360_SpeakerFILTER_3_FILTER_3_TYPE, HUD002Dialog360_SpeakerFILTER_3_FILTER_3_TYPE_MaxParameterSize, HUD002Dialog360_SpeakerFILTER_3_FILTER_3_TYPE.ToString().Length);
-			payload += HUD002Dialog360_SpeakerFILTER_3_FILTER_3_FCY;
-			payload += HUD002Dialog360_SpeakerFILTER_3_FILTER_3_GAIN;
-			payload += HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SLOPE;
-			payload += HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SFT;
-			payload += HUD002Dialog360_SpeakerFILTER_3_FILTER_3_BW;
+			payload += HUD002Dialog360_SpeakerFILTER_3_FILTER_3_FCY.PadRight((int)HUD002Dialog360_SpeakerFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+			payload += HUD002Dialog360_SpeakerFILTER_3_FILTER_3_GAIN.PadRight((int)HUD002Dialog360_SpeakerFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+			payload += HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SLOPE.PadRight((int)HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+			payload += HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SFT.PadRight((int)HUD002Dialog360_SpeakerFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+			payload += HUD002Dialog360_SpeakerFILTER_3_FILTER_3_BW.PadRight((int)HUD002Dialog360_SpeakerFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(HUD002Dialog360_SpeakerFILTER_3_FILTER_3_ENABLE, HUD002Dialog360_SpeakerFILTER_3_FILTER_3_ENABLE_MaxParameterSize, HUD002Dialog360_SpeakerFILTER_3_FILTER_3_ENABLE.ToString().Length);
 		}
 
