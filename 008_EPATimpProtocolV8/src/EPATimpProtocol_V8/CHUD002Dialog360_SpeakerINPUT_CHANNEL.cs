@@ -213,7 +213,7 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(_HUD002Dialog360_SpeakerINPUT_CHANNEL.HUD002Dialog360_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER, _HUD002Dialog360_SpeakerINPUT_CHANNEL.ID, _HUD002Dialog360_SpeakerINPUT_CHANNEL.RmrLabel, _HUD002Dialog360_SpeakerINPUT_CHANNEL.RmrType);
         }
 
         public virtual bool IsValid()
