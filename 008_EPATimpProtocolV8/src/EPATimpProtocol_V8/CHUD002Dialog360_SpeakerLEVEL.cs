@@ -529,7 +529,7 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString((decimal)HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY, HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD002Dialog360_SpeakerLEVEL_LEVEL_MAX_GAIN, HUD002Dialog360_SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD002Dialog360_SpeakerLEVEL_LEVEL_MIN_GAIN, HUD002Dialog360_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.HUD002Dialog360_SpeakerLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload += this.HUD002Dialog360_SpeakerLEVEL_LEVEL_LABEL;
+            payload += this.HUD002Dialog360_SpeakerLEVEL_LEVEL_LABEL.PadRight((int)HUD002Dialog360_SpeakerLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
