@@ -525,7 +525,7 @@ namespace EPATimpProtocol_V8
         {
             payload += C1Packet.ConvertNumberToString (HUD002PLink_InLEVEL_LEVEL_MAX_GAIN, HUD002PLink_InLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, HUD002PLink_InLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString (HUD002PLink_InLEVEL_LEVEL_MIN_GAIN, HUD002PLink_InLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, HUD002PLink_InLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload += HUD002PLink_InLEVEL_LEVEL_LABEL;
+            payload += HUD002PLink_InLEVEL_LEVEL_LABEL.PadRight((int)HUD002PLink_InLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
