@@ -667,7 +667,7 @@ namespace EPATimpProtocol_V8
             payload = payload + C1Packet.ConvertNumberToString(this.HUD002USB_RxLEVEL_LEVEL_MUTE, CHUD002USB_RxLEVEL.HUD002USB_RxLEVEL_LEVEL_MUTE_MaxParameterSize, this.HUD002USB_RxLEVEL_LEVEL_MUTE.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(this.HUD002USB_RxLEVEL_LEVEL_MAX_GAIN, CHUD002USB_RxLEVEL.HUD002USB_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.HUD002USB_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(this.HUD002USB_RxLEVEL_LEVEL_MIN_GAIN, CHUD002USB_RxLEVEL.HUD002USB_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.HUD002USB_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload = payload + this.HUD002USB_RxLEVEL_LEVEL_LABEL;
+            payload = payload + this.HUD002USB_RxLEVEL_LEVEL_LABEL.PadRight((int)CHUD002USB_RxLEVEL.HUD002USB_RxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
         public virtual void SetEPACommandPayload(string payload)
         {
