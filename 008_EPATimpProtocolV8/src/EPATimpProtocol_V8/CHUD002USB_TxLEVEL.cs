@@ -521,7 +521,7 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(HUD002USB_TxLEVEL_LEVEL_MUTE, HUD002USB_TxLEVEL_LEVEL_MUTE_MaxParameterSize, HUD002USB_TxLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD002USB_TxLEVEL_LEVEL_MAX_GAIN, HUD002USB_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, HUD002USB_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(HUD002USB_TxLEVEL_LEVEL_MIN_GAIN, HUD002USB_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, HUD002USB_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload += HUD002USB_TxLEVEL_LEVEL_LABEL;
+            payload += HUD002USB_TxLEVEL_LEVEL_LABEL.PadRight((int)HUD002USB_TxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
