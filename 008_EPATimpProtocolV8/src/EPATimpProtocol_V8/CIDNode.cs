@@ -162,7 +162,7 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return unchecked((int)_IDNode.ObjectID * 397) ^ _IDNode.Type;
         }
 
         public virtual bool IsValid()
