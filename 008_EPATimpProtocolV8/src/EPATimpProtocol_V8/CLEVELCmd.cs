@@ -61,7 +61,25 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            if (_LEVEL == null)
+                return 0;
+
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _LEVEL.LEVEL_TOV.GetHashCode();
+                hash = hash * 31 + _LEVEL.LEVEL_EPT.GetHashCode();
+                hash = hash * 31 + _LEVEL.LEVEL_EPN.GetHashCode();
+                hash = hash * 31 + _LEVEL.LEVEL_MT.GetHashCode();
+                hash = hash * 31 + _LEVEL.LEVEL_PVL.GetHashCode();
+                hash = hash * 31 + (_LEVEL.LEVEL_PV == null ? 0 : _LEVEL.LEVEL_PV.GetHashCode());
+                hash = hash * 31 + _LEVEL.LEVEL_MSGL.GetHashCode();
+                hash = hash * 31 + (_LEVEL.LEVEL_MSG == null ? 0 : _LEVEL.LEVEL_MSG.GetHashCode());
+                hash = hash * 31 + _LEVEL.ID.GetHashCode();
+                hash = hash * 31 + (_LEVEL.RmrLabel == null ? 0 : _LEVEL.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_LEVEL.RmrType == null ? 0 : _LEVEL.RmrType.GetHashCode());
+                return hash;
+            }
         }// GetHashCode
 
         public virtual bool IsValid()
