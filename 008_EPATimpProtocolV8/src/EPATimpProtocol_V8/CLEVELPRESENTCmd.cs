@@ -92,7 +92,25 @@ namespace EPATimpProtocol_V8
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			if (_LEVELPRESENT == null)
+				return 0;
+
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _LEVELPRESENT.LEVELPRESENT_BXNL.GetHashCode();
+				hash = hash * 31 + (_LEVELPRESENT.LEVELPRESENT_BXN == null ? 0 : _LEVELPRESENT.LEVELPRESENT_BXN.GetHashCode());
+				hash = hash * 31 + _LEVELPRESENT.LEVELPRESENT_TOV.GetHashCode();
+				hash = hash * 31 + _LEVELPRESENT.LEVELPRESENT_RN.GetHashCode();
+				hash = hash * 31 + _LEVELPRESENT.LEVELPRESENT_PVL.GetHashCode();
+				hash = hash * 31 + (_LEVELPRESENT.LEVELPRESENT_PV == null ? 0 : _LEVELPRESENT.LEVELPRESENT_PV.GetHashCode());
+				hash = hash * 31 + _LEVELPRESENT.LEVELPRESENT_MSGL.GetHashCode();
+				hash = hash * 31 + (_LEVELPRESENT.LEVELPRESENT_MSG == null ? 0 : _LEVELPRESENT.LEVELPRESENT_MSG.GetHashCode());
+				hash = hash * 31 + _LEVELPRESENT.ID.GetHashCode();
+				hash = hash * 31 + (_LEVELPRESENT.RmrLabel == null ? 0 : _LEVELPRESENT.RmrLabel.GetHashCode());
+				hash = hash * 31 + (_LEVELPRESENT.RmrType == null ? 0 : _LEVELPRESENT.RmrType.GetHashCode());
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
