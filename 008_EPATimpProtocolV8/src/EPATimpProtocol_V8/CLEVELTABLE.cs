@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;
+using System.Globalization;
 using PelreTix;
 
 namespace EPATimpProtocol_V8
@@ -390,16 +391,16 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPAConfigString(string configBeginning,ref string configString)
         {
-            // The values go through string.Format with the current culture. In a culture that uses
-            // a decimal comma, 1.5 is written as "1,5", and that extra comma adds to the
+            // The values go through string.Format with the invariant culture, so 1.5 is always
+            // written as "1.5" and adds no extra comma to the
             // comma-separated fields.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LEVELTABLE_TOV_ParameterNumber, LEVELTABLE_TOV);   
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LEVELTABLE_TN_ParameterNumber, LEVELTABLE_TN);   
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LEVELTABLE_NE_ParameterNumber, LEVELTABLE_NE);   
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LEVELTABLE_PVL_ParameterNumber, LEVELTABLE_PVL);   
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LEVELTABLE_PV_ParameterNumber, LEVELTABLE_PV);   
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LEVELTABLE_MSGL_ParameterNumber, LEVELTABLE_MSGL);   
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LEVELTABLE_MSG_ParameterNumber, LEVELTABLE_MSG);   
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, LEVELTABLE_TOV_ParameterNumber, LEVELTABLE_TOV);   
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, LEVELTABLE_TN_ParameterNumber, LEVELTABLE_TN);   
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, LEVELTABLE_NE_ParameterNumber, LEVELTABLE_NE);   
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, LEVELTABLE_PVL_ParameterNumber, LEVELTABLE_PVL);   
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, LEVELTABLE_PV_ParameterNumber, LEVELTABLE_PV);   
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, LEVELTABLE_MSGL_ParameterNumber, LEVELTABLE_MSGL);   
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, LEVELTABLE_MSG_ParameterNumber, LEVELTABLE_MSG);   
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
