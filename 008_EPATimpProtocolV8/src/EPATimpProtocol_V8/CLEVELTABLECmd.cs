@@ -62,7 +62,24 @@ namespace EPATimpProtocol_V8
 
 		public override int GetHashCode() 
 		{
-			return base.GetHashCode(); 
+			if (_LEVELTABLE == null)
+				return 0;
+
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _LEVELTABLE.LEVELTABLE_TOV.GetHashCode();
+				hash = hash * 31 + _LEVELTABLE.LEVELTABLE_TN.GetHashCode();
+				hash = hash * 31 + _LEVELTABLE.LEVELTABLE_NE.GetHashCode();
+				hash = hash * 31 + _LEVELTABLE.LEVELTABLE_PVL.GetHashCode();
+				hash = hash * 31 + (_LEVELTABLE.LEVELTABLE_PV == null ? 0 : _LEVELTABLE.LEVELTABLE_PV.GetHashCode());
+				hash = hash * 31 + _LEVELTABLE.LEVELTABLE_MSGL.GetHashCode();
+				hash = hash * 31 + (_LEVELTABLE.LEVELTABLE_MSG == null ? 0 : _LEVELTABLE.LEVELTABLE_MSG.GetHashCode());
+				hash = hash * 31 + _LEVELTABLE.ID.GetHashCode();
+				hash = hash * 31 + (_LEVELTABLE.RmrLabel == null ? 0 : _LEVELTABLE.RmrLabel.GetHashCode());
+				hash = hash * 31 + (_LEVELTABLE.RmrType == null ? 0 : _LEVELTABLE.RmrType.GetHashCode());
+				return hash;
+			}
 		}
 
     
