@@ -90,11 +90,25 @@ namespace EPATimpProtocol_V8   // Note: actual namespace depends on the project 
         }
 
         /// <summary>
-        /// The hash is per-instance, so equal commands can have different hashes.
+        /// The hash comes from the CMCCF, so equal commands have equal hashes.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            if (_MCCF == null)
+                return 0;
+
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _MCCF.MCCF_PVL.GetHashCode();
+                hash = hash * 31 + (_MCCF.MCCF_PV == null ? 0 : _MCCF.MCCF_PV.GetHashCode());
+                hash = hash * 31 + _MCCF.MCCF_MSGL.GetHashCode();
+                hash = hash * 31 + (_MCCF.MCCF_MSG == null ? 0 : _MCCF.MCCF_MSG.GetHashCode());
+                hash = hash * 31 + _MCCF.ID.GetHashCode();
+                hash = hash * 31 + (_MCCF.RmrLabel == null ? 0 : _MCCF.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_MCCF.RmrType == null ? 0 : _MCCF.RmrType.GetHashCode());
+                return hash;
+            }
         }
 
         // Summary
