@@ -756,7 +756,22 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _MEMBER_UPDATE.MEMBER_UPDATE_NML.GetHashCode();
+                hash = hash * 31 + (_MEMBER_UPDATE.MEMBER_UPDATE_NM == null ? 0 : _MEMBER_UPDATE.MEMBER_UPDATE_NM.GetHashCode());
+                hash = hash * 31 + _MEMBER_UPDATE.MEMBER_UPDATE_O1.GetHashCode();
+                hash = hash * 31 + _MEMBER_UPDATE.MEMBER_UPDATE_EPT.GetHashCode();
+                hash = hash * 31 + _MEMBER_UPDATE.MEMBER_UPDATE_EPNI.GetHashCode();
+                hash = hash * 31 + _MEMBER_UPDATE.MEMBER_UPDATE_EPNF.GetHashCode();
+                hash = hash * 31 + _MEMBER_UPDATE.MEMBER_UPDATE_MSGL.GetHashCode();
+                hash = hash * 31 + (_MEMBER_UPDATE.MEMBER_UPDATE_MSG == null ? 0 : _MEMBER_UPDATE.MEMBER_UPDATE_MSG.GetHashCode());
+                hash = hash * 31 + _MEMBER_UPDATE.ID.GetHashCode();
+                hash = hash * 31 + (_MEMBER_UPDATE.RmrLabel == null ? 0 : _MEMBER_UPDATE.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_MEMBER_UPDATE.RmrType == null ? 0 : _MEMBER_UPDATE.RmrType.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual Boolean IsValid()
