@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using PelreTix;
 
@@ -385,7 +386,7 @@ public class CMETERPRESENT : INotifyPropertyChanged
         /// <summary>
         /// Writes one line per protocol parameter, starting with "0,&lt;ID&gt;,". With ID 1 and
         /// BXNL 12.5, the first line is "0,1,0,0,12.5\r\n". The decimals are formatted with the
-        /// current culture.
+        /// invariant culture.
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
@@ -399,11 +400,11 @@ public class CMETERPRESENT : INotifyPropertyChanged
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 0, METERPRESENT_BXNL);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 0, METERPRESENT_BXNL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 1, METERPRESENT_BXN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 2, METERPRESENT_TOV);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 3, METERPRESENT_RN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 4, METERPRESENT_MSGL);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 2, METERPRESENT_TOV);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 3, METERPRESENT_RN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, 4, METERPRESENT_MSGL);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, 5, METERPRESENT_MSG);
         }
 
