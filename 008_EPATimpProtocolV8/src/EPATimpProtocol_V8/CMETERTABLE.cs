@@ -785,7 +785,24 @@ namespace EPATimpProtocol_V8
 
         }
 
-        public override int GetHashCode() { return base.GetHashCode(); }
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + METERTABLE_TOV.GetHashCode();
+                hash = hash * 31 + METERTABLE_TN.GetHashCode();
+                hash = hash * 31 + METERTABLE_NE.GetHashCode();
+                hash = hash * 31 + METERTABLE_PVL.GetHashCode();
+                hash = hash * 31 + (METERTABLE_PV == null ? 0 : METERTABLE_PV.GetHashCode());
+                hash = hash * 31 + METERTABLE_MSGL.GetHashCode();
+                hash = hash * 31 + (METERTABLE_MSG == null ? 0 : METERTABLE_MSG.GetHashCode());
+                hash = hash * 31 + ID.GetHashCode();
+                hash = hash * 31 + (RmrLabel == null ? 0 : RmrLabel.GetHashCode());
+                hash = hash * 31 + (RmrType == null ? 0 : RmrType.GetHashCode());
+                return hash;
+            }
+        }
         #region Public Methods
 
 ///////////////////////////////////////////////////////////////////////////
