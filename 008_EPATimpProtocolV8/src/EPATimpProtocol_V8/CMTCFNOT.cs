@@ -695,13 +695,13 @@ public class CMTCFNOT : INotifyPropertyChanged
 	public virtual void GetEPAConfigString(String configBeginning, ref string configString)
 	{
 		// Each line is prefix, sub-block 0, parameter number, value, CRLF. For example
-		// "0,7,0,13.000\r\n". Decimals are formatted with the current culture. ID, RmrLabel and
+		// "0,7,0,13.000\r\n". Decimals are formatted with the invariant culture. ID, RmrLabel and
 		// RmrType are not written.
-		configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MTCFNOT_BXNL_ParameterNumber, this.MTCFNOT_BXNL);
+		configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, MTCFNOT_BXNL_ParameterNumber, this.MTCFNOT_BXNL);
 		configString +=  string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MTCFNOT_BXN_ParameterNumber, this.MTCFNOT_BXN);
-		configString +=  string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MTCFNOT_PVL_ParameterNumber, this.MTCFNOT_PVL);
+		configString +=  string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, MTCFNOT_PVL_ParameterNumber, this.MTCFNOT_PVL);
 		configString +=  string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MTCFNOT_PV_ParameterNumber, this.MTCFNOT_PV);
-		configString +=  string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MTCFNOT_MSGL_ParameterNumber, this.MTCFNOT_MSGL);
+		configString +=  string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, MTCFNOT_MSGL_ParameterNumber, this.MTCFNOT_MSGL);
 		configString +=  string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, MTCFNOT_MSG_ParameterNumber, this.MTCFNOT_MSG);
 	}
 	/// <summary>Constructs a config string beginning for each config line</summary>
