@@ -74,7 +74,23 @@ public class CMTCFNOTCmd
 
 	public override int GetHashCode()
 	{
-		return base.GetHashCode();
+		if (_MTCFNOT == null)
+			return 0;
+
+		unchecked
+		{
+			int hash = 17;
+			hash = hash * 31 + _MTCFNOT.MTCFNOT_BXNL.GetHashCode();
+			hash = hash * 31 + (_MTCFNOT.MTCFNOT_BXN == null ? 0 : _MTCFNOT.MTCFNOT_BXN.GetHashCode());
+			hash = hash * 31 + _MTCFNOT.MTCFNOT_PVL.GetHashCode();
+			hash = hash * 31 + (_MTCFNOT.MTCFNOT_PV == null ? 0 : _MTCFNOT.MTCFNOT_PV.GetHashCode());
+			hash = hash * 31 + _MTCFNOT.MTCFNOT_MSGL.GetHashCode();
+			hash = hash * 31 + (_MTCFNOT.MTCFNOT_MSG == null ? 0 : _MTCFNOT.MTCFNOT_MSG.GetHashCode());
+			hash = hash * 31 + _MTCFNOT.ID.GetHashCode();
+			hash = hash * 31 + (_MTCFNOT.RmrLabel == null ? 0 : _MTCFNOT.RmrLabel.GetHashCode());
+			hash = hash * 31 + (_MTCFNOT.RmrType == null ? 0 : _MTCFNOT.RmrType.GetHashCode());
+			return hash;
+		}
 	}
 
 	/// <summary>Indicates whether the values of all properties are valid.</summary>
