@@ -67,7 +67,33 @@ namespace EPATimpProtocol_V8
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode ();
+			if (this._MTX == null)
+				return 0;
+
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + this._MTX.MTX_EPTI.GetHashCode ();
+				hash = hash * 31 + this._MTX.MTX_EPNI.GetHashCode ();
+				hash = hash * 31 + this._MTX.MTX_IGL.GetHashCode ();
+				hash = hash * 31 + (this._MTX.MTX_IG == null ? 0 : this._MTX.MTX_IG.GetHashCode ());
+				hash = hash * 31 + this._MTX.MTX_EPTO.GetHashCode ();
+				hash = hash * 31 + this._MTX.MTX_EPNO.GetHashCode ();
+				hash = hash * 31 + this._MTX.MTX_OGL.GetHashCode ();
+				hash = hash * 31 + (this._MTX.MTX_OG == null ? 0 : this._MTX.MTX_OG.GetHashCode ());
+				hash = hash * 31 + this._MTX.MTX_CPEL.GetHashCode ();
+				hash = hash * 31 + (this._MTX.MTX_CPE == null ? 0 : this._MTX.MTX_CPE.GetHashCode ());
+				hash = hash * 31 + this._MTX.MTX_CPATL.GetHashCode ();
+				hash = hash * 31 + (this._MTX.MTX_CPAT == null ? 0 : this._MTX.MTX_CPAT.GetHashCode ());
+				hash = hash * 31 + this._MTX.MTX_CPAVL.GetHashCode ();
+				hash = hash * 31 + (this._MTX.MTX_CPAV == null ? 0 : this._MTX.MTX_CPAV.GetHashCode ());
+				hash = hash * 31 + this._MTX.MTX_MSGL.GetHashCode ();
+				hash = hash * 31 + (this._MTX.MTX_MSG == null ? 0 : this._MTX.MTX_MSG.GetHashCode ());
+				hash = hash * 31 + this._MTX.ID.GetHashCode ();
+				hash = hash * 31 + (this._MTX.RmrLabel == null ? 0 : this._MTX.RmrLabel.GetHashCode ());
+				hash = hash * 31 + (this._MTX.RmrType == null ? 0 : this._MTX.RmrType.GetHashCode ());
+				return hash;
+			}
 		}
 		
 		public virtual bool IsValid ()
