@@ -68,9 +68,8 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            // This is reference-based while Equals is value-based, so two equal commands can hash
-            // differently in a dictionary or set.
-            return base.GetHashCode();
+            // CNAME_CREATE keeps the object hash, so hash fields that CNAME_CREATE.Equals compares.
+            return NAME_CREATE == null ? 0 : HashCode.Combine(NAME_CREATE.NAME_CREATE_NM, NAME_CREATE.NAME_CREATE_O1, NAME_CREATE.NAME_CREATE_EPT, NAME_CREATE.NAME_CREATE_EPNI, NAME_CREATE.NAME_CREATE_EPNF, NAME_CREATE.NAME_CREATE_MSG, NAME_CREATE.ID, NAME_CREATE.RmrLabel);
         }
 
         public virtual bool IsValid()
