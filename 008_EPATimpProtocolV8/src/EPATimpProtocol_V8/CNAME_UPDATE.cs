@@ -585,7 +585,23 @@ namespace EPATimpProtocol_V8
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _NAME_UPDATE.NAME_UPDATE_N1L.GetHashCode();
+                hash = hash * 31 + (_NAME_UPDATE.NAME_UPDATE_N1 == null ? 0 : _NAME_UPDATE.NAME_UPDATE_N1.GetHashCode());
+                hash = hash * 31 + _NAME_UPDATE.NAME_UPDATE_N2L.GetHashCode();
+                hash = hash * 31 + (_NAME_UPDATE.NAME_UPDATE_N2 == null ? 0 : _NAME_UPDATE.NAME_UPDATE_N2.GetHashCode());
+                hash = hash * 31 + _NAME_UPDATE.NAME_UPDATE_O1.GetHashCode();
+                hash = hash * 31 + _NAME_UPDATE.NAME_UPDATE_O2.GetHashCode();
+                hash = hash * 31 + _NAME_UPDATE.NAME_UPDATE_O3.GetHashCode();
+                hash = hash * 31 + _NAME_UPDATE.NAME_UPDATE_MSGL.GetHashCode();
+                hash = hash * 31 + (_NAME_UPDATE.NAME_UPDATE_MSG == null ? 0 : _NAME_UPDATE.NAME_UPDATE_MSG.GetHashCode());
+                hash = hash * 31 + _NAME_UPDATE.ID.GetHashCode();
+                hash = hash * 31 + (_NAME_UPDATE.RmrLabel == null ? 0 : _NAME_UPDATE.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_NAME_UPDATE.RmrType == null ? 0 : _NAME_UPDATE.RmrType.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
