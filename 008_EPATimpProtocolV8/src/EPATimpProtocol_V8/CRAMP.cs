@@ -759,7 +759,7 @@ namespace EPATimpProtocol_V8
 				valid = false;
 			}
 			//increment update
-			else if(Convert.ToInt64(ramp_gnl * 1000) % (Convert.ToInt64(10.0m * 1000)) != 0 && ramp_gnl != 9999.0m)
+			else if(Convert.ToInt64(ramp_gnl * 1000) % (Convert.ToInt64(0.01m * 1000)) != 0 && ramp_gnl != 9999.0m)
 			{
 				valid = false;
 			}
@@ -789,7 +789,7 @@ namespace EPATimpProtocol_V8
 				valid = false;
 			}
 			//increment update
-			else if(Convert.ToInt64(ramp_pvgl * 1000) % (Convert.ToInt64(10.0m * 1000)) != 0 && ramp_pvgl != 9999.0m)
+			else if(Convert.ToInt64(ramp_pvgl * 1000) % (Convert.ToInt64(0.01m * 1000)) != 0 && ramp_pvgl != 9999.0m)
 			{
 				valid = false;
 			}
@@ -834,7 +834,7 @@ namespace EPATimpProtocol_V8
 				valid = false;
 			}
 			//increment update
-			else if(Convert.ToInt64(ramp_msgl * 1000) % (Convert.ToInt64(10.0m * 1000)) != 0 && ramp_msgl != 9999.0m)
+			else if(Convert.ToInt64(ramp_msgl * 1000) % (Convert.ToInt64(0.01m * 1000)) != 0 && ramp_msgl != 9999.0m)
 			{
 				valid = false;
 			}
