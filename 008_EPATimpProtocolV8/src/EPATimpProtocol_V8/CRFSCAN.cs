@@ -858,11 +858,12 @@ using PelreTix;
                     // is 0), so its length has to come from the MSGL value read before it.
                     int remainingLength = 0;
                     remainingLength = System.Convert.ToInt32(RFSCAN_MSGL);
+                    remainingLength = Math.Max(0, Math.Min(remainingLength, payload.Length - payloadPosition));
                     
                     // The label length is taken from RFSCAN_MSGL as read just above, so the field
                     // order in the payload must be TOV, EPT, EPN, MSGL, then the label.
-                    // Convert.ToInt32 rounds a fractional length, for example 12.5 becomes 12. If
-                    // the length runs past the end of the payload, Substring throws.
+                    // Convert.ToInt32 rounds a fractional length, for example 12.5 becomes 12. The
+                    // length is kept between zero and the characters left in the payload.
                     RFSCAN_MSG = payload.Substring(payloadPosition, remainingLength).Trim('\0');
                     payloadPosition += remainingLength;
                 }
