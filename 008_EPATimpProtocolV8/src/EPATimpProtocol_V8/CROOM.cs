@@ -744,12 +744,31 @@ namespace EPATimpProtocol_V8
         }
 
         /// <summary>
-        /// Returns the reference-based hash, so two CROOM objects that Equals reports as equal can
-        /// still hash differently in dictionaries and sets.
+        /// Combines the hashes of every stored field, so two CROOM objects that Equals reports as
+        /// equal hash the same in dictionaries and sets.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = (hash * 31) + this._ROOM.ROOM_RN.GetHashCode();
+                hash = (hash * 31) + this._ROOM.ROOM_OPT.GetHashCode();
+                hash = (hash * 31) + this._ROOM.ROOM_V1L.GetHashCode();
+                hash = (hash * 31) + this._ROOM.ROOM_V1.GetHashCode();
+                hash = (hash * 31) + this._ROOM.ROOM_V2L.GetHashCode();
+                hash = (hash * 31) + this._ROOM.ROOM_V2.GetHashCode();
+                hash = (hash * 31) + this._ROOM.ROOM_V3L.GetHashCode();
+                hash = (hash * 31) + this._ROOM.ROOM_V3.GetHashCode();
+                hash = (hash * 31) + this._ROOM.ROOM_V4L.GetHashCode();
+                hash = (hash * 31) + this._ROOM.ROOM_V4.GetHashCode();
+                hash = (hash * 31) + this._ROOM.ROOM_MSGL.GetHashCode();
+                hash = (hash * 31) + this._ROOM.ROOM_MSG.GetHashCode();
+                hash = (hash * 31) + this._ROOM.ID.GetHashCode();
+                hash = (hash * 31) + this._ROOM.RmrLabel.GetHashCode();
+                hash = (hash * 31) + this._ROOM.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
