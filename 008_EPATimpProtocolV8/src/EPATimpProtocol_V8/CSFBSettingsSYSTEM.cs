@@ -601,12 +601,12 @@ public virtual void GetEPAPayloadLength(ref string payloadLength)
 public virtual void GetEPACommandPayload(ref string payload)
 {
 	// Numbers go through C1Packet.ConvertNumberToString with their MaxParameterSize. Addresses are
-	// appended as they stand, with no padding to the 256-character slot SetEPACommandPayload
+	// padded with '\0' to the 256-character slot SetEPACommandPayload
 	// expects.
 	payload += C1Packet.ConvertNumberToString(SYSTEM_AUTO_DETECT_SERVER, SYSTEM_AUTO_DETECT_SERVER_MaxParameterSize, SYSTEM_AUTO_DETECT_SERVER.ToString().Length);
-	payload += SYSTEM_INTERNAL_ADDRESS;
+	payload += SYSTEM_INTERNAL_ADDRESS.PadRight((int)SYSTEM_INTERNAL_ADDRESS_MaxParameterSize, '\0');
 	payload += C1Packet.ConvertNumberToString(SYSTEM_INTERNAL_PORT, SYSTEM_INTERNAL_PORT_MaxParameterSize, SYSTEM_INTERNAL_PORT.ToString().Length);
-	payload += SYSTEM_EXTERNAL_ADDRESS;
+	payload += SYSTEM_EXTERNAL_ADDRESS.PadRight((int)SYSTEM_EXTERNAL_ADDRESS_MaxParameterSize, '\0');
 	payload += C1Packet.ConvertNumberToString(SYSTEM_EXTERNAL_PORT, SYSTEM_EXTERNAL_PORT_MaxParameterSize, SYSTEM_EXTERNAL_PORT.ToString().Length);
 	payload += C1Packet.ConvertNumberToString(SYSTEM_ENABLE_LOGGING, SYSTEM_ENABLE_LOGGING_MaxParameterSize, SYSTEM_ENABLE_LOGGING.ToString().Length);
 	payload += C1Packet.ConvertNumberToString(SYSTEM_LOG_LEVEL, SYSTEM_LOG_LEVEL_MaxParameterSize, SYSTEM_LOG_LEVEL.ToString().Length);
