@@ -265,7 +265,18 @@ namespace EPATimpProtocol_V8
 
 		public override int GetHashCode ()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _SFBTAS.SFBTAS_BXNL.GetHashCode ();
+				hash = hash * 31 + (_SFBTAS.SFBTAS_BXN ?? string.Empty).GetHashCode ();
+				hash = hash * 31 + _SFBTAS.SFBTAS_MSGL.GetHashCode ();
+				hash = hash * 31 + (_SFBTAS.SFBTAS_MSG ?? string.Empty).GetHashCode ();
+				hash = hash * 31 + _SFBTAS.ID.GetHashCode ();
+				hash = hash * 31 + (_SFBTAS.RmrLabel ?? string.Empty).GetHashCode ();
+				hash = hash * 31 + (_SFBTAS.RmrType ?? string.Empty).GetHashCode ();
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid ()
