@@ -59,7 +59,8 @@ namespace EPATimpProtocol_V8
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			// CSWD keeps the object hash, so hash fields that CSWD.Equals compares.
+			return _SWD == null ? 0 : HashCode.Combine(_SWD.SWD_SN, _SWD.SWD_BN, _SWD.SWD_PN, _SWD.SWD_PV, _SWD.SWD_MSG, _SWD.ID, _SWD.RmrLabel, _SWD.RmrType);
 		}
 		public virtual bool IsValid()
 		{
