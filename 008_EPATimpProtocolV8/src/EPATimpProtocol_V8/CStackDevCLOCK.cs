@@ -583,10 +583,10 @@ namespace EPATimpProtocol_V8
 			// cleared first.
 			payload += C1Packet.ConvertNumberToString((decimal)CLOCK_TIME_ZONE, CLOCK_TIME_ZONE_MaxParameterSize, CLOCK_TIME_ZONE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((decimal)CLOCK_DAYLIGHT_SAVING, CLOCK_DAYLIGHT_SAVING_MaxParameterSize, CLOCK_DAYLIGHT_SAVING.ToString().Length);
-			payload += CLOCK_NTP_IP1;
-			payload += CLOCK_NTP_IP2;
+			payload += CLOCK_NTP_IP1.PadRight((int)CLOCK_NTP_IP1_MaxParameterSize, '\0');
+			payload += CLOCK_NTP_IP2.PadRight((int)CLOCK_NTP_IP2_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString((decimal)CLOCK_NTP_ENABLE, CLOCK_NTP_ENABLE_MaxParameterSize, CLOCK_NTP_ENABLE.ToString().Length);
-			payload += CLOCK_TIME_ZONE_NAME;
+			payload += CLOCK_TIME_ZONE_NAME.PadRight((int)CLOCK_TIME_ZONE_NAME_MaxParameterSize, '\0');
 		}
 
 
