@@ -287,8 +287,8 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += DISCOVERY_ID;
-            payload += DISCOVERY_VIRTUAL_ID;
+            payload += DISCOVERY_ID.PadRight((int)DISCOVERY_ID_MaxParameterSize, '\0');
+            payload += DISCOVERY_VIRTUAL_ID.PadRight((int)DISCOVERY_VIRTUAL_ID_MaxParameterSize, '\0');
         }
 
         /// <summary>
