@@ -1047,7 +1047,7 @@ namespace EPATimpProtocol_V8
     /// <summary>
     /// Appends to payload without clearing it first. The three leading numbers and DOT1X_ENABLE are
     /// formatted by C1Packet.ConvertNumberToString with their MaxParameterSize as the width. The
-    /// strings are appended as stored. This sequence must stay in step with SetEPACommandPayload,
+    /// strings are padded with NULs to their MaxParameterSize width. This sequence must stay in step with SetEPACommandPayload,
     /// which reads the fields back in the same order.
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload)
@@ -1062,28 +1062,28 @@ namespace EPATimpProtocol_V8
       payload += C1Packet.ConvertNumberToString((decimal)DOT1X_INNER_AUTHENTICATION, DOT1X_INNER_AUTHENTICATION_MaxParameterSize, DOT1X_INNER_AUTHENTICATION.ToString().Length);
 
       //page 141 - Credentials for Authentication:...
-      payload += DOT1X_USERNAME;
+      payload += DOT1X_USERNAME.PadRight((int)DOT1X_USERNAME_MaxParameterSize, '\0');
 
       //page 142 - Credentials for Authentication:...
-      payload += DOT1X_PASSWORD;
+      payload += DOT1X_PASSWORD.PadRight((int)DOT1X_PASSWORD_MaxParameterSize, '\0');
 
       //page 143 - Configure Identities...
-      payload += DOT1X_IDENTITY;
+      payload += DOT1X_IDENTITY.PadRight((int)DOT1X_IDENTITY_MaxParameterSize, '\0');
 
       //page 144 - Configure Anonymous Identities In TUNNELED Methods From RFC 5216 2008 ...
-      payload += DOT1X_ANONYMOUS_IDENTITY;
+      payload += DOT1X_ANONYMOUS_IDENTITY.PadRight((int)DOT1X_ANONYMOUS_IDENTITY_MaxParameterSize, '\0');
 
       //page 145 - Path to Certificate Containing XXX...
-      payload += DOT1X_CLIENT_CERTIFICATE;
+      payload += DOT1X_CLIENT_CERTIFICATE.PadRight((int)DOT1X_CLIENT_CERTIFICATE_MaxParameterSize, '\0');
 
       //page 146 - Path to CA Certificate...
-      payload += DOT1X_CA_CERT;
+      payload += DOT1X_CA_CERT.PadRight((int)DOT1X_CA_CERT_MaxParameterSize, '\0');
 
       //page 147 - Path to Private key file...
-      payload += DOT1X_PRIVATE_KEY;
+      payload += DOT1X_PRIVATE_KEY.PadRight((int)DOT1X_PRIVATE_KEY_MaxParameterSize, '\0');
 
       //page 148 - Path to Private key file...
-      payload += DOT1X_PRIVATE_KEY_PASSWORD;
+      payload += DOT1X_PRIVATE_KEY_PASSWORD.PadRight((int)DOT1X_PRIVATE_KEY_PASSWORD_MaxParameterSize, '\0');
 
       //page 149 - This is used to turn the device configured for DOT1X local...
       payload += C1Packet.ConvertNumberToString((decimal)DOT1X_ENABLE, DOT1X_ENABLE_MaxParameterSize, DOT1X_ENABLE.ToString().Length);
