@@ -390,10 +390,28 @@ namespace EPATimpProtocol_V8
 		} 
 
 		/// <summary>
-		/// Uses the reference-based hash from object while Equals compares field values. Two
-		/// instances that are Equals can therefore give different hash codes.
+		/// Combines the same field values that Equals compares, so instances that are Equals give
+		/// the same hash code.
 		/// </summary>
-		public override int GetHashCode() { return base.GetHashCode(); }
+		public override int GetHashCode()
+		{
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + (this._StackDevLOCATION.LOCATION_COUNTRY ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (this._StackDevLOCATION.LOCATION_STATE ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (this._StackDevLOCATION.LOCATION_CITY ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (this._StackDevLOCATION.LOCATION_COMPANY ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (this._StackDevLOCATION.LOCATION_BUILDING ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (this._StackDevLOCATION.LOCATION_ROOM ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (this._StackDevLOCATION.LOCATION_REGION ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (this._StackDevLOCATION.LOCATION_SITE_NAME ?? string.Empty).GetHashCode();
+				hash = hash * 31 + this._StackDevLOCATION.ID.GetHashCode();
+				hash = hash * 31 + (this._StackDevLOCATION.RmrLabel ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (this._StackDevLOCATION.RmrType ?? string.Empty).GetHashCode();
+				return hash;
+			}
+		}
 
 		public virtual bool IsValid()
 		{
@@ -509,17 +527,16 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// Appends the values with no padding and no separator, so the result is 1024
-			// characters only if every field is exactly 128 long. Shorter values make the output
-			// shorter than the length GetEPAPayloadLength reports.
-			payload = payload + this.LOCATION_COUNTRY;
-			payload = payload + this.LOCATION_STATE;
-			payload = payload + this.LOCATION_CITY;
-			payload = payload + this.LOCATION_COMPANY;
-			payload = payload + this.LOCATION_BUILDING;
-			payload = payload + this.LOCATION_ROOM;
-			payload = payload + this.LOCATION_REGION;
-			payload = payload + this.LOCATION_SITE_NAME;
+			// Appends each value padded with NUL to a 128-character slot and no separator, so the
+			// result is 1024 characters, the length GetEPAPayloadLength reports.
+			payload = payload + this.LOCATION_COUNTRY.PadRight(128, '\0');
+			payload = payload + this.LOCATION_STATE.PadRight(128, '\0');
+			payload = payload + this.LOCATION_CITY.PadRight(128, '\0');
+			payload = payload + this.LOCATION_COMPANY.PadRight(128, '\0');
+			payload = payload + this.LOCATION_BUILDING.PadRight(128, '\0');
+			payload = payload + this.LOCATION_ROOM.PadRight(128, '\0');
+			payload = payload + this.LOCATION_REGION.PadRight(128, '\0');
+			payload = payload + this.LOCATION_SITE_NAME.PadRight(128, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
