@@ -340,11 +340,10 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The strings are appended at their current length, not at their fixed width. A reader
-            // of fixed 128-character fields sees correct offsets only when both strings fill their
-            // full width.
-            payload += SMTP_EMAIL_GROUP;
-            payload += SMTP_EMAIL_ROUTING;
+            // The strings are padded with NUL characters to their fixed 128-character width, so a
+            // reader of fixed fields sees correct offsets.
+            payload += SMTP_EMAIL_GROUP.PadRight((int)SMTP_EMAIL_GROUP_MaxParameterSize, '\0');
+            payload += SMTP_EMAIL_ROUTING.PadRight((int)SMTP_EMAIL_ROUTING_MaxParameterSize, '\0');
             // The enable flag is written as a number in a field 3 wide.
             payload += C1Packet.ConvertNumberToString(SMTP_ENABLE, SMTP_ENABLE_MaxParameterSize, SMTP_ENABLE.ToString().Length);
         }
