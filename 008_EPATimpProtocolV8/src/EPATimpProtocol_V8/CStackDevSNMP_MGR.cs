@@ -388,14 +388,14 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The strings are appended at their current length, not at their fixed width. The
+            // The strings are padded with NUL characters to their fixed width. The
             // field order must match the order that SetEPACommandPayload reads: IP, port, read
             // password, write password.
-            payload += SNMP_MGR_IP;
+            payload += SNMP_MGR_IP.PadRight(64, '\0');
             // The port is written as a number in a field 64 wide.
             payload += C1Packet.ConvertNumberToString(SNMP_MGR_PORT, SNMP_MGR_PORT_MaxParameterSize, SNMP_MGR_PORT.ToString().Length);
-            payload += SNMP_MGR_READ_PASSWORD;
-            payload += SNMP_MGR_WRITE_PASSWORD;
+            payload += SNMP_MGR_READ_PASSWORD.PadRight(128, '\0');
+            payload += SNMP_MGR_WRITE_PASSWORD.PadRight(128, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
