@@ -472,12 +472,12 @@ namespace EPATimpProtocol_V8
         }
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Numeric fields are written at their fixed maximum width. String fields are appended
-            // as they are, so the payload's length follows the current string lengths.
+            // Numeric fields are written at their fixed maximum width. SYSTEM_MASTER is padded to
+            // its maximum width, and the other string fields are appended as they are.
             payload = payload + C1Packet.ConvertNumberToString(SYSTEM_SFTYMUTE, SYSTEM_SFTYMUTE_MaxParameterSize, SYSTEM_SFTYMUTE.ToString().Length);
-            // SYSTEM_MASTER is appended at its own length without padding, while
-            // SetEPACommandPayload reads a 100-character slot at this position.
-            payload = payload + SYSTEM_MASTER;
+            // SYSTEM_MASTER is padded with NUL characters to the 100-character slot that
+            // SetEPACommandPayload reads at this position.
+            payload = payload + SYSTEM_MASTER.PadRight((int)SYSTEM_MASTER_MaxParameterSize, '\0');
             payload = payload + SYSTEM_SW_RESYNC;
             payload = payload + SYSTEM_HW_RESYNC;
             payload = payload + C1Packet.ConvertNumberToString(SYSTEM_ASYNC_FMT, SYSTEM_ASYNC_FMT_MaxParameterSize, SYSTEM_ASYNC_FMT.ToString().Length);
