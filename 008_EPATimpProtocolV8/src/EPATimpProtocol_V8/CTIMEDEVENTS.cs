@@ -120,7 +120,18 @@ namespace EPATimpProtocol_V8
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _TIMEDEVENTS.TIMEDEVENTS_BXNL.GetHashCode();
+				hash = hash * 31 + (_TIMEDEVENTS.TIMEDEVENTS_BXN == null ? 0 : _TIMEDEVENTS.TIMEDEVENTS_BXN.GetHashCode());
+				hash = hash * 31 + _TIMEDEVENTS.TIMEDEVENTS_MSGL.GetHashCode();
+				hash = hash * 31 + (_TIMEDEVENTS.TIMEDEVENTS_MSG == null ? 0 : _TIMEDEVENTS.TIMEDEVENTS_MSG.GetHashCode());
+				hash = hash * 31 + _TIMEDEVENTS.ID.GetHashCode();
+				hash = hash * 31 + (_TIMEDEVENTS.RmrLabel == null ? 0 : _TIMEDEVENTS.RmrLabel.GetHashCode());
+				hash = hash * 31 + (_TIMEDEVENTS.RmrType == null ? 0 : _TIMEDEVENTS.RmrType.GetHashCode());
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
