@@ -165,8 +165,8 @@ namespace EPATimpProtocol_V8
 
 		public override bool Equals(object other)
 		{
-			// Compares field values, but GetHashCode keeps reference identity, so two equal
-			// instances can hash differently in a dictionary or set.
+			// Compares field values; GetHashCode uses the same fields, so equal instances
+			// hash alike in a dictionary or set.
 			return ((other is CTIMP013Beamforming_MicEBUSS)
 				&& _TIMP013Beamforming_MicEBUSS.TIMP013Beamforming_MicEBUSS_EBUSS_CHAN == ((CTIMP013Beamforming_MicEBUSS)other)._TIMP013Beamforming_MicEBUSS.TIMP013Beamforming_MicEBUSS_EBUSS_CHAN
 				&& _TIMP013Beamforming_MicEBUSS.ID == ((CTIMP013Beamforming_MicEBUSS)other)._TIMP013Beamforming_MicEBUSS.ID
@@ -177,7 +177,15 @@ namespace EPATimpProtocol_V8
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _TIMP013Beamforming_MicEBUSS.TIMP013Beamforming_MicEBUSS_EBUSS_CHAN.GetHashCode();
+				hash = hash * 31 + _TIMP013Beamforming_MicEBUSS.ID.GetHashCode();
+				hash = hash * 31 + (_TIMP013Beamforming_MicEBUSS.RmrLabel == null ? 0 : _TIMP013Beamforming_MicEBUSS.RmrLabel.GetHashCode());
+				hash = hash * 31 + (_TIMP013Beamforming_MicEBUSS.RmrType == null ? 0 : _TIMP013Beamforming_MicEBUSS.RmrType.GetHashCode());
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
