@@ -251,9 +251,9 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// The serial is appended as is, not padded to 32 characters, while
-			// SetEPACommandPayload reads a fixed 32-character slot.
-			payload += EXP_SN;
+			// The serial is NUL-padded to 32 characters to fill the fixed slot that
+			// SetEPACommandPayload reads.
+			payload += EXP_SN.PadRight((int)EXP_SN_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString((decimal)EXP_DISABLE, EXP_DISABLE_MaxParameterSize, EXP_DISABLE.ToString().Length);
 		}
 
