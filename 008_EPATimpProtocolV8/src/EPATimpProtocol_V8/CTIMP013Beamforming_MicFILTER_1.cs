@@ -864,17 +864,17 @@ namespace EPATimpProtocol_V8
 		
 		/// <summary>
 		/// Appends to payload. The numeric fields are formatted to their widths by C1Packet. The
-		/// five text fields are appended exactly as stored, so the fixed offsets on the read side
-		/// line up only when each one fills its width (10, 7, 7, 3, 7).
+		/// five text fields are padded with NUL to their widths (10, 7, 7, 3, 7), so the fixed
+		/// offsets on the read side line up.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE, CTIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, this.TIMP013Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
-			payload += this.TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY;
-			payload += this.TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN;
-			payload += this.TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE;
-			payload += this.TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT;
-			payload += this.TIMP013Beamforming_MicFILTER_1_FILTER_1_BW;
+			payload += this.TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY.PadRight((int)CTIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+			payload += this.TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN.PadRight((int)CTIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+			payload += this.TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE.PadRight((int)CTIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+			payload += this.TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT.PadRight((int)CTIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+			payload += this.TIMP013Beamforming_MicFILTER_1_FILTER_1_BW.PadRight((int)CTIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE, CTIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, this.TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
 		}
 
