@@ -407,7 +407,21 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP013Beamforming_MicFILTER_2.TIMP013Beamforming_MicFILTER_2_FILTER_2_TYPE.GetHashCode();
+                hash = hash * 31 + (_TIMP013Beamforming_MicFILTER_2.TIMP013Beamforming_MicFILTER_2_FILTER_2_FCY?.GetHashCode() ?? 0);
+                hash = hash * 31 + (_TIMP013Beamforming_MicFILTER_2.TIMP013Beamforming_MicFILTER_2_FILTER_2_GAIN?.GetHashCode() ?? 0);
+                hash = hash * 31 + (_TIMP013Beamforming_MicFILTER_2.TIMP013Beamforming_MicFILTER_2_FILTER_2_SLOPE?.GetHashCode() ?? 0);
+                hash = hash * 31 + (_TIMP013Beamforming_MicFILTER_2.TIMP013Beamforming_MicFILTER_2_FILTER_2_SFT?.GetHashCode() ?? 0);
+                hash = hash * 31 + (_TIMP013Beamforming_MicFILTER_2.TIMP013Beamforming_MicFILTER_2_FILTER_2_BW?.GetHashCode() ?? 0);
+                hash = hash * 31 + _TIMP013Beamforming_MicFILTER_2.TIMP013Beamforming_MicFILTER_2_FILTER_2_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP013Beamforming_MicFILTER_2.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP013Beamforming_MicFILTER_2.RmrLabel?.GetHashCode() ?? 0);
+                hash = hash * 31 + (_TIMP013Beamforming_MicFILTER_2.RmrType?.GetHashCode() ?? 0);
+                return hash;
+            }
         }
 
         public virtual   bool IsValid()
