@@ -772,19 +772,19 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Builds the command payload in the same field order that SetEPACommandPayload reads. The
         /// numeric fields go through the packet converter with their maximum width. The string
-        /// fields are appended as they are held, and the setters keep each one no longer than its
-        /// width.
+        /// fields are padded with NUL characters to their width, and the setters keep each one no
+        /// longer than its width.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // ToString().Length passes the number of digits in the current value. For TYPE 7 that
             // is 1, with a field width of 3.
             payload += C1Packet.ConvertNumberToString(TIMP013Beamforming_MicFILTER_4_FILTER_4_TYPE, TIMP013Beamforming_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP013Beamforming_MicFILTER_4_FILTER_4_TYPE.ToString().Length);
-            payload += TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY;
-            payload += TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN;
-            payload += TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE;
-            payload += TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT;
-            payload += TIMP013Beamforming_MicFILTER_4_FILTER_4_BW;
+            payload += TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY.PadRight((int)TIMP013Beamforming_MicFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+            payload += TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP013Beamforming_MicFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+            payload += TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP013Beamforming_MicFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT.PadRight((int)TIMP013Beamforming_MicFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+            payload += TIMP013Beamforming_MicFILTER_4_FILTER_4_BW.PadRight((int)TIMP013Beamforming_MicFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP013Beamforming_MicFILTER_4_FILTER_4_ENABLE, TIMP013Beamforming_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP013Beamforming_MicFILTER_4_FILTER_4_ENABLE.ToString().Length);
         }
 
