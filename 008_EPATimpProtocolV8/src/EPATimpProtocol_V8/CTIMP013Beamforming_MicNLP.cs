@@ -248,7 +248,7 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(_TIMP013Beamforming_MicNLP.NLP_SETTING, _TIMP013Beamforming_MicNLP.ID, _TIMP013Beamforming_MicNLP.RmrLabel, _TIMP013Beamforming_MicNLP.RmrType);
         }
 
         #endregion
