@@ -406,7 +406,17 @@ namespace EPATimpProtocol_V8
         #endregion
         public override int GetHashCode()
         {
-            return base.GetHashCode();  // remove warning message
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (_TIMP013Beamforming_MicVERSION.VERSION_MDO == null ? 0 : _TIMP013Beamforming_MicVERSION.VERSION_MDO.GetHashCode());
+                hash = hash * 31 + (_TIMP013Beamforming_MicVERSION.VERSION_APP == null ? 0 : _TIMP013Beamforming_MicVERSION.VERSION_APP.GetHashCode());
+                hash = hash * 31 + (_TIMP013Beamforming_MicVERSION.VERSION_FPGA == null ? 0 : _TIMP013Beamforming_MicVERSION.VERSION_FPGA.GetHashCode());
+                hash = hash * 31 + _TIMP013Beamforming_MicVERSION.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP013Beamforming_MicVERSION.RmrLabel == null ? 0 : _TIMP013Beamforming_MicVERSION.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_TIMP013Beamforming_MicVERSION.RmrType == null ? 0 : _TIMP013Beamforming_MicVERSION.RmrType.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
