@@ -895,19 +895,19 @@ namespace EPATimpProtocol_V8
       }
 
       /// <summary>
-      /// Appends to payload and does not clear it first. The four strings are appended as they are,
-      /// without padding. Each number is passed to C1Packet.ConvertNumberToString together with its
+      /// Appends to payload and does not clear it first. The four strings are padded with NUL
+      /// characters to their field widths. Each number is passed to C1Packet.ConvertNumberToString together with its
       /// field width and its current digit count, for example 60 with width 5 and 2 digits.
       /// </summary>
       virtual public void GetEPACommandPayload(ref string payload)
       {
-         payload += this.TIMP013Bluetooth_ExpEXP_EXP_SN;
+         payload += this.TIMP013Bluetooth_ExpEXP_EXP_SN.PadRight((int)TIMP013Bluetooth_ExpEXP_EXP_SN_MaxParameterSize, '\0');
 
-         payload += this.EXP_BT_MAC_ADDRESS;
+         payload += this.EXP_BT_MAC_ADDRESS.PadRight((int)EXP_BT_MAC_ADDRESS_MaxParameterSize, '\0');
 
-         payload += this.EXP_BT_PAIR_NAME;
+         payload += this.EXP_BT_PAIR_NAME.PadRight((int)EXP_BT_PAIR_NAME_MaxParameterSize, '\0');
 
-         payload += this.EXP_DEVICE_PAIRED_NAME;
+         payload += this.EXP_DEVICE_PAIRED_NAME.PadRight((int)EXP_DEVICE_PAIRED_NAME_MaxParameterSize, '\0');
 
          payload += C1Packet.ConvertNumberToString(this.EXP_OUT_OF_RANGE_TIMEOUT, EXP_OUT_OF_RANGE_TIMEOUT_MaxParameterSize, EXP_OUT_OF_RANGE_TIMEOUT.ToString().Length);
 
