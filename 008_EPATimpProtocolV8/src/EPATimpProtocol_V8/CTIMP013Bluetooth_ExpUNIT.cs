@@ -375,12 +375,12 @@ _TIMP013Bluetooth_ExpUNIT.RmrType = String.Empty;
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 
-			// Appends the strings without padding. A 5-character model therefore takes 5
-			// characters here, not the 32 that SetEPACommandPayload reads back. ID, RmrLabel and
+			// Pads each string with NUL characters to its 32-character field width, which is what
+			// SetEPACommandPayload reads back. ID, RmrLabel and
 			// RmrType are not written.
-			payload = payload + (TIMP013Bluetooth_ExpUNIT_UNIT_MODEL);
-			payload = payload + (TIMP013Bluetooth_ExpUNIT_UNIT_SN);
-			payload = payload + (TIMP013Bluetooth_ExpUNIT_UNIT_PCB_NUMBER);
+			payload = payload + (TIMP013Bluetooth_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP013Bluetooth_ExpUNIT_UNIT_MODEL_MaxParameterSize, (char)0));
+			payload = payload + (TIMP013Bluetooth_ExpUNIT_UNIT_SN.PadRight((int)TIMP013Bluetooth_ExpUNIT_UNIT_SN_MaxParameterSize, (char)0));
+			payload = payload + (TIMP013Bluetooth_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP013Bluetooth_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, (char)0));
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
