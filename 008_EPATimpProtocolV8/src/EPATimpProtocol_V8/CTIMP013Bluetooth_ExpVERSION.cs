@@ -673,14 +673,14 @@ namespace EPATimpProtocol_V8
 		
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// Fields are appended as they are, with no padding to 128 characters, so the result is
-			// fixed-width only if each value already fills its field. Appends to whatever payload
+			// Each field is padded with NUL characters to its 128-character width, so the result is
+			// fixed-width. Appends to whatever payload
 			// already holds, so the caller must clear it first for a fresh payload.
-			payload += TIMP013Bluetooth_ExpVERSION_VERSION_MDO;
-			payload += VERSION_BASE;
-			payload += VERSION_APP1;
-			payload += VERSION_APP2;
-			payload += VERSION_WRAP;
+			payload += TIMP013Bluetooth_ExpVERSION_VERSION_MDO.PadRight((int)TIMP013Bluetooth_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+			payload += VERSION_BASE.PadRight((int)VERSION_BASE_MaxParameterSize, '\0');
+			payload += VERSION_APP1.PadRight((int)VERSION_APP1_MaxParameterSize, '\0');
+			payload += VERSION_APP2.PadRight((int)VERSION_APP2_MaxParameterSize, '\0');
+			payload += VERSION_WRAP.PadRight((int)VERSION_WRAP_MaxParameterSize, '\0');
 			// ID is not included as being part of the command payload
 		}
 		
