@@ -672,8 +672,8 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_MUTE, TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN, TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN, TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended as it is, after the four fixed-width numbers.
-            payload += TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_LABEL;
+            // The label is appended after the four fixed-width numbers, null-padded to its field width.
+            payload += TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_LABEL.PadRight((int)TIMP013Bluetooth_Exp_RxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
