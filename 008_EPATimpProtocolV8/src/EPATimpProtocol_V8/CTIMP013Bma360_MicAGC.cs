@@ -2,6 +2,7 @@ using EPATimpProtocol_V8;
 
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -549,16 +550,16 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            // Decimal values are formatted with the current culture. Under a culture that uses a
-            // decimal comma, the comma in 6,5 would clash with the field separator.
+            // Decimal values are formatted with the invariant culture, so a value such as 6.5 keeps
+            // its decimal point and never clashes with the field separator.
             configString = (configString 
-                        + string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)(4)), 1, this.TIMP013Bma360_MicAGC_AGC_GAIN));
+                        + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((ushort)(4)), 1, this.TIMP013Bma360_MicAGC_AGC_GAIN));
             configString = (configString 
-                        + string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)(4)), 2, this.TIMP013Bma360_MicAGC_AGC_TARGET_LEVEL));
+                        + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((ushort)(4)), 2, this.TIMP013Bma360_MicAGC_AGC_TARGET_LEVEL));
             configString = (configString 
                         + string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)(4)), 3, this.TIMP013Bma360_MicAGC_AGC_RESPONSE_TIME));
             configString = (configString 
-                        + string.Format("{0}{1},{2},{3}\r\n", configBeginning, ((ushort)(4)), 4, this.TIMP013Bma360_MicAGC_AGC_THRESHOLD));
+                        + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, ((ushort)(4)), 4, this.TIMP013Bma360_MicAGC_AGC_THRESHOLD));
         }
         
         /// <summary>
