@@ -1129,10 +1129,10 @@ namespace EPATimpProtocol_V8
             payload+=C1Packet.ConvertNumberToString(BEAMS_HOLD_TIME, BEAMS_HOLD_TIME_MaxParameterSize, BEAMS_HOLD_TIME.ToString().Length);
             payload+=C1Packet.ConvertNumberToString(BEAMS_MAX_ACTIVE, BEAMS_MAX_ACTIVE_MaxParameterSize, BEAMS_MAX_ACTIVE.ToString().Length);
             payload+=C1Packet.ConvertNumberToString(BEAMS_LAST_ON, BEAMS_LAST_ON_MaxParameterSize, BEAMS_LAST_ON.ToString().Length);
-            // The custom strings are appended as they are, with no width applied. Their length can
-            // be anything from 0 to 13 characters, while SetEPACommandPayload always consumes 13.
-            payload+=BEAMS_CUSTOM_ENABLED;
-            payload+=BEAMS_CUSTOM_ALLOCATED;
+            // The custom strings are padded with NULs to 13 characters, the width that
+            // SetEPACommandPayload consumes and trims.
+            payload+=BEAMS_CUSTOM_ENABLED.PadRight((int)BEAMS_CUSTOM_ENABLED_MaxParameterSize, '\0');
+            payload+=BEAMS_CUSTOM_ALLOCATED.PadRight((int)BEAMS_CUSTOM_ALLOCATED_MaxParameterSize, '\0');
             payload+=C1Packet.ConvertNumberToString(BEAMS_CUSTOM_BEAMS, BEAMS_CUSTOM_BEAMS_MaxParameterSize, BEAMS_CUSTOM_BEAMS.ToString().Length);
 
         }
