@@ -439,20 +439,19 @@ namespace EPATimpProtocol_V8
     }
 
     /// <summary>
-    /// Builds the outgoing payload. The string fields are appended with no padding, so the result
-    /// is fixed-width only if each string already fills its width. SetEPACommandPayload reads at
-    /// fixed offsets and will misalign on shorter strings.
+    /// Builds the outgoing payload. The string fields are padded with NUL characters to their
+    /// widths, so the result is fixed-width and matches the offsets read by SetEPACommandPayload.
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload)
     {
       // TYPE is padded to 3 characters by C1Packet.ConvertNumberToString. The last argument is the
       // unpadded digit count, for example 1 for the value 7 and 2 for the value 11.
       payload += C1Packet.ConvertNumberToString((decimal) this.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE, CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, this.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
-      payload += this.TIMP013Bma360_MicFILTER_1_FILTER_1_FCY;
-      payload += this.TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN;
-      payload += this.TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE;
-      payload += this.TIMP013Bma360_MicFILTER_1_FILTER_1_SFT;
-      payload += this.TIMP013Bma360_MicFILTER_1_FILTER_1_BW;
+      payload += this.TIMP013Bma360_MicFILTER_1_FILTER_1_FCY.PadRight((int) CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_FCY_MaxParameterSize, char.MinValue);
+      payload += this.TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN.PadRight((int) CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN_MaxParameterSize, char.MinValue);
+      payload += this.TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE.PadRight((int) CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE_MaxParameterSize, char.MinValue);
+      payload += this.TIMP013Bma360_MicFILTER_1_FILTER_1_SFT.PadRight((int) CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_SFT_MaxParameterSize, char.MinValue);
+      payload += this.TIMP013Bma360_MicFILTER_1_FILTER_1_BW.PadRight((int) CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_BW_MaxParameterSize, char.MinValue);
       payload += C1Packet.ConvertNumberToString((decimal) this.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE, CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, this.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
     }
 
