@@ -686,14 +686,13 @@ namespace EPATimpProtocol_V8
 		// The numeric TYPE is written through C1Packet.ConvertNumberToString with width 3 and the
 		// length of its decimal text, e.g. type 5 gives width 3 and length 1.
 		payload = payload + C1Packet.ConvertNumberToString(TIMP013Bma360_MicFILTER_2_FILTER_2_TYPE, TIMP013Bma360_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP013Bma360_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
-		// String fields are appended as they stand, with no padding to their MaxParameterSize. A
-		// value shorter than its width shifts every later field, so SetEPACommandPayload only
-		// reads it back correctly when each string already fills its width.
-		payload = payload + TIMP013Bma360_MicFILTER_2_FILTER_2_FCY;
-		payload = payload + TIMP013Bma360_MicFILTER_2_FILTER_2_GAIN;
-		payload = payload + TIMP013Bma360_MicFILTER_2_FILTER_2_SLOPE;
-		payload = payload + TIMP013Bma360_MicFILTER_2_FILTER_2_SFT;
-		payload = payload + TIMP013Bma360_MicFILTER_2_FILTER_2_BW;
+		// String fields are padded with NULs to their MaxParameterSize, so every later field
+		// stays at the offset SetEPACommandPayload reads it from.
+		payload = payload + TIMP013Bma360_MicFILTER_2_FILTER_2_FCY.PadRight((int)TIMP013Bma360_MicFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+		payload = payload + TIMP013Bma360_MicFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP013Bma360_MicFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+		payload = payload + TIMP013Bma360_MicFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP013Bma360_MicFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+		payload = payload + TIMP013Bma360_MicFILTER_2_FILTER_2_SFT.PadRight((int)TIMP013Bma360_MicFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+		payload = payload + TIMP013Bma360_MicFILTER_2_FILTER_2_BW.PadRight((int)TIMP013Bma360_MicFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
 		payload = payload + C1Packet.ConvertNumberToString(TIMP013Bma360_MicFILTER_2_FILTER_2_ENABLE, TIMP013Bma360_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP013Bma360_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
     }
 
