@@ -742,17 +742,17 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Appends to the caller's string and does not clear it, so several blocks can be chained
         /// into one payload. Only the two byte fields go through the width-aware number conversion.
-        /// The five strings are appended as stored, and SetEPACommandPayload reads them back at
-        /// fixed widths of 10, 7, 7, 3 and 7.
+        /// The five strings are padded with NUL to fixed widths of 10, 7, 7, 3 and 7, which
+        /// SetEPACommandPayload reads back.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(this._TIMP013Bma360_MicFILTER_3.TIMP013Bma360_MicFILTER_3_FILTER_3_TYPE, TIMP013Bma360_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, this._TIMP013Bma360_MicFILTER_3.TIMP013Bma360_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
-            payload += this._TIMP013Bma360_MicFILTER_3.TIMP013Bma360_MicFILTER_3_FILTER_3_FCY;
-            payload += this._TIMP013Bma360_MicFILTER_3.TIMP013Bma360_MicFILTER_3_FILTER_3_GAIN;
-            payload += this._TIMP013Bma360_MicFILTER_3.TIMP013Bma360_MicFILTER_3_FILTER_3_SLOPE;
-            payload += this._TIMP013Bma360_MicFILTER_3.TIMP013Bma360_MicFILTER_3_FILTER_3_SFT;
-            payload += this._TIMP013Bma360_MicFILTER_3.TIMP013Bma360_MicFILTER_3_FILTER_3_BW;
+            payload += this._TIMP013Bma360_MicFILTER_3.TIMP013Bma360_MicFILTER_3_FILTER_3_FCY.PadRight((int)TIMP013Bma360_MicFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+            payload += this._TIMP013Bma360_MicFILTER_3.TIMP013Bma360_MicFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP013Bma360_MicFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload += this._TIMP013Bma360_MicFILTER_3.TIMP013Bma360_MicFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP013Bma360_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload += this._TIMP013Bma360_MicFILTER_3.TIMP013Bma360_MicFILTER_3_FILTER_3_SFT.PadRight((int)TIMP013Bma360_MicFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+            payload += this._TIMP013Bma360_MicFILTER_3.TIMP013Bma360_MicFILTER_3_FILTER_3_BW.PadRight((int)TIMP013Bma360_MicFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(this._TIMP013Bma360_MicFILTER_3.TIMP013Bma360_MicFILTER_3_FILTER_3_ENABLE, TIMP013Bma360_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, this._TIMP013Bma360_MicFILTER_3.TIMP013Bma360_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
         }
 
