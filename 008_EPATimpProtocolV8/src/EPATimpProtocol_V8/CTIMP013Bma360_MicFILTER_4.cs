@@ -471,17 +471,16 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPACommandPayload(ref string payload)
     {
       // The numeric fields go through C1Packet with their slot width. The text fields below are
-      // appended exactly as stored, with no padding. Each one fills its fixed-width slot only when
-      // the stored string already has the full MaxParameterSize length, because the validators
-      // also accept shorter and empty strings.
+      // padded with NUL characters to their MaxParameterSize width, which SetEPACommandPayload
+      // trims again, because the validators also accept shorter and empty strings.
       payload += C1Packet.ConvertNumberToString(TIMP013Bma360_MicFILTER_4_FILTER_4_TYPE, TIMP013Bma360_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP013Bma360_MicFILTER_4_FILTER_4_TYPE.ToString().Length);
       // The append order must match the read order in SetEPACommandPayload. Reordering either
       // method shifts every slot that follows.
-      payload += TIMP013Bma360_MicFILTER_4_FILTER_4_FCY;
-      payload += TIMP013Bma360_MicFILTER_4_FILTER_4_GAIN;
-      payload += TIMP013Bma360_MicFILTER_4_FILTER_4_SLOPE;
-      payload += TIMP013Bma360_MicFILTER_4_FILTER_4_SFT;
-      payload += TIMP013Bma360_MicFILTER_4_FILTER_4_BW;
+      payload += TIMP013Bma360_MicFILTER_4_FILTER_4_FCY.PadRight((int)TIMP013Bma360_MicFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+      payload += TIMP013Bma360_MicFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP013Bma360_MicFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+      payload += TIMP013Bma360_MicFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP013Bma360_MicFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+      payload += TIMP013Bma360_MicFILTER_4_FILTER_4_SFT.PadRight((int)TIMP013Bma360_MicFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+      payload += TIMP013Bma360_MicFILTER_4_FILTER_4_BW.PadRight((int)TIMP013Bma360_MicFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
       payload += C1Packet.ConvertNumberToString(TIMP013Bma360_MicFILTER_4_FILTER_4_ENABLE, TIMP013Bma360_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP013Bma360_MicFILTER_4_FILTER_4_ENABLE.ToString().Length);
     }
 
