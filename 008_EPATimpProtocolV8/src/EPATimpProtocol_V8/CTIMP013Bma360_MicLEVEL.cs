@@ -734,8 +734,8 @@ namespace EPATimpProtocol_V8
 			payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_MicLEVEL_LEVEL_MUTE, CTIMP013Bma360_MicLEVEL.TIMP013Bma360_MicLEVEL_LEVEL_MUTE_MaxParameterSize, this.TIMP013Bma360_MicLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_MicLEVEL_LEVEL_MAX_GAIN, CTIMP013Bma360_MicLEVEL.TIMP013Bma360_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP013Bma360_MicLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_MicLEVEL_LEVEL_MIN_GAIN, CTIMP013Bma360_MicLEVEL.TIMP013Bma360_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP013Bma360_MicLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			// The label is appended as it stands. The reader expects a 129-character slot here.
-			payload += this.TIMP013Bma360_MicLEVEL_LEVEL_LABEL;
+			// The label is padded with NUL characters to fill its slot. The reader expects a 129-character slot here.
+			payload += this.TIMP013Bma360_MicLEVEL_LEVEL_LABEL.PadRight((int)CTIMP013Bma360_MicLEVEL.TIMP013Bma360_MicLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 
         public virtual void SetEPACommandPayload(string payload)
