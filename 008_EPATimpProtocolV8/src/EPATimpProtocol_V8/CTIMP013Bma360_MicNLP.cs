@@ -180,10 +180,10 @@ namespace EPATimpProtocol_V8
                 _TIMP013Bma360_MicNLP.RmrType == ((CTIMP013Bma360_MicNLP)other)._TIMP013Bma360_MicNLP.RmrType); 
         }
         /// <summary>
-        /// Hash codes come from object identity while Equals compares values, so two equal models
-        /// can hash apart in dictionaries and sets.
+        /// Hash codes come from the same fields that Equals compares, so two equal models
+        /// hash alike in dictionaries and sets.
         /// </summary>
-        public override int GetHashCode() { return base.GetHashCode(); }
+        public override int GetHashCode() { unchecked { return ((_TIMP013Bma360_MicNLP.TIMP013Bma360_MicNLP_NLP_SETTING * 397 ^ (int)_TIMP013Bma360_MicNLP.ID) * 397 ^ (_TIMP013Bma360_MicNLP.RmrLabel?.GetHashCode() ?? 0)) * 397 ^ (_TIMP013Bma360_MicNLP.RmrType?.GetHashCode() ?? 0); } }
         public virtual bool IsValid()
         {
             // The checks are joined with OR, so this returns true when any single field passes.
