@@ -441,7 +441,17 @@ namespace EPATimpProtocol_V8
 		/// </returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + (_TIMP013Bma360_MicVERSION.TIMP013Bma360_MicVERSION_VERSION_MDO == null ? 0 : _TIMP013Bma360_MicVERSION.TIMP013Bma360_MicVERSION_VERSION_MDO.GetHashCode());
+				hash = hash * 31 + (_TIMP013Bma360_MicVERSION.TIMP013Bma360_MicVERSION_VERSION_APP == null ? 0 : _TIMP013Bma360_MicVERSION.TIMP013Bma360_MicVERSION_VERSION_APP.GetHashCode());
+				hash = hash * 31 + (_TIMP013Bma360_MicVERSION.TIMP013Bma360_MicVERSION_VERSION_FPGA == null ? 0 : _TIMP013Bma360_MicVERSION.TIMP013Bma360_MicVERSION_VERSION_FPGA.GetHashCode());
+				hash = hash * 31 + _TIMP013Bma360_MicVERSION.ID.GetHashCode();
+				hash = hash * 31 + (_TIMP013Bma360_MicVERSION.RmrLabel == null ? 0 : _TIMP013Bma360_MicVERSION.RmrLabel.GetHashCode());
+				hash = hash * 31 + (_TIMP013Bma360_MicVERSION.RmrType == null ? 0 : _TIMP013Bma360_MicVERSION.RmrType.GetHashCode());
+				return hash;
+			}
 		}
 		/// <summary>
 		/// Determines if any of the properties of the object has a valid value.
