@@ -411,7 +411,7 @@ namespace EPATimpProtocol_V8
         /// <returns>Returns an integer value derived from the object.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _TIMP013Bma360_Speaker.ID.GetHashCode();
         }
 
         /// <summary>
