@@ -596,18 +596,17 @@ namespace EPATimpProtocol_V8
 		/// <summary>
 		/// Appends to the caller's string. It does not replace it. The two numeric fields go
 		/// through C1Packet.ConvertNumberToString with their maximum sizes (3 and 6). The string
-		/// fields are appended as stored, without padding. The setters only cap their length, so
-		/// the fixed offsets used by SetEPACommandPayload line up only when each stored string
-		/// fills its width.
+		/// fields are padded with NUL characters to their maximum sizes, so the fixed offsets used
+		/// by SetEPACommandPayload line up.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerFILTER_1_FILTER_1_TYPE, TIMP013Bma360_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP013Bma360_SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length);
-			payload += TIMP013Bma360_SpeakerFILTER_1_FILTER_1_FCY;
-			payload += TIMP013Bma360_SpeakerFILTER_1_FILTER_1_GAIN;
-			payload += TIMP013Bma360_SpeakerFILTER_1_FILTER_1_SLOPE;
-			payload += TIMP013Bma360_SpeakerFILTER_1_FILTER_1_SFT;
-			payload += TIMP013Bma360_SpeakerFILTER_1_FILTER_1_BW;
+			payload += TIMP013Bma360_SpeakerFILTER_1_FILTER_1_FCY.PadRight((int)TIMP013Bma360_SpeakerFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+			payload += TIMP013Bma360_SpeakerFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP013Bma360_SpeakerFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+			payload += TIMP013Bma360_SpeakerFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP013Bma360_SpeakerFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP013Bma360_SpeakerFILTER_1_FILTER_1_SFT.PadRight((int)TIMP013Bma360_SpeakerFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+			payload += TIMP013Bma360_SpeakerFILTER_1_FILTER_1_BW.PadRight((int)TIMP013Bma360_SpeakerFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerFILTER_1_FILTER_1_ENABLE, TIMP013Bma360_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP013Bma360_SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length);
 		}
 		/// <summary>
