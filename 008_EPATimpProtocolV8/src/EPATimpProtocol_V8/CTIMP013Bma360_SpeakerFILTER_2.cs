@@ -580,16 +580,16 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Appends to the existing payload rather than replacing it, so a caller can chain several
         /// blocks into one string. TYPE and ENABLE are formatted through C1Packet with their max
-        /// sizes of 3 and 6. The text fields are appended exactly as stored.
+        /// sizes of 3 and 6. The text fields are padded with nulls to their max sizes.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerFILTER_2_FILTER_2_TYPE, TIMP013Bma360_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP013Bma360_SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length);
-            payload += TIMP013Bma360_SpeakerFILTER_2_FILTER_2_FCY;
-            payload += TIMP013Bma360_SpeakerFILTER_2_FILTER_2_GAIN;
-            payload += TIMP013Bma360_SpeakerFILTER_2_FILTER_2_SLOPE;
-            payload += TIMP013Bma360_SpeakerFILTER_2_FILTER_2_SFT;
-            payload += TIMP013Bma360_SpeakerFILTER_2_FILTER_2_BW;
+            payload += TIMP013Bma360_SpeakerFILTER_2_FILTER_2_FCY.PadRight((int)TIMP013Bma360_SpeakerFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload += TIMP013Bma360_SpeakerFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP013Bma360_SpeakerFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload += TIMP013Bma360_SpeakerFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP013Bma360_SpeakerFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP013Bma360_SpeakerFILTER_2_FILTER_2_SFT.PadRight((int)TIMP013Bma360_SpeakerFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload += TIMP013Bma360_SpeakerFILTER_2_FILTER_2_BW.PadRight((int)TIMP013Bma360_SpeakerFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerFILTER_2_FILTER_2_ENABLE, TIMP013Bma360_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP013Bma360_SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
 
