@@ -659,18 +659,18 @@ namespace EPATimpProtocol_V8
 
     /// <summary>
     /// The payload is appended to, not replaced. The numeric fields go through
-    /// ConvertNumberToString with their maximum sizes (3 and 6). The string fields are appended as
-    /// they stand, with no padding to their widths. SetEPACommandPayload reads them back only at
+    /// ConvertNumberToString with their maximum sizes (3 and 6). The string fields are padded with
+    /// NUL characters to their widths. SetEPACommandPayload reads them back only at
     /// the fixed widths 10, 7, 7, 3 and 7. ID, RmrLabel and RmrType are not part of the payload.
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload)
     {
       payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_TYPE, TIMP013Bma360_SpeakerFILTER_3_FILTER_3_TYPE_MaxParameterSize, this.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_TYPE.ToString().Length);
-      payload += this.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_FCY;
-      payload += this.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_GAIN;
-      payload += this.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_SLOPE;
-      payload += this.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_SFT;
-      payload += this.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_BW;
+      payload += this.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_FCY.PadRight((int)TIMP013Bma360_SpeakerFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+      payload += this.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP013Bma360_SpeakerFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+      payload += this.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP013Bma360_SpeakerFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+      payload += this.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_SFT.PadRight((int)TIMP013Bma360_SpeakerFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+      payload += this.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_BW.PadRight((int)TIMP013Bma360_SpeakerFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
       payload += C1Packet.ConvertNumberToString(this.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_ENABLE, TIMP013Bma360_SpeakerFILTER_3_FILTER_3_ENABLE_MaxParameterSize, this.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_ENABLE.ToString().Length);
     }
 
