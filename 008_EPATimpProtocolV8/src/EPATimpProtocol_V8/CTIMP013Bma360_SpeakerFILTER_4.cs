@@ -686,8 +686,8 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Appends fields in TYPE, FCY, GAIN, SLOPE, SFT, BW, ENABLE order, which is the order
         /// SetEPACommandPayload reads them back. Numbers go through the packet helper with their
-        /// MaxParameterSize width. The strings are appended as stored, and the setters limit them
-        /// to their widths.
+        /// MaxParameterSize width. The strings are padded with NUL to their widths, and the setters
+        /// limit them to those widths.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -695,19 +695,19 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerFILTER_4_FILTER_4_TYPE, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize, (int)TIMP013Bma360_SpeakerFILTER_4_FILTER_4_TYPE.ToString().Length);
 
             // Write FILTER_4_FCY..
-            payload += TIMP013Bma360_SpeakerFILTER_4_FILTER_4_FCY;
+            payload += TIMP013Bma360_SpeakerFILTER_4_FILTER_4_FCY.PadRight((int)TIMP013Bma360_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
 
             // Write FILTER_4_GAIN..
-            payload += TIMP013Bma360_SpeakerFILTER_4_FILTER_4_GAIN;
+            payload += TIMP013Bma360_SpeakerFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP013Bma360_SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
 
             // Write FILTER_4_SLOPE..
-            payload += TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SLOPE;
+            payload += TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
 
             // Write FILTER_4_SFT..
-            payload += TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SFT;
+            payload += TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SFT.PadRight((int)TIMP013Bma360_SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
 
             // Write FILTER_4_BW..
-            payload += TIMP013Bma360_SpeakerFILTER_4_FILTER_4_BW;
+            payload += TIMP013Bma360_SpeakerFILTER_4_FILTER_4_BW.PadRight((int)TIMP013Bma360_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 
             // Write FILTER_4_ENABLE..
             payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerFILTER_4_FILTER_4_ENABLE, TIMP013Bma360_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize, (int)TIMP013Bma360_SpeakerFILTER_4_FILTER_4_ENABLE.ToString().Length);
