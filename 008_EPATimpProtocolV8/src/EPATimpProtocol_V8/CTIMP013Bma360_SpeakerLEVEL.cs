@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Xml.Linq;
+using System.Globalization;
 using PelreTix;
 
 namespace EPATimpProtocol_V8
@@ -437,13 +438,13 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            // Decimals are formatted with the current culture, so the separator in the line
-            // depends on the thread culture.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP013Bma360_SpeakerLEVEL_LEVEL_GAIN);
+            // Decimals are formatted with the invariant culture, so the separator in the line
+            // does not depend on the thread culture.
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP013Bma360_SpeakerLEVEL_LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, TIMP013Bma360_SpeakerLEVEL_LEVEL_MUTE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, TIMP013Bma360_SpeakerLEVEL_LEVEL_POLARITY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, TIMP013Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, TIMP013Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, TIMP013Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, TIMP013Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP013Bma360_SpeakerLEVEL_LEVEL_LABEL);
         }
 
@@ -509,9 +510,9 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString((decimal)TIMP013Bma360_SpeakerLEVEL_LEVEL_POLARITY, TIMP013Bma360_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, TIMP013Bma360_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN, TIMP013Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN, TIMP013Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label goes in raw, with no padding to 129, yet the reader expects a full
-            // 129-character field after the numbers.
-            payload += TIMP013Bma360_SpeakerLEVEL_LEVEL_LABEL;
+            // The label is padded with NULs to the full 129-character field the reader expects
+            // after the numbers.
+            payload += TIMP013Bma360_SpeakerLEVEL_LEVEL_LABEL.PadRight((int)TIMP013Bma360_SpeakerLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
