@@ -306,7 +306,7 @@ public class CTIMP013Bma360_Voice_Lift : INotifyPropertyChanged
 	}
 	public override int GetHashCode()
 	{
-		return base.GetHashCode();
+		return System.HashCode.Combine(_TIMP013Bma360_Voice_Lift.ID, _TIMP013Bma360_Voice_Lift.RmrLabel, _TIMP013Bma360_Voice_Lift.RmrType);
 	}
 
 	public virtual bool IsValid()
