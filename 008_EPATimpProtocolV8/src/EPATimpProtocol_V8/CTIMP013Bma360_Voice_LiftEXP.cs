@@ -332,10 +332,18 @@ namespace EPATimpProtocol_V8
         /// <summary>   
         /// Serves as a hash function for HashTable use.   
         /// </summary>   
-        /// <returns>Returns base.GetHashCode().</returns>   
+        /// <returns>Returns a hash of the fields compared by Equals.</returns>   
         public override int GetHashCode()
         { 
-            return base.GetHashCode(); 
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (_TIMP013Bma360_Voice_LiftEXP.TIMP013Bma360_Voice_LiftEXP_EXP_SN == null ? 0 : _TIMP013Bma360_Voice_LiftEXP.TIMP013Bma360_Voice_LiftEXP_EXP_SN.GetHashCode());
+                hash = hash * 31 + _TIMP013Bma360_Voice_LiftEXP.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP013Bma360_Voice_LiftEXP.RmrLabel == null ? 0 : _TIMP013Bma360_Voice_LiftEXP.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_TIMP013Bma360_Voice_LiftEXP.RmrType == null ? 0 : _TIMP013Bma360_Voice_LiftEXP.RmrType.GetHashCode());
+                return hash;
+            }
         } //GetHashCode   
 
         /// <summary>   
