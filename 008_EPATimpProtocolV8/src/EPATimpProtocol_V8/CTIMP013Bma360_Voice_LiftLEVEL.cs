@@ -441,7 +441,7 @@ public virtual void GetEPACommandPayload(ref string payload)
 	payload += C1Packet.ConvertNumberToString(TIMP013Bma360_Voice_LiftLEVEL_LEVEL_MUTE, TIMP013Bma360_Voice_LiftLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013Bma360_Voice_LiftLEVEL_LEVEL_MUTE.ToString().Length);
 	payload += C1Packet.ConvertNumberToString(TIMP013Bma360_Voice_LiftLEVEL_LEVEL_MAX_GAIN, TIMP013Bma360_Voice_LiftLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013Bma360_Voice_LiftLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 	payload += C1Packet.ConvertNumberToString(TIMP013Bma360_Voice_LiftLEVEL_LEVEL_MIN_GAIN, TIMP013Bma360_Voice_LiftLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013Bma360_Voice_LiftLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-	payload += TIMP013Bma360_Voice_LiftLEVEL_LEVEL_LABEL;
+	payload += TIMP013Bma360_Voice_LiftLEVEL_LEVEL_LABEL.PadRight((int)TIMP013Bma360_Voice_LiftLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 }
 
 public virtual void SetEPACommandPayload(string payload)
