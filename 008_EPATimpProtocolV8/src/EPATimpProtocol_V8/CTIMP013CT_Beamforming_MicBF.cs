@@ -861,11 +861,11 @@ namespace EPATimpProtocol_V8
 			payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicBF_BF_ZONE_4, TIMP013CT_Beamforming_MicBF_BF_ZONE_4_MaxParameterSize, TIMP013CT_Beamforming_MicBF_BF_ZONE_4.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicBF_BF_ZONE_5, TIMP013CT_Beamforming_MicBF_BF_ZONE_5_MaxParameterSize, TIMP013CT_Beamforming_MicBF_BF_ZONE_5.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicBF_BF_ZONE_6, TIMP013CT_Beamforming_MicBF_BF_ZONE_6_MaxParameterSize, TIMP013CT_Beamforming_MicBF_BF_ZONE_6.ToString().Length);
-			// Text fields are appended as they are stored.
-			payload += TIMP013CT_Beamforming_MicBF_BF_MUTE_ON;
-			payload += TIMP013CT_Beamforming_MicBF_BF_MUTE_OFF;
-			payload += TIMP013CT_Beamforming_MicBF_BF_SER_NUMBER;
-			payload += TIMP013CT_Beamforming_MicBF_BF_PCB_NUMBER;
+			// Text fields are padded with NUL characters up to their fixed width.
+			payload += TIMP013CT_Beamforming_MicBF_BF_MUTE_ON.PadRight((int)TIMP013CT_Beamforming_MicBF_BF_MUTE_ON_MaxParameterSize, '\0');
+			payload += TIMP013CT_Beamforming_MicBF_BF_MUTE_OFF.PadRight((int)TIMP013CT_Beamforming_MicBF_BF_MUTE_OFF_MaxParameterSize, '\0');
+			payload += TIMP013CT_Beamforming_MicBF_BF_SER_NUMBER.PadRight((int)TIMP013CT_Beamforming_MicBF_BF_SER_NUMBER_MaxParameterSize, '\0');
+			payload += TIMP013CT_Beamforming_MicBF_BF_PCB_NUMBER.PadRight((int)TIMP013CT_Beamforming_MicBF_BF_PCB_NUMBER_MaxParameterSize, '\0');
 		}
 		
 		/// <summary>
