@@ -295,9 +295,9 @@ namespace EPATimpProtocol_V8 {
             payloadLength = string.Format( "{0}", payloadTotal );
         }
         public virtual void GetEPACommandPayload( ref string payload ) {
-            // The serial is appended as stored, followed by the disable flag in a field 3
-            // characters wide.
-            payload = payload + this.TIMP013CT_Beamforming_MicEXP_EXP_SN;
+            // The serial is appended padded with NUL to 32 characters, followed by the disable
+            // flag in a field 3 characters wide.
+            payload = payload + this.TIMP013CT_Beamforming_MicEXP_EXP_SN.PadRight( (int)TIMP013CT_Beamforming_MicEXP_EXP_SN_MaxParameterSize, '\0' );
             payload = payload + C1Packet.ConvertNumberToString( (decimal)this.TIMP013CT_Beamforming_MicEXP_EXP_DISABLE, (UInt32)TIMP013CT_Beamforming_MicEXP_EXP_DISABLE_MaxParameterSize, this.TIMP013CT_Beamforming_MicEXP_EXP_DISABLE.ToString().Length );
         }
         public virtual void SetEPACommandPayload( string payload ) {
