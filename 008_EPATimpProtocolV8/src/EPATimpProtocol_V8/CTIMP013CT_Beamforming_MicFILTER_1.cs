@@ -608,18 +608,18 @@ namespace EPATimpProtocol_V8
 
         /// <summary>
         /// Appends fields in the same order SetEPACommandPayload reads them. TYPE and ENABLE are
-        /// widened to 3 and 6 characters by ConvertNumberToString. The text fields are appended
-        /// exactly as stored. SetEPACommandPayload finds each later field at its fixed offset only
-        /// when every text field fills its whole MaxParameterSize.
+        /// widened to 3 and 6 characters by ConvertNumberToString. The text fields are padded with
+        /// '\0' out to their MaxParameterSize, so SetEPACommandPayload finds each later field at
+        /// its fixed offset.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
-            payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY;
-            payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_GAIN;
-            payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE;
-            payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SFT;
-            payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW;
+            payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY.PadRight((int)CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+            payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_GAIN.PadRight((int)CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE.PadRight((int)CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SFT.PadRight((int)CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+            payload += TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW.PadRight((int)CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE, CTIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
 
