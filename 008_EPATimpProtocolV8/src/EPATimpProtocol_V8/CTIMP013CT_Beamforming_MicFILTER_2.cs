@@ -892,16 +892,14 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The numeric fields are converted to fixed-width text using their MaxParameterSize.
-			// The string fields are appended as they are, with no padding, so a short FCY, GAIN,
-			// SLOPE, SFT or BW value shifts every field after it. SetEPACommandPayload reads at
-			// fixed offsets, so the two methods stay aligned only when each string already fills
-			// its full width.
+			// The string fields are right-padded with NUL characters to their MaxParameterSize,
+			// so every field sits at the fixed offset that SetEPACommandPayload reads.
 			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE, TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, (TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE).ToString().Length);
-			payload = payload + TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_FCY;
-			payload = payload + TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_GAIN;
-			payload = payload + TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE;
-			payload = payload + TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SFT;
-			payload = payload + TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_BW;
+			payload = payload + TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_FCY.PadRight((int)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+			payload = payload + TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+			payload = payload + TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+			payload = payload + TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SFT.PadRight((int)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+			payload = payload + TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_BW.PadRight((int)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE, TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, (TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE).ToString().Length);
 		}
 
