@@ -495,16 +495,17 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Appends to the caller's string rather than replacing it, so several blocks can be
         /// chained into one payload. The two byte fields go through C1Packet at their
-        /// MaxParameterSize widths. The five string fields are appended exactly as stored.
+        /// MaxParameterSize widths. The five string fields are padded with NUL characters to their
+        /// MaxParameterSize widths.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE, TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
-            payload += TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_FCY;
-            payload += TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_GAIN;
-            payload += TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE;
-            payload += TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SFT;
-            payload += TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_BW;
+            payload += TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_FCY.PadRight((int)TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+            payload += TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload += TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SFT.PadRight((int)TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+            payload += TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_BW.PadRight((int)TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE, TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
         }
 
