@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Xml.Linq;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
@@ -701,12 +702,12 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Each line has the form prefix, sub-block 1, parameter number, value. The parameter
-			// numbers 1, 2, 5, 6 and 7 match the ParameterNumber properties. Decimal values are
-			// formatted with the current culture.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP013CT_Beamforming_MicLEVEL_LEVEL_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN);
+			// numbers 1, 2, 5, 6 and 7 match the ParameterNumber properties. Numeric values are
+			// formatted with the invariant culture.
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP013CT_Beamforming_MicLEVEL_LEVEL_GAIN);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL);
 		}
 
@@ -796,12 +797,12 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Each number is written using its MaxParameterSize width together with the length of
-			// its own text form. The label is appended last, without padding.
+			// its own text form. The label is appended last, padded with NUL characters to its size.
 			payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicLEVEL_LEVEL_GAIN, TIMP013CT_Beamforming_MicLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP013CT_Beamforming_MicLEVEL_LEVEL_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			payload += TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL;
+			payload += TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL.PadRight((int)TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 
 
