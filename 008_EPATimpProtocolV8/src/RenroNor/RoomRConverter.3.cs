@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -130,45 +131,56 @@ namespace RenroNor
     /// </summary>
     public bool ConvertToCSV(string csvDestinationPath)
     {
-      bool flag = true;
-      this._ConvertToCsvCount = 0;
-      if (this.Kernel == null || this.VTable == null)
+      // These are device files: decimals go out with a point whatever culture the thread runs
+      // under; the thread's own culture is put back afterwards.
+      CultureInfo currentCulture = CultureInfo.CurrentCulture;
+      CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+      try
       {
-        this.SendConvertToCsvProgress(Common.EErrorCode.ERRCODE_INVALID_NULL_PARAMETER);
-        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Kernel or VTable is null. Cannot translate", false);
-        flag = false;
-      }
-      if (flag)
-      {
-        try
+        bool flag = true;
+        this._ConvertToCsvCount = 0;
+        if (this.Kernel == null || this.VTable == null)
         {
-          // Any existing folder at this path is deleted with everything in it, so the output never
-          // mixes with files from an earlier run.
-          if (Directory.Exists(csvDestinationPath))
-            Directory.Delete(csvDestinationPath, true);
-          Directory.CreateDirectory(csvDestinationPath);
-          this._DestinationDirectory = csvDestinationPath;
-        }
-        catch (Exception ex)
-        {
-          this.SendConvertToCsvProgress(Common.EErrorCode.DirectoryCreationFailed);
-          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Creating directory threw exception " + ex.Message, false);
+          this.SendConvertToCsvProgress(Common.EErrorCode.ERRCODE_INVALID_NULL_PARAMETER);
+          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Kernel or VTable is null. Cannot translate", false);
           flag = false;
         }
+        if (flag)
+        {
+          try
+          {
+            // Any existing folder at this path is deleted with everything in it, so the output never
+            // mixes with files from an earlier run.
+            if (Directory.Exists(csvDestinationPath))
+              Directory.Delete(csvDestinationPath, true);
+            Directory.CreateDirectory(csvDestinationPath);
+            this._DestinationDirectory = csvDestinationPath;
+          }
+          catch (Exception ex)
+          {
+            this.SendConvertToCsvProgress(Common.EErrorCode.DirectoryCreationFailed);
+            this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Creating directory threw exception " + ex.Message, false);
+            flag = false;
+          }
+        }
+        if (flag)
+        {
+          this.InitMemberData();
+          this.SendConvertToCsvProgress(Common.EErrorCode.NoError);
+          flag = this.ParseKernel();
+        }
+        if (flag)
+          flag = this.WriteDataToFiles();
+        if (flag)
+          flag = this.CopyBeamFileToCSVFolder();
+        if (flag)
+          this.SendConvertToCsvProgress(Common.EErrorCode.NoError);
+        return flag;
       }
-      if (flag)
+      finally
       {
-        this.InitMemberData();
-        this.SendConvertToCsvProgress(Common.EErrorCode.NoError);
-        flag = this.ParseKernel();
+        CultureInfo.CurrentCulture = currentCulture;
       }
-      if (flag)
-        flag = this.WriteDataToFiles();
-      if (flag)
-        flag = this.CopyBeamFileToCSVFolder();
-      if (flag)
-        this.SendConvertToCsvProgress(Common.EErrorCode.NoError);
-      return flag;
     }
 
     private bool GetNetworkInfoData(string devName, string fileContents)
