@@ -450,6 +450,35 @@ namespace Core.Tests
         }
 
         [Fact]
+        public void ExportsConfigDecimalsWithAPointUnderACommaDecimalCulture()
+        {
+            // A placed microphone's gain limits go out with a point under a German culture, each line
+            // keeping its five fields (EPT,EPN,BN,PN,PV), and the thread's culture is put back.
+            using var manager = new BusinessManager(true);
+            PlaceUnitMicrophone(manager);
+            var export = new EPAT2RoomR { Kernel = manager.GetActiveProjectClone().Kernel };
+            Assert.True(export.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "008", "vbox.csv"))));
+            File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
+            string folder = Path.Combine(Path.GetTempPath(), "m008-csv-" + Guid.NewGuid().ToString("N"));
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.True(export.CreateCSVFiles(folder));
+                Assert.Equal("de-DE", System.Globalization.CultureInfo.CurrentCulture.Name);
+                string[] lines = File.ReadAllLines(Path.Combine(folder, "Part_A_Preset_1_EPCF"));
+                Assert.Contains("1,1,1,8,-65.0", lines);
+                Assert.All(lines.Where(l => l.StartsWith("1,1,")), l => Assert.Equal(5, l.Split(',').Length));
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+                if (Directory.Exists(folder))
+                    Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void EditsPlacedMicrophoneOnUnitAndBack()
         {
             // A unit's microphone placed in the configuration keeps its address on the unit.
