@@ -882,43 +882,23 @@ namespace Aurora.ViewModels
                 Settings.Default.Save();
                 return;
               }
-              // Both branches copy the stored credentials from the recent list, matched by IP
-              // address. Only the off-UI-thread branch marshals the connect to the dispatcher,
-              // because ConnectToDevice can show a dialog.
-              if (UIServices.IsCurrentThreadLegalForUI())
+              // The stored credentials are copied from the recent list, matched by IP address. The
+              // handler runs off the UI thread (see above), so the connect is marshalled to the
+              // dispatcher, because ConnectToDevice can show a dialog.
+              var recentDevice = this.GetRecentConnectInfo(deviceVM.IPAddress);
+              if (recentDevice != null)
               {
-                var recentDevice = this.GetRecentConnectInfo(deviceVM.IPAddress);
-                if (recentDevice != null)
-                {
-                  deviceVM.UserName = recentDevice.UserName;
-                  deviceVM.Password = recentDevice.Password;
-                }
-                this.MainVM.ConnectToDevice(deviceVM);
+                deviceVM.UserName = recentDevice.UserName;
+                deviceVM.Password = recentDevice.Password;
               }
-              else
-              {
-                var recentDevice = this.GetRecentConnectInfo(deviceVM.IPAddress);
-                if (recentDevice != null)
-                {
-                  deviceVM.UserName = recentDevice.UserName;
-                  deviceVM.Password = recentDevice.Password;
-                }
-                UIServices.DispatcherExecute(() => this.MainVM.ConnectToDevice(deviceVM));
-              }
+              UIServices.DispatcherExecute(() => this.MainVM.ConnectToDevice(deviceVM));
             }
             else
             {
               // special condition to auto-connect last unit if manual connect was the last connection and last device is not anyone of the known units
               if (deviceVM.ProductType == EProduct.Kanab && string.IsNullOrEmpty(Settings.Default.LastDevice))
               {
-                if (UIServices.IsCurrentThreadLegalForUI())
-                {
-                  this.MainVM.ConnectToDevice(deviceVM);
-                }
-                else
-                {
-                  UIServices.DispatcherExecute(() => this.MainVM.ConnectToDevice(deviceVM));
-                }
+                UIServices.DispatcherExecute(() => this.MainVM.ConnectToDevice(deviceVM));
               }
             }
           }
