@@ -865,13 +865,12 @@ namespace Aurora.ViewModels
                     {
                         vIndex2 = file.Name.IndexOf(".zip");
                     }
-                    if (vIndex < 2 || vIndex2 < vIndex || !Version.TryParse(file.Name[vIndex..vIndex2], out _))
+                    if (vIndex < 2 || vIndex2 < vIndex || !Version.TryParse(file.Name[vIndex..vIndex2], out Version version))
                     {
                         continue;
                     }
-                    string version = file.Name[vIndex..vIndex2];
                     
-                    Tuple <Version, FileInfo > projectFileVersion= new Tuple<Version, FileInfo>(Version.Parse(version), file);
+                    Tuple <Version, FileInfo > projectFileVersion= new Tuple<Version, FileInfo>(version, file);
                     vIndex = file.Name.IndexOf("-v");
                     string projectName = file.Name[0..vIndex];
                     // Files are grouped by project name, so every firmware family keeps its own
@@ -915,13 +914,12 @@ namespace Aurora.ViewModels
                 // the range 8..13, which is "2.1.0". A name without this shape is skipped.
                 int vIndex = file.Name.IndexOf("_V") + 2;
                 int vIndex2 = file.Name.IndexOf(".exe");
-                if (vIndex < 2 || vIndex2 < vIndex || !Version.TryParse(file.Name[vIndex..vIndex2], out _))
+                if (vIndex < 2 || vIndex2 < vIndex || !Version.TryParse(file.Name[vIndex..vIndex2], out Version version))
                 {
                     continue;
                 }
-                string version = file.Name[vIndex..vIndex2];
 
-                Tuple<Version, FileInfo> projectFileVersion = new Tuple<Version, FileInfo>(Version.Parse(version), file);
+                Tuple<Version, FileInfo> projectFileVersion = new Tuple<Version, FileInfo>(version, file);
 
 
                 projectFiles.Add(projectFileVersion);
