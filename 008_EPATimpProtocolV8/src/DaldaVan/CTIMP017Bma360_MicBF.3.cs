@@ -110,19 +110,7 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            unchecked
-            {
-                int hash = 17;
-                hash = hash * 31 + HashOf(_TIMP017Bma360_MicBF.ID);
-                hash = hash * 31 + HashOf(_TIMP017Bma360_MicBF.RmrLabel);
-                hash = hash * 31 + HashOf(_TIMP017Bma360_MicBF.RmrType);
-                return hash;
-            }
-        }
-
-        private static int HashOf(object value)
-        {
-            return value == null ? 0 : value.GetHashCode();
+            return HashCode.Combine(_TIMP017Bma360_MicBF.ID, _TIMP017Bma360_MicBF.RmrLabel, _TIMP017Bma360_MicBF.RmrType);
         }
     }
 }

@@ -223,12 +223,7 @@ namespace EPATimpProtocol_V8
         {
             // The hash code is computed from some of the settings that Equals compares, so equal
             // instances give the same hash code.
-            object mode = _TIMP013Bma360_MicBF.TIMP013Bma360_MicBF_BF_BF_MODE;
-            object serial = _TIMP013Bma360_MicBF.TIMP013Bma360_MicBF_BF_SER_NUMBER;
-            object id = _TIMP013Bma360_MicBF.ID;
-            return (mode == null ? 0 : mode.GetHashCode()) ^
-                   (serial == null ? 0 : serial.GetHashCode()) ^
-                   (id == null ? 0 : id.GetHashCode());
+            return HashCode.Combine(_TIMP013Bma360_MicBF.TIMP013Bma360_MicBF_BF_BF_MODE, _TIMP013Bma360_MicBF.TIMP013Bma360_MicBF_BF_SER_NUMBER, _TIMP013Bma360_MicBF.ID);
         }
 
         #endregion
