@@ -165,17 +165,22 @@ namespace CommonUI.ViewModels
             {
                 foreach (SelectedChannelVM item in e.OldItems)
                 {
-                    item.VM.Deactivate();
-
-                    if (item.VM.Dialog != null)
-                    {
-                        item.VM.Dialog.Close();
-                        item.VM.Dialog = null;
-                    }
-
-                    item.VM.Dispose();
+                    ReleaseSelectedChannel(item);
                 }
             }
+        }
+
+        private static void ReleaseSelectedChannel(SelectedChannelVM item)
+        {
+            item.VM.Deactivate();
+
+            if (item.VM.Dialog != null)
+            {
+                item.VM.Dialog.Close();
+                item.VM.Dialog = null;
+            }
+
+            item.VM.Dispose();
         }
 
         /// <summary>
@@ -513,15 +518,7 @@ namespace CommonUI.ViewModels
             // explicitly before the collection is emptied.
             foreach (SelectedChannelVM item in SelectedChannels)
             {
-                item.VM.Deactivate();
-
-                if (item.VM.Dialog != null)
-                {
-                    item.VM.Dialog.Close();
-                    item.VM.Dialog = null;
-                }
-
-                item.VM.Dispose();
+                ReleaseSelectedChannel(item);
             }
 
             SelectedChannels.Clear();
