@@ -43,13 +43,13 @@ namespace CommonUI.Models
 			{
 				((IHaveHDEchoCanceller) SelectedChannel).ERLMeter.PropertyChanged -= ERLMeter_PropertyChanged;
 				((IHaveHDEchoCanceller)SelectedChannel).ERLEMeter.PropertyChanged -= ERLEMeter_PropertyChanged;
-			}
 
-			// Metering was enabled for the selected channel when it was chosen, so it is turned
-			// off here before teardown.
-			if (AreMetersAvailable && SelectedChannel != null)
-			{
-				EnableMeters(false, SelectedChannel);
+				// Metering was enabled for the selected channel when it was chosen, so it is turned
+				// off here before teardown.
+				if (AreMetersAvailable)
+				{
+					EnableMeters(false, SelectedChannel);
+				}
 			}
 
 			EchoCancellers.CollectionChanged -= EchoCancellers_CollectionChanged;

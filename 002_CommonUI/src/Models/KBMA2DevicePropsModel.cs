@@ -399,13 +399,7 @@ public class KBMA2DevicePropsModel : ExtendedChannelModel
         }
         else if (ChannelType == EChannelType.Adhoc)
         {
-            var zoneIndex = 0;
-            foreach (var zone in ((IHaveKBMA2DeviceProps)SelectedChannel).BFZone)
-            {
-                if (zone.LocationID.Equals(locationID))
-                    break;
-                zoneIndex++;
-            }
+            var zoneIndex = Array.FindIndex(((IHaveKBMA2DeviceProps)SelectedChannel).BFZone, zone => zone.LocationID.Equals(locationID));
             foreach (IHaveKBMA2DeviceProps channel in DeviceProperties)
             {
                 var command = CommandHelpers.PropertyToDeviceSetValueCommand(GroupName, channel.BFZone[zoneIndex].LocationID, 99, value);

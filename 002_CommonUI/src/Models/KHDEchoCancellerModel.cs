@@ -45,11 +45,11 @@ namespace CommonUI.Models
             {
                 ((SelectedChannel as IHaveKHDEchoCanceller).ERLMeter as CMeter).PropertyChanged -= ERLMeter_PropertyChanged;
                 ((SelectedChannel as IHaveKHDEchoCanceller).ERLEMeter as CMeter).PropertyChanged -= ERLEMeter_PropertyChanged;
-            }
 
-            if (AreMetersAvailable && SelectedChannel != null)
-            {
-                EnableMeters(false, SelectedChannel);
+                if (AreMetersAvailable)
+                {
+                    EnableMeters(false, SelectedChannel);
+                }
             }
 
             EchoCancellers.CollectionChanged -= EchoCancellers_CollectionChanged;

@@ -190,11 +190,7 @@ namespace CommonUI.ViewModels
                 {
                     foreach (var outputId in outputIds)
                     {
-                        var key = new Tuple<ulong, ulong>(inPutId, outputId);
-                        if (!groupedInOut.ContainsKey(key))
-                        {
-                            groupedInOut.Add(key, root);
-                        }
+                        groupedInOut.TryAdd(new Tuple<ulong, ulong>(inPutId, outputId), root);
                     }
                     
                 }
