@@ -140,6 +140,29 @@ namespace Core.Tests
             var read = Assert.IsType<DmsProtocol_V1.CSetValueCmd>(back);
             Assert.Equal(42u, read.PropertyID);
             Assert.Equal(3, read.PropertyIndex);
+
+            // The same XML in three pieces, with a single packet sent between the first two:
+            // the single one is read on its own and the pieces still join.
+            var xml = new EpaXmlCommand();
+            xml.SetEPACommandPayload(new CommPacketStruct(packets[0]).PayloadData);
+            string pv = xml.XML.XML_PV;
+            byte[] Piece(int cur, string text)
+            {
+                xml.XML.XML_CUR = cur;
+                xml.XML.XML_MAX = 3;
+                xml.XML.XML_PV = text;
+                xml.XML.PvLength = text.Length;
+                string payload = string.Empty;
+                xml.GetEPACommandPayload(ref payload);
+                return new CommPacketStruct { CommandType = (uint)Constants.EPayloadType.XMLCmd, PayloadData = payload }.GetDataStream();
+            }
+            translator.CreateXmlCommand(new DmsProtocol_V1.CSetValueCmd { PropertyID = 7 }, out var single);
+            translator.CreateCmdFromXmlCmd(Piece(1, pv[..10]), out back, out _);
+            translator.CreateCmdFromXmlCmd(single[0], out back, out _);
+            Assert.Equal(7u, Assert.IsType<DmsProtocol_V1.CSetValueCmd>(back).PropertyID);
+            translator.CreateCmdFromXmlCmd(Piece(2, pv[10..20]), out back, out _);
+            translator.CreateCmdFromXmlCmd(Piece(3, pv[20..]), out back, out _);
+            Assert.Equal(42u, Assert.IsType<DmsProtocol_V1.CSetValueCmd>(back).PropertyID);
         }
     }
 }

@@ -357,8 +357,9 @@ namespace EPATimp2RoomR_V9
             _Logger.Debug($"Processing command packet {(EPayloadType)pct.XML.XML_XCI}, {pct.XML.XML_CUR} of {pct.XML.XML_MAX}");
 
             // This is set just before CanStich, so the XCI match inside CanStich always holds here
-            // and only XML_CUR == 1 or curLenth < XML_MAX decides. A single 1-of-1 packet also goes
-            // through the stitch path.
+            // and only chunk 1 of a multi-chunk sequence or curLenth < XML_MAX decides. A single
+            // 1-of-1 packet goes through the stitch path only when no sequence is in progress;
+            // otherwise it is parsed on its own and the sequence goes on.
             _Aggregator.CurrentPayloadType = pct.XML.XML_XCI;
             if (_Aggregator.CanStich(pct.XML))
             {

@@ -45,9 +45,9 @@ namespace EPATimp2RoomR_V9
                 }
             }
 
-            // Accepts chunk 1 at any time; other chunks only while the last stored position is
-            // below the sequence's chunk count.
-            return (xML.XML_CUR == 1 || curLenth < xML.XML_MAX);
+            // Accepts chunk 1 of a multi-chunk sequence at any time; other chunks, and a single
+            // 1-of-1 packet, only while the last stored position is below the chunk count.
+            return ((xML.XML_CUR == 1 && xML.XML_MAX > 1) || curLenth < xML.XML_MAX);
         }
         
         internal bool Stitch(EpaXmlParameters xML)
