@@ -869,8 +869,7 @@ namespace DeviceManagers.Torvito
             if (mapCmd.Key != null)
             {
                 // Fields are written in the same order the parser reads them: enable, type,
-                // frequency, slope, subtype. Decimals use the current culture's ToString, so a
-                // comma decimal culture would produce text the en-US parser cannot read back.
+                // frequency, slope, subtype.
                 cmd.Message = string.Join(' ', mapCmd.Value) + " " + cmd.Enable + " " + cmd.Type + " " + cmd.Frequency + " " + cmd.Slope + " " + cmd.FilterSubType;
                 command = Encoding.ASCII.GetBytes(cmd.Message);
             }

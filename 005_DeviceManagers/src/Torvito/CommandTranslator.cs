@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Common;
@@ -93,9 +94,23 @@ namespace DeviceManagers.Torvito
             return CommandMap.PropMap.Keys.ToList();
         }
 
+        /// <summary>
+        /// The unit reads its text with a point: the line is made under the invariant culture,
+        /// whatever culture the calling thread runs under, and the thread's own culture is put
+        /// back afterwards.
+        /// </summary>
         public EErrorCode TranslateCommand(ICmd command, out byte[]? ary) 
         {
-            return CommandMap.CommandForCommand(command, out ary);
+            CultureInfo currentCulture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
+                return CommandMap.CommandForCommand(command, out ary);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = currentCulture;
+            }
         }
 
         /// <summary>

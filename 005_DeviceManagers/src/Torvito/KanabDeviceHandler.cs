@@ -511,7 +511,7 @@ namespace DeviceManagers.Torvito
                         CSetValueCmd command = new CSetValueCmd();
                         command.LocationID = propKey.Item1;
                         command.PropertyID = propKey.Item2;
-                        command.ObjectData = CommandMap.GetValueArrayFromString(val.ToString(), Constants.PropertyTypeMapping[propKey.Item2]);
+                        command.ObjectData = CommandMap.GetValueArrayFromString(Convert.ToString(val, new CultureInfo("en-US")), Constants.PropertyTypeMapping[propKey.Item2]);
 
                         // Property 287 on a two-node location ending in a Bluetooth device is
                         // converted to a byte before sending, replacing the value produced by the
