@@ -853,7 +853,7 @@ namespace DeviceManagers.BMA360Dante
                         {
                             LocationID = key.Item1,
                             PropertyID = key.Item2,
-                            ObjectData = CommandMap.GetValueFromString(val.ToString(), Constants.PropertyTypeMapping[key.Item2])
+                            ObjectData = CommandMap.GetValueFromString(Convert.ToString(val, System.Globalization.CultureInfo.InvariantCulture), Constants.PropertyTypeMapping[key.Item2])
                         };
 
                         ret.Add(cmd);

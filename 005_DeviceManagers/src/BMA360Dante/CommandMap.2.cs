@@ -29,8 +29,8 @@ internal partial class CommandMap
 			Message = string.Empty,
 			SuccessStatus = true,
 			LocationID = kvp.Key.Item1,
-			X = Convert.ToDecimal(vals[2]),
-			Y = Convert.ToDecimal(vals[3])
+			X = Convert.ToDecimal(vals[2], _Culture),
+			Y = Convert.ToDecimal(vals[3], _Culture)
 		};
 
 		CCustomBeamCoordCmd propertyValueDm = propertyValue;
@@ -599,7 +599,7 @@ internal partial class CommandMap
 
 		if(kvp.Key != null)
 		{
-			cmd.Message = $"{string.Join(' ', kvp.Value)} {cmd.Type} {cmd.Enable} {cmd.Frequency} {cmd.Slope} {cmd.FilterSubType}{Environment.NewLine}";
+			cmd.Message = string.Create(_Culture, $"{string.Join(' ', kvp.Value)} {cmd.Type} {cmd.Enable} {cmd.Frequency} {cmd.Slope} {cmd.FilterSubType}{Environment.NewLine}");
 			command.Add(Encoding.UTF8.GetBytes(cmd.Message));
 		}
 		else
@@ -614,8 +614,7 @@ internal partial class CommandMap
 		KeyValuePair<Tuple<CLocationID, uint, Constants.EPayloadType, bool>, List<string>> kvp = CmdMap.FirstOrDefault(x => x.Key.Equals(id));
 		if(kvp.Key != null)
 		{
-			// X and Y are formatted with the current culture.
-			cmd.Message = $"{string.Join(' ', kvp.Value)} {cmd.X} {cmd.Y}{Environment.NewLine}";
+			cmd.Message = string.Create(_Culture, $"{string.Join(' ', kvp.Value)} {cmd.X} {cmd.Y}{Environment.NewLine}");
 			command.Add(Encoding.UTF8.GetBytes(cmd.Message));
 		}
 		else

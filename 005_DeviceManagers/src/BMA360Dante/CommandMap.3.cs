@@ -21,7 +21,7 @@ internal partial class CommandMap
         {
             // The fixed 7 precedes the enable flag and the frequency, in the same place where the
             // pass and shelving builders put cmd.Type.
-            cmd.Message = $"{string.Join(' ', v.Value)} {7} {cmd.Enable} {cmd.Frequency}{Environment.NewLine}";
+            cmd.Message = string.Create(_Culture, $"{string.Join(' ', v.Value)} {7} {cmd.Enable} {cmd.Frequency}{Environment.NewLine}");
             command.Add(Encoding.UTF8.GetBytes(cmd.Message));
         }
         else
@@ -69,7 +69,7 @@ internal partial class CommandMap
         {
             // The 00.0 sits where the PEQ line carries its gain.
             cmd.Message =
-                $"{string.Join(' ', v.Value)} {11} {cmd.Enable} {cmd.Frequency} 00.0 {cmd.Bandwidth}{Environment.NewLine}";
+                string.Create(_Culture, $"{string.Join(' ', v.Value)} {11} {cmd.Enable} {cmd.Frequency} 00.0 {cmd.Bandwidth}{Environment.NewLine}");
             command.Add(Encoding.UTF8.GetBytes(cmd.Message));
         }
         else
@@ -83,7 +83,7 @@ internal partial class CommandMap
         var v = CmdMap.FirstOrDefault(x => x.Key.Equals(key));
         if (v.Key != null)
         {
-            cmd.Message = $"{string.Join(' ', v.Value)} {cmd.Type} {cmd.Enable} {cmd.Frequency}{Environment.NewLine}";
+            cmd.Message = string.Create(_Culture, $"{string.Join(' ', v.Value)} {cmd.Type} {cmd.Enable} {cmd.Frequency}{Environment.NewLine}");
             command.Add(Encoding.UTF8.GetBytes(cmd.Message));
         }
         else
@@ -98,7 +98,7 @@ internal partial class CommandMap
         if (v.Key != null)
         {
             cmd.Message =
-                $"{string.Join(' ', v.Value)} {6} {cmd.Enable} {cmd.Frequency} {cmd.FilterGain} {cmd.Bandwidth}{Environment.NewLine}";
+                string.Create(_Culture, $"{string.Join(' ', v.Value)} {6} {cmd.Enable} {cmd.Frequency} {cmd.FilterGain} {cmd.Bandwidth}{Environment.NewLine}");
             command.Add(Encoding.UTF8.GetBytes(cmd.Message));
         }
         else
@@ -225,7 +225,7 @@ internal partial class CommandMap
         if (v.Key != null)
         {
             cmd.Message =
-                $"{string.Join(' ', v.Value)} {cmd.Type} {cmd.Enable} {cmd.Frequency} {cmd.FilterGain}{Environment.NewLine}";
+                string.Create(_Culture, $"{string.Join(' ', v.Value)} {cmd.Type} {cmd.Enable} {cmd.Frequency} {cmd.FilterGain}{Environment.NewLine}");
             command.Add(Encoding.UTF8.GetBytes(cmd.Message));
         }
         else

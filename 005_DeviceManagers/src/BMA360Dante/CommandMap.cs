@@ -440,9 +440,7 @@ namespace DeviceManagers.BMA360Dante
                 case Constants.EDataType.INT_32:            // INT32
                 case Constants.EDataType.INT_64:            // INT64
                 case Constants.EDataType.FLOAT_32:          // FLOAT32
-                    // Numbers are formatted with the current culture here, while parsing uses
-                    // _Culture, so the two may differ in the decimal separator.
-                    strVal = $"{value}";
+                    strVal = Convert.ToString(value, _Culture);
                     break;
                 case Constants.EDataType.BOOLEAN:           // Boolean
                     // Booleans go to the device as "1" or "0". A non-bool value throws on this
