@@ -117,8 +117,6 @@ namespace RenroNor
             // Frequency.
             //
             eobj.FILTER.FILTER_FCY = Convert.ToString($"{robj.Frequency}");
-            // Frequency is formatted with the current culture, because string interpolation uses
-            // it. The decimal separator and the length can therefore vary by culture.
             eobj.FILTER.FILTER_FCYL = eobj.FILTER.FILTER_FCY.Length;
 
             //#######################################################
@@ -236,7 +234,7 @@ namespace RenroNor
             // bandwidth.
             //
             eobj.FILTER.FILTER_BW = Convert.ToString($"{robj.Bandwidth}");
-            // Bandwidth is culture-formatted text like frequency, with its length set just after.
+            // Bandwidth is text like frequency, with its length set just after.
             eobj.FILTER.FILTER_BWL = eobj.FILTER.FILTER_BW.Length;
 
             //#######################################################

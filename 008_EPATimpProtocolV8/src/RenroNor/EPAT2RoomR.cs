@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading;
 using DmsProtocol_V1;
 using Common;
@@ -104,13 +105,35 @@ namespace RenroNor
 
         public bool ConvertFromEpa(CVTable vtable, byte[] epaPacket, out ICmd irobj, out bool commandNotSupported)
         {
-            return _CommandConverter!.ConvertFromEpa(vtable, epaPacket, out irobj, out commandNotSupported);
+            // A unit's text carries a point whatever culture the thread runs under; the thread's
+            // own culture is put back afterwards.
+            CultureInfo currentCulture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
+                return _CommandConverter!.ConvertFromEpa(vtable, epaPacket, out irobj, out commandNotSupported);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = currentCulture;
+            }
         }//ConvertFromEpa
 
         public bool ConvertToEPA(ICmd irobj, out List<byte[]> epaPacket, CVTable vtable, out bool commandNotSupported)
         {
             // The trailing false is always passed here; callers of this class cannot choose it.
-            return (_CommandConverter!.ConvertToEPA(irobj, out epaPacket, vtable, out commandNotSupported, false));
+            // What goes to a unit carries a point whatever culture the thread runs under; the
+            // thread's own culture is put back afterwards.
+            CultureInfo currentCulture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
+                return (_CommandConverter!.ConvertToEPA(irobj, out epaPacket, vtable, out commandNotSupported, false));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = currentCulture;
+            }
         }//ConvertToEPA
 
         public bool TranslateVboxData(string fileContents)

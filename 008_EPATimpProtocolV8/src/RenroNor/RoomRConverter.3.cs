@@ -114,7 +114,19 @@ namespace RenroNor
     public bool TranslateLiveValues(string folder)
     {
       Common.EErrorCode errorCode = Common.EErrorCode.NoError;
-      bool liveValues = this.GetLiveValues(folder);
+      // A unit's live values files carry a point whatever culture the thread runs under; the
+      // thread's own culture is put back before the progress is reported.
+      CultureInfo currentCulture = CultureInfo.CurrentCulture;
+      CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+      bool liveValues;
+      try
+      {
+        liveValues = this.GetLiveValues(folder);
+      }
+      finally
+      {
+        CultureInfo.CurrentCulture = currentCulture;
+      }
       if (!liveValues)
         errorCode = Common.EErrorCode.ERRCODE_FAIL_RETURNED_BY_OPERATION;
       Common.ProgressEventHandler progress = this.Progress;
