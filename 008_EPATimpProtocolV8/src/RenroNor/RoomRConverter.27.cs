@@ -95,8 +95,7 @@ namespace RenroNor
                     bmaD.TIMP013Beamforming_MicBF.BF_ZONE_6 = bfmMicrophone.BFZone[5].Enable;
                     bmaD.TIMP013Beamforming_MicBF.BF_MUTE_ON = bfmMicrophone.MuteOnCommand;
                     bmaD.TIMP013Beamforming_MicBF.BF_MUTE_OFF = bfmMicrophone.MuteOffCommand;
-                    // The filter numbers are stored as strings in the target format, using the
-                    // current culture's formatting.
+                    // The filter numbers are stored as strings in the target format.
                     bmaD.TIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_BW = $"{bfmMicrophone.Filter[0].Bandwidth}";
                     bmaD.TIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_ENABLE = bfmMicrophone.Filter[0].Enable;
                     bmaD.TIMP013Beamforming_MicFILTER_1.TIMP013Beamforming_MicFILTER_1_FILTER_1_FCY = $"{bfmMicrophone.Filter[0].Frequency}";

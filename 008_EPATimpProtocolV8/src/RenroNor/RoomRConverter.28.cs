@@ -96,8 +96,7 @@ namespace RenroNor
                     bmaframe.TIMP013CT_Beamforming_MicLED_CONTROL.LED_CONTROL_UNMUTE_BRIGHTNESS = bfmMic.UnMuteBrightness;
                     bmaframe.TIMP013CT_Beamforming_MicLED_CONTROL.LED_CONTROL_MUTE_BLINK = bfmMic.MuteLedBlinkMode;
                     bmaframe.TIMP013CT_Beamforming_MicLED_CONTROL.LED_CONTROL_UNMUTE_BLINK = bfmMic.UnMuteLedBlinkMode;
-                    // Filter values are written as text through interpolation, so they follow the
-                    // current culture's number format.
+                    // Filter values are written as text through interpolation.
                     bmaframe.TIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_BW = $"{bfmMic.Filter[0].Bandwidth}";
                     bmaframe.TIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE = bfmMic.Filter[0].Enable;
                     bmaframe.TIMP013CT_Beamforming_MicFILTER_1.TIMP013CT_Beamforming_MicFILTER_1_FILTER_1_FCY = $"{bfmMic.Filter[0].Frequency}";

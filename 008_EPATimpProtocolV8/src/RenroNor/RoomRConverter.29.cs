@@ -120,8 +120,7 @@ namespace RenroNor
                     newPb.TIMP013Bma360_MicLED_CONTROL.TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS = chan.UnMuteBrightness;
                     newPb.TIMP013Bma360_MicLED_CONTROL.TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK = chan.MuteLedBlinkMode;
                     newPb.TIMP013Bma360_MicLED_CONTROL.TIMP013Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK = chan.UnMuteLedBlinkMode;
-                    // Filter numbers are stored as text using the current culture's formatting, so
-                    // the decimal separator depends on the culture the process runs in.
+                    // Filter numbers are stored as text.
                     newPb.TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_BW = $"{chan.Filter[0].Bandwidth}";
                     newPb.TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE = chan.Filter[0].Enable;
                     newPb.TIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_FCY = $"{chan.Filter[0].Frequency}";

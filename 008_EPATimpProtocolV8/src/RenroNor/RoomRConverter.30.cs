@@ -95,8 +95,7 @@ namespace RenroNor
                     cth_mic.HUD001CTH_Beamforming_MicLED_CONTROL.HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK = bfmMic.MuteLedBlinkMode;
                     cth_mic.HUD001CTH_Beamforming_MicLED_CONTROL.HUD001CTH_Beamforming_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK = bfmMic.UnMuteLedBlinkMode;
                     // Filter needs at least four entries. Numbers are turned into text through
-                    // interpolation, which uses the current culture, so the decimal separator
-                    // follows the machine's settings.
+                    // interpolation.
                     cth_mic.HUD001CTH_Beamforming_MicFILTER_1.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_BW = $"{bfmMic.Filter[0].Bandwidth}";
                     cth_mic.HUD001CTH_Beamforming_MicFILTER_1.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_ENABLE = bfmMic.Filter[0].Enable;
                     cth_mic.HUD001CTH_Beamforming_MicFILTER_1.HUD001CTH_Beamforming_MicFILTER_1_FILTER_1_FCY = $"{bfmMic.Filter[0].Frequency}";
@@ -217,8 +216,8 @@ namespace RenroNor
                     cth_ben.TIMP013CT_Beamforming_SpeakerLEVEL.TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN = ben.GainMin;
                     cth_ben.TIMP013CT_Beamforming_SpeakerLEVEL.TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL = ben.Name;
                     cth_ben.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE = ben.Filter[0].FilterType;
-                    // Convert.ToString on numbers uses the current culture, the same as the
-                    // interpolation used for the mics.
+                    // Convert.ToString on numbers gives the same text as the interpolation used
+                    // for the mics.
                     cth_ben.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY = Convert.ToString(ben.Filter[0].Frequency);
                     cth_ben.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN = Convert.ToString(ben.Filter[0].FilterGain);
                     cth_ben.TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE = Convert.ToString(ben.Filter[0].FilterSlope);

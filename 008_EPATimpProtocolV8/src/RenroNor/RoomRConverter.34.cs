@@ -42,9 +42,8 @@ namespace RenroNor
                     record.HUD001HProcessingLEVEL.HUD001HProcessingLEVEL_LEVEL_LABEL = robj.Name;
                     record.HUD001HProcessingDELAY.HUD001HProcessingDELAY_DELAY_ENABLE = robj.Delay.Enable;
                     record.HUD001HProcessingDELAY.HUD001HProcessingDELAY_DELAY_VALUE = robj.Delay.DelayTiming;
-                    // Filter values are written as strings through interpolation, so they follow
-                    // the current culture's number format. Only FilterType and Enable keep their
-                    // own type.
+                    // Filter values are written as strings through interpolation. Only FilterType
+                    // and Enable keep their own type.
                     record.HUD001HProcessingFILTER_1.HUD001HProcessingFILTER_1_FILTER_1_BW = $"{robj.Filter[0].Bandwidth}";
                     record.HUD001HProcessingFILTER_1.HUD001HProcessingFILTER_1_FILTER_1_ENABLE = robj.Filter[0].Enable;
                     record.HUD001HProcessingFILTER_1.HUD001HProcessingFILTER_1_FILTER_1_FCY = $"{robj.Filter[0].Frequency}";

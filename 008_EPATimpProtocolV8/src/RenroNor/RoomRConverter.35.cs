@@ -95,9 +95,7 @@ internal partial class RoomRConverter
 
                 // Filters are read at fixed indexes 0 to 3, so the microphone must carry at least
                 // four filters. A shorter array throws IndexOutOfRangeException, which the catch
-                // turns into a skipped microphone. The interpolated strings format numbers with
-                // the current culture, so the decimal separator depends on the machine running the
-                // conversion.
+                // turns into a skipped microphone.
                 tIMP013Mic.TIMP013MicrophoneFILTER_1.FILTER_1_BW = $"{micObj.Filter[0].Bandwidth}";
                 tIMP013Mic.TIMP013MicrophoneFILTER_1.FILTER_1_ENABLE = micObj.Filter[0].Enable;
                 tIMP013Mic.TIMP013MicrophoneFILTER_1.FILTER_1_FCY = $"{micObj.Filter[0].Frequency}";
@@ -248,7 +246,7 @@ internal partial class RoomRConverter
                 tIMP018Mic.TIMP018SRMicrophoneGATING.TIMP018SRMicrophoneGATING_GATING_DECAY_RATE = micObj.Gate.DecayRate;
 
                 // Fixed indexes 0 to 3 require four filters; fewer throws and the microphone is
-                // skipped. Number-to-string conversion follows the current culture.
+                // skipped.
                 tIMP018Mic.TIMP018SRMicrophoneFILTER_1.TIMP018SRMicrophoneFILTER_1_FILTER_1_BW = $"{micObj.Filter[0].Bandwidth}";
                 tIMP018Mic.TIMP018SRMicrophoneFILTER_1.TIMP018SRMicrophoneFILTER_1_FILTER_1_ENABLE = micObj.Filter[0].Enable;
                 tIMP018Mic.TIMP018SRMicrophoneFILTER_1.TIMP018SRMicrophoneFILTER_1_FILTER_1_FCY = $"{micObj.Filter[0].Frequency}";

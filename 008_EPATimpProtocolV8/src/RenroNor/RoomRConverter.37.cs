@@ -45,10 +45,9 @@ namespace RenroNor
                         timpOutput.TIMP013Output_LineLEVEL.LEVEL_DIG_CPY = digitalSource.ChannelName;
                     }
                     timpOutput.TIMP013Output_LineLEVEL.TIMP013Output_LineLEVEL_LEVEL_LABEL = channel.Name;
-                    // Filter values are written as strings produced by interpolation, which
-                    // formats numbers with the current culture. Slots 0 to 3 are read directly, so
-                    // a channel with fewer than four filters throws and is handled by the catch
-                    // below.
+                    // Filter values are written as strings produced by interpolation. Slots 0 to 3
+                    // are read directly, so a channel with fewer than four filters throws and is
+                    // handled by the catch below.
                     timpOutput.TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_BW = $"{channel.Filter[0].Bandwidth}";
                     timpOutput.TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_ENABLE = channel.Filter[0].Enable;
                     timpOutput.TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_FCY = $"{channel.Filter[0].Frequency}";

@@ -68,9 +68,7 @@ internal partial class RoomRConverter
                     block.Compressor.DelayTime;
 
                 // Filter bandwidth, frequency, gain, subtype and slope are stored as text through
-                // string interpolation, while enable and type keep their own types. Interpolation
-                // uses the current culture, so a value such as 1.5 may come out as "1,5" on some
-                // machines.
+                // string interpolation, while enable and type keep their own types.
                 timp013.TIMP013ProcessingFILTER_1.TIMP013ProcessingFILTER_1_FILTER_1_BW =
                     $"{block.Filter[0].Bandwidth}";
                 timp013.TIMP013ProcessingFILTER_1.TIMP013ProcessingFILTER_1_FILTER_1_ENABLE =

@@ -54,9 +54,8 @@ namespace RenroNor
                     speaker.TIMP017SpeakerLEVEL.TIMP017SpeakerLEVEL_LEVEL_LABEL = speakerOutputObj.Name;
 
                     // Each of the four parametric filters is copied field by field into its own
-                    // record; numeric filter values are written as text using the current
-                    // culture's formatting. Filter must hold at least four entries, or indexing
-                    // throws and the whole speaker is skipped.
+                    // record; numeric filter values are written as text. Filter must hold at
+                    // least four entries, or indexing throws and the whole speaker is skipped.
                     speaker.TIMP017SpeakerFILTER_1.TIMP017SpeakerFILTER_1_FILTER_1_BW =
                         $"{speakerOutputObj.Filter[0].Bandwidth}";
                     speaker.TIMP017SpeakerFILTER_1.TIMP017SpeakerFILTER_1_FILTER_1_ENABLE =

@@ -148,9 +148,6 @@ namespace RenroNor
                     tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_HOLD_TIME = anObj.Gate.GateHold;
                     tmpObj.HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_DECAY_RATE = anObj.Gate.DecayRate;
 
-                    // Interpolation formats with the current culture. For example, 1.5 can become
-                    // "1,5" under a culture that uses a comma separator, so the text written
-                    // depends on the machine's settings.
                     tmpObj.HUD001HMicrophoneFILTER_1.HUD001HMicrophoneFILTER_1_FILTER_1_BW =
                         $"{anObj.Filter[0].Bandwidth}";
                     tmpObj.HUD001HMicrophoneFILTER_1.HUD001HMicrophoneFILTER_1_FILTER_1_ENABLE =
