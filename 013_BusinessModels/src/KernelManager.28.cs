@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using C1Logger;
 
@@ -131,7 +132,7 @@ namespace BusinessModels
                 case EPayloadType.SetDateTimeCmd: error = EErrorCode.Fail_CommandNotSent; break;
                 case EPayloadType.SetEqualizationDifferenceCmd: error = EErrorCode.Fail_CommandNotSent; break;
                 case EPayloadType.SetEqualizationInformationCmd: error = EErrorCode.Fail_CommandNotSent; break;
-                case EPayloadType.SetValueCmd: error = HandleSetValueCmd((CSetValueCmd)e.Cmd); break;
+                case EPayloadType.SetValueCmd: error = e.Cmd.Boomeranged ? HandleSetValueCmd((CSetValueCmd)e.Cmd) : HandleUnitSetValueCmd((CSetValueCmd)e.Cmd); break;
                 case EPayloadType.SetValueObjectCmd: error = HandleSetValueObjectCmd((CSetValueObjectCmd)e.Cmd); break;
                 case EPayloadType.SetValueObjectPropertyCmd: error = HandleSetValueObjectPropertyCmd((CSetValueObjectPropertyCmd)e.Cmd); break;
                 case EPayloadType.ShelvingFilterCmd: error = HandleShelvingFilterCmd((CShelvingFilterCmd)e.Cmd); break;
@@ -161,6 +162,25 @@ namespace BusinessModels
                 _Logger.LogIt(ELogLevels.Error, $"Command {e.Cmd.PayloadType}, sent from {sender}, processed with code = {error}");
             }
             return error;
+        }
+
+        /// <summary>
+        /// A unit's answer carries its value as device text, with a point, which the project's
+        /// objects read in the thread's culture: it is taken under the invariant culture, and the
+        /// thread's own culture is put back afterwards.
+        /// </summary>
+        private EErrorCode HandleUnitSetValueCmd(CSetValueCmd c)
+        {
+            CultureInfo currentCulture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
+                return HandleSetValueCmd(c);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = currentCulture;
+            }
         }
 
         /// <summary>
