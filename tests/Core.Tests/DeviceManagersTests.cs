@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -368,6 +369,81 @@ namespace Core.Tests
             second.DeviceDisconnected += (s, e) => { if (e.Reason == EDisconnectReason.FailedAuthentication) refused.Set(); };
             Assert.Equal(EErrorCode.NoError, second.ConnectToDevice(unit, true));
             Assert.True(refused.Wait(5000));
+        }
+
+        [Fact]
+        public void KeepsAPointInDeviceTextUnderACommaLanguage()
+        {
+            // Issue 125: French chosen, the screen thread, and the handler threads its connects start, write and read numbers with a comma.
+            CultureInfo screen = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+            try
+            {
+                // A BMA 360 Dante whose one page of settings holds its mic's gain of -7.5: the connect reads it into the project.
+                using var device = new LoopbackDevice();
+                using (var seed = new TcpClient("127.0.0.1", device.CommandPort))
+                {
+                    var (writer, reader) = (new StreamWriter(seed.GetStream()) { AutoFlush = true }, new StreamReader(seed.GetStream()));
+                    foreach (string line in new[] { "NUMSETTINGS 1", "GAIN 1 V -7.5" }) { writer.WriteLine(line); reader.ReadLine(); }
+                }
+                DeviceAddresses.DevicePort = device.CommandPort;
+                using var manager = new BusinessModels.BusinessManager(true);
+                var liveValues = new ManualResetEventSlim();
+                manager.CommandReceived += (s, e) => { if (e.Cmd is CGetLiveValuesCmd && !e.Cmd.Boomeranged) liveValues.Set(); };
+                Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(new CVTableDevice { IPAddress = "127.0.0.1", IDNode = new CIDNode { Type = (uint)Constants.EDataType.eDante } }, true));
+                Assert.True(liveValues.Wait(60000));
+                CBMA360DanteMicrophone mic = manager.KrnlManager.GetActiveConfig().BMA360DanteMicrophones[0];
+                Assert.Equal(-7.5m, mic.Gain);
+                // Its strip's gain of -6.5 reaches the unit with a point.
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(mic.LocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -6.5m }));
+                SpinWait.SpinUntil(() => device.Received.Count(l => l.StartsWith("GAIN ")) == 2, 5000);
+                Assert.Equal("GAIN 1 V -6.5", device.Received.Last(l => l.StartsWith("GAIN ")));
+                manager.DisconnectFromDevice();
+
+                // A CP2 unit that answers a value it is sent with -7.5, the value it took. Connected, it is pushed (as the Load tab pushes it)
+                // a design with its mic placed as "Lectern", which the program then holds as the connected project.
+                using var designer = new BusinessModels.BusinessManager(true);
+                designer.CreateNewProject(EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 }, "Board room");
+                designer.SendCommand(new CAddDeviceCmd { Type = (uint)Constants.EDataType.Tim120, Name = "Room A" });
+                CMicrophone placed = ((CTimp120DeviceProps)designer.KrnlManager.GetTimpDevicePropsByStackOrder().Single()).Microphones[0];
+                designer.SendCommand(new CAllocateAssetCmd { AssetLocationID = new CLocationID(placed.LocationID), RoomLocationID = designer.KrnlManager.GetActiveConfig().RoomLocationID, Name = "Lectern" });
+                using var unit = new CP2Tests.TimpUnit();
+                Func<byte[], byte[]> answer = unit.Device.AnswerPacket;
+                unit.Device.AnswerPacket = data =>
+                {
+                    var frame = new EPATimp2RoomR_V9.CommPacketStruct(data);
+                    if (frame.CommandType != (uint)EpaPayloadType.EPCmd) return answer(data);
+                    var ep = new EPATimpProtocol_V8.CEPCmd();
+                    ep.SetEPACommandPayload(frame.PayloadData);
+                    (ep.EP.EP_PV, ep.EP.EP_PVL) = ("-7.5", 4);
+                    string payload = string.Empty;
+                    ep.GetEPACommandPayload(ref payload);
+                    return new EPATimp2RoomR_V9.CommPacketStruct(frame) { PayloadData = payload, Status = 1 }.GetDataStream();
+                };
+                var ended = new ManualResetEventSlim();
+                var pushed = new ManualResetEventSlim();
+                manager.LimitedConnection += (s, e) => ended.Set();
+                manager.Progress += (s, e) => { if (e.ProgressReason == Constants.EPayloadType.SetSystemFile && e.PercentComplete == 100) pushed.Set(); };
+                Assert.Equal(EErrorCode.NoError, manager.ConnectToDevice(new CVTableDevice { Name = "Room A", IPAddress = "127.0.0.1", UserName = "admin", Password = "secret", Version = "8.6.11.0", SerialNumber = "SN1001", IDNode = new CIDNode { Type = (uint)Constants.EDataType.eCP2Small } }, true));
+                Assert.True(ended.Wait(30000));
+                byte[] design = manager.KernelToBytes(designer.KrnlManager);
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetSystemFileCmd { Name = "*", BinaryFilename = "Board room.pccp2", BinaryBlobDataLength = (uint)design.Length, BinaryBlobData = design }));
+                Assert.True(pushed.Wait(30000));
+                manager.KrnlManager.TakeProject(designer.KrnlManager.GetKernel());
+                var lectern = (CMicrophone)manager.KrnlManager.GetAllocatedChannel(placed.LocationID);
+                // Its strip's gain of -6.5 reaches the unit with a point, and the unit's -7.5 lands in the project.
+                Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CSetValueCmd { LocationID = new CLocationID(lectern.LocationID), RoomLocationID = new CLocationID(lectern.RoomLocationID), PropertyID = CChannelBase.GainPropertyID, ObjectData = -6.5m }));
+                var sent = new EPATimpProtocol_V8.CEPCmd();
+                sent.SetEPACommandPayload(WaitForPacket(unit.Device, EpaPayloadType.EPCmd).PayloadData);
+                Assert.Equal(("Lectern", "-6.5"), (sent.EP.EP_GN, sent.EP.EP_PV));
+                SpinWait.SpinUntil(() => lectern.Gain == -7.5m, 5000);
+                Assert.Equal(-7.5m, lectern.Gain);
+                manager.DisconnectFromDevice();
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = screen;
+            }
         }
 
         [Fact]
