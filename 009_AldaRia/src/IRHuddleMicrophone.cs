@@ -1647,6 +1647,7 @@ namespace DmsProtocol_V1
                         retValue = this.ID;
                         break;
                     }
+                    case 0:    // Name ID of the other objects, which the translator reads
                     case 195:
                     {
                         retValue = this.ChannelName;
@@ -1782,6 +1783,7 @@ namespace DmsProtocol_V1
                         this.ID = Convert.ToUInt32(value);
                         break;
                     }
+                    case 0: this.Name = Convert.ToString(value); break;    // Name ID of the other objects, as GetValue answers it
                     case 195:
                     {
                         this.ChannelName = Convert.ToString(value);

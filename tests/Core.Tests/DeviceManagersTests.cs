@@ -456,6 +456,7 @@ namespace Core.Tests
             Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Huddle, new CVersion { Major = 8 }, "Huddle room"));
             CLocationID stackLocation = manager.KrnlManager.GetStackLocationID();
             translator.Kernel = manager.KrnlManager.GetKernel();
+            CHuddleMicrophone mic = manager.KrnlManager.GetActiveConfig().HuddleMicrophone[0];
             manager.CloseProject();
             // the map is published once filled (over a second under load)
             var common = (RenroNor.EPPT2RoomRCommon)typeof(RenroNor.EPAT2RoomR).GetField("_Common", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(translator)!;
@@ -473,6 +474,12 @@ namespace Core.Tests
             Assert.Equal(1u, stack.STACK.STACK_BN);
             Assert.Equal(1u, stack.STACK.STACK_PN);
             Assert.Equal("1", stack.STACK.STACK_PV);
+
+            // A Huddle mic's gain from its strip (ChannelBaseModel.SetValue): one EP packet to the mic's name, its level block's fine gain.
+            Assert.True(translator.ConvertToEPA(CommandHelpers.PropertyToSetValueCommand(string.Empty, mic.LocationID, mic.RoomLocationID, CChannelBase.GainPropertyID, -6.5m), out packets, new CVTable(), out bool _));
+            var gain = new EPATimpProtocol_V8.CEPCmd();
+            gain.SetEPACommandPayload(new EPATimp2RoomR_V9.CommPacketStruct(Assert.Single(packets)).PayloadData);
+            Assert.Equal(("Mic1", 1u, 1u, "-6.5"), (gain.EP.EP_GN, gain.EP.EP_BN, gain.EP.EP_PN, gain.EP.EP_PV));
         }
 
         [Fact]

@@ -393,6 +393,9 @@ namespace RenroNor
                     case EDataType.UsbReceive:
                         retVal = dev.UsbReceives[(int)devIndex].LocationID;
                         break;
+                    case EDataType.HuddleMicrophone:
+                        retVal = ((CHuddleDeviceProps)dev).HuddleMicrophone[(int)devIndex].LocationID;
+                        break;
                     case EDataType.SerialPortProps:
                         // There is one serial port per device, so devIndex and the key indices are
                         // ignored for this type.
