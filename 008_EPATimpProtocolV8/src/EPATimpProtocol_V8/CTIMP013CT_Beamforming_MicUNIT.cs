@@ -476,42 +476,42 @@ namespace EPATimpProtocol_V8
 		}
 
 		/// <summary>
-		/// The checks run in field order. The first field that passes returns true, so the later
-		/// fields are only checked when the earlier ones fail.
+		/// The checks run in field order. The first field that fails returns false, and true is
+		/// returned only when every field passes.
 		/// </summary>
 		public virtual bool IsValid()
 		{
 			// Check TIMP013CT_Beamforming_MicUNIT_UNIT_MODEL
-			if( IsValidTIMP013CT_Beamforming_MicUNIT_UNIT_MODEL( _TIMP013CT_Beamforming_MicUNIT.TIMP013CT_Beamforming_MicUNIT_UNIT_MODEL ) ) return true;
+			if( !IsValidTIMP013CT_Beamforming_MicUNIT_UNIT_MODEL( _TIMP013CT_Beamforming_MicUNIT.TIMP013CT_Beamforming_MicUNIT_UNIT_MODEL ) ) return false;
 
 			// Check TIMP013CT_Beamforming_MicUNIT_UNIT_SN
-			if( IsValidTIMP013CT_Beamforming_MicUNIT_UNIT_SN( _TIMP013CT_Beamforming_MicUNIT.TIMP013CT_Beamforming_MicUNIT_UNIT_SN ) ) return true;
+			if( !IsValidTIMP013CT_Beamforming_MicUNIT_UNIT_SN( _TIMP013CT_Beamforming_MicUNIT.TIMP013CT_Beamforming_MicUNIT_UNIT_SN ) ) return false;
 
 			// Check TIMP013CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER
-			if( IsValidTIMP013CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER( _TIMP013CT_Beamforming_MicUNIT.TIMP013CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER ) ) return true;
+			if( !IsValidTIMP013CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER( _TIMP013CT_Beamforming_MicUNIT.TIMP013CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER ) ) return false;
 
 			// Check UNIT_SWITCH
-			if( IsValidUNIT_SWITCH( _TIMP013CT_Beamforming_MicUNIT.UNIT_SWITCH ) ) return true;
+			if( !IsValidUNIT_SWITCH( _TIMP013CT_Beamforming_MicUNIT.UNIT_SWITCH ) ) return false;
 
 			// Check UNIT_POE_SWITCH_ERROR
-			if( IsValidUNIT_POE_SWITCH_ERROR( _TIMP013CT_Beamforming_MicUNIT.UNIT_POE_SWITCH_ERROR ) ) return true;
+			if( !IsValidUNIT_POE_SWITCH_ERROR( _TIMP013CT_Beamforming_MicUNIT.UNIT_POE_SWITCH_ERROR ) ) return false;
 
 			// Check UNIT_POE_INJECTOR_ERROR
-			if( IsValidUNIT_POE_INJECTOR_ERROR( _TIMP013CT_Beamforming_MicUNIT.UNIT_POE_INJECTOR_ERROR ) ) return true;
+			if( !IsValidUNIT_POE_INJECTOR_ERROR( _TIMP013CT_Beamforming_MicUNIT.UNIT_POE_INJECTOR_ERROR ) ) return false;
 
 			// Check UNIT_POE_INJECTOR_POWER
-			if( IsValidUNIT_POE_INJECTOR_POWER( _TIMP013CT_Beamforming_MicUNIT.UNIT_POE_INJECTOR_POWER ) ) return true;
+			if( !IsValidUNIT_POE_INJECTOR_POWER( _TIMP013CT_Beamforming_MicUNIT.UNIT_POE_INJECTOR_POWER ) ) return false;
 
 			// Check ID
-			if( IsValidID( _TIMP013CT_Beamforming_MicUNIT.ID ) ) return true;
+			if( !IsValidID( _TIMP013CT_Beamforming_MicUNIT.ID ) ) return false;
 
 			// Check RmrLabel
-			if( IsValidRmrLabel( _TIMP013CT_Beamforming_MicUNIT.RmrLabel ) ) return true;
+			if( !IsValidRmrLabel( _TIMP013CT_Beamforming_MicUNIT.RmrLabel ) ) return false;
 
 			// Check RmrType
-			if( IsValidRmrType( _TIMP013CT_Beamforming_MicUNIT.RmrType ) ) return true;
+			if( !IsValidRmrType( _TIMP013CT_Beamforming_MicUNIT.RmrType ) ) return false;
 
-       		return false;
+       		return true;
 		}
 
 		public virtual void GetEPAConfigString( ref string configString )
@@ -594,13 +594,13 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// This appends to whatever the caller already put in payload. The strings are added as
-			// they are, and the four numbers follow in wire order.
-			payload += TIMP013CT_Beamforming_MicUNIT_UNIT_MODEL;
+			// This appends to whatever the caller already put in payload. The strings
+			// are padded with NUL characters to their fixed widths, and the four numbers follow in wire order.
+			payload += TIMP013CT_Beamforming_MicUNIT_UNIT_MODEL.PadRight((int)TIMP013CT_Beamforming_MicUNIT_UNIT_MODEL_MaxParameterSize, '\0');
 
-			payload += TIMP013CT_Beamforming_MicUNIT_UNIT_SN;
+			payload += TIMP013CT_Beamforming_MicUNIT_UNIT_SN.PadRight((int)TIMP013CT_Beamforming_MicUNIT_UNIT_SN_MaxParameterSize, '\0');
 
-			payload += TIMP013CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER;
+			payload += TIMP013CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP013CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
 
 			// Each byte is written through C1Packet.ConvertNumberToString with a width of 6. The
 			// digit count of the value is passed as the third argument.
