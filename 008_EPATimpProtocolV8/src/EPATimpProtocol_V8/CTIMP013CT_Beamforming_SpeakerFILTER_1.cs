@@ -692,17 +692,17 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Appends to payload instead of replacing it, so the caller may pass in a header or a
         /// zero-length start. Only TYPE and ENABLE go through ConvertNumberToString with their
-        /// widths of 3 and 6. The five string fields are appended exactly as stored, with no
-        /// padding to their MaxParameterSize.
+        /// widths of 3 and 6. The five string fields are padded with NUL characters to their
+        /// MaxParameterSize.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE, TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length);
-            payload += TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY;
-            payload += TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN;
-            payload += TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE;
-            payload += TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT;
-            payload += TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW;
+            payload += TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+            payload += TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload += TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+            payload += TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE, TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
 
