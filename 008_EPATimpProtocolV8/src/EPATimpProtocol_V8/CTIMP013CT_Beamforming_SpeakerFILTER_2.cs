@@ -338,11 +338,11 @@ namespace EPATimpProtocol_V8
 			// Numeric fields are formatted by C1Packet using the field's maximum size and the
 			// digit count of the current value.
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE, TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length);
-			payload += TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY;
-			payload += TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN;
-			payload += TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE;
-			payload += TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT;
-			payload += TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW;
+			payload += TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+			payload += TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+			payload += TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+			payload += TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE, TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP013CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length);
 		}
 
