@@ -870,15 +870,14 @@ namespace EPATimpProtocol_V8
             // inside a three-character field. SetEPACommandPayload reads the same width back, so
             // the two widths must change together.
             payload += C1Packet.ConvertNumberToString(this.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE, TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE_MaxParameterSize, this.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE.ToString().Length); /*parameterTIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE*/
-            // The string fields are appended as they stand, with no padding to their maximum
-            // sizes. SetEPACommandPayload reads fixed widths of 10, 7, 7, 3 and 7 characters, so a
-            // payload built here reads back correctly only when each string already fills its full
-            // width.
-            payload += this.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY; /*parameterTIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY*/
-            payload += this.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN; /*parameterTIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN*/
-            payload += this.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE; /*parameterTIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE*/
-            payload += this.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT; /*parameterTIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT*/
-            payload += this.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW; /*parameterTIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW*/
+            // The string fields are padded with NUL characters to their maximum sizes.
+            // SetEPACommandPayload reads fixed widths of 10, 7, 7, 3 and 7 characters and trims
+            // the trailing NUL padding.
+            payload += this.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0'); /*parameterTIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY*/
+            payload += this.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0'); /*parameterTIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN*/
+            payload += this.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0'); /*parameterTIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE*/
+            payload += this.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0'); /*parameterTIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT*/
+            payload += this.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW.PadRight((int)TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW_MaxParameterSize, '\0'); /*parameterTIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW*/
             payload += C1Packet.ConvertNumberToString(this.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE, TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE_MaxParameterSize, this.TIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE.ToString().Length); /*parameterTIMP013CT_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE*/
         }
 
