@@ -693,8 +693,8 @@ _TIMP013CT_Beamforming_SpeakerLEVEL.TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_GAI
         }
         /// <summary>
         /// Appends to the existing payload. The field order and widths must match
-        /// SetEPACommandPayload, which reads the fields back by position. The label is appended as
-        /// it is, without padding to 129 characters.
+        /// SetEPACommandPayload, which reads the fields back by position. The label is padded with
+        /// NUL characters to 129 characters.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -705,7 +705,7 @@ _TIMP013CT_Beamforming_SpeakerLEVEL.TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_GAI
 			payload = payload + C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY , TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, (TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY).ToString().Length);			
 			payload = payload + C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN , TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, (TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN).ToString().Length);			
 			payload = payload + C1Packet.ConvertNumberToString(TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN , TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, (TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN).ToString().Length);			
-			payload = payload + (TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL );			
+			payload = payload + (TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL ).PadRight((int)TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL_MaxParameterSize, (char)0);			
         }
         /// <summary>
         /// Reads fields in fixed order, and i advances past each field's width: 7, 3, 3, 6 and 6
