@@ -291,8 +291,16 @@ namespace EPATimpProtocol_V8
         // </summary>
         public override int GetHashCode()
         {
-            // This returns the reference-based hash, which does not follow the value-based Equals.
-            return base.GetHashCode();
+            // This combines the same fields that Equals compares, so equal objects share a hash.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (_TIMP013D20MicrophoneEXP.TIMP013D20MicrophoneEXP_EXP_SN == null ? 0 : _TIMP013D20MicrophoneEXP.TIMP013D20MicrophoneEXP_EXP_SN.GetHashCode());
+                hash = hash * 31 + _TIMP013D20MicrophoneEXP.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP013D20MicrophoneEXP.RmrLabel == null ? 0 : _TIMP013D20MicrophoneEXP.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_TIMP013D20MicrophoneEXP.RmrType == null ? 0 : _TIMP013D20MicrophoneEXP.RmrType.GetHashCode());
+                return hash;
+            }
         }
 
         // <summary>
