@@ -338,7 +338,15 @@ namespace EPATimpProtocol_V8
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE0070:Use 'System.HashCode'", Justification = "<Pending>")]
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP013D20MicrophoneINPUT_CHANNEL.TIMP013D20MicrophoneINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.GetHashCode();
+                hash = hash * 31 + _TIMP013D20MicrophoneINPUT_CHANNEL.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP013D20MicrophoneINPUT_CHANNEL.RmrLabel?.GetHashCode() ?? 0);
+                hash = hash * 31 + (_TIMP013D20MicrophoneINPUT_CHANNEL.RmrType?.GetHashCode() ?? 0);
+                return hash;
+            }
         } // End of GetHashCode
 
         public virtual bool IsValid()
