@@ -815,13 +815,13 @@ virtual public void GetEPAMacroString(string prefix, uint subBlockNumber, uint p
     {
         // Each number is written into a fixed-width field sized by its MaxParameterSize, and the
         // digit count of its decimal text is passed along. For a gain of -5 that is width 8 with a
-        // text length of 2. The label is appended as it stands, with no padding to 129 characters.
+        // text length of 2. The label is padded with NUL characters to 129 characters.
         payload += C1Packet.ConvertNumberToString(TIMP013D20MicrophoneLEVEL_LEVEL_GAIN, TIMP013D20MicrophoneLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP013D20MicrophoneLEVEL_LEVEL_GAIN.ToString().Length);
         payload += C1Packet.ConvertNumberToString(TIMP013D20MicrophoneLEVEL_LEVEL_MUTE, TIMP013D20MicrophoneLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013D20MicrophoneLEVEL_LEVEL_MUTE.ToString().Length);
         payload += C1Packet.ConvertNumberToString(TIMP013D20MicrophoneLEVEL_LEVEL_MAX_GAIN, TIMP013D20MicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013D20MicrophoneLEVEL_LEVEL_MAX_GAIN.ToString().Length);
         payload += C1Packet.ConvertNumberToString(TIMP013D20MicrophoneLEVEL_LEVEL_MIN_GAIN, TIMP013D20MicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013D20MicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
         payload += C1Packet.ConvertNumberToString(LEVEL_MODE, LEVEL_MODE_MaxParameterSize, LEVEL_MODE.ToString().Length);
-        payload += TIMP013D20MicrophoneLEVEL_LEVEL_LABEL;
+        payload += TIMP013D20MicrophoneLEVEL_LEVEL_LABEL.PadRight((int)TIMP013D20MicrophoneLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
     }
 
     virtual public void SetEPACommandPayload( string payload)
