@@ -441,12 +441,11 @@ namespace EPATimpProtocol_V8
 		
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// Appends the three values with no padding, so the result is only 96 characters when
-			// each field already fills its 32 characters. Shorter values shift the later fields
-			// and will not round-trip through SetEPACommandPayload.
-			payload += TIMP013D20MicrophoneUNIT_UNIT_MODEL;
-			payload += TIMP013D20MicrophoneUNIT_UNIT_SN;
-			payload += TIMP013D20MicrophoneUNIT_UNIT_PCB_NUMBER;
+			// Appends the three values, each padded with NUL to its 32-character width, so the
+			// result is 96 characters and round-trips through SetEPACommandPayload.
+			payload += TIMP013D20MicrophoneUNIT_UNIT_MODEL.PadRight(32, '\0');
+			payload += TIMP013D20MicrophoneUNIT_UNIT_SN.PadRight(32, '\0');
+			payload += TIMP013D20MicrophoneUNIT_UNIT_PCB_NUMBER.PadRight(32, '\0');
 		}
 		
 		public virtual void SetEPACommandPayload(String payload)
