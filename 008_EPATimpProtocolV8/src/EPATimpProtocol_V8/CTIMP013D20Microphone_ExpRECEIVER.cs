@@ -676,9 +676,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         {
-            // The name is appended as it stands, with no width applied here, while the reader
-            // always takes 27 characters for it.
-            payload = payload + RECEIVER_NAME;
+            // The name is padded with NUL characters to 27, since the reader always takes 27
+            // characters for it.
+            payload = payload + RECEIVER_NAME.PadRight(27, '\0');
             payload = payload + C1Packet.ConvertNumberToString(RECEIVER_OLED_DISPLAY_MODE, RECEIVER_OLED_DISPLAY_MODE_MaxParameterSize, RECEIVER_OLED_DISPLAY_MODE.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(RECEIVER_OLED_TIMER, RECEIVER_OLED_TIMER_MaxParameterSize, RECEIVER_OLED_TIMER.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(RECEIVER_REDUNDANT, RECEIVER_REDUNDANT_MaxParameterSize, RECEIVER_REDUNDANT.ToString().Length);
