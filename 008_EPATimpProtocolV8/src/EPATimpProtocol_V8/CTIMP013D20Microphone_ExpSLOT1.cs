@@ -661,19 +661,19 @@ namespace EPATimpProtocol_V8
         }
 
         /// <summary>
-        /// Appends to payload, so the caller owns the initial content. Name and key are appended as
-        /// they stand, with no padding added here. Numeric fields are passed with their maximum
+        /// Appends to payload, so the caller owns the initial content. Name and key are appended
+        /// padded with NUL to their maximum width. Numeric fields are passed with their maximum
         /// width and their current digit count.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += SLOT1_NAME;
+            payload += SLOT1_NAME.PadRight((int)SLOT1_NAME_MaxParameterSize, '\0');
 
             payload += C1Packet.ConvertNumberToString(SLOT1_RF_CHAN_NUM, SLOT1_RF_CHAN_NUM_MaxParameterSize, SLOT1_RF_CHAN_NUM.ToString().Length);
 
             payload += C1Packet.ConvertNumberToString(SLOT1_TOUR_MODE, SLOT1_TOUR_MODE_MaxParameterSize, SLOT1_TOUR_MODE.ToString().Length);
 
-            payload += SLOT1_KEY;
+            payload += SLOT1_KEY.PadRight((int)SLOT1_KEY_MaxParameterSize, '\0');
 
             payload += C1Packet.ConvertNumberToString(SLOT1_OUTPUT_MUTE, SLOT1_OUTPUT_MUTE_MaxParameterSize, SLOT1_OUTPUT_MUTE.ToString().Length);
 
