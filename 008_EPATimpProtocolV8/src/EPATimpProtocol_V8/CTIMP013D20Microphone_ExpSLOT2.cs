@@ -787,13 +787,12 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Name and key are appended as they are, without padding to 11 and 33 characters. The
-            // payload lines up with the fixed offsets SetEPACommandPayload expects only when those
-            // strings already fill their width.
-            payload += SLOT2_NAME;
+            // Name and key are padded with NUL characters to 11 and 33 characters, so the payload
+            // lines up with the fixed offsets SetEPACommandPayload expects.
+            payload += SLOT2_NAME.PadRight((Int32)SLOT2_NAME_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(SLOT2_RF_CHAN_NUM, SLOT2_RF_CHAN_NUM_MaxParameterSize, SLOT2_RF_CHAN_NUM.ToString().Length);
             payload += C1Packet.ConvertNumberToString(SLOT2_TOUR_MODE, SLOT2_TOUR_MODE_MaxParameterSize, SLOT2_TOUR_MODE.ToString().Length);
-            payload += SLOT2_KEY;
+            payload += SLOT2_KEY.PadRight((Int32)SLOT2_KEY_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(SLOT2_OUTPUT_MUTE, SLOT2_OUTPUT_MUTE_MaxParameterSize, SLOT2_OUTPUT_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(SLOT2_OUTPUT_LEVEL, SLOT2_OUTPUT_LEVEL_MaxParameterSize, SLOT2_OUTPUT_LEVEL.ToString().Length);
         }
