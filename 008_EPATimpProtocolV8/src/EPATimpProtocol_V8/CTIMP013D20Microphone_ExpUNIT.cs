@@ -554,16 +554,16 @@ namespace EPATimpProtocol_V8
 		}
 
 		/// <summary>
-		/// Appends the four device fields in payload order without padding them, so the result is
-		/// only fixed-width when each value already fills its maximum size. ID, RmrLabel and
+		/// Appends the four device fields in payload order, each padded with NUL characters to its
+		/// maximum size, so the result is fixed-width. ID, RmrLabel and
 		/// RmrType are not appended.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += TIMP013D20Microphone_ExpUNIT_UNIT_MODEL;
-			payload += TIMP013D20Microphone_ExpUNIT_UNIT_SN;
-			payload += TIMP013D20Microphone_ExpUNIT_UNIT_PCB_NUMBER;
-			payload += UNIT_TEMP; 				
+			payload += TIMP013D20Microphone_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP013D20Microphone_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+			payload += TIMP013D20Microphone_ExpUNIT_UNIT_SN.PadRight((int)TIMP013D20Microphone_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+			payload += TIMP013D20Microphone_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP013D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
+			payload += UNIT_TEMP.PadRight((int)UNIT_TEMP_MaxParameterSize, '\0'); 				
 		}
 
 		/// <summary>
