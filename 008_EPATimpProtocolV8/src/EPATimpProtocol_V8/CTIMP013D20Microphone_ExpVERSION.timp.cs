@@ -385,7 +385,17 @@ namespace EPATimpProtocol_V8
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked {
+				int hash = 17;
+				hash = hash * 31 + (_TIMP013D20Microphone_ExpVERSION.TIMP013D20Microphone_ExpVERSION_VERSION_MDO ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (_TIMP013D20Microphone_ExpVERSION.TIMP013D20Microphone_ExpVERSION_VERSION_FPGA ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (_TIMP013D20Microphone_ExpVERSION.VERSION_APP_RX_MASTER ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (_TIMP013D20Microphone_ExpVERSION.VERSION_APP_RX_SLAVE ?? string.Empty).GetHashCode();
+				hash = hash * 31 + _TIMP013D20Microphone_ExpVERSION.ID.GetHashCode();
+				hash = hash * 31 + (_TIMP013D20Microphone_ExpVERSION.RmrLabel ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (_TIMP013D20Microphone_ExpVERSION.RmrType ?? string.Empty).GetHashCode();
+				return hash;
+			}
 		}
 		public virtual bool IsValid()
 		{
@@ -494,13 +504,12 @@ namespace EPATimpProtocol_V8
 		/* Get the EPA command payload*/
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// Appends to whatever the caller passed in. The values are not padded to their
-			// 129-character slots, so the length of the appended text depends on the current
-			// strings.
-			payload += TIMP013D20Microphone_ExpVERSION_VERSION_MDO;
-			payload += TIMP013D20Microphone_ExpVERSION_VERSION_FPGA;
-			payload += VERSION_APP_RX_MASTER;
-			payload += VERSION_APP_RX_SLAVE;
+			// Appends to whatever the caller passed in. The values are padded with NUL to their
+			// 129-character slots, so the appended text is always 516 characters long.
+			payload += TIMP013D20Microphone_ExpVERSION_VERSION_MDO.PadRight((int)TIMP013D20Microphone_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+			payload += TIMP013D20Microphone_ExpVERSION_VERSION_FPGA.PadRight((int)TIMP013D20Microphone_ExpVERSION_VERSION_FPGA_MaxParameterSize, '\0');
+			payload += VERSION_APP_RX_MASTER.PadRight((int)VERSION_APP_RX_MASTER_MaxParameterSize, '\0');
+			payload += VERSION_APP_RX_SLAVE.PadRight((int)VERSION_APP_RX_SLAVE_MaxParameterSize, '\0');
 		}
 		/* Set the EPA command payload*/
 		public virtual void SetEPACommandPayload(string payload)
