@@ -213,7 +213,12 @@ namespace EPATimpProtocol_V8
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked {
+				int hash = (int)_TIMP013Dante_Rx.ID;
+				hash = hash * 31 + (_TIMP013Dante_Rx.RmrLabel == null ? 0 : _TIMP013Dante_Rx.RmrLabel.GetHashCode());
+				hash = hash * 31 + (_TIMP013Dante_Rx.RmrType == null ? 0 : _TIMP013Dante_Rx.RmrType.GetHashCode());
+				return hash;
+			}
 		}
 		public virtual bool IsValid()
 		{
