@@ -644,8 +644,8 @@ namespace EPATimpProtocol_V8
 			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP013FaderLEVEL_LEVEL_MUTE, TIMP013FaderLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013FaderLEVEL_LEVEL_MUTE.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(TIMP013FaderLEVEL_LEVEL_MAX_GAIN, TIMP013FaderLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013FaderLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(TIMP013FaderLEVEL_LEVEL_MIN_GAIN, TIMP013FaderLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013FaderLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			// The label is appended as it stands, with no padding to its 129-character size.
-			payload = payload + TIMP013FaderLEVEL_LEVEL_LABEL;
+			// The label is padded with NUL characters to its 129-character size.
+			payload = payload + TIMP013FaderLEVEL_LEVEL_LABEL.PadRight((int)TIMP013FaderLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 
        }
 
