@@ -364,7 +364,7 @@ namespace EPATimpProtocol_V8
         {
             payload += C1Packet.ConvertNumberToString(PIN_MODE, PIN_MODE_MaxParameterSize, PIN_MODE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(PIN_STATE, PIN_STATE_MaxParameterSize, PIN_STATE.ToString().Length);
-            payload += PIN_LABEL;
+            payload += PIN_LABEL.PadRight((int)PIN_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
