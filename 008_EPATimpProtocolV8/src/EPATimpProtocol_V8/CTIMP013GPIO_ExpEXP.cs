@@ -566,8 +566,8 @@ using PelreTix;
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The serial is appended as stored, with no padding out to its 32-character width.
-            payload += TIMP013GPIO_ExpEXP_EXP_SN;
+            // The serial is appended padded with NUL characters out to its 32-character width.
+            payload += TIMP013GPIO_ExpEXP_EXP_SN.PadRight((int) TIMP013GPIO_ExpEXP_EXP_SN_MaxParameterSize, '\0');
             // The disable flag is formatted by C1Packet, given the 3-character maximum size and
             // the digit count of the current value.
             payload += C1Packet.ConvertNumberToString((decimal)TIMP013GPIO_ExpEXP_EXP_DISABLE, TIMP013GPIO_ExpEXP_EXP_DISABLE_MaxParameterSize, TIMP013GPIO_ExpEXP_EXP_DISABLE.ToString().Length);
