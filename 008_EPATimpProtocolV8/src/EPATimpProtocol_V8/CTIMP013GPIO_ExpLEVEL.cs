@@ -367,10 +367,10 @@ get { return 65539; }
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The LED value is written using its 3-character parameter size, followed by the label
-			// text as it stands.
+			// text NUL-padded to its 129-character field.
 			payload += C1Packet.ConvertNumberToString(TIMP013GPIO_ExpLEVEL_LEVEL_LED,
 			TIMP013GPIO_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP013GPIO_ExpLEVEL_LEVEL_LED.ToString().Length);
-			payload += TIMP013GPIO_ExpLEVEL_LEVEL_LABEL;
+			payload += TIMP013GPIO_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP013GPIO_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
