@@ -284,7 +284,17 @@ namespace EPATimpProtocol_V8
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _TIMP013GPIO_ExpLOCATE.TIMP013GPIO_ExpLOCATE_LOCATE_MODE.GetHashCode();
+				hash = hash * 31 + _TIMP013GPIO_ExpLOCATE.TIMP013GPIO_ExpLOCATE_LOCATE_TIMEOUT.GetHashCode();
+				hash = hash * 31 + _TIMP013GPIO_ExpLOCATE.TIMP013GPIO_ExpLOCATE_LOCATE_ENABLE.GetHashCode();
+				hash = hash * 31 + _TIMP013GPIO_ExpLOCATE.ID.GetHashCode();
+				hash = hash * 31 + (_TIMP013GPIO_ExpLOCATE.RmrLabel == null ? 0 : _TIMP013GPIO_ExpLOCATE.RmrLabel.GetHashCode());
+				hash = hash * 31 + (_TIMP013GPIO_ExpLOCATE.RmrType == null ? 0 : _TIMP013GPIO_ExpLOCATE.RmrType.GetHashCode());
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
