@@ -698,7 +698,21 @@ RmrType = timp013gpio_expserial_port.RmrType;
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP013GPIO_ExpSERIAL_PORT.TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_BAUD_RATE.GetHashCode();
+                hash = hash * 31 + _TIMP013GPIO_ExpSERIAL_PORT.TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_DATA_BITS.GetHashCode();
+                hash = hash * 31 + _TIMP013GPIO_ExpSERIAL_PORT.TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_STOP_BITS.GetHashCode();
+                hash = hash * 31 + _TIMP013GPIO_ExpSERIAL_PORT.TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_PARITY.GetHashCode();
+                hash = hash * 31 + _TIMP013GPIO_ExpSERIAL_PORT.TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_FLOW_CONTROL.GetHashCode();
+                hash = hash * 31 + _TIMP013GPIO_ExpSERIAL_PORT.TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO.GetHashCode();
+                hash = hash * 31 + _TIMP013GPIO_ExpSERIAL_PORT.TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP013GPIO_ExpSERIAL_PORT.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP013GPIO_ExpSERIAL_PORT.RmrLabel == null ? 0 : _TIMP013GPIO_ExpSERIAL_PORT.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_TIMP013GPIO_ExpSERIAL_PORT.RmrType == null ? 0 : _TIMP013GPIO_ExpSERIAL_PORT.RmrType.GetHashCode());
+                return hash;
+            }
         }
 
         /** 
