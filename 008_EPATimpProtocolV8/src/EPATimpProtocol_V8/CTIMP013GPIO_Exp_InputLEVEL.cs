@@ -194,7 +194,15 @@ namespace EPATimpProtocol_V8
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + (_TIMP013GPIO_Exp_InputLEVEL.TIMP013GPIO_Exp_InputLEVEL_LEVEL_LABEL == null ? 0 : _TIMP013GPIO_Exp_InputLEVEL.TIMP013GPIO_Exp_InputLEVEL_LEVEL_LABEL.GetHashCode());
+				hash = hash * 31 + _TIMP013GPIO_Exp_InputLEVEL.ID.GetHashCode();
+				hash = hash * 31 + (_TIMP013GPIO_Exp_InputLEVEL.RmrLabel == null ? 0 : _TIMP013GPIO_Exp_InputLEVEL.RmrLabel.GetHashCode());
+				hash = hash * 31 + (_TIMP013GPIO_Exp_InputLEVEL.RmrType == null ? 0 : _TIMP013GPIO_Exp_InputLEVEL.RmrType.GetHashCode());
+				return hash;
+			}
 		}
 
 
@@ -251,8 +259,8 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// The label is appended as it stands, with no padding to the 129-character field.
-			payload += TIMP013GPIO_Exp_InputLEVEL_LEVEL_LABEL;
+			// The label is appended padded with NULs to the 129-character field.
+			payload += TIMP013GPIO_Exp_InputLEVEL_LEVEL_LABEL.PadRight(129, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
