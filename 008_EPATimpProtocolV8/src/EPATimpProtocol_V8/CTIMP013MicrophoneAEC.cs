@@ -422,8 +422,8 @@ namespace EPATimpProtocol_V8
             configString = (configString + String.Format("{0}{1}{2}{3}{4}{5}{6}{7}{8}\r\n", configBeginning, (ushort)2, ",", (ushort)1, ",", AEC_ENABLE, "", "", "")); 
             configString = (configString + String.Format("{0}{1}{2}{3}{4}{5}{6}{7}{8}\r\n", configBeginning, (ushort)2, ",", (ushort)2, ",", AEC_NLP, "", "", "")); 
             configString = (configString + String.Format("{0}{1}{2}{3}{4}{5}{6}{7}{8}\r\n", configBeginning, (ushort)2, ",", (ushort)3, ",", AEC_PTT, "", "", "")); 
-            configString = (configString + String.Format("{0}{1}{2}{3}{4}{5}{6}{7}{8}\r\n", configBeginning, (ushort)2, ",", (ushort)4, ",", AEC_PTT_THR, "", "", "")); 
-            configString = (configString + String.Format("{0}{1}{2}{3}{4}{5}{6}{7}{8}\r\n", configBeginning, (ushort)2, ",", (ushort)5, ",", AEC_REFGAIN, "", "", "")); 
+            configString = (configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}{2}{3}{4}{5}{6}{7}{8}\r\n", configBeginning, (ushort)2, ",", (ushort)4, ",", AEC_PTT_THR, "", "", "")); 
+            configString = (configString + String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}{2}{3}{4}{5}{6}{7}{8}\r\n", configBeginning, (ushort)2, ",", (ushort)5, ",", AEC_REFGAIN, "", "", "")); 
         }
 
         /// <summary>
@@ -452,8 +452,8 @@ namespace EPATimpProtocol_V8
                         case 1:  macrostring = String.Format("{0}{1}{2}{3}", prefix, ",", AEC_ENABLE, ""); break;
                         case 2:  macrostring = String.Format("{0}{1}{2}{3}", prefix, ",", AEC_NLP, ""); break;
                         case 3:  macrostring = String.Format("{0}{1}{2}{3}", prefix, ",", AEC_PTT, ""); break;
-                        case 4:  macrostring = String.Format("{0}{1}{2}{3}", prefix, ",", AEC_PTT_THR, ""); break;
-                        case 5:  macrostring = String.Format("{0}{1}{2}{3}", prefix, ",", AEC_REFGAIN, ""); break;
+                        case 4:  macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}{2}{3}", prefix, ",", AEC_PTT_THR, ""); break;
+                        case 5:  macrostring = String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1}{2}{3}", prefix, ",", AEC_REFGAIN, ""); break;
                     }
                     break;
                 }
