@@ -678,15 +678,15 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             // Each line reads "prefix,4,parameter,value" followed by CRLF; with defaults the first
-            // is "4,0,4,1,6.0". Decimal formatting follows the current culture, so a comma decimal
-            // separator would add an extra field.
-            configString += string.Format("{0}{1},{2},{3}\r\n",
+            // is "4,0,4,1,6.0". Decimal values use the invariant culture, so the decimal separator
+            // is always a point.
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning,
                 (UInt16)4,
                 (UInt16)1,
                 AGC_GAIN) ; // Microphone_AGC
 
-            configString += string.Format("{0}{1},{2},{3}\r\n",
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning,
                 (UInt16)4,
                 (UInt16)2,
@@ -698,7 +698,7 @@ namespace EPATimpProtocol_V8
                 (UInt16)3,
                 AGC_RESPONSE_TIME) ; // Microphone_AGC
 
-            configString += string.Format("{0}{1},{2},{3}\r\n",
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                 configBeginning,
                 (UInt16)4,
                 (UInt16)4,
@@ -725,16 +725,16 @@ namespace EPATimpProtocol_V8
             switch (parameterNumber)
             {
                 case 1: // AGC_GAIN
-                    macrostring = string.Format("{0},{1}", prefix, AGC_GAIN);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_GAIN);
                     break;
                 case 2: // AGC_TARGET_LEVEL
-                    macrostring = string.Format("{0},{1}", prefix, AGC_TARGET_LEVEL);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_TARGET_LEVEL);
                     break;
                 case 3: // AGC_RESPONSE_TIME
                     macrostring = string.Format("{0},{1}", prefix, AGC_RESPONSE_TIME);
                     break;
                 case 4: // AGC_THRESHOLD
-                    macrostring = string.Format("{0},{1}", prefix, AGC_THRESHOLD);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, AGC_THRESHOLD);
                     break;
                 default:
                     break;
