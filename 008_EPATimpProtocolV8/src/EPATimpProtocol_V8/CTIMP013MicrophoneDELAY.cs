@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using PelreTix;
@@ -359,12 +360,12 @@ namespace EPATimpProtocol_V8
 
         /// <summary>
         /// Appends one CRLF-terminated line per parameter. For example, ID 7 with the flag at 1
-        /// adds "13,7,13,1,1". The decimal delay is formatted with the current culture's separator.
+        /// adds "13,7,13,1,1". The decimal delay is formatted with the invariant culture's separator.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, (UInt16)CTIMP013MicrophoneDELAY.DELAY_ENABLE_ParameterNumber, DELAY_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, (UInt16)CTIMP013MicrophoneDELAY.DELAY_VALUE_ParameterNumber, DELAY_VALUE);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)13, (UInt16)CTIMP013MicrophoneDELAY.DELAY_VALUE_ParameterNumber, DELAY_VALUE);
         }
 
         /// <summary>
@@ -392,7 +393,7 @@ namespace EPATimpProtocol_V8
                         macrostring = string.Format("{0},{1}", prefix, DELAY_ENABLE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, DELAY_VALUE);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, DELAY_VALUE);
                         break;
                     default:
                         break;
