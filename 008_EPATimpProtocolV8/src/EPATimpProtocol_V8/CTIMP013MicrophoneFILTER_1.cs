@@ -515,15 +515,14 @@ namespace EPATimpProtocol_V8
             // TYPE, 6 for ENABLE). The digit count is passed because the string length of the
             // value varies.
             payload += C1Packet.ConvertNumberToString(FILTER_1_TYPE, FILTER_1_TYPE_MaxParameterSize, FILTER_1_TYPE.ToString().Length); //packed number, unknown string length
-            // The string fields are appended as they are, with no padding to their
-            // MaxParameterSize. A value shorter than its width therefore makes the payload shorter
-            // than GetEPAPayloadLength reports, and SetEPACommandPayload would read it at the
-            // wrong offsets.
-            payload += FILTER_1_FCY;
-            payload += FILTER_1_GAIN;
-            payload += FILTER_1_SLOPE;
-            payload += FILTER_1_SFT;
-            payload += FILTER_1_BW;
+            // The string fields are padded with NUL to their MaxParameterSize, so the payload
+            // matches the length GetEPAPayloadLength reports and the offsets SetEPACommandPayload
+            // reads.
+            payload += FILTER_1_FCY.PadRight((int)FILTER_1_FCY_MaxParameterSize, '\0');
+            payload += FILTER_1_GAIN.PadRight((int)FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload += FILTER_1_SLOPE.PadRight((int)FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload += FILTER_1_SFT.PadRight((int)FILTER_1_SFT_MaxParameterSize, '\0');
+            payload += FILTER_1_BW.PadRight((int)FILTER_1_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_1_ENABLE, FILTER_1_ENABLE_MaxParameterSize, FILTER_1_ENABLE.ToString().Length); //packed number, unknown string length
         }
         public virtual void SetEPACommandPayload(String payload)
