@@ -484,20 +484,20 @@ namespace EPATimpProtocol_V8
 		}
 
 		/// <summary>
-		/// Only the two byte fields are formatted to a width here. The strings are appended exactly
-		/// as stored, so SetEPACommandPayload reads back the same values only when each string
-		/// fills its full width (FCY 10, GAIN 7, SLOPE 7, SFT 3, BW 7).
+		/// The two byte fields are formatted to a width here. The strings are padded with NUL
+		/// characters to their full widths (FCY 10, GAIN 7, SLOPE 7, SFT 3, BW 7), which
+		/// SetEPACommandPayload trims when reading back.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The value, its maximum width of 3 and its own digit count (1 for a TYPE of 5) are
 			// passed to the formatter.
 			payload += C1Packet.ConvertNumberToString((Decimal)FILTER_4_TYPE, FILTER_4_TYPE_MaxParameterSize, FILTER_4_TYPE.ToString().Length);
-			payload += FILTER_4_FCY;
-			payload += FILTER_4_GAIN;
-			payload += FILTER_4_SLOPE;
-			payload += FILTER_4_SFT;
-			payload += FILTER_4_BW;
+			payload += FILTER_4_FCY.PadRight((int)FILTER_4_FCY_MaxParameterSize, '\0');
+			payload += FILTER_4_GAIN.PadRight((int)FILTER_4_GAIN_MaxParameterSize, '\0');
+			payload += FILTER_4_SLOPE.PadRight((int)FILTER_4_SLOPE_MaxParameterSize, '\0');
+			payload += FILTER_4_SFT.PadRight((int)FILTER_4_SFT_MaxParameterSize, '\0');
+			payload += FILTER_4_BW.PadRight((int)FILTER_4_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString((Decimal)FILTER_4_ENABLE, FILTER_4_ENABLE_MaxParameterSize, FILTER_4_ENABLE.ToString().Length);
 		}
 
