@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using System.Globalization;
 using PelreTix;
 
 namespace EPATimpProtocol_V8
@@ -827,18 +828,18 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-			// Values are formatted with the current culture, so the decimal settings carry that
-			// culture's decimal separator.
+			// Decimal settings are formatted with the invariant culture, so they always carry a
+			// period as decimal separator.
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x06, 0x01, GATING_GROUP);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x06, 0x02, GATING_NONE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x06, 0x03, GATING_MODE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x06, 0x04, GATING_CHAIRMAN);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x06, 0x05, GATING_PA_ADAPT);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x06, 0x06, GATING_ADAPT_AMB);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x06, 0x07, GATING_AMB_LEVEL);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x06, 0x08, GATING_OFF_ATTEN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x06, 0x09, GATING_GATE_RATIO);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x06, 0x0A, GATING_HOLD_TIME);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x06, 0x07, GATING_AMB_LEVEL);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x06, 0x08, GATING_OFF_ATTEN);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x06, 0x09, GATING_GATE_RATIO);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0x06, 0x0A, GATING_HOLD_TIME);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 0x06, 0x0B, GATING_DECAY_RATE);
 			// The status is written as it stands, so an empty status leaves a line that ends right
 			// after the comma.
@@ -886,16 +887,16 @@ namespace EPATimpProtocol_V8
 					macrostring = string.Format("{0},{1}", prefix, GATING_ADAPT_AMB);
 					break;
 				case 0x07 : //GATING_AMB_LEVEL
-					macrostring = string.Format("{0},{1}", prefix, GATING_AMB_LEVEL);
+					macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_AMB_LEVEL);
 					break;
 				case 0x08 : //GATING_OFF_ATTEN
-					macrostring = string.Format("{0},{1}", prefix, GATING_OFF_ATTEN);
+					macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_OFF_ATTEN);
 					break;
 				case 0x09 : //GATING_GATE_RATIO
-					macrostring = string.Format("{0},{1}", prefix, GATING_GATE_RATIO);
+					macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_GATE_RATIO);
 					break;
 				case 0x0A : //GATING_HOLD_TIME
-					macrostring = string.Format("{0},{1}", prefix, GATING_HOLD_TIME);
+					macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, GATING_HOLD_TIME);
 					break;
 				case 0x0B : //GATING_DECAY_RATE
 					macrostring = string.Format("{0},{1}", prefix, GATING_DECAY_RATE);
