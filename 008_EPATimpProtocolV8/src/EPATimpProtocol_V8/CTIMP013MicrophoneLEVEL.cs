@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using PelreTix;
@@ -538,12 +539,12 @@ public class CTIMP013MicrophoneLEVEL : INotifyPropertyChanged
 
 	public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 	{
-		configString += $"{configBeginning}{(ushort)1},{(ushort)1},{LEVEL_GAIN_FINE}\r\n";
+		configString += $"{configBeginning}{(ushort)1},{(ushort)1},{LEVEL_GAIN_FINE.ToString(CultureInfo.InvariantCulture)}\r\n";
 		configString += $"{configBeginning}{(ushort)1},{(ushort)2},{LEVEL_MUTE}\r\n";
 		configString += $"{configBeginning}{(ushort)1},{(ushort)3},{LEVEL_PHAN_PWR}\r\n";
 		configString += $"{configBeginning}{(ushort)1},{(ushort)4},{LEVEL_GAIN_COARSE}\r\n";
-		configString += $"{configBeginning}{(ushort)1},{(ushort)7},{LEVEL_MAX_GAIN}\r\n";
-		configString += $"{configBeginning}{(ushort)1},{(ushort)8},{LEVEL_MIN_GAIN}\r\n";
+		configString += $"{configBeginning}{(ushort)1},{(ushort)7},{LEVEL_MAX_GAIN.ToString(CultureInfo.InvariantCulture)}\r\n";
+		configString += $"{configBeginning}{(ushort)1},{(ushort)8},{LEVEL_MIN_GAIN.ToString(CultureInfo.InvariantCulture)}\r\n";
 		configString += $"{configBeginning}{(ushort)1},{(ushort)9},{LEVEL_DIG_SRC}\r\n";
 		configString += $"{configBeginning}{(ushort)1},{(ushort)10},{LEVEL_LABEL}\r\n";
 	}
@@ -567,7 +568,7 @@ public class CTIMP013MicrophoneLEVEL : INotifyPropertyChanged
 		switch (parameterNumber)
 		{
 		case 1u:
-			macrostring = $"{prefix},{LEVEL_GAIN_FINE}";
+			macrostring = $"{prefix},{LEVEL_GAIN_FINE.ToString(CultureInfo.InvariantCulture)}";
 			break;
 		case 2u:
 			macrostring = $"{prefix},{LEVEL_MUTE}";
@@ -579,10 +580,10 @@ public class CTIMP013MicrophoneLEVEL : INotifyPropertyChanged
 			macrostring = $"{prefix},{LEVEL_GAIN_COARSE}";
 			break;
 		case 7u:
-			macrostring = $"{prefix},{LEVEL_MAX_GAIN}";
+			macrostring = $"{prefix},{LEVEL_MAX_GAIN.ToString(CultureInfo.InvariantCulture)}";
 			break;
 		case 8u:
-			macrostring = $"{prefix},{LEVEL_MIN_GAIN}";
+			macrostring = $"{prefix},{LEVEL_MIN_GAIN.ToString(CultureInfo.InvariantCulture)}";
 			break;
 		case 9u:
 			macrostring = $"{prefix},{LEVEL_DIG_SRC}";
@@ -604,15 +605,15 @@ public class CTIMP013MicrophoneLEVEL : INotifyPropertyChanged
 	public virtual void GetEPACommandPayload(ref string payload)
 	{
 		// Numeric fields are written through C1Packet at their MaxParameterSize widths, in
-		// parameter-number order. The text fields follow as they stand.
+		// parameter-number order. The text fields follow, NUL-padded to 129 characters each.
 		payload += C1Packet.ConvertNumberToString(LEVEL_GAIN_FINE, LEVEL_GAIN_FINE_MaxParameterSize, LEVEL_GAIN_FINE.ToString().Length);
 		payload += C1Packet.ConvertNumberToString(LEVEL_MUTE, LEVEL_MUTE_MaxParameterSize, LEVEL_MUTE.ToString().Length);
 		payload += C1Packet.ConvertNumberToString(LEVEL_PHAN_PWR, LEVEL_PHAN_PWR_MaxParameterSize, LEVEL_PHAN_PWR.ToString().Length);
 		payload += C1Packet.ConvertNumberToString(LEVEL_GAIN_COARSE, LEVEL_GAIN_COARSE_MaxParameterSize, LEVEL_GAIN_COARSE.ToString().Length);
 		payload += C1Packet.ConvertNumberToString(LEVEL_MAX_GAIN, LEVEL_MAX_GAIN_MaxParameterSize, LEVEL_MAX_GAIN.ToString().Length);
 		payload += C1Packet.ConvertNumberToString(LEVEL_MIN_GAIN, LEVEL_MIN_GAIN_MaxParameterSize, LEVEL_MIN_GAIN.ToString().Length);
-		payload += LEVEL_DIG_SRC;
-		payload += LEVEL_LABEL;
+		payload += LEVEL_DIG_SRC.PadRight(129, '\0');
+		payload += LEVEL_LABEL.PadRight(129, '\0');
 	}
 
 	public virtual void SetEPACommandPayload(string payload)
