@@ -724,16 +724,16 @@ namespace EPATimpProtocol_V8
 		/// <summary>
 		/// Appends to the caller's string rather than replacing it, so several blocks can be
 		/// chained. The numbers are formatted to their MaxParameterSize. The text fields are
-		/// appended as they are, with no padding added here.
+		/// padded with NUL characters to their MaxParameterSize.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP013Output_LineFILTER_1_FILTER_1_TYPE, TIMP013Output_LineFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP013Output_LineFILTER_1_FILTER_1_TYPE.ToString().Length);
-			payload += TIMP013Output_LineFILTER_1_FILTER_1_FCY;
-			payload += TIMP013Output_LineFILTER_1_FILTER_1_GAIN;
-			payload += TIMP013Output_LineFILTER_1_FILTER_1_SLOPE;
-			payload += TIMP013Output_LineFILTER_1_FILTER_1_SFT;
-			payload += TIMP013Output_LineFILTER_1_FILTER_1_BW;
+			payload += TIMP013Output_LineFILTER_1_FILTER_1_FCY.PadRight((int)TIMP013Output_LineFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+			payload += TIMP013Output_LineFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP013Output_LineFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+			payload += TIMP013Output_LineFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP013Output_LineFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP013Output_LineFILTER_1_FILTER_1_SFT.PadRight((int)TIMP013Output_LineFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+			payload += TIMP013Output_LineFILTER_1_FILTER_1_BW.PadRight((int)TIMP013Output_LineFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP013Output_LineFILTER_1_FILTER_1_ENABLE, TIMP013Output_LineFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP013Output_LineFILTER_1_FILTER_1_ENABLE.ToString().Length);
 		}
 
