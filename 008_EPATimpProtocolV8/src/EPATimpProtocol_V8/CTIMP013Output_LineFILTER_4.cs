@@ -577,18 +577,18 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Only the numeric fields are passed through C1Packet with their width. The string
-			// fields below are appended exactly as stored, with no padding.
+			// fields below are padded with NULs to their full width.
 			payload += C1Packet.ConvertNumberToString(TIMP013Output_LineFILTER_4_FILTER_4_TYPE, TIMP013Output_LineFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP013Output_LineFILTER_4_FILTER_4_TYPE.ToString().Length);
 
-			payload += TIMP013Output_LineFILTER_4_FILTER_4_FCY;
+			payload += TIMP013Output_LineFILTER_4_FILTER_4_FCY.PadRight((int)TIMP013Output_LineFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
 
-			payload += TIMP013Output_LineFILTER_4_FILTER_4_GAIN;
+			payload += TIMP013Output_LineFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP013Output_LineFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
 
-			payload += TIMP013Output_LineFILTER_4_FILTER_4_SLOPE;
+			payload += TIMP013Output_LineFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP013Output_LineFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
 
-			payload += TIMP013Output_LineFILTER_4_FILTER_4_SFT;
+			payload += TIMP013Output_LineFILTER_4_FILTER_4_SFT.PadRight((int)TIMP013Output_LineFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
 
-			payload += TIMP013Output_LineFILTER_4_FILTER_4_BW;
+			payload += TIMP013Output_LineFILTER_4_FILTER_4_BW.PadRight((int)TIMP013Output_LineFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 
 			payload += C1Packet.ConvertNumberToString(TIMP013Output_LineFILTER_4_FILTER_4_ENABLE, TIMP013Output_LineFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP013Output_LineFILTER_4_FILTER_4_ENABLE.ToString().Length);
 
