@@ -852,10 +852,10 @@ public class CTIMP013Output_LineLEVEL : INotifyPropertyChanged
             payload += C1Packet.ConvertNumberToString(LEVEL_MICLINE, LEVEL_MICLINE_MaxParameterSize, LEVEL_MICLINE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013Output_LineLEVEL_LEVEL_MAX_GAIN, TIMP013Output_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013Output_LineLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013Output_LineLEVEL_LEVEL_MIN_GAIN, TIMP013Output_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013Output_LineLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The strings are appended without padding, so this payload is only as long as the
-            // declared 129-character field width when the strings already fill it.
-            payload += LEVEL_DIG_CPY;
-            payload += TIMP013Output_LineLEVEL_LEVEL_LABEL;
+            // The strings are padded with NUL characters to the declared 129-character field
+            // width.
+            payload += LEVEL_DIG_CPY.PadRight((Int32)LEVEL_DIG_CPY_MaxParameterSize, '\0');
+            payload += TIMP013Output_LineLEVEL_LEVEL_LABEL.PadRight((Int32)TIMP013Output_LineLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
