@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
+using System.Globalization;
 using PelreTix;
 
 namespace EPATimpProtocol_V8
@@ -666,11 +667,11 @@ namespace EPATimpProtocol_V8
 		{
             // Each line is prefix, sub-block 1, parameter number and value, ending in CRLF. With
             // ID 7 and gain -3.5 the first line is "1,7,1,1,-3.5". Numbers are formatted with the
-            // current culture.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP013PLink_InLEVEL_LEVEL_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, TIMP013PLink_InLEVEL_LEVEL_MUTE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, TIMP013PLink_InLEVEL_LEVEL_MAX_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP013PLink_InLEVEL_LEVEL_MIN_GAIN);
+            // invariant culture.
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP013PLink_InLEVEL_LEVEL_GAIN);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, TIMP013PLink_InLEVEL_LEVEL_MUTE);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, TIMP013PLink_InLEVEL_LEVEL_MAX_GAIN);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, TIMP013PLink_InLEVEL_LEVEL_MIN_GAIN);
             // The label is written as is, so a comma or line break inside it becomes part of the
             // line's text.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP013PLink_InLEVEL_LEVEL_LABEL);
@@ -698,7 +699,7 @@ namespace EPATimpProtocol_V8
 					{
 						case 1:
 						{
-							macrostring = String.Format("{0},{1}", prefix, TIMP013PLink_InLEVEL_LEVEL_GAIN);
+							macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013PLink_InLEVEL_LEVEL_GAIN);
 							break;
 						}
 						case 2:
@@ -708,12 +709,12 @@ namespace EPATimpProtocol_V8
 						}
 						case 5:
 						{
-							macrostring = String.Format("{0},{1}", prefix, TIMP013PLink_InLEVEL_LEVEL_MAX_GAIN);
+							macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013PLink_InLEVEL_LEVEL_MAX_GAIN);
 							break;
 						}
 						case 6:
 						{
-							macrostring = String.Format("{0},{1}", prefix, TIMP013PLink_InLEVEL_LEVEL_MIN_GAIN);
+							macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013PLink_InLEVEL_LEVEL_MIN_GAIN);
 							break;
 						}
 						case 7:
@@ -742,8 +743,8 @@ namespace EPATimpProtocol_V8
 			payload += C1Packet.ConvertNumberToString(TIMP013PLink_InLEVEL_LEVEL_MUTE, TIMP013PLink_InLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013PLink_InLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP013PLink_InLEVEL_LEVEL_MAX_GAIN, TIMP013PLink_InLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013PLink_InLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP013PLink_InLEVEL_LEVEL_MIN_GAIN, TIMP013PLink_InLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013PLink_InLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			// The label is appended without padding to its 129-character slot.
-			payload += TIMP013PLink_InLEVEL_LEVEL_LABEL;
+			// The label is padded with NUL characters to its 129-character slot.
+			payload += TIMP013PLink_InLEVEL_LEVEL_LABEL.PadRight((int)TIMP013PLink_InLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		} 
 
 		public virtual void SetEPACommandPayload(string payload)
