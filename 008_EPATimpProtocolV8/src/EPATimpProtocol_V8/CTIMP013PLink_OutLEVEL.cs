@@ -317,9 +317,9 @@ namespace EPATimpProtocol_V8
         /// <param name="payload">Output string</param>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Appends the label without padding. Its length can be less than the 129 reported by
+            // Appends the label padded with NUL characters to the 129 reported by
             // GetEPAPayloadLength.
-            payload = payload + TIMP013PLink_OutLEVEL_LEVEL_LABEL;
+            payload = payload + TIMP013PLink_OutLEVEL_LEVEL_LABEL.PadRight((int)TIMP013PLink_OutLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
 
