@@ -702,12 +702,13 @@ namespace EPATimpProtocol_V8
             String macrosBeginning = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
             // Sub-block numbers map to children as follows: 1 is level, 2 is delay, 3 is
-            // compressor, 4 to 8 are filters 1 to 5, 10 to 18 are filters 7 to 15, 20 is the
+            // compressor, 4 to 18 are filters 1 to 15, 20 is the
             // feedback-eliminator init, 21 to 36 are nodes 1 to 16, and 37 is the final
-            // feedback-eliminator block. Numbers 9 and 19 leave the string empty.
+            // feedback-eliminator block. Number 19 leaves the string empty.
             switch(subBlockNumber)
             {
               case 9:
+              _TIMP013ProcessingFILTER_6.GetEPAMacroString(macrosBeginning, subBlockNumber, parameterNumber, ref macrostring);
               break;
 
               case 1:
