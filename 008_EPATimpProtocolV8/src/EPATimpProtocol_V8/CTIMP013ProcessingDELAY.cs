@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using PelreTix;
@@ -353,9 +354,9 @@ namespace EPATimpProtocol_V8
 			// Each line has the form prefix, sub-block 2, parameter number, value. With ID 5 and
 			// enable 1 this writes "2,5,2,1,1".
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)1, TIMP013ProcessingDELAY_DELAY_ENABLE);
-			// The decimal is written with the current culture's number format, so the separator
-			// may differ between machines.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)2, TIMP013ProcessingDELAY_DELAY_VALUE);
+			// The decimal is written with the invariant culture's number format, so the separator
+			// is the same on every machine.
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)2, (ushort)2, TIMP013ProcessingDELAY_DELAY_VALUE);
 		}
 
 		public virtual void GetEPAGroupConfigString(ref string configString)
@@ -378,7 +379,7 @@ namespace EPATimpProtocol_V8
 							macrostring = string.Format("{0},{1}", prefix, TIMP013ProcessingDELAY_DELAY_ENABLE);
 							break;
 						case 2:
-							macrostring = string.Format("{0},{1}", prefix, TIMP013ProcessingDELAY_DELAY_VALUE);
+							macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP013ProcessingDELAY_DELAY_VALUE);
 							break;
 					}
 					break;
