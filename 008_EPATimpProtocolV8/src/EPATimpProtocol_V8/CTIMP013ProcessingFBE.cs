@@ -446,15 +446,15 @@ namespace EPATimpProtocol_V8
 		public virtual bool IsValid()
 		{
 			return 
-						IsValidFBE_TARGET_GAIN_BF(_TIMP013ProcessingFBE.FBE_TARGET_GAIN_BF) ||
-						IsValidFBE_MAX_REQ_FIXED_NODES(_TIMP013ProcessingFBE.FBE_MAX_REQ_FIXED_NODES) ||
-						IsValidFBE_DEPTH_MODE(_TIMP013ProcessingFBE.FBE_DEPTH_MODE) ||
-						IsValidFBE_MODE(_TIMP013ProcessingFBE.FBE_MODE) ||
-						IsValidFBE_RING_ELIMINATION(_TIMP013ProcessingFBE.FBE_RING_ELIMINATION) ||
-						IsValidFBE_Q(_TIMP013ProcessingFBE.FBE_Q) ||
-						IsValidFBE_ENABLE(_TIMP013ProcessingFBE.FBE_ENABLE) ||
-						IsValidID(_TIMP013ProcessingFBE.ID) ||
-						IsValidRmrLabel(_TIMP013ProcessingFBE.RmrLabel) ||
+						IsValidFBE_TARGET_GAIN_BF(_TIMP013ProcessingFBE.FBE_TARGET_GAIN_BF) &&
+						IsValidFBE_MAX_REQ_FIXED_NODES(_TIMP013ProcessingFBE.FBE_MAX_REQ_FIXED_NODES) &&
+						IsValidFBE_DEPTH_MODE(_TIMP013ProcessingFBE.FBE_DEPTH_MODE) &&
+						IsValidFBE_MODE(_TIMP013ProcessingFBE.FBE_MODE) &&
+						IsValidFBE_RING_ELIMINATION(_TIMP013ProcessingFBE.FBE_RING_ELIMINATION) &&
+						IsValidFBE_Q(_TIMP013ProcessingFBE.FBE_Q) &&
+						IsValidFBE_ENABLE(_TIMP013ProcessingFBE.FBE_ENABLE) &&
+						IsValidID(_TIMP013ProcessingFBE.ID) &&
+						IsValidRmrLabel(_TIMP013ProcessingFBE.RmrLabel) &&
 						IsValidRmrType(_TIMP013ProcessingFBE.RmrType);
 		}
 
