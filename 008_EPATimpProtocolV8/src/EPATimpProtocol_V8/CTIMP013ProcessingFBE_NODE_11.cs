@@ -417,12 +417,22 @@ namespace EPATimpProtocol_V8
     }
 
     /// <summary>
-    /// The hash comes from the object reference, while Equals compares field values. Two instances
-    /// that are equal can therefore have different hashes.
+    /// The hash is built from the same six stored fields that Equals compares, so equal instances
+    /// have equal hashes.
     /// </summary>
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      unchecked
+      {
+        int hash = 17;
+        hash = hash * 31 + this._TIMP013ProcessingFBE_NODE_11.FBE_NODE_11_FCY.GetHashCode();
+        hash = hash * 31 + this._TIMP013ProcessingFBE_NODE_11.FBE_NODE_11_Q.GetHashCode();
+        hash = hash * 31 + this._TIMP013ProcessingFBE_NODE_11.FBE_NODE_11_DEPTH.GetHashCode();
+        hash = hash * 31 + this._TIMP013ProcessingFBE_NODE_11.ID.GetHashCode();
+        hash = hash * 31 + (this._TIMP013ProcessingFBE_NODE_11.RmrLabel?.GetHashCode() ?? 0);
+        hash = hash * 31 + (this._TIMP013ProcessingFBE_NODE_11.RmrType?.GetHashCode() ?? 0);
+        return hash;
+      }
     }
 
     public virtual bool IsValid()
