@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
 	using System.Collections.Generic;
+	using System.Globalization;
 	using PelreTix;
 
 	/// <summary>
@@ -254,8 +255,8 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			// Each line follows the pattern beginning, sub-block 28, parameter number, value,
-			// CRLF. The values are formatted with the current culture.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)28, (UInt16)1, FBE_NODE_8_FCY);
+			// CRLF. The decimal value is formatted with the invariant culture.
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)28, (UInt16)1, FBE_NODE_8_FCY);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)28, (UInt16)2, FBE_NODE_8_Q);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)28, (UInt16)3, FBE_NODE_8_DEPTH);
 		}
@@ -280,7 +281,7 @@ namespace EPATimpProtocol_V8
 					case 1:
 						// The macro holds only the prefix and the value. The sub-block and
 						// parameter numbers are not included.
-						macrostring = String.Format("{0},{1}", prefix, FBE_NODE_8_FCY);
+						macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_8_FCY);
 						break;
 					case 2:
 						macrostring = String.Format("{0},{1}", prefix, FBE_NODE_8_Q);
