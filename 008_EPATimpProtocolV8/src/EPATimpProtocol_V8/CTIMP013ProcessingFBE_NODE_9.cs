@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using System.Globalization;
 using PelreTix;
 
 namespace EPATimpProtocol_V8
@@ -427,11 +428,11 @@ namespace EPATimpProtocol_V8
 		
 		/// <summary>
 		/// The text is appended to configString, so the caller must clear it when starting a new
-		/// block. Numbers are formatted with the current culture.
+		/// block. Numbers are formatted with the current culture, except the frequency, which uses the invariant culture.
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)29, (ushort)1, FBE_NODE_9_FCY);
+			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)29, (ushort)1, FBE_NODE_9_FCY.ToString(CultureInfo.InvariantCulture));
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)29, (ushort)2, FBE_NODE_9_Q);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)29, (ushort)3, FBE_NODE_9_DEPTH);
 
@@ -452,7 +453,7 @@ namespace EPATimpProtocol_V8
 				switch(parameterNumber)
 				{
 				case 1:
-					macrostring = string.Format("{0},{1}", prefix, FBE_NODE_9_FCY);
+					macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_9_FCY);
 					break;
 				case 2:
 					macrostring = string.Format("{0},{1}", prefix, FBE_NODE_9_Q);
