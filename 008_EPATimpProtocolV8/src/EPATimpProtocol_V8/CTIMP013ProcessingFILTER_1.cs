@@ -582,15 +582,15 @@ public virtual void GetEPAConfigString(ref string configString)
 		// add a command element to payload
 		payload += C1Packet.ConvertNumberToString(TIMP013ProcessingFILTER_1_FILTER_1_TYPE, TIMP013ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP013ProcessingFILTER_1_FILTER_1_TYPE.ToString().Length);
 		// add a command element to payload
-		payload += TIMP013ProcessingFILTER_1_FILTER_1_FCY;
+		payload += TIMP013ProcessingFILTER_1_FILTER_1_FCY.PadRight((int)TIMP013ProcessingFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
 		// add a command element to payload
-		payload += TIMP013ProcessingFILTER_1_FILTER_1_GAIN;
+		payload += TIMP013ProcessingFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP013ProcessingFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
 		// add a command element to payload
-		payload += TIMP013ProcessingFILTER_1_FILTER_1_SLOPE;
+		payload += TIMP013ProcessingFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP013ProcessingFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
 		// add a command element to payload
-		payload += TIMP013ProcessingFILTER_1_FILTER_1_SFT;
+		payload += TIMP013ProcessingFILTER_1_FILTER_1_SFT.PadRight((int)TIMP013ProcessingFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
 		// add a command element to payload
-		payload += TIMP013ProcessingFILTER_1_FILTER_1_BW;
+		payload += TIMP013ProcessingFILTER_1_FILTER_1_BW.PadRight((int)TIMP013ProcessingFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 		// add a command element to payload
 		payload += C1Packet.ConvertNumberToString(TIMP013ProcessingFILTER_1_FILTER_1_ENABLE, TIMP013ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize, 
 			TIMP013ProcessingFILTER_1_FILTER_1_ENABLE.ToString().Length);
