@@ -557,13 +557,13 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Numbers are formatted to their declared width of 3 or 6. The string fields are
-			// appended exactly as they stand.
+			// padded with '\0' to their declared widths.
 			payload += C1Packet.ConvertNumberToString(FILTER_10_TYPE, CTIMP013ProcessingFILTER_10.FILTER_10_TYPE_MaxParameterSize, FILTER_10_TYPE.ToString().Length);
-			payload += FILTER_10_FCY;
-			payload += FILTER_10_GAIN;
-			payload += FILTER_10_SLOPE;
-			payload += FILTER_10_SFT;
-			payload += FILTER_10_BW;
+			payload += FILTER_10_FCY.PadRight((int)CTIMP013ProcessingFILTER_10.FILTER_10_FCY_MaxParameterSize, '\0');
+			payload += FILTER_10_GAIN.PadRight((int)CTIMP013ProcessingFILTER_10.FILTER_10_GAIN_MaxParameterSize, '\0');
+			payload += FILTER_10_SLOPE.PadRight((int)CTIMP013ProcessingFILTER_10.FILTER_10_SLOPE_MaxParameterSize, '\0');
+			payload += FILTER_10_SFT.PadRight((int)CTIMP013ProcessingFILTER_10.FILTER_10_SFT_MaxParameterSize, '\0');
+			payload += FILTER_10_BW.PadRight((int)CTIMP013ProcessingFILTER_10.FILTER_10_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(FILTER_10_ENABLE, CTIMP013ProcessingFILTER_10.FILTER_10_ENABLE_MaxParameterSize, FILTER_10_ENABLE.ToString().Length);
 		}
 
