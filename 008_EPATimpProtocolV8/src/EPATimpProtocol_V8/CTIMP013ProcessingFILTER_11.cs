@@ -480,14 +480,14 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Numeric fields go through the packet helper with their maximum width; the text
-            // fields below are appended exactly as stored. The reader takes the text fields at
+            // fields below are padded with '\0' to their maximum width. The reader takes the text fields at
             // fixed widths of 10, 7, 7, 3 and 7.
             payload = payload + C1Packet.ConvertNumberToString(FILTER_11_TYPE, FILTER_11_TYPE_MaxParameterSize, FILTER_11_TYPE.ToString().Length);
-            payload = payload + FILTER_11_FCY;
-            payload = payload + FILTER_11_GAIN;
-            payload = payload + FILTER_11_SLOPE;
-            payload = payload + FILTER_11_SFT;
-            payload = payload + FILTER_11_BW;
+            payload = payload + FILTER_11_FCY.PadRight((int)FILTER_11_FCY_MaxParameterSize, '\0');
+            payload = payload + FILTER_11_GAIN.PadRight((int)FILTER_11_GAIN_MaxParameterSize, '\0');
+            payload = payload + FILTER_11_SLOPE.PadRight((int)FILTER_11_SLOPE_MaxParameterSize, '\0');
+            payload = payload + FILTER_11_SFT.PadRight((int)FILTER_11_SFT_MaxParameterSize, '\0');
+            payload = payload + FILTER_11_BW.PadRight((int)FILTER_11_BW_MaxParameterSize, '\0');
             payload = payload + C1Packet.ConvertNumberToString(FILTER_11_ENABLE, FILTER_11_ENABLE_MaxParameterSize, FILTER_11_ENABLE.ToString().Length);
         }
         public virtual void SetEPACommandPayload(string payload)
