@@ -560,17 +560,17 @@ namespace EPATimpProtocol_V8
 
         /// <summary>
         /// Numeric fields are padded to their MaxParameterSize by ConvertNumberToString. String
-        /// fields are appended as stored, so every field lines up with the reader's offsets only
-        /// when each string fills its full width.
+        /// fields are padded with '\0' to their MaxParameterSize, so every field lines up with the
+        /// reader's offsets.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
 			payload = payload + C1Packet.ConvertNumberToString(this.FILTER_12_TYPE, FILTER_12_TYPE_MaxParameterSize, this.FILTER_12_TYPE.ToString().Length);
-            payload = payload + this.FILTER_12_FCY;
-            payload = payload + this.FILTER_12_GAIN;
-            payload = payload + this.FILTER_12_SLOPE;
-            payload = payload + this.FILTER_12_SFT;
-            payload = payload + this.FILTER_12_BW;
+            payload = payload + this.FILTER_12_FCY.PadRight((int)FILTER_12_FCY_MaxParameterSize, '\0');
+            payload = payload + this.FILTER_12_GAIN.PadRight((int)FILTER_12_GAIN_MaxParameterSize, '\0');
+            payload = payload + this.FILTER_12_SLOPE.PadRight((int)FILTER_12_SLOPE_MaxParameterSize, '\0');
+            payload = payload + this.FILTER_12_SFT.PadRight((int)FILTER_12_SFT_MaxParameterSize, '\0');
+            payload = payload + this.FILTER_12_BW.PadRight((int)FILTER_12_BW_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(this.FILTER_12_ENABLE, FILTER_12_ENABLE_MaxParameterSize, this.FILTER_12_ENABLE.ToString().Length);
         }
         /// <summary>
