@@ -484,17 +484,17 @@ namespace EPATimpProtocol_V8
             // width of 3 and a digit count of 1.
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_13_TYPE, FILTER_13_TYPE_MaxParameterSize, FILTER_13_TYPE.ToString().Length );
 
-            // String fields are appended as they are stored. The setters only guarantee that their
-            // length does not exceed MaxParameterSize.
-            payload += FILTER_13_FCY;
+            // String fields are padded with NUL characters up to MaxParameterSize. The setters
+            // guarantee that their length does not exceed MaxParameterSize.
+            payload += FILTER_13_FCY.PadRight((int)FILTER_13_FCY_MaxParameterSize, (Char)0);
 
-            payload += FILTER_13_GAIN;
+            payload += FILTER_13_GAIN.PadRight((int)FILTER_13_GAIN_MaxParameterSize, (Char)0);
 
-            payload += FILTER_13_SLOPE;
+            payload += FILTER_13_SLOPE.PadRight((int)FILTER_13_SLOPE_MaxParameterSize, (Char)0);
 
-            payload += FILTER_13_SFT;
+            payload += FILTER_13_SFT.PadRight((int)FILTER_13_SFT_MaxParameterSize, (Char)0);
 
-            payload += FILTER_13_BW;
+            payload += FILTER_13_BW.PadRight((int)FILTER_13_BW_MaxParameterSize, (Char)0);
 
             payload += C1Packet.ConvertNumberToString((decimal)FILTER_13_ENABLE, FILTER_13_ENABLE_MaxParameterSize, FILTER_13_ENABLE.ToString().Length );
         }
