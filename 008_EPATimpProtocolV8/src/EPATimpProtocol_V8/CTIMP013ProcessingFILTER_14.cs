@@ -632,18 +632,17 @@ namespace EPATimpProtocol_V8
 		}
 		/// <summary>
 		/// Appends to the caller's string rather than replacing it, so several blocks can be
-		/// chained into one payload. The string fields are appended as they stand, without padding
-		/// to their fixed widths, so the result is only as long as GetEPAPayloadLength reports when
-		/// each string already fills its width.
+		/// chained into one payload. The string fields are padded with NUL characters to their
+		/// fixed widths, so the result is as long as GetEPAPayloadLength reports.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(FILTER_14_TYPE,FILTER_14_TYPE_MaxParameterSize, FILTER_14_TYPE.ToString().Length);
-			payload += FILTER_14_FCY;
-			payload += FILTER_14_GAIN;
-			payload += FILTER_14_SLOPE;
-			payload += FILTER_14_SFT;
-			payload += FILTER_14_BW;
+			payload += FILTER_14_FCY.PadRight((int)FILTER_14_FCY_MaxParameterSize, '\0');
+			payload += FILTER_14_GAIN.PadRight((int)FILTER_14_GAIN_MaxParameterSize, '\0');
+			payload += FILTER_14_SLOPE.PadRight((int)FILTER_14_SLOPE_MaxParameterSize, '\0');
+			payload += FILTER_14_SFT.PadRight((int)FILTER_14_SFT_MaxParameterSize, '\0');
+			payload += FILTER_14_BW.PadRight((int)FILTER_14_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(FILTER_14_ENABLE,FILTER_14_ENABLE_MaxParameterSize, FILTER_14_ENABLE.ToString().Length);
 		}
 
