@@ -627,13 +627,13 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPACommandPayload(ref string payload)
     {
       payload = payload + C1Packet.ConvertNumberToString(FILTER_15_TYPE, FILTER_15_TYPE_MaxParameterSize, FILTER_15_TYPE.ToString().Length);
-      // The string fields are appended as they stand, with no padding. The result matches the
-      // 43-character layout only when each string already has its full width.
-      payload = payload + FILTER_15_FCY;
-      payload = payload + FILTER_15_GAIN;
-      payload = payload + FILTER_15_SLOPE;
-      payload = payload + FILTER_15_SFT;
-      payload = payload + FILTER_15_BW;
+      // The string fields are padded on the right with NUL characters to their fixed widths, so
+      // the result matches the 43-character layout.
+      payload = payload + FILTER_15_FCY.PadRight((int)FILTER_15_FCY_MaxParameterSize, '\0');
+      payload = payload + FILTER_15_GAIN.PadRight((int)FILTER_15_GAIN_MaxParameterSize, '\0');
+      payload = payload + FILTER_15_SLOPE.PadRight((int)FILTER_15_SLOPE_MaxParameterSize, '\0');
+      payload = payload + FILTER_15_SFT.PadRight((int)FILTER_15_SFT_MaxParameterSize, '\0');
+      payload = payload + FILTER_15_BW.PadRight((int)FILTER_15_BW_MaxParameterSize, '\0');
       payload = payload + C1Packet.ConvertNumberToString(FILTER_15_ENABLE, FILTER_15_ENABLE_MaxParameterSize, FILTER_15_ENABLE.ToString().Length);
     }
     public virtual void SetEPACommandPayload(string payload)
