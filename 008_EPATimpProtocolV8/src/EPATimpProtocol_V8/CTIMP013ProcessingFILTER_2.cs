@@ -623,7 +623,21 @@ namespace EPATimpProtocol_V8 {
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_TYPE.GetHashCode();
+				hash = hash * 31 + (_TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_FCY ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (_TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_GAIN ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (_TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_SLOPE ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (_TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_SFT ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (_TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_BW ?? string.Empty).GetHashCode();
+				hash = hash * 31 + _TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_ENABLE.GetHashCode();
+				hash = hash * 31 + _TIMP013ProcessingFILTER_2.ID.GetHashCode();
+				hash = hash * 31 + (_TIMP013ProcessingFILTER_2.RmrLabel ?? string.Empty).GetHashCode();
+				hash = hash * 31 + (_TIMP013ProcessingFILTER_2.RmrType ?? string.Empty).GetHashCode();
+				return hash;
+			}
 		}
 		
 		public virtual bool IsValid()
