@@ -820,14 +820,13 @@ namespace EPATimpProtocol_V8
 			// Numeric fields are handed to C1Packet with their maximum size and the length of
 			// their decimal text. TYPE has a maximum size of 3 and ENABLE has 6.
 			payload = payload + C1Packet.ConvertNumberToString(TIMP013ProcessingFILTER_4_FILTER_4_TYPE, TIMP013ProcessingFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP013ProcessingFILTER_4_FILTER_4_TYPE.ToString().Length);
-			// String fields are appended as they are, without padding, while SetEPACommandPayload
-			// reads them at fixed widths. A value shorter than its maximum size shifts every later
-			// field in the payload.
-			payload = payload + TIMP013ProcessingFILTER_4_FILTER_4_FCY;
-			payload = payload + TIMP013ProcessingFILTER_4_FILTER_4_GAIN;
-			payload = payload + TIMP013ProcessingFILTER_4_FILTER_4_SLOPE;
-			payload = payload + TIMP013ProcessingFILTER_4_FILTER_4_SFT;
-			payload = payload + TIMP013ProcessingFILTER_4_FILTER_4_BW;
+			// String fields are padded with NUL characters to their maximum sizes, matching the
+			// fixed widths that SetEPACommandPayload reads.
+			payload = payload + TIMP013ProcessingFILTER_4_FILTER_4_FCY.PadRight((int)TIMP013ProcessingFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+			payload = payload + TIMP013ProcessingFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP013ProcessingFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+			payload = payload + TIMP013ProcessingFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP013ProcessingFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+			payload = payload + TIMP013ProcessingFILTER_4_FILTER_4_SFT.PadRight((int)TIMP013ProcessingFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+			payload = payload + TIMP013ProcessingFILTER_4_FILTER_4_BW.PadRight((int)TIMP013ProcessingFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(TIMP013ProcessingFILTER_4_FILTER_4_ENABLE, TIMP013ProcessingFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP013ProcessingFILTER_4_FILTER_4_ENABLE.ToString().Length);
 		}
 		
