@@ -511,12 +511,12 @@ namespace EPATimpProtocol_V8
 			// Appends to payload. The field order must match the order read back in
 			// SetEPACommandPayload.
 			payload += C1Packet.ConvertNumberToString(FILTER_5_TYPE, FILTER_5_TYPE_MaxParameterSize, FILTER_5_TYPE.ToString().Length);
-			// String fields are appended as stored, without padding to their MaxParameterSize.
-			payload += FILTER_5_FCY;
-			payload += FILTER_5_GAIN;
-			payload += FILTER_5_SLOPE;
-			payload += FILTER_5_SFT;
-			payload += FILTER_5_BW;
+			// String fields are padded with NUL characters to their MaxParameterSize.
+			payload += FILTER_5_FCY.PadRight((int)FILTER_5_FCY_MaxParameterSize, '\0');
+			payload += FILTER_5_GAIN.PadRight((int)FILTER_5_GAIN_MaxParameterSize, '\0');
+			payload += FILTER_5_SLOPE.PadRight((int)FILTER_5_SLOPE_MaxParameterSize, '\0');
+			payload += FILTER_5_SFT.PadRight((int)FILTER_5_SFT_MaxParameterSize, '\0');
+			payload += FILTER_5_BW.PadRight((int)FILTER_5_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(FILTER_5_ENABLE, FILTER_5_ENABLE_MaxParameterSize, FILTER_5_ENABLE.ToString().Length);
 }
 
