@@ -699,17 +699,17 @@ namespace EPATimpProtocol_V8
         }
         /// <summary>
         /// Appends to the caller's string rather than replacing it. The numeric fields are written
-        /// through C1Packet at their maximum sizes. The string fields are appended as they are
-        /// stored.
+        /// through C1Packet at their maximum sizes. The string fields are padded with NUL to their
+        /// maximum sizes.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(FILTER_6_TYPE, FILTER_6_TYPE_MaxParameterSize , FILTER_6_TYPE.ToString().Length);
-            payload += FILTER_6_FCY;
-            payload += FILTER_6_GAIN;
-            payload += FILTER_6_SLOPE;
-            payload += FILTER_6_SFT;
-            payload += FILTER_6_BW;
+            payload += FILTER_6_FCY.PadRight((int)FILTER_6_FCY_MaxParameterSize, '\0');
+            payload += FILTER_6_GAIN.PadRight((int)FILTER_6_GAIN_MaxParameterSize, '\0');
+            payload += FILTER_6_SLOPE.PadRight((int)FILTER_6_SLOPE_MaxParameterSize, '\0');
+            payload += FILTER_6_SFT.PadRight((int)FILTER_6_SFT_MaxParameterSize, '\0');
+            payload += FILTER_6_BW.PadRight((int)FILTER_6_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_6_ENABLE, FILTER_6_ENABLE_MaxParameterSize , FILTER_6_ENABLE.ToString().Length);
         }
         /// <summary>
