@@ -757,13 +757,13 @@ namespace EPATimpProtocol_V8
             // TYPE and ENABLE are written by C1Packet.ConvertNumberToString using their maximum
             // widths of 3 and 6. The current digit count is passed as the third argument.
             payload += C1Packet.ConvertNumberToString(FILTER_7_TYPE, FILTER_7_TYPE_MaxParameterSize, FILTER_7_TYPE.ToString().Length);
-            // The string fields are appended as stored, without padding here. The order must match
+            // The string fields are padded with NUL to their maximum widths. The order must match
             // the order SetEPACommandPayload reads.
-            payload += FILTER_7_FCY;
-            payload += FILTER_7_GAIN;
-            payload += FILTER_7_SLOPE;
-            payload += FILTER_7_SFT;
-            payload += FILTER_7_BW;
+            payload += FILTER_7_FCY.PadRight((int)FILTER_7_FCY_MaxParameterSize, '\0');
+            payload += FILTER_7_GAIN.PadRight((int)FILTER_7_GAIN_MaxParameterSize, '\0');
+            payload += FILTER_7_SLOPE.PadRight((int)FILTER_7_SLOPE_MaxParameterSize, '\0');
+            payload += FILTER_7_SFT.PadRight((int)FILTER_7_SFT_MaxParameterSize, '\0');
+            payload += FILTER_7_BW.PadRight((int)FILTER_7_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(FILTER_7_ENABLE, FILTER_7_ENABLE_MaxParameterSize, FILTER_7_ENABLE.ToString().Length);
         }
         
