@@ -520,14 +520,14 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // The payload is fixed-width. Gain takes 7 characters, mute 3, and the upper and lower
-            // limits 6 each, all in this order, followed by the label as it stands.
+            // limits 6 each, all in this order, followed by the label padded with NULs to 129.
             // SetEPACommandPayload reads the fields back in exactly this order and at these
             // widths, so changing either method means changing the other to match.
             payload += C1Packet.ConvertNumberToString(TIMP013ProcessingLEVEL_LEVEL_GAIN, TIMP013ProcessingLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP013ProcessingLEVEL_LEVEL_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013ProcessingLEVEL_LEVEL_MUTE, TIMP013ProcessingLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013ProcessingLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013ProcessingLEVEL_LEVEL_MAX_GAIN, TIMP013ProcessingLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013ProcessingLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013ProcessingLEVEL_LEVEL_MIN_GAIN, TIMP013ProcessingLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013ProcessingLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload += TIMP013ProcessingLEVEL_LEVEL_LABEL;
+            payload += TIMP013ProcessingLEVEL_LEVEL_LABEL.PadRight((int)TIMP013ProcessingLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
