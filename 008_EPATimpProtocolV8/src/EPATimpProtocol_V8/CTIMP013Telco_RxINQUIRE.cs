@@ -473,10 +473,10 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // The appends must stay in the same order as the reads in SetEPACommandPayload:
-            // digits, caller ID, direction, duration, hook. The string fields are appended as they
-            // are.
-            payload += INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK;
-            payload += INQUIRE_CALLER_ID;
+            // digits, caller ID, direction, duration, hook. The string fields are padded with NUL
+            // characters to their slot widths.
+            payload += INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK.PadRight((int)INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK_MaxParameterSize, '\0');
+            payload += INQUIRE_CALLER_ID.PadRight((int)INQUIRE_CALLER_ID_MaxParameterSize, '\0');
             // Each number is converted with its maximum slot width and the length of its own
             // decimal text. For example, direction 1 has text length 1 and slot width 3.
             payload += C1Packet.ConvertNumberToString(INQUIRE_DIRECTION, INQUIRE_DIRECTION_MaxParameterSize, INQUIRE_DIRECTION.ToString().Length);
