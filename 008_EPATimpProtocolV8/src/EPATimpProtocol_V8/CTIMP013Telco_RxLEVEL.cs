@@ -888,7 +888,7 @@ namespace EPATimpProtocol_V8 {
 
         /// <summary>
         /// Appends fields in parameter order, each padded to its fixed width by C1Packet. The label
-        /// is appended as is, with no padding, and comes last. This order must match
+        /// is padded with NUL characters to its fixed width and comes last. This order must match
         /// SetEPACommandPayload.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
@@ -903,7 +903,7 @@ namespace EPATimpProtocol_V8 {
             payload += C1Packet.ConvertNumberToString(LEVEL_AUDIBLE_CONNECT_LEVEL, LEVEL_AUDIBLE_CONNECT_LEVEL_MaxParameterSize, LEVEL_AUDIBLE_CONNECT_LEVEL.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN, TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN, TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload += TIMP013Telco_RxLEVEL_LEVEL_LABEL;
+            payload += TIMP013Telco_RxLEVEL_LEVEL_LABEL.PadRight((int)TIMP013Telco_RxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
             
             }
         /// <summary>
