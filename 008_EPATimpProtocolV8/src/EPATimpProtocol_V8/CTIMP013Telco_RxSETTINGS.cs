@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using PelreTix;
@@ -1162,9 +1163,9 @@ namespace EPATimpProtocol_V8
                 configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)2,CTIMP013Telco_RxSETTINGS.SETTINGS_AUTO_DISCONNECT_MODE_ParameterNumber,this.SETTINGS_AUTO_DISCONNECT_MODE);
                 configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)2,CTIMP013Telco_RxSETTINGS.SETTINGS_RING_TYPE_ParameterNumber,this.SETTINGS_RING_TYPE);
                 configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)2,CTIMP013Telco_RxSETTINGS.SETTINGS_ADAPT_ParameterNumber,this.SETTINGS_ADAPT);
-                configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)2,CTIMP013Telco_RxSETTINGS.SETTINGS_HOOK_FLASH_DURATION_ParameterNumber,this.SETTINGS_HOOK_FLASH_DURATION);
+                configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,(ushort)2,CTIMP013Telco_RxSETTINGS.SETTINGS_HOOK_FLASH_DURATION_ParameterNumber,this.SETTINGS_HOOK_FLASH_DURATION);
                 configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)2,CTIMP013Telco_RxSETTINGS.SETTINGS_RING_ENABLE_ParameterNumber,this.SETTINGS_RING_ENABLE);
-                configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)2,CTIMP013Telco_RxSETTINGS.SETTINGS_RING_LEVEL_ParameterNumber,this.SETTINGS_RING_LEVEL);
+                configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,(ushort)2,CTIMP013Telco_RxSETTINGS.SETTINGS_RING_LEVEL_ParameterNumber,this.SETTINGS_RING_LEVEL);
                 configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)2,CTIMP013Telco_RxSETTINGS.SETTINGS_AUDIBLE_CONNECT_ENABLE_ParameterNumber,this.SETTINGS_AUDIBLE_CONNECT_ENABLE);
                 configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)2,CTIMP013Telco_RxSETTINGS.SETTINGS_RING_CAD_CUST_ParameterNumber,this.SETTINGS_RING_CAD_CUST);
                 configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)2,CTIMP013Telco_RxSETTINGS.SETTINGS_RING_ON_TIME_ParameterNumber,this.SETTINGS_RING_ON_TIME);
@@ -1220,13 +1221,13 @@ namespace EPATimpProtocol_V8
                                 macrostring = String.Format("{0},{1}", prefix, this.SETTINGS_ADAPT);
                                 break;
                             case 5:
-                                macrostring = String.Format("{0},{1}", prefix, this.SETTINGS_HOOK_FLASH_DURATION);
+                                macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.SETTINGS_HOOK_FLASH_DURATION);
                                 break;
                             case 6:
                                 macrostring = String.Format("{0},{1}", prefix, this.SETTINGS_RING_ENABLE);
                                 break;
                             case 7:
-                                macrostring = String.Format("{0},{1}", prefix, this.SETTINGS_RING_LEVEL);
+                                macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.SETTINGS_RING_LEVEL);
                                 break;
                             case 8:
                                 macrostring = String.Format("{0},{1}", prefix, this.SETTINGS_AUDIBLE_CONNECT_ENABLE);
@@ -1343,10 +1344,10 @@ namespace EPATimpProtocol_V8
                 this.SETTINGS_COUNTRY_CODE.ToString().Length);
 
             // SETTINGS_LAST_DIALED_DIGITS
-            payload += this.SETTINGS_LAST_DIALED_DIGITS;
+            payload += this.SETTINGS_LAST_DIALED_DIGITS.PadRight((int)CTIMP013Telco_RxSETTINGS.SETTINGS_LAST_DIALED_DIGITS_MaxParameterSize, '\0');
 
             // SETTINGS_LOCAL_NUMBER
-            payload += this.SETTINGS_LOCAL_NUMBER;
+            payload += this.SETTINGS_LOCAL_NUMBER.PadRight((int)CTIMP013Telco_RxSETTINGS.SETTINGS_LOCAL_NUMBER_MaxParameterSize, '\0');
 
         }
         /// <summary>
