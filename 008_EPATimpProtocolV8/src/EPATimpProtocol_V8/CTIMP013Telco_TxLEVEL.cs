@@ -589,9 +589,9 @@ namespace EPATimpProtocol_V8
 				payload += C1Packet.ConvertNumberToString(TIMP013Telco_TxLEVEL_LEVEL_MUTE, TIMP013Telco_TxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP013Telco_TxLEVEL_LEVEL_MUTE.ToString().Length);
 				payload += C1Packet.ConvertNumberToString(TIMP013Telco_TxLEVEL_LEVEL_MAX_GAIN, TIMP013Telco_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP013Telco_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 				payload += C1Packet.ConvertNumberToString(TIMP013Telco_TxLEVEL_LEVEL_MIN_GAIN, TIMP013Telco_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP013Telco_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-				// The label is appended without padding. Only SetEPACommandPayload expects it at a
-				// full 129 characters.
-				payload += TIMP013Telco_TxLEVEL_LEVEL_LABEL;
+				// The label is padded with '\0' to a full 129 characters, as SetEPACommandPayload
+				// expects.
+				payload += TIMP013Telco_TxLEVEL_LEVEL_LABEL.PadRight((int)TIMP013Telco_TxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 
 		/// <summary>
