@@ -348,9 +348,9 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The serial is appended as-is, not padded. A serial shorter than 32 characters will
-            // not line up with the fixed 32-character slot that SetEPACommandPayload reads back.
-            payload = payload + TIMP013USB_ExpEXP_EXP_SN;
+            // The serial is padded with NUL characters to the fixed 32-character slot that
+            // SetEPACommandPayload reads back.
+            payload = payload + TIMP013USB_ExpEXP_EXP_SN.PadRight((int) TIMP013USB_ExpEXP_EXP_SN_MaxParameterSize, '\0');
             payload = payload +C1Packet.ConvertNumberToString(TIMP013USB_ExpEXP_EXP_DISABLE, TIMP013USB_ExpEXP_EXP_DISABLE_MaxParameterSize, TIMP013USB_ExpEXP_EXP_DISABLE.ToString().Length);
         }
 
