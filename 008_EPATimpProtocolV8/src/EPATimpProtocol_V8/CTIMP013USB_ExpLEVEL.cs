@@ -463,13 +463,13 @@ namespace EPATimpProtocol_V8
         }
 
         /// <summary>
-        /// Writes the LED as a 3-character number field, then appends the label as it is. The label
-        /// is not padded here.
+        /// Writes the LED as a 3-character number field, then appends the label. The label
+        /// is padded with NULs to 129 characters.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP013USB_ExpLEVEL_LEVEL_LED, (uint)TIMP013USB_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP013USB_ExpLEVEL_LEVEL_LED.ToString().Length);
-            payload += TIMP013USB_ExpLEVEL_LEVEL_LABEL;
+            payload += TIMP013USB_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP013USB_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
