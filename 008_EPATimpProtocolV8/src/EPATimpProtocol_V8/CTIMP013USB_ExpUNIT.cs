@@ -409,7 +409,17 @@ namespace EPATimpProtocol_V8
         
          public override int GetHashCode() 
          {  
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + TIMP013USB_ExpUNIT_UNIT_MODEL.GetHashCode();
+                hash = hash * 31 + TIMP013USB_ExpUNIT_UNIT_SN.GetHashCode();
+                hash = hash * 31 + TIMP013USB_ExpUNIT_UNIT_PCB_NUMBER.GetHashCode();
+                hash = hash * 31 + ID.GetHashCode();
+                hash = hash * 31 + RmrLabel.GetHashCode();
+                hash = hash * 31 + RmrType.GetHashCode();
+                return hash;
+            }
          }
 
 
