@@ -408,7 +408,17 @@ namespace EPATimpProtocol_V8
         
          public override int GetHashCode() 
          {  
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + TIMP013USB_ExpVERSION_VERSION_MDO.GetHashCode();
+                hash = hash * 31 + TIMP013USB_ExpVERSION_VERSION_APP.GetHashCode();
+                hash = hash * 31 + TIMP013USB_ExpVERSION_VERSION_FPGA.GetHashCode();
+                hash = hash * 31 + ID.GetHashCode();
+                hash = hash * 31 + RmrLabel.GetHashCode();
+                hash = hash * 31 + RmrType.GetHashCode();
+                return hash;
+            }
          }
 
 
