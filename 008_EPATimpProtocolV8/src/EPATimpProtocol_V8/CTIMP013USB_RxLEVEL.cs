@@ -514,7 +514,7 @@ namespace EPATimpProtocol_V8
 
 		/// <summary>
 		/// Numbers are written at their fixed widths in the same order SetEPACommandPayload reads
-		/// them. The label is appended as it is, without padding.
+		/// them. The label is padded with NUL characters to its fixed width.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
@@ -522,7 +522,7 @@ namespace EPATimpProtocol_V8
 			payload = payload + C1Packet.ConvertNumberToString(TIMP013USB_RxLEVEL_LEVEL_MUTE, TIMP013USB_RxLEVEL_LEVEL_MUTE_MaxParameterSize, string.Format("{0}",TIMP013USB_RxLEVEL_LEVEL_MUTE).Length);
 			payload = payload + C1Packet.ConvertNumberToString(TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN, TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, string.Format("{0}",TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN).Length);
 			payload = payload + C1Packet.ConvertNumberToString(TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN, TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, string.Format("{0}",TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN).Length);
-			payload = payload + TIMP013USB_RxLEVEL_LEVEL_LABEL;
+			payload = payload + TIMP013USB_RxLEVEL_LEVEL_LABEL.PadRight((int)TIMP013USB_RxLEVEL_LEVEL_LABEL_MaxParameterSize, (char)0x00);
 		}
 
 		/// <summary>
