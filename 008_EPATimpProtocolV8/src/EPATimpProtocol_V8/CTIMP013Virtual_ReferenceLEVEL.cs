@@ -262,7 +262,15 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP013Virtual_ReferenceLEVEL.TIMP013Virtual_ReferenceLEVEL_LEVEL_LABEL.GetHashCode();
+                hash = hash * 31 + _TIMP013Virtual_ReferenceLEVEL.ID.GetHashCode();
+                hash = hash * 31 + _TIMP013Virtual_ReferenceLEVEL.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP013Virtual_ReferenceLEVEL.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
@@ -320,12 +328,11 @@ namespace EPATimpProtocol_V8
         }
 
         /// <summary>
-        /// The label is added as-is with no padding, so the outgoing length varies, while parsing
-        /// expects exactly 129 characters.
+        /// The label is padded with NULs to the fixed 129 characters that parsing expects.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += TIMP013Virtual_ReferenceLEVEL_LEVEL_LABEL;
+            payload += TIMP013Virtual_ReferenceLEVEL_LEVEL_LABEL.PadRight((int)TIMP013Virtual_ReferenceLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
