@@ -187,9 +187,15 @@ namespace EPATimpProtocol_V8
         }
         public override int GetHashCode()
         {
-            // Returns the reference-based hash, so two objects that Equals reports as equal can
-            // still hash differently in a dictionary or set.
-            return base.GetHashCode();
+            // Combines the same stored fields that Equals compares, so equal objects hash alike.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP014AEC_Reference.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP014AEC_Reference.RmrLabel == null ? 0 : _TIMP014AEC_Reference.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_TIMP014AEC_Reference.RmrType == null ? 0 : _TIMP014AEC_Reference.RmrType.GetHashCode());
+                return hash;
+            }
         }
         /// <summary>
         /// Checks whether any of the parameters holds a valid value.
