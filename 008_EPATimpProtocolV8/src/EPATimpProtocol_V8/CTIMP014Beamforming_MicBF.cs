@@ -1569,12 +1569,12 @@ namespace EPATimpProtocol_V8
 			payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicBF_BF_ZONE_4, TIMP014Beamforming_MicBF_BF_ZONE_4_MaxParameterSize, TIMP014Beamforming_MicBF_BF_ZONE_4.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicBF_BF_ZONE_5, TIMP014Beamforming_MicBF_BF_ZONE_5_MaxParameterSize, TIMP014Beamforming_MicBF_BF_ZONE_5.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicBF_BF_ZONE_6, TIMP014Beamforming_MicBF_BF_ZONE_6_MaxParameterSize, TIMP014Beamforming_MicBF_BF_ZONE_6.ToString().Length);
-			// Strings are appended as they are. The reader expects 200, 200, 13 and 13 characters
+			// Strings are NUL padded to their fixed widths. The reader expects 200, 200, 13 and 13 characters
 			// at these positions, in this order.
-			payload += TIMP014Beamforming_MicBF_BF_MUTE_ON;
-			payload += TIMP014Beamforming_MicBF_BF_MUTE_OFF;
-			payload += TIMP014Beamforming_MicBF_BF_SER_NUMBER;
-			payload += TIMP014Beamforming_MicBF_BF_PCB_NUMBER;
+			payload += TIMP014Beamforming_MicBF_BF_MUTE_ON.PadRight((int)TIMP014Beamforming_MicBF_BF_MUTE_ON_MaxParameterSize, '\0');
+			payload += TIMP014Beamforming_MicBF_BF_MUTE_OFF.PadRight((int)TIMP014Beamforming_MicBF_BF_MUTE_OFF_MaxParameterSize, '\0');
+			payload += TIMP014Beamforming_MicBF_BF_SER_NUMBER.PadRight((int)TIMP014Beamforming_MicBF_BF_SER_NUMBER_MaxParameterSize, '\0');
+			payload += TIMP014Beamforming_MicBF_BF_PCB_NUMBER.PadRight((int)TIMP014Beamforming_MicBF_BF_PCB_NUMBER_MaxParameterSize, '\0');
 		}
 
     /// <summary>
