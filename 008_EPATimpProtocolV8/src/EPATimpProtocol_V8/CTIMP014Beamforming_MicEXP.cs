@@ -427,10 +427,9 @@ namespace EPATimpProtocol_V8
         // Fill in payload with all the command values
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The serial is appended as it is, with no padding. A serial shorter than 32
-            // characters therefore moves the flag's position, while SetEPACommandPayload expects
-            // the flag at offset 32.
-            payload += TIMP014Beamforming_MicEXP_EXP_SN;
+            // The serial is padded with NUL characters to 32, so the flag sits at offset 32,
+            // where SetEPACommandPayload expects it.
+            payload += TIMP014Beamforming_MicEXP_EXP_SN.PadRight((int)TIMP014Beamforming_MicEXP_EXP_SN_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicEXP_EXP_DISABLE, TIMP014Beamforming_MicEXP_EXP_DISABLE_MaxParameterSize, 
             TIMP014Beamforming_MicEXP_EXP_DISABLE.ToString().Length);
         }
