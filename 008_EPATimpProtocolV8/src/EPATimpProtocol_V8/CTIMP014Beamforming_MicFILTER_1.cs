@@ -1049,14 +1049,13 @@ using PelreTix;
             
             C1Packet.ConvertNumberToString(TIMP014Beamforming_MicFILTER_1_FILTER_1_TYPE, TIMP014Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP014Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
            
-           // The text fields are appended as they are, with no padding to their MaxParameterSize.
-           // A shorter value therefore shifts every later field compared with the fixed offsets
-           // that SetEPACommandPayload reads.
-           payload += TIMP014Beamforming_MicFILTER_1_FILTER_1_FCY;
-           payload += TIMP014Beamforming_MicFILTER_1_FILTER_1_GAIN;
-           payload += TIMP014Beamforming_MicFILTER_1_FILTER_1_SLOPE;
-           payload += TIMP014Beamforming_MicFILTER_1_FILTER_1_SFT;
-           payload += TIMP014Beamforming_MicFILTER_1_FILTER_1_BW;
+           // The text fields are padded with NUL characters to their MaxParameterSize, so every
+           // field stays at the fixed offsets that SetEPACommandPayload reads.
+           payload += TIMP014Beamforming_MicFILTER_1_FILTER_1_FCY.PadRight((int)TIMP014Beamforming_MicFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+           payload += TIMP014Beamforming_MicFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP014Beamforming_MicFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+           payload += TIMP014Beamforming_MicFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP014Beamforming_MicFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+           payload += TIMP014Beamforming_MicFILTER_1_FILTER_1_SFT.PadRight((int)TIMP014Beamforming_MicFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+           payload += TIMP014Beamforming_MicFILTER_1_FILTER_1_BW.PadRight((int)TIMP014Beamforming_MicFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
            
             payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicFILTER_1_FILTER_1_ENABLE, TIMP014Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP014Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
            
