@@ -649,12 +649,12 @@ namespace EPATimpProtocol_V8
 		// The numeric fields are passed with their maximum width (3 for TYPE, 6 for ENABLE) and
 		// their current digit count, for example 1 for a TYPE of 7.
 		payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicFILTER_2_FILTER_2_TYPE, TIMP014Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP014Beamforming_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
-		// The string fields are appended as they are stored, with no padding added here.
-		payload += TIMP014Beamforming_MicFILTER_2_FILTER_2_FCY;
-		payload += TIMP014Beamforming_MicFILTER_2_FILTER_2_GAIN;
-		payload += TIMP014Beamforming_MicFILTER_2_FILTER_2_SLOPE;
-		payload += TIMP014Beamforming_MicFILTER_2_FILTER_2_SFT;
-		payload += TIMP014Beamforming_MicFILTER_2_FILTER_2_BW;
+		// The string fields are padded with NUL characters to their maximum width.
+		payload += TIMP014Beamforming_MicFILTER_2_FILTER_2_FCY.PadRight((int)TIMP014Beamforming_MicFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+		payload += TIMP014Beamforming_MicFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP014Beamforming_MicFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+		payload += TIMP014Beamforming_MicFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP014Beamforming_MicFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+		payload += TIMP014Beamforming_MicFILTER_2_FILTER_2_SFT.PadRight((int)TIMP014Beamforming_MicFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+		payload += TIMP014Beamforming_MicFILTER_2_FILTER_2_BW.PadRight((int)TIMP014Beamforming_MicFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
 		payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicFILTER_2_FILTER_2_ENABLE, TIMP014Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP014Beamforming_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
 	}
 
