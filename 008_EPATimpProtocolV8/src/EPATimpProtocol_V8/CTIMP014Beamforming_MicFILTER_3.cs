@@ -885,14 +885,13 @@ namespace EPATimpProtocol_V8
 			// The byte is passed as a number with its MaxParameterSize as the width and its own
 			// digit count, so it takes a fixed 3-character slot in the payload.
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP014Beamforming_MicFILTER_3_FILTER_3_TYPE, TIMP014Beamforming_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP014Beamforming_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
-			// The string fields are appended as they stand, without padding to their
-			// MaxParameterSize. A shorter value shifts every later field when SetEPACommandPayload
-			// reads them back at fixed offsets.
-			payload += TIMP014Beamforming_MicFILTER_3_FILTER_3_FCY;
-			payload += TIMP014Beamforming_MicFILTER_3_FILTER_3_GAIN;
-			payload += TIMP014Beamforming_MicFILTER_3_FILTER_3_SLOPE;
-			payload += TIMP014Beamforming_MicFILTER_3_FILTER_3_SFT;
-			payload += TIMP014Beamforming_MicFILTER_3_FILTER_3_BW;
+			// The string fields are padded with NUL to their MaxParameterSize, so
+			// SetEPACommandPayload can read them back at fixed offsets.
+			payload += TIMP014Beamforming_MicFILTER_3_FILTER_3_FCY.PadRight((int)TIMP014Beamforming_MicFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+			payload += TIMP014Beamforming_MicFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP014Beamforming_MicFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014Beamforming_MicFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP014Beamforming_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014Beamforming_MicFILTER_3_FILTER_3_SFT.PadRight((int)TIMP014Beamforming_MicFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+			payload += TIMP014Beamforming_MicFILTER_3_FILTER_3_BW.PadRight((int)TIMP014Beamforming_MicFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP014Beamforming_MicFILTER_3_FILTER_3_ENABLE, TIMP014Beamforming_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP014Beamforming_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
 		}
 
