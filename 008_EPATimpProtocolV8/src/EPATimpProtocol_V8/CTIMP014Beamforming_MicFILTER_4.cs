@@ -522,17 +522,17 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Appends rather than replaces, so the caller's payload must already hold any header.
         /// Field order here must match the read order in SetEPACommandPayload. The string fields
-        /// are appended as they are, so their length on the wire is whatever was stored. Validation
-        /// caps each one at its MaxParameterSize but never pads it up to that size.
+        /// are padded with null characters up to their MaxParameterSize, so each has a fixed width
+        /// on the wire. Validation caps each one at its MaxParameterSize.
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicFILTER_4_FILTER_4_TYPE,TIMP014Beamforming_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize,TIMP014Beamforming_MicFILTER_4_FILTER_4_TYPE.ToString().Length);
-            payload += TIMP014Beamforming_MicFILTER_4_FILTER_4_FCY;
-            payload += TIMP014Beamforming_MicFILTER_4_FILTER_4_GAIN;
-            payload += TIMP014Beamforming_MicFILTER_4_FILTER_4_SLOPE;
-            payload += TIMP014Beamforming_MicFILTER_4_FILTER_4_SFT;
-            payload += TIMP014Beamforming_MicFILTER_4_FILTER_4_BW;
+            payload += TIMP014Beamforming_MicFILTER_4_FILTER_4_FCY.PadRight((int)TIMP014Beamforming_MicFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+            payload += TIMP014Beamforming_MicFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP014Beamforming_MicFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+            payload += TIMP014Beamforming_MicFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP014Beamforming_MicFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP014Beamforming_MicFILTER_4_FILTER_4_SFT.PadRight((int)TIMP014Beamforming_MicFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+            payload += TIMP014Beamforming_MicFILTER_4_FILTER_4_BW.PadRight((int)TIMP014Beamforming_MicFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP014Beamforming_MicFILTER_4_FILTER_4_ENABLE,TIMP014Beamforming_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize,TIMP014Beamforming_MicFILTER_4_FILTER_4_ENABLE.ToString().Length);
         }
 
