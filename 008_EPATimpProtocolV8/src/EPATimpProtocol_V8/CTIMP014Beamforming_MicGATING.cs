@@ -900,12 +900,12 @@ namespace EPATimpProtocol_V8
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, 4, this.TIMP014Beamforming_MicGATING_GATING_CHAIRMAN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, 5, this.TIMP014Beamforming_MicGATING_GATING_PA_ADAPT);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, 6, this.TIMP014Beamforming_MicGATING_GATING_ADAPT_AMB);
-            // Decimals are formatted with the current culture and keep their stored scale. For
-            // example, -30.0 prints "-30.0", and a comma-decimal culture prints "-30,0".
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, 7, this.TIMP014Beamforming_MicGATING_GATING_AMB_LEVEL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, 8, this.TIMP014Beamforming_MicGATING_GATING_OFF_ATTEN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, 9, this.TIMP014Beamforming_MicGATING_GATING_GATE_RATIO);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, 10, this.TIMP014Beamforming_MicGATING_GATING_HOLD_TIME);
+            // Decimals are formatted with the invariant culture and keep their stored scale. For
+            // example, -30.0 prints "-30.0" whatever the locale.
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, 7, this.TIMP014Beamforming_MicGATING_GATING_AMB_LEVEL);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, 8, this.TIMP014Beamforming_MicGATING_GATING_OFF_ATTEN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, 9, this.TIMP014Beamforming_MicGATING_GATING_GATE_RATIO);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, 10, this.TIMP014Beamforming_MicGATING_GATING_HOLD_TIME);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)14, 11, this.TIMP014Beamforming_MicGATING_GATING_DECAY_RATE);
             // STATUS is written as is. With the empty default the line ends right after the last
             // comma.
@@ -961,16 +961,16 @@ namespace EPATimpProtocol_V8
                             macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicGATING_GATING_ADAPT_AMB);
                         break;
                         case 7:
-                            macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicGATING_GATING_AMB_LEVEL);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Beamforming_MicGATING_GATING_AMB_LEVEL);
                         break;
                         case 8:
-                            macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicGATING_GATING_OFF_ATTEN);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Beamforming_MicGATING_GATING_OFF_ATTEN);
                         break;
                         case 9:
-                            macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicGATING_GATING_GATE_RATIO);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Beamforming_MicGATING_GATING_GATE_RATIO);
                         break;
                         case 10:
-                            macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicGATING_GATING_HOLD_TIME);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Beamforming_MicGATING_GATING_HOLD_TIME);
                         break;
                         case 11:
                             macrostring = string.Format("{0},{1}", prefix, TIMP014Beamforming_MicGATING_GATING_DECAY_RATE);
