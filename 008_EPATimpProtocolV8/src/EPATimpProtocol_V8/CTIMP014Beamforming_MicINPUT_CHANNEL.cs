@@ -258,7 +258,10 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(_TIMP014Beamforming_MicINPUT_CHANNEL.TIMP014Beamforming_MicINPUT_CHANNEL_INPUT_CHANNEL_NUMBER,
+                                    _TIMP014Beamforming_MicINPUT_CHANNEL.ID,
+                                    _TIMP014Beamforming_MicINPUT_CHANNEL.RmrLabel,
+                                    _TIMP014Beamforming_MicINPUT_CHANNEL.RmrType);
         }
 
         // End CTIMP014Beamforming_MicINPUT_CHANNEL methods
