@@ -472,14 +472,14 @@ namespace EPATimpProtocol_V8
 			payloadLength = string.Format("{0}", L);
 		}
 		/// <summary>
-		/// Appends the strings without padding. A field shorter than 32 characters therefore does
-		/// not fill the fixed 32-character slot that SetEPACommandPayload reads.
+		/// Appends the strings, each padded with NUL characters to fill the fixed 32-character slot
+		/// that SetEPACommandPayload reads.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += this.TIMP014Beamforming_MicUNIT_UNIT_MODEL;
-			payload += this.TIMP014Beamforming_MicUNIT_UNIT_SN;
-			payload += this.TIMP014Beamforming_MicUNIT_UNIT_PCB_NUMBER;
+			payload += this.TIMP014Beamforming_MicUNIT_UNIT_MODEL.PadRight((int)TIMP014Beamforming_MicUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+			payload += this.TIMP014Beamforming_MicUNIT_UNIT_SN.PadRight((int)TIMP014Beamforming_MicUNIT_UNIT_SN_MaxParameterSize, '\0');
+			payload += this.TIMP014Beamforming_MicUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP014Beamforming_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
 
 		}
 		/// <summary>
