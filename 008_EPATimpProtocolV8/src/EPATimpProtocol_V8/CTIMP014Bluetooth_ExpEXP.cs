@@ -1220,13 +1220,12 @@ using PelreTix;
         /// <param name="payload"></param>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The strings are appended as they are, with no padding, while SetEPACommandPayload
-            // reads them back at fixed widths of 32, 129, 52 and 129. A round trip through both
-            // methods only lines up if every string already fills its full width.
-            payload = payload + TIMP014Bluetooth_ExpEXP_EXP_SN;
-            payload = payload + TIMP014Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS;
-            payload = payload + TIMP014Bluetooth_ExpEXP_EXP_BT_PAIR_NAME;
-            payload = payload + TIMP014Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME;
+            // The strings are padded with NUL to their fixed widths of 32, 129, 52 and 129, which
+            // is how SetEPACommandPayload reads them back.
+            payload = payload + TIMP014Bluetooth_ExpEXP_EXP_SN.PadRight((int)TIMP014Bluetooth_ExpEXP_EXP_SN_MaxParameterSize, '\0');
+            payload = payload + TIMP014Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS.PadRight((int)TIMP014Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS_MaxParameterSize, '\0');
+            payload = payload + TIMP014Bluetooth_ExpEXP_EXP_BT_PAIR_NAME.PadRight((int)TIMP014Bluetooth_ExpEXP_EXP_BT_PAIR_NAME_MaxParameterSize, '\0');
+            payload = payload + TIMP014Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME.PadRight((int)TIMP014Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME_MaxParameterSize, '\0');
             // The number is written into a field whose width is given by its MaxParameterSize,
             // which is 5 for each timeout and 3 for each switch. The last argument is the digit
             // count of the value, for example 3 for the default of 900.
