@@ -358,10 +358,10 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // The indicator is written as a number padded to its 3-character maximum size. The
-            // label follows with no padding, so the output can be shorter than the fixed 3 + 129
+            // label follows, NUL-padded to its 129-character field, matching the fixed 3 + 129
             // layout that SetEPACommandPayload reads back.
             payload += C1Packet.ConvertNumberToString((decimal)TIMP014Bluetooth_ExpLEVEL_LEVEL_LED, TIMP014Bluetooth_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP014Bluetooth_ExpLEVEL_LEVEL_LED.ToString().Length);
-            payload += TIMP014Bluetooth_ExpLEVEL_LEVEL_LABEL;
+            payload += TIMP014Bluetooth_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP014Bluetooth_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
