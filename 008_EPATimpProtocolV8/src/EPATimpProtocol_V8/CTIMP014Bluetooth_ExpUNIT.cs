@@ -401,17 +401,17 @@ namespace EPATimpProtocol_V8
 		} // GetEPAPayloadLength
 
 		/// <summary>
-		/// Appends to the existing payload with no padding. A field shorter than 32 characters
-		/// moves every later field, and SetEPACommandPayload reads fixed 32-character slots.
+		/// Appends to the existing payload, padding each field with NULs to 32 characters to
+		/// match the fixed 32-character slots read by SetEPACommandPayload.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// TIMP014Bluetooth_ExpUNIT_UNIT_MODEL
-			payload += TIMP014Bluetooth_ExpUNIT_UNIT_MODEL;
+			payload += TIMP014Bluetooth_ExpUNIT_UNIT_MODEL.PadRight((int) TIMP014Bluetooth_ExpUNIT_UNIT_MODEL_maxParameterSize, '\0');
 			// TIMP014Bluetooth_ExpUNIT_UNIT_SN
-			payload += TIMP014Bluetooth_ExpUNIT_UNIT_SN;
+			payload += TIMP014Bluetooth_ExpUNIT_UNIT_SN.PadRight((int) TIMP014Bluetooth_ExpUNIT_UNIT_SN_maxParameterSize, '\0');
 			// TIMP014Bluetooth_ExpUNIT_UNIT_PCB_NUMBER
-			payload += TIMP014Bluetooth_ExpUNIT_UNIT_PCB_NUMBER;
+			payload += TIMP014Bluetooth_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int) TIMP014Bluetooth_ExpUNIT_UNIT_PCB_NUMBER_maxParameterSize, '\0');
 		} // GetEPACommandPayload
 		
 		/// <summary>
