@@ -486,14 +486,13 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// Appends the five texts unpadded, in the same order SetEPACommandPayload reads them.
-			// A text shorter than 128 characters therefore shifts every later field, so the result
-			// only parses back when each text is already exactly 128 characters long.
-			payload = payload + TIMP014Bluetooth_ExpVERSION_VERSION_MDO;
-			payload = payload + TIMP014Bluetooth_ExpVERSION_VERSION_BASE;
-			payload = payload + TIMP014Bluetooth_ExpVERSION_VERSION_APP1;
-			payload = payload + TIMP014Bluetooth_ExpVERSION_VERSION_APP2;
-			payload = payload + TIMP014Bluetooth_ExpVERSION_VERSION_WRAP;
+			// Appends the five texts, each padded with NUL to its 128-character slot, in the same
+			// order SetEPACommandPayload reads them.
+			payload = payload + TIMP014Bluetooth_ExpVERSION_VERSION_MDO.PadRight(128, '\0');
+			payload = payload + TIMP014Bluetooth_ExpVERSION_VERSION_BASE.PadRight(128, '\0');
+			payload = payload + TIMP014Bluetooth_ExpVERSION_VERSION_APP1.PadRight(128, '\0');
+			payload = payload + TIMP014Bluetooth_ExpVERSION_VERSION_APP2.PadRight(128, '\0');
+			payload = payload + TIMP014Bluetooth_ExpVERSION_VERSION_WRAP.PadRight(128, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
