@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
+using System.Globalization;
 
 using System.Runtime.InteropServices;
 using PelreTix;
@@ -441,6 +442,7 @@ namespace EPATimpProtocol_V8
             // Parameter numbers 1, 2, 5, 6 and 7 here match the *_ParameterNumber properties; ID,
             // RmrLabel and RmrType are not written to the configuration text.
             configString += string.Format(
+                CultureInfo.InvariantCulture,
                 "{0}{1},{2},{3}\r\n",
                 configBeginning,
                 (ushort) 1,
@@ -455,6 +457,7 @@ namespace EPATimpProtocol_V8
                 TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_MUTE);
             
             configString += string.Format(
+                CultureInfo.InvariantCulture,
                 "{0}{1},{2},{3}\r\n",
                 configBeginning,
                 (ushort) 1,
@@ -462,6 +465,7 @@ namespace EPATimpProtocol_V8
                 TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN);
             
             configString += string.Format(
+                CultureInfo.InvariantCulture,
                 "{0}{1},{2},{3}\r\n",
                 configBeginning,
                 (ushort) 1,
@@ -505,7 +509,7 @@ namespace EPATimpProtocol_V8
                     }
                     case 1:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_GAIN);
                         break;
                     }
                     
@@ -517,13 +521,13 @@ namespace EPATimpProtocol_V8
                     
                     case 5:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN);
                         break;
                     }
                     
                     case 6:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN);
                         break;
                     }
                     
@@ -560,9 +564,9 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_MUTE, TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN, TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN, TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended without padding to its 129-character width, while
+            // The label is NUL-padded to its 129-character width, since
             // SetEPACommandPayload always reads exactly 129 characters for it.
-            payload += TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_LABEL;
+            payload += TIMP014Bluetooth_Exp_RxLEVEL_LEVEL_LABEL.PadRight(129, '\0');
         }
         
         public virtual void SetEPACommandPayload(string payload)
