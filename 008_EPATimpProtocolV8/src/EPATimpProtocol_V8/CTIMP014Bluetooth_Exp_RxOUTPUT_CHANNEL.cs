@@ -268,7 +268,7 @@ namespace EPATimpProtocol_V8
                 return this._TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER == ((CTIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL)other)._TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER && this._TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.ID == ((CTIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL)other)._TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.ID && this._TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.RmrLabel == ((CTIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL)other)._TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.RmrLabel && this._TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.RmrType == ((CTIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL)other)._TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.RmrType;
         }
 
-        public override int GetHashCode() => base.GetHashCode();
+        public override int GetHashCode() => HashCode.Combine(_TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER, _TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.ID, _TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.RmrLabel, _TIMP014Bluetooth_Exp_RxOUTPUT_CHANNEL.RmrType);
 
         /// <summary>
         /// Returns true as soon as any one field passes its check, so the result is false only when
