@@ -601,9 +601,9 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP014Bluetooth_Exp_TxLEVEL_LEVEL_MUTE, TIMP014Bluetooth_Exp_TxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014Bluetooth_Exp_TxLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN, TIMP014Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN, TIMP014Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended as it stands, with no padding. The reader expects a
-            // 129-character field, so a shorter label must be padded before parsing can succeed.
-            payload += TIMP014Bluetooth_Exp_TxLEVEL_LEVEL_LABEL;
+            // The label is padded with NUL characters to the 129-character field the reader
+            // expects.
+            payload += TIMP014Bluetooth_Exp_TxLEVEL_LEVEL_LABEL.PadRight((int)TIMP014Bluetooth_Exp_TxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
