@@ -2,6 +2,7 @@ using PelreTix;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
@@ -871,15 +872,14 @@ namespace EPATimpProtocol_V8
         {
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 1, TIMP014Bma360_MicBEAMS_BEAMS_PATTERN );
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 2, TIMP014Bma360_MicBEAMS_BEAMS_SIZE );
-            // Decimals are formatted with the current culture, so the decimal separator can be a
-            // comma in some cultures. That comma would be read as a field separator in this
-            // comma-separated line.
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 3, TIMP014Bma360_MicBEAMS_BEAMS_HEIGHT );
+            // Decimals are formatted with the invariant culture, so the decimal separator is always
+            // a point and is never read as a field separator in this comma-separated line.
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 7, 3, TIMP014Bma360_MicBEAMS_BEAMS_HEIGHT );
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 4, TIMP014Bma360_MicBEAMS_BEAMS_ROTATION );
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 5, TIMP014Bma360_MicBEAMS_BEAMS_HIGH_PASS );
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 6, TIMP014Bma360_MicBEAMS_BEAMS_LOW_PASS );
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 7, TIMP014Bma360_MicBEAMS_BEAMS_HUM_FILTER );
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 8, TIMP014Bma360_MicBEAMS_BEAMS_OFF_ATTEN );
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 7, 8, TIMP014Bma360_MicBEAMS_BEAMS_OFF_ATTEN );
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 9, TIMP014Bma360_MicBEAMS_BEAMS_SENSITIVITY );
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 10, TIMP014Bma360_MicBEAMS_BEAMS_HOLD_TIME );
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 7, 11, TIMP014Bma360_MicBEAMS_BEAMS_MAX_ACTIVE );
@@ -929,7 +929,7 @@ namespace EPATimpProtocol_V8
                     }
                     case 3:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicBEAMS_BEAMS_HEIGHT );
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Bma360_MicBEAMS_BEAMS_HEIGHT );
                         break;
                     }
                     case 4:
@@ -954,7 +954,7 @@ namespace EPATimpProtocol_V8
                     }
                     case 8:
                     {
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014Bma360_MicBEAMS_BEAMS_OFF_ATTEN );
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Bma360_MicBEAMS_BEAMS_OFF_ATTEN );
                         break;
                     }
                     case 9:
@@ -1047,11 +1047,10 @@ ID_MaxParameterSize ;
             TIMP014Bma360_MicBEAMS_BEAMS_MAX_ACTIVE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014Bma360_MicBEAMS_BEAMS_LAST_ON, TIMP014Bma360_MicBEAMS_BEAMS_LAST_ON_MaxParameterSize, 
             TIMP014Bma360_MicBEAMS_BEAMS_LAST_ON.ToString().Length);
-            // The custom strings are appended without padding. SetEPACommandPayload reads a fixed
-            // 13 characters for each, so a shorter string moves every later field, unless it is
-            // padded elsewhere.
-            payload += TIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_ENABLED;
-            payload += TIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_ALLOCATED;
+            // The custom strings are padded with NUL characters to the fixed 13 characters that
+            // SetEPACommandPayload reads for each, so later fields keep their positions.
+            payload += TIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_ENABLED.PadRight((int)TIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_ENABLED_MaxParameterSize, '\0');
+            payload += TIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_ALLOCATED.PadRight((int)TIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_ALLOCATED_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_BEAMS, TIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_BEAMS_MaxParameterSize, 
             TIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_BEAMS.ToString().Length);
         }
