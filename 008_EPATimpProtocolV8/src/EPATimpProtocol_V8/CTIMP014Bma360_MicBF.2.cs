@@ -108,9 +108,12 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public override int GetHashCode()
         {
-            // The hash comes from the base implementation, not from any of the fields compared in
-            // Equals.
-            return base.GetHashCode();
+            // The hash comes from the mode and the ID, both of which are compared in Equals.
+            unchecked
+            {
+                return _TIMP014Bma360_MicBF.TIMP014Bma360_MicBF_BF_BF_MODE.GetHashCode() * 31 +
+                    _TIMP014Bma360_MicBF.ID.GetHashCode();
+            }
         }
     }
 }
