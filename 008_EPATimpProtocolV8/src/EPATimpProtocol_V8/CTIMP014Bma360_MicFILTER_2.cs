@@ -598,14 +598,14 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// TYPE and ENABLE are written as numbers sized to MaxParameterSize (3 and 6). The
-			// string fields are appended exactly as stored, with no padding, so their width in the
-			// payload equals their current length.
+			// string fields are padded with '\0' to their MaxParameterSize, so each keeps its fixed
+			// width in the payload.
 			payload = payload + C1Packet.ConvertNumberToString((int)TIMP014Bma360_MicFILTER_2_FILTER_2_TYPE, TIMP014Bma360_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP014Bma360_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
-			payload = payload + TIMP014Bma360_MicFILTER_2_FILTER_2_FCY;
-			payload = payload + TIMP014Bma360_MicFILTER_2_FILTER_2_GAIN;
-			payload = payload + TIMP014Bma360_MicFILTER_2_FILTER_2_SLOPE;
-			payload = payload + TIMP014Bma360_MicFILTER_2_FILTER_2_SFT;
-			payload = payload + TIMP014Bma360_MicFILTER_2_FILTER_2_BW;
+			payload = payload + TIMP014Bma360_MicFILTER_2_FILTER_2_FCY.PadRight((int)TIMP014Bma360_MicFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+			payload = payload + TIMP014Bma360_MicFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP014Bma360_MicFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+			payload = payload + TIMP014Bma360_MicFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP014Bma360_MicFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+			payload = payload + TIMP014Bma360_MicFILTER_2_FILTER_2_SFT.PadRight((int)TIMP014Bma360_MicFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+			payload = payload + TIMP014Bma360_MicFILTER_2_FILTER_2_BW.PadRight((int)TIMP014Bma360_MicFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString((int)TIMP014Bma360_MicFILTER_2_FILTER_2_ENABLE, TIMP014Bma360_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP014Bma360_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
 		}
 
