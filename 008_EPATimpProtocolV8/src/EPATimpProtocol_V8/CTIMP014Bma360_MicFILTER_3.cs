@@ -777,14 +777,13 @@ namespace EPATimpProtocol_V8
             // Numeric fields are written through C1Packet at their MaxParameterSize width: 3 for
             // type and 6 for enable.
             payload += C1Packet.ConvertNumberToString(TIMP014Bma360_MicFILTER_3_FILTER_3_TYPE, TIMP014Bma360_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP014Bma360_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
-            // String fields are appended as they are, with no padding. SetEPACommandPayload reads
-            // them at fixed widths of 10, 7, 7, 3 and 7, so each value must already fill its width
-            // for a payload to read back the same.
-            payload += TIMP014Bma360_MicFILTER_3_FILTER_3_FCY.ToString();
-            payload += TIMP014Bma360_MicFILTER_3_FILTER_3_GAIN.ToString();
-            payload += TIMP014Bma360_MicFILTER_3_FILTER_3_SLOPE.ToString();
-            payload += TIMP014Bma360_MicFILTER_3_FILTER_3_SFT.ToString();
-            payload += TIMP014Bma360_MicFILTER_3_FILTER_3_BW.ToString();
+            // String fields are padded with '\0' to the fixed widths of 10, 7, 7, 3 and 7 that
+            // SetEPACommandPayload reads, so a payload reads back the same.
+            payload += TIMP014Bma360_MicFILTER_3_FILTER_3_FCY.ToString().PadRight((int)TIMP014Bma360_MicFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+            payload += TIMP014Bma360_MicFILTER_3_FILTER_3_GAIN.ToString().PadRight((int)TIMP014Bma360_MicFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload += TIMP014Bma360_MicFILTER_3_FILTER_3_SLOPE.ToString().PadRight((int)TIMP014Bma360_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP014Bma360_MicFILTER_3_FILTER_3_SFT.ToString().PadRight((int)TIMP014Bma360_MicFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+            payload += TIMP014Bma360_MicFILTER_3_FILTER_3_BW.ToString().PadRight((int)TIMP014Bma360_MicFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP014Bma360_MicFILTER_3_FILTER_3_ENABLE, TIMP014Bma360_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP014Bma360_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
 
         }
