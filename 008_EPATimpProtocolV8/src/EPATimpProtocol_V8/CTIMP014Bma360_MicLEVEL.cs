@@ -509,9 +509,9 @@ namespace EPATimpProtocol_V8
 	        payload = payload + C1Packet.ConvertNumberToString(TIMP014Bma360_MicLEVEL_LEVEL_MUTE,TIMP014Bma360_MicLEVEL_LEVEL_MUTE_MaxParameterSize,TIMP014Bma360_MicLEVEL_LEVEL_MUTE.ToString().Length);
 	        payload = payload + C1Packet.ConvertNumberToString(TIMP014Bma360_MicLEVEL_LEVEL_MAX_GAIN,TIMP014Bma360_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize,TIMP014Bma360_MicLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 	        payload = payload + C1Packet.ConvertNumberToString(TIMP014Bma360_MicLEVEL_LEVEL_MIN_GAIN,TIMP014Bma360_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize,TIMP014Bma360_MicLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-	        // The label is appended unpadded, while SetEPACommandPayload reads it back as a fixed
-	        // 129-character field.
-	        payload = payload + TIMP014Bma360_MicLEVEL_LEVEL_LABEL;
+	        // The label is NUL-padded to the fixed 129-character field that SetEPACommandPayload
+	        // reads back.
+	        payload = payload + TIMP014Bma360_MicLEVEL_LEVEL_LABEL.PadRight((int)TIMP014Bma360_MicLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 	
 	    public virtual void SetEPACommandPayload(string payload)
