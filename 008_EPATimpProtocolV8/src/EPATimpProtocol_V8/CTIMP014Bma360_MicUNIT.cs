@@ -727,12 +727,12 @@ namespace EPATimpProtocol_V8
 		// **********************
         public virtual void GetEPACommandPayload(ref string payload)
 		{			
-			// Text fields are appended as they are, with no padding to the 32-character slot that
-			// SetEPACommandPayload reads back. Only a 32-character value keeps the later offsets
+			// Text fields are padded with NUL to the 32-character slot that
+			// SetEPACommandPayload reads back, so the later offsets stay
 			// aligned on a round trip.
-			payload += TIMP014Bma360_MicUNIT_UNIT_MODEL;
-			payload += TIMP014Bma360_MicUNIT_UNIT_SN;
-			payload += TIMP014Bma360_MicUNIT_UNIT_PCB_NUMBER;
+			payload += TIMP014Bma360_MicUNIT_UNIT_MODEL.PadRight((int)TIMP014Bma360_MicUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+			payload += TIMP014Bma360_MicUNIT_UNIT_SN.PadRight((int)TIMP014Bma360_MicUNIT_UNIT_SN_MaxParameterSize, '\0');
+			payload += TIMP014Bma360_MicUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP014Bma360_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
             // Each number is written into a slot of its MaxParameterSize, with the current digit
             // count given as the third argument.
             payload += C1Packet.ConvertNumberToString(TIMP014Bma360_MicUNIT_UNIT_SWITCH, TIMP014Bma360_MicUNIT_UNIT_SWITCH_MaxParameterSize, (TIMP014Bma360_MicUNIT_UNIT_SWITCH.ToString()).Length);
