@@ -339,12 +339,11 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Appends to whatever the caller already passed in, in the same MDO, APP, FPGA order
-            // that SetEPACommandPayload reads. No padding is added here, so a field shorter than
-            // 128 characters makes the result shorter than the 384 reported by
-            // GetEPAPayloadLength.
-            payload += _TIMP014Bma360_MicVERSION.TIMP014Bma360_MicVERSION_VERSION_MDO;
-            payload += _TIMP014Bma360_MicVERSION.TIMP014Bma360_MicVERSION_VERSION_APP;
-            payload += _TIMP014Bma360_MicVERSION.TIMP014Bma360_MicVERSION_VERSION_FPGA;		
+            // that SetEPACommandPayload reads. Each field is padded with NUL characters to its
+            // fixed width, so the result matches the 384 reported by GetEPAPayloadLength.
+            payload += _TIMP014Bma360_MicVERSION.TIMP014Bma360_MicVERSION_VERSION_MDO.PadRight((int)CTIMP014Bma360_MicVERSION.TIMP014Bma360_MicVERSION_VERSION_MDO_MaxParameterSize, '\0');
+            payload += _TIMP014Bma360_MicVERSION.TIMP014Bma360_MicVERSION_VERSION_APP.PadRight((int)CTIMP014Bma360_MicVERSION.TIMP014Bma360_MicVERSION_VERSION_APP_MaxParameterSize, '\0');
+            payload += _TIMP014Bma360_MicVERSION.TIMP014Bma360_MicVERSION_VERSION_FPGA.PadRight((int)CTIMP014Bma360_MicVERSION.TIMP014Bma360_MicVERSION_VERSION_FPGA_MaxParameterSize, '\0');		
         }
 
         public virtual void SetEPACommandPayload(string payload)
