@@ -351,10 +351,9 @@ namespace EPATimpProtocol_V8
           */
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The serial is appended exactly as stored. It is not padded to 32 characters here, so
-            // shorter serials make the payload shorter than the length reported by
-            // GetEPAPayloadLength.
-            payload += this.TIMP014Bma360_SpeakerEXP_EXP_SN; // Sub 9 
+            // The serial is padded with NUL characters to 32 characters, so the payload matches
+            // the length reported by GetEPAPayloadLength.
+            payload += this.TIMP014Bma360_SpeakerEXP_EXP_SN.PadRight((int)TIMP014Bma360_SpeakerEXP_EXP_SN_MaxParameterSize, '\0'); // Sub 9 
         }
 
         /**EPAComponentGeneratedConfigString
