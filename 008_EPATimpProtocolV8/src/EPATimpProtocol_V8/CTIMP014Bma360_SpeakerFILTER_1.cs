@@ -581,17 +581,17 @@ public class CTIMP014Bma360_SpeakerFILTER_1 : INotifyPropertyChanged
 
 	/// <summary>
 	/// Appends, never replaces, so the caller controls what comes before. The two numeric fields go
-	/// through C1Packet with their maximum sizes. The five string fields are appended exactly as
-	/// stored.
+	/// through C1Packet with their maximum sizes. The five string fields are padded with NUL to
+	/// their maximum sizes.
 	/// </summary>
 	public virtual void GetEPACommandPayload(ref string payload)
 	{
 		payload += C1Packet.ConvertNumberToString(TIMP014Bma360_SpeakerFILTER_1_FILTER_1_TYPE, TIMP014Bma360_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP014Bma360_SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length);
-		payload += TIMP014Bma360_SpeakerFILTER_1_FILTER_1_FCY;
-		payload += TIMP014Bma360_SpeakerFILTER_1_FILTER_1_GAIN;
-		payload += TIMP014Bma360_SpeakerFILTER_1_FILTER_1_SLOPE;
-		payload += TIMP014Bma360_SpeakerFILTER_1_FILTER_1_SFT;
-		payload += TIMP014Bma360_SpeakerFILTER_1_FILTER_1_BW;
+		payload += TIMP014Bma360_SpeakerFILTER_1_FILTER_1_FCY.PadRight((int)TIMP014Bma360_SpeakerFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+		payload += TIMP014Bma360_SpeakerFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP014Bma360_SpeakerFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+		payload += TIMP014Bma360_SpeakerFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP014Bma360_SpeakerFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+		payload += TIMP014Bma360_SpeakerFILTER_1_FILTER_1_SFT.PadRight((int)TIMP014Bma360_SpeakerFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+		payload += TIMP014Bma360_SpeakerFILTER_1_FILTER_1_BW.PadRight((int)TIMP014Bma360_SpeakerFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 		payload += C1Packet.ConvertNumberToString(TIMP014Bma360_SpeakerFILTER_1_FILTER_1_ENABLE, TIMP014Bma360_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP014Bma360_SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length);
 	}
 
