@@ -787,19 +787,19 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Writes the fields in the same order SetEPACommandPayload reads them. Only TYPE and
         /// ENABLE go through ConvertNumberToString with their maximum sizes. The five text fields
-        /// are appended as they are, with no padding, so they keep the widths the reader expects
-        /// only when each string already fills its width (FCY 10, GAIN 7, SLOPE 7, SFT 3, BW 7).
+        /// are padded on the right with NULs to the widths the reader expects (FCY 10, GAIN 7,
+        /// SLOPE 7, SFT 3, BW 7).
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // The third argument is the number of decimal digits in the value, for example 1 for 7
             // and 2 for 11.
             payload += C1Packet.ConvertNumberToString(TIMP014Bma360_SpeakerFILTER_2_FILTER_2_TYPE, TIMP014Bma360_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP014Bma360_SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length);
-            payload += TIMP014Bma360_SpeakerFILTER_2_FILTER_2_FCY;
-            payload += TIMP014Bma360_SpeakerFILTER_2_FILTER_2_GAIN;
-            payload += TIMP014Bma360_SpeakerFILTER_2_FILTER_2_SLOPE;
-            payload += TIMP014Bma360_SpeakerFILTER_2_FILTER_2_SFT;
-            payload += TIMP014Bma360_SpeakerFILTER_2_FILTER_2_BW;
+            payload += TIMP014Bma360_SpeakerFILTER_2_FILTER_2_FCY.PadRight((int)TIMP014Bma360_SpeakerFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload += TIMP014Bma360_SpeakerFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP014Bma360_SpeakerFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload += TIMP014Bma360_SpeakerFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP014Bma360_SpeakerFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP014Bma360_SpeakerFILTER_2_FILTER_2_SFT.PadRight((int)TIMP014Bma360_SpeakerFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload += TIMP014Bma360_SpeakerFILTER_2_FILTER_2_BW.PadRight((int)TIMP014Bma360_SpeakerFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP014Bma360_SpeakerFILTER_2_FILTER_2_ENABLE, TIMP014Bma360_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP014Bma360_SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
 
