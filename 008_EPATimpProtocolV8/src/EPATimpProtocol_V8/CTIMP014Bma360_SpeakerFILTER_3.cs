@@ -1054,18 +1054,18 @@ namespace EPATimpProtocol_V8
 
 		/// <summary>
 		/// Appends to payload in the order type, frequency, gain, slope, shift, bandwidth, enable.
-		/// The string fields are appended as stored, without padding to their MaxParameterSize.
+		/// The string fields are padded with NUL characters to their MaxParameterSize.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The third argument is the digit count of the value. For example, type 7 passes
 			// length 1 with width 3.
 			payload += C1Packet.ConvertNumberToString(TIMP014Bma360_SpeakerFILTER_3_FILTER_3_TYPE, TIMP014Bma360_SpeakerFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP014Bma360_SpeakerFILTER_3_FILTER_3_TYPE.ToString().Length);
-			payload += TIMP014Bma360_SpeakerFILTER_3_FILTER_3_FCY;
-			payload += TIMP014Bma360_SpeakerFILTER_3_FILTER_3_GAIN;
-			payload += TIMP014Bma360_SpeakerFILTER_3_FILTER_3_SLOPE;
-			payload += TIMP014Bma360_SpeakerFILTER_3_FILTER_3_SFT;
-			payload += TIMP014Bma360_SpeakerFILTER_3_FILTER_3_BW;
+			payload += TIMP014Bma360_SpeakerFILTER_3_FILTER_3_FCY.PadRight((int)TIMP014Bma360_SpeakerFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+			payload += TIMP014Bma360_SpeakerFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP014Bma360_SpeakerFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014Bma360_SpeakerFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP014Bma360_SpeakerFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014Bma360_SpeakerFILTER_3_FILTER_3_SFT.PadRight((int)TIMP014Bma360_SpeakerFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+			payload += TIMP014Bma360_SpeakerFILTER_3_FILTER_3_BW.PadRight((int)TIMP014Bma360_SpeakerFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP014Bma360_SpeakerFILTER_3_FILTER_3_ENABLE, TIMP014Bma360_SpeakerFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP014Bma360_SpeakerFILTER_3_FILTER_3_ENABLE.ToString().Length);
 		}
       
