@@ -537,16 +537,15 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// Only TYPE and ENABLE go through C1Packet sizing. The text fields are appended as
-			// they are, so a value shorter than its maximum size makes the payload shorter than
-			// GetEPAPayloadLength reports, and it moves every later field away from the offsets
-			// SetEPACommandPayload expects.
+			// Only TYPE and ENABLE go through C1Packet sizing. The text fields are padded with
+			// '\0' to their maximum size, so the payload matches the length GetEPAPayloadLength
+			// reports and the offsets SetEPACommandPayload expects.
 			payload += C1Packet.ConvertNumberToString(TIMP014Bma360_SpeakerFILTER_4_FILTER_4_TYPE, TIMP014Bma360_SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP014Bma360_SpeakerFILTER_4_FILTER_4_TYPE.ToString().Length);
-			payload += TIMP014Bma360_SpeakerFILTER_4_FILTER_4_FCY;
-			payload += TIMP014Bma360_SpeakerFILTER_4_FILTER_4_GAIN;
-			payload += TIMP014Bma360_SpeakerFILTER_4_FILTER_4_SLOPE;
-			payload += TIMP014Bma360_SpeakerFILTER_4_FILTER_4_SFT;
-			payload += TIMP014Bma360_SpeakerFILTER_4_FILTER_4_BW;
+			payload += TIMP014Bma360_SpeakerFILTER_4_FILTER_4_FCY.PadRight((int)TIMP014Bma360_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+			payload += TIMP014Bma360_SpeakerFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP014Bma360_SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014Bma360_SpeakerFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP014Bma360_SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014Bma360_SpeakerFILTER_4_FILTER_4_SFT.PadRight((int)TIMP014Bma360_SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+			payload += TIMP014Bma360_SpeakerFILTER_4_FILTER_4_BW.PadRight((int)TIMP014Bma360_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP014Bma360_SpeakerFILTER_4_FILTER_4_ENABLE, TIMP014Bma360_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP014Bma360_SpeakerFILTER_4_FILTER_4_ENABLE.ToString().Length);
 		}
 
