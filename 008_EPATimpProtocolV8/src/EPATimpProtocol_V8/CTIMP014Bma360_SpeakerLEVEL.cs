@@ -568,7 +568,7 @@ namespace EPATimpProtocol_V8
 		/// <summary>
 		/// This appends to the caller's string rather than replacing it. The numeric fields are
 		/// encoded in parameter order 1 to 5, each sized by its MaxParameterSize, and the label is
-		/// appended last as it stands.
+		/// appended last, padded with NUL characters to its MaxParameterSize.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
@@ -577,9 +577,9 @@ namespace EPATimpProtocol_V8
 			payload += C1Packet.ConvertNumberToString(TIMP014Bma360_SpeakerLEVEL_LEVEL_POLARITY, TIMP014Bma360_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, TIMP014Bma360_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN, TIMP014Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014Bma360_SpeakerLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN, TIMP014Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014Bma360_SpeakerLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			// The label is appended with its current length and no padding, while
-			// SetEPACommandPayload reads exactly 129 characters back.
-			payload += TIMP014Bma360_SpeakerLEVEL_LEVEL_LABEL;
+			// The label is padded with NUL characters to 129, matching the fixed
+			// 129 characters SetEPACommandPayload reads back.
+			payload += TIMP014Bma360_SpeakerLEVEL_LEVEL_LABEL.PadRight((int)TIMP014Bma360_SpeakerLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 		/// <summary>
 		/// Fields are read in parameter-number order using the same widths GetEPACommandPayload
