@@ -237,7 +237,15 @@ namespace EPATimpProtocol_V8
     
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (_TIMP014Bma360_Voice_LiftEXP.TIMP014Bma360_Voice_LiftEXP_EXP_SN == null ? 0 : _TIMP014Bma360_Voice_LiftEXP.TIMP014Bma360_Voice_LiftEXP_EXP_SN.GetHashCode());
+                hash = hash * 31 + _TIMP014Bma360_Voice_LiftEXP.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP014Bma360_Voice_LiftEXP.RmrLabel == null ? 0 : _TIMP014Bma360_Voice_LiftEXP.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_TIMP014Bma360_Voice_LiftEXP.RmrType == null ? 0 : _TIMP014Bma360_Voice_LiftEXP.RmrType.GetHashCode());
+                return hash;
+            }
         }
         #endregion
         #region Validity-Checking
