@@ -208,7 +208,15 @@ namespace EPATimpProtocol_V8
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP014Bma360_Voice_LiftINPUT_CHANNEL.TIMP014Bma360_Voice_LiftINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.GetHashCode();
+                hash = hash * 31 + _TIMP014Bma360_Voice_LiftINPUT_CHANNEL.ID.GetHashCode();
+                hash = hash * 31 + (_TIMP014Bma360_Voice_LiftINPUT_CHANNEL.RmrLabel != null ? _TIMP014Bma360_Voice_LiftINPUT_CHANNEL.RmrLabel.GetHashCode() : 0);
+                hash = hash * 31 + (_TIMP014Bma360_Voice_LiftINPUT_CHANNEL.RmrType != null ? _TIMP014Bma360_Voice_LiftINPUT_CHANNEL.RmrType.GetHashCode() : 0);
+                return hash;
+            }
         }
 
         virtual public bool IsValid()
