@@ -400,9 +400,9 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MUTE, TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MAX_GAIN, TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MIN_GAIN, TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014Bma360_Voice_LiftLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended as it stands, without padding to the 129 characters that
+            // The label is padded with NUL characters to the 129 characters that
             // SetEPACommandPayload reads back.
-            payload += TIMP014Bma360_Voice_LiftLEVEL_LEVEL_LABEL;
+            payload += TIMP014Bma360_Voice_LiftLEVEL_LEVEL_LABEL.PadRight((int)TIMP014Bma360_Voice_LiftLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
