@@ -1191,9 +1191,9 @@ public virtual void GetEPAPayloadLength(ref string payloadLength)
 }
 
 /// <summary>
-/// Appends the numeric fields, each formatted to its MaxParameterSize slot, then the four strings
-/// exactly as stored. The strings are not padded here, so a mute text shorter than 200 characters
-/// makes the payload shorter than SetEPACommandPayload expects to read back.
+/// Appends the numeric fields, each formatted to its MaxParameterSize slot, then the four strings,
+/// each padded with NUL characters to its MaxParameterSize slot so that SetEPACommandPayload reads
+/// them back at fixed offsets.
 /// </summary>
 public virtual void GetEPACommandPayload(ref string payload)
 {
@@ -1205,10 +1205,10 @@ public virtual void GetEPACommandPayload(ref string payload)
 	payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicBF_BF_ZONE_4, TIMP014CT_Beamforming_MicBF_BF_ZONE_4_MaxParameterSize, TIMP014CT_Beamforming_MicBF_BF_ZONE_4.ToString().Length);
 	payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicBF_BF_ZONE_5, TIMP014CT_Beamforming_MicBF_BF_ZONE_5_MaxParameterSize, TIMP014CT_Beamforming_MicBF_BF_ZONE_5.ToString().Length);
 	payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicBF_BF_ZONE_6, TIMP014CT_Beamforming_MicBF_BF_ZONE_6_MaxParameterSize, TIMP014CT_Beamforming_MicBF_BF_ZONE_6.ToString().Length);
-	payload += TIMP014CT_Beamforming_MicBF_BF_MUTE_ON;
-	payload += TIMP014CT_Beamforming_MicBF_BF_MUTE_OFF;
-	payload += TIMP014CT_Beamforming_MicBF_BF_SER_NUMBER;
-	payload += TIMP014CT_Beamforming_MicBF_BF_PCB_NUMBER;
+	payload += TIMP014CT_Beamforming_MicBF_BF_MUTE_ON.PadRight((int)TIMP014CT_Beamforming_MicBF_BF_MUTE_ON_MaxParameterSize, '\0');
+	payload += TIMP014CT_Beamforming_MicBF_BF_MUTE_OFF.PadRight((int)TIMP014CT_Beamforming_MicBF_BF_MUTE_OFF_MaxParameterSize, '\0');
+	payload += TIMP014CT_Beamforming_MicBF_BF_SER_NUMBER.PadRight((int)TIMP014CT_Beamforming_MicBF_BF_SER_NUMBER_MaxParameterSize, '\0');
+	payload += TIMP014CT_Beamforming_MicBF_BF_PCB_NUMBER.PadRight((int)TIMP014CT_Beamforming_MicBF_BF_PCB_NUMBER_MaxParameterSize, '\0');
 }
 /// <summary>
 /// Parses a payload laid out as GetEPACommandPayload writes it: seven numeric slots of 3 characters
