@@ -586,15 +586,14 @@ namespace EPATimpProtocol_V8
         {
             // The field order here must match SetEPACommandPayload, which reads slices in this
             // same order. TYPE and ENABLE go through C1Packet with their MaxParameterSize. The
-            // string fields are appended as they are, with no padding to their MaxParameterSize. A
-            // string shorter than its size therefore shifts every later field when the payload is
-            // read back by fixed offsets.
+            // string fields are padded with NUL characters to their MaxParameterSize, so the
+            // payload can be read back by fixed offsets.
             payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_TYPE, TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
-            payload += TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_FCY;
-            payload += TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_GAIN;
-            payload += TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE;
-            payload += TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_SFT;
-            payload += TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_BW;
+            payload += TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_FCY.PadRight((int)TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+            payload += TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload += TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_SFT.PadRight((int)TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+            payload += TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_BW.PadRight((int)TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE, TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP014CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
 
