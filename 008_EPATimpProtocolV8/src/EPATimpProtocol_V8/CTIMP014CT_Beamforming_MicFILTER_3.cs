@@ -547,18 +547,17 @@ namespace EPATimpProtocol_V8
 		}
 		/// <summary>
 		/// Appends to the existing payload text rather than replacing it. The number fields are
-		/// formatted to their MaxParameterSize widths. The text fields are appended as stored, with
-		/// no padding here, so the reader's fixed offsets only line up when each text field already
-		/// fills its width.
+		/// formatted to their MaxParameterSize widths. The text fields are padded on the right with
+		/// '\0' to their MaxParameterSize widths, which the reader strips again.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_TYPE, TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
-			payload += TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_FCY;
-			payload += TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_GAIN;
-			payload += TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE;
-			payload += TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SFT;
-			payload += TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_BW;
+			payload += TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_FCY.PadRight((int)TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+			payload += TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SFT.PadRight((int)TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+			payload += TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_BW.PadRight((int)TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE, TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP014CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
 		} 
 
