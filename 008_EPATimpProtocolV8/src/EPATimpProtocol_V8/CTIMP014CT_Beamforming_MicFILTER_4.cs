@@ -795,18 +795,18 @@ namespace EPATimpProtocol_V8
 
 		/// <summary>
 		/// Appends to the existing payload rather than replacing it. TYPE and ENABLE go through
-		/// ConvertNumberToString with their maximum sizes 3 and 6. The five strings are appended
-		/// exactly as stored, without padding here, while SetEPACommandPayload reads them back at
-		/// the fixed widths 10, 7, 7, 3 and 7.
+		/// ConvertNumberToString with their maximum sizes 3 and 6. The five strings are padded
+		/// with NULs to the fixed widths 10, 7, 7, 3 and 7 at which SetEPACommandPayload reads
+		/// them back.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicFILTER_4_FILTER_4_TYPE, TIMP014CT_Beamforming_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP014CT_Beamforming_MicFILTER_4_FILTER_4_TYPE.ToString().Length);
-			payload += TIMP014CT_Beamforming_MicFILTER_4_FILTER_4_FCY;
-			payload += TIMP014CT_Beamforming_MicFILTER_4_FILTER_4_GAIN;
-			payload += TIMP014CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE;
-			payload += TIMP014CT_Beamforming_MicFILTER_4_FILTER_4_SFT;
-			payload += TIMP014CT_Beamforming_MicFILTER_4_FILTER_4_BW;
+			payload += TIMP014CT_Beamforming_MicFILTER_4_FILTER_4_FCY.PadRight(10, '\0');
+			payload += TIMP014CT_Beamforming_MicFILTER_4_FILTER_4_GAIN.PadRight(7, '\0');
+			payload += TIMP014CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE.PadRight(7, '\0');
+			payload += TIMP014CT_Beamforming_MicFILTER_4_FILTER_4_SFT.PadRight(3, '\0');
+			payload += TIMP014CT_Beamforming_MicFILTER_4_FILTER_4_BW.PadRight(7, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE, TIMP014CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP014CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE.ToString().Length);
 		}
 
