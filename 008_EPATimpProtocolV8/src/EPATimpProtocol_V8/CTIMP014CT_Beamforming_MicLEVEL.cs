@@ -725,14 +725,13 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The numbers use widths 8, 3, 6 and 6, taken from the MaxParameterSize constants, and
-			// each value's text length is passed along with them. The label is appended as it
-			// stands without padding, while SetEPACommandPayload expects a 129-character label
-			// field.
+			// each value's text length is passed along with them. The label is padded with NUL
+			// characters to the 129-character label field that SetEPACommandPayload expects.
 			payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicLEVEL_LEVEL_GAIN, TIMP014CT_Beamforming_MicLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP014CT_Beamforming_MicLEVEL_LEVEL_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicLEVEL_LEVEL_MUTE, TIMP014CT_Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014CT_Beamforming_MicLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN, TIMP014CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN, TIMP014CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			payload += TIMP014CT_Beamforming_MicLEVEL_LEVEL_LABEL;
+			payload += TIMP014CT_Beamforming_MicLEVEL_LEVEL_LABEL.PadRight((int)TIMP014CT_Beamforming_MicLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 		#endregion
 
