@@ -430,7 +430,16 @@ namespace EPATimpProtocol_V8
         
         public override int GetHashCode ()
         {
-            int result = base.GetHashCode();
+            int result = 17;
+            unchecked
+            {
+                result = result * 31 + this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_MODE.GetHashCode();
+                result = result * 31 + this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT.GetHashCode();
+                result = result * 31 + this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_ENABLE.GetHashCode();
+                result = result * 31 + this._TIMP014CT_Beamforming_MicLOCATE.ID.GetHashCode();
+                result = result * 31 + (this._TIMP014CT_Beamforming_MicLOCATE.RmrLabel ?? string.Empty).GetHashCode();
+                result = result * 31 + (this._TIMP014CT_Beamforming_MicLOCATE.RmrType ?? string.Empty).GetHashCode();
+            }
             return result;
         }
 
