@@ -730,9 +730,9 @@ namespace EPATimpProtocol_V8
         {
 			// Appends to whatever the caller passed in, so the caller decides the starting
 			// content. Order must match the field order that SetEPACommandPayload reads.
-			payload += this.TIMP014CT_Beamforming_MicUNIT_UNIT_MODEL;
-			payload += this.TIMP014CT_Beamforming_MicUNIT_UNIT_SN;
-			payload += this.TIMP014CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER;
+			payload += this.TIMP014CT_Beamforming_MicUNIT_UNIT_MODEL.PadRight((int)CTIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+			payload += this.TIMP014CT_Beamforming_MicUNIT_UNIT_SN.PadRight((int)CTIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_SN_MaxParameterSize, '\0');
+			payload += this.TIMP014CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER.PadRight((int)CTIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
 			// Each numeric field is written with its MaxParameterSize of 6 and its own digit
 			// count, for example 1 digit for a value of 1.
 			payload += C1Packet.ConvertNumberToString(this.TIMP014CT_Beamforming_MicUNIT_UNIT_SWITCH, CTIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_SWITCH_MaxParameterSize, this.TIMP014CT_Beamforming_MicUNIT_UNIT_SWITCH.ToString().Length);
