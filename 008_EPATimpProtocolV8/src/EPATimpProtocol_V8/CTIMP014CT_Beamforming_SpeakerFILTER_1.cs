@@ -832,15 +832,15 @@ using PelreTix;
 			// Filter 1 TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE
 			payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length);
 			// Filter 1 TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY
-			payload += TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY;
+			payload += TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
 			// Filter 1 TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN
-			payload += TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN;
+			payload += TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
 			// Filter 1 TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE
-			payload += TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE;
+			payload += TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
 			// Filter 1 TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT
-			payload += TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT;
+			payload += TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
 			// Filter 1 TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW
-			payload += TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW;
+			payload += TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 			// Filter 1 TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE
 			payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP014CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length);
 		}
