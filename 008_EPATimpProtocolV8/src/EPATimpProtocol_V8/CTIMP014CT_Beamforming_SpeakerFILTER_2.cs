@@ -626,11 +626,11 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE, TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length);
-            payload += TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY;
-            payload += TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN;
-            payload += TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE;
-            payload += TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT;
-            payload += TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW;
+            payload += TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload += TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload += TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload += TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE, TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP014CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
 
