@@ -674,15 +674,15 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // The numeric fields go through C1Packet.ConvertNumberToString with their max width.
-            // The string fields below are appended as they stand, with no padding.
+            // The string fields below are padded with NUL characters to their max width.
             payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE, TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE.ToString().Length);
             // Field order here must match the read order in SetEPACommandPayload: TYPE, FCY, GAIN,
             // SLOPE, SFT, BW, ENABLE.
-            payload += TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY; 
-            payload += TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN; 
-            payload += TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE; 
-            payload += TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT; 
-            payload += TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW; 
+            payload += TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0'); 
+            payload += TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0'); 
+            payload += TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0'); 
+            payload += TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0'); 
+            payload += TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW_MaxParameterSize, '\0'); 
             payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE, TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP014CT_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE.ToString().Length);
         }
 
