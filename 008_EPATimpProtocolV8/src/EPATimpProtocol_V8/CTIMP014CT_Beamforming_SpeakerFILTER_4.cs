@@ -725,14 +725,14 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPACommandPayload(ref string payload) {   
       
       // Only TYPE and ENABLE are converted to a sized number field; the five text fields are
-      // appended as they stand. Any text shorter than its MaxParameterSize moves every later field
-      // relative to the fixed offsets that SetEPACommandPayload reads.
+      // padded with '\0' to their MaxParameterSize, so every field stays at the fixed offsets
+      // that SetEPACommandPayload reads.
       payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE, TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE.ToString().Length);
-      payload += TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY;
-      payload += TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN;
-      payload += TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE;
-      payload += TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT;
-      payload += TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW;
+      payload += TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+      payload += TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+      payload += TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+      payload += TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+      payload += TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW.PadRight((int)TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
       payload += C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE, TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE.ToString().Length);
     }
 
