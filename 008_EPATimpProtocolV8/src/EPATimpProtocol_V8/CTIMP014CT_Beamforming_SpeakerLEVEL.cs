@@ -771,8 +771,8 @@ payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP014CT_Beamformin
 payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
 payload = payload + C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 payload = payload + C1Packet.ConvertNumberToString(TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-// The label goes last and is appended as it stands, after the 25 characters of numeric fields.
-payload = payload + TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL;
+// The label goes last, padded with NUL to its fixed width, after the 25 characters of numeric fields.
+payload = payload + TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL.PadRight((int)TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 }
 
 /// <summary>
