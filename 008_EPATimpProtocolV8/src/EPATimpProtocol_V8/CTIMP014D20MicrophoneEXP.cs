@@ -373,9 +373,9 @@ public class CTIMP014D20MicrophoneEXP : INotifyPropertyChanged
 	/// <param name="payload">String that information should be appended to.</param>
 	public virtual void GetEPACommandPayload(ref string payload)
 	{
-		// The serial is appended as stored, without padding to 32 characters. The length can
-		// therefore be shorter than the 32 reported by GetEPAPayloadLength.
-		payload += TIMP014D20MicrophoneEXP_EXP_SN;
+		// The serial is padded with NULs to 32 characters, the length reported by
+		// GetEPAPayloadLength.
+		payload += TIMP014D20MicrophoneEXP_EXP_SN.PadRight((int)TIMP014D20MicrophoneEXP_EXP_SN_MaxParameterSize, '\0');
 	}
 
 	/// <summary>
