@@ -755,8 +755,8 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(this.TIMP014D20MicrophoneLEVEL_LEVEL_MAX_GAIN, TIMP014D20MicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP014D20MicrophoneLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP014D20MicrophoneLEVEL_LEVEL_MIN_GAIN, TIMP014D20MicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP014D20MicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP014D20MicrophoneLEVEL_LEVEL_MODE, TIMP014D20MicrophoneLEVEL_LEVEL_MODE_MaxParameterSize, this.TIMP014D20MicrophoneLEVEL_LEVEL_MODE.ToString().Length);
-            // The label is appended without padding to its 129-character width.
-            payload += this.TIMP014D20MicrophoneLEVEL_LEVEL_LABEL;
+            // The label is padded with '\0' to its 129-character width.
+            payload += this.TIMP014D20MicrophoneLEVEL_LEVEL_LABEL.PadRight((int)TIMP014D20MicrophoneLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
