@@ -311,18 +311,18 @@ namespace EPATimpProtocol_V8
         }
 
         /// <summary>
-        /// The fields are appended with no padding, so the result is 96 characters only when each
-        /// field is exactly 32 long; shorter values shift every field after them.
+        /// Each field is padded with NUL characters to 32, so the fields sit at fixed offsets and
+        /// the result is 96 characters long.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Appends to the existing payload rather than replacing it, so the caller must pass in
             // an empty or prefix string.
-            payload += this.TIMP014D20MicrophoneUNIT_UNIT_MODEL;
+            payload += this.TIMP014D20MicrophoneUNIT_UNIT_MODEL.PadRight((int)TIMP014D20MicrophoneUNIT_UNIT_MODEL_MaxParameterSize, '\0');
 
-            payload += this.TIMP014D20MicrophoneUNIT_UNIT_SN;
+            payload += this.TIMP014D20MicrophoneUNIT_UNIT_SN.PadRight((int)TIMP014D20MicrophoneUNIT_UNIT_SN_MaxParameterSize, '\0');
 
-            payload += this.TIMP014D20MicrophoneUNIT_UNIT_PCB_NUMBER;
+            payload += this.TIMP014D20MicrophoneUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP014D20MicrophoneUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
