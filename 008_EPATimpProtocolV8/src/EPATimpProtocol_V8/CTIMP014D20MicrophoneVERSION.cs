@@ -235,9 +235,8 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The version text is appended unpadded, so it fills all 128 payload bytes only when
-            // it is exactly 128 characters long.
-            payload += this.TIMP014D20MicrophoneVERSION_VERSION_APP_TX;
+            // The version text is padded with NUL characters so it fills all 128 payload bytes.
+            payload += this.TIMP014D20MicrophoneVERSION_VERSION_APP_TX.PadRight((int)TIMP014D20MicrophoneVERSION_VERSION_APP_TX_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
