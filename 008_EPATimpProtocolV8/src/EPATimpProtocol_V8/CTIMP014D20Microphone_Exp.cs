@@ -290,7 +290,13 @@ namespace EPATimpProtocol_V8
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = (int)_TIMP014D20Microphone_Exp.ID;
+                hash = hash * 31 + (_TIMP014D20Microphone_Exp.RmrLabel == null ? 0 : _TIMP014D20Microphone_Exp.RmrLabel.GetHashCode());
+                hash = hash * 31 + (_TIMP014D20Microphone_Exp.RmrType == null ? 0 : _TIMP014D20Microphone_Exp.RmrType.GetHashCode());
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
