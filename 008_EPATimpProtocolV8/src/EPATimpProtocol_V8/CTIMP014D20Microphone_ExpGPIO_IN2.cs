@@ -274,7 +274,13 @@ namespace EPATimpProtocol_V8
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			int hash = 17;
+			hash = hash * 31 + _TIMP014D20Microphone_ExpGPIO_IN2.TIMP014D20Microphone_ExpGPIO_IN2_GPIO_IN2_MODE.GetHashCode();
+			hash = hash * 31 + _TIMP014D20Microphone_ExpGPIO_IN2.TIMP014D20Microphone_ExpGPIO_IN2_GPIO_IN2_STATE.GetHashCode();
+			hash = hash * 31 + _TIMP014D20Microphone_ExpGPIO_IN2.ID.GetHashCode();
+			hash = hash * 31 + (_TIMP014D20Microphone_ExpGPIO_IN2.RmrLabel?.GetHashCode() ?? 0);
+			hash = hash * 31 + (_TIMP014D20Microphone_ExpGPIO_IN2.RmrType?.GetHashCode() ?? 0);
+			return hash;
 		}
 
 		public virtual bool IsValid()
