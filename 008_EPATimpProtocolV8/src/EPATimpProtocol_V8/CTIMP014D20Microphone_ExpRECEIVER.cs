@@ -575,7 +575,7 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			//Begin Payload
-			payload += TIMP014D20Microphone_ExpRECEIVER_RECEIVER_NAME;
+			payload += TIMP014D20Microphone_ExpRECEIVER_RECEIVER_NAME.PadRight((Int32)TIMP014D20Microphone_ExpRECEIVER_RECEIVER_NAME_MaxParameterSize, '\0');
 			// Each number is handed to the helper with its field width from MaxParameterSize and
 			// the length of its decimal text. For example, a timer of 5 has text length 1 and
 			// field width 4.
