@@ -584,14 +584,14 @@ namespace EPATimpProtocol_V8
 		/// <summary>
 		/// Fields are appended in parameter order. Numbers go through
 		/// C1Packet.ConvertNumberToString with their MaxParameterSize width, while name and key are
-		/// appended as they are. SetEPACommandPayload reads the fields back in this same order.
+		/// padded with NUL to their MaxParameterSize width. SetEPACommandPayload reads the fields back in this same order.
 		/// </summary>
 		public virtual void GetEPACommandPayload( ref string payload )
 		{
-			payload += TIMP014D20Microphone_ExpSLOT1_SLOT1_NAME;
+			payload += TIMP014D20Microphone_ExpSLOT1_SLOT1_NAME.PadRight( (int)TIMP014D20Microphone_ExpSLOT1_SLOT1_NAME_MaxParameterSize, '\0' );
 			payload += C1Packet.ConvertNumberToString( TIMP014D20Microphone_ExpSLOT1_SLOT1_RF_CHAN_NUM, TIMP014D20Microphone_ExpSLOT1_SLOT1_RF_CHAN_NUM_MaxParameterSize, TIMP014D20Microphone_ExpSLOT1_SLOT1_RF_CHAN_NUM.ToString().Length );
 			payload += C1Packet.ConvertNumberToString( TIMP014D20Microphone_ExpSLOT1_SLOT1_TOUR_MODE, TIMP014D20Microphone_ExpSLOT1_SLOT1_TOUR_MODE_MaxParameterSize, TIMP014D20Microphone_ExpSLOT1_SLOT1_TOUR_MODE.ToString().Length );
-			payload += TIMP014D20Microphone_ExpSLOT1_SLOT1_KEY;
+			payload += TIMP014D20Microphone_ExpSLOT1_SLOT1_KEY.PadRight( (int)TIMP014D20Microphone_ExpSLOT1_SLOT1_KEY_MaxParameterSize, '\0' );
 			payload += C1Packet.ConvertNumberToString( TIMP014D20Microphone_ExpSLOT1_SLOT1_OUTPUT_MUTE, TIMP014D20Microphone_ExpSLOT1_SLOT1_OUTPUT_MUTE_MaxParameterSize, TIMP014D20Microphone_ExpSLOT1_SLOT1_OUTPUT_MUTE.ToString().Length );
 			payload += C1Packet.ConvertNumberToString( TIMP014D20Microphone_ExpSLOT1_SLOT1_OUTPUT_LEVEL, TIMP014D20Microphone_ExpSLOT1_SLOT1_OUTPUT_LEVEL_MaxParameterSize, TIMP014D20Microphone_ExpSLOT1_SLOT1_OUTPUT_LEVEL.ToString().Length );
 		}
