@@ -769,10 +769,10 @@ namespace EPATimpProtocol_V8
 		//returns command payload for a class instance
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload = payload + TIMP014D20Microphone_ExpSLOT2_SLOT2_NAME;
+			payload = payload + TIMP014D20Microphone_ExpSLOT2_SLOT2_NAME.PadRight((Int32)TIMP014D20Microphone_ExpSLOT2_SLOT2_NAME_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM, TIMP014D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM_MaxParameterSize, TIMP014D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE, TIMP014D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE_MaxParameterSize, TIMP014D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE.ToString().Length);
-			payload = payload + TIMP014D20Microphone_ExpSLOT2_SLOT2_KEY;
+			payload = payload + TIMP014D20Microphone_ExpSLOT2_SLOT2_KEY.PadRight((Int32)TIMP014D20Microphone_ExpSLOT2_SLOT2_KEY_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE, TIMP014D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE_MaxParameterSize, TIMP014D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE.ToString().Length);
 			payload = payload + C1Packet.ConvertNumberToString(TIMP014D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL, TIMP014D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL_MaxParameterSize, TIMP014D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL.ToString().Length);
 		}
