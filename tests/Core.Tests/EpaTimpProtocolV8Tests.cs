@@ -45,20 +45,18 @@ namespace Core.Tests
             level.GetEPAMacroString("M", 2, 2, ref macro);
             Assert.Equal(string.Empty, macro);
 
-            // The text fields go into the payload as they stand (unpadded), so the read-back below
-            // uses empty ones and pads the whole payload to its declared width.
-            level.LEVEL_LABEL = "";
             string length = string.Empty;
             level.GetEPAPayloadLength(ref length);
             string payload = string.Empty;
             level.GetEPACommandPayload(ref payload);
-            payload = payload.PadRight(int.Parse(length), '\0');
+            Assert.Equal(int.Parse(length), payload.Length);
 
             var back = new CTIMP013MicrophoneLEVEL();
             back.SetEPACommandPayload(payload);
             Assert.Equal(20m, back.LEVEL_GAIN_FINE);
             Assert.Equal(-65m, back.LEVEL_MIN_GAIN);
             Assert.Equal(1, back.LEVEL_MUTE);
+            Assert.Equal("Podium", back.LEVEL_LABEL);
         }
 
         [Fact]
