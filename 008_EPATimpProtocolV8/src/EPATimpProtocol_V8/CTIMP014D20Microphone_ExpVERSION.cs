@@ -669,13 +669,12 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The texts are joined as they are, with no padding to 129 characters. A reader that
-            // cuts fixed 129-character slices only gets the fields back when each text is exactly
-            // that long.
-            payload = payload + TIMP014D20Microphone_ExpVERSION_VERSION_MDO;
-            payload = payload + TIMP014D20Microphone_ExpVERSION_VERSION_FPGA;
-            payload = payload + TIMP014D20Microphone_ExpVERSION_VERSION_APP_RX_MASTER;
-            payload = payload + TIMP014D20Microphone_ExpVERSION_VERSION_APP_RX_SLAVE;
+            // Each text is padded with NUL characters to 129 characters, so a reader that cuts
+            // fixed 129-character slices gets the fields back.
+            payload = payload + TIMP014D20Microphone_ExpVERSION_VERSION_MDO.PadRight((int)TIMP014D20Microphone_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+            payload = payload + TIMP014D20Microphone_ExpVERSION_VERSION_FPGA.PadRight((int)TIMP014D20Microphone_ExpVERSION_VERSION_FPGA_MaxParameterSize, '\0');
+            payload = payload + TIMP014D20Microphone_ExpVERSION_VERSION_APP_RX_MASTER.PadRight((int)TIMP014D20Microphone_ExpVERSION_VERSION_APP_RX_MASTER_MaxParameterSize, '\0');
+            payload = payload + TIMP014D20Microphone_ExpVERSION_VERSION_APP_RX_SLAVE.PadRight((int)TIMP014D20Microphone_ExpVERSION_VERSION_APP_RX_SLAVE_MaxParameterSize, '\0');
         }
 
         /// <summary>
