@@ -802,8 +802,8 @@ namespace EPATimpProtocol_V8
                 TIMP014FaderLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014FaderLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString((Decimal) TIMP014FaderLEVEL_LEVEL_MIN_GAIN,
                 TIMP014FaderLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014FaderLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended as is, after the four numeric fields.
-            payload += TIMP014FaderLEVEL_LEVEL_LABEL;
+            // The label is appended after the four numeric fields, NUL-padded to its fixed width.
+            payload += TIMP014FaderLEVEL_LEVEL_LABEL.PadRight((int) TIMP014FaderLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
         /// <summary>
         /// Sets the properties from the cresnet payload provided as a sequence of bytes
