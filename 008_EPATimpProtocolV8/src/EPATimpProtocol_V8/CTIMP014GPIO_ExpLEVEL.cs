@@ -299,8 +299,8 @@ namespace EPATimpProtocol_V8
             // The LED value is written into a field of MaxParameterSize (3) characters, so the
             // label always starts at offset 3.
             payload = payload + C1Packet.ConvertNumberToString(TIMP014GPIO_ExpLEVEL_LEVEL_LED, TIMP014GPIO_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP014GPIO_ExpLEVEL_LEVEL_LED.ToString().Length);
-            // The label is appended as it is and is not padded to 129 characters here.
-            payload = payload + TIMP014GPIO_ExpLEVEL_LEVEL_LABEL;
+            // The label is padded with NUL characters to 129 characters.
+            payload = payload + TIMP014GPIO_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP014GPIO_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
