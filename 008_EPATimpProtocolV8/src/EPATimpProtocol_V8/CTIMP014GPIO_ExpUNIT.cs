@@ -434,7 +434,17 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP014GPIO_ExpUNIT.TIMP014GPIO_ExpUNIT_UNIT_MODEL.GetHashCode();
+                hash = hash * 31 + _TIMP014GPIO_ExpUNIT.TIMP014GPIO_ExpUNIT_UNIT_SN.GetHashCode();
+                hash = hash * 31 + _TIMP014GPIO_ExpUNIT.TIMP014GPIO_ExpUNIT_UNIT_PCB_NUMBER.GetHashCode();
+                hash = hash * 31 + _TIMP014GPIO_ExpUNIT.ID.GetHashCode();
+                hash = hash * 31 + _TIMP014GPIO_ExpUNIT.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP014GPIO_ExpUNIT.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
@@ -501,14 +511,14 @@ namespace EPATimpProtocol_V8
         }
 
         /// <summary>
-        /// The fields are appended to whatever payload already holds, in parameter order. No
-        /// padding is added, so the length added is the sum of the current string lengths.
+        /// The fields are appended to whatever payload already holds, in parameter order. Each
+        /// field is padded with NUL characters to 32, so 96 characters are added.
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         {
-            payload += TIMP014GPIO_ExpUNIT_UNIT_MODEL;
-            payload += TIMP014GPIO_ExpUNIT_UNIT_SN;
-            payload += TIMP014GPIO_ExpUNIT_UNIT_PCB_NUMBER;
+            payload += TIMP014GPIO_ExpUNIT_UNIT_MODEL.PadRight(32, '\0');
+            payload += TIMP014GPIO_ExpUNIT_UNIT_SN.PadRight(32, '\0');
+            payload += TIMP014GPIO_ExpUNIT_UNIT_PCB_NUMBER.PadRight(32, '\0');
         }
 
         /// <summary>
