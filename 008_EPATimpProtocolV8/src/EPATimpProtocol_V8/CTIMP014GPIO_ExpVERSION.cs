@@ -485,14 +485,14 @@ namespace EPATimpProtocol_V8
         }
 
         /// <summary>
-        /// Appends MDO, APP, FPGA to the existing payload without padding. The length added equals
-        /// the current string lengths, not 384, unless each string is exactly 128 characters.
+        /// Appends MDO, APP, FPGA to the existing payload, each NUL-padded to its 128-character
+        /// slot, so the length added is 384.
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         {
-            payload += TIMP014GPIO_ExpVERSION_VERSION_MDO;
-            payload += TIMP014GPIO_ExpVERSION_VERSION_APP;
-            payload += TIMP014GPIO_ExpVERSION_VERSION_FPGA;
+            payload += TIMP014GPIO_ExpVERSION_VERSION_MDO.PadRight(128, '\0');
+            payload += TIMP014GPIO_ExpVERSION_VERSION_APP.PadRight(128, '\0');
+            payload += TIMP014GPIO_ExpVERSION_VERSION_FPGA.PadRight(128, '\0');
         }
 
         public virtual void SetEPACommandPayload(String payload)
