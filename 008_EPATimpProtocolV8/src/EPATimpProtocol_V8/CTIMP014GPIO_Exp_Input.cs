@@ -786,10 +786,9 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-                // Appends the serial as it stands, with no padding to 32 characters. A serial
-                // shorter than 32 therefore makes a payload shorter than the 32 that
-                // SetEPACommandPayload reads.
-                payload += TIMP014GPIO_Exp_InputEXP_EXP_SN;
+                // Appends the serial padded with '\0' to 32 characters, so the payload always
+                // holds the full 32-character field that SetEPACommandPayload reads.
+                payload += TIMP014GPIO_Exp_InputEXP_EXP_SN.PadRight(32, '\0');
         }
 
      
