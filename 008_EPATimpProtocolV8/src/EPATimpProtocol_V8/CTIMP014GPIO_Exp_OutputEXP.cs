@@ -350,12 +350,12 @@ namespace EPATimpProtocol_V8
 		}
 
 		/// <summary>
-		/// The serial is appended to any existing payload exactly as stored, with no padding to 32
+		/// The serial is appended to any existing payload, padded with NUL characters to 32
 		/// characters.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload = payload + TIMP014GPIO_Exp_OutputEXP_EXP_SN;
+			payload = payload + TIMP014GPIO_Exp_OutputEXP_EXP_SN.PadRight((int)TIMP014GPIO_Exp_OutputEXP_EXP_SN_MaxParameterSize, (char)0);
 		}
 
 		/// <summary>
