@@ -341,9 +341,9 @@ public class CTIMP014GPIO_Exp_OutputLEVEL : INotifyPropertyChanged
 
     public virtual void GetEPACommandPayload(ref string payload)
     {
-        // Appends the label as it is, with no padding to the 129-character width that
+        // Appends the label padded with NUL characters to the 129-character width that
         // SetEPACommandPayload reads back.
-        payload += TIMP014GPIO_Exp_OutputLEVEL_LEVEL_LABEL;
+        payload += TIMP014GPIO_Exp_OutputLEVEL_LEVEL_LABEL.PadRight(129, '\0');
     }
 
     public virtual void SetEPACommandPayload(string payload)
