@@ -257,7 +257,15 @@ namespace EPATimpProtocol_V8
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _TIMP014MicrophoneEBUSS.TIMP014MicrophoneEBUSS_EBUSS_CHAN.GetHashCode();
+				hash = hash * 31 + _TIMP014MicrophoneEBUSS.ID.GetHashCode();
+				hash = hash * 31 + _TIMP014MicrophoneEBUSS.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP014MicrophoneEBUSS.RmrType.GetHashCode();
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
