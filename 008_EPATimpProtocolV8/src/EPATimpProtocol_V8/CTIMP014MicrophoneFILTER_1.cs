@@ -729,16 +729,16 @@ public class CTIMP014MicrophoneFILTER_1: INotifyPropertyChanged
     public virtual void GetEPACommandPayload(ref string payload)
     {
         // Numbers are written through C1Packet at their MaxParameterSize width. The text fields
-        // are appended exactly as stored, so the result is the 43 characters of
-        // GetEPAPayloadLength only when each string already fills its slice. SetEPACommandPayload
+        // are padded with NULs to their slice widths, so the result is the 43 characters of
+        // GetEPAPayloadLength. SetEPACommandPayload
         // reads the text fields by those slice widths. The method appends to the incoming string
         // and does not clear it.
         payload += C1Packet.ConvertNumberToString(TIMP014MicrophoneFILTER_1_FILTER_1_TYPE, TIMP014MicrophoneFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP014MicrophoneFILTER_1_FILTER_1_TYPE.ToString().Length);
-        payload += TIMP014MicrophoneFILTER_1_FILTER_1_FCY;
-        payload += TIMP014MicrophoneFILTER_1_FILTER_1_GAIN;
-        payload += TIMP014MicrophoneFILTER_1_FILTER_1_SLOPE;
-        payload += TIMP014MicrophoneFILTER_1_FILTER_1_SFT;
-        payload += TIMP014MicrophoneFILTER_1_FILTER_1_BW;
+        payload += TIMP014MicrophoneFILTER_1_FILTER_1_FCY.PadRight((Int32)TIMP014MicrophoneFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+        payload += TIMP014MicrophoneFILTER_1_FILTER_1_GAIN.PadRight((Int32)TIMP014MicrophoneFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+        payload += TIMP014MicrophoneFILTER_1_FILTER_1_SLOPE.PadRight((Int32)TIMP014MicrophoneFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+        payload += TIMP014MicrophoneFILTER_1_FILTER_1_SFT.PadRight((Int32)TIMP014MicrophoneFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+        payload += TIMP014MicrophoneFILTER_1_FILTER_1_BW.PadRight((Int32)TIMP014MicrophoneFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
         payload += C1Packet.ConvertNumberToString(TIMP014MicrophoneFILTER_1_FILTER_1_ENABLE, TIMP014MicrophoneFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP014MicrophoneFILTER_1_FILTER_1_ENABLE.ToString().Length);
     }
     /// <summary>
