@@ -736,16 +736,16 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Only TYPE and ENABLE go through fixed-width number encoding, padded to their
-            // MaxParameterSize of 3 and 6 characters. The five string fields are appended as they
-            // stand, so this payload is only as long as GetEPAPayloadLength reports when each
-            // string already fills its full width (10, 7, 7, 3, 7).
+            // MaxParameterSize of 3 and 6 characters. The five string fields are padded with '\0'
+            // to their full width (10, 7, 7, 3, 7), so this payload is as long as
+            // GetEPAPayloadLength reports.
             payload += C1Packet.ConvertNumberToString(TIMP014MicrophoneFILTER_2_FILTER_2_TYPE, TIMP014MicrophoneFILTER_2_FILTER_2_TYPE_MaxParameterSize, 
                 TIMP014MicrophoneFILTER_2_FILTER_2_TYPE.ToString().Length);
-            payload += TIMP014MicrophoneFILTER_2_FILTER_2_FCY;
-            payload += TIMP014MicrophoneFILTER_2_FILTER_2_GAIN;
-            payload += TIMP014MicrophoneFILTER_2_FILTER_2_SLOPE;
-            payload += TIMP014MicrophoneFILTER_2_FILTER_2_SFT;
-            payload += TIMP014MicrophoneFILTER_2_FILTER_2_BW;
+            payload += TIMP014MicrophoneFILTER_2_FILTER_2_FCY.PadRight((int)TIMP014MicrophoneFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload += TIMP014MicrophoneFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP014MicrophoneFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload += TIMP014MicrophoneFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP014MicrophoneFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP014MicrophoneFILTER_2_FILTER_2_SFT.PadRight((int)TIMP014MicrophoneFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload += TIMP014MicrophoneFILTER_2_FILTER_2_BW.PadRight((int)TIMP014MicrophoneFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE, TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE_MaxParameterSize, 
                 TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
