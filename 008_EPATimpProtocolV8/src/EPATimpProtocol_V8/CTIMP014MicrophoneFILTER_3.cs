@@ -825,17 +825,17 @@ namespace EPATimpProtocol_V8
         
         /// <summary>
         /// Numeric fields are written through C1Packet using their fixed widths, and the string
-        /// fields are appended as they stand. The field order must match SetEPACommandPayload, so
+        /// fields are padded with NUL to their fixed widths. The field order must match SetEPACommandPayload, so
         /// that the fixed-width parse there lines up.
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         {
             payload += C1Packet.ConvertNumberToString(this.TIMP014MicrophoneFILTER_3_FILTER_3_TYPE, TIMP014MicrophoneFILTER_3_FILTER_3_TYPE_MaxParameterSize, this.TIMP014MicrophoneFILTER_3_FILTER_3_TYPE.ToString().Length);
-            payload += this.TIMP014MicrophoneFILTER_3_FILTER_3_FCY;
-            payload += this.TIMP014MicrophoneFILTER_3_FILTER_3_GAIN;
-            payload += this.TIMP014MicrophoneFILTER_3_FILTER_3_SLOPE;
-            payload += this.TIMP014MicrophoneFILTER_3_FILTER_3_SFT;
-            payload += this.TIMP014MicrophoneFILTER_3_FILTER_3_BW;
+            payload += this.TIMP014MicrophoneFILTER_3_FILTER_3_FCY.PadRight((int)TIMP014MicrophoneFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+            payload += this.TIMP014MicrophoneFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP014MicrophoneFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload += this.TIMP014MicrophoneFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP014MicrophoneFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload += this.TIMP014MicrophoneFILTER_3_FILTER_3_SFT.PadRight((int)TIMP014MicrophoneFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+            payload += this.TIMP014MicrophoneFILTER_3_FILTER_3_BW.PadRight((int)TIMP014MicrophoneFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(this.TIMP014MicrophoneFILTER_3_FILTER_3_ENABLE, TIMP014MicrophoneFILTER_3_FILTER_3_ENABLE_MaxParameterSize, this.TIMP014MicrophoneFILTER_3_FILTER_3_ENABLE.ToString().Length);            
         }
         
