@@ -555,14 +555,13 @@ namespace EPATimpProtocol_V8 {
 			// C1Packet.ConvertNumberToString, which is given the current digit count. For example,
 			// TYPE 7 has length 1 and width 3.
 			payload = payload + C1Packet.ConvertNumberToString(TIMP014MicrophoneFILTER_4_FILTER_4_TYPE, TIMP014MicrophoneFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP014MicrophoneFILTER_4_FILTER_4_TYPE.ToString().Length);
-			// Text fields are appended as they stand, without padding to their MaxParameterSize,
-			// so a short FCY leaves the payload shorter than GetEPAPayloadLength reports and
-			// shifts the fields after it for a reader that expects fixed widths.
-			payload = payload + TIMP014MicrophoneFILTER_4_FILTER_4_FCY;
-			payload = payload + TIMP014MicrophoneFILTER_4_FILTER_4_GAIN;
-			payload = payload + TIMP014MicrophoneFILTER_4_FILTER_4_SLOPE;
-			payload = payload + TIMP014MicrophoneFILTER_4_FILTER_4_SFT;
-			payload = payload + TIMP014MicrophoneFILTER_4_FILTER_4_BW;
+			// Text fields are padded with NUL characters to their MaxParameterSize, so the
+			// payload matches GetEPAPayloadLength and the fixed widths SetEPACommandPayload reads.
+			payload = payload + TIMP014MicrophoneFILTER_4_FILTER_4_FCY.PadRight((int)TIMP014MicrophoneFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+			payload = payload + TIMP014MicrophoneFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP014MicrophoneFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+			payload = payload + TIMP014MicrophoneFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP014MicrophoneFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+			payload = payload + TIMP014MicrophoneFILTER_4_FILTER_4_SFT.PadRight((int)TIMP014MicrophoneFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+			payload = payload + TIMP014MicrophoneFILTER_4_FILTER_4_BW.PadRight((int)TIMP014MicrophoneFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(TIMP014MicrophoneFILTER_4_FILTER_4_ENABLE, TIMP014MicrophoneFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP014MicrophoneFILTER_4_FILTER_4_ENABLE.ToString().Length);
 		}
 
