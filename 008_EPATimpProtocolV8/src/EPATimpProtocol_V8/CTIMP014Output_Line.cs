@@ -517,12 +517,6 @@ public class CTIMP014Output_Line : INotifyPropertyChanged
 			// a comma. For example, prefix "7,3" with sub-block 2 and parameter 5 gives
 			// "7,3,2,5,", which is passed down as the sub-block's own prefix.
 			string macroBlock = String.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-			// Sub-block number 7 returns here with the macro string left empty, before the switch
-			// is reached.
-			if (subBlockNumber == 7)
-			{
-				return;
-			}
 			switch (subBlockNumber)
 			{
 				case 1: //_TIMP014Output_LineLEVEL
