@@ -299,7 +299,7 @@ namespace EPATimpProtocol_V8 {
             // number, value. With ID 5, enable 1 and delay 2.5, this gives "8,5,8,1,1" and
             // "8,5,8,2,2.5".
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 8, 1, TIMP014Output_LineDELAY_DELAY_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 8, 2, TIMP014Output_LineDELAY_DELAY_VALUE);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 8, 2, TIMP014Output_LineDELAY_DELAY_VALUE);
             return;
         }
         public virtual void GetEPAGroupConfigString(ref string configString) {
@@ -319,7 +319,7 @@ namespace EPATimpProtocol_V8 {
                         macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineDELAY_DELAY_ENABLE);
                         return;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineDELAY_DELAY_VALUE);
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineDELAY_DELAY_VALUE);
                         return;
                 }
             }
