@@ -341,18 +341,17 @@ public class CTIMP014Output_LineFILTER_1 : INotifyPropertyChanged {
   }
   /// <summary>
   /// This appends to the caller's string and does not replace it. TYPE and ENABLE go through the
-  /// width-aware number helper, but the string fields are appended at their current length with no
-  /// padding. The result is therefore shorter than the payload length whenever a string is shorter
-  /// than its maximum size.
+  /// width-aware number helper, and the string fields are padded with '\0' to their maximum size,
+  /// so the result always matches the fixed field layout.
   /// </summary>
   public virtual void GetEPACommandPayload ( ref String payload )
   {
     payload += C1Packet.ConvertNumberToString (TIMP014Output_LineFILTER_1_FILTER_1_TYPE, TIMP014Output_LineFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP014Output_LineFILTER_1_FILTER_1_TYPE.ToString().Length);
-    payload += TIMP014Output_LineFILTER_1_FILTER_1_FCY;
-    payload += TIMP014Output_LineFILTER_1_FILTER_1_GAIN;
-    payload += TIMP014Output_LineFILTER_1_FILTER_1_SLOPE;
-    payload += TIMP014Output_LineFILTER_1_FILTER_1_SFT;
-    payload += TIMP014Output_LineFILTER_1_FILTER_1_BW;
+    payload += TIMP014Output_LineFILTER_1_FILTER_1_FCY.PadRight ((int)TIMP014Output_LineFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+    payload += TIMP014Output_LineFILTER_1_FILTER_1_GAIN.PadRight ((int)TIMP014Output_LineFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+    payload += TIMP014Output_LineFILTER_1_FILTER_1_SLOPE.PadRight ((int)TIMP014Output_LineFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+    payload += TIMP014Output_LineFILTER_1_FILTER_1_SFT.PadRight ((int)TIMP014Output_LineFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+    payload += TIMP014Output_LineFILTER_1_FILTER_1_BW.PadRight ((int)TIMP014Output_LineFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
     payload += C1Packet.ConvertNumberToString (TIMP014Output_LineFILTER_1_FILTER_1_ENABLE, TIMP014Output_LineFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP014Output_LineFILTER_1_FILTER_1_ENABLE.ToString().Length);
   }
   /// <summary>
