@@ -632,15 +632,14 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // The command payload is the reverse of SetEPACommandPayload: TYPE, then the five
-            // strings, then ENABLE, in this exact order. The string fields are appended as they
-            // stand, with no padding here, so a value shorter than its MaxParameterSize shifts
-            // every later field unless padded elsewhere.
+            // strings, then ENABLE, in this exact order. The string fields are right-padded with
+            // '\0' to their MaxParameterSize so every later field stays at its fixed offset.
             payload = payload + C1Packet.ConvertNumberToString(TIMP014Output_LineFILTER_2_FILTER_2_TYPE, TIMP014Output_LineFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP014Output_LineFILTER_2_FILTER_2_TYPE.ToString().Length);
-            payload = payload + TIMP014Output_LineFILTER_2_FILTER_2_FCY;
-            payload = payload + TIMP014Output_LineFILTER_2_FILTER_2_GAIN;
-            payload = payload + TIMP014Output_LineFILTER_2_FILTER_2_SLOPE;
-            payload = payload + TIMP014Output_LineFILTER_2_FILTER_2_SFT;
-            payload = payload + TIMP014Output_LineFILTER_2_FILTER_2_BW;
+            payload = payload + TIMP014Output_LineFILTER_2_FILTER_2_FCY.PadRight((int)TIMP014Output_LineFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload = payload + TIMP014Output_LineFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP014Output_LineFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload = payload + TIMP014Output_LineFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP014Output_LineFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload = payload + TIMP014Output_LineFILTER_2_FILTER_2_SFT.PadRight((int)TIMP014Output_LineFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload = payload + TIMP014Output_LineFILTER_2_FILTER_2_BW.PadRight((int)TIMP014Output_LineFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             payload = payload + C1Packet.ConvertNumberToString(TIMP014Output_LineFILTER_2_FILTER_2_ENABLE, TIMP014Output_LineFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP014Output_LineFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
 
