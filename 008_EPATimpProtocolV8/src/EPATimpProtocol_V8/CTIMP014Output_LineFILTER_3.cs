@@ -446,17 +446,17 @@ namespace EPATimpProtocol_V8
         }
         /// <summary>
         /// Numeric fields are formatted to their fixed widths of 3 and 6 characters. The string
-        /// fields are appended as stored, with no padding in this method, so the text they add is
-        /// only as long as the stored values.
+        /// fields are padded on the right with NUL characters to their full widths, so the text
+        /// they add always matches the fixed layout.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP014Output_LineFILTER_3_FILTER_3_TYPE, TIMP014Output_LineFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP014Output_LineFILTER_3_FILTER_3_TYPE.ToString().Length);
-            payload += TIMP014Output_LineFILTER_3_FILTER_3_FCY;
-            payload += TIMP014Output_LineFILTER_3_FILTER_3_GAIN;
-            payload += TIMP014Output_LineFILTER_3_FILTER_3_SLOPE;
-            payload += TIMP014Output_LineFILTER_3_FILTER_3_SFT;
-            payload += TIMP014Output_LineFILTER_3_FILTER_3_BW;
+            payload += TIMP014Output_LineFILTER_3_FILTER_3_FCY.PadRight((int)TIMP014Output_LineFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+            payload += TIMP014Output_LineFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP014Output_LineFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload += TIMP014Output_LineFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP014Output_LineFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP014Output_LineFILTER_3_FILTER_3_SFT.PadRight((int)TIMP014Output_LineFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+            payload += TIMP014Output_LineFILTER_3_FILTER_3_BW.PadRight((int)TIMP014Output_LineFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP014Output_LineFILTER_3_FILTER_3_ENABLE, TIMP014Output_LineFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP014Output_LineFILTER_3_FILTER_3_ENABLE.ToString().Length);
         }
         /// <summary>
