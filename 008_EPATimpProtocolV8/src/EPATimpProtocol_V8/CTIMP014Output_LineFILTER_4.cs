@@ -635,14 +635,14 @@ using PelreTix;
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload) {
             // The numeric fields go through C1Packet.ConvertNumberToString with their
-            // MaxParameterSize (3 for type, 6 for enable). The text fields in between are appended
-            // exactly as stored.
+            // MaxParameterSize (3 for type, 6 for enable). The text fields in between are padded
+            // with NUL characters to their MaxParameterSize.
             payload = (payload + C1Packet.ConvertNumberToString(TIMP014Output_LineFILTER_4_FILTER_4_TYPE, TIMP014Output_LineFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP014Output_LineFILTER_4_FILTER_4_TYPE.ToString().Length));
-            payload = (payload + TIMP014Output_LineFILTER_4_FILTER_4_FCY);
-            payload = (payload + TIMP014Output_LineFILTER_4_FILTER_4_GAIN);
-            payload = (payload + TIMP014Output_LineFILTER_4_FILTER_4_SLOPE);
-            payload = (payload + TIMP014Output_LineFILTER_4_FILTER_4_SFT);
-            payload = (payload + TIMP014Output_LineFILTER_4_FILTER_4_BW);
+            payload = (payload + TIMP014Output_LineFILTER_4_FILTER_4_FCY.PadRight((int)TIMP014Output_LineFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0'));
+            payload = (payload + TIMP014Output_LineFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP014Output_LineFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0'));
+            payload = (payload + TIMP014Output_LineFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP014Output_LineFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0'));
+            payload = (payload + TIMP014Output_LineFILTER_4_FILTER_4_SFT.PadRight((int)TIMP014Output_LineFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0'));
+            payload = (payload + TIMP014Output_LineFILTER_4_FILTER_4_BW.PadRight((int)TIMP014Output_LineFILTER_4_FILTER_4_BW_MaxParameterSize, '\0'));
             payload = (payload + C1Packet.ConvertNumberToString(TIMP014Output_LineFILTER_4_FILTER_4_ENABLE, TIMP014Output_LineFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP014Output_LineFILTER_4_FILTER_4_ENABLE.ToString().Length));
         }
 
