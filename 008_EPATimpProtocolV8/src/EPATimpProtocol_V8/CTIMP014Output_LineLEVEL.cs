@@ -696,20 +696,20 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Appends one line per device parameter, in the form
         /// "&lt;configBeginning&gt;1,&lt;parameterNumber&gt;,&lt;value&gt;\r\n", and never clears
-        /// configString first. Decimals and strings are written through string.Format with the
-        /// current culture.
+        /// configString first. Decimals are written with the invariant culture, and strings are
+        /// written through string.Format.
         /// </summary>
         public virtual void GetEPAConfigString(
             string configBeginning,
             ref string configString
         )
         {
-            configString += string.Format(@"{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)1, (ushort)TIMP014Output_LineLEVEL_LEVEL_GAIN_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, @"{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)1, (ushort)TIMP014Output_LineLEVEL_LEVEL_GAIN_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_GAIN);
             configString += string.Format(@"{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)1, (ushort)TIMP014Output_LineLEVEL_LEVEL_MUTE_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_MUTE);
             configString += string.Format(@"{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)1, (ushort)TIMP014Output_LineLEVEL_LEVEL_POLARITY_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_POLARITY);
             configString += string.Format(@"{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)1, (ushort)TIMP014Output_LineLEVEL_LEVEL_MICLINE_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_MICLINE);
-            configString += string.Format(@"{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)1, (ushort)TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format(@"{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)1, (ushort)TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, @"{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)1, (ushort)TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, @"{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)1, (ushort)TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN);
             configString += string.Format(@"{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)1, (ushort)TIMP014Output_LineLEVEL_LEVEL_DIG_CPY_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_DIG_CPY);
             configString += string.Format(@"{0}{1},{2},{3}" + "\r\n", configBeginning, (ushort)1, (ushort)TIMP014Output_LineLEVEL_LEVEL_LABEL_ParameterNumber, TIMP014Output_LineLEVEL_LEVEL_LABEL);
         }
@@ -743,7 +743,7 @@ namespace EPATimpProtocol_V8
                 {
                     case 1:
                         {
-                            macrostring = string.Format(@"{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, @"{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_GAIN);
                             return;
                         }
                     case 2:
@@ -763,12 +763,12 @@ namespace EPATimpProtocol_V8
                         }
                     case 7:
                         {
-                            macrostring = string.Format(@"{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, @"{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN);
                             return;
                         }
                     case 8:
                         {
-                            macrostring = string.Format(@"{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, @"{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN);
                             return;
                         }
                     case 9:
@@ -809,8 +809,8 @@ namespace EPATimpProtocol_V8
 
         /// <summary>
         /// Appends the fields in the same order that SetEPACommandPayload reads them. Reordering
-        /// either method breaks the round trip. The string fields are appended as stored, so their
-        /// width in the payload equals their current length.
+        /// either method breaks the round trip. The string fields are padded with NUL characters
+        /// to their fixed width in the payload.
         /// </summary>
         public virtual void GetEPACommandPayload(
             ref string payload
@@ -824,8 +824,8 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_MICLINE, TIMP014Output_LineLEVEL_LEVEL_MICLINE_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_MICLINE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload += TIMP014Output_LineLEVEL_LEVEL_DIG_CPY;
-            payload += TIMP014Output_LineLEVEL_LEVEL_LABEL;
+            payload += TIMP014Output_LineLEVEL_LEVEL_DIG_CPY.PadRight((int)TIMP014Output_LineLEVEL_LEVEL_DIG_CPY_MaxParameterSize, '\0');
+            payload += TIMP014Output_LineLEVEL_LEVEL_LABEL.PadRight((int)TIMP014Output_LineLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
