@@ -442,8 +442,8 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP014PLink_InLEVEL_LEVEL_MUTE, TIMP014PLink_InLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014PLink_InLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014PLink_InLEVEL_LEVEL_MAX_GAIN, TIMP014PLink_InLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014PLink_InLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014PLink_InLEVEL_LEVEL_MIN_GAIN, TIMP014PLink_InLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014PLink_InLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended as is, with no padding to its 129-character slot here.
-            payload += TIMP014PLink_InLEVEL_LEVEL_LABEL;
+            // The label is padded with NULs to its 129-character slot.
+            payload += TIMP014PLink_InLEVEL_LEVEL_LABEL.PadRight((int)(129), '\0');
         }
 
         /// <summary>
