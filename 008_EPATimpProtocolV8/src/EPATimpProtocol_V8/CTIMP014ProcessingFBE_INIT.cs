@@ -304,7 +304,15 @@ namespace EPATimpProtocol_V8
         /// </returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP014ProcessingFBE_INIT.TIMP014ProcessingFBE_INIT_FBE_INIT_ACTUAL_FIXED_NODES.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_INIT.ID.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_INIT.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_INIT.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
