@@ -393,7 +393,17 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_10.TIMP014ProcessingFBE_NODE_10_FBE_NODE_10_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_10.TIMP014ProcessingFBE_NODE_10_FBE_NODE_10_Q.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_10.TIMP014ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_10.ID.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_10.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_10.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
