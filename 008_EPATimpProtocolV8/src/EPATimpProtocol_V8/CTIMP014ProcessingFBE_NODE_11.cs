@@ -294,9 +294,19 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            // Equals compares field values, but the hash comes from object identity. Two instances
-            // that are Equal can therefore hash differently in a dictionary or set.
-            return base.GetHashCode();
+            // The hash combines the same field values that Equals compares, so instances that are
+            // Equal hash the same in a dictionary or set.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_11.TIMP014ProcessingFBE_NODE_11_FBE_NODE_11_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_11.TIMP014ProcessingFBE_NODE_11_FBE_NODE_11_Q.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_11.TIMP014ProcessingFBE_NODE_11_FBE_NODE_11_DEPTH.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_11.ID.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_11.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_11.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
