@@ -275,16 +275,28 @@ namespace EPATimpProtocol_V8
                     && _TIMP014ProcessingFBE_NODE_15.RmrType == ((CTIMP014ProcessingFBE_NODE_15)other)._TIMP014ProcessingFBE_NODE_15.RmrType
             );
         }
-        public override int GetHashCode() { return base.GetHashCode(); }
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                int hash = _TIMP014ProcessingFBE_NODE_15.TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_FCY.GetHashCode();
+                hash = hash * 397 ^ _TIMP014ProcessingFBE_NODE_15.TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_Q.GetHashCode();
+                hash = hash * 397 ^ _TIMP014ProcessingFBE_NODE_15.TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_DEPTH.GetHashCode();
+                hash = hash * 397 ^ _TIMP014ProcessingFBE_NODE_15.ID.GetHashCode();
+                hash = hash * 397 ^ _TIMP014ProcessingFBE_NODE_15.RmrLabel.GetHashCode();
+                hash = hash * 397 ^ _TIMP014ProcessingFBE_NODE_15.RmrType.GetHashCode();
+                return hash;
+            }
+        }
 
         public virtual bool IsValid()
         {
             return IsValidTIMP014ProcessingFBE_NODE_15_FBE_NODE_15_FCY(_TIMP014ProcessingFBE_NODE_15.TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_FCY)
-                || IsValidTIMP014ProcessingFBE_NODE_15_FBE_NODE_15_Q(_TIMP014ProcessingFBE_NODE_15.TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_Q)
-                || IsValidTIMP014ProcessingFBE_NODE_15_FBE_NODE_15_DEPTH(_TIMP014ProcessingFBE_NODE_15.TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_DEPTH)
-                || IsValidID(_TIMP014ProcessingFBE_NODE_15.ID)
-                || IsValidRmrLabel(_TIMP014ProcessingFBE_NODE_15.RmrLabel)
-                || IsValidRmrType(_TIMP014ProcessingFBE_NODE_15.RmrType)
+                && IsValidTIMP014ProcessingFBE_NODE_15_FBE_NODE_15_Q(_TIMP014ProcessingFBE_NODE_15.TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_Q)
+                && IsValidTIMP014ProcessingFBE_NODE_15_FBE_NODE_15_DEPTH(_TIMP014ProcessingFBE_NODE_15.TIMP014ProcessingFBE_NODE_15_FBE_NODE_15_DEPTH)
+                && IsValidID(_TIMP014ProcessingFBE_NODE_15.ID)
+                && IsValidRmrLabel(_TIMP014ProcessingFBE_NODE_15.RmrLabel)
+                && IsValidRmrType(_TIMP014ProcessingFBE_NODE_15.RmrType)
                 ;
         }
 
