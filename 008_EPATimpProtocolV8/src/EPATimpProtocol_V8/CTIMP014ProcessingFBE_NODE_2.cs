@@ -542,8 +542,8 @@ RmrType = timp014processingfbe_node_2.RmrType;
 			// One line is written per parameter, and the parameter numbers 1..3 match the
 			// _ParameterNumber properties. For example, with ID 5 and a frequency of 1000.00m, the
 			// line is "22,5,22,1,1000.00\r\n". A decimal keeps its scale in ToString, and
-			// string.Format uses the current culture for the decimal separator.
-			configString = configString+ string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)22,(ushort) 1,TIMP014ProcessingFBE_NODE_2_FBE_NODE_2_FCY);
+			// the frequency line uses the invariant culture for the decimal separator.
+			configString = configString+ string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (ushort)22,(ushort) 1,TIMP014ProcessingFBE_NODE_2_FBE_NODE_2_FCY);
 			configString = configString+ string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)22,(ushort) 2,TIMP014ProcessingFBE_NODE_2_FBE_NODE_2_Q);
 			configString = configString+ string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)22,(ushort) 3,TIMP014ProcessingFBE_NODE_2_FBE_NODE_2_DEPTH);
 		
@@ -568,7 +568,7 @@ RmrType = timp014processingfbe_node_2.RmrType;
                 switch(parameterNumber)
                 {		 
 		 case 1:			 
-                    macrostring = string.Format("{0},{1}", prefix, TIMP014ProcessingFBE_NODE_2_FBE_NODE_2_FCY);
+                    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014ProcessingFBE_NODE_2_FBE_NODE_2_FCY);
 					break;		
 	           
                  
