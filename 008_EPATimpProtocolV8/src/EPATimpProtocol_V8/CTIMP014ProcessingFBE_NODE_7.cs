@@ -324,11 +324,11 @@ namespace EPATimpProtocol_V8
     public virtual bool IsValid()
     {
       return
-        IsValidTIMP014ProcessingFBE_NODE_7_FBE_NODE_7_FCY(_TIMP014ProcessingFBE_NODE_7.TIMP014ProcessingFBE_NODE_7_FBE_NODE_7_FCY) ||
-        IsValidTIMP014ProcessingFBE_NODE_7_FBE_NODE_7_Q(_TIMP014ProcessingFBE_NODE_7.TIMP014ProcessingFBE_NODE_7_FBE_NODE_7_Q) ||
-        IsValidTIMP014ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH(_TIMP014ProcessingFBE_NODE_7.TIMP014ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH) ||
-        IsValidID(_TIMP014ProcessingFBE_NODE_7.ID) ||
-        IsValidRmrLabel(_TIMP014ProcessingFBE_NODE_7.RmrLabel) ||
+        IsValidTIMP014ProcessingFBE_NODE_7_FBE_NODE_7_FCY(_TIMP014ProcessingFBE_NODE_7.TIMP014ProcessingFBE_NODE_7_FBE_NODE_7_FCY) &&
+        IsValidTIMP014ProcessingFBE_NODE_7_FBE_NODE_7_Q(_TIMP014ProcessingFBE_NODE_7.TIMP014ProcessingFBE_NODE_7_FBE_NODE_7_Q) &&
+        IsValidTIMP014ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH(_TIMP014ProcessingFBE_NODE_7.TIMP014ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH) &&
+        IsValidID(_TIMP014ProcessingFBE_NODE_7.ID) &&
+        IsValidRmrLabel(_TIMP014ProcessingFBE_NODE_7.RmrLabel) &&
         IsValidRmrType(_TIMP014ProcessingFBE_NODE_7.RmrType);
     }
 
