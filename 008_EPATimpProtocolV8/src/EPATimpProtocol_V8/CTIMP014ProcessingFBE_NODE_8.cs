@@ -249,7 +249,17 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_8.TIMP014ProcessingFBE_NODE_8_FBE_NODE_8_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_8.TIMP014ProcessingFBE_NODE_8_FBE_NODE_8_Q.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_8.TIMP014ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_8.ID.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_8.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP014ProcessingFBE_NODE_8.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
