@@ -722,17 +722,17 @@ namespace EPATimpProtocol_V8
         
         /// <summary>
         /// Appends to the payload in the order that SetEPACommandPayload reads it. The numeric
-        /// fields go through C1Packet to their fixed widths. The string fields are appended as
-        /// stored.
+        /// fields go through C1Packet to their fixed widths. The string fields are padded with NUL
+        /// to their fixed widths.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
         	payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_1_FILTER_1_TYPE, TIMP014ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_1_FILTER_1_TYPE.ToString().Length);
-        	payload += TIMP014ProcessingFILTER_1_FILTER_1_FCY;
-        	payload += TIMP014ProcessingFILTER_1_FILTER_1_GAIN;
-        	payload += TIMP014ProcessingFILTER_1_FILTER_1_SLOPE;
-        	payload += TIMP014ProcessingFILTER_1_FILTER_1_SFT;
-        	payload += TIMP014ProcessingFILTER_1_FILTER_1_BW;
+        	payload += TIMP014ProcessingFILTER_1_FILTER_1_FCY.PadRight((int)TIMP014ProcessingFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+        	payload += TIMP014ProcessingFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP014ProcessingFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+        	payload += TIMP014ProcessingFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP014ProcessingFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+        	payload += TIMP014ProcessingFILTER_1_FILTER_1_SFT.PadRight((int)TIMP014ProcessingFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+        	payload += TIMP014ProcessingFILTER_1_FILTER_1_BW.PadRight((int)TIMP014ProcessingFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
         	payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_1_FILTER_1_ENABLE, TIMP014ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
         
