@@ -678,16 +678,16 @@ namespace EPATimpProtocol_V8
 
 		/// <summary>
 		/// TYPE and ENABLE are converted to numbers using their MaxParameterSize widths. The string
-		/// fields are appended exactly as stored, without padding.
+		/// fields are padded on the right with NUL characters to their MaxParameterSize widths.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_10_FILTER_10_TYPE, TIMP014ProcessingFILTER_10_FILTER_10_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_10_FILTER_10_TYPE.ToString().Length);
-			payload += TIMP014ProcessingFILTER_10_FILTER_10_FCY;
-			payload += TIMP014ProcessingFILTER_10_FILTER_10_GAIN;
-			payload += TIMP014ProcessingFILTER_10_FILTER_10_SLOPE;
-			payload += TIMP014ProcessingFILTER_10_FILTER_10_SFT;
-			payload += TIMP014ProcessingFILTER_10_FILTER_10_BW;
+			payload += TIMP014ProcessingFILTER_10_FILTER_10_FCY.PadRight((int)TIMP014ProcessingFILTER_10_FILTER_10_FCY_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_10_FILTER_10_GAIN.PadRight((int)TIMP014ProcessingFILTER_10_FILTER_10_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_10_FILTER_10_SLOPE.PadRight((int)TIMP014ProcessingFILTER_10_FILTER_10_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_10_FILTER_10_SFT.PadRight((int)TIMP014ProcessingFILTER_10_FILTER_10_SFT_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_10_FILTER_10_BW.PadRight((int)TIMP014ProcessingFILTER_10_FILTER_10_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_10_FILTER_10_ENABLE, TIMP014ProcessingFILTER_10_FILTER_10_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_10_FILTER_10_ENABLE.ToString().Length);
 		}
 
