@@ -519,7 +519,21 @@ namespace EPATimpProtocol_V8
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_TYPE.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_FCY.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_GAIN.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_SLOPE.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_SFT.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_BW.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_ENABLE.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_11.ID.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_11.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_11.RmrType.GetHashCode();
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
