@@ -397,7 +397,19 @@ namespace EPATimpProtocol_V8
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return HashCode.Combine(
+				HashCode.Combine(
+					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_TYPE,
+					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_FCY,
+					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_GAIN,
+					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_SLOPE,
+					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_SFT),
+				HashCode.Combine(
+					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_BW,
+					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_ENABLE,
+					_TIMP014ProcessingFILTER_14.ID,
+					_TIMP014ProcessingFILTER_14.RmrLabel,
+					_TIMP014ProcessingFILTER_14.RmrType));
 		}
 		
 		// Check if at least one value has got a valid content
@@ -504,16 +516,15 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// TYPE is written as a number within its 3-character width; the string fields below
-			// are appended exactly as they are held.
+			// are padded with nul characters to their fixed widths.
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_14_FILTER_14_TYPE,TIMP014ProcessingFILTER_14_FILTER_14_TYPE_MaxParameterSize,TIMP014ProcessingFILTER_14_FILTER_14_TYPE.ToString().Length); 
-			// No padding is added here, so the output lines up with the offsets
-			// SetEPACommandPayload uses only when each string already fills its full width (10, 7,
-			// 7, 3, 7).
-			payload += TIMP014ProcessingFILTER_14_FILTER_14_FCY;
-			payload += TIMP014ProcessingFILTER_14_FILTER_14_GAIN;
-			payload += TIMP014ProcessingFILTER_14_FILTER_14_SLOPE;
-			payload += TIMP014ProcessingFILTER_14_FILTER_14_SFT;
-			payload += TIMP014ProcessingFILTER_14_FILTER_14_BW;
+			// Padding each string to its full width (10, 7, 7, 3, 7) keeps the output in line
+			// with the offsets SetEPACommandPayload uses.
+			payload += TIMP014ProcessingFILTER_14_FILTER_14_FCY.PadRight((int)TIMP014ProcessingFILTER_14_FILTER_14_FCY_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_14_FILTER_14_GAIN.PadRight((int)TIMP014ProcessingFILTER_14_FILTER_14_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_14_FILTER_14_SLOPE.PadRight((int)TIMP014ProcessingFILTER_14_FILTER_14_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_14_FILTER_14_SFT.PadRight((int)TIMP014ProcessingFILTER_14_FILTER_14_SFT_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_14_FILTER_14_BW.PadRight((int)TIMP014ProcessingFILTER_14_FILTER_14_BW_MaxParameterSize, '\0');
 			// ENABLE takes the last 6 characters of the record.
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_14_FILTER_14_ENABLE,TIMP014ProcessingFILTER_14_FILTER_14_ENABLE_MaxParameterSize,TIMP014ProcessingFILTER_14_FILTER_14_ENABLE.ToString().Length); 
 		}
