@@ -794,10 +794,22 @@ using PelreTix;
         ///</summary>
         public override int GetHashCode()
         {
-            // The hash is based on reference identity, so two objects that Equals reports as equal
-            // can still give different hash codes. Hash-based collections will not treat them as
-            // the same key.
-            return base.GetHashCode();
+            // The hash is based on the same stored field values that Equals compares.
+            unchecked
+            {
+                int _hash = 17;
+                _hash = _hash * 31 + this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_TYPE.GetHashCode();
+                _hash = _hash * 31 + this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_FCY.GetHashCode();
+                _hash = _hash * 31 + this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_GAIN.GetHashCode();
+                _hash = _hash * 31 + this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_SLOPE.GetHashCode();
+                _hash = _hash * 31 + this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_SFT.GetHashCode();
+                _hash = _hash * 31 + this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_BW.GetHashCode();
+                _hash = _hash * 31 + this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_ENABLE.GetHashCode();
+                _hash = _hash * 31 + this._TIMP014ProcessingFILTER_15.ID.GetHashCode();
+                _hash = _hash * 31 + this._TIMP014ProcessingFILTER_15.RmrLabel.GetHashCode();
+                _hash = _hash * 31 + this._TIMP014ProcessingFILTER_15.RmrType.GetHashCode();
+                return _hash;
+            }
         }
 
         ///<summary>
@@ -805,18 +817,18 @@ using PelreTix;
         ///</summary>
         public virtual Boolean IsValid()
         {
-            // The checks are joined with ||, so the result is true as soon as any one property
+            // The checks are joined with &&, so the result is true only when every property
             // passes its check.
             return    this.IsValidTIMP014ProcessingFILTER_15_FILTER_15_TYPE(this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_TYPE) 
-                   || this.IsValidTIMP014ProcessingFILTER_15_FILTER_15_FCY(this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_FCY) 
-                   || this.IsValidTIMP014ProcessingFILTER_15_FILTER_15_GAIN(this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_GAIN) 
-                   || this.IsValidTIMP014ProcessingFILTER_15_FILTER_15_SLOPE(this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_SLOPE) 
-                   || this.IsValidTIMP014ProcessingFILTER_15_FILTER_15_SFT(this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_SFT) 
-                   || this.IsValidTIMP014ProcessingFILTER_15_FILTER_15_BW(this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_BW) 
-                   || this.IsValidTIMP014ProcessingFILTER_15_FILTER_15_ENABLE(this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_ENABLE) 
-                   || this.IsValidID(this._TIMP014ProcessingFILTER_15.ID) 
-                   || this.IsValidRmrLabel(this._TIMP014ProcessingFILTER_15.RmrLabel) 
-                   || this.IsValidRmrType(this._TIMP014ProcessingFILTER_15.RmrType) ;
+                   && this.IsValidTIMP014ProcessingFILTER_15_FILTER_15_FCY(this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_FCY) 
+                   && this.IsValidTIMP014ProcessingFILTER_15_FILTER_15_GAIN(this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_GAIN) 
+                   && this.IsValidTIMP014ProcessingFILTER_15_FILTER_15_SLOPE(this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_SLOPE) 
+                   && this.IsValidTIMP014ProcessingFILTER_15_FILTER_15_SFT(this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_SFT) 
+                   && this.IsValidTIMP014ProcessingFILTER_15_FILTER_15_BW(this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_BW) 
+                   && this.IsValidTIMP014ProcessingFILTER_15_FILTER_15_ENABLE(this._TIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_ENABLE) 
+                   && this.IsValidID(this._TIMP014ProcessingFILTER_15.ID) 
+                   && this.IsValidRmrLabel(this._TIMP014ProcessingFILTER_15.RmrLabel) 
+                   && this.IsValidRmrType(this._TIMP014ProcessingFILTER_15.RmrType) ;
         }
 
         ///<summary>
@@ -935,14 +947,13 @@ using PelreTix;
         {
             //1.) Get the EPA binary payload
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP014ProcessingFILTER_15_FILTER_15_TYPE, CTIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_15_FILTER_15_TYPE.ToString().Length);
-            // String fields are appended as they are, without padding to their maximum size. A
-            // short FCY, GAIN, SLOPE, SFT or BW therefore yields a payload whose offsets differ
-            // from the fixed widths SetEPACommandPayload expects.
-            payload = payload + this.TIMP014ProcessingFILTER_15_FILTER_15_FCY;
-            payload = payload + this.TIMP014ProcessingFILTER_15_FILTER_15_GAIN;
-            payload = payload + this.TIMP014ProcessingFILTER_15_FILTER_15_SLOPE;
-            payload = payload + this.TIMP014ProcessingFILTER_15_FILTER_15_SFT;
-            payload = payload + this.TIMP014ProcessingFILTER_15_FILTER_15_BW;
+            // String fields are padded with NUL characters to their maximum size, so the offsets
+            // match the fixed widths SetEPACommandPayload expects.
+            payload = payload + this.TIMP014ProcessingFILTER_15_FILTER_15_FCY.PadRight((Int32)CTIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_FCY_MaxParameterSize, '\0');
+            payload = payload + this.TIMP014ProcessingFILTER_15_FILTER_15_GAIN.PadRight((Int32)CTIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_GAIN_MaxParameterSize, '\0');
+            payload = payload + this.TIMP014ProcessingFILTER_15_FILTER_15_SLOPE.PadRight((Int32)CTIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_SLOPE_MaxParameterSize, '\0');
+            payload = payload + this.TIMP014ProcessingFILTER_15_FILTER_15_SFT.PadRight((Int32)CTIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_SFT_MaxParameterSize, '\0');
+            payload = payload + this.TIMP014ProcessingFILTER_15_FILTER_15_BW.PadRight((Int32)CTIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_BW_MaxParameterSize, '\0');
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP014ProcessingFILTER_15_FILTER_15_ENABLE, CTIMP014ProcessingFILTER_15.TIMP014ProcessingFILTER_15_FILTER_15_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_15_FILTER_15_ENABLE.ToString().Length);
         }
 
