@@ -411,8 +411,7 @@ public class CTIMP014ProcessingFILTER_2 : INotifyPropertyChanged
     public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
         // The total is 3 + 10 + 7 + 7 + 3 + 7 + 6 + 0 = 43. ID adds nothing because its maximum
-        // size is 0. This is the declared maximum length, not the length of the payload actually
-        // built from the current values.
+        // size is 0.
         uint length = TIMP014ProcessingFILTER_2_FILTER_2_TYPE_MaxParameterSize + TIMP014ProcessingFILTER_2_FILTER_2_FCY_MaxParameterSize + TIMP014ProcessingFILTER_2_FILTER_2_GAIN_MaxParameterSize + TIMP014ProcessingFILTER_2_FILTER_2_SLOPE_MaxParameterSize + TIMP014ProcessingFILTER_2_FILTER_2_SFT_MaxParameterSize + TIMP014ProcessingFILTER_2_FILTER_2_BW_MaxParameterSize + TIMP014ProcessingFILTER_2_FILTER_2_ENABLE_MaxParameterSize + ID_MaxParameterSize ;
         payloadLength = string.Format("{0}", length);
     }
@@ -423,14 +422,13 @@ public class CTIMP014ProcessingFILTER_2 : INotifyPropertyChanged
         // maximum sizes of 3 and 6 and with the length of their decimal text. The order here must
         // match the order SetEPACommandPayload reads them.
         payload = payload + C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_2_FILTER_2_TYPE, TIMP014ProcessingFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_2_FILTER_2_TYPE.ToString().Length);
-        // The string fields are appended as they stand, with no padding up to their maximum size.
-        // A reader that cuts fixed widths, as SetEPACommandPayload does, only lines up if each
-        // value already fills its full width.
-        payload = payload + TIMP014ProcessingFILTER_2_FILTER_2_FCY;
-        payload = payload + TIMP014ProcessingFILTER_2_FILTER_2_GAIN;
-        payload = payload + TIMP014ProcessingFILTER_2_FILTER_2_SLOPE;
-        payload = payload + TIMP014ProcessingFILTER_2_FILTER_2_SFT;
-        payload = payload + TIMP014ProcessingFILTER_2_FILTER_2_BW;
+        // The string fields are padded with NUL characters up to their maximum size, so a reader
+        // that cuts fixed widths, as SetEPACommandPayload does, lines up with each field.
+        payload = payload + TIMP014ProcessingFILTER_2_FILTER_2_FCY.PadRight((int)TIMP014ProcessingFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+        payload = payload + TIMP014ProcessingFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP014ProcessingFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+        payload = payload + TIMP014ProcessingFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP014ProcessingFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+        payload = payload + TIMP014ProcessingFILTER_2_FILTER_2_SFT.PadRight((int)TIMP014ProcessingFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+        payload = payload + TIMP014ProcessingFILTER_2_FILTER_2_BW.PadRight((int)TIMP014ProcessingFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
         payload = payload + C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_2_FILTER_2_ENABLE, TIMP014ProcessingFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_2_FILTER_2_ENABLE.ToString().Length);
     }
 
