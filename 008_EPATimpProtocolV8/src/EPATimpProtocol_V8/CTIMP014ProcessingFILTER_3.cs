@@ -591,15 +591,13 @@ namespace EPATimpProtocol_V8
 			// TYPE is written as a number field of width 3, the same as TYPE_MaxParameterSize, so
 			// SetEPACommandPayload can read it back at a known offset.
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_3_FILTER_3_TYPE, TIMP014ProcessingFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_3_FILTER_3_TYPE.ToString().Length);
-			// The string fields are appended as they stand, without padding to their
-			// MaxParameterSize. A value shorter than its width (for example an FCY of "1000",
-			// which is 4 of 10 characters) produces a payload that SetEPACommandPayload will split
-			// at the wrong offsets.
-			payload += TIMP014ProcessingFILTER_3_FILTER_3_FCY;
-			payload += TIMP014ProcessingFILTER_3_FILTER_3_GAIN;
-			payload += TIMP014ProcessingFILTER_3_FILTER_3_SLOPE;
-			payload += TIMP014ProcessingFILTER_3_FILTER_3_SFT;
-			payload += TIMP014ProcessingFILTER_3_FILTER_3_BW;
+			// The string fields are padded with NUL characters to their MaxParameterSize, so
+			// SetEPACommandPayload can split them at fixed offsets and trim the padding.
+			payload += TIMP014ProcessingFILTER_3_FILTER_3_FCY.PadRight((int)TIMP014ProcessingFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP014ProcessingFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP014ProcessingFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_3_FILTER_3_SFT.PadRight((int)TIMP014ProcessingFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_3_FILTER_3_BW.PadRight((int)TIMP014ProcessingFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_3_FILTER_3_ENABLE, TIMP014ProcessingFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_3_FILTER_3_ENABLE.ToString().Length);
 
 		}
