@@ -790,13 +790,13 @@ public class CTIMP014ProcessingFILTER_4 : System.ComponentModel.INotifyPropertyC
         payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_4_FILTER_4_TYPE, 
             TIMP014ProcessingFILTER_4_FILTER_4_TYPE_MaxParameterSize, 
             TIMP014ProcessingFILTER_4_FILTER_4_TYPE.ToString().Length);
-        // String fields are appended exactly as stored. SetEPACommandPayload expects each one at
+        // String fields are padded with NUL to their maximum width. SetEPACommandPayload expects each one at
         // its full maximum width (10, 7, 7, 3, 7).
-        payload += TIMP014ProcessingFILTER_4_FILTER_4_FCY;
-        payload += TIMP014ProcessingFILTER_4_FILTER_4_GAIN;
-        payload += TIMP014ProcessingFILTER_4_FILTER_4_SLOPE;
-        payload += TIMP014ProcessingFILTER_4_FILTER_4_SFT;
-        payload += TIMP014ProcessingFILTER_4_FILTER_4_BW;
+        payload += TIMP014ProcessingFILTER_4_FILTER_4_FCY.PadRight((int)TIMP014ProcessingFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+        payload += TIMP014ProcessingFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP014ProcessingFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+        payload += TIMP014ProcessingFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP014ProcessingFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+        payload += TIMP014ProcessingFILTER_4_FILTER_4_SFT.PadRight((int)TIMP014ProcessingFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+        payload += TIMP014ProcessingFILTER_4_FILTER_4_BW.PadRight((int)TIMP014ProcessingFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
         payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_4_FILTER_4_ENABLE, 
             TIMP014ProcessingFILTER_4_FILTER_4_ENABLE_MaxParameterSize, 
             TIMP014ProcessingFILTER_4_FILTER_4_ENABLE.ToString().Length);
