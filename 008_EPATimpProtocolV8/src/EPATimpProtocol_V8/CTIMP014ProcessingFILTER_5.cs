@@ -799,17 +799,17 @@ namespace EPATimpProtocol_V8
 
 		/// <summary>
 		/// Only TYPE and ENABLE go through C1Packet.ConvertNumberToString with their maximum sizes.
-		/// The five strings are appended exactly as stored, with no padding added here. The payload
+		/// The five strings are padded with NUL to their maximum sizes. The payload
 		/// is appended to the incoming value, which is not cleared.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_5_FILTER_5_TYPE, TIMP014ProcessingFILTER_5_FILTER_5_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_5_FILTER_5_TYPE.ToString().Length);
-			payload += TIMP014ProcessingFILTER_5_FILTER_5_FCY;
-			payload += TIMP014ProcessingFILTER_5_FILTER_5_GAIN;
-			payload += TIMP014ProcessingFILTER_5_FILTER_5_SLOPE;
-			payload += TIMP014ProcessingFILTER_5_FILTER_5_SFT;
-			payload += TIMP014ProcessingFILTER_5_FILTER_5_BW;
+			payload += TIMP014ProcessingFILTER_5_FILTER_5_FCY.PadRight((int)TIMP014ProcessingFILTER_5_FILTER_5_FCY_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_5_FILTER_5_GAIN.PadRight((int)TIMP014ProcessingFILTER_5_FILTER_5_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_5_FILTER_5_SLOPE.PadRight((int)TIMP014ProcessingFILTER_5_FILTER_5_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_5_FILTER_5_SFT.PadRight((int)TIMP014ProcessingFILTER_5_FILTER_5_SFT_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_5_FILTER_5_BW.PadRight((int)TIMP014ProcessingFILTER_5_FILTER_5_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_5_FILTER_5_ENABLE, TIMP014ProcessingFILTER_5_FILTER_5_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_5_FILTER_5_ENABLE.ToString().Length);
 		}
 
