@@ -463,7 +463,21 @@ namespace EPATimpProtocol_V8
 		
 		public override int GetHashCode() // override the GetHashCode for the compare function
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_TYPE.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_FCY.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_GAIN.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_SLOPE.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_SFT.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_BW.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_ENABLE.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_6.ID.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_6.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP014ProcessingFILTER_6.RmrType.GetHashCode();
+				return hash;
+			}
 		}
 
 		/// <summary>
@@ -588,17 +602,17 @@ namespace EPATimpProtocol_V8
 		/// <summary>
 		/// Appends to payload and does not clear it first. TYPE and ENABLE go through
 		/// C1Packet.ConvertNumberToString with their MaxParameterSize (3 and 6). The five text
-		/// fields are appended as stored, and SetEPACommandPayload reads them back at widths of 10,
-		/// 7, 7, 3 and 7 characters.
+		/// fields are padded with '\0' to widths of 10, 7, 7, 3 and 7 characters, the widths
+		/// SetEPACommandPayload reads them back at.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload) 
 		{ // Get payload that should be used in command or response 
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_6_FILTER_6_TYPE, TIMP014ProcessingFILTER_6_FILTER_6_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_6_FILTER_6_TYPE.ToString().Length);
-			payload += TIMP014ProcessingFILTER_6_FILTER_6_FCY;
-			payload += TIMP014ProcessingFILTER_6_FILTER_6_GAIN;
-			payload += TIMP014ProcessingFILTER_6_FILTER_6_SLOPE;
-			payload += TIMP014ProcessingFILTER_6_FILTER_6_SFT;
-			payload += TIMP014ProcessingFILTER_6_FILTER_6_BW;
+			payload += TIMP014ProcessingFILTER_6_FILTER_6_FCY.PadRight((int)TIMP014ProcessingFILTER_6_FILTER_6_FCY_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_6_FILTER_6_GAIN.PadRight((int)TIMP014ProcessingFILTER_6_FILTER_6_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_6_FILTER_6_SLOPE.PadRight((int)TIMP014ProcessingFILTER_6_FILTER_6_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_6_FILTER_6_SFT.PadRight((int)TIMP014ProcessingFILTER_6_FILTER_6_SFT_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_6_FILTER_6_BW.PadRight((int)TIMP014ProcessingFILTER_6_FILTER_6_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_6_FILTER_6_ENABLE, TIMP014ProcessingFILTER_6_FILTER_6_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_6_FILTER_6_ENABLE.ToString().Length);
 		}
 
