@@ -907,18 +907,17 @@ public class CTIMP014ProcessingFILTER_7 : INotifyPropertyChanged
             // TYPE.
             payload = payload + C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_7_FILTER_7_TYPE, TIMP014ProcessingFILTER_7_FILTER_7_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_7_FILTER_7_TYPE.ToString().Length);
 
-            // The string fields are appended as they stand, without padding to their slot width,
-            // whereas SetEPACommandPayload always reads fixed widths of 10, 7, 7, 3 and 7
-            // characters; a round trip only lines up when each string already fills its slot.
-            payload = payload + TIMP014ProcessingFILTER_7_FILTER_7_FCY;
+            // The string fields are padded with NUL characters to their slot width, matching the
+            // fixed widths of 10, 7, 7, 3 and 7 characters that SetEPACommandPayload reads.
+            payload = payload + TIMP014ProcessingFILTER_7_FILTER_7_FCY.PadRight(10, '\0');
 
-            payload = payload + TIMP014ProcessingFILTER_7_FILTER_7_GAIN;
+            payload = payload + TIMP014ProcessingFILTER_7_FILTER_7_GAIN.PadRight(7, '\0');
 
-            payload = payload + TIMP014ProcessingFILTER_7_FILTER_7_SLOPE;
+            payload = payload + TIMP014ProcessingFILTER_7_FILTER_7_SLOPE.PadRight(7, '\0');
 
-            payload = payload + TIMP014ProcessingFILTER_7_FILTER_7_SFT;
+            payload = payload + TIMP014ProcessingFILTER_7_FILTER_7_SFT.PadRight(3, '\0');
 
-            payload = payload + TIMP014ProcessingFILTER_7_FILTER_7_BW;
+            payload = payload + TIMP014ProcessingFILTER_7_FILTER_7_BW.PadRight(7, '\0');
 
             payload = payload + C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_7_FILTER_7_ENABLE, TIMP014ProcessingFILTER_7_FILTER_7_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_7_FILTER_7_ENABLE.ToString().Length);
 
