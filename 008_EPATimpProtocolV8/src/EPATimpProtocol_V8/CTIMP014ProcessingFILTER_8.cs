@@ -1084,20 +1084,20 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Only the two byte fields are converted to numbers of fixed size: 3 for TYPE and 6
-            // for ENABLE. The five text fields are appended exactly as stored, with no padding.
-            // SetEPACommandPayload always reads them at 10, 7, 7, 3 and 7 characters, so a round
-            // trip lines up only when each string already fills its full width.
+            // for ENABLE. The five text fields are padded with '\0' to their full width.
+            // SetEPACommandPayload reads them at 10, 7, 7, 3 and 7 characters and trims the
+            // padding, so a round trip lines up for shorter strings as well.
             payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_8_FILTER_8_TYPE, TIMP014ProcessingFILTER_8_FILTER_8_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_8_FILTER_8_TYPE.ToString().Length);
 
-            payload += TIMP014ProcessingFILTER_8_FILTER_8_FCY;
+            payload += TIMP014ProcessingFILTER_8_FILTER_8_FCY.PadRight((int)TIMP014ProcessingFILTER_8_FILTER_8_FCY_MaxParameterSize, '\0');
 
-            payload += TIMP014ProcessingFILTER_8_FILTER_8_GAIN;
+            payload += TIMP014ProcessingFILTER_8_FILTER_8_GAIN.PadRight((int)TIMP014ProcessingFILTER_8_FILTER_8_GAIN_MaxParameterSize, '\0');
 
-            payload += TIMP014ProcessingFILTER_8_FILTER_8_SLOPE;
+            payload += TIMP014ProcessingFILTER_8_FILTER_8_SLOPE.PadRight((int)TIMP014ProcessingFILTER_8_FILTER_8_SLOPE_MaxParameterSize, '\0');
 
-            payload += TIMP014ProcessingFILTER_8_FILTER_8_SFT;
+            payload += TIMP014ProcessingFILTER_8_FILTER_8_SFT.PadRight((int)TIMP014ProcessingFILTER_8_FILTER_8_SFT_MaxParameterSize, '\0');
 
-            payload += TIMP014ProcessingFILTER_8_FILTER_8_BW;
+            payload += TIMP014ProcessingFILTER_8_FILTER_8_BW.PadRight((int)TIMP014ProcessingFILTER_8_FILTER_8_BW_MaxParameterSize, '\0');
 
             payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_8_FILTER_8_ENABLE, TIMP014ProcessingFILTER_8_FILTER_8_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_8_FILTER_8_ENABLE.ToString().Length);
         }
