@@ -554,16 +554,16 @@ namespace EPATimpProtocol_V8 {
 		/// <summary>
 		/// Appends to the existing payload rather than replacing it, so callers can chain several
 		/// blocks into one string. The two byte fields go through C1Packet.ConvertNumberToString
-		/// with their maximum sizes. The text fields are appended as held, so their actual lengths
-		/// decide where each later field begins.
+		/// with their maximum sizes. The text fields are padded with nulls to their maximum sizes,
+		/// so each later field begins at a fixed offset.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload) {
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_9_FILTER_9_TYPE, TIMP014ProcessingFILTER_9_FILTER_9_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_9_FILTER_9_TYPE.ToString().Length);
-			payload += TIMP014ProcessingFILTER_9_FILTER_9_FCY;
-			payload += TIMP014ProcessingFILTER_9_FILTER_9_GAIN;
-			payload += TIMP014ProcessingFILTER_9_FILTER_9_SLOPE;
-			payload += TIMP014ProcessingFILTER_9_FILTER_9_SFT;
-			payload += TIMP014ProcessingFILTER_9_FILTER_9_BW;
+			payload += TIMP014ProcessingFILTER_9_FILTER_9_FCY.PadRight((int)TIMP014ProcessingFILTER_9_FILTER_9_FCY_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_9_FILTER_9_GAIN.PadRight((int)TIMP014ProcessingFILTER_9_FILTER_9_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_9_FILTER_9_SLOPE.PadRight((int)TIMP014ProcessingFILTER_9_FILTER_9_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_9_FILTER_9_SFT.PadRight((int)TIMP014ProcessingFILTER_9_FILTER_9_SFT_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_9_FILTER_9_BW.PadRight((int)TIMP014ProcessingFILTER_9_FILTER_9_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_9_FILTER_9_ENABLE, TIMP014ProcessingFILTER_9_FILTER_9_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_9_FILTER_9_ENABLE.ToString().Length);
 		}
 		/// <summary>
