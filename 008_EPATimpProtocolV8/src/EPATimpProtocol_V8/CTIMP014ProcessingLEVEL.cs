@@ -427,8 +427,7 @@ namespace EPATimpProtocol_V8
 		
 		/// <summary>
 		/// The fields are appended in the same order SetEPACommandPayload reads them. Changing that
-		/// order or any width breaks the round trip. The label is appended as it is, with no
-		/// padding to 129.
+		/// order or any width breaks the round trip. The label is padded with '\0' to 129.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
@@ -440,7 +439,7 @@ namespace EPATimpProtocol_V8
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingLEVEL_LEVEL_MUTE, TIMP014ProcessingLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014ProcessingLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN, TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014ProcessingLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN, TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014ProcessingLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			payload += TIMP014ProcessingLEVEL_LEVEL_LABEL;
+			payload += TIMP014ProcessingLEVEL_LEVEL_LABEL.PadRight((int) TIMP014ProcessingLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 		
 		/// <summary>
