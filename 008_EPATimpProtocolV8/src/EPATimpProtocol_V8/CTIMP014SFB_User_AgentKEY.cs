@@ -2062,8 +2062,8 @@ public  class CTIMP014SFB_User_AgentKEY : INotifyPropertyChanged
 
         public override int GetHashCode()
         {
-            // The hash comes from the object's identity, not from the fields compared in Equals.
-            return base.GetHashCode();
+            // The hash comes from fields compared in Equals, so equal objects hash alike.
+            return _TIMP014SFB_User_AgentKEY.ID.GetHashCode() ^ _TIMP014SFB_User_AgentKEY.RmrLabel.GetHashCode();
         }
 
         /// <summary>
