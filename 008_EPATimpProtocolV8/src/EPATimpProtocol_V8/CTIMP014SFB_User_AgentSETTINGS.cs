@@ -689,9 +689,8 @@ namespace EPATimpProtocol_V8
 		/// <returns>Returns true if the values are the same, false otherwise.</returns>
 		public override bool Equals(Object other)
 		{
-			// Equality compares all eight fields by value. The override of GetHashCode keeps
-			// reference hashing, so two equal instances can have different hash codes and will not
-			// match as keys in a dictionary or a set.
+			// Equality compares all eight fields by value. The override of GetHashCode combines
+			// the same fields, so two equal instances have equal hash codes.
 			return (other is CTIMP014SFB_User_AgentSETTINGS &&
 					_TIMP014SFB_User_AgentSETTINGS.SETTINGS_EMAIL == ((CTIMP014SFB_User_AgentSETTINGS)other)._TIMP014SFB_User_AgentSETTINGS.SETTINGS_EMAIL	&& 
 					_TIMP014SFB_User_AgentSETTINGS.TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD == ((CTIMP014SFB_User_AgentSETTINGS)other)._TIMP014SFB_User_AgentSETTINGS.TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD	&& 
@@ -709,7 +708,19 @@ namespace EPATimpProtocol_V8
 		/// <returns>The hash code for the value.</returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _TIMP014SFB_User_AgentSETTINGS.SETTINGS_EMAIL.GetHashCode();
+				hash = hash * 31 + _TIMP014SFB_User_AgentSETTINGS.TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD.GetHashCode();
+				hash = hash * 31 + _TIMP014SFB_User_AgentSETTINGS.TIMP014SFB_User_AgentSETTINGS_SETTINGS_USERNAME.GetHashCode();
+				hash = hash * 31 + _TIMP014SFB_User_AgentSETTINGS.SETTINGS_DOMAIN.GetHashCode();
+				hash = hash * 31 + _TIMP014SFB_User_AgentSETTINGS.TIMP014SFB_User_AgentSETTINGS_SETTINGS_LABEL.GetHashCode();
+				hash = hash * 31 + _TIMP014SFB_User_AgentSETTINGS.ID.GetHashCode();
+				hash = hash * 31 + _TIMP014SFB_User_AgentSETTINGS.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP014SFB_User_AgentSETTINGS.RmrType.GetHashCode();
+				return hash;
+			}
 		}
 	
 		/// <summary>
@@ -827,14 +838,13 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// The fields are concatenated with no separator and no padding, so this text has the
-			// field widths that SetEPACommandPayload expects only when each value already fills
-			// its maximum size.
-			payload += SETTINGS_EMAIL;
-			payload += TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD;
-			payload += TIMP014SFB_User_AgentSETTINGS_SETTINGS_USERNAME;
-			payload += SETTINGS_DOMAIN;
-			payload += TIMP014SFB_User_AgentSETTINGS_SETTINGS_LABEL;
+			// The fields are concatenated with no separator, each padded with '\0' to its maximum
+			// size, so this text has the field widths that SetEPACommandPayload expects.
+			payload += SETTINGS_EMAIL.PadRight((int)SETTINGS_EMAIL_MaxParameterSize, '\0');
+			payload += TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD.PadRight((int)TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD_MaxParameterSize, '\0');
+			payload += TIMP014SFB_User_AgentSETTINGS_SETTINGS_USERNAME.PadRight((int)TIMP014SFB_User_AgentSETTINGS_SETTINGS_USERNAME_MaxParameterSize, '\0');
+			payload += SETTINGS_DOMAIN.PadRight((int)SETTINGS_DOMAIN_MaxParameterSize, '\0');
+			payload += TIMP014SFB_User_AgentSETTINGS_SETTINGS_LABEL.PadRight((int)TIMP014SFB_User_AgentSETTINGS_SETTINGS_LABEL_MaxParameterSize, '\0');
 		}
 		
 		/// <summary>
