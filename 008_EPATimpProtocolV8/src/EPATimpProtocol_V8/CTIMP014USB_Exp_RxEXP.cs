@@ -263,11 +263,19 @@ namespace EPATimpProtocol_V8
         }
 
         /// <summary>
-        /// The hash is reference based and does not follow the value based Equals.
+        /// The hash is built from the same fields that Equals compares.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP014USB_Exp_RxEXP.TIMP014USB_Exp_RxEXP_EXP_SN.GetHashCode();
+                hash = hash * 31 + _TIMP014USB_Exp_RxEXP.ID.GetHashCode();
+                hash = hash * 31 + _TIMP014USB_Exp_RxEXP.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP014USB_Exp_RxEXP.RmrType.GetHashCode();
+                return hash;
+            }
         }
         #endregion Equals
         #region Validation
