@@ -283,7 +283,7 @@ namespace EPATimpProtocol_V8
 	
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _TIMP014USB_Exp_RxOUTPUT_CHANNEL.TIMP014USB_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.GetHashCode() ^ _TIMP014USB_Exp_RxOUTPUT_CHANNEL.ID.GetHashCode() ^ _TIMP014USB_Exp_RxOUTPUT_CHANNEL.RmrLabel.GetHashCode() ^ _TIMP014USB_Exp_RxOUTPUT_CHANNEL.RmrType.GetHashCode();
 		}
 	
 		public virtual bool IsValid()
