@@ -506,7 +506,19 @@ namespace EPATimpProtocol_V8
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + this._TIMP014USB_Exp_TxLEVEL.TIMP014USB_Exp_TxLEVEL_LEVEL_GAIN.GetHashCode();
+				hash = hash * 31 + this._TIMP014USB_Exp_TxLEVEL.TIMP014USB_Exp_TxLEVEL_LEVEL_MUTE.GetHashCode();
+				hash = hash * 31 + this._TIMP014USB_Exp_TxLEVEL.TIMP014USB_Exp_TxLEVEL_LEVEL_MAX_GAIN.GetHashCode();
+				hash = hash * 31 + this._TIMP014USB_Exp_TxLEVEL.TIMP014USB_Exp_TxLEVEL_LEVEL_MIN_GAIN.GetHashCode();
+				hash = hash * 31 + this._TIMP014USB_Exp_TxLEVEL.TIMP014USB_Exp_TxLEVEL_LEVEL_LABEL.GetHashCode();
+				hash = hash * 31 + this._TIMP014USB_Exp_TxLEVEL.ID.GetHashCode();
+				hash = hash * 31 + this._TIMP014USB_Exp_TxLEVEL.RmrLabel.GetHashCode();
+				hash = hash * 31 + this._TIMP014USB_Exp_TxLEVEL.RmrType.GetHashCode();
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
