@@ -5,6 +5,7 @@ namespace EPATimpProtocol_V8
     using System.Runtime.InteropServices;
     using System.Xml.Linq;
     using System.Collections.Generic;
+    using System.Globalization;
     using PelreTix;
 
 
@@ -442,14 +443,14 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Emits one CRLF-terminated line per stored parameter as prefix, sub-block 1, parameter
         /// number, value. The parameter numbers 1, 2, 5, 6 and 7 must match the *_ParameterNumber
-        /// properties. string.Format uses the current culture, so the decimal separator follows it.
+        /// properties. Numbers are formatted with the invariant culture, so the decimal separator is a point.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n",  configBeginning, (ushort)1, (ushort)1, TIMP014USB_RxLEVEL_LEVEL_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n",  configBeginning, (ushort)1, (ushort)2, TIMP014USB_RxLEVEL_LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\r\n",  configBeginning, (ushort)1, (ushort)5, TIMP014USB_RxLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n",  configBeginning, (ushort)1, (ushort)6, TIMP014USB_RxLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",  configBeginning, (ushort)1, (ushort)1, TIMP014USB_RxLEVEL_LEVEL_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",  configBeginning, (ushort)1, (ushort)2, TIMP014USB_RxLEVEL_LEVEL_MUTE);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",  configBeginning, (ushort)1, (ushort)5, TIMP014USB_RxLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",  configBeginning, (ushort)1, (ushort)6, TIMP014USB_RxLEVEL_LEVEL_MIN_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n",  configBeginning, (ushort)1, (ushort)7, TIMP014USB_RxLEVEL_LEVEL_LABEL);
         }
 
@@ -479,7 +480,7 @@ namespace EPATimpProtocol_V8
                         case 0:
                             break;
                         case 1:
-                            macrostring = string.Format("{0},{1}", prefix, TIMP014USB_RxLEVEL_LEVEL_GAIN);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014USB_RxLEVEL_LEVEL_GAIN);
                             break;
                         case 2:
                             macrostring = string.Format("{0},{1}", prefix, TIMP014USB_RxLEVEL_LEVEL_MUTE);
@@ -489,10 +490,10 @@ namespace EPATimpProtocol_V8
                         case 4:
                             break;
                         case 5:
-                            macrostring = string.Format("{0},{1}", prefix, TIMP014USB_RxLEVEL_LEVEL_MAX_GAIN);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014USB_RxLEVEL_LEVEL_MAX_GAIN);
                             break;
                         case 6:
-                            macrostring = string.Format("{0},{1}", prefix, TIMP014USB_RxLEVEL_LEVEL_MIN_GAIN);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014USB_RxLEVEL_LEVEL_MIN_GAIN);
                             break;
                         case 7:
                             macrostring = string.Format("{0},{1}", prefix, TIMP014USB_RxLEVEL_LEVEL_LABEL);
@@ -528,9 +529,9 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP014USB_RxLEVEL_LEVEL_MUTE, TIMP014USB_RxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014USB_RxLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014USB_RxLEVEL_LEVEL_MAX_GAIN, TIMP014USB_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014USB_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP014USB_RxLEVEL_LEVEL_MIN_GAIN, TIMP014USB_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014USB_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended as stored, without padding to the 129 characters the reader
+            // The label is padded with '\0' to the 129 characters the reader
             // expects.
-            payload += TIMP014USB_RxLEVEL_LEVEL_LABEL;
+            payload += TIMP014USB_RxLEVEL_LEVEL_LABEL.PadRight(129, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
