@@ -261,7 +261,15 @@ namespace EPATimpProtocol_V8
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + this._TIMP014User_AgentERROR.ERROR_ERR_INFO.GetHashCode();
+                hash = hash * 31 + this._TIMP014User_AgentERROR.ID.GetHashCode();
+                hash = hash * 31 + this._TIMP014User_AgentERROR.RmrLabel.GetHashCode();
+                hash = hash * 31 + this._TIMP014User_AgentERROR.RmrType.GetHashCode();
+                return hash;
+            }
         }
         public virtual bool IsValid()
         {
