@@ -610,7 +610,20 @@ namespace EPATimpProtocol_V8
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _TIMP014User_AgentINQUIRE.INQUIRE_REG_STATUS.GetHashCode();
+				hash = hash * 31 + _TIMP014User_AgentINQUIRE.INQUIRE_ACTIVE_PARTIES.GetHashCode();
+				hash = hash * 31 + _TIMP014User_AgentINQUIRE.INQUIRE_CFW_STATUS.GetHashCode();
+				hash = hash * 31 + _TIMP014User_AgentINQUIRE.INQUIRE_DND_STATUS.GetHashCode();
+				hash = hash * 31 + _TIMP014User_AgentINQUIRE.INQUIRE_MAX_CALLS_PER_UA.GetHashCode();
+				hash = hash * 31 + _TIMP014User_AgentINQUIRE.INQUIRE_SIP_STATUS.GetHashCode();
+				hash = hash * 31 + _TIMP014User_AgentINQUIRE.ID.GetHashCode();
+				hash = hash * 31 + _TIMP014User_AgentINQUIRE.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP014User_AgentINQUIRE.RmrType.GetHashCode();
+				return hash;
+			}
 		}
 
 		/// <summary>
