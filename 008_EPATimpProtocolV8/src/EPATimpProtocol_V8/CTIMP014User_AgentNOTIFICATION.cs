@@ -599,9 +599,24 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public override int GetHashCode()
         {
-            // The hash comes from object identity, while Equals compares field values. Two
-            // instances that are Equals can therefore give different hash codes.
-            return base.GetHashCode();
+            // The hash is built from the same field values that Equals compares, so two
+            // instances that are Equals give the same hash code.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP014User_AgentNOTIFICATION.NOTIFICATION_STATE_CHANGE.GetHashCode();
+                hash = hash * 31 + _TIMP014User_AgentNOTIFICATION.NOTIFICATION_INDICATION.GetHashCode();
+                hash = hash * 31 + _TIMP014User_AgentNOTIFICATION.NOTIFICATION_MESSAGE.GetHashCode();
+                hash = hash * 31 + _TIMP014User_AgentNOTIFICATION.NOTIFICATION_ERROR.GetHashCode();
+                hash = hash * 31 + _TIMP014User_AgentNOTIFICATION.NOTIFICATION_REG_FAILED.GetHashCode();
+                hash = hash * 31 + _TIMP014User_AgentNOTIFICATION.NOTIFICATION_REG_SUCCEED.GetHashCode();
+                hash = hash * 31 + _TIMP014User_AgentNOTIFICATION.NOTIFICATION_UNREG_SUCCEED.GetHashCode();
+                hash = hash * 31 + _TIMP014User_AgentNOTIFICATION.NOTIFICATION_MAX_CALLS_PER_USER_AGENT.GetHashCode();
+                hash = hash * 31 + _TIMP014User_AgentNOTIFICATION.ID.GetHashCode();
+                hash = hash * 31 + _TIMP014User_AgentNOTIFICATION.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP014User_AgentNOTIFICATION.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
