@@ -801,19 +801,19 @@ namespace EPATimpProtocol_V8
 
 		/// <summary>
 		/// Appends to payload; it does not replace it. Numeric fields are formatted by C1Packet
-		/// with a width of 3 characters. String fields are appended with their current length and
-		/// no padding here. The field order must stay the same as in SetEPACommandPayload.
+		/// with a width of 3 characters. String fields are padded with NUL characters to their
+		/// declared widths. The field order must stay the same as in SetEPACommandPayload.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(SETTINGS_UA_ENABLE, SETTINGS_UA_ENABLE_MaxParameterSize, SETTINGS_UA_ENABLE.ToString().Length);
-			payload += SETTINGS_USERNAME;
-			payload += SETTINGS_PASSWORD;
-			payload += SETTINGS_SEC_USERNAME;
-			payload += SETTINGS_SEC_PASSWORD;
-			payload += SETTINGS_DISPLAY_NAME;
+			payload += SETTINGS_USERNAME.PadRight((int)SETTINGS_USERNAME_MaxParameterSize, '\0');
+			payload += SETTINGS_PASSWORD.PadRight((int)SETTINGS_PASSWORD_MaxParameterSize, '\0');
+			payload += SETTINGS_SEC_USERNAME.PadRight((int)SETTINGS_SEC_USERNAME_MaxParameterSize, '\0');
+			payload += SETTINGS_SEC_PASSWORD.PadRight((int)SETTINGS_SEC_PASSWORD_MaxParameterSize, '\0');
+			payload += SETTINGS_DISPLAY_NAME.PadRight((int)SETTINGS_DISPLAY_NAME_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(SETTINGS_ACTIVE_RINGTONE, SETTINGS_ACTIVE_RINGTONE_MaxParameterSize, SETTINGS_ACTIVE_RINGTONE.ToString().Length);
-			payload += SETTINGS_LABEL;
+			payload += SETTINGS_LABEL.PadRight((int)SETTINGS_LABEL_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(SETTINGS_AUTO_ANSWER, SETTINGS_AUTO_ANSWER_MaxParameterSize, SETTINGS_AUTO_ANSWER.ToString().Length);
 		} //GetEPACommandPayload
 
