@@ -371,9 +371,9 @@ namespace EPATimpProtocol_V8
 		///////////////////////////
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// The label is appended at its own length, not padded to 129, so it is written with
-			// fewer characters than SetEPACommandPayload reads back.
-			payload += TIMP014Virtual_ReferenceLEVEL_LEVEL_LABEL;
+			// The label is padded with NUL characters to 129, the width SetEPACommandPayload
+			// reads back.
+			payload += TIMP014Virtual_ReferenceLEVEL_LEVEL_LABEL.PadRight((int)TIMP014Virtual_ReferenceLEVEL_LEVEL_LABEL_MaxParameterSize, '\x00');
 		}
 		///////////////////////////
 		// SetEPACommandPayload(string payload) /
