@@ -502,12 +502,12 @@ namespace EPATimpProtocol_V8{
 
     public virtual void GetEPACommandPayload(ref string payload) {
       // Each number is written into a fixed-width field of its MaxParameterSize. The label is
-      // appended as it stands, after the four numeric fields.
+      // appended after the four numeric fields, padded with NUL to its MaxParameterSize.
       payload = payload + C1Packet.ConvertNumberToString(TIMP014VoIP_RxLEVEL_LEVEL_GAIN, TIMP014VoIP_RxLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP014VoIP_RxLEVEL_LEVEL_GAIN.ToString().Length);
       payload = payload + C1Packet.ConvertNumberToString((decimal) TIMP014VoIP_RxLEVEL_LEVEL_MUTE, TIMP014VoIP_RxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP014VoIP_RxLEVEL_LEVEL_MUTE.ToString().Length);
       payload = payload + C1Packet.ConvertNumberToString(TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN, TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
       payload = payload + C1Packet.ConvertNumberToString(TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN, TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-      payload = payload + TIMP014VoIP_RxLEVEL_LEVEL_LABEL;
+      payload = payload + TIMP014VoIP_RxLEVEL_LEVEL_LABEL.PadRight((int) TIMP014VoIP_RxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
     }
 
     public virtual void SetEPACommandPayload(string payload) {
