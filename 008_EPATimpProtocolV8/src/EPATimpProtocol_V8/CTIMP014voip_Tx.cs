@@ -245,9 +245,15 @@ namespace EPATimpProtocol_V8
         }
         public override int GetHashCode()
         {
-            // The hash comes from object identity, so two instances that are Equal can still give
-            // different hash codes.
-            return base.GetHashCode();
+            // The hash comes from the ID, label and type, so two instances that are Equal give
+            // the same hash code.
+            unchecked
+            {
+                int hash = (int)_TIMP014VoIP_Tx.ID;
+                hash = hash * 31 + _TIMP014VoIP_Tx.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP014VoIP_Tx.RmrType.GetHashCode();
+                return hash;
+            }
         }
         public virtual bool IsValid()
         {
