@@ -512,9 +512,7 @@ namespace EPATimpProtocol_V8
             // sub-block 5 and parameter 2 give "X,5,2," before the AEC sub-block adds its own
             // part.
             tempString = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
-            // Sub-block 13 is handled by this class itself and gets no macro string, so
-            // macrostring stays empty. It is the same 13 that opens the config line in
-            // GetEPAConfigString.
+            // Sub-block 13 is FILTER_4 and is handled in the else branch below.
             if (subBlockNumber != 13)
             {
                 switch (subBlockNumber)
@@ -579,8 +577,8 @@ namespace EPATimpProtocol_V8
                         _TIMP017Beamforming_MicFILTER_3.GetEPAMacroString(tempString, subBlockNumber, parameterNumber, ref macrostring);
                         break;
                     }
-                    // There is no case for 13, and FILTER_4 has no case at all. A request for
-                    // FILTER_4, or for any number above 19, falls to default and returns an empty
+                    // There is no case for 13, because FILTER_4 is handled in the else branch.
+                    // A request for any number above 19 falls to default and returns an empty
                     // string.
                     case 14:
                     {
@@ -617,6 +615,10 @@ namespace EPATimpProtocol_V8
                         break;
                     }
                 }
+            }
+            else
+            {
+                _TIMP017Beamforming_MicFILTER_4.GetEPAMacroString(tempString, subBlockNumber, parameterNumber, ref macrostring);
             }
         }
 
