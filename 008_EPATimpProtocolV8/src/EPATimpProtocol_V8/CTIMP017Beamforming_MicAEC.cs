@@ -345,7 +345,14 @@ using PelreTix;
         ///<remarks/>
 		public override int GetHashCode()
 		{
-		    return base.GetHashCode();
+		    unchecked
+		    {
+		        int hash = _TIMP017Beamforming_MicAEC.TIMP017Beamforming_MicAEC_AEC_ENABLE.GetHashCode();
+		        hash = (hash * 397) ^ _TIMP017Beamforming_MicAEC.ID.GetHashCode();
+		        hash = (hash * 397) ^ _TIMP017Beamforming_MicAEC.RmrLabel.GetHashCode();
+		        hash = (hash * 397) ^ _TIMP017Beamforming_MicAEC.RmrType.GetHashCode();
+		        return hash;
+		    }
 		}
 
         ///<summary>Checks to see if the values in this class are valid.</summary>
