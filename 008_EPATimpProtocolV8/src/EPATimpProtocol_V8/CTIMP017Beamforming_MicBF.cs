@@ -1128,7 +1128,7 @@ namespace EPATimpProtocol_V8
 
         /// <summary>
         /// Appends to the caller's string. Numbers go into their slot width through C1Packet. The
-        /// four strings are appended without padding.
+        /// four strings are padded with NUL characters to their slot width.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -1142,10 +1142,10 @@ namespace EPATimpProtocol_V8
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP017Beamforming_MicBF_BF_ZONE_4, CTIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_ZONE_4_MaxParameterSize, this.TIMP017Beamforming_MicBF_BF_ZONE_4.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP017Beamforming_MicBF_BF_ZONE_5, CTIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_ZONE_5_MaxParameterSize, this.TIMP017Beamforming_MicBF_BF_ZONE_5.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP017Beamforming_MicBF_BF_ZONE_6, CTIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_ZONE_6_MaxParameterSize, this.TIMP017Beamforming_MicBF_BF_ZONE_6.ToString().Length);
-            payload = payload + this.TIMP017Beamforming_MicBF_BF_MUTE_ON;
-            payload = payload + this.TIMP017Beamforming_MicBF_BF_MUTE_OFF;
-            payload = payload + this.TIMP017Beamforming_MicBF_BF_SER_NUMBER;
-            payload = payload + this.TIMP017Beamforming_MicBF_BF_PCB_NUMBER;
+            payload = payload + this.TIMP017Beamforming_MicBF_BF_MUTE_ON.PadRight((int)CTIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_MUTE_ON_MaxParameterSize, (Char)0x0000);
+            payload = payload + this.TIMP017Beamforming_MicBF_BF_MUTE_OFF.PadRight((int)CTIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_MUTE_OFF_MaxParameterSize, (Char)0x0000);
+            payload = payload + this.TIMP017Beamforming_MicBF_BF_SER_NUMBER.PadRight((int)CTIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_SER_NUMBER_MaxParameterSize, (Char)0x0000);
+            payload = payload + this.TIMP017Beamforming_MicBF_BF_PCB_NUMBER.PadRight((int)CTIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_PCB_NUMBER_MaxParameterSize, (Char)0x0000);
         }
 
         /// <summary>
