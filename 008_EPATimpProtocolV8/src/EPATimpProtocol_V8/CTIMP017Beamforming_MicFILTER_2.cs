@@ -488,17 +488,17 @@ namespace EPATimpProtocol_V8
 
 		/// <summary>
 		/// Appends to the caller's payload in parameter order. TYPE and ENABLE are rendered by
-		/// C1Packet.ConvertNumberToString into their max width. The string fields are appended
-		/// exactly as stored.
+		/// C1Packet.ConvertNumberToString into their max width. The string fields are padded
+		/// with NUL characters to their max width.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP017Beamforming_MicFILTER_2_FILTER_2_TYPE, TIMP017Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP017Beamforming_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
-			payload += TIMP017Beamforming_MicFILTER_2_FILTER_2_FCY;
-			payload += TIMP017Beamforming_MicFILTER_2_FILTER_2_GAIN;
-			payload += TIMP017Beamforming_MicFILTER_2_FILTER_2_SLOPE;
-			payload += TIMP017Beamforming_MicFILTER_2_FILTER_2_SFT;
-			payload += TIMP017Beamforming_MicFILTER_2_FILTER_2_BW;
+			payload += TIMP017Beamforming_MicFILTER_2_FILTER_2_FCY.PadRight((int)TIMP017Beamforming_MicFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+			payload += TIMP017Beamforming_MicFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP017Beamforming_MicFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+			payload += TIMP017Beamforming_MicFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP017Beamforming_MicFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP017Beamforming_MicFILTER_2_FILTER_2_SFT.PadRight((int)TIMP017Beamforming_MicFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+			payload += TIMP017Beamforming_MicFILTER_2_FILTER_2_BW.PadRight((int)TIMP017Beamforming_MicFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP017Beamforming_MicFILTER_2_FILTER_2_ENABLE, TIMP017Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP017Beamforming_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
 		}
 
