@@ -725,18 +725,17 @@ namespace EPATimpProtocol_V8
 			// gives Length 1 and type 11 gives Length 2, and the width is 3.
 			temp = C1Packet.ConvertNumberToString(TIMP017Beamforming_MicFILTER_3_FILTER_3_TYPE, TIMP017Beamforming_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP017Beamforming_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
 			payload += temp;
-			// Text fields are appended as they stand, with no padding to their MaxParameterSize.
-			// SetEPACommandPayload reads fixed widths, so a value shorter than its width (an empty
-			// default, for instance) yields a payload that will not read back field for field.
-			temp = TIMP017Beamforming_MicFILTER_3_FILTER_3_FCY;
+			// Text fields are padded with NUL characters to their MaxParameterSize, matching the
+			// fixed widths that SetEPACommandPayload reads and trims.
+			temp = TIMP017Beamforming_MicFILTER_3_FILTER_3_FCY.PadRight((int)TIMP017Beamforming_MicFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
 			payload += temp;
-			temp = TIMP017Beamforming_MicFILTER_3_FILTER_3_GAIN;
+			temp = TIMP017Beamforming_MicFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP017Beamforming_MicFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
 			payload += temp;
-			temp = TIMP017Beamforming_MicFILTER_3_FILTER_3_SLOPE;
+			temp = TIMP017Beamforming_MicFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP017Beamforming_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
 			payload += temp;
-			temp = TIMP017Beamforming_MicFILTER_3_FILTER_3_SFT;
+			temp = TIMP017Beamforming_MicFILTER_3_FILTER_3_SFT.PadRight((int)TIMP017Beamforming_MicFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
 			payload += temp;
-			temp = TIMP017Beamforming_MicFILTER_3_FILTER_3_BW;
+			temp = TIMP017Beamforming_MicFILTER_3_FILTER_3_BW.PadRight((int)TIMP017Beamforming_MicFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 			payload += temp;
 			temp = C1Packet.ConvertNumberToString(TIMP017Beamforming_MicFILTER_3_FILTER_3_ENABLE, TIMP017Beamforming_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP017Beamforming_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
 			payload += temp;
