@@ -442,7 +442,7 @@ namespace EPATimpProtocol_V8
 			payload += C1Packet.ConvertNumberToString(TIMP017Beamforming_MicLEVEL_LEVEL_MUTE, TIMP017Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017Beamforming_MicLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP017Beamforming_MicLEVEL_LEVEL_MAX_GAIN, TIMP017Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017Beamforming_MicLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP017Beamforming_MicLEVEL_LEVEL_MIN_GAIN, TIMP017Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017Beamforming_MicLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			payload += TIMP017Beamforming_MicLEVEL_LEVEL_LABEL;
+			payload += TIMP017Beamforming_MicLEVEL_LEVEL_LABEL.PadRight((int)TIMP017Beamforming_MicLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 		
 		/// <summary>
