@@ -246,7 +246,12 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(_TIMP017Beamforming_MicLOCATE.TIMP017Beamforming_MicLOCATE_LOCATE_MODE,
+                _TIMP017Beamforming_MicLOCATE.TIMP017Beamforming_MicLOCATE_LOCATE_TIMEOUT,
+                _TIMP017Beamforming_MicLOCATE.TIMP017Beamforming_MicLOCATE_LOCATE_ENABLE,
+                _TIMP017Beamforming_MicLOCATE.ID,
+                _TIMP017Beamforming_MicLOCATE.RmrLabel,
+                _TIMP017Beamforming_MicLOCATE.RmrType);
         }
 
         public virtual bool IsValid()
