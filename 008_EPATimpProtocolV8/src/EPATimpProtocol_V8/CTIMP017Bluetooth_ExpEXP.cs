@@ -664,13 +664,12 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The string fields are appended at their current length with no padding to their
-            // MaxParameterSize. A string shorter than its width shifts every later field for a
-            // reader that uses the fixed offsets of SetEPACommandPayload.
-            payload += TIMP017Bluetooth_ExpEXP_EXP_SN;
-            payload += TIMP017Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS;
-            payload += TIMP017Bluetooth_ExpEXP_EXP_BT_PAIR_NAME;
-            payload += TIMP017Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME;
+            // The string fields are padded with NUL to their MaxParameterSize, so every later
+            // field sits at the fixed offsets used by SetEPACommandPayload.
+            payload += TIMP017Bluetooth_ExpEXP_EXP_SN.PadRight((int)TIMP017Bluetooth_ExpEXP_EXP_SN_MaxParameterSize, '\x00');
+            payload += TIMP017Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS.PadRight((int)TIMP017Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS_MaxParameterSize, '\x00');
+            payload += TIMP017Bluetooth_ExpEXP_EXP_BT_PAIR_NAME.PadRight((int)TIMP017Bluetooth_ExpEXP_EXP_BT_PAIR_NAME_MaxParameterSize, '\x00');
+            payload += TIMP017Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME.PadRight((int)TIMP017Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME_MaxParameterSize, '\x00');
             // Each number is written using its field width (5 for the timeouts, 3 for the flags)
             // and its own decimal digit count. For example, a timeout of 60 has 2 digits within a
             // 5-wide field.
