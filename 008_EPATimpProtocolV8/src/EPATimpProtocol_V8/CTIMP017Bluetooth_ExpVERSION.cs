@@ -594,14 +594,13 @@ namespace EPATimpProtocol_V8
 
     public virtual void GetEPACommandPayload( ref System.String payload )
     {
-      // Appends the texts without padding them to 128 characters, so the result is only as long as
-      // the values themselves. It does not match the fixed-width layout that SetEPACommandPayload
-      // reads back unless the values are already padded.
-      payload += TIMP017Bluetooth_ExpVERSION_VERSION_MDO;
-      payload += TIMP017Bluetooth_ExpVERSION_VERSION_BASE;
-      payload += TIMP017Bluetooth_ExpVERSION_VERSION_APP1;
-      payload += TIMP017Bluetooth_ExpVERSION_VERSION_APP2;
-      payload += TIMP017Bluetooth_ExpVERSION_VERSION_WRAP;
+      // Appends each text padded with NUL characters to 128 characters, matching the fixed-width
+      // layout that SetEPACommandPayload reads back.
+      payload += TIMP017Bluetooth_ExpVERSION_VERSION_MDO.PadRight(128, '\0');
+      payload += TIMP017Bluetooth_ExpVERSION_VERSION_BASE.PadRight(128, '\0');
+      payload += TIMP017Bluetooth_ExpVERSION_VERSION_APP1.PadRight(128, '\0');
+      payload += TIMP017Bluetooth_ExpVERSION_VERSION_APP2.PadRight(128, '\0');
+      payload += TIMP017Bluetooth_ExpVERSION_VERSION_WRAP.PadRight(128, '\0');
     }
 
     public virtual void SetEPACommandPayload( System.String payload )
