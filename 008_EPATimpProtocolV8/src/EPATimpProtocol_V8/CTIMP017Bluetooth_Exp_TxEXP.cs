@@ -376,7 +376,7 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPACommandPayload (ref string payload)
     {
       // Get the payload for this structure
-      payload = payload + this.TIMP017Bluetooth_Exp_TxEXP_EXP_SN;
+      payload = payload + this.TIMP017Bluetooth_Exp_TxEXP_EXP_SN.PadRight((int)TIMP017Bluetooth_Exp_TxEXP_EXP_SN_MaxParameterSize, '\0');
     }
 
     /// <summary>
