@@ -520,8 +520,8 @@ namespace EPATimpProtocol_V8
         {
             // Each number is written into a field as wide as its MaxParameterSize (gain 7, mute 3,
             // max gain 6, min gain 6). The field layout is decided inside C1Packet, and the text
-            // length of the value is passed along with it. The label is added last with no
-            // padding, so the payload length depends on how long the label is.
+            // length of the value is passed along with it. The label is added last, padded with
+            // NUL characters to its fixed field width.
             payload += C1Packet.ConvertNumberToString(TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_GAIN,
                 TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_GAIN_MaxParameterSize,
                                 TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_GAIN.ToString().Length);
@@ -534,7 +534,7 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN,
                 TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize,
                                 TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload += TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_LABEL;
+            payload += TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_LABEL.PadRight((int)TIMP017Bluetooth_Exp_TxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 
             return;
         }
