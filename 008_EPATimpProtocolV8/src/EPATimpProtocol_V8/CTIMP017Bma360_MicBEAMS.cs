@@ -1149,10 +1149,10 @@ public virtual void GetEPAPayloadLength(ref string payloadLength)
             payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicBEAMS_BEAMS_HOLD_TIME, TIMP017Bma360_MicBEAMS_BEAMS_HOLD_TIME_MaxParameterSize, TIMP017Bma360_MicBEAMS_BEAMS_HOLD_TIME.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicBEAMS_BEAMS_MAX_ACTIVE, TIMP017Bma360_MicBEAMS_BEAMS_MAX_ACTIVE_MaxParameterSize, TIMP017Bma360_MicBEAMS_BEAMS_MAX_ACTIVE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicBEAMS_BEAMS_LAST_ON, TIMP017Bma360_MicBEAMS_BEAMS_LAST_ON_MaxParameterSize, TIMP017Bma360_MicBEAMS_BEAMS_LAST_ON.ToString().Length);
-            // The custom strings are appended as they stand, with no width argument. Their length
-            // is whatever the property holds, from 0 to 13 characters.
-            payload += TIMP017Bma360_MicBEAMS_BEAMS_CUSTOM_ENABLED;
-            payload += TIMP017Bma360_MicBEAMS_BEAMS_CUSTOM_ALLOCATED;
+            // The custom strings are padded with NUL characters to their fixed 13-character
+            // width, so the reader's fixed slices line up.
+            payload += TIMP017Bma360_MicBEAMS_BEAMS_CUSTOM_ENABLED.PadRight((int)TIMP017Bma360_MicBEAMS_BEAMS_CUSTOM_ENABLED_MaxParameterSize, '\0');
+            payload += TIMP017Bma360_MicBEAMS_BEAMS_CUSTOM_ALLOCATED.PadRight((int)TIMP017Bma360_MicBEAMS_BEAMS_CUSTOM_ALLOCATED_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicBEAMS_BEAMS_CUSTOM_BEAMS, TIMP017Bma360_MicBEAMS_BEAMS_CUSTOM_BEAMS_MaxParameterSize, TIMP017Bma360_MicBEAMS_BEAMS_CUSTOM_BEAMS.ToString().Length);
         }
 
