@@ -263,7 +263,13 @@ namespace EPATimpProtocol_V8 {
       return null!=other && other is CTIMP017Bma360_MicEBUSS  && this._TIMP017Bma360_MicEBUSS.TIMP017Bma360_MicEBUSS_EBUSS_CHAN==((CTIMP017Bma360_MicEBUSS)other)._TIMP017Bma360_MicEBUSS.TIMP017Bma360_MicEBUSS_EBUSS_CHAN && this._TIMP017Bma360_MicEBUSS.ID==((CTIMP017Bma360_MicEBUSS)other)._TIMP017Bma360_MicEBUSS.ID && this._TIMP017Bma360_MicEBUSS.RmrLabel==((CTIMP017Bma360_MicEBUSS)other)._TIMP017Bma360_MicEBUSS.RmrLabel && this._TIMP017Bma360_MicEBUSS.RmrType==((CTIMP017Bma360_MicEBUSS)other)._TIMP017Bma360_MicEBUSS.RmrType;
     }
     public override int GetHashCode() {
-      return base.GetHashCode();
+      unchecked {
+        int hash = _TIMP017Bma360_MicEBUSS.TIMP017Bma360_MicEBUSS_EBUSS_CHAN.GetHashCode();
+        hash = hash * 31 + _TIMP017Bma360_MicEBUSS.ID.GetHashCode();
+        hash = hash * 31 + _TIMP017Bma360_MicEBUSS.RmrLabel.GetHashCode();
+        hash = hash * 31 + _TIMP017Bma360_MicEBUSS.RmrType.GetHashCode();
+        return hash;
+      }
     }
     
     
