@@ -625,19 +625,19 @@ namespace EPATimpProtocol_V8
             C1Packet.ConvertNumberToString(TIMP017Bma360_MicFILTER_2_FILTER_2_TYPE, TIMP017Bma360_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP017Bma360_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
                 //Building payload fragment corresponding to TIMP017Bma360_MicFILTER_2_FILTER_2_FCY
                 payload +=
-                string.Format("{0}", TIMP017Bma360_MicFILTER_2_FILTER_2_FCY);
+                string.Format("{0}", TIMP017Bma360_MicFILTER_2_FILTER_2_FCY).PadRight((int)TIMP017Bma360_MicFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
                 //Building payload fragment corresponding to TIMP017Bma360_MicFILTER_2_FILTER_2_GAIN
                 payload +=
-                string.Format("{0}", TIMP017Bma360_MicFILTER_2_FILTER_2_GAIN);
+                string.Format("{0}", TIMP017Bma360_MicFILTER_2_FILTER_2_GAIN).PadRight((int)TIMP017Bma360_MicFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
                 //Building payload fragment corresponding to TIMP017Bma360_MicFILTER_2_FILTER_2_SLOPE
                 payload +=
-                string.Format("{0}", TIMP017Bma360_MicFILTER_2_FILTER_2_SLOPE);
+                string.Format("{0}", TIMP017Bma360_MicFILTER_2_FILTER_2_SLOPE).PadRight((int)TIMP017Bma360_MicFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
                 //Building payload fragment corresponding to TIMP017Bma360_MicFILTER_2_FILTER_2_SFT
                 payload +=
-                string.Format("{0}", TIMP017Bma360_MicFILTER_2_FILTER_2_SFT);
+                string.Format("{0}", TIMP017Bma360_MicFILTER_2_FILTER_2_SFT).PadRight((int)TIMP017Bma360_MicFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
                 //Building payload fragment corresponding to TIMP017Bma360_MicFILTER_2_FILTER_2_BW
                 payload +=
-                string.Format("{0}", TIMP017Bma360_MicFILTER_2_FILTER_2_BW);
+                string.Format("{0}", TIMP017Bma360_MicFILTER_2_FILTER_2_BW).PadRight((int)TIMP017Bma360_MicFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
                 //Building payload fragment corresponding to TIMP017Bma360_MicFILTER_2_FILTER_2_ENABLE
                 payload +=
             C1Packet.ConvertNumberToString(TIMP017Bma360_MicFILTER_2_FILTER_2_ENABLE, TIMP017Bma360_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP017Bma360_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
