@@ -603,16 +603,16 @@ namespace EPATimpProtocol_V8
         /// Appends to the existing payload rather than replacing it, so the caller can build one
         /// payload from several blocks. The numeric fields go through
         /// C1Packet.ConvertNumberToString with their maximum size, while the string fields are
-        /// appended exactly as stored.
+        /// padded with NUL characters to their maximum size.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(this.TIMP017Bma360_MicFILTER_4_FILTER_4_TYPE, TIMP017Bma360_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize, this.TIMP017Bma360_MicFILTER_4_FILTER_4_TYPE.ToString().Length); // Uint8
-            payload += this.TIMP017Bma360_MicFILTER_4_FILTER_4_FCY; // String 
-            payload += this.TIMP017Bma360_MicFILTER_4_FILTER_4_GAIN; // String 
-            payload += this.TIMP017Bma360_MicFILTER_4_FILTER_4_SLOPE; // String 
-            payload += this.TIMP017Bma360_MicFILTER_4_FILTER_4_SFT; // String 
-            payload += this.TIMP017Bma360_MicFILTER_4_FILTER_4_BW; // String 
+            payload += this.TIMP017Bma360_MicFILTER_4_FILTER_4_FCY.PadRight((int)TIMP017Bma360_MicFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0'); // String 
+            payload += this.TIMP017Bma360_MicFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP017Bma360_MicFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0'); // String 
+            payload += this.TIMP017Bma360_MicFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP017Bma360_MicFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0'); // String 
+            payload += this.TIMP017Bma360_MicFILTER_4_FILTER_4_SFT.PadRight((int)TIMP017Bma360_MicFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0'); // String 
+            payload += this.TIMP017Bma360_MicFILTER_4_FILTER_4_BW.PadRight((int)TIMP017Bma360_MicFILTER_4_FILTER_4_BW_MaxParameterSize, '\0'); // String 
             payload += C1Packet.ConvertNumberToString(this.TIMP017Bma360_MicFILTER_4_FILTER_4_ENABLE, TIMP017Bma360_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize, this.TIMP017Bma360_MicFILTER_4_FILTER_4_ENABLE.ToString().Length); // Uint8
         }
 
