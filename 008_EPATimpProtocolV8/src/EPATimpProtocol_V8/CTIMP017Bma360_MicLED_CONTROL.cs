@@ -501,7 +501,7 @@ using PelreTix;
 
 		/// <summary>
 		/// Equality compares every stored field including ID and the two strings; GetHashCode below
-		/// is not based on these fields, so equal instances may hash differently.
+		/// is based on the same fields, so equal instances hash alike.
 		/// </summary>
 		public override bool Equals(Object other)
 		{
@@ -519,7 +519,20 @@ using PelreTix;
 
         public override int GetHashCode()
 		{
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP017Bma360_MicLED_CONTROL.TIMP017Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_COLOR;
+                hash = hash * 31 + _TIMP017Bma360_MicLED_CONTROL.TIMP017Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_COLOR;
+                hash = hash * 31 + _TIMP017Bma360_MicLED_CONTROL.TIMP017Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BRIGHTNESS;
+                hash = hash * 31 + _TIMP017Bma360_MicLED_CONTROL.TIMP017Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BRIGHTNESS;
+                hash = hash * 31 + _TIMP017Bma360_MicLED_CONTROL.TIMP017Bma360_MicLED_CONTROL_LED_CONTROL_MUTE_BLINK;
+                hash = hash * 31 + _TIMP017Bma360_MicLED_CONTROL.TIMP017Bma360_MicLED_CONTROL_LED_CONTROL_UNMUTE_BLINK;
+                hash = hash * 31 + _TIMP017Bma360_MicLED_CONTROL.ID.GetHashCode();
+                hash = hash * 31 + _TIMP017Bma360_MicLED_CONTROL.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP017Bma360_MicLED_CONTROL.RmrType.GetHashCode();
+                return hash;
+            }
 		}
 
         /// <summary>
