@@ -688,9 +688,8 @@ namespace EPATimpProtocol_V8
            payload += C1Packet.ConvertNumberToString((decimal)TIMP017Bma360_MicLEVEL_LEVEL_MUTE, TIMP017Bma360_MicLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017Bma360_MicLEVEL_LEVEL_MUTE.ToString().Length); // miclevel_level_mute
            payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicLEVEL_LEVEL_MAX_GAIN, TIMP017Bma360_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017Bma360_MicLEVEL_LEVEL_MAX_GAIN.ToString().Length); // miclevel_level_max_gain
            payload += C1Packet.ConvertNumberToString(TIMP017Bma360_MicLEVEL_LEVEL_MIN_GAIN, TIMP017Bma360_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017Bma360_MicLEVEL_LEVEL_MIN_GAIN.ToString().Length); // miclevel_level_min_gain
-           // The label is appended without extra processing, so its length in the payload is its
-           // own length.
-           payload += TIMP017Bma360_MicLEVEL_LEVEL_LABEL;
+           // The label is padded with NUL characters to its full field width in the payload.
+           payload += TIMP017Bma360_MicLEVEL_LEVEL_LABEL.PadRight((int)TIMP017Bma360_MicLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
         	
         /// <summary>
