@@ -500,16 +500,15 @@ namespace EPATimpProtocol_V8
             }
 
             /// <summary>
-            /// Appends to whatever payload already holds, without padding. Each field goes on at
-            /// its current length, so the result is only 384 characters long when every text is
-            /// exactly 128 long; otherwise the offsets SetEPACommandPayload expects will not line
-            /// up.
+            /// Appends to whatever payload already holds. Each field is padded with '\0' to 128
+            /// characters, so the three fields add 384 characters at the offsets
+            /// SetEPACommandPayload expects.
             /// </summary>
             public virtual void GetEPACommandPayload(ref string payload)
             {
-                payload += TIMP017Bma360_MicVERSION_VERSION_MDO;
-                payload += TIMP017Bma360_MicVERSION_VERSION_APP;
-                payload += TIMP017Bma360_MicVERSION_VERSION_FPGA;
+                payload += TIMP017Bma360_MicVERSION_VERSION_MDO.PadRight(128, '\0');
+                payload += TIMP017Bma360_MicVERSION_VERSION_APP.PadRight(128, '\0');
+                payload += TIMP017Bma360_MicVERSION_VERSION_FPGA.PadRight(128, '\0');
             }
 
             /// <summary>
