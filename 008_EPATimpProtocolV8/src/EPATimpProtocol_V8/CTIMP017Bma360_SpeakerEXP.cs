@@ -291,9 +291,9 @@ namespace EPATimpProtocol_V8
 		
 		public	virtual void	GetEPACommandPayload( ref string payload )
 		{
-			// Appends the serial unpadded, so the appended text can be shorter than the 32 that
+			// Appends the serial NUL-padded to the 32 characters that
 			// GetEPAPayloadLength reports and SetEPACommandPayload reads back.
-			payload = string.Concat( payload, TIMP017Bma360_SpeakerEXP_EXP_SN );
+			payload = string.Concat( payload, TIMP017Bma360_SpeakerEXP_EXP_SN.PadRight( 32, '\0' ) );
 		}
 		
 		public	virtual	void	SetEPACommandPayload( string payload )
