@@ -860,19 +860,19 @@ namespace EPATimpProtocol_V8
 
         /// <summary>
         /// Appends the fields to the existing payload in the same order SetEPACommandPayload reads
-        /// them. The string fields are appended exactly as stored, so their stored lengths decide
-        /// where the next field starts.
+        /// them. The string fields are padded with NUL characters to their fixed widths, so each
+        /// field starts at a fixed offset.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // The numeric fields go through C1Packet with the field's max size and the digit count
             // of the current value. For TYPE = 10 that is width 3 and 2 digits.
             payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_SpeakerFILTER_1_FILTER_1_TYPE, TIMP017Bma360_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017Bma360_SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length);
-            payload = payload + TIMP017Bma360_SpeakerFILTER_1_FILTER_1_FCY;
-            payload = payload + TIMP017Bma360_SpeakerFILTER_1_FILTER_1_GAIN;
-            payload = payload + TIMP017Bma360_SpeakerFILTER_1_FILTER_1_SLOPE;
-            payload = payload + TIMP017Bma360_SpeakerFILTER_1_FILTER_1_SFT;
-            payload = payload + TIMP017Bma360_SpeakerFILTER_1_FILTER_1_BW;
+            payload = payload + TIMP017Bma360_SpeakerFILTER_1_FILTER_1_FCY.PadRight((int)TIMP017Bma360_SpeakerFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+            payload = payload + TIMP017Bma360_SpeakerFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP017Bma360_SpeakerFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload = payload + TIMP017Bma360_SpeakerFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP017Bma360_SpeakerFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload = payload + TIMP017Bma360_SpeakerFILTER_1_FILTER_1_SFT.PadRight((int)TIMP017Bma360_SpeakerFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+            payload = payload + TIMP017Bma360_SpeakerFILTER_1_FILTER_1_BW.PadRight((int)TIMP017Bma360_SpeakerFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
             payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_SpeakerFILTER_1_FILTER_1_ENABLE, TIMP017Bma360_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017Bma360_SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
 
