@@ -656,15 +656,15 @@ payloadLength = string.Format( "{0}"
 
       public virtual void GetEPACommandPayload(ref string payload)
       {
-// The payload is the type number padded to its maximum size, then the five text fields as they
-// are, then the enable number. The text fields get no padding here, so a value shorter than its
-// fixed width moves the enable number nearer the start than SetEPACommandPayload expects.
+// The payload is the type number padded to its maximum size, then the five text fields padded
+// with NUL characters to their fixed widths, then the enable number. The widths match the
+// offsets that SetEPACommandPayload expects.
 payload += C1Packet.ConvertNumberToString( (decimal)TIMP017Bma360_SpeakerFILTER_2_FILTER_2_TYPE, TIMP017Bma360_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize , TIMP017Bma360_SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length );
-payload += TIMP017Bma360_SpeakerFILTER_2_FILTER_2_FCY;
-payload += TIMP017Bma360_SpeakerFILTER_2_FILTER_2_GAIN;
-payload += TIMP017Bma360_SpeakerFILTER_2_FILTER_2_SLOPE;
-payload += TIMP017Bma360_SpeakerFILTER_2_FILTER_2_SFT;
-payload += TIMP017Bma360_SpeakerFILTER_2_FILTER_2_BW;
+payload += TIMP017Bma360_SpeakerFILTER_2_FILTER_2_FCY.PadRight((int)(Constants.C_EPA_PARAMETER_TIMP017Bma360_SpeakerFILTER_2_FILTER_2_FCY_SIZE), '\0');
+payload += TIMP017Bma360_SpeakerFILTER_2_FILTER_2_GAIN.PadRight((int)(Constants.C_EPA_PARAMETER_TIMP017Bma360_SpeakerFILTER_2_FILTER_2_GAIN_SIZE), '\0');
+payload += TIMP017Bma360_SpeakerFILTER_2_FILTER_2_SLOPE.PadRight((int)(Constants.C_EPA_PARAMETER_TIMP017Bma360_SpeakerFILTER_2_FILTER_2_SLOPE_SIZE), '\0');
+payload += TIMP017Bma360_SpeakerFILTER_2_FILTER_2_SFT.PadRight((int)(Constants.C_EPA_PARAMETER_TIMP017Bma360_SpeakerFILTER_2_FILTER_2_SFT_SIZE), '\0');
+payload += TIMP017Bma360_SpeakerFILTER_2_FILTER_2_BW.PadRight((int)(Constants.C_EPA_PARAMETER_TIMP017Bma360_SpeakerFILTER_2_FILTER_2_BW_SIZE), '\0');
 payload += C1Packet.ConvertNumberToString( (decimal)TIMP017Bma360_SpeakerFILTER_2_FILTER_2_ENABLE, TIMP017Bma360_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize , TIMP017Bma360_SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length );
       }
 
