@@ -754,18 +754,17 @@ namespace EPATimpProtocol_V8
             // The actual digit count is passed as the third argument.
             payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_SpeakerFILTER_4_FILTER_4_TYPE, TIMP017Bma360_SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP017Bma360_SpeakerFILTER_4_FILTER_4_TYPE.ToString().Length);
 
-            // The text fields are appended exactly as stored, with no padding here. Their width in
-            // the output is the string's own length, which may be shorter than the
-            // MaxParameterSize used when parsing.
-            payload = payload + TIMP017Bma360_SpeakerFILTER_4_FILTER_4_FCY;
+            // The text fields are padded on the right with '\0' to the MaxParameterSize used when
+            // parsing, so each field keeps its fixed width in the output.
+            payload = payload + TIMP017Bma360_SpeakerFILTER_4_FILTER_4_FCY.PadRight((int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
 
-            payload = payload + TIMP017Bma360_SpeakerFILTER_4_FILTER_4_GAIN;
+            payload = payload + TIMP017Bma360_SpeakerFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
 
-            payload = payload + TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SLOPE;
+            payload = payload + TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
 
-            payload = payload + TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SFT;
+            payload = payload + TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SFT.PadRight((int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
 
-            payload = payload + TIMP017Bma360_SpeakerFILTER_4_FILTER_4_BW;
+            payload = payload + TIMP017Bma360_SpeakerFILTER_4_FILTER_4_BW.PadRight((int)TIMP017Bma360_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 
             payload = payload + C1Packet.ConvertNumberToString(TIMP017Bma360_SpeakerFILTER_4_FILTER_4_ENABLE, TIMP017Bma360_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP017Bma360_SpeakerFILTER_4_FILTER_4_ENABLE.ToString().Length);
         }
