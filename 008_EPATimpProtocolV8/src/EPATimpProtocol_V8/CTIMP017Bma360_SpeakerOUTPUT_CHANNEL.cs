@@ -316,7 +316,15 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return(base.GetHashCode());
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP017Bma360_SpeakerOUTPUT_CHANNEL.TIMP017Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.GetHashCode();
+                hash = hash * 31 + _TIMP017Bma360_SpeakerOUTPUT_CHANNEL.ID.GetHashCode();
+                hash = hash * 31 + _TIMP017Bma360_SpeakerOUTPUT_CHANNEL.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP017Bma360_SpeakerOUTPUT_CHANNEL.RmrType.GetHashCode();
+                return(hash);
+            }
         }
 
         public virtual bool IsValid() 
