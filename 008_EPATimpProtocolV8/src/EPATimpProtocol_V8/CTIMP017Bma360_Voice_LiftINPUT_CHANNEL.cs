@@ -304,7 +304,15 @@ return isEqual;
 
 public override int GetHashCode()
 {
-return base.GetHashCode();
+unchecked
+{
+int hash = 17;
+hash = hash * 31 + _TIMP017Bma360_Voice_LiftINPUT_CHANNEL.TIMP017Bma360_Voice_LiftINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.GetHashCode();
+hash = hash * 31 + _TIMP017Bma360_Voice_LiftINPUT_CHANNEL.ID.GetHashCode();
+hash = hash * 31 + _TIMP017Bma360_Voice_LiftINPUT_CHANNEL.RmrLabel.GetHashCode();
+hash = hash * 31 + _TIMP017Bma360_Voice_LiftINPUT_CHANNEL.RmrType.GetHashCode();
+return hash;
+}
 }
 
 public virtual bool IsValid()
