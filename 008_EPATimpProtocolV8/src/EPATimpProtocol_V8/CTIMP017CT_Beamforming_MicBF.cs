@@ -1127,7 +1127,7 @@ namespace EPATimpProtocol_V8
     /// <summary>
     /// Appends to the existing payload rather than replacing it, so a caller can build a message
     /// from several blocks. The seven numeric fields go out in order at 3 characters each; the four
-    /// strings are appended as they stand, with no padding to their MaxParameterSize.
+    /// strings are padded with NUL characters to their MaxParameterSize.
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload)
     {
@@ -1138,13 +1138,12 @@ namespace EPATimpProtocol_V8
                 payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicBF_BF_ZONE_4, TIMP017CT_Beamforming_MicBF_BF_ZONE_4_MaxParameterSize, TIMP017CT_Beamforming_MicBF_BF_ZONE_4.ToString().Length);
                 payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicBF_BF_ZONE_5, TIMP017CT_Beamforming_MicBF_BF_ZONE_5_MaxParameterSize, TIMP017CT_Beamforming_MicBF_BF_ZONE_5.ToString().Length);
                 payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicBF_BF_ZONE_6, TIMP017CT_Beamforming_MicBF_BF_ZONE_6_MaxParameterSize, TIMP017CT_Beamforming_MicBF_BF_ZONE_6.ToString().Length);
-                // These strings are not padded here, while SetEPACommandPayload reads fixed 200-
-                // and 13-character slots. A payload built here reads back the same way only when
-                // each string already fills its full width.
-                payload += TIMP017CT_Beamforming_MicBF_BF_MUTE_ON;
-                payload += TIMP017CT_Beamforming_MicBF_BF_MUTE_OFF;
-                payload += TIMP017CT_Beamforming_MicBF_BF_SER_NUMBER;
-                payload += TIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER;
+                // These strings are padded with NUL characters to the fixed 200- and 13-character
+                // slots that SetEPACommandPayload reads and trims.
+                payload += TIMP017CT_Beamforming_MicBF_BF_MUTE_ON.PadRight((int)TIMP017CT_Beamforming_MicBF_BF_MUTE_ON_MaxParameterSize, '\0');
+                payload += TIMP017CT_Beamforming_MicBF_BF_MUTE_OFF.PadRight((int)TIMP017CT_Beamforming_MicBF_BF_MUTE_OFF_MaxParameterSize, '\0');
+                payload += TIMP017CT_Beamforming_MicBF_BF_SER_NUMBER.PadRight((int)TIMP017CT_Beamforming_MicBF_BF_SER_NUMBER_MaxParameterSize, '\0');
+                payload += TIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER.PadRight((int)TIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER_MaxParameterSize, '\0');
     }
 
     /// <summary>
