@@ -354,7 +354,20 @@ namespace EPATimpProtocol_V8
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = _TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE;
+				hash = hash * 31 + _TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY.GetHashCode();
+				hash = hash * 31 + _TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN.GetHashCode();
+				hash = hash * 31 + _TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE.GetHashCode();
+				hash = hash * 31 + _TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT.GetHashCode();
+				hash = hash * 31 + _TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW.GetHashCode();
+				hash = hash * 31 + _TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE;
+				hash = hash * 31 + _TIMP017CT_Beamforming_MicFILTER_1.ID.GetHashCode();
+				hash = hash * 31 + _TIMP017CT_Beamforming_MicFILTER_1.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP017CT_Beamforming_MicFILTER_1.RmrType.GetHashCode();
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
@@ -460,14 +473,14 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The numeric fields are converted to fixed width by C1Packet. The text fields are
-			// appended as they stand, so SetEPACommandPayload can only find each field's start if
-			// every text field fills its full width.
+			// padded with NUL to their full width, so SetEPACommandPayload can find each field's
+			// start.
 			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE.ToString().Length);
-			payload = payload + TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY;
-			payload = payload + TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN;
-			payload = payload + TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE;
-			payload = payload + TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT;
-			payload = payload + TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW;
+			payload = payload + TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY.PadRight((int)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+			payload = payload + TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+			payload = payload + TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+			payload = payload + TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT.PadRight((int)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+			payload = payload + TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW.PadRight((int)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE.ToString().Length);
 		}
 
