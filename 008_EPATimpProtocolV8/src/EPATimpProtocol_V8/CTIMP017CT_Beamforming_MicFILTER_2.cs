@@ -831,13 +831,12 @@ namespace EPATimpProtocol_V8
             // TYPE is formatted by C1Packet into a field of width 3. The current digit count is
             // also passed, for example 1 for the value 5.
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_TYPE, TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_TYPE_MaxParameterSize, this.TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_TYPE.ToString().Length);
-            // The string fields are appended at their stored length, with no padding added in this
-            // method.
-            payload = payload + this.TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_FCY;
-            payload = payload + this.TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_GAIN;
-            payload = payload + this.TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE;
-            payload = payload + this.TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_SFT;
-            payload = payload + this.TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_BW;
+            // The string fields are padded with NULs to their fixed widths.
+            payload = payload + this.TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_FCY.PadRight((int)TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload = payload + this.TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload = payload + this.TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload = payload + this.TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_SFT.PadRight((int)TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload = payload + this.TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_BW.PadRight((int)TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             // ENABLE is formatted into a field of width 6 in the same way as TYPE.
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE, TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE_MaxParameterSize, this.TIMP017CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE.ToString().Length);
         } /* GetEPACommandPayload */
