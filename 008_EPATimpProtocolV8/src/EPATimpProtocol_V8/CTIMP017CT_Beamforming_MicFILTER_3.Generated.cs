@@ -220,17 +220,17 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Appends to payload rather than replacing it, so a caller can chain several blocks into
         /// one string. The numeric fields go through C1Packet with their MaxParameterSize widths (3
-        /// for TYPE, 6 for ENABLE). The text fields are appended exactly as stored, without padding
-        /// to their widths.
+        /// for TYPE, 6 for ENABLE). The text fields are padded with NUL characters to their
+        /// widths.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(this.TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_TYPE, TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_TYPE.ToString().Length);
-            payload += this.TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_FCY;
-            payload += this.TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_GAIN;
-            payload += this.TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE;
-            payload += this.TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_SFT;
-            payload += this.TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_BW;
+            payload += this.TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_FCY.PadRight((int)TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+            payload += this.TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload += this.TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload += this.TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_SFT.PadRight((int)TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+            payload += this.TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_BW.PadRight((int)TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(this.TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE, TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP017CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE.ToString().Length);
         }
 
