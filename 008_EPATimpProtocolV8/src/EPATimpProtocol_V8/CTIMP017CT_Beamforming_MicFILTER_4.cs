@@ -491,15 +491,15 @@ public class CTIMP017CT_Beamforming_MicFILTER_4
 		//Get TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_TYPE
 		payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_TYPE, TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_TYPE_MaxParameterSize,TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_TYPE.ToString().Length);
 		//Get TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY
-		payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY;
+		payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY.PadRight((int)TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
 		//Get TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_GAIN
-		payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_GAIN;
+		payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
 		//Get TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE
-		payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE;
+		payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
 		//Get TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SFT
-		payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SFT;
+		payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SFT.PadRight((int)TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
 		//Get TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_BW
-		payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_BW;
+		payload += TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_BW.PadRight((int)TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 		//Get TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE
 		payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE, TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE_MaxParameterSize,TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE.ToString().Length);
 	}
