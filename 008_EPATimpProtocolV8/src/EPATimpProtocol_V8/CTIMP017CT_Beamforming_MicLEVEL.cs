@@ -463,9 +463,9 @@ namespace EPATimpProtocol_V8
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP017CT_Beamforming_MicLEVEL_LEVEL_MUTE, TIMP017CT_Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017CT_Beamforming_MicLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN, TIMP017CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017CT_Beamforming_MicLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN, TIMP017CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017CT_Beamforming_MicLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			// The label is appended as it is. The reader takes exactly 129 characters for it and
+			// The label is padded with NUL characters. The reader takes exactly 129 characters for it and
 			// trims NUL characters, so the payload must be padded to that width.
-			payload += TIMP017CT_Beamforming_MicLEVEL_LEVEL_LABEL;
+			payload += TIMP017CT_Beamforming_MicLEVEL_LEVEL_LABEL.PadRight((int)TIMP017CT_Beamforming_MicLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(String payload)
