@@ -375,7 +375,11 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      int hash = _TIMP017CT_Beamforming_MicREFGAIN.TIMP017CT_Beamforming_MicREFGAIN_REFGAIN_GAIN.GetHashCode();
+      hash = hash * 31 + _TIMP017CT_Beamforming_MicREFGAIN.ID.GetHashCode();
+      hash = hash * 31 + _TIMP017CT_Beamforming_MicREFGAIN.RmrLabel.GetHashCode();
+      hash = hash * 31 + _TIMP017CT_Beamforming_MicREFGAIN.RmrType.GetHashCode();
+      return hash;
     }
 
     /// <summary>
