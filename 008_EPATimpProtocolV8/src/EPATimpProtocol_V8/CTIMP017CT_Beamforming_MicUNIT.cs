@@ -473,23 +473,23 @@ namespace EPATimpProtocol_V8
         }
 
         /// <summary>
-        /// The checks are joined by OR, so the result is true as soon as any one stored field
+        /// The checks are joined by AND, so the result is true only when every stored field
         /// passes its own check.
         /// </summary>
         public virtual Boolean IsValid()
         {
             return
-                IsValidTIMP017CT_Beamforming_MicUNIT_UNIT_MODEL(_TIMP017CT_Beamforming_MicUNIT.TIMP017CT_Beamforming_MicUNIT_UNIT_MODEL) ||
-                IsValidTIMP017CT_Beamforming_MicUNIT_UNIT_SN(_TIMP017CT_Beamforming_MicUNIT.TIMP017CT_Beamforming_MicUNIT_UNIT_SN) ||
-                IsValidTIMP017CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER(_TIMP017CT_Beamforming_MicUNIT.TIMP017CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER) ||
-                IsValidTIMP017CT_Beamforming_MicUNIT_UNIT_SWITCH(_TIMP017CT_Beamforming_MicUNIT.TIMP017CT_Beamforming_MicUNIT_UNIT_SWITCH) ||
-                IsValidTIMP017CT_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR(_TIMP017CT_Beamforming_MicUNIT.TIMP017CT_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR) ||
-                IsValidTIMP017CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR(_TIMP017CT_Beamforming_MicUNIT.TIMP017CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR) ||
-                IsValidTIMP017CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER(_TIMP017CT_Beamforming_MicUNIT.TIMP017CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER) ||
-                IsValidID(_TIMP017CT_Beamforming_MicUNIT.ID) ||
-                IsValidRmrLabel(_TIMP017CT_Beamforming_MicUNIT.RmrLabel) ||
-                IsValidRmrType(_TIMP017CT_Beamforming_MicUNIT.RmrType) ||
-				false;
+                IsValidTIMP017CT_Beamforming_MicUNIT_UNIT_MODEL(_TIMP017CT_Beamforming_MicUNIT.TIMP017CT_Beamforming_MicUNIT_UNIT_MODEL) &&
+                IsValidTIMP017CT_Beamforming_MicUNIT_UNIT_SN(_TIMP017CT_Beamforming_MicUNIT.TIMP017CT_Beamforming_MicUNIT_UNIT_SN) &&
+                IsValidTIMP017CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER(_TIMP017CT_Beamforming_MicUNIT.TIMP017CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER) &&
+                IsValidTIMP017CT_Beamforming_MicUNIT_UNIT_SWITCH(_TIMP017CT_Beamforming_MicUNIT.TIMP017CT_Beamforming_MicUNIT_UNIT_SWITCH) &&
+                IsValidTIMP017CT_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR(_TIMP017CT_Beamforming_MicUNIT.TIMP017CT_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR) &&
+                IsValidTIMP017CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR(_TIMP017CT_Beamforming_MicUNIT.TIMP017CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR) &&
+                IsValidTIMP017CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER(_TIMP017CT_Beamforming_MicUNIT.TIMP017CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER) &&
+                IsValidID(_TIMP017CT_Beamforming_MicUNIT.ID) &&
+                IsValidRmrLabel(_TIMP017CT_Beamforming_MicUNIT.RmrLabel) &&
+                IsValidRmrType(_TIMP017CT_Beamforming_MicUNIT.RmrType) &&
+				true;
         }
         /// <summary>
         /// Example: with ID 5, the prefix is "17,5,". The number 17 matches the sub-block number
@@ -555,16 +555,16 @@ namespace EPATimpProtocol_V8
 		}
         /// <summary>
         /// The field order here must match SetEPACommandPayload, which reads model, serial, board
-        /// number, then the four numbers at fixed offsets. The text is appended as it is held, so
-        /// for the reader to line up, each text field must already fill its 32 characters.
+        /// number, then the four numbers at fixed offsets. Each text field is NUL-padded to its
+        /// 32 characters so the reader lines up.
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         {
 			// Appends to whatever the caller passes in, so the caller owns any header already in
 			// payload.
-			payload = payload + TIMP017CT_Beamforming_MicUNIT_UNIT_MODEL;
-			payload = payload + TIMP017CT_Beamforming_MicUNIT_UNIT_SN;
-			payload = payload + TIMP017CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER;
+			payload = payload + TIMP017CT_Beamforming_MicUNIT_UNIT_MODEL.PadRight((int)TIMP017CT_Beamforming_MicUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+			payload = payload + TIMP017CT_Beamforming_MicUNIT_UNIT_SN.PadRight((int)TIMP017CT_Beamforming_MicUNIT_UNIT_SN_MaxParameterSize, '\0');
+			payload = payload + TIMP017CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP017CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
 			// Each number is formatted into a field of MaxParameterSize characters, 6 here, using
 			// its decimal digit count; for example, 1 has a length of 1 and 30 has a length of 2.
 			payload = payload + C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_MicUNIT_UNIT_SWITCH, TIMP017CT_Beamforming_MicUNIT_UNIT_SWITCH_MaxParameterSize, TIMP017CT_Beamforming_MicUNIT_UNIT_SWITCH.ToString().Length);
