@@ -404,11 +404,11 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// Values are appended unpadded, so this text matches the 128-character slots
-			// SetEPACommandPayload reads only when each version is already padded to full width.
-			payload += this.TIMP017CT_Beamforming_MicVERSION_VERSION_MDO;
-			payload += this.TIMP017CT_Beamforming_MicVERSION_VERSION_APP;
-			payload += this.TIMP017CT_Beamforming_MicVERSION_VERSION_FPGA;
+			// Each value is padded with NUL characters to its fixed 128-character slot, matching
+			// the layout SetEPACommandPayload reads.
+			payload += this.TIMP017CT_Beamforming_MicVERSION_VERSION_MDO.PadRight((int)TIMP017CT_Beamforming_MicVERSION_VERSION_MDO_MaxParameterSize, '\0');
+			payload += this.TIMP017CT_Beamforming_MicVERSION_VERSION_APP.PadRight((int)TIMP017CT_Beamforming_MicVERSION_VERSION_APP_MaxParameterSize, '\0');
+			payload += this.TIMP017CT_Beamforming_MicVERSION_VERSION_FPGA.PadRight((int)TIMP017CT_Beamforming_MicVERSION_VERSION_FPGA_MaxParameterSize, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
