@@ -395,9 +395,8 @@ namespace EPATimpProtocol_V8
         /// <returns>void</returns>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-        // Appended without padding, so a serial shorter than 32 characters makes the payload
-        // shorter than the 32 reported by GetEPAPayloadLength.
-        payload += TIMP017CT_Beamforming_SpeakerEXP_EXP_SN;
+        // Padded with '\0' to the fixed 32-character width reported by GetEPAPayloadLength.
+        payload += TIMP017CT_Beamforming_SpeakerEXP_EXP_SN.PadRight(32, '\0');
         }
         /// <summary>
         /// Sets the object's properties from an EPA packet's data
