@@ -686,17 +686,17 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Appends fields in the fixed order TYPE, FCY, GAIN, SLOPE, SFT, BW, ENABLE. The numeric
         /// fields go through the packet converter at their max width. The string fields are
-        /// appended as stored, with no padding here, so a short string makes the payload shorter
-        /// than the 43 characters reported by GetEPAPayloadLength.
+        /// padded with NUL characters to their max width, so the payload matches the 43
+        /// characters reported by GetEPAPayloadLength.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(this.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE, TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, this.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length);
-            payload += this.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY;
-            payload += this.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN;
-            payload += this.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE;
-            payload += this.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT;
-            payload += this.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW;
+            payload += this.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+            payload += this.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload += this.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload += this.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+            payload += this.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(this.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE, TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, this.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
         /// <summary>
