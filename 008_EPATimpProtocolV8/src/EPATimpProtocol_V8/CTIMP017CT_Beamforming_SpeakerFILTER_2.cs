@@ -719,13 +719,13 @@ namespace EPATimpProtocol_V8
             // The type is formatted as a number within its 3-character maximum. The current digit
             // count is passed along, for example 1 for a type of 7.
             payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE, TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length);
-            // The string fields are appended exactly as stored, with no padding or separator. The
+            // The string fields are NUL-padded to their maximum sizes, with no separator. The
             // field order matches the order SetEPACommandPayload reads them back in.
-            payload += TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY;
-            payload += TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN;
-            payload += TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE;
-            payload += TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT;
-            payload += TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW;
+            payload += TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload += TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload += TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload += TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             // The enable value is formatted within its 6-character maximum, in the same way as the
             // type.
             payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE, TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP017CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length);
