@@ -569,16 +569,15 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Fields are concatenated with no separator, so the receiver depends on each field's
-            // position. Numbers go through ConvertNumberToString with the field's max size, but
-            // the string fields are appended as they are, with no padding to their widths here. A
-            // GAIN of "3" adds one character, not 7, which shifts every later field for a reader
-            // that uses fixed offsets like SetEPACommandPayload.
+            // position. Numbers go through ConvertNumberToString with the field's max size, and
+            // the string fields are padded with NUL characters to their widths, matching the
+            // fixed offsets read by SetEPACommandPayload.
             payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE.ToString().Length);
-            payload += TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY;
-            payload += TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN;
-            payload += TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE;
-            payload += TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT;
-            payload += TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW;
+            payload += TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+            payload += TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+            payload += TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+            payload += TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW.PadRight((int)TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP017CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE.ToString().Length);
  
         } // End of GetEPACommandPayload mehod
