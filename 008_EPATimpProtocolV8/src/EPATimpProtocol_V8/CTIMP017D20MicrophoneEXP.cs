@@ -373,9 +373,9 @@ namespace EPATimpProtocol_V8
         {
 
             {
-                // Appends the raw serial without padding, so a serial shorter than 32 characters
-                // yields a shorter payload than the length reported above.
-                payload += TIMP017D20MicrophoneEXP_EXP_SN;
+                // Appends the serial padded with NUL characters to 32, matching the length
+                // reported above.
+                payload += TIMP017D20MicrophoneEXP_EXP_SN.PadRight((int)TIMP017D20MicrophoneEXP_EXP_SN_MaxParameterSize, '\0');
             }
         }
 
