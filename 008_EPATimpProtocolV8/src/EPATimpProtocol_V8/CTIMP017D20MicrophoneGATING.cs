@@ -327,7 +327,26 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + this._TIMP017D20MicrophoneGATING.TIMP017D20MicrophoneGATING_GATING_GROUP.GetHashCode();
+                hash = hash * 31 + this._TIMP017D20MicrophoneGATING.TIMP017D20MicrophoneGATING_GATING_NONE.GetHashCode();
+                hash = hash * 31 + this._TIMP017D20MicrophoneGATING.TIMP017D20MicrophoneGATING_GATING_MODE.GetHashCode();
+                hash = hash * 31 + this._TIMP017D20MicrophoneGATING.TIMP017D20MicrophoneGATING_GATING_CHAIRMAN.GetHashCode();
+                hash = hash * 31 + this._TIMP017D20MicrophoneGATING.TIMP017D20MicrophoneGATING_GATING_PA_ADAPT.GetHashCode();
+                hash = hash * 31 + this._TIMP017D20MicrophoneGATING.TIMP017D20MicrophoneGATING_GATING_ADAPT_AMB.GetHashCode();
+                hash = hash * 31 + this._TIMP017D20MicrophoneGATING.TIMP017D20MicrophoneGATING_GATING_AMB_LEVEL.GetHashCode();
+                hash = hash * 31 + this._TIMP017D20MicrophoneGATING.TIMP017D20MicrophoneGATING_GATING_OFF_ATTEN.GetHashCode();
+                hash = hash * 31 + this._TIMP017D20MicrophoneGATING.TIMP017D20MicrophoneGATING_GATING_GATE_RATIO.GetHashCode();
+                hash = hash * 31 + this._TIMP017D20MicrophoneGATING.TIMP017D20MicrophoneGATING_GATING_HOLD_TIME.GetHashCode();
+                hash = hash * 31 + this._TIMP017D20MicrophoneGATING.TIMP017D20MicrophoneGATING_GATING_DECAY_RATE.GetHashCode();
+                hash = hash * 31 + this._TIMP017D20MicrophoneGATING.TIMP017D20MicrophoneGATING_GATING_STATUS.GetHashCode();
+                hash = hash * 31 + this._TIMP017D20MicrophoneGATING.ID.GetHashCode();
+                hash = hash * 31 + this._TIMP017D20MicrophoneGATING.RmrLabel.GetHashCode();
+                hash = hash * 31 + this._TIMP017D20MicrophoneGATING.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
 		/// <summary>
