@@ -428,12 +428,12 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Values are appended exactly as stored, with no padding or separators. The appended
-            // length is the sum of the three current lengths, for example 4 + 10 + 6 = 20. The
+            // Each value is padded with '\0' to 32 characters, with no separators. The appended
+            // length is always 32 + 32 + 32 = 96. The
             // order matches the read order in SetEPACommandPayload.
-            payload += TIMP017D20MicrophoneUNIT_UNIT_MODEL;
-            payload += TIMP017D20MicrophoneUNIT_UNIT_SN;
-            payload += TIMP017D20MicrophoneUNIT_UNIT_PCB_NUMBER;
+            payload += TIMP017D20MicrophoneUNIT_UNIT_MODEL.PadRight(32, '\0');
+            payload += TIMP017D20MicrophoneUNIT_UNIT_SN.PadRight(32, '\0');
+            payload += TIMP017D20MicrophoneUNIT_UNIT_PCB_NUMBER.PadRight(32, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
