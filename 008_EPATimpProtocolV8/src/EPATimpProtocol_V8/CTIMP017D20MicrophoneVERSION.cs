@@ -256,7 +256,15 @@ namespace EPATimpProtocol_V8
         //-------------------------------------------------------------------------------------------------------------------
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP017D20MicrophoneVERSION.TIMP017D20MicrophoneVERSION_VERSION_APP_TX.GetHashCode();
+                hash = hash * 31 + _TIMP017D20MicrophoneVERSION.ID.GetHashCode();
+                hash = hash * 31 + _TIMP017D20MicrophoneVERSION.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP017D20MicrophoneVERSION.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         //-------------------------------------------------------------------------------------------------------------------
@@ -315,9 +323,9 @@ namespace EPATimpProtocol_V8
 
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The version text is appended as stored, without padding. A 5-character version adds
-            // 5 characters, not 128.
-            payload += TIMP017D20MicrophoneVERSION_VERSION_APP_TX;
+            // The version text is appended padded with NULs to 128 characters. A 5-character version
+            // adds 5 characters and 123 NULs.
+            payload += TIMP017D20MicrophoneVERSION_VERSION_APP_TX.PadRight(128, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
