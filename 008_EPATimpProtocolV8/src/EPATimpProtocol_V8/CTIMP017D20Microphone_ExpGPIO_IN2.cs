@@ -360,9 +360,18 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public override int GetHashCode ()
 		{
-			// This hash is per instance while Equals compares values, so two equal objects can
-			// hash differently and will not match as dictionary or set keys.
-			return base.GetHashCode();
+			// This hash is built from the same values that Equals compares, so equal objects
+			// hash alike and match as dictionary or set keys.
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _TIMP017D20Microphone_ExpGPIO_IN2.TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_MODE.GetHashCode();
+				hash = hash * 31 + _TIMP017D20Microphone_ExpGPIO_IN2.TIMP017D20Microphone_ExpGPIO_IN2_GPIO_IN2_STATE.GetHashCode();
+				hash = hash * 31 + _TIMP017D20Microphone_ExpGPIO_IN2.ID.GetHashCode();
+				hash = hash * 31 + _TIMP017D20Microphone_ExpGPIO_IN2.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP017D20Microphone_ExpGPIO_IN2.RmrType.GetHashCode();
+				return hash;
+			}
 		}
 
         /// <summary>
