@@ -568,18 +568,18 @@ namespace EPATimpProtocol_V8
 		
 		public virtual bool IsValid()
 		{			
-			// The checks are joined with ||, so this returns true as soon as any single field
-			// passes its check, not only when all do.
+			// The checks are joined with &&, so this returns true only when every field passes
+			// its check.
 			return		
-				IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_NAME(this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_NAME) ||
-				IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE(this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE) ||
-				IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER(this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER) ||
-				IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT(this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT) ||
-				IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE(this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE) ||
-				IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL(this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL) ||
-				IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE(this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE) ||
-				IsValidID(this._TIMP017D20Microphone_ExpRECEIVER.ID) ||
-				IsValidRmrLabel(this._TIMP017D20Microphone_ExpRECEIVER.RmrLabel) ||
+				IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_NAME(this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_NAME) &&
+				IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE(this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_OLED_DISPLAY_MODE) &&
+				IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER(this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_OLED_TIMER) &&
+				IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT(this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_REDUNDANT) &&
+				IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE(this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_MUTE) &&
+				IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL(this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_MIXED_OUTPUT_LEVEL) &&
+				IsValidTIMP017D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE(this._TIMP017D20Microphone_ExpRECEIVER.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_CHANNEL_MODE) &&
+				IsValidID(this._TIMP017D20Microphone_ExpRECEIVER.ID) &&
+				IsValidRmrLabel(this._TIMP017D20Microphone_ExpRECEIVER.RmrLabel) &&
 				IsValidRmrType(this._TIMP017D20Microphone_ExpRECEIVER.RmrType);
 		}
 		
@@ -673,9 +673,9 @@ namespace EPATimpProtocol_V8
 		
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// The name is appended without padding, unlike SetEPACommandPayload which always
-			// consumes 27 characters for it; a shorter name shifts the numeric fields that follow.
-			payload = payload + this.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_NAME;			
+			// The name is NUL-padded to its 27-character slot, matching SetEPACommandPayload which
+			// always consumes 27 characters for it.
+			payload = payload + this.TIMP017D20Microphone_ExpRECEIVER_RECEIVER_NAME.PadRight((int)TIMP017D20Microphone_ExpRECEIVER_RECEIVER_NAME_MaxParameterSize, '\0');			
 			// Each numeric field is written into a slot of its MaxParameterSize width, passing the
 			// current digit count, so the layout matches the widths read back in
 			// SetEPACommandPayload.
