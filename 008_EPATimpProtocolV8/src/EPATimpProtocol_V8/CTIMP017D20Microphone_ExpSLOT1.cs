@@ -454,10 +454,10 @@ namespace EPATimpProtocol_V8
 			/// </summary>
 			public virtual void GetEPACommandPayload(ref string payload)
 			{
-				payload += TIMP017D20Microphone_ExpSLOT1_SLOT1_NAME;
+				payload += TIMP017D20Microphone_ExpSLOT1_SLOT1_NAME.PadRight((int)TIMP017D20Microphone_ExpSLOT1_SLOT1_NAME_MaxParameterSize, '\0');
 				payload += C1Packet.ConvertNumberToString(TIMP017D20Microphone_ExpSLOT1_SLOT1_RF_CHAN_NUM, TIMP017D20Microphone_ExpSLOT1_SLOT1_RF_CHAN_NUM_MaxParameterSize, TIMP017D20Microphone_ExpSLOT1_SLOT1_RF_CHAN_NUM.ToString().Length);
 				payload += C1Packet.ConvertNumberToString(TIMP017D20Microphone_ExpSLOT1_SLOT1_TOUR_MODE, TIMP017D20Microphone_ExpSLOT1_SLOT1_TOUR_MODE_MaxParameterSize, TIMP017D20Microphone_ExpSLOT1_SLOT1_TOUR_MODE.ToString().Length);
-				payload += TIMP017D20Microphone_ExpSLOT1_SLOT1_KEY;
+				payload += TIMP017D20Microphone_ExpSLOT1_SLOT1_KEY.PadRight((int)TIMP017D20Microphone_ExpSLOT1_SLOT1_KEY_MaxParameterSize, '\0');
 				payload += C1Packet.ConvertNumberToString(TIMP017D20Microphone_ExpSLOT1_SLOT1_OUTPUT_MUTE, TIMP017D20Microphone_ExpSLOT1_SLOT1_OUTPUT_MUTE_MaxParameterSize, TIMP017D20Microphone_ExpSLOT1_SLOT1_OUTPUT_MUTE.ToString().Length);
 				payload += C1Packet.ConvertNumberToString(TIMP017D20Microphone_ExpSLOT1_SLOT1_OUTPUT_LEVEL, TIMP017D20Microphone_ExpSLOT1_SLOT1_OUTPUT_LEVEL_MaxParameterSize, TIMP017D20Microphone_ExpSLOT1_SLOT1_OUTPUT_LEVEL.ToString().Length);
 				
