@@ -372,10 +372,10 @@ namespace EPATimpProtocol_V8
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload = payload + TIMP017D20Microphone_ExpUNIT_UNIT_MODEL;
-			payload = payload + TIMP017D20Microphone_ExpUNIT_UNIT_SN;
-			payload = payload + TIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER;
-			payload = payload + TIMP017D20Microphone_ExpUNIT_UNIT_TEMP;
+			payload = payload + TIMP017D20Microphone_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP017D20Microphone_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+			payload = payload + TIMP017D20Microphone_ExpUNIT_UNIT_SN.PadRight((int)TIMP017D20Microphone_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+			payload = payload + TIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
+			payload = payload + TIMP017D20Microphone_ExpUNIT_UNIT_TEMP.PadRight((int)TIMP017D20Microphone_ExpUNIT_UNIT_TEMP_MaxParameterSize, '\0');
 		}
 
 		/// <summary>
