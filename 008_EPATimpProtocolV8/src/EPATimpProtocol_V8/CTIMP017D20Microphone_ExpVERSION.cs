@@ -626,15 +626,15 @@ parameterSize += EPATimpProtocol_V8.CTIMP017D20Microphone_ExpVERSION.ID_MaxParam
       }
       
       /// <summary>
-      /// Appends to the existing payload without padding each string to 129 characters, so the
-      /// result is only as long as the stored strings.
+      /// Appends to the existing payload, padding each string with NUL characters to 129
+      /// characters, so the appended part is always 516 characters long.
       /// </summary>
       public virtual void GetEPACommandPayload(ref string payload)
       {
-         payload += TIMP017D20Microphone_ExpVERSION_VERSION_MDO;
-         payload += TIMP017D20Microphone_ExpVERSION_VERSION_FPGA;
-         payload += TIMP017D20Microphone_ExpVERSION_VERSION_APP_RX_MASTER;
-         payload += TIMP017D20Microphone_ExpVERSION_VERSION_APP_RX_SLAVE;
+         payload += TIMP017D20Microphone_ExpVERSION_VERSION_MDO.PadRight((int)TIMP017D20Microphone_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+         payload += TIMP017D20Microphone_ExpVERSION_VERSION_FPGA.PadRight((int)TIMP017D20Microphone_ExpVERSION_VERSION_FPGA_MaxParameterSize, '\0');
+         payload += TIMP017D20Microphone_ExpVERSION_VERSION_APP_RX_MASTER.PadRight((int)TIMP017D20Microphone_ExpVERSION_VERSION_APP_RX_MASTER_MaxParameterSize, '\0');
+         payload += TIMP017D20Microphone_ExpVERSION_VERSION_APP_RX_SLAVE.PadRight((int)TIMP017D20Microphone_ExpVERSION_VERSION_APP_RX_SLAVE_MaxParameterSize, '\0');
       }
       
       /// <summary>
