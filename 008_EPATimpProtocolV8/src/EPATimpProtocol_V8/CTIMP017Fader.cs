@@ -289,7 +289,13 @@ using System.Runtime.InteropServices;
       
       public override int GetHashCode()   
       {
-         return base.GetHashCode();
+         unchecked
+         {
+            int hash = _TIMP017Fader.ID.GetHashCode();
+            hash = hash * 31 + _TIMP017Fader.RmrLabel.GetHashCode();
+            hash = hash * 31 + _TIMP017Fader.RmrType.GetHashCode();
+            return hash;
+         }
       }
       
       public virtual bool IsValid()
