@@ -749,13 +749,13 @@ namespace EPATimpProtocol_V8
       public virtual void GetEPACommandPayload(ref string payload)
       { 
          // Each number is written into a field of its MaxParameterSize characters, so gain takes
-         // 7, mute 3, max and min gain 6 each; the label is appended unpadded, while
-         // SetEPACommandPayload always reads 129 characters for it.
+         // 7, mute 3, max and min gain 6 each; the label is padded with NUL characters to the
+         // 129 characters that SetEPACommandPayload always reads for it.
          payload = payload + C1Packet.ConvertNumberToString(TIMP017FaderLEVEL_LEVEL_GAIN, TIMP017FaderLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP017FaderLEVEL_LEVEL_GAIN.ToString().Length);
          payload = payload + C1Packet.ConvertNumberToString(TIMP017FaderLEVEL_LEVEL_MUTE, TIMP017FaderLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017FaderLEVEL_LEVEL_MUTE.ToString().Length);
          payload = payload + C1Packet.ConvertNumberToString(TIMP017FaderLEVEL_LEVEL_MAX_GAIN, TIMP017FaderLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017FaderLEVEL_LEVEL_MAX_GAIN.ToString().Length);
          payload = payload + C1Packet.ConvertNumberToString(TIMP017FaderLEVEL_LEVEL_MIN_GAIN, TIMP017FaderLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017FaderLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-         payload += TIMP017FaderLEVEL_LEVEL_LABEL;
+         payload += TIMP017FaderLEVEL_LEVEL_LABEL.PadRight((int)TIMP017FaderLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
       }
 
       /// <summary>
