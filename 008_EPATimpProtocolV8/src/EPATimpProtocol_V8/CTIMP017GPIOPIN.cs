@@ -414,9 +414,9 @@ public class CTIMP017GPIOPIN : INotifyPropertyChanged
 		// padding is decided by C1Packet.ConvertNumberToString.
 		payload = payload + C1Packet.ConvertNumberToString(TIMP017GPIOPIN_PIN_MODE, TIMP017GPIOPIN_PIN_MODE_MaxParameterSize, (TIMP017GPIOPIN_PIN_MODE).ToString().Length);
 		payload = payload + C1Packet.ConvertNumberToString(TIMP017GPIOPIN_PIN_STATE, TIMP017GPIOPIN_PIN_STATE_MaxParameterSize, (TIMP017GPIOPIN_PIN_STATE).ToString().Length);
-		// The label is appended at its real length without padding. SetEPACommandPayload, however,
-		// reads a fixed 129 characters.
-		payload = payload + TIMP017GPIOPIN_PIN_LABEL;
+		// The label is padded with NULs to 129 characters, matching the fixed 129 characters read by
+		// SetEPACommandPayload.
+		payload = payload + TIMP017GPIOPIN_PIN_LABEL.PadRight((int)TIMP017GPIOPIN_PIN_LABEL_MaxParameterSize, '\0');
 	}
 
 	public virtual void SetEPACommandPayload(string payload)
