@@ -745,7 +745,7 @@ namespace EPATimpProtocol_V8 {
         /// them back.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload) {
-            payload += TIMP017GPIO_ExpEXP_EXP_SN;
+            payload += TIMP017GPIO_ExpEXP_EXP_SN.PadRight((int)TIMP017GPIO_ExpEXP_EXP_SN_MaxParameterSize, '\0');
             // The flag is written through C1Packet at its declared width of 3 characters.
             payload += C1Packet.ConvertNumberToString (TIMP017GPIO_ExpEXP_EXP_DISABLE, TIMP017GPIO_ExpEXP_EXP_DISABLE_MaxParameterSize, TIMP017GPIO_ExpEXP_EXP_DISABLE.ToString().Length);
             }
