@@ -738,9 +738,9 @@ public class CTIMP017GPIO_ExpUNIT : INotifyPropertyChanged {
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload)
     {
-		payload = payload + TIMP017GPIO_ExpUNIT_UNIT_MODEL;
-		payload = payload + TIMP017GPIO_ExpUNIT_UNIT_SN;
-		payload = payload + TIMP017GPIO_ExpUNIT_UNIT_PCB_NUMBER;
+		payload = payload + TIMP017GPIO_ExpUNIT_UNIT_MODEL.PadRight(32, '\0');
+		payload = payload + TIMP017GPIO_ExpUNIT_UNIT_SN.PadRight(32, '\0');
+		payload = payload + TIMP017GPIO_ExpUNIT_UNIT_PCB_NUMBER.PadRight(32, '\0');
     }
     
     /// <summary>
