@@ -244,8 +244,8 @@ namespace EPATimpProtocol_V8
 
     public virtual void GetEPACommandPayload(ref String payload)
     {
-      // The label is appended as it stands, with no padding to 129 characters.
-      payload = payload + TIMP017GPIO_Exp_OutputLEVEL_LEVEL_LABEL;
+      // The label is appended padded with NUL characters to 129 characters.
+      payload = payload + TIMP017GPIO_Exp_OutputLEVEL_LEVEL_LABEL.PadRight((int)TIMP017GPIO_Exp_OutputLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
     }
 
     public virtual void SetEPACommandPayload(String payload)
