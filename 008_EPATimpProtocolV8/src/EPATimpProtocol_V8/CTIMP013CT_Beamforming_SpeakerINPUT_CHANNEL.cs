@@ -213,8 +213,8 @@ namespace EPATimpProtocol_V8
                 int hash = 17;
                 hash = hash * 31 + _TIMP013CT_Beamforming_SpeakerINPUT_CHANNEL.TIMP013CT_Beamforming_SpeakerINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.GetHashCode();
                 hash = hash * 31 + _TIMP013CT_Beamforming_SpeakerINPUT_CHANNEL.ID.GetHashCode();
-                hash = hash * 31 + (_TIMP013CT_Beamforming_SpeakerINPUT_CHANNEL.RmrLabel == null ? 0 : _TIMP013CT_Beamforming_SpeakerINPUT_CHANNEL.RmrLabel.GetHashCode());
-                hash = hash * 31 + (_TIMP013CT_Beamforming_SpeakerINPUT_CHANNEL.RmrType == null ? 0 : _TIMP013CT_Beamforming_SpeakerINPUT_CHANNEL.RmrType.GetHashCode());
+                hash = hash * 31 + _TIMP013CT_Beamforming_SpeakerINPUT_CHANNEL.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP013CT_Beamforming_SpeakerINPUT_CHANNEL.RmrType.GetHashCode();
                 return hash;
             }
         }

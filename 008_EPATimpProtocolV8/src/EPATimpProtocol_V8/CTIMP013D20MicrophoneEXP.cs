@@ -295,10 +295,10 @@ namespace EPATimpProtocol_V8
             unchecked
             {
                 int hash = 17;
-                hash = hash * 31 + (_TIMP013D20MicrophoneEXP.TIMP013D20MicrophoneEXP_EXP_SN == null ? 0 : _TIMP013D20MicrophoneEXP.TIMP013D20MicrophoneEXP_EXP_SN.GetHashCode());
+                hash = hash * 31 + _TIMP013D20MicrophoneEXP.TIMP013D20MicrophoneEXP_EXP_SN.GetHashCode();
                 hash = hash * 31 + _TIMP013D20MicrophoneEXP.ID.GetHashCode();
-                hash = hash * 31 + (_TIMP013D20MicrophoneEXP.RmrLabel == null ? 0 : _TIMP013D20MicrophoneEXP.RmrLabel.GetHashCode());
-                hash = hash * 31 + (_TIMP013D20MicrophoneEXP.RmrType == null ? 0 : _TIMP013D20MicrophoneEXP.RmrType.GetHashCode());
+                hash = hash * 31 + _TIMP013D20MicrophoneEXP.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP013D20MicrophoneEXP.RmrType.GetHashCode();
                 return hash;
             }
         }

@@ -343,8 +343,8 @@ namespace EPATimpProtocol_V8
                 int hash = 17;
                 hash = hash * 31 + _TIMP013D20MicrophoneINPUT_CHANNEL.TIMP013D20MicrophoneINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.GetHashCode();
                 hash = hash * 31 + _TIMP013D20MicrophoneINPUT_CHANNEL.ID.GetHashCode();
-                hash = hash * 31 + (_TIMP013D20MicrophoneINPUT_CHANNEL.RmrLabel?.GetHashCode() ?? 0);
-                hash = hash * 31 + (_TIMP013D20MicrophoneINPUT_CHANNEL.RmrType?.GetHashCode() ?? 0);
+                hash = hash * 31 + _TIMP013D20MicrophoneINPUT_CHANNEL.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP013D20MicrophoneINPUT_CHANNEL.RmrType.GetHashCode();
                 return hash;
             }
         } // End of GetHashCode

@@ -387,13 +387,13 @@ namespace EPATimpProtocol_V8
 		{
 			unchecked {
 				int hash = 17;
-				hash = hash * 31 + (_TIMP013D20Microphone_ExpVERSION.TIMP013D20Microphone_ExpVERSION_VERSION_MDO ?? string.Empty).GetHashCode();
-				hash = hash * 31 + (_TIMP013D20Microphone_ExpVERSION.TIMP013D20Microphone_ExpVERSION_VERSION_FPGA ?? string.Empty).GetHashCode();
-				hash = hash * 31 + (_TIMP013D20Microphone_ExpVERSION.VERSION_APP_RX_MASTER ?? string.Empty).GetHashCode();
-				hash = hash * 31 + (_TIMP013D20Microphone_ExpVERSION.VERSION_APP_RX_SLAVE ?? string.Empty).GetHashCode();
+				hash = hash * 31 + _TIMP013D20Microphone_ExpVERSION.TIMP013D20Microphone_ExpVERSION_VERSION_MDO.GetHashCode();
+				hash = hash * 31 + _TIMP013D20Microphone_ExpVERSION.TIMP013D20Microphone_ExpVERSION_VERSION_FPGA.GetHashCode();
+				hash = hash * 31 + _TIMP013D20Microphone_ExpVERSION.VERSION_APP_RX_MASTER.GetHashCode();
+				hash = hash * 31 + _TIMP013D20Microphone_ExpVERSION.VERSION_APP_RX_SLAVE.GetHashCode();
 				hash = hash * 31 + _TIMP013D20Microphone_ExpVERSION.ID.GetHashCode();
-				hash = hash * 31 + (_TIMP013D20Microphone_ExpVERSION.RmrLabel ?? string.Empty).GetHashCode();
-				hash = hash * 31 + (_TIMP013D20Microphone_ExpVERSION.RmrType ?? string.Empty).GetHashCode();
+				hash = hash * 31 + _TIMP013D20Microphone_ExpVERSION.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP013D20Microphone_ExpVERSION.RmrType.GetHashCode();
 				return hash;
 			}
 		}

@@ -215,8 +215,8 @@ namespace EPATimpProtocol_V8
 		{
 			unchecked {
 				int hash = (int)_TIMP013Dante_Rx.ID;
-				hash = hash * 31 + (_TIMP013Dante_Rx.RmrLabel == null ? 0 : _TIMP013Dante_Rx.RmrLabel.GetHashCode());
-				hash = hash * 31 + (_TIMP013Dante_Rx.RmrType == null ? 0 : _TIMP013Dante_Rx.RmrType.GetHashCode());
+				hash = hash * 31 + _TIMP013Dante_Rx.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP013Dante_Rx.RmrType.GetHashCode();
 				return hash;
 			}
 		}

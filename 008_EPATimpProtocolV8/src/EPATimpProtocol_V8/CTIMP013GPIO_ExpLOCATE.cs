@@ -291,8 +291,8 @@ namespace EPATimpProtocol_V8
 				hash = hash * 31 + _TIMP013GPIO_ExpLOCATE.TIMP013GPIO_ExpLOCATE_LOCATE_TIMEOUT.GetHashCode();
 				hash = hash * 31 + _TIMP013GPIO_ExpLOCATE.TIMP013GPIO_ExpLOCATE_LOCATE_ENABLE.GetHashCode();
 				hash = hash * 31 + _TIMP013GPIO_ExpLOCATE.ID.GetHashCode();
-				hash = hash * 31 + (_TIMP013GPIO_ExpLOCATE.RmrLabel == null ? 0 : _TIMP013GPIO_ExpLOCATE.RmrLabel.GetHashCode());
-				hash = hash * 31 + (_TIMP013GPIO_ExpLOCATE.RmrType == null ? 0 : _TIMP013GPIO_ExpLOCATE.RmrType.GetHashCode());
+				hash = hash * 31 + _TIMP013GPIO_ExpLOCATE.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP013GPIO_ExpLOCATE.RmrType.GetHashCode();
 				return hash;
 			}
 		}

@@ -709,8 +709,8 @@ RmrType = timp013gpio_expserial_port.RmrType;
                 hash = hash * 31 + _TIMP013GPIO_ExpSERIAL_PORT.TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_ECHO.GetHashCode();
                 hash = hash * 31 + _TIMP013GPIO_ExpSERIAL_PORT.TIMP013GPIO_ExpSERIAL_PORT_SERIAL_PORT_ENABLE.GetHashCode();
                 hash = hash * 31 + _TIMP013GPIO_ExpSERIAL_PORT.ID.GetHashCode();
-                hash = hash * 31 + (_TIMP013GPIO_ExpSERIAL_PORT.RmrLabel == null ? 0 : _TIMP013GPIO_ExpSERIAL_PORT.RmrLabel.GetHashCode());
-                hash = hash * 31 + (_TIMP013GPIO_ExpSERIAL_PORT.RmrType == null ? 0 : _TIMP013GPIO_ExpSERIAL_PORT.RmrType.GetHashCode());
+                hash = hash * 31 + _TIMP013GPIO_ExpSERIAL_PORT.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP013GPIO_ExpSERIAL_PORT.RmrType.GetHashCode();
                 return hash;
             }
         }

@@ -197,10 +197,10 @@ namespace EPATimpProtocol_V8
 			unchecked
 			{
 				int hash = 17;
-				hash = hash * 31 + (_TIMP013GPIO_Exp_InputLEVEL.TIMP013GPIO_Exp_InputLEVEL_LEVEL_LABEL == null ? 0 : _TIMP013GPIO_Exp_InputLEVEL.TIMP013GPIO_Exp_InputLEVEL_LEVEL_LABEL.GetHashCode());
+				hash = hash * 31 + _TIMP013GPIO_Exp_InputLEVEL.TIMP013GPIO_Exp_InputLEVEL_LEVEL_LABEL.GetHashCode();
 				hash = hash * 31 + _TIMP013GPIO_Exp_InputLEVEL.ID.GetHashCode();
-				hash = hash * 31 + (_TIMP013GPIO_Exp_InputLEVEL.RmrLabel == null ? 0 : _TIMP013GPIO_Exp_InputLEVEL.RmrLabel.GetHashCode());
-				hash = hash * 31 + (_TIMP013GPIO_Exp_InputLEVEL.RmrType == null ? 0 : _TIMP013GPIO_Exp_InputLEVEL.RmrType.GetHashCode());
+				hash = hash * 31 + _TIMP013GPIO_Exp_InputLEVEL.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP013GPIO_Exp_InputLEVEL.RmrType.GetHashCode();
 				return hash;
 			}
 		}

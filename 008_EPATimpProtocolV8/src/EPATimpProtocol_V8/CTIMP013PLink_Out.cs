@@ -242,8 +242,8 @@ namespace EPATimpProtocol_V8
             {
                 int hash = 17;
                 hash = hash * 31 + _TIMP013PLink_Out.ID.GetHashCode();
-                hash = hash * 31 + (_TIMP013PLink_Out.RmrLabel == null ? 0 : _TIMP013PLink_Out.RmrLabel.GetHashCode());
-                hash = hash * 31 + (_TIMP013PLink_Out.RmrType == null ? 0 : _TIMP013PLink_Out.RmrType.GetHashCode());
+                hash = hash * 31 + _TIMP013PLink_Out.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP013PLink_Out.RmrType.GetHashCode();
                 return hash;
             }
         }

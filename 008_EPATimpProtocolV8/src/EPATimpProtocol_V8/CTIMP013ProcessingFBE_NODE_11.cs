@@ -429,8 +429,8 @@ namespace EPATimpProtocol_V8
         hash = hash * 31 + this._TIMP013ProcessingFBE_NODE_11.FBE_NODE_11_Q.GetHashCode();
         hash = hash * 31 + this._TIMP013ProcessingFBE_NODE_11.FBE_NODE_11_DEPTH.GetHashCode();
         hash = hash * 31 + this._TIMP013ProcessingFBE_NODE_11.ID.GetHashCode();
-        hash = hash * 31 + (this._TIMP013ProcessingFBE_NODE_11.RmrLabel?.GetHashCode() ?? 0);
-        hash = hash * 31 + (this._TIMP013ProcessingFBE_NODE_11.RmrType?.GetHashCode() ?? 0);
+        hash = hash * 31 + this._TIMP013ProcessingFBE_NODE_11.RmrLabel.GetHashCode();
+        hash = hash * 31 + this._TIMP013ProcessingFBE_NODE_11.RmrType.GetHashCode();
         return hash;
       }
     }

@@ -627,15 +627,15 @@ namespace EPATimpProtocol_V8 {
 			{
 				int hash = 17;
 				hash = hash * 31 + _TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_TYPE.GetHashCode();
-				hash = hash * 31 + (_TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_FCY ?? string.Empty).GetHashCode();
-				hash = hash * 31 + (_TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_GAIN ?? string.Empty).GetHashCode();
-				hash = hash * 31 + (_TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_SLOPE ?? string.Empty).GetHashCode();
-				hash = hash * 31 + (_TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_SFT ?? string.Empty).GetHashCode();
-				hash = hash * 31 + (_TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_BW ?? string.Empty).GetHashCode();
+				hash = hash * 31 + _TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_FCY.GetHashCode();
+				hash = hash * 31 + _TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_GAIN.GetHashCode();
+				hash = hash * 31 + _TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_SLOPE.GetHashCode();
+				hash = hash * 31 + _TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_SFT.GetHashCode();
+				hash = hash * 31 + _TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_BW.GetHashCode();
 				hash = hash * 31 + _TIMP013ProcessingFILTER_2.TIMP013ProcessingFILTER_2_FILTER_2_ENABLE.GetHashCode();
 				hash = hash * 31 + _TIMP013ProcessingFILTER_2.ID.GetHashCode();
-				hash = hash * 31 + (_TIMP013ProcessingFILTER_2.RmrLabel ?? string.Empty).GetHashCode();
-				hash = hash * 31 + (_TIMP013ProcessingFILTER_2.RmrType ?? string.Empty).GetHashCode();
+				hash = hash * 31 + _TIMP013ProcessingFILTER_2.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP013ProcessingFILTER_2.RmrType.GetHashCode();
 				return hash;
 			}
 		}

@@ -192,8 +192,8 @@ namespace EPATimpProtocol_V8
             {
                 int hash = 17;
                 hash = hash * 31 + _TIMP014AEC_Reference.ID.GetHashCode();
-                hash = hash * 31 + (_TIMP014AEC_Reference.RmrLabel == null ? 0 : _TIMP014AEC_Reference.RmrLabel.GetHashCode());
-                hash = hash * 31 + (_TIMP014AEC_Reference.RmrType == null ? 0 : _TIMP014AEC_Reference.RmrType.GetHashCode());
+                hash = hash * 31 + _TIMP014AEC_Reference.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP014AEC_Reference.RmrType.GetHashCode();
                 return hash;
             }
         }

@@ -230,8 +230,8 @@ namespace EPATimpProtocol_V8
            {
                int hash = _TIMP014Bma360_SpeakerOUTPUT_CHANNEL.TIMP014Bma360_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.GetHashCode();
                hash = hash * 31 + _TIMP014Bma360_SpeakerOUTPUT_CHANNEL.ID.GetHashCode();
-               hash = hash * 31 + (_TIMP014Bma360_SpeakerOUTPUT_CHANNEL.RmrLabel == null ? 0 : _TIMP014Bma360_SpeakerOUTPUT_CHANNEL.RmrLabel.GetHashCode());
-               hash = hash * 31 + (_TIMP014Bma360_SpeakerOUTPUT_CHANNEL.RmrType == null ? 0 : _TIMP014Bma360_SpeakerOUTPUT_CHANNEL.RmrType.GetHashCode());
+               hash = hash * 31 + _TIMP014Bma360_SpeakerOUTPUT_CHANNEL.RmrLabel.GetHashCode();
+               hash = hash * 31 + _TIMP014Bma360_SpeakerOUTPUT_CHANNEL.RmrType.GetHashCode();
                return hash;
            }
         }

@@ -240,10 +240,10 @@ namespace EPATimpProtocol_V8
             unchecked
             {
                 int hash = 17;
-                hash = hash * 31 + (_TIMP014Bma360_Voice_LiftEXP.TIMP014Bma360_Voice_LiftEXP_EXP_SN == null ? 0 : _TIMP014Bma360_Voice_LiftEXP.TIMP014Bma360_Voice_LiftEXP_EXP_SN.GetHashCode());
+                hash = hash * 31 + _TIMP014Bma360_Voice_LiftEXP.TIMP014Bma360_Voice_LiftEXP_EXP_SN.GetHashCode();
                 hash = hash * 31 + _TIMP014Bma360_Voice_LiftEXP.ID.GetHashCode();
-                hash = hash * 31 + (_TIMP014Bma360_Voice_LiftEXP.RmrLabel == null ? 0 : _TIMP014Bma360_Voice_LiftEXP.RmrLabel.GetHashCode());
-                hash = hash * 31 + (_TIMP014Bma360_Voice_LiftEXP.RmrType == null ? 0 : _TIMP014Bma360_Voice_LiftEXP.RmrType.GetHashCode());
+                hash = hash * 31 + _TIMP014Bma360_Voice_LiftEXP.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP014Bma360_Voice_LiftEXP.RmrType.GetHashCode();
                 return hash;
             }
         }

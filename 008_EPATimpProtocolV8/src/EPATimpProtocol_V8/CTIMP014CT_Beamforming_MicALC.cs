@@ -315,8 +315,8 @@ namespace EPATimpProtocol_V8
                 int hash = 17;
                 hash = hash * 31 + this._TIMP014CT_Beamforming_MicALC.TIMP014CT_Beamforming_MicALC_ALC_ENABLE.GetHashCode();
                 hash = hash * 31 + this._TIMP014CT_Beamforming_MicALC.ID.GetHashCode();
-                hash = hash * 31 + (this._TIMP014CT_Beamforming_MicALC.RmrLabel == null ? 0 : this._TIMP014CT_Beamforming_MicALC.RmrLabel.GetHashCode());
-                hash = hash * 31 + (this._TIMP014CT_Beamforming_MicALC.RmrType == null ? 0 : this._TIMP014CT_Beamforming_MicALC.RmrType.GetHashCode());
+                hash = hash * 31 + this._TIMP014CT_Beamforming_MicALC.RmrLabel.GetHashCode();
+                hash = hash * 31 + this._TIMP014CT_Beamforming_MicALC.RmrType.GetHashCode();
                 return hash;
             }
         }

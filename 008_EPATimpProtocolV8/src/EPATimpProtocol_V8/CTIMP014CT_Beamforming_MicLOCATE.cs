@@ -437,8 +437,8 @@ namespace EPATimpProtocol_V8
                 result = result * 31 + this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT.GetHashCode();
                 result = result * 31 + this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_ENABLE.GetHashCode();
                 result = result * 31 + this._TIMP014CT_Beamforming_MicLOCATE.ID.GetHashCode();
-                result = result * 31 + (this._TIMP014CT_Beamforming_MicLOCATE.RmrLabel ?? string.Empty).GetHashCode();
-                result = result * 31 + (this._TIMP014CT_Beamforming_MicLOCATE.RmrType ?? string.Empty).GetHashCode();
+                result = result * 31 + this._TIMP014CT_Beamforming_MicLOCATE.RmrLabel.GetHashCode();
+                result = result * 31 + this._TIMP014CT_Beamforming_MicLOCATE.RmrType.GetHashCode();
             }
             return result;
         }

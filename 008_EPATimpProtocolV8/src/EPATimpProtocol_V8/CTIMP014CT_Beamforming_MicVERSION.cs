@@ -355,12 +355,12 @@ namespace EPATimpProtocol_V8
             unchecked
             {
                 int hash = 17;
-                hash = hash * 31 + (_TIMP014CT_Beamforming_MicVERSION.TIMP014CT_Beamforming_MicVERSION_VERSION_MDO == null ? 0 : _TIMP014CT_Beamforming_MicVERSION.TIMP014CT_Beamforming_MicVERSION_VERSION_MDO.GetHashCode());
-                hash = hash * 31 + (_TIMP014CT_Beamforming_MicVERSION.TIMP014CT_Beamforming_MicVERSION_VERSION_APP == null ? 0 : _TIMP014CT_Beamforming_MicVERSION.TIMP014CT_Beamforming_MicVERSION_VERSION_APP.GetHashCode());
-                hash = hash * 31 + (_TIMP014CT_Beamforming_MicVERSION.TIMP014CT_Beamforming_MicVERSION_VERSION_FPGA == null ? 0 : _TIMP014CT_Beamforming_MicVERSION.TIMP014CT_Beamforming_MicVERSION_VERSION_FPGA.GetHashCode());
+                hash = hash * 31 + _TIMP014CT_Beamforming_MicVERSION.TIMP014CT_Beamforming_MicVERSION_VERSION_MDO.GetHashCode();
+                hash = hash * 31 + _TIMP014CT_Beamforming_MicVERSION.TIMP014CT_Beamforming_MicVERSION_VERSION_APP.GetHashCode();
+                hash = hash * 31 + _TIMP014CT_Beamforming_MicVERSION.TIMP014CT_Beamforming_MicVERSION_VERSION_FPGA.GetHashCode();
                 hash = hash * 31 + _TIMP014CT_Beamforming_MicVERSION.ID.GetHashCode();
-                hash = hash * 31 + (_TIMP014CT_Beamforming_MicVERSION.RmrLabel == null ? 0 : _TIMP014CT_Beamforming_MicVERSION.RmrLabel.GetHashCode());
-                hash = hash * 31 + (_TIMP014CT_Beamforming_MicVERSION.RmrType == null ? 0 : _TIMP014CT_Beamforming_MicVERSION.RmrType.GetHashCode());
+                hash = hash * 31 + _TIMP014CT_Beamforming_MicVERSION.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP014CT_Beamforming_MicVERSION.RmrType.GetHashCode();
                 return hash;
             }
         }

@@ -213,8 +213,8 @@ using PelreTix;
                 int hash = 17;
                 hash = hash * 31 + this._TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL.TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.GetHashCode();
                 hash = hash * 31 + this._TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL.ID.GetHashCode();
-                hash = hash * 31 + (this._TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL.RmrLabel == null ? 0 : this._TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL.RmrLabel.GetHashCode());
-                hash = hash * 31 + (this._TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL.RmrType == null ? 0 : this._TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL.RmrType.GetHashCode());
+                hash = hash * 31 + this._TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL.RmrLabel.GetHashCode();
+                hash = hash * 31 + this._TIMP014CT_Beamforming_SpeakerOUTPUT_CHANNEL.RmrType.GetHashCode();
                 return hash;
             }
         }

@@ -293,8 +293,8 @@ namespace EPATimpProtocol_V8
             unchecked
             {
                 int hash = (int)_TIMP014D20Microphone_Exp.ID;
-                hash = hash * 31 + (_TIMP014D20Microphone_Exp.RmrLabel == null ? 0 : _TIMP014D20Microphone_Exp.RmrLabel.GetHashCode());
-                hash = hash * 31 + (_TIMP014D20Microphone_Exp.RmrType == null ? 0 : _TIMP014D20Microphone_Exp.RmrType.GetHashCode());
+                hash = hash * 31 + _TIMP014D20Microphone_Exp.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP014D20Microphone_Exp.RmrType.GetHashCode();
                 return hash;
             }
         }

@@ -278,8 +278,8 @@ namespace EPATimpProtocol_V8
 			hash = hash * 31 + _TIMP014D20Microphone_ExpGPIO_IN2.TIMP014D20Microphone_ExpGPIO_IN2_GPIO_IN2_MODE.GetHashCode();
 			hash = hash * 31 + _TIMP014D20Microphone_ExpGPIO_IN2.TIMP014D20Microphone_ExpGPIO_IN2_GPIO_IN2_STATE.GetHashCode();
 			hash = hash * 31 + _TIMP014D20Microphone_ExpGPIO_IN2.ID.GetHashCode();
-			hash = hash * 31 + (_TIMP014D20Microphone_ExpGPIO_IN2.RmrLabel?.GetHashCode() ?? 0);
-			hash = hash * 31 + (_TIMP014D20Microphone_ExpGPIO_IN2.RmrType?.GetHashCode() ?? 0);
+			hash = hash * 31 + _TIMP014D20Microphone_ExpGPIO_IN2.RmrLabel.GetHashCode();
+			hash = hash * 31 + _TIMP014D20Microphone_ExpGPIO_IN2.RmrType.GetHashCode();
 			return hash;
 		}
 
