@@ -2,6 +2,7 @@ using PelreTix;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 
@@ -343,14 +344,14 @@ public  class CTIMP017MicrophoneAGC : INotifyPropertyChanged
  
     /// <summary>
     /// Appends four lines and never clears configString, so the caller controls accumulation.
-    /// Decimals are formatted with the current culture.
+    /// Decimals are formatted with the invariant culture.
     /// </summary>
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
-     configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)1, TIMP017MicrophoneAGC_AGC_GAIN);
-     configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)2, TIMP017MicrophoneAGC_AGC_TARGET_LEVEL);
-     configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)3, TIMP017MicrophoneAGC_AGC_RESPONSE_TIME);
-     configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)4, TIMP017MicrophoneAGC_AGC_THRESHOLD);
+     configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)1, TIMP017MicrophoneAGC_AGC_GAIN);
+     configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)2, TIMP017MicrophoneAGC_AGC_TARGET_LEVEL);
+     configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)3, TIMP017MicrophoneAGC_AGC_RESPONSE_TIME);
+     configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)4, TIMP017MicrophoneAGC_AGC_THRESHOLD);
     }
  
     public virtual void GetEPAGroupConfigString(ref string configString)
@@ -373,16 +374,16 @@ public  class CTIMP017MicrophoneAGC : INotifyPropertyChanged
         switch (parameterNumber)
         {
          case 1: // TIMP017MicrophoneAGC_AGC_GAIN
-          macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneAGC_AGC_GAIN);
+          macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017MicrophoneAGC_AGC_GAIN);
         break;
         case 2: // TIMP017MicrophoneAGC_AGC_TARGET_LEVEL
-          macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneAGC_AGC_TARGET_LEVEL);
+          macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017MicrophoneAGC_AGC_TARGET_LEVEL);
         break;
         case 3: // TIMP017MicrophoneAGC_AGC_RESPONSE_TIME
           macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneAGC_AGC_RESPONSE_TIME);
         break;
         case 4: // TIMP017MicrophoneAGC_AGC_THRESHOLD
-          macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneAGC_AGC_THRESHOLD);
+          macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017MicrophoneAGC_AGC_THRESHOLD);
         break;
        }
        break; 
