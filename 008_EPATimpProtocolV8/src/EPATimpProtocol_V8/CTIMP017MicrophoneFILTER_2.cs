@@ -718,13 +718,13 @@ namespace EPATimpProtocol_V8
             // The number is written with width TYPE_MaxParameterSize (3), and its own digit count
             // is passed alongside it.
             payload += C1Packet.ConvertNumberToString(this.TIMP017MicrophoneFILTER_2_FILTER_2_TYPE, TIMP017MicrophoneFILTER_2_FILTER_2_TYPE_MaxParameterSize, this.TIMP017MicrophoneFILTER_2_FILTER_2_TYPE.ToString().Length);
-            // The text fields are appended exactly as they are stored. Their lengths are capped by
+            // The text fields are padded with NUL to their fixed widths. Their lengths are capped by
             // the validators at 10, 7, 7, 3 and 7 characters.
-            payload += this.TIMP017MicrophoneFILTER_2_FILTER_2_FCY;
-            payload += this.TIMP017MicrophoneFILTER_2_FILTER_2_GAIN;
-            payload += this.TIMP017MicrophoneFILTER_2_FILTER_2_SLOPE;
-            payload += this.TIMP017MicrophoneFILTER_2_FILTER_2_SFT;
-            payload += this.TIMP017MicrophoneFILTER_2_FILTER_2_BW;
+            payload += this.TIMP017MicrophoneFILTER_2_FILTER_2_FCY.PadRight((int)TIMP017MicrophoneFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload += this.TIMP017MicrophoneFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP017MicrophoneFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload += this.TIMP017MicrophoneFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP017MicrophoneFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload += this.TIMP017MicrophoneFILTER_2_FILTER_2_SFT.PadRight((int)TIMP017MicrophoneFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload += this.TIMP017MicrophoneFILTER_2_FILTER_2_BW.PadRight((int)TIMP017MicrophoneFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(this.TIMP017MicrophoneFILTER_2_FILTER_2_ENABLE, TIMP017MicrophoneFILTER_2_FILTER_2_ENABLE_MaxParameterSize, this.TIMP017MicrophoneFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
 
