@@ -419,7 +419,18 @@ RmrType = timp017microphonefilter_3.RmrType;
 		{
 			unchecked 
 			{ 
-				return base.GetHashCode();
+				int hash = 17;
+				hash = hash * 31 + _TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_TYPE.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_FCY.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_GAIN.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_SLOPE.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_SFT.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_BW.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneFILTER_3.ID.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneFILTER_3.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneFILTER_3.RmrType.GetHashCode();
+				return hash;
 			}
 		}
 
@@ -535,23 +546,23 @@ RmrType = timp017microphonefilter_3.RmrType;
 
 		/// <summary>
 		/// Appends to payload rather than replacing it. The number fields are formatted to their
-		/// set widths (3 and 6), but the strings are appended unpadded. A string shorter than its
-		/// width therefore moves every later field's position in the result.
+		/// set widths (3 and 6), and the strings are padded with NUL characters to their widths,
+		/// so every field keeps its fixed position in the result.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// TIMP017MicrophoneFILTER_3_FILTER_3_TYPE
 			payload += C1Packet.ConvertNumberToString(this.TIMP017MicrophoneFILTER_3_FILTER_3_TYPE, CTIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_TYPE_MaxParameterSize, this.TIMP017MicrophoneFILTER_3_FILTER_3_TYPE.ToString().Length);
 			// TIMP017MicrophoneFILTER_3_FILTER_3_FCY
-			payload += this.TIMP017MicrophoneFILTER_3_FILTER_3_FCY;
+			payload += this.TIMP017MicrophoneFILTER_3_FILTER_3_FCY.PadRight((int)CTIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
 			// TIMP017MicrophoneFILTER_3_FILTER_3_GAIN
-			payload += this.TIMP017MicrophoneFILTER_3_FILTER_3_GAIN;
+			payload += this.TIMP017MicrophoneFILTER_3_FILTER_3_GAIN.PadRight((int)CTIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
 			// TIMP017MicrophoneFILTER_3_FILTER_3_SLOPE
-			payload += this.TIMP017MicrophoneFILTER_3_FILTER_3_SLOPE;
+			payload += this.TIMP017MicrophoneFILTER_3_FILTER_3_SLOPE.PadRight((int)CTIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
 			// TIMP017MicrophoneFILTER_3_FILTER_3_SFT
-			payload += this.TIMP017MicrophoneFILTER_3_FILTER_3_SFT;
+			payload += this.TIMP017MicrophoneFILTER_3_FILTER_3_SFT.PadRight((int)CTIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
 			// TIMP017MicrophoneFILTER_3_FILTER_3_BW
-			payload += this.TIMP017MicrophoneFILTER_3_FILTER_3_BW;
+			payload += this.TIMP017MicrophoneFILTER_3_FILTER_3_BW.PadRight((int)CTIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 			// TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE
 			payload += C1Packet.ConvertNumberToString(this.TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE, CTIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE_MaxParameterSize, this.TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE.ToString().Length);
 		}
