@@ -1073,12 +1073,12 @@ namespace EPATimpProtocol_V8
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 4, TIMP017MicrophoneGATING_GATING_CHAIRMAN);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 5, TIMP017MicrophoneGATING_GATING_PA_ADAPT);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 6, TIMP017MicrophoneGATING_GATING_ADAPT_AMB);
-			// Decimals are formatted with the current culture, so the decimal separator depends on
-			// the machine's culture settings.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 7, TIMP017MicrophoneGATING_GATING_AMB_LEVEL);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 8, TIMP017MicrophoneGATING_GATING_OFF_ATTEN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 9, TIMP017MicrophoneGATING_GATING_GATE_RATIO);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 10, TIMP017MicrophoneGATING_GATING_HOLD_TIME);
+			// Decimals are formatted with the invariant culture, so the decimal separator is always
+			// a dot.
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 7, TIMP017MicrophoneGATING_GATING_AMB_LEVEL);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 8, TIMP017MicrophoneGATING_GATING_OFF_ATTEN);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 9, TIMP017MicrophoneGATING_GATING_GATE_RATIO);
+			configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 10, TIMP017MicrophoneGATING_GATING_HOLD_TIME);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 11, TIMP017MicrophoneGATING_GATING_DECAY_RATE);
 			// The status line carries the raw string. With the default value this line ends right
 			// after the comma.
@@ -1121,16 +1121,16 @@ namespace EPATimpProtocol_V8
 					    macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_ADAPT_AMB);
 						break;
 					case 7: // TIMP017MicrophoneGATING_GATING_AMB_LEVEL
-					    macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_AMB_LEVEL);
+					    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_AMB_LEVEL);
 						break;
 					case 8: // TIMP017MicrophoneGATING_GATING_OFF_ATTEN
-					    macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_OFF_ATTEN);
+					    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_OFF_ATTEN);
 						break;
 					case 9: // TIMP017MicrophoneGATING_GATING_GATE_RATIO
-					    macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_GATE_RATIO);
+					    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_GATE_RATIO);
 						break;
 					case 10: // TIMP017MicrophoneGATING_GATING_HOLD_TIME
-					    macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_HOLD_TIME);
+					    macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_HOLD_TIME);
 						break;
 					case 11: // TIMP017MicrophoneGATING_GATING_DECAY_RATE
 					    macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_DECAY_RATE);
