@@ -647,8 +647,8 @@ public CTIMP017MicrophoneLEVEL(CTIMP017MicrophoneLEVEL timp017microphonelevel):t
             payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE, TIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE_MaxParameterSize, TIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN, TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN, TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload += TIMP017MicrophoneLEVEL_LEVEL_DIG_SRC;
-            payload += TIMP017MicrophoneLEVEL_LEVEL_LABEL;
+            payload += TIMP017MicrophoneLEVEL_LEVEL_DIG_SRC.PadRight((int)TIMP017MicrophoneLEVEL_LEVEL_DIG_SRC_MaxParameterSize, '\x00');
+            payload += TIMP017MicrophoneLEVEL_LEVEL_LABEL.PadRight((int)TIMP017MicrophoneLEVEL_LEVEL_LABEL_MaxParameterSize, '\x00');
         }
         /// <summary>
         /// startChar is advanced by each ConvertStringToNumber call through ref, so the calls must
