@@ -392,7 +392,18 @@ namespace EPATimpProtocol_V8
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _TIMP017MicrophoneSIG_GEN.TIMP017MicrophoneSIG_GEN_SIG_GEN_TYPE.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneSIG_GEN.TIMP017MicrophoneSIG_GEN_SIG_GEN_FCY.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneSIG_GEN.TIMP017MicrophoneSIG_GEN_SIG_GEN_ENABLE.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneSIG_GEN.TIMP017MicrophoneSIG_GEN_SIG_GEN_GAIN.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneSIG_GEN.ID.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneSIG_GEN.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP017MicrophoneSIG_GEN.RmrType.GetHashCode();
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
