@@ -753,18 +753,18 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Appends to the existing payload rather than replacing it, so callers can build one
         /// payload from several blocks. The numeric fields are padded to their MaxParameterSize.
-        /// The string fields are appended exactly as stored, with no padding, so a payload only
-        /// lines up with SetEPACommandPayload's fixed offsets if each string already fills its
-        /// width. For example, an FCY of "1000" adds 4 characters instead of 10.
+        /// The string fields are right-padded with NUL characters to their MaxParameterSize, so the
+        /// payload lines up with SetEPACommandPayload's fixed offsets, which trim the NULs again.
+        /// For example, an FCY of "1000" adds 10 characters: the value and six NULs.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP017Output_LineFILTER_1_FILTER_1_TYPE, CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_TYPE_MaxParameterSize, this.TIMP017Output_LineFILTER_1_FILTER_1_TYPE.ToString().Length);
-            payload = payload + this.TIMP017Output_LineFILTER_1_FILTER_1_FCY;
-            payload = payload + this.TIMP017Output_LineFILTER_1_FILTER_1_GAIN;
-            payload = payload + this.TIMP017Output_LineFILTER_1_FILTER_1_SLOPE;
-            payload = payload + this.TIMP017Output_LineFILTER_1_FILTER_1_SFT;
-            payload = payload + this.TIMP017Output_LineFILTER_1_FILTER_1_BW;
+            payload = payload + this.TIMP017Output_LineFILTER_1_FILTER_1_FCY.PadRight((int)CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+            payload = payload + this.TIMP017Output_LineFILTER_1_FILTER_1_GAIN.PadRight((int)CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload = payload + this.TIMP017Output_LineFILTER_1_FILTER_1_SLOPE.PadRight((int)CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload = payload + this.TIMP017Output_LineFILTER_1_FILTER_1_SFT.PadRight((int)CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+            payload = payload + this.TIMP017Output_LineFILTER_1_FILTER_1_BW.PadRight((int)CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP017Output_LineFILTER_1_FILTER_1_ENABLE, CTIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_ENABLE_MaxParameterSize, this.TIMP017Output_LineFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
 
