@@ -827,14 +827,13 @@ namespace EPATimpProtocol_V8
 			// The type is written as a number within a 3-character slot; the current digit count
 			// is passed as the value length, for example 11 gives 2.
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP017Output_LineFILTER_2_FILTER_2_TYPE, TIMP017Output_LineFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP017Output_LineFILTER_2_FILTER_2_TYPE.ToString().Length);
-			// Text fields are appended as they are, with no padding to their slot width, so a
-			// value shorter than its MaxParameterSize makes the payload shorter than the widths
-			// SetEPACommandPayload reads back.
-			payload += TIMP017Output_LineFILTER_2_FILTER_2_FCY;
-			payload += TIMP017Output_LineFILTER_2_FILTER_2_GAIN;
-			payload += TIMP017Output_LineFILTER_2_FILTER_2_SLOPE;
-			payload += TIMP017Output_LineFILTER_2_FILTER_2_SFT;
-			payload += TIMP017Output_LineFILTER_2_FILTER_2_BW;
+			// Text fields are padded with NUL characters to their slot width, so the payload
+			// matches the fixed widths SetEPACommandPayload reads back.
+			payload += TIMP017Output_LineFILTER_2_FILTER_2_FCY.PadRight(10, '\0');
+			payload += TIMP017Output_LineFILTER_2_FILTER_2_GAIN.PadRight(7, '\0');
+			payload += TIMP017Output_LineFILTER_2_FILTER_2_SLOPE.PadRight(7, '\0');
+			payload += TIMP017Output_LineFILTER_2_FILTER_2_SFT.PadRight(3, '\0');
+			payload += TIMP017Output_LineFILTER_2_FILTER_2_BW.PadRight(7, '\0');
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP017Output_LineFILTER_2_FILTER_2_ENABLE, TIMP017Output_LineFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP017Output_LineFILTER_2_FILTER_2_ENABLE.ToString().Length);
 		}
 
