@@ -516,17 +516,17 @@ namespace EPATimpProtocol_V8
 		/// <summary>
 		/// Appends to payload rather than replacing it, so the caller decides what comes before.
 		/// The two byte fields go through C1Packet.ConvertNumberToString with their maximum sizes
-		/// of 3 and 6. The string fields are appended exactly as stored, while SetEPACommandPayload
-		/// reads them back at widths 10, 7, 7, 3 and 7.
+		/// of 3 and 6. The string fields are padded with NULs to widths 10, 7, 7, 3 and 7, the
+		/// widths at which SetEPACommandPayload reads them back.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP017Output_LineFILTER_4_FILTER_4_TYPE, TIMP017Output_LineFILTER_4_FILTER_4_TYPE_MaxParameterSize, this.TIMP017Output_LineFILTER_4_FILTER_4_TYPE.ToString().Length);
-			payload += this.TIMP017Output_LineFILTER_4_FILTER_4_FCY;
-			payload += this.TIMP017Output_LineFILTER_4_FILTER_4_GAIN;
-			payload += this.TIMP017Output_LineFILTER_4_FILTER_4_SLOPE;
-			payload += this.TIMP017Output_LineFILTER_4_FILTER_4_SFT;
-			payload += this.TIMP017Output_LineFILTER_4_FILTER_4_BW;
+			payload += this.TIMP017Output_LineFILTER_4_FILTER_4_FCY.PadRight((int)TIMP017Output_LineFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+			payload += this.TIMP017Output_LineFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP017Output_LineFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+			payload += this.TIMP017Output_LineFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP017Output_LineFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+			payload += this.TIMP017Output_LineFILTER_4_FILTER_4_SFT.PadRight((int)TIMP017Output_LineFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+			payload += this.TIMP017Output_LineFILTER_4_FILTER_4_BW.PadRight((int)TIMP017Output_LineFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP017Output_LineFILTER_4_FILTER_4_ENABLE, TIMP017Output_LineFILTER_4_FILTER_4_ENABLE_MaxParameterSize, this.TIMP017Output_LineFILTER_4_FILTER_4_ENABLE.ToString().Length);
 		}
 
