@@ -488,8 +488,7 @@ namespace EPATimpProtocol_V8 {
 
 		/// <summary>
 		/// The field order here must match SetEPACommandPayload exactly, because the reader moves
-		/// by fixed widths. The two strings are appended as they are, with no padding to 129
-		/// characters.
+		/// by fixed widths. The two strings are padded with NUL characters to 129 characters.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref String payload) {
 			payload += C1Packet.ConvertNumberToString(this.TIMP017Output_LineLEVEL_LEVEL_GAIN, CTIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_GAIN_MaxParameterSize, this.TIMP017Output_LineLEVEL_LEVEL_GAIN.ToString().Length);
@@ -498,8 +497,8 @@ namespace EPATimpProtocol_V8 {
 			payload += C1Packet.ConvertNumberToString(this.TIMP017Output_LineLEVEL_LEVEL_MICLINE, CTIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_MICLINE_MaxParameterSize, this.TIMP017Output_LineLEVEL_LEVEL_MICLINE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP017Output_LineLEVEL_LEVEL_MAX_GAIN, CTIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP017Output_LineLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP017Output_LineLEVEL_LEVEL_MIN_GAIN, CTIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP017Output_LineLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			payload += this.TIMP017Output_LineLEVEL_LEVEL_DIG_CPY;
-			payload += this.TIMP017Output_LineLEVEL_LEVEL_LABEL;
+			payload += this.TIMP017Output_LineLEVEL_LEVEL_DIG_CPY.PadRight((Int32)CTIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_DIG_CPY_MaxParameterSize, '\0');
+			payload += this.TIMP017Output_LineLEVEL_LEVEL_LABEL.PadRight((Int32)CTIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 		/// <summary>
 		/// Reads the fields in the same order they were written, advancing bytesIndex field by
