@@ -215,9 +215,9 @@ namespace EPATimpProtocol_V8
     /// <param name="payload">the string to which the command payload is appended</param>
     public virtual void GetEPACommandPayload(ref string payload)
     {
-      // The label is appended as it stands, with no padding to the 129-character field length that
+      // The label is padded with NUL characters to the 129-character field length that
       // SetEPACommandPayload reads.
-      payload += TIMP017PLink_OutLEVEL_LEVEL_LABEL;
+      payload += TIMP017PLink_OutLEVEL_LEVEL_LABEL.PadRight(129, '\0');
     }
     
     /// <summary>
