@@ -1027,6 +1027,7 @@ namespace EPATimpProtocol_V8
             switch(subBlockNumber)
             {
                 case (uint) __SubBlockNumber.TIMP017Processing:
+                    _TIMP017ProcessingFILTER_6.GetEPAMacroString(prefixNew, subBlockNumber, parameterNumber, ref macrostring);
                 break;
                 case (uint) __SubBlockNumber.TIMP0017ProcessingConfigureLevel:
                     _TIMP017ProcessingLEVEL.GetEPAMacroString(prefixNew, subBlockNumber, parameterNumber, ref macrostring);
