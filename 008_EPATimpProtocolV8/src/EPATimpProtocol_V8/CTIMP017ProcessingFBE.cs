@@ -459,13 +459,26 @@ namespace EPATimpProtocol_V8
 
         }
         /// <summary>
-        /// The hash comes from object identity, while Equals compares values, so two equal
-        /// instances can hash differently and hashed collections will not treat them as the same
-        /// key.
+        /// The hash is built from the same fields that Equals compares, so equal instances hash
+        /// alike.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP017ProcessingFBE.TIMP017ProcessingFBE_FBE_TARGET_GAIN_BF.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFBE.TIMP017ProcessingFBE_FBE_MAX_REQ_FIXED_NODES.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFBE.TIMP017ProcessingFBE_FBE_DEPTH_MODE.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFBE.TIMP017ProcessingFBE_FBE_MODE.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFBE.TIMP017ProcessingFBE_FBE_RING_ELIMINATION.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFBE.TIMP017ProcessingFBE_FBE_Q.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFBE.TIMP017ProcessingFBE_FBE_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFBE.ID.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFBE.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFBE.RmrType.GetHashCode();
+                return hash;
+            }
         }
         public virtual bool IsValid()
         {
