@@ -305,11 +305,11 @@ using PelreTix;
         public virtual bool IsValid()
         {
             return this.IsValidTIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY(_TIMP017ProcessingFBE_NODE_10.TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_FCY)
-                || this.IsValidTIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q(_TIMP017ProcessingFBE_NODE_10.TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q)
-                || this.IsValidTIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH(_TIMP017ProcessingFBE_NODE_10.TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH)
-                || this.IsValidID(_TIMP017ProcessingFBE_NODE_10.ID)
-                || this.IsValidRmrLabel(_TIMP017ProcessingFBE_NODE_10.RmrLabel)
-                || this.IsValidRmrType(_TIMP017ProcessingFBE_NODE_10.RmrType);
+                && this.IsValidTIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q(_TIMP017ProcessingFBE_NODE_10.TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_Q)
+                && this.IsValidTIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH(_TIMP017ProcessingFBE_NODE_10.TIMP017ProcessingFBE_NODE_10_FBE_NODE_10_DEPTH)
+                && this.IsValidID(_TIMP017ProcessingFBE_NODE_10.ID)
+                && this.IsValidRmrLabel(_TIMP017ProcessingFBE_NODE_10.RmrLabel)
+                && this.IsValidRmrType(_TIMP017ProcessingFBE_NODE_10.RmrType);
         }
 
         /// <summary>
@@ -429,7 +429,7 @@ using PelreTix;
             // Works in thousandths. Convert.ToInt64 rounds any fraction below a thousandth before
             // the step check, so 1000.0005 becomes 1000000 and is accepted. A step of 10
             // thousandths means a 0.01 resolution. The range is 20 to 20000.
-            if (System.Convert.ToInt64((timp017processingfbe_node_10_fbe_node_10_fcy * 1000)) < System.Convert.ToInt64(20000000.000m) || System.Convert.ToInt64((timp017processingfbe_node_10_fbe_node_10_fcy * 1000)) > System.Convert.ToInt64(20000000000.000m))
+            if (System.Convert.ToInt64((timp017processingfbe_node_10_fbe_node_10_fcy * 1000)) < System.Convert.ToInt64(20000.000m) || System.Convert.ToInt64((timp017processingfbe_node_10_fbe_node_10_fcy * 1000)) > System.Convert.ToInt64(20000000.000m))
             {
                 valid = false;
             }
