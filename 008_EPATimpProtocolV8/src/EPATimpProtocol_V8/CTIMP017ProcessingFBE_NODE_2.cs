@@ -411,7 +411,17 @@ public class CTIMP017ProcessingFBE_NODE_2 : System.ComponentModel.INotifyPropert
 	}
 	public override int GetHashCode()
 	{
-		return base.GetHashCode();
+		unchecked
+		{
+			int hash = 17;
+			hash = hash * 31 + _TIMP017ProcessingFBE_NODE_2.TIMP017ProcessingFBE_NODE_2_FBE_NODE_2_FCY.GetHashCode();
+			hash = hash * 31 + _TIMP017ProcessingFBE_NODE_2.TIMP017ProcessingFBE_NODE_2_FBE_NODE_2_Q.GetHashCode();
+			hash = hash * 31 + _TIMP017ProcessingFBE_NODE_2.TIMP017ProcessingFBE_NODE_2_FBE_NODE_2_DEPTH.GetHashCode();
+			hash = hash * 31 + _TIMP017ProcessingFBE_NODE_2.ID.GetHashCode();
+			hash = hash * 31 + _TIMP017ProcessingFBE_NODE_2.RmrLabel.GetHashCode();
+			hash = hash * 31 + _TIMP017ProcessingFBE_NODE_2.RmrType.GetHashCode();
+			return hash;
+		}
 	}
 
 	public virtual bool IsValid()
