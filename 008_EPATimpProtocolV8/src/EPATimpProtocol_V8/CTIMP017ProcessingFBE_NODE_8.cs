@@ -574,9 +574,9 @@ using PelreTix;
             
             // One CRLF-terminated line per parameter, using parameter numbers 1 to 3, which match
             // the *_ParameterNumber properties. The string is appended to configString, not
-            // assigned, so callers can accumulate several blocks. Values use the current culture's
-            // ToString.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 1, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_FCY);
+            // assigned, so callers can accumulate several blocks. The frequency is written with the
+            // invariant culture; the other values use the current culture's ToString.
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 1, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_FCY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 2, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_Q);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, subBlockNumber, 3, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH);
         }
@@ -616,7 +616,7 @@ using PelreTix;
                         case 1:
                             // The format uses the prefix and the value only. The postfix built
                             // above is not part of the output.
-                            macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_FCY);
+                            macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_FCY);
                             break;
                         case 2:
                             macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFBE_NODE_8_FBE_NODE_8_Q);
