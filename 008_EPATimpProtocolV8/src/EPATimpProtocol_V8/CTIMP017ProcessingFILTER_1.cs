@@ -343,7 +343,21 @@ set {
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_SLOPE.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_SFT.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_BW.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_1.ID.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_1.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP017ProcessingFILTER_1.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
@@ -584,13 +598,13 @@ set {
           // text. For example, type 7 gives a digit count of 1 and a width of 3. The result is
           // appended, so the caller controls what payload already contains.
           payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_1_FILTER_1_TYPE, TIMP017ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize,TIMP017ProcessingFILTER_1_FILTER_1_TYPE.ToString().Length);
-// The string fields are appended as stored, in the same order that SetEPACommandPayload reads
-// them. Reordering either method breaks the other.
-payload += TIMP017ProcessingFILTER_1_FILTER_1_FCY;
-payload += TIMP017ProcessingFILTER_1_FILTER_1_GAIN;
-payload += TIMP017ProcessingFILTER_1_FILTER_1_SLOPE;
-payload += TIMP017ProcessingFILTER_1_FILTER_1_SFT;
-payload += TIMP017ProcessingFILTER_1_FILTER_1_BW;
+// The string fields are appended NUL-padded to their slot width, in the same order that
+// SetEPACommandPayload reads them. Reordering either method breaks the other.
+payload += TIMP017ProcessingFILTER_1_FILTER_1_FCY.PadRight((int)TIMP017ProcessingFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+payload += TIMP017ProcessingFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP017ProcessingFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+payload += TIMP017ProcessingFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP017ProcessingFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+payload += TIMP017ProcessingFILTER_1_FILTER_1_SFT.PadRight((int)TIMP017ProcessingFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+payload += TIMP017ProcessingFILTER_1_FILTER_1_BW.PadRight((int)TIMP017ProcessingFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_1_FILTER_1_ENABLE, TIMP017ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize,TIMP017ProcessingFILTER_1_FILTER_1_ENABLE.ToString().Length);
 }
 
