@@ -653,17 +653,17 @@ namespace EPATimpProtocol_V8
 		/// <summary>
 		/// Appends to payload rather than replacing it, so the caller must pass an empty string or
 		/// an existing prefix. Only TYPE and ENABLE are converted with their maximum sizes. The
-		/// string fields go in as stored, with no padding here, so their lengths set where the next
-		/// field starts.
+		/// string fields are padded with NULs to their maximum sizes, matching the fixed slices
+		/// the reader takes.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_11_FILTER_11_TYPE, TIMP017ProcessingFILTER_11_FILTER_11_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_11_FILTER_11_TYPE.ToString().Length);
-			payload += TIMP017ProcessingFILTER_11_FILTER_11_FCY;
-			payload += TIMP017ProcessingFILTER_11_FILTER_11_GAIN;
-			payload += TIMP017ProcessingFILTER_11_FILTER_11_SLOPE;
-			payload += TIMP017ProcessingFILTER_11_FILTER_11_SFT;
-			payload += TIMP017ProcessingFILTER_11_FILTER_11_BW;
+			payload += TIMP017ProcessingFILTER_11_FILTER_11_FCY.PadRight((int)TIMP017ProcessingFILTER_11_FILTER_11_FCY_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_11_FILTER_11_GAIN.PadRight((int)TIMP017ProcessingFILTER_11_FILTER_11_GAIN_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_11_FILTER_11_SLOPE.PadRight((int)TIMP017ProcessingFILTER_11_FILTER_11_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_11_FILTER_11_SFT.PadRight((int)TIMP017ProcessingFILTER_11_FILTER_11_SFT_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_11_FILTER_11_BW.PadRight((int)TIMP017ProcessingFILTER_11_FILTER_11_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_11_FILTER_11_ENABLE, TIMP017ProcessingFILTER_11_FILTER_11_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_11_FILTER_11_ENABLE.ToString().Length);
 		}
 
