@@ -735,13 +735,13 @@ namespace EPATimpProtocol_V8
 			// TYPE is written as a number field with a maximum width of 3, using its decimal digit
 			// count.
 			payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_13_FILTER_13_TYPE, TIMP017ProcessingFILTER_13_FILTER_13_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_13_FILTER_13_TYPE.ToString().Length);
-			// String fields are appended as stored. The setters cap their length at each
-			// MaxParameterSize.
-			payload += TIMP017ProcessingFILTER_13_FILTER_13_FCY;
-			payload += TIMP017ProcessingFILTER_13_FILTER_13_GAIN;
-			payload += TIMP017ProcessingFILTER_13_FILTER_13_SLOPE;
-			payload += TIMP017ProcessingFILTER_13_FILTER_13_SFT;
-			payload += TIMP017ProcessingFILTER_13_FILTER_13_BW;
+			// String fields are padded with '\0' to their fixed width. The setters cap their
+			// length at each MaxParameterSize.
+			payload += TIMP017ProcessingFILTER_13_FILTER_13_FCY.PadRight((int)TIMP017ProcessingFILTER_13_FILTER_13_FCY_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_13_FILTER_13_GAIN.PadRight((int)TIMP017ProcessingFILTER_13_FILTER_13_GAIN_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_13_FILTER_13_SLOPE.PadRight((int)TIMP017ProcessingFILTER_13_FILTER_13_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_13_FILTER_13_SFT.PadRight((int)TIMP017ProcessingFILTER_13_FILTER_13_SFT_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_13_FILTER_13_BW.PadRight((int)TIMP017ProcessingFILTER_13_FILTER_13_BW_MaxParameterSize, '\0');
 			// ENABLE is written as a number field with a maximum width of 6.
 			payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_13_FILTER_13_ENABLE, TIMP017ProcessingFILTER_13_FILTER_13_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_13_FILTER_13_ENABLE.ToString().Length);
 		}
