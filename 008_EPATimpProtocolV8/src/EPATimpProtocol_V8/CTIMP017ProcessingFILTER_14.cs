@@ -581,14 +581,13 @@ namespace EPATimpProtocol_V8
 			// The byte fields go through C1Packet with their MaxParameterSize, 3 for type and 6
 			// for enable, so they take a fixed width in the payload.
 			payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_14_FILTER_14_TYPE, TIMP017ProcessingFILTER_14_FILTER_14_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_14_FILTER_14_TYPE.ToString().Length);
-			// Text fields are appended as they stand, without padding to their MaxParameterSize. A
-			// value shorter than its width shifts every later field, and SetEPACommandPayload
-			// reads back fixed widths.
-			payload += TIMP017ProcessingFILTER_14_FILTER_14_FCY;
-			payload += TIMP017ProcessingFILTER_14_FILTER_14_GAIN;
-			payload += TIMP017ProcessingFILTER_14_FILTER_14_SLOPE;
-			payload += TIMP017ProcessingFILTER_14_FILTER_14_SFT;
-			payload += TIMP017ProcessingFILTER_14_FILTER_14_BW;
+			// Text fields are padded with NUL to their MaxParameterSize, so every later field keeps
+			// its position, and SetEPACommandPayload reads back fixed widths.
+			payload += TIMP017ProcessingFILTER_14_FILTER_14_FCY.PadRight((int)TIMP017ProcessingFILTER_14_FILTER_14_FCY_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_14_FILTER_14_GAIN.PadRight((int)TIMP017ProcessingFILTER_14_FILTER_14_GAIN_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_14_FILTER_14_SLOPE.PadRight((int)TIMP017ProcessingFILTER_14_FILTER_14_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_14_FILTER_14_SFT.PadRight((int)TIMP017ProcessingFILTER_14_FILTER_14_SFT_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_14_FILTER_14_BW.PadRight((int)TIMP017ProcessingFILTER_14_FILTER_14_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_14_FILTER_14_ENABLE, TIMP017ProcessingFILTER_14_FILTER_14_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_14_FILTER_14_ENABLE.ToString().Length);
 		}
 
