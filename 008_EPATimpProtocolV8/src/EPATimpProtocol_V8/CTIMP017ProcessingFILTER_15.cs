@@ -514,13 +514,13 @@ namespace EPATimpProtocol_V8
 			// The type is written as a number formatted to its 3-character width by
 			// C1Packet.ConvertNumberToString. The current digit count is passed along.
 			payload =  payload + C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_15_FILTER_15_TYPE, TIMP017ProcessingFILTER_15_FILTER_15_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_15_FILTER_15_TYPE.ToString().Length); // number
-			// The text fields are appended as they stand, in the same order SetEPACommandPayload
-			// reads them: FCY, GAIN, SLOPE, SFT, BW.
-			payload = payload + TIMP017ProcessingFILTER_15_FILTER_15_FCY;
-			payload = payload + TIMP017ProcessingFILTER_15_FILTER_15_GAIN;
-			payload = payload + TIMP017ProcessingFILTER_15_FILTER_15_SLOPE;
-			payload = payload + TIMP017ProcessingFILTER_15_FILTER_15_SFT;
-			payload = payload + TIMP017ProcessingFILTER_15_FILTER_15_BW;
+			// The text fields are padded with '\0' to their fixed widths and appended in the same
+			// order SetEPACommandPayload reads them: FCY, GAIN, SLOPE, SFT, BW.
+			payload = payload + TIMP017ProcessingFILTER_15_FILTER_15_FCY.PadRight((Int32)TIMP017ProcessingFILTER_15_FILTER_15_FCY_MaxParameterSize, '\0');
+			payload = payload + TIMP017ProcessingFILTER_15_FILTER_15_GAIN.PadRight((Int32)TIMP017ProcessingFILTER_15_FILTER_15_GAIN_MaxParameterSize, '\0');
+			payload = payload + TIMP017ProcessingFILTER_15_FILTER_15_SLOPE.PadRight((Int32)TIMP017ProcessingFILTER_15_FILTER_15_SLOPE_MaxParameterSize, '\0');
+			payload = payload + TIMP017ProcessingFILTER_15_FILTER_15_SFT.PadRight((Int32)TIMP017ProcessingFILTER_15_FILTER_15_SFT_MaxParameterSize, '\0');
+			payload = payload + TIMP017ProcessingFILTER_15_FILTER_15_BW.PadRight((Int32)TIMP017ProcessingFILTER_15_FILTER_15_BW_MaxParameterSize, '\0');
 			payload =  payload + C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_15_FILTER_15_ENABLE, TIMP017ProcessingFILTER_15_FILTER_15_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_15_FILTER_15_ENABLE.ToString().Length); // number
 		}
 
