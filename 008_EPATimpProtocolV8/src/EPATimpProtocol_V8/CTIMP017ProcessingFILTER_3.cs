@@ -712,13 +712,13 @@ namespace EPATimpProtocol_V8
       // The type is written as a number in a field 3 characters wide. Its current digit count is
       // passed alongside the width.
       payload += C1Packet.ConvertNumberToString( TIMP017ProcessingFILTER_3_FILTER_3_TYPE, TIMP017ProcessingFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_3_FILTER_3_TYPE.ToString().Length );
-      // The string fields are appended as stored, with no padding added here. The reader cuts each
+      // The string fields are padded with NUL characters to their full max width. The reader cuts each
       // field at its full max width.
-      payload += TIMP017ProcessingFILTER_3_FILTER_3_FCY;
-      payload += TIMP017ProcessingFILTER_3_FILTER_3_GAIN;
-      payload += TIMP017ProcessingFILTER_3_FILTER_3_SLOPE;
-      payload += TIMP017ProcessingFILTER_3_FILTER_3_SFT;
-      payload += TIMP017ProcessingFILTER_3_FILTER_3_BW;
+      payload += TIMP017ProcessingFILTER_3_FILTER_3_FCY.PadRight( ( int ) TIMP017ProcessingFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0' );
+      payload += TIMP017ProcessingFILTER_3_FILTER_3_GAIN.PadRight( ( int ) TIMP017ProcessingFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0' );
+      payload += TIMP017ProcessingFILTER_3_FILTER_3_SLOPE.PadRight( ( int ) TIMP017ProcessingFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0' );
+      payload += TIMP017ProcessingFILTER_3_FILTER_3_SFT.PadRight( ( int ) TIMP017ProcessingFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0' );
+      payload += TIMP017ProcessingFILTER_3_FILTER_3_BW.PadRight( ( int ) TIMP017ProcessingFILTER_3_FILTER_3_BW_MaxParameterSize, '\0' );
       // The on/off value is written as a number in a field 6 characters wide, after the 34
       // characters of text fields.
       payload += C1Packet.ConvertNumberToString( TIMP017ProcessingFILTER_3_FILTER_3_ENABLE, TIMP017ProcessingFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_3_FILTER_3_ENABLE.ToString().Length );
