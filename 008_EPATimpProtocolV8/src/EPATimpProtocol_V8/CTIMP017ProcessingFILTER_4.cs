@@ -929,14 +929,14 @@ namespace EPATimpProtocol_V8
             // that SetEPACommandPayload reads them, and the two numeric fields go through C1Packet
             // with their maximum sizes.
             payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_4_FILTER_4_TYPE, TIMP017ProcessingFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_4_FILTER_4_TYPE.ToString().Length);
-            // String fields are appended exactly as stored, with no padding. The reader takes the
-            // full maximum width of each field, so fields after a short string only line up with
-            // the reader when every string fills its width.
-            payload += TIMP017ProcessingFILTER_4_FILTER_4_FCY;
-            payload += TIMP017ProcessingFILTER_4_FILTER_4_GAIN;
-            payload += TIMP017ProcessingFILTER_4_FILTER_4_SLOPE;
-            payload += TIMP017ProcessingFILTER_4_FILTER_4_SFT;
-            payload += TIMP017ProcessingFILTER_4_FILTER_4_BW;
+            // String fields are padded with null characters to their maximum width. The reader
+            // takes the full maximum width of each field and trims the padding, so later fields
+            // line up with the reader.
+            payload += TIMP017ProcessingFILTER_4_FILTER_4_FCY.PadRight((int)TIMP017ProcessingFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+            payload += TIMP017ProcessingFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP017ProcessingFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+            payload += TIMP017ProcessingFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP017ProcessingFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP017ProcessingFILTER_4_FILTER_4_SFT.PadRight((int)TIMP017ProcessingFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+            payload += TIMP017ProcessingFILTER_4_FILTER_4_BW.PadRight((int)TIMP017ProcessingFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_4_FILTER_4_ENABLE, TIMP017ProcessingFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_4_FILTER_4_ENABLE.ToString().Length);
         }
 
