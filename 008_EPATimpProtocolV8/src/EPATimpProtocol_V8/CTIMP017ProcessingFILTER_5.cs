@@ -902,17 +902,17 @@ namespace EPATimpProtocol_V8
 
 		/// <summary>
 		/// Numeric fields are formatted by C1Packet using their MaxParameterSize, which is 3 for
-		/// the type and 6 for the enable value. The text fields are appended exactly as stored,
-		/// with no padding added here, and the order matches SetEPACommandPayload.
+		/// the type and 6 for the enable value. The text fields are padded with NUL characters
+		/// to their maximum width, and the order matches SetEPACommandPayload.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{	
 			payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_5_FILTER_5_TYPE, TIMP017ProcessingFILTER_5_FILTER_5_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_5_FILTER_5_TYPE.ToString().Length);
-			payload += TIMP017ProcessingFILTER_5_FILTER_5_FCY;
-			payload += TIMP017ProcessingFILTER_5_FILTER_5_GAIN;
-			payload += TIMP017ProcessingFILTER_5_FILTER_5_SLOPE;
-			payload += TIMP017ProcessingFILTER_5_FILTER_5_SFT;
-			payload += TIMP017ProcessingFILTER_5_FILTER_5_BW;
+			payload += TIMP017ProcessingFILTER_5_FILTER_5_FCY.PadRight((int)TIMP017ProcessingFILTER_5_FILTER_5_FCY_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_5_FILTER_5_GAIN.PadRight((int)TIMP017ProcessingFILTER_5_FILTER_5_GAIN_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_5_FILTER_5_SLOPE.PadRight((int)TIMP017ProcessingFILTER_5_FILTER_5_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_5_FILTER_5_SFT.PadRight((int)TIMP017ProcessingFILTER_5_FILTER_5_SFT_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_5_FILTER_5_BW.PadRight((int)TIMP017ProcessingFILTER_5_FILTER_5_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_5_FILTER_5_ENABLE, TIMP017ProcessingFILTER_5_FILTER_5_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_5_FILTER_5_ENABLE.ToString().Length);
 
 		}
