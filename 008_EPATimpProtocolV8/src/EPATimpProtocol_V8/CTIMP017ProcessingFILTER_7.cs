@@ -545,13 +545,13 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Type and enable are written as numbers formatted to their maximum width (3 and 6).
-            // The five strings are appended as they are held, in parameter order 2 to 6.
+            // The five strings are padded with '\0' to their maximum width, in parameter order 2 to 6.
             payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_7_FILTER_7_TYPE, TIMP017ProcessingFILTER_7_FILTER_7_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_7_FILTER_7_TYPE.ToString().Length);
-            payload += TIMP017ProcessingFILTER_7_FILTER_7_FCY;
-            payload += TIMP017ProcessingFILTER_7_FILTER_7_GAIN;
-            payload += TIMP017ProcessingFILTER_7_FILTER_7_SLOPE;
-            payload += TIMP017ProcessingFILTER_7_FILTER_7_SFT;
-            payload += TIMP017ProcessingFILTER_7_FILTER_7_BW;
+            payload += TIMP017ProcessingFILTER_7_FILTER_7_FCY.PadRight((int)TIMP017ProcessingFILTER_7_FILTER_7_FCY_MaxParameterSize, '\0');
+            payload += TIMP017ProcessingFILTER_7_FILTER_7_GAIN.PadRight((int)TIMP017ProcessingFILTER_7_FILTER_7_GAIN_MaxParameterSize, '\0');
+            payload += TIMP017ProcessingFILTER_7_FILTER_7_SLOPE.PadRight((int)TIMP017ProcessingFILTER_7_FILTER_7_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP017ProcessingFILTER_7_FILTER_7_SFT.PadRight((int)TIMP017ProcessingFILTER_7_FILTER_7_SFT_MaxParameterSize, '\0');
+            payload += TIMP017ProcessingFILTER_7_FILTER_7_BW.PadRight((int)TIMP017ProcessingFILTER_7_FILTER_7_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP017ProcessingFILTER_7_FILTER_7_ENABLE, TIMP017ProcessingFILTER_7_FILTER_7_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_7_FILTER_7_ENABLE.ToString().Length);
         }
         public virtual void SetEPACommandPayload(string payload)
