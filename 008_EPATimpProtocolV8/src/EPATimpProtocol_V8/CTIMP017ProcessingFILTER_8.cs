@@ -581,23 +581,23 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Fields are appended in parameter-number order, and SetEPACommandPayload reads them back
         /// in the same order. The two numbers are written at their fixed widths of 3 and 6. The
-        /// five strings are appended at their current length, so the payload is 43 characters only
-        /// when each string fills its maximum width.
+        /// five strings are padded with NUL characters to their maximum widths, so the payload is
+        /// always 43 characters.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
 			// Fixed width number
             payload += C1Packet.ConvertNumberToString((decimal) TIMP017ProcessingFILTER_8_FILTER_8_TYPE, CTIMP017ProcessingFILTER_8.TIMP017ProcessingFILTER_8_FILTER_8_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_8_FILTER_8_TYPE.ToString().Length); 
 			// Fixed width string
-            payload += TIMP017ProcessingFILTER_8_FILTER_8_FCY;
+            payload += TIMP017ProcessingFILTER_8_FILTER_8_FCY.PadRight((int)TIMP017ProcessingFILTER_8_FILTER_8_FCY_MaxParameterSize, '\0');
 			// Fixed width string
-            payload += TIMP017ProcessingFILTER_8_FILTER_8_GAIN;
+            payload += TIMP017ProcessingFILTER_8_FILTER_8_GAIN.PadRight((int)TIMP017ProcessingFILTER_8_FILTER_8_GAIN_MaxParameterSize, '\0');
 			// Fixed width string
-            payload += TIMP017ProcessingFILTER_8_FILTER_8_SLOPE;
+            payload += TIMP017ProcessingFILTER_8_FILTER_8_SLOPE.PadRight((int)TIMP017ProcessingFILTER_8_FILTER_8_SLOPE_MaxParameterSize, '\0');
 			// Fixed width string
-            payload += TIMP017ProcessingFILTER_8_FILTER_8_SFT;
+            payload += TIMP017ProcessingFILTER_8_FILTER_8_SFT.PadRight((int)TIMP017ProcessingFILTER_8_FILTER_8_SFT_MaxParameterSize, '\0');
 			// Fixed width string
-            payload += TIMP017ProcessingFILTER_8_FILTER_8_BW;
+            payload += TIMP017ProcessingFILTER_8_FILTER_8_BW.PadRight((int)TIMP017ProcessingFILTER_8_FILTER_8_BW_MaxParameterSize, '\0');
 			// Fixed width number
             payload += C1Packet.ConvertNumberToString((decimal) TIMP017ProcessingFILTER_8_FILTER_8_ENABLE, CTIMP017ProcessingFILTER_8.TIMP017ProcessingFILTER_8_FILTER_8_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_8_FILTER_8_ENABLE.ToString().Length); 
         }
@@ -618,7 +618,7 @@ namespace EPATimpProtocol_V8
 			// Fixed width string          
 			TIMP017ProcessingFILTER_8_FILTER_8_FCY = payload.Substring(startByte, 10).Trim('\0');  
 			// Trim('\0') removes NUL padding from both ends. The stored value can then be shorter
-			// than its width, and GetEPACommandPayload writes it back at that shorter length.
+			// than its width, and GetEPACommandPayload pads it back to its width with NUL.
 			startByte +=10;
 			// Fixed width string          
 			TIMP017ProcessingFILTER_8_FILTER_8_GAIN = payload.Substring(startByte, 7).Trim('\0');  
