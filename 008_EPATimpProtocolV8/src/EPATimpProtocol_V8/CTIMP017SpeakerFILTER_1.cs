@@ -783,11 +783,11 @@ namespace EPATimpProtocol_V8
             // TYPE is converted to a field of TYPE_MaxParameterSize (3) characters. Its decimal
             // digit count is passed as the value's own length.
             payload += C1Packet.ConvertNumberToString( this.TIMP017SpeakerFILTER_1_FILTER_1_TYPE, TIMP017SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, this.TIMP017SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length );
-            payload += this.TIMP017SpeakerFILTER_1_FILTER_1_FCY;
-            payload += this.TIMP017SpeakerFILTER_1_FILTER_1_GAIN;
-            payload += this.TIMP017SpeakerFILTER_1_FILTER_1_SLOPE;
-            payload += this.TIMP017SpeakerFILTER_1_FILTER_1_SFT;
-            payload += this.TIMP017SpeakerFILTER_1_FILTER_1_BW;
+            payload += this.TIMP017SpeakerFILTER_1_FILTER_1_FCY.PadRight( (int)TIMP017SpeakerFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0' );
+            payload += this.TIMP017SpeakerFILTER_1_FILTER_1_GAIN.PadRight( (int)TIMP017SpeakerFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0' );
+            payload += this.TIMP017SpeakerFILTER_1_FILTER_1_SLOPE.PadRight( (int)TIMP017SpeakerFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0' );
+            payload += this.TIMP017SpeakerFILTER_1_FILTER_1_SFT.PadRight( (int)TIMP017SpeakerFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0' );
+            payload += this.TIMP017SpeakerFILTER_1_FILTER_1_BW.PadRight( (int)TIMP017SpeakerFILTER_1_FILTER_1_BW_MaxParameterSize, '\0' );
             payload += C1Packet.ConvertNumberToString( this.TIMP017SpeakerFILTER_1_FILTER_1_ENABLE, TIMP017SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, this.TIMP017SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length );
         }
         
