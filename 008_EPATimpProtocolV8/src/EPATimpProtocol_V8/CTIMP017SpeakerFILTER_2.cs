@@ -581,14 +581,14 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // TYPE and ENABLE are the only numeric fields. They are written through C1Packet with
-            // their fixed widths of 3 and 6. The text fields between them are appended as they
-            // stand, in ParameterNumber order.
+            // their fixed widths of 3 and 6. The text fields between them are padded with NUL to
+            // their fixed widths, in ParameterNumber order.
             payload += C1Packet.ConvertNumberToString(TIMP017SpeakerFILTER_2_FILTER_2_TYPE, TIMP017SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP017SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length);
-            payload += TIMP017SpeakerFILTER_2_FILTER_2_FCY;
-            payload += TIMP017SpeakerFILTER_2_FILTER_2_GAIN;
-            payload += TIMP017SpeakerFILTER_2_FILTER_2_SLOPE;
-            payload += TIMP017SpeakerFILTER_2_FILTER_2_SFT;
-            payload += TIMP017SpeakerFILTER_2_FILTER_2_BW;
+            payload += TIMP017SpeakerFILTER_2_FILTER_2_FCY.PadRight((int)TIMP017SpeakerFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload += TIMP017SpeakerFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP017SpeakerFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload += TIMP017SpeakerFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP017SpeakerFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP017SpeakerFILTER_2_FILTER_2_SFT.PadRight((int)TIMP017SpeakerFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload += TIMP017SpeakerFILTER_2_FILTER_2_BW.PadRight((int)TIMP017SpeakerFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP017SpeakerFILTER_2_FILTER_2_ENABLE, TIMP017SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP017SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
 
