@@ -786,14 +786,14 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPACommandPayload(ref string payload)
     {
       // Writes TYPE as a fixed-width number of TYPE_MaxParameterSize (3) characters. The string
-      // fields that follow are appended as they stand, with no padding, so the fixed offsets used
-      // by SetEPACommandPayload hold only when each of them already fills its full width.
+      // fields that follow are padded with NULs to their full widths, so the fixed offsets used
+      // by SetEPACommandPayload hold.
       payload += C1Packet.ConvertNumberToString(TIMP017SpeakerFILTER_3_FILTER_3_TYPE, TIMP017SpeakerFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP017SpeakerFILTER_3_FILTER_3_TYPE.ToString().Length);
-      payload += TIMP017SpeakerFILTER_3_FILTER_3_FCY;
-      payload += TIMP017SpeakerFILTER_3_FILTER_3_GAIN;
-      payload += TIMP017SpeakerFILTER_3_FILTER_3_SLOPE;
-      payload += TIMP017SpeakerFILTER_3_FILTER_3_SFT;
-      payload += TIMP017SpeakerFILTER_3_FILTER_3_BW;
+      payload += TIMP017SpeakerFILTER_3_FILTER_3_FCY.PadRight((int)TIMP017SpeakerFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+      payload += TIMP017SpeakerFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP017SpeakerFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+      payload += TIMP017SpeakerFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP017SpeakerFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+      payload += TIMP017SpeakerFILTER_3_FILTER_3_SFT.PadRight((int)TIMP017SpeakerFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+      payload += TIMP017SpeakerFILTER_3_FILTER_3_BW.PadRight((int)TIMP017SpeakerFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
       payload += C1Packet.ConvertNumberToString(TIMP017SpeakerFILTER_3_FILTER_3_ENABLE, TIMP017SpeakerFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP017SpeakerFILTER_3_FILTER_3_ENABLE.ToString().Length);
 
     }
