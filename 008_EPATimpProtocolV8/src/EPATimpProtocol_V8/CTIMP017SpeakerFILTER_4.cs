@@ -828,21 +828,21 @@ namespace EPATimpProtocol_V8
 
         /// <summary>
         /// The numeric fields are converted to their MaxParameterSize width. The string fields are
-        /// appended exactly as stored, with no padding to their field width.
+        /// padded on the right with NUL characters to their MaxParameterSize width.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP017SpeakerFILTER_4_FILTER_4_TYPE, TIMP017SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP017SpeakerFILTER_4_FILTER_4_TYPE.ToString().Length);
             
-            payload += TIMP017SpeakerFILTER_4_FILTER_4_FCY;
+            payload += TIMP017SpeakerFILTER_4_FILTER_4_FCY.PadRight((int)TIMP017SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
             
-            payload += TIMP017SpeakerFILTER_4_FILTER_4_GAIN;
+            payload += TIMP017SpeakerFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP017SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
             
-            payload += TIMP017SpeakerFILTER_4_FILTER_4_SLOPE;
+            payload += TIMP017SpeakerFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP017SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
             
-            payload += TIMP017SpeakerFILTER_4_FILTER_4_SFT;
+            payload += TIMP017SpeakerFILTER_4_FILTER_4_SFT.PadRight((int)TIMP017SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
             
-            payload += TIMP017SpeakerFILTER_4_FILTER_4_BW;
+            payload += TIMP017SpeakerFILTER_4_FILTER_4_BW.PadRight((int)TIMP017SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
             
             payload += C1Packet.ConvertNumberToString(TIMP017SpeakerFILTER_4_FILTER_4_ENABLE, TIMP017SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP017SpeakerFILTER_4_FILTER_4_ENABLE.ToString().Length);
  
