@@ -699,9 +699,9 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP017SpeakerLEVEL_LEVEL_POLARITY, TIMP017SpeakerLEVEL_LEVEL_POLARITY_MaxParameterSize, TIMP017SpeakerLEVEL_LEVEL_POLARITY.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017SpeakerLEVEL_LEVEL_MAX_GAIN, TIMP017SpeakerLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017SpeakerLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017SpeakerLEVEL_LEVEL_MIN_GAIN, TIMP017SpeakerLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017SpeakerLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended without padding here, while SetEPACommandPayload reads a fixed
-            // 129-character slot.
-            payload += TIMP017SpeakerLEVEL_LEVEL_LABEL;
+            // The label is padded with '\0' to the fixed 129-character slot that SetEPACommandPayload
+            // reads.
+            payload += TIMP017SpeakerLEVEL_LEVEL_LABEL.PadRight((int)TIMP017SpeakerLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
