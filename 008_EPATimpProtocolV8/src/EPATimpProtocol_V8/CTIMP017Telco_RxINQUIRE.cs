@@ -499,11 +499,10 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// The two strings are appended as they are, with no padding to 128 and 256 characters.
-			// SetEPACommandPayload reads them back only at those fixed offsets, so a round trip
-			// lines up only if the strings already fill their widths.
-			payload += TIMP017Telco_RxINQUIRE_INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK;
-			payload += TIMP017Telco_RxINQUIRE_INQUIRE_CALLER_ID;
+			// The two strings are padded with NULs to 128 and 256 characters.
+			// SetEPACommandPayload reads them back at those fixed offsets and trims the NULs.
+			payload += TIMP017Telco_RxINQUIRE_INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK.PadRight((int)TIMP017Telco_RxINQUIRE_INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK_MaxParameterSize, '\0');
+			payload += TIMP017Telco_RxINQUIRE_INQUIRE_CALLER_ID.PadRight((int)TIMP017Telco_RxINQUIRE_INQUIRE_CALLER_ID_MaxParameterSize, '\0');
 			// The three numeric fields are written through C1Packet at widths 3, 10 and 3, which
 			// are the same MaxParameterSize values SetEPACommandPayload uses to read them back.
 			payload += C1Packet.ConvertNumberToString(TIMP017Telco_RxINQUIRE_INQUIRE_DIRECTION, TIMP017Telco_RxINQUIRE_INQUIRE_DIRECTION_MaxParameterSize, TIMP017Telco_RxINQUIRE_INQUIRE_DIRECTION.ToString().Length);
