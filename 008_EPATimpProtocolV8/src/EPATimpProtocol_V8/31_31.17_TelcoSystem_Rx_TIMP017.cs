@@ -354,8 +354,7 @@ namespace EPATimpProtocol_V8
         }
 
         /// <summary>
-        /// macrostring is cleared first, so an unknown sub-block number or this block's own type
-        /// number returns an empty string.
+        /// macrostring is cleared first, so an unknown sub-block number returns an empty string.
         /// </summary>
         public virtual void GetEPAMacroString(string prefix, UInt32 subBlockNumber, UInt32 parameterNumber, ref string macrostring)
         {
@@ -364,7 +363,6 @@ namespace EPATimpProtocol_V8
             // appended.
             string subBlockPrefix = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
 
-            if ((uint)3 != subBlockNumber)
             {
                 switch ((uint)subBlockNumber)
                 {
