@@ -645,8 +645,8 @@ namespace EPATimpProtocol_V8
         }
         /// <summary>
         /// Appends to the payload the caller passes in, and does not reset it. The numeric fields
-        /// are written in the order SetEPACommandPayload reads them. The label is appended as is,
-        /// without padding, and is last.
+        /// are written in the order SetEPACommandPayload reads them. The label is padded with NUL
+        /// characters to its fixed width, and is last.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -658,7 +658,7 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP017Telco_RxLEVEL_LEVEL_AUDIBLE_CONNECT_LEVEL, TIMP017Telco_RxLEVEL_LEVEL_AUDIBLE_CONNECT_LEVEL_MaxParameterSize, TIMP017Telco_RxLEVEL_LEVEL_AUDIBLE_CONNECT_LEVEL.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017Telco_RxLEVEL_LEVEL_MAX_GAIN, TIMP017Telco_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017Telco_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017Telco_RxLEVEL_LEVEL_MIN_GAIN, TIMP017Telco_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017Telco_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload += TIMP017Telco_RxLEVEL_LEVEL_LABEL;
+            payload += TIMP017Telco_RxLEVEL_LEVEL_LABEL.PadRight((int)TIMP017Telco_RxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
 
