@@ -2,6 +2,7 @@ using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
+using System.Globalization;
 using System;
 using PelreTix;
 
@@ -824,7 +825,7 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Appends 14 lines, one per parameter, as prefix, sub-block 2, parameter number and value,
         /// each ending in CRLF. The parameter numbers here must match the _ParameterNumber
-        /// properties. Decimal values use the current culture's formatting.
+        /// properties. Decimal values use invariant culture formatting.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {                  
@@ -832,9 +833,9 @@ namespace EPATimpProtocol_V8
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, 2, TIMP017Telco_RxSETTINGS_SETTINGS_AUTO_DISCONNECT_MODE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, 3, TIMP017Telco_RxSETTINGS_SETTINGS_RING_TYPE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, 4, TIMP017Telco_RxSETTINGS_SETTINGS_ADAPT);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, 5, TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_FLASH_DURATION);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 2, 5, TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_FLASH_DURATION);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, 6, TIMP017Telco_RxSETTINGS_SETTINGS_RING_ENABLE);
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, 7, TIMP017Telco_RxSETTINGS_SETTINGS_RING_LEVEL);
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 2, 7, TIMP017Telco_RxSETTINGS_SETTINGS_RING_LEVEL);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, 8, TIMP017Telco_RxSETTINGS_SETTINGS_AUDIBLE_CONNECT_ENABLE);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, 9, TIMP017Telco_RxSETTINGS_SETTINGS_RING_CAD_CUST);
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, 2, 10, TIMP017Telco_RxSETTINGS_SETTINGS_RING_ON_TIME);
@@ -885,7 +886,7 @@ namespace EPATimpProtocol_V8
                     }
                     case 5:
                     {
-                        macrostring = String.Format("{0},{1}", prefix, this.TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_FLASH_DURATION);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_FLASH_DURATION);
                         break;   
                     }
                     case 6:
@@ -895,7 +896,7 @@ namespace EPATimpProtocol_V8
                     }
                     case 7:
                     {
-                        macrostring = String.Format("{0},{1}", prefix, this.TIMP017Telco_RxSETTINGS_SETTINGS_RING_LEVEL);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017Telco_RxSETTINGS_SETTINGS_RING_LEVEL);
                         break;   
                     }
                     case 8:
@@ -980,9 +981,9 @@ namespace EPATimpProtocol_V8
             payload = payload + C1Packet.ConvertNumberToString(TIMP017Telco_RxSETTINGS_SETTINGS_RING_ON_TIME,TIMP017Telco_RxSETTINGS_SETTINGS_RING_ON_TIME_MaxParameterSize,TIMP017Telco_RxSETTINGS_SETTINGS_RING_ON_TIME.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(TIMP017Telco_RxSETTINGS_SETTINGS_RING_OFF_TIME,TIMP017Telco_RxSETTINGS_SETTINGS_RING_OFF_TIME_MaxParameterSize,TIMP017Telco_RxSETTINGS_SETTINGS_RING_OFF_TIME.ToString().Length);
             payload = payload + C1Packet.ConvertNumberToString(TIMP017Telco_RxSETTINGS_SETTINGS_COUNTRY_CODE,TIMP017Telco_RxSETTINGS_SETTINGS_COUNTRY_CODE_MaxParameterSize,TIMP017Telco_RxSETTINGS_SETTINGS_COUNTRY_CODE.ToString().Length);
-            // The strings are appended as they stand.
-            payload = payload + TIMP017Telco_RxSETTINGS_SETTINGS_LAST_DIALED_DIGITS;
-            payload = payload + TIMP017Telco_RxSETTINGS_SETTINGS_LOCAL_NUMBER;
+            // The strings are padded with NUL characters to their fixed widths.
+            payload = payload + TIMP017Telco_RxSETTINGS_SETTINGS_LAST_DIALED_DIGITS.PadRight((Int32)TIMP017Telco_RxSETTINGS_SETTINGS_LAST_DIALED_DIGITS_MaxParameterSize, '\0');
+            payload = payload + TIMP017Telco_RxSETTINGS_SETTINGS_LOCAL_NUMBER.PadRight((Int32)TIMP017Telco_RxSETTINGS_SETTINGS_LOCAL_NUMBER_MaxParameterSize, '\0');
         }
 
         /// <summary>
@@ -1302,7 +1303,15 @@ namespace EPATimpProtocol_V8
  
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = (int)_TIMP017Telco_RxSETTINGS.ID;
+                hash = hash * 31 + _TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_LAST_DIALED_DIGITS.GetHashCode();
+                hash = hash * 31 + _TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_LOCAL_NUMBER.GetHashCode();
+                hash = hash * 31 + _TIMP017Telco_RxSETTINGS.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP017Telco_RxSETTINGS.RmrType.GetHashCode();
+                return hash;
+            }
         }
         #endregion   
      
@@ -1311,22 +1320,22 @@ namespace EPATimpProtocol_V8
         public virtual bool IsValid()
         {
             return 
-            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_AUTO_ANSWER_RINGS(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_AUTO_ANSWER_RINGS) ||
-            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_AUTO_DISCONNECT_MODE(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_AUTO_DISCONNECT_MODE) ||
-            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_RING_TYPE(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_RING_TYPE) ||
-            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_ADAPT(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_ADAPT) ||
-            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_HOOK_FLASH_DURATION(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_FLASH_DURATION) ||
-            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_RING_ENABLE(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_RING_ENABLE) ||
-            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_RING_LEVEL(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_RING_LEVEL) ||
-            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_AUDIBLE_CONNECT_ENABLE(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_AUDIBLE_CONNECT_ENABLE) ||
-            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_RING_CAD_CUST(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_RING_CAD_CUST) ||
-            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_RING_ON_TIME(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_RING_ON_TIME) ||
-            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_RING_OFF_TIME(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_RING_OFF_TIME) ||
-            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_COUNTRY_CODE(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_COUNTRY_CODE) ||
-            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_LAST_DIALED_DIGITS(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_LAST_DIALED_DIGITS) ||
-            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_LOCAL_NUMBER(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_LOCAL_NUMBER) ||
-            IsValidID(_TIMP017Telco_RxSETTINGS.ID) ||
-            IsValidRmrLabel(_TIMP017Telco_RxSETTINGS.RmrLabel) ||
+            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_AUTO_ANSWER_RINGS(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_AUTO_ANSWER_RINGS) &&
+            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_AUTO_DISCONNECT_MODE(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_AUTO_DISCONNECT_MODE) &&
+            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_RING_TYPE(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_RING_TYPE) &&
+            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_ADAPT(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_ADAPT) &&
+            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_HOOK_FLASH_DURATION(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_FLASH_DURATION) &&
+            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_RING_ENABLE(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_RING_ENABLE) &&
+            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_RING_LEVEL(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_RING_LEVEL) &&
+            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_AUDIBLE_CONNECT_ENABLE(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_AUDIBLE_CONNECT_ENABLE) &&
+            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_RING_CAD_CUST(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_RING_CAD_CUST) &&
+            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_RING_ON_TIME(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_RING_ON_TIME) &&
+            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_RING_OFF_TIME(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_RING_OFF_TIME) &&
+            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_COUNTRY_CODE(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_COUNTRY_CODE) &&
+            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_LAST_DIALED_DIGITS(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_LAST_DIALED_DIGITS) &&
+            IsValidTIMP017Telco_RxSETTINGS_SETTINGS_LOCAL_NUMBER(_TIMP017Telco_RxSETTINGS.TIMP017Telco_RxSETTINGS_SETTINGS_LOCAL_NUMBER) &&
+            IsValidID(_TIMP017Telco_RxSETTINGS.ID) &&
+            IsValidRmrLabel(_TIMP017Telco_RxSETTINGS.RmrLabel) &&
             IsValidRmrType(_TIMP017Telco_RxSETTINGS.RmrType);
         }
         #endregion
