@@ -463,7 +463,14 @@ namespace EPATimpProtocol_V8
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _TIMP017Telco_TxLEVEL.TIMP017Telco_TxLEVEL_LEVEL_GAIN.GetHashCode() ^
+				_TIMP017Telco_TxLEVEL.TIMP017Telco_TxLEVEL_LEVEL_MUTE.GetHashCode() ^
+				_TIMP017Telco_TxLEVEL.TIMP017Telco_TxLEVEL_LEVEL_MAX_GAIN.GetHashCode() ^
+				_TIMP017Telco_TxLEVEL.TIMP017Telco_TxLEVEL_LEVEL_MIN_GAIN.GetHashCode() ^
+				_TIMP017Telco_TxLEVEL.TIMP017Telco_TxLEVEL_LEVEL_LABEL.GetHashCode() ^
+				_TIMP017Telco_TxLEVEL.ID.GetHashCode() ^
+				_TIMP017Telco_TxLEVEL.RmrLabel.GetHashCode() ^
+				_TIMP017Telco_TxLEVEL.RmrType.GetHashCode();
 		}
 		
         public virtual bool IsValid()
@@ -561,7 +568,7 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP017Telco_TxLEVEL_LEVEL_MUTE, TIMP017Telco_TxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017Telco_TxLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017Telco_TxLEVEL_LEVEL_MAX_GAIN, TIMP017Telco_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017Telco_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017Telco_TxLEVEL_LEVEL_MIN_GAIN, TIMP017Telco_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017Telco_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload += TIMP017Telco_TxLEVEL_LEVEL_LABEL;
+            payload += TIMP017Telco_TxLEVEL_LEVEL_LABEL.PadRight((int)TIMP017Telco_TxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
