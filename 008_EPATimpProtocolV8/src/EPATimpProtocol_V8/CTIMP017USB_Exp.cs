@@ -329,7 +329,12 @@ namespace EPATimpProtocol_V8
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked {
+                int hash = this._TIMP017USB_Exp.ID.GetHashCode();
+                hash = (hash * 31) + this._TIMP017USB_Exp.RmrLabel.GetHashCode();
+                hash = (hash * 31) + this._TIMP017USB_Exp.RmrType.GetHashCode();
+                return hash;
+            }
         }
         
         public virtual bool IsValid()
