@@ -588,9 +588,9 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP017USB_Exp_RxLEVEL_LEVEL_MUTE, TIMP017USB_Exp_RxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017USB_Exp_RxLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017USB_Exp_RxLEVEL_LEVEL_MAX_GAIN, TIMP017USB_Exp_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017USB_Exp_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017USB_Exp_RxLEVEL_LEVEL_MIN_GAIN, TIMP017USB_Exp_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017USB_Exp_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended without padding, so the payload can be shorter than the
-            // 129-character field that SetEPACommandPayload reads back.
-            payload += TIMP017USB_Exp_RxLEVEL_LEVEL_LABEL;
+            // The label is padded with NUL characters to the 129-character field that
+            // SetEPACommandPayload reads back.
+            payload += TIMP017USB_Exp_RxLEVEL_LEVEL_LABEL.PadRight((int)TIMP017USB_Exp_RxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
         public virtual void SetEPACommandPayload(string payload)
         {
