@@ -396,12 +396,12 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // The four numbers are written in this fixed order, each within its MaxParameterSize
-            // width. The label is appended last, without padding here.
+            // width. The label is appended last, padded with NUL characters to its full width.
             payload += C1Packet.ConvertNumberToString(TIMP017USB_Exp_TxLEVEL_LEVEL_GAIN, TIMP017USB_Exp_TxLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP017USB_Exp_TxLEVEL_LEVEL_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017USB_Exp_TxLEVEL_LEVEL_MUTE, TIMP017USB_Exp_TxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP017USB_Exp_TxLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017USB_Exp_TxLEVEL_LEVEL_MAX_GAIN, TIMP017USB_Exp_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017USB_Exp_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017USB_Exp_TxLEVEL_LEVEL_MIN_GAIN, TIMP017USB_Exp_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017USB_Exp_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload += TIMP017USB_Exp_TxLEVEL_LEVEL_LABEL;
+            payload += TIMP017USB_Exp_TxLEVEL_LEVEL_LABEL.PadRight((int)TIMP017USB_Exp_TxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
