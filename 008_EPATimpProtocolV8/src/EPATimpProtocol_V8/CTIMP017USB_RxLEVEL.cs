@@ -503,8 +503,8 @@ namespace EPATimpProtocol_V8
         }
         /// <summary>
         /// The fields are appended in wire order: gain, mute, max gain, min gain, label. The three
-        /// gains and the mute are each padded to their MaxParameterSize. The label is appended as
-        /// it stands, so its length here equals its text length. ID and the Rmr values are not part
+        /// gains and the mute are each padded to their MaxParameterSize. The label is padded with
+        /// NUL characters to its MaxParameterSize. ID and the Rmr values are not part
         /// of the payload.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
@@ -513,7 +513,7 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP017USB_RxLEVEL_LEVEL_MUTE, TIMP017USB_RxLEVEL_LEVEL_MUTE_MaxParameterSize, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017USB_RxLEVEL_LEVEL_MAX_GAIN, TIMP017USB_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017USB_RxLEVEL_LEVEL_MIN_GAIN, TIMP017USB_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload += _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_LABEL;
+            payload += _TIMP017USB_RxLEVEL.TIMP017USB_RxLEVEL_LEVEL_LABEL.PadRight((int)TIMP017USB_RxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
