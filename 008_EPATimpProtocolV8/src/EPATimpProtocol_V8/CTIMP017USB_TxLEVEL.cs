@@ -550,8 +550,8 @@ namespace EPATimpProtocol_V8 {
             payload = (payload + C1Packet.ConvertNumberToString(this.TIMP017USB_TxLEVEL_LEVEL_MUTE, TIMP017USB_TxLEVEL_LEVEL_MUTE_MaxParameterSize, this.TIMP017USB_TxLEVEL_LEVEL_MUTE.ToString().Length));
             payload = (payload + C1Packet.ConvertNumberToString(this.TIMP017USB_TxLEVEL_LEVEL_MAX_GAIN, TIMP017USB_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP017USB_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length));
             payload = (payload + C1Packet.ConvertNumberToString(this.TIMP017USB_TxLEVEL_LEVEL_MIN_GAIN, TIMP017USB_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP017USB_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length));
-            // The label is appended as it is, with no padding to 129 characters.
-            payload = (payload + this.TIMP017USB_TxLEVEL_LEVEL_LABEL);
+            // The label is padded with NUL characters to 129 characters.
+            payload = (payload + this.TIMP017USB_TxLEVEL_LEVEL_LABEL.PadRight(((int)(TIMP017USB_TxLEVEL_LEVEL_LABEL_MaxParameterSize)), '\0'));
         }
         
         /// <summary>
