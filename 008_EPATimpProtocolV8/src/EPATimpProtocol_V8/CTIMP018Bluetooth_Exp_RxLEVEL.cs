@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using System.Globalization;
 
 
 using PelreTix;
@@ -482,14 +483,14 @@ namespace EPATimpProtocol_V8
 		
 		/// <summary>
 		/// Appends to configString rather than replacing it. The parameter numbers 1, 2, 5, 6 and 7
-		/// match the ParameterNumber properties, and decimals use the current culture.
+		/// match the ParameterNumber properties, and decimals use the invariant culture.
 		/// </summary>
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MUTE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 5, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_GAIN);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 2, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MUTE);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 5, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 6, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 7, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_LABEL);
 			
 		}
@@ -515,16 +516,16 @@ namespace EPATimpProtocol_V8
 				switch(parameterNumber)
 				{
 					case 1://level gain
-						macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_GAIN);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_GAIN);
 						break;
 					case 2://mute
 						macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MUTE);
 						break;
 					case 5://max gain
-						macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN);
 						break;
 					case 6://min gain
-						macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN);
 						break;
 					case 7://level label
 						macrostring = string.Format("{0},{1}", prefix, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_LABEL);
@@ -559,8 +560,8 @@ namespace EPATimpProtocol_V8
 			payload += C1Packet.ConvertNumberToString(TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MUTE, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			// The label goes last and is appended exactly as stored.
-			payload += TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_LABEL;
+			// The label goes last and is padded with '\0' to its fixed field length.
+			payload += TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_LABEL.PadRight((int)TIMP018Bluetooth_Exp_RxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 		
 		/// <summary>
