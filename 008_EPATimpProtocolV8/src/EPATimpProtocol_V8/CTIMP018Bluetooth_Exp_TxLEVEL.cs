@@ -502,13 +502,13 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Each number is written at most at its parameter's maximum size: gain 7, mute 3, max
-			// and min gain 6 each. The label goes last, unpadded, so the reader can take a
-			// fixed-width tail.
+			// and min gain 6 each. The label goes last, padded with '\0' to its full width, so the
+			// reader can take a fixed-width tail.
 			payload += C1Packet.ConvertNumberToString(TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_GAIN,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_GAIN_MaxParameterSize,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MUTE,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MUTE_MaxParameterSize,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize,TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			payload += TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_LABEL;
+			payload += TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_LABEL.PadRight((int)TIMP018Bluetooth_Exp_TxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
