@@ -427,8 +427,16 @@ namespace EPATimpProtocol_V8
         /// </returns>
         public override int GetHashCode() 
         {
-            // The hash comes from the base object, not from the four fields that Equals compares.
-            return base.GetHashCode();
+            // The hash comes from the same four fields that Equals compares.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP018D20MicrophoneINPUT_CHANNEL.TIMP018D20MicrophoneINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.GetHashCode();
+                hash = hash * 31 + _TIMP018D20MicrophoneINPUT_CHANNEL.ID.GetHashCode();
+                hash = hash * 31 + _TIMP018D20MicrophoneINPUT_CHANNEL.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP018D20MicrophoneINPUT_CHANNEL.RmrType.GetHashCode();
+                return hash;
+            }
         }
         /// <summary>
         /// Check that the class is valid
