@@ -606,10 +606,10 @@ break;
 
             payload += C1Packet.ConvertNumberToString(TIMP018D20MicrophoneLEVEL_LEVEL_MODE, CTIMP018D20MicrophoneLEVEL.TIMP018D20MicrophoneLEVEL_LEVEL_MODE_MaxParameterSize,TIMP018D20MicrophoneLEVEL_LEVEL_MODE.ToString().Length);
 
-            // The label is appended as it stands, with no padding. SetEPACommandPayload reads a
-            // fixed 129 characters at this point, so how long the payload ends up depends on the
+            // The label is padded with nulls to its fixed width. SetEPACommandPayload reads a
+            // fixed 129 characters at this point, so the payload length does not depend on the
             // label's length.
-            payload += TIMP018D20MicrophoneLEVEL_LEVEL_LABEL;
+            payload += TIMP018D20MicrophoneLEVEL_LEVEL_LABEL.PadRight((int)CTIMP018D20MicrophoneLEVEL.TIMP018D20MicrophoneLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 
 
         }
