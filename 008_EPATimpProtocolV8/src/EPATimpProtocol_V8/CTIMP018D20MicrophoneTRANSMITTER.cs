@@ -297,7 +297,13 @@ using PelreTix;
         /// <returns>hash code</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = (int)_TIMP018D20MicrophoneTRANSMITTER.ID;
+                hash = hash * 31 + _TIMP018D20MicrophoneTRANSMITTER.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP018D20MicrophoneTRANSMITTER.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         #endregion
