@@ -307,14 +307,14 @@ namespace EPATimpProtocol_V8
             payloadLength = string.Format("{0}", length);
         }
         /// <summary>
-        /// Appends the three fields in parameter order without padding, so the added length depends
-        /// on the current text.
+        /// Appends the three fields in parameter order, each padded with NULs to its fixed
+        /// 32-character slot.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload = payload + TIMP018D20MicrophoneUNIT_UNIT_MODEL;
-            payload = payload + TIMP018D20MicrophoneUNIT_UNIT_SN;
-            payload = payload + TIMP018D20MicrophoneUNIT_UNIT_PCB_NUMBER;
+            payload = payload + TIMP018D20MicrophoneUNIT_UNIT_MODEL.PadRight((Int32)TIMP018D20MicrophoneUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+            payload = payload + TIMP018D20MicrophoneUNIT_UNIT_SN.PadRight((Int32)TIMP018D20MicrophoneUNIT_UNIT_SN_MaxParameterSize, '\0');
+            payload = payload + TIMP018D20MicrophoneUNIT_UNIT_PCB_NUMBER.PadRight((Int32)TIMP018D20MicrophoneUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
         }
         /// <summary>
         /// Reads three fixed 32-character slots at offsets 0, 32 and 64, so the payload needs at
