@@ -171,7 +171,15 @@ namespace EPATimpProtocol_V8
 #pragma warning restore CS8625
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP018D20MicrophoneVERSION.TIMP018D20MicrophoneVERSION_VERSION_APP_TX.GetHashCode();
+                hash = hash * 31 + _TIMP018D20MicrophoneVERSION.ID.GetHashCode();
+                hash = hash * 31 + _TIMP018D20MicrophoneVERSION.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP018D20MicrophoneVERSION.RmrType.GetHashCode();
+                return hash;
+            }
         }
         /// <summary> Returns true if all the data is valid for its given type </summary>
         public virtual bool IsValid()
@@ -232,11 +240,11 @@ namespace EPATimpProtocol_V8
             payloadLength = string.Format("{0}", length);
         }
         /// <summary>
-        /// Appends the version text without padding, so the added length equals the text length.
+        /// Appends the version text padded with NULs to its fixed 128-character slot.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload = payload + TIMP018D20MicrophoneVERSION_VERSION_APP_TX;
+            payload = payload + TIMP018D20MicrophoneVERSION_VERSION_APP_TX.PadRight((Int32)TIMP018D20MicrophoneVERSION_VERSION_APP_TX_MaxParameterSize, '\0');
         }
         /// <summary>
         /// Needs at least 128 characters or Substring throws ArgumentOutOfRangeException, and NULs
