@@ -312,9 +312,9 @@ _TIMP018D20Microphone_ExpLEVEL.RmrType==otherCTIMP018D20Microphone_ExpLEVEL._TIM
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString((decimal)TIMP018D20Microphone_ExpLEVEL_LEVEL_LED, TIMP018D20Microphone_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP018D20Microphone_ExpLEVEL_LEVEL_LED.ToString().Length);
-            // The label is added as-is without padding, while SetEPACommandPayload expects exactly
-            // 129 characters, so a shorter label will not parse back.
-            payload += TIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL;
+            // The label is padded with NULs to the exact 129 characters that SetEPACommandPayload
+            // expects.
+            payload += TIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
