@@ -641,10 +641,9 @@ namespace EPATimpProtocol_V8
 	
 		public virtual void GetEPACommandPayload(ref string payload)
 	    {			
-			// The name is appended as it is, with no padding to its 27-character slot. A shorter
-			// name therefore moves every later field when SetEPACommandPayload reads the payload
-			// back.
-			payload = payload+ TIMP018D20Microphone_ExpRECEIVER_RECEIVER_NAME;
+			// The name is padded with NUL characters to its 27-character slot, so every later
+			// field stays in place when SetEPACommandPayload reads the payload back.
+			payload = payload+ TIMP018D20Microphone_ExpRECEIVER_RECEIVER_NAME.PadRight((int)TIMP018D20Microphone_ExpRECEIVER_RECEIVER_NAME_MaxParameterSize, '\0');
 			// Each number is written into a slot of its MaxParameterSize width. The third argument
 			// passes the digit count of the value, so display mode 2 is sent as one digit in a
 			// 3-wide slot.
