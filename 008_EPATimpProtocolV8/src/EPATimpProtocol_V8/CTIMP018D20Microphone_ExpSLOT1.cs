@@ -790,13 +790,13 @@ namespace EPATimpProtocol_V8
 	public virtual void GetEPACommandPayload(ref string payload)
 	{
 		// Text is appended to payload, in the same order SetEPACommandPayload reads it. The name
-		// and key are appended exactly as stored, with no padding to their maximum size.
-		payload += TIMP018D20Microphone_ExpSLOT1_SLOT1_NAME;
+		// and key are padded with NUL characters to their maximum size.
+		payload += TIMP018D20Microphone_ExpSLOT1_SLOT1_NAME.PadRight((int)TIMP018D20Microphone_ExpSLOT1_SLOT1_NAME_MaxParameterSize, '\0');
 		// The current digit count is passed along with the field width, for example 1 for channel
 		// 5 and 2 for channel 16.
 		payload += C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpSLOT1_SLOT1_RF_CHAN_NUM, TIMP018D20Microphone_ExpSLOT1_SLOT1_RF_CHAN_NUM_MaxParameterSize, TIMP018D20Microphone_ExpSLOT1_SLOT1_RF_CHAN_NUM.ToString().Length);
 		payload += C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpSLOT1_SLOT1_TOUR_MODE, TIMP018D20Microphone_ExpSLOT1_SLOT1_TOUR_MODE_MaxParameterSize, TIMP018D20Microphone_ExpSLOT1_SLOT1_TOUR_MODE.ToString().Length);
-		payload += TIMP018D20Microphone_ExpSLOT1_SLOT1_KEY;
+		payload += TIMP018D20Microphone_ExpSLOT1_SLOT1_KEY.PadRight((int)TIMP018D20Microphone_ExpSLOT1_SLOT1_KEY_MaxParameterSize, '\0');
 		payload += C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpSLOT1_SLOT1_OUTPUT_MUTE, TIMP018D20Microphone_ExpSLOT1_SLOT1_OUTPUT_MUTE_MaxParameterSize, TIMP018D20Microphone_ExpSLOT1_SLOT1_OUTPUT_MUTE.ToString().Length);
 		payload += C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpSLOT1_SLOT1_OUTPUT_LEVEL, TIMP018D20Microphone_ExpSLOT1_SLOT1_OUTPUT_LEVEL_MaxParameterSize, TIMP018D20Microphone_ExpSLOT1_SLOT1_OUTPUT_LEVEL.ToString().Length);
 	}
