@@ -506,15 +506,15 @@ namespace EPATimpProtocol_V8
 		}
 		/// <summary>
 		/// The numbers go through C1Packet.ConvertNumberToString with their fixed width. The name
-		/// and key are appended as they are, with no padding. The output length therefore depends
-		/// on the name and key, while SetEPACommandPayload reads them at fixed widths of 11 and 33.
+		/// and key are padded with NULs to their fixed widths of 11 and 33, which
+		/// SetEPACommandPayload reads back.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			payload += TIMP018D20Microphone_ExpSLOT2_SLOT2_NAME;
+			payload += TIMP018D20Microphone_ExpSLOT2_SLOT2_NAME.PadRight((int)TIMP018D20Microphone_ExpSLOT2_SLOT2_NAME_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM, TIMP018D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM_MaxParameterSize, TIMP018D20Microphone_ExpSLOT2_SLOT2_RF_CHAN_NUM.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE, TIMP018D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE_MaxParameterSize, TIMP018D20Microphone_ExpSLOT2_SLOT2_TOUR_MODE.ToString().Length);
-			payload += TIMP018D20Microphone_ExpSLOT2_SLOT2_KEY;
+			payload += TIMP018D20Microphone_ExpSLOT2_SLOT2_KEY.PadRight((int)TIMP018D20Microphone_ExpSLOT2_SLOT2_KEY_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE, TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE_MaxParameterSize, TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL, TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL_MaxParameterSize, TIMP018D20Microphone_ExpSLOT2_SLOT2_OUTPUT_LEVEL.ToString().Length);
 		}
