@@ -532,16 +532,16 @@ namespace EPATimpProtocol_V8
         
         /// <summary>
         /// Appends the four identity strings in payload order (model, serial, board number,
-        /// temperature) to the existing payload, without padding them to their field widths. The
-        /// appended text can be shorter than the length GetEPAPayloadLength reports, so it will not
-        /// line up with the offsets SetEPACommandPayload reads.
+        /// temperature) to the existing payload, each padded with NULs to its field width. The
+        /// appended text matches the length GetEPAPayloadLength reports and lines up with the
+        /// offsets SetEPACommandPayload reads.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += TIMP018D20Microphone_ExpUNIT_UNIT_MODEL;
-            payload += TIMP018D20Microphone_ExpUNIT_UNIT_SN;
-            payload += TIMP018D20Microphone_ExpUNIT_UNIT_PCB_NUMBER;
-            payload += TIMP018D20Microphone_ExpUNIT_UNIT_TEMP;
+            payload += TIMP018D20Microphone_ExpUNIT_UNIT_MODEL.PadRight(32, '\x00');
+            payload += TIMP018D20Microphone_ExpUNIT_UNIT_SN.PadRight(32, '\x00');
+            payload += TIMP018D20Microphone_ExpUNIT_UNIT_PCB_NUMBER.PadRight(32, '\x00');
+            payload += TIMP018D20Microphone_ExpUNIT_UNIT_TEMP.PadRight(8, '\x00');
 
         }
         
