@@ -408,8 +408,7 @@ namespace EPATimpProtocol_V8
         }
 
         /// <summary>
-        /// Equality compares every stored field, but GetHashCode uses the reference hash. Two equal
-        /// instances can therefore hash differently in dictionaries and sets.
+        /// Equality compares every stored field, and GetHashCode combines the same fields.
         /// </summary>
         public override bool Equals(object other)
         {
@@ -425,7 +424,18 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP018D20Microphone_ExpVERSION.TIMP018D20Microphone_ExpVERSION_VERSION_MDO.GetHashCode();
+                hash = hash * 31 + _TIMP018D20Microphone_ExpVERSION.TIMP018D20Microphone_ExpVERSION_VERSION_FPGA.GetHashCode();
+                hash = hash * 31 + _TIMP018D20Microphone_ExpVERSION.TIMP018D20Microphone_ExpVERSION_VERSION_APP_RX_MASTER.GetHashCode();
+                hash = hash * 31 + _TIMP018D20Microphone_ExpVERSION.TIMP018D20Microphone_ExpVERSION_VERSION_APP_RX_SLAVE.GetHashCode();
+                hash = hash * 31 + _TIMP018D20Microphone_ExpVERSION.ID.GetHashCode();
+                hash = hash * 31 + _TIMP018D20Microphone_ExpVERSION.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP018D20Microphone_ExpVERSION.RmrType.GetHashCode();
+                return hash;
+            }
         }
         /// <summary>
         /// This returns true if any single field is valid, not all of them. With default values it
@@ -500,14 +510,13 @@ namespace EPATimpProtocol_V8
         }
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Values are appended as stored, with no padding, so the result is only 516 characters
-            // wide when every field is already 129 characters. The input payload is extended, not
-            // replaced.
+            // Each value is padded with NULs to 129 characters, so the appended part is 516
+            // characters wide. The input payload is extended, not replaced.
             payload = payload
-                + TIMP018D20Microphone_ExpVERSION_VERSION_MDO
-                + TIMP018D20Microphone_ExpVERSION_VERSION_FPGA
-                + TIMP018D20Microphone_ExpVERSION_VERSION_APP_RX_MASTER
-                + TIMP018D20Microphone_ExpVERSION_VERSION_APP_RX_SLAVE;
+                + TIMP018D20Microphone_ExpVERSION_VERSION_MDO.PadRight(129, '\0')
+                + TIMP018D20Microphone_ExpVERSION_VERSION_FPGA.PadRight(129, '\0')
+                + TIMP018D20Microphone_ExpVERSION_VERSION_APP_RX_MASTER.PadRight(129, '\0')
+                + TIMP018D20Microphone_ExpVERSION_VERSION_APP_RX_SLAVE.PadRight(129, '\0');
         }
 
         /// <summary>
