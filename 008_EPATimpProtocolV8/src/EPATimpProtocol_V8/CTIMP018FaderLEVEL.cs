@@ -541,9 +541,8 @@ namespace EPATimpProtocol_V8
 			payload += C1Packet.ConvertNumberToString(TIMP018FaderLEVEL_LEVEL_MUTE, TIMP018FaderLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP018FaderLEVEL_LEVEL_MUTE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP018FaderLEVEL_LEVEL_MAX_GAIN, TIMP018FaderLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP018FaderLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP018FaderLEVEL_LEVEL_MIN_GAIN, TIMP018FaderLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP018FaderLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			// The label is appended without padding, so its width is its own length rather than
-			// 129.
-			payload += TIMP018FaderLEVEL_LEVEL_LABEL; //No Conversion Needed
+			// The label is padded with NUL characters to its fixed width of 129.
+			payload += TIMP018FaderLEVEL_LEVEL_LABEL.PadRight((int)TIMP018FaderLEVEL_LEVEL_LABEL_MaxParameterSize, '\0'); //No Conversion Needed
 		}
 		/// <summary>
 		/// Reads fields in the same order and widths as they are written, with start advancing past
