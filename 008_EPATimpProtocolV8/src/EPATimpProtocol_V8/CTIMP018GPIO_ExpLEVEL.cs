@@ -553,11 +553,10 @@ namespace EPATimpProtocol_V8
         /// <param name="payload">The string where the payload values are appended to.</param>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The LED is written as a number padded to 3 characters. The label is appended as is,
-            // with no padding, so the result is only read back correctly by SetEPACommandPayload
-            // when the label is already 129 characters long.
+            // The LED is written as a number padded to 3 characters. The label is padded with NUL
+            // characters to its fixed 129-character width, as SetEPACommandPayload expects.
             payload += C1Packet.ConvertNumberToString(TIMP018GPIO_ExpLEVEL_LEVEL_LED, TIMP018GPIO_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP018GPIO_ExpLEVEL_LEVEL_LED.ToString().Length);
-            payload += TIMP018GPIO_ExpLEVEL_LEVEL_LABEL;
+            payload += TIMP018GPIO_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP018GPIO_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
             
         }
         
