@@ -283,11 +283,11 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// The fields are appended as stored, with no padding to 32 characters. The result is
-			// shorter than 96 unless each field is exactly 32 long.
-			payload += TIMP018GPIO_ExpUNIT_UNIT_MODEL;
-			payload += TIMP018GPIO_ExpUNIT_UNIT_SN;
-			payload += TIMP018GPIO_ExpUNIT_UNIT_PCB_NUMBER;
+			// Each field is padded with NUL characters to its 32-character slot, so the result
+			// is 96 characters long.
+			payload += TIMP018GPIO_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP018GPIO_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+			payload += TIMP018GPIO_ExpUNIT_UNIT_SN.PadRight((int)TIMP018GPIO_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+			payload += TIMP018GPIO_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP018GPIO_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
 		}
 
 		/// <summary>
