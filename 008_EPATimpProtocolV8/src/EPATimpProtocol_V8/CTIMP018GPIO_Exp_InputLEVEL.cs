@@ -249,9 +249,9 @@ namespace EPATimpProtocol_V8
         /// <param name="payload">the command payload string for this structure</param>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The label is appended as is, with no padding to the 129-character width that the
+            // The label is padded with NUL characters to the 129-character width that the
             // parser expects.
-            payload += TIMP018GPIO_Exp_InputLEVEL_LEVEL_LABEL;
+            payload += TIMP018GPIO_Exp_InputLEVEL_LEVEL_LABEL.PadRight(129, '\0');
         }
         /// <summary>
         /// Sets the values of this structure from the command payload string
