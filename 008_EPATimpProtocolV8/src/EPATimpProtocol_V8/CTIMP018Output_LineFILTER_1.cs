@@ -520,14 +520,13 @@ namespace EPATimpProtocol_V8
         {
             // The third argument passes the digit count of the value. For example, TYPE 5 gives 1.
             payload += C1Packet.ConvertNumberToString( TIMP018Output_LineFILTER_1_FILTER_1_TYPE, CTIMP018Output_LineFILTER_1.TIMP018Output_LineFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP018Output_LineFILTER_1_FILTER_1_TYPE.ToString().Length ) ;
-            // String fields are appended as they stand, with no padding to their maximum width. A
-            // value shorter than its width moves every later field, so SetEPACommandPayload reads
-            // it back only if the sender has already filled it to full width.
-            payload += TIMP018Output_LineFILTER_1_FILTER_1_FCY;
-            payload += TIMP018Output_LineFILTER_1_FILTER_1_GAIN;
-            payload += TIMP018Output_LineFILTER_1_FILTER_1_SLOPE;
-            payload += TIMP018Output_LineFILTER_1_FILTER_1_SFT;
-            payload += TIMP018Output_LineFILTER_1_FILTER_1_BW;
+            // String fields are padded with '\0' to their maximum width, so every later field keeps
+            // the fixed position that SetEPACommandPayload reads it from.
+            payload += TIMP018Output_LineFILTER_1_FILTER_1_FCY.PadRight((int)TIMP018Output_LineFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+            payload += TIMP018Output_LineFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP018Output_LineFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload += TIMP018Output_LineFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP018Output_LineFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP018Output_LineFILTER_1_FILTER_1_SFT.PadRight((int)TIMP018Output_LineFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+            payload += TIMP018Output_LineFILTER_1_FILTER_1_BW.PadRight((int)TIMP018Output_LineFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString( TIMP018Output_LineFILTER_1_FILTER_1_ENABLE, CTIMP018Output_LineFILTER_1.TIMP018Output_LineFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP018Output_LineFILTER_1_FILTER_1_ENABLE.ToString().Length ) ;
         }
         
