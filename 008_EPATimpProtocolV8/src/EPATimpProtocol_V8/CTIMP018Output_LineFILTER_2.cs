@@ -608,14 +608,13 @@ namespace EPATimpProtocol_V8 {
             // SetEPACommandPayload reads back. The current digit count is passed as the third
             // argument.
             payload += C1Packet.ConvertNumberToString(TIMP018Output_LineFILTER_2_FILTER_2_TYPE, TIMP018Output_LineFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP018Output_LineFILTER_2_FILTER_2_TYPE.ToString().Length);
-            // The text fields are appended as they are, with no padding to their MaxParameterSize.
-            // The reader, however, slices fixed widths. A value shorter than its width therefore
-            // shifts every field after it, unless the caller or the device pads it.
-            payload += TIMP018Output_LineFILTER_2_FILTER_2_FCY;
-            payload += TIMP018Output_LineFILTER_2_FILTER_2_GAIN;
-            payload += TIMP018Output_LineFILTER_2_FILTER_2_SLOPE;
-            payload += TIMP018Output_LineFILTER_2_FILTER_2_SFT;
-            payload += TIMP018Output_LineFILTER_2_FILTER_2_BW;
+            // The text fields are padded with NUL to their MaxParameterSize, matching the fixed
+            // widths the reader slices and the NUL padding it strips.
+            payload += TIMP018Output_LineFILTER_2_FILTER_2_FCY.PadRight((int)TIMP018Output_LineFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload += TIMP018Output_LineFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP018Output_LineFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload += TIMP018Output_LineFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP018Output_LineFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP018Output_LineFILTER_2_FILTER_2_SFT.PadRight((int)TIMP018Output_LineFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload += TIMP018Output_LineFILTER_2_FILTER_2_BW.PadRight((int)TIMP018Output_LineFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP018Output_LineFILTER_2_FILTER_2_ENABLE, TIMP018Output_LineFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP018Output_LineFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
     
