@@ -1066,16 +1066,16 @@ namespace EPATimpProtocol_V8
         {
 
             // Numeric fields are formatted by C1Packet with their maximum size and the length of
-            // their decimal text. String fields are then appended as stored, in parameter order,
-            // without separators.
+            // their decimal text. String fields are then appended in parameter order, without
+            // separators.
             payload = payload + C1Packet.ConvertNumberToString(TIMP018Output_LineFILTER_3_FILTER_3_TYPE, TIMP018Output_LineFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP018Output_LineFILTER_3_FILTER_3_TYPE.ToString().Length);
-            // String values are appended at their stored length. The parser below reads fixed
-            // widths, so the string slots line up only when each value fills its full slot.
-            payload = payload + TIMP018Output_LineFILTER_3_FILTER_3_FCY;
-            payload = payload + TIMP018Output_LineFILTER_3_FILTER_3_GAIN;
-            payload = payload + TIMP018Output_LineFILTER_3_FILTER_3_SLOPE;
-            payload = payload + TIMP018Output_LineFILTER_3_FILTER_3_SFT;
-            payload = payload + TIMP018Output_LineFILTER_3_FILTER_3_BW;
+            // String values are padded with NUL characters to their full slot width, matching
+            // the fixed widths read by the parser below.
+            payload = payload + TIMP018Output_LineFILTER_3_FILTER_3_FCY.PadRight(10, (char)0);
+            payload = payload + TIMP018Output_LineFILTER_3_FILTER_3_GAIN.PadRight(7, (char)0);
+            payload = payload + TIMP018Output_LineFILTER_3_FILTER_3_SLOPE.PadRight(7, (char)0);
+            payload = payload + TIMP018Output_LineFILTER_3_FILTER_3_SFT.PadRight(3, (char)0);
+            payload = payload + TIMP018Output_LineFILTER_3_FILTER_3_BW.PadRight(7, (char)0);
             payload = payload + C1Packet.ConvertNumberToString(TIMP018Output_LineFILTER_3_FILTER_3_ENABLE, TIMP018Output_LineFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP018Output_LineFILTER_3_FILTER_3_ENABLE.ToString().Length);
         }
 
