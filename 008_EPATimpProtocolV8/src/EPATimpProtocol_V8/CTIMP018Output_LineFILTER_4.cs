@@ -645,9 +645,9 @@ namespace EPATimpProtocol_V8
         
         /// <summary>
         /// Appends to the existing payload rather than replacing it, so a caller can chain several
-        /// blocks into one string. The text fields are written as they stand, without padding, so
-        /// they only line up with SetEPACommandPayload when each value already fills its full
-        /// width. For example, an FCY of "1000" adds 4 characters where the reader expects 10.
+        /// blocks into one string. The text fields are padded with NUL characters to their full
+        /// width, so they line up with SetEPACommandPayload, which trims that padding. For example,
+        /// an FCY of "1000" adds 10 characters, as the reader expects.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -655,15 +655,15 @@ namespace EPATimpProtocol_V8
             // passes the length of its decimal text, for example 2 for a type of 11.
             payload = payload + C1Packet.ConvertNumberToString(TIMP018Output_LineFILTER_4_FILTER_4_TYPE, TIMP018Output_LineFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP018Output_LineFILTER_4_FILTER_4_TYPE.ToString().Length);
 
-            payload = payload + TIMP018Output_LineFILTER_4_FILTER_4_FCY;
+            payload = payload + TIMP018Output_LineFILTER_4_FILTER_4_FCY.PadRight((int)TIMP018Output_LineFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
 
-            payload = payload + TIMP018Output_LineFILTER_4_FILTER_4_GAIN;
+            payload = payload + TIMP018Output_LineFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP018Output_LineFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
 
-            payload = payload + TIMP018Output_LineFILTER_4_FILTER_4_SLOPE;
+            payload = payload + TIMP018Output_LineFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP018Output_LineFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
 
-            payload = payload + TIMP018Output_LineFILTER_4_FILTER_4_SFT;
+            payload = payload + TIMP018Output_LineFILTER_4_FILTER_4_SFT.PadRight((int)TIMP018Output_LineFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
 
-            payload = payload + TIMP018Output_LineFILTER_4_FILTER_4_BW;
+            payload = payload + TIMP018Output_LineFILTER_4_FILTER_4_BW.PadRight((int)TIMP018Output_LineFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 
             payload = payload + C1Packet.ConvertNumberToString(TIMP018Output_LineFILTER_4_FILTER_4_ENABLE, TIMP018Output_LineFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP018Output_LineFILTER_4_FILTER_4_ENABLE.ToString().Length);
         }
