@@ -793,8 +793,8 @@ public class CTIMP018Output_LineLEVEL : INotifyPropertyChanged
       payload += C1Packet.ConvertNumberToString(this.TIMP018Output_LineLEVEL_LEVEL_MICLINE, TIMP018Output_LineLEVEL_LEVEL_MICLINE_MaxParameterSize, this.TIMP018Output_LineLEVEL_LEVEL_MICLINE.ToString().Length);
       payload += C1Packet.ConvertNumberToString(this.TIMP018Output_LineLEVEL_LEVEL_MAX_GAIN, TIMP018Output_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP018Output_LineLEVEL_LEVEL_MAX_GAIN.ToString().Length);
       payload += C1Packet.ConvertNumberToString(this.TIMP018Output_LineLEVEL_LEVEL_MIN_GAIN, TIMP018Output_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP018Output_LineLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-      payload += this.TIMP018Output_LineLEVEL_LEVEL_DIG_CPY;
-      payload += this.TIMP018Output_LineLEVEL_LEVEL_LABEL;
+      payload += this.TIMP018Output_LineLEVEL_LEVEL_DIG_CPY.PadRight((int)TIMP018Output_LineLEVEL_LEVEL_DIG_CPY_MaxParameterSize, '\0');
+      payload += this.TIMP018Output_LineLEVEL_LEVEL_LABEL.PadRight((int)TIMP018Output_LineLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
    }
    /// <summary>
    /// Fields are read in write order. startPosition advances by each field's width, so gain is read
