@@ -409,9 +409,9 @@ public static uint RmrType_PropertyID { get { return 65539; }}
 		// With ID 3 and ENABLE 1 the line is "7,3,7,1,1" followed by CR LF. The string is appended
 		// to, never replaced, so the caller owns clearing it.
 		configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7, 1, TIMP018Output_LineLIMITER_LIMITER_ENABLE);
-		// The decimal threshold is formatted with the current culture, so a culture that uses a
-		// comma as its decimal separator adds an extra comma field to this line.
-		configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)7, 2, TIMP018Output_LineLIMITER_LIMITER_THRESHOLD);
+		// The decimal threshold is formatted with the invariant culture, so the decimal separator
+		// is always a point and never adds a comma field to this line.
+		configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (ushort)7, 2, TIMP018Output_LineLIMITER_LIMITER_THRESHOLD);
 	}
 
 	/// <summary>
@@ -442,7 +442,7 @@ public static uint RmrType_PropertyID { get { return 65539; }}
 				macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineLIMITER_LIMITER_ENABLE);
 				break;
 			case 2:
-				macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineLIMITER_LIMITER_THRESHOLD);
+				macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018Output_LineLIMITER_LIMITER_THRESHOLD);
 				break;
 			}
 			break;
