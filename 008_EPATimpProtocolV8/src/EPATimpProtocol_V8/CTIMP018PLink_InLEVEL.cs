@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Timers;
 using System.Runtime.InteropServices;
+using System.Globalization;
 
 namespace EPATimpProtocol_V8
 {
@@ -563,10 +564,10 @@ namespace EPATimpProtocol_V8
 			// Each line reads prefix, 1, parameter number, value. With the default prefix, an ID
 			// of 7 and a gain of -3.5, the line is "1,7,1,1,-3.5\r\n". The parameter numbers 1, 2,
 			// 5, 6 and 7 match the *_ParameterNumber constants.
-			configString = configString +  string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)1, (decimal) TIMP018PLink_InLEVEL_LEVEL_GAIN);
+			configString = configString +  string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)1, (decimal) TIMP018PLink_InLEVEL_LEVEL_GAIN);
 			configString = configString +  string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)2, (byte) TIMP018PLink_InLEVEL_LEVEL_MUTE);
-			configString = configString +  string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)5, (decimal) TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN);
-			configString = configString +  string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)6, (decimal) TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN);
+			configString = configString +  string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)5, (decimal) TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN);
+			configString = configString +  string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)6, (decimal) TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN);
 			configString = configString +  string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)1,(ushort)7, TIMP018PLink_InLEVEL_LEVEL_LABEL );
 		
         }
@@ -616,7 +617,7 @@ namespace EPATimpProtocol_V8
 					{
 						case (uint)1:		// TIMP018PLink_InLEVEL_LEVEL_GAIN
 						{
-						   macrostring = string.Format("{0},{1}",prefix, TIMP018PLink_InLEVEL_LEVEL_GAIN);
+						   macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix, TIMP018PLink_InLEVEL_LEVEL_GAIN);
 						   break;
 						}
 						
@@ -628,13 +629,13 @@ namespace EPATimpProtocol_V8
 						
 						case (uint)5:		// TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN
 						{
-						   macrostring = string.Format("{0},{1}",prefix, TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN);
+						   macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix, TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN);
 						   break;
 						}
 						
 						case (uint)6:		// TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN
 						{
-						   macrostring = string.Format("{0},{1}",prefix, TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN);
+						   macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix, TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN);
 						   break;
 						}
 						
@@ -707,9 +708,8 @@ namespace EPATimpProtocol_V8
 			payload = payload + C1Packet.ConvertNumberToString((decimal) TIMP018PLink_InLEVEL_LEVEL_MUTE, TIMP018PLink_InLEVEL_LEVEL_MUTE_MaxParameterSize, (TIMP018PLink_InLEVEL_LEVEL_MUTE.ToString().Length)  );
 			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN, TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, (TIMP018PLink_InLEVEL_LEVEL_MAX_GAIN.ToString().Length)  );
 			payload = payload + C1Packet.ConvertNumberToString((decimal)TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN, TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, (TIMP018PLink_InLEVEL_LEVEL_MIN_GAIN.ToString().Length)  );
-			// The label is appended as is and last, with no size field, so anything appended after
-			// it would be read as part of the 129-character label field.
-			payload = payload + TIMP018PLink_InLEVEL_LEVEL_LABEL ;
+			// The label is padded with NULs to its fixed 129-character field and written last.
+			payload = payload + TIMP018PLink_InLEVEL_LEVEL_LABEL.PadRight((int)TIMP018PLink_InLEVEL_LEVEL_LABEL_MaxParameterSize, '\0') ;
 
         }
 
