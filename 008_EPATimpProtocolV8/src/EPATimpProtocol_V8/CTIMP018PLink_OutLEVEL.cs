@@ -527,9 +527,9 @@ namespace EPATimpProtocol_V8
         /// </returns>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Appends the label at its real length without padding, while the payload length
-            // reports a fixed 129.
-            payload += TIMP018PLink_OutLEVEL_LEVEL_LABEL;
+            // Appends the label padded with NULs to the fixed 129-character width that the
+            // payload length reports.
+            payload += TIMP018PLink_OutLEVEL_LEVEL_LABEL.PadRight((int)TIMP018PLink_OutLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
