@@ -329,7 +329,7 @@ namespace EPATimpProtocol_V8
             // Each line is prefix, sub-block 32, parameter number, value. For example,
             // "32,5,32,1,1000.00\r\n". The parameter numbers 1, 2 and 3 match the
             // *_ParameterNumber properties.
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)32, (ushort)1, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_FCY);
+            configString += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)32, (ushort)1, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_FCY);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)32, (ushort)2, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_Q);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)32, (ushort)3, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_DEPTH);
        }
@@ -357,7 +357,7 @@ namespace EPATimpProtocol_V8
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_FCY);break;
+                        macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_FCY);break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingFBE_NODE_12_FBE_NODE_12_Q);break;
                     case 3:
