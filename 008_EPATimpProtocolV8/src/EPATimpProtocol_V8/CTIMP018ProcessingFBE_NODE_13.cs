@@ -238,9 +238,18 @@ namespace EPATimpProtocol_V8
 
     public override int GetHashCode()
     {
-      // Equality compares field values, but the hash is the default one based on the object
-      // reference. Two instances that are equal by value can therefore have different hashes.
-      return base.GetHashCode();
+      // The hash is built from the same field values that Equals compares.
+      unchecked
+      {
+        int hash = 17;
+        hash = hash * 31 + _TIMP018ProcessingFBE_NODE_13.TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_FCY.GetHashCode();
+        hash = hash * 31 + _TIMP018ProcessingFBE_NODE_13.TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_Q.GetHashCode();
+        hash = hash * 31 + _TIMP018ProcessingFBE_NODE_13.TIMP018ProcessingFBE_NODE_13_FBE_NODE_13_DEPTH.GetHashCode();
+        hash = hash * 31 + _TIMP018ProcessingFBE_NODE_13.ID.GetHashCode();
+        hash = hash * 31 + _TIMP018ProcessingFBE_NODE_13.RmrLabel.GetHashCode();
+        hash = hash * 31 + _TIMP018ProcessingFBE_NODE_13.RmrType.GetHashCode();
+        return hash;
+      }
     }
 
     public virtual bool IsValid()
