@@ -318,17 +318,26 @@ namespace EPATimpProtocol_V8
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = _TIMP018ProcessingFBE_NODE_3.TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_FCY.GetHashCode();
+				hash = hash * 31 + _TIMP018ProcessingFBE_NODE_3.TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_Q.GetHashCode();
+				hash = hash * 31 + _TIMP018ProcessingFBE_NODE_3.TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH.GetHashCode();
+				hash = hash * 31 + _TIMP018ProcessingFBE_NODE_3.ID.GetHashCode();
+				hash = hash * 31 + _TIMP018ProcessingFBE_NODE_3.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP018ProcessingFBE_NODE_3.RmrType.GetHashCode();
+				return hash;
+			}
 		}
 
 		public virtual bool IsValid()
 		{
 			return (IsValidTIMP018ProcessingFBE_NODE_3_FBE_NODE_3_FCY(_TIMP018ProcessingFBE_NODE_3.TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_FCY)
-				|| IsValidTIMP018ProcessingFBE_NODE_3_FBE_NODE_3_Q(_TIMP018ProcessingFBE_NODE_3.TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_Q)
-				|| IsValidTIMP018ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH(_TIMP018ProcessingFBE_NODE_3.TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH)
-				|| IsValidID(_TIMP018ProcessingFBE_NODE_3.ID)
-				|| IsValidRmrLabel(_TIMP018ProcessingFBE_NODE_3.RmrLabel)
-				|| IsValidRmrType(_TIMP018ProcessingFBE_NODE_3.RmrType));
+				&& IsValidTIMP018ProcessingFBE_NODE_3_FBE_NODE_3_Q(_TIMP018ProcessingFBE_NODE_3.TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_Q)
+				&& IsValidTIMP018ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH(_TIMP018ProcessingFBE_NODE_3.TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH)
+				&& IsValidID(_TIMP018ProcessingFBE_NODE_3.ID)
+				&& IsValidRmrLabel(_TIMP018ProcessingFBE_NODE_3.RmrLabel)
+				&& IsValidRmrType(_TIMP018ProcessingFBE_NODE_3.RmrType));
 		}
 
 		/// <summary>
