@@ -401,7 +401,7 @@ namespace EPATimpProtocol_V8
         }
         public virtual bool IsValid()
         {
-            return IsValidTIMP018ProcessingFBE_NODE_8_FBE_NODE_8_FCY(_TIMP018ProcessingFBE_NODE_8.TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_FCY) || IsValidTIMP018ProcessingFBE_NODE_8_FBE_NODE_8_Q(_TIMP018ProcessingFBE_NODE_8.TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_Q) || IsValidTIMP018ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH(_TIMP018ProcessingFBE_NODE_8.TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH) || IsValidID(_TIMP018ProcessingFBE_NODE_8.ID) || IsValidRmrLabel(_TIMP018ProcessingFBE_NODE_8.RmrLabel) || IsValidRmrType(_TIMP018ProcessingFBE_NODE_8.RmrType);
+            return IsValidTIMP018ProcessingFBE_NODE_8_FBE_NODE_8_FCY(_TIMP018ProcessingFBE_NODE_8.TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_FCY) && IsValidTIMP018ProcessingFBE_NODE_8_FBE_NODE_8_Q(_TIMP018ProcessingFBE_NODE_8.TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_Q) && IsValidTIMP018ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH(_TIMP018ProcessingFBE_NODE_8.TIMP018ProcessingFBE_NODE_8_FBE_NODE_8_DEPTH) && IsValidID(_TIMP018ProcessingFBE_NODE_8.ID) && IsValidRmrLabel(_TIMP018ProcessingFBE_NODE_8.RmrLabel) && IsValidRmrType(_TIMP018ProcessingFBE_NODE_8.RmrType);
         }
 
         public virtual void GetEPAConfigString(ref string configString)
