@@ -39,7 +39,20 @@ namespace EPATimpProtocol_V8
       ///
       public override int GetHashCode()
       {
-         return base.GetHashCode();
+         unchecked
+         {
+            int hash = this._TIMP018ProcessingFILTER_1.TIMP018ProcessingFILTER_1_FILTER_1_TYPE;
+            hash = hash * 31 + this._TIMP018ProcessingFILTER_1.TIMP018ProcessingFILTER_1_FILTER_1_FCY.GetHashCode();
+            hash = hash * 31 + this._TIMP018ProcessingFILTER_1.TIMP018ProcessingFILTER_1_FILTER_1_GAIN.GetHashCode();
+            hash = hash * 31 + this._TIMP018ProcessingFILTER_1.TIMP018ProcessingFILTER_1_FILTER_1_SLOPE.GetHashCode();
+            hash = hash * 31 + this._TIMP018ProcessingFILTER_1.TIMP018ProcessingFILTER_1_FILTER_1_SFT.GetHashCode();
+            hash = hash * 31 + this._TIMP018ProcessingFILTER_1.TIMP018ProcessingFILTER_1_FILTER_1_BW.GetHashCode();
+            hash = hash * 31 + this._TIMP018ProcessingFILTER_1.TIMP018ProcessingFILTER_1_FILTER_1_ENABLE;
+            hash = hash * 31 + this._TIMP018ProcessingFILTER_1.ID.GetHashCode();
+            hash = hash * 31 + this._TIMP018ProcessingFILTER_1.RmrLabel.GetHashCode();
+            hash = hash * 31 + this._TIMP018ProcessingFILTER_1.RmrType.GetHashCode();
+            return hash;
+         }
       }
 
       ///  IsValid
@@ -186,17 +199,17 @@ namespace EPATimpProtocol_V8
             TIMP018ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize, 
             this.TIMP018ProcessingFILTER_1_FILTER_1_TYPE.ToString().Length);
 
-         // Text fields are appended exactly as they are stored. Their length is bounded by the
-         // validators (10, 7, 7, 3, 7), not padded here.
-         payload += this.TIMP018ProcessingFILTER_1_FILTER_1_FCY;
+         // Text fields are padded with NUL to their fixed widths. Their length is bounded by the
+         // validators (10, 7, 7, 3, 7).
+         payload += this.TIMP018ProcessingFILTER_1_FILTER_1_FCY.PadRight((int)TIMP018ProcessingFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
 
-         payload += this.TIMP018ProcessingFILTER_1_FILTER_1_GAIN;
+         payload += this.TIMP018ProcessingFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP018ProcessingFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
 
-         payload += this.TIMP018ProcessingFILTER_1_FILTER_1_SLOPE;
+         payload += this.TIMP018ProcessingFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP018ProcessingFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
 
-         payload += this.TIMP018ProcessingFILTER_1_FILTER_1_SFT;
+         payload += this.TIMP018ProcessingFILTER_1_FILTER_1_SFT.PadRight((int)TIMP018ProcessingFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
 
-         payload += this.TIMP018ProcessingFILTER_1_FILTER_1_BW;
+         payload += this.TIMP018ProcessingFILTER_1_FILTER_1_BW.PadRight((int)TIMP018ProcessingFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 
          // ENABLE is written in a 6-character slot with the same number formatting as TYPE. It
          // closes the payload, and ID and the Rmr fields are never sent.
