@@ -769,23 +769,22 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_10_FILTER_10_TYPE, TIMP018ProcessingFILTER_10_FILTER_10_TYPE_MaxParameterSize, (TIMP018ProcessingFILTER_10_FILTER_10_TYPE.ToString().Length));
 
             
-			// The string fields are appended as they are, with no padding to MaxParameterSize.
-			// SetEPACommandPayload reads fixed-width slots, so a shorter value shifts the
-			// following fields unless something pads it elsewhere. For example, GAIN "3" takes 1
-			// character here but 7 on read.
-			payload += TIMP018ProcessingFILTER_10_FILTER_10_FCY;
+			// The string fields are padded with NULs to MaxParameterSize.
+			// SetEPACommandPayload reads fixed-width slots and trims the NULs, so each field
+			// keeps its offset. For example, GAIN "3" takes 7 characters here, as on read.
+			payload += TIMP018ProcessingFILTER_10_FILTER_10_FCY.PadRight((int)TIMP018ProcessingFILTER_10_FILTER_10_FCY_MaxParameterSize, '\0');
 
             
-			payload += TIMP018ProcessingFILTER_10_FILTER_10_GAIN;
+			payload += TIMP018ProcessingFILTER_10_FILTER_10_GAIN.PadRight((int)TIMP018ProcessingFILTER_10_FILTER_10_GAIN_MaxParameterSize, '\0');
 
             
-			payload += TIMP018ProcessingFILTER_10_FILTER_10_SLOPE;
+			payload += TIMP018ProcessingFILTER_10_FILTER_10_SLOPE.PadRight((int)TIMP018ProcessingFILTER_10_FILTER_10_SLOPE_MaxParameterSize, '\0');
 
             
-			payload += TIMP018ProcessingFILTER_10_FILTER_10_SFT;
+			payload += TIMP018ProcessingFILTER_10_FILTER_10_SFT.PadRight((int)TIMP018ProcessingFILTER_10_FILTER_10_SFT_MaxParameterSize, '\0');
 
             
-			payload += TIMP018ProcessingFILTER_10_FILTER_10_BW;
+			payload += TIMP018ProcessingFILTER_10_FILTER_10_BW.PadRight((int)TIMP018ProcessingFILTER_10_FILTER_10_BW_MaxParameterSize, '\0');
 
             
             payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_10_FILTER_10_ENABLE, TIMP018ProcessingFILTER_10_FILTER_10_ENABLE_MaxParameterSize, (TIMP018ProcessingFILTER_10_FILTER_10_ENABLE.ToString().Length));
