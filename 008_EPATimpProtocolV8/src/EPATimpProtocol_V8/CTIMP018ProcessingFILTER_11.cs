@@ -695,16 +695,16 @@ using PelreTix;
 		/// <summary>
 		/// Appends to the caller's string rather than replacing it, so several blocks can be
 		/// chained into one payload. The numeric fields are passed to C1Packet with their width and
-		/// current digit count. The text fields are appended exactly as they are held here.
+		/// current digit count. The text fields are padded with NULs to their MaxParameterSize.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload +=  C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_11_FILTER_11_TYPE,TIMP018ProcessingFILTER_11_FILTER_11_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_11_FILTER_11_TYPE.ToString().Length);
-			payload += TIMP018ProcessingFILTER_11_FILTER_11_FCY;
-			payload += TIMP018ProcessingFILTER_11_FILTER_11_GAIN;
-			payload += TIMP018ProcessingFILTER_11_FILTER_11_SLOPE;
-			payload += TIMP018ProcessingFILTER_11_FILTER_11_SFT;
-			payload += TIMP018ProcessingFILTER_11_FILTER_11_BW;
+			payload += TIMP018ProcessingFILTER_11_FILTER_11_FCY.PadRight((int)TIMP018ProcessingFILTER_11_FILTER_11_FCY_MaxParameterSize, '\0');
+			payload += TIMP018ProcessingFILTER_11_FILTER_11_GAIN.PadRight((int)TIMP018ProcessingFILTER_11_FILTER_11_GAIN_MaxParameterSize, '\0');
+			payload += TIMP018ProcessingFILTER_11_FILTER_11_SLOPE.PadRight((int)TIMP018ProcessingFILTER_11_FILTER_11_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP018ProcessingFILTER_11_FILTER_11_SFT.PadRight((int)TIMP018ProcessingFILTER_11_FILTER_11_SFT_MaxParameterSize, '\0');
+			payload += TIMP018ProcessingFILTER_11_FILTER_11_BW.PadRight((int)TIMP018ProcessingFILTER_11_FILTER_11_BW_MaxParameterSize, '\0');
 			payload +=  C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_11_FILTER_11_ENABLE,TIMP018ProcessingFILTER_11_FILTER_11_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_11_FILTER_11_ENABLE.ToString().Length);
 		}
 
