@@ -940,14 +940,14 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // The numeric fields go through C1Packet with their MaxParameterSize widths. The
-            // string fields are appended exactly as stored, so SetEPACommandPayload can only read
-            // this payload back when each string fills its full width.
+            // string fields are padded with '\0' to their MaxParameterSize widths, which
+            // SetEPACommandPayload trims when reading this payload back.
             payload = payload + C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_12_FILTER_12_TYPE, TIMP018ProcessingFILTER_12_FILTER_12_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_12_FILTER_12_TYPE.ToString().Length);
-            payload = payload + TIMP018ProcessingFILTER_12_FILTER_12_FCY;
-            payload = payload + TIMP018ProcessingFILTER_12_FILTER_12_GAIN;
-            payload = payload + TIMP018ProcessingFILTER_12_FILTER_12_SLOPE;
-            payload = payload + TIMP018ProcessingFILTER_12_FILTER_12_SFT;
-            payload = payload + TIMP018ProcessingFILTER_12_FILTER_12_BW;
+            payload = payload + TIMP018ProcessingFILTER_12_FILTER_12_FCY.PadRight((int)TIMP018ProcessingFILTER_12_FILTER_12_FCY_MaxParameterSize, '\0');
+            payload = payload + TIMP018ProcessingFILTER_12_FILTER_12_GAIN.PadRight((int)TIMP018ProcessingFILTER_12_FILTER_12_GAIN_MaxParameterSize, '\0');
+            payload = payload + TIMP018ProcessingFILTER_12_FILTER_12_SLOPE.PadRight((int)TIMP018ProcessingFILTER_12_FILTER_12_SLOPE_MaxParameterSize, '\0');
+            payload = payload + TIMP018ProcessingFILTER_12_FILTER_12_SFT.PadRight((int)TIMP018ProcessingFILTER_12_FILTER_12_SFT_MaxParameterSize, '\0');
+            payload = payload + TIMP018ProcessingFILTER_12_FILTER_12_BW.PadRight((int)TIMP018ProcessingFILTER_12_FILTER_12_BW_MaxParameterSize, '\0');
             payload = payload + C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_12_FILTER_12_ENABLE, TIMP018ProcessingFILTER_12_FILTER_12_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_12_FILTER_12_ENABLE.ToString().Length);
         }
 
