@@ -817,14 +817,14 @@ namespace EPATimpProtocol_V8
             // characters through C1Packet; its decimal length is passed along, e.g. type 7 has
             // length 1 and type 11 has length 2.
             payload += C1Packet.ConvertNumberToString(this.TIMP018ProcessingFILTER_13_FILTER_13_TYPE, CTIMP018ProcessingFILTER_13.TIMP018ProcessingFILTER_13_FILTER_13_TYPE_MaxParameterSize, this.TIMP018ProcessingFILTER_13_FILTER_13_TYPE.ToString().Length);
-            // The string fields are appended exactly as stored, with no padding here.
+            // The string fields are padded on the right with '\0' to their full widths.
             // SetEPACommandPayload reads them back at fixed offsets of 10, 7, 7, 3 and 7
-            // characters, so the two only line up when each string already fills its full width.
-            payload += this.TIMP018ProcessingFILTER_13_FILTER_13_FCY;
-            payload += this.TIMP018ProcessingFILTER_13_FILTER_13_GAIN;
-            payload += this.TIMP018ProcessingFILTER_13_FILTER_13_SLOPE;
-            payload += this.TIMP018ProcessingFILTER_13_FILTER_13_SFT;
-            payload += this.TIMP018ProcessingFILTER_13_FILTER_13_BW;
+            // characters and trims the '\0' padding.
+            payload += this.TIMP018ProcessingFILTER_13_FILTER_13_FCY.PadRight((int)CTIMP018ProcessingFILTER_13.TIMP018ProcessingFILTER_13_FILTER_13_FCY_MaxParameterSize, '\0');
+            payload += this.TIMP018ProcessingFILTER_13_FILTER_13_GAIN.PadRight((int)CTIMP018ProcessingFILTER_13.TIMP018ProcessingFILTER_13_FILTER_13_GAIN_MaxParameterSize, '\0');
+            payload += this.TIMP018ProcessingFILTER_13_FILTER_13_SLOPE.PadRight((int)CTIMP018ProcessingFILTER_13.TIMP018ProcessingFILTER_13_FILTER_13_SLOPE_MaxParameterSize, '\0');
+            payload += this.TIMP018ProcessingFILTER_13_FILTER_13_SFT.PadRight((int)CTIMP018ProcessingFILTER_13.TIMP018ProcessingFILTER_13_FILTER_13_SFT_MaxParameterSize, '\0');
+            payload += this.TIMP018ProcessingFILTER_13_FILTER_13_BW.PadRight((int)CTIMP018ProcessingFILTER_13.TIMP018ProcessingFILTER_13_FILTER_13_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(this.TIMP018ProcessingFILTER_13_FILTER_13_ENABLE, CTIMP018ProcessingFILTER_13.TIMP018ProcessingFILTER_13_FILTER_13_ENABLE_MaxParameterSize, this.TIMP018ProcessingFILTER_13_FILTER_13_ENABLE.ToString().Length);
         }
 
