@@ -769,13 +769,12 @@ TIMP018ProcessingFILTER_14_FILTER_14_ENABLE_MaxParameterSize + ID_MaxParameterSi
 			// The numeric fields are written through C1Packet.ConvertNumberToString, using the
 			// maximum width and the digit count of the current value.
 			payload+=C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_14_FILTER_14_TYPE, TIMP018ProcessingFILTER_14_FILTER_14_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_14_FILTER_14_TYPE.ToString().Length);
-			// The text fields are appended exactly as stored, with no padding to their maximum
-			// width.
-			payload+=(TIMP018ProcessingFILTER_14_FILTER_14_FCY);
-			payload+=(TIMP018ProcessingFILTER_14_FILTER_14_GAIN);
-			payload+=(TIMP018ProcessingFILTER_14_FILTER_14_SLOPE);
-			payload+=(TIMP018ProcessingFILTER_14_FILTER_14_SFT);
-			payload+=(TIMP018ProcessingFILTER_14_FILTER_14_BW);
+			// The text fields are padded with NUL characters to their maximum width.
+			payload+=(TIMP018ProcessingFILTER_14_FILTER_14_FCY.PadRight((int)TIMP018ProcessingFILTER_14_FILTER_14_FCY_MaxParameterSize, '\0'));
+			payload+=(TIMP018ProcessingFILTER_14_FILTER_14_GAIN.PadRight((int)TIMP018ProcessingFILTER_14_FILTER_14_GAIN_MaxParameterSize, '\0'));
+			payload+=(TIMP018ProcessingFILTER_14_FILTER_14_SLOPE.PadRight((int)TIMP018ProcessingFILTER_14_FILTER_14_SLOPE_MaxParameterSize, '\0'));
+			payload+=(TIMP018ProcessingFILTER_14_FILTER_14_SFT.PadRight((int)TIMP018ProcessingFILTER_14_FILTER_14_SFT_MaxParameterSize, '\0'));
+			payload+=(TIMP018ProcessingFILTER_14_FILTER_14_BW.PadRight((int)TIMP018ProcessingFILTER_14_FILTER_14_BW_MaxParameterSize, '\0'));
 			// The order of the fields here must match the order in which SetEPACommandPayload
 			// reads them.
 			payload+=C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_14_FILTER_14_ENABLE, TIMP018ProcessingFILTER_14_FILTER_14_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_14_FILTER_14_ENABLE.ToString().Length);
