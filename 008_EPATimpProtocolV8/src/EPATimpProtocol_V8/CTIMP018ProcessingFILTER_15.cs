@@ -785,11 +785,11 @@ namespace EPATimpProtocol_V8
             // and its current digit count. ENABLE at the end is written the same way with its
             // maximum size of 6.
             payload = payload + C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_15_FILTER_15_TYPE, TIMP018ProcessingFILTER_15_FILTER_15_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_15_FILTER_15_TYPE.ToString().Length);
-            payload = payload + string.Format("{0}", TIMP018ProcessingFILTER_15_FILTER_15_FCY);
-            payload = payload + string.Format("{0}", TIMP018ProcessingFILTER_15_FILTER_15_GAIN);
-            payload = payload + string.Format("{0}", TIMP018ProcessingFILTER_15_FILTER_15_SLOPE);
-            payload = payload + string.Format("{0}", TIMP018ProcessingFILTER_15_FILTER_15_SFT);
-            payload = payload + string.Format("{0}", TIMP018ProcessingFILTER_15_FILTER_15_BW);
+            payload = payload + string.Format("{0}", TIMP018ProcessingFILTER_15_FILTER_15_FCY.PadRight((int)TIMP018ProcessingFILTER_15_FILTER_15_FCY_MaxParameterSize, '\0'));
+            payload = payload + string.Format("{0}", TIMP018ProcessingFILTER_15_FILTER_15_GAIN.PadRight((int)TIMP018ProcessingFILTER_15_FILTER_15_GAIN_MaxParameterSize, '\0'));
+            payload = payload + string.Format("{0}", TIMP018ProcessingFILTER_15_FILTER_15_SLOPE.PadRight((int)TIMP018ProcessingFILTER_15_FILTER_15_SLOPE_MaxParameterSize, '\0'));
+            payload = payload + string.Format("{0}", TIMP018ProcessingFILTER_15_FILTER_15_SFT.PadRight((int)TIMP018ProcessingFILTER_15_FILTER_15_SFT_MaxParameterSize, '\0'));
+            payload = payload + string.Format("{0}", TIMP018ProcessingFILTER_15_FILTER_15_BW.PadRight((int)TIMP018ProcessingFILTER_15_FILTER_15_BW_MaxParameterSize, '\0'));
             payload = payload + C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_15_FILTER_15_ENABLE, TIMP018ProcessingFILTER_15_FILTER_15_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_15_FILTER_15_ENABLE.ToString().Length);
         }
         /// <summary>
