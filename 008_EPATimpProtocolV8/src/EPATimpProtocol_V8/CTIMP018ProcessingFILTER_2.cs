@@ -609,7 +609,21 @@ namespace EPATimpProtocol_V8
     }
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      unchecked
+      {
+        int hash = 17;
+        hash = hash * 31 + _TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_TYPE.GetHashCode();
+        hash = hash * 31 + _TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_FCY.GetHashCode();
+        hash = hash * 31 + _TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_GAIN.GetHashCode();
+        hash = hash * 31 + _TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_SLOPE.GetHashCode();
+        hash = hash * 31 + _TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_SFT.GetHashCode();
+        hash = hash * 31 + _TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_BW.GetHashCode();
+        hash = hash * 31 + _TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_ENABLE.GetHashCode();
+        hash = hash * 31 + _TIMP018ProcessingFILTER_2.ID.GetHashCode();
+        hash = hash * 31 + _TIMP018ProcessingFILTER_2.RmrLabel.GetHashCode();
+        hash = hash * 31 + _TIMP018ProcessingFILTER_2.RmrType.GetHashCode();
+        return hash;
+      }
     }
     public virtual bool IsValid()
     {
@@ -732,16 +746,16 @@ namespace EPATimpProtocol_V8
     }
     /// <summary>
     /// Appends to payload. TYPE and ENABLE go through the number formatter with their widths of 3
-    /// and 6. The five strings are appended as stored, and nothing here pads them to their widths.
+    /// and 6. The five strings are appended NUL-padded on the right to their widths.
     /// </summary>
     public virtual void GetEPACommandPayload(ref string payload)
     {
       payload += C1Packet.ConvertNumberToString((decimal)TIMP018ProcessingFILTER_2_FILTER_2_TYPE, TIMP018ProcessingFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_2_FILTER_2_TYPE.ToString().Length);
-      payload += TIMP018ProcessingFILTER_2_FILTER_2_FCY;
-      payload += TIMP018ProcessingFILTER_2_FILTER_2_GAIN;
-      payload += TIMP018ProcessingFILTER_2_FILTER_2_SLOPE;
-      payload += TIMP018ProcessingFILTER_2_FILTER_2_SFT;
-      payload += TIMP018ProcessingFILTER_2_FILTER_2_BW;
+      payload += TIMP018ProcessingFILTER_2_FILTER_2_FCY.PadRight((int)TIMP018ProcessingFILTER_2_FILTER_2_FCY_MaxParameterSize, '\U00000000');
+      payload += TIMP018ProcessingFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP018ProcessingFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\U00000000');
+      payload += TIMP018ProcessingFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP018ProcessingFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\U00000000');
+      payload += TIMP018ProcessingFILTER_2_FILTER_2_SFT.PadRight((int)TIMP018ProcessingFILTER_2_FILTER_2_SFT_MaxParameterSize, '\U00000000');
+      payload += TIMP018ProcessingFILTER_2_FILTER_2_BW.PadRight((int)TIMP018ProcessingFILTER_2_FILTER_2_BW_MaxParameterSize, '\U00000000');
       payload += C1Packet.ConvertNumberToString((decimal)TIMP018ProcessingFILTER_2_FILTER_2_ENABLE, TIMP018ProcessingFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_2_FILTER_2_ENABLE.ToString().Length);
     }
     public virtual void SetEPACommandPayload(string payload)
