@@ -482,16 +482,16 @@ using PelreTix;
 		/// <summary>
 		/// Appends in the order TYPE, FCY, GAIN, SLOPE, SFT, BW, ENABLE. SetEPACommandPayload reads
 		/// the fields back in this same order. The two numeric fields use widths 3 and 6 from their
-		/// MaxParameterSize. The strings are appended as stored.
+		/// MaxParameterSize. The strings are padded with NUL characters to their fixed widths.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{ // GetEPACommandPayload()
 			payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_3_FILTER_3_TYPE, TIMP018ProcessingFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_3_FILTER_3_TYPE.ToString().Length);
-			payload += TIMP018ProcessingFILTER_3_FILTER_3_FCY;
-			payload += TIMP018ProcessingFILTER_3_FILTER_3_GAIN;
-			payload += TIMP018ProcessingFILTER_3_FILTER_3_SLOPE;
-			payload += TIMP018ProcessingFILTER_3_FILTER_3_SFT;
-			payload += TIMP018ProcessingFILTER_3_FILTER_3_BW;
+			payload += TIMP018ProcessingFILTER_3_FILTER_3_FCY.PadRight((int)TIMP018ProcessingFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+			payload += TIMP018ProcessingFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP018ProcessingFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+			payload += TIMP018ProcessingFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP018ProcessingFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP018ProcessingFILTER_3_FILTER_3_SFT.PadRight((int)TIMP018ProcessingFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+			payload += TIMP018ProcessingFILTER_3_FILTER_3_BW.PadRight((int)TIMP018ProcessingFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_3_FILTER_3_ENABLE, TIMP018ProcessingFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_3_FILTER_3_ENABLE.ToString().Length);
 		} // GetEPACommandPayload()
 
