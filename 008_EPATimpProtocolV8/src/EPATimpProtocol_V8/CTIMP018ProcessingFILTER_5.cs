@@ -453,13 +453,13 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload( ref string payload )
 		{
 			// The numeric fields go through C1Packet with their maximum width. The string fields
-			// that follow are appended exactly as stored, with no padding added here.
+			// that follow are padded with NUL characters to their full width.
 			payload += C1Packet.ConvertNumberToString( (decimal)TIMP018ProcessingFILTER_5_FILTER_5_TYPE, TIMP018ProcessingFILTER_5_FILTER_5_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_5_FILTER_5_TYPE.ToString().Length );
-			payload += TIMP018ProcessingFILTER_5_FILTER_5_FCY;
-			payload += TIMP018ProcessingFILTER_5_FILTER_5_GAIN;
-			payload += TIMP018ProcessingFILTER_5_FILTER_5_SLOPE;
-			payload += TIMP018ProcessingFILTER_5_FILTER_5_SFT;
-			payload += TIMP018ProcessingFILTER_5_FILTER_5_BW;
+			payload += TIMP018ProcessingFILTER_5_FILTER_5_FCY.PadRight( (int)TIMP018ProcessingFILTER_5_FILTER_5_FCY_MaxParameterSize, '\0' );
+			payload += TIMP018ProcessingFILTER_5_FILTER_5_GAIN.PadRight( (int)TIMP018ProcessingFILTER_5_FILTER_5_GAIN_MaxParameterSize, '\0' );
+			payload += TIMP018ProcessingFILTER_5_FILTER_5_SLOPE.PadRight( (int)TIMP018ProcessingFILTER_5_FILTER_5_SLOPE_MaxParameterSize, '\0' );
+			payload += TIMP018ProcessingFILTER_5_FILTER_5_SFT.PadRight( (int)TIMP018ProcessingFILTER_5_FILTER_5_SFT_MaxParameterSize, '\0' );
+			payload += TIMP018ProcessingFILTER_5_FILTER_5_BW.PadRight( (int)TIMP018ProcessingFILTER_5_FILTER_5_BW_MaxParameterSize, '\0' );
 			payload += C1Packet.ConvertNumberToString( (decimal)TIMP018ProcessingFILTER_5_FILTER_5_ENABLE, TIMP018ProcessingFILTER_5_FILTER_5_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_5_FILTER_5_ENABLE.ToString().Length );
 		}
 
