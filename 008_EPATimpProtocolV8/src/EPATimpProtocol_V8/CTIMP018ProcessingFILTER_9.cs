@@ -390,7 +390,21 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP018ProcessingFILTER_9.TIMP018ProcessingFILTER_9_FILTER_9_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingFILTER_9.TIMP018ProcessingFILTER_9_FILTER_9_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingFILTER_9.TIMP018ProcessingFILTER_9_FILTER_9_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingFILTER_9.TIMP018ProcessingFILTER_9_FILTER_9_SLOPE.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingFILTER_9.TIMP018ProcessingFILTER_9_FILTER_9_SFT.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingFILTER_9.TIMP018ProcessingFILTER_9_FILTER_9_BW.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingFILTER_9.TIMP018ProcessingFILTER_9_FILTER_9_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingFILTER_9.ID.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingFILTER_9.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP018ProcessingFILTER_9.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         virtual public bool IsValid()
