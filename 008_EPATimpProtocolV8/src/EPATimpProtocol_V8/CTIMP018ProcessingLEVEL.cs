@@ -627,9 +627,9 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(TIMP018ProcessingLEVEL_LEVEL_MUTE, TIMP018ProcessingLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP018ProcessingLEVEL_LEVEL_MUTE.ToString().Length); ;
             payload += C1Packet.ConvertNumberToString(TIMP018ProcessingLEVEL_LEVEL_MAX_GAIN, TIMP018ProcessingLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP018ProcessingLEVEL_LEVEL_MAX_GAIN.ToString().Length); ;
             payload += C1Packet.ConvertNumberToString(TIMP018ProcessingLEVEL_LEVEL_MIN_GAIN, TIMP018ProcessingLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP018ProcessingLEVEL_LEVEL_MIN_GAIN.ToString().Length); ;
-            // The label is appended as it stands, without padding, while the reader expects
-            // exactly 129 characters in this position.
-            payload += TIMP018ProcessingLEVEL_LEVEL_LABEL;
+            // The label is padded with NUL characters to its MaxParameterSize, since the reader
+            // expects exactly 129 characters in this position.
+            payload += TIMP018ProcessingLEVEL_LEVEL_LABEL.PadRight((int)TIMP018ProcessingLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
         
         public virtual void SetEPACommandPayload(
