@@ -541,9 +541,23 @@ namespace EPATimpProtocol_V8
 
 		public override int GetHashCode()
 		{ 
-			// Equals compares field values while the hash comes from object identity, so two
-			// instances that compare equal can still hash differently in dictionaries and sets.
-			return base.GetHashCode(); 
+			// The hash is built from the same field values that Equals compares, so instances
+			// that compare equal hash the same in dictionaries and sets.
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _TIMP018SRMicrophoneFILTER_2.TIMP018SRMicrophoneFILTER_2_FILTER_2_TYPE.GetHashCode();
+				hash = hash * 31 + _TIMP018SRMicrophoneFILTER_2.TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY.GetHashCode();
+				hash = hash * 31 + _TIMP018SRMicrophoneFILTER_2.TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN.GetHashCode();
+				hash = hash * 31 + _TIMP018SRMicrophoneFILTER_2.TIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE.GetHashCode();
+				hash = hash * 31 + _TIMP018SRMicrophoneFILTER_2.TIMP018SRMicrophoneFILTER_2_FILTER_2_SFT.GetHashCode();
+				hash = hash * 31 + _TIMP018SRMicrophoneFILTER_2.TIMP018SRMicrophoneFILTER_2_FILTER_2_BW.GetHashCode();
+				hash = hash * 31 + _TIMP018SRMicrophoneFILTER_2.TIMP018SRMicrophoneFILTER_2_FILTER_2_ENABLE.GetHashCode();
+				hash = hash * 31 + _TIMP018SRMicrophoneFILTER_2.ID.GetHashCode();
+				hash = hash * 31 + _TIMP018SRMicrophoneFILTER_2.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP018SRMicrophoneFILTER_2.RmrType.GetHashCode();
+				return hash;
+			}
 		}
 
 		/// <summary>
@@ -654,14 +668,13 @@ namespace EPATimpProtocol_V8
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneFILTER_2_FILTER_2_TYPE, TIMP018SRMicrophoneFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP018SRMicrophoneFILTER_2_FILTER_2_TYPE.ToString().Length);
-			// The string fields are appended as they stand, with no padding to their slot width,
-			// while SetEPACommandPayload reads them back as fixed-width slots; a value shorter
-			// than its MaxParameterSize shifts every later field when the payload is parsed.
-			payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY;
-			payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN;
-			payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE;
-			payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_SFT;
-			payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_BW;
+			// The string fields are padded with NUL characters to their slot width, matching the
+			// fixed-width slots that SetEPACommandPayload reads back.
+			payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY.PadRight((int)TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+			payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+			payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_SFT.PadRight((int)TIMP018SRMicrophoneFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+			payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_BW.PadRight((int)TIMP018SRMicrophoneFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneFILTER_2_FILTER_2_ENABLE, TIMP018SRMicrophoneFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP018SRMicrophoneFILTER_2_FILTER_2_ENABLE.ToString().Length);
 		}
 
