@@ -545,16 +545,16 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Appends to the existing payload rather than replacing it, in the same field order that
         /// SetEPACommandPayload reads. The two numeric fields are widened to their maximum sizes by
-        /// ConvertNumberToString. The text fields are appended exactly as stored.
+        /// ConvertNumberToString. The text fields are padded with NUL characters to their maximum sizes.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneFILTER_3_FILTER_3_TYPE, TIMP018SRMicrophoneFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP018SRMicrophoneFILTER_3_FILTER_3_TYPE.ToString().Length);
-            payload += TIMP018SRMicrophoneFILTER_3_FILTER_3_FCY;
-            payload += TIMP018SRMicrophoneFILTER_3_FILTER_3_GAIN;
-            payload += TIMP018SRMicrophoneFILTER_3_FILTER_3_SLOPE;
-            payload += TIMP018SRMicrophoneFILTER_3_FILTER_3_SFT;
-            payload += TIMP018SRMicrophoneFILTER_3_FILTER_3_BW;
+            payload += TIMP018SRMicrophoneFILTER_3_FILTER_3_FCY.PadRight((int)TIMP018SRMicrophoneFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+            payload += TIMP018SRMicrophoneFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP018SRMicrophoneFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+            payload += TIMP018SRMicrophoneFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP018SRMicrophoneFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP018SRMicrophoneFILTER_3_FILTER_3_SFT.PadRight((int)TIMP018SRMicrophoneFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+            payload += TIMP018SRMicrophoneFILTER_3_FILTER_3_BW.PadRight((int)TIMP018SRMicrophoneFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneFILTER_3_FILTER_3_ENABLE, TIMP018SRMicrophoneFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP018SRMicrophoneFILTER_3_FILTER_3_ENABLE.ToString().Length);
         }
 
