@@ -816,16 +816,16 @@ namespace EPATimpProtocol_V8
 		/// <summary>
 		/// Appends to the caller's string, so the caller must pass an initialized string. Only TYPE
 		/// and ENABLE go through the number helper with their MaxParameterSize. The string fields
-		/// are appended as they stand.
+		/// are padded with NUL characters to their MaxParameterSize.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneFILTER_4_FILTER_4_TYPE, TIMP018SRMicrophoneFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP018SRMicrophoneFILTER_4_FILTER_4_TYPE.ToString().Length);
-			payload += TIMP018SRMicrophoneFILTER_4_FILTER_4_FCY;
-			payload += TIMP018SRMicrophoneFILTER_4_FILTER_4_GAIN;
-			payload += TIMP018SRMicrophoneFILTER_4_FILTER_4_SLOPE;
-			payload += TIMP018SRMicrophoneFILTER_4_FILTER_4_SFT;
-			payload += TIMP018SRMicrophoneFILTER_4_FILTER_4_BW;
+			payload += TIMP018SRMicrophoneFILTER_4_FILTER_4_FCY.PadRight((int)TIMP018SRMicrophoneFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+			payload += TIMP018SRMicrophoneFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP018SRMicrophoneFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+			payload += TIMP018SRMicrophoneFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP018SRMicrophoneFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP018SRMicrophoneFILTER_4_FILTER_4_SFT.PadRight((int)TIMP018SRMicrophoneFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+			payload += TIMP018SRMicrophoneFILTER_4_FILTER_4_BW.PadRight((int)TIMP018SRMicrophoneFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneFILTER_4_FILTER_4_ENABLE, TIMP018SRMicrophoneFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP018SRMicrophoneFILTER_4_FILTER_4_ENABLE.ToString().Length);
 		}
 
