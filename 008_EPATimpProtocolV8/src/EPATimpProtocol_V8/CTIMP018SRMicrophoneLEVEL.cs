@@ -493,17 +493,17 @@ namespace EPATimpProtocol_V8
         /// <summary>
         /// Appends one line per parameter in the form prefix, sub-block 1, parameter number, value,
         /// ending in CRLF. With ID 5 and fine gain -3.5, the first line is "1,5,1,1,-3.5\r\n".
-        /// Decimals go through string.Format with the current culture, so the decimal separator
-        /// follows that culture. The existing configString is added to, not replaced.
+        /// Decimals go through string.Format with the invariant culture, so the decimal separator
+        /// is always a point. The existing configString is added to, not replaced.
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {                                            
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, this.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, this.TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)9, this.TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)10, this.TIMP018SRMicrophoneLEVEL_LEVEL_LABEL);
         }
@@ -529,12 +529,12 @@ namespace EPATimpProtocol_V8
             {
                 switch (parameterNumber)
                 {
-                    case 1: { macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE); break; }
+                    case 1: { macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE); break; }
                     case 2: { macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneLEVEL_LEVEL_MUTE); break; }
                     case 3: { macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR); break; }
                     case 4: { macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE); break; }
-                    case 7: { macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN); break; }
-                    case 8: { macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN); break; }
+                    case 7: { macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN); break; }
+                    case 8: { macrostring = string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN); break; }
                     case 9: { macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC); break; }
                     case 10: { macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneLEVEL_LEVEL_LABEL); break; }
                 }
@@ -564,7 +564,7 @@ namespace EPATimpProtocol_V8
         /// Numbers are written by C1Packet.ConvertNumberToString into their MaxParameterSize
         /// widths, in the same order that SetEPACommandPayload reads them. Changing the order or a
         /// width here has to be matched there. The current text length of each value is passed
-        /// alongside it. The two strings are appended as stored, after the numbers.
+        /// alongside it. The two strings are appended after the numbers, padded with NULs to their widths.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -574,8 +574,8 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE, TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN, TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN, TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload += this.TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC;
-            payload += this.TIMP018SRMicrophoneLEVEL_LEVEL_LABEL;
+            payload += this.TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC.PadRight((int)TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC_MaxParameterSize, '\0');
+            payload += this.TIMP018SRMicrophoneLEVEL_LEVEL_LABEL.PadRight((int)TIMP018SRMicrophoneLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
