@@ -460,7 +460,18 @@ namespace EPATimpProtocol_V8
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP018SRMicrophoneSIG_GEN.TIMP018SRMicrophoneSIG_GEN_SIG_GEN_TYPE.GetHashCode();
+                hash = hash * 31 + _TIMP018SRMicrophoneSIG_GEN.TIMP018SRMicrophoneSIG_GEN_SIG_GEN_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP018SRMicrophoneSIG_GEN.TIMP018SRMicrophoneSIG_GEN_SIG_GEN_ENABLE.GetHashCode();
+                hash = hash * 31 + _TIMP018SRMicrophoneSIG_GEN.TIMP018SRMicrophoneSIG_GEN_SIG_GEN_GAIN.GetHashCode();
+                hash = hash * 31 + _TIMP018SRMicrophoneSIG_GEN.ID.GetHashCode();
+                hash = hash * 31 + _TIMP018SRMicrophoneSIG_GEN.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP018SRMicrophoneSIG_GEN.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         public virtual Boolean IsValid()
