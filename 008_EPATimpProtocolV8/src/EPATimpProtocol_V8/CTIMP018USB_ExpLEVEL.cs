@@ -309,11 +309,10 @@ namespace EPATimpProtocol_V8
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// The LED is written as a field padded to 3 characters, then the label is appended
-			// unpadded, so a reader expecting 129 label characters needs the label padded
-			// elsewhere.
+			// The LED is written as a field padded to 3 characters, then the label is padded
+			// with NULs to the 129 characters the reader expects.
 			payload += C1Packet.ConvertNumberToString(TIMP018USB_ExpLEVEL_LEVEL_LED, TIMP018USB_ExpLEVEL_LEVEL_LED_MaxParameterSize, (TIMP018USB_ExpLEVEL_LEVEL_LED.ToString()).Length);
-			payload += TIMP018USB_ExpLEVEL_LEVEL_LABEL;
+			payload += TIMP018USB_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP018USB_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
