@@ -431,9 +431,9 @@ namespace EPATimpProtocol_V8
 		{
 			// Appends to whatever payload already holds, in parameter-number order: model, then
 			// serial number, then board number.
-			payload += TIMP018USB_ExpUNIT_UNIT_MODEL;
-			payload += TIMP018USB_ExpUNIT_UNIT_SN;
-			payload += TIMP018USB_ExpUNIT_UNIT_PCB_NUMBER;
+			payload += TIMP018USB_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP018USB_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+			payload += TIMP018USB_ExpUNIT_UNIT_SN.PadRight((int)TIMP018USB_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+			payload += TIMP018USB_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP018USB_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
