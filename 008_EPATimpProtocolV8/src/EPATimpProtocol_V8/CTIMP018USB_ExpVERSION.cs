@@ -425,9 +425,9 @@ namespace EPATimpProtocol_V8
 		{
 			// Appends MDO, APP and FPGA to whatever the payload already holds, in parameter-number
 			// order.
-			payload += TIMP018USB_ExpVERSION_VERSION_MDO;
-			payload += TIMP018USB_ExpVERSION_VERSION_APP;
-			payload += TIMP018USB_ExpVERSION_VERSION_FPGA;
+			payload += TIMP018USB_ExpVERSION_VERSION_MDO.PadRight((int)TIMP018USB_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+			payload += TIMP018USB_ExpVERSION_VERSION_APP.PadRight((int)TIMP018USB_ExpVERSION_VERSION_APP_MaxParameterSize, '\0');
+			payload += TIMP018USB_ExpVERSION_VERSION_FPGA.PadRight((int)TIMP018USB_ExpVERSION_VERSION_FPGA_MaxParameterSize, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
