@@ -276,7 +276,11 @@ namespace EPATimpProtocol_V8 {
         /// The hash code.
         /// </returns>
         public override int GetHashCode() {
-            return base.GetHashCode();
+            int hash = this._TIMP018USB_Exp_RxINPUT_CHANNEL.TIMP018USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.GetHashCode();
+            hash = ((hash * 31) + this._TIMP018USB_Exp_RxINPUT_CHANNEL.ID.GetHashCode());
+            hash = ((hash * 31) + this._TIMP018USB_Exp_RxINPUT_CHANNEL.RmrLabel.GetHashCode());
+            hash = ((hash * 31) + this._TIMP018USB_Exp_RxINPUT_CHANNEL.RmrType.GetHashCode());
+            return hash;
         }
         
         /// <summary>
