@@ -718,9 +718,9 @@ namespace EPATimpProtocol_V8
       payload += C1Packet.ConvertNumberToString(TIMP018USB_Exp_RxLEVEL_LEVEL_MIN_GAIN,
         TIMP018USB_Exp_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize,
         TIMP018USB_Exp_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-      // The label is appended with its current length. SetEPACommandPayload always consumes 129
+      // The label is padded with NUL to 129 characters. SetEPACommandPayload always consumes 129
       // characters for it.
-      payload += TIMP018USB_Exp_RxLEVEL_LEVEL_LABEL;
+      payload += TIMP018USB_Exp_RxLEVEL_LEVEL_LABEL.PadRight((int)TIMP018USB_Exp_RxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
     }
 
     /// <summary>
