@@ -766,13 +766,13 @@ public class CTIMP018USB_Exp_TxLEVEL : INotifyPropertyChanged
     public virtual void GetEPACommandPayload(ref string payload)
     {
         // Each numeric field is written with its MaxParameterSize as the field width, in
-        // parameter-number order. The label is appended last with no padding here, so the reader
-        // depends on this order and on the label width of 129.
+        // parameter-number order. The label is appended last, padded with '\0' to its width of
+        // 129, so the reader depends on this order and on that width.
         payload += C1Packet.ConvertNumberToString(this.TIMP018USB_Exp_TxLEVEL_LEVEL_GAIN, TIMP018USB_Exp_TxLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP018USB_Exp_TxLEVEL_LEVEL_GAIN.ToString().Length);
         payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018USB_Exp_TxLEVEL_LEVEL_MUTE, TIMP018USB_Exp_TxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP018USB_Exp_TxLEVEL_LEVEL_MUTE.ToString().Length);
         payload += C1Packet.ConvertNumberToString(this.TIMP018USB_Exp_TxLEVEL_LEVEL_MAX_GAIN, TIMP018USB_Exp_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP018USB_Exp_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
         payload += C1Packet.ConvertNumberToString(this.TIMP018USB_Exp_TxLEVEL_LEVEL_MIN_GAIN, TIMP018USB_Exp_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP018USB_Exp_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-        payload += this.TIMP018USB_Exp_TxLEVEL_LEVEL_LABEL;
+        payload += this.TIMP018USB_Exp_TxLEVEL_LEVEL_LABEL.PadRight((int)TIMP018USB_Exp_TxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
     }
     /// <summary>
     /// SetEPACommandPayload - Set the data members of this instance based on a payload to the equivalent instance
