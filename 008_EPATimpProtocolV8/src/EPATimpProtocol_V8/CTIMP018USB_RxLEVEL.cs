@@ -553,8 +553,8 @@ namespace EPATimpProtocol_V8
             payload += C1Packet.ConvertNumberToString(this.TIMP018USB_RxLEVEL_LEVEL_MUTE, TIMP018USB_RxLEVEL_LEVEL_MUTE_MaxParameterSize, this.TIMP018USB_RxLEVEL_LEVEL_MUTE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP018USB_RxLEVEL_LEVEL_MAX_GAIN, TIMP018USB_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP018USB_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(this.TIMP018USB_RxLEVEL_LEVEL_MIN_GAIN, TIMP018USB_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP018USB_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended at its own length, not padded to 129 characters.
-            payload += this.TIMP018USB_RxLEVEL_LEVEL_LABEL;
+            // The label is padded with '\0' to 129 characters, matching the fixed-width read.
+            payload += this.TIMP018USB_RxLEVEL_LEVEL_LABEL.PadRight((int)TIMP018USB_RxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         // Populates the values of the class with the specified payload
