@@ -301,7 +301,7 @@ namespace EPATimpProtocol_V8
 		
 		public override int GetHashCode()
 		{
-		   return base.GetHashCode();
+		   return HashCode.Combine(_TIMP018USB_Tx.ID, _TIMP018USB_Tx.RmrLabel, _TIMP018USB_Tx.RmrType);
 		}
 
 		public virtual bool IsValid()
