@@ -497,12 +497,12 @@ public class CTIMP018USB_TxLEVEL : INotifyPropertyChanged
     public virtual void GetEPACommandPayload(ref string payload)
     {
         // Each numeric field is written padded to its MaxParameterSize so SetEPACommandPayload can
-        // read back at fixed offsets. The label is appended as is, without padding to 129.
+        // read back at fixed offsets. The label is padded with NUL characters to 129.
         payload += C1Packet.ConvertNumberToString(TIMP018USB_TxLEVEL_LEVEL_GAIN, TIMP018USB_TxLEVEL_LEVEL_GAIN_MaxParameterSize, TIMP018USB_TxLEVEL_LEVEL_GAIN.ToString().Length);
         payload += C1Packet.ConvertNumberToString(TIMP018USB_TxLEVEL_LEVEL_MUTE, TIMP018USB_TxLEVEL_LEVEL_MUTE_MaxParameterSize, TIMP018USB_TxLEVEL_LEVEL_MUTE.ToString().Length);
         payload += C1Packet.ConvertNumberToString(TIMP018USB_TxLEVEL_LEVEL_MAX_GAIN, TIMP018USB_TxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP018USB_TxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
         payload += C1Packet.ConvertNumberToString(TIMP018USB_TxLEVEL_LEVEL_MIN_GAIN, TIMP018USB_TxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP018USB_TxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-        payload += TIMP018USB_TxLEVEL_LEVEL_LABEL;
+        payload += TIMP018USB_TxLEVEL_LEVEL_LABEL.PadRight((int)TIMP018USB_TxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
     }
 
     public virtual void SetEPACommandPayload(string payload)
