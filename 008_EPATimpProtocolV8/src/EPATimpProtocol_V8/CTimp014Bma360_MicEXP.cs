@@ -365,7 +365,7 @@ namespace EPATimpProtocol_V8
         {
           // The fields are appended in the same order that SetEPACommandPayload reads them: serial
           // number first, then the disable flag in a field of width 3.
-          payload = payload + TIMP014Bma360_MicEXP_EXP_SN;
+          payload = payload + TIMP014Bma360_MicEXP_EXP_SN.PadRight((int)TIMP014Bma360_MicEXP_EXP_SN_MaxParameterSize, '\0');
           payload = payload + C1Packet.ConvertNumberToString(TIMP014Bma360_MicEXP_EXP_DISABLE, TIMP014Bma360_MicEXP_EXP_DISABLE_MaxParameterSize, TIMP014Bma360_MicEXP_EXP_DISABLE.ToString().Length);        }
 
         public virtual void SetEPACommandPayload(string payload)
