@@ -560,8 +560,8 @@ namespace EPATimpProtocol_V8
 			payload += C1Packet.ConvertNumberToString(TIMP017D20MicrophoneLEVEL_LEVEL_MAX_GAIN, TIMP017D20MicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017D20MicrophoneLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP017D20MicrophoneLEVEL_LEVEL_MIN_GAIN, TIMP017D20MicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017D20MicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(TIMP017D20MicrophoneLEVEL_LEVEL_MODE, TIMP017D20MicrophoneLEVEL_LEVEL_MODE_MaxParameterSize, TIMP017D20MicrophoneLEVEL_LEVEL_MODE.ToString().Length);
-            // The label is appended as it stands, after the five numeric fields.
-            payload += TIMP017D20MicrophoneLEVEL_LEVEL_LABEL;
+            // The label is appended after the five numeric fields, padded with NUL characters to its fixed width.
+            payload += TIMP017D20MicrophoneLEVEL_LEVEL_LABEL.PadRight((int)TIMP017D20MicrophoneLEVEL_LEVEL_LABEL_MaxParameterSize, '\x0');
         }
         
         /// <summary>
