@@ -751,7 +751,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public override int GetHashCode() 
         {
-            return (base.GetHashCode());
+            return (this._VERSION.ID.GetHashCode() ^ this._VERSION.VERSION_BXNL.GetHashCode() ^ this._VERSION.VERSION_MSG.GetHashCode());
         }
         /// <summary>
         /// check if the current values of this VERSION object are valid
