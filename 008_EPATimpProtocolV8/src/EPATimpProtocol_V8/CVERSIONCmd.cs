@@ -88,7 +88,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public override int GetHashCode() 
         {
-           return (base.GetHashCode());
+           return (this._VERSION.GetHashCode());
            
         }
         /// <summary>
