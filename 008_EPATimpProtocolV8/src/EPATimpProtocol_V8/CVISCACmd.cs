@@ -76,14 +76,13 @@ namespace EPATimpProtocol_V8
         }
         public override bool Equals(object other)
         {
-            // Equality depends only on the wrapped data, while GetHashCode below uses reference
-            // identity. Equal commands can therefore have different hash codes in hashed
-            // collections.
+            // Equality depends only on the wrapped data, and GetHashCode below is taken from the
+            // same wrapped data.
             return other is CVISCACmd && this._VISCA.Equals(((CVISCACmd)other)._VISCA);
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return HashCode.Combine(this._VISCA.ID, this._VISCA.VISCA_BXN, this._VISCA.VISCA_CMD, this._VISCA.VISCA_MSG);
         }
         /// <summary>
         /// This function always returns true.
