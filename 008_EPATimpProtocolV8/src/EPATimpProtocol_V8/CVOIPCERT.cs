@@ -704,7 +704,22 @@ namespace EPATimpProtocol_V8
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + this._VOIPCERT.VOIPCERT_BXNL.GetHashCode();
+				hash = hash * 31 + this._VOIPCERT.VOIPCERT_BXN.GetHashCode();
+				hash = hash * 31 + this._VOIPCERT.VOIPCERT_CMDL.GetHashCode();
+				hash = hash * 31 + this._VOIPCERT.VOIPCERT_CMD.GetHashCode();
+				hash = hash * 31 + this._VOIPCERT.VOIPCERT_PVL.GetHashCode();
+				hash = hash * 31 + this._VOIPCERT.VOIPCERT_PV.GetHashCode();
+				hash = hash * 31 + this._VOIPCERT.VOIPCERT_MSGL.GetHashCode();
+				hash = hash * 31 + this._VOIPCERT.VOIPCERT_MSG.GetHashCode();
+				hash = hash * 31 + this._VOIPCERT.ID.GetHashCode();
+				hash = hash * 31 + this._VOIPCERT.RmrLabel.GetHashCode();
+				hash = hash * 31 + this._VOIPCERT.RmrType.GetHashCode();
+				return hash;
+			}
 		}
 		/// <summary>
 		/// True if any one of the properties is valid.
