@@ -75,13 +75,12 @@ namespace EPATimpProtocol_V8
         }
         public override bool Equals(object other)
         {
-            // Equality compares the wrapped fields, but GetHashCode uses reference identity. Equal
-            // commands may hash differently.
+            // Equality and GetHashCode both rest on the wrapped object.
             return other is CVOIPCERTCmd && this._VOIPCERT.Equals(((CVOIPCERTCmd)other)._VOIPCERT);
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._VOIPCERT.GetHashCode();
         }
         /// <summary>
         /// This function always returns true.
