@@ -787,7 +787,20 @@ namespace EPATimpProtocol_V8
         /// <returns>int</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = (hash * 31) + _VPCF.VPCF_BXNL.GetHashCode();
+                hash = (hash * 31) + _VPCF.VPCF_BXN.GetHashCode();
+                hash = (hash * 31) + _VPCF.VPCF_PVL.GetHashCode();
+                hash = (hash * 31) + _VPCF.VPCF_PV.GetHashCode();
+                hash = (hash * 31) + _VPCF.VPCF_MSGL.GetHashCode();
+                hash = (hash * 31) + _VPCF.VPCF_MSG.GetHashCode();
+                hash = (hash * 31) + _VPCF.ID.GetHashCode();
+                hash = (hash * 31) + _VPCF.RmrLabel.GetHashCode();
+                hash = (hash * 31) + _VPCF.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
