@@ -156,12 +156,12 @@ namespace EPATimpProtocol_V8
         #region public and private methods
 
         /// <summary>
-        /// Overridden together with Equals. The value comes from the base implementation and does
-        /// not use any of the fields compared above.
+        /// Overridden together with Equals. The value comes from the ID field, which Equals also
+        /// compares, so equal objects give equal hash codes.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._VoipSettingsSYSTEM.ID.GetHashCode();
         }
 
         #endregion public and private methods
