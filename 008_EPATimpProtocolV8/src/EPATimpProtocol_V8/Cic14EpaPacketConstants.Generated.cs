@@ -312,7 +312,15 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP014D20MicrophoneINPUT_CHANNEL.TIMP014D20MicrophoneINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.GetHashCode();
+                hash = hash * 31 + _TIMP014D20MicrophoneINPUT_CHANNEL.ID.GetHashCode();
+                hash = hash * 31 + _TIMP014D20MicrophoneINPUT_CHANNEL.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP014D20MicrophoneINPUT_CHANNEL.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
