@@ -304,13 +304,13 @@ namespace EPATimpProtocol_V8
         }
 
         /// <summary>
-        /// Appends the label exactly as stored, with no padding to the 129-character field size
-        /// that SetEPACommandPayload reads.
+        /// Appends the label padded with '\0' to the 129-character field size that
+        /// SetEPACommandPayload reads.
         /// </summary>
         virtual public void GetEPACommandPayload(ref string payload)
         {
             // Write out all fields
-            payload += TIMP013GPIO_Exp_OutputLEVEL_LEVEL_LABEL;
+            payload += TIMP013GPIO_Exp_OutputLEVEL_LEVEL_LABEL.PadRight((int)TIMP013GPIO_Exp_OutputLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         virtual public void SetEPACommandPayload(string payload)
