@@ -416,10 +416,10 @@ namespace EPATimpProtocol_V8 {
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Mute is written into a 3-character slot (its MaxParameterSize) and the label is
-            // appended without padding, so this output is not guaranteed to match the fixed
-            // 129-character window that SetEPACommandPayload reads back.
+            // padded with NULs to the fixed 129-character window that SetEPACommandPayload reads
+            // back.
             payload += C1Pkt.ConvertNumberToString(this.TIMP013Dante_TxLEVEL_LEVEL_MUTE, CTIMP013Dante_TxLEVEL.TIMP013Dante_TxLEVEL_LEVEL_MUTE_MaxParameterSize, (this.TIMP013Dante_TxLEVEL_LEVEL_MUTE.ToString().Length));
-            payload += this.TIMP013Dante_TxLEVEL_LEVEL_LABEL;
+            payload += this.TIMP013Dante_TxLEVEL_LEVEL_LABEL.PadRight((int)CTIMP013Dante_TxLEVEL.TIMP013Dante_TxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
