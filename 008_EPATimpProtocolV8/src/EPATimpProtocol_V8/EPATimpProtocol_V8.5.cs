@@ -543,9 +543,9 @@ public virtual void GetEPAPayloadLength(ref string payloadLength)
 
 public virtual void GetEPACommandPayload(ref string payload)
 {
-    // Appends the label as is, with no padding to the 129-character field width that
+    // Appends the label padded with NUL characters to the 129-character field width that
     // SetEPACommandPayload expects when reading.
-    payload = payload + TIMP014PLink_OutLEVEL_LEVEL_LABEL;
+    payload = payload + TIMP014PLink_OutLEVEL_LEVEL_LABEL.PadRight(129, '\0');
 }
 public virtual void SetEPACommandPayload(string payload)
 {
