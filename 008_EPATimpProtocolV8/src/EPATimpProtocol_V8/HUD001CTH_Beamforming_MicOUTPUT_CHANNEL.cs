@@ -271,7 +271,15 @@ public string RmrType
 
 		public override int GetHashCode()
 		{
-		    return base.GetHashCode();
+		    unchecked
+		    {
+		        int hash = 17;
+		        hash = hash * 31 + _HUD001CTH_Beamforming_MicOUTPUT_CHANNEL.HUD001CTH_Beamforming_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER.GetHashCode();
+		        hash = hash * 31 + _HUD001CTH_Beamforming_MicOUTPUT_CHANNEL.ID.GetHashCode();
+		        hash = hash * 31 + _HUD001CTH_Beamforming_MicOUTPUT_CHANNEL.RmrLabel.GetHashCode();
+		        hash = hash * 31 + _HUD001CTH_Beamforming_MicOUTPUT_CHANNEL.RmrType.GetHashCode();
+		        return hash;
+		    }
 		}
         public virtual bool IsValid()
         {
