@@ -271,7 +271,14 @@ public string RmrType
 
 		public override int GetHashCode()
 		{
-		    return base.GetHashCode();
+		    unchecked
+		    {
+		        int hash = _HUD001CTH_Beamforming_MicREFGAIN.HUD001CTH_Beamforming_MicREFGAIN_REFGAIN_GAIN.GetHashCode();
+		        hash = hash * 31 + _HUD001CTH_Beamforming_MicREFGAIN.ID.GetHashCode();
+		        hash = hash * 31 + _HUD001CTH_Beamforming_MicREFGAIN.RmrLabel.GetHashCode();
+		        hash = hash * 31 + _HUD001CTH_Beamforming_MicREFGAIN.RmrType.GetHashCode();
+		        return hash;
+		    }
 		}
         public virtual bool IsValid()
         {
