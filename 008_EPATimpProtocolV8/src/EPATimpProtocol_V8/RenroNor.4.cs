@@ -794,7 +794,7 @@ namespace EPATimpProtocol_V8
             // SetEPACommandPayload reads back.
             payload += C1Packet.ConvertNumberToString(TIMP018GPIOPIN_PIN_MODE, TIMP018GPIOPIN_PIN_MODE_MaxParameterSize, (TIMP018GPIOPIN_PIN_MODE).ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP018GPIOPIN_PIN_STATE, TIMP018GPIOPIN_PIN_STATE_MaxParameterSize, (TIMP018GPIOPIN_PIN_STATE).ToString().Length);
-            payload += TIMP018GPIOPIN_PIN_LABEL;
+            payload += TIMP018GPIOPIN_PIN_LABEL.PadRight((int)TIMP018GPIOPIN_PIN_LABEL_MaxParameterSize, '\0');
         }
         public virtual void SetEPACommandPayload(string payload)
         {
