@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using PelreTix;
@@ -770,12 +771,12 @@ namespace EPATimpProtocol_V8
             GetEPAConfigString(configBeginning, ref configString);
         }
         /// <summary>
-        /// The frequency is formatted with the current culture, as string.Format does by default.
-        /// Its decimal separator therefore depends on the culture of the running thread.
+        /// The frequency is formatted with the invariant culture.
+        /// Its decimal separator is therefore always a point, whatever the culture of the running thread.
         /// </summary>
         public virtual void GetEPAConfigString(String configBeginning, [In, Out] ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)21, (UInt16)1, FBE_NODE_1_FCY);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)21, (UInt16)1, FBE_NODE_1_FCY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)21, (UInt16)2, FBE_NODE_1_Q);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)21, (UInt16)3, FBE_NODE_1_DEPTH);
         }
@@ -796,7 +797,7 @@ namespace EPATimpProtocol_V8
                 switch (parameterNumber)
                 {
                     case (uint)1:
-                        macrostring = string.Format("{0},{1}", prefix, FBE_NODE_1_FCY);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, FBE_NODE_1_FCY);
                         break;
                     case (uint)2:
                         macrostring = string.Format("{0},{1}", prefix, FBE_NODE_1_Q);
