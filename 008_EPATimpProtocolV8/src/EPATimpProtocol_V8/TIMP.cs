@@ -349,9 +349,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += TIMP017Beamforming_MicUNIT_UNIT_MODEL;
-            payload += TIMP017Beamforming_MicUNIT_UNIT_SN;
-            payload += TIMP017Beamforming_MicUNIT_UNIT_PCB_NUMBER;
+            payload += TIMP017Beamforming_MicUNIT_UNIT_MODEL.PadRight(32, '\0');
+            payload += TIMP017Beamforming_MicUNIT_UNIT_SN.PadRight(32, '\0');
+            payload += TIMP017Beamforming_MicUNIT_UNIT_PCB_NUMBER.PadRight(32, '\0');
         }
         
         /// <summary>
@@ -827,9 +827,9 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += TIMP017Beamforming_MicVERSION_VERSION_MDO;
-            payload += TIMP017Beamforming_MicVERSION_VERSION_APP;
-            payload += TIMP017Beamforming_MicVERSION_VERSION_FPGA;
+            payload += TIMP017Beamforming_MicVERSION_VERSION_MDO.PadRight(128, '\0');
+            payload += TIMP017Beamforming_MicVERSION_VERSION_APP.PadRight(128, '\0');
+            payload += TIMP017Beamforming_MicVERSION_VERSION_FPGA.PadRight(128, '\0');
         }
         
         /// <summary>
