@@ -213,8 +213,7 @@ namespace EPATimpProtocol_V8
         }
 
 		/// <summary>
-		/// Compares field by field, but GetHashCode below uses the reference hash, so two equal
-		/// instances can hash differently in dictionaries and sets.
+		/// Compares field by field; GetHashCode below hashes the same fields.
 		/// </summary>
 		public override bool Equals(Object other)
 		{
@@ -229,7 +228,15 @@ namespace EPATimpProtocol_V8
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _TIMP013Bma360_MicAGC_ALC.TIMP013Bma360_MicAGC_ALC_AGC_ALC_MODE.GetHashCode();
+				hash = hash * 31 + _TIMP013Bma360_MicAGC_ALC.ID.GetHashCode();
+				hash = hash * 31 + _TIMP013Bma360_MicAGC_ALC.RmrLabel.GetHashCode();
+				hash = hash * 31 + _TIMP013Bma360_MicAGC_ALC.RmrType.GetHashCode();
+				return hash;
+			}
 		}
 		
 		/// <summary>
