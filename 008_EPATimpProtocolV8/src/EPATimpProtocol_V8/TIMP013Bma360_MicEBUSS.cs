@@ -268,7 +268,15 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP013Bma360_MicEBUSS.TIMP013Bma360_MicEBUSS_EBUSS_CHAN.GetHashCode();
+                hash = hash * 31 + _TIMP013Bma360_MicEBUSS.ID.GetHashCode();
+                hash = hash * 31 + _TIMP013Bma360_MicEBUSS.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP013Bma360_MicEBUSS.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         public virtual Boolean IsValid()
