@@ -429,7 +429,17 @@ namespace EPATimpProtocol_V8
 
         public override int GetHashCode()
         {
-            return base.GetHashCode ();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_16.FBE_NODE_16_FCY.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_16.FBE_NODE_16_Q.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_16.FBE_NODE_16_DEPTH.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_16.ID.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_16.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP013ProcessingFBE_NODE_16.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
