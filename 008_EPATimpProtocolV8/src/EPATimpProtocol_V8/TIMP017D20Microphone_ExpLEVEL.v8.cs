@@ -295,9 +295,8 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP017D20Microphone_ExpLEVEL_LEVEL_LED, TIMP017D20Microphone_ExpLEVEL_LEVEL_LED_MaxParameterSize, TIMP017D20Microphone_ExpLEVEL_LEVEL_LED.ToString().Length);
-            // The label is appended unpadded, so the payload can be shorter than 132 characters,
-            // while SetEPACommandPayload expects exactly 129 characters here.
-            payload += TIMP017D20Microphone_ExpLEVEL_LEVEL_LABEL;
+            // The label is padded with NUL to the 129 characters that SetEPACommandPayload expects here.
+            payload += TIMP017D20Microphone_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP017D20Microphone_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
