@@ -448,11 +448,11 @@ namespace EPATimpProtocol_V8
         //General calls for reading and writing payloaded messages
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Appends to whatever the caller passes in. The three strings go in as stored, in
-            // model, serial, PCB order.
-            payload += this.TIMP017USB_ExpUNIT_UNIT_MODEL;
-            payload += this.TIMP017USB_ExpUNIT_UNIT_SN;
-            payload += this.TIMP017USB_ExpUNIT_UNIT_PCB_NUMBER;
+            // Appends to whatever the caller passes in. The three strings go in NUL-padded to 32
+            // characters each, in model, serial, PCB order.
+            payload += this.TIMP017USB_ExpUNIT_UNIT_MODEL.PadRight(32, '\0');
+            payload += this.TIMP017USB_ExpUNIT_UNIT_SN.PadRight(32, '\0');
+            payload += this.TIMP017USB_ExpUNIT_UNIT_PCB_NUMBER.PadRight(32, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
@@ -990,11 +990,11 @@ namespace EPATimpProtocol_V8
         //General calls for reading and writing payloaded messages
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // Appends to the caller's string in MDO, APP, FPGA order, using the stored values as
-            // they are.
-            payload += this.TIMP017USB_ExpVERSION_VERSION_MDO;
-            payload += this.TIMP017USB_ExpVERSION_VERSION_APP;
-            payload += this.TIMP017USB_ExpVERSION_VERSION_FPGA;
+            // Appends to the caller's string in MDO, APP, FPGA order, using the stored values
+            // NUL-padded to 128 characters each.
+            payload += this.TIMP017USB_ExpVERSION_VERSION_MDO.PadRight(128, '\0');
+            payload += this.TIMP017USB_ExpVERSION_VERSION_APP.PadRight(128, '\0');
+            payload += this.TIMP017USB_ExpVERSION_VERSION_FPGA.PadRight(128, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
