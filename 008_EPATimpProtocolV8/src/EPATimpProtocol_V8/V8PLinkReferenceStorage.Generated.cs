@@ -233,7 +233,13 @@ namespace EPATimpProtocol_V8
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _TIMP014PLinkReference.ID.GetHashCode();
+                hash = hash * 31 + _TIMP014PLinkReference.RmrLabel.GetHashCode();
+                hash = hash * 31 + _TIMP014PLinkReference.RmrType.GetHashCode();
+                return hash;
+            }
         }
         /// <summary>
         /// Compare fields to field validity criteria and report validity..
