@@ -185,7 +185,15 @@ namespace EPATimpProtocol_V8
 
         override public int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = (hash * 31) + _TIMP014USB_Exp_RxINPUT_CHANNEL.TIMP014USB_Exp_RxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER.GetHashCode();
+                hash = (hash * 31) + _TIMP014USB_Exp_RxINPUT_CHANNEL.ID.GetHashCode();
+                hash = (hash * 31) + _TIMP014USB_Exp_RxINPUT_CHANNEL.RmrLabel.GetHashCode();
+                hash = (hash * 31) + _TIMP014USB_Exp_RxINPUT_CHANNEL.RmrType.GetHashCode();
+                return hash;
+            }
         }
 
         virtual public bool IsValid()
