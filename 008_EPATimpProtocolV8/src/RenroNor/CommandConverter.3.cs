@@ -449,7 +449,7 @@ namespace RenroNor
             }
             else
             {
-                return false;
+                return true;
             }
 
             return true;
@@ -580,6 +580,7 @@ namespace RenroNor
                         }
                         // Allocate byte array for total bytes
                         _SavedLiveValuesFile.BinaryBlobData = new byte[total];
+                        _SavedLiveValuesFile.BinaryBlobDataLength = (uint)total;
 
                         // Copy each byte into the final array
                         int index = 0;
