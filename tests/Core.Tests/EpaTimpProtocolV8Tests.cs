@@ -211,6 +211,16 @@ namespace Core.Tests
             Assert.True(accepted.SuccessStatus);
             Assert.Equal("admin", accepted.Connection.UserName);
             Assert.Equal("secret", accepted.Connection.Password);
+
+            // The unit's answer to the group's filter edit lands on the group of the active preset,
+            // not on the same-named group of the inactive preset listed before it.
+            CConfig[] presets = { new CAudioConfiguration { ID = 3, Name = "Preset 1" }, new CAudioConfiguration { ID = 4, Name = "Preset 2", IsActive = true } };
+            var presetProject = new CKernel { Name = "Project", PhysicalRooms = new[] { new CPhysicalRoom { ID = 1, Subrooms = new[] { new CSubroom { ID = 2, IsActive = true, Configurations = presets } } } } };
+            presetProject.SetLocationNodes(new CIDNode[0]);
+            Assert.All(presets, p => Assert.True(p.SetRoomObjectByParent(p.RoomLocationID, new CGroup { Name = "Mics", Type = (uint)EDataType.eChannelMicrophone })));
+            translator.Kernel = presetProject;
+            Assert.True(translator.ConvertFromEpa(null, new CommPacketStruct(frame.GetDataStream()) { Status = 1 }.GetDataStream(), out ICmd edited, out _));
+            Assert.Equal(presets[1].Groups[0].RoomLocationID, Assert.IsType<CPeqFilterCmd>(edited).RoomLocationID);
         }
 
         [Fact]

@@ -169,9 +169,8 @@ namespace RenroNor
 
 			if (groupNameIncluded)
 			{
-				// The group location is found by name across every subroom and configuration,
-				// active or not. This search is wider than the active-only one used for the
-				// numbering.
+				// The group location is found by name in active subrooms and configurations only,
+				// like the search used for the numbering.
 				robj.RoomLocationID = GetLocationIDFromGroupName(eobj.FILTER.FILTER_GN);
 				robj.GroupName = eobj.FILTER.FILTER_GN;
 			}
@@ -496,6 +495,7 @@ namespace RenroNor
 			{
 				foreach (var cfg in sr.Configurations)
 				{
+					if (!sr.IsActive || !cfg.IsActive) continue;
 					var grpFound = (CGroup)cfg.Groups.FirstOrDefault(x => x.Name == name);
 					if (grpFound != null)
 					{
