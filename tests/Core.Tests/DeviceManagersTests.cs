@@ -512,13 +512,12 @@ namespace Core.Tests
         [Fact]
         public void ReadsTimpUnitsLiveStackValues()
         {
-            // The Timp handler's translator, which fills its property map in the background (the
-            // handler makes it long before a unit's live values arrive).
+            // The Timp handler's translator, which fills its property map in its constructor.
             var translator = new RenroNor.EPAT2RoomR();
             using var manager = new BusinessModels.BusinessManager(true);
             Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Timp, new CVersion { Major = 8 }));
             CSubroom room = manager.KrnlManager.GetKernel().PhysicalRooms[0].Subrooms[0];
-            // the map is published once filled (over a second here)
+            // the map is in place once the constructor returns
             var common = (RenroNor.EPPT2RoomRCommon)typeof(RenroNor.EPAT2RoomR).GetField("_Common", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(translator)!;
             for (int i = 0; i < 100 && common.PropertyMap == null; i++) Thread.Sleep(100);
             translator.Kernel = manager.KrnlManager.GetKernel();

@@ -131,8 +131,8 @@ namespace Core.Tests
         }
 
         /// <summary>
-        /// Waits until the translator has filled its property map, which it does in the background
-        /// (the handler makes it long before a unit answers): the stack's safety mute converts only then.
+        /// Waits until the translator's property map is in place (its constructor fills it): the
+        /// stack's safety mute converts only then.
         /// </summary>
         internal static void AwaitPropertyMap(EPAT2RoomR translator)
         {
@@ -173,7 +173,7 @@ namespace Core.Tests
                 ObjectData = -6m,
             };
 
-            // The constructor fills the property map in the background: the first conversions may come too early.
+            // The constructor has filled the property map, so the first conversion goes through.
             List<byte[]> packets = null;
             var clock = Stopwatch.StartNew();
             while (!translator.ConvertToEPA(gain, out packets, null, out _) && clock.ElapsedMilliseconds < 10000)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Threading;
 using DmsProtocol_V1;
 using Common;
 using RenroNor;
@@ -49,10 +48,9 @@ namespace RenroNor
         #endregion
         public EPAT2RoomR()
         {
-            // The property map is filled on a thread-pool thread while the converters below
-            // already hold the same instance, so they can see it before InitPropertyMapDictionary
-            // has finished; nothing here waits for it.
-            ThreadPool.QueueUserWorkItem(InitPropertyMap);
+            // The property map is filled before the converters below receive the same instance,
+            // so they never see it before InitPropertyMapDictionary has finished.
+            InitPropertyMap(null);
             _CommandConverter = new CommandConverter(_Common, _PropertyMap);
             _RoomrConverter = new RoomRConverter(_Common, _CommandConverter, _PropertyMap);
             // Progress is relayed through RoomrConverter_Progress so subscribers attach to this
