@@ -273,7 +273,7 @@ namespace RenroNor
             _ObjectToBlockNumberMapping.Add(EptMapping, 2);
             EptMapping = new Tuple<EDataType, EDataType>(EDataType.ePT_BML_MAC, EDataType.ePT_BMA2_MIC);
             _ObjectToBlockNumberMapping.Add(EptMapping, 7);
-            EptMapping = new Tuple<EDataType, EDataType>(EDataType.ePT_BEAMFORMING_MIC, EDataType.ePT_BEAMFORMING_MIC);
+            EptMapping = new Tuple<EDataType, EDataType>(EDataType.ePT_BEAMFORMING_MIC, EDataType.ePT_BMA2_MIC);
             _ObjectToBlockNumberMapping.Add(EptMapping, 7);
             EptMapping = new Tuple<EDataType, EDataType>(EDataType.ePT_FILTER, EDataType.ePT_BMA2_MIC);
             _ObjectToBlockNumberMapping.Add(EptMapping, 14);
