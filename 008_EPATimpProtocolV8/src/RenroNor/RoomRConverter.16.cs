@@ -150,6 +150,11 @@ internal partial class RoomRConverter
         if (outputNodes[outputNodes.Length - 1].Type != (uint)EDataType.VIRTUALREFERENCE)
         {
             outChan = GetChannelFromActiveConfig(outLocID, out var outConfigLocID);
+            if (inChan == null || outChan == null)
+            {
+                E2RCommon.LogAndThrow(C1Logger.ELogLevels.Critical, $@"Found invalid row: {row}", false);
+                return success;
+            }
             var point = new CCrosspoint
             {
                 Attenuation = Convert.ToDecimal(vals[5]),
@@ -198,8 +203,8 @@ internal partial class RoomRConverter
     }
 
     /// <summary>
-    /// When several subrooms or configurations are active, the last active one visited wins for
-    /// both the channel and the out id.
+    /// When several subrooms or configurations are active, the last active one visited that holds
+    /// the channel wins for both the channel and the out id.
     /// </summary>
     private CChannelBase GetChannelFromActiveConfig(CLocationID inLocID, out CLocationID inConfigLocID)
     {
@@ -216,10 +221,13 @@ internal partial class RoomRConverter
                 if (!config.IsActive)
                     continue;
 
+                // The out id is set only where the channel is found, so it stays null when the
+                // result is null.
+                var found = config.GetObject(inLocID) as CChannelBase;
+                if (found == null)
+                    continue;
+                value = found;
                 inConfigLocID = config.RoomLocationID;
-                // The out id is set even when the channel is not found there, so it can be
-                // non-null while the result is null.
-                value = config.GetObject(inLocID) as CChannelBase;
             }
         }
         return value;
