@@ -92,6 +92,8 @@ namespace RenroNor
                 // duplicate names.
                 if (!_USBDevs.ContainsKey(box.RmrLabel)) { _USBDevs.Add(box.RmrLabel, new List<DataModel.CTIMP013USB_Exp>()); }
                 _USBDevs[box.RmrLabel].AddRange(usbDevs);
+
+                if (!isOk) { break; }
             }
 
             // Log progress if no errors have occurred
@@ -229,6 +231,7 @@ namespace RenroNor
                     BoxDevDANTE = GetBoxDevDante(item)
                     // We don't support TCP connections right now, so don't worry about filling it in
                 };
+                box.BoxDevUNIT.BoxDevUNIT_UNIT_MODEL = GetEPABoxModelFromDms(60006);
 
                 // Get bluetooth props
                 isOk = ParseBluetoothDeviceProps(item.BluetoothDeviceProps, ref btDevs);
@@ -336,6 +339,7 @@ namespace RenroNor
                     BoxDevDANTE = GetBoxDevDante(item)
                     // We don't support TCP connections right now, so don't worry about filling it in
                 };
+                box.BoxDevUNIT.BoxDevUNIT_UNIT_MODEL = GetEPABoxModelFromDms(60005);
 
                 // Get bluetooth props
                 isOk = ParseBluetoothDeviceProps(item.BluetoothDeviceProps, ref btDevs);
@@ -423,6 +427,7 @@ namespace RenroNor
                     BoxDevDANTE = GetBoxDevDante(item)
                     // We don't support TCP connections right now, so don't worry about filling it in
                 };
+                box.BoxDevUNIT.BoxDevUNIT_UNIT_MODEL = GetEPABoxModelFromDms(60013);
 
                 // Get bluetooth props
                 isOk = ParseBluetoothDeviceProps(item.BluetoothDeviceProps, ref btDevs);
