@@ -124,6 +124,7 @@ namespace RenroNor
                 }
 
                 //EPA Timp devices
+                var previousOk = sucess;
                 sucess = ParseBluetoothDeviceProps(robj.BluetoothDeviceProps, ref btDevs);
                 // Each child parser runs only if every earlier one returned true. After the first
                 // failure, the remaining device kinds for this unit are skipped and their lists
@@ -137,6 +138,7 @@ namespace RenroNor
 
                 //1.28a support
                 if (sucess) sucess = ParseVoipPhones(robj);
+                sucess = sucess && previousOk;
 
                 //Custom events destination: listen port, multicast address, destination port
                 _CustomEventDestination = $"{robj.DanteCustEvtListenPort},{robj.DanteCustEvtMulticastIPAddress},{robj.DanteCustEvtDestinationPort}{Environment.NewLine}";
@@ -238,6 +240,7 @@ namespace RenroNor
                 }
 
                 //EPA Timp devices
+                var previousOk = sucess;
                 sucess = ParseBluetoothDeviceProps(timpDev.BluetoothDeviceProps, ref btDevs);
                 // Each parser runs only if all earlier ones succeeded. A failure leaves the
                 // remaining child lists of this unit empty.
@@ -250,6 +253,7 @@ namespace RenroNor
 
                 //1.28a support
                 if (sucess) sucess = ParseVoipPhones(timpDev);
+                sucess = sucess && previousOk;
 
                 // The unit and its child devices are added even when sucess is false.
                 _BoxDevs.Add(boxdev);
