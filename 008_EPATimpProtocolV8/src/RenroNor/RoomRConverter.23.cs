@@ -17,9 +17,10 @@ namespace RenroNor
         /// <returns>A value indicating success</returns>
         private bool ParseTimp128VTDDeviceProps()
         {
-            // Only the last unit's parse chain decides this result. Each unit overwrites it, so a
-            // failure on an earlier unit is not reported if a later unit succeeds.
+            // Each unit's parse chain overwrites this result, which is then combined with the
+            // results of the earlier units, so a failure on any unit is reported.
             var bRet = true;
+            var bAllUnits = true;
             foreach (var deviceProp in Kernel.DeviceProperties.Timp128VTDDeviceProps)
             {
                 // The accessory lists are local to each unit. The unit's parsed accessories are
@@ -112,6 +113,9 @@ namespace RenroNor
                     bRet = ParseVoipPhones(deviceProp);
                 }
                 
+                bAllUnits &= bRet;
+                bRet = bAllUnits;
+
                 // Always set the Custom Event Destination, it might be blank
                 _CustomEventDestination = $"{deviceProp.DanteCustEvtListenPort},{deviceProp.DanteCustEvtMulticastIPAddress},{deviceProp.DanteCustEvtDestinationPort}{Environment.NewLine}";
                 
@@ -153,9 +157,10 @@ namespace RenroNor
         /// </summary>
         private bool ParseTimp128VTDeviceProps()
         {
-            // As above, each unit overwrites this result, so only the last unit's chain is
-            // returned.
+            // As above, each unit overwrites this result, which is then combined with the
+            // results of the earlier units.
             var bRet = true;
+            var bAllUnits = true;
             foreach (var deviceProp in Kernel.DeviceProperties.Timp128VTDeviceProps)
             {
                 List<CHUD001Bluetooth_Exp> tmpBTDevices = new();
@@ -239,6 +244,9 @@ namespace RenroNor
                     bRet = ParseVoipPhones(deviceProp);
                 }
 
+                bAllUnits &= bRet;
+                bRet = bAllUnits;
+
                 // The unit is committed whether or not its parse chain succeeded.
                 _BoxDevs.Add(boxDev);
                 _BTDevs.AddRange(tmpBTDevices);
@@ -275,8 +283,9 @@ namespace RenroNor
         /// <returns>A value indicating success</returns>
         private bool ParseTimp48TDeviceProps()
         {
-            // Each unit overwrites this result, so the return value reflects only the last unit.
+            // Each unit overwrites this result, which is then combined with the earlier units.
             var bRet = true;
+            var bAllUnits = true;
             foreach (var dentalDeviceProp in Kernel.DeviceProperties.Timp48TDeviceProps)
             {
                 List<CHUD001Bluetooth_Exp> tmpBTDevices = new();
@@ -349,6 +358,9 @@ namespace RenroNor
                     bRet = ParseUsbExpDeviceProps(dentalDeviceProp.USBExpanderDeviceProps, ref tmpUSBDevices);
                 }
 
+                bAllUnits &= bRet;
+                bRet = bAllUnits;
+
                 // The unit is added even if one of its accessory parses failed.
                 _BoxDevs.Add(boxDev);
                 _BTDevs.AddRange(tmpBTDevices);
@@ -385,8 +397,9 @@ namespace RenroNor
         /// <returns>A value indicating success</returns>
         private bool ParseTimp48VDeviceProps()
         {
-            // Only the last unit's parse chain determines the returned value.
+            // Every unit's parse chain contributes to the returned value.
             var bRet = true;
+            var bAllUnits = true;
             foreach (var deviceProp in Kernel.DeviceProperties.Timp48VDeviceProps)
             {
                 List<CHUD001Bluetooth_Exp> tmpBTDevices = new();
@@ -470,6 +483,9 @@ namespace RenroNor
                     // Phones are parsed only after every accessory parse succeeded.
                     bRet = ParseVoipPhones(deviceProp);
                 }
+
+                bAllUnits &= bRet;
+                bRet = bAllUnits;
 
                 // The unit and whatever accessories were parsed are committed regardless of the
                 // result.
