@@ -274,8 +274,9 @@ namespace RenroNor
         // option 12 command here, but still counts toward the default state mask.
         if (!_DividerGPIOAssignment.ContainsKey(divider.ObjectIndex))
         {
-          // Every divider is given number 1, so all option 12 commands in a room carry V1 = "1".
-          var divNum = (uint)1;
+          // Dividers are numbered from 1 in their sorted chain order, and option 12 carries that
+          // number in V1.
+          var divNum = (uint)(orderedDividers.IndexOf(divider) + 1);
           var gpioObj = Kernel!.DeviceProperties.GetObject(divider.GPIOLocationID!) as CGPIOPin;
 
           //command: ROOM
@@ -385,10 +386,9 @@ namespace RenroNor
         }
         else
         {
-          // This needs at least one divider already in the result. If no divider has a single left
-          // subroom, this fails on the first pass. If no remaining divider links to the last one's
-          // right side, the loop never ends.
-          var lastRoom = ret[^1].RightSubroomLocationID;
+          // With no divider yet in the result, the first remaining divider's left side is used. If
+          // no remaining divider links to it, the first remaining divider is taken next.
+          var lastRoom = ret.Count > 0 ? ret[^1].RightSubroomLocationID : remaining[0].LeftSubroomLocationID;
 
           foreach (var rightSub in lastRoom)
           {
@@ -400,6 +400,12 @@ namespace RenroNor
               remaining.Remove(wall);
               break;
             }
+          }
+
+          if (wall == null)
+          {
+            ret.Add(remaining[0]);
+            remaining.RemoveAt(0);
           }
         }
       }
