@@ -309,6 +309,8 @@ namespace Core.Tests
             Assert.Equal("127.0.0.2", lan.IPAddress);
             Assert.Equal("255.0.0.0", lan.SubnetMask);
             Assert.Equal("127.0.0.1", lan.Gateway);
+            // an empty cell (the VoIP port has no MAC of its own) leaves the cells after it in their columns
+            Assert.Equal(("127.0.0.3", "255.0.0.0"), (units[0].EthernetValues[2].IPAddress, units[0].EthernetValues[2].SubnetMask));
             Assert.Equal(0, units[0].EthernetValues[3].LinkStatus);
         }
 

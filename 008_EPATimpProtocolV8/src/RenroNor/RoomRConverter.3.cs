@@ -219,8 +219,8 @@ namespace RenroNor
     }
 
     /// <summary>
-    /// The header and the row are split with empty entries removed, so a column is matched to its
-    /// header by position among the non-empty cells only.
+    /// The header and the row are split with empty entries kept, so a column is matched to its
+    /// header by its position in the row.
     /// </summary>
     private bool ConvertNetworkLine(string devName, string header, string row)
     {
@@ -230,8 +230,8 @@ namespace RenroNor
       string[] strArray1 = header.Split(new char[1]
       {
         ','
-      }, StringSplitOptions.RemoveEmptyEntries);
-      string[] strArray2 = row.Split(new char[1]{ ',' }, StringSplitOptions.RemoveEmptyEntries);
+      }, StringSplitOptions.None);
+      string[] strArray2 = row.Split(new char[1]{ ',' }, StringSplitOptions.None);
       DmsProtocol_V1.CVTableDevice vtableDevice = this.VTable.VTableDevice.Where<DmsProtocol_V1.CVTableDevice>((Func<DmsProtocol_V1.CVTableDevice, bool>) (x => x.Name == devName)).FirstOrDefault<DmsProtocol_V1.CVTableDevice>();
       DmsProtocol_V1.CEthernetValues ethernetValues = (DmsProtocol_V1.CEthernetValues) null;
       // The first cell names the interface, and each interface has a fixed slot: ETHERNET 0, USB
