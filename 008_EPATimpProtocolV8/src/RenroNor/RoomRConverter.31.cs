@@ -246,8 +246,7 @@ namespace RenroNor
         }
         /// <summary>
         /// Builds matrix crosspoint records for one config. Every crosspoint resolves its endpoints
-        /// through Kernel.PhysicalRooms[0], so only the first physical room is consulted, whatever
-        /// room is passed in.
+        /// through the room passed in.
         /// </summary>
         private bool ParseCrosspoints(CPhysicalRoom room, string configName, CCrosspoint[] crosspoints)
         {
@@ -268,7 +267,7 @@ namespace RenroNor
                     // An input that is neither a channel nor a group leaves MTX_IG unset. In that
                     // case the length calculation below throws for a null name, and the crosspoint
                     // is dropped as a failure.
-                    var sourceObj = Kernel.PhysicalRooms[0].GetRoomObject(dmsCrosspoint.InputRoomLocationID);
+                    var sourceObj = room.GetRoomObject(dmsCrosspoint.InputRoomLocationID);
                     if (sourceObj is CChannelBase cbI)
                     {
                         timpCrosspoint.MTX_IG = cbI.Name;
@@ -279,7 +278,7 @@ namespace RenroNor
                     }
                     timpCrosspoint.MTX_EPTO = E2RCommon.GetEPAEndPointTypeFromDms(dmsCrosspoint.OutputRoomLocationID.IDNode[dmsCrosspoint.OutputRoomLocationID.IDNode.Length - 1].Type);
                     timpCrosspoint.MTX_EPNO = E2RCommon.GetSepnFromRoomLocationID(dmsCrosspoint.OutputRoomLocationID, Kernel, VTable);
-                    var destObj = Kernel.PhysicalRooms[0].GetRoomObject(dmsCrosspoint.OutputRoomLocationID);
+                    var destObj = room.GetRoomObject(dmsCrosspoint.OutputRoomLocationID);
                     if(destObj is CChannelBase cbO)
                     {
                         timpCrosspoint.MTX_OG = cbO.Name;
