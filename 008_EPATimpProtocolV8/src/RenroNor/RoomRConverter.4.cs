@@ -228,8 +228,8 @@ namespace RenroNor
                 // A value of "9600" is looked up as the member name "Baud_9600", and that member's
                 // integer value replaces the text.
                 string str = "Baud_" + val;
-                Enum.TryParse(typeof(EBaudRate), str, out var parseRes);
-                retval = $"{(Int32)(EBaudRate)parseRes}";
+                if (Enum.TryParse(typeof(EBaudRate), str, out var parseRes))
+                    retval = $"{(Int32)(EBaudRate)parseRes}";
             }
 
             return retval;
