@@ -20,7 +20,7 @@ namespace RenroNor
 		)
 		{
 			CLocationID ret = null;
-			var props = dev as CTimp128VTDeviceProps;
+			var props = dev as CTimp128SRDeviceProps;
 
 			switch (key.Item1.Item1 /* Group 1*/)
 			{
