@@ -320,7 +320,7 @@ public class CDisconnect : IRCommand, IRRoomRObj, INotifyPropertyChanged
 			}
 		}
 		
-		foreach (XElement node in rootNode.Nodes()) 
+		foreach (XElement node in rootNode.Elements()) 
 		{
 			switch (node.Name.LocalName)
 			{default:					_UnknownNodes.Add(node);					break;			}
@@ -967,6 +967,8 @@ public class CDiscovery : IRCommand, IRRoomRObj, INotifyPropertyChanged
 	public virtual bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
 	{
 		bool returnValue = true;
+		try
+		{
 		
 		_UnknownAttributes.Clear();
 		_UnknownNodes.Clear();
@@ -1055,6 +1057,13 @@ public class CDiscovery : IRCommand, IRRoomRObj, INotifyPropertyChanged
 			switch (node.Name.LocalName)
 			{				case "VTable":				case "VTable_VTable":				{					returnValue = VTable.FromXml(node);					if (!returnValue) return returnValue;					break;				}								case "RoomStateTable":				case "RoomStateTable_RoomStateTable":				{					returnValue = RoomStateTable.FromXml(node);					if (!returnValue) return returnValue;					break;				}
 				default:					_UnknownNodes.Add(node);					break;			}
+		}
+		
+		}
+		finally
+		{
+			if (!sendNotifications)
+				_SendNotification = true;
 		}
 		
 		// Per-property events were suppressed during the load, and one "Discovery" event now
