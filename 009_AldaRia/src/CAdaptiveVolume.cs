@@ -588,6 +588,9 @@ namespace DmsProtocol_V1 {
                     }
                 }
                 catch {
+                    if (!sendNotifications) {
+                        _SendNotification = true;
+                    }
                     valid = false;
                 }
             }
@@ -838,7 +841,7 @@ namespace DmsProtocol_V1 {
                     }
                 }
             }
-            foreach (XElement node in rootNode.Nodes()) {
+            foreach (XElement node in rootNode.Elements()) {
                 switch (node.Name.LocalName) {
                     case "LocationID":
                     // Both the plain name and the prefixed form are accepted. The prefixed form
