@@ -294,7 +294,7 @@ namespace DmsProtocol_V1
 				else _UnknownAttributes.Add(attrib);
 
 			}
-			foreach (XElement node in rootNode.Nodes())
+			foreach (XElement node in rootNode.Elements())
 			{
 				switch (node.Name.LocalName)
 				{
