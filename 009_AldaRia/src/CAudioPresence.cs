@@ -646,9 +646,9 @@ namespace DmsProtocol_V1
                 }
             }
 
-            // Nodes() yields text and comment nodes too, and the foreach cast to XElement throws
-            // on them. FromXml catches nothing.
-            foreach (XElement node in rootNode.Nodes())
+            // Only child elements are visited; text and comment nodes are skipped. FromXml
+            // catches nothing.
+            foreach (XElement node in rootNode.Elements())
             {
                 switch (node.Name.LocalName)
                 {
