@@ -1338,7 +1338,7 @@ namespace DmsProtocol_V1
          }
 
          // Look for child nodes in the doc
-         foreach (XElement element in rootNode.Nodes())
+         foreach (XElement element in rootNode.Elements())
          {
             switch (element.Name.LocalName)
             {
@@ -1349,7 +1349,8 @@ namespace DmsProtocol_V1
                case "LocationID_LocationID":
                {
                   //LocationID
-                  foundNode = LocationID.FromXml(element, "", false, true);
+                  if (!isCopy)
+                     foundNode = LocationID.FromXml(element, "", isCopy, sendNotifications);
                   // A failed LocationID parse returns at once. When sendNotifications is false,
                   // the reset below is then skipped.
                   if (!foundNode)
