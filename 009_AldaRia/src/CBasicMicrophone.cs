@@ -1966,7 +1966,7 @@ namespace DmsProtocol_V1
 				{
                     // Notifications are muted for the whole parse so listeners see one
                     // "BasicMicrophone" change at the end, not one per field. If parsing throws,
-                    // the flag stays false, because the restore below is skipped.
+                    // the catch turns the flag back on without raising the summary event.
                     if (!sendNotifications)
                         _SendNotification = false;
 
@@ -2030,6 +2030,8 @@ namespace DmsProtocol_V1
                 }
 				catch
 				{
+					if (!sendNotifications)
+						_SendNotification = true;
 					retVal = false;
 				}
 			}
@@ -2369,6 +2371,8 @@ namespace DmsProtocol_V1
             if (!sendNotifications)
                 _SendNotification = false;
 
+            try
+            {
             foreach (XAttribute attribute in rootNode.Attributes())
             {
                 switch (attribute.Name.LocalName)
@@ -2441,7 +2445,7 @@ namespace DmsProtocol_V1
                     case "Filter_Filter":
                         // A Filter element must carry XmlArrayIndex; a missing attribute throws a
                         // null dereference, and an index of 4 or more throws out of range. The
-                        // throw is not caught here and leaves notifications muted.
+                        // throw is not caught here.
                         index = Convert.ToUInt32(node.Attributes("XmlArrayIndex").FirstOrDefault().Value);
                         retVal = Filter[index].FromXml(node);
                         if (!retVal) return retVal;
@@ -2466,9 +2470,15 @@ namespace DmsProtocol_V1
                         break;
                 }
             }
+            }
+            finally
+            {
+                if (!sendNotifications)
+                    this._SendNotification = true;
+            }
 
-            // Notifications are restored only on normal completion; an early return on a child
-            // failure leaves them off.
+            // The summary event is raised only on normal completion; the flag itself is turned
+            // back on by the finally block on every exit.
             if (!sendNotifications)
             {
                 this._SendNotification = true;
