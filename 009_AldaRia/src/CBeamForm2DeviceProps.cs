@@ -1426,7 +1426,7 @@ namespace DmsProtocol_V1
 					}
 
 					// Notifications are turned back on only in the muted case. If an exception
-					// happens earlier, the catch below skips this step.
+					// happens earlier, the catch below turns them back on without raising the event.
 					if (sendNotifications == false)
 					{
 						_SendNotification = true;
@@ -1437,6 +1437,10 @@ namespace DmsProtocol_V1
 				catch
 				{
 					valid = false;
+					if (sendNotifications == false)
+					{
+						_SendNotification = true;
+					}
 				}
 			}
 			else
