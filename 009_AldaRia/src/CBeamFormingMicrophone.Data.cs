@@ -2952,10 +2952,13 @@ namespace DmsProtocol_V1
                         break;
                     case "LocationID":
                     case "LocationID_LocationID":
-                        valid = this.LocationID.FromXml(node, "", false);									// get the LocationID xml data
-                        if (!valid)
+                        if (!isCopy)
                         {
-                            return valid;
+                            valid = this.LocationID.FromXml(node, "", false);									// get the LocationID xml data
+                            if (!valid)
+                            {
+                                return valid;
+                            }
                         }
                         break;
                     case "ReferenceLocationID_LocationID":
