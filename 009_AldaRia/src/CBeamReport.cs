@@ -360,6 +360,7 @@ namespace DmsProtocol_V1
         }
         catch
         {
+          if (sendNotifications == false) _SendNotification = true;
           ret = false;
         }
       }
@@ -470,11 +471,20 @@ namespace DmsProtocol_V1
           case "BFZone":
           case "BFZone_BFZone":
             // The zone slot comes from the element's own XmlArrayIndex, not its position. The
-            // index must be present and in 0 to 11, since nothing here catches an exception. Zones
-            // are always loaded with isCopy false and notifications on, whatever was passed in.
-            index = Convert.ToUInt32(node.Attributes("XmlArrayIndex").FirstOrDefault().Value);
-            ret = this.BFZone[index].FromXml(node, "", false, true);
-            if (!ret) return ret;
+            // index must be present and in 0 to 11, since an exception here is passed on to the
+            // caller. Zones are always loaded with isCopy false and notifications on, whatever was
+            // passed in.
+            try
+            {
+              index = Convert.ToUInt32(node.Attributes("XmlArrayIndex").FirstOrDefault().Value);
+              ret = this.BFZone[index].FromXml(node, "", false, true);
+            }
+            catch
+            {
+              if (sendNotifications == false) _SendNotification = true;
+              throw;
+            }
+            if (!ret) { if (sendNotifications == false) _SendNotification = true; return ret; }
             break;
           default:
             _UnknownNodes.Add(node);
