@@ -2161,7 +2161,7 @@ namespace DmsProtocol_V1
             set
             {
                 _commandConsumer = value;
-                if (_commandConsumer != null)
+                if (_commandConsumer != null && PostGainMeter != null && AudioPresence != null)
                 {
                     PostGainMeter.MeterConsumer = _commandConsumer.MeterMgr;
                     AudioPresence.MeterConsumer = _commandConsumer.MeterMgr;
