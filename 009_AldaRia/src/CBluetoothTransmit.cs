@@ -532,19 +532,19 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// Returns true as soon as any one field passes its check, because the checks are joined
-        /// with OR.
+        /// Returns true only when every field passes its check, because the checks are joined
+        /// with AND.
         /// </summary>
         public virtual bool IsValid()
         {
-            return (IsValidID(_BluetoothTransmit.ID) ||
-                IsValidChannelName(_BluetoothTransmit.ChannelName) ||
-                IsValidChannelSecondaryName(_BluetoothTransmit.ChannelSecondaryName) ||
-                IsValidModelID(_BluetoothTransmit.ModelID) ||
-                IsValidName(_BluetoothTransmit.Name) ||
-                IsValidMute(_BluetoothTransmit.Mute) ||
-                IsValidGain(_BluetoothTransmit.Gain) ||
-                IsValidGainMax(_BluetoothTransmit.GainMax) ||
+            return (IsValidID(_BluetoothTransmit.ID) &&
+                IsValidChannelName(_BluetoothTransmit.ChannelName) &&
+                IsValidChannelSecondaryName(_BluetoothTransmit.ChannelSecondaryName) &&
+                IsValidModelID(_BluetoothTransmit.ModelID) &&
+                IsValidName(_BluetoothTransmit.Name) &&
+                IsValidMute(_BluetoothTransmit.Mute) &&
+                IsValidGain(_BluetoothTransmit.Gain) &&
+                IsValidGainMax(_BluetoothTransmit.GainMax) &&
                 IsValidGainMin(_BluetoothTransmit.GainMin));
         }
 
@@ -660,8 +660,8 @@ namespace DmsProtocol_V1
 
                     // Notifications were held back while the fields were assigned, so one
                     // aggregate "BluetoothTransmit" change is raised here. The handler for that
-                    // name sends all four gain and mute commands at once. If an exception was
-                    // caught above, the flag stays false.
+                    // name sends all four gain and mute commands at once. If an exception is
+                    // caught below, the flag is restored there.
                     if (!sendNotifications)
                     {
                         _SendNotification = true;
@@ -671,6 +671,10 @@ namespace DmsProtocol_V1
                 catch
                 {
                     status = false;
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
@@ -1005,9 +1009,8 @@ namespace DmsProtocol_V1
                 }
             }
 
-            // Nodes() also yields text and comment nodes. The cast to XElement in the foreach
-            // throws on those, and unlike in SetPayloadData nothing here catches it.
-            foreach (XElement bluetoothtransmitNode in rootNode.Nodes())
+            // Elements() yields only child elements, so text and comment nodes are skipped.
+            foreach (XElement bluetoothtransmitNode in rootNode.Elements())
             {
                 if (bluetoothtransmitNode.Name.LocalName == "RoomLocationID_LocationID") { status = RoomLocationID.FromXml(bluetoothtransmitNode, "", false, true); if (!status) { return status; } continue; }
                 if (bluetoothtransmitNode.Name.LocalName == "LocationID" ||
