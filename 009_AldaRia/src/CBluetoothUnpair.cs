@@ -315,7 +315,7 @@ namespace DmsProtocol_V1
                 }
             }
 
-            foreach (XElement curNode in rootNode.Nodes())
+            foreach (XElement curNode in rootNode.Elements())
             {
                 string nodeName = curNode.Name.LocalName;
                 switch (nodeName) //Hash this out with the object node name.
@@ -327,6 +327,10 @@ namespace DmsProtocol_V1
                             if (!success)
                             {
                                 //Had a problem reading from xml - bail because something is wrong with the schema.
+                                if (sendNotifications == false)
+                                {
+                                    _SendNotification = true;
+                                }
                                 return success;
                             }
                             break;
