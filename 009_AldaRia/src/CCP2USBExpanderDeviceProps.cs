@@ -1609,6 +1609,10 @@ namespace DmsProtocol_V1
                 catch
                 {
                     result = false;
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
@@ -2032,7 +2036,7 @@ namespace DmsProtocol_V1
                 }
             }
 
-            foreach (XElement rootNodes in rootNode.Nodes())
+            foreach (XElement rootNodes in rootNode.Elements())
             {
                 switch (rootNodes.Name.LocalName)
                 {
@@ -2043,6 +2047,10 @@ namespace DmsProtocol_V1
                         result = LocationID.FromXml(rootNodes);
                         if (!result)
                         {
+                            if (!sendNotifications)
+                            {
+                                _SendNotification = true;
+                            }
                             return result;
                         }
                         break;
@@ -2051,6 +2059,10 @@ namespace DmsProtocol_V1
                         result = SerialPort.FromXml(rootNodes);
                         if (!result)
                         {
+                            if (!sendNotifications)
+                            {
+                                _SendNotification = true;
+                            }
                             return result;
                         }
                         break;
@@ -2062,6 +2074,10 @@ namespace DmsProtocol_V1
                         result = UsbReceiveExp[index].FromXml(rootNodes);
                         if (!result)
                         {
+                            if (!sendNotifications)
+                            {
+                                _SendNotification = true;
+                            }
                             return result;
                         }
                         break;
@@ -2071,6 +2087,10 @@ namespace DmsProtocol_V1
                         result = UsbTransmitExp[index].FromXml(rootNodes);
                         if (!result)
                         {
+                            if (!sendNotifications)
+                            {
+                                _SendNotification = true;
+                            }
                             return result;
                         }
                         break;
