@@ -1197,6 +1197,8 @@ namespace DmsProtocol_V1
                 catch 
                 {
                     bSuccess = false; 
+                    if (!sendNotifications)
+                        _SendNotification = true;
                 }
             }
             else
@@ -1623,12 +1625,12 @@ namespace DmsProtocol_V1
                     case "CT2BeamFormingMicrophone_CT2BeamFormingMicrophone":
                     case "CT2BeamFormingMicrophone":
                         bSuccess = CT2BeamFormingMicrophone.FromXml(node, "", false);
-                        if (!bSuccess) return bSuccess; 
+                        if (!bSuccess) { if (!sendNotifications) _SendNotification = true; return bSuccess; }
                         break;
                     case "LocationID_LocationID":
                     case "LocationID":
                         bSuccess = LocationID.FromXml(node, "", false);
-                        if (!bSuccess) return bSuccess; 
+                        if (!bSuccess) { if (!sendNotifications) _SendNotification = true; return bSuccess; }
                         break;
                     case "CT2SpeakerOutput_CT2SpeakerOutput":
                     case "CT2SpeakerOutput":
@@ -1636,13 +1638,13 @@ namespace DmsProtocol_V1
                         // attribute must be present.
                         arrayIndex = Convert.ToUInt32(node.Attributes("XmlArrayIndex").FirstOrDefault().Value);
                         bSuccess = CT2SpeakerOutput[arrayIndex].FromXml(node, "", false);
-                        if (!bSuccess) return bSuccess; 
+                        if (!bSuccess) { if (!sendNotifications) _SendNotification = true; return bSuccess; }
                         break;
                     case "VoiceLift_VoiceLift":
                     case "VoiceLift":
                         arrayIndex = Convert.ToUInt32(node.Attributes("XmlArrayIndex").FirstOrDefault().Value);
                         bSuccess = VoiceLift[arrayIndex].FromXml(node, "", false);
-                        if (!bSuccess) return bSuccess; 
+                        if (!bSuccess) { if (!sendNotifications) _SendNotification = true; return bSuccess; }
                         break;
                     // Elements that are not recognized are kept for ToXml to write back.
                     default:
