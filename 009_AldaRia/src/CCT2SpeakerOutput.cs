@@ -737,6 +737,8 @@ namespace DmsProtocol_V1
 				}
 				catch
 				{
+					if (!sendNotifications)
+						_SendNotification = true;
 					ok = false;
 				}
 			}
