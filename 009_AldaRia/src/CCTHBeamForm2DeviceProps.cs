@@ -1638,6 +1638,10 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     successful = false;
                 }
             }
@@ -2152,7 +2156,7 @@ namespace DmsProtocol_V1
                 }
             }
 
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 switch (node.Name.LocalName)
                 {
