@@ -6504,7 +6504,7 @@ namespace DmsProtocol_V1
                                 // Sends a batch of settings, one command per property, in the
                                 // order written below. HDEchoCancelEnable goes first and RefGain
                                 // goes last.
-                                case "BeamFormingMicrophone":
+                                case "CTHBeamFormingMicrophone":
                                     {
                                         var cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, channel.LocationID, HDEchoCancelEnable_PropertyID, Constants.EDataType.UInt_8, channel.HDEchoCancelEnable);
                                         CommandConsumer.SendCommand(cmd);
