@@ -2025,12 +2025,12 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// This loads another type's payload with isCopy true. SetPayloadData returns false on the
-        /// packet type check, so nothing changes.
+        /// This loads a default instance's payload with isCopy true, so settings return to their
+        /// defaults while identity is kept.
         /// </summary>
         public void DefaultChannel()
         {
-            new COutput().GetPayloadData(out var payload);
+            new CBMACTHSpeakerOutput().GetPayloadData(out var payload);
             SetPayloadData(payload, true);
         }
         
