@@ -1179,8 +1179,8 @@ namespace DmsProtocol_V1
 				{
 					// Suppressing notifications here means the per-field events are folded into
 					// one "CTSpeakerOutput" event at the end, which the command handler expands
-					// into a full resend. If an exception is thrown, the catch leaves
-					// _SendNotification false.
+					// into a full resend. If an exception is thrown, the catch restores
+					// _SendNotification without raising that event.
 					if(sendNotifications == false)
 		            {
 		                this._SendNotification = false;
@@ -1256,6 +1256,10 @@ namespace DmsProtocol_V1
 				}
 				catch
 				{
+					if(sendNotifications == false)
+					{
+						this._SendNotification = true;
+					}
 					result = false;
 				}
 			}
@@ -1691,15 +1695,19 @@ namespace DmsProtocol_V1
 						result = LocationID.FromXml(element);
 						if(!result)
 						{
-							// An early return on a child failure skips restoring
-							// _SendNotification.
+							// An early return on a child failure restores
+							// _SendNotification without raising the aggregate event.
+							if(!sendNotifications)
+							{
+								this._SendNotification = true;
+							}
 							return result;
 						}
 						break;
 					}
 					case "RoomLocationID_LocationID":
 						result = RoomLocationID.FromXml(element);
-						if (!result) return result;
+						if (!result) { if(!sendNotifications) this._SendNotification = true; return result; }
 						break;
 					case "Filter":
 					case "Filter_Filter":
@@ -1711,6 +1719,10 @@ namespace DmsProtocol_V1
 			            result = Filter[Index].FromXml(element);
 						if(!result)
 						{
+							if(!sendNotifications)
+							{
+								this._SendNotification = true;
+							}
 							return result;
 						}
 						break;
