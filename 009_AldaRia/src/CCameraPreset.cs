@@ -763,8 +763,8 @@ public class CCameraPreset : IRRoomRObj, INotifyPropertyChanged
 			}
 		}
 		
-		// Every child node is cast to XElement, so the root should hold only element children.
-		foreach (XElement node in rootNode.Nodes())
+		// Only element children are read, so text and comment nodes are skipped.
+		foreach (XElement node in rootNode.Elements())
 		{
 			string nodeName = node.Name.LocalName;
 			
