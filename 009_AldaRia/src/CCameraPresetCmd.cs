@@ -331,7 +331,19 @@ namespace DmsProtocol_V1
 	        
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _CameraPresetCmd.Name.GetHashCode();
+                hash = hash * 31 + _CameraPresetCmd.SuccessStatus.GetHashCode();
+                hash = hash * 31 + _CameraPresetCmd.ID.GetHashCode();
+                hash = hash * 31 + _CameraPresetCmd.Enable.GetHashCode();
+                hash = hash * 31 + _CameraPresetCmd.Message.GetHashCode();
+                hash = hash * 31 + _CameraPresetCmd.PresetString.GetHashCode();
+                hash = hash * 31 + _CameraPresetCmd.PropertyID.GetHashCode();
+                hash = hash * 31 + _CameraPresetCmd.ConfigName.GetHashCode();
+                return hash;
+            }
         }
 	        
         public override string ToString()
@@ -525,6 +537,8 @@ namespace DmsProtocol_V1
 			{
 				_SendNotification = false;
 			}
+			try
+			{
 			
 		    string _name;
 			foreach(System.Xml.Linq.XAttribute attrib in rootNode.Attributes())
@@ -593,6 +607,14 @@ namespace DmsProtocol_V1
 				default: // Unknown value, save off
                     _UnknownNodes.Add(node);
                     break;
+				}
+			}
+			}
+			finally
+			{
+				if(!sendNotifications)
+				{
+					_SendNotification = true;
 				}
 			}
 			if(!sendNotifications)
