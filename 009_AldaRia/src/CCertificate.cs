@@ -538,6 +538,8 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (sendNotifications == false)
+                        _SendNotification = true;
                     success = false;
                 }
             }
@@ -804,57 +806,65 @@ namespace DmsProtocol_V1
             if (sendNotifications == false)
                 _SendNotification = false;
 
-            foreach (XAttribute attr in rootNode.Attributes())
+            try
             {
-                string attrName = attr.Name.LocalName;
-                switch (attrName)
+                foreach (XAttribute attr in rootNode.Attributes())
                 {
-                    case "Name":
-                        if (isCopy == false) Name = Convert.ToString(attr.Value);
-                        break;
-                    case "CertificateData":
-                        // Attributes are handled in document order. Whichever of CertificateData
-                        // and CertificateDataLength comes later decides the stored length, and the
-                        // length is raised before assigning so the data passes validation.
-                        byte[] certificatedata = System.Convert.FromBase64String(attr.Value.ToString());
-                        CertificateDataLength = (uint)certificatedata.Length;
-                        CertificateData = certificatedata;
-                        break;
-                    case "CertificateDataLength":
-                        CertificateDataLength = Convert.ToUInt32(attr.Value);
-                        break;
-                    case "XmlArrayIndex":
-                        // The index is only parsed, not stored. A non-numeric value throws
-                        // FormatException, which is not caught here.
-                        Convert.ToUInt32(attr.Value);
-                        break;
-                    default:
-                        _UnknownAttributes.Add(attr);
-                        break;
+                    string attrName = attr.Name.LocalName;
+                    switch (attrName)
+                    {
+                        case "Name":
+                            if (isCopy == false) Name = Convert.ToString(attr.Value);
+                            break;
+                        case "CertificateData":
+                            // Attributes are handled in document order. Whichever of CertificateData
+                            // and CertificateDataLength comes later decides the stored length, and the
+                            // length is raised before assigning so the data passes validation.
+                            byte[] certificatedata = System.Convert.FromBase64String(attr.Value.ToString());
+                            CertificateDataLength = (uint)certificatedata.Length;
+                            CertificateData = certificatedata;
+                            break;
+                        case "CertificateDataLength":
+                            CertificateDataLength = Convert.ToUInt32(attr.Value);
+                            break;
+                        case "XmlArrayIndex":
+                            // The index is only parsed, not stored. A non-numeric value throws
+                            // FormatException, which is not caught here.
+                            Convert.ToUInt32(attr.Value);
+                            break;
+                        default:
+                            _UnknownAttributes.Add(attr);
+                            break;
+                    }
                 }
-            }
 
-            // Each child node is cast to XElement, so text or comment nodes directly under the
-            // element make the loop throw. An XCertificateData child ends up in _UnknownNodes.
-            foreach(XElement node in rootNode.Nodes())
-            {
-                string nodeName = node.Name.LocalName;
-                // Both the plain and the prefixed element name, as written by ToXml, are accepted.
-                if (nodeName == "LocationID" || nodeName == "LocationID_LocationID")
+                // Each child node is cast to XElement, so text or comment nodes directly under the
+                // element make the loop throw. An XCertificateData child ends up in _UnknownNodes.
+                foreach(XElement node in rootNode.Nodes())
                 {
-                    success = LocationID.FromXml(node, "", false);
-                    if (!success) return success;
+                    string nodeName = node.Name.LocalName;
+                    // Both the plain and the prefixed element name, as written by ToXml, are accepted.
+                    if (nodeName == "LocationID" || nodeName == "LocationID_LocationID")
+                    {
+                        success = LocationID.FromXml(node, "", false);
+                        if (!success) return success;
+                    }
+                    else
+                    {
+                        _UnknownNodes.Add(node);
+                    }
                 }
-                else
+                
+                if (sendNotifications == false)
                 {
-                    _UnknownNodes.Add(node);
+                    _SendNotification = true;
+                    OnPropertyChanged("Certificate");
                 }
             }
-            
-            if (sendNotifications == false)
+            finally
             {
-                _SendNotification = true;
-                OnPropertyChanged("Certificate");
+                if (sendNotifications == false)
+                    _SendNotification = true;
             }
 
             return success;
