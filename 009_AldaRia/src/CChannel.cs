@@ -808,7 +808,7 @@ namespace DmsProtocol_V1
         }
       }
 
-      foreach (XElement node in rootNode.Nodes())
+      foreach (XElement node in rootNode.Elements())
       {
         switch (node.Name.LocalName)
         {
@@ -816,10 +816,11 @@ namespace DmsProtocol_V1
           // Two element names are accepted because ToXml passes the name "LocationID", which
           // yields the element "LocationID_LocationID".
           case "LocationID_LocationID":
-            // The location is always applied with notifications on, even when isCopy or
-            // sendNotifications would say otherwise. A failure returns early and leaves
+            // The location is skipped when isCopy is set, and otherwise applied with notifications
+            // on, even when sendNotifications would say otherwise. A failure returns early and leaves
             // _SendNotification false.
-            retVal = LocationID.FromXml(node, "", false, true);
+            if (!isCopy)
+              retVal = LocationID.FromXml(node, "", false, true);
             if (!retVal)
               return retVal;
             break;
