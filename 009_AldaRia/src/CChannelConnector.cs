@@ -1642,7 +1642,7 @@ namespace DmsProtocol_V1
                 }                
             }
             
-            foreach(XElement node in rootNode.Nodes())
+            foreach(XElement node in rootNode.Elements())
             {
                 name2 = node.Name.LocalName;
                 switch(name2)
