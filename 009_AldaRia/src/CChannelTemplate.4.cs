@@ -775,6 +775,8 @@ namespace DmsProtocol_V1
 					// the end of the buffer, is reported as a false result rather than thrown to
 					// the caller.
 					ok = false;
+					if (!sendNotifications)
+						_SendNotification = true;
 				}
 			}
 			else
