@@ -22,7 +22,7 @@ namespace DmsProtocol_V1
     protected List<XAttribute> _UnknownAttributes = new List<XAttribute>();
 
     /// <summary>
-    /// Stays null until ExtInitializer runs, so every dictionary-based method, Dispose included,
+    /// Stays null until ExtInitializer runs, so every dictionary-based method other than Dispose
     /// needs ExtInitializer first; the default constructor alone does not call it.
     /// </summary>
     private Dictionary<ERoutableType, Dictionary<string, CChannelTemplate>> channelTemplates;
@@ -385,14 +385,17 @@ namespace DmsProtocol_V1
         // Looks for an entry whose value already carries the new name. The entry is then moved to
         // the new key; if the old and new keys are the same, the entry is simply removed and added
         // back.
-        var name = this.channelTemplates[(ERoutableType)((CChannelTemplate)sender).RoutableType]
+        // The entry sits under the type it was added with, which for a channel's template can
+        // differ from the template's own RoutableType.
+        var templates = this.channelTemplates.Values.First(dict => dict.ContainsValue((CChannelTemplate)sender));
+        var name = templates
                               .Where(pair => pair.Value.Name == ((CChannelTemplate)sender).Name)
                               .Select(pair => pair.Key).FirstOrDefault();
         if (!string.IsNullOrEmpty(name))
         {
-          var newTemplate = this.channelTemplates[(ERoutableType)((CChannelTemplate)sender).RoutableType][name];
-          this.channelTemplates[(ERoutableType)((CChannelTemplate)sender).RoutableType].Remove(name);
-          this.channelTemplates[(ERoutableType)((CChannelTemplate)sender).RoutableType].Add(newTemplate.Name, newTemplate);
+          var newTemplate = templates[name];
+          templates.Remove(name);
+          templates.Add(newTemplate.Name, newTemplate);
         }
       }
     }
@@ -416,7 +419,9 @@ namespace DmsProtocol_V1
       {
         this.channelTemplates.Add(propChannel.RoutableType, new Dictionary<string, CChannelTemplate>());
       }
-      this.channelTemplates[propChannel.RoutableType].Add(templateName, new CChannelTemplate(propChannel, templateName, description));
+      var newTemplate = new CChannelTemplate(propChannel, templateName, description);
+      newTemplate.PropertyChanged += NewChanTemp_PropertyChanged;
+      this.channelTemplates[propChannel.RoutableType].Add(templateName, newTemplate);
       return true;
     }
     public bool AddChannelTemplate(CChannelTemplate channelTemplate)
@@ -431,6 +436,8 @@ namespace DmsProtocol_V1
         // succeeds.
         DeleteChannelTemplate((ERoutableType)channelTemplate.RoutableType, channelTemplate.Name);
       }
+      channelTemplate.PropertyChanged -= NewChanTemp_PropertyChanged;
+      channelTemplate.PropertyChanged += NewChanTemp_PropertyChanged;
       this.channelTemplates[(ERoutableType)channelTemplate.RoutableType].Add(channelTemplate.Name, channelTemplate);
       return true;
     }
@@ -471,7 +478,7 @@ namespace DmsProtocol_V1
     public CChannelTemplateLibrary getRoomRObject()
     {
       var templates = GetAllTemplates();
-      // An empty lookup leaves the array as it was, so removing every template does not clear the
+      // An empty lookup clears the array, so removing every template also removes it from the
       // array.
       if (templates.Count > 0)
       {
@@ -482,12 +489,20 @@ namespace DmsProtocol_V1
           this.ChannelTemplate[index++] = template;
         }
       }
+      else
+      {
+        this.ChannelTemplate = new CChannelTemplate[0];
+      }
       return this;
     }
     #endregion
 
     public void Dispose()
     {
+      if (this.channelTemplates == null)
+      {
+        return;
+      }
       foreach (var type in this.channelTemplates.Keys)
       {
         foreach (var template in this.channelTemplates[type].Values)
