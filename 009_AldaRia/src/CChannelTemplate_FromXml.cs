@@ -38,6 +38,9 @@ namespace DmsProtocol_V1
             if (!sendNotifications)
                 this._SendNotification = false; // We send a notification for the whole ChannelTemplate, so don't need the children to notify
 
+            try
+            {
+
 
 
             foreach (XAttribute valAttribute in rootNode.Attributes())
@@ -1323,6 +1326,12 @@ namespace DmsProtocol_V1
             }
 
             return retVal;
+            }
+            finally
+            {
+                if (!sendNotifications)
+                    this._SendNotification = true;
+            }
         }
 
         private bool IsArrayIndexInRange(Array items, uint index, XElement element)
