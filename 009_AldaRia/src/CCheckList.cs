@@ -209,8 +209,8 @@ namespace DmsProtocol_V1
           if (!sendNotifications)
           {
             // Notifications are silenced during the load and turned back on afterward with a
-            // single "CheckList" event. An exception skips the re-enable step, leaving
-            // notifications off.
+            // single "CheckList" event. An exception turns them back on without raising the
+            // event.
             this._SendNotification = false;
           }
           UInt32 position = 0;
@@ -248,6 +248,10 @@ namespace DmsProtocol_V1
         catch
         {
           returnValue = false;
+          if (!sendNotifications)
+          {
+            this._SendNotification = true;
+          }
         }
       }
       else
@@ -326,7 +330,7 @@ namespace DmsProtocol_V1
             _UnknownAttributes.Add(attribute); break;
         }
       }
-      foreach (XElement node in rootNode.Nodes())
+      foreach (XElement node in rootNode.Elements())
       {
         switch (node.Name.LocalName)
         {
@@ -336,7 +340,7 @@ namespace DmsProtocol_V1
             {
               this.CheckListObjects = new CCheckListItem[this._CheckListObjectsCount];
             }
-            foreach (XElement subnode in node.Nodes())
+            foreach (XElement subnode in node.Elements())
             {
               switch (subnode.Name.LocalName)
               {
@@ -351,6 +355,10 @@ namespace DmsProtocol_V1
                   returnValue = this.CheckListObjects[index].FromXml(subnode, "", isCopy, sendNotifications);;
                   if (!returnValue)
                   {
+                    if (!sendNotifications)
+                    {
+                      this._SendNotification = true;
+                    }
                     return returnValue;
                   }
                   break;
