@@ -525,7 +525,7 @@ namespace DmsProtocol_V1
                 }
             }
 
-            foreach(XElement CurrentElement in rootNode.Nodes())
+            foreach(XElement CurrentElement in rootNode.Elements())
             {
                 switch(CurrentElement.Name.LocalName)
                 {
