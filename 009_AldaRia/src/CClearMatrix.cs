@@ -318,7 +318,7 @@ namespace DmsProtocol_V1
 				}
 			}
 			
-			foreach (XElement node in rootNode.Nodes())
+			foreach (XElement node in rootNode.Elements())
 			{
 				Name = node.Name.LocalName;
 				// Both the plain and the name-prefixed element name are accepted, matching the
