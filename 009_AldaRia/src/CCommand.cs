@@ -620,6 +620,8 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (sendNotifications == false)
+                        _SendNotification = true;
                     ret = false;
                 }
             }
@@ -984,8 +986,13 @@ namespace DmsProtocol_V1
                     // Both element names are read as the location.
                     case "LocationID_LocationID":
                         ret = LocationID.FromXml( xelement, "" );
-                        // Returns early with notifications still off if they were suspended above.
-                        if (ret == false) return ret;
+                        // Returns early, turning notifications back on if they were suspended above.
+                        if (ret == false)
+                        {
+                            if (sendNotifications == false)
+                                _SendNotification = true;
+                            return ret;
+                        }
                         break;
                     case "XCmd":
                         // The first descendant of the XCmd wrapper is taken, matching the single
