@@ -361,6 +361,8 @@ namespace DmsProtocol_V1
                 _SendNotification = false;
             }
 
+            try
+            {
             foreach (XAttribute xa in rootNode.Attributes())
             {
                 switch (xa.Name.LocalName)
@@ -398,13 +400,22 @@ namespace DmsProtocol_V1
                     // Both the plain name and the prefixed name written by ToXml are accepted.
                     case "LocationID_LocationID":
                         ret = this.LocationID.FromXml(xe);
-                        // Returning early here skips the step that restores _SendNotification, so
-                        // notifications stay off after a failure.
+                        // Returning early here skips the closing notification. The finally block
+                        // below still restores _SendNotification.
                         if (!ret) return ret;
                         break;
                     default:
                         _UnknownNodes.Add(xe);
                         break;
+                }
+            }
+
+            }
+            finally
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
                 }
             }
 
