@@ -330,9 +330,8 @@ namespace DmsProtocol_V1
 
         public virtual bool IsValid()
         {
-            // The checks are joined with OR, so IsValid is always true, because the boolean checks
-            // never fail.
-            return (IsValidName(_CommitProjectFile.Name) || IsValidSuccessStatus(_CommitProjectFile.SuccessStatus) || IsValidBinaryFilename(_CommitProjectFile.BinaryFilename) || IsValidMessage(_CommitProjectFile.Message) || IsValidUseFTP(_CommitProjectFile.UseFTP) || IsValidSDFValueArray(_CommitProjectFile.SDFValueArray) || IsValidSDFValueArrayLength(_CommitProjectFile.SDFValueArrayLength));
+            // The checks are joined with AND, so IsValid is false if any check fails.
+            return (IsValidName(_CommitProjectFile.Name) && IsValidSuccessStatus(_CommitProjectFile.SuccessStatus) && IsValidBinaryFilename(_CommitProjectFile.BinaryFilename) && IsValidMessage(_CommitProjectFile.Message) && IsValidUseFTP(_CommitProjectFile.UseFTP) && IsValidSDFValueArray(_CommitProjectFile.SDFValueArray) && IsValidSDFValueArrayLength(_CommitProjectFile.SDFValueArrayLength));
         }
 
         public Constants.EPayloadType PayloadType
@@ -557,7 +556,7 @@ namespace DmsProtocol_V1
 
             string nodeName;
 
-            foreach (XElement xe in rootNode.Nodes())
+            foreach (XElement xe in rootNode.Elements())
             {
                 nodeName = xe.Name.LocalName;
                 { _UnknownNodes.Add(xe); }
