@@ -295,7 +295,21 @@ namespace DmsProtocol_V1
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _CommunicationTestCmd.Name.GetHashCode();
+                hash = hash * 31 + _CommunicationTestCmd.Port.GetHashCode();
+                hash = hash * 31 + _CommunicationTestCmd.FQDN.GetHashCode();
+                hash = hash * 31 + _CommunicationTestCmd.Type.GetHashCode();
+                hash = hash * 31 + _CommunicationTestCmd.SuccessStatus.GetHashCode();
+                hash = hash * 31 + _CommunicationTestCmd.Message.GetHashCode();
+                hash = hash * 31 + _CommunicationTestCmd.NetworkPort.GetHashCode();
+                hash = hash * 31 + _CommunicationTestCmd.Hops.GetHashCode();
+                hash = hash * 31 + _CommunicationTestCmd.Pings.GetHashCode();
+                hash = hash * 31 + _CommunicationTestCmd.MaxSeconds.GetHashCode();
+                return hash;
+            }
         }
         public override string ToString()
         {
@@ -513,7 +527,7 @@ namespace DmsProtocol_V1
                         break;
                 }
             }
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 switch (node.Name.LocalName)
                 {
