@@ -559,6 +559,10 @@ namespace DmsProtocol_V1
 				}
 				catch
 				{
+					if(!sendNotifications)
+					{
+						_SendNotification = true;
+					}
 					bSuccess = false;
 				}
 			}
@@ -916,6 +920,10 @@ namespace DmsProtocol_V1
 					 
 					if(!bSuccess)
 					{
+						if(!sendNotifications)
+						{
+							_SendNotification = true;
+						}
 						return bSuccess;
 					}
 					continue;
