@@ -405,8 +405,8 @@ namespace DmsProtocol_V1
     public virtual bool IsValid()
     {
       return IsValidName(_Config.Name)
-        || IsValidID(_Config.ID)
-        || IsValidIsActive(_Config.IsActive);
+        && IsValidID(_Config.ID)
+        && IsValidIsActive(_Config.IsActive);
     }
   }
 }
