@@ -334,7 +334,7 @@ namespace DmsProtocol_V1
 				}
 			}
 
-			foreach (XElement childNode in rootNode.Nodes())
+			foreach (XElement childNode in rootNode.Elements())
 			{
 				nodeName = childNode.Name.LocalName;
 				// Both element names are accepted for the connection child. Any other child
