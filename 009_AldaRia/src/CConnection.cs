@@ -528,6 +528,8 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                        _SendNotification = true;
                     result = false;
                 }
             }
@@ -603,6 +605,8 @@ namespace DmsProtocol_V1
             if (!sendNotifications)
                 _SendNotification = false; //We are going to poke a bunch of values, and don't want it going crazy with notifications.
             
+            try
+            {
             foreach (XAttribute attr in rootNode.Attributes())
             {
                 switch(attr.Name.LocalName)
@@ -667,11 +671,18 @@ namespace DmsProtocol_V1
                 }
             }
 
-            // Every child node is kept as unknown, because this type reads all of its own data
+            // Every child element is kept as unknown, because this type reads all of its own data
             // from attributes.
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 _UnknownNodes.Add(node);
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                    _SendNotification = true;
+                throw;
             }
 
             // The single container event fires only when the caller suppressed per-field events.
