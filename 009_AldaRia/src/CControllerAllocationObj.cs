@@ -446,9 +446,9 @@ namespace DmsProtocol_V1
                 bool match = true;
                 for (UInt16 i = 0; i < thisllid.IDNode.Length; i++)
                 {
-                    // Unlike GetLocalObject, this compares nodes by reference rather than by
-                    // Equals. Equal but distinct node instances therefore do not match here.
-                    if ( !Object.ReferenceEquals(thisllid.IDNode[i] , locationid.IDNode[i]) )
+                    // As in GetLocalObject, nodes are compared by Equals, so equal but distinct
+                    // node instances match here.
+                    if ( !thisllid.IDNode[i].Equals(locationid.IDNode[i]) )
                     {
                         match = false;
                         break;
@@ -637,9 +637,8 @@ namespace DmsProtocol_V1
                 }
             }
 
-            // Nodes() also yields text and comments. The foreach cast to XElement throws if the
-            // element holds non-element nodes.
-            foreach (XElement node in rootNode.Nodes())
+            // Elements() yields only child elements, so text and comment nodes are skipped.
+            foreach (XElement node in rootNode.Elements())
             {
                 switch ( node.Name.LocalName )
                 {

@@ -31,6 +31,13 @@ namespace Core.Tests
             Assert.True(kernel.SetValue(address, CMicrophone.Gain_PropertyID, 3.5m));
             Assert.Equal(3.5m, mic.Gain);
             Assert.Equal(3.5m, kernel.GetValue(address, CMicrophone.Gain_PropertyID));
+
+            // a whole object set at an equal address built apart from the tree (as a command's) lands too
+            CControllerAllocationObj allocation = new CControllerAllocationObj { ID = 4 };
+            kernel.ControllerAllocationObjArray = new[] { allocation };
+            kernel.SetLocationNodes(new CIDNode[0]);
+            Assert.True(kernel.SetLocalObject(new CLocationID(allocation.LocationID), new CControllerAllocationObj(allocation) { IDofDevice = 9 }));
+            Assert.Equal(9u, allocation.IDofDevice);
         }
 
         [Fact]
