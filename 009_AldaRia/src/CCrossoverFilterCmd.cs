@@ -677,6 +677,8 @@ namespace DmsProtocol_V1
             {
                 _SendNotification = false;
             }
+            try
+            {
 
 
             // Attributes are applied in document order through the setters, so loaded values are
@@ -748,6 +750,11 @@ namespace DmsProtocol_V1
                         _UnknownNodes.Add((XElement)node);
                         break;
                 }
+            }
+            }
+            finally
+            {
+                if (!sendNotifications) { _SendNotification = true; }
             }
             if (!sendNotifications)
             {
