@@ -946,7 +946,7 @@ namespace DmsProtocol_V1
                 }
             }
 
-            foreach (XElement xe in rootNode.Nodes())
+            foreach (XElement xe in rootNode.Elements())
             {
                 nodeName = xe.Name.LocalName;
 
