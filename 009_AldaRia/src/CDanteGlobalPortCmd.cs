@@ -321,9 +321,8 @@ public class CDanteGlobalPortCmd : IRCommand, IRRoomRObj, System.ComponentModel.
                 }
             }
         }
-        // Nodes() also yields text and comment nodes; iterating them as XElement throws an
-        // InvalidCastException when one is met.
-        foreach (XElement Element in rootNode.Nodes())
+        // Elements() yields only child elements; text and comment nodes are skipped.
+        foreach (XElement Element in rootNode.Elements())
         {
             switch (Element.Name.LocalName)
             {   
