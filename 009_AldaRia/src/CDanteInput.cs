@@ -294,7 +294,7 @@ namespace DmsProtocol_V1
         {
           // Notifications are turned off for the whole batch. They are turned back on at the end
           // with a single "DanteInput" change event. If an exception is thrown partway through,
-          // the catch leaves _SendNotification false.
+          // the catch turns _SendNotification back on.
           if (!sendNotifications) { _SendNotification = false; }
 
           UInt32 currentIndex = 0;
@@ -325,6 +325,7 @@ namespace DmsProtocol_V1
         catch 
         {
           isValid = false;
+          if (!sendNotifications) { _SendNotification = true; }
         }
       }
       else
@@ -563,7 +564,7 @@ namespace DmsProtocol_V1
         }
       }
 
-      foreach (XElement elem in rootNode.Nodes())
+      foreach (XElement elem in rootNode.Elements())
       {
         string ElementName = elem.Name.LocalName;
 
@@ -571,13 +572,13 @@ namespace DmsProtocol_V1
         if (ElementName == "LocationID" || ElementName == "LocationID_LocationID")
         {
           isValid = LocationID.FromXml(elem);
-          // An early return here skips turning notifications back on.
-          if (isValid == false) { return isValid; }
+          // An early return here turns notifications back on without a change event.
+          if (isValid == false) { if (!sendNotifications) { _SendNotification = true; } return isValid; }
         }
         else if (ElementName == "RoomLocationID_LocationID")
         {
           isValid = RoomLocationID.FromXml(elem);
-          if (isValid == false) { return isValid; }
+          if (isValid == false) { if (!sendNotifications) { _SendNotification = true; } return isValid; }
         }
         else
         {
