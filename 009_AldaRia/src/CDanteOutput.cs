@@ -339,7 +339,7 @@ namespace DmsProtocol_V1
                 {
                     // With notifications off, every setter below stays silent and one
                     // "DanteOutput" change is raised at the end instead. If parsing throws first,
-                    // _SendNotification stays false until something resets it.
+                    // _SendNotification is turned back on without the aggregate event.
                     if (!sendNotifications)
                         _SendNotification = false;
 
@@ -369,7 +369,7 @@ namespace DmsProtocol_V1
                     if (!isCopy)
                         LocationID.SetPayloadData(tempLocationID, isCopy, sendNotifications);   
 
-                    // Notifications are turned back on only here, so callers that pass false get
+                    // On success notifications are turned back on here, so callers that pass false get
                     // exactly one aggregate event on success.
                     if (!sendNotifications)
                     {
@@ -380,6 +380,8 @@ namespace DmsProtocol_V1
                 catch
                 {
                     returnvalue = false;
+                    if (!sendNotifications)
+                        _SendNotification = true;
                 }
             }
             else
@@ -658,6 +660,8 @@ namespace DmsProtocol_V1
             if (!sendNotifications)
                 _SendNotification = false;
 
+            try
+            {
             foreach (XAttribute attrib in rootNode.Attributes())
             {
                 string localName = attrib.Name.LocalName;
@@ -737,6 +741,13 @@ namespace DmsProtocol_V1
                             break;
                         }
                 }    
+            }
+
+            }
+            finally
+            {
+                if (!sendNotifications)
+                    _SendNotification = true;
             }
 
             if (!sendNotifications)
