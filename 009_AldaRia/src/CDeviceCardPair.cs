@@ -249,7 +249,7 @@ namespace DmsProtocol_V1
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return unchecked(((int)_DeviceCardPair.DeviceID * 397) ^ _DeviceCardPair.CardTypeID);
         }
         /// <summary>
         /// Returns whether this CDeviceCardPair is valid.
@@ -431,7 +431,7 @@ namespace DmsProtocol_V1
             }
 
 
-            foreach (XElement xNode in rootNode.Nodes())
+            foreach (XElement xNode in rootNode.Elements())
             {
                 string nodeName = xNode.Name.LocalName;
                 // This object has no child elements of its own, so every child node is kept as
