@@ -1885,7 +1885,7 @@ namespace DmsProtocol_V1
             }
 
 
-            foreach ( XElement xele in rootNode.Nodes() )
+            foreach ( XElement xele in rootNode.Elements() )
             {
                 switch ( xele.Name.LocalName )
                 {
