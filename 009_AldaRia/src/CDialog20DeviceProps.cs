@@ -2787,6 +2787,7 @@ namespace DmsProtocol_V1
                 tempDevProps.SetLocationNodes(null, false);
                 tempDevProps.ModelID = ModelID;
                 tempDevProps.Name = Name;
+                SetValues(tempDevProps);
                 InitTransmitters();
             }
 
