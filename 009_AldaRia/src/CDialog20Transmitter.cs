@@ -884,8 +884,8 @@ namespace DmsProtocol_V1
                         _LocationID.SetPayloadData( LIPayload, isCopy, sendNotifications );
                     }
 
-                    // Notifications are turned back on only here, on the path that reached the end
-                    // of the try block.
+                    // Notifications are turned back on here when the whole try block completes,
+                    // and in the catch block when it does not.
                     if (!sendNotifications)
                     {
                         _SendNotification = true;
@@ -894,6 +894,8 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                        _SendNotification = true;
                     bGood = false;
                 }
             }
@@ -1238,7 +1240,9 @@ namespace DmsProtocol_V1
                 _SendNotification = false;
 
             // An attribute value that is not a number makes Convert throw FormatException, and
-            // that exception is not caught here.
+            // that exception is passed on to the caller.
+            try
+            {
             foreach (XAttribute XMLAttr in rootNode.Attributes())
             {
                 switch (XMLAttr.Name.LocalName)
@@ -1290,6 +1294,13 @@ namespace DmsProtocol_V1
                         break;
                 }
             }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                    _SendNotification = true;
+                throw;
+            }
 
             foreach (XElement element in rootNode.Nodes())
             {
@@ -1304,10 +1315,13 @@ namespace DmsProtocol_V1
                             // isCopy false, regardless of this call's arguments.
                             bResult = _LocationID.FromXml( element, "", false, true );
 
-                            // On failure this returns before the notification flag is restored
-                            // below.
+                            // On failure the notification flag is restored before returning.
                             if ( !bResult )
+                            {
+                                if (!sendNotifications)
+                                    _SendNotification = true;
                                 return( bResult );
+                            }
                         }
                         break;
                     default :
