@@ -2260,6 +2260,10 @@ namespace DmsProtocol_V1
                 {
                     // For a short or malformed buffer, fields read before the failure have already
                     // been applied.
+                    if (sendNotifications == false)
+                    {
+                        _SendNotification = true;
+                    }
                     ret = false;
                 }
             }
