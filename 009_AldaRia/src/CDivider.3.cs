@@ -43,7 +43,14 @@ namespace DmsProtocol_V1
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + _Divider.Name.GetHashCode();
+				hash = hash * 31 + _Divider.ID.GetHashCode();
+				hash = hash * 31 + (_LocationID == null ? 0 : (int)_LocationID.GetHashCodeCustom());
+				return hash;
+			}
 		}
 
 	}	// End Class
