@@ -244,9 +244,8 @@ public class CDividerStateChange : IRCommand, IRRoomRObj, INotifyPropertyChanged
 
     public override int GetHashCode()
     {
-        // Not derived from the compared fields, so two equal instances can give different hash
-        // codes.
-        return base.GetHashCode();
+        // Derived from the compared fields, so two equal instances give the same hash code.
+        return HashCode.Combine(_DividerStateChange.SuccessStatus, _DividerStateChange.DividerState, _DividerStateChange.Message, _DividerStateChange.RoomID, _DividerStateChange.DividerGpioOverride);
     }
 
     public virtual bool IsValid()
@@ -447,7 +446,7 @@ public class CDividerStateChange : IRCommand, IRRoomRObj, INotifyPropertyChanged
             }
         }
 
-        foreach (XElement xNode in rootNode.Nodes())
+        foreach (XElement xNode in rootNode.Elements())
         {
             string lname = xNode.Name.LocalName;
 
