@@ -97,14 +97,14 @@ namespace DmsProtocol_V1
         public virtual bool IsValid()
         {
             return IsValidEnable(this._DotOneX.Enable)
-                || IsValidDotOneXAuthType(this._DotOneX.DotOneXAuthType)
-                || IsValidPEAPVersion(this._DotOneX.PEAPVersion)
-                || IsValidInnerAuthentication(this._DotOneX.InnerAuthentication)
-                || IsValidAnonymousIdentity(this._DotOneX.AnonymousIdentity)
-                || IsValidIdentity(this._DotOneX.Identity)
-                || IsValidPassword(this._DotOneX.Password)
-                || IsValidUsername(this._DotOneX.Username)
-                || IsValidPrivateKeyPassword(this._DotOneX.PrivateKeyPassword)
+                && IsValidDotOneXAuthType(this._DotOneX.DotOneXAuthType)
+                && IsValidPEAPVersion(this._DotOneX.PEAPVersion)
+                && IsValidInnerAuthentication(this._DotOneX.InnerAuthentication)
+                && IsValidAnonymousIdentity(this._DotOneX.AnonymousIdentity)
+                && IsValidIdentity(this._DotOneX.Identity)
+                && IsValidPassword(this._DotOneX.Password)
+                && IsValidUsername(this._DotOneX.Username)
+                && IsValidPrivateKeyPassword(this._DotOneX.PrivateKeyPassword)
                 ;
         }
 
@@ -258,6 +258,8 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                        _SendNotification = true;
                     retVal = false;
                 }
             }
@@ -612,22 +614,22 @@ namespace DmsProtocol_V1
                     case "LocationID_LocationID":
                         retVal = LocationID.FromXml((XElement)node);
                         // A failing child stops the load. Values already read stay applied.
-                        if (!retVal) return retVal;
+                        if (!retVal) { if (!sendNotifications) _SendNotification = true; return retVal; }
                         break;
                     case "CaCert":
                     case "CaCert_Certificate":
                         retVal = CaCert.FromXml((XElement)node);
-                        if (!retVal) return retVal;
+                        if (!retVal) { if (!sendNotifications) _SendNotification = true; return retVal; }
                         break;
                     case "ClientCert":
                     case "ClientCert_Certificate":
                         retVal = ClientCert.FromXml((XElement)node);
-                        if (!retVal) return retVal;
+                        if (!retVal) { if (!sendNotifications) _SendNotification = true; return retVal; }
                         break;
                     case "PrivateKey":
                     case "PrivateKey_Certificate":
                         retVal = PrivateKey.FromXml((XElement)node);
-                        if (!retVal) return retVal;
+                        if (!retVal) { if (!sendNotifications) _SendNotification = true; return retVal; }
                         break;
                     default:
                         this._UnknownNodes.Add((XElement)node);
