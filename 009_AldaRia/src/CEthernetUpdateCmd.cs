@@ -325,7 +325,7 @@ namespace DmsProtocol_V1
                 }
             }
 
-            foreach (XElement child in rootNode.Nodes())
+            foreach (XElement child in rootNode.Elements())
             {
                 tag = child.Name.LocalName;
                 switch (tag)
@@ -337,6 +337,10 @@ namespace DmsProtocol_V1
                             result = LocationID.FromXml(child, "", false, true);
                             if (!result)
                             {
+                                if (!sendNotifications)
+                                {
+                                    _SendNotification = true;
+                                }
                                 return result;
                             }
                             break;
