@@ -422,9 +422,9 @@ namespace DmsProtocol_V1
         public virtual bool IsValid()
         {
 
-            return (IsValidID(_EventAction.ID) ||
-            IsValidEventID(_EventAction.EventID) ||
-            IsValidEventType(_EventAction.EventType) ||
+            return (IsValidID(_EventAction.ID) &&
+            IsValidEventID(_EventAction.EventID) &&
+            IsValidEventType(_EventAction.EventType) &&
             IsValidCmd(_EventAction.Cmd));
         }
         #region C1Packet SPayload
@@ -780,7 +780,7 @@ namespace DmsProtocol_V1
                     default: _UnknownAttributes.Add(Attribute); break;
                 }
             }
-            foreach (XElement childNode in rootNode.Nodes())
+            foreach (XElement childNode in rootNode.Elements())
             {
                 switch (childNode.Name.LocalName)
                 {
