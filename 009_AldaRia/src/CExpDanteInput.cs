@@ -694,7 +694,7 @@ namespace DmsProtocol_V1
 					break;
                 }
             }
-            foreach (XElement xNode in rootNode.Nodes())
+            foreach (XElement xNode in rootNode.Elements())
             {
                 switch (xNode.Name.LocalName)
                 {
