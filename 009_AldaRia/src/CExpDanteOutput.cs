@@ -808,7 +808,7 @@ namespace DmsProtocol_V1
             }
          }
 
-         foreach(XElement node in rootNode.Nodes()) {
+         foreach(XElement node in rootNode.Elements()) {
             string nodeName;
             nodeName = node.Name.LocalName;
             switch(nodeName) {
