@@ -412,7 +412,7 @@ namespace DmsProtocol_V1
 				}
 			}
 			
-			foreach(XElement xe in rootNode.Nodes())
+			foreach(XElement xe in rootNode.Elements())
 			{
 				switch(xe.Name.LocalName)
 				{
