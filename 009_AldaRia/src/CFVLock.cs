@@ -215,6 +215,8 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                        _SendNotification = true;
                     ret = false;
                 }
             }
@@ -276,7 +278,7 @@ namespace DmsProtocol_V1
                     default: { _UnknownAttributes.Add(attribute); break; }
                 }
             }
-            foreach (XElement subnode in rootNode.Nodes())
+            foreach (XElement subnode in rootNode.Elements())
             {
                 String nodeName = subnode.Name.LocalName;
                 _UnknownNodes.Add(subnode);
