@@ -600,7 +600,7 @@ namespace DmsProtocol_V1
                 }
             }
             // Every child element goes to the unknown list, because no element names are handled.
-            foreach(System.Xml.Linq.XElement nextNode in rootNode.Nodes())
+            foreach(System.Xml.Linq.XElement nextNode in rootNode.Elements())
             {
                 string nodeName = nextNode.Name.LocalName;
                 switch(nodeName)
@@ -631,8 +631,8 @@ namespace DmsProtocol_V1
         
         /// <summary>
         /// Works in thousandths. The value must lie within 0..X_Max and be a multiple of 0.01, with
-        /// X_Max itself always allowed. Note the upper test compares thousandths against X_Max in
-        /// units, so x*1000 &gt; 50000000 fails for any x above 50000.
+        /// X_Max itself always allowed. The upper test compares thousandths against X_Max in
+        /// thousandths.
         /// </summary>
         protected bool IsValidX(decimal x)
         {
@@ -640,7 +640,7 @@ namespace DmsProtocol_V1
             // Convert.ToInt64 rounds a decimal to the nearest whole number, ties to even. Very
             // large inputs would overflow, but the setter clamps them before this point.
             if (((System.Convert.ToInt64((x * 1000.000M)) < System.Convert.ToInt64(0.000M))
-                        || (System.Convert.ToInt64((x * 1000.000M)) > System.Convert.ToInt64(X_Max))))
+                        || (System.Convert.ToInt64((x * 1000.000M)) > System.Convert.ToInt64((X_Max * 1000.000M)))))
             {
                 valid = false;
             }
@@ -658,7 +658,7 @@ namespace DmsProtocol_V1
         {
             bool valid = true;
             if (((System.Convert.ToInt64((y * 1000.000M)) < System.Convert.ToInt64(0.000M))
-                        || (System.Convert.ToInt64((y * 1000.000M)) > System.Convert.ToInt64(Y_Max))))
+                        || (System.Convert.ToInt64((y * 1000.000M)) > System.Convert.ToInt64((Y_Max * 1000.000M)))))
             {
                 valid = false;
             }
