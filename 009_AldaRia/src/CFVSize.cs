@@ -596,7 +596,7 @@ namespace DmsProtocol_V1
                         break;
                 }
             }
-            foreach(System.Xml.Linq.XElement nextNode in rootNode.Nodes())
+            foreach(System.Xml.Linq.XElement nextNode in rootNode.Elements())
             {
                 string nodeName = nextNode.Name.LocalName;
                 switch(nodeName)
