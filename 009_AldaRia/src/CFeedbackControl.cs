@@ -716,7 +716,16 @@ namespace DmsProtocol_V1
               {
                 // The slot comes from each child's XmlArrayIndex, not from its position. Children
                 // may appear in any order, but each index must be below _FeedbackNotchCount.
-                index = Convert.ToUInt32(FeedbackNotchNode.Attributes("XmlArrayIndex").FirstOrDefault().Value);
+                XAttribute indexAttribute = FeedbackNotchNode.Attributes("XmlArrayIndex").FirstOrDefault();
+                if (indexAttribute == null)
+                {
+                  return false;
+                }
+                index = Convert.ToUInt32(indexAttribute.Value);
+                if (index >= this.FeedbackNotch.Length)
+                {
+                  return false;
+                }
                 if (this.FeedbackNotch[index] == null)
                 {
                   this.FeedbackNotch[index] = new CFeedbackNotch();
