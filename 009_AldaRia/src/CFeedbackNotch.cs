@@ -381,7 +381,7 @@ namespace DmsProtocol_V1
 					}
 				}
 			// nodes
-			foreach ( XElement node in rootNode.Nodes() )
+			foreach ( XElement node in rootNode.Elements() )
 				{
 				nodeName = node.Name.LocalName;
 				switch ( nodeName )
