@@ -682,6 +682,11 @@ namespace DmsProtocol_V1
                     }
                     continue;
                 }
+                if (localname2 == "XFirmware")
+                {
+                    XFirmware = xelem.FirstNode as XElement;
+                    continue;
+                }
                 _UnknownNodes.Add(xelem);
             }
 
