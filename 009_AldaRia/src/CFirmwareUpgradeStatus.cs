@@ -310,9 +310,9 @@ namespace DmsProtocol_V1
                         break;
                 }
             }
-            // This type has no known child elements, so every child node is kept for ToXml to
+            // This type has no known child elements, so every child element is kept for ToXml to
             // write back.
-            foreach (XElement xelem in rootNode.Nodes())
+            foreach (XElement xelem in rootNode.Elements())
             {
                 _UnknownNodes.Add(xelem);
             }
