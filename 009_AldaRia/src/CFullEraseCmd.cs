@@ -131,7 +131,7 @@ namespace DmsProtocol_V1
 		}
 
 		// This will provide a hash code for the object based on custom requirements
-		public override int GetHashCode() { return base.GetHashCode(); }
+		public override int GetHashCode() { return _FullEraseCmd.Message.GetHashCode() ^ _FullEraseCmd.SuccessStatus.GetHashCode() ^ (_FullEraseCmd.Step << 1); }
 
 		// This will test the values of fullerasecmd attributes.
         // True will be returned if any attribute is valid
@@ -279,7 +279,7 @@ namespace DmsProtocol_V1
 				}
 			}
 			
-			foreach(XElement xe in rootNode.Nodes())
+			foreach(XElement xe in rootNode.Elements())
 			{
 				switch(xe.Name.LocalName)
 				{
