@@ -180,15 +180,15 @@ public class CGLink : IRRoomRObj, INotifyPropertyChanged
 
 	public override bool Equals(object? other)
 	{
-        // Compares the raw ID and the LocationID by value, while GetHashCode uses the object's
-        // default hash, so equal objects may hash differently.
+        // Compares the raw ID and the LocationID by value; GetHashCode uses the raw ID, so equal
+        // objects hash the same.
         return (other is CGLink) && (_GLink.ID == ((CGLink)other)._GLink.ID) && (_LocationID.Equals(((CGLink)other)._LocationID));
 	} //Equals
 
 	//overloaded GetHashCode method
 	public override int GetHashCode()
     {
-		return base.GetHashCode();
+		return _GLink.ID.GetHashCode();
     } //GetHashCode
 
     public virtual bool IsValid()
