@@ -1244,17 +1244,17 @@ namespace DmsProtocol_V1
         public virtual bool IsValid()
         {
             return
-                IsValidName(_GPIOPin.Name) ||
-                IsValidID(_GPIOPin.ID) ||
-                IsValidPinState(_GPIOPin.PinState) ||
-                IsValidModelID(_GPIOPin.ModelID) ||
-                IsValidIDofDevice(_GPIOPin.IDofDevice) ||
-                IsValidGPIOPort(_GPIOPin.GPIOPort) ||
-                IsValidPinNumber(_GPIOPin.PinNumber) ||
-                IsValidPhysRoomID(_GPIOPin.PhysRoomID) ||
-                IsValidGPIOPinType(_GPIOPin.GPIOPinType) ||
-                IsValidSubroomID(_GPIOPin.SubroomID) ||
-                IsValidDID(_GPIOPin.DID) ||
+                IsValidName(_GPIOPin.Name) &&
+                IsValidID(_GPIOPin.ID) &&
+                IsValidPinState(_GPIOPin.PinState) &&
+                IsValidModelID(_GPIOPin.ModelID) &&
+                IsValidIDofDevice(_GPIOPin.IDofDevice) &&
+                IsValidGPIOPort(_GPIOPin.GPIOPort) &&
+                IsValidPinNumber(_GPIOPin.PinNumber) &&
+                IsValidPhysRoomID(_GPIOPin.PhysRoomID) &&
+                IsValidGPIOPinType(_GPIOPin.GPIOPinType) &&
+                IsValidSubroomID(_GPIOPin.SubroomID) &&
+                IsValidDID(_GPIOPin.DID) &&
                 IsValidHostPlinkDeviceID(_GPIOPin.HostPlinkDeviceID);
         }
         /// <summary>
@@ -1748,7 +1748,7 @@ namespace DmsProtocol_V1
                 _UnknownAttributes.Add(attrib);
             }
 
-            foreach (var node in rootNode.Nodes())
+            foreach (var node in rootNode.Elements())
             {
                 var tmp = ((XElement)node).Name.LocalName;
                 switch (tmp)
