@@ -509,6 +509,10 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     rval = false;
                 }
             }
@@ -759,6 +763,8 @@ namespace DmsProtocol_V1
                 _SendNotification = false;
             }
 
+            try
+            {
             foreach (XAttribute attrib in rootNode.Attributes())
             {
                 switch (attrib.Name.LocalName)
@@ -788,7 +794,7 @@ namespace DmsProtocol_V1
                         break;
                 }
             }
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 switch (node.Name.LocalName)
                 {
@@ -817,6 +823,15 @@ namespace DmsProtocol_V1
                     default:
                         _UnknownNodes.Add(node);
                         break;
+                }
+            }
+
+            }
+            finally
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
                 }
             }
 
