@@ -940,6 +940,8 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                        _SendNotification = true;
                     isSuccess = false;
                 }
             }
@@ -1288,7 +1290,7 @@ namespace DmsProtocol_V1
                 }
             }
 
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 string key = node.Name.LocalName;
 
@@ -1298,8 +1300,12 @@ namespace DmsProtocol_V1
                 {
                     // If the LocationID fails to parse, the method returns at once, which skips
                     // the children that follow and the closing "Gate" event.
+                    if (isCopy)
+                        continue;
                     if (isValid = LocationID.FromXml(node, "", false))
                         continue;
+                    if (!sendNotifications)
+                        _SendNotification = true;
                     return isValid;
                 }
                 else
