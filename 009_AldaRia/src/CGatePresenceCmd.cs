@@ -442,7 +442,7 @@ namespace DmsProtocol_V1{
 				}
 			}
 
-			foreach(XElement element in rootNode.Nodes())
+			foreach(XElement element in rootNode.Elements())
 			{
 				switch (element.Name.LocalName) 
 				{
@@ -453,7 +453,7 @@ namespace DmsProtocol_V1{
 							//If this is not the same count as last, recreate array at new size
 							GatePresence = new CGatePresence[_GatePresenceCount];
 						}
-						foreach(XElement arrayElement in element.Nodes())
+						foreach(XElement arrayElement in element.Elements())
 						{
 							switch (arrayElement.Name.LocalName) 
 							{
