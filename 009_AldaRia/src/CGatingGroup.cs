@@ -878,9 +878,8 @@ namespace DmsProtocol_V1
             }
 
             List<CFVDimension> dimensions = new List<CFVDimension>();
-            // Nodes() also yields non-element nodes such as text or comments, which the element
-            // cast in this loop cannot handle.
-            foreach (XElement node in rootNode.Nodes())
+            // Elements() yields only child elements, so text and comment nodes are skipped.
+            foreach (XElement node in rootNode.Elements())
             {
                 string nodeName = node.Name.LocalName;
 
