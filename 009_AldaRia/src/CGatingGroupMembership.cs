@@ -215,17 +215,21 @@ namespace DmsProtocol_V1
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _GatingGroupMembership.GroupID.GetHashCode()
+                    ^ (_GatingGroupMembership.ID.GetHashCode() * 31)
+                    ^ (_GatingGroupMembership.Message.GetHashCode() * 17)
+                    ^ (_GatingGroupMembership.SuccessStatus ? 1 : 0)
+                    ^ (_GatingGroupMembership.AddToList ? 2 : 0);
         }
 
 
         public virtual bool IsValid()
         {
             return IsValidGroupID(_GatingGroupMembership.GroupID)
-                    || IsValidID(_GatingGroupMembership.ID)
-                    || IsValidMessage(_GatingGroupMembership.Message)
-                    || IsValidSuccessStatus(_GatingGroupMembership.SuccessStatus)
-                    || IsValidAddToList(_GatingGroupMembership.AddToList)
+                    && IsValidID(_GatingGroupMembership.ID)
+                    && IsValidMessage(_GatingGroupMembership.Message)
+                    && IsValidSuccessStatus(_GatingGroupMembership.SuccessStatus)
+                    && IsValidAddToList(_GatingGroupMembership.AddToList)
                     ;
         }
 
@@ -414,7 +418,7 @@ namespace DmsProtocol_V1
                 }
             }
 
-            foreach (var node in rootNode.Nodes())
+            foreach (var node in rootNode.Elements())
             {
                 localName = ((System.Xml.Linq.XElement)node).Name.LocalName;
                 // The child element is accepted under either name for the location.
@@ -425,6 +429,7 @@ namespace DmsProtocol_V1
 
                     if (!success)
                     {
+                        if (!sendNotifications) _SendNotification = true;
                         return success;
                     }
                 }
