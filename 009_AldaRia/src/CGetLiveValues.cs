@@ -562,13 +562,13 @@ namespace DmsProtocol_V1
 			}
 
 			// Read all paths from nodes
-			foreach (XElement node in rootNode.Nodes())
+			foreach (XElement node in rootNode.Elements())
 			{
 				string lname = node.Name.LocalName;
 				switch (lname)
 				{
 					default: //the xml has nodes not bound to any member, it will be stored and rewritten every time it is serialized again
-						// No child elements belong to this object, so every child node is kept
+						// No child elements belong to this object, so every child element is kept
 						// verbatim and re-emitted by ToXml.
 						_UnknownNodes.Add(node);
 						break;
