@@ -352,15 +352,15 @@ namespace DmsProtocol_V1
 
 		public virtual bool IsValid()
 		{
-			bool ret = false;
+			bool ret = true;
 
-			ret |= IsValidName(_GetLog.Name);
-			ret |= IsValidSuccessStatus(_GetLog.SuccessStatus);
-			ret |= IsValidSystemLog(_GetLog.SystemLog);
-			ret |= IsValidBinaryFilename(_GetLog.BinaryFilename);
-			ret |= IsValidSystemLogLength(_GetLog.SystemLogLength);
-			ret |= IsValidMessage(_GetLog.Message);
-			ret |= IsValidUseFTP(_GetLog.UseFTP);
+			ret &= IsValidName(_GetLog.Name);
+			ret &= IsValidSuccessStatus(_GetLog.SuccessStatus);
+			ret &= IsValidSystemLog(_GetLog.SystemLog);
+			ret &= IsValidBinaryFilename(_GetLog.BinaryFilename);
+			ret &= IsValidSystemLogLength(_GetLog.SystemLogLength);
+			ret &= IsValidMessage(_GetLog.Message);
+			ret &= IsValidUseFTP(_GetLog.UseFTP);
 
 			return ret;
 		}
@@ -622,7 +622,7 @@ namespace DmsProtocol_V1
 			}
 
 			// Read all paths from nodes
-			foreach (XElement node in rootNode.Nodes())
+			foreach (XElement node in rootNode.Elements())
 			{
 				string lname = node.Name.LocalName;
 				switch (lname)
