@@ -337,6 +337,8 @@ namespace DmsProtocol_V1
 
 			// Suppress PropertyChanged notifications until we're done
 			if(!sendNotifications) _SendNotification = false;
+			try
+			{
 			// Process Attributes
 			foreach (var attribute in rootNode.Attributes())
 			{
@@ -407,6 +409,11 @@ namespace DmsProtocol_V1
 						_UnknownNodes.Add(element);
 						break;
 				}
+			}
+			}
+			finally
+			{
+				if (!sendNotifications) _SendNotification = true;
 			}
 			// Restore PropertyChanged notifications
 			if (!sendNotifications)
