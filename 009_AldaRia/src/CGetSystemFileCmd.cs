@@ -480,7 +480,7 @@ namespace DmsProtocol_V1
 				}
 			}
 			// Process Elements
-			foreach (XElement element in rootNode.Nodes())
+			foreach (XElement element in rootNode.Elements())
 			{
 				// No child elements are recognised here; all are kept and written back by ToXml,
 				// including any XSystemFile wrapper.
