@@ -713,6 +713,8 @@ namespace DmsProtocol_V1
             // While loading with notifications off, each setter stays silent and one combined
             // notice is raised at the end.
             if (!sendNotifications) { _SendNotification = false; } // don't send intermediate notifications
+            try
+            {
 
             // A value that does not convert throws out of this method; there is no catch here.
             foreach (XAttribute attr in rootNode.Attributes())
@@ -761,6 +763,12 @@ namespace DmsProtocol_V1
                     // Unrecognised child elements are kept and written back by ToXml.
                     default: _UnknownNodes.Add(node); break;
                 }
+            }
+
+            }
+            finally
+            {
+                if (!sendNotifications) { _SendNotification = true; }
             }
 
             // The single notice uses the name "GetValue" rather than a property name, so listeners
