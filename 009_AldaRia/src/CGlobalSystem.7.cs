@@ -116,6 +116,7 @@ namespace DmsProtocol_V1
                             retVal = this.SNMP.FromXml((XElement)(nodes), "", false, true);
                             if (retVal == false)
                             {
+                                if (sendNotifications == false) _SendNotification = true;
                                 return retVal;
                             }
                         }
@@ -131,11 +132,13 @@ namespace DmsProtocol_V1
                             // accepted.
                             if (index >= this._CommandList.Length)
                             {
+                                if (sendNotifications == false) _SendNotification = true;
                                 return false;
                             }
                             retVal = this.CommandList[index].FromXml((XElement)(nodes), "", false, true);
                             if (retVal == false)
                             {
+                                if (sendNotifications == false) _SendNotification = true;
                                 return retVal;
                             }
                         }
@@ -146,6 +149,7 @@ namespace DmsProtocol_V1
                             retVal = this.LocationID.FromXml((XElement)(nodes), "", false, true);
                             if (retVal == false)
                             {
+                                if (sendNotifications == false) _SendNotification = true;
                                 return retVal;
                             }
                         }
