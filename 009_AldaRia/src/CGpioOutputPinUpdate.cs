@@ -237,10 +237,10 @@ namespace DmsProtocol_V1
         public virtual bool IsValid()
         {
 
-            return (IsValidSuccessStatus(_GpioOutputPinUpdate.SuccessStatus) ||
-              IsValidOutputConnector(_GpioOutputPinUpdate.OutputConnector) ||
-              IsValidOutputPinNumber(_GpioOutputPinUpdate.OutputPinNumber) ||
-              IsValidOutputPinState(_GpioOutputPinUpdate.OutputPinState) ||
+            return (IsValidSuccessStatus(_GpioOutputPinUpdate.SuccessStatus) &&
+              IsValidOutputConnector(_GpioOutputPinUpdate.OutputConnector) &&
+              IsValidOutputPinNumber(_GpioOutputPinUpdate.OutputPinNumber) &&
+              IsValidOutputPinState(_GpioOutputPinUpdate.OutputPinState) &&
               IsValidMessage(_GpioOutputPinUpdate.Message));
         }
 
@@ -423,7 +423,7 @@ namespace DmsProtocol_V1
             }
 
             // Process all of the child nodes, if any.
-            foreach (XElement nodes in rootNode.Nodes())
+            foreach (XElement nodes in rootNode.Elements())
             {
                 switch (nodes.Name.LocalName)
                 {
