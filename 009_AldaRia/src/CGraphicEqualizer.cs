@@ -368,8 +368,8 @@ namespace DmsProtocol_V1
             // Location and bands are deep-copied through copy constructors, so the two objects
             // share no child instances afterward.
             LocationID = new CLocationID(graphicequalizer.LocationID);
-            // Each band is replaced with a new instance, so PropertyChanged handlers attached by
-            // ExtInitializer stay on the old band objects.
+            // Each band is replaced with a new instance. If ExtInitializer has run, the new bands
+            // are then hooked up in place of the old ones.
             EQBand[0] = new CEQBand(graphicequalizer.EQBand[0]);
             EQBand[1] = new CEQBand(graphicequalizer.EQBand[1]);
             EQBand[2] = new CEQBand(graphicequalizer.EQBand[2]);
@@ -380,6 +380,7 @@ namespace DmsProtocol_V1
             EQBand[7] = new CEQBand(graphicequalizer.EQBand[7]);
             EQBand[8] = new CEQBand(graphicequalizer.EQBand[8]);
             EQBand[9] = new CEQBand(graphicequalizer.EQBand[9]);
+            RehookEQBands();
         }
 
         #region Helpers
@@ -1119,6 +1120,25 @@ namespace DmsProtocol_V1
                 // "EqAction", it would also go through this object's command path.
                 EQBand[i].PropertyChanged += EQBand_PropertyChanged;
                 EQBands.Add(EQBand[i]);
+            }
+        }
+
+        private void RehookEQBands()
+        {
+            if (EQBands == null)
+                return;
+
+            for (int i = 0; i < _EQBand.Length; i++)
+            {
+                EQBands[i].PropertyChanged -= EQBand_PropertyChanged;
+                _EQBand[i].PropertyChanged += EQBand_PropertyChanged;
+                _EQBand[i].EditMode = _editMode;
+                _EQBand[i].CanEditRuntime = _canEditRuntime;
+                _EQBand[i].AllowSendingCommands = _allowSendingCommands;
+                _EQBand[i].GroupName = _groupName;
+                _EQBand[i].GroupID = _groupID;
+                _EQBand[i].CommandConsumer = _commandConsumer;
+                EQBands[i] = _EQBand[i];
             }
         }
 

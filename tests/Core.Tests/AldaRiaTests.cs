@@ -94,6 +94,13 @@ namespace Core.Tests
 
             Assert.Contains(CMeter.LevelPropertyName, seen);
             Assert.Contains(CFilter.FrequencyPropertyName, seen);
+
+            // a graphic EQ set as a whole object at its own address still passes its bands' changes on
+            CGraphicEqualizer eq = new CGraphicEqualizer(new CGraphicEqualizer());
+            Assert.True(eq.SetLocalObject(eq.LocationID, new CGraphicEqualizer()));
+            ((CBaseObject)eq).PropertyChanged += (s, e) => seen.Add(e.PropertyName);
+            eq.EQBand[0].EqFilter = 3m;
+            Assert.Contains(nameof(CEQBand.EqFilter), seen);
         }
 
         [Fact]
