@@ -489,7 +489,7 @@ namespace DmsProtocol_V1
 			}
 
 
-			foreach (XElement elem in rootNode.Nodes())
+			foreach (XElement elem in rootNode.Elements())
 			{
 				eType = elem.Name.LocalName;
 				// Accepts both the plain name and the prefixed form that LocationID.ToXml writes
