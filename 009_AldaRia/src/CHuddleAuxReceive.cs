@@ -1805,9 +1805,8 @@ namespace DmsProtocol_V1
 
         }
 
-        // Nodes() also yields non-element nodes such as text or comments. An element cast on those
-        // would fail.
-        foreach (XElement node in rootNode.Nodes())
+        // Elements() yields only child elements, so text or comment nodes are skipped.
+        foreach (XElement node in rootNode.Elements())
         {
           switch (node.Name.LocalName)
           {
