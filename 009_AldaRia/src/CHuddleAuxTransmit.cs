@@ -978,7 +978,7 @@ public class CAuxTransmit :
             {
                 // While notifications are suppressed, each setter's OnPropertyChanged is a no-op.
                 // At the end, a single "HuddleAuxTransmit" event is raised instead. If an
-                // exception occurs, _SendNotification stays false.
+                // exception occurs, _SendNotification is restored without that event.
                 if (sendNotifications == false)
                     _SendNotification = false;
                 uint offset = 0;
@@ -1027,6 +1027,8 @@ public class CAuxTransmit :
             }
             catch
             {
+                if (sendNotifications == false)
+                    _SendNotification = true;
                 returnValue = false;
             }
         }
@@ -1373,14 +1375,18 @@ public class CAuxTransmit :
         foreach (XElement nodeXml in rootNode.Nodes())
         {
             string nodeName = nodeXml.Name.LocalName;
-            if (nodeName == "RoomLocationID_LocationID") { returnValue = RoomLocationID.FromXml(nodeXml, "", false, true); if (!returnValue) return returnValue; continue; }
+            if (nodeName == "RoomLocationID_LocationID") { returnValue = RoomLocationID.FromXml(nodeXml, "", false, true); if (!returnValue) { if (sendNotifications == false) _SendNotification = true; return returnValue; } continue; }
             if (nodeName == "LocationID" || nodeName == "LocationID_LocationID")
             {
                 returnValue = LocationID.FromXml(nodeXml);
-                // A LocationID load failure returns before notifications are restored, leaving
-                // _SendNotification false.
+                // A LocationID load failure restores notifications and returns without the
+                // "HuddleAuxTransmit" event.
                 if (!returnValue)
+                {
+                    if (sendNotifications == false)
+                        _SendNotification = true;
                     return returnValue;
+                }
             }
             else
                 _UnknownNodes.Add(nodeXml);
