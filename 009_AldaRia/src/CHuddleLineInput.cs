@@ -1688,8 +1688,8 @@ namespace DmsProtocol_V1
 				// meters must be set
 				if (_commandConsumer != null)
 				{
-					PostGainMeter.MeterConsumer = value.MeterMgr;
-					AudioPresence.MeterConsumer = value.MeterMgr;
+					if (PostGainMeter != null) PostGainMeter.MeterConsumer = value.MeterMgr;
+					if (AudioPresence != null) AudioPresence.MeterConsumer = value.MeterMgr;
 				}
 			}
 		}
