@@ -1562,6 +1562,19 @@ namespace DmsProtocol_V1
 					else if (obj is CHuddleProcBlock) // This call is specific to us
 					{
 						this.SetValues((CHuddleProcBlock)obj);
+						if (this.Filters != null)
+						{
+							for (int i = 0; i < _Filter.Length; i++)
+							{
+								this.Filters[i] = _Filter[i];
+							}
+							this.EditMode = this.EditMode;
+							this.CanEditRuntime = this.CanEditRuntime;
+							this.AllowSendingCommands = this.AllowSendingCommands;
+							this.GroupName = this.GroupName;
+							this.GroupID = this.GroupID;
+							this.CommandConsumer = this.CommandConsumer;
+						}
 						retBool = true;
 					}
 				}
