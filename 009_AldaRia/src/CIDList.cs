@@ -598,10 +598,10 @@ namespace DmsProtocol_V1
                 }
             }
 
-            foreach (var node in rootNode.Nodes())
+            foreach (var node in rootNode.Elements())
             {
-                // The cast assumes every child node is an element. Text or comment nodes throw
-                // InvalidCastException, and nothing here catches it.
+                // Only element children are visited. Text and comment nodes are skipped and
+                // are not kept.
                 string nodeName = ((XElement)node).Name.LocalName;
                 switch (nodeName)
                 {
