@@ -307,6 +307,11 @@ namespace DmsProtocol_V1
                 catch
                 {
                     success = false;
+
+                    if (sendNotifications == false)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
@@ -387,10 +392,9 @@ namespace DmsProtocol_V1
                 }
             }
 
-            foreach (var node in rootNode.Nodes())
+            foreach (var node in rootNode.Elements())
             {
-                // Every child element is kept as unknown content. Non-element nodes cause the cast
-                // to throw.
+                // Every child element is kept as unknown content. Non-element nodes are skipped.
                 string nodeName = ((XElement)node).Name.LocalName;
                 switch (nodeName)
                 {
