@@ -369,7 +369,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return unchecked(((int)_IDPair.ID_One * 397) ^ (int)_IDPair.ID_Two);
         }
 
         /// <summary>
@@ -460,6 +460,8 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (sendNotifications == false)
+                        _SendNotification = true;
                     ok = false;
                 }
             }
@@ -526,29 +528,38 @@ namespace DmsProtocol_V1
                 _SendNotification = false;
             // Attributes are read from rootNode itself. The caller must pass the IDPair element,
             // not its parent.
-            foreach (XAttribute attr in rootNode.Attributes())
+            try
             {
-                string attrVal = attr.Name.LocalName;
-                switch (attrVal)
+                foreach (XAttribute attr in rootNode.Attributes())
                 {
-                    case "ID_One":
-                        // Convert.ToUInt32 throws for non-numeric, negative or too-large text.
-                        // Nothing here catches it, so the exception reaches the caller and any
-                        // earlier attributes stay applied.
-                        ID_One = Convert.ToUInt32(attr.Value);
-                        break;
-                    case "ID_Two":
-                        ID_Two = Convert.ToUInt32(attr.Value);
-                        break;
-                    case "XmlArrayIndex":
-                        Convert.ToUInt32(attr.Value);
-                        break;
-                    default: // unknown attribute, keep to maintain backwards compatibility
-                        // The original XAttribute object is kept, and ToXml writes back its name
-                        // and value.
-                        _UnknownAttributes.Add(attr);
-                        break;
+                    string attrVal = attr.Name.LocalName;
+                    switch (attrVal)
+                    {
+                        case "ID_One":
+                            // Convert.ToUInt32 throws for non-numeric, negative or too-large text.
+                            // The exception reaches the caller after the notification flag is
+                            // restored, and any earlier attributes stay applied.
+                            ID_One = Convert.ToUInt32(attr.Value);
+                            break;
+                        case "ID_Two":
+                            ID_Two = Convert.ToUInt32(attr.Value);
+                            break;
+                        case "XmlArrayIndex":
+                            Convert.ToUInt32(attr.Value);
+                            break;
+                        default: // unknown attribute, keep to maintain backwards compatibility
+                            // The original XAttribute object is kept, and ToXml writes back its name
+                            // and value.
+                            _UnknownAttributes.Add(attr);
+                            break;
+                    }
                 }
+            }
+            catch
+            {
+                if (sendNotifications == false)
+                    _SendNotification = true;
+                throw;
             }
             // No child element is recognised, so every child is kept for round-tripping.
             foreach (XElement element in rootNode.Elements())
