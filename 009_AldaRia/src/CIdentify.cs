@@ -583,6 +583,8 @@ namespace DmsProtocol_V1
 			{
 				_SendNotification = false;
 			}
+			try
+			{
 			//Process Attributes
 			string attribName;
 			foreach (XAttribute xmlAttribute in rootNode.Attributes())
@@ -635,7 +637,7 @@ namespace DmsProtocol_V1
 			}
 			//Process Nodes
 			string nodeName;
-			foreach (XElement xmlNode in rootNode.Nodes())
+			foreach (XElement xmlNode in rootNode.Elements())
 			{
 				nodeName = xmlNode.Name.LocalName;
 			// Both the plain and the prefixed child name are accepted as the location element.
@@ -649,6 +651,14 @@ namespace DmsProtocol_V1
 				{
 					// Unrecognised child elements are kept so ToXml can write them back.
 					_UnknownNodes.Add(xmlNode);
+				}
+			}
+			}
+			finally
+			{
+				if (!sendNotifications)
+				{
+					_SendNotification = true;
 				}
 			}
 
