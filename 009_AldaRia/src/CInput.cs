@@ -1321,8 +1321,8 @@ namespace DmsProtocol_V1
                     if (!isCopy)
                         LocationID.SetPayloadData(LocationIDPayload, isCopy, sendNotifications);
 
-                    // This restores notifications only on the success path. If an exception is
-                    // thrown first, _SendNotification stays false.
+                    // This restores notifications on the success path. If an exception is
+                    // thrown first, the catch below restores them.
                     if (!sendNotifications)
                     {
                         _SendNotification = true;
@@ -1333,6 +1333,7 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (!sendNotifications) _SendNotification = true;
                     retval = false;
                 }
             }
@@ -1701,9 +1702,8 @@ namespace DmsProtocol_V1
                     case "AGC_AutomaticGainControl":
                         {
                             retval = AGC.FromXml((XElement)node);
-                            // An early return here skips restoring _SendNotification below, so
-                            // notifications stay off.
-                            if (!retval) return retval;
+                            // An early return here restores _SendNotification first.
+                            if (!retval) { if (!sendNotifications) _SendNotification = true; return retval; }
                         }
                         break;
                     case "Filter":
@@ -1714,14 +1714,14 @@ namespace DmsProtocol_V1
                             // four-slot array.
                             index = Convert.ToUInt32(((XElement)node).Attributes("XmlArrayIndex").FirstOrDefault().Value);
                             retval = Filter[index].FromXml((XElement)node);
-                            if (!retval) return retval;
+                            if (!retval) { if (!sendNotifications) _SendNotification = true; return retval; }
                         }
                         break;
                     case "LocationID":
                     case "LocationID_LocationID":
                         {
                             retval = LocationID.FromXml((XElement)node);
-                            if (!retval) return retval;
+                            if (!retval) { if (!sendNotifications) _SendNotification = true; return retval; }
                         }
                         break;
                     default:
