@@ -689,38 +689,38 @@ namespace DmsProtocol_V1
 		}
 
         /// <summary>
-        /// The checks are joined with ||, so this returns true as soon as any one check passes, and
+        /// The checks are joined with &amp;&amp;, so this returns false as soon as any one check fails, and
         /// the checks after it are not evaluated.
         /// </summary>
         public virtual bool IsValid()
         {
             return (
-                    IsValidName(_Kernel.Name) ||
-                    IsValidID(_Kernel.ID) ||
-                    IsValidOperationMode(_Kernel.OperationMode) ||
-                    IsValidAuditRan(_Kernel.AuditRan) ||
-                    IsValidDate(_Kernel.Date) ||
-                    IsValidStackName(_Kernel.StackName) ||
-                    IsValidSolutionName(_Kernel.SolutionName) ||
-                    IsValidDescription(_Kernel.Description) ||
-                    IsValidAuthor(_Kernel.Author) ||
-                    IsValidMajorVersion(_Kernel.MajorVersion) ||
-                    IsValidMinorVersion(_Kernel.MinorVersion) ||
-                    IsValidNextPhysRoomID(_Kernel.NextPhysRoomID) ||
-                    IsValidNextNewDeviceID(_Kernel.NextNewDeviceID) ||
-                    IsValidNextKernelRoomChannelID(_Kernel.NextKernelRoomChannelID) ||
-                    IsValidNextBeamForm2DevicePropsID(_Kernel.NextBeamForm2DevicePropsID) ||
-                    IsValidNextGPIOPinID(_Kernel.NextGPIOPinID) ||
-                    IsValidNextDevicePoolResourceID(_Kernel.NextDevicePoolResourceID) ||
-                    IsValidNextSystemPoolResourceID(_Kernel.NextSystemPoolResourceID) ||
-                    IsValidNextUserDefinedProjectPropID(_Kernel.NextUserDefinedProjectPropID) ||
-                    IsValidNextProjectNoteID(_Kernel.NextProjectNoteID) ||
-                    IsValidNextCardID(_Kernel.NextCardID) ||
-                    IsValidNextOutputRefCustomTrackerID(_Kernel.NextOutputRefCustomTrackerID) ||
-                    IsValidLocateTimeout(_Kernel.LocateTimeout) ||
-                    IsValidNextCTBeamForm2DevicePropsID(_Kernel.NextCTBeamForm2DevicePropsID) ||
-                    IsValidNextCTDanteBeamForm2DevicePropsID(_Kernel.NextCTDanteBeamForm2DevicePropsID) ||
-                    IsValidNextBluetoothDevicePropsID(_Kernel.NextBluetoothDevicePropsID) ||
+                    IsValidName(_Kernel.Name) &&
+                    IsValidID(_Kernel.ID) &&
+                    IsValidOperationMode(_Kernel.OperationMode) &&
+                    IsValidAuditRan(_Kernel.AuditRan) &&
+                    IsValidDate(_Kernel.Date) &&
+                    IsValidStackName(_Kernel.StackName) &&
+                    IsValidSolutionName(_Kernel.SolutionName) &&
+                    IsValidDescription(_Kernel.Description) &&
+                    IsValidAuthor(_Kernel.Author) &&
+                    IsValidMajorVersion(_Kernel.MajorVersion) &&
+                    IsValidMinorVersion(_Kernel.MinorVersion) &&
+                    IsValidNextPhysRoomID(_Kernel.NextPhysRoomID) &&
+                    IsValidNextNewDeviceID(_Kernel.NextNewDeviceID) &&
+                    IsValidNextKernelRoomChannelID(_Kernel.NextKernelRoomChannelID) &&
+                    IsValidNextBeamForm2DevicePropsID(_Kernel.NextBeamForm2DevicePropsID) &&
+                    IsValidNextGPIOPinID(_Kernel.NextGPIOPinID) &&
+                    IsValidNextDevicePoolResourceID(_Kernel.NextDevicePoolResourceID) &&
+                    IsValidNextSystemPoolResourceID(_Kernel.NextSystemPoolResourceID) &&
+                    IsValidNextUserDefinedProjectPropID(_Kernel.NextUserDefinedProjectPropID) &&
+                    IsValidNextProjectNoteID(_Kernel.NextProjectNoteID) &&
+                    IsValidNextCardID(_Kernel.NextCardID) &&
+                    IsValidNextOutputRefCustomTrackerID(_Kernel.NextOutputRefCustomTrackerID) &&
+                    IsValidLocateTimeout(_Kernel.LocateTimeout) &&
+                    IsValidNextCTBeamForm2DevicePropsID(_Kernel.NextCTBeamForm2DevicePropsID) &&
+                    IsValidNextCTDanteBeamForm2DevicePropsID(_Kernel.NextCTDanteBeamForm2DevicePropsID) &&
+                    IsValidNextBluetoothDevicePropsID(_Kernel.NextBluetoothDevicePropsID) &&
                     IsValidNextCameraID(_Kernel.NextCameraID)
                 );
         }
