@@ -48,9 +48,10 @@ namespace DmsProtocol_V1
 				C1Packet.SPayload[] Payload_ptr_BeamFormingMicrophones = new C1Packet.SPayload[this._BeamFormingMicrophones.Length];
 				for (int i = 0; i < this._BeamFormingMicrophones.Length; i++)
 				{
-					// The bool returned by the element's GetPayloadData is not checked here. Only
-					// an exception stops serialization.
-					this._BeamFormingMicrophones[i].GetPayloadData(out Payload_ptr_BeamFormingMicrophones[i]);
+					// A false result from the element's GetPayloadData ends serialization with a
+					// false return, as an exception does.
+					if (!this._BeamFormingMicrophones[i].GetPayloadData(out Payload_ptr_BeamFormingMicrophones[i]))
+						return false;
 					sBeamFormingMicrophonesPayloadsLength += Payload_ptr_BeamFormingMicrophones[i].Header.PayloadLength;
 				}
 
