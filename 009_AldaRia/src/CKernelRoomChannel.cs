@@ -386,6 +386,8 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                        _SendNotification = true;
                     bResult = false;
                 }
             }
@@ -655,18 +657,22 @@ namespace DmsProtocol_V1
                 }
             }
             
-            foreach (System.Xml.Linq.XElement node in rootNode.Nodes())
+            foreach (System.Xml.Linq.XElement node in rootNode.Elements())
             {
                 switch (node.Name.LocalName)
                 {
                     // Both "LocationID" and the prefixed "LocationID_LocationID" are accepted, the
                     // second matching the name ToXml gives the child. A failure returns right
-                    // away, leaving notifications off if they were turned off above.
+                    // away, turning notifications back on if they were turned off above.
                     case "LocationID":
                     case "LocationID_LocationID":
                         bResult = LocationID.FromXml(node, "", false);
                         if (!bResult)
+                        {
+                            if (!sendNotifications)
+                                _SendNotification = true;
                             return bResult;
+                        }
                         break;
 
                     default:    // Save the unknown node.
