@@ -1105,7 +1105,7 @@ namespace DmsProtocol_V1
                 }
             }
 
-            foreach (XElement element in rootNode.Nodes())
+            foreach (XElement element in rootNode.Elements())
             {
                 var nodeName = element.Name.LocalName;
                 // Both element names are accepted, because ToXml with the name "LocationID" writes
