@@ -1742,7 +1742,7 @@ namespace DmsProtocol_V1
             }
 
             string nodeName;
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 nodeName = node.Name.LocalName;
                 // Both element names are accepted. The second is what a named ToXml call on the
