@@ -335,7 +335,7 @@ namespace DmsProtocol_V1
                 }
             }
             //Extract Data from Elements
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 switch (node.Name.LocalName)
                 {
