@@ -524,7 +524,7 @@ namespace DmsProtocol_V1 {
 
             }
 
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 datastring = node.Name.LocalName;
 
@@ -537,7 +537,11 @@ namespace DmsProtocol_V1 {
 
                         retval = LocationID.FromXml(node, "", false, true);
                         if (retval == false)
+                        {
+                            if (sendNotifications == false)
+                                _SendNotification = true;
                             return retval;
+                        }
                         break;
 
                     default:
