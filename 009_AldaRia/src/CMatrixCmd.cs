@@ -718,6 +718,8 @@ namespace DmsProtocol_V1
                 _SendNotification = false;
             }
 
+            try
+            {
             // Attribute values are parsed with Convert. Text that does not parse throws from here,
             // since this method has no catch.
             foreach (var attribute in rootNode.Attributes())
@@ -774,7 +776,7 @@ namespace DmsProtocol_V1
                 }
             }
 
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 switch (node.Name.LocalName)
                 {
@@ -799,6 +801,12 @@ namespace DmsProtocol_V1
                         _UnknownNodes.Add(node); //store arrays outside of classes
                         break;
                 }
+            }
+
+            }
+            finally
+            {
+                if (!sendNotifications) _SendNotification = true;
             }
 
             if (!sendNotifications)
