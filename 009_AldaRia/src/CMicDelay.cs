@@ -413,6 +413,10 @@ namespace DmsProtocol_V1 {
                 }    
                 catch 
                 {
+                    if( !sendNotifications) 
+                    {
+                        _SendNotification = true;
+                    }
                     ret = false;
                 }
             } 
