@@ -2659,6 +2659,19 @@ namespace DmsProtocol_V1
             ReferenceLocationID = new CLocationID(microphone.ReferenceLocationID);
             Compressor = new CCompressor(microphone.Compressor);
             MicDelay = new CMicDelay(microphone.MicDelay);
+            if (_filters != null)
+            {
+                for (int i = 0; i < Filter.Length; i++)
+                {
+                    _filters[i] = Filter[i];
+                }
+                CommandConsumer = _commandConsumer;
+                EditMode = _editMode;
+                CanEditRuntime = _canEditRuntime;
+                AllowSendingCommands = _allowSendingCommands;
+                GroupName = _groupName;
+                GroupID = _groupID;
+            }
         }
         
         public override bool Equals(Object other)
@@ -3017,6 +3030,10 @@ namespace DmsProtocol_V1
                 catch
                 {
                     success = false;
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
@@ -3512,6 +3529,8 @@ namespace DmsProtocol_V1
             {
                 _SendNotification = false;
             }
+            try
+            {
             foreach (var attribute in rootNode.Attributes())
             {
                 switch (attribute.Name.LocalName)
@@ -3686,6 +3705,14 @@ namespace DmsProtocol_V1
             {
                 _SendNotification = true;
                 OnPropertyChanged("Microphone");
+            }
+            }
+            finally
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
             }
             return success;
         }
