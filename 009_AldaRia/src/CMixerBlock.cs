@@ -667,7 +667,7 @@ namespace DmsProtocol_V1
             List<CFVDimension> dimensions = new List<CFVDimension>();
             List<CLocationID> left = new List<CLocationID>(), right = new List<CLocationID>();
             List<CMixerBlockConnector> leftConnectors = new List<CMixerBlockConnector>(), rightConnectors = new List<CMixerBlockConnector>();
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 string strLocalName = node.Name.LocalName;
                 // Both the plain name and the prefixed form that ToXml produces when given the
