@@ -546,8 +546,7 @@ namespace DmsProtocol_V1
                 {
                     // With notifications off, the property setters below stay quiet and a single
                     // "MixerBlockGroup" change is raised at the end instead. If an exception is
-                    // thrown midway, the catch does not restore the flag, so notifications stay
-                    // off.
+                    // thrown midway, the catch restores the flag.
                     if (!sendNotifications)
                         _SendNotification = false;
 
@@ -622,6 +621,8 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                        _SendNotification = true;
                     success = false;
                 }
             }
@@ -929,9 +930,8 @@ namespace DmsProtocol_V1
                 }
             }
 
-            // Nodes() also yields text and comment nodes; casting those to XElement throws, and
-            // this loop has no catch.
-            foreach (XElement eleNode in rootNode.Nodes())
+            // Elements() skips text and comment nodes, so only elements are read here.
+            foreach (XElement eleNode in rootNode.Elements())
             {
                 switch (eleNode.Name.LocalName)
                 {
@@ -954,7 +954,7 @@ namespace DmsProtocol_V1
                             InputChannels = new CIDList[_InputChannelsCount];
                         }
 
-                        foreach (XElement propertyNode in eleNode.Nodes())
+                        foreach (XElement propertyNode in eleNode.Elements())
                         {
                             string tempName = propertyNode.Name.LocalName;
                             if ((tempName == "InputChannels") || (tempName == "InputChannels_IDList"))
@@ -988,7 +988,7 @@ namespace DmsProtocol_V1
                             OutputChannels = new CIDList[_OutputChannelsCount];
                         }
 
-                        foreach (XElement propertyNode in eleNode.Nodes())
+                        foreach (XElement propertyNode in eleNode.Elements())
                         {
                             string tempName = propertyNode.Name.LocalName;
                             if ((tempName == "OutputChannels") || (tempName == "OutputChannels_IDList"))
@@ -1018,7 +1018,7 @@ namespace DmsProtocol_V1
                             InputGroups = new CIDList[_InputGroupsCount];
                         }
 
-                        foreach (XElement propertyNode in eleNode.Nodes())
+                        foreach (XElement propertyNode in eleNode.Elements())
                         {
                             string tempName = propertyNode.Name.LocalName;
                             if ((tempName == "InputGroups") || (tempName == "InputGroups_IDList"))
@@ -1048,7 +1048,7 @@ namespace DmsProtocol_V1
                             OutputGroups = new CIDList[_OutputGroupsCount];
                         }
 
-                        foreach (XElement propertyNode in eleNode.Nodes())
+                        foreach (XElement propertyNode in eleNode.Elements())
                         {
                             string tempName = propertyNode.Name.LocalName;
                             if ((tempName == "OutputGroups") || (tempName == "OutputGroups_IDList"))
