@@ -526,6 +526,8 @@ namespace DmsProtocol_V1
       }
       
     
+      try
+      {
       // Read in all expected attributes
       string nodename;
       foreach ( XAttribute attribute in rootNode.Attributes())
@@ -556,7 +558,7 @@ namespace DmsProtocol_V1
       }
 
       // Read in all expected elements
-      foreach( XElement child in rootNode.Nodes())
+      foreach( XElement child in rootNode.Elements())
       {
         nodename = child.Name.LocalName;
         // Either element name is accepted for the location.
@@ -580,6 +582,15 @@ namespace DmsProtocol_V1
         }
       }
         
+      }
+      finally
+      {
+        if (sendNotifications == false)
+        {
+          _SendNotification = true;
+        }
+      }
+
       // Do notification manually only if notifications initially switched off
       if (sendNotifications == false)
       {
