@@ -534,6 +534,8 @@ namespace DmsProtocol_V1
 				}
 				catch
 				{
+					if(!sendNotifications)
+						_SendNotification = true;
 					success = false;
 				}
 			}
@@ -800,7 +802,7 @@ namespace DmsProtocol_V1
                         break;
                 }
             }
-            foreach (XElement childNode in rootNode.Nodes())
+            foreach (XElement childNode in rootNode.Elements())
             {
                 nodeName = childNode.Name.LocalName;
                 // Both the plain and the prefixed location element names are accepted.
@@ -809,10 +811,14 @@ namespace DmsProtocol_V1
                     // The location is always parsed with isCopy false and notifications on,
                     // whatever was passed in.
                     success = LocationID.FromXml(childNode, "", false, true);
-                    // Returning here leaves notifications muted if the caller passed
+                    // Returning here turns notifications back on if the caller passed
                     // sendNotifications false, and leaves later child nodes unread.
                     if (!success)
+                    {
+                        if (!sendNotifications)
+                            _SendNotification = true;
                         return success;
+                    }
                 }
                 else
                     _UnknownNodes.Add(childNode);
@@ -1020,8 +1026,9 @@ namespace DmsProtocol_V1
         #region EXTENSION METHODS
         public void ExtInitializer()
         {
-            // Each call adds the handler once more, and each added copy sends its own command per
-            // change. Dispose removes it once.
+            // The handler is attached at most once, however many times this is called, so each
+            // change sends one command. Dispose removes it.
+            this.PropertyChanged -= this.CNoiseCancellation_PropertyChanged;
             this.PropertyChanged += this.CNoiseCancellation_PropertyChanged;
         }     
         public override Constants.EDataType DataType
