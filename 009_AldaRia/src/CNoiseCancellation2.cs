@@ -501,7 +501,7 @@ namespace DmsProtocol_V1
                         break;
                 }
             }
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 attribName = node.Name.LocalName;
                 switch (attribName)
