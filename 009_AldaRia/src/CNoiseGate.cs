@@ -1310,7 +1310,7 @@ namespace DmsProtocol_V1
                 }
             }
 
-            foreach (XElement tempElement in rootNode.Nodes())
+            foreach (XElement tempElement in rootNode.Elements())
             {
                 string tempName = tempElement.Name.LocalName;
 
