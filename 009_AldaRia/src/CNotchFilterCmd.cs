@@ -487,6 +487,9 @@ namespace DmsProtocol_V1
 			// is raised at the end instead.
 			if (!sendNotifications) _SendNotification = false;
 			
+			try
+			{
+			
 			foreach (XAttribute atr in rootNode.Attributes())
 			{
 				string atrName = atr.Name.LocalName;
@@ -526,7 +529,7 @@ namespace DmsProtocol_V1
 				}
 			}
 			
-			foreach (XElement ele in rootNode.Nodes())
+			foreach (XElement ele in rootNode.Elements())
 			{
 				string eleName = ele.Name.LocalName;
 				// Both element names are accepted for the location child.
@@ -538,6 +541,12 @@ namespace DmsProtocol_V1
 				}
 				else
 					_UnknownNodes.Add(ele);
+			}
+			
+			}
+			finally
+			{
+				if (!sendNotifications) _SendNotification = true;
 			}
 			
 			if (!sendNotifications)
