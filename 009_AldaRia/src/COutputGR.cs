@@ -1167,7 +1167,7 @@ namespace DmsProtocol_V1
 			MicLineSwitch = outputgr.MicLineSwitch;
 			NumberOpenMicsEnable = outputgr.NumberOpenMicsEnable;
 			// Writing through Filter[i] replaces the array element in place. The Filters
-			// collection built by ExtInitializer still holds the old filter objects.
+			// collection built by ExtInitializer is refreshed at the end.
 			Filter[0] = new CFilter(outputgr.Filter[0]);
 			Filter[1] = new CFilter(outputgr.Filter[1]);
 			Filter[2] = new CFilter(outputgr.Filter[2]);
@@ -1177,6 +1177,16 @@ namespace DmsProtocol_V1
 			GraphicEqualizer = new CGraphicEqualizer(outputgr.GraphicEqualizer);
 			Limiter = new CLimiter(outputgr.Limiter);
 			LocationID = new CLocationID(outputgr.LocationID);
+			if (Filters != null)
+			{
+				for (int i = 0; i < _Filter.Length; i++) { Filters[i] = _Filter[i]; }
+				CommandConsumer = _commandConsumer;
+				EditMode = _editMode;
+				CanEditRuntime = _canEditRuntime;
+				AllowSendingCommands = _allowSendingCommands;
+				GroupName = _groupName;
+				GroupID = _groupID;
+			}
 		}
 
 		public override bool Equals(object other)
@@ -1368,6 +1378,7 @@ namespace DmsProtocol_V1
 				catch
 				{
 					success = false;
+					if (!sendNotifications) { _SendNotification = true; }
 				}
 			}
 			else
@@ -1673,33 +1684,33 @@ namespace DmsProtocol_V1
 						index = Convert.ToUInt32(node.Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);					
 						success = Filter[(int)index].FromXml(node);
 						// The first failing child stops the load at once. Attributes and earlier
-						// children are already applied by then, and notifications stay suppressed.
-						if (!success) { return success; }
+						// children are already applied by then, and notifications are switched back on.
+						if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 						break;
                     case "Compressor":
                     case "Compressor_Compressor":
                         success = Compressor.FromXml(node);
-						if (!success) { return success; }
+						if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 						break;
                     case "Delay":
                     case "Delay_Delay":
                         success = Delay.FromXml(node);
-						if (!success) { return success; }
+						if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 						break;
                     case "GraphicEqualizer":
                     case "GraphicEqualizer_GraphicEqualizer":
                         success = GraphicEqualizer.FromXml(node);
-						if (!success) { return success; }
+						if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 						break;
                     case "Limiter":
                     case "Limiter_Limiter":
                         success = Limiter.FromXml(node);
-						if (!success) { return success; }
+						if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 						break;
                     case "LocationID":
                     case "LocationID_LocationID":
                         success = LocationID.FromXml(node);
-						if (!success) { return success; }
+						if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 						break;
 					default: _UnknownNodes.Add(node); break;
 				}
