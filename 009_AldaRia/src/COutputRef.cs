@@ -1252,7 +1252,7 @@ namespace DmsProtocol_V1
                         break;
                 }
             }
-            foreach (XElement xel in rootNode.Nodes())
+            foreach (XElement xel in rootNode.Elements())
             {
                 string nodename = xel.Name.LocalName;
 
