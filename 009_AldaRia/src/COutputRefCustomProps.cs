@@ -536,6 +536,10 @@ namespace DmsProtocol_V1
                 catch
                 {
                     valid = false;
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
@@ -829,6 +833,8 @@ namespace DmsProtocol_V1
                 }
             }
 
+            try
+            {
             foreach (XNode node in rootNode.Nodes())
             {
                 // The cast assumes only element children. A text or comment node throws
@@ -889,7 +895,7 @@ namespace DmsProtocol_V1
                                                 return valid;
                                             }
                                         } break;
-                                    default: _UnknownNodes.Add(element); break; // Unknown - save for later
+                                    default: _UnknownNodes.Add(subElement); break; // Unknown - save for later
                                 }
                             }
                         } break;
@@ -924,11 +930,19 @@ namespace DmsProtocol_V1
                                                 return valid;
                                             }
                                         } break;
-                                    default: _UnknownNodes.Add(element); break; // Unknown - save for later
+                                    default: _UnknownNodes.Add(subElement); break; // Unknown - save for later
                                 }
                             }
                         } break;
                     default: _UnknownNodes.Add(element); break; // Unknown - save for later
+                }
+            }
+            }
+            finally
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
                 }
             }
 

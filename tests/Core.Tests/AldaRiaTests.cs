@@ -44,10 +44,12 @@ namespace Core.Tests
         public void SavesProjectToXmlAndLoadsItKeepingUnknownNodes()
         {
             CKernel kernel = BuildProject(out CMicrophone mic);
+            kernel.PhysicalRooms[0].Subrooms[0].AudioConfigurations[0].OutputRefCustomPropsArray = new[] { new COutputRefCustomProps() };
             XElement root = new XElement("Root");
             Assert.True(kernel.ToXml(ref root));
             XElement kernelNode = root.Elements().Single();
             kernelNode.Add(new XElement("FutureNode", new XAttribute("Value", "kept")));
+            kernelNode.Descendants("ExclusionOutputRefCpts").Single().Add(new XElement("FutureNode"));
 
             CKernel loaded = new CKernel();
             Assert.True(loaded.FromXml(kernelNode, "", false, false));
@@ -60,6 +62,7 @@ namespace Core.Tests
             XElement again = new XElement("Root");
             Assert.True(loaded.ToXml(ref again));
             Assert.Equal("kept", (string)again.Elements().Single().Element("FutureNode").Attribute("Value"));
+            Assert.Single(again.Descendants("ExclusionOutputRefCpts")); // an unknown entry in a list does not write the list twice
         }
 
         [Fact]
