@@ -697,7 +697,7 @@ namespace DmsProtocol_V1{
             }
             // Every child element is kept as unknown, because this message has no child fields of
             // its own.
-            foreach (XElement xmlNode in rootNode.Nodes())
+            foreach (XElement xmlNode in rootNode.Elements())
             {
                 switch (xmlNode.Name.LocalName)
                 {
