@@ -878,7 +878,7 @@ namespace DmsProtocol_V1
                         }
                 }
             }
-            foreach (XElement extraNode in rootNode.Nodes())
+            foreach (XElement extraNode in rootNode.Elements())
             {
                 switch (extraNode.Name.LocalName)
                 {
