@@ -884,7 +884,7 @@ public partial class CPassFilterCmd : ISingleOperandGroupCommand, IRCommand, IRR
         // Read the command data (sub-commands) from the Xml doc.
         // and write any unknown values that we are holding onto for forward compatibility
         // with new Xml files from the server.
-        foreach (XElement node in rootNode.Nodes())
+        foreach (XElement node in rootNode.Elements())
         {
             string nodeName = node.Name.LocalName;
             // Both the plain name and the prefixed form are accepted for the location child.
@@ -895,6 +895,10 @@ public partial class CPassFilterCmd : ISingleOperandGroupCommand, IRCommand, IRR
                 success = LocationID.FromXml(node);
                 if (!success)
                 {
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     return success;
                 }
             }
