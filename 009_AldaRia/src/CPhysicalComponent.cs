@@ -2228,9 +2228,8 @@ namespace DmsProtocol_V1
                     // consistent. Only applying it depends on isCopy.
                     var locationid_object = C1Packet.ByteArrayToPayload(payload.Payload, ref payloadindex);
                     if (!isCopy) { LocationID.SetPayloadData(locationid_object, isCopy, sendNotifications); }
-                    // Notifications are turned back on only on the success path. If an exception
-                    // is caught below, _SendNotification stays false until SetSendNotification or
-                    // a later successful load resets it.
+                    // Notifications are turned back on here on the success path, and in the catch
+                    // below if an exception is caught.
                     if (!sendNotifications)
                     {
                         _SendNotification = true;
@@ -2243,6 +2242,11 @@ namespace DmsProtocol_V1
                 catch
                 {
                     success = false;
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                        OnPropertyChanged("PhysicalComponent");
+                    }
                 }
             }
             else
