@@ -87,24 +87,23 @@ namespace DmsProtocol_V1
 
         #region IsValid
         /// <summary>
-        /// The checks are joined with OR, so this is true when any single field is valid; since the
-        /// numeric checks always pass, the result is always true.
+        /// The checks are joined with AND, so this is true only when every field is valid.
         /// </summary>
         public virtual bool IsValid()
         {
-            return this.IsValidName(_PhysicalRoom.Name) ||
-            this.IsValidWidth(_PhysicalRoom.Width) ||
-            this.IsValidHeight(_PhysicalRoom.Height) ||
-            this.IsValidID(_PhysicalRoom.ID) ||
-            this.IsValidIsSystemRoom(_PhysicalRoom.IsSystemRoom) ||
-            this.IsValidOrderIndex(_PhysicalRoom.OrderIndex) ||
-            this.IsValidNextSubroomID(_PhysicalRoom.NextSubroomID) ||
-            this.IsValidNextPhysicalComponentID(_PhysicalRoom.NextPhysicalComponentID) ||
-            this.IsValidNextDividerID(_PhysicalRoom.NextDividerID) ||
-            this.IsValidNextRoutableID(_PhysicalRoom.NextRoutableID) ||
-            this.IsValidNextGatingGroupID(_PhysicalRoom.NextGatingGroupID) ||
-            this.IsValidNextScheduledEventID(_PhysicalRoom.NextScheduledEventID) ||
-            this.IsValidNextOutputRefID(_PhysicalRoom.NextOutputRefID) ||
+            return this.IsValidName(_PhysicalRoom.Name) &&
+            this.IsValidWidth(_PhysicalRoom.Width) &&
+            this.IsValidHeight(_PhysicalRoom.Height) &&
+            this.IsValidID(_PhysicalRoom.ID) &&
+            this.IsValidIsSystemRoom(_PhysicalRoom.IsSystemRoom) &&
+            this.IsValidOrderIndex(_PhysicalRoom.OrderIndex) &&
+            this.IsValidNextSubroomID(_PhysicalRoom.NextSubroomID) &&
+            this.IsValidNextPhysicalComponentID(_PhysicalRoom.NextPhysicalComponentID) &&
+            this.IsValidNextDividerID(_PhysicalRoom.NextDividerID) &&
+            this.IsValidNextRoutableID(_PhysicalRoom.NextRoutableID) &&
+            this.IsValidNextGatingGroupID(_PhysicalRoom.NextGatingGroupID) &&
+            this.IsValidNextScheduledEventID(_PhysicalRoom.NextScheduledEventID) &&
+            this.IsValidNextOutputRefID(_PhysicalRoom.NextOutputRefID) &&
             this.IsValidNextColoredBoxID(_PhysicalRoom.NextColoredBoxID);
         }
         #endregion
