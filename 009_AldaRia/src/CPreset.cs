@@ -593,7 +593,6 @@ namespace DmsProtocol_V1
                 if (obj is CPreset)
                 {
                     retVal = base.SetValue(locationid, propertyid, value);
-                    retVal = true;
                 }
                 else
                 {
