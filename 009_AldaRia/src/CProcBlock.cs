@@ -2347,6 +2347,10 @@ namespace DmsProtocol_V1
                 catch
                 {
                     status = false;
+                    if (sendNotifications == false)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
