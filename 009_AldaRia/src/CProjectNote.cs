@@ -343,6 +343,8 @@ public class CProjectNote : IRRoomRObj, INotifyPropertyChanged
             }
             catch
             {
+                if (sendNotifications == false)
+                    _SendNotification = true;
                 retVal = false;
             }
         }
@@ -423,8 +425,8 @@ public class CProjectNote : IRRoomRObj, INotifyPropertyChanged
                     break;
             }
         }
-        // No child elements are known for this record, so every child is kept as an unknown node.
-        foreach (XElement node in rootNode.Nodes())
+        // No child elements are known for this record, so every child element is kept as an unknown node.
+        foreach (XElement node in rootNode.Elements())
         {
             switch (node.Name.LocalName)
             {
