@@ -344,12 +344,12 @@ namespace DmsProtocol_V1
 		//Validate all Macro Properties
         public virtual bool IsValid()
 		{
-            // The checks are joined with "or", so this returns true as soon as any single field
+            // The checks are joined with "and", so this returns true only when every field
             // passes.
             return
-            IsValidName(_Macro.Name) ||
-            IsValidID(_Macro.ID) ||
-            IsValidSubroomID(_Macro.SubroomID) ||
+            IsValidName(_Macro.Name) &&
+            IsValidID(_Macro.ID) &&
+            IsValidSubroomID(_Macro.SubroomID) &&
             IsValidDescription(_Macro.Description);
 		}
 
