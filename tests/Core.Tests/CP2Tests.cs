@@ -433,7 +433,6 @@ namespace Core.Tests
             Assert.True(PelreTix.C1Packet.TarredXmlToObject(project, out object saved, out int _));
             var translator = new RenroNor.EPAT2RoomR { Kernel = ((CFileContainerCmd)saved).Kernel };
             translator.TranslateVboxData(Vbox);
-            EpaTimpProtocolV8Tests.AwaitPropertyMap(translator);
             string folder = Path.Combine(Path.GetTempPath(), "cp2-push-" + Guid.NewGuid().ToString("N"));
             Assert.True(translator.CreateCSVFiles(folder));
             var received = unit.FileChunks(2).GroupBy(c => c.FILERX_FN).ToDictionary(g => g.Key, g => string.Concat(g.Select(c => c.FILERX_PV)));

@@ -458,9 +458,6 @@ namespace Core.Tests
             translator.Kernel = manager.KrnlManager.GetKernel();
             CHuddleMicrophone mic = manager.KrnlManager.GetActiveConfig().HuddleMicrophone[0];
             manager.CloseProject();
-            // the map is published once filled (over a second under load)
-            var common = (RenroNor.EPPT2RoomRCommon)typeof(RenroNor.EPAT2RoomR).GetField("_Common", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(translator)!;
-            for (int i = 0; i < 100 && common.PropertyMap == null; i++) Thread.Sleep(100);
 
             // What the safety mute button sends (BusinessManager.SendSafetyMute): the stack's safety mute on.
             var mute = new CSetValueCmd { StackLocationID = stackLocation, PropertyID = CStackSettings.SafetyMutePropertyID, ObjectData = (byte)1 };
@@ -512,14 +509,11 @@ namespace Core.Tests
         [Fact]
         public void ReadsTimpUnitsLiveStackValues()
         {
-            // The Timp handler's translator, which fills its property map in its constructor.
+            // The Timp handler's translator.
             var translator = new RenroNor.EPAT2RoomR();
             using var manager = new BusinessModels.BusinessManager(true);
             Assert.Equal(EErrorCode.NoError, manager.CreateNewProject(EDeviceTypes.Timp, new CVersion { Major = 8 }));
             CSubroom room = manager.KrnlManager.GetKernel().PhysicalRooms[0].Subrooms[0];
-            // the map is in place once the constructor returns
-            var common = (RenroNor.EPPT2RoomRCommon)typeof(RenroNor.EPAT2RoomR).GetField("_Common", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(translator)!;
-            for (int i = 0; i < 100 && common.PropertyMap == null; i++) Thread.Sleep(100);
             translator.Kernel = manager.KrnlManager.GetKernel();
             translator.VTable = new CVTable();
 

@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Net.Sockets;
 using BusinessModels;
 using BusinessModels.Helpers;
@@ -130,19 +129,6 @@ namespace Core.Tests
             return kernel;
         }
 
-        /// <summary>
-        /// Waits until the translator's property map is in place (its constructor fills it): the
-        /// stack's safety mute converts only then.
-        /// </summary>
-        internal static void AwaitPropertyMap(EPAT2RoomR translator)
-        {
-            var mute = new CSetValueCmd { StackLocationID = translator.Kernel.StackSettings.StackLocationID, PropertyID = CStackSettings.SafetyMutePropertyID, ObjectData = (byte)0 };
-            for (var clock = Stopwatch.StartNew(); !translator.ConvertToEPA(mute, out _, new CVTable(), out _) && clock.ElapsedMilliseconds < 10000;)
-            {
-                Thread.Sleep(50);
-            }
-        }
-
         /// <summary>A Timp project whose unit's first microphone is placed in the configuration as "Podium".</summary>
         private static CMicrophone PlaceUnitMicrophone(BusinessManager manager)
         {
@@ -173,13 +159,7 @@ namespace Core.Tests
                 ObjectData = -6m,
             };
 
-            // The constructor has filled the property map, so the first conversion goes through.
-            List<byte[]> packets = null;
-            var clock = Stopwatch.StartNew();
-            while (!translator.ConvertToEPA(gain, out packets, null, out _) && clock.ElapsedMilliseconds < 10000)
-            {
-                Thread.Sleep(50);
-            }
+            translator.ConvertToEPA(gain, out List<byte[]> packets, null, out _);
             var frame = new CommPacketStruct(Assert.Single(packets));
             Assert.Equal((uint)EpaPayloadType.EPCmd, frame.CommandType);
             var ep = new CEPCmd();
@@ -401,7 +381,6 @@ namespace Core.Tests
                 Assert.True(PelreTix.C1Packet.TarredXmlToObject(design, out object saved, out int _));
                 var pushedProject = new EPAT2RoomR { Kernel = ((CFileContainerCmd)saved).Kernel };
                 Assert.True(pushedProject.TranslateVboxData(string.Join("\n", File.ReadLines(Path.Combine("Data", "008", "vbox.csv")).Where(l => !l.Contains("Room B")))));
-                AwaitPropertyMap(pushedProject);
                 Assert.True(pushedProject.CreateCSVFiles(Path.Combine(folder, "push")));
                 Assert.Equal(Directory.GetFiles(Path.Combine(folder, "push")).ToDictionary(Path.GetFileName, f => System.Text.Encoding.Latin1.GetString(File.ReadAllBytes(f))).OrderBy(x => x.Key), received.OrderBy(x => x.Key));
                 // each group's table lists its members by endpoint type and number (Microphone 1, Output_Line 7), the P-Link's
@@ -443,7 +422,6 @@ namespace Core.Tests
                 Assert.True(PelreTix.C1Packet.TarredXmlToObject(hpDesign, out object hpSaved, out int _));
                 var hpExport = new EPAT2RoomR { Kernel = ((CFileContainerCmd)hpSaved).Kernel };
                 Assert.True(hpExport.TranslateVboxData("VBOX TABLE - START\nBOX DID,BOX LABEL,BOX MODEL,BOX SERIAL No,BOX VERSION,GLINK ORDER\n1001,Room A,HUD-001,HUD0001,8.6.11.0,1\nVBOX TABLE - END"));
-                AwaitPropertyMap(hpExport);
                 Assert.True(hpExport.CreateCSVFiles(Path.Combine(folder, "hp")));
                 Assert.Equal(Directory.GetFiles(Path.Combine(folder, "hp")).ToDictionary(Path.GetFileName, f => System.Text.Encoding.Latin1.GetString(File.ReadAllBytes(f))).OrderBy(x => x.Key), hpReceived.OrderBy(x => x.Key));
                 Assert.Equal(new[] { "38,1,Mic1,", "38,2,Mic2,", "41,1,Speaker1,", "50,1,BMA_CTH,HUD0001", "51,1,BMA_CTH_Speaker1,HUD0001", "51,2,BMA_CTH_Speaker2,HUD0001" }, hpReceived["GlobalAllocation.txt"].Split('\n').Select(r => r.Trim().Split(',')).Where(r => r is ["38", "1" or "2", ..] or ["41", "1", ..] or ["50" or "51", ..]).Select(r => string.Join(",", r[..4])));
@@ -507,7 +485,6 @@ namespace Core.Tests
             // the Timp handler's translator, which holds the project; the unit (the stand-in)
             // answers each with the value it took, and that answer is what lands in the project.
             var translator = new EPAT2RoomR { Kernel = manager.GetActiveProjectClone().Kernel };
-            AwaitPropertyMap(translator);
             using var device = new LoopbackDevice { AnswerPacket = data => new CommPacketStruct(data) { Status = 1 }.GetDataStream() };
             using var link = new TcpClient("127.0.0.1", device.CommandPort);
             foreach (var (property, value, text) in new[] { (CMicrophone.Gain_PropertyID, (object)-6m, "-6"), (CMicrophone.Mute_PropertyID, (byte)1, "1"), (0u, "Lectern", "Lectern") })
@@ -579,7 +556,6 @@ namespace Core.Tests
                 // Read back as the unit's live values (its end point table beside the stack and
                 // room tables), they reach the placed microphone of the project as it was before.
                 translator.Kernel = unread;
-                AwaitPropertyMap(translator);
                 Directory.CreateDirectory(Path.Combine(folder, "live"));
                 File.WriteAllLines(Path.Combine(folder, "live", "[Rack A]values.txt"), new[] { "STACK CONFIGURATION TABLE - START", "Block,Parameter,Value", "1,1,0", "STACK CONFIGURATION TABLE - END",
                     "ROOM CONFIGURATION ACTIVE TABLE - START", "Row,Room,Configuration,Active", $"1,{unread.PhysicalRooms[0].Subrooms[0].Name},{config.Name},1", "ROOM CONFIGURATION ACTIVE TABLE - END" }.Concat(epcf.SkipWhile(l => !l.StartsWith("END POINT"))));
