@@ -330,13 +330,13 @@ public class CRamp : IRCommand, IRRoomRObj, INotifyPropertyChanged
     public virtual bool IsValid()
     {
         return
-            IsValidSuccessStatus(_Ramp.SuccessStatus) ||
-            IsValidID(_Ramp.ID) ||
-            IsValidMessage(_Ramp.Message) ||
-            IsValidGroupName(_Ramp.GroupName) ||
-            IsValidGroupID(_Ramp.GroupID) ||
-            IsValidGroupType(_Ramp.GroupType) ||
-            IsValidRampRate(_Ramp.RampRate) ||
+            IsValidSuccessStatus(_Ramp.SuccessStatus) &&
+            IsValidID(_Ramp.ID) &&
+            IsValidMessage(_Ramp.Message) &&
+            IsValidGroupName(_Ramp.GroupName) &&
+            IsValidGroupID(_Ramp.GroupID) &&
+            IsValidGroupType(_Ramp.GroupType) &&
+            IsValidRampRate(_Ramp.RampRate) &&
             IsValidTargetGain(_Ramp.TargetGain);
     }
 
@@ -524,7 +524,7 @@ public class CRamp : IRCommand, IRRoomRObj, INotifyPropertyChanged
                     break;
             }
         }
-        foreach (XElement node in rootNode.Nodes())
+        foreach (XElement node in rootNode.Elements())
         {
             switch (node.Name.LocalName)
             {
