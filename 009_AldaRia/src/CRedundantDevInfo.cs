@@ -267,7 +267,7 @@ namespace DmsProtocol_V1
         }
       }
 
-      foreach( XElement xmlnode in rootNode.Nodes() )
+      foreach( XElement xmlnode in rootNode.Elements() )
       {
         switch( xmlnode.Name.LocalName )
         {
