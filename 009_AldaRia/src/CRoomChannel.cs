@@ -428,6 +428,7 @@ namespace DmsProtocol_V1
 				}
 				catch
 				{
+					if (!sendNotifications) _SendNotification = true;
 					bRet = false;
 				}
 			}
@@ -739,6 +740,8 @@ namespace DmsProtocol_V1
 			// Exceptions from Convert are not caught in this method. A malformed attribute aborts
 			// the read with the fields read so far already applied.
 			if (!sendNotifications) _SendNotification = false;
+			try
+			{
 
 			foreach (XAttribute attribute in rootNode.Attributes())
 			{
@@ -771,7 +774,7 @@ namespace DmsProtocol_V1
 				}
 			}
 
-			foreach (XElement element in rootNode.Nodes())
+			foreach (XElement element in rootNode.Elements())
 			{
 				string localName = element.Name.LocalName;
 				switch (localName)
@@ -789,6 +792,11 @@ namespace DmsProtocol_V1
 						_UnknownNodes.Add(element);
 						break;
 				}
+			}
+			}
+			finally
+			{
+				if (!sendNotifications) _SendNotification = true;
 			}
 
 			if (!sendNotifications)
