@@ -519,58 +519,58 @@ namespace DmsProtocol_V1
         {
             Boolean isValid = false;
             
-            if( IsValidName(_RoomState.Name) ||
-                IsValidID(_RoomState.ID) ||
-                IsValidCurrentState(_RoomState.CurrentState) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[0])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[1])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[2])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[3])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[4])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[5])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[6])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[7])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[8])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[9])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[10])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[11])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[12])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[13])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[14])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[15])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[16])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[17])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[18])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[19])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[20])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[21])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[22])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[23])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[24])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[25])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[26])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[27])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[28])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[29])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[30])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[31])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[32])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[33])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[34])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[35])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[36])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[37])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[38])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[39])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[40])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[41])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[42])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[43])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[44])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[45])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[46])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[47])||
-                IsValidResourceTypes(_RoomState.ResourceTypes[48])||
+            if( IsValidName(_RoomState.Name) &&
+                IsValidID(_RoomState.ID) &&
+                IsValidCurrentState(_RoomState.CurrentState) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[0])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[1])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[2])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[3])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[4])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[5])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[6])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[7])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[8])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[9])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[10])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[11])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[12])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[13])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[14])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[15])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[16])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[17])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[18])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[19])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[20])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[21])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[22])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[23])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[24])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[25])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[26])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[27])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[28])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[29])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[30])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[31])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[32])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[33])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[34])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[35])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[36])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[37])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[38])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[39])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[40])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[41])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[42])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[43])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[44])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[45])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[46])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[47])&&
+                IsValidResourceTypes(_RoomState.ResourceTypes[48])&&
                 IsValidResourceTypes(_RoomState.ResourceTypes[49]))
             {
                 isValid = true;
