@@ -501,7 +501,7 @@ namespace DmsProtocol_V1
 								return success;
 							}
 						else
-							_UnknownNodes.Add(knownNode);
+							_UnknownNodes.Add(nn);
 						}
 						break;
 						default:
