@@ -384,7 +384,7 @@ namespace DmsProtocol_V1
 				}
 			}
 			
-			foreach (System.Xml.Linq.XElement knownNode in rootNode.Nodes())
+			foreach (System.Xml.Linq.XElement knownNode in rootNode.Elements())
 			{
 				tmpstr = knownNode.Name.LocalName;
 				switch (tmpstr)
