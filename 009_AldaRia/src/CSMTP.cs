@@ -638,7 +638,7 @@ namespace DmsProtocol_V1
 
             #region 所有節點迴圈
 
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 string nodeName = node.Name.LocalName;
 
