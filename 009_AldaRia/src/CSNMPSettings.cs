@@ -1368,62 +1368,62 @@ namespace DmsProtocol_V1
         /// </summary>
         public virtual bool IsValid()
         {
-            return (IsValidSNMPUserId(_SNMPSettings.SNMPUserId[0]) ||
-                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[1]) ||
-                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[2]) ||
-                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[3]) ||
-                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[4]) ||
-                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[5]) ||
-                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[6]) ||
-                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[7]) ||
-                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[8]) ||
-                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[9]) ||
-                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[10]) ||
-                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[11]) ||
-                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[0]) ||
-                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[1]) ||
-                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[2]) ||
-                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[3]) ||
-                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[4]) ||
-                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[5]) ||
-                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[6]) ||
-                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[7]) ||
-                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[8]) ||
-                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[9]) ||
-                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[10]) ||
-                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[11]) ||
-                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[12]) ||
-                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[13]) ||
-                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[14]) ||
-                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[15]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[0]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[1]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[2]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[3]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[4]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[5]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[6]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[7]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[8]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[9]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[10]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[11]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[12]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[13]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[14]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[15]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[16]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[17]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[18]) ||
-                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[19]) ||
-                IsValidID(_SNMPSettings.ID) ||
-                IsValidContext(_SNMPSettings.Context) ||
-                IsValidPrivateCommunity(_SNMPSettings.PrivateCommunity) ||
-                IsValidPublicCommunity(_SNMPSettings.PublicCommunity) ||
-                IsValidUserName(_SNMPSettings.UserName) ||
-                IsValidAuthenticationEnable(_SNMPSettings.AuthenticationEnable) ||
-                IsValidPrivacyEnable(_SNMPSettings.PrivacyEnable) ||
-                IsValidManagerPort(_SNMPSettings.ManagerPort) ||
+            return (IsValidSNMPUserId(_SNMPSettings.SNMPUserId[0]) &&
+                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[1]) &&
+                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[2]) &&
+                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[3]) &&
+                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[4]) &&
+                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[5]) &&
+                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[6]) &&
+                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[7]) &&
+                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[8]) &&
+                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[9]) &&
+                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[10]) &&
+                IsValidSNMPUserId(_SNMPSettings.SNMPUserId[11]) &&
+                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[0]) &&
+                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[1]) &&
+                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[2]) &&
+                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[3]) &&
+                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[4]) &&
+                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[5]) &&
+                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[6]) &&
+                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[7]) &&
+                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[8]) &&
+                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[9]) &&
+                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[10]) &&
+                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[11]) &&
+                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[12]) &&
+                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[13]) &&
+                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[14]) &&
+                IsValidSNMPUserAuthorizationKey(_SNMPSettings.SNMPUserAuthorizationKey[15]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[0]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[1]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[2]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[3]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[4]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[5]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[6]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[7]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[8]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[9]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[10]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[11]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[12]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[13]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[14]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[15]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[16]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[17]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[18]) &&
+                IsValidSNMPPrivacyKey(_SNMPSettings.SNMPPrivacyKey[19]) &&
+                IsValidID(_SNMPSettings.ID) &&
+                IsValidContext(_SNMPSettings.Context) &&
+                IsValidPrivateCommunity(_SNMPSettings.PrivateCommunity) &&
+                IsValidPublicCommunity(_SNMPSettings.PublicCommunity) &&
+                IsValidUserName(_SNMPSettings.UserName) &&
+                IsValidAuthenticationEnable(_SNMPSettings.AuthenticationEnable) &&
+                IsValidPrivacyEnable(_SNMPSettings.PrivacyEnable) &&
+                IsValidManagerPort(_SNMPSettings.ManagerPort) &&
                 IsValidManagerIP(_SNMPSettings.ManagerIP));
         }
 
@@ -1673,6 +1673,7 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (sendNotifications == false) { _SendNotification = true; }
                     result = false;
                 }
             }
@@ -2306,16 +2307,16 @@ namespace DmsProtocol_V1
                 }
             }
             // Look for any child nodes
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 nodename = node.Name.LocalName;
                 // Both element names are accepted for the location.
                 if (nodename == "LocationID" || nodename == "LocationID_LocationID")
                 {
                     result = LocationID.FromXml(node);
-                    // A location that fails to load returns immediately. Notification suppression
-                    // is not restored on this path.
-                    if (result == false) { return result; }
+                    // A location that fails to load returns immediately, after notifications are
+                    // turned back on.
+                    if (result == false) { if (sendNotifications == false) { _SendNotification = true; } return result; }
                 }
                 else
                 {
