@@ -668,7 +668,7 @@ namespace DmsProtocol_V1
                         break;
                 }
             }
-            foreach (XElement childNode in rootNode.Nodes())
+            foreach (XElement childNode in rootNode.Elements())
             {
                 string nodetype = childNode.Name.LocalName;
                 switch (nodetype)
@@ -679,7 +679,10 @@ namespace DmsProtocol_V1
                     case "LocationID_LocationID":
                         retVal = LocationID.FromXml(childNode, "", false, true);
                         if (retVal == false)
+                        {
+                            if (!sendNotifications) _SendNotification = true;
                             return retVal;
+                        }
                         break;
                     default:
                         _UnknownNodes.Add(childNode);
