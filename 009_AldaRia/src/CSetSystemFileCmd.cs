@@ -405,15 +405,15 @@ namespace DmsProtocol_V1
 
         public virtual bool IsValid()
         {
-            // The checks are combined with OR, so one passing check is enough. The boolean checks
-            // always return true, so this returns true for any state.
-            return (IsValidName(_SetSystemFileCmd.Name) ||
-                IsValidSuccessStatus(_SetSystemFileCmd.SuccessStatus) ||
-                IsValidBinaryFilename(_SetSystemFileCmd.BinaryFilename) ||
-                IsValidMessage(_SetSystemFileCmd.Message) ||
-                IsValidReset(_SetSystemFileCmd.Reset) ||
-                IsValidUseFTP(_SetSystemFileCmd.UseFTP) ||
-                IsValidSDFValueArray(_SetSystemFileCmd.SDFValueArray) ||
+            // The checks are combined with AND, so every check must pass. The boolean checks
+            // always return true.
+            return (IsValidName(_SetSystemFileCmd.Name) &&
+                IsValidSuccessStatus(_SetSystemFileCmd.SuccessStatus) &&
+                IsValidBinaryFilename(_SetSystemFileCmd.BinaryFilename) &&
+                IsValidMessage(_SetSystemFileCmd.Message) &&
+                IsValidReset(_SetSystemFileCmd.Reset) &&
+                IsValidUseFTP(_SetSystemFileCmd.UseFTP) &&
+                IsValidSDFValueArray(_SetSystemFileCmd.SDFValueArray) &&
                 IsValidSDFValueArrayLength(_SetSystemFileCmd.SDFValueArrayLength));
         }
 
