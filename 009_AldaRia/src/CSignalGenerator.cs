@@ -517,6 +517,10 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (sendNotifications == false)
+                    {
+                        _SendNotification = true;
+                    }
                     ret = false;
                 }
             }
