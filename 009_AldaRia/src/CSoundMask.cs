@@ -457,6 +457,8 @@ public class CSoundMask : IRRoomRObj, System.ComponentModel.INotifyPropertyChang
             }
             catch 
             {
+                if(!sendNotifications)
+                    _SendNotification = true;
                 retVal = false;
             }
         }
@@ -762,7 +764,11 @@ public class CSoundMask : IRRoomRObj, System.ComponentModel.INotifyPropertyChang
                 case "LocationID_LocationID":
                     retVal = LocationID.FromXml((XElement) node);
                     if (!retVal)
+                    {
+                        if (!sendNotifications)
+                            _SendNotification = true;
                         return retVal;
+                    }
                     break;
                 default:
                     _UnknownNodes.Add((XElement) node);
