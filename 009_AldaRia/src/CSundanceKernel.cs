@@ -536,8 +536,8 @@ namespace DmsProtocol_V1
                 try
                 {
                     // Suppressing notifications also blocks this object's own property events
-                    // while the fields are overwritten. Both exits below restore the flag, but an
-                    // exception caught here leaves it off.
+                    // while the fields are overwritten. Both the normal exit and the catch below
+                    // restore the flag.
                     if (!sendNotifications)
                     {
                         _SendNotification = false;
@@ -635,6 +635,10 @@ namespace DmsProtocol_V1
                 catch
                 {
                     status = false;
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
