@@ -415,9 +415,8 @@ namespace DmsProtocol_V1
                     default: _UnknownAttributes.Add(attr); break;
                 }
             }
-            // Nodes() yields text and comments too. Anything that is not an XElement makes this
-            // loop's cast throw.
-            foreach (XElement ele in rootNode.Nodes())
+            // Elements() yields only child elements. Text and comment nodes are skipped.
+            foreach (XElement ele in rootNode.Elements())
             {
                 switch (ele.Name.LocalName)
                 {
