@@ -743,9 +743,8 @@ namespace DmsProtocol_V1
                     default: _UnknownAttributes.Add(attr); break;
                 }
             }
-            // Nodes() includes text and comment nodes, and casting one of those to XElement
-            // throws.
-            foreach (XElement ele in rootNode.Nodes())
+            // Only child elements are read; text and comment nodes are skipped.
+            foreach (XElement ele in rootNode.Elements())
             {
                 switch (ele.Name.LocalName)
                 {
