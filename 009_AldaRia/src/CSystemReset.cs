@@ -357,7 +357,7 @@ namespace DmsProtocol_V1
 				}
 			}
 
-			foreach ( XElement node in rootNode.Nodes() )
+			foreach ( XElement node in rootNode.Elements() )
 			{
 				string nodeType = node.Name.LocalName;
 				switch (nodeType)
