@@ -298,7 +298,7 @@ namespace DmsProtocol_V1
 				}
 			}
 
-			foreach ( XElement node in rootNode.Nodes() )
+			foreach ( XElement node in rootNode.Elements() )
 			{
 				string nodeType = node.Name.LocalName;
 				switch (nodeType)
