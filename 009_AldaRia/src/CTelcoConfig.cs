@@ -1272,6 +1272,10 @@ namespace DmsProtocol_V1
                 catch
                 {
                     success = false;
+                    if (true != sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
@@ -1632,9 +1636,9 @@ namespace DmsProtocol_V1
                         {
                             success = LocationID.FromXml(myNode);
                             // A LocationID that fails to parse returns at once. Any nodes after it
-                            // are not read, and notifications stay off if they were turned off
-                            // above.
-                            if (!success) { return success; }
+                            // are not read, and notifications are turned back on if they were
+                            // turned off above.
+                            if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
                         }
                         break;
                     default: _UnknownNodes.Add(myNode); break;
