@@ -921,8 +921,8 @@ namespace DmsProtocol_V1
                     if (!isCopy){LocationID.SetPayloadData(LocationIDPayload, isCopy, sendNotifications);}
                     #endregion
                     
-                    // If an exception is thrown before this point, _SendNotification stays false
-                    // and the object keeps suppressing change events until something resets it.
+                    // If an exception is thrown before this point, the catch below turns
+                    // notifications back on without raising the combined event.
                     if (!sendNotifications)
                     {
                         _SendNotification = true;
@@ -931,6 +931,10 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     returnValue = false;
                 }
             }
@@ -1327,18 +1331,18 @@ namespace DmsProtocol_V1
                         // Children are always loaded with isCopy false and notifications on,
                         // whatever was passed to this method.
                         returnValue = NoiseCancellation.FromXml(node,String.Empty,false,true);
-                        // An early return here leaves _SendNotification false if notifications
-                        // were turned off above.
-                        if (!returnValue) {return returnValue;}
+                        // An early return here turns notifications back on if they were turned
+                        // off above.
+                        if (!returnValue) { if (!sendNotifications) { _SendNotification = true; } return returnValue; }
                         break;
                     case "RoomLocationID_LocationID":
                         returnValue = RoomLocationID.FromXml(node, "", false, true);
-                        if (!returnValue) { return returnValue; }
+                        if (!returnValue) { if (!sendNotifications) { _SendNotification = true; } return returnValue; }
                         break;
                     case "LocationID":
                     case "LocationID_LocationID":
                         returnValue = LocationID.FromXml(node,String.Empty,false,true);
-                        if (!returnValue) {return returnValue;}
+                        if (!returnValue) { if (!sendNotifications) { _SendNotification = true; } return returnValue; }
                         break;
                     default:
                         _UnknownNodes.Add(node);
@@ -1942,7 +1946,7 @@ namespace DmsProtocol_V1
             {
                 _commandConsumer = value;
                 this.NoiseCancellation.CommandConsumer = value;
-                if(_commandConsumer != null)
+                if(_commandConsumer != null && _preGainMeter != null && _postGainMeter != null && _audioPresence != null)
                 {
                     // Meters get the consumer's meter manager only when a consumer is set; setting
                     // null leaves them with the previous manager.
@@ -2016,14 +2020,23 @@ namespace DmsProtocol_V1
 
         /// <summary>
         /// Dispose only detaches the event handlers added in ExtInitializer; an object built with
-        /// the parameterless constructor has no meters, so these lines would throw on it.
+        /// the parameterless constructor has no meters, so those are skipped.
         /// </summary>
         public void Dispose()
         {
             PropertyChanged -= CTelcoReceive_PropertyChanged;
-            AudioPresence.PropertyChanged -= AudioPresence_PropertyChanged;
-            _preGainMeter.PropertyChanged -= _preGainMeter_PropertyChanged;
-            _postGainMeter.PropertyChanged -= _postGainMeter_PropertyChanged;
+            if (_audioPresence != null)
+            {
+                AudioPresence.PropertyChanged -= AudioPresence_PropertyChanged;
+            }
+            if (_preGainMeter != null)
+            {
+                _preGainMeter.PropertyChanged -= _preGainMeter_PropertyChanged;
+            }
+            if (_postGainMeter != null)
+            {
+                _postGainMeter.PropertyChanged -= _postGainMeter_PropertyChanged;
+            }
         }
         #endregion
 
