@@ -1343,11 +1343,11 @@ namespace DmsProtocol_V1
 	        // or the meters keep this object alive.
 	        PropertyChanged -= CTelcoTransmit_PropertyChanged;
 
-	        _postGainMeter.PropertyChanged -= _postGainMeter_PropertyChanged;
+	        if (_postGainMeter != null) _postGainMeter.PropertyChanged -= _postGainMeter_PropertyChanged;
 
-	        _outputMeter.PropertyChanged -= _outputMeter_PropertyChanged;
+	        if (_outputMeter != null) _outputMeter.PropertyChanged -= _outputMeter_PropertyChanged;
 
-	        AudioPresence.PropertyChanged -= AudioPresence_PropertyChanged;
+	        if (AudioPresence != null) AudioPresence.PropertyChanged -= AudioPresence_PropertyChanged;
 	    }
 
 	    public Constants.EDataType DataType
