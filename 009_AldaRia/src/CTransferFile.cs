@@ -486,7 +486,7 @@ namespace DmsProtocol_V1
             } // foreach attributes
 
             //Second we check the nodes:
-            foreach (XElement curNode in rootNode.Nodes())
+            foreach (XElement curNode in rootNode.Elements())
             {
                 switch (curNode.Name.LocalName)
                 {
