@@ -280,16 +280,16 @@ namespace DmsProtocol_V1
 		public virtual bool IsValid()
 		{
 			return IsValidSipPrivateCert(_TransferVoipCerts.SipPrivateCert)
-				|| IsValidSipPublicCert(_TransferVoipCerts.SipPublicCert)
-				|| IsValidSipCACerts(_TransferVoipCerts.SipCACerts[0])
-				|| IsValidSipCACerts(_TransferVoipCerts.SipCACerts[1])
-				|| IsValidSipCACerts(_TransferVoipCerts.SipCACerts[2])
-				|| IsValidSipCACerts(_TransferVoipCerts.SipCACerts[3])
-				|| IsValidSipCACerts(_TransferVoipCerts.SipCACerts[4])
-				|| IsValidMessage(_TransferVoipCerts.Message)
-				|| IsValidQuery(_TransferVoipCerts.Query)
-				|| IsValidSuccessStatus(_TransferVoipCerts.SuccessStatus)
-				|| IsValidUseFTP(_TransferVoipCerts.UseFTP);
+				&& IsValidSipPublicCert(_TransferVoipCerts.SipPublicCert)
+				&& IsValidSipCACerts(_TransferVoipCerts.SipCACerts[0])
+				&& IsValidSipCACerts(_TransferVoipCerts.SipCACerts[1])
+				&& IsValidSipCACerts(_TransferVoipCerts.SipCACerts[2])
+				&& IsValidSipCACerts(_TransferVoipCerts.SipCACerts[3])
+				&& IsValidSipCACerts(_TransferVoipCerts.SipCACerts[4])
+				&& IsValidMessage(_TransferVoipCerts.Message)
+				&& IsValidQuery(_TransferVoipCerts.Query)
+				&& IsValidSuccessStatus(_TransferVoipCerts.SuccessStatus)
+				&& IsValidUseFTP(_TransferVoipCerts.UseFTP);
 		}
 		public Constants.EPayloadType PayloadType
 		{
@@ -496,7 +496,7 @@ namespace DmsProtocol_V1
 						break;
 				}
 			}
-			IEnumerable<XNode> nodes = rootNode.Nodes();
+			IEnumerable<XElement> nodes = rootNode.Elements();
 			foreach (XElement nde in nodes)
 			{
 				// Add unknown node to the list:
