@@ -313,7 +313,7 @@ namespace DmsProtocol_V1
 						break;
 				}
 			}
-			IEnumerable<XNode> nodes = rootNode.Nodes();
+			IEnumerable<XElement> nodes = rootNode.Elements();
 			foreach (XElement nde in nodes)
 			{
 				string nodeName = nde.Name.LocalName;
