@@ -1603,16 +1603,16 @@ namespace DmsProtocol_V1
 
         public virtual bool IsValid()
         {
-            return (this.IsValidID(_UsbReceive.ID)) ||
-                (this.IsValidChannelName(_UsbReceive.ChannelName)) ||
-                (this.IsValidChannelSecondaryName(_UsbReceive.ChannelSecondaryName)) ||
-                (this.IsValidModelID(_UsbReceive.ModelID)) ||
-                (this.IsValidName(_UsbReceive.Name)) ||
-                (this.IsValidMute(_UsbReceive.Mute)) ||
-                (this.IsValidGain(_UsbReceive.Gain)) ||
-                (this.IsValidGainMax(_UsbReceive.GainMax)) ||
-                (this.IsValidGainMin(_UsbReceive.GainMin)) ||
-    false;
+            return (this.IsValidID(_UsbReceive.ID)) &&
+                (this.IsValidChannelName(_UsbReceive.ChannelName)) &&
+                (this.IsValidChannelSecondaryName(_UsbReceive.ChannelSecondaryName)) &&
+                (this.IsValidModelID(_UsbReceive.ModelID)) &&
+                (this.IsValidName(_UsbReceive.Name)) &&
+                (this.IsValidMute(_UsbReceive.Mute)) &&
+                (this.IsValidGain(_UsbReceive.Gain)) &&
+                (this.IsValidGainMax(_UsbReceive.GainMax)) &&
+                (this.IsValidGainMin(_UsbReceive.GainMin)) &&
+    true;
         }
 
 
