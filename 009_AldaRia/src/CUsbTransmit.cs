@@ -1104,6 +1104,7 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (!sendNotifications) { _SendNotification = true; }
                     val = false;
                 }
             }
@@ -1404,6 +1405,8 @@ namespace DmsProtocol_V1
 
             string nodename;
 
+            try
+            {
             foreach (XAttribute node in rootNode.Attributes())
             {
                 nodename = node.Name.LocalName;
@@ -1455,21 +1458,27 @@ namespace DmsProtocol_V1
             foreach (var node in rootNode.Nodes())
             {
                 XElement currentNode = node as XElement;
+                if (currentNode == null) { continue; }
                 nodename = currentNode.Name.LocalName;
 
                 // Both element names are accepted for the location node.
-                if (nodename == "RoomLocationID_LocationID") { val = RoomLocationID.FromXml(currentNode, "", false, true); if (!val) { return val; } continue; }
+                if (nodename == "RoomLocationID_LocationID") { if (!isCopy) { val = RoomLocationID.FromXml(currentNode, "", false, true); } if (!val) { return val; } continue; }
                 if (nodename == "LocationID" || nodename == "LocationID_LocationID")
                 {
-                    // A failed location load returns at once, so the notification flag set above
-                    // is not restored on that path.
-                    val &= LocationID.FromXml(currentNode, "", false, true);
+                    // A failed location load returns at once; the notification flag set above is
+                    // restored on the way out.
+                    if (!isCopy) { val &= LocationID.FromXml(currentNode, "", false, true); }
                     if (!val) { return val; }
                 }
                 else
                 {
                     _UnknownNodes.Add(currentNode);
                 }
+            }
+            }
+            finally
+            {
+                if (!sendNotifications) { _SendNotification = true; }
             }
 
             if (!sendNotifications)
@@ -1889,8 +1898,8 @@ namespace DmsProtocol_V1
         public virtual void Dispose()
         {
             PropertyChanged -= CUsbTransmit_PropertyChanged;
-            OutputMeter.PropertyChanged -= OutputMeter_PropertyChanged;
-            AudioPresence.PropertyChanged -= AudioPresence_PropertyChanged;
+            if (OutputMeter != null) { OutputMeter.PropertyChanged -= OutputMeter_PropertyChanged; }
+            if (AudioPresence != null) { AudioPresence.PropertyChanged -= AudioPresence_PropertyChanged; }
         }
 
         #endregion //IRObject Members
