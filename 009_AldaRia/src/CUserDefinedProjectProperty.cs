@@ -486,7 +486,7 @@ namespace DmsProtocol_V1
             
             // This type has no child elements, so every child is kept as unknown and written back
             // by ToXml.
-            foreach (XElement ele in rootNode.Nodes())
+            foreach (XElement ele in rootNode.Elements())
             {
                 switch (ele.Name.LocalName)
                 {                    
