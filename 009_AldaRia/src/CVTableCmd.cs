@@ -227,7 +227,7 @@ namespace DmsProtocol_V1
 				}
 			}
 
-			foreach (XElement node in rootNode.Nodes())
+			foreach (XElement node in rootNode.Elements())
 			{
 				string ns = node.Name.LocalName;
 				switch (ns)
@@ -235,7 +235,7 @@ namespace DmsProtocol_V1
 					case "VTable":
 					case "VTable_VTable":
 						status = VTable.FromXml(node, "", false, true);
-						if (!status) return status;
+						if (!status) { if (!sendNotifications) _SendNotification = true; return status; }
 						break;
 					default: _UnknownNodes.Add(node); break;
 				}
