@@ -358,7 +358,7 @@ namespace DmsProtocol_V1
 					}
 
 				}
-				catch { rValue = false; }
+				catch { rValue = false; if (!sendNotifications) _SendNotification = true; }
 			}
 			else { rValue = false; }
 			return rValue;
@@ -554,7 +554,7 @@ namespace DmsProtocol_V1
 
 		/// <summary>
 		/// Attribute values are parsed with Convert, so a non-numeric or out-of-range value throws
-		/// out of this method, because no try block is present here. XmlArrayIndex is parsed only
+		/// out of this method, because no catch block is present here. XmlArrayIndex is parsed only
 		/// to check its format, and the result is discarded. Any other attribute or element is kept
 		/// for ToXml.
 		/// </summary>
@@ -565,6 +565,8 @@ namespace DmsProtocol_V1
 			_UnknownNodes.Clear();
 
 			if(!sendNotifications) _SendNotification = false;
+			try
+			{
 			foreach(XAttribute attrib in rootNode.Attributes())
 			{
 				string nodeName = attrib.Name.LocalName;
@@ -596,6 +598,8 @@ namespace DmsProtocol_V1
 					default: _UnknownNodes.Add(node); break;
 				}
 			}
+			}
+			finally { if(!sendNotifications) _SendNotification = true; }
 			if (!sendNotifications)
 			{
 				_SendNotification = true;
