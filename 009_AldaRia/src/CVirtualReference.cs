@@ -542,7 +542,7 @@ namespace DmsProtocol_V1
 
 			List<CLocationID> exclusions = new List<CLocationID>();
 			List<CFVDimension> dimensions = new List<CFVDimension>();
-			foreach (XElement node in rootNode.Nodes())
+			foreach (XElement node in rootNode.Elements())
 			{
 				switch (node.Name.LocalName)
 				{
