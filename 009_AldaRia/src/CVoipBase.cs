@@ -5830,6 +5830,10 @@ namespace DmsProtocol_V1
 				catch
 				{
 					result = false;
+					if (!sendNotifications)
+					{
+						_SendNotification = true;
+					}
 				}
 			}
 			else
@@ -6661,7 +6665,7 @@ namespace DmsProtocol_V1
 					// Children are always loaded with isCopy false and with notifications on,
 					// whatever this call was given.
 					success = LocationID.FromXml(((XElement)element), "", false, true);
-					if (!success) { return success; }
+					if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 					break;
 				case "VoipPhone":
 				case "VoipPhone_VoipPhone":
@@ -6669,29 +6673,29 @@ namespace DmsProtocol_V1
 					// past the array size throws.
 					arrayIndex = Convert.ToUInt32(((XElement)element).Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
 					success = VoipPhone[arrayIndex].FromXml(((XElement)element), "", false, true);
-					if (!success) { return success; }
+					if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 					break;
 				case "VoipConnections":
 				case "VoipConnections_VoipConnection":
 					arrayIndex = Convert.ToUInt32(((XElement)element).Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
 					success = VoipConnections[arrayIndex].FromXml(((XElement)element), "", false, true);
-					if (!success) { return success; }
+					if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 					break;
 				case "SipPrivateCertificate":
 				case "SipPrivateCertificate_Certificate":
 					success = SipPrivateCertificate.FromXml(((XElement)element), "", false, true);
-					if (!success) { return success; }
+					if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 					break;
 				case "SipPublicCertificate":
 				case "SipPublicCertificate_Certificate":
 					success = SipPublicCertificate.FromXml(((XElement)element), "", false, true);
-					if (!success) { return success; }
+					if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 					break;
 				case "CaCertificates":
 				case "CaCertificates_Certificate":
 					arrayIndex = Convert.ToUInt32(((XElement)element).Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
 					success = CaCertificates[arrayIndex].FromXml(((XElement)element), "", false, true);
-					if (!success) { return success; }
+					if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 					break;
 					// Other elements are kept so they can be written back by ToXml.
 					default:
@@ -6700,7 +6704,7 @@ namespace DmsProtocol_V1
 				}
 			}
 			// Notifications are turned back on and a single summary event is raised. An early
-			// return above skips this step.
+			// return above turns them back on but skips the event.
 			if (!sendNotifications)
 			{
 				_SendNotification = true;
