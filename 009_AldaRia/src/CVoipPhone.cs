@@ -1011,6 +1011,11 @@ namespace DmsProtocol_V1
                     // A short or malformed body throws here. Fields read before the failure keep
                     // their new values.
                     result = false;
+
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
@@ -1536,8 +1541,13 @@ namespace DmsProtocol_V1
 
                         if (!result)
                         {
-                            // Returns early with notifications still off when sendNotifications is
-                            // false.
+                            // Returns early, with notifications turned back on when
+                            // sendNotifications is false.
+                            if (!sendNotifications)
+                            {
+                                _SendNotification = true;
+                            }
+
                             return result;
                         }
 
