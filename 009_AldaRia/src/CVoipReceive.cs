@@ -610,6 +610,8 @@ namespace DmsProtocol_V1
                 }
                 catch (Exception)
                 {
+                    if (sendNotifications == false)
+                        _SendNotification = true;
                     retVal = false;
                 }
             }
@@ -986,14 +988,18 @@ namespace DmsProtocol_V1
                 str = element.Name.LocalName;
                 // Accepts both the plain name and the prefixed form produced by ToXml with a name
                 // argument.
-                if (str == "RoomLocationID_LocationID") { retVal = RoomLocationID.FromXml(element, "", false, true); if (!retVal) { return retVal; } continue; }
+                if (str == "RoomLocationID_LocationID") { retVal = RoomLocationID.FromXml(element, "", false, true); if (!retVal) { if (sendNotifications == false) _SendNotification = true; return retVal; } continue; }
                 if (str == "LocationID" || str == "LocationID_LocationID")
                 {
                     retVal = LocationID.FromXml(element);
-                    // Returning early here leaves _SendNotification false when notifications were
-                    // suppressed.
+                    // Before returning early here, _SendNotification is restored when notifications
+                    // were suppressed.
                     if (!retVal)
+                    {
+                        if (sendNotifications == false)
+                            _SendNotification = true;
                         return retVal;
+                    }
                 }
                 else
                 {
