@@ -599,6 +599,10 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     success = false;
                 }
             }
@@ -1028,11 +1032,17 @@ namespace DmsProtocol_V1
                 // "LocationID" are accepted.
                 if (localname == "LocationID" || localname == "LocationID_LocationID")
                 {
-                    success = LocationID.FromXml(childnode);
+                    if (!isCopy)
+                    {
+                        success = LocationID.FromXml(childnode);
+                    }
                     if (!success)
                     {
-                        // Returning early here skips restoring _SendNotification, so notifications
-                        // can remain off.
+                        // Notifications are turned back on before returning early.
+                        if (!sendNotifications)
+                        {
+                            _SendNotification = true;
+                        }
                         return success;
                     }
                 }
