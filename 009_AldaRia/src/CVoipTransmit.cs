@@ -669,6 +669,10 @@ namespace DmsProtocol_V1
 				}
 				catch
 				{
+					if (!sendNotifications)
+					{
+						_SendNotification = true;
+					}
 					bResult = false;
 				}
 			}
