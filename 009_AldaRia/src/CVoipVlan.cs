@@ -858,9 +858,8 @@ namespace DmsProtocol_V1
                         break;
                 }
             }
-            // Nodes() also yields text and comments. Those fail the XElement cast and throw,
-            // because this method has no catch.
-            foreach (XElement node in rootNode.Nodes())
+            // Only child elements are read. Text and comments are skipped.
+            foreach (XElement node in rootNode.Elements())
             {
                 switch (node.Name.LocalName)
                 {
