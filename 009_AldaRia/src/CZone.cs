@@ -774,7 +774,7 @@ namespace DmsProtocol_V1
                 }
             }
             string objname;
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 objname = node.Name.LocalName;
                 switch (objname)
