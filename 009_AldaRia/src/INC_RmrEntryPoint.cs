@@ -1026,15 +1026,15 @@ namespace DmsProtocol_V1
 
         public override bool IsValid()
         {
-            // The checks are joined with OR, so this returns true as soon as any single field is
+            // The checks are joined with AND, so this returns true only when every field is
             // valid.
-            if (IsValidFrequency(_Filter.Frequency) ||
-                IsValidFilterGain(_Filter.FilterGain) ||
-                IsValidBandwidth(_Filter.Bandwidth) ||
-                IsValidFilterType(_Filter.FilterType) ||
-                IsValidID(_Filter.ID) ||
-                IsValidEnable(_Filter.Enable) ||
-                IsValidFilterSlope(_Filter.FilterSlope) ||
+            if (IsValidFrequency(_Filter.Frequency) &&
+                IsValidFilterGain(_Filter.FilterGain) &&
+                IsValidBandwidth(_Filter.Bandwidth) &&
+                IsValidFilterType(_Filter.FilterType) &&
+                IsValidID(_Filter.ID) &&
+                IsValidEnable(_Filter.Enable) &&
+                IsValidFilterSlope(_Filter.FilterSlope) &&
                 IsValidFilterSubType(_Filter.FilterSubType))
             {
                 return true;
@@ -1103,9 +1103,8 @@ namespace DmsProtocol_V1
             {
                 try
                 {
-                    // The flag is only restored at the end of a successful parse. If an exception
-                    // is thrown, the catch leaves _SendNotification false until it is set again
-                    // elsewhere.
+                    // The flag is restored at the end of a successful parse, or by the catch if an
+                    // exception is thrown.
                     if (!sendNotifications) _SendNotification = false;
 
                     UInt32 pos = 0;
@@ -1146,6 +1145,7 @@ namespace DmsProtocol_V1
                 catch
                 {
                     success = false;
+                    if (!sendNotifications) _SendNotification = true;
                 }
             }
 
@@ -1485,7 +1485,7 @@ namespace DmsProtocol_V1
 				}
 			}
 
-			foreach (XElement node in rootNode.Nodes())
+			foreach (XElement node in rootNode.Elements())
 			{
 				string localName = node.Name.LocalName;
 
@@ -1494,14 +1494,14 @@ namespace DmsProtocol_V1
 					// The location always loads with notifications on and isCopy false, whatever
 					// arguments this call received.
 					success = LocationID.FromXml(node, "", false, true);
-					// An early return here skips restoring _SendNotification when notifications
-					// were turned off.
-					if (!success) return success;
+					// The flag is restored before an early return when notifications were turned
+					// off.
+					if (!success) { if (!sendNotifications) _SendNotification = true; return success; }
 
                     continue;
 				}
 
-				// This also collects non-element nodes, and ToXml re-adds them in order after the
+				// This collects the other child elements, and ToXml re-adds them in order after the
 				// location element.
 				_UnknownNodes.Add(node);
 			}
@@ -2127,8 +2127,8 @@ namespace DmsProtocol_V1
 
             BlockPropertyChange = false;
 
-            // None has no case here, so no command is sent for it. Only the final FilterType event
-            // below goes out, and that is held back by preventSend.
+            // Each type, None included, sends its command through its Set* call. The final
+            // FilterType event below is held back by preventSend.
             switch (filterType)
             {
                 case EFilterType.AllPass:
@@ -2167,6 +2167,11 @@ namespace DmsProtocol_V1
                         // enum values map inside the slope range of 12 to 24 and the subtype range
                         // of 2 to 3, since the setters clamp or reject anything outside them.
                         SetCrossoverFilter(filterType, Frequency_Default, ENode_Slope.dB12, EHighOrLowPassType.LowPass, true, blockSend);
+                        break;
+                    }
+                case EFilterType.None:
+                    {
+                        SetNoneFilter(blockSend);
                         break;
                     }
             }
