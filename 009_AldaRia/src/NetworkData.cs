@@ -42,7 +42,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                if (!IsNetworkAvailable && (SubNetMask != "0"))
+                if (!IsNetworkAvailable && (SubNetMask != string.Empty))
                 {
                     return ENetworkStatus.Down;
                 }
@@ -58,7 +58,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                if (!IsNetworkAvailable && (SubNetMask == "0"))
+                if (!IsNetworkAvailable && (SubNetMask == string.Empty))
                 {
                     return "Yellow";
                 }
