@@ -197,7 +197,7 @@ namespace DmsProtocol_V1
             {
                 // The indexer throws KeyNotFoundException for an object with no entry in the inner
                 // table. USBRx, USBTx, XUSBRx, XUSBTx, BluetoothRx, BluetoothTx, the speaker
-                // objects, CTHBeamformingMic, CT2VoiceLift and None have no entry. A product that
+                // objects, CT2VoiceLift and None have no entry. A product that
                 // is not in the table returns 0 before reaching this.
                 return plinkDeviceObjectDictionary[plinkDevObject];
             }
@@ -250,6 +250,7 @@ namespace DmsProtocol_V1
                 { PlinkDeviceObject.GPIOLogicInput, GPIO_LOGIC_INPUTS_BEAMFORMER },
                 { PlinkDeviceObject.GPIOOpenCollectorOutput, GPIO_OPEN_COLLECTOR_OUTPUT_BEAMFORMER },
                 { PlinkDeviceObject.DialogMic, DIALOG_MIC_BEAMFORMER },
+                { PlinkDeviceObject.CTHBeamformingMic, 0 },
                 { PlinkDeviceObject.Bluetooth, 0 },
                 { PlinkDeviceObject.CTBeamformingMic, 0},
                 { PlinkDeviceObject.CTDanteBeamformingMic, 0 },
@@ -270,6 +271,7 @@ namespace DmsProtocol_V1
             dialog20DeviceObjects.Add(PlinkDeviceObject.CTDanteBeamformingMic, 0);
             dialog20DeviceObjects.Add(PlinkDeviceObject.CT2BeamformingMic, 0);
             dialog20DeviceObjects.Add(PlinkDeviceObject.Dialog360BeamformingMic, 0);
+            dialog20DeviceObjects.Add(PlinkDeviceObject.CTHBeamformingMic, 0);
 
             // initialize cp2 device objects dictionary
             Dictionary<PlinkDeviceObject, int> cp2DeviceObjects = new Dictionary<PlinkDeviceObject, int>()
@@ -280,6 +282,7 @@ namespace DmsProtocol_V1
                { PlinkDeviceObject.GPIOLogicInput, GPIO_LOGIC_INPUTS_CP2_GPIO_EXPANDER },
                { PlinkDeviceObject.GPIOOpenCollectorOutput,GPIO_OPEN_COLLECTOR_OUTPUT_CP2_GPIO_EXPANDER },
                {PlinkDeviceObject.DialogMic,DIALOG_MIC_CP2_GPIO_EXPANDER },
+                { PlinkDeviceObject.CTHBeamformingMic, 0 },
                 { PlinkDeviceObject.Bluetooth, 0 },
                 { PlinkDeviceObject.CTBeamformingMic, 0},
                 { PlinkDeviceObject.CTDanteBeamformingMic, 0 },
@@ -297,6 +300,7 @@ namespace DmsProtocol_V1
                     {PlinkDeviceObject.GPIOLogicInput,GPIO_LOGIC_INPUTS_CP2_USB_EXPANDER },
                     {PlinkDeviceObject.GPIOOpenCollectorOutput,GPIO_OPEN_COLLECTOR_OUTPUT_CP2_USB_EXPANDER},
                     {PlinkDeviceObject.DialogMic,DIALOG_MIC_CP2_USB_EXPANDER },
+                { PlinkDeviceObject.CTHBeamformingMic, 0 },
                 { PlinkDeviceObject.Bluetooth, 0 },
                 { PlinkDeviceObject.CTBeamformingMic, 0},
                 { PlinkDeviceObject.CTDanteBeamformingMic, 0 },
