@@ -259,9 +259,11 @@ namespace ProductUpdate.LocalModel
                 {
                     System.IO.File.Copy(this.TempFileName, this.LocalFileName, true);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                // ignored
+                    this.DowloadErrorString = $"File {this.FileName} could not be saved to {this.LocalFileName}. {ex.Message}";
+                    this.DownloadComplete?.Invoke();
+                    return;
                 }
             }
             if (System.IO.File.Exists(this.TempFileName))
