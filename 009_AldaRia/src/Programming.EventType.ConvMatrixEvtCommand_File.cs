@@ -428,7 +428,7 @@ namespace DmsProtocol_V1
                 }
             }
 
-            foreach(var node in rootNode.Nodes())
+            foreach(var node in rootNode.Elements())
             {
                 switch(((XElement)node).Name.LocalName)
                 {
