@@ -320,8 +320,8 @@ namespace DmsProtocol_V1
                     }
 
                     // After a silent load, one notification for the whole object replaces the
-                    // per-field ones. On an exception this step is skipped and notifications stay
-                    // off.
+                    // per-field ones. On an exception this step is skipped, but notifications are
+                    // turned back on.
                     if(!sendNotifications)
                     {
                         _SendNotification = true;
@@ -330,6 +330,10 @@ namespace DmsProtocol_V1
                 }
                 catch
                 {
+                    if(!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     success = false;
                 }
             }
@@ -472,7 +476,7 @@ namespace DmsProtocol_V1
                                     default:
                                         {
                                             // This probably indicates an error in processing the XML
-                                            _UnknownNodes.Add((XElement)node);
+                                            _UnknownNodes.Add((XElement)node1);
                                             break;
                                         }
                                 }

@@ -63,6 +63,16 @@ namespace Core.Tests
             Assert.True(loaded.ToXml(ref again));
             Assert.Equal("kept", (string)again.Elements().Single().Element("FutureNode").Attribute("Value"));
             Assert.Single(again.Descendants("ExclusionOutputRefCpts")); // an unknown entry in a list does not write the list twice
+
+            CConvergeMatrixEvent evt = new CConvergeMatrixEvent { ConvMatrixEvtCommands = new[] { new CConvMatrixEvtCommand() } };
+            XElement evtRoot = new XElement("Root");
+            Assert.True(evt.ToXml(ref evtRoot));
+            evtRoot.Descendants("ConvMatrixEvtCommands").Single().Add(new XElement("FutureNode"));
+            CConvergeMatrixEvent evtLoaded = new CConvergeMatrixEvent();
+            Assert.True(evtLoaded.FromXml(evtRoot.Elements().Single(), "", false, false));
+            XElement evtAgain = new XElement("Root");
+            Assert.True(evtLoaded.ToXml(ref evtAgain));
+            Assert.Single(evtAgain.Descendants("ConvMatrixEvtCommands")); // so does an unknown entry in an event's command list
         }
 
         [Fact]
