@@ -319,8 +319,8 @@ namespace DmsProtocol_V1
             Dictionary<string, FieldInfo> fieldInfos = new Dictionary<string, FieldInfo>();
 
             List<FieldInfo> propertyFields = null;
-            // Matching is by substring, not prefix. Example: "Gain" also matches MicGain_Max, and
-            // which match wins depends on the field order reflection returns.
+            // This prefilter is by substring, not prefix. Example: "Gain" also matches MicGain_Max,
+            // which the exact match per suffix below then leaves out.
             var query = from f in type.GetFields().Cast<FieldInfo>()
                         where
                         f.Name.Contains(propertyName)
@@ -331,13 +331,13 @@ namespace DmsProtocol_V1
                 propertyFields = query.ToList<FieldInfo>();
             }
 
-            // Only the first field that contains name_suffix is kept for each suffix. A suffix
+            // Only a field named exactly name_suffix is kept for each suffix. A suffix
             // with no matching field is left out of the result, not stored as null.
             foreach (string suffix in suffixes)
             {
                 query = from f in propertyFields.Cast<FieldInfo>()
                         where
-                        f.Name.Contains(String.Format("{0}_{1}", propertyName, suffix))
+                        f.Name == String.Format("{0}_{1}", propertyName, suffix)
                         select f;
 
                 FieldInfo propertyField = null;
