@@ -235,8 +235,8 @@ namespace DmsProtocol_V1
         }
 
         /// <summary>
-        /// Matching uses Contains, not equality, so a base name also hits longer names. For "Gain",
-        /// both "Gain_Max" and "InputGain_Max" match the Max suffix, and the first one found wins.
+        /// Matching requires the field name to equal the base name, an underscore and the suffix.
+        /// For "Gain", "Gain_Max" matches the Max suffix but "InputGain_Max" does not.
         /// A suffix with no match is absent from the result.
         /// </summary>
         public static IDictionary<string, FieldInfo> GetFieldInfoFromType(Type type, string propertyName, IEnumerable<string> suffixes)
@@ -258,7 +258,7 @@ namespace DmsProtocol_V1
             foreach (var suffix in suffixes)
             {
                 var query = from f in fields.Cast<FieldInfo>()
-                            where f.Name.Contains($"{propertyName}_{suffix}")
+                            where f.Name == $"{propertyName}_{suffix}"
                             select f;
                 FieldInfo fi = null;
                 if (query != null)
