@@ -100,8 +100,8 @@ namespace MacroCommand.Helper
 		/// </summary>
 		private Dictionary<string, LocationData> _locationData;
 		/// <summary>
-		/// Keys are property names and are never cleared, so a second pair with a name already seen
-		/// makes Dictionary.Add throw an ArgumentException.
+		/// Keys are property names; the map is cleared once each value statement builds its command,
+		/// and a later pair with a name already seen replaces the earlier entry.
 		/// </summary>
 		private Dictionary<string, ValueData> _propertyNameValue;
 		private Processor processor;
@@ -278,7 +278,7 @@ namespace MacroCommand.Helper
 				string propertyName = keyPair.Name;
 				var valData = ValueFromPropertyValueContext(keyPair);
 				if (valData != null)
-					_propertyNameValue.Add(propertyName, valData);
+					_propertyNameValue[propertyName] = valData;
 			}
 		}
 
@@ -318,8 +318,10 @@ namespace MacroCommand.Helper
 						  processor.CKernel,
 						  locData.LocationIdString);
 
-					// This assumes the lookup returned a tuple; a location that still cannot be
-					// resolved after the second lookup causes a NullReferenceException here.
+					// A location that still cannot be resolved after the second lookup yields no
+					// value.
+					if (locInfo == null)
+						return null;
 					locationIsOfThisType = locInfo.Item1;
 					var propInfo =
 						ReflectionHelpers.GetClassInstanceProperties(locInfo.Item2)
@@ -424,8 +426,9 @@ namespace MacroCommand.Helper
 								  processor.AllocatedGroups,
 								  processor.CKernel,
 								  _locationStr);
-			// This assumes the lookup returned a tuple; an unresolvable location string causes a
-			// NullReferenceException here.
+			// An unresolvable location string is not a filter location.
+			if (locInfo == null)
+				return false;
 			locationIsOfThisType = locInfo.Item1;
 			return (locationIsOfThisType == typeof(CFilter));
 		}
@@ -453,7 +456,8 @@ namespace MacroCommand.Helper
 					setValueCmd.LocationID = locData.LocationId;
 				}
 				// The command holds a single property, so the last non-null entry in enumeration
-				// order wins; entries from earlier lines of the macro also take part in this.
+				// order wins; the map is cleared once the command is built, so only this line's
+				// entries take part in this.
 				foreach (var kvp in _propertyNameValue)
 				{
 					if (kvp.Value.Value != null)
@@ -462,6 +466,7 @@ namespace MacroCommand.Helper
 						setValueCmd.ObjectData = kvp.Value.Value;
 					}
 				}
+				_propertyNameValue.Clear();
 				ICmd = setValueCmd;
 			}
 		}
