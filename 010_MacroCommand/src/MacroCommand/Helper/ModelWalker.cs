@@ -225,7 +225,11 @@ namespace MacroCommand.Helper
             IEnumerable<PropertyInfo> propList = wrapperParent.Item1.GetProperties(BindingFlags.Static | BindingFlags.Public | BindingFlags.FlattenHierarchy)
                                                                             .Where(p => IsPropertyMatch(p, propertyId, wrapperParent.Item2));
 
-            string PropertyName = ExtractNameFromMatch(propList.FirstOrDefault().Name);
+            PropertyInfo matchedProp = propList.FirstOrDefault();
+            if (matchedProp == null)
+                return null;
+
+            string PropertyName = ExtractNameFromMatch(matchedProp.Name);
             // Maps the ID back to the displayable instance property of the same name, e.g. ID 4 to
             // "Gain_PropertyID" to the "Gain" property.
             return new NameMap(ReflectionHelpers.GetDisplayableClassInstanceProperties(wrapperParent.Item1).Where(p => p.Name == PropertyName).FirstOrDefault());
@@ -383,6 +387,17 @@ namespace MacroCommand.Helper
                             type = tuple.Item1;
                             parentComp = tuple.Item2;
                         }
+                        else
+                        {
+                            //  Is this a Zone?
+                            tuple = FindCollection<CZone>(type, parentComp, symbol, regexZone, "Zone");
+
+                            if (tuple != null)
+                            {
+                                type = tuple.Item1;
+                                parentComp = tuple.Item2;
+                            }
+                        }
                     }
                     else
                     {
@@ -415,7 +430,7 @@ namespace MacroCommand.Helper
                 GetPropertyTypeAndInstanceOfLocation(processor.AllocatedChannels, processor.AllocatedGroups,
                     processor.CKernel, locationIdString);
 
-            if (parentComponent == null) return 0;
+            if (parentComponent == null || parentComponent.Item1 == null || parentComponent.Item2 == null) return 0;
             return GetPropertyID(name, alias, parentComponent);
         }
 
