@@ -132,7 +132,7 @@ namespace MacroCommand.Tokens
 				if (tmpValue.Contains("."))
 				{
 					// possible float
-					if (float.TryParse(tmpValue, out floatValue))
+					if (float.TryParse(tmpValue, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out floatValue))
 					{
 						isFloat = true;
 					}
@@ -247,7 +247,7 @@ namespace MacroCommand.Tokens
 					float tmpfloat = default;
 					// An int is tried before a float, so "5" and "5.5" are both accepted; tmpInt
 					// and tmpfloat are only used for the test.
-					if (int.TryParse(cmd, out tmpInt) || float.TryParse(cmd, out tmpfloat))
+					if (int.TryParse(cmd, out tmpInt) || float.TryParse(cmd, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out tmpfloat))
 					{
 						// attenuation value
 						attenuationPair = new PropertyKeyPair("Attenuation", cmd);
@@ -270,7 +270,7 @@ namespace MacroCommand.Tokens
 			{
 				int tmpInt = default;
 				float tmpfloat = default;
-				if (int.TryParse(cmd, out tmpInt) || float.TryParse(cmd, out tmpfloat))
+				if (int.TryParse(cmd, out tmpInt) || float.TryParse(cmd, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out tmpfloat))
 				{
 					// attenuation value
 					PropertyKeyPair attenuationPair = new PropertyKeyPair("Attenuation", cmd);
