@@ -110,6 +110,8 @@ namespace Core.Tests
             Assert.Equal((Common.CommandId.eSet, Common.CommandTokenType.CmdToken_Cmd_CMatrixSetCrosspointCmd), (route.CommandId, route.CommandTokenType));
             Assert.Equal((Common.CrosspointType.MUTE, -6.5m, true), (route.RouteInfo.ECrosspointType, route.RouteInfo.Attenuation, route.RouteInfo.Mute));
             Assert.True(route.OutputChannelCLocationID.Equals(channels[1].RoomLocationID));
+            // a whole-number attenuation is taken too
+            Assert.Equal(-6m, Read("set route BtIn BtOut MUTE -6 Mute On").RouteInfo.Attenuation);
 
             MacroCmdInfo wait = Read("wait Seconds 3");
             Assert.Equal((Common.CommandId.WAIT, Common.TimeDelayUnits.Seconds, (object)(ushort)3), (wait.CommandId, wait.TimeDelayUnits, wait.ObjectData));

@@ -107,10 +107,9 @@ namespace MacroCommand.Tokens
 
 									// Extra filling the values for checking in validation now
 									decimal tmpDecimal;
-									// The attenuation is copied into RouteInfo only for float
-									// text. An integer such as "6" produces a value leaf but does
-									// not set RouteInfo.Attenuation.
-									if (decimal.TryParse(pair.Value, out tmpDecimal))
+									// The attenuation is copied into RouteInfo for float text
+									// here; integer text is copied in the branch below.
+									if (decimal.TryParse(pair.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out tmpDecimal))
 									{
 										Processor.MacroInfo.RouteInfo.Attenuation = tmpDecimal;
 									}
@@ -118,6 +117,12 @@ namespace MacroCommand.Tokens
 								else if (pair.IsIntValue == true)
 								{
 									valueComponent = this.GenValueLeaf<decimal>(pair.Value, typeof(CCrosspoint), "Attenuation");
+
+									decimal tmpDecimal;
+									if (decimal.TryParse(pair.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out tmpDecimal))
+									{
+										Processor.MacroInfo.RouteInfo.Attenuation = tmpDecimal;
+									}
 								}
 								else
 								{
