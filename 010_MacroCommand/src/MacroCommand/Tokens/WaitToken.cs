@@ -27,7 +27,7 @@ namespace MacroCommand.Tokens
             get
             {
 
-                if (this.waitTimeParam?.Name?.ToLower() == TimeDelayUnits.MilliSeconds.ToString())
+                if (string.Equals(this.waitTimeParam?.Name, TimeDelayUnits.MilliSeconds.ToString(), StringComparison.OrdinalIgnoreCase))
                 {
                     return true;
                 }
