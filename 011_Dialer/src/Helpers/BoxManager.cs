@@ -1032,11 +1032,11 @@ namespace Dialer.Helpers
         }
         /// <summary>
         /// The bound check compares a 1-based id with Count. With the single line kept by
-        /// AddNewLine, the default id 1 fails the check and "" is returned.
+        /// AddNewLine, the default id 1 passes the check and that line's number is returned.
         /// </summary>
         public string GetCallForwardingNumber(int iLineId = 1)
         {
-            if (_lstLines != null && _lstLines.Count > iLineId)
+            if (_lstLines != null && _lstLines.Count >= iLineId)
             {
                 return _lstLines[iLineId - 1].CallForwardingNumber;
             }
