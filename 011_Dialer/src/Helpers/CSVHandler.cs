@@ -37,7 +37,7 @@ namespace Dialer.Helpers
             {
                 // The version string must parse as a number, or the exception is rethrown before
                 // any file is created.
-                double dVersion = System.Convert.ToDouble(sVersion);
+                double dVersion = System.Convert.ToDouble(sVersion, System.Globalization.CultureInfo.InvariantCulture);
                 using (var sw = new StreamWriter(sOutFile, false))
                 {
                     sw.WriteLine("LorneDex Dialer Connection,Version," + sVersion + ",,,,,,");
@@ -170,7 +170,7 @@ namespace Dialer.Helpers
                                 {
                                     bEpnDevice = true;
                                 }
-                                dVersion = System.Convert.ToDouble(values[2]);
+                                dVersion = System.Convert.ToDouble(values[2], System.Globalization.CultureInfo.InvariantCulture);
                                 iLineIdx++;
                             }
                             //2. Read headers based on file version (second line)
