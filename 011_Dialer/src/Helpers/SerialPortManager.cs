@@ -122,20 +122,20 @@ namespace Dialer.Helpers
         {
             // Opens the port briefly to query the driver. Open throws if the port is in use or
             // missing.
-            _serialPort = new SerialPort(CurrentSerialSettings.PortName);
+            SerialPort probePort = new SerialPort(CurrentSerialSettings.PortName);
 
-            _serialPort.Open();
+            probePort.Open();
 
             const string comPropFieldName = "_commProp";
             const string settableBaudFieldName = "dwSettableBaud";
 
             // Reads a private field of the port stream through reflection. If the runtime names it
             // differently, GetField returns null and the baud-rate list is left unchanged.
-            FieldInfo commPropInfo = _serialPort.BaseStream.GetType().GetField(comPropFieldName, BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo commPropInfo = probePort.BaseStream.GetType().GetField(comPropFieldName, BindingFlags.NonPublic | BindingFlags.Instance);
 
             if (commPropInfo != null)
             {
-                object commPropValue = commPropInfo.GetValue(_serialPort.BaseStream);
+                object commPropValue = commPropInfo.GetValue(probePort.BaseStream);
                 FieldInfo settableBaudsInfo = commPropValue.GetType().GetField(settableBaudFieldName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
 
                 // dwSettableBaud is the driver's bitmask of settable baud rates. It is passed on
@@ -144,7 +144,7 @@ namespace Dialer.Helpers
                 CurrentSerialSettings.UpdateBaudRateCollection(numericValue);
             }
 
-            _serialPort.Close();
+            probePort.Close();
         }
 
         /// <summary>
