@@ -262,11 +262,10 @@ namespace Dialer.Models
                 }
                 else
                 {
-                    // With no default entry, a blank default entry is appended. This indexes
-                    // element 0, so the number only lands on the new entry when the list was
-                    // empty.
+                    // With no default entry, a blank default entry is appended. The number is
+                    // written to that new entry, which is the last element.
                     CreateDefaultBlankPhoneEntry();
-                    this._lstPhoneEntries[0].PhoneNumber = _sPhoneNumber;
+                    this._lstPhoneEntries[this._lstPhoneEntries.Count - 1].PhoneNumber = _sPhoneNumber;
                 }
             }
         }
