@@ -344,6 +344,8 @@ namespace Dialer.ViewModels
                     CSVHandler.ImportConnections(fileName, _generalDialerSettings.NextConnectionID - 1, out lstNewConnection);
                     foreach (ConnectionModel connection in lstNewConnection)
                         ConnectionCollection.Add(connection);
+                    if (lstNewConnection.Count > 0)
+                        _generalDialerSettings.NextConnectionID = Math.Max(_generalDialerSettings.NextConnectionID, lstNewConnection.Max(c => c.Id) + 1);
                     C1MessageBox.Show(Resources.ImportConnectionsSucceededMessage, Resources.AppCaption, MessageBoxButton.OK, MessageBoxImage.Information);
                 }
                 catch (Exception ex)
