@@ -996,7 +996,7 @@ namespace Dialer.ViewModels
                 case 2: // "Company, A-Z";
                     foreach (var contactModel in Contacts)
                     {
-                        contactModel.UpdateContactRepresnting(ESortPhoneBookBy.LastName, true);
+                        contactModel.UpdateContactRepresnting(ESortPhoneBookBy.Company, true);
                     }
                     using (ContactsSource.DeferRefresh())
                     {
@@ -1080,6 +1080,7 @@ namespace Dialer.ViewModels
                 // The input is reduced to its number part first, so both "Name" <sip:123> and a
                 // bare number can match a stored entry.
                 string strSipNo = GetCallerNumberFromCallParty(strInputPhone);
+                strSipNo = strSipNo.Replace("sip:", "");
 
                 foreach (var contactInList in Contacts)
                 {
