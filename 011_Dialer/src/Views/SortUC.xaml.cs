@@ -116,17 +116,17 @@ namespace Dialer.Views
             gridTransform.BeginAnimation(TranslateTransform.YProperty, slideInAnimation);
             // Focus goes to the entry at ActiveIndex in whichever list the view model says is
             // showing. ContainerFromIndex returns null if that row has no generated container yet,
-            // and Focus is then called on null.
+            // and no focus is then set.
             if (ViewModel != null && ViewModel.ActiveIndex != -1)
             {
                 if (ViewModel.IsOnFilterLog)
                 {
                    var listItemContents = (sortCallLogListView.ItemContainerGenerator.ContainerFromIndex(ViewModel.ActiveIndex)) as ListViewItem;
-                    listItemContents.Focus();
+                    listItemContents?.Focus();
                 }
                 else {
                    var listItemContents = (sortListView.ItemContainerGenerator.ContainerFromIndex(ViewModel.ActiveIndex)) as ListViewItem;
-                    listItemContents.Focus();
+                    listItemContents?.Focus();
                 }
             }
         }
