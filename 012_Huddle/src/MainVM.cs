@@ -50,6 +50,7 @@ namespace Huddle
         private List<IBalloonTip> notificationList = new List<IBalloonTip>();
 
         private readonly object updateLock = new object();
+        private int? batchUpdateTimeout;
         /// <summary>
         /// The four "Processed" maps remember every file and device pair already offered or
         /// started, so a later check never notifies twice for the same pair during this instance's
@@ -338,6 +339,7 @@ namespace Huddle
         {
             lock (updateLock)
             {
+                batchUpdateTimeout = null;
                 ConcurrentHybridDictionary<FirmwareFileInfo, CommonUI.Models.HardwareModel> optionalUpgrades = new ConcurrentHybridDictionary<FirmwareFileInfo, CommonUI.Models.HardwareModel>();
                 ConcurrentHybridDictionary<FirmwareFileInfo, CommonUI.Models.HardwareModel> compulsaryUpgrades = new ConcurrentHybridDictionary<FirmwareFileInfo, CommonUI.Models.HardwareModel>();
                 ConcurrentHybridDictionary<FirmwareFileInfo, CommonUI.Models.PLinkInfoModel> plinkoptionalUpgrades = new ConcurrentHybridDictionary<FirmwareFileInfo, CommonUI.Models.PLinkInfoModel>();
@@ -498,7 +500,7 @@ namespace Huddle
                     var file = pair.Key;
                     var hardware = pair.Value;
                     string message = string.Format(CommonUI.Properties.Resources.FirmwareUpgradePossible, hardware.Name, hardware.FirmwareVersion, file.Version);
-                    BalloonTip tip = new BalloonTip(CommonUI.Properties.Resources.FirmwareUpdate, message, GetUpdateTimeout(), true);
+                    BalloonTip tip = new BalloonTip(CommonUI.Properties.Resources.FirmwareUpdate, message, GetBatchUpdateTimeout(), true);
                     // Trim removes the underscore used as an access key marker in the shared Yes
                     // label.
                     tip.AddCallback(CommonUI.Properties.Resources.Yes.Trim('_'), HandleFirmwareUpgradeCallback, file);
@@ -519,7 +521,7 @@ namespace Huddle
                     var file = pair.Key;
                     var hardware = pair.Value;
                     string message = string.Format(CommonUI.Properties.Resources.FirmwareUpgradePossible, hardware.Name, hardware.Version, file.Version);
-                    BalloonTip tip = new BalloonTip(CommonUI.Properties.Resources.FirmwareUpdate, message, GetUpdateTimeout(), true);
+                    BalloonTip tip = new BalloonTip(CommonUI.Properties.Resources.FirmwareUpdate, message, GetBatchUpdateTimeout(), true);
                     tip.AddCallback(CommonUI.Properties.Resources.Yes.Trim('_'), HandleFirmwareUpgradeCallback, file);
                     UIProvider.ShowBalloonTipNotification(tip);
                     notificationList.Add(tip);
@@ -528,10 +530,22 @@ namespace Huddle
         }
 
         /// <summary>
+        /// Returns the timeout for the current batch, evaluated once per check so every tip in
+        /// the batch gets the same value.
+        /// </summary>
+        private int GetBatchUpdateTimeout()
+        {
+            if (!batchUpdateTimeout.HasValue)
+            {
+                batchUpdateTimeout = GetUpdateTimeout();
+            }
+            return batchUpdateTimeout.Value;
+        }
+
+        /// <summary>
         /// Returns 30000 (30 s) when the chosen frequency allows a notification now, otherwise 0.
-        /// The last notification time is saved on every call, even when 0 is returned, so each call
-        /// restarts the interval. For example, with Weekly and a notification six days ago, this
-        /// returns 0 and resets the clock to now.
+        /// The last notification time is saved only when a notification is allowed, so the
+        /// interval restarts only then.
         /// </summary>
         private static int GetUpdateTimeout()
         {
@@ -565,8 +579,11 @@ namespace Huddle
                     break;
             }
 
-            CommonUI.Properties.Settings.Default.LastFirmwareUpdateNotificationTime = DateTime.Now;
-            CommonUI.Properties.Settings.Default.Save();
+            if (timeout > 0)
+            {
+                CommonUI.Properties.Settings.Default.LastFirmwareUpdateNotificationTime = DateTime.Now;
+                CommonUI.Properties.Settings.Default.Save();
+            }
 
             return timeout;
         }
