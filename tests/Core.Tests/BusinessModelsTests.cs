@@ -1117,6 +1117,8 @@ namespace Core.Tests
 
                 // named as the dialog's device model names it (ZalviroDeviceModel.RequestAddingSubDevice)
                 string name = NamingHelper.GetNextPLinkName(analog, zalviro.Name, manager.KrnlManager, true);
+                // a unit name of 60 characters is cut so the P-Link's name keeps to 64
+                Assert.True(NamingHelper.GetNextPLinkName(analog, new string('N', 60), manager.KrnlManager, true).Length <= 64);
                 Assert.Equal(EErrorCode.NoError, manager.SendCommand(new CAddSubDeviceCmd { ParentLocationID = zalviro.LocationID, Type = (uint)analog, Name = name }));
                 var expander = Assert.Single(zalviro.AnalogDeviceProps);
                 Assert.Equal(2, expander.AnalogIOs.Count(io => io.IsInput));

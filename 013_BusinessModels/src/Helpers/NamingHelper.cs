@@ -127,7 +127,7 @@ namespace BusinessModels.Helpers
                 int charsToRemove = localDeviceName.Length + deviceTag.Length + 4 - 64;
 
                 // Remove the required number from the end of the device name
-                localDeviceName = localDeviceName.Substring(0, (int)(64 - charsToRemove));
+                localDeviceName = localDeviceName.Substring(0, localDeviceName.Length - Math.Max(0, charsToRemove));
             }
 
             // The Bluetooth linked device always gets its bare tag, with no number and no check
