@@ -47,9 +47,9 @@ namespace BusinessModels.History
 
         public override bool TryToMerge(IAction followingAction)
         {
-            // A removal cancels this allocation when its command's RoomLocationID equals the
+            // A removal cancels this allocation when its command's reference RoomLocationID equals the
             // reference location.
-            if (followingAction is RemoveVirtualRefAction actionRemove && actionRemove.RemoveVRefCmd.RoomLocationID.Equals(this.VRefRoomLocationID))
+            if (followingAction is RemoveVirtualRefAction actionRemove && actionRemove.RemoveVRefCmd.VirtualReference.RoomLocationID.Equals(this.VRefRoomLocationID))
             {
                 return true;
             }
@@ -57,8 +57,8 @@ namespace BusinessModels.History
         }
         public override bool IsOnInitialState(IAction followingAction, bool ignoreInitialState)
         {
-            // Never reported as a return to the starting state.
-            return false;
+            // A following removal of this reference cancels it, leaving the starting state.
+            return TryToMerge(followingAction);
         }
 
         public override IEnumerable<KindPair> ToStringSequence(bool isTransaction = false)
