@@ -1761,6 +1761,17 @@ namespace Core.Tests
                 var reopened = Assert.IsType<CVirtualReference>(manager.KrnlManager.GetActiveConfig().GetRoomObject(reference.RoomLocationID));
                 Assert.True(reopened.OutputLocationID.Equals(output.RoomLocationID));
                 Assert.True(Assert.Single(reopened.ExclusionChannelLocationIDs).Equals(mic.RoomLocationID));
+                // two references removed one after the other are two steps: jumping back in the history list to the first
+                // (HistoryManager.MoveBack) restores both
+                CConfig reopenedConfig = manager.KrnlManager.GetActiveConfig();
+                manager.SendCommand(new CAllocateVirtualReferenceCmd { VirtualReference = new CVirtualReference { Name = "Custom 2", LocationID = manager.KrnlManager.GetZalviroDeviceProps().First().VirtualReferences[1].LocationID, OutputLocationID = output.RoomLocationID, RoomLocationID = reopenedConfig.RoomLocationID, FVDimensions = new CFVDimension[0] } });
+                manager.HistoryManager.IsStopped = false;
+                int steps = manager.HistoryManager.ActionManager.EnumUndoableActions().Count();
+                foreach (CVirtualReference r in reopenedConfig.VirturalReferences.ToArray())
+                    manager.SendCommand(new CDeallocateVirtualReferenceCmd { RoomLocationID = reopenedConfig.RoomLocationID, VirtualReference = r });
+                manager.HistoryManager.MoveBack(manager.HistoryManager.ActionManager.EnumUndoableActions().ElementAt(steps));
+                Assert.Equal(2, reopenedConfig.VirturalReferences.Length);
+                manager.HistoryManager.IsStopped = true;
 
                 // a new CP2 design: the free slot is one of the output's unit (GetNextAvailableCustomReference)
                 manager.CloseProject();

@@ -61,9 +61,9 @@ namespace BusinessModels.History
         {
             if (action is RemoveVirtualRefAction remVRef)
             {
-                // Two removals match when they use the same room location, even if the references
-                // differ.
-                if (remVRef.RemoveVRefCmd.RoomLocationID.Equals(this.RemoveVRefCmd.RoomLocationID))
+                // Two removals match when they use the same room location and the same reference.
+                if (remVRef.RemoveVRefCmd.RoomLocationID.Equals(this.RemoveVRefCmd.RoomLocationID)
+                    && object.Equals(remVRef.VRef, this.VRef))
                 {
                     return true;
                 }
