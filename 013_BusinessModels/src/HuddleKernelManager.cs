@@ -248,7 +248,7 @@ namespace BusinessModels
                     AssetLocationID = item.LocationID,
                     RoomLocationID = config.RoomLocationID,
                     Name = "Mic" + (item.ObjectIndex + 1).ToString(),
-                    Type = (uint)bmacthMicIo.DataType,
+                    Type = (uint)item.DataType,
                     FVDimensions = new CFVDimension[]
                     {
                         new CFVDimension()
@@ -310,7 +310,7 @@ namespace BusinessModels
                     AssetLocationID = item.LocationID,
                     RoomLocationID = config.RoomLocationID,
                     Name = item.DataType.DataTypeToAllocateType().GetChannelGroupSeedName() + isTxL + "_Rx",
-                    Type = (uint)bmacthMicIo.DataType,
+                    Type = (uint)item.DataType,
                     FVDimensions = new CFVDimension[]
                     {
                         new CFVDimension()
@@ -523,7 +523,7 @@ namespace BusinessModels
                 AssetLocationID = auxTransmit.LocationID,
                 RoomLocationID = config.RoomLocationID,
                 Name = auxTransmit.DataType.DataTypeToAllocateType().GetChannelGroupSeedName() + "_Tx",
-                Type = (uint)bmacthMicIo.DataType,
+                Type = (uint)auxTransmit.DataType,
                 FVDimensions = new CFVDimension[]
                 {
                     new CFVDimension()
