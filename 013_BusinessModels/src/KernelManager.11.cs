@@ -562,11 +562,11 @@ namespace BusinessModels
 						obj.ObjectIndex = GetNextIndexForRoom();
 						obj.Name = c.Name;
 						// The new physical room gets a default subroom, and that subroom gets a
-						// default configuration, before the room is attached. dataObj remains null
-						// in this case, though, so the loop below is given null.
+						// default configuration, before the room is attached.
 						CPhysicalRoom physRoom = obj;
 						physRoom.SetRoomObjectByParent(physRoom.RoomLocationID, new CSubroom());
 						physRoom.Subrooms[0].SetRoomObjectByParent(physRoom.Subrooms[0].RoomLocationID, new CConfig());
+						dataObj = obj;
 						break;
 					}
 					case EDataType.Subroom://Subroom
