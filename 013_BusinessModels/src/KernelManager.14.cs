@@ -808,8 +808,12 @@ namespace BusinessModels
 				if (success)
 				{
 					errCode = EErrorCode.NoError;
-					SetValueObjectPropertyEvent?.Invoke(this, new SetValueObjectPropertyEventArgs(c));
 				}
+			}
+
+			if (errCode == EErrorCode.NoError && success)
+			{
+				SetValueObjectPropertyEvent?.Invoke(this, new SetValueObjectPropertyEventArgs(c));
 			}
 
 			return errCode;
