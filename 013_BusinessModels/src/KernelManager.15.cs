@@ -39,7 +39,7 @@ namespace BusinessModels
                                     if(!string.IsNullOrEmpty(c.GroupName))
                                     {
                                         // FirstOrDefault gives null when no group has this name,
-                                        // and the next line then dereferences it.
+                                        // and then neither branch below is taken.
                                         var modifyGrp = cfg.Groups.Where(g => g.Name == c.GroupName).FirstOrDefault();
                                         // Ensures a single undo entry per command however many
                                         // group members take the filter change.
@@ -47,7 +47,7 @@ namespace BusinessModels
                                         // Room location members take priority; plain location
                                         // members are used only when the group has no room
                                         // members.
-                                        if (modifyGrp.MemberRoomLocationIDs.Length > 0 && c.RoomLocationID.IDNode.Length > 0)
+                                        if (modifyGrp != null && modifyGrp.MemberRoomLocationIDs.Length > 0 && c.RoomLocationID.IDNode.Length > 0)
                                         {
                                             foreach (var memberRmLocationID in modifyGrp.MemberRoomLocationIDs)
                                             {
@@ -78,7 +78,7 @@ namespace BusinessModels
                                             
                                             }
                                         }
-                                        else if (modifyGrp.MemberLocationIDs.Length > 0 && c.RoomLocationID.IDNode.Length > 0)
+                                        else if (modifyGrp != null && modifyGrp.MemberLocationIDs.Length > 0 && c.RoomLocationID.IDNode.Length > 0)
                                         {
                                             foreach (var memberLocationID in modifyGrp.MemberLocationIDs)
                                             {
