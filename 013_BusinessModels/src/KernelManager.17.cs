@@ -89,9 +89,12 @@ namespace BusinessModels
             foreach (var allocatedCam in allocatedCameras)
             {
                 // A camera that is allocated but has no matching device props yields null here,
-                // and that null is still added to onDemands.
+                // and that null is not added to onDemands.
                 var matchedCp = devCamProps.FirstOrDefault(c => c.LocationID.Equals(allocatedCam.LocationID));
-                onDemands.Add(matchedCp);
+                if (matchedCp != null)
+                {
+                    onDemands.Add(matchedCp);
+                }
             }
 
             // Free camera slots are the stack limit minus the cameras already allocated. For
@@ -100,10 +103,9 @@ namespace BusinessModels
             var addMoreCamsCount = GetStackConfigAllowedMaxCameraCount() - onDemands.Count;
             if (addMoreCamsCount > 0)
             {
-                // The loop stops at GetAllowedMaxCamerCount, not at the length of devCamProps, so
-                // it indexes devCamProps by position and assumes at least that many camera props
-                // exist.
-                for (var i = 0; i < GetAllowedMaxCamerCount(); i++)
+                // The loop stops at GetAllowedMaxCamerCount or at the length of devCamProps,
+                // whichever is smaller, and indexes devCamProps by position.
+                for (var i = 0; i < Math.Min(GetAllowedMaxCamerCount(), devCamProps.Length); i++)
                 {
                     var cameraProps = devCamProps[i];
                     // Cameras already in onDemands are skipped so an allocated camera is never
@@ -135,7 +137,7 @@ namespace BusinessModels
                 var res = new AllocatableResourceBuilder()
                             .SetAllocateType(EAllocateResource.Camera)
                             .SetResourcesDetails(new Dictionary<CLocationID, int>() { { cam.LocationID, (int)cam.LocationID.IDNode[^1].ObjectID } })
-                            .SetIsAllocated(allocatedCameras.Any(g => g.IsAllocated == true))
+                            .SetIsAllocated(allocatedCameras.Any(g => g.LocationID.Equals(cam.LocationID) && g.IsAllocated == true))
                             .SetDeviceID(new CLocationID())
                             .SetAddressString($"Camera{cam.LocationID.IDNode[^1].ObjectID + 1}")
                             .CreateResource();
