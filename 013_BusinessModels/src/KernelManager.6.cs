@@ -161,6 +161,7 @@ namespace BusinessModels
         {
             var config = GetConfig(configRoomLocationID);
             var camera = GetCameraProps(cameraLocationID);
+            if (camera == null) yield break;
 
             // A camera that is absent from the config yields no presets.
             foreach (var preset in config.Camera.FirstOrDefault(x => x.LocationID == camera.LocationID)?.CameraPreset ?? Enumerable.Empty<CCameraPreset>())
