@@ -357,17 +357,19 @@ namespace BusinessModels
         {
           foreach (var subroom in room.Subrooms)
           {
-            // Returns on the first subroom reached, so only the first subroom of the first
-            // physical room is searched, with all of its configurations, active or not. A room
-            // with no subrooms is passed over and the next room is tried.
-            return subroom.Configurations.SelectMany(x => GetAllChannelsFromConfig(x));
+            // Every subroom of every physical room is searched, with all of its configurations,
+            // active or not. A room with no subrooms adds nothing. The channels are read each
+            // time the result is enumerated, so a kept result sees later allocations.
+            foreach (var channel in subroom.Configurations.SelectMany(x => GetAllChannelsFromConfig(x)))
+            {
+              yield return channel;
+            }
           }
         }
       }
 
-      // With no project open, or no room holding a subroom, the caller gets an empty list rather
-      // than null.
-      return new List<IChannel>();
+      // With no project open, or no room holding a subroom, the caller gets an empty sequence
+      // rather than null.
     }
 
     public IEnumerable<CConfig> GetAllConfig()
@@ -496,7 +498,7 @@ namespace BusinessModels
     public IChannel GetAllocatedChannel(CLocationID locationID)
     {
       // The data type pre-filter narrows the candidates before the full Equals comparison. It
-      // draws on the same subroom that GetAllAllocatedChannels searches. A macro line that names
+      // draws on the same subrooms that GetAllAllocatedChannels searches. A macro line that names
       // no channel (a wait, or a Kanab default name the line splits at its space) has no address:
       // no channel, as the callers' ?. expects.
       return this.GetAllAllocatedChannels().Where(x => x.LocationID.GetParentDataType() == locationID?.GetParentDataType()).FirstOrDefault(x => x.LocationID.Equals(locationID));
