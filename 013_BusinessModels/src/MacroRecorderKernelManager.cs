@@ -189,14 +189,18 @@ namespace BusinessModels
                     Commands.Add(command);
                 }
 
-                // The field is only updated for SetValueAction entries.
+                // The field is set for SetValueAction entries and cleared when the undo stack is empty.
                 this.lastAction = targetAction;
             }
             else if (lastAction == null)
             {
-                // An empty undo stack drops the most recent command. This throws if the list is
-                // already empty, because the index becomes -1.
-                Commands.RemoveAt(Commands.Count - 1);
+                // An empty undo stack drops the most recent command, if there is one, and
+                // forgets the previous action.
+                if (Commands.Count > 0)
+                {
+                    Commands.RemoveAt(Commands.Count - 1);
+                }
+                this.lastAction = null;
             }
         }
     }

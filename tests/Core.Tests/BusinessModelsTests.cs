@@ -442,6 +442,15 @@ namespace Core.Tests
             // the run of edits is recorded into the macro as one set-value command on the microphone, with the last value
             CCommand command = Assert.Single(macro.Commands);
             Assert.Contains("-8", command.XmlString);
+
+            // an undo that empties the recorder's history, then a new edit: that edit is recorded
+            var macro2 = new CMacro();
+            kernel.InitMacroRecording(macro2);
+            manager.SendCommand(new CSetValueCmd { LocationID = mic.LocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -6m });
+            manager.HistoryManager.Undo();
+            manager.SendCommand(new CSetValueCmd { LocationID = mic.LocationID, PropertyID = CChannelBase.GainPropertyID, ObjectData = -9m });
+            kernel.EndMacroRecording();
+            Assert.Contains("-9", Assert.Single(macro2.Commands).XmlString);
         }
 
         [Fact]
