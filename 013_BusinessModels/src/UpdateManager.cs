@@ -89,11 +89,15 @@ namespace BusinessModels
             // until a non-null list replaces it.
             TypeOfFilesToDownload = typeOfFiles ?? TypeOfFilesToDownload;
 
-            // A run that has reached any status other than NotRunning is cancelled first, but the
-            // new run starts without waiting for that to finish.
+            // A run that has reached any status other than NotRunning has its active downloads
+            // cancelled first.
             if (updateStatus != EWebUpdateStatus.NotRunning)
             {
-                SuspendUpdates();
+                foreach (WebFile file in ActiveDownloadFiles.ToList())
+                {
+                    file.CancelDownload();
+                    file.DownloadComplete -= DownloadComplete;
+                }
             }
 
             UpdateStatus = EWebUpdateStatus.Started;
@@ -102,11 +106,22 @@ namespace BusinessModels
 
             // The query and download run on a thread-pool thread, so ProgressChangedEvent and
             // UpdateDataDownloadCompleted may be raised off the caller's thread.
-            _ = Task.Run(() => StartQueryingFiles());
+            _ = Task.Run(() =>
+            {
+                try
+                {
+                    StartQueryingFiles();
+                }
+                catch (Exception ex)
+                {
+                    Logger.Log.LogIt(ELogLevels.Error, ex.ToString());
+                    UpdateStatus = EWebUpdateStatus.NotRunning;
+                }
+            });
         }
 
         /// <summary>
-        /// Being async void, callers such as StartUpdatesAsync and Dispose do not wait for this;
+        /// Being async void, callers such as Dispose do not wait for this;
         /// the cancellation finishes after they have returned.
         /// </summary>
         public async void SuspendUpdates()
@@ -411,8 +426,13 @@ namespace BusinessModels
             {
                 foreach (var fi in aDir.GetFiles("*" + extension))
                 {
-                    // Same-extension files that share the base name and are not the newest version
-                    // are deleted.
+                    if (fi.Name.Equals(filenameOnly, StringComparison.InvariantCultureIgnoreCase))
+                    {
+                        continue;
+                    }
+
+                    // Same-extension files other than the target that share the base name and are
+                    // not the newest version are deleted.
                     if (latest == null || !fi.FullName.Equals(latest.Item1, StringComparison.InvariantCultureIgnoreCase))
                     {
                         var fileNameBase = dashVersionNotFound ? Regex.Split(fi.Name, "_v", RegexOptions.IgnoreCase)[0] : Regex.Split(fi.Name, "-v", RegexOptions.IgnoreCase)[0];
