@@ -745,7 +745,8 @@ namespace BusinessModels
                     if (IsAKindOfMic(channel))
                     {
                         var micInputs = inputLocations.Where(x => (x is CGroup group) ? IsAKindOfGroupMic(group) : IsAKindOfMic(x as IChannel)).ToList();
-                        // Last() throws if inputLocations has no mic-type entry of the right kind.
+                        if (micInputs.Count == 0) { micInputs = inputLocations; }
+                        // If inputLocations has no mic-type entry, all inputs are used instead.
                         // The same applies to the non-mic list below.
                         x = GetFVDimension(micInputs.Last()).X;
                         // Rows are 30 high, plus 20 for a drawer. For example, if the last mic is
@@ -755,6 +756,7 @@ namespace BusinessModels
                     else
                     {
                         var inputs = inputLocations.Where(x => (x is CGroup group) ? !IsAKindOfGroupMic(group) : !IsAKindOfMic(x as IChannel)).ToList();
+                        if (inputs.Count == 0) { inputs = inputLocations; }
                         decimal extraH = 0;
                         // The extra 20 is added only when the last item shows a drawer.
                         if ((inputs.Last() is IChannel ch && IsChannelHaveDrawerOnUI(inputs.Last()))) { extraH = 20; }
@@ -831,6 +833,7 @@ namespace BusinessModels
                     if (NonMixerRoutable(channel) || channel.DataType == Constants.EDataType.EUsbOutput)
                     {
                         var nMixerRoutes = outputLocations.Where(x => (x is CGroup group) ? NonMixerRoutableGroup(group) : NonMixerRoutable(x as IChannel)).ToList();
+                        if (nMixerRoutes.Count == 0) { nMixerRoutes = outputLocations; }
                         x = GetFVDimension(nMixerRoutes.Last()).X;
                         // Output rows always add a 20 gap below the last output that cannot be
                         // routed through the mixer.
@@ -839,6 +842,7 @@ namespace BusinessModels
                     else
                     {
                         var outputs = outputLocations.Where(x => (x is CGroup group) ? !NonMixerRoutableGroup(group) : !NonMixerRoutable(x as IChannel)).ToList();
+                        if (outputs.Count == 0) { outputs = outputLocations; }
                         if ((outputs.Last() is IChannel ch && IsChannelHaveDrawerOnUI(outputs.Last()))) { extraH = 20; }
                         x = GetFVDimension(outputs.Last()).X;
                         y = GetFVDimension(outputs.Last()).Y + 30 + extraH;
