@@ -178,9 +178,9 @@ namespace SmartQ
         {
             lock (_syncRoot)
             {
-                // The keys are taken from the queue before it is cleared. When the level has no
-                // queue, GetItem yields every item, which matches PQ.Clear clearing every level.
-                if (_dictionary.Count > 0)
+                // The keys are taken from the queue before it is cleared. A level that has no
+                // queue holds no items, so nothing is removed for it.
+                if (_dictionary.Count > 0 && _queue.ContainsKey(priority))
                 {
 
                     //remove for removing from dictionary; peek for clearing queue
