@@ -162,7 +162,7 @@ namespace Zalviro
                 if (_StackSettingsVM == null)
                 {
                     // The view model type follows the stack settings type.
-                    if (GetStackSettings().DataType == EDataType.DT_STACK_SETTINGS_ZALVIRO)
+                    if (GetStackSettings()?.DataType == EDataType.DT_STACK_SETTINGS_ZALVIRO)
                         _StackSettingsVM = new ZalviroStackSettingsVM();
                     else
                         _StackSettingsVM = new StackSettingsVM();
@@ -801,8 +801,6 @@ namespace Zalviro
                 NavigateTo(EViewType.MainWindow);
                 AdminMainVM.FirmwareUpdateVM.StartFirmwareUpgrade(file);
             }
-            // SendFirmware runs whether or not the user confirmed in VerifyFwUpdateFromUser.
-            AdminMainVM.FirmwareUpdateVM.SendFirmware(file);
         }
         #endregion
     }
