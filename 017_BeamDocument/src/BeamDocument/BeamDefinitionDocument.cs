@@ -55,9 +55,8 @@ namespace BeamDocument {
         /// </summary>
         public bool Decode(bool ignorePattern = false)
         {
-            // Splits only on Environment.NewLine and drops blank lines. With another line ending
-            // the file stays one entry, no tag matches and no table is loaded.
-            var splittedStrings = this.rawContent.Split(new string[] { System.Environment.NewLine },
+            // Splits on CRLF, LF or CR line endings and drops blank lines.
+            var splittedStrings = this.rawContent.Split(new string[] { "\r\n", "\n", "\r" },
                 System.StringSplitOptions.RemoveEmptyEntries).ToList();
 
             // Only the first line starting with the header counts. Without such a line TimeStamp
