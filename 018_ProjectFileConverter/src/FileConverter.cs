@@ -2524,7 +2524,7 @@ namespace ProjectFileConverter
                             result = 187;
                             break;
                         case EProperties.PROP_VAL_TXT_NOWORDWRAP:
-                            result = 94;
+                            result = 188;
                             break;
                         case EProperties.PROP_VAL_TXT_LINE_COUNT:
                             result = 189;
@@ -2545,10 +2545,10 @@ namespace ProjectFileConverter
                             result = 194;
                             break;
                         case EProperties.PROP_VAL_TXT_FILLBOX:
-                            result = 0;
+                            result = 195;
                             break;
                         case EProperties.PROP_VAL_TXT_ALIGN:
-                            result = 0;
+                            result = 196;
                             break;
                         case EProperties.PROP_VAL_TXT_RED:
                             result = 197;
@@ -2641,7 +2641,7 @@ namespace ProjectFileConverter
                             result = 228;
                             break;
                         case EProperties.PROP_VAL_VID_VOLUME:
-                            result = 216;
+                            result = 229;
                             break;
                         case EProperties.PROP_VAL_VID_MUTE:
                             result = 230;
@@ -2650,7 +2650,7 @@ namespace ProjectFileConverter
                             result = 231;
                             break;
                         case EProperties.PROP_VAL_VID_SUOBTITLESLANGUAGE:
-                            result = 0;
+                            result = 232;
                             break;
                         case EProperties.PROP_VAL_3D_WIDTH:
                             result = 233;
@@ -2922,7 +2922,7 @@ namespace ProjectFileConverter
                             result = 320;
                             break;
                         case EProperties.PROP_VAL_SPN_RSTART_ANGLE:
-                            result = 310;
+                            result = 321;
                             break;
                         case EProperties.PROP_VAL_SPN_CSELECT_ANGLE:
                             result = 322;

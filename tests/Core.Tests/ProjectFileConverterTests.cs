@@ -21,9 +21,10 @@ namespace Core.Tests
             CAudioConfiguration aconfig = new CAudioConfiguration { ID = 1, Name = "Config 1", Microphones = new[] { mic } };
             CSubroom subroom = new CSubroom { ID = 1, AudioConfigurations = new[] { aconfig } };
             CRoomChannel roomChannel = new CRoomChannel { ID = 1, PropertyID = 65544 };
+            CRoomChannel alignChannel = new CRoomChannel { ID = 2, PropertyID = (uint)EProperties.PROP_VAL_TXT_ALIGN };
             // A microphone group (routable type 1) of the subroom, its member the microphone by model ID.
             CComponentGroup group = new CComponentGroup { ID = 2, Name = "Mics", SubroomID = 1, RoutableComponentGrpType = 1, MemberIDs = new[] { new CIDList { ID = 7 } } };
-            CPhysicalRoom room = new CPhysicalRoom { ID = 1, Subrooms = new[] { subroom }, RoomChannels = new[] { roomChannel }, ComponentGroups = new[] { group } };
+            CPhysicalRoom room = new CPhysicalRoom { ID = 1, Subrooms = new[] { subroom }, RoomChannels = new[] { roomChannel, alignChannel }, ComponentGroups = new[] { group } };
             CFileContainer oldFile = new CFileContainer();
             oldFile.Kernel.Name = "Old project";
             oldFile.Kernel.PhysicalRooms = new[] { room };
@@ -67,6 +68,8 @@ namespace Core.Tests
             Assert.Empty(newRoom.ComponentGroups);
             // Overridden property 65544 is 308 in the new model.
             Assert.Equal(308u, newRoom.RoomChannels[0].PropertyID);
+            // A text alignment keeps its own ID; it does not land on the X position (0).
+            Assert.Equal((uint)EProperties.PROP_VAL_TXT_ALIGN, newRoom.RoomChannels[1].PropertyID);
             Assert.Contains("ConvertFile done.", progress);
         }
 
