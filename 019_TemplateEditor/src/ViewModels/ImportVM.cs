@@ -178,8 +178,9 @@ namespace TemplateEditor.ViewModels
         {
             if (ImportTemplateLibrary != null)
             {
-                // Clear raises a Reset without OldItems, so SelectedTemplateList is not emptied
-                // here and can still hold wrappers from an earlier file.
+                // Clear raises a Reset without OldItems, so SelectedTemplateList is emptied
+                // here explicitly to drop wrappers from an earlier file.
+                SelectedTemplateList.Clear();
                 TemplateList.Clear();
                 List<CC1Template> templates = ImportTemplateLibrary.GetAllTemplates();
                 if (templates == null)
