@@ -79,8 +79,12 @@ namespace TemplateEditor.Views
                 else
                 {
                     // An unparsable argument falls back to the stored language; if that also fails
-                    // to parse, eLanguage keeps the enum default.
-                    Enum.TryParse(CommonUI.Properties.Settings.Default.ActiveLanguage, out eLanguage);
+                    // to parse or is not a real language, English is used without saving.
+                    if (!Enum.TryParse(CommonUI.Properties.Settings.Default.ActiveLanguage, out eLanguage)
+                        || eLanguage == ELanguage.Unkwnown || !Enum.IsDefined(typeof(ELanguage), eLanguage))
+                    {
+                        eLanguage = ELanguage.English;
+                    }
                 }
             }
             else
@@ -88,7 +92,7 @@ namespace TemplateEditor.Views
                 Enum.TryParse(CommonUI.Properties.Settings.Default.ActiveLanguage, out eLanguage);
 
                 // Only this branch replaces Unkwnown with English and saves it; the branch above
-                // can keep Unkwnown.
+                // uses English without saving.
                 if (eLanguage == ELanguage.Unkwnown)
                 {
                     eLanguage = ELanguage.English;
