@@ -1026,7 +1026,7 @@ namespace EPATimpProtocol_V8
 
             switch(subBlockNumber)
             {
-                case (uint) __SubBlockNumber.TIMP017Processing:
+                case (uint) __SubBlockNumber.TIMP0017ProcessingConfigureFilter_6:
                     _TIMP017ProcessingFILTER_6.GetEPAMacroString(prefixNew, subBlockNumber, parameterNumber, ref macrostring);
                 break;
                 case (uint) __SubBlockNumber.TIMP0017ProcessingConfigureLevel:
