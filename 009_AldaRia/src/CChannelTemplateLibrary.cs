@@ -480,18 +480,11 @@ namespace DmsProtocol_V1
       var templates = GetAllTemplates();
       // An empty lookup clears the array, so removing every template also removes it from the
       // array.
-      if (templates.Count > 0)
+      this.ChannelTemplate = new CChannelTemplate[templates.Count];
+      var index = 0;
+      foreach (var template in templates)
       {
-        this.ChannelTemplate = new CChannelTemplate[templates.Count];
-        var index = 0;
-        foreach (var template in templates)
-        {
-          this.ChannelTemplate[index++] = template;
-        }
-      }
-      else
-      {
-        this.ChannelTemplate = new CChannelTemplate[0];
+        this.ChannelTemplate[index++] = template;
       }
       return this;
     }
