@@ -491,7 +491,7 @@ namespace DmsProtocol_V1
 			return stat;
 		}
 
-		private void SetVTableDeviceArray() { if (_VTableDevice == null || _VTableDevice.Length != _VTableDeviceCount) Array.Resize(ref _VTableDevice, (int)_VTableDeviceCount); for (uint i = 0; i < _VTableDeviceCount; i++) if (_VTableDevice[i] == null) _VTableDevice[i] = new CVTableDevice(); }
+		private void SetVTableDeviceArray() { Array.Resize(ref _VTableDevice, (int)_VTableDeviceCount); for (uint i = 0; i < _VTableDeviceCount; i++) if (_VTableDevice[i] == null) _VTableDevice[i] = new CVTableDevice(); }
 		public bool VTableDeviceEquals(CVTableDevice[] other) { bool equal = true; if (_VTableDevice.Length != other.Length) return false; for (int i = 0; i < other.Length; i++) { equal = _VTableDevice[i].Equals(other[i]); if (!equal) break; } return equal; }
 	}
 }
