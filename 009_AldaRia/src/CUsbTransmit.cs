@@ -1455,10 +1455,9 @@ namespace DmsProtocol_V1
             }
 
             // Child nodes
-            foreach (var node in rootNode.Nodes())
+            foreach (var node in rootNode.Elements())
             {
                 XElement currentNode = node as XElement;
-                if (currentNode == null) { continue; }
                 nodename = currentNode.Name.LocalName;
 
                 // Both element names are accepted for the location node.
