@@ -50,7 +50,7 @@ namespace RenroNor
         {
             // The property map is filled before the converters below receive the same instance,
             // so they never see it before InitPropertyMapDictionary has finished.
-            InitPropertyMap(null);
+            InitPropertyMap();
             _CommandConverter = new CommandConverter(_Common, _PropertyMap);
             _RoomrConverter = new RoomRConverter(_Common, _CommandConverter, _PropertyMap);
             // Progress is relayed through RoomrConverter_Progress so subscribers attach to this
@@ -162,7 +162,7 @@ namespace RenroNor
         #endregion
 
         private readonly PropertyMap _PropertyMap = new PropertyMap();
-        private void InitPropertyMap(object state)
+        private void InitPropertyMap()
         {
             _PropertyMap.InitPropertyMapDictionary();
             var map = _PropertyMap;
