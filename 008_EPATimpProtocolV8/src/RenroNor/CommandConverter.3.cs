@@ -447,10 +447,6 @@ namespace RenroNor
             {
                 robj.LocateTimeout = Convert.ToUInt32(eobj.EP.EP_PV, _CI);
             }
-            else
-            {
-                return true;
-            }
 
             return true;
         }
