@@ -101,24 +101,14 @@ namespace MacroCommand.Tokens
 								// Will appear only once.
 								ICmdViewModel valueComponent = null;
 
-								if (pair.IsFloatValue == true)
+								if (pair.IsFloatValue == true || pair.IsIntValue == true)
 								{
 									valueComponent = this.GenValueLeaf<decimal>(pair.Value, typeof(CCrosspoint), "Attenuation");
 
 									// Extra filling the values for checking in validation now
 									decimal tmpDecimal;
-									// The attenuation is copied into RouteInfo for float text
-									// here; integer text is copied in the branch below.
-									if (decimal.TryParse(pair.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out tmpDecimal))
-									{
-										Processor.MacroInfo.RouteInfo.Attenuation = tmpDecimal;
-									}
-								}
-								else if (pair.IsIntValue == true)
-								{
-									valueComponent = this.GenValueLeaf<decimal>(pair.Value, typeof(CCrosspoint), "Attenuation");
-
-									decimal tmpDecimal;
+									// The attenuation is copied into RouteInfo for float and
+									// integer text.
 									if (decimal.TryParse(pair.Value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out tmpDecimal))
 									{
 										Processor.MacroInfo.RouteInfo.Attenuation = tmpDecimal;
