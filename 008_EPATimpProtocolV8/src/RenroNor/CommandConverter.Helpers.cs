@@ -383,7 +383,7 @@ namespace RenroNor
         /// written only when a payload path runs, so callers should not read it after an empty
         /// result or one of the ignored types.
         /// </summary>
-        private List<string> GetSetValuePayloadFomPacket(CSetValueCmd robj, ref byte commandType, bool fromMacro)
+        private List<string> GetSetValuePayloadFromPacket(CSetValueCmd robj, ref byte commandType, bool fromMacro)
         {
             List<string> cmdpayloads = new();
             EDataType locId;
@@ -537,15 +537,15 @@ namespace RenroNor
         /// example, type 13 with filter 3 gives block 10 + 2 = 12. A known type with an unlisted
         /// filter number falls through and returns 0.
         /// </summary>
-        private uint GetFilterBlockNumber(decimal fILTER_EPT, decimal fILTER_EPN)
+        private uint GetFilterBlockNumber(decimal filterEpt, decimal filterEpn)
         {
             // Convert.ToUInt16 rounds fractional decimals and throws OverflowException for values
             // outside 0..65535.
-            switch (Convert.ToUInt16(fILTER_EPT))
+            switch (Convert.ToUInt16(filterEpt))
             {
                 // Types 1 and 24 share the same layout, filters 1–4 on blocks 7–10.
                 case 1:  // modified processor 
-                    switch (Convert.ToUInt16(fILTER_EPN))
+                    switch (Convert.ToUInt16(filterEpn))
                     {
                         case 1:
                             return 7;
@@ -558,7 +558,7 @@ namespace RenroNor
                     }
                     break;
                 case 24:  // modified processor all channels
-                    switch (Convert.ToUInt16(fILTER_EPN))
+                    switch (Convert.ToUInt16(filterEpn))
                     {
                         case 1:
                             return 7;
@@ -571,7 +571,7 @@ namespace RenroNor
                     }
                     break;
                 case 13:  // display processor
-                    switch (Convert.ToUInt16(fILTER_EPN))
+                    switch (Convert.ToUInt16(filterEpn))
                     {
                         case 1:
                             return 10;
@@ -584,7 +584,7 @@ namespace RenroNor
                     }
                     break;
                 case 45:  // display processor all channels
-                    switch (Convert.ToUInt16(fILTER_EPN))
+                    switch (Convert.ToUInt16(filterEpn))
                     {
                         case 1:
                             return 11;
@@ -597,7 +597,7 @@ namespace RenroNor
                     }
                     break;
                 case 47:  // DSP 3 in 
-                    switch (Convert.ToUInt16(fILTER_EPN))
+                    switch (Convert.ToUInt16(filterEpn))
                     {
                         case 1:
                             return 2;
@@ -610,7 +610,7 @@ namespace RenroNor
                     }
                     break;
                 case 48:  // DSP 4 in 
-                    switch (Convert.ToUInt16(fILTER_EPN))
+                    switch (Convert.ToUInt16(filterEpn))
                     {
                         case 1:
                             return 12;
@@ -623,7 +623,7 @@ namespace RenroNor
                     }
                     break;
                 case 49:  // DSP 6 out 
-                    switch (Convert.ToUInt16(fILTER_EPN))
+                    switch (Convert.ToUInt16(filterEpn))
                     {
                         case 1:
                             return 2;
@@ -636,7 +636,7 @@ namespace RenroNor
                     }
                     break;
                 case 50:  // DSP 6 in 
-                    switch (Convert.ToUInt16(fILTER_EPN))
+                    switch (Convert.ToUInt16(filterEpn))
                     {
                         case 1:
                             return 11;
@@ -649,7 +649,7 @@ namespace RenroNor
                     }
                     break;
                 case 51:  // DSP 8in  
-                    switch (Convert.ToUInt16(fILTER_EPN))
+                    switch (Convert.ToUInt16(filterEpn))
                     {
                         case 1:
                             return 2;
@@ -664,7 +664,7 @@ namespace RenroNor
                 // The strip types 9 and 39 take filters 1–15 on blocks 4–18. The other types take
                 // only filters 1–4.
                 case 9:  // strip 16
-                    switch (Convert.ToUInt16(fILTER_EPN))
+                    switch (Convert.ToUInt16(filterEpn))
                     {
                         case 1:
                             return 4;
@@ -699,7 +699,7 @@ namespace RenroNor
                     }
                     break;
                 case 7:  // strip 1 
-                    switch (Convert.ToUInt16(fILTER_EPN))
+                    switch (Convert.ToUInt16(filterEpn))
                     {
                         case 1:
                             return 2;
@@ -712,7 +712,7 @@ namespace RenroNor
                     }
                     break;
                 case 8:  // strip 2
-                    switch (Convert.ToUInt16(fILTER_EPN))
+                    switch (Convert.ToUInt16(filterEpn))
                     {
                         case 1:
                             return 2;
@@ -725,7 +725,7 @@ namespace RenroNor
                     }
                     break;
                 case 38:  // strip all channels
-                    switch (Convert.ToUInt16(fILTER_EPN))
+                    switch (Convert.ToUInt16(filterEpn))
                     {
                         case 1:
                             return 7;
@@ -738,7 +738,7 @@ namespace RenroNor
                     }
                     break;
                 case 39:  // strip 32
-                    switch (Convert.ToUInt16(fILTER_EPN))
+                    switch (Convert.ToUInt16(filterEpn))
                     {
                         case 1:
                             return 4;
@@ -775,7 +775,7 @@ namespace RenroNor
                 default:
                     // An unlisted processor type is reported at critical level. If LogAndThrow
                     // returns, 0 is returned as for an unmapped filter.
-                    E2RCommon.LogAndThrow(ELogLevels.Critical, $"object {Convert.ToUInt16(fILTER_EPT)} not implemented");
+                    E2RCommon.LogAndThrow(ELogLevels.Critical, $"object {Convert.ToUInt16(filterEpt)} not implemented");
                     break;
             }
             return 0;

@@ -58,39 +58,39 @@ namespace RenroNor
         /// </summary>
         private bool IsPlinkDevice(uint type)
         {
-            bool isPligDevice;
+            bool isPlinkDevice;
             switch ((EDataType)type)
             {
                 case EDataType.D_LANE_V2_300_SIGN_READER:
-                    isPligDevice = true;
+                    isPlinkDevice = true;
                     break;
                 case EDataType.D_LANE_V2_150_PAY_READER:
-                    isPligDevice = true;
+                    isPlinkDevice = true;
                     break;
                 case EDataType.D_LANE_V2_AND_PAY:
-                    isPligDevice = true;
+                    isPlinkDevice = true;
                     break;
                 case EDataType.D_LANE_V2_200_SIGN_READER:
-                    isPligDevice = true;
+                    isPlinkDevice = true;
                     break;
                 case EDataType.D_INTEGRATED_EXIT_ALL_IN_ONE:
-                    isPligDevice = true;
+                    isPlinkDevice = true;
                     break;
                 case EDataType.D_PARKING_GUIDE_PRE:
-                    isPligDevice = true;
+                    isPlinkDevice = true;
                     break;
                 case EDataType.D_PARKING_GUIDE_1_4:
-                    isPligDevice = true;
+                    isPlinkDevice = true;
                     break;
                 case EDataType.D_PARKING_GUIDE_2_12:
-                    isPligDevice = true;
+                    isPlinkDevice = true;
                     break;
 
                 default:
-                    isPligDevice = false;
+                    isPlinkDevice = false;
                     break;
             }
-            return isPligDevice;
+            return isPlinkDevice;
         }
 
     }

@@ -179,7 +179,7 @@ namespace RenroNor
                 Byte _commandType = 0;
                 // _commandType is filled through ref. It must be read after this call and not
                 // before.
-                List<string> strPayloads = GetSetValuePayloadFomPacket(_cmd, ref _commandType, fromMacro);
+                List<string> strPayloads = GetSetValuePayloadFromPacket(_cmd, ref _commandType, fromMacro);
 
                 foreach (string _strPayload in strPayloads)
                 {
