@@ -591,7 +591,7 @@ namespace RenroNor
 		{
 			// Starting as true means a site without VoIP devices writes no media file, still
 			// returns true and still reports OK progress.
-			bool isSucccess = true;
+			bool isSuccess = true;
 			
 			if (HasVoipDevices())
 			{
@@ -670,18 +670,18 @@ namespace RenroNor
 						WriteToFile(fileStream, _VoipMediaRequired4[i], true);
 					}
 					
-					isSucccess = FinishFile(fileStream, _VoipMediaTableEnd);
+					isSuccess = FinishFile(fileStream, _VoipMediaTableEnd);
 				}
 				else
-				{ isSucccess = false; }
+				{ isSuccess = false; }
 			}
 
-			if (isSucccess)
+			if (isSuccess)
 			{
 				SendConvertToCsvProgress(EErrorCode.NoError);
 			}
 
-			return isSucccess;
+			return isSuccess;
 		}
 		
 		/// <summary>
@@ -691,7 +691,7 @@ namespace RenroNor
 		{
 			// As with the media file, having no VoIP devices returns true and reports OK without
 			// creating a file.
-			bool isSucccess = true;
+			bool isSuccess = true;
 			
 			if (HasVoipDevices())
 			{
@@ -707,18 +707,18 @@ namespace RenroNor
 					}
 					WriteToFile(fileStream, dialplan, true);
 					
-					isSucccess = FinishFile(fileStream, _VoipDialplanTableEnd);
+					isSuccess = FinishFile(fileStream, _VoipDialplanTableEnd);
 				}
 				else
-				{ isSucccess = false; }
+				{ isSuccess = false; }
 			}
 
-			if (isSucccess)
+			if (isSuccess)
 			{
 				SendConvertToCsvProgress(EErrorCode.NoError);
 			}
 
-			return isSucccess;
+			return isSuccess;
 		}
 		
 		/// <summary>
