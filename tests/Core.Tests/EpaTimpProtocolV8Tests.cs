@@ -269,8 +269,8 @@ namespace Core.Tests
         public void ReadsDeviceFilesIntoModel()
         {
             var translator = new EPAT2RoomR();
-            Assert.True(translator.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "008", "vbox.csv"))));
-            Assert.True(translator.TranslateNetworkInfoData("Room A", File.ReadAllText(Path.Combine("Data", "008", "network.csv"))));
+            Assert.True(translator.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "EPATimpProtocolV8", "vbox.csv"))));
+            Assert.True(translator.TranslateNetworkInfoData("Room A", File.ReadAllText(Path.Combine("Data", "EPATimpProtocolV8", "network.csv"))));
 
             CVTableDevice[] units = translator.VTable.VTableDevice;
             Assert.Equal(2, units.Length);
@@ -300,7 +300,7 @@ namespace Core.Tests
             CKernel project = RoomProject();
             project.StackSettings.VirtualDID = "Lobby";
             var translator = new EPAT2RoomR { Kernel = project };
-            Assert.True(translator.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "008", "vbox.csv"))));
+            Assert.True(translator.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "EPATimpProtocolV8", "vbox.csv"))));
             // The export takes along the beam definition the program keeps beside itself.
             File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
             string folder = Path.Combine(Path.GetTempPath(), "m008-csv-" + Guid.NewGuid().ToString("N"));
@@ -331,7 +331,7 @@ namespace Core.Tests
                     manager.CreateNewProject(EDeviceTypes.Timp, new CVersion { Major = 1, Minor = 2 }, "Board room");
                     manager.SendCommand(new CAddDeviceCmd { Type = (uint)type, Name = "Rack A" });
                     var export = new EPAT2RoomR { Kernel = manager.GetActiveProjectClone().Kernel };
-                    Assert.True(export.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "008", "vbox.csv"))) && export.CreateCSVFiles(folder));
+                    Assert.True(export.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "EPATimpProtocolV8", "vbox.csv"))) && export.CreateCSVFiles(folder));
                 }
                 C1Logger.Logger.Log.LogBroadcastEvent -= log;
                 Assert.DoesNotContain(logged, m => m.StartsWith("Product") && m.Contains("not implemented"));
@@ -380,7 +380,7 @@ namespace Core.Tests
                 // the export of the pushed design for the unit's stack (its box alone)
                 Assert.True(PelreTix.C1Packet.TarredXmlToObject(design, out object saved, out int _));
                 var pushedProject = new EPAT2RoomR { Kernel = ((CFileContainerCmd)saved).Kernel };
-                Assert.True(pushedProject.TranslateVboxData(string.Join("\n", File.ReadLines(Path.Combine("Data", "008", "vbox.csv")).Where(l => !l.Contains("Room B")))));
+                Assert.True(pushedProject.TranslateVboxData(string.Join("\n", File.ReadLines(Path.Combine("Data", "EPATimpProtocolV8", "vbox.csv")).Where(l => !l.Contains("Room B")))));
                 Assert.True(pushedProject.CreateCSVFiles(Path.Combine(folder, "push")));
                 Assert.Equal(Directory.GetFiles(Path.Combine(folder, "push")).ToDictionary(Path.GetFileName, f => System.Text.Encoding.Latin1.GetString(File.ReadAllBytes(f))).OrderBy(x => x.Key), received.OrderBy(x => x.Key));
                 // each group's table lists its members by endpoint type and number (Microphone 1, Output_Line 7), the P-Link's
@@ -445,7 +445,7 @@ namespace Core.Tests
             using var manager = new BusinessManager(true);
             PlaceUnitMicrophone(manager);
             var export = new EPAT2RoomR { Kernel = manager.GetActiveProjectClone().Kernel };
-            Assert.True(export.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "008", "vbox.csv"))));
+            Assert.True(export.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "EPATimpProtocolV8", "vbox.csv"))));
             File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
             string folder = Path.Combine(Path.GetTempPath(), "m008-csv-" + Guid.NewGuid().ToString("N"));
             var culture = System.Globalization.CultureInfo.CurrentCulture;
@@ -536,7 +536,7 @@ namespace Core.Tests
             manager.SendCommand(new CSetValueCmd { LocationID = fader.LocationID, PropertyID = CFader.Mute_PropertyID, ObjectData = (byte)1 });
 
             var translator = new EPAT2RoomR { Kernel = manager.GetActiveProjectClone().Kernel };
-            Assert.True(translator.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "008", "vbox.csv"))));
+            Assert.True(translator.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "EPATimpProtocolV8", "vbox.csv"))));
             File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
             string folder = Path.Combine(Path.GetTempPath(), "m008-room-" + Guid.NewGuid().ToString("N"));
             try

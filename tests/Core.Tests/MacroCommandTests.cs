@@ -155,7 +155,7 @@ namespace Core.Tests
             }
             manager.SendCommand(new CUpdateMacroCmd { MacroRoomLocationID = room.Macros[0].RoomLocationID, Commands = new[] { Stored("setrelative Podium Gain 3"), Stored("setrelative Speaker Gain -2") } });
             var translator = new RenroNor.EPAT2RoomR { Kernel = manager.GetActiveProjectClone().Kernel };
-            Assert.True(translator.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "008", "vbox.csv"))));
+            Assert.True(translator.TranslateVboxData(File.ReadAllText(Path.Combine("Data", "EPATimpProtocolV8", "vbox.csv"))));
             File.Copy(Path.Combine("Data", "beams.txt"), "BMA360BeamDefinition.txt", true);
             string folder = Path.Combine(Path.GetTempPath(), "macro-rel-" + Guid.NewGuid().ToString("N"));
             Assert.True(translator.CreateCSVFiles(folder));

@@ -77,7 +77,7 @@ namespace Core.Tests
         public void RejectsBlobThatIsNotAnOldProject()
         {
             // The bytes a device sends as its project, here a file of the current format.
-            byte[] blob = File.ReadAllBytes(Path.Combine("Data", "018", "NotAnOldProject.PCCP2X"));
+            byte[] blob = File.ReadAllBytes(Path.Combine("Data", "ProjectFileConverter", "NotAnOldProject.PCCP2X"));
             var progress = new List<string>();
             ConvertProgressEventHandler handler = e => progress.Add(e.Progress);
             FileConverter.ProgressChanged += handler;
