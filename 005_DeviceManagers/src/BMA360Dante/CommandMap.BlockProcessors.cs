@@ -33,8 +33,7 @@ internal partial class CommandMap
 			Y = Convert.ToDecimal(vals[3], _Culture)
 		};
 
-		CCustomBeamCoordCmd propertyValueDm = propertyValue;
-		command.Add(propertyValueDm);
+		command.Add(propertyValue);
 						
 		return (EErrorCode)code;
 	}
@@ -58,8 +57,7 @@ internal partial class CommandMap
 			BeamPattern = Convert.ToUInt16(vals[1])
 		};
 
-		CStandardBeamPatternSizeCmd propertyValueDm = propertyValue;
-		command.Add(propertyValueDm);
+		command.Add(propertyValue);
 						
 		return (EErrorCode)code;
 	}
