@@ -513,7 +513,7 @@ namespace Core.Tests
             // as it was pushed (its units, channels, names and values) and the old one converted,
             // and the connect goes on to ask for the unit's live values.
             byte[] pushedFile = unit.ReceivedFile(6);
-            // Issue 115: the design with a camera on its unit, taken as the connect takes it (CmdManager_LiveFileReady): preset 4
+            // The design with a camera on its unit, taken as the connect takes it (CmdManager_LiveFileReady): preset 4
             // renamed as the preset list sends it shows in the list, the copy sharing no preset with the kernel it was copied from;
             // saved, read as the Load tab reads the file (MarriageModel.InitConfig) and pushed (TryPush), it sends the file's project.
             offline.SendCommand(new CAllocateCameraCmd { DeviceLocationID = new CLocationID(device.LocationID), Name = "Cam Front", GatingGroupStackLocationID = new CLocationID(device.LocationID) });

@@ -232,7 +232,7 @@ namespace Core.Tests
             Assert.Equal(new[] { ("Room", ""), ("Owner", "") }, Properties());
             Assert.True(manager.HistoryManager.Redo() && manager.HistoryManager.Redo());
             Assert.Equal(new[] { ("Room", ""), ("Tenant", "Facilities") }, Properties());
-            // Issue 115: the design's "Camera 1": preset 4 renamed as the preset list sends it (its room address) shows in the list
+            // The design's "Camera 1": preset 4 renamed as the preset list sends it (its room address) shows in the list
             // (the configuration's camera) and on the unit camera, one undo step.
             CCameraProps tkUnit = manager.KrnlManager.GetZalviroDeviceProps().Single().CameraProps;
             CCamera tkListed = Assert.Single(manager.KrnlManager.GetActiveConfig().Camera);
@@ -374,7 +374,7 @@ namespace Core.Tests
         [Fact]
         public void KeepsAPointInDeviceTextUnderACommaLanguage()
         {
-            // Issue 125: French chosen, the screen thread, and the handler threads its connects start, write and read numbers with a comma.
+            // French chosen, the screen thread, and the handler threads its connects start, write and read numbers with a comma.
             CultureInfo screen = CultureInfo.CurrentCulture;
             CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
             try
