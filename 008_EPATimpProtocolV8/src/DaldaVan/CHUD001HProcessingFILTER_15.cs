@@ -721,37 +721,37 @@ namespace DaldaVan
         {
           case 1:
             {
-              macrostring = string.Format("{0},{1}", (object)prefix, HUD001HProcessingFILTER_15_FILTER_15_TYPE);
+              macrostring = string.Format("{0},{1}", prefix, HUD001HProcessingFILTER_15_FILTER_15_TYPE);
               break;
             }
           case 2:
             {
-              macrostring = string.Format("{0},{1}", (object)prefix, HUD001HProcessingFILTER_15_FILTER_15_FCY);
+              macrostring = string.Format("{0},{1}", prefix, HUD001HProcessingFILTER_15_FILTER_15_FCY);
               break;
             }
           case 3:
             {
-              macrostring = string.Format("{0},{1}", (object)prefix, HUD001HProcessingFILTER_15_FILTER_15_GAIN);
+              macrostring = string.Format("{0},{1}", prefix, HUD001HProcessingFILTER_15_FILTER_15_GAIN);
               break;
             }
           case 4:
             {
-              macrostring = string.Format("{0},{1}", (object)prefix, HUD001HProcessingFILTER_15_FILTER_15_SLOPE);
+              macrostring = string.Format("{0},{1}", prefix, HUD001HProcessingFILTER_15_FILTER_15_SLOPE);
               break;
             }
           case 5:
             {
-              macrostring = string.Format("{0},{1}", (object)prefix, HUD001HProcessingFILTER_15_FILTER_15_SFT);
+              macrostring = string.Format("{0},{1}", prefix, HUD001HProcessingFILTER_15_FILTER_15_SFT);
               break;
             }
           case 6:
             {
-              macrostring = string.Format("{0},{1}", (object)prefix, HUD001HProcessingFILTER_15_FILTER_15_BW);
+              macrostring = string.Format("{0},{1}", prefix, HUD001HProcessingFILTER_15_FILTER_15_BW);
               break;
             }
           case 7:
             {
-              macrostring = string.Format("{0},{1}", (object)prefix, HUD001HProcessingFILTER_15_FILTER_15_ENABLE);
+              macrostring = string.Format("{0},{1}", prefix, HUD001HProcessingFILTER_15_FILTER_15_ENABLE);
               break;
             }
           default:

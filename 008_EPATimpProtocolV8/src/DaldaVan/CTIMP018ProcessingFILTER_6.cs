@@ -832,25 +832,25 @@ IsValidRmrType(_TIMP018ProcessingFILTER_6.RmrType));
                 case 1:
                     // Parameter numbers here match the *_ParameterNumber values 1..7. With prefix
                     // "P" and TYPE 5 the result is "P,5".
-                    macrostring = string.Format("{0},{1}", prefix, (object)TIMP018ProcessingFILTER_6_FILTER_6_TYPE);
+                    macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_6_FILTER_6_TYPE);
                     return;
                 case 2:
-                    macrostring = string.Format("{0},{1}", prefix, (object)TIMP018ProcessingFILTER_6_FILTER_6_FCY);
+                    macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_6_FILTER_6_FCY);
                     return;
                 case 3:
-                    macrostring = string.Format("{0},{1}", prefix, (object)TIMP018ProcessingFILTER_6_FILTER_6_GAIN);
+                    macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_6_FILTER_6_GAIN);
                     return;
                 case 4:
-                    macrostring = string.Format("{0},{1}", prefix, (object)TIMP018ProcessingFILTER_6_FILTER_6_SLOPE);
+                    macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_6_FILTER_6_SLOPE);
                     return;
                 case 5:
-                    macrostring = string.Format("{0},{1}", prefix, (object)TIMP018ProcessingFILTER_6_FILTER_6_SFT);
+                    macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_6_FILTER_6_SFT);
                     return;
                 case 6:
-                    macrostring = string.Format("{0},{1}", prefix, (object)TIMP018ProcessingFILTER_6_FILTER_6_BW);
+                    macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_6_FILTER_6_BW);
                     return;
                 case 7:
-                    macrostring = string.Format("{0},{1}", prefix, (object)TIMP018ProcessingFILTER_6_FILTER_6_ENABLE);
+                    macrostring = string.Format("{0},{1}", prefix, TIMP018ProcessingFILTER_6_FILTER_6_ENABLE);
                     return;
                 default:
                     return;

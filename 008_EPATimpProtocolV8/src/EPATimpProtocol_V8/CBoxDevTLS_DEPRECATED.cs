@@ -458,7 +458,7 @@ using PelreTix;
 
             // With ID 7 the beginning is "21,7,". The trailing comma separates it from whatever
             // the overload appends.
-            string beginning = string.Format("{0},{1},", (ushort)21,(object)ID);
+            string beginning = string.Format("{0},{1},", (ushort)21,ID);
             GetEPAConfigString(beginning, ref configString);
         }
 
@@ -474,7 +474,7 @@ using PelreTix;
         {
             // Overwrites configString. With ID 7 it becomes "21,7", without the trailing comma the
             // per-record config string has.
-            configString = string.Format("{0},{1}",(ushort)21, (object)ID);
+            configString = string.Format("{0},{1}",(ushort)21, ID);
         }
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)

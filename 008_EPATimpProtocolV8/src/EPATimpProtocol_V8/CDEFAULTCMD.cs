@@ -472,7 +472,7 @@ public class CDEFAULTCMD : INotifyPropertyChanged
   {
     if (this.PropertyChanged == null || !this._SendNotification)
       return;
-    this.PropertyChanged((object) this, new PropertyChangedEventArgs(name));
+    this.PropertyChanged(this, new PropertyChangedEventArgs(name));
   }
 }
 

@@ -360,7 +360,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public virtual void GetEPAConfigString(ref string configString)
     {
-      string configBeginning = string.Format("{0},{1},", (object) (ushort) 12, (object) this.ID);
+      string configBeginning = string.Format("{0},{1},", (ushort) 12, this.ID);
       this.GetEPAConfigString(configBeginning, ref configString);
     }
 
@@ -372,13 +372,13 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
-      configString += string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) (ushort) 12, (object) (ushort) 1, (object) this.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE);
-      configString += string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) (ushort) 12, (object) (ushort) 2, (object) this.TIMP013Bma360_MicFILTER_1_FILTER_1_FCY);
-      configString += string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) (ushort) 12, (object) (ushort) 3, (object) this.TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN);
-      configString += string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) (ushort) 12, (object) (ushort) 4, (object) this.TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE);
-      configString += string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) (ushort) 12, (object) (ushort) 5, (object) this.TIMP013Bma360_MicFILTER_1_FILTER_1_SFT);
-      configString += string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) (ushort) 12, (object) (ushort) 6, (object) this.TIMP013Bma360_MicFILTER_1_FILTER_1_BW);
-      configString += string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) (ushort) 12, (object) (ushort) 7, (object) this.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 12, (ushort) 1, this.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 12, (ushort) 2, this.TIMP013Bma360_MicFILTER_1_FILTER_1_FCY);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 12, (ushort) 3, this.TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 12, (ushort) 4, this.TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 12, (ushort) 5, this.TIMP013Bma360_MicFILTER_1_FILTER_1_SFT);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 12, (ushort) 6, this.TIMP013Bma360_MicFILTER_1_FILTER_1_BW);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 12, (ushort) 7, this.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE);
     }
 
     /// <summary>
@@ -386,7 +386,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public virtual void GetEPAGroupConfigString(ref string configString)
     {
-      configString = string.Format("{0},{1}", (object) (ushort) 12, (object) this.ID);
+      configString = string.Format("{0},{1}", (ushort) 12, this.ID);
     }
 
     /// <summary>
@@ -404,25 +404,25 @@ namespace EPATimpProtocol_V8
       switch (parameterNumber)
       {
         case 1:
-          macrostring = string.Format("{0},{1}", (object) prefix, (object) this.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE);
+          macrostring = string.Format("{0},{1}", prefix, this.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE);
           break;
         case 2:
-          macrostring = string.Format("{0},{1}", (object) prefix, (object) this.TIMP013Bma360_MicFILTER_1_FILTER_1_FCY);
+          macrostring = string.Format("{0},{1}", prefix, this.TIMP013Bma360_MicFILTER_1_FILTER_1_FCY);
           break;
         case 3:
-          macrostring = string.Format("{0},{1}", (object) prefix, (object) this.TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN);
+          macrostring = string.Format("{0},{1}", prefix, this.TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN);
           break;
         case 4:
-          macrostring = string.Format("{0},{1}", (object) prefix, (object) this.TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE);
+          macrostring = string.Format("{0},{1}", prefix, this.TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE);
           break;
         case 5:
-          macrostring = string.Format("{0},{1}", (object) prefix, (object) this.TIMP013Bma360_MicFILTER_1_FILTER_1_SFT);
+          macrostring = string.Format("{0},{1}", prefix, this.TIMP013Bma360_MicFILTER_1_FILTER_1_SFT);
           break;
         case 6:
-          macrostring = string.Format("{0},{1}", (object) prefix, (object) this.TIMP013Bma360_MicFILTER_1_FILTER_1_BW);
+          macrostring = string.Format("{0},{1}", prefix, this.TIMP013Bma360_MicFILTER_1_FILTER_1_BW);
           break;
         case 7:
-          macrostring = string.Format("{0},{1}", (object) prefix, (object) this.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE);
+          macrostring = string.Format("{0},{1}", prefix, this.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE);
           break;
       }
     }
@@ -435,7 +435,7 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
       uint length = CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_TYPE_MaxParameterSize + CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_FCY_MaxParameterSize + CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_GAIN_MaxParameterSize + CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_SLOPE_MaxParameterSize + CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_SFT_MaxParameterSize + CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_BW_MaxParameterSize + CTIMP013Bma360_MicFILTER_1.TIMP013Bma360_MicFILTER_1_FILTER_1_ENABLE_MaxParameterSize + CTIMP013Bma360_MicFILTER_1.ID_MaxParameterSize;
-      payloadLength = string.Format("{0}", (object) length);
+      payloadLength = string.Format("{0}", length);
     }
 
     /// <summary>

@@ -445,15 +445,15 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPAConfigString(ref string configString)
     {
       // The default beginning is "31,<ID>,", so each line starts with "31,<ID>,31,...".
-      string configBeginning = string.Format("{0},{1},", (object) 31U, (object) this.ID);
+      string configBeginning = string.Format("{0},{1},", 31U, this.ID);
       this.GetEPAConfigString(configBeginning, ref configString);
     }
 
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
-      configString += string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) 31U, (object) 1U, (object) this.FBE_NODE_11_FCY);
-      configString += string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) 31U, (object) 2U, (object) this.FBE_NODE_11_Q);
-      configString += string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) 31U, (object) 3U, (object) this.FBE_NODE_11_DEPTH);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 31U, 1U, this.FBE_NODE_11_FCY);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 31U, 2U, this.FBE_NODE_11_Q);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 31U, 3U, this.FBE_NODE_11_DEPTH);
     }
 
     /// <summary>
@@ -461,7 +461,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public virtual void GetEPAGroupConfigString(ref string configString)
     {
-      configString = string.Format("{0},{1}", (object) 31U, (object) this.ID);
+      configString = string.Format("{0},{1}", 31U, this.ID);
     }
 
     public virtual void GetEPAMacroString(
@@ -472,7 +472,7 @@ namespace EPATimpProtocol_V8
     {
       macrostring = string.Empty;
       // The formatted result is discarded, and the string is not used.
-      string.Format("{0},{1},{2},", (object) prefix, (object) subBlockNumber, (object) parameterNumber);
+      string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
       // Any sub-block other than 31, or any parameter number other than 1 to 3, leaves macrostring
       // empty.
       if ((int) subBlockNumber != 31)
@@ -480,13 +480,13 @@ namespace EPATimpProtocol_V8
       switch (parameterNumber)
       {
         case 1:
-          macrostring = string.Format("{0},{1}", (object) prefix, (object) this.FBE_NODE_11_FCY);
+          macrostring = string.Format("{0},{1}", prefix, this.FBE_NODE_11_FCY);
           break;
         case 2:
-          macrostring = string.Format("{0},{1}", (object) prefix, (object) this.FBE_NODE_11_Q);
+          macrostring = string.Format("{0},{1}", prefix, this.FBE_NODE_11_Q);
           break;
         case 3:
-          macrostring = string.Format("{0},{1}", (object) prefix, (object) this.FBE_NODE_11_DEPTH);
+          macrostring = string.Format("{0},{1}", prefix, this.FBE_NODE_11_DEPTH);
           break;
       }
     }
@@ -496,7 +496,7 @@ namespace EPATimpProtocol_V8
       // The sum is 10 + 3 + 4 + 0 = 17. It covers the three fixed-width fields written by
       // GetEPACommandPayload, and ID adds nothing.
       uint num = CTIMP013ProcessingFBE_NODE_11.FBE_NODE_11_FCY_MaxParameterSize + CTIMP013ProcessingFBE_NODE_11.FBE_NODE_11_Q_MaxParameterSize + CTIMP013ProcessingFBE_NODE_11.FBE_NODE_11_DEPTH_MaxParameterSize + CTIMP013ProcessingFBE_NODE_11.ID_MaxParameterSize;
-      payloadLength = string.Format("{0}", (object) num);
+      payloadLength = string.Format("{0}", num);
     }
 
     /// <summary>
@@ -604,7 +604,7 @@ namespace EPATimpProtocol_V8
       // No event is raised when there are no subscribers or when notifications are turned off.
       if (this.PropertyChanged == null || !this._SendNotification)
         return;
-      this.PropertyChanged((object) this, new PropertyChangedEventArgs(name));
+      this.PropertyChanged(this, new PropertyChangedEventArgs(name));
     }
   }
 }

@@ -271,21 +271,21 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPAConfigString(ref string configString)
     {
       // With ID 5 and the default FCY, the first line appended is "27,5,27,1,1000.00".
-      string configBeginning = string.Format("{0},{1},", (object) (ushort) 27, (object) this.ID);
+      string configBeginning = string.Format("{0},{1},", (ushort) 27, this.ID);
       this.GetEPAConfigString(configBeginning, ref configString);
     }
 
     public virtual void GetEPAConfigString(string configBeginning, ref string configString)
     {
-      configString += string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) (ushort) 27, (object) (ushort) 1, (object) this.FBE_NODE_7_FCY);
-      configString += string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) (ushort) 27, (object) (ushort) 2, (object) this.FBE_NODE_7_Q);
-      configString += string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) (ushort) 27, (object) (ushort) 3, (object) this.FBE_NODE_7_DEPTH);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 27, (ushort) 1, this.FBE_NODE_7_FCY);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 27, (ushort) 2, this.FBE_NODE_7_Q);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 27, (ushort) 3, this.FBE_NODE_7_DEPTH);
     }
 
     public virtual void GetEPAGroupConfigString(ref string configString)
     {
       // Assigns rather than appends, so any earlier text in configString is replaced.
-      configString = string.Format("{0},{1}", (object) (ushort) 27, (object) this.ID);
+      configString = string.Format("{0},{1}", (ushort) 27, this.ID);
     }
 
     public virtual void GetEPAMacroString(
@@ -296,20 +296,20 @@ namespace EPATimpProtocol_V8
     {
       // An unknown sub-block or parameter number yields an empty string.
       macrostring = string.Empty;
-      string.Format("{0},{1},{2},", (object) prefix, (object) subBlockNumber, (object) parameterNumber);
+      string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
       if ((int) subBlockNumber != 27)
         return;
       switch (parameterNumber)
       {
         case 1:
           // With prefix "P" and Q 10, case 2 gives "P,10".
-          macrostring = string.Format("{0},{1}", (object) prefix, (object) this.FBE_NODE_7_FCY);
+          macrostring = string.Format("{0},{1}", prefix, this.FBE_NODE_7_FCY);
           break;
         case 2:
-          macrostring = string.Format("{0},{1}", (object) prefix, (object) this.FBE_NODE_7_Q);
+          macrostring = string.Format("{0},{1}", prefix, this.FBE_NODE_7_Q);
           break;
         case 3:
-          macrostring = string.Format("{0},{1}", (object) prefix, (object) this.FBE_NODE_7_DEPTH);
+          macrostring = string.Format("{0},{1}", prefix, this.FBE_NODE_7_DEPTH);
           break;
       }
     }
@@ -317,7 +317,7 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
       // 10 + 3 + 4 + 0 = 17.
-      payloadLength = string.Format("{0}", (object) (uint) ((int) CTIMP013ProcessingFBE_NODE_7.FBE_NODE_7_FCY_MaxParameterSize + (int) CTIMP013ProcessingFBE_NODE_7.FBE_NODE_7_Q_MaxParameterSize + (int) CTIMP013ProcessingFBE_NODE_7.FBE_NODE_7_DEPTH_MaxParameterSize + (int) CTIMP013ProcessingFBE_NODE_7.ID_MaxParameterSize));
+      payloadLength = string.Format("{0}", (uint) ((int) CTIMP013ProcessingFBE_NODE_7.FBE_NODE_7_FCY_MaxParameterSize + (int) CTIMP013ProcessingFBE_NODE_7.FBE_NODE_7_Q_MaxParameterSize + (int) CTIMP013ProcessingFBE_NODE_7.FBE_NODE_7_DEPTH_MaxParameterSize + (int) CTIMP013ProcessingFBE_NODE_7.ID_MaxParameterSize));
     }
 
     public virtual void GetEPACommandPayload(ref string payload)
@@ -418,7 +418,7 @@ namespace EPATimpProtocol_V8
       // constructor.
       if (this.PropertyChanged == null || !this._SendNotification)
         return;
-      this.PropertyChanged((object) this, new PropertyChangedEventArgs(name));
+      this.PropertyChanged(this, new PropertyChangedEventArgs(name));
     }
 
     [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]

@@ -444,7 +444,7 @@ namespace EPATimpProtocol_V8
         {
             // Each config line starts with "1,<ID>,". The overload below then appends the
             // sub-block, the parameter number and the value.
-            string configBeginning = string.Format("{0},{1},",(ushort)1, (object)ID);
+            string configBeginning = string.Format("{0},{1},",(ushort)1, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -467,7 +467,7 @@ namespace EPATimpProtocol_V8
         {
             // This replaces configString instead of appending to it, unlike the config writer
             // above.
-            configString = string.Format("{0},{1}", (ushort)1, (object)ID);
+            configString = string.Format("{0},{1}", (ushort)1, ID);
         }
 
         /// <summary>
@@ -477,25 +477,25 @@ namespace EPATimpProtocol_V8
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
             macrostring = string.Empty;
-            var cfgBegin = string.Format("{0},{1},{2},", (object)prefix, (object)subBlockNumber, (object)parameterNumber);
+            var cfgBegin = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             if (subBlockNumber == 1)
             {
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", (object)prefix, (object)TIMP013ProcessingLEVEL_LEVEL_GAIN);
+                        macrostring = string.Format("{0},{1}", prefix, TIMP013ProcessingLEVEL_LEVEL_GAIN);
                         return;
                     case 2:
-                        macrostring = string.Format("{0},{1}", (object)prefix, (object)TIMP013ProcessingLEVEL_LEVEL_MUTE);
+                        macrostring = string.Format("{0},{1}", prefix, TIMP013ProcessingLEVEL_LEVEL_MUTE);
                         return;
                     case 6:
-                        macrostring = string.Format("{0},{1}", (object)prefix, (object)TIMP013ProcessingLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = string.Format("{0},{1}", prefix, TIMP013ProcessingLEVEL_LEVEL_MAX_GAIN);
                         return;
                     case 7:
-                        macrostring = string.Format("{0},{1}", (object)prefix, (object)TIMP013ProcessingLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = string.Format("{0},{1}", prefix, TIMP013ProcessingLEVEL_LEVEL_MIN_GAIN);
                         return;
                     case 8:
-                        macrostring = string.Format("{0},{1}", (object)prefix, (object)TIMP013ProcessingLEVEL_LEVEL_LABEL);
+                        macrostring = string.Format("{0},{1}", prefix, TIMP013ProcessingLEVEL_LEVEL_LABEL);
                         return;
                 }
 
@@ -514,7 +514,7 @@ namespace EPATimpProtocol_V8
                          TIMP013ProcessingLEVEL_LEVEL_LABEL_MaxParameterSize +
                          ID_MaxParameterSize;
 
-            payloadLength = string.Format("{0}",(object)length);
+            payloadLength = string.Format("{0}",length);
         }
 
         public virtual void GetEPACommandPayload(ref string payload)

@@ -294,14 +294,14 @@ namespace EPATimpProtocol_V8
     {
       macrostring = string.Empty;
       // The formatted prefix is never used, so macrostring always comes back empty.
-      string str1 = string.Format("{0},{1},{2},", (object) prefix, (object) subBlockNumber, (object) parameterNumber);
+      string str1 = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
     }
 
     public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
       // The result is 32 + 0 = 32, because the ID contributes no bytes to the payload.
       uint num = TIMP014Bluetooth_Exp_TxEXP_EXP_SN_MaxParameterSize + ID_MaxParameterSize;
-      payloadLength = string.Format("{0}", (object) num);
+      payloadLength = string.Format("{0}", num);
     }
 
     public virtual void GetEPACommandPayload(ref string payload)
@@ -372,7 +372,7 @@ namespace EPATimpProtocol_V8
       // to check for null.
       if (this.PropertyChanged == null || !this._SendNotification)
         return;
-      this.PropertyChanged((object) this, new PropertyChangedEventArgs(name));
+      this.PropertyChanged(this, new PropertyChangedEventArgs(name));
     }
 
     /// <summary>

@@ -286,7 +286,7 @@ namespace EPATimpProtocol_V8
       // The result has the form "<beginning>2,1,<channel>" followed by CRLF, with 2 and 1 being
       // the subblock number and parameter number. With ID 7 and channel 0 this gives "2,7,2,1,0"
       // and then CRLF. The text is appended, so repeated calls add lines.
-      configString = configString + string.Format("{0}{1},{2},{3}\r\n", new object[4] { (object) configBeginning, (object) 2, (object) 1, (object)this.TIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER });
+      configString = configString + string.Format("{0}{1},{2},{3}\r\n", new object[4] { configBeginning, 2, 1, this.TIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER });
     }
 
     public virtual void GetEPAGroupConfigString(ref string configString)
@@ -297,12 +297,12 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
     {
       macrostring = string.Empty;
-      string str1 = string.Format("{0},{1},{2},", (object) prefix, (object) subBlockNumber, (object) parameterNumber);
+      string str1 = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
       // A macro string is built only for subblock 2, parameter 1. Any other pair returns an empty
       // string.
       if ((int) subBlockNumber == 2 && (int) parameterNumber == 1)
       {
-        macrostring = string.Format("{0},{1}", (object) prefix, (object) this.TIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
+        macrostring = string.Format("{0},{1}", prefix, this.TIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER);
       }
     }
 
@@ -310,7 +310,7 @@ namespace EPATimpProtocol_V8
     {
       // The result is 6 + 0 = 6, the width of the channel field.
       uint num = TIMP014Bluetooth_Exp_TxINPUT_CHANNEL_INPUT_CHANNEL_NUMBER_MaxParameterSize + ID_MaxParameterSize;
-      payloadLength = string.Format("{0}", (object) num);
+      payloadLength = string.Format("{0}", num);
     }
 
     public virtual void GetEPACommandPayload(ref string payload)
@@ -379,7 +379,7 @@ namespace EPATimpProtocol_V8
       // Nothing is raised when there are no subscribers or when notifications are switched off.
       if (this.PropertyChanged == null || !this._SendNotification)
         return;
-      this.PropertyChanged((object) this, new PropertyChangedEventArgs(name));
+      this.PropertyChanged(this, new PropertyChangedEventArgs(name));
     }
 
     /// <summary>

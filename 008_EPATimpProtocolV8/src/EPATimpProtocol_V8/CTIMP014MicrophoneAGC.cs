@@ -572,10 +572,10 @@ namespace EPATimpProtocol_V8
         }
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString = string.Concat(configString, string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)4, (object)(ushort)1, (object)TIMP014MicrophoneAGC_AGC_GAIN));
-            configString = string.Concat(configString, string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)4, (object)(ushort)2, (object)TIMP014MicrophoneAGC_AGC_TARGET_LEVEL));
-            configString = string.Concat(configString, string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)4, (object)(ushort)3, (object)TIMP014MicrophoneAGC_AGC_RESPONSE_TIME));
-            configString = string.Concat(configString, string.Format("{0}{1},{2},{3}\r\n", (object)configBeginning, (object)(ushort)4, (object)(ushort)4, (object)TIMP014MicrophoneAGC_AGC_THRESHOLD));
+            configString = string.Concat(configString, string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)1, TIMP014MicrophoneAGC_AGC_GAIN));
+            configString = string.Concat(configString, string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)2, TIMP014MicrophoneAGC_AGC_TARGET_LEVEL));
+            configString = string.Concat(configString, string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)3, TIMP014MicrophoneAGC_AGC_RESPONSE_TIME));
+            configString = string.Concat(configString, string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)4, (ushort)4, TIMP014MicrophoneAGC_AGC_THRESHOLD));
 
         }
         public virtual void GetEPAGroupConfigString(ref string configString)

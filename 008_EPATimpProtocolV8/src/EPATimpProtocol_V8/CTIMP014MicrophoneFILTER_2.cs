@@ -678,7 +678,7 @@ namespace EPATimpProtocol_V8
             // empty rather than stale.
             macrostring = String.Empty;
             // append the common stuff: 
-            String. Format("{0},{1},{2},", (object)prefix, (object)subBlockNumber, (object)parameterNumber);
+            String. Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
             // Requests for any other sub-block are ignored and return an empty string.
             if(subBlockNumber == (UInt32)8)
             {
@@ -687,25 +687,25 @@ namespace EPATimpProtocol_V8
                     // Case labels are the ParameterNumber values 1 to 7. The output holds only the
                     // prefix and the value, without the sub-block or parameter number.
                     case 1:
-                        macrostring = String.Format("{0},{1}", (object)prefix, (object)TIMP014MicrophoneFILTER_2_FILTER_2_TYPE);
+                        macrostring = String.Format("{0},{1}", prefix, TIMP014MicrophoneFILTER_2_FILTER_2_TYPE);
                         break;
                     case 2:
-                        macrostring = String.Format("{0},{1}", (object)prefix, (object)TIMP014MicrophoneFILTER_2_FILTER_2_FCY);
+                        macrostring = String.Format("{0},{1}", prefix, TIMP014MicrophoneFILTER_2_FILTER_2_FCY);
                         break;
                     case 3:
-                        macrostring = String.Format("{0},{1}", (object)prefix, (object)TIMP014MicrophoneFILTER_2_FILTER_2_GAIN);
+                        macrostring = String.Format("{0},{1}", prefix, TIMP014MicrophoneFILTER_2_FILTER_2_GAIN);
                         break;
                     case 4:
-                        macrostring = String.Format("{0},{1}", (object)prefix, (object)TIMP014MicrophoneFILTER_2_FILTER_2_SLOPE);
+                        macrostring = String.Format("{0},{1}", prefix, TIMP014MicrophoneFILTER_2_FILTER_2_SLOPE);
                         break;
                     case 5:
-                        macrostring = String.Format("{0},{1}", (object)prefix, (object)TIMP014MicrophoneFILTER_2_FILTER_2_SFT);
+                        macrostring = String.Format("{0},{1}", prefix, TIMP014MicrophoneFILTER_2_FILTER_2_SFT);
                         break;
                     case 6:
-                        macrostring = String.Format("{0},{1}", (object)prefix, (object)TIMP014MicrophoneFILTER_2_FILTER_2_BW);
+                        macrostring = String.Format("{0},{1}", prefix, TIMP014MicrophoneFILTER_2_FILTER_2_BW);
                         break;
                     case 7:
-                        macrostring = String.Format("{0},{1}", (object)prefix, (object)TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE);
+                        macrostring = String.Format("{0},{1}", prefix, TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE);
                         break;
                 }
             }    
@@ -727,7 +727,7 @@ namespace EPATimpProtocol_V8
                 TIMP014MicrophoneFILTER_2_FILTER_2_BW_MaxParameterSize + 
                 TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE_MaxParameterSize + 
                 ID_MaxParameterSize;
-            payloadLength = String.Format("{0}", (object)totalLength);
+            payloadLength = String.Format("{0}", totalLength);
         }
         /// <summary>
         /// 

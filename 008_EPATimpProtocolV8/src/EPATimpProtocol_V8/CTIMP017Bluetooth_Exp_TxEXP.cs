@@ -494,7 +494,7 @@ namespace EPATimpProtocol_V8
       // This repeats the notification flag check, so a derived class calling it directly still
       // respects SetSendNotification(false).
       if (this.PropertyChanged != null && this._SendNotification)
-        this.PropertyChanged((object) this, new PropertyChangedEventArgs(name));
+        this.PropertyChanged(this, new PropertyChangedEventArgs(name));
     }
     #endregion
 

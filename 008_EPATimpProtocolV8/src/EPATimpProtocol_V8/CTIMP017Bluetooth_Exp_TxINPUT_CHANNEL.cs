@@ -492,7 +492,7 @@ namespace EPATimpProtocol_V8
       // This checks the notification flag again, so a direct call from a derived class is also
       // suppressed when notifications are off.
       if (this.PropertyChanged != null && this._SendNotification)
-        this.PropertyChanged((object) this, new PropertyChangedEventArgs(name));
+        this.PropertyChanged(this, new PropertyChangedEventArgs(name));
     }
     #endregion
 

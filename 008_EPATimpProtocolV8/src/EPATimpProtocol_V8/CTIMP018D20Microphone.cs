@@ -396,7 +396,7 @@ namespace EPATimpProtocol_V8
     /// </summary>
     public virtual void GetEPAConfigString(ref string configString)
     {
-      string configBeginning = string.Format("{0},{1},", (object) (ushort) 28, (object) this.ID);
+      string configBeginning = string.Format("{0},{1},", (ushort) 28, this.ID);
 			this.GetEPAConfigString(configBeginning, ref configString);
 			this._TIMP018D20MicrophoneLEVEL.GetEPAConfigString(configBeginning, ref configString);
 			this._TIMP018D20MicrophoneINPUT_CHANNEL.GetEPAConfigString(configBeginning, ref configString);
@@ -417,7 +417,7 @@ namespace EPATimpProtocol_V8
     {
       // Overwrites configString, unlike the per-block overload, which receives it by ref. For ID 3
       // the result is "28,3".
-      configString = string.Format("{0},{1}", (object) (ushort) 28, (object) this.ID);
+      configString = string.Format("{0},{1}", (ushort) 28, this.ID);
     }
 
     public virtual void GetEPAMacroString(
@@ -430,7 +430,7 @@ namespace EPATimpProtocol_V8
       // caller's old value.
       macrostring = string.Empty;
       // For prefix "P", block 4 and parameter 2 the child receives "P,4,2,".
-      string prefix1 = string.Format("{0},{1},{2},", (object) prefix, (object) subBlockNumber, (object) parameterNumber);
+      string prefix1 = string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
       // Block 28 is the microphone itself, and this level adds no macro text for it.
       if (subBlockNumber == 28U)
         return;
@@ -472,7 +472,7 @@ namespace EPATimpProtocol_V8
       // Only the microphone's own ID size, which is 0, is counted, so the result is "0"; the child
       // blocks' sizes are not added.
       uint maxPayloadSize = CTIMP018D20Microphone.ID_MaxParameterSize;
-      payloadLength = string.Format("{0}", (object) maxPayloadSize);
+      payloadLength = string.Format("{0}", maxPayloadSize);
     }
 
     public virtual void GetEPACommandPayload(ref string payload)
@@ -585,7 +585,7 @@ namespace EPATimpProtocol_V8
     {
       if (this.PropertyChanged == null || !this._SendNotification)
         return;
-      this.PropertyChanged((object) this, new PropertyChangedEventArgs(name));
+      this.PropertyChanged(this, new PropertyChangedEventArgs(name));
     }
 
     /// <summary>

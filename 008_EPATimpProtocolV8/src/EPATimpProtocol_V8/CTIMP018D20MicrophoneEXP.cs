@@ -256,7 +256,7 @@ namespace EPATimpProtocol_V8
     public virtual void GetEPAConfigString(ref string configString)
     {
       // For ID 1 the prefix is "9,1,", and the overload below adds nothing to it.
-      string configBeginning = string.Format("{0},{1},", (object) (ushort) 9, (object) this.ID);
+      string configBeginning = string.Format("{0},{1},", (ushort) 9, this.ID);
       this.GetEPAConfigString(configBeginning, ref configString);
     }
 
@@ -266,7 +266,7 @@ namespace EPATimpProtocol_V8
 
     public virtual void GetEPAGroupConfigString(ref string configString)
     {
-      configString = string.Format("{0},{1}", (object) (ushort) 9, (object) this.ID);
+      configString = string.Format("{0},{1}", (ushort) 9, this.ID);
     }
 
     public virtual void GetEPAMacroString(
@@ -283,7 +283,7 @@ namespace EPATimpProtocol_V8
     {
       // 32 + 0 gives "32", which is the only field carried in the payload.
       uint maxPayloadSize = CTIMP018D20MicrophoneEXP.TIMP018D20MicrophoneEXP_EXP_SN_MaxParameterSize + CTIMP018D20MicrophoneEXP.ID_MaxParameterSize;
-      payloadLength = string.Format("{0}", (object) maxPayloadSize);
+      payloadLength = string.Format("{0}", maxPayloadSize);
     }
 
     public virtual void GetEPACommandPayload(ref string payload)
@@ -351,7 +351,7 @@ namespace EPATimpProtocol_V8
     {
       if (this.PropertyChanged == null || !this._SendNotification)
         return;
-      this.PropertyChanged((object) this, new PropertyChangedEventArgs(name));
+      this.PropertyChanged(this, new PropertyChangedEventArgs(name));
     }
 
     [StructLayout(LayoutKind.Sequential, Pack = 1, CharSet = CharSet.Auto)]

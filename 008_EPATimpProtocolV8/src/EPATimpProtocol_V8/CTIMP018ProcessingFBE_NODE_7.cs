@@ -272,7 +272,7 @@ public class CTIMP018ProcessingFBE_NODE_7 : INotifyPropertyChanged
     /// </summary>
     public virtual void GetEPAConfigString(ref string configString)
     {
-      string configBeginning = string.Format("{0},{1},", (object) (ushort) 27, (object) this.ID);
+      string configBeginning = string.Format("{0},{1},", (ushort) 27, this.ID);
       this.GetEPAConfigString(configBeginning, ref configString);
     }
 
@@ -284,15 +284,15 @@ public class CTIMP018ProcessingFBE_NODE_7 : INotifyPropertyChanged
     {
       // Decimal and number formatting uses the current culture, because string.Format is called
       // without a provider.
-      configString += string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) (ushort) 27, (object) (ushort) 1, (object) this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_FCY);
-      configString += string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) (ushort) 27, (object) (ushort) 2, (object) this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q);
-      configString += string.Format("{0}{1},{2},{3}\r\n", (object) configBeginning, (object) (ushort) 27, (object) (ushort) 3, (object) this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 27, (ushort) 1, this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_FCY);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 27, (ushort) 2, this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q);
+      configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort) 27, (ushort) 3, this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH);
     }
 
     public virtual void GetEPAGroupConfigString(ref string configString)
     {
       // Replaces configString rather than appending to it, unlike the per-parameter form.
-      configString = string.Format("{0},{1}", (object) (ushort) 27, (object) this.ID);
+      configString = string.Format("{0},{1}", (ushort) 27, this.ID);
     }
 
     /// <summary>
@@ -306,19 +306,19 @@ public class CTIMP018ProcessingFBE_NODE_7 : INotifyPropertyChanged
       ref string macrostring)
     {
       macrostring = string.Empty;
-      string.Format("{0},{1},{2},", (object) prefix, (object) subBlockNumber, (object) parameterNumber);
+      string.Format("{0},{1},{2},", prefix, subBlockNumber, parameterNumber);
       if (subBlockNumber != 27U)
         return;
       switch (parameterNumber)
       {
         case 1:
-          macrostring = string.Format("{0},{1}", (object) prefix, (object) this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_FCY);
+          macrostring = string.Format("{0},{1}", prefix, this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_FCY);
           break;
         case 2:
-          macrostring = string.Format("{0},{1}", (object) prefix, (object) this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q);
+          macrostring = string.Format("{0},{1}", prefix, this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q);
           break;
         case 3:
-          macrostring = string.Format("{0},{1}", (object) prefix, (object) this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH);
+          macrostring = string.Format("{0},{1}", prefix, this.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH);
           break;
       }
     }
@@ -330,7 +330,7 @@ public class CTIMP018ProcessingFBE_NODE_7 : INotifyPropertyChanged
     public virtual void GetEPAPayloadLength(ref string payloadLength)
     {
       uint num = CTIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_FCY_MaxParameterSize + CTIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_Q_MaxParameterSize + CTIMP018ProcessingFBE_NODE_7.TIMP018ProcessingFBE_NODE_7_FBE_NODE_7_DEPTH_MaxParameterSize + CTIMP018ProcessingFBE_NODE_7.ID_MaxParameterSize;
-      payloadLength = string.Format("{0}", (object) num);
+      payloadLength = string.Format("{0}", num);
     }
 
     /// <summary>
@@ -372,7 +372,7 @@ public class CTIMP018ProcessingFBE_NODE_7 : INotifyPropertyChanged
       // silenced.
       if (this.PropertyChanged == null || !this._SendNotification)
         return;
-      this.PropertyChanged((object) this, new PropertyChangedEventArgs(name));
+      this.PropertyChanged(this, new PropertyChangedEventArgs(name));
     }
 
     protected bool IsValidTIMP018ProcessingFBE_NODE_7_FBE_NODE_7_FCY(

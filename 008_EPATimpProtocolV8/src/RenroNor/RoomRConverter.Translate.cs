@@ -81,7 +81,7 @@ namespace RenroNor
       Common.ProgressEventHandler progress = this.Progress;
       if (progress == null)
         return vboxCommands;
-      progress((object) this, new Common.ProgressEventArgs(errorCode, Decimal.One, new Decimal(10), new Decimal(10), DmsProtocol_V1.Constants.EPayloadType.EDIT_PNAME_ECHO, false, (byte) 0));
+      progress(this, new Common.ProgressEventArgs(errorCode, Decimal.One, new Decimal(10), new Decimal(10), DmsProtocol_V1.Constants.EPayloadType.EDIT_PNAME_ECHO, false, (byte) 0));
       return vboxCommands;
     }
 
@@ -94,7 +94,7 @@ namespace RenroNor
       Common.ProgressEventHandler progress = this.Progress;
       if (progress == null)
         return networkInfoData;
-      progress((object) this, new Common.ProgressEventArgs(errorCode, Decimal.One, new Decimal(10), new Decimal(10), DmsProtocol_V1.Constants.EPayloadType.EDIT_PNAME_ECHO, false, (byte) 0));
+      progress(this, new Common.ProgressEventArgs(errorCode, Decimal.One, new Decimal(10), new Decimal(10), DmsProtocol_V1.Constants.EPayloadType.EDIT_PNAME_ECHO, false, (byte) 0));
       return networkInfoData;
     }
 
@@ -107,7 +107,7 @@ namespace RenroNor
       Common.ProgressEventHandler progress = this.Progress;
       if (progress == null)
         return plinkEntries;
-      progress((object) this, new Common.ProgressEventArgs(errorCode, Decimal.One, new Decimal(10), new Decimal(10), DmsProtocol_V1.Constants.EPayloadType.EDIT_PNAME_ECHO, false, (byte) 0));
+      progress(this, new Common.ProgressEventArgs(errorCode, Decimal.One, new Decimal(10), new Decimal(10), DmsProtocol_V1.Constants.EPayloadType.EDIT_PNAME_ECHO, false, (byte) 0));
       return plinkEntries;
     }
 
@@ -132,7 +132,7 @@ namespace RenroNor
       Common.ProgressEventHandler progress = this.Progress;
       if (progress == null)
         return liveValues;
-      progress((object) this, new Common.ProgressEventArgs(errorCode, Decimal.One, new Decimal(10), new Decimal(10), DmsProtocol_V1.Constants.EPayloadType.EDIT_PNAME_ECHO, false, (byte) 0));
+      progress(this, new Common.ProgressEventArgs(errorCode, Decimal.One, new Decimal(10), new Decimal(10), DmsProtocol_V1.Constants.EPayloadType.EDIT_PNAME_ECHO, false, (byte) 0));
       return liveValues;
     }
 
@@ -627,24 +627,24 @@ namespace RenroNor
       if (tuple1 == null || string.IsNullOrEmpty(tuple1.Item1) || string.IsNullOrEmpty(tuple1.Item2))
         return false;
       liveValues = this.GetStackCommands(tuple1);
-      this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated Stack values with result {0}.", (object) liveValues), false);
+      this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated Stack values with result {0}.", liveValues), false);
       if (liveValues)
       {
         foreach (Tuple<string, string> tuple2 in stringStringPairs.Where<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("BOX CONFIGURATION TABLE"))).ToList<Tuple<string, string>>())
         {
           liveValues = this.GetBoxCommands(tuple2);
-          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated box from {0} with result {1}.", (object) tuple2.Item1, (object) liveValues), false);
+          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated box from {0} with result {1}.", tuple2.Item1, liveValues), false);
           if (!liveValues)
             break;
         }
       }
-      this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated device values with result {0}.", (object) liveValues), false);
+      this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated device values with result {0}.", liveValues), false);
       if (liveValues)
       {
         Tuple<string, string> tuple3 = stringStringPairs.FirstOrDefault<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("VOIP SETTINGS CONFIGURATION TABLE")));
         if (tuple3 != null && !string.IsNullOrEmpty(tuple3.Item1) && !string.IsNullOrEmpty(tuple3.Item2))
           liveValues = this.GetVoipCommands(tuple3);
-        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated VoIP values with result {0}.", (object) liveValues), false);
+        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated VoIP values with result {0}.", liveValues), false);
       }
       if (liveValues)
       {
@@ -653,17 +653,17 @@ namespace RenroNor
           return false;
         liveValues = this.GetRoomCommands(tuple4);
       }
-      this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated Room values with result {0}.", (object) liveValues), false);
+      this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated Room values with result {0}.", liveValues), false);
       if (liveValues)
       {
         foreach (Tuple<string, string> tuple5 in stringStringPairs.Where<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("END POINT CONFIGURATION TABLE"))).ToList<Tuple<string, string>>())
         {
           liveValues = this.GetEndPointCommands(tuple5);
-          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated channel values from {0} with result {1}.", (object) tuple5.Item1, (object) liveValues), false);
+          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated channel values from {0} with result {1}.", tuple5.Item1, liveValues), false);
           if (!liveValues)
             break;
         }
-        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated channel values with result {0}.", (object) liveValues), false);
+        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated channel values with result {0}.", liveValues), false);
       }
       // Runs after the end-point tables and before the matrix tables, whatever the result so far.
       // Virtual references in the active configurations therefore reach the matrix step with empty
@@ -677,7 +677,7 @@ namespace RenroNor
           if (!liveValues)
             break;
         }
-        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated crosspoint values with result {0}.", (object) liveValues), false);
+        this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated crosspoint values with result {0}.", liveValues), false);
       }
       return liveValues;
     }
