@@ -82,8 +82,7 @@ namespace DaldaVan
 
 		public virtual bool IsValid()
 		{
-			bool valid = true;
-			return valid;
+			return true;
 		}
 
 		public virtual void GetEPACommandTypeString(ref string commandType)

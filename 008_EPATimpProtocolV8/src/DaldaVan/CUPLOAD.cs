@@ -878,8 +878,7 @@ public class CUPLOADCmd
 
 	public virtual bool IsValid()
 	{
-		bool retval = true;
-		return retval;
+		return true;
 	}
 	public virtual void GetEPACommandTypeString(ref string commandType)
 	{

@@ -72,8 +72,7 @@ namespace EPADravetroProtocol_V8
 		
 		public virtual bool IsValid()
 		{
-			bool valid = true;
-			return valid;
+			return true;
 		}
 
 

@@ -308,8 +308,7 @@ namespace EPATimpProtocol_V8
 		  public virtual bool IsValid() {
 				// The checks are combined with OR, so the result is true as soon as any one field
 				// passes.
-				bool valid = IsValidNOTIFICATION_BUTTON(_BoxDevNOTIFICATION.NOTIFICATION_BUTTON) || IsValidID(_BoxDevNOTIFICATION.ID) || IsValidRmrLabel(_BoxDevNOTIFICATION.RmrLabel) || IsValidRmrType(_BoxDevNOTIFICATION.RmrType);
-				return valid;
+				return IsValidNOTIFICATION_BUTTON(_BoxDevNOTIFICATION.NOTIFICATION_BUTTON) || IsValidID(_BoxDevNOTIFICATION.ID) || IsValidRmrLabel(_BoxDevNOTIFICATION.RmrLabel) || IsValidRmrType(_BoxDevNOTIFICATION.RmrType);
 		  }
 
 		  #region Generated GetEPAConfigString

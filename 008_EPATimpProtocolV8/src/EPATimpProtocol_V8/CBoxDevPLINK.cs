@@ -294,8 +294,7 @@ namespace EPATimpProtocol_V8
 		  public virtual bool IsValid() {
 				// The checks are combined with OR, so the result is true as soon as any one field
 				// passes.
-				bool valid = IsValidPLINK_LONG_DISTANCE(_BoxDevPLINK.PLINK_LONG_DISTANCE) || IsValidID(_BoxDevPLINK.ID) || IsValidRmrLabel(_BoxDevPLINK.RmrLabel) || IsValidRmrType(_BoxDevPLINK.RmrType);
-				return valid;
+				return IsValidPLINK_LONG_DISTANCE(_BoxDevPLINK.PLINK_LONG_DISTANCE) || IsValidID(_BoxDevPLINK.ID) || IsValidRmrLabel(_BoxDevPLINK.RmrLabel) || IsValidRmrType(_BoxDevPLINK.RmrType);
 		  }
 
 		  #region Generated GetEPAConfigString

@@ -331,8 +331,7 @@ namespace EPATimpProtocol_V8
 		  public virtual bool IsValid() {
 				// The checks are combined with OR, so the result is true as soon as any one field
 				// passes.
-				bool valid = IsValidREPORT_BSTATUS(_BoxDevREPORT.REPORT_BSTATUS) || IsValidREPORT_BCLOCK(_BoxDevREPORT.REPORT_BCLOCK) || IsValidID(_BoxDevREPORT.ID) || IsValidRmrLabel(_BoxDevREPORT.RmrLabel) || IsValidRmrType(_BoxDevREPORT.RmrType);
-				return valid;
+				return IsValidREPORT_BSTATUS(_BoxDevREPORT.REPORT_BSTATUS) || IsValidREPORT_BCLOCK(_BoxDevREPORT.REPORT_BCLOCK) || IsValidID(_BoxDevREPORT.ID) || IsValidRmrLabel(_BoxDevREPORT.RmrLabel) || IsValidRmrType(_BoxDevREPORT.RmrType);
 		  }
 
 		  #region Generated GetEPAConfigString

@@ -95,8 +95,7 @@ public  class CGPIOATU_OUTCmd
 
         public virtual bool IsValid()
         {
-            bool valid = true;
-            return valid;
+            return true;
         }
         public virtual void GetEPACommandTypeString(ref string commandType)
         {

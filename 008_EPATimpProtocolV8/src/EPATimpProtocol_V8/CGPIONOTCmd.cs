@@ -86,8 +86,7 @@ public  class CGPIONOTCmd
 
         public virtual bool IsValid()
         {
-            bool valid = true;
-            return valid;
+            return true;
         }
         public virtual void GetEPACommandTypeString(ref string commandType)
         {

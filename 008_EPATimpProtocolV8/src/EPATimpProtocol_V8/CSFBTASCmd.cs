@@ -66,8 +66,7 @@ namespace EPATimpProtocol_V8
 
 		public virtual bool IsValid ()
 		{
-			bool valid = true;
-			return valid;
+			return true;
 		}
 
 		public virtual void GetEPACommandTypeString (ref string commandType)

@@ -338,8 +338,7 @@ namespace EPATimpProtocol_V8
 		{
 			// Uses the object's reference hash while Equals compares values. Two equal instances
 			// can therefore hash differently.
-			var hashcode = base.GetHashCode();
-			return hashcode;
+			return base.GetHashCode();
 		}
 
 		public virtual bool IsValid()

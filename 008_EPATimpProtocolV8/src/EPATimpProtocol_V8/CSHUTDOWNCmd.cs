@@ -70,8 +70,7 @@ namespace EPATimpProtocol_V8
 		public override int GetHashCode()
 		{
 			// CSHUTDOWN keeps the object hash, so hash fields that CSHUTDOWN.Equals compares.
-			var hashcode = _SHUTDOWN == null ? 0 : HashCode.Combine(_SHUTDOWN.SHUTDOWN_BXNL, _SHUTDOWN.SHUTDOWN_BXN, _SHUTDOWN.SHUTDOWN_MSGL, _SHUTDOWN.SHUTDOWN_MSG, _SHUTDOWN.ID, _SHUTDOWN.RmrLabel, _SHUTDOWN.RmrType);
-			return hashcode;
+			return _SHUTDOWN == null ? 0 : HashCode.Combine(_SHUTDOWN.SHUTDOWN_BXNL, _SHUTDOWN.SHUTDOWN_BXN, _SHUTDOWN.SHUTDOWN_MSGL, _SHUTDOWN.SHUTDOWN_MSG, _SHUTDOWN.ID, _SHUTDOWN.RmrLabel, _SHUTDOWN.RmrType);
 		}
 
 		public virtual bool IsValid()

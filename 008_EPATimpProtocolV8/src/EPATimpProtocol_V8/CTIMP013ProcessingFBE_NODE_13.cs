@@ -124,8 +124,7 @@ public class CTIMP013ProcessingFBE_NODE_13 : System.ComponentModel.INotifyProper
     {
         get
         {
-            UInt32 FBE_NODE_13_FCY_PropertyID_value = 782;
-            return FBE_NODE_13_FCY_PropertyID_value;
+            return 782;
         }
     }
 
@@ -185,8 +184,7 @@ public class CTIMP013ProcessingFBE_NODE_13 : System.ComponentModel.INotifyProper
     {
         get
         {
-            UInt32 FBE_NODE_13_Q_PropertyID_value = 783;
-            return FBE_NODE_13_Q_PropertyID_value;
+            return 783;
         }
     }
 
@@ -246,8 +244,7 @@ public class CTIMP013ProcessingFBE_NODE_13 : System.ComponentModel.INotifyProper
     {
         get
         {
-            UInt32 FBE_NODE_13_DEPTH_PropertyID_value = 784;
-            return FBE_NODE_13_DEPTH_PropertyID_value;
+            return 784;
         }
     }
 
@@ -303,8 +300,7 @@ public class CTIMP013ProcessingFBE_NODE_13 : System.ComponentModel.INotifyProper
     {
         get
         {
-            UInt32 ID_PropertyID_value = 5480;
-            return ID_PropertyID_value;
+            return 5480;
         }
     }
 
@@ -353,8 +349,7 @@ public class CTIMP013ProcessingFBE_NODE_13 : System.ComponentModel.INotifyProper
     {
         get
         {
-            UInt32 RmrLabel_PropertyID_value = 65538;
-            return RmrLabel_PropertyID_value;
+            return 65538;
         }
     }
 
@@ -401,8 +396,7 @@ public class CTIMP013ProcessingFBE_NODE_13 : System.ComponentModel.INotifyProper
     {
         get
         {
-            UInt32 RmrType_PropertyID_value = 65539;
-            return RmrType_PropertyID_value;
+            return 65539;
         }
     }
 

@@ -59,8 +59,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                byte result = this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_MODE;
-                return result;
+                return this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_MODE;
             }
             set
             {
@@ -90,8 +89,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                byte result = this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT;
-                return result;
+                return this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT;
             }
             set
             {
@@ -118,8 +116,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                byte result = this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_ENABLE;
-                return result;
+                return this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_ENABLE;
             }
             set
             {
@@ -145,8 +142,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint result = this._TIMP014CT_Beamforming_MicLOCATE.ID;
-                return result;
+                return this._TIMP014CT_Beamforming_MicLOCATE.ID;
             }
             set
             {
@@ -173,8 +169,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                string result = this._TIMP014CT_Beamforming_MicLOCATE.RmrLabel;
-                return result;
+                return this._TIMP014CT_Beamforming_MicLOCATE.RmrLabel;
             }
             set
             {
@@ -202,8 +197,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                string result = this._TIMP014CT_Beamforming_MicLOCATE.RmrType;
-                return result;
+                return this._TIMP014CT_Beamforming_MicLOCATE.RmrType;
             }
             set
             {
@@ -227,8 +221,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint result = 1u;
-                return result;
+                return 1u;
             }
         }
 
@@ -238,8 +231,7 @@ namespace EPATimpProtocol_V8
             {
                 // Maximum width of the mode field within the command payload; SetEPACommandPayload
                 // reads exactly this many positions.
-                uint result = 3u;
-                return result;
+                return 3u;
             }
         }
 
@@ -247,8 +239,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint result = 3218u;
-                return result;
+                return 3218u;
             }
         }
 
@@ -256,8 +247,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint result = 2u;
-                return result;
+                return 2u;
             }
         }
 
@@ -267,8 +257,7 @@ namespace EPATimpProtocol_V8
             {
                 // The timeout field is wider than the two flag fields; the payload length and the
                 // read offsets both depend on this value.
-                uint result = 5u;
-                return result;
+                return 5u;
             }
         }
 
@@ -276,8 +265,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint result = 3219u;
-                return result;
+                return 3219u;
             }
         }
 
@@ -285,8 +273,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint result = 3u;
-                return result;
+                return 3u;
             }
         }
 
@@ -294,8 +281,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint result = 3u;
-                return result;
+                return 3u;
             }
         }
 
@@ -303,8 +289,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint result = 3220u;
-                return result;
+                return 3220u;
             }
         }
 
@@ -314,8 +299,7 @@ namespace EPATimpProtocol_V8
             {
                 // 0 means ID is not one of the numbered parameters of sub-block 19 and never
                 // appears in the command payload.
-                uint result = 0u;
-                return result;
+                return 0u;
             }
         }
 
@@ -323,8 +307,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint result = 0u;
-                return result;
+                return 0u;
             }
         }
 
@@ -332,8 +315,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint result = 5480u;
-                return result;
+                return 5480u;
             }
         }
 
@@ -341,8 +323,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint result = 0u;
-                return result;
+                return 0u;
             }
         }
 
@@ -350,8 +331,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint result = 0u;
-                return result;
+                return 0u;
             }
         }
 
@@ -359,8 +339,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint result = 65538u;
-                return result;
+                return 65538u;
             }
         }
 
@@ -368,8 +347,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint result = 0u;
-                return result;
+                return 0u;
             }
         }
 
@@ -377,8 +355,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint result = 0u;
-                return result;
+                return 0u;
             }
         }
 
@@ -386,8 +363,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint result = 65539u;
-                return result;
+                return 65539u;
             }
         }
 
@@ -424,8 +400,7 @@ namespace EPATimpProtocol_V8
         {
             // Compares the stored fields directly rather than through the getters, and the strings
             // by ordinal value, so two instances are equal only if all six fields match.
-            bool result = other is CTIMP014CT_Beamforming_MicLOCATE && this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_MODE == ((CTIMP014CT_Beamforming_MicLOCATE)other)._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_MODE && this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT == ((CTIMP014CT_Beamforming_MicLOCATE)other)._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT && this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_ENABLE == ((CTIMP014CT_Beamforming_MicLOCATE)other)._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_ENABLE && this._TIMP014CT_Beamforming_MicLOCATE.ID == ((CTIMP014CT_Beamforming_MicLOCATE)other)._TIMP014CT_Beamforming_MicLOCATE.ID && this._TIMP014CT_Beamforming_MicLOCATE.RmrLabel == ((CTIMP014CT_Beamforming_MicLOCATE)other)._TIMP014CT_Beamforming_MicLOCATE.RmrLabel && this._TIMP014CT_Beamforming_MicLOCATE.RmrType == ((CTIMP014CT_Beamforming_MicLOCATE)other)._TIMP014CT_Beamforming_MicLOCATE.RmrType;
-            return result;
+            return other is CTIMP014CT_Beamforming_MicLOCATE && this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_MODE == ((CTIMP014CT_Beamforming_MicLOCATE)other)._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_MODE && this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT == ((CTIMP014CT_Beamforming_MicLOCATE)other)._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_TIMEOUT && this._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_ENABLE == ((CTIMP014CT_Beamforming_MicLOCATE)other)._TIMP014CT_Beamforming_MicLOCATE.TIMP014CT_Beamforming_MicLOCATE_LOCATE_ENABLE && this._TIMP014CT_Beamforming_MicLOCATE.ID == ((CTIMP014CT_Beamforming_MicLOCATE)other)._TIMP014CT_Beamforming_MicLOCATE.ID && this._TIMP014CT_Beamforming_MicLOCATE.RmrLabel == ((CTIMP014CT_Beamforming_MicLOCATE)other)._TIMP014CT_Beamforming_MicLOCATE.RmrLabel && this._TIMP014CT_Beamforming_MicLOCATE.RmrType == ((CTIMP014CT_Beamforming_MicLOCATE)other)._TIMP014CT_Beamforming_MicLOCATE.RmrType;
         }
         
         public override int GetHashCode ()

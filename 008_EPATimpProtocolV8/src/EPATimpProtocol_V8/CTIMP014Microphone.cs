@@ -272,8 +272,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint _parametnumber = 0;
-                return _parametnumber;
+                return 0;
             }
         }
 
@@ -281,8 +280,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint _maxparameterssize = 0;
-                return _maxparameterssize;
+                return 0;
             }
         }
 
@@ -293,8 +291,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint _propertyid = CTIMP014Microphone.ID_ParameterNumber | 5480;
-                return _propertyid;
+                return CTIMP014Microphone.ID_ParameterNumber | 5480;
             }
         }
 
@@ -303,8 +300,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint _parametnumber = 0;
-                return _parametnumber;
+                return 0;
             }
         }
 
@@ -312,8 +308,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint _maxparameterssize = 0;
-                return _maxparameterssize;
+                return 0;
             }
         }
 
@@ -325,8 +320,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint _propertyid = CTIMP014Microphone.RmrLabel_ParameterNumber | (1 << 16) | 2;
-                return _propertyid;
+                return CTIMP014Microphone.RmrLabel_ParameterNumber | (1 << 16) | 2;
             }
         }
 
@@ -335,8 +329,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint _parametnumber = 0;
-                return _parametnumber;
+                return 0;
             }
         }
 
@@ -344,8 +337,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint _maxparameterssize = 0;
-                return _maxparameterssize;
+                return 0;
             }
         }
 
@@ -356,8 +348,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                uint _propertyid = CTIMP014Microphone.RmrType_ParameterNumber | (1 << 16) | 3;
-                return _propertyid;
+                return CTIMP014Microphone.RmrType_ParameterNumber | (1 << 16) | 3;
             }
         }
 

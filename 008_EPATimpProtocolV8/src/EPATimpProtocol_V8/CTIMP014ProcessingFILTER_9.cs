@@ -477,8 +477,7 @@ namespace EPATimpProtocol_V8 {
 			return result;
 		}
 		public override int GetHashCode() {
-			int result = base.GetHashCode();
-			return result;
+			return base.GetHashCode();
 		}
 		public virtual bool IsValid() {
 			return (IsValidTIMP014ProcessingFILTER_9_FILTER_9_TYPE(_TIMP014ProcessingFILTER_9.TIMP014ProcessingFILTER_9_FILTER_9_TYPE) || IsValidTIMP014ProcessingFILTER_9_FILTER_9_FCY(_TIMP014ProcessingFILTER_9.TIMP014ProcessingFILTER_9_FILTER_9_FCY) || IsValidTIMP014ProcessingFILTER_9_FILTER_9_GAIN(_TIMP014ProcessingFILTER_9.TIMP014ProcessingFILTER_9_FILTER_9_GAIN) || IsValidTIMP014ProcessingFILTER_9_FILTER_9_SLOPE(_TIMP014ProcessingFILTER_9.TIMP014ProcessingFILTER_9_FILTER_9_SLOPE) || IsValidTIMP014ProcessingFILTER_9_FILTER_9_SFT(_TIMP014ProcessingFILTER_9.TIMP014ProcessingFILTER_9_FILTER_9_SFT) || IsValidTIMP014ProcessingFILTER_9_FILTER_9_BW(_TIMP014ProcessingFILTER_9.TIMP014ProcessingFILTER_9_FILTER_9_BW) || IsValidTIMP014ProcessingFILTER_9_FILTER_9_ENABLE(_TIMP014ProcessingFILTER_9.TIMP014ProcessingFILTER_9_FILTER_9_ENABLE) || IsValidID(_TIMP014ProcessingFILTER_9.ID) || IsValidRmrLabel(_TIMP014ProcessingFILTER_9.RmrLabel) || IsValidRmrType(_TIMP014ProcessingFILTER_9.RmrType));

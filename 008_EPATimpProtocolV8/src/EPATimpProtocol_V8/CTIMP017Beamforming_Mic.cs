@@ -427,8 +427,7 @@ namespace EPATimpProtocol_V8
         /// </summary>
         public override int GetHashCode()
         {
-            int hashCode = base.GetHashCode();
-            return hashCode;
+            return base.GetHashCode();
         }
 
         virtual public bool IsValid()

@@ -416,8 +416,7 @@ namespace EPATimpProtocol_V8
         {
             // Equality compares all four stored fields. Strings are compared by value, with
             // ordinal comparison through the == operator.
-            bool bRtnVal = ((other is CTIMP018D20MicrophoneINPUT_CHANNEL) && (_TIMP018D20MicrophoneINPUT_CHANNEL.TIMP018D20MicrophoneINPUT_CHANNEL_INPUT_CHANNEL_NUMBER == ((CTIMP018D20MicrophoneINPUT_CHANNEL)other)._TIMP018D20MicrophoneINPUT_CHANNEL.TIMP018D20MicrophoneINPUT_CHANNEL_INPUT_CHANNEL_NUMBER) && (_TIMP018D20MicrophoneINPUT_CHANNEL.ID == ((CTIMP018D20MicrophoneINPUT_CHANNEL)other)._TIMP018D20MicrophoneINPUT_CHANNEL.ID) && (_TIMP018D20MicrophoneINPUT_CHANNEL.RmrLabel == ((CTIMP018D20MicrophoneINPUT_CHANNEL)other)._TIMP018D20MicrophoneINPUT_CHANNEL.RmrLabel) && (_TIMP018D20MicrophoneINPUT_CHANNEL.RmrType == ((CTIMP018D20MicrophoneINPUT_CHANNEL)other)._TIMP018D20MicrophoneINPUT_CHANNEL.RmrType));
-                        return bRtnVal;
+            return ((other is CTIMP018D20MicrophoneINPUT_CHANNEL) && (_TIMP018D20MicrophoneINPUT_CHANNEL.TIMP018D20MicrophoneINPUT_CHANNEL_INPUT_CHANNEL_NUMBER == ((CTIMP018D20MicrophoneINPUT_CHANNEL)other)._TIMP018D20MicrophoneINPUT_CHANNEL.TIMP018D20MicrophoneINPUT_CHANNEL_INPUT_CHANNEL_NUMBER) && (_TIMP018D20MicrophoneINPUT_CHANNEL.ID == ((CTIMP018D20MicrophoneINPUT_CHANNEL)other)._TIMP018D20MicrophoneINPUT_CHANNEL.ID) && (_TIMP018D20MicrophoneINPUT_CHANNEL.RmrLabel == ((CTIMP018D20MicrophoneINPUT_CHANNEL)other)._TIMP018D20MicrophoneINPUT_CHANNEL.RmrLabel) && (_TIMP018D20MicrophoneINPUT_CHANNEL.RmrType == ((CTIMP018D20MicrophoneINPUT_CHANNEL)other)._TIMP018D20MicrophoneINPUT_CHANNEL.RmrType));
         }
         /// <summary>
         /// Computes the standard hash value for CTIMP018D20MicrophoneINPUT_CHANNEL

@@ -18,8 +18,7 @@ namespace RenroNor
         private CLocationID ReconstituteLocId(Tuple<EDataType, EDataType, EDataType, EDataType, EDataType> id)
         {
             List<CIDNode> nodeList = E2RCommon.GetNodes(id);
-            CLocationID locid = new() { IDNode = nodeList.ToArray() };
-            return locid;
+            return new() { IDNode = nodeList.ToArray() };
         }
 
         /// <summary>

@@ -33,8 +33,7 @@ namespace RenroNor
             }
             // Sorts by mix name before building the result; mix names are already unique, so the
             // ThenBy on the tuple never changes the order.
-            var dictionary = presets_partitions.OrderBy(x => x.Key).ThenBy(x => x.Value).ToDictionary(x => x.Key, y => y.Value);
-            return dictionary;
+            return presets_partitions.OrderBy(x => x.Key).ThenBy(x => x.Value).ToDictionary(x => x.Key, y => y.Value);
         }
 
 

@@ -18,16 +18,14 @@ namespace RenroNor
             // Converts an octave bandwidth N to filter Q via Q = 1 / (2·sinh(ln2/2 · N)); for N =
             // 1 octave, sinh(0.3466) ≈ 0.3536, so Q ≈ 1.414. A bandwidth of 0 divides by zero and
             // yields positive infinity rather than throwing.
-            var q = 1.0 / (2.0 * Math.Sinh((Ln(2.0) / 2.0) * bandwidth));
-            return q;
+            return 1.0 / (2.0 * Math.Sinh((Ln(2.0) / 2.0) * bandwidth));
         }
 
         private double Ln(double x)
         {
             // Natural logarithm of x; x must be positive, since 0 gives negative infinity and a
             // negative x gives NaN.
-            double result = Math.Log(x, Math.E);
-            return result;
+            return Math.Log(x, Math.E);
         }
 
         private bool ParseSpeakerOutputs(string configName, CSpeakerOutput[] speakerOutput)
