@@ -692,14 +692,14 @@ namespace DaldaVan
             // Each assignment goes through its setter, so a PropertyChanged event is raised for
             // every field, including unchanged ones, while notifications are enabled.
             BOXMSG_BXNL = 0.000m;
-            BOXMSG_BXN = (string)"";
+            BOXMSG_BXN = "";
             BOXMSG_PVL = 0.000m;
-            BOXMSG_PV = (string)"";
+            BOXMSG_PV = "";
             BOXMSG_MSGL = 0.000m;
-            BOXMSG_MSG = (string)"";
+            BOXMSG_MSG = "";
             ID = (uint)0;
-            RmrLabel = (string)"";
-            RmrType = (string)"";
+            RmrLabel = "";
+            RmrType = "";
         }
         
         ///

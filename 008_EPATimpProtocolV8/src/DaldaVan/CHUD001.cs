@@ -370,7 +370,7 @@ namespace DaldaVan
         /// </summary>
         public CDevice Device
         {
-            get { return _Device as CDevice; }
+            get { return _Device; }
             set { _Device = value; }
         }
 
@@ -380,7 +380,7 @@ namespace DaldaVan
         /// </summary>
         public CBoxDev BoxDev
         {
-            get { return _BoxDev as CBoxDev; }
+            get { return _BoxDev; }
             set { _BoxDev = value; }
         }
 

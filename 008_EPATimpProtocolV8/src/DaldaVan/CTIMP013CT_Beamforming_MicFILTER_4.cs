@@ -152,7 +152,7 @@ namespace DaldaVan
 				// Otherwise the old value is kept and no exception is thrown.
 				if (value != _TIMP013CT_Beamforming_MicFILTER_4.TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY)
 				{
-					string validValue = (string)value;
+					string validValue = value;
 					if (IsValidTIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY(validValue))
 						_TIMP013CT_Beamforming_MicFILTER_4.TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_FCY = validValue;
 				}
@@ -169,7 +169,7 @@ namespace DaldaVan
 				// Otherwise the previous value remains.
 				if (value != _TIMP013CT_Beamforming_MicFILTER_4.TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN)
 				{
-					string validValue = (string)value;
+					string validValue = value;
 					if (IsValidTIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN(validValue))
 						_TIMP013CT_Beamforming_MicFILTER_4.TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_GAIN = validValue;
 				}
@@ -185,7 +185,7 @@ namespace DaldaVan
 				// Slope is limited to 7 characters. Null or longer input is ignored.
 				if (value != _TIMP013CT_Beamforming_MicFILTER_4.TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE)
 				{
-					string validValue = (string)value;
+					string validValue = value;
 					if (IsValidTIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE(validValue))
 						_TIMP013CT_Beamforming_MicFILTER_4.TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE = validValue;
 				}
@@ -201,7 +201,7 @@ namespace DaldaVan
 				// Shift is limited to 3 characters. Null or longer input is ignored.
 				if (value != _TIMP013CT_Beamforming_MicFILTER_4.TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT)
 				{
-					string validValue = (string)value;
+					string validValue = value;
 					if (IsValidTIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT(validValue))
 						_TIMP013CT_Beamforming_MicFILTER_4.TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_SFT = validValue;
 				}
@@ -217,7 +217,7 @@ namespace DaldaVan
 				// Bandwidth is limited to 7 characters. Null or longer input is ignored.
 				if (value != _TIMP013CT_Beamforming_MicFILTER_4.TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW)
 				{
-					string validValue = (string)value;
+					string validValue = value;
 					if (IsValidTIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW(validValue))
 						_TIMP013CT_Beamforming_MicFILTER_4.TIMP013CT_Beamforming_MicFILTER_4_FILTER_4_BW = validValue;
 				}
@@ -270,7 +270,7 @@ namespace DaldaVan
 				// The label is kept only when it is non-null and at most 255 characters long.
 				if (value != _TIMP013CT_Beamforming_MicFILTER_4.RmrLabel)
 				{
-					string validValue = (string)value;
+					string validValue = value;
 					if (IsValidRmrLabel(validValue))
 						_TIMP013CT_Beamforming_MicFILTER_4.RmrLabel = validValue;
 				}
@@ -287,7 +287,7 @@ namespace DaldaVan
 				// long.
 				if (value != _TIMP013CT_Beamforming_MicFILTER_4.RmrType)
 				{
-					string validValue = (string)value;
+					string validValue = value;
 					if (IsValidRmrType(validValue))
 						_TIMP013CT_Beamforming_MicFILTER_4.RmrType = validValue;
 				}

@@ -189,7 +189,7 @@ namespace DaldaVan
                 // if the passed property value is different from the property value
                 if (value != _TIMP017Bma360_MicFILTER_3.TIMP017Bma360_MicFILTER_3_FILTER_3_FCY)
                 {
-                    string l_TIMP017Bma360_MicFILTER_3_FILTER_3_FCY = (string)value;
+                    string l_TIMP017Bma360_MicFILTER_3_FILTER_3_FCY = value;
                     // sets only valid TIMP017Bma360_MicFILTER_3_FILTER_3_FCY property values
                     if (IsValidTIMP017Bma360_MicFILTER_3_FILTER_3_FCY(l_TIMP017Bma360_MicFILTER_3_FILTER_3_FCY))
                     {
@@ -219,7 +219,7 @@ namespace DaldaVan
                 // if the passed property value is different from the property value
                 if (value != _TIMP017Bma360_MicFILTER_3.TIMP017Bma360_MicFILTER_3_FILTER_3_GAIN)
                 {
-                    string l_TIMP017Bma360_MicFILTER_3_FILTER_3_GAIN = (string)value;
+                    string l_TIMP017Bma360_MicFILTER_3_FILTER_3_GAIN = value;
                     // sets only valid TIMP017Bma360_MicFILTER_3_FILTER_3_GAIN property values
                     if (IsValidTIMP017Bma360_MicFILTER_3_FILTER_3_GAIN(l_TIMP017Bma360_MicFILTER_3_FILTER_3_GAIN))
                     {
@@ -249,7 +249,7 @@ namespace DaldaVan
                 // if the passed property value is different from the property value
                 if (value != _TIMP017Bma360_MicFILTER_3.TIMP017Bma360_MicFILTER_3_FILTER_3_SLOPE)
                 {
-                    string l_TIMP017Bma360_MicFILTER_3_FILTER_3_SLOPE = (string)value;
+                    string l_TIMP017Bma360_MicFILTER_3_FILTER_3_SLOPE = value;
                     // sets only valid TIMP017Bma360_MicFILTER_3_FILTER_3_SLOPE property values
                     if (IsValidTIMP017Bma360_MicFILTER_3_FILTER_3_SLOPE(l_TIMP017Bma360_MicFILTER_3_FILTER_3_SLOPE))
                     {
@@ -279,7 +279,7 @@ namespace DaldaVan
                 // if the passed property value is different from the property value
                 if (value != _TIMP017Bma360_MicFILTER_3.TIMP017Bma360_MicFILTER_3_FILTER_3_SFT)
                 {
-                    string l_TIMP017Bma360_MicFILTER_3_FILTER_3_SFT = (string)value;
+                    string l_TIMP017Bma360_MicFILTER_3_FILTER_3_SFT = value;
                     // sets only valid TIMP017Bma360_MicFILTER_3_FILTER_3_SFT property values
                     if (IsValidTIMP017Bma360_MicFILTER_3_FILTER_3_SFT(l_TIMP017Bma360_MicFILTER_3_FILTER_3_SFT))
                     {
@@ -309,7 +309,7 @@ namespace DaldaVan
                 // if the passed property value is different from the property value
                 if (value != _TIMP017Bma360_MicFILTER_3.TIMP017Bma360_MicFILTER_3_FILTER_3_BW)
                 {
-                    string l_TIMP017Bma360_MicFILTER_3_FILTER_3_BW = (string)value;
+                    string l_TIMP017Bma360_MicFILTER_3_FILTER_3_BW = value;
                     // sets only valid TIMP017Bma360_MicFILTER_3_FILTER_3_BW property values
                     if (IsValidTIMP017Bma360_MicFILTER_3_FILTER_3_BW(l_TIMP017Bma360_MicFILTER_3_FILTER_3_BW))
                     {
@@ -416,7 +416,7 @@ namespace DaldaVan
                 // if the passed property value is different from the property value
                 if (value != _TIMP017Bma360_MicFILTER_3.RmrLabel)
                 {
-                    string l_RmrLabel = (string)value;
+                    string l_RmrLabel = value;
                     // sets only valid RmrLabel property values
                     if (IsValidRmrLabel(l_RmrLabel))
                     {
@@ -446,7 +446,7 @@ namespace DaldaVan
                 // if the passed property value is different from the property value
                 if (value != _TIMP017Bma360_MicFILTER_3.RmrType)
                 {
-                    string l_RmrType = (string)value;
+                    string l_RmrType = value;
                     // sets only valid RmrType property values
                     if (IsValidRmrType(l_RmrType))
                     {

@@ -127,7 +127,7 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
             		// In that case the old value is kept and the change notification still fires.
             		if (value != _TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_FCY)
             		{
-                		string newValue = (string)value;
+                		string newValue = value;
                 		// test if new value is valid
                 		if(IsValidTIMP017Output_LineFILTER_3_FILTER_3_FCY(newValue))
                 		{
@@ -151,7 +151,7 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
         	{
             		if (value != _TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_GAIN)
             		{
-                		string newValue = (string)value;
+                		string newValue = value;
                 		// test if new value is valid
                 		if(IsValidTIMP017Output_LineFILTER_3_FILTER_3_GAIN(newValue))
                 		{
@@ -175,7 +175,7 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
         	{
             		if (value != _TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_SLOPE)
             		{
-                		string newValue = (string)value;
+                		string newValue = value;
                 		// test if new value is valid
                 		if(IsValidTIMP017Output_LineFILTER_3_FILTER_3_SLOPE(newValue))
                 		{
@@ -199,7 +199,7 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
         	{
             		if (value != _TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_SFT)
             		{
-                		string newValue = (string)value;
+                		string newValue = value;
                 		// test if new value is valid
                 		if(IsValidTIMP017Output_LineFILTER_3_FILTER_3_SFT(newValue))
                 		{
@@ -223,7 +223,7 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
         	{
             		if (value != _TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_BW)
             		{
-                		string newValue = (string)value;
+                		string newValue = value;
                 		// test if new value is valid
                 		if(IsValidTIMP017Output_LineFILTER_3_FILTER_3_BW(newValue))
                 		{
@@ -314,7 +314,7 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
         	{
             		if (value != _TIMP017Output_LineFILTER_3.RmrLabel)
             		{
-                		string newValue = (string)value;
+                		string newValue = value;
                 		// test if new value is valid
                 		if(IsValidRmrLabel(newValue))
                 		{
@@ -338,7 +338,7 @@ public class CTIMP017Output_LineFILTER_3 : INotifyPropertyChanged
         	{
             		if (value != _TIMP017Output_LineFILTER_3.RmrType)
             		{
-                		string newValue = (string)value;
+                		string newValue = value;
                 		// test if new value is valid
                 		if(IsValidRmrType(newValue))
                 		{

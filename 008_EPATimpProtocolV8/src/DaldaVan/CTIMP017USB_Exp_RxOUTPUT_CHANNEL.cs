@@ -225,8 +225,8 @@ namespace DaldaVan
         {
 			TIMP017USB_Exp_RxOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER = System.Convert.ToByte(0);
 			ID = System.Convert.ToUInt32(0);
-			RmrLabel = (System.String)("");
-			RmrType = (System.String)("");
+			RmrLabel = "";
+			RmrType = "";
         }
 
         public void SetValues(CTIMP017USB_Exp_RxOUTPUT_CHANNEL timp017usb_exp_rxoutput_channel)

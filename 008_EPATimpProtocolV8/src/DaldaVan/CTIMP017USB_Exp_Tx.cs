@@ -205,8 +205,8 @@ namespace DaldaVan
         public virtual void SetDefaultValues()
         {
 			ID = System.Convert.ToUInt32(0);
-			RmrLabel = (System.String)("");
-			RmrType = (System.String)("");
+			RmrLabel = "";
+			RmrType = "";
 			TIMP017USB_Exp_TxLEVEL.SetDefaultValues();
 			TIMP017USB_Exp_TxLEVEL.ID = 1;
 			TIMP017USB_Exp_TxINPUT_CHANNEL.SetDefaultValues();

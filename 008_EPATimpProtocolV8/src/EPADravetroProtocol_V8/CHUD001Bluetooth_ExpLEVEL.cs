@@ -104,7 +104,7 @@ namespace EPADravetroProtocol_V8
             {
                 if (value != this._HUD001Bluetooth_ExpLEVEL.HUD001Bluetooth_ExpLEVEL_LEVEL_LABEL)
                 {
-                    string newLABEL = (string)value;
+                    string newLABEL = value;
 
                     // A null label or one longer than 129 characters fails validation. The stored
                     // label then stays as it was, with no exception; a 130-character label leaves
@@ -188,7 +188,7 @@ namespace EPADravetroProtocol_V8
             {
                 if (value != this._HUD001Bluetooth_ExpLEVEL.RmrLabel)
                 {
-                    string newRmrLABEL = (string)value;
+                    string newRmrLABEL = value;
 
                     // RmrLabel and RmrType are limited to 255 characters. Longer or null values
                     // are dropped silently, just as for the level label.
@@ -223,7 +223,7 @@ namespace EPADravetroProtocol_V8
             {
                 if (value != this._HUD001Bluetooth_ExpLEVEL.RmrType)
                 {
-                    string newType = (string)value;
+                    string newType = value;
 
                     if(IsValidRmrType(newType))
                     {

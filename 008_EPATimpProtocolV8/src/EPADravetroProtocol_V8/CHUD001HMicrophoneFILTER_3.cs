@@ -849,15 +849,15 @@ string rmrtype = value;
 			// Fixed-width slice with NUL padding trimmed. A payload shorter than the running
 			// offset plus width throws ArgumentOutOfRangeException. Values still pass through the
 			// setters, so an over-long slice cannot be stored.
-			this.HUD001HMicrophoneFILTER_3_FILTER_3_FCY = ((string)(payload.Substring(curIndex, 10).Trim('\x0000')));
+			this.HUD001HMicrophoneFILTER_3_FILTER_3_FCY = ((payload.Substring(curIndex, 10).Trim('\x0000')));
 			curIndex = (curIndex + 10);
-			this.HUD001HMicrophoneFILTER_3_FILTER_3_GAIN = ((string)(payload.Substring(curIndex, 7).Trim('\x0000')));
+			this.HUD001HMicrophoneFILTER_3_FILTER_3_GAIN = ((payload.Substring(curIndex, 7).Trim('\x0000')));
 			curIndex = (curIndex + 7);
-			this.HUD001HMicrophoneFILTER_3_FILTER_3_SLOPE = ((string)(payload.Substring(curIndex, 7).Trim('\x0000')));
+			this.HUD001HMicrophoneFILTER_3_FILTER_3_SLOPE = ((payload.Substring(curIndex, 7).Trim('\x0000')));
 			curIndex = (curIndex + 7);
-			this.HUD001HMicrophoneFILTER_3_FILTER_3_SFT = ((string)(payload.Substring(curIndex, 3).Trim('\x0000')));
+			this.HUD001HMicrophoneFILTER_3_FILTER_3_SFT = ((payload.Substring(curIndex, 3).Trim('\x0000')));
 			curIndex = (curIndex + 3);
-			this.HUD001HMicrophoneFILTER_3_FILTER_3_BW = ((string)(payload.Substring(curIndex, 7).Trim('\x0000')));
+			this.HUD001HMicrophoneFILTER_3_FILTER_3_BW = ((payload.Substring(curIndex, 7).Trim('\x0000')));
 			curIndex = (curIndex + 7);
 			// The type and enable values are assigned through the setters, so decoded out-of-range
 			// numbers are clamped to 11 and 2.

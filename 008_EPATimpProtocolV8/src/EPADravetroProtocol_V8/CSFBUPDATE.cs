@@ -406,12 +406,12 @@ namespace EPADravetroProtocol_V8
         public virtual void SetDefaultValues()
     		{
             SFBUPDATE_BXNL = 0.000m;
-            SFBUPDATE_BXN = (string)"";
+            SFBUPDATE_BXN = "";
             SFBUPDATE_MSGL = 0.000m;
-            SFBUPDATE_MSG = (string)"";
+            SFBUPDATE_MSG = "";
             ID = (UInt32)0;
-            RmrLabel = (string)"";
-            RmrType = (string)"";
+            RmrLabel = "";
+            RmrType = "";
         }
 
         public void SetValues(CSFBUPDATE sfbupdate)

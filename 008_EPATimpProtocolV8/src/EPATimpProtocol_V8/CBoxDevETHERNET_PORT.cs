@@ -188,7 +188,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.ETHERNET_PORT_STATIC_IP)
                 {
-                    string preferred_value = (string)value;
+                    string preferred_value = value;
                     // A value that fails validation is silently dropped, and the previous value
                     // stays. Null is rejected this way too.
                     if (IsValidETHERNET_PORT_STATIC_IP(preferred_value))
@@ -205,7 +205,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.ETHERNET_PORT_STATIC_SUBNET)
                 {
-                    string preferred_value = (string)value;
+                    string preferred_value = value;
                     if (IsValidETHERNET_PORT_STATIC_SUBNET(preferred_value))
                         _BoxDevETHERNET_PORT.ETHERNET_PORT_STATIC_SUBNET = preferred_value;
                 }
@@ -220,7 +220,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.ETHERNET_PORT_STATIC_GATEWAY)
                 {
-                    string preferred_value = (string)value;
+                    string preferred_value = value;
                     if (IsValidETHERNET_PORT_STATIC_GATEWAY(preferred_value))
                         _BoxDevETHERNET_PORT.ETHERNET_PORT_STATIC_GATEWAY = preferred_value;
                 }
@@ -235,7 +235,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.ETHERNET_PORT_STATIC_DNS)
                 {
-                    string preferred_value = (string)value;
+                    string preferred_value = value;
                     if (IsValidETHERNET_PORT_STATIC_DNS(preferred_value))
                         _BoxDevETHERNET_PORT.ETHERNET_PORT_STATIC_DNS = preferred_value;
                 }
@@ -250,7 +250,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.ETHERNET_PORT_STATIC_ALT_DNS)
                 {
-                    string preferred_value = (string)value;
+                    string preferred_value = value;
                     if (IsValidETHERNET_PORT_STATIC_ALT_DNS(preferred_value))
                         _BoxDevETHERNET_PORT.ETHERNET_PORT_STATIC_ALT_DNS = preferred_value;
                 }
@@ -265,7 +265,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.ETHERNET_PORT_STATIC_DOMAIN_NAME)
                 {
-                    string preferred_value = (string)value;
+                    string preferred_value = value;
                     if (IsValidETHERNET_PORT_STATIC_DOMAIN_NAME(preferred_value))
                         _BoxDevETHERNET_PORT.ETHERNET_PORT_STATIC_DOMAIN_NAME = preferred_value;
                 }
@@ -299,7 +299,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.ETHERNET_PORT_MAC)
                 {
-                    string preferred_value = (string)value;
+                    string preferred_value = value;
                     if (IsValidETHERNET_PORT_MAC(preferred_value))
                         _BoxDevETHERNET_PORT.ETHERNET_PORT_MAC = preferred_value;
                 }
@@ -314,7 +314,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.ETHERNET_PORT_IP)
                 {
-                    string preferred_value = (string)value;
+                    string preferred_value = value;
                     if (IsValidETHERNET_PORT_IP(preferred_value))
                         _BoxDevETHERNET_PORT.ETHERNET_PORT_IP = preferred_value;
                 }
@@ -329,7 +329,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.ETHERNET_PORT_LINK_STATUS)
                 {
-                    string preferred_value = (string)value;
+                    string preferred_value = value;
                     if (IsValidETHERNET_PORT_LINK_STATUS(preferred_value))
                         _BoxDevETHERNET_PORT.ETHERNET_PORT_LINK_STATUS = preferred_value;
                 }
@@ -344,7 +344,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.ETHERNET_PORT_SUBNET)
                 {
-                    string preferred_value = (string)value;
+                    string preferred_value = value;
                     if (IsValidETHERNET_PORT_SUBNET(preferred_value))
                         _BoxDevETHERNET_PORT.ETHERNET_PORT_SUBNET = preferred_value;
                 }
@@ -359,7 +359,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.ETHERNET_PORT_GATEWAY)
                 {
-                    string preferred_value = (string)value;
+                    string preferred_value = value;
                     if (IsValidETHERNET_PORT_GATEWAY(preferred_value))
                         _BoxDevETHERNET_PORT.ETHERNET_PORT_GATEWAY = preferred_value;
                 }
@@ -374,7 +374,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.ETHERNET_PORT_DNS)
                 {
-                    string preferred_value = (string)value;
+                    string preferred_value = value;
                     if (IsValidETHERNET_PORT_DNS(preferred_value))
                         _BoxDevETHERNET_PORT.ETHERNET_PORT_DNS = preferred_value;
                 }
@@ -389,7 +389,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.ETHERNET_PORT_ALT_DNS)
                 {
-                    string preferred_value = (string)value;
+                    string preferred_value = value;
                     if (IsValidETHERNET_PORT_ALT_DNS(preferred_value))
                         _BoxDevETHERNET_PORT.ETHERNET_PORT_ALT_DNS = preferred_value;
                 }
@@ -404,7 +404,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.ETHERNET_PORT_DOMAIN_NAME)
                 {
-                    string preferred_value = (string)value;
+                    string preferred_value = value;
                     if (IsValidETHERNET_PORT_DOMAIN_NAME(preferred_value))
                         _BoxDevETHERNET_PORT.ETHERNET_PORT_DOMAIN_NAME = preferred_value;
                 }
@@ -440,7 +440,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.RmrLabel)
                 {
-                    string preferred_value = (string)value;
+                    string preferred_value = value;
                     if (IsValidRmrLabel(preferred_value))
                         _BoxDevETHERNET_PORT.RmrLabel = preferred_value;
                 }
@@ -455,7 +455,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _BoxDevETHERNET_PORT.RmrType)
                 {
-                    string preferred_value = (string)value;
+                    string preferred_value = value;
                     if (IsValidRmrType(preferred_value))
                         _BoxDevETHERNET_PORT.RmrType = preferred_value;
                 }

@@ -487,8 +487,8 @@ namespace EPATimpProtocol_V8
             TLS_CERT_STATUS_CACERT5 = (byte)0;
             TLS_CERT_STATUS_LOCAL_CERT = (byte)0;
             ID = (uint)0;
-            RmrLabel = (string)"";
-            RmrType = (string)"";
+            RmrLabel = "";
+            RmrType = "";
         }
 
         /// <summary>
@@ -506,8 +506,8 @@ namespace EPATimpProtocol_V8
             TLS_CERT_STATUS_CACERT5 = (byte)boxdevtls_cert_status.TLS_CERT_STATUS_CACERT5;
             TLS_CERT_STATUS_LOCAL_CERT = (byte)boxdevtls_cert_status.TLS_CERT_STATUS_LOCAL_CERT;
             ID = (uint)boxdevtls_cert_status.ID;
-            RmrLabel = (string)boxdevtls_cert_status.RmrLabel;
-            RmrType = (string)boxdevtls_cert_status.RmrType;
+            RmrLabel = boxdevtls_cert_status.RmrLabel;
+            RmrType = boxdevtls_cert_status.RmrType;
         }
 
         /// <summary>

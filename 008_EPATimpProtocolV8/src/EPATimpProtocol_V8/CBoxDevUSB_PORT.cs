@@ -84,7 +84,7 @@ namespace EPATimpProtocol_V8
                     // non-empty text leaves the stored value unchanged.
                     if (IsValidUSB_PORT_MAC(newValue))
                     {
-                        _BoxDevUSB_PORT.USB_PORT_MAC = (string)newValue;
+                        _BoxDevUSB_PORT.USB_PORT_MAC = newValue;
                     }
                 }
                 if (_SendNotification)
@@ -104,7 +104,7 @@ namespace EPATimpProtocol_V8
                     // Same rule as the MAC: only a zero-length, non-null string passes the check.
                     if (IsValidUSB_PORT_IP(newValue))
                     {
-                        _BoxDevUSB_PORT.USB_PORT_IP = (string)newValue;
+                        _BoxDevUSB_PORT.USB_PORT_IP = newValue;
                     }
                 }
                 if (_SendNotification)
@@ -124,7 +124,7 @@ namespace EPATimpProtocol_V8
                     // Same rule as the MAC: only a zero-length, non-null string passes the check.
                     if (IsValidUSB_PORT_LINK_STATUS(newValue))
                     {
-                        _BoxDevUSB_PORT.USB_PORT_LINK_STATUS = (string)newValue;
+                        _BoxDevUSB_PORT.USB_PORT_LINK_STATUS = newValue;
                     }
                 }
                 if (_SendNotification)
@@ -169,7 +169,7 @@ namespace EPATimpProtocol_V8
                     // Accepts up to 255 characters; longer text or null keeps the old label.
                     if (IsValidRmrLabel(newValue))
                     {
-                        _BoxDevUSB_PORT.RmrLabel = (string)newValue;
+                        _BoxDevUSB_PORT.RmrLabel = newValue;
                     }
                 }
                 if (_SendNotification)
@@ -188,7 +188,7 @@ namespace EPATimpProtocol_V8
                     string newValue = value;
                     if (IsValidRmrType(newValue))
                     {
-                        _BoxDevUSB_PORT.RmrType = (string)newValue;
+                        _BoxDevUSB_PORT.RmrType = newValue;
                     }
                 }
                 if (_SendNotification)

@@ -99,7 +99,7 @@ namespace EPATimpProtocol_V8
                     // field in the command payload. Longer text keeps the old value.
                     if (IsValidVISCA_IP(newValue))
                     {
-                        _BoxDevVISCA.VISCA_IP = (string)newValue;
+                        _BoxDevVISCA.VISCA_IP = newValue;
                     }
                 }
                 if (_SendNotification)
@@ -238,7 +238,7 @@ namespace EPATimpProtocol_V8
                     string newValue = value;
                     if (IsValidRmrLabel(newValue))
                     {
-                        _BoxDevVISCA.RmrLabel = (string)newValue;
+                        _BoxDevVISCA.RmrLabel = newValue;
                     }
                 }
                 if (_SendNotification)
@@ -257,7 +257,7 @@ namespace EPATimpProtocol_V8
                     string newValue = value;
                     if (IsValidRmrType(newValue))
                     {
-                        _BoxDevVISCA.RmrType = (string)newValue;
+                        _BoxDevVISCA.RmrType = newValue;
                     }
                 }
                 if (_SendNotification)

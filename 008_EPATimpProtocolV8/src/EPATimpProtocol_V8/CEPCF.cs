@@ -92,7 +92,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _EPCF.EPCF_PV)
                 {
-                    string newvalue = (string)value;
+                    string newvalue = value;
                     if (IsValidEPCF_PV(newvalue))
                     {
                         _EPCF.EPCF_PV = newvalue;
@@ -136,7 +136,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _EPCF.EPCF_MSG)
                 {
-                    string newvalue = (string)value;
+                    string newvalue = value;
                     if (IsValidEPCF_MSG(newvalue))
                     {
                         _EPCF.EPCF_MSG = newvalue;
@@ -181,7 +181,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _EPCF.RmrLabel)
                 {
-                    string newvalue = (string)value;
+                    string newvalue = value;
                     if (IsValidRmrLabel(newvalue))
                     {
                         _EPCF.RmrLabel = newvalue;
@@ -199,7 +199,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _EPCF.RmrType)
                 {
-                    string newvalue = (string)value;
+                    string newvalue = value;
                     if (IsValidRmrType(newvalue))
                     {
                         _EPCF.RmrType = newvalue;

@@ -607,8 +607,8 @@ namespace EPATimpProtocol_V8
       Boolean valid = true;
       // Label length must be 0..129, matching the label payload width. Null is rejected.
       if (hud001cth_beamforming_speakerlevel_level_label == null
-              || (hud001cth_beamforming_speakerlevel_level_label).Length < ((string)("")).Length
-              || (hud001cth_beamforming_speakerlevel_level_label).Length > ((string)("")).Length + 129)
+              || (hud001cth_beamforming_speakerlevel_level_label).Length < "".Length
+              || (hud001cth_beamforming_speakerlevel_level_label).Length > ("").Length + 129)
         valid = false;
 
       return valid;
@@ -629,8 +629,8 @@ namespace EPATimpProtocol_V8
     {
       Boolean valid = true;
       if (rmrlabel == null
-              || (rmrlabel).Length < ((string)("")).Length
-              || (rmrlabel).Length > ((string)("")).Length + 255)
+              || (rmrlabel).Length < "".Length
+              || (rmrlabel).Length > ("").Length + 255)
         valid = false;
 
       return valid;
@@ -639,8 +639,8 @@ namespace EPATimpProtocol_V8
     {
       Boolean valid = true;
       if (rmrtype == null
-              || (rmrtype).Length < ((string)("")).Length
-              || (rmrtype).Length > ((string)("")).Length + 255)
+              || (rmrtype).Length < "".Length
+              || (rmrtype).Length > ("").Length + 255)
         valid = false;
 
       return valid;

@@ -299,7 +299,7 @@ namespace EPATimpProtocol_V8
             {
                 if ( value != _HUD001HMicrophoneAEC.RmrLabel )
                 {
-                    string strValue = ( string )value;
+                    string strValue = value;
 
                     if ( IsValidRmrLabel( strValue ) )
                     {
@@ -324,7 +324,7 @@ namespace EPATimpProtocol_V8
             {
                 if ( value != _HUD001HMicrophoneAEC.RmrType )
                 {
-                    string strValue = ( string )value;
+                    string strValue = value;
 
                     if ( IsValidRmrType( strValue ) )
                     {

@@ -185,14 +185,14 @@ namespace EPATimpProtocol_V8
 		 
 		public CDevice Device
 		{
-			get { return  _Device as CDevice; }
+			get { return  _Device; }
 			// The setter accepts null, so the getter may then return null.
 			set { _Device = value;}
 		}
 		
 		public CBoxDev BoxDev
 		{
-			get { return  _BoxDev as CBoxDev; }
+			get { return  _BoxDev; }
 			set { _BoxDev = value;}
 		}
     }

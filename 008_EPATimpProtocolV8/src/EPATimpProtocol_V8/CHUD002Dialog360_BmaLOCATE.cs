@@ -409,7 +409,7 @@ namespace EPATimpProtocol_V8
 			// Returns false for null or any other type. The strings are compared by value.
 			if( other is CHUD002Dialog360_BmaLOCATE )
 			{
-				comparison = (bool)(_HUD002Dialog360_BmaLOCATE.HUD002Dialog360_BmaLOCATE_LOCATE_MODE == ((CHUD002Dialog360_BmaLOCATE)other)._HUD002Dialog360_BmaLOCATE.HUD002Dialog360_BmaLOCATE_LOCATE_MODE) && 
+				comparison = (_HUD002Dialog360_BmaLOCATE.HUD002Dialog360_BmaLOCATE_LOCATE_MODE == ((CHUD002Dialog360_BmaLOCATE)other)._HUD002Dialog360_BmaLOCATE.HUD002Dialog360_BmaLOCATE_LOCATE_MODE) && 
 					(_HUD002Dialog360_BmaLOCATE.HUD002Dialog360_BmaLOCATE_LOCATE_TIMEOUT == ((CHUD002Dialog360_BmaLOCATE)other)._HUD002Dialog360_BmaLOCATE.HUD002Dialog360_BmaLOCATE_LOCATE_TIMEOUT) && 
 					(_HUD002Dialog360_BmaLOCATE.HUD002Dialog360_BmaLOCATE_LOCATE_ENABLE == ((CHUD002Dialog360_BmaLOCATE)other)._HUD002Dialog360_BmaLOCATE.HUD002Dialog360_BmaLOCATE_LOCATE_ENABLE) && 
 					(_HUD002Dialog360_BmaLOCATE.ID == ((CHUD002Dialog360_BmaLOCATE)other)._HUD002Dialog360_BmaLOCATE.ID) && 
@@ -440,12 +440,12 @@ namespace EPATimpProtocol_V8
 		public virtual bool IsValid()
 		{
 			return (
-				(bool)IsValidHUD002Dialog360_BmaLOCATE_LOCATE_MODE(HUD002Dialog360_BmaLOCATE_LOCATE_MODE) || 
-				(bool)IsValidHUD002Dialog360_BmaLOCATE_LOCATE_TIMEOUT(HUD002Dialog360_BmaLOCATE_LOCATE_TIMEOUT) || 
-				(bool)IsValidHUD002Dialog360_BmaLOCATE_LOCATE_ENABLE(HUD002Dialog360_BmaLOCATE_LOCATE_ENABLE) || 
-				(bool)IsValidID(ID) || 
-				(bool)IsValidRmrLabel(RmrLabel) || 
-				(bool)IsValidRmrType(RmrType));
+				IsValidHUD002Dialog360_BmaLOCATE_LOCATE_MODE(HUD002Dialog360_BmaLOCATE_LOCATE_MODE) || 
+				IsValidHUD002Dialog360_BmaLOCATE_LOCATE_TIMEOUT(HUD002Dialog360_BmaLOCATE_LOCATE_TIMEOUT) || 
+				IsValidHUD002Dialog360_BmaLOCATE_LOCATE_ENABLE(HUD002Dialog360_BmaLOCATE_LOCATE_ENABLE) || 
+				IsValidID(ID) || 
+				IsValidRmrLabel(RmrLabel) || 
+				IsValidRmrType(RmrType));
 		}
 		
 		/// <summary>
@@ -1019,7 +1019,7 @@ namespace EPATimpProtocol_V8
 			
 			if( other is CHUD002Dialog360_BmaOUTPUT_CHANNEL )
 			{
-				comparison = (bool)(_HUD002Dialog360_BmaOUTPUT_CHANNEL.HUD002Dialog360_BmaOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER == ((CHUD002Dialog360_BmaOUTPUT_CHANNEL)other)._HUD002Dialog360_BmaOUTPUT_CHANNEL.HUD002Dialog360_BmaOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER) && 
+				comparison = (_HUD002Dialog360_BmaOUTPUT_CHANNEL.HUD002Dialog360_BmaOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER == ((CHUD002Dialog360_BmaOUTPUT_CHANNEL)other)._HUD002Dialog360_BmaOUTPUT_CHANNEL.HUD002Dialog360_BmaOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER) && 
 					(_HUD002Dialog360_BmaOUTPUT_CHANNEL.ID == ((CHUD002Dialog360_BmaOUTPUT_CHANNEL)other)._HUD002Dialog360_BmaOUTPUT_CHANNEL.ID) && 
 					(_HUD002Dialog360_BmaOUTPUT_CHANNEL.RmrLabel == ((CHUD002Dialog360_BmaOUTPUT_CHANNEL)other)._HUD002Dialog360_BmaOUTPUT_CHANNEL.RmrLabel) && 
 					(_HUD002Dialog360_BmaOUTPUT_CHANNEL.RmrType == ((CHUD002Dialog360_BmaOUTPUT_CHANNEL)other)._HUD002Dialog360_BmaOUTPUT_CHANNEL.RmrType);
@@ -1048,10 +1048,10 @@ namespace EPATimpProtocol_V8
 		public virtual bool IsValid()
 		{
 			return (
-				(bool)IsValidHUD002Dialog360_BmaOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER(HUD002Dialog360_BmaOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER) || 
-				(bool)IsValidID(ID) || 
-				(bool)IsValidRmrLabel(RmrLabel) || 
-				(bool)IsValidRmrType(RmrType));
+				IsValidHUD002Dialog360_BmaOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER(HUD002Dialog360_BmaOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER) || 
+				IsValidID(ID) || 
+				IsValidRmrLabel(RmrLabel) || 
+				IsValidRmrType(RmrType));
 		}
 		
 		/// <summary>

@@ -504,15 +504,15 @@ private struct SHUD002Dialog360_SpeakerFILTER_1
         public virtual void SetDefaultValues()
         {
             HUD002Dialog360_SpeakerFILTER_1_FILTER_1_TYPE = (byte)(0);
-            HUD002Dialog360_SpeakerFILTER_1_FILTER_1_FCY = (string)("");
-            HUD002Dialog360_SpeakerFILTER_1_FILTER_1_GAIN = (string)("");
-            HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SLOPE = (string)("");
-            HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SFT = (string)("");
-            HUD002Dialog360_SpeakerFILTER_1_FILTER_1_BW = (string)("");
+            HUD002Dialog360_SpeakerFILTER_1_FILTER_1_FCY = "";
+            HUD002Dialog360_SpeakerFILTER_1_FILTER_1_GAIN = "";
+            HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SLOPE = "";
+            HUD002Dialog360_SpeakerFILTER_1_FILTER_1_SFT = "";
+            HUD002Dialog360_SpeakerFILTER_1_FILTER_1_BW = "";
             HUD002Dialog360_SpeakerFILTER_1_FILTER_1_ENABLE = (byte)(0);
             ID = (uint)(0);
-            RmrLabel = (string)("");
-            RmrType = (string)("");
+            RmrLabel = "";
+            RmrType = "";
         }
         
         /// <summary>

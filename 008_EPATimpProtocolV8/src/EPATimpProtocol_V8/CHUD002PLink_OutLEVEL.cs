@@ -58,7 +58,7 @@ namespace EPATimpProtocol_V8
 				// raised below when notification is on.
 				if (value != _HUD002PLink_OutLEVEL.HUD002PLink_OutLEVEL_LEVEL_LABEL)
 				{
-					string tempVal = (string)value; 
+					string tempVal = value; 
 					if (IsValidHUD002PLink_OutLEVEL_LEVEL_LABEL(tempVal))
 						_HUD002PLink_OutLEVEL.HUD002PLink_OutLEVEL_LEVEL_LABEL = tempVal;
 				}
@@ -94,7 +94,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _HUD002PLink_OutLEVEL.RmrLabel)
 				{
-					string tempVal = (string)value; 
+					string tempVal = value; 
 					if (IsValidRmrLabel(tempVal))
 						_HUD002PLink_OutLEVEL.RmrLabel = tempVal;
 				}
@@ -109,7 +109,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _HUD002PLink_OutLEVEL.RmrType)
 				{
-					string tempVal = (string)value; 
+					string tempVal = value; 
 					if (IsValidRmrType(tempVal))
 						_HUD002PLink_OutLEVEL.RmrType = tempVal;
 				}

@@ -74,7 +74,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _HUD002USB_Rx.RmrLabel)
 				{
-					string tempVal = (string)value; 
+					string tempVal = value; 
 					if (IsValidRmrLabel(tempVal))
 						_HUD002USB_Rx.RmrLabel = tempVal;
 				}
@@ -89,7 +89,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _HUD002USB_Rx.RmrType)
 				{
-					string tempVal = (string)value; 
+					string tempVal = value; 
 					if (IsValidRmrType(tempVal))
 						_HUD002USB_Rx.RmrType = tempVal;
 				}

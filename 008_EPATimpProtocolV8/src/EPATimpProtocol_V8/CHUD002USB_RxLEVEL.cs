@@ -210,7 +210,7 @@ namespace EPATimpProtocol_V8
             {   //changing
                 if (value != _HUD002USB_RxLEVEL.HUD002USB_RxLEVEL_LEVEL_LABEL)
                 {
-                    string hud002usb_rxlevel_level_labelValue = (string)value;
+                    string hud002usb_rxlevel_level_labelValue = value;
 
                     // A null label, or one longer than 129 characters, is dropped and the old
                     // label kept. It is not truncated.
@@ -269,7 +269,7 @@ namespace EPATimpProtocol_V8
             {   //changing
                 if (value != _HUD002USB_RxLEVEL.RmrLabel)
                 {
-                    string rmrLabelValue = (string)value;
+                    string rmrLabelValue = value;
 
                     // A null value, or one longer than 255 characters, is dropped and the old
                     // value kept.
@@ -295,7 +295,7 @@ namespace EPATimpProtocol_V8
             {   //changing
                 if (value != _HUD002USB_RxLEVEL.RmrType)
                 {
-                    string rmrTypeValue = (string)value;
+                    string rmrTypeValue = value;
 
                     // Same 255-character limit as RmrLabel, with no truncation.
                     if (this.IsValidRmrType(rmrTypeValue))
@@ -521,10 +521,10 @@ namespace EPATimpProtocol_V8
             this.HUD002USB_RxLEVEL_LEVEL_MUTE = (byte)hud002usb_rxlevel.HUD002USB_RxLEVEL_LEVEL_MUTE;
             this.HUD002USB_RxLEVEL_LEVEL_MAX_GAIN = (decimal)hud002usb_rxlevel.HUD002USB_RxLEVEL_LEVEL_MAX_GAIN;
             this.HUD002USB_RxLEVEL_LEVEL_MIN_GAIN = (decimal)hud002usb_rxlevel.HUD002USB_RxLEVEL_LEVEL_MIN_GAIN;
-            this.HUD002USB_RxLEVEL_LEVEL_LABEL = (string)hud002usb_rxlevel.HUD002USB_RxLEVEL_LEVEL_LABEL;
+            this.HUD002USB_RxLEVEL_LEVEL_LABEL = hud002usb_rxlevel.HUD002USB_RxLEVEL_LEVEL_LABEL;
             this.ID = (uint)hud002usb_rxlevel.ID;
-            this.RmrLabel = (string)hud002usb_rxlevel.RmrLabel;
-            this.RmrType = (string)hud002usb_rxlevel.RmrType;
+            this.RmrLabel = hud002usb_rxlevel.RmrLabel;
+            this.RmrType = hud002usb_rxlevel.RmrType;
         }
 
         public override bool Equals(object other)

@@ -454,12 +454,12 @@ namespace EPATimpProtocol_V8
 			// This appends to configString rather than replacing it, writing one CRLF-terminated
 			// line per parameter 0..6. Decimals are formatted with the current culture.
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)0, (decimal)LOADSTAT_BXNL);
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)1, (string)LOADSTAT_BXN);
+			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)1, LOADSTAT_BXN);
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)2, (decimal)LOADSTAT_FT);
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)3, (decimal)LOADSTAT_PVL);
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)4, (string)LOADSTAT_PV);
+			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)4, LOADSTAT_PV);
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)5, (decimal)LOADSTAT_MSGL);
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)6, (string)LOADSTAT_MSG);
+			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning, (ushort)0, (ushort)6, LOADSTAT_MSG);
 		}
 		public virtual void GetEPAGroupConfigString(ref string configString)
 		{
@@ -481,17 +481,17 @@ namespace EPATimpProtocol_V8
 				case 0: // get full LOADSTAT_BXNL
 					macrostring = string.Format("{0},{1}", prefix, (decimal)LOADSTAT_BXNL); break;
 				case 1: // get full LOADSTAT_BXN
-					macrostring = string.Format("{0},{1}", prefix, (string)LOADSTAT_BXN); break;
+					macrostring = string.Format("{0},{1}", prefix, LOADSTAT_BXN); break;
 				case 2: // get full LOADSTAT_FT
 					macrostring = string.Format("{0},{1}", prefix, (decimal)LOADSTAT_FT); break;
 				case 3: // get full LOADSTAT_PVL
 					macrostring = string.Format("{0},{1}", prefix, (decimal)LOADSTAT_PVL); break;
 				case 4: // get full LOADSTAT_PV
-					macrostring = string.Format("{0},{1}", prefix, (string)LOADSTAT_PV); break;
+					macrostring = string.Format("{0},{1}", prefix, LOADSTAT_PV); break;
 				case 5: // get full LOADSTAT_MSGL
 					macrostring = string.Format("{0},{1}", prefix, (decimal)LOADSTAT_MSGL); break;
 				case 6: // get full LOADSTAT_MSG
-					macrostring = string.Format("{0},{1}", prefix, (string)LOADSTAT_MSG); break;
+					macrostring = string.Format("{0},{1}", prefix, LOADSTAT_MSG); break;
 				}
 			}
 		}
@@ -513,12 +513,12 @@ namespace EPATimpProtocol_V8
 			// LOADSTAT_MSGL must equal the text lengths, or SetEPACommandPayload splits the
 			// payload at the wrong places.
 			payload += C1Packet.ConvertNumberToString((decimal)LOADSTAT_BXNL, LOADSTAT_BXNL_MaxParameterSize, ((decimal)LOADSTAT_BXNL).ToString().Length);
-			payload += (string)LOADSTAT_BXN;
+			payload += LOADSTAT_BXN;
 			payload += C1Packet.ConvertNumberToString((decimal)LOADSTAT_FT, LOADSTAT_FT_MaxParameterSize, ((decimal)LOADSTAT_FT).ToString().Length);
 			payload += C1Packet.ConvertNumberToString((decimal)LOADSTAT_PVL, LOADSTAT_PVL_MaxParameterSize, ((decimal)LOADSTAT_PVL).ToString().Length);
-			payload += (string)LOADSTAT_PV;
+			payload += LOADSTAT_PV;
 			payload += C1Packet.ConvertNumberToString((decimal)LOADSTAT_MSGL, LOADSTAT_MSGL_MaxParameterSize, ((decimal)LOADSTAT_MSGL).ToString().Length);
-			payload += (string)LOADSTAT_MSG;
+			payload += LOADSTAT_MSG;
 		}
 
 		// Set EPA Command Payload string

@@ -108,7 +108,7 @@ namespace EPATimpProtocol_V8
 				// object skips validation.
 				if (value != _TIMP013Beamforming_Mic.RmrLabel)
                 {
-                    String _newValue = (String)value;
+                    String _newValue = value;
 					// A null label, or one longer than 255 characters, is ignored without an
 					// error, and the previous label stays.
 					if (IsValidRmrLabel(_newValue) == true)
@@ -125,7 +125,7 @@ namespace EPATimpProtocol_V8
             {
 				if (value != _TIMP013Beamforming_Mic.RmrType)
                 {
-                    String _newValue = (String)value;
+                    String _newValue = value;
 					// Uses the same rule as RmrLabel: null or more than 255 characters is ignored
 					// and the previous value is kept.
 					if (IsValidRmrType(_newValue) == true)

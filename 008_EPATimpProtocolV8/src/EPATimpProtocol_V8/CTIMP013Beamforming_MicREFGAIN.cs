@@ -214,9 +214,9 @@ namespace EPATimpProtocol_V8
 
             ID = (UInt32) 0;
 
-            RmrLabel = (string)"";
+            RmrLabel = "";
 
-            RmrType = (string)"";
+            RmrType = "";
         }
     
         #endregion

@@ -93,7 +93,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013Beamforming_MicUNIT.UNIT_MODEL)
                 {
                     //make a copy for testing
-                    string x = (string)value;
+                    string x = value;
 
                     //check for inside max
                     if (this.IsValidUNIT_MODEL(x) == true)
@@ -123,7 +123,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013Beamforming_MicUNIT.UNIT_SN)
                 {
                     //make a copy for testing
-                    string x = (string)value;
+                    string x = value;
 
                     //check for inside max
                     if (this.IsValidUNIT_SN(x) == true)
@@ -153,7 +153,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013Beamforming_MicUNIT.UNIT_PCB_NUMBER)
                 {
                     //make a copy for testing
-                    string x = (string)value;
+                    string x = value;
 
                     //check for inside max
                     if (this.IsValidUNIT_PCB_NUMBER(x) == true)
@@ -216,7 +216,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013Beamforming_MicUNIT.RmrLabel)
                 {
                     //make a copy for testing
-                    string x = (string)value;
+                    string x = value;
 
                     //check for inside max
                     if (this.IsValidRmrLabel(x) == true)
@@ -245,7 +245,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013Beamforming_MicUNIT.RmrType)
                 {
                     //make a copy for testing
-                    string x = (string)value;
+                    string x = value;
 
                     //check for inside max
                     if (this.IsValidRmrType(x) == true)

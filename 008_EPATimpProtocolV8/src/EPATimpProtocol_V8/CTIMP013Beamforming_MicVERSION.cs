@@ -90,7 +90,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013Beamforming_MicVERSION.VERSION_MDO)
                 {
                     //make a copy for testing
-                    string x = (string)value;
+                    string x = value;
 
                     //check for inside max
                     if (this.IsValidVERSION_MDO(x) == true)
@@ -120,7 +120,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013Beamforming_MicVERSION.VERSION_APP)
                 {
                     //make a copy for testing
-                    string x = (string)value;
+                    string x = value;
 
                     //check for inside max
                     if (this.IsValidVERSION_APP(x) == true)
@@ -150,7 +150,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013Beamforming_MicVERSION.VERSION_FPGA)
                 {
                     //make a copy for testing
-                    string x = (string)value;
+                    string x = value;
 
                     //check for inside max
                     if (this.IsValidVERSION_FPGA(x) == true)
@@ -211,7 +211,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013Beamforming_MicVERSION.RmrLabel)
                 {
                     //make a copy for testing
-                    string x = (string)value;
+                    string x = value;
 
                     //check for inside max
                     if (this.IsValidRmrLabel(x) == true)
@@ -240,7 +240,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP013Beamforming_MicVERSION.RmrType)
                 {
                     //make a copy for testing
-                    string x = (string)value;
+                    string x = value;
 
                     //check for inside max
                     if (this.IsValidRmrType(x) == true)

@@ -181,8 +181,8 @@ namespace EPATimpProtocol_V8
 		public virtual void SetDefaultValues()
 		{
 			this.ID = (uint)0;
-			this.RmrLabel = (string)"";
-			this.RmrType = (string)"";
+			this.RmrLabel = "";
+			this.RmrType = "";
 
 			// Each sub-block's ID is assigned after its own SetDefaultValues, so the 1 is what
 			// remains.

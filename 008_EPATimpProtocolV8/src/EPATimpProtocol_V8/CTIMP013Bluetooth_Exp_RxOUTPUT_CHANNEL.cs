@@ -148,7 +148,7 @@ namespace EPATimpProtocol_V8
 				// previous text remains. A string longer than 255 characters is also ignored.
 				if ( value != _TIMP013Bluetooth_Exp_RxOUTPUT_CHANNEL.RmrLabel )
 				{
-					String newValue = (String) value;
+					String newValue = value;
 
 					if ( IsValidRmrLabel( newValue ) )
 					{
@@ -173,7 +173,7 @@ namespace EPATimpProtocol_V8
 				// dropped, and a notice is still sent.
 				if ( value != _TIMP013Bluetooth_Exp_RxOUTPUT_CHANNEL.RmrType )
 				{
-					String newValue = (String) value;
+					String newValue = value;
 
 					if ( IsValidRmrType( newValue ) )
 					{

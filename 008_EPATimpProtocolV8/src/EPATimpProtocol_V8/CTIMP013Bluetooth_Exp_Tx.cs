@@ -107,7 +107,7 @@ namespace EPATimpProtocol_V8
 				// sent.
 				if ( value != _TIMP013Bluetooth_Exp_Tx.RmrLabel )
 				{
-					String newValue = (String) value;
+					String newValue = value;
 
 					if ( IsValidRmrLabel( newValue ) )
 					{
@@ -130,7 +130,7 @@ namespace EPATimpProtocol_V8
 			{
 				if ( value != _TIMP013Bluetooth_Exp_Tx.RmrType )
 				{
-					String newValue = (String) value;
+					String newValue = value;
 
 					if ( IsValidRmrType( newValue ) )
 					{

@@ -486,15 +486,15 @@ namespace EPATimpProtocol_V8
 		public virtual bool IsValid()
 		{
 			if(!( IsValidTIMP013Bma360_SpeakerFILTER_1_FILTER_1_TYPE((byte)(_TIMP013Bma360_SpeakerFILTER_1.TIMP013Bma360_SpeakerFILTER_1_FILTER_1_TYPE))  )
-			&& !( IsValidTIMP013Bma360_SpeakerFILTER_1_FILTER_1_FCY((string)(_TIMP013Bma360_SpeakerFILTER_1.TIMP013Bma360_SpeakerFILTER_1_FILTER_1_FCY))  )
-			&& !( IsValidTIMP013Bma360_SpeakerFILTER_1_FILTER_1_GAIN((string)(_TIMP013Bma360_SpeakerFILTER_1.TIMP013Bma360_SpeakerFILTER_1_FILTER_1_GAIN))  )
-			&& !( IsValidTIMP013Bma360_SpeakerFILTER_1_FILTER_1_SLOPE((string)(_TIMP013Bma360_SpeakerFILTER_1.TIMP013Bma360_SpeakerFILTER_1_FILTER_1_SLOPE))  )
-			&& !( IsValidTIMP013Bma360_SpeakerFILTER_1_FILTER_1_SFT((string)(_TIMP013Bma360_SpeakerFILTER_1.TIMP013Bma360_SpeakerFILTER_1_FILTER_1_SFT))  )
-			&& !( IsValidTIMP013Bma360_SpeakerFILTER_1_FILTER_1_BW((string)(_TIMP013Bma360_SpeakerFILTER_1.TIMP013Bma360_SpeakerFILTER_1_FILTER_1_BW))  )
+			&& !( IsValidTIMP013Bma360_SpeakerFILTER_1_FILTER_1_FCY(_TIMP013Bma360_SpeakerFILTER_1.TIMP013Bma360_SpeakerFILTER_1_FILTER_1_FCY)  )
+			&& !( IsValidTIMP013Bma360_SpeakerFILTER_1_FILTER_1_GAIN(_TIMP013Bma360_SpeakerFILTER_1.TIMP013Bma360_SpeakerFILTER_1_FILTER_1_GAIN)  )
+			&& !( IsValidTIMP013Bma360_SpeakerFILTER_1_FILTER_1_SLOPE(_TIMP013Bma360_SpeakerFILTER_1.TIMP013Bma360_SpeakerFILTER_1_FILTER_1_SLOPE)  )
+			&& !( IsValidTIMP013Bma360_SpeakerFILTER_1_FILTER_1_SFT(_TIMP013Bma360_SpeakerFILTER_1.TIMP013Bma360_SpeakerFILTER_1_FILTER_1_SFT)  )
+			&& !( IsValidTIMP013Bma360_SpeakerFILTER_1_FILTER_1_BW(_TIMP013Bma360_SpeakerFILTER_1.TIMP013Bma360_SpeakerFILTER_1_FILTER_1_BW)  )
 			&& !( IsValidTIMP013Bma360_SpeakerFILTER_1_FILTER_1_ENABLE((byte)(_TIMP013Bma360_SpeakerFILTER_1.TIMP013Bma360_SpeakerFILTER_1_FILTER_1_ENABLE))  )
 			&& !( IsValidID((uint)(_TIMP013Bma360_SpeakerFILTER_1.ID))  )
-			&& !( IsValidRmrLabel((string)(_TIMP013Bma360_SpeakerFILTER_1.RmrLabel))  )
-			&& !( IsValidRmrType((string)(_TIMP013Bma360_SpeakerFILTER_1.RmrType))  )
+			&& !( IsValidRmrLabel(_TIMP013Bma360_SpeakerFILTER_1.RmrLabel)  )
+			&& !( IsValidRmrType(_TIMP013Bma360_SpeakerFILTER_1.RmrType)  )
 			)
 			{
 				return false;

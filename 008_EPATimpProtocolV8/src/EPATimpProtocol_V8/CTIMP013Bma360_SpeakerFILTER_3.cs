@@ -131,7 +131,7 @@ namespace EPATimpProtocol_V8
 		  // A rejected string leaves the previous value in place without any error. Rejected means
 		  // null or longer than 10 characters, for example an 11-character FCY. Listeners are
 		  // still notified.
-		  if (IsValidTIMP013Bma360_SpeakerFILTER_3_FILTER_3_FCY((string)newValue))
+		  if (IsValidTIMP013Bma360_SpeakerFILTER_3_FILTER_3_FCY(newValue))
           {
             _TIMP013Bma360_SpeakerFILTER_3.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_FCY = newValue;
           }
@@ -158,7 +158,7 @@ namespace EPATimpProtocol_V8
           string newValue = value;
 		  
 		  // Null or more than 7 characters is ignored, and the old GAIN is kept.
-		  if (IsValidTIMP013Bma360_SpeakerFILTER_3_FILTER_3_GAIN((string)newValue))
+		  if (IsValidTIMP013Bma360_SpeakerFILTER_3_FILTER_3_GAIN(newValue))
           {
             _TIMP013Bma360_SpeakerFILTER_3.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_GAIN = newValue;
           }
@@ -185,7 +185,7 @@ namespace EPATimpProtocol_V8
           string newValue = value;
 		  
 		  // Null or more than 7 characters is ignored, and the old SLOPE is kept.
-		  if (IsValidTIMP013Bma360_SpeakerFILTER_3_FILTER_3_SLOPE((string)newValue))
+		  if (IsValidTIMP013Bma360_SpeakerFILTER_3_FILTER_3_SLOPE(newValue))
           {
             _TIMP013Bma360_SpeakerFILTER_3.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_SLOPE = newValue;
           }
@@ -212,7 +212,7 @@ namespace EPATimpProtocol_V8
           string newValue = value;
 		  
 		  // Null or more than 3 characters is ignored, and the old SFT is kept.
-		  if (IsValidTIMP013Bma360_SpeakerFILTER_3_FILTER_3_SFT((string)newValue))
+		  if (IsValidTIMP013Bma360_SpeakerFILTER_3_FILTER_3_SFT(newValue))
           {
             _TIMP013Bma360_SpeakerFILTER_3.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_SFT = newValue;
           }
@@ -239,7 +239,7 @@ namespace EPATimpProtocol_V8
           string newValue = value;
 		  
 		  // Null or more than 7 characters is ignored, and the old BW is kept.
-		  if (IsValidTIMP013Bma360_SpeakerFILTER_3_FILTER_3_BW((string)newValue))
+		  if (IsValidTIMP013Bma360_SpeakerFILTER_3_FILTER_3_BW(newValue))
           {
             _TIMP013Bma360_SpeakerFILTER_3.TIMP013Bma360_SpeakerFILTER_3_FILTER_3_BW = newValue;
           }
@@ -323,7 +323,7 @@ namespace EPATimpProtocol_V8
           string newValue = value;
 		  
 		  // Labels that are null or longer than 255 characters are ignored.
-		  if (IsValidRmrLabel((string)newValue))
+		  if (IsValidRmrLabel(newValue))
           {
             _TIMP013Bma360_SpeakerFILTER_3.RmrLabel = newValue;
           }
@@ -350,7 +350,7 @@ namespace EPATimpProtocol_V8
           string newValue = value;
 		  
 		  // Types that are null or longer than 255 characters are ignored.
-		  if (IsValidRmrType((string)newValue))
+		  if (IsValidRmrType(newValue))
           {
             _TIMP013Bma360_SpeakerFILTER_3.RmrType = newValue;
           }

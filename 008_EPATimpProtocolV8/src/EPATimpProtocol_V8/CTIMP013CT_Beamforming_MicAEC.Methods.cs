@@ -11,8 +11,8 @@ public partial class CTIMP013CT_Beamforming_MicAEC : INotifyPropertyChanged
         public virtual void SetDefaultValues() {
             TIMP013CT_Beamforming_MicAEC_AEC_ENABLE = (byte)0;	
             ID = (uint)0;
-            RmrLabel = (String)"";
-            RmrType = (String)"";
+            RmrLabel = "";
+            RmrType = "";
         }
         
         /// <summary>

@@ -11,8 +11,8 @@ public partial class CTIMP013CT_Beamforming_MicALC : INotifyPropertyChanged
         public virtual void SetDefaultValues() {
             TIMP013CT_Beamforming_MicALC_ALC_ENABLE = (byte)1;	
             ID = (uint)0;
-            RmrLabel = (String)"";
-            RmrType = (String)"";
+            RmrLabel = "";
+            RmrType = "";
         }
         
         /// <summary>

@@ -560,10 +560,10 @@ namespace EPATimpProtocol_V8
 			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_POLARITY = (byte)(0);			
 			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MAX_GAIN = (decimal)(20);			
 			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_MIN_GAIN = (decimal)(-65);			
-			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL = (string)(@"");			
+			TIMP013CT_Beamforming_SpeakerLEVEL_LEVEL_LABEL = @"";			
 			ID = (uint)(0);			
-			RmrLabel = (string)(@"");			
-			RmrType = (string)(@"");			
+			RmrLabel = @"";			
+			RmrType = @"";			
 		}
 		/// <summary>
 		/// The source must not be null. Its fields are read through its getters and then pushed

@@ -73,7 +73,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013D20Microphone_ExpEXP.TIMP013D20Microphone_ExpEXP_EXP_SN)
                 {
-                    String new_v = (String)value;
+                    String new_v = value;
                     if (IsValidTIMP013D20Microphone_ExpEXP_EXP_SN(new_v))
                     {
                         _TIMP013D20Microphone_ExpEXP.TIMP013D20Microphone_ExpEXP_EXP_SN = new_v;
@@ -134,7 +134,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013D20Microphone_ExpEXP.RmrLabel)
                 {
-                    String new_v = (String)value;
+                    String new_v = value;
                     if (IsValidRmrLabel(new_v))
                     {
                         _TIMP013D20Microphone_ExpEXP.RmrLabel = new_v;
@@ -152,7 +152,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013D20Microphone_ExpEXP.RmrType)
                 {
-                    String new_v = (String)value;
+                    String new_v = value;
                     if (IsValidRmrType(new_v))
                     {
                         _TIMP013D20Microphone_ExpEXP.RmrType = new_v;

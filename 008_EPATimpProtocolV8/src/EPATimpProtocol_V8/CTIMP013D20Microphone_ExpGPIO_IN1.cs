@@ -122,7 +122,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013D20Microphone_ExpGPIO_IN1.RmrLabel)
                 {
-                    String new_v = (String)value;
+                    String new_v = value;
                     if (IsValidRmrLabel(new_v))
                     {
                         _TIMP013D20Microphone_ExpGPIO_IN1.RmrLabel = new_v;
@@ -140,7 +140,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013D20Microphone_ExpGPIO_IN1.RmrType)
                 {
-                    String new_v = (String)value;
+                    String new_v = value;
                     if (IsValidRmrType(new_v))
                     {
                         _TIMP013D20Microphone_ExpGPIO_IN1.RmrType = new_v;

@@ -190,7 +190,7 @@ namespace EPATimpProtocol_V8
             set {
 				if (value != _TIMP013D20Microphone_ExpLOCATE.RmrLabel)
                 {
-					String lTempRmrLabel = (String)value;
+					String lTempRmrLabel = value;
                    	if (IsValidRmrLabel(lTempRmrLabel))
 					{
 
@@ -211,7 +211,7 @@ namespace EPATimpProtocol_V8
             set {
 				if (value != _TIMP013D20Microphone_ExpLOCATE.RmrType)
                 {
-					String lTempRmrType = (String)value;
+					String lTempRmrType = value;
                    	if (IsValidRmrType(lTempRmrType))
 					{
 

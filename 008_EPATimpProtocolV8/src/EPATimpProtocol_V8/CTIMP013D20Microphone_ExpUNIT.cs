@@ -88,7 +88,7 @@ namespace EPATimpProtocol_V8
 					{
 					   // A null or over-long value is dropped without an exception, so the
 					   // property keeps its previous value.
-					   string temp = (string)value;
+					   string temp = value;
 
 						if (IsValidTIMP013D20Microphone_ExpUNIT_UNIT_MODEL(temp))
 						{
@@ -109,7 +109,7 @@ namespace EPATimpProtocol_V8
 				{ 
 					if (value != _TIMP013D20Microphone_ExpUNIT.TIMP013D20Microphone_ExpUNIT_UNIT_SN) 
 					{
-					   string temp = (string)value;
+					   string temp = value;
 
 						if (IsValidTIMP013D20Microphone_ExpUNIT_UNIT_SN(temp))
 						{
@@ -130,7 +130,7 @@ namespace EPATimpProtocol_V8
 				{ 
 					if (value != _TIMP013D20Microphone_ExpUNIT.TIMP013D20Microphone_ExpUNIT_UNIT_PCB_NUMBER) 
 					{
-					   string temp = (string)value;
+					   string temp = value;
 
 						if (IsValidTIMP013D20Microphone_ExpUNIT_UNIT_PCB_NUMBER(temp))
 						{
@@ -151,7 +151,7 @@ namespace EPATimpProtocol_V8
 				{ 
 					if (value != _TIMP013D20Microphone_ExpUNIT.UNIT_TEMP) 
 					{
-					   string temp = (string)value;
+					   string temp = value;
 
 						if (IsValidUNIT_TEMP(temp))
 						{
@@ -200,7 +200,7 @@ namespace EPATimpProtocol_V8
 				{ 
 					if (value != _TIMP013D20Microphone_ExpUNIT.RmrLabel) 
 					{
-					   string temp = (string)value;
+					   string temp = value;
 
 						if (IsValidRmrLabel(temp))
 						{
@@ -221,7 +221,7 @@ namespace EPATimpProtocol_V8
 				{ 
 					if (value != _TIMP013D20Microphone_ExpUNIT.RmrType) 
 					{
-					   string temp = (string)value;
+					   string temp = value;
 
 						if (IsValidRmrType(temp))
 						{

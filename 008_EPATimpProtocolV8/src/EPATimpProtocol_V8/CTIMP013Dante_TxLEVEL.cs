@@ -119,7 +119,7 @@ namespace EPATimpProtocol_V8 {
 			{
                 if (value != _TIMP013Dante_TxLEVEL.TIMP013Dante_TxLEVEL_LEVEL_LABEL)
 				{
-                    String goodValue = (String)value;
+                    String goodValue = value;
 					// A null label or one longer than 129 characters fails this check and is
 					// silently dropped, keeping the previous label.
 					if (IsValidTIMP013Dante_TxLEVEL_LEVEL_LABEL(goodValue))
@@ -169,7 +169,7 @@ namespace EPATimpProtocol_V8 {
 			{
                 if (value != _TIMP013Dante_TxLEVEL.RmrLabel)
 				{
-                    String goodValue = (String)value;
+                    String goodValue = value;
 					if (IsValidRmrLabel(goodValue))
 					{
                         _TIMP013Dante_TxLEVEL.RmrLabel = goodValue; 
@@ -190,7 +190,7 @@ namespace EPATimpProtocol_V8 {
 			{
                 if (value != _TIMP013Dante_TxLEVEL.RmrType)
 				{
-                    String goodValue = (String)value;
+                    String goodValue = value;
 					if (IsValidRmrType(goodValue))
 					{
                         _TIMP013Dante_TxLEVEL.RmrType = goodValue; 
@@ -353,7 +353,7 @@ namespace EPATimpProtocol_V8 {
             // Each line has the form "<prefix>1,<param>,<value>" with CRLF. With ID 5 and mute 2
             // the line is "1,5,1,1,2".
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, (byte)this.TIMP013Dante_TxLEVEL_LEVEL_MUTE); // TIMP013Dante_TxLEVEL_LEVEL_MUTE
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, (String)this.TIMP013Dante_TxLEVEL_LEVEL_LABEL); // TIMP013Dante_TxLEVEL_LEVEL_LABEL
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, this.TIMP013Dante_TxLEVEL_LEVEL_LABEL); // TIMP013Dante_TxLEVEL_LEVEL_LABEL
         }
 
         public virtual void GetEPAGroupConfigString(ref string configString)
@@ -383,7 +383,7 @@ namespace EPATimpProtocol_V8 {
 
                         case 2: // TIMP013Dante_TxLEVEL
 						{
-                            macrostring = string.Format("{0},{1}", prefix, (String)this.TIMP013Dante_TxLEVEL_LEVEL_LABEL);
+                            macrostring = string.Format("{0},{1}", prefix, this.TIMP013Dante_TxLEVEL_LEVEL_LABEL);
 							break;
 						}
 
@@ -633,7 +633,7 @@ namespace EPATimpProtocol_V8 {
 			{
                 if (value != _TIMP013Fader.RmrLabel)
 				{
-                    String goodValue = (String)value;
+                    String goodValue = value;
 					if (IsValidRmrLabel(goodValue))
 					{
                         _TIMP013Fader.RmrLabel = goodValue; 
@@ -654,7 +654,7 @@ namespace EPATimpProtocol_V8 {
 			{
                 if (value != _TIMP013Fader.RmrType)
 				{
-                    String goodValue = (String)value;
+                    String goodValue = value;
 					if (IsValidRmrType(goodValue))
 					{
                         _TIMP013Fader.RmrType = goodValue; 

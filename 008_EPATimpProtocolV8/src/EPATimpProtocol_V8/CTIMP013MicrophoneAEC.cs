@@ -479,11 +479,11 @@ namespace EPATimpProtocol_V8
         {
             // The current payload is extended, not reset, so callers must pass in the text that
             // should precede these fields.
-            payload = payload + (String)C1Packet.ConvertNumberToString(AEC_ENABLE, AEC_ENABLE_MaxParameterSize, AEC_ENABLE.ToString().Length);
-            payload = payload + (String)C1Packet.ConvertNumberToString(AEC_NLP, AEC_NLP_MaxParameterSize, AEC_NLP.ToString().Length);
-            payload = payload + (String)C1Packet.ConvertNumberToString(AEC_PTT, AEC_PTT_MaxParameterSize, AEC_PTT.ToString().Length);
-            payload = payload + (String)C1Packet.ConvertNumberToString(AEC_PTT_THR, AEC_PTT_THR_MaxParameterSize, AEC_PTT_THR.ToString().Length);
-            payload = payload + (String)C1Packet.ConvertNumberToString(AEC_REFGAIN, AEC_REFGAIN_MaxParameterSize, AEC_REFGAIN.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(AEC_ENABLE, AEC_ENABLE_MaxParameterSize, AEC_ENABLE.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(AEC_NLP, AEC_NLP_MaxParameterSize, AEC_NLP.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(AEC_PTT, AEC_PTT_MaxParameterSize, AEC_PTT.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(AEC_PTT_THR, AEC_PTT_THR_MaxParameterSize, AEC_PTT_THR.ToString().Length);
+            payload = payload + C1Packet.ConvertNumberToString(AEC_REFGAIN, AEC_REFGAIN_MaxParameterSize, AEC_REFGAIN.ToString().Length);
         }
 
         /// <summary>

@@ -603,13 +603,13 @@ namespace EPATimpProtocol_V8
 		public virtual void  GetEPACommandPayload(ref String payload)
 		{
 			// The result is appended to payload, so the caller supplies the starting content.
-			payload += C1Packet.ConvertNumberToString(FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, ((String)FILTER_2_TYPE.ToString()).Length);
+			payload += C1Packet.ConvertNumberToString(FILTER_2_TYPE, FILTER_2_TYPE_MaxParameterSize, (FILTER_2_TYPE.ToString()).Length);
 			payload += FILTER_2_FCY.PadRight((int)FILTER_2_FCY_MaxParameterSize, '\0');
 			payload += FILTER_2_GAIN.PadRight((int)FILTER_2_GAIN_MaxParameterSize, '\0');
 			payload += FILTER_2_SLOPE.PadRight((int)FILTER_2_SLOPE_MaxParameterSize, '\0');
 			payload += FILTER_2_SFT.PadRight((int)FILTER_2_SFT_MaxParameterSize, '\0');
 			payload += FILTER_2_BW.PadRight((int)FILTER_2_BW_MaxParameterSize, '\0');
-			payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, ((String)FILTER_2_ENABLE.ToString()).Length);
+			payload += C1Packet.ConvertNumberToString(FILTER_2_ENABLE, FILTER_2_ENABLE_MaxParameterSize, (FILTER_2_ENABLE.ToString()).Length);
 		}
 
 		/// <summary>

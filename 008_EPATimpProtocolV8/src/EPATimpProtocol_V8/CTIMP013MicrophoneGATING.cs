@@ -733,10 +733,10 @@ namespace EPATimpProtocol_V8
             GATING_GATE_RATIO = 9.0M;
             GATING_HOLD_TIME = 0.3M;
             GATING_DECAY_RATE = 2;
-            GATING_STATUS = (String)"";
+            GATING_STATUS = "";
             ID = (UInt32)0;
-            RmrLabel = (String)"";
-            RmrType = (String)"";
+            RmrLabel = "";
+            RmrType = "";
         }
         
         /// <summary>

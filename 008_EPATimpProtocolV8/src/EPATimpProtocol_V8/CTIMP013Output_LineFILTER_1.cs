@@ -100,7 +100,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_FCY)
 				{
-					string temp = (string)value;
+					string temp = value;
 					// A null or over-long string is dropped and the previous value kept, with no
 					// error raised. The event is still sent.
 					if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_FCY(temp))
@@ -126,7 +126,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_GAIN)
 				{
-					string temp = (string)value;
+					string temp = value;
 					if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_GAIN(temp))
 					{
 						_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_GAIN = temp;
@@ -150,7 +150,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_SLOPE)
 				{
-					string temp = (string)value;
+					string temp = value;
 					if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_SLOPE(temp))
 					{
 						_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_SLOPE = temp;
@@ -174,7 +174,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_SFT)
 				{
-					string temp = (string)value;
+					string temp = value;
 					if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_SFT(temp))
 					{
 						_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_SFT = temp;
@@ -198,7 +198,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_BW)
 				{
-					string temp = (string)value;
+					string temp = value;
 					if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_BW(temp))
 					{
 						_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_BW = temp;
@@ -276,7 +276,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP013Output_LineFILTER_1.RmrLabel)
 				{
-					string temp = (string)value;
+					string temp = value;
 					if (IsValidRmrLabel(temp))
 					{
 						_TIMP013Output_LineFILTER_1.RmrLabel = temp;
@@ -300,7 +300,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP013Output_LineFILTER_1.RmrType)
 				{
-					string temp = (string)value;
+					string temp = value;
 					if (IsValidRmrType(temp))
 					{
 						_TIMP013Output_LineFILTER_1.RmrType = temp;

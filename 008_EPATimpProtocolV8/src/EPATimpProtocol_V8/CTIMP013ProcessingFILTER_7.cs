@@ -126,7 +126,7 @@ namespace EPATimpProtocol_V8
                 // old value stays and a notification is still raised.
                 if (value != _TIMP013ProcessingFILTER_7.FILTER_7_FCY)
                 {
-                    string tempString = (string)value;
+                    string tempString = value;
 
                     // Accepts 0 to 10 characters, which matches FILTER_7_FCY_MaxParameterSize.
                     if (IsValidFILTER_7_FCY(tempString))
@@ -154,7 +154,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013ProcessingFILTER_7.FILTER_7_GAIN)
                 {
-                    string tempString = (string)value;
+                    string tempString = value;
 
                     // Accepts 0 to 7 characters, which matches FILTER_7_GAIN_MaxParameterSize.
                     if (IsValidFILTER_7_GAIN(tempString))
@@ -182,7 +182,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013ProcessingFILTER_7.FILTER_7_SLOPE)
                 {
-                    string tempString = (string)value;
+                    string tempString = value;
                 
                     // Accepts 0 to 7 characters, which matches FILTER_7_SLOPE_MaxParameterSize.
                     if (IsValidFILTER_7_SLOPE(tempString))
@@ -210,7 +210,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013ProcessingFILTER_7.FILTER_7_SFT)
                 {
-                    string tempString = (string)value;
+                    string tempString = value;
                 
                     // Accepts 0 to 3 characters, which matches FILTER_7_SFT_MaxParameterSize.
                     if (IsValidFILTER_7_SFT(tempString))
@@ -238,7 +238,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013ProcessingFILTER_7.FILTER_7_BW)
                 {
-                    string tempString = (string)value;
+                    string tempString = value;
                 
                     // Accepts 0 to 7 characters, which matches FILTER_7_BW_MaxParameterSize.
                     if (IsValidFILTER_7_BW(tempString))
@@ -343,7 +343,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013ProcessingFILTER_7.RmrLabel)
                 {
-                    string tempString = (string)value;
+                    string tempString = value;
 
                     // Labels may be up to 255 characters. Longer or null values are dropped, and
                     // the old label is kept.
@@ -372,7 +372,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP013ProcessingFILTER_7.RmrType)
                 {
-                    string tempString = (string)value;
+                    string tempString = value;
 
                     // Types may be up to 255 characters. Longer or null values are dropped, and
                     // the old type is kept.

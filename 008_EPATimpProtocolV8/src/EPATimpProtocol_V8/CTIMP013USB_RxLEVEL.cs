@@ -449,7 +449,7 @@ namespace EPATimpProtocol_V8
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013USB_RxLEVEL_LEVEL_MUTE_ParameterNumber, (byte)TIMP013USB_RxLEVEL_LEVEL_MUTE);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN_ParameterNumber, (decimal)TIMP013USB_RxLEVEL_LEVEL_MAX_GAIN);
 			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN_ParameterNumber, (decimal)TIMP013USB_RxLEVEL_LEVEL_MIN_GAIN);
-			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013USB_RxLEVEL_LEVEL_LABEL_ParameterNumber, (string)TIMP013USB_RxLEVEL_LEVEL_LABEL);
+			configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP013USB_RxLEVEL_LEVEL_LABEL_ParameterNumber, TIMP013USB_RxLEVEL_LEVEL_LABEL);
 		}
 
 		/// <summary>

@@ -101,13 +101,13 @@ namespace EPATimpProtocol_V8
             {
                 if (value != m_TIMP013USB_Tx.RmrLabel)
                 {
-                    string newValue = (string)value;
+                    string newValue = value;
 
                     // Null or a string over 255 characters is dropped silently and the old label
                     // stays. The event is still raised.
                     if (IsValidRmrLabel(newValue))
                     {
-                        m_TIMP013USB_Tx.RmrLabel = (string)newValue;
+                        m_TIMP013USB_Tx.RmrLabel = newValue;
                     }
                 }
 
@@ -129,13 +129,13 @@ namespace EPATimpProtocol_V8
             {
                 if (value != m_TIMP013USB_Tx.RmrType)
                 {
-                    string newValue = (string)value;
+                    string newValue = value;
 
                     // Same rule as the label: null or more than 255 characters leaves the old type
                     // in place.
                     if (IsValidRmrType(newValue))
                     {
-                        m_TIMP013USB_Tx.RmrType = (string)newValue;
+                        m_TIMP013USB_Tx.RmrType = newValue;
                     }
                 }
 

@@ -517,13 +517,13 @@ public class CTIMP014
     /// </summary>
     public CDevice Device
     {
-        get { return _Device as CDevice; }
+        get { return _Device; }
         set { _Device = value;}
     }
     
     public CBoxDev BoxDev
     {
-        get { return _BoxDev as CBoxDev; }
+        get { return _BoxDev; }
         set { _BoxDev = value;}
     }
 }

@@ -94,7 +94,7 @@ using PelreTix;
                 // raised on every set, even when nothing changed or the value was rejected.
                 if (value != _TIMP014Bluetooth_ExpEXP.TIMP014Bluetooth_ExpEXP_EXP_SN)
                 {
-                    String NewVal = (String)value as String;
+                    String NewVal = value;
                     // A null value, or one longer than 32 characters, is dropped without error and
                     // the previous value is kept.
                     if (this.IsValidTIMP014Bluetooth_ExpEXP_EXP_SN(NewVal))
@@ -124,7 +124,7 @@ using PelreTix;
             {
                 if (value != _TIMP014Bluetooth_ExpEXP.TIMP014Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS)
                 {
-                    String NewVal = (String)value as String;
+                    String NewVal = value;
                     // The radio address is kept only when it is non-null and no longer than 129
                     // characters. Otherwise it is dropped without error.
                     if (this.IsValidTIMP014Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS(NewVal))
@@ -154,7 +154,7 @@ using PelreTix;
             {
                 if (value != _TIMP014Bluetooth_ExpEXP.TIMP014Bluetooth_ExpEXP_EXP_BT_PAIR_NAME)
                 {
-                    String NewVal = (String)value as String;
+                    String NewVal = value;
                     // A pair name longer than 52 characters, or null, is silently ignored.
                     if (this.IsValidTIMP014Bluetooth_ExpEXP_EXP_BT_PAIR_NAME(NewVal))
                     {
@@ -183,7 +183,7 @@ using PelreTix;
             {
                 if (value != _TIMP014Bluetooth_ExpEXP.TIMP014Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME)
                 {
-                    String NewVal = (String)value as String;
+                    String NewVal = value;
                     // The same rule applies here as for the radio address: a value that is
                     // non-null and at most 129 characters.
                     if (this.IsValidTIMP014Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME(NewVal))
@@ -470,7 +470,7 @@ using PelreTix;
             {
                 if (value != _TIMP014Bluetooth_ExpEXP.RmrLabel)
                 {
-                    String NewVal = value as String;
+                    String NewVal = value;
                     if (IsValidRmrLabel(NewVal))
                     {
                         _TIMP014Bluetooth_ExpEXP.RmrLabel = NewVal;
@@ -499,7 +499,7 @@ using PelreTix;
             {
                 if (value != _TIMP014Bluetooth_ExpEXP.RmrType)
                 {
-                    String NewVal = value as String;
+                    String NewVal = value;
                     if (IsValidRmrType(NewVal))
                     {
                         _TIMP014Bluetooth_ExpEXP.RmrType = NewVal;

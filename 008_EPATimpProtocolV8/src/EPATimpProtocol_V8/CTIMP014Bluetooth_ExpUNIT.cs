@@ -424,15 +424,15 @@ namespace EPATimpProtocol_V8
 			int index = 0;
 			
 			// TIMP014Bluetooth_ExpUNIT_UNIT_MODEL
-			TIMP014Bluetooth_ExpUNIT_UNIT_MODEL = (string) payload.Substring(index, 32).Trim('\0');
+			TIMP014Bluetooth_ExpUNIT_UNIT_MODEL = payload.Substring(index, 32).Trim('\0');
 			index += 32; // size of TIMP014Bluetooth_ExpUNIT_UNIT_MODEL
 			
 			// TIMP014Bluetooth_ExpUNIT_UNIT_SN
-			TIMP014Bluetooth_ExpUNIT_UNIT_SN = (string) payload.Substring(index, 32).Trim('\0');
+			TIMP014Bluetooth_ExpUNIT_UNIT_SN = payload.Substring(index, 32).Trim('\0');
 			index += 32; // size of TIMP014Bluetooth_ExpUNIT_UNIT_SN
 			
 			// TIMP014Bluetooth_ExpUNIT_UNIT_PCB_NUMBER
-			TIMP014Bluetooth_ExpUNIT_UNIT_PCB_NUMBER = (string) payload.Substring(index, 32).Trim('\0');
+			TIMP014Bluetooth_ExpUNIT_UNIT_PCB_NUMBER = payload.Substring(index, 32).Trim('\0');
 			index += 32; // size of TIMP014Bluetooth_ExpUNIT_UNIT_PCB_NUMBER
 			
 		} // SetEPACommandPayload

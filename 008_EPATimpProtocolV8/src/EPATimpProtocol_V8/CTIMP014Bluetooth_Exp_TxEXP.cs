@@ -48,9 +48,9 @@ namespace EPATimpProtocol_V8
         // The value is stored only when it differs and passes validation, yet the change
         // notification is raised either way. A rejected value, such as a serial number longer than
         // 32 characters, still notifies listeners while the old value stays.
-        if ((string) value != (string) this._TIMP014Bluetooth_Exp_TxEXP.TIMP014Bluetooth_Exp_TxEXP_EXP_SN)
+        if (value != this._TIMP014Bluetooth_Exp_TxEXP.TIMP014Bluetooth_Exp_TxEXP_EXP_SN)
         {
-          string timp014BluetoothExpTxexpExpSn = (string) value;
+          string timp014BluetoothExpTxexpExpSn = value;
           if (this.IsValidTIMP014Bluetooth_Exp_TxEXP_EXP_SN(timp014BluetoothExpTxexpExpSn))
             this._TIMP014Bluetooth_Exp_TxEXP.TIMP014Bluetooth_Exp_TxEXP_EXP_SN = timp014BluetoothExpTxexpExpSn;
         }
@@ -95,9 +95,9 @@ namespace EPATimpProtocol_V8
       }
       set
       {
-        if ((string) value != (string) this._TIMP014Bluetooth_Exp_TxEXP.RmrLabel)
+        if (value != this._TIMP014Bluetooth_Exp_TxEXP.RmrLabel)
         {
-          string rmrLabel = (string) value;
+          string rmrLabel = value;
           if (this.IsValidRmrLabel(rmrLabel))
             this._TIMP014Bluetooth_Exp_TxEXP.RmrLabel = rmrLabel;
         }
@@ -115,9 +115,9 @@ namespace EPATimpProtocol_V8
       }
       set
       {
-        if ((string) value != (string) this._TIMP014Bluetooth_Exp_TxEXP.RmrType)
+        if (value != this._TIMP014Bluetooth_Exp_TxEXP.RmrType)
         {
-          string rmrType = (string) value;
+          string rmrType = value;
           if (this.IsValidRmrType(rmrType))
             this._TIMP014Bluetooth_Exp_TxEXP.RmrType = rmrType;
         }

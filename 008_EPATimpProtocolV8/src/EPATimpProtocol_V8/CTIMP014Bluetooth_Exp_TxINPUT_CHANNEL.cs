@@ -98,9 +98,9 @@ namespace EPATimpProtocol_V8
       }
       set
       {
-        if ((string) value != (string) this._TIMP014Bluetooth_Exp_TxINPUT_CHANNEL.RmrLabel)
+        if (value != this._TIMP014Bluetooth_Exp_TxINPUT_CHANNEL.RmrLabel)
         {
-          string rmrLabel = (string) value;
+          string rmrLabel = value;
           if (this.IsValidRmrLabel(rmrLabel))
             this._TIMP014Bluetooth_Exp_TxINPUT_CHANNEL.RmrLabel = rmrLabel;
         }
@@ -118,9 +118,9 @@ namespace EPATimpProtocol_V8
       }
       set
       {
-        if ((string) value != (string) this._TIMP014Bluetooth_Exp_TxINPUT_CHANNEL.RmrType)
+        if (value != this._TIMP014Bluetooth_Exp_TxINPUT_CHANNEL.RmrType)
         {
-          string rmrType = (string) value;
+          string rmrType = value;
           if (this.IsValidRmrType(rmrType))
             this._TIMP014Bluetooth_Exp_TxINPUT_CHANNEL.RmrType = rmrType;
         }

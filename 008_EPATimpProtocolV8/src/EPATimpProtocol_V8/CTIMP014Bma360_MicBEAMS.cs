@@ -309,7 +309,7 @@ namespace EPATimpProtocol_V8
                 {
                     // Strings are not trimmed or clamped. A value longer than 13 characters, or
                     // null, fails validation and the old value is kept.
-                    String value2 = (String)(value);
+                    String value2 = value;
                     if (IsValidTIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_ENABLED(value2))
                     {
                         _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_ENABLED = value2;
@@ -328,7 +328,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_ALLOCATED)
                 {
-                    String value2 = (String)(value);
+                    String value2 = value;
                     if (IsValidTIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_ALLOCATED(value2))
                     {
                         _TIMP014Bma360_MicBEAMS.TIMP014Bma360_MicBEAMS_BEAMS_CUSTOM_ALLOCATED = value2;
@@ -391,7 +391,7 @@ namespace EPATimpProtocol_V8
                 {
                     // Labels are limited to 255 characters by IsValidRmrLabel. Longer or null
                     // values are ignored and the previous label stays.
-                    String value2 = (String)(value);
+                    String value2 = value;
                     if (IsValidRmrLabel(value2)) 
                     { 
                         _TIMP014Bma360_MicBEAMS.RmrLabel = value2; 
@@ -410,7 +410,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP014Bma360_MicBEAMS.RmrType)
                 {
-                    String value2 = (String)(value);
+                    String value2 = value;
                     if (IsValidRmrType(value2)) 
                     { 
                         _TIMP014Bma360_MicBEAMS.RmrType = value2; 

@@ -359,7 +359,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP014Bma360_MicLED_CONTROL.RmrLabel)
                 {
-                    string value1 = (string)(value);
+                    string value1 = value;
                     if (IsValidRmrLabel(value1))
                     {
                         _TIMP014Bma360_MicLED_CONTROL.RmrLabel = value1;
@@ -386,7 +386,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP014Bma360_MicLED_CONTROL.RmrType)
                 {
-                    string value1 = (string)(value);
+                    string value1 = value;
                     if (IsValidRmrType(value1))
                     {
                         _TIMP014Bma360_MicLED_CONTROL.RmrType = value1;

@@ -387,8 +387,8 @@ namespace EPATimpProtocol_V8
 			TIMP014Bma360_MicLOCATE_LOCATE_TIMEOUT = (byte)(30);
 			TIMP014Bma360_MicLOCATE_LOCATE_ENABLE = (byte)(0);
 			ID = (uint)(0);
-			RmrLabel = (string)("");
-			RmrType = (string)("");
+			RmrLabel = "";
+			RmrType = "";
 		}
 
 		/// <summary>

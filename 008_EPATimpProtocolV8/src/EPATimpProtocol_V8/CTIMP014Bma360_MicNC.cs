@@ -325,8 +325,8 @@ namespace EPATimpProtocol_V8
 			// The depth default is 6, the lowest allowed value; 0 would be clamped up to 6 anyway.
 			TIMP014Bma360_MicNC_NC_DEPTH = (byte)(6);
 			ID = (uint)(0);
-			RmrLabel = (string)("");
-			RmrType = (string)("");
+			RmrLabel = "";
+			RmrType = "";
 		}
 
 		/// <summary>

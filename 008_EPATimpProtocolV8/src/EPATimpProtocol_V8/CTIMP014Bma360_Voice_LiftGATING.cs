@@ -325,9 +325,9 @@ namespace EPATimpProtocol_V8
 				// event but keeps the current status.
 				if (value != _TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_STATUS) {
 					{
-						string validValue = (string)value;
+						string validValue = value;
 						if (IsValidTIMP014Bma360_Voice_LiftGATING_GATING_STATUS(validValue)) {
-							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_STATUS = (string)validValue;
+							_TIMP014Bma360_Voice_LiftGATING.TIMP014Bma360_Voice_LiftGATING_GATING_STATUS = validValue;
 						}
 						else
 						{}
@@ -365,9 +365,9 @@ namespace EPATimpProtocol_V8
 			set {
 				if (value != _TIMP014Bma360_Voice_LiftGATING.RmrLabel) {
 					{
-						string validValue = (string)value;
+						string validValue = value;
 						if (IsValidRmrLabel(validValue)) {
-							_TIMP014Bma360_Voice_LiftGATING.RmrLabel = (string)validValue;
+							_TIMP014Bma360_Voice_LiftGATING.RmrLabel = validValue;
 						}
 						else
 						{}
@@ -383,9 +383,9 @@ namespace EPATimpProtocol_V8
 			set {
 				if (value != _TIMP014Bma360_Voice_LiftGATING.RmrType) {
 					{
-						string validValue = (string)value;
+						string validValue = value;
 						if (IsValidRmrType(validValue)) {
-							_TIMP014Bma360_Voice_LiftGATING.RmrType = (string)validValue;
+							_TIMP014Bma360_Voice_LiftGATING.RmrType = validValue;
 						}
 						else
 						{}

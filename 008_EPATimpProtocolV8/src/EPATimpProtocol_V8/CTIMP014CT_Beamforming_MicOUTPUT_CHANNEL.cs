@@ -100,7 +100,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP014CT_Beamforming_MicOUTPUT_CHANNEL.RmrLabel)
 				{
-					string temp = (string)value;
+					string temp = value;
 					// A null or over-255-character label is dropped and the old label kept; the
 					// notification still fires.
 					if (IsValidRmrLabel(temp))
@@ -122,7 +122,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP014CT_Beamforming_MicOUTPUT_CHANNEL.RmrType)
 				{
-					string temp = (string)value;
+					string temp = value;
 					if (IsValidRmrType(temp))
 					{
 						_TIMP014CT_Beamforming_MicOUTPUT_CHANNEL.RmrType = temp;
@@ -531,7 +531,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP014CT_Beamforming_MicREFGAIN.RmrLabel)
 				{
-					string temp = (string)value;
+					string temp = value;
 					if (IsValidRmrLabel(temp))
 					{
 						_TIMP014CT_Beamforming_MicREFGAIN.RmrLabel = temp;
@@ -551,7 +551,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP014CT_Beamforming_MicREFGAIN.RmrType)
 				{
-					string temp = (string)value;
+					string temp = value;
 					if (IsValidRmrType(temp))
 					{
 						_TIMP014CT_Beamforming_MicREFGAIN.RmrType = temp;

@@ -122,7 +122,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP014GPIO_Exp_Output.RmrLabel)
 				{
-					String new_value = (String)value;
+					String new_value = value;
 					// Now check the value against a validity test.
 					if (IsValidRmrLabel(new_value))
 					{
@@ -148,7 +148,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP014GPIO_Exp_Output.RmrType)
 				{
-					String new_value = (String)value;
+					String new_value = value;
 					// Now check the value against a validity test.
 					if (IsValidRmrType(new_value))
 					{

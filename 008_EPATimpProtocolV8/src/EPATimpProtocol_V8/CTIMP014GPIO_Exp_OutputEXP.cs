@@ -69,7 +69,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP014GPIO_Exp_OutputEXP.TIMP014GPIO_Exp_OutputEXP_EXP_SN)
 				{
-					String new_value = (String)value;
+					String new_value = value;
 					// Now check the value against a validity test.
 					if (IsValidTIMP014GPIO_Exp_OutputEXP_EXP_SN(new_value))
 					{
@@ -134,7 +134,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP014GPIO_Exp_OutputEXP.RmrLabel)
 				{
-					String new_value = (String)value;
+					String new_value = value;
 					// Now check the value against a validity test.
 					if (IsValidRmrLabel(new_value))
 					{
@@ -160,7 +160,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP014GPIO_Exp_OutputEXP.RmrType)
 				{
-					String new_value = (String)value;
+					String new_value = value;
 					// Now check the value against a validity test.
 					if (IsValidRmrType(new_value))
 					{

@@ -645,13 +645,13 @@ namespace EPATimpProtocol_V8
             // each ending in CRLF. ID, RmrLabel and RmrType are never written as parameter lines.
             // With the one-argument overload, a line reads
             // "<FILTER_2>,<ID>,<FILTER_2>,<n>,<value>".
-            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_TYPE_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_TYPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_FCY_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_FCY);
-            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_GAIN_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_SLOPE_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_SLOPE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_SFT_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_SFT);
-            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_BW_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_BW);
-            configString += String.Format("{0}{1},{2},{3}\r\n", (string)configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_TYPE_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_TYPE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_FCY_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_FCY);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_GAIN_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_GAIN);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_SLOPE_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_SLOPE);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_SFT_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_SFT);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_BW_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_BW);
+            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(UInt16)8, (UInt16)TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE_ParameterNumber, TIMP014MicrophoneFILTER_2_FILTER_2_ENABLE);
         }
         /// <summary>
         /// 

@@ -158,7 +158,7 @@ namespace EPATimpProtocol_V8
                 {
                     unchecked
                     {
-                        string valueCasted = ((string)(value));
+                        string valueCasted = value;
                         if (IsValidTIMP014MicrophoneFILTER_3_FILTER_3_FCY(valueCasted))
                         {
                             _TIMP014MicrophoneFILTER_3.TIMP014MicrophoneFILTER_3_FILTER_3_FCY = valueCasted;
@@ -184,7 +184,7 @@ namespace EPATimpProtocol_V8
                 {
                     unchecked
                     {
-                        string valueCasted = ((string)(value));
+                        string valueCasted = value;
                         // The length limit is 7. A longer string leaves the stored gain unchanged.
                         if (IsValidTIMP014MicrophoneFILTER_3_FILTER_3_GAIN(valueCasted))
                         {
@@ -211,7 +211,7 @@ namespace EPATimpProtocol_V8
                 {
                     unchecked
                     {
-                        string valueCasted = ((string)(value));
+                        string valueCasted = value;
                         if (IsValidTIMP014MicrophoneFILTER_3_FILTER_3_SLOPE(valueCasted))
                         {
                             _TIMP014MicrophoneFILTER_3.TIMP014MicrophoneFILTER_3_FILTER_3_SLOPE = valueCasted;
@@ -237,7 +237,7 @@ namespace EPATimpProtocol_V8
                 {
                     unchecked
                     {
-                        string valueCasted = ((string)(value));
+                        string valueCasted = value;
                         // The length limit is 3, the shortest of the string fields. A longer value
                         // is ignored and the old one kept.
                         if (IsValidTIMP014MicrophoneFILTER_3_FILTER_3_SFT(valueCasted))
@@ -265,7 +265,7 @@ namespace EPATimpProtocol_V8
                 {
                     unchecked
                     {
-                        string valueCasted = ((string)(value));
+                        string valueCasted = value;
                         if (IsValidTIMP014MicrophoneFILTER_3_FILTER_3_BW(valueCasted))
                         {
                             _TIMP014MicrophoneFILTER_3.TIMP014MicrophoneFILTER_3_FILTER_3_BW = valueCasted;
@@ -363,7 +363,7 @@ namespace EPATimpProtocol_V8
                 {
                     unchecked
                     {
-                        string valueCasted = ((string)(value));
+                        string valueCasted = value;
                         // Labels longer than 255 characters or null are ignored, and the previous
                         // label is kept.
                         if (IsValidRmrLabel(valueCasted))
@@ -391,7 +391,7 @@ namespace EPATimpProtocol_V8
                 {
                     unchecked
                     {
-                        string valueCasted = ((string)(value));
+                        string valueCasted = value;
                         if (IsValidRmrType(valueCasted))
                         {
                             _TIMP014MicrophoneFILTER_3.RmrType = valueCasted;

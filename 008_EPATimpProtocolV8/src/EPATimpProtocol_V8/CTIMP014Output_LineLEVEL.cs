@@ -595,11 +595,11 @@ namespace EPATimpProtocol_V8
             TIMP014Output_LineLEVEL_LEVEL_MICLINE = 0;
             TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN = 20.0m;
             TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN = -65.0m;
-            TIMP014Output_LineLEVEL_LEVEL_DIG_CPY = ((string)"");
-            TIMP014Output_LineLEVEL_LEVEL_LABEL = ((string)"");
+            TIMP014Output_LineLEVEL_LEVEL_DIG_CPY = "";
+            TIMP014Output_LineLEVEL_LEVEL_LABEL = "";
             ID = 0;
-            RmrLabel = ((string)"");
-            RmrType = ((string)"");
+            RmrLabel = "";
+            RmrType = "";
         }
 
         /// <summary>

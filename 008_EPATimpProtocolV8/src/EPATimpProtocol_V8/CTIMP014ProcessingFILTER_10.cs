@@ -499,15 +499,15 @@ namespace EPATimpProtocol_V8
 		public virtual void SetDefaultValues()
 		{
 			TIMP014ProcessingFILTER_10_FILTER_10_TYPE = (byte)0;
-			TIMP014ProcessingFILTER_10_FILTER_10_FCY = (string)"";
-			TIMP014ProcessingFILTER_10_FILTER_10_GAIN = (string)"";
-			TIMP014ProcessingFILTER_10_FILTER_10_SLOPE = (string)"";
-			TIMP014ProcessingFILTER_10_FILTER_10_SFT = (string)"";
-			TIMP014ProcessingFILTER_10_FILTER_10_BW = (string)"";
+			TIMP014ProcessingFILTER_10_FILTER_10_FCY = "";
+			TIMP014ProcessingFILTER_10_FILTER_10_GAIN = "";
+			TIMP014ProcessingFILTER_10_FILTER_10_SLOPE = "";
+			TIMP014ProcessingFILTER_10_FILTER_10_SFT = "";
+			TIMP014ProcessingFILTER_10_FILTER_10_BW = "";
 			TIMP014ProcessingFILTER_10_FILTER_10_ENABLE = (byte)0;
 			ID = (uint)0;
-			RmrLabel = (string)"";
-			RmrType = (string)"";
+			RmrLabel = "";
+			RmrType = "";
 		}
 
 		/// <summary>

@@ -307,8 +307,8 @@ namespace EPATimpProtocol_V8
         virtual public void SetDefaultValues()
         {
             ID = (UInt32) 0;
-            RmrLabel = (System.String) "";
-            RmrType = (System.String) "";
+            RmrLabel = "";
+            RmrType = "";
             TIMP017Beamforming_MicLEVEL.SetDefaultValues();
             // Each sub-block's ID is set to 1 after its own defaults are applied. Reversing the
             // two calls would let that sub-block's defaults overwrite the 1.

@@ -100,7 +100,7 @@ namespace EPATimpProtocol_V8
                     System.String RmrLabel = value;
                     // A label is stored only if it is non-null and at most 255 characters.
                     // Otherwise it is dropped silently and the previous label stays.
-                    if( IsValidRmrLabel((System.String)value)) _TIMP017Beamforming_MicEBUSS.RmrLabel = RmrLabel; 
+                    if( IsValidRmrLabel(value)) _TIMP017Beamforming_MicEBUSS.RmrLabel = RmrLabel; 
                 }
                 if( _SendNotification ) OnPropertyChanged("RmrLabel");
             }
@@ -119,7 +119,7 @@ namespace EPATimpProtocol_V8
                 {
                     System.String RmrType = value;
                     // A null or over-long type is ignored in the same way as the label.
-                    if( IsValidRmrType((System.String)value)) _TIMP017Beamforming_MicEBUSS.RmrType = RmrType; 
+                    if( IsValidRmrType(value)) _TIMP017Beamforming_MicEBUSS.RmrType = RmrType; 
                 }
                 if( _SendNotification ) OnPropertyChanged("RmrType");
             }

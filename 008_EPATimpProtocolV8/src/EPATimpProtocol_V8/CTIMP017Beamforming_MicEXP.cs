@@ -52,7 +52,7 @@ namespace EPATimpProtocol_V8
                     System.String TIMP017Beamforming_MicEXP_EXP_SN = value;
                     // A serial number is kept only when non-null and at most 32 characters. Longer
                     // values are ignored, not truncated.
-                    if( IsValidTIMP017Beamforming_MicEXP_EXP_SN((System.String)value)) _TIMP017Beamforming_MicEXP.TIMP017Beamforming_MicEXP_EXP_SN = TIMP017Beamforming_MicEXP_EXP_SN; 
+                    if( IsValidTIMP017Beamforming_MicEXP_EXP_SN(value)) _TIMP017Beamforming_MicEXP.TIMP017Beamforming_MicEXP_EXP_SN = TIMP017Beamforming_MicEXP_EXP_SN; 
                 }
                 if( _SendNotification ) OnPropertyChanged("TIMP017Beamforming_MicEXP_EXP_SN");
             }
@@ -112,7 +112,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP017Beamforming_MicEXP.RmrLabel)
                 {
                     System.String RmrLabel = value;
-                    if( IsValidRmrLabel((System.String)value)) _TIMP017Beamforming_MicEXP.RmrLabel = RmrLabel; 
+                    if( IsValidRmrLabel(value)) _TIMP017Beamforming_MicEXP.RmrLabel = RmrLabel; 
                 }
                 if( _SendNotification ) OnPropertyChanged("RmrLabel");
             }
@@ -130,7 +130,7 @@ namespace EPATimpProtocol_V8
                 if (value != _TIMP017Beamforming_MicEXP.RmrType)
                 {
                     System.String RmrType = value;
-                    if( IsValidRmrType((System.String)value)) _TIMP017Beamforming_MicEXP.RmrType = RmrType; 
+                    if( IsValidRmrType(value)) _TIMP017Beamforming_MicEXP.RmrType = RmrType; 
                 }
                 if( _SendNotification ) OnPropertyChanged("RmrType");
             }

@@ -317,7 +317,7 @@ namespace EPATimpProtocol_V8
 			TIMP017Beamforming_MicLEVEL_LEVEL_MUTE = (byte)0;
 			TIMP017Beamforming_MicLEVEL_LEVEL_MAX_GAIN = 20.0m;
 			TIMP017Beamforming_MicLEVEL_LEVEL_MIN_GAIN = -65.0m;
-			TIMP017Beamforming_MicLEVEL_LEVEL_LABEL = (string)"";
+			TIMP017Beamforming_MicLEVEL_LEVEL_LABEL = "";
 			ID = 0x00000000;
 			RmrLabel = "";
 			RmrType = "";

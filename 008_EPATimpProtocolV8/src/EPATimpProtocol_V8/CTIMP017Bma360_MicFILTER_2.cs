@@ -427,15 +427,15 @@ namespace EPATimpProtocol_V8
         public virtual void SetDefaultValues()
         {
             TIMP017Bma360_MicFILTER_2_FILTER_2_TYPE = (Byte)(0);
-            TIMP017Bma360_MicFILTER_2_FILTER_2_FCY = (string)("");
-            TIMP017Bma360_MicFILTER_2_FILTER_2_GAIN = (string)("");
-            TIMP017Bma360_MicFILTER_2_FILTER_2_SLOPE = (string)("");
-            TIMP017Bma360_MicFILTER_2_FILTER_2_SFT = (string)("");
-            TIMP017Bma360_MicFILTER_2_FILTER_2_BW = (string)("");
+            TIMP017Bma360_MicFILTER_2_FILTER_2_FCY = "";
+            TIMP017Bma360_MicFILTER_2_FILTER_2_GAIN = "";
+            TIMP017Bma360_MicFILTER_2_FILTER_2_SLOPE = "";
+            TIMP017Bma360_MicFILTER_2_FILTER_2_SFT = "";
+            TIMP017Bma360_MicFILTER_2_FILTER_2_BW = "";
             TIMP017Bma360_MicFILTER_2_FILTER_2_ENABLE = (Byte)(0);
             ID = (UInt32)(0);
-            RmrLabel = (string)("");
-            RmrType = (string)("");
+            RmrLabel = "";
+            RmrType = "";
         }
         public void SetValues(CTIMP017Bma360_MicFILTER_2 timp017bma360_micfilter_2)
         {

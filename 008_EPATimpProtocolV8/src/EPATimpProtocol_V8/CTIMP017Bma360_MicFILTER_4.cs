@@ -551,25 +551,25 @@ namespace EPATimpProtocol_V8
                     switch (parameterNumber)
                     {
                         case 1:
-                            macrostring = string.Format("{0},{1}", (string)prefix, TIMP017Bma360_MicFILTER_4_FILTER_4_TYPE);	
+                            macrostring = string.Format("{0},{1}", prefix, TIMP017Bma360_MicFILTER_4_FILTER_4_TYPE);	
                             break;
                         case 2:
-                            macrostring = string.Format("{0},{1}", (string)prefix, TIMP017Bma360_MicFILTER_4_FILTER_4_FCY);	
+                            macrostring = string.Format("{0},{1}", prefix, TIMP017Bma360_MicFILTER_4_FILTER_4_FCY);	
                             break;
                         case 3:
-                            macrostring = string.Format("{0},{1}", (string)prefix, TIMP017Bma360_MicFILTER_4_FILTER_4_GAIN);	
+                            macrostring = string.Format("{0},{1}", prefix, TIMP017Bma360_MicFILTER_4_FILTER_4_GAIN);	
                             break;
                         case 4:
-                            macrostring = string.Format("{0},{1}", (string)prefix, TIMP017Bma360_MicFILTER_4_FILTER_4_SLOPE);	
+                            macrostring = string.Format("{0},{1}", prefix, TIMP017Bma360_MicFILTER_4_FILTER_4_SLOPE);	
                             break;
                         case 5:
-                            macrostring = string.Format("{0},{1}", (string)prefix, TIMP017Bma360_MicFILTER_4_FILTER_4_SFT);	
+                            macrostring = string.Format("{0},{1}", prefix, TIMP017Bma360_MicFILTER_4_FILTER_4_SFT);	
                             break;
                         case 6:
-                            macrostring = string.Format("{0},{1}", (string)prefix, TIMP017Bma360_MicFILTER_4_FILTER_4_BW);	
+                            macrostring = string.Format("{0},{1}", prefix, TIMP017Bma360_MicFILTER_4_FILTER_4_BW);	
                             break;
                         case 7:
-                            macrostring = string.Format("{0},{1}", (string)prefix, TIMP017Bma360_MicFILTER_4_FILTER_4_ENABLE);	
+                            macrostring = string.Format("{0},{1}", prefix, TIMP017Bma360_MicFILTER_4_FILTER_4_ENABLE);	
                             break;
                         default:
                             break;

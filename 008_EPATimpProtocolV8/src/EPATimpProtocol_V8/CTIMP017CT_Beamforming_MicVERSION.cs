@@ -33,7 +33,7 @@ namespace EPATimpProtocol_V8
 				// cannot take the event as proof that the stored value changed.
 				if (value != _TIMP017CT_Beamforming_MicVERSION.TIMP017CT_Beamforming_MicVERSION_VERSION_MDO)
 				{
-					string newValue = value as string;
+					string newValue = value;
 					// A null or longer-than-128 value is dropped silently and the previous value
 					// is kept.
 					if (IsValidTIMP017CT_Beamforming_MicVERSION_VERSION_MDO(newValue))
@@ -56,7 +56,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP017CT_Beamforming_MicVERSION.TIMP017CT_Beamforming_MicVERSION_VERSION_APP)
 				{
-					string newValue = value as string;
+					string newValue = value;
 					if (IsValidTIMP017CT_Beamforming_MicVERSION_VERSION_APP(newValue))
 					{
 						_TIMP017CT_Beamforming_MicVERSION.TIMP017CT_Beamforming_MicVERSION_VERSION_APP = newValue;
@@ -77,7 +77,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP017CT_Beamforming_MicVERSION.TIMP017CT_Beamforming_MicVERSION_VERSION_FPGA)
 				{
-					string newValue = value as string;
+					string newValue = value;
 					if (IsValidTIMP017CT_Beamforming_MicVERSION_VERSION_FPGA(newValue))
 					{
 						_TIMP017CT_Beamforming_MicVERSION.TIMP017CT_Beamforming_MicVERSION_VERSION_FPGA = newValue;
@@ -123,7 +123,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP017CT_Beamforming_MicVERSION.RmrLabel)
 				{
-					string newValue = value as string;
+					string newValue = value;
 					if (IsValidRmrLabel(newValue))
 					{
 						_TIMP017CT_Beamforming_MicVERSION.RmrLabel = newValue;
@@ -144,7 +144,7 @@ namespace EPATimpProtocol_V8
 			{
 				if (value != _TIMP017CT_Beamforming_MicVERSION.RmrType)
 				{
-					string newValue = value as string;
+					string newValue = value;
 					if (IsValidRmrType(newValue))
 					{
 						_TIMP017CT_Beamforming_MicVERSION.RmrType = newValue;

@@ -234,7 +234,7 @@ namespace EPATimpProtocol_V8
 			{
 				if( value != _TIMP017Output_LineLIMITER.RmrLabel )
 				{
-					string __value = (string)value;
+					string __value = value;
 					// A null label, or one longer than 255 characters, is rejected and the
 					// previous label stays.
 					if( IsValidRmrLabel( __value ) )
@@ -263,7 +263,7 @@ namespace EPATimpProtocol_V8
 			{
 				if( value != _TIMP017Output_LineLIMITER.RmrType )
 				{
-					string __value = (string)value;
+					string __value = value;
 					// A null type, or one longer than 255 characters, is rejected and the previous
 					// type stays.
 					if( IsValidRmrType( __value ) )

@@ -160,7 +160,7 @@ namespace EPATimpProtocol_V8
 			{
 				if( value != _TIMP017PLinkReference.RmrLabel )
 				{
-					string __value = (string)value;
+					string __value = value;
 					// A null label, or one longer than 255 characters, is rejected and the old
 					// label stays.
 					if( IsValidRmrLabel( __value ) )
@@ -189,7 +189,7 @@ namespace EPATimpProtocol_V8
 			{
 				if( value != _TIMP017PLinkReference.RmrType )
 				{
-					string __value = (string)value;
+					string __value = value;
 					// A null type, or one longer than 255 characters, is rejected and the old type
 					// stays.
 					if( IsValidRmrType( __value ) )

@@ -162,7 +162,7 @@ namespace EPATimpProtocol_V8
 			{
 				if( value != _TIMP017PLink_In.RmrLabel )
 				{
-					string __value = (string)value;
+					string __value = value;
 					// A null label, or one longer than 255 characters, is rejected and the old
 					// label stays.
 					if( IsValidRmrLabel( __value ) )
@@ -191,7 +191,7 @@ namespace EPATimpProtocol_V8
 			{
 				if( value != _TIMP017PLink_In.RmrType )
 				{
-					string __value = (string)value;
+					string __value = value;
 					// A null type, or one longer than 255 characters, is rejected and the old type
 					// stays.
 					if( IsValidRmrType( __value ) )

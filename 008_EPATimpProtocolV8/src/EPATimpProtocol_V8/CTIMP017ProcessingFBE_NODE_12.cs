@@ -269,9 +269,9 @@ _TIMP017ProcessingFBE_NODE_12.RmrType = string.Empty;
 
       ID = 0;
 
-      RmrLabel = ((string)"");
+      RmrLabel = "";
 
-      RmrType = ((string)"");
+      RmrType = "";
 
     }
     

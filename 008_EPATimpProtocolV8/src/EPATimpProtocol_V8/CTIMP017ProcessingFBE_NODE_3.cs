@@ -218,8 +218,8 @@ namespace EPATimpProtocol_V8
             this.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_Q = (byte)timp017processingfbe_node_3.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_Q;
             this.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH = (Int16)timp017processingfbe_node_3.TIMP017ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH;
             this.ID = (UInt32)timp017processingfbe_node_3.ID;
-            this.RmrLabel = (string)timp017processingfbe_node_3.RmrLabel;
-            this.RmrType = (string)timp017processingfbe_node_3.RmrType;
+            this.RmrLabel = timp017processingfbe_node_3.RmrLabel;
+            this.RmrType = timp017processingfbe_node_3.RmrType;
         }
         public override bool Equals(object other)
         {

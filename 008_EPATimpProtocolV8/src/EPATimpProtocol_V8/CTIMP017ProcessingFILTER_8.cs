@@ -529,32 +529,32 @@ namespace EPATimpProtocol_V8
         {
             macrostring = String.Empty;
             
-            string parameterstring = string.Format("{0},{1},{2},", (String)prefix, (uint)subBlockNumber, (uint)parameterNumber);
+            string parameterstring = string.Format("{0},{1},{2},", prefix, (uint)subBlockNumber, (uint)parameterNumber);
             
             if(subBlockNumber== 11u)
             {
                 switch (parameterNumber)
                 {
 					case 1:
-					macrostring = string.Format("{0},{1}", (String)prefix, TIMP017ProcessingFILTER_8_FILTER_8_TYPE);
+					macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_8_FILTER_8_TYPE);
 					break;
 					case 2:
-					macrostring = string.Format("{0},{1}", (String)prefix, TIMP017ProcessingFILTER_8_FILTER_8_FCY);
+					macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_8_FILTER_8_FCY);
 					break;
 					case 3:
-					macrostring = string.Format("{0},{1}", (String)prefix, TIMP017ProcessingFILTER_8_FILTER_8_GAIN);
+					macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_8_FILTER_8_GAIN);
 					break;
 					case 4:
-					macrostring = string.Format("{0},{1}", (String)prefix, TIMP017ProcessingFILTER_8_FILTER_8_SLOPE);
+					macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_8_FILTER_8_SLOPE);
 					break;
 					case 5:
-					macrostring = string.Format("{0},{1}", (String)prefix, TIMP017ProcessingFILTER_8_FILTER_8_SFT);
+					macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_8_FILTER_8_SFT);
 					break;
 					case 6:
-					macrostring = string.Format("{0},{1}", (String)prefix, TIMP017ProcessingFILTER_8_FILTER_8_BW);
+					macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_8_FILTER_8_BW);
 					break;
 					case 7:
-					macrostring = string.Format("{0},{1}", (String)prefix, TIMP017ProcessingFILTER_8_FILTER_8_ENABLE);
+					macrostring = string.Format("{0},{1}", prefix, TIMP017ProcessingFILTER_8_FILTER_8_ENABLE);
 					break;
                 }
             }    

@@ -198,8 +198,8 @@ namespace EPATimpProtocol_V8
         public void SetValues(CTIMP017USB_Tx timp017usb_tx)
         {
             ID = (UInt32)timp017usb_tx.ID;
-            RmrLabel = (String)timp017usb_tx.RmrLabel;
-            RmrType = (String)timp017usb_tx.RmrType;
+            RmrLabel = timp017usb_tx.RmrLabel;
+            RmrType = timp017usb_tx.RmrType;
             TIMP017USB_TxLEVEL = new CTIMP017USB_TxLEVEL(timp017usb_tx.TIMP017USB_TxLEVEL);
         }
 

@@ -601,7 +601,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return _Device as CDevice;
+                return _Device;
             }
             set
             {
@@ -617,7 +617,7 @@ namespace EPATimpProtocol_V8
         {
             get
             {
-                return _BoxDev as CBoxDev;
+                return _BoxDev;
             }
             set
             {

@@ -267,7 +267,7 @@ _TIMP018D20MicrophoneLEVEL.RmrType = String.Empty;
 					
                     if (IsValidTIMP018D20MicrophoneLEVEL_LEVEL_LABEL(timp018d20microphonelevel_level_label))
                     {
-                        _TIMP018D20MicrophoneLEVEL.TIMP018D20MicrophoneLEVEL_LEVEL_LABEL = (string)timp018d20microphonelevel_level_label;
+                        _TIMP018D20MicrophoneLEVEL.TIMP018D20MicrophoneLEVEL_LEVEL_LABEL = timp018d20microphonelevel_level_label;
                     }
                 }
 

@@ -139,12 +139,12 @@ using PelreTix;
         /// A null value fails IsValidRmrLabel and leaves the stored label unchanged, as does text
         /// longer than 255 characters. The notification is still raised.
         /// </summary>
-        public System.String RmrLabel { get { return _TIMP018D20MicrophoneTRANSMITTER.RmrLabel; } set { if (value != _TIMP018D20MicrophoneTRANSMITTER.RmrLabel) { System.String _RmrLabel = (System.String)value; if (IsValidRmrLabel(_RmrLabel)) { _TIMP018D20MicrophoneTRANSMITTER.RmrLabel = _RmrLabel; } } if (_SendNotification) OnPropertyChanged("RmrLabel"); } }
+        public System.String RmrLabel { get { return _TIMP018D20MicrophoneTRANSMITTER.RmrLabel; } set { if (value != _TIMP018D20MicrophoneTRANSMITTER.RmrLabel) { System.String _RmrLabel = value; if (IsValidRmrLabel(_RmrLabel)) { _TIMP018D20MicrophoneTRANSMITTER.RmrLabel = _RmrLabel; } } if (_SendNotification) OnPropertyChanged("RmrLabel"); } }
         /// <summary>
         /// A null value fails IsValidRmrType and leaves the stored type unchanged, as does text
         /// longer than 255 characters. The notification is still raised.
         /// </summary>
-        public System.String RmrType { get { return _TIMP018D20MicrophoneTRANSMITTER.RmrType; } set { if (value != _TIMP018D20MicrophoneTRANSMITTER.RmrType) { System.String _RmrType = (System.String)value; if (IsValidRmrType(_RmrType)) { _TIMP018D20MicrophoneTRANSMITTER.RmrType = _RmrType; } } if (_SendNotification) OnPropertyChanged("RmrType"); } }
+        public System.String RmrType { get { return _TIMP018D20MicrophoneTRANSMITTER.RmrType; } set { if (value != _TIMP018D20MicrophoneTRANSMITTER.RmrType) { System.String _RmrType = value; if (IsValidRmrType(_RmrType)) { _TIMP018D20MicrophoneTRANSMITTER.RmrType = _RmrType; } } if (_SendNotification) OnPropertyChanged("RmrType"); } }
 
         /// <summary>
         /// The ParameterNumber values 1 to 12 give the order of the config lines and the macro

@@ -1096,11 +1096,11 @@ namespace EPATimpProtocol_V8
             // Trailing or leading NUL padding is trimmed. A payload too short for any slice makes
             // Substring throw ArgumentOutOfRangeException, leaving the earlier fields already
             // assigned.
-            TIMP018Output_LineFILTER_3_FILTER_3_FCY = ((string)(payload.Substring(index, 10))).Trim((char)0); index += 10;
-            TIMP018Output_LineFILTER_3_FILTER_3_GAIN = ((string)(payload.Substring(index, 7))).Trim((char)0); index += 7;
-            TIMP018Output_LineFILTER_3_FILTER_3_SLOPE = ((string)(payload.Substring(index, 7))).Trim((char)0); index += 7;
-            TIMP018Output_LineFILTER_3_FILTER_3_SFT = ((string)(payload.Substring(index, 3))).Trim((char)0); index += 3;
-            TIMP018Output_LineFILTER_3_FILTER_3_BW = ((string)(payload.Substring(index, 7))).Trim((char)0); index += 7;
+            TIMP018Output_LineFILTER_3_FILTER_3_FCY = ((payload.Substring(index, 10))).Trim((char)0); index += 10;
+            TIMP018Output_LineFILTER_3_FILTER_3_GAIN = ((payload.Substring(index, 7))).Trim((char)0); index += 7;
+            TIMP018Output_LineFILTER_3_FILTER_3_SLOPE = ((payload.Substring(index, 7))).Trim((char)0); index += 7;
+            TIMP018Output_LineFILTER_3_FILTER_3_SFT = ((payload.Substring(index, 3))).Trim((char)0); index += 3;
+            TIMP018Output_LineFILTER_3_FILTER_3_BW = ((payload.Substring(index, 7))).Trim((char)0); index += 7;
             // ENABLE is read last from the offset left after the five string slots.
             TIMP018Output_LineFILTER_3_FILTER_3_ENABLE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref index, TIMP018Output_LineFILTER_3_FILTER_3_ENABLE_MaxParameterSize));
         }

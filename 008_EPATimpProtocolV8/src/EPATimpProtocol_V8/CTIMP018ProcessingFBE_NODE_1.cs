@@ -392,7 +392,7 @@ namespace EPATimpProtocol_V8
 
             // Unlike the config string, this replaces configString instead of appending to it, and
             // has no trailing comma or line break.
-            configString = (string)(string.Format("{0},{1}", 21, this.ID));
+            configString = (string.Format("{0},{1}", 21, this.ID));
         }
 
         #endregion

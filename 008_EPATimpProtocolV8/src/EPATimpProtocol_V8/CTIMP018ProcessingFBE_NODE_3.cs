@@ -288,8 +288,8 @@ namespace EPATimpProtocol_V8
 			TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_Q = (byte)10;
 			TIMP018ProcessingFBE_NODE_3_FBE_NODE_3_DEPTH = (short)-3;
 			ID = (uint)0;
-			RmrLabel = (string)"";
-			RmrType = (string)"";
+			RmrLabel = "";
+			RmrType = "";
 		}
 
 		/// <summary>

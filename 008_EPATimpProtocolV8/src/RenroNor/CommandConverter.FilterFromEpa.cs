@@ -496,7 +496,7 @@ namespace RenroNor
 				foreach (var cfg in sr.Configurations)
 				{
 					if (!sr.IsActive || !cfg.IsActive) continue;
-					var grpFound = (CGroup)cfg.Groups.FirstOrDefault(x => x.Name == name);
+					var grpFound = cfg.Groups.FirstOrDefault(x => x.Name == name);
 					if (grpFound != null)
 					{
 						return grpFound.RoomLocationID;

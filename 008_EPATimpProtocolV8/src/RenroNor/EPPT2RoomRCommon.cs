@@ -1386,7 +1386,7 @@ namespace RenroNor
             loc = con.GetObject(locid) as COutput;
             if(loc != null)
             {
-                loc.AudioDestinationLocationID = CopyName as CLocationID;
+                loc.AudioDestinationLocationID = CopyName;
             }
         }
         /// <summary>
@@ -1413,14 +1413,14 @@ namespace RenroNor
             loc = con.GetObject(locid) as CMicrophone;
             if (loc != null)
             {
-                loc.AudioSourceLocationID = CopyName as CLocationID;
+                loc.AudioSourceLocationID = CopyName;
             }
             else
             {
                 CStandardMicrophone loc2 = con.GetObject(locid) as CStandardMicrophone;
                 if(loc2 != null)
                 {
-                    loc2.AudioSourceLocationID = CopyName as CLocationID;
+                    loc2.AudioSourceLocationID = CopyName;
                 }
             }
         }

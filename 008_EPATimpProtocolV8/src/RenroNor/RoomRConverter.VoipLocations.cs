@@ -69,7 +69,7 @@ namespace RenroNor
         private CLocationID GetVoipDeviceLocationID(Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint> key, CBaseDeviceProps dev, uint devIndex)
         {
             CLocationID locid = null;
-            var huddleDevice = dev as CBaseDeviceProps;
+            var huddleDevice = dev;
 
             if (key.Item1.Item3 != EDataType.eData_Type_NA)
             {
@@ -110,7 +110,7 @@ namespace RenroNor
         private CLocationID GetVoipVlanLocationID(Tuple<Tuple<EDataType, EDataType, EDataType, EDataType, EDataType>, uint, uint> key, CBaseDeviceProps dev, uint devIndex)
         {
             CLocationID locid = null;
-            var huddleDevice = dev as CBaseDeviceProps;
+            var huddleDevice = dev;
 
             if (key.Item1.Item4 != EDataType.eData_Type_NA)
             {
