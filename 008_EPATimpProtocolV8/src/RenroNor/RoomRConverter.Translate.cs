@@ -227,17 +227,17 @@ namespace RenroNor
       bool flag = true;
       if (this.VTable == null)
         return false;
-      string[] strArray1 = header.Split(new char[1]
+      string[] headers = header.Split(new char[1]
       {
         ','
       }, StringSplitOptions.None);
-      string[] strArray2 = row.Split(new char[1]{ ',' }, StringSplitOptions.None);
+      string[] cells = row.Split(new char[1]{ ',' }, StringSplitOptions.None);
       DmsProtocol_V1.CVTableDevice vtableDevice = this.VTable.VTableDevice.Where<DmsProtocol_V1.CVTableDevice>((Func<DmsProtocol_V1.CVTableDevice, bool>) (x => x.Name == devName)).FirstOrDefault<DmsProtocol_V1.CVTableDevice>();
       DmsProtocol_V1.CEthernetValues ethernetValues = (DmsProtocol_V1.CEthernetValues) null;
       // The first cell names the interface, and each interface has a fixed slot: ETHERNET 0, USB
       // 1, VOIP 2, VLAN 3. Any other name leaves ethernetValues null, so the row is ignored and
       // still counts as success.
-      switch (strArray2[0])
+      switch (cells[0])
       {
         case "ETHERNET":
           ethernetValues = vtableDevice.EthernetValues[0];
@@ -254,35 +254,35 @@ namespace RenroNor
       }
       if (ethernetValues != null)
       {
-        for (int index = 1; index < strArray2.Length; ++index)
+        for (int index = 1; index < cells.Length; ++index)
         {
           // An empty cell leaves the value already held in that field as it is.
-          if (strArray2[index].Length != 0)
+          if (cells[index].Length != 0)
           {
-            switch (strArray1[index])
+            switch (headers[index])
             {
               case "LINK_STATUS":
                 // Convert.ToUInt16 throws on text that is not a number; GetNetworkInfoData catches
                 // the exception and reports false.
-                ethernetValues.LinkStatus = Convert.ToUInt16(strArray2[index]);
+                ethernetValues.LinkStatus = Convert.ToUInt16(cells[index]);
                 break;
               case "MAC":
-                ethernetValues.MacAddress = strArray2[index];
+                ethernetValues.MacAddress = cells[index];
                 break;
               case "IP":
-                ethernetValues.IPAddress = strArray2[index];
+                ethernetValues.IPAddress = cells[index];
                 break;
               case "SUBNET_MASK":
-                ethernetValues.SubnetMask = strArray2[index];
+                ethernetValues.SubnetMask = cells[index];
                 break;
               case "GATEWAY_IP":
-                ethernetValues.Gateway = strArray2[index];
+                ethernetValues.Gateway = cells[index];
                 break;
               case "DNS_IP":
-                ethernetValues.DNSAddress1 = strArray2[index];
+                ethernetValues.DNSAddress1 = cells[index];
                 break;
               case "ALT_DNS_IP":
-                ethernetValues.DNSAddress2 = strArray2[index];
+                ethernetValues.DNSAddress2 = cells[index];
                 break;
             }
           }
@@ -294,20 +294,20 @@ namespace RenroNor
     private bool GetPlinkEntries(string devName, string plinkLiveValues)
     {
       bool plinkEntries = true;
-      string[] strArray1 = plinkLiveValues.Split(new char[2]
+      string[] lines = plinkLiveValues.Split(new char[2]
       {
         '\n',
         '\r'
       }, StringSplitOptions.RemoveEmptyEntries);
       List<DmsProtocol_V1.CVTablePlink> source = new List<DmsProtocol_V1.CVTablePlink>();
-      string[] strArray2 = this.CombineTables(((IEnumerable<string>) strArray1).ToList<string>());
+      string[] rows = this.CombineTables(((IEnumerable<string>) lines).ToList<string>());
       // The loop stops at the first row that fails to convert. A row that fails is not added.
-      for (int index = 2; index < strArray2.Length && plinkEntries; ++index)
+      for (int index = 2; index < rows.Length && plinkEntries; ++index)
       {
-        if (strArray2[index].Contains("END"))
+        if (rows[index].Contains("END"))
           break;
         DmsProtocol_V1.CVTablePlink device = new DmsProtocol_V1.CVTablePlink();
-        plinkEntries = this.ConvertPlinkLine(strArray2[1], strArray2[index], ref device);
+        plinkEntries = this.ConvertPlinkLine(rows[1], rows[index], ref device);
         // Entries whose serial number contains FFFFFFFF are parsed but not added to the
         // linked-unit list.
         if (plinkEntries && !device.SerialNumber.Contains("FFFFFFFF"))
@@ -333,43 +333,43 @@ namespace RenroNor
     /// </summary>
     private string[] CombineTables(List<string> rows)
     {
-      int index1 = rows.IndexOf(rows.FirstOrDefault<string>((Func<string, bool>) (x => x.Contains("END"))));
+      int firstEnd = rows.IndexOf(rows.FirstOrDefault<string>((Func<string, bool>) (x => x.Contains("END"))));
       List<string> stringList = new List<string>();
-      for (int index2 = 0; index2 < index1; ++index2)
-        stringList.Add(rows[index2]);
+      for (int index = 0; index < firstEnd; ++index)
+        stringList.Add(rows[index]);
       // The search for the second START begins at the first END, so a START before it is never
       // used. Skipping 2 steps over that START row and its repeated header.
-      for (int index3 = rows.IndexOf(rows.FirstOrDefault<string>((Func<string, bool>) (x => x.Contains("START"))), index1) + 2; index3 < rows.Count; ++index3)
-        stringList.Add(rows[index3]);
+      for (int index = rows.IndexOf(rows.FirstOrDefault<string>((Func<string, bool>) (x => x.Contains("START"))), firstEnd) + 2; index < rows.Count; ++index)
+        stringList.Add(rows[index]);
       return stringList.ToArray();
     }
 
     private bool ConvertPlinkLine(string header, string row, ref DmsProtocol_V1.CVTablePlink device)
     {
       bool flag = true;
-      string[] strArray1 = row.Split(new char[1]{ ',' });
-      string[] strArray2 = header.Split(new char[1]{ ',' });
-      for (int index = 0; index < strArray2.Length; ++index)
+      string[] cells = row.Split(new char[1]{ ',' });
+      string[] headers = header.Split(new char[1]{ ',' });
+      for (int index = 0; index < headers.Length; ++index)
       {
-        string str1 = strArray2[index];
-        switch (str1)
+        string column = headers[index];
+        switch (column)
         {
           case "BoxName":
-            device.Name = strArray1[index];
+            device.Name = cells[index];
             break;
           case "EPN":
-            uint result2;
-            if (uint.TryParse(strArray1[index], out result2))
+            uint epn;
+            if (uint.TryParse(cells[index], out epn))
             {
-              device.ObjectIndex = result2;
+              device.ObjectIndex = epn;
               break;
             }
             break;
           case "EPT":
-            ushort result3;
-            if (ushort.TryParse(strArray1[index], out result3))
+            ushort ept;
+            if (ushort.TryParse(cells[index], out ept))
             {
-              device.Type = this.E2RCommon.GetDataTypeFromEPT(result3);
+              device.Type = this.E2RCommon.GetDataTypeFromEPT(ept);
               break;
             }
             break;
@@ -378,28 +378,28 @@ namespace RenroNor
           case "IChan":
             break;
           case "MdoVersion":
-            device.Version = strArray1[index];
+            device.Version = cells[index];
             break;
           case "OChan":
             break;
           // PlinkOrder is the only column where a value that does not parse makes the line fail.
           // Other columns that do not parse keep their earlier value.
           case "PlinkOrder":
-            byte result4;
-            if (byte.TryParse(strArray1[index], out result4))
+            byte plinkOrder;
+            if (byte.TryParse(cells[index], out plinkOrder))
             {
-              device.PLinkOrder = result4;
+              device.PLinkOrder = plinkOrder;
               break;
             }
             flag = false;
             break;
           case "SerialNo":
-            device.SerialNumber = strArray1[index];
+            device.SerialNumber = cells[index];
             break;
           case "Type":
             break;
           default:
-            this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "header " + str1 + " not implemented", false);
+            this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "header " + column + " not implemented", false);
             break;
         }
       }
@@ -421,9 +421,9 @@ namespace RenroNor
       List<string> stringList = new List<string>();
       if (all.Count > 0)
       {
-        int index1 = all.IndexOf(all.FirstOrDefault<string>((Func<string, bool>) (x => x.Contains("START"))));
+        int startIndex = all.IndexOf(all.FirstOrDefault<string>((Func<string, bool>) (x => x.Contains("START"))));
         int endIndex = all.IndexOf(all.FirstOrDefault<string>((Func<string, bool>) (x => x.Contains("END")))) + 1;
-        stringList = all.GetRange(index1, endIndex - index1);
+        stringList = all.GetRange(startIndex, endIndex - startIndex);
       }
       return stringList.ToArray();
     }
@@ -466,35 +466,35 @@ namespace RenroNor
     private bool ConvertVBoxLine(string header, string row, ref DmsProtocol_V1.CVTableDevice device)
     {
       bool flag = true;
-      string[] strArray1 = row.Split(new char[1]{ ',' });
-      string[] strArray2 = header.Split(new char[1]{ ',' });
-      for (int index = 0; index < strArray2.Length; ++index)
+      string[] cells = row.Split(new char[1]{ ',' });
+      string[] headers = header.Split(new char[1]{ ',' });
+      for (int index = 0; index < headers.Length; ++index)
       {
-        string str1 = strArray2[index];
-        byte result1;
-        switch (str1)
+        string column = headers[index];
+        byte gLinkOrder;
+        switch (column)
         {
           // The plain and "BOX "-prefixed header names are accepted as the same column.
           case "BOX DID":
           case "DID":
-            uint num1 = Convert.ToUInt32(strArray1[index]);
+            uint objectID = Convert.ToUInt32(cells[index]);
             // Ids of 1000 and above are stored with 1000 subtracted, so 1003 becomes 3 while 42
             // stays 42.
-            if (num1 >= 1000U)
-              num1 -= 1000U;
-            device.IDNode.ObjectID = num1;
+            if (objectID >= 1000U)
+              objectID -= 1000U;
+            device.IDNode.ObjectID = objectID;
             break;
           case "BOX LABEL":
           case "LABEL":
-            device.Name = strArray1[index];
+            device.Name = cells[index];
             break;
           case "BOX MODEL":
           case "MODEL":
-            string str3 = strArray1[index];
+            string boxModel = cells[index];
             // Several models share one type code; for example, TIMP-001, -005, -014 and -022 all
             // map to 60008. Each case uses continue, which moves on to the next header column, the
             // same as break would here.
-            switch (str3)
+            switch (boxModel)
             {
               case "TIMP-001":
                 device.IDNode.Type = 60008U;
@@ -574,32 +574,32 @@ namespace RenroNor
               // An unknown model is logged, the type is left unset, and the line still counts as
               // converted.
               default:
-                this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Box model " + str3 + " not implemented", false);
+                this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Box model " + boxModel + " not implemented", false);
                 continue;
             }
           case "BOX SERIAL No":
           case "SERIAL No":
-            device.SerialNumber = strArray1[index];
+            device.SerialNumber = cells[index];
             break;
           case "BOX VERSION":
-            device.Version = strArray1[index];
+            device.Version = cells[index];
             break;
           case "GLINK ORDER":
             // A value that does not parse as a byte is stored as 255.
-            device.GLinkOrder = byte.TryParse(strArray1[index], out result1) ? result1 : byte.MaxValue;
+            device.GLinkOrder = byte.TryParse(cells[index], out gLinkOrder) ? gLinkOrder : byte.MaxValue;
             break;
           case "PLINK LD MODE":
             // The row may have fewer cells than the header. In that case the mode is left
             // unchanged instead of reading past the end. The cell is read as a number, where 0 is
             // false and any other value is true.
-            if (strArray1.Length - 1 >= index)
+            if (cells.Length - 1 >= index)
             {
-              device.LongDistancePlink = Convert.ToBoolean(Convert.ToByte(strArray1[index]));
+              device.LongDistancePlink = Convert.ToBoolean(Convert.ToByte(cells[index]));
               break;
             }
             break;
           default:
-            this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Header " + str1 + " not implemented", false);
+            this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Error, "Header " + column + " not implemented", false);
             break;
         }
       }
@@ -623,17 +623,17 @@ namespace RenroNor
       List<Tuple<string, string>> stringStringPairs = new List<Tuple<string, string>>();
       this.GetTables(directoryToFileSet, stringStringPairs);
       this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, "Retrieved all the tables we need.", false);
-      Tuple<string, string> tuple1 = stringStringPairs.FirstOrDefault<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("STACK CONFIGURATION TABLE")));
-      if (tuple1 == null || string.IsNullOrEmpty(tuple1.Item1) || string.IsNullOrEmpty(tuple1.Item2))
+      Tuple<string, string> stackTable = stringStringPairs.FirstOrDefault<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("STACK CONFIGURATION TABLE")));
+      if (stackTable == null || string.IsNullOrEmpty(stackTable.Item1) || string.IsNullOrEmpty(stackTable.Item2))
         return false;
-      liveValues = this.GetStackCommands(tuple1);
+      liveValues = this.GetStackCommands(stackTable);
       this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated Stack values with result {0}.", liveValues), false);
       if (liveValues)
       {
-        foreach (Tuple<string, string> tuple2 in stringStringPairs.Where<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("BOX CONFIGURATION TABLE"))).ToList<Tuple<string, string>>())
+        foreach (Tuple<string, string> boxTable in stringStringPairs.Where<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("BOX CONFIGURATION TABLE"))).ToList<Tuple<string, string>>())
         {
-          liveValues = this.GetBoxCommands(tuple2);
-          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated box from {0} with result {1}.", tuple2.Item1, liveValues), false);
+          liveValues = this.GetBoxCommands(boxTable);
+          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated box from {0} with result {1}.", boxTable.Item1, liveValues), false);
           if (!liveValues)
             break;
         }
@@ -641,25 +641,25 @@ namespace RenroNor
       this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated device values with result {0}.", liveValues), false);
       if (liveValues)
       {
-        Tuple<string, string> tuple3 = stringStringPairs.FirstOrDefault<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("VOIP SETTINGS CONFIGURATION TABLE")));
-        if (tuple3 != null && !string.IsNullOrEmpty(tuple3.Item1) && !string.IsNullOrEmpty(tuple3.Item2))
-          liveValues = this.GetVoipCommands(tuple3);
+        Tuple<string, string> voipTable = stringStringPairs.FirstOrDefault<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("VOIP SETTINGS CONFIGURATION TABLE")));
+        if (voipTable != null && !string.IsNullOrEmpty(voipTable.Item1) && !string.IsNullOrEmpty(voipTable.Item2))
+          liveValues = this.GetVoipCommands(voipTable);
         this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated VoIP values with result {0}.", liveValues), false);
       }
       if (liveValues)
       {
-        Tuple<string, string> tuple4 = stringStringPairs.FirstOrDefault<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("ROOM CONFIGURATION ACTIVE TABLE")));
-        if (tuple4 == null || string.IsNullOrEmpty(tuple4.Item1) || string.IsNullOrEmpty(tuple4.Item2))
+        Tuple<string, string> roomTable = stringStringPairs.FirstOrDefault<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("ROOM CONFIGURATION ACTIVE TABLE")));
+        if (roomTable == null || string.IsNullOrEmpty(roomTable.Item1) || string.IsNullOrEmpty(roomTable.Item2))
           return false;
-        liveValues = this.GetRoomCommands(tuple4);
+        liveValues = this.GetRoomCommands(roomTable);
       }
       this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated Room values with result {0}.", liveValues), false);
       if (liveValues)
       {
-        foreach (Tuple<string, string> tuple5 in stringStringPairs.Where<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("END POINT CONFIGURATION TABLE"))).ToList<Tuple<string, string>>())
+        foreach (Tuple<string, string> endPointTable in stringStringPairs.Where<Tuple<string, string>>((Func<Tuple<string, string>, bool>) (x => x.Item2.Contains("END POINT CONFIGURATION TABLE"))).ToList<Tuple<string, string>>())
         {
-          liveValues = this.GetEndPointCommands(tuple5);
-          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated channel values from {0} with result {1}.", tuple5.Item1, liveValues), false);
+          liveValues = this.GetEndPointCommands(endPointTable);
+          this.E2RCommon.LogAndThrow(C1Logger.ELogLevels.Debug, string.Format("Translated channel values from {0} with result {1}.", endPointTable.Item1, liveValues), false);
           if (!liveValues)
             break;
         }
@@ -726,36 +726,36 @@ namespace RenroNor
     private void GetTablesFromFile(string file, List<Tuple<string, string>> tables)
     {
       string table = string.Empty;
-      bool flag = false;
+      bool inTable = false;
       string fileName = this.GetDeviceNameFromFileName(Path.GetFileName(file));
-      int num = 0;
+      int linesAfterStart = 0;
       try
       {
         foreach (string readAllLine in File.ReadAllLines(file))
         {
-          if (!flag)
+          if (!inTable)
           {
             // Lines that contain "CSV TABLE" do not start a table, even if they also contain
             // "TABLE - START".
             if (readAllLine.Contains("TABLE - START") && !readAllLine.Contains("CSV TABLE"))
             {
               table = table + readAllLine + Environment.NewLine;
-              flag = true;
+              inTable = true;
             }
           }
           else
           {
             // Counts the lines after START, including END. Header, one row and END give 3, so a
             // table that has only its header (2) is dropped.
-            ++num;
+            ++linesAfterStart;
             table = table + readAllLine + Environment.NewLine;
             if (readAllLine.Contains("TABLE - END"))
             {
-              flag = false;
-              if (num > 2)
+              inTable = false;
+              if (linesAfterStart > 2)
                 tables.Add(new Tuple<string, string>(fileName, table));
               table = string.Empty;
-              num = 0;
+              linesAfterStart = 0;
             }
           }
         }
@@ -777,18 +777,18 @@ namespace RenroNor
     private bool GetStackCommands(Tuple<string, string> stacktable)
     {
       bool stackCommands = true;
-      string[] strArray = stacktable.Item2.Split(new char[2]
+      string[] lines = stacktable.Item2.Split(new char[2]
       {
         '\n',
         '\r'
       }, StringSplitOptions.RemoveEmptyEntries);
       // Starts at 2 to skip the START marker and the header. It stops at END or at the first line
       // that fails to convert.
-      for (int index = 2; index < strArray.Length; ++index)
+      for (int index = 2; index < lines.Length; ++index)
       {
-        if (strArray[index].Contains("END"))
+        if (lines[index].Contains("END"))
           break;
-        stackCommands = this.ConvertStackLine(strArray[index]);
+        stackCommands = this.ConvertStackLine(lines[index]);
         if (!stackCommands)
           break;
       }
