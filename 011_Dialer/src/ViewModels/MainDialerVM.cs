@@ -1119,7 +1119,7 @@ namespace Dialer.ViewModels
             bool bCanProcess = (_boxManager.AppState == EAppDialerState.Dialing || _boxManager.AppState == EAppDialerState.Incoming) ? true : false;
             if (bCanProcess)
             {
-                // b/c of issue 913 - Set the contactID = -1 to fix b/c we can not call from SIPURI view
+                // Set the contactID = -1 to fix b/c we can not call from SIPURI view
                 Call(sipURI, -1, -1);
             }
         }
@@ -1427,7 +1427,7 @@ namespace Dialer.ViewModels
                             _boxManager.Socket_SendMessage(string.Format("EP {0} LEVEL MUTE", _generalDialerSettings.ActiveConnection.MicroGroupName), true);
                         }
 
-                        // Set the room number - Issue 102
+                        // Set the room number
                         RoomNameContent = _generalDialerSettings.ActiveConnection.ConnectionName.ToUpper();
 
                         // VoIP enables DND and call forwarding and asks for registration and DND
@@ -1676,7 +1676,6 @@ namespace Dialer.ViewModels
 
                                 DialerVM.IsOnHook = true;
 
-                                //Issue #943
                                 if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.Telco)
                                 {
                                     DialerVM.IsBackspaceEnable = true;
@@ -1689,7 +1688,7 @@ namespace Dialer.ViewModels
                                 DialerVM.SetKeypadOrSIPActivate(true);
                                 DialerVM.IsOnHook = false;
 
-                                //Issue #943 - shall let user choose if he/she wants to clear out new input digits and replace it for new call (mimic main) -
+                                //shall let user choose if he/she wants to clear out new input digits and replace it for new call (mimic main) -
                                 if (_generalDialerSettings.ActiveConnection.PhoneType == EDialerPhoneType.Telco)
                                 {
                                     DialerVM.IsBackspaceEnable = false;
@@ -2050,7 +2049,7 @@ namespace Dialer.ViewModels
             int iPhoneSelectedIndex = 0;
 
             // Check this new call is come from Dialer
-            if (string.IsNullOrEmpty(strPhoneNumber) || !string.IsNullOrEmpty(_generalDialerSettings.OutboundPhone))//Issue 420
+            if (string.IsNullOrEmpty(strPhoneNumber) || !string.IsNullOrEmpty(_generalDialerSettings.OutboundPhone))
             {
                 // Taken from the dialer so we have this number
                 strPhoneNumber = _generalDialerSettings.OutboundPhone;
@@ -2183,7 +2182,7 @@ namespace Dialer.ViewModels
                         }
                     }
                     //--Do Update the active call item with the given contact info
-                    if (item != null && pContact != null)//Issue 420
+                    if (item != null && pContact != null)
                     {
                         item.CallName = pContact.Name;
                         item.CallPhone = pContact.LstPhoneEntries[iPhoneSelectedIndex].PhoneNumber;
@@ -2860,7 +2859,7 @@ namespace Dialer.ViewModels
 
                         //  Update the CF view
                         this.CallForwardingVM.UpdateEnable = true;
-                        this.CallForwardingVM.CFActivateEnable = true; // Issue 889
+                        this.CallForwardingVM.CFActivateEnable = true;
                         this.CallForwardingVM.ActivateForwardCalls = true;
 
                         _generalDialerSettings.CallForwrdNumbr = sCallforwardingNumber;
@@ -2884,7 +2883,7 @@ namespace Dialer.ViewModels
 
                         //  Update the CF view
                         this.CallForwardingVM.UpdateEnable = true;
-                        this.CallForwardingVM.CFActivateEnable = true; // Issue 889
+                        this.CallForwardingVM.CFActivateEnable = true;
                         this.CallForwardingVM.ActivateForwardCalls = true;
 
                         CallFwdSource = GeneralUtils.ConvertBitmap(Properties.Resources.Forward_enabled_64);
@@ -2907,7 +2906,7 @@ namespace Dialer.ViewModels
 
                         //  Update the CF view
                         this.CallForwardingVM.UpdateEnable = true;
-                        this.CallForwardingVM.CFActivateEnable = true; // Issue 889
+                        this.CallForwardingVM.CFActivateEnable = true;
                         this.CallForwardingVM.ActivateForwardCalls = true;
 
                         CallFwdSource = GeneralUtils.ConvertBitmap(Properties.Resources.Forward_enabled_64);
@@ -3077,7 +3076,7 @@ namespace Dialer.ViewModels
                                 item.CallName = this.PhoneBookVM.GetCallerDisplayNameFromCallParty(sRemoteCallParty);
                                 item.CallPhone = this.PhoneBookVM.GetCallerNumberFromCallParty(sRemoteCallParty);
                                 item.CallPhoneType = ""; // We can not identify the phone type in this case
-                                item.ContactId = -1;//Issue 420
+                                item.ContactId = -1;
                                 item.CompanyName = "";
                                 item.IsCallerIdentified = false;
                             }
