@@ -1653,7 +1653,7 @@ namespace Dialer.ViewModels
                                 break;
 
                             case EAppDialerState.Idle:
-                                // Indicate mode -- fixed Bug 31
+                                // Indicate mode
                                 if (IsOnCallForwardingSetting == false && IsOnCallForwardingSettingProcess == false)
                                 {
                                     SetPhoneToIdleMode();
@@ -1760,7 +1760,7 @@ namespace Dialer.ViewModels
                 // keep their current state.
                 if (_generalDialerSettings.ActiveConnection != null)
                 {
-                    // Mute Button -- fix Bug 55
+                    // Mute Button
                     if (_generalDialerSettings.ActiveConnection.UseMicroGroup)
                     {
                         IsMicEnable = string.IsNullOrEmpty(_generalDialerSettings.ActiveConnection.MicroGroupName) ? false : true;
@@ -2084,7 +2084,7 @@ namespace Dialer.ViewModels
                 }
             }
 
-            // #926 - Normal Search
+            // Normal Search
             if (_generalDialerSettings.OutboundContactId == -1 && _generalDialerSettings.OutboundContactParentId == -1)
             {
                 bFoundContact = this.PhoneBookVM.FindContactInPhoneBookByNumber(strPhoneNumber, out pContact, out iPhoneSelectedIndex);
@@ -2229,7 +2229,7 @@ namespace Dialer.ViewModels
         {
             try
             {
-                // Reset this flag -- fixed bug 26
+                // Reset this flag
                 _boxManager.CustomUserUIaction = ECustomUserUIactions.CALL_BUTTON_ACTION;
 
                 // Spaces and '+' are removed before the number is stored and sent. Example: "+1
@@ -2336,7 +2336,6 @@ namespace Dialer.ViewModels
                     // Filter out the outgoing calls
                     List<LogHistoryEntryModel> lstLogHistory = GetCallLogs().Where(x => x.CallHistoryType == ECallHistoryType.Outgoing).ToList();
 
-                    // Bug 431
                     var keyAndCount = lstLogHistory.Skip(Math.Max(0, lstLogHistory.Count() - 100)).GroupBy(x => x.CallerPhoneNumber)
                         .Select(g => new { Key = g.Key, Count = g.Count() }).ToList().ToDictionary(k => k.Key, v => v.Count);
                     // Numbers are ranked by call count; the order between equal counts follows
@@ -2430,7 +2429,7 @@ namespace Dialer.ViewModels
                         iFavorNum++;
                     }
 
-                    if (newList.Count > 0) // #915 - STR Bug
+                    if (newList.Count > 0)
                     {
                         this.FavoritesVM.LoadFavorContactsData(newList);
                     }
@@ -2528,7 +2527,6 @@ namespace Dialer.ViewModels
         /// </summary>
         private bool CanExecuteConnectionShortcut()
         {
-            // Fixed Bug 29
             if (IsOnCallForwardingSetting || IsOnCallForwardingSettingProcess || _boxManager.AppState == EAppDialerState.Incoming || _boxManager.AppState == EAppDialerState.ActiveCall)
             {
                 return false;
@@ -3267,7 +3265,7 @@ namespace Dialer.ViewModels
                 // Runs after both branches so the single Telco entry always mirrors the latest
                 // party state; the count check covers the case where an idle update created
                 // nothing.
-                if (ActiveCallVM.CurrentActiveCalls.Count > 0)  // Fixed bug 38
+                if (ActiveCallVM.CurrentActiveCalls.Count > 0)
                 {
                     ActiveCallVM.CurrentActiveCalls[0].LinePartyState = lnParty.LinePartyState;
                     ActiveCallVM.RefreshTelcoScreen();
