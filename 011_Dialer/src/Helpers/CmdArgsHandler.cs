@@ -25,14 +25,14 @@ namespace Dialer.Helpers
         /// </summary>
         public void InitializeConnectionObject(int connectionID)
         {
-            VolumeControlCommand obj1 = new VolumeControlCommand
+            VolumeControlCommand volumeDownCmd = new VolumeControlCommand
             {
                 CmdType = EVolumeCommandType.Down,
                 VolumeCommandPress = "",
                 VolumeCommandRelease = "",
                 VolumeSliderChangedNotification = ""
             };
-            VolumeControlCommand obj2 = new VolumeControlCommand
+            VolumeControlCommand volumeUpCmd = new VolumeControlCommand
             {
                 CmdType = EVolumeCommandType.Up,
                 VolumeCommandPress = "",
@@ -42,37 +42,37 @@ namespace Dialer.Helpers
             // The parser writes these entries by position, index 0 and index 1, so this list must
             // keep exactly this order and count.
             List<VolumeControlCommand> lstVolumeControlCmd = new List<VolumeControlCommand>();
-            lstVolumeControlCmd.Add(obj1);
-            lstVolumeControlCmd.Add(obj2);
-            CustomDialerCommand obj3 = new CustomDialerCommand
+            lstVolumeControlCmd.Add(volumeDownCmd);
+            lstVolumeControlCmd.Add(volumeUpCmd);
+            CustomDialerCommand customCmd1 = new CustomDialerCommand
             {
                 Id = 0,
                 CustomLabel = "",
                 CustomPressCommand = "",
                 CustomReleaseCommand = ""
             };
-            CustomDialerCommand obj4 = new CustomDialerCommand
+            CustomDialerCommand customCmd2 = new CustomDialerCommand
             {
                 Id = 1,
                 CustomLabel = "",
                 CustomPressCommand = "",
                 CustomReleaseCommand = ""
             };
-            CustomDialerCommand obj5 = new CustomDialerCommand
+            CustomDialerCommand customCmd3 = new CustomDialerCommand
             {
                 Id = 2,
                 CustomLabel = "",
                 CustomPressCommand = "",
                 CustomReleaseCommand = ""
             };
-            CustomDialerCommand obj6 = new CustomDialerCommand
+            CustomDialerCommand customCmd4 = new CustomDialerCommand
             {
                 Id = 3,
                 CustomLabel = "",
                 CustomPressCommand = "",
                 CustomReleaseCommand = ""
             };
-            CustomDialerCommand obj7 = new CustomDialerCommand
+            CustomDialerCommand customCmd5 = new CustomDialerCommand
             {
                 Id = 4,
                 CustomLabel = "",
@@ -83,11 +83,11 @@ namespace Dialer.Helpers
             // reaches index 4. Removing or reordering an entry sends a button's options to the
             // wrong slot, or the index throws and parsing fails.
             List<CustomDialerCommand> lstCustomCommands = new List<CustomDialerCommand>();
-            lstCustomCommands.Add(obj3);
-            lstCustomCommands.Add(obj4);
-            lstCustomCommands.Add(obj5);
-            lstCustomCommands.Add(obj6);
-            lstCustomCommands.Add(obj7);
+            lstCustomCommands.Add(customCmd1);
+            lstCustomCommands.Add(customCmd2);
+            lstCustomCommands.Add(customCmd3);
+            lstCustomCommands.Add(customCmd4);
+            lstCustomCommands.Add(customCmd5);
             _ConnectionObj = new ConnectionModel();
             _ConnectionObj.Id = connectionID;
             _ConnectionObj.ConnectionMethod = EDialerConnectionMethod.Serial;
