@@ -108,12 +108,12 @@ namespace CommonUI.Helpers
       var result = new List<Tuple<string, string, string, string, string, string>>(max);
       for (var i = 0; i < max; i++)
       {
-        var str1 = (string)readKey.GetValue(Key(i));
-        if (string.IsNullOrEmpty(str1))
+        var combined = (string)readKey.GetValue(Key(i));
+        if (string.IsNullOrEmpty(combined))
         {
           break;
         }
-        result.Add(UncombineAddressAndNameAndDeviceType(str1));
+        result.Add(UncombineAddressAndNameAndDeviceType(combined));
       }
       return result;
     }

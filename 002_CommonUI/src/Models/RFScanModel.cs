@@ -315,11 +315,11 @@ namespace CommonUI.Models
                 scanData.RFData.Add(data);
             }
 
-            XmlSerializer x1 = new XmlSerializer(typeof(ScanDataModel));
+            XmlSerializer serializer = new XmlSerializer(typeof(ScanDataModel));
 
             using (TextWriter writer = new StreamWriter(fileName))
             {
-                x1.Serialize(writer, scanData);
+                serializer.Serialize(writer, scanData);
             }
         }
 
