@@ -80,7 +80,7 @@ namespace CommonUI.Controls
                 "Indeterminate",
                 typeof(bool),
                 typeof(CoarseGain),
-                new FrameworkPropertyMetadata((bool)false, new PropertyChangedCallback(OnIndeterminateChange)));
+                new FrameworkPropertyMetadata(false, new PropertyChangedCallback(OnIndeterminateChange)));
 
         private static void OnIndeterminateChange(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
@@ -115,7 +115,7 @@ namespace CommonUI.Controls
                 "IsChangeOnMouseUp",
                 typeof(bool),
                 typeof(CoarseGain),
-                new FrameworkPropertyMetadata((bool)false, new PropertyChangedCallback(OnIsChangeOnMouseUpChange)));
+                new FrameworkPropertyMetadata(false, new PropertyChangedCallback(OnIsChangeOnMouseUpChange)));
 
         private static void OnIsChangeOnMouseUpChange(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {

@@ -80,7 +80,7 @@ namespace CommonUI.Controls
             // Defaults are a start of 0 and a step of 1, with the full double range as the limits,
             // so nothing is clamped until Minimum or Maximum is set.
             DefaultValueProperty.OverrideMetadata(typeof(TouchSpinner), new FrameworkPropertyMetadata((double)0));
-            IncrementProperty.OverrideMetadata(typeof(TouchSpinner), new FrameworkPropertyMetadata((double)1.0));
+            IncrementProperty.OverrideMetadata(typeof(TouchSpinner), new FrameworkPropertyMetadata(1.0));
             MaximumProperty.OverrideMetadata(typeof(TouchSpinner), new FrameworkPropertyMetadata(double.MaxValue));
             MinimumProperty.OverrideMetadata(typeof(TouchSpinner), new FrameworkPropertyMetadata(double.MinValue));
         }

@@ -171,7 +171,7 @@ namespace CommonUI.Helpers {
 
                 base.Add(value);
                 if (value != null) {
-                    ((object)value as BalloonTip).PropertyChanged += BaloonTipCollection_PropertyChanged;
+                    (value as BalloonTip).PropertyChanged += BaloonTipCollection_PropertyChanged;
                     // Each new tip restarts the countdown with its own Timeout and replaces any
                     // earlier countdown, even a longer one. Timeout must not be negative.
                     IsShown = (value.Timeout != 0);

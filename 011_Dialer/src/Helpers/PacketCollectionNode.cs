@@ -66,7 +66,7 @@ namespace Dialer.Helpers
         {
             // The clone shares the Packet array with this node; only the counters and times are
             // separate.
-            return (object)new PacketCollectionNode(this);
+            return new PacketCollectionNode(this);
         }
 
         /// <summary>
