@@ -170,8 +170,7 @@ namespace CommonUI.Helpers {
             if (stageTable != null) {
                 return stageTable.EFileAuditRules;
             }
-            IList<Enumerations.EFileAuditRule> eFileAuditRules = new List<Enumerations.EFileAuditRule>();
-            return eFileAuditRules;
+            return new List<Enumerations.EFileAuditRule>();
         }
 
         /// <summary>

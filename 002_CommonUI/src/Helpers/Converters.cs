@@ -8,8 +8,7 @@ namespace CommonUI.Helpers
 
         public static double ConvertFeetToMeters(double feet)
         {
-            double convertedUnit = Math.Round(feet / 3.2808, 2);
-            return convertedUnit;
+            return Math.Round(feet / 3.2808, 2);
         }
 
         public static double ConvertMeterToFeet(double meter)

@@ -343,8 +343,7 @@ namespace CommonUI.Models
             {
                 // Rebuilt, lowercased with the invariant culture and sorted on every read. Compare
                 // it against a lowercased name.
-                List<string> compareNameOrdered = _compareNameList.Select(r => r.ToLowerInvariant()).OrderBy(r => r).ToList();
-                return compareNameOrdered;
+                return _compareNameList.Select(r => r.ToLowerInvariant()).OrderBy(r => r).ToList();
             }
         }
 

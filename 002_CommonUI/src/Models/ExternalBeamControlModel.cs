@@ -327,8 +327,7 @@ namespace CommonUI.Models
         {
             get
             {
-                var customBeam = ((IBMA360Config)SelectedChannel).CustomBeam;
-                return customBeam;
+                return ((IBMA360Config)SelectedChannel).CustomBeam;
             }
             set
             {

@@ -293,8 +293,7 @@ namespace CommonUI.ViewModels
                 this.ShiftedBoxCache = new Point(correctTop, correctLeft);
 
                 //return Correct Shifted Location
-                Point point = new Point(correctTopInShift, correctLeftInShift);
-                return point;
+                return new Point(correctTopInShift, correctLeftInShift);
             }
             else
             {

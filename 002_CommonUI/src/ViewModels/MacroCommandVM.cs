@@ -146,8 +146,7 @@ namespace CommonUI.ViewModels
         {
             get
             {
-                var description = EnumDescription.GetDescription(Status);
-                return description;
+                return EnumDescription.GetDescription(Status);
             }
         }
 
