@@ -1155,8 +1155,7 @@ namespace Dialer.Helpers
             // Assumes at least one colon. The caller calls this only when there was more than one
             // field.
             string[] callPartyComponents = callPartySStatus.Split(new[] { ':' }, 2);
-            string callParty = callPartyComponents[1];
-            return callParty;
+            return callPartyComponents[1];
         }
 
         /// <summary>
