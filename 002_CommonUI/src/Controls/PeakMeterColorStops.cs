@@ -1224,8 +1224,7 @@ namespace CommonUI.Controls {
             // A missing template part is replaced by a new element that belongs to no visual tree.
             // Later code can therefore use every part field without a null check. Heights and text
             // written to a substitute are never displayed.
-            T element = (GetTemplateChild(partName) as T) ?? new T();
-            return element;
+            return (GetTemplateChild(partName) as T) ?? new T();
         }
         #endregion //Private Methods
     }

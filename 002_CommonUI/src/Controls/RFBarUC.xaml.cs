@@ -275,9 +275,7 @@ namespace CommonUI.Controls
             string gridString = System.Windows.Markup.XamlWriter.Save(grid);
             var reader = new System.IO.StringReader(gridString);
             var xmlReader = System.Xml.XmlReader.Create(reader);
-            Grid newGrid = (Grid)System.Windows.Markup.XamlReader.Load(xmlReader);
-
-            return newGrid;
+            return (Grid)System.Windows.Markup.XamlReader.Load(xmlReader);
         }
     }
 }

@@ -351,8 +351,7 @@ namespace CommonUI.Models
         public byte GetZoneEnable(uint beamNumber)
         {
             // beamNumber is used directly as the BFZone index.
-            var enable = ((IBMAZones)SelectedChannel).BFZone[(int)beamNumber].Enable;
-            return enable;
+            return ((IBMAZones)SelectedChannel).BFZone[(int)beamNumber].Enable;
         }
 
         /// <summary>
@@ -362,8 +361,7 @@ namespace CommonUI.Models
         /// <returns></returns>
         public byte GetZoneMuted(uint beamNumber)
         {
-            var muted = ((IBMAZones)SelectedChannel).BFZone[(int)beamNumber].Mute;
-            return muted;
+            return ((IBMAZones)SelectedChannel).BFZone[(int)beamNumber].Mute;
         }
 
         /// <summary>

@@ -275,9 +275,7 @@ namespace CommonUI.Models
                 Name = this.Name
             };
 
-            EErrorCode rst = BusinessManager.SendCommand(cmd);
-
-            return rst;
+            return BusinessManager.SendCommand(cmd);
         }
 
         /// <summary>

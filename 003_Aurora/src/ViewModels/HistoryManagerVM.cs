@@ -75,9 +75,7 @@ namespace Aurora.ViewModels
         {
             get
             {
-                var list = HistoryModel.RedoItems;
-
-                return list;
+                return HistoryModel.RedoItems;
             }
         }
         #endregion
