@@ -74,7 +74,7 @@ namespace CommonUI.BussinessLogic
                 // the layout, so later shadows close the gap.
                 if (originalObj != null)
                 {
-                    ObjectBound bound = BoundFactory.Build(((EDataType)originalObj.DataType).DataTypeToFVObjectType());
+                    ObjectBound bound = BoundFactory.Build(originalObj.DataType.DataTypeToFVObjectType());
                     bound.MoveBodyBound(nextLocation.X, nextLocation.Y);
                     // Point is a struct, so this stores the offset as it stood when this shadow
                     // was built. Later changes to nextLocation do not affect it.
@@ -87,7 +87,7 @@ namespace CommonUI.BussinessLogic
                     {
                         // Every location detail becomes its own virtual resource with a one-entry
                         // dictionary, so each shadow maps to exactly one location.
-                        AllocatableResource virtualResource = GenerateVirtualAllocatableResource(((EDataType)originalObj.DataType).DataTypeToAllocateType(), new Dictionary<CLocationID, int> { { resourceData.Key, resourceData.Value } }, item.IDofDevice, item.UniqueDeviceID, resourceData.Key);
+                        AllocatableResource virtualResource = GenerateVirtualAllocatableResource(originalObj.DataType.DataTypeToAllocateType(), new Dictionary<CLocationID, int> { { resourceData.Key, resourceData.Value } }, item.IDofDevice, item.UniqueDeviceID, resourceData.Key);
                         _resources.GroupingObjDS.Add(new GroupingDropShadowCache.GroupingDropShadowModel(virtualResource.AllocateResourceType, currentDropShadow,
                                 new List<AllocatableResource>
                                     {
@@ -96,7 +96,7 @@ namespace CommonUI.BussinessLogic
                     }
                     else
                     {
-                        _resources.SingleObjDS.Add(GenerateVirtualAllocatableResource(((EDataType)originalObj.DataType).DataTypeToAllocateType(), new Dictionary<CLocationID, int> { { resourceData.Key, resourceData.Value } },
+                        _resources.SingleObjDS.Add(GenerateVirtualAllocatableResource(originalObj.DataType.DataTypeToAllocateType(), new Dictionary<CLocationID, int> { { resourceData.Key, resourceData.Value } },
                                 item.IDofDevice, item.UniqueDeviceID, resourceData.Key), currentDropShadow);
                     }
 
@@ -377,7 +377,7 @@ namespace CommonUI.BussinessLogic
                             var obj = ((CBaseObject)CanvasVM.KernelManager.GetKernel().DeviceProperties).GetObject(res.Key) as IRBaseObj;
                             if (obj != null)
                             {
-                                EAllocateResource resourceType = ((EDataType)obj.DataType).DataTypeToAllocateType();
+                                EAllocateResource resourceType = obj.DataType.DataTypeToAllocateType();
                                 if (!result.ContainsKey(resourceType))
                                 {
                                     result.Add(resourceType, new List<AllocatableResource>());

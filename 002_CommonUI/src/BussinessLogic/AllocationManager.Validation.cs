@@ -503,7 +503,7 @@ namespace CommonUI.BussinessLogic
         private void ExecuteAllocateVirtualReference(KeyValuePair<AllocatableResource, DropShadow> drop, List<CFVDimension> dimensions, List<CCP2DeviceProps> addedTimpDevProps, List<string> usedNames)
         {
             //find timp id
-            var cp2 = addedTimpDevProps.FirstOrDefault(cp2 => ((CLocationID)cp2.LocationID).Equals(drop.Key.IDofDevice));
+            var cp2 = addedTimpDevProps.FirstOrDefault(cp2 => cp2.LocationID.Equals(drop.Key.IDofDevice));
             // Devices not found in addedTimpDevProps are skipped silently.
             if (cp2 != null)
             {

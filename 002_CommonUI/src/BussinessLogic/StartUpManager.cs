@@ -524,7 +524,7 @@ namespace CommonUI.BussinessLogic
             // association lines are in place.
             foreach (var group in _canvasVM.Model.Nodes.GetAllGroups())
             {
-                ((FVLazyGroupVM)group).OnGroupExpansionChanged();
+                group.OnGroupExpansionChanged();
             }
             _canvasVM.EnsureUIRefresh();
             _canvasVM.FirstLoad();

@@ -98,7 +98,7 @@ namespace CommonUI.Controls
                 "IndeterminateBrush",
                 typeof(Brush),
                 typeof(CoarseGain),
-                new FrameworkPropertyMetadata((Brush)ControlsCommon.GetDefaultIndeterminateBrush()));
+                new FrameworkPropertyMetadata(ControlsCommon.GetDefaultIndeterminateBrush()));
         #endregion
 
         #region IsChangeOnMouseUp

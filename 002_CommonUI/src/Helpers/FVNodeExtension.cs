@@ -59,7 +59,7 @@ namespace CommonUI.Helpers
             {
                 if (route is FlowRouteVM routeVM)
                 {
-                    var flowRoute = (FlowRoute)routeVM.Model;
+                    var flowRoute = routeVM.Model;
 
                     var inputNode = flowRoute.InputNode;
                     var outputNode = flowRoute.OutputNode;
@@ -110,7 +110,7 @@ namespace CommonUI.Helpers
             {
                 if (route is FlowRouteVM routeVM)
                 {
-                    var flowRoute = (FlowRoute)routeVM.Model;
+                    var flowRoute = routeVM.Model;
 
                     var inputNode = flowRoute.InputNode;
                     var outputNode = flowRoute.OutputNode;

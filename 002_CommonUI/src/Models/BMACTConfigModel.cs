@@ -63,7 +63,7 @@ namespace CommonUI.Models
                 // Items must implement IBMAZones as well as IBMACTConfig, or this cast throws.
                 foreach (IBMAZones ch in e.NewItems)
                 {
-                    ((INotifyPropertyChanged)ch).PropertyChanged += new PropertyChangedEventHandler(Channel_PropertyChanged);
+                    ch.PropertyChanged += new PropertyChangedEventHandler(Channel_PropertyChanged);
                     foreach (var zone in ch.BFZones)
                     {
                         zone.PropertyChanged += new PropertyChangedEventHandler(Zone_PropertyChanged);
@@ -74,7 +74,7 @@ namespace CommonUI.Models
             {
                 foreach (IBMAZones ch in e.OldItems)
                 {
-                    ((INotifyPropertyChanged)ch).PropertyChanged -= new PropertyChangedEventHandler(Channel_PropertyChanged);
+                    ch.PropertyChanged -= new PropertyChangedEventHandler(Channel_PropertyChanged);
                     foreach (var zone in ch.BFZones)
                     {
                         zone.PropertyChanged -= new PropertyChangedEventHandler(Zone_PropertyChanged);

@@ -1009,7 +1009,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return ((Enumerations.EBeamWidth)BeamWidth).GetDescription();
+                return BeamWidth.GetDescription();
             }
 
             set

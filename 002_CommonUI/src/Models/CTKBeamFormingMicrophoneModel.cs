@@ -364,27 +364,27 @@ namespace CommonUI.Models
         /// </summary>
         public decimal PreGainMeterLevel
         {
-            get { return ((CMeter)(SelectedChannel as CCTKBeamFormingMicrophone).PreGainMeter).Level; }
+            get { return (SelectedChannel as CCTKBeamFormingMicrophone).PreGainMeter.Level; }
         }
 
         public decimal PostGainMeterLevel
         {
-            get { return ((CMeter)(SelectedChannel as CCTKBeamFormingMicrophone).PostGainMeter).Level; }
+            get { return (SelectedChannel as CCTKBeamFormingMicrophone).PostGainMeter.Level; }
         }
 
         public decimal PostProcessMeterLevel
         {
-            get { return ((CMeter)(SelectedChannel as CCTKBeamFormingMicrophone).PostProcessMeter).Level; }
+            get { return (SelectedChannel as CCTKBeamFormingMicrophone).PostProcessMeter.Level; }
         }
 
         public decimal ERLMeterLevel
         {
-            get { return ((CMeter)(SelectedChannel as CCTKBeamFormingMicrophone).ERLMeter).Level; }
+            get { return (SelectedChannel as CCTKBeamFormingMicrophone).ERLMeter.Level; }
         }
 
         public decimal ERLEMeterLevel
         {
-            get { return ((CMeter)(SelectedChannel as CCTKBeamFormingMicrophone).ERLEMeter).Level; }
+            get { return (SelectedChannel as CCTKBeamFormingMicrophone).ERLEMeter.Level; }
         }
 
         /// <summary>

@@ -279,9 +279,9 @@ namespace CommonUI.Models
                             filterChannel.Filter[i] as CBaseObject);
 
                         ((CBaseObject)newFilter).SetValues ((CBaseObject)filterChannel.Filter[i]);
-                        ((CBaseObject)newFilter).FromXml (filterXMLClone, "", true, true);
+                        newFilter.FromXml (filterXMLClone, "", true, true);
 
-                        filterChannel.Filter[i].CopyPropertiesTo (newFilter, ((CBaseObject)newFilter).GetIdentifiers ());
+                        filterChannel.Filter[i].CopyPropertiesTo (newFilter, newFilter.GetIdentifiers ());
 
                         CSetValueObjectCmd cmd = new CSetValueObjectCmd
                         {

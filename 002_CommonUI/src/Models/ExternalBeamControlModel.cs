@@ -32,7 +32,7 @@ namespace CommonUI.Models
                 SelectedChannel.PropertyChanged -= SelectedChannel_PropertyChanged;
                 foreach (var zone in ((IBMAZones)SelectedChannel).BFZones)
                 {
-                    ((CBaseObject)zone).PropertyChanged -= Zone_PropertyChanged;
+                    zone.PropertyChanged -= Zone_PropertyChanged;
                 }
             }
 
@@ -406,7 +406,7 @@ namespace CommonUI.Models
                 SelectedChannel.PropertyChanged -= SelectedChannel_PropertyChanged;
                 foreach (var zone in ((IBMAZones)SelectedChannel).BFZones)
                 {
-                    ((CBaseObject)zone).PropertyChanged -= Zone_PropertyChanged;
+                    zone.PropertyChanged -= Zone_PropertyChanged;
                 }
             }
 
@@ -417,7 +417,7 @@ namespace CommonUI.Models
                 SelectedChannel.PropertyChanged += SelectedChannel_PropertyChanged;
                 foreach (var zone in ((IBMAZones)SelectedChannel).BFZones)
                 {
-                    ((CBaseObject)zone).PropertyChanged += Zone_PropertyChanged;
+                    zone.PropertyChanged += Zone_PropertyChanged;
                 }
             }        
 

@@ -499,8 +499,8 @@ namespace CommonUI.Models
           this.ChannelType == ChannelBaseModel.EChannelType.Template ||
           (!this.IsAutoSync && !isSync))
       {
-        cmd = CommandHelpers.PropertyToSetValueCommand(this.GroupName, ((IChannel)SelectedChannel).LocationID,
-          ((IChannel)SelectedChannel).RoomLocationID, propertyID, value);
+        cmd = CommandHelpers.PropertyToSetValueCommand(this.GroupName, SelectedChannel.LocationID,
+          SelectedChannel.RoomLocationID, propertyID, value);
         this.CommandConsumer.SendCommand(cmd);
       }
       else if (this.ChannelType == ChannelBaseModel.EChannelType.Adhoc)

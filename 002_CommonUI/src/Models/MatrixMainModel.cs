@@ -463,7 +463,7 @@ namespace CommonUI.Models
                 var transaction = KernelManager.GetNewTransaction();
                 // Clears run in parallel with no set order.
                 Crosspoints.Select(x => x.Key).AsParallel().ForAll(y => y.Clear());
-                CommandConsumer.SendCommand((ICmd)new CBulkOperationCmd { BulkOpMode = 0, ObjectData = transaction });
+                CommandConsumer.SendCommand(new CBulkOperationCmd { BulkOpMode = 0, ObjectData = transaction });
             }
         }
 

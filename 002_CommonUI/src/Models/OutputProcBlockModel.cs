@@ -48,19 +48,19 @@ namespace CommonUI.Models
 
             foreach (COutputProcBlock outputChannel in Channels)
             {
-                ((CBaseObject)outputChannel).PropertyChanged -= Channel_PropertyChanged;
-                ((CBaseObject)outputChannel.Compressor).PropertyChanged -= Compressor_PropertyChanged;
-                ((CBaseObject)outputChannel.Limiter).PropertyChanged -= Limiter_PropertyChanged;
-                ((CBaseObject)outputChannel.GraphicEqualizer).PropertyChanged -= GraphicEqualizer_PropertyChanged;
+                outputChannel.PropertyChanged -= Channel_PropertyChanged;
+                outputChannel.Compressor.PropertyChanged -= Compressor_PropertyChanged;
+                outputChannel.Limiter.PropertyChanged -= Limiter_PropertyChanged;
+                outputChannel.GraphicEqualizer.PropertyChanged -= GraphicEqualizer_PropertyChanged;
 
                 foreach (var ed in outputChannel.GraphicEqualizer.EQBand)
                 {
-                    ((CBaseObject)ed).PropertyChanged -= EQBand_PropertyChanged;
+                    ed.PropertyChanged -= EQBand_PropertyChanged;
                 }
 
                 foreach (var f in outputChannel.Filter)
                 {
-                    ((CBaseObject)f).PropertyChanged -= Filter_PropertyChanged;
+                    f.PropertyChanged -= Filter_PropertyChanged;
                 }
             }
 
@@ -85,12 +85,12 @@ namespace CommonUI.Models
 
                     foreach (var ed in ((COutputProcBlock)oc).GraphicEqualizer.EQBand)
                     {
-                        ((CBaseObject)ed).PropertyChanged += EQBand_PropertyChanged;
+                        ed.PropertyChanged += EQBand_PropertyChanged;
                     }
 
                     foreach (var f in ((COutputProcBlock)oc).Filter)
                     {
-                        ((CBaseObject)f).PropertyChanged += Filter_PropertyChanged;
+                        f.PropertyChanged += Filter_PropertyChanged;
                     }
                 }
             }
@@ -106,12 +106,12 @@ namespace CommonUI.Models
 
                     foreach (var ed in ((COutputProcBlock)oc).GraphicEqualizer.EQBand)
                     {
-                        ((CBaseObject)ed).PropertyChanged -= EQBand_PropertyChanged;
+                        ed.PropertyChanged -= EQBand_PropertyChanged;
                     }
 
                     foreach (var f in ((COutputProcBlock)oc).Filter)
                     {
-                        ((CBaseObject)f).PropertyChanged -= Filter_PropertyChanged;
+                        f.PropertyChanged -= Filter_PropertyChanged;
                     }
                 }
             }

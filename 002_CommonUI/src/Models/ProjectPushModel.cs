@@ -375,7 +375,7 @@ namespace CommonUI.Models
                             var messageDev = businessManager.GetConnectedStackInformation().DeviceProps.Where(r => r.DeviceProps.SerialNumber == kernelDev.SerialNumber).FirstOrDefault();
                             if (messageDev != null)
                             {
-                                devType = (DmsProtocol_V1.Constants.EDataType)messageDev.DeviceType;
+                                devType = messageDev.DeviceType;
                                 if (devType == DmsProtocol_V1.Constants.EDataType.DmXvoip1ct || devType == DmsProtocol_V1.Constants.EDataType.DmXvoip1bt)
                                 {
                                     returnValue = true;

@@ -239,7 +239,7 @@ namespace CommonUI.Models
             {
                 if (device is CZalviroDeviceProps cZalviroDeviceProp && (cZalviroDeviceProp.ZalviroDanteProps.LocationID).Equals(GetParentLocationID(channel.LocationID)))
                     return true;
-                else if (device is CCP2DeviceProps cCP2DeviceProps && ((CBaseDeviceProps)cCP2DeviceProps).DanteProps != null && (((CBaseDeviceProps)cCP2DeviceProps).DanteProps.LocationID).Equals(GetParentLocationID(channel.LocationID)))
+                else if (device is CCP2DeviceProps cCP2DeviceProps && cCP2DeviceProps.DanteProps != null && (cCP2DeviceProps.DanteProps.LocationID).Equals(GetParentLocationID(channel.LocationID)))
                     return true;
 
             }
@@ -247,7 +247,7 @@ namespace CommonUI.Models
             {
                 if (device is CZalviroDeviceProps cZalviroDeviceProp && (cZalviroDeviceProp.ZalviroVoipProps.LocationID).Equals(GetParentLocationID(channel.LocationID)))
                     return true;
-                else if (device is CCP2DeviceProps cCP2DeviceProps && ((CBaseDeviceProps)cCP2DeviceProps).VoipProps != null && (((CBaseDeviceProps)cCP2DeviceProps).VoipProps.LocationID).Equals(GetParentLocationID(channel.LocationID)))
+                else if (device is CCP2DeviceProps cCP2DeviceProps && cCP2DeviceProps.VoipProps != null && (cCP2DeviceProps.VoipProps.LocationID).Equals(GetParentLocationID(channel.LocationID)))
                     return true;
 
             }
@@ -316,7 +316,7 @@ namespace CommonUI.Models
             {
                 var parentDevice = GenerateWireReportDeviceModel(parent as IBaseDeviceProps, parent.Name, allocatedChannels);
                 // if parent has plinks
-                var plinks = allPLinks.Where(p => GetParentLocationID(((IBaseDeviceProps)p).LocationID).Equals(parent.LocationID)).OrderBy(p => p.PLinkOrder).ToList();
+                var plinks = allPLinks.Where(p => GetParentLocationID(p.LocationID).Equals(parent.LocationID)).OrderBy(p => p.PLinkOrder).ToList();
                 var wireReportDevices = new List<WiringReportDeviceModel>();
                 foreach (var plink in plinks)
                 {

@@ -789,8 +789,8 @@ namespace CommonUI.Models
                 // The name is seeded as "<subDeviceName>_<GroupSeedName>" with an index always
                 // appended. The input/output flags are true only for ChannelComFilter channels.
                 var groupName = NamingHelper.GetDefaultObjectName(channelGroupSeedName, channels.First().DataType, forceAppendIndex: true, usedNames: usedNames, 
-                    hasInputChannels:channels.Any(x => (EDataType)x.DataType == EDataType.ChannelComFilter && x.IsInputChannel()),
-                    hasOutputChannels:channels.Any(x => (EDataType)x.DataType == EDataType.ChannelComFilter && !x.IsInputChannel()),
+                    hasInputChannels:channels.Any(x => x.DataType == EDataType.ChannelComFilter && x.IsInputChannel()),
+                    hasOutputChannels:channels.Any(x => x.DataType == EDataType.ChannelComFilter && !x.IsInputChannel()),
                     locationId: null);
 
                 var cmds = new List<ICmd>();

@@ -558,7 +558,7 @@ namespace CommonUI.ViewModels
             // so an equal but distinct brush is still assigned.
             if (Thumbnail != null)
             {
-                if ((System.Windows.Media.Brush)(Thumbnail as System.Windows.Controls.Border).Background != color)
+                if ((Thumbnail as System.Windows.Controls.Border).Background != color)
                 {
                     (Thumbnail as System.Windows.Controls.Border).Background = color;
                 }

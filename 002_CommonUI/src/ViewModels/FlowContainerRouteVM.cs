@@ -81,7 +81,7 @@ namespace CommonUI.ViewModels
 
         public new FlowRoute Model
         {
-            get { return (FlowRoute)base.Model; }
+            get { return base.Model; }
         }
 
         /// <summary>

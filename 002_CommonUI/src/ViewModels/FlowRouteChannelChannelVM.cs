@@ -34,7 +34,7 @@ namespace CommonUI.ViewModels
 
         public new FlowRoute Model
         {
-            get { return (FlowRoute)base.Model; }
+            get { return base.Model; }
         }
         public CCrosspoint RefCrosspoint { get; }
         public Enumerations.ECrosspointType CrosspointType

@@ -47,7 +47,7 @@ namespace CommonUI.ViewModels
 
         private FlowRoute Model
         {
-            get { return (FlowRoute)base.Model; }
+            get { return base.Model; }
         }
 
         public FVMixerBlockVM MixerBlock { get; private set; }
@@ -149,7 +149,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public override String GenerateTooltipInfo(String tooltipInfo = "")
         {
-            return ((FlowRoute)Model).InputNode.Name + " -> " + ((FlowRoute)Model).OutputNode.Name; ;
+            return Model.InputNode.Name + " -> " + Model.OutputNode.Name; ;
         }
 
         public override String GetAttenuation()

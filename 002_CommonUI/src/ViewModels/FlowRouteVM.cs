@@ -117,7 +117,7 @@ namespace CommonUI.ViewModels
 
         public DmsProtocol_V1.CFVLine RefFVLine
         {
-            get { return ((FlowRoute)Model).RefFVLine; }
+            get { return Model.RefFVLine; }
         }
 
         public FrameworkElement View { get; protected set; }
@@ -140,27 +140,27 @@ namespace CommonUI.ViewModels
         /// <summary>
         /// Virtual so that member lines can take part in the same show and hide logic.
         /// </summary>
-        public virtual bool CanDisplay => ((FlowRoute)Model).CanDisplay;
+        public virtual bool CanDisplay => Model.CanDisplay;
 
         public List<Point> PointList
         {
-            get { return ((FlowRoute)Model).PointList; }
+            get { return Model.PointList; }
         }
         public bool IsSelected
         {
-            get { return ((FlowRoute)Model).IsSelected; }
+            get { return Model.IsSelected; }
         }
         public bool CanMove
         {
-            get { return ((FlowRoute)Model).CanMove; }
+            get { return Model.CanMove; }
         }
         public bool IsMoving
         {
-            get { return ((FlowRoute)Model).IsMoving; }
+            get { return Model.IsMoving; }
         }
         public bool IsOnCollisionMode
         {
-            get { return ((FlowRoute)Model).IsOnCollisionMode; }
+            get { return Model.IsOnCollisionMode; }
         }
         public string FVID
         {
@@ -213,11 +213,11 @@ namespace CommonUI.ViewModels
         }
         public FVNodeBaseVM InputNode
         {
-            get { return ((FlowRoute)Model).InputNode; }
+            get { return Model.InputNode; }
         }
         public FVNodeBaseVM OutputNode
         {
-            get { return ((FlowRoute)Model).OutputNode; }
+            get { return Model.OutputNode; }
         }
         public bool IsHighlight
         {
@@ -454,7 +454,7 @@ namespace CommonUI.ViewModels
                 // set on every call.
                 lock(_lock)
                 {
-                    FlowLine frl = new FlowLine(((FlowRoute)Model).InputNode, ((FlowRoute)Model).OutputNode)
+                    FlowLine frl = new FlowLine(Model.InputNode, Model.OutputNode)
                     {
                         DataContext = this
                     };
@@ -548,7 +548,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public void UpdateRoutePointList(List<Point> newPoints)
         {
-            ((FlowRoute)Model).PointList = newPoints;
+            Model.PointList = newPoints;
             if (View != null)
             {
                 FlowLine frl = View as FlowLine;
@@ -561,12 +561,12 @@ namespace CommonUI.ViewModels
 
         internal void UpdateCFVLine(DmsProtocol_V1.CFVLine cFVLine)
         {
-            ((FlowRoute)Model).UpdateCFVLine(cFVLine);
+            Model.UpdateCFVLine(cFVLine);
         }
 
         public void Select(bool state)
         {
-            ((FlowRoute)Model).IsSelected = state;
+            Model.IsSelected = state;
             if (this.CustomLine != null)
             {
                 this.CustomLine.IsSelected = state;
@@ -575,7 +575,7 @@ namespace CommonUI.ViewModels
 
         public virtual void Hide()
         {
-            ((FlowRoute)Model).IsVisible = false;
+            Model.IsVisible = false;
             if (View != null)
             {
                 View.Visibility = Visibility.Hidden;
@@ -618,7 +618,7 @@ namespace CommonUI.ViewModels
 		/// </summary>
 		public void UpdateRouteAfterMoveNode()
 		{
-			List<Point> listPoint = CalculatePointList(((FlowRoute)Model).InputNode, ((FlowRoute)Model).OutputNode);
+			List<Point> listPoint = CalculatePointList(Model.InputNode, Model.OutputNode);
 			if (listPoint.Count == 2)
 			{
 				UpdateHeadOfRoute(listPoint[0]);
@@ -671,7 +671,7 @@ namespace CommonUI.ViewModels
 		{
             if (toPoints is List<Point> points)
             {
-                ((FlowRoute)Model).PointList = new List<Point>(points);
+                Model.PointList = new List<Point>(points);
                 if (View is FlowLine frl)
                 {
                     frl.UpdateEntire(points);
@@ -681,7 +681,7 @@ namespace CommonUI.ViewModels
 
 		public void TurnMovingOnOrOff(bool value)
 		{
-            ((FlowRoute)Model).IsMoving = value;
+            Model.IsMoving = value;
 		}
 
         /// <summary>

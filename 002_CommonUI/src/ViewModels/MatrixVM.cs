@@ -229,7 +229,7 @@ namespace CommonUI.ViewModels
         /// Reads true while no projection exists yet. Only a grid that has been built and is empty
         /// reads false.
         /// </summary>
-        public bool AreChannelCombinationsAvailable => Crosspoints == null || ((IEnumerable<CrosspointVM>)Crosspoints).Any();
+        public bool AreChannelCombinationsAvailable => Crosspoints == null || Crosspoints.Any();
 
         //-- Commands
 

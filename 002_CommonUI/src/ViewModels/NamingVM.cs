@@ -71,7 +71,7 @@ namespace CommonUI.ViewModels
         /// </summary>
         public string SelectedChannelSortOrder
         {
-            get => MacroCommand.CommandComponents.EnumDescription.GetDescription((System.Enum)ChannelSortOrder);
+            get => MacroCommand.CommandComponents.EnumDescription.GetDescription(ChannelSortOrder);
             // This maps the display description back to its enum value. The string must match one
             // of SelectedChannelSortOrderList.
             set => ChannelSortOrder = Common.CommonMethods.GetValueFromDescription<EChannelSortBy>(value);
