@@ -356,17 +356,17 @@ namespace BMA360Dante
         /// </summary>
         public void PauseHistory()
         {
-            ((IHistoryProvider)BaseProvider).PauseHistory();
+            BaseProvider.PauseHistory();
         }
 
         public void ResumeHistory()
         {
-            ((IHistoryProvider)BaseProvider).ResumeHistory();
+            BaseProvider.ResumeHistory();
         }
 
         public void ClearHistory()
         {
-            ((IHistoryProvider)BaseProvider).ClearHistory();
+            BaseProvider.ClearHistory();
         }
 
         #endregion

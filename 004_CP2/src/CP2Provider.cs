@@ -620,17 +620,17 @@ namespace CP2
         /// </summary>
         public void PauseHistory()
         {
-            ((IHistoryProvider)baseProvider).PauseHistory();
+            baseProvider.PauseHistory();
         }
 
         public void ResumeHistory()
         {
-            ((IHistoryProvider)baseProvider).ResumeHistory();
+            baseProvider.ResumeHistory();
         }
 
         public void ClearHistory()
         {
-            ((IHistoryProvider)baseProvider).ClearHistory();
+            baseProvider.ClearHistory();
         }
 
         /// <summary>

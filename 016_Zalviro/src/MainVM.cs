@@ -404,7 +404,7 @@ namespace Zalviro
                     retVal = true;
                     break;
                 case EViewType.ProtectionParameter:
-                    retVal = ((INavigator)UIProvider).NavigateTo(viewType, payload);
+                    retVal = UIProvider.NavigateTo(viewType, payload);
                     break;
             }
             return retVal;

@@ -348,17 +348,17 @@ namespace Zalviro
         /// </summary>
         public void PauseHistory()
         {
-            ((IHistoryProvider)BaseProvider).PauseHistory();
+            BaseProvider.PauseHistory();
         }
 
         public void ResumeHistory()
         {
-            ((IHistoryProvider)BaseProvider).ResumeHistory();
+            BaseProvider.ResumeHistory();
         }
 
         public void ClearHistory()
         {
-            ((IHistoryProvider)BaseProvider).ClearHistory();
+            BaseProvider.ClearHistory();
         }
 
         public Window GetDevicesDialog()
