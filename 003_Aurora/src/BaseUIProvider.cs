@@ -727,7 +727,7 @@ namespace Aurora
             // only when MainVM declines. If MainVM handles it, the result stays false.
             if (!this.MainVM.NavigateTo(viewType, payload))
                 if (ActiveSubProvider != null)
-                    retVal = ((INavigator)ActiveSubProvider).NavigateTo(viewType, payload);
+                    retVal = ActiveSubProvider.NavigateTo(viewType, payload);
 
             return retVal;
         }

@@ -220,7 +220,7 @@ namespace Aurora.Models
             else if (parent is ProductGroup<DeviceFamilyVM> familyGroup)
             {
                 // Uses the same configured-first ordering as the ungrouped root.
-                foreach (var item in ((IEnumerable<DeviceFamilyVM>)familyGroup).OrderBy(x => x.IsUnconfiguredFamily))
+                foreach (var item in familyGroup.OrderBy(x => x.IsUnconfiguredFamily))
                     yield return item;
             }
             else if (parent is ProductGroup<VTableDeviceVM> productGroup)

@@ -508,7 +508,7 @@ namespace Dialer.ViewModels
                         {
                             // Redial takes its title from the enum description. The two transfer
                             // actions use resource strings.
-                            TitleSubToolbar = ((System.Enum)actionEnum).GetDescription();
+                            TitleSubToolbar = actionEnum.GetDescription();
                         }
                         else if(actionEnum == ECustomUserUIactions.AssignedTransfer)
                         {
