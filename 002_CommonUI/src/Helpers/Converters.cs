@@ -13,8 +13,7 @@ namespace CommonUI.Helpers
 
         public static double ConvertMeterToFeet(double meter)
         {
-            double convertedUnit = (meter) * 3.2808;
-            return convertedUnit;
+            return (meter) * 3.2808;
         }
 
         #endregion  

@@ -300,8 +300,7 @@ namespace CommonUI.ViewModels
                 this.ShiftedBoxCache = new Point(correctTop, correctLeft);
 
                 //return Correct Shifted Location (no shift)
-                Point point = new Point(correctTop, correctLeft);
-                return point;
+                return new Point(correctTop, correctLeft);
             }
 
         }
