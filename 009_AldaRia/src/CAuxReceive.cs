@@ -1212,7 +1212,7 @@ namespace DmsProtocol_V1
         // The type code 1149 must match the check in SetPayloadData and the node type used in
         // SetLocationNodes. Otherwise a payload this class produces would be rejected on the way
         // back in.
-        C1Packet.InitPayload(out payload, 1149, 10);
+        C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.HuddleAuxReceive, 10);
         try
         {
           C1Packet.SPayload NamePayload = C1Packet.CreateStringPayload(_HuddleAuxReceive.Name);

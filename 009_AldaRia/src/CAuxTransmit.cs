@@ -910,7 +910,7 @@ public class CAuxTransmit :
         bool returnValue = true;
         // Payload type 1150 is the value SetPayloadData checks and the node type SetLocationNodes
         // appends, so these three must stay equal.
-        C1Packet.InitPayload(out payload, 1150, 10);
+        C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.HuddleAuxTransmit, 10);
         try
         {
 

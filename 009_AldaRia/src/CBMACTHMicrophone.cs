@@ -3959,7 +3959,7 @@ namespace DmsProtocol_V1
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool ret = true;
-            C1Packet.InitPayload(out payload, 1179, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.CTHBeamFormingMicrophone, 10);
             try
             {
                 C1Packet.SPayload paramPayload1 = C1Packet.CreateStringPayload(this._CTHBeamFormingMicrophone.ChannelName, 0);

@@ -3990,7 +3990,7 @@ namespace DmsProtocol_V1
             bool success = true;
             // The payload type is 1161. The same number is checked in SetPayloadData and used as
             // the node type in SetLocationNodes.
-            C1Packet.InitPayload(out payload, 1161, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.CTBeamFormingMicrophone, 10);
 
             try
             {

@@ -1085,7 +1085,7 @@ namespace DmsProtocol_V1
 		{
 			bool result = true;
 			
-			C1Packet.InitPayload(out payload, 1163, 10);
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.CTSpeakerOutput, 10);
 			try
 			{
 				C1Packet.SPayload ChannelNamePayload = C1Packet.CreateStringPayload(this._CTSpeakerOutput.ChannelName);

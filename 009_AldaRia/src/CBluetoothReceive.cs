@@ -1190,7 +1190,7 @@ namespace DmsProtocol_V1
 
             // 1155 is the payload type for this object. SetPayloadData rejects any payload whose
             // type differs, and SetLocationNodes uses the same value as this object's node Type.
-            C1Packet.InitPayload(out payload, 1155, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.BluetoothReceive, 10);
 
             try
             {

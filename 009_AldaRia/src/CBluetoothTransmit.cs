@@ -551,7 +551,7 @@ namespace DmsProtocol_V1
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool status = true;
-            C1Packet.InitPayload(out payload, 1156, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.BluetoothTransmit, 10);
 
             try
             {

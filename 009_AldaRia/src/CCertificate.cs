@@ -440,7 +440,7 @@ namespace DmsProtocol_V1
             bool success = true;
             // Exceptions in the build are swallowed and reported as false, and payload may be left
             // partly filled.
-            C1Packet.InitPayload(out payload, 1184, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Certificate, 10);
             try
             {
                 C1Packet.SPayload name;

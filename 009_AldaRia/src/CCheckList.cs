@@ -157,7 +157,7 @@ namespace DmsProtocol_V1
     {
       bool returnValue = true;
       // Payload type 1173 identifies a checklist.
-      C1Packet.InitPayload(out payload, 1173, 10);
+      C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.CheckList, 10);
 
       try
       {

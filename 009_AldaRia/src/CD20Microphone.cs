@@ -589,7 +589,7 @@ namespace DmsProtocol_V1
             UInt32 tempInd = 0;
             // 1137 is the payload type that SetPayloadData checks before parsing, and
             // SetLocationNodes uses the same value for this object's node Type.
-            C1Packet.InitPayload(out payload, 1137, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.DialogMicrophone, 10);
             try
             {
                 // Create payloads

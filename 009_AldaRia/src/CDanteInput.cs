@@ -234,7 +234,7 @@ namespace DmsProtocol_V1
       bool isValid = true;
       // 1073 is the payload type for this class. SetPayloadData rejects any payload whose type
       // differs, and SetLocationNodes uses the same number as the node type.
-      C1Packet.InitPayload(out payload, 1073, 10);
+      C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.DanteInput, 10);
 
       try
       {

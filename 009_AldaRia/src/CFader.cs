@@ -881,7 +881,7 @@ namespace DmsProtocol_V1
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool ret = true;
-            C1Packet.InitPayload(out payload, 1013, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Fader, 10);
             try
             {
                 C1Packet.SPayload   payload_ChannelName = C1Packet.CreateStringPayload(this._Fader.ChannelName, (ushort)0);

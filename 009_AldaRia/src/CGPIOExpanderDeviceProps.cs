@@ -1671,7 +1671,7 @@ namespace DmsProtocol_V1
             bool retVal = true;
             // 1136 is the payload type that SetPayloadData requires before it reads anything.
             // SetLocationNodes also uses it as this object's node type.
-            C1Packet.InitPayload(out payload, 1136, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.CP2GPIOExpanderDeviceProps, 10);
             try
             {
                 C1Packet.SPayload cp2gpioexpanderdevicepropsName = C1Packet.CreateStringPayload(_CP2GPIOExpanderDeviceProps.Name);

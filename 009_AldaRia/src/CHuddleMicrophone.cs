@@ -1165,7 +1165,7 @@ namespace DmsProtocol_V1
         bool retValue = true;
         // 1151 is this object's payload type. SetPayloadData rejects any payload whose type
         // differs. SetLocationNodes also uses 1151 as this node's Type.
-        C1Packet.InitPayload(out payload, 1151, 10);
+        C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.HuddleMicrophone, 10);
         try
         {
             C1Packet.SPayload localChannelNamepayload = C1Packet.CreateStringPayload(this._HuddleMicrophone.ChannelName, 0);

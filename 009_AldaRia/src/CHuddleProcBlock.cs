@@ -1185,7 +1185,7 @@ namespace DmsProtocol_V1
 
 			// The type code 1157 must match the check in SetPayloadData and the node type in
 			// SetLocationNodes.
-			C1Packet.InitPayload(out payload, 1157, 10);
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.HuddleProcBlock, 10);
 
 			try
 			{

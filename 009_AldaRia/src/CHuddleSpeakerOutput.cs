@@ -898,7 +898,7 @@ namespace DmsProtocol_V1
             bool status = true;
             // The type 1154 here must match the check in SetPayloadData and the node type added in
             // SetLocationNodes.
-            InitPayload(out payload, 1154, 10);
+            InitPayload(out payload, (ushort)Constants.EDataType.HuddleSpeakerOutput, 10);
 
             try
             {

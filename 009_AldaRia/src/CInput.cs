@@ -1170,7 +1170,7 @@ namespace DmsProtocol_V1
         {
             bool retval = true;
 
-            C1Packet.InitPayload(out payload, 1002, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.Input, 10);
 
             try
             {

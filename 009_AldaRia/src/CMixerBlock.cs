@@ -285,7 +285,7 @@ namespace DmsProtocol_V1
         public virtual bool GetPayloadData(out SPayload payload)
         {
             bool result = true;
-            InitPayload(out payload, 0x491, 10);
+            InitPayload(out payload, (ushort)Constants.EDataType.MixerBlock, 10);
 
             try
             {

@@ -2025,7 +2025,7 @@ namespace DmsProtocol_V1
             bool status = true;
 
             //Init Payload
-            C1Packet.InitPayload(out payload, 1012, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.ProcBlock, 10);
 
             try
             {

@@ -1468,7 +1468,7 @@ namespace DmsProtocol_V1
             bool success = true;
             // Payload type 1124 identifies this object type on read; SetPayloadData rejects any
             // other type.
-            C1Packet.InitPayload(out payload, 1124, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.StandardMicrophone, 10);
 
             try
             {

@@ -441,7 +441,7 @@ namespace DmsProtocol_V1
 			var bSuccess = true;
 			// The payload type 1007 must match the check in SetPayloadData and the node Type used
 			// in SetLocationNodes.
-			C1Packet.InitPayload(out payload, 1007, 10);
+			C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.TelcoTransmit, 10);
 
 		    try
 			{

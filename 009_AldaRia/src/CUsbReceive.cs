@@ -1620,7 +1620,7 @@ namespace DmsProtocol_V1
         {
             bool result = true;
 
-            C1Packet.InitPayload(out payload, 1015, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.UsbReceive, 10);
 
             try
             {

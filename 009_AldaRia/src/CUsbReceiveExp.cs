@@ -69,7 +69,7 @@ namespace DmsProtocol_V1
             // channel's complete serialized payload, header included, so the length field covers
             // just that nested block.
             bool ret = true;
-            C1Packet.InitPayload(out payload, 1144, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.UsbReceiveExp, 10);
             try
             {
                 C1Packet.SPayload idPayload;

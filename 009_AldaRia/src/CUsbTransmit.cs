@@ -968,7 +968,7 @@ namespace DmsProtocol_V1
             bool val = true;
             // 1009 is the payload type that SetPayloadData requires and that SetLocationNodes
             // stamps into this object's node.
-            C1Packet.InitPayload(out payload, 1009, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.UsbTransmit, 10);
 
             try
             {

@@ -93,7 +93,7 @@ namespace DmsProtocol_V1
         public override bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool retVal = true;
-            C1Packet.InitPayload(out payload, 1145, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.UsbTransmitExp, 10);
             try
             {
                 C1Packet.SPayload LPayload_usbtransmit;

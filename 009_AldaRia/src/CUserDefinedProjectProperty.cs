@@ -319,7 +319,7 @@ namespace DmsProtocol_V1
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
             bool retVal = true;
-            C1Packet.InitPayload(out payload, 1117, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.UserDefinedProjectProperty, 10);
             try
             {
                 C1Packet.SPayload LPayload_PropertyName = C1Packet.CreateStringPayload(_UserDefinedProjectProperty.PropertyName);

@@ -1061,7 +1061,7 @@ namespace DmsProtocol_V1
 		    bool Ok = true;
 		    // Type 1187 is the same code that SetPayloadData checks and that SetLocationNodes puts
 		    // in this object's path node.
-		    C1Packet.InitPayload(out payload, 1187, 10);
+		    C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.VoiceLift, 10);
 		    try
 		    {
 			    C1Packet.SPayload s_ChannelName = C1Packet.CreateStringPayload(_VoiceLift.ChannelName, 0);

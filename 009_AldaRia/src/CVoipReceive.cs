@@ -503,7 +503,7 @@ namespace DmsProtocol_V1
         {
             bool retVal = true;
             // Type 1016 is the same type tag SetPayloadData requires and SetLocationNodes uses.
-            C1Packet.InitPayload(out payload, 1016, 10);
+            C1Packet.InitPayload(out payload, (ushort)Constants.EDataType.VoipReceive, 10);
 
             try
             {
