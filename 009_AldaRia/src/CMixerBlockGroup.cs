@@ -758,10 +758,10 @@ namespace DmsProtocol_V1
                                     // 154 and 232 match ID_PropertyID and ModelID_PropertyID. Any
                                     // other id returns null.
                                     case  154:
-                        ret = (object)ID;
+                        ret = ID;
                         break;
                     case 232:
-                        ret = (object)ModelID;
+                        ret = ModelID;
                         break;
                     }
                 }

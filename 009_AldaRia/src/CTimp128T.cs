@@ -356,7 +356,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                object obj = (object)_TimpDeviceProps;
+                object obj = _TimpDeviceProps;
                 // Every read re-stamps the location nodes onto the stored props. The cast on
                 // return cannot fail because obj is the same CTimpDeviceProps.
                 SetLocationID(ref obj);

@@ -1665,7 +1665,7 @@ namespace DeviceManagers.Torvito
                                         CLocationID locId = (CLocationID)loc.GetValue(newObj);
                                         CSetValueObjectCmd sovCmd = new CSetValueObjectCmd()
                                         {
-                                            ObjectData = (object)newObj,
+                                            ObjectData = newObj,
                                             LocationID = new CLocationID(locId),
                                             RoomLocationID = new CLocationID(),
                                             PropertyID = (uint)newObj.DataType
@@ -1692,7 +1692,7 @@ namespace DeviceManagers.Torvito
                                     CLocationID locId = (CLocationID)loc.GetValue(newObj);
                                     CSetValueObjectCmd sovCmd = new CSetValueObjectCmd()
                                     {
-                                        ObjectData = (object)newObj,
+                                        ObjectData = newObj,
                                         LocationID = new CLocationID(locId),
                                         PropertyID = (uint)newObj.DataType
 
