@@ -6231,8 +6231,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                Constants.EDataType type = Constants.EDataType.CTHBeamFormingMicrophone;
-                return type;
+                return Constants.EDataType.CTHBeamFormingMicrophone;
             }
         }
 

@@ -149,8 +149,7 @@ namespace DmsProtocol_V1
 
     virtual public bool IsValid()
     {
-      bool valid = IsValidVersion(this._CheckList.Version);
-      return valid;
+      return IsValidVersion(this._CheckList.Version);
     }
 
     public virtual bool GetPayloadData(out C1Packet.SPayload payload)

@@ -710,8 +710,7 @@ namespace DmsProtocol_V1
         
         public override string ToString()
         {
-            string toString = $"ID: {PositionObjectID}, X: {X}, Y:{Y}";
-            return toString;
+            return $"ID: {PositionObjectID}, X: {X}, Y:{Y}";
         }
     }
 }

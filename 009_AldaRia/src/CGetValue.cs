@@ -481,8 +481,7 @@ namespace DmsProtocol_V1
             // Equality compares each scalar field, the message, ValueArrayLength and the location,
             // but not the bytes of ValueArray or XValueArray. Two objects whose arrays differ only
             // in content compare equal.
-            bool equal = ((other is CGetValue) && (_GetValue.SuccessStatus == ((CGetValue)other)._GetValue.SuccessStatus) && (_GetValue.ID == ((CGetValue)other)._GetValue.ID) && (_GetValue.PropertyID == ((CGetValue)other)._GetValue.PropertyID) && (_GetValue.PropertyTypeID == ((CGetValue)other)._GetValue.PropertyTypeID) && (_GetValue.Message == ((CGetValue)other)._GetValue.Message) && (_GetValue.PropertyIndex == ((CGetValue)other)._GetValue.PropertyIndex) && (_GetValue.ValueArrayLength == ((CGetValue)other)._GetValue.ValueArrayLength) && (_GetValue.GroupID == ((CGetValue)other)._GetValue.GroupID) && (_GetValue.GroupType == ((CGetValue)other)._GetValue.GroupType) && _LocationID.Equals(((CGetValue)other)._LocationID));
-            return equal;
+            return ((other is CGetValue) && (_GetValue.SuccessStatus == ((CGetValue)other)._GetValue.SuccessStatus) && (_GetValue.ID == ((CGetValue)other)._GetValue.ID) && (_GetValue.PropertyID == ((CGetValue)other)._GetValue.PropertyID) && (_GetValue.PropertyTypeID == ((CGetValue)other)._GetValue.PropertyTypeID) && (_GetValue.Message == ((CGetValue)other)._GetValue.Message) && (_GetValue.PropertyIndex == ((CGetValue)other)._GetValue.PropertyIndex) && (_GetValue.ValueArrayLength == ((CGetValue)other)._GetValue.ValueArrayLength) && (_GetValue.GroupID == ((CGetValue)other)._GetValue.GroupID) && (_GetValue.GroupType == ((CGetValue)other)._GetValue.GroupType) && _LocationID.Equals(((CGetValue)other)._LocationID));
         }
 
         // Note: this must be overridden whenever operator == is overridden, but I am not putting in the effort to create a real hash for this class

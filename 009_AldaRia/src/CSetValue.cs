@@ -490,8 +490,7 @@ namespace DmsProtocol_V1
             // Equality compares each scalar field, the message, ValueArrayLength and the location,
             // but not the bytes of ValueArray or XValueArray. Two objects whose arrays differ only
             // in content compare equal.
-            bool equal = ((other is CSetValue) && (_SetValue.SuccessStatus == ((CSetValue)other)._SetValue.SuccessStatus) && (_SetValue.ID == ((CSetValue)other)._SetValue.ID) && (_SetValue.PropertyID == ((CSetValue)other)._SetValue.PropertyID) && (_SetValue.PropertyTypeID == ((CSetValue)other)._SetValue.PropertyTypeID) && (_SetValue.Message == ((CSetValue)other)._SetValue.Message) && (_SetValue.PropertyIndex == ((CSetValue)other)._SetValue.PropertyIndex) && (_SetValue.ValueArrayLength == ((CSetValue)other)._SetValue.ValueArrayLength) && (_SetValue.GroupID == ((CSetValue)other)._SetValue.GroupID) && (_SetValue.GroupType == ((CSetValue)other)._SetValue.GroupType) && _LocationID.Equals(((CSetValue)other)._LocationID));
-            return equal;
+            return ((other is CSetValue) && (_SetValue.SuccessStatus == ((CSetValue)other)._SetValue.SuccessStatus) && (_SetValue.ID == ((CSetValue)other)._SetValue.ID) && (_SetValue.PropertyID == ((CSetValue)other)._SetValue.PropertyID) && (_SetValue.PropertyTypeID == ((CSetValue)other)._SetValue.PropertyTypeID) && (_SetValue.Message == ((CSetValue)other)._SetValue.Message) && (_SetValue.PropertyIndex == ((CSetValue)other)._SetValue.PropertyIndex) && (_SetValue.ValueArrayLength == ((CSetValue)other)._SetValue.ValueArrayLength) && (_SetValue.GroupID == ((CSetValue)other)._SetValue.GroupID) && (_SetValue.GroupType == ((CSetValue)other)._SetValue.GroupType) && _LocationID.Equals(((CSetValue)other)._LocationID));
         }
 
         // Note: this must be overridden whenever operator == is overridden, but I am not putting in the effort to create a real hash for this class

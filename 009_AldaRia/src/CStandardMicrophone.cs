@@ -3375,8 +3375,7 @@ namespace DmsProtocol_V1
          get
          {
             // For example, with VersionNumber 1 this gives "Utah_CStandardMicrophone_v1".
-            string formatString = "Utah_" + this.GetType().Name + "_v" + this.LocationID.VersionNumber.ToString();
-            return formatString;
+            return "Utah_" + this.GetType().Name + "_v" + this.LocationID.VersionNumber.ToString();
 
          }
       }

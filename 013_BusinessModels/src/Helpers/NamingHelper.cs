@@ -357,8 +357,7 @@ namespace BusinessModels.Helpers
                 candidateChannelNames = GetAllListOrphanChannelWithinSuffix(seedStem, dataType);
             }
     
-            string candidateObjectName = AppendSuffixOrphan(seedStem, dataType);
-            return candidateObjectName;
+            return AppendSuffixOrphan(seedStem, dataType);
         }
 
         #region Helper Functions
