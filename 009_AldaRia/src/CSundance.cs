@@ -14,9 +14,9 @@ public class CSundance
         get
         {
             // Each read rewrites the device's location ID before returning it.
-            object obj1 = _GRDevice;
-            SetLocationID(ref obj1);
-            return obj1 as CGRDevice;
+            object device = _GRDevice;
+            SetLocationID(ref device);
+            return device as CGRDevice;
         }
         set
         { this._GRDevice = value; }
@@ -34,14 +34,14 @@ public class CSundance
 
     public CBasicMicrophone GetBasicMicrophone(ushort index)
     {
-        object obj1 = null;
+        object microphone = null;
         // Verify that given index is valid
         if (index < _BasicMicrophoneCount) {
-            obj1 = new CBasicMicrophone();
-            ((CBasicMicrophone)obj1).ID = index;
-            SetLocationID(ref obj1);
+            microphone = new CBasicMicrophone();
+            ((CBasicMicrophone)microphone).ID = index;
+            SetLocationID(ref microphone);
         }
-        return obj1 as CBasicMicrophone;
+        return microphone as CBasicMicrophone;
     }
 
     public uint OutputGRCount
@@ -60,15 +60,15 @@ public class CSundance
 
     public COutputGR GetOutputGR(ushort index)
     {
-        object obj1 = null;
+        object output = null;
         // Verify that given index is valid
         if (index < _OutputGRCount)
         {
-            obj1 = new COutputGR();
-            ((COutputGR)obj1).ID = index;
-            SetLocationID(ref obj1);
+            output = new COutputGR();
+            ((COutputGR)output).ID = index;
+            SetLocationID(ref output);
         }
-        return obj1 as COutputGR;
+        return output as COutputGR;
     }
 
     // Build the location ID node

@@ -646,19 +646,19 @@ namespace PelreTix
             XML_MAX = C1Packet.ConvertStringToNumber( payload , ref startPosition , XML_MAX_MaxParameterSize );
             XML_ZIP = C1Packet.ConvertStringToNumber( payload , ref startPosition , XML_ZIP_MaxParameterSize );
             PvLength = C1Packet.ConvertStringToNumber( payload , ref startPosition , XML_PVL_MaxParameterSize );
-            Int32 length91 = 0;
+            Int32 textLength = 0;
             // The length comes from PvLength after its setter ran, so clamping applies.
             // Convert.ToInt32 rounds. A negative length, or one past the end of payload, makes
             // Substring throw ArgumentOutOfRangeException.
-            length91 = Convert.ToInt32(PvLength);
+            textLength = Convert.ToInt32(PvLength);
             // Leading and trailing '\0' padding is stripped before the text reaches the setter.
-            XML_PV = payload.Substring(startPosition, length91).Trim(new char[] { '\0' });
-            startPosition += length91;
+            XML_PV = payload.Substring(startPosition, textLength).Trim(new char[] { '\0' });
+            startPosition += textLength;
             XML_MSGL = C1Packet.ConvertStringToNumber( payload , ref startPosition , XML_MSGL_MaxParameterSize );
             // XML_MSG is read the same way, with its length taken from XML_MSGL.
-            length91 = Convert.ToInt32(XML_MSGL);
-            XML_MSG = payload.Substring(startPosition, length91).Trim(new char[] { '\0' });
-            startPosition += length91;
+            textLength = Convert.ToInt32(XML_MSGL);
+            XML_MSG = payload.Substring(startPosition, textLength).Trim(new char[] { '\0' });
+            startPosition += textLength;
         }
         #endregion
         
