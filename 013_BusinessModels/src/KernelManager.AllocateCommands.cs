@@ -1,6 +1,5 @@
 using Common;
 using Common.Helpers;
-using system = System;
 using System.Collections.Generic;
 using System.Linq;
 using BusinessModels.Interfaces;
@@ -13,7 +12,7 @@ using BusinessModels.History;
 
 namespace BusinessModels 
 {
-	public abstract partial class KernelManager : system.IDisposable
+	public abstract partial class KernelManager : System.IDisposable
 	{
 		#region Methods
 
@@ -217,7 +216,7 @@ namespace BusinessModels
 
 				// TimedEvents is a fixed-size array, so it is grown by one, given a copy of the
 				// command's event, and assigned back. The command's own instance is never stored.
-				system.Array.Resize(ref timers, timers.Length + 1);
+				System.Array.Resize(ref timers, timers.Length + 1);
 				timers[timers.Length - 1] = new CTimedEvent(c.TimedEvent);
 
 				_CurrentProject.Kernel.StackSettings.TimedEvents = timers;

@@ -7,7 +7,6 @@ using System.Linq;
 using Devices = DmsProtocol_V1.Constants.EDevice;
 using DmsActionTypes = BusinessModels.History;
 using LocationID = DmsProtocol_V1.CLocationID;
-using BitConv = System.BitConverter;
 using Common.Helpers;
 
 namespace BusinessModels
