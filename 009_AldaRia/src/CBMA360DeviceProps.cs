@@ -631,20 +631,20 @@ namespace DmsProtocol_V1
 		public static string PLinkOrder_Description { get { return "Physical index of the plink device (connection index)"; } }
 		public static uint PLinkOrder_PropertyID { get { return (uint)238; } }
 
-        public static bool PoeSwitchError_Max { get { return (bool)true; } }
-		public static bool PoeSwitchError_Min { get { return (bool)false; } }
-		public static bool PoeSwitchError_Default { get { return (bool)false; } }
-		public static bool PoeSwitchError_Increment { get { return (bool)true; } }
+        public static bool PoeSwitchError_Max { get { return true; } }
+		public static bool PoeSwitchError_Min { get { return false; } }
+		public static bool PoeSwitchError_Default { get { return false; } }
+		public static bool PoeSwitchError_Increment { get { return true; } }
         public static byte PoeSwitchError_Precision { get { return 1; } }
         public static bool PoeSwitchError_ReadOnly { get { return false; } }	
 		public static uint PoeSwitchError_ArrayCount { get { return (uint)0; } }
 		public static string PoeSwitchError_Description { get { return "PoeSwitchError will be true then the user has the CT BFM PoE switch in the wrong position to properly power the unit."; } }
 		public static uint PoeSwitchError_PropertyID { get { return (uint)274; } }
 
-        public static bool PoeInjectorError_Max { get { return (bool)true; } }
-		public static bool PoeInjectorError_Min { get { return (bool)false; } }
-		public static bool PoeInjectorError_Default { get { return (bool)false; } }
-		public static bool PoeInjectorError_Increment { get { return (bool)true; } }
+        public static bool PoeInjectorError_Max { get { return true; } }
+		public static bool PoeInjectorError_Min { get { return false; } }
+		public static bool PoeInjectorError_Default { get { return false; } }
+		public static bool PoeInjectorError_Increment { get { return true; } }
         public static byte PoeInjectorError_Precision { get { return 1; } }
         public static bool PoeInjectorError_ReadOnly { get { return false; } }	
 		public static uint PoeInjectorError_ArrayCount { get { return (uint)0; } }
@@ -674,10 +674,10 @@ namespace DmsProtocol_V1
 		public static string LocateTimeout_Description { get { return "Property for the Locate command time out"; } }
 		public static uint LocateTimeout_PropertyID { get { return (uint)258; } }
 
-        public static bool Bridge_Max { get { return (bool)true; } }
-		public static bool Bridge_Min { get { return (bool)false; } }
-		public static bool Bridge_Default { get { return (bool)false; } }
-		public static bool Bridge_Increment { get { return (bool)true; } }
+        public static bool Bridge_Max { get { return true; } }
+		public static bool Bridge_Min { get { return false; } }
+		public static bool Bridge_Default { get { return false; } }
+		public static bool Bridge_Increment { get { return true; } }
         public static byte Bridge_Precision { get { return 1; } }
         public static bool Bridge_ReadOnly { get { return false; } }	
 		public static uint Bridge_ArrayCount { get { return (uint)0; } }

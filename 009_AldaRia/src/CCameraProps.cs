@@ -769,17 +769,17 @@ namespace DmsProtocol_V1
             // notification. When called from the constructors, no handler is attached yet. The
             // numeric and flag literals here repeat the *_Default values above, so change both
             // together.
-            IPAddress = (string)"";
+            IPAddress = "";
             ViscaID = (byte)1;
             ID = (uint)0;
             ModelID = (uint)0;
             Delay = (ushort)3;
-            IsLornedexCamera = (bool)true;
+            IsLornedexCamera = true;
             GatingGroupID = (uint)0;
             ViscaMode = (byte)1;
             DeviceID = (uint)0;
             LastRanPresetID = (uint)0;
-            IsEnabled = (bool)false;
+            IsEnabled = false;
             Port = (ushort)5678;
 
             LocationID.SetDefaultValues();

@@ -1336,7 +1336,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static UInt32 ChannelName_Max { get => (UInt32)64; }
         public static UInt32 ChannelName_Min { get => (UInt32)0; }
-        public static string ChannelName_Default { get => (string)"0"; }
+        public static string ChannelName_Default { get => "0"; }
         public static UInt32 ChannelName_Increment { get => (UInt32)0; }
         public static byte ChannelName_Precision { get => (byte)1; }
         public static bool ChannelName_ReadOnly { get => false; }
@@ -1345,7 +1345,7 @@ namespace DmsProtocol_V1
         public static UInt32 ChannelName_PropertyID { get => (UInt32)195; }
         public static UInt32 ChannelSecondaryName_Max { get => (UInt32)64; }
         public static UInt32 ChannelSecondaryName_Min { get => (UInt32)0; }
-        public static string ChannelSecondaryName_Default { get => (string)"0"; }
+        public static string ChannelSecondaryName_Default { get => "0"; }
         public static UInt32 ChannelSecondaryName_Increment { get => (UInt32)0; }
         public static byte ChannelSecondaryName_Precision { get => (byte)1; }
         public static bool ChannelSecondaryName_ReadOnly { get => false; }
@@ -1615,8 +1615,8 @@ namespace DmsProtocol_V1
             // PropertyChanged when notifications are on.
             Gain = 0.000m;
             ID = (UInt32)0;
-            ChannelName = (string)"";
-            ChannelSecondaryName = (string)"";
+            ChannelName = "";
+            ChannelSecondaryName = "";
             Mute = (byte)0;
             GainMin = -65.000m;
             GainMax = (decimal)20;
@@ -1640,7 +1640,7 @@ namespace DmsProtocol_V1
             SetLowPass = (byte)0;
             SetHumFilter = (byte)0;
             MaxActiveBeams = (byte)1;
-            LastBeamOn = (bool)false;
+            LastBeamOn = false;
             DeviceID = (UInt32)0;
             UnMuteLedBlinkMode = (byte)0;
             OffAttenuation = (decimal)(-100);

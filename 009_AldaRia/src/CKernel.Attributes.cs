@@ -36,7 +36,7 @@ namespace DmsProtocol_V1
         {
             // No setting in this class is read-only. Every value here can be edited and validated
             // against its bounds.
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint ID_ArrayCount
         {
@@ -82,7 +82,7 @@ namespace DmsProtocol_V1
         }
         static public bool OperationMode_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint OperationMode_ArrayCount
         {
@@ -127,7 +127,7 @@ namespace DmsProtocol_V1
         }
         static public bool AuditRan_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint AuditRan_ArrayCount
         {
@@ -172,7 +172,7 @@ namespace DmsProtocol_V1
         }
         static public bool Date_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint Date_ArrayCount
         {
@@ -217,7 +217,7 @@ namespace DmsProtocol_V1
         }
         static public bool StackName_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint StackName_ArrayCount
         {
@@ -259,7 +259,7 @@ namespace DmsProtocol_V1
         }
         static public bool SolutionName_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint SolutionName_ArrayCount
         {
@@ -300,7 +300,7 @@ namespace DmsProtocol_V1
         }
         static public bool Description_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint Description_ArrayCount
         {
@@ -339,7 +339,7 @@ namespace DmsProtocol_V1
         }
         static public bool Author_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint Author_ArrayCount
         {
@@ -380,7 +380,7 @@ namespace DmsProtocol_V1
         }
         static public bool MajorVersion_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint MajorVersion_ArrayCount
         {
@@ -421,7 +421,7 @@ namespace DmsProtocol_V1
         }
         static public bool MinorVersion_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint MinorVersion_ArrayCount
         {
@@ -462,7 +462,7 @@ namespace DmsProtocol_V1
         }
         static public bool NextPhysRoomID_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint NextPhysRoomID_ArrayCount
         {
@@ -501,7 +501,7 @@ namespace DmsProtocol_V1
         }
         static public bool NextNewDeviceID_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint NextNewDeviceID_ArrayCount
         {
@@ -540,7 +540,7 @@ namespace DmsProtocol_V1
         }
         static public bool NextKernelRoomChannelID_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint NextKernelRoomChannelID_ArrayCount
         {
@@ -579,7 +579,7 @@ namespace DmsProtocol_V1
         }
         static public bool NextBeamForm2DevicePropsID_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint NextBeamForm2DevicePropsID_ArrayCount
         {
@@ -618,7 +618,7 @@ namespace DmsProtocol_V1
         }
         static public bool NextGPIOPinID_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint NextGPIOPinID_ArrayCount
         {
@@ -657,7 +657,7 @@ namespace DmsProtocol_V1
         }
         static public bool NextDevicePoolResourceID_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint NextDevicePoolResourceID_ArrayCount
         {
@@ -698,7 +698,7 @@ namespace DmsProtocol_V1
         }
         static public bool NextSystemPoolResourceID_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint NextSystemPoolResourceID_ArrayCount
         {
@@ -740,7 +740,7 @@ namespace DmsProtocol_V1
         }
         static public bool NextUserDefinedProjectPropID_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint NextUserDefinedProjectPropID_ArrayCount
         {
@@ -780,7 +780,7 @@ namespace DmsProtocol_V1
         }
         static public bool NextProjectNoteID_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint NextProjectNoteID_ArrayCount
         {
@@ -821,7 +821,7 @@ namespace DmsProtocol_V1
         }
         static public bool NextCardID_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint NextCardID_ArrayCount
         {
@@ -860,7 +860,7 @@ namespace DmsProtocol_V1
         }
         static public bool NextOutputRefCustomTrackerID_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint NextOutputRefCustomTrackerID_ArrayCount
         {
@@ -903,7 +903,7 @@ namespace DmsProtocol_V1
         }
         static public bool LocateTimeout_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint LocateTimeout_ArrayCount
         {
@@ -942,7 +942,7 @@ namespace DmsProtocol_V1
         }
         static public bool NextCTBeamForm2DevicePropsID_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint NextCTBeamForm2DevicePropsID_ArrayCount
         {
@@ -983,7 +983,7 @@ namespace DmsProtocol_V1
         }
         static public bool NextCTDanteBeamForm2DevicePropsID_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint NextCTDanteBeamForm2DevicePropsID_ArrayCount
         {
@@ -1022,7 +1022,7 @@ namespace DmsProtocol_V1
         }
         static public bool NextBluetoothDevicePropsID_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint NextBluetoothDevicePropsID_ArrayCount
         {
@@ -1063,7 +1063,7 @@ namespace DmsProtocol_V1
         }
         static public bool NextCameraID_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
         static public uint NextCameraID_ArrayCount
         {

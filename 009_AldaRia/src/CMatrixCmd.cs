@@ -427,13 +427,13 @@ namespace DmsProtocol_V1
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            SuccessStatus = (bool)false;
+            SuccessStatus = false;
             ID = (UInt32)0;
-            Query = (bool)false;
+            Query = false;
             // UseAttenuation and UseMute default to true, while the other flags default to false.
-            UseAttenuation = (bool)true;
+            UseAttenuation = true;
             Message = "";
-            UseMute = (bool)true;
+            UseMute = true;
             InputGroupName = "";
             OutputGroupName = "";
             InputGroupID = (UInt32)0;

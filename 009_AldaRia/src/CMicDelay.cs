@@ -213,7 +213,7 @@ namespace DmsProtocol_V1 {
         }
         public static bool ID_ReadOnly 
         { 
-            get { return (bool)false; } 
+            get { return false; } 
         }
         public static uint ID_ArrayCount 
         { 
@@ -249,7 +249,7 @@ namespace DmsProtocol_V1 {
         }
         public static bool Enable_ReadOnly 
         { 
-            get { return (bool)false; } 
+            get { return false; } 
         }
         public static uint Enable_ArrayCount 
         { 
@@ -286,7 +286,7 @@ namespace DmsProtocol_V1 {
         }
         public static bool DelayTiming_ReadOnly 
         { 
-            get { return (bool)false; } 
+            get { return false; } 
         }
         public static uint DelayTiming_ArrayCount 
         { 

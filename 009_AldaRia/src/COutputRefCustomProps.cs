@@ -255,7 +255,7 @@ namespace DmsProtocol_V1
         /// </summary>
         public static UInt32 Name_Max { get { return 64; } }
         public static UInt32 Name_Min { get { return 0; } }
-        public static String Name_Default { get { return (String)"1"; } }
+        public static String Name_Default { get { return "1"; } }
         public static UInt32 Name_Increment { get { return 1; } }
         public static byte Name_Precision { get { return 1; } }
         public static Boolean Name_ReadOnly { get { return false; } }

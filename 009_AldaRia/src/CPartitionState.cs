@@ -284,7 +284,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (bool) false;
+                return false;
             }
         }
         
@@ -356,7 +356,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (bool) false;
+                return false;
             }
         }
         
@@ -428,7 +428,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (bool) false;
+                return false;
             }
         }
         
@@ -500,7 +500,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (bool) false;
+                return false;
             }
         }
         
@@ -575,7 +575,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                return (bool) false;
+                return false;
             }
         }
         
