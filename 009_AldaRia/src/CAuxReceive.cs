@@ -1284,7 +1284,7 @@ namespace DmsProtocol_V1
         bool bRetVal = true;
         // Payloads of any other type are refused without touching the fields, and the method
         // returns false.
-        if (payload.Header.PayloadType != 1149)
+        if (payload.Header.PayloadType != (ushort)Constants.EDataType.HuddleAuxReceive)
         {
           bRetVal = false;
         }

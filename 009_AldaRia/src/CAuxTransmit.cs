@@ -972,7 +972,7 @@ public class CAuxTransmit :
     {
         bool returnValue = true;
         // Any other payload type is rejected without touching any field.
-        if (payload.Header.PayloadType == 1150)
+        if (payload.Header.PayloadType == (ushort)Constants.EDataType.HuddleAuxTransmit)
         {
             try
             {

@@ -4069,7 +4069,7 @@ namespace DmsProtocol_V1
             bool ret = true;
             // 1179 is the payload type written by GetPayloadData. A payload of any other type is
             // rejected without changing any value.
-            if (payload.Header.PayloadType == 1179)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.CTHBeamFormingMicrophone)
             {
                 try
                 {

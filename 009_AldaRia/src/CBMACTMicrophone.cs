@@ -4116,7 +4116,7 @@ namespace DmsProtocol_V1
             bool success = true;
             // Only payload type 1161 is accepted. Any other type returns false and leaves every
             // field untouched.
-            if (payload.Header.PayloadType == 1161)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.CTBeamFormingMicrophone)
             {
                 try
                 {

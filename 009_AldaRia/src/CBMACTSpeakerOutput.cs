@@ -1173,7 +1173,7 @@ namespace DmsProtocol_V1
 		{
 			bool result = true;
 			
-			if(payload.Header.PayloadType == 1163)
+			if(payload.Header.PayloadType == (ushort)Constants.EDataType.CTSpeakerOutput)
 			{
 				try
 				{

@@ -1266,7 +1266,7 @@ namespace DmsProtocol_V1
             bool returnVal = true;
 
             // Any other payload type leaves this object untouched and returns false.
-            if (payload.Header.PayloadType == 1155)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.BluetoothReceive)
             {
                 try
                 {

@@ -606,7 +606,7 @@ namespace DmsProtocol_V1
         {
             bool status = true;
 
-            if (payload.Header.PayloadType == 1156)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.BluetoothTransmit)
             {
                 try
                 {

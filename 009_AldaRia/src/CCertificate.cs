@@ -494,7 +494,7 @@ namespace DmsProtocol_V1
         {
             bool success = true;
             // A payload of any other type is refused without touching any field.
-            if (payload.Header.PayloadType == 1184)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.Certificate)
             {
                 try
                 {

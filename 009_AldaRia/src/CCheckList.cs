@@ -201,7 +201,7 @@ namespace DmsProtocol_V1
     public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
     {
       bool returnValue = true;
-      if (payload.Header.PayloadType == 1173)
+      if (payload.Header.PayloadType == (ushort)Constants.EDataType.CheckList)
       {
         try
         {

@@ -671,7 +671,7 @@ namespace DmsProtocol_V1
             bool status = true;
 
             // A payload of any other type is rejected without touching any field.
-            if (payload.Header.PayloadType == 1137)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.DialogMicrophone)
             {
                 UInt32 tempInd = 0;
                 try

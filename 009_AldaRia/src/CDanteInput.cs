@@ -288,7 +288,7 @@ namespace DmsProtocol_V1
     {
       bool isValid = true;
 
-      if (payload.Header.PayloadType == 1073)
+      if (payload.Header.PayloadType == (ushort)Constants.EDataType.DanteInput)
       {
         try
         {

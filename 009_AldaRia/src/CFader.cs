@@ -951,7 +951,7 @@ namespace DmsProtocol_V1
         public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool ret = true;
-            if (payload.Header.PayloadType == 1013)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.Fader)
             {
                 try
                 {

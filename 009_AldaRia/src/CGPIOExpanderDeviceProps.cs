@@ -1761,7 +1761,7 @@ namespace DmsProtocol_V1
         public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications = true)
         {
             bool retVal = true;
-            if (payload.Header.PayloadType == 1136)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.CP2GPIOExpanderDeviceProps)
             {
                 try
                 {

@@ -1342,7 +1342,7 @@ namespace DmsProtocol_V1
         bool retValue = true;
         // A payload of any other type is ignored entirely and the method returns false, with
         // nothing changed.
-        if (payload.Header.PayloadType == 1151)
+        if (payload.Header.PayloadType == (ushort)Constants.EDataType.HuddleMicrophone)
         {
             try
             {

@@ -1332,7 +1332,7 @@ namespace DmsProtocol_V1
 
 			// 1157 is the type code this class writes in GetPayloadData and uses for its own
 			// location node. A payload of any other type is refused without changing anything.
-			if (payload.Header.PayloadType == 1157)
+			if (payload.Header.PayloadType == (ushort)Constants.EDataType.HuddleProcBlock)
 			{
 				try
 				{

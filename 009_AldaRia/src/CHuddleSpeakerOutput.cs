@@ -958,7 +958,7 @@ namespace DmsProtocol_V1
 
             // 1154 is the payload type this class writes in GetPayloadData. Any other type is
             // rejected without touching state.
-            if (payload.Header.PayloadType == 1154)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.HuddleSpeakerOutput)
             {
                 try
                 {

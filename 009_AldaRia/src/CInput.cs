@@ -1266,7 +1266,7 @@ namespace DmsProtocol_V1
             bool retval = true;
             // Only payload type 1002 is accepted; any other type returns false without touching
             // state.
-            if (payload.Header.PayloadType == 1002)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.Input)
             {
                 try
                 {

@@ -325,7 +325,7 @@ namespace DmsProtocol_V1
         {
             bool result = true;
 
-            if (payload.Header.PayloadType == 0x491)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.MixerBlock)
             {
                 try
                 {

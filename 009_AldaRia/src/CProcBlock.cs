@@ -2242,7 +2242,7 @@ namespace DmsProtocol_V1
             bool status = true;
 
             //Check Type and length first
-            if (payload.Header.PayloadType == 1012)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.ProcBlock)
             {
                 try
                 {

@@ -1578,7 +1578,7 @@ namespace DmsProtocol_V1
             bool success = true;
             // Only payload type 1124, the same type GetPayloadData stamps and SetLocationNodes
             // uses, is accepted. Any other type returns false and leaves every value untouched.
-            if (payload.Header.PayloadType == 1124)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.StandardMicrophone)
             {
                 try
                 {

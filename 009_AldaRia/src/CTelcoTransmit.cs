@@ -514,7 +514,7 @@ namespace DmsProtocol_V1
 		{
 			var bSuccess = true;
 
-			if(payload.Header.PayloadType == 1007)
+			if(payload.Header.PayloadType == (ushort)Constants.EDataType.TelcoTransmit)
 			{
 				try
 				{

@@ -1696,7 +1696,7 @@ namespace DmsProtocol_V1
         {
             bool result = true;
 
-            if (payload.Header.PayloadType == 1015)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.UsbReceive)
             {
                 try
                 {

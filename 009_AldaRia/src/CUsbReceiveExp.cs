@@ -98,7 +98,7 @@ namespace DmsProtocol_V1
             bool ret = true;
             // Only payload type 1144 is accepted; any other type returns false and leaves the
             // object unchanged.
-            if (payload.Header.PayloadType == 1144)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.UsbReceiveExp)
             {
                 try
                 {

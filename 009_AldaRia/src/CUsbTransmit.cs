@@ -1045,7 +1045,7 @@ namespace DmsProtocol_V1
             bool val = true;
 
             // Any other payload type is refused with false and changes nothing.
-            if (payload.Header.PayloadType == 1009)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.UsbTransmit)
             {
                 try
                 {

@@ -127,7 +127,7 @@ namespace DmsProtocol_V1
         public override bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications=true)
         {
             bool retVal = true;
-            if (payload.Header.PayloadType == 1145)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.UsbTransmitExp)
             {
                 try
                 {

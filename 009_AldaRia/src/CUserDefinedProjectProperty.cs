@@ -355,7 +355,7 @@ namespace DmsProtocol_V1
         public virtual bool SetPayloadData(C1Packet.SPayload payload, bool isCopy = false, bool sendNotifications=true)
         {
             bool retVal = true;
-            if (payload.Header.PayloadType == 1117)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.UserDefinedProjectProperty)
             {
                 try
                 {

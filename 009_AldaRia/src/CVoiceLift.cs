@@ -1182,7 +1182,7 @@ namespace DmsProtocol_V1
 	    {
 		    bool Ok = true;
 		    // Any other payload type is rejected with false and nothing is changed.
-		    if (payload.Header.PayloadType == 1187)
+		    if (payload.Header.PayloadType == (ushort)Constants.EDataType.VoiceLift)
 		    {
 			    try
 			    {

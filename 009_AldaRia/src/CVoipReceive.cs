@@ -564,7 +564,7 @@ namespace DmsProtocol_V1
         {
             bool retVal = true;
             // Any payload type other than 1016 is refused without touching the fields.
-            if (payload.Header.PayloadType == 1016)
+            if (payload.Header.PayloadType == (ushort)Constants.EDataType.VoipReceive)
             {
                 try
                 {
