@@ -1803,9 +1803,7 @@ namespace DmsProtocol_V1
         public bool LocationIDEquals(CLocationID other)
         {
             // Delegates to CLocationID.Equals.
-            bool result = _LocationID.Equals(other);
-
-            return result;
+            return _LocationID.Equals(other);
         }
 
         /// <summary>

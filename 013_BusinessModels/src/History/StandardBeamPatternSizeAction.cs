@@ -90,9 +90,7 @@ namespace BusinessModels.History
         /// </summary>
         private static string ConvertToTypeBasedValue(string type, object value)
         {
-            string result = value?.ToString();
-
-            return result;
+            return value?.ToString();
         }
 
         public override bool TryToMerge(IAction followingAction)
