@@ -337,8 +337,7 @@ public class CDisconnect : IRCommand, IRRoomRObj, INotifyPropertyChanged
 	
 	protected bool IsValidSuccessStatus(bool successstatus)
 	{
-		bool returnValue = true;
-		return returnValue;
+		return true;
 	}
 
 	/// <summary>
@@ -1079,8 +1078,7 @@ public class CDiscovery : IRCommand, IRRoomRObj, INotifyPropertyChanged
 	
 	protected bool IsValidSuccessStatus(bool successstatus)
 	{
-		bool returnValue = true;
-		return returnValue;
+		return true;
 	}
 
 	/// <summary>
@@ -1146,8 +1144,7 @@ public class CDiscovery : IRCommand, IRRoomRObj, INotifyPropertyChanged
 
 	protected bool IsValidDirectedIP(bool directedip)
 	{
-		bool returnValue = true;
-		return returnValue;
+		return true;
 	}
 
 	/// <summary>

@@ -826,8 +826,7 @@ public class CCameraPreset : IRRoomRObj, INotifyPropertyChanged
 	}
 	protected bool IsValidIsEnabled(bool isenabled)
 	{
-		bool success = true;
-		return success;
+		return true;
 	}
 	protected bool IsValidName(string name)
 	{

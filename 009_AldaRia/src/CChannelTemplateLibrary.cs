@@ -114,8 +114,7 @@ namespace DmsProtocol_V1
 
     public virtual bool IsValid()
     {
-      bool valid = true;
-      return valid;
+      return true;
     }
 
     public virtual bool GetPayloadData(out C1Packet.SPayload payload)

@@ -349,8 +349,7 @@ namespace DmsProtocol_V1
 		// Class Specific Methods
 		protected bool IsValidSuccessStatus(bool successstatus)
 		{
-			bool valid = true;
-			return valid;
+			return true;
 		}
 
 		protected bool IsValidID(uint id)

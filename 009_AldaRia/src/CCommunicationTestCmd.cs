@@ -601,8 +601,7 @@ namespace DmsProtocol_V1
         protected Boolean IsValidSuccessStatus(Boolean successstatus)
         {
             // Valid for all possible values
-            Boolean retValue = true;
-            return retValue;
+            return true;
         }
         /// <summary>
         /// Accepts any non-null string of up to 256 characters.

@@ -799,8 +799,7 @@ namespace DmsProtocol_V1
 
         protected bool IsValidSuccessStatus(bool successstatus)
         {
-            bool returnVal = true;
-            return returnVal;
+            return true;
         }
 
         protected bool IsValidID(uint id)

@@ -2497,23 +2497,19 @@ namespace DmsProtocol_V1
         /// </summary>
         protected bool IsValidGPIOInputPin1State(bool gpioinputpin1state)
         {
-            bool retVal = true;
-            return retVal;
+            return true;
         }
         protected bool IsValidGPIOInputPin2State(bool gpioinputpin2state)
         {
-            bool retVal = true;
-            return retVal;
+            return true;
         }
         protected bool IsValidGPIOOutputPin1State(bool gpiooutputpin1state)
         {
-            bool retVal = true;
-            return retVal;
+            return true;
         }
         protected bool IsValidGPIOOutputPin2State(bool gpiooutputpin2state)
         {
-            bool retVal = true;
-            return retVal;
+            return true;
         }
         protected bool IsValidSlot1ChannelNumber(byte slot1channelnumber)
         {
@@ -2665,8 +2661,7 @@ namespace DmsProtocol_V1
         }
         protected bool IsValidRedundancyMode(bool redundancymode)
         {
-            bool retVal = true;
-            return retVal;
+            return true;
         }
         public bool LocationIDEquals(CLocationID other)
         {

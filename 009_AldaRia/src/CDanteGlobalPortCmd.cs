@@ -349,8 +349,7 @@ public class CDanteGlobalPortCmd : IRCommand, IRRoomRObj, System.ComponentModel.
 
    protected bool IsValidSuccessStatus(bool successstatus)
    {
-       bool valid = true;
-       return valid;
+       return true;
    }
    protected bool IsValidID(UInt32 id)
    {

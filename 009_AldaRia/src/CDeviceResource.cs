@@ -2108,8 +2108,7 @@ namespace DmsProtocol_V1
         /// <returns> true if valid, false if not. </returns>
         protected bool IsValidIsEnabled(bool isenabled)
         {
-            bool returnVal = true;
-            return returnVal;
+            return true;
         }
 
         /// <summary>

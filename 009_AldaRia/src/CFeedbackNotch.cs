@@ -204,8 +204,7 @@ namespace DmsProtocol_V1
 
 		protected bool IsValidFixedNode( bool fixednode )
 			{
-			bool retval = true;
-			return retval;
+			return true;
 			}
 
 		public CFilter Filter

@@ -714,8 +714,7 @@ namespace DmsProtocol_V1
 
         protected bool IsValidSuccessStatus(bool successstatus)
         {
-            bool valid_value = true;
-            return valid_value;
+            return true;
         }
 
         protected bool IsValidBinaryFilename(String binaryfilename)
@@ -740,20 +739,17 @@ namespace DmsProtocol_V1
 
         protected bool IsValidUpgrade(bool upgrade)
         {
-            bool valid_value = true;
-            return valid_value;
+            return true;
         }
 
         protected bool IsValidIsPLink(bool isplink)
         {
-            bool valid_value = true;
-            return valid_value;
+            return true;
         }
 
         protected bool IsValidUseFTP(bool useftp)
         {
-            bool valid_value = true;
-            return valid_value;
+            return true;
         }
 
         /// <summary>

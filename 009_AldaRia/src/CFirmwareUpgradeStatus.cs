@@ -333,8 +333,7 @@ namespace DmsProtocol_V1
 
         protected bool IsValidSuccessStatus(bool successstatus)
         {
-            bool valid_value = true;
-            return valid_value;
+            return true;
         }
 
         protected bool IsValidMessage(String message)

@@ -496,8 +496,7 @@ namespace DmsProtocol_V1{
 		/// <returns>True if given value is valid for the bounds given to this property.</returns>
 		protected bool IsValidSuccessStatus(Boolean successstatus)
 		{
-			Boolean valid = true;
-			return valid;
+			return true;
 		}
 
 		/// <summary>

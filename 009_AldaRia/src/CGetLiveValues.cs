@@ -597,8 +597,7 @@ namespace DmsProtocol_V1
 
 		protected bool IsValidSuccessStatus(bool successstatus)
 		{
-			bool ret = true;
-			return ret;
+			return true;
 		}
 
 		protected bool IsValidBinaryFilename(string binaryfilename)
@@ -638,8 +637,7 @@ namespace DmsProtocol_V1
 
 		protected bool IsValidUseFTP(bool useftp)
 		{
-			bool ret = true;
-			return ret;
+			return true;
 		}
 
 		/*** property change event handling ***/

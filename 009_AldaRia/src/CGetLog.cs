@@ -659,8 +659,7 @@ namespace DmsProtocol_V1
 
 		protected bool IsValidSuccessStatus(bool successstatus)
 		{
-			bool ret = true;
-			return ret;
+			return true;
 		}
 
 		protected bool IsValidSystemLog(byte[] systemlog)
@@ -712,8 +711,7 @@ namespace DmsProtocol_V1
 
 		protected bool IsValidUseFTP(bool useftp)
 		{
-			bool ret = true;
-			return ret;
+			return true;
 		}
 
 		/*** property change event handling ***/

@@ -453,8 +453,7 @@ namespace DmsProtocol_V1
 
         protected bool IsValidSuccessStatus(bool successstatus)
         {
-            bool retVal = true;
-            return retVal;
+            return true;
         }
 
         protected bool IsValidOutputConnector(byte outputconnector)

@@ -2437,8 +2437,7 @@ namespace DmsProtocol_V1
     
     protected bool IsValidLineInput(bool lineinput)
     {
-        bool retValue = true;
-        return retValue;
+        return true;
     }
     
     protected bool IsValidRefGain(short refgain)

@@ -694,8 +694,7 @@ namespace DmsProtocol_V1
 		}
 		protected bool IsValidSuccessStatus(bool successstatus)
 		{
-			bool valid = true;
-			return valid;
+			return true;
 		}
 		protected bool IsValidID(UInt32 id)
 		{
@@ -714,8 +713,7 @@ namespace DmsProtocol_V1
 		}
 		protected bool IsValidQuery(bool query)
 		{
-			bool valid = true;
-			return valid;
+			return true;
 		}
 		protected bool IsValidEnable(byte enable)
 		{
@@ -744,8 +742,7 @@ namespace DmsProtocol_V1
 		}
 		protected bool IsValidLocateLED(bool locateled)
 		{
-			bool valid = true;
-			return valid;
+			return true;
 		}
 		protected bool IsValidLocateTimeout(UInt32 locatetimeout)
 		{

@@ -604,8 +604,7 @@ namespace DmsProtocol_V1 {
 
         protected bool IsValidSuccessStatus(bool successstatus)
         {
-            bool retval = true;
-            return retval;
+            return true;
         }
 
         protected bool IsValidID(uint id)

@@ -763,8 +763,7 @@ namespace DmsProtocol_V1 {
 
         protected virtual bool SetLocalObjectToChild(CLocationID locationid, object obj) 
         {
-            bool ret = false;
-            return ret;
+            return false;
         }
         #endregion
         

@@ -4039,8 +4039,7 @@ namespace DmsProtocol_V1
         /// </summary>
         protected bool IsValidLineInput(bool lineinput)
         {
-            bool result = true;
-            return result;
+            return true;
         }
 
         /// <summary>

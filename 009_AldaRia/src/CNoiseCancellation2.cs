@@ -593,8 +593,7 @@ namespace DmsProtocol_V1
         }
         protected virtual bool SetLocalObjectToChild(CLocationID locationid, object obj)
         {
-            bool retval = false;
-            return retval;
+            return false;
         }
 
         //INotifyPropertyChanged Members

@@ -726,8 +726,7 @@ namespace DmsProtocol_V1{
         #region Validation methods
         protected bool IsValidSuccessStatus(bool successstatus)
         {
-            bool bResult = true;
-            return bResult;
+            return true;
         }
         protected bool IsValidMessage(string message)
         {

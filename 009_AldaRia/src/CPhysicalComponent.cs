@@ -2843,13 +2843,11 @@ namespace DmsProtocol_V1
         }
         protected bool IsValidIsEnabled(bool isenabled)
         {
-            bool valid = true;
-            return valid;
+            return true;
         }
         protected bool IsValidIsAvailable(bool isavailable)
         {
-            bool valid = true;
-            return valid;
+            return true;
         }
         protected bool IsValidPLinkDeviceID(uint plinkdeviceid)
         {
@@ -2958,8 +2956,7 @@ namespace DmsProtocol_V1
         }
         protected bool IsValidDanteCard(bool dantecard)
         {
-            bool valid = true;
-            return valid;
+            return true;
         }
         protected bool IsValidSecondaryName(String secondaryname)
         {

@@ -551,8 +551,7 @@ public class CRamp : IRCommand, IRRoomRObj, INotifyPropertyChanged
 
     protected bool IsValidSuccessStatus(bool successstatus)
     {
-        bool retVal = true;
-        return retVal;
+        return true;
     }
 
     protected bool IsValidID(uint id)

@@ -413,8 +413,7 @@ namespace DmsProtocol_V1
 
         protected bool IsValidSuccessStatus(bool successstatus)
         {
-            bool valid = true;
-            return valid;
+            return true;
         }
         protected bool IsValidID(uint id)
         {

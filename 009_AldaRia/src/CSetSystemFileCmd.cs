@@ -702,8 +702,7 @@ namespace DmsProtocol_V1
 
         protected bool IsValidSuccessStatus(bool successstatus)
         {
-            bool bValid = true;
-            return bValid;
+            return true;
         }
 
         protected bool IsValidBinaryFilename(String binaryfilename)
@@ -734,14 +733,12 @@ namespace DmsProtocol_V1
 
         protected bool IsValidReset(bool reset)
         {
-            bool bValid = true;
-            return bValid;
+            return true;
         }
 
         protected bool IsValidUseFTP(bool useftp)
         {
-            bool bValid = true;
-            return bValid;
+            return true;
         }
 
         /// <summary>

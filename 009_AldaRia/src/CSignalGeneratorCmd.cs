@@ -494,8 +494,7 @@ namespace DmsProtocol_V1
         /// </summary>
         protected bool IsValidSuccessStatus (Boolean successstatus)
         {
-            bool bRes = true;
-            return bRes;
+            return true;
         }
         /// <summary>
         /// UInt32. Min: 0. Max: 4294967295.
@@ -512,8 +511,7 @@ namespace DmsProtocol_V1
         /// </summary>
         protected bool IsValidQuery (Boolean query)
         {
-            bool bRes = true;
-            return bRes;
+            return true;
         }
         /// <summary>
         /// String. MinLength: 0. MaxLength: 256.

@@ -521,8 +521,7 @@ namespace DmsProtocol_V1
         // member functions
         protected bool IsValidSuccessStatus(bool successstatus)
         {
-            bool success = true;
-            return success;
+            return true;
         }
 
         protected bool IsValidID(uint id)

@@ -405,14 +405,12 @@ namespace DmsProtocol_V1
 
         protected bool IsValidSuccessStatus(bool successstatus)
         {
-            bool success = true;
-            return success;
+            return true;
         }
 
         protected bool IsValidToDevice(bool todevice)
         {
-            bool success = true;
-            return success;
+            return true;
         }
 
         protected bool IsValidMessage(string message)

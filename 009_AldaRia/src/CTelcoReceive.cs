@@ -1967,8 +1967,7 @@ namespace DmsProtocol_V1
         }
         public bool CanPasteFromClipboard()
         {
-            bool bRet = false;
-            return bRet;
+            return false;
         }
         public void CopyToClipboard()
         {

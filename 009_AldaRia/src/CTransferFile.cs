@@ -527,8 +527,7 @@ namespace DmsProtocol_V1
 
         protected Boolean IsValidSuccessStatus(Boolean successstatus)
         {
-            Boolean ret = true;
-            return ret;
+            return true;
         } // IsValidSuccessStatus
 
         protected Boolean IsValidBinaryFilename(String binaryfilename)
@@ -545,8 +544,7 @@ namespace DmsProtocol_V1
 
         protected Boolean IsValidToDevice(Boolean todevice)
         {
-            Boolean ret = true;
-            return ret;
+            return true;
         } // IsValidToDevice
 
         protected Boolean IsValidFileType(Byte filetype)
@@ -573,8 +571,7 @@ namespace DmsProtocol_V1
 
         protected Boolean IsValidUseFTP(Boolean useftp)
         {
-            Boolean ret = true;
-            return ret;
+            return true;
         } // IsValidUseFTP
         #endregion
 

@@ -556,18 +556,15 @@ namespace DmsProtocol_V1
 		/// </summary>
 		protected bool IsValidQuery(System.Boolean query)
 		{
-			bool result = true;
-			return result;
+			return true;
 		}
 		protected bool IsValidSuccessStatus(System.Boolean successstatus)
 		{
-			bool result = true;
-			return result;
+			return true;
 		}
 		protected bool IsValidUseFTP(System.Boolean useftp)
 		{
-			bool result = true;
-			return result;
+			return true;
 		}
 		public virtual event PropertyChangedEventHandler PropertyChanged;
 		protected virtual void OnPropertyChanged(string name)

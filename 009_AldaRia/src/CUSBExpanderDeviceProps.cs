@@ -129,8 +129,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint max = 256;
-                return max;
+                return 256;
             }
 
         }
@@ -138,8 +137,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint min = 0;
-                return min;
+                return 0;
             }
 
         }
@@ -147,8 +145,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                string defval = "1";
-                return defval;
+                return "1";
             }
 
         }
@@ -156,8 +153,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint inc = 1;
-                return inc;
+                return 1;
             }
 
         }
@@ -165,8 +161,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte prec = 1;
-                return prec;
+                return 1;
             }
 
         }
@@ -174,8 +169,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                bool readonly_ = false;
-                return readonly_;
+                return false;
             }
 
         }
@@ -183,8 +177,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint arraycount = 0;
-                return arraycount;
+                return 0;
             }
 
         }
@@ -192,8 +185,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                string description = @"Name is the user defined name that will be given to an object.";
-                return description;
+                return @"Name is the user defined name that will be given to an object.";
             }
 
         }
@@ -201,8 +193,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint propertyid = 0;
-                return propertyid;
+                return 0;
             }
 
         }
@@ -241,8 +232,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint max = 20;
-                return max;
+                return 20;
             }
 
         }
@@ -250,8 +240,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint min = 0;
-                return min;
+                return 0;
             }
 
         }
@@ -259,8 +248,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                string defval = "0";
-                return defval;
+                return "0";
             }
 
         }
@@ -268,8 +256,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint inc = 1;
-                return inc;
+                return 1;
             }
 
         }
@@ -277,8 +264,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte prec = 1;
-                return prec;
+                return 1;
             }
 
         }
@@ -286,8 +272,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                bool readonly_ = true;
-                return readonly_;
+                return true;
             }
 
         }
@@ -295,8 +280,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint arraycount = 0;
-                return arraycount;
+                return 0;
             }
 
         }
@@ -304,8 +288,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                string description = @"SerialNumber returns the serial number of the object.";
-                return description;
+                return @"SerialNumber returns the serial number of the object.";
             }
 
         }
@@ -313,8 +296,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint propertyid = 108;
-                return propertyid;
+                return 108;
             }
 
         }
@@ -355,8 +337,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint max = 4294967295;
-                return max;
+                return 4294967295;
             }
 
         }
@@ -364,8 +345,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint min = 0;
-                return min;
+                return 0;
             }
 
         }
@@ -373,8 +353,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint defval = 0;
-                return defval;
+                return 0;
             }
 
         }
@@ -382,8 +361,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint inc = 1;
-                return inc;
+                return 1;
             }
 
         }
@@ -391,8 +369,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte prec = 1;
-                return prec;
+                return 1;
             }
 
         }
@@ -400,8 +377,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                bool readonly_ = false;
-                return readonly_;
+                return false;
             }
 
         }
@@ -409,8 +385,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint arraycount = 0;
-                return arraycount;
+                return 0;
             }
 
         }
@@ -418,8 +393,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                string description = @"ID is a value that will uniquely identify an object.";
-                return description;
+                return @"ID is a value that will uniquely identify an object.";
             }
 
         }
@@ -427,8 +401,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint propertyid = 154;
-                return propertyid;
+                return 154;
             }
 
         }
@@ -467,8 +440,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint max = 4000000000;
-                return max;
+                return 4000000000;
             }
 
         }
@@ -476,8 +448,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint min = 0;
-                return min;
+                return 0;
             }
 
         }
@@ -485,8 +456,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint defval = 0;
-                return defval;
+                return 0;
             }
 
         }
@@ -494,8 +464,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint inc = 1;
-                return inc;
+                return 1;
             }
 
         }
@@ -503,8 +472,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte prec = 1;
-                return prec;
+                return 1;
             }
 
         }
@@ -512,8 +480,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                bool readonly_ = false;
-                return readonly_;
+                return false;
             }
 
         }
@@ -521,8 +488,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint arraycount = 0;
-                return arraycount;
+                return 0;
             }
 
         }
@@ -530,8 +496,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                string description = @"ID of the parent object (logical component for example)";
-                return description;
+                return @"ID of the parent object (logical component for example)";
             }
 
         }
@@ -539,8 +504,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint propertyid = 232;
-                return propertyid;
+                return 232;
             }
 
         }
@@ -580,8 +544,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte max = 32;
-                return max;
+                return 32;
             }
 
         }
@@ -589,8 +552,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte min = 0;
-                return min;
+                return 0;
             }
 
         }
@@ -598,8 +560,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte defval = 0;
-                return defval;
+                return 0;
             }
 
         }
@@ -607,8 +568,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte inc = 1;
-                return inc;
+                return 1;
             }
 
         }
@@ -616,8 +576,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte prec = 1;
-                return prec;
+                return 1;
             }
 
         }
@@ -625,8 +584,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                bool readonly_ = false;
-                return readonly_;
+                return false;
             }
 
         }
@@ -634,8 +592,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint arraycount = 0;
-                return arraycount;
+                return 0;
             }
 
         }
@@ -643,8 +600,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                string description = @"Physical index of the plink device (connection index)";
-                return description;
+                return @"Physical index of the plink device (connection index)";
             }
 
         }
@@ -652,8 +608,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint propertyid = 238;
-                return propertyid;
+                return 238;
             }
 
         }
@@ -692,8 +647,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint max = 60;
-                return max;
+                return 60;
             }
 
         }
@@ -701,8 +655,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint min = 1;
-                return min;
+                return 1;
             }
 
         }
@@ -710,8 +663,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint defval = 30;
-                return defval;
+                return 30;
             }
 
         }
@@ -719,8 +671,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint inc = 1;
-                return inc;
+                return 1;
             }
 
         }
@@ -728,8 +679,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte prec = 1;
-                return prec;
+                return 1;
             }
 
         }
@@ -737,8 +687,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                bool readonly_ = false;
-                return readonly_;
+                return false;
             }
 
         }
@@ -746,8 +695,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint arraycount = 0;
-                return arraycount;
+                return 0;
             }
 
         }
@@ -755,8 +703,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                string description = @"Property for the Locate command time out";
-                return description;
+                return @"Property for the Locate command time out";
             }
 
         }
@@ -764,8 +711,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint propertyid = 258;
-                return propertyid;
+                return 258;
             }
 
         }
@@ -804,8 +750,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte max = 32;
-                return max;
+                return 32;
             }
 
         }
@@ -813,8 +758,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte min = 0;
-                return min;
+                return 0;
             }
 
         }
@@ -822,8 +766,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte defval = 0;
-                return defval;
+                return 0;
             }
 
         }
@@ -831,8 +774,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte inc = 1;
-                return inc;
+                return 1;
             }
 
         }
@@ -840,8 +782,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte prec = 1;
-                return prec;
+                return 1;
             }
 
         }
@@ -849,8 +790,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                bool readonly_ = false;
-                return readonly_;
+                return false;
             }
 
         }
@@ -858,8 +798,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint arraycount = 0;
-                return arraycount;
+                return 0;
             }
 
         }
@@ -867,8 +806,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                string description = @"Physical index of the plink device (connection index)";
-                return description;
+                return @"Physical index of the plink device (connection index)";
             }
 
         }
@@ -876,8 +814,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint propertyid = 66145;
-                return propertyid;
+                return 66145;
             }
 
         }
@@ -907,8 +844,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint max = 256;
-                return max;
+                return 256;
             }
 
         }
@@ -916,8 +852,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint min = 0;
-                return min;
+                return 0;
             }
 
         }
@@ -925,8 +860,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                string defval = "0";
-                return defval;
+                return "0";
             }
 
         }
@@ -934,8 +868,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint inc = 1;
-                return inc;
+                return 1;
             }
 
         }
@@ -943,8 +876,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte prec = 1;
-                return prec;
+                return 1;
             }
 
         }
@@ -952,8 +884,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                bool readonly_ = false;
-                return readonly_;
+                return false;
             }
 
         }
@@ -961,8 +892,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint arraycount = 0;
-                return arraycount;
+                return 0;
             }
 
         }
@@ -970,8 +900,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                string description = @"Device type name";
-                return description;
+                return @"Device type name";
             }
 
         }
@@ -979,8 +908,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint propertyid = 66146;
-                return propertyid;
+                return 66146;
             }
 
         }
@@ -1020,8 +948,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                ushort max = 5000;
-                return max;
+                return 5000;
             }
 
         }
@@ -1029,8 +956,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                ushort min = 0;
-                return min;
+                return 0;
             }
 
         }
@@ -1038,8 +964,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                ushort defval = 0;
-                return defval;
+                return 0;
             }
 
         }
@@ -1047,8 +972,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                ushort inc = 1;
-                return inc;
+                return 1;
             }
 
         }
@@ -1056,8 +980,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                byte prec = 1;
-                return prec;
+                return 1;
             }
 
         }
@@ -1065,8 +988,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                bool readonly_ = false;
-                return readonly_;
+                return false;
             }
 
         }
@@ -1074,8 +996,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint arraycount = 0;
-                return arraycount;
+                return 0;
             }
 
         }
@@ -1083,8 +1004,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                string description = @"Virtual Connector Index";
-                return description;
+                return @"Virtual Connector Index";
             }
 
         }
@@ -1092,8 +1012,7 @@ namespace DmsProtocol_V1
         {
             get
             {
-                uint propertyid = 66151;
-                return propertyid;
+                return 66151;
             }
 
         }

@@ -257,8 +257,7 @@ namespace DmsProtocol_V1
 
 		protected bool IsValidSuccessStatus(bool successstatus)
 		{
-			bool status = true;
-			return status;
+			return true;
 		}
 
 		protected bool IsValidMessage(string message)

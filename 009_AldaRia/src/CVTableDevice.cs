@@ -2809,8 +2809,7 @@ namespace DmsProtocol_V1 {
 		/// <param name="usbdevice">'USBDevice' value to check.</param>
 		/// <returns>True if within limits false otherwise.</returns>
 		protected bool IsValidUSBDevice(bool usbdevice) {
-			bool retVal = true;
-			return retVal;
+			return true;
 		}
 	
 		/// <summary>
@@ -2819,8 +2818,7 @@ namespace DmsProtocol_V1 {
 		/// <param name="locateled">'LocateLED' value to check.</param>
 		/// <returns>True if within limits false otherwise.</returns>
 		protected bool IsValidLocateLED(bool locateled) {
-			bool retVal = true;
-			return retVal;
+			return true;
 		}
 	
 		/// <summary>
@@ -2829,8 +2827,7 @@ namespace DmsProtocol_V1 {
 		/// <param name="longdistanceplink">'LongDistancePlink' value to check.</param>
 		/// <returns>True if within limits false otherwise.</returns>
 		protected bool IsValidLongDistancePlink(bool longdistanceplink) {
-			bool retVal = true;
-			return retVal;
+			return true;
 		}
 	
 		/// <summary>
