@@ -202,7 +202,7 @@ namespace BusinessModels
             // The default limit is 16 transmit and 16 receive; it is also returned as the count
             // when the project, id or device is missing or the device is not a CCP2 device, so
             // callers then see counts equal to the limit, not zero.
-            maxUpDownCount = new Tuple<int, int>(16, 16);
+            maxUpDownCount = new Tuple<int, int>(_MaxPLinkUpChannels, _MaxPLinkDownChannels);
             // Both name lists stay null on every early return; callers must check before
             // enumerating.
             contributesUpDown = new Tuple<IEnumerable<string>, IEnumerable<string>>(null, null);
@@ -222,7 +222,7 @@ namespace BusinessModels
                 // Long-distance link mode lowers the limit to 3 each way.
                 if (((CBaseDeviceProps)dev).LongDistancePlink)
                 {
-                    maxUpDownCount = new Tuple<int, int>(3, 3);
+                    maxUpDownCount = new Tuple<int, int>(_MaxPLinkLongDistanceUpChannels, _MaxPLinkLongDistanceDownChannels);
                 }
             }
             else
