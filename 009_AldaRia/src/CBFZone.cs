@@ -880,7 +880,7 @@ namespace DmsProtocol_V1
 			{
 				ret = false;
 			}
-			else if (Convert.ToInt64(x*1000) % (long)Convert.ToInt64((decimal)0.01*1000) != 0 && x != (decimal)7.5)
+			else if (Convert.ToInt64(x*1000) % Convert.ToInt64((decimal)0.01*1000) != 0 && x != (decimal)7.5)
 			{
 				ret = false;
 			}
@@ -893,7 +893,7 @@ namespace DmsProtocol_V1
 			{
 				ret = false;
 			}
-			else if (Convert.ToInt64(y*1000) % (long)Convert.ToInt64((decimal)0.01*1000) != 0 && y != (decimal)7.5)
+			else if (Convert.ToInt64(y*1000) % Convert.ToInt64((decimal)0.01*1000) != 0 && y != (decimal)7.5)
 			{
 				ret = false;
 			}

@@ -104,7 +104,7 @@ for( int i = 0 ; i < _BFZone.Length ; i++ )
 		/// </summary>
 		public CBMA360Microphone(CBMA360Microphone ct2beamformingmicrophone) : this()
 		{
-			SetValues((CBMA360Microphone)ct2beamformingmicrophone);
+			SetValues(ct2beamformingmicrophone);
 			ExtInitializer();
 		}
 

@@ -1092,7 +1092,7 @@ namespace DmsProtocol_V1
                     // With isCopy set, ID, names, ModelID and LocationID keep their current
                     // values, so copying settings never changes this channel's identity. Their
                     // bytes are still consumed to keep the offset aligned.
-                    if (!isCopy) this.ID = (uint) BitConverter.ToUInt32(payload.Payload, (int) index);
+                    if (!isCopy) this.ID = BitConverter.ToUInt32(payload.Payload, (int) index);
                     index += 4;
                     // ByteArrayToPayload advances index past the nested payload itself, so no
                     // manual increment follows the string fields.
@@ -1105,7 +1105,7 @@ namespace DmsProtocol_V1
                     index += 16;
                     this.GainMax = (decimal) BitConverter.ToSingle(payload.Payload, (int) index);
                     index += 16;
-                    if (!isCopy) this.ModelID = (uint) BitConverter.ToUInt32(payload.Payload, (int) index);
+                    if (!isCopy) this.ModelID = BitConverter.ToUInt32(payload.Payload, (int) index);
                     index += 4;
                     C1Packet.SPayload locationid_payload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);  
                     if(!isCopy) this.LocationID.SetPayloadData(locationid_payload, isCopy, sendNotifications);

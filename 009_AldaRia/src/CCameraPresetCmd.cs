@@ -547,42 +547,42 @@ namespace DmsProtocol_V1
 				switch(_name)
 				{
 				case "Name":
-					this.Name = (string)Convert.ToString(attrib.Value);
+					this.Name = Convert.ToString(attrib.Value);
 					break;
 
 				case "SuccessStatus":
-					this.SuccessStatus = (bool)Convert.ToBoolean(attrib.Value);
+					this.SuccessStatus = Convert.ToBoolean(attrib.Value);
 					break;
 
 				case "ID":
 					// Convert throws on text that is not a number in range, and this method does
 					// not catch it.
-					this.ID = (uint)Convert.ToUInt32(attrib.Value);
+					this.ID = Convert.ToUInt32(attrib.Value);
 					break;
 
 				case "Enable":
-					this.Enable = (byte)Convert.ToByte(attrib.Value);
+					this.Enable = Convert.ToByte(attrib.Value);
 					break;
 
 				case "Message":
-					this.Message = (string)Convert.ToString(attrib.Value);
+					this.Message = Convert.ToString(attrib.Value);
 					break;
 
 				case "PresetString":
-					this.PresetString = (string)Convert.ToString(attrib.Value);
+					this.PresetString = Convert.ToString(attrib.Value);
 					break;
 
 				case "PropertyID":
-					this.PropertyID = (uint)Convert.ToUInt32(attrib.Value);
+					this.PropertyID = Convert.ToUInt32(attrib.Value);
 					break;
 
 				case "ConfigName":
-					this.ConfigName = (string)Convert.ToString(attrib.Value);
+					this.ConfigName = Convert.ToString(attrib.Value);
 					break;
 
 				case "XmlArrayIndex":
                     // Do Nothing, used for inputting in proper order
-					uint index = (uint)Convert.ToUInt32(attrib.Value);
+					uint index = Convert.ToUInt32(attrib.Value);
 					break;
 					
 				default: // Unknown value, save off

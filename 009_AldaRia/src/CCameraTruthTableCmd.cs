@@ -364,9 +364,9 @@ namespace DmsProtocol_V1
                 try
                 {
                     UInt32 index = 0;
-                    SuccessStatus = (Boolean)BitConverter.ToBoolean(packet.Payload.Payload, (int)index);
+                    SuccessStatus = BitConverter.ToBoolean(packet.Payload.Payload, (int)index);
                     index += 1;
-                    ID = (UInt32)BitConverter.ToUInt32(packet.Payload.Payload, (int)index);
+                    ID = BitConverter.ToUInt32(packet.Payload.Payload, (int)index);
                     index += 4;
                     // A received Enable above 2 is clamped to 2 by the setter.
                     Enable = (Byte)(packet.Payload.Payload[index++]);

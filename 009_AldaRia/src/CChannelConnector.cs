@@ -1260,17 +1260,17 @@ namespace DmsProtocol_V1
                     // GetPayloadData.
                     if (!isCopy)
                     {
-                        ID = (uint)BitConverter.ToUInt32(payload.Payload, (int)payload_index);
+                        ID = BitConverter.ToUInt32(payload.Payload, (int)payload_index);
                     }
                     payload_index += 4;
 
-                    PhysRoomID = (uint)BitConverter.ToUInt32(payload.Payload, (int)payload_index); payload_index += 4;
-                    PhysComponentID = (uint)BitConverter.ToUInt32(payload.Payload, (int)payload_index); payload_index += 4;
-                    PhysicalComponentType = (ushort)BitConverter.ToUInt16(payload.Payload, (int)payload_index); payload_index += 2;
-                    DeviceID = (uint)BitConverter.ToUInt32(payload.Payload, (int)payload_index); payload_index += 4;
-                    DeviceConnectorType = (ushort)BitConverter.ToUInt16(payload.Payload, (int)payload_index); payload_index += 2;
-                    DeviceCardID = (uint)BitConverter.ToUInt32(payload.Payload, (int)payload_index); payload_index += 4;
-                    HostPlinkDeviceID = (uint)BitConverter.ToUInt32(payload.Payload, (int)payload_index); payload_index += 4;
+                    PhysRoomID = BitConverter.ToUInt32(payload.Payload, (int)payload_index); payload_index += 4;
+                    PhysComponentID = BitConverter.ToUInt32(payload.Payload, (int)payload_index); payload_index += 4;
+                    PhysicalComponentType = BitConverter.ToUInt16(payload.Payload, (int)payload_index); payload_index += 2;
+                    DeviceID = BitConverter.ToUInt32(payload.Payload, (int)payload_index); payload_index += 4;
+                    DeviceConnectorType = BitConverter.ToUInt16(payload.Payload, (int)payload_index); payload_index += 2;
+                    DeviceCardID = BitConverter.ToUInt32(payload.Payload, (int)payload_index); payload_index += 4;
+                    HostPlinkDeviceID = BitConverter.ToUInt32(payload.Payload, (int)payload_index); payload_index += 4;
 
                     // The offset is passed by ref and moves past the location payload. At this
                     // point it must be 29, the start of the location written by GetPayloadData.
@@ -1637,7 +1637,7 @@ namespace DmsProtocol_V1
                     // up among the unknown attributes and get written twice.
                     case "XmlArrayIndex":  Convert.ToUInt32(attrib.Value); break;
                     default:
-                        _UnknownAttributes.Add((XAttribute)attrib);
+                        _UnknownAttributes.Add(attrib);
                         break;
                 }                
             }

@@ -717,7 +717,7 @@ namespace DmsProtocol_V1
                         break;
 
                     case "XmlArrayIndex":
-                        ArrayCount = (uint)Convert.ToUInt32(CurrentAttribute.Value);
+                        ArrayCount = Convert.ToUInt32(CurrentAttribute.Value);
                         break;
 
                     default:
@@ -755,7 +755,7 @@ namespace DmsProtocol_V1
                                 case  "Children":
                                 case  "Children_CheckListObject":
                                     // Get index for current Children.
-                                    ArrayCount = (uint)Convert.ToUInt32(NestedElement.Attributes("XmlArrayIndex").FirstOrDefault().Value);
+                                    ArrayCount = Convert.ToUInt32(NestedElement.Attributes("XmlArrayIndex").FirstOrDefault().Value);
                                     if(Children[ArrayCount] == null)
                                     {
                                         Children[ArrayCount] = new CCheckListItem();

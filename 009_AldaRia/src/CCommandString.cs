@@ -403,8 +403,8 @@ namespace DmsProtocol_V1
                     {
                         // Convert throws on a value it cannot turn into a uint, and that exception
                         // reaches the caller.
-                        case (154): { ID = (UInt32)Convert.ToUInt32(value); break; }
-                        case (65814): { CmdString = (string)Convert.ToString(value); break; }
+                        case (154): { ID = Convert.ToUInt32(value); break; }
+                        case (65814): { CmdString = Convert.ToString(value); break; }
                     }
                     valueSet = true;
                 }
@@ -475,13 +475,13 @@ namespace DmsProtocol_V1
                     {
                         if (!isCopy)
                         {
-                            this.ID = (UInt32)Convert.ToUInt32(attrib.Value);
+                            this.ID = Convert.ToUInt32(attrib.Value);
                         }
                         break;
                     }
                     case ("CmdString"):
                     {
-                        this.CmdString = (string)Convert.ToString(attrib.Value);
+                        this.CmdString = Convert.ToString(attrib.Value);
                         break;
                     }
                     case ("XmlArrayIndex"):

@@ -924,7 +924,7 @@ namespace DmsProtocol_V1
                 // A new array is allocated because C# arrays cannot grow. An empty input array
                 // yields a one-node path.
                 uint NewNodeNumber = Convert.ToUInt32(nodes.Length + 1);
-                CIDNode[] NewIDNodes = new CIDNode[(uint)NewNodeNumber];
+                CIDNode[] NewIDNodes = new CIDNode[NewNodeNumber];
 
                 for (int i = 0; i < nodes.Length; ++i)
                 {

@@ -64,16 +64,16 @@ namespace DmsProtocol_V1
                         // The fixed en-US culture makes "12.5" parse as twelve and a half on any
                         // machine locale. With a comma-decimal locale it would read differently or
                         // fail.
-                        Left = (decimal)Convert.ToDecimal(attr.Value, (IFormatProvider)(new CultureInfo("en-US")));
+                        Left = Convert.ToDecimal(attr.Value, (IFormatProvider)(new CultureInfo("en-US")));
                         break;
                     case "Right":
-                        Right = (decimal)Convert.ToDecimal(attr.Value, (IFormatProvider)(new CultureInfo("en-US")));
+                        Right = Convert.ToDecimal(attr.Value, (IFormatProvider)(new CultureInfo("en-US")));
                         break;
                     case "Top":
-                        Top = (decimal)Convert.ToDecimal(attr.Value, (IFormatProvider)(new CultureInfo("en-US")));
+                        Top = Convert.ToDecimal(attr.Value, (IFormatProvider)(new CultureInfo("en-US")));
                         break;
                     case "Bottom":
-                        Bottom = (decimal)Convert.ToDecimal(attr.Value, (IFormatProvider)(new CultureInfo("en-US")));
+                        Bottom = Convert.ToDecimal(attr.Value, (IFormatProvider)(new CultureInfo("en-US")));
                         break;
                     case "GPIOPinID":
                         // No range check is applied here; any value that fits a uint is stored.
@@ -839,7 +839,7 @@ namespace DmsProtocol_V1
             bool retValue = true;
 
             // Both bounds are inclusive: 0 and 50000 pass, while -0.001 and 50000.001 fail.
-            if (((decimal)left < (decimal)0.000) || ((decimal)left > (decimal)50000.000))
+            if ((left < (decimal)0.000) || (left > (decimal)50000.000))
             {
                 retValue = false;
             }
@@ -863,7 +863,7 @@ namespace DmsProtocol_V1
 
             // Same inclusive 0 to 50000 bounds as Left, for example 50000 passes and 50000.5
             // fails.
-            if (((decimal)right < (decimal)0.000) || ((decimal)right > (decimal)50000.000))
+            if ((right < (decimal)0.000) || (right > (decimal)50000.000))
             {
                 retValue = false;
             }
@@ -886,7 +886,7 @@ namespace DmsProtocol_V1
             bool retValue = true;
 
             // Same inclusive 0 to 50000 bounds as Left.
-            if (((decimal)top < (decimal)0.000) || ((decimal)top > (decimal)50000.000))
+            if ((top < (decimal)0.000) || (top > (decimal)50000.000))
             {
                 retValue = false;
             }
@@ -909,7 +909,7 @@ namespace DmsProtocol_V1
             bool retValue = true;
 
             // Same inclusive 0 to 50000 bounds as Left.
-            if (((decimal)bottom < (decimal)0.000) || ((decimal)bottom > (decimal)50000.000))
+            if ((bottom < (decimal)0.000) || (bottom > (decimal)50000.000))
             {
                 retValue = false;
             }

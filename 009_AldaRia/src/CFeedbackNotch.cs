@@ -274,7 +274,7 @@ namespace DmsProtocol_V1
 					uint index = 0;
 					Index = (byte)( payload.Payload[index] );
 					index += 1;
-					FixedNode = (bool)BitConverter.ToBoolean( payload.Payload, (int)index );
+					FixedNode = BitConverter.ToBoolean( payload.Payload, (int)index );
 					index += 1;
 					C1Packet.SPayload subpayload;
 					// ByteArrayToPayload advances index past the nested filter payload.
@@ -357,12 +357,12 @@ namespace DmsProtocol_V1
 						{
 						// Convert throws on bad text. Nothing here catches it, so the exception
 						// escapes and notifications can stay suppressed.
-						Index = (byte)Convert.ToByte( attribute.Value );
+						Index = Convert.ToByte( attribute.Value );
 						break;
 						}
 					case "FixedNode":
 						{
-						FixedNode = (bool)Convert.ToBoolean( attribute.Value );
+						FixedNode = Convert.ToBoolean( attribute.Value );
 						break;
 						}
 					case "XmlArrayIndex":

@@ -234,9 +234,9 @@ namespace DmsProtocol_V1
 					{
 					uint index = 0;
 					// ToBoolean treats any nonzero byte as true.
-					SuccessStatus = (bool)BitConverter.ToBoolean( packet.Payload.Payload, (int)index );
+					SuccessStatus = BitConverter.ToBoolean( packet.Payload.Payload, (int)index );
 					index += 1;
-					ApplicationID = (uint)BitConverter.ToUInt32( packet.Payload.Payload, (int)index );
+					ApplicationID = BitConverter.ToUInt32( packet.Payload.Payload, (int)index );
 					index += 4;
 					C1Packet.SPayload payloadVersion;
 					// index is shared across both nested reads, so version must come before
@@ -312,14 +312,14 @@ namespace DmsProtocol_V1
 					{
 					case "SuccessStatus":
 						{
-						SuccessStatus = (bool)Convert.ToBoolean( attribute.Value );
+						SuccessStatus = Convert.ToBoolean( attribute.Value );
 						break;
 						}
 					case "ApplicationID":
 						{
 						// An out-of-range number is clamped by the setter. Unparsable text throws
 						// and is not caught here.
-						ApplicationID = (uint)Convert.ToUInt32( attribute.Value );
+						ApplicationID = Convert.ToUInt32( attribute.Value );
 						break;
 						}
 					case "XmlArrayIndex":

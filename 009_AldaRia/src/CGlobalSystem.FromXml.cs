@@ -156,7 +156,7 @@ namespace DmsProtocol_V1
                         break;
                     default:
                         {
-                            _UnknownNodes.Add((XElement)nodes);
+                            _UnknownNodes.Add(nodes);
                         }
                         break;
                 }

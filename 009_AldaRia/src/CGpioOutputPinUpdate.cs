@@ -431,7 +431,7 @@ namespace DmsProtocol_V1
                     // and written back by ToXml.
                     default:
                         {
-                            _UnknownNodes.Add((XElement)nodes);
+                            _UnknownNodes.Add(nodes);
                         }
                         break;
                 }

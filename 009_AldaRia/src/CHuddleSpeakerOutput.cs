@@ -1229,47 +1229,47 @@ namespace DmsProtocol_V1
                             {
                                 // The value still goes through the setter, so it is clamped and
                                 // grid-checked, and an off-grid value is silently dropped.
-                                Gain = (decimal)Convert.ToDecimal(value);
+                                Gain = Convert.ToDecimal(value);
                                 break;
                             }
                         case 95:
                             {
-                                Polarity = (byte)Convert.ToByte(value);
+                                Polarity = Convert.ToByte(value);
                                 break;
                             }
                         case 154:
                             {
-                                ID = (uint)Convert.ToUInt32(value);
+                                ID = Convert.ToUInt32(value);
                                 break;
                             }
                         case 195:
                             {
-                                ChannelName = (string)Convert.ToString(value);
+                                ChannelName = Convert.ToString(value);
                                 break;
                             }
                         case 196:
                             {
-                                ChannelSecondaryName = (string)Convert.ToString(value);
+                                ChannelSecondaryName = Convert.ToString(value);
                                 break;
                             }
                         case 197:
                             {
-                                Mute = (byte)Convert.ToByte(value);
+                                Mute = Convert.ToByte(value);
                                 break;
                             }
                         case 198:
                             {
-                                GainMin = (decimal)Convert.ToDecimal(value);
+                                GainMin = Convert.ToDecimal(value);
                                 break;
                             }
                         case 199:
                             {
-                                GainMax = (decimal)Convert.ToDecimal(value);
+                                GainMax = Convert.ToDecimal(value);
                                 break;
                             }
                         case 232:
                             {
-                                ModelID = (uint)Convert.ToUInt32(value);
+                                ModelID = Convert.ToUInt32(value);
                                 break;
                             }
                         case 66310: // the output reference tag (COutput.ReferenceUsedPropertyID)

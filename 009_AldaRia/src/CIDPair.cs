@@ -447,9 +447,9 @@ namespace DmsProtocol_V1
                     // A payload shorter than 8 bytes makes BitConverter throw, and the method
                     // returns false. If the failure happens on the second read, ID_One has already
                     // been assigned.
-                    ID_One = (UInt32)BitConverter.ToUInt32(payload.Payload, (int)index);
+                    ID_One = BitConverter.ToUInt32(payload.Payload, (int)index);
                     index += 4;
-                    ID_Two = (UInt32)BitConverter.ToUInt32(payload.Payload, (int)index);
+                    ID_Two = BitConverter.ToUInt32(payload.Payload, (int)index);
                     index += 4;
 
                     if (sendNotifications == false)

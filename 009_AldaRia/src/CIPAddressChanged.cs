@@ -407,8 +407,8 @@ namespace DmsProtocol_V1
                 {
                     case "SuccessStatus": SuccessStatus = Convert.ToBoolean(xa.Value); break;
                     case "Message": Message = Convert.ToString(xa.Value); break;
-                    case "_NewTimpDevicePropsCount": _NewTimpDevicePropsCount = (System.UInt32) Convert.ToUInt32(xa.Value); break;
-                    case "_OldTimpDevicePropsCount": _OldTimpDevicePropsCount = (System.UInt32) Convert.ToUInt32(xa.Value); break;
+                    case "_NewTimpDevicePropsCount": _NewTimpDevicePropsCount = Convert.ToUInt32(xa.Value); break;
+                    case "_OldTimpDevicePropsCount": _OldTimpDevicePropsCount = Convert.ToUInt32(xa.Value); break;
                     case "XmlArrayIndex": index = Convert.ToUInt32(xa.Value); break;
 
                     // We didn't process this attribute, so add it to the list so we can write it back out if asked to on the ToXml() call.

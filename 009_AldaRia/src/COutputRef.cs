@@ -890,18 +890,18 @@ namespace DmsProtocol_V1
                     if (!isCopy)
                         Name = System.Text.Encoding.UTF8.GetString(NamePayload.Payload);
                     if (!isCopy)
-                        ID = (UInt32)BitConverter.ToUInt32(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.ID);
+                        ID = BitConverter.ToUInt32(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.ID);
                     // Fields must be read in exactly the order and widths that GetPayloadData
                     // writes them: 4, 4, 2, 4, 4, 2, 4, 2, 4 bytes, which is 30 fixed bytes after
                     // the Name sub-payload. Reordering either method on its own breaks the format.
-                    OutputPhysCompID = (UInt32)BitConverter.ToUInt32(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.OutputPhysCompID);
-                    OutputRefType = (UInt16)BitConverter.ToUInt16(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.OutputRefType);
-                    OutputRefCustomTrackerID = (UInt32)BitConverter.ToUInt32(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.OutputRefCustomTrackerID);
-                    IDofDevice = (UInt32)BitConverter.ToUInt32(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.IDofDevice);
-                    CustomRefIndex = (Int16)BitConverter.ToInt16(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.CustomRefIndex);
-                    OutputLogicalCompID = (UInt32)BitConverter.ToUInt32(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.OutputLogicalCompID);
-                    ProductID = (Int16)BitConverter.ToInt16(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.ProductID);
-                    PLinkDevID = (UInt32)BitConverter.ToUInt32(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.PLinkDevID);
+                    OutputPhysCompID = BitConverter.ToUInt32(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.OutputPhysCompID);
+                    OutputRefType = BitConverter.ToUInt16(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.OutputRefType);
+                    OutputRefCustomTrackerID = BitConverter.ToUInt32(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.OutputRefCustomTrackerID);
+                    IDofDevice = BitConverter.ToUInt32(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.IDofDevice);
+                    CustomRefIndex = BitConverter.ToInt16(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.CustomRefIndex);
+                    OutputLogicalCompID = BitConverter.ToUInt32(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.OutputLogicalCompID);
+                    ProductID = BitConverter.ToInt16(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.ProductID);
+                    PLinkDevID = BitConverter.ToUInt32(payload.Payload, (Int32)index); index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.PLinkDevID);
                     // The location sub-payload is parsed even when isCopy skips applying it. This
                     // keeps index consistent with the data that was read.
                     C1Packet.SPayload LocationIDPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);

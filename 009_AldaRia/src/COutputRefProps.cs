@@ -690,7 +690,7 @@ namespace DmsProtocol_V1
 					}
 					if (IsValidID(tmpvalue))
 					{
-						_OutputRefProps.ID = (uint)tmpvalue;
+						_OutputRefProps.ID = tmpvalue;
 					}
 				}
 				if (_SendNotification) OnPropertyChanged("ID");
@@ -733,7 +733,7 @@ namespace DmsProtocol_V1
 					}
 					if (IsValidOutputRefID(tmpvalue))
 					{
-						_OutputRefProps.OutputRefID = (uint)tmpvalue;
+						_OutputRefProps.OutputRefID = tmpvalue;
 					}
 				}
 				if (_SendNotification) OnPropertyChanged("OutputRefID");
@@ -768,7 +768,7 @@ namespace DmsProtocol_V1
 					string tmpvalue = value;
 					if (IsValidName(tmpvalue))
 					{
-						_OutputRefProps.Name = (string)tmpvalue;
+						_OutputRefProps.Name = tmpvalue;
 					}
 				}
 				if (_SendNotification) OnPropertyChanged("Name");

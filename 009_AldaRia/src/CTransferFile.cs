@@ -175,8 +175,8 @@ namespace DmsProtocol_V1
                     Byte val = (Byte)value;
                     if (val > Byte.MaxValue) { val = Byte.MaxValue; }
                     if (val < Byte.MinValue) { val = Byte.MinValue; }
-                    if (this.IsValidFileType((Byte)val))
-                    { this._TransferFile.FileType = (Byte)val; }
+                    if (this.IsValidFileType(val))
+                    { this._TransferFile.FileType = val; }
                 }
                 if (this._SendNotification) { this.OnPropertyChanged("FileType"); }
             }
@@ -552,7 +552,7 @@ namespace DmsProtocol_V1
             Boolean ret = true;
             if (((Int32)filetype < Byte.MinValue) || ((Int32)filetype > Byte.MaxValue))
             { ret = false; }
-            else if ((((Byte)filetype) % 1 != 0) && (((Byte)filetype) != 0xFF/* all */))
+            else if (((filetype) % 1 != 0) && ((filetype) != 0xFF/* all */))
             { ret = false; }
             return ret;
         } // IsValidFileType

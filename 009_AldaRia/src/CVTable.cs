@@ -289,11 +289,11 @@ namespace DmsProtocol_V1
 					C1Packet.SPayload NamePayload = C1Packet.ByteArrayToPayload(payload.Payload, ref offset);
 					if (!isCopy) Name = Encoding.UTF8.GetString(NamePayload.Payload);
 
-					Status = (uint)BitConverter.ToUInt32(payload.Payload, (int)offset); offset += 4;
-					Count = (ushort)BitConverter.ToUInt16(payload.Payload, (int)offset); offset += 2;
-					AuthenticationPort = (ushort)BitConverter.ToUInt16(payload.Payload, (int)offset); offset += 2;
+					Status = BitConverter.ToUInt32(payload.Payload, (int)offset); offset += 4;
+					Count = BitConverter.ToUInt16(payload.Payload, (int)offset); offset += 2;
+					AuthenticationPort = BitConverter.ToUInt16(payload.Payload, (int)offset); offset += 2;
 
-					uint deviceCount = (uint)BitConverter.ToUInt32(payload.Payload, (int)offset); offset += 4;
+					uint deviceCount = BitConverter.ToUInt32(payload.Payload, (int)offset); offset += 4;
 					if (deviceCount > (uint)payload.Payload.Length - offset) throw new ArgumentOutOfRangeException("payload");
 					_VTableDeviceCount = deviceCount;
 					_VTableDevice = new CVTableDevice[_VTableDeviceCount];

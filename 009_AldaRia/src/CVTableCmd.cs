@@ -164,7 +164,7 @@ namespace DmsProtocol_V1
 				{
 					uint offset = 0;
 
-					SuccessStatus = (bool)BitConverter.ToBoolean(packet.Payload.Payload, (int)offset); offset += 1;
+					SuccessStatus = BitConverter.ToBoolean(packet.Payload.Payload, (int)offset); offset += 1;
 					C1Packet.SPayload MessagePayload = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref offset);
 					Message = Encoding.UTF8.GetString(MessagePayload.Payload);
 					C1Packet.SPayload VTablePayload = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref offset);

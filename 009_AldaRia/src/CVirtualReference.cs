@@ -550,32 +550,32 @@ namespace DmsProtocol_V1
 					// Both element names are accepted, so XML written with or without the name
 					// prefix reads back.
 					case "LocationID_LocationID":
-						Success = LocationID.FromXml((XElement)node);
+						Success = LocationID.FromXml(node);
 						if (!Success) { return Success; }
 						break;
 					case "RoomLocationID_LocationID":
 						if (isCopy) { continue; }
 						RoomLocationID = new CLocationID();
-						Success = RoomLocationID.FromXml((XElement)node);
+						Success = RoomLocationID.FromXml(node);
 						if (!Success) { return Success; }
 						break;
 					case "OutputLocationID_LocationID":
 						OutputLocationID = new CLocationID();
-						Success = OutputLocationID.FromXml((XElement)node);
+						Success = OutputLocationID.FromXml(node);
 						if (!Success) { return Success; }
 						break;
 					case "ExclusionChannelLocationIDs_LocationID":
 						exclusions.Add(new CLocationID());
-						Success = exclusions[exclusions.Count - 1].FromXml((XElement)node);
+						Success = exclusions[exclusions.Count - 1].FromXml(node);
 						if (!Success) { return Success; }
 						break;
 					case "FVDimensions_FVDimension":
 						dimensions.Add(new CFVDimension());
-						Success = dimensions[dimensions.Count - 1].FromXml((XElement)node);
+						Success = dimensions[dimensions.Count - 1].FromXml(node);
 						if (!Success) { return Success; }
 						break;
 					default:
-						_UnknownNodes.Add((XElement)node);
+						_UnknownNodes.Add(node);
 						break;
 				}
 			}

@@ -6658,43 +6658,43 @@ namespace DmsProtocol_V1
 			
 			foreach(XElement element in rootNode.Nodes())
 			{
-				switch(((XElement)element).Name.LocalName)
+				switch((element).Name.LocalName)
 				{
 				case "LocationID":
 				case "LocationID_LocationID":
 					// Children are always loaded with isCopy false and with notifications on,
 					// whatever this call was given.
-					success = LocationID.FromXml(((XElement)element), "", false, true);
+					success = LocationID.FromXml((element), "", false, true);
 					if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 					break;
 				case "VoipPhone":
 				case "VoipPhone_VoipPhone":
 					// Array children must carry XmlArrayIndex. A missing attribute or an index
 					// past the array size throws.
-					arrayIndex = Convert.ToUInt32(((XElement)element).Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
-					success = VoipPhone[arrayIndex].FromXml(((XElement)element), "", false, true);
+					arrayIndex = Convert.ToUInt32((element).Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
+					success = VoipPhone[arrayIndex].FromXml((element), "", false, true);
 					if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 					break;
 				case "VoipConnections":
 				case "VoipConnections_VoipConnection":
-					arrayIndex = Convert.ToUInt32(((XElement)element).Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
-					success = VoipConnections[arrayIndex].FromXml(((XElement)element), "", false, true);
+					arrayIndex = Convert.ToUInt32((element).Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
+					success = VoipConnections[arrayIndex].FromXml((element), "", false, true);
 					if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 					break;
 				case "SipPrivateCertificate":
 				case "SipPrivateCertificate_Certificate":
-					success = SipPrivateCertificate.FromXml(((XElement)element), "", false, true);
+					success = SipPrivateCertificate.FromXml((element), "", false, true);
 					if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 					break;
 				case "SipPublicCertificate":
 				case "SipPublicCertificate_Certificate":
-					success = SipPublicCertificate.FromXml(((XElement)element), "", false, true);
+					success = SipPublicCertificate.FromXml((element), "", false, true);
 					if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 					break;
 				case "CaCertificates":
 				case "CaCertificates_Certificate":
-					arrayIndex = Convert.ToUInt32(((XElement)element).Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
-					success = CaCertificates[arrayIndex].FromXml(((XElement)element), "", false, true);
+					arrayIndex = Convert.ToUInt32((element).Attributes("XmlArrayIndex").FirstOrDefault<XAttribute>().Value);
+					success = CaCertificates[arrayIndex].FromXml((element), "", false, true);
 					if (!success) { if (!sendNotifications) { _SendNotification = true; } return success; }
 					break;
 					// Other elements are kept so they can be written back by ToXml.

@@ -573,7 +573,7 @@ namespace DmsProtocol_V1
                         // The ID is read at ptr, which now points just past the Name payload; ptr
                         // is advanced by hand on the next line because BitConverter does not move
                         // it.
-                        ID = (uint)BitConverter.ToUInt32(payload.Payload, (int)ptr);
+                        ID = BitConverter.ToUInt32(payload.Payload, (int)ptr);
                     }
                     ptr += 4;
                     AutoAnswerEnable = (byte)payload.Payload[ptr++];

@@ -1392,7 +1392,7 @@ namespace BusinessModels
 
                 if (err != EErrorCode.NoError)
                 {
-                    _Logger.LogIt(ELogLevels.Warning, $"Command {e.Cmd.PayloadType}, sent from {sender}, processed with code = {(EErrorCode)err}");
+                    _Logger.LogIt(ELogLevels.Warning, $"Command {e.Cmd.PayloadType}, sent from {sender}, processed with code = {err}");
                 }
             }
             else

@@ -510,7 +510,7 @@ namespace PelreTix
 
         public static object BytesToObject(UInt32 datatype, byte[] data)
         {
-            return BytesToObject((Constants.EDataType)(uint)datatype, data);
+            return BytesToObject((Constants.EDataType)datatype, data);
         }
 
         public static byte[] ObjectToBytes(Constants.EDataType datatype, object obj)
@@ -568,7 +568,7 @@ namespace PelreTix
 
         public static byte[] ObjectToBytes(UInt32 datatype, object obj)
         {
-            return ObjectToBytes((Constants.EDataType)(uint)datatype, obj);
+            return ObjectToBytes((Constants.EDataType)datatype, obj);
         }
 
         public static byte[] ObjectToBytes(byte datatype, object obj)
