@@ -525,7 +525,7 @@ namespace DmsProtocol_V1 {
                 UInt32 payloadLength = 38 + locationIdPayload.Header.PayloadLength;
                 payload.Payload = new Byte[payloadLength];
                 payload.Payload[DataPosition++] = _AdaptiveVolume.AdaptiveVolumeRatio;
-                BitConverter.GetBytes((UInt32)_AdaptiveVolume.ID).CopyTo(payload.Payload, DataPosition);
+                BitConverter.GetBytes(_AdaptiveVolume.ID).CopyTo(payload.Payload, DataPosition);
                 DataPosition += 4;
                 payload.Payload[DataPosition++] = _AdaptiveVolume.Enable;
                 // Gain is narrowed to a 4-byte float at the start of a 16-byte slot, and the

@@ -1034,7 +1034,7 @@ namespace DmsProtocol_V1
                 // together.
                 index += 16;
                 payload.Payload[index++] = _CTHSpeakerOutput.Polarity;
-                BitConverter.GetBytes((uint) _CTHSpeakerOutput.ID).CopyTo(payload.Payload, index);
+                BitConverter.GetBytes(_CTHSpeakerOutput.ID).CopyTo(payload.Payload, index);
                 index += 4;
                 C1Packet.PayloadToByteArray(channelname_payload).CopyTo(payload.Payload, index);
                 index += channelname_payload.Header.PayloadLength;
@@ -1045,7 +1045,7 @@ namespace DmsProtocol_V1
                 index += 16;
                 BitConverter.GetBytes((float) _CTHSpeakerOutput.GainMax).CopyTo(payload.Payload, index);
                 index += 16;
-                BitConverter.GetBytes((uint) _CTHSpeakerOutput.ModelID).CopyTo(payload.Payload, index);
+                BitConverter.GetBytes(_CTHSpeakerOutput.ModelID).CopyTo(payload.Payload, index);
                 index += 4;
                 C1Packet.PayloadToByteArray(locationid_payload).CopyTo(payload.Payload, index);
                 index += locationid_payload.Header.PayloadLength;

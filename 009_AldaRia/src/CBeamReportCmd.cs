@@ -332,21 +332,21 @@ namespace DmsProtocol_V1
             C1Packet.PayloadToByteArray(payload0).CopyTo(packet.Payload.Payload, (int)startIndex);
             startIndex += payload0.Header.PayloadLength;
 
-            BitConverter.GetBytes((bool)_BeamReportCmd.SuccessStatus).CopyTo(packet.Payload.Payload, (int)startIndex);
+            BitConverter.GetBytes(_BeamReportCmd.SuccessStatus).CopyTo(packet.Payload.Payload, (int)startIndex);
             startIndex += 1;
 
-            packet.Payload.Payload[startIndex++] = (Byte)_BeamReportCmd.Enable;
+            packet.Payload.Payload[startIndex++] = _BeamReportCmd.Enable;
 
             C1Packet.PayloadToByteArray(payload2).CopyTo(packet.Payload.Payload, (int)startIndex);
             startIndex += payload2.Header.PayloadLength;
 
-            BitConverter.GetBytes((UInt16)_BeamReportCmd.Count).CopyTo(packet.Payload.Payload, (int)startIndex);
+            BitConverter.GetBytes(_BeamReportCmd.Count).CopyTo(packet.Payload.Payload, (int)startIndex);
             startIndex += 2;
 
-            BitConverter.GetBytes((UInt16)_BeamReportCmd.ReportNumber).CopyTo(packet.Payload.Payload, (int)startIndex);
+            BitConverter.GetBytes(_BeamReportCmd.ReportNumber).CopyTo(packet.Payload.Payload, (int)startIndex);
             startIndex += 2;
 
-            BitConverter.GetBytes((UInt32)_BeamReportCount).CopyTo(packet.Payload.Payload, (int)startIndex);
+            BitConverter.GetBytes(_BeamReportCount).CopyTo(packet.Payload.Payload, (int)startIndex);
             startIndex += 4;
             for (int i = 0; i < payload5.Length; i++)
             {

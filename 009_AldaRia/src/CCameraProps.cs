@@ -875,18 +875,18 @@ namespace DmsProtocol_V1
             // command modes, a command. ID and ModelID are copied too, unlike the isCopy paths of
             // SetPayloadData and FromXml. Unknown XML content, EditMode, GroupName, GroupID and
             // CommandConsumer are not copied.
-            IPAddress = (string)cameraprops.IPAddress;
-            ViscaID = (byte)cameraprops.ViscaID;
-            ID = (uint)cameraprops.ID;
-            ModelID = (uint)cameraprops.ModelID;
-            Delay = (ushort)cameraprops.Delay;
-            IsLornedexCamera = (bool)cameraprops.IsLornedexCamera;
-            GatingGroupID = (uint)cameraprops.GatingGroupID;
-            ViscaMode = (byte)cameraprops.ViscaMode;
-            DeviceID = (uint)cameraprops.DeviceID;
-            LastRanPresetID = (uint)cameraprops.LastRanPresetID;
-            IsEnabled = (bool)cameraprops.IsEnabled;
-            Port = (ushort)cameraprops.Port;
+            IPAddress = cameraprops.IPAddress;
+            ViscaID = cameraprops.ViscaID;
+            ID = cameraprops.ID;
+            ModelID = cameraprops.ModelID;
+            Delay = cameraprops.Delay;
+            IsLornedexCamera = cameraprops.IsLornedexCamera;
+            GatingGroupID = cameraprops.GatingGroupID;
+            ViscaMode = cameraprops.ViscaMode;
+            DeviceID = cameraprops.DeviceID;
+            LastRanPresetID = cameraprops.LastRanPresetID;
+            IsEnabled = cameraprops.IsEnabled;
+            Port = cameraprops.Port;
             IsAllocated = cameraprops.IsAllocated;
             Name = cameraprops.Name;
             GatingGroupStackLocationID = new CLocationID(cameraprops.GatingGroupStackLocationID);
@@ -1067,7 +1067,7 @@ namespace DmsProtocol_V1
                 // reads them back the same way, so writer and reader must share endianness.
                 // GetBytes on a bool yields one byte and on a ushort two, matching the widths
                 // counted above.
-                payload.Payload[index] = (byte)_CameraProps.ViscaID;
+                payload.Payload[index] = _CameraProps.ViscaID;
                 index += 1;
                 BitConverter.GetBytes(_CameraProps.ID).CopyTo(payload.Payload, index);
                 index += 4;
@@ -1079,7 +1079,7 @@ namespace DmsProtocol_V1
                 index += 1;
                 BitConverter.GetBytes(_CameraProps.GatingGroupID).CopyTo(payload.Payload, index);
                 index += 4;
-                payload.Payload[index] = (byte)_CameraProps.ViscaMode;
+                payload.Payload[index] = _CameraProps.ViscaMode;
                 index += 1;
                 BitConverter.GetBytes(_CameraProps.DeviceID).CopyTo(payload.Payload, index);
                 index += 4;

@@ -1205,15 +1205,15 @@ namespace DmsProtocol_V1
                 // order: Index, ID, PhysRoomID, PhysComponentID, PhysicalComponentType, DeviceID,
                 // DeviceConnectorType, DeviceCardID, HostPlinkDeviceID, then the location.
                 // BitConverter uses the machine's byte order, so both ends must agree on it.
-                payload.Payload[payload_index++] = (byte)_ChannelConnector.Index;
-                BitConverter.GetBytes((UInt32)_ChannelConnector.ID).CopyTo(payload.Payload, payload_index); payload_index += 4;
-                BitConverter.GetBytes((UInt32)_ChannelConnector.PhysRoomID).CopyTo(payload.Payload, payload_index); payload_index += 4;
-                BitConverter.GetBytes((UInt32)_ChannelConnector.PhysComponentID).CopyTo(payload.Payload, payload_index); payload_index += 4;
-                BitConverter.GetBytes((UInt16)_ChannelConnector.PhysicalComponentType).CopyTo(payload.Payload, payload_index); payload_index += 2;
-                BitConverter.GetBytes((UInt32)_ChannelConnector.DeviceID).CopyTo(payload.Payload, payload_index); payload_index += 4;
-                BitConverter.GetBytes((UInt16)_ChannelConnector.DeviceConnectorType).CopyTo(payload.Payload, payload_index); payload_index += 2;
-                BitConverter.GetBytes((UInt32)_ChannelConnector.DeviceCardID).CopyTo(payload.Payload, payload_index); payload_index += 4;
-                BitConverter.GetBytes((UInt32)_ChannelConnector.HostPlinkDeviceID).CopyTo(payload.Payload, payload_index); payload_index += 4;
+                payload.Payload[payload_index++] = _ChannelConnector.Index;
+                BitConverter.GetBytes(_ChannelConnector.ID).CopyTo(payload.Payload, payload_index); payload_index += 4;
+                BitConverter.GetBytes(_ChannelConnector.PhysRoomID).CopyTo(payload.Payload, payload_index); payload_index += 4;
+                BitConverter.GetBytes(_ChannelConnector.PhysComponentID).CopyTo(payload.Payload, payload_index); payload_index += 4;
+                BitConverter.GetBytes(_ChannelConnector.PhysicalComponentType).CopyTo(payload.Payload, payload_index); payload_index += 2;
+                BitConverter.GetBytes(_ChannelConnector.DeviceID).CopyTo(payload.Payload, payload_index); payload_index += 4;
+                BitConverter.GetBytes(_ChannelConnector.DeviceConnectorType).CopyTo(payload.Payload, payload_index); payload_index += 2;
+                BitConverter.GetBytes(_ChannelConnector.DeviceCardID).CopyTo(payload.Payload, payload_index); payload_index += 4;
+                BitConverter.GetBytes(_ChannelConnector.HostPlinkDeviceID).CopyTo(payload.Payload, payload_index); payload_index += 4;
 
                 // The location goes in at offset 29, right after HostPlinkDeviceID. It is written
                 // as a complete payload, header included, so ByteArrayToPayload can read it back

@@ -1491,7 +1491,7 @@ namespace DmsProtocol_V1
             if (addNode)
             {
                 CIDNode obj = new CIDNode();
-                obj.ObjectID = (uint)ID;
+                obj.ObjectID = ID;
                 obj.Type = 0x042C;
                 // The location becomes the given lead path with this object's own node added at
                 // the end. For example, 2 lead nodes give 3 nodes, the last one holding ID and

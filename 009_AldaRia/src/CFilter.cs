@@ -1074,7 +1074,7 @@ namespace DmsProtocol_V1
                 BitConverter.GetBytes((Single)_Filter.Bandwidth).CopyTo(payload.Payload, pos);
                 pos += sizeof(decimal);
                 payload.Payload[pos++] = _Filter.FilterType;
-                BitConverter.GetBytes((UInt32)_Filter.ID).CopyTo(payload.Payload, pos);
+                BitConverter.GetBytes(_Filter.ID).CopyTo(payload.Payload, pos);
                 pos += sizeof(UInt32);
                 payload.Payload[pos++] = _Filter.Enable;
                 payload.Payload[pos++] = _Filter.FilterSlope;

@@ -337,8 +337,8 @@ namespace DmsProtocol_V1
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            ID_One = (uint)ID_One_Default;
-            ID_Two = (uint)ID_Two_Default;
+            ID_One = ID_One_Default;
+            ID_Two = ID_Two_Default;
         }
 
         /// <summary>
@@ -405,9 +405,9 @@ namespace DmsProtocol_V1
                 // 00 00 00.
                 UInt32 bufferSize = 8;
                 payload.Payload = new byte[bufferSize];
-                BitConverter.GetBytes((UInt32)_IDPair.ID_One).CopyTo(payload.Payload, index);
+                BitConverter.GetBytes(_IDPair.ID_One).CopyTo(payload.Payload, index);
                 index += 4;
-                BitConverter.GetBytes((UInt32)_IDPair.ID_Two).CopyTo(payload.Payload, index);
+                BitConverter.GetBytes(_IDPair.ID_Two).CopyTo(payload.Payload, index);
                 index += 4;
 
                 // Must run after Payload is filled so the length reflects the 8 bytes.
@@ -489,8 +489,8 @@ namespace DmsProtocol_V1
                 // The index is only written as an attribute. FromXml keeps it out of the unknown
                 // attributes so it is not written twice.
                 node.SetAttributeValue("XmlArrayIndex", index);
-                node.SetAttributeValue("ID_One", (uint)_IDPair.ID_One);
-                node.SetAttributeValue("ID_Two", (uint)_IDPair.ID_Two);
+                node.SetAttributeValue("ID_One", _IDPair.ID_One);
+                node.SetAttributeValue("ID_Two", _IDPair.ID_Two);
                 // Add any unknown attributes or nodes to maintain backwards compatibility
                 foreach (XAttribute attr in _UnknownAttributes)
                     node.SetAttributeValue(attr.Name, attr.Value);

@@ -343,11 +343,11 @@ namespace DmsProtocol_V1
                 payload.Payload = new byte[PayloadSize];
 
                 //TotalSize
-                BitConverter.GetBytes((UInt32)_LocationID.TotalSize).CopyTo(payload.Payload, index);
+                BitConverter.GetBytes(_LocationID.TotalSize).CopyTo(payload.Payload, index);
                 index += 4;
 
                 //VersionNumber
-                payload.Payload[index++] = (byte)_LocationID.VersionNumber;
+                payload.Payload[index++] = _LocationID.VersionNumber;
 
                 BitConverter.GetBytes(_IDNodeCount).CopyTo(payload.Payload, index);
                 index += 4;

@@ -246,9 +246,9 @@ namespace DmsProtocol_V1
             // trip. BitConverter uses the machine's byte order.
             BitConverter.GetBytes((float)_MacroDelay.DelayTime).CopyTo(packet.Payload.Payload, index);
             index += 16;
-            BitConverter.GetBytes((Boolean)_MacroDelay.SuccessStatus).CopyTo(packet.Payload.Payload, index);
+            BitConverter.GetBytes(_MacroDelay.SuccessStatus).CopyTo(packet.Payload.Payload, index);
             index += 1;
-            BitConverter.GetBytes((uint)_MacroDelay.ID).CopyTo(packet.Payload.Payload, index);
+            BitConverter.GetBytes(_MacroDelay.ID).CopyTo(packet.Payload.Payload, index);
             index += 4;
             C1Packet.PayloadToByteArray(stringpayload).CopyTo(packet.Payload.Payload, index);
             index += stringpayload.Header.PayloadLength;

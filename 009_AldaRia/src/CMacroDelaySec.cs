@@ -225,14 +225,14 @@ namespace DmsProtocol_V1
             // For example, a string payload of length 10 gives 1 + 4 + 10 + 2 = 17 bytes.
             uint length = 1 + 4 + stringpayload.Header.PayloadLength + 2;
             packet.Payload.Payload = new byte[length];
-            BitConverter.GetBytes((Boolean)_MacroDelaySec.SuccessStatus).CopyTo(packet.Payload.Payload, index);
+            BitConverter.GetBytes(_MacroDelaySec.SuccessStatus).CopyTo(packet.Payload.Payload, index);
             index += 1;
-            BitConverter.GetBytes((uint)_MacroDelaySec.ID).CopyTo(packet.Payload.Payload, index);
+            BitConverter.GetBytes(_MacroDelaySec.ID).CopyTo(packet.Payload.Payload, index);
             index += 4;
             C1Packet.PayloadToByteArray(stringpayload).CopyTo(packet.Payload.Payload, index);
             index += stringpayload.Header.PayloadLength;
             // Written at the index reached after the string, so it must come last.
-            BitConverter.GetBytes((ushort)_MacroDelaySec.Delay).CopyTo(packet.Payload.Payload, index);
+            BitConverter.GetBytes(_MacroDelaySec.Delay).CopyTo(packet.Payload.Payload, index);
             index += 2;
             // Must run after all payload bytes are in place.
             C1Packet.CalculatePacketLength(ref packet);

@@ -948,22 +948,22 @@ namespace DmsProtocol_V1
                             // Depth and enable are both sent as unsigned 8-bit values under their
                             // property IDs (18 and 178). A change to ID sends nothing.
                             case "NoiseCancellationDepth":                                
-                                cmd = ExtPacketHelpers.PropertyToIRCommand((uint)GroupID, GroupName, noiseCancellation.LocationID,
+                                cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, noiseCancellation.LocationID,
                                     NoiseCancellationDepth_PropertyID, Constants.EDataType.UInt_8, noiseCancellation.NoiseCancellationDepth);
                                 CommandConsumer.SendCommand(cmd);
                                 break;
                             case "Enable":                                
-                                cmd = ExtPacketHelpers.PropertyToIRCommand((uint)GroupID, GroupName, noiseCancellation.LocationID,
+                                cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, noiseCancellation.LocationID,
                                     Enable_PropertyID, Constants.EDataType.UInt_8, noiseCancellation.Enable);
                                 CommandConsumer.SendCommand(cmd);
                                 break;
                             // The aggregate event from a bulk load sends depth first, then enable,
                             // as two separate commands.
                             case "NoiseCancellation":
-                                cmd = ExtPacketHelpers.PropertyToIRCommand((uint)GroupID, GroupName, noiseCancellation.LocationID,
+                                cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, noiseCancellation.LocationID,
                                     NoiseCancellationDepth_PropertyID, Constants.EDataType.UInt_8, noiseCancellation.NoiseCancellationDepth);
                                 CommandConsumer.SendCommand(cmd);
-                                cmd = ExtPacketHelpers.PropertyToIRCommand((uint)GroupID, GroupName, noiseCancellation.LocationID,
+                                cmd = ExtPacketHelpers.PropertyToIRCommand(GroupID, GroupName, noiseCancellation.LocationID,
                                     Enable_PropertyID, Constants.EDataType.UInt_8, noiseCancellation.Enable);
                                 CommandConsumer.SendCommand(cmd);
                                 break;

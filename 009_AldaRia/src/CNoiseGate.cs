@@ -861,7 +861,7 @@ namespace DmsProtocol_V1
                     // BitConverter uses the machine byte order, so the ID is little-endian only on
                     // little-endian hosts; the reader uses BitConverter too and must run with the
                     // same order.
-                    byteArray = System.BitConverter.GetBytes((UInt32)this._NoiseGate.ID);
+                    byteArray = System.BitConverter.GetBytes(this._NoiseGate.ID);
                     byteArray.CopyTo(payload.Payload, index);
                     index += 4;
                 }

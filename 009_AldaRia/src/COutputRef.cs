@@ -833,23 +833,23 @@ namespace DmsProtocol_V1
                 index += NamePayload.Header.PayloadLength;
                 // BitConverter writes in the machine's byte order. Both ends of the packet must
                 // agree on it.
-                BitConverter.GetBytes((UInt32)_OutputRef.ID).CopyTo(payload.Payload, index);
+                BitConverter.GetBytes(_OutputRef.ID).CopyTo(payload.Payload, index);
                 index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.ID);
-                BitConverter.GetBytes((UInt32)_OutputRef.OutputPhysCompID).CopyTo(payload.Payload, index);
+                BitConverter.GetBytes(_OutputRef.OutputPhysCompID).CopyTo(payload.Payload, index);
                 index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.OutputPhysCompID);
-                BitConverter.GetBytes((UInt16)_OutputRef.OutputRefType).CopyTo(payload.Payload, index);
+                BitConverter.GetBytes(_OutputRef.OutputRefType).CopyTo(payload.Payload, index);
                 index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.OutputRefType);
-                BitConverter.GetBytes((UInt32)_OutputRef.OutputRefCustomTrackerID).CopyTo(payload.Payload, index);
+                BitConverter.GetBytes(_OutputRef.OutputRefCustomTrackerID).CopyTo(payload.Payload, index);
                 index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.OutputRefCustomTrackerID);
-                BitConverter.GetBytes((UInt32)_OutputRef.IDofDevice).CopyTo(payload.Payload, index);
+                BitConverter.GetBytes(_OutputRef.IDofDevice).CopyTo(payload.Payload, index);
                 index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.IDofDevice);
-                BitConverter.GetBytes((Int16)_OutputRef.CustomRefIndex).CopyTo(payload.Payload, index);
+                BitConverter.GetBytes(_OutputRef.CustomRefIndex).CopyTo(payload.Payload, index);
                 index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.CustomRefIndex);
-                BitConverter.GetBytes((UInt32)_OutputRef.OutputLogicalCompID).CopyTo(payload.Payload, index);
+                BitConverter.GetBytes(_OutputRef.OutputLogicalCompID).CopyTo(payload.Payload, index);
                 index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.OutputLogicalCompID);
-                BitConverter.GetBytes((Int16)_OutputRef.ProductID).CopyTo(payload.Payload, index);
+                BitConverter.GetBytes(_OutputRef.ProductID).CopyTo(payload.Payload, index);
                 index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.ProductID);
-                BitConverter.GetBytes((UInt32)_OutputRef.PLinkDevID).CopyTo(payload.Payload, index);
+                BitConverter.GetBytes(_OutputRef.PLinkDevID).CopyTo(payload.Payload, index);
                 index += (UInt32)System.Runtime.InteropServices.Marshal.SizeOf(_OutputRef.PLinkDevID);
                 C1Packet.PayloadToByteArray(LocationIDPayload).CopyTo(payload.Payload, index);
                 index += LocationIDPayload.Header.PayloadLength;

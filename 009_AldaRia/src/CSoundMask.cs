@@ -389,13 +389,13 @@ public class CSoundMask : IRRoomRObj, System.ComponentModel.INotifyPropertyChang
             payload.Payload = new byte[size];
 
         
-            payload.Payload[index++] = (byte)_SoundMask.SoundMaskMode;
+            payload.Payload[index++] = _SoundMask.SoundMaskMode;
             // BitConverter uses the machine's byte order, so both ends must agree on endianness.
             System.BitConverter.GetBytes(_SoundMask.SoundMaskTimer).CopyTo(payload.Payload, index); index += (uint)2;
 
             System.BitConverter.GetBytes(_SoundMask.ID).CopyTo(payload.Payload, index); index += (uint)4;
 
-            payload.Payload[index++] = (byte)_SoundMask.Enable;
+            payload.Payload[index++] = _SoundMask.Enable;
 
             // Level is written as a 4-byte Single. The index still advances by 16, so the last 12
             // bytes of its slot stay zero. SetPayloadData reads it back the same way.

@@ -2320,15 +2320,15 @@ namespace DmsProtocol_V1
             bool result = true;
 
             // Check range - convert decimal to long for exact comparison
-            if ((Convert.ToInt64( gain * (Decimal)1000 ) < Convert.ToInt64( (Decimal)Gain_Min * (Decimal)1000 )) ||
-                (Convert.ToInt64( gain * (Decimal)1000 ) > Convert.ToInt64( (Decimal)Gain_Max * (Decimal)1000 ))) 
+            if ((Convert.ToInt64( gain * (Decimal)1000 ) < Convert.ToInt64( Gain_Min * (Decimal)1000 )) ||
+                (Convert.ToInt64( gain * (Decimal)1000 ) > Convert.ToInt64( Gain_Max * (Decimal)1000 ))) 
             {
                 result = false;
             }
             // Check increment - make sure the difference from the min 
             // value is an increment of the increment value
-            else if ((Convert.ToInt64( gain * (Decimal)1000) % Convert.ToInt64( (Decimal)Gain_Increment * (Decimal)1000)) != 0 && 
-                     gain != (Decimal)Gain_Max )
+            else if ((Convert.ToInt64( gain * (Decimal)1000) % Convert.ToInt64( Gain_Increment * (Decimal)1000)) != 0 && 
+                     gain != Gain_Max )
             {
                 result = false;
             }
@@ -2341,15 +2341,15 @@ namespace DmsProtocol_V1
             bool result = true;
 
             // Check range - convert decimal to long for exact comparison
-            if ((Convert.ToInt64( gainmax * (Decimal)1000 ) < Convert.ToInt64( (Decimal)GainMax_Min * (Decimal)1000 )) ||
-                (Convert.ToInt64( gainmax * (Decimal)1000 ) > Convert.ToInt64( (Decimal)GainMax_Max * (Decimal)1000 ))) 
+            if ((Convert.ToInt64( gainmax * (Decimal)1000 ) < Convert.ToInt64( GainMax_Min * (Decimal)1000 )) ||
+                (Convert.ToInt64( gainmax * (Decimal)1000 ) > Convert.ToInt64( GainMax_Max * (Decimal)1000 ))) 
             {
                 result = false;
             }
             // Check increment - make sure the difference from the min 
             // value is an increment of the increment value
-            else if ((Convert.ToInt64( gainmax * (Decimal)1000) % Convert.ToInt64( (Decimal)GainMax_Increment * (Decimal)1000)) != 0 && 
-                     gainmax != (Decimal)GainMax_Max )
+            else if ((Convert.ToInt64( gainmax * (Decimal)1000) % Convert.ToInt64( GainMax_Increment * (Decimal)1000)) != 0 && 
+                     gainmax != GainMax_Max )
             {
                 result = false;
             }
@@ -2362,15 +2362,15 @@ namespace DmsProtocol_V1
             bool result = true;
 
             // Check range - convert decimal to long for exact comparison
-            if ((Convert.ToInt64( gainmin * (Decimal)1000 ) < Convert.ToInt64( (Decimal)GainMin_Min * (Decimal)1000 )) ||
-                (Convert.ToInt64( gainmin * (Decimal)1000 ) > Convert.ToInt64( (Decimal)GainMin_Max * (Decimal)1000 ))) 
+            if ((Convert.ToInt64( gainmin * (Decimal)1000 ) < Convert.ToInt64( GainMin_Min * (Decimal)1000 )) ||
+                (Convert.ToInt64( gainmin * (Decimal)1000 ) > Convert.ToInt64( GainMin_Max * (Decimal)1000 ))) 
             {
                 result = false;
             }
             // Check increment - make sure the difference from the min 
             // value is an increment of the increment value
-            else if ((Convert.ToInt64( gainmin * (Decimal)1000) % Convert.ToInt64( (Decimal)GainMin_Increment * (Decimal)1000)) != 0 && 
-                     gainmin != (Decimal)GainMin_Max )
+            else if ((Convert.ToInt64( gainmin * (Decimal)1000) % Convert.ToInt64( GainMin_Increment * (Decimal)1000)) != 0 && 
+                     gainmin != GainMin_Max )
             {
                 result = false;
             }

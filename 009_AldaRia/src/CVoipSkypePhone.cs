@@ -97,13 +97,13 @@ namespace DmsProtocol_V1
                 {
                     // Values are clamped into [ID_Min, ID_Max] before validation, so an
                     // out-of-range value is stored as the nearest bound instead of being rejected.
-                    if (value > (uint)ID_Max)
+                    if (value > ID_Max)
                     {
-                        value = (uint)ID_Max;
+                        value = ID_Max;
                     }
-                    if (value < (uint)ID_Min)
+                    if (value < ID_Min)
                     {
-                        value = (uint)ID_Min;
+                        value = ID_Min;
                     }
                     if (IsValidID(value))
                     {
@@ -126,13 +126,13 @@ namespace DmsProtocol_V1
                 if (value != _VoipSkypePhone.AutoAnswerEnable)
                 {
                     // For example, 5 is clamped to AutoAnswerEnable_Max (2) and stored as 2.
-                    if (value > (byte)AutoAnswerEnable_Max)
+                    if (value > AutoAnswerEnable_Max)
                     {
-                        value = (byte)AutoAnswerEnable_Max;
+                        value = AutoAnswerEnable_Max;
                     }
-                    if (value < (byte)AutoAnswerEnable_Min)
+                    if (value < AutoAnswerEnable_Min)
                     {
-                        value = (byte)AutoAnswerEnable_Min;
+                        value = AutoAnswerEnable_Min;
                     }
                     if (IsValidAutoAnswerEnable(value))
                     {
@@ -156,13 +156,13 @@ namespace DmsProtocol_V1
                 {
                     // The Min and Max are 0 and 255, the full byte range, so the clamp never
                     // changes the value.
-                    if (value > (byte)RegistrationStatus_Max)
+                    if (value > RegistrationStatus_Max)
                     {
-                        value = (byte)RegistrationStatus_Max;
+                        value = RegistrationStatus_Max;
                     }
-                    if (value < (byte)RegistrationStatus_Min)
+                    if (value < RegistrationStatus_Min)
                     {
-                        value = (byte)RegistrationStatus_Min;
+                        value = RegistrationStatus_Min;
                     }
                     if (IsValidRegistrationStatus(value))
                     {
@@ -1082,7 +1082,7 @@ namespace DmsProtocol_V1
         {
             bool valid = true;
             
-            if (name == null || name.Length < (uint)Name_Min || name.Length > (uint)Name_Max)
+            if (name == null || name.Length < Name_Min || name.Length > Name_Max)
             {
                 valid = false;
             }
@@ -1093,13 +1093,13 @@ namespace DmsProtocol_V1
         {
             bool valid = true;
             
-            if (id < (uint)ID_Min || id > (uint)ID_Max)
+            if (id < ID_Min || id > ID_Max)
             {
                 valid = false;
             }
-            else if ((id % (uint)ID_Increment) != 0)
+            else if ((id % ID_Increment) != 0)
             {
-                if (id != (uint)ID_Max)
+                if (id != ID_Max)
                 {
                     valid = false;
                 }
@@ -1111,13 +1111,13 @@ namespace DmsProtocol_V1
         {
             bool valid = true;
             
-            if (autoanswerenable < (byte)AutoAnswerEnable_Min || autoanswerenable > (byte)AutoAnswerEnable_Max)
+            if (autoanswerenable < AutoAnswerEnable_Min || autoanswerenable > AutoAnswerEnable_Max)
             {
                 valid = false;
             }
-            else if ((autoanswerenable % (byte)AutoAnswerEnable_Increment) != 0)
+            else if ((autoanswerenable % AutoAnswerEnable_Increment) != 0)
             {
-                if (autoanswerenable != (byte)AutoAnswerEnable_Max)
+                if (autoanswerenable != AutoAnswerEnable_Max)
                 {
                     valid = false;
                 }
@@ -1129,13 +1129,13 @@ namespace DmsProtocol_V1
         {
             bool valid = true;
             
-            if (registrationstatus < (byte)RegistrationStatus_Min || registrationstatus > (byte)RegistrationStatus_Max)
+            if (registrationstatus < RegistrationStatus_Min || registrationstatus > RegistrationStatus_Max)
             {
                 valid = false;
             }
-            else if ((registrationstatus % (byte)RegistrationStatus_Increment) != 0)
+            else if ((registrationstatus % RegistrationStatus_Increment) != 0)
             {
-                if (registrationstatus != (byte)RegistrationStatus_Max)
+                if (registrationstatus != RegistrationStatus_Max)
                 {
                     valid = false;
                 }
@@ -1147,7 +1147,7 @@ namespace DmsProtocol_V1
         {
             bool valid = true;
             
-            if (email == null || email.Length < (uint)Email_Min || email.Length > (uint)Email_Max)
+            if (email == null || email.Length < Email_Min || email.Length > Email_Max)
             {
                 valid = false;
             }
@@ -1158,7 +1158,7 @@ namespace DmsProtocol_V1
         {
             bool valid = true;
             
-            if (password == null || password.Length < (uint)Password_Min || password.Length > (uint)Password_Max)
+            if (password == null || password.Length < Password_Min || password.Length > Password_Max)
             {
                 valid = false;
             }
@@ -1169,7 +1169,7 @@ namespace DmsProtocol_V1
         {
             bool valid = true;
             
-            if (username == null || username.Length < (uint)UserName_Min || username.Length > (uint)UserName_Max)
+            if (username == null || username.Length < UserName_Min || username.Length > UserName_Max)
             {
                 valid = false;
             }
@@ -1180,7 +1180,7 @@ namespace DmsProtocol_V1
         {
             bool valid = true;
             
-            if (domainname == null || domainname.Length < (uint)DomainName_Min || domainname.Length > (uint)DomainName_Max)
+            if (domainname == null || domainname.Length < DomainName_Min || domainname.Length > DomainName_Max)
             {
                 valid = false;
             }
