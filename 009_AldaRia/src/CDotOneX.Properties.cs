@@ -104,13 +104,13 @@ namespace DmsProtocol_V1
                 if (value != this._DotOneX.Enable)
                 {
                     byte newVal = value;
-                    if (newVal > (Enable_Max))
+                    if (newVal > Enable_Max)
                     {
-                        newVal = (Enable_Max);
+                        newVal = Enable_Max;
                     }
-                    if (newVal < (Enable_Min))
+                    if (newVal < Enable_Min)
                     {
-                        newVal = (Enable_Min);
+                        newVal = Enable_Min;
                     }
 
                     if (IsValidEnable(newVal))
@@ -138,13 +138,13 @@ namespace DmsProtocol_V1
                 if (value != this._DotOneX.DotOneXAuthType)
                 {
                     byte newVal = value;
-                    if (newVal > (DotOneXAuthType_Max))
+                    if (newVal > DotOneXAuthType_Max)
                     {
-                        newVal = (DotOneXAuthType_Max);
+                        newVal = DotOneXAuthType_Max;
                     }
-                    if (newVal < (DotOneXAuthType_Min))
+                    if (newVal < DotOneXAuthType_Min)
                     {
-                        newVal = (DotOneXAuthType_Min);
+                        newVal = DotOneXAuthType_Min;
                     }
 
                     if (IsValidDotOneXAuthType(newVal))
@@ -172,13 +172,13 @@ namespace DmsProtocol_V1
                 if (value != this._DotOneX.PEAPVersion)
                 {
                     byte newVal = value;
-                    if (newVal > (PEAPVersion_Max))
+                    if (newVal > PEAPVersion_Max)
                     {
-                        newVal = (PEAPVersion_Max);
+                        newVal = PEAPVersion_Max;
                     }
-                    if (newVal < (PEAPVersion_Min))
+                    if (newVal < PEAPVersion_Min)
                     {
-                        newVal = (PEAPVersion_Min);
+                        newVal = PEAPVersion_Min;
                     }
 
                     if (IsValidPEAPVersion(newVal))
@@ -206,13 +206,13 @@ namespace DmsProtocol_V1
                 if (value != this._DotOneX.InnerAuthentication)
                 {
                     byte newVal = value;
-                    if (newVal > (InnerAuthentication_Max))
+                    if (newVal > InnerAuthentication_Max)
                     {
-                        newVal = (InnerAuthentication_Max);
+                        newVal = InnerAuthentication_Max;
                     }
-                    if (newVal < (InnerAuthentication_Min))
+                    if (newVal < InnerAuthentication_Min)
                     {
-                        newVal = (InnerAuthentication_Min);
+                        newVal = InnerAuthentication_Min;
                     }
 
                     if (IsValidInnerAuthentication(newVal))

@@ -393,7 +393,7 @@ namespace DmsProtocol_V1
                         temp = -60.000m;
                     //do increment stuff only if not max or min  
                     if ( IsValidDuckerAttenuation( temp ) )
-                        _GatingGroupProps.DuckerAttenuation = (temp);
+                        _GatingGroupProps.DuckerAttenuation = temp;
                 }
 
                 if (_SendNotification)
