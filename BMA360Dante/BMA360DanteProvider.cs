@@ -351,8 +351,7 @@ namespace BMA360Dante
         #region IHistoryProvider
 
         /// <summary>
-        /// Each history call casts BaseProvider, so the base provider must also implement
-        /// IHistoryProvider or InvalidCastException is thrown.
+        /// Each history call is handed on to BaseProvider.
         /// </summary>
         public void PauseHistory()
         {

@@ -615,8 +615,7 @@ namespace CP2
         }
 
         /// <summary>
-        /// History calls assume the shell also implements IHistoryProvider; the cast throws
-        /// InvalidCastException otherwise.
+        /// History calls are handed on to the shell's provider.
         /// </summary>
         public void PauseHistory()
         {

@@ -343,8 +343,7 @@ namespace Zalviro
         }
 
         /// <summary>
-        /// These history calls require the base provider to also implement IHistoryProvider.
-        /// Otherwise the cast throws InvalidCastException.
+        /// These history calls are handed on to the base provider.
         /// </summary>
         public void PauseHistory()
         {

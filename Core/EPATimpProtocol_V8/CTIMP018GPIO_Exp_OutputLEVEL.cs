@@ -65,7 +65,7 @@ namespace EPATimpProtocol_V8
                 // validation the same way.
                 if (value != _TIMP018GPIO_Exp_OutputLEVEL.TIMP018GPIO_Exp_OutputLEVEL_LEVEL_LABEL)
                 {
-                    string candidate = value; // downcast so we use the setter that accepts the downcast type
+                    string candidate = value;
                     if (IsValidTIMP018GPIO_Exp_OutputLEVEL_LEVEL_LABEL(candidate))
                     {
                         _TIMP018GPIO_Exp_OutputLEVEL.TIMP018GPIO_Exp_OutputLEVEL_LEVEL_LABEL = candidate;
@@ -132,7 +132,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP018GPIO_Exp_OutputLEVEL.RmrLabel)
                 {
-                    string candidate = value; // downcast so we use the setter that accepts the downcast type
+                    string candidate = value;
                     if (IsValidRmrLabel(candidate))
                     {
                         _TIMP018GPIO_Exp_OutputLEVEL.RmrLabel = candidate;
@@ -159,7 +159,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP018GPIO_Exp_OutputLEVEL.RmrType)
                 {
-                    string candidate = value; // downcast so we use the setter that accepts the downcast type
+                    string candidate = value;
                     if (IsValidRmrType(candidate))
                     {
                         _TIMP018GPIO_Exp_OutputLEVEL.RmrType = candidate;

@@ -136,7 +136,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP018GPIO_Exp_OutputPIN.RmrLabel)
                 {
-                    string candidate = value; // downcast so we use the setter that accepts the downcast type
+                    string candidate = value;
                     // An invalid RmrLabel, including null or one longer than 255 characters, is
                     // dropped and the old value stays.
                     if (IsValidRmrLabel(candidate))
@@ -165,7 +165,7 @@ namespace EPATimpProtocol_V8
             {
                 if (value != _TIMP018GPIO_Exp_OutputPIN.RmrType)
                 {
-                    string candidate = value; // downcast so we use the setter that accepts the downcast type
+                    string candidate = value;
                     if (IsValidRmrType(candidate))
                     {
                         _TIMP018GPIO_Exp_OutputPIN.RmrType = candidate;
