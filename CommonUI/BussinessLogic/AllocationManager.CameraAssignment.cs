@@ -69,7 +69,7 @@ namespace CommonUI.BussinessLogic
             for (var index = 0 ; index < item.ResourcesDetails.Count ; index++)
             {
                 var resourceData = item.ResourcesDetails.ElementAt(index);
-                var originalObj = ((CBaseObject)CanvasVM.KernelManager.GetKernel().DeviceProperties).GetObject(resourceData.Key) as IRBaseObj;
+                var originalObj = CanvasVM.KernelManager.GetKernel().DeviceProperties.GetObject(resourceData.Key) as IRBaseObj;
                 // Details whose object is not found in the kernel get no shadow and do not move
                 // the layout, so later shadows close the gap.
                 if (originalObj != null)
@@ -374,7 +374,7 @@ namespace CommonUI.BussinessLogic
                         }
                         else
                         {
-                            var obj = ((CBaseObject)CanvasVM.KernelManager.GetKernel().DeviceProperties).GetObject(res.Key) as IRBaseObj;
+                            var obj = CanvasVM.KernelManager.GetKernel().DeviceProperties.GetObject(res.Key) as IRBaseObj;
                             if (obj != null)
                             {
                                 EAllocateResource resourceType = obj.DataType.DataTypeToAllocateType();

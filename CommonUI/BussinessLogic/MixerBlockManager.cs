@@ -823,11 +823,11 @@ namespace CommonUI.BussinessLogic
                     // and at or below 20 becomes 20.
                     if (IsOverBottomOfMixerBlock(nextY, dataModelCnt))
                     {
-                        nextY = dataModelCnt.FVDimensions[0].Height- (decimal)20;
+                        nextY = dataModelCnt.FVDimensions[0].Height- 20;
                     }
                     else if (IsOverTopOfMixerBlock(nextY, dataModelCnt))
                     {
-                        nextY = (decimal)20;
+                        nextY = 20;
                     }
 
                     // Ascending scan: a Y within 10 of an occupied slot is pushed to that slot +
@@ -835,26 +835,26 @@ namespace CommonUI.BussinessLogic
                     // drop at 45: 45 goes to 55, then to 70.
                     foreach (var y in ypositions.OrderBy(x => x).ToList())
                     {
-                        bool isOverlay = (nextY <= y + (decimal)10) && (y <= nextY + (decimal)10);
+                        bool isOverlay = (nextY <= y + 10) && (y <= nextY + 10);
                         if (isOverlay)
                         {
-                            nextY = y + (decimal)10+(decimal)5;
+                            nextY = y + 10+5;
                         }
                     }
 
                     // If the downward pushes reach the bottom margin, restart at Height - 20 and
                     // push upward in a descending scan. Example: Height 200 with 180 taken gives
                     // 165.
-                    if (nextY>=dataModelCnt.FVDimensions[0].Height - (decimal)20)
+                    if (nextY>=dataModelCnt.FVDimensions[0].Height - 20)
                     {
-                        nextY= dataModelCnt.FVDimensions[0].Height - (decimal)20;
+                        nextY= dataModelCnt.FVDimensions[0].Height - 20;
 
                         foreach (var y in ypositions.OrderByDescending(x => x).ToList())
                         {
-                            bool isOverlay = (nextY <= y + (decimal)10) && (y <= nextY + (decimal)10);
+                            bool isOverlay = (nextY <= y + 10) && (y <= nextY + 10);
                             if (isOverlay)
                             {
-                                nextY = y - (decimal)10 - (decimal)5;
+                                nextY = y - 10 - 5;
                             }
                         }
 
@@ -897,16 +897,16 @@ namespace CommonUI.BussinessLogic
         /// </summary>
         private bool IsOverTopOfMixerBlock(decimal pos, CMixerBlock mxb)
         {
-            return pos <= (decimal)20;
+            return pos <= 20;
         }
 
         private bool IsOverBottomOfMixerBlock(decimal pos, CMixerBlock mxb)
         {
-            return pos >= (mxb.FVDimensions[0].Height - (decimal)20);
+            return pos >= (mxb.FVDimensions[0].Height - 20);
         }
         private bool IsInValidRangeOfMixerBlock(decimal pos, CMixerBlock mxb)
         {
-            return (pos >= (decimal)20 && pos <= mxb.FVDimensions[0].Height - (decimal)20);
+            return (pos >= 20 && pos <= mxb.FVDimensions[0].Height - 20);
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace CommonUI.Controls
             DependencyProperty.Register("Value",
                                         typeof(double),
                                         typeof(HorizontalGain),
-                                        new FrameworkPropertyMetadata((double)(0.0), OnValueChange, CoerceValue));
+                                        new FrameworkPropertyMetadata(0.0, OnValueChange, CoerceValue));
 
         [CategoryAttribute("Common Properties")]
         public double Value
@@ -71,7 +71,7 @@ namespace CommonUI.Controls
             DependencyProperty.Register("Increment",
                                         typeof(double),
                                         typeof(HorizontalGain),
-                                        new FrameworkPropertyMetadata((double)(0.5)));
+                                        new FrameworkPropertyMetadata(0.5));
 
         [CategoryAttribute("Common Properties")]
         public double Increment

@@ -53,7 +53,7 @@ namespace CommonUI.Helpers
                     {
                         // Here OriginalSource is not a FrameworkElement, so the check starts from
                         // its Parent instead.
-                        var fe2 = ((dynamic)((RoutedEventArgs)e).OriginalSource).Parent as FrameworkElement;
+                        var fe2 = ((dynamic)e.OriginalSource).Parent as FrameworkElement;
                         if (fe2 != null && fe2.TemplatedParent != null && ((dynamic)fe2.TemplatedParent).TemplatedParent is EditableTextBlockUC)
                         {
                             actions.Add(EFVMouseEventAction.ProcessSingleClick);
@@ -176,7 +176,7 @@ namespace CommonUI.Helpers
                     }
                     else
                     {
-                        if (((dynamic)((RoutedEventArgs)e).OriginalSource).Parent is FrameworkElement parentElement)
+                        if (((dynamic)e.OriginalSource).Parent is FrameworkElement parentElement)
                         {
                             if (parentElement.TemplatedParent != null && ((dynamic)parentElement.TemplatedParent).TemplatedParent is EditableTextBlockUC)
                             {
@@ -191,7 +191,7 @@ namespace CommonUI.Helpers
                         {
                             // Over a resizer, or a part of its template, only the cursor changes;
                             // no action is queued.
-                            if (((RoutedEventArgs)e).OriginalSource is Resizer || ((dynamic)((RoutedEventArgs)e).OriginalSource).TemplatedParent is Resizer)
+                            if (e.OriginalSource is Resizer || ((dynamic)e.OriginalSource).TemplatedParent is Resizer)
                             {
                                 CanvasVM.MouseCursorManager.SetState(EMouseCursorState.ResizeObject);
                             }

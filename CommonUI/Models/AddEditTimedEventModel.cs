@@ -227,7 +227,7 @@ namespace CommonUI.Models
                             WeeklyFridayChecked = timedEvtModel.WeeklyRecurrenceDays[5];
                             WeeklySaturdayChecked = timedEvtModel.WeeklyRecurrenceDays[6];
                             // Stored one-based; the index is zero-based.
-                            WeeklyRecurrenceIndex = (int)timedEvtModel.WeeklyRecurrence - 1;
+                            WeeklyRecurrenceIndex = timedEvtModel.WeeklyRecurrence - 1;
                             WeeklyChecked = true;
                             AllowStartDate = false;
                             break;

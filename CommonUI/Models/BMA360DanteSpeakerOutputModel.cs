@@ -504,7 +504,7 @@ namespace CommonUI.Models
             {
                 CCrosspoint crossPoint = new CCrosspoint
                 {
-                    CrosspointType = (short)BusinessModels.ZalviroKernelManager.GetCrosspointType(signalGenerator.DataType),
+                    CrosspointType = BusinessModels.ZalviroKernelManager.GetCrosspointType(signalGenerator.DataType),
                     InputRoomLocationID = signalGenerator.RoomLocationID,
                     OutputRoomLocationID = SelectedChannel.RoomLocationID
                 };

@@ -355,9 +355,9 @@ namespace CommonUI.Models
 
             // Index 0 is the pre-gain meter and index 1 is the output level meter. Both are new
             // CMeter objects built from the channel's meters.
-            meters[0] = new CMeter((CMeter)((CBMA360SpeakerOutput)channel).PreGainMeter);
+            meters[0] = new CMeter(((CBMA360SpeakerOutput)channel).PreGainMeter);
 
-            meters[1] = new CMeter((CMeter)((CBMA360SpeakerOutput)channel).LevelOutMeter);
+            meters[1] = new CMeter(((CBMA360SpeakerOutput)channel).LevelOutMeter);
 
             // Construct and send command.
             CMeterCmd cmd = new CMeterCmd
@@ -378,7 +378,7 @@ namespace CommonUI.Models
                 // The selected channel's filter i is written to XML. Its first child element is
                 // the settings applied to the matching filter of each other channel.
                 XElement filtersToClone = new XElement("Filter");
-                ((CBaseObject)((IHaveFilters)SelectedChannel).Filter[i]).ToXml(ref filtersToClone, "");
+                ((IHaveFilters)SelectedChannel).Filter[i].ToXml(ref filtersToClone, "");
                 filtersToClone = filtersToClone.Elements().First();
                 foreach (IChannel c in Channels)
                 {
@@ -539,7 +539,7 @@ namespace CommonUI.Models
             {
                 CCrosspoint crosspoint = new CCrosspoint
                     {
-                        CrosspointType = (short)ZalviroKernelManager.GetCrosspointType(signalGenerator.DataType),
+                        CrosspointType = ZalviroKernelManager.GetCrosspointType(signalGenerator.DataType),
                         InputRoomLocationID = signalGenerator.RoomLocationID,
                         OutputRoomLocationID = SelectedChannel.RoomLocationID
                     };

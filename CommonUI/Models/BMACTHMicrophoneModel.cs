@@ -289,7 +289,7 @@ namespace CommonUI.Models
         /// <summary>
         /// While disconnected the value is pinned to -99 instead of being read from the meter.
         /// </summary>
-        public decimal AecStatusLevel => IsConnected ? ERLMeterLevel : (decimal)(-99);
+        public decimal AecStatusLevel => IsConnected ? ERLMeterLevel : -99;
         #endregion
 
         #region Noise Cancellation Properties

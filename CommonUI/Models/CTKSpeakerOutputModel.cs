@@ -197,7 +197,7 @@ namespace CommonUI.Models
 
         public decimal PostGainMeterLevel
         {
-            get { return ((CMeter)((CCTKSpeakerOutput)SelectedChannel).PostGainMeter).Level; }
+            get { return ((CCTKSpeakerOutput)SelectedChannel).PostGainMeter.Level; }
         }
 
         #endregion
@@ -278,7 +278,7 @@ namespace CommonUI.Models
                         CFilter newFilter = (CFilter)Activator.CreateInstance (filterChannel.Filter[i].GetType (),
                             filterChannel.Filter[i] as CBaseObject);
 
-                        ((CBaseObject)newFilter).SetValues ((CBaseObject)filterChannel.Filter[i]);
+                        newFilter.SetValues ((CBaseObject)filterChannel.Filter[i]);
                         newFilter.FromXml (filterXMLClone, "", true, true);
 
                         filterChannel.Filter[i].CopyPropertiesTo (newFilter, newFilter.GetIdentifiers ());
@@ -288,7 +288,7 @@ namespace CommonUI.Models
                             ObjectData = newFilter,
                             LocationID = new CLocationID (newFilter.LocationID),
                             RoomLocationID = new CLocationID (newFilter.RoomLocationID),
-                            PropertyID = (uint)((CBaseObject)newFilter).DataType
+                            PropertyID = (uint)newFilter.DataType
                         };
 
                         CommandConsumer.SendCommand (cmd);

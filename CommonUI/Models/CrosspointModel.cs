@@ -232,7 +232,7 @@ namespace CommonUI.Models{
       if (this.SendCommand){
         // Builds a temporary model with the new values so the manager can send them without
         // touching this crosspoint.
-        var newCrossPoint = (CCrosspoint)new CCrosspoint(this.Crosspoint){
+        var newCrossPoint = new CCrosspoint(this.Crosspoint){
           Attenuation = attenuation,
           Mute = mute,
           CrosspointType = (short)crosspointType,

@@ -365,7 +365,7 @@ namespace CommonUI.Models
 
 		public decimal BeamRotation
 		{
-			get { return (decimal)this.ActiveChannel.BeamRotation; }
+			get { return this.ActiveChannel.BeamRotation; }
 
 			set
 			{
@@ -757,11 +757,11 @@ namespace CommonUI.Models
 			{
 				// beamNumber is the zero-based bit index, so 2 sets value 4. C# masks uint shift
 				// counts to five bits, so only 0–31 is meaningful.
-				AllocatedCustomBeams = (uint)((Convert.ToUInt32(allocated) << beamNumber)) | this.ActiveChannel.AllocatedCustomBeams;
+				AllocatedCustomBeams = (Convert.ToUInt32(allocated) << beamNumber) | this.ActiveChannel.AllocatedCustomBeams;
 			}
 			else
 			{
-				AllocatedCustomBeams = (uint)(this.ActiveChannel.AllocatedCustomBeams & ~(Convert.ToUInt32(true) << beamNumber));
+				AllocatedCustomBeams = this.ActiveChannel.AllocatedCustomBeams & ~(Convert.ToUInt32(true) << beamNumber);
 			}
 			SetValue(CBMA360Microphone.AllocatedCustomBeamsPropertyID, AllocatedCustomBeams);
 		}
@@ -776,11 +776,11 @@ namespace CommonUI.Models
 			uint AllocateBeam = initialBeams;
 			if (allocated) // add to initial beam bitmask
 			{
-				AllocateBeam = (uint)((Convert.ToUInt32(allocated) << beamNumber)) | initialBeams;
+				AllocateBeam = (Convert.ToUInt32(allocated) << beamNumber) | initialBeams;
 			}
 			else
 			{
-				AllocateBeam = (uint)(initialBeams & ~(Convert.ToUInt32(true) << beamNumber));
+				AllocateBeam = initialBeams & ~(Convert.ToUInt32(true) << beamNumber);
 			}
 			return AllocateBeam;
 		}
@@ -790,12 +790,12 @@ namespace CommonUI.Models
 			if (enabled)
 			{
 				this.ActiveChannel.EnabledCustomBeams =
-					(uint)((Convert.ToUInt32(enabled) << beamNumber) | this.ActiveChannel.EnabledCustomBeams);
+					(Convert.ToUInt32(enabled) << beamNumber) | this.ActiveChannel.EnabledCustomBeams;
 			}
 			else
 			{
-				this.ActiveChannel.EnabledCustomBeams = (uint)(this.ActiveChannel.EnabledCustomBeams &
-															   ~(Convert.ToUInt32(true) << beamNumber));
+				this.ActiveChannel.EnabledCustomBeams = this.ActiveChannel.EnabledCustomBeams &
+															   ~(Convert.ToUInt32(true) << beamNumber);
 			}
 			SetValue(CBMA360Microphone.EnabledCustomBeamsPropertyID, this.ActiveChannel.EnabledCustomBeams);
 		}

@@ -60,7 +60,7 @@ namespace CommonUI.Models
                 // count only while the device count is under MAX_DEVICES_PER_SYSTEM_TIMP. If
                 // KernelMgr is null, the lifted comparison on the mic count is false, so only the
                 // device count can trip it.
-                if (AllocatedDeviceModels.Count >= (long)Constants.MAX_DEVICES_PER_SYSTEM_TIMP)
+                if (AllocatedDeviceModels.Count >= Constants.MAX_DEVICES_PER_SYSTEM_TIMP)
                 {
                     val = false;
                 }

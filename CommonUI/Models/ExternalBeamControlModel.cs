@@ -252,7 +252,7 @@ namespace CommonUI.Models
                 var output = new ObservableCollection<string>();
                 // The list is empty when the current shape has no entry, including when the file
                 // failed to load.
-                if (SizePatternDictionary.TryGetValue((int)CoveragePatternEnum, out var results))
+                if (SizePatternDictionary.TryGetValue(CoveragePatternEnum, out var results))
                 {
                     foreach (var item in results)
                     {

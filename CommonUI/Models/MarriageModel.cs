@@ -634,7 +634,7 @@ namespace CommonUI.Models
                 // The config is found by comparing its ID with the sub-device's HardwareId. The
                 // hardware is the device owning a sub-device whose hardware serial equals this
                 // one's config serial.
-                MarriageConfigModel marryConfig = ConfigDevices?.Where(r => (long)r.ID == plink.HardwareId).FirstOrDefault();
+                MarriageConfigModel marryConfig = ConfigDevices?.Where(r => r.ID == plink.HardwareId).FirstOrDefault();
                 MarriageHardwareModel marryHardware = HardwareDevices?.Where(r => r.Plink.Where(p => p.HardwareSerialNumber == plink.ConfigSerialNumber).Count() > 0).FirstOrDefault();
 
                 if (marryHardware != null)

@@ -363,7 +363,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return VoipVlan != null ? (ushort)VoipVlan.VLanID : (ushort)0;
+                return VoipVlan != null ? VoipVlan.VLanID : (ushort)0;
             }
 
             set
@@ -379,7 +379,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return (int)CVoipVlan.VLanIDMax;
+                return CVoipVlan.VLanIDMax;
             }
         }
 
@@ -387,7 +387,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return (int)CVoipVlan.VLanIDMin;
+                return CVoipVlan.VLanIDMin;
             }
         }
 
@@ -395,7 +395,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return (int)CVoipVlan.VLanIDIncrement;
+                return CVoipVlan.VLanIDIncrement;
             }
         }
 

@@ -104,7 +104,7 @@ namespace CommonUI.Models
             { 
                 // The setter only sends a command. The getter keeps returning the channel's stored
                 // value.
-                SetValue((uint)CNoiseCancellation.EnablePropertyID, value);
+                SetValue(CNoiseCancellation.EnablePropertyID, value);
             }
         }
         public bool EnableIndeterminate
@@ -141,7 +141,7 @@ namespace CommonUI.Models
             }
             set
             {
-                SetValue((uint)CNoiseCancellation.NoiseCancellationLevelPropertyID, value);
+                SetValue(CNoiseCancellation.NoiseCancellationLevelPropertyID, value);
             }
         }
 
@@ -197,11 +197,11 @@ namespace CommonUI.Models
         // Sync Commands
         public void SyncEnable()
         {
-            SetValue((uint)CNoiseCancellation.EnablePropertyID, Enable, true);
+            SetValue(CNoiseCancellation.EnablePropertyID, Enable, true);
         }
         public void SyncNoiseCancellationLevel()
         {
-            SetValue((uint)CNoiseCancellation.NoiseCancellationLevelPropertyID, NoiseCancellationLevel, true);
+            SetValue(CNoiseCancellation.NoiseCancellationLevelPropertyID, NoiseCancellationLevel, true);
         }
     }
 }

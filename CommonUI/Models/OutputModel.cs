@@ -32,9 +32,9 @@ namespace CommonUI.Models {
 		#region Protected Methods
 		protected override void Dispose(bool disposing) {
 			if (SelectedChannel != null) {
-				((CMeter)((COutput)SelectedChannel).PreGainMeter).PropertyChanged -= PreGainMeter_PropertyChanged;
-				((CMeter)((COutput)SelectedChannel).PostGainMeter).PropertyChanged -= PostGainMeter_PropertyChanged;
-				((CMeter)((COutput)SelectedChannel).PostProcessMeter).PropertyChanged -= PostProcessMeter_PropertyChanged;
+				((COutput)SelectedChannel).PreGainMeter.PropertyChanged -= PreGainMeter_PropertyChanged;
+				((COutput)SelectedChannel).PostGainMeter.PropertyChanged -= PostGainMeter_PropertyChanged;
+				((COutput)SelectedChannel).PostProcessMeter.PropertyChanged -= PostProcessMeter_PropertyChanged;
 			}
 
 			Deactivate();
@@ -587,19 +587,19 @@ namespace CommonUI.Models {
 		#region Meters
 		public decimal PreGainMeterLevel {
 			get {
-				return ((CMeter)((COutput)SelectedChannel).PreGainMeter).Level;
+				return ((COutput)SelectedChannel).PreGainMeter.Level;
 			}
 		}
 
 		public decimal PostGainMeterLevel {
 			get {
-				return ((CMeter)((COutput)SelectedChannel).PostGainMeter).Level;
+				return ((COutput)SelectedChannel).PostGainMeter.Level;
 			}
 		}
 
 		public decimal PostProcessMeterLevel {
 			get {
-				return ((CMeter)((COutput)SelectedChannel).PostProcessMeter).Level;
+				return ((COutput)SelectedChannel).PostProcessMeter.Level;
 			}
 		}
 		#endregion
@@ -611,9 +611,9 @@ namespace CommonUI.Models {
 			// attached to the new one. The device is told to start or stop metering only when
 			// meters are available and the model is active.
 			if (oldChannel != null && oldChannel.Equals(newChannel) == false) {
-				((CMeter)((COutput)oldChannel).PreGainMeter).PropertyChanged -= PreGainMeter_PropertyChanged;
-				((CMeter)((COutput)oldChannel).PostGainMeter).PropertyChanged -= PostGainMeter_PropertyChanged;
-				((CMeter)((COutput)oldChannel).PostProcessMeter).PropertyChanged -= PostProcessMeter_PropertyChanged;
+				((COutput)oldChannel).PreGainMeter.PropertyChanged -= PreGainMeter_PropertyChanged;
+				((COutput)oldChannel).PostGainMeter.PropertyChanged -= PostGainMeter_PropertyChanged;
+				((COutput)oldChannel).PostProcessMeter.PropertyChanged -= PostProcessMeter_PropertyChanged;
 
 				if (AreMetersAvailable && IsActive) {
 					EnableMeters(false, oldChannel);
@@ -621,9 +621,9 @@ namespace CommonUI.Models {
 			}
 
 			if (newChannel != null) {
-				((CMeter)((COutput)newChannel).PreGainMeter).PropertyChanged += PreGainMeter_PropertyChanged;
-				((CMeter)((COutput)newChannel).PostGainMeter).PropertyChanged += PostGainMeter_PropertyChanged;
-				((CMeter)((COutput)newChannel).PostProcessMeter).PropertyChanged += PostProcessMeter_PropertyChanged;
+				((COutput)newChannel).PreGainMeter.PropertyChanged += PreGainMeter_PropertyChanged;
+				((COutput)newChannel).PostGainMeter.PropertyChanged += PostGainMeter_PropertyChanged;
+				((COutput)newChannel).PostProcessMeter.PropertyChanged += PostProcessMeter_PropertyChanged;
 
 				if (AreMetersAvailable && IsActive) {
 					EnableMeters(true, newChannel);
@@ -641,9 +641,9 @@ namespace CommonUI.Models {
 			// The command is built from new CMeter instances made from the channel's three meters,
 			// in the order pre-gain, post-gain, post-process.
 			var meters = new CMeter[] {
-				new CMeter((CMeter)((COutput)channel).PreGainMeter),
-				new CMeter((CMeter)((COutput)channel).PostGainMeter),
-				new CMeter((CMeter)((COutput)channel).PostProcessMeter)
+				new CMeter(((COutput)channel).PreGainMeter),
+				new CMeter(((COutput)channel).PostGainMeter),
+				new CMeter(((COutput)channel).PostProcessMeter)
 			};
 
 			var command = new CMeterCmd {

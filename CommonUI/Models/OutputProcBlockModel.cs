@@ -37,7 +37,7 @@ namespace CommonUI.Models
             // meter to detach.
             if (SelectedChannel != null)
             {
-                ((CMeter)((COutputProcBlock)SelectedChannel).PostGainMeter).PropertyChanged -= PostGainMeter_PropertyChanged;
+                ((COutputProcBlock)SelectedChannel).PostGainMeter.PropertyChanged -= PostGainMeter_PropertyChanged;
             }
 
             Deactivate();
@@ -79,9 +79,9 @@ namespace CommonUI.Models
                 foreach (var oc in e.NewItems)
                 {
                     ((CBaseObject)oc).PropertyChanged += Channel_PropertyChanged;
-                    ((CBaseObject)((COutputProcBlock)oc).Compressor).PropertyChanged += Compressor_PropertyChanged;
-                    ((CBaseObject)((COutputProcBlock)oc).Limiter).PropertyChanged += Limiter_PropertyChanged;
-                    ((CBaseObject)((COutputProcBlock)oc).GraphicEqualizer).PropertyChanged += GraphicEqualizer_PropertyChanged;
+                    ((COutputProcBlock)oc).Compressor.PropertyChanged += Compressor_PropertyChanged;
+                    ((COutputProcBlock)oc).Limiter.PropertyChanged += Limiter_PropertyChanged;
+                    ((COutputProcBlock)oc).GraphicEqualizer.PropertyChanged += GraphicEqualizer_PropertyChanged;
 
                     foreach (var ed in ((COutputProcBlock)oc).GraphicEqualizer.EQBand)
                     {
@@ -100,9 +100,9 @@ namespace CommonUI.Models
                 foreach (var oc in e.OldItems)
                 {
                     ((CBaseObject)oc).PropertyChanged -= Channel_PropertyChanged;
-                    ((CBaseObject)((COutputProcBlock)oc).Compressor).PropertyChanged -= Compressor_PropertyChanged;
-                    ((CBaseObject)((COutputProcBlock)oc).Limiter).PropertyChanged -= Limiter_PropertyChanged;
-                    ((CBaseObject)((COutputProcBlock)oc).GraphicEqualizer).PropertyChanged -= GraphicEqualizer_PropertyChanged;
+                    ((COutputProcBlock)oc).Compressor.PropertyChanged -= Compressor_PropertyChanged;
+                    ((COutputProcBlock)oc).Limiter.PropertyChanged -= Limiter_PropertyChanged;
+                    ((COutputProcBlock)oc).GraphicEqualizer.PropertyChanged -= GraphicEqualizer_PropertyChanged;
 
                     foreach (var ed in ((COutputProcBlock)oc).GraphicEqualizer.EQBand)
                     {
@@ -479,7 +479,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return ((CMeter)((COutputProcBlock)SelectedChannel).PostGainMeter).Level;
+                return ((COutputProcBlock)SelectedChannel).PostGainMeter.Level;
             }
         }
 
@@ -494,7 +494,7 @@ namespace CommonUI.Models
             // active.
             if (oldChannel != null && !oldChannel.Equals(newChannel))
             {
-                ((CMeter)((COutputProcBlock)oldChannel).PostGainMeter).PropertyChanged -= PostGainMeter_PropertyChanged;
+                ((COutputProcBlock)oldChannel).PostGainMeter.PropertyChanged -= PostGainMeter_PropertyChanged;
 
                 if (AreMetersAvailable && IsActive)
                 {
@@ -503,7 +503,7 @@ namespace CommonUI.Models
             }
             if (newChannel != null)
             {
-                ((CMeter)((COutputProcBlock)newChannel).PostGainMeter).PropertyChanged += PostGainMeter_PropertyChanged;
+                ((COutputProcBlock)newChannel).PostGainMeter.PropertyChanged += PostGainMeter_PropertyChanged;
 
                 if (AreMetersAvailable && IsActive)
                 {
@@ -523,7 +523,7 @@ namespace CommonUI.Models
 
             // One command carries just the post-gain meter of the given channel, as a new CMeter
             // built from it.
-            var meters = new[] { new CMeter((CMeter)((COutputProcBlock)channel).PostGainMeter)};
+            var meters = new[] { new CMeter(((COutputProcBlock)channel).PostGainMeter)};
 
             var metercmd = new CMeterCmd { Enable = (byte)(enable ? EBoolean.True : EBoolean.False), Meter = meters };
             CommandConsumer.SendCommand(metercmd);
@@ -552,7 +552,7 @@ namespace CommonUI.Models
                     // Builds a new object of the target's own compressor type from the target's
                     // current values. FromXml then overlays the selected channel's settings on it.
                     var ncomp =
-                       (CCompressor)Activator.CreateInstance((ch as IHaveCompressor).Compressor.GetType(), (CCompressor)(ch as IHaveCompressor).Compressor);
+                       (CCompressor)Activator.CreateInstance((ch as IHaveCompressor).Compressor.GetType(), (ch as IHaveCompressor).Compressor);
                     ncomp.SetValues((ch as IHaveCompressor).Compressor);
                     ncomp.FromXml(xeCompressor,"");
                     (ch as IHaveCompressor).Compressor.CopyPropertiesTo(ncomp, ncomp.GetIdentifiers());
@@ -601,7 +601,7 @@ namespace CommonUI.Models
                         // i of the selected channel goes to filter i of every other channel. Every
                         // channel needs at least as many filters as the selected one.
                         var nfilter =
-                           (CFilter)Activator.CreateInstance((ch as IHaveFilters).Filter[i].GetType(), (CFilter)(ch as IHaveFilters).Filter[i]);
+                           (CFilter)Activator.CreateInstance((ch as IHaveFilters).Filter[i].GetType(), (ch as IHaveFilters).Filter[i]);
                         nfilter.SetValues((ch as IHaveFilters).Filter[i]);
                         nfilter.FromXml(xeFilter,"");
                         (ch as IHaveFilters).Filter[i].CopyPropertiesTo(nfilter, nfilter.GetIdentifiers());
@@ -635,7 +635,7 @@ namespace CommonUI.Models
                     // Same steps as SyncCompressor, for the whole graphic equalizer with all its
                     // bands.
                     var ngrapheq =
-                        (CGraphicEqualizer)Activator.CreateInstance((ch as IHaveGraphicEqualizer).GraphicEqualizer.GetType(), (CGraphicEqualizer)(ch as IHaveGraphicEqualizer).GraphicEqualizer);
+                        (CGraphicEqualizer)Activator.CreateInstance((ch as IHaveGraphicEqualizer).GraphicEqualizer.GetType(), (ch as IHaveGraphicEqualizer).GraphicEqualizer);
                     ngrapheq.SetValues((ch as IHaveGraphicEqualizer).GraphicEqualizer);
                     ngrapheq.FromXml(xeGraphicEqualizer,"");
                     (ch as IHaveGraphicEqualizer).GraphicEqualizer.CopyPropertiesTo(ngrapheq, ngrapheq.GetIdentifiers());
@@ -665,7 +665,7 @@ namespace CommonUI.Models
                 {
                     // Same steps as SyncCompressor, for the limiter.
                     var nlim =
-                       (CLimiter)Activator.CreateInstance((ch as IHaveLimiter).Limiter.GetType(), (CLimiter)(ch as IHaveLimiter).Limiter);
+                       (CLimiter)Activator.CreateInstance((ch as IHaveLimiter).Limiter.GetType(), (ch as IHaveLimiter).Limiter);
                     nlim.SetValues((ch as IHaveLimiter).Limiter);
                     nlim.FromXml(xeLimiter,"");
                     (ch as IHaveLimiter).Limiter.CopyPropertiesTo(nlim, nlim.GetIdentifiers());

@@ -416,8 +416,8 @@ namespace CommonUI.Models
                         && dev is DmsProtocol_V1.CCP2DeviceProps)
                     {
                         oldDev = oldDevices?.Where(r => r.SerialNumber == dev?.SerialNumber).FirstOrDefault();
-                        oldType = oldDev != null ? (int)((DmsProtocol_V1.CCP2DeviceProps)oldDev).VoipSetupType : 0;
-                        newType = (int)((DmsProtocol_V1.CCP2DeviceProps)dev).VoipSetupType;
+                        oldType = oldDev != null ? ((DmsProtocol_V1.CCP2DeviceProps)oldDev).VoipSetupType : 0;
+                        newType = ((DmsProtocol_V1.CCP2DeviceProps)dev).VoipSetupType;
 
                         if (oldType != newType)
                         {

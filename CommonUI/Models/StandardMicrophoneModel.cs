@@ -397,7 +397,7 @@ namespace CommonUI.Models
             }
             set
             {
-                SetValue(CStandardMicrophone.CoarseGainPropertyID, (byte)value);
+                SetValue(CStandardMicrophone.CoarseGainPropertyID, value);
             }
         }
 
@@ -697,7 +697,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return ((CMeter)((CStandardMicrophone)SelectedChannel).PreGainMeter).Level;
+                return ((CStandardMicrophone)SelectedChannel).PreGainMeter.Level;
             }
         }
 
@@ -705,7 +705,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return ((CMeter)((CStandardMicrophone)SelectedChannel).PostGainMeter).Level;
+                return ((CStandardMicrophone)SelectedChannel).PostGainMeter.Level;
             }
         }
 
@@ -713,7 +713,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return ((CMeter)((CStandardMicrophone)SelectedChannel).PostProcessMeter).Level;
+                return ((CStandardMicrophone)SelectedChannel).PostProcessMeter.Level;
             }
         }
 
@@ -721,7 +721,7 @@ namespace CommonUI.Models
         {
             get
             {
-                return ((CMeter)((CStandardMicrophone)SelectedChannel).PostGateMeter).Level;
+                return ((CStandardMicrophone)SelectedChannel).PostGateMeter.Level;
             }
         }
 
@@ -788,10 +788,10 @@ namespace CommonUI.Models
                 throw new ArgumentNullException("channel");
 
             CMeter[] meters = new CMeter[4];
-            meters[0] = new CMeter((CMeter)((CStandardMicrophone)channel).PreGainMeter);
-            meters[1] = new CMeter((CMeter)((CStandardMicrophone)channel).PostGainMeter);
-            meters[2] = new CMeter((CMeter)((CStandardMicrophone)channel).PostProcessMeter);
-            meters[3] = new CMeter((CMeter)((CStandardMicrophone)channel).PostGateMeter);
+            meters[0] = new CMeter(((CStandardMicrophone)channel).PreGainMeter);
+            meters[1] = new CMeter(((CStandardMicrophone)channel).PostGainMeter);
+            meters[2] = new CMeter(((CStandardMicrophone)channel).PostProcessMeter);
+            meters[3] = new CMeter(((CStandardMicrophone)channel).PostGateMeter);
 
             CMeterCmd cmd = new CMeterCmd()
             { Enable = enable ? (byte)1 : (byte)0, Meter = meters};

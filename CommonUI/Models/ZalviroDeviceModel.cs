@@ -856,7 +856,7 @@ namespace CommonUI.Models
         {
             var cp = new CCrosspoint
             {
-                CrosspointType = (short)BusinessModels.ZalviroKernelManager.GetCrosspointType(input.DataType),
+                CrosspointType = BusinessModels.ZalviroKernelManager.GetCrosspointType(input.DataType),
                 InputRoomLocationID = input.RoomLocationID,
                 OutputRoomLocationID = output.RoomLocationID
             };

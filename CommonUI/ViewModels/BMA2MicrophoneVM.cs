@@ -85,7 +85,7 @@ namespace CommonUI.ViewModels
         {
             get
             {
-                return (Decimal)((BMA2MicrophoneModel)Model).AecStatusLevel;
+                return ((BMA2MicrophoneModel)Model).AecStatusLevel;
             }
         }
 
@@ -218,7 +218,7 @@ namespace CommonUI.ViewModels
         {
             get
             {
-                return (Decimal)((BMA2MicrophoneModel)Model).PreGainMeterLevel;
+                return ((BMA2MicrophoneModel)Model).PreGainMeterLevel;
             }
         }
 
@@ -229,7 +229,7 @@ namespace CommonUI.ViewModels
         {
             get
             {
-                return (Decimal)((BMA2MicrophoneModel)Model).PostGainMeterLevel;
+                return ((BMA2MicrophoneModel)Model).PostGainMeterLevel;
             }
         }
 
@@ -240,7 +240,7 @@ namespace CommonUI.ViewModels
         {
             get
             {
-                return (Decimal)((BMA2MicrophoneModel)Model).PostGateMeterLevel;
+                return ((BMA2MicrophoneModel)Model).PostGateMeterLevel;
             }
         }
 
@@ -251,7 +251,7 @@ namespace CommonUI.ViewModels
         {
             get
             {
-                return (Decimal)((BMA2MicrophoneModel)Model).ERLMeterLevel;
+                return ((BMA2MicrophoneModel)Model).ERLMeterLevel;
             }
         }
 
@@ -262,7 +262,7 @@ namespace CommonUI.ViewModels
         {
             get
             {
-                return (Decimal)((BMA2MicrophoneModel)Model).ERLEMeterLevel;
+                return ((BMA2MicrophoneModel)Model).ERLEMeterLevel;
             }
         }
         /// <summary>

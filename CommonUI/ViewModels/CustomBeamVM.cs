@@ -614,7 +614,7 @@ namespace CommonUI.ViewModels
                     // The third block is expected to be a BeamConfigTable, and only in-use zones
                     // are exported. The configured rotation is negated and converted to double for
                     // the writer.
-                    if (DXFBridge.DXFWriter.ExportDxf(xmlDoc.Reference, xmlDoc.Pattern, (xmlDoc.Blocks[2].Table as BeamDocument.BeamConfigTable).BeamZones.Where(x=>x.InUse), sfd.FileName, (double)(-this.BMA360ConfigVM.BeamRotation), sfd.FilterIndex == 2))
+                    if (DXFBridge.DXFWriter.ExportDxf(xmlDoc.Reference, xmlDoc.Pattern, (xmlDoc.Blocks[2].Table as BeamDocument.BeamConfigTable).BeamZones.Where(x=>x.InUse), sfd.FileName, -this.BMA360ConfigVM.BeamRotation, sfd.FilterIndex == 2))
                     {
                         C1MessageBox.Show(CommonUI.Properties.Resources.FileSaveToDiskEllipsis, CommonUI.Properties.Resources.Info);
                     }

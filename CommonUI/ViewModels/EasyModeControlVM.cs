@@ -95,7 +95,7 @@ namespace CommonUI.ViewModels
 
         public decimal GainPrecision
         {
-            get { return (decimal)CChannelBase.GainPrecision; }
+            get { return CChannelBase.GainPrecision; }
         }
 
         /// <summary>

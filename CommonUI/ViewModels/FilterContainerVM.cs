@@ -591,7 +591,7 @@ namespace CommonUI.ViewModels
                 }
                 else
                 {
-                    phaseY = (double)(Math.PI);
+                    phaseY = Math.PI;
                 }
             }
             else

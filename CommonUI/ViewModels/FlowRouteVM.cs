@@ -76,14 +76,14 @@ namespace CommonUI.ViewModels
 
         private void RegisterEvent()
         {
-            ((FlowRoute)this.Model).PropertyChanged += FlowRouteVM_PropertyChanged;
-            ((FlowRoute)this.Model).CFVLinePropertyChangedEvt += FlowRouteVM_CFVLinePropertyChangedEvt;
+            this.Model.PropertyChanged += FlowRouteVM_PropertyChanged;
+            this.Model.CFVLinePropertyChangedEvt += FlowRouteVM_CFVLinePropertyChangedEvt;
         }
 
         private void UnregisterEvent()
         {
-            ((FlowRoute)this.Model).PropertyChanged -= FlowRouteVM_PropertyChanged;
-            ((FlowRoute)this.Model).CFVLinePropertyChangedEvt -= FlowRouteVM_CFVLinePropertyChangedEvt;
+            this.Model.PropertyChanged -= FlowRouteVM_PropertyChanged;
+            this.Model.CFVLinePropertyChangedEvt -= FlowRouteVM_CFVLinePropertyChangedEvt;
         }
 
         /// <summary>
@@ -309,8 +309,8 @@ namespace CommonUI.ViewModels
         /// </summary>
         private EMovingComponentType FindMovingComponentType()
 		{
-			bool isHeadMoving = ((FlowRoute)this.Model).InputNode.IsMoving;
-			bool isTailMoving = ((FlowRoute)this.Model).OutputNode.IsMoving;
+			bool isHeadMoving = this.Model.InputNode.IsMoving;
+			bool isTailMoving = this.Model.OutputNode.IsMoving;
 			EMovingComponentType movingComponentType;
 			if (isHeadMoving && isTailMoving)
 			{
@@ -363,8 +363,8 @@ namespace CommonUI.ViewModels
         /// </summary>
         private void CreateOwnCustomLine()
         {
-            FVNodeBase input = (FVNodeBase)((FlowRoute)this.Model).InputNode.Model;
-            FVNodeBase output = (FVNodeBase)((FlowRoute)this.Model).OutputNode.Model;
+            FVNodeBase input = (FVNodeBase)this.Model.InputNode.Model;
+            FVNodeBase output = (FVNodeBase)this.Model.OutputNode.Model;
 
             CustomLineVM customLineVM = new CustomLineVM(input, output);
             customLineVM.Points = new PointCollection(this.PointList);
@@ -392,7 +392,7 @@ namespace CommonUI.ViewModels
                     // empty.
                     List<Point> points = new List<Point>();
                     points.Add(this.PointList[0]);
-                    foreach (var item in ((FlowRoute)this.Model).RefFVLine.ElbowPositions.ToList())
+                    foreach (var item in this.Model.RefFVLine.ElbowPositions.ToList())
                     {
                         points.Add(new Point((double)item.X, (double)item.Y));
                     }
@@ -428,21 +428,21 @@ namespace CommonUI.ViewModels
         {
             // Runs only while both ends are set, and clears them, so a second call does nothing.
             // View is dereferenced, so CreateVisual must have run.
-            if (((FlowRoute)this.Model).InputNode != null && ((FlowRoute)this.Model).OutputNode != null)
+            if (this.Model.InputNode != null && this.Model.OutputNode != null)
             {
                 this.View.IsVisibleChanged -= Routeline_IsVisibleChanged;
                 if (this.ToRouteType() == ERouteType.BMA360Association)
                 {
-                    ((FlowRoute)this.Model).InputNode.AssociationLineCollection.Remove(this);
-                    ((FlowRoute)this.Model).OutputNode.AssociationLineCollection.Remove(this);
+                    this.Model.InputNode.AssociationLineCollection.Remove(this);
+                    this.Model.OutputNode.AssociationLineCollection.Remove(this);
                 }
                 else
                 {
-                    ((FlowRoute)this.Model).InputNode.RightRouteCollection.Remove(this);
-                    ((FlowRoute)this.Model).OutputNode.LeftRouteCollection.Remove(this);
+                    this.Model.InputNode.RightRouteCollection.Remove(this);
+                    this.Model.OutputNode.LeftRouteCollection.Remove(this);
                 }
-                ((FlowRoute)this.Model).InputNode = null;
-                ((FlowRoute)this.Model).OutputNode = null;
+                this.Model.InputNode = null;
+                this.Model.OutputNode = null;
             }
         }
 
@@ -590,7 +590,7 @@ namespace CommonUI.ViewModels
         {
             if (this.CanDisplay)
             {
-                ((FlowRoute)this.Model).IsVisible = true;
+                this.Model.IsVisible = true;
                 if (View != null)
                 {
                     View.Visibility = Visibility.Visible;
@@ -630,7 +630,7 @@ namespace CommonUI.ViewModels
 		{
 			if (PointList.Count > 0)
 			{
-				((FlowRoute)Model).PointList[0] = newPoint;
+				Model.PointList[0] = newPoint;
 				if (this.View != null)
 				{
 					FlowLine frl = View as FlowLine;
@@ -646,7 +646,7 @@ namespace CommonUI.ViewModels
 		{
 			if (PointList.Count > 0)
 			{
-				((FlowRoute)Model).PointList[PointList.Count - 1] = newPoint;
+				Model.PointList[PointList.Count - 1] = newPoint;
 				if (this.View != null)
 				{
 					FlowLine frl = View as FlowLine;

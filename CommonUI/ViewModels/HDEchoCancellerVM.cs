@@ -132,12 +132,12 @@ namespace CommonUI.ViewModels
         /// </summary>
         public decimal RefGainMin
         {
-            get { return (decimal)-12; }   
+            get { return -12; }   
         }
 
         public decimal RefGainMax
         {
-            get { return (decimal)12; }
+            get { return 12; }
         }
 
         public decimal RefGainIncrement
@@ -147,7 +147,7 @@ namespace CommonUI.ViewModels
 
         public decimal RefGainTickFrequency
         {
-            get { return (decimal)2; }
+            get { return 2; }
         }
 
         public string RefGainStringFormat

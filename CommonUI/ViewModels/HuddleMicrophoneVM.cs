@@ -88,7 +88,7 @@ namespace CommonUI.ViewModels
                 // The meter limits depend on the coarse gain, so they are recomputed when it
                 // changes rather than on every read.
                 case nameof(CoarseGain):
-                    SetPreGainMeterRange((decimal)CoarseGain);
+                    SetPreGainMeterRange(CoarseGain);
                     break;
             }
 

@@ -295,7 +295,7 @@ namespace CommonUI.ViewModels
 			{
 				throw new ArgumentNullException("uc");
 			}
-			((FrameworkElement)uc).DataContext = vm ?? throw new ArgumentNullException("vm");
+			uc.DataContext = vm ?? throw new ArgumentNullException("vm");
 			// The dialog's view model gets its own copy of the Channels list. Channels added or
 			// removed afterwards are not seen by the open dialog.
 			vm.SetDataModelObjects(base.Model!.Config, new List<IChannel>(Channels), SelectedChannel, base.Model.UseContext, base.Model.IsAutoSync, ChannelType, GroupName);

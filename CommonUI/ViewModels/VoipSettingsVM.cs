@@ -1750,7 +1750,7 @@ namespace CommonUI.ViewModels
             // Between these two calls both codecs briefly hold the same priority, and each call
             // raises a CodecItems change. The second call restores a one-to-one order. For
             // example, ALaw at 2 moving up past ULaw at 1 ends with ALaw=1 and ULaw=2.
-            AssignCodecPriority(item.CodecNumber, (byte)newSortValue);
+            AssignCodecPriority(item.CodecNumber, newSortValue);
 
             AssignCodecPriority(otherCodec.CodecNumber, oldValue);
         }

@@ -546,7 +546,7 @@ namespace CommonUI.ViewModels
                     //
                     // When switching to PEAP, reset the inner authentication selection
                     //
-                    InnerAuthentication = (byte)0;
+                    InnerAuthentication = 0;
                 }
 
                 return PropertyHelpers.FilteredEnumToResourceStringList(typeof(EInnerAuthentication), filter.ToArray());
