@@ -160,7 +160,7 @@ namespace Aurora
                 // The home view type is fixed by the mode at its first access. It is rebuilt only
                 // after the cache is reset on a mode toggle.
                 if (homeUC == null)
-                    homeUC = IsAdvancedMode ? (UserControl)new HomeUC1() : new Views.HomeUC();
+                    homeUC = IsAdvancedMode ? new HomeUC1() : new Views.HomeUC();
 
                 return homeUC;
             }

@@ -244,16 +244,16 @@ public class HuddleProvider : ViewModelSupport.ViewModelBase, IUIProvider,IHisto
 
 	public void PauseHistory()
 	{
-		((IHistoryProvider)this.BaseProvider).PauseHistory();
+		this.BaseProvider.PauseHistory();
 	}
 	public void ResumeHistory()
 	{
-		((IHistoryProvider)this.BaseProvider).ResumeHistory();
+		this.BaseProvider.ResumeHistory();
 	}
 
 	public void ClearHistory()
 	{
-		((IHistoryProvider)this.BaseProvider).ClearHistory();
+		this.BaseProvider.ClearHistory();
 	}
 
 	public Window? GetDevicesDialog()
